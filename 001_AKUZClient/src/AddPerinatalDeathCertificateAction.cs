@@ -1,0 +1,44 @@
+using System.Drawing;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Entities;
+using AKUZ.Client.Forms;
+using AKUZ.Entities;
+using VCLib.Reporting;
+using VCLib.Common;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action for a perinatal death certificate on the current treatment event.
+    /// </summary>
+    public class AddPerinatalDeathCertificateAction : ActionBase
+    {
+        /// <summary>
+        /// Название действия.
+        /// </summary>
+        public static string Name
+        {
+            // Identifier string, equal to the class name.
+            get { return "AddPerinatalDeathCertificateAction"; }
+        }
+
+        /// <summary>
+        /// Группа действия.
+        /// </summary>
+        public static string GroupName
+        {
+            // Shared event-actions group string.
+            get { return "AkuzEventsControl"; }
+        }
+
+        /// <summary>
+        /// Иконка.
+        /// </summary>
+        public static Image Icon
+        {
+            // The same icon is used by the birth certificate action.
+            get { return Properties.Resources.AddFunnel; }
+        }
+    }
+}

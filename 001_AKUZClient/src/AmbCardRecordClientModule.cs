@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using PriteTra;
+using VCLib.Client;
+using VCLib.Common;
+using PriteTra.Common;
+using VCLib.Exceptions;
+using PriteTra.Client.CommonEx;
+using VCLib.Diagnostics.Exceptions;
+using PriteTra.Client;
+using PriteTra.Client.TreeProvider;
+using PriteTra.UI.Common;
+using PriteTra.UI.Forms;
+using EntityCollection = PriteTra.Common.EntityCollection;
+using ComponentKey = VCLib.Common.ComponentKey;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Клиентский модуль, открывающий формы записей амбулаторной карты.
+    /// </summary>
+    internal class AmbCardRecordClientModule : ClientModuleBase, ICommandsProvider
+    {
+        ///<summary>
+        /// Идентификатор клиентского компонента.
+        ///</summary>
+        public static ComponentKey Key = new ComponentKey("AKUZ", "AmbCardRecordClientModule");
+
+        /// <summary>
+        /// Инициализирует клиентский модуль создавая команды в пользовательском интерфейсе
+        /// </summary>
+        /// <param name="commands">Коллекция команд в которую следует внести свои команды.</param>
+        /// <param name="features">Таблица характеристик.</param>
+        public override void InitializeModule(CommandCollection commands, System.Collections.Hashtable features)
+        {
+
+        }
+
+        /// <summary>
+        /// Возвращает процессы, обрабатываемые данным модулем.
+        /// </summary>
+        /// <returns>Обрабатываемые процессы.</returns>
+        public override List<ProcessKey> GetProcessKeys()
+        {
+            // The base list is extended, not replaced, so keys registered by the base class stay
+            // handled; each key pairs the process name with one entity type this module answers
+            // for.
+            List<ProcessKey> processes = base.GetProcessKeys();
+
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.AMBULANCE_CARD_RECORD));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_MOVENMENT));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_EVENTS));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_PRESENCE));
+            // Several entity types handled in Prepare, such as ALLERGIC_ANAMNESIS or
+            // DIAGNOSIS_HISTORY, are not registered here, so Prepare only sees them if another
+            // registration routes them to this module.
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.PARENTS_DEASISEAS));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.CAMI_STUDY));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.CONCOMITANT_DISEASES));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.MENTAL_DISPANSERISATION_PRESENCE));
+            
+            /////////////////////////////////////////////
+            /////      Спорт
+            /////////////////////////////////////////////
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_CONTROL_CARD));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_CONTROL_CARD_COMPETITION));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORT_OVERTRAINING));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORT_TRAUMA));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.ROUTE_MAP_SPORT));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_FUNCTIONAL_RESEARCH));
+
+
+            return processes;
+        }
+
+        /// <summary>
+        /// Определяет загружен ли текущий клиентский модуль.
+        /// </summary>
+        /// <returns>
+        ///     True - в случае, если текущий клиентский модуль загружен.
+        ///     False - в случае, если текущий клиентский модуль не загружен.</returns>
+        static public bool IsLoaded()
+        {
+            return PriteTra.Client.ClientModules.ClientModulesProcessor.IsModuleLoaded(AmbCardRecordClientModule.Key);
+        }
+
+        /// <summary>
+        /// Обработчик клиентского процесса, открывающий форму объекта.
+        /// </summary>
+        /// <param name="process">Процесс.</param>
+        public override void Prepare(Process process, ProcessOutput processOutput)
+        {
+            // Any other process name passes through untouched, and SendOnServer keeps its previous
+            // value.
+            if (process.Name == "COMMAND_OPEN_FORM")
+            {
+                BaseObject entity = (BaseObject)process.Object;
+                // Context is read as a string; a missing parameter or a non-string value both give
+                // null, which the sports branches below treat as the plain open.
+                string context = process.GetParameter("Context") as string;
+                IForm form = null;
+                // The checks are independent ifs, not else-ifs, so if two constants ever shared a
+                // name the later branch would win.
+                if (entity.Description.Name == AkuzEntity.ALLERGIC_ANAMNESIS)
+                    form = new AllergicAnamnesisForm();
+
+                if (entity.Description.Name == AkuzEntity.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN)
+                    form = new AllergenLinktForm();
+
+                if (entity.Description.Name == AkuzEntity.PARENTS_CHILD)
+                    form = new PatientParentsFormUZ();
+
+                if (entity.Description.Name == AkuzEntity.PARENTS_DEASISEAS)
+                    form = new ParentsDeasiseasForm();
+
+                if (entity.Description.Name == AkuzEntity.ANAMNESTIC_HISTORY_RESEARCH)
+                    form = new AnamnesticChildHystoryForm();
+
+                if (entity.Description.Name == AkuzEntity.ANTROPOMETRIC_HISTORY)
+                    form = new AntropometricHistoryForm();
+
+                if (entity.Description.Name == AkuzEntity.AT_HISTORY_RESEARCH)
+                    form = new AtHistoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.BAD_HABIT)
+                    form = new BadHabitForm();
+
+                if (entity.Description.Name == AkuzEntity.ANAMNES_TALRAFEN)
+                    form = new AnamnesTalrafenForm();
+
+                if (entity.Description.Name == AkuzEntity.CUSTOM_RECORD_DATA)
+                {
+                    // The cast assumes the entity type name matches the generated
+                    // CUSTOM_RECORD_DATA class; a mismatch throws InvalidCastException.
+                    Entities.CUSTOM_RECORD_DATA data = (Entities.CUSTOM_RECORD_DATA)entity;
+                    // Only new records get the Text data type, so existing records keep whatever
+                    // type they were saved with.
+                    if (data.IsNew)
+                        data.DataType.Value = (int)CustomDataType.Text;
+                    form = new CustomRecordDataForm();
+                }
+
+                if (entity.Description.Name == AkuzEntity.DIAGNOSIS_HISTORY)
+                    form = new DiagnosisHistoryForm();
+
+                if(entity.Description.Name == AkuzEntity.FEEDING_HISTORY)
+                    form = new FeedingHistoryForm();
+
+                if(entity.Description.Name == AkuzEntity.GBU_HISTORY_RESEARCH)
+                    form = new GbuHystoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.HOSPITALISATION_HISTORY)
+                    form = new HospitalisationHistroryForm();
+
+                if (entity.Description.Name == AkuzEntity.LFK_HISTORY_RESEARCH)
+                    form = new LfkHystoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.MASSAGE_HISTORY)
+                    form = new MassageHystoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.NURSING_CHILD_HISTORY)
+                    form = new NursingChildHistoryForm();
+
+                if (entity.Description.Name == AkuzEntity.OCCUPATIONAL_HAZARD)
+                    form = new OccupationalHazardForm();
+
+                if (entity.Description.Name == AkuzEntity.PRESCRIPTION_NARCOTIC)
+                    form = new PrescriptionNarcoticForm();
+
+                if (entity.Description.Name == AkuzEntity.RAXIT_HISTORY_RESEARCH)
+                    form = new RaxitHistoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.RENGEN_HISTORY_RESEARCH)
+                    form = new RengenHistoryResearchForm();
+
+                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_INIT)
+                    form = new PatientDispanserisationForm();
+
+                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_MOVENMENT)
+                    form = new DispanserisationMovenmentForm();
+
+                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_PRESENCE)
+                    form = new DispanserisationPresenceForm();
+
+                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_EVENTS)
+                    form = new DispanserisationEventsForm();
+
+                if (entity.Description.Name == AkuzEntity.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES)
+                    form = new MentalDispanserisationConcomitantDiseasesForm();
+
+                if (entity.Description.Name == AkuzEntity.VACCINAL_PREVENTION)
+                    form = new VacctinationPreventForm();
+
+                if (entity.Description.Name == AkuzEntity.SANATORIUM_TREATMENT)
+                    form = new SanatoriumTreatmentForm();
+
+                // A study opens in an external viewer rather than a form, so form stays null and
+                // no COMMAND_OPEN_FORM child process is added.
+                if (entity.Description.Name == AkuzEntity.CAMI_STUDY)
+                {
+                    form = null;
+                    // The study UID must be in the fetch list before Fetch, otherwise
+                    // StudyInstanceUID may not be loaded when the URL is built.
+                    process.Object.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.CAMI_STUDY.siaStudyInstanceUID));
+                    process.ObjectAs<Entities.CAMI_STUDY>().Fetch();
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    // DicomUrlFormat must contain a {0} placeholder for the UID; a format without
+                    // it yields the same URL for every study, and malformed braces throw
+                    // FormatException.
+                    System.Diagnostics.ProcessStartInfo i = new System.Diagnostics.ProcessStartInfo(
+                        String.Format(AKUZ.Entities.LocalConfiguration.DicomUrlFormat, process.ObjectAs<Entities.CAMI_STUDY>().StudyInstanceUID.Value));
+                    i.WindowStyle = System.Diagnostics.ProcessWindowStyle.Maximized;
+                    // Shell execution lets the URL open in the system's default handler instead of
+                    // being run as an executable path.
+                    i.UseShellExecute = true;
+                    p.StartInfo = i;
+                    // Start failures, such as no registered handler, are not caught here and
+                    // propagate out of Prepare.
+                    p.Start();
+                }
+
+                if (entity.Description.Name == AkuzEntity.CONCOMITANT_DISEASES)
+                    form = new ConcomitantDiseasesForm();
+
+                if (entity.Description.Name == AkuzEntity.SPORTS_CONTROL_CARD)
+                    form = new SportsControlCardForm();
+
+                if (entity.Description.Name == AkuzEntity.SPORTS_CONTROL_CARD_COMPETITION)
+                    form = new SportsControlCardCompetitionForm();
+
+                if (entity.Description.Name == AkuzEntity.SPORT_OVERTRAINING)
+                    form = new SportOvertrainingForm();
+
+                if (entity.Description.Name == AkuzEntity.SPORT_TRAUMA)
+                    form = new SportTraumaForm();
+
+                if (entity.Description.Name == AkuzEntity.ROUTE_MAP_SPORT)
+                {
+                    // With any context set, no form is opened for this type, though SendOnServer
+                    // is still cleared below.
+                    if (context == null)
+                        form = new RouteMapSportForm();
+                }
+
+                if (entity.Description.Name == AkuzEntity.SPORTS_FUNCTIONAL_RESEARCH)
+                {
+                    if (context == null)
+                        form = new SportsFunctionalResearchForm();
+                }
+                // Entity types with no matching branch leave form null and open nothing.
+                if (form != null)
+                {
+                    form.Data = entity;
+                    form.SchemaComponent = this;
+                    process.Add(new Process("COMMAND_OPEN_FORM", form));
+                }
+                // The process is always kept on the client for this name, whether or not a form
+                // was created.
+                process.SendOnServer = false;
+            }
+
+        }
+
+        #region [ ICommandProvider. Общие методы работы с командами. ]
+
+        public void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, CommandsRequestType requestType)
+        {
+
+            // Only outcome-of-inspection objects in the PreInsertToLfd context are affected; all
+            // other requests leave the collection as other providers built it.
+            if (bo is AKUZ.Entities.OUTCOME_OF_INSPECTION)
+            {
+                if (context == "PreInsertToLfd")
+                {
+                    // Clearing removes every command already collected, including ones added by
+                    // other providers, so nothing is offered in that context.
+                    collection.Clear();
+                    return;
+                }
+
+            }
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,43 @@
+using System.Drawing;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Entities;
+using VCLib.Reporting;
+using AKUZ.Client.Forms;
+using AKUZ.Entities;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action for archiving the current treatment event.
+    /// </summary>
+    public class ArchiveAction : ActionBase
+    {
+        /// <summary>
+        /// Название действия.
+        /// </summary>
+        public static string Name
+        {
+            // Identifier string, equal to the class name.
+            get { return "ArchiveAction"; }
+        }
+
+        /// <summary>
+        /// Группа действия.
+        /// </summary>
+        public static string GroupName
+        {
+            // Shared event-actions group string.
+            get { return "AkuzEventsControl"; }
+        }
+
+        /// <summary>
+        /// Иконка.
+        /// </summary>
+        public static Image Icon
+        {
+            // Icon shown for this action in the events menu.
+            get { return Properties.Resources.GroupReports; }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using PriteTra.UI;
+using AKUZ.Common;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// List view for the pulse descriptions of the examination section; it only names which child
+    /// path it edits.
+    /// </summary>
+    public class CdaPulseDescriptionsDbcListView : CommonChildFormsDbcListView
+    {
+        public override string ActiveStepName
+        {
+            get { return AKUZConstants.EntityPath.CDA_SECTION_EXAMINATION_SPECIALIST_DOCTORS.CDA_PULSE_DESCRIPTION; }
+        }
+    }
+}

@@ -1,0 +1,190 @@
+namespace AKUZ.Client
+{
+	partial class CdaDispPatientDocumentForm
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+            this.IdentityCardTypeIdLabel = new System.Windows.Forms.Label();
+            this.SeriesLabel = new System.Windows.Forms.Label();
+            this.NumberLabel = new System.Windows.Forms.Label();
+            this.IssueOrgNameLabel = new System.Windows.Forms.Label();
+            this.IssueOrgCodeLabel = new System.Windows.Forms.Label();
+            this.IssueDateLabel = new System.Windows.Forms.Label();
+            this.IdentityCardTypeIdVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.SeriesDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.NumberDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.IssueOrgNameDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.IssueOrgCodeDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.IssueDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // IdentityCardTypeIdLabel
+            // 
+            this.IdentityCardTypeIdLabel.AutoSize = true;
+            this.IdentityCardTypeIdLabel.Location = new System.Drawing.Point(12, 10);
+            this.IdentityCardTypeIdLabel.Name = "IdentityCardTypeIdLabel";
+            this.IdentityCardTypeIdLabel.Size = new System.Drawing.Size(86, 13);
+            this.IdentityCardTypeIdLabel.TabIndex = 0;
+            this.IdentityCardTypeIdLabel.Text = "Тип документа:";
+            // 
+            // SeriesLabel
+            // 
+            this.SeriesLabel.AutoSize = true;
+            this.SeriesLabel.Location = new System.Drawing.Point(12, 35);
+            this.SeriesLabel.Name = "SeriesLabel";
+            this.SeriesLabel.Size = new System.Drawing.Size(98, 13);
+            this.SeriesLabel.TabIndex = 2;
+            this.SeriesLabel.Text = "Серия документа:";
+            // 
+            // NumberLabel
+            // 
+            this.NumberLabel.AutoSize = true;
+            this.NumberLabel.Location = new System.Drawing.Point(12, 60);
+            this.NumberLabel.Name = "NumberLabel";
+            this.NumberLabel.Size = new System.Drawing.Size(101, 13);
+            this.NumberLabel.TabIndex = 4;
+            this.NumberLabel.Text = "Номер документа:";
+            // 
+            // IssueOrgNameLabel
+            // 
+            this.IssueOrgNameLabel.AutoSize = true;
+            this.IssueOrgNameLabel.Location = new System.Drawing.Point(12, 85);
+            this.IssueOrgNameLabel.Name = "IssueOrgNameLabel";
+            this.IssueOrgNameLabel.Size = new System.Drawing.Size(117, 13);
+            this.IssueOrgNameLabel.TabIndex = 6;
+            this.IssueOrgNameLabel.Text = "Кем выдан документ:";
+            // 
+            // IssueOrgCodeLabel
+            // 
+            this.IssueOrgCodeLabel.AutoSize = true;
+            this.IssueOrgCodeLabel.Location = new System.Drawing.Point(12, 110);
+            this.IssueOrgCodeLabel.Name = "IssueOrgCodeLabel";
+            this.IssueOrgCodeLabel.Size = new System.Drawing.Size(222, 13);
+            this.IssueOrgCodeLabel.TabIndex = 8;
+            this.IssueOrgCodeLabel.Text = "Кем выдан документ, код подразделения:";
+            // 
+            // IssueDateLabel
+            // 
+            this.IssueDateLabel.AutoSize = true;
+            this.IssueDateLabel.Location = new System.Drawing.Point(12, 135);
+            this.IssueDateLabel.Name = "IssueDateLabel";
+            this.IssueDateLabel.Size = new System.Drawing.Size(133, 13);
+            this.IssueDateLabel.TabIndex = 10;
+            this.IssueDateLabel.Text = "Дата выдачи документа:";
+            // 
+            // IdentityCardTypeIdVCLibLinkBox
+            // 
+            this.IdentityCardTypeIdVCLibLinkBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.IdentityCardTypeIdVCLibLinkBox.EnteredText = "";
+            this.IdentityCardTypeIdVCLibLinkBox.Location = new System.Drawing.Point(240, 10);
+            this.IdentityCardTypeIdVCLibLinkBox.Name = "IdentityCardTypeIdVCLibLinkBox";
+            this.IdentityCardTypeIdVCLibLinkBox.Size = new System.Drawing.Size(224, 20);
+            this.IdentityCardTypeIdVCLibLinkBox.TabIndex = 1;
+            // 
+            // SeriesDbcTextBox
+            // 
+            this.SeriesDbcTextBox.Location = new System.Drawing.Point(240, 35);
+            this.SeriesDbcTextBox.Name = "SeriesDbcTextBox";
+            this.SeriesDbcTextBox.Size = new System.Drawing.Size(224, 20);
+            this.SeriesDbcTextBox.TabIndex = 3;
+            // 
+            // NumberDbcTextBox
+            // 
+            this.NumberDbcTextBox.Location = new System.Drawing.Point(240, 60);
+            this.NumberDbcTextBox.Name = "NumberDbcTextBox";
+            this.NumberDbcTextBox.Size = new System.Drawing.Size(224, 20);
+            this.NumberDbcTextBox.TabIndex = 5;
+            // 
+            // IssueOrgNameDbcTextBox
+            // 
+            this.IssueOrgNameDbcTextBox.Location = new System.Drawing.Point(240, 85);
+            this.IssueOrgNameDbcTextBox.Name = "IssueOrgNameDbcTextBox";
+            this.IssueOrgNameDbcTextBox.Size = new System.Drawing.Size(224, 20);
+            this.IssueOrgNameDbcTextBox.TabIndex = 7;
+            // 
+            // IssueOrgCodeDbcTextBox
+            // 
+            this.IssueOrgCodeDbcTextBox.Location = new System.Drawing.Point(240, 110);
+            this.IssueOrgCodeDbcTextBox.Name = "IssueOrgCodeDbcTextBox";
+            this.IssueOrgCodeDbcTextBox.Size = new System.Drawing.Size(224, 20);
+            this.IssueOrgCodeDbcTextBox.TabIndex = 9;
+            // 
+            // IssueDateVCLibDateBox
+            // 
+            this.IssueDateVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.IssueDateVCLibDateBox.EditTextInShortDateFromat = true;
+            this.IssueDateVCLibDateBox.Location = new System.Drawing.Point(240, 135);
+            this.IssueDateVCLibDateBox.Name = "IssueDateVCLibDateBox";
+            this.IssueDateVCLibDateBox.Size = new System.Drawing.Size(120, 20);
+            this.IssueDateVCLibDateBox.TabIndex = 11;
+            // 
+            // CdaDispPatientDocumentForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
+            this.Controls.Add(this.IdentityCardTypeIdLabel);
+            this.Controls.Add(this.IdentityCardTypeIdVCLibLinkBox);
+            this.Controls.Add(this.SeriesLabel);
+            this.Controls.Add(this.SeriesDbcTextBox);
+            this.Controls.Add(this.NumberLabel);
+            this.Controls.Add(this.NumberDbcTextBox);
+            this.Controls.Add(this.IssueOrgNameLabel);
+            this.Controls.Add(this.IssueOrgNameDbcTextBox);
+            this.Controls.Add(this.IssueOrgCodeLabel);
+            this.Controls.Add(this.IssueOrgCodeDbcTextBox);
+            this.Controls.Add(this.IssueDateLabel);
+            this.Controls.Add(this.IssueDateVCLibDateBox);
+            this.FetchMode = PriteTra.UI.FetchMode.SelectedOnly;
+            this.MaximumSize = new System.Drawing.Size(490, 175);
+            this.MinimumSize = new System.Drawing.Size(490, 175);
+            this.Name = "CdaDispPatientDocumentForm";
+            this.Size = new System.Drawing.Size(490, 175);
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+		}
+
+		#endregion
+
+        private PriteTra.UI.VCLibLinkBox IdentityCardTypeIdVCLibLinkBox;
+        private PriteTra.UI.DbcTextBox SeriesDbcTextBox;
+        private PriteTra.UI.DbcTextBox NumberDbcTextBox;
+        private PriteTra.UI.DbcTextBox IssueOrgNameDbcTextBox;
+        private PriteTra.UI.DbcTextBox IssueOrgCodeDbcTextBox;
+        private PriteTra.UI.VCLibDateBox IssueDateVCLibDateBox;
+        private System.Windows.Forms.Label IdentityCardTypeIdLabel;
+        private System.Windows.Forms.Label SeriesLabel;
+        private System.Windows.Forms.Label NumberLabel;
+        private System.Windows.Forms.Label IssueOrgNameLabel;
+        private System.Windows.Forms.Label IssueOrgCodeLabel;
+        private System.Windows.Forms.Label IssueDateLabel;
+
+    }
+}

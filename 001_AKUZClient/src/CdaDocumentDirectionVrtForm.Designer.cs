@@ -1,0 +1,179 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using PriteTra.UI.Common;
+
+namespace AKUZ.Client
+{
+    public partial class CdaDocumentDirectionVrtForm
+    {
+        /// <summary> 
+        /// Требуется переменная конструктора.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Освободить все используемые ресурсы.
+        /// </summary>
+        /// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Код, автоматически созданный конструктором компонентов
+
+        /// <summary> 
+        /// Обязательный метод для поддержки конструктора - не изменяйте 
+        /// содержимое данного метода при помощи редактора кода.
+        /// </summary>
+        private void InitializeComponent()
+        {
+			this.button2Delete = new PriteTra.UI.GlassButton();
+			this.button1Delete = new PriteTra.UI.GlassButton();
+			this.label2 = new System.Windows.Forms.Label();
+			this.label1 = new System.Windows.Forms.Label();
+			this.button1Add = new PriteTra.UI.GlassButton();
+			this.button2Add = new PriteTra.UI.GlassButton();
+			this.splitContainer1.Panel2.SuspendLayout();
+			this.splitContainer1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// label13
+			// 
+			this.label13.Size = new System.Drawing.Size(514, 39);
+			this.label13.Text = "НАПРАВЛЕНИЕ НА ВРТ (SMSV28)";
+			// 
+			// splitContainer1
+			// 
+			// 
+			// splitContainer1.Panel2
+			// 
+			this.splitContainer1.Panel2.Controls.Add(this.button2Add);
+			this.splitContainer1.Panel2.Controls.Add(this.button1Add);
+			this.splitContainer1.Panel2.Controls.Add(this.label2);
+			this.splitContainer1.Panel2.Controls.Add(this.label1);
+			this.splitContainer1.Panel2.Controls.Add(this.button1Delete);
+			this.splitContainer1.Panel2.Controls.Add(this.button2Delete);
+			this.splitContainer1.Location = new System.Drawing.Point(4, 22);
+			this.splitContainer1.Size = new System.Drawing.Size(1113, 667);
+			this.splitContainer1.SplitterDistance = 587;
+			// 
+			// PrintEpicrisbutton
+			// 
+			this.PrintEpicrisbutton.Location = new System.Drawing.Point(10, 630);
+			this.PrintEpicrisbutton.TabIndex = 8;
+			// 
+			// button2Delete
+			// 
+			this.button2Delete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.button2Delete.BackColor = System.Drawing.Color.White;
+			this.button2Delete.CornerRadius = 1;
+			this.button2Delete.Enabled = false;
+			this.button2Delete.Image = global::AKUZ.Client.Properties.Resources.delete1;
+			this.button2Delete.Location = new System.Drawing.Point(474, 189);
+			this.button2Delete.Name = "button2Delete";
+			this.button2Delete.Size = new System.Drawing.Size(30, 23);
+			this.button2Delete.TabIndex = 3;
+			this.button2Delete.Click += new System.EventHandler(this.OnObjectEdition);
+			// 
+			// button1Delete
+			// 
+			this.button1Delete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.button1Delete.BackColor = System.Drawing.Color.White;
+			this.button1Delete.CornerRadius = 1;
+			this.button1Delete.Enabled = false;
+			this.button1Delete.Image = global::AKUZ.Client.Properties.Resources.delete1;
+			this.button1Delete.Location = new System.Drawing.Point(474, 160);
+			this.button1Delete.Name = "button1Delete";
+			this.button1Delete.Size = new System.Drawing.Size(30, 23);
+			this.button1Delete.TabIndex = 1;
+			this.button1Delete.Click += new System.EventHandler(this.OnObjectEdition);
+			// 
+			// label2
+			// 
+			this.label2.AutoSize = true;
+			this.label2.BackColor = System.Drawing.Color.Transparent;
+			this.label2.Location = new System.Drawing.Point(13, 196);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(70, 13);
+			this.label2.TabIndex = 0;
+			this.label2.Text = "ДИАГНОЗЫ";
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.BackColor = System.Drawing.Color.Transparent;
+			this.label1.Location = new System.Drawing.Point(13, 167);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(308, 13);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "ЦЕЛЬ НАПРАВЛЕНИЯ И МЕДИЦИНСКАЯ ОРГАНИЗАЦИЯ";
+			// 
+			// button1Add
+			// 
+			this.button1Add.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.button1Add.BackColor = System.Drawing.Color.White;
+			this.button1Add.CornerRadius = 1;
+			this.button1Add.Font = new System.Drawing.Font("Segoe UI", 8.25F);
+			this.button1Add.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(85)))), ((int)(((byte)(85)))));
+			this.button1Add.GlowColor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(201)))), ((int)(((byte)(201)))));
+			this.button1Add.Location = new System.Drawing.Point(394, 160);
+			this.button1Add.Name = "button1Add";
+			this.button1Add.Size = new System.Drawing.Size(75, 23);
+			this.button1Add.TabIndex = 0;
+			this.button1Add.Tag = "CDA_SECTION_VRT_PURPOSE";
+			this.button1Add.Text = "Добавить";
+			this.button1Add.Click += new System.EventHandler(this.OnObjectEdition);
+			// 
+			// button2Add
+			// 
+			this.button2Add.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.button2Add.BackColor = System.Drawing.Color.White;
+			this.button2Add.CornerRadius = 1;
+			this.button2Add.Font = new System.Drawing.Font("Segoe UI", 8.25F);
+			this.button2Add.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(85)))), ((int)(((byte)(85)))));
+			this.button2Add.GlowColor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(201)))), ((int)(((byte)(201)))));
+			this.button2Add.Location = new System.Drawing.Point(394, 189);
+			this.button2Add.Name = "button2Add";
+			this.button2Add.Size = new System.Drawing.Size(75, 23);
+			this.button2Add.TabIndex = 2;
+			this.button2Add.Tag = "CDA_SECTION_VRT_DGN";
+			this.button2Add.Text = "Добавить";
+			this.button2Add.Click += new System.EventHandler(this.OnObjectEdition);
+			// 
+			// CdaDocumentDirectionVrtForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
+			this.FetchMode = PriteTra.UI.FetchMode.ClassType;
+			this.MinimumSize = new System.Drawing.Size(1120, 695);
+			this.Name = "CdaDocumentDirectionVrtForm";
+			this.Size = new System.Drawing.Size(1120, 695);
+			this.splitContainer1.Panel2.ResumeLayout(false);
+			this.splitContainer1.Panel2.PerformLayout();
+			this.splitContainer1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+        }
+        #endregion
+
+		private PriteTra.UI.GlassButton button1Delete;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label1;
+		private PriteTra.UI.GlassButton button2Delete;
+		private PriteTra.UI.GlassButton button2Add;
+		private PriteTra.UI.GlassButton button1Add;
+    }
+}

@@ -1,0 +1,166 @@
+namespace AKUZ.Client
+{
+	partial class CdaOrderVimisForm
+	{
+		/// <summary>
+		/// Требуется переменная конструктора.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Освободить все используемые ресурсы.
+		/// </summary>
+		/// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Код, автоматически созданный в Конструкторе форм Windows
+
+		/// <summary>
+		/// Требуемый метод для поддержки конструктора — не изменяйте 
+		/// содержимое этого метода с помощью редактора кода.
+		/// </summary>
+		private void InitializeComponent()
+		{
+            this.label1 = new System.Windows.Forms.Label();
+            this.EhrRusSlm365RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.MISIdLabel = new System.Windows.Forms.Label();
+            this.OriginalDocIdDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.OriginalDocExtensionDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.DocIssueTimeDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.TreatmentDateLabel = new System.Windows.Forms.Label();
+            this.DocIssueDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Location = new System.Drawing.Point(0, 3);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(86, 13);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Вид документа:";
+            // 
+            // EhrRusSlm365RaldaViaLinkBox
+            // 
+            this.EhrRusSlm365RaldaViaLinkBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.EhrRusSlm365RaldaViaLinkBox.EnteredText = "";
+            this.EhrRusSlm365RaldaViaLinkBox.Location = new System.Drawing.Point(3, 22);
+            this.EhrRusSlm365RaldaViaLinkBox.Name = "EhrRusSlm365RaldaViaLinkBox";
+            this.EhrRusSlm365RaldaViaLinkBox.Size = new System.Drawing.Size(536, 20);
+            this.EhrRusSlm365RaldaViaLinkBox.TabIndex = 1;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Location = new System.Drawing.Point(427, 87);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(73, 13);
+            this.label5.TabIndex = 7;
+            this.label5.Text = "Расширение:";
+            // 
+            // MISIdLabel
+            // 
+            this.MISIdLabel.AutoSize = true;
+            this.MISIdLabel.BackColor = System.Drawing.Color.Transparent;
+            this.MISIdLabel.Location = new System.Drawing.Point(0, 87);
+            this.MISIdLabel.Name = "MISIdLabel";
+            this.MISIdLabel.Size = new System.Drawing.Size(372, 13);
+            this.MISIdLabel.TabIndex = 5;
+            this.MISIdLabel.Text = "Ссылка на электронный документ (уникальный идентификатор в МИС):";
+            // 
+            // OriginalDocIdDbcTextBox
+            // 
+            this.OriginalDocIdDbcTextBox.Location = new System.Drawing.Point(3, 106);
+            this.OriginalDocIdDbcTextBox.Name = "OriginalDocIdDbcTextBox";
+            this.OriginalDocIdDbcTextBox.Size = new System.Drawing.Size(421, 20);
+            this.OriginalDocIdDbcTextBox.TabIndex = 6;
+            // 
+            // OriginalDocExtensionDbcTextBox
+            // 
+            this.OriginalDocExtensionDbcTextBox.Location = new System.Drawing.Point(430, 106);
+            this.OriginalDocExtensionDbcTextBox.Name = "OriginalDocExtensionDbcTextBox";
+            this.OriginalDocExtensionDbcTextBox.Size = new System.Drawing.Size(109, 20);
+            this.OriginalDocExtensionDbcTextBox.TabIndex = 8;
+            // 
+            // DocIssueTimeDateBox
+            // 
+            this.DocIssueTimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.DocIssueTimeDateBox.ButtonVisible = false;
+            this.DocIssueTimeDateBox.DateTimeFormat = "HH:mm";
+            this.DocIssueTimeDateBox.EditTextInShortDateFromat = true;
+            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.DateAndTimeShort;
+            this.DocIssueTimeDateBox.Location = new System.Drawing.Point(469, 64);
+            this.DocIssueTimeDateBox.Name = "DocIssueTimeDateBox";
+            this.DocIssueTimeDateBox.Size = new System.Drawing.Size(70, 20);
+            this.DocIssueTimeDateBox.TabIndex = 4;
+            // 
+            // TreatmentDateLabel
+            // 
+            this.TreatmentDateLabel.AutoSize = true;
+            this.TreatmentDateLabel.BackColor = System.Drawing.Color.Transparent;
+            this.TreatmentDateLabel.Location = new System.Drawing.Point(0, 45);
+            this.TreatmentDateLabel.Name = "TreatmentDateLabel";
+            this.TreatmentDateLabel.Size = new System.Drawing.Size(133, 13);
+            this.TreatmentDateLabel.TabIndex = 2;
+            this.TreatmentDateLabel.Text = "Дата выдачи документа:";
+            // 
+            // DocIssueDateRaldaViaDateBox
+            // 
+            this.DocIssueDateRaldaViaDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.DocIssueDateRaldaViaDateBox.EditTextInShortDateFromat = true;
+            this.DocIssueDateRaldaViaDateBox.Location = new System.Drawing.Point(3, 64);
+            this.DocIssueDateRaldaViaDateBox.Name = "DocIssueDateRaldaViaDateBox";
+            this.DocIssueDateRaldaViaDateBox.Size = new System.Drawing.Size(460, 20);
+            this.DocIssueDateRaldaViaDateBox.TabIndex = 3;
+            // 
+            // CdaOrderVimisForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
+            this.Controls.Add(this.DocIssueTimeDateBox);
+            this.Controls.Add(this.TreatmentDateLabel);
+            this.Controls.Add(this.DocIssueDateRaldaViaDateBox);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.MISIdLabel);
+            this.Controls.Add(this.OriginalDocIdDbcTextBox);
+            this.Controls.Add(this.OriginalDocExtensionDbcTextBox);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.EhrRusSlm365RaldaViaLinkBox);
+            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.MaximumSize = new System.Drawing.Size(542, 133);
+            this.MinimumSize = new System.Drawing.Size(542, 133);
+            this.Name = "CdaOrderVimisForm";
+            this.Size = new System.Drawing.Size(542, 133);
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.Label label1;
+		private PriteTra.UI.RaldaViaLinkBox EhrRusSlm365RaldaViaLinkBox;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Label MISIdLabel;
+		private PriteTra.UI.DbcTextBox OriginalDocIdDbcTextBox;
+		private PriteTra.UI.DbcTextBox OriginalDocExtensionDbcTextBox;
+		private PriteTra.UI.RaldaViaDateBox DocIssueTimeDateBox;
+		private System.Windows.Forms.Label TreatmentDateLabel;
+		private PriteTra.UI.RaldaViaDateBox DocIssueDateRaldaViaDateBox;
+	}
+}

@@ -1,0 +1,124 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Controls.ObjectList;
+using PriteTra.Expression;
+using PriteTra.UI;
+using PriteTra.UI.Common;
+using VCLib.WinForms.Controls;
+using AKUZ.Common;
+using AKUZ.Entities;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Компонент представление формы "Протокол осмотра в стационаре"
+	/// </summary>
+	public class CdaSectionVitalparamV4Form : AKUZDataForm
+	{
+		private System.ComponentModel.IContainer components;
+		private DbcListView2 CdaVitalparamV4sDbcListView2;
+		private System.Windows.Forms.GroupBox groupBox1;
+
+		private CDA_SECTION_VITALPARAM_V4 CdaSectionVitalparamV4
+		{
+			get
+			{
+				return (CDA_SECTION_VITALPARAM_V4) DataObjectAtPath;
+			}
+		}
+
+
+		#region CustomInit
+		/// <summary>
+		/// Привязка элементов управления к объекту представления с дочерними объектами
+		/// </summary>
+		protected override void CustomInitControls()
+		{
+			// Binds the vital parameter list to its child collection, wrapped in a Path.
+			CdaVitalparamV4sDbcListView2.SetDataPath(new Path(CDA_SECTION_VITALPARAM_V4.sicCdaVitalparamV4s));
+			Connect(CdaVitalparamV4sDbcListView2);
+		}
+		#endregion
+
+		#region Dispose
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		#endregion
+
+		public CdaSectionVitalparamV4Form()
+		{
+			InitializeComponent();
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// This list alone sets CanOpenObjects; only a minimum size is set, so the docked box and
+		/// list stretch as the form grows.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CdaSectionVitalparamV4Form));
+			this.CdaVitalparamV4sDbcListView2 = new DbcListView2();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+			this.groupBox1.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// CdaVitalparamV4sDbcListView2
+			// 
+			this.CdaVitalparamV4sDbcListView2.CanOpenObjects = true;
+			this.CdaVitalparamV4sDbcListView2.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.CdaVitalparamV4sDbcListView2.ForceReadOnly = false;
+			this.CdaVitalparamV4sDbcListView2.FullRowSelect = true;
+			this.CdaVitalparamV4sDbcListView2.GridLines = true;
+			this.CdaVitalparamV4sDbcListView2.HideSelection = false;
+			this.CdaVitalparamV4sDbcListView2.Location = new System.Drawing.Point(3, 16);
+			this.CdaVitalparamV4sDbcListView2.Name = "CdaVitalparamV4sDbcListView2";
+			this.CdaVitalparamV4sDbcListView2.SelectedObject = null;
+			this.CdaVitalparamV4sDbcListView2.ShowItemToolTips = true;
+			this.CdaVitalparamV4sDbcListView2.Size = new System.Drawing.Size(484, 191);
+			this.CdaVitalparamV4sDbcListView2.StyleType = null;
+			this.CdaVitalparamV4sDbcListView2.TabIndex = 5;
+			this.CdaVitalparamV4sDbcListView2.UseCompatibleStateImageBehavior = false;
+			this.CdaVitalparamV4sDbcListView2.View = System.Windows.Forms.View.Details;
+			// 
+			// groupBox1
+			// 
+			this.groupBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("groupBox1.BackgroundImage")));
+			this.groupBox1.Controls.Add(this.CdaVitalparamV4sDbcListView2);
+			this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupBox1.Location = new System.Drawing.Point(0, 0);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(490, 210);
+			this.groupBox1.TabIndex = 6;
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = "Группа витальных параметров";
+			// 
+			// CdaSectionVitalparamV4Form
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
+			this.Controls.Add(this.groupBox1);
+			this.FetchMode = default(FetchMode);
+			this.MinimumSize = new System.Drawing.Size(490, 210);
+			this.Name = "CdaSectionVitalparamV4Form";
+			this.Size = new System.Drawing.Size(490, 210);
+			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+			this.groupBox1.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+		#endregion
+	}
+}

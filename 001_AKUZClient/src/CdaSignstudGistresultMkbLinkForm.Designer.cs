@@ -1,0 +1,103 @@
+namespace AKUZ.Client
+{
+    partial class CdaSignstudGistresultMkbLinkForm
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
+            this.AnamnezLabel = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // MkbDescDbcTextBox
+            // 
+            this.MkbDescDbcTextBox.Location = new System.Drawing.Point(3, 67);
+            this.MkbDescDbcTextBox.Multiline = true;
+            this.MkbDescDbcTextBox.Name = "MkbDescDbcTextBox";
+            this.MkbDescDbcTextBox.Size = new System.Drawing.Size(443, 110);
+            this.MkbDescDbcTextBox.TabIndex = 3;
+            // 
+            // AnamnezLabel
+            // 
+            this.AnamnezLabel.AutoSize = true;
+            this.AnamnezLabel.BackColor = System.Drawing.Color.Transparent;
+            this.AnamnezLabel.Location = new System.Drawing.Point(0, 48);
+            this.AnamnezLabel.Name = "AnamnezLabel";
+            this.AnamnezLabel.Size = new System.Drawing.Size(60, 13);
+            this.AnamnezLabel.TabIndex = 2;
+            this.AnamnezLabel.Text = "Описание:";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Location = new System.Drawing.Point(3, 6);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(55, 13);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Код МКБ:";
+            // 
+            // MkbCodeLinkBox
+            // 
+            this.MkbCodeLinkBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.MkbCodeLinkBox.EnteredText = "";
+            this.MkbCodeLinkBox.Location = new System.Drawing.Point(3, 25);
+            this.MkbCodeLinkBox.Name = "MkbCodeLinkBox";
+            this.MkbCodeLinkBox.Size = new System.Drawing.Size(443, 20);
+            this.MkbCodeLinkBox.TabIndex = 1;
+            this.MkbCodeLinkBox.OnEdited += new System.EventHandler(this.MkbCodeLinkBox_OnEdited);
+            // 
+            // CdaSignstudGistresultMkbLinkForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
+            this.Controls.Add(this.MkbCodeLinkBox);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.AnamnezLabel);
+            this.Controls.Add(this.MkbDescDbcTextBox);
+            this.FetchMode = PriteTra.UI.FetchMode.Id;
+            this.MaximumSize = new System.Drawing.Size(449, 180);
+            this.MinimumSize = new System.Drawing.Size(449, 180);
+            this.Name = "CdaSignstudGistresultMkbLinkForm";
+            this.Size = new System.Drawing.Size(449, 180);
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
+        private System.Windows.Forms.Label AnamnezLabel;
+        private System.Windows.Forms.Label label1;
+        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+using VCLib.Client.Common;
+using VCLib.Common;
+using VCLib.Expressions;
+
+namespace AKUZ.Client
+{
+    public class CloseEventDataFormAction : DataFormActionBase
+    {
+        /// <summary>
+        /// Midnight of today on the local machine clock. It is not read through
+        /// Manager.GetCurrentDateTime like the other actions' CurrentDateTime.
+        /// </summary>
+        private DateTime CurrentDate
+        {
+            get
+            {
+                return DateTime.Now.Date;
+            }
+        }
+        public static string GroupName
+        {
+            get
+            {
+                return "События";
+            }
+        }
+        public static Image Icon
+        {
+            get
+            {
+                return AKUZ.Client.Properties.Resources.EditPatientDataForm_16x16;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace AKUZ.Client
+{
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using STOR.Client;
+    using STOR.Entities;
+
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+    /// <summary>
+    /// Action class; only name, group and icon are defined here.
+    /// </summary>
+    public class CommandAction : ActionBase
+    {
+        #region Имена действий
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string Name { get; } = GetFromType(typeof(CommandAction));
+        /// <summary>
+        /// Group comes from the group attribute on this type.
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(CommandAction));
+
+        /// <summary>
+        /// Static image shared by every use of the action.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.Command;
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using chg;
+using fug;
+using hue;
+using idr;
+using idy;
+using iul;
+using OBSC.Entities;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using VCLib.Entities;
+using VCLib.Entities.Filters;
+using VCLib.Entities.Tuples;
+using VCLib.Entities.Tuples.Common;
+using vwc;
+
+namespace AKUZ.Client.DataForms.Operation_Block.ARM.ArmForm.Actions
+{
+    /// <summary>
+    /// Список записей выбранного или выбранных пользователем приемных дней (поликлиника).
+    /// </summary>
+    public class PolyclinicAppointmenstListAction : DataFormActionBase
+    {
+        #region Переменные и свойства
+
+        /// <summary>
+        /// The date part of gvz.Now, so the time of day is cut off and comparisons against it cover
+        /// the whole current day.
+        /// </summary>
+        DateTime CurrentDate => gvz.Now.Date;
+        /// <summary>
+        /// Computed once when the action is created, so a later change of role or work area does
+        /// not affect this instance.
+        /// </summary>
+        bool IsTreatingDoctor { get; } = iua.IsDoctor && iua.WorkAreaType == iul.wcl.WorkAreaType.Bolnica;
+        /// <summary>
+        /// Unlike CurrentDate this keeps the time of day; re-read from gvz.Now on every access.
+        /// </summary>
+        DateTime CurrentDateTime => gvz.Now;
+
+        #endregion
+
+        /// <summary>
+        /// Наименование.
+        /// </summary>
+        public static string Name { get; protected set; } = "Список записей";
+
+        /// <summary>
+        /// Наименование группы.
+        /// </summary>
+        public static string GroupName { get; protected set; } = "АРМ";
+
+        /// <summary>
+        /// Иконка.
+        /// </summary>
+        public static Image Icon { get; protected set; } = OBSC.Entities.Resources.Menu.Grid;
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using VCLib.Client.Common;
+using VCLib.Common;
+using VCLib.Expressions;
+
+namespace AKUZ.Client
+{
+    public class EditMedicalExaminationDataDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            get
+            {
+                return DateTime.Now.Date;
+            }
+        }
+        /// <summary>
+        /// Each read asks the permission manager again, checking the reception-doctor role for the
+        /// current user at CurrentDateTime. The ref argument may overwrite _messageProtocol.
+        /// </summary>
+        private bool IsTreatingDoctor
+        {
+            get
+            {
+                return BreEngine.PermissionManager.GetRolePermission(
+                    AKUZ.Const.IdRole.ReceptionDoctor, App.Instance.CurrentUser, ref _messageProtocol, CurrentDateTime);
+            }
+        }
+        private DateTime CurrentDateTime
+        {
+            get
+            {
+                return VCLib.Client.Common.Manager.GetCurrentDateTime();
+            }
+        }
+        /// <summary>
+        /// This group text is shared with the other СК actions.
+        /// </summary>
+        public static string GroupName
+        {
+            get
+            {
+                return "СК";
+            }
+        }
+        public static Image Icon
+        {
+            get
+            {
+                return AKUZ.Client.Properties.Resources.EditItemDataForm_16x16;
+            }
+        }
+    }
+}

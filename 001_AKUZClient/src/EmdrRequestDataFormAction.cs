@@ -1,0 +1,62 @@
+using System;
+using System.Drawing;
+using VCLib.Client.Common;
+using VCLib.Common;
+using VCLib.Expressions;
+
+namespace AKUZ.Client
+{
+    public class EmdrRequestDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            get
+            {
+                return DateTime.Now.Date;
+            }
+        }
+        /// <summary>
+        /// Each read asks the permission manager again, checking the reception-doctor role for the
+        /// current user at CurrentDateTime. The ref argument may overwrite _messageProtocol.
+        /// </summary>
+        private bool IsTreatingDoctor
+        {
+            get
+            {
+                return BreEngine.PermissionManager.GetRolePermission(
+                    AKUZ.Const.IdRole.ReceptionDoctor, App.Instance.CurrentUser, ref _messageProtocol, CurrentDateTime);
+            }
+        }
+        /// <summary>
+        /// Fetched again on each read, so every role check uses its own moment.
+        /// </summary>
+        private DateTime CurrentDateTime
+        {
+            get
+            {
+                return VCLib.Client.Common.Manager.GetCurrentDateTime();
+            }
+        }
+        public static string Name
+        {
+            get
+            {
+                return "Запрос на ЕМД";
+            }
+        }
+        public static string GroupName
+        {
+            get
+            {
+                return "Эл.подпись";
+            }
+        }
+        public static Image Icon
+        {
+            get
+            {
+                return AKUZ.Client.Properties.Resources.AddPatientDataForm_16x16;
+            }
+        }
+    }
+}

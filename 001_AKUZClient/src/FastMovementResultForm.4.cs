@@ -1,0 +1,723 @@
+namespace AKUZ.Client
+{
+    public partial class FastMovementResultForm : AKUZDataForm
+    {
+            /// <summary>
+            /// Top-docked panels stack in reverse add order, so panel8 ends up topmost.
+            /// </summary>
+            private void InitializeComponentPart4()
+            {
+                this.panel7.Controls.Add(this.panel11);
+                this.panel7.Controls.Add(this.panel12);
+                this.panel7.Controls.Add(this.panel9);
+                this.panel7.Controls.Add(this.panel8);
+                this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.panel7.Location = new System.Drawing.Point(0, 0);
+                this.panel7.Name = "panel7";
+                this.panel7.Size = new System.Drawing.Size(741, 700);
+                this.panel7.TabIndex = 5;
+                // panel19
+                this.panel19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel19.Controls.Add(this.OpoveshcheckBox);
+                this.panel19.Controls.Add(this.panel3);
+                this.panel19.Controls.Add(this.panel26);
+                this.panel19.Controls.Add(this.label92);
+                this.panel19.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel19.Location = new System.Drawing.Point(0, 4103);
+                this.panel19.MaximumSize = new System.Drawing.Size(741, 641);
+                this.panel19.MinimumSize = new System.Drawing.Size(741, 641);
+                this.panel19.Name = "panel19";
+                this.panel19.Size = new System.Drawing.Size(741, 641);
+                this.panel19.TabIndex = 11;
+                // OpoveshcheckBox
+                this.OpoveshcheckBox.AutoSize = true;
+                this.OpoveshcheckBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.OpoveshcheckBox.Location = new System.Drawing.Point(2, 1);
+                this.OpoveshcheckBox.Name = "OpoveshcheckBox";
+                this.OpoveshcheckBox.Size = new System.Drawing.Size(91, 17);
+                this.OpoveshcheckBox.TabIndex = 39;
+                this.OpoveshcheckBox.Text = "Оповещение";
+                this.OpoveshcheckBox.UseVisualStyleBackColor = false;
+                this.OpoveshcheckBox.CheckStateChanged += new System.EventHandler(this.ActiveCallcheckBox_CheckStateChanged);
+                // panel3
+                this.panel3.Controls.Add(this.resultLinkBox);
+                this.panel3.Controls.Add(this.DischargedComboBox);
+                this.panel3.Controls.Add(this.diagnosisLabel);
+                this.panel3.Controls.Add(this.label52);
+                this.panel3.Controls.Add(this.epicrisisDbcTextBox);
+                this.panel3.Controls.Add(this.headDoctorLinkBox);
+                this.panel3.Controls.Add(this.epicrisisLabel);
+                this.panel3.Controls.Add(this.label50);
+                this.panel3.Controls.Add(this.commentLabel);
+                this.panel3.Controls.Add(this.OpersListView);
+                this.panel3.Controls.Add(this.commentDbcTextBox);
+                this.panel3.Controls.Add(this.addOperLinkLabel);
+                this.panel3.Controls.Add(this.headDoctorFullNameLabel);
+                this.panel3.Controls.Add(this.removeOperLinkLabel);
+                this.panel3.Controls.Add(this.HealDateLabel);
+                this.panel3.Controls.Add(this.diagnosisDbcTextBox);
+                this.panel3.Controls.Add(this.HealDateVCLibDateBox);
+                this.panel3.Controls.Add(this.resultLabel);
+                this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.panel3.Location = new System.Drawing.Point(0, 62);
+                this.panel3.Name = "panel3";
+                this.panel3.Size = new System.Drawing.Size(739, 577);
+                this.panel3.TabIndex = 2;
+                // panel26
+                this.panel26.Controls.Add(this.sendNotificationLinkLabel);
+                this.panel26.Controls.Add(this.createNotificationLinkLabel);
+                this.panel26.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel26.Location = new System.Drawing.Point(0, 19);
+                this.panel26.Name = "panel26";
+                this.panel26.Size = new System.Drawing.Size(739, 43);
+                this.panel26.TabIndex = 1;
+                // label92
+                this.label92.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label92.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label92.Location = new System.Drawing.Point(0, 0);
+                this.label92.Name = "label92";
+                this.label92.Size = new System.Drawing.Size(739, 19);
+                this.label92.TabIndex = 0;
+                this.label92.Text = "Оповещение";
+                this.label92.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel23
+                this.panel23.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel23.Controls.Add(this.ActiveCallcheckBox);
+                this.panel23.Controls.Add(this.ActiveCallPanel);
+                this.panel23.Controls.Add(this.panel25);
+                this.panel23.Controls.Add(this.label96);
+                this.panel23.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel23.Location = new System.Drawing.Point(0, 3503);
+                this.panel23.Name = "panel23";
+                this.panel23.Size = new System.Drawing.Size(724, 600);
+                this.panel23.TabIndex = 13;
+                // ActiveCallcheckBox
+                this.ActiveCallcheckBox.AutoSize = true;
+                this.ActiveCallcheckBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.ActiveCallcheckBox.Location = new System.Drawing.Point(2, 1);
+                this.ActiveCallcheckBox.Name = "ActiveCallcheckBox";
+                this.ActiveCallcheckBox.Size = new System.Drawing.Size(111, 17);
+                this.ActiveCallcheckBox.TabIndex = 39;
+                this.ActiveCallcheckBox.Text = "Активный вызов";
+                this.ActiveCallcheckBox.UseVisualStyleBackColor = false;
+                this.ActiveCallcheckBox.CheckStateChanged += new System.EventHandler(this.ActiveCallcheckBox_CheckStateChanged_1);
+                // panel25
+                this.panel25.Controls.Add(this.CreateAcitveCallButton);
+                this.panel25.Controls.Add(this.DeleteActiveCallButton);
+                this.panel25.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel25.Location = new System.Drawing.Point(0, 19);
+                this.panel25.Name = "panel25";
+                this.panel25.Size = new System.Drawing.Size(722, 31);
+                this.panel25.TabIndex = 1;
+                // label96
+                this.label96.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label96.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label96.Location = new System.Drawing.Point(0, 0);
+                this.label96.Name = "label96";
+                this.label96.Size = new System.Drawing.Size(722, 19);
+                this.label96.TabIndex = 0;
+                this.label96.Text = "Активный вызов";
+                this.label96.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel4
+                this.panel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel4.Controls.Add(this.label49);
+                this.panel4.Controls.Add(this.RobsonClassificationComboBox);
+                this.panel4.Controls.Add(this.AnalgesiaTypeComboBox);
+                this.panel4.Controls.Add(this.RobsonClassificationDescriptionLabel);
+                this.panel4.Controls.Add(this.label36);
+                this.panel4.Controls.Add(this.PregnantTermNumBox);
+                this.panel4.Controls.Add(this.label38);
+                this.panel4.Controls.Add(this.PregnantAgeComboBox);
+                this.panel4.Controls.Add(this.label39);
+                this.panel4.Controls.Add(this.label40);
+                this.panel4.Controls.Add(this.UrgencyComboBox);
+                this.panel4.Controls.Add(this.label41);
+                this.panel4.Controls.Add(this.RodBloodLossNumBox);
+                this.panel4.Controls.Add(this.label37);
+                this.panel4.Controls.Add(this.SummaryBloodLossNumBox);
+                this.panel4.Controls.Add(this.label42);
+                this.panel4.Controls.Add(this.DateTimeRodBox);
+                this.panel4.Controls.Add(this.label45);
+                this.panel4.Controls.Add(this.label44);
+                this.panel4.Controls.Add(this.label57);
+                this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel4.Location = new System.Drawing.Point(0, 3252);
+                this.panel4.Name = "panel4";
+                this.panel4.Size = new System.Drawing.Size(724, 251);
+                this.panel4.TabIndex = 14;
+                // label57
+                this.label57.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label57.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label57.Location = new System.Drawing.Point(0, 0);
+                this.label57.Name = "label57";
+                this.label57.Size = new System.Drawing.Size(722, 19);
+                this.label57.TabIndex = 0;
+                this.label57.Text = "Сведения о родах - [F9]";
+                this.label57.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel32
+                this.panel32.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel32.Controls.Add(this.panel33);
+                this.panel32.Controls.Add(this.panel34);
+                this.panel32.Controls.Add(this.label76);
+                this.panel32.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel32.Location = new System.Drawing.Point(0, 2728);
+                this.panel32.Name = "panel32";
+                this.panel32.Size = new System.Drawing.Size(724, 524);
+                this.panel32.TabIndex = 34;
+                // panel33
+                this.panel33.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel33.Controls.Add(this.ONMKcheckBox);
+                this.panel33.Controls.Add(this.label53);
+                this.panel33.Controls.Add(this.label55);
+                this.panel33.Controls.Add(this.label77);
+                this.panel33.Controls.Add(this.RankinDbcNumBox);
+                this.panel33.Controls.Add(this.BrushSqueezingDbcComboBox);
+                this.panel33.Controls.Add(this.NIHSSdbcNumBox);
+                this.panel33.Controls.Add(this.BarthelDbcNumBox);
+                this.panel33.Controls.Add(this.HoldingHandsDbcComboBoxTbl);
+                this.panel33.Controls.Add(this.IntraCerDbcNumBox);
+                this.panel33.Controls.Add(this.HuntHessDbcNumBox);
+                this.panel33.Controls.Add(this.HoldingHandsLabel);
+                this.panel33.Controls.Add(this.label86);
+                this.panel33.Controls.Add(this.CalcONMKLabel);
+                this.panel33.Controls.Add(this.AsymmetryDbcCheckBox);
+                this.panel33.Controls.Add(this.label85);
+                this.panel33.Controls.Add(this.label98);
+                this.panel33.Controls.Add(this.ONMKDbcBitCheckedListBox);
+                this.panel33.Controls.Add(this.label97);
+                this.panel33.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.panel33.Location = new System.Drawing.Point(0, 254);
+                this.panel33.Name = "panel33";
+                this.panel33.Size = new System.Drawing.Size(722, 268);
+                this.panel33.TabIndex = 35;
+                // ONMKcheckBox
+                this.ONMKcheckBox.AutoSize = true;
+                this.ONMKcheckBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.ONMKcheckBox.Location = new System.Drawing.Point(2, 1);
+                this.ONMKcheckBox.Name = "ONMKcheckBox";
+                this.ONMKcheckBox.Size = new System.Drawing.Size(141, 17);
+                this.ONMKcheckBox.TabIndex = 39;
+                this.ONMKcheckBox.Text = "Для больного с ОНМК";
+                this.ONMKcheckBox.UseVisualStyleBackColor = false;
+                this.ONMKcheckBox.CheckStateChanged += new System.EventHandler(this.ONMKcheckBox_CheckStateChanged);
+                // label97
+                this.label97.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label97.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label97.Location = new System.Drawing.Point(0, 0);
+                this.label97.Name = "label97";
+                this.label97.Size = new System.Drawing.Size(720, 19);
+                this.label97.TabIndex = 0;
+                this.label97.Text = "Для больного с ОНМК";
+                this.label97.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel34
+                this.panel34.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel34.Controls.Add(this.OSNcheckBox);
+                this.panel34.Controls.Add(this.MyocardialInfarctionBitCheckedListBox1);
+                this.panel34.Controls.Add(this.label99);
+                this.panel34.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel34.Location = new System.Drawing.Point(0, 19);
+                this.panel34.Name = "panel34";
+                this.panel34.Size = new System.Drawing.Size(722, 235);
+                this.panel34.TabIndex = 36;
+                // OSNcheckBox
+                this.OSNcheckBox.AutoSize = true;
+                this.OSNcheckBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.OSNcheckBox.Location = new System.Drawing.Point(3, 1);
+                this.OSNcheckBox.Name = "OSNcheckBox";
+                this.OSNcheckBox.Size = new System.Drawing.Size(117, 17);
+                this.OSNcheckBox.TabIndex = 39;
+                this.OSNcheckBox.Text = "Для больного ИМ";
+                this.OSNcheckBox.UseVisualStyleBackColor = false;
+                this.OSNcheckBox.CheckStateChanged += new System.EventHandler(this.OSNcheckBox_CheckStateChanged);
+                // label99
+                this.label99.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label99.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label99.Location = new System.Drawing.Point(0, 0);
+                this.label99.Name = "label99";
+                this.label99.Size = new System.Drawing.Size(720, 19);
+                this.label99.TabIndex = 0;
+                this.label99.Text = "Для больного ИМ";
+                this.label99.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // label76
+                this.label76.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label76.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label76.Location = new System.Drawing.Point(0, 0);
+                this.label76.Name = "label76";
+                this.label76.Size = new System.Drawing.Size(722, 19);
+                this.label76.TabIndex = 0;
+                this.label76.Text = "Острые сосудистые нарушения - [F8]";
+                this.label76.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel31
+                this.panel31.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel31.Controls.Add(this.tableLayoutPanel1);
+                this.panel31.Controls.Add(this.PrisivBox);
+                this.panel31.Controls.Add(this.label75);
+                this.panel31.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel31.Location = new System.Drawing.Point(0, 2550);
+                this.panel31.Name = "panel31";
+                this.panel31.Size = new System.Drawing.Size(724, 178);
+                this.panel31.TabIndex = 34;
+                // PrisivBox
+                this.PrisivBox.AutoSize = true;
+                this.PrisivBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.PrisivBox.Location = new System.Drawing.Point(3, 2);
+                this.PrisivBox.Name = "PrisivBox";
+                this.PrisivBox.Size = new System.Drawing.Size(111, 17);
+                this.PrisivBox.TabIndex = 39;
+                this.PrisivBox.Text = "Призывник - [F5]";
+                this.PrisivBox.UseVisualStyleBackColor = false;
+                this.PrisivBox.CheckStateChanged += new System.EventHandler(this.PrisivBox_CheckStateChanged);
+                // label75
+                this.label75.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label75.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label75.Location = new System.Drawing.Point(0, 0);
+                this.label75.Name = "label75";
+                this.label75.Size = new System.Drawing.Size(722, 19);
+                this.label75.TabIndex = 0;
+                this.label75.Text = "Призывник - [F5]";
+                this.label75.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel30
+                this.panel30.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+                this.panel30.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel30.Controls.Add(this.InnoculationBox);
+                this.panel30.Controls.Add(this.PGDateBox);
+                this.panel30.Controls.Add(this.BCGDateBox);
+                this.panel30.Controls.Add(this.label23);
+                this.panel30.Controls.Add(this.label14);
+                this.panel30.Controls.Add(this.label62);
+                this.panel30.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel30.Location = new System.Drawing.Point(0, 2502);
+                this.panel30.Name = "panel30";
+                this.panel30.Size = new System.Drawing.Size(724, 48);
+                this.panel30.TabIndex = 34;
+                // InnoculationBox
+                this.InnoculationBox.AutoSize = true;
+                this.InnoculationBox.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.InnoculationBox.Location = new System.Drawing.Point(2, 1);
+                this.InnoculationBox.Name = "InnoculationBox";
+                this.InnoculationBox.Size = new System.Drawing.Size(103, 17);
+                this.InnoculationBox.TabIndex = 39;
+                this.InnoculationBox.Text = "Прививки - [F4]";
+                this.InnoculationBox.UseVisualStyleBackColor = false;
+                this.InnoculationBox.CheckStateChanged += new System.EventHandler(this.InnoculationBox_CheckStateChanged);
+                // label62
+                this.label62.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label62.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label62.Location = new System.Drawing.Point(0, 0);
+                this.label62.Name = "label62";
+                this.label62.Size = new System.Drawing.Size(722, 19);
+                this.label62.TabIndex = 0;
+                this.label62.Text = "Прививки - [F4]";
+                this.label62.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel27
+                this.panel27.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel27.Controls.Add(this.TemperatureNumBox);
+                this.panel27.Controls.Add(this.TracheostomyDbcCheckBox);
+                this.panel27.Controls.Add(this.GastrostomyDbcCheckBox);
+                this.panel27.Controls.Add(this.SaturationNumBox);
+                this.panel27.Controls.Add(this.label74);
+                this.panel27.Controls.Add(this.ArterialLowPressureBox);
+                this.panel27.Controls.Add(this.BreathFrequenceBox);
+                this.panel27.Controls.Add(this.KIMScaleDbcNumBox);
+                this.panel27.Controls.Add(this.label72);
+                this.panel27.Controls.Add(this.PITDbcNumBox);
+                this.panel27.Controls.Add(this.HeartRetractionFrequenceBox);
+                this.panel27.Controls.Add(this.label79);
+                this.panel27.Controls.Add(this.label71);
+                this.panel27.Controls.Add(this.label78);
+                this.panel27.Controls.Add(this.label54);
+                this.panel27.Controls.Add(this.SOFAScaleDbcNumBox);
+                this.panel27.Controls.Add(this.label70);
+                this.panel27.Controls.Add(this.label59);
+                this.panel27.Controls.Add(this.label63);
+                this.panel27.Controls.Add(this.label67);
+                this.panel27.Controls.Add(this.label69);
+                this.panel27.Controls.Add(this.label66);
+                this.panel27.Controls.Add(this.label64);
+                this.panel27.Controls.Add(this.label68);
+                this.panel27.Controls.Add(this.ArterialHighPressureBox);
+                this.panel27.Controls.Add(this.label65);
+                this.panel27.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel27.Location = new System.Drawing.Point(0, 2370);
+                this.panel27.Name = "panel27";
+                this.panel27.Size = new System.Drawing.Size(724, 132);
+                this.panel27.TabIndex = 16;
+                // label59
+                this.label59.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label59.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label59.Location = new System.Drawing.Point(0, 0);
+                this.label59.Name = "label59";
+                this.label59.Size = new System.Drawing.Size(722, 19);
+                this.label59.TabIndex = 0;
+                this.label59.Text = "Состояние при выписке";
+                this.label59.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel29
+                this.panel29.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel29.Controls.Add(this.RehabilitationLoadLibListView);
+                this.panel29.Controls.Add(this.ReabilitationResultComboBox);
+                this.panel29.Controls.Add(this.DATE_1Label);
+                this.panel29.Controls.Add(this.label73);
+                this.panel29.Controls.Add(this.ReabilitationDateEndDateBox);
+                this.panel29.Controls.Add(this.label56);
+                this.panel29.Controls.Add(this.DATE_2Label);
+                this.panel29.Controls.Add(this.ReabilitationDateBeginDateBox);
+                this.panel29.Controls.Add(this.label61);
+                this.panel29.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel29.Location = new System.Drawing.Point(0, 2133);
+                this.panel29.Name = "panel29";
+                this.panel29.Size = new System.Drawing.Size(724, 237);
+                this.panel29.TabIndex = 34;
+                // label61
+                this.label61.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label61.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label61.Location = new System.Drawing.Point(0, 0);
+                this.label61.Name = "label61";
+                this.label61.Size = new System.Drawing.Size(722, 19);
+                this.label61.TabIndex = 0;
+                this.label61.Text = "Реабилитация";
+                this.label61.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel28
+                this.panel28.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel28.Controls.Add(this.MentalHospitalDischargeReasonDbcComboBoxTbl);
+                this.panel28.Controls.Add(this.MentalHospitalDischargeReasonLabel);
+                this.panel28.Controls.Add(this.label60);
+                this.panel28.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel28.Location = new System.Drawing.Point(0, 2067);
+                this.panel28.Name = "panel28";
+                this.panel28.Size = new System.Drawing.Size(724, 66);
+                this.panel28.TabIndex = 34;
+                // label60
+                this.label60.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label60.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label60.Location = new System.Drawing.Point(0, 0);
+                this.label60.Name = "label60";
+                this.label60.Size = new System.Drawing.Size(722, 19);
+                this.label60.TabIndex = 0;
+                this.label60.Text = "Псих.стационар - [F11]";
+                this.label60.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel24
+                this.panel24.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel24.Controls.Add(this.WaiversListView);
+                this.panel24.Controls.Add(this.label58);
+                this.panel24.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel24.Location = new System.Drawing.Point(0, 1828);
+                this.panel24.Name = "panel24";
+                this.panel24.Size = new System.Drawing.Size(724, 239);
+                this.panel24.TabIndex = 15;
+                // label58
+                this.label58.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label58.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label58.Location = new System.Drawing.Point(0, 0);
+                this.label58.Name = "label58";
+                this.label58.Size = new System.Drawing.Size(722, 19);
+                this.label58.TabIndex = 0;
+                this.label58.Text = "Невыполненные услуги - [F10]";
+                this.label58.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel21
+                this.panel21.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel21.Controls.Add(this.HospitalizationListView);
+                this.panel21.Controls.Add(this.label94);
+                this.panel21.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel21.Location = new System.Drawing.Point(0, 1700);
+                this.panel21.Name = "panel21";
+                this.panel21.Size = new System.Drawing.Size(724, 128);
+                this.panel21.TabIndex = 13;
+                // label94
+                this.label94.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label94.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label94.Location = new System.Drawing.Point(0, 0);
+                this.label94.Name = "label94";
+                this.label94.Size = new System.Drawing.Size(722, 19);
+                this.label94.TabIndex = 0;
+                this.label94.Text = "Направление на госпитализацию";
+                this.label94.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel14
+                this.panel14.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel14.Controls.Add(this.MedicalCertificatesListView);
+                this.panel14.Controls.Add(this.label87);
+                this.panel14.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel14.Location = new System.Drawing.Point(0, 1572);
+                this.panel14.Name = "panel14";
+                this.panel14.Size = new System.Drawing.Size(724, 128);
+                this.panel14.TabIndex = 7;
+                // label87
+                this.label87.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label87.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label87.Location = new System.Drawing.Point(0, 0);
+                this.label87.Name = "label87";
+                this.label87.Size = new System.Drawing.Size(722, 19);
+                this.label87.TabIndex = 0;
+                this.label87.Text = "Выписанные больничные листы";
+                this.label87.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel20
+                this.panel20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel20.Controls.Add(this.InternalMovementListView);
+                this.panel20.Controls.Add(this.label93);
+                this.panel20.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel20.Location = new System.Drawing.Point(0, 1444);
+                this.panel20.Name = "panel20";
+                this.panel20.Size = new System.Drawing.Size(724, 128);
+                this.panel20.TabIndex = 12;
+                // label93
+                this.label93.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label93.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label93.Location = new System.Drawing.Point(0, 0);
+                this.label93.Name = "label93";
+                this.label93.Size = new System.Drawing.Size(722, 19);
+                this.label93.TabIndex = 0;
+                this.label93.Text = "Нахождение в реанимации";
+                this.label93.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel18
+                this.panel18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel18.Controls.Add(this.RouteRecordVLibListView);
+                this.panel18.Controls.Add(this.panel5);
+                this.panel18.Controls.Add(this.label91);
+                this.panel18.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel18.Location = new System.Drawing.Point(0, 1301);
+                this.panel18.Name = "panel18";
+                this.panel18.Size = new System.Drawing.Size(724, 143);
+                this.panel18.TabIndex = 10;
+                // label91
+                this.label91.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label91.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label91.Location = new System.Drawing.Point(0, 0);
+                this.label91.Name = "label91";
+                this.label91.Size = new System.Drawing.Size(722, 19);
+                this.label91.TabIndex = 0;
+                this.label91.Text = "Направления";
+                this.label91.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel16
+                this.panel16.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel16.Controls.Add(this.IVLLibListView);
+                this.panel16.Controls.Add(this.label89);
+                this.panel16.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel16.Location = new System.Drawing.Point(0, 1173);
+                this.panel16.Name = "panel16";
+                this.panel16.Size = new System.Drawing.Size(724, 128);
+                this.panel16.TabIndex = 9;
+                // label89
+                this.label89.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label89.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label89.Location = new System.Drawing.Point(0, 0);
+                this.label89.Name = "label89";
+                this.label89.Size = new System.Drawing.Size(722, 19);
+                this.label89.TabIndex = 0;
+                this.label89.Text = "ИВЛ";
+                this.label89.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel10
+                this.panel10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel10.Controls.Add(this.AngioListView);
+                this.panel10.Controls.Add(this.label82);
+                this.panel10.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel10.Location = new System.Drawing.Point(0, 1045);
+                this.panel10.Name = "panel10";
+                this.panel10.Size = new System.Drawing.Size(724, 128);
+                this.panel10.TabIndex = 6;
+                // label82
+                this.label82.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label82.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label82.Location = new System.Drawing.Point(0, 0);
+                this.label82.Name = "label82";
+                this.label82.Size = new System.Drawing.Size(722, 19);
+                this.label82.TabIndex = 0;
+                this.label82.Text = "Ангио/коронарография (F7)";
+                this.label82.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel15
+                this.panel15.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel15.Controls.Add(this.VmpServiceLinkListView);
+                this.panel15.Controls.Add(this.label88);
+                this.panel15.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel15.Location = new System.Drawing.Point(0, 917);
+                this.panel15.Name = "panel15";
+                this.panel15.Size = new System.Drawing.Size(724, 128);
+                this.panel15.TabIndex = 8;
+                // label88
+                this.label88.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label88.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label88.Location = new System.Drawing.Point(0, 0);
+                this.label88.Name = "label88";
+                this.label88.Size = new System.Drawing.Size(722, 19);
+                this.label88.TabIndex = 0;
+                this.label88.Text = "Доп ВМП (F6)";
+                this.label88.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel17
+                this.panel17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel17.Controls.Add(this.HospitalServiceListView);
+                this.panel17.Controls.Add(this.label90);
+                this.panel17.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel17.Location = new System.Drawing.Point(0, 789);
+                this.panel17.Name = "panel17";
+                this.panel17.Size = new System.Drawing.Size(724, 128);
+                this.panel17.TabIndex = 10;
+                // label90
+                this.label90.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label90.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label90.Location = new System.Drawing.Point(0, 0);
+                this.label90.Name = "label90";
+                this.label90.Size = new System.Drawing.Size(722, 19);
+                this.label90.TabIndex = 0;
+                this.label90.Text = "Оплачиваемые услуги (F3)";
+                this.label90.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel11
+                this.panel11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel11.Controls.Add(this.OperationListView);
+                this.panel11.Controls.Add(this.panel13);
+                this.panel11.Controls.Add(this.label83);
+                this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel11.Location = new System.Drawing.Point(0, 643);
+                this.panel11.Name = "panel11";
+                this.panel11.Size = new System.Drawing.Size(724, 146);
+                this.panel11.TabIndex = 6;
+                // panel13
+                this.panel13.Controls.Add(this.AbortionLinkLabel);
+                this.panel13.Controls.Add(this.OperationsLinkLabel);
+                this.panel13.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel13.Location = new System.Drawing.Point(0, 19);
+                this.panel13.Name = "panel13";
+                this.panel13.Size = new System.Drawing.Size(722, 29);
+                this.panel13.TabIndex = 1;
+                // label83
+                this.label83.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label83.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label83.Location = new System.Drawing.Point(0, 0);
+                this.label83.Name = "label83";
+                this.label83.Size = new System.Drawing.Size(722, 19);
+                this.label83.TabIndex = 0;
+                this.label83.Text = "Операции";
+                this.label83.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel12
+                this.panel12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel12.Controls.Add(this.panel2);
+                this.panel12.Controls.Add(this.label84);
+                this.panel12.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel12.Location = new System.Drawing.Point(0, 357);
+                this.panel12.Name = "panel12";
+                this.panel12.Size = new System.Drawing.Size(724, 286);
+                this.panel12.TabIndex = 6;
+                // label84
+                this.label84.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label84.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label84.Location = new System.Drawing.Point(0, 0);
+                this.label84.Name = "label84";
+                this.label84.Size = new System.Drawing.Size(722, 19);
+                this.label84.TabIndex = 0;
+                this.label84.Text = "Результат лечения";
+                this.label84.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel9
+                this.panel9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel9.Controls.Add(this.tabControl1);
+                this.panel9.Controls.Add(this.label81);
+                this.panel9.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel9.Location = new System.Drawing.Point(0, 204);
+                this.panel9.Name = "panel9";
+                this.panel9.Size = new System.Drawing.Size(724, 153);
+                this.panel9.TabIndex = 6;
+                // label81
+                this.label81.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label81.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label81.Location = new System.Drawing.Point(0, 0);
+                this.label81.Name = "label81";
+                this.label81.Size = new System.Drawing.Size(722, 19);
+                this.label81.TabIndex = 0;
+                this.label81.Text = "Общие данные";
+                this.label81.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // panel8
+                this.panel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.panel8.Controls.Add(this.panel1);
+                this.panel8.Controls.Add(this.label80);
+                this.panel8.Dock = System.Windows.Forms.DockStyle.Top;
+                this.panel8.Location = new System.Drawing.Point(0, 0);
+                this.panel8.Name = "panel8";
+                this.panel8.Size = new System.Drawing.Size(724, 204);
+                this.panel8.TabIndex = 6;
+                // label80
+                this.label80.BackColor = System.Drawing.SystemColors.ControlLight;
+                this.label80.Dock = System.Windows.Forms.DockStyle.Top;
+                this.label80.Location = new System.Drawing.Point(0, 0);
+                this.label80.Name = "label80";
+                this.label80.Size = new System.Drawing.Size(722, 19);
+                this.label80.TabIndex = 0;
+                this.label80.Text = "Общие данные";
+                this.label80.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                // FastMovementResultForm
+                this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+                this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+                this.Controls.Add(this.panel7);
+                this.FetchMode = PriteTra.UI.FetchMode.Inline;
+                this.Name = "FastMovementResultForm";
+                this.Size = new System.Drawing.Size(741, 700);
+                ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+                ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).EndInit();
+                ((System.ComponentModel.ISupportInitialize)(this.helpProvider)).EndInit();
+                this.tabControl1.ResumeLayout(false);
+                this.tabPage1.ResumeLayout(false);
+                this.groupBox1.ResumeLayout(false);
+                this.groupBox1.PerformLayout();
+                this.tabPage2.ResumeLayout(false);
+                this.groupBox5.ResumeLayout(false);
+                this.groupBox5.PerformLayout();
+                this.tabPage3.ResumeLayout(false);
+                this.PosthumousGroupBox.ResumeLayout(false);
+                this.PosthumousGroupBox.PerformLayout();
+                this.panel2.ResumeLayout(false);
+                this.panel2.PerformLayout();
+                this.KSG_VMP_TabControl.ResumeLayout(false);
+                this.KSGPage.ResumeLayout(false);
+                this.KSGPage.PerformLayout();
+                this.VMPPage.ResumeLayout(false);
+                this.VMPPage.PerformLayout();
+                this.ReanimationKSGPage.ResumeLayout(false);
+                this.ReanimationKSGPage.PerformLayout();
+                this.panel1.ResumeLayout(false);
+                this.panel1.PerformLayout();
+                this.panel5.ResumeLayout(false);
+                this.panel5.PerformLayout();
+                this.tableLayoutPanel1.ResumeLayout(false);
+                this.tableLayoutPanel1.PerformLayout();
+                this.ActiveCallPanel.ResumeLayout(false);
+                this.panel7.ResumeLayout(false);
+                this.panel19.ResumeLayout(false);
+                this.panel19.PerformLayout();
+                this.panel3.ResumeLayout(false);
+                this.panel3.PerformLayout();
+                this.panel26.ResumeLayout(false);
+                this.panel26.PerformLayout();
+                this.panel23.ResumeLayout(false);
+                this.panel23.PerformLayout();
+                this.panel25.ResumeLayout(false);
+                this.panel4.ResumeLayout(false);
+                this.panel4.PerformLayout();
+                this.panel32.ResumeLayout(false);
+                this.panel33.ResumeLayout(false);
+                this.panel33.PerformLayout();
+                this.panel34.ResumeLayout(false);
+                this.panel34.PerformLayout();
+                this.panel31.ResumeLayout(false);
+                this.panel31.PerformLayout();
+                this.panel30.ResumeLayout(false);
+                this.panel30.PerformLayout();
+                this.panel27.ResumeLayout(false);
+                this.panel27.PerformLayout();
+                this.panel29.ResumeLayout(false);
+                this.panel29.PerformLayout();
+                this.panel28.ResumeLayout(false);
+                this.panel28.PerformLayout();
+                this.panel24.ResumeLayout(false);
+                this.panel21.ResumeLayout(false);
+                this.panel14.ResumeLayout(false);
+                this.panel20.ResumeLayout(false);
+                this.panel18.ResumeLayout(false);
+                this.panel16.ResumeLayout(false);
+                this.panel10.ResumeLayout(false);
+                this.panel15.ResumeLayout(false);
+                this.panel17.ResumeLayout(false);
+                this.panel11.ResumeLayout(false);
+                this.panel13.ResumeLayout(false);
+                this.panel13.PerformLayout();
+                this.panel12.ResumeLayout(false);
+                this.panel9.ResumeLayout(false);
+                this.panel8.ResumeLayout(false);
+                this.ResumeLayout(false);
+            }
+    }
+}

@@ -1,0 +1,111 @@
+namespace AKUZ.Client
+{
+	partial class IpraPrgOivForm 
+	{
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if( disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.NAMELabel = new System.Windows.Forms.Label();
+			this.SHNAMELabel = new System.Windows.Forms.Label();
+			this.UDTLabel = new System.Windows.Forms.Label();			
+			this.NAMEDbcTextBox = new PriteTra.UI.DbcTextBox();
+			this.SHNAMEDbcTextBox = new PriteTra.UI.DbcTextBox();
+			this.UDTVCLibDateBox = new PriteTra.UI.VCLibDateBox();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+			this.SuspendLayout();
+
+			//NAMELabel
+			this.NAMELabel.AutoSize = true;
+			this.NAMELabel.Location = new System.Drawing.Point(12, 10);
+			this.NAMELabel.Name = "NAMELabel";			
+			this.NAMELabel.Size = new System.Drawing.Size(99, 13);
+			this.NAMELabel.TabIndex = 0;			
+			this.NAMELabel.Text = "Полное название:";
+
+			//SHNAMELabel
+			this.SHNAMELabel.AutoSize = true;
+			this.SHNAMELabel.Location = new System.Drawing.Point(12, 35);
+			this.SHNAMELabel.Name = "SHNAMELabel";			
+			this.SHNAMELabel.Size = new System.Drawing.Size(109, 13);
+			this.SHNAMELabel.TabIndex = 2;			
+			this.SHNAMELabel.Text = "Короткое название:";
+
+			//UDTLabel
+			this.UDTLabel.AutoSize = true;
+			this.UDTLabel.Location = new System.Drawing.Point(12, 60);
+			this.UDTLabel.Name = "UDTLabel";			
+			this.UDTLabel.Size = new System.Drawing.Size(139, 13);
+			this.UDTLabel.TabIndex = 4;			
+			this.UDTLabel.Text = "Дата и время изменения:";			
+
+			//NAMEDbcTextBox
+			this.NAMEDbcTextBox.Location = new System.Drawing.Point(157, 7);
+			this.NAMEDbcTextBox.Name = "NAMEDbcTextBox";
+			this.NAMEDbcTextBox.Size = new System.Drawing.Size(224, 20);
+			this.NAMEDbcTextBox.TabIndex = 1;
+
+			//SHNAMEDbcTextBox
+			this.SHNAMEDbcTextBox.Location = new System.Drawing.Point(157, 32);
+			this.SHNAMEDbcTextBox.Name = "SHNAMEDbcTextBox";
+			this.SHNAMEDbcTextBox.Size = new System.Drawing.Size(224, 20);
+			this.SHNAMEDbcTextBox.TabIndex = 3;
+
+			//UDTVCLibDateBox
+			this.UDTVCLibDateBox.EditTextInShortDateFromat = true;			
+			this.UDTVCLibDateBox.Location = new System.Drawing.Point(157, 57);
+			this.UDTVCLibDateBox.Name = "UDTVCLibDateBox";			
+			this.UDTVCLibDateBox.Size = new System.Drawing.Size(143, 20);
+			this.UDTVCLibDateBox.TabIndex = 5;
+
+			// IpraPrgOivForm
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.NAMELabel);			
+			this.Controls.Add(this.NAMEDbcTextBox);			
+			this.Controls.Add(this.SHNAMELabel);			
+			this.Controls.Add(this.SHNAMEDbcTextBox);			
+			this.Controls.Add(this.UDTLabel);			
+			this.Controls.Add(this.UDTVCLibDateBox);			
+			this.FetchMode = PriteTra.UI.FetchMode.ForInfoForm;			
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAsSeparated;			
+			this.MinimumSize = new System.Drawing.Size(392, 83);			
+			this.Name = "IpraPrgOivForm";
+			this.Size = new System.Drawing.Size(392, 83);
+		    ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		#endregion
+
+		private System.Windows.Forms.Label NAMELabel;		
+		private PriteTra.UI.DbcTextBox NAMEDbcTextBox;		
+		private System.Windows.Forms.Label SHNAMELabel;		
+		private PriteTra.UI.DbcTextBox SHNAMEDbcTextBox;		
+		private System.Windows.Forms.Label UDTLabel;		
+		private PriteTra.UI.VCLibDateBox UDTVCLibDateBox;		
+	}
+}

@@ -1,0 +1,61 @@
+using EHR.Entities;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.HelperTypes;
+using VCLib.Entities;
+using VCLib.Interop;
+using VCLib.WinForms.Controls;
+using chg = VCLib.Client;
+
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Referral action with no static Name; it declares only GroupName and Icon.
+    /// </summary>
+    public class MSEReferralDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iio();
+        }
+        /// <summary>
+        /// Compares qom() with Roles.ihi; any other role yields false.
+        /// </summary>
+        private bool IsTreatingDoctor
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.gr>().qom() == Roles.ihi;
+        }
+        /// <summary>
+        /// Holds a date and time from iin(), unlike CurrentDate, which comes from iio().
+        /// </summary>
+        private DateTime CurrentDateTime
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iin();
+        }
+
+
+        /// <summary>
+        /// Exact string; any change moves the action out of the "MainEFtd" group.
+        /// </summary>
+        public static string GroupName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "MainEFtd";
+        }
+
+        public static Image Icon
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => chg.Properties.Resources.НеизвестныйОбъект32;
+        }
+
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action for registering a newborn. Every property here is get-only, so it can be set only in
+    /// an initializer or a constructor.
+    /// </summary>
+    public class NewbornRegistrationAction : ActionBase
+    {
+        DateTime CurrentDate
+		{
+			// NoInlining makes the JIT keep this getter as a real call, so it shows up as its own
+			// frame in stack traces.
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		bool IsTreatingDoctor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		DateTime CurrentDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string GroupName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static Image Icon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+    }
+}

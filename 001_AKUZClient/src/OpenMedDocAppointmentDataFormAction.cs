@@ -1,0 +1,71 @@
+using AKUZ.Entities;
+using AKUZ.Common;
+using EHR.Entities;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.HelperTypes;
+using VCLib.Entities;
+using VCLib.Interop;
+using VCLib.WinForms.Controls;
+using chg = VCLib.Client;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Medical-document appointment action; its group comes from a shared constant rather than a
+    /// literal.
+    /// </summary>
+    public class OpenMedDocAppointmentDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iio();
+        }
+        /// <summary>
+        /// Role check against Roles.ihi; re-evaluated on every read.
+        /// </summary>
+        private bool IsTreatingDoctor
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.gr>().qom() == Roles.ihi;
+        }
+        /// <summary>
+        /// Date-time resolved afresh per access.
+        /// </summary>
+        private DateTime CurrentDateTime
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iin();
+        }
+
+        /// <summary>
+        /// Identifier equal to the class name.
+        /// </summary>
+        public static string Name
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "OpenMedDocAppointmentDataFormAction";
+        }
+
+        /// <summary>
+        /// Reads TaldaniaEvacPublicity.VPCategory, so changing that constant moves every action
+        /// that uses it at once.
+        /// </summary>
+        public static string GroupName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => TaldaniaEvacPublicity.VPCategory;
+        }
+
+        public static Image Icon
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => chg.Properties.Resources.НеизвестныйОбъект32;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using AKUZ.Entities;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.HelperTypes;
+using VCLib.Entities;
+using VCLib.Interop;
+using VCLib.WinForms.Controls;
+using chg = VCLib.Client;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Recipe action that reads only the current date.
+    /// </summary>
+    public class OpenMilkRecipeDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            // Each access resolves the service again, so the value is never stale from
+            // construction.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iio();
+        }
+
+
+        /// <summary>
+        /// Mirrors the class name; keep them in step.
+        /// </summary>
+        public static string Name
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "OpenMilkRecipeDataFormAction";
+        }
+
+        /// <summary>
+        /// Grouped by exact match on "MainEFtd".
+        /// </summary>
+        public static string GroupName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "MainEFtd";
+        }
+
+        public static Image Icon
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => chg.Properties.Resources.НеизвестныйОбъект32;
+        }
+
+    }
+}

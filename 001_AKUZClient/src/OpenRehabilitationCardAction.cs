@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Rehabilitation card action. It declares no Name of its own; GroupName and Icon are static.
+    /// </summary>
+    public class OpenRehabilitationCardAction : ActionBase
+    {
+        public static string GroupName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static Image Icon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		DateTime CurrentDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+    }
+}

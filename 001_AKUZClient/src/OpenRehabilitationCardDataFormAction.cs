@@ -1,0 +1,44 @@
+using AKUZ.Common;
+using AKUZ.Entities;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.HelperTypes;
+using VCLib.Entities;
+using VCLib.Interop;
+using VCLib.WinForms.Controls;
+using chg = VCLib.Client;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using EHR.Entities;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Rehabilitation card action with no Name; it uses date-time only.
+    /// </summary>
+    public class OpenRehabilitationCardDataFormAction : DataFormActionBase
+    {
+        public static string GroupName
+        {
+            // Shares the exact "MainEFtd" string with the entry actions.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "MainEFtd";
+        }
+
+        public static Image Icon
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => chg.Properties.Resources.НеизвестныйОбъект32;
+        }
+
+        /// <summary>
+        /// Comes from iin(), resolved per read.
+        /// </summary>
+        private DateTime CurrentDateTime
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iin();
+        }
+    }
+}

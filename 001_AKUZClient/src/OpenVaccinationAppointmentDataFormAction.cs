@@ -1,0 +1,55 @@
+using AKUZ.Entities;
+using AKUZ.Common;
+using EHR.Entities;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.HelperTypes;
+using VCLib.Entities;
+using VCLib.Interop;
+using VCLib.WinForms.Controls;
+using chg = VCLib.Client;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Vaccination appointment action, in the same VPCategory group.
+    /// </summary>
+    public class OpenVaccinationAppointmentDataFormAction : DataFormActionBase
+    {
+        private DateTime CurrentDate
+        {
+            // The kernel lookup runs on every read.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Client.Kernel.Get<chg.ec>().iio();
+        }
+
+        /// <summary>
+        /// Must match the class name.
+        /// </summary>
+        public static string Name
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => "OpenVaccinationAppointmentDataFormAction";
+        }
+
+        /// <summary>
+        /// Shared constant; editing it regroups all the appointment actions together.
+        /// </summary>
+        public static string GroupName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => TaldaniaEvacPublicity.VPCategory;
+        }
+
+        public static Image Icon
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => chg.Properties.Resources.НеизвестныйОбъект32;
+        }
+
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action for holding an operation. Its static display members sit alongside per-instance date
+    /// and time properties.
+    /// </summary>
+    public class OperationHoldAction : ActionBase
+    {
+        public static string Name
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string GroupName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static Image Icon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		/// <summary>
+		/// A DateTime that is never assigned reads as DateTime.MinValue.
+		/// </summary>
+		DateTime CurrentDate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		DateTime CurrentDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+    }
+}

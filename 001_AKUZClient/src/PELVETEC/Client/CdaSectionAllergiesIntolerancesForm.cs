@@ -1,0 +1,58 @@
+using System.Windows.Forms;
+using PELVETEC.Entities;
+using PELVETEC.Common.UI;
+
+namespace PELVETEC.Client
+{
+  /// <summary>
+  /// Форма для PELVETEC.CDA_SECTION_ALLERGIES_INTOLERANCES <br />
+  /// Аллергические реакции и состояния непереносимости
+  /// веществ
+  /// </summary>
+  public partial class CdaSectionAllergiesIntolerancesForm : PELVETECDataForm
+  {
+    /// <summary>
+    /// Конструктор формы для работы с объектом типа
+    /// PELVETEC.CDA_SECTION_ALLERGIES_INTOLERANCES
+    /// </summary>
+    public CdaSectionAllergiesIntolerancesForm()
+    {
+      //
+      // Конструктор Windows Forms
+      //
+      InitializeComponent();
+    }
+    
+    /// <summary>
+    /// Фактический объект, с которым работает форма
+    ///</summary>
+    private PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES CdaSectionAllergiesIntolerances
+    {
+      get
+      {
+        // The cast throws if DataObjectAtPath holds another entity type; a null data object comes
+        // back as null.
+        return (PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES) DataObjectAtPath; 
+      }
+    }
+    
+    /// <summary>
+    /// Переопределяемый метод, который вызыватся в конструкторе формы
+    /// после основной инициализации,
+    /// служит для связывания компонентов с источниками данных.
+    /// </summary>
+    protected override void CustomInitControls()
+    {
+			// The text box and check box bind straight to scalar attributes, and each control gets
+			// its path before Connect.
+			AllAnamnesisDbcTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllAnamnesis);
+			Connect(AllAnamnesisDbcTextBox);
+			AllReactionsBoolDbcCheckBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllReactionsBool);
+			Connect(AllReactionsBoolDbcCheckBox);
+			// The child collection is bound through a Path object, as the other list views here
+			// are, rather than through a bare attribute id.
+			CdaAllergicReactionsHistorysDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.sicCdaAllergicReactionsHistorys));
+			Connect(CdaAllergicReactionsHistorysDbcListView2);
+    }
+  }
+}

@@ -1,0 +1,88 @@
+#region Using Directives
+using PriteTra.Client.ClientModules;
+using PriteTra.Common;
+using PriteTra.UI.Common;
+using System.Collections;
+using System.Collections.Generic;
+using VCLib.Client;
+using VCLib.Common;
+using PELVETEC.Entities;
+#endregion
+
+namespace PELVETEC.Client
+{
+    /// <summary>
+    /// Opens forms for obstetric surveys and plan-of-event links, cancel links and talons.
+    /// </summary>
+    internal class PlanOfEventsClientModule : ClientModuleBase
+    {
+        public override void InitializeModule(CommandCollection commands, Hashtable features)
+        {
+
+        }
+        public override List<ProcessKey> GetProcessKeys()
+        {
+            List<ProcessKey> keys = base.GetProcessKeys();
+            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY.EntityName));
+            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK.EntityName));
+            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON.EntityName));
+            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK.EntityName));
+            return keys;
+        }
+        public static ComponentKey Key = new ComponentKey("PELVETEC", "PlanOfEventsClientModule");
+        /// <summary>
+        /// A method here, unlike the property of the same name in PharmacologistClientModule.
+        /// </summary>
+        public static bool IsLoaded()
+        {
+            return ClientModulesProcessor.IsModuleLoaded(Key);
+        }
+        public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
+        {
+            if (process.Name == Entities.Constants.Process.COMMAND_OPEN_FORM)
+            {
+
+                string context = process.GetParameter(Constants.Parameter.Context) as string;
+                BaseObject processedObj = (BaseObject)process.Object;
+                IForm form = null;
+                switch (processedObj.Description.Name)
+                {
+                    case OBSTETRIC_SURVEY.EntityName:
+                        {
+                            form = new ObstetricsSurveyForm();
+                        }
+                        break;
+                    case PLAN_OF_EVENT_LINK.EntityName:
+                        {
+                            form = new PlanOfEventLinkForm();
+                        }
+                        break;
+                    case PLAN_OF_CANCEL_LINK.EntityName:
+                        {
+                            form = new PlanOfCancelLinkForm();
+                        }
+                        break;
+                    // Talons get no form, so opening one adds no form process; unregistered
+                    // entities fall back to AutoDataForm.
+                    case PLAN_OF_EVENT_TALON.EntityName:
+                        break;
+                    default:
+                        form = new AutoDataForm();
+                        break;
+                }
+                if (form != null)
+                {
+                    form.Data = processedObj;
+                    form.SchemaComponent = this;
+                    form.Context = context;
+                    // Every form from this module opens modally, whatever the caller asked for.
+                    process.SetParameterValue("ForceModal", true);
+                    process.Add(new VCLib.Common.Process(Entities.Constants.Process.COMMAND_OPEN_FORM, form));
+                }
+                // Keeps the open-form request on the client, even for talons where no form was
+                // added.
+                process.SendOnServer = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action that prints incoming patients. It declares no Name of its own.
+    /// </summary>
+    public class PrinIncomingPatientsAction : ActionBase
+    {
+        public static string GroupName
+        {
+	        // The fully qualified attribute name is needed because the CompilerServices using is
+	        // not referenced here.
+	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	        get;
+        }
+
+        public static Image Icon
+        {
+	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	        get;
+        }
+    }
+}

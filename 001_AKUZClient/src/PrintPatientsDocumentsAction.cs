@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action that prints patient documents. It declares no Icon of its own.
+    /// </summary>
+    public class PrintPatientsDocumentsAction : ActionBase
+    {
+        DateTime CurrentDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string Name
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string GroupName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+    }
+}

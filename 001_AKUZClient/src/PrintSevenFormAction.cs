@@ -1,0 +1,53 @@
+using System;
+using Process = System.Diagnostics.Process;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace AKUZ.Client
+{
+    /// <summary>
+    /// Action that prints form seven. Process is aliased to System.Diagnostics.Process.
+    /// </summary>
+    public class PrintSevenFormAction : ActionBase
+    {
+        DateTime CurrentDate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		DateTime CurrentDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		/// <summary>
+		/// Read-only after construction; it reads as false unless assigned.
+		/// </summary>
+		bool IsTreatingDoctor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string Name
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static string GroupName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+
+		public static Image Icon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get;
+		}
+    }
+}

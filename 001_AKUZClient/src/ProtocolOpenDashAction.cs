@@ -1,0 +1,40 @@
+namespace AKUZ.Client
+{
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+
+    /// <summary>
+    /// Действия для формы "Протокол обращения"
+    /// </summary>
+    public class ProtocolOpenDashAction : ActionBase
+    {
+        #region Имена действий
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string Name { get; } = GetFromType(typeof(ProtocolOpenDashAction));
+        /// <summary>
+        /// This action defines no Icon of its own.
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(ProtocolOpenDashAction));
+        #endregion
+    }
+}

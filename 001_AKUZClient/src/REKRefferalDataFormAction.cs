@@ -1,0 +1,45 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Действие с формой направления в МБУ "РЭК"
+	/// </summary>
+	public class REKRefferalDataFormAction : DataFormActionBase
+	{
+		#region Свойства
+		/// <summary>
+		/// Текущая дата
+		/// </summary>
+		private DateTime CurrentDate { get => DateTime.Now; }
+        
+		/// <summary>
+		/// Группа
+		/// </summary>
+		public static string GroupName
+		{
+			// Every action here returns the same group text, so they all appear together under one
+			// menu group.
+			get => "Формы";
+		}
+
+		/// <summary>
+		/// Значок
+		/// </summary>
+		public static Image Icon
+		{
+			get
+			{
+				// A new stream and Image are made on every read; callers should cache the result
+				// rather than read this per repaint.
+				MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.AddForm);
+				// The stream must stay open while the returned Image lives, so it is not wrapped
+				// in a using block.
+				return Image.FromStream(streamIcon);
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,50 @@
+namespace AKUZ.Client
+{
+    using System;
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    /// <summary>
+    /// Действия для формы "Протокол обращения"
+    /// </summary>
+    public class RefferalCallInfoAction : ActionBase
+    {
+        #region Имена действий
+
+        /// <summary>
+        /// Reread from the user context on every access.
+        /// </summary>
+        private DateTime CurrentDateTime => this.User.GetCurrentDateTime();
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string Name { get; } = GetFromType(typeof(RefferalCallInfoAction));
+        /// <summary>
+        /// Group comes from the group attribute on this type.
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(RefferalCallInfoAction));
+
+        /// <summary>
+        /// Same icon as ProtocolActivityAction.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.notesOk;
+        #endregion
+    }
+}

@@ -1,0 +1,40 @@
+namespace AKUZ.Client
+{
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+
+    /// <summary>
+    /// Defines only a group and an icon, no Name.
+    /// </summary>
+    public class RegistrationEventByProtocolAction : ActionBase
+    {
+        /// <summary>
+        /// Expression-bodied: the attribute is looked up again on every read, unlike the cached {
+        /// get; } = form used elsewhere.
+        /// </summary>
+        public static string GroupName => GetFromGroupAttribute(typeof(RegistrationEventByProtocolAction));
+        /// <summary>
+        /// Initialized once when the type is first used.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.notesWhistle;
+    }
+}

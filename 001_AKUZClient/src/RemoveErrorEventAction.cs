@@ -1,0 +1,40 @@
+namespace AKUZ.Client
+{
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+
+    /// <summary>
+    /// Действия для формы "Протокол обращения"
+    /// </summary>
+    public class RemoveErrorEventAction : ActionBase
+    {
+        /// <summary>
+        /// SettingsDivisionAction also reads its group from this type, so changing this attribute
+        /// moves both actions.
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(RemoveErrorEventAction));
+        /// <summary>
+        /// This action defines no Name, only group and icon.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.DeleteException;
+    }
+}

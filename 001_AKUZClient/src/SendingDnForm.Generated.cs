@@ -1,0 +1,6 @@
+namespace AKUZ.Client
+{
+    partial class SendingDnForm
+    {
+    }
+}

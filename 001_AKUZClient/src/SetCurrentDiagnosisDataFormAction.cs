@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Действие с формой "Установка текущего диагноза"
+	/// </summary>
+	public class SetCurrentDiagnosisDataFormAction : DataFormActionBase
+	{
+		#region Свойства
+		/// <summary>
+		/// Текущая дата
+		/// </summary>
+		private DateTime CurrentDate { get => DateTime.Now; }
+
+		/// <summary>
+		/// Лечащий врач
+		/// </summary>
+		private bool IsTreatingDoctor => true;
+
+		/// <summary>
+		/// Текущие дата и время
+		/// </summary>
+		private DateTime CurrentDateTime { get => DateTime.Now; }
+
+		/// <summary>
+		/// Наименование действия
+		/// </summary>
+		public static string Name
+        {
+            get
+            {
+                // Several actions show this same text, so menus can only tell them apart by
+                // context.
+                return "Создание записи";
+            }
+        }
+
+		/// <summary>
+		/// Группа
+		/// </summary>
+		public static string GroupName
+		{
+			// The shared group text keeps this action in the same menu group as the other forms.
+			get => "Формы";
+		}
+
+		/// <summary>
+		/// Значок
+		/// </summary>
+		public static Image Icon
+		{
+			get
+			{
+				// Each read decodes the User resource into a new Image; callers own it and should
+				// dispose it.
+				MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.User);
+				// Closing the stream would break the returned Image, which reads from it while in
+				// use.
+				return Image.FromStream(streamIcon);
+			}
+		}
+        #endregion
+    }
+}

@@ -1,0 +1,51 @@
+namespace AKUZ.Client
+{
+    using System;
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+
+    /// <summary>
+    /// Действия для формы "Протокол обращения"
+    /// </summary>
+    public class SetPregnantOnMonitoringAction : ActionBase
+    {
+        /// <summary>
+        /// Date comes from the user context, not the machine clock.
+        /// </summary>
+        private DateTime CurrentDate => this.User.GetCurrentDate();
+        #region Имена действий
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string Name { get; } = GetFromType(typeof(SetPregnantOnMonitoringAction));
+        /// <summary>
+        /// Group comes from the group attribute on this type.
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(SetPregnantOnMonitoringAction));
+        /// <summary>
+        /// Paired in icon style with TakePregnantFromMonitoringAction, which uses MinusRed.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.PlusGreen;
+        #endregion
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Действие с формой листка нетрудоспособности
+	/// </summary>
+	public class SickLeaveDataFormAction : DataFormActionBase
+	{
+		#region Свойства
+		/// <summary>
+		/// Текущая дата
+		/// </summary>
+		private DateTime CurrentDate { get => DateTime.Now; }
+
+		/// <summary>
+		/// Наименование действия
+		/// </summary>
+		public static string Name
+        {
+            get
+            {
+                // The same name is shared with other actions, so it does not identify the sick
+                // leave form on its own.
+                return "Создание записи";
+            }
+        }
+
+		/// <summary>
+		/// Группа
+		/// </summary>
+		public static string GroupName
+		{
+			get => "Формы";
+		}
+
+		/// <summary>
+		/// Значок
+		/// </summary>
+		public static Image Icon
+		{
+			get
+			{
+				// Every read returns a separate Image decoded from the User resource, owned by the
+				// caller.
+				MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.User);
+				// The stream is kept open because the Image still depends on it.
+				return Image.FromStream(streamIcon);
+			}
+		}
+        #endregion
+    }
+}

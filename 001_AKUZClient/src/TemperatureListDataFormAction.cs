@@ -1,0 +1,44 @@
+using System.Drawing;
+using System.IO;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Действие с формой температурного листа
+	/// </summary>
+	public class TemperatureListDataFormAction : DataFormActionBase
+	{
+		#region Свойства
+		/// <summary>
+		/// Наименование действия
+		/// </summary>
+		public static string Name => "Температурный лист";
+
+        /// <summary>
+        /// Группа
+        /// </summary>
+        public static string GroupName
+	    {
+		    // This group text must stay identical to the other actions for them to be grouped
+		    // together.
+		    get => "Формы";
+	    }
+
+	    /// <summary>
+	    /// Значок
+	    /// </summary>
+	    public static Image Icon
+	    {
+		    get
+		    {
+			    // A new stream and Image are created per read, so repeated reads repeat the
+			    // decode.
+			    MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.AddForm);
+			    // The stream is not disposed; an Image from FromStream needs it for its whole
+			    // lifetime.
+			    return Image.FromStream(streamIcon);
+		    }
+	    }
+		#endregion
+	}
+}

@@ -1,0 +1,51 @@
+namespace AKUZ.Client
+{
+    using System;
+    using System.Drawing;
+
+    using ff;
+    using ff.interfaces;
+
+    using VCLib.Client;
+    using VCLib.Client.Extensions;
+    using STOR.Client;
+    using STOR.Entities;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using STOR.Client.Grids;
+    using VCLib.Entities.Settings;
+    using VCLib.Common.Storages;
+    using ff.contracts;
+    using ff.extensions;
+    using ff.interfaces.client;
+    using ff.forms;
+
+    using VCLib.WinForms.Extensions;
+    using VCLib.Reporting;
+
+    /// <summary>
+    /// Action class; defines a group and an icon but no Name.
+    /// </summary>
+    public class TransferFromReanimationAction : ActionBase
+    {
+        /// <summary>
+        /// Date comes from the user context, not the machine clock.
+        /// </summary>
+        private DateTime CurrentDate => this.User.GetCurrentDate();
+        /// <summary>
+        /// Reread on every access.
+        /// </summary>
+        private DateTime CurrentDateTime => this.User.GetCurrentDateTime();
+        #region Имена действий
+
+        /// <summary>
+        /// Имя действия
+        /// </summary>
+        public static string GroupName { get; } = GetFromGroupAttribute(typeof(TransferFromReanimationAction));
+        /// <summary>
+        /// Paired in icon style with TransferToReanimationAction, which uses RefreshRed.
+        /// </summary>
+        public static Image Icon { get; } = Pictures.RefreshBlue;
+        #endregion
+    }
+}

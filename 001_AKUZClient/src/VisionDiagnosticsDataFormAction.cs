@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Действие с формой диагностики зрения
+	/// </summary>
+	public class VisionDiagnosticsDataFormAction : DataFormActionBase
+	{
+		#region Свойства
+		/// <summary>
+		/// Текущая дата
+		/// </summary>
+		private DateTime CurrentDate { get => DateTime.Now; }
+
+		/// <summary>
+		/// Текущие дата и время
+		/// </summary>
+		private DateTime CurrentDateTime { get => DateTime.Now; }
+
+		/// <summary>
+		/// Наименование действия
+		/// </summary>
+		public static string Name
+        {
+            get
+            {
+                // This text is shared by several actions, so it does not name the vision form on
+                // its own.
+                return "Создание записи";
+            }
+        }
+
+		/// <summary>
+		/// Группа
+		/// </summary>
+		public static string GroupName
+		{
+			// The group text matches the other form actions so they share one menu group.
+			get => "Формы";
+		}
+
+		/// <summary>
+		/// Значок
+		/// </summary>
+		public static Image Icon
+		{
+			get
+			{
+				// Each read decodes the User resource again into a new Image that the caller must
+				// dispose.
+				MemoryStream streamIcon = new MemoryStream(AKUZ.Common.Resources.User);
+				// The stream stays open because the returned Image keeps reading from it.
+				return Image.FromStream(streamIcon);
+			}
+		}
+        #endregion
+    }
+}

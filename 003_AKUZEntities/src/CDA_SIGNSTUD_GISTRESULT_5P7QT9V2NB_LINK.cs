@@ -1,0 +1,225 @@
+using System;
+using PriteTra.RDBMSConnector;
+using PriteTra.Attributes.Data;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Enums;
+using PriteTra.Expression;
+using PriteTra.Expression.Operands;
+using PriteTra.Description;
+using PriteTra.Attributes.Description;
+using PriteTra.Serialization.Xml;
+using PriteTra.RichLogger;
+using AKUZ.Descriptions;
+using PriteTra.Common.Fields;
+using PriteTra.Monitoring;
+using AKUZ;
+using AKUZ.Entities;
+
+namespace AKUZ.Entities
+{
+    /// <summary>
+    /// Class CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.<br />
+    /// Связка результата прижизненного ПАИ с мед улугами
+    /// </summary>
+    [Serializable]
+    public class CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK : 
+        AKUZDataObject
+        {
+        #region Название полей и параметров
+
+
+        /// <summary>
+        /// Field CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK_ID
+        /// </summary>
+        public const string aCdaSignstudGistresult5p7qt9v2nbLinkID = "CdaSignstudGistresult5p7qt9v2nbLinkID";
+        /// <summary>
+        /// Field CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.SERVICE_DATE
+        /// </summary>
+        public const string aServiceDate = "ServiceDate";
+        /// <summary>
+        /// Parent CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT
+        /// </summary>
+        public const string pCdaSignstudGistresult = "CdaSignstudGistresult";
+        /// <summary>
+        /// Parent CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.EHR_RUS_5P7QT9V2NB
+        /// </summary>
+        public const string pEhrRus5p7qt9v2nb = "EhrRus5p7qt9v2nb";
+
+                /// <summary>
+        /// Object DESCRIPTION attribute.
+        /// </summary>
+        public const string ObjectDescription = "Связка результата прижизненного ПАИ с мед улугами";
+
+        /// <summary>
+        /// Object CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK entity.
+        /// </summary>
+        public const string _Entity = "AKUZ.CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK";
+
+        /// <summary>
+        /// Объект атрибут CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK_ID
+        /// </summary>
+        public static readonly StepString siaCdaSignstudGistresult5p7qt9v2nbLinkID = new StepString(aCdaSignstudGistresult5p7qt9v2nbLinkID);
+        /// <summary>
+        /// Объект атрибут CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.SERVICE_DATE
+        /// </summary>
+        public static readonly StepString siaServiceDate = new StepString(aServiceDate);
+        /// <summary>
+        /// Объект родитель CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT
+        /// </summary>
+        public static readonly StepString sipCdaSignstudGistresult = new StepString(pCdaSignstudGistresult);
+        /// <summary>
+        /// Объект родитель CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.EHR_RUS_5P7QT9V2NB
+        /// </summary>
+        public static readonly StepString sipEhrRus5p7qt9v2nb = new StepString(pEhrRus5p7qt9v2nb);
+        #endregion Инициализация
+
+        #region Конструкторы и фабрики
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK() : base(_Entity)
+        {
+        }
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        /// <param name="DataName">Название типа данных</param>
+        protected CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK(string DataName) : base(DataName)
+        {
+        }
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        /// <param name="od">Описатель (описание) объекта</param>
+        /// <param name="apartment">Квартира</param>
+        /// <param name="pkValue">Первичный ключ</param>
+        protected CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+        {
+        }
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        protected CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>
+        /// Создать объект на основе описателя
+        /// </summary>
+        /// <param name="od">Описатель (описание) объекта</param>
+        /// <param name="apartment">Квартира</param>
+        /// <param name="pkValue">Первичный ключ</param>
+        /// <returns>Объект BaseObject</returns>
+        protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+        {
+            // Returns this link class, so the casts in GetInstance hold when an object is built
+            // from a descriptor, an apartment and a primary key.
+            return new CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK(od, apartment, pkValue);
+        }
+
+        /// <summary>
+        /// Создать объект на основе описателя
+        /// </summary>
+        /// <returns>Объект BaseObject</returns>
+        protected override BaseObject KernelGetObject()
+        {
+            // Keeps the current DataName rather than _Entity, so an object built from a subclass
+            // keeps its own data name.
+            return new CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK(DataName);
+        }
+        #endregion  Конструкторы и фабрики
+
+        #region Поля
+
+        /// <summary>
+        /// Field CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK_ID
+        /// </summary>
+        public GuidField CdaSignstudGistresult5p7qt9v2nbLinkID 
+        {
+            // Looked up by the attribute constant; the cast throws InvalidCastException if the
+            // field under that key is not a GuidField.
+            get { return (GuidField)Fields[aCdaSignstudGistresult5p7qt9v2nbLinkID]; }
+        }
+
+        /// <summary>
+        /// Field CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.SERVICE_DATE
+        /// </summary>
+        public DateTimeField ServiceDate 
+        {
+            // The field object is returned, not a DateTime, so callers read and write
+            // ServiceDate.Value; no default is set for it, unlike the parent's ServicesCount.
+            get { return (DateTimeField)Fields[aServiceDate]; }
+        }
+
+        #endregion
+
+
+        #region Parents
+
+        /// <summary>
+        /// Parent CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.CDA_SIGNSTUD_GISTRESULT
+        /// </summary>
+        public CDA_SIGNSTUD_GISTRESULT CdaSignstudGistresult
+        {
+            // This is the owning result, where at least one link of this kind is required; the
+            // getter reads null while unset and throws if a value of another type was stored.
+            get { return (CDA_SIGNSTUD_GISTRESULT)Fields[pCdaSignstudGistresult].Value; }
+            // No check is made here, so assigning null detaches the link from its result, and the
+            // required-list check on the result counts only its ChildList.
+            set { Fields[pCdaSignstudGistresult].Value = value; }
+        }
+
+        /// <summary>
+        /// Parent CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK.EHR_RUS_5P7QT9V2NB
+        /// </summary>
+        public EHR.Entities.EHR_RUS_5P7QT9V2NB EhrRus5p7qt9v2nb
+        {
+            // The parent type comes from EHR.Entities; the getter returns null while unset and
+            // throws InvalidCastException if a value of another type was stored under
+            // pEhrRus5p7qt9v2nb.
+            get { return (EHR.Entities.EHR_RUS_5P7QT9V2NB)Fields[pEhrRus5p7qt9v2nb].Value; }
+            set { Fields[pEhrRus5p7qt9v2nb].Value = value; }
+        }
+
+        #endregion
+
+
+
+        #region Children
+#endregion
+
+        #region Collections
+
+
+#endregion
+
+        #region GetInstance
+
+        /// <summary>
+        /// Получить экземпляр Entity
+        /// </summary>
+        public static new CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK GetInstance(bool isNew = true, Apartment apartment=null)
+        {
+            // A null apartment uses the shared BaseObject.GetInstance, otherwise the apartment's;
+            // isNew defaults to true, and the cast throws if the object returned for _Entity is of
+            // another type.
+            return apartment == null ? (CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK)BaseObject.GetInstance(_Entity, isNew) : (CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK)apartment.GetInstance(_Entity, isNew);
+        }
+        /// <summary>
+        /// Получить экземпляр Entity
+        /// </summary>
+        public static new CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK GetInstance(object primaryKey, Apartment apartment=null)
+        {
+            // This is the lookup by primary key, with the same apartment fallback and cast rule.
+            return apartment == null ? (CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK)apartment.GetInstance(_Entity, primaryKey);
+        }
+        #endregion
+    }
+
+}

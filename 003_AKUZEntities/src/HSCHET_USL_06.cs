@@ -1,0 +1,96 @@
+using System;
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using AKUZ.Entities;
+
+namespace AKUZ.Entities
+{
+	/// <summary>Реестр услуг 06 (Ингушетия)</summary>
+	[Serializable]
+	public class HSCHET_USL_06 : HSCHET_USL
+	{
+		/// <summary>Object description</summary>
+		public new const string ObjectDescription = "Реестр услуг 06 (Ингушетия)";
+
+		/// <summary><see cref="IObjectDescription"/> name</summary>
+		public new const string _Entity = "AKUZ.HSCHET_USL_06";
+
+		#region Attribute name constants
+		/// <summary>See property <see cref="TOOTH"/> for documentation for this field.</summary>
+		public const string aTOOTH = "TOOTH";
+
+		#endregion
+		#region Attribute static accessors
+		/// <summary><see cref="StepID"/> for field <see cref="TOOTH"/></summary>
+		public static readonly StepString siaTOOTH = new StepString("TOOTH");
+		#endregion
+		#region Instance constructors
+		/// <summary>Create <see cref="HSCHET_USL_06"/> object. Supports inheritance.</summary>
+		/// <param name="od"><see cref="IObjectDescription"/> object</param>
+		/// <param name="apartment"><see cref="Apartment"/></param>
+		/// <param name="pkValue">Value of primary key</param>
+		protected HSCHET_USL_06(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+		/// <summary>Create <see cref="HSCHET_USL_06"/> object. Supports inheritance. Increases serialization support.</summary>
+		/// <param name="info"><see cref="SerializationInfo"/></param>
+		/// <param name="context"><see cref="StreamingContext"/></param>
+		protected HSCHET_USL_06(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+		#endregion
+		#region Constructors, special runtime methods
+		/// <summary>Create <see cref="HSCHET_USL_06"/> object.</summary>
+		public HSCHET_USL_06() : base(_Entity) { }
+
+		/// <summary>Create <see cref="HSCHET_USL_06"/> object. Supports inheritance.</summary>
+		/// <param name="DataName">Object description name</param>
+		protected HSCHET_USL_06(string DataName) : base(DataName) { }
+
+
+		/// <summary>Runtime abstract method implementation</summary>
+		/// <param name="od"><see cref="IObjectDescription"/> object</param>
+		/// <param name="apartment"><see cref="Apartment"/></param>
+		/// <param name="pkValue">Value of primary key</param>
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			// Creates HSCHET_USL_06 so records built for "AKUZ.HSCHET_USL_06" carry this type and
+			// expose TOOTH. Without this override the runtime would build a plain HSCHET_USL. The
+			// TOOTH field would then be reachable only through Fields by name.
+			return new HSCHET_USL_06(od, apartment, pkValue); 
+		}
+
+		/// <summary>Runtime abstract method implementation</summary>
+		protected override BaseObject KernelGetObject()
+		{
+			// Keeps this.DataName, so the new object stays under the same description name rather
+			// than falling back to the base entity.
+			return new HSCHET_USL_06(this.DataName); 
+		}
+		#endregion
+		#region Attributes
+		/// <summary>
+		/// Text field under "TOOTH", present only in this subclass. It is cast directly, so the
+		/// "AKUZ.HSCHET_USL_06" description must declare it as a string field.
+		/// </summary>
+		public StringField TOOTH { get { return (StringField)base.Fields[aTOOTH]; } }
+
+		#endregion
+		#region Static typed accessors
+		/// <summary>
+		/// Создаёт новую запись.
+		/// </summary>
+		/// <param name="isNew">Определяет, нужно ли создавать новую запись в таблице (этот параметр используется внутренне).</param>
+		/// <param name="apartment">Apartment</param>
+		public new static HSCHET_USL_06 GetInstance(bool isNew = true, Apartment apartment = null) { return apartment == null ? (HSCHET_USL_06)BaseObject.GetInstance(_Entity, isNew) : (HSCHET_USL_06)apartment.GetInstance(_Entity, isNew); }
+
+		/// <summary>
+		/// Получает конкретную запись по её первичному ключу.
+		/// </summary>
+		/// <param name="primaryKey">Первичный ключ записи.</param>
+		/// <param name="apartment">Apartment</param>
+		public new static HSCHET_USL_06 GetInstance(object primaryKey, Apartment apartment = null) { return apartment == null ? (HSCHET_USL_06)BaseObject.GetInstance(_Entity, primaryKey) : (HSCHET_USL_06)apartment.GetInstance(_Entity, primaryKey); }
+		#endregion
+	}
+}

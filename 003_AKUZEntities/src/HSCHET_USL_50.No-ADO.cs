@@ -1,0 +1,94 @@
+using System;
+using System.Data.Common;
+using PriteTra.Common.Expression;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+    /// <summary>
+    /// Сущность "Реестр услуг 50 (МО)"
+    /// </summary>
+    [Serializable]
+    public class HSCHET_USL_50 : HSCHET_USL
+    {
+        /// <summary>
+        /// Constant associated to description
+        /// </summary>
+        public new const String ObjectDescription = "Реестр услуг 50 (МО)"; 
+        /// <summary>
+        /// Constant for entity name
+        /// </summary>
+        public new const String _Entity = "AKUZ.HSCHET_USL_50"; 
+        #region Конструкторы
+
+        /// <summary>
+        /// Constructor for a new entity: AKUZ.HSCHET_USL_50 - Реестр услуг 50 (МО)
+        /// </summary>
+        public HSCHET_USL_50() : base("AKUZ.HSCHET_USL_50") { }
+
+        /// <summary>
+        /// Constructor for managing an entity: AKUZ.HSCHET_USL_50 - Реестр услуг 50 (МО)
+        /// </summary>
+        protected HSCHET_USL_50(string DataName) : base(DataName) { }
+
+        /// <summary>
+        /// Constructor for managing an existing object with specific interface and apartment
+        /// </summary>
+        protected HSCHET_USL_50(IObjectDescription od, Apartment apartment, object pkValue)
+            :base(od, apartment, pkValue) { }
+
+        /// <summary>
+        /// Constructor for serialization.
+        /// </summary>
+        protected HSCHET_USL_50(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context) { }
+        /// <summary>
+        /// Method to start a new instance of another descendant (children) of this class.
+        /// </summary>
+        protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+        {
+            // This returns HSCHET_USL_50 so that instances the framework builds for this entity
+            // match the casts in GetInstance.
+            return new HSCHET_USL_50(od, apartment, pkValue);
+        }
+
+        /// <summary>
+        /// Method to start a new instance of another descendant (children) of this class.
+        /// </summary>
+        protected override BaseObject KernelGetObject()
+        {
+            // This carries over this.DataName rather than _Entity, so a derived data name survives
+            // on the new object.
+            return new HSCHET_USL_50(this.DataName);
+        }
+        #endregion
+        #region Методы получения экземпляров
+        /// <summary>
+        /// Gets an instance of this class.
+        /// Optionally it's possible to set that you want to create a new instance.
+        /// Optionally you can set to which memory it will belong, it means, you can determine if
+        /// the returned instance can be used only in the context of another object.
+        /// </summary>
+        public static new HSCHET_USL_50 GetInstance(bool isNew = true, Apartment apartment = null)
+        {
+            // This calls the inherited (string, bool) overload. A call with no arguments creates a
+            // new record in the shared context.
+            return apartment == null ? (HSCHET_USL_50)GetInstance(_Entity, isNew) : (HSCHET_USL_50)apartment.GetInstance(_Entity, isNew);
+        }
+
+        /// <summary>
+        /// Gets an instance of this class pointing to a record with specific primary key value.
+        /// Optionally you can set to which memory it will belong, it means, you can determine if
+        /// the returned instance can be used only in the context of another object.
+        /// </summary>
+        public static new HSCHET_USL_50 GetInstance(object primaryKey, Apartment apartment = null)
+        {
+            // This binds to the inherited key lookup because object has no implicit conversion to
+            // Apartment. The cast throws if the loaded object is not HSCHET_USL_50.
+            return apartment == null ? (HSCHET_USL_50)GetInstance(_Entity, primaryKey) : (HSCHET_USL_50)apartment.GetInstance(_Entity, primaryKey);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using PriteTra.Expression;
+using PriteTra.Description;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Entities;
+using PriteTra._CustomFxn;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// KIM scale record. It adds no fields, and all shared data lives in MEDICAL_SCALE.
+	/// </summary>
+	[Serializable]
+	public class KIM_SCALE : MEDICAL_SCALE
+	{
+		/// <summary>
+		/// Описание сущности
+		/// </summary>
+		public new const String ObjectDescription = "Шкала КИМ";
+		/// <summary>
+		/// Имя сущности
+		/// </summary>
+		public new const String _Entity = "AKUZ.KIM_SCALE";
+
+		/// <summary>
+		/// Its own _Entity keeps these records apart from the base scale entity.
+		/// </summary>
+		public KIM_SCALE() : base(_Entity) { }
+
+		protected KIM_SCALE(String DataName) : base(DataName) { }
+
+		protected KIM_SCALE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+		protected KIM_SCALE(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+		/// <summary>
+		/// Returns KIM_SCALE so that objects loaded under this entity keep the subtype.
+		/// </summary>
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new KIM_SCALE(od, apartment, pkValue);
+		}
+		protected override BaseObject KernelGetObject()
+		{
+			return new KIM_SCALE(DataName);
+		}
+		public new static KIM_SCALE GetInstance(Boolean isNew = true, Apartment apartment = null) {
+			if (apartment == null)
+				return (KIM_SCALE)BaseObject.GetInstance(KIM_SCALE._Entity, isNew);
+			else
+				return (KIM_SCALE)apartment.GetInstance(KIM_SCALE._Entity, isNew);
+		}
+
+		public new static KIM_SCALE GetInstance(object primaryKey, Apartment apartment = null) {
+			if (apartment == null)
+				return (KIM_SCALE)BaseObject.GetInstance(KIM_SCALE._Entity, primaryKey);
+			else
+				return (KIM_SCALE)apartment.GetInstance(KIM_SCALE._Entity, primaryKey);
+		}
+		/// <summary>
+		/// Dropping the base call would leave a new scale without the default post and posting date
+		/// set in MEDICAL_SCALE.
+		/// </summary>
+		protected override void Initialize() {
+			// Обязательно вызывать базовый
+			base.Initialize();
+		}
+	}
+}

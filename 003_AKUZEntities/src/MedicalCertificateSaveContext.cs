@@ -1,0 +1,22 @@
+using PriteTra;
+using PriteTra.Exceptions;
+using PriteTra.Common.Fields;
+using PriteTra.DataProvider;
+using System.Security.Cryptography.X509Certificates;
+using PriteTra.Common;
+using VCLib.Entities.PtuSignList;
+
+namespace AKUZ.Entities
+{
+   /// <summary>
+   /// Save context for medical certificates; all behaviour, including the required-attribute
+   /// checks, comes from RequiredAttributeContext.
+   /// </summary>
+   public class MedicalCertificateSaveContext : RequiredAttributeContext
+    {
+        public MedicalCertificateSaveContext()
+            : base()
+        {
+        }
+    }
+}

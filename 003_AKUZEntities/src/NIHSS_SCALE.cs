@@ -1,0 +1,70 @@
+using System;
+using PriteTra.Expression;
+using PriteTra.Description;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Entities;
+using PriteTra._CustomFxn;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// NIHSS scale record. It adds no fields, and all shared data lives in MEDICAL_SCALE.
+	/// </summary>
+	[Serializable]
+	public class NIHSS_SCALE : MEDICAL_SCALE
+	{
+		/// <summary>
+		/// Описание сущности
+		/// </summary>
+		public new const String ObjectDescription = "Шкала NIHSS";
+		/// <summary>
+		/// Имя сущности
+		/// </summary>
+		public new const String _Entity = "AKUZ.NIHSS_SCALE";
+
+		/// <summary>
+		/// Its own _Entity keeps these records apart from the base scale entity.
+		/// </summary>
+		public NIHSS_SCALE() : base(_Entity) { }
+
+		protected NIHSS_SCALE(String DataName) : base(DataName) { }
+
+		protected NIHSS_SCALE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+		protected NIHSS_SCALE(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+		/// <summary>
+		/// Returns NIHSS_SCALE so that objects loaded under this entity keep the subtype.
+		/// </summary>
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new NIHSS_SCALE(od, apartment, pkValue);
+		}
+		protected override BaseObject KernelGetObject()
+		{
+			return new NIHSS_SCALE(DataName);
+		}
+		public new static NIHSS_SCALE GetInstance(Boolean isNew = true, Apartment apartment = null) {
+			if (apartment == null)
+				return (NIHSS_SCALE)BaseObject.GetInstance(NIHSS_SCALE._Entity, isNew);
+			else
+				return (NIHSS_SCALE)apartment.GetInstance(NIHSS_SCALE._Entity, isNew);
+		}
+
+		public new static NIHSS_SCALE GetInstance(object primaryKey, Apartment apartment = null) {
+			if (apartment == null)
+				return (NIHSS_SCALE)BaseObject.GetInstance(NIHSS_SCALE._Entity, primaryKey);
+			else
+				return (NIHSS_SCALE)apartment.GetInstance(NIHSS_SCALE._Entity, primaryKey);
+		}
+		/// <summary>
+		/// Dropping the base call would leave a new scale without the default post and posting date
+		/// set in MEDICAL_SCALE.
+		/// </summary>
+		protected override void Initialize() {
+			// Обязательно вызывать базовый
+			base.Initialize();
+		}
+	}
+}

@@ -1,0 +1,138 @@
+namespace AKUZ.Entities
+{
+  using System;
+  using System.Runtime.Serialization;
+ 
+  using PriteTra.Common;
+  using PriteTra.Description;
+  using PriteTra.Common.Fields;
+  using PriteTra.Data.Mapping;
+  using PriteTra.Expression;
+    
+  /// <summary>
+  /// Связка лаб ислледования со справочником лабораторных тестов
+  /// </summary>
+  [Serializable()]
+  public class OBSPLAN_TTN3RJ4BCG_LINK : AKUZDataObject
+  {
+    /// <summary>
+    /// Keys with the "a" prefix return the typed field object, and keys with the "p" prefix return
+    /// linked entities through Value. Each string must match the mapped field name.
+    /// </summary>
+    public const string aObsplanTtn3rj4bcgLinkID = "ObsplanTtn3rj4bcgLinkID";
+    public const string pEhrRusTtn3rj4bcg = "EhrRusTtn3rj4bcg";
+    public const string pCdaConsiliumObsplan = "CdaConsiliumObsplan";
+    public const string ObjectDescription = "Связка лаб ислледования со справочником лабораторных тестов";
+    /// <summary>
+    /// Used by the base constructor and by GetInstance, so both must agree.
+    /// </summary>
+    public const string _Entity = "AKUZ.OBSPLAN_TTN3RJ4BCG_LINK";
+    public OBSPLAN_TTN3RJ4BCG_LINK() : 
+        base(_Entity)
+    {
+    }
+           
+    protected OBSPLAN_TTN3RJ4BCG_LINK(string DataName) : 
+        base(DataName)
+    {
+    }      
+        
+    protected OBSPLAN_TTN3RJ4BCG_LINK(IObjectDescription od, Apartment apartment, object pkValue) : 
+        base(od, apartment, pkValue)
+    {
+    }        
+        
+    /// <summary>
+    /// Deserialization constructor. It only forwards to the base.
+    /// </summary>
+    protected OBSPLAN_TTN3RJ4BCG_LINK(SerializationInfo info, StreamingContext context) : 
+        base(info, context)
+    {
+    }
+        
+    /// <summary>
+    /// Both overrides create this class. The casts in GetInstance throw InvalidCastException on any
+    /// other type.
+    /// </summary>
+    protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+    {
+        return new OBSPLAN_TTN3RJ4BCG_LINK(od, apartment, pkValue);
+    }
+
+    protected override BaseObject KernelGetObject()
+    {
+        return new OBSPLAN_TTN3RJ4BCG_LINK(this.DataName);
+    }
+        /// <summary>
+        /// Read-only accessor. The key is changed through the returned GuidField.
+        /// </summary>
+        public GuidField ObsplanTtn3rj4bcgLinkID
+        {
+            get
+            {
+                return ((GuidField)(Fields[aObsplanTtn3rj4bcgLinkID]));
+            }
+        }
+   
+        /// <summary>
+        /// A null Value reads as null. A stored object of another type throws InvalidCastException.
+        /// </summary>
+        public EHR.Entities.EHR_RUS_TTN3RJ4BCG EhrRusTtn3rj4bcg
+        {
+            get
+            {
+                return ((EHR.Entities.EHR_RUS_TTN3RJ4BCG)(Fields[pEhrRusTtn3rj4bcg].Value));
+            }
+            set
+            {
+                Fields[pEhrRusTtn3rj4bcg].Value = value;
+            }
+        }
+   
+        public CDA_CONSILIUM_OBSPLAN CdaConsiliumObsplan
+        {
+            get
+            {
+                return ((CDA_CONSILIUM_OBSPLAN)(Fields[pCdaConsiliumObsplan].Value));
+            }
+            set
+            {
+                Fields[pCdaConsiliumObsplan].Value = value;
+            }
+        }
+   
+          /// <summary>
+          /// Uses the given apartment if there is one, otherwise BaseObject. Calling GetInstance()
+          /// with no arguments binds here.
+          /// </summary>
+          public static OBSPLAN_TTN3RJ4BCG_LINK GetInstance(bool isNew = true, Apartment apartment = null)
+        {
+            if (apartment != null)
+            {
+                return ((OBSPLAN_TTN3RJ4BCG_LINK)(apartment.GetInstance(_Entity, isNew)));
+            }
+            
+			return ((OBSPLAN_TTN3RJ4BCG_LINK)(BaseObject.GetInstance(_Entity, isNew)));
+        }
+        
+        /// <summary>
+        /// A Guid key binds to this overload, and a bool binds to the one above.
+        /// </summary>
+        public static OBSPLAN_TTN3RJ4BCG_LINK GetInstance(object primaryKey, Apartment apartment = null)
+        {
+            if (apartment != null)
+            {
+                return ((OBSPLAN_TTN3RJ4BCG_LINK)(apartment.GetInstance(_Entity, primaryKey)));
+            }
+            
+			return ((OBSPLAN_TTN3RJ4BCG_LINK)(BaseObject.GetInstance(_Entity, primaryKey)));
+        }
+        
+    /// <summary>
+    /// Keep these names identical to the key constants.
+    /// </summary>
+    public static readonly StepString siaObsplanTtn3rj4bcgLinkID = new StepString("ObsplanTtn3rj4bcgLinkID");
+    public static readonly StepString sipEhrRusTtn3rj4bcg = new StepString("EhrRusTtn3rj4bcg");
+    public static readonly StepString sipCdaConsiliumObsplan = new StepString("CdaConsiliumObsplan");
+  }
+}

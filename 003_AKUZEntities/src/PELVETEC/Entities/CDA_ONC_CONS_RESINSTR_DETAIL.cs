@@ -1,0 +1,188 @@
+using System;
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace PELVETEC.Entities
+{
+    /// <summary>
+    /// Сведения о проведенном инструментальном исследовании
+    /// </summary>
+    [Serializable]
+    public class CDA_ONC_CONS_RESINSTR_DETAIL : PELVETECDataObject
+    {
+        #region Имена полей
+
+        /// <summary>
+        /// Keys for this.Fields. aConclusion, aUniqueMisId, aUniqueRemdId and pPost share their
+        /// names with CDA_ONC_CONS_RESCONS_DETAIL. They belong to a separate entity, so renaming
+        /// one here leaves the other unchanged.
+        /// </summary>
+        public const string aCdaOncConsResinstrDetailID = "CdaOncConsResinstrDetailID";
+        public const string aResInstrDate = "ResInstrDate";
+        public const string aConclusion = "Conclusion";
+        public const string aUniqueMisId = "UniqueMisId";
+        public const string aUniqueRemdId = "UniqueRemdId";
+        public const string pEhrRusQbreemvdru = "EhrRusQbreemvdru";
+        public const string pPost = "Post";
+        public const string pCdaSectionOncConsResinstr = "CdaSectionOncConsResinstr";
+
+        #endregion
+
+        public const string ObjectDescription = "Сведения о проведенном инструментальном исследовании";
+        /// <summary>
+        /// Entity name used by the default constructor and by both GetInstance overloads.
+        /// </summary>
+        public const string _Entity = "PELVETEC.CDA_ONC_CONS_RESINSTR_DETAIL";
+
+        #region Конструкторы
+        public CDA_ONC_CONS_RESINSTR_DETAIL():base(_Entity)
+        {
+        }
+        /// <summary>
+        /// Lets a derived entity reuse this class under its own data name. KernelGetObject() passes
+        /// the current name on.
+        /// </summary>
+        protected CDA_ONC_CONS_RESINSTR_DETAIL(string DataName):base(DataName)
+        {
+        }
+
+        protected CDA_ONC_CONS_RESINSTR_DETAIL(IObjectDescription od, Apartment apartment, object pkValue)
+            : base(od, apartment, pkValue)
+        {
+        }
+
+        /// <summary>
+        /// Deserialization constructor for the [Serializable] pattern. Removing it breaks reading a
+        /// serialized record.
+        /// </summary>
+        protected CDA_ONC_CONS_RESINSTR_DETAIL(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
+        /// <summary>
+        /// Framework factory. Returning any other type would make the as-casts in GetInstance yield
+        /// null.
+        /// </summary>
+        protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+        {
+            return new CDA_ONC_CONS_RESINSTR_DETAIL(od, apartment, pkValue);
+        }
+
+        protected override BaseObject KernelGetObject()
+        {
+            return new CDA_ONC_CONS_RESINSTR_DETAIL(this.DataName);
+        }
+        #endregion
+
+        #region Описание полей
+
+        /// <summary>
+    	/// ID сущности "Сведения о проведенном инструментальном исследовании"
+    	/// (Первичный ключ)
+    	/// </summary>
+        public PriteTra.Common.Fields.GuidField CdaOncConsResinstrDetailID { get { return this.Fields[aCdaOncConsResinstrDetailID] as PriteTra.Common.Fields.GuidField; } }
+
+        /// <summary>
+        /// Typed field accessors. Each returns null if the field under that key is not of the
+        /// expected field type.
+        /// </summary>
+        public PriteTra.Common.Fields.DateTimeField ResInstrDate { get { return this.Fields[aResInstrDate] as PriteTra.Common.Fields.DateTimeField; } }
+
+        public PriteTra.Common.Fields.StringField Conclusion { get { return this.Fields[aConclusion] as PriteTra.Common.Fields.StringField; } }
+
+        /// <summary>
+        /// Two separate identifiers held as plain strings. This class imposes no format on either
+        /// one.
+        /// </summary>
+        public PriteTra.Common.Fields.StringField UniqueMisId { get { return this.Fields[aUniqueMisId] as PriteTra.Common.Fields.StringField; } }
+
+        public PriteTra.Common.Fields.StringField UniqueRemdId { get { return this.Fields[aUniqueRemdId] as PriteTra.Common.Fields.StringField; } }
+
+        public EHR.Entities.EHR_RUS_QBREEMVDRU EhrRusQbreemvdru
+        {
+            get
+            {
+                // Null when the field is unset or holds another type.
+                return this.Fields[pEhrRusQbreemvdru].Value as EHR.Entities.EHR_RUS_QBREEMVDRU;
+            }
+            set
+            {
+                this.Fields[pEhrRusQbreemvdru].Value = value;
+            }
+
+        }
+
+        public POST Post
+        {
+            get
+            {
+                // Null when the field is unset or holds something other than POST.
+                return this.Fields[pPost].Value as POST;
+            }
+            set
+            {
+                this.Fields[pPost].Value = value;
+            }
+
+        }
+
+        /// <summary>
+        /// Link to a CDA_SECTION_ONC_CONS_RESINSTR record. It reads as null when unset or when the
+        /// stored value is another type.
+        /// </summary>
+        public CDA_SECTION_ONC_CONS_RESINSTR CdaSectionOncConsResinstr
+        {
+            get
+            {
+                return this.Fields[pCdaSectionOncConsResinstr].Value as CDA_SECTION_ONC_CONS_RESINSTR;
+            }
+            set
+            {
+                this.Fields[pCdaSectionOncConsResinstr].Value = value;
+            }
+
+        }
+
+        #endregion
+
+        #region Getting Instance
+        /// <summary>
+        /// Uses the apartment when one is given, otherwise BaseObject. It returns null if the
+        /// object obtained is not this type.
+        /// </summary>
+        public static new CDA_ONC_CONS_RESINSTR_DETAIL GetInstance(bool isNew = true, Apartment apartment = null)
+        {
+            return apartment == null ?
+                BaseObject.GetInstance(CDA_ONC_CONS_RESINSTR_DETAIL._Entity, isNew) as CDA_ONC_CONS_RESINSTR_DETAIL :
+                apartment.GetInstance(CDA_ONC_CONS_RESINSTR_DETAIL._Entity, isNew) as CDA_ONC_CONS_RESINSTR_DETAIL;
+        }
+        public new static CDA_ONC_CONS_RESINSTR_DETAIL GetInstance(object primaryKey, Apartment apartment = null)
+        {
+            return apartment == null ?
+                BaseObject.GetInstance(CDA_ONC_CONS_RESINSTR_DETAIL._Entity, primaryKey) as CDA_ONC_CONS_RESINSTR_DETAIL :
+                apartment.GetInstance(CDA_ONC_CONS_RESINSTR_DETAIL._Entity, primaryKey) as CDA_ONC_CONS_RESINSTR_DETAIL;
+        }
+        #endregion
+
+        #region Написание путей к полям
+        /// <summary>
+    	/// ID сущности "Сведения о проведенном инструментальном исследовании"
+    	/// (Первичный ключ)
+    	/// </summary>
+        public static readonly StepString siaCdaOncConsResinstrDetailID = new StepString(aCdaOncConsResinstrDetailID);
+        /// <summary>
+        /// One path per field, built from the names above. Keep both lists in step.
+        /// </summary>
+        public static readonly StepString siaResInstrDate = new StepString(aResInstrDate);
+        public static readonly StepString siaConclusion = new StepString(aConclusion);
+        public static readonly StepString siaUniqueMisId = new StepString(aUniqueMisId);
+        public static readonly StepString siaUniqueRemdId = new StepString(aUniqueRemdId);
+        public static readonly StepString sipEhrRusQbreemvdru = new StepString(pEhrRusQbreemvdru);
+        public static readonly StepString sipPost = new StepString(pPost);
+        public static readonly StepString sipCdaSectionOncConsResinstr = new StepString(pCdaSectionOncConsResinstr);
+        #endregion
+    }
+}

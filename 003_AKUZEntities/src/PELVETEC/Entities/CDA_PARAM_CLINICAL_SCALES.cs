@@ -1,0 +1,134 @@
+namespace PELVETEC.Entities
+{
+	// CDA_PARAM_CLINICAL_SCALES
+	/// <summary>
+	/// Параметр клинических шкал и опросников
+	/// </summary>
+	[System.Serializable()]
+	public class CDA_PARAM_CLINICAL_SCALES: PELVETECDataObject
+	{
+		#region Constants of fields name
+				
+		/// <summary>
+		/// ID
+		/// </summary>
+		public const string aCdaParamClinicalScalesID = "CdaParamClinicalScalesID";
+
+		/// <summary>
+		/// Значение шкалы
+		/// </summary>
+		public const string aScore = "Score";
+
+		/// <summary>
+		/// Прогностическая
+		/// </summary>
+		public const string pCdaCodingPredictiveOnko = "CdaCodingPredictiveOnko";
+
+		/// <summary>
+		/// Тип шкалы или опросника
+		/// </summary>
+		public const string pEhrRusR5BNFBVEJD = "EhrRusR5BNFBVEJD";
+
+		#endregion
+
+		#region Constants of object name 
+		
+		/// <summary>
+		/// Описание объекта на русском языке
+		/// </summary>
+		public const string ObjectDescription = "Параметр клинических шкал и опросников";
+		
+		/// <summary>
+		/// Описание объекта для использования в коде с ссылкой на тип (строка).
+		/// </summary>
+		public const string _Entity = "PELVETEC.CDA_PARAM_CLINICAL_SCALES";
+		
+		#endregion
+
+		#region Constructors
+
+		public CDA_PARAM_CLINICAL_SCALES() : base("PELVETEC.CDA_PARAM_CLINICAL_SCALES"){}
+		protected CDA_PARAM_CLINICAL_SCALES(string DataName) : base(DataName){}
+		protected CDA_PARAM_CLINICAL_SCALES(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue) : 
+			base (od, apartment, pkValue){}
+		protected CDA_PARAM_CLINICAL_SCALES(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context){}
+
+		protected override PriteTra.Common.BaseObject KernelGetObject(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		{
+			return new CDA_PARAM_CLINICAL_SCALES(od, apartment, pkValue);
+		}
+		
+		protected override PriteTra.Common.BaseObject KernelGetObject()
+		{
+			return new CDA_PARAM_CLINICAL_SCALES(this.DataName);
+		}
+		#endregion
+		#region Prop
+		
+		/// <summary>
+		/// ID
+		/// </summary>
+		public PriteTra.Common.Fields.GuidField CdaParamClinicalScalesID
+		{
+			get { return (PriteTra.Common.Fields.GuidField)(this.Fields[aCdaParamClinicalScalesID]); }
+		}
+
+		/// <summary>
+		/// Значение шкалы
+		/// </summary>
+		public PriteTra.Common.Fields.IntField Score
+		{
+			get { return (PriteTra.Common.Fields.IntField)(this.Fields[aScore]); }
+		}
+
+		/// <summary>
+		/// Прогностическая
+		/// </summary>
+		public CDA_CODING_PREDICTIVE_ONKO  CdaCodingPredictiveOnko
+		{
+			get { return ((CDA_CODING_PREDICTIVE_ONKO) (this.Fields[pCdaCodingPredictiveOnko].Value)); }
+			set { this.Fields[pCdaCodingPredictiveOnko].Value = value; }
+		}
+		/// <summary>
+		/// Тип шкалы или опросника
+		/// </summary>
+		public EHR.Entities.EHR_RUS_R5BNFBVEJD  EhrRusR5BNFBVEJD
+		{
+			get { return ((EHR.Entities.EHR_RUS_R5BNFBVEJD) (this.Fields[pEhrRusR5BNFBVEJD].Value)); }
+			set { this.Fields[pEhrRusR5BNFBVEJD].Value = value; }
+		}
+
+		#endregion
+		
+		#region GetInstance
+		
+		public static PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
+		{
+			if ((apartment == null))
+			{
+				return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
+			}
+			return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, isNew);
+		}
+		
+		public static PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
+		{
+			if ((apartment == null))
+			{
+				return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
+			}
+			return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, primaryKey);
+		}
+
+		#endregion
+
+		#region Expression Members
+
+		public static readonly PriteTra.Expression.StepString siaCdaParamClinicalScalesID = new PriteTra.Expression.StepString("CdaParamClinicalScalesID");
+		public static readonly PriteTra.Expression.StepString siaScore = new PriteTra.Expression.StepString("Score");
+		public static readonly PriteTra.Expression.StepString sipCdaCodingPredictiveOnko = new PriteTra.Expression.StepString("CdaCodingPredictiveOnko");
+		public static readonly PriteTra.Expression.StepString sipEhrRusR5BNFBVEJD = new PriteTra.Expression.StepString("EhrRusR5BNFBVEJD");
+		#endregion
+
+	}
+}

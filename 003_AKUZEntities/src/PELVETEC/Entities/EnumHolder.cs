@@ -1,0 +1,19 @@
+using PriteTra.Entities;
+
+namespace PELVETEC.Entities
+{
+    /// <summary>
+    /// Adds nothing to the base holder; it only gives this module its own enum holder type.
+    /// </summary>
+    public class EnumHolder : BaseEnumHolder
+    {
+        #region Constructors
+
+        public EnumHolder()
+            : base()
+        { 
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using PriteTra.Expression;
+using PriteTra.Description;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Entities;
+using PriteTra._CustomFxn;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// PIT syndrome scale record. It adds no fields, and all shared data lives in MEDICAL_SCALE.
+	/// </summary>
+	[Serializable]
+	public class PIT_SCALE : MEDICAL_SCALE
+	{
+		/// <summary>
+		/// Описание сущности
+		/// </summary>
+		public new const String ObjectDescription = "Шкала ПИТ-синдрома";
+		/// <summary>
+		/// Имя сущности
+		/// </summary>
+		public new const String _Entity = "AKUZ.PIT_SCALE";
+
+		/// <summary>
+		/// Its own _Entity keeps these records apart from the base scale entity.
+		/// </summary>
+		public PIT_SCALE() : base(_Entity) { }
+
+		protected PIT_SCALE(String DataName) : base(DataName) { }
+
+		protected PIT_SCALE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+		protected PIT_SCALE(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+		/// <summary>
+		/// Returns PIT_SCALE so that objects loaded under this entity keep the subtype.
+		/// </summary>
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new PIT_SCALE(od, apartment, pkValue);
+		}
+		protected override BaseObject KernelGetObject()
+		{
+			return new PIT_SCALE(DataName);
+		}
+		public new static PIT_SCALE GetInstance(Boolean isNew = true, Apartment apartment = null) {
+			if (apartment == null)
+				return (PIT_SCALE)BaseObject.GetInstance(PIT_SCALE._Entity, isNew);
+			else
+				return (PIT_SCALE)apartment.GetInstance(PIT_SCALE._Entity, isNew);
+		}
+
+		public new static PIT_SCALE GetInstance(object primaryKey, Apartment apartment = null) {
+			if (apartment == null)
+				return (PIT_SCALE)BaseObject.GetInstance(PIT_SCALE._Entity, primaryKey);
+			else
+				return (PIT_SCALE)apartment.GetInstance(PIT_SCALE._Entity, primaryKey);
+		}
+		/// <summary>
+		/// Dropping the base call would leave a new scale without the default post and posting date
+		/// set in MEDICAL_SCALE.
+		/// </summary>
+		protected override void Initialize() {
+			// Обязательно вызывать базовый
+			base.Initialize();
+		}
+	}
+}

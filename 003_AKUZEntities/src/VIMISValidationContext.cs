@@ -1,0 +1,37 @@
+using AKUZ.Expression;
+using CommonLib;
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.Common.Fields;
+using PriteTra.Restrictions;
+using PriteTra.Common.Exceptions;
+using VCS.CDA.SDProcessing;
+using VCS.CDA.V3;
+using VCS.CDA.Data;
+using VCS.CDA.Utility;
+using SELSARIA.Entities;
+using EHR.Entities;
+using FIAS.Entities;
+using OBSC.Entities;
+using PHARM.Entities;
+using STOR.Entities;
+using VMP.Entities;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// Adds nothing to ValidationContext, but it passes "is ValidationContext" checks, so
+	/// GetRequiredAttributes returns the full required set for it.
+	/// </summary>
+	public class VIMISValidationContext:ValidationContext
+	{
+		public VIMISValidationContext()
+			: base()
+		{ 
+		}
+		
+	}
+}

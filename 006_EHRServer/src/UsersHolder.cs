@@ -1,0 +1,13 @@
+namespace EHR.Server
+{
+    /// <summary>
+    /// Uses the base users holder unchanged.
+    /// </summary>
+    public class UsersHolder : PriteTra.Server.Holders.UsersHolder
+    {
+        public UsersHolder()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ExtendedModels
+{
+	/// <summary>
+	/// Inherits encoding from Codecs.BitCodec and adds only a bit count.
+	/// </summary>
+	public class ExtendedEntity : Codecs.BitCodec
+	{
+		private int bitCount;
+	}
+}

@@ -1,0 +1,70 @@
+using PriteTra;
+using PriteTra.Expression;
+using PHARM.Entities;
+using VCLib.Entities;
+
+namespace PHARM.Client
+{
+    public partial class AdditionalBarcodeAttributeForm : PHARMDataForm
+    {
+        private ADDITIONAL_BARCODE_ATTRIBUTE AdditionalBarcodeAttribute => (ADDITIONAL_BARCODE_ATTRIBUTE)this.DataObjectAtPath;
+
+        public AdditionalBarcodeAttributeForm() : base() => InitializeComponent();
+
+        public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+        {
+            PathsCollection requiredAttributes = base.GetRequiredAttributes(context);
+
+            // Fetches the template's entity name with the record, so RefreshData can read it
+            // without a further load.
+            requiredAttributes.Add(new Path(new ILexem[]
+            {
+                ADDITIONAL_BARCODE_ATTRIBUTE.sipBarcodeTemplateAttribute,
+                BARCODE_TEMPLATE_ATTRIBUTE.sipBarcodeTemplate,
+                BARCODE_TEMPLATE.sipEntity,
+                ENTITIES.siaEntName
+            }));
+
+            return requiredAttributes;
+        }
+
+        /// <summary>
+        /// Starts true so the editor is set up only on the first refresh; the finally block clears
+        /// it even if setup throws, so later refreshes never reinitialize the editor for another
+        /// entity.
+        /// </summary>
+        private bool internalRefresh = true;
+        public override void RefreshData()
+        {
+            try
+            {
+                // The editor needs the entity name of the chosen template; when the template has
+                // no entity, setup is skipped and the editor keeps its earlier entity.
+                if (this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity != null && internalRefresh)
+                {
+                    LexemPathLinkDbcTextBox.EntName = this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value;
+                    LexemPathLinkDbcTextBox.Initialize(this.AdditionalBarcodeAttribute.BarcodeTemplateAttribute.BarcodeTemplate.Entity.EntName.Value);
+                }
+            }
+            finally
+            {
+                internalRefresh = false;
+            }
+            base.RefreshData();
+        }
+
+        protected override void CustomInitControls()
+        {
+            BarcodeTemplateAttributeVCLibLinkBox.SetDataPath(ADDITIONAL_BARCODE_ATTRIBUTE.sipBarcodeTemplateAttribute);
+            this.Connect(BarcodeTemplateAttributeVCLibLinkBox);
+
+            NameDbcTextBox.SetDataPath(ADDITIONAL_BARCODE_ATTRIBUTE.siaName);
+            this.Connect(NameDbcTextBox);
+
+            // The value expression is bound to the lexem attribute; the editor's entity comes from
+            // RefreshData.
+            LexemPathLinkDbcTextBox.SetDataPath(ADDITIONAL_BARCODE_ATTRIBUTE.siaLexem);
+            this.Connect(LexemPathLinkDbcTextBox);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Vendors
+{
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using PriteTra.Data;
+    using PriteTra.UI;
+    using PriteTra.Expr;
+    using q;
+
+    /// <summary>
+    /// Two-field entry dialog; both text boxes start null.
+    /// </summary>
+    public class SimpleEntryForm : DialogFormBase
+    {
+        /// <summary>
+        /// Disposing this container disposes its components.
+        /// </summary>
+        IContainer components;
+        DbcTextBox textBox1;
+        DbcTextBox textBox2;
+        Label label1;
+        Label label2;
+    }
+}

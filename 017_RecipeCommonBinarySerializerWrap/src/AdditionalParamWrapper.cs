@@ -1,0 +1,18 @@
+using System.IO;
+using Recipe.Common.Messages;
+
+namespace Recipe.Common.BinarySerializerWrappers
+{
+	public class AdditionalParamWrapper : PriteTra.Common.IBinarySerializableWrapper
+	{
+		public void Pack(BinaryWriter writer, object value)
+		{
+			writer.Write((int)value);
+		}
+
+		public object UnPack(BinaryReader reader)
+		{
+			return (AdditionalParam)reader.ReadInt32();
+		}
+	}
+}
