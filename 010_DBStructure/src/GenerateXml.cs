@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using PriteTra.Description;
+using VCLib.Expressions.Enums;
 
 namespace DBStructure
 {

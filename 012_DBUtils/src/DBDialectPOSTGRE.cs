@@ -26,8 +26,8 @@ namespace DBUtils
 			get
 			{
 				// Wrapped in an anonymous DO block, because plain SQL here has no IF statement.
-				// {1} is a full condition, not a value.
-				return "do\r\n$$\r\nbegin\r\n\tif exists (select * from {0} where {1})\r\n\tthen\r\n\t\t{2};\r\n\telse\r\n\t\t{3};\r\n\tend if;\r\nend\r\n$$;\r\n";
+				// {1} is the whole WHERE clause, keyword included.
+				return "do\r\n$$\r\nbegin\r\n\tif exists (select * from {0}{1})\r\n\tthen\r\n\t\t{2};\r\n\telse\r\n\t\t{3};\r\n\tend if;\r\nend\r\n$$;\r\n";
 			}
 		}
 

@@ -1,0 +1,7 @@
+namespace PriteTra.Description
+{
+	public interface IAttribute
+	{
+		string Name { get; }
+	}
+}

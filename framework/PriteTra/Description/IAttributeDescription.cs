@@ -1,0 +1,21 @@
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// Description of one attribute of an entity: a value, a choice, a parent link, a child list or a back-link.
+	/// </summary>
+	public interface IAttributeDescription : IAttribute
+	{
+		IObjectDescription Owner { get; }
+		IAttributeMappingInfo MappingInfo { get; }
+		bool IsValue { get; }
+		bool IsChoice { get; }
+		bool IsParent { get; }
+		bool IsLink { get; }
+		bool IsPrimaryKey { get; }
+		bool IsRequired { get; }
+		bool IsMappedToDB { get; }
+		bool IsCalculating { get; }
+		bool IsLexem { get; }
+		bool IsSpread { get; }
+	}
+}

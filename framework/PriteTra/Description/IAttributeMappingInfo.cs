@@ -1,0 +1,16 @@
+using VCLib.Expressions.Enums;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// The column an attribute is stored in; RefTable is set for a value kept in a lookup table.
+	/// </summary>
+	public interface IAttributeMappingInfo
+	{
+		string Name { get; }
+		ITable Table { get; }
+		ITable RefTable { get; }
+		bool IsFunction { get; }
+		CharacterSet? CharacterSet { get; }
+	}
+}

@@ -1,0 +1,11 @@
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// A child list or back-link: RelatedAttributeDescription is the parent attribute of the related entity that points back.
+	/// </summary>
+	public interface IChildAttributeDescription : IAttributeDescription
+	{
+		IObjectDescription RelatedObjectDescription { get; }
+		IAttributeDescription RelatedAttributeDescription { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace PriteTra.Description
+{
+	public interface IParentAttributeDescription : IAttributeDescription
+	{
+		IObjectDescription RelatedObjectDescription { get; }
+	}
+}

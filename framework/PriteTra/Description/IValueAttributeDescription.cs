@@ -1,0 +1,13 @@
+namespace PriteTra.Description
+{
+	public interface IValueAttributeDescription : IAttributeDescription
+	{
+		/// <summary>Type name of the column: varchar, int, decimal, datetime, guid ...</summary>
+		string MetadataType { get; }
+		bool IsIdentity { get; }
+		object DefaultValue { get; }
+		int CharacterMaximumLength { get; }
+		int NumericPrecision { get; }
+		int NumericScale { get; }
+	}
+}

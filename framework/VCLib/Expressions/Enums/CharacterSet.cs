@@ -1,0 +1,7 @@
+namespace VCLib.Expressions.Enums
+{
+	public enum CharacterSet
+	{
+		Undefined
+	}
+}
