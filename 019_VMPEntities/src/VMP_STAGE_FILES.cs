@@ -3,11 +3,9 @@ using System.Runtime.Serialization;
 
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Enums;
 using PriteTra.Expression;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Linq;
 
 
 namespace VMP.Entities

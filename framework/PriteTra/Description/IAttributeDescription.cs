@@ -6,11 +6,14 @@ namespace PriteTra.Description
 	public interface IAttributeDescription : IAttribute
 	{
 		IObjectDescription Owner { get; }
+		/// <summary>Caption (the XML-doc or constant text), may be empty.</summary>
+		string Description { get; }
 		IAttributeMappingInfo MappingInfo { get; }
 		bool IsValue { get; }
 		bool IsChoice { get; }
 		bool IsParent { get; }
 		bool IsLink { get; }
+		bool IsChild { get; }
 		bool IsPrimaryKey { get; }
 		bool IsRequired { get; }
 		bool IsMappedToDB { get; }

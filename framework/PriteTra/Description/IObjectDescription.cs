@@ -5,7 +5,14 @@ namespace PriteTra.Description
 	/// </summary>
 	public interface IObjectDescription
 	{
+		/// <summary>Entity name, "Domain.SHORT" (the _Entity constant).</summary>
 		string Name { get; }
+		string ShortName { get; }
+		/// <summary>Caption: the ObjectDescription constant.</summary>
+		string Description { get; }
+		/// <summary>Entity type id (the type_ column, VCLib.T_ENTITIES.EntityID).</summary>
+		int Index { get; }
+		IObjectDescription RootDescription { get; }
 		bool IsMappedToDB { get; }
 		IObjectDescription BaseDescription { get; }
 		IObjectMappingInfo MappingInfo { get; }

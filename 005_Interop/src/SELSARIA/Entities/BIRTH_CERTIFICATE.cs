@@ -14,7 +14,7 @@ namespace SELSARIA.Entities
     /// for new records and rules for addresses, size and multiple births.
     /// </summary>
     [Serializable]
-    public class BIRTH_CERTIFICATE : BRTHDataObject
+    public class BIRTH_CERTIFICATE : SELSARIADataObject
     {
         #region Static StepStrings
         /// <summary>
@@ -221,7 +221,7 @@ namespace SELSARIA.Entities
         /// This name serves as the DataName of the public constructor, the key in both GetInstance
         /// overloads and the test in InternalValidate. All three must stay the same.
         /// </summary>
-        public const string _Entity = "BRTH.BIRTH_CERTIFICATE";
+        public const string _Entity = "SELSARIA.BIRTH_CERTIFICATE";
         #endregion Constants
 
         #region Constructors

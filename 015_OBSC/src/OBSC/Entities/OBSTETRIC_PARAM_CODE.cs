@@ -3,13 +3,9 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.DataAccess.Dialect;
 using PriteTra.Expression;
-using PriteTra.Finder;
-using PriteTra.DataAccess.Sql;
-using VirtualClinic.Entities;
+using VCLib.Entities;
 using PriteTra.DataAccess;
-using VirtualClinic.Description;
 
 namespace OBSC.Entities
 {

@@ -3,10 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Expression.Linq;
-using PriteTra.Common.Errors;
-using PriteTra.Common.Lib;
-using PriteTra.Common.Lib.Expression;
 using PriteTra.Description;
 
 namespace OBSC.Entities {

@@ -5,8 +5,9 @@ namespace VCLib.Expressions.Enums
 	/// </summary>
 	public enum AttributeUpdType
 	{
-		Initial,
 		CreateTable,
+		/// <summary>A column as a new table has it: the same as CreateTable.</summary>
+		Initial = CreateTable,
 		AddAttribute,
 		AlterAttribute,
 		DropAttribute,

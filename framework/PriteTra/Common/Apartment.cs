@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using PriteTra.Description;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// The scope of a set of objects: within an apartment one stored object (root entity and key) has one instance.
+	/// Links and children of an object are made in its apartment.
+	/// </summary>
+	[Serializable]
+	public class Apartment
+	{
+		private readonly Dictionary<string, BaseObject> objects = new Dictionary<string, BaseObject>();
+
+		/// <summary>
+		/// A new object of the entity when isNew (with a new key if the key is a Guid, and Initialize run); otherwise
+		/// an empty object that is not new and has no key.
+		/// </summary>
+		public BaseObject GetInstance(string entityName, bool isNew)
+		{
+			var description = GetDescription(entityName);
+			var obj = BaseObject.CreateObject(description, this, null);
+			if (isNew)
+			{
+				obj.InitializeNew();
+				Register(obj);
+			}
+			else
+				obj.DropIsNewFlag();
+			return obj;
+		}
+
+		/// <summary>
+		/// The stored object of the entity with this key: the instance already in the apartment, or a new instance
+		/// whose fields are loaded by Fetch.
+		/// </summary>
+		public BaseObject GetInstance(string entityName, object primaryKey)
+		{
+			if (primaryKey == null)
+				throw new ArgumentNullException("primaryKey");
+			var description = GetDescription(entityName);
+			var obj = BaseObject.CreateObject(description, this, primaryKey);
+			obj.DropIsNewFlag();
+			BaseObject existing;
+			if (objects.TryGetValue(MakeKey(description, obj.PrimaryKey), out existing) && existing.IsInheritedFrom(entityName))
+				return existing;
+			Register(obj);
+			return obj;
+		}
+
+		/// <summary>
+		/// Puts an object with a key into the apartment (the data provider calls it when a new object gets its key).
+		/// </summary>
+		public void Register(BaseObject obj)
+		{
+			var key = obj.PrimaryKey;
+			if (key != null)
+				objects[MakeKey(obj.Description, key)] = obj;
+		}
+
+		public bool Contains(BaseObject obj)
+		{
+			var key = obj.PrimaryKey;
+			BaseObject existing;
+			return key != null && objects.TryGetValue(MakeKey(obj.Description, key), out existing) && ReferenceEquals(existing, obj);
+		}
+
+		public int Count
+		{
+			get { return objects.Count; }
+		}
+
+		private static IObjectDescription GetDescription(string entityName)
+		{
+			var description = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
+			if (description == null)
+				throw new ArgumentException("Unknown entity " + entityName + ".");
+			return description;
+		}
+
+		private static string MakeKey(IObjectDescription description, object primaryKey)
+		{
+			return description.RootDescription.Name + "|" + primaryKey;
+		}
+	}
+}

@@ -1,0 +1,583 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.DataAccess;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// Base of all entity classes. An object has a description (by its entity name), an apartment and one field per
+	/// attribute. Objects are made by entity name (GetInstance) through the virtual KernelGetObject of a prototype
+	/// of the entity class; persistence goes through DataProvider.Current.
+	/// </summary>
+	[Serializable]
+	public class BaseObject : ISerializable
+	{
+		private static readonly Dictionary<IObjectDescription, BaseObject> prototypes = new Dictionary<IObjectDescription, BaseObject>();
+
+		private readonly string dataName;
+		private IObjectDescription description;
+		private Apartment apartment;
+		private FieldCollection fields;
+		private PathsCollection fetchAttributes;
+		private bool isNew;
+
+		#region Constructors
+
+		/// <summary>
+		/// An object of the entity dataName; its fields are made on first use, in an apartment of its own, as a new
+		/// object. The kernel uses such objects as prototypes.
+		/// </summary>
+		protected BaseObject(string DataName)
+		{
+			dataName = DataName;
+			isNew = true;
+		}
+
+		protected BaseObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			description = od;
+			dataName = od.Name;
+			this.apartment = apartment;
+			isNew = true;
+			fields = new FieldCollection(this);
+			if (pkValue != null)
+				((Field)fields[od.PrimaryKey.Name]).Load(pkValue);
+		}
+
+		protected BaseObject(SerializationInfo info, StreamingContext context)
+		{
+			dataName = info.GetString("DataName");
+			isNew = info.GetBoolean("IsNew");
+			description = GetObjectDescription(dataName);
+			apartment = context.Context as Apartment ?? new Apartment();
+			fields = new FieldCollection(this);
+			var names = (string[])info.GetValue("Names", typeof(string[]));
+			var values = (object[])info.GetValue("Values", typeof(object[]));
+			var edited = (bool[])info.GetValue("Edited", typeof(bool[]));
+			for (var i = 0; i < names.Length; i++)
+			{
+				var field = (Field)fields[names[i]];
+				var children = field as ChildList;
+				if (children != null)
+					children.LoadItems((BaseObject[])values[i]);
+				else
+					field.RestoreState(values[i], edited[i], true);
+			}
+		}
+
+		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			var names = new List<string>();
+			var values = new List<object>();
+			var edited = new List<bool>();
+			foreach (Field field in Fields)
+			{
+				if (!field.WasReaded && !field.WasEdited || field.Description.IsCalculating)
+					continue;
+				var children = field as ChildList;
+				var link = field as ObjectField;
+				names.Add(field.Name);
+				values.Add(children != null ? children.ToArray() : link != null ? link.Value : field.RawValue);
+				edited.Add(field.WasEdited);
+			}
+			info.AddValue("DataName", dataName);
+			info.AddValue("IsNew", isNew);
+			info.AddValue("Names", names.ToArray());
+			info.AddValue("Values", values.ToArray());
+			info.AddValue("Edited", edited.ToArray());
+		}
+
+		#endregion
+
+		#region Creation by entity name
+
+		public static BaseObject GetInstance(string entityName, bool isNew)
+		{
+			return new Apartment().GetInstance(entityName, isNew);
+		}
+
+		public static BaseObject GetInstance(string entityName, object primaryKey)
+		{
+			return new Apartment().GetInstance(entityName, primaryKey);
+		}
+
+		public static IObjectDescription GetObjectDescription(string entityName)
+		{
+			var od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
+			if (od == null)
+				throw new ArgumentException("Unknown entity " + entityName + ".");
+			return od;
+		}
+
+		/// <summary>
+		/// Makes an object of the description through the prototype of its class (KernelGetObject).
+		/// </summary>
+		internal static BaseObject CreateObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return GetPrototype(od).KernelGetObject(od, apartment, pkValue);
+		}
+
+		/// <summary>
+		/// An object of the entity class made with its public constructor; it has no fields until used.
+		/// </summary>
+		private static BaseObject GetPrototype(IObjectDescription od)
+		{
+			BaseObject prototype;
+			lock (prototypes)
+			{
+				if (!prototypes.TryGetValue(od, out prototype))
+				{
+					var reflected = od as ReflectedObjectDescription;
+					prototype = reflected != null ? (BaseObject)Activator.CreateInstance(reflected.EntityType, true) : new BaseObject(od.Name);
+					prototypes.Add(od, prototype);
+				}
+			}
+			return prototype;
+		}
+
+		protected virtual BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new BaseObject(od, apartment, pkValue);
+		}
+
+		protected virtual BaseObject KernelGetObject()
+		{
+			return new BaseObject(DataName);
+		}
+
+		internal void InitializeNew()
+		{
+			isNew = true;
+			var key = Fields[Description.PrimaryKey.Name];
+			if (key is GuidField && key.IsNull)
+				key.Value = Guid.NewGuid();
+			Initialize();
+		}
+
+		#endregion
+
+		#region Properties
+
+		public string DataName
+		{
+			get { return dataName; }
+		}
+
+		public IObjectDescription Description
+		{
+			get
+			{
+				if (description == null)
+					description = GetObjectDescription(dataName);
+				return description;
+			}
+		}
+
+		public Apartment Apartment
+		{
+			get
+			{
+				EnsureFields();
+				return apartment;
+			}
+		}
+
+		public FieldCollection Fields
+		{
+			get
+			{
+				EnsureFields();
+				return fields;
+			}
+		}
+
+		public bool IsNew
+		{
+			get { return isNew; }
+		}
+
+		public bool IsModified
+		{
+			get { return isNew || Fields.Any(f => f.WasEdited); }
+		}
+
+		public object PrimaryKey
+		{
+			get { return Fields[Description.PrimaryKey.Name].Value; }
+		}
+
+		public string PrimaryKeyAsString
+		{
+			get
+			{
+				var key = PrimaryKey;
+				return key == null ? string.Empty : key.ToString();
+			}
+		}
+
+		/// <summary>
+		/// The paths that the next Fetch loads.
+		/// </summary>
+		public PathsCollection FetchAttributes
+		{
+			get
+			{
+				if (fetchAttributes == null)
+					fetchAttributes = new PathsCollection();
+				return fetchAttributes;
+			}
+			set { fetchAttributes = value; }
+		}
+
+		public object Tag { get; set; }
+
+		private void EnsureFields()
+		{
+			if (fields != null)
+				return;
+			description = Description;
+			apartment = new Apartment();
+			fields = new FieldCollection(this);
+			var key = fields[description.PrimaryKey.Name];
+			if (key is GuidField)
+				key.Value = Guid.NewGuid();
+			apartment.Register(this);
+		}
+
+		public void DropIsNewFlag()
+		{
+			isNew = false;
+		}
+
+		public void SetIsNewFlag()
+		{
+			isNew = true;
+		}
+
+		#endregion
+
+		#region Attributes
+
+		public object GetAttribute(ILexem path)
+		{
+			return path.Evaluate(this, null);
+		}
+
+		public object GetAttribute(string name)
+		{
+			return Fields[name].Value;
+		}
+
+		public T GetAttribute<T>(ILexem path)
+		{
+			return (T)GetAttribute(path);
+		}
+
+		/// <summary>
+		/// The value as text; empty when null on the way.
+		/// </summary>
+		public string GetAttributeAsString(ILexem path)
+		{
+			var value = GetAttribute(path);
+			return value == null ? string.Empty : value.ToString();
+		}
+
+		/// <summary>
+		/// Sets the attribute at the end of the path (the steps before it must lead to an object).
+		/// </summary>
+		public void SetAttribute(ILexem path, object value)
+		{
+			var p = path as Path ?? new Path(path);
+			object target = this;
+			for (var i = 0; i < p.Count - 1 && target != null; i++)
+				target = p[i].Evaluate(target, null);
+			var bo = target as BaseObject;
+			if (bo == null)
+				throw new InvalidOperationException("The path " + p + " does not lead to an object.");
+			bo.Fields[p[p.Count - 1].Name].Value = value;
+		}
+
+		/// <summary>
+		/// Whether the object's entity is entityName or derives from it.
+		/// </summary>
+		public bool IsInheritedFrom(string entityName)
+		{
+			for (var d = Description; d != null; d = d.BaseDescription)
+			{
+				if (d.Name == entityName)
+					return true;
+			}
+			return false;
+		}
+
+		internal void CalculateAttributeInternal(IObjectField field)
+		{
+			CalculateAttribute(field, new StepString(field.Name));
+		}
+
+		/// <summary>
+		/// Fills a calculated attribute (IsCalculating) when it is read.
+		/// </summary>
+		protected virtual void CalculateAttribute(IObjectField of, StepString step)
+		{
+		}
+
+		/// <summary>
+		/// Sets the defaults of a new object; runs once, after the fields are made.
+		/// </summary>
+		protected virtual void Initialize()
+		{
+		}
+
+		#endregion
+
+		#region Validation
+
+		public static PathsCollection GetRequiredAttributes(string entityName, RequiredAttributeContext context)
+		{
+			return GetPrototype(GetObjectDescription(entityName)).GetRequiredAttributes(context);
+		}
+
+		/// <summary>
+		/// The attributes that must have a value, as paths; a path into a child list or link asks for the attribute
+		/// in each child or in the linked object.
+		/// </summary>
+		public virtual PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+		{
+			var paths = new PathsCollection();
+			foreach (var attribute in Description.Attributes)
+			{
+				if (attribute.IsRequired)
+					paths.Add(new StepString(attribute.Name));
+			}
+			return paths;
+		}
+
+		/// <summary>
+		/// The checks of the object; the base checks the required attributes (message "Обязательное поле").
+		/// </summary>
+		protected virtual ValidateErrorsCollection InternalValidate(ValidationContext context)
+		{
+			var errors = new ValidateErrorsCollection();
+			CheckRequired(this, GetRequiredAttributes(context), errors);
+			return errors;
+		}
+
+		private static void CheckRequired(BaseObject obj, PathsCollection paths, ValidateErrorsCollection errors)
+		{
+			foreach (var step in paths)
+			{
+				var below = paths.GetCollection(step);
+				if (step is StepAs)
+				{
+					if (obj.IsInheritedFrom(((StepAs)step).EntityName))
+						CheckRequired(obj, below, errors);
+					continue;
+				}
+				var field = obj.Fields[step.Name];
+				if (field.IsNull)
+				{
+					if (!field.Description.IsChild)
+						errors[obj, step.Name] = "Обязательное поле";
+					continue;
+				}
+				if (below.Count == 0)
+					continue;
+				var children = field as ChildList;
+				if (children != null)
+				{
+					foreach (var child in children)
+						CheckRequired(child, below, errors);
+				}
+				else if (field.Value is BaseObject)
+					CheckRequired((BaseObject)field.Value, below, errors);
+			}
+		}
+
+		public ValidateErrorsCollection Validate(ValidationContext context)
+		{
+			return InternalValidate(context);
+		}
+
+		/// <summary>
+		/// Validates each object of a child list (or the linked object) and adds the messages to errors.
+		/// </summary>
+		public void Validate(ValidationContext context, StepString step, ValidateErrorsCollection errors)
+		{
+			var value = Fields[step].Value;
+			var children = value as ChildList;
+			if (children != null)
+			{
+				foreach (var child in children)
+					errors.Join(child.Validate(context));
+			}
+			else if (value is BaseObject)
+				errors.Join(((BaseObject)value).Validate(context));
+		}
+
+		#endregion
+
+		#region Copies
+
+		/// <summary>
+		/// A copy outside the apartment's identity map: same entity, key and state; links are shared, child lists
+		/// hold the same children.
+		/// </summary>
+		public virtual BaseObject Clone()
+		{
+			var copy = CreateObject(Description, Apartment, null);
+			copy.isNew = isNew;
+			foreach (Field field in Fields)
+			{
+				var target = (Field)copy.Fields[field.Name];
+				var children = field as ChildList;
+				if (children != null)
+					((ChildList)target).Load(children.GetRealList());
+				else if (field is ObjectField)
+					target.RestoreState(((ObjectField)field).Value, field.WasEdited, field.WasReaded);
+				else if (!field.Description.IsLink)
+					target.RestoreState(field.RawValue, field.WasEdited, field.WasReaded);
+			}
+			return copy;
+		}
+
+		/// <summary>
+		/// Copies the read or edited values, links included, of another object of the entity; child lists are left.
+		/// </summary>
+		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite)
+		{
+			foreach (Field field in source.Fields)
+			{
+				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink || field.Description.IsCalculating || !Fields.Contains(field.Name))
+					continue;
+				var target = Fields[field.Name];
+				if (mode == MergeOverwriteMode.KeepExisting && !target.IsNull)
+					continue;
+				target.Value = field.Value;
+			}
+		}
+
+		/// <summary>
+		/// The same stored object in another apartment (a new one if none is given).
+		/// </summary>
+		public BaseObject GetTheSame(Apartment otherApartment = null)
+		{
+			return (otherApartment ?? new Apartment()).GetInstance(DataName, PrimaryKey);
+		}
+
+		public T GetTheSame<T>(Apartment otherApartment = null) where T : BaseObject
+		{
+			return (T)GetTheSame(otherApartment);
+		}
+
+		/// <summary>
+		/// The same stored object: same root entity and key (or the same instance when there is no key).
+		/// </summary>
+		public bool EqualsTo(BaseObject other)
+		{
+			if (ReferenceEquals(this, other))
+				return true;
+			if (other == null || PrimaryKey == null)
+				return false;
+			return Description.RootDescription == other.Description.RootDescription && PrimaryKey.Equals(other.PrimaryKey);
+		}
+
+		#endregion
+
+		#region Persistence
+
+		/// <summary>
+		/// Loads FetchAttributes (all value attributes when it is empty) from storage; with refetch the fields
+		/// already read are loaded again. A new object is not fetched.
+		/// </summary>
+		public void Fetch(bool refetch = false)
+		{
+			if (isNew)
+				return;
+			var paths = FetchAttributes;
+			if (paths.Count == 0)
+			{
+				paths = new PathsCollection();
+				foreach (var attribute in Description.Attributes)
+				{
+					if (attribute.IsMappedToDB)
+						paths.Add(new StepString(attribute.Name));
+				}
+			}
+			DataProvider.Current.Fetch(this, paths, refetch);
+		}
+
+		/// <summary>
+		/// Stores the object with its new or edited children and new linked objects in one transaction, and deletes
+		/// the children removed from its lists.
+		/// </summary>
+		public void Save()
+		{
+			var saved = new List<BaseObject>();
+			var deleted = new List<BaseObject>();
+			CollectChanges(this, saved, deleted, new HashSet<BaseObject>(new ReferenceComparer()));
+			DataProvider.Current.Save(saved, deleted);
+			foreach (var obj in saved)
+				obj.AcceptChanges();
+		}
+
+		public void Delete()
+		{
+			DataProvider.Current.Save(new BaseObject[0], new[] { this });
+		}
+
+		private static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)
+		{
+			if (!seen.Add(obj))
+				return;
+			foreach (var link in obj.Fields.OfType<ObjectField>())
+			{
+				var linked = link.RawValue as BaseObject;
+				if (linked != null && linked.isNew)
+					CollectChanges(linked, saved, deleted, seen);
+			}
+			if (obj.IsModified)
+				saved.Add(obj);
+			foreach (var children in obj.Fields.OfType<ChildList>())
+			{
+				deleted.AddRange(children.RemovedItems);
+				foreach (var child in children)
+					CollectChanges(child, saved, deleted, seen);
+			}
+		}
+
+		private void AcceptChanges()
+		{
+			isNew = false;
+			foreach (Field field in Fields)
+				field.AcceptChanges();
+			Apartment.Register(this);
+		}
+
+		private class ReferenceComparer : IEqualityComparer<BaseObject>
+		{
+			public bool Equals(BaseObject x, BaseObject y)
+			{
+				return ReferenceEquals(x, y);
+			}
+
+			public int GetHashCode(BaseObject obj)
+			{
+				return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
+			}
+		}
+
+		#endregion
+
+		public override string ToString()
+		{
+			return dataName + (fields == null ? string.Empty : " " + PrimaryKeyAsString);
+		}
+	}
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Collections
+{
+	/// <summary>
+	/// The children of an object (c attribute): the objects of the related entity whose parent link points to the
+	/// owner. Removed children that were stored are kept in RemovedItems until the owner is saved.
+	/// </summary>
+	[Serializable]
+	public class ChildList : Field, IEnumerable<BaseObject>
+	{
+		private readonly List<BaseObject> items = new List<BaseObject>();
+		private readonly List<BaseObject> removed = new List<BaseObject>();
+
+		public ChildList(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+
+		private IChildAttributeDescription ChildDescription
+		{
+			get { return (IChildAttributeDescription)Description; }
+		}
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public BaseObject this[int index]
+		{
+			get { return items[index]; }
+		}
+
+		public override bool IsNull
+		{
+			get { return items.Count == 0; }
+		}
+
+		/// <summary>
+		/// Stored children removed from the list; the save deletes them.
+		/// </summary>
+		public IList<BaseObject> RemovedItems
+		{
+			get { return removed; }
+		}
+
+		protected override object GetValue()
+		{
+			return this;
+		}
+
+		protected override void SetValue(object newValue)
+		{
+			throw new NotSupportedException("A child list is changed through its methods.");
+		}
+
+		/// <summary>
+		/// Creates a new child in the owner's apartment, links it to the owner and adds it.
+		/// </summary>
+		public BaseObject AddNewChild()
+		{
+			var related = ChildDescription.RelatedObjectDescription;
+			if (related == null)
+				throw new InvalidOperationException("The child list " + Owner.DataName + "." + Name + " has no resolved child entity.");
+			var child = Owner.Apartment.GetInstance(related.Name, true);
+			Add(child);
+			return child;
+		}
+
+		public void Add(BaseObject child)
+		{
+			var back = ChildDescription.RelatedAttributeDescription;
+			if (back != null)
+				child.Fields[back.Name].Value = Owner;
+			if (!items.Contains(child))
+			{
+				items.Add(child);
+				removed.Remove(child);
+				RestoreState(null, true, WasReaded);
+			}
+		}
+
+		public void AddChild(BaseObject child)
+		{
+			Add(child);
+		}
+
+		public bool Remove(BaseObject child)
+		{
+			if (!items.Remove(child))
+				return false;
+			if (!child.IsNew)
+				removed.Add(child);
+			RestoreState(null, true, WasReaded);
+			return true;
+		}
+
+		public void RemoveAt(int index)
+		{
+			Remove(items[index]);
+		}
+
+		public void RemoveAll()
+		{
+			foreach (var child in items.ToArray())
+				Remove(child);
+		}
+
+		public void Clear()
+		{
+			RemoveAll();
+		}
+
+		public int IndexOf(BaseObject child)
+		{
+			return items.IndexOf(child);
+		}
+
+		public bool Contains(BaseObject child)
+		{
+			return items.Contains(child);
+		}
+
+		/// <summary>
+		/// A copy of the current children.
+		/// </summary>
+		public List<BaseObject> GetRealList()
+		{
+			return new List<BaseObject>(items);
+		}
+
+		/// <summary>
+		/// Sets the children read from storage.
+		/// </summary>
+		public void Load(IEnumerable<BaseObject> loaded)
+		{
+			LoadItems(loaded);
+			var back = ChildDescription.RelatedAttributeDescription;
+			if (back != null)
+			{
+				foreach (var child in items)
+				{
+					var link = (ObjectField)child.Fields[back.Name];
+					if (!link.WasReaded && !link.WasEdited)
+						link.Load(Owner);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Sets the children without touching them (deserialization: they may not be complete yet).
+		/// </summary>
+		internal void LoadItems(IEnumerable<BaseObject> loaded)
+		{
+			items.Clear();
+			removed.Clear();
+			items.AddRange(loaded);
+			RestoreState(null, false, true);
+		}
+
+		public override void Load(object loadedValue)
+		{
+			Load((IEnumerable<BaseObject>)loadedValue);
+		}
+
+		public override void AcceptChanges()
+		{
+			removed.Clear();
+			base.AcceptChanges();
+		}
+
+		public override string ToString()
+		{
+			return Name + "[" + items.Count + "]";
+		}
+
+		public IEnumerator<BaseObject> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// The fields of an object, one per attribute of its description, by attribute name.
+	/// </summary>
+	[Serializable]
+	public class FieldCollection : IEnumerable<IObjectField>
+	{
+		private readonly BaseObject owner;
+		private readonly Dictionary<string, IObjectField> byName = new Dictionary<string, IObjectField>();
+		private readonly List<IObjectField> items = new List<IObjectField>();
+
+		public FieldCollection(BaseObject owner)
+		{
+			this.owner = owner;
+			foreach (var attribute in owner.Description.Attributes)
+			{
+				var field = CreateField(owner, attribute);
+				byName.Add(attribute.Name, field);
+				items.Add(field);
+			}
+		}
+
+		public IObjectField this[string name]
+		{
+			get
+			{
+				IObjectField field;
+				if (name == null || !byName.TryGetValue(name, out field))
+					throw new KeyNotFoundException("The entity " + owner.DataName + " has no attribute " + name + ".");
+				return field;
+			}
+		}
+
+		public IObjectField this[StepString step]
+		{
+			get { return this[step.Name]; }
+		}
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public bool Contains(string name)
+		{
+			return byName.ContainsKey(name);
+		}
+
+		private static IObjectField CreateField(BaseObject owner, IAttributeDescription attribute)
+		{
+			if (attribute.IsParent)
+				return new ObjectField(owner, attribute);
+			if (attribute.IsLink)
+				return new LinkedObjectField(owner, attribute);
+			if (attribute.IsChild)
+				return new ChildList(owner, attribute);
+			var type = ((ReflectedAttributeDescription)attribute).FieldType;
+			return (IObjectField)Activator.CreateInstance(type, owner, attribute);
+		}
+
+		public IEnumerator<IObjectField> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}

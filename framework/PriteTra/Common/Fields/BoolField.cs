@@ -1,0 +1,17 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A field holding a value of type bool.
+	/// </summary>
+	[Serializable]
+	public class BoolField : ValueField<bool>
+	{
+		public BoolField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+	}
+}

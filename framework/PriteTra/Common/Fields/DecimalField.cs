@@ -1,0 +1,17 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A field holding a value of type decimal.
+	/// </summary>
+	[Serializable]
+	public class DecimalField : ValueField<decimal>
+	{
+		public DecimalField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+	}
+}

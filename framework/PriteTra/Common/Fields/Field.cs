@@ -1,0 +1,148 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// Base of all fields. A value set by code marks the field edited; a value loaded from storage (Load) marks it read.
+	/// </summary>
+	[Serializable]
+	public abstract class Field : IObjectField
+	{
+		private readonly BaseObject owner;
+		private readonly IAttributeDescription description;
+		private object value;
+		private bool wasEdited;
+		private bool wasReaded;
+		[NonSerialized]
+		private bool calculating;
+
+		protected Field(BaseObject owner, IAttributeDescription description)
+		{
+			this.owner = owner;
+			this.description = description;
+		}
+
+		public string Name
+		{
+			get { return description.Name; }
+		}
+
+		public IAttributeDescription Description
+		{
+			get { return description; }
+		}
+
+		public BaseObject Owner
+		{
+			get { return owner; }
+		}
+
+		public object Value
+		{
+			get { return GetValue(); }
+			set { SetValue(value); }
+		}
+
+		public virtual bool IsNull
+		{
+			get { return GetValue() == null; }
+		}
+
+		public bool HasValue
+		{
+			get { return !IsNull; }
+		}
+
+		public bool IsNotNull
+		{
+			get { return !IsNull; }
+		}
+
+		public bool WasEdited
+		{
+			get { return wasEdited; }
+		}
+
+		public bool WasReaded
+		{
+			get { return wasReaded; }
+		}
+
+		/// <summary>
+		/// The stored value as it is, without calculation; for the data provider and serialization.
+		/// </summary>
+		public object RawValue
+		{
+			get { return value; }
+		}
+
+		protected virtual object GetValue()
+		{
+			if (description.IsCalculating && !calculating)
+			{
+				calculating = true;
+				try
+				{
+					owner.CalculateAttributeInternal(this);
+				}
+				finally
+				{
+					calculating = false;
+				}
+			}
+			return value;
+		}
+
+		protected virtual void SetValue(object newValue)
+		{
+			newValue = ConvertValue(newValue);
+			if (!Equals(value, newValue))
+			{
+				value = newValue;
+				wasEdited = true;
+			}
+		}
+
+		/// <summary>
+		/// Converts a value to the type the field holds; the typed fields override it.
+		/// </summary>
+		protected virtual object ConvertValue(object newValue)
+		{
+			return newValue is DBNull ? null : newValue;
+		}
+
+		/// <summary>
+		/// Sets the value read from storage: the field counts as read, not edited.
+		/// </summary>
+		public virtual void Load(object loadedValue)
+		{
+			value = ConvertValue(loadedValue);
+			wasReaded = true;
+			wasEdited = false;
+		}
+
+		/// <summary>
+		/// Marks the current value as stored (after a save).
+		/// </summary>
+		public virtual void AcceptChanges()
+		{
+			if (wasEdited)
+				wasReaded = true;
+			wasEdited = false;
+		}
+
+		internal void RestoreState(object restoredValue, bool edited, bool readed)
+		{
+			value = restoredValue;
+			wasEdited = edited;
+			wasReaded = readed;
+		}
+
+		public override string ToString()
+		{
+			var v = GetValue();
+			return v == null ? string.Empty : v.ToString();
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A long text; the data provider stores it gzip-compressed.
+	/// </summary>
+	[Serializable]
+	public class GZipStringField : ValueField<string>
+	{
+		public GZipStringField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+	}
+}

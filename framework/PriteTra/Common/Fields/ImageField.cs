@@ -1,0 +1,17 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// Binary content (images, files).
+	/// </summary>
+	[Serializable]
+	public class ImageField : ValueField<byte[]>
+	{
+		public ImageField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+	}
+}

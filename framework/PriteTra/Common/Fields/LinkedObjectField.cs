@@ -1,0 +1,30 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A one-to-one back-link (l attribute): Value is the object whose parent link points to the owner. It is not a
+	/// column; setting it sets that object's parent link to the owner.
+	/// </summary>
+	[Serializable]
+	public class LinkedObjectField : Field
+	{
+		public LinkedObjectField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+
+		protected override void SetValue(object newValue)
+		{
+			var linked = newValue as BaseObject;
+			if (newValue != null && linked == null)
+				throw new ArgumentException("A link takes a BaseObject, not " + newValue.GetType().Name + ".");
+			var back = ((IChildAttributeDescription)Description).RelatedAttributeDescription;
+			if (linked != null && back != null)
+				linked.Fields[back.Name].Value = Owner;
+			if (!ReferenceEquals(RawValue, linked))
+				RestoreState(linked, true, WasReaded);
+		}
+	}
+}

@@ -1,0 +1,82 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A parent link (p attribute): Value is the linked object. Storage loads only the key (LoadKey); the object is
+	/// then taken from the owner's apartment when first read.
+	/// </summary>
+	[Serializable]
+	public class ObjectField : Field
+	{
+		private object key;
+
+		public ObjectField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+
+		/// <summary>
+		/// The primary key of the linked object (the column value).
+		/// </summary>
+		public object Key
+		{
+			get
+			{
+				var linked = RawValue as BaseObject;
+				return linked != null ? linked.PrimaryKey : key;
+			}
+		}
+
+		public override bool IsNull
+		{
+			get { return RawValue == null && key == null; }
+		}
+
+		protected override object GetValue()
+		{
+			if (RawValue == null && key != null)
+			{
+				var related = ((IParentAttributeDescription)Description).RelatedObjectDescription;
+				if (related == null)
+					throw new InvalidOperationException("The link " + Owner.DataName + "." + Name + " has no resolved target entity.");
+				RestoreState(Owner.Apartment.GetInstance(related.Name, key), WasEdited, WasReaded);
+			}
+			return RawValue;
+		}
+
+		protected override void SetValue(object newValue)
+		{
+			if (newValue != null && !(newValue is BaseObject))
+				throw new ArgumentException("A link takes a BaseObject, not " + newValue.GetType().Name + ".");
+			var linked = (BaseObject)newValue;
+			if (!ReferenceEquals(GetValue(), linked))
+			{
+				var changed = !Equals(Key, linked == null ? null : linked.PrimaryKey);
+				key = null;
+				RestoreState(linked, WasEdited || changed, WasReaded);
+			}
+		}
+
+		/// <summary>
+		/// Sets the key read from storage; the object is made on first read.
+		/// </summary>
+		public void LoadKey(object loadedKey)
+		{
+			key = loadedKey is DBNull ? null : loadedKey;
+			RestoreState(null, false, true);
+		}
+
+		public override void Load(object loadedValue)
+		{
+			if (loadedValue is BaseObject)
+			{
+				key = null;
+				RestoreState(loadedValue, false, true);
+			}
+			else
+				LoadKey(loadedValue);
+		}
+	}
+}

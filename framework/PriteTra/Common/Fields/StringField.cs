@@ -1,0 +1,22 @@
+using System;
+using PriteTra.Description;
+
+namespace PriteTra.Common.Fields
+{
+	/// <summary>
+	/// A field holding a value of type string.
+	/// </summary>
+	[Serializable]
+	public class StringField : ValueField<string>
+	{
+		public StringField(BaseObject owner, IAttributeDescription description)
+			: base(owner, description)
+		{
+		}
+
+		public bool IsEmpty
+		{
+			get { return string.IsNullOrEmpty(Value); }
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// What MergeFrom does with an attribute that has a value on both sides.
+	/// </summary>
+	public enum MergeOverwriteMode
+	{
+		/// <summary>The source value replaces the target value (a field changes, and counts as edited, only if the values differ).</summary>
+		Overwrite,
+		/// <summary>The target keeps its value; only its empty fields are filled.</summary>
+		KeepExisting
+	}
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Expression;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// Validation messages, keyed by object and attribute (errors[this, siaName] = "..."; a second message for the same
+	/// key replaces the first), plus messages that belong to no attribute (Add).
+	/// </summary>
+	[Serializable]
+	public class ValidateErrorsCollection : IEnumerable<ValidateErrorsCollection.Error>
+	{
+		[Serializable]
+		public class Error
+		{
+			public Error(BaseObject obj, string attribute, string message)
+			{
+				Object = obj;
+				Attribute = attribute;
+				Message = message;
+			}
+
+			public BaseObject Object { get; private set; }
+
+			public string Attribute { get; private set; }
+
+			public string Message { get; internal set; }
+
+			public override string ToString()
+			{
+				return Object == null ? Message : Object.DataName + "." + Attribute + ": " + Message;
+			}
+		}
+
+		private readonly List<Error> items = new List<Error>();
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public string this[BaseObject obj, StepString step]
+		{
+			get { return this[obj, step.Name]; }
+			set { this[obj, step.Name] = value; }
+		}
+
+		public string this[BaseObject obj, string attribute]
+		{
+			get
+			{
+				var error = Find(obj, attribute);
+				return error == null ? null : error.Message;
+			}
+			set
+			{
+				var error = Find(obj, attribute);
+				if (value == null)
+					items.Remove(error);
+				else if (error != null)
+					error.Message = value;
+				else
+					items.Add(new Error(obj, attribute, value));
+			}
+		}
+
+		public void Add(string message)
+		{
+			items.Add(new Error(null, null, message));
+		}
+
+		public void RemoveErrorMessage(BaseObject obj, string attribute)
+		{
+			items.RemoveAll(e => ReferenceEquals(e.Object, obj) && e.Attribute == attribute);
+		}
+
+		public void RemoveErrorMessage(BaseObject obj, StepString step)
+		{
+			RemoveErrorMessage(obj, step.Name);
+		}
+
+		/// <summary>
+		/// Adds the messages of another collection.
+		/// </summary>
+		public void Join(ValidateErrorsCollection errors)
+		{
+			if (errors == null || errors == this)
+				return;
+			foreach (var error in errors.items)
+			{
+				if (error.Object == null)
+					items.Add(error);
+				else
+					this[error.Object, error.Attribute] = error.Message;
+			}
+		}
+
+		public void Clear()
+		{
+			items.Clear();
+		}
+
+		private Error Find(BaseObject obj, string attribute)
+		{
+			return items.FirstOrDefault(e => ReferenceEquals(e.Object, obj) && e.Attribute == attribute);
+		}
+
+		public override string ToString()
+		{
+			return string.Join(Environment.NewLine, items.Select(e => e.ToString()));
+		}
+
+		public IEnumerator<Error> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using VCLib.Expressions.Enums;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// The column of an attribute: named after the attribute, in the table of the entity that declares it.
+	/// </summary>
+	public class AttributeMappingInfo : IAttributeMappingInfo
+	{
+		public AttributeMappingInfo(string name, ITable table)
+		{
+			Name = name;
+			Table = table;
+		}
+
+		public string Name { get; private set; }
+
+		public ITable Table { get; private set; }
+
+		public ITable RefTable
+		{
+			get { return null; }
+		}
+
+		public bool IsFunction
+		{
+			get { return false; }
+		}
+
+		public CharacterSet? CharacterSet
+		{
+			get { return null; }
+		}
+	}
+}

@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Expression;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// Builds object descriptions by reflection over the entity classes: a class with a _Entity constant is an
+	/// entity; its caption is the ObjectDescription constant; its attributes are its prefixed string constants
+	/// (a value, ch choice, p parent link, c child list, l back-link) typed from the properties of the same name;
+	/// its base description is that of the nearest entity base class. The table is {Domain}.T_{SHORT}. The key of a
+	/// root is the attribute {Short}ID (ObstetricParamID for OBSTETRIC_PARAM), else the first declared *ID value
+	/// attribute, else a Guid attribute {Short}ID is added. A child list is resolved to the entity whose parent link
+	/// points to the owner: by the name {Child}s, else the only candidate; RelationOverrides settles the rest.
+	/// </summary>
+	public static class ObjectDescriptionBuilder
+	{
+		private const BindingFlags DeclaredStatic = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+		/// <summary>
+		/// Child lists and back-links that the conventions do not settle: "Owner.Attribute" (entity name and
+		/// attribute) to "Child.ParentAttribute", e.g. "OBSC.OBSTETRIC_PARAM.ObstetricParamCodes" to
+		/// "OBSC.OBSTETRIC_PARAM_CODE.ObstetricParam". Set it before the descriptions are built.
+		/// </summary>
+		public static readonly Dictionary<string, string> RelationOverrides = new Dictionary<string, string>();
+
+		public static ObjectDescriptionSet Build(params Assembly[] assemblies)
+		{
+			var set = new ObjectDescriptionSet();
+			AddAssembly(set, typeof(BaseObject).Assembly);
+			foreach (var assembly in assemblies)
+				AddAssembly(set, assembly);
+			return set;
+		}
+
+		/// <summary>
+		/// Adds the entities of an assembly that references the framework (once per assembly), then resolves the
+		/// links and child lists that are still open.
+		/// </summary>
+		public static void AddAssembly(ObjectDescriptionSet set, Assembly assembly)
+		{
+			if (assembly.IsDynamic)
+				return;
+			var framework = typeof(BaseObject).Assembly;
+			if (assembly != framework && !assembly.GetReferencedAssemblies().Any(n => n.Name == framework.GetName().Name))
+				return;
+			lock (set.ScannedAssemblies)
+			{
+				if (!set.ScannedAssemblies.Add(assembly))
+					return;
+				Type[] types;
+				try
+				{
+					types = assembly.GetTypes();
+				}
+				catch (ReflectionTypeLoadException e)
+				{
+					types = e.Types.Where(t => t != null).ToArray();
+				}
+				foreach (var type in types.OrderBy(t => t.FullName, StringComparer.Ordinal))
+				{
+					if (GetEntityName(type) != null)
+						Describe(set, type);
+				}
+				ResolveRelations(set);
+			}
+		}
+
+		/// <summary>
+		/// The _Entity constant declared by the class itself, or null if it is not an entity class.
+		/// </summary>
+		public static string GetEntityName(Type type)
+		{
+			if (!type.IsClass || type.IsAbstract || !typeof(BaseObject).IsAssignableFrom(type))
+				return null;
+			var field = type.GetField("_Entity", DeclaredStatic);
+			return field != null && field.FieldType == typeof(string) ? (string)field.GetValue(null) : null;
+		}
+
+		/// <summary>
+		/// OBSTETRIC_PARAM_CODE gives ObstetricParamCode.
+		/// </summary>
+		public static string ToCamel(string shortName)
+		{
+			return string.Concat(shortName.Split('_').Where(p => p.Length > 0).Select(p => char.ToUpperInvariant(p[0]) + p.Substring(1).ToLowerInvariant()));
+		}
+
+		private static ReflectedObjectDescription Describe(ObjectDescriptionSet set, Type type)
+		{
+			ReflectedObjectDescription description;
+			if (set.ByType.TryGetValue(type, out description))
+				return description;
+			ReflectedObjectDescription baseDescription = null;
+			for (var b = type.BaseType; b != null && b != typeof(BaseObject); b = b.BaseType)
+			{
+				if (GetEntityName(b) != null)
+				{
+					baseDescription = Describe(set, b);
+					break;
+				}
+			}
+			var captionField = type.GetField("ObjectDescription", DeclaredStatic);
+			var caption = captionField != null && captionField.FieldType == typeof(string) ? (string)captionField.GetValue(null) : null;
+			description = new ReflectedObjectDescription(type, GetEntityName(type), caption, baseDescription, set.Count + 1);
+			var calculates = HasCalculateAttribute(type);
+			foreach (var constant in type.GetFields(DeclaredStatic).Where(f => f.IsLiteral && f.FieldType == typeof(string)).OrderBy(f => f.MetadataToken))
+			{
+				var kind = GetKind(constant.Name);
+				var name = (string)constant.GetValue(null);
+				if (kind == null || string.IsNullOrEmpty(name) || description.Attributes.Contains(name))
+					continue;
+				description.Attributes.Add(CreateAttribute(description, type, name, kind.Value, calculates));
+			}
+			if (baseDescription == null)
+				SetPrimaryKey(description);
+			set.ByType.Add(type, description);
+			set.Add(description);
+			return description;
+		}
+
+		private static AttributeKind? GetKind(string constantName)
+		{
+			if (constantName.Length < 2 || constantName == "_Entity" || constantName == "ObjectDescription")
+				return null;
+			if (constantName.StartsWith("ch", StringComparison.Ordinal) && constantName.Length > 2 && char.IsUpper(constantName[2]))
+				return AttributeKind.Choice;
+			var first = constantName[0];
+			var second = constantName[1];
+			if (first == 'a' && char.IsLetter(second))
+				return AttributeKind.Value;
+			if (!char.IsUpper(second))
+				return null;
+			switch (first)
+			{
+				case 'p':
+					return AttributeKind.Parent;
+				case 'c':
+					return AttributeKind.Child;
+				case 'l':
+					return AttributeKind.Link;
+			}
+			return null;
+		}
+
+		private static ReflectedAttributeDescription CreateAttribute(ReflectedObjectDescription owner, Type type, string name, AttributeKind kind, bool calculates)
+		{
+			var propertyType = GetPropertyType(type, name);
+			switch (kind)
+			{
+				case AttributeKind.Parent:
+					return new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+				case AttributeKind.Child:
+				case AttributeKind.Link:
+					return new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+			}
+			Type fieldType;
+			if (propertyType != null && typeof(Field).IsAssignableFrom(propertyType) && !propertyType.IsAbstract)
+				fieldType = propertyType;
+			else if (kind == AttributeKind.Choice)
+				fieldType = typeof(ChoiceField);
+			else
+				fieldType = name.EndsWith("ID", StringComparison.Ordinal) ? typeof(GuidField) : typeof(StringField);
+			var attribute = new ReflectedValueAttributeDescription(owner, name, kind, fieldType);
+			attribute.IsCalculating = calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+			return attribute;
+		}
+
+		private static Type GetPropertyType(Type type, string name)
+		{
+			for (var t = type; t != null && t != typeof(BaseObject); t = t.BaseType)
+			{
+				var property = t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(p => p.Name == name);
+				if (property != null)
+					return property.PropertyType;
+			}
+			return null;
+		}
+
+		private static bool HasCalculateAttribute(Type type)
+		{
+			var method = type.GetMethod("CalculateAttribute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IObjectField), typeof(StepString) }, null);
+			return method != null && method.DeclaringType != typeof(BaseObject);
+		}
+
+		private static void SetPrimaryKey(ReflectedObjectDescription description)
+		{
+			var byConvention = ToCamel(description.ShortName) + "ID";
+			var key = description.Attributes[byConvention] as ReflectedValueAttributeDescription;
+			if (key == null || !key.IsValue)
+				key = description.Attributes.OfType<ReflectedValueAttributeDescription>().FirstOrDefault(a => a.IsValue && a.Name.EndsWith("ID", StringComparison.Ordinal));
+			if (key == null)
+			{
+				key = new ReflectedValueAttributeDescription(description, byConvention, AttributeKind.Value, typeof(GuidField));
+				description.Attributes.Add(key);
+			}
+			key.IsPrimaryKey = true;
+			description.PrimaryKey = key;
+		}
+
+		private static void ResolveRelations(ObjectDescriptionSet set)
+		{
+			var all = set.Descriptions.OfType<ReflectedObjectDescription>().ToList();
+			foreach (var description in all)
+			{
+				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
+				{
+					if (parent.RelatedObjectDescription == null && parent.RelatedType != null)
+						parent.RelatedObjectDescription = FindByType(set, parent.RelatedType);
+				}
+			}
+			// Parent links by the description they point to: the candidates for child lists and back-links.
+			var pointing = new Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>>();
+			foreach (var description in all)
+			{
+				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
+				{
+					if (parent.Owner != description || parent.RelatedObjectDescription == null)
+						continue;
+					List<ReflectedParentAttributeDescription> list;
+					if (!pointing.TryGetValue(parent.RelatedObjectDescription, out list))
+						pointing.Add(parent.RelatedObjectDescription, list = new List<ReflectedParentAttributeDescription>());
+					list.Add(parent);
+				}
+			}
+			foreach (var description in all)
+			{
+				foreach (var child in description.Attributes.OfType<ReflectedChildAttributeDescription>())
+				{
+					if (child.Owner == description && child.RelatedAttributeDescription == null)
+						ResolveChild(set, description, child, pointing);
+				}
+			}
+		}
+
+		private static void ResolveChild(ObjectDescriptionSet set, ReflectedObjectDescription owner, ReflectedChildAttributeDescription child, Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>> pointing)
+		{
+			string target;
+			if (RelationOverrides.TryGetValue(owner.Name + "." + child.Name, out target))
+			{
+				var dot = target.LastIndexOf('.');
+				var related = set.GetObjectDescription(target.Substring(0, dot));
+				if (related != null)
+				{
+					child.RelatedObjectDescription = related;
+					child.RelatedAttributeDescription = related.Attributes[target.Substring(dot + 1)];
+				}
+				return;
+			}
+			var candidates = new List<ReflectedParentAttributeDescription>();
+			for (IObjectDescription o = owner; o != null; o = o.BaseDescription)
+			{
+				List<ReflectedParentAttributeDescription> list;
+				if (pointing.TryGetValue(o, out list))
+					candidates.AddRange(list);
+			}
+			IObjectDescription childDescription = child.RelatedType != null ? FindByType(set, child.RelatedType) : null;
+			if (childDescription == null)
+			{
+				var suffix = child.Kind == AttributeKind.Child ? "s" : string.Empty;
+				var byName = candidates.Select(p => p.Owner).Distinct().Where(d => ToCamel(d.ShortName) + suffix == child.Name).ToList();
+				var distinct = candidates.Select(p => p.Owner).Distinct().ToList();
+				if (byName.Count == 1)
+					childDescription = byName[0];
+				else if (distinct.Count == 1)
+					childDescription = distinct[0];
+			}
+			if (childDescription == null)
+				return;
+			var back = candidates.Where(p => p.Owner == childDescription || IsDerivedFrom(childDescription, p.Owner)).ToList();
+			child.RelatedObjectDescription = childDescription;
+			child.RelatedAttributeDescription = back.FirstOrDefault(p => p.Name == ToCamel(owner.ShortName)) ?? back.FirstOrDefault();
+		}
+
+		private static bool IsDerivedFrom(IObjectDescription description, IObjectDescription ancestor)
+		{
+			for (var b = description.BaseDescription; b != null; b = b.BaseDescription)
+			{
+				if (b == ancestor)
+					return true;
+			}
+			return false;
+		}
+
+		private static IObjectDescription FindByType(ObjectDescriptionSet set, Type type)
+		{
+			for (var t = type; t != null && t != typeof(BaseObject); t = t.BaseType)
+			{
+				ReflectedObjectDescription description;
+				if (set.ByType.TryGetValue(t, out description))
+					return description;
+				if (GetEntityName(t) != null)
+					return Describe(set, t);
+			}
+			return null;
+		}
+	}
+}

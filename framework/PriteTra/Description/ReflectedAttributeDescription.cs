@@ -1,0 +1,90 @@
+using System;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// An attribute found by reflection: a prefixed string constant of an entity class, typed from the property of
+	/// the same name.
+	/// </summary>
+	public abstract class ReflectedAttributeDescription : IAttributeDescription
+	{
+		protected ReflectedAttributeDescription(ReflectedObjectDescription owner, string name, AttributeKind kind, Type fieldType)
+		{
+			Owner = owner;
+			Name = name;
+			Kind = kind;
+			FieldType = fieldType;
+			MappingInfo = new AttributeMappingInfo(name, owner.MappingInfo.DefaultTable);
+		}
+
+		public string Name { get; private set; }
+
+		public IObjectDescription Owner { get; private set; }
+
+		public AttributeKind Kind { get; private set; }
+
+		/// <summary>
+		/// The field class that holds the attribute in BaseObject.Fields (StringField, ObjectField, ChildList ...).
+		/// </summary>
+		public Type FieldType { get; private set; }
+
+		public string Description { get; set; }
+
+		public IAttributeMappingInfo MappingInfo { get; private set; }
+
+		public bool IsValue
+		{
+			get { return Kind == AttributeKind.Value; }
+		}
+
+		public bool IsChoice
+		{
+			get { return Kind == AttributeKind.Choice; }
+		}
+
+		public bool IsParent
+		{
+			get { return Kind == AttributeKind.Parent; }
+		}
+
+		public bool IsLink
+		{
+			get { return Kind == AttributeKind.Link; }
+		}
+
+		public bool IsChild
+		{
+			get { return Kind == AttributeKind.Child; }
+		}
+
+		public bool IsPrimaryKey { get; internal set; }
+
+		public bool IsRequired { get; set; }
+
+		/// <summary>
+		/// Calculated attributes (a constant whose name is c + capital, e.g. cFIO, in a class that overrides
+		/// CalculateAttribute) are filled by the object and not stored.
+		/// </summary>
+		public bool IsCalculating { get; internal set; }
+
+		public bool IsMappedToDB
+		{
+			get { return !IsCalculating && Kind != AttributeKind.Child && Kind != AttributeKind.Link; }
+		}
+
+		public bool IsLexem
+		{
+			get { return false; }
+		}
+
+		public bool IsSpread
+		{
+			get { return false; }
+		}
+
+		public override string ToString()
+		{
+			return Owner.Name + "." + Name;
+		}
+	}
+}

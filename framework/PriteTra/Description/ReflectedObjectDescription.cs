@@ -1,0 +1,69 @@
+using System;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// The description of an entity class, built by ObjectDescriptionBuilder. Attributes holds the inherited
+	/// attributes too (the same objects as in the base description); a derived entity shares the key of its root.
+	/// </summary>
+	public class ReflectedObjectDescription : IObjectDescription
+	{
+		public ReflectedObjectDescription(Type entityType, string name, string caption, ReflectedObjectDescription baseDescription, int index)
+		{
+			EntityType = entityType;
+			Name = name;
+			Description = caption;
+			BaseDescription = baseDescription;
+			Index = index;
+			var dot = name.LastIndexOf('.');
+			Domain = dot < 0 ? string.Empty : name.Substring(0, dot);
+			ShortName = name.Substring(dot + 1);
+			MappingInfo = new ObjectMappingInfo(new TableInfo(Domain, "T_" + ShortName));
+			Attributes = new AttributeDescriptionCollection();
+			if (baseDescription != null)
+			{
+				foreach (var attribute in baseDescription.Attributes)
+					Attributes.Add(attribute);
+				PrimaryKey = baseDescription.PrimaryKey;
+			}
+		}
+
+		public Type EntityType { get; private set; }
+
+		public string Name { get; private set; }
+
+		/// <summary>
+		/// The schema: the part of the name before the dot (AKUZ, OBSC, VMP, VCLib ...).
+		/// </summary>
+		public string Domain { get; private set; }
+
+		public string ShortName { get; private set; }
+
+		public string Description { get; private set; }
+
+		public int Index { get; private set; }
+
+		public IObjectDescription BaseDescription { get; private set; }
+
+		public IObjectDescription RootDescription
+		{
+			get { return BaseDescription == null ? this : BaseDescription.RootDescription; }
+		}
+
+		public bool IsMappedToDB
+		{
+			get { return true; }
+		}
+
+		public IObjectMappingInfo MappingInfo { get; private set; }
+
+		public IValueAttributeDescription PrimaryKey { get; internal set; }
+
+		public AttributeDescriptionCollection Attributes { get; private set; }
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using PriteTra.Common.Fields;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// A parent link (p attribute): a column holding the key of the related entity, named after the attribute.
+	/// </summary>
+	public class ReflectedParentAttributeDescription : ReflectedAttributeDescription, IParentAttributeDescription
+	{
+		public ReflectedParentAttributeDescription(ReflectedObjectDescription owner, string name, Type relatedType)
+			: base(owner, name, AttributeKind.Parent, typeof(ObjectField))
+		{
+			RelatedType = relatedType;
+		}
+
+		/// <summary>
+		/// The class of the property of the same name, null when the class has no such property.
+		/// </summary>
+		public Type RelatedType { get; private set; }
+
+		public IObjectDescription RelatedObjectDescription { get; internal set; }
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using PriteTra.Common.Fields;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// A value or choice attribute. MetadataType comes from the field class; lengths are not in the classes and
+	/// stay -1 (the schema tools apply their defaults).
+	/// </summary>
+	public class ReflectedValueAttributeDescription : ReflectedAttributeDescription, IValueAttributeDescription
+	{
+		public ReflectedValueAttributeDescription(ReflectedObjectDescription owner, string name, AttributeKind kind, Type fieldType)
+			: base(owner, name, kind, fieldType)
+		{
+		}
+
+		public string MetadataType
+		{
+			get { return GetMetadataType(FieldType); }
+		}
+
+		public bool IsIdentity
+		{
+			get { return false; }
+		}
+
+		public object DefaultValue
+		{
+			get { return null; }
+		}
+
+		public int CharacterMaximumLength
+		{
+			get { return -1; }
+		}
+
+		public int NumericPrecision
+		{
+			get { return -1; }
+		}
+
+		public int NumericScale
+		{
+			get { return -1; }
+		}
+
+		public static string GetMetadataType(Type fieldType)
+		{
+			if (fieldType == typeof(StringField))
+				return "varchar";
+			if (fieldType == typeof(GuidField))
+				return "guid";
+			if (fieldType == typeof(DateTimeField))
+				return "datetime";
+			if (fieldType == typeof(IntField) || fieldType == typeof(ChoiceField))
+				return "int";
+			if (fieldType == typeof(BoolField))
+				return "bool";
+			if (fieldType == typeof(DecimalField))
+				return "decimal";
+			if (fieldType == typeof(LongField))
+				return "bigint";
+			if (fieldType == typeof(ByteField))
+				return "byte";
+			if (fieldType == typeof(ImageField) || fieldType == typeof(GZipStringField))
+				return "binary";
+			return "varchar";
+		}
+	}
+}

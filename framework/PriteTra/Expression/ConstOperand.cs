@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// A constant value; the SQL takes it as a parameter.
+	/// </summary>
+	[Serializable]
+	public class ConstOperand : Operand
+	{
+		public ConstOperand(object value)
+		{
+			Obj = value;
+		}
+
+		public object Obj { get; set; }
+
+		public override object Evaluate(object obj, Hashtable parameters)
+		{
+			return Obj;
+		}
+	}
+}

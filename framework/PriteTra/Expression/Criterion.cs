@@ -1,0 +1,95 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Text.RegularExpressions;
+using PriteTra.Common;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// One comparison: a path of the queried entity, an operator and an operand (or a second path).
+	/// </summary>
+	[Serializable]
+	public class Criterion : ICriterion
+	{
+		public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
+		{
+			Left = left is Step ? new Path(left) : (Path)left;
+			Right = right;
+			Operator = op;
+		}
+
+		public Path Left { get; private set; }
+
+		public ILexem Right { get; private set; }
+
+		public CriterionOperator Operator { get; private set; }
+
+		/// <summary>
+		/// Negates the comparison.
+		/// </summary>
+		public bool Not { get; set; }
+
+		public object Evaluate(object obj, Hashtable parameters)
+		{
+			return IsMetBy(obj);
+		}
+
+		public bool IsMetBy(object obj)
+		{
+			var left = Left.Evaluate(obj, null);
+			var right = Right.Evaluate(obj, null);
+			var leftObject = left as BaseObject;
+			if (leftObject != null)
+				left = leftObject.PrimaryKey;
+			var rightObject = right as BaseObject;
+			if (rightObject != null)
+				right = rightObject.PrimaryKey;
+			return Compare(left, right) != Not;
+		}
+
+		private bool Compare(object left, object right)
+		{
+			switch (Operator)
+			{
+				case CriterionOperator.Equal:
+					return ValuesEqual(left, right);
+				case CriterionOperator.NotEqual:
+					return !ValuesEqual(left, right);
+				case CriterionOperator.In:
+					return right is IEnumerable && !(right is string) && ((IEnumerable)right).Cast<object>().Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v));
+				case CriterionOperator.NotIn:
+					return !(right is IEnumerable && !(right is string) && ((IEnumerable)right).Cast<object>().Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v)));
+				case CriterionOperator.Like:
+				case CriterionOperator.NotLike:
+					if (left == null || right == null)
+						return false;
+					var pattern = "^" + Regex.Escape(right.ToString()).Replace("%", ".*").Replace("_", ".") + "$";
+					return Regex.IsMatch(left.ToString(), pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline) == (Operator == CriterionOperator.Like);
+			}
+			if (left == null || right == null)
+				return false;
+			var order = Comparer.DefaultInvariant.Compare(left, Convert.ChangeType(right, left.GetType()));
+			switch (Operator)
+			{
+				case CriterionOperator.Greater:
+					return order > 0;
+				case CriterionOperator.GreaterOrEqual:
+					return order >= 0;
+				case CriterionOperator.Less:
+					return order < 0;
+				default:
+					return order <= 0;
+			}
+		}
+
+		private static bool ValuesEqual(object left, object right)
+		{
+			if (left == null || right == null)
+				return left == null && right == null;
+			if (left.GetType() != right.GetType() && right is IConvertible && left is IConvertible)
+				right = Convert.ChangeType(right, left.GetType());
+			return left.Equals(right);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// The comparison of a Criterion. In and NotIn take a collection as the right operand; Like takes a SQL pattern
+	/// (% and _).
+	/// </summary>
+	public enum CriterionOperator
+	{
+		Equal,
+		NotEqual,
+		Greater,
+		GreaterOrEqual,
+		Less,
+		LessOrEqual,
+		Like,
+		NotLike,
+		In,
+		NotIn
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// The right side of a Criterion: a constant (ConstOperand) or an object (BaseObjectOperand).
+	/// </summary>
+	[Serializable]
+	public abstract class Operand : ILexem
+	{
+		public abstract object Evaluate(object obj, Hashtable parameters);
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using PriteTra.Common;
+using PriteTra.DataAccess;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// A selection of objects of one entity: a condition tree, the attributes to return, order, Top and Offset.
+	/// Run hands it to the data provider, which makes parameterised SQL of it.
+	/// </summary>
+	[Serializable]
+	public class Query
+	{
+		public Query(string entityName)
+			: this(entityName, null)
+		{
+		}
+
+		public Query(string entityName, ICriterion condition)
+		{
+			EntityName = entityName;
+			Condition = condition;
+			ReturnAttributes = new PathsCollection();
+			OrderBy = new PathsList();
+		}
+
+		public string EntityName { get; set; }
+
+		public ICriterion Condition { get; set; }
+
+		public PathsCollection ReturnAttributes { get; set; }
+
+		/// <summary>
+		/// Sort keys, ascending unless marked in OrderByDescending (same index).
+		/// </summary>
+		public PathsList OrderBy { get; set; }
+
+		public bool[] OrderByDescending { get; set; }
+
+		/// <summary>
+		/// At most this many objects; 0 is no limit.
+		/// </summary>
+		public int Top { get; set; }
+
+		public int Offset { get; set; }
+
+		/// <summary>
+		/// The apartment the objects are put in; a new one when null.
+		/// </summary>
+		public Apartment Apartment { get; set; }
+
+		public QueryResult Run()
+		{
+			return DataProvider.Current.Run(this);
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Runtime.Serialization;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace VCLib.Entities
+{
+	/// <summary>
+	/// Пользователь системы, stored in VCLib.T_BASE_USERS.
+	/// </summary>
+	[Serializable]
+	public class BASE_USERS : VCLibDataObject
+	{
+		#region Constants
+
+		public const string aUserID = "UserID";
+		public const string aActive = "Active";
+		public const string aUserParameters = "UserParameters";
+		public const string ObjectDescription = "Пользователь";
+		public const string _Entity = "VCLib.BASE_USERS";
+
+		public static readonly StepString siaUserID = new StepString(aUserID);
+		public static readonly StepString siaActive = new StepString(aActive);
+		public static readonly StepString siaUserParameters = new StepString(aUserParameters);
+
+		#endregion
+
+		#region Constructors
+
+		public BASE_USERS()
+			: base(_Entity)
+		{
+		}
+
+		protected BASE_USERS(string DataName)
+			: base(DataName)
+		{
+		}
+
+		protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue)
+			: base(od, apartment, pkValue)
+		{
+		}
+
+		protected BASE_USERS(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new BASE_USERS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new BASE_USERS(DataName);
+		}
+
+		#endregion
+
+		#region Properties
+
+		public GuidField UserID
+		{
+			get { return (GuidField)Fields[aUserID]; }
+		}
+
+		public BoolField Active
+		{
+			get { return (BoolField)Fields[aActive]; }
+		}
+
+		public StringField UserParameters
+		{
+			get { return (StringField)Fields[aUserParameters]; }
+		}
+
+		#endregion
+
+		#region Get instance
+
+		public static BASE_USERS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (BASE_USERS)BaseObject.GetInstance(_Entity, isNew);
+			else
+				return (BASE_USERS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static BASE_USERS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (BASE_USERS)BaseObject.GetInstance(_Entity, primaryKey);
+			else
+				return (BASE_USERS)apartment.GetInstance(_Entity, primaryKey);
+		}
+
+		#endregion
+	}
+}
