@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace PriteTra.Description
@@ -43,6 +44,29 @@ namespace PriteTra.Description
 			lock (byName)
 			{
 				return byIndex.TryGetValue(index, out var d) ? d : null;
+			}
+		}
+
+		/// <summary>
+		/// Gives the descriptions their entity ids from the registry (VCLib.T_ENTITIES: entity name to EntityID);
+		/// the ids of the named descriptions win over the build-order ids of the others.
+		/// </summary>
+		public void SetIndexes(IDictionary<string, int> ids)
+		{
+			lock (byName)
+			{
+				foreach (var pair in ids)
+				{
+					IObjectDescription d;
+					var reflected = byName.TryGetValue(pair.Key, out d) ? d as ReflectedObjectDescription : null;
+					if (reflected != null)
+						reflected.Index = pair.Value;
+				}
+				byIndex.Clear();
+				foreach (var d in items.Where(i => !ids.ContainsKey(i.Name)))
+					byIndex[d.Index] = d;
+				foreach (var d in items.Where(i => ids.ContainsKey(i.Name)))
+					byIndex[d.Index] = d;
 			}
 		}
 

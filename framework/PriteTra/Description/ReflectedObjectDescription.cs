@@ -41,7 +41,11 @@ namespace PriteTra.Description
 
 		public string Description { get; private set; }
 
-		public int Index { get; private set; }
+		/// <summary>
+		/// The entity id: the build order at first, the EntityID of VCLib.T_ENTITIES once the registry is read
+		/// (ObjectDescriptionSet.SetIndexes).
+		/// </summary>
+		public int Index { get; internal set; }
 
 		public IObjectDescription BaseDescription { get; private set; }
 

@@ -1,0 +1,140 @@
+using System;
+using System.Linq;
+using Npgsql;
+using OBSC.Entities;
+using PriteTra.Common;
+using PriteTra.Expression;
+using VCLib.Entities;
+using VMP.Entities;
+using Xunit;
+
+namespace Entities.Tests
+{
+	/// <summary>
+	/// Save, fetch, query and delete of real entities through the PostgreSQL provider.
+	/// </summary>
+	public class PersistenceTests : IClassFixture<DatabaseFixture>
+	{
+		private readonly DatabaseFixture db;
+
+		public PersistenceTests(DatabaseFixture db)
+		{
+			this.db = db;
+		}
+
+		private static OBSTETRIC_PARAM NewParam(Apartment apartment, string ru, string en)
+		{
+			var param = OBSTETRIC_PARAM.GetInstance(true, apartment);
+			param.NameRu.Value = ru;
+			param.NameEn.Value = en;
+			return param;
+		}
+
+		private static OBSTETRIC_PROTOCOL SaveProtocol(string name, params OBSTETRIC_PARAM[] parameters)
+		{
+			var apartment = parameters.Length > 0 ? parameters[0].Apartment : new Apartment();
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance(true, apartment);
+			protocol.Name.Value = name;
+			protocol.Type.Value = OBSTETRIC_PROTOCOL._Type._0;
+			foreach (var param in parameters)
+				((OBSTETRIC_PROT_PARAM_LINK)protocol.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = param;
+			protocol.Save();
+			return protocol;
+		}
+
+		[Fact]
+		public void ProtocolWithLinkedParamsRoundTrips()
+		{
+			var apartment = new Apartment();
+			var weight = NewParam(apartment, "Вес", "Weight");
+			var height = NewParam(apartment, "Рост", "Height");
+			var saved = SaveProtocol("План " + Guid.NewGuid(), weight, height);
+
+			// fetch in a new apartment, through the child list and the link
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
+			protocol.FetchAttributes.Add(OBSTETRIC_PROTOCOL.siaName);
+			protocol.FetchAttributes.Add(new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks, OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
+			protocol.Fetch();
+			Assert.Equal(saved.Name.Value, protocol.Name.Value);
+			Assert.Equal(new[] { "Вес", "Рост" }, protocol.ObstetricProtParamLinks.Cast<OBSTETRIC_PROT_PARAM_LINK>().Select(l => l.ObstetricParam.NameRu.Value).OrderBy(n => n).ToArray());
+			Assert.All(protocol.ObstetricProtParamLinks.Cast<OBSTETRIC_PROT_PARAM_LINK>(), l => Assert.Same(protocol, l.ObstetricProtocol));
+
+			// criteria through a link path, order through the link, top
+			var query = new Query(OBSTETRIC_PROT_PARAM_LINK._Entity, new Criteria(ConditionType.And,
+				new Criterion(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol, new BaseObjectOperand(saved)),
+				new Criterion(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameEn), new ConstOperand("%eight"), CriterionOperator.Like)));
+			query.OrderBy.Add(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
+			query.OrderByDescending = new[] { true };
+			query.Top = 1;
+			query.ReturnAttributes.Add(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
+			var found = query.Run();
+			Assert.Equal("Рост", ((OBSTETRIC_PROT_PARAM_LINK)Assert.Single(found)).ObstetricParam.NameRu.Value);
+
+			// a condition through the child list finds the protocol
+			var byChild = new Query(OBSTETRIC_PROTOCOL._Entity, new Criterion(
+				new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks, OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameEn), new ConstOperand("Height"))).Run();
+			Assert.Equal(saved.PrimaryKey, Assert.Single(byChild).PrimaryKey);
+
+			// delete takes the child links along and leaves the params
+			protocol.Delete();
+			Assert.Empty(new Query(OBSTETRIC_PROTOCOL._Entity, new Criterion(OBSTETRIC_PROTOCOL.siaObstetricProtocolID, new ConstOperand(saved.PrimaryKey))).Run());
+			Assert.Empty(new Query(OBSTETRIC_PROT_PARAM_LINK._Entity, new Criterion(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol, new BaseObjectOperand(saved))).Run());
+			Assert.Equal(2, new Query(OBSTETRIC_PARAM._Entity, new Criterion(OBSTETRIC_PARAM.siaObstetricParamID, new ConstOperand(new[] { weight.PrimaryKey, height.PrimaryKey }), CriterionOperator.In)).Run().Count);
+		}
+
+		[Fact]
+		public void DerivedFileIsStoredInBothTablesAndComesBackAsItsOwnClass()
+		{
+			var vmpEvent = VMP_EVENT.GetInstance();
+			vmpEvent.Number.Value = "ВМП-" + Guid.NewGuid();
+			var file = (VMP_STAGE_FILES)vmpEvent.VmpStageFiless.AddNewChild();
+			file.Name.Value = "protocol.pdf";
+			file.Content.Value = new byte[] { 1, 2, 3 };
+			vmpEvent.Save();
+
+			// queried as the base entity, filtered by a cast to the derived one
+			var found = new Query(FILE._Entity, new Criterion(new Path(new StepAs(VMP_STAGE_FILES._Entity), VMP_STAGE_FILES.sipVmpEvent), new BaseObjectOperand(vmpEvent))).Run();
+			var loaded = Assert.IsType<VMP_STAGE_FILES>(Assert.Single(found));
+			Assert.Equal(new byte[] { 1, 2, 3 }, loaded.Content.Value);
+			Assert.Equal(vmpEvent.PrimaryKey, loaded.VmpEvent.PrimaryKey);
+			Assert.Equal(db.Set.GetObjectDescription(VMP_STAGE_FILES._Entity).Index, db.Scalar("select type_ from vclib.t_file where fileid = @p0", file.PrimaryKey));
+
+			vmpEvent.Delete();
+			Assert.Equal(0L, db.Scalar("select count(*) from vclib.t_file where fileid = @p0", file.PrimaryKey));
+		}
+
+		[Fact]
+		public void UpdateWritesOnlyTheEditedColumns()
+		{
+			var saved = SaveProtocol("Первый");
+			var first = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
+			var second = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
+			first.Fetch();
+			second.Fetch();
+			first.Name.Value = "Второй";
+			first.Save();
+			second.Type.Value = 1;
+			second.Save();
+
+			var check = OBSTETRIC_PROTOCOL.GetInstance(saved.PrimaryKey, new Apartment());
+			check.Fetch();
+			Assert.Equal("Второй", check.Name.Value);
+			Assert.Equal(1, check.Type.Value);
+		}
+
+		[Fact]
+		public void FailedSaveRollsBackWhatItWrote()
+		{
+			var apartment = new Apartment();
+			// a param that is not stored: the link row breaks its foreign key after the protocol row is written
+			var missing = OBSTETRIC_PARAM.GetInstance((object)Guid.NewGuid(), apartment);
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance(true, apartment);
+			protocol.Name.Value = "Откат";
+			((OBSTETRIC_PROT_PARAM_LINK)protocol.ObstetricProtParamLinks.AddNewChild()).ObstetricParam = missing;
+
+			Assert.Equal("23503", Assert.Throws<PostgresException>(() => protocol.Save()).SqlState);
+			Assert.True(protocol.IsNew);
+			Assert.Equal(0L, db.Scalar("select count(*) from obsc.t_obstetric_protocol where obstetricprotocolid = @p0", protocol.PrimaryKey));
+		}
+	}
+}
