@@ -2,7 +2,6 @@ using PriteTra.Common;
 using System;
 using System.Collections.Generic;
 using VCLib.Common;
-using VCLib.Diagnostics;
 
 namespace EHR.Server
 {

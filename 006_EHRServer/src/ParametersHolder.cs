@@ -3,7 +3,7 @@ namespace EHR.Server
     /// <summary>
     /// Холдер параметров
     /// </summary>
-    public class ParametersHolder : PriteTra.Server.Holders.ParametersHolder
+    public class ParametersHolder : PriteTra.Common.Holders.ParametersHolder
     {
         public ParametersHolder()
             : base()

@@ -7,11 +7,9 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Server;
-using VCLib.Server.Models.AttributesInfo;
 using IProcess = VCLib.Common.IProcess;
 using Process = VCLib.Common.Process;
-using ProcessKey = VCLib.Common.ProcessKey;
+using ProcessKey = PriteTra.Common.ProcessKey;
 namespace EHR.Server
 {
     /// <summary>
@@ -32,20 +30,20 @@ namespace EHR.Server
 		{
 			switch (stage)
 			{
-				case NotifyStage.AttachedToCommit:
+				case NotifyStage.Before:
 					{
 						break;
 					}
-				case NotifyStage.Saved:
+				case NotifyStage.After:
 					{
-						// Only objects deriving from BaseObject would be handled at the Saved
+						// Only objects deriving from BaseObject would be handled at the After
 						// stage; the branch is empty, so nothing happens.
 						if (process.Object is BaseObject)
 						{
 						}
 						break;
 					}
-				case NotifyStage.Committed:
+				case NotifyStage.AfterCommit:
 					{
 						break;
 					}

@@ -10,12 +10,10 @@ using PriteTra.Parsing;
 using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Server;
-using VCLib.Server.Models.AttributesInfo;
 using EHR.Entities;
 using IProcess = VCLib.Common.IProcess;
 using Process = VCLib.Common.Process;
-using ProcessKey = VCLib.Common.ProcessKey;
+using ProcessKey = PriteTra.Common.ProcessKey;
 using System.Xml.Linq;
 using System.IO;
 

@@ -532,7 +532,7 @@ namespace PriteTra.Common
 			DataProvider.Current.Save(new BaseObject[0], new[] { this });
 		}
 
-		private static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)
+		internal static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)
 		{
 			if (!seen.Add(obj))
 				return;
@@ -552,7 +552,7 @@ namespace PriteTra.Common
 			}
 		}
 
-		private void AcceptChanges()
+		internal void AcceptChanges()
 		{
 			isNew = false;
 			foreach (Field field in Fields)
@@ -560,7 +560,7 @@ namespace PriteTra.Common
 			Apartment.Register(this);
 		}
 
-		private class ReferenceComparer : IEqualityComparer<BaseObject>
+		internal class ReferenceComparer : IEqualityComparer<BaseObject>
 		{
 			public bool Equals(BaseObject x, BaseObject y)
 			{

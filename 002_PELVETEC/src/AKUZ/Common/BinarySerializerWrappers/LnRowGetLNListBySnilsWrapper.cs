@@ -1,7 +1,7 @@
 using AKUZ.Common.Messaging;
 using PriteTra.Common;
 using System;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

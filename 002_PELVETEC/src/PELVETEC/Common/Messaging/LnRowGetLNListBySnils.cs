@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace PELVETEC.Common.Messaging
+namespace AKUZ.Common.Messaging
 {
     [Serializable]
     public class LnRowGetLNListBySnils

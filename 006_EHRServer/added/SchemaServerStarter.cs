@@ -1,0 +1,31 @@
+using PriteTra.Common.Holders;
+using PriteTra.Server;
+
+namespace EHR.Server
+{
+	/// <summary>
+	/// Registers the EHR schema's server components (reference books of the federal NSI) with the host. Written
+	/// like AKUZ's SchemaServerStarter; the components of 006 that are not in the build yet (see EHRServer.csproj)
+	/// are registered when they come in.
+	/// </summary>
+	internal class SchemaServerStarter : SchemaStarter
+	{
+		public SchemaServerStarter(Starter starter)
+			: base(starter)
+		{
+		}
+
+		public override string Name
+		{
+			get { return "EHR"; }
+		}
+
+		public override void Start()
+		{
+			starter.OverrideComponent(ParametersHolder.Key, typeof(EHR.Server.ParametersHolder));
+			starter.OverrideComponent(PriteTra.Server.Holders.UsersHolder.Key, typeof(EHR.Server.UsersHolder));
+			starter.AddComponent(SaveNotifyHandler.Key, typeof(SaveNotifyHandler));
+			starter.AddComponent(DeleteNotifyHandler.Key, typeof(DeleteNotifyHandler));
+		}
+	}
+}

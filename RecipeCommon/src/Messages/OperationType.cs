@@ -1,0 +1,16 @@
+namespace Recipe.Common.Messages
+{
+	/// <summary>
+	/// What a recipe message asks of the other side.
+	/// </summary>
+	public enum OperationType
+	{
+		CreationRecipeOnServer,
+		ModificationRecipeOnServer,
+		DeletionRecipeFromServer,
+		ConfirmationRecipeFromServer,
+		IssueAndSubsidyRecipe,
+		SubsidyServicing,
+		OtherProcessingOnAS
+	}
+}

@@ -1,0 +1,11 @@
+namespace Recipe.Common.Messages
+{
+	/// <summary>
+	/// The patient's sex.
+	/// </summary>
+	public enum Sex
+	{
+		Male,
+		Female
+	}
+}

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using VCLib.Common;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// A holder of a dictionary: OnLoad fills it aside (SetInnerHashtable), OnStart swaps it in.
+	/// </summary>
+	public abstract class CachedDataHolder<TKey, TValue> : HolderBase
+	{
+		private const string DataKey = "CachedDataHolder.innerHashtable";
+
+		protected Dictionary<TKey, TValue> innerHashtable = new Dictionary<TKey, TValue>();
+
+		/// <summary>
+		/// Puts a dictionary made in OnLoad into the load data; OnStart makes it the live one.
+		/// </summary>
+		protected void SetInnerHashtable(Dictionary<string, object> data, Dictionary<TKey, TValue> dictionary)
+		{
+			data[DataKey] = dictionary;
+		}
+
+		protected override void OnStart(Dictionary<string, object> data)
+		{
+			base.OnStart(data);
+			object loaded;
+			if (data != null && data.TryGetValue(DataKey, out loaded) && loaded is Dictionary<TKey, TValue>)
+				innerHashtable = (Dictionary<TKey, TValue>)loaded;
+		}
+
+		protected override void OnUnload()
+		{
+			base.OnUnload();
+			innerHashtable = new Dictionary<TKey, TValue>();
+		}
+
+		public bool TryGetValue(TKey key, out TValue value)
+		{
+			AcquireReaderLock();
+			try
+			{
+				return innerHashtable.TryGetValue(key, out value);
+			}
+			finally
+			{
+				ReleaseReaderLock();
+			}
+		}
+	}
+}

@@ -1,0 +1,168 @@
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Expression;
+using VCLib.Common;
+
+namespace PriteTra.Common.Holders
+{
+	/// <summary>
+	/// A cache of the stored objects of one entity (storedEntity) by a key (GetHashKey), read at start with the
+	/// attributes of GetRequiredAttributes and the condition of GetCriteria, and kept current by the saves and
+	/// deletes of the entity that the holder observes.
+	/// </summary>
+	public abstract class BaseObjectHolder<TKey, TEntity> : HolderBase
+		where TEntity : BaseObject
+	{
+		private const string DataKey = "BaseObjectHolder.objects";
+
+		protected string storedEntity;
+
+		protected RefreshMode refreshMode = RefreshMode.UseSavedObject;
+
+		protected Dictionary<TKey, TEntity> innerHashtable = new Dictionary<TKey, TEntity>();
+
+		protected virtual PathsCollection GetRequiredAttributes()
+		{
+			return new PathsCollection();
+		}
+
+		protected abstract TKey GetHashKey(TEntity obj);
+
+		protected virtual Criteria GetCriteria()
+		{
+			return null;
+		}
+
+		protected virtual void OnBaseObjectSave(TEntity obj)
+		{
+			var key = GetHashKey(obj);
+			if (key != null)
+				innerHashtable[key] = obj;
+		}
+
+		protected virtual void OnBaseObjectDelete(TEntity obj)
+		{
+			var key = GetHashKey(obj);
+			if (key != null)
+				innerHashtable.Remove(key);
+		}
+
+		public override List<ProcessKey> GetNotifyKeys()
+		{
+			var keys = base.GetNotifyKeys();
+			if (!string.IsNullOrEmpty(storedEntity))
+			{
+				keys.Add(new ProcessKey(Processes.LowLevel.KernelInsertProcess.KERNEL_INSERT, storedEntity));
+				keys.Add(new ProcessKey(Processes.LowLevel.KernelUpdateProcess.KERNEL_UPDATE, storedEntity));
+				keys.Add(new ProcessKey(Processes.LowLevel.KernelDeleteProcess.KERNEL_DELETE, storedEntity));
+			}
+			return keys;
+		}
+
+		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
+		{
+			base.Notify(stage, process, processOutput);
+			var obj = process.Object as TEntity;
+			if (stage != NotifyStage.AfterCommit || obj == null)
+				return;
+			AcquireWriterLock();
+			try
+			{
+				if (process.Name == Processes.LowLevel.KernelDeleteProcess.KERNEL_DELETE)
+					OnBaseObjectDelete(obj);
+				else
+				{
+					if (refreshMode == RefreshMode.LoadFromDb)
+					{
+						var query = new Query(obj.DataName, new Criterion(new StepString(obj.Description.PrimaryKey.Name), new ConstOperand(obj.PrimaryKey)));
+						query.ReturnAttributes = GetRequiredAttributes();
+						var fresh = query.Run().OfType<TEntity>().FirstOrDefault();
+						if (fresh != null)
+							obj = fresh;
+					}
+					OnBaseObjectSave(obj);
+				}
+			}
+			finally
+			{
+				ReleaseWriterLock();
+			}
+		}
+
+		protected override void OnLoad(Dictionary<string, object> data)
+		{
+			base.OnLoad(data);
+			var query = new Query(storedEntity, GetCriteria());
+			query.ReturnAttributes = GetRequiredAttributes();
+			data[DataKey] = query.Run().OfType<TEntity>().ToList();
+		}
+
+		protected override void OnStart(Dictionary<string, object> data)
+		{
+			base.OnStart(data);
+			object loaded;
+			if (data == null || !data.TryGetValue(DataKey, out loaded))
+				return;
+			var table = new Dictionary<TKey, TEntity>();
+			foreach (var obj in (List<TEntity>)loaded)
+			{
+				var key = GetHashKey(obj);
+				if (key != null)
+					table[key] = obj;
+			}
+			innerHashtable = table;
+		}
+
+		protected override void OnUnload()
+		{
+			base.OnUnload();
+			innerHashtable = new Dictionary<TKey, TEntity>();
+		}
+
+		public IDictionary<TKey, TEntity> GetInnerHashtable()
+		{
+			return innerHashtable;
+		}
+
+		public List<TEntity> GetValues()
+		{
+			AcquireReaderLock();
+			try
+			{
+				return innerHashtable.Values.ToList();
+			}
+			finally
+			{
+				ReleaseReaderLock();
+			}
+		}
+
+		public bool TryGetValue(TKey key, out TEntity value)
+		{
+			AcquireReaderLock();
+			try
+			{
+				return innerHashtable.TryGetValue(key, out value);
+			}
+			finally
+			{
+				ReleaseReaderLock();
+			}
+		}
+
+		public bool Contains(TKey key)
+		{
+			TEntity value;
+			return TryGetValue(key, out value);
+		}
+
+		public TEntity this[TKey key]
+		{
+			get
+			{
+				TEntity value;
+				return TryGetValue(key, out value) ? value : null;
+			}
+		}
+	}
+}

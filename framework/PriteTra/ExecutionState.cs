@@ -1,0 +1,13 @@
+namespace PriteTra
+{
+	/// <summary>
+	/// The state of a server component.
+	/// </summary>
+	public enum ExecutionState
+	{
+		NotStarted,
+		Running,
+		Stopped,
+		InitFailed
+	}
+}

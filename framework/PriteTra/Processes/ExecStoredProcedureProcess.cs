@@ -1,0 +1,53 @@
+using System;
+using System.Collections;
+using VCLib.Common;
+
+namespace PriteTra.Processes
+{
+	/// <summary>
+	/// Runs a stored procedure of the database with named parameters in the head process's transaction; its output
+	/// is the number of rows the procedure reported.
+	/// </summary>
+	[Serializable]
+	public class ExecStoredProcedureProcess : Process
+	{
+		public const string EXEC_STORED_PROCEDURE = "ExecStoredProcedure";
+		public const string ProcedureNameParameter = "ProcedureName";
+		public const string ProcedureParametersParameter = "ProcedureParameters";
+
+		public ExecStoredProcedureProcess(string procedureName, Hashtable parameters)
+			: base(EXEC_STORED_PROCEDURE)
+		{
+			if (string.IsNullOrEmpty(procedureName))
+				throw new ArgumentNullException("procedureName");
+			SetParameterValue(ProcedureNameParameter, procedureName);
+			SetParameterValue(ProcedureParametersParameter, parameters ?? new Hashtable());
+			NeedTransaction = true;
+		}
+
+		public string ProcedureName
+		{
+			get { return (string)GetParameterValue(ProcedureNameParameter); }
+		}
+
+		public Hashtable ProcedureParameters
+		{
+			get { return (Hashtable)GetParameterValue(ProcedureParametersParameter); }
+		}
+
+		public static ExecStoredProcedureProcess Create(string procedureName, Hashtable parameters)
+		{
+			return new ExecStoredProcedureProcess(procedureName, parameters);
+		}
+
+		public static ProcessOutput Run(string procedureName)
+		{
+			return Create(procedureName, null).Run();
+		}
+
+		public static ProcessOutput Run(string procedureName, Hashtable parameters)
+		{
+			return Create(procedureName, parameters).Run();
+		}
+	}
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading;
+using PriteTra.Common;
+using VCLib.Common;
+
+namespace PriteTra.Server.Processing
+{
+	/// <summary>
+	/// The run of one head process on the server: the objects its persistence processes write, its database
+	/// transaction, and the processes that ran (told AfterCommit).
+	/// </summary>
+	internal class ProcessingContext
+	{
+		[ThreadStatic]
+		private static ProcessingContext current;
+
+		public ProcessingContext(Process head, ProcessOutput output)
+		{
+			Head = head;
+			Output = output;
+			Saved = new List<BaseObject>();
+			Deleted = new List<BaseObject>();
+			Ran = new List<Process>();
+			Cancellation = new CancellationTokenSource();
+		}
+
+		public static ProcessingContext Current
+		{
+			get { return current; }
+			set { current = value; }
+		}
+
+		public Process Head { get; private set; }
+
+		public ProcessOutput Output { get; private set; }
+
+		public List<BaseObject> Saved { get; private set; }
+
+		public List<BaseObject> Deleted { get; private set; }
+
+		public List<Process> Ran { get; private set; }
+
+		public CancellationTokenSource Cancellation { get; private set; }
+
+		public IDbConnection Connection { get; private set; }
+
+		public IDbTransaction Transaction { get; private set; }
+
+		public IDbTransaction GetTransaction(Func<IDbConnection> connectionFactory)
+		{
+			if (Transaction == null)
+			{
+				if (connectionFactory == null)
+					throw new InvalidOperationException("The server has no database connection (ServerProcessor.ConnectionFactory).");
+				Connection = connectionFactory();
+				if (Connection.State != ConnectionState.Open)
+					Connection.Open();
+				Transaction = Connection.BeginTransaction();
+			}
+			return Transaction;
+		}
+
+		public void AddSaved(BaseObject obj)
+		{
+			if (!Saved.Contains(obj))
+				Saved.Add(obj);
+		}
+
+		public void AddDeleted(BaseObject obj)
+		{
+			if (!Deleted.Contains(obj))
+				Deleted.Add(obj);
+		}
+
+		/// <summary>
+		/// Writes the collected objects in one call of the data provider and commits the database transaction.
+		/// </summary>
+		public void Commit()
+		{
+			if (Saved.Count > 0 || Deleted.Count > 0)
+				DataAccess.DataProvider.Current.Save(Saved, Deleted);
+			if (Transaction != null)
+				Transaction.Commit();
+			Close();
+			foreach (var obj in Saved)
+				obj.AcceptChanges();
+		}
+
+		public void Rollback()
+		{
+			try
+			{
+				if (Transaction != null)
+					Transaction.Rollback();
+			}
+			catch (Exception ex)
+			{
+				TraceWrapper.WriteLine("Rollback failed: " + ex.Message, "ServerProcessor");
+			}
+			Close();
+		}
+
+		private void Close()
+		{
+			if (Transaction != null)
+				Transaction.Dispose();
+			if (Connection != null)
+				Connection.Dispose();
+			Transaction = null;
+			Connection = null;
+		}
+	}
+}

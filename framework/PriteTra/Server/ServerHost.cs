@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using PriteTra.Common;
+using PriteTra.Common.Holders;
+using PriteTra.Description;
+using PriteTra.Server.Holders;
+using PriteTra.Server.Processing;
+using VCLib.Common;
+using VCLib.Remoting;
+
+namespace PriteTra.Server
+{
+	/// <summary>
+	/// The application server: registers the framework's components, runs the schema starters of the given
+	/// assemblies (Start), starts the components, runs the starters' AfterStart, and serves the processes of
+	/// clients over .NET Remoting. Processes run on the server go through ServerProcessor.
+	/// </summary>
+	public class ServerHost
+	{
+		private readonly Starter starter = new Starter();
+		private readonly List<SchemaStarter> schemaStarters = new List<SchemaStarter>();
+		private bool started;
+
+		public Starter Starter
+		{
+			get { return starter; }
+		}
+
+		public IList<SchemaStarter> SchemaStarters
+		{
+			get { return schemaStarters.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// Makes the schema starters (SchemaStarter classes with a constructor taking the Starter) of an assembly.
+		/// </summary>
+		public void AddSchemaStarters(Assembly assembly)
+		{
+			foreach (var type in assembly.GetTypes().Where(t => !t.IsAbstract && typeof(SchemaStarter).IsAssignableFrom(t)).OrderBy(t => t.FullName))
+			{
+				var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(Starter) }, null);
+				if (ctor != null)
+					schemaStarters.Add((SchemaStarter)ctor.Invoke(new object[] { starter }));
+			}
+		}
+
+		public void AddSchemaStarter(SchemaStarter schemaStarter)
+		{
+			schemaStarters.Add(schemaStarter);
+		}
+
+		/// <summary>
+		/// Registers and starts the components; with a port above zero also listens for clients on address:port.
+		/// </summary>
+		public void Start(string address, int port)
+		{
+			if (started)
+				return;
+			Process.Runner = new ServerProcessor();
+			starter.AddComponent(ObjectDescriptionHolder.Key, typeof(ObjectDescriptionHolder));
+			starter.AddComponent(ParametersHolder.Key, typeof(ParametersHolder));
+			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
+			foreach (var schemaStarter in schemaStarters)
+			{
+				TraceWrapper.WriteLine("Schema " + schemaStarter.Name + ": registering components", "ServerHost");
+				schemaStarter.Start();
+			}
+			starter.StartComponents();
+			foreach (var schemaStarter in schemaStarters)
+			{
+				try
+				{
+					schemaStarter.AfterStart();
+				}
+				catch (Exception ex)
+				{
+					TraceWrapper.WriteLine("AfterStart of " + schemaStarter.Name + ": " + ex, "ServerHost");
+				}
+			}
+			if (port > 0)
+			{
+				RemotingServer.Start(address, port);
+				TraceWrapper.WriteLine("Listening on " + RemotingServer.Url, "ServerHost");
+			}
+			started = true;
+		}
+
+		public void Stop()
+		{
+			if (!started)
+				return;
+			RemotingServer.Stop();
+			starter.StopComponents();
+			started = false;
+		}
+	}
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Common;
+
+namespace VCLib.Common
+{
+	/// <summary>
+	/// A named command with an object and named parameters. Run sends a head process to the runner that the program
+	/// set (the server's dispatcher, or on the client the remoting runner); sub-processes added with Add run after
+	/// their parent's handlers, in the order of their dependencies, in the head process's transaction.
+	/// </summary>
+	[Serializable]
+	public class Process : IProcess
+	{
+		private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+		private readonly List<Process> children = new List<Process>();
+		private readonly List<Process> dependencies = new List<Process>();
+		private Dictionary<string, object> dataValues;
+		private Process parent;
+
+		/// <summary>
+		/// The runner of head processes in this program.
+		/// </summary>
+		public static IProcessRunner Runner { get; set; }
+
+		/// <summary>
+		/// Raised on SetProcesStatus in this program.
+		/// </summary>
+		public static event EventHandler<ProcessStatusEventArgs> StatusChanged;
+
+		public Process(string name)
+			: this(name, null)
+		{
+		}
+
+		public Process(string name, object obj)
+		{
+			if (string.IsNullOrEmpty(name))
+				throw new ArgumentNullException("name");
+			Name = name;
+			Object = obj;
+			Guid = Guid.NewGuid();
+		}
+
+		public string Name { get; private set; }
+
+		public object Object { get; set; }
+
+		public Guid Guid { get; private set; }
+
+		/// <summary>
+		/// Whether the process's work must run in a transaction (persistence processes do).
+		/// </summary>
+		public bool NeedTransaction { get; set; }
+
+		public Process ParentProcess
+		{
+			get { return parent; }
+		}
+
+		public int Count
+		{
+			get { return children.Count; }
+		}
+
+		public IList<Process> SubProcesses
+		{
+			get { return children.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// The processes this one runs after.
+		/// </summary>
+		public IList<Process> Dependencies
+		{
+			get { return dependencies.AsReadOnly(); }
+		}
+
+		public int StatusPercent { get; private set; }
+
+		public string StatusText { get; private set; }
+
+		#region Parameters
+
+		public void SetParameterValue(string name, object value)
+		{
+			parameters[name] = value;
+		}
+
+		public object GetParameterValue(string name)
+		{
+			object value;
+			return parameters.TryGetValue(name, out value) ? value : null;
+		}
+
+		public object GetParameter(string name)
+		{
+			return GetParameterValue(name);
+		}
+
+		public bool TryGetParameterValue(string name, out object value)
+		{
+			return parameters.TryGetValue(name, out value);
+		}
+
+		public IEnumerable<string> ParameterNames
+		{
+			get { return parameters.Keys; }
+		}
+
+		#endregion
+
+		#region Tree
+
+		public void Add(Process process)
+		{
+			if (process == null)
+				throw new ArgumentNullException("process");
+			process.parent = this;
+			children.Add(process);
+		}
+
+		public Process GetHeadProcess()
+		{
+			var p = this;
+			while (p.parent != null)
+				p = p.parent;
+			return p;
+		}
+
+		/// <summary>
+		/// This process runs after the sub-process of the same head named processName whose object is obj.
+		/// </summary>
+		public void SetDependencyOn(string processName, object obj)
+		{
+			var other = GetHeadProcess().All().FirstOrDefault(p => p != this && p.Name == processName && ReferenceEquals(p.Object, obj));
+			if (other != null)
+				SetDependencyOn(other);
+		}
+
+		public void SetDependencyOn(Process process)
+		{
+			if (process != null && process != this && !dependencies.Contains(process))
+				dependencies.Add(process);
+		}
+
+		internal IEnumerable<Process> All()
+		{
+			yield return this;
+			foreach (var child in children)
+			{
+				foreach (var p in child.All())
+					yield return p;
+			}
+		}
+
+		#endregion
+
+		#region Data values
+
+		/// <summary>
+		/// A scratch value kept on the head process for every process of the tree.
+		/// </summary>
+		public void SetDataValue(string name, object value)
+		{
+			var head = GetHeadProcess();
+			if (head.dataValues == null)
+				head.dataValues = new Dictionary<string, object>();
+			head.dataValues[name] = value;
+		}
+
+		public object GetDataValue(string name)
+		{
+			var head = GetHeadProcess();
+			object value;
+			return head.dataValues != null && head.dataValues.TryGetValue(name, out value) ? value : null;
+		}
+
+		#endregion
+
+		#region Running
+
+		public ProcessOutput Run()
+		{
+			if (Runner == null)
+				throw new InvalidOperationException("No process runner is set (VCLib.Common.Process.Runner).");
+			return Runner.Run(this);
+		}
+
+		/// <summary>
+		/// Stops the process and its head with the message; the client gets it as a ProcessException.
+		/// </summary>
+		public void Abort(string message)
+		{
+			throw new ProcessException(message);
+		}
+
+		public void Abort(string message, Exception innerException)
+		{
+			throw new ProcessException(message, innerException);
+		}
+
+		public void SetProcesStatus(int percent, string text)
+		{
+			StatusPercent = percent;
+			StatusText = text;
+			var handler = StatusChanged;
+			if (handler != null)
+				handler(null, new ProcessStatusEventArgs(this, percent, text));
+		}
+
+		#endregion
+
+		public override string ToString()
+		{
+			return Name + (Object == null ? string.Empty : " " + Object);
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+
+namespace VCLib.Common
+{
+	/// <summary>
+	/// The results of a process tree: one per process (by the process) and named values.
+	/// </summary>
+	[Serializable]
+	public class ProcessOutput
+	{
+		private readonly Dictionary<Guid, object> byProcess = new Dictionary<Guid, object>();
+		private readonly Dictionary<string, object> byName = new Dictionary<string, object>();
+
+		public object this[Process process]
+		{
+			get
+			{
+				object value;
+				return byProcess.TryGetValue(process.Guid, out value) ? value : null;
+			}
+			set { byProcess[process.Guid] = value; }
+		}
+
+		public object this[string key]
+		{
+			get
+			{
+				object value;
+				return byName.TryGetValue(key, out value) ? value : null;
+			}
+			set { byName[key] = value; }
+		}
+
+		public void Add(string key, object value)
+		{
+			byName[key] = value;
+		}
+
+		public bool ContainsKey(string key)
+		{
+			return byName.ContainsKey(key);
+		}
+
+		/// <summary>
+		/// Takes the values of another output, overwriting those of the same process or name.
+		/// </summary>
+		public void Merge(ProcessOutput other)
+		{
+			if (other == null)
+				return;
+			foreach (var pair in other.byProcess)
+				byProcess[pair.Key] = pair.Value;
+			foreach (var pair in other.byName)
+				byName[pair.Key] = pair.Value;
+		}
+	}
+}

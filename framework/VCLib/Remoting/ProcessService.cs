@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+using PriteTra.Common;
+using PriteTra.DataAccess;
+using PriteTra.Expression;
+using PriteTra.Server.Processing;
+using VCLib.Common;
+
+namespace VCLib.Remoting
+{
+	/// <summary>
+	/// The server's remoting object: runs the processes that clients send, and the reads of their data providers.
+	/// </summary>
+	public class ProcessService : MarshalByRefObject
+	{
+		public const string ObjectUri = "AKUZ.ProcessService.rem";
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Runs a head process through the server's handlers; its output goes back to the client.
+		/// </summary>
+		public ProcessOutput Run(Process process, ClientCallContext context)
+		{
+			return Serve(context, () => ServerProcessor.RunHead(process));
+		}
+
+		/// <summary>
+		/// Reads the paths of a stored object; the object comes back with its fields read.
+		/// </summary>
+		public BaseObject Fetch(BaseObject obj, PathsCollection paths, bool refetch, ClientCallContext context)
+		{
+			return Serve(context, () =>
+			{
+				DataProvider.Current.Fetch(obj, paths, refetch);
+				return obj;
+			});
+		}
+
+		public BaseObject[] Query(Query query, ClientCallContext context)
+		{
+			return Serve(context, () =>
+			{
+				query.Apartment = null;
+				return DataProvider.Current.Run(query).ToArray();
+			});
+		}
+
+		private static T Serve<T>(ClientCallContext context, Func<T> action)
+		{
+			ClientCallContext.Current = context;
+			try
+			{
+				return action();
+			}
+			catch (ProcessException)
+			{
+				throw;
+			}
+			catch (Exception ex)
+			{
+				TraceWrapper.WriteLine(ex.ToString(), "ProcessService", VCLib.Common.Logging.LogLevel.Error);
+				if (ex.GetType().IsSerializable)
+					throw;
+				throw new ProcessException(ex.Message);
+			}
+			finally
+			{
+				ClientCallContext.Current = null;
+			}
+		}
+	}
+}
