@@ -14,7 +14,7 @@ namespace FIAS.Server
         {
             // Acts only at the pre-delete stage, on a Delete process whose object is a BaseObject;
             // a null object fails the type test.
-            if (stage == NotifyStage.PreDelete && process.Object is BaseObject obj && process.Name == "Delete")
+            if (stage == NotifyStage.Before && process.Object is BaseObject obj && process.Name == "Delete")
             {
 
             }

@@ -25,7 +25,7 @@ using Process = VCLib.Common.Process;
 
 namespace FIAS.Server
 {
-    class LoadFIASProcessHandler : BaseHandler
+    partial class LoadFIASProcessHandler : BaseHandler
     {
         protected override void OnStart()
         {
@@ -112,7 +112,7 @@ namespace FIAS.Server
 
                                 using (Stream xmlfile = new FileStream(System.IO.Path.Combine(path, f), FileMode.Open))
                                 using (XmlTextReader reader = new XmlTextReader(xmlfile))
-                                using (var sqlBulkCopy = new SqlBulkCopy(PriteTra.Server.Configuration.ConnectionString, SqlBulkCopyOptions.TableLock))
+                                using (var sqlBulkCopy = GetSqlBulkCopy(null))
                                 {
                                     sqlBulkCopy.BatchSize = 1000;
                                     string destinationTableName = "[FIAS].[T_";
@@ -128,7 +128,10 @@ namespace FIAS.Server
                                         destinationTableName += "NORMDOC]";
                                         sqlBulkCopy.DestinationTableName = destinationTableName;
                                         var dataReader = new NormDocDataReader(reader);
-                                        sqlBulkCopy.WriteToServer(dataReader);
+                                        if (IsPostgre)
+                                            WriteToPostgre(sqlBulkCopy, dataReader);
+                                        else
+                                            sqlBulkCopy.WriteToServer(dataReader);
 
                                     }
                                     else if (f.Contains("STEAD"))
@@ -138,7 +141,10 @@ namespace FIAS.Server
                                         destinationTableName += "STEAD]";
                                         sqlBulkCopy.DestinationTableName = destinationTableName;
                                         var dataReader = new SteadDataReader(reader);
-                                        sqlBulkCopy.WriteToServer(dataReader);
+                                        if (IsPostgre)
+                                            WriteToPostgre(sqlBulkCopy, dataReader);
+                                        else
+                                            sqlBulkCopy.WriteToServer(dataReader);
                                     }
                                     else if (f.Contains("HOUSE"))
                                     {
@@ -147,7 +153,10 @@ namespace FIAS.Server
                                         destinationTableName += "HOUSE]";
                                         sqlBulkCopy.DestinationTableName = destinationTableName;
                                         var dataReader = new HouseDataReader(reader);
-                                        sqlBulkCopy.WriteToServer(dataReader);
+                                        if (IsPostgre)
+                                            WriteToPostgre(sqlBulkCopy, dataReader);
+                                        else
+                                            sqlBulkCopy.WriteToServer(dataReader);
                                     }
                                     else if (f.Contains("ROOM"))
                                     {
@@ -156,7 +165,10 @@ namespace FIAS.Server
                                         destinationTableName += "ROOM]";
                                         sqlBulkCopy.DestinationTableName = destinationTableName;
                                         var dataReader = new RoomDataReader(reader);
-                                        sqlBulkCopy.WriteToServer(dataReader);
+                                        if (IsPostgre)
+                                            WriteToPostgre(sqlBulkCopy, dataReader);
+                                        else
+                                            sqlBulkCopy.WriteToServer(dataReader);
                                     }
                                     else if (f.Contains("ADDROBJ"))
                                     {
@@ -165,7 +177,10 @@ namespace FIAS.Server
                                         destinationTableName += "ADDROBJ]";
                                         sqlBulkCopy.DestinationTableName = destinationTableName;
                                         var dataReader = new AddrObjDataReader(reader);
-                                        sqlBulkCopy.WriteToServer(dataReader);
+                                        if (IsPostgre)
+                                            WriteToPostgre(sqlBulkCopy, dataReader);
+                                        else
+                                            sqlBulkCopy.WriteToServer(dataReader);
                                     }
                                 }
 
@@ -251,7 +266,7 @@ namespace FIAS.Server
                     {
                         Caption = caption,
                         Text = $"Не удалось обновить данные ({response.ErrorMessage})",
-                        Icon = MessageBoxIcon.Stop,
+                        Icon = MessageBoxIcon.Error,
                         Buttons = MessageBoxButtons.OK
                     });
                 return;
@@ -330,7 +345,9 @@ namespace FIAS.Server
             {
                 var filePath = process.GetParameterValue("filePath") as string;
                 var garFias = GetGarDictionary();
-                var allFiles = Directory.GetFiles(filePath, "*.xml", SearchOption.AllDirectories); //выбор файлов
+                // the archive's names end in .XML; the pattern "*.xml" is case-sensitive under Mono on Linux
+                var allFiles = Directory.GetFiles(filePath, "*", SearchOption.AllDirectories)
+                    .Where(f => f.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)).ToArray(); //выбор файлов
                 decimal count = 0;
                 foreach (var file in allFiles)
                 {
@@ -385,6 +402,8 @@ namespace FIAS.Server
 
         private SqlBulkCopy GetSqlBulkCopy(SqlTransaction sqlTransaction)
         {
+            if (IsPostgre)
+                return GetMappingHolder();
             if (sqlTransaction == null)
                 return new SqlBulkCopy(PriteTra.Server.Configuration.ConnectionString, SqlBulkCopyOptions.TableLock);
             return new SqlBulkCopy(sqlTransaction.Connection, SqlBulkCopyOptions.TableLock, sqlTransaction);
@@ -414,7 +433,10 @@ namespace FIAS.Server
                     };
                     var xmlReader = AddColumnMappings(content.Key, sqlBulkCopy, xmlTextReader);
                     sqlBulkCopy.DestinationTableName = table;
-                    sqlBulkCopy.WriteToServer(xmlReader);
+                    if (IsPostgre)
+                        WriteToPostgre(sqlBulkCopy, xmlReader);
+                    else
+                        sqlBulkCopy.WriteToServer(xmlReader);
                     sw.Stop();
                 }
             }
@@ -430,6 +452,11 @@ namespace FIAS.Server
         /// <param name="n"></param>
         private void MergeGar(KeyValuePair<string, List<string>> content, Process process, decimal count, ref int n)
         {
+            if (IsPostgre)
+            {
+                MergeGarPostgre(content, process, count, ref n);
+                return;
+            }
             CancellationToken token;
             var transaction = (SqlTransaction)PriteTra.Server.Processing.ServerProcessor.GetTransaction(out token);
             var table = "[FIAS].[T" + content.Key + "]";
@@ -530,7 +557,7 @@ namespace FIAS.Server
                             {
                                 var typeDict = new Dictionary<DataType, string>(5)
                                 {
-                                    { DataType.Int, "int" },
+                                    { DataType.Integer, "int" },
                                     { DataType.Long, "bigint" },
                                     { DataType.String, "varchar(1000)" },
                                     { DataType.Guid, "uniqueidentifier" },

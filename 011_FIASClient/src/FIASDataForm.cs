@@ -1,10 +1,7 @@
 using VCLib.Client;
 using VCLib.Common;
-using VCLib.Common.Types;
-using VCLib.Common.Collections;
 using System.Windows.Forms;
 using PriteTra.UI;
-using VCLib.Client.Collections;
 using PriteTra.Expression;
 using VCLib.Entities;
 

@@ -9,7 +9,6 @@ using VCLib.Client;
 using FIAS.Client.Properties;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
-using PriteTra.Messages;
 using VCLib.Processes;
 
 namespace FIAS.Client

@@ -1,4 +1,6 @@
 using VCLib.Common;
+using PriteTra.Server;
+using VCLib.Client;
 using PriteTra.Common;
 using FIAS.Entities;
 

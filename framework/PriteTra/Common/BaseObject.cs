@@ -95,7 +95,41 @@ namespace PriteTra.Common
 
 		#endregion
 
+		#region System names
+
+		/// <summary>
+		/// The domain prefix of the application's entity names ("AKUZ.X").
+		/// </summary>
+		public const string _Domain = "AKUZ.";
+
+		/// <summary>
+		/// The names of the standard commands of an object (DefineCommands), by which they are found and removed.
+		/// </summary>
+		public const string OpenFormCommandName = "Свойства";
+		public const string NewObjectCommandName = "Новый";
+		public const string DeleteObjectCommandName = "Удалить";
+
+		/// <summary>
+		/// The display name of an object as a step (in return and fetch paths).
+		/// </summary>
+		public static readonly StepString SSDisplayName = Step.SSDisplayName;
+
+		/// <summary>
+		/// The attributes a display name is made of, the first one with a value wins.
+		/// </summary>
+		public static readonly string[] DisplayNameAttributes = { "Name", "ShortName", "FullName", "Caption", "Code" };
+
+		#endregion
+
 		#region Creation by entity name
+
+		/// <summary>
+		/// A new object of the entity.
+		/// </summary>
+		public static BaseObject GetInstance(string entityName)
+		{
+			return GetInstance(entityName, true);
+		}
 
 		public static BaseObject GetInstance(string entityName, bool isNew)
 		{
@@ -105,6 +139,59 @@ namespace PriteTra.Common
 		public static BaseObject GetInstance(string entityName, object primaryKey)
 		{
 			return new Apartment().GetInstance(entityName, primaryKey);
+		}
+
+		/// <summary>
+		/// The same stored object (EqualsTo), or both null.
+		/// </summary>
+		public static bool Equals(BaseObject a, BaseObject b)
+		{
+			if (a == null || b == null)
+				return a == null && b == null;
+			return a.EqualsTo(b);
+		}
+
+		/// <summary>
+		/// The description of the attribute at the end of the path, following links and child lists from the
+		/// entity; null (or an exception with throwIfMissing) when a step names no attribute.
+		/// </summary>
+		public static IAttributeDescription GetAttributeDescription(IObjectDescription description, ILexem path, bool throwIfMissing = true)
+		{
+			var p = path as Path ?? new Path(path);
+			IAttributeDescription attribute = null;
+			var od = description;
+			foreach (var step in p)
+			{
+				if (od == null)
+					break;
+				if (step is StepAs)
+				{
+					od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(((StepAs)step).EntityName);
+					continue;
+				}
+				attribute = od.Attributes[step.Name];
+				if (attribute == null)
+				{
+					od = null;
+					break;
+				}
+				od = attribute is IParentAttributeDescription ? ((IParentAttributeDescription)attribute).RelatedObjectDescription
+					: attribute is IChildAttributeDescription ? ((IChildAttributeDescription)attribute).RelatedObjectDescription
+					: null;
+			}
+			if ((attribute == null || od == null && p[p.Count - 1] != null && attribute.Name != p[p.Count - 1].Name) && throwIfMissing)
+				throw new ArgumentException("The path " + p + " names no attribute of " + description.Name + ".");
+			return attribute != null && attribute.Name == p[p.Count - 1].Name ? attribute : null;
+		}
+
+		public static IAttributeDescription GetAttributeDescription(string entityName, ILexem path, bool throwIfMissing = true)
+		{
+			return GetAttributeDescription(GetObjectDescription(entityName), path, throwIfMissing);
+		}
+
+		public IAttributeDescription GetAttributeDescription(ILexem path, bool throwIfMissing = true)
+		{
+			return GetAttributeDescription(Description, path, throwIfMissing);
 		}
 
 		public static IObjectDescription GetObjectDescription(string entityName)
@@ -202,9 +289,12 @@ namespace PriteTra.Common
 			get { return isNew; }
 		}
 
-		public bool IsModified
+		/// <summary>
+		/// Whether the object is new or has an edited field (child lists count when a child was added or removed).
+		/// </summary>
+		public bool IsModified()
 		{
-			get { return isNew || Fields.Any(f => f.WasEdited); }
+			return isNew || Fields.Any(f => f.WasEdited);
 		}
 
 		public object PrimaryKey
@@ -236,6 +326,26 @@ namespace PriteTra.Common
 		}
 
 		public object Tag { get; set; }
+
+		/// <summary>
+		/// The name shown for the object: the first of DisplayNameAttributes that it has and that has a value,
+		/// else the caption of the entity with the key.
+		/// </summary>
+		public virtual string DisplayName
+		{
+			get
+			{
+				foreach (var name in DisplayNameAttributes)
+				{
+					if (!Description.Attributes.Contains(name))
+						continue;
+					var value = Fields[name].Value;
+					if (value != null && value.ToString().Length > 0)
+						return value.ToString();
+				}
+				return (Description.Description ?? DataName) + " " + PrimaryKeyAsString;
+			}
+		}
 
 		private void EnsureFields()
 		{
@@ -319,6 +429,17 @@ namespace PriteTra.Common
 		internal void CalculateAttributeInternal(IObjectField field)
 		{
 			CalculateAttribute(field, new StepString(field.Name));
+		}
+
+		/// <summary>
+		/// Calculates the attribute for a step with parameters and gives the value; the field keeps it until the
+		/// next calculation.
+		/// </summary>
+		internal object CalculateAttributeInternal(StepString step)
+		{
+			var field = Fields[step.Name];
+			CalculateAttribute(field, step);
+			return ((Field)field).RawValue;
 		}
 
 		/// <summary>
@@ -406,11 +527,19 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Validates in no particular situation.
+		/// </summary>
+		public ValidateErrorsCollection Validate()
+		{
+			return InternalValidate(new ValidationContext());
+		}
+
+		/// <summary>
 		/// Validates each object of a child list (or the linked object) and adds the messages to errors.
 		/// </summary>
-		public void Validate(ValidationContext context, StepString step, ValidateErrorsCollection errors)
+		public void Validate(ValidationContext context, Step step, ValidateErrorsCollection errors)
 		{
-			var value = Fields[step].Value;
+			var value = Fields[step.Name].Value;
 			var children = value as ChildList;
 			if (children != null)
 			{
@@ -510,7 +639,24 @@ namespace PriteTra.Common
 						paths.Add(new StepString(attribute.Name));
 				}
 			}
-			DataProvider.Current.Fetch(this, paths, refetch);
+			DataProvider.Current.Fetch(this, PathsCollection.Expand(Description, paths), refetch);
+			Load();
+		}
+
+		/// <summary>
+		/// Runs after the object's attributes were loaded from storage; an entity fills or marks the attributes
+		/// it keeps itself.
+		/// </summary>
+		protected virtual void Load()
+		{
+		}
+
+		/// <summary>
+		/// For the data provider: the object was loaded by a query.
+		/// </summary>
+		internal void OnLoaded()
+		{
+			Load();
 		}
 
 		/// <summary>
@@ -542,7 +688,7 @@ namespace PriteTra.Common
 				if (linked != null && linked.isNew)
 					CollectChanges(linked, saved, deleted, seen);
 			}
-			if (obj.IsModified)
+			if (obj.IsModified())
 				saved.Add(obj);
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{

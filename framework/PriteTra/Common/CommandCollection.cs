@@ -1,12 +1,183 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace PriteTra.Common
 {
 	/// <summary>
-	/// The commands an object offers (DefineCommands). Its members come with the client shell.
+	/// The commands an object offers (DefineCommands) or a module puts in the main menu: commands in order,
+	/// each with the places it is shown in and its icon, and named sub-collections (submenus), also in order.
+	/// A name is the key of a command: adding a command with the name of one already there replaces it.
 	/// </summary>
 	[Serializable]
-	public class CommandCollection
+	public class CommandCollection : IEnumerable<CommandItem>
 	{
+		private readonly List<CommandItem> items = new List<CommandItem>();
+		private readonly List<CommandCollection> collections = new List<CommandCollection>();
+
+		public CommandCollection()
+		{
+		}
+
+		public CommandCollection(string name)
+		{
+			Name = name;
+		}
+
+		/// <summary>
+		/// The caption of the submenu; null for a top collection.
+		/// </summary>
+		public string Name { get; private set; }
+
+		/// <summary>
+		/// The sub-collection shows in the main menu only (GetCollectionForMenu).
+		/// </summary>
+		public bool MenuOnly { get; private set; }
+
+		/// <summary>
+		/// The number of commands, sub-collections not counted.
+		/// </summary>
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public CommandItem this[int index]
+		{
+			get { return items[index]; }
+		}
+
+		public IList<CommandCollection> Collections
+		{
+			get { return collections.AsReadOnly(); }
+		}
+
+		#region Adding
+
+		/// <summary>
+		/// Adds a command to the menu.
+		/// </summary>
+		public void Add(Command command)
+		{
+			Add(command, CommandPlaces.Menu, null, null, false);
+		}
+
+		public void AddToMenu(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		{
+			Add(command, CommandPlaces.Menu, iconAssembly, iconResource, beginGroup);
+		}
+
+		public void AddToToolBar(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		{
+			Add(command, CommandPlaces.ToolBar, iconAssembly, iconResource, beginGroup);
+		}
+
+		/// <summary>
+		/// Adds a command to the menu, the toolbar and the context menu, with the icon held as the resource
+		/// iconResource of the assembly iconAssembly; beginGroup puts a separator before it.
+		/// </summary>
+		public void AddToAll(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		{
+			Add(command, CommandPlaces.All, iconAssembly, iconResource, beginGroup);
+		}
+
+		public void Add(Command command, CommandPlaces places, string iconAssembly, string iconResource, bool beginGroup)
+		{
+			if (command == null)
+				throw new ArgumentNullException("command");
+			var item = new CommandItem(command, places, iconAssembly, iconResource, beginGroup);
+			var index = IndexOf(command.Name);
+			if (index >= 0)
+				items[index] = item;
+			else
+				items.Add(item);
+		}
+
+		#endregion
+
+		#region Finding and removing
+
+		public int IndexOf(string name)
+		{
+			return items.FindIndex(i => i.Command.Name == name);
+		}
+
+		public Command GetCommand(string name)
+		{
+			var index = IndexOf(name);
+			return index < 0 ? null : items[index].Command;
+		}
+
+		/// <summary>
+		/// Removes the command with that name (e.g. BaseObject.NewObjectCommandName from an entity that may not
+		/// be created by hand); false when there is none.
+		/// </summary>
+		public bool RemoveByName(string name)
+		{
+			var index = IndexOf(name);
+			if (index < 0)
+				return false;
+			items.RemoveAt(index);
+			return true;
+		}
+
+		public void Clear()
+		{
+			items.Clear();
+			collections.Clear();
+		}
+
+		/// <summary>
+		/// The commands shown in a place (the client asks per CommandsRequestType).
+		/// </summary>
+		public IEnumerable<Command> GetCommands(CommandsRequestType requestType)
+		{
+			var place = requestType == CommandsRequestType.Menu ? CommandPlaces.Menu
+				: requestType == CommandsRequestType.ToolBar ? CommandPlaces.ToolBar
+				: requestType == CommandsRequestType.ContextMenu ? CommandPlaces.ContextMenu
+				: CommandPlaces.All;
+			return items.Where(i => (i.Places & place) != 0).Select(i => i.Command);
+		}
+
+		#endregion
+
+		#region Sub-collections
+
+		/// <summary>
+		/// The sub-collection (submenu) with that caption; it is made at the end if there is none.
+		/// </summary>
+		public CommandCollection GetCollection(string name)
+		{
+			var collection = collections.FirstOrDefault(c => c.Name == name);
+			if (collection == null)
+			{
+				collection = new CommandCollection(name);
+				collections.Add(collection);
+			}
+			return collection;
+		}
+
+		/// <summary>
+		/// As GetCollection, for a submenu of the main menu only.
+		/// </summary>
+		public CommandCollection GetCollectionForMenu(string name)
+		{
+			var collection = GetCollection(name);
+			collection.MenuOnly = true;
+			return collection;
+		}
+
+		#endregion
+
+		public IEnumerator<CommandItem> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
 	}
 }

@@ -11,9 +11,9 @@ namespace PriteTra.Common
 		IAttributeDescription Description { get; }
 		BaseObject Owner { get; }
 		object Value { get; set; }
-		bool IsNull { get; }
+		bool IsNull { get; set; }
 		bool HasValue { get; }
 		bool WasEdited { get; }
-		bool WasReaded { get; }
+		bool WasReaded { get; set; }
 	}
 }

@@ -42,7 +42,7 @@ namespace PriteTra.Common
 			get { return items.Count; }
 		}
 
-		public string this[BaseObject obj, StepString step]
+		public string this[BaseObject obj, Step step]
 		{
 			get { return this[obj, step.Name]; }
 			set { this[obj, step.Name] = value; }
@@ -65,6 +65,23 @@ namespace PriteTra.Common
 				else
 					items.Add(new Error(obj, attribute, value));
 			}
+		}
+
+		/// <summary>
+		/// Whether there is a message for the attribute of the object.
+		/// </summary>
+		public bool Contains(BaseObject obj, Step step)
+		{
+			return Find(obj, step.Name) != null;
+		}
+
+		/// <summary>
+		/// Adds the message to the attribute's message, on a new line, or sets it when there is none.
+		/// </summary>
+		public void JoinErrorWithDelimiter(BaseObject obj, Step step, string message)
+		{
+			var current = this[obj, step];
+			this[obj, step] = string.IsNullOrEmpty(current) ? message : current + Environment.NewLine + message;
 		}
 
 		public void Add(string message)

@@ -20,5 +20,7 @@ namespace PriteTra.Description
 		bool IsCalculating { get; }
 		bool IsLexem { get; }
 		bool IsSpread { get; }
+		/// <summary>The kind of value (from the field class).</summary>
+		DataType Type { get; }
 	}
 }

@@ -189,7 +189,13 @@ namespace PriteTra.Description
 		private static void SetPrimaryKey(ReflectedObjectDescription description)
 		{
 			var byConvention = ToCamel(description.ShortName) + "ID";
-			var key = description.Attributes[byConvention] as ReflectedValueAttributeDescription;
+			// A StepString marked [ObjectPropertyKey] (siaID = new StepString(aID)) names the key.
+			var marked = description.EntityType.GetFields(DeclaredStatic)
+				.Where(f => f.FieldType == typeof(StepString) && f.IsDefined(typeof(ObjectPropertyKeyAttribute), false))
+				.Select(f => f.GetValue(null) as StepString).FirstOrDefault(s => s != null && s.Name != null);
+			var key = (marked != null ? description.Attributes[marked.Name] : description.Attributes[byConvention]) as ReflectedValueAttributeDescription;
+			if (key == null || !key.IsValue)
+				key = description.Attributes[byConvention] as ReflectedValueAttributeDescription;
 			if (key == null || !key.IsValue)
 				key = description.Attributes.OfType<ReflectedValueAttributeDescription>().FirstOrDefault(a => a.IsValue && a.Name.EndsWith("ID", StringComparison.Ordinal));
 			if (key == null)

@@ -82,6 +82,30 @@ namespace PriteTra.Description
 			get { return false; }
 		}
 
+		public DataType Type
+		{
+			get
+			{
+				if (Kind == AttributeKind.Parent || Kind == AttributeKind.Child || Kind == AttributeKind.Link)
+					return DataType.Reference;
+				if (FieldType == typeof(PriteTra.Common.Fields.IntField) || FieldType == typeof(PriteTra.Common.Fields.ChoiceField) || FieldType == typeof(PriteTra.Common.Fields.ByteField))
+					return DataType.Integer;
+				if (FieldType == typeof(PriteTra.Common.Fields.LongField))
+					return DataType.Long;
+				if (FieldType == typeof(PriteTra.Common.Fields.DecimalField))
+					return DataType.Decimal;
+				if (FieldType == typeof(PriteTra.Common.Fields.DateTimeField))
+					return DataType.DateTime;
+				if (FieldType == typeof(PriteTra.Common.Fields.GuidField))
+					return DataType.Guid;
+				if (FieldType == typeof(PriteTra.Common.Fields.BoolField))
+					return DataType.Bool;
+				if (FieldType == typeof(PriteTra.Common.Fields.ImageField))
+					return DataType.Binary;
+				return DataType.String;
+			}
+		}
+
 		public override string ToString()
 		{
 			return Owner.Name + "." + Name;

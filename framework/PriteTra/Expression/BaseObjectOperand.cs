@@ -22,6 +22,34 @@ namespace PriteTra.Expression
 			PrimaryKey = primaryKey;
 		}
 
+		/// <summary>
+		/// No object of the entity: compared with a link it tests that the link is empty.
+		/// </summary>
+		public BaseObjectOperand(string entityName)
+			: this(entityName, null)
+		{
+		}
+
+		/// <summary>
+		/// With the text a filter shows for the object (its display name when null).
+		/// </summary>
+		public BaseObjectOperand(BaseObject bo, string displayText)
+			: this(bo)
+		{
+			DisplayText = displayText;
+		}
+
+		public BaseObjectOperand(string entityName, object primaryKey, string displayText)
+			: this(entityName, primaryKey)
+		{
+			DisplayText = displayText;
+		}
+
+		/// <summary>
+		/// The text a filter shows for the operand.
+		/// </summary>
+		public string DisplayText { get; set; }
+
 		public string EntityName { get; private set; }
 
 		public object PrimaryKey { get; private set; }

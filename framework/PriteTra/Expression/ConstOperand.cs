@@ -9,6 +9,13 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class ConstOperand : Operand
 	{
+		/// <summary>
+		/// The null constant (a criterion with it tests that the attribute is empty).
+		/// </summary>
+		public ConstOperand()
+		{
+		}
+
 		public ConstOperand(object value)
 		{
 			Obj = value;

@@ -10,7 +10,7 @@ namespace PriteTra.Expression
 	/// object.
 	/// </summary>
 	[Serializable]
-	public class Criteria : ICriterion, IEnumerable<ICriterion>
+	public class Criteria : Lexem, ICriterion, IEnumerable<ICriterion>
 	{
 		private readonly List<ICriterion> items = new List<ICriterion>();
 
@@ -49,7 +49,7 @@ namespace PriteTra.Expression
 			return new Criteria(Type, items.ToArray()) { Not = Not };
 		}
 
-		public object Evaluate(object obj, Hashtable parameters)
+		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return IsMetBy(obj);
 		}

@@ -10,13 +10,22 @@ namespace PriteTra.Expression
 	/// One comparison: a path of the queried entity, an operator and an operand (or a second path).
 	/// </summary>
 	[Serializable]
-	public class Criterion : ICriterion
+	public class Criterion : Lexem, ICriterion
 	{
 		public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
 		{
 			Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;
 			Operator = op;
+		}
+
+		/// <summary>
+		/// The comparison for equality, negated when not is set (new Criterion(path, operand, true): not equal).
+		/// </summary>
+		public Criterion(ILexem left, ILexem right, bool not)
+			: this(left, right)
+		{
+			Not = not;
 		}
 
 		public Path Left { get; private set; }
@@ -30,7 +39,7 @@ namespace PriteTra.Expression
 		/// </summary>
 		public bool Not { get; set; }
 
-		public object Evaluate(object obj, Hashtable parameters)
+		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return IsMetBy(obj);
 		}

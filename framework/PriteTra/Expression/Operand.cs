@@ -7,8 +7,7 @@ namespace PriteTra.Expression
 	/// The right side of a Criterion: a constant (ConstOperand) or an object (BaseObjectOperand).
 	/// </summary>
 	[Serializable]
-	public abstract class Operand : ILexem
+	public abstract class Operand : Lexem
 	{
-		public abstract object Evaluate(object obj, Hashtable parameters);
 	}
 }

@@ -9,7 +9,7 @@ namespace PriteTra.Expression
 	/// A sequence of steps from an object through its links, e.g. new Path(sipPatient, PATIENT.siaLastName).
 	/// </summary>
 	[Serializable]
-	public class Path : ILexem, IEnumerable<Step>
+	public class Path : Lexem, IEnumerable<Step>
 	{
 		private readonly List<Step> steps = new List<Step>();
 
@@ -18,6 +18,12 @@ namespace PriteTra.Expression
 			foreach (var step in steps)
 				Add(step);
 		}
+
+		/// <summary>
+		/// 0: the path starts at the object of the query it is in; 1: at the object of the enclosing query (inside
+		/// CriterionExists), and so on.
+		/// </summary>
+		public int OwnerQueryLevel { get; set; }
 
 		public int Count
 		{
@@ -30,13 +36,19 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// Appends a step, or the steps of a path.
+		/// Appends a step, or the steps of a path or of a list (new Path(new LexemList(a, b))).
 		/// </summary>
 		public void Add(ILexem lexem)
 		{
 			var path = lexem as Path;
+			var list = lexem as LexemList;
 			if (path != null)
 				steps.AddRange(path.steps);
+			else if (list != null)
+			{
+				foreach (var item in list)
+					Add(item);
+			}
 			else
 			{
 				var step = lexem as Step;
@@ -49,7 +61,7 @@ namespace PriteTra.Expression
 		/// <summary>
 		/// Walks the steps; a null on the way gives null.
 		/// </summary>
-		public object Evaluate(object obj, Hashtable parameters)
+		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			var current = obj;
 			foreach (var step in steps)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PriteTra.Common;
+using PriteTra.Description;
 
 namespace PriteTra.Expression
 {
@@ -29,14 +31,31 @@ namespace PriteTra.Expression
 			Add(path);
 		}
 
+		/// <summary>
+		/// The paths given; a step is a path of one step.
+		/// </summary>
+		public PathsCollection(params ILexem[] paths)
+		{
+			foreach (var path in paths)
+				Add(path as Path ?? new Path(path));
+		}
+
 		public int Count
 		{
 			get { return steps.Count; }
 		}
 
-		public Step this[int index]
+		/// <summary>
+		/// The step above this collection in the tree (null for a root).
+		/// </summary>
+		public Step Step { get; private set; }
+
+		/// <summary>
+		/// The collection below the index-th step (its Step is that step).
+		/// </summary>
+		public PathsCollection this[int index]
 		{
-			get { return steps[index]; }
+			get { return children[steps[index].Key]; }
 		}
 
 		public void Add(Step step)
@@ -49,6 +68,14 @@ namespace PriteTra.Expression
 			var collection = this;
 			foreach (var step in path)
 				collection = collection.GetCollection(step);
+		}
+
+		public void Add(PathsList paths)
+		{
+			if (paths == null)
+				return;
+			foreach (var path in paths)
+				Add(path);
 		}
 
 		public void Add(PathsCollection paths)
@@ -67,11 +94,93 @@ namespace PriteTra.Expression
 			PathsCollection collection;
 			if (!children.TryGetValue(step.Key, out collection))
 			{
-				collection = new PathsCollection();
+				collection = new PathsCollection { Step = step };
 				children.Add(step.Key, collection);
 				steps.Add(step);
 			}
 			return collection;
+		}
+
+		/// <summary>
+		/// The paths below the end of a path; its steps are added if they are not there.
+		/// </summary>
+		public PathsCollection GetCollection(Path path)
+		{
+			var collection = this;
+			foreach (var step in path)
+				collection = collection.GetCollection(step);
+			return collection;
+		}
+
+		/// <summary>
+		/// The paths with the system steps replaced by attributes of the description: Step.All by its value
+		/// attributes, SSDisplayName by the attributes of the display name, CurrentObject by the primary key;
+		/// links are followed into their related descriptions.
+		/// </summary>
+		public static PathsCollection Expand(IObjectDescription description, PathsCollection paths)
+		{
+			var result = new PathsCollection();
+			if (paths == null)
+				return result;
+			foreach (var step in paths)
+			{
+				var below = paths.children[step.Key];
+				switch (step.Key)
+				{
+					case "sys:" + SystemStepString.AllName:
+						foreach (var attribute in description.Attributes)
+						{
+							if (attribute.IsMappedToDB && !attribute.IsChild && !attribute.IsParent && !attribute.IsLink)
+								result.Add(new StepString(attribute.Name));
+						}
+						continue;
+					case "sys:" + SystemStepString.DisplayNameName:
+						foreach (var name in BaseObject.DisplayNameAttributes)
+						{
+							if (description.Attributes.Contains(name))
+								result.Add(new StepString(name));
+						}
+						result.Add(new StepString(description.PrimaryKey.Name));
+						continue;
+					case "sys:" + SystemStepString.CurrentObjectName:
+						result.Add(new StepString(description.PrimaryKey.Name));
+						continue;
+				}
+				var target = result.GetCollection(step);
+				if (below.Count == 0)
+					continue;
+				IObjectDescription related = null;
+				var stepAs = step as StepAs;
+				if (stepAs != null)
+					related = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(stepAs.EntityName);
+				else
+				{
+					var attribute = description.Attributes[step.Name];
+					if (attribute is IParentAttributeDescription)
+						related = ((IParentAttributeDescription)attribute).RelatedObjectDescription;
+					else if (attribute is IChildAttributeDescription)
+						related = ((IChildAttributeDescription)attribute).RelatedObjectDescription;
+				}
+				target.Add(related == null ? below.Clone() : Expand(related, below));
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The position of the step among the steps at this level; -1 when it is not there.
+		/// </summary>
+		public int GetIndexOf(Step step)
+		{
+			return steps.FindIndex(s => s.Key == step.Key);
+		}
+
+		/// <summary>
+		/// Removes the index-th step with the paths below it.
+		/// </summary>
+		public void RemoveAt(int index)
+		{
+			children.Remove(steps[index].Key);
+			steps.RemoveAt(index);
 		}
 
 		public bool Contains(Step step)

@@ -9,7 +9,20 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class PathsList : List<Path>
 	{
-		public void Add(StepString step)
+		public PathsList()
+		{
+		}
+
+		/// <summary>
+		/// The paths given; a step is a path of one step.
+		/// </summary>
+		public PathsList(params ILexem[] paths)
+		{
+			foreach (var path in paths)
+				Add(path as Path ?? new Path(path));
+		}
+
+		public void Add(Step step)
 		{
 			Add(new Path(step));
 		}

@@ -11,6 +11,14 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class Query
 	{
+		/// <summary>
+		/// A query whose EntityName is set afterwards.
+		/// </summary>
+		public Query()
+			: this(null, null)
+		{
+		}
+
 		public Query(string entityName)
 			: this(entityName, null)
 		{
@@ -45,12 +53,23 @@ namespace PriteTra.Expression
 		public int Offset { get; set; }
 
 		/// <summary>
+		/// The isolation level of the reading transaction (ReadUncommitted for reads that must not wait for
+		/// writers); Unspecified leaves the provider's default.
+		/// </summary>
+		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
+
+		/// <summary>
 		/// The apartment the objects are put in; a new one when null.
 		/// </summary>
 		public Apartment Apartment { get; set; }
 
+		/// <summary>
+		/// Runs the query; system steps in ReturnAttributes (Step.All, SSDisplayName, CurrentObject) are first
+		/// replaced by the attributes they stand for.
+		/// </summary>
 		public QueryResult Run()
 		{
+			ReturnAttributes = PathsCollection.Expand(BaseObject.GetObjectDescription(EntityName), ReturnAttributes);
 			return DataProvider.Current.Run(this);
 		}
 	}

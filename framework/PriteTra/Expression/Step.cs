@@ -7,8 +7,23 @@ namespace PriteTra.Expression
 	/// One step of a path: an attribute (StepString) or a cast to a derived entity (StepAs).
 	/// </summary>
 	[Serializable]
-	public abstract class Step : ILexem
+	public abstract class Step : Lexem
 	{
+		/// <summary>
+		/// All value attributes of the object (in fetch and return paths).
+		/// </summary>
+		public static readonly StepString All = new SystemStepString(SystemStepString.AllName);
+
+		/// <summary>
+		/// The display name of the object (BaseObject.DisplayName).
+		/// </summary>
+		public static readonly StepString SSDisplayName = new SystemStepString(SystemStepString.DisplayNameName);
+
+		/// <summary>
+		/// The object itself: compared by its key in a criterion, an empty path in a form.
+		/// </summary>
+		public static readonly StepString CurrentObject = new SystemStepString(SystemStepString.CurrentObjectName);
+
 		public abstract string Name { get; }
 
 		/// <summary>
@@ -18,8 +33,6 @@ namespace PriteTra.Expression
 		{
 			get { return Name; }
 		}
-
-		public abstract object Evaluate(object obj, Hashtable parameters);
 
 		public override string ToString()
 		{

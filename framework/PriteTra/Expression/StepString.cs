@@ -11,10 +11,36 @@ namespace PriteTra.Expression
 	public class StepString : Step
 	{
 		private readonly string name;
+		private readonly LexemList parameters;
 
 		public StepString(string name)
 		{
 			this.name = name;
+		}
+
+		/// <summary>
+		/// A step to a calculated attribute with parameters: the object calculates the attribute for them
+		/// (CalculateAttribute gets the step and reads them with GetParameter).
+		/// </summary>
+		public StepString(string name, LexemList parameters)
+		{
+			this.name = name;
+			this.parameters = parameters;
+		}
+
+		public int ParametersCount
+		{
+			get { return parameters == null ? 0 : parameters.Count; }
+		}
+
+		public ILexem GetParameter(int index)
+		{
+			return parameters[index];
+		}
+
+		public static implicit operator StepString(string name)
+		{
+			return name == null ? null : new StepString(name);
 		}
 
 		public override string Name
@@ -25,13 +51,15 @@ namespace PriteTra.Expression
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			var bo = obj as BaseObject;
-			return bo == null ? null : bo.Fields[name].Value;
+			if (bo == null)
+				return null;
+			return ParametersCount > 0 ? bo.CalculateAttributeInternal(this) : bo.Fields[name].Value;
 		}
 
 		public override bool Equals(object obj)
 		{
 			var other = obj as StepString;
-			return other != null && other.GetType() == GetType() && other.name == name;
+			return other != null && other.GetType() == GetType() && other.name == name && other.ParametersCount == 0 && ParametersCount == 0;
 		}
 
 		public override int GetHashCode()

@@ -1,8 +1,9 @@
 namespace PriteTra.Server
 {
 	/// <summary>
-	/// Registers the server components of one schema with the host's Starter (Start), and runs what must follow the
-	/// start of all components (AfterStart).
+	/// Registers the components of one schema with the host's Starter (Start), and runs what must precede the
+	/// registration (BeforeStart), follow the start of all components (AfterStart) and go with the stop (BeforeStop,
+	/// Stop). The server's starters and the client's (SchemaClientStarter) are both SchemaStarters.
 	/// </summary>
 	public abstract class SchemaStarter
 	{
@@ -18,9 +19,21 @@ namespace PriteTra.Server
 		/// </summary>
 		public abstract string Name { get; }
 
+		public virtual void BeforeStart()
+		{
+		}
+
 		public abstract void Start();
 
 		public virtual void AfterStart()
+		{
+		}
+
+		public virtual void BeforeStop()
+		{
+		}
+
+		public virtual void Stop()
 		{
 		}
 	}

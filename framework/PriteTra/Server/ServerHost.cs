@@ -62,6 +62,7 @@ namespace PriteTra.Server
 			starter.AddComponent(ObjectDescriptionHolder.Key, typeof(ObjectDescriptionHolder));
 			starter.AddComponent(ParametersHolder.Key, typeof(ParametersHolder));
 			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
+			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			foreach (var schemaStarter in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schemaStarter.Name + ": registering components", "ServerHost");

@@ -54,6 +54,12 @@ namespace VCLib.Common
 		/// </summary>
 		public bool NeedTransaction { get; set; }
 
+		/// <summary>
+		/// On the client: the process still goes to the server after the client's components prepared it; a
+		/// component that handled it locally sets false.
+		/// </summary>
+		public bool SendOnServer { get; set; } = true;
+
 		public Process ParentProcess
 		{
 			get { return parent; }
@@ -211,6 +217,18 @@ namespace VCLib.Common
 		}
 
 		#endregion
+
+		/// <summary>
+		/// A new process with the name, object and parameters of this one (no sub-processes, no data values), to
+		/// run a command's process again.
+		/// </summary>
+		public Process Clone()
+		{
+			var clone = new Process(Name, Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer };
+			foreach (var pair in parameters)
+				clone.parameters[pair.Key] = pair.Value;
+			return clone;
+		}
 
 		public override string ToString()
 		{

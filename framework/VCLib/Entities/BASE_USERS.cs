@@ -90,6 +90,15 @@ namespace VCLib.Entities
 				return (BASE_USERS)apartment.GetInstance(_Entity, isNew);
 		}
 
+		/// <summary>
+		/// The user of the program (LocalConfiguration.CurrentUser): the logged-in user on the client, the user of
+		/// the running process on the server; null when nobody is logged in.
+		/// </summary>
+		public static BASE_USERS GetCurrentUser()
+		{
+			return LocalConfiguration.CurrentUser;
+		}
+
 		public static BASE_USERS GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			if (apartment == null)

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO.Compression;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
@@ -125,6 +127,66 @@ namespace VCLib.Entities
 		public ChoiceField SaveFileLocation
 		{
 			get { return (ChoiceField)Fields[chSaveFileLocation]; }
+		}
+
+		#endregion
+
+		#region Content
+
+		/// <summary>
+		/// The codes of SaveFileLocation.
+		/// </summary>
+		public static class _SaveFileLocation
+		{
+			public const int _1 = 1;
+		}
+
+		/// <summary>
+		/// Stores the content as it is; entities that keep it zipped override this (with SetZippedContent).
+		/// The parameters are for the entities that make the content from them.
+		/// </summary>
+		public virtual void SetContent(byte[] content, LexemList parameters = null)
+		{
+			Content.Value = content;
+		}
+
+		public virtual byte[] GetContent()
+		{
+			return Content.Value;
+		}
+
+		/// <summary>
+		/// Stores the content compressed with GZip (null stays null).
+		/// </summary>
+		public void SetZippedContent(byte[] content, LexemList parameters = null)
+		{
+			if (content == null)
+			{
+				Content.Value = null;
+				return;
+			}
+			using (var buffer = new MemoryStream())
+			{
+				using (var zip = new GZipStream(buffer, CompressionMode.Compress))
+					zip.Write(content, 0, content.Length);
+				Content.Value = buffer.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// The content stored by SetZippedContent, uncompressed.
+		/// </summary>
+		public byte[] GetZippedContent()
+		{
+			var stored = Content.Value;
+			if (stored == null)
+				return null;
+			using (var zip = new GZipStream(new MemoryStream(stored), CompressionMode.Decompress))
+			using (var result = new MemoryStream())
+			{
+				zip.CopyTo(result);
+				return result.ToArray();
+			}
 		}
 
 		#endregion

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
+using PriteTra.Expression;
 
 namespace VCLib.Entities
 {
@@ -38,5 +39,58 @@ namespace VCLib.Entities
 		public virtual void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
 		}
+
+		/// <summary>
+		/// The name of the style the client gives the object in a list or a form (styleType e.g. "COLOR_TYPE",
+		/// context the place it is shown in); null for the default style.
+		/// </summary>
+		public virtual string GetStyle(string styleType, string context)
+		{
+			return null;
+		}
+
+		#region Standard commands
+
+		public const string OpenFormProcessName = "COMMAND_OPEN_FORM";
+		public const string CreateProcessName = "COMMAND_CREATE";
+		public const string DeleteProcessName = "COMMAND_DELETE";
+
+		/// <summary>
+		/// Adds the commands every object has: New (for the entity), Delete and, as the default, Properties, which
+		/// opens the data form.
+		/// </summary>
+		public static void CreateStandardCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
+		{
+			collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, CreateProcessName), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
+			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, DeleteProcessName, ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcessName), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+		}
+
+		#endregion
+
+		#region Lookup
+
+		/// <summary>
+		/// The object of the entity that meets the condition, with the attributes given fetched (all value
+		/// attributes when null); null when there is none, unless mustExist. With mustBeUnique a second match is
+		/// an error; otherwise the first one found is given.
+		/// </summary>
+		public static BaseObject GetObject(string entityName, ICriterion condition, PathsCollection attributes = null, bool mustExist = false, bool mustBeUnique = false)
+		{
+			var query = new Query(entityName, condition) { Top = mustBeUnique ? 2 : 1 };
+			query.ReturnAttributes = attributes ?? new PathsCollection(Step.All);
+			var result = query.Run();
+			if (result.Count == 0)
+			{
+				if (mustExist)
+					throw new InvalidOperationException("No object of " + entityName + " meets the condition.");
+				return null;
+			}
+			if (mustBeUnique && result.Count > 1)
+				throw new InvalidOperationException("More than one object of " + entityName + " meets the condition.");
+			return result[0];
+		}
+
+		#endregion
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 
@@ -116,6 +118,71 @@ namespace PriteTra.Common.Collections
 			RemoveAll();
 		}
 
+		protected override void SetNull()
+		{
+			RemoveAll();
+		}
+
+		#region Sorting
+
+		/// <summary>
+		/// Orders the children by the values of the keys (lexems evaluated on each child), the first key first;
+		/// descending[i] reverses key i (missing entries are ascending). Equal children keep their order; nulls
+		/// come first. The order is not a change of the list.
+		/// </summary>
+		public void Sort(LexemList keys, IList<bool> descending)
+		{
+			if (keys == null || keys.Count == 0 || items.Count < 2)
+				return;
+			IOrderedEnumerable<BaseObject> ordered = null;
+			for (var i = 0; i < keys.Count; i++)
+			{
+				var key = keys[i];
+				Func<BaseObject, object> selector = child => key.Evaluate(child, null);
+				var desc = descending != null && i < descending.Count && descending[i];
+				if (ordered == null)
+					ordered = desc ? items.OrderByDescending(selector, KeyComparer.Instance) : items.OrderBy(selector, KeyComparer.Instance);
+				else
+					ordered = desc ? ordered.ThenByDescending(selector, KeyComparer.Instance) : ordered.ThenBy(selector, KeyComparer.Instance);
+			}
+			var sorted = ordered.ToList();
+			items.Clear();
+			items.AddRange(sorted);
+		}
+
+		public void Sort(LexemList keys, bool descending = false)
+		{
+			Sort(keys, keys == null ? null : Enumerable.Repeat(descending, keys.Count).ToArray());
+		}
+
+		public void Sort(PathsList keys, bool[] descending = null)
+		{
+			Sort(keys == null ? null : new LexemList(keys.ToArray()), descending);
+		}
+
+		/// <summary>
+		/// Compares sort keys: objects by their display names, other values as they compare, null first.
+		/// </summary>
+		private class KeyComparer : IComparer<object>
+		{
+			public static readonly KeyComparer Instance = new KeyComparer();
+
+			public int Compare(object x, object y)
+			{
+				if (x is BaseObject)
+					x = ((BaseObject)x).DisplayName;
+				if (y is BaseObject)
+					y = ((BaseObject)y).DisplayName;
+				if (x == null || y == null)
+					return x == null ? (y == null ? 0 : -1) : 1;
+				if (x is string && y is string)
+					return string.Compare((string)x, (string)y, StringComparison.CurrentCulture);
+				return Comparer.DefaultInvariant.Compare(x, y);
+			}
+		}
+
+		#endregion
+
 		public int IndexOf(BaseObject child)
 		{
 			return items.IndexOf(child);
@@ -124,6 +191,14 @@ namespace PriteTra.Common.Collections
 		public bool Contains(BaseObject child)
 		{
 			return items.Contains(child);
+		}
+
+		/// <summary>
+		/// The child that is the same stored object as obj (BaseObject.EqualsTo); null when there is none.
+		/// </summary>
+		public BaseObject GetSuchObject(BaseObject obj)
+		{
+			return items.FirstOrDefault(c => c.EqualsTo(obj));
 		}
 
 		/// <summary>

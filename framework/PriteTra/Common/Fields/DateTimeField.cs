@@ -13,5 +13,36 @@ namespace PriteTra.Common.Fields
 			: base(owner, description)
 		{
 		}
+
+		/// <summary>
+		/// The date part of the value (midnight); DateTime.MinValue while the field is null.
+		/// </summary>
+		public DateTime Date
+		{
+			get { return Value.Date; }
+		}
+
+		/// <summary>
+		/// The date as the short date of the current culture; empty while the field is null.
+		/// </summary>
+		public string ToShortDateString()
+		{
+			return IsNull ? string.Empty : Value.ToShortDateString();
+		}
+
+		public int Year
+		{
+			get { return Value.Year; }
+		}
+
+		public int Month
+		{
+			get { return Value.Month; }
+		}
+
+		public int Day
+		{
+			get { return Value.Day; }
+		}
 	}
 }

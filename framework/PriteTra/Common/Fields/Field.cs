@@ -44,9 +44,22 @@ namespace PriteTra.Common.Fields
 			set { SetValue(value); }
 		}
 
+		/// <summary>
+		/// Whether the field has no value; setting true clears it.
+		/// </summary>
 		public virtual bool IsNull
 		{
 			get { return GetValue() == null; }
+			set
+			{
+				if (value)
+					SetNull();
+			}
+		}
+
+		protected virtual void SetNull()
+		{
+			SetValue(null);
 		}
 
 		public bool HasValue
@@ -64,9 +77,14 @@ namespace PriteTra.Common.Fields
 			get { return wasEdited; }
 		}
 
+		/// <summary>
+		/// Whether the value came from storage; an entity sets it for an attribute it fills itself on loading, so
+		/// that it is not fetched.
+		/// </summary>
 		public bool WasReaded
 		{
 			get { return wasReaded; }
+			set { wasReaded = value; }
 		}
 
 		/// <summary>

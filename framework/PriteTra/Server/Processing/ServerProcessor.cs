@@ -26,6 +26,11 @@ namespace PriteTra.Server.Processing
 		/// </summary>
 		public const string TRANSACTION = "KERNEL_TRANSACTION";
 
+		/// <summary>
+		/// A process that only holds sub-processes (new Process("BLANK_PROCESS") in handlers that collect inserts).
+		/// </summary>
+		public const string BLANK_PROCESS = "BLANK_PROCESS";
+
 		private static readonly object sync = new object();
 		private static readonly Dictionary<string, List<Registration>> handlers = new Dictionary<string, List<Registration>>();
 		private static readonly Dictionary<string, List<Registration>> observers = new Dictionary<string, List<Registration>>();
@@ -211,6 +216,7 @@ namespace PriteTra.Server.Processing
 				case ExecStoredProcedureProcess.EXEC_STORED_PROCEDURE:
 				case KernelSaveProcess.KERNEL_SAVE:
 				case TRANSACTION:
+				case BLANK_PROCESS:
 					return true;
 			}
 			return false;

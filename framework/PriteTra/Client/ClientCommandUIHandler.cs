@@ -1,0 +1,132 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Common;
+using PriteTra.Common.UI;
+using PriteTra.Processes.UI;
+using PriteTra.UI;
+using PriteTra.UI.Common;
+using VCLib.Client.UserInterface;
+using VCLib.Common;
+
+namespace PriteTra.Client
+{
+	/// <summary>
+	/// The client component that opens and closes forms: COMMAND_OPEN_LIST opens the list of an entity (a form
+	/// registered in TreeListControls for it, or the StandardListForm), COMMAND_OPEN_FORM opens a form given as the
+	/// process object (a module's Prepare turns an object into its form and adds that as a sub-process),
+	/// COMMAND_CLOSE_FORM closes one. All of them stay on the client. A schema registers its own subclass to open
+	/// lists its way.
+	/// </summary>
+	public class ClientCommandUIHandler : BaseHandler
+	{
+		/// <summary>
+		/// The list form type by entity name; the type has a constructor (string entity, bool forceModal).
+		/// </summary>
+		public Hashtable TreeListControls { get; protected set; }
+
+		public ClientCommandUIHandler()
+		{
+			TreeListControls = new Hashtable();
+		}
+
+		public override List<ProcessKey> GetProcessKeys()
+		{
+			return new List<ProcessKey>
+			{
+				new ProcessKey(OpenListProcess.Name),
+				new ProcessKey(OpenFormProcess.Name),
+				new ProcessKey(CloseFormProcess.Name)
+			};
+		}
+
+		public override void Prepare(Process process, ProcessOutput output)
+		{
+			switch (process.Name)
+			{
+				case OpenListProcess.Name:
+					OpenList(process, output);
+					break;
+				case OpenFormProcess.Name:
+					OpenForm(process, output);
+					break;
+				case CloseFormProcess.Name:
+					var form = process.Object as IForm;
+					var discard = process.GetParameterValue(CloseFormProcess.DiscardData) as bool? == true;
+					output[process] = form != null && MainForm.Form != null && MainForm.Form.CloseUserForm(form, discard);
+					process.SendOnServer = false;
+					break;
+			}
+		}
+
+		/// <summary>
+		/// An object's form is opened by the module that took the object's key and added the form as a
+		/// sub-process; its data is the result of the object's process too.
+		/// </summary>
+		public override void PostExecute(Process process, ProcessOutput output)
+		{
+			if (process.Name != OpenFormProcess.Name || !(process.Object is BaseObject))
+				return;
+			var opened = process.SubProcesses.FirstOrDefault(p => p.Name == OpenFormProcess.Name && p.Object is IForm);
+			if (opened != null)
+			{
+				if (output[process] == null)
+					output[process] = output[opened];
+				process.SendOnServer = false;
+			}
+			else if (process.SendOnServer)
+			{
+				process.SendOnServer = false;
+				throw new ProcessException("Для объекта «" + ((BaseObject)process.Object).Description.Description + "» не зарегистрирована форма.");
+			}
+		}
+
+		private void OpenForm(Process process, ProcessOutput output)
+		{
+			var form = process.Object as IForm;
+			if (form == null)
+				return;
+			if (form.SchemaComponent == null)
+				form.SchemaComponent = this;
+			var context = process.GetParameterValue(OpenFormProcess.Context) as string;
+			if (context != null && form.Context == null)
+				form.Context = context;
+			if (process.GetParameterValue(OpenFormProcess.ReadOnly) as bool? == true)
+				form.ForceReadOnly = true;
+			var owner = process.GetDataValue(OpenFormProcess.Owner) as IForm;
+			var modal = process.GetParameterValue(OpenFormProcess.ForceModal) as bool? == true;
+			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, null);
+			output[process] = result != null ? result.Data : null;
+			process.SendOnServer = false;
+		}
+
+		private void OpenList(Process process, ProcessOutput output)
+		{
+			var parameters = process.Object as StandardListFormParameters;
+			if (parameters == null)
+			{
+				var entity = process.Object as string;
+				if (entity == null)
+					return;
+				parameters = new StandardListFormParameters { Entity = entity, Context = process.GetParameterValue("Context") as string };
+			}
+			if (string.IsNullOrEmpty(parameters.Caption))
+				parameters.Caption = BaseObject.GetObjectDescription(parameters.Entity).Description;
+			var modal = process.GetParameterValue(OpenFormProcess.ForceModal) as bool? == true;
+			if (modal)
+				parameters.CloseOnSelect = true;
+			var owner = process.GetDataValue(OpenFormProcess.Owner) as IForm;
+			IForm form;
+			var type = TreeListControls != null ? TreeListControls[parameters.Entity] as Type : null;
+			if (type != null)
+				form = (IForm)Activator.CreateInstance(type, parameters.Entity, modal);
+			else
+				form = new StandardListForm { ListParams = parameters };
+			form.SchemaComponent = this;
+			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, null);
+			output[process] = result != null ? result.Data : null;
+			process.SendOnServer = false;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using PriteTra.Common.UI;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// A message box for the client to show: the object of a "GenerateMessageBoxOnClient" process that a server
+	/// handler puts into the process output.
+	/// </summary>
+	[Serializable]
+	public class ClientMessageBoxInfo
+	{
+		public string Caption { get; set; }
+
+		public string Text { get; set; }
+
+		public MessageBoxIcon Icon { get; set; }
+
+		public MessageBoxButtons Buttons { get; set; }
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// A command of a CommandCollection with the places it is shown in and its icon (a resource of an assembly).
+	/// </summary>
+	[Serializable]
+	public class CommandItem
+	{
+		public CommandItem(Command command, CommandPlaces places, string iconAssembly, string iconResource, bool beginGroup)
+		{
+			Command = command;
+			Places = places;
+			IconAssembly = iconAssembly;
+			IconResource = iconResource;
+			BeginGroup = beginGroup;
+		}
+
+		public Command Command { get; private set; }
+
+		public CommandPlaces Places { get; private set; }
+
+		public string IconAssembly { get; private set; }
+
+		public string IconResource { get; private set; }
+
+		/// <summary>
+		/// A separator goes before the command.
+		/// </summary>
+		public bool BeginGroup { get; private set; }
+	}
+}

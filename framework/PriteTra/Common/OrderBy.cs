@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using PriteTra.Expression;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// Sort keys: paths of the sorted objects, each ascending or not, the first key first.
+	/// </summary>
+	[Serializable]
+	public class OrderBy
+	{
+		private readonly PathsList paths = new PathsList();
+		private readonly List<bool> ascending = new List<bool>();
+
+		public OrderBy(Path path, bool ascending = true)
+		{
+			Add(path, ascending);
+		}
+
+		public OrderBy(StepString step, bool ascending = true)
+			: this(new Path(step), ascending)
+		{
+		}
+
+		/// <summary>
+		/// Adds the next key.
+		/// </summary>
+		public void Add(Path path, bool ascending = true)
+		{
+			paths.Add(path);
+			this.ascending.Add(ascending);
+		}
+
+		public void Add(StepString step, bool ascending = true)
+		{
+			Add(new Path(step), ascending);
+		}
+
+		public int Count
+		{
+			get { return paths.Count; }
+		}
+
+		public PathsList Paths
+		{
+			get { return paths; }
+		}
+
+		public bool IsAscending(int index)
+		{
+			return ascending[index];
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// A menu item: a caption, the command it runs (Action; none for a plain submenu) and the items under it.
+	/// </summary>
+	[Serializable]
+	public class RootCommand : Command
+	{
+		private readonly CommandCollection commands = new CommandCollection();
+
+		public RootCommand(string name)
+			: base(name)
+		{
+		}
+
+		public RootCommand(Command action)
+			: base(action.Name)
+		{
+			Action = action;
+		}
+
+		/// <summary>
+		/// The command the item runs; null when it only holds Commands.
+		/// </summary>
+		public Command Action { get; private set; }
+
+		/// <summary>
+		/// The items under this one.
+		/// </summary>
+		public CommandCollection Commands
+		{
+			get { return commands; }
+		}
+
+		public static RootCommand CreateForAction(Command action)
+		{
+			if (action == null)
+				throw new ArgumentNullException("action");
+			return new RootCommand(action);
+		}
+	}
+}

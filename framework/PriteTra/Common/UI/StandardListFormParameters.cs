@@ -1,0 +1,43 @@
+using System;
+using PriteTra.Expression;
+
+namespace PriteTra.Common.UI
+{
+	/// <summary>
+	/// What a standard list shows: the objects of Entity that meet HiddenFilterLexem (which the user cannot
+	/// change) and the filter the user starts with (PreferedFilterLexem), under Caption.
+	/// </summary>
+	[Serializable]
+	public class StandardListFormParameters
+	{
+		public string Caption { get; set; }
+
+		public string Entity { get; set; }
+
+		/// <summary>
+		/// Passed to the forms opened from the list.
+		/// </summary>
+		public string Context { get; set; }
+
+		public bool MultiSelect { get; set; }
+
+		public ICriterion HiddenFilterLexem { get; set; }
+
+		public ICriterion PreferedFilterLexem { get; set; }
+
+		/// <summary>
+		/// The paths shown as columns; the entity's value attributes when empty.
+		/// </summary>
+		public PathsCollection FetchAttributes { get; set; }
+
+		/// <summary>
+		/// The list closes when the user chooses an object, which becomes its result (a list opened to choose).
+		/// </summary>
+		public bool CloseOnSelect { get; set; }
+
+		/// <summary>
+		/// Identifies the list among the open forms; the entity name when not set.
+		/// </summary>
+		public string FormID { get; set; }
+	}
+}

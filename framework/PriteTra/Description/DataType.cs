@@ -1,0 +1,20 @@
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// The kind of value an attribute holds (IAttributeDescription.Type). Call sites spell the members many ways
+	/// (Int, Int32, Boolean, Logical, Numeric ...); they are pointed at these.
+	/// </summary>
+	public enum DataType
+	{
+		String,
+		Integer,
+		Long,
+		Decimal,
+		DateTime,
+		Guid,
+		Bool,
+		Binary,
+		/// <summary>A parent link, child list or back-link: the value is an object.</summary>
+		Reference
+	}
+}

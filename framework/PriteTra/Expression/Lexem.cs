@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// Base of the nodes of an expression (steps, paths, operands, criteria, functions): a lexem is computed
+	/// on an object in memory by Evaluate, and the data provider turns the same tree into SQL.
+	/// </summary>
+	[Serializable]
+	public abstract class Lexem : ILexem
+	{
+		public abstract object Evaluate(object obj, Hashtable parameters);
+	}
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PriteTra.Common;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// A query for values instead of objects: for each object of the entity that meets the condition, a row of
+	/// the values of the lexems of Value (paths, steps, functions). When Value holds aggregates (Count) the
+	/// objects are grouped by the other lexems and each group gives one row; with aggregates only, there is one
+	/// row. Top limits the rows.
+	/// </summary>
+	[Serializable]
+	public class QueryValue
+	{
+		public QueryValue()
+		{
+			Value = new LexemList();
+		}
+
+		public QueryValue(string entityName, ICriterion condition = null)
+			: this()
+		{
+			EntityName = entityName;
+			Condition = condition;
+		}
+
+		public string EntityName { get; set; }
+
+		public ICriterion Condition { get; set; }
+
+		/// <summary>
+		/// The lexems whose values make a row; a single lexem converts to the list.
+		/// </summary>
+		public LexemList Value { get; set; }
+
+		/// <summary>
+		/// At most this many rows; 0 is no limit.
+		/// </summary>
+		public int Top { get; set; }
+
+		public QueryValueResult Run()
+		{
+			var lexems = Value ?? new LexemList();
+			var aggregated = lexems.Any(l => l is Count);
+			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top };
+			foreach (var lexem in lexems)
+				AddPaths(query.ReturnAttributes, lexem);
+			if (query.ReturnAttributes.Count == 0)
+				query.ReturnAttributes.Add(Step.CurrentObject);
+			var objects = query.Run();
+			var result = new QueryValueResult();
+			if (!aggregated)
+			{
+				foreach (var obj in objects)
+					result.Add(lexems.Select(l => l.Evaluate(obj, null)).ToArray());
+				return result;
+			}
+			var groups = new List<KeyValuePair<object[], List<BaseObject>>>();
+			foreach (var obj in objects)
+			{
+				var key = lexems.Select(l => l is Count ? null : l.Evaluate(obj, null)).ToArray();
+				var group = groups.FirstOrDefault(g => g.Key.SequenceEqual(key));
+				if (group.Key == null)
+				{
+					group = new KeyValuePair<object[], List<BaseObject>>(key, new List<BaseObject>());
+					groups.Add(group);
+				}
+				group.Value.Add(obj);
+			}
+			if (groups.Count == 0 && lexems.All(l => l is Count))
+				groups.Add(new KeyValuePair<object[], List<BaseObject>>(new object[lexems.Count], new List<BaseObject>()));
+			foreach (var group in groups)
+			{
+				var row = (object[])group.Key.Clone();
+				for (var i = 0; i < lexems.Count; i++)
+				{
+					var count = lexems[i] as Count;
+					if (count != null)
+						row[i] = count.Aggregate(group.Value);
+				}
+				result.Add(row);
+				if (Top > 0 && result.Count == Top)
+					break;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The paths a lexem reads, for the attributes the query returns.
+		/// </summary>
+		private static void AddPaths(PathsCollection paths, ILexem lexem)
+		{
+			if (lexem is Path)
+				paths.Add((Path)lexem);
+			else if (lexem is Step)
+				paths.Add((Step)lexem);
+			else if (lexem is Count && ((Count)lexem).Lexem != null)
+				AddPaths(paths, ((Count)lexem).Lexem);
+			else if (lexem is LexemList)
+			{
+				foreach (var item in (LexemList)lexem)
+					AddPaths(paths, item);
+			}
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using PriteTra.Expression;
+using PriteTra.UI.Common;
+using VCLib.Common;
+
+namespace PriteTra.Processes.UI
+{
+	/// <summary>
+	/// The process COMMAND_OPEN_FORM: opens a form (an IForm) or the form of an object (a BaseObject, through the
+	/// module that registered the entity's key). The result is the form's data when it closes: the object edited.
+	/// </summary>
+	public static class OpenFormProcess
+	{
+		public const string Name = "COMMAND_OPEN_FORM";
+
+		/// <summary>
+		/// A process parameter: wait until the form closes (a dialog).
+		/// </summary>
+		public const string ForceModal = "ForceModal";
+
+		public const string Context = "Context";
+
+		public const string PathParameter = "Path";
+
+		public const string ReadOnly = "ReadOnly";
+
+		/// <summary>
+		/// A data value: the form (IDataControl) the new one belongs to.
+		/// </summary>
+		public const string Owner = "Owner";
+
+		public static Process Create(object obj, bool modal = false, string context = null, IDataControl owner = null, Path path = null, bool readOnly = false)
+		{
+			var process = new Process(Name, obj);
+			process.SetParameterValue(ForceModal, modal);
+			if (context != null)
+				process.SetParameterValue(Context, context);
+			if (path != null)
+				process.SetParameterValue(PathParameter, path);
+			if (readOnly)
+				process.SetParameterValue(ReadOnly, true);
+			if (owner != null)
+				process.SetDataValue(Owner, owner);
+			return process;
+		}
+
+		/// <summary>
+		/// Opens the form and returns its data when it closed (for a form that is not modal, at once: null).
+		/// </summary>
+		public static object Run(object obj, bool modal = false, string context = null, IDataControl owner = null, Path path = null, bool readOnly = false)
+		{
+			var process = Create(obj, modal, context, owner, path, readOnly);
+			return process.Run()[process];
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using PriteTra.Common.UI;
+using VCLib.Common;
+
+namespace PriteTra.Processes.UI
+{
+	/// <summary>
+	/// The process COMMAND_OPEN_LIST: opens the list of the parameters (or of an entity name). Opened modal, the list
+	/// returns the objects chosen.
+	/// </summary>
+	public static class OpenListProcess
+	{
+		public const string Name = "COMMAND_OPEN_LIST";
+
+		public static Process Create(StandardListFormParameters parameters, bool modal = false)
+		{
+			var process = new Process(Name, parameters);
+			if (modal)
+				process.SetParameterValue(OpenFormProcess.ForceModal, true);
+			return process;
+		}
+
+		public static object Run(StandardListFormParameters parameters, bool modal = false)
+		{
+			var process = Create(parameters, modal);
+			return process.Run()[process];
+		}
+	}
+}

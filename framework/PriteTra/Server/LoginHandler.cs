@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using PriteTra.Common;
+using VCLib.Common;
+using VCLib.Remoting;
+
+namespace PriteTra.Server
+{
+	/// <summary>
+	/// The server's side of a client's login (LOGIN: the caller's name and the server's time and version) and of
+	/// GetServerVersion. Users are not checked against a store yet: every named caller is let in.
+	/// </summary>
+	public class LoginHandler : BaseHandler
+	{
+		public static readonly ComponentKey Key = new ComponentKey("PriteTra", "LoginHandler");
+
+		public const string LoginProcessName = "LOGIN";
+
+		public const string ServerVersionProcessName = "GetServerVersion";
+
+		public static string ServerVersion
+		{
+			get { return typeof(LoginHandler).Assembly.GetName().Version.ToString(); }
+		}
+
+		public override List<ProcessKey> GetProcessKeys()
+		{
+			return new List<ProcessKey> { new ProcessKey(LoginProcessName), new ProcessKey(ServerVersionProcessName) };
+		}
+
+		public override void Prepare(Process process, ProcessOutput processOutput)
+		{
+			if (process.Name == ServerVersionProcessName)
+			{
+				processOutput[process] = ServerVersion;
+				return;
+			}
+			var caller = ClientCallContext.Current;
+			var userName = caller != null ? caller.UserName : null;
+			if (string.IsNullOrWhiteSpace(userName))
+				process.Abort("Не указано имя пользователя.");
+			TraceWrapper.WriteLine("Login of " + userName + " from " + (caller.MachineName ?? "?"), "LoginHandler");
+			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion);
+		}
+	}
+}

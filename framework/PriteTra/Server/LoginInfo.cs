@@ -1,0 +1,24 @@
+using System;
+
+namespace PriteTra.Server
+{
+	/// <summary>
+	/// The server's answer to a login: who is logged in, the server's time and version.
+	/// </summary>
+	[Serializable]
+	public class LoginInfo
+	{
+		public LoginInfo(string userName, DateTime serverTime, string serverVersion)
+		{
+			UserName = userName;
+			ServerTime = serverTime;
+			ServerVersion = serverVersion;
+		}
+
+		public string UserName { get; private set; }
+
+		public DateTime ServerTime { get; private set; }
+
+		public string ServerVersion { get; private set; }
+	}
+}

@@ -1,0 +1,223 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.UI.Common;
+using VCLib.Common;
+
+namespace PriteTra.UI
+{
+	/// <summary>
+	/// The content of a window of the client: the main window shows it in a tab, or in a dialog when it is opened
+	/// modal (MainForm.OpenUserForm). It closes through CloseFormProcess, which asks CanClose and then calls
+	/// Closing. It is the top data control of its controls; VCLibDataForm binds them to an object.
+	/// </summary>
+	public class BaseForm : UserControl, IForm
+	{
+		private readonly string formId = Guid.NewGuid().ToString();
+		private EventHandler edited;
+
+		public BaseForm()
+		{
+		}
+
+		#region IForm
+
+		/// <summary>
+		/// The caption of the window or tab.
+		/// </summary>
+		public virtual string Caption
+		{
+			get { return string.IsNullOrEmpty(Text) ? GetType().Name : Text; }
+		}
+
+		/// <summary>
+		/// Identifies the form among the open ones (FindFormByID).
+		/// </summary>
+		public virtual string FormID
+		{
+			get { return formId; }
+		}
+
+		/// <summary>
+		/// The component that opened the form.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public BaseHandler SchemaComponent { get; set; }
+
+		/// <summary>
+		/// The data of the form; its result when it closes.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public virtual object Data { get; set; }
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public string Context { get; set; }
+
+		/// <summary>
+		/// The form is shown in a dialog (opened modal).
+		/// </summary>
+		[Browsable(false)]
+		public bool InModalState { get; internal set; }
+
+		public virtual bool CanClose(bool discardData)
+		{
+			return true;
+		}
+
+		public virtual void Closing(bool discardData)
+		{
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Runs once when the form is first shown, before its data is shown.
+		/// </summary>
+		public virtual void Initialize()
+		{
+		}
+
+		public BaseHandler GetSchemaComponent()
+		{
+			return SchemaComponent;
+		}
+
+		/// <summary>
+		/// The commands of the form (its toolbar); none by default.
+		/// </summary>
+		public virtual CommandCollection FormCommands
+		{
+			get { return new CommandCollection(); }
+		}
+
+		/// <summary>
+		/// The commands of the object the form shows (its context menu); none by default.
+		/// </summary>
+		public virtual CommandCollection ContextCommands
+		{
+			get { return new CommandCollection(); }
+		}
+
+		/// <summary>
+		/// Runs a command of the form: a process command runs its process (with the form's object when it has none).
+		/// </summary>
+		public virtual object ExecCommand(Command command)
+		{
+			var pc = command as ProcessCommand;
+			if (pc == null)
+				return null;
+			var process = pc.Process ?? new Process(pc.ProcessName, DataObject);
+			return process.Run()[process];
+		}
+
+		/// <summary>
+		/// Raised when the state of the form (its data, its dirtiness) changed.
+		/// </summary>
+		public event EventHandler FormStateChanged;
+
+		public void SendFormStateChanged()
+		{
+			var handler = FormStateChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (!DesignMode && !IsUserConfigured)
+			{
+				IsUserConfigured = true;
+				Initialize();
+			}
+		}
+
+		#region IDataControl
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public virtual BaseObject DataObject
+		{
+			get { return Data as BaseObject; }
+			set { Data = value; }
+		}
+
+		[Browsable(false)]
+		public virtual Path DataPath
+		{
+			get { return null; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IDataControl ParentControl { get; set; }
+
+		[Browsable(false)]
+		public virtual IObjectDescription ObjectDescription
+		{
+			get { return DataObject != null ? DataObject.Description : null; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool IsUserConfigured { get; set; }
+
+		[DefaultValue(false)]
+		public virtual bool ForceEditable { get; set; }
+
+		[DefaultValue(false)]
+		public virtual bool ForceReadOnly { get; set; }
+
+		public event EventHandler OnEdited
+		{
+			add { edited += value; }
+			remove { edited -= value; }
+		}
+
+		protected void RaiseEdited()
+		{
+			var handler = edited;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		public virtual void SetDataPath(Path path)
+		{
+		}
+
+		public void SetDataPath(Step step)
+		{
+			SetDataPath(step == null ? null : new Path(step));
+		}
+
+		public virtual void Connect(IDataControl control)
+		{
+		}
+
+		public virtual void InitControls(IObjectDescription od)
+		{
+		}
+
+		public virtual void RefreshData()
+		{
+		}
+
+		public virtual bool NeedMoreData()
+		{
+			return false;
+		}
+
+		public virtual ValidateErrorObjectKey[] GetConnectedObjects(QueryResult qr)
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,270 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.Processes.UI;
+
+namespace PriteTra.UI
+{
+	/// <summary>
+	/// The list of the objects of an entity (ListParams): the objects meeting the hidden filter and the preferred
+	/// one, in columns of the fetch attributes (the entity's value attributes when none are given), with a filter
+	/// box that narrows the rows shown to those containing its text. Enter or double-click opens an object's form;
+	/// a list opened to choose (CloseOnSelect) closes with the objects chosen as its data.
+	/// </summary>
+	public class StandardListForm : BaseForm
+	{
+		/// <summary>
+		/// The most objects a list reads at once.
+		/// </summary>
+		public const int MaxRows = 1000;
+
+		public PriteTra.Common.UI.StandardListFormParameters ListParams;
+
+		private readonly ToolStrip toolStrip;
+		private readonly ToolStripTextBox filterBox;
+		private readonly ListView listView;
+		private readonly StatusStrip statusStrip;
+		private readonly ToolStripStatusLabel countLabel;
+		private List<BaseObject> objects = new List<BaseObject>();
+		private List<string> columns = new List<string>();
+		private string loadError;
+
+		public StandardListForm()
+		{
+			toolStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+			toolStrip.Items.Add(new ToolStripButton("Обновить", null, (s, e) => LoadObjects(true)));
+			toolStrip.Items.Add(new ToolStripButton("Создать", null, (s, e) => CreateObject()));
+			toolStrip.Items.Add(new ToolStripButton("Открыть", null, (s, e) => OpenSelected()));
+			toolStrip.Items.Add(new ToolStripSeparator());
+			toolStrip.Items.Add(new ToolStripLabel("Фильтр:"));
+			filterBox = new ToolStripTextBox { AutoSize = false, Size = new Size(220, 23), Name = "filterBox" };
+			filterBox.TextChanged += (s, e) => ShowRows();
+			toolStrip.Items.Add(filterBox);
+
+			listView = new ListView
+			{
+				Dock = DockStyle.Fill,
+				View = View.Details,
+				FullRowSelect = true,
+				GridLines = true,
+				HideSelection = false
+			};
+			listView.DoubleClick += (s, e) => Choose();
+			listView.KeyDown += (s, e) =>
+			{
+				if (e.KeyCode == Keys.Enter)
+					Choose();
+			};
+
+			statusStrip = new StatusStrip();
+			countLabel = new ToolStripStatusLabel();
+			statusStrip.Items.Add(countLabel);
+
+			Controls.Add(listView);
+			Controls.Add(toolStrip);
+			Controls.Add(statusStrip);
+			Size = new Size(700, 450);
+		}
+
+		public override string Caption
+		{
+			get { return ListParams != null && !string.IsNullOrEmpty(ListParams.Caption) ? ListParams.Caption : "Список"; }
+		}
+
+		public override string FormID
+		{
+			get { return ListParams == null ? base.FormID : ListParams.FormID ?? "LIST:" + ListParams.Entity + ":" + ListParams.Caption; }
+		}
+
+		/// <summary>
+		/// The objects shown (after the filter box).
+		/// </summary>
+		public IList<BaseObject> Objects
+		{
+			get { return ShownObjects().ToList(); }
+		}
+
+		/// <summary>
+		/// The text the rows are narrowed to.
+		/// </summary>
+		public string FilterText
+		{
+			get { return filterBox.Text; }
+			set { filterBox.Text = value; }
+		}
+
+		public override void Initialize()
+		{
+			base.Initialize();
+			if (ListParams != null && ListParams.MultiSelect)
+				listView.MultiSelect = true;
+			else
+				listView.MultiSelect = false;
+			if (ListParams != null && ListParams.CloseOnSelect)
+				toolStrip.Items.Insert(0, new ToolStripButton("Выбрать", null, (s, e) => Choose()));
+			// Read once the window is laid out; an error shows in the status bar.
+			if (IsHandleCreated)
+				BeginInvoke(new MethodInvoker(() => LoadObjects(false)));
+			else
+				LoadObjects(false);
+		}
+
+		/// <summary>
+		/// Reads the objects of the list again.
+		/// </summary>
+		public void LoadObjects()
+		{
+			LoadObjects(true);
+		}
+
+		private void LoadObjects(bool showError)
+		{
+			if (ListParams == null || string.IsNullOrEmpty(ListParams.Entity))
+				return;
+			var description = BaseObject.GetObjectDescription(ListParams.Entity);
+			columns = ColumnsOf(description);
+			var query = new Query(ListParams.Entity, Condition()) { Top = MaxRows };
+			var returned = new PathsCollection();
+			foreach (var column in columns)
+				returned.Add(new StepString(column));
+			query.ReturnAttributes = returned;
+			loadError = null;
+			try
+			{
+				objects = query.Run().ToList();
+			}
+			catch (Exception ex)
+			{
+				objects = new List<BaseObject>();
+				loadError = ex.Message;
+				if (showError)
+					MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			listView.BeginUpdate();
+			listView.Columns.Clear();
+			foreach (var column in columns)
+			{
+				var attribute = description.Attributes[column];
+				listView.Columns.Add(attribute != null && !string.IsNullOrEmpty(attribute.Description) ? attribute.Description : column, 150);
+			}
+			listView.EndUpdate();
+			ShowRows();
+		}
+
+		private ICriterion Condition()
+		{
+			var hidden = ListParams.HiddenFilterLexem;
+			var preferred = ListParams.PreferedFilterLexem;
+			if (hidden == null)
+				return preferred;
+			if (preferred == null)
+				return hidden;
+			return new Criteria(ConditionType.And, hidden, preferred);
+		}
+
+		private List<string> ColumnsOf(IObjectDescription description)
+		{
+			if (ListParams.FetchAttributes != null && ListParams.FetchAttributes.Count > 0)
+				return ListParams.FetchAttributes.OfType<StepString>().Select(s => s.ToString()).ToList();
+			return description.Attributes
+				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice) && !a.IsPrimaryKey)
+				.Select(a => a.Name)
+				.ToList();
+		}
+
+		private IEnumerable<BaseObject> ShownObjects()
+		{
+			var text = filterBox.Text.Trim();
+			if (text.Length == 0)
+				return objects;
+			return objects.Where(o => columns.Any(c => (Format(o, c) ?? string.Empty).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0));
+		}
+
+		private void ShowRows()
+		{
+			listView.BeginUpdate();
+			listView.Items.Clear();
+			foreach (var obj in ShownObjects())
+			{
+				var item = new ListViewItem(columns.Count > 0 ? Format(obj, columns[0]) : obj.ToString()) { Tag = obj };
+				for (int i = 1; i < columns.Count; i++)
+					item.SubItems.Add(Format(obj, columns[i]));
+				listView.Items.Add(item);
+			}
+			listView.EndUpdate();
+			countLabel.Text = loadError != null ? "Ошибка: " + loadError : string.Format("Записей: {0} из {1}", listView.Items.Count, objects.Count);
+		}
+
+		private static string Format(BaseObject obj, string attribute)
+		{
+			try
+			{
+				var value = obj.GetAttribute(attribute);
+				if (value == null)
+					return string.Empty;
+				if (value is DateTime)
+					return ((DateTime)value).ToString("dd.MM.yyyy HH:mm");
+				return value.ToString();
+			}
+			catch
+			{
+				return string.Empty;
+			}
+		}
+
+		private List<BaseObject> Selected()
+		{
+			return listView.SelectedItems.Cast<ListViewItem>().Select(i => (BaseObject)i.Tag).ToList();
+		}
+
+		private void Choose()
+		{
+			var selected = Selected();
+			if (selected.Count == 0)
+				return;
+			if (ListParams != null && ListParams.CloseOnSelect)
+			{
+				Data = ListParams.MultiSelect ? (object)selected : selected[0];
+				CloseFormProcess.Run(this, true);
+				return;
+			}
+			OpenSelected();
+		}
+
+		private void OpenSelected()
+		{
+			var selected = Selected();
+			if (selected.Count == 0)
+				return;
+			try
+			{
+				OpenFormProcess.Run(selected[0], false, ListParams != null ? ListParams.Context : null, this);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void CreateObject()
+		{
+			if (ListParams == null)
+				return;
+			try
+			{
+				var obj = BaseObject.GetInstance(ListParams.Entity, true);
+				if (OpenFormProcess.Run(obj, true, ListParams.Context, this) != null)
+					LoadObjects(true);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+	}
+}

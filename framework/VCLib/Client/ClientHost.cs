@@ -1,0 +1,126 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using PriteTra.Client.ClientModules;
+using PriteTra.Common;
+using PriteTra.Server;
+using VCLib.Common;
+using VCLib.Remoting;
+
+namespace VCLib.Client
+{
+	/// <summary>
+	/// The client's component host: connects to the server and logs in (Login), runs the client schema starters of
+	/// the given assemblies (BeforeStart, Start, then after the modules are loaded AfterStart) and loads the
+	/// modules they registered through ClientModulesProcessor, which collects their commands in Commands.
+	/// </summary>
+	public class ClientHost
+	{
+		private readonly Starter starter = new Starter();
+		private readonly List<SchemaStarter> schemaStarters = new List<SchemaStarter>();
+
+		public ClientHost()
+		{
+			Commands = new CommandCollection();
+			Features = new Hashtable();
+		}
+
+		public Starter Starter
+		{
+			get { return starter; }
+		}
+
+		public IList<SchemaStarter> SchemaStarters
+		{
+			get { return schemaStarters.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// The main menu and toolbars that the modules filled.
+		/// </summary>
+		public CommandCollection Commands { get; private set; }
+
+		public Hashtable Features { get; set; }
+
+		public RemotingClient Connection { get; private set; }
+
+		public PriteTra.Server.LoginInfo Login { get; private set; }
+
+		public ClientModulesProcessor Processor { get; private set; }
+
+		/// <summary>
+		/// Connects to the server at host:port as userName and logs in; the server's time becomes the client's
+		/// (LocalConfiguration.GetDateTime).
+		/// </summary>
+		public PriteTra.Server.LoginInfo Connect(string host, int port, string userName)
+		{
+			var connection = RemotingClient.Connect(host, port);
+			connection.CallContext.UserName = userName;
+			var login = new Process(LoginHandler.LoginProcessName);
+			var info = connection.Run(login)[login] as PriteTra.Server.LoginInfo;
+			if (info == null)
+				throw new ProcessException("Сервер не ответил на вход.");
+			LocalConfiguration.ServerTimeOffset = info.ServerTime - DateTime.Now;
+			Connection = connection;
+			Login = info;
+			return info;
+		}
+
+		/// <summary>
+		/// Makes the schema starters (SchemaStarter classes with a constructor taking the Starter) of an assembly.
+		/// </summary>
+		public void AddSchemaStarters(Assembly assembly)
+		{
+			foreach (var type in assembly.GetTypes().Where(t => !t.IsAbstract && typeof(SchemaStarter).IsAssignableFrom(t)).OrderBy(t => t.FullName))
+			{
+				var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(Starter) }, null);
+				if (ctor != null)
+					schemaStarters.Add((SchemaStarter)ctor.Invoke(new object[] { starter }));
+			}
+		}
+
+		public void AddSchemaStarter(SchemaStarter schemaStarter)
+		{
+			schemaStarters.Add(schemaStarter);
+		}
+
+		/// <summary>
+		/// Runs the schema starters and loads the modules; processes then run through them (and the server).
+		/// </summary>
+		public void Start()
+		{
+			foreach (var schema in schemaStarters)
+				schema.BeforeStart();
+			foreach (var schema in schemaStarters)
+			{
+				TraceWrapper.WriteLine("Schema " + schema.Name + ": registering client components", "ClientHost");
+				schema.Start();
+			}
+			Processor = new ClientModulesProcessor(Connection);
+			Processor.Load(starter, Commands, Features);
+			foreach (var schema in schemaStarters)
+			{
+				try
+				{
+					schema.AfterStart();
+				}
+				catch (Exception ex)
+				{
+					TraceWrapper.WriteLine("AfterStart of " + schema.Name + ": " + ex, "ClientHost");
+				}
+			}
+		}
+
+		public void Stop()
+		{
+			foreach (var schema in schemaStarters)
+				schema.BeforeStop();
+			if (Processor != null)
+				Processor.Unload();
+			foreach (var schema in schemaStarters)
+				schema.Stop();
+		}
+	}
+}

@@ -1,0 +1,270 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.UI;
+using PriteTra.UI.Common;
+using PriteTra.UI.UserInterface;
+using VCLib.Common;
+
+namespace VCLib.Client.UserInterface
+{
+	/// <summary>
+	/// The forms of the main window (tabs and dialogs) and its settings.
+	/// </summary>
+	public partial class MainForm
+	{
+		/// <summary>
+		/// What OpenUserForm gives back: the form's data when it closed (a modal form) and how it closed.
+		/// </summary>
+		public class OpenUserFormReturn
+		{
+			public OpenUserFormReturn(object data, DialogResult result)
+			{
+				Data = data;
+				Result = result;
+			}
+
+			public object Data { get; private set; }
+
+			public DialogResult Result { get; private set; }
+		}
+
+		#region Forms
+
+		/// <summary>
+		/// Opens a form: in a dialog that returns the form's data (forceModal), or in a tab (a form whose FormID
+		/// is already open is brought forward instead). onClosed is told when a tab closes.
+		/// </summary>
+		public OpenUserFormReturn OpenUserForm(IForm form, object data, IForm owner, bool forceModal, string caption, Image image,
+			Process process, ProcessOutput processOutput, MdiFormResult onClosed)
+		{
+			if (form == null)
+				throw new ArgumentNullException("form");
+			var control = form as Control;
+			if (control == null)
+				throw new ArgumentException("A form is a Control: " + form.GetType(), "form");
+			if (data != null)
+				form.Data = data;
+			if (forceModal)
+			{
+				var baseForm = form as BaseForm;
+				if (baseForm != null)
+					baseForm.InModalState = true;
+				using (var dialog = new DialogWindow(form, caption ?? form.Caption))
+				{
+					var ownerControl = owner as Control;
+					var ownerWindow = ownerControl != null && ownerControl.FindForm() != null ? ownerControl.FindForm() : this;
+					var result = dialog.ShowDialog(ownerWindow);
+					dialog.Controls.Remove(control);
+					return new OpenUserFormReturn(result == DialogResult.OK ? form.Data : null, result);
+				}
+			}
+			var open = FindFormByID(form.FormID);
+			if (open != null)
+			{
+				tabs.SelectedTab = PageOf(open);
+				return new OpenUserFormReturn(null, DialogResult.None);
+			}
+			var page = new TabPage(caption ?? form.Caption) { Tag = form };
+			control.Dock = DockStyle.Fill;
+			page.Controls.Add(control);
+			var dataForm = form as VCLibDataForm;
+			if (dataForm != null)
+			{
+				var bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
+				if (!dataForm.ForceReadOnly)
+					bar.Items.Add(new ToolStripButton("Сохранить", null, (s, e) => dataForm.DoSave()));
+				bar.Items.Add(new ToolStripButton("Закрыть", null, (s, e) => CloseUserForm(form, false)));
+				page.Controls.Add(bar);
+			}
+			if (onClosed != null)
+				closeCallbacks[form] = onClosed;
+			tabs.TabPages.Add(page);
+			tabs.SelectedTab = page;
+			return new OpenUserFormReturn(null, DialogResult.None);
+		}
+
+		/// <summary>
+		/// Closes an open form when it agrees (CanClose; with discardData its changes are dropped).
+		/// </summary>
+		public bool CloseUserForm(IForm form, bool discardData)
+		{
+			var control = form as Control;
+			var dialog = control != null ? control.FindForm() as DialogWindow : null;
+			if (dialog != null)
+			{
+				if (!form.CanClose(true))
+					return false;
+				form.Closing(discardData);
+				dialog.DialogResult = form.Data != null ? DialogResult.OK : DialogResult.Cancel;
+				return true;
+			}
+			var page = PageOf(form);
+			if (page == null)
+				return false;
+			if (!form.CanClose(discardData))
+				return false;
+			form.Closing(discardData);
+			tabs.TabPages.Remove(page);
+			MdiFormResult callback;
+			if (closeCallbacks.TryGetValue(form, out callback))
+			{
+				closeCallbacks.Remove(form);
+				callback(form, form.Data);
+			}
+			page.Dispose();
+			return true;
+		}
+
+		public IForm FindFormByID(string id)
+		{
+			return OpenForms.FirstOrDefault(f => f.FormID == id);
+		}
+
+		public void CloseActiveForm()
+		{
+			var page = tabs.SelectedTab;
+			if (page != null && page.Tag is IForm)
+				CloseUserForm((IForm)page.Tag, false);
+		}
+
+		public void CloseAllForms()
+		{
+			foreach (var form in OpenForms.ToList())
+			{
+				if (!CloseUserForm(form, false))
+					return;
+			}
+		}
+
+		private TabPage PageOf(IForm form)
+		{
+			return tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == form);
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (e.Cancel)
+				return;
+			foreach (var form in OpenForms.ToList())
+			{
+				if (!CloseUserForm(form, false))
+				{
+					e.Cancel = true;
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The dialog a modal form opens in: OK (a data form checks and, unless it only gives the object back,
+		/// saves it) and Cancel.
+		/// </summary>
+		private class DialogWindow : System.Windows.Forms.Form
+		{
+			private readonly IForm form;
+
+			public DialogWindow(IForm form, string caption)
+			{
+				this.form = form;
+				var control = (Control)form;
+				Text = caption;
+				StartPosition = FormStartPosition.CenterParent;
+				ShowInTaskbar = false;
+				MinimizeBox = false;
+				var size = control.Size;
+				ClientSize = new Size(Math.Max(size.Width, 300), Math.Max(size.Height, 120) + 40);
+				control.Dock = DockStyle.Fill;
+				var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
+				var cancel = new Button { Text = "Отмена", DialogResult = DialogResult.Cancel, Width = 90 };
+				buttons.Controls.Add(cancel);
+				if (form is VCLibDataForm)
+				{
+					var ok = new Button { Text = "OK", Width = 90 };
+					ok.Click += (s, e) => Accept();
+					buttons.Controls.Add(ok);
+					AcceptButton = ok;
+				}
+				CancelButton = cancel;
+				Controls.Add(control);
+				Controls.Add(buttons);
+			}
+
+			private void Accept()
+			{
+				var dataForm = (VCLibDataForm)form;
+				if (!dataForm.ForceReadOnly && !dataForm.DoSave())
+					return;
+				form.Closing(false);
+				DialogResult = DialogResult.OK;
+			}
+
+			protected override void OnFormClosing(FormClosingEventArgs e)
+			{
+				base.OnFormClosing(e);
+				if (DialogResult == DialogResult.Cancel && !form.CanClose(true))
+					e.Cancel = true;
+			}
+		}
+
+		#endregion
+
+		#region Settings
+
+		private ConfigStore MachineConfig
+		{
+			get { return machineConfig ?? (machineConfig = new ConfigStore(ConfigPath(Environment.SpecialFolder.LocalApplicationData, "machine"))); }
+		}
+
+		private ConfigStore GuiConfig
+		{
+			get { return guiConfig ?? (guiConfig = new ConfigStore(ConfigPath(Environment.SpecialFolder.ApplicationData, "gui"))); }
+		}
+
+		private string ConfigPath(Environment.SpecialFolder folder, string kind)
+		{
+			var root = Environment.GetFolderPath(folder);
+			if (string.IsNullOrEmpty(root))
+				root = Path.GetTempPath();
+			return Path.Combine(Path.Combine(root, "AKUZ"), AppName + "." + kind + ".xml");
+		}
+
+		/// <summary>
+		/// A setting of this machine (a port, a printer), as type; null when not set.
+		/// </summary>
+		public object GetMachineConfig(string key, Type type)
+		{
+			return MachineConfig.Get(key, type);
+		}
+
+		public void SetMachineConfig(string key, object value)
+		{
+			MachineConfig.Set(key, value);
+		}
+
+		/// <summary>
+		/// A window setting of the user (a column layout, a chosen tab); default(T) when not set.
+		/// </summary>
+		public T GetGuiConfig<T>(string key)
+		{
+			var value = GuiConfig.Get(key, typeof(T));
+			return value is T ? (T)value : default(T);
+		}
+
+		public void SetGuiConfig(string key, object value)
+		{
+			GuiConfig.Set(key, value);
+		}
+
+		public void RemoveGuiConfig(string key)
+		{
+			GuiConfig.Remove(key);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Runtime.Serialization;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace VCLib.Entities
+{
+	/// <summary>
+	/// Сущность: the entity registry VCLib.T_ENTITIES, one row per entity with the id that type_ columns hold (see PriteTra.DataAccess.EntityRegistry).
+	/// </summary>
+	[Serializable]
+	public class ENTITIES : VCLibDataObject
+	{
+		#region Constants
+
+		public const string aEntityID = "EntityID";
+		public const string aEntName = "EntName";
+		public const string aEntDesc = "EntDesc";
+		public const string aSchema = "Schema";
+		public const string pBaseEntity = "BaseEntity";
+		public const string aBaseEntityName = "BaseEntityName";
+		public const string ObjectDescription = "Сущность";
+		public const string _Entity = "VCLib.ENTITIES";
+
+		public static readonly StepString siaEntityID = new StepString(aEntityID);
+		public static readonly StepString siaEntName = new StepString(aEntName);
+		public static readonly StepString siaEntDesc = new StepString(aEntDesc);
+		public static readonly StepString siaSchema = new StepString(aSchema);
+		public static readonly StepString sipBaseEntity = new StepString(pBaseEntity);
+		public static readonly StepString siaBaseEntityName = new StepString(aBaseEntityName);
+
+		#endregion
+
+		#region Constructors
+
+		public ENTITIES()
+			: base(_Entity)
+		{
+		}
+
+		protected ENTITIES(string DataName)
+			: base(DataName)
+		{
+		}
+
+		protected ENTITIES(IObjectDescription od, Apartment apartment, object pkValue)
+			: base(od, apartment, pkValue)
+		{
+		}
+
+		protected ENTITIES(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ENTITIES(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ENTITIES(DataName);
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// The entity id (IObjectDescription.Index).
+		/// </summary>
+		public IntField EntityID
+		{
+			get { return (IntField)Fields[aEntityID]; }
+		}
+
+		/// <summary>
+		/// The entity name, e.g. "AKUZ.PATIENT".
+		/// </summary>
+		public StringField EntName
+		{
+			get { return (StringField)Fields[aEntName]; }
+		}
+
+		/// <summary>
+		/// The caption of the entity.
+		/// </summary>
+		public StringField EntDesc
+		{
+			get { return (StringField)Fields[aEntDesc]; }
+		}
+
+		/// <summary>
+		/// The database schema of its table.
+		/// </summary>
+		public StringField Schema
+		{
+			get { return (StringField)Fields[aSchema]; }
+		}
+
+		/// <summary>
+		/// The entity it derives from.
+		/// </summary>
+		public ENTITIES BaseEntity
+		{
+			get { return (ENTITIES)Fields[pBaseEntity].Value; }
+			set { Fields[pBaseEntity].Value = value; }
+		}
+
+		public StringField BaseEntityName
+		{
+			get { return (StringField)Fields[aBaseEntityName]; }
+		}
+
+		#endregion
+
+		#region Get instance
+
+		public static ENTITIES GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ENTITIES)BaseObject.GetInstance(_Entity, isNew);
+			else
+				return (ENTITIES)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static ENTITIES GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ENTITIES)BaseObject.GetInstance(_Entity, primaryKey);
+			else
+				return (ENTITIES)apartment.GetInstance(_Entity, primaryKey);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Runtime.Serialization;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Common.Fields;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace VCLib.Entities
+{
+	/// <summary>
+	/// Значение перечисления: one code of a list (ENUM_TYPES) with its names; stored in VCLib.T_ENUMS.
+	/// </summary>
+	[Serializable]
+	public class ENUMS : VCLibDataObject
+	{
+		#region Constants
+
+		public const string aEnumID = "EnumID";
+		public const string pEnumTypeID = "EnumTypeID";
+		public const string aCode = "Code";
+		public const string aName = "Name";
+		public const string aShortName = "ShortName";
+		public const string aAlias = "Alias";
+		public const string aActive = "Active";
+		public const string ObjectDescription = "Перечисление";
+		public const string _Entity = "VCLib.ENUMS";
+
+		public static readonly StepString siaEnumID = new StepString(aEnumID);
+		public static readonly StepString sipEnumTypeID = new StepString(pEnumTypeID);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString siaShortName = new StepString(aShortName);
+		public static readonly StepString siaAlias = new StepString(aAlias);
+		public static readonly StepString siaActive = new StepString(aActive);
+
+		#endregion
+
+		#region Constructors
+
+		public ENUMS()
+			: base(_Entity)
+		{
+		}
+
+		protected ENUMS(string DataName)
+			: base(DataName)
+		{
+		}
+
+		protected ENUMS(IObjectDescription od, Apartment apartment, object pkValue)
+			: base(od, apartment, pkValue)
+		{
+		}
+
+		protected ENUMS(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ENUMS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ENUMS(DataName);
+		}
+
+		#endregion
+
+		#region Properties
+
+		public IntField EnumID
+		{
+			get { return (IntField)Fields[aEnumID]; }
+		}
+
+		/// <summary>
+		/// The list the value belongs to.
+		/// </summary>
+		public ENUM_TYPES EnumTypeID
+		{
+			get { return (ENUM_TYPES)Fields[pEnumTypeID].Value; }
+			set { Fields[pEnumTypeID].Value = value; }
+		}
+
+		/// <summary>
+		/// The code of the value in its list.
+		/// </summary>
+		public IntField Code
+		{
+			get { return (IntField)Fields[aCode]; }
+		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		public StringField ShortName
+		{
+			get { return (StringField)Fields[aShortName]; }
+		}
+
+		/// <summary>
+		/// The name by which code refers to the value.
+		/// </summary>
+		public StringField Alias
+		{
+			get { return (StringField)Fields[aAlias]; }
+		}
+
+		/// <summary>
+		/// The value may be chosen.
+		/// </summary>
+		public BoolField Active
+		{
+			get { return (BoolField)Fields[aActive]; }
+		}
+
+		#endregion
+
+		#region Get instance
+
+		public static ENUMS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ENUMS)BaseObject.GetInstance(_Entity, isNew);
+			else
+				return (ENUMS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static ENUMS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ENUMS)BaseObject.GetInstance(_Entity, primaryKey);
+			else
+				return (ENUMS)apartment.GetInstance(_Entity, primaryKey);
+		}
+
+		#endregion
+	}
+}

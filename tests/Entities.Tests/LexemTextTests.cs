@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using OBSC.Entities;
+using PriteTra.Common;
+using PriteTra.Expression;
+using Xunit;
+
+namespace Entities.Tests
+{
+	/// <summary>
+	/// Expressions from text and XML, evaluated in memory, and the attributes they read.
+	/// </summary>
+	public class LexemTextTests
+	{
+		private static OBSTETRIC_PARAM Param(string ru, string en)
+		{
+			var param = OBSTETRIC_PARAM.GetInstance(true, new Apartment());
+			param.NameRu.Value = ru;
+			param.NameEn.Value = en;
+			return param;
+		}
+
+		[Fact]
+		public void TextConditionsEvaluate()
+		{
+			var weight = Param("Вес", "Weight");
+			Assert.True(LexemProcessor.Parse("NameEn = 'Weight' and NameRu like 'В%'").Evaluate(weight).Equals(true));
+			Assert.True(LexemProcessor.Parse("not NameEn in ('Height', 'Pulse')").Evaluate(weight).Equals(true));
+			Assert.True(LexemProcessor.Parse("NameEn = 'Height' or (NameRu <> 'Рост' and NameEn not like 'H%')").Evaluate(weight).Equals(true));
+			Assert.True(LexemProcessor.Parse("NameEn = null").Evaluate(weight).Equals(false));
+			Assert.Equal("Вес", LexemProcessor.ParseAny("NameRu").Evaluate(weight));
+			Assert.Throws<FormatException>(() => LexemProcessor.Parse("NameEn = "));
+		}
+
+		[Fact]
+		public void XmlRoundTripKeepsTheTree()
+		{
+			var condition = LexemProcessor.Parse("NameEn = 'Weight' and (Code in (1, 2) or Created >= 5) and not [AKUZ.X].Name like 'a''b'");
+			var xml = new XmlHRSerializer().WriteXml(condition);
+			var read = XmlHRSerializer.ReadString(xml);
+			Assert.Equal(xml, new XmlHRSerializer().WriteXml(read));
+			Assert.True(LexemProcessor.IsXmlString(xml));
+			Assert.Same(typeof(Criteria), LexemProcessor.ParseAny(xml).GetType());
+			var dated = new Criterion(new Path(new StepString("Date")), new ConstOperand(new DateTime(2024, 2, 29, 10, 30, 0)), CriterionOperator.Less);
+			var back = (Criterion)XmlHRSerializer.ReadString(new XmlHRSerializer().WriteXml(dated));
+			Assert.Equal(new DateTime(2024, 2, 29, 10, 30, 0), ((ConstOperand)back.Right).Obj);
+		}
+
+		[Fact]
+		public void RequiredAttributesAreThePathsRead()
+		{
+			var lexem = LexemProcessor.Parse("Patient.Sex.Code = 1 and Age >= 18");
+			var paths = LexemProcessor.GetRequiredAttributes(lexem, null);
+			Assert.Equal(new[] { "Patient", "Age" }, paths.Select(s => s.Name).ToArray());
+			Assert.Equal("Sex", paths.GetCollection(new StepString("Patient")).Single().Name);
+			Assert.Equal(3, LexemProcessor.ParseToPath("A.B.C").Count);
+		}
+	}
+}
