@@ -47,6 +47,18 @@ namespace Entities.Tests
 		}
 
 		[Fact]
+		public void SystemStepsGiveTheObjectsOwnData()
+		{
+			var weight = Param("Вес", "Weight");
+			Assert.Equal(weight.Description.Index, weight.GetAttribute(BaseObject.SSObjectTypeID));
+			Assert.Same(weight, weight.GetAttribute(Step.CurrentObject));
+			Assert.Equal(weight.DisplayName, weight.GetAttribute(BaseObject.SSDisplayName));
+			var expanded = PathsCollection.Expand(weight.Description, new PathsCollection(Step.All));
+			Assert.Contains(expanded, s => s.Name == OBSTETRIC_PARAM.aNameRu);
+			Assert.DoesNotContain(expanded, s => s is SystemStepString);
+		}
+
+		[Fact]
 		public void RequiredAttributesAreThePathsRead()
 		{
 			var lexem = LexemProcessor.Parse("Patient.Sex.Code = 1 and Age >= 18");

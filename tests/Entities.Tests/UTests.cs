@@ -81,5 +81,13 @@ namespace Entities.Tests
 			Assert.Equal("лет", U.NumberWord(11, "год", "года", "лет"));
 			Assert.Equal("год", U.NumberWord(21, "год", "года", "лет"));
 		}
+
+		[Fact]
+		public void SumsInWords()
+		{
+			Assert.Equal("сто двадцать три рубля 45 копеек", PriteTra.Common.RusNumber.RusCurrency.Str(123.45m, true, "рубль", "рубля", "рублей", "копейка", "копейки", "копеек").Trim());
+			Assert.Equal("одна тысяча один рубль 01 копейка", PriteTra.Common.RusNumber.RusCurrency.Str(1001.01m, true, "рубль", "рубля", "рублей", "копейка", "копейки", "копеек").Trim());
+			Assert.Equal("два миллиона двенадцать тысяч пятьсот рублей 00 копеек", PriteTra.Common.RusNumber.RusCurrency.Str(2012500m, true, "рубль", "рубля", "рублей", "копейка", "копейки", "копеек").Trim());
+		}
 	}
 }

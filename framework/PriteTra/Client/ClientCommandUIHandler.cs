@@ -15,7 +15,8 @@ namespace PriteTra.Client
 	/// <summary>
 	/// The client component that opens and closes forms: COMMAND_OPEN_LIST opens the list of an entity (a form
 	/// registered in TreeListControls for it, or the StandardListForm), COMMAND_OPEN_FORM opens a form given as the
-	/// process object (a module's Prepare turns an object into its form and adds that as a sub-process),
+	/// process object (a module's Prepare turns an object into its form and adds that as a sub-process; an object
+	/// that no module takes opens in the AutoDataForm),
 	/// COMMAND_CLOSE_FORM closes one. All of them stay on the client. A schema registers its own subclass to open
 	/// lists its way.
 	/// </summary>
@@ -77,8 +78,15 @@ namespace PriteTra.Client
 			}
 			else if (process.SendOnServer)
 			{
+				// No module has a form for the entity: the form built from its description.
+				var form = new VCLib.Client.AutoDataForm { Data = process.Object, SchemaComponent = this };
+				var sub = new Process(OpenFormProcess.Name, form);
+				foreach (var name in process.ParameterNames.ToList())
+					sub.SetParameterValue(name, process.GetParameterValue(name));
+				process.Add(sub);
+				OpenForm(sub, output);
+				output[process] = output[sub];
 				process.SendOnServer = false;
-				throw new ProcessException("Для объекта «" + ((BaseObject)process.Object).Description.Description + "» не зарегистрирована форма.");
 			}
 		}
 

@@ -59,6 +59,14 @@ namespace PriteTra.Common
 				objects[MakeKey(obj.Description, key)] = obj;
 		}
 
+		/// <summary>
+		/// The stored object of the entity with this key (GetInstance).
+		/// </summary>
+		public BaseObject this[string entityName, object primaryKey]
+		{
+			get { return GetInstance(entityName, primaryKey); }
+		}
+
 		public bool Contains(BaseObject obj)
 		{
 			var key = obj.PrimaryKey;
@@ -69,6 +77,14 @@ namespace PriteTra.Common
 		public int Count
 		{
 			get { return objects.Count; }
+		}
+
+		/// <summary>
+		/// The objects with a key in the apartment.
+		/// </summary>
+		public IEnumerable<BaseObject> Objects
+		{
+			get { return objects.Values; }
 		}
 
 		private static IObjectDescription GetDescription(string entityName)

@@ -115,6 +115,13 @@ namespace PriteTra.Common
 		public static readonly StepString SSDisplayName = Step.SSDisplayName;
 
 		/// <summary>
+		/// The id of the object's entity (IObjectDescription.Index) and the registry row of its entity
+		/// (VCLib.ENTITIES), as steps.
+		/// </summary>
+		public static readonly StepString SSObjectTypeID = new SystemStepString(SystemStepString.ObjectTypeIDName);
+		public static readonly StepString SSObjectType = new SystemStepString(SystemStepString.ObjectTypeName);
+
+		/// <summary>
 		/// The attributes a display name is made of, the first one with a value wins.
 		/// </summary>
 		public static readonly string[] DisplayNameAttributes = { "Name", "ShortName", "FullName", "Caption", "Code" };
@@ -463,6 +470,24 @@ namespace PriteTra.Common
 		public static PathsCollection GetRequiredAttributes(string entityName, RequiredAttributeContext context)
 		{
 			return GetPrototype(GetObjectDescription(entityName)).GetRequiredAttributes(context);
+		}
+
+		/// <summary>
+		/// The required attributes of the entity and, each under a cast to it (StepAs), those of every entity
+		/// derived from it: for a child list or link (step) that may hold objects of any of them. The paths start
+		/// at those objects.
+		/// </summary>
+		public static PathsCollection GetRequiredAttributesFromDerivedEntities(string entityName, RequiredAttributeContext context, Step step)
+		{
+			var description = GetObjectDescription(entityName);
+			var paths = GetRequiredAttributes(entityName, context);
+			List<IObjectDescription> derived;
+			if (ObjectDescriptionHelper.CurrentSet.DerivedDescriptions.TryGetValue(description, out derived))
+			{
+				foreach (var d in derived)
+					paths.GetCollection(new StepAs(d.Name)).Add(GetPrototype(d).GetRequiredAttributes(context));
+			}
+			return paths;
 		}
 
 		/// <summary>

@@ -103,6 +103,11 @@ namespace PriteTra.Common
 			return items.FindIndex(i => i.Command.Name == name);
 		}
 
+		public bool ContainsName(string name)
+		{
+			return IndexOf(name) >= 0;
+		}
+
 		public Command GetCommand(string name)
 		{
 			var index = IndexOf(name);

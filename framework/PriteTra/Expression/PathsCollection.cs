@@ -145,6 +145,10 @@ namespace PriteTra.Expression
 					case "sys:" + SystemStepString.CurrentObjectName:
 						result.Add(new StepString(description.PrimaryKey.Name));
 						continue;
+					case "sys:" + SystemStepString.ObjectTypeIDName:
+					case "sys:" + SystemStepString.ObjectTypeName:
+						// known from the description of the object made
+						continue;
 				}
 				var target = result.GetCollection(step);
 				if (below.Count == 0)

@@ -6,8 +6,10 @@ namespace PriteTra.Expression
 {
 	/// <summary>
 	/// A step that names no attribute of the entity but something every object has: all its value attributes
-	/// (Step.All), its display name (BaseObject.SSDisplayName) or the object itself (Step.CurrentObject).
-	/// PathsCollection.Expand turns them into the attributes of a description.
+	/// (Step.All), its display name (BaseObject.SSDisplayName), the object itself (Step.CurrentObject), the id of
+	/// its entity (BaseObject.SSObjectTypeID, IObjectDescription.Index) or the row of its entity in the entity
+	/// registry (BaseObject.SSObjectType, a VCLib.ENTITIES object). PathsCollection.Expand turns them into the
+	/// attributes of a description.
 	/// </summary>
 	[Serializable]
 	public sealed class SystemStepString : StepString
@@ -15,6 +17,8 @@ namespace PriteTra.Expression
 		public const string AllName = "*";
 		public const string DisplayNameName = "DisplayName";
 		public const string CurrentObjectName = ".";
+		public const string ObjectTypeIDName = "ObjectTypeID";
+		public const string ObjectTypeName = "ObjectType";
 
 		internal SystemStepString(string name)
 			: base(name)
@@ -28,10 +32,15 @@ namespace PriteTra.Expression
 
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
-			if (Name == DisplayNameName)
+			var bo = obj as BaseObject;
+			switch (Name)
 			{
-				var bo = obj as BaseObject;
-				return bo == null ? null : bo.DisplayName;
+				case DisplayNameName:
+					return bo == null ? null : bo.DisplayName;
+				case ObjectTypeIDName:
+					return bo == null ? null : (object)bo.Description.Index;
+				case ObjectTypeName:
+					return bo == null ? null : bo.Apartment.GetInstance(VCLib.Entities.ENTITIES._Entity, bo.Description.Index);
 			}
 			return obj;
 		}

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
+using PriteTra.Common;
 
 namespace PriteTra.Expression
 {
@@ -196,6 +197,10 @@ namespace PriteTra.Expression
 							return Step.SSDisplayName;
 						case SystemStepString.CurrentObjectName:
 							return Step.CurrentObject;
+						case SystemStepString.ObjectTypeIDName:
+							return BaseObject.SSObjectTypeID;
+						case SystemStepString.ObjectTypeName:
+							return BaseObject.SSObjectType;
 					}
 					throw new FormatException("Unknown system step " + name + ".");
 				case "As":

@@ -26,7 +26,7 @@ namespace PriteTra.UI
 		public PriteTra.Common.UI.StandardListFormParameters ListParams;
 
 		private readonly ToolStrip toolStrip;
-		private readonly ToolStripTextBox filterBox;
+		private readonly TextBox filterBox;
 		private readonly ListView listView;
 		private readonly StatusStrip statusStrip;
 		private readonly ToolStripStatusLabel countLabel;
@@ -40,11 +40,11 @@ namespace PriteTra.UI
 			toolStrip.Items.Add(new ToolStripButton("Обновить", null, (s, e) => LoadObjects(true)));
 			toolStrip.Items.Add(new ToolStripButton("Создать", null, (s, e) => CreateObject()));
 			toolStrip.Items.Add(new ToolStripButton("Открыть", null, (s, e) => OpenSelected()));
-			toolStrip.Items.Add(new ToolStripSeparator());
-			toolStrip.Items.Add(new ToolStripLabel("Фильтр:"));
-			filterBox = new ToolStripTextBox { AutoSize = false, Size = new Size(220, 23), Name = "filterBox" };
+			var filterPanel = new Panel { Dock = DockStyle.Top, Height = 28 };
+			filterBox = new TextBox { Name = "filterBox", Location = new Point(64, 3), Width = 260 };
 			filterBox.TextChanged += (s, e) => ShowRows();
-			toolStrip.Items.Add(filterBox);
+			filterPanel.Controls.Add(new Label { Text = "Фильтр:", Location = new Point(6, 6), AutoSize = true });
+			filterPanel.Controls.Add(filterBox);
 
 			listView = new ListView
 			{
@@ -66,6 +66,7 @@ namespace PriteTra.UI
 			statusStrip.Items.Add(countLabel);
 
 			Controls.Add(listView);
+			Controls.Add(filterPanel);
 			Controls.Add(toolStrip);
 			Controls.Add(statusStrip);
 			Size = new Size(700, 450);

@@ -17,6 +17,9 @@ namespace VCLib.Common
 		private readonly List<Process> children = new List<Process>();
 		private readonly List<Process> dependencies = new List<Process>();
 		private Dictionary<string, object> dataValues;
+		// Not sent with a process: a sub-process sent alone arrives as a head; a head's children get it back
+		// (RestoreParents).
+		[NonSerialized]
 		private Process parent;
 
 		/// <summary>
@@ -149,6 +152,13 @@ namespace VCLib.Common
 		{
 			if (process != null && process != this && !dependencies.Contains(process))
 				dependencies.Add(process);
+		}
+
+		[System.Runtime.Serialization.OnDeserialized]
+		private void RestoreParents(System.Runtime.Serialization.StreamingContext context)
+		{
+			foreach (var child in children)
+				child.parent = this;
 		}
 
 		internal IEnumerable<Process> All()

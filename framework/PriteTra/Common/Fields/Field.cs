@@ -162,5 +162,15 @@ namespace PriteTra.Common.Fields
 			var v = GetValue();
 			return v == null ? string.Empty : v.ToString();
 		}
+
+		/// <summary>
+		/// The value formatted (a date with "dd.MM.yyyy" ...); empty while the field is null.
+		/// </summary>
+		public string ToString(string format, IFormatProvider provider)
+		{
+			var v = GetValue();
+			var formattable = v as IFormattable;
+			return v == null ? string.Empty : formattable != null ? formattable.ToString(format, provider) : v.ToString();
+		}
 	}
 }

@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace PriteTra.UI.Common
+{
+	/// <summary>
+	/// The binding state that every data control shares and delegates to: the parent's object (DataObject), the
+	/// path of the control's value on it (DataPath), the parent control, the forced modes, the controls connected
+	/// to this one (they show the object at DataPath) and the edit events. A control reads its value with
+	/// GetValue and writes an edit with SetValue, which asks ApplyingChanges, sets the attribute, raises OnEdited
+	/// and refreshes the connected controls.
+	/// </summary>
+	public class CommonDCProcessing
+	{
+		private readonly IDataControl owner;
+		private readonly List<IDataControl> connected = new List<IDataControl>();
+
+		public CommonDCProcessing(IDataControl owner)
+		{
+			this.owner = owner;
+		}
+
+		/// <summary>The parent's object: DataPath is read on it.</summary>
+		public BaseObject DataObject { get; set; }
+
+		public Path DataPath { get; set; }
+
+		public IDataControl ParentControl { get; set; }
+
+		public bool IsUserConfigured { get; set; }
+
+		public bool ForceEditable { get; set; }
+
+		public bool ForceReadOnly { get; set; }
+
+		/// <summary>Read-only unless forced editable.</summary>
+		internal bool EffectiveReadOnly
+		{
+			get { return ForceReadOnly && !ForceEditable; }
+		}
+
+		/// <summary>
+		/// The description of the object the connected controls show: the entity at the end of DataPath when it is
+		/// a link or a child list, otherwise the entity of DataObject.
+		/// </summary>
+		public IObjectDescription ObjectDescription
+		{
+			get
+			{
+				var attribute = AttributeDescription;
+				if (attribute is IParentAttributeDescription)
+					return ((IParentAttributeDescription)attribute).RelatedObjectDescription;
+				if (attribute is IChildAttributeDescription)
+					return ((IChildAttributeDescription)attribute).RelatedObjectDescription;
+				return DataObject != null ? DataObject.Description : null;
+			}
+		}
+
+		/// <summary>The description of the attribute at DataPath; null without an object or a path.</summary>
+		internal IAttributeDescription AttributeDescription
+		{
+			get
+			{
+				if (DataObject == null || DataPath == null || DataPath.Count == 0)
+					return null;
+				return DataObject.GetAttributeDescription(DataPath, false);
+			}
+		}
+
+		public IList<IDataControl> ConnectedControls
+		{
+			get { return connected.AsReadOnly(); }
+		}
+
+		public event EventHandler OnEdited;
+
+		public event CancelEventHandler ApplyingChanges;
+
+		/// <summary>Makes control a child of the owner: it shows the object at the owner's path.</summary>
+		public void Connect(IDataControl control)
+		{
+			if (control == null || connected.Contains(control))
+				return;
+			connected.Add(control);
+			control.ParentControl = owner;
+			control.OnEdited += ConnectedEdited;
+		}
+
+		private void ConnectedEdited(object sender, EventArgs e)
+		{
+			SetDirty();
+		}
+
+		public void InitControls(IObjectDescription od)
+		{
+			var description = ObjectDescription ?? od;
+			foreach (var control in connected)
+				control.InitControls(description);
+		}
+
+		/// <summary>Shows the object at DataPath in the connected controls.</summary>
+		public void RefreshData()
+		{
+			var value = GetValue() as BaseObject;
+			foreach (var control in connected)
+			{
+				control.DataObject = value;
+				if (ForceReadOnly)
+					control.ForceReadOnly = true;
+				control.RefreshData();
+			}
+		}
+
+		/// <summary>Shows again the controls that depend on the owner's value (the connected ones).</summary>
+		public void RefreshDepended()
+		{
+			RefreshData();
+		}
+
+		/// <summary>Asks ApplyingChanges before the owner writes its value; false when a handler cancels.</summary>
+		public bool BeforeEditDepended()
+		{
+			var handler = ApplyingChanges;
+			if (handler == null)
+				return true;
+			var args = new CancelEventArgs();
+			handler(owner, args);
+			return !args.Cancel;
+		}
+
+		/// <summary>Raises OnEdited: the owner's value changed.</summary>
+		public void SetDirty()
+		{
+			var handler = OnEdited;
+			if (handler != null)
+				handler(owner, EventArgs.Empty);
+		}
+
+		/// <summary>The form the owner is on: the first IForm up the parent chain.</summary>
+		public IForm GetOwner()
+		{
+			for (var control = ParentControl; control != null; control = control.ParentControl)
+			{
+				var form = control as IForm;
+				if (form != null)
+					return form;
+			}
+			return null;
+		}
+
+		/// <summary>Adds DataPath and the connected controls' paths below it.</summary>
+		public void CollectRequiredAttributes(PathsCollection paths)
+		{
+			if (DataPath == null || DataPath.Count == 0)
+				return;
+			var below = paths.GetCollection(DataPath);
+			foreach (var control in connected)
+			{
+				var required = control as IRequiredAttributes;
+				if (required != null)
+					below.Add(required.GetRequiredAttributes(null));
+				else if (control.DataPath != null && control.DataPath.Count > 0)
+					below.Add(control.DataPath);
+			}
+		}
+
+		/// <summary>The value at DataPath; null without an object or a path, or when a link on the way is empty.</summary>
+		internal object GetValue()
+		{
+			if (DataObject == null || DataPath == null || DataPath.Count == 0)
+				return null;
+			return DataObject.GetAttribute(DataPath);
+		}
+
+		/// <summary>
+		/// Writes an edit: asks ApplyingChanges, sets the attribute, raises OnEdited and refreshes the connected
+		/// controls. False when there is nothing to write on (no object, or an empty link on the way) or a handler
+		/// cancelled.
+		/// </summary>
+		internal bool SetValue(object value)
+		{
+			if (DataObject == null || DataPath == null || DataPath.Count == 0)
+				return false;
+			if (!BeforeEditDepended())
+				return false;
+			try
+			{
+				DataObject.SetAttribute(DataPath, value);
+			}
+			catch (InvalidOperationException)
+			{
+				return false;
+			}
+			SetDirty();
+			RefreshDepended();
+			return true;
+		}
+	}
+}

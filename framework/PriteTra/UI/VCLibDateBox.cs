@@ -1,0 +1,364 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.UI.Common;
+
+namespace PriteTra.UI
+{
+	/// <summary>
+	/// A date (or time, or date and time) box bound to a date attribute: a text box with a button that drops down a
+	/// calendar. It shows the value in DateTimeFormat; a typed date is written back when it is complete (and on
+	/// leaving, in any usual form), empty text writes null. A time alone is put on the date of the value, else on
+	/// DefaultDateTime, else on today.
+	/// </summary>
+	public class VCLibDateBox : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties
+	{
+		/// <summary>What is typed into the box.</summary>
+		public enum InputFormat
+		{
+			Date,
+			Time,
+			DateTime
+		}
+
+		private readonly CommonDCProcessing dc;
+		private readonly TextBox textBox;
+		private readonly Button button;
+		private string dateTimeFormat;
+		private InputFormat inputDateFormat = InputFormat.Date;
+		private bool refreshing;
+		private bool requiredIndicate;
+
+		public VCLibDateBox()
+		{
+			dc = new CommonDCProcessing(this);
+			textBox = new TextBox { BorderStyle = BorderStyle.None, Dock = DockStyle.Fill };
+			button = new Button { Dock = DockStyle.Right, Width = 20, Text = "…", TabStop = false, FlatStyle = FlatStyle.Flat };
+			button.FlatAppearance.BorderSize = 0;
+			textBox.TextChanged += TextBoxTextChanged;
+			textBox.Enter += TextBoxEnter;
+			textBox.Leave += TextBoxLeave;
+			button.Click += ButtonClick;
+			Controls.Add(textBox);
+			Controls.Add(button);
+			Size = new Size(100, 20);
+		}
+
+		/// <summary>While the box has the focus, the text is in the short form of the input (dd.MM.yyyy).</summary>
+		[DefaultValue(false)]
+		public bool EditTextInShortDateFromat { get; set; }
+
+		/// <summary>The format the value is shown in; by default that of InputDateFormat.</summary>
+		[DefaultValue(null)]
+		public string DateTimeFormat
+		{
+			get { return dateTimeFormat; }
+			set
+			{
+				dateTimeFormat = value;
+				ShowValue();
+			}
+		}
+
+		[DefaultValue(InputFormat.Date)]
+		public InputFormat InputDateFormat
+		{
+			get { return inputDateFormat; }
+			set
+			{
+				inputDateFormat = value;
+				ShowValue();
+			}
+		}
+
+		/// <summary>Shows the calendar button.</summary>
+		[DefaultValue(true)]
+		public bool ButtonVisible
+		{
+			get { return button.Visible; }
+			set { button.Visible = value; }
+		}
+
+		/// <summary>The text is being edited (not yet a complete value).</summary>
+		[DefaultValue(false)]
+		public bool Editing { get; set; }
+
+		/// <summary>The date a time alone is put on when the attribute is empty.</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DateTime DefaultDateTime { get; set; }
+
+		/// <summary>Marks the box as one that has to be filled.</summary>
+		[DefaultValue(false)]
+		public bool RequiredIndicate
+		{
+			get { return requiredIndicate; }
+			set
+			{
+				requiredIndicate = value;
+				if (value)
+					textBox.BackColor = BoundValueFormat.RequiredBackColor;
+				else
+					textBox.ResetBackColor();
+			}
+		}
+
+		/// <summary>The text of the box.</summary>
+		[Browsable(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public override string Text
+		{
+			get { return textBox.Text; }
+			set { textBox.Text = value; }
+		}
+
+		#region IDataControl
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public BaseObject DataObject
+		{
+			get { return dc.DataObject; }
+			set { dc.DataObject = value; }
+		}
+
+		[Browsable(false)]
+		public Path DataPath
+		{
+			get { return dc.DataPath; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IDataControl ParentControl
+		{
+			get { return dc.ParentControl; }
+			set { dc.ParentControl = value; }
+		}
+
+		[Browsable(false)]
+		public IObjectDescription ObjectDescription
+		{
+			get { return dc.ObjectDescription; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool IsUserConfigured
+		{
+			get { return dc.IsUserConfigured; }
+			set { dc.IsUserConfigured = value; }
+		}
+
+		[DefaultValue(false)]
+		public bool ForceEditable
+		{
+			get { return dc.ForceEditable; }
+			set
+			{
+				dc.ForceEditable = value;
+				UpdateAccess();
+			}
+		}
+
+		[DefaultValue(false)]
+		public bool ForceReadOnly
+		{
+			get { return dc.ForceReadOnly; }
+			set
+			{
+				dc.ForceReadOnly = value;
+				UpdateAccess();
+			}
+		}
+
+		public event EventHandler OnEdited
+		{
+			add { dc.OnEdited += value; }
+			remove { dc.OnEdited -= value; }
+		}
+
+		public event CancelEventHandler ApplyingChanges
+		{
+			add { dc.ApplyingChanges += value; }
+			remove { dc.ApplyingChanges -= value; }
+		}
+
+		public void SetDataPath(Path path)
+		{
+			dc.DataPath = path;
+		}
+
+		public void SetDataPath(Step step)
+		{
+			dc.DataPath = step == null ? null : new Path(step);
+		}
+
+		public void Connect(IDataControl control)
+		{
+			dc.Connect(control);
+		}
+
+		public void InitControls(IObjectDescription od)
+		{
+			dc.InitControls(od);
+		}
+
+		public void RefreshData()
+		{
+			Editing = false;
+			ShowValue();
+			dc.RefreshData();
+		}
+
+		public bool NeedMoreData()
+		{
+			return ParentControl != null && ParentControl.NeedMoreData();
+		}
+
+		public ValidateErrorObjectKey[] GetConnectedObjects(QueryResult qr)
+		{
+			return null;
+		}
+
+		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+		{
+			var paths = new PathsCollection();
+			dc.CollectRequiredAttributes(paths);
+			return paths;
+		}
+
+		#endregion
+
+		/// <summary>The bound value; null when empty.</summary>
+		private DateTime? Value
+		{
+			get { return dc.GetValue() as DateTime?; }
+		}
+
+		private string InputPattern
+		{
+			get
+			{
+				return inputDateFormat == InputFormat.Time ? BoundValueFormat.TimeFormat
+					: inputDateFormat == InputFormat.DateTime ? BoundValueFormat.DateTimeFormat
+					: BoundValueFormat.DateFormat;
+			}
+		}
+
+		private string ShownPattern
+		{
+			get
+			{
+				if (textBox.Focused && EditTextInShortDateFromat)
+					return InputPattern;
+				return string.IsNullOrEmpty(dateTimeFormat) ? InputPattern : dateTimeFormat;
+			}
+		}
+
+		private void ShowValue()
+		{
+			refreshing = true;
+			try
+			{
+				var value = Value;
+				textBox.Text = value.HasValue ? BoundValueFormat.ToText(value.Value, ShownPattern) : string.Empty;
+			}
+			finally
+			{
+				refreshing = false;
+			}
+		}
+
+		/// <summary>Writes the text when it is empty or a complete value (strict: while typing; lenient: on leaving).</summary>
+		private void Apply(bool lenient)
+		{
+			var text = textBox.Text.Trim();
+			if (text.Length == 0)
+			{
+				if (Value.HasValue)
+					dc.SetValue(null);
+				Editing = false;
+				return;
+			}
+			DateTime parsed;
+			if (!TryParse(text, lenient, out parsed))
+				return;
+			if (inputDateFormat == InputFormat.Time)
+			{
+				var day = Value.HasValue ? Value.Value.Date
+					: DefaultDateTime != DateTime.MinValue ? DefaultDateTime.Date : DateTime.Today;
+				parsed = day + parsed.TimeOfDay;
+			}
+			Editing = false;
+			if (Value != parsed)
+				dc.SetValue(parsed);
+		}
+
+		private bool TryParse(string text, bool lenient, out DateTime value)
+		{
+			if (System.DateTime.TryParseExact(text, ShownPattern, System.Globalization.CultureInfo.InvariantCulture,
+				System.Globalization.DateTimeStyles.None, out value))
+				return true;
+			if (System.DateTime.TryParseExact(text, InputPattern, System.Globalization.CultureInfo.InvariantCulture,
+				System.Globalization.DateTimeStyles.None, out value))
+				return true;
+			return lenient && BoundValueFormat.TryParseDate(text, null, out value);
+		}
+
+		private void TextBoxTextChanged(object sender, EventArgs e)
+		{
+			OnTextChanged(e);
+			if (refreshing)
+				return;
+			Editing = true;
+			Apply(false);
+		}
+
+		private void TextBoxEnter(object sender, EventArgs e)
+		{
+			if (EditTextInShortDateFromat && !Editing)
+				ShowValue();
+		}
+
+		private void TextBoxLeave(object sender, EventArgs e)
+		{
+			if (Editing)
+				Apply(true);
+			if (!Editing)
+				ShowValue();
+		}
+
+		private void ButtonClick(object sender, EventArgs e)
+		{
+			if (textBox.ReadOnly)
+				return;
+			var calendar = new MonthCalendar { MaxSelectionCount = 1 };
+			if (Value.HasValue)
+				calendar.SetDate(Value.Value);
+			var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
+			var dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+			dropDown.Items.Add(host);
+			calendar.DateSelected += (s, args) =>
+			{
+				var date = args.Start.Date + (Value.HasValue ? Value.Value.TimeOfDay : TimeSpan.Zero);
+				dropDown.Close();
+				if (Value != date)
+					dc.SetValue(date);
+				ShowValue();
+			};
+			dropDown.Closed += (s, args) => dropDown.Dispose();
+			dropDown.Show(this, new Point(0, Height));
+		}
+
+		private void UpdateAccess()
+		{
+			textBox.ReadOnly = dc.EffectiveReadOnly;
+			button.Enabled = !textBox.ReadOnly;
+		}
+	}
+}
