@@ -108,6 +108,9 @@ namespace Client.Tests
 					OpenFormProcess.Run(form);
 
 					Assert.Same(form, window.OpenForms.Single());
+					// The form works for the component that opened it, and finds the others through it.
+					Assert.Same(form.SchemaComponent, UIHelper.GetSchemaComponent(form));
+					Assert.NotNull(UIHelper.GetComponent<AdministratorClientModule>(form, AdministratorClientModule.Key));
 					Assert.Same(form, window.FindFormByID(form.FormID));
 
 					Assert.True(CloseFormProcess.Run(form, true));

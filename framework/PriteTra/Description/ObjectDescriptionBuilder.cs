@@ -113,7 +113,12 @@ namespace PriteTra.Description
 				var name = (string)constant.GetValue(null);
 				if (kind == null || string.IsNullOrEmpty(name) || description.Attributes.Contains(name))
 					continue;
-				description.Attributes.Add(CreateAttribute(description, type, name, kind.Value, calculates));
+				var attribute = CreateAttribute(description, type, name, kind.Value, calculates);
+				// [AttrRequired] on the property: the attribute must have a value
+				var property = type.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(p => p.Name == name);
+				if (property != null && property.IsDefined(typeof(AttrRequiredAttribute), false))
+					attribute.IsRequired = true;
+				description.Attributes.Add(attribute);
 			}
 			if (baseDescription == null)
 				SetPrimaryKey(description);

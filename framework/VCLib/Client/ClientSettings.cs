@@ -9,7 +9,7 @@ namespace VCLib.Client
 	/// The settings of a client program, from its .config (appSettings) and then its command line (Name=Value):
 	/// Server (the server's address, 127.0.0.1 by default), Port (8765), User (the name the login starts with),
 	/// Login=auto (log in as User without asking), Schemas (more assemblies with client starters, separated by
-	/// ';'), Features (the installation's feature flags, separated by ';').
+	/// ';'), Features (the installation's feature flags, separated by ';'), DebugMode (errors show their details).
 	/// </summary>
 	public class ClientSettings
 	{
@@ -34,6 +34,11 @@ namespace VCLib.Client
 		public string Schemas { get; set; }
 
 		public string Features { get; set; }
+
+		/// <summary>
+		/// Errors show their details.
+		/// </summary>
+		public bool DebugMode { get; set; }
 
 		public static ClientSettings Read(string[] args)
 		{
@@ -80,6 +85,9 @@ namespace VCLib.Client
 					break;
 				case "features":
 					Features = value;
+					break;
+				case "debugmode":
+					DebugMode = string.Equals(value, "true", StringComparison.OrdinalIgnoreCase) || value == "1";
 					break;
 			}
 		}

@@ -45,6 +45,7 @@ namespace VCLib.Client.UserInterface
 			AppName = appName ?? "VCLib";
 			Settings = ClientSettings.Read(args ?? Environment.GetCommandLineArgs().Skip(1).ToArray());
 			Host = new ClientHost { Features = Settings.GetFeatures() };
+			DebugMode = Settings.DebugMode;
 
 			Text = AppName;
 			Size = new Size(1024, 720);
@@ -271,12 +272,17 @@ namespace VCLib.Client.UserInterface
 			}
 		}
 
+		/// <summary>
+		/// The Tag of a submenu made for a command collection (left out when nothing is under it).
+		/// </summary>
+		private static readonly object SubmenuTag = new object();
+
 		private static ToolStripMenuItem Submenu(ToolStripItemCollection items, string caption)
 		{
-			var existing = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == caption && i.Tag == null);
+			var existing = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == caption && i.Tag == SubmenuTag);
 			if (existing != null)
 				return existing;
-			var menu = new ToolStripMenuItem(caption);
+			var menu = new ToolStripMenuItem(caption) { Tag = SubmenuTag };
 			items.Add(menu);
 			return menu;
 		}
@@ -285,7 +291,7 @@ namespace VCLib.Client.UserInterface
 		{
 			foreach (var child in item.DropDownItems.OfType<ToolStripMenuItem>().ToList())
 				RemoveEmpty(item.DropDownItems, child);
-			if (item.Tag == null && item.DropDownItems.OfType<ToolStripMenuItem>().Count() == 0 && item.Text != "Файл")
+			if (item.Tag == SubmenuTag && item.DropDownItems.OfType<ToolStripMenuItem>().Count() == 0)
 				owner.Remove(item);
 		}
 
@@ -297,11 +303,19 @@ namespace VCLib.Client.UserInterface
 			var root = command as RootCommand;
 			if (root != null)
 			{
+				// With items under it, the item's own command is the first of them.
+				ToolStripMenuItem own = null;
 				if (root.Action != null)
-					menuItem.Click += (s, e) => { if (menuItem.DropDownItems.Count == 0) ExecuteCommand(root.Action); };
+				{
+					own = new ToolStripMenuItem(root.Action.Name, null, (s, e) => ExecuteCommand(root.Action));
+					menuItem.DropDownItems.Add(own);
+				}
 				AddMenuItems(menuItem.DropDownItems, root.Commands);
-				if (root.Action != null && menuItem.DropDownItems.Count > 0)
-					menuItem.DropDownItems.Insert(0, new ToolStripMenuItem(root.Action.Name, null, (s, e) => ExecuteCommand(root.Action)));
+				if (own != null && menuItem.DropDownItems.Count == 1)
+				{
+					menuItem.DropDownItems.Clear();
+					menuItem.Click += (s, e) => ExecuteCommand(root.Action);
+				}
 			}
 			else
 			{

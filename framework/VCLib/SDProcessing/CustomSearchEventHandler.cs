@@ -1,0 +1,4 @@
+namespace VCLib.SDProcessing
+{
+	public delegate void CustomSearchEventHandler(object sender, CustomSearchEventArgs e);
+}
