@@ -37,15 +37,20 @@ namespace PriteTra.Deploy
 		public string Collation { get; set; }
 
 		/// <summary>
-		/// The model of all descriptions that are stored (IsMappedToDB), base descriptions first.
+		/// The model of all descriptions that are stored (IsMappedToDB), base descriptions first; with existingTables,
+		/// only those whose table is not among them (lower-case "schema.table").
 		/// </summary>
-		public static DatabaseProject BuildModel()
+		public static DatabaseProject BuildModel(ICollection<string> existingTables = null)
 		{
 			var project = new DatabaseProject();
 			var database = new Database();
 			project.Databases.Add(database);
 			foreach (var description in ObjectDescriptionHelper.CurrentSet.Descriptions.ToList())
-				GenerateXml.UpdateDBFromObjDescription(database, description);
+			{
+				var table = description.MappingInfo.DefaultTable;
+				if (existingTables == null || !existingTables.Contains((table.Dbo + "." + table.ShortName).ToLowerInvariant()))
+					GenerateXml.UpdateDBFromObjDescription(database, description);
+			}
 			return project;
 		}
 
@@ -73,10 +78,10 @@ namespace PriteTra.Deploy
 			var dialect = CreateDialect();
 			if (CreateDatabase && !dialect.DatabaseExists(connectionString))
 				dialect.CreateDatabase(connectionString, Collation);
-			var ddl = dialect.DoModelTransform(BuildModel().GetXml());
 			using (var connection = dialect.CreateConnection(connectionString))
 			{
 				connection.Open();
+				var ddl = dialect.DoModelTransform(BuildModel(ReadTables(connection)).GetXml());
 				using (var transaction = connection.BeginTransaction())
 				{
 					new DBUtils.DBUtils(dialect, connection, transaction).ParseCommands(new StringReader(ddl));
@@ -87,6 +92,24 @@ namespace PriteTra.Deploy
 			var provider = DataProvider.IsSet ? DataProvider.Current as PostgreDataProvider : null;
 			if (provider != null)
 				provider.ResetRegistry();
+		}
+
+		/// <summary>
+		/// The tables that the database already holds, as lower-case "schema.table": a second deploy adds only the new ones.
+		/// </summary>
+		private static HashSet<string> ReadTables(IDbConnection connection)
+		{
+			var tables = new HashSet<string>();
+			using (var command = connection.CreateCommand())
+			{
+				command.CommandText = "SELECT lower(table_schema || '.' || table_name) FROM information_schema.tables";
+				using (var reader = command.ExecuteReader())
+				{
+					while (reader.Read())
+						tables.Add(reader.GetString(0));
+				}
+			}
+			return tables;
 		}
 	}
 }

@@ -88,5 +88,34 @@ namespace Controls.Tests
 				Assert.Equal(1, edited);
 			}
 		}
+
+		[Fact]
+		public void LinkBoxShowsTheLinkedObjectAndWritesTheChoiceBack()
+		{
+			var first = OBSTETRIC_CARE.GetInstance();
+			first.Name.Value = "Осмотр";
+			var second = OBSTETRIC_CARE.GetInstance();
+			second.Name.Value = "Консультация";
+			var ev = OBSTETRIC_EVENT.GetInstance();
+			ev.ObstetricCare = first;
+			using (var box = new VCLibLinkBox())
+			{
+				var edited = 0;
+				box.SetDataPath(OBSTETRIC_EVENT.sipObstetricCare);
+				box.OnEdited += (s, e) => edited++;
+				box.DataObject = ev;
+				box.RefreshData();
+				Assert.Equal("Осмотр", box.EnteredText);
+				Assert.Equal("OBSC.OBSTETRIC_CARE", box.Entity);
+
+				box.SelectedObject = second;
+				Assert.Same(second, ev.ObstetricCare);
+				Assert.Equal("Консультация", box.EnteredText);
+				box.SelectedObject = null;
+				Assert.Null(ev.ObstetricCare);
+				Assert.Equal(string.Empty, box.EnteredText);
+				Assert.Equal(2, edited);
+			}
+		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using PriteTra.Deploy;
 using PriteTra.Description;
 using VCLib.Entities;
 using VMP.Entities;
@@ -27,6 +28,8 @@ namespace Entities.Tests
 		[Fact]
 		public void EveryEntityHasItsTableKeysAndRegistryRow()
 		{
+			// A second deploy on the same database (the server's DeploySchema=true at each start) adds only what is missing.
+			new SchemaDeployer(db.ConnectionString).Deploy();
 			var missing = new List<string>();
 			foreach (var d in db.Set.Descriptions)
 			{

@@ -926,7 +926,7 @@ public partial class FrmoHolder : RaldaVia.Common.HolderBase
 
                 // rightToUse is written only when the key exists at all, unlike the fields guarded
                 // by a null check above.
-                if (brigadeCars.HasAttr("rightToUse"))
+                if (brigadeCars.Contains("rightToUse"))
                 {
                     FbrigadeCars.SetAttribute(FRMO_brigadeCar.siarightToUse, brigadeCars.GetString("rightToUse"));
                 }

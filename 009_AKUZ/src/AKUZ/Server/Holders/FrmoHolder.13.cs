@@ -269,13 +269,13 @@ namespace AKUZ.Server.Holders
                     rooms.SetAttribute(FRMO_rooms.siaroomId, chDataObject.GetString("roomId"));
                     // Both "roomName" and "room" write the same attribute. If both are present and
                     // non-empty, "room" is applied second and its value is the one kept.
-                    if (chDataObject.HasAttr("roomName") && !chDataObject.IsNullOrEmpty("roomName"))
+                    if (chDataObject.Contains("roomName") && !chDataObject.IsNullOrEmpty("roomName"))
                         rooms.SetAttribute(FRMO_rooms.siaroomName, chDataObject.GetString("roomName"));
-                    if (chDataObject.HasAttr("room") && !chDataObject.IsNullOrEmpty("room"))
+                    if (chDataObject.Contains("room") && !chDataObject.IsNullOrEmpty("room"))
                         rooms.SetAttribute(FRMO_rooms.siaroomName, chDataObject.GetString("room"));
                     // A room without an area keeps any area it already had. HasAttr guards against
                     // records where the key is absent altogether.
-                    if (chDataObject.HasAttr("roomArea") && !chDataObject.IsNullOrEmpty("roomArea"))
+                    if (chDataObject.Contains("roomArea") && !chDataObject.IsNullOrEmpty("roomArea"))
                         rooms.SetAttribute(FRMO_rooms.siaroomArea, chDataObject.GetDecimal("roomArea"));
                 }
             }

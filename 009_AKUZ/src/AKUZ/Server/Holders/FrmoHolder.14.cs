@@ -122,27 +122,27 @@ namespace AKUZ.Server.Holders
         /// </summary>
         private static void Fill_mobileDepartAddress(VCLib.SDProcessing.DataObject data, AKUZ.Entities.FRMO_mobileDepartAddress mobileDepartAddress)
         {            
-            if (data.HasAttr("mobileDepartAddressId") && !data.IsNullOrEmpty("mobileDepartAddressId"))
+            if (data.Contains("mobileDepartAddressId") && !data.IsNullOrEmpty("mobileDepartAddressId"))
             {
                 mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.siamobileDepartAddressId, data.GetString("mobileDepartAddressId"));
             }
             mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.siaGARguid, data.GetString("GARguid"));
 
-            if (data.HasAttr("latitude")&& !data.IsNullOrEmpty("latitude"))
+            if (data.Contains("latitude")&& !data.IsNullOrEmpty("latitude"))
             {
                 mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.sialatitude, data.GetDecimal("latitude"));
             }
-            if (data.HasAttr("longitude")&& !data.IsNullOrEmpty("longitude"))
+            if (data.Contains("longitude")&& !data.IsNullOrEmpty("longitude"))
             {
                 mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.sialongitude, data.GetDecimal("longitude"));
             }
             // The locality coordinates write the same latitude and longitude attributes as above.
             // Because they come later, they win when both pairs are present.
-            if (data.HasAttr("localityLatitude") && !data.IsNullOrEmpty("localityLatitude"))
+            if (data.Contains("localityLatitude") && !data.IsNullOrEmpty("localityLatitude"))
             {
                 mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.sialatitude, data.GetDecimal("localityLatitude"));
             }
-            if (data.HasAttr("localityLongitude") && !data.IsNullOrEmpty("localityLongitude"))
+            if (data.Contains("localityLongitude") && !data.IsNullOrEmpty("localityLongitude"))
             {
                 mobileDepartAddress.SetAttribute(AKUZ.Entities.FRMO_mobileDepartAddress.sialongitude, data.GetDecimal("localityLongitude"));
             }
@@ -152,17 +152,17 @@ namespace AKUZ.Server.Holders
             // The region may arrive as regionid, regionId or region. regionId overrides regionid,
             // and region is read only when regionId is absent. For example, regionid "77" with
             // regionId "50" gives code 50.
-            if (data.HasAttr("regionid")&& !data.IsNullOrEmpty("regionid"))
+            if (data.Contains("regionid")&& !data.IsNullOrEmpty("regionid"))
             {
                 // Convert.ToInt32 throws FormatException on a non-numeric string, which aborts the
                 // whole fill.
                 code = System.Convert.ToInt32(data.GetString("regionid"));
             }
-            if (data.HasAttr("regionId") && !data.IsNullOrEmpty("regionId"))
+            if (data.Contains("regionId") && !data.IsNullOrEmpty("regionId"))
             {
                 code = System.Convert.ToInt32(data.GetString("regionId"));
             }
-            else if(data.HasAttr("region") && !data.IsNullOrEmpty("region"))
+            else if(data.Contains("region") && !data.IsNullOrEmpty("region"))
             {
                 code = System.Convert.ToInt32(data.GetString("region"));
             }
@@ -393,7 +393,7 @@ namespace AKUZ.Server.Holders
         {
             rooms.SetAttribute(AKUZ.Entities.FRMO_rooms.siaroomId, data.GetString("roomId"));
             rooms.SetAttribute(AKUZ.Entities.FRMO_rooms.siaroomName, data.GetString("roomName"));
-            if (data.HasAttr("roomArea"))
+            if (data.Contains("roomArea"))
             {
                 rooms.SetAttribute(AKUZ.Entities.FRMO_rooms.siaroomArea, data.GetString("roomArea"));
             }            

@@ -454,7 +454,7 @@ namespace AKUZ.Server.Holders
                         // Non-short-circuit '&' means GetString runs even when the attribute is
                         // absent; a 400 whose JSON has no message leaves error empty and so counts
                         // as success.
-                        if (d.HasAttr("message") & d.GetString("message") != null)
+                        if (d.Contains("message") & d.GetString("message") != null)
                         {
                             error = $"Ошибка получения/отправки сообщений.Статус: {d.GetString("message")}";
                         }
@@ -472,7 +472,7 @@ namespace AKUZ.Server.Holders
                     DataObject d = DataObject.GetFromJson(restResponse.Content);
                     // A 201 is success when errorUserMessage is absent or null; only a non-null
                     // value becomes an error.
-                    if (d.HasAttr("errorUserMessage") & d.GetString("errorUserMessage") == null)
+                    if (d.Contains("errorUserMessage") & d.GetString("errorUserMessage") == null)
                     {
                         error = null;
                     }

@@ -150,9 +150,9 @@ namespace PELVETEC.Server.Holders
             // houseid and GARguid are set only when the key is present at all, so an existing
             // value survives a payload that omits them. The other fields are overwritten every
             // time.
-            if (data.HasAttr("houseid"))
+            if (data.Contains("houseid"))
                 address.SetAttribute(FRMO_address.siahouseid, data.GetString("houseid"));
-            if (data.HasAttr("GARguid"))
+            if (data.Contains("GARguid"))
                 address.SetAttribute(FRMO_address.siaGARguid, data.GetString("GARguid"));
             address.SetAttribute(FRMO_address.siahouseguid, data.GetString("houseguid"));
             address.SetAttribute(FRMO_address.siaareaName, data.GetString("areaName"));

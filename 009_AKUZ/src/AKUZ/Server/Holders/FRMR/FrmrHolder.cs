@@ -594,7 +594,7 @@ namespace AKUZ.Server.Holders.FRMR
               try
               {
                 DataObject obj = DataObject.GetFromJson(restResponse.Content);
-                if (obj.HasAttr("message") & obj.GetString("message") != null)
+                if (obj.Contains("message") & obj.GetString("message") != null)
                   error = string.Format("Ошибка получения/отправки сообщений.Статус: {0}", obj.GetString("message"));
               }
               catch
@@ -610,7 +610,7 @@ namespace AKUZ.Server.Holders.FRMR
             {
               DataObject obj = DataObject.GetFromJson(restResponse.Content);
               // A present but null errorUserMessage means success.
-              if (obj.HasAttr("errorUserMessage") & obj.GetString("errorUserMessage") == null)
+              if (obj.Contains("errorUserMessage") & obj.GetString("errorUserMessage") == null)
                 error = null;
               else if (obj.GetString("errorUserMessage") != null)
                 error = string.Format("Неизвестная ошибка получения/отправки сообщений: {0}", obj.GetString("errorUserMessage"));

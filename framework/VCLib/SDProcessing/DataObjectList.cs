@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace VCLib.SDProcessing
+{
+	/// <summary>
+	/// A named list of DataObjects, the value of DataObject.SetList: bags (Add) or bare values (AddValue).
+	/// </summary>
+	[Serializable]
+	public class DataObjectList : IEnumerable<DataObject>
+	{
+		private readonly List<DataObject> items = new List<DataObject>();
+
+		public DataObjectList(string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; set; }
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public DataObject this[int index]
+		{
+			get { return items[index]; }
+		}
+
+		/// <summary>
+		/// Appends a new bag of that name and gives it.
+		/// </summary>
+		public DataObject Add(string name = null)
+		{
+			var obj = DataObject.GetNewInstance(name);
+			items.Add(obj);
+			return obj;
+		}
+
+		/// <summary>
+		/// Appends an item made by DataObject.GetNewValue (or any bag).
+		/// </summary>
+		public void AddValue(DataObject value)
+		{
+			if (value == null)
+				throw new ArgumentNullException("value");
+			items.Add(value);
+		}
+
+		/// <summary>
+		/// Appends the bag of a text that DataObject.Serialize made; an empty or unreadable text adds nothing.
+		/// </summary>
+		public void AddFromXml(string xml)
+		{
+			var obj = DataObject.Deserialize(xml);
+			if (obj != null)
+				items.Add(obj);
+		}
+
+		public void RemoveAt(int index)
+		{
+			items.RemoveAt(index);
+		}
+
+		public IEnumerator<DataObject> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}
