@@ -131,7 +131,7 @@ namespace AKUZ.Client
                     string analysisTemplateData = this.DataObject.GetAttributeAsString(this.DataPath);
                     if (!string.IsNullOrEmpty(analysisTemplateData))
                     {
-                        readOnlyTemplate = VCLib.SDProcessing.DataObject.Deserialize(analysisTemplateData, VCLib.SDProcessing.DataObject.XmlVersion.Indexes);
+                        readOnlyTemplate = VCLib.SDProcessing.DataObject.Deserialize(analysisTemplateData, VCLib.SDProcessing.DataObject.XmlVersion.V1);
                     }
                     // With a full template loaded, every template node is shown and ticks come
                     // from the saved selection; without it, only the saved, possibly trimmed, data
@@ -472,7 +472,7 @@ namespace AKUZ.Client
                 readOnlyTemplate.MergeFrom(fullTemplate, true);
 
                 if (!SaveFullTemplate) AKUZ.Entities.ANALYSIS_TEMPLATE.CleanUnchecked(readOnlyTemplate);
-                DataObject.SetAttribute(DataPath, VCLib.SDProcessing.DataObject.Serialize(readOnlyTemplate, VCLib.SDProcessing.DataObject.XmlVersion.Indexes));
+                DataObject.SetAttribute(DataPath, VCLib.SDProcessing.DataObject.Serialize(readOnlyTemplate, VCLib.SDProcessing.DataObject.XmlVersion.V1));
 
             }
 

@@ -129,7 +129,7 @@ namespace AKUZ.Client
                 p.SetParameterValue("UserEmail", email);
 
                 object res3 = p.Run()[p];
-                DataObject obj = DataObject.Deserialize((string)res3, DataObject.XmlVersion.Default);
+                DataObject obj = DataObject.Deserialize((string)res3, DataObject.XmlVersion.V1);
                 if (obj.Name.Equals("TelemedicineCDAError"))
                 {
                     // The route is saved even on error, so the notes added above persist while

@@ -233,7 +233,7 @@ namespace AKUZ.Client
                         // A stored template selection is deserialized and passed to template
                         // creation, so a new analysis starts from the choice made earlier. When
                         // the selection is empty, null is passed instead.
-                        selection = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.Version2);
+                        selection = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
                     }
 
                     analysis = ANALYSIS.CreateAnalysisFromTemplate(DiagnosticsResult.Research.AnalysisMedicalServiceLink.AnalysisTemplate.GetTheSame<ANALYSIS_TEMPLATE>(null), selection);

@@ -491,7 +491,7 @@ namespace AKUZ.Client {
 			// created from the template alone.
 			if (!icl_input.DiagnosticsResults.AnalysisDiagnosticResultLink.TemplateSelection.IsEmpty)
 			{
-				templateSelection = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V20);
+				templateSelection = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 			}
 			
 			ANALYSIS anal = ANALYSIS.CreateAnalysisFromTemplate(

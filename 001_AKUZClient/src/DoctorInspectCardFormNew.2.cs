@@ -383,7 +383,7 @@ namespace AKUZ.Client
 								{
 
 									eventService.AnalisisTemplate.Value = newRoute.TemplateContext.Value;
-									var diagParams = AKUZ.Entities.ANALYSIS_TEMPLATE.GetCodes(VCLib.SDProcessing.DataObject.Deserialize(newRoute.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.Version30), "icms", true);
+									var diagParams = AKUZ.Entities.ANALYSIS_TEMPLATE.GetCodes(VCLib.SDProcessing.DataObject.Deserialize(newRoute.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1), "icms", true);
 									// The service is passed as both arguments. Parameter rows are
 									// built from the template codes, and each row has its own
 									// cost.

@@ -169,7 +169,7 @@ namespace AKUZ.Client
 												// The template is kept on the service, and its codes
 												// select the parameter services whose costs are
 												// summed.
-												List<string> codes = ANALYSIS_TEMPLATE.GetCodes(DataObject.Deserialize(rtd.TemplateContext.Value, DataObject.XmlVersion.URI_201112), "icms", true);
+												List<string> codes = ANALYSIS_TEMPLATE.GetCodes(DataObject.Deserialize(rtd.TemplateContext.Value, DataObject.XmlVersion.V1), "icms", true);
 												MedicalServiceSelectorForm.CreateEventServices(res, res, codes);
 
 												foreach (EVENT_SERVICE_PARAMETER esp in res.EventServiceParameters)

@@ -326,7 +326,7 @@ namespace AKUZ.Client
 									VCLib.SDProcessing.DataObject xmlAnalisis = null;
 									if (!DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.IsEmpty)
 									{
-										xmlAnalisis = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V30);
+										xmlAnalisis = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 									}
 									// The analysis is built from the template in the result's own
 									// apartment, seeded from any saved template selection. The
@@ -610,7 +610,7 @@ namespace AKUZ.Client
 					VCLib.SDProcessing.DataObject xmlAnalisis = null;
 					if (!DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.IsEmpty)
 					{
-						xmlAnalisis = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V30);
+						xmlAnalisis = VCLib.SDProcessing.DataObject.Deserialize(DiagnosticsResult.AnalysisDiagnosticResultLink.TemplateSelection.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 					}
 					// Unlike the refresh path, the template here is resolved without passing the
 					// result's apartment.

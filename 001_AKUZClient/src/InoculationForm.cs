@@ -536,9 +536,9 @@ namespace AKUZ.Client
             else if (commonsVaccination != null && otherLpuInoculation != null)
             {
                 DataObject do1 = DataObject.Deserialize(otherLpuInoculation, 
-                    DataObject.XmlVersion.Original);
+                    DataObject.XmlVersion.V1);
                 DataObject do2 = DataObject.Deserialize(commonsVaccination, 
-                    DataObject.XmlVersion.Original);
+                    DataObject.XmlVersion.V1);
 
                 do1.MergeFrom(do2, false);
                 p.SetDataValue("VaccinationsFromLpu", do1);
@@ -546,13 +546,13 @@ namespace AKUZ.Client
             else if (commonsVaccination != null)
             {
                 DataObject do2 = DataObject.Deserialize(commonsVaccination, 
-                    DataObject.XmlVersion.Original);
+                    DataObject.XmlVersion.V1);
                 p.SetDataValue("VaccinationsFromLpu", do2);
             }
             else if (otherLpuInoculation != null)
             {
                 DataObject do1 = DataObject.Deserialize(otherLpuInoculation,
-                    DataObject.XmlVersion.Original);
+                    DataObject.XmlVersion.V1);
                 p.SetDataValue("VaccinationsFromLpu", do1);
             }
             

@@ -498,7 +498,7 @@ namespace AKUZ.Client
                         if ( MedicalCertificate.MedicalCertificateFormsCorruption != null && radioButton1.Checked )
                         {
                             patternDO = obj.FormPrintObject( VCLib.SDProcessing.DataObject.Deserialize(
-                                MedicalCertificate.MedicalCertificateFormsCorruption.PrintedObject.Value, VCLib.SDProcessing.DataObject.XmlVersion.Default ) );
+                                MedicalCertificate.MedicalCertificateFormsCorruption.PrintedObject.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1 ) );
                         }
                     }
                     if ( radioButton1.Checked )
@@ -522,7 +522,7 @@ namespace AKUZ.Client
                             mfc.FormNumber.Value = MedicalCertificate.CertificateNumber.Value;
                             if ( radioButton1.Checked )
                             {
-                                mfc.PrintedObject.Value = VCLib.SDProcessing.DataObject.Serialize( obj._do, VCLib.SDProcessing.DataObject.XmlVersion.Default );
+                                mfc.PrintedObject.Value = VCLib.SDProcessing.DataObject.Serialize( obj._do, VCLib.SDProcessing.DataObject.XmlVersion.V1 );
                             }
                             else
                             {

@@ -272,7 +272,7 @@ namespace AKUZ.Client
                     string str = routeToDiagnostic.GetAttributeAsString(ROUTE_TO_DIAGNOSTICS.siaTemplateContext);
                     if (!string.IsNullOrEmpty(str))
                     {
-                        context = VCLib.SDProcessing.DataObject.Deserialize(str, VCLib.SDProcessing.DataObject.XmlVersion.V6);
+                        context = VCLib.SDProcessing.DataObject.Deserialize(str, VCLib.SDProcessing.DataObject.XmlVersion.V1);
                     }
                     // When a full template can be loaded, its items are ticked from the IDs found
                     // in the stored context. If it cannot be loaded, the stored context itself
@@ -295,7 +295,7 @@ namespace AKUZ.Client
                     string str = diagnosticResearch.GetAttributeAsString(DIAGNOSTIC_RESEARCHS.siaTemplateContext);
                     if (!string.IsNullOrEmpty(str))
                     {
-                        context = VCLib.SDProcessing.DataObject.Deserialize(str, VCLib.SDProcessing.DataObject.XmlVersion.V6);
+                        context = VCLib.SDProcessing.DataObject.Deserialize(str, VCLib.SDProcessing.DataObject.XmlVersion.V1);
                     }
                     DataObject dOparam = LoadTemplate(diagnosticResearch.Research);
                     if (dOparam != null)
@@ -435,7 +435,7 @@ namespace AKUZ.Client
                         {
                             nDO = AKUZ.Entities.ANALYSIS_TEMPLATE.CreateFullContext(analTemplate, true, null, false);
                         }
-                        this.DataObject.SetAttribute(new Path(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V6));
+                        this.DataObject.SetAttribute(new Path(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V1));
                         treeNode.Tag = new KeyValuePair<DataObject, BaseObject>(nDO, routeDiagnostic);
                     }
                     else
@@ -453,7 +453,7 @@ namespace AKUZ.Client
                             {
                                 nDO = AKUZ.Entities.ANALYSIS_TEMPLATE.CreateFullContext(analTemplate, true, null, false);
                             }
-                            this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V6));
+                            this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(nDO, VCLib.SDProcessing.DataObject.XmlVersion.V1));
                             treeNode.Tag = new KeyValuePair<DataObject, BaseObject>(nDO, researchDiagnostic);
                         }
                     }
@@ -524,13 +524,13 @@ namespace AKUZ.Client
             }
             if (otrueData.Value is ROUTE_TO_DIAGNOSTICS)
             {
-                this.DataObject.SetAttribute(new Path(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V6));
+                this.DataObject.SetAttribute(new Path(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V1));
             }
             else
             {
                 if (otrueData.Value is DIAGNOSTIC_RESEARCHS)
                 {
-                    this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V6));
+                    this.DataObject.SetAttribute(new Path(AKUZ.Entities.DIAGNOSTIC_RESEARCHS.siaTemplateContext), VCLib.SDProcessing.DataObject.Serialize(trueData, VCLib.SDProcessing.DataObject.XmlVersion.V1));
                 }
             }
         }

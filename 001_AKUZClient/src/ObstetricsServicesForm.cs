@@ -179,7 +179,7 @@ namespace AKUZ.Client
                 p.SetParameterValue("Lpu", ObstetricsServices.PregnantLpu.LpuCode.Value);
                 // The process result is read by indexing the run output with the process itself.
                 // It is expected to be a serialized DataObject in byte form.
-                VCLib.SDProcessing.DataObject dataResult = VCLib.SDProcessing.DataObject.Deserialize((byte[])p.Run()[p], VCLib.SDProcessing.DataObject.XmlVersion.Default);
+                VCLib.SDProcessing.DataObject dataResult = VCLib.SDProcessing.DataObject.Deserialize((byte[])p.Run()[p], VCLib.SDProcessing.DataObject.XmlVersion.V1);
                 // CONTENT holds the document as base64 and is decoded into raw bytes here.
                 byte[] documentBytes = Convert.FromBase64String(dataResult.GetString("CONTENT", true));
                 // When the result has no OLD_FORMAT_DOC entry, the document is treated as old

@@ -469,7 +469,7 @@ namespace AKUZ.Client
 					{
 						eventService.AnalisisTemplate.Value = route.TemplateContext.Value;
 
-						VCLib.SDProcessing.DataObject doTemplate = VCLib.SDProcessing.DataObject.Deserialize(route.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.Version2);
+						VCLib.SDProcessing.DataObject doTemplate = VCLib.SDProcessing.DataObject.Deserialize(route.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 				        
 						List<string> lstCode = ANALYSIS_TEMPLATE.GetCodes(doTemplate, "icms", true);
 				        

@@ -119,7 +119,7 @@ namespace AKUZ.Client
 			process.SetParameterValue("CurrentDate", dateTimePicker1.Value.Date.Add(timePicker1.Value));
 
 			VCLib.SDProcessing.DataObject dataObject =
-				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V2);
+				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V1);
 
 			this.TimeLayoutPanel.Hide();
 			this.TimeLayoutPanel.SuspendLayout();
@@ -320,7 +320,7 @@ namespace AKUZ.Client
 			process.SetParameterValue("CurrentDateTime", dateTimePicker1.Value.Date.Add(timePicker1.Value));
 
 			VCLib.SDProcessing.DataObject dataObject =
-				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V2);
+				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V1);
 
 			// A null result leaves the previous room grid on screen untouched.
 			if (dataObject == null) return;

@@ -2313,7 +2313,7 @@ namespace AKUZ.Client
 						// codes become parameters. No route is created for template services.
 						if (!pbattern.TemplateContext.IsEmpty)
 						{
-							VCLib.SDProcessing.DataObject BaseObj = VCLib.SDProcessing.DataObject.Deserialize(pbattern.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.Version_2);
+							VCLib.SDProcessing.DataObject BaseObj = VCLib.SDProcessing.DataObject.Deserialize(pbattern.TemplateContext.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 							es.AnalisisTemplate.Value = pbattern.TemplateContext.Value;
 							List<string> percentCod = AKUZ.Entities.ANALYSIS_TEMPLATE.GetCodes(BaseObj, "icms", true);
 							createEventServices(es, percentCod);

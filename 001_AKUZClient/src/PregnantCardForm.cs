@@ -267,7 +267,7 @@ namespace AKUZ.Client
                     PregnantCard.EventDate.Year, PregnantCard.PassportNumber.Value));
                 rdcRequest.SetParameterValue("Lpu", LocalConfiguration.LpuMain.LpuCode.Value);
                 // An empty result list shows a warning and leaves the card unchanged.
-                DataObjectList dol = DataObject.Deserialize((byte[])rdcRequest.Run()[rdcRequest], DataObject.XmlVersion.Version_1_0).GetList("EVVEVIKNewbornResulttList");
+                DataObjectList dol = DataObject.Deserialize((byte[])rdcRequest.Run()[rdcRequest], DataObject.XmlVersion.V1).GetList("EVVEVIKNewbornResulttList");
                 if (dol.Count > 0)
                 {
                     // All newborns are built on one clone and merged in a single step. If any item

@@ -118,7 +118,7 @@ namespace AKUZ.Client
 
             // The process output is an XML string, read as version V10. A failure comes back as an
             // object named "error" with a "Description".
-            DataObject result = DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V10);
+            DataObject result = DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V1);
 
             if (result.Name == "error")            {
                 ExceptionHandler.Catch(new Exception(result.GetString("Description")), this);

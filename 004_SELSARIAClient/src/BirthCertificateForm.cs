@@ -18,7 +18,7 @@ namespace SELSARIA.Client
     /// Edit form for one BIRTH_CERTIFICATE record. A rejected record (Culled) makes the form
     /// read-only. Either side prints only when there are no unsaved changes.
     /// </summary>
-    public class BirthCertificateForm : BRTHDataForm
+    public class BirthCertificateForm : SELSARIADataForm
 	{
         private System.ComponentModel.IContainer components;
 

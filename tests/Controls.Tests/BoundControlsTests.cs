@@ -117,5 +117,108 @@ namespace Controls.Tests
 				Assert.Equal(2, edited);
 			}
 		}
+
+		[Fact]
+		public void ListViewShowsTheChildrenAndDeletesTheChosenOne()
+		{
+			var param = OBSTETRIC_PARAM.GetInstance();
+			var first = (OBSTETRIC_PARAM_CODE)param.ObstetricParamCodes.AddNewChild();
+			first.Code.Value = "A1";
+			var second = (OBSTETRIC_PARAM_CODE)param.ObstetricParamCodes.AddNewChild();
+			second.Code.Value = "B2";
+			using (var form = new System.Windows.Forms.Form())
+			using (var list = new VCLibListView())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				var edited = 0;
+				list.Attributes = new PriteTra.Expression.PathsList(OBSTETRIC_PARAM_CODE.siaCode);
+				list.DeleteWithoutConfirming = true;
+				list.SetDataPath(OBSTETRIC_PARAM.sicObstetricParamCodes);
+				list.OnEdited += (s, e) => edited++;
+				list.DataObject = param;
+				list.RefreshData();
+				Assert.Equal(2, list.Items.Count);
+				Assert.Equal("B2", list.Items[1].Text);
+
+				list.SelectedObject = second;
+				Assert.Same(second, list.SelectedObject);
+				list.DeleteObject();
+				Assert.Equal(1, param.ObstetricParamCodes.Count);
+				Assert.Equal(1, list.Items.Count);
+				Assert.Equal(1, edited);
+			}
+		}
+
+		[Fact]
+		public void CheckBoxAndNumBoxWriteBack()
+		{
+			var certificate = BIRTH_CERTIFICATE.GetInstance();
+			certificate.ChildWeight.Value = 3200;
+			certificate.IsMother.Value = false;
+			using (var check = new DbcCheckBox())
+			using (var number = new DbcNumBox())
+			{
+				check.SetDataPath(BIRTH_CERTIFICATE.siaIsMother);
+				number.SetDataPath(BIRTH_CERTIFICATE.siaChildWeight);
+				number.CheckRange = true;
+				number.MinValue = 500;
+				number.MaxValue = 7000;
+				check.DataObject = number.DataObject = certificate;
+				check.RefreshData();
+				number.RefreshData();
+				Assert.False(check.Checked);
+				Assert.Equal("3200", number.Text);
+
+				check.Checked = true;
+				Assert.True(certificate.IsMother.Value);
+				number.Text = "9000";
+				Assert.Equal(3200, certificate.ChildWeight.Value);
+				number.Text = "3450";
+				Assert.Equal(3450, certificate.ChildWeight.Value);
+			}
+		}
+
+		private class ParamForm : VCLib.Client.VCLibDataForm
+		{
+			public readonly DbcTextBox NameBox = new DbcTextBox();
+			public readonly DbcComboBoxTbl TypeBox = new DbcComboBoxTbl { ChoiceAttributeMode = true };
+
+			public ParamForm()
+			{
+				FetchMode = FetchMode.None;
+				Controls.Add(NameBox);
+				Controls.Add(TypeBox);
+			}
+
+			protected override void CustomInitControls()
+			{
+				NameBox.SetDataPath(OBSTETRIC_PARAM.siaNameRu);
+				Connect(NameBox);
+				TypeBox.SetDataPath(OBSTETRIC_PARAM.sichType);
+				Connect(TypeBox);
+			}
+		}
+
+		[Fact]
+		public void DataFormShowsItsObjectInTheConnectedControls()
+		{
+			var param = OBSTETRIC_PARAM.GetInstance();
+			param.NameRu.Value = "Вес";
+			param.Type.Value = 2;
+			using (var window = new System.Windows.Forms.Form())
+			using (var form = new ParamForm { Data = param })
+			{
+				window.Controls.Add(form);
+				window.Show();
+				Assert.Equal("Вес", form.NameBox.Text);
+				Assert.Equal(2, ((DbcComboBoxItem)form.TypeBox.SelectedItem).Object);
+				Assert.False(form.IsDirty);
+
+				form.NameBox.Text = "Рост";
+				Assert.Equal("Рост", param.NameRu.Value);
+				Assert.True(form.IsDirty);
+			}
+		}
 	}
 }

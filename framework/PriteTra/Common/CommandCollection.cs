@@ -53,6 +53,14 @@ namespace PriteTra.Common
 			get { return collections.AsReadOnly(); }
 		}
 
+		/// <summary>
+		/// The collection as a Collection&lt;Command&gt;: what is added to it is added here.
+		/// </summary>
+		public static explicit operator System.Collections.ObjectModel.Collection<Command>(CommandCollection collection)
+		{
+			return collection == null ? null : new CommandCollectionView(collection);
+		}
+
 		#region Adding
 
 		/// <summary>

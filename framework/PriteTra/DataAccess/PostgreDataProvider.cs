@@ -170,9 +170,13 @@ namespace PriteTra.DataAccess
 
 		#region Query
 
+		/// <summary>
+		/// Runs the query; with an IsolationLevel outside a process transaction in a reading transaction of that
+		/// level (PostgreSQL reads ReadUncommitted as ReadCommitted).
+		/// </summary>
 		public QueryResult Run(Query query)
 		{
-			return Execute(false, (connection, transaction) => RunQuery(connection, transaction, query, false));
+			return Execute(false, (connection, transaction) => RunQuery(connection, transaction, query, false), query.IsolationLevel);
 		}
 
 		/// <summary>
@@ -277,6 +281,12 @@ namespace PriteTra.DataAccess
 				foreach (var attribute in SqlNames.GetColumns(obj.Description))
 					all.Add(new StepString(attribute.Name));
 				FetchObject(connection, transaction, obj, all, false);
+			}
+			// the entity's own step after loading (BaseObject.Load), not for objects changed in the apartment
+			foreach (var obj in result)
+			{
+				if (!obj.IsNew && !obj.IsModified())
+					obj.OnLoaded();
 			}
 			return result;
 		}
@@ -436,10 +446,11 @@ namespace PriteTra.DataAccess
 		#region Connections
 
 		/// <summary>
-		/// Runs work in the thread's transaction, or on a new connection (in a new transaction when writing,
-		/// committed at the end and rolled back on an error). The entity registry is read first.
+		/// Runs work in the thread's transaction, or on a new connection (in a new transaction when writing or when an
+		/// isolation level is given, committed at the end and rolled back on an error). The entity registry is read
+		/// first.
 		/// </summary>
-		private T Execute<T>(bool write, Func<NpgsqlConnection, NpgsqlTransaction, T> work)
+		private T Execute<T>(bool write, Func<NpgsqlConnection, NpgsqlTransaction, T> work, IsolationLevel isolationLevel = IsolationLevel.Unspecified)
 		{
 			if (ambient != null)
 			{
@@ -450,9 +461,9 @@ namespace PriteTra.DataAccess
 			{
 				connection.Open();
 				EnsureRegistry(connection, null);
-				if (!write)
+				if (!write && isolationLevel == IsolationLevel.Unspecified)
 					return work(connection, null);
-				using (var transaction = connection.BeginTransaction())
+				using (var transaction = connection.BeginTransaction(isolationLevel == IsolationLevel.Chaos ? IsolationLevel.ReadCommitted : isolationLevel))
 				{
 					var result = work(connection, transaction);
 					transaction.Commit();

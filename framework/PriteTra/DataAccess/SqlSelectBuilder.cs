@@ -12,12 +12,14 @@ namespace PriteTra.DataAccess
 	/// <summary>
 	/// Turns the expression tree of a query into the parts of one SELECT: the tables of an entity joined by the
 	/// shared key (a Node), a link in a path as LEFT JOINs of the related entity's tables, a cast (StepAs) as a
-	/// type_ filter with the derived tables, a step into a child list as EXISTS over the children. Every value
-	/// is a parameter of the command.
+	/// type_ filter with the derived tables, a step into a child list as EXISTS over the children; CriterionExists
+	/// and CriterionChildExists as EXISTS sub-queries, in which a path of OwnerQueryLevel n starts at the object of
+	/// the n-th enclosing query. Every value is a parameter of the command.
 	/// </summary>
 	internal class SqlSelectBuilder
 	{
 		private readonly NpgsqlCommand command;
+		private readonly List<Node> levels = new List<Node>();
 		private int aliasCount;
 
 		public SqlSelectBuilder(NpgsqlCommand command)
@@ -190,6 +192,18 @@ namespace PriteTra.DataAccess
 					node = Widen(node, ((StepAs)step).EntityName);
 					continue;
 				}
+				if (step is SystemStepString && i == path.Count - 1)
+				{
+					if (step.Name == SystemStepString.CurrentObjectName)
+					{
+						attribute = node.Description.PrimaryKey;
+						return KeyColumn(node);
+					}
+					if (step.Name == SystemStepString.ObjectTypeIDName)
+						return TypeColumn(node) ?? AddParameter(node.Description.Index);
+				}
+				if (step == Step.CurrentObject)
+					continue;
 				attribute = Resolve(node, step);
 				if (i == path.Count - 1)
 					break;
@@ -207,6 +221,32 @@ namespace PriteTra.DataAccess
 		/// </summary>
 		public string Condition(Node node, ICriterion condition)
 		{
+			if (levels.Count > 0)
+				return ConditionOn(node, condition);
+			levels.Add(node);
+			try
+			{
+				return ConditionOn(node, condition);
+			}
+			finally
+			{
+				levels.Clear();
+			}
+		}
+
+		/// <summary>
+		/// The object of the query n levels out (0: the innermost query or sub-query).
+		/// </summary>
+		private Node Level(int ownerQueryLevel)
+		{
+			var index = levels.Count - 1 - ownerQueryLevel;
+			if (index < 0)
+				throw new NotSupportedException("A path of OwnerQueryLevel " + ownerQueryLevel + " stands in a condition with " + (levels.Count - 1) + " enclosing queries.");
+			return levels[index];
+		}
+
+		private string ConditionOn(Node node, ICriterion condition)
+		{
 			var criteria = condition as Criteria;
 			if (criteria != null)
 			{
@@ -214,14 +254,89 @@ namespace PriteTra.DataAccess
 				if (criteria.Count == 0)
 					sql = "TRUE";
 				else
-					sql = "(" + string.Join(criteria.Type == ConditionType.And ? " AND " : " OR ", criteria.Select(c => Condition(node, c))) + ")";
+					sql = "(" + string.Join(criteria.Type == ConditionType.And ? " AND " : " OR ", criteria.Select(c => ConditionOn(node, c))) + ")";
 				return criteria.Not ? "NOT COALESCE(" + sql + ", FALSE)" : sql;
 			}
+			var exists = condition as CriterionExists;
+			if (exists != null)
+				return SubQuery(Description(exists.EntityName), exists.Condition, exists.Not, null, null);
+			var childExists = condition as CriterionChildExists;
+			if (childExists != null)
+				return ChildExists(node, childExists);
 			var criterion = condition as Criterion;
 			if (criterion == null)
 				throw new NotSupportedException("A condition of type " + condition.GetType().Name + " cannot be turned into SQL.");
-			var comparison = PathCondition(node, criterion.Left, 0, criterion);
+			var start = criterion.Left.OwnerQueryLevel > 0 ? Level(criterion.Left.OwnerQueryLevel) : node;
+			var comparison = PathCondition(start, criterion.Left, 0, criterion);
 			return criterion.Not ? "NOT COALESCE(" + comparison + ", FALSE)" : comparison;
+		}
+
+		private static IObjectDescription Description(string entityName)
+		{
+			var description = entityName == null ? null : ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
+			if (description == null)
+				throw new ArgumentException("Unknown entity " + entityName + ".");
+			return description;
+		}
+
+		/// <summary>
+		/// EXISTS over the objects of an entity that meet the condition, a query level of its own; with a child
+		/// attribute only the children of owner.
+		/// </summary>
+		private string SubQuery(IObjectDescription description, ICriterion condition, bool not, Node owner, IChildAttributeDescription child)
+		{
+			var scope = new Scope();
+			var inner = CreateRoot(description, scope);
+			var where = new List<string>();
+			if (child != null)
+				where.Add(Column(inner, child.RelatedAttributeDescription) + " = " + KeyColumn(owner));
+			levels.Add(inner);
+			try
+			{
+				if (condition != null)
+					where.Add(ConditionOn(inner, condition));
+			}
+			finally
+			{
+				levels.RemoveAt(levels.Count - 1);
+			}
+			var sql = "EXISTS (SELECT 1 FROM " + scope.From + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : string.Empty) + ")";
+			return not ? "NOT " + sql : sql;
+		}
+
+		/// <summary>
+		/// EXISTS over the children in the child list at the end of the path (through links and casts).
+		/// </summary>
+		private string ChildExists(Node node, CriterionChildExists childExists)
+		{
+			var path = childExists.ChildPath;
+			if (path == null || path.Count == 0)
+				throw new NotSupportedException("A CriterionChildExists names no child list.");
+			if (path.OwnerQueryLevel > 0)
+				node = Level(path.OwnerQueryLevel);
+			for (var i = 0; i < path.Count - 1; i++)
+			{
+				var step = path[i];
+				if (step is StepAs)
+				{
+					node = Widen(node, ((StepAs)step).EntityName);
+					continue;
+				}
+				var link = Resolve(node, step);
+				if (!link.IsParent)
+					throw new NotSupportedException("The path " + path + " goes on from " + link.Name + ", which is not a link.");
+				node = JoinLink(node, link);
+			}
+			var attribute = Resolve(node, path[path.Count - 1]);
+			if (!attribute.IsChild && !attribute.IsLink)
+				throw new NotSupportedException("The path " + path + " does not end on a child list.");
+			var child = (IChildAttributeDescription)attribute;
+			if (child.RelatedObjectDescription == null || child.RelatedAttributeDescription == null)
+				throw new InvalidOperationException("The child list " + child + " has no resolved child entity.");
+			var description = string.IsNullOrEmpty(childExists.EntityName) ? child.RelatedObjectDescription : Description(childExists.EntityName);
+			if (!SqlNames.IsSameOrDerived(description, child.RelatedObjectDescription))
+				description = child.RelatedObjectDescription;
+			return SubQuery(description, childExists.Condition, childExists.Not, node, child);
 		}
 
 		private string PathCondition(Node node, Path path, int index, Criterion criterion)
@@ -235,6 +350,14 @@ namespace PriteTra.DataAccess
 				if (last)
 					return filter;
 				return "(" + filter + " AND " + PathCondition(Widen(node, entityName), path, index + 1, criterion) + ")";
+			}
+			if (step is SystemStepString)
+			{
+				if (step.Name == SystemStepString.CurrentObjectName)
+					return last ? Compare(node, KeyColumn(node), node.Description.PrimaryKey, criterion) : PathCondition(node, path, index + 1, criterion);
+				if (step.Name == SystemStepString.ObjectTypeIDName && last)
+					return CompareType(node, criterion);
+				throw new NotSupportedException("The system step " + step.Name + " cannot stand in a condition.");
 			}
 			var attribute = Resolve(node, step);
 			if (attribute.IsChild || attribute.IsLink)
@@ -272,7 +395,8 @@ namespace PriteTra.DataAccess
 			if (right is Path || right is Step)
 			{
 				IAttributeDescription otherAttribute;
-				other = ColumnOf(node, right as Path ?? new Path(right), out otherAttribute);
+				var rightPath = right as Path ?? new Path(right);
+				other = ColumnOf(Level(rightPath.OwnerQueryLevel), rightPath, out otherAttribute);
 			}
 			else if (right != null)
 				value = right.Evaluate(null, null);
@@ -312,6 +436,44 @@ namespace PriteTra.DataAccess
 				default:
 					return column + " <= " + operand;
 			}
+		}
+
+		/// <summary>
+		/// The entity id (BaseObject.SSObjectTypeID) of the node's object against the index, entity name or
+		/// description of the operand: the type_ column, or the entity's own index when the hierarchy has none.
+		/// </summary>
+		private string CompareType(Node node, Criterion criterion)
+		{
+			var column = TypeColumn(node) ?? AddParameter(node.Description.Index);
+			var right = criterion.Right;
+			if (right is Path || right is Step)
+			{
+				var rightPath = right as Path ?? new Path(right);
+				IAttributeDescription otherAttribute;
+				var other = ColumnOf(Level(rightPath.OwnerQueryLevel), rightPath, out otherAttribute);
+				return criterion.Operator == CriterionOperator.NotEqual ? column + " IS DISTINCT FROM " + other : column + " = " + other;
+			}
+			var value = right == null ? null : right.Evaluate(null, null);
+			var items = value is IEnumerable && !(value is string) ? ((IEnumerable)value).Cast<object>().ToList() : new List<object> { value };
+			var indexes = items.Where(v => v != null).Select(TypeIndex).Distinct().ToList();
+			switch (criterion.Operator)
+			{
+				case CriterionOperator.Equal:
+				case CriterionOperator.In:
+					return indexes.Count == 0 ? "FALSE" : column + " IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
+				case CriterionOperator.NotEqual:
+				case CriterionOperator.NotIn:
+					return indexes.Count == 0 ? "TRUE" : column + " NOT IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
+			}
+			throw new NotSupportedException("The entity id is compared only for equality.");
+		}
+
+		private static int TypeIndex(object value)
+		{
+			var description = value as IObjectDescription;
+			if (description == null && value is string)
+				description = Description((string)value);
+			return description != null ? description.Index : Convert.ToInt32(value);
 		}
 
 		private string NewAlias()

@@ -18,6 +18,53 @@ namespace PriteTra.Description
 
 		public Dictionary<IObjectDescription, List<IObjectDescription>> DerivedDescriptions { get; } = new Dictionary<IObjectDescription, List<IObjectDescription>>();
 
+		public ObjectDescriptionSet()
+		{
+		}
+
+		/// <summary>
+		/// A set of descriptions made at run time over parent (whose descriptions it finds too), for the schemas
+		/// named in scopes, with the given descriptions.
+		/// </summary>
+		public ObjectDescriptionSet(ObjectDescriptionSet parent, string[] scopes, IEnumerable<IObjectDescription> descriptions)
+		{
+			Parent = parent;
+			Scopes = scopes ?? new string[0];
+			if (descriptions != null)
+				foreach (var description in descriptions)
+					Add(description);
+		}
+
+		public ObjectDescriptionSet(ObjectDescriptionSet parent, string[] scopes)
+			: this(parent, scopes, null)
+		{
+		}
+
+		/// <summary>
+		/// The set whose descriptions this one extends (null for the program's set).
+		/// </summary>
+		public ObjectDescriptionSet Parent { get; private set; }
+
+		public string[] Scopes { get; private set; }
+
+		/// <summary>
+		/// The descriptions added at run time are complete (CompleteInitialization).
+		/// </summary>
+		public bool IsInitialized { get; private set; }
+
+		/// <summary>
+		/// Ends the adding of run-time descriptions; with checkNames, a description of the parent with the same
+		/// name is an error.
+		/// </summary>
+		public void CompleteInitialization(bool checkNames)
+		{
+			if (checkNames && Parent != null)
+				foreach (var description in items)
+					if (Parent.GetObjectDescription(description.Name) != null)
+						throw new InvalidOperationException("The description " + description.Name + " is already in the set.");
+			IsInitialized = true;
+		}
+
 		public int Count
 		{
 			get { return byName.Count; }
@@ -35,8 +82,10 @@ namespace PriteTra.Description
 		{
 			lock (byName)
 			{
-				return name != null && byName.TryGetValue(name, out var d) ? d : null;
+				if (name != null && byName.TryGetValue(name, out var d))
+					return d;
 			}
+			return Parent != null ? Parent.GetObjectDescription(name) : null;
 		}
 
 		public IObjectDescription GetObjectDescription(int index)

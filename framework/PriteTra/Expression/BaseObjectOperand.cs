@@ -10,8 +10,13 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class BaseObjectOperand : Operand
 	{
+		/// <summary>
+		/// The object; null (no object) compared with a link tests that the link is empty.
+		/// </summary>
 		public BaseObjectOperand(BaseObject bo)
 		{
+			if (bo == null)
+				return;
 			EntityName = bo.DataName;
 			PrimaryKey = bo.PrimaryKey;
 		}

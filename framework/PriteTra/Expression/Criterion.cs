@@ -28,6 +28,20 @@ namespace PriteTra.Expression
 			Not = not;
 		}
 
+		/// <summary>
+		/// The comparison with a list of values (In, NotIn); with ignoreEmpty an empty list holds for every object.
+		/// </summary>
+		public Criterion(ILexem left, ILexem right, CriterionOperator op, bool ignoreEmpty)
+			: this(left, right, op)
+		{
+			IgnoreEmpty = ignoreEmpty;
+		}
+
+		/// <summary>
+		/// An empty list of values makes the comparison hold (no restriction).
+		/// </summary>
+		public bool IgnoreEmpty { get; set; }
+
 		public Path Left { get; private set; }
 
 		public ILexem Right { get; private set; }

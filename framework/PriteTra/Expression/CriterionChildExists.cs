@@ -7,8 +7,9 @@ using PriteTra.Common.Collections;
 namespace PriteTra.Expression
 {
 	/// <summary>
-	/// Met when the object has a child in the child list Path (of the entity EntityName) that meets Condition,
-	/// or any child when there is no condition.
+	/// Met when the object has a child in the child list at the end of Path (of the entity EntityName, or derived
+	/// from it) that meets Condition, or any such child when there is no condition. Paths of the condition start
+	/// at the child; with OwnerQueryLevel 1 at the object tested.
 	/// </summary>
 	[Serializable]
 	public class CriterionChildExists : Lexem, ICriterion
@@ -16,9 +17,18 @@ namespace PriteTra.Expression
 		public string EntityName { get; set; }
 
 		/// <summary>
-		/// The child list (a c attribute) of the tested object.
+		/// The child list (a c or l attribute) of the tested object, or a path through its links to one: a
+		/// StepString or a Path.
 		/// </summary>
-		public StepString Path { get; set; }
+		public ILexem Path { get; set; }
+
+		/// <summary>
+		/// Path as a Path; null when there is none.
+		/// </summary>
+		internal Path ChildPath
+		{
+			get { return Path == null ? null : Path as Path ?? new Path(Path); }
+		}
 
 		public ICriterion Condition { get; set; }
 
@@ -34,8 +44,11 @@ namespace PriteTra.Expression
 
 		public bool IsMetBy(object obj)
 		{
-			var children = Path == null ? null : Path.Evaluate(obj, null) as ChildList;
-			var any = children != null && children.Any(c => Condition == null || Condition.IsMetBy(c));
+			var value = Path == null ? null : Path.Evaluate(obj, null);
+			var children = value as ChildList;
+			var single = value as BaseObject;
+			var items = children != null ? children.Cast<BaseObject>() : single != null ? new[] { single } : Enumerable.Empty<BaseObject>();
+			var any = items.Any(c => (string.IsNullOrEmpty(EntityName) || c.IsInheritedFrom(EntityName)) && (Condition == null || Condition.IsMetBy(c)));
 			return any != Not;
 		}
 	}

@@ -133,7 +133,7 @@ namespace PriteTra.Expression
 				{
 					var below = new PathsCollection();
 					Collect(childExists.Condition, below, 0);
-					paths.GetCollection(childExists.Path).Add(below);
+					paths.GetCollection(childExists.ChildPath).Add(below);
 				}
 				return;
 			}

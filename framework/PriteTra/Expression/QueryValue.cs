@@ -40,11 +40,16 @@ namespace PriteTra.Expression
 		/// </summary>
 		public int Top { get; set; }
 
+		/// <summary>
+		/// The isolation level of the reading transaction, as Query.IsolationLevel.
+		/// </summary>
+		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
+
 		public QueryValueResult Run()
 		{
 			var lexems = Value ?? new LexemList();
 			var aggregated = lexems.Any(l => l is Count);
-			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top };
+			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
 			foreach (var lexem in lexems)
 				AddPaths(query.ReturnAttributes, lexem);
 			if (query.ReturnAttributes.Count == 0)

@@ -48,8 +48,8 @@ namespace PriteTra.Expression
 				return new XElement("Exists", new XAttribute("Entity", exists.EntityName ?? string.Empty), new XAttribute("Not", exists.Not), exists.Condition == null ? null : Write(exists.Condition));
 			var childExists = lexem as CriterionChildExists;
 			if (childExists != null)
-				return new XElement("ChildExists", new XAttribute("Entity", childExists.EntityName ?? string.Empty), new XAttribute("Step", childExists.Path == null ? string.Empty : childExists.Path.Name),
-					new XAttribute("Not", childExists.Not), childExists.Condition == null ? null : Write(childExists.Condition));
+				return new XElement("ChildExists", new XAttribute("Entity", childExists.EntityName ?? string.Empty), new XAttribute("Not", childExists.Not),
+					childExists.Path == null ? null : new XElement("ChildPath", childExists.ChildPath.Select(WriteStep)), childExists.Condition == null ? null : Write(childExists.Condition));
 			var path = lexem as Path;
 			if (path != null)
 				return new XElement("Path", new XAttribute("OwnerQueryLevel", path.OwnerQueryLevel), path.Select(WriteStep));
@@ -153,13 +153,20 @@ namespace PriteTra.Expression
 						Condition = element.Elements().Select(e => (ICriterion)Read(e)).FirstOrDefault()
 					};
 				case "ChildExists":
-					var stepName = (string)element.Attribute("Step");
+					var childPath = element.Element("ChildPath");
+					Path listPath = null;
+					if (childPath != null)
+					{
+						listPath = new Path();
+						foreach (var step in childPath.Elements())
+							listPath.Add(ReadStep(step));
+					}
 					return new CriterionChildExists
 					{
 						EntityName = (string)element.Attribute("Entity"),
-						Path = string.IsNullOrEmpty(stepName) ? null : new StepString(stepName),
+						Path = listPath,
 						Not = ReadBool(element, "Not"),
-						Condition = element.Elements().Select(e => (ICriterion)Read(e)).FirstOrDefault()
+						Condition = element.Elements().Where(e => e.Name.LocalName != "ChildPath").Select(e => (ICriterion)Read(e)).FirstOrDefault()
 					};
 				case "Path":
 					var path = new Path();

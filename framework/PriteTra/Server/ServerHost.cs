@@ -62,6 +62,7 @@ namespace PriteTra.Server
 			starter.AddComponent(ObjectDescriptionHolder.Key, typeof(ObjectDescriptionHolder));
 			starter.AddComponent(ParametersHolder.Key, typeof(ParametersHolder));
 			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
+			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			foreach (var schemaStarter in schemaStarters)
 			{

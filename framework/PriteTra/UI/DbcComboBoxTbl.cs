@@ -11,7 +11,8 @@ using PriteTra.UI.Common;
 namespace PriteTra.UI
 {
 	/// <summary>
-	/// A combo box bound to an attribute. With ChoiceAttributeMode it lists the codes of the choice attribute; with
+	/// A combo box bound to an attribute. With ChoiceAttributeMode it lists the codes of the choice attribute (the
+	/// texts the designer put into Items are their captions, in the order of the codes); with
 	/// EnumAutoFillMode a link attribute gets all objects of the linked entity; otherwise the items are the ones the
 	/// form adds (FillComboBoxWithBaseObjects, or texts for a text attribute). Choosing an item writes its value
 	/// back; typed text is written to a text attribute.
@@ -216,9 +217,24 @@ namespace PriteTra.UI
 				refreshing = true;
 				try
 				{
+					var codes = ChoiceValues.GetCodes(attribute);
+					var captions = new System.Collections.Generic.List<string>();
+					foreach (var item in Items)
+					{
+						if (!(item is DbcComboBoxItem))
+							captions.Add(item.ToString());
+					}
 					Items.Clear();
-					foreach (var code in ChoiceValues.GetCodes(attribute))
-						Items.Add(new DbcComboBoxItem(code, code.ToString()));
+					if (captions.Count > 0)
+					{
+						for (var i = 0; i < captions.Count; i++)
+							Items.Add(new DbcComboBoxItem(captions.Count == codes.Count ? codes[i] : i, captions[i]));
+					}
+					else
+					{
+						foreach (var code in codes)
+							Items.Add(new DbcComboBoxItem(code, code.ToString()));
+					}
 				}
 				finally
 				{

@@ -48,6 +48,7 @@ namespace PriteTra.UI
 			textBox.TextChanged += TextBoxTextChanged;
 			textBox.KeyDown += TextBoxKeyDown;
 			textBox.Leave += TextBoxLeave;
+			textBox.KeyDown += (sender, e) => OnKeyDown(e);
 			button.Click += (sender, e) => OnButtonClick(sender, e);
 			Controls.Add(textBox);
 			Controls.Add(button);

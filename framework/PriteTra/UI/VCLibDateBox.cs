@@ -42,6 +42,7 @@ namespace PriteTra.UI
 			textBox.TextChanged += TextBoxTextChanged;
 			textBox.Enter += TextBoxEnter;
 			textBox.Leave += TextBoxLeave;
+			textBox.KeyDown += (sender, e) => OnKeyDown(e);
 			button.Click += ButtonClick;
 			Controls.Add(textBox);
 			Controls.Add(button);

@@ -73,14 +73,18 @@ namespace VCLib.SDProcessing
 			get { return names.Count; }
 		}
 
-		public object this[string name]
+		/// <summary>
+		/// The values by name, to read and to set (a missing one reads as null).
+		/// </summary>
+		public DataObjectFields Fields
 		{
-			get
-			{
-				object result;
-				return values.TryGetValue(name, out result) ? result : null;
-			}
-			set { Set(name, value); }
+			get { return new DataObjectFields(this); }
+		}
+
+		internal object Get(string name)
+		{
+			object result;
+			return name != null && values.TryGetValue(name, out result) ? result : null;
 		}
 
 		#region Values
@@ -100,7 +104,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public bool IsNullOrEmpty(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			return result == null || result is string && ((string)result).Length == 0 || result is DataObjectList && ((DataObjectList)result).Count == 0;
 		}
 
@@ -112,7 +116,7 @@ namespace VCLib.SDProcessing
 			return true;
 		}
 
-		private void Set(string name, object result)
+		internal void Set(string name, object result)
 		{
 			if (name == null)
 				throw new ArgumentNullException("name");
@@ -126,7 +130,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public string GetString(string name, bool emptyIfNull = false)
 		{
-			var result = this[name];
+			var result = Get(name);
 			if (result == null)
 				return emptyIfNull ? string.Empty : null;
 			if (result is DateTime)
@@ -148,7 +152,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public int GetInt(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			return IsBlank(result) ? 0 : Convert.ToInt32(result is bool ? ((bool)result ? 1 : 0) : result, CultureInfo.InvariantCulture);
 		}
 
@@ -159,7 +163,7 @@ namespace VCLib.SDProcessing
 
 		public decimal GetDecimal(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			return IsBlank(result) ? 0m : Convert.ToDecimal(result, CultureInfo.InvariantCulture);
 		}
 
@@ -173,7 +177,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public bool GetBool(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			if (IsBlank(result))
 				return false;
 			if (result is bool)
@@ -188,12 +192,12 @@ namespace VCLib.SDProcessing
 		}
 
 		/// <summary>
-		/// The value as a date; a text is read as ISO 8601 or as the Russian dd.MM.yyyy [HH:mm:ss]; DateTime.MinValue
-		/// when missing.
+		/// The value as a date; a text is read as ISO 8601 (the time as written, an offset dropped) or as the Russian
+		/// dd.MM.yyyy [HH:mm:ss]; DateTime.MinValue when missing.
 		/// </summary>
 		public DateTime GetDateTime(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			if (IsBlank(result))
 				return DateTime.MinValue;
 			if (result is DateTime)
@@ -201,13 +205,8 @@ namespace VCLib.SDProcessing
 			if (result is DateTimeOffset)
 				return ((DateTimeOffset)result).DateTime;
 			var text = Convert.ToString(result, CultureInfo.InvariantCulture).Trim();
-			DateTimeOffset offset;
-			if (text.Length > 19 && (text.EndsWith("Z") || text[text.Length - 3] == ':' && (text[text.Length - 6] == '+' || text[text.Length - 6] == '-')) &&
-				DateTimeOffset.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out offset))
-				return offset.LocalDateTime;
-			DateTime date;
-			if (DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
-				return date;
+			if (text.Length >= 10 && text[4] == '-')
+				return DateTimeOffset.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal).DateTime;
 			return DateTime.Parse(text, CultureInfo.GetCultureInfo("ru-RU"));
 		}
 
@@ -221,7 +220,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public Guid GetGuid(string name)
 		{
-			var result = this[name];
+			var result = Get(name);
 			if (IsBlank(result))
 				return Guid.Empty;
 			if (result is Guid)
@@ -250,7 +249,7 @@ namespace VCLib.SDProcessing
 		/// </summary>
 		public DataObject GetDataObject(string name, bool nullIfMissing = false)
 		{
-			var result = this[name] as DataObject;
+			var result = Get(name) as DataObject;
 			if (result == null && !nullIfMissing)
 				throw new KeyNotFoundException("The data object " + Name + " holds no object " + name + ".");
 			return result;
@@ -277,7 +276,7 @@ namespace VCLib.SDProcessing
 
 		public bool TryGetList(string name, out DataObjectList list)
 		{
-			list = this[name] as DataObjectList;
+			list = Get(name) as DataObjectList;
 			return list != null;
 		}
 

@@ -47,7 +47,7 @@ namespace PELVETEC.Processes
 
             // A non-string reply throws InvalidCastException at this cast, and a null reply
             // reaches Deserialize as null.
-            return DataObject.Deserialize((string)p.Run()[p], DataObject.XmlVersion.Version1);
+            return DataObject.Deserialize((string)p.Run()[p], DataObject.XmlVersion.V1);
         }      
     }
 }

@@ -18,7 +18,7 @@ namespace PELVETEC.Processes
             // A null input runs the process with a null string as its object.
             if (dataObject != null)
             {
-                sIn = DataObject.Serialize(dataObject, DataObject.XmlVersion.Version1);
+                sIn = DataObject.Serialize(dataObject, DataObject.XmlVersion.V1);
             }
 
             VCLib.Common.Process p = new VCLib.Common.Process(Name, sIn);
@@ -28,7 +28,7 @@ namespace PELVETEC.Processes
 
             if (sIn != null)
             {
-                return DataObject.Deserialize(sIn, DataObject.XmlVersion.Version1);
+                return DataObject.Deserialize(sIn, DataObject.XmlVersion.V1);
             }
 
             return null;

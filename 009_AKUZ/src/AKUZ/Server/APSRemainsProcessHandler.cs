@@ -81,7 +81,7 @@ namespace AKUZ.Server
                             Name = "PROCESS_EVVEVIK_GET_MNN_REMAINS"
                         };
                         MsgResponse response = null;
-                        msgRequest.Data = DataObject.SerializeToByteArray(request, DataObject.XmlVersion.V10);
+                        msgRequest.Data = DataObject.SerializeToByteArray(request, DataObject.XmlVersion.V1);
 
                         using (MsgServiceClient _client = new MsgServiceClient("EVVEVIK_DLO.MsgService"))
                         {
@@ -96,7 +96,7 @@ namespace AKUZ.Server
                             }
                             else
                             {
-                                DataObject result = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V10);
+                                DataObject result = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V1);
                                 TraceWrapper.WriteLine(result.GetString("FullDescription"));
                                 throw new Exception(result.GetString("Description"));
                             }
@@ -124,7 +124,7 @@ namespace AKUZ.Server
                             Name = "PROCESS_EVVEVIK_GET_TRN_REMAINS"
                         };
                         MsgResponse response = null;
-                        msgRequest.Data = DataObject.SerializeToByteArray(request, DataObject.XmlVersion.V10);
+                        msgRequest.Data = DataObject.SerializeToByteArray(request, DataObject.XmlVersion.V1);
 
                         using (MsgServiceClient _client = new MsgServiceClient("EVVEVIK_DLO.MsgService"))
                         {
@@ -136,7 +136,7 @@ namespace AKUZ.Server
                             }
                             else
                             {
-                                DataObject result = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V10);
+                                DataObject result = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V1);
                                 TraceWrapper.WriteLine(result.GetString("FullDescription"));
                                 throw new Exception(result.GetString("Description"));
                             }

@@ -179,8 +179,8 @@ namespace AKUZ.Server {
                         return get_profile(processObject);
                     }
             }
-            TraceWrapper.WriteLine("SybenorProcessHandler", string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", (object) processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.V1_0)), LogLevel.Error);
-            return MsgService.GetErrorDataObject(string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", (object) processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.V1_0)));
+            TraceWrapper.WriteLine("SybenorProcessHandler", string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", (object) processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.V1)), LogLevel.Error);
+            return MsgService.GetErrorDataObject(string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", (object) processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.V1)));
         }
 
         private static DataObject getServerInformation(DataObject processObject) {
@@ -778,7 +778,7 @@ namespace AKUZ.Server {
                 var eventType = lpuCode.Length == 0 ? BaseObject.GetObjectDescription("AKUZ.TREATMENT_EVENT").Index : LpuSettingsHolder.CurrentHolder[lpuCode].DefaultEventType.Value;
                 foreach (DataObject item in items) {
                     if (item.IsNullOrEmpty("id")) {
-                        TraceWrapper.WriteLine("SybenorProcessHandler", "Не указан код записи.\r\n" + DataObject.Serialize(processObject, DataObject.XmlVersion.V1_0), LogLevel.Error);
+                        TraceWrapper.WriteLine("SybenorProcessHandler", "Не указан код записи.\r\n" + DataObject.Serialize(processObject, DataObject.XmlVersion.V1), LogLevel.Error);
                         return MsgService.GetErrorDataObject(string.Format("Не указан код записи. ({0})", lpuCode));
                     }
                     Guid ticketId = item.GetGuid("id");
@@ -882,7 +882,7 @@ namespace AKUZ.Server {
                 DataObjectList ticketEntries = responseSuccessObject.SetList("Tickets");
                 foreach (DataObject item in items) {
                     if (item.IsNullOrEmpty("id")) {
-                        TraceWrapper.WriteLine("SybenorProcessHandler", "Не указан код записи.\r\n" + DataObject.Serialize(processObject, DataObject.XmlVersion.V1_0), LogLevel.Error);
+                        TraceWrapper.WriteLine("SybenorProcessHandler", "Не указан код записи.\r\n" + DataObject.Serialize(processObject, DataObject.XmlVersion.V1), LogLevel.Error);
                         return MsgService.GetErrorDataObject(string.Format("Не указан код записи. ({0})", processObject.GetString("lpu_code", true)));
                     }
                     var entry = (ENTRY_PRE) BaseObject.GetInstance("AKUZ.ENTRY_PRE", true);

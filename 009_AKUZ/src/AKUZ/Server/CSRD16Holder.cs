@@ -90,8 +90,8 @@ namespace AKUZ.Server
         {
             if (process.Name == "CSRD16Holder_Operation")
             {
-                DataObject dataIn = DataObject.Deserialize(File.ReadAllText(process.GetParameterValue("p1") as string), DataObject.XmlVersion.v1_0);
-                string stringOut = DataObject.Serialize(Process(dataIn), DataObject.XmlVersion.v1_0);
+                DataObject dataIn = DataObject.Deserialize(File.ReadAllText(process.GetParameterValue("p1") as string), DataObject.XmlVersion.V1);
+                string stringOut = DataObject.Serialize(Process(dataIn), DataObject.XmlVersion.V1);
                 string pathTo = process.GetParameterValue("p2") as string;
                 if (pathTo != null)
                 {
@@ -507,7 +507,7 @@ namespace AKUZ.Server
 
                 default:
                     if (forDebug)
-                        debugMsg = string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.v1_0));
+                        debugMsg = string.Format("В запросе указано неверное имя метода {0}.\r\n{1}.", processObject.Name, DataObject.Serialize(processObject, DataObject.XmlVersion.V1));
                     else
                         debugMsg = string.Format("NotExistingOperation_{0}", processObject.Name);
                     TraceWrapper.WriteLine(debugMsg, "csr_d16", VCLib.Common.Logging.LogLevel.Error);

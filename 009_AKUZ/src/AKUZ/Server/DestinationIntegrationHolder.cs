@@ -131,7 +131,7 @@ namespace AKUZ.Server
       try
       {
         VCLib.SDProcessing.DataObject dataObject =
-           VCLib.SDProcessing.DataObject.Deserialize(item.DataObject.Value, VCLib.SDProcessing.DataObject.XmlVersion.Version_1);
+           VCLib.SDProcessing.DataObject.Deserialize(item.DataObject.Value, VCLib.SDProcessing.DataObject.XmlVersion.V1);
 
         Hospitalization hospitalization = new Hospitalization();
 

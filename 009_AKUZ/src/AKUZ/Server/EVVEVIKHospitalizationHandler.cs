@@ -255,7 +255,7 @@ namespace AKUZ.Server
                     message.Name = "process_EvvevikTimeOut";
 
                     MsgResponse response = null;
-                    message.Data = DataObject.SerializeToByteArray(timeout, DataObject.XmlVersion.One);
+                    message.Data = DataObject.SerializeToByteArray(timeout, DataObject.XmlVersion.V1);
                     using (MsgServiceClient agent = new MsgServiceClient("EVVEVIK.MsgService"))
                     {
                         response = agent.Operation(message);
@@ -268,7 +268,7 @@ namespace AKUZ.Server
                         }
                         else
                         {
-                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.One);
+                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V1);
                             TraceWrapper.WriteLine(obj.GetString("FullDescription"));
                             // On error the full description goes only to the trace and the short
                             // description becomes the exception message.
@@ -301,7 +301,7 @@ namespace AKUZ.Server
                     message.Name = "process_EvvevikSchedule";
 
                     MsgResponse response = null;
-                    message.Data = DataObject.SerializeToByteArray(schedule, DataObject.XmlVersion.One);
+                    message.Data = DataObject.SerializeToByteArray(schedule, DataObject.XmlVersion.V1);
                     using (MsgServiceClient agent = new MsgServiceClient("EVVEVIK.MsgService"))
                     {
                         response = agent.Operation(message);
@@ -312,7 +312,7 @@ namespace AKUZ.Server
                         }
                         else
                         {
-                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.One);
+                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V1);
                             TraceWrapper.WriteLine(obj.GetString("FullDescription"));
                             throw new Exception(obj.GetString("Description"));
                         }
@@ -335,7 +335,7 @@ namespace AKUZ.Server
                     message.Name = "process_GetFilesOnReferral";
 
                     MsgResponse response = null;
-                    message.Data = DataObject.SerializeToByteArray(req, DataObject.XmlVersion.One);
+                    message.Data = DataObject.SerializeToByteArray(req, DataObject.XmlVersion.V1);
                     using (MsgServiceClient agent = new MsgServiceClient("EVVEVIK.MsgService"))
                     {
                         response = agent.Operation(message);
@@ -346,7 +346,7 @@ namespace AKUZ.Server
                         }
                         else
                         {
-                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.One);
+                            DataObject obj = DataObject.Deserialize(response.XML, DataObject.XmlVersion.V1);
                             TraceWrapper.WriteLine(obj.GetString("FullDescription"));
                             throw new Exception(obj.GetString("Description"));
                         }

@@ -1336,18 +1336,18 @@ namespace AKUZ.Server
                         }
                     }
                     MsgResponse msgRes = null;                
-                    msgReq.Data = DataObject.SerializeToByteArray(dataObjectRequest, DataObject.XmlVersion.V_3_4_SSD);
+                    msgReq.Data = DataObject.SerializeToByteArray(dataObjectRequest, DataObject.XmlVersion.V1);
                     using (MsgServiceClient svc = new MsgServiceClient("VCIC.MsgService"))
                     {
                         msgRes = svc.Operation(msgReq);
                         DataObject dor;
                         if (msgRes.Data != null)
                         {
-                            dor = DataObject.Deserialize(msgRes.Data, DataObject.XmlVersion.V_3_4_SSD);
+                            dor = DataObject.Deserialize(msgRes.Data, DataObject.XmlVersion.V1);
                         }
                         else
                         {
-                            dor = DataObject.Deserialize(msgRes.XML, DataObject.XmlVersion.V_3_4_SSD);
+                            dor = DataObject.Deserialize(msgRes.XML, DataObject.XmlVersion.V1);
                         }
                         // An error response carries a code shaped as "number_detail", for example
                         // "101_X". Known numbers become a descriptive exception. A malformed code

@@ -178,7 +178,7 @@ namespace AKUZ.Server
 
             // The request goes out as serialized bytes in Data, and a good reply is passed on as
             // bytes too, with no parsing on this side.
-            msgRequest.Data = DataObject.SerializeToByteArray(dObj, DataObject.XmlVersion.Version1);
+            msgRequest.Data = DataObject.SerializeToByteArray(dObj, DataObject.XmlVersion.V1);
 
             using (var srvCon = new MsgServiceClient("EVVEVIK.MsgService"))
             {

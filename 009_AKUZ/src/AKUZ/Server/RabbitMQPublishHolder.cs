@@ -69,7 +69,7 @@ namespace AKUZ.Server
 
         public void Publish(VCLib.SDProcessing.DataObject dObj, string exchangeName, string routingKey)
         {
-            string content = VCLib.SDProcessing.DataObject.Serialize(dObj, VCLib.SDProcessing.DataObject.XmlVersion.NotSet);
+            string content = VCLib.SDProcessing.DataObject.Serialize(dObj, VCLib.SDProcessing.DataObject.XmlVersion.V1);
             this.Publish(exchangeName, routingKey, Encoding.UTF8.GetBytes(content), dObj.Name, "DataObject", null);
         }
         public void Publish(string exchangeName, string routingKey, ReadOnlyMemory<byte> data, string type)

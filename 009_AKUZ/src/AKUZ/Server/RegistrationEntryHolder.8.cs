@@ -378,7 +378,7 @@ namespace AKUZ.Server
                             request.SetDateTime("expire_date", DateTime.UtcNow.AddHours(24));
                             var messageSend = (RABBIT_SEND_OBJECT)BaseObject.GetInstance("AKUZ.RABBIT_SEND_OBJECT", true);
                             messageSend.QueueName.Value = "Cyrizo.AKUZ";
-                            messageSend.Content.Value = DataObject.Serialize(request, DataObject.XmlVersion.Server);
+                            messageSend.Content.Value = DataObject.Serialize(request, DataObject.XmlVersion.V1);
                             messageSend.ContentEncoding.Value = "utf-8";
                             messageSend.Type.Value = "entry_notify";
                             messageSend.State.Value = 0;

@@ -315,7 +315,7 @@ namespace AKUZ.Server
             {
                 throw new ArgumentException("Не указан параметр ambulance_cards.");
             }
-            DataObject.Serialize(processObject, DataObject.XmlVersion.Version01);
+            DataObject.Serialize(processObject, DataObject.XmlVersion.V1);
             DataObjectList ambulanceCards = processObject.GetList("ambulance_cards");
             DataObject responseDo = DataObject.GetNewInstance("person_entries");
             DataObjectList ambulanceCardsDol = responseDo.SetList("ambulance_cards");

@@ -414,7 +414,7 @@ namespace AKUZ.Server
                     rtr.FetchAttributes.Add(new Path(REQUEST_TYPE_REPORT.sipReport, Step.All));
                     rtr.Fetch(false);
 
-                    DataObject dataObject = DataObject.Deserialize(rrt.RequestRecieved.RequestText.Value, DataObject.XmlVersion.EXPEDIENT);
+                    DataObject dataObject = DataObject.Deserialize(rrt.RequestRecieved.RequestText.Value, DataObject.XmlVersion.V1);
 
                     Dictionary<String, String> inputParameters = new Dictionary<string, string>();
 
@@ -574,7 +574,7 @@ namespace AKUZ.Server
         /// </summary>
         internal static QueryResult GetRequestedObject(REQUEST_RUN_TYPE rrt)
         {
-            DataObject d = DataObject.Deserialize(rrt.RequestRecieved.RequestText.Value, DataObject.XmlVersion.EXPEDIENT);
+            DataObject d = DataObject.Deserialize(rrt.RequestRecieved.RequestText.Value, DataObject.XmlVersion.V1);
 
             // Copy of the keys used only for the presence check below; Hashtable.Add throws on a
             // duplicate key.

@@ -304,7 +304,7 @@ namespace AKUZ.Server
 						syncObject.SetBody(getResult.Body.ToArray());
 						bodyString = syncObject.Body;
 
-						DataObject data = DataObject.Deserialize(bodyString, DataObject.XmlVersion.Version1);
+						DataObject data = DataObject.Deserialize(bodyString, DataObject.XmlVersion.V1);
 						if (data != null)
 						{
 							SendRmisReferralData(data);
@@ -440,7 +440,7 @@ namespace AKUZ.Server
                                         this._rabbitMQPublishHolder.Get<RabbitMQPublishHolder>()
                                         .Publish(string.Empty,
                                             "RmisRemoteDirectionalIntegrationQueue",
-                                            Encoding.UTF8.GetBytes(DataObject.Serialize(dataObject, DataObject.XmlVersion.Version1)),
+                                            Encoding.UTF8.GetBytes(DataObject.Serialize(dataObject, DataObject.XmlVersion.V1)),
                                             "RmisRemoteDirectionalIntegration");
                                     }
                                     else

@@ -251,7 +251,7 @@ namespace AKUZ.Server
                 iemk_ihe_pix_event.TriggerEvent.Value = triggerEvent;
                 iemk_ihe_pix_event.MessageStructure.Value = messageStructure;
                 iemk_ihe_pix_event.OwnerID.Value = eventID;
-                iemk_ihe_pix_event.DataObject.Value = DataObject.Serialize(data, DataObject.XmlVersion.Unspecified);
+                iemk_ihe_pix_event.DataObject.Value = DataObject.Serialize(data, DataObject.XmlVersion.V1);
                 iemk_ihe_pix_event.OrderNum.Value = orderNum;
                 iemk_ihe_pix_event.Status.Value = (Int32)StatusPIX.Prepareness;
 

@@ -1351,7 +1351,7 @@ namespace AKUZ.Server
                             root.SetInt("ContainsExaminationTicketType", 1);
                         }
 
-                        processOutput[process] = DataObject.SerializeToByteArray(root, DataObject.XmlVersion.v1_x);
+                        processOutput[process] = DataObject.SerializeToByteArray(root, DataObject.XmlVersion.V1);
                         break;
                     }
                 case "SendClinicalDocumentHandler":

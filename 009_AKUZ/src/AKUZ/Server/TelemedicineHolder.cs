@@ -187,7 +187,7 @@ namespace AKUZ.Server
 											   $"Тип обращения: {route.GetAttributeAsString(ROUTE_RECORD.sichRecType)}";
 							InformViaEmail(userEmail, emailText, $"Заявка на телеконсультацию {route.GetAttributeAsString(ROUTE_RECORD.sichAidType)}");
 
-							output = DataObject.Serialize(result, DataObject.XmlVersion.LANDERA);
+							output = DataObject.Serialize(result, DataObject.XmlVersion.V1);
 							break;
 						case "AKUZ.MEDICAL_EXAMINATION_MAIN":
 							var me = (MEDICAL_EXAMINATION)process.Object;
@@ -211,7 +211,7 @@ namespace AKUZ.Server
 					var rd = (REMOTE_DIRECTION)process.Object;
 					// The result is serialized before the fetch below runs, so the output does not
 					// depend on the initiator and history data loaded afterwards.
-					output = DataObject.Serialize(Return_Result_To_Initiator(rd), DataObject.XmlVersion.LANDERA);
+					output = DataObject.Serialize(Return_Result_To_Initiator(rd), DataObject.XmlVersion.V1);
 
 					rd.FetchAttributes = new PathsCollection(new Path(REMOTE_DIRECTION.siaInitiator));
 					rd.FetchAttributes.Add(new Path(REMOTE_DIRECTION.sicRemoteDirectionHistoryEntrys, REMOTE_DIRECTION_HISTORY_ENTRY.sichState));
@@ -333,7 +333,7 @@ namespace AKUZ.Server
 					var processObject = Cancel_to_DataObject((BaseObject)process.Object);
 					if(processObject.Name == "TelemedicineCDAError")
 						break;
-					output = DataObject.Serialize(CancelTeleconsultation(processObject), DataObject.XmlVersion.LANDERA);
+					output = DataObject.Serialize(CancelTeleconsultation(processObject), DataObject.XmlVersion.V1);
 					break;
 				case "TelemedStatusRequestProcess":
 					// The process object must be a boxed Guid, or the cast throws.
@@ -360,7 +360,7 @@ namespace AKUZ.Server
 				default:
 					DataObject error = DataObject.GetNewInstance("TelemedicineCDAError");
 					error.SetString(TelemedicineHolder.message, $"Неизвестная команда холдера телемедицины: {process.Name}");
-					output = DataObject.Serialize(error, DataObject.XmlVersion.LANDERA);
+					output = DataObject.Serialize(error, DataObject.XmlVersion.V1);
 					break;
 			}
 

@@ -98,7 +98,7 @@ namespace AKUZ.Server
                 string xml = process.Object as string;
                 if (xml != null)
                 {
-                    VCLib.SDProcessing.DataObject o = VCLib.SDProcessing.DataObject.Deserialize(xml, DataObject.XmlVersion.SimpleV0);
+                    VCLib.SDProcessing.DataObject o = VCLib.SDProcessing.DataObject.Deserialize(xml, DataObject.XmlVersion.V1);
 
                     // The mere presence of a DeleteItem field marks the reply as a deletion,
                     // whatever its value.

@@ -272,7 +272,7 @@ namespace PELVETEC.Server
 
                 foreach (IEMK_IHE_PIX_EVENT ev in milkDocuments)
                 {
-                    DataObject dObject = DataObject.Deserialize(ev.DataObject.Value, DataObject.XmlVersion.v2_0);
+                    DataObject dObject = DataObject.Deserialize(ev.DataObject.Value, DataObject.XmlVersion.V1);
 
                     MSSD.ProductsReception productReception = null;
                     MSSD.Recipe recipe = null;
@@ -634,7 +634,7 @@ namespace PELVETEC.Server
 
                             foreach (IEMK_IHE_PIX_EVENT iie in iies)
 	                        {
-		                        DataObject dObject = DataObject.Deserialize(iie.DataObject.Value, DataObject.XmlVersion.v2_0);
+		                        DataObject dObject = DataObject.Deserialize(iie.DataObject.Value, DataObject.XmlVersion.V1);
                                 switch (dObject.Name)
                                 {
                                     case "PELVETEC.MILK_RECIPE":

@@ -383,7 +383,7 @@ namespace OBSC.Client
             this.Controls.Add(this.ConditionDbcComboBox);
             this.Controls.Add(this.ObstetricCareLabel);
             this.Controls.Add(this.ObstetricCareVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchWithBase;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "ObstetricEventForm";
             this.Size = new System.Drawing.Size(640, 480);

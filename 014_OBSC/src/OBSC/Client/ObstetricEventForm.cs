@@ -10,8 +10,6 @@ using OBSC.Entities;
 using PriteTra.Description.Realization;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Data;
-using PriteTra.Misc;
 
 namespace OBSC.Client
 {

@@ -8,10 +8,7 @@ using VCLib.Client;
 using VCLib.Common;
 using PriteTra.UI.Common;
 using OBSC.Entities;
-using GenPathHelper = PriteTra.Expression.Helper;
 using OBSC.Client.Model;
-using OBSC.Client.Properties;
-using OBSCHelper = OBSC.Entities.Helper;
 
 namespace OBSC.Client
 {

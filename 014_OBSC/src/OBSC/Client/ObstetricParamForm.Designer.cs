@@ -175,7 +175,7 @@ namespace OBSC.Client
 			this.Controls.Add(this.NameRuDbcTextBox);
 			this.Controls.Add(this.NameEnLabel);
 			this.Controls.Add(this.NameEnDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Load;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MinimumSize = new System.Drawing.Size(720, 323);
 			this.Name = "ObstetricParamForm";
 			this.Size = new System.Drawing.Size(720, 323);

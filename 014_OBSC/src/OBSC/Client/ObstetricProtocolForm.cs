@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Common.UI;
-using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
 using PriteTra.UI;
 using OBSC.Entities;
@@ -63,7 +62,7 @@ namespace OBSC.Client
             Criteria crit = new Criteria();
             // Excludes every already linked parameter ID from the pick list, so the same parameter
             // cannot be linked twice from here.
-            crit.Add(new Criterion(new Path(OBSTETRIC_PARAM.siaObstetricParamID), ll, CriterionOperator.EqualNot, true));
+            crit.Add(new Criterion(new Path(OBSTETRIC_PARAM.siaObstetricParamID), ll, CriterionOperator.NotIn, true));
             
             StandardListFormParameters p = new StandardListFormParameters("OBSC.OBSTETRIC_PARAM");
             p.Context = "Filter UI";

@@ -2,15 +2,13 @@ using System.IO;
 using VCLib.Common;
 using System.Windows.Forms;
 using PriteTra.Common;
-using PriteTra.Data;
 using VCLib.Expressions;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.Controls;
+using Starter = PriteTra.Server.Starter;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Processes.UI.Analisys;
-using PriteTra.Processes.UI.AddIns;
 using OBSC.Entities;
 
 namespace OBSC.Client

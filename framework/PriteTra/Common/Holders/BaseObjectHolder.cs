@@ -150,6 +150,18 @@ namespace PriteTra.Common.Holders
 			}
 		}
 
+		/// <summary>
+		/// The object of the key, null when there is none; with clone a copy (BaseObject.Clone) that the caller may
+		/// change without changing the cache.
+		/// </summary>
+		public TEntity GetValue(TKey key, bool clone = false)
+		{
+			TEntity value;
+			if (!TryGetValue(key, out value) || !clone)
+				return value;
+			return (TEntity)value.Clone();
+		}
+
 		public bool Contains(TKey key)
 		{
 			TEntity value;

@@ -12,6 +12,18 @@ namespace PriteTra.Common.UI
 	{
 		public string Caption { get; set; }
 
+		public StandardListFormParameters()
+		{
+		}
+
+		/// <summary>
+		/// The parameters of the list of an entity.
+		/// </summary>
+		public StandardListFormParameters(string entity)
+		{
+			Entity = entity;
+		}
+
 		public string Entity { get; set; }
 
 		/// <summary>

@@ -102,10 +102,10 @@ namespace PriteTra.UI.Common
 				control.InitControls(description);
 		}
 
-		/// <summary>Shows the object at DataPath in the connected controls.</summary>
+		/// <summary>Shows the object at DataPath (without a path: DataObject) in the connected controls.</summary>
 		public void RefreshData()
 		{
-			var value = GetValue() as BaseObject;
+			var value = DataPath == null || DataPath.Count == 0 ? DataObject : GetValue() as BaseObject;
 			foreach (var control in connected)
 			{
 				control.DataObject = value;
@@ -152,12 +152,19 @@ namespace PriteTra.UI.Common
 			return null;
 		}
 
-		/// <summary>Adds DataPath and the connected controls' paths below it.</summary>
+		/// <summary>Adds DataPath and the connected controls' paths below it (at the root without a path or with CurrentObject).</summary>
 		public void CollectRequiredAttributes(PathsCollection paths)
 		{
-			if (DataPath == null || DataPath.Count == 0)
-				return;
-			var below = paths.GetCollection(DataPath);
+			var own = new Path();
+			if (DataPath != null)
+			{
+				foreach (var step in DataPath)
+				{
+					if (!step.Equals(Step.CurrentObject))
+						own.Add(step);
+				}
+			}
+			var below = own.Count == 0 ? paths : paths.GetCollection(own);
 			foreach (var control in connected)
 			{
 				var required = control as IRequiredAttributes;

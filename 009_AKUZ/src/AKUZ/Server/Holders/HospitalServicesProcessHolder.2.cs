@@ -613,7 +613,7 @@ namespace AKUZ.Server.Holders
                     }
                 }
 
-                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.v1);
+                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.V1);
                 return;
             }
 
@@ -955,7 +955,7 @@ namespace AKUZ.Server.Holders
                     error.SetString("MoreDescription", @" ");
                 }
 
-                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.v1);
+                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.V1);
                 return;
             }
 
@@ -1110,7 +1110,7 @@ namespace AKUZ.Server.Holders
                     error.SetString("MoreDescription", @" ");
                 }
 
-                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.v1);
+                processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.V1);
                 return;
             }
             else if (ambiguities.Count > 0)
@@ -1494,7 +1494,7 @@ namespace AKUZ.Server.Holders
                         error.SetString("MoreDescription", @" ");
                     }
 
-                    processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.v1);
+                    processOutput[process] = DataObject.SerializeToByteArray(movementProgress, DataObject.XmlVersion.V1);
                     return;
                 }
                 // Saves all cards added or filled in above. A null output tells the caller the day

@@ -5,7 +5,7 @@ using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Client.FilterEditorBlocks;
 
-namespace WELNETEC.Client.FilterEditorBlocks
+namespace OBSC.Client.FilterEditorBlocks
 {
     /// <summary>
     /// Pause step: a count plus a unit of days, weeks, months or years.
@@ -40,15 +40,15 @@ namespace WELNETEC.Client.FilterEditorBlocks
         /// </summary>
         public override Lexem CreateLexem()
         {
-            return new WELNETEC.Entities.Expression.DestinationIntermission(
-                new WELNETEC.Entities.Expression.DestinationIntermission(
+            return new OBSC.Entities.Expression.DestinationIntermission(
+                new OBSC.Entities.Expression.DestinationIntermission(
                     new PriteTra.Expression.LexemList(new ILexem[] { _paramCount.CreateLexem(),
                     new ConstOperand(mesureType) })));
         }
 
         public override void InitializeByLexem(PriteTra.Expression.Lexem lexem)
         {
-            WELNETEC.Entities.Expression.DestinationIntermission destIntermission = (WELNETEC.Entities.Expression.DestinationIntermission)lexem;
+            OBSC.Entities.Expression.DestinationIntermission destIntermission = (OBSC.Entities.Expression.DestinationIntermission)lexem;
             _paramCount.AddChild(BlockCommonRoutines.ParseLexem(destIntermission.Count, this));
             // If the unit isn't a constant operand, mesureType keeps its current value.
             ConstOperand cOper = destIntermission.Mesure as ConstOperand;

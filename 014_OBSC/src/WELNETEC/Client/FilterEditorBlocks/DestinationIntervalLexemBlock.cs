@@ -8,7 +8,7 @@ using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Client.FilterEditorBlocks;
 
-namespace WELNETEC.Client.FilterEditorBlocks
+namespace OBSC.Client.FilterEditorBlocks
 {
     /// <summary>
     /// Base for blocks that show a label, one count argument and a unit word. The unit is held in
@@ -134,7 +134,7 @@ namespace WELNETEC.Client.FilterEditorBlocks
             set
             {
 
-                mesureType = WELNETEC.Entities.Expression.PlanOfDestination._MeasurePeriod.setValue(value);
+                mesureType = OBSC.Entities.Expression.PlanOfDestination._MeasurePeriod.setValue(value);
             }
         }
         public override bool IsContainer
@@ -285,10 +285,10 @@ namespace WELNETEC.Client.FilterEditorBlocks
         {
             return new List<BlockContextMenuItem>
             {
-                new BlockContextMenuItem(WELNETEC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(0), mesureType == 0),
-                new BlockContextMenuItem(WELNETEC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(1), mesureType == 1),
-                new BlockContextMenuItem(WELNETEC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(2), mesureType == 2),
-                new BlockContextMenuItem(WELNETEC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(3), mesureType == 3)
+                new BlockContextMenuItem(OBSC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(0), mesureType == 0),
+                new BlockContextMenuItem(OBSC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(1), mesureType == 1),
+                new BlockContextMenuItem(OBSC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(2), mesureType == 2),
+                new BlockContextMenuItem(OBSC.Entities.Expression.PlanOfDestination._MeasurePeriod.getMesureName(3), mesureType == 3)
             };
         }
 

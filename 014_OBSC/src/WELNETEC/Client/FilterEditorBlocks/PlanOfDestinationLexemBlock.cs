@@ -7,7 +7,7 @@ using System.Drawing;
 using PriteTra.Expression;
 using VCLib.Client.FilterEditorBlocks;
 
-namespace WELNETEC.Client.FilterEditorBlocks
+namespace OBSC.Client.FilterEditorBlocks
 {
     /// <summary>
     /// Container block with a start date, an end date and a list of action steps below them. The
@@ -91,7 +91,7 @@ namespace WELNETEC.Client.FilterEditorBlocks
 
         public override void InitializeByLexem(Lexem lexem)
         {
-            WELNETEC.Entities.Expression.PlanOfDestination plan = (WELNETEC.Entities.Expression.PlanOfDestination)lexem;
+            OBSC.Entities.Expression.PlanOfDestination plan = (OBSC.Entities.Expression.PlanOfDestination)lexem;
             _paramFrom.AddChild(BlockCommonRoutines.ParseLexem(plan.DateFromLexem, this));
             _paramTo.AddChild(BlockCommonRoutines.ParseLexem(plan.DateToLexem, this));
             actionList.Clear();
@@ -113,7 +113,7 @@ namespace WELNETEC.Client.FilterEditorBlocks
             {
                 lexems.Add(action.CreateLexem());
             }
-            return new WELNETEC.Entities.Expression.PlanOfDestination(lexems);
+            return new OBSC.Entities.Expression.PlanOfDestination(lexems);
         }
 
         #region Child related methods

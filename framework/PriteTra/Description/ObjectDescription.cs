@@ -1,0 +1,73 @@
+using PriteTra.Description.Realization;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// An entity description made at run time from an EntityDataBuilder (an entity that has no class and no table,
+	/// e.g. the factors of a protocol as the attributes a condition reads): named {schema}.{name}.
+	/// </summary>
+	public class ObjectDescription : IObjectDescription
+	{
+		private readonly AttributeDescriptionCollection attributes = new AttributeDescriptionCollection();
+
+		public ObjectDescription(ObjectDescriptionSet set, EntityDataBuilder data)
+		{
+			Set = set;
+			Data = data;
+			Name = data.Schema + "." + data.Name;
+			ShortName = data.Name;
+			Description = data.Caption;
+			Index = data.Index;
+		}
+
+		public ObjectDescriptionSet Set { get; private set; }
+
+		/// <summary>
+		/// What the description was made from, with its attributes.
+		/// </summary>
+		public EntityDataBuilder Data { get; private set; }
+
+		public string Name { get; private set; }
+
+		public string ShortName { get; private set; }
+
+		public string Description { get; private set; }
+
+		public int Index { get; private set; }
+
+		public IObjectDescription RootDescription
+		{
+			get { return this; }
+		}
+
+		public bool IsMappedToDB
+		{
+			get { return false; }
+		}
+
+		public IObjectDescription BaseDescription
+		{
+			get { return null; }
+		}
+
+		public IObjectMappingInfo MappingInfo
+		{
+			get { return null; }
+		}
+
+		public IValueAttributeDescription PrimaryKey
+		{
+			get { return null; }
+		}
+
+		public AttributeDescriptionCollection Attributes
+		{
+			get { return attributes; }
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+}

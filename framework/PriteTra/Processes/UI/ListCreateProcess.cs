@@ -1,0 +1,25 @@
+using PriteTra.Common;
+using PriteTra.UI.Common;
+using VCLib.Common;
+
+namespace PriteTra.Processes.UI
+{
+	/// <summary>
+	/// Creates an object of an entity from a list and opens it in its form (COMMAND_OPEN_FORM) in the list's
+	/// context.
+	/// </summary>
+	public static class ListCreateProcess
+	{
+		/// <summary>
+		/// The process that opens a new object of entityName (modal or not), in context, for the list owner; init
+		/// (may be null) fills the new object before the form opens.
+		/// </summary>
+		public static Process Create(string entityName, bool modal, string context, IDataControl owner, System.Action<BaseObject> init)
+		{
+			var obj = BaseObject.GetInstance(entityName, true);
+			if (init != null)
+				init(obj);
+			return OpenFormProcess.Create(obj, modal, context, owner);
+		}
+	}
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using PriteTra.UI.Common;
+
+namespace PriteTra.UI
+{
+	/// <summary>
+	/// A grid bound to a child list (SetDataPath): a row per child object, a column per DbcDataGridViewColumn (the
+	/// value at its path); an edited cell is written to its object, the new row adds a child.
+	/// </summary>
+	public class DbcDataGridView : DataGridView, IDataControl, IRequiredAttributes, IDataControlProperties
+	{
+		private readonly CommonDCProcessing dc;
+		private readonly List<BaseObject> rowObjects = new List<BaseObject>();
+		private bool refreshing;
+
+		public DbcDataGridView()
+		{
+			dc = new CommonDCProcessing(this);
+			AllowUserToAddRows = true;
+			AllowUserToDeleteRows = true;
+			RowHeadersWidth = 24;
+		}
+
+		public string StyleType { get; set; }
+
+		[DefaultValue(null)]
+		public string Context { get; set; }
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public BaseObject SelectedObject
+		{
+			get
+			{
+				var row = CurrentRow;
+				return row != null && row.Index < rowObjects.Count ? rowObjects[row.Index] : null;
+			}
+		}
+
+		#region IDataControl
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public BaseObject DataObject
+		{
+			get { return dc.DataObject; }
+			set { dc.DataObject = value; }
+		}
+
+		[Browsable(false)]
+		public Path DataPath
+		{
+			get { return dc.DataPath; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IDataControl ParentControl
+		{
+			get { return dc.ParentControl; }
+			set { dc.ParentControl = value; }
+		}
+
+		[Browsable(false)]
+		public IObjectDescription ObjectDescription
+		{
+			get { return dc.ObjectDescription; }
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool IsUserConfigured
+		{
+			get { return dc.IsUserConfigured; }
+			set { dc.IsUserConfigured = value; }
+		}
+
+		[DefaultValue(false)]
+		public bool ForceEditable
+		{
+			get { return dc.ForceEditable; }
+			set
+			{
+				dc.ForceEditable = value;
+				UpdateAccess();
+			}
+		}
+
+		[DefaultValue(false)]
+		public bool ForceReadOnly
+		{
+			get { return dc.ForceReadOnly; }
+			set
+			{
+				dc.ForceReadOnly = value;
+				UpdateAccess();
+			}
+		}
+
+		public event EventHandler OnEdited
+		{
+			add { dc.OnEdited += value; }
+			remove { dc.OnEdited -= value; }
+		}
+
+		public event CancelEventHandler ApplyingChanges
+		{
+			add { dc.ApplyingChanges += value; }
+			remove { dc.ApplyingChanges -= value; }
+		}
+
+		public void SetDataPath(Path path)
+		{
+			dc.DataPath = path;
+		}
+
+		public void SetDataPath(Step step)
+		{
+			dc.DataPath = step == null ? null : new Path(step);
+		}
+
+		public void Connect(IDataControl control)
+		{
+			dc.Connect(control);
+		}
+
+		public void InitControls(IObjectDescription od)
+		{
+			dc.InitControls(od);
+		}
+
+		/// <summary>
+		/// Fills a row per child object.
+		/// </summary>
+		public void RefreshData()
+		{
+			refreshing = true;
+			try
+			{
+				EndEdit();
+				Rows.Clear();
+				rowObjects.Clear();
+				foreach (var child in Children)
+				{
+					var values = BoundColumns.Select(c => (object)BoundValueFormat.ToText(child.GetAttribute(c.Path), null)).ToArray();
+					rowObjects.Add(child);
+					Rows.Add(values);
+				}
+			}
+			finally
+			{
+				refreshing = false;
+			}
+			UpdateAccess();
+		}
+
+		public bool NeedMoreData()
+		{
+			return ParentControl != null && ParentControl.NeedMoreData();
+		}
+
+		public ValidateErrorObjectKey[] GetConnectedObjects(QueryResult qr)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// The child list with the paths of the columns below it.
+		/// </summary>
+		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
+		{
+			var paths = new PathsCollection();
+			dc.CollectRequiredAttributes(paths);
+			if (DataPath != null && DataPath.Count > 0)
+			{
+				var below = paths.GetCollection(DataPath);
+				foreach (var column in BoundColumns)
+					below.Add(column.Path);
+			}
+			return paths;
+		}
+
+		#endregion
+
+		private IEnumerable<DbcDataGridViewColumn> BoundColumns
+		{
+			get { return Columns.OfType<DbcDataGridViewColumn>().Where(c => c.Path != null); }
+		}
+
+		private IEnumerable<BaseObject> Children
+		{
+			get
+			{
+				var value = DataObject == null || DataPath == null || DataPath.Count == 0 ? null : DataObject.GetAttribute(DataPath);
+				return value as IEnumerable<BaseObject> ?? new BaseObject[0];
+			}
+		}
+
+		private void UpdateAccess()
+		{
+			var readOnly = ForceReadOnly && !ForceEditable;
+			ReadOnly = readOnly;
+			AllowUserToAddRows = !readOnly;
+			AllowUserToDeleteRows = !readOnly;
+		}
+
+		/// <summary>
+		/// Writes an edited cell to its object; an edit in the new row adds a child first.
+		/// </summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (refreshing || e.RowIndex < 0 || e.ColumnIndex < 0)
+				return;
+			var column = Columns[e.ColumnIndex] as DbcDataGridViewColumn;
+			if (column == null || column.Path == null)
+				return;
+			BaseObject obj;
+			if (e.RowIndex < rowObjects.Count)
+				obj = rowObjects[e.RowIndex];
+			else
+			{
+				var list = DataObject == null ? null : DataObject.GetAttribute(DataPath) as ChildList;
+				if (list == null)
+					return;
+				obj = list.AddNewChild();
+				rowObjects.Add(obj);
+			}
+			var attribute = obj.GetAttributeDescription(column.Path, false);
+			object value;
+			var text = Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+			if (!BoundValueFormat.TryParse(text, attribute != null ? attribute.Type : DataType.String, null, out value))
+				return;
+			obj.SetAttribute(column.Path, value);
+			dc.SetDirty();
+		}
+
+		/// <summary>
+		/// A deleted row removes its child.
+		/// </summary>
+		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		{
+			base.OnUserDeletingRow(e);
+			if (e.Cancel || e.Row.Index >= rowObjects.Count)
+				return;
+			var list = DataObject == null ? null : DataObject.GetAttribute(DataPath) as ChildList;
+			if (list == null)
+				return;
+			list.Remove(rowObjects[e.Row.Index]);
+			rowObjects.RemoveAt(e.Row.Index);
+			dc.SetDirty();
+		}
+	}
+}

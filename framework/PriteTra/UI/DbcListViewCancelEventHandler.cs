@@ -1,0 +1,4 @@
+namespace PriteTra.UI
+{
+	public delegate void DbcListViewCancelEventHandler(object sender, DbcListViewCancelEventArgs e);
+}

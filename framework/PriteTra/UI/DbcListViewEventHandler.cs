@@ -1,0 +1,4 @@
+namespace PriteTra.UI
+{
+	public delegate void DbcListViewEventHandler(object sender, DbcListViewEventArgs e);
+}

@@ -1,0 +1,38 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using PriteTra.UI;
+
+namespace VCLib.Client
+{
+	/// <summary>
+	/// The editor of a condition stored in a string attribute, over the entity EntName (ValueMode: a value
+	/// expression rather than a condition). This first version shows and edits the stored text of the expression;
+	/// the block palette (Configuration.FilterEditorItems) is not drawn yet.
+	/// </summary>
+	public class dbcFilterEditor : DbcTextBox
+	{
+		public dbcFilterEditor()
+		{
+			Multiline = true;
+			ScrollBars = ScrollBars.Vertical;
+		}
+
+		/// <summary>
+		/// The entity whose attributes the expression reads.
+		/// </summary>
+		[DefaultValue(null)]
+		public string EntName { get; set; }
+
+		[DefaultValue(false)]
+		public bool HideAttributesTree { get; set; }
+
+		[DefaultValue(false)]
+		public bool ShowCalculated { get; set; }
+
+		/// <summary>
+		/// The expression gives a value, not a condition.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool ValueMode { get; set; }
+	}
+}

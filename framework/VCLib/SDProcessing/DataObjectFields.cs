@@ -1,0 +1,22 @@
+namespace VCLib.SDProcessing
+{
+	/// <summary>
+	/// The values of a DataObject by name (DataObject.Fields): reading a missing one gives null, setting one adds
+	/// it after the others.
+	/// </summary>
+	public class DataObjectFields
+	{
+		private readonly DataObject owner;
+
+		internal DataObjectFields(DataObject owner)
+		{
+			this.owner = owner;
+		}
+
+		public object this[string name]
+		{
+			get { return owner.Get(name); }
+			set { owner.Set(name, value); }
+		}
+	}
+}
