@@ -13,7 +13,7 @@ namespace AKUZ.Server.Host
 {
 	/// <summary>
 	/// The AKUZ application server: mono AKUZ.Server.exe [ConnectionString=...] [ListenAddress=127.0.0.1]
-	/// [Port=8765] [DeploySchema=true] [Collation=C.UTF-8] [Schemas=EHRServer;FIASServer] [Component.Setting=value ...]. It runs until
+	/// [Port=8765] [DeploySchema=true] [Collation=C.UTF-8] [Schemas=EHRServer;FIASServer;OBSC] [Component.Setting=value ...]. It runs until
 	/// Ctrl+C, SIGTERM or the end of its standard input when started with StopOnInputEnd=true.
 	/// </summary>
 	public static class Program

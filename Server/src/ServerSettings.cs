@@ -64,7 +64,7 @@ namespace AKUZ.Server.Host
 
 		public IList<string> Schemas
 		{
-			get { return (this["Schemas"] ?? "EHRServer;FIASServer").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList(); }
+			get { return (this["Schemas"] ?? "EHRServer;FIASServer;OBSC").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList(); }
 		}
 
 		/// <summary>

@@ -79,6 +79,13 @@ namespace Entities.Tests
 			children.Not = true;
 			Assert.Equal(new[] { "None", "Pulse" }, Names(children));
 
+			// a sub-query as the operand of In (REQUEST_CATALOG): links to a parameter named Вес
+			var weights = new QueryValue(OBSTETRIC_PARAM._Entity, new Criterion(OBSTETRIC_PARAM.siaNameRu, new ConstOperand("Вес" + tag))) { Value = new Path(Step.CurrentObject) };
+			var inWeights = new CriterionChildExists { Path = OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks, Condition = new Criterion(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, new LexemList(weights), CriterionOperator.In) };
+			Assert.Equal(new[] { "Weight" }, Names(inWeights));
+			inWeights.Condition = new Criterion(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, new LexemList(weights), CriterionOperator.NotIn);
+			Assert.Equal(new[] { "Pulse", "Weight" }, Names(inWeights));
+
 			// from a link through its protocol to the protocol's links: the links of protocols with a Вес parameter
 			var throughLink = new CriterionChildExists
 			{

@@ -398,6 +398,8 @@ namespace PriteTra.DataAccess
 				var rightPath = right as Path ?? new Path(right);
 				other = ColumnOf(Level(rightPath.OwnerQueryLevel), rightPath, out otherAttribute);
 			}
+			else if ((criterion.Operator == CriterionOperator.In || criterion.Operator == CriterionOperator.NotIn) && (right is QueryValue || right is LexemList && ((LexemList)right).Any(l => l is QueryValue)))
+				return InSubSelects(column, attribute, right, criterion.Operator == CriterionOperator.In);
 			else if (right != null)
 				value = right.Evaluate(null, null);
 			switch (criterion.Operator)
@@ -435,6 +437,59 @@ namespace PriteTra.DataAccess
 					return column + " < " + operand;
 				default:
 					return column + " <= " + operand;
+			}
+		}
+
+		/// <summary>
+		/// IN over the values of sub-queries (QueryValue, a query level of its own) and of the other lexems of the
+		/// list; NOT IN is also met by a null column.
+		/// </summary>
+		private string InSubSelects(string column, IAttributeDescription attribute, ILexem right, bool isIn)
+		{
+			var parts = new List<string>();
+			var constants = new List<object>();
+			foreach (var lexem in right as LexemList ?? new LexemList(right))
+			{
+				var subQuery = lexem as QueryValue;
+				if (subQuery != null)
+				{
+					parts.Add(column + " IN (" + SubSelect(subQuery) + ")");
+					continue;
+				}
+				var value = lexem.Evaluate(null, null);
+				if (value is IEnumerable && !(value is string))
+					constants.AddRange(((IEnumerable)value).Cast<object>().Where(v => v != null));
+				else if (value != null)
+					constants.Add(value);
+			}
+			if (constants.Count > 0)
+				parts.Add(column + " IN (" + string.Join(", ", constants.Select(v => AddParameter(SqlNames.Coerce(attribute, v)))) + ")");
+			var sql = parts.Count == 0 ? "FALSE" : "(" + string.Join(" OR ", parts) + ")";
+			return isIn ? sql : "(" + column + " IS NULL OR NOT COALESCE(" + sql + ", FALSE))";
+		}
+
+		/// <summary>
+		/// The SELECT of a QueryValue of one path: its column over the objects that meet its condition.
+		/// </summary>
+		private string SubSelect(QueryValue subQuery)
+		{
+			var lexems = subQuery.Value ?? new LexemList();
+			if (lexems.Count != 1 || !(lexems[0] is Path || lexems[0] is Step))
+				throw new NotSupportedException("A sub-query in a condition gives the values of one path.");
+			var scope = new Scope();
+			var inner = CreateRoot(Description(subQuery.EntityName), scope);
+			levels.Add(inner);
+			try
+			{
+				IAttributeDescription valueAttribute;
+				var valueColumn = ColumnOf(inner, lexems[0] as Path ?? new Path(lexems[0]), out valueAttribute);
+				var where = subQuery.Condition == null ? null : ConditionOn(inner, subQuery.Condition);
+				var top = subQuery.Top > 0 ? " LIMIT " + AddParameter(subQuery.Top) : string.Empty;
+				return "SELECT " + valueColumn + " FROM " + scope.From + (where == null ? string.Empty : " WHERE " + where) + top;
+			}
+			finally
+			{
+				levels.RemoveAt(levels.Count - 1);
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using PriteTra.Common;
@@ -80,9 +81,9 @@ namespace PriteTra.Expression
 				case CriterionOperator.NotEqual:
 					return !ValuesEqual(left, right);
 				case CriterionOperator.In:
-					return right is IEnumerable && !(right is string) && ((IEnumerable)right).Cast<object>().Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v));
+					return Flatten(right).Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v));
 				case CriterionOperator.NotIn:
-					return !(right is IEnumerable && !(right is string) && ((IEnumerable)right).Cast<object>().Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v)));
+					return !Flatten(right).Any(v => ValuesEqual(left, v is BaseObject ? ((BaseObject)v).PrimaryKey : v));
 				case CriterionOperator.Like:
 				case CriterionOperator.NotLike:
 					if (left == null || right == null)
@@ -103,6 +104,25 @@ namespace PriteTra.Expression
 					return order < 0;
 				default:
 					return order <= 0;
+			}
+		}
+
+		/// <summary>
+		/// The values of an In operand: a list, with the lists in it (a LexemList of sub-queries) opened.
+		/// </summary>
+		private static IEnumerable<object> Flatten(object right)
+		{
+			if (!(right is IEnumerable) || right is string || right is byte[])
+				yield break;
+			foreach (var item in (IEnumerable)right)
+			{
+				if (item is IEnumerable && !(item is string) && !(item is byte[]))
+				{
+					foreach (var inner in Flatten(item))
+						yield return inner;
+				}
+				else
+					yield return item;
 			}
 		}
 

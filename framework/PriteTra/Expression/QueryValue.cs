@@ -9,10 +9,11 @@ namespace PriteTra.Expression
 	/// A query for values instead of objects: for each object of the entity that meets the condition, a row of
 	/// the values of the lexems of Value (paths, steps, functions). When Value holds aggregates (Count) the
 	/// objects are grouped by the other lexems and each group gives one row; with aggregates only, there is one
-	/// row. Top limits the rows.
+	/// row. Top limits the rows. As an operand (Criterion with In) it stands for the values of its first lexem,
+	/// a sub-query in SQL.
 	/// </summary>
 	[Serializable]
-	public class QueryValue
+	public class QueryValue : Lexem
 	{
 		public QueryValue()
 		{
@@ -44,6 +45,14 @@ namespace PriteTra.Expression
 		/// The isolation level of the reading transaction, as Query.IsolationLevel.
 		/// </summary>
 		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
+
+		/// <summary>
+		/// The values of the first lexem over the rows, the set an In comparison looks in.
+		/// </summary>
+		public override object Evaluate(object obj, System.Collections.Hashtable parameters)
+		{
+			return Run().Select(row => row.Length > 0 ? row[0] : null).ToList();
+		}
 
 		public QueryValueResult Run()
 		{

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PriteTra.Common;
 
-
 namespace PriteTra.UI
 {
 	/// <summary>

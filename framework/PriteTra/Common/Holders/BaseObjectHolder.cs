@@ -82,11 +82,20 @@ namespace PriteTra.Common.Holders
 					}
 					OnBaseObjectSave(obj);
 				}
+				OnPostNotify(stage, process, processOutput);
 			}
 			finally
 			{
 				ReleaseWriterLock();
 			}
+		}
+
+		/// <summary>
+		/// After a save or delete of the entity went into the cache (under the writer lock): a holder refreshes what
+		/// it keeps beside the cache.
+		/// </summary>
+		protected virtual void OnPostNotify(NotifyStage stage, Process process, ProcessOutput processOutput)
+		{
 		}
 
 		protected override void OnLoad(Dictionary<string, object> data)

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Linq;
+using System.Windows.Forms;
+using DBUtils;
+using Npgsql;
+using OBSC.Client;
+using OBSC.Entities;
+using PriteTra.Common;
+using PriteTra.DataAccess;
+using PriteTra.Deploy;
+using PriteTra.Description;
+using PriteTra.Parsing;
+using PriteTra.Processes.UI;
+using PriteTra.UI;
+using Xunit;
+using ClientMainForm = VCLib.Client.UserInterface.MainForm;
+
+namespace Client.Tests
+{
+	/// <summary>
+	/// The obstetric-care module (014) in the AKUZ client, on a database of its own (AKUZ_TEST_PG): its menu command
+	/// opens its list, and its form of a parameter shows the stored values and saves an edit.
+	/// </summary>
+	public sealed class ObstetricCareTests : IDisposable
+	{
+		private readonly DBDialectBase dialect = DBDialectBase.Create(DBDialectBase.POSTGRE);
+		private readonly string connectionString;
+		private readonly Guid paramId;
+
+		public ObstetricCareTests()
+		{
+			var builder = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("AKUZ_TEST_PG") ?? "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres");
+			builder.Database = "akuz_obsc_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			connectionString = builder.ConnectionString;
+			ObjectDescriptionBuilder.AddAssembly(ObjectDescriptionHelper.CurrentSet, typeof(OBSTETRIC_PARAM).Assembly);
+			dialect.CreateDatabase(connectionString, "C.UTF-8");
+			new SchemaDeployer(connectionString).Deploy();
+			DataProvider.Current = new PostgreDataProvider(new Parser(connectionString));
+
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance();
+			protocol.Name.Value = "Ведение беременности";
+			protocol.Save();
+			var param = OBSTETRIC_PARAM.GetInstance();
+			param.NameRu.Value = "Срок беременности";
+			param.NameEn.Value = "GestationalAge";
+			param.Multiple.Value = true;
+			param.Save();
+			paramId = param.ObstetricParamID.Value;
+		}
+
+		/// <summary>
+		/// The AKUZ client's main window with the OBSC starter (the setting Schemas=OBSC.Client), logged in.
+		/// </summary>
+		private class TestMainForm : ClientMainForm
+		{
+			public TestMainForm()
+				: base("Tests", new string[0])
+			{
+			}
+
+			protected override bool LogIn()
+			{
+				return true;
+			}
+
+			protected override IEnumerable<Assembly> GetSchemaAssemblies()
+			{
+				return new[] { typeof(AKUZ.Client.SchemaClientStarter).Assembly, typeof(SchemaClientStarter).Assembly };
+			}
+		}
+
+		private static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
+		{
+			var item = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == text);
+			Assert.True(item != null, "no menu item " + text + " among " + string.Join(", ", items.OfType<ToolStripItem>().Select(i => i.Text)));
+			return item;
+		}
+
+		[Fact]
+		public void ModuleCommandOpensTheListOfProtocols()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				Application.DoEvents();
+				Assert.Contains("OBSC", window.Host.SchemaStarters.Select(s => s.Name));
+				// The starter registered the blocks of the prescription plan with the filter editor.
+				Assert.Equal(typeof(OBSC.Client.FilterEditorBlocks.PlanOfDestinationLexemBlock), Configuration.LexemBlocks[typeof(OBSC.Entities.Expression.PlanOfDestination)]);
+				Assert.Equal(4, Configuration.GetFilterEditorItems(Configuration.FilterEditorGroup.Destination).Count());
+				Item(Item(Item(window.MainMenu.Items, "Справочники").DropDownItems, "Материнство").DropDownItems, "План мероприятий").PerformClick();
+
+				var list = Assert.IsType<StandardListForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				Assert.Equal("OBSC.OBSTETRIC_PROTOCOL", list.ListParams.Entity);
+				Assert.Equal("Ведение беременности", ((OBSTETRIC_PROTOCOL)list.Objects.Single()).Name.Value);
+			}
+		}
+
+		[Fact]
+		public void ParamFormShowsItsValuesAndSavesAnEdit()
+		{
+			using (var window = new TestMainForm())
+			{
+				window.Show();
+				Application.DoEvents();
+				OpenFormProcess.Run(OBSTETRIC_PARAM.GetInstance(paramId));
+				var form = Assert.IsType<ObstetricParamForm>(window.OpenForms.Single());
+				Application.DoEvents();
+				var nameRu = (DbcTextBox)form.Controls.Find("NameRuDbcTextBox", true).Single();
+				var multiple = (DbcCheckBox)form.Controls.Find("MultipleDbcCheckBox", true).Single();
+				Assert.Equal("Срок беременности", nameRu.Text);
+				Assert.Equal("GestationalAge", ((DbcTextBox)form.Controls.Find("NameEnDbcTextBox", true).Single()).Text);
+				Assert.True(multiple.Checked);
+
+				nameRu.Text = "Срок беременности, недель";
+				Assert.True(form.IsDirty);
+				Assert.True(form.DoSave());
+				window.Close();
+			}
+			var reopened = OBSTETRIC_PARAM.GetInstance(paramId);
+			reopened.Fetch();
+			Assert.Equal("Срок беременности, недель", reopened.NameRu.Value);
+			Assert.True(reopened.Multiple.Value);
+			using (var connection = new NpgsqlConnection(connectionString))
+			{
+				connection.Open();
+				using (var command = new NpgsqlCommand("select nameru from obsc.t_obstetric_param where obstetricparamid = @p0", connection))
+				{
+					command.Parameters.AddWithValue("p0", paramId);
+					Assert.Equal("Срок беременности, недель", command.ExecuteScalar());
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			DataProvider.Current = null;
+			NpgsqlConnection.ClearAllPools();
+			if (dialect.DatabaseExists(connectionString))
+				dialect.DropDatabase(connectionString);
+		}
+	}
+}
