@@ -7,11 +7,12 @@ using PriteTra.Client;
 using PriteTra.Expression;
 using VCLib.Client.UserInterface;
 using VCLib.Common;
+using VCLib.Client;
+using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using PriteTra.UI;
 using PriteTra.UI.Interfaces;
-using PriteTra.Expression.Lexems;
 using PriteTra.Common.UI;
-using VCLib.Common.Types;
 
 namespace FIAS.Client
 {
@@ -78,7 +79,7 @@ namespace FIAS.Client
 			// or the fixed date 2000-01-01 when no such version exists.
 			Case opCase = new Case().If(filterLexem1,maxuploaddateFilter).Else(new ConstOperand(new DateTime(2000,01,01)));
 
-			ICriterion filterLexem = new Criterion(new Path(GAR_VERSION.siaUpLoadDate), opCase , CriterionOperator.NE);
+			ICriterion filterLexem = new Criterion(new Path(GAR_VERSION.siaUpLoadDate), opCase , CriterionOperator.NotEqual);
 
 			StandardListFormParameters parameters = new StandardListFormParameters();
 

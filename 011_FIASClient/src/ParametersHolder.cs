@@ -4,9 +4,7 @@ using PriteTra;
 using PriteTra.Client.Holders;
 using PriteTra.Common;
 using PriteTra.Common.Holders;
-using PriteTra.Expression.Lexems;
 using VCLib.Common;
-using VisualCoreLib.Kernel.BaseKernel.Cache;
 
 namespace FIAS.Client
 {

@@ -1,6 +1,7 @@
 using System.Linq;
 using OBSC.Entities;
 using PriteTra.Common;
+using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Remoting;
 using Xunit;
@@ -57,6 +58,33 @@ namespace Server.Tests
 			RemotingClient.Connect("127.0.0.1", server.Port);
 			var ex = Assert.Throws<ProcessException>(() => new Process("NoSuchProcess").Run());
 			Assert.Contains("NoSuchProcess", ex.Message);
+		}
+
+		[Fact]
+		public void FetchThroughTheServerBringsTheChildListAndTheLinksBelowIntoTheClientsApartment()
+		{
+			RemotingClient.Connect("127.0.0.1", server.Port);
+			var protocol = OBSTETRIC_PROTOCOL.GetInstance(true, new Apartment());
+			protocol.Name.Value = "fetched protocol";
+			var param = OBSTETRIC_PARAM.GetInstance(true, protocol.Apartment);
+			param.NameRu.Value = "fetched param";
+			param.NameEn.Value = "fetched param";
+			var link = (OBSTETRIC_PROT_PARAM_LINK)protocol.ObstetricProtParamLinks.AddNewChild();
+			link.ObstetricParam = param;
+			protocol.Save();
+
+			var apartment = new Apartment();
+			var read = OBSTETRIC_PROTOCOL.GetInstance(protocol.PrimaryKey, apartment);
+			read.FetchAttributes.Add(new Path(OBSTETRIC_PROTOCOL.sicObstetricProtParamLinks, OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
+			read.Fetch();
+
+			Assert.Equal(1, read.ObstetricProtParamLinks.Count);
+			var child = (OBSTETRIC_PROT_PARAM_LINK)read.ObstetricProtParamLinks[0];
+			Assert.Equal(link.PrimaryKey, child.PrimaryKey);
+			Assert.Same(apartment, child.Apartment);
+			Assert.Same(read, child.ObstetricProtocol);
+			Assert.Same(apartment, child.ObstetricParam.Apartment);
+			Assert.Equal("fetched param", child.ObstetricParam.NameRu.Value);
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace PriteTra.Common
 	/// of the entity class; persistence goes through DataProvider.Current.
 	/// </summary>
 	[Serializable]
-	public class BaseObject : ISerializable
+	public class BaseObject : ISerializable, IDeserializationCallback
 	{
 		private static readonly Dictionary<IObjectDescription, BaseObject> prototypes = new Dictionary<IObjectDescription, BaseObject>();
 
@@ -26,6 +26,7 @@ namespace PriteTra.Common
 		private FieldCollection fields;
 		private PathsCollection fetchAttributes;
 		private bool isNew;
+		private SerializationInfo deserializedFields;
 
 		#region Constructors
 
@@ -57,6 +58,14 @@ namespace PriteTra.Common
 			description = GetObjectDescription(dataName);
 			apartment = context.Context as Apartment ?? new Apartment();
 			fields = new FieldCollection(this);
+			RestoreFields(info);
+			// in a graph with cycles the formatter completes the arrays of values (boxed structs, children) after
+			// this constructor: OnDeserialization restores the fields again from the complete arrays
+			deserializedFields = info;
+		}
+
+		private void RestoreFields(SerializationInfo info)
+		{
 			var names = (string[])info.GetValue("Names", typeof(string[]));
 			var values = (object[])info.GetValue("Values", typeof(object[]));
 			var edited = (bool[])info.GetValue("Edited", typeof(bool[]));
@@ -69,6 +78,14 @@ namespace PriteTra.Common
 				else
 					field.RestoreState(values[i], edited[i], true);
 			}
+		}
+
+		void IDeserializationCallback.OnDeserialization(object sender)
+		{
+			if (deserializedFields == null)
+				return;
+			RestoreFields(deserializedFields);
+			deserializedFields = null;
 		}
 
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

@@ -400,6 +400,8 @@ namespace PriteTra.DataAccess
 			}
 			else if ((criterion.Operator == CriterionOperator.In || criterion.Operator == CriterionOperator.NotIn) && (right is QueryValue || right is LexemList && ((LexemList)right).Any(l => l is QueryValue)))
 				return InSubSelects(column, attribute, right, criterion.Operator == CriterionOperator.In);
+			else if (right is Case)
+				other = CaseOperand(Level(0), (Case)right, attribute);
 			else if (right != null)
 				value = right.Evaluate(null, null);
 			switch (criterion.Operator)
@@ -469,6 +471,36 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
+		/// CASE over the branches of a Case: conditions on the node's query level, values as columns, scalar
+		/// sub-queries (QueryValue) or parameters of the compared attribute's type.
+		/// </summary>
+		private string CaseOperand(Node node, Case value, IAttributeDescription attribute)
+		{
+			var sql = new StringBuilder("CASE");
+			foreach (var branch in value.Branches)
+				sql.Append(" WHEN ").Append(ConditionOn(node, branch.Key)).Append(" THEN ").Append(Operand(branch.Value, attribute));
+			if (value.ElseValue != null)
+				sql.Append(" ELSE ").Append(Operand(value.ElseValue, attribute));
+			return sql.Append(" END").ToString();
+		}
+
+		private string Operand(ILexem lexem, IAttributeDescription attribute)
+		{
+			if (lexem is QueryValue)
+				return "(" + SubSelect((QueryValue)lexem) + ")";
+			if (lexem is Case)
+				return CaseOperand(Level(0), (Case)lexem, attribute);
+			if (lexem is Path || lexem is Step)
+			{
+				var path = lexem as Path ?? new Path(lexem);
+				IAttributeDescription other;
+				return ColumnOf(Level(path.OwnerQueryLevel), path, out other);
+			}
+			var value = lexem == null ? null : lexem.Evaluate(null, null);
+			return value == null ? "NULL" : AddParameter(SqlNames.Coerce(attribute, value));
+		}
+
+		/// <summary>
 		/// The SELECT of a QueryValue of one path: its column over the objects that meet its condition.
 		/// </summary>
 		private string SubSelect(QueryValue subQuery)
@@ -484,8 +516,16 @@ namespace PriteTra.DataAccess
 				IAttributeDescription valueAttribute;
 				var valueColumn = ColumnOf(inner, lexems[0] as Path ?? new Path(lexems[0]), out valueAttribute);
 				var where = subQuery.Condition == null ? null : ConditionOn(inner, subQuery.Condition);
+				var order = new List<string>();
+				for (var i = 0; i < subQuery.OrderBy.Count; i++)
+				{
+					IAttributeDescription sortAttribute;
+					var descending = i < subQuery.OrderByDescending.Count && subQuery.OrderByDescending[i];
+					order.Add(ColumnOf(inner, subQuery.OrderBy[i], out sortAttribute) + (descending ? " DESC" : string.Empty));
+				}
+				var orderBy = order.Count == 0 ? string.Empty : " ORDER BY " + string.Join(", ", order);
 				var top = subQuery.Top > 0 ? " LIMIT " + AddParameter(subQuery.Top) : string.Empty;
-				return "SELECT " + valueColumn + " FROM " + scope.From + (where == null ? string.Empty : " WHERE " + where) + top;
+				return "SELECT " + valueColumn + " FROM " + scope.From + (where == null ? string.Empty : " WHERE " + where) + orderBy + top;
 			}
 			finally
 			{

@@ -46,6 +46,32 @@ namespace PriteTra.Expression
 		/// </summary>
 		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
 
+		private readonly PathsList orderBy = new PathsList();
+		private readonly List<bool> orderByDescending = new List<bool>();
+
+		/// <summary>
+		/// Sorts the rows by the path (a step is a path of one step), descending when told; with Top the first
+		/// rows in this order are taken.
+		/// </summary>
+		public void AddLexemToOrderBy(ILexem lexem, bool descending = false)
+		{
+			orderBy.Add(lexem as Path ?? new Path(lexem));
+			orderByDescending.Add(descending);
+		}
+
+		/// <summary>
+		/// The sort keys (AddLexemToOrderBy) and whether each is descending.
+		/// </summary>
+		public PathsList OrderBy
+		{
+			get { return orderBy; }
+		}
+
+		public IList<bool> OrderByDescending
+		{
+			get { return orderByDescending; }
+		}
+
 		/// <summary>
 		/// The values of the first lexem over the rows, the set an In comparison looks in.
 		/// </summary>
@@ -59,6 +85,8 @@ namespace PriteTra.Expression
 			var lexems = Value ?? new LexemList();
 			var aggregated = lexems.Any(l => l is Count);
 			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
+			query.OrderBy.AddRange(orderBy);
+			query.OrderByDescending = orderByDescending.ToArray();
 			foreach (var lexem in lexems)
 				AddPaths(query.ReturnAttributes, lexem);
 			if (query.ReturnAttributes.Count == 0)

@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using PriteTra.Common;
 using VCLib.Common;
+using VCLib.Entities;
 using VCLib.Remoting;
 
 namespace PriteTra.Server
 {
 	/// <summary>
 	/// The server's side of a client's login (LOGIN: the caller's name and the server's time and version) and of
-	/// GetServerVersion. Users are not checked against a store yet: every named caller is let in.
+	/// GetServerVersion. Users are not checked against a store yet: every named caller is let in, as a user (not
+	/// stored) whose identity bears the caller's name.
 	/// </summary>
 	public class LoginHandler : BaseHandler
 	{
@@ -40,7 +42,11 @@ namespace PriteTra.Server
 			if (string.IsNullOrWhiteSpace(userName))
 				process.Abort("Не указано имя пользователя.");
 			TraceWrapper.WriteLine("Login of " + userName + " from " + (caller.MachineName ?? "?"), "LoginHandler");
-			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion);
+			var user = BASE_USERS.GetInstance(true, new Apartment());
+			user.Active.Value = true;
+			user.Identity = IDENTITY.GetInstance(true, user.Apartment);
+			user.Identity.IdentityName.Value = userName;
+			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion) { User = user };
 		}
 	}
 }

@@ -20,5 +20,10 @@ namespace PriteTra.Server
 		public DateTime ServerTime { get; private set; }
 
 		public string ServerVersion { get; private set; }
+
+		/// <summary>
+		/// The logged-in user with his identity; the client keeps it as LocalConfiguration.CurrentUser.
+		/// </summary>
+		public VCLib.Entities.BASE_USERS User { get; set; }
 	}
 }

@@ -219,5 +219,10 @@ namespace PriteTra.UI
 		}
 
 		#endregion
+
+		/// <summary>A form without validation messages shows none.</summary>
+		public virtual void ShowErrorOnControl(IDataControl control)
+		{
+		}
 	}
 }

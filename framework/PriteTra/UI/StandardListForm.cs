@@ -33,6 +33,7 @@ namespace PriteTra.UI
 		private List<BaseObject> objects = new List<BaseObject>();
 		private List<string> columns = new List<string>();
 		private string loadError;
+		private bool deferLoad;
 
 		public StandardListForm()
 		{
@@ -99,6 +100,74 @@ namespace PriteTra.UI
 			set { filterBox.Text = value; }
 		}
 
+		/// <summary>
+		/// Whether the selected row stays marked while the list has no focus.
+		/// </summary>
+		public bool HideSelection
+		{
+			get { return listView.HideSelection; }
+			set { listView.HideSelection = value; }
+		}
+
+		/// <summary>
+		/// Whether the list reads its objects again by itself when it is told of changes of its entity
+		/// (TrackChanges); without it a tracking form refreshes it.
+		/// </summary>
+		public bool AutoRefreshAllowed { get; set; }
+
+		/// <summary>
+		/// Whether a running indicator shows in the status bar while the objects are read.
+		/// </summary>
+		public bool ProcessIndicatorVisible { get; set; }
+
+		/// <summary>
+		/// Sets the parameters of the list and sets it up; with load the objects are read now, else on Refresh.
+		/// </summary>
+		public void Initialize(PriteTra.Common.UI.StandardListFormParameters parameters, bool load)
+		{
+			ListParams = parameters;
+			deferLoad = !load;
+			try
+			{
+				Initialize();
+			}
+			finally
+			{
+				deferLoad = false;
+			}
+		}
+
+		/// <summary>
+		/// Reads the objects of the list again.
+		/// </summary>
+		public override void Refresh()
+		{
+			base.Refresh();
+			LoadObjects(true);
+		}
+
+		/// <summary>
+		/// The entities whose changes the list shows: its entity.
+		/// </summary>
+		public List<string> GetEntitiesToTrack()
+		{
+			var entities = new List<string>();
+			if (ListParams != null && !string.IsNullOrEmpty(ListParams.Entity))
+				entities.Add(ListParams.Entity);
+			return entities;
+		}
+
+		/// <summary>
+		/// Told of changed objects: with AutoRefreshAllowed the list reads again when one of them is of its entity.
+		/// </summary>
+		public void TrackChanges(VCLib.Common.KernelProcess changedObjects)
+		{
+			if (!AutoRefreshAllowed || changedObjects == null || ListParams == null || string.IsNullOrEmpty(ListParams.Entity))
+				return;
+			if (changedObjects.Values.Any(list => list != null && list.Any(o => o != null && o.IsInheritedFrom(ListParams.Entity))))
+				LoadObjects(false);
+		}
+
 		public override void Initialize()
 		{
 			base.Initialize();
@@ -109,6 +178,8 @@ namespace PriteTra.UI
 			if (ListParams != null && ListParams.CloseOnSelect)
 				toolStrip.Items.Insert(0, new ToolStripButton("Выбрать", null, (s, e) => Choose()));
 			// Read once the window is laid out; an error shows in the status bar.
+			if (deferLoad)
+				return;
 			if (IsHandleCreated)
 				BeginInvoke(new MethodInvoker(() => LoadObjects(false)));
 			else
@@ -135,6 +206,13 @@ namespace PriteTra.UI
 				returned.Add(new StepString(column));
 			query.ReturnAttributes = returned;
 			loadError = null;
+			ToolStripProgressBar indicator = null;
+			if (ProcessIndicatorVisible)
+			{
+				indicator = new ToolStripProgressBar { Style = ProgressBarStyle.Marquee };
+				statusStrip.Items.Add(indicator);
+				statusStrip.Refresh();
+			}
 			try
 			{
 				objects = query.Run().ToList();
@@ -145,6 +223,14 @@ namespace PriteTra.UI
 				loadError = ex.Message;
 				if (showError)
 					MessageBox.Show(this, ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally
+			{
+				if (indicator != null)
+				{
+					statusStrip.Items.Remove(indicator);
+					indicator.Dispose();
+				}
 			}
 			listView.BeginUpdate();
 			listView.Columns.Clear();

@@ -52,7 +52,7 @@ namespace VCLib.Client
 
 		/// <summary>
 		/// Connects to the server at host:port as userName and logs in; the server's time becomes the client's
-		/// (LocalConfiguration.GetDateTime).
+		/// (LocalConfiguration.GetDateTime), its user LocalConfiguration.CurrentUser.
 		/// </summary>
 		public PriteTra.Server.LoginInfo Connect(string host, int port, string userName)
 		{
@@ -63,6 +63,7 @@ namespace VCLib.Client
 			if (info == null)
 				throw new ProcessException("Сервер не ответил на вход.");
 			LocalConfiguration.ServerTimeOffset = info.ServerTime - DateTime.Now;
+			LocalConfiguration.CurrentUser = info.User;
 			Connection = connection;
 			Login = info;
 			return info;

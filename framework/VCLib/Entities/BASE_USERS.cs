@@ -18,12 +18,14 @@ namespace VCLib.Entities
 		public const string aUserID = "UserID";
 		public const string aActive = "Active";
 		public const string aUserParameters = "UserParameters";
+		public const string pIdentity = "Identity";
 		public const string ObjectDescription = "Пользователь";
 		public const string _Entity = "VCLib.BASE_USERS";
 
 		public static readonly StepString siaUserID = new StepString(aUserID);
 		public static readonly StepString siaActive = new StepString(aActive);
 		public static readonly StepString siaUserParameters = new StepString(aUserParameters);
+		public static readonly StepString sipIdentity = new StepString(pIdentity);
 
 		#endregion
 
@@ -76,6 +78,15 @@ namespace VCLib.Entities
 		public StringField UserParameters
 		{
 			get { return (StringField)Fields[aUserParameters]; }
+		}
+
+		/// <summary>
+		/// The person the account belongs to; its IdentityName is the name the programs show for the user.
+		/// </summary>
+		public IDENTITY Identity
+		{
+			get { return (IDENTITY)Fields[pIdentity].Value; }
+			set { Fields[pIdentity].Value = value; }
 		}
 
 		#endregion

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
@@ -23,19 +24,80 @@ namespace VCLib.Remoting
 			this.client = client;
 		}
 
+		/// <summary>
+		/// Reads on the server; the values come back into obj, and the linked objects and children that the paths
+		/// reach (a copy made on the server) come back as the instances of obj's apartment, filled the same way.
+		/// A field changed here, or read before without refetch, keeps its value.
+		/// </summary>
 		public void Fetch(BaseObject obj, PathsCollection paths, bool refetch)
 		{
 			var fetched = client.Service.Fetch(obj, paths, refetch, client.CallContext);
+			Merge(fetched, obj, refetch, new Dictionary<BaseObject, BaseObject>(new BaseObject.ReferenceComparer()));
+		}
+
+		private static void Merge(BaseObject fetched, BaseObject target, bool refetch, Dictionary<BaseObject, BaseObject> merged)
+		{
+			merged[fetched] = target;
 			foreach (Field field in fetched.Fields)
 			{
-				if (!field.WasReaded || field.Description.IsChild || field.Description.IsCalculating || !obj.Fields.Contains(field.Name))
+				if (!field.WasReaded || field.Description.IsCalculating || !target.Fields.Contains(field.Name))
 					continue;
-				var target = (Field)obj.Fields[field.Name];
-				if (target.WasEdited || target.WasReaded && !refetch)
+				var into = (Field)target.Fields[field.Name];
+				var keep = into.WasEdited || into.WasReaded && !refetch;
+				var children = field as ChildList;
+				if (children != null)
+				{
+					var items = children.GetRealList().Select(c => Take(c, target.Apartment, refetch, merged)).ToList();
+					if (!keep)
+						((ChildList)into).Load(items);
 					continue;
-				var link = field as ObjectField;
-				target.RestoreState(link != null ? link.Value : field.RawValue, false, true);
+				}
+				var linked = field.RawValue as BaseObject;
+				var link = into as ObjectField;
+				if (link != null)
+				{
+					// the key, and the linked object's fields when the paths went on through the link
+					if (!keep)
+						link.LoadKey(((ObjectField)field).Key);
+					if (linked != null && linked.PrimaryKey != null && !merged.ContainsKey(linked) && HasReadFields(linked))
+						Take(linked, target.Apartment, refetch, merged);
+					continue;
+				}
+				if (field.Description.IsLink)
+				{
+					var item = linked == null ? null : Take(linked, target.Apartment, refetch, merged);
+					if (!keep)
+						into.Load(item);
+					continue;
+				}
+				if (!keep)
+					into.RestoreState(field.RawValue, false, true);
 			}
+		}
+
+		/// <summary>
+		/// The instance of the apartment that stands for a fetched object, filled from it (once per object).
+		/// </summary>
+		private static BaseObject Take(BaseObject fetched, Apartment apartment, bool refetch, Dictionary<BaseObject, BaseObject> merged)
+		{
+			BaseObject target;
+			if (merged.TryGetValue(fetched, out target))
+				return target;
+			target = apartment.GetInstance(fetched.DataName, fetched.PrimaryKey);
+			Merge(fetched, target, refetch, merged);
+			target.OnLoaded();
+			return target;
+		}
+
+		private static bool HasReadFields(BaseObject obj)
+		{
+			var key = obj.Description.PrimaryKey.Name;
+			foreach (Field field in obj.Fields)
+			{
+				if (field.WasReaded && field.Name != key)
+					return true;
+			}
+			return false;
 		}
 
 		public void Save(IList<BaseObject> saved, IList<BaseObject> deleted)

@@ -1,3 +1,5 @@
+using System;
+using PriteTra.Description;
 using VCLib.Common;
 
 namespace PriteTra.Common.Holders
@@ -12,6 +14,30 @@ namespace PriteTra.Common.Holders
 		public ParametersHolder()
 		{
 			Description = "Parameters";
+		}
+
+		/// <summary>
+		/// A parameter that expressions may use: its name, what it means, the type of its value and, for the key
+		/// of an object, the object's entity.
+		/// </summary>
+		[Serializable]
+		public class ParamDescription
+		{
+			public ParamDescription(string name, string description, DataType type, string entityName)
+			{
+				Name = name;
+				Description = description;
+				Type = type;
+				EntityName = entityName;
+			}
+
+			public string Name { get; private set; }
+
+			public string Description { get; private set; }
+
+			public DataType Type { get; private set; }
+
+			public string EntityName { get; private set; }
 		}
 	}
 }

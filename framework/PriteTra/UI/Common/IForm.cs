@@ -4,7 +4,8 @@ namespace PriteTra.UI.Common
 {
 	/// <summary>
 	/// A window content that the main window opens (OpenUserForm): a caption, an id among the open forms, the
-	/// component that opened it, its data (the result when it closes) and its context; asked before it closes.
+	/// component that opened it, its data (the result when it closes) and its context; asked before it closes. A
+	/// control asks its form to show the validation message for its value (ShowErrorOnControl) when it shows data.
 	/// </summary>
 	public interface IForm : IDataControl
 	{
@@ -21,5 +22,8 @@ namespace PriteTra.UI.Common
 		bool CanClose(bool discardData);
 
 		void Closing(bool discardData);
+
+		/// <summary>Shows the form's validation message for the control's attribute beside it, or clears it.</summary>
+		void ShowErrorOnControl(IDataControl control);
 	}
 }
