@@ -5,12 +5,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.Operator;
 using System.Runtime.Serialization;
 using System.Security;
-using PriteTra.Common.Design;
-using PriteTra.Admin;
-using PriteTra.Tool;
 
 namespace AKUZ.Entities
 {

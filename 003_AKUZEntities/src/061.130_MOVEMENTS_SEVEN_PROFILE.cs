@@ -3,14 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Operator;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
 using System.Security;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Design;
-using PriteTra.Admin;
-using PriteTra.Tool;
 
 namespace AKUZ.Entities
 {

@@ -6,7 +6,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Common.CRUD;
 using PriteTra.Description;
 
 

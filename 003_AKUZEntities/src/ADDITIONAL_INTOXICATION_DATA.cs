@@ -1,11 +1,8 @@
 using System;
 
 using PriteTra.Common;
-using PriteTra.Common.CRUD.Reader;
-using PriteTra.Common.DataBase;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Common.CRUD;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -13,7 +13,6 @@ using VMP.Entities;
 using PHARM.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 
 /*******************************************************************************
  * 
@@ -117,16 +116,16 @@ namespace AKUZ.Entities
         /// Link properties read and write the linked object through its Link field. The getter can
         /// yield null, so CalculateAttribute checks City and Street before use.
         /// </summary>
-        public CITY City { get { return (CITY)((Link)this.Fields[pCity]).Value; } set { ((Link)this.Fields[pCity]).Value = value; } }
-        public STREET Street { get { return (STREET)((Link)this.Fields[pStreet]).Value; } set { ((Link)this.Fields[pStreet]).Value = value; } }
-        public SPTERR Spterr { get { return (SPTERR)((Link)this.Fields[pSpterr]).Value; } set { ((Link)this.Fields[pSpterr]).Value = value; } }
-        public LPU_MAIN LpuMain { get { return (LPU_MAIN)((Link)this.Fields[pLpuMain]).Value; } set { ((Link)this.Fields[pLpuMain]).Value = value; } }
-        public BRANCH Branch { get { return (BRANCH)((Link)this.Fields[pBranch]).Value; } set { ((Link)this.Fields[pBranch]).Value = value; } }
-        public ORGANIZATION Organization { get { return (ORGANIZATION)((Link)this.Fields[pOrganization]).Value; } set { ((Link)this.Fields[pOrganization]).Value = value; } }
-        public WORKPLACE Workplace { get { return (WORKPLACE)((Link)this.Fields[pWorkplace]).Value; } set { ((Link)this.Fields[pWorkplace]).Value = value; } }
-        public IPRA_ORGANIZATION IpraOrganization { get { return (IPRA_ORGANIZATION)((Link)this.Fields[pIpraOrganization]).Value; } set { ((Link)this.Fields[pIpraOrganization]).Value = value; } }
-        public FullADDR Addrobj { get { return (FullADDR)((Link)this.Fields[pAddrobj]).Value; } set { ((Link)this.Fields[pAddrobj]).Value = value; } }
-        public FullADDR2 FullADDR2 { get { return (FullADDR2)((Link)this.Fields[pFullADDR2]).Value; } set { ((Link)this.Fields[pFullADDR2]).Value = value; } }
+        public CITY City { get { return (CITY)((ObjectField)this.Fields[pCity]).Value; } set { ((ObjectField)this.Fields[pCity]).Value = value; } }
+        public STREET Street { get { return (STREET)((ObjectField)this.Fields[pStreet]).Value; } set { ((ObjectField)this.Fields[pStreet]).Value = value; } }
+        public SPTERR Spterr { get { return (SPTERR)((ObjectField)this.Fields[pSpterr]).Value; } set { ((ObjectField)this.Fields[pSpterr]).Value = value; } }
+        public LPU_MAIN LpuMain { get { return (LPU_MAIN)((ObjectField)this.Fields[pLpuMain]).Value; } set { ((ObjectField)this.Fields[pLpuMain]).Value = value; } }
+        public BRANCH Branch { get { return (BRANCH)((ObjectField)this.Fields[pBranch]).Value; } set { ((ObjectField)this.Fields[pBranch]).Value = value; } }
+        public ORGANIZATION Organization { get { return (ORGANIZATION)((ObjectField)this.Fields[pOrganization]).Value; } set { ((ObjectField)this.Fields[pOrganization]).Value = value; } }
+        public WORKPLACE Workplace { get { return (WORKPLACE)((ObjectField)this.Fields[pWorkplace]).Value; } set { ((ObjectField)this.Fields[pWorkplace]).Value = value; } }
+        public IPRA_ORGANIZATION IpraOrganization { get { return (IPRA_ORGANIZATION)((ObjectField)this.Fields[pIpraOrganization]).Value; } set { ((ObjectField)this.Fields[pIpraOrganization]).Value = value; } }
+        public FullADDR Addrobj { get { return (FullADDR)((ObjectField)this.Fields[pAddrobj]).Value; } set { ((ObjectField)this.Fields[pAddrobj]).Value = value; } }
+        public FullADDR2 FullADDR2 { get { return (FullADDR2)((ObjectField)this.Fields[pFullADDR2]).Value; } set { ((ObjectField)this.Fields[pFullADDR2]).Value = value; } }
         #endregion
         #region Конструкторы
         /// <summary>

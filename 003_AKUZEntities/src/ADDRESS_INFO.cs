@@ -2,13 +2,11 @@ using System;
 using System.Linq.Expressions;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
-using PriteTra.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Exceptions;
-using RaldaVia.SDProcessing;
+using VCLib.SDProcessing;
 
 namespace AKUZ.Entities
 {

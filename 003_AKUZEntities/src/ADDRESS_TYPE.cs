@@ -2,16 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.CRUD.Reader;
-using PriteTra.Common.DataBase;
-using PriteTra.Common.CRUD;
-using PriteTra.Common.Source;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Process;
-using PriteTra.Common.AccessControl;
-using PriteTra.Common.Query;
-using PriteTra.Importing.SD;
 
 namespace AKUZ.Entities
 {

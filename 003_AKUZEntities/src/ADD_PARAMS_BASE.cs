@@ -2,11 +2,9 @@ using System;
 using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.DataRequest;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Exceptions;
 using System.Runtime.Serialization;
 
 namespace AKUZ.Entities

@@ -1,16 +1,8 @@
 using System;
-using PriteTra.Common.Types;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Entity.TablePartEntities;
-using PriteTra.Common.Reports.Output;
-using PriteTra.Common.Analysis;
-using PriteTra.Common.Input;
-using PriteTra.Global;
-using PriteTra.Common.FileExchange;
 using PriteTra.Description;
-using PriteTra.Common.PriteTraXMLDescription;
 using AKUZ.Entities;
 
 namespace AKUZ.Entities

@@ -1,10 +1,7 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Commands;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
-using PriteTra.Data.DBTypes;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -1,11 +1,9 @@
 using System;
     using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Providers;
 using System.Runtime.Serialization;
 namespace AKUZ.Entities
 {

@@ -2,11 +2,9 @@ using System;
 using PriteTra;
     using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Providers;
 using System.Runtime.Serialization;
     using EHR.Entities;
 namespace AKUZ.Entities

@@ -6,9 +6,9 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCModules = PriteTra.Common.VCModules;
 using VCLib.SDProcessing;
 using System.IO;
+using Path = PriteTra.Expression.Path;
  
 namespace AKUZ.Entities
 {

@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCModules = PriteTra.Common.VCModules;
 using VCLib.SDProcessing;
 using System.Text.RegularExpressions;
  

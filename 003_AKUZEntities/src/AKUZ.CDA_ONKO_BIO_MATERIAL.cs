@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using AKUZ.Description;
 using AKUZ.Entities;
 using EHR.Entities;
 namespace AKUZ.Entities {

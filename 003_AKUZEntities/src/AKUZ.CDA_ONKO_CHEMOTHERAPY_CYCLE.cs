@@ -6,7 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using AKUZ.Description;
 using AKUZ.Entities;
 using EHR.Entities;
 namespace AKUZ.Entities {

@@ -4,7 +4,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Description;
-using AKUZ.Description;
 using AKUZ.Entities;
 namespace AKUZ.Entities {
 /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
 using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities

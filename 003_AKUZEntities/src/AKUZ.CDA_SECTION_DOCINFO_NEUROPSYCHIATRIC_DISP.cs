@@ -1,11 +1,9 @@
 using System;
 using System.Data.SqlTypes;
-using System.Security.Cryptography.Xml;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
 
-using PriteTra.Validation;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

@@ -7,11 +7,8 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Collections.TypedList;
-   	using PriteTra.Common.Primitive;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Expression.FunctionLibrary;
 
 	/// <summary>
 	/// Иммунизация

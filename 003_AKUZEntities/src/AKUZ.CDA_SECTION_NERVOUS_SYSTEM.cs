@@ -9,14 +9,9 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using VCLib.Entities;
-using PriteTra.Data;
 using PriteTra.Expression;
-using PriteTra.Expression.Connective;
-using PriteTra.Data.SqlTransform;
-using PriteTra.Data.SqlTransform.Linq;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.Tasks;
 
 
 namespace AKUZ.Entities {

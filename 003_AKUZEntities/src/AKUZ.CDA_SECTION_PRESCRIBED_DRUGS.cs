@@ -2,12 +2,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Interface;
 
 namespace AKUZ.Entities
 {

@@ -7,12 +7,6 @@ namespace AKUZ.Entities
 	using PriteTra.Expression;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Data;
-	using PriteTra.Data.SqlCreate;
-	using PriteTra.Logical;
-	using PriteTra.Mapping;
-	using PriteTra.Report;
-	using PriteTra.Validation;
 	using PriteTra.Description;
 
 	/// <summary>

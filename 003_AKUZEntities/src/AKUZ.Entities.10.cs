@@ -1,20 +1,12 @@
 namespace AKUZ.Entities {
     using System;
     using PriteTra;
-    using PriteTra.Collections;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Data;
-    using PriteTra.Data.Filters;
     using PriteTra.Description;
     using PriteTra.Expression;
-    using PriteTra.Macros;
-    using Expr = PriteTra.Expression.Expression;
-    using PriteTra.Checks;
 
-    using AKUZ.Enums;
     using AKUZ.Entities;
-    using AKUZ.Checks;
 
     using FIAS.Entities;
 
@@ -26,14 +18,11 @@ namespace AKUZ.Entities {
 
     using EHR.Entities;
 
-    using Recipe.Common;
-    using Recipe.Common.Kernel;
 
     using OBSC.Entities;
 
     using VCLib;
 
-    using HIT.HCE.Entities;
 
     using SELSARIA.Entities;
 

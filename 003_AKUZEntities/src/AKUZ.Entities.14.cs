@@ -1,6 +1,5 @@
 using System;
 using PriteTra.Description;
-using PriteTra.SDProcessing;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -3,12 +3,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.DataAccess;
 using PriteTra.Common;
-using PriteTra.Common.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Expression.Steps;
-using Recipe.Common.ExtAttrControl;
 
 
 

@@ -557,7 +557,7 @@ namespace AKUZ.Entities
             // action. It opens this object's form.
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(
                         PriteTra.Common.BaseObject.OpenFormCommandName,
-                            VCLib.Processes.UI.OpenFormProcess.Create(
+                            PriteTra.Processes.UI.OpenFormProcess.Create(
                                 this, true, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client",
                                     "VCLib.Client.DbControls.Icons.Properties.ico");
         }

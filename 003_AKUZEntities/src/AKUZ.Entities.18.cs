@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Xml;
 
 namespace AKUZ.Entities
 {

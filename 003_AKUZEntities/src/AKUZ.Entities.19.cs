@@ -3,7 +3,6 @@ using VCLib;
 using VCLib.Common;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Types;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
@@ -818,11 +817,11 @@ namespace AKUZ.Entities
       // command that follows is made with CreateForObjectDefault and the Properties purpose, which
       // marks it as the object's default command rather than one among equals.
       collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName,
-        "COMMAND_DELETE", ProcessCommandPurpose.Remove),
+        "COMMAND_DELETE", ProcessCommandPurpose.Delete),
         "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
       collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName,
-        VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-        ProcessCommandPurpose.Properties),
+        PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+        ProcessCommandPurpose.Open),
         "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
     #region Методы

@@ -6,10 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.DataAccess.Data;
-using PriteTra.DataAccess.Pipelines.Select;
-using PriteTra.DataAccess.Pipelines.Transact;
-using PriteTra.DataAccess.Pipelines.Transact.Stages;
 
 namespace AKUZ.Entities {
 	// generator fold: Entity|Classes|Entity Object|begin|ARMISDIAGNOSTICS
@@ -157,7 +153,7 @@ namespace AKUZ.Entities {
 			// context on, and the icon is taken from the VCLib.Client resources.
 			if (context == "AmbulanceCardCommon") {
 				// обработка команд амбулаторной карта
-				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.OpenEditForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
             } else {
 				// Every other context, including null, uses the default commands from the base
 				// class.

@@ -7,7 +7,6 @@ namespace AKUZ.Entities
 	using PriteTra.Entities;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Database;
 
 	/// <summary>
 	/// Sample details for a lab result; it has no validation override, so only the base rules
@@ -181,7 +180,6 @@ namespace AKUZ.Entities
 	using PriteTra.Entities;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Database;
 
 	/// <summary>
 	/// Predictive scale result with its scored parameters held in ProcScoresPrscaleParams.
@@ -385,7 +383,6 @@ namespace AKUZ.Entities
 	using PriteTra.Entities;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Database;
 
 	[Serializable]
 	public class PROC_SCORES_PRSCALE_PARAM : AKUZDataObject
@@ -494,7 +491,6 @@ namespace AKUZ.Entities
 	using PriteTra.Entities;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Database;
 
 	/// <summary>
 	/// Link between a medical service and one of several section records. Each parent is a separate
@@ -620,7 +616,6 @@ namespace AKUZ.Entities
 	using PriteTra.Entities;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Database;
 
 	/// <summary>
 	/// Medical service within a medical examination record; it adds no validation of its own, so

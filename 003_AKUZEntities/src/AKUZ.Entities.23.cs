@@ -3,15 +3,8 @@ namespace AKUZ.Entities
     using System;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.BusinessRules;
     using PriteTra.Common.Collections;
-    using PriteTra.Common.ObjectOperationAttributes;
     using PriteTra.Expression;
-    using PriteTra.ExpressionEngine;
-    using PriteTra.Grid;
-    using PriteTra.Request;
-    using PriteTra.Session;
-    using PriteTra.Utils;
 
     using VCLib.Expressions;
 

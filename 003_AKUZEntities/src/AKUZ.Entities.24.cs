@@ -3,14 +3,11 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using EHR.Entities;
-	using PriteTra.DAL;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.DAL.SQLExpression;
-	using PriteTra.DAL.QueryExpression;
 
 	/// <summary>
 	/// This section has no required-attribute or validation overrides, so it uses only the base
@@ -158,14 +155,11 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using PriteTra;
-	using PriteTra.DAL;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.DAL.SQLExpression;
-	using PriteTra.DAL.QueryExpression;
 
 	/// <summary>
 	/// This is the instrumental research section of a discharge epicrisis. It must link to at least
@@ -317,14 +311,11 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using PriteTra;
-	using PriteTra.DAL;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.DAL.SQLExpression;
-	using PriteTra.DAL.QueryExpression;
 
 	/// <summary>
 	/// This is the laboratory results section with its own date, conclusion and employee reference.
@@ -520,14 +511,11 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using PriteTra;
-	using PriteTra.DAL;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.DAL.SQLExpression;
-	using PriteTra.DAL.QueryExpression;
 
 	/// <summary>
 	/// This lab results section belongs to a hospital or maternity discharge epicrisis. Its
@@ -671,14 +659,11 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using PriteTra;
-	using PriteTra.DAL;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.DAL.SQLExpression;
-	using PriteTra.DAL.QueryExpression;
 
 	/// <summary>
 	/// This lab results section belongs to a KAS document. Only its research records are validated,

@@ -9,9 +9,6 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Data;
-    using PriteTra.Data.Requests;
-    using PriteTra.Security;
 
     [Serializable()]
     public class COVID_REGISTRY_STAGE_FPD : AKUZDataObject

@@ -3,11 +3,9 @@ using VCLib.Entities;
 using VCLib.Expressions;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
 
 namespace AKUZ.Entities
 {

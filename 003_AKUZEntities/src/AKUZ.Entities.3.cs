@@ -5,14 +5,9 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Cloner;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-using BRITETEC.Stat.Entities;
-using BRITETEC.BIS.Entities;
-using BRITETEC.Integration.Entities;
-using BRITETEC.Integration.Entities.Internal;
 
 namespace AKUZ.Entities
 {

@@ -6,7 +6,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using Recipe.Common;
 using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Expressions;

@@ -4,13 +4,8 @@ using System.Security.Permissions;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Search;
-using PriteTra.Common.Data.AccessObjects;
 using PriteTra.Description;
-using PriteTra.SDProcessing;
 using PriteTra.Expression;
-using PriteTra.Documents;
-using PriteTra.Documents.Archive;
 using PriteTra.Entities;
 namespace AKUZ.Entities
 {

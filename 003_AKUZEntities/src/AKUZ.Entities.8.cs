@@ -9,14 +9,12 @@ using PHARM.Entities;
 using STOR.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
-using Recipe.Common;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Mappings;
 using OBSC.Entities;
 
 namespace AKUZ.Entities {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Keys;
 using PriteTra.Expression;
 using PriteTra.Description;
 

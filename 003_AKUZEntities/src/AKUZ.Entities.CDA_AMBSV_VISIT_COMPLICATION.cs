@@ -1,12 +1,8 @@
 using System;
 using PriteTra.Common;
 using System.Data.SqlClient;
-using PriteTra.Common.AppParams;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Operators;
-using PriteTra.DataProvider;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;

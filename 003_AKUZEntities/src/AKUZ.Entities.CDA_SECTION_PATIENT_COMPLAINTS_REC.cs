@@ -6,9 +6,7 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Util;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Kernel;
 using PriteTra.Common.Collections;
 
 

@@ -6,14 +6,13 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Util;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Kernel;
 using PriteTra.Common.Collections;
 
 
 using VCLib.Expressions;
 using VCLib.Entities;
+using PriteTra;
 
 
 namespace AKUZ.Entities

@@ -5,7 +5,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Reports;
 
 namespace AKUZ.Entities
 {

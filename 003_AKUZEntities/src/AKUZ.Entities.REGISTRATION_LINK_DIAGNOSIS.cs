@@ -2,9 +2,7 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Domain.Entity;
 using PriteTra.Expression;
-using PriteTra.Interface.Entity;
 
 namespace AKUZ.Entities
 {

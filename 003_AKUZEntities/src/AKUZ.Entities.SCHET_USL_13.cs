@@ -2,14 +2,9 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Data.Sql;
-using PriteTra.Expression.Ins;
-using PriteTra.Expression.Ins.Data;
-using PriteTra.Expression.Ins.Data.Orm;
 
 
 namespace AKUZ.Entities

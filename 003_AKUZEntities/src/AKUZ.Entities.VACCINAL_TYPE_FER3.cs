@@ -3,7 +3,6 @@ namespace AKUZ.Entities
     using System;
     using System.Runtime.Serialization;
     using PriteTra.Common;
-    using PriteTra.Common.Triggers;
     using PriteTra.Description;
     using Expr = PriteTra.Expression;
     using Fld = PriteTra.Common.Fields;

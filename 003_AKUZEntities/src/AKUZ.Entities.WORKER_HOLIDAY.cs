@@ -1,17 +1,10 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Commands;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Validation;
-using PriteTra.XML;
 using PriteTra.Common.Collections;
-using PriteTra.Synchronization;
-using PriteTra.Data.MsXml.Elements;
-using PriteTra.Data.MsXml.Functions;
-using PriteTra.Data.MsXml;
 
 namespace AKUZ.Entities
 {

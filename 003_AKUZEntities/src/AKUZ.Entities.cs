@@ -2,17 +2,9 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Static;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Certificates;
-using PriteTra.Settings;
 using PriteTra;
-using PriteTra.Language;
-using PriteTra.Expression.Finder;
-using PriteTra.Databases;
-using PriteTra.ResourceProvider;
-using PriteTra.Personalization;
 
 namespace AKUZ.Entities
 {

@@ -8,25 +8,17 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data;
 
 using STOR.Entities;
 using PHARM.Entities;
 using VMP.Entities;
-using RECIPE.Common;
 using SELSARIA.Entities;
 using VCLib.Common;
 using OBSC.Entities;
-using EHR.Common;
-using Epicrisis.Entities;
 using EHR.Entities;
-using Doc;
-using SD;
-using ARMLib;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using FIAS.Entities;
-using Basis.Entities;
 
 
 namespace AKUZ.Entities{

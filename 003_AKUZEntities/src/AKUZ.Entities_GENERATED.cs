@@ -2,9 +2,7 @@ using System;
 using PriteTra.Expression; 
 using PriteTra.Common; 
 using PriteTra.Description; 
-using PriteTra.CommonControl; 
 #region EHR 
-using EHR.Common;
 using EHR.Entities; 
 #endregion 
 #region FIAS 
@@ -21,7 +19,6 @@ using VMP.Entities;
 #endregion 
 #region PHARM 
 using PHARM.Entities; 
-using Recipe.Common;
 #endregion 
 #region OBSC 
 using OBSC.Entities; 

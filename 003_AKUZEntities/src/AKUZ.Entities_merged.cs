@@ -1,30 +1,18 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Expressions;
-using PriteTra.Data.Expressions;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Security;
-using PriteTra.Expression.Builder;
 using SELSARIA.Entities;
-using SELSARIA.Entities.Expressions;
 using EHR.Entities;
-using EHR.Entities.Expressions;
 using FIAS.Entities;
-using FIAS.Entities.Expressions;
 using OBSC.Entities;
-using OBSC.Entities.Expressions;
 using PHARM.Entities;
-using PHARM.Entities.Expressions;
 using VMP.Entities;
-using VMP.Entities.Expressions;
 using STOR;
 using STOR.Entities;
-using STOR.Entities.Expressions;
 namespace AKUZ.Entities
 
 
@@ -547,8 +535,8 @@ namespace AKUZ.Entities
 		public override void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, CommandsRequestType requestType)
 		{
 			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(this.DataName, true, context)), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Add.ico");
-			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.ReusableCommand), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
-			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OnObject), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
 		{

@@ -12,7 +12,6 @@ namespace AKUZ.Entities {
     using PriteTra.Description;
     using PriteTra.Expression;
     using OBSC.Entities;
-    using Recipe.Common;
     using STOR.Entities;
     using VCLib.Entities;
     using VCLib.Expressions;

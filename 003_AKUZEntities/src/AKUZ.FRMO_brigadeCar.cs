@@ -2,16 +2,12 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra.Common;
-using PriteTra.Common.Filtration;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Entities;
 using PriteTra.Expression;
-using PriteTra.Data;
 using PriteTra.Description;
 using EHR.Entities;
 using STOR.Entities;
-using STOR.Entities.ExtAgencies;
 using FIAS.Entities;
 using OBSC.Entities;
 using AKUZ.Entities;

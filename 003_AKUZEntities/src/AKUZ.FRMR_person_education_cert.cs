@@ -4,13 +4,9 @@ using SD = VCLib.SDProcessing;
 
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Constraints;
-using PriteTra.Crypto;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Design;
 using PriteTra.Description;
-using PriteTra.Description.DataServices;
 
 namespace AKUZ.Entities
 {

@@ -11,7 +11,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Description;
-	using PriteTra.Description.Core;
 
 	
 	/// <summary>Медицинская организация</summary>
@@ -450,7 +449,7 @@ namespace AKUZ.Entities
 			}
 			// The KS check also receives the BIK value. A KS error can therefore come from a wrong
 			// BIK, which is reported separately below.
-			if (!BankRequisKS.IsEmpty && !VCLib.SDProcessing.U.IsBillNumberValid(VCLib.SDProcessing.BillType.BusinessClearingEntry, BankRequisKS.Value, BankRequisBIK.Value, out errmes))
+			if (!BankRequisKS.IsEmpty && !VCLib.SDProcessing.U.IsBillNumberValid(VCLib.SDProcessing.BillType.CorrespondentAccount, BankRequisKS.Value, BankRequisBIK.Value, out errmes))
 			{
 				result[this, siaBankRequisKS] = errmes;
 			}

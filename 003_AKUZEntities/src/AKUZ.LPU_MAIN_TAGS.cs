@@ -9,7 +9,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Description;
-	using PriteTra.Description.Core;
 
 	
 	/// <summary>Тэги медицинской организации</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -1,15 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Common.Attributes;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.SDProcessing;
 using PriteTra.Expression;
 using VCLib.Entities;
-using VCLib.Entities.AttrAccessors;
 
 namespace AKUZ.Entities {
 	/// <summary><para>Группа ресурсов</para>		

@@ -5,8 +5,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.System;
-using PriteTra.Common.Resources;
 using VCLib.SDProcessing;
 using VCLib.Entities;
 

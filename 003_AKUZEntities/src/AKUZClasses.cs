@@ -1,13 +1,10 @@
 using System;
 using System.Resources;
-using VCLib.Connections;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Object;
-using PriteTra.Recipe;
 using PriteTra.Expression;
 using AKUZ.Entities;
 namespace AKUZ.Entities

@@ -4,13 +4,8 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Exceptions;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
-using VCLib.Errors;
-using VCLib.Processes.Storable;
-using VCLib.Processes.Storable.BaseStorables;
-using VCLib.Processes.UI;
 using EHR.Entities;
 
 namespace AKUZ.Entities
@@ -146,7 +141,7 @@ namespace AKUZ.Entities
 			// Registers three commands: create through a list process for this DataName, delete
 			// marked as dangerous, and open as the object's default command.
 			collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Add.ico");
-			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Dangerous), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),"VCLib.Client","VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 

@@ -1,10 +1,7 @@
 using PriteTra.Common;
 using PriteTra.Expression;
 using Expressions = PriteTra.Expression;
-using VCSDProcessing = PriteTra.SDProcessing;
 using System;
-using VCVM = PriteTra.Common.VariablesManager;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 

@@ -8,9 +8,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.VCExceptions;
 
-using VCLib.Entities.Sql;
 using VCLib.SDProcessing;
 using VCLib.Expressions;
 

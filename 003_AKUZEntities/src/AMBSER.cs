@@ -1,7 +1,6 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Expression.Statements;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -6,10 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.DataAccess.Data;
-using PriteTra.DataAccess.Pipelines.Select;
-using PriteTra.DataAccess.Pipelines.Transact;
-using PriteTra.DataAccess.Pipelines.Transact.Stages;
 
 namespace AKUZ.Entities {
 	// generator fold: Entity|Classes|Entity Object|begin|a449478f-822b-45b8-9924-b0eea0c386d3

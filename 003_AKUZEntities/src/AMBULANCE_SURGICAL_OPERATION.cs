@@ -7,10 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.DataAccess.Data;
-using PriteTra.DataAccess.Pipelines.Select;
-using PriteTra.DataAccess.Pipelines.Transact;
-using PriteTra.DataAccess.Pipelines.Transact.Stages;
 
 namespace AKUZ.Entities {
 	// generator fold: Entity|Classes|Entity Object|begin|958330f8-51c2-47c3-9fe6-bc5eb1c01475

@@ -4,25 +4,18 @@ using System.Runtime.Serialization;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.DataProvider;
-using PriteTra.Common.Handlers;
-using PriteTra.Common.Keys;
-using PriteTra.Common.Keys.Interfaces;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Forms;
-using PriteTra.Reports;
-using PriteTra.Batches;
 
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Common.ValidateErrors;
 using VCLib.Expressions;
 using PriteTra;
 using System.IO;
 using VCLib.SDProcessing;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities
 {

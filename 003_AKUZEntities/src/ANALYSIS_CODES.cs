@@ -3,21 +3,13 @@ using System.Runtime.Serialization;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.DataProvider;
-using PriteTra.Common.Handlers;
-using PriteTra.Common.Keys;
-using PriteTra.Common.Keys.Interfaces;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Forms;
-using PriteTra.Reports;
-using PriteTra.Batches;
 
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Common.ValidateErrors;
 
 
 namespace AKUZ.Entities

@@ -4,7 +4,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.SQLCommands;
 using PriteTra.UI;
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -5,9 +5,6 @@ namespace AKUZ.Entities
 	using System;
 	using System.Collections.Generic;
 	using System.Data;
-	using VCLib.Entities.DBProxy;
-	using VCLib.SD;
-	using VCLib.SD.Settings;
 	using PriteTra.Expression;
 	using PriteTra.Common;
 	using PriteTra.Description;
@@ -21,7 +18,6 @@ namespace AKUZ.Entities
 	using EHR.Entities;
 	using SELSARIA.Entities;
 	using VMP.Entities;
-	using Recipe.Common;
 
 	#endregion
 

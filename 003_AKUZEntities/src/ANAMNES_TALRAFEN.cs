@@ -8,10 +8,6 @@ using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.DataAccess.Data;
-using PriteTra.DataAccess.Pipelines.Select;
-using PriteTra.DataAccess.Pipelines.Transact;
-using PriteTra.DataAccess.Pipelines.Transact.Stages;
 
 namespace AKUZ.Entities {
 	// generator fold: Entity|Classes|Entity Object|begin|2d65139c-2f42-410d-9c48-4521e812b3c0

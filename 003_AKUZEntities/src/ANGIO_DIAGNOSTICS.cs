@@ -7,10 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.DataAccess.Data;
-using PriteTra.DataAccess.Pipelines.Select;
-using PriteTra.DataAccess.Pipelines.Transact;
-using PriteTra.DataAccess.Pipelines.Transact.Stages;
 
 namespace AKUZ.Entities {
 	// generator fold: Entity|Classes|Entity Object|begin|34cf02d1-8f45-404d-b0d5-93d8e90237fb

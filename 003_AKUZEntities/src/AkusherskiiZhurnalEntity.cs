@@ -7,14 +7,12 @@ namespace AKUZ.Entities
     using PriteTra.Common;   
     using PriteTra.Common.Fields;   
     using PriteTra.Common.Collections;   
-    using PriteTra.DBEngine;   
     using PriteTra.Description;   
     using VCLib.SDProcessing;   
     using PriteTra.Expression;   
     using EHR.Entities;
         
 
-    using PriteTra.Common.Exceptions;
 
     using Expression = PriteTra.Expression;
 

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.BaseBuilders;
-using PriteTra.Common.Builders;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

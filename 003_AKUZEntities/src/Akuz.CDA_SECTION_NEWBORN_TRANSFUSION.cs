@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using VCLib.Entities;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.BaseBuilders;
-using PriteTra.Common.Builders;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.BaseBuilders;
-using PriteTra.Common.Builders;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

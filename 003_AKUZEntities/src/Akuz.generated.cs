@@ -10,10 +10,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCLib.Description;
-using VCLib.Expression;
-using VCLib.Expression.Functions;
-using VCLib.Expression.Functions.Statistic;
 using EHR.Entities;
 using VCLib.Entities;
 using VCLib.SDProcessing;
@@ -21,13 +17,13 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using System.IO;
 using STOR.Entities;
-using Recipe.Common;
 using AKUZ;
 using FIAS.Entities;
 using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities
 {
@@ -231,10 +227,10 @@ namespace AKUZ.Entities
 			collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 			
 			//(удалить объект по умолчанию);
-			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.DeleteObject), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			
 			//(открыть форму для объекта);
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OpenObject), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion
 		

@@ -9,7 +9,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using FIAS.Entities;
-using Recipe.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
 using EHR;

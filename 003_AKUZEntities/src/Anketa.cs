@@ -2,9 +2,7 @@ using PriteTra.Common;
 using PriteTra.Description;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Expressions.Descriptors;
 using AKUZ.Entities;
-using PriteTra.Projection.Info;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

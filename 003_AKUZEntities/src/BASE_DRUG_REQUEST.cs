@@ -6,9 +6,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Description;
-using PriteTra.Common.Query;
-using PriteTra.SQLComparer;
 
 
 

@@ -1,12 +1,8 @@
 using System;
-using PriteTra.Db.PgSql;
 using PriteTra.Server;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.GDataDB;
-using PriteTra.Common.Interfaces;
 using PriteTra.Common.Collections;
-using PriteTra.Report;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -1,13 +1,9 @@
 using System;
-using PriteTra.Db.PgSql;
 using PriteTra.Server;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.GDataDB;
-using PriteTra.Common.Interfaces;
 using PriteTra.Common.Collections;
 using VCLib.Entities;
-using PriteTra.Report;
 using PriteTra.Description;
 using PriteTra.Expression;
 

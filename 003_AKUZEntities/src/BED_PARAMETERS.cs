@@ -3,10 +3,8 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Description;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SQL;
 
 namespace AKUZ.Entities
 {

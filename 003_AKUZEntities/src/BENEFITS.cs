@@ -7,7 +7,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.ActiveDirectory;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using VCLib.Entities;

@@ -852,7 +852,7 @@ namespace AKUZ.Entities
 			// the given context. It is shown with the properties icon from the VCLib.Client
 			// assembly.
 			collection.AddToAll(
-				ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.UI),
+				ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open),
 				"VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico"
 			);
 		}

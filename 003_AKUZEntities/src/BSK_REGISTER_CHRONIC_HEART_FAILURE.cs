@@ -6,7 +6,6 @@ namespace AKUZ.Entities {
 	using PriteTra.Description;
 	using PriteTra.Expression;
 	using PriteTra.Common.Fields;
-	using PriteTra.Reports;
 	
 	
 	/// <summary>

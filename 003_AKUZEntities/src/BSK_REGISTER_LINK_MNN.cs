@@ -6,7 +6,7 @@ namespace AKUZ.Entities {
 	using PriteTra.Description;
 	using PriteTra.Expression;
 	using PriteTra.Common.Fields;
-	using PriteTra.Reports;
+	using PriteTra;
 	
 	
 	/// <summary>

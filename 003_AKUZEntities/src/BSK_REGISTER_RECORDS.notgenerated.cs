@@ -8,7 +8,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 
 namespace AKUZ.Entities {
-	[Serializable]
 	public partial class BSK_REGISTER_RECORDS: AKUZDataObject {
 		/// <summary>
 		/// Defaults for a new record. The date fields all read LocalConfiguration.GetDateTime, and

@@ -7,9 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Expression.Operators;
 using PriteTra.Description;
-using PriteTra.DataProcessing;
 using EHR.Entities;
 using VCLib.Expressions;
 

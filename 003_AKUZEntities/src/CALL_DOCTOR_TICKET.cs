@@ -6,16 +6,13 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Expression.Operators;
 using PriteTra.Description;
-using PriteTra.DataProcessing;
 using OBSC.Entities;
 using VMP.Entities;
 using VCLib.SDProcessing;
 using STOR.Entities;
 using VCLib.Expressions;
 using System.Data.SqlClient;
-using PriteTra.DataProcessing.MetaData;
 
 namespace AKUZ.Entities
 {

@@ -1,12 +1,9 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Constraints;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Sets;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Metadata;
 
 namespace AKUZ.Entities
 {

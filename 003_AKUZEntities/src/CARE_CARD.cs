@@ -10,7 +10,6 @@ using EHR.Entities;
 using OBSC.Entities;
 using STOR.Entities;
 using VMP.Entities;
-using DocGen.Common;
 
 namespace AKUZ.Entities
 {

@@ -10,11 +10,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using EHR.Entities;
 using PriteTra.Description;
-using MISClasses;
 using PHARM.Entities;
 using System.Xml.Serialization;
-using Recipe.Common;
-using DocGen.Common;
 
 namespace AKUZ.Entities
 {

@@ -6,7 +6,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using EHR.Entities;
-using DocGen.Common;
 
 namespace AKUZ.Entities
 {

@@ -3,13 +3,9 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Rules;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.Access;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Report;
 
 namespace AKUZ.Entities
 {

@@ -3,9 +3,6 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Rules;
-using PriteTra.Data;
-using PriteTra.Data.Access;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -8,7 +8,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 using VCLib.Processes;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -138,7 +137,7 @@ namespace AKUZ.Entities
 			  "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete ), "VCLib.Client",
 			  "VCLib.Client.DbControls.Icons.Remove.ico", true );
 			collection.AddToAll( ProcessCommand.CreateForObjectDefault( OpenFormCommandName,
-			  OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Properties ),
+			  OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Open ),
 			  "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		

@@ -1,7 +1,5 @@
 using System;
 using AKUZ.Entities;
-using VCLib.Expressions.Statements;
-using AKUZ.Attachments;
 using PriteTra.Common;
 
 namespace AKUZ.Entities

@@ -11,7 +11,6 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields; 
 using PriteTra.Description;
 
-using Recipe.Common;
 
 using EHR.Entities;
 using FIAS.Entities;
@@ -363,13 +362,13 @@ namespace AKUZ.Entities
 				// Delete is added per object with purpose Modify, which sets it apart from the
 				// open command below, declared with purpose Info.
 				collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName,
-                "COMMAND_DELETE", ProcessCommandPurpose.Modify),
+                "COMMAND_DELETE", ProcessCommandPurpose.Delete),
 	"VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true); 
 				// Open is the only command added through CreateForObjectDefault, which makes it
 				// the object's default command; create and delete are not.
 				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName,
-					VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-					ProcessCommandPurpose.Info),
+					PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+					ProcessCommandPurpose.Open),
 					"VCLib.Client",
 					"VCLib.Client.DbControls.Icons.Properties.ico"); 
 								}

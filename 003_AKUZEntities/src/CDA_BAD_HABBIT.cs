@@ -10,7 +10,6 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields; 
 using PriteTra.Description;
 
-using Recipe.Common;
 
 using EHR.Entities;
 using FIAS.Entities;

@@ -6,26 +6,21 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Mappings;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 
 using VCLib;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
-using VCLib.UI;
 
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
-using Recipe.Common;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
 using STOR.Entities;
-using AKUZ.Entities.Processes;
 using VCLib.Expressions;
 
 

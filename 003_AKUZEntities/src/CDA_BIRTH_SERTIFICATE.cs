@@ -6,20 +6,16 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Mappings;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 
 using VCLib;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
 
 using EHR.Entities;
-using Recipe.Common;
 using OBSC.Entities;
-using AKUZ.Entities.Processes;
 
 
 namespace AKUZ.Entities
@@ -284,11 +280,11 @@ namespace AKUZ.Entities
 			// Укажем команду удаления
 			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName,
 				"COMMAND_DELETE",
-				ProcessCommandPurpose.ForContextMenu), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+				ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			// открыть форму объекта
 			collection.AddToAll(
 				PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName,
-				OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.ForContextAndShiftMenus),
+				OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),
 				 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion

@@ -3,17 +3,13 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Primaries;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Processes.BindingManagers;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using System.ComponentModel.Design;
 using AKUZ.Entities;
-using PriteTra.Common.Exceptions;
-using PriteTra.Json;
 using VCLib;
 using VCLib.Entities;
 

@@ -3,17 +3,13 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Primaries;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Processes.BindingManagers;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using System.ComponentModel.Design;
 using AKUZ.Entities;
-using PriteTra.Common.Exceptions;
-using PriteTra.Json;
 using VCLib;
 using VCLib.Entities;
 using EHR.Entities;
@@ -211,8 +207,8 @@ namespace AKUZ.Entities
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
 			collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, ListCreateProcess.Create(this.DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Management), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", recurent: true);
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.DefaultEditing), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", recurent: true);
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		public override PathsList CdaSectionsPaths
 		{

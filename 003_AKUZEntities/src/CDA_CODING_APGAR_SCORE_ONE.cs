@@ -6,8 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Provider;
-using Apollo;
 
 namespace AKUZ.Entities
 {

@@ -6,8 +6,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Provider;
-using Apollo;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

@@ -2,7 +2,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.AccessValue;
 using PriteTra.Expression;
 using PriteTra.Description;
 using System;

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Query;
 using PriteTra;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

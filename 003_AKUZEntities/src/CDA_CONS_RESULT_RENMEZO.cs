@@ -2,11 +2,9 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interface;
 using PriteTra.Expression;
-using PriteTra.IdentityFramework;
 using PriteTra;
-using Sql;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

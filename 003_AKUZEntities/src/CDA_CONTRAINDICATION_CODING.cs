@@ -5,13 +5,8 @@ using System.Runtime.Serialization;
 using PriteTra.Attributes;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Constraints;
-using PriteTra.Converter;
-using PriteTra.Data.BDE;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Types;
-using PriteTra.Windows.DataRepresentation;
 using FIAS.Entities;
 using EHR.Entities;
 using OBSC.Entities;
@@ -21,9 +16,6 @@ using STOR.Entities;
 using VCLib.Entities;
 using SELSARIA.Entities;
 using VCLib.Common;
-using AKUZ.Common;
-using AKUZ.Common.Constraints;
-using AKUZ.Common.Converter;
 using AKUZ.Entities;
 
 namespace AKUZ.Entities

@@ -5,9 +5,8 @@ using PriteTra.Common.Collections;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Cache;
 using VCLib.Processes;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -141,10 +140,10 @@ namespace AKUZ.Entities
 				BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(base.DataName, true, context)),
 				"VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 			collection.AddToAll(ProcessCommand.CreateForObject(
-				BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.BeforeControlProcess),
+				BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete),
 				"VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(
-				BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.ControlProcess),
+				BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),
 				"VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion Commands

@@ -5,9 +5,7 @@ using PriteTra.Common.Collections;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Cache;
 using VCLib.Processes;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {

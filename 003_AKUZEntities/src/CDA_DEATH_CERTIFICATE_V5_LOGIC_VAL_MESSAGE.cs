@@ -4,11 +4,8 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Entity;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SqlExpression;
-using PriteTra.Stype;
 using VCLib.Common;
 using VCLib.Entities;
 

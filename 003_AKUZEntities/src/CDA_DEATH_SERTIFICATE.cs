@@ -6,15 +6,12 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Entity;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SqlExpression;
-using PriteTra.Stype;
 using EHR.Entities;
-using Recipe.Common;
 using VCLib.Common;
 using VCLib.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities {
 	/// <summary>

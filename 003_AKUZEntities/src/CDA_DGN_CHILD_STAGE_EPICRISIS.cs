@@ -4,10 +4,7 @@ namespace AKUZ.Entities
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Common;
-    using PriteTra.Common.Server;
-    using PriteTra.Interfaces;
     using PriteTra.Common.Fields;
-    using PriteTra.Bases;
     using PriteTra.Description;
     using PriteTra.Expression;
 

@@ -3,18 +3,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Discriminators;
-using PriteTra.Common.Values;
-using PriteTra.Common.Functions;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Search;
-using PriteTra.Common.Framework;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Mapping;
-using VCLibDA;
-using VCLibDA.Entities;
-using SDProcessingDA;
 using VMP.Entities;
 
 namespace AKUZ.Entities

@@ -2,8 +2,8 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interface;
 using PriteTra.Expression;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

@@ -8,13 +8,10 @@ namespace AKUZ.Entities
 	using System;
 	using System.ComponentModel;
 	using System.Runtime.Serialization;
-	using PriteTra.Data;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
-	using PriteTra.Exceptions;
-	using PriteTra.Page.Tables;
 	using EHR.Entities;
 
 	/// <summary>

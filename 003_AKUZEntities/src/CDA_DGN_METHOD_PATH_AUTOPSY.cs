@@ -12,14 +12,9 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Security;
 
 using EHR.Entities;
 
-using DB;
-using DB.Configuration;
-using DB.MSSql.Configuration;
-using DB.Oracle.Configuration;
 #endregion using
 
 namespace AKUZ.Entities

@@ -2,18 +2,12 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.AccessControl;
 using PriteTra.Expression;
-using PriteTra.ObjectTemplate;
 using PriteTra.Description;
-using PriteTra.Description.Criteria;
-using PriteTra.DeclarationAttribute;
 using VCLib.Expressions;
 using VCLib.Entities;
 using PriteTra;
-using Recipe.Common;
 using STOR.Entities;
-using STOR.Common;
 using EHR.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
@@ -29,7 +23,7 @@ namespace AKUZ.Entities
 	/// attribute name in this entity's description.
 	/// </summary>
 	[Serializable]
-	public class CDA_DGN_NOSOLOGICAL_UNIT_MAJOR_DISEASE : VCLib.Entities.AKUZDataObject
+	public class CDA_DGN_NOSOLOGICAL_UNIT_MAJOR_DISEASE : AKUZ.Entities.AKUZDataObject
 	{
 		#region Имена атрибутов
 		public const string aCdaDgnNosologicalUnitMajorDiseaseID = "CdaDgnNosologicalUnitMajorDiseaseID";

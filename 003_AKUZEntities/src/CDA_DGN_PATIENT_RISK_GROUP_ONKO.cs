@@ -2,18 +2,12 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.AccessControl;
 using PriteTra.Expression;
-using PriteTra.ObjectTemplate;
 using PriteTra.Description;
-using PriteTra.Description.Criteria;
-using PriteTra.DeclarationAttribute;
 using VCLib.Expressions;
 using VCLib.Entities;
 using PriteTra;
-using Recipe.Common;
 using STOR.Entities;
-using STOR.Common;
 using EHR.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
@@ -29,7 +23,7 @@ namespace AKUZ.Entities
 	/// base.
 	/// </summary>
 	[Serializable]
-	public class CDA_DGN_PATIENT_RISK_GROUP_ONKO : VCLib.Entities.AKUZDataObject
+	public class CDA_DGN_PATIENT_RISK_GROUP_ONKO : AKUZ.Entities.AKUZDataObject
 	{
 		#region Имена атрибутов
 		public const string aCdaDgnPatientRiskGroupOnkoID = "CdaDgnPatientRiskGroupOnkoID";

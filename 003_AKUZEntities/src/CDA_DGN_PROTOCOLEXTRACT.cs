@@ -2,18 +2,12 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.AccessControl;
 using PriteTra.Expression;
-using PriteTra.ObjectTemplate;
 using PriteTra.Description;
-using PriteTra.Description.Criteria;
-using PriteTra.DeclarationAttribute;
 using VCLib.Expressions;
 using VCLib.Entities;
 using PriteTra;
-using Recipe.Common;
 using STOR.Entities;
-using STOR.Common;
 using EHR.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
@@ -28,7 +22,7 @@ namespace AKUZ.Entities
 	/// reference list that CDA_DGN_NOSOLOGICAL_UNIT_MAJOR_DISEASE uses.
 	/// </summary>
 	[Serializable]
-	public class CDA_DGN_PROTOCOLEXTRACT : VCLib.Entities.AKUZDataObject
+	public class CDA_DGN_PROTOCOLEXTRACT : AKUZ.Entities.AKUZDataObject
 	{
 		#region Имена атрибутов
 		public const string aCdaDgnProtocolextractID = "CdaDgnProtocolextractID";

@@ -2,9 +2,9 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interface;
 using PriteTra.Expression;
 using PriteTra;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

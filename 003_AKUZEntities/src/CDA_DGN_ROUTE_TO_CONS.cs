@@ -6,7 +6,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.ComponentModel;
 using EHR.Entities;
 
 

@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Criterions;
 
 
 namespace AKUZ.Entities

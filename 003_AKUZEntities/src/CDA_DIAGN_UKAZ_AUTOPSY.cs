@@ -13,7 +13,6 @@ using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.Common;
 using VMP.Entities;

@@ -5,8 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Processes.UI;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.SetOperations;
 using EHR.Entities;
 using OBSC.Entities;
 using PHARM.Entities;

@@ -5,8 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Processes.UI;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.SetOperations;
 using EHR.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
@@ -264,8 +262,8 @@ namespace AKUZ.Entities
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault
 			(
 				BaseObject.OpenFormCommandName,
-				VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-				ProcessCommandPurpose.OpenDefault
+				PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+				ProcessCommandPurpose.Open
 			), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
 

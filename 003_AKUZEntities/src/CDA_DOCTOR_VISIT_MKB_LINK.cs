@@ -4,12 +4,9 @@ namespace AKUZ.Entities
 
 	using PriteTra;
 	using PriteTra.Common;	
-	using PriteTra.Common.Data;
-	using PriteTra.Data;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Config.Permissions;
 	/// <summary>
 	///  обека для [Связка Прием (осмотр) врача-специалиста - Мкб]
 	/// </summary>

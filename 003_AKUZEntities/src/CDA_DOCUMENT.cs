@@ -13,8 +13,6 @@ using VCLib.Expressions;
 using PriteTra.Expression;
 using PriteTra.Common;
 using AKUZ.Entities;
-using VCLib.Expressions.xquery;
-using VCLib.Common.Integration;
 using VMP.Entities;
 
 namespace AKUZ.Entities
@@ -81,7 +79,7 @@ namespace AKUZ.Entities
         /// <summary>
         /// Список используемых валидатором справочников
         /// </summary>
-        public List<Entities.EhrRefBooks> ValidatedRefBooks { get; set; }
+        public List<EHR.Entities.MessageObjects.EhrRefBooks> ValidatedRefBooks { get; set; }
         #endregion
 
         protected override void Initialize()
@@ -219,10 +217,10 @@ namespace AKUZ.Entities
 
         public override void DefineCommands(Common.CommandCollection collection, Common.BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
         {
-            collection.AddToAll(Common.ProcessCommand.CreateForObject(Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", Common.ProcessCommandPurpose.Deleting),
+            collection.AddToAll(Common.ProcessCommand.CreateForObject(Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", Common.ProcessCommandPurpose.Delete),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
-            collection.AddToAll(Common.ProcessCommand.CreateForObjectDefault(Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-                Common.ProcessCommandPurpose.OpeningForm),
+            collection.AddToAll(Common.ProcessCommand.CreateForObjectDefault(Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+                Common.ProcessCommandPurpose.Open),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 

@@ -5,8 +5,6 @@ using PriteTra;
 using Description = PriteTra.Description;
 using VCLib.Expressions;
 using Query = PriteTra.Expression;
-using PriteTra.Expression.xquery;
-using VCLib.Expressions.xquery;
 using VCLib.Common;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -5,25 +5,15 @@ using System.Transactions;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using VCLib.Common.EntityWorker;
 
-using AKUZ.Entities.Serialization;
-using AKUZ.Entities.ExpressionPath;
 
 using VCLib.Expressions;
 
 using PriteTra;
-using PriteTra.Compile;
 using PriteTra.Expression;
-using PriteTra.Expression.Expressions;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Serialization;
-using PriteTra.Validate;
-using PriteTra.Json;
-using PriteTra.Common.Fields.Lists;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 
 

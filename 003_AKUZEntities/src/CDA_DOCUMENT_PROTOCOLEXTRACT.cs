@@ -4,6 +4,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

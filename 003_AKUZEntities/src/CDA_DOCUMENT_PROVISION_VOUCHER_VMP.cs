@@ -217,7 +217,7 @@ namespace AKUZ.Entities
                 ProcessCommand.CreateForObject(
                     PriteTra.Common.BaseObject.DeleteObjectCommandName, 
                     "COMMAND_DELETE",
-                    ProcessCommandPurpose.DELETE
+                    ProcessCommandPurpose.Delete
                 ),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true
             );
@@ -225,8 +225,8 @@ namespace AKUZ.Entities
 			collection.AddToAll(
                 ProcessCommand.CreateForObjectDefault(
                     PriteTra.Common.BaseObject.OpenFormCommandName,
-                    VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-                    ProcessCommandPurpose.OPEN
+                    PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+                    ProcessCommandPurpose.Open
                 ),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico"
             );

@@ -5,10 +5,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Expression.Attribute;
-using PriteTra.Expression.Requirement;
-using PriteTra.Common.Attribute;
-using PriteTra.Common.Requirement;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Commands;
-using PriteTra.CustomExpressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 

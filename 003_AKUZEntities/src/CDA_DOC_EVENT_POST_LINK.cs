@@ -1,8 +1,6 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Commands;
-using PriteTra.CustomExpressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -5,10 +5,7 @@ using PriteTra.Attributes;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Entities;
 using PriteTra.Common.Fields;
-using PriteTra.Common.References;
-using PriteTra.Common.References.DataObjects;
 
 namespace AKUZ.Entities
 {

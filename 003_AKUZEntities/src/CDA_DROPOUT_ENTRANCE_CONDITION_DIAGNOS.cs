@@ -3,9 +3,7 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra.Common.Collections;
-using PriteTra.Common.Mapping;
 using PriteTra.Expression;
-using PriteTra.QueryExpression;
 
 namespace AKUZ.Entities
 {

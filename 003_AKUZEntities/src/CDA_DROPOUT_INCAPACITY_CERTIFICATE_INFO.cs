@@ -4,9 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using PriteTra.Common.Collections;
-using PriteTra.Common.Mapping;
 using PriteTra.Expression;
-using PriteTra.QueryExpression;
 
 namespace AKUZ.Entities
 {

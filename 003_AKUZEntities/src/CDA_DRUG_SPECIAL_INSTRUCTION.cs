@@ -3,12 +3,9 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Commands;
-using PriteTra.Data;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data.Properties;
 using PriteTra.Description;
 
 #endregion

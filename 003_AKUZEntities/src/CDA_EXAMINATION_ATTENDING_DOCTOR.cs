@@ -5,7 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -224,10 +223,10 @@ namespace AKUZ.Entities
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
         {
             collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-            collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.DeleteObject), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+            collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             // CreateForObjectDefault makes opening the form the default action on an object, while
             // creating and deleting stay separate commands.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 
         #endregion DefineCommands

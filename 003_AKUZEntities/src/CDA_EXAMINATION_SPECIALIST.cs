@@ -4,7 +4,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Reflection;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -13,7 +12,6 @@ using AKUZ.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
 using VMP.Entities;
-using RECIPE.Entities;
 
 namespace AKUZ.Entities
 {

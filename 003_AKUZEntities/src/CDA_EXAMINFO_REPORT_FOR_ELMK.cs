@@ -2,7 +2,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Reflection;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -11,7 +10,6 @@ using AKUZ.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
 using VMP.Entities;
-using RECIPE.Entities;
 
 namespace AKUZ.Entities
 {

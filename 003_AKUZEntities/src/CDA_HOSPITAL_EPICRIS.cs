@@ -7,7 +7,6 @@ namespace AKUZ.Entities {
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.SaveLoadManager;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Data.SqlTypes;
     

@@ -6,8 +6,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Collections;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.Filters;
-	using PriteTra.Common.Interfaces;
 	using PriteTra.Expression;
 
 /// <summary>

@@ -3,12 +3,9 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.AdvancedTypes;
 using System.Runtime.Serialization;
 using STOR.Entities;
 using OBSC.Entities;
-using TABLES.Entities;
-using EMPL.Entities;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using Wrap = PriteTra.Common.Wrappers;
 using PriteTra.Description;
 using VCLib.SDProcessing;
 

@@ -6,9 +6,7 @@ using PriteTra.Expression;
 using Common = PriteTra.Common;
 using Fields = PriteTra.Common.Fields;
 using Collections = PriteTra.Common.Collections;
-using Parameters = PriteTra.Common.Parameters;
 
-using AKUZ.Managers;
 
 namespace AKUZ.Entities
 {

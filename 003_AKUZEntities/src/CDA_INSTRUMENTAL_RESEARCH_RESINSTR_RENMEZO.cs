@@ -8,13 +8,11 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Kernel;
 using EHR.Entities;
 
 	using STOR.Entities;
 	using FIAS.Entities;
-	using PriteTra.Enum;
-	using PriteTra.UserContext;
+	using PriteTra;
 
 
 

@@ -8,12 +8,10 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Kernel;
 
 	using STOR.Entities;
 	using FIAS.Entities;
-	using PriteTra.Enum;
-	using PriteTra.UserContext;
+	using PriteTra;
 
 
 	/// <summary>

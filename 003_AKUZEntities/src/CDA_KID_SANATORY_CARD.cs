@@ -8,24 +8,18 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using VCLib.Controls;
 using VCLib.Processes;
-using VCLib.Processes.UI;
-using VCLib.Controls.Processes;
 using PHARM.Entities;
 using Fields = PriteTra.Common.Fields;
 using STOR.Entities;
 using VCLib.Entities;
-using VCLib.Entities.Processes;
 using VCLib.Expressions;
 using VCLib.Common;
 using VMP.Entities;
-using Recipe.Common;
-using VCLib.Signatures;
 using VCLib.SDProcessing;
 using ICSharpCode.SharpZipLib.Zip;
 using OBSC.Entities;
-using STOR.Entities.Processes;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 
@@ -187,9 +181,9 @@ namespace AKUZ.Entities
 
 			collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(this.DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 
-			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.EditObject), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
 		}
 		#endregion CommandDefinition

@@ -7,7 +7,6 @@
 */
 using System;
 using System.Runtime.Serialization;
-using PriteTra = GlobalEnums;
 
 namespace AKUZ.Entities {
 	/// <summary>

@@ -8,24 +8,17 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using VCLib.Controls;
 using VCLib.Processes;
-using VCLib.Processes.UI;
-using VCLib.Controls.Processes;
 using PHARM.Entities;
 using Fields = PriteTra.Common.Fields;
 using STOR.Entities;
 using VCLib.Entities;
-using VCLib.Entities.Processes;
 using VCLib.Expressions;
 using VCLib.Common;
 using VMP.Entities;
-using Recipe.Common;
-using VCLib.Signatures;
 using VCLib.SDProcessing;
 using ICSharpCode.SharpZipLib.Zip;
 using OBSC.Entities;
-using STOR.Entities.Processes;
 
 namespace AKUZ.Entities
 

@@ -7,7 +7,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.QueryObject;
 using PriteTra.Description;
 using PriteTra.Expression;
 

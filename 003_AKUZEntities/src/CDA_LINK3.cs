@@ -1,12 +1,10 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
 
 namespace AKUZ.Entities
 {

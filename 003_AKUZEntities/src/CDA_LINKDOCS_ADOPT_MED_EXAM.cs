@@ -2,12 +2,10 @@ using System;
 using AKUZ.Entities;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
 using EHR.Entities;
 
 namespace AKUZ.Entities

@@ -6,10 +6,7 @@ using PriteTra.Entities;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SQLExpression;
-using PriteTra.Expression.Constants;
 using PriteTra.Description;
-using PriteTra.Persistent;
 
 namespace AKUZ.Entities
 {

@@ -5,7 +5,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using VCLib.Entities;
-using VCLib.Hermitage;
 
 using FIAS;
 using EHR;

@@ -9,13 +9,10 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Description;
 using PriteTra.Processes;
-using PriteTra.Processes.Entities;
-using PriteTra.SDProcessing;
-using PriteTra.SDProcessing.GArchives;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -162,10 +159,10 @@ namespace AKUZ.Entities
 				"VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 
 			collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE",
-				ProcessCommandPurpose.CollectionSpecific), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+				ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context),
-				ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+				ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion
 

@@ -9,13 +9,9 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Description;
 using PriteTra.Processes;
-using PriteTra.Processes.Entities;
-using PriteTra.SDProcessing;
-using PriteTra.SDProcessing.GArchives;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {

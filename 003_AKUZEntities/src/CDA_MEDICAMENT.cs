@@ -5,7 +5,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Criterions;
 using PriteTra.Expression;
 
 namespace  AKUZ.Entities

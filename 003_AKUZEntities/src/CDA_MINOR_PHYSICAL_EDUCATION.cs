@@ -8,9 +8,9 @@ using PriteTra.Common.Fields;
 using System.IO;
 
 using PriteTra.Processes;
-using RaldaVia.Common;
-using RaldaVia.Expressions;
-using RaldaVia.Processes.UI;
+using VCLib.Common;
+using VCLib.Expressions;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -269,13 +269,13 @@ namespace AKUZ.Entities
         {
             // Create belongs to the entity as a whole and opens a list-create process for this
             // DataName. The icon is given as a resource path in the RaldaVia.Client assembly.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(this.DataName, true, context)), "RaldaVia.Client", "RaldaVia.Client.DbControls.Icons.Add.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(this.DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
             // Delete is tied to a single object with the Delete purpose. Unlike the other two
             // commands, it passes an extra true argument to AddToAll.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete), "RaldaVia.Client", "RaldaVia.Client.DbControls.Icons.Remove.ico", true);
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             // Open is registered through CreateForObjectDefault with the Open purpose and an
             // OpenFormProcess built from this instance.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), PriteTra.Common.ProcessCommandPurpose.Open), "RaldaVia.Client", "RaldaVia.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 
         /// <summary>

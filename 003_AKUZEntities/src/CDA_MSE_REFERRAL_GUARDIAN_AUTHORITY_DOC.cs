@@ -7,7 +7,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Extensions;
 
 namespace AKUZ.Entities
 {

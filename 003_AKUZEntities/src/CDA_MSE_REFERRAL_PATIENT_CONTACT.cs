@@ -11,7 +11,6 @@ using VCLib.Entities;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Tables;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -2,7 +2,6 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Sql;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using System.Runtime.Serialization;

@@ -4,16 +4,11 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Agents;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Users;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using VCLib.Common;
-using VCLib.Validation;
-using VCLib.Processes.UI;
 using VCLib.Entities;
-using VCLib.Report;
 
 namespace AKUZ.Entities
 {
@@ -275,10 +270,10 @@ namespace AKUZ.Entities
 		  collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, ListCreateProcess.Create(this.DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 		  
 		  // Кнопка удаления выбранного объекта
-	    collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Remove), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+	    collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 	    	    
       // Кнопка просмотра в специализированной форме
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Edit), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
     }
 

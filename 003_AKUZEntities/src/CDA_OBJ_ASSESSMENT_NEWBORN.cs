@@ -5,11 +5,8 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Agents;
-using PriteTra.Common.Users;
 using VCLib.Entities;
 using VCLib.Common;
-using VCLib.Validation;
 
 namespace AKUZ.Entities
 {

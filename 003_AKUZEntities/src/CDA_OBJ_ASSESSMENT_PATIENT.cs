@@ -5,9 +5,7 @@ using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Users;
 using VCLib.Common;
-using VCLib.Validation;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

@@ -5,13 +5,9 @@ using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Users;
 using VCLib.Entities;
 using VCLib.Common;
-using PriteTra.Common.Agents;
-using VCLib.Report;
 using EHR.Entities;
-using VCLib.Validation;
 
 namespace AKUZ.Entities
 {

@@ -5,12 +5,9 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Agents;
-using PriteTra.Common.Users;
 using VCLib.Entities;
 using VCLib.Common;
 using EHR.Entities;
-using VCLib.Validation;
 
 namespace AKUZ.Entities
 {

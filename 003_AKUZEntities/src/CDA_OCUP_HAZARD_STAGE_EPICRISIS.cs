@@ -5,8 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Users;
-using PriteTra.Common.Agents;
 using VCLib.Entities;
 using EHR.Entities;
 

@@ -14,7 +14,6 @@ using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Entities;
 using STOR.Entities;
 using VMP.Entities;
 

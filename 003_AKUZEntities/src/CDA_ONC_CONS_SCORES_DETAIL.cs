@@ -4,7 +4,6 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra;
-using PriteTra.Y2016.ConfigurationManager;
 
 using PriteTra.Expression;
 using PriteTra.Description;
@@ -21,7 +20,6 @@ using A_STOR = STOR.Entities;
 using A_OBSC = OBSC.Entities;
 using A_VCSD = VCLib.SDProcessing;
 using A_PHARM = PHARM.Entities;
-using A_RECIPE = SelvoRia.Recipe.Common;
 
 #endregion using
 

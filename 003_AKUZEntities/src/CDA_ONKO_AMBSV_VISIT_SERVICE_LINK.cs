@@ -6,8 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.OQL;
-using PriteTra.Entity;
 
 
 namespace AKUZ.Entities

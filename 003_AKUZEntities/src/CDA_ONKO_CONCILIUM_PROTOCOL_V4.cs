@@ -2,23 +2,18 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.DataProvider;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
-using PriteTra.Runtime;
 using PriteTra.Processes.UI;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common.Entities;
 using STOR.Entities;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
-using PriteTra.Runtime.ObjectStatus;
 using System.Runtime.Serialization;
 using VMP.Entities;
 
@@ -133,11 +128,11 @@ namespace AKUZ.Entities
 				), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
 	
 			collection.AddToAll(ProcessCommand.CreateForObject(
-				DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.LocalProcessData
+				DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete
 				), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 	
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(
-				OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.ViewData
+				OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open
 				), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 	

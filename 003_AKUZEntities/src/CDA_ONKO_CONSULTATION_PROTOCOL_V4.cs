@@ -2,27 +2,13 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.ServerCommon;
 using PriteTra.Common.Fields;
-using PriteTra.Common.BusinessRule;
-using PriteTra.Common.DataSetCaching;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Processes;
-using PriteTra.Processes.Selection;
 using PriteTra.Processes.UI;
-using VCLib.Processes.UI;
-using VCLib.Processes.Calculate;
-using VCLib.ServerProcesses;
 
-using AKUZ.Processes;
-using Procedures = AKUZ.Processes.EditForm.Procedures;
 
-using VCLib.Services.Meta.Processors;
-using PriteTra.Data.Oracle;
-using PriteTra.Common.Filtration;
-using VCLib.SDProcessing.Processes.Selection;
 
 using AKUZ.Entities;
 namespace AKUZ.Entities
@@ -266,7 +252,7 @@ public static CDA_ONKO_CONSULTATION_PROTOCOL_V4 GetInstance(Object primaryKey, A
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
 		    collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-		    collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Editing), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+		    collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 	

@@ -2,27 +2,13 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.ServerCommon;
 using PriteTra.Common.Fields;
-using PriteTra.Common.BusinessRule;
-using PriteTra.Common.DataSetCaching;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Processes;
-using PriteTra.Processes.Selection;
 using PriteTra.Processes.UI;
-using VCLib.Processes.UI;
-using VCLib.Processes.Calculate;
-using VCLib.ServerProcesses;
 
-using AKUZ.Processes;
-using Procedures = AKUZ.Processes.EditForm.Procedures;
 
-using VCLib.Services.Meta.Processors;
-using PriteTra.Data.Oracle;
-using PriteTra.Common.Filtration;
-using VCLib.SDProcessing.Processes.Selection;
 
 using AKUZ.Entities;
 namespace AKUZ.Entities

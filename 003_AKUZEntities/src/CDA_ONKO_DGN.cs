@@ -4,6 +4,7 @@ namespace AKUZ.Entities
     using System.Linq;
     
     using PriteTra.Common;
+    using Fields = PriteTra.Common.Fields;
 
     /// <summary>
     /// Диагноз онко

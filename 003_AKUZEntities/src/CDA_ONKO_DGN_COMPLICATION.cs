@@ -3,6 +3,7 @@ namespace AKUZ.Entities
     using System;
     
     using PriteTra.Common;
+    using Fields = PriteTra.Common.Fields;
 
     /// <summary>
     /// Осложнение заключительного диагноза

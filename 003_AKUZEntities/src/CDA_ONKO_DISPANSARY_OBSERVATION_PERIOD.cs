@@ -4,22 +4,14 @@ namespace AKUZ.Entities
 
 	using PriteTra;
 	using PriteTra.Common;
-	using PriteTra.Common.Linq;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.Fields.Collections;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Data;
 	using PriteTra.Description;
-	using PriteTra.Rules;
 
 	using System.Runtime.Serialization;
 	using System.Linq.Expressions;
 
 	using PriteTra.Expression;
-	using PriteTra.Expression.Operands;
-	using PriteTra.Expression.Operands.Functions;
-	using PriteTra.Expression.Visitors;
-	using AKUZ.References;
 	using AKUZ;
 	/// <summary>
 	/// Patient status at the end of one period. Only the period end date is stored, and the start

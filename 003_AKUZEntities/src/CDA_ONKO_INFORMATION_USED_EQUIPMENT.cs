@@ -1,6 +1,5 @@
 using System;
 
-using AKUZ.Secures;
 
 using PriteTra.Common;
 using PriteTra.Expression;

@@ -3,7 +3,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
 using PriteTra.Description;
 using System.Runtime.Serialization;
 

@@ -2,15 +2,12 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using ClientFramework;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Data.SQLite;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.CSharp;
 using AKUZ.Entities;
 using EHR.Entities;
 

@@ -6,7 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.Common.Expressions;
 
 namespace AKUZ.Entities
 {

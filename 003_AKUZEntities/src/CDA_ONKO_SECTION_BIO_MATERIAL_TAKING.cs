@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Interface;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Types;
 using PriteTra.Description;
 
 /* このファイルは自動的に作成されたエンティティクラスファイルです。 */

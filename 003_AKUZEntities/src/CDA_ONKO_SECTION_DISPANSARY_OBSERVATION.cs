@@ -6,9 +6,7 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Process;
-using PriteTra.Reflection;
-using PriteTra.RegularExpression;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

@@ -1,10 +1,8 @@
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.HighLoadDataGrid;
 
 using PriteTra.Expression;
 

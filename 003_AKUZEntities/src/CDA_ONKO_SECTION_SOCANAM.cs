@@ -1,20 +1,12 @@
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Common;
-using PriteTra.ExceptionManagement;
-using PriteTra.Configuration;
 using AKUZ;
 using PHARM;
 using System;
-using VCH;
-using VCH.Common;
-using VCH.BusinessProcess;
 using PriteTra.Description;
-using PriteTra.File;
 using PriteTra.Expression;
-using UNAMO;
  
 
 

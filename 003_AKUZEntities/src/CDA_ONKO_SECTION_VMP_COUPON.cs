@@ -6,8 +6,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.SQL;
 
 using EHR.Entities;
 

@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Processes;
-using VCLib.Processes.UI;
 using PriteTra.Description;
 using PriteTra.Expression;
 

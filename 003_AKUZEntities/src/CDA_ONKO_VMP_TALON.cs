@@ -5,9 +5,9 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Processes;
-using VCLib.Processes.UI;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -231,14 +231,14 @@ namespace AKUZ.Entities
             collection.AddToAll(
               ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName,
                           "COMMAND_DELETE",
-                          ProcessCommandPurpose.Ok),
+                          ProcessCommandPurpose.Delete),
                           "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             // Opening the form is registered as the object's default command with the Edit
             // purpose, while delete above carries the Ok purpose.
             collection.AddToAll(
                 ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName,
                           OpenFormProcess.Create(this, true, context),
-                                      ProcessCommandPurpose.Edit),
+                                      ProcessCommandPurpose.Open),
                           "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 

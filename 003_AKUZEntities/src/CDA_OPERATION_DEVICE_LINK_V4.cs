@@ -5,8 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Attributes;
-using PriteTra.Misc.Attributes;
-using PriteTra.ValueLists;
 
 namespace AKUZ.Entities
 {

@@ -6,11 +6,8 @@ namespace AKUZ.Entities
    using PriteTra.Common;
    using PriteTra.Common.Collections;
    using PriteTra.Common.Fields;
-   using PriteTra.DataManager;
    using PriteTra.Description;
    using PriteTra.Expression;
-   using PriteTra.Loader;
-   using PriteTra.Reports;
    using System.Runtime.Serialization;
    using EHR.Entities;
 

@@ -6,11 +6,8 @@ namespace AKUZ.Entities
    using PriteTra.Common;
    using PriteTra.Common.Collections;
    using PriteTra.Common.Fields;
-   using PriteTra.DataManager;
    using PriteTra.Description;
    using PriteTra.Expression;
-   using PriteTra.Loader;
-   using PriteTra.Reports;
    using System.Linq;
    using System.Runtime.Serialization;
    using STOR.Entities;
@@ -19,7 +16,6 @@ namespace AKUZ.Entities
    using PHARM.Entities;
    using VCLib.Entities;
    using VCLib.Expressions;
-   using Recipe.Common.Finder;
    using EHR.Entities;
 
     ///<summary>

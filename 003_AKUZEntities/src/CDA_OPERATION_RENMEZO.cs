@@ -6,9 +6,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.PropertyGridMetadataEditors;
 using PriteTra.Description;
-using PriteTra.Engine;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.ValueType;
 using PriteTra.Expression;
 
 

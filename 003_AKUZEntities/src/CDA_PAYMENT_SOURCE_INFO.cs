@@ -4,11 +4,11 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Filters;
     using PriteTra.Description;
     using PriteTra.Expression;
     using EHR.Entities;
     using FIAS.Entities;
+    using PriteTra;
 
     /// <summary>
     /// Сведения об источнике оплаты

@@ -4,7 +4,6 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Filters;
     using PriteTra.Description;
     using PriteTra.Expression;
     using EHR.Entities;

@@ -4,9 +4,9 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Filters;
     using PriteTra.Description;
     using PriteTra.Expression;
+    using PriteTra;
 
     /// <summary>
     /// Планируемое инструментальное исследование

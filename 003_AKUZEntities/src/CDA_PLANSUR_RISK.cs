@@ -4,7 +4,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using VCLib.Expressions;
 using System.Runtime.Serialization;
-using VCLib.Memory;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

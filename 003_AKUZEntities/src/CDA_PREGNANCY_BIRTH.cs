@@ -3,14 +3,10 @@ using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
-using PriteTra.Exceptions;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Descriptions;
-using PriteTra.Description.Constraints;
 using PriteTra.Common.Collections;
-using PriteTra.Description.Client;
 
 namespace AKUZ.Entities
 {

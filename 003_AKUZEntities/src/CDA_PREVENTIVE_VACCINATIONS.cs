@@ -3,7 +3,6 @@ using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.OffLine;
 using PriteTra.Entities;
 using PriteTra.Common.Collections;
 using PriteTra.Description;

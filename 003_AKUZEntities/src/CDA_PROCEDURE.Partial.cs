@@ -5,7 +5,6 @@ using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities
 {
-    [Serializable]
     public partial class CDA_PROCEDURE : AKUZDataObject
     {
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 
 namespace AKUZ.Entities
 {
-    [Serializable]
     public partial class CDA_PROCEDURE_2M69I03GTD_LINK : AKUZDataObject
     {
     }

@@ -2,7 +2,6 @@ using System;
 
 namespace AKUZ.Entities
 {
-    [Serializable]
     public partial class CDA_PROCEDURE_IMPLANT_LINK_V4 : AKUZDataObject
     {
     }

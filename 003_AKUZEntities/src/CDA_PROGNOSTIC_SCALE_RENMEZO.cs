@@ -6,11 +6,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Data;
-using PriteTra.Common.Attributes;
 using EHR.Entities;
-using SD.Entities;
-using SD.Common;
 
 #region RENLANEX-AKUZ version 3.2.0.0
 

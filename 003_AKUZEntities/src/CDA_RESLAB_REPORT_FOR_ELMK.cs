@@ -1,15 +1,10 @@
 using System;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.Common.MetaData;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Description.Parser;
 using PriteTra.Expression;
-using StringExpression = PriteTra.Expression.StringExpression;
-using DateTimeExpression = PriteTra.Expression.DateTimeExpression;
-using PriteTra.Security;
 
 namespace AKUZ.Entities
 {

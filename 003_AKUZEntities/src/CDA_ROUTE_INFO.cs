@@ -10,14 +10,10 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Data.Analysis;
-using PriteTra.SqlDom;
 using PriteTra.Processes;
 
 using VCLib.Entities;
 using VCLib.Common;
-using VCLib.Processes.UI;
 
 
 namespace AKUZ.Entities

@@ -10,14 +10,11 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Data.Analysis;
-using PriteTra.SqlDom;
 using PriteTra.Processes;
 
 using VCLib.Entities;
 using VCLib.Common;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 
 namespace AKUZ.Entities
@@ -234,7 +231,7 @@ namespace AKUZ.Entities
             // referral.
             collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(this.DataName, true, context)),
 				  "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-			collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Process),
+			collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete),
 				  "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),
 				  "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");

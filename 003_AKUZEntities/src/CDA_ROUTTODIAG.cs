@@ -1,5 +1,4 @@
 using System;
-using Oms2;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
@@ -156,8 +155,8 @@ namespace AKUZ.Entities
     public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
     {
       collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-      collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.DeletingObject), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
-      collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OpeningForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+      collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+      collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
     
     /// <summary>

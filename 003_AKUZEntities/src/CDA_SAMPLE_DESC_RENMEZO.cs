@@ -5,16 +5,8 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.ArgumentTags;
 using PriteTra.Expression;
-using PriteTra.LoginProcessing;
-using PriteTra.KernelDataMgr;
 using PriteTra.Description;
-using PriteTra.Subroutine;
-using PriteTra.Misc;
-using PriteTra.Book;
-using PriteTra.Logging;
-using PriteTra.Commands;
 using EHR.Entities;
 using STOR.Entities;
 

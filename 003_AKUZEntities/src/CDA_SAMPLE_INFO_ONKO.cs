@@ -1,5 +1,4 @@
 using System;
-using Oms2;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;

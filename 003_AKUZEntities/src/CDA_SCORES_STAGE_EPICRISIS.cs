@@ -8,7 +8,6 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 
-using WinRus.Registration.Entities;
 
 using SELSARIA.Entities;
 using FIAS.Entities;
@@ -17,7 +16,6 @@ using VMP.Entities;
 using EHR.Entities;
 using VCLib.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 namespace AKUZ.Entities
 {  
     /// <summary>

@@ -3,7 +3,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Invalids;
 using PriteTra.Description;
 using PriteTra.Expression;
 using STOR.Entities;

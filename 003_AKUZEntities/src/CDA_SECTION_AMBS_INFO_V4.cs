@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Invalids;
 using PriteTra.Description;
 using PriteTra.Expression;
 using STOR.Entities;

@@ -8,14 +8,13 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using OBSC.Entities;
 using VCLib.SDProcessing;
-using Recipe.Common;
 using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities {
 	/// <summary>

@@ -7,14 +7,12 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using OBSC.Entities;
 using VCLib.SDProcessing;
-using Recipe.Common;
 using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.SDProcessing;
 
 namespace AKUZ.Entities {
 	/// <summary>

@@ -6,6 +6,7 @@ using System.Data.Common;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.DataAccess;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

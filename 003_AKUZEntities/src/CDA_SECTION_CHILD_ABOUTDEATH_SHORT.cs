@@ -5,20 +5,8 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
-using PriteTra.Meta;
 using PriteTra.Expression;
-using PriteTra.MergeOperators;
 using PriteTra.Description;
-using PriteTra.EventsInfo;
-using PriteTra.Queries;
-using PriteTra.Replication;
-using PriteTra.PrintForm;
-using PriteTra.Settings;
-using PriteTra.Xml; 
-using Contracts = PriteTra.Common.Contracts;
-using ObjectTypeInfo = PriteTra.Common.ObjectTypeInfo;
-using ObjectID = PriteTra.Common.ObjectID;
 
 namespace AKUZ.Entities
 {

@@ -4,8 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Utils;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra;

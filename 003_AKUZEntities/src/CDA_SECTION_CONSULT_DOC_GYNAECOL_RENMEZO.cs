@@ -2,20 +2,11 @@ using System;
 using VCLib;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Fields.StringType;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra;
 using System.Runtime.Serialization;
-using PriteTra.Common.Filters;
-using PriteTra.Expression.Operands;
-using PriteTra.Expression.Operators;
-using PriteTra.Common.Collections.FilterItems.AbstractComparisonItems;
-using PriteTra.Common.Collections.FilterItems;
-using PriteTra.Common.Collections.FilterItems.OperandItems;
-using PriteTra.Expression.Operators.SimpleOperators;
-using PriteTra.Expression.Operands.Literals;
 using EHR.Entities;
 
 namespace AKUZ.Entities

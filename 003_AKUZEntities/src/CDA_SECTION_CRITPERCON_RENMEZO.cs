@@ -9,12 +9,8 @@ namespace AKUZ.Entities {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
     using PriteTra.Common.Collections;
-    using PriteTra.Common.Dispatching;
-    using PriteTra.Data;
     using PriteTra.Description;
     using PriteTra.Expression;
-    using PriteTra.SDProcessing;
-    using PriteTra.DataAccess.Metadata;
     using ICSharpCode.SharpZipLib.Zip;
 
     #endregion

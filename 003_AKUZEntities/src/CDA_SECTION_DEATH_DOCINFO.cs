@@ -5,7 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Collections.Operators;
 using System.Text.RegularExpressions;
 
 namespace AKUZ.Entities

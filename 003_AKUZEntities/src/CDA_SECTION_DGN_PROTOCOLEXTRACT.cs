@@ -1,6 +1,5 @@
 using System;
 using PriteTra;
-using PriteTra.Utils;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;

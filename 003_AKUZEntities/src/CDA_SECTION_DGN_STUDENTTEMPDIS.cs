@@ -4,9 +4,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Expression.Entities;
 using PriteTra.Description;
-using PriteTra.Creation;
 
 namespace AKUZ.Entities
 {

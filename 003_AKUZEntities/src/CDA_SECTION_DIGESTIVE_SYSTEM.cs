@@ -2,14 +2,10 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Collections;
-using PriteTra.Expression.Objects;
-using PriteTra.Expression.Types;
 
 namespace AKUZ.Entities
 {

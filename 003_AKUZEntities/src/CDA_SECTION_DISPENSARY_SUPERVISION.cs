@@ -2,15 +2,10 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Collections;
-using PriteTra.Expression.Objects;
-using PriteTra.Expression.Types;
-using PriteTra.Common.Objects;
 using System.Transactions;
 using EHR.Entities;
 

@@ -5,20 +5,15 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.DSQL;
-using PriteTra.Exceptions;
 using PriteTra.Expression;
-using PriteTra.Terms;
 using AKUZ.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using SELSARIA.Entities;
 using STOR.Entities;
-using RECIPE.Common;
 using VMP.Entities;
 using PHARM.Entities;
-using PriteTra.Security;
 
 namespace AKUZ.Entities
 {

@@ -5,8 +5,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Connection;
-using PriteTra.Common.Transactions;
 
 namespace AKUZ.Entities
 {

@@ -2,12 +2,9 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Data;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Fields;
-using PriteTra.Expression.Collections;
 
 namespace AKUZ.Entities
 {

@@ -6,9 +6,7 @@ namespace AKUZ.Entities
   using PriteTra.Common.Fields;
   using PriteTra.Common.Collections;
   using PriteTra.Description;
-  using PriteTra.Exceptions;
   using PriteTra.Expression;
-  using PriteTra.Logical;
   using PriteTra;
   using EHR.Entities;
 

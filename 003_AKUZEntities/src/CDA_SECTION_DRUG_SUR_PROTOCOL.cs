@@ -5,7 +5,6 @@ using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Service;
 
 namespace AKUZ.Entities
 {

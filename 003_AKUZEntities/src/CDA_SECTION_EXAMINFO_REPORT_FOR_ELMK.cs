@@ -3,13 +3,12 @@ using System.Runtime.Serialization;
 
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.InternalManager;
 
 using EHR.Entities;    
+using PriteTra;
 
 namespace AKUZ.Entities
 {

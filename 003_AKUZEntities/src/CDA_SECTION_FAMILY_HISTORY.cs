@@ -3,11 +3,10 @@ using System.Runtime.Serialization;
 
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.InternalManager;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

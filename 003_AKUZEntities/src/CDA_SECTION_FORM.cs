@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EHR.Entities;
-using Exc = PriteTra.Common.RethrowClass;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Description;

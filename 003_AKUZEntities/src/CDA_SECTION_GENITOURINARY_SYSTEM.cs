@@ -3,11 +3,9 @@ using System.Runtime.Serialization;
 
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.InternalManager;
 
 namespace AKUZ.Entities
 {

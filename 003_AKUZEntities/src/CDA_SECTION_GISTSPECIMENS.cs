@@ -5,7 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common;
-using PriteTra.DataEngine;
 
 namespace AKUZ.Entities
 {

@@ -3,12 +3,9 @@ namespace AKUZ.Entities
   using System;
   using PriteTra;
   using PriteTra.Expression;
-  using PriteTra.Data;
   using PriteTra.Common;
   using PriteTra.Common.Fields;
   using PriteTra.Description;
-  using PriteTra.Security;
-  using VCLib.Entities.Common;
   using System.Runtime.Serialization;
   using PriteTra.Common.Collections;
   using VCLib.Entities;

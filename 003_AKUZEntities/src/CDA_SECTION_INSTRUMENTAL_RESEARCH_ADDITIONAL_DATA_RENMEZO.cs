@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;

@@ -1,14 +1,11 @@
 namespace AKUZ.Entities
 {
   using PriteTra;
-  using PriteTra.Data;
   using PriteTra.Common;
   using PriteTra.Description;
   using PriteTra.Common.Fields;
   using PriteTra.Expression;
-  using PriteTra.Security;
   using System;
-  using VCLib.Entities.Common;
   using VCLib.Entities;
   using EHR.Entities;
   using System.Runtime.Serialization;

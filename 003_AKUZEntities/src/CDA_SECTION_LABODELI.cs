@@ -7,7 +7,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
 using EHR.Entities;
-using EHR.Entities.EntityCollections;
 
 namespace AKUZ.Entities{
 	[Serializable]

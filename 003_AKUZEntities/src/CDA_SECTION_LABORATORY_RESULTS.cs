@@ -1,13 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Reporting;
 
 // /*<-- Пользовательский код после using (начало)
 // Пользовательский код после using (конец)-->*/

@@ -13,14 +13,11 @@ using System.Xml.Serialization;
 using OBSC.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using OKEI.NSI.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using FIAS.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
 using SELSARIA.Entities;
-using OBSC.PUSK.IR30MASCM.Entities;
 
 namespace AKUZ.Entities
 {
@@ -66,7 +63,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				GuidField field = (GuidField) Fields[aCdaSectionLinkdocsCouncilID];
+				GuidField @field = (GuidField) Fields[aCdaSectionLinkdocsCouncilID];
 				return field;
 			}
 		}
@@ -89,7 +86,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				ChildList field = (ChildList) Fields[cCdaCodingTickets];
+				ChildList @field = (ChildList) Fields[cCdaCodingTickets];
 				
 				return field;
 			}
@@ -98,7 +95,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				ChildList field = (ChildList) Fields[cCdaCodingDocumentMedicalHelps];
+				ChildList @field = (ChildList) Fields[cCdaCodingDocumentMedicalHelps];
 				
 				return field;
 			}

@@ -13,14 +13,11 @@ using System.Xml.Serialization;
 using OBSC.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using OKEI.NSI.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using FIAS.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
 using SELSARIA.Entities;
-using OBSC.PUSK.IR30MASCM.Entities;
 
 namespace AKUZ.Entities
 {
@@ -70,7 +67,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aName];
+				StringField @field = (StringField) Fields[aName];
 				return field;
 			}
 		}
@@ -78,7 +75,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				DateTimeField field = (DateTimeField) Fields[aIssueDate];
+				DateTimeField @field = (DateTimeField) Fields[aIssueDate];
 				return field;
 			}
 		}
@@ -86,7 +83,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aMISId];
+				StringField @field = (StringField) Fields[aMISId];
 				return field;
 			}
 		}
@@ -94,7 +91,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aMISIdExtension];
+				StringField @field = (StringField) Fields[aMISIdExtension];
 				return field;
 			}
 		}
@@ -102,7 +99,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				GuidField field = (GuidField) Fields[aCdaSectionLinkdocsCytExamID];
+				GuidField @field = (GuidField) Fields[aCdaSectionLinkdocsCytExamID];
 				return field;
 			}
 		}

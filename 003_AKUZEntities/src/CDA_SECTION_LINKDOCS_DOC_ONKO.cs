@@ -13,14 +13,11 @@ using System.Xml.Serialization;
 using OBSC.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using OKEI.NSI.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using FIAS.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
 using SELSARIA.Entities;
-using OBSC.PUSK.IR30MASCM.Entities;
 
 namespace AKUZ.Entities
 {
@@ -63,7 +60,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				GuidField field = (GuidField) Fields[aCdaSectionLinkdocsDocOnkoID];
+				GuidField @field = (GuidField) Fields[aCdaSectionLinkdocsDocOnkoID];
 				return field;
 			}
 		}
@@ -86,7 +83,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				ChildList field = (ChildList) Fields[cCdaDgnDocumentEncodingOnkos];
+				ChildList @field = (ChildList) Fields[cCdaDgnDocumentEncodingOnkos];
 				
 				return field;
 			}

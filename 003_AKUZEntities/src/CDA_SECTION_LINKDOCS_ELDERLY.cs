@@ -13,14 +13,11 @@ using System.Xml.Serialization;
 using OBSC.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using OKEI.NSI.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using FIAS.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
 using SELSARIA.Entities;
-using OBSC.PUSK.IR30MASCM.Entities;
 
 namespace AKUZ.Entities
 {
@@ -68,7 +65,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aDocumentText];
+				StringField @field = (StringField) Fields[aDocumentText];
 				return field;
 			}
 		}
@@ -76,7 +73,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				DateTimeField field = (DateTimeField) Fields[aDocumentCreationDate];
+				DateTimeField @field = (DateTimeField) Fields[aDocumentCreationDate];
 				return field;
 			}
 		}
@@ -84,7 +81,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aDocumentSeries];
+				StringField @field = (StringField) Fields[aDocumentSeries];
 				return field;
 			}
 		}
@@ -92,7 +89,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aDocumentNumber];
+				StringField @field = (StringField) Fields[aDocumentNumber];
 				return field;
 			}
 		}
@@ -100,7 +97,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				StringField field = (StringField) Fields[aDocumentLink];
+				StringField @field = (StringField) Fields[aDocumentLink];
 				return field;
 			}
 		}
@@ -108,7 +105,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				GuidField field = (GuidField) Fields[aCdaSectionLinkdocsElderlyID];
+				GuidField @field = (GuidField) Fields[aCdaSectionLinkdocsElderlyID];
 				return field;
 			}
 		}

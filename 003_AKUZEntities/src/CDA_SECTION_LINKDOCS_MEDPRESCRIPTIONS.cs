@@ -13,7 +13,6 @@ namespace AKUZ.Entities
 	using SELSARIA.Entities;
 	using VMP.Entities;
 	using PHARM.Entities;
-	using Recipe.Common;
 	using OBSC.Entities;
 
 	/// <summary>

@@ -13,14 +13,11 @@ using System.Xml.Serialization;
 using OBSC.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using OKEI.NSI.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using FIAS.Entities;
 using VCLib.SDProcessing;
 using VMP.Entities;
 using SELSARIA.Entities;
-using OBSC.PUSK.IR30MASCM.Entities;
 
 namespace AKUZ.Entities
 {
@@ -64,7 +61,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				GuidField field = (GuidField) Fields[aCdaSectionLinkdocsMedrecordExtractID];
+				GuidField @field = (GuidField) Fields[aCdaSectionLinkdocsMedrecordExtractID];
 				return field;
 			}
 		}
@@ -87,7 +84,7 @@ namespace AKUZ.Entities
 		{ 
 			get
 			{
-				ChildList field = (ChildList) Fields[cCdaLinkdocsMedrecordExtracts];
+				ChildList @field = (ChildList) Fields[cCdaLinkdocsMedrecordExtracts];
 				
 				return field;
 			}

@@ -3,11 +3,8 @@ using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.SQL;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Log;
-using PriteTra.SQLProvider;
 
 
 namespace AKUZ.Entities

@@ -4,7 +4,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Enums;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

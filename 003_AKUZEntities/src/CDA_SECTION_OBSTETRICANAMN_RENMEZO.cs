@@ -1,7 +1,5 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Entities;
-using PriteTra.Common.Metabase;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

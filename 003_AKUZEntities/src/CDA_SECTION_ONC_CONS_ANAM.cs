@@ -6,7 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
-using PriteTra.Logging;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

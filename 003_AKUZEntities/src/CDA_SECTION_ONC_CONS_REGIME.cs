@@ -5,6 +5,8 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
+	using Description = PriteTra.Description;
+	using Expression = PriteTra.Expression;
 	/// <summary>
 	/// Regime and recommendations section. It links to a protocol and holds three nested
 	/// recommendation sections, each checked during validation.

@@ -5,6 +5,8 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
+	using Description = PriteTra.Description;
+	using Expression = PriteTra.Expression;
 	/// <summary>
 	/// Laboratory results section. It links to a procedure section and owns a child list of lab
 	/// result detail rows.

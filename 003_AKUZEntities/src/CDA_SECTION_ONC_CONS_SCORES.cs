@@ -5,6 +5,8 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
+	using Description = PriteTra.Description;
+	using Expression = PriteTra.Expression;
 	/// <summary>
 	/// Patient condition score section. It links to a protocol rather than a procedure section, and
 	/// owns a child list of score detail rows.

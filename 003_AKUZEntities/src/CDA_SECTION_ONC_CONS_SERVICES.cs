@@ -5,6 +5,8 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
+	using Description = PriteTra.Description;
+	using Expression = PriteTra.Expression;
 	/// <summary>
 	/// Services provided section. It links to a protocol, carries a service count field and owns a
 	/// child list of service detail rows.

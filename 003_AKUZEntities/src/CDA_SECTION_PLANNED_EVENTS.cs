@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -6,12 +6,9 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.SearchCriterias;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Storage.Common;
 
-using VCL.Core.DBConnector;
 
 namespace AKUZ.Entities
 {

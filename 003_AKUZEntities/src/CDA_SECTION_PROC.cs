@@ -126,9 +126,9 @@ namespace AKUZ.Entities
         /// <summary>
         /// Пользователь
         /// </summary>
-        public VMP.Entities.USERS Users
+        public AKUZ.Entities.USERS Users
         {
-            get { return (VMP.Entities.USERS)Fields[pUsers].Value; }
+            get { return (AKUZ.Entities.USERS)Fields[pUsers].Value; }
             set { Fields[pUsers].Value = value; }
         }
 
@@ -233,12 +233,12 @@ namespace AKUZ.Entities
                 // own reference value, the worker's FIO and the status. Keep both in step when
                 // either changes.
                 result.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] { sicCdaConsultations, AKUZ.Entities.CDA_CONSULTATION.sipMedicalExamination,
-                    VMP.Entities.MEDICAL_RECORD.sipPost, PHARM.Entities.RESOURCE.sipPostType,
-                    SELSARIA.Entities.POST_TYPE.sipEhrRusMdp365 }));
+                    AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.RESOURCE.sipPostType,
+                    AKUZ.Entities.POST_TYPE.sipEhrRusMdp365 }));
                 result.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] { sicCdaConsultations, AKUZ.Entities.CDA_CONSULTATION.sipMedicalExamination,
-                    VMP.Entities.MEDICAL_RECORD.sipPost, VMP.Entities.POST.sipEhrRus7pjsam6gjm }));
+                    AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipEhrRus7pjsam6gjm }));
                 result.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] { sicCdaConsultations, AKUZ.Entities.CDA_CONSULTATION.sipMedicalExamination,
-                    VMP.Entities.MEDICAL_RECORD.sipPost, VMP.Entities.POST.sipWorker,
+                    AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipWorker,
                     AKUZ.Entities.WORKER.siaFIO }));
                 result.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] { sicCdaConsultations, AKUZ.Entities.CDA_CONSULTATION.sichStatus }));
 

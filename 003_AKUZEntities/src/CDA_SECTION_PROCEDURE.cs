@@ -150,9 +150,9 @@ namespace AKUZ.Entities
         /// <summary>
         /// Пользователь
         /// </summary>
-        public VMP.Entities.USERS Users
+        public AKUZ.Entities.USERS Users
         {
-            get { return (VMP.Entities.USERS)Fields[pUsers].Value; }
+            get { return (AKUZ.Entities.USERS)Fields[pUsers].Value; }
             set { Fields[pUsers].Value = value; }
         }
 

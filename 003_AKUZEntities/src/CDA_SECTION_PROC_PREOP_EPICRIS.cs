@@ -7,8 +7,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Interfaces;
-using PriteTra.Logging;
 
 namespace AKUZ.Entities
 {

@@ -4,12 +4,9 @@ namespace AKUZ.Entities
   using System;
   using System.Runtime.Serialization;
   using PriteTra;
-  using PriteTra.Copying;
   using PriteTra.Common;
   using PriteTra.Common.Fields;
-  using PriteTra.Process.Serialization;
   using PriteTra.Expression;
-  using PriteTra.Data;
   using PriteTra.Description;
   using EHR.Entities;
 

@@ -8,7 +8,6 @@ using PriteTra.Common.Fields;
 
 using PriteTra.Expression;
 
-using PriteTra.Recipe;
 using PriteTra.Common.Collections;
 
 #endregion

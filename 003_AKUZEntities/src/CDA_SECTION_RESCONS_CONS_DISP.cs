@@ -10,10 +10,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using EHR.Entities;
 
-using PriteTra.Recipe;
 using STOR.Entities;
-using PriteTra.ExceptionLib;
-using PriteTra.Common.ObjectProcessing;
 using PriteTra.Common.Collections;
 
 #endregion

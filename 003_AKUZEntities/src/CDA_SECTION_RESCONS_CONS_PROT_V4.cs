@@ -8,11 +8,8 @@ using PriteTra.Common.Fields;
 
 using PriteTra.Expression;
 
-using PriteTra.ExceptionLib;
-using PriteTra.Common.ObjectProcessing;
 using PriteTra.Common.Collections;
 
-using PriteTra.Recipe;
 
 #endregion
 

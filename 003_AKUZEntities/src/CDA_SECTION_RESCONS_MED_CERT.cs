@@ -9,9 +9,6 @@ using PriteTra.Common.Fields;
 
 using PriteTra.Expression;
 
-using PriteTra.Recipe;
-using PriteTra.ExceptionLib;
-using PriteTra.Common.ObjectProcessing;
 using PriteTra.Common.Collections;
 
 #endregion

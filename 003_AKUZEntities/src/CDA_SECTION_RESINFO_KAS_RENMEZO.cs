@@ -7,7 +7,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra;
 using EHR.Entities;
-using System.Linq.Dynamic;
 
 namespace AKUZ.Entities
 {

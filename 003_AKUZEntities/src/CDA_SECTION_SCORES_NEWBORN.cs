@@ -6,7 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Data;
 
 namespace AKUZ.Entities
 {

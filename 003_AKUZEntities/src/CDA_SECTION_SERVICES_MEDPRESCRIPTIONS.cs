@@ -1,15 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Controls;
-using PriteTra.Common.Managing;
 using PriteTra.Description;
-using PriteTra.Reporting;
 
 namespace AKUZ.Entities
 {

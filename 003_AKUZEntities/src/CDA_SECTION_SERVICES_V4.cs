@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.ServiceReference;
 
 
 namespace AKUZ.Entities

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.ServiceReference;
 
 
 namespace AKUZ.Entities

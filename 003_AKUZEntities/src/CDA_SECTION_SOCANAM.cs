@@ -1,17 +1,11 @@
 using System;
 using System.ComponentModel;
-using CommonLib;
 using PriteTra;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Restrictions;
 using PriteTra.Description;
 using PriteTra.Common;
-using VCS.CDA.SDProcessing;
-using VCS.CDA.V3;
-using VCS.CDA.Data;
-using VCS.CDA.Utility;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
@@ -19,7 +13,6 @@ using OBSC.Entities;
 using PHARM.Entities;
 using STOR.Entities;
 using VMP.Entities;
-using VCS.CDA.Template;
 
 namespace AKUZ.Entities
 {

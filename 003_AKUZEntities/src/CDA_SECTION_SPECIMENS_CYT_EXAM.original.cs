@@ -1,13 +1,9 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.ExpressionItems;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra;
-using PriteTra.SysDB;
-using PriteTra.DAL;
-using PriteTra.Configuration;
 using PriteTra.Description;
 
 

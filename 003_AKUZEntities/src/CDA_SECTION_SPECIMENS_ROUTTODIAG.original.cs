@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.ExpressionItems;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra;
-using PriteTra.SysDB;
-using PriteTra.DAL;
-using PriteTra.Configuration;
 using PriteTra.Description;
 
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Internals;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Internals;
 
 namespace AKUZ.Entities
 {

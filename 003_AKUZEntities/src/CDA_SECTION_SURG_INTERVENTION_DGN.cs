@@ -3,14 +3,10 @@ namespace AKUZ.Entities
   using System;
   using System.Linq;
   using PriteTra.Expression;
-  using PriteTra.Authorization;
-  using PriteTra.Reports;
-  using PriteTra.Reports.Parameters;
   using PriteTra.Common;
   using PriteTra.Common.Collections;
   using PriteTra.Common.Fields;
   using PriteTra.Description;
-  using PriteTra.SData.SqlLoad;
   using EHR.Entities;
   using PriteTra;
 

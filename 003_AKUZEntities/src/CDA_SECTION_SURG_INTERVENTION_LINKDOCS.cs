@@ -2,14 +2,10 @@ namespace AKUZ.Entities
 {
   using System;
   using PriteTra.Expression;
-  using PriteTra.Authorization;
-  using PriteTra.Reports;
-  using PriteTra.Reports.Parameters;
   using PriteTra.Common;
   using PriteTra.Common.Collections;
   using PriteTra.Common.Fields;
   using PriteTra.Description;
-  using PriteTra.SData.SqlLoad;
   using EHR.Entities;
   using PriteTra;
   

@@ -1,37 +1,21 @@
 	using System;
 	using VCLib.Entities;
 	using VCLib.Common;
-	using PriteTra.Acr;
-	using PriteTra.ExprForm;
 	using PriteTra;
 	using PriteTra.Entities;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.Service;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Controls;
-	using PriteTra.Common.Dialog;
-	using PriteTra.Common.Forms;
-	using PriteTra.Common.RQL;
-	using PriteTra.Data;
-	using PriteTra.ER;
 	using PriteTra.Expression;
-	using PriteTra.ER.VCBridge;
 	using VCLib.SDProcessing;
-	using VCLib.Entities.Monitoring;
 	using VCLib.Expressions;
-	using PriteTra.Configuration;
-	using PriteTra.Common.Security;
 	using PriteTra.Description;
-	using PriteTra.ER.Diagnostics;
 	using System.Runtime.Serialization;
 	using System.Runtime.Serialization.Formatters;
 	using ICSharpCode.SharpZipLib.Zip;
-	using ICSharpCode.SharpZipLib.Checksums;
 
 	using AKUZ;
 	using AKUZ.Entities;
-	using AKUZ.Services;
 
 	namespace AKUZ.Entities
 	{

@@ -4,12 +4,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.ConfigManagement;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Description.Parameters;
-using PriteTra.Common.ConnectionBuilder;
 
 namespace AKUZ.Entities
 {

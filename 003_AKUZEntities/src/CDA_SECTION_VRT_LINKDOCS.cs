@@ -6,11 +6,8 @@ using VCLib.Expressions;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.SDProcessing;
-using PriteTra.Kernel;
 
 namespace AKUZ.Entities
 {

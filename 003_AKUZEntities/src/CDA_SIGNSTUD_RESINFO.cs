@@ -1,18 +1,10 @@
 using System;
-using PriteTra.RDBMSConnector;
-using PriteTra.Attributes.Data;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Enums;
 using PriteTra.Expression;
-using PriteTra.Expression.Operands;
 using PriteTra.Description;
-using PriteTra.Attributes.Description;
-using PriteTra.Serialization.Xml;
-using PriteTra.RichLogger;
-using AKUZ.Descriptions;
 using PriteTra.Common.Fields;
-using PriteTra.Monitoring;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

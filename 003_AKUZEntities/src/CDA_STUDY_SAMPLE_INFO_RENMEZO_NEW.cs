@@ -5,8 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Constraint;
-using PriteTra.Common.Constraint.ConstraintTypes;
 
 namespace AKUZ.Entities
 {

@@ -7,7 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Library.Entities;
 
 
 namespace AKUZ.Entities

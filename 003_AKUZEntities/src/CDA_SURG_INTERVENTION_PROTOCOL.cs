@@ -3,30 +3,20 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Editors;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using FIAS.Entities;
-using Recipe.Common;
-using VCLib.Processes.UI;
-using AKUZ.Common;
 using SELSARIA.Entities;
 using EHR.Entities;
-using HSCode.Common;
-using HSCode.Common.Collections;
-using MedExpress.Common;
 using OBSC.Entities;
 using PHARM.Entities;
 using STOR.Entities;
 using VCLib.Common;
-using VCLib.ProgressTasks;
 using VMP.Entities;
 using VCLib.SDProcessing;
-using ArchiveFileVersion_Item = AKUZ.Common.ArchiveFileVersion_Item;
-using ARCHIVE_FILEOPERATION_QUERY_T = AKUZ.Common.ARCHIVE_FILEOPERATION_QUERY_T;
-using SendHL7_Item = AKUZ.Common.SendHL7_Item;
 using ICSharpCode.SharpZipLib.Zip;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -243,10 +233,10 @@ namespace AKUZ.Entities
             collection.AddToAll(ProcessCommand.CreateForEntity(NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
             // Delete is bound to an object rather than the entity and carries the EntityDelete
             // purpose.
-            collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.EntityDelete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+            collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             // Open form is registered as the object's default command with purpose ObjectShow and
             // is built around this instance.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.ObjectShow), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
         /// <summary>
         /// Get the collection of required attributes for current data object and given context

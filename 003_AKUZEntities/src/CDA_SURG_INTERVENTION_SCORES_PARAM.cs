@@ -7,7 +7,6 @@ using PriteTra.Expression;
 using AKUZ.Entities;
 using PriteTra.Common.Fields;
 using VMP.Entities;
-using PriteTra.SDProcessing;
 using System.Runtime.Serialization;
 using EHR.Entities;
 #endregion

@@ -8,7 +8,6 @@ using AKUZ.Entities;
 using PriteTra.Common.Fields;
 using SELSARIA.Entities;
 using FIAS.Entities;
-using PriteTra.SDProcessing;
 using System.Runtime.Serialization;
 using EHR.Entities;
 #endregion

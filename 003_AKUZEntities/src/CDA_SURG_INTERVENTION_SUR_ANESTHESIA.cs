@@ -6,7 +6,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using PriteTra.Common.Fields;
-using PriteTra.SDProcessing;
 using System.Runtime.Serialization;
 using EHR.Entities;
 #endregion

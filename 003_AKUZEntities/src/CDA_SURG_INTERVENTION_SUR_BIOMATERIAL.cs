@@ -6,7 +6,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using PriteTra.Common.Fields;
-using PriteTra.SDProcessing;
 using System.Runtime.Serialization;
 #endregion
 
@@ -80,11 +79,11 @@ namespace AKUZ.Entities
 /// <summary>
 /// Сведения о медицинской организации.
 /// </summary>
-		public VMP.Entities.LPU_MAIN LpuMain 
+		public AKUZ.Entities.LPU_MAIN LpuMain 
 		{ 
 			// Typed as VMP.Entities.LPU_MAIN. The cast throws on any other stored type and returns
 			// null when the field is empty.
-			get { return (VMP.Entities.LPU_MAIN) Fields[pLpuMain].Value; }
+			get { return (AKUZ.Entities.LPU_MAIN) Fields[pLpuMain].Value; }
 			set { Fields[pLpuMain].Value = value;} 
 		}
 /// <summary>

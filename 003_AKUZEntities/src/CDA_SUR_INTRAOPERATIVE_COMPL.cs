@@ -5,7 +5,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.RequiredFieldStrategy;
 using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities

@@ -1,10 +1,8 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Macroses;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using VCLib.Entities;
-using PriteTra.MDBColumnDescriptor;
 using VCLib.Common;
 
 namespace AKUZ.Entities {

@@ -6,7 +6,6 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.ORM;
 
 namespace AKUZ.Entities
 {

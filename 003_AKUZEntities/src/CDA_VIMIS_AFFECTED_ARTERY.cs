@@ -1,11 +1,9 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Macroses;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using VCLib.Entities;
-using PriteTra.MDBColumnDescriptor;
 using VCLib.Common;
 using EHR.Entities;
 

@@ -4,12 +4,9 @@ using System.Resources;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.DBMap;
 using PriteTra.Common;
-using PriteTra.Common.Converters;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Calculation;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

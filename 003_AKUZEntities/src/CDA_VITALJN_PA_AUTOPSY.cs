@@ -1,7 +1,6 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Common.Entities;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 

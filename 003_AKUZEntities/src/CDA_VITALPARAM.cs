@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Common.Entities;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 

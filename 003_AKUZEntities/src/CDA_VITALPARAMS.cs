@@ -2,7 +2,6 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Common.Entities;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;

@@ -6,10 +6,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.DataBase;
-using PriteTra.Common.Attributes;
 
-using UniNsi.User.Entities;
 
 namespace AKUZ.Entities
 {

@@ -1,11 +1,9 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Runtime;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
 using PriteTra.Description;
-using PriteTra.Validating;
 using PriteTra;
 using PriteTra.Common.Fields;
 

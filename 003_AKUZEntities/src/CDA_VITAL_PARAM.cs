@@ -3,13 +3,11 @@ using System.Data.SqlTypes;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Attributes;
 using PriteTra.DataAccess;
-using DateTime = PriteTra.DateTime;
 
 namespace AKUZ.Entities
 {

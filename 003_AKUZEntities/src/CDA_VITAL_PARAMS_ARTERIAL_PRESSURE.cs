@@ -7,12 +7,7 @@ namespace AKUZ.Entities
   using PriteTra.Common;
   using PriteTra.Common.Collections;
   using PriteTra.Common.Fields;
-  using PriteTra.Data;
-  using PriteTra.Filters;
   using PriteTra.Expression;
-  using PriteTra.Comparer;
-	using PriteTra.Query;
-	using PriteTra.Reports;
   using PriteTra.Description;
   using System.Runtime.Serialization;
   using AKUZ.Entities;
@@ -20,14 +15,8 @@ namespace AKUZ.Entities
   using EHR.Entities;
   using FIAS.Entities;
   using PriteTra;
-  using PriteTra.Expression.Functions;
-  using PriteTra.IO;
-  using PriteTra.Messaging;
-  using PriteTra.Query.TSQL;
-  using PriteTra.XmlTools;
   using OBSC.Entities;
   using PHARM.Entities;
-  using Recipe.Common;
   using STOR.Entities;
   using System.Linq.Expressions;
 

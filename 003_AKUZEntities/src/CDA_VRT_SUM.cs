@@ -9,14 +9,9 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Processes.DataDescription;
 using PriteTra.Processes.UI;
-using PriteTra.RecordAccess;
-using PriteTra.Reports;
-using PriteTra.Sql;
 
 using EHR.Entities;
-using VCLib.Entities.EHR;
 
 namespace AKUZ.Entities
 {

@@ -9,12 +9,7 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Processes.DataDescription;
 using PriteTra.Processes.UI;
-using PriteTra.RecordAccess;
-using PriteTra.Reports;
-using PriteTra.Sql;
-using PriteTra.Sql.Processors;
 
 namespace AKUZ.Entities
 {
@@ -108,8 +103,8 @@ namespace AKUZ.Entities
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, String context, CommandsRequestType requestType)
 		{
 			collection.AddToAll(ProcessCommand.CreateForEntity(BaseObject.NewObjectCommandName, ListCreateProcess.Create(this.DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-			collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Default), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Editor), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
 		public override PathsList CdaSectionsPaths

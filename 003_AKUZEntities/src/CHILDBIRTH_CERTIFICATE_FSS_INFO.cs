@@ -8,7 +8,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Fields;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.Data;
 
 	
 /// <summary>

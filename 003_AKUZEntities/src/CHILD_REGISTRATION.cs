@@ -6,8 +6,6 @@ using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Translation;
-using PriteTra.Printing;
 using PriteTra.Description;
 using PriteTra.Entities;
 using VCLib.Entities;

@@ -97,9 +97,9 @@ namespace AKUZ.Entities
         public IntField Status { get { return ((IntField)this.Fields[aStatus]); } }
         public GuidField AOIDArea { get { return ((GuidField)this.Fields[aAOIDArea]); } }
         public ChoiceField ActualStatus { get { return (ChoiceField)this.Fields[chActualStatus]; } }
-        public COUNTRY Country { get { return (COUNTRY)((Link)this.Fields[pCountry]).Value; } set { ((Link)this.Fields[pCountry]).Value = value; } }
-        public REGION Region { get { return (REGION)((Link)this.Fields[pRegion]).Value; } set { ((Link)this.Fields[pRegion]).Value = value; } }
-        public RAJON Rajon { get { return (RAJON)((Link)this.Fields[pRajon]).Value; } set { ((Link)this.Fields[pRajon]).Value = value; } }
+        public COUNTRY Country { get { return (COUNTRY)((ObjectField)this.Fields[pCountry]).Value; } set { ((ObjectField)this.Fields[pCountry]).Value = value; } }
+        public REGION Region { get { return (REGION)((ObjectField)this.Fields[pRegion]).Value; } set { ((ObjectField)this.Fields[pRegion]).Value = value; } }
+        public RAJON Rajon { get { return (RAJON)((ObjectField)this.Fields[pRajon]).Value; } set { ((ObjectField)this.Fields[pRajon]).Value = value; } }
         /// <summary>
         /// Child collections of records that link back to this city.
         /// </summary>

@@ -4,7 +4,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Projection.Info;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

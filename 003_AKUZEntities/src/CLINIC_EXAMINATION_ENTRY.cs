@@ -6,9 +6,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Expression.Operators;
 using PriteTra.Description;
-using PriteTra.DataProcessing;
 using SELSARIA.Entities;
 using OBSC.Entities;
 using VMP.Entities;
@@ -16,7 +14,6 @@ using VCLib.SDProcessing;
 using STOR.Entities;
 using VCLib.Expressions;
 using System.Data.SqlClient;
-using PriteTra.DataProcessing.MetaData;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 
 using PriteTra;                 // SelectQueryParams
-using PriteTra.Interfaces;      // ICSV
 using PriteTra.Common;          // BaseObject, HierarchicalObject, DataSetContainer, ...
 using PriteTra.Common.Collections; // ChildList
 using PriteTra.Common.Fields;   // IntField, GuidField, ...
@@ -12,6 +11,7 @@ using PriteTra.Expression;      // PathInfo, SelectStatement, ...
 using PriteTra.Entities;        // BaseEnumHolder
 
 using VCLib.Entities;
+using PriteTra.Entities;
 
 namespace AKUZ.Entities
 {

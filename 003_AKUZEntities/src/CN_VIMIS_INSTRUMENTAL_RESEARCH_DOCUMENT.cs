@@ -4,14 +4,9 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Collections;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.DataSource;
-	using PriteTra.Common.Source;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Types;
-	using PriteTra.Common.Option.Config;
 	using System.Runtime.Serialization;
-	using PriteTra.ValueStruct;
 
 
 	/// <summary>

@@ -2,53 +2,27 @@ using System;
 using VCLib.Expressions;
 using VCLib.Entities;
 using PriteTra.Common;
-using PriteTra.DataAccess.Sql.Db.Output;
 using PriteTra.Common.Fields;
-using PriteTra.DataAccess.Sql.Db;
-using PriteTra.DataAccess.Terms;
 using PriteTra.DataAccess;
-using PriteTra.Common.Keys;
-using PriteTra.Common.ClassCreator;
-using VCLib.Entities.Command;
 
 using EHR.Entities;
-using EHR.Entities.Expressions;
 
 using STOR.Entities;
-using STOR.Entities.Expressions;
 
-using RecipeCommon = Recipe.Common;
 
 using FIAS.Entities;
-using FIAS.Entities.Expressions;
 using SELSARIA.Entities;
-using SELSARIA.Entities.Expressions;
 using VMP.Entities;
-using VMP.Entities.Expressions;
 using PHARM.Entities;
-using PHARM.Entities.Expressions;
 using AKUZ.Entities;
-using AKUZ.Entities.Expressions;
 
-using VCLib.Expressions.Attributes;
-using VCLib.Expressions.DbExpressions;
-using VCLib.Expressions.ExpressionBuilder;
 using PriteTra.Expression;
-using VCLib.Common.Security;
-using VCLib.Entities.Types;
-using VCLib.Entities.Interfaces;
-using VCLib.SDProcessing.Dispatcher;
 using VCLib.SDProcessing;
 
 using PriteTra.Description;
-using PriteTra.DataAccess.Sql;
-using VCLib.Common.Exceptions;
 using System.Runtime.Serialization;
-using VCLib.Common.Errors;
 using PriteTra;
-using PriteTra.SystemDesigner;
 
-using PriteTra.Description.Xml;
 
 
 namespace AKUZ.Entities 

@@ -2,52 +2,20 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Caching;
-using PriteTra.Common.ClassCreator;
-using PriteTra.Common.DataAccess;
-using PriteTra.Common.DataAccess.TemporaryTables;
-using PriteTra.Common.Errors;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Keys;
-using PriteTra.Common.Processes;
-using PriteTra.Common.Security;
 using PriteTra.DataAccess;
-using PriteTra.DataAccess.Terms;
 using PriteTra.Description;
-using PriteTra.DescriptionXml;
-using PriteTra.Expression.Attributes;
-using PriteTra.Expression.DbExpressions;
 using PriteTra.Expression;
-using PriteTra.Processing;
-using PriteTra.Processing.Dispatch;
-using PriteTra.QueuesManager;
-using PriteTra.Reflection;
-using PriteTra.SystemDesigner;
-using VCLib.Common.Filters;
-using VCLib.Common.LanguageServices;
-using VCLib.Common.Security;
 using VCLib.Entities;
-using VCLib.Entities.Command;
-using VCLib.Entities.Interfaces;
-using VCLib.Entities.Template;
-using VCLib.Entities.Types;
-using VCLib.Processes.UI;
 using VCLib.Processes;
 using EHR.Entities;
-using EHR.Entities.Expressions;
 using STOR.Entities;
-using STOR.Entities.Expressions;
 using SELSARIA.Entities;
-using SELSARIA.Entities.Expressions;
 using VMP.Entities;
-using VMP.Entities.Expressions;
 using OBSC.Entities;
-using OBSC.Entities.Expressions;
 using FIAS.Entities;
-using FIAS.Entities.Expressions;
 using PHARM.Entities;
-using PHARM.Entities.Expressions;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -214,7 +182,7 @@ public class COMP_USL_HSCHET: AKUZDataObject
                     this,
                     false,
                     context),
-                ProcessCommandPurpose.Binary),
+                ProcessCommandPurpose.Open),
             "VCLib.Client",
             "VCLib.Client.DbControls.Icons.Properties.ico");
     }

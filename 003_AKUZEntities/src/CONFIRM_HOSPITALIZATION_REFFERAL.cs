@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using Base = PriteTra.Common;
 using Config = PriteTra.Common.LocalConfiguration;
 using Description = PriteTra.Description;
-using Generator = PriteTra.Common.Generators;
 using Expression = PriteTra.Expression;
 
 namespace AKUZ.Entities

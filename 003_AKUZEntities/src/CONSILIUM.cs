@@ -9,7 +9,6 @@ using EHR.Entities;
 using Base = PriteTra.Common;
 using Config = PriteTra.Common.LocalConfiguration;
 using Description = PriteTra.Description;
-using Generator = PriteTra.Common.Generators;
 using Expression = PriteTra.Expression;
 
 namespace AKUZ.Entities

@@ -4,7 +4,6 @@ using System.Data;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Transactions;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;

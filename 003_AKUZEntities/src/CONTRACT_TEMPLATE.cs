@@ -3,7 +3,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using VCLib.Entities;
-using PriteTra.Common.Traits;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -1,10 +1,8 @@
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Entities;
 using PriteTra.Expression;
 using VCLib.Entities;
 using VCLib.Expressions;

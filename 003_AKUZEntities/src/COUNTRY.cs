@@ -72,7 +72,7 @@ namespace AKUZ.Entities
         /// <summary>
         /// The type is fully qualified because EHR.Entities is not among the using directives.
         /// </summary>
-        public EHR.Entities.EHR_RUS_O00015 EhrRusO00015 { get { return (EHR.Entities.EHR_RUS_O00015)((Link)this.Fields[pEhrRusO00015]).Value; } set { ((Link)this.Fields[pEhrRusO00015]).Value = value; } }
+        public EHR.Entities.EHR_RUS_O00015 EhrRusO00015 { get { return (EHR.Entities.EHR_RUS_O00015)((ObjectField)this.Fields[pEhrRusO00015]).Value; } set { ((ObjectField)this.Fields[pEhrRusO00015]).Value = value; } }
         #endregion
         #region Конструкторы
         public COUNTRY() : base("AKUZ.COUNTRY") { }

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.SqlExpression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

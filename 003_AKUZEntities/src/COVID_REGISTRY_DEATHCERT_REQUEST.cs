@@ -4,7 +4,6 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.SqlExpression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

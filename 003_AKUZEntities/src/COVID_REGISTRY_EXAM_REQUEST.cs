@@ -5,11 +5,7 @@ using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.Common.Attributes;
-using PriteTra.Entities.Attributes;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expression;
-using AKUZ.Entities.Attributes;
 
 namespace AKUZ.Entities
 {

@@ -3,15 +3,12 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Fields.MultipleValue;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using PriteTra.BusinessException;
 
 using VCLib.SDProcessing;
 using EHR.Entities;
-using VCLib.Tools;
 
 namespace AKUZ.Entities
 {

@@ -3,14 +3,11 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Fields.MultipleValue;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using PriteTra.BusinessException;
 
 using VCLib.SDProcessing;
-using VCLib.Tools;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Builders;
 using EHR.Entities;
 
 namespace AKUZ.Entities

@@ -5,16 +5,9 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using VCLib.Extensions.BaseObject;
-using VCLib.PersonalData;
-using PriteTra.Common.Tables;
-using VCLib.Expression;
 using SELSARIA.Entities;
 using EHR.Entities;
-using EHR.Entities.Extensions;
 using FIAS.Entities;
-using PriteTra.Common.Extensions.ObjectField_;
-using PriteTra.Common.Configuration;
 
 
 

@@ -6,16 +6,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Configuration;
-using VCLib.Extensions.BaseObject;
-using PriteTra.Raise;
-using PriteTra.Common.Extensions.ObjectField_;
-using PriteTra.Common.Tables;
 using EHR.Entities;
-using EHR.Entities.Extensions;
-using AKUZ.Entities.Kernel;
-using VCLib.Expression;
-using RecipeCommon.Extensions;
 
 namespace AKUZ.Entities
 {

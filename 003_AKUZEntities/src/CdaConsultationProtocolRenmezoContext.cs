@@ -1,6 +1,5 @@
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Configure;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

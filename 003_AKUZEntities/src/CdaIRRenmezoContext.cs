@@ -1,4 +1,3 @@
-using AKUZ.General;
 
 namespace AKUZ.Entities
 {

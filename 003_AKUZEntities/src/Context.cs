@@ -5,16 +5,11 @@ using System.Xml.Schema;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Filters;
 using PriteTra.Description;
-using PriteTra.Data.SqlGeneration;
-using PriteTra.WebServices;
 using PriteTra.Expression;
-using PriteTra.GeneralData.Printing;
 
 
 

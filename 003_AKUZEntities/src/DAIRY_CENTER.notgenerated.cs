@@ -3,11 +3,10 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using VCLib.Processes.UI;
 using VCLib.Common;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities {
-	[Serializable]
 	public partial class DAIRY_CENTER {
 		protected override void Initialize()
 		{
@@ -18,7 +17,7 @@ namespace AKUZ.Entities {
 		
 		public override void DefineCommands(PriteTra.Common.CommandCollection collection, BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
 		{
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Edit), 
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), 
 				                "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 

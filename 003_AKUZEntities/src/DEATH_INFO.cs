@@ -4,14 +4,13 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using VCLib.Entities;
-using VCLib.SQLPlatforms;
-using VCLib.Extensions.BaseObject;
 using PriteTra.Common;
 using PriteTra;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
+using Path = PriteTra.Expression.Path;
 
 
 namespace AKUZ.Entities

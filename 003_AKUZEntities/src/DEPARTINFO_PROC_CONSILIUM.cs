@@ -1,19 +1,11 @@
 namespace AKUZ.Entities
 {
     using PriteTra;
-    using PriteTra.AppServer;
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Gateways;
-    using PriteTra.Common.Logs;
-    using PriteTra.Common.Reporting;
-    using PriteTra.Configuration;
-    using PriteTra.Cryptograph.Configs;
     using PriteTra.Description;
-    using PriteTra.DynamicReports;
     using PriteTra.Expression;
-    using PriteTra.Web.Services.Attributes;
     using System;
     using System.Data.Common;
     using System.IO;
@@ -26,9 +18,9 @@ namespace AKUZ.Entities
     using System.Security.Principal;
     using System.Security.Policy;
     using System.Web;
-    using System.Web.Services;
     using System.Xml.Schema;
     using EHR = EHR.Entities;
+    using Path = PriteTra.Expression.Path;
     
     
     /// <summary>

@@ -4,7 +4,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Validation;
 
 namespace AKUZ.Entities
 {

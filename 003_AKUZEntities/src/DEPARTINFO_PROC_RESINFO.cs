@@ -4,8 +4,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Validation;
 using EHR.Entities;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

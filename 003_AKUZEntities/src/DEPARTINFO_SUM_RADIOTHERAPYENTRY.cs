@@ -9,7 +9,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Enums;
 
 namespace AKUZ.Entities
 {

@@ -9,7 +9,6 @@ using PriteTra.Expression;
 
 using STOR.Entities;
 
-using STOR.Security;
 
 namespace AKUZ.Entities
 {

@@ -1,16 +1,11 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Reports;
 using PriteTra;
-using PriteTra.Pager;
-using PriteTra.Description.Styles;
-using VCLib.Reporting;
 using BASE = PriteTra.Description;
 using FIAS.Entities;
 using PHARM.Entities;
 using STOR.Entities;
-using Recipe.Common;
 
 namespace AKUZ.Entities
 {

@@ -1,11 +1,7 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Reports;
 using PriteTra;
-using PriteTra.Pager;
-using PriteTra.Description.Styles;
-using VCLib.Reporting;
 using BASE = PriteTra.Description;
 using FIAS.Entities;
 

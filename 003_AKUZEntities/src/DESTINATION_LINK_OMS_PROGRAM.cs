@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using VCLib.Entities;
-using VCLib.SQLPlatforms;
 using PriteTra.Common;
 using PriteTra;
 using PriteTra.Common.Fields;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.Serialization;
 using VCLib.Entities;
-using VCLib.SQLPlatforms;
 using PriteTra.Common;
 using PriteTra;
 using PriteTra.Common.Fields;

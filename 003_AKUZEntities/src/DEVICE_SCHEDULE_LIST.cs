@@ -1,5 +1,4 @@
 using System;
-using AKUZ.Utils;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -3,11 +3,8 @@ using System.Data;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Interval;
-using PriteTra.Common.Storage;
 using PriteTra.Expression;
 
-using PriteTra.Security;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Security.Permissions;

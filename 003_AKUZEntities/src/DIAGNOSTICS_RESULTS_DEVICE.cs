@@ -3,10 +3,7 @@ using PriteTra.Entities;
 using VCLib.Entities;
 using VCLib.Common;
 using IloObject = PriteTra.Common.BaseObject;
-using IloSQLReqStructure = PriteTra.Common.SQLReqStructure;
-using IloFrame = PriteTra.Common.Frame;
 using IloApartment = PriteTra.Common.Apartment;
-using IloSQLUtils = PriteTra.Common.SQLUtils;
 using AttrPath = PriteTra.Expression.Path;
 using IloPathsCollection = PriteTra.Expression.PathsCollection;
 using IloValidateErrorsCollection = PriteTra.Common.ValidateErrorsCollection;
@@ -15,7 +12,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCLib.Extensions.BaseObject;
 using System.Runtime.Serialization;
 
 

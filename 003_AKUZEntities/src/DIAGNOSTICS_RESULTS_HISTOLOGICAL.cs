@@ -8,7 +8,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using FIAS.Entities;
-using Recipe.Entities;
 using SELSARIA.Entities;
 using AKUZ;
 using EHR;

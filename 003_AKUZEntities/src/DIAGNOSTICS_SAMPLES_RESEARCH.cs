@@ -6,7 +6,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using Recipe.Entities;
 
 namespace AKUZ.Entities
 {

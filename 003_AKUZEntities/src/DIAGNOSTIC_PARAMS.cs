@@ -1,11 +1,8 @@
 using System;
-using AKUZ.Utils;				
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Configuration;
-using PriteTra.Data;
 using PriteTra.Description;
 
 using PriteTra.Expression;

@@ -1,13 +1,7 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Actions;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Indicators;
-using PriteTra.Common.Messages;
-using PriteTra.Common.Servers;
 using PriteTra.Common.Collections;
-using PriteTra.Common.TypeSchemes;
-using PriteTra.DB;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System.Runtime.Serialization;

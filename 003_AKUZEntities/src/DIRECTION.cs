@@ -6,11 +6,9 @@ namespace AKUZ.Entities
     using PriteTra.Description;
     using PriteTra.Entities;
     using PriteTra.Expression;
-    using Recipe.Common;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using VCLib.Extensions.BaseObject;
 
     [Serializable]
     public class DIRECTION : DIRECTION_BASE

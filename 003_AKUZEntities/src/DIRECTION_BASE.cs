@@ -6,15 +6,10 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.DataProvider;
-using PriteTra.Common.DataProvider.SqlProvider;
 using VCLib.Entities;
 using VCLib.SDProcessing;
-using VCLib.HL7;
 using EHR.Entities;
 using PHARM.Entities;
-using Recipe.Common;
-using UTILS;
 using STOR.Entities;
 
 namespace AKUZ.Entities

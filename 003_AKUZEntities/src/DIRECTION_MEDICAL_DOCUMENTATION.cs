@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Logging;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

@@ -7,28 +7,15 @@ namespace AKUZ.Entities
 
 	using PriteTra;
 	using PriteTra.Common;
-	using PriteTra.Common.Logging;
-	using PriteTra.Common.Message;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Enums;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.Fields.Interface;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Exceptions;
-	using PriteTra.Common.Types.Files;
 	using ICSharpCode.SharpZipLib.Zip;
-	using PriteTra.Common.Types.DataObjects;
-	using PriteTra.Common.Types.Collections;
-	using PriteTra.Common.Types.Collections.ChildLists;
 	using VCLib.Common;
 	using VCLib.Entities;
-	using VCLib.Entities.Data;
 	using VCLib.Expressions;
-	using VCLib.Common.Enums;
-	using VCLib.ExceptionProcessor;
 
-	using AKUZ.Externals;
 
     /// <summary>
     /// Снятие с диспансерного учета

@@ -66,7 +66,7 @@ namespace AKUZ.Entities
         /// <summary>
         /// Reading returns the linked CITY, which may be null. Setting replaces the link.
         /// </summary>
-        public CITY City { get { return (CITY)((Link)this.Fields[pCity]).Value; } set { ((Link)this.Fields[pCity]).Value = value; } }
+        public CITY City { get { return (CITY)((ObjectField)this.Fields[pCity]).Value; } set { ((ObjectField)this.Fields[pCity]).Value = value; } }
         #endregion
         #region Конструкторы
         public DISTRICT() : base("AKUZ.DISTRICT") { }

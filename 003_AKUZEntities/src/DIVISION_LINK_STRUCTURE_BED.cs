@@ -3,14 +3,11 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Controls.Controls;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
-using PriteTra.Data.DB;
 using System.Data.SqlClient;
 using System.Data;
-using System.Web.UI.WebControls;
 using System.Web;
 using VCLib.Expressions;
 namespace AKUZ.Entities

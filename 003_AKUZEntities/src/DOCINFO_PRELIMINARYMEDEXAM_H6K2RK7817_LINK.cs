@@ -3,13 +3,9 @@ using EHR.Entities;
 using FIAS.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Common;
-using PriteTra.Description.Fields;
 using PriteTra.Expression;
-using RecipeAttributes;
 
 namespace AKUZ.Entities
 {

@@ -12,7 +12,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.UI;
 	using PriteTra.DataAccess;
 	using PriteTra.Description;
-	using PriteTra.Enumerations;
 	using PriteTra.Expression;
 	using PriteTra.Processes;
 	using PriteTra.Processes.UI;

@@ -12,7 +12,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.UI;
 	using PriteTra.DataAccess;
 	using PriteTra.Description;
-	using PriteTra.Enumerations;
 	using PriteTra.Expression;
 	using PriteTra.Processes;
 	using PriteTra.Processes.UI;
@@ -234,8 +233,8 @@ public class DOCTOR_PATIENT_DRUG_DEMAND_ITEMS : AKUZDataObject
 		var mainLexem = new Criteria();
 		// Both date bounds are strict: a catalogue row is offered only when its list dates lie
 		// inside the item's period, so a row whose list begins exactly on BeginPeriod is left out.
-		mainLexem.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new ConstOperand(dpddi.EndPeriod.Value), CriterionOperator.LessThan));
-		mainLexem.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new ConstOperand(dpddi.BeginPeriod.Value), CriterionOperator.GreaterThan));
+		mainLexem.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new ConstOperand(dpddi.EndPeriod.Value), CriterionOperator.Less));
+		mainLexem.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new ConstOperand(dpddi.BeginPeriod.Value), CriterionOperator.Greater));
 		mainLexem.Add(new Criterion(new Path(REQUEST_CATALOG.sipBenefitType), new BaseObjectOperand(dpddi.DoctorPatientDrugDemand.Benefits.BenefitType)));
 		mainLexem.Add(new Criterion(new Path(REQUEST_CATALOG.siaIsActive), new ConstOperand(true)));
 		var nameLexem = new Criteria();

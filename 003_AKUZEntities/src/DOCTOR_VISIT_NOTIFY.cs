@@ -10,13 +10,9 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Data;
 using PriteTra.Entities;
 using PHARM.Entities;
 using EHR.Entities;
-using VCL.Entities;
-using PROVIDER;
-using VIEW;
 
 #endregion
 

@@ -2,7 +2,6 @@ using PriteTra.Common;
 using PriteTra.Description;
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Projection.Info;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

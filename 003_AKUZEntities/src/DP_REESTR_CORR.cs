@@ -1,15 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using System.IO.Compression;
-using PriteTra.Arithmetic;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Dictionaries;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Reports;
-using VCL.Entities;
 using EHR.Entities;
 using SELSARIA.Entities;
 using VMP.Entities;

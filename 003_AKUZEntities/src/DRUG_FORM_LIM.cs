@@ -3,13 +3,11 @@ using System.Runtime.Serialization;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
-using VCLib.Entities.Attributes;
 using VCLib.Expressions;
 using PHARM.Entities;
 using EHR.Entities;
@@ -252,7 +250,7 @@ namespace AKUZ.Entities
 
             // Registers the default Open command, which opens this object's form in the given
             // context, with its icon taken from the VCLib.Client assembly.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
         }
 	}

@@ -3,13 +3,11 @@ using System.Runtime.Serialization;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
-using VCLib.Entities.Attributes;
 using VCLib.Expressions;
 using PHARM.Entities;
 using EHR.Entities;

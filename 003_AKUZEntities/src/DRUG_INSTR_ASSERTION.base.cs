@@ -1,13 +1,10 @@
 using System;
 using PriteTra;
-using PriteTra.Validation;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Common.Criteria;
 using PriteTra.Description;
-using PriteTra.Common.DBAliases;
 using VCLib.Expressions;
 using VCLib.Entities;
 using VCLib.Common;

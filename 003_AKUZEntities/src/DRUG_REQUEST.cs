@@ -6,16 +6,13 @@ using System.Configuration;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using ICSharpCode.SharpZipLib.Zip;
 using VCLib.Entities;
-using VCLib.Entities.Attributes;
 using VCLib.Expressions;
-using Config = PriteTra.Common.Configuration;
 
 namespace AKUZ.Entities
 {

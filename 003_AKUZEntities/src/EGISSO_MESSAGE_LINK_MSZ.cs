@@ -4,7 +4,6 @@ namespace AKUZ.Entities
 	using System.Runtime.Serialization;
 	using VCLib.Expressions;
 	using PriteTra.Common;
-	using PriteTra.Common.Identity;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Description;

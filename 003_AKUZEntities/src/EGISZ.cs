@@ -1,11 +1,9 @@
 using System;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Exceptions;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.SDProcessing;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using ICSharpCode.SharpZipLib.Zip;

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using System;
 using System.Collections.Generic;
 using PriteTra.Expression;
-using PriteTra.Common.Criteria;
 namespace AKUZ.Entities
 {
 	/// <summary>

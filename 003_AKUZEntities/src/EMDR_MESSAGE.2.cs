@@ -1,13 +1,8 @@
 using System;
 using VCLib.Common;
-using PriteTra.Converters;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.XmlObject;
-using PriteTra.Exceptions;
-using PriteTra.Repositories;
-using PriteTra.Validators;
 
 namespace AKUZ.Entities
 {

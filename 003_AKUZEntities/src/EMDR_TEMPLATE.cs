@@ -5,9 +5,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Forms.Presentation;
-using PriteTra.RDL;
-using VCLib.DALCommon;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 

@@ -7,11 +7,9 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Utils;
 
 using VCLib;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
 
 #pragma warning disable 0169
@@ -111,7 +109,7 @@ public partial class ENTRY_PRE : ENTRY_BASE
         collection.AddToAll(ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName,
             ListCreateProcess.Create(bo.DataName, false, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
         collection.AddToAll(ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName,
-            VCLib.Processes.UI.OpenFormProcess.Create(bo, false, context), ProcessCommandPurpose.NumpadEnter), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            PriteTra.Processes.UI.OpenFormProcess.Create(bo, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
 
     /// <summary>

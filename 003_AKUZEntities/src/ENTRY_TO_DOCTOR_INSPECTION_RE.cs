@@ -7,11 +7,9 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Utils;
 
 using VCLib;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
 
 #pragma warning disable 0169

@@ -6,7 +6,6 @@ using PriteTra.Description;
 using System.Runtime.Serialization;
 using System;
 using PriteTra.Expression;
-using PriteTra.Common.Criteria;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -6,13 +6,9 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.DataProvider;
-using PriteTra.Common.DataProvider.SqlProvider;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 using PHARM.Entities;
-using Recipe.Common;
-using UTILS;
 using STOR.Entities;
 
 namespace AKUZ.Entities

@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.ClassMediator;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.DataBase;
-using PriteTra.DataBase.QueryConstractor;
-using PriteTra.Deputy;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.PrintManager;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -4,11 +4,8 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.DataBase;
-using PriteTra.Deputy;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.PrintManager;
 namespace AKUZ.Entities
 {
 	/// <summary>

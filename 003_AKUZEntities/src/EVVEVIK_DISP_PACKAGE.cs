@@ -1,8 +1,8 @@
 using System;
-using VCLib.Processes.UI;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -309,8 +309,8 @@ namespace AKUZ.Entities
 		public override void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
 		{
 			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName, PriteTra.Processes.UI.ListCreateProcess.Create(DataName, false, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "DELETE_INFO_COMMAND", PriteTra.Common.ProcessCommandPurpose.UserAction), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
-			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "DELETE_INFO_COMMAND", PriteTra.Common.ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra.Common;
-using PriteTra.Common.DA;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -20,7 +20,6 @@ namespace AKUZ.Entities
     using AKUZ.Entities;
     using OBSC.Entities;
 
-    using MyData = PriteTra.Common.Data.PriteTraData;
     using PriteTra;
 
     #endregion

@@ -7,7 +7,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Serialization;
 	using PriteTra.Expression;
 	
 	/// <summary>

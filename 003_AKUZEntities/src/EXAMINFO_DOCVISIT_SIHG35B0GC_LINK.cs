@@ -3,9 +3,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using System;
 using VCLib.Entities;
-using GP=PriteTra.Description.PriteTraPro;
 using PriteTra.Expression;
-using PriteTra.VCLib;
 
 namespace AKUZ.Entities
 {

@@ -5,10 +5,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Calculator;
-using VCLib.SDProcessing.Factory;
 using VCLib.SDProcessing;
-using VCLib.SDProcessing.Entities;
 namespace AKUZ.Entities
 {
   /// <summary>

@@ -3,12 +3,8 @@ using System;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Categories;
-using PriteTra.Common.Filter;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.History;
-using PriteTra.ODMapping;
 using PriteTra.Expression;
 using PriteTra.Description;
 

@@ -3,9 +3,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using AKUZEntities;
-using PriteTra.SqlDataAccessLayer;
-using PriteTra.Report;
 namespace AKUZ.Entities
 {
   /// <summary>Экстрагенитальные заболевания (1 часть)</summary>

@@ -1,13 +1,9 @@
 using System;
 
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
-using PriteTra.Interfaces;
-using PriteTra.Report;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Settings;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.ValidationAttributes;
 using PriteTra.Expression;
 using PriteTra;
 

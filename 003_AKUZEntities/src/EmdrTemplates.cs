@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using PriteTra.Common;
-using PriteTra.Common.CollectionWrappers;
 
 namespace AKUZ.Entities
 {

@@ -1185,12 +1185,12 @@ namespace AKUZ.Entities
 
             // Delete is an object command with DataChanging purpose. "COMMAND_DELETE" is passed as
             // a plain string and must match the name the process is registered under.
-            collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.DataChanging), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
+            collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
 
            
             // Open is the object's default command, built on this instance through
             // OpenFormProcess.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
 
         }
 

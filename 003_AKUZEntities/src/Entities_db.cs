@@ -736,7 +736,7 @@ if(context=="Death" || context=="DispancerDirectionEVVEVIKCtx"){collection.Remov
 			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			// Open is the object's default command, and it passes the caller's context on to the
 			// form.
-			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
 		// ~~~

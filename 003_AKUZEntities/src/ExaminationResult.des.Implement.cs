@@ -1,7 +1,6 @@
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Utility;
 
 namespace AKUZ.Entities
 {

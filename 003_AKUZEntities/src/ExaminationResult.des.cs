@@ -1,13 +1,7 @@
 using System;
-using PriteTra.Common.SerializationUtility;
-using PriteTra.Filtering;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Data;
-using PriteTra.Utility;
-using PriteTra.Filtering.Filtering;
-using PriteTra.SQLBuilder;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 namespace AKUZ.Entities

@@ -5,7 +5,6 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.ValidationAttributes;
 using PriteTra.Expression;
 using PriteTra;
 

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.DB;
 using PriteTra.Common.Fields;
 
 using PriteTra.Expression;

@@ -3,7 +3,6 @@ using PriteTra.Expression;
 using VCLib.Entities;
 using System;
 using System.ComponentModel;
-using VCLib.Entities.Attributes;
 using VCLib.SDProcessing;
 	
 namespace AKUZ.Entities

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Fields.Types;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -3,7 +3,6 @@ namespace AKUZ.Entities {
 	using PriteTra;
 	using PriteTra.Common;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Data;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;

@@ -2,7 +2,6 @@ namespace AKUZ.Entities {
 	using System;
 	using PriteTra;
 	using PriteTra.Common;
-	using PriteTra.Common.Data;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;

@@ -3,19 +3,10 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Search;
 using PriteTra.Common.Fields;
-using PriteTra.Common.ErrorsHandling;
-using AKUZ.Operations;
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Expression.Operators;
 using VCLib.Entities;
-using VCLib.Entities.Operations;
-using VCLib.Entities.Fields;
-using VCLib.Entities.ErrorsHandling;
-using VCLib.Entities.Collections;
-using VCLib.Entities.Expressions;
 using EHR.Entities;
 
 namespace AKUZ.Entities

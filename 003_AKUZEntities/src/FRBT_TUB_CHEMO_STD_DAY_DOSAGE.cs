@@ -1,13 +1,11 @@
 using System;
 using VCLib.Entities;
 using PriteTra.Expression;
-using PriteTra.Collections.Generic;
 using PriteTra.Description;
 using System.Runtime.Serialization;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using EHR.Entities;
-using PriteTra.Entity;
 
 
 

@@ -1,16 +1,10 @@
 using System;
-using PriteTra.Common.Expression;
 using PriteTra.Common;
 using PriteTra.Attributes;
 using PriteTra.Description;
-using PriteTra.Description.Attributes;
-using PriteTra.Description.Collections;
-using PriteTra.Description.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Data.Configuration;
 using PriteTra.Expression;
-using PriteTra.PlugExpression;
 
 namespace AKUZ.Entities {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Commands;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Text.RegularExpressions;

@@ -3,11 +3,9 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Descriptions;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Services;
 
 namespace AKUZ.Entities
 {

@@ -3,8 +3,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Resources;
-using PriteTra.Resources.AdapterFactories;
 using PriteTra.Description;
 using PriteTra;
  using EHR.Entities; 

@@ -3,10 +3,8 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Interfaces;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Common.Configuration;
 using EHR.Entities;
 using VCLib.Common;
 using VCLib.Expressions;
@@ -208,7 +206,7 @@ public class FRMO_licenses : AKUZDataObject
 	/// </summary>
 	public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 	{
-	  collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.UpdateWithRecord), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+	  collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 	  collection.AddToAll(ProcessCommand.CreateForEntity("Загрузить", new Process("DownloadFolder")), "VCLib.Client", "VCLib.Client.Resources.arrow_down.ico");
 	}
   #endregion

@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Json;
 using System.Text.RegularExpressions;
  
 using PriteTra;
-using PriteTra.Security;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
@@ -265,7 +264,7 @@ namespace AKUZ.Entities
 
             // The client's default action is suppressed for this command. The icon is a resource
             // in the VCLib.Client assembly.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, "COMMAND_OPEN_FORM", PriteTra.Common.ProcessCommandPurpose.SuppressDefaultActionOnClient), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, "COMMAND_OPEN_FORM", PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
         #endregion
 

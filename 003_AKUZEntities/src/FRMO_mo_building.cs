@@ -7,10 +7,8 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Description.Xml;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DataProviders;
 using PriteTra.Attributes;
 
 

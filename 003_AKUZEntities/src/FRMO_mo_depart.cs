@@ -6,19 +6,8 @@ using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Expression.Steps;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.XmlSerializer;
-using PriteTra.Common.Commands;
-using FiasConstProvider = FIAS.Entities.StaticConstants;
-using EhrConstProvider = EHR.Entities.StaticConstants;
-using AkuzConstProvider = AKUZ.Entities.StaticConstants;
-using VmpConstProvider = VMP.Entities.StaticConstants;
-using PharmConstProvider = PHARM.Entities.StaticConstants;
-using BirthConstProvider = SELSARIA.Entities.StaticConstants;
-using EcaseConstProvider = STOR.Entities.StaticConstants;
-using ObscConstProvider = OBSC.Entities.StaticConstants;
 
 
 using EHR.Entities;

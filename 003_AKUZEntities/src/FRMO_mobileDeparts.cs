@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Json;
 using System.Runtime.CompilerServices;
  
 using PriteTra;
-using PriteTra.Security;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

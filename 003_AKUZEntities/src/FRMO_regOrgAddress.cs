@@ -9,6 +9,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using EHR.Entities;
 using FIAS.Entities;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

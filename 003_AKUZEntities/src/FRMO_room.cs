@@ -8,6 +8,7 @@ using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using EHR.Entities;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

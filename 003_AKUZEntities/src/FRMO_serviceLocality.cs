@@ -7,6 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

@@ -5,15 +5,10 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Metadata;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Reporting;
 #if PDA
 using OpenNETCF.MTAThreadExtension;
 #else
-using PriteTra.WFCommon;
-using PriteTra.WFHosting;
 #endif
 
 namespace AKUZ.Entities

@@ -3,13 +3,9 @@ using PriteTra;
 using PriteTra.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Common.Accessibility;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Style;
-using PriteTra.Style.Attributes;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 namespace AKUZ.Entities

@@ -174,7 +174,7 @@ sipFrmoMo = new PriteTra.Expression.StepString("FrmoMo");
         /// </summary>
         public override void DefineCommands(PriteTra.Common.CommandCollection collection, PriteTra.Common.BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
         {
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.EntityCreate), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity("Загрузить", new VCLib.Common.Process("DownloadFolder")), "VCLib.Client", "VCLib.Client.Resources.arrow_down.ico");
 
         }

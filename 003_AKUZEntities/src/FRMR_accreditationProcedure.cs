@@ -7,7 +7,6 @@ using PriteTra.DataAccess;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
-using PriteTra.ArtemisSD;
 namespace AKUZ.Entities{
 	/// <summary>
 	/// Entity for one accreditation procedure, read and written only through the Fields collection.

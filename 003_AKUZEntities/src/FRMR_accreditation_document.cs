@@ -7,7 +7,6 @@ using PriteTra.DataAccess;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
-using PriteTra.ArtemisSD;
 namespace AKUZ.Entities{
 	/// <summary>
 	/// Identity document data used in accreditation. It refers both to an accreditation key and to

@@ -7,7 +7,6 @@ using PriteTra.DataAccess;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
-using PriteTra.ArtemisSD;
 namespace AKUZ.Entities{
 	/// <summary>
 	/// Structured address. Validation requires only region and GARguid; area, street, house, flat

@@ -12,7 +12,6 @@ namespace AKUZ.Entities
     using PriteTra.Common.Collections;
     using SELSARIA.Entities;
     using EHR.Entities;
-    using PriteTra.Common.Data;
     using FIAS.Entities;
     using PHARM.Entities;
     using System.Data.SqlTypes;

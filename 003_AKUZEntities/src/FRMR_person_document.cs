@@ -4,8 +4,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Mapping;
-using PriteTra.Mapping.Mapping;
 using PriteTra.Expression;
 using PriteTra.Description;
 

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Mapping;
-using PriteTra.Mapping.Mapping;
 using PriteTra.Expression;
 using PriteTra.Description;
 

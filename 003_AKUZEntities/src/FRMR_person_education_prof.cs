@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using System.Messaging;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Common.Collections;

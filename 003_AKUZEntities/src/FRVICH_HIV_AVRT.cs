@@ -4,17 +4,11 @@ namespace AKUZ.Entities
 	using System.ComponentModel;
 	using System.Data.Common;
 	using System.Runtime.Serialization;
-	using PriteTra.Collections;
 	using PriteTra.Common;
 	using PriteTra.Common.Collections;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Process.Handlers;
-	using PriteTra.Process;
-	using SD = PriteTra.Description.BusinessProcessSD;
-	using GCSD = PriteTra.Description.CheckSD;
-	using EDGCSD = AKUZ.Entities.Metadata.CheckSD;
 
 
 	/// <summary>

@@ -10,9 +10,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Collections;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
-	using PriteTra.Enums;
-	using PriteTra.Exceptions;
-	using PriteTra.Utils;
 	
 	using EHR.Entities;
 	

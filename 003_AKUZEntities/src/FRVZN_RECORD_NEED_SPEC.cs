@@ -1,17 +1,12 @@
 using System;
 
-using Oracle.DataAccess.Client;
-using Oracle.DataAccess.Types;
 
 using PriteTra.Expression;
-using PriteTra.Expression.Specialized;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using EHR.Entities;
-using AIS.XMLTransport;
-using VCL.Common;
 namespace AKUZ.Entities
 {
 	/// <summary>

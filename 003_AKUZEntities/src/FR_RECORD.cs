@@ -8,10 +8,6 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Description;
-    using PriteTra.Subsys.Sections;
-    using TransmitFlow = PriteTra.Subsys.TransmitFlow;
-    using Strings = PriteTra.Common.Resources.Strings;
-    using QueryExpression = PriteTra.Storage.QueryExpression;
     
     /// <summary>
     /// Запись федерального регистра

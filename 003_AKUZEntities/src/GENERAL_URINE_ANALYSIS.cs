@@ -4,7 +4,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Errors;
 using PriteTra.Expression;
 using VCLib.Entities;
 

@@ -4,18 +4,14 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 
 using PriteTra;
-using PriteTra.Logging;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Drivers;
 using PriteTra.Expression;
-using PriteTra.DataProvider;
 
 using EHR.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using VCLib.Common;
 using VCLib.Entities;
 

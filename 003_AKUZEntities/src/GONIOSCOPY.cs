@@ -1,59 +1,16 @@
 using System;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using System.Windows.Forms;
 
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Managements;
 using PriteTra.Expression;
-using PriteTra.Expression.Operand;
-using PriteTra.SqlExpression;
 using PriteTra.Description;
-using PriteTra.DataQuery;
-using PriteTra.Mappings;
-using PriteTra.Printing;
 
-using RF.Common;
 using VMP.Entities;
-using PriteTra.Visualization;
 
-using SearchCriteriaObjects.Interface;
 
-using AKUZ.Entities.VidaObjects;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_GONIOSCOPY_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_DIAGNOSTICS_ECG_Object;
-using EHR.Entities.EHR_VISITS_STOMATOLOGY_Object;
-using EHR.Entities.EHR_OBJECT_VISION_DIAGNOSTICS_PERIMETRY_Object;
-using EHR.Entities.EHR_VISITS_OTOLARINGOLOGY_Object;
-using AKUZ.Entities.VIEWS;
-using EHR.Entities.EHR_RECORD_NUMBER_DIAGNOSTICS_OZDIAGN_RSH_SCALE_Object;
-using EHR.Entities.EHR_OBJECT_FORM_010_Object;
-using SearchCriteriaObjects.Class;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_TONOMETRY_Object;
-using EHR.Entities.EHR_VISITS_Object;
-using EHR.Entities.EHR_DISPENSARY_OBSERVATION_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_Object;
-using EHR.Entities.EHR_VISITS_THERAPIST_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_REFRACTOMETRY_Object;
-using EHR.Entities.EHR_VISITS_PHTHISIOLOGIST_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_PROFILE_DESABILITY_Object;
-using AKUZ.Entities.MAPPINGS;
-using EHR.Entities.EHR_VISITS_NEUROPATHOLOGIST_Object;
-using EHR.Entities.EHR_PATIENTS_INFO_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_BIOMICROSCOPY_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_FUNDUS_Object;
-using EHR.Entities.EHR_VISITS_ENDOCRINOLOGIST_Object;
-using EHR.Entities.EHR_DISPENSARY_ROUTE_SHEET_Object;
-using EHR.Entities.EHR_VISITS_SURGEON_Object;
-using EHR.Entities.EHR_VISITS_PSYCHIATRIST_Object;
-using EHR.Entities.EHR_DISPENSARY_PATIENT_Object;
-using EHR.Entities.EHR_VISITS_OPHTHALMOLOGIST_Object;
-using EHR.Entities.EHR_VISITS_PSYCHIATRIST_PRIMARY_Object;
-using EHR.Entities.EHR_VISITS_DERMATOLOGIST_Object;
-using EHR.Entities.EHR_RECORD_NUMBER_VISION_DIAGNOSTICS_OPTOCHIN_Object;
 
 namespace AKUZ.Entities
 {

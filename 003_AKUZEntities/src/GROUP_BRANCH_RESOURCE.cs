@@ -1,20 +1,12 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Data.DynamicSelect;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Common;
-using PriteTra.Event;
 using VCLib.Common;
 using PriteTra.Description;
-using Attributes=VCLib.Entities.Helpers.Attributes;
-using PriteTra.Common.Validation;
 using VCLib.Entities;
-using VCLib.Entities.Helpers;
-using PriteTra.Common.Check;
-using VCLib.Entities.Forms;
 
 namespace AKUZ.Entities {
 	/// <summary>

@@ -2,13 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
-using PriteTra.Common.MetaObject;
-using PriteTra.Common.MetaObject.Components;
 using PriteTra.Description;
-using PriteTra.Description.Components;
-using PriteTra.Description.Entities;
 using PriteTra.Expression;
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -6,23 +6,15 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using log4net;
 
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Queries;
 using PriteTra.Common.Collections;
-using PriteTra.Search;
-using PriteTra.Recordset;
 using PriteTra.Description;
-using PriteTra.Printing;
 using PriteTraAttributes = PriteTra.Attributes;
-using System.ServiceModel;
 
-using VCLib.Security;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {
@@ -568,7 +560,7 @@ namespace AKUZ.Entities
 			// base implementation is not called here, so this collection gets only this command
 			// from this method.
 			collection
-				.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this,false,context), ProcessCommandPurpose.Default),
+				.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this,false,context), ProcessCommandPurpose.Open),
 						"VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion

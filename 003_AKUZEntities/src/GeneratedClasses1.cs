@@ -4,7 +4,7 @@ using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.FieldConversion;
+using Expression = PriteTra.Expression;
 
 namespace AKUZ.Entities
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 
-using PriteTra.Miscellaneous;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.IO.XML;
 
 namespace AKUZ.Entities
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using RaldaVia.Entities;
-using RaldaVia.Common;
+using VCLib.Entities;
+using VCLib.Common;
 using PriteTra;
 using PriteTra.Expression;
 using System.Xml.Serialization;
@@ -9,19 +9,10 @@ using PriteTra.Common;
 using System.Runtime.Serialization;
 using PriteTra.Common.Collections;
 using System.Collections;
-using PriteTra.Expression.SQLTree;
 using PriteTra.Common.Fields;
 using ICSharpCode.SharpZipLib.Zip;
-using PriteTra.Common.DynamicSave;
 using PriteTra.Entities;
-using RaldaVia.Common.SendMail;
-using PriteTra.ORM;
-using RaldaVia.Common.Helpers;
-using RaldaVia.Entities.Classifiers;
-using BRTH.Common;
 using VMP.Entities;
-using VMP.Entities.Sms;
-using VMP.Entities.NsiOnko;
 
 namespace AKUZ.Entities {
   /// <summary>
@@ -478,16 +469,16 @@ namespace AKUZ.Entities {
     /// <summary>
     /// Initialize sets this from element 1 of the enum holder for this path.
     /// </summary>
-    public RaldaVia.Entities.ENUMS HospitalizationType {
-      get { return ((RaldaVia.Entities.ENUMS)(this.Fields[pHospitalizationType].Value)); }
+    public VCLib.Entities.ENUMS HospitalizationType {
+      get { return ((VCLib.Entities.ENUMS)(this.Fields[pHospitalizationType].Value)); }
       set { this.Fields[pHospitalizationType].Value = value; }
     }
     
     /// <summary>
     /// Путь: Тип госпитализации
     /// </summary>
-    public RaldaVia.Entities.ENUMS HospitalType {
-      get { return ((RaldaVia.Entities.ENUMS)(this.Fields[pHospitalType].Value)); }
+    public VCLib.Entities.ENUMS HospitalType {
+      get { return ((VCLib.Entities.ENUMS)(this.Fields[pHospitalType].Value)); }
       set { this.Fields[pHospitalType].Value = value; }
     }
     
@@ -952,8 +943,8 @@ namespace AKUZ.Entities {
             collection.RemoveByName("Удалить");
             collection.AddToAll(
                 ProcessCommand.CreateForObject("Госпитализация", "CreateHospitalisation"),
-                "RaldaVia.Client",
-                "RaldaVia.Client.DbControls.Icons.Add.ico");
+                "VCLib.Client",
+                "VCLib.Client.DbControls.Icons.Add.ico");
         }
 
 
@@ -1008,7 +999,7 @@ namespace AKUZ.Entities {
         // The year window comes from ReferralDate. A referral dated on any day in year Y is
         // checked against the range from 1 Jan Y up to, but not including, 1 Jan Y+1, so the same
         // number may appear again in another year.
-        criteria.Add(new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaReferralDate), new ConstOperand(dateStart), CriterionOperator.GreaterEquals));
+        criteria.Add(new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaReferralDate), new ConstOperand(dateStart), CriterionOperator.GreaterOrEqual));
         criteria.Add(new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaReferralDate), new ConstOperand(dateStart.AddYears(1)), CriterionOperator.Less));        
         Query query = new Query(_Entity, criteria);
         // Only whether a match exists matters, so one row is enough.
@@ -1030,7 +1021,7 @@ namespace AKUZ.Entities {
       // every call. InternalValidate calls this on each validation.
       bool returnValue = false;
       Process serverHolderInfoProcess = new Process("GetServerHolderInfo");
-      serverHolderInfoProcess.SetParameterValue("HolderName", new RaldaVia.Common.ComponentKey("AKUZ", "EVVEVIKSynchronizationHolder"));
+      serverHolderInfoProcess.SetParameterValue("HolderName", new VCLib.Common.ComponentKey("AKUZ", "EVVEVIKSynchronizationHolder"));
       ProcessOutput serverHolderresult = serverHolderInfoProcess.Run();
       object stateObj = serverHolderresult["State"];
       object parameters = serverHolderresult["Parameters"];
@@ -1059,7 +1050,7 @@ namespace AKUZ.Entities {
     public static bool WorkWithISZL() {
       bool returnValue = false;
       Process serverHolderInfoProcess = new Process("GetServerHolderInfo");
-      serverHolderInfoProcess.SetParameterValue("HolderName", new RaldaVia.Common.ComponentKey("AKUZ", "EVVEVIKSynchronizationHolder"));
+      serverHolderInfoProcess.SetParameterValue("HolderName", new VCLib.Common.ComponentKey("AKUZ", "EVVEVIKSynchronizationHolder"));
       ProcessOutput serverHolderresult = serverHolderInfoProcess.Run();
       object stateObj = serverHolderresult["State"];
       object parameters = serverHolderresult["Parameters"];

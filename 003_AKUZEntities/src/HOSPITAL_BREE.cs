@@ -1,17 +1,9 @@
 using System;
 
-using PriteTra.Primitives;
 using PriteTra.Common;
-using PriteTra.Common.Columns;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Interfaces;
 using PriteTra.Expression;
-using PriteTra.FbUpdater;
-using PriteTra.ActionUnit;
-using PriteTra.ReportUnit;
-using PriteTra.ReportUnit.Words;
-using PriteTra.ReportUnit.Tables;
 
 using EHR.Entities;
 using VCLib.Entities;

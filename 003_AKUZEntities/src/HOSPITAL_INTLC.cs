@@ -4,8 +4,8 @@ using VCLib.Expressions;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Verification;
 using PriteTra.Entities;
+using Fields = PriteTra.Common.Fields;
 
 
 namespace AKUZ.Entities

@@ -4,8 +4,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Entities;
 using PriteTra.Expression;
-using PriteTra.Entities.Attributes;
 using PriteTra.Description;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

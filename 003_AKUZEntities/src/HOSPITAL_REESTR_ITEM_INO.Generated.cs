@@ -3,11 +3,8 @@ using System.Xml.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Entities;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Validation;
-using PriteTra.UserObjects;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

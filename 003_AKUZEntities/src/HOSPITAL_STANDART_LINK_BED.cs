@@ -2,15 +2,8 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.MetaData;
 using PriteTra.Description;
-using PriteTra.Const;
-using PriteTra.Exceptions;
 using PriteTra.Expression;
-using PriteTra.Providers;
-using PriteTra.Query;
-using PriteTra.Report;
-using PriteTra.Utils;
 
 namespace AKUZ.Entities
 {

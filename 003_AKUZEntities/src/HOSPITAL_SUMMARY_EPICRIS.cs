@@ -1,10 +1,7 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Services;
-using PriteTra.Db;
 using PriteTra.Expression;
-using PriteTra.Exceptions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 namespace AKUZ.Entities

@@ -6,13 +6,9 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Description;
     using PriteTra.Common.Fields;
-	using PriteTra.Common.Enums;
     using System.Runtime.Serialization;
     using PriteTra.Common.Collections;
      
-    using PriteTra.Meta;
-    using PriteTra.Meta.Entities;
-    using PriteTra.Meta.Dictionaries;
 
     /// <summary>
     /// Relative entry. Validation requires at least one item in HospLanamGeneticdDiss, while

@@ -6,6 +6,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
+using PriteTra;
 
 namespace AKUZ.Entities
 {
@@ -475,8 +476,8 @@ namespace AKUZ.Entities
             collection.AddToAll(
                 ProcessCommand.CreateForObjectDefault(
                     BaseObject.OpenFormCommandName,
-                    VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
-                    ProcessCommandPurpose.OpenObjectEdit
+                    PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
+                    ProcessCommandPurpose.Open
                     ),
                 "VCLib.Client",
                 "VCLib.Client.DbControls.Icons.Properties.ico"

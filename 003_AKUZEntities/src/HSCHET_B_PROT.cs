@@ -5,6 +5,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
+using PriteTra;
 
 namespace AKUZ.Entities
 {
@@ -136,8 +137,8 @@ namespace AKUZ.Entities
 	        collection.AddToAll(
 	            ProcessCommand.CreateForObjectDefault(
 	                BaseObject.OpenFormCommandName,
-	                VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
-	                ProcessCommandPurpose.OpenObjectEdit
+	                PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
+	                ProcessCommandPurpose.Open
 	                ),
 	            "VCLib.Client",
 	            "VCLib.Client.DbControls.Icons.Properties.ico"

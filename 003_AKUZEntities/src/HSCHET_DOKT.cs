@@ -2,17 +2,12 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Expression.StepPars;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.CustomOM;
-using PriteTra.DbProvider;
-using PriteTra.Client.Controls;
-using VCLib.Entities.System;
-using VCLib.Processes.UI;
 using VCLib.Processes;
+using PriteTra.Processes.UI;
 
 
 // Ключевые поля:

@@ -7,9 +7,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Common;
-using VCLib.Common.Variables;
 using VCLib.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
   namespace AKUZ.Entities
 {
@@ -85,7 +84,7 @@ using VCLib.Processes.UI;
 		/// </summary>
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Empty), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
 		/// <summary>

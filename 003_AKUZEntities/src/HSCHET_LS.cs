@@ -7,9 +7,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Common;
-using VCLib.Common.Variables;
 using VCLib.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
   namespace AKUZ.Entities
 {
@@ -95,7 +94,7 @@ using VCLib.Processes.UI;
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
 			// bo and requestType are ignored, so this single command is offered every time.
-			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Empty), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
 		public static readonly StepString siaHschetLsID = new StepString("HschetLsID");

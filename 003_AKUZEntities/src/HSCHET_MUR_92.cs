@@ -2,19 +2,14 @@ namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	
-	using PriteTra.Common.Access;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.RuleSets;
 	
-	using AKUZ.RuleSets;
 	
 	using BaseObject = PriteTra.Common.BaseObject;
 	using Field = PriteTra.Common.Fields.Field;
 	using Apartment = PriteTra.Common.Apartment;
 	using CommandCollection = PriteTra.Common.CommandCollection;
-	using PropertyDataCollection = PriteTra.Common.PropertyDataCollection;
 	using IObjectDescription = PriteTra.Description.IObjectDescription;
-	using PropertyDescription = PriteTra.Description.PropertyDescription;
 	
 		/// <summary>
 		/// Сведения о направлениях в др.МО (92)
@@ -164,7 +159,7 @@ namespace AKUZ.Entities
 				collection.AddToAll(
 					PriteTra.Common.ProcessCommand.CreateForObjectDefault(
 						BaseObject.OpenFormCommandName,
-						VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
+						PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
 						PriteTra.Common.ProcessCommandPurpose.Open),
 					"VCLib.Client",
 					"VCLib.Client.DbControls.Icons.Properties.ico");

@@ -3,7 +3,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Messages;
 using VCLib.Entities;
 
 
@@ -157,8 +156,8 @@ namespace AKUZ.Entities
         {
             // The open-form command is added whatever bo or requestType is passed.
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(
-                PriteTra.Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
-                PriteTra.Common.ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+                PriteTra.Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
+                PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 
         /// <summary>

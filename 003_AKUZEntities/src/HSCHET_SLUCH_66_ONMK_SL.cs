@@ -7,9 +7,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
-using VCLib.Entities.Local;
-using VCLib.Processes.UI;
-using VCLib.Entities.Global;
+using PriteTra;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -233,7 +232,7 @@ namespace AKUZ.Entities
             // The form is opened for this instance, not for bo. Neither bo nor requestType is
             // consulted, so the same edit command is registered for every request. The last two
             // arguments name the assembly and the resource path of the icon.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.EditRecord), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
        
         

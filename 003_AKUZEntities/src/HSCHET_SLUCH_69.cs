@@ -7,9 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
-using VCLib.Entities.Local;
-using VCLib.Processes.UI;
-using VCLib.Entities.Global;
 
 namespace AKUZ.Entities
 {

@@ -7,12 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
-using VCLib.Entities.Local;
-using VCLib.Entities.Global;
-using VCLib.Entities.Attributes;
-using VCLib.Processes.Group;
-using VCLib.Processes.UI;
-using PriteTra.SpecialCursors;
 
 namespace AKUZ.Entities
 {

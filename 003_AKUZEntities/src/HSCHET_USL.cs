@@ -394,7 +394,7 @@ namespace AKUZ.Entities
 		/// <param name="bo">This <see cref="BaseObject"/></param>
 		/// <param name="context">Context</param>
 		/// <param name="requestType">This method can be called when globalizer requests all commands to build groups, grid contextual menu etc. In this case this argument equals 'GroupFolder'. Can ba 'Default', though.</param>
-		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) { collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ToOpenFormCommand), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico"); }
+		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) { collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico"); }
 		#endregion
 		
 		#endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using PriteTra.Common.Expression;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;

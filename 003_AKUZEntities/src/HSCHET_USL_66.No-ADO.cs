@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using PriteTra.Common.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

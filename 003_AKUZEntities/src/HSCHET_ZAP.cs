@@ -3,10 +3,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using System;
-using PriteTra.Data.Apartments.Description;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCLib.Processes.UI;
 
 
 namespace AKUZ.Entities
@@ -613,7 +611,7 @@ namespace AKUZ.Entities
         {
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(
                 PriteTra.Common.BaseObject.OpenFormCommandName,
-                VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
+                PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
                 PriteTra.Common.ProcessCommandPurpose.Open
             ), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }

@@ -2,7 +2,6 @@ using System;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Data.Apartments.Description;
 using PriteTra.Description;
 
 

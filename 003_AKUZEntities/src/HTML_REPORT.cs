@@ -5,9 +5,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Description;
-using PriteTra.Common.Query;
-using PriteTra.SQLComparer;
 
 namespace AKUZ.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using PriteTra.Description;
-using PriteTra.Provider.DataSet;
 using PriteTra.Common;
 using PriteTra.Attributes;
 using PriteTra.Common.Fields;

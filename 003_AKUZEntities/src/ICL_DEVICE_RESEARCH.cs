@@ -7,7 +7,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
-using VCLib.Entities.Interfaces;
 using VCLib.Common;
 
 

@@ -7,7 +7,6 @@ namespace AKUZ.Entities
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Description;
-    using Report = PriteTra.Report;
 
     using VCLib.Entities;
 

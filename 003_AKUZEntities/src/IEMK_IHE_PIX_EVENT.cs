@@ -8,16 +8,9 @@ using VCLib.Expressions;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Search;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Exceptions;
 using PriteTra.Expression;
-using PriteTra.Expression.Exceptions;
-using PriteTra.Utils;
-using PriteTra.Utils.Extenders;
 
-using Recipe.Common.Attributes;
-using Recipe.Common;
 
 using PHARM.Entities;
 using STOR.Entities;
@@ -27,7 +20,6 @@ using EHR.Entities;
 
 using SELSARIA.Entities;
 using AKUZ.Entities;
-using AKUZ.Entities.Helpers;
 
 
 namespace AKUZ.Entities

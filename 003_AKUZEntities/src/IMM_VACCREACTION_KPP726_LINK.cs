@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Expression.Operands;
 using EHR.Entities;
 
 namespace AKUZ.Entities

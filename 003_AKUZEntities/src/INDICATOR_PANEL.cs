@@ -4,9 +4,7 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Instruments;
 
-using PriteTra.AttributeInfo;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra;

@@ -7,7 +7,6 @@ using VCLib.SDProcessing;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Events;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;

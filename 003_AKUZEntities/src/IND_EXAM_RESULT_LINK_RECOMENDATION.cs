@@ -4,7 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Universal;
 using PriteTra.Expression;
 using PriteTra;
 

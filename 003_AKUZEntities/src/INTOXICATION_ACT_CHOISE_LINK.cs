@@ -4,10 +4,7 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.CommonDatabase;
 using System.Runtime.Serialization;
-using Recipe.Common.Configuration;
-using Summary;
 using System.Linq.Expressions;
 
 namespace AKUZ.Entities

@@ -9,8 +9,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
+using Path = PriteTra.Expression.Path;
 
-using ENTITIES;
 
 namespace AKUZ.Entities
 {

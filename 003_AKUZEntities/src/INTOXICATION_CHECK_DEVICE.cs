@@ -7,9 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Notification;
  
-using ENTITIES; 
  
 namespace AKUZ.Entities
 {

@@ -7,10 +7,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SDProcessing.BusinessProcess;
-using VCLib.CachedData;
-using PriteTra.SDProcessing.BusinessProcess.DataAccess;
-using VCLib.Utils.Text;
 
 using AKUZ.Entities;
 

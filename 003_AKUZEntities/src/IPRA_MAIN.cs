@@ -3,15 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Consts;
-using PriteTra.Application;
-using PriteTra.Data;
-using PriteTra.Data.Interfaces;
 using PriteTra.Description;
 using PriteTra.Expression;
 using SELSARIA.Entities;
 using OBSC.Entities;
-using RECIPE.Common;
 using AKUZ.Entities;
 using STOR.Entities;
 

@@ -4,9 +4,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using VCLib.Expressions.Conditions;
 using PriteTra.Description;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {

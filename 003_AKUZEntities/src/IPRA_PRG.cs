@@ -1,4 +1,3 @@
-using Kernel = PriteTra.Expression.Kernel;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
@@ -6,8 +5,6 @@ using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
 
-using PriteTra.Expression.Functions;
-using PriteTra.Common.ReferenceValues;
 
 namespace AKUZ.Entities
 {

@@ -3,9 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using VCLib.Expressions.Conditions;
 using PriteTra.Description;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {

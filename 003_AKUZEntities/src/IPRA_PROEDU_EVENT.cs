@@ -3,9 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using VCLib.Expressions.Conditions;
 using PriteTra.Description;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {

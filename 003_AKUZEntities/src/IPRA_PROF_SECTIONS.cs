@@ -4,9 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Common.Memento;
-using VCLib.Extensions.BaseObject;
-using VCLib.Expressions.Conditions;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

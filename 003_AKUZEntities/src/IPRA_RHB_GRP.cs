@@ -1,6 +1,4 @@
 using System;
-using PriteTra.TypeDefinition.Description.Object;
-using PriteTra.Type;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

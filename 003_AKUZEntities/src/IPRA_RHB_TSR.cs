@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Exceptions = System.Data.Exceptions;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -1,4 +1,3 @@
-using Kernel = PriteTra.Expression.Kernel;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;

@@ -12,11 +12,8 @@ using PriteTra.Common.Fields;
 
 using PriteTra.Common.Collections;
 
-using PriteTra.Common.Validation;
 
-using PriteTra.Common.Fields.Validation;
 
-using PriteTra.Query;
 
 using PriteTra.Expression;
 

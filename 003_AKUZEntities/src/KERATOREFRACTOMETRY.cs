@@ -5,7 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System.Data.SqlTypes;
-using PriteTra.Data;
 
 namespace AKUZ.Entities
 {

@@ -1,13 +1,10 @@
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Entities;
 using PriteTra.Expression;
 
-using PriteTra.Common.MetaObject;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

@@ -4,8 +4,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Filter;
-using PriteTra.FormRecord;
 using System;
 
 namespace AKUZ.Entities {
@@ -977,7 +975,7 @@ namespace AKUZ.Entities {
       /// given by assembly name and resource name.
       /// </summary>
       public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) {
-         collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context)),
+         collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context)),
                              "VCLib.Client",
                              "VCLib.Client.DbControls.Icons.Properties.ico");
       }

@@ -4,8 +4,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Filter;
-using PriteTra.FormRecord;
 using System;
 
 namespace AKUZ.Entities {

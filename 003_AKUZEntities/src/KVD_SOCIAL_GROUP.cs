@@ -16,7 +16,6 @@ using OBSC.Entities;
 using PHARM.Entities;
 using STOR.Entities;
 using VMP.Entities;
-using REC;
 
 namespace AKUZ.Entities
 {

@@ -1,16 +1,9 @@
 using System;
 using PriteTra.Expression;
-using PriteTra.Expression.Expressions;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Operators;
-using PriteTra.Common.Properties;
 using PriteTra.Description;
-using PriteTra.Description.Elements;
-using PriteTra.Description.Froms;
-using PriteTra.Module;
-using PriteTra.QueryOption;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 

@@ -4,7 +4,6 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Entities;
-using PriteTra._CustomFxn;
 
 namespace AKUZ.Entities
 {

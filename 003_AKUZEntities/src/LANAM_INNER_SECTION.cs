@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Expression.Operands;
 using EHR;
 
 namespace AKUZ.Entities

@@ -6,10 +6,9 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Layout;
 using VCLib.Entities;
-using OMS.Attachments;
 using PriteTra.Entities;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Db._Entity_;
 using PriteTra.Description;
 using PriteTra.Expression;
 

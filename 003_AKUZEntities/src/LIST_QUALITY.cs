@@ -8,12 +8,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Queries;
-using PriteTra.Entity.Meta;
-using PriteTra.SDProcessing;
-using PriteTra.DataSource.Connector;
-using PriteTra.Expression.Leaf;
-using PriteTra.Common.CommonRoles;
 
 
 namespace AKUZ.Entities

@@ -1,23 +1,13 @@
 using System;
 
 using PriteTra.Common;
-using PriteTra.Config;
-using PriteTra.Common.PL;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Queries;
 using PriteTra.Description;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using VCLib.Expressions;
 
-using VCLib.Entities.AKUZ;
-using VCLib.Entities.BRTH;
-using VCLib.Entities.EHR;
-using VCLib.Entities.FIAS;
-using VCLib.Entities.OBSC;
-using VCLib.Entities.STOR;
-using VCLib.Entities.VMP;
 
 namespace AKUZ.Entities
 {

@@ -6,9 +6,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Layout;
 using VCLib.Entities;
-using OMS.Attachments;
 
 namespace AKUZ.Entities
 {

@@ -3,12 +3,9 @@ using System.Collections;
 using System.Runtime.Serialization;
 
 using PriteTra;
-using PriteTra.Sql;
 using PriteTra.Common;
-using PriteTra.Common.Configuration;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Conditions;
 using PriteTra.Expression;
 using PriteTra.Description;
 using OBSC.Entities;

@@ -1,13 +1,11 @@
 using System;
 using PriteTra.Description;
-using PriteTra.Provider.DataSet;
 using PriteTra.Common;
 using PriteTra.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using System.ComponentModel;
- using PriteTra.Utils;
 
 namespace AKUZ.Entities
 {

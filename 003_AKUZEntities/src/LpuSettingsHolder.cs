@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PriteTra.Common;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;
@@ -53,7 +52,7 @@ namespace AKUZ.Entities
                     LPU_SETTINGS.sipBranch),
                 new ConstOperand(null)));
             //доступны только ЛПУ без даты закрытия или закрытые не ранее текущей даты
-            Expression.Criteria lpuMainCriteria = new Expression.Criteria(ConditionType.OR);
+            Expression.Criteria lpuMainCriteria = new Expression.Criteria(ConditionType.Or);
             lpuMainCriteria.Add(
                 new Expression.Criterion(
                     new Expression.Path(
@@ -66,7 +65,7 @@ namespace AKUZ.Entities
                         LPU_SETTINGS.sipLpuMain, 
                         LPU_MAIN.siaDateRemove),
                         new Expression.ConstOperand(LocalConfiguration.GetDateTime().Date), 
-                        Expression.CriterionOperator.GE));
+                        Expression.CriterionOperator.GreaterOrEqual));
             criteria.Add(lpuMainCriteria);
             return criteria;
         }
@@ -280,7 +279,7 @@ namespace AKUZ.Entities
         {
             // Codes are copied before the save runs, so the updated settings can be saved together
             // with the institution or branch and the cache refreshed afterwards.
-            if (process.Name == "Save" && stage == NotifyStage.BeforeProcess)
+            if (process.Name == "Save" && stage == NotifyStage.Before)
             {        
                 //синхронизация кодов ЛПУ в АККУЗ и настройках
                 LPU_MAIN lm = process.Object as LPU_MAIN;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using PriteTra.Common;
-using PriteTra.Db._Entity_;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -1,13 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Primitive;
 using PriteTra.Description;
 using VMP.Entities;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.SDProcessing;
 
 namespace AKUZ.Entities
 {

@@ -7,7 +7,6 @@ namespace AKUZ.Entities {
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.SercurityContexts;
 
 	using STOR.Entities;
 	using PHARM.Entities;

@@ -1,14 +1,10 @@
 using EHR;
 using EHR.Entities;
 using PriteTra;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Logger;
-using PriteTra.Requirements;
-using PriteTra.TW;
 using STOR.Entities;
 using VCLib.Entities;
 using VMP.Entities;

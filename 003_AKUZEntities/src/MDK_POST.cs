@@ -5,15 +5,14 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using RaldaVia;
-using RaldaVia.Expressions.Parser;
-using RaldaVia.Entities;
+using VCLib;
+using VCLib.Entities;
 using SELSARIA.Entities;
 using FIAS.Entities;
 using EHR.Entities;
 using VMP.Entities;
 using STOR.Entities;
-using RaldaVia.Common;
+using VCLib.Common;
 using PHARM.Entities;
 using OBSC.Entities;
 

@@ -7,7 +7,6 @@ namespace AKUZ.Entities
     using PriteTra.Description;
     using PriteTra.Entities;
     using PriteTra.Expression;
-    using PriteTra.Security;
     using System;
     using System.Runtime.Serialization;
     using VCLib.Entities;

@@ -1,20 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
-using PriteTra.Exceptions;
-using PriteTra.History;
-using PriteTra.Select;
 using PriteTra.Description;
-using PriteTra.DataNotification;
-using PriteTra.RuleEngine;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.XMLSerializer;
-using PriteTra.DataProvider;
 using PriteTra.Expression;
-using PriteTra.Userumd;
 using VCLib.Entities;
-using VCLib.Entities.PtuSignList;
 namespace AKUZ.Entities
 {
 	[Serializable]

@@ -3,13 +3,11 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.SD;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
-using Recipe.Common;
 using PriteTra.Entities;
 
 namespace AKUZ.Entities

@@ -14,21 +14,15 @@ namespace AKUZ.Entities
 	using PriteTra.Description;
 	using PriteTra.Expression;
 
-	using CDA;
-	using CDA.Entities;
-	using Recipe.Extensions;
 	using VCLib.Entities;
-	using VCLib.Extensions.BaseObject;
 	using VMP.Entities;
 	using STOR.Entities;
 	using FIAS.Entities;
 	using EHR.Entities;
 	using SELSARIA.Entities;
-	using CDA.Entities.CH;
 	using VCLib.Expressions;
 
 	using ENUMS = VCLib.Entities.ENUMS;
-	using PERSON = VCLib.Entities.PERSON;
 
 	/// <summary>
 	/// Медицинский осмотр

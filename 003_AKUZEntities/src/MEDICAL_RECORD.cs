@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using AKUZ.Attributes;
-using AKUZ.Collections;
-using AKUZ.Fields;
 using PriteTra.Common;
 using PriteTra.Description;
 using Expr = PriteTra.Expression;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Observer;
-using PriteTra.Collections;
 using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities

@@ -5,9 +5,7 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using System.Runtime.Serialization;
 	using VCLib.Common;
-	using PriteTra.ExpressionCompiler;
 	using PriteTra;
-	using PriteTra.Cache;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 

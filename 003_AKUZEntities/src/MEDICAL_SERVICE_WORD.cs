@@ -7,10 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Db;
-using PriteTra.Common.Ado;
 using PriteTra.Description;
-using PriteTra.SpecData;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Accessors;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

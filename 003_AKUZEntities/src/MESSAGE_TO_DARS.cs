@@ -5,7 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-using Recipe.Common;
 
 namespace AKUZ.Entities
 {

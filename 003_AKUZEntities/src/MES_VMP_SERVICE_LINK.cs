@@ -2,12 +2,10 @@ using System;
 using VCLib.Entities;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Documents.Reports;
 using EHR.Entities;
 using VCLib.Common;
 using STOR.Entities;
@@ -16,7 +14,6 @@ using AKUZ.Entities;
 using SELSARIA.Entities;
 using VMP.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 using PHARM.Entities;
 
 namespace AKUZ.Entities

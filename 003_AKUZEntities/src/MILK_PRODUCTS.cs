@@ -3,20 +3,10 @@ using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.PropertyValue;
 using PriteTra.Common.Collections;
-using PriteTra.Data;
 using PriteTra.Expression;
-using PriteTra.Common.Faults;
-using PriteTra.Description.Collections;
-using AKUZ.Entities.Auxiliary;
-using TFOMS.Constants;
 using VCLib.Entities;
-using PFR.Constants;
-using Recipe.Common;
-using VCLib.Entities.LawsReference;
 using FIAS.Entities;
-using EHR.Constants;
 
 namespace AKUZ.Entities
 {

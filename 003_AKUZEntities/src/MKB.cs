@@ -3,12 +3,10 @@ using System.ComponentModel;
 using VCLib.Entities;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Documents.Reports;
 using EHR.Entities;
 using VCLib.Common;
 using STOR.Entities;
@@ -396,8 +394,8 @@ namespace AKUZ.Entities
       collection.AddToAll(
         ProcessCommand.CreateForObjectDefault(
           OpenFormCommandName,
-          VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-          ProcessCommandPurpose.Default),
+          PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+          ProcessCommandPurpose.Open),
         "VCLib.Client",
         "VCLib.Client.DbControls.Icons.Properties.ico");
     }
@@ -435,7 +433,7 @@ namespace AKUZ.Entities
 		qStage.Condition = new Criterion(
 			DISP_MKB_GROUP.siaMkbCodesList, // поле с кодами
 			new ConstOperand("%" + mkbCode + "%"),
-			CriterionOperator.ILike
+			CriterionOperator.Like
 		);
 
 		qStage.ReturnAttributes.Add(DISP_MKB_GROUP.siaName);

@@ -5,17 +5,12 @@ namespace AKUZ.Entities
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
 
-	using PriteTra.Data;
 	using PriteTra.Description;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using PriteTra.Common.UI;
 	using PriteTra.Expression;
-	  using PriteTra.Expression.DataSourceNodes;
-  using PriteTra.Expression.KeyNodes;
-  using PriteTra.Expression.EntityNodes;
-	using AKUZ.Context;
 
 		
 	/// <summary>

@@ -1,18 +1,17 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using RaldaVia;
-using RaldaVia.Entities;
+using VCLib;
+using VCLib.Entities;
 using SELSARIA.Entities;
 using FIAS.Entities;
 using EHR.Entities;
 using VMP.Entities;
 using STOR.Entities;
-using RaldaVia.Common;
+using VCLib.Common;
 
 namespace AKUZ.Entities
 {

@@ -1,10 +1,8 @@
-using PriteTra.Common.StoredQueryProcessing;
 using System;
 using System.Data;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -1,9 +1,7 @@
-using PriteTra.Common.StoredQueryProcessing;
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
 

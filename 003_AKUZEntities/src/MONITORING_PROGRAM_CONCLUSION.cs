@@ -3,7 +3,6 @@ namespace AKUZ.Entities
 	using System;
 	using PriteTra;
 	using PriteTra.Common;
-	using PriteTra.Entity;
 	using PriteTra.Expression;
 	using PriteTra.Common.Fields;
 	using AKUZ.Entities;
@@ -13,7 +12,6 @@ namespace AKUZ.Entities
 	using SELSARIA.Entities;
 	using VMP.Entities;
 	using PHARM.Entities;
-	using Recipe.Common;
 	using OBSC.Entities;
 	
 	/// <summary>

@@ -1,34 +1,18 @@
 using System;
 using System.Runtime.Serialization;
 using System.Windows;
-using System.Windows.Controls;
-using AKUZ.Common;
-using EHRDictionary.Entities;
-using EHRDictionary.Entities.Extenders;
 using PriteTra.Common;
-using PriteTra.Common.Controls;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Data;
-using PriteTra.Common.Resources;
-using PriteTra.Common.Attributes;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PHARM.Entities;
 using VMP.Entities;
-using PriteTra.Common.Controls.FreeDrawElements;
-using Recipe.Common;
 using STOR.Entities;
-using STOR.Entities.Extenders;
-using PriteTra.Common.ConfigAttributeValues;
 using EHR.Entities;
-using EHR.Entities.Extenders;
 using FIAS.Entities;
 using OBSC.Entities;
-using Recipe.Entities;
-using Recipe.Entities.Extenders;
 using SELSARIA.Entities;
-using SELSARIA.Entities.Extenders;
 
 namespace AKUZ.Entities
 {

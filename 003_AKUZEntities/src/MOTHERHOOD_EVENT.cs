@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra.Expression;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Entities
 {

@@ -6,7 +6,6 @@ using PriteTra;
 using PriteTra.Description;
 using VCLib;
 using System.Runtime.Serialization;
-using PriteTra.Common.ValueRequirements;
 
 namespace AKUZ.Entities
 {

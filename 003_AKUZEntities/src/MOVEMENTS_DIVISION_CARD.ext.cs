@@ -45,8 +45,8 @@ namespace AKUZ.Entities
 				criteria.Add(new Criterion(new Path(MOVEMENT_RESULT.sipDivision), new BaseObjectOperand(Division)));
 				// The result's period must enclose the stay. A result from the 1st to the 10th
 				// matches a stay from the 3rd to the 7th, but not one from the 3rd to the 12th.
-				criteria.Add(new Criterion(new Path(MOVEMENT_RESULT.siaDatIn), new ConstOperand(DateIn.Value), CriterionOperator.LessOrEquals));
-				criteria.Add(new Criterion(new Path(MOVEMENT_RESULT.siaDatOut), new ConstOperand(DateOut.Value), CriterionOperator.GreaterOrEquals));
+				criteria.Add(new Criterion(new Path(MOVEMENT_RESULT.siaDatIn), new ConstOperand(DateIn.Value), CriterionOperator.LessOrEqual));
+				criteria.Add(new Criterion(new Path(MOVEMENT_RESULT.siaDatOut), new ConstOperand(DateOut.Value), CriterionOperator.GreaterOrEqual));
 				criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), new BaseObjectOperand(Movement.EmergencyEvent.AmbulanceCard)));
 				// A child registration is tested first and matched through its own type step. A
 				// movement of neither type adds no registration criterion.

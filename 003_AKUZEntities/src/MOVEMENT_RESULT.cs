@@ -10,6 +10,7 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Common.Collections;
 using VCLib.SDProcessing;
+using PriteTra;
 
 ///<summary>
 ///Выписка отделения

@@ -1,9 +1,7 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Xml;
 using PriteTra.Common.Collections;
-using PriteTra.SDProcessing;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

@@ -6,27 +6,7 @@ namespace AKUZ.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
-	using PriteTra.Descriptions;
 	using PriteTra.Expression;
-	using PriteTra.Expression.Functions;
-	using PriteTra.Expression.Operations;
-	using PriteTra.Logic.Appliers;
-	using PriteTra.Logic.Calculators;
-	using PriteTra.Logic.Checkers;
-	using PriteTra.Logic.Resolvers;
-	using PriteTra.Logic.SmartSamples.Descriptions;
-	using PriteTra.Logic.SmartSamples;
-	using PriteTra.Mapping.Descriptions;
-	using PriteTra.Mapping;
-	using PriteTra.OPF;
-	using PriteTra.Reference;
-	using PriteTra.UI.Calculators;
-	using VCLib.Entities.Patients;
-	using PriteTra.Expression.Queries.Mutable;
-	using PriteTra.Expression.Queries;
-	using PriteTra.Caching;
-	using PriteTra.Patterns.DataProviders;
-	using PriteTra.Patterns;
 	
 	/// <summary>
 	/// Accompanying disease of a version 2 referral, kept as a code and a text. The description

@@ -2,15 +2,9 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra.Common;
-using PriteTra.Common.Xml;
 using PriteTra.Common.Fields;
-using PriteTra.Association;
-using PriteTra.Association.Master;
-using PriteTra.Association.Slave;
 using PriteTra.Expression;
-using PriteTra.Enum;
 using PriteTra.Description;
-using PriteTra.Cross;
 
 namespace AKUZ.Entities
 {

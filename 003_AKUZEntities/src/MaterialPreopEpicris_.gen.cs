@@ -1,12 +1,8 @@
 using PriteTra.Common;
-using PriteTra.Common.Enums;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Common.AccessRights;
 using PriteTra.Description;
-using PriteTra.Reference;
 using System;
 using System.Runtime.Serialization;
 using PriteTra.DataAccess;
@@ -14,14 +10,8 @@ using System.Drawing.Printing;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using PriteTra.Common.Invocation;
-using PriteTra.Common.Tests;
-using PriteTra.Common.Description;
 using VCLib.Expressions;
 using VCLib.Common;
-using VCLib.Common.UdpLib;
-using Recipe.Common;
-using Recipe.Common.VIL;
 
 
 namespace AKUZ.Entities

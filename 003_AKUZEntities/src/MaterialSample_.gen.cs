@@ -1,13 +1,9 @@
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Enums;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Common.AccessRights;
 using PriteTra.Description;
-using PriteTra.Reference;
 using System;
 using System.Runtime.Serialization;
 using PriteTra.DataAccess;
@@ -15,15 +11,10 @@ using System.Drawing.Printing;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using PriteTra.Common.Invocation;
-using PriteTra.Common.Tests;
-using PriteTra.Common.Description;
 using VCLib.Expressions;
 using VCLib.Common;
-using VCLib.Common.UdpLib;
 using EHR.Entities;
 using STOR.Entities;
-using QLService.RTClient;
 
 
 namespace AKUZ.Entities

@@ -1,10 +1,7 @@
 using PriteTra;
-using PriteTra.Exceptions;
 using PriteTra.Common.Fields;
-using PriteTra.DataProvider;
 using System.Security.Cryptography.X509Certificates;
 using PriteTra.Common;
-using VCLib.Entities.PtuSignList;
 
 namespace AKUZ.Entities
 {

@@ -11,24 +11,16 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Holders;
-using PriteTra.Common.Utils;
 using PriteTra.Description;
-using PriteTra.Entity;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Serializer;
 
 using VCLib.Entities;
-using VCLib.Protocol;
-using VCLib.Protocol.RecipeServer;
-using VCLib.Utils;
 
 using Holder = PriteTra.Common.Holders.ParametersHolder;
 using VC = VCLib.Common;
 using Collection = System.Collections.Generic.IEnumerable<PriteTra.Common.BaseObject>;
 using Fields = PriteTra.Common.Fields;
 
-using HDS = VCLib.Protocol.RecipeServer.HospitalStatisticProvider;
 namespace AKUZ.Entities {
     /// <summary>
     /// The initial doctor's examination. Repeated examinations and the episode data are linked to

@@ -1,7 +1,5 @@
 using System;
 using PriteTra.Description;
-using PriteTra.Provider.DataSet;
-using PriteTra.Utils;
 using PriteTra.Common;
 using PriteTra.Attributes;
 using PriteTra.Common.Fields;
@@ -269,7 +267,7 @@ namespace AKUZ.Entities
             // Registers the open-form command with the properties icon from the VCLib.Client
             // resources. The process is created for this object in the current context.
             collection.AddToAll(ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName
-               , VCLib.Processes.UI.OpenFormProcess.Create(this, false, context)
+               , PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context)
                , PriteTra.Common.ProcessCommandPurpose.Open)
                 , "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }

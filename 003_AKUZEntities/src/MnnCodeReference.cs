@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.CRUD;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

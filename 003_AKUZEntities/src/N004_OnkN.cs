@@ -1,17 +1,13 @@
 using System;
 
-using VirtualClinic;
+using VCLib;
 using AKUZ.Entities;
-using VirtualClinic.Specifications.Orders;
-using BL.Logic.OutputProcessing;
 
 using PriteTra.Common;
-using PriteTra.DBMS;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 
-using PriteTraServerDataObject = PriteTra.Common.ServerDataObject;
 
 
 namespace AKUZ.Entities

@@ -4,11 +4,7 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Enums;
 using PriteTra.Description;
-using PriteTra.Description.Data;
-using PriteTra.Description.Permissions;
-using CommonRoles = PriteTra.Common.CommonRoles;
 using PriteTra.Expression;
 
 

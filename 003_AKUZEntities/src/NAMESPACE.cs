@@ -2,23 +2,12 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
-using VCLib.Common.Services;
-using VCLib.Shared.Data.Main;
-using VCLib.RC;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Shared.Entities;
-using PriteTra.Shared.Interfaces;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Selectors;
-using PriteTra.Common.Interfaces;
-using PriteTra.Business.Interfaces;
 using AKUZ.Entities;
 using VMP.Entities;
 using EHR.Entities;
-using VCLib.Config.AKUZConfig;
-using System.Web.Services.Protocols;
-using Recipe.Common;
 using VCLib.SDProcessing;
 
 namespace AKUZ.Entities

@@ -4,11 +4,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Metadata;
 using PriteTra.Common.Fields;
-using PriteTra.DataBaseAccess;
-using PriteTra.Common.OperatorCollection;
-using PriteTra.Common.OperatorCollection.StringOperators;
 
 
 using PriteTra.Description;

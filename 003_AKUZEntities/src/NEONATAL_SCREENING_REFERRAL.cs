@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Blocks;
 using PriteTra.Expression;
 using PriteTra.Description;
 

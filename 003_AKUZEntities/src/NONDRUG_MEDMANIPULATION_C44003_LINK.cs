@@ -6,7 +6,6 @@ namespace AKUZ.Entities
   using PriteTra.Common;
   using PriteTra.Description;
   using PriteTra.Common.Fields;
-  using PriteTra.Data.Mapping;
   using PriteTra.Expression;
     
   /// <summary>

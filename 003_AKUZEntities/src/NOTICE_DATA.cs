@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Primitive;
 using PriteTra.Description;
 using VMP.Entities;
 using PriteTra.Expression;

@@ -1,10 +1,7 @@
 using System;
-using PriteTra.Common.Service;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Access;
 using PriteTra.Common.Collections;
-using PriteTra.Common.ObjectDescription;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -4,8 +4,6 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Fields;
-using PriteTra.Data;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

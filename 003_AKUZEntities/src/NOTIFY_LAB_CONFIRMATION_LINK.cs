@@ -1,10 +1,6 @@
 using PriteTra;
-using PriteTra.Base;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Description.Entity;
-using PriteTra.Description.Entity.ORM;
-using PriteTra.Description.Fields;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 

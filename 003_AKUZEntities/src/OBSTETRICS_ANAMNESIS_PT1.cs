@@ -12,9 +12,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.Query;
-using PriteTra.StandartParameter.Common;
-using PriteTra.RecipeManager.Common;
 
 
 namespace AKUZ.Entities

@@ -4,8 +4,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression; 
-using PriteTra.Expression.Exceptions; 
-using PriteTra.Common.Exceptions; 
 
 namespace AKUZ.Entities
 {

@@ -5,7 +5,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using ICSharpCode.SharpZipLib.GZip;
 using System.IO;
-using PriteTra.Print.Recipe;
 using VCLib.SDProcessing;
 using System.Runtime.Serialization;
 using VCLib.Entities;

@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Expressions;
-using PriteTra.Expressions.Builder.Standart;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

@@ -1,13 +1,12 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Common.Principals;
 using PriteTra.Expression;
 using System.IO;
 using System.Runtime.Serialization;
 using PriteTra.Common.Fields;
 using EHR.Entities;
-using MIS;
+using PriteTra;
 
 namespace AKUZ.Entities
 {

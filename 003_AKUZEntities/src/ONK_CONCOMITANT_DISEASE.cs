@@ -1,12 +1,10 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Common.Principals;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
 using PriteTra.Common.Fields;
 using EHR.Entities;
-using MIS;
 
 namespace AKUZ.Entities
 {

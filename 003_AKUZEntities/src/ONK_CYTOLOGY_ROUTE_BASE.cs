@@ -2,21 +2,14 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;              // Основные объекты ГЭСТ
 using PriteTra.Common;
-using PriteTra.DataSource;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Exceptions;
-using Recipe.Common;
 using ICSharpCode.SharpZipLib.Zip;
 using PriteTra.Expression;
 using VCLib.SDProcessing;
 using VCLib.Expressions;
-using VCLib.Expressions.Functions;
 using VCLib.Common;
-using VCLib.Common.Utility;
-using VCLib.Common.Fields;
 using System.Data;
-using VCLib.Notification;
 
 
 

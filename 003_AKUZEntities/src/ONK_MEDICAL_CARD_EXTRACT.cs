@@ -7,19 +7,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Rule;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
-using PriteTra.Common.ApartmentLanguage;
 using EHR.Entities;
-using SYST.Entities;
 using STOR.Entities;
 using FIAS.Entities;
-using ADMS.Entities;
 ///* собственный доступ к базе данных */
-using AKUZ.DataBase;
 using VCLib.Entities;
-using RIGS.Entities;
 
 namespace AKUZ.Entities
 {

@@ -7,7 +7,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using Description = PriteTra.Description;
-using PriteTra.Common.DataBase;
 using Expression = PriteTra.Expression;
 
 namespace AKUZ.Entities

@@ -6,7 +6,6 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
 using VCLEntitiesExpressions = VCLib.Expressions;
 
 namespace AKUZ.Entities

@@ -5,9 +5,6 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Fields.Resources;
-using PriteTra.Page;
-using PriteTra.Resources;
 using PriteTra.Expression;
 using PriteTra;
 

@@ -1,16 +1,14 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Objects;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Data;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-using PriteTra;namespace PELVETEC.Entities
+using PriteTra;namespace AKUZ.Entities
 {
   /// <summary>
   /// Операции
@@ -26,8 +24,8 @@ using PriteTra;namespace PELVETEC.Entities
     /// Declares no attributes of its own. All fields come from MEDICAL_SERVICE, and only the entity
     /// name differs.
     /// </summary>
-    public const string _Entity="PELVETEC.OPERATIONS";
-    public OPERATIONS(): base("PELVETEC.OPERATIONS") { }
+    public const string _Entity="AKUZ.OPERATIONS";
+    public OPERATIONS(): base("AKUZ.OPERATIONS") { }
     protected OPERATIONS(string DataName): base(DataName) { }
     protected OPERATIONS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected OPERATIONS(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context): base(info, context) {}

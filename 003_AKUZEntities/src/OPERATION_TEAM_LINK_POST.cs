@@ -4,12 +4,8 @@ using System;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Utils;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Data;
-using PriteTra.Data.Query;
-using PriteTra.Data.Expression;
 using PriteTra.Description;
 using PriteTra.Expression;
 

@@ -8,20 +8,9 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.Validation;
-using PriteTra.Common.Kernel;
-using PriteTra.Common.Environment;
-using PriteTra.Common.Interfaces;
-using PriteTra.Common.Reports;
-using PriteTra.Common.Security;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DataManager;
-using PriteTra.Security;
-using PriteTra.Common.Security.ProtocolRecord;
 using System.ComponentModel;
 using STOR.Entities;
-using AKUZ.Keys;
-using PriteTra.Common.Lexems;
 
 namespace AKUZ.Entities
 {

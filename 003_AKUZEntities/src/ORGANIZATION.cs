@@ -1,6 +1,5 @@
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Accessors;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
@@ -352,7 +351,7 @@ namespace AKUZ.Entities
 			// The correspondent account is checked together with BIK.Value. That value is passed
 			// even when BIK is empty or has just failed its own check, so both fields can carry
 			// errors at once.
-			if (!KS.IsEmpty && !U.IsBillNumberValid(BillType.КорСчет, KS.Value, BIK.Value, out ksError))
+			if (!KS.IsEmpty && !U.IsBillNumberValid(BillType.CorrespondentAccount, KS.Value, BIK.Value, out ksError))
 				result[this, siaKS] = ksError;
 			// The address's own errors are merged into this organisation's result, so one Validate
 			// call reports both. With no address, nothing is added.

@@ -8,7 +8,6 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using System.Runtime.Serialization;
-using PriteTra.Common.CommandBuilders;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

@@ -6,13 +6,8 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Query;
-using PriteTra.Data;
-using PriteTra.Data.SqlClient;
 using PriteTra.Description;
-using PriteTra.Exceptions;
 using PriteTra.Expression;
-using PriteTra.Interval;
 
 namespace AKUZ.Entities
 {

@@ -5,8 +5,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Security;
-using PriteTra.SDException;
 
 namespace AKUZ.Entities
 {

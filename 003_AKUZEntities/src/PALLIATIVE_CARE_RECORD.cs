@@ -2,10 +2,10 @@ using System;
 
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

@@ -3,6 +3,7 @@ using System;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

@@ -2,9 +2,9 @@ using System;
 
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
+using Description = PriteTra.Description;
 
 namespace AKUZ.Entities
 {

@@ -11,7 +11,6 @@ using PriteTra.Description;
 
 using VCLib.Entities;
 
-using AKUZ.Constants;
 using AKUZ.Entities;
 
 namespace AKUZ.Entities

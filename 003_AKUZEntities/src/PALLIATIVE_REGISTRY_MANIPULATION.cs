@@ -1,17 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Modularity;
 using PriteTra.Entities;
-using PriteTra.Messaging;
 using PriteTra.Description;
-using PriteTra.Expression.Lexem;
-using PriteTra.Data;
-using PriteTra.SalesPoint;
 using PriteTra.Common.Collections;
 using VCLib.Entities;
 namespace AKUZ.Entities

@@ -1,16 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Modularity;
 using PriteTra.Entities;
-using PriteTra.Messaging;
 using PriteTra.Description;
-using PriteTra.Expression.Lexem;
-using PriteTra.Data;
-using PriteTra.SalesPoint;
 namespace AKUZ.Entities
 {
     [Serializable()]

@@ -4,15 +4,10 @@ namespace AKUZ.Entities
   using System;
   using PriteTra;
   using PriteTra.Common;
-  using PriteTra.Common.Expression;
   using PriteTra.Common.Fields;
-  using PriteTra.Common.Schema;
-  using PriteTra.Data;
   using PriteTra.Description;
   using PriteTra.Entities;
   using PriteTra.Expression;
-  using PriteTra.Reports.Operational;
-  using PriteTra.Reports.Raw;
   using VCLib.Entities;
 
   /// <summary>

@@ -11,7 +11,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {

@@ -2,7 +2,6 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Database;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using VCLib.Entities;
@@ -393,7 +392,7 @@ namespace AKUZ.Entities
 				// BenefitType entry, because both conditions sit in one OR group. The other types
 				// test a single entry.
 				case _BenefitViews._1:
-					Criteria cn = new Criteria(ConditionType.OR);
+					Criteria cn = new Criteria(ConditionType.Or);
 					cn.Add(new Criterion(new Path(BENEFITS.sipBenefitViews), new BaseObjectOperand("VCLib.ENUMS", 19002)));
 					cn.Add(new Criterion(new Path(BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24203)));
 					cr.Add(cn);
@@ -438,20 +437,20 @@ namespace AKUZ.Entities
 			}
 			else
 			{
-				Criteria cn = new Criteria(ConditionType.AND);
+				Criteria cn = new Criteria(ConditionType.And);
 				// Rows that have an EndCode are excluded; only rows whose EndCode is null can
 				// match the ranges below.
 				cn.Add(new Criterion(new Path(MKB.siaEndCode), new ConstOperand(null)));
-				Criteria cm = new Criteria(ConditionType.OR);
+				Criteria cm = new Criteria(ConditionType.Or);
 				foreach (SICKNESS_GROUP sg in b.SicknessGroups)
 				{
-					Criteria cmn = new Criteria(ConditionType.AND);
+					Criteria cmn = new Criteria(ConditionType.And);
 					// Each sickness group adds a range on MCBCode that includes both ends, from
 					// MKBN up to MKBK. The ranges are joined by OR, so a code inside any group
 					// passes. For example, groups A00–A09 and B15–B19 admit A05 and B17 but not
 					// A10.
-					cmn.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBN.Value), CriterionOperator.LargerOrEqual));
-					cmn.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBK.Value), CriterionOperator.SmallerOrEqual));
+					cmn.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBN.Value), CriterionOperator.GreaterOrEqual));
+					cmn.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBK.Value), CriterionOperator.LessOrEqual));
 					cm.Add(cmn);
 				}
 				cn.Add(cm);

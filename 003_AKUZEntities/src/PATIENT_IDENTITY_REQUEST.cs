@@ -3,8 +3,6 @@ using VCLib.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Data;
-using PriteTra.Utils;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
@@ -16,7 +14,6 @@ using EHR.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
 using System.Security.Cryptography.X509Certificates;
-using Recipe.Common;
 namespace AKUZ.Entities
 {
     [Serializable]

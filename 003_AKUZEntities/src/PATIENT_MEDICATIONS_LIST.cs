@@ -1,13 +1,9 @@
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Interfaces;
-using PriteTra.Common.Managers;
 using VCLib;
 using VCLib.Entities;
-using VCLib.Crypto;
 using VCLib.Processes;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {

@@ -9,10 +9,8 @@ using EHR.Entities;
 using FIAS.Entities;
 using VMP.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.SDProcessing;
-using VCLib.SDProcessing.Entities;
 
 namespace AKUZ.Entities {
     /// <summary>

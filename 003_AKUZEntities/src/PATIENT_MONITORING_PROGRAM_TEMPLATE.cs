@@ -9,10 +9,8 @@ using EHR.Entities;
 using FIAS.Entities;
 using VMP.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.SDProcessing;
-using VCLib.SDProcessing.Entities;
 
 namespace AKUZ.Entities { 
     /// <summary>
@@ -71,8 +69,8 @@ namespace AKUZ.Entities {
 		/// Set on creation from the local configuration, so a new template belongs to the current
 		/// organisation.
 		/// </summary>
-		public VMP.Entities.LPU_MAIN LpuMain { 
-            get { return (VMP.Entities.LPU_MAIN)this.Fields[pLpuMain].Value; }
+		public AKUZ.Entities.LPU_MAIN LpuMain { 
+            get { return (AKUZ.Entities.LPU_MAIN)this.Fields[pLpuMain].Value; }
             set { this.Fields[pLpuMain].Value = value; }
         }
 

@@ -5,11 +5,9 @@ namespace AKUZ.Entities
 	using PriteTra;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.Methods;
 	using PriteTra.Expression;
 	using PriteTra.Description;
 	using PriteTra.Entities;
-	using PriteTra.Methods;
 	using VCLib.Entities;
 	
 	[Serializable]

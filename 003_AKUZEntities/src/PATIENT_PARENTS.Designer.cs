@@ -4,12 +4,10 @@ namespace AKUZ.Entities
 	using System.Runtime.Serialization;
 	using PriteTra;
 	using PriteTra.Common;
-	using PriteTra.Common.Methods;
 	using PriteTra.Common.Fields;
 	using PriteTra.Expression;
 	using PriteTra.Description;
 	using PriteTra.Entities;
-	using PriteTra.Methods;
 	using VCLib.Entities;
 	
 	[Serializable]

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using PriteTra;
-using PriteTra.Dialog;
-using PriteTra.Base;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

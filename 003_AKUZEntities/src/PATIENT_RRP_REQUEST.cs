@@ -1,7 +1,5 @@
 using System;
 using PriteTra;
-using PriteTra.Dialog;
-using PriteTra.Base;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -2,7 +2,6 @@ using System;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.MetaData;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

@@ -1,11 +1,7 @@
 using PriteTra;
-using PriteTra.Base;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Description.Entity;
-using PriteTra.Description.Entity.ORM;
 using PriteTra.Common.Fields;
-using PriteTra.Description.Fields;
 using PriteTra.Expression;
 
 using System;

@@ -4,18 +4,8 @@ using PriteTra;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Json;
-using M3.Mapper;
-using M3.Serialization.Json;
-using M3.Serialization.Json.Converters;
-using M3.Serialization.Json.LightJsonConverter;
-using AKUZ.Exceptions;
-using PriteTra.Labels;
-using AKUZ.Commands;
-using PriteTra.DataAccess.HandlerTypes;
 
 
 namespace AKUZ.Entities

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Transactions;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;

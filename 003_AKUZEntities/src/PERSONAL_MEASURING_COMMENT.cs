@@ -3,9 +3,7 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Finders;
 using PriteTra.Description;
-using PriteTra.Expression.Sql;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 

@@ -3,15 +3,9 @@ using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
-using PriteTra.Script;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Formatting;
-using PriteTra.Common.SearchStream;
-using PriteTra.Common.Setting;
-using PriteTra.Common.DataAdapter;
 using PriteTra.DataAccess;
-using PriteTra.Var;
 
 namespace AKUZ.Entities
 {

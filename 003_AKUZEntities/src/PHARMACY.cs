@@ -1,21 +1,13 @@
 using PHARM.Entities;
 using EHR.Entities;
 using PriteTra.Common;
-using PriteTra.Constants;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Security;
-using PriteTra.Common.Interfaces;
-using PriteTra.Common.Managers;
-using PriteTra.Common.Commands;
 using VCLib;
-using VCLib.EntityClient;
 using VCLib.Entities;
-using VCLib.Crypto;
 using VCLib.Processes;
-using VCLib.Processes.UI;
-using VCLib.Constants;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -324,7 +316,7 @@ namespace AKUZ.Entities
 		/// </summary>
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
 		{
-			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.Editing), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Create(this, false, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion
 

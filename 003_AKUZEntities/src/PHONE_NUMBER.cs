@@ -6,10 +6,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Common.Query;
 using STOR.Entities;
-using PriteTra.Common.Header;
-using PriteTra.Common.Main;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 namespace AKUZ.Entities

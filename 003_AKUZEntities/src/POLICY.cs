@@ -8,10 +8,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PHARM.Entities;
 using VCLib.Entities;
-using PriteTra.Common.Header;
-using PriteTra.Common.Query;
-using Encounter = FIAS.Entities.Encounter;
-using PriteTra.Common.Main;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 namespace AKUZ.Entities

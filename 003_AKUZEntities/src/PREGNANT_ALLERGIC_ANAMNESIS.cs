@@ -9,12 +9,12 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
 using AKUZ.Entities;
-using VCL.EHR.Entities;
-using VCL.STOR.Entities;
-using VCL.FIAS.Entities;
-using VCL.BRTH.Entities;
-using VCL.VMP.Entities;
-using VCL.PHARM.Entities;
+using EHR.Entities;
+using STOR.Entities;
+using FIAS.Entities;
+using SELSARIA.Entities;
+using VMP.Entities;
+using PHARM.Entities;
 
 #endregion
 

@@ -3,14 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using VCS.PKLib;
 using PriteTra.Expression;
-using PriteTra.Assembler;
-using PriteTra.Formula;
-using PriteTra.Surveyor;
-using Entity.EHRSurveyor.AkkExceptions;
-using Entity.EHRSurveyor;
-using PriteTra.Report;
 using AKUZ.Entities;
 
 namespace AKUZ.Entities

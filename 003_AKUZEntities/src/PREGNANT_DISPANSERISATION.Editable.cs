@@ -1,10 +1,6 @@
 using System;
 
 using VCLib.Common;
-using VCLib.Attributes;
-using VCLib.Lang;
-using VCLib.Data;
-using VCLib.Extensions.BaseObject;
 
 using PriteTra;
 using PriteTra.Common;

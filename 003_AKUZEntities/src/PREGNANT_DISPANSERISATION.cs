@@ -2,9 +2,6 @@ using System.Runtime.Serialization;
 using System;
 
 using VCLib.Common;
-using VCLib.Attributes;
-using VCLib.Lang;
-using VCLib.Data;
 using VCLib.SDProcessing;
 
 using PriteTra;
@@ -13,7 +10,6 @@ using PriteTra.Common;
 using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Acl;
 using PriteTra.Common.Fields;
 
 /*

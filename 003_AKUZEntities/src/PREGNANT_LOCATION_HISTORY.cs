@@ -5,8 +5,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Common.DataObject;
-using VCLib.Common.NSIRegisters;
 namespace AKUZ.Entities
 {
 		/// <summary>

@@ -1,13 +1,10 @@
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.NSI;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Common.DataObject;
-using VCLib.Common.NSIRegisters;
 namespace AKUZ.Entities
 {
 		/// <summary>

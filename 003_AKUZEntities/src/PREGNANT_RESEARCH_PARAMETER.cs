@@ -10,7 +10,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.Serialization;
 
 	/// <summary>
 	/// Параметр услуи/исследования беременной

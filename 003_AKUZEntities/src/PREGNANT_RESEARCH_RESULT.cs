@@ -16,7 +16,6 @@ namespace AKUZ.Entities
 	using PriteTra.Common.Collections;
 	using PriteTra.Expression;
 	using PriteTra.Description;
-	using PriteTra.Serialization;
 
 	/// <summary>
 	/// Результат исследования беременной

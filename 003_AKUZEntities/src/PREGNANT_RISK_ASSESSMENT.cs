@@ -5,8 +5,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.RefExpression;
-using PriteTra.VMPCalculator;
 
 namespace AKUZ.Entities
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Attribute;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Utils;
 using VCLib.Expressions;
 using BaseObject=PriteTra.Common.BaseObject;
 

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra;
-using PriteTra.Collection;
-using PriteTra.Attribute;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;

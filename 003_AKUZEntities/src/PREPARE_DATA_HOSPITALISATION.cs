@@ -3,14 +3,11 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Builders;
 using PriteTra.Expression;
-using PriteTra.Expression.SQL;
 using VCLib;
 using VCLib.Entities;
 using SELSARIA.Entities;
 using FIAS.Entities;
-using PriteTra.Serialization;
 using EHR.Entities;
 
 namespace AKUZ.Entities

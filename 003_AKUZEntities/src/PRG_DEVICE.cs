@@ -5,18 +5,12 @@ namespace AKUZ.Entities {
     using System.Runtime.Serialization;
 
     using PriteTra;
-    using PriteTra.Configuration;
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.DataBase;
-    using PriteTra.Common.RdmSQL;
-    using PriteTra.Common.Interfaces;
     using PriteTra.Description;
     using PriteTra.Expression;
-    using PriteTra.Application;
     using AKUZ.Entities;
-    using PriteTra.WEB.Interfaces;
 
     /// <summary>
     /// Diagnostic device entity with identity, inventory and lifecycle dates, location and a device

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -176,7 +176,7 @@ namespace AKUZ.Entities
     /// </summary>
     public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
     {
-      collection.AddToAll((Command) ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, (VCProcess) OpenFormProcess.Create((BaseObject) this, false, context), ProcessCommandPurpose.ShowData), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+      collection.AddToAll((Command) ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, (VCProcess) OpenFormProcess.Create((BaseObject) this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
   }
 }

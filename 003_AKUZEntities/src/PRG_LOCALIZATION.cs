@@ -7,7 +7,6 @@ using PriteTra.Expression;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VCLib.Processes.UI;
 
 namespace AKUZ.Entities
 {

@@ -7,7 +7,6 @@ namespace AKUZ.Entities
 	using PriteTra.Expression;
 	using PriteTra.Description;
 	using PriteTra.Common;
-	using PriteTra.LogService;
 	using PriteTra.Common.Fields;
 
 	/// <summary>

@@ -1,14 +1,10 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.EntityDescription;
-using PriteTra.Expression.VisitorInterfaces;
-using PriteTra.Interpreter;
 using EHR.Entities;
 
 namespace AKUZ.Entities 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Array;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

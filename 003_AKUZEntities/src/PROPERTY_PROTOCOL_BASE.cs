@@ -4,9 +4,7 @@ using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using VCLib.Entities;
-using PriteTra.Show5;
 using PHARM.Entities;
-using PriteTra.Tools;
 
 namespace AKUZ.Entities
 {

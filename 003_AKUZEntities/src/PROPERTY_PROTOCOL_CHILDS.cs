@@ -4,7 +4,6 @@ using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using VCLib.Entities;
-using PriteTra.Show5;
 using PHARM.Entities;
 
 namespace AKUZ.Entities

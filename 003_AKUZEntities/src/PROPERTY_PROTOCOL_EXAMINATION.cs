@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using System.Linq;
 using VCLib.Entities;
-using PriteTra.Show5;
 using PHARM.Entities;
 using AKUZ.Entities;
 

@@ -3,7 +3,6 @@ using PriteTra.Common;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using VCLib.Entities;
-using PriteTra.Show5;
 using PHARM.Entities;
 
 namespace AKUZ.Entities

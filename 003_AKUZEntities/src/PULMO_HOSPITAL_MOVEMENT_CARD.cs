@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Fields;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PriteTra.Common;
-using PriteTra.DataBase;
-using PriteTra.DataBase.QueryConstractor;
 using PriteTra.Expression;
 namespace AKUZ.Entities
 {

@@ -1,11 +1,9 @@
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Reporting;
 
 // /*<-- Пользовательский код после using (начало)
 // Пользовательский код после using (конец)-->*/

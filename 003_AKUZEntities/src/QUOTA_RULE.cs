@@ -7,8 +7,6 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Processes.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
 
 namespace AKUZ.Entities
@@ -373,7 +371,7 @@ namespace AKUZ.Entities
             (
                BaseObject.OpenFormCommandName,
                OpenFormProcess.Create(this, false, context),
-               ProcessCommandPurpose.Object
+               ProcessCommandPurpose.Open
             ),
             "VCLib.Client",
             "VCLib.Client.DbControls.Icons.Properties.ico"

@@ -6,8 +6,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Processes.Entities;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
 
 namespace AKUZ.Entities

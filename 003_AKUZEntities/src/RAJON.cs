@@ -5,12 +5,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Description.Json;
-using M3.Mapper;
-using M3.Serialization.Json;
-using M3.Serialization.Json.Converters;
-using PriteTra.Labels;
-using AKUZ.Commands;
 
 namespace AKUZ.Entities
 {

@@ -10,7 +10,6 @@ namespace AKUZ.Entities
     using PriteTra.Common.Fields;
     using PriteTra;
 
-    using PlanExec;
     using EHR.Entities;
 
     /// <summary>

@@ -6,8 +6,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Kernel;
-using PriteTra.Common.MetaData;
 using PriteTra.Expression;
 using PriteTra.Description;
 
@@ -606,7 +604,7 @@ namespace AKUZ.Entities
 				int iLength = 5;
 				// The counter is padded to seven digits and only its last seven are kept. A
 				// counter above 9999999 loses its leading digits.
-				long n = VCLib.Entities.GEN_NUMBERS.GenerateNumber("AKUZ.RECIPE_FEDERAL", code, null);
+				long n = AKUZ.Entities.GEN_NUMBERS.GenerateNumber("AKUZ.RECIPE_FEDERAL", code, null);
 				StringBuilder snum = new StringBuilder("0000000" + n.ToString());
 				// The number is 5 oid digits, then MMdd, then 7 counter digits, 16 digits in all.
 				// For example, oid digits 123, 7 March and counter 42 give "00123" + "0307" +

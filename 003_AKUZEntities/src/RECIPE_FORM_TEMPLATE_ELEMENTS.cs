@@ -10,7 +10,6 @@ using VMP.Entities;
 using SELSARIA.Entities;
 using System.Security.Cryptography;
 using System.Linq;
-using PriteTra.SDProcessing;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Data.SqlClient;
 

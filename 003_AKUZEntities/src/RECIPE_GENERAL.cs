@@ -11,7 +11,6 @@ using VMP.Entities;
 using SELSARIA.Entities;
 using System.Security.Cryptography;
 using System.Linq;
-using PriteTra.SDProcessing;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Data.SqlClient;
 
@@ -300,8 +299,8 @@ namespace AKUZ.Entities
 			// DateBegin is inclusive and DateEnd exclusive. With date on the 10th, a pharmacy
 			// ending on the 10th is left out and one ending on the 11th is kept.
 			criteria.Add(new Criterion(PHARMACY.siaDateBegin, new ConstOperand(date), CriterionOperator.LessOrEqual));
-			Criteria _criteria = new Criteria(ConditionType.OR);
-			_criteria.Add(new Criterion(PHARMACY.siaDateEnd, new ConstOperand(date), CriterionOperator.More));
+			Criteria _criteria = new Criteria(ConditionType.Or);
+			_criteria.Add(new Criterion(PHARMACY.siaDateEnd, new ConstOperand(date), CriterionOperator.Greater));
 			// The OR alternative compares DateEnd with an empty ConstOperand, the same form
 			// GetIntakeSchemeFilter uses for unset links.
 			_criteria.Add(new Criterion(PHARMACY.siaDateEnd, new ConstOperand()));

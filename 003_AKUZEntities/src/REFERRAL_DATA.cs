@@ -5,8 +5,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using System;
 using System.Runtime.Serialization;
-using VCLib.Processes.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -441,7 +440,7 @@ namespace AKUZ.Entities
             (
                BaseObject.OpenFormCommandName,
                OpenFormProcess.Create(this, false, context),
-               ProcessCommandPurpose.Object
+               ProcessCommandPurpose.Open
             ),
             "VCLib.Client",
             "VCLib.Client.DbControls.Icons.Properties.ico"

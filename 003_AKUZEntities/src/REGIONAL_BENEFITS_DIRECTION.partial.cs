@@ -2,7 +2,6 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Database;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using VCLib.Entities;

@@ -3,10 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Common.Query;
 using PriteTra.Common.Fields;
-using PriteTra.Entities.Catalogs;
-using PriteTra.Entities.Documents;
 
 
 namespace AKUZ.Entities

@@ -4,9 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Query;
-using PriteTra.Entities.Documents;
-using PriteTra.Entities.Catalogs;
 using PriteTra.Common.Fields;
 
 

@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Validators;
-using PriteTra.Common.Exceptions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using AKUZ.Entities;

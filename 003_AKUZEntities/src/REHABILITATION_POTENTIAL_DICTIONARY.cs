@@ -1,14 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using VarCore;
-using VarCore.Sql;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.DBExpressions;
 using EHR.Entities;
 
 namespace AKUZ.Entities

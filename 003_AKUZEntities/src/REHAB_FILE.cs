@@ -4,14 +4,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Fields;
-using PriteTra.Report;
-using PriteTra.Job;
 using PriteTra.Entities;
-using PriteTra.Entities.DRF;
 
 using VCLib.Entities;
 using VCLib.Common;

@@ -1,23 +1,10 @@
 using System;
 
-using PriteTra.Data;
 using PriteTra.Common;
 using PriteTra.Client;
-using PriteTra.Proxy;
-using PriteTra.Data.Query;
 using PriteTra.Expression;
-using PriteTra.Search;
-using PriteTra.Html;
-using PriteTra.Html.Controls;
-using PriteTra.Html.Common;
-using PriteTra.Docs.Word;
-using PriteTra.Docs.Excel;
-using PriteTra.Docs.Common;
-using PriteTra.Util;
 using PriteTra.Description;
 using PriteTra.Entities;
-using PriteTra.Security;
-using PriteTra.Dbinl;
 
 namespace AKUZ.Entities
 {

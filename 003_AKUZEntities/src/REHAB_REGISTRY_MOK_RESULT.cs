@@ -7,8 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Entities;
-using VCLib.SDProcessing.Entities;
-using PriteTra.Configuration;
 
 namespace AKUZ.Entities
 {

@@ -3,13 +3,10 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Constraints;
 using PriteTra.Description;
 
 using PriteTra.Expression;
-using PriteTra.DataBase.SQLQueries;
 
-using Recipe.Common;
 using System.Runtime.Serialization;
 
 

@@ -4,11 +4,9 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Constraints;
 using PriteTra.Description;
 
 using PriteTra.Expression;
-using PriteTra.DataBase.SQLQueries;
 
 using VCLib.Entities;
 using System.Runtime.Serialization;

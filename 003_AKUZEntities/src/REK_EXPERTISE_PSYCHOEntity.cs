@@ -3,11 +3,9 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Constraints;
 using PriteTra.Description;
 
 using PriteTra.Expression;
-using PriteTra.DataBase.SQLQueries;
 
 using VCLib.Entities;
 using System.Runtime.Serialization;

@@ -1,16 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using VCLib.SDProcessing;
-using TIP.Common;
 using VCLib.Common;
 using VCLib.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.CodeGeneration;
-using PriteTra.Expression.Exceptions.Actions;
-using PriteTra.DataEngine;
-using PriteTra.CommandEngine.Commands;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

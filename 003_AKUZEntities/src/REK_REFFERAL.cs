@@ -4,16 +4,9 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.CommonFact;
 using PriteTra.Expression;
-using PriteTra.GlobalConstants;
-using PriteTra.Implementation;
-using PriteTra.Common.Attributes;
-using PriteTra.Security;
 using PriteTra.Common.Fields;
 using PriteTra.Entities;
-using PriteTra.SecurityEntities;
-using PriteTra.Utilities;
 
 // Это сгенерированный файл. Он исключен из анализа стиля кода. 
 

@@ -4,11 +4,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.CommonFact;
 using PriteTra.Expression;
-using PriteTra.GlobalConstants;
-using PriteTra.Implementation;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Fields;
 
 // Это сгенерированный файл. Он исключен из анализа стиля кода. 

@@ -8,12 +8,9 @@ using PriteTra.Description;
 using VCLib.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
-using HRND.Entities;
 using FIAS.Entities;
 using STOR.Entities;
-using PAYM.Entities;
 using VCLib.Expressions;
-using VCLib.Cache;
 using PHARM.Entities;
 using VMP.Entities;
 
@@ -244,7 +241,7 @@ namespace AKUZ.Entities
     public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
     {
       collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
-        VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Edit), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+        PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
 	}
 }

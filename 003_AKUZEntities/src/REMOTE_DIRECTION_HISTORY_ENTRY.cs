@@ -8,7 +8,6 @@ using PriteTra.Expression;
 using PriteTra;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Expressions.Functions;
 
 namespace AKUZ.Entities
 {

@@ -8,8 +8,6 @@ using PriteTra.Expression;
 using PriteTra;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Expressions.Functions;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {

@@ -10,7 +10,6 @@ namespace AKUZ.Entities
     using PriteTra.Common.Fields;
     using PriteTra;
 
-    using PlanExec;
 
     /// <summary>
     /// История назначений рентген исследований ребенку

@@ -4,7 +4,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.GESData;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

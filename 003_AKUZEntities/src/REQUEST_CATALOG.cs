@@ -9,12 +9,9 @@ using VCLib.Common;
 using VCLib.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
-using HRND.Entities;
 using FIAS.Entities;
 using STOR.Entities;
-using PAYM.Entities;
 using VCLib.Expressions;
-using VCLib.Cache;
 using PHARM.Entities;
 using VMP.Entities;
 using EHR.Entities;
@@ -301,7 +298,7 @@ namespace AKUZ.Entities
       // With Any, a trade name matches when its ATC code equals any code from the subquery. If the
       // subquery is empty, nothing matches.
       trnLinkCond.Add(new Criterion(new Path(C_TRN.sipAtc, EHR.Entities.EHR_RUS_M00002.siaCodeEHR),
-        new LexemList(trnQVal), CriterionOperator.Any));
+        new LexemList(trnQVal), CriterionOperator.In));
       where.Condition = trnLinkCond;
       conditions.Add(where);
       return conditions;

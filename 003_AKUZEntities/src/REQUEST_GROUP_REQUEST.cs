@@ -3,13 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Report.Configuration;
 using PriteTra.Expression;
 using VCLib.Expressions;
-using PaToK.Entities;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using CommandParserData;
 
 
 

@@ -3,11 +3,7 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.CommonFact;
 using PriteTra.Expression;
-using PriteTra.GlobalConstants;
-using PriteTra.Implementation;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Fields;
 
 // Это сгенерированный файл. Он исключен из анализа стиля кода. 

@@ -8,10 +8,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;
-using PriteTra.Storage;
 using PriteTra.Entities;
 using VCLib.Entities;
-using VCLib.Extensions.BaseObject;
 
 
 namespace AKUZ.Entities

@@ -6,9 +6,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.Header;
-using PriteTra.Common.Query;
-using PriteTra.Common.Main;
 using PriteTra.Common.Collections;
 namespace AKUZ.Entities
 {

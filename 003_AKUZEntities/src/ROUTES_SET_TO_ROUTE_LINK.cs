@@ -2,13 +2,10 @@ using System;
 
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Calc;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Query;
-using PriteTra.Settings;
 
 namespace AKUZ.Entities
 {

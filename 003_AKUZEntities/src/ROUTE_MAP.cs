@@ -4,9 +4,6 @@ using System.Runtime.Serialization;
 
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Atributes;
-using PriteTra.Common.Import;
-using PriteTra.Common.ObjectProcessing;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

@@ -5,12 +5,9 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Data.SqlClient;
 
-using PriteTra.Common.Attributes;
-using PriteTra.Common.BestMatch;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.FieldValidator;
 using PriteTra.Description;
 using PriteTra;
 

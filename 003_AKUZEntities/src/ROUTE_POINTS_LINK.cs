@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;

@@ -2,10 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Data;
-using PriteTra.Common.Properties;
 using PriteTra.Common.Fields;
-using PriteTra.Exceptions;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -4,13 +4,10 @@ using System.Linq;
 
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Calc;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Query;
-using PriteTra.Settings;
 
 using EHR.Entities;
 

@@ -1,6 +1,5 @@
 namespace AKUZ.Entities {
 		using Expression = PriteTra.Expression;
-		using AKUZ.Database;
 		using PriteTra.Common;
 		using PriteTra.Common.Fields;
 

@@ -8,12 +8,9 @@ using PriteTra.Common.Fields;
 using Expr = PriteTra.Expression;
 using PriteTra.Expression;
 
-using VCLib.Expressions.Criteria;
-using VCLib.Expressions.Criteria.Enums;
 using VCLib.Processes;
-using VCLib.Processes.UI;
 using VCLib.SDProcessing;
-using VCLib.Extensions.BaseObject;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -533,7 +530,7 @@ namespace AKUZ.Entities
 			{
 				// Every attribute of the clone, including the new relationship, overwrites this
 				// referral.
-				MergeFrom(copy, MergeOverwriteMode.AllAttributes, null);
+				MergeFrom(copy, MergeOverwriteMode.Overwrite, null);
 				AmbulanceEvent.AmbulanceRecords.Add(cancel);
 				return true;
 			}

@@ -7,10 +7,7 @@ using PriteTra.Common.Fields;
 using Expr = PriteTra.Expression;
 using PriteTra.Expression;
 
-using VCLib.Expressions.Criteria;
-using VCLib.Expressions.Criteria.Enums;
 using VCLib.Processes;
-using VCLib.SDProcessing.Args;
 
 namespace AKUZ.Entities
 {

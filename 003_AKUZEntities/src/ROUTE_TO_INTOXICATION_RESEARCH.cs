@@ -190,7 +190,7 @@
                   paths.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] {
                                   ROUTE_TO_DIAGNOSTICS.sipResearch, 
                                   MEDICAL_SERVICE.sipResearchType, 
-                                  RaldaVia.Entities.ENTITIES.siaEntName}));
+                                  VCLib.Entities.ENTITIES.siaEntName}));
                   paths.Add((PriteTra.Expression.Step)PRESCRIPTION_RECORD.silRouteToDiagnosticsAddInfo);
                   paths.Add(new PriteTra.Expression.Path(new PriteTra.Expression.ILexem[] {
                                   ROUTE_TO_DIAGNOSTICS.sipResearch, 
@@ -305,7 +305,7 @@
               }
               // The number is assigned on every Initialize, after base initialisation. It is keyed
               // by this entity name and the LPU code.
-              this.Number.Value = STOR.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_INTOXICATION_RESEARCH._Entity, code, null);
+              this.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_INTOXICATION_RESEARCH._Entity, code, null);
           }
       }
   }

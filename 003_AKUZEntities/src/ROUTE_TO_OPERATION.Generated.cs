@@ -6,13 +6,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Util;
-using PriteTra.Share;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Util.ExceptionC;
-using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Entities
 {	

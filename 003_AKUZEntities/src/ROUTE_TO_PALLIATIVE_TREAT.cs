@@ -6,10 +6,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.DataAccess.SqlClient;
-using PriteTra.Strings;
 using FIAS.Entities;
-using VCExpression = VCLib.Expressions.Extentions.VC.EstExtenders.Extender;
 
 namespace AKUZ.Entities
 {

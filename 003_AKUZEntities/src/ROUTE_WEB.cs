@@ -8,7 +8,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Reference;
 
 namespace AKUZ.Entities
 {

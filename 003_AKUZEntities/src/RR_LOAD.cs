@@ -8,12 +8,9 @@ using PriteTra.Description;
 using VCLib.Entities;
 using SELSARIA.Entities;
 using OBSC.Entities;
-using HRND.Entities;
 using FIAS.Entities;
 using STOR.Entities;
-using PAYM.Entities;
 using VCLib.Expressions;
-using VCLib.Cache;
 using PHARM.Entities;
 using VMP.Entities;
 

@@ -8,11 +8,8 @@ namespace AKUZ.Entities
     using PriteTra.Common;
     using PriteTra.Common.Collections;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Dictionary;
-    using PriteTra.Common.Handbooks;
     using PriteTra.Description;
     using PriteTra.Expression;
-    using PriteTra.Persistence;
     using PriteTra;
 
     using EHR.Entities;
@@ -22,7 +19,6 @@ namespace AKUZ.Entities
     using SELSARIA.Entities;
     using VMP.Entities;
     using PHARM.Entities;
-    using Recipe.Common;
     #endregion using
 
     /// <summary>

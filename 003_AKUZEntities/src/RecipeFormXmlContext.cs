@@ -1,4 +1,3 @@
-using Recipe.Common.Messages;
 using PriteTra;
 
 namespace AKUZ.Entities

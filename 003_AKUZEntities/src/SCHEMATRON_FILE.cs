@@ -2,7 +2,6 @@ using PriteTra.Attributes;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Sys;
 using System;
 using VCLib.Entities;
 using VCLib.Expressions;

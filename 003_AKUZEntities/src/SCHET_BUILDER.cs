@@ -1,14 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.IO.Files;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Data;
-using VCLib.SDProcessing.SDQueue;
 using VCLib.Entities;
 
 namespace AKUZ.Entities

@@ -1,14 +1,10 @@
 using System;
-using PriteTra.Auxiliary;
-using PriteTra.Auxiliary.Extensions;
-using PriteTra.Exceptions;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Controls;
-using PriteTra.Utils;
 using STOR.Entities;
 using VCLib.Common;
 using System.Data.SqlTypes;

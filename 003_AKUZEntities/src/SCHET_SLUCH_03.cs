@@ -7,7 +7,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using AKUZ.Entities.Base;
 
 namespace AKUZ.Entities
 {

@@ -6,7 +6,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 
-using AKUZ.Entities.Base;
 
 namespace AKUZ.Entities
 {

@@ -9,7 +9,6 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-using AKUZ.Entities.Base;
 
 namespace AKUZ.Entities
 {

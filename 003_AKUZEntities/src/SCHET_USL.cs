@@ -3,9 +3,7 @@ using System;
 using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common;
-using PriteTra.Common.Options;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Expression;
 
 namespace AKUZ.Entities

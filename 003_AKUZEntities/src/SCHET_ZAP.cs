@@ -4,6 +4,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
+using PriteTra;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -5,8 +5,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Storages;
-using PriteTra.Data;
 
 namespace AKUZ.Entities
 {

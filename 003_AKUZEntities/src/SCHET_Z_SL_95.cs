@@ -3,7 +3,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Common.Session;
 
 namespace AKUZ.Entities
 {

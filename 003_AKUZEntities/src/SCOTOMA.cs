@@ -4,16 +4,8 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Entities;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Queryable;
-using PriteTra.Queryable.Client;
-using PriteTra.Queryable.Client.Schema;
-using PriteTra.SDProcessing;
-using PriteTra.Metadata.Serialization;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Queryable.Client.Silverlight;
-using PriteTra.Common.Contract;
 
 namespace AKUZ.Entities
 {

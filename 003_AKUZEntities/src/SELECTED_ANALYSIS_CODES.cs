@@ -3,9 +3,6 @@ namespace AKUZ.Entities
 	#region using
 
 	using System;
-	using VCLib.Entities.DBProxy;
-	using VCLib.SD;
-	using VCLib.SD.Settings;
 	using PriteTra.Expression;
 	using PriteTra.Common;
 	using PriteTra.Description;

@@ -5,18 +5,11 @@ namespace AKUZ.Entities {
     using PriteTra;
     using PriteTra.Common;
     using PriteTra.Description;
-    using PriteTra.Description.Writeoffs;
     using PriteTra.Common.Fields;
     using PriteTra.Expression;
-    using PriteTra.Reports;
-    using PriteTra.ReportBuilder;
-    using PriteTra.Rtf;
-    using PriteTra.Common.Validation;
-    using PriteTra.Common.Security;
     using STOR;
     using STOR.Entities;
     using OBSC.Entities;
-    using SystemConfiguration = System.Configuration.Configuration;
     
     /// <summary>Отправленный остаток (AKUZ.SENT_REMAIN)</summary>
     [Serializable()]

@@ -1,6 +1,5 @@
 using System;
 using PriteTra.Expression;
-using PriteTra.Control;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

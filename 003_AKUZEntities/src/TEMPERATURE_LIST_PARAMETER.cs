@@ -3,8 +3,6 @@ using System;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Exceptions;
-using PriteTra.Common.Utils;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
@@ -17,7 +15,6 @@ using FIAS.Entities;
 using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using OBSC.Entities;
 
 namespace AKUZ.Entities

@@ -112,7 +112,7 @@ namespace AKUZ.Entities
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
         {
             // Only command offered: opening the record in a form, usable from any context.
-            collection.AddToAll( ProcessCommand.CreateForObjectDefault( OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Universal), "VCLib.Client" , "VCLib.Client.DbControls.Icons.Properties.ico" );
+            collection.AddToAll( ProcessCommand.CreateForObjectDefault( OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client" , "VCLib.Client.DbControls.Icons.Properties.ico" );
         }
 
     #region __________Структура и список заказчика__________

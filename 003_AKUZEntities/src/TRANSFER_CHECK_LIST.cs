@@ -3,10 +3,7 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Common.Commands;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
-using PriteTra.Data.DBTypes;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

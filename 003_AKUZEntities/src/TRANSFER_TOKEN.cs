@@ -1,10 +1,8 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Data.DBTypes;
 using PriteTra.Description;
 
 namespace AKUZ.Entities

@@ -5,9 +5,7 @@ namespace AKUZ.Entities
 	using PriteTra;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Collections;
 	using PriteTra.Common;
-	using PriteTra.Common.Serialization.ComplexObjects;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
 	using OBSC.Entities;

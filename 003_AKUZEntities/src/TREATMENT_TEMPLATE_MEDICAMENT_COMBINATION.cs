@@ -1,19 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collection;
 using PriteTra.Common;
-using PriteTra.Common.Attributes;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Filter;
-using PriteTra.Common.Serialization;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Resources;
 #region using
-using PriteTra.Common.Validator;
-using PriteTra.Reports;
-using Fields = VCLib.Common.Fields;
+using Fields = PriteTra.Common.Fields;
 #endregion
 
 namespace AKUZ.Entities

@@ -4,6 +4,7 @@ using PriteTra.Description;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using EHR.Entities;
+using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities
 {

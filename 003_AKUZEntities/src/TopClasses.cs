@@ -2,10 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 using PriteTra;
-using PriteTra.Log;
-using PriteTra.Configuration;
 using PriteTra.Description;
-using PriteTra.DatabaseAccess;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -15,6 +15,7 @@ using STOR.Entities;
 using VMP.Entities;
 using OBSC.Entities;
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities
 {

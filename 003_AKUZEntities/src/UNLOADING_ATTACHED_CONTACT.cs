@@ -1,15 +1,10 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.AK;
-using PriteTra.Common.AK.Mech;
-using PriteTra.Common.Serialization;
 using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Base;
-using PriteTra.Descriptions;
 using PriteTra.Description;
  
 namespace AKUZ.Entities

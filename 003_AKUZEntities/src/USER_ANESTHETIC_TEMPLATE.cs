@@ -1,12 +1,8 @@
 using PriteTra;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Logger;
-using PriteTra.Requirements;
-using PriteTra.TW;
 using System;
 using VCLib.Entities;
 

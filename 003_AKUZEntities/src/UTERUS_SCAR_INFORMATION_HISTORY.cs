@@ -9,13 +9,9 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Exceptions;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interface;
 using System.Runtime.Serialization;
 using PriteTra.Description;
-using PriteTra.Reports;
-using PriteTra.Reports.Common;
 using ICSharpCode.SharpZipLib.Zip;
 using PriteTra.Expression;
 using AKUZ.Entities;

@@ -1,14 +1,8 @@
 using System;
-using PriteTra.Data;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using PriteTra.Utils;
-using FL = PriteTra.Data.FormulaLanguage;
-using PriteTra.Data.SuperUser;
-using PriteTra.Data.Mobile;
-using PriteTra.Data.Security;
 using PriteTra.Expression;
 using VCL = VCLib.Expressions;
 using System.Runtime.Serialization;

@@ -1,27 +1,17 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using System.Windows.Forms;
 using PriteTra;
 using PriteTra.Common;
 
-using PriteTra.Common.Application.Forms;
-using PriteTra.Common.Application;
+using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Common.CriteriaOperator;
-using PriteTra.Common.string_functions;
 using PriteTra.Common.Collections;
-using PriteTra.Common.SearchEditor;
 using PriteTra.Description;
 
-using PriteTra.Entities;
-using PriteTra.SD;
-using PriteTra.Entities.Address;
 
-using PriteTra.Recipe.Common;
 
-using UserDefinedCode;
 
 namespace AKUZ.Entities
 {	

@@ -7,11 +7,8 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Fields.Types;
-using PriteTra.Language;
 using VCLib.Expressions;
 using VCLib.Common;
-using VCLib.Extensions.BaseObject;
 using PriteTra.Entities;
 
 namespace AKUZ.Entities

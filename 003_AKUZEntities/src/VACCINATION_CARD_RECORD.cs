@@ -7,8 +7,6 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Fields.Types;
-using PriteTra.Language;
 using VCLib.Expressions;
 using VCLib.Common;
 using PriteTra.Entities;

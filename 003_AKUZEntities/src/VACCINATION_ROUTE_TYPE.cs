@@ -7,17 +7,14 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.Expressions;
-using DM = VCLib.Expressions.ExpressionDM;
 using OBSC.Entities;
 using FIAS.Entities;
 using STOR.Entities;
 using EHR.Entities;
 using SELSARIA.Entities;
-using RECIPE.Entities;
 using VCLib.Entities;
 using _CS = VCLib.Expressions.ExpressionCS;
 using _DM = VCLib.Expressions.ExpressionDM;
-using VCLib.Entities.Commands;
 using AKUZ.Entities;
 
 

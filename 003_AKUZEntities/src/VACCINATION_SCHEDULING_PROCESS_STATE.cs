@@ -3,9 +3,6 @@ namespace AKUZ.Entities
 	using System;
 	using System.Runtime.Serialization;
 	using PriteTra.Expression;
-	using PriteTra.Data;
-	using PriteTra.Counters;
-	using PriteTra.Counters.GDFCounter;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;

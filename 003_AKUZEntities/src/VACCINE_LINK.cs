@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Utils;
 
 namespace AKUZ.Entities {
     /// <summary>

@@ -1,5 +1,4 @@
 using PriteTra.Common;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
 using System;

@@ -1,17 +1,9 @@
-using AKUZ.Expression;
-using CommonLib;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Restrictions;
-using PriteTra.Common.Exceptions;
-using VCS.CDA.SDProcessing;
-using VCS.CDA.V3;
-using VCS.CDA.Data;
-using VCS.CDA.Utility;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;

@@ -3,6 +3,7 @@ using PriteTra.Common;
 using PriteTra.Description;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
+using PriteTra.Common.Fields;
 
 namespace AKUZ.Entities
 {

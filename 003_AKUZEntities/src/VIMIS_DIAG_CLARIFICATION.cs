@@ -2,16 +2,11 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Data;
-using PriteTra.Common.Data.Plugin;
-using PriteTra.Common.Services.AccessPolicy;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Compiler;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Entities;
-using PriteTra.SD;
 using AKUZ;
 using PHARM.Entities;
 namespace AKUZ.Entities

@@ -1,16 +1,13 @@
 #pragma warning disable CS1591
 
 using System;
-using System.ComponentModel.DataAnnotations;
 
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.RegistryCommon;
 using PriteTra.Attributes;
 using PriteTra.Description;
-using PriteTra.AppContext;
 using PriteTra.Expression;
 using System.Runtime.Serialization;
 

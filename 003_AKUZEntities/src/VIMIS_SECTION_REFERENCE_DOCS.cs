@@ -6,8 +6,6 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using System.Runtime.Serialization;
 using PriteTra.Common.Fields;
-using PriteTra.Expression.Impl;
-using DB=PriteTra.DataAccessLayer;
 
 namespace AKUZ.Entities {
 	/// <summary>

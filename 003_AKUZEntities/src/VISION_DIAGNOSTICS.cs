@@ -6,7 +6,6 @@ using PriteTra.Common;
 using PriteTra.Common.Fields; 
 using PriteTra.Description; 
 using PriteTra.Expression; 
-using PriteTra.Formuls; 
 
 namespace AKUZ.Entities
 {

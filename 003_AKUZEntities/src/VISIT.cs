@@ -394,7 +394,7 @@ namespace AKUZ.Entities {
         
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) {
             // Only the default open-form command is offered, bound as the cell's default action.
-            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.CellDefault),
+            collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open),
                                 "VCLib.Client",
                                 "VCLib.Client.DbControls.Icons.Properties.ico");
         }

@@ -536,7 +536,7 @@ namespace AKUZ.Entities
 			set { Fields[pIndividualValuation].Value = value; }
 		}
 
-		public VCLib.Entities.POST Post
+		public AKUZ.Entities.POST Post
 		{
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }

@@ -1,12 +1,9 @@
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Interface;
 using PriteTra.Description;
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Projection.Info;
 using PriteTra.Expression;
-using PriteTra.Expression.Interface;
 
 namespace AKUZ.Entities
 {

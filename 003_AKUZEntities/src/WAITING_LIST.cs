@@ -8,7 +8,6 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Entities;
-using PriteTra.SDProcessing;
 namespace AKUZ.Entities
 {
 	/// <summary>

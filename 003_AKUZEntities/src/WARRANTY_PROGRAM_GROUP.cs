@@ -4,10 +4,8 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.GESData;
 using VCLib.Entities;
 using System.Data;
-using PriteTra.Expression.Operators;
 
 namespace AKUZ.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using VCLib.Entities;
-using VCLib.Extensions.BaseObject;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Common.Collections;

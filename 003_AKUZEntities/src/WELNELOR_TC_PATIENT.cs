@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.ActiveDirectory;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 
@@ -232,7 +231,7 @@ namespace AKUZ.Entities
 		{
 			collection.AddToAll (ProcessCommand.CreateForObject (BaseObject.DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 			// The open-form command is created as the object's default command.
-			collection.AddToAll (ProcessCommand.CreateForObjectDefault (BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create (this, false, context), ProcessCommandPurpose.Properties), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			collection.AddToAll (ProcessCommand.CreateForObjectDefault (BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create (this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		#endregion
 	}

@@ -3,14 +3,10 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Selectors;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Configuration;
 using PriteTra.Entities;
 using PriteTra.Description;
-using PriteTra.Converters;
-using PriteTra.SDProcessing;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -5,18 +5,10 @@ using VCLib.SDProcessing;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Commands;
 using PriteTra.Common.Fields;
-using PriteTra.Configuration;
-using PriteTra.Data.MsXml;
-using PriteTra.Data.MsXml.Elements;
-using PriteTra.Data.MsXml.Functions;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Log;
-using PriteTra.Synchronization;
-using PriteTra.Validation;
-using PriteTra.XML;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Entities
 {

@@ -1,14 +1,12 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Scripting;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
-using PriteTra.SDProcessing;
 namespace AKUZ.Entities
 {
 	/// <summary>

@@ -6,18 +6,9 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Lists;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interfaces;
-using PriteTra.Common.Lists.Interfaces;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Attributes;
-using PriteTra.Description.Builder;
-using PriteTra.Custom;
-using PriteTra.Custom.Builder;
-using PriteTra.Custom.Builder.Attributes;
-using PriteTra.Matrix;
 
 #endregion Using END
 

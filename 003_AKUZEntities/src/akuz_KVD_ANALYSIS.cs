@@ -8,10 +8,9 @@ using PriteTra.Description;
 using EHR.Entities;
 using FIAS.Entities;
 using VCLib.SDProcessing;
-using Recipe.Common;
 using VCLib.Entities;
 using VCLib.Processes;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
 namespace AKUZ.Entities
 {
@@ -273,7 +272,7 @@ namespace AKUZ.Entities
         {
             //Устанавливаем обработчик для вызова формы КВД Анализа по умолчанию.
             collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
-                OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ArgumentDependent),
+                OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 

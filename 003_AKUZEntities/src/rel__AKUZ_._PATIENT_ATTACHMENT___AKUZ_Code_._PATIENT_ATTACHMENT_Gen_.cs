@@ -3,7 +3,6 @@
 namespace AKUZ.Entities
 {
 	using System;
-	using PriteTra.RegisterCore;
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
@@ -6,20 +6,13 @@ namespace PELVETEC.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Query;
 	using PriteTra.Description;
 	using PriteTra.DataAccess;
 	using PriteTra.Expression;
-	using PriteTra.Parser;
-	using PriteTra.AccessRights;
-	using PriteTra.Printing;
-	using PriteTra.MathUnits;
 	using EHR.Entities;
 	using STOR.Entities;
 	using PHARM.Entities;
 	using OBSC.Entities;
-	using PriteTra.ValueViewSystem;
-	using PELVETEC.Common;
 	
 	
 	/// <summary>
@@ -99,14 +92,14 @@ namespace PELVETEC.Entities
 		public const string ObjectDescription = "Аллергологический анамнез";
 
 		// DataName
-		public const string _Entity = "PELVETEC.ALLERGIC_ANAMNESIS";
+		public const string _Entity = "AKUZ.ALLERGIC_ANAMNESIS";
 		
 		/// <summary>
 		/// The name passed to base must equal _Entity, because GetInstance looks the entity up by
 		/// _Entity.
 		/// </summary>
 		public ALLERGIC_ANAMNESIS() : 
-				base("PELVETEC.ALLERGIC_ANAMNESIS")
+				base("AKUZ.ALLERGIC_ANAMNESIS")
 		{
 		}
 

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
@@ -6,14 +6,9 @@ namespace PELVETEC.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Query;
 	using PriteTra.Description;
 	using PriteTra.DataAccess;
 	using PriteTra.Expression;
-	using PriteTra.Parser;
-	using PriteTra.AccessRights;
-	using PriteTra.Printing;
-	using PriteTra.MathUnits;
 	using EHR.Entities;
 	using STOR.Entities;
 	using PHARM.Entities;
@@ -26,7 +21,7 @@ namespace PELVETEC.Entities
 	/// summary is built.
 	/// </summary>
 	[Serializable()]
-	public class ALLERGIC_ANAMNESIS_LINK_ALLEREGEN : PELVETECDataObject
+	public class ALLERGIC_ANAMNESIS_LINK_ALLEREGEN : AKUZDataObject
 	{
 		
 		// Field guid "Уникальный идентификатор"
@@ -51,14 +46,14 @@ namespace PELVETEC.Entities
 		public const string ObjectDescription = "Связка с аллергенами";
 
 		// DataName
-		public const string _Entity = "PELVETEC.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN";
+		public const string _Entity = "AKUZ.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN";
 		
 		/// <summary>
 		/// The name passed to base must equal _Entity, because GetInstance looks the entity up by
 		/// _Entity.
 		/// </summary>
 		public ALLERGIC_ANAMNESIS_LINK_ALLEREGEN() : 
-				base("PELVETEC.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN")
+				base("AKUZ.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN")
 		{
 		}
 

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
@@ -6,21 +6,14 @@ namespace PELVETEC.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Query;
 	using PriteTra.Description;
 	using PriteTra.DataAccess;
 	using PriteTra.Expression;
-	using PriteTra.Parser;
-	using PriteTra.AccessRights;
-	using PriteTra.Printing;
-	using PriteTra.MathUnits;
 	using EHR.Entities;
 	using STOR.Entities;
 	using VMP.Entities;
 	using PHARM.Entities;
 	using OBSC.Entities;
-	using PriteTra.ValueViewSystem;
-	using PELVETEC.Common;
 	using VCLib.SDProcessing;
 	
 	
@@ -99,14 +92,14 @@ namespace PELVETEC.Entities
 		public const string ObjectDescription = "Медицинская запись амбулаторной карты";
 
 		// DataName
-		public const string _Entity = "PELVETEC.AMBULANCE_CARD_RECORD";
+		public const string _Entity = "AKUZ.AMBULANCE_CARD_RECORD";
 		
 		/// <summary>
 		/// The name passed to base must equal _Entity, because GetInstance looks the entity up by
 		/// _Entity.
 		/// </summary>
 		public AMBULANCE_CARD_RECORD() : 
-				base("PELVETEC.AMBULANCE_CARD_RECORD")
+				base("AKUZ.AMBULANCE_CARD_RECORD")
 		{
 		}
 
@@ -368,7 +361,7 @@ namespace PELVETEC.Entities
 			{
 			    // The notes' own required paths are nested under CardNotes, so they load together
 			    // with the parent for validation.
-			    stepsList.GetCollection(sicCardNotes).Add(GetRequiredAttributes("PELVETEC.CARD_NOTE", context));
+			    stepsList.GetCollection(sicCardNotes).Add(GetRequiredAttributes("AKUZ.CARD_NOTE", context));
 			}
 
             return stepsList;

@@ -6,7 +6,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Амбулаторный осмотр врача
@@ -20,7 +20,7 @@ namespace PELVETEC.Entities
         /// Factory key for this entity. The public constructor and both GetInstance overloads pass
         /// it.
         /// </summary>
-        public const String _Entity = "PELVETEC.AMBULANCE_DOCTOR_INSPECTION";
+        public const String _Entity = "AKUZ.AMBULANCE_DOCTOR_INSPECTION";
 
         #endregion
 		

@@ -6,7 +6,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     public partial class AMBULANCE_EVENT
     {

@@ -8,7 +8,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Амбулаторный случай обращения
@@ -22,7 +22,7 @@ namespace PELVETEC.Entities
         /// Factory key for this entity. The public constructor and every GetInstance call here pass
         /// it.
         /// </summary>
-        public const String _Entity = "PELVETEC.AMBULANCE_EVENT";
+        public const String _Entity = "AKUZ.AMBULANCE_EVENT";
 
         #endregion
 

@@ -6,20 +6,19 @@ using PriteTra.Description;
 using System.Runtime.Serialization;
 using VCLib.Entities;
 using PriteTra;
-using PriteTra.Factory;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Link record between a route card and an ambulance event. The event lists these in
     /// AmbulanceEventMovementCardLinks.
     /// </summary>
     [Serializable]
-    public class AMBULANCE_EVENT_MOVEMENT_CARD_LINK : PELVETECDataObject
+    public class AMBULANCE_EVENT_MOVEMENT_CARD_LINK : AKUZDataObject
     {
         #region Константы
 
-        public const String _Entity = "PELVETEC.AMBULANCE_EVENT_MOVEMENT_CARD_LINK";
+        public const String _Entity = "AKUZ.AMBULANCE_EVENT_MOVEMENT_CARD_LINK";
 
         #endregion
 

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
@@ -6,14 +6,9 @@ namespace PELVETEC.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Query;
 	using PriteTra.Description;
 	using PriteTra.DataAccess;
 	using PriteTra.Expression;
-	using PriteTra.Parser;
-	using PriteTra.AccessRights;
-	using PriteTra.Printing;
-	using PriteTra.MathUnits;
 	using EHR.Entities;
 	using STOR.Entities;
 	using PHARM.Entities;
@@ -44,14 +39,14 @@ namespace PELVETEC.Entities
 		public const string ObjectDescription = "История противогельминтной терапии";
 
 		// DataName
-		public const string _Entity = "PELVETEC.ANTIWORMING_TERAPY";
+		public const string _Entity = "AKUZ.ANTIWORMING_TERAPY";
 		
 		/// <summary>
 		/// The name passed to base must equal _Entity, because GetInstance looks the entity up by
 		/// _Entity.
 		/// </summary>
 		public ANTIWORMING_TERAPY() : 
-				base("PELVETEC.ANTIWORMING_TERAPY")
+				base("AKUZ.ANTIWORMING_TERAPY")
 		{
 		}
 

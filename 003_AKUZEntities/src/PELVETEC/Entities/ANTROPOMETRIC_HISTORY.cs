@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
@@ -6,20 +6,13 @@ namespace PELVETEC.Entities
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Query;
 	using PriteTra.Description;
 	using PriteTra.DataAccess;
 	using PriteTra.Expression;
-	using PriteTra.Parser;
-	using PriteTra.AccessRights;
-	using PriteTra.Printing;
-	using PriteTra.MathUnits;
 	using EHR.Entities;
 	using STOR.Entities;
 	using PHARM.Entities;
 	using OBSC.Entities;
-	using PriteTra.ValueViewSystem;
-	using PELVETEC.Common;
 	
 	
 	/// <summary>
@@ -85,14 +78,14 @@ namespace PELVETEC.Entities
 		public const string ObjectDescription = "Антропометрические данные 1 года";
 
 		// DataName
-		public const string _Entity = "PELVETEC.ANTROPOMETRIC_HISTORY";
+		public const string _Entity = "AKUZ.ANTROPOMETRIC_HISTORY";
 		
 		/// <summary>
 		/// The name passed to base must equal _Entity, because GetInstance looks the entity up by
 		/// _Entity.
 		/// </summary>
 		public ANTROPOMETRIC_HISTORY() : 
-				base("PELVETEC.ANTROPOMETRIC_HISTORY")
+				base("AKUZ.ANTROPOMETRIC_HISTORY")
 		{
 		}
 

@@ -1,19 +1,18 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using PriteTra.Collection;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Mercury;
+using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Компонент крови по заявке
     /// </summary>
     [Serializable]
-    public class BLOOD_COMPONENT_REQUEST_LINK : PELVETEC.Entities.PELVETECDataObject, PELVETEC.Entities.IGenerateTransfusionDataObject
+    public class BLOOD_COMPONENT_REQUEST_LINK : AKUZ.Entities.AKUZDataObject, AKUZ.Entities.IGenerateTransfusionDataObject
     {
         #region Field definitions
 
@@ -94,7 +93,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Компонент крови по заявке entity.
         /// </summary>
-        public const string _Entity = @"PELVETEC.BLOOD_COMPONENT_REQUEST_LINK";
+        public const string _Entity = @"AKUZ.BLOOD_COMPONENT_REQUEST_LINK";
 
         #endregion
         #endregion
@@ -174,7 +173,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Позиция заявки (BloodRequestItem).
         /// </summary>
-        public PELVETEC.Entities.BLOOD_REQUEST_ITEM BloodRequestItem { get { return (PELVETEC.Entities.BLOOD_REQUEST_ITEM)this.Fields[pBloodRequestItem].Value; } set { this.Fields[pBloodRequestItem].Value = value; } }
+        public AKUZ.Entities.BLOOD_REQUEST_ITEM BloodRequestItem { get { return (AKUZ.Entities.BLOOD_REQUEST_ITEM)this.Fields[pBloodRequestItem].Value; } set { this.Fields[pBloodRequestItem].Value = value; } }
 
         #endregion
         #endregion
@@ -183,7 +182,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.BLOOD_COMPONENT_REQUEST_LINK"/> class.
         /// </summary>
-        public BLOOD_COMPONENT_REQUEST_LINK() : base("PELVETEC.BLOOD_COMPONENT_REQUEST_LINK") { }
+        public BLOOD_COMPONENT_REQUEST_LINK() : base("AKUZ.BLOOD_COMPONENT_REQUEST_LINK") { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.BLOOD_COMPONENT_REQUEST_LINK"/> class.
@@ -508,7 +507,7 @@ namespace PELVETEC.Entities
         {
         }
         #endregion
-        #region PELVETECDataObject
+        #region AKUZDataObject
 
         /// <summary>
         ///  Для построения совмещенного дата объекта методом GenerateSdoContract

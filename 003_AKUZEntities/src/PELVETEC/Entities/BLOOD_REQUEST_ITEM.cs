@@ -1,19 +1,18 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collection;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Mercury;
+using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Элемент заявки на компонент крови
     /// </summary>
     [Serializable]
-    public class BLOOD_REQUEST_ITEM : PELVETEC.Entities.PELVETECDataObject, PELVETEC.Entities.IGenerateTransfusionDataObject
+    public class BLOOD_REQUEST_ITEM : AKUZ.Entities.AKUZDataObject, AKUZ.Entities.IGenerateTransfusionDataObject
     {
         #region Field definitions
 
@@ -66,7 +65,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Элемент заявки на компонент крови entity.
         /// </summary>
-        public const string _Entity = @"PELVETEC.BLOOD_REQUEST_ITEM";
+        public const string _Entity = @"AKUZ.BLOOD_REQUEST_ITEM";
 
         #endregion
         #endregion
@@ -101,7 +100,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Заявки (TransfusionRequest).
         /// </summary>
-        public PELVETEC.Entities.TRANSFUSION_REQUEST TransfusionRequest { get { return (PELVETEC.Entities.TRANSFUSION_REQUEST)this.Fields[pTransfusionRequest].Value; } set { this.Fields[pTransfusionRequest].Value = value; } }
+        public AKUZ.Entities.TRANSFUSION_REQUEST TransfusionRequest { get { return (AKUZ.Entities.TRANSFUSION_REQUEST)this.Fields[pTransfusionRequest].Value; } set { this.Fields[pTransfusionRequest].Value = value; } }
 
         #endregion
         #region Children
@@ -118,7 +117,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.BLOOD_REQUEST_ITEM"/> class.
         /// </summary>
-        public BLOOD_REQUEST_ITEM() : base("PELVETEC.BLOOD_REQUEST_ITEM") { }
+        public BLOOD_REQUEST_ITEM() : base("AKUZ.BLOOD_REQUEST_ITEM") { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.BLOOD_REQUEST_ITEM"/> class.
@@ -370,7 +369,7 @@ namespace PELVETEC.Entities
         #region Specific commands definitions
         #endregion
 
-        #region PELVETECDataObject
+        #region AKUZDataObject
 
         /// <summary>
         ///  Для построения совмещенного дата объекта методом GenerateSdoContract

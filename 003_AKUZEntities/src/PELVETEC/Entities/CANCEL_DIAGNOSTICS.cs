@@ -4,17 +4,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Server.Common;
 using PriteTra.Server;
-using PriteTra.SDProcessing.Wrapper;
 using System.Data;
-using GlobalsCache = PriteTra.Common.GlobalsCache;
-using PriteTra.SDProcessing;
 using STOR.Entities;
 using OBSC.Entities;
 using FIAS.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
 /// Отмена исследования
@@ -87,7 +83,7 @@ namespace PELVETEC.Entities
   /// <summary>
   /// Класс(объект) содержащий имя класса (объекта) в БД
   /// </summary>
-  public const string _Entity = "PELVETEC.CANCEL_DIAGNOSTICS";
+  public const string _Entity = "AKUZ.CANCEL_DIAGNOSTICS";
 
 		/// <summary>
 		/// Binds a new object to _Entity, the class name in the database, so GetInstance and the
@@ -206,7 +202,7 @@ namespace PELVETEC.Entities
         // InternalValidate reads the route date through this same path: relationship, linked
         // record as ROUTE_RECORD, then its RouteDate. Keep the two in step or the check compares
         // against unloaded data.
-        cAttributes.Add(new PriteTra.Expression.Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.ROUTE_RECORD"), PRESCRIPTION_RECORD.siaRouteDate));
+        cAttributes.Add(new PriteTra.Expression.Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), PRESCRIPTION_RECORD.siaRouteDate));
         rootAttributes.Add(cAttributes);        
       };
     

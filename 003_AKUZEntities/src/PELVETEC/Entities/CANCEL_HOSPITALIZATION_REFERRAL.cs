@@ -4,22 +4,18 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Server.Common;
 using PriteTra.Server;
-using PriteTra.SDProcessing.Wrapper;
-using GlobalsCache = PriteTra.Common.GlobalsCache;
-using PriteTra.SDProcessing;
 using STOR.Entities;
 using OBSC.Entities;
 using FIAS.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
 /// Отмена направления на госпитализацию
 /// </summary>
 [Serializable]
-	public class CANCEL_HOSPITALIZATION_REFERRAL : PELVETECDataObject
+	public class CANCEL_HOSPITALIZATION_REFERRAL : AKUZDataObject
 	{
   // Fields
 
@@ -160,7 +156,7 @@ namespace PELVETEC.Entities
   /// <summary>
   /// Класс(объект) содержащий имя класса (объекта) в БД
   /// </summary>
-  public const string _Entity = "PELVETEC.CANCEL_HOSPITALIZATION_REFERRAL";
+  public const string _Entity = "AKUZ.CANCEL_HOSPITALIZATION_REFERRAL";
 
 		/// <summary>
 		/// Binds a new object to _Entity, the class name in the database.

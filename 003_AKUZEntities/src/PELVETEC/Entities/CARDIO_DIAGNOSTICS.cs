@@ -4,16 +4,12 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Server.Common;
 using PriteTra.Server;
-using PriteTra.SDProcessing.Wrapper;
-using GlobalsCache = PriteTra.Common.GlobalsCache;
-using PriteTra.SDProcessing;
 using STOR.Entities;
 using OBSC.Entities;
 using FIAS.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
 /// Результаты электрокардиограммы
@@ -32,7 +28,7 @@ namespace PELVETEC.Entities
   /// <summary>
   /// Класс(объект) содержащий имя класса (объекта) в БД
   /// </summary>
-  public const string _Entity = "PELVETEC.CARDIO_DIAGNOSTICS";
+  public const string _Entity = "AKUZ.CARDIO_DIAGNOSTICS";
 
 		/// <summary>
 		/// Adds no fields of its own; everything comes from DIAGNOSTICS_RESULTS, and only the

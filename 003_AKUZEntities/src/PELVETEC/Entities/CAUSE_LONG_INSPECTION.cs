@@ -4,22 +4,18 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Server.Common;
 using PriteTra.Server;
-using PriteTra.SDProcessing.Wrapper;
-using GlobalsCache = PriteTra.Common.GlobalsCache;
-using PriteTra.SDProcessing;
 using STOR.Entities;
 using OBSC.Entities;
 using FIAS.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
 /// Причина длительного обследования
 /// </summary>
 [Serializable]
-	public class CAUSE_LONG_INSPECTION : PELVETECDataObject
+	public class CAUSE_LONG_INSPECTION : AKUZDataObject
 	{
   // Fields
 
@@ -78,7 +74,7 @@ namespace PELVETEC.Entities
   /// <summary>
   /// Класс(объект) содержащий имя класса (объекта) в БД
   /// </summary>
-  public const string _Entity = "PELVETEC.CAUSE_LONG_INSPECTION";
+  public const string _Entity = "AKUZ.CAUSE_LONG_INSPECTION";
 
 		/// <summary>
 		/// Binds a new object to _Entity, the class name in the database.

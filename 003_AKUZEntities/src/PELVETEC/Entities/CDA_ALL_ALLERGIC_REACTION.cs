@@ -5,14 +5,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Entity for one past allergic reaction in a document section. Every property reads its value
   /// from Fields using the key strings declared below.
   /// </summary>
   [Serializable]
-  public class CDA_ALL_ALLERGIC_REACTION : PELVETECDataObject
+  public class CDA_ALL_ALLERGIC_REACTION : AKUZDataObject
   {
     /// <summary>
     /// The prefix gives the kind of key: "a" is a plain attribute and "p" is a link to another
@@ -30,10 +30,10 @@ namespace PELVETEC.Entities
     /// Must stay equal to the name the public constructor passes to the base, because both
     /// GetInstance overloads look the entity up by this string.
     /// </summary>
-    public const String _Entity = "PELVETEC.CDA_ALL_ALLERGIC_REACTION";
+    public const String _Entity = "AKUZ.CDA_ALL_ALLERGIC_REACTION";
 
     public CDA_ALL_ALLERGIC_REACTION()
-      : base("PELVETEC.CDA_ALL_ALLERGIC_REACTION")
+      : base("AKUZ.CDA_ALL_ALLERGIC_REACTION")
     {
     }
 

@@ -1,18 +1,17 @@
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     using System;
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.QueryLanguage.DataManager;
     using PriteTra.Description;
 
     /// <summary>
     /// Анализатор
     /// </summary>
     [Serializable]
-    public class CDA_ANALYSER_KAS_RENMEZO_LINK : PELVETECDataObject {
+    public class CDA_ANALYSER_KAS_RENMEZO_LINK : AKUZDataObject {
         /// <summary>
         /// Наименование всех полей, использующихся при обращении к объекту.
         /// </summary>
@@ -33,7 +32,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Cтрока - имя сущности.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ANALYSER_KAS_RENMEZO_LINK";
+        public const string _Entity = "AKUZ.CDA_ANALYSER_KAS_RENMEZO_LINK";
         /// <summary>
         /// Конструктор класса, позволяющий создавать нового типа <see cref="PELVETEC.Entities.CDA_ANALYSER_KAS_RENMEZO_LINK"/>.
         /// </summary>

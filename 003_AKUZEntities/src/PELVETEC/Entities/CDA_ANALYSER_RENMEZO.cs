@@ -1,11 +1,10 @@
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     using System;
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.QueryLanguage.DataManager;
     using PriteTra.Description;
     using EHR.Entities;
 
@@ -13,7 +12,7 @@ namespace PELVETEC.Entities {
     /// Устройство
     /// </summary>
     [Serializable]
-    public class CDA_ANALYSER_RENMEZO : PELVETECDataObject {
+    public class CDA_ANALYSER_RENMEZO : AKUZDataObject {
         /// <summary>
         /// Наименование всех полей, использующихся при обращении к объекту.
         /// </summary>
@@ -50,7 +49,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Cтрока - имя сущности.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ANALYSER_RENMEZO";
+        public const string _Entity = "AKUZ.CDA_ANALYSER_RENMEZO";
         /// <summary>
         /// Конструктор класса, позволяющий создавать нового типа <see cref="PELVETEC.Entities.CDA_ANALYSER_RENMEZO"/>.
         /// </summary>

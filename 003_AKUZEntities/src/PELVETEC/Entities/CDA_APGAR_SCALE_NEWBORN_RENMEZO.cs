@@ -1,18 +1,17 @@
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     using System;
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.QueryLanguage.DataManager;
     using PriteTra.Description;
 
     /// <summary>
     /// Шкала Апгар
     /// </summary>
     [Serializable]
-    public class CDA_APGAR_SCALE_NEWBORN_RENMEZO : PELVETECDataObject {
+    public class CDA_APGAR_SCALE_NEWBORN_RENMEZO : AKUZDataObject {
         /// <summary>
         /// Наименование всех полей, использующихся при обращении к объекту.
         /// </summary>
@@ -41,7 +40,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Cтрока - имя сущности.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_APGAR_SCALE_NEWBORN_RENMEZO";
+        public const string _Entity = "AKUZ.CDA_APGAR_SCALE_NEWBORN_RENMEZO";
         /// <summary>
         /// Конструктор класса, позволяющий создавать нового типа <see cref="PELVETEC.Entities.CDA_APGAR_SCALE_NEWBORN_RENMEZO"/>.
         /// </summary>

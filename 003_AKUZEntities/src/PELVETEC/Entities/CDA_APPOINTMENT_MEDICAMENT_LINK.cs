@@ -7,14 +7,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// A prescribed medicine inside the appointment section. It holds the intake period, the medicine
   /// link and a child list of intake instructions.
   /// </summary>
   [Serializable]
-  public class CDA_APPOINTMENT_MEDICAMENT_LINK : PELVETECDataObject
+  public class CDA_APPOINTMENT_MEDICAMENT_LINK : AKUZDataObject
   {
     public const String aCdaAppointmentMedicamentLinkID = "CdaAppointmentMedicamentLinkID";	//Код привязки элемента назначения к препарату
     public const String aIntakeBeginDate = "IntakeBeginDate";	//Дата и время старта приема
@@ -27,10 +27,10 @@ namespace PELVETEC.Entities
     /// </summary>
     public const String cCdaMedicamentInstructions = "CdaMedicamentInstructions";	//Инструкция по приему препарата
     public const String ObjectDescription = "Назначенный препарат";
-    public const String _Entity = "PELVETEC.CDA_APPOINTMENT_MEDICAMENT_LINK";
+    public const String _Entity = "AKUZ.CDA_APPOINTMENT_MEDICAMENT_LINK";
 
     public CDA_APPOINTMENT_MEDICAMENT_LINK()
-      : base("PELVETEC.CDA_APPOINTMENT_MEDICAMENT_LINK")
+      : base("AKUZ.CDA_APPOINTMENT_MEDICAMENT_LINK")
     {
     }
 
@@ -120,7 +120,7 @@ namespace PELVETEC.Entities
       {
         // The string names the entity whose required attributes apply to each list item. If that
         // entity is renamed, this call must change too.
-        result.GetCollection(sicCdaMedicamentInstructions).Add(GetRequiredAttributes("PELVETEC.CDA_MEDICAMENT_INSTRUCTION", context));
+        result.GetCollection(sicCdaMedicamentInstructions).Add(GetRequiredAttributes("AKUZ.CDA_MEDICAMENT_INSTRUCTION", context));
       }
 
       return result;

@@ -6,14 +6,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Links one appointment section to one action from the EhrRus5p7qt9v2nb reference. It has only a
   /// key and two links, with no child lists and no validation of its own.
   /// </summary>
   [Serializable]
-  public class CDA_APPOINTMENT_SERVICE_LINK : PELVETECDataObject
+  public class CDA_APPOINTMENT_SERVICE_LINK : AKUZDataObject
   {
     public const String aCdaAppointmentServiceLinkID = "CdaAppointmentServiceLinkID";	//Код привязки элемента назначения к медуслуге
     public const String pCdaSectionAppointment = "CdaSectionAppointment";	//Раздел документа Назначения
@@ -23,10 +23,10 @@ namespace PELVETEC.Entities
     /// Must equal the name the public constructor passes to the base, because both GetInstance
     /// overloads resolve the entity by it.
     /// </summary>
-    public const String _Entity = "PELVETEC.CDA_APPOINTMENT_SERVICE_LINK";
+    public const String _Entity = "AKUZ.CDA_APPOINTMENT_SERVICE_LINK";
 
     public CDA_APPOINTMENT_SERVICE_LINK()
-      : base("PELVETEC.CDA_APPOINTMENT_SERVICE_LINK")
+      : base("AKUZ.CDA_APPOINTMENT_SERVICE_LINK")
     {
     }
 

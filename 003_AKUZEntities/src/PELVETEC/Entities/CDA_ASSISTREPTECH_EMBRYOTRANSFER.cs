@@ -5,14 +5,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// One embryo transfer recorded under the assisted reproduction visit section. It holds the date,
   /// the number transferred and the owning section.
   /// </summary>
   [Serializable]
-  public class CDA_ASSISTREPTECH_EMBRYOTRANSFER : PELVETECDataObject
+  public class CDA_ASSISTREPTECH_EMBRYOTRANSFER : AKUZDataObject
   {
     public const String aCdaAssistreptechEmbryotransferID = "CdaAssistreptechEmbryotransferID";	//Код переноса эмбриона
     public const String aEmbryoTransferDate = "EmbryoTransferDate";	//Дата переноса эмбриона
@@ -23,10 +23,10 @@ namespace PELVETEC.Entities
     public const String aEmbryoTransferCount = "EmbryoTransferCount";	//Количество перенесенных эмбрионов
     public const String pCdaSectionAssistreptechDocvisit = "CdaSectionAssistreptechDocvisit";	//Раздел документа "Сведения о применении ВРТ"
     public const String ObjectDescription = "Перенос эмбриона";
-    public const String _Entity = "PELVETEC.CDA_ASSISTREPTECH_EMBRYOTRANSFER";
+    public const String _Entity = "AKUZ.CDA_ASSISTREPTECH_EMBRYOTRANSFER";
 
     public CDA_ASSISTREPTECH_EMBRYOTRANSFER()
-      : base("PELVETEC.CDA_ASSISTREPTECH_EMBRYOTRANSFER")
+      : base("AKUZ.CDA_ASSISTREPTECH_EMBRYOTRANSFER")
     {
     }
 

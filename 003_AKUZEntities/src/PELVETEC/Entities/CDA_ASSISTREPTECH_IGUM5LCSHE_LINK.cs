@@ -5,14 +5,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Join entity. Each object ties one assisted reproduction visit section to one EhrRusIgum5lcshe
   /// item, so a section carries several items through several such objects.
   /// </summary>
   [Serializable]
-  public class CDA_ASSISTREPTECH_IGUM5LCSHE_LINK : PELVETECDataObject
+  public class CDA_ASSISTREPTECH_IGUM5LCSHE_LINK : AKUZDataObject
   {
     public const String aCdaAssistreptechIgum5lcsheLinkID = "CdaAssistreptechIgum5lcsheLinkID";	//Код привязки применения ВРТ к показанию к выполнению ВРТ
     /// <summary>
@@ -22,10 +22,10 @@ namespace PELVETEC.Entities
     public const String pCdaSectionAssistreptechDocvisit = "CdaSectionAssistreptechDocvisit";	//Раздел документа "Сведения о применении ВРТ"
     public const String pEhrRusIgum5lcshe = "EhrRusIgum5lcshe";	//Применение методов ВРТ: показания
     public const String ObjectDescription = "Связка Применение ВРТ - Показания к выполнению ВРТ";
-    public const String _Entity = "PELVETEC.CDA_ASSISTREPTECH_IGUM5LCSHE_LINK";
+    public const String _Entity = "AKUZ.CDA_ASSISTREPTECH_IGUM5LCSHE_LINK";
 
     public CDA_ASSISTREPTECH_IGUM5LCSHE_LINK()
-      : base("PELVETEC.CDA_ASSISTREPTECH_IGUM5LCSHE_LINK")
+      : base("AKUZ.CDA_ASSISTREPTECH_IGUM5LCSHE_LINK")
     {
     }
 

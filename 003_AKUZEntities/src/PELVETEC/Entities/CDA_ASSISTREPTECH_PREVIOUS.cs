@@ -7,14 +7,14 @@ using System.Data.SqlClient;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// A previous assisted reproduction attempt. It holds the start date, a complication flag, three
   /// reference links and two child lists of diagnoses and methods used.
   /// </summary>
   [Serializable]
-  public class CDA_ASSISTREPTECH_PREVIOUS : PELVETECDataObject
+  public class CDA_ASSISTREPTECH_PREVIOUS : AKUZDataObject
   {
     public const String aCdaAssistreptechPreviousID = "CdaAssistreptechPreviousID";	//Код предыдущей попытки применить ВРТ
     public const String aAttempDate = "AttempDate";	//Дата начала проведения попытки применения ВРТ
@@ -30,10 +30,10 @@ namespace PELVETEC.Entities
     public const String cCdaDoctorVisitMkbLinks = "CdaDoctorVisitMkbLinks";	//Основной диагноз
     public const String cCdaAssistreptechPrevRvu1atm49nLinks = "CdaAssistreptechPrevRvu1atm49nLinks";	//Применение ВРТ
     public const String ObjectDescription = "Предыдущая попытка ВРТ";
-    public const String _Entity = "PELVETEC.CDA_ASSISTREPTECH_PREVIOUS";
+    public const String _Entity = "AKUZ.CDA_ASSISTREPTECH_PREVIOUS";
 
     public CDA_ASSISTREPTECH_PREVIOUS()
-      : base("PELVETEC.CDA_ASSISTREPTECH_PREVIOUS")
+      : base("AKUZ.CDA_ASSISTREPTECH_PREVIOUS")
     {
     }
 
@@ -146,8 +146,8 @@ namespace PELVETEC.Entities
       {
         // Each entity name must match the type stored in the matching list. Renaming a child
         // entity means changing the string here.
-        result.GetCollection(sicCdaDoctorVisitMkbLinks).Add(GetRequiredAttributes("PELVETEC.CDA_DOCTOR_VISIT_MKB_LINK", context));
-        result.GetCollection(sicCdaAssistreptechPrevRvu1atm49nLinks).Add(GetRequiredAttributes("PELVETEC.CDA_ASSISTREPTECH_PREV_RVU1ATM49N_LINK", context));
+        result.GetCollection(sicCdaDoctorVisitMkbLinks).Add(GetRequiredAttributes("AKUZ.CDA_DOCTOR_VISIT_MKB_LINK", context));
+        result.GetCollection(sicCdaAssistreptechPrevRvu1atm49nLinks).Add(GetRequiredAttributes("AKUZ.CDA_ASSISTREPTECH_PREV_RVU1ATM49N_LINK", context));
       }
 
       return result;

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
@@ -12,7 +12,7 @@ namespace PELVETEC.Entities
     /// Вредные привычки и зависимости
     /// </summary>
     [Serializable()]
-    public class CDA_BAD_HABITS_ADDICTIONS: PELVETECDataObject
+    public class CDA_BAD_HABITS_ADDICTIONS: AKUZDataObject
     {        
     	/// <summary>
     	/// Имя аттрибута: Идентификатор записи
@@ -33,12 +33,12 @@ namespace PELVETEC.Entities
     	/// <summary>
     	/// Вредные привычки и зависимости
     	/// </summary>
-    	public const string _Entity = @"PELVETEC.CDA_BAD_HABITS_ADDICTIONS";
+    	public const string _Entity = @"AKUZ.CDA_BAD_HABITS_ADDICTIONS";
     	
     	/// <summary>
     	/// конструктор для типа данных PELVETEC.CDA_BAD_HABITS_ADDICTIONS
     	/// </summary>
-    	public CDA_BAD_HABITS_ADDICTIONS(): base(@"PELVETEC.CDA_BAD_HABITS_ADDICTIONS")
+    	public CDA_BAD_HABITS_ADDICTIONS(): base(@"AKUZ.CDA_BAD_HABITS_ADDICTIONS")
         {
         }
         

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
@@ -12,7 +12,7 @@ namespace PELVETEC.Entities
     /// Сведения о вредных привычках или зависимостях
     /// </summary>
     [Serializable()]
-    public class CDA_BAD_HABIT_STAGE_EPICRISIS: PELVETECDataObject
+    public class CDA_BAD_HABIT_STAGE_EPICRISIS: AKUZDataObject
     {        
     	/// <summary>
     	/// Имя аттрибута: Идентификатор записи
@@ -37,12 +37,12 @@ namespace PELVETEC.Entities
     	/// <summary>
     	/// Сведения о вредных привычках или зависимостях
     	/// </summary>
-    	public const string _Entity = @"PELVETEC.CDA_BAD_HABIT_STAGE_EPICRISIS";
+    	public const string _Entity = @"AKUZ.CDA_BAD_HABIT_STAGE_EPICRISIS";
     	
     	/// <summary>
     	/// конструктор для типа данных PELVETEC.CDA_BAD_HABIT_STAGE_EPICRISIS
     	/// </summary>
-    	public CDA_BAD_HABIT_STAGE_EPICRISIS(): base(@"PELVETEC.CDA_BAD_HABIT_STAGE_EPICRISIS")
+    	public CDA_BAD_HABIT_STAGE_EPICRISIS(): base(@"AKUZ.CDA_BAD_HABIT_STAGE_EPICRISIS")
         {
         }
         

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
@@ -12,7 +12,7 @@ namespace PELVETEC.Entities
     /// Льготная категория населения
     /// </summary>
     [Serializable()]
-    public class CDA_BENEFIT: PELVETECDataObject
+    public class CDA_BENEFIT: AKUZDataObject
     {        
     	/// <summary>
     	/// Имя аттрибута: Идентификатор записи
@@ -37,12 +37,12 @@ namespace PELVETEC.Entities
     	/// <summary>
     	/// Льготная категория населения
     	/// </summary>
-    	public const string _Entity = @"PELVETEC.CDA_BENEFIT";
+    	public const string _Entity = @"AKUZ.CDA_BENEFIT";
     	
     	/// <summary>
     	/// конструктор для типа данных PELVETEC.CDA_BENEFIT
     	/// </summary>
-    	public CDA_BENEFIT(): base(@"PELVETEC.CDA_BENEFIT")
+    	public CDA_BENEFIT(): base(@"AKUZ.CDA_BENEFIT")
         {
         }
         

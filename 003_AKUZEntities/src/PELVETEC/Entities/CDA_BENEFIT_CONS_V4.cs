@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
@@ -12,7 +12,7 @@ namespace PELVETEC.Entities
     /// Льготная категория
     /// </summary>
     [Serializable()]
-    public class CDA_BENEFIT_CONS_V4: PELVETECDataObject
+    public class CDA_BENEFIT_CONS_V4: AKUZDataObject
     {        
     	/// <summary>
     	/// Имя аттрибута: Идентификатор записи
@@ -33,12 +33,12 @@ namespace PELVETEC.Entities
     	/// <summary>
     	/// Льготная категория
     	/// </summary>
-    	public const string _Entity = @"PELVETEC.CDA_BENEFIT_CONS_V4";
+    	public const string _Entity = @"AKUZ.CDA_BENEFIT_CONS_V4";
     	
     	/// <summary>
     	/// конструктор для типа данных PELVETEC.CDA_BENEFIT_CONS_V4
     	/// </summary>
-    	public CDA_BENEFIT_CONS_V4(): base(@"PELVETEC.CDA_BENEFIT_CONS_V4")
+    	public CDA_BENEFIT_CONS_V4(): base(@"AKUZ.CDA_BENEFIT_CONS_V4")
         {
         }
         

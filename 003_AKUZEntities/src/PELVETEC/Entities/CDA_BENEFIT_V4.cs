@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra.Common;
     using PriteTra.Common.Fields;
@@ -12,7 +12,7 @@ namespace PELVETEC.Entities
     /// Льгота
     /// </summary>
     [Serializable()]
-    public class CDA_BENEFIT_V4: PELVETECDataObject
+    public class CDA_BENEFIT_V4: AKUZDataObject
     {        
     	/// <summary>
     	/// Имя аттрибута: Идентификатор записи
@@ -41,12 +41,12 @@ namespace PELVETEC.Entities
     	/// <summary>
     	/// Льгота
     	/// </summary>
-    	public const string _Entity = @"PELVETEC.CDA_BENEFIT_V4";
+    	public const string _Entity = @"AKUZ.CDA_BENEFIT_V4";
     	
     	/// <summary>
     	/// конструктор для типа данных PELVETEC.CDA_BENEFIT_V4
     	/// </summary>
-    	public CDA_BENEFIT_V4(): base(@"PELVETEC.CDA_BENEFIT_V4")
+    	public CDA_BENEFIT_V4(): base(@"AKUZ.CDA_BENEFIT_V4")
         {
         }
         

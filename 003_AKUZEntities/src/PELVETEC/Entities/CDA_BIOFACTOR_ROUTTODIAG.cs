@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using PriteTra;
     using PriteTra.Common;
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
     /// CDA_BIO_FACTOR_ROUTTODIAG items, and validation fails unless at least one item is present.
     /// </summary>
     [Serializable]
-    public class CDA_BIOFACTOR_ROUTTODIAG : PELVETECDataObject
+    public class CDA_BIOFACTOR_ROUTTODIAG : AKUZDataObject
 	{
     	/// <summary>
     	/// Дочерние сущности
@@ -60,13 +60,13 @@ namespace PELVETEC.Entities
         /// <summary>
         /// PELVETEC.CDA_BIOFACTOR_ROUTTODIAG
         /// </summary>
-        public const string _Entity = @"PELVETEC.CDA_BIOFACTOR_ROUTTODIAG";
+        public const string _Entity = @"AKUZ.CDA_BIOFACTOR_ROUTTODIAG";
 
         /// <summary>
         /// Конструктор для создания объектов типа PELVETEC.CDA_BIOFACTOR_ROUTTODIAG
         /// </summary>
         public CDA_BIOFACTOR_ROUTTODIAG()
-            : base(@"PELVETEC.CDA_BIOFACTOR_ROUTTODIAG")
+            : base(@"AKUZ.CDA_BIOFACTOR_ROUTTODIAG")
         {
         }
 
@@ -239,7 +239,7 @@ namespace PELVETEC.Entities
             {
                 // Attaches the required attributes of PELVETEC.CDA_BIO_FACTOR_ROUTTODIAG under the
                 // child-list path, so each child is held to its own entity's rules.
-                result.GetCollection(sicCdaBioFactorRouttodiags).Add(GetRequiredAttributes(@"PELVETEC.CDA_BIO_FACTOR_ROUTTODIAG", context));
+                result.GetCollection(sicCdaBioFactorRouttodiags).Add(GetRequiredAttributes(@"AKUZ.CDA_BIO_FACTOR_ROUTTODIAG", context));
             }
             return result;
         }         

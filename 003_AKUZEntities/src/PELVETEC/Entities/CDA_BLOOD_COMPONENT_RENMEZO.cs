@@ -1,11 +1,10 @@
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     using System;
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.QueryLanguage.DataManager;
     using PriteTra.Description;
     using EHR.Entities;
 
@@ -13,7 +12,7 @@ namespace PELVETEC.Entities {
     /// Компонент крови
     /// </summary>
     [Serializable]
-    public class CDA_BLOOD_COMPONENT_RENMEZO : PELVETECDataObject {
+    public class CDA_BLOOD_COMPONENT_RENMEZO : AKUZDataObject {
         /// <summary>
         /// Наименование всех полей, использующихся при обращении к объекту.
         /// </summary>
@@ -42,7 +41,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Cтрока - имя сущности.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_BLOOD_COMPONENT_RENMEZO";
+        public const string _Entity = "AKUZ.CDA_BLOOD_COMPONENT_RENMEZO";
         /// <summary>
         /// Конструктор класса, позволяющий создавать нового типа <see cref="PELVETEC.Entities.CDA_BLOOD_COMPONENT_RENMEZO"/>.
         /// </summary>

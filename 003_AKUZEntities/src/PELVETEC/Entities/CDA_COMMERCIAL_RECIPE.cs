@@ -2,32 +2,22 @@
 using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
-using System.ServiceModel;
 using System.Security.Permissions;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
-using PriteTra.Operation;
 using PriteTra.Description;
-using PriteTra.Description.Designers;
-using PriteTra.Description.Parameters;
-using PriteTra.Description.Parameters.Controls;
-using PriteTra.Description.Parameters.Controls.Data;
-using PriteTra.Description.Actions;
-using PriteTra.Description.Actions.StorableSource;
-using PriteTra.Resources;
 using EHR.Entities;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
  	/// <summary>
 	/// Псевдоним: Назначение медикамента/спец.питания (коммерческий рецепт)<br />
 	/// </summary>	
 	[Serializable]
-	public class CDA_COMMERCIAL_RECIPE : PELVETECDataObject
+	public class CDA_COMMERCIAL_RECIPE : AKUZDataObject
 	{
 
  		#region Атрибуты       
@@ -146,14 +136,14 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Сущность
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_COMMERCIAL_RECIPE";
+		public const string _Entity = "AKUZ.CDA_COMMERCIAL_RECIPE";
 		#endregion
 
  		#region Конструкторы
 		/// <summary>
         /// Инициализация нового экземпляра класса CDA_COMMERCIAL_RECIPE.
 		/// </summary>
-		public CDA_COMMERCIAL_RECIPE() : base("PELVETEC.CDA_COMMERCIAL_RECIPE") {}
+		public CDA_COMMERCIAL_RECIPE() : base("AKUZ.CDA_COMMERCIAL_RECIPE") {}
 
 		/// <summary>
 		/// Инициализация нового экземпляра класса CDA_COMMERCIAL_RECIPE.
@@ -436,7 +426,7 @@ namespace PELVETEC.Entities
 				// This walks from the section to its recipe, narrows that step to
 				// PELVETEC.CDA_RECIPE with StepAs, and then reads TypeOfRecipe. The dispensing
 				// rules in InternalValidate branch on that value.
-				basePaths.Add(new Path(sipCdaSectionCommercialRecipe, CDA_SECTION_COMMERCIAL_RECIPE.sipCdaRecipe, new StepAs("PELVETEC.CDA_RECIPE"), CDA_RECIPE.sichTypeOfRecipe));
+				basePaths.Add(new Path(sipCdaSectionCommercialRecipe, CDA_SECTION_COMMERCIAL_RECIPE.sipCdaRecipe, new StepAs("AKUZ.CDA_RECIPE"), CDA_RECIPE.sichTypeOfRecipe));
 				basePaths.Add(siaDosePerConsume);
 				basePaths.Add(sipEhrRus6kiqts8t99);
 				basePaths.Add(siaFrequencyOfReception);

@@ -2,32 +2,22 @@
 using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
-using System.ServiceModel;
 using System.Security.Permissions;
 using PriteTra;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
-using PriteTra.Operation;
 using PriteTra.Description;
-using PriteTra.Description.Designers;
-using PriteTra.Description.Parameters;
-using PriteTra.Description.Parameters.Controls;
-using PriteTra.Description.Parameters.Controls.Data;
-using PriteTra.Description.Actions;
-using PriteTra.Description.Actions.StorableSource;
-using PriteTra.Resources;
 using EHR.Entities;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
  	/// <summary>
 	/// Псевдоним: Осложнение при ВРТ по МКБ<br />
 	/// </summary>	
 	[Serializable]
-	public class CDA_COMPLICATIONS_ART_MKB : PELVETECDataObject
+	public class CDA_COMPLICATIONS_ART_MKB : AKUZDataObject
 	{
 
  		#region Атрибуты       
@@ -67,14 +57,14 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Сущность
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_COMPLICATIONS_ART_MKB";
+		public const string _Entity = "AKUZ.CDA_COMPLICATIONS_ART_MKB";
 		#endregion
 
  		#region Конструкторы
 		/// <summary>
         /// Инициализация нового экземпляра класса CDA_COMPLICATIONS_ART_MKB.
 		/// </summary>
-		public CDA_COMPLICATIONS_ART_MKB() : base("PELVETEC.CDA_COMPLICATIONS_ART_MKB") {}
+		public CDA_COMPLICATIONS_ART_MKB() : base("AKUZ.CDA_COMPLICATIONS_ART_MKB") {}
 
 		/// <summary>
 		/// Инициализация нового экземпляра класса CDA_COMPLICATIONS_ART_MKB.

@@ -2,14 +2,13 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
-using PriteTra.DataAccess.Meta;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
   /// <summary>
   /// A consultation protocol written within dispensary monitoring. It adds a card note link and
   /// eight sections to the base document. Four of those sections must be filled before the document
@@ -37,10 +36,10 @@ namespace PELVETEC.Entities {
       /// Must equal the name the public constructor passes to the base. GetInstance looks the
       /// entity up by this value.
       /// </summary>
-      public const string _Entity = "PELVETEC.CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL";
+      public const string _Entity = "AKUZ.CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL";
 
       public CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL()
-        : base("PELVETEC.CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL") {
+        : base("AKUZ.CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL") {
       }
 
       protected CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL(string DataName)

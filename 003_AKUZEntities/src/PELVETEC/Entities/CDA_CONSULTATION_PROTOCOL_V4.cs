@@ -2,14 +2,13 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
-using PriteTra.DataAccess.Meta;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
   [Serializable]
   public class CDA_CONSULTATION_PROTOCOL_V4 : CDA_DOCUMENT {
       /// <summary>
@@ -32,10 +31,10 @@ namespace PELVETEC.Entities {
       /// Must equal the name the public constructor passes to the base. GetInstance looks the
       /// entity up by this value.
       /// </summary>
-      public const string _Entity = "PELVETEC.CDA_CONSULTATION_PROTOCOL_V4";
+      public const string _Entity = "AKUZ.CDA_CONSULTATION_PROTOCOL_V4";
 
       public CDA_CONSULTATION_PROTOCOL_V4()
-        : base("PELVETEC.CDA_CONSULTATION_PROTOCOL_V4") {
+        : base("AKUZ.CDA_CONSULTATION_PROTOCOL_V4") {
       }
 
       protected CDA_CONSULTATION_PROTOCOL_V4(string DataName)

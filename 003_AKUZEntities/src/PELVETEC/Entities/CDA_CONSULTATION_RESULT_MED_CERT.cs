@@ -2,16 +2,15 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
-using PriteTra.DataAccess.Meta;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
   [Serializable]
-  public class CDA_CONSULTATION_RESULT_MED_CERT : PELVETECDataObject {
+  public class CDA_CONSULTATION_RESULT_MED_CERT : AKUZDataObject {
       /// <summary>
       /// These strings key the Fields collection and feed the StepString paths at the end of the
       /// class. Renaming one breaks both.
@@ -24,10 +23,10 @@ namespace PELVETEC.Entities {
       public const string pPost = "Post";
       public const string pCdaSectionResconsMedCert = "CdaSectionResconsMedCert";
       public const string ObjectDescription = "Результат консультации";
-      public const string _Entity = "PELVETEC.CDA_CONSULTATION_RESULT_MED_CERT";
+      public const string _Entity = "AKUZ.CDA_CONSULTATION_RESULT_MED_CERT";
 
       public CDA_CONSULTATION_RESULT_MED_CERT()
-        : base("PELVETEC.CDA_CONSULTATION_RESULT_MED_CERT") {
+        : base("AKUZ.CDA_CONSULTATION_RESULT_MED_CERT") {
       }
 
       protected CDA_CONSULTATION_RESULT_MED_CERT(string DataName)

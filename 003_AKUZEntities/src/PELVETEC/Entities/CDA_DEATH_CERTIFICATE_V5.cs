@@ -5,16 +5,14 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Config;
 using VCLib.Entities;
 using FIAS.Entities;
 using EHR.Entities;
 using STOR.Entities;
-using Recipe.Common;
 using BaseObject = PriteTra.Common.BaseObject;
 using ValidationContext = PriteTra.ValidationContext;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     /// <summary>
     /// Свидетельство о смерти (редакция 5)
     /// </summary>
@@ -51,7 +49,7 @@ namespace PELVETEC.Entities {
         /// <summary>Наименование типа объекта для справочника</summary>
         public const String ObjectDescription = "Свидетельство о смерти (редакция 5)";
         /// <summary>Типизированный идентификатор</summary>
-        public const String _Entity = "PELVETEC.CDA_DEATH_CERTIFICATE_V5";
+        public const String _Entity = "AKUZ.CDA_DEATH_CERTIFICATE_V5";
 
         /// <summary>Конструктор без параметров</summary>
         public CDA_DEATH_CERTIFICATE_V5() : base(_Entity) { }

@@ -6,13 +6,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 
     /// <summary>
     /// Базовый запрос на проверку медицинского свидетельства о смерти в федеральном сервисе
     /// </summary>
     [Serializable]
-    public class CDA_DEATH_CERTIFICATE_V5_BASE_REQ : PELVETECDataObject {
+    public class CDA_DEATH_CERTIFICATE_V5_BASE_REQ : AKUZDataObject {
         /// <summary>Наименования полей</summary>
         public const String
             aCdaDeathCertificateV5BaseReqID = "CdaDeathCertificateV5BaseReqID"
@@ -29,7 +29,7 @@ namespace PELVETEC.Entities {
         /// <summary>Наименование типа объекта для справочника</summary>
         public const String ObjectDescription = "Базовый запрос на проверку медицинского свидетельства о смерти в федеральном сервисе";
         /// <summary>Типизированный идентификатор</summary>
-        public const String _Entity = "PELVETEC.CDA_DEATH_CERTIFICATE_V5_BASE_REQ";
+        public const String _Entity = "AKUZ.CDA_DEATH_CERTIFICATE_V5_BASE_REQ";
 
         /// <summary>Конструктор без параметров</summary>
         public CDA_DEATH_CERTIFICATE_V5_BASE_REQ() : base(_Entity) { }

@@ -7,13 +7,13 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using EHR.Entities;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 
     /// <summary>
     /// Документ, удостоверяющий личность умершего
     /// </summary>
     [Serializable]
-    public class CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC : PELVETECDataObject {
+    public class CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC : AKUZDataObject {
         /// <summary>Наименования полей</summary>
         public const String
             aCdaDeathCertificateV5IdentityDocID = "CdaDeathCertificateV5IdentityDocID"
@@ -29,7 +29,7 @@ namespace PELVETEC.Entities {
         /// <summary>Наименование типа объекта для справочника</summary>
         public const String ObjectDescription = "Документ, удостоверяющий личность умершего";
         /// <summary>Типизированный идентификатор</summary>
-        public const String _Entity = "PELVETEC.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC";
+        public const String _Entity = "AKUZ.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC";
 
         /// <summary>Конструктор без параметров</summary>
         public CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC() : base(_Entity) { }

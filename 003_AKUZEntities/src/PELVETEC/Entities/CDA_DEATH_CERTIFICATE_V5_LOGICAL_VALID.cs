@@ -6,7 +6,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 
     /// <summary>
     /// Запрос к сервису логической проверки СЭМД
@@ -20,7 +20,7 @@ namespace PELVETEC.Entities {
         /// <summary>Наименование типа объекта для справочника</summary>
         public new const String ObjectDescription = "Запрос к сервису логической проверки СЭМД";
         /// <summary>Типизированный идентификатор</summary>
-        public new const String _Entity = "PELVETEC.CDA_DEATH_CERTIFICATE_V5_LOGICAL_VALID";
+        public new const String _Entity = "AKUZ.CDA_DEATH_CERTIFICATE_V5_LOGICAL_VALID";
 
         /// <summary>Конструктор без параметров</summary>
         public CDA_DEATH_CERTIFICATE_V5_LOGICAL_VALID() : base(_Entity) { }

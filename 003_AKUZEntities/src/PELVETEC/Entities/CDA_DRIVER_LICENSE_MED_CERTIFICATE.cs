@@ -7,7 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Certificate document entity with six sections. Four of them are mandatory when validating;
@@ -32,7 +32,7 @@ namespace PELVETEC.Entities
 		public const string lCdaSectionDriverLicenseResinfo = "CdaSectionDriverLicenseResinfo";
 		public const string lCdaSectionDriverLicenseDocinfo = "CdaSectionDriverLicenseDocinfo";
 		public const string ObjectDescription = "Медицинское заключение о наличии (об отсутствии) у водителей ТС (кандидатов в водители ТС) медицинских противопоказаний, медицинских показаний или медицинских ограничений к управлению ТС";
-		public const string _Entity = "PELVETEC.CDA_DRIVER_LICENSE_MED_CERTIFICATE";
+		public const string _Entity = "AKUZ.CDA_DRIVER_LICENSE_MED_CERTIFICATE";
 		
 		
 		/// <summary>
@@ -170,7 +170,7 @@ namespace PELVETEC.Entities
         {
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForEntity(PriteTra.Common.BaseObject.NewObjectCommandName, ListCreateProcess.Create(DataName, true, context)), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
             collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObject(PriteTra.Common.BaseObject.DeleteObjectCommandName, "COMMAND_DELETE"), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, true, context), PriteTra.Common.ProcessCommandPurpose.ProcessForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(PriteTra.Common.BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context), PriteTra.Common.ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Link row joining the conclusion section of a certificate to one entry in the reference list
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
 	/// conclusions needs several rows.
 	/// </summary>
 	[Serializable()]
-	public class CDA_DRIVER_LICENSE_RESINFO_CONCLUSION_LINK : PELVETECDataObject
+	public class CDA_DRIVER_LICENSE_RESINFO_CONCLUSION_LINK : AKUZDataObject
 	{
 		//Данные объекта
 	
@@ -31,7 +31,7 @@ namespace PELVETEC.Entities
 		/// </summary>
 		public const string pCdaSectionDriverLicenseResinfo = "CdaSectionDriverLicenseResinfo";
 		public const string ObjectDescription = "Связка заключения и перечня заключений в мед. документах";
-		public const string _Entity = "PELVETEC.CDA_DRIVER_LICENSE_RESINFO_CONCLUSION_LINK";
+		public const string _Entity = "AKUZ.CDA_DRIVER_LICENSE_RESINFO_CONCLUSION_LINK";
 		
 		
 		public static readonly StepString siaCdaDriverLicenseResinfoConclusionLinkID = new StepString(aCdaDriverLicenseResinfoConclusionLinkID);

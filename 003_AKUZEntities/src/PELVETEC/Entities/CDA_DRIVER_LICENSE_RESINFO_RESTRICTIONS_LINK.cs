@@ -7,7 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Link row joining the conclusion section of a certificate to one entry in the reference list
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
 	/// section mean several rows.
 	/// </summary>
 	[Serializable()]
-	public class CDA_DRIVER_LICENSE_RESINFO_RESTRICTIONS_LINK : PELVETECDataObject
+	public class CDA_DRIVER_LICENSE_RESINFO_RESTRICTIONS_LINK : AKUZDataObject
 	{
 		//Данные объекта
 	
@@ -30,7 +30,7 @@ namespace PELVETEC.Entities
 		/// </summary>
 		public const string pCdaSectionDriverLicenseResinfo = "CdaSectionDriverLicenseResinfo";
 		public const string ObjectDescription = "Связка заключения и справочника мед. ограничений к управлению ТС";
-		public const string _Entity = "PELVETEC.CDA_DRIVER_LICENSE_RESINFO_RESTRICTIONS_LINK";
+		public const string _Entity = "AKUZ.CDA_DRIVER_LICENSE_RESINFO_RESTRICTIONS_LINK";
 		
 		
 		public static readonly StepString siaCdaDriverLicenseResinfoRestrictionsLinkID = new StepString(aCdaDriverLicenseResinfoRestrictionsLinkID);

@@ -7,14 +7,14 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Anaesthesia care given during a surgical intervention. Each record points to one reference
 	/// entry and to one surgery link entry.
 	/// </summary>
 	[Serializable()]
-	public class CDA_DROPOUT_ANESTESIA_CARE : PELVETECDataObject
+	public class CDA_DROPOUT_ANESTESIA_CARE : AKUZDataObject
 	{
 		//Данные объекта
 	
@@ -26,7 +26,7 @@ namespace PELVETEC.Entities
 		public const string pEhrRusEc7l1a1icm = "EhrRusEc7l1a1icm";
 		public const string pCdaDropoutSurgeryLink = "CdaDropoutSurgeryLink";
 		public const string ObjectDescription = "Сведения об анестезиологическом пособии";
-		public const string _Entity = "PELVETEC.CDA_DROPOUT_ANESTESIA_CARE";
+		public const string _Entity = "AKUZ.CDA_DROPOUT_ANESTESIA_CARE";
 		
 		
 		public static readonly StepString siaCdaDropoutAnestesiaCareID = new StepString(aCdaDropoutAnestesiaCareID);

@@ -1,15 +1,12 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Consts;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Expression;
 using PriteTra.Description;
-using PriteTra.Security;
 using PriteTra;
 
 	/// <summary>
@@ -57,7 +54,7 @@ using PriteTra;
 		/// <summary>
 		/// Имя типа данного объекта. На это имя создается связка с классом данных в текущей сборке.
 		/// </summary>
-		public	const string _Entity = "PELVETEC.CDA_INSTRUMENTAL_RESEARCH_DOCUMENT";
+		public	const string _Entity = "AKUZ.CDA_INSTRUMENTAL_RESEARCH_DOCUMENT";
 
 		#region Конструкторы
 		/// <summary>

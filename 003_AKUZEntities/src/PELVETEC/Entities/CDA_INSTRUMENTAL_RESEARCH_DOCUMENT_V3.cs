@@ -1,15 +1,12 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Consts;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Expression;
 using PriteTra.Description;
-using PriteTra.Security;
 using PriteTra;
 
 	/// <summary>
@@ -53,7 +50,7 @@ using PriteTra;
 		/// <summary>
 		/// Имя типа данного объекта. На это имя создается связка с классом данных в текущей сборке.
 		/// </summary>
-		public	const string _Entity = "PELVETEC.CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3";
+		public	const string _Entity = "AKUZ.CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3";
 
 		#region Конструкторы
 		/// <summary>
@@ -280,7 +277,7 @@ using PriteTra;
 				//Добавляем проверки обязательности некоторых полей 
 				//указателей объединения ключей CdaPaymentSourceInfo
 				//пути: CardNote_CdaPaymentSourceInfo
-				paths.GetCollection(new Path(sipCardNote, CARD_NOTE.silCdaPaymentSourceInfo)).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_PAYMENT_SOURCE_INFO", context));
+				paths.GetCollection(new Path(sipCardNote, CARD_NOTE.silCdaPaymentSourceInfo)).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PAYMENT_SOURCE_INFO", context));
 			}
 			return paths;
 		}

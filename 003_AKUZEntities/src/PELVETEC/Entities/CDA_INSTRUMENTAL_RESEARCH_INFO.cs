@@ -1,22 +1,19 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Consts;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Common.Expression;
 using PriteTra.Description;
-using PriteTra.Security;
 using PriteTra;
 
 	/// <summary>
 	/// Информация об инструментальном исследовании
 	/// </summary>
 	[Serializable]
-	public class CDA_INSTRUMENTAL_RESEARCH_INFO : PELVETECDataObject
+	public class CDA_INSTRUMENTAL_RESEARCH_INFO : AKUZDataObject
 	{
 		#region Имена атрибутов
 			/// <summary>
@@ -65,7 +62,7 @@ using PriteTra;
 		/// <summary>
 		/// Имя типа данного объекта. На это имя создается связка с классом данных в текущей сборке.
 		/// </summary>
-		public	const string _Entity = "PELVETEC.CDA_INSTRUMENTAL_RESEARCH_INFO";
+		public	const string _Entity = "AKUZ.CDA_INSTRUMENTAL_RESEARCH_INFO";
 
 		#region Конструкторы
 		/// <summary>
@@ -333,7 +330,7 @@ using PriteTra;
 			{
 				//Добавляем проверки обязательности некоторых полей 
 				//коллекции CdaInstrumentalResearchServices
-				paths.GetCollection(sicCdaInstrumentalResearchServices).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_INSTRUMENTAL_RESEARCH_SERVICE", context));
+				paths.GetCollection(sicCdaInstrumentalResearchServices).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_INSTRUMENTAL_RESEARCH_SERVICE", context));
 			}
 			return paths;
 		}

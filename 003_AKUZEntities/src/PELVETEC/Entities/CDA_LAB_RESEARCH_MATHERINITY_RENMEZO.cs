@@ -1,20 +1,18 @@
 using System;
-using PriteTra.Configuration;
-using PELVETEC.Logic;
 using PriteTra.Common;
 using PriteTra;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// A laboratory study: a date, a conclusion, an executor, a non-empty list of lab groups and a
     /// computed sequence number within its section.
     /// </summary>
     [Serializable]
-    public class CDA_LAB_RESEARCH_MATHERINITY_RENMEZO : PELVETECDataObject
+    public class CDA_LAB_RESEARCH_MATHERINITY_RENMEZO : AKUZDataObject
     {
         #region Data Name definitions
 
@@ -36,7 +34,7 @@ namespace PELVETEC.Entities
         /// Must equal the name passed to the parameterless constructor. GetInstance resolves
         /// objects by this value and casts the result to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_LAB_RESEARCH_MATHERINITY_RENMEZO";
+        public const string _Entity = "AKUZ.CDA_LAB_RESEARCH_MATHERINITY_RENMEZO";
         
         #endregion
 
@@ -52,7 +50,7 @@ namespace PELVETEC.Entities
 
 
         public CDA_LAB_RESEARCH_MATHERINITY_RENMEZO()
-            : base("PELVETEC.CDA_LAB_RESEARCH_MATHERINITY_RENMEZO")
+            : base("AKUZ.CDA_LAB_RESEARCH_MATHERINITY_RENMEZO")
         {}
 
         protected CDA_LAB_RESEARCH_MATHERINITY_RENMEZO(string DataName)
@@ -116,38 +114,38 @@ namespace PELVETEC.Entities
         #endregion
 
         #region Pointers
-        public PELVETEC.Entities.CDA_SECTION_RESLAB_MATHERINITY_RENMEZO CdaSectionReslabMatherinityRenmezo
+        public AKUZ.Entities.CDA_SECTION_RESLAB_MATHERINITY_RENMEZO CdaSectionReslabMatherinityRenmezo
         {
             get
             {
-                return (PELVETEC.Entities.CDA_SECTION_RESLAB_MATHERINITY_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionReslabMatherinityRenmezo].Value;
+                return (AKUZ.Entities.CDA_SECTION_RESLAB_MATHERINITY_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionReslabMatherinityRenmezo].Value;
             }
             set { Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionReslabMatherinityRenmezo].Value = value; }
         }
         /// <summary>
         /// Если Executor заполнен, то NoteSetDate, ConclusionText обязательны для заполнения
         /// </summary>
-        public PELVETEC.Entities.CDA_EXECUTOR_RENMEZO CdaExecutorRenmezo
+        public AKUZ.Entities.CDA_EXECUTOR_RENMEZO CdaExecutorRenmezo
         {
             get
             {
-                return (PELVETEC.Entities.CDA_EXECUTOR_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaExecutorRenmezo].Value;
+                return (AKUZ.Entities.CDA_EXECUTOR_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaExecutorRenmezo].Value;
             }
             set { Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaExecutorRenmezo].Value = value; }
         }
-        public PELVETEC.Entities.CDA_RESLAB_NEWBORN_RENMEZO CdaReslabNewbornRenmezo
+        public AKUZ.Entities.CDA_RESLAB_NEWBORN_RENMEZO CdaReslabNewbornRenmezo
         {
             get
             {
-                return (PELVETEC.Entities.CDA_RESLAB_NEWBORN_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaReslabNewbornRenmezo].Value;
+                return (AKUZ.Entities.CDA_RESLAB_NEWBORN_RENMEZO)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaReslabNewbornRenmezo].Value;
             }
             set { Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaReslabNewbornRenmezo].Value = value; }
         }
-        public PELVETEC.Entities.CDA_SECTION_PROC_NEWBORN CdaSectionProcNewborn
+        public AKUZ.Entities.CDA_SECTION_PROC_NEWBORN CdaSectionProcNewborn
         {
             get
             {
-                return (PELVETEC.Entities.CDA_SECTION_PROC_NEWBORN)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionProcNewborn].Value;
+                return (AKUZ.Entities.CDA_SECTION_PROC_NEWBORN)Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionProcNewborn].Value;
             }
             set { Fields[CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.pCdaSectionProcNewborn].Value = value; }
         }
@@ -227,9 +225,9 @@ namespace PELVETEC.Entities
                 // Nests the required paths of each lab group and of the executor under their own
                 // paths, so required-field checks reach into the linked objects.
                 result.GetCollection(CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.sicCdaLabGroupMatherinityAkeneos).Add(
-                    PELVETEC.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO.GetRequiredAttributes("PELVETEC.CDA_LAB_GROUP_MATHERINITY_RENMEZO", context));
+                    AKUZ.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO.GetRequiredAttributes("AKUZ.CDA_LAB_GROUP_MATHERINITY_RENMEZO", context));
                 result.GetCollection(CDA_LAB_RESEARCH_MATHERINITY_RENMEZO.sipCdaExecutorRenmezo).Add(
-                    PELVETEC.Entities.CDA_EXECUTOR_RENMEZO.GetRequiredAttributes("PELVETEC.CDA_EXECUTOR_RENMEZO", context));
+                    AKUZ.Entities.CDA_EXECUTOR_RENMEZO.GetRequiredAttributes("AKUZ.CDA_EXECUTOR_RENMEZO", context));
             }
 
             return result;

@@ -9,10 +9,9 @@ using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Attributes;
 using VCLib.Processes;
-using VCLib.Processes.UI;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Maternity discharge summary document. It adds its own sections, a card note and a diagnosis
@@ -61,7 +60,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Полное имя сущности
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_MATERINITY_EPICRIS";
+    public const string _Entity = "AKUZ.CDA_MATERINITY_EPICRIS";
     #endregion
  
     #region Степы
@@ -98,7 +97,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// The name passed here equals _Entity. Keep the two in step.
     /// </summary>
-    public CDA_MATERINITY_EPICRIS() : base("PELVETEC.CDA_MATERINITY_EPICRIS") {}
+    public CDA_MATERINITY_EPICRIS() : base("AKUZ.CDA_MATERINITY_EPICRIS") {}
     protected CDA_MATERINITY_EPICRIS(string DataName) : base(DataName) {}
     protected CDA_MATERINITY_EPICRIS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected CDA_MATERINITY_EPICRIS(SerializationInfo info, StreamingContext context) : base(info, context) { }

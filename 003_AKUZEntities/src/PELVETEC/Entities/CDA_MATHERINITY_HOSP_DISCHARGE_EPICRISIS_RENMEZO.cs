@@ -1,10 +1,8 @@
 using System;
-using PriteTra.Configuration;
-using PELVETEC.Logic;
 using PriteTra;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Adds nothing to ValidationContext. As a subclass it still passes the "is ValidationContext"
@@ -59,7 +57,7 @@ namespace PELVETEC.Entities
         /// Must equal the name passed to the parameterless constructor. GetInstance resolves
         /// objects by this value, and its cast throws if the name maps to another class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO";
+        public const string _Entity = "AKUZ.CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO";
 
         #endregion
 
@@ -93,7 +91,7 @@ namespace PELVETEC.Entities
 
 
         public CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO()
-            : base("PELVETEC.CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO")
+            : base("AKUZ.CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO")
 		{}
 
 		protected CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO(string DataName)
@@ -147,11 +145,11 @@ namespace PELVETEC.Entities
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.pEhrRusC42010].Value = value; }
 		}
-		public PELVETEC.Entities.CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO CardNote
+		public AKUZ.Entities.CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO CardNote
 		{
 			get
 			{
-				return (PELVETEC.Entities.CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.pCardNote].Value;
+				return (AKUZ.Entities.CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.pCardNote].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.pCardNote].Value = value; }
 		}
@@ -161,163 +159,163 @@ namespace PELVETEC.Entities
 		/// Section links share one get/set pattern over Fields. InternalValidate tests presence
 		/// through GetAttribute on the matching path, not through these properties.
 		/// </summary>
-		public PELVETEC.Entities.CDA_SECTION_HOSP_RENMEZO CdaSectionHospRenmezo
+		public AKUZ.Entities.CDA_SECTION_HOSP_RENMEZO CdaSectionHospRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_HOSP_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionHospRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_HOSP_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionHospRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionHospRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_DGN_RENMEZO CdaSectionDgnRenmezo
+		public AKUZ.Entities.CDA_SECTION_DGN_RENMEZO CdaSectionDgnRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_DGN_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionDgnRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_DGN_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionDgnRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionDgnRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_LABODELI_RENMEZO CdaSectionLabodeliRenmezo
+		public AKUZ.Entities.CDA_SECTION_LABODELI_RENMEZO CdaSectionLabodeliRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_LABODELI_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionLabodeliRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_LABODELI_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionLabodeliRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionLabodeliRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_SOCANAM CdaSectionSocanam
+		public AKUZ.Entities.CDA_SECTION_SOCANAM CdaSectionSocanam
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_SOCANAM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSocanam].Value;
+				return (AKUZ.Entities.CDA_SECTION_SOCANAM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSocanam].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSocanam].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_OBSTETRICANAMN_RENMEZO CdaSectionObstetricanamnRenmezo
+		public AKUZ.Entities.CDA_SECTION_OBSTETRICANAMN_RENMEZO CdaSectionObstetricanamnRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_OBSTETRICANAMN_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionObstetricanamnRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_OBSTETRICANAMN_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionObstetricanamnRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionObstetricanamnRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_STATEADM CdaSectionStateadm
+		public AKUZ.Entities.CDA_SECTION_STATEADM CdaSectionStateadm
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_STATEADM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionStateadm].Value;
+				return (AKUZ.Entities.CDA_SECTION_STATEADM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionStateadm].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionStateadm].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_SCORES_LABODELI_RENMEZO CdaSectionScoresLabodeliRenmezo
+		public AKUZ.Entities.CDA_SECTION_SCORES_LABODELI_RENMEZO CdaSectionScoresLabodeliRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_SCORES_LABODELI_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionScoresLabodeliRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_SCORES_LABODELI_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionScoresLabodeliRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionScoresLabodeliRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_ALL_RENMEZO CdaSectionAllRenmezo
+		public AKUZ.Entities.CDA_SECTION_ALL_RENMEZO CdaSectionAllRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_ALL_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionAllRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_ALL_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionAllRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionAllRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_VITALPARAM_EPICRISIS_RENMEZO CdaSectionVitalparamEpicrisisRenmezo
+		public AKUZ.Entities.CDA_SECTION_VITALPARAM_EPICRISIS_RENMEZO CdaSectionVitalparamEpicrisisRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_VITALPARAM_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionVitalparamEpicrisisRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_VITALPARAM_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionVitalparamEpicrisisRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionVitalparamEpicrisisRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_RESLAB_EPICRISIS_RENMEZO CdaSectionReslabEpicrisisRenmezo
+		public AKUZ.Entities.CDA_SECTION_RESLAB_EPICRISIS_RENMEZO CdaSectionReslabEpicrisisRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_RESLAB_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionReslabEpicrisisRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_RESLAB_EPICRISIS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionReslabEpicrisisRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionReslabEpicrisisRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_RESCONS_RENMEZO CdaSectionResconsRenmezo
+		public AKUZ.Entities.CDA_SECTION_RESCONS_RENMEZO CdaSectionResconsRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_RESCONS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResconsRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_RESCONS_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResconsRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResconsRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_IMM CdaSectionImm
+		public AKUZ.Entities.CDA_SECTION_IMM CdaSectionImm
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_IMM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionImm].Value;
+				return (AKUZ.Entities.CDA_SECTION_IMM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionImm].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionImm].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_SUM CdaSectionSum
+		public AKUZ.Entities.CDA_SECTION_SUM CdaSectionSum
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_SUM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSum].Value;
+				return (AKUZ.Entities.CDA_SECTION_SUM)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSum].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSum].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_SUR_RENMEZO CdaSectionSurRenmezo
+		public AKUZ.Entities.CDA_SECTION_SUR_RENMEZO CdaSectionSurRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_SUR_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSurRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_SUR_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSurRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionSurRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_REGIME CdaSectionRegime
+		public AKUZ.Entities.CDA_SECTION_REGIME CdaSectionRegime
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_REGIME)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionRegime].Value;
+				return (AKUZ.Entities.CDA_SECTION_REGIME)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionRegime].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionRegime].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_SERVICES_RENMEZO CdaSectionServicesRenmezo
+		public AKUZ.Entities.CDA_SECTION_SERVICES_RENMEZO CdaSectionServicesRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_SERVICES_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionServicesRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_SERVICES_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionServicesRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionServicesRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.VIMIS_SECTION_EPICRISIS_DEPARTMENTS VimisSectionEpicrisisDepartments
+		public AKUZ.Entities.VIMIS_SECTION_EPICRISIS_DEPARTMENTS VimisSectionEpicrisisDepartments
 		{
 			get
 			{
-				return (PELVETEC.Entities.VIMIS_SECTION_EPICRISIS_DEPARTMENTS)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionEpicrisisDepartments].Value;
+				return (AKUZ.Entities.VIMIS_SECTION_EPICRISIS_DEPARTMENTS)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionEpicrisisDepartments].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionEpicrisisDepartments].Value = value; }
 		}
-		public PELVETEC.Entities.VIMIS_SECTION_MEDICAL_CARD VimisSectionMedicalCard
+		public AKUZ.Entities.VIMIS_SECTION_MEDICAL_CARD VimisSectionMedicalCard
 		{
 			get
 			{
-				return (PELVETEC.Entities.VIMIS_SECTION_MEDICAL_CARD)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionMedicalCard].Value;
+				return (AKUZ.Entities.VIMIS_SECTION_MEDICAL_CARD)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionMedicalCard].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lVimisSectionMedicalCard].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_RESINSTR_RENMEZO CdaSectionResinstrRenmezo
+		public AKUZ.Entities.CDA_SECTION_RESINSTR_RENMEZO CdaSectionResinstrRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_RESINSTR_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResinstrRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_RESINSTR_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResinstrRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionResinstrRenmezo].Value = value; }
 		}
-		public PELVETEC.Entities.CDA_SECTION_PROCEDURE_RENMEZO CdaSectionProcedureRenmezo
+		public AKUZ.Entities.CDA_SECTION_PROCEDURE_RENMEZO CdaSectionProcedureRenmezo
 		{
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_PROCEDURE_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionProcedureRenmezo].Value;
+				return (AKUZ.Entities.CDA_SECTION_PROCEDURE_RENMEZO)this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionProcedureRenmezo].Value;
 			}
 			set { this.Fields[CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.lCdaSectionProcedureRenmezo].Value = value; }
 		}

@@ -9,10 +9,10 @@ using PriteTra.Attributes;
 using VCLib.Processes;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using VCLib.Processes.UI;
 using VCLib.Entities;
+using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Medical certificate document with two sections. Only the document info section is enforced in
@@ -40,7 +40,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Полное имя сущности
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_MEDCERTIFICATE";
+    public const string _Entity = "AKUZ.CDA_MEDCERTIFICATE";
     #endregion
  
     #region Степы
@@ -54,7 +54,7 @@ namespace PELVETEC.Entities
         
     #region Конструкторы
     
-    public CDA_MEDCERTIFICATE() : base("PELVETEC.CDA_MEDCERTIFICATE") {}
+    public CDA_MEDCERTIFICATE() : base("AKUZ.CDA_MEDCERTIFICATE") {}
     protected CDA_MEDCERTIFICATE(string DataName) : base(DataName) {}
     protected CDA_MEDCERTIFICATE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected CDA_MEDCERTIFICATE(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -144,7 +144,7 @@ namespace PELVETEC.Entities
          ProcessCommand.CreateForObjectDefault(
             OpenFormCommandName,
             OpenFormProcess.Create(this, true, context),
-            ProcessCommandPurpose.OpenForm),
+            ProcessCommandPurpose.Open),
          "VCLib.Client",
          "VCLib.Client.DbControls.Icons.Properties.ico");
     }

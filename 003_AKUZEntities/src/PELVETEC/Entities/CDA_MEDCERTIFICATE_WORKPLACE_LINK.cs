@@ -7,7 +7,7 @@ using PriteTra;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Link entity. Each instance ties one medical certificate document info section to one workplace
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
   /// validation overrides of its own.
   /// </summary>
   [Serializable]
-  public class CDA_MEDCERTIFICATE_WORKPLACE_LINK : PELVETECDataObject
+  public class CDA_MEDCERTIFICATE_WORKPLACE_LINK : AKUZDataObject
   {
     #region Поля
 
@@ -39,7 +39,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Полное имя сущности
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_MEDCERTIFICATE_WORKPLACE_LINK";
+    public const string _Entity = "AKUZ.CDA_MEDCERTIFICATE_WORKPLACE_LINK";
     #endregion
  
     #region Степы
@@ -55,7 +55,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// The name passed here equals _Entity. Keep the two in step.
     /// </summary>
-    public CDA_MEDCERTIFICATE_WORKPLACE_LINK() : base("PELVETEC.CDA_MEDCERTIFICATE_WORKPLACE_LINK") {}
+    public CDA_MEDCERTIFICATE_WORKPLACE_LINK() : base("AKUZ.CDA_MEDCERTIFICATE_WORKPLACE_LINK") {}
     protected CDA_MEDCERTIFICATE_WORKPLACE_LINK(string DataName) : base(DataName) {}
     protected CDA_MEDCERTIFICATE_WORKPLACE_LINK(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected CDA_MEDCERTIFICATE_WORKPLACE_LINK(SerializationInfo info, StreamingContext context) : base(info, context) { }

@@ -1,34 +1,30 @@
 using System;
-using Expressions;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Querying;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Query;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VMP.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC"
 	/// <br>Документ, удостоверяющий личность пациента, серия, номер, кем выдан.</br>
 	/// </summary>
 	[Serializable]
-	public class CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC : PELVETECDataObject
+	public class CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC : AKUZDataObject
 	{
 		/// <summary>
 		/// Наименвание для поля "Идентификатор документа".
@@ -69,12 +65,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC".
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC";
+		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC";
 		/// <summary>
 		/// Конструктор для создания нового объекта "CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC".
 		/// </summary>
 		public CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC()
-			: base("PELVETEC.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC")
+			: base("AKUZ.CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC")
 		{
 		}
 		/// <summary>

@@ -1,34 +1,30 @@
 using System;
-using Expressions;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Querying;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Query;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VMP.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR"
 	/// <br>Направление на МСЭ (CDA). Обследование</br>
 	/// </summary>
 	[Serializable]
-	public class CDA_MSE_REFERRAL_PROC_RESINSTR : PELVETECDataObject
+	public class CDA_MSE_REFERRAL_PROC_RESINSTR : AKUZDataObject
 	{
 		/// <summary>
 		/// Наименвание для поля "Идентификатор результата обследования".
@@ -85,12 +81,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR".
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR";
+		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PROC_RESINSTR";
 		/// <summary>
 		/// Конструктор для создания нового объекта "CDA_MSE_REFERRAL_PROC_RESINSTR".
 		/// </summary>
 		public CDA_MSE_REFERRAL_PROC_RESINSTR()
-			: base("PELVETEC.CDA_MSE_REFERRAL_PROC_RESINSTR")
+			: base("AKUZ.CDA_MSE_REFERRAL_PROC_RESINSTR")
 		{
 		}
 		/// <summary>

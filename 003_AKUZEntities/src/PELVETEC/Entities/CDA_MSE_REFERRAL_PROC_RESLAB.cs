@@ -1,34 +1,30 @@
 using System;
-using Expressions;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Querying;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Query;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VMP.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB"
 	/// <br>Направление на МСЭ (CDA). Результаты лабораторных исследований (устаревшая сущность)</br>
 	/// </summary>
 	[Serializable]
-	public class CDA_MSE_REFERRAL_PROC_RESLAB : PELVETECDataObject
+	public class CDA_MSE_REFERRAL_PROC_RESLAB : AKUZDataObject
 	{
 		/// <summary>
 		/// Наименвание для поля "Идентификатор результата лабораторного исследования".
@@ -57,12 +53,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB".
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB";
+		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_PROC_RESLAB";
 		/// <summary>
 		/// Конструктор для создания нового объекта "CDA_MSE_REFERRAL_PROC_RESLAB".
 		/// </summary>
 		public CDA_MSE_REFERRAL_PROC_RESLAB()
-			: base("PELVETEC.CDA_MSE_REFERRAL_PROC_RESLAB")
+			: base("AKUZ.CDA_MSE_REFERRAL_PROC_RESLAB")
 		{
 		}
 		/// <summary>

@@ -1,34 +1,30 @@
 using System;
-using Expressions;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Querying;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using OBSC.Entities;
 using PHARM.Entities;
-using Recipe.Common;
 using STOR.Entities;
 using VCLib.Entities;
 using VCLib.Expressions;
-using VCLib.Query;
 using VCLib.SDProcessing;
 using VCLib.Common;
 using VMP.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для сущности "PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG"
 	/// <br>Направление на МСЭ (CDA). Перечень лекарственных препаратов для медицинского применения в рекомендациях</br>
 	/// </summary>
 	[Serializable]
-	public class CDA_MSE_REFERRAL_REGIME_DRUG : PELVETECDataObject
+	public class CDA_MSE_REFERRAL_REGIME_DRUG : AKUZDataObject
 	{
 		/// <summary>
 		/// Наименвание для поля "Идентификатор предусмотренного для назначения лекарственного препарата для медицинского применения".
@@ -61,12 +57,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Строковый идентификатор сущности "PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG".
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG";
+		public const string _Entity = "AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG";
 		/// <summary>
 		/// Конструктор для создания нового объекта "CDA_MSE_REFERRAL_REGIME_DRUG".
 		/// </summary>
 		public CDA_MSE_REFERRAL_REGIME_DRUG()
-			: base("PELVETEC.CDA_MSE_REFERRAL_REGIME_DRUG")
+			: base("AKUZ.CDA_MSE_REFERRAL_REGIME_DRUG")
 		{
 		}
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
@@ -9,15 +8,14 @@ using PriteTra.Common.Collections;
 using VCLib.Common;
 using PriteTra.DataAccess;
 using PriteTra.Processes;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Наименование вредных и (или) опасных производственных факторов, видов работ
 	/// </summary>
 	[Serializable]
-	public class CDA_NAME_HARMFUL_PRODUCTION : PELVETECDataObject 
+	public class CDA_NAME_HARMFUL_PRODUCTION : AKUZDataObject 
 	{
 		#region Конструкторы и методы получения экземпляра класса
 
@@ -71,7 +69,7 @@ namespace PELVETEC.Entities
 		#endregion Ссылка CdaSectionMedicalReportDocinfo (Сведения о документе)
 
 		public const string ObjectDescription = "Наименование вредных и (или) опасных производственных факторов, видов работ";
-		public const string _Entity = "PELVETEC.CDA_NAME_HARMFUL_PRODUCTION";
+		public const string _Entity = "AKUZ.CDA_NAME_HARMFUL_PRODUCTION";
 
 		public CDA_NAME_HARMFUL_PRODUCTION() : base(_Entity) {}
 

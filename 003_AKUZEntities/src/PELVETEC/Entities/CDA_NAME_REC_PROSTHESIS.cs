@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
@@ -9,15 +8,14 @@ using PriteTra.Common.Collections;
 using VCLib.Common;
 using PriteTra.DataAccess;
 using PriteTra.Processes;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Наименование рекомендованного протеза
 	/// </summary>
 	[Serializable]
-	public class CDA_NAME_REC_PROSTHESIS : PELVETECDataObject 
+	public class CDA_NAME_REC_PROSTHESIS : AKUZDataObject 
 	{
 		#region Конструкторы и методы получения экземпляра класса
 
@@ -91,7 +89,7 @@ namespace PELVETEC.Entities
 		#endregion Ссылка EhrRus9pdrcq63tv (
 
 		public const string ObjectDescription = "Наименование рекомендованного протеза";
-		public const string _Entity = "PELVETEC.CDA_NAME_REC_PROSTHESIS";
+		public const string _Entity = "AKUZ.CDA_NAME_REC_PROSTHESIS";
 
 		public CDA_NAME_REC_PROSTHESIS() : base(_Entity) {}
 

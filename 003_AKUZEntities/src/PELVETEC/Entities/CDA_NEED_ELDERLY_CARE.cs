@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
@@ -11,9 +10,8 @@ using VCLib.Common;
 using PriteTra.DataAccess;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Заключение лечебного учреждения о нуждаемости престарелого гражданина в постоянном постороннем уходе
@@ -91,7 +89,7 @@ namespace PELVETEC.Entities
 		#endregion Ссылка CdaSectionLinkdocsElderly (Ссылки на медицинские документы)
 
 		public const string ObjectDescription = "Заключение лечебного учреждения о нуждаемости престарелого гражданина в постоянном постороннем уходе";
-		public const string _Entity = "PELVETEC.CDA_NEED_ELDERLY_CARE";
+		public const string _Entity = "AKUZ.CDA_NEED_ELDERLY_CARE";
 
 		public CDA_NEED_ELDERLY_CARE() : base(_Entity) {}
 
@@ -167,7 +165,7 @@ namespace PELVETEC.Entities
 			collection.AddToAll(
 				ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
 					OpenFormProcess.Create(this, true, context)
-					, ProcessCommandPurpose.Update),
+					, ProcessCommandPurpose.Open),
 						 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
 		}

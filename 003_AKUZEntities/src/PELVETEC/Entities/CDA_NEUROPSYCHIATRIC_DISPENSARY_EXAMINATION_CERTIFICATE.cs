@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
@@ -11,9 +10,8 @@ using VCLib.Common;
 using PriteTra.DataAccess;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Справка о прохождении медицинского освидетельствования в психоневрологическом диспансере
@@ -91,7 +89,7 @@ namespace PELVETEC.Entities
 		#endregion Ссылка CdaSectionLinkdocsNeuropsychiatricDisp (Ссылки на медицинские документы)
 
 		public const string ObjectDescription = "Справка о прохождении медицинского освидетельствования в психоневрологическом диспансере";
-		public const string _Entity = "PELVETEC.CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE";
+		public const string _Entity = "AKUZ.CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE";
 
 		public CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE() : base(_Entity) {}
 
@@ -173,7 +171,7 @@ namespace PELVETEC.Entities
 			collection.AddToAll(
 				ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
 					OpenFormProcess.Create(this, true, context)
-					, ProcessCommandPurpose.Update),
+					, ProcessCommandPurpose.Open),
 						 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 
 		}

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 // Группа классов для работы с объектом CDA_ONC_CONS_ANAT_LOC_TUMOR
 // ========================================================================
@@ -11,9 +11,7 @@ using System;
 	using PriteTra.Common.Fields;
 	using EHR.Entities;
 	using PriteTra.Common;
-	using PriteTra.Common.Building;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Forms;
 	using PriteTra.Description;
 	using PriteTra.Expression;
 
@@ -21,7 +19,7 @@ using System;
 /// Анатомическая локализация новообразования
 /// </summary>
 [Serializable]
-public class CDA_ONC_CONS_ANAT_LOC_TUMOR : PELVETECDataObject
+public class CDA_ONC_CONS_ANAT_LOC_TUMOR : AKUZDataObject
 {
 
 	/// <summary>
@@ -51,13 +49,13 @@ public class CDA_ONC_CONS_ANAT_LOC_TUMOR : PELVETECDataObject
 	/// <summary>
 	/// -
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_ONC_CONS_ANAT_LOC_TUMOR";
+	public const string _Entity = "AKUZ.CDA_ONC_CONS_ANAT_LOC_TUMOR";
 
 
 	/// <summary>
 	/// Инстанцирование без контекста
 	/// </summary>
-	public CDA_ONC_CONS_ANAT_LOC_TUMOR() : base("PELVETEC.CDA_ONC_CONS_ANAT_LOC_TUMOR") { }
+	public CDA_ONC_CONS_ANAT_LOC_TUMOR() : base("AKUZ.CDA_ONC_CONS_ANAT_LOC_TUMOR") { }
 
 	/// <summary>
 	/// Инстанцирование с заданием имени

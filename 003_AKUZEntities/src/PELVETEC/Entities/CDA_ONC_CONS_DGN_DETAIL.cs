@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 // Группа классов для работы с объектом CDA_ONC_CONS_DGN_DETAIL
 // ========================================================================
@@ -11,9 +11,7 @@ using System;
 	using PriteTra.Common.Fields;
 	using EHR.Entities;
 	using PriteTra.Common;
-	using PriteTra.Common.Building;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Forms;
 	using PriteTra.Description;
 	using PriteTra.Expression;
 
@@ -21,7 +19,7 @@ using System;
 /// Диагноз с указанием нозологической единицы
 /// </summary>
 [Serializable]
-public class CDA_ONC_CONS_DGN_DETAIL : PELVETECDataObject
+public class CDA_ONC_CONS_DGN_DETAIL : AKUZDataObject
 {
 
 	/// <summary>
@@ -190,13 +188,13 @@ public class CDA_ONC_CONS_DGN_DETAIL : PELVETECDataObject
 	/// <summary>
 	/// -
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_ONC_CONS_DGN_DETAIL";
+	public const string _Entity = "AKUZ.CDA_ONC_CONS_DGN_DETAIL";
 
 
 	/// <summary>
 	/// Инстанцирование без контекста
 	/// </summary>
-	public CDA_ONC_CONS_DGN_DETAIL() : base("PELVETEC.CDA_ONC_CONS_DGN_DETAIL") { }
+	public CDA_ONC_CONS_DGN_DETAIL() : base("AKUZ.CDA_ONC_CONS_DGN_DETAIL") { }
 
 	/// <summary>
 	/// Инстанцирование с заданием имени
@@ -596,12 +594,12 @@ public class CDA_ONC_CONS_DGN_DETAIL : PELVETECDataObject
 		 // Any other RequiredAttributeContext kind skips this block and gets only the base set,
 		 // with no child rules.
 		 if (context is PriteTra.ValidationContext) {
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsAnatLocTumors).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_ANAT_LOC_TUMOR._Entity,context));
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsDistantMetastasess).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_DISTANT_METASTASES._Entity,context));
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsMolecMarks).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_MOLEC_MARK._Entity,context));
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsStagMalNeoplasms).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_STAG_MAL_NEOPLASM._Entity,context));
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsTreatmentParams).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_TREATMENT_PARAM._Entity,context));
-			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsTumorTopographys).Add(BaseObject.GetRequiredAttributes(PELVETEC.Entities.CDA_ONC_CONS_TUMOR_TOPOGRAPHY._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsAnatLocTumors).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_ANAT_LOC_TUMOR._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsDistantMetastasess).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_DISTANT_METASTASES._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsMolecMarks).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_MOLEC_MARK._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsStagMalNeoplasms).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_STAG_MAL_NEOPLASM._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsTreatmentParams).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_TREATMENT_PARAM._Entity,context));
+			pc.GetCollection(CDA_ONC_CONS_DGN_DETAIL.sicCdaOncConsTumorTopographys).Add(BaseObject.GetRequiredAttributes(AKUZ.Entities.CDA_ONC_CONS_TUMOR_TOPOGRAPHY._Entity,context));
 		}
 		 return pc;
 	}

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 // Группа классов для работы с объектом CDA_ONC_CONS_DISTANT_METASTASES
 // ========================================================================
@@ -11,9 +11,7 @@ using System;
 	using PriteTra.Common.Fields;
 	using EHR.Entities;
 	using PriteTra.Common;
-	using PriteTra.Common.Building;
 	using PriteTra.Common.Collections;
-	using PriteTra.Common.Forms;
 	using PriteTra.Description;
 	using PriteTra.Expression;
 
@@ -21,7 +19,7 @@ using System;
 /// Локализация отдаленных метастазов
 /// </summary>
 [Serializable]
-public class CDA_ONC_CONS_DISTANT_METASTASES : PELVETECDataObject
+public class CDA_ONC_CONS_DISTANT_METASTASES : AKUZDataObject
 {
 
 	/// <summary>
@@ -50,13 +48,13 @@ public class CDA_ONC_CONS_DISTANT_METASTASES : PELVETECDataObject
 	/// <summary>
 	/// -
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_ONC_CONS_DISTANT_METASTASES";
+	public const string _Entity = "AKUZ.CDA_ONC_CONS_DISTANT_METASTASES";
 
 
 	/// <summary>
 	/// Инстанцирование без контекста
 	/// </summary>
-	public CDA_ONC_CONS_DISTANT_METASTASES() : base("PELVETEC.CDA_ONC_CONS_DISTANT_METASTASES") { }
+	public CDA_ONC_CONS_DISTANT_METASTASES() : base("AKUZ.CDA_ONC_CONS_DISTANT_METASTASES") { }
 
 	/// <summary>
 	/// Инстанцирование с заданием имени

@@ -5,7 +5,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Протокол консилиума врачей (онкологического)
@@ -41,7 +41,7 @@ namespace PELVETEC.Entities
         /// Entity name passed to the base constructor and to both GetInstance overloads. Instances
         /// are created and looked up under this string.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ONC_CONS_PROTOCOL";
+        public const string _Entity = "AKUZ.CDA_ONC_CONS_PROTOCOL";
 
         #region Конструкторы
         public CDA_ONC_CONS_PROTOCOL():base(_Entity)
@@ -310,13 +310,13 @@ namespace PELVETEC.Entities
             collection.AddToAll(ProcessCommand.CreateForObject(
                 BaseObject.DeleteObjectCommandName,
                 "COMMAND_DELETE",
-                ProcessCommandPurpose.PrimaryExecute
+                ProcessCommandPurpose.Delete
                 ), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", true);
 
             collection.AddToAll(ProcessCommand.CreateForObjectDefault(
                 BaseObject.OpenFormCommandName,
-                VCLib.Processes.UI.OpenFormProcess.Create(this, true, context),
-                ProcessCommandPurpose.DestOpen
+                PriteTra.Processes.UI.OpenFormProcess.Create(this, true, context),
+                ProcessCommandPurpose.Open
                 ), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
         }
         #endregion

@@ -5,13 +5,13 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Сведения о рекомендуемом лечении
     /// </summary>
     [Serializable]
-    public class CDA_ONC_CONS_RECTREAT_DETAIL : PELVETECDataObject
+    public class CDA_ONC_CONS_RECTREAT_DETAIL : AKUZDataObject
     {
         #region Имена полей
 
@@ -32,7 +32,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Entity name used by the default constructor and by both GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ONC_CONS_RECTREAT_DETAIL";
+        public const string _Entity = "AKUZ.CDA_ONC_CONS_RECTREAT_DETAIL";
 
         #region Конструкторы
         public CDA_ONC_CONS_RECTREAT_DETAIL():base(_Entity)

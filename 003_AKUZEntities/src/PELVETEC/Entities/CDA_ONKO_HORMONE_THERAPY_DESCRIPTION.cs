@@ -7,11 +7,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.ProjectSpace;
-using PriteTra.Serialization;
-using PriteTra.Utils;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 
 	/// <summary> Описание гормонотерапии
@@ -19,7 +16,7 @@ namespace PELVETEC.Entities
 	/// <remarks> Гормонотерапия
 	/// </remarks>
 	[Serializable]
-	public class CDA_ONKO_HORMONE_THERAPY_DESCRIPTION : PELVETECDataObject
+	public class CDA_ONKO_HORMONE_THERAPY_DESCRIPTION : AKUZDataObject
 	{
 		#region Constants
 
@@ -89,7 +86,7 @@ namespace PELVETEC.Entities
 		///<summary>
 		/// Entity object name.
 		///</summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_HORMONE_THERAPY_DESCRIPTION";
+		public const string _Entity = "AKUZ.CDA_ONKO_HORMONE_THERAPY_DESCRIPTION";
 		#endregion
 
 		/// <summary>

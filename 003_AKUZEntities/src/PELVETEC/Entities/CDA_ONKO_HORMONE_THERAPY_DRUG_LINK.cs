@@ -6,11 +6,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.ProjectSpace;
-using PriteTra.Serialization;
-using PriteTra.Utils;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 
 	/// <summary> Данные о препаратах для гормонотерапии
@@ -18,7 +15,7 @@ namespace PELVETEC.Entities
 	/// <remarks> Данные о препаратах для гормонотерапии
 	/// </remarks>
 	[Serializable]
-	public class CDA_ONKO_HORMONE_THERAPY_DRUG_LINK : PELVETECDataObject
+	public class CDA_ONKO_HORMONE_THERAPY_DRUG_LINK : AKUZDataObject
 	{
 		#region Constants
 
@@ -53,7 +50,7 @@ namespace PELVETEC.Entities
 		///<summary>
 		/// Entity object name.
 		///</summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_HORMONE_THERAPY_DRUG_LINK";
+		public const string _Entity = "AKUZ.CDA_ONKO_HORMONE_THERAPY_DRUG_LINK";
 		#endregion
 
 		/// <summary>

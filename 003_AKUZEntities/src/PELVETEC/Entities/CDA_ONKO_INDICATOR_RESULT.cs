@@ -7,11 +7,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.ProjectSpace;
-using PriteTra.Serialization;
-using PriteTra.Utils;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 
 	/// <summary> Лабораторный показатель
@@ -21,7 +18,7 @@ namespace PELVETEC.Entities
 	///  Интерпретация результата (L – снижен, Н – повышен (можно заполнить, если границы референсного интервала не заполнены).
 	/// </remarks>
 	[Serializable]
-	public class CDA_ONKO_INDICATOR_RESULT : PELVETECDataObject
+	public class CDA_ONKO_INDICATOR_RESULT : AKUZDataObject
 	{
 		#region Constants
 
@@ -111,7 +108,7 @@ namespace PELVETEC.Entities
 		///<summary>
 		/// Entity object name.
 		///</summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_INDICATOR_RESULT";
+		public const string _Entity = "AKUZ.CDA_ONKO_INDICATOR_RESULT";
 		#endregion
 
 		/// <summary>

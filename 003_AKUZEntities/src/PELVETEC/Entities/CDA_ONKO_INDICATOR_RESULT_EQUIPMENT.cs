@@ -6,11 +6,8 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.ProjectSpace;
-using PriteTra.Serialization;
-using PriteTra.Utils;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 
 	/// <summary> Информация об использованном оборудовании и расходных материалах
@@ -18,7 +15,7 @@ namespace PELVETEC.Entities
 	/// <remarks> Информация об использованном оборудовании и расходных материалах
 	/// </remarks>
 	[Serializable]
-	public class CDA_ONKO_INDICATOR_RESULT_EQUIPMENT : PELVETECDataObject
+	public class CDA_ONKO_INDICATOR_RESULT_EQUIPMENT : AKUZDataObject
 	{
 		#region Constants
 
@@ -58,7 +55,7 @@ namespace PELVETEC.Entities
 		///<summary>
 		/// Entity object name.
 		///</summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_INDICATOR_RESULT_EQUIPMENT";
+		public const string _Entity = "AKUZ.CDA_ONKO_INDICATOR_RESULT_EQUIPMENT";
 
 		/// <summary>
 		/// Values of the Participant choice. Note that 0 means equipment is used and 1 means it is

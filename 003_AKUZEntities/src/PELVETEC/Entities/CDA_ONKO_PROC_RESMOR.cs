@@ -7,12 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Enums;
-using PriteTra.Kernel.Description;
-using VCLib.Entities.Descriptions;
 using VCLib.SDProcessing;
-using PELVETEC.Entities.DataSets;
-using PELVETEC.Entities.Filters;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -20,20 +15,19 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 
 ///
 ///	CDA_ONKO_PROC_RESMOR.cs - объект, описывающий результаты морфологических исследований.
 ///
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Results of one morphological examination, held under the procedures section
 	/// (CdaOnkoSectionProc). Validation treats both child lists as mandatory: each must hold at
 	/// least one item.
 	/// </summary>
 	[Serializable]
-	public class CDA_ONKO_PROC_RESMOR : PELVETECDataObject {
+	public class CDA_ONKO_PROC_RESMOR : AKUZDataObject {
 		#region Attributes
 		/// <summary>
 		/// Attribute names used as keys into Fields. The typed getters and the sia* step strings
@@ -71,14 +65,14 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Строковая константа с именем данного класса.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_PROC_RESMOR";
+		public const string _Entity = "AKUZ.CDA_ONKO_PROC_RESMOR";
 		#endregion //Name
 
 		#region CDA_ONKO_PROC_RESMOR()
 		/// <summary>
 		/// Конструктор класса. Создает пустой объект.
 		/// </summary>
-		public CDA_ONKO_PROC_RESMOR() : base("PELVETEC.CDA_ONKO_PROC_RESMOR") {
+		public CDA_ONKO_PROC_RESMOR() : base("AKUZ.CDA_ONKO_PROC_RESMOR") {
 		}
 		#endregion //CDA_ONKO_PROC_RESMOR
 

@@ -6,12 +6,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Enums;
-using PriteTra.Kernel.Description;
-using VCLib.Entities.Descriptions;
 using VCLib.SDProcessing;
-using PELVETEC.Entities.DataSets;
-using PELVETEC.Entities.Filters;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -19,20 +14,19 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 
 ///
 ///	CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK.cs - объект, описывающий осложнение при лечении лучевой терапией.
 ///
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// One complication of radiation therapy. It links a CDA_ONKO_RADIATION_THERAPY_METHOD to an
 	/// EHR_RUS_NK0439 entry. It has no validation of its own beyond the base. The owning method
 	/// validates each link in its CdaOnkoRadiationTherapyComplicationLinks list.
 	/// </summary>
 	[Serializable]
-	public class CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK : PELVETECDataObject {
+	public class CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK : AKUZDataObject {
 		#region Attributes
 		/// <summary>
 		/// The only own attribute is the Guid key. Everything else this object carries is its two
@@ -57,14 +51,14 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Строковая константа с именем данного класса.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK";
+		public const string _Entity = "AKUZ.CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK";
 		#endregion //Name
 
 		#region CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK()
 		/// <summary>
 		/// Конструктор класса. Создает пустой объект.
 		/// </summary>
-		public CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK() : base("PELVETEC.CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK") {
+		public CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK() : base("AKUZ.CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK") {
 		}
 		#endregion //CDA_ONKO_RADIATION_THERAPY_COMPLICATION_LINK
 

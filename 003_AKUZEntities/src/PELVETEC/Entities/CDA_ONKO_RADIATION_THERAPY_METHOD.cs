@@ -7,12 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Enums;
-using PriteTra.Kernel.Description;
-using VCLib.Entities.Descriptions;
 using VCLib.SDProcessing;
-using PELVETEC.Entities.DataSets;
-using PELVETEC.Entities.Filters;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -20,19 +15,18 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 
 ///
 ///	CDA_ONKO_RADIATION_THERAPY_METHOD.cs - объект, описывающий лучевое лечение.
 ///
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// One radiation therapy method inside a CdaOnkoSumRadiationTherapy. It holds dates, fields,
 	/// duration and doses, several EHR reference links, and an optional list of complications.
 	/// </summary>
 	[Serializable]
-	public class CDA_ONKO_RADIATION_THERAPY_METHOD : PELVETECDataObject {
+	public class CDA_ONKO_RADIATION_THERAPY_METHOD : AKUZDataObject {
 		#region Attributes
 		/// <summary>
 		/// Attribute names are keys into Fields and the source of the sia* steps. A rename changes
@@ -78,14 +72,14 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Строковая константа с именем данного класса.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_RADIATION_THERAPY_METHOD";
+		public const string _Entity = "AKUZ.CDA_ONKO_RADIATION_THERAPY_METHOD";
 		#endregion //Name
 
 		#region CDA_ONKO_RADIATION_THERAPY_METHOD()
 		/// <summary>
 		/// Конструктор класса. Создает пустой объект.
 		/// </summary>
-		public CDA_ONKO_RADIATION_THERAPY_METHOD() : base("PELVETEC.CDA_ONKO_RADIATION_THERAPY_METHOD") {
+		public CDA_ONKO_RADIATION_THERAPY_METHOD() : base("AKUZ.CDA_ONKO_RADIATION_THERAPY_METHOD") {
 		}
 		#endregion //CDA_ONKO_RADIATION_THERAPY_METHOD
 

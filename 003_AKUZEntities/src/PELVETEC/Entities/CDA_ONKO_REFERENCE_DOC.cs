@@ -7,12 +7,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
-using PriteTra.Enums;
-using PriteTra.Kernel.Description;
-using VCLib.Entities.Descriptions;
 using VCLib.SDProcessing;
-using PELVETEC.Entities.DataSets;
-using PELVETEC.Entities.Filters;
 using EHR.Entities;
 using STOR.Entities;
 using FIAS.Entities;
@@ -20,19 +15,18 @@ using SELSARIA.Entities;
 using VMP.Entities;
 using PHARM.Entities;
 using OBSC.Entities;
-using Recipe.Common;
 
 ///
 ///	CDA_ONKO_REFERENCE_DOC.cs - объект, описывающий связанный документ.
 ///
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// A document linked from the reference-documents section. It carries its own ID, creation time
 	/// and an EHR reference, plus an optional list of service links.
 	/// </summary>
 	[Serializable]
-	public class CDA_ONKO_REFERENCE_DOC : PELVETECDataObject {
+	public class CDA_ONKO_REFERENCE_DOC : AKUZDataObject {
 		#region Attributes
 		/// <summary>
 		/// Attribute names are keys into Fields and the source of the sia* steps used as error keys
@@ -64,14 +58,14 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Строковая константа с именем данного класса.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_ONKO_REFERENCE_DOC";
+		public const string _Entity = "AKUZ.CDA_ONKO_REFERENCE_DOC";
 		#endregion //Name
 
 		#region CDA_ONKO_REFERENCE_DOC()
 		/// <summary>
 		/// Конструктор класса. Создает пустой объект.
 		/// </summary>
-		public CDA_ONKO_REFERENCE_DOC() : base("PELVETEC.CDA_ONKO_REFERENCE_DOC") {
+		public CDA_ONKO_REFERENCE_DOC() : base("AKUZ.CDA_ONKO_REFERENCE_DOC") {
 		}
 		#endregion //CDA_ONKO_REFERENCE_DOC
 

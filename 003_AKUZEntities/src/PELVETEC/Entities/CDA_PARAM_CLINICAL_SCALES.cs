@@ -1,11 +1,11 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	// CDA_PARAM_CLINICAL_SCALES
 	/// <summary>
 	/// Параметр клинических шкал и опросников
 	/// </summary>
 	[System.Serializable()]
-	public class CDA_PARAM_CLINICAL_SCALES: PELVETECDataObject
+	public class CDA_PARAM_CLINICAL_SCALES: AKUZDataObject
 	{
 		#region Constants of fields name
 				
@@ -41,13 +41,13 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Описание объекта для использования в коде с ссылкой на тип (строка).
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_PARAM_CLINICAL_SCALES";
+		public const string _Entity = "AKUZ.CDA_PARAM_CLINICAL_SCALES";
 		
 		#endregion
 
 		#region Constructors
 
-		public CDA_PARAM_CLINICAL_SCALES() : base("PELVETEC.CDA_PARAM_CLINICAL_SCALES"){}
+		public CDA_PARAM_CLINICAL_SCALES() : base("AKUZ.CDA_PARAM_CLINICAL_SCALES"){}
 		protected CDA_PARAM_CLINICAL_SCALES(string DataName) : base(DataName){}
 		protected CDA_PARAM_CLINICAL_SCALES(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue) : 
 			base (od, apartment, pkValue){}
@@ -102,22 +102,22 @@ namespace PELVETEC.Entities
 		
 		#region GetInstance
 		
-		public static PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
+		public static AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
 		{
 			if ((apartment == null))
 			{
-				return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
+				return (AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
 			}
-			return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, isNew);
+			return (AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, isNew);
 		}
 		
-		public static PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
+		public static AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
 		{
 			if ((apartment == null))
 			{
-				return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
+				return (AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
 			}
-			return (PELVETEC.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, primaryKey);
+			return (AKUZ.Entities.CDA_PARAM_CLINICAL_SCALES)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		#endregion

@@ -1,19 +1,16 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.BLogics;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
-using PriteTra.ValidationRule;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Справка о прохождении медицинского освидетельствования в наркологическом диспансере
@@ -57,7 +54,7 @@ namespace PELVETEC.Entities
         /// Entity name passed to the base constructor and to every GetInstance lookup below; the
         /// casts in the factory methods expect it to resolve to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PASSING_NARCOLOGICAL_DISPENSARY";
+        public const string _Entity = "AKUZ.CDA_PASSING_NARCOLOGICAL_DISPENSARY";
         #endregion Описание объекта
 
         /// <summary>
@@ -281,12 +278,12 @@ namespace PELVETEC.Entities
                 ListCreateProcess.Create(DataName, true, context)),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
             collection.AddToAll(ProcessCommand.CreateForObject(DeleteObjectCommandName,
-                "COMMAND_DELETE", ProcessCommandPurpose.ItemMenu),
+                "COMMAND_DELETE", ProcessCommandPurpose.Delete),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             // Opening the form is registered as the object's default command, with the Attribute
             // purpose.
             collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
-                OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Attribute),
+                OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),
                 "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
         #endregion Реализация интерфейса ICommander

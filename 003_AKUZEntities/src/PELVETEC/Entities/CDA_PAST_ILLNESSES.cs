@@ -4,16 +4,14 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Expression.Collections;
-using PriteTra.ValidationRule;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
     /// Перенесенные заболевания
 	/// </summary>
 	[Serializable]
-	public class CDA_PAST_ILLNESSES : PELVETECDataObject
+	public class CDA_PAST_ILLNESSES : AKUZDataObject
 	{
 		#region Аттрибуты
         public const string aCdaPastIllnessesID = "CdaPastIllnessesID";
@@ -42,7 +40,7 @@ namespace PELVETEC.Entities
 
         #region Описание объекта
         public const string ObjectDescription = "Перенесенные заболевания";
-        public const string _Entity = "PELVETEC.CDA_PAST_ILLNESSES";
+        public const string _Entity = "AKUZ.CDA_PAST_ILLNESSES";
         #endregion Описание объекта
         
 		/// <summary>
@@ -190,7 +188,7 @@ namespace PELVETEC.Entities
                 // taken from CDA_PAST_ILLNESS_CODING_REC's own GetRequiredAttributes, so a change
                 // there also changes what is loaded here.
                 rc.GetCollection(sicCdaPastIllnessCodingRecs)
-                    .Add(GetRequiredAttributes(PELVETEC.Entities.CDA_PAST_ILLNESS_CODING_REC._Entity, context));
+                    .Add(GetRequiredAttributes(AKUZ.Entities.CDA_PAST_ILLNESS_CODING_REC._Entity, context));
 			}
             return rc;
 		}

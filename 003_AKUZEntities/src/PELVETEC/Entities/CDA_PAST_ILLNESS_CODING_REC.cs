@@ -3,13 +3,13 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
     /// Кодирование перенесенного заболевания
 	/// </summary>
 	[Serializable]
-	public class CDA_PAST_ILLNESS_CODING_REC : PELVETECDataObject
+	public class CDA_PAST_ILLNESS_CODING_REC : AKUZDataObject
 	{
 		#region Аттрибуты
         /// <summary>
@@ -53,7 +53,7 @@ namespace PELVETEC.Entities
 
         #region Описание объекта
         public const string ObjectDescription = "Кодирование перенесенного заболевания";
-        public const string _Entity = "PELVETEC.CDA_PAST_ILLNESS_CODING_REC";
+        public const string _Entity = "AKUZ.CDA_PAST_ILLNESS_CODING_REC";
         #endregion Описание объекта
         
 		/// <summary>

@@ -5,20 +5,16 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 using OBSC.Entities;
 using VCLib.Entities;
-using EHR.Entities.EHR_RUS;
 using FIAS.Entities;
 using STOR.Entities;
 using VMP.Entities;
-using PriteTra.Data.Providers;
-using Recipe.Common;
 using SELSARIA.Entities;
 using PHARM.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Диагноз сопутствующий
@@ -53,7 +49,7 @@ namespace PELVETEC.Entities
         /// Registry name passed by the public constructor and by both GetInstance methods.
         /// GetInstance casts whatever is created for this name, so it must map to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PATHANATDGN_CON_PATH_AUTOPSY";
+        public const string _Entity = "AKUZ.CDA_PATHANATDGN_CON_PATH_AUTOPSY";
 
         /// <summary>
         /// Инициализация
@@ -179,9 +175,9 @@ namespace PELVETEC.Entities
             if (context is ValidationContext)
             {
                 // The entity name string must match the child type held in this collection.
-                rc.GetCollection(sicConsiliumDgnStagingSystems).Add(GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_STAGING_SYSTEM", context));
-                rc.GetCollection(sicConsiliumDgnDgu0h3gbk1Links).Add(GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_DGU0H3GBK1_LINK", context));
-                rc.GetCollection(sicConsiliumDgnNk0444Links).Add(GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_NK0444_LINK", context));
+                rc.GetCollection(sicConsiliumDgnStagingSystems).Add(GetRequiredAttributes("AKUZ.CONSILIUM_DGN_STAGING_SYSTEM", context));
+                rc.GetCollection(sicConsiliumDgnDgu0h3gbk1Links).Add(GetRequiredAttributes("AKUZ.CONSILIUM_DGN_DGU0H3GBK1_LINK", context));
+                rc.GetCollection(sicConsiliumDgnNk0444Links).Add(GetRequiredAttributes("AKUZ.CONSILIUM_DGN_NK0444_LINK", context));
             }
             return rc;
         }

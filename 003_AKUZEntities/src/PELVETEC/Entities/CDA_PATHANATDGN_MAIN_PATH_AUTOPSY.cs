@@ -5,20 +5,16 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 using OBSC.Entities;
 using VMP.Entities;
 using VCLib.Entities;
-using EHR.Entities.EHR_RUS;
 using FIAS.Entities;
 using STOR.Entities;
-using PriteTra.Data.Providers;
-using Recipe.Common;
 using SELSARIA.Entities;
 using PHARM.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Основное заболевание
@@ -49,7 +45,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Registry name used for creation and lookup. GetInstance casts the result to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PATHANATDGN_MAIN_PATH_AUTOPSY";
+        public const string _Entity = "AKUZ.CDA_PATHANATDGN_MAIN_PATH_AUTOPSY";
 
         /// <summary>
         /// Инициализация
@@ -171,9 +167,9 @@ namespace PELVETEC.Entities
             // Staging and metastasis child paths are requested only for validation contexts.
             if (context is ValidationContext)
             {
-                rc.GetCollection(sicCdaDgnStadingMalPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_STADING_MAL_PATH_AUTOPSY", context));
-                rc.GetCollection(sicCdaDgnMetasLocPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_METAS_LOC_PATH_AUTOPSY", context));
-                rc.GetCollection(sicCdaDgnDisMetasPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_DIS_METAS_PATH_AUTOPSY", context));
+                rc.GetCollection(sicCdaDgnStadingMalPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_STADING_MAL_PATH_AUTOPSY", context));
+                rc.GetCollection(sicCdaDgnMetasLocPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_METAS_LOC_PATH_AUTOPSY", context));
+                rc.GetCollection(sicCdaDgnDisMetasPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_DIS_METAS_PATH_AUTOPSY", context));
             }
             return rc;
         }

@@ -4,13 +4,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
     /// Кодирование патологической реации в формате CDA
 	/// </summary>
 	[Serializable]
-	public class CDA_PATHOLOGICAL_REACTION : PELVETECDataObject
+	public class CDA_PATHOLOGICAL_REACTION : AKUZDataObject
 	{
 		#region Аттрибуты
         public const string aCdaPathologicalReactionID = "CdaPathologicalReactionID";
@@ -51,7 +51,7 @@ namespace PELVETEC.Entities
 
         #region Описание объекта
         public const string ObjectDescription = "Кодирование патологической реации в формате CDA";
-        public const string _Entity = "PELVETEC.CDA_PATHOLOGICAL_REACTION";
+        public const string _Entity = "AKUZ.CDA_PATHOLOGICAL_REACTION";
         #endregion Описание объекта
         
 		/// <summary>

@@ -2,7 +2,7 @@ using System;
 using PriteTra.Common;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
     /// Выявленные патологии
@@ -28,7 +28,7 @@ namespace PELVETEC.Entities
 
         #region Описание объекта
         public const string ObjectDescription = "Выявленные патологии";
-        public const string _Entity = "PELVETEC.CDA_PATHOLOGIES_SIGNSTUD";
+        public const string _Entity = "AKUZ.CDA_PATHOLOGIES_SIGNSTUD";
         #endregion Описание объекта
         
 		/// <summary>

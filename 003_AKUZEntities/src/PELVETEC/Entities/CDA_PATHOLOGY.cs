@@ -3,15 +3,14 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.ValidationRule;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
     /// Патология
 	/// </summary>
 	[Serializable]
-	public class CDA_PATHOLOGY : PELVETECDataObject
+	public class CDA_PATHOLOGY : AKUZDataObject
 	{
 		#region Аттрибуты
         public const string aCdaPathologyID = "CdaPathologyID";
@@ -43,7 +42,7 @@ namespace PELVETEC.Entities
 
         #region Описание объекта
         public const string ObjectDescription = "Патология";
-        public const string _Entity = "PELVETEC.CDA_PATHOLOGY";
+        public const string _Entity = "AKUZ.CDA_PATHOLOGY";
         #endregion Описание объекта
         
 		/// <summary>

@@ -5,17 +5,15 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Expression.Parsing;
 using PriteTra.Description;
-using VCL.Utils.Properties;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Планируемое инструментальное исследования ФСЛИ
 	/// </summary>
 	[Serializable]
-	public class CDA_PLANNED_INSTR_FSLI : PELVETECDataObject
+	public class CDA_PLANNED_INSTR_FSLI : AKUZDataObject
 	{
        
 		#region Attribute
@@ -63,12 +61,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Наименование сущности доступа к данным
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_PLANNED_INSTR_FSLI";
+		public const string _Entity = "AKUZ.CDA_PLANNED_INSTR_FSLI";
 		
 		/// <summary>
 		/// Конструктор
 		/// </summary>
-		public CDA_PLANNED_INSTR_FSLI() : base("PELVETEC.CDA_PLANNED_INSTR_FSLI")
+		public CDA_PLANNED_INSTR_FSLI() : base("AKUZ.CDA_PLANNED_INSTR_FSLI")
         {
 		}
 		

@@ -5,17 +5,15 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Expression.Parsing;
 using PriteTra.Description;
-using VCL.Utils.Properties;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Планируемое лабораторное обследование
 	/// </summary>
 	[Serializable]
-	public class CDA_PLANNED_LAB_EXAM : PELVETECDataObject
+	public class CDA_PLANNED_LAB_EXAM : AKUZDataObject
 	{
        
 		#region Attribute
@@ -88,12 +86,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Наименование сущности доступа к данным
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_PLANNED_LAB_EXAM";
+		public const string _Entity = "AKUZ.CDA_PLANNED_LAB_EXAM";
 		
 		/// <summary>
 		/// Конструктор
 		/// </summary>
-		public CDA_PLANNED_LAB_EXAM() : base("PELVETEC.CDA_PLANNED_LAB_EXAM")
+		public CDA_PLANNED_LAB_EXAM() : base("AKUZ.CDA_PLANNED_LAB_EXAM")
         {
 		}
 		
@@ -236,10 +234,10 @@ namespace PELVETEC.Entities
                 paths.Add(siaMethodDesc);
                 // Required paths of each FSLI child are nested under the collection path. The
                 // entity name is a literal, so renaming that entity must be repeated here.
-                paths.GetCollection(sicCdaPlannedFslis).Add(GetRequiredAttributes("PELVETEC.CDA_PLANNED_FSLI", context));
+                paths.GetCollection(sicCdaPlannedFslis).Add(GetRequiredAttributes("AKUZ.CDA_PLANNED_FSLI", context));
                 // The literal equals CDA_PLANNED_LAB_EXAM_NMS._Entity and must stay in step with
                 // it.
-                paths.GetCollection(sicCdaPlannedLabExamNmss).Add(GetRequiredAttributes("PELVETEC.CDA_PLANNED_LAB_EXAM_NMS", context));
+                paths.GetCollection(sicCdaPlannedLabExamNmss).Add(GetRequiredAttributes("AKUZ.CDA_PLANNED_LAB_EXAM_NMS", context));
             }
             return paths;
         }

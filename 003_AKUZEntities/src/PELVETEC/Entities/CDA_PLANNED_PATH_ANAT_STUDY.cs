@@ -5,17 +5,15 @@ using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Expression.Parsing;
 using PriteTra.Description;
-using VCL.Utils.Properties;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Планируемое патолого-анатомическое исследование
 	/// </summary>
 	[Serializable]
-	public class CDA_PLANNED_PATH_ANAT_STUDY : PELVETECDataObject
+	public class CDA_PLANNED_PATH_ANAT_STUDY : AKUZDataObject
 	{
        
 		#region Attribute
@@ -88,12 +86,12 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Наименование сущности доступа к данным
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_PLANNED_PATH_ANAT_STUDY";
+		public const string _Entity = "AKUZ.CDA_PLANNED_PATH_ANAT_STUDY";
 		
 		/// <summary>
 		/// Конструктор
 		/// </summary>
-		public CDA_PLANNED_PATH_ANAT_STUDY() : base("PELVETEC.CDA_PLANNED_PATH_ANAT_STUDY")
+		public CDA_PLANNED_PATH_ANAT_STUDY() : base("AKUZ.CDA_PLANNED_PATH_ANAT_STUDY")
         {
 		}
 		
@@ -239,7 +237,7 @@ namespace PELVETEC.Entities
                 paths.Add(siaDescriptionResearch);
                 // Required paths of each NMS child are nested under the collection path. The
                 // literal equals CDA_PLANNED_PATH_NMS._Entity and must stay in step with it.
-                paths.GetCollection(sicCdaPlannedPathNmss).Add(GetRequiredAttributes("PELVETEC.CDA_PLANNED_PATH_NMS", context));
+                paths.GetCollection(sicCdaPlannedPathNmss).Add(GetRequiredAttributes("AKUZ.CDA_PLANNED_PATH_NMS", context));
             }
             return paths;
         }

@@ -5,16 +5,15 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Уточнение планируемой онкологической операции
     /// </summary>
     [Serializable()]
-    public class CDA_PLANSUR_CLARIFIC_ONKO : PELVETECDataObject
+    public class CDA_PLANSUR_CLARIFIC_ONKO : AKUZDataObject
     {
         #region Attributes
 
@@ -50,7 +49,7 @@ namespace PELVETEC.Entities
         /// Registry name for creation and lookup. Both GetInstance methods cast the result to this
         /// class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PLANSUR_CLARIFIC_ONKO";
+        public const string _Entity = "AKUZ.CDA_PLANSUR_CLARIFIC_ONKO";
 
         /// <summary>
         /// Инициализация

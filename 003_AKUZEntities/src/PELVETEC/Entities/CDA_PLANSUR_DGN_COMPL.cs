@@ -5,11 +5,10 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 using OBSC.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Осложнение основного заболевания
@@ -46,7 +45,7 @@ namespace PELVETEC.Entities
         /// Registry name used when creating and loading. GetInstance casts the result to this
         /// class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PLANSUR_DGN_COMPL";
+        public const string _Entity = "AKUZ.CDA_PLANSUR_DGN_COMPL";
 
         /// <summary>
         /// Инициализация

@@ -5,11 +5,10 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 using OBSC.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Диагноз сопутствующий
@@ -77,7 +76,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Registry name. Both GetInstance methods cast whatever is made for it to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PLANSUR_DGN_CONCOM";
+        public const string _Entity = "AKUZ.CDA_PLANSUR_DGN_CONCOM";
 
         /// <summary>
         /// Инициализация

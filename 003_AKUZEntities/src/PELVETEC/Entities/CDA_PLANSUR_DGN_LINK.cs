@@ -5,16 +5,15 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Data.Schema;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Секция: Диагнозы до хирургического вмешательства 
     /// </summary>
     [Serializable()]
-    public class CDA_PLANSUR_DGN_LINK : PELVETECDataObject
+    public class CDA_PLANSUR_DGN_LINK : AKUZDataObject
     {
         #region Attributes
 
@@ -80,7 +79,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Registry name. GetInstance casts whatever is made for it to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_PLANSUR_DGN_LINK";
+        public const string _Entity = "AKUZ.CDA_PLANSUR_DGN_LINK";
 
         /// <summary>
         /// Инициализация
@@ -226,7 +225,7 @@ namespace PELVETEC.Entities
             // and complication lists are not added here.
             if (context is ValidationContext)
             {
-                rc.GetCollection(sicCdaPlansurDgnMains).Add(GetRequiredAttributes("PELVETEC.CDA_PLANSUR_DGN_MAIN", context));
+                rc.GetCollection(sicCdaPlansurDgnMains).Add(GetRequiredAttributes("AKUZ.CDA_PLANSUR_DGN_MAIN", context));
             }
             return rc;
         }

@@ -2,23 +2,17 @@ using System;
 using System.Xml.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Conditions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Attributes;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Operators;
-using PriteTra.Localization;
 using VCLib.Entities;
-using VCLib.Entities.Conditions;
-using VCLib.Entities.Functions;
 using VCLib.SDProcessing;
 using VCLib.Common;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Экстренное извещение об инфекционном заболевании, пищевом, остром профессиональном отравлении, необычной реакции на прививку 
 	/// </summary>
@@ -63,7 +57,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Имя класса данных по умолчанию для текущей схемы
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_POISONING_NOTIFICATION";
+		public const string _Entity = "AKUZ.CDA_POISONING_NOTIFICATION";
 
 		
 		// Именные шаги для работы с описанием

@@ -2,24 +2,17 @@ using System;
 using System.Xml.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Conditions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Attributes;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Operators;
-using PriteTra.Localization;
 using VCLib.Entities;
-using VCLib.Entities.Conditions;
-using VCLib.Entities.Functions;
 using VCLib.SDProcessing;
 using VCLib.Common;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Медицинская справка в бассейн
 	/// </summary>
@@ -54,7 +47,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Имя класса данных по умолчанию для текущей схемы
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_POOL";
+		public const string _Entity = "AKUZ.CDA_POOL";
 
 		
 		// Именные шаги для работы с описанием
@@ -322,7 +315,7 @@ namespace PELVETEC.Entities {
 			collection.AddToAll(
 				ProcessCommand.CreateForObject(DeleteObjectCommandName
 					, "COMMAND_DELETE"
-					, ProcessCommandPurpose.Edit
+					, ProcessCommandPurpose.Delete
 				)
 				, "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico"
 				, true
@@ -332,7 +325,7 @@ namespace PELVETEC.Entities {
 			collection.AddToAll(
 				ProcessCommand.CreateForObjectDefault(OpenFormCommandName
 					, OpenFormProcess.Create(this, true, context)
-					, ProcessCommandPurpose.EditProperties
+					, ProcessCommandPurpose.Open
 				)
 				, "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico"
 			);

@@ -1,22 +1,17 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Conditions;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Attributes;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Operators;
-using PriteTra.Localization;
-using PriteTra.Extensions.Formatting;
 using EHR.Entities;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Кодирование перенесенной операции
 	/// </summary>
 	[Serializable()]
-	public class CDA_POSTPONED_OPERATION_CODING: PELVETECDataObject {
+	public class CDA_POSTPONED_OPERATION_CODING: AKUZDataObject {
 		
 		/// <summary>
 		/// Имя реквизита <see cref="CdaPostponedOperationCodingID"/>
@@ -46,7 +41,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Имя класса данных по умолчанию для текущей схемы
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_POSTPONED_OPERATION_CODING";
+		public const string _Entity = "AKUZ.CDA_POSTPONED_OPERATION_CODING";
 
 		
 		// Именные шаги для работы с описанием

@@ -1,23 +1,18 @@
 using System;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Conditions;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Attributes;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Operators;
-using PriteTra.Localization;
-using PriteTra.Extensions.Formatting;
 using EHR.Entities;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Сведения о документе
 	/// </summary>
 	[Serializable()]
-	public class CDA_POSTVACCINATION_COMPLICATIONS_DOCINFO: PELVETECDataObject {
+	public class CDA_POSTVACCINATION_COMPLICATIONS_DOCINFO: AKUZDataObject {
 		
 		/// <summary>
 		/// Имя реквизита <see cref="IntroductionDate"/>
@@ -62,7 +57,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Имя класса данных по умолчанию для текущей схемы
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_POSTVACCINATION_COMPLICATIONS_DOCINFO";
+		public const string _Entity = "AKUZ.CDA_POSTVACCINATION_COMPLICATIONS_DOCINFO";
 
 		
 		// Именные шаги для работы с описанием
@@ -320,7 +315,7 @@ namespace PELVETEC.Entities {
 				// Nests the child entity's own required paths under the collection step, so
 				// validating the links loads what their checks read. The string must stay equal to
 				// the child entity's name.
-				res.GetCollection(sicCdaPostvaccinationComplicationsLinks).Add(GetRequiredAttributes("PELVETEC.CDA_POSTVACCINATION_COMPLICATIONS_LINK", context));
+				res.GetCollection(sicCdaPostvaccinationComplicationsLinks).Add(GetRequiredAttributes("AKUZ.CDA_POSTVACCINATION_COMPLICATIONS_LINK", context));
 			}
 			return res;
 		}

@@ -4,11 +4,9 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Security;
-using PriteTra.SecurityPrincipal;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Electronic prescription document. TypeOfRecipe decides which sections InternalValidate demands,
@@ -33,12 +31,12 @@ public class CDA_RECIPE : CDA_DOCUMENT
 	// Описание сущности
 	public const string ObjectDescription = "Рецепт в формате CDA";
 	// Имя класса
-	public const string _Entity = "PELVETEC.CDA_RECIPE";
+	public const string _Entity = "AKUZ.CDA_RECIPE";
 	#endregion Константы, статические поля
 
 
 	#region Конструкторы
-	public CDA_RECIPE() : base("PELVETEC.CDA_RECIPE")
+	public CDA_RECIPE() : base("AKUZ.CDA_RECIPE")
 	{
 	}
 
@@ -258,10 +256,10 @@ public class CDA_RECIPE : CDA_DOCUMENT
 	public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 	{
 		collection.AddToAll(
-			ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Remove), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+			ProcessCommand.CreateForObject(DeleteObjectCommandName, "COMMAND_DELETE", ProcessCommandPurpose.Delete), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
 		
 		collection.AddToAll(
-			ProcessCommand.CreateForObjectDefault(OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),ProcessCommandPurpose.OpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+			ProcessCommand.CreateForObjectDefault(OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 	}
 
 

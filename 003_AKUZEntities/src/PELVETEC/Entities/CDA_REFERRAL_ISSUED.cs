@@ -4,18 +4,16 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Security;
-using PriteTra.SecurityPrincipal;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Issued referral record. It derives from PELVETECDataObject, not CDA_DOCUMENT, so it has no
 /// section list, no required-attribute rules and no validation of its own.
 /// </summary>
 [Serializable]
-public class CDA_REFERRAL_ISSUED : PELVETECDataObject
+public class CDA_REFERRAL_ISSUED : AKUZDataObject
 {
 	#region Константы, статические поля
 	// Имена полей
@@ -30,12 +28,12 @@ public class CDA_REFERRAL_ISSUED : PELVETECDataObject
 	// Описание сущности
 	public const string ObjectDescription = "Выданное направление";
 	// Имя класса
-	public const string _Entity = "PELVETEC.CDA_REFERRAL_ISSUED";
+	public const string _Entity = "AKUZ.CDA_REFERRAL_ISSUED";
 	#endregion Константы, статические поля
 
 
 	#region Конструкторы
-	public CDA_REFERRAL_ISSUED() : base("PELVETEC.CDA_REFERRAL_ISSUED")
+	public CDA_REFERRAL_ISSUED() : base("AKUZ.CDA_REFERRAL_ISSUED")
 	{
 	}
 

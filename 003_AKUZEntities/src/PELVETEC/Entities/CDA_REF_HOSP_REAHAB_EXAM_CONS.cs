@@ -4,11 +4,9 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Security;
-using PriteTra.SecurityPrincipal;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Referral for hospitalization, rehabilitation, examination or consultation. Unlike the recipe, it
@@ -34,12 +32,12 @@ public class CDA_REF_HOSP_REAHAB_EXAM_CONS : CDA_DOCUMENT
 	// Описание сущности
 	public const string ObjectDescription = "Направление на госпитализацию, восстановительное лечение, обследование, консультацию в формате CDA";
 	// Имя класса
-	public const string _Entity = "PELVETEC.CDA_REF_HOSP_REAHAB_EXAM_CONS";
+	public const string _Entity = "AKUZ.CDA_REF_HOSP_REAHAB_EXAM_CONS";
 	#endregion Константы, статические поля
 
 
 	#region Конструкторы
-	public CDA_REF_HOSP_REAHAB_EXAM_CONS() : base("PELVETEC.CDA_REF_HOSP_REAHAB_EXAM_CONS")
+	public CDA_REF_HOSP_REAHAB_EXAM_CONS() : base("AKUZ.CDA_REF_HOSP_REAHAB_EXAM_CONS")
 	{
 	}
 

@@ -4,18 +4,16 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Security;
-using PriteTra.SecurityPrincipal;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Entry tied to a CDA_SECTION_REF_MEDICAL_SERVICES through a plain reference, plus a link to an
 /// EHR entry. It adds no validation or section paths of its own.
 /// </summary>
 [Serializable]
-public class CDA_REF_MEDICAL_SERVICE : PELVETECDataObject
+public class CDA_REF_MEDICAL_SERVICE : AKUZDataObject
 {
 	#region Константы, статические поля
 	// Имена полей
@@ -25,7 +23,7 @@ public class CDA_REF_MEDICAL_SERVICE : PELVETECDataObject
 	// Описание сущности
 	public const string ObjectDescription = "Секция электронного медицинского документа";
 	// Имя класса
-	public const string _Entity = "PELVETEC.CDA_REF_MEDICAL_SERVICE";
+	public const string _Entity = "AKUZ.CDA_REF_MEDICAL_SERVICE";
 	#endregion Константы, статические поля
 
 
@@ -33,7 +31,7 @@ public class CDA_REF_MEDICAL_SERVICE : PELVETECDataObject
 	/// <summary>
 	/// Passes the entity name explicitly; it must match _Entity for GetInstance casts to succeed.
 	/// </summary>
-	public CDA_REF_MEDICAL_SERVICE() : base("PELVETEC.CDA_REF_MEDICAL_SERVICE")
+	public CDA_REF_MEDICAL_SERVICE() : base("AKUZ.CDA_REF_MEDICAL_SERVICE")
 	{
 	}
 

@@ -1,11 +1,10 @@
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     using System;
     using System.Runtime.Serialization;
     using PriteTra;
     using PriteTra.Expression;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.QueryLanguage.DataManager;
     using PriteTra.Description;
 
     /// <summary>
@@ -66,7 +65,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Cтрока - имя сущности.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES";
+        public const string _Entity = "AKUZ.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES";
         /// <summary>
         /// Конструктор класса, позволяющий создавать нового типа <see cref="PELVETEC.Entities.CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES"/>.
         /// </summary>

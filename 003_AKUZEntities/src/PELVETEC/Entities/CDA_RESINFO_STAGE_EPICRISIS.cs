@@ -1,20 +1,17 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SQLScript;
-using PriteTra.SQLScript.MsSql;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// СЕКЦИЯ: Заключение
 	/// </summary>
 	[Serializable]
-	public class CDA_RESINFO_STAGE_EPICRISIS : PELVETECDataObject
+	public class CDA_RESINFO_STAGE_EPICRISIS : AKUZDataObject
 	{
 		#region Constants
 
@@ -34,7 +31,7 @@ namespace PELVETEC.Entities
 		/// This is the entity name given to the base constructor and to both GetInstance overloads.
 		/// Changing it changes which entity every one of them resolves.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_RESINFO_STAGE_EPICRISIS";
+		public const string _Entity = "AKUZ.CDA_RESINFO_STAGE_EPICRISIS";
 
 		#endregion Constants
 

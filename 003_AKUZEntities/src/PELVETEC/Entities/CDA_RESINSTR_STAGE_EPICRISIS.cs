@@ -1,20 +1,17 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SQLScript;
-using PriteTra.SQLScript.MsSql;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Результаты инструментальных исследований
 	/// </summary>
 	[Serializable]
-	public class CDA_RESINSTR_STAGE_EPICRISIS : PELVETECDataObject
+	public class CDA_RESINSTR_STAGE_EPICRISIS : AKUZDataObject
 	{
 		#region Constants
 
@@ -46,7 +43,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// The constructor and both GetInstance overloads resolve this entity by this string.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_RESINSTR_STAGE_EPICRISIS";
+		public const string _Entity = "AKUZ.CDA_RESINSTR_STAGE_EPICRISIS";
 
 		#endregion Constants
 

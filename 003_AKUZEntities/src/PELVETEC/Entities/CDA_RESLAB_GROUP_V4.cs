@@ -1,20 +1,17 @@
 using System;
 using PriteTra.Common;
 using PriteTra.Description;
-using PriteTra.Data;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.SQLScript;
-using PriteTra.SQLScript.MsSql;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Группа показателей лабораторного исследования
 	/// </summary>
 	[Serializable]
-	public class CDA_RESLAB_GROUP_V4 : PELVETECDataObject
+	public class CDA_RESLAB_GROUP_V4 : AKUZDataObject
 	{
 		#region Constants
 
@@ -37,7 +34,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// The constructor and both GetInstance overloads resolve this entity by this string.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_RESLAB_GROUP_V4";
+		public const string _Entity = "AKUZ.CDA_RESLAB_GROUP_V4";
 
 		#endregion Constants
 

@@ -11,14 +11,14 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Типизированная оболочка для объекта базы данных
     /// PELVETEC.CDA_SECTION_ANAMNESIS_DISEASE
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_ANAMNESIS_DISEASE : PELVETECDataObject
+	public class CDA_SECTION_ANAMNESIS_DISEASE : AKUZDataObject
 	{
 		#region Описание аттрибутов
 
@@ -44,7 +44,7 @@ namespace PELVETEC.Entities
 
 		        
         public const string ObjectDescription = "Анамнез заболевания";
-        public const string _Entity = "PELVETEC.CDA_SECTION_ANAMNESIS_DISEASE";
+        public const string _Entity = "AKUZ.CDA_SECTION_ANAMNESIS_DISEASE";
 		#endregion
 
 		#region . Constructors .
@@ -52,7 +52,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Базовый конструктор.
 		/// </summary>
-		public CDA_SECTION_ANAMNESIS_DISEASE() : base("PELVETEC.CDA_SECTION_ANAMNESIS_DISEASE")
+		public CDA_SECTION_ANAMNESIS_DISEASE() : base("AKUZ.CDA_SECTION_ANAMNESIS_DISEASE")
 		{
 		}
 
@@ -174,11 +174,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaOnkoConsultationProtocolV4 с типовой сущностью CDA_ONKO_CONSULTATION_PROTOCOL_V4
     /// </summary>
-    public  PELVETEC.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4 
+    public  AKUZ.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value);
+				return ((AKUZ.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value);
 			}
 			set { Fields[pCdaOnkoConsultationProtocolV4].Value = value; }
 		}

@@ -11,14 +11,14 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Типизированная оболочка для объекта базы данных
     /// PELVETEC.CDA_SECTION_ANAMNESIS_LIFE
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_ANAMNESIS_LIFE : PELVETECDataObject
+	public class CDA_SECTION_ANAMNESIS_LIFE : AKUZDataObject
 	{
 		#region Описание аттрибутов
 
@@ -39,7 +39,7 @@ namespace PELVETEC.Entities
 
 		        
         public const string ObjectDescription = "Анамнез жизни";
-        public const string _Entity = "PELVETEC.CDA_SECTION_ANAMNESIS_LIFE";
+        public const string _Entity = "AKUZ.CDA_SECTION_ANAMNESIS_LIFE";
 		#endregion
 
 		#region . Constructors .
@@ -47,7 +47,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Базовый конструктор.
 		/// </summary>
-		public CDA_SECTION_ANAMNESIS_LIFE() : base("PELVETEC.CDA_SECTION_ANAMNESIS_LIFE")
+		public CDA_SECTION_ANAMNESIS_LIFE() : base("AKUZ.CDA_SECTION_ANAMNESIS_LIFE")
 		{
 		}
 
@@ -138,11 +138,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaOnkoConciliumProtocolV4 с типовой сущностью CDA_ONKO_CONCILIUM_PROTOCOL_V4
     /// </summary>
-    public  PELVETEC.Entities.CDA_ONKO_CONCILIUM_PROTOCOL_V4 CdaOnkoConciliumProtocolV4 
+    public  AKUZ.Entities.CDA_ONKO_CONCILIUM_PROTOCOL_V4 CdaOnkoConciliumProtocolV4 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_ONKO_CONCILIUM_PROTOCOL_V4)Fields[pCdaOnkoConciliumProtocolV4].Value);
+				return ((AKUZ.Entities.CDA_ONKO_CONCILIUM_PROTOCOL_V4)Fields[pCdaOnkoConciliumProtocolV4].Value);
 			}
 			set { Fields[pCdaOnkoConciliumProtocolV4].Value = value; }
 		}

@@ -11,14 +11,14 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Типизированная оболочка для объекта базы данных
     /// PELVETEC.CDA_SECTION_ANAMNESIS_LIFE_REC
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_ANAMNESIS_LIFE_REC : PELVETECDataObject
+	public class CDA_SECTION_ANAMNESIS_LIFE_REC : AKUZDataObject
 	{
 		#region Описание аттрибутов
 
@@ -55,7 +55,7 @@ namespace PELVETEC.Entities
         /// Key used by both GetInstance overloads. The object produced for it must be this class,
         /// or the casts there throw.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_ANAMNESIS_LIFE_REC";
+        public const string _Entity = "AKUZ.CDA_SECTION_ANAMNESIS_LIFE_REC";
 		#endregion
 
 		#region . Constructors .
@@ -63,7 +63,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Базовый конструктор.
 		/// </summary>
-		public CDA_SECTION_ANAMNESIS_LIFE_REC() : base("PELVETEC.CDA_SECTION_ANAMNESIS_LIFE_REC")
+		public CDA_SECTION_ANAMNESIS_LIFE_REC() : base("AKUZ.CDA_SECTION_ANAMNESIS_LIFE_REC")
 		{
 		}
 
@@ -143,11 +143,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaOnkoConsultationProtocolV4 с типовой сущностью CDA_ONKO_CONSULTATION_PROTOCOL_V4
     /// </summary>
-    public  PELVETEC.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4 
+    public  AKUZ.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value);
+				return ((AKUZ.Entities.CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value);
 			}
 			set { Fields[pCdaOnkoConsultationProtocolV4].Value = value; }
 		}
@@ -155,13 +155,13 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionSocialHistory с типовой сущностью CDA_SECTION_SOCIAL_HISTORY
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_SOCIAL_HISTORY CdaSectionSocialHistory 
+    public  AKUZ.Entities.CDA_SECTION_SOCIAL_HISTORY CdaSectionSocialHistory 
     {
 			get
 			{
 				// Every sub-section getter returns null when the link is empty. The validation
 				// below relies on this to skip absent sub-sections.
-				return ((PELVETEC.Entities.CDA_SECTION_SOCIAL_HISTORY)Fields[lCdaSectionSocialHistory].Value);
+				return ((AKUZ.Entities.CDA_SECTION_SOCIAL_HISTORY)Fields[lCdaSectionSocialHistory].Value);
 			}
 			set { Fields[lCdaSectionSocialHistory].Value = value; }
 		}
@@ -169,11 +169,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionDisabilityRec с типовой сущностью CDA_SECTION_DISABILITY_REC
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_DISABILITY_REC CdaSectionDisabilityRec 
+    public  AKUZ.Entities.CDA_SECTION_DISABILITY_REC CdaSectionDisabilityRec 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_DISABILITY_REC)Fields[lCdaSectionDisabilityRec].Value);
+				return ((AKUZ.Entities.CDA_SECTION_DISABILITY_REC)Fields[lCdaSectionDisabilityRec].Value);
 			}
 			set { Fields[lCdaSectionDisabilityRec].Value = value; }
 		}
@@ -181,11 +181,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaPastIllnesses с типовой сущностью CDA_PAST_ILLNESSES
     /// </summary>
-    public  PELVETEC.Entities.CDA_PAST_ILLNESSES CdaPastIllnesses 
+    public  AKUZ.Entities.CDA_PAST_ILLNESSES CdaPastIllnesses 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_PAST_ILLNESSES)Fields[lCdaPastIllnesses].Value);
+				return ((AKUZ.Entities.CDA_PAST_ILLNESSES)Fields[lCdaPastIllnesses].Value);
 			}
 			set { Fields[lCdaPastIllnesses].Value = value; }
 		}
@@ -193,11 +193,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionTransferredOperations с типовой сущностью CDA_SECTION_TRANSFERRED_OPERATIONS
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS CdaSectionTransferredOperations 
+    public  AKUZ.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS CdaSectionTransferredOperations 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS)Fields[lCdaSectionTransferredOperations].Value);
+				return ((AKUZ.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS)Fields[lCdaSectionTransferredOperations].Value);
 			}
 			set { Fields[lCdaSectionTransferredOperations].Value = value; }
 		}
@@ -205,11 +205,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionFamilyHistory с типовой сущностью CDA_SECTION_FAMILY_HISTORY
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_FAMILY_HISTORY CdaSectionFamilyHistory 
+    public  AKUZ.Entities.CDA_SECTION_FAMILY_HISTORY CdaSectionFamilyHistory 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_FAMILY_HISTORY)Fields[lCdaSectionFamilyHistory].Value);
+				return ((AKUZ.Entities.CDA_SECTION_FAMILY_HISTORY)Fields[lCdaSectionFamilyHistory].Value);
 			}
 			set { Fields[lCdaSectionFamilyHistory].Value = value; }
 		}
@@ -217,11 +217,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionAllergiesIntolerances с типовой сущностью CDA_SECTION_ALLERGIES_INTOLERANCES
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES CdaSectionAllergiesIntolerances 
+    public  AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES CdaSectionAllergiesIntolerances 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES)Fields[lCdaSectionAllergiesIntolerances].Value);
+				return ((AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES)Fields[lCdaSectionAllergiesIntolerances].Value);
 			}
 			set { Fields[lCdaSectionAllergiesIntolerances].Value = value; }
 		}
@@ -229,11 +229,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionTransfusionHistory с типовой сущностью CDA_SECTION_TRANSFUSION_HISTORY
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY CdaSectionTransfusionHistory 
+    public  AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY CdaSectionTransfusionHistory 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY)Fields[lCdaSectionTransfusionHistory].Value);
+				return ((AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY)Fields[lCdaSectionTransfusionHistory].Value);
 			}
 			set { Fields[lCdaSectionTransfusionHistory].Value = value; }
 		}
@@ -241,11 +241,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionObstetricHistory с типовой сущностью CDA_SECTION_OBSTETRIC_HISTORY
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_OBSTETRIC_HISTORY CdaSectionObstetricHistory 
+    public  AKUZ.Entities.CDA_SECTION_OBSTETRIC_HISTORY CdaSectionObstetricHistory 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_OBSTETRIC_HISTORY)Fields[lCdaSectionObstetricHistory].Value);
+				return ((AKUZ.Entities.CDA_SECTION_OBSTETRIC_HISTORY)Fields[lCdaSectionObstetricHistory].Value);
 			}
 			set { Fields[lCdaSectionObstetricHistory].Value = value; }
 		}
@@ -253,11 +253,11 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaSectionEpidemiologicalHistory с типовой сущностью CDA_SECTION_EPIDEMIOLOGICAL_HISTORY
     /// </summary>
-    public  PELVETEC.Entities.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY CdaSectionEpidemiologicalHistory 
+    public  AKUZ.Entities.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY CdaSectionEpidemiologicalHistory 
     {
 			get
 			{
-				return ((PELVETEC.Entities.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY)Fields[lCdaSectionEpidemiologicalHistory].Value);
+				return ((AKUZ.Entities.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY)Fields[lCdaSectionEpidemiologicalHistory].Value);
 			}
 			set { Fields[lCdaSectionEpidemiologicalHistory].Value = value; }
 		}
@@ -325,15 +325,15 @@ namespace PELVETEC.Entities
 				// that link's path, so they are reported relative to this record. The names are
 				// plain strings. They must equal the linked classes' entity names, and a mismatch
 				// is not caught when compiling.
-				res.GetCollection(silCdaSectionSocialHistory).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_SOCIAL_HISTORY", context));
-				res.GetCollection(silCdaSectionDisabilityRec).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_DISABILITY_REC", context));
-				res.GetCollection(silCdaPastIllnesses).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_PAST_ILLNESSES", context));
-				res.GetCollection(silCdaSectionTransferredOperations).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_TRANSFERRED_OPERATIONS", context));
-				res.GetCollection(silCdaSectionFamilyHistory).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_FAMILY_HISTORY", context));
-				res.GetCollection(silCdaSectionAllergiesIntolerances).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_ALLERGIES_INTOLERANCES", context));
-				res.GetCollection(silCdaSectionTransfusionHistory).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_TRANSFUSION_HISTORY", context));
-				res.GetCollection(silCdaSectionObstetricHistory).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_OBSTETRIC_HISTORY", context));
-				res.GetCollection(silCdaSectionEpidemiologicalHistory).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY", context));
+				res.GetCollection(silCdaSectionSocialHistory).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_SOCIAL_HISTORY", context));
+				res.GetCollection(silCdaSectionDisabilityRec).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_DISABILITY_REC", context));
+				res.GetCollection(silCdaPastIllnesses).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PAST_ILLNESSES", context));
+				res.GetCollection(silCdaSectionTransferredOperations).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_TRANSFERRED_OPERATIONS", context));
+				res.GetCollection(silCdaSectionFamilyHistory).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_FAMILY_HISTORY", context));
+				res.GetCollection(silCdaSectionAllergiesIntolerances).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_ALLERGIES_INTOLERANCES", context));
+				res.GetCollection(silCdaSectionTransfusionHistory).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_TRANSFUSION_HISTORY", context));
+				res.GetCollection(silCdaSectionObstetricHistory).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_OBSTETRIC_HISTORY", context));
+				res.GetCollection(silCdaSectionEpidemiologicalHistory).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_EPIDEMIOLOGICAL_HISTORY", context));
 			}
 			return res;
 		}

@@ -10,14 +10,14 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Типизированная оболочка для объекта базы данных
     /// PELVETEC.CDA_SECTION_ANAM_CHILD_SAN_CARD
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_ANAM_CHILD_SAN_CARD : PELVETEC.Entities.CDA_SECTION_ANAM_SANATORY_CARD
+	public class CDA_SECTION_ANAM_CHILD_SAN_CARD : AKUZ.Entities.CDA_SECTION_ANAM_SANATORY_CARD
 	{
 		#region Описание аттрибутов
 
@@ -35,7 +35,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// A distinct entity name, so GetInstance builds this subclass and not the base card.
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_ANAM_CHILD_SAN_CARD";
+        public const string _Entity = "AKUZ.CDA_SECTION_ANAM_CHILD_SAN_CARD";
 		#endregion
 
 		#region . Constructors .
@@ -43,7 +43,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Базовый конструктор.
 		/// </summary>
-		public CDA_SECTION_ANAM_CHILD_SAN_CARD() : base("PELVETEC.CDA_SECTION_ANAM_CHILD_SAN_CARD")
+		public CDA_SECTION_ANAM_CHILD_SAN_CARD() : base("AKUZ.CDA_SECTION_ANAM_CHILD_SAN_CARD")
 		{
 		}
 
@@ -95,13 +95,13 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Связь CdaDocChildSanatoryCard с типовой сущностью CDA_DOC_CHILD_SANATORY_CARD
     /// </summary>
-    public  PELVETEC.Entities.CDA_DOC_CHILD_SANATORY_CARD CdaDocChildSanatoryCard 
+    public  AKUZ.Entities.CDA_DOC_CHILD_SANATORY_CARD CdaDocChildSanatoryCard 
     {
 			get
 			{
 				// An empty link casts to null; a value of another type throws
 				// InvalidCastException.
-				return ((PELVETEC.Entities.CDA_DOC_CHILD_SANATORY_CARD)Fields[pCdaDocChildSanatoryCard].Value);
+				return ((AKUZ.Entities.CDA_DOC_CHILD_SANATORY_CARD)Fields[pCdaDocChildSanatoryCard].Value);
 			}
 			set { Fields[pCdaDocChildSanatoryCard].Value = value; }
 		}

@@ -3,26 +3,16 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 
 using PriteTra;
-using PriteTra.Middle;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Scripting;
-using PriteTra.View;
-using PriteTra.Interface;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Indication;
-using PriteTra.Conversion;
 
 using System.Xml.Serialization;
-using PriteTra.Report;
-using OBSC.Middle;
-using Recipe.Middle;
-using VCLib.Entities.Scripting;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Section holding the diagnoses of a pathoanatomic autopsy document, in three child lists:
@@ -32,7 +22,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Диагнозы
     /// </summary>
-    public class CDA_SECTION_DGN_PATH_AUTOPSY : PELVETECDataObject
+    public class CDA_SECTION_DGN_PATH_AUTOPSY : AKUZDataObject
     {
         #region СИСТЕМНЫЕ КОНСТАНТЫ
         public const String aCdaSectionDgnPathAutopsyID = "CdaSectionDgnPathAutopsyID";
@@ -42,7 +32,7 @@ namespace PELVETEC.Entities
         public const String cCdaDgnConcomPathAutopsys   = "CdaDgnConcomPathAutopsys";
         public const String cCdaDgnComlPathAutopsys     = "CdaDgnComlPathAutopsys";
         public const String ObjectDescription = "Диагнозы";
-        public const String _Entity = "PELVETEC.CDA_SECTION_DGN_PATH_AUTOPSY";
+        public const String _Entity = "AKUZ.CDA_SECTION_DGN_PATH_AUTOPSY";
         #endregion
         #region КОНСТРУКТОР
         public CDA_SECTION_DGN_PATH_AUTOPSY() : base(_Entity) { }
@@ -128,9 +118,9 @@ namespace PELVETEC.Entities
                 // Each child list's path is paired with the required attributes of its own entity
                 // type. Swapping an entity name would check entries against the wrong type's
                 // rules.
-                RequiredAttributes.GetCollection(sicCdaDgnMainPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_MAIN_PATH_AUTOPSY", context));
-                RequiredAttributes.GetCollection(sicCdaDgnConcomPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_CONCOM_PATH_AUTOPSY", context));
-                RequiredAttributes.GetCollection(sicCdaDgnComlPathAutopsys).Add(GetRequiredAttributes("PELVETEC.CDA_DGN_COML_PATH_AUTOPSY", context));
+                RequiredAttributes.GetCollection(sicCdaDgnMainPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_MAIN_PATH_AUTOPSY", context));
+                RequiredAttributes.GetCollection(sicCdaDgnConcomPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_CONCOM_PATH_AUTOPSY", context));
+                RequiredAttributes.GetCollection(sicCdaDgnComlPathAutopsys).Add(GetRequiredAttributes("AKUZ.CDA_DGN_COML_PATH_AUTOPSY", context));
                 RequiredAttributes.Add(sipCdaDocumentPathoanatomicAutopsy);
             }
             return RequiredAttributes;

@@ -3,25 +3,15 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 
 using PriteTra;
-using PriteTra.Middle;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Scripting;
-using PriteTra.View;
-using PriteTra.Interface;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Indication;
-using PriteTra.Conversion;
 
 using System.Xml.Serialization;
-using PriteTra.Report;
-using OBSC.Middle;
-using Recipe.Middle;
-using VCLib.Entities.Scripting;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Common base for the sections holding diagnoses before and after a surgical operation. It
@@ -32,14 +22,14 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Диагноз хирургического вмешательства
     /// </summary>
-    public class CDA_SECTION_DGN_SUR : PELVETECDataObject
+    public class CDA_SECTION_DGN_SUR : AKUZDataObject
     {
         #region СИСТЕМНЫЕ КОНСТАНТЫ
         public const String aCdaSectionDgnSurID = "CdaSectionDgnSurID";
         public const String cCdaSurComps        = "CdaSurComps";
         public const String cCdaSurDgns         = "CdaSurDgns";
         public const String ObjectDescription = "Диагнозы хирургического вмешательства";
-        public const String _Entity = "PELVETEC.CDA_SECTION_DGN_SUR";
+        public const String _Entity = "AKUZ.CDA_SECTION_DGN_SUR";
         #endregion
         #region КОНСТРУКТОР
         /// <summary>
@@ -106,7 +96,7 @@ namespace PELVETEC.Entities
         /// This hides the base _Entity. The public constructor passes this value, so a POST section
         /// is never stored as the base entity.
         /// </summary>
-        public const String _Entity = "PELVETEC.CDA_SECTION_DGN_SUR_POST";
+        public const String _Entity = "AKUZ.CDA_SECTION_DGN_SUR_POST";
         #endregion
         #region КОНСТРУКТОР
         public CDA_SECTION_DGN_SUR_POST() : base(_Entity) { }
@@ -162,7 +152,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public const String pCdaSurOperationDocument = "CdaSurOperationDocument";
         public const String ObjectDescription = "Диагнозы до хирургического вмешательства";
-        public const String _Entity = "PELVETEC.CDA_SECTION_DGN_SUR_PRE";
+        public const String _Entity = "AKUZ.CDA_SECTION_DGN_SUR_PRE";
         #endregion
         #region КОНСТРУКТОР
         public CDA_SECTION_DGN_SUR_PRE() : base(_Entity) { }

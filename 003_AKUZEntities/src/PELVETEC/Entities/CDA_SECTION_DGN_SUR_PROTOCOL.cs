@@ -3,26 +3,16 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 
 using PriteTra;
-using PriteTra.Middle;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Scripting;
-using PriteTra.View;
-using PriteTra.Interface;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Indication;
-using PriteTra.Conversion;
 
 using System.Xml.Serialization;
-using PriteTra.Report;
-using OBSC.Middle;
-using Recipe.Middle;
-using VCLib.Entities.Scripting;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Section holding the diagnoses of the surgery protocol, in main, concomitant and complication
@@ -33,7 +23,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Диагнозы после хирургического вмешательства
     /// </summary>
-    public class CDA_SECTION_DGN_SUR_PROTOCOL : PELVETECDataObject
+    public class CDA_SECTION_DGN_SUR_PROTOCOL : AKUZDataObject
     {
         #region СИСТЕМНЫЕ КОНСТАНТЫ
         public const String aCdaSectionDgnSurProtocolID = "CdaSectionDgnSurProtocolID";
@@ -43,7 +33,7 @@ namespace PELVETEC.Entities
         public const String cCdaPlansurDgnConcoms = "CdaPlansurDgnConcoms";
         public const String cCdaPlansurDgnCompls  = "CdaPlansurDgnCompls";
         public const String ObjectDescription = "Диагнозы после хирургического вмешательства";
-        public const String _Entity = "PELVETEC.CDA_SECTION_DGN_SUR_PROTOCOL";
+        public const String _Entity = "AKUZ.CDA_SECTION_DGN_SUR_PROTOCOL";
         #endregion
         #region КОНСТРУКТОР
         public CDA_SECTION_DGN_SUR_PROTOCOL() : base(_Entity) { }
@@ -106,9 +96,9 @@ namespace PELVETEC.Entities
             {
                 // Each list's path is paired with the required attributes of the matching
                 // plan-surgery diagnosis entity. Keep the path and the entity name in step.
-                RequiredAttributes.GetCollection(sicCdaPlansurDgnMains).Add(GetRequiredAttributes("PELVETEC.CDA_PLANSUR_DGN_MAIN", context));
-                RequiredAttributes.GetCollection(sicCdaPlansurDgnConcoms).Add(GetRequiredAttributes("PELVETEC.CDA_PLANSUR_DGN_CONCOM", context));
-                RequiredAttributes.GetCollection(sicCdaPlansurDgnCompls).Add(GetRequiredAttributes("PELVETEC.CDA_PLANSUR_DGN_COMPL", context));
+                RequiredAttributes.GetCollection(sicCdaPlansurDgnMains).Add(GetRequiredAttributes("AKUZ.CDA_PLANSUR_DGN_MAIN", context));
+                RequiredAttributes.GetCollection(sicCdaPlansurDgnConcoms).Add(GetRequiredAttributes("AKUZ.CDA_PLANSUR_DGN_CONCOM", context));
+                RequiredAttributes.GetCollection(sicCdaPlansurDgnCompls).Add(GetRequiredAttributes("AKUZ.CDA_PLANSUR_DGN_COMPL", context));
             }
             return RequiredAttributes;
         }

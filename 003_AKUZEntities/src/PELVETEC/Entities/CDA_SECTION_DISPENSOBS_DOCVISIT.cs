@@ -3,26 +3,16 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 
 using PriteTra;
-using PriteTra.Middle;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Scripting;
-using PriteTra.View;
-using PriteTra.Interface;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Indication;
-using PriteTra.Conversion;
 
 using System.Xml.Serialization;
-using PriteTra.Report;
-using OBSC.Middle;
-using Recipe.Middle;
-using VCLib.Entities.Scripting;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Dispensary observation section of a doctor visit document. It needs at least one entry in
@@ -32,7 +22,7 @@ namespace PELVETEC.Entities
     /// <summary>
     /// Диспансерное наблюдение
     /// </summary>
-    public class CDA_SECTION_DISPENSOBS_DOCVISIT : PELVETECDataObject
+    public class CDA_SECTION_DISPENSOBS_DOCVISIT : AKUZDataObject
     {
         #region СИСТЕМНЫЕ КОНСТАНТЫ
         public const String aMedSiteNumber = "MedSiteNumber";
@@ -42,7 +32,7 @@ namespace PELVETEC.Entities
         public const String pCdaDocumentDoctorVisit = "CdaDocumentDoctorVisit";
         public const String cCdaDispensobsDocvisits = "CdaDispensobsDocvisits";
         public const String ObjectDescription = "Диспансерное наблюдение";
-        public const String _Entity = "PELVETEC.CDA_SECTION_DISPENSOBS_DOCVISIT";
+        public const String _Entity = "AKUZ.CDA_SECTION_DISPENSOBS_DOCVISIT";
         #endregion
         #region КОНСТРУКТОР
         public CDA_SECTION_DISPENSOBS_DOCVISIT() : base(_Entity) { }
@@ -136,7 +126,7 @@ namespace PELVETEC.Entities
             PathsCollection RequiredAttributes = base.GetRequiredAttributes(context);
             if (context is ValidationContext)
             {
-                RequiredAttributes.GetCollection(sicCdaDispensobsDocvisits).Add(GetRequiredAttributes("PELVETEC.CDA_DISPENSOBS_DOCVISIT", context));
+                RequiredAttributes.GetCollection(sicCdaDispensobsDocvisits).Add(GetRequiredAttributes("AKUZ.CDA_DISPENSOBS_DOCVISIT", context));
             }
             return RequiredAttributes;
         }

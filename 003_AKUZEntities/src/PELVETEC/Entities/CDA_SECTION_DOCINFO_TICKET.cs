@@ -1,17 +1,12 @@
 using System;
 
 using PriteTra;
-using PriteTra.Utils;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Log;
 using PriteTra.Description;
-using PriteTra.Data.Configuration;
 using System.Runtime.Serialization;
-using PriteTra.Data.SqlCreator;
 #region Usings
 using FIAS.Entities;
 using STOR.Entities;
@@ -19,14 +14,14 @@ using VMP.Entities;
 using EHR.Entities;
 #endregion
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region Class CDA_SECTION_DOCINFO_TICKET
 	/// <summary>
 	/// Сведения о документе
 	/// </summary>
 	[System.Serializable]
-	public class CDA_SECTION_DOCINFO_TICKET : PELVETECDataObject
+	public class CDA_SECTION_DOCINFO_TICKET : AKUZDataObject
 	{
 	#region Constants
 		/// <summary>
@@ -124,7 +119,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Объект
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_DOCINFO_TICKET";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_TICKET";
 	#endregion
 
 		/// <summary>
@@ -164,7 +159,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Создание объекта с именем описания данных
 		/// </summary>
-		public CDA_SECTION_DOCINFO_TICKET() : base("PELVETEC.CDA_SECTION_DOCINFO_TICKET"){}
+		public CDA_SECTION_DOCINFO_TICKET() : base("AKUZ.CDA_SECTION_DOCINFO_TICKET"){}
 
 		/// <summary>
 		/// Создает пустой экземпляр объекта. Используется в KernelGetObject.

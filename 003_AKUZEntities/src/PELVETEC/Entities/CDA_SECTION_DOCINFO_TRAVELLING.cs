@@ -1,29 +1,24 @@
 using System;
 
 using PriteTra;
-using PriteTra.Utils;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Log;
 using PriteTra.Description;
-using PriteTra.Data.Configuration;
 using System.Runtime.Serialization;
-using PriteTra.Data.SqlCreator;
 #region Usings
 using EHR.Entities;
 #endregion
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region Class CDA_SECTION_DOCINFO_TRAVELLING
 	/// <summary>
 	/// Сведения о документе
 	/// </summary>
 	[System.Serializable]
-	public class CDA_SECTION_DOCINFO_TRAVELLING : PELVETECDataObject
+	public class CDA_SECTION_DOCINFO_TRAVELLING : AKUZDataObject
 	{
 	#region Constants
 		/// <summary>
@@ -57,7 +52,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Объект
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_DOCINFO_TRAVELLING";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_TRAVELLING";
 	#endregion
 
 		/// <summary>
@@ -79,7 +74,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Создание объекта с именем описания данных
 		/// </summary>
-		public CDA_SECTION_DOCINFO_TRAVELLING() : base("PELVETEC.CDA_SECTION_DOCINFO_TRAVELLING"){}
+		public CDA_SECTION_DOCINFO_TRAVELLING() : base("AKUZ.CDA_SECTION_DOCINFO_TRAVELLING"){}
 
 		/// <summary>
 		/// Создает пустой экземпляр объекта. Используется в KernelGetObject.

@@ -1,31 +1,26 @@
 using System;
 
 using PriteTra;
-using PriteTra.Utils;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Log;
 using PriteTra.Description;
-using PriteTra.Data.Configuration;
 using System.Runtime.Serialization;
-using PriteTra.Data.SqlCreator;
 #region Usings
 using EHR.Entities;
 using VMP.Entities;
 using STOR.Entities;
 #endregion
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region Class CDA_SECTION_DOCINFO_VMPSMP
 	/// <summary>
 	/// Сведения о документе
 	/// </summary>
 	[System.Serializable]
-	public class CDA_SECTION_DOCINFO_VMPSMP : PELVETECDataObject
+	public class CDA_SECTION_DOCINFO_VMPSMP : AKUZDataObject
 	{
 	#region Constants
 		/// <summary>
@@ -67,7 +62,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Объект
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_DOCINFO_VMPSMP";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_VMPSMP";
 	#endregion
 
 		/// <summary>
@@ -92,7 +87,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Создание объекта с именем описания данных
 		/// </summary>
-		public CDA_SECTION_DOCINFO_VMPSMP() : base("PELVETEC.CDA_SECTION_DOCINFO_VMPSMP"){}
+		public CDA_SECTION_DOCINFO_VMPSMP() : base("AKUZ.CDA_SECTION_DOCINFO_VMPSMP"){}
 
 		/// <summary>
 		/// Создает пустой экземпляр объекта. Используется в KernelGetObject.
@@ -258,7 +253,7 @@ namespace PELVETEC.Entities
 				result.Add(new Path(sipCdaDocumentVmpsmpDirection, CDA_DOCUMENT_VMPSMP_DIRECTION.sipCardNote, CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sipEhrRusS2DLJAP3QT, EHR_RUS_S2DLJAP3QT.siaTYPE));
 				// Requirements for the child links come from the link entity's own rules for the
 				// same context and are nested under the child collection path.
-				result.GetCollection(sicCdaDocinfoVmpsmpH6K2RK7817Links).Add(GetRequiredAttributes("PELVETEC.CDA_DOCINFO_VMPSMP_H6K2RK7817_LINK", context));
+				result.GetCollection(sicCdaDocinfoVmpsmpH6K2RK7817Links).Add(GetRequiredAttributes("AKUZ.CDA_DOCINFO_VMPSMP_H6K2RK7817_LINK", context));
 			}
 
 			return result;

@@ -7,14 +7,14 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	///<summary>
 	///Осмотр врачей-специалистов
 	///(Раздел для особых случаев обращения)
 	///</summary>
 	[Serializable]
-	public class CDA_SECTION_EXAMINATION_MEDICAL : PELVETECDataObject
+	public class CDA_SECTION_EXAMINATION_MEDICAL : AKUZDataObject
 	{
 		#region ==========   CONSTANTS   ==========
 		/// <summary>
@@ -53,7 +53,7 @@ namespace PELVETEC.Entities
 		/// Entity name passed to the base constructor and to GetInstance. It must match the
 		/// registered object description.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_EXAMINATION_MEDICAL";
+		public const string _Entity = "AKUZ.CDA_SECTION_EXAMINATION_MEDICAL";
 		#endregion ==========   CONSTANTS   ==========
 
 		#region ==========   STEP REFERENCES CONSTANTS   ==========
@@ -329,7 +329,7 @@ namespace PELVETEC.Entities
 				// The nested collection for the child list takes its required paths from the child
 				// entity's own rules, looked up by entity name, so changes to that entity's rules
 				// apply here as well.
-				required.GetCollection(sicCdaIdentifiedPaths).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_IDENTIFIED_PATHS", context));
+				required.GetCollection(sicCdaIdentifiedPaths).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_IDENTIFIED_PATHS", context));
 			}
 
 			return required;

@@ -7,7 +7,7 @@ using PriteTra;
 using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Hospital stay section of a document. It holds a flag, a death time, coded values, a link to
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
 	/// present before a document can be built.
 	/// </summary>
 	[Serializable()]
-	public class CDA_SECTION_HOSP_VIMIS : PELVETECDataObject
+	public class CDA_SECTION_HOSP_VIMIS : AKUZDataObject
 	{
 		#region  Class's Members
 
@@ -64,7 +64,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sicCdaHospInnerSections = new StepString("CdaHospInnerSections");
 		#endregion  Childs' StepString Names
 		public const string ObjectDescription = "Пребывание в стационаре (ОБЩИЕ СВЕДЕНИЯ О ГОСПИТАЛИЗАЦИИ)";
-		public const string _Entity = "PELVETEC.CDA_SECTION_HOSP_VIMIS";
+		public const string _Entity = "AKUZ.CDA_SECTION_HOSP_VIMIS";
 
 		#endregion  Class's Members
 
@@ -251,7 +251,7 @@ namespace PELVETEC.Entities
 			// concrete section type have its own fields checked.
 			if (context is ValidationContext)
 			{
-				res.GetCollection(sicCdaHospInnerSections).Add(GetRequiredAttributesFromDerivedEntities("PELVETEC.CDA_HOSP_INNER_SECTION", context, sicCdaHospInnerSections));
+				res.GetCollection(sicCdaHospInnerSections).Add(GetRequiredAttributesFromDerivedEntities("AKUZ.CDA_HOSP_INNER_SECTION", context, sicCdaHospInnerSections));
 
 			}
 
@@ -290,19 +290,19 @@ namespace PELVETEC.Entities
 			var er = base.InternalValidate(context);
 
 			// Lookups pass false so that validating never adds empty inner sections to the list.
-			if(GetInnerSection("PELVETEC.CDA_HOSP_ANAM", false) == null)
+			if(GetInnerSection("AKUZ.CDA_HOSP_ANAM", false) == null)
 				er[this, sicCdaHospInnerSections] = "Для формирования документа необходимо заполнить внутреннюю секцию \"Анамнез заболевания\"";
 
-			if(GetInnerSection("PELVETEC.CDA_HOSP_LANAM", false) == null)
+			if(GetInnerSection("AKUZ.CDA_HOSP_LANAM", false) == null)
 				er[this, sicCdaHospInnerSections] = "Для формирования документа необходимо заполнить внутреннюю секцию \"Анамнез жизни\""; 
 
-			if(GetInnerSection("PELVETEC.CDA_HOSP_STATEADM", false) == null)
+			if(GetInnerSection("AKUZ.CDA_HOSP_STATEADM", false) == null)
 				er[this, sicCdaHospInnerSections] = "Для формирования документа необходимо заполнить внутреннюю секцию \"Состояние при поступлении\"";
 
-			if(GetInnerSection("PELVETEC.CDA_HOSP_PATIENTROUTE", false) == null)
+			if(GetInnerSection("AKUZ.CDA_HOSP_PATIENTROUTE", false) == null)
 				er[this, sicCdaHospInnerSections] = "Для формирования документа необходимо заполнить внутреннюю секцию \"Секция: Сведения о пребывании пациента по отделениям\"";
 
-			if(GetInnerSection("PELVETEC.CDA_HOSP_STATEDIS", false) == null)
+			if(GetInnerSection("AKUZ.CDA_HOSP_STATEDIS", false) == null)
 				er[this, sicCdaHospInnerSections] = "Для формирования документа необходимо заполнить внутреннюю секцию \"Состояние при выписке\"";
 
 			// Children are validated only when some exist. An empty list is already reported by

@@ -4,19 +4,17 @@ using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
-using Recipe;
 using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
-using Recipe.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Immunization section tied to a doctor-visit document. It must hold at least one
 	/// CDA_IMM_DOCVISIT child record.
 	/// </summary>
 	[Serializable()]
-	public class CDA_SECTION_IMM_DOCVISIT : PELVETECDataObject
+	public class CDA_SECTION_IMM_DOCVISIT : AKUZDataObject
 	{
 		#region  Class's Members
 
@@ -45,7 +43,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sicCdaImmDocvisits = new StepString("CdaImmDocvisits");
 		#endregion  Childs' StepString Names
 		public const string ObjectDescription = "Иммунизация";
-		public const string _Entity = "PELVETEC.CDA_SECTION_IMM_DOCVISIT";
+		public const string _Entity = "AKUZ.CDA_SECTION_IMM_DOCVISIT";
 
 		#endregion  Class's Members
 
@@ -156,7 +154,7 @@ namespace PELVETEC.Entities
 			// description alone, not from derived entities.
 			if (context is ValidationContext)
 			{
-				res.GetCollection(sicCdaImmDocvisits).Add(GetRequiredAttributes("PELVETEC.CDA_IMM_DOCVISIT", context));
+				res.GetCollection(sicCdaImmDocvisits).Add(GetRequiredAttributes("AKUZ.CDA_IMM_DOCVISIT", context));
 
 			}
 

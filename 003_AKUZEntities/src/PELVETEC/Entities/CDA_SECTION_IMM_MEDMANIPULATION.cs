@@ -4,19 +4,17 @@ using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
-using Recipe;
 using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
-using Recipe.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Immunization section tied to a medical-manipulation protocol. It must hold at least one
 	/// CDA_IMM_MEDMANIPULATION child record.
 	/// </summary>
 	[Serializable()]
-	public class CDA_SECTION_IMM_MEDMANIPULATION : PELVETECDataObject
+	public class CDA_SECTION_IMM_MEDMANIPULATION : AKUZDataObject
 	{
 		#region  Class's Members
 
@@ -45,7 +43,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sicCdaImmMedmanipulations = new StepString("CdaImmMedmanipulations");
 		#endregion  Childs' StepString Names
 		public const string ObjectDescription = "Иммунизация";
-		public const string _Entity = "PELVETEC.CDA_SECTION_IMM_MEDMANIPULATION";
+		public const string _Entity = "AKUZ.CDA_SECTION_IMM_MEDMANIPULATION";
 
 		#endregion  Class's Members
 
@@ -157,7 +155,7 @@ namespace PELVETEC.Entities
 			// description alone, not from derived entities.
 			if (context is ValidationContext)
 			{
-				res.GetCollection(sicCdaImmMedmanipulations).Add(GetRequiredAttributes("PELVETEC.CDA_IMM_MEDMANIPULATION", context));
+				res.GetCollection(sicCdaImmMedmanipulations).Add(GetRequiredAttributes("AKUZ.CDA_IMM_MEDMANIPULATION", context));
 
 			}
 

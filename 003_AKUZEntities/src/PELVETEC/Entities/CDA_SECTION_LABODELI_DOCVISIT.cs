@@ -9,7 +9,7 @@ using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Pregnancy and delivery section tied to a doctor-visit document. It holds pregnancy dates,
@@ -17,7 +17,7 @@ namespace PELVETEC.Entities
 	/// immunization sections, the child list may be empty.
 	/// </summary>
 	[Serializable()]
-	public class CDA_SECTION_LABODELI_DOCVISIT : PELVETECDataObject
+	public class CDA_SECTION_LABODELI_DOCVISIT : AKUZDataObject
 	{
 		#region  Class's Members
 
@@ -78,7 +78,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sicCdaLabodeliNbinfos = new StepString("CdaLabodeliNbinfos");
 		#endregion  Childs' StepString Names
 		public const string ObjectDescription = "Беременность и роды";
-		public const string _Entity = "PELVETEC.CDA_SECTION_LABODELI_DOCVISIT";
+		public const string _Entity = "AKUZ.CDA_SECTION_LABODELI_DOCVISIT";
 
 		#endregion  Class's Members
 
@@ -337,7 +337,7 @@ namespace PELVETEC.Entities
 			// CDA_LABODELI_NBINFO description alone.
 			if (context is ValidationContext)
 			{
-				res.GetCollection(sicCdaLabodeliNbinfos).Add(GetRequiredAttributes("PELVETEC.CDA_LABODELI_NBINFO", context));
+				res.GetCollection(sicCdaLabodeliNbinfos).Add(GetRequiredAttributes("AKUZ.CDA_LABODELI_NBINFO", context));
 
 			}
 

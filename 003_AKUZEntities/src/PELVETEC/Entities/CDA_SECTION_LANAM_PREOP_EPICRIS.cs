@@ -2,29 +2,21 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Attributes;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Sql;
-using Njs.Core;
-using APARTMENT_COMBINE;
 using VCLib.SDProcessing;
-using RISPOlib;
-using PAPERPERCON;
-using Pars_a16.Doc.Parts;
 using EHR;
 using STOR;
 using FIAS;
-using BRTH;
+using SELSARIA;
 using OBSC;
 using VMP;
 using PHARM;
 using System.Data.OleDb;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Источник: ИЭМК
@@ -32,7 +24,7 @@ namespace PELVETEC.Entities
     /// Секция: Анамнез, жизни, не вошедший в строку 1> с наборами данных: наборы документов; типы документов; 
     /// </summary>
     [Serializable]
-    public class CDA_SECTION_LANAM_PREOP_EPICRIS : PELVETECDataObject
+    public class CDA_SECTION_LANAM_PREOP_EPICRIS : AKUZDataObject
     {
         /// <summary>
         /// Жизненный анамнез (aLifeAnamnesis)
@@ -88,13 +80,13 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Укороченное имя
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_LANAM_PREOP_EPICRIS";
+        public const string _Entity = "AKUZ.CDA_SECTION_LANAM_PREOP_EPICRIS";
         
         #region Constructors
         /// <summary>
         /// Создает экземпляр объекта.
         /// </summary>
-        public CDA_SECTION_LANAM_PREOP_EPICRIS() : base("PELVETEC.CDA_SECTION_LANAM_PREOP_EPICRIS") 
+        public CDA_SECTION_LANAM_PREOP_EPICRIS() : base("AKUZ.CDA_SECTION_LANAM_PREOP_EPICRIS") 
         {
         }
         
@@ -276,10 +268,10 @@ namespace PELVETEC.Entities
             var baseRequired = base.GetRequiredAttributes(context);
             if (context is PriteTra.ValidationContext)
             {
-                baseRequired.GetCollection(sicCdaDisInfoLanamStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS", context));
-                baseRequired.GetCollection(sicCdaSocFactorStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_SOC_FACTOR_STAGE_EPICRISIS", context));
-                baseRequired.GetCollection(sicCdaOcupHazardStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_OCUP_HAZARD_STAGE_EPICRISIS", context));
-                baseRequired.GetCollection(sicCdaBadHabitStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_BAD_HABIT_STAGE_EPICRISIS", context));
+                baseRequired.GetCollection(sicCdaDisInfoLanamStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_DIS_INFO_LANAM_STAGE_EPICRISIS", context));
+                baseRequired.GetCollection(sicCdaSocFactorStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_SOC_FACTOR_STAGE_EPICRISIS", context));
+                baseRequired.GetCollection(sicCdaOcupHazardStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_OCUP_HAZARD_STAGE_EPICRISIS", context));
+                baseRequired.GetCollection(sicCdaBadHabitStageEpicrisiss).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_BAD_HABIT_STAGE_EPICRISIS", context));
             }
             return baseRequired;
         }

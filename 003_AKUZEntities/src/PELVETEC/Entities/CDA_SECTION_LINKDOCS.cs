@@ -2,29 +2,21 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Attributes;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Sql;
-using Njs.Core;
-using APARTMENT_COMBINE;
 using VCLib.SDProcessing;
-using RISPOlib;
-using PAPERPERCON;
-using Pars_a16.Doc.Parts;
 using EHR;
 using STOR;
 using FIAS;
-using BRTH;
+using SELSARIA;
 using OBSC;
 using VMP;
 using PHARM;
 using System.Data.OleDb;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Источник: ИЭМК
@@ -32,7 +24,7 @@ namespace PELVETEC.Entities
     /// Секция: Связанные документы с наборами данных: наборы документов; типы документов; 
     /// </summary>
     [Serializable]
-    public class CDA_SECTION_LINKDOCS : PELVETECDataObject
+    public class CDA_SECTION_LINKDOCS : AKUZDataObject
     {
         /// <summary>
         /// Идентификатор (ID) (aCdaSectionLinkdocsID)
@@ -108,13 +100,13 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Укороченное имя
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_LINKDOCS";
+        public const string _Entity = "AKUZ.CDA_SECTION_LINKDOCS";
         
         #region Constructors
         /// <summary>
         /// Создает экземпляр объекта.
         /// </summary>
-        public CDA_SECTION_LINKDOCS() : base("PELVETEC.CDA_SECTION_LINKDOCS") 
+        public CDA_SECTION_LINKDOCS() : base("AKUZ.CDA_SECTION_LINKDOCS") 
         {
         }
         
@@ -354,7 +346,7 @@ namespace PELVETEC.Entities
             {
                 // The entity name must match the child type's _Entity string, or the nested items
                 // receive another entity's rules.
-                baseRequired.GetCollection(sicCdaConnectedDocs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_CONNECTED_DOC", context));
+                baseRequired.GetCollection(sicCdaConnectedDocs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_CONNECTED_DOC", context));
                 // Every link listed here also appears in the all-null test in InternalValidate. A
                 // new document link has to go into both places, or a section bound only to it will
                 // still fail with the missing-binding error.

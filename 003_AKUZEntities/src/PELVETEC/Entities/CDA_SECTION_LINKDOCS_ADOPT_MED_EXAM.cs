@@ -2,29 +2,21 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Attributes;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Sql;
-using Njs.Core;
-using APARTMENT_COMBINE;
 using VCLib.SDProcessing;
-using RISPOlib;
-using PAPERPERCON;
-using Pars_a16.Doc.Parts;
 using EHR;
 using STOR;
 using FIAS;
-using BRTH;
+using SELSARIA;
 using OBSC;
 using VMP;
 using PHARM;
 using System.Data.OleDb;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Источник: ИЭМК
@@ -32,7 +24,7 @@ namespace PELVETEC.Entities
     /// Секция: Связанные документы с наборами данных: наборы документов; типы документов; 
     /// </summary>
     [Serializable]
-    public class CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM : PELVETECDataObject
+    public class CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM : AKUZDataObject
     {
         /// <summary>
         /// Идентификатор (ID) (aCdaSectionLinkdocsAdoptMedExamID)
@@ -58,13 +50,13 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Укороченное имя
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM";
+        public const string _Entity = "AKUZ.CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM";
         
         #region Constructors
         /// <summary>
         /// Создает экземпляр объекта.
         /// </summary>
-        public CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM() : base("PELVETEC.CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM") 
+        public CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM() : base("AKUZ.CDA_SECTION_LINKDOCS_ADOPT_MED_EXAM") 
         {
         }
         
@@ -178,7 +170,7 @@ namespace PELVETEC.Entities
             var baseRequired = base.GetRequiredAttributes(context);
             if (context is PriteTra.ValidationContext)
             {
-                baseRequired.GetCollection(sicCdaLinkdocsAdoptMedExams).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_LINKDOCS_ADOPT_MED_EXAM", context));
+                baseRequired.GetCollection(sicCdaLinkdocsAdoptMedExams).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_LINKDOCS_ADOPT_MED_EXAM", context));
             }
             return baseRequired;
         }

@@ -2,30 +2,22 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Attributes;
-using PriteTra.Collections;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Query;
-using PriteTra.Sql;
-using Njs.Core;
-using APARTMENT_COMBINE;
 using VCLib.SDProcessing;
 using System.IO;
-using RISPOlib;
-using PAPERPERCON;
-using Pars_a16.Doc.Parts;
 using EHR;
 using STOR;
 using FIAS;
-using BRTH;
+using SELSARIA;
 using OBSC;
 using VMP;
 using PHARM;
 using System.Data.OleDb;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Источник: ИЭМК
@@ -33,7 +25,7 @@ namespace PELVETEC.Entities
     /// Секция: Связанные документы с наборами данных: наборы документов; типы документов; 
     /// </summary>
     [Serializable]
-    public class CDA_SECTION_LINKDOCS_AUTOPSY : PELVETECDataObject
+    public class CDA_SECTION_LINKDOCS_AUTOPSY : AKUZDataObject
     {
         /// <summary>
         /// Идентификатор (ID) (aCdaSectionLinkdocsAutopsyID)
@@ -64,13 +56,13 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Укороченное имя
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_LINKDOCS_AUTOPSY";
+        public const string _Entity = "AKUZ.CDA_SECTION_LINKDOCS_AUTOPSY";
         
         #region Constructors
         /// <summary>
         /// Создает экземпляр объекта.
         /// </summary>
-        public CDA_SECTION_LINKDOCS_AUTOPSY() : base("PELVETEC.CDA_SECTION_LINKDOCS_AUTOPSY") 
+        public CDA_SECTION_LINKDOCS_AUTOPSY() : base("AKUZ.CDA_SECTION_LINKDOCS_AUTOPSY") 
         {
         }
         

@@ -3,18 +3,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Reports.DocCreators.Xml.Attributies;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Metadata;
-using PriteTra.SearchChanges;
-using PriteTra.Security;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using PHARM.Entities;
-using RecipeEntities;
 using OBSC.Entities;
 using VCLib.Entities;
 using VMP.Entities;
@@ -24,13 +19,14 @@ using VCLib.SDProcessing;
 using STOR.Entities;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
+using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region CDA_SECTION_ONC_CONS_SUM
 
 	[Serializable]
-	public partial class CDA_SECTION_ONC_CONS_SUM: PELVETECDataObject
+	public partial class CDA_SECTION_ONC_CONS_SUM: AKUZDataObject
 	{
 
 		
@@ -66,14 +62,14 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Имя сущности
 		/// </summary>
-		public const string	_Entity = "PELVETEC.CDA_SECTION_ONC_CONS_SUM";
+		public const string	_Entity = "AKUZ.CDA_SECTION_ONC_CONS_SUM";
 
 		#region .ctor
 		/// <summary>
 		/// The literal passed to the base equals _Entity. Keep the two identical when renaming the
 		/// entity.
 		/// </summary>
-		public CDA_SECTION_ONC_CONS_SUM() : base("PELVETEC.CDA_SECTION_ONC_CONS_SUM")
+		public CDA_SECTION_ONC_CONS_SUM() : base("AKUZ.CDA_SECTION_ONC_CONS_SUM")
 		{
 	}
 	

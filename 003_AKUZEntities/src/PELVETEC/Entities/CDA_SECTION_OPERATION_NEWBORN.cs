@@ -3,18 +3,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Reports.DocCreators.Xml.Attributies;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Metadata;
-using PriteTra.SearchChanges;
-using PriteTra.Security;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using PHARM.Entities;
-using RecipeEntities;
 using OBSC.Entities;
 using VCLib.Entities;
 using VMP.Entities;
@@ -25,12 +20,12 @@ using STOR.Entities;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region CDA_SECTION_OPERATION_NEWBORN
 
 	[Serializable]
-	public partial class CDA_SECTION_OPERATION_NEWBORN: PELVETECDataObject
+	public partial class CDA_SECTION_OPERATION_NEWBORN: AKUZDataObject
 	{
 
 		
@@ -65,13 +60,13 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Имя сущности
 		/// </summary>
-		public const string	_Entity = "PELVETEC.CDA_SECTION_OPERATION_NEWBORN";
+		public const string	_Entity = "AKUZ.CDA_SECTION_OPERATION_NEWBORN";
 
 		#region .ctor
 		/// <summary>
 		/// The base gets the same string as _Entity. Keep the two in step.
 		/// </summary>
-		public CDA_SECTION_OPERATION_NEWBORN() : base("PELVETEC.CDA_SECTION_OPERATION_NEWBORN")
+		public CDA_SECTION_OPERATION_NEWBORN() : base("AKUZ.CDA_SECTION_OPERATION_NEWBORN")
 		{
 	}
 	

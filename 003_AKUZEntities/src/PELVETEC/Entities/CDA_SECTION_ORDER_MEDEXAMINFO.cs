@@ -3,18 +3,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Reports.DocCreators.Xml.Attributies;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Metadata;
-using PriteTra.SearchChanges;
-using PriteTra.Security;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using PHARM.Entities;
-using RecipeEntities;
 using OBSC.Entities;
 using VCLib.Entities;
 using VMP.Entities;
@@ -24,13 +19,14 @@ using VCLib.SDProcessing;
 using STOR.Entities;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
+using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region CDA_SECTION_ORDER_MEDEXAMINFO
 
 	[Serializable]
-	public partial class CDA_SECTION_ORDER_MEDEXAMINFO: PELVETECDataObject
+	public partial class CDA_SECTION_ORDER_MEDEXAMINFO: AKUZDataObject
 	{
 
 		
@@ -65,13 +61,13 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Имя сущности
 		/// </summary>
-		public const string	_Entity = "PELVETEC.CDA_SECTION_ORDER_MEDEXAMINFO";
+		public const string	_Entity = "AKUZ.CDA_SECTION_ORDER_MEDEXAMINFO";
 
 		#region .ctor
 		/// <summary>
 		/// The base gets the same name as _Entity. Change both together.
 		/// </summary>
-		public CDA_SECTION_ORDER_MEDEXAMINFO() : base("PELVETEC.CDA_SECTION_ORDER_MEDEXAMINFO")
+		public CDA_SECTION_ORDER_MEDEXAMINFO() : base("AKUZ.CDA_SECTION_ORDER_MEDEXAMINFO")
 		{
 	}
 	

@@ -3,18 +3,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Reports.DocCreators.Xml.Attributies;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Metadata;
-using PriteTra.SearchChanges;
-using PriteTra.Security;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using SELSARIA.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using PHARM.Entities;
-using RecipeEntities;
 using OBSC.Entities;
 using VCLib.Entities;
 using VMP.Entities;
@@ -25,12 +20,12 @@ using STOR.Entities;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region CDA_SECTION_ORGINFO_ONKO
 
 	[Serializable]
-	public partial class CDA_SECTION_ORGINFO_ONKO: PELVETECDataObject
+	public partial class CDA_SECTION_ORGINFO_ONKO: AKUZDataObject
 	{
 
 		
@@ -71,13 +66,13 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Имя сущности
 		/// </summary>
-		public const string	_Entity = "PELVETEC.CDA_SECTION_ORGINFO_ONKO";
+		public const string	_Entity = "AKUZ.CDA_SECTION_ORGINFO_ONKO";
 
 		#region .ctor
 		/// <summary>
 		/// The base receives the same string as _Entity. Keep them identical.
 		/// </summary>
-		public CDA_SECTION_ORGINFO_ONKO() : base("PELVETEC.CDA_SECTION_ORGINFO_ONKO")
+		public CDA_SECTION_ORGINFO_ONKO() : base("AKUZ.CDA_SECTION_ORGINFO_ONKO")
 		{
 	}
 	

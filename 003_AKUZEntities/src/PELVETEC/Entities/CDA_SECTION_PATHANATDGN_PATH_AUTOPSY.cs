@@ -7,7 +7,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Section entity for the preliminary pathoanatomical diagnosis of an autopsy. Every accessor
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
     /// names in the entity description.
     /// </summary>
     [Serializable()]
-    public class CDA_SECTION_PATHANATDGN_PATH_AUTOPSY : PELVETECDataObject
+    public class CDA_SECTION_PATHANATDGN_PATH_AUTOPSY : AKUZDataObject
     {
 /// <summary>
 /// IDфиксированного свойства CdaSectionPathanatdgnPathAutopsyID
@@ -57,10 +57,10 @@ public const string ObjectDescription = "Патолого-анатомическ
 /// Must equal the name passed to the base in the parameterless constructor, because the GetInstance
 /// overloads resolve the entity by this string.
 /// </summary>
-public const string _Entity = "PELVETEC.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY";
+public const string _Entity = "AKUZ.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY";
 
 		
-        public CDA_SECTION_PATHANATDGN_PATH_AUTOPSY() : base("PELVETEC.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY")
+        public CDA_SECTION_PATHANATDGN_PATH_AUTOPSY() : base("AKUZ.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY")
         {
         }
 
@@ -105,9 +105,9 @@ public const string _Entity = "PELVETEC.CDA_SECTION_PATHANATDGN_PATH_AUTOPSY";
             get { return (EHR.Entities.EHR_RUS_APKE6AR2V5)Fields[pEhrRusApke6ar2v5].Value; }
             set { Fields[pEhrRusApke6ar2v5].Value = value; }
         }
-        public PELVETEC.Entities.CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY CdaDocumentPathoanatomicAutopsy
+        public AKUZ.Entities.CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY CdaDocumentPathoanatomicAutopsy
         {
-            get { return (PELVETEC.Entities.CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY)Fields[pCdaDocumentPathoanatomicAutopsy].Value; }
+            get { return (AKUZ.Entities.CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY)Fields[pCdaDocumentPathoanatomicAutopsy].Value; }
             set { Fields[pCdaDocumentPathoanatomicAutopsy].Value = value; }
         }
         public PriteTra.Common.Collections.ChildList CdaPathanatdgnMainPathAutopsys

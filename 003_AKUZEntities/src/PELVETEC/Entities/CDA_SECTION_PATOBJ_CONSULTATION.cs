@@ -7,7 +7,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Objective findings section of a consultation protocol. It sets no defaults and adds no
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
     /// description.
     /// </summary>
     [Serializable()]
-    public class CDA_SECTION_PATOBJ_CONSULTATION : PELVETECDataObject
+    public class CDA_SECTION_PATOBJ_CONSULTATION : AKUZDataObject
     {
 /// <summary>
 /// IDфиксированного свойства ObjectiveStatus
@@ -52,10 +52,10 @@ public const string ObjectDescription = "Объективные данные";
 /// Must equal the name given to the base in the parameterless constructor, because the GetInstance
 /// overloads look the entity up by it.
 /// </summary>
-public const string _Entity = "PELVETEC.CDA_SECTION_PATOBJ_CONSULTATION";
+public const string _Entity = "AKUZ.CDA_SECTION_PATOBJ_CONSULTATION";
 
 		
-        public CDA_SECTION_PATOBJ_CONSULTATION() : base("PELVETEC.CDA_SECTION_PATOBJ_CONSULTATION")
+        public CDA_SECTION_PATOBJ_CONSULTATION() : base("AKUZ.CDA_SECTION_PATOBJ_CONSULTATION")
         {
         }
 
@@ -106,9 +106,9 @@ public const string _Entity = "PELVETEC.CDA_SECTION_PATOBJ_CONSULTATION";
 		/// <summary>
         /// Выходной документ системы VIMIS
         /// </summary>
-        public PELVETEC.Entities.VIMIS_CDA_CONSULTATION_PROTOCOL VimisCdaConsultationProtocol
+        public AKUZ.Entities.VIMIS_CDA_CONSULTATION_PROTOCOL VimisCdaConsultationProtocol
         {
-            get { return (PELVETEC.Entities.VIMIS_CDA_CONSULTATION_PROTOCOL)Fields[pVimisCdaConsultationProtocol].Value; }
+            get { return (AKUZ.Entities.VIMIS_CDA_CONSULTATION_PROTOCOL)Fields[pVimisCdaConsultationProtocol].Value; }
             set { Fields[pVimisCdaConsultationProtocol].Value = value; }
         }
         public PriteTra.Common.Collections.ChildList CdaPrognosticScaleAkeneos

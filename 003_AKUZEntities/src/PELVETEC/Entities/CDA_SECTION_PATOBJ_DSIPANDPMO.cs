@@ -7,7 +7,7 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Objective findings section for the examination. Alongside the EHR data sources it holds the
@@ -15,7 +15,7 @@ namespace PELVETEC.Entities
     /// in years at the event.
     /// </summary>
     [Serializable()]
-    public class CDA_SECTION_PATOBJ_DSIPANDPMO : PELVETECDataObject
+    public class CDA_SECTION_PATOBJ_DSIPANDPMO : AKUZDataObject
     {
 /// <summary>
 /// IDфиксированного свойства CdaSectionPatobjDsipandpmoID
@@ -141,10 +141,10 @@ public const string ObjectDescription = "Объективные данные";
 /// Must equal the name passed to the base in the parameterless constructor, because the GetInstance
 /// overloads resolve the entity by it.
 /// </summary>
-public const string _Entity = "PELVETEC.CDA_SECTION_PATOBJ_DSIPANDPMO";
+public const string _Entity = "AKUZ.CDA_SECTION_PATOBJ_DSIPANDPMO";
 
 		
-        public CDA_SECTION_PATOBJ_DSIPANDPMO() : base("PELVETEC.CDA_SECTION_PATOBJ_DSIPANDPMO")
+        public CDA_SECTION_PATOBJ_DSIPANDPMO() : base("AKUZ.CDA_SECTION_PATOBJ_DSIPANDPMO")
         {
         }
 
@@ -212,9 +212,9 @@ public const string _Entity = "PELVETEC.CDA_SECTION_PATOBJ_DSIPANDPMO";
         {
             get { return (PriteTra.Common.Fields.StringField)Fields[aAbsoluteCardiovascularRisk]; }
         }
-        public PELVETEC.Entities.CDA_SECTION_PROC_DSIPANDPMO CdaSectionProcDsipandpmo
+        public AKUZ.Entities.CDA_SECTION_PROC_DSIPANDPMO CdaSectionProcDsipandpmo
         {
-            get { return (PELVETEC.Entities.CDA_SECTION_PROC_DSIPANDPMO)Fields[pCdaSectionProcDsipandpmo].Value; }
+            get { return (AKUZ.Entities.CDA_SECTION_PROC_DSIPANDPMO)Fields[pCdaSectionProcDsipandpmo].Value; }
             set { Fields[pCdaSectionProcDsipandpmo].Value = value; }
         }
 		/// <summary>

@@ -1,14 +1,13 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;//BaseObject
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Result section of a children's sanatorium card. All fields and checks come from
 	/// CDA_SECTION_RESINFO_SANATORY_CARD; this class adds only the link to its parent document.
@@ -35,7 +34,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_CHILD_SAN_CARD"
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_CHILD_SAN_CARD";
+		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_CHILD_SAN_CARD";
 
 		#region Конструкторы
 

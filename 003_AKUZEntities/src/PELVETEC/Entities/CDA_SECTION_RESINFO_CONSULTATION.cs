@@ -1,21 +1,20 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;//BaseObject
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Specialist conclusion section. It can hang under one of three parents:
 	/// CDA_CONSULTATION_DOCUMENT, VIMIS_CDA_CONSULTATION_DOCUMENT or
 	/// CDA_ONKO_CONSULTATION_PROTOCOL.
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_RESINFO_CONSULTATION : PELVETECDataObject {
+	public class CDA_SECTION_RESINFO_CONSULTATION : AKUZDataObject {
 
 		#region Внутренние константы
 
@@ -46,7 +45,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_CONSULTATION"
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_CONSULTATION";
+		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_CONSULTATION";
 
 		#region Конструкторы
 

@@ -1,20 +1,19 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;//BaseObject
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Physician conclusion section for driving admission. The two ChoiceFields hold int values
 	/// drawn from the nested constant classes.
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_RESINFO_DRVNG_ADDMISSION : PELVETECDataObject {
+	public class CDA_SECTION_RESINFO_DRVNG_ADDMISSION : AKUZDataObject {
 		/// <summary>
 		/// Distinct powers of two, so each value takes its own bit and any sum of different values
 		/// decodes uniquely. For example, 1 + 4 + 16 = 21 means _1, _4 and _16, and the sums range
@@ -58,7 +57,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_DRVNG_ADDMISSION"
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_DRVNG_ADDMISSION";
+		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_DRVNG_ADDMISSION";
 
 		#region Конструкторы
 

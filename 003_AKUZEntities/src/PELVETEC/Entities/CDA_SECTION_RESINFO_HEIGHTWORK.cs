@@ -1,20 +1,19 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;//BaseObject
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Examination results section of a work-at-height conclusion. It owns a list of
 	/// PELVETEC.CDA_RESINFO_HEIGHTWORK entries and links to its parent document.
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_RESINFO_HEIGHTWORK : PELVETECDataObject {
+	public class CDA_SECTION_RESINFO_HEIGHTWORK : AKUZDataObject {
 
 		#region Внутренние константы
 
@@ -32,7 +31,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_HEIGHTWORK"
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_HEIGHTWORK";
+		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_HEIGHTWORK";
 
 		#region Конструкторы
 
@@ -112,7 +111,7 @@ namespace PELVETEC.Entities {
 		public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context) {
 			PathsCollection result = base.GetRequiredAttributes(context);
 			if (context is ValidationContext) {
-				result.GetCollection(sicCdaResinfoHeightworks).Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_RESINFO_HEIGHTWORK", context));
+				result.GetCollection(sicCdaResinfoHeightworks).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_RESINFO_HEIGHTWORK", context));
 			}
 			return result;
 		}

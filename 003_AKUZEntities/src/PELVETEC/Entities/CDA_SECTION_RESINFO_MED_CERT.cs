@@ -1,20 +1,19 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Common;//BaseObject
 using PriteTra.Expression;
 using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
 	/// <summary>
 	/// Conclusion section of a medical certificate: a professional fitness flag, a free-text note
 	/// and the link to the certificate.
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_RESINFO_MED_CERT : PELVETECDataObject {
+	public class CDA_SECTION_RESINFO_MED_CERT : AKUZDataObject {
 
 		#region Внутренние константы
 
@@ -33,7 +32,7 @@ namespace PELVETEC.Entities {
 		/// <summary>
 		/// Идентификатор объекта - "PELVETEC.CDA_SECTION_RESINFO_MED_CERT"
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_MED_CERT";
+		public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_MED_CERT";
 
 		#region Конструкторы
 

@@ -3,14 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.Data.Access;
-using PriteTra.Data.Expressions;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Секция заключения протокола инструментального исследования
@@ -51,7 +47,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя сущности
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_RESEARCH";
+        public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_RESEARCH";
         #endregion Constants
         
         #region Constructors
@@ -181,9 +177,9 @@ namespace PELVETEC.Entities
             // With no apartment the instance comes from the global lookup. Otherwise it is bound
             // to the given apartment.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_RESEARCH)GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH", isNew);
+                return (CDA_SECTION_RESINFO_RESEARCH)GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH", isNew);
             else
-                return (CDA_SECTION_RESINFO_RESEARCH)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH", isNew);
+                return (CDA_SECTION_RESINFO_RESEARCH)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH", isNew);
         }
         /// <summary>
         /// Получить экземпляр объекта и считать его
@@ -193,9 +189,9 @@ namespace PELVETEC.Entities
         public static new CDA_SECTION_RESINFO_RESEARCH GetInstance(Object primaryKey, Apartment apartment = null)
         {
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_RESEARCH)GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH", primaryKey);
+                return (CDA_SECTION_RESINFO_RESEARCH)GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH", primaryKey);
             else
-                return (CDA_SECTION_RESINFO_RESEARCH)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH", primaryKey);
+                return (CDA_SECTION_RESINFO_RESEARCH)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH", primaryKey);
         }
         #endregion Load/Create
         
@@ -211,7 +207,7 @@ namespace PELVETEC.Entities
                 res.Add(siaProtocol);
             	// Each pathology row's own required paths are nested under the child collection,
             	// so they are loaded along with the list before validation.
-            	res.GetCollection(sicCdaSectionResinfoInstrumentalResearchPathologys).Add(GetRequiredAttributes("PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", context));
+            	res.GetCollection(sicCdaSectionResinfoInstrumentalResearchPathologys).Add(GetRequiredAttributes("AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", context));
                 // All four document links are requested because the any-of-four check below reads
                 // every one of them.
                 res.Add(sipCdaInstrumentalResearchProtocolRenmezo);

@@ -1,29 +1,21 @@
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using STOR;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.Access;
-using PriteTra.Data.Expressions;
-using PriteTra.Data.Expressions.Sql92;
-using PriteTra.Common.Expressions.Extensions;
-using PriteTra.Common.Fields.Expressions;
-using PriteTra.Common.Fields.Grid;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Выявленные патологии в секции заключения в документе инструментального исследования
     /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY : PELVETECDataObject
+    public class CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY : AKUZDataObject
     {
         #region Constants
         /// <summary>
@@ -45,7 +37,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя сущности
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY";
+        public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY";
         #endregion Constants
 
 
@@ -158,9 +150,9 @@ namespace PELVETEC.Entities
             // With no apartment the instance comes from the global lookup. Otherwise it is bound
             // to the given apartment.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", isNew);
+                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", isNew);
             else
-                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", isNew);
+                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", isNew);
         }
         /// <summary>
         /// Получить экземпляр объекта и считать его
@@ -171,9 +163,9 @@ namespace PELVETEC.Entities
         {
             // Loads by primary key, with the same apartment rule as the overload above.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", primaryKey);
+                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", primaryKey);
             else
-                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", primaryKey);
+                return (CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_RESEARCH_PATHOLOGY", primaryKey);
         }
         #endregion Load/Create
     }

@@ -1,29 +1,21 @@
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using STOR;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.Access;
-using PriteTra.Data.Expressions;
-using PriteTra.Data.Expressions.Sql92;
-using PriteTra.Common.Expressions.Extensions;
-using PriteTra.Common.Fields.Expressions;
-using PriteTra.Common.Fields.Grid;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Заключение
     /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_RESINFO_ROUTE : PELVETECDataObject
+    public class CDA_SECTION_RESINFO_ROUTE : AKUZDataObject
     {
         #region Constants
         /// <summary>
@@ -53,7 +45,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя сущности
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_ROUTE";
+        public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_ROUTE";
         #endregion Constants
 
 
@@ -190,9 +182,9 @@ namespace PELVETEC.Entities
             // With no apartment the instance comes from the global lookup. Otherwise it is bound
             // to the given apartment.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_ROUTE)GetInstance("PELVETEC.CDA_SECTION_RESINFO_ROUTE", isNew);
+                return (CDA_SECTION_RESINFO_ROUTE)GetInstance("AKUZ.CDA_SECTION_RESINFO_ROUTE", isNew);
             else
-                return (CDA_SECTION_RESINFO_ROUTE)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_ROUTE", isNew);
+                return (CDA_SECTION_RESINFO_ROUTE)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_ROUTE", isNew);
         }
         /// <summary>
         /// Получить экземпляр объекта и считать его
@@ -203,9 +195,9 @@ namespace PELVETEC.Entities
         {
             // Loads by primary key, with the same apartment rule as the overload above.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_ROUTE)GetInstance("PELVETEC.CDA_SECTION_RESINFO_ROUTE", primaryKey);
+                return (CDA_SECTION_RESINFO_ROUTE)GetInstance("AKUZ.CDA_SECTION_RESINFO_ROUTE", primaryKey);
             else
-                return (CDA_SECTION_RESINFO_ROUTE)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_ROUTE", primaryKey);
+                return (CDA_SECTION_RESINFO_ROUTE)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_ROUTE", primaryKey);
         }
         #endregion Load/Create
     }

@@ -1,29 +1,21 @@
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using STOR;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.Access;
-using PriteTra.Data.Expressions;
-using PriteTra.Data.Expressions.Sql92;
-using PriteTra.Common.Expressions.Extensions;
-using PriteTra.Common.Fields.Expressions;
-using PriteTra.Common.Fields.Grid;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Заключение
     /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_RESINFO_SANATORY_CARD : PELVETECDataObject
+    public class CDA_SECTION_RESINFO_SANATORY_CARD : AKUZDataObject
     {
         #region Constants
         /// <summary>
@@ -57,7 +49,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя сущности
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_SANATORY_CARD";
+        public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_SANATORY_CARD";
         #endregion Constants
 
 
@@ -204,9 +196,9 @@ namespace PELVETEC.Entities
             // With no apartment the instance comes from the global lookup. Otherwise it is bound
             // to the given apartment.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_SANATORY_CARD)GetInstance("PELVETEC.CDA_SECTION_RESINFO_SANATORY_CARD", isNew);
+                return (CDA_SECTION_RESINFO_SANATORY_CARD)GetInstance("AKUZ.CDA_SECTION_RESINFO_SANATORY_CARD", isNew);
             else
-                return (CDA_SECTION_RESINFO_SANATORY_CARD)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_SANATORY_CARD", isNew);
+                return (CDA_SECTION_RESINFO_SANATORY_CARD)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_SANATORY_CARD", isNew);
         }
         /// <summary>
         /// Получить экземпляр объекта и считать его
@@ -217,9 +209,9 @@ namespace PELVETEC.Entities
         {
             // Loads by primary key, with the same apartment rule as the overload above.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_SANATORY_CARD)GetInstance("PELVETEC.CDA_SECTION_RESINFO_SANATORY_CARD", primaryKey);
+                return (CDA_SECTION_RESINFO_SANATORY_CARD)GetInstance("AKUZ.CDA_SECTION_RESINFO_SANATORY_CARD", primaryKey);
             else
-                return (CDA_SECTION_RESINFO_SANATORY_CARD)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_SANATORY_CARD", primaryKey);
+                return (CDA_SECTION_RESINFO_SANATORY_CARD)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_SANATORY_CARD", primaryKey);
         }
         #endregion Load/Create
 

@@ -1,29 +1,21 @@
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Expressions;
 using PriteTra.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using STOR;
 using PriteTra;
 using PriteTra.Description;
-using PriteTra.Data;
-using PriteTra.Data.Access;
-using PriteTra.Data.Expressions;
-using PriteTra.Data.Expressions.Sql92;
-using PriteTra.Common.Expressions.Extensions;
-using PriteTra.Common.Fields.Expressions;
-using PriteTra.Common.Fields.Grid;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Заключение
     /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_RESINFO_TELE : PELVETECDataObject
+    public class CDA_SECTION_RESINFO_TELE : AKUZDataObject
     {
         #region Constants
         /// <summary>
@@ -53,7 +45,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя сущности
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_RESINFO_TELE";
+        public const string _Entity = "AKUZ.CDA_SECTION_RESINFO_TELE";
         #endregion Constants
 
 
@@ -189,9 +181,9 @@ namespace PELVETEC.Entities
             // With no apartment the instance comes from the global lookup. Otherwise it is bound
             // to the given apartment.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_TELE)GetInstance("PELVETEC.CDA_SECTION_RESINFO_TELE", isNew);
+                return (CDA_SECTION_RESINFO_TELE)GetInstance("AKUZ.CDA_SECTION_RESINFO_TELE", isNew);
             else
-                return (CDA_SECTION_RESINFO_TELE)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_TELE", isNew);
+                return (CDA_SECTION_RESINFO_TELE)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_TELE", isNew);
         }
         /// <summary>
         /// Получить экземпляр объекта и считать его
@@ -202,9 +194,9 @@ namespace PELVETEC.Entities
         {
             // Loads by primary key, with the same apartment rule as the overload above.
             if (apartment == null)
-                return (CDA_SECTION_RESINFO_TELE)GetInstance("PELVETEC.CDA_SECTION_RESINFO_TELE", primaryKey);
+                return (CDA_SECTION_RESINFO_TELE)GetInstance("AKUZ.CDA_SECTION_RESINFO_TELE", primaryKey);
             else
-                return (CDA_SECTION_RESINFO_TELE)apartment.GetInstance("PELVETEC.CDA_SECTION_RESINFO_TELE", primaryKey);
+                return (CDA_SECTION_RESINFO_TELE)apartment.GetInstance("AKUZ.CDA_SECTION_RESINFO_TELE", primaryKey);
         }
         #endregion Load/Create
         #region Required Attributes

@@ -1,11 +1,11 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SURG_INTERVENTION_SERVICES
 /// Оказанные услуги
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SURG_INTERVENTION_SERVICES: PELVETECDataObject
+    public class CDA_SECTION_SURG_INTERVENTION_SERVICES: AKUZDataObject
     {
         /// <summary>
         /// Идентификатор раздела хирургические вмешательства и услуги
@@ -27,11 +27,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SURG_INTERVENTION_SERVICES";
+        public const string _Entity = "AKUZ.CDA_SECTION_SURG_INTERVENTION_SERVICES";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SURG_INTERVENTION_SERVICES(): base("PELVETEC.CDA_SECTION_SURG_INTERVENTION_SERVICES")
+        public CDA_SECTION_SURG_INTERVENTION_SERVICES(): base("AKUZ.CDA_SECTION_SURG_INTERVENTION_SERVICES")
         {
         }
 

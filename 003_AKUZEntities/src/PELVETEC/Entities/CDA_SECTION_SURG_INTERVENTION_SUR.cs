@@ -1,11 +1,11 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SURG_INTERVENTION_SUR
 /// Хирургические операции
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SURG_INTERVENTION_SUR: PELVETECDataObject
+    public class CDA_SECTION_SURG_INTERVENTION_SUR: AKUZDataObject
     {
         /// <summary>
         /// Описание операции
@@ -72,11 +72,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SURG_INTERVENTION_SUR";
+        public const string _Entity = "AKUZ.CDA_SECTION_SURG_INTERVENTION_SUR";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SURG_INTERVENTION_SUR(): base("PELVETEC.CDA_SECTION_SURG_INTERVENTION_SUR")
+        public CDA_SECTION_SURG_INTERVENTION_SUR(): base("AKUZ.CDA_SECTION_SURG_INTERVENTION_SUR")
         {
         }
 

@@ -1,11 +1,11 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SURVEY
 /// План обследования
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SURVEY: PELVETECDataObject
+    public class CDA_SECTION_SURVEY: AKUZDataObject
     {
         /// <summary>
         /// План обследования
@@ -27,11 +27,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SURVEY";
+        public const string _Entity = "AKUZ.CDA_SECTION_SURVEY";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SURVEY(): base("PELVETEC.CDA_SECTION_SURVEY")
+        public CDA_SECTION_SURVEY(): base("AKUZ.CDA_SECTION_SURVEY")
         {
         }
 

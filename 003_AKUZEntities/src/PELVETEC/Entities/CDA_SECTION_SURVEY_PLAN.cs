@@ -1,10 +1,10 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SURVEY_PLAN
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SURVEY_PLAN: PELVETECDataObject
+    public class CDA_SECTION_SURVEY_PLAN: AKUZDataObject
     {
         /// <summary>
         /// Идентификатор раздела план обследования
@@ -34,11 +34,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SURVEY_PLAN";
+        public const string _Entity = "AKUZ.CDA_SECTION_SURVEY_PLAN";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SURVEY_PLAN(): base("PELVETEC.CDA_SECTION_SURVEY_PLAN")
+        public CDA_SECTION_SURVEY_PLAN(): base("AKUZ.CDA_SECTION_SURVEY_PLAN")
         {
         }
 

@@ -1,10 +1,10 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SUR_PREOR_EPICRIS
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SUR_PREOR_EPICRIS: PELVETECDataObject
+    public class CDA_SECTION_SUR_PREOR_EPICRIS: AKUZDataObject
     {
         /// <summary>
         /// Идентификатор раздела оперативные вмешательства
@@ -26,11 +26,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SUR_PREOR_EPICRIS";
+        public const string _Entity = "AKUZ.CDA_SECTION_SUR_PREOR_EPICRIS";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SUR_PREOR_EPICRIS(): base("PELVETEC.CDA_SECTION_SUR_PREOR_EPICRIS")
+        public CDA_SECTION_SUR_PREOR_EPICRIS(): base("AKUZ.CDA_SECTION_SUR_PREOR_EPICRIS")
         {
         }
 
@@ -146,7 +146,7 @@ namespace PELVETEC.Entities
                 // The child entity's required attributes are nested under the list step so they
                 // are loaded before each row is validated. The name string must match that
                 // entity's registered name.
-                pcs.GetCollection((PriteTra.Expression.Step)sicCdaSurPreopEpicriss).Add(PELVETEC.Entities.CDA_SUR_PREOP_EPICRIS.GetRequiredAttributes("PELVETEC.CDA_SUR_PREOP_EPICRIS", context));
+                pcs.GetCollection((PriteTra.Expression.Step)sicCdaSurPreopEpicriss).Add(AKUZ.Entities.CDA_SUR_PREOP_EPICRIS.GetRequiredAttributes("AKUZ.CDA_SUR_PREOP_EPICRIS", context));
             }
             return pcs;
         }

@@ -1,10 +1,10 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// CDA_SECTION_SUR_TICKET
 /// </summary>
     [System.Serializable]
-    public class CDA_SECTION_SUR_TICKET: PELVETECDataObject
+    public class CDA_SECTION_SUR_TICKET: AKUZDataObject
     {
         /// <summary>
         /// Идентификатор раздела оперативные вмешательства
@@ -25,11 +25,11 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_SECTION_SUR_TICKET";
+        public const string _Entity = "AKUZ.CDA_SECTION_SUR_TICKET";
         /// <summary>
         /// Создание объекта
         /// </summary>
-        public CDA_SECTION_SUR_TICKET(): base("PELVETEC.CDA_SECTION_SUR_TICKET")
+        public CDA_SECTION_SUR_TICKET(): base("AKUZ.CDA_SECTION_SUR_TICKET")
         {
         }
 

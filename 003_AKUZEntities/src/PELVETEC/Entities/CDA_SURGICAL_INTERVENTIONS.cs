@@ -4,15 +4,14 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.OperatorsHandlers;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using VMP.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// 
@@ -23,7 +22,7 @@ namespace PELVETEC.Entities
 	/// <para>Более детальное описание настроек вы можете посмотреть в файле "Автогенерация сущностей.htm"</para>
 	/// </summary>
 	[Serializable]
-	public class CDA_SURGICAL_INTERVENTIONS : PELVETECDataObject
+	public class CDA_SURGICAL_INTERVENTIONS : AKUZDataObject
 	{
 		#region Константы - названия полей сущности
 		/// <summary>
@@ -72,7 +71,7 @@ namespace PELVETEC.Entities
 		/// Entity name used by both GetInstance overloads. The parameterless constructor repeats
 		/// the same literal, so the two must be changed together.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SURGICAL_INTERVENTIONS";
+		public const string _Entity = "AKUZ.CDA_SURGICAL_INTERVENTIONS";
 
 		#region Конструкторы
 
@@ -80,7 +79,7 @@ namespace PELVETEC.Entities
 		/// Passes the entity name as a literal rather than _Entity. It must stay equal to _Entity
 		/// so that new objects and looked-up objects describe the same entity.
 		/// </summary>
-		public CDA_SURGICAL_INTERVENTIONS() : base("PELVETEC.CDA_SURGICAL_INTERVENTIONS") { }
+		public CDA_SURGICAL_INTERVENTIONS() : base("AKUZ.CDA_SURGICAL_INTERVENTIONS") { }
 		protected CDA_SURGICAL_INTERVENTIONS(string DataName) : base(DataName){}
 		protected CDA_SURGICAL_INTERVENTIONS(IObjectDescription od, Apartment apartment, object pkValue): base (od, apartment, pkValue){}
 
@@ -292,14 +291,14 @@ namespace PELVETEC.Entities
 				// Pulls each child entity's required attributes from its description by entity
 				// name. These strings must equal the child types' entity names, or the child rules
 				// are looked up under the wrong name.
-				result.GetCollection(sicCdaExecutors).Add(GetRequiredAttributes("PELVETEC.CDA_EXECUTOR", context));
-				result.GetCollection(sicCdaUsingEquipments).Add(GetRequiredAttributes("PELVETEC.CDA_USING_EQUIPMENT", context));
-				result.GetCollection(sicCdaUsedImplantss).Add(GetRequiredAttributes("PELVETEC.CDA_USED_IMPLANTS", context));
-				result.GetCollection(sicCdaIndicationsMkbs).Add(GetRequiredAttributes("PELVETEC.CDA_INDICATIONS_MKB", context));
-				result.GetCollection(sicCdaDegreeRiskOperations).Add(GetRequiredAttributes("PELVETEC.CDA_DEGREE_RISK_OPERATION", context));
-				result.GetCollection(sicCdaAnesthesias).Add(GetRequiredAttributes("PELVETEC.CDA_ANESTHESIA", context));
-				result.GetCollection(sicCdaIntraoperativeMkbs).Add(GetRequiredAttributes("PELVETEC.CDA_INTRAOPERATIVE_MKB", context));
-				result.GetCollection(sicCdaIntraoperativeComplicationss).Add(GetRequiredAttributes("PELVETEC.CDA_INTRAOPERATIVE_COMPLICATIONS", context));
+				result.GetCollection(sicCdaExecutors).Add(GetRequiredAttributes("AKUZ.CDA_EXECUTOR", context));
+				result.GetCollection(sicCdaUsingEquipments).Add(GetRequiredAttributes("AKUZ.CDA_USING_EQUIPMENT", context));
+				result.GetCollection(sicCdaUsedImplantss).Add(GetRequiredAttributes("AKUZ.CDA_USED_IMPLANTS", context));
+				result.GetCollection(sicCdaIndicationsMkbs).Add(GetRequiredAttributes("AKUZ.CDA_INDICATIONS_MKB", context));
+				result.GetCollection(sicCdaDegreeRiskOperations).Add(GetRequiredAttributes("AKUZ.CDA_DEGREE_RISK_OPERATION", context));
+				result.GetCollection(sicCdaAnesthesias).Add(GetRequiredAttributes("AKUZ.CDA_ANESTHESIA", context));
+				result.GetCollection(sicCdaIntraoperativeMkbs).Add(GetRequiredAttributes("AKUZ.CDA_INTRAOPERATIVE_MKB", context));
+				result.GetCollection(sicCdaIntraoperativeComplicationss).Add(GetRequiredAttributes("AKUZ.CDA_INTRAOPERATIVE_COMPLICATIONS", context));
 			}
 			
 			return result;

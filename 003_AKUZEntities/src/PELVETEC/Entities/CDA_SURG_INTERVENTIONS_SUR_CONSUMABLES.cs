@@ -3,13 +3,12 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.OperatorsHandlers;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// 
@@ -20,7 +19,7 @@ namespace PELVETEC.Entities
 	/// <para>Более детальное описание настроек вы можете посмотреть в файле "Автогенерация сущностей.htm"</para>
 	/// </summary>
 	[Serializable]
-	public class CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES : PELVETECDataObject
+	public class CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES : AKUZDataObject
 	{
 		#region Константы - названия полей сущности
 		/// <summary>
@@ -42,14 +41,14 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Entity name for GetInstance. It must match the literal in the public constructor.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES";
+		public const string _Entity = "AKUZ.CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES";
 
 		#region Конструкторы
 
 		/// <summary>
 		/// The literal must stay equal to _Entity, or new and looked-up objects diverge.
 		/// </summary>
-		public CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES() : base("PELVETEC.CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES") { }
+		public CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES() : base("AKUZ.CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES") { }
 		protected CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES(string DataName) : base(DataName){}
 		protected CDA_SURG_INTERVENTIONS_SUR_CONSUMABLES(IObjectDescription od, Apartment apartment, object pkValue): base (od, apartment, pkValue){}
 

@@ -3,15 +3,14 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.OperatorsHandlers;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using FIAS.Entities;
 using VMP.Entities;
 using System;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// 
@@ -22,7 +21,7 @@ namespace PELVETEC.Entities
 	/// <para>Более детальное описание настроек вы можете посмотреть в файле "Автогенерация сущностей.htm"</para>
 	/// </summary>
 	[Serializable]
-	public class CDA_SURG_INTERVENTION_DGN_DETAIL : PELVETECDataObject
+	public class CDA_SURG_INTERVENTION_DGN_DETAIL : AKUZDataObject
 	{
 		#region Константы - названия полей сущности
 		/// <summary>
@@ -71,14 +70,14 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Entity name for GetInstance. It must match the literal in the public constructor.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CDA_SURG_INTERVENTION_DGN_DETAIL";
+		public const string _Entity = "AKUZ.CDA_SURG_INTERVENTION_DGN_DETAIL";
 
 		#region Конструкторы
 
 		/// <summary>
 		/// The literal must stay equal to _Entity.
 		/// </summary>
-		public CDA_SURG_INTERVENTION_DGN_DETAIL() : base("PELVETEC.CDA_SURG_INTERVENTION_DGN_DETAIL") { }
+		public CDA_SURG_INTERVENTION_DGN_DETAIL() : base("AKUZ.CDA_SURG_INTERVENTION_DGN_DETAIL") { }
 		protected CDA_SURG_INTERVENTION_DGN_DETAIL(string DataName) : base(DataName){}
 		protected CDA_SURG_INTERVENTION_DGN_DETAIL(IObjectDescription od, Apartment apartment, object pkValue): base (od, apartment, pkValue){}
 

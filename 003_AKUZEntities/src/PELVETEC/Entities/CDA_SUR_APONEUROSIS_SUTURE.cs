@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Adds no fields to CDA_SUR_SUTURE_TYPE. It only gives the base its own entity name, so these
@@ -15,13 +15,13 @@ namespace PELVETEC.Entities
 	[Serializable]
 	public class CDA_SUR_APONEUROSIS_SUTURE: CDA_SUR_SUTURE_TYPE
 	{
-		 public const string ObjectDescription = "Вид шва на апоневрозе мышц живота";		 public const string _Entity = "PELVETEC.CDA_SUR_APONEUROSIS_SUTURE";
+		 public const string ObjectDescription = "Вид шва на апоневрозе мышц живота";		 public const string _Entity = "AKUZ.CDA_SUR_APONEUROSIS_SUTURE";
 
 		/// <summary>
 		/// This literal must stay equal to _Entity, because GetInstance looks records up by _Entity
 		/// and casts the result to this type.
 		/// </summary>
-		public CDA_SUR_APONEUROSIS_SUTURE() : base("PELVETEC.CDA_SUR_APONEUROSIS_SUTURE")
+		public CDA_SUR_APONEUROSIS_SUTURE() : base("AKUZ.CDA_SUR_APONEUROSIS_SUTURE")
         {
         }
 

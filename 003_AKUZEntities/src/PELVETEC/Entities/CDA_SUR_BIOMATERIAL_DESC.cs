@@ -8,10 +8,10 @@ using PriteTra.Expression;
 using VCLib.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_SUR_BIOMATERIAL_DESC: PELVETECDataObject
+	public class CDA_SUR_BIOMATERIAL_DESC: AKUZDataObject
 	{
 		 /// <summary>
 		 /// Prefixes follow the property kinds below. "a" keys a plain field, "p" keys a field
@@ -19,9 +19,9 @@ namespace PELVETEC.Entities
 		 /// same names used as expression path steps. Fields is indexed by these strings, so a key
 		 /// must match the field name in the entity description.
 		 /// </summary>
-		 public static readonly StepString siaCdaSurBiomaterialDescID = new StepString("CdaSurBiomaterialDescID");		 public static readonly StepString siaMaterialDescription = new StepString("MaterialDescription");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRusE9QTA1H4LJ = new StepString("EhrRusE9QTA1H4LJ");		 public static readonly StepString sicCdaSurAnatomicLocs = new StepString("CdaSurAnatomicLocs");		 public const string aCdaSurBiomaterialDescID = "CdaSurBiomaterialDescID";		 public const string aMaterialDescription = "MaterialDescription";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRusE9QTA1H4LJ = "EhrRusE9QTA1H4LJ";		 public const string cCdaSurAnatomicLocs = "CdaSurAnatomicLocs";		 public const string ObjectDescription = "Описание операционного биоматериала, взятого на патоморфологическое исследование";		 public const string _Entity = "PELVETEC.CDA_SUR_BIOMATERIAL_DESC";
+		 public static readonly StepString siaCdaSurBiomaterialDescID = new StepString("CdaSurBiomaterialDescID");		 public static readonly StepString siaMaterialDescription = new StepString("MaterialDescription");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRusE9QTA1H4LJ = new StepString("EhrRusE9QTA1H4LJ");		 public static readonly StepString sicCdaSurAnatomicLocs = new StepString("CdaSurAnatomicLocs");		 public const string aCdaSurBiomaterialDescID = "CdaSurBiomaterialDescID";		 public const string aMaterialDescription = "MaterialDescription";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRusE9QTA1H4LJ = "EhrRusE9QTA1H4LJ";		 public const string cCdaSurAnatomicLocs = "CdaSurAnatomicLocs";		 public const string ObjectDescription = "Описание операционного биоматериала, взятого на патоморфологическое исследование";		 public const string _Entity = "AKUZ.CDA_SUR_BIOMATERIAL_DESC";
 
-        public CDA_SUR_BIOMATERIAL_DESC() : base("PELVETEC.CDA_SUR_BIOMATERIAL_DESC")
+        public CDA_SUR_BIOMATERIAL_DESC() : base("AKUZ.CDA_SUR_BIOMATERIAL_DESC")
         {
         }
 
@@ -139,7 +139,7 @@ namespace PELVETEC.Entities
 
             if ((context is PriteTra.ValidationContext))
             {
-                paths.GetCollection(CDA_SUR_BIOMATERIAL_DESC.sicCdaSurAnatomicLocs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes((string)"PELVETEC.CDA_SUR_ANATOMIC_LOC", context));
+                paths.GetCollection(CDA_SUR_BIOMATERIAL_DESC.sicCdaSurAnatomicLocs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes((string)"AKUZ.CDA_SUR_ANATOMIC_LOC", context));
             }
 
             return paths;

@@ -8,19 +8,19 @@ using VCLib.Entities;
 using EHR.Entities;
 using PriteTra.Common.Collections;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class CDA_SUR_CAESAREAN_STAGE: PELVETECDataObject
+	public class CDA_SUR_CAESAREAN_STAGE: AKUZDataObject
 	{
 		 /// <summary>
 		 /// OperationFeatures is a single text field. CdaSurOperationFeatures is a separate child
 		 /// list, and the two are not kept in step by this class. Prefixes: "a" marks a plain
 		 /// field, "p" a referenced object, and "c" a child list.
 		 /// </summary>
-		 public static readonly StepString siaCdaSurCaesareanStageID = new StepString("CdaSurCaesareanStageID");		 public static readonly StepString siaOperationFeatures = new StepString("OperationFeatures");		 public static readonly StepString siaStageStatusSign = new StepString("StageStatusSign");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRus4cduprr2pt = new StepString("EhrRus4cduprr2pt");		 public static readonly StepString sicCdaSurOperationFeatures = new StepString("CdaSurOperationFeatures");		 public const string aCdaSurCaesareanStageID = "CdaSurCaesareanStageID";		 public const string aOperationFeatures = "OperationFeatures";		 public const string aStageStatusSign = "StageStatusSign";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRus4cduprr2pt = "EhrRus4cduprr2pt";		 public const string cCdaSurOperationFeatures = "CdaSurOperationFeatures";		 public const string ObjectDescription = "Этапы кесарева сечения";		 public const string _Entity = "PELVETEC.CDA_SUR_CAESAREAN_STAGE";
+		 public static readonly StepString siaCdaSurCaesareanStageID = new StepString("CdaSurCaesareanStageID");		 public static readonly StepString siaOperationFeatures = new StepString("OperationFeatures");		 public static readonly StepString siaStageStatusSign = new StepString("StageStatusSign");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRus4cduprr2pt = new StepString("EhrRus4cduprr2pt");		 public static readonly StepString sicCdaSurOperationFeatures = new StepString("CdaSurOperationFeatures");		 public const string aCdaSurCaesareanStageID = "CdaSurCaesareanStageID";		 public const string aOperationFeatures = "OperationFeatures";		 public const string aStageStatusSign = "StageStatusSign";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRus4cduprr2pt = "EhrRus4cduprr2pt";		 public const string cCdaSurOperationFeatures = "CdaSurOperationFeatures";		 public const string ObjectDescription = "Этапы кесарева сечения";		 public const string _Entity = "AKUZ.CDA_SUR_CAESAREAN_STAGE";
 
-        public CDA_SUR_CAESAREAN_STAGE() : base("PELVETEC.CDA_SUR_CAESAREAN_STAGE")
+        public CDA_SUR_CAESAREAN_STAGE() : base("AKUZ.CDA_SUR_CAESAREAN_STAGE")
         {
         }
 

@@ -6,22 +6,22 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Unlike the other surgical entities, this one belongs to the surgical diagnosis section
 	/// (CdaSectionDgnSur), not to CdaSectionSur.
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_COMP: PELVETECDataObject
+	public class CDA_SUR_COMP: AKUZDataObject
 	{
 		 /// <summary>
 		 /// "a" keys plain fields, and "p" keys fields holding referenced objects. Each string must
 		 /// match the field name in the entity description.
 		 /// </summary>
-		 public static readonly StepString siaCdaSurCompID = new StepString("CdaSurCompID");		 public static readonly StepString siaDiagnosisDate = new StepString("DiagnosisDate");		 public static readonly StepString sipCdaSectionDgnSur = new StepString("CdaSectionDgnSur");		 public static readonly StepString sipEhrRusMk291qg5ln = new StepString("EhrRusMk291qg5ln");		 public static readonly StepString sipEhrRusMkb308 = new StepString("EhrRusMkb308");		 public const string aCdaSurCompID = "CdaSurCompID";		 public const string aDiagnosisDate = "DiagnosisDate";		 public const string pCdaSectionDgnSur = "CdaSectionDgnSur";		 public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";		 public const string pEhrRusMkb308 = "EhrRusMkb308";		 public const string ObjectDescription = "Осложнение хирургического диагноза";		 public const string _Entity = "PELVETEC.CDA_SUR_COMP";
+		 public static readonly StepString siaCdaSurCompID = new StepString("CdaSurCompID");		 public static readonly StepString siaDiagnosisDate = new StepString("DiagnosisDate");		 public static readonly StepString sipCdaSectionDgnSur = new StepString("CdaSectionDgnSur");		 public static readonly StepString sipEhrRusMk291qg5ln = new StepString("EhrRusMk291qg5ln");		 public static readonly StepString sipEhrRusMkb308 = new StepString("EhrRusMkb308");		 public const string aCdaSurCompID = "CdaSurCompID";		 public const string aDiagnosisDate = "DiagnosisDate";		 public const string pCdaSectionDgnSur = "CdaSectionDgnSur";		 public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";		 public const string pEhrRusMkb308 = "EhrRusMkb308";		 public const string ObjectDescription = "Осложнение хирургического диагноза";		 public const string _Entity = "AKUZ.CDA_SUR_COMP";
 
-        public CDA_SUR_COMP() : base("PELVETEC.CDA_SUR_COMP")
+        public CDA_SUR_COMP() : base("AKUZ.CDA_SUR_COMP")
         {
         }
 

@@ -6,22 +6,22 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Holds only its ID, its parent section and one coded reference. It has no validation
 	/// override, so only base validation applies.
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_DEVICES: PELVETECDataObject
+	public class CDA_SUR_DEVICES: AKUZDataObject
 	{
 		 /// <summary>
 		 /// "a" keys a plain field, and "p" keys fields holding referenced objects. These strings
 		 /// must match the field names in the entity description.
 		 /// </summary>
-		 public static readonly StepString siaCdaSurDevicesID = new StepString("CdaSurDevicesID");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRus9pdrcq63tv = new StepString("EhrRus9pdrcq63tv");		 public const string aCdaSurDevicesID = "CdaSurDevicesID";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRus9pdrcq63tv = "EhrRus9pdrcq63tv";		 public const string ObjectDescription = "Использованное устройство или имплант";		 public const string _Entity = "PELVETEC.CDA_SUR_DEVICES";
+		 public static readonly StepString siaCdaSurDevicesID = new StepString("CdaSurDevicesID");		 public static readonly StepString sipCdaSectionSur = new StepString("CdaSectionSur");		 public static readonly StepString sipEhrRus9pdrcq63tv = new StepString("EhrRus9pdrcq63tv");		 public const string aCdaSurDevicesID = "CdaSurDevicesID";		 public const string pCdaSectionSur = "CdaSectionSur";		 public const string pEhrRus9pdrcq63tv = "EhrRus9pdrcq63tv";		 public const string ObjectDescription = "Использованное устройство или имплант";		 public const string _Entity = "AKUZ.CDA_SUR_DEVICES";
 
-        public CDA_SUR_DEVICES() : base("PELVETEC.CDA_SUR_DEVICES")
+        public CDA_SUR_DEVICES() : base("AKUZ.CDA_SUR_DEVICES")
         {
         }
 

@@ -1,21 +1,13 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Кодирование медицинских услуг, дополнительные коды операций
@@ -30,7 +22,7 @@ namespace PELVETEC.Entities
 		/// </summary>
 		public new const string pCdaSectionSur = "CdaSectionSur"; //- Ссылка на секцию с данными о медицинских услугах при протоколировании хирургических манипуляций.
 		public new const string ObjectDescription = "Кодирование медицинских услуг, дополнительные коды операций";
-		public new const string _Entity = "PELVETEC.CDA_SUR_MED_SERVICE";
+		public new const string _Entity = "AKUZ.CDA_SUR_MED_SERVICE";
 		/// <summary>
 		/// Binds the new object to the _Entity description. The DataName overload below lets
 		/// KernelGetObject() rebuild the object under the name the current instance carries.

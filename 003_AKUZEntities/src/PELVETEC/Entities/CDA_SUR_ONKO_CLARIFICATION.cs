@@ -1,28 +1,20 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Уточнение онкологической операции
 	/// </summary>
 	[Serializable]
 	public partial class CDA_SUR_ONKO_CLARIFICATION 
-		: PELVETECDataObject
+		: AKUZDataObject
 	{
 		/// <summary>
 		/// These strings are the keys into Fields and the names behind the StepString statics at
@@ -32,7 +24,7 @@ namespace PELVETEC.Entities
 		public new const string pCdaSectionSur = "CdaSectionSur";
 		public const string pEhrRusUb1vf1jiui = "EhrRusUb1vf1jiui";
 		public new const string ObjectDescription = "Уточнение онкологической операции";
-		public new const string _Entity = "PELVETEC.CDA_SUR_ONKO_CLARIFICATION";
+		public new const string _Entity = "AKUZ.CDA_SUR_ONKO_CLARIFICATION";
 
 		public CDA_SUR_ONKO_CLARIFICATION() :
 			base(_Entity)

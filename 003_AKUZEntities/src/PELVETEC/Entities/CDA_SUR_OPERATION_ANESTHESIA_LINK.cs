@@ -1,28 +1,20 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Связь хирургической операции с использованной анестезией
 	/// </summary>
 	[Serializable]
 	public partial class CDA_SUR_OPERATION_ANESTHESIA_LINK //"Связь хирургической операции с использованной анестезией"
-		: PELVETECDataObject
+		: AKUZDataObject
 	{
 		/// <summary>
 		/// These keys must match the field names in the entity description. Every property and
@@ -36,7 +28,7 @@ namespace PELVETEC.Entities
 		public const string pCdaSectionSurOperation = "CdaSectionSurOperation";
 		public new const string pEhrRusEc7l1a1icm = "EhrRusEc7l1a1icm"; //- Наименование метода анестезии, используемого при выполнении операции.
 		public new const string ObjectDescription = "Связь хирургической операции с использованной анестезией";
-		public new const string _Entity = "PELVETEC.CDA_SUR_OPERATION_ANESTHESIA_LINK";
+		public new const string _Entity = "AKUZ.CDA_SUR_OPERATION_ANESTHESIA_LINK";
 
 		public CDA_SUR_OPERATION_ANESTHESIA_LINK() :
 			base(_Entity)

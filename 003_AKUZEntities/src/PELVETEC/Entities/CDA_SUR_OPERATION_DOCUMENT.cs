@@ -1,20 +1,13 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Runtime.Serialization;
-	using PriteTra.Collections;
 	using PriteTra.Common;
-	using PriteTra.Common.DBProcessing;
 	using PriteTra.Common.Fields;
-	using PriteTra.Common.LocalizedText;
 	using PriteTra.Description;
-	using PriteTra.Description.Classifiers;
 	using PriteTra.Entities;
 	using PriteTra.Expression;
-	using PriteTra.Expression.Operands;
 
-	using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-	using OT = PriteTra.Expression.ObservableTypes;
 	
 	/// <summary>
 	/// Протокол хирургического вмешательства
@@ -57,7 +50,7 @@ namespace PELVETEC.Entities
 		/// </summary>
 		public new const string lCdaSectionSurLinkedDocs = "CdaSectionSurLinkedDocs";
 		public new const string ObjectDescription = "Протокол хирургического вмешательства";
-		public new const string _Entity = "PELVETEC.CDA_SUR_OPERATION_DOCUMENT";
+		public new const string _Entity = "AKUZ.CDA_SUR_OPERATION_DOCUMENT";
 		/// <summary>
 		/// Describes the object with _Entity; the protected overload passes a caller-chosen name
 		/// instead.

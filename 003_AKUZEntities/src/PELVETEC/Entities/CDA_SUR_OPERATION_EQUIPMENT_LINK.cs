@@ -1,28 +1,20 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Связь хирургической операции с используемой аппаратурой
 	/// </summary>
 	[Serializable]
 	public partial class CDA_SUR_OPERATION_EQUIPMENT_LINK //"Связь хирургической операции с используемой аппаратурой"
-		: PELVETECDataObject
+		: AKUZDataObject
 	{
 		/// <summary>
 		/// These keys name the fields in the entity description. The StepString statics at the end
@@ -36,7 +28,7 @@ namespace PELVETEC.Entities
 		public const string pCdaSurOperationDocument = "CdaSurOperationDocument";
 		public new const string pEhrRusUdggtnamt9 = "EhrRusUdggtnamt9"; //- Наименование аппаратуры, используемой при выполнении хирургического вмешательства.
 		public new const string ObjectDescription = "Связь хирургической операции с используемой аппаратурой";
-		public new const string _Entity = "PELVETEC.CDA_SUR_OPERATION_EQUIPMENT_LINK";
+		public new const string _Entity = "AKUZ.CDA_SUR_OPERATION_EQUIPMENT_LINK";
 
 		public CDA_SUR_OPERATION_EQUIPMENT_LINK() :
 			base(_Entity)

@@ -1,28 +1,20 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Особенности этапа операции
 	/// </summary>
 	[Serializable]
 	public partial class CDA_SUR_OPERATION_FEATURE //"Особенности этапа операции"
-		: PELVETECDataObject
+		: AKUZDataObject
 	{
 		/// <summary>
 		/// Keys into Fields. A name that differs from the entity description would make every
@@ -35,7 +27,7 @@ namespace PELVETEC.Entities
 		public new const string pCdaSurCaesareanStage = "CdaSurCaesareanStage"; //- Ссылка на этап кесарева сечения, на котором была проведена операция
 		public new const string pEhrRus1s44iug7k6 = "EhrRus1s44iug7k6"; //- Особенности, сопутствующие хирургической операции.
 		public new const string ObjectDescription = "Особенности этапа операции";
-		public new const string _Entity = "PELVETEC.CDA_SUR_OPERATION_FEATURE";
+		public new const string _Entity = "AKUZ.CDA_SUR_OPERATION_FEATURE";
 
 		public CDA_SUR_OPERATION_FEATURE() :
 			base(_Entity)

@@ -1,28 +1,20 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collections;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Description;
-using PriteTra.Description.Classifiers;
-using Kernel = PriteTra.Common.Kernel;
-using LG = PriteTra.Common.LocalizedText.LocalizedString.Get;
-using Criteria = PriteTra.Common.DBProcessing.Criteria;
-using OT = PriteTra.Expression.ObservableTypes;
-using PriteTra.Expression.Operands;
-using PELVETEC.Entities;
-using PELVETEC.Expressions;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Связь хирургической операции с группами проводимых операций
 	/// </summary>
 	[Serializable]
 	public partial class CDA_SUR_OPERATION_GROUP_LINK //"Связь хирургической операции с группами проводимых операций"
-		: PELVETECDataObject
+		: AKUZDataObject
 	{
 		/// <summary>
 		/// Keys into Fields and names for the StepString statics. They must match the entity
@@ -36,7 +28,7 @@ namespace PELVETEC.Entities
 		public const string pCdaSectionSurOperation = "CdaSectionSurOperation";
 		public new const string pEhrRusC32006 = "EhrRusC32006"; //- Наименование группы проводимых операций.
 		public new const string ObjectDescription = "Связь хирургической операции с группами проводимых операций";
-		public new const string _Entity = "PELVETEC.CDA_SUR_OPERATION_GROUP_LINK";
+		public new const string _Entity = "AKUZ.CDA_SUR_OPERATION_GROUP_LINK";
 
 		public CDA_SUR_OPERATION_GROUP_LINK() :
 			base(_Entity)

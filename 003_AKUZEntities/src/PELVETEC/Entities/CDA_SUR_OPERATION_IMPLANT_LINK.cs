@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Связь хирургической операции с устройствами и  имплантами
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_OPERATION_IMPLANT_LINK : PELVETECDataObject
+	public class CDA_SUR_OPERATION_IMPLANT_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -41,11 +41,11 @@ using System;
 	/// Must equal the name passed by the public constructor; both GetInstance overloads look up by
 	/// this value and cast the result to this class.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_OPERATION_IMPLANT_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_OPERATION_IMPLANT_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_OPERATION_IMPLANT_LINK() : base("PELVETEC.CDA_SUR_OPERATION_IMPLANT_LINK")
+		public CDA_SUR_OPERATION_IMPLANT_LINK() : base("AKUZ.CDA_SUR_OPERATION_IMPLANT_LINK")
 		{
 		}
 		protected CDA_SUR_OPERATION_IMPLANT_LINK(string DataName) : base(DataName)

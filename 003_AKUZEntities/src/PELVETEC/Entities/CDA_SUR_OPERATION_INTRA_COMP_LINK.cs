@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Связь хирургической операции с справочником интраоперационного осложненя лечения
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_OPERATION_INTRA_COMP_LINK : PELVETECDataObject
+	public class CDA_SUR_OPERATION_INTRA_COMP_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -41,11 +41,11 @@ using System;
 	/// Shares its value with the public constructor's literal; a mismatch would make the casts in
 	/// GetInstance throw InvalidCastException.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_OPERATION_INTRA_COMP_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_OPERATION_INTRA_COMP_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_OPERATION_INTRA_COMP_LINK() : base("PELVETEC.CDA_SUR_OPERATION_INTRA_COMP_LINK")
+		public CDA_SUR_OPERATION_INTRA_COMP_LINK() : base("AKUZ.CDA_SUR_OPERATION_INTRA_COMP_LINK")
 		{
 		}
 		protected CDA_SUR_OPERATION_INTRA_COMP_LINK(string DataName) : base(DataName)

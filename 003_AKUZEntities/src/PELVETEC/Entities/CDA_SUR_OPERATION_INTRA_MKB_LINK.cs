@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Связь хирургического вмешательства с МКБ интраоперационного осложнения
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_OPERATION_INTRA_MKB_LINK : PELVETECDataObject
+	public class CDA_SUR_OPERATION_INTRA_MKB_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -41,11 +41,11 @@ using System;
 	/// Kept equal to the literal in the public constructor; the factories resolve this class by
 	/// this name.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_OPERATION_INTRA_MKB_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_OPERATION_INTRA_MKB_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_OPERATION_INTRA_MKB_LINK() : base("PELVETEC.CDA_SUR_OPERATION_INTRA_MKB_LINK")
+		public CDA_SUR_OPERATION_INTRA_MKB_LINK() : base("AKUZ.CDA_SUR_OPERATION_INTRA_MKB_LINK")
 		{
 		}
 		/// <summary>

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Дополнительный код  операции
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_OPERATION_SERVICE_LINK : PELVETECDataObject
+	public class CDA_SUR_OPERATION_SERVICE_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -44,11 +44,11 @@ using System;
 	/// <summary>
 	/// Must match the public constructor's literal; both factories resolve and cast by this name.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_OPERATION_SERVICE_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_OPERATION_SERVICE_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_OPERATION_SERVICE_LINK() : base("PELVETEC.CDA_SUR_OPERATION_SERVICE_LINK")
+		public CDA_SUR_OPERATION_SERVICE_LINK() : base("AKUZ.CDA_SUR_OPERATION_SERVICE_LINK")
 		{
 		}
 		protected CDA_SUR_OPERATION_SERVICE_LINK(string DataName) : base(DataName)

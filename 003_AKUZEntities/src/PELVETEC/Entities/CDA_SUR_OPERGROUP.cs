@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Группы хирургических операций, проводимых в стационаре
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_OPERGROUP : PELVETECDataObject
+	public class CDA_SUR_OPERGROUP : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -40,11 +40,11 @@ using System;
 	/// <summary>
 	/// Equal to the public constructor's literal; GetInstance looks up and casts by it.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_OPERGROUP";
+	public const string _Entity = "AKUZ.CDA_SUR_OPERGROUP";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_OPERGROUP() : base("PELVETEC.CDA_SUR_OPERGROUP")
+		public CDA_SUR_OPERGROUP() : base("AKUZ.CDA_SUR_OPERGROUP")
 		{
 		}
 		protected CDA_SUR_OPERGROUP(string DataName) : base(DataName)

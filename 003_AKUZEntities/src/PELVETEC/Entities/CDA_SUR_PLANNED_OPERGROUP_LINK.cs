@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Связь планируемой операции с типами проводимых операций
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_PLANNED_OPERGROUP_LINK : PELVETECDataObject
+	public class CDA_SUR_PLANNED_OPERGROUP_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -40,11 +40,11 @@ using System;
 	/// <summary>
 	/// Must match the public constructor's literal; the factories resolve and cast by this name.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_PLANNED_OPERGROUP_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_PLANNED_OPERGROUP_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_PLANNED_OPERGROUP_LINK() : base("PELVETEC.CDA_SUR_PLANNED_OPERGROUP_LINK")
+		public CDA_SUR_PLANNED_OPERGROUP_LINK() : base("AKUZ.CDA_SUR_PLANNED_OPERGROUP_LINK")
 		{
 		}
 		protected CDA_SUR_PLANNED_OPERGROUP_LINK(string DataName) : base(DataName)

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Степень риска оперативного вмешательства
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_PLANNED_RISK : PELVETECDataObject
+	public class CDA_SUR_PLANNED_RISK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -46,11 +46,11 @@ using System;
 	/// Equal to the public constructor's literal; both GetInstance overloads depend on it for
 	/// lookup and the cast.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_PLANNED_RISK";
+	public const string _Entity = "AKUZ.CDA_SUR_PLANNED_RISK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_PLANNED_RISK() : base("PELVETEC.CDA_SUR_PLANNED_RISK")
+		public CDA_SUR_PLANNED_RISK() : base("AKUZ.CDA_SUR_PLANNED_RISK")
 		{
 		}
 		protected CDA_SUR_PLANNED_RISK(string DataName) : base(DataName)

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 using System;
     using System.Runtime.Serialization;
@@ -14,7 +14,7 @@ using System;
 	/// Связка планируемой операции с услугой
 	/// </summary>
 	[Serializable]
-	public class CDA_SUR_PLANNED_SERVICE_LINK : PELVETECDataObject
+	public class CDA_SUR_PLANNED_SERVICE_LINK : AKUZDataObject
 	{
 		// ----### Additional user code ###----
 		// ----###-----------------------###----
@@ -40,11 +40,11 @@ using System;
 	/// Must stay equal to the public constructor's literal; lookup and casting in GetInstance rely
 	/// on it.
 	/// </summary>
-	public const string _Entity = "PELVETEC.CDA_SUR_PLANNED_SERVICE_LINK";
+	public const string _Entity = "AKUZ.CDA_SUR_PLANNED_SERVICE_LINK";
 
 	// ----###-----------------------###----
 
-		public CDA_SUR_PLANNED_SERVICE_LINK() : base("PELVETEC.CDA_SUR_PLANNED_SERVICE_LINK")
+		public CDA_SUR_PLANNED_SERVICE_LINK() : base("AKUZ.CDA_SUR_PLANNED_SERVICE_LINK")
 		{
 		}
 		protected CDA_SUR_PLANNED_SERVICE_LINK(string DataName) : base(DataName)

@@ -6,16 +6,9 @@ using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Mathematics;
-using PriteTra.Units;
-using PriteTra.SQL;
-using PriteTra.XML;
-using PriteTra.Collections;
-using PriteTra.Containers;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Teleconsultation document in CDA form. InternalValidate requires three of its sections. The
@@ -37,9 +30,9 @@ namespace PELVETEC.Entities
     /// Must equal the name passed to base in the public constructor, because GetInstance casts
     /// whatever this name produces to CDA_TELECONSULTATION.
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_TELECONSULTATION";
+    public const string _Entity = "AKUZ.CDA_TELECONSULTATION";
     public CDA_TELECONSULTATION(): 
-      base("PELVETEC.CDA_TELECONSULTATION")
+      base("AKUZ.CDA_TELECONSULTATION")
     {
     }
 

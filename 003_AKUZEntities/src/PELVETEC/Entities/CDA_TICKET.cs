@@ -6,16 +6,10 @@ using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Mathematics;
-using PriteTra.Units;
-using PriteTra.SQL;
-using PriteTra.XML;
-using PriteTra.Collections;
-using PriteTra.Containers;
 using VCLib.Entities;
-using VCLib.Processes.UI;
+using PriteTra.Processes.UI;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Emergency care ticket document in CDA form. Its section paths become required attributes
@@ -34,9 +28,9 @@ namespace PELVETEC.Entities
     /// Must equal the name passed to base in the public constructor, because GetInstance casts
     /// whatever this name produces to CDA_TICKET.
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_TICKET";
+    public const string _Entity = "AKUZ.CDA_TICKET";
     public CDA_TICKET(): 
-      base("PELVETEC.CDA_TICKET")
+      base("AKUZ.CDA_TICKET")
     {
     }
 
@@ -170,10 +164,10 @@ namespace PELVETEC.Entities
         PriteTra.Processes.UI.ListCreateProcess.Create(DataName, true, context)),
         "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
       collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, 
-        "COMMAND_DELETE", ProcessCommandPurpose.ObjectDelete),
+        "COMMAND_DELETE", ProcessCommandPurpose.Delete),
           "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
       collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName,
-        OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.OpenForm),
+        OpenFormProcess.Create(this, true, context), ProcessCommandPurpose.Open),
           "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
     }
     

@@ -6,24 +6,17 @@ using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Mathematics;
-using PriteTra.Units;
-using PriteTra.SQL;
-using PriteTra.XML;
-using PriteTra.Collections;
-using PriteTra.Containers;
 using VCLib.Entities;
-using VCLib.Processes.UI;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Tongue description entity. Unlike the other two, it derives from PELVETECDataObject rather than
   /// CDA_DOCUMENT and adds no validation of its own.
   /// </summary>
   [Serializable]
-  public class CDA_TONGUE_DESCRIPTION: PELVETECDataObject
+  public class CDA_TONGUE_DESCRIPTION: AKUZDataObject
   {
     public const string aCdaTongueDescriptionID = "CdaTongueDescriptionID";
     public const string pCdaSectionExaminationSpecialistDoctors = "CdaSectionExaminationSpecialistDoctors";
@@ -33,9 +26,9 @@ namespace PELVETEC.Entities
     /// Must equal the name passed to base in the public constructor, because GetInstance casts
     /// whatever this name produces to this type.
     /// </summary>
-    public const string _Entity = "PELVETEC.CDA_TONGUE_DESCRIPTION";
+    public const string _Entity = "AKUZ.CDA_TONGUE_DESCRIPTION";
     public CDA_TONGUE_DESCRIPTION(): 
-      base("PELVETEC.CDA_TONGUE_DESCRIPTION")
+      base("AKUZ.CDA_TONGUE_DESCRIPTION")
     {
     }
 

@@ -2,27 +2,23 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Entity for a breath assessment. It holds only its key and two pointers: one to the consultation
 /// protocol and one to EhrRusPq4nbgfejo.
 /// </summary>
 [Serializable]
-public class CDA_VIMIS_BREATH_ASSESSMENT : PELVETECDataObject
+public class CDA_VIMIS_BREATH_ASSESSMENT : AKUZDataObject
 {
     /// <summary>
     /// These names are the keys into Fields. Each must stay equal to the matching StepString below
@@ -38,7 +34,7 @@ public class CDA_VIMIS_BREATH_ASSESSMENT : PELVETECDataObject
     /// <summary>
     /// Passes the same name as _Entity, so keep the two strings equal.
     /// </summary>
-    public CDA_VIMIS_BREATH_ASSESSMENT() : base("PELVETEC.CDA_VIMIS_BREATH_ASSESSMENT")
+    public CDA_VIMIS_BREATH_ASSESSMENT() : base("AKUZ.CDA_VIMIS_BREATH_ASSESSMENT")
     {
     }
 
@@ -121,7 +117,7 @@ public class CDA_VIMIS_BREATH_ASSESSMENT : PELVETECDataObject
             return (CDA_VIMIS_BREATH_ASSESSMENT)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_BREATH_ASSESSMENT</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_BREATH_ASSESSMENT";
+    public const string _Entity = "AKUZ.CDA_VIMIS_BREATH_ASSESSMENT";
 
     #region Steps
     // AttributeSteps

@@ -2,27 +2,23 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Entity for lung wheezing. It holds only its key, the protocol pointer and the EhrRusJ9V1193N8L
 /// pointer.
 /// </summary>
 [Serializable]
-public class CDA_VIMIS_CHARACT_WHEEZING : PELVETECDataObject
+public class CDA_VIMIS_CHARACT_WHEEZING : AKUZDataObject
 {
     /// <summary>
     /// These field keys must stay equal to the step names below and to the names the entity
@@ -38,7 +34,7 @@ public class CDA_VIMIS_CHARACT_WHEEZING : PELVETECDataObject
     /// <summary>
     /// The name passed here repeats _Entity, and the two must not drift apart.
     /// </summary>
-    public CDA_VIMIS_CHARACT_WHEEZING() : base("PELVETEC.CDA_VIMIS_CHARACT_WHEEZING")
+    public CDA_VIMIS_CHARACT_WHEEZING() : base("AKUZ.CDA_VIMIS_CHARACT_WHEEZING")
     {
     }
 
@@ -118,7 +114,7 @@ public class CDA_VIMIS_CHARACT_WHEEZING : PELVETECDataObject
             return (CDA_VIMIS_CHARACT_WHEEZING)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_CHARACT_WHEEZING</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_CHARACT_WHEEZING";
+    public const string _Entity = "AKUZ.CDA_VIMIS_CHARACT_WHEEZING";
 
     #region Steps
     // AttributeSteps

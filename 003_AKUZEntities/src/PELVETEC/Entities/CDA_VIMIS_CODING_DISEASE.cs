@@ -2,27 +2,23 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Coded disease of a patient's relative. Unlike its siblings, it points to
 /// CDA_VIMIS_RELATIVES_PATIENT rather than to a consultation protocol.
 /// </summary>
 [Serializable]
-public class CDA_VIMIS_CODING_DISEASE : PELVETECDataObject
+public class CDA_VIMIS_CODING_DISEASE : AKUZDataObject
 {
     /// <summary>
     /// Keys into Fields. Each must match its StepString and the declared attribute name.
@@ -41,7 +37,7 @@ public class CDA_VIMIS_CODING_DISEASE : PELVETECDataObject
     /// <summary>
     /// Uses the same string as _Entity, so both must change together.
     /// </summary>
-    public CDA_VIMIS_CODING_DISEASE() : base("PELVETEC.CDA_VIMIS_CODING_DISEASE")
+    public CDA_VIMIS_CODING_DISEASE() : base("AKUZ.CDA_VIMIS_CODING_DISEASE")
     {
     }
 
@@ -156,7 +152,7 @@ public class CDA_VIMIS_CODING_DISEASE : PELVETECDataObject
             return (CDA_VIMIS_CODING_DISEASE)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_CODING_DISEASE</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_CODING_DISEASE";
+    public const string _Entity = "AKUZ.CDA_VIMIS_CODING_DISEASE";
 
     #region Steps
     // AttributeSteps

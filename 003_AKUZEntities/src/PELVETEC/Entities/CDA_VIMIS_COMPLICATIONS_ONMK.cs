@@ -2,27 +2,23 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Treatment complications of a stroke (ОНМК) patient. It holds its key, the protocol pointer and
 /// the EhrRusStr473 pointer.
 /// </summary>
 [Serializable]
-public class CDA_VIMIS_COMPLICATIONS_ONMK : PELVETECDataObject
+public class CDA_VIMIS_COMPLICATIONS_ONMK : AKUZDataObject
 {
     /// <summary>
     /// These keys must stay equal to the step names below and to the declared attribute names.
@@ -37,7 +33,7 @@ public class CDA_VIMIS_COMPLICATIONS_ONMK : PELVETECDataObject
     /// <summary>
     /// The string passed here repeats _Entity, so keep them identical.
     /// </summary>
-    public CDA_VIMIS_COMPLICATIONS_ONMK() : base("PELVETEC.CDA_VIMIS_COMPLICATIONS_ONMK")
+    public CDA_VIMIS_COMPLICATIONS_ONMK() : base("AKUZ.CDA_VIMIS_COMPLICATIONS_ONMK")
     {
     }
 
@@ -118,7 +114,7 @@ public class CDA_VIMIS_COMPLICATIONS_ONMK : PELVETECDataObject
             return (CDA_VIMIS_COMPLICATIONS_ONMK)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_COMPLICATIONS_ONMK</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_COMPLICATIONS_ONMK";
+    public const string _Entity = "AKUZ.CDA_VIMIS_COMPLICATIONS_ONMK";
 
     #region Steps
     // AttributeSteps

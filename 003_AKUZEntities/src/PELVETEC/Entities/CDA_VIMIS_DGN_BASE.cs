@@ -2,27 +2,23 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Base diagnosis entity shared by the main and additional diagnoses. Subclasses reuse its code,
 /// description and date fields and add their own pointers.
 /// </summary>
 [Serializable]
-public class CDA_VIMIS_DGN_BASE : PELVETECDataObject
+public class CDA_VIMIS_DGN_BASE : AKUZDataObject
 {
     /// <summary>
     /// Attribute and pointer keys inherited by subclasses. Each must equal its StepString and the
@@ -45,7 +41,7 @@ public class CDA_VIMIS_DGN_BASE : PELVETECDataObject
     /// <summary>
     /// Builds the base entity itself. Subclasses call the protected name constructor instead.
     /// </summary>
-    public CDA_VIMIS_DGN_BASE() : base("PELVETEC.CDA_VIMIS_DGN_BASE")
+    public CDA_VIMIS_DGN_BASE() : base("AKUZ.CDA_VIMIS_DGN_BASE")
     {
     }
 
@@ -183,7 +179,7 @@ public class CDA_VIMIS_DGN_BASE : PELVETECDataObject
             return (CDA_VIMIS_DGN_BASE)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_DGN_BASE</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_DGN_BASE";
+    public const string _Entity = "AKUZ.CDA_VIMIS_DGN_BASE";
 
     #region Steps
     // AttributeSteps

@@ -2,20 +2,16 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Additional diagnosis. It inherits the code, description and date fields from CDA_VIMIS_DGN_BASE
@@ -39,7 +35,7 @@ public class CDA_VIMIS_DIAGNOSIS_ADDITIONAL : CDA_VIMIS_DGN_BASE
     /// Passes its own entity name through the base's protected constructor, so the inherited fields
     /// belong to this entity.
     /// </summary>
-    public CDA_VIMIS_DIAGNOSIS_ADDITIONAL() : base("PELVETEC.CDA_VIMIS_DIAGNOSIS_ADDITIONAL")
+    public CDA_VIMIS_DIAGNOSIS_ADDITIONAL() : base("AKUZ.CDA_VIMIS_DIAGNOSIS_ADDITIONAL")
     {
     }
 
@@ -110,7 +106,7 @@ public class CDA_VIMIS_DIAGNOSIS_ADDITIONAL : CDA_VIMIS_DGN_BASE
             return (CDA_VIMIS_DIAGNOSIS_ADDITIONAL)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_DIAGNOSIS_ADDITIONAL</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_DIAGNOSIS_ADDITIONAL";
+    public const string _Entity = "AKUZ.CDA_VIMIS_DIAGNOSIS_ADDITIONAL";
 
     #region Steps
     // AttributeSteps

@@ -2,20 +2,16 @@ using System;
 
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Data;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Aggregation;
 
 using System.Runtime.Serialization;
 using System.Data.OleDb;
 using VCLib.Expressions;
-using VCLib.Expressions.Steps;
-using VCLib.ChequeReceipt;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Main diagnosis. It adds only the protocol pointer to the fields inherited from
@@ -36,7 +32,7 @@ public class CDA_VIMIS_DIAGNOSIS_MAIN : CDA_VIMIS_DGN_BASE
     /// <summary>
     /// Passes this entity's name to the base's protected constructor.
     /// </summary>
-    public CDA_VIMIS_DIAGNOSIS_MAIN() : base("PELVETEC.CDA_VIMIS_DIAGNOSIS_MAIN")
+    public CDA_VIMIS_DIAGNOSIS_MAIN() : base("AKUZ.CDA_VIMIS_DIAGNOSIS_MAIN")
     {
     }
 
@@ -98,7 +94,7 @@ public class CDA_VIMIS_DIAGNOSIS_MAIN : CDA_VIMIS_DGN_BASE
             return (CDA_VIMIS_DIAGNOSIS_MAIN)apartment.GetInstance(_Entity, primaryKey);
     }
     /// <summary>Entity: PELVETEC.CDA_VIMIS_DIAGNOSIS_MAIN</summary>
-    public const string _Entity = "PELVETEC.CDA_VIMIS_DIAGNOSIS_MAIN";
+    public const string _Entity = "AKUZ.CDA_VIMIS_DIAGNOSIS_MAIN";
 
     #region Steps
     // AttributeSteps

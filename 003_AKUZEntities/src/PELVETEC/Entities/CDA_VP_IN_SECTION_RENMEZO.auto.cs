@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,12 +11,11 @@ namespace PELVETEC.Entities
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 	using VMP.Entities;
 
 	[Serializable]
-	public partial class CDA_VP_IN_SECTION_RENMEZO : PELVETECDataObject
+	public partial class CDA_VP_IN_SECTION_RENMEZO : AKUZDataObject
 	{
 		//СЃС‚Р°РЅРґР°СЂС‚РЅС‹Рµ РїРѕР»СЏ РѕР±СЉРµРєС‚Р°
 
@@ -37,7 +36,7 @@ namespace PELVETEC.Entities
 		/// Must match the literal passed to base in the public constructor, because both
 		/// GetInstance overloads resolve the entity by it.
 		/// </summary>
-		new public const string _Entity = "PELVETEC.CDA_VP_IN_SECTION_RENMEZO";
+		new public const string _Entity = "AKUZ.CDA_VP_IN_SECTION_RENMEZO";
 
 		public static readonly StepString siaCdaVpInSectionRenmezoID = new StepString(CDA_VP_IN_SECTION_RENMEZO.aCdaVpInSectionRenmezoID);
 		public static readonly StepString siaMeasurementDate = new StepString(CDA_VP_IN_SECTION_RENMEZO.aMeasurementDate);
@@ -47,7 +46,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sicCdaVpAkeneos = new StepString(CDA_VP_IN_SECTION_RENMEZO.cCdaVpAkeneos);
 
 		public CDA_VP_IN_SECTION_RENMEZO()
-			: base("PELVETEC.CDA_VP_IN_SECTION_RENMEZO")
+			: base("AKUZ.CDA_VP_IN_SECTION_RENMEZO")
 		{
 
 		}

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,13 +11,12 @@ namespace PELVETEC.Entities
 	using PriteTra.Common.Fields;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 	using VMP.Entities;
 	using SELSARIA.Entities;
 
 	[Serializable]
-	public partial class CDA_VP_RENMEZO : PELVETECDataObject
+	public partial class CDA_VP_RENMEZO : AKUZDataObject
 	{
 		//СЃС‚Р°РЅРґР°СЂС‚РЅС‹Рµ РїРѕР»СЏ РѕР±СЉРµРєС‚Р°
 
@@ -43,7 +42,7 @@ namespace PELVETEC.Entities
 		/// Must match the literal passed to base in the public constructor, because both
 		/// GetInstance overloads look the entity up by this string.
 		/// </summary>
-		new public const string _Entity = "PELVETEC.CDA_VP_RENMEZO";
+		new public const string _Entity = "AKUZ.CDA_VP_RENMEZO";
 
 		/// <summary>
 		/// Path steps over the attribute names. These same steps key the required-attribute paths
@@ -60,7 +59,7 @@ namespace PELVETEC.Entities
 
 
 		public CDA_VP_RENMEZO()
-			: base("PELVETEC.CDA_VP_RENMEZO")
+			: base("AKUZ.CDA_VP_RENMEZO")
 		{
 
 		}

@@ -4,16 +4,12 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Server.Common;
 using PriteTra.Server;
-using PriteTra.SDProcessing.Wrapper;
-using GlobalsCache = PriteTra.Common.GlobalsCache;
-using PriteTra.SDProcessing;
 using STOR.Entities;
 using OBSC.Entities;
 using FIAS.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
 /// Изменение клинического диагноза в поликлинике
@@ -115,7 +111,7 @@ namespace PELVETEC.Entities
   /// <summary>
   /// Класс(объект) содержащий имя класса (объекта) в БД
   /// </summary>
-  public const string _Entity = "PELVETEC.CHANGE_DIAGNOSIS_IN_POLYCLINIC_EVENT";
+  public const string _Entity = "AKUZ.CHANGE_DIAGNOSIS_IN_POLYCLINIC_EVENT";
 
 		/// <summary>
 		/// Binds a new object to _Entity, the class name in the database.

@@ -1,16 +1,13 @@
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Parameters;
 using PriteTra.Description;
-using PriteTra.Exceptions;
-using VC.Entities;
 using VCLib.Common;
 using VCLib.Entities;
 using PriteTra;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[System.Serializable]
 	public class CLINICAL_EXAMINATION_OVER65 : CLINICAL_EXAMINATION_BASE 
@@ -20,7 +17,7 @@ namespace PELVETEC.Entities
 		/// Entity name passed to the base constructor and to both GetInstance lookups. These three
 		/// uses must agree for instances to resolve to this class.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CLINICAL_EXAMINATION_OVER65";
+		public const string _Entity = "AKUZ.CLINICAL_EXAMINATION_OVER65";
 
 		#region Конструкторы
 

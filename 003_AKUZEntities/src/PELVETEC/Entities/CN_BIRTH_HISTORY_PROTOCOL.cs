@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using EHR.Entities;
 using STOR.Entities;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_BIRTH_HISTORY_PROTOCOL
@@ -31,9 +31,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because GetInstance looks
 		/// objects up by it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_BIRTH_HISTORY_PROTOCOL";
+		public const string _Entity = "AKUZ.CN_BIRTH_HISTORY_PROTOCOL";
 
-		public CN_BIRTH_HISTORY_PROTOCOL() : base("PELVETEC.CN_BIRTH_HISTORY_PROTOCOL"){}
+		public CN_BIRTH_HISTORY_PROTOCOL() : base("AKUZ.CN_BIRTH_HISTORY_PROTOCOL"){}
 
 		protected CN_BIRTH_HISTORY_PROTOCOL(string DataName) : base(DataName){}
 

@@ -7,7 +7,7 @@ using EHR.Entities;
 using STOR.Entities;
 using OBSC.Entities;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_ABSENCE_CONTACTS_INFECTIOUS
@@ -32,9 +32,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because both GetInstance
 		/// lookups use it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_ABSENCE_CONTACTS_INFECTIOUS";
+		public const string _Entity = "AKUZ.CN_CDA_ABSENCE_CONTACTS_INFECTIOUS";
 
-		public CN_CDA_ABSENCE_CONTACTS_INFECTIOUS() : base("PELVETEC.CN_CDA_ABSENCE_CONTACTS_INFECTIOUS"){}
+		public CN_CDA_ABSENCE_CONTACTS_INFECTIOUS() : base("AKUZ.CN_CDA_ABSENCE_CONTACTS_INFECTIOUS"){}
 
 		protected CN_CDA_ABSENCE_CONTACTS_INFECTIOUS(string DataName) : base(DataName){}
 

@@ -3,11 +3,10 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using Recipe.Common;
 using EHR.Entities;
 using STOR.Entities;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_ADDITIONALEXAM
@@ -32,9 +31,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because GetInstance
 		/// resolves objects by it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_ADDITIONALEXAM";
+		public const string _Entity = "AKUZ.CN_CDA_ADDITIONALEXAM";
 
-		public CN_CDA_ADDITIONALEXAM() : base("PELVETEC.CN_CDA_ADDITIONALEXAM"){}
+		public CN_CDA_ADDITIONALEXAM() : base("AKUZ.CN_CDA_ADDITIONALEXAM"){}
 
 		protected CN_CDA_ADDITIONALEXAM(string DataName) : base(DataName){}
 

@@ -7,7 +7,7 @@ using EHR.Entities;
 using STOR.Entities;
 using SELSARIA.Entities;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4
@@ -32,9 +32,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because GetInstance
 		/// resolves objects by it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4";
+		public const string _Entity = "AKUZ.CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4";
 
-		public CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4() : base("PELVETEC.CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4"){}
+		public CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4() : base("AKUZ.CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4"){}
 
 		protected CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4(string DataName) : base(DataName){}
 

@@ -8,7 +8,7 @@ using STOR.Entities;
 using OBSC.Entities;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_AUTOPSY
@@ -33,9 +33,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because both GetInstance
 		/// lookups use it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_AUTOPSY";
+		public const string _Entity = "AKUZ.CN_CDA_AUTOPSY";
 
-		public CN_CDA_AUTOPSY() : base("PELVETEC.CN_CDA_AUTOPSY"){}
+		public CN_CDA_AUTOPSY() : base("AKUZ.CN_CDA_AUTOPSY"){}
 
 		protected CN_CDA_AUTOPSY(string DataName) : base(DataName){}
 

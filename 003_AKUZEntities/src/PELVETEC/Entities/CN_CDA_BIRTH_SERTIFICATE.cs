@@ -8,7 +8,7 @@ using STOR.Entities;
 using OBSC.Entities;
 using SELSARIA.Entities;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_BIRTH_SERTIFICATE
@@ -33,9 +33,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because GetInstance
 		/// resolves objects by it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_BIRTH_SERTIFICATE";
+		public const string _Entity = "AKUZ.CN_CDA_BIRTH_SERTIFICATE";
 
-		public CN_CDA_BIRTH_SERTIFICATE() : base("PELVETEC.CN_CDA_BIRTH_SERTIFICATE"){}
+		public CN_CDA_BIRTH_SERTIFICATE() : base("AKUZ.CN_CDA_BIRTH_SERTIFICATE"){}
 
 		protected CN_CDA_BIRTH_SERTIFICATE(string DataName) : base(DataName){}
 

@@ -8,7 +8,7 @@ using STOR.Entities;
 using FIAS.Entities;
 using VCLib.Expressions;
 
-namespace PELVETEC.Entities{
+namespace AKUZ.Entities{
 
 	/// <summary>
 	/// CN_CDA_BLOOD_DONATION_DOCUMENT
@@ -33,9 +33,9 @@ namespace PELVETEC.Entities{
 		/// Must equal the name the public constructor passes to the base, because both GetInstance
 		/// lookups use it.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CN_CDA_BLOOD_DONATION_DOCUMENT";
+		public const string _Entity = "AKUZ.CN_CDA_BLOOD_DONATION_DOCUMENT";
 
-		public CN_CDA_BLOOD_DONATION_DOCUMENT() : base("PELVETEC.CN_CDA_BLOOD_DONATION_DOCUMENT"){}
+		public CN_CDA_BLOOD_DONATION_DOCUMENT() : base("AKUZ.CN_CDA_BLOOD_DONATION_DOCUMENT"){}
 
 		protected CN_CDA_BLOOD_DONATION_DOCUMENT(string DataName) : base(DataName){}
 

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,8 +11,7 @@ namespace PELVETEC.Entities
 	using PriteTra.Description;
 	using PriteTra.Expression;
     using PriteTra;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 
 	[Serializable]
 	public partial class CN_CDA_CONSULTATION_PROTOCOL_RENMEZO : CARD_NOTE
@@ -24,13 +23,13 @@ namespace PELVETEC.Entities
 		/// Same description as the other card-note classes, so only _Entity distinguishes this one.
 		/// </summary>
 		new public const string ObjectDescription = "Медицинская документация";
-		new public const string _Entity = "PELVETEC.CN_CDA_CONSULTATION_PROTOCOL_RENMEZO";
+		new public const string _Entity = "AKUZ.CN_CDA_CONSULTATION_PROTOCOL_RENMEZO";
 
 		public static readonly StepString silCdaConsultationProtocolRenmezo = new StepString(CN_CDA_CONSULTATION_PROTOCOL_RENMEZO.lCdaConsultationProtocolRenmezo);
 
 
 		public CN_CDA_CONSULTATION_PROTOCOL_RENMEZO()
-			: base("PELVETEC.CN_CDA_CONSULTATION_PROTOCOL_RENMEZO")
+			: base("AKUZ.CN_CDA_CONSULTATION_PROTOCOL_RENMEZO")
 		{
 
 		}

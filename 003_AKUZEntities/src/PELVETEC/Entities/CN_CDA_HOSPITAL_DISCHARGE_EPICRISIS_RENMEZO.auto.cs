@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,8 +11,7 @@ namespace PELVETEC.Entities
 	using PriteTra.Description;
 	using PriteTra.Expression;
     using PriteTra;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 
 	[Serializable]
 	public partial class CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO : CARD_NOTE
@@ -28,13 +27,13 @@ namespace PELVETEC.Entities
 		/// Must equal the literal in the public constructor, because GetInstance resolves the
 		/// entity by it.
 		/// </summary>
-		new public const string _Entity = "PELVETEC.CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO";
+		new public const string _Entity = "AKUZ.CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO";
 
 		public static readonly StepString silCdaHospitalDischargeEpicrisisRenmezo = new StepString(CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO.lCdaHospitalDischargeEpicrisisRenmezo);
 
 
 		public CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO()
-			: base("PELVETEC.CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO")
+			: base("AKUZ.CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO")
 		{
 
 		}

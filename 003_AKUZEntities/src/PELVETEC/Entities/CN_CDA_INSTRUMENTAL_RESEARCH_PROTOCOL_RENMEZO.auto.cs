@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,8 +11,7 @@ namespace PELVETEC.Entities
 	using PriteTra.Description;
 	using PriteTra.Expression;
     using PriteTra;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 
 	[Serializable]
 	public partial class CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO : CARD_NOTE
@@ -29,7 +28,7 @@ namespace PELVETEC.Entities
 		/// Must equal the literal in the public constructor, because both GetInstance overloads
 		/// resolve the entity by it.
 		/// </summary>
-		new public const string _Entity = "PELVETEC.CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO";
+		new public const string _Entity = "AKUZ.CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO";
 
 		/// <summary>
 		/// Step for building paths through this link, whether for required attributes or for error
@@ -39,7 +38,7 @@ namespace PELVETEC.Entities
 
 
 		public CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO()
-			: base("PELVETEC.CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO")
+			: base("AKUZ.CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO")
 		{
 
 		}

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.Data.SqlClient;
@@ -11,8 +11,7 @@ namespace PELVETEC.Entities
 	using PriteTra.Description;
 	using PriteTra.Expression;
     using PriteTra;
-	using PriteTra.EntityInterface.Expressions.PathValue;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 	using VCLib.Entities;
 	using VMP.Entities;
 
@@ -31,13 +30,13 @@ namespace PELVETEC.Entities
 		/// Must equal the literal in the public constructor, because GetInstance resolves the
 		/// entity by it.
 		/// </summary>
-		new public const string _Entity = "PELVETEC.CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES";
+		new public const string _Entity = "AKUZ.CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES";
 
 		public static readonly StepString silCdaRenmezoReferralProvisionMedicalServices = new StepString(CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES.lCdaRenmezoReferralProvisionMedicalServices);
 
 
 		public CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES()
-			: base("PELVETEC.CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES")
+			: base("AKUZ.CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES")
 		{
 
 		}

@@ -6,7 +6,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using OBSC.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Adds no members, but as a ValidationContext it still enters every "is ValidationContext"

@@ -1,12 +1,11 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Configurator;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Класс-сущность - Свидетельство о смерти.
@@ -84,7 +83,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование объекта для динамического создания
         /// </summary>
-        public const string _Entity = "PELVETEC.DEATH_CERTIFICATE";
+        public const string _Entity = "AKUZ.DEATH_CERTIFICATE";
         
         /// <summary>
         /// Конструктор сущности

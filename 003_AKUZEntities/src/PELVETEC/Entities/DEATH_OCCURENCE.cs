@@ -1,18 +1,17 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Configurator;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Класс-сущность - Причина смерти.
     /// </summary>
     [Serializable]
-    public class DEATH_OCCURENCE : PELVETECDataObject
+    public class DEATH_OCCURENCE : AKUZDataObject
     {
         /// <summary>
         /// Атрибут - ID смерти.
@@ -82,7 +81,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование объекта для динамического создания
         /// </summary>
-        public const string _Entity = "PELVETEC.DEATH_OCCURENCE";
+        public const string _Entity = "AKUZ.DEATH_OCCURENCE";
         
         /// <summary>
         /// Конструктор сущности

@@ -1,12 +1,11 @@
 using System;
 using PriteTra.Common;
-using PriteTra.Common.Configurator;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Класс-сущность - Протокол установления смерти человека.
@@ -34,7 +33,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование объекта для динамического создания
         /// </summary>
-        public const string _Entity = "PELVETEC.DEATH_SET_STATUS";
+        public const string _Entity = "AKUZ.DEATH_SET_STATUS";
         
         /// <summary>
         /// Конструктор сущности

@@ -2,22 +2,19 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Data.MS;
 using PriteTra.Description;
-using PriteTra.Description.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PELVETEC.Sysprocess;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
 	/// Исполнители
 	/// </summary>
     [Serializable]
-    public class DEPARTINFO_SURGERY_CODING_POST : PELVETECDataObject
+    public class DEPARTINFO_SURGERY_CODING_POST : AKUZDataObject
     {
     #region Идентификаторы
 				/// <summary>
@@ -50,7 +47,7 @@ namespace PELVETEC.Entities
 		/// GetInstance overloads, which cast the result to this class; the name and the class have
 		/// to stay paired or those casts fail.
 		/// </summary>
-		public const string _Entity = "PELVETEC.DEPARTINFO_SURGERY_CODING_POST";
+		public const string _Entity = "AKUZ.DEPARTINFO_SURGERY_CODING_POST";
 		#endregion
 				
 		#region Функции доступа к полям

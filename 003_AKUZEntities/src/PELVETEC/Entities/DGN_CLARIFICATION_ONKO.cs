@@ -3,16 +3,13 @@ using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Data.MS;
 using PriteTra.Description;
-using PriteTra.Description.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PELVETEC.Sysprocess;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Oncology diagnosis clarification. It holds suspicion data, patient age, tumour codes and
@@ -20,7 +17,7 @@ namespace PELVETEC.Entities
     /// is validated.
     /// </summary>
     [Serializable]
-    public class DGN_CLARIFICATION_ONKO : PELVETECDataObject
+    public class DGN_CLARIFICATION_ONKO : AKUZDataObject
     {
     #region Идентификаторы
 				/// <summary>
@@ -158,7 +155,7 @@ namespace PELVETEC.Entities
 		/// GetRequiredAttributes follow the same "PELVETEC." prefix and must match their own classes
 		/// in the same way.
 		/// </summary>
-		public const string _Entity = "PELVETEC.DGN_CLARIFICATION_ONKO";
+		public const string _Entity = "AKUZ.DGN_CLARIFICATION_ONKO";
 		#endregion
         
 		/// <summary>
@@ -592,11 +589,11 @@ namespace PELVETEC.Entities
 			{
 			// Each child list path is paired with its entity name by hand. A mismatch would apply
 			// another entity's required attributes to these children.
-			pattern.GetCollection(sicConsiliumDgnStagingSystems).Add(BaseObject.GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_STAGING_SYSTEM", context));
-				pattern.GetCollection(sicConsiliumDgnDgu0h3gbk1Links).Add(BaseObject.GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_DGU0H3GBK1_LINK", context));
-				pattern.GetCollection(sicConsiliumDgnNk0444Links).Add(BaseObject.GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_NK0444_LINK", context));
-				pattern.GetCollection(sicConsiliumDgnRiskgroups).Add(BaseObject.GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_RISKGROUP", context));
-				pattern.GetCollection(sicConsiliumDgnConfMethods).Add(BaseObject.GetRequiredAttributes("PELVETEC.CONSILIUM_DGN_CONF_METHOD", context));
+			pattern.GetCollection(sicConsiliumDgnStagingSystems).Add(BaseObject.GetRequiredAttributes("AKUZ.CONSILIUM_DGN_STAGING_SYSTEM", context));
+				pattern.GetCollection(sicConsiliumDgnDgu0h3gbk1Links).Add(BaseObject.GetRequiredAttributes("AKUZ.CONSILIUM_DGN_DGU0H3GBK1_LINK", context));
+				pattern.GetCollection(sicConsiliumDgnNk0444Links).Add(BaseObject.GetRequiredAttributes("AKUZ.CONSILIUM_DGN_NK0444_LINK", context));
+				pattern.GetCollection(sicConsiliumDgnRiskgroups).Add(BaseObject.GetRequiredAttributes("AKUZ.CONSILIUM_DGN_RISKGROUP", context));
+				pattern.GetCollection(sicConsiliumDgnConfMethods).Add(BaseObject.GetRequiredAttributes("AKUZ.CONSILIUM_DGN_CONF_METHOD", context));
 			}
 		#endregion
 		

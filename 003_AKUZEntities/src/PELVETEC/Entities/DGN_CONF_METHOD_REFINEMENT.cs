@@ -2,22 +2,19 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Data.MS;
 using PriteTra.Description;
-using PriteTra.Description.Attributes;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PELVETEC.Sysprocess;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
 	/// Уточнение метода подтверждения диагноза
 	/// </summary>
     [Serializable]
-    public class DGN_CONF_METHOD_REFINEMENT : PELVETECDataObject
+    public class DGN_CONF_METHOD_REFINEMENT : AKUZDataObject
     {
     #region Идентификаторы
 				/// <summary>
@@ -44,7 +41,7 @@ namespace PELVETEC.Entities
 		/// Entity name requested by both GetInstance overloads and by the public constructor.
 		/// Renaming it breaks the pairing with this class.
 		/// </summary>
-		public const string _Entity = "PELVETEC.DGN_CONF_METHOD_REFINEMENT";
+		public const string _Entity = "AKUZ.DGN_CONF_METHOD_REFINEMENT";
 		#endregion
 				
 		#region Функции доступа к полям

@@ -11,12 +11,11 @@ using PriteTra.Expression;
 using VCLib.Entities;
 using System.Runtime.Serialization;
 using PriteTra.Entities;
-using VCLib.Extensions.BaseObject;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class DIVISION : PELVETECDataObject
+	public class DIVISION : AKUZDataObject
 	{
 		#region *** Constants ***
 		/// <summary>
@@ -124,7 +123,7 @@ namespace PELVETEC.Entities
 
 		#region *** ObjectDescription property ***
 		public const string ObjectDescription = "Отделение";
-		public const string _Entity = "PELVETEC.DIVISION";
+		public const string _Entity = "AKUZ.DIVISION";
 		#endregion
 
 		#region *** Constructors ***
@@ -414,8 +413,8 @@ namespace PELVETEC.Entities
                       siaIDNumberCard
 					  )
 				   );
-                result.GetCollection(sicPosts).Add(BaseObject.GetRequiredAttributes("PELVETEC.POST", context));
-                result.GetCollection(sicRooms).Add(BaseObject.GetRequiredAttributes("PELVETEC.ROOM", context));
+                result.GetCollection(sicPosts).Add(BaseObject.GetRequiredAttributes("AKUZ.POST", context));
+                result.GetCollection(sicRooms).Add(BaseObject.GetRequiredAttributes("AKUZ.ROOM", context));
 			}
 			return result;
 		}
@@ -623,8 +622,8 @@ namespace PELVETEC.Entities
 		public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
 			collection.AddToAll(ProcessCommand.CreateForObjectDefault(OpenFormCommandName,
-				VCLib.Processes.UI.OpenFormProcess.Create(this, false, context),
-				ProcessCommandPurpose.OpenForm), "VCLib.Client",
+				PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context),
+				ProcessCommandPurpose.Open), "VCLib.Client",
 				"VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 
@@ -693,22 +692,22 @@ namespace PELVETEC.Entities
             STRUCTURE_BED result = null;
             Criteria crit = new Criteria();
             CriterionExists existsCrit = new CriterionExists();
-            existsCrit.EntityName = "PELVETEC.DIVISION_LINK_STRUCTURE_BED";
+            existsCrit.EntityName = "AKUZ.DIVISION_LINK_STRUCTURE_BED";
             Criteria condCrit = new Criteria();
             condCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipDivision), new BaseObjectOperand(d, null)));
             // Ties the link's structure bed to the STRUCTURE_BED row of the outer query, so the
             // exists check runs per candidate row.
             condCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaStructureBedID), new Path((StepString)STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
-            condCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateBegin), new ConstOperand(date), CriterionOperator.LessEqual));
+            condCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateBegin), new ConstOperand(date), CriterionOperator.LessOrEqual));
             // A null DateEnd means an open-ended structure. Together with DateBegin <= date, both
             // bounds are inclusive.
-            Criteria dateCrit = new Criteria(ConditionType.OR);
-            dateCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new ConstOperand(date), CriterionOperator.GreatEqual));
+            Criteria dateCrit = new Criteria(ConditionType.Or);
+            dateCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
             dateCrit.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new ConstOperand((ConstOperand)null)));
             condCrit.Add(dateCrit);
             existsCrit.Condition = condCrit;
             crit.Add(existsCrit);
-            Query getQ = new Query("PELVETEC.STRUCTURE_BED", crit);
+            Query getQ = new Query("AKUZ.STRUCTURE_BED", crit);
             // Only Name and StructureBedType are requested for the returned object.
             PathsCollection paths = new PathsCollection();
             paths.Add(new Path(STRUCTURE_BED.siaName));

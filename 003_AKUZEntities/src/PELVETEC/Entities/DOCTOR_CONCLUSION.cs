@@ -1,28 +1,26 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using PriteTra.Schema;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Security;
 using PriteTra.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Заключение врача-специалиста
     /// </summary>
     [Serializable]
-    public class DOCTOR_CONCLUSION : PELVETECDataObject
+    public class DOCTOR_CONCLUSION : AKUZDataObject
     {
 
 #region Constants...
 
 		// Class specific
-		public new const string _Entity = "PELVETEC.DOCTOR_CONCLUSION";
+		public new const string _Entity = "AKUZ.DOCTOR_CONCLUSION";
 
         // Attributes names...
 

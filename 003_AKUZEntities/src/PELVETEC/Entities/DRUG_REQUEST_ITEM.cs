@@ -2,16 +2,15 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Элемент заявки
     /// </summary>
     [Serializable]
-    public class DRUG_REQUEST_ITEM : PELVETECDataObject
+    public class DRUG_REQUEST_ITEM : AKUZDataObject
     {
         #region Attributes
 
@@ -94,7 +93,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.DRUG_REQUEST_ITEM";
+        public new const string _Entity = "AKUZ.DRUG_REQUEST_ITEM";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -102,7 +101,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public DRUG_REQUEST_ITEM()
             : 
-            base("PELVETEC.DRUG_REQUEST_ITEM")
+            base("AKUZ.DRUG_REQUEST_ITEM")
         {
         }
         /// <summary>

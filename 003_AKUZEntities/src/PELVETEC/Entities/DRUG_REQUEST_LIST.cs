@@ -3,12 +3,11 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 using PHARM.Entities;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Элемент заявочного списка
@@ -80,7 +79,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.DRUG_REQUEST_LIST";
+        public new const string _Entity = "AKUZ.DRUG_REQUEST_LIST";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -88,7 +87,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public DRUG_REQUEST_LIST()
             : 
-            base("PELVETEC.DRUG_REQUEST_LIST")
+            base("AKUZ.DRUG_REQUEST_LIST")
         {
         }
         /// <summary>

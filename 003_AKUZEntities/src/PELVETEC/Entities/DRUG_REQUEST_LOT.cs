@@ -2,16 +2,15 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Лот заявки на лекарственное обеспечение
     /// </summary>
     [Serializable]
-    public class DRUG_REQUEST_LOT : PELVETECDataObject
+    public class DRUG_REQUEST_LOT : AKUZDataObject
     {
         #region Attributes
         /// <summary>
@@ -45,7 +44,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.DRUG_REQUEST_LOT";
+        public new const string _Entity = "AKUZ.DRUG_REQUEST_LOT";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -53,7 +52,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public DRUG_REQUEST_LOT()
             : 
-            base("PELVETEC.DRUG_REQUEST_LOT")
+            base("AKUZ.DRUG_REQUEST_LOT")
         {
         }
         /// <summary>

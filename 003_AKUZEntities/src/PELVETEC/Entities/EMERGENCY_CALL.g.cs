@@ -5,18 +5,14 @@ using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Server;
-using PriteTra.SetDocument;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Connect;
-using PriteTra.Restrictions;
-using Recipe.Common;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [System.Serializable]
-    public class EMERGENCY_CALL: PELVETECDataObject
+    public class EMERGENCY_CALL: AKUZDataObject
         {
-        public EMERGENCY_CALL():base("PELVETEC.EMERGENCY_CALL")
+        public EMERGENCY_CALL():base("AKUZ.EMERGENCY_CALL")
         {
         }
 
@@ -91,7 +87,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Вызов из скорой помощи";
 
-		public const string _Entity = "PELVETEC.EMERGENCY_CALL";
+		public const string _Entity = "AKUZ.EMERGENCY_CALL";
     
 
         public GuidField EmergencyCallID

@@ -5,18 +5,14 @@ using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Server;
-using PriteTra.SetDocument;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Connect;
-using PriteTra.Restrictions;
-using Recipe.Common;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [System.Serializable]
     public class EPICRIS_DIAGNOSIS: DIAGNOSIS
         {
-        public EPICRIS_DIAGNOSIS():base("PELVETEC.EPICRIS_DIAGNOSIS")
+        public EPICRIS_DIAGNOSIS():base("AKUZ.EPICRIS_DIAGNOSIS")
         {
         }
 
@@ -57,7 +53,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Диагнозы при выписке";
 
-		public const string _Entity = "PELVETEC.EPICRIS_DIAGNOSIS";
+		public const string _Entity = "AKUZ.EPICRIS_DIAGNOSIS";
     
 
         public ChoiceField DiagnosisType

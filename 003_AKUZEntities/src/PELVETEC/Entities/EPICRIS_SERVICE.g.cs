@@ -5,16 +5,12 @@ using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Server;
-using PriteTra.SetDocument;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Connect;
-using PriteTra.Restrictions;
-using Recipe.Common;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [System.Serializable]
-    public class EPICRIS_SERVICE: PELVETECDataObject
+    public class EPICRIS_SERVICE: AKUZDataObject
         {
 		
         public static class _ServiceType
@@ -25,7 +21,7 @@ namespace PELVETEC.Entities
 			public const int  _3=3;
 		}
 
-		public EPICRIS_SERVICE():base("PELVETEC.EPICRIS_SERVICE")
+		public EPICRIS_SERVICE():base("AKUZ.EPICRIS_SERVICE")
         {
         }
 
@@ -76,7 +72,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Услуги оказанные в стационаре";
 
-		public const string _Entity = "PELVETEC.EPICRIS_SERVICE";
+		public const string _Entity = "AKUZ.EPICRIS_SERVICE";
     
 
         public GuidField EpicrisServiceID

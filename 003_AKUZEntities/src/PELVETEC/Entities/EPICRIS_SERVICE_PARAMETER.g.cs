@@ -5,18 +5,14 @@ using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Server;
-using PriteTra.SetDocument;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Connect;
-using PriteTra.Restrictions;
-using Recipe.Common;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [System.Serializable]
-    public class EPICRIS_SERVICE_PARAMETER: PELVETECDataObject
+    public class EPICRIS_SERVICE_PARAMETER: AKUZDataObject
         {
-        public EPICRIS_SERVICE_PARAMETER():base("PELVETEC.EPICRIS_SERVICE_PARAMETER")
+        public EPICRIS_SERVICE_PARAMETER():base("AKUZ.EPICRIS_SERVICE_PARAMETER")
         {
         }
 
@@ -63,7 +59,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Параметры услуг,оказанных в стационаре";
 
-		public const string _Entity = "PELVETEC.EPICRIS_SERVICE_PARAMETER";
+		public const string _Entity = "AKUZ.EPICRIS_SERVICE_PARAMETER";
     
 
         public GuidField EpicrisServiceParameterID

@@ -1,6 +1,6 @@
 using PriteTra.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Adds nothing to the base holder; it only gives this module its own enum holder type.

@@ -2,17 +2,16 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Обновление федерального регистра льготников
     /// </summary>
     [Serializable]
-    public class FEDERAL_REGISTER_LOAD : PELVETECDataObject
+    public class FEDERAL_REGISTER_LOAD : AKUZDataObject
     {
         #region Attributes
         /// <summary>
@@ -39,7 +38,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.FEDERAL_REGISTER_LOAD";
+        public new const string _Entity = "AKUZ.FEDERAL_REGISTER_LOAD";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -47,7 +46,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public FEDERAL_REGISTER_LOAD()
             : 
-            base("PELVETEC.FEDERAL_REGISTER_LOAD")
+            base("AKUZ.FEDERAL_REGISTER_LOAD")
         {
         }
         /// <summary>

@@ -3,18 +3,17 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Db;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Запись о бактериологических исследованиях в сведениях о диспансерном наблюдении ФРБТ
     /// </summary>
     [Serializable]
-    public class FRBT_TUB_DISP_BACT: PELVETECDataObject 
+    public class FRBT_TUB_DISP_BACT: AKUZDataObject 
     {
         #region Поля
 
@@ -56,7 +55,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sipMethodId = new StepString("MethodId");
 		public static readonly StepString sipCreatorMoOidAsMdr308 = new StepString("CreatorMoOidAsMdr308");
 		public static readonly StepString sipFrbtTubDisp = new StepString("FrbtTubDisp");
-        public const string _Entity = "PELVETEC.FRBT_TUB_DISP_BACT";
+        public const string _Entity = "AKUZ.FRBT_TUB_DISP_BACT";
 
         #endregion
 
@@ -66,7 +65,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// This literal must stay identical to _Entity, which GetInstance passes to the factory.
 		/// </summary>
-		public FRBT_TUB_DISP_BACT() : base("PELVETEC.FRBT_TUB_DISP_BACT") { }
+		public FRBT_TUB_DISP_BACT() : base("AKUZ.FRBT_TUB_DISP_BACT") { }
         protected FRBT_TUB_DISP_BACT(string DataName) : base(DataName) { }
         protected FRBT_TUB_DISP_BACT(IObjectDescription od, Apartment apartment, object pkValue) : 
             base(od, apartment, pkValue) { }

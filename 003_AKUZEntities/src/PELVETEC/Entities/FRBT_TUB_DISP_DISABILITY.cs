@@ -4,17 +4,16 @@ using System.Xml.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Db;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Запись об инвалидности в сведениях о диспансерном наблюдении ФРБТ
     /// </summary>
     [Serializable]
-    public class FRBT_TUB_DISP_DISABILITY: PELVETECDataObject 
+    public class FRBT_TUB_DISP_DISABILITY: AKUZDataObject 
     {
         #region Поля
 
@@ -67,7 +66,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sipFrbtTubDisp = new StepString("FrbtTubDisp");
 		public static readonly StepString sipDisabilityGroupId = new StepString("DisabilityGroupId");
 		public static readonly StepString sipMoOidAsMdr308 = new StepString("MoOidAsMdr308");
-        public const string _Entity = "PELVETEC.FRBT_TUB_DISP_DISABILITY";
+        public const string _Entity = "AKUZ.FRBT_TUB_DISP_DISABILITY";
 
         #endregion
 
@@ -77,7 +76,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// This literal must equal _Entity, because GetInstance finds the description by that name.
 		/// </summary>
-		public FRBT_TUB_DISP_DISABILITY() : base("PELVETEC.FRBT_TUB_DISP_DISABILITY") { }
+		public FRBT_TUB_DISP_DISABILITY() : base("AKUZ.FRBT_TUB_DISP_DISABILITY") { }
         protected FRBT_TUB_DISP_DISABILITY(string DataName) : base(DataName) { }
         protected FRBT_TUB_DISP_DISABILITY(IObjectDescription od, Apartment apartment, object pkValue) : 
             base(od, apartment, pkValue) { }

@@ -4,17 +4,16 @@ using System.Xml.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Db;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Запись обследований на ВИЧ в сведениях о диспансерном наблюдении ФРБТ
     /// </summary>
     [Serializable]
-    public class FRBT_TUB_DISP_HIV: PELVETECDataObject 
+    public class FRBT_TUB_DISP_HIV: AKUZDataObject 
     {
         #region Поля
 
@@ -75,7 +74,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sipHivStageId = new StepString("HivStageId");
 		public static readonly StepString sipCreatorMoOidAsMdr308 = new StepString("CreatorMoOidAsMdr308");
 		public static readonly StepString sicFrbtTubDispHivAdditions = new StepString("FrbtTubDispHivAdditions");
-        public const string _Entity = "PELVETEC.FRBT_TUB_DISP_HIV";
+        public const string _Entity = "AKUZ.FRBT_TUB_DISP_HIV";
 
         #endregion
 
@@ -85,7 +84,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// This literal must stay identical to _Entity.
 		/// </summary>
-		public FRBT_TUB_DISP_HIV() : base("PELVETEC.FRBT_TUB_DISP_HIV") { }
+		public FRBT_TUB_DISP_HIV() : base("AKUZ.FRBT_TUB_DISP_HIV") { }
         protected FRBT_TUB_DISP_HIV(string DataName) : base(DataName) { }
         protected FRBT_TUB_DISP_HIV(IObjectDescription od, Apartment apartment, object pkValue) : 
             base(od, apartment, pkValue) { }

@@ -3,17 +3,16 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Db;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Вторичное заболевание записи обследования на ВИЧ в сведениях о диспансерном наблюдении ФРБТ
     /// </summary>
     [Serializable]
-    public class FRBT_TUB_DISP_HIV_ADDITION: PELVETECDataObject 
+    public class FRBT_TUB_DISP_HIV_ADDITION: AKUZDataObject 
     {
         #region Поля
 
@@ -48,7 +47,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString siaFrbtTubDispHivAdditionID = new StepString("FrbtTubDispHivAdditionID");
 		public static readonly StepString sipFrbtTubDispHiv = new StepString("FrbtTubDispHiv");
 		public static readonly StepString sipHivAddition = new StepString("HivAddition");
-        public const string _Entity = "PELVETEC.FRBT_TUB_DISP_HIV_ADDITION";
+        public const string _Entity = "AKUZ.FRBT_TUB_DISP_HIV_ADDITION";
 
         #endregion
 
@@ -58,7 +57,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// This literal must equal _Entity, the name GetInstance passes to the factory.
 		/// </summary>
-		public FRBT_TUB_DISP_HIV_ADDITION() : base("PELVETEC.FRBT_TUB_DISP_HIV_ADDITION") { }
+		public FRBT_TUB_DISP_HIV_ADDITION() : base("AKUZ.FRBT_TUB_DISP_HIV_ADDITION") { }
         protected FRBT_TUB_DISP_HIV_ADDITION(string DataName) : base(DataName) { }
         protected FRBT_TUB_DISP_HIV_ADDITION(IObjectDescription od, Apartment apartment, object pkValue) : 
             base(od, apartment, pkValue) { }

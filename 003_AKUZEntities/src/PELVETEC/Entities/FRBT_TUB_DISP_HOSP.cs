@@ -3,18 +3,17 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Common.Db;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Запись о госпитализации в сведениях о диспансерном наблюдении ФРБТ
     /// </summary>
     [Serializable]
-    public class FRBT_TUB_DISP_HOSP: PELVETECDataObject 
+    public class FRBT_TUB_DISP_HOSP: AKUZDataObject 
     {
         #region Поля
 
@@ -69,7 +68,7 @@ namespace PELVETEC.Entities
 		public static readonly StepString sipSurgicalMethodId = new StepString("SurgicalMethodId");
 		public static readonly StepString sipHospitalOutId = new StepString("HospitalOutId");
 		public static readonly StepString sipFrbtTubDisp = new StepString("FrbtTubDisp");
-        public const string _Entity = "PELVETEC.FRBT_TUB_DISP_HOSP";
+        public const string _Entity = "AKUZ.FRBT_TUB_DISP_HOSP";
 
         #endregion
 
@@ -79,7 +78,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// This literal must equal _Entity.
 		/// </summary>
-		public FRBT_TUB_DISP_HOSP() : base("PELVETEC.FRBT_TUB_DISP_HOSP") { }
+		public FRBT_TUB_DISP_HOSP() : base("AKUZ.FRBT_TUB_DISP_HOSP") { }
         protected FRBT_TUB_DISP_HOSP(string DataName) : base(DataName) { }
         protected FRBT_TUB_DISP_HOSP(IObjectDescription od, Apartment apartment, object pkValue) : 
             base(od, apartment, pkValue) { }

@@ -3,7 +3,6 @@ using PriteTra.Common;
 using PriteTra.Description;
 using VCLib.Entities;
 using VCLib.SDProcessing;
-using PriteTra.Rtc;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using VCLib.Expressions;
@@ -12,14 +11,14 @@ using VCLib.Common;
 using PriteTra;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Record of one postgraduate training entry. Fields are reached by attribute name, and
 	/// InternalValidate decides which of them are required from the place and stage of training.
 	/// </summary>
 	[Serializable]
-	public class FRMR_person_education_postgraduate: PELVETECDataObject, IFrmr
+	public class FRMR_person_education_postgraduate: AKUZDataObject, IFrmr
 	{
 		/// <summary>
 		/// These names are the keys into Fields and into the DataObject read by FillFromDataObject.
@@ -79,8 +78,8 @@ namespace PELVETEC.Entities
 		public const string punionRepublic = "unionRepublic";
 		public const string pterminatonReason = "terminatonReason";
 		public const string ObjectDescription = "Послевузовское образование медицинского работника";
-		public const string _Entity = "PELVETEC.FRMR_person_education_postgraduate";
-		public FRMR_person_education_postgraduate() : base("PELVETEC.FRMR_person_education_postgraduate")
+		public const string _Entity = "AKUZ.FRMR_person_education_postgraduate";
+		public FRMR_person_education_postgraduate() : base("AKUZ.FRMR_person_education_postgraduate")
 		{
 		}
 

@@ -4,14 +4,13 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using VCL.Entities;
 using FIAS.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class FRVICH_ADDRESS : PELVETECDataObject
+	public class FRVICH_ADDRESS : AKUZDataObject
 	{
 	#region Declarations
 	/// <summary>
@@ -39,7 +38,7 @@ namespace PELVETEC.Entities
 	public const string pRegionObj = "RegionObj";
 	
 	public const string ObjectDescription = "Адрес";
-	public const string _Entity = "PELVETEC.FRVICH_ADDRESS";
+	public const string _Entity = "AKUZ.FRVICH_ADDRESS";
 	#endregion
 
 	#region Constructors
@@ -87,17 +86,17 @@ namespace PELVETEC.Entities
 		/// With no apartment the static base lookup is used; otherwise that apartment supplies the
 		/// instance.
 		/// </summary>
-		public static PELVETEC.Entities.FRVICH_ADDRESS GetInstance(bool isNew = true, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_ADDRESS)GetInstance(_Entity, isNew);
-		 	return (PELVETEC.Entities.FRVICH_ADDRESS)apartment.GetInstance(_Entity, isNew);
+		public static AKUZ.Entities.FRVICH_ADDRESS GetInstance(bool isNew = true, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_ADDRESS)GetInstance(_Entity, isNew);
+		 	return (AKUZ.Entities.FRVICH_ADDRESS)apartment.GetInstance(_Entity, isNew);
 		}
 		
 		/// <summary>
 		/// A bool argument never reaches this overload; it binds to the isNew one above.
 		/// </summary>
-		public static PELVETEC.Entities.FRVICH_ADDRESS GetInstance(object primaryKey, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_ADDRESS)GetInstance(_Entity, primaryKey);
-		  return (PELVETEC.Entities.FRVICH_ADDRESS)apartment.GetInstance(_Entity, primaryKey);
+		public static AKUZ.Entities.FRVICH_ADDRESS GetInstance(object primaryKey, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_ADDRESS)GetInstance(_Entity, primaryKey);
+		  return (AKUZ.Entities.FRVICH_ADDRESS)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		

@@ -4,13 +4,12 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using VCL.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class FRVICH_CONTINGENT : PELVETECDataObject
+	public class FRVICH_CONTINGENT : AKUZDataObject
 	{
 	#region Declarations
 	public const string aFrvichContingentID = "FrvichContingentID";
@@ -22,7 +21,7 @@ namespace PELVETEC.Entities
 	public const string pFrvichRegistrationRecord = "FrvichRegistrationRecord";
 	
 	public const string ObjectDescription = "Контингент пациента в регистровой записи ФРВИЧ";
-	public const string _Entity = "PELVETEC.FRVICH_CONTINGENT";
+	public const string _Entity = "AKUZ.FRVICH_CONTINGENT";
 	#endregion
 
 	#region Constructors
@@ -47,21 +46,21 @@ namespace PELVETEC.Entities
 		/// A null value reads back as null; a value of another type throws InvalidCastException.
 		/// </summary>
 		public EHR.Entities.EHR_RUS_SKCRPP14E3 Contingent { get { return (EHR.Entities.EHR_RUS_SKCRPP14E3)Fields[pContingent].Value; } set { Fields[pContingent].Value = value; } }
-		public PELVETEC.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (PELVETEC.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
+		public AKUZ.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (AKUZ.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
 	#endregion
 	#region Methods
 		/// <summary>
 		/// A call with no arguments resolves here, since primaryKey has no default; isNew then
 		/// defaults to true.
 		/// </summary>
-		public static PELVETEC.Entities.FRVICH_CONTINGENT GetInstance(bool isNew = true, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_CONTINGENT)GetInstance(_Entity, isNew);
-		 	return (PELVETEC.Entities.FRVICH_CONTINGENT)apartment.GetInstance(_Entity, isNew);
+		public static AKUZ.Entities.FRVICH_CONTINGENT GetInstance(bool isNew = true, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_CONTINGENT)GetInstance(_Entity, isNew);
+		 	return (AKUZ.Entities.FRVICH_CONTINGENT)apartment.GetInstance(_Entity, isNew);
 		}
 		
-		public static PELVETEC.Entities.FRVICH_CONTINGENT GetInstance(object primaryKey, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_CONTINGENT)GetInstance(_Entity, primaryKey);
-		  return (PELVETEC.Entities.FRVICH_CONTINGENT)apartment.GetInstance(_Entity, primaryKey);
+		public static AKUZ.Entities.FRVICH_CONTINGENT GetInstance(object primaryKey, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_CONTINGENT)GetInstance(_Entity, primaryKey);
+		  return (AKUZ.Entities.FRVICH_CONTINGENT)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		

@@ -4,13 +4,12 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using VCL.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class FRVICH_DESEASE : PELVETECDataObject
+	public class FRVICH_DESEASE : AKUZDataObject
 	{
 	#region Declarations
 	public const string aFrvichDeseaseID = "FrvichDeseaseID";
@@ -22,7 +21,7 @@ namespace PELVETEC.Entities
 	public const string pFrvichRegistrationRecord = "FrvichRegistrationRecord";
 	
 	public const string ObjectDescription = "Диагноз пациента в регистровой записи ФРВИЧ";
-	public const string _Entity = "PELVETEC.FRVICH_DESEASE";
+	public const string _Entity = "AKUZ.FRVICH_DESEASE";
 	#endregion
 
 	#region Constructors
@@ -46,21 +45,21 @@ namespace PELVETEC.Entities
 		/// Cast of the stored value: null gives null, another type throws InvalidCastException.
 		/// </summary>
 		public EHR.Entities.EHR_RUS_MKB308 Desease { get { return (EHR.Entities.EHR_RUS_MKB308)Fields[pDesease].Value; } set { Fields[pDesease].Value = value; } }
-		public PELVETEC.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (PELVETEC.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
+		public AKUZ.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (AKUZ.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
 	#endregion
 	#region Methods
-		public static PELVETEC.Entities.FRVICH_DESEASE GetInstance(bool isNew = true, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_DESEASE)GetInstance(_Entity, isNew);
-		 	return (PELVETEC.Entities.FRVICH_DESEASE)apartment.GetInstance(_Entity, isNew);
+		public static AKUZ.Entities.FRVICH_DESEASE GetInstance(bool isNew = true, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_DESEASE)GetInstance(_Entity, isNew);
+		 	return (AKUZ.Entities.FRVICH_DESEASE)apartment.GetInstance(_Entity, isNew);
 		}
 		
 		/// <summary>
 		/// Receives Guid and other object keys; a bool argument binds to the isNew overload
 		/// instead.
 		/// </summary>
-		public static PELVETEC.Entities.FRVICH_DESEASE GetInstance(object primaryKey, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_DESEASE)GetInstance(_Entity, primaryKey);
-		  return (PELVETEC.Entities.FRVICH_DESEASE)apartment.GetInstance(_Entity, primaryKey);
+		public static AKUZ.Entities.FRVICH_DESEASE GetInstance(object primaryKey, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_DESEASE)GetInstance(_Entity, primaryKey);
+		  return (AKUZ.Entities.FRVICH_DESEASE)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		

@@ -4,13 +4,12 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using VCL.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	[Serializable]
-	public class FRVICH_HIV_ADDRESS : PELVETECDataObject
+	public class FRVICH_HIV_ADDRESS : AKUZDataObject
 	{
 	#region Declarations
 	public const string aFrvichHivAddressID = "FrvichHivAddressID";
@@ -27,7 +26,7 @@ namespace PELVETEC.Entities
 	public const string pPrevAddressTypeid = "PrevAddressTypeid";
 	
 	public const string ObjectDescription = "Контактные данные пациента ФРВИЧ";
-	public const string _Entity = "PELVETEC.FRVICH_HIV_ADDRESS";
+	public const string _Entity = "AKUZ.FRVICH_HIV_ADDRESS";
 	#endregion
 
 	#region Constructors
@@ -51,8 +50,8 @@ namespace PELVETEC.Entities
 	#endregion
 	#region Parents
 		public EHR.Entities.EHR_RUS_KQPRI5EUNV AddressTypeid { get { return (EHR.Entities.EHR_RUS_KQPRI5EUNV)Fields[pAddressTypeid].Value; } set { Fields[pAddressTypeid].Value = value; } }
-		public PELVETEC.Entities.FRVICH_ADDRESS FrvichAddress { get { return (PELVETEC.Entities.FRVICH_ADDRESS)Fields[pFrvichAddress].Value; } set { Fields[pFrvichAddress].Value = value; } }
-		public PELVETEC.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (PELVETEC.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
+		public AKUZ.Entities.FRVICH_ADDRESS FrvichAddress { get { return (AKUZ.Entities.FRVICH_ADDRESS)Fields[pFrvichAddress].Value; } set { Fields[pFrvichAddress].Value = value; } }
+		public AKUZ.Entities.FRVICH_REGISTRATION_RECORD FrvichRegistrationRecord { get { return (AKUZ.Entities.FRVICH_REGISTRATION_RECORD)Fields[pFrvichRegistrationRecord].Value; } set { Fields[pFrvichRegistrationRecord].Value = value; } }
 		/// <summary>
 		/// Same entity type as AddressTypeid; the typed setter does not stop the same object being
 		/// assigned to both.
@@ -60,14 +59,14 @@ namespace PELVETEC.Entities
 		public EHR.Entities.EHR_RUS_KQPRI5EUNV PrevAddressTypeid { get { return (EHR.Entities.EHR_RUS_KQPRI5EUNV)Fields[pPrevAddressTypeid].Value; } set { Fields[pPrevAddressTypeid].Value = value; } }
 	#endregion
 	#region Methods
-		public static PELVETEC.Entities.FRVICH_HIV_ADDRESS GetInstance(bool isNew = true, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_HIV_ADDRESS)GetInstance(_Entity, isNew);
-		 	return (PELVETEC.Entities.FRVICH_HIV_ADDRESS)apartment.GetInstance(_Entity, isNew);
+		public static AKUZ.Entities.FRVICH_HIV_ADDRESS GetInstance(bool isNew = true, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_HIV_ADDRESS)GetInstance(_Entity, isNew);
+		 	return (AKUZ.Entities.FRVICH_HIV_ADDRESS)apartment.GetInstance(_Entity, isNew);
 		}
 		
-		public static PELVETEC.Entities.FRVICH_HIV_ADDRESS GetInstance(object primaryKey, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.FRVICH_HIV_ADDRESS)GetInstance(_Entity, primaryKey);
-		  return (PELVETEC.Entities.FRVICH_HIV_ADDRESS)apartment.GetInstance(_Entity, primaryKey);
+		public static AKUZ.Entities.FRVICH_HIV_ADDRESS GetInstance(object primaryKey, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.FRVICH_HIV_ADDRESS)GetInstance(_Entity, primaryKey);
+		  return (AKUZ.Entities.FRVICH_HIV_ADDRESS)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		

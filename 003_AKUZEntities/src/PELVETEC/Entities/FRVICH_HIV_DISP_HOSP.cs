@@ -9,13 +9,11 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.IO;
-using PriteTra.Presentation;
-using PriteTra.Kernel;
 
 using EHR.Entities;
+using Common = PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Record of one hospital stay under ongoing observation. Each typed getter below casts
@@ -23,7 +21,7 @@ namespace PELVETEC.Entities
 	/// or the cast throws InvalidCastException.
 	/// </summary>
 	[Serializable()]
-	public class FRVICH_HIV_DISP_HOSP : PELVETECDataObject
+	public class FRVICH_HIV_DISP_HOSP : AKUZDataObject
 	{
 		#region ' Descriptions '
 
@@ -84,13 +82,13 @@ namespace PELVETEC.Entities
 			/// Must stay equal to the name passed by the public constructor. Both GetInstance
 			/// overloads ask the factory for this name and cast the result to this class.
 			/// </summary>
-			public const string _Entity = "PELVETEC.FRVICH_HIV_DISP_HOSP";
+			public const string _Entity = "AKUZ.FRVICH_HIV_DISP_HOSP";
 
 		#endregion ' Descriptions '
 			
 		#region ' Constructors & destructor '
 
-			public FRVICH_HIV_DISP_HOSP() : base("PELVETEC.FRVICH_HIV_DISP_HOSP") {}
+			public FRVICH_HIV_DISP_HOSP() : base("AKUZ.FRVICH_HIV_DISP_HOSP") {}
 			protected FRVICH_HIV_DISP_HOSP(string DataName) : base(DataName) {}
 			/// <summary>
 			/// KernelGetObject calls this when the framework builds an instance for a given

@@ -9,20 +9,18 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.IO;
-using PriteTra.Presentation;
-using PriteTra.Kernel;
 
 using EHR.Entities;
+using Common = PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Record of one disease stage under ongoing observation. The getters cast the Fields entries
 	/// found under the keys below, so each key must match the registered name and type.
 	/// </summary>
 	[Serializable()]
-	public class FRVICH_HIV_DISP_STAGE : PELVETECDataObject
+	public class FRVICH_HIV_DISP_STAGE : AKUZDataObject
 	{
 		#region ' Descriptions '
 
@@ -68,13 +66,13 @@ namespace PELVETEC.Entities
 			/// Must match the name in the public constructor. Both GetInstance overloads request it
 			/// and cast the result to this class.
 			/// </summary>
-			public const string _Entity = "PELVETEC.FRVICH_HIV_DISP_STAGE";
+			public const string _Entity = "AKUZ.FRVICH_HIV_DISP_STAGE";
 
 		#endregion ' Descriptions '
 			
 		#region ' Constructors & destructor '
 
-			public FRVICH_HIV_DISP_STAGE() : base("PELVETEC.FRVICH_HIV_DISP_STAGE") {}
+			public FRVICH_HIV_DISP_STAGE() : base("AKUZ.FRVICH_HIV_DISP_STAGE") {}
 			protected FRVICH_HIV_DISP_STAGE(string DataName) : base(DataName) {}
 			protected FRVICH_HIV_DISP_STAGE(IObjectDescription od, Apartment apartment, object pkValue) 
 				: base(od, apartment, pkValue) {}

@@ -9,13 +9,11 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.IO;
-using PriteTra.Presentation;
-using PriteTra.Kernel;
 
 using EHR.Entities;
+using Common = PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Record of one clinic visit under observation, with planned and actual dates. Getters cast
@@ -23,7 +21,7 @@ namespace PELVETEC.Entities
 	/// description.
 	/// </summary>
 	[Serializable()]
-	public class FRVICH_HIV_DISP_VISIT : PELVETECDataObject
+	public class FRVICH_HIV_DISP_VISIT : AKUZDataObject
 	{
 		#region ' Descriptions '
 
@@ -76,13 +74,13 @@ namespace PELVETEC.Entities
 			/// Must equal the name in the public constructor. GetInstance asks for it and casts the
 			/// result to FRVICH_HIV_DISP_VISIT.
 			/// </summary>
-			public const string _Entity = "PELVETEC.FRVICH_HIV_DISP_VISIT";
+			public const string _Entity = "AKUZ.FRVICH_HIV_DISP_VISIT";
 
 		#endregion ' Descriptions '
 			
 		#region ' Constructors & destructor '
 
-			public FRVICH_HIV_DISP_VISIT() : base("PELVETEC.FRVICH_HIV_DISP_VISIT") {}
+			public FRVICH_HIV_DISP_VISIT() : base("AKUZ.FRVICH_HIV_DISP_VISIT") {}
 			protected FRVICH_HIV_DISP_VISIT(string DataName) : base(DataName) {}
 			protected FRVICH_HIV_DISP_VISIT(IObjectDescription od, Apartment apartment, object pkValue) 
 				: base(od, apartment, pkValue) {}

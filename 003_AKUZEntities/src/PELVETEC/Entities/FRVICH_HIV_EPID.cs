@@ -9,22 +9,20 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.IO;
-using PriteTra.Presentation;
-using PriteTra.Kernel;
 
 using ICSharpCode.SharpZipLib.Zip;
 
 using EHR.Entities;
+using Common = PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Epidemiological findings for one patient, with contact persons held in a child list. Getters
 	/// cast the Fields entries named by the keys below.
 	/// </summary>
 	[Serializable()]
-	public class FRVICH_HIV_EPID : PELVETECDataObject
+	public class FRVICH_HIV_EPID : AKUZDataObject
 	{
 		#region ' Descriptions '
 
@@ -95,13 +93,13 @@ namespace PELVETEC.Entities
 			/// Must equal the public constructor's name. GetInstance requests it and casts the
 			/// result to this class.
 			/// </summary>
-			public const string _Entity = "PELVETEC.FRVICH_HIV_EPID";
+			public const string _Entity = "AKUZ.FRVICH_HIV_EPID";
 
 		#endregion ' Descriptions '
 			
 		#region ' Constructors & destructor '
 
-			public FRVICH_HIV_EPID() : base("PELVETEC.FRVICH_HIV_EPID") {}
+			public FRVICH_HIV_EPID() : base("AKUZ.FRVICH_HIV_EPID") {}
 			protected FRVICH_HIV_EPID(string DataName) : base(DataName) {}
 			protected FRVICH_HIV_EPID(IObjectDescription od, Apartment apartment, object pkValue) 
 				: base(od, apartment, pkValue) {}

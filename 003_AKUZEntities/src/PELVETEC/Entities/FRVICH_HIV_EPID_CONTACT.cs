@@ -9,18 +9,16 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.IO;
-using PriteTra.Presentation;
-using PriteTra.Kernel;
+using Common = PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// One contact person linked to an epidemiological record. This type declares no IsNewObj field
     /// and no Initialize override, so nothing here flags a new contact.
     /// </summary>
     [Serializable()]
-    public class FRVICH_HIV_EPID_CONTACT : PELVETECDataObject
+    public class FRVICH_HIV_EPID_CONTACT : AKUZDataObject
     {
 		#region ' Descriptions '
 
@@ -42,13 +40,13 @@ namespace PELVETEC.Entities
 			/// Must equal the public constructor's name. GetInstance casts whatever the factory
 			/// returns for it.
 			/// </summary>
-			public const string _Entity = "PELVETEC.FRVICH_HIV_EPID_CONTACT";
+			public const string _Entity = "AKUZ.FRVICH_HIV_EPID_CONTACT";
 
 		#endregion ' Descriptions '
 			
 		#region ' Constructors & destructor '
 
-			public FRVICH_HIV_EPID_CONTACT() : base("PELVETEC.FRVICH_HIV_EPID_CONTACT") {}
+			public FRVICH_HIV_EPID_CONTACT() : base("AKUZ.FRVICH_HIV_EPID_CONTACT") {}
 			protected FRVICH_HIV_EPID_CONTACT(string DataName) : base(DataName) {}
 			protected FRVICH_HIV_EPID_CONTACT(IObjectDescription od, Apartment apartment, object pkValue) 
 				: base(od, apartment, pkValue) {}

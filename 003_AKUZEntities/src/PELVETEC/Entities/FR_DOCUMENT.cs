@@ -2,16 +2,15 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Документ из фед. регистра
     /// </summary>
     [Serializable]
-    public class FR_DOCUMENT : PELVETECDataObject
+    public class FR_DOCUMENT : AKUZDataObject
     {
         #region Attributes
         /// <summary>
@@ -43,7 +42,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.FR_DOCUMENT";
+        public new const string _Entity = "AKUZ.FR_DOCUMENT";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -51,7 +50,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public FR_DOCUMENT()
             : 
-            base("PELVETEC.FR_DOCUMENT")
+            base("AKUZ.FR_DOCUMENT")
         {
         }
         /// <summary>

@@ -2,17 +2,16 @@ using System;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Description.Runtime;
 using PriteTra.Description;
 using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Пациент из фед. регистра
     /// </summary>
     [Serializable]
-    public class FR_PATIENT : PELVETECDataObject
+    public class FR_PATIENT : AKUZDataObject
     {
         #region Attributes
         /// <summary>
@@ -57,7 +56,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Наименование сущности в словаре данных
         /// </summary>
-        public new const string _Entity = "PELVETEC.FR_PATIENT";
+        public new const string _Entity = "AKUZ.FR_PATIENT";
         #endregion
         #region CreateInstance
         /// <summary>
@@ -65,7 +64,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public FR_PATIENT()
             : 
-            base("PELVETEC.FR_PATIENT")
+            base("AKUZ.FR_PATIENT")
         {
         }
         /// <summary>

@@ -5,18 +5,14 @@ using PriteTra.Attributes;
 using PriteTra.Description;
 using PriteTra.Common.Collections;
 using PriteTra.Server;
-using PriteTra.SetDocument;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
-using PriteTra.Connect;
-using PriteTra.Restrictions;
-using Recipe.Common;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [System.Serializable]
-    public class HISTORY_EAT_TABLE: PELVETECDataObject
+    public class HISTORY_EAT_TABLE: AKUZDataObject
         {
-		public HISTORY_EAT_TABLE():base("PELVETEC.HISTORY_EAT_TABLE")
+		public HISTORY_EAT_TABLE():base("AKUZ.HISTORY_EAT_TABLE")
         {
         }
 
@@ -65,7 +61,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "История столов питания";
 
-		public const string _Entity = "PELVETEC.HISTORY_EAT_TABLE";
+		public const string _Entity = "AKUZ.HISTORY_EAT_TABLE";
     
 
         public GuidField HistoryEatTableID

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.ComponentModel;
@@ -17,7 +17,7 @@ namespace PELVETEC.Entities
 	/// NREC keeps the record number as an integer.
 	/// </summary>
 	[Serializable]
-	public class HOSPITAL_MEDSER : PELVETECDataObject
+	public class HOSPITAL_MEDSER : AKUZDataObject
 	{
 		#region Атрибуты
 		
@@ -86,7 +86,7 @@ namespace PELVETEC.Entities
 		/// The factory looks this entity up by this name. Both the parameterless constructor and
 		/// GetInstance pass it.
 		/// </summary>
-		public	new const string _Entity = "PELVETEC.HOSPITAL_MEDSER";
+		public	new const string _Entity = "AKUZ.HOSPITAL_MEDSER";
 		public	HOSPITAL_MEDSER() : base(_Entity)
 		{
 		}

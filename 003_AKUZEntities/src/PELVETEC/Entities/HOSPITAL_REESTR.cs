@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.ComponentModel;
@@ -19,7 +19,7 @@ namespace PELVETEC.Entities
 	/// Initialize defaults and required attributes apply to correction registers as well.
 	/// </summary>
 	[Serializable]
-	public class HOSPITAL_REESTR : PELVETECDataObject
+	public class HOSPITAL_REESTR : AKUZDataObject
 	{
 		#region Атрибуты
 		
@@ -136,7 +136,7 @@ namespace PELVETEC.Entities
 		#endregion Дочерние
 
 		public	new const string ObjectDescription = "Счет-реестр за оказанную помощь в стационаре";
-		public	new const string _Entity = "PELVETEC.HOSPITAL_REESTR";
+		public	new const string _Entity = "AKUZ.HOSPITAL_REESTR";
 		public	HOSPITAL_REESTR() : base(_Entity)
 		{
 		}

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.ComponentModel;
@@ -17,7 +17,7 @@ namespace PELVETEC.Entities
 	/// ActFile, and its name is kept separately in ActFileName.
 	/// </summary>
 	[Serializable]
-	public class HOSPITAL_REESTR_ACT : PELVETECDataObject
+	public class HOSPITAL_REESTR_ACT : AKUZDataObject
 	{
 		#region Атрибуты
 		
@@ -102,7 +102,7 @@ namespace PELVETEC.Entities
 		#endregion Дочерние
 
 		public	new const string ObjectDescription = "Акт экспертизы счета-реестра стационара";
-		public	new const string _Entity = "PELVETEC.HOSPITAL_REESTR_ACT";
+		public	new const string _Entity = "AKUZ.HOSPITAL_REESTR_ACT";
 		public	HOSPITAL_REESTR_ACT() : base(_Entity)
 		{
 		}

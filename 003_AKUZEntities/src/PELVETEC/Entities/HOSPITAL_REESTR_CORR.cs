@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.ComponentModel;
@@ -47,7 +47,7 @@ namespace PELVETEC.Entities
 		#endregion Дочерние
 
 		public	new const string ObjectDescription = "Исправительный счет-реестр стационара";
-		public	new const string _Entity = "PELVETEC.HOSPITAL_REESTR_CORR";
+		public	new const string _Entity = "AKUZ.HOSPITAL_REESTR_CORR";
 		/// <summary>
 		/// Passing this class's own _Entity to the base string constructor makes the object a
 		/// HOSPITAL_REESTR_CORR rather than a plain HOSPITAL_REESTR.

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System;
 	using System.ComponentModel;
@@ -17,7 +17,7 @@ namespace PELVETEC.Entities
 	/// It also provides the calculated attribute cMes, which joins the code with the service name.
 	/// </summary>
 	[Serializable]
-	public class HOSPITAL_REESTR_DOPUSL : PELVETECDataObject
+	public class HOSPITAL_REESTR_DOPUSL : AKUZDataObject
 	{
 		#region Атрибуты
 		
@@ -140,7 +140,7 @@ namespace PELVETEC.Entities
 		#endregion Вычисляемые
 
 		public	new const string ObjectDescription = "Элемент счета-реестра дополнительные услуги";
-		public	new const string _Entity = "PELVETEC.HOSPITAL_REESTR_DOPUSL";
+		public	new const string _Entity = "AKUZ.HOSPITAL_REESTR_DOPUSL";
 		public	HOSPITAL_REESTR_DOPUSL() : base(_Entity)
 		{
 		}
@@ -217,7 +217,7 @@ namespace PELVETEC.Entities
 				if(mesName == null)
 				{
 					QueryValue qv = new QueryValue();
-					qv.EntityName = "PELVETEC.MEDICAL_SERVICE";
+					qv.EntityName = "AKUZ.MEDICAL_SERVICE";
 					// The match is on MEDICAL_SERVICE.EconomicCode equal to NOMUSL, and the value
 					// taken is the service Name.
 					qv.Condition = new Criterion(new Path(MEDICAL_SERVICE.siaEconomicCode), new ConstOperand(NOMUSL.Value));

@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Сведения о случае лечения онкологического заболевания
     /// </summary>
     [Serializable]
-    public class HSCHET_ONK_SL: PELVETECDataObject
+    public class HSCHET_ONK_SL: AKUZDataObject
     {
         /// <summary>
         /// Конструктор сущности "Сведения о случае лечения онкологического заболевания".
@@ -318,7 +318,7 @@ namespace PELVETEC.Entities
         {
             // The form is opened for this instance. The two trailing strings select the icon shown
             // with the command.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ToOpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
          
         #region Шаги выражений полей сущности Сведения о случае лечения онкологического заболевания (HSCHET_ONK_SL)
@@ -365,6 +365,6 @@ namespace PELVETEC.Entities
         /// Entity name used by the public constructor and by both GetInstance pool lookups in this
         /// class. Changing it changes which entity every lookup here asks for.
         /// </summary>
-        public const string _Entity = "PELVETEC.HSCHET_ONK_SL";
+        public const string _Entity = "AKUZ.HSCHET_ONK_SL";
     }
 }

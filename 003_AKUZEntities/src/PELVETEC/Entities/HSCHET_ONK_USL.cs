@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Сведения об услуге при лечении онкологического заболевания
     /// </summary>
     [Serializable]
-    public class HSCHET_ONK_USL: PELVETECDataObject
+    public class HSCHET_ONK_USL: AKUZDataObject
     {
         /// <summary>
         /// Конструктор сущности "Сведения об услуге при лечении онкологического заболевания".
@@ -352,7 +352,7 @@ namespace PELVETEC.Entities
         {
             // Opens the form for this instance, with the icon selected by the two trailing
             // strings.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ToOpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
          
         #region Шаги выражений полей сущности Сведения об услуге при лечении онкологического заболевания (HSCHET_ONK_USL)
@@ -396,6 +396,6 @@ namespace PELVETEC.Entities
         /// Entity name used by the public constructor and by both GetInstance lookups in this
         /// class.
         /// </summary>
-        public const string _Entity = "PELVETEC.HSCHET_ONK_USL";
+        public const string _Entity = "AKUZ.HSCHET_ONK_USL";
     }
 }

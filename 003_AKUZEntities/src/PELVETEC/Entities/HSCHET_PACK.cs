@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Пакет счета
     /// </summary>
     [Serializable]
-    public class HSCHET_PACK: PELVETECDataObject
+    public class HSCHET_PACK: AKUZDataObject
     {
         /// <summary>
         /// Конструктор сущности "Пакет счета".
@@ -313,7 +313,7 @@ namespace PELVETEC.Entities
         public override void DefineCommands(CommandCollection collection, PriteTra.Common.BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
         {
             // Opens the form for this instance. The two trailing strings select the command icon.
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ToOpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
          
         #region Шаги выражений полей сущности Пакет счета (HSCHET_PACK)
@@ -357,6 +357,6 @@ namespace PELVETEC.Entities
         /// Entity name used by the public constructor and by both GetInstance lookups in this
         /// class.
         /// </summary>
-        public const string _Entity = "PELVETEC.HSCHET_PACK";
+        public const string _Entity = "AKUZ.HSCHET_PACK";
     }
 }

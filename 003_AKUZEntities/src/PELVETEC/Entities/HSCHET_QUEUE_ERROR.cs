@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Ошибка формирования счета
     /// </summary>
     [Serializable]
-    public class HSCHET_QUEUE_ERROR: PELVETECDataObject
+    public class HSCHET_QUEUE_ERROR: AKUZDataObject
     {
         /// <summary>
         /// Конструктор сущности "Ошибка формирования счета".
@@ -183,7 +183,7 @@ namespace PELVETEC.Entities
         /// </summary>
         public override void DefineCommands(CommandCollection collection, PriteTra.Common.BaseObject bo, string context, PriteTra.CommandsRequestType requestType)
         {
-            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, VCLib.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.ToOpenForm), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+            collection.AddToAll(PriteTra.Common.ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, PriteTra.Processes.UI.OpenFormProcess.Create(this, false, context), ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
         }
          
         #region Шаги выражений полей сущности Ошибка формирования счета (HSCHET_QUEUE_ERROR)
@@ -211,6 +211,6 @@ namespace PELVETEC.Entities
         /// Entity name used by the public constructor and by both GetInstance lookups in this
         /// class.
         /// </summary>
-        public const string _Entity = "PELVETEC.HSCHET_QUEUE_ERROR";
+        public const string _Entity = "AKUZ.HSCHET_QUEUE_ERROR";
     }
 }

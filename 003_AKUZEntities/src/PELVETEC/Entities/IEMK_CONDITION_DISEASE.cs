@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using System;
     using System.Runtime.Serialization;
@@ -6,15 +6,13 @@ namespace PELVETEC.Entities
     using PriteTra.Description;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Containers;
     using PriteTra.Expression;
-    using PriteTra.Common.DataTypes;
 
     /// <summary>
     /// Обстоятельства возникновения заболевания
     /// </summary>
     [Serializable]
-    public class IEMK_CONDITION_DISEASE : PELVETECDataObject
+    public class IEMK_CONDITION_DISEASE : AKUZDataObject
     {
         #region Именование полей класса
 
@@ -34,14 +32,14 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность соответствующая классу
         /// </summary>
-        public const string _Entity = "PELVETEC.IEMK_CONDITION_DISEASE";
+        public const string _Entity = "AKUZ.IEMK_CONDITION_DISEASE";
 
         #region Конструкторы класса
 
         /// <summary>
         /// Стандартный конструктор
         /// </summary> 
-        public IEMK_CONDITION_DISEASE() : base("PELVETEC.IEMK_CONDITION_DISEASE") 
+        public IEMK_CONDITION_DISEASE() : base("AKUZ.IEMK_CONDITION_DISEASE") 
         {
             
         }

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using System;
     using System.Runtime.Serialization;
@@ -6,15 +6,13 @@ namespace PELVETEC.Entities
     using PriteTra.Description;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Containers;
     using PriteTra.Expression;
-    using PriteTra.Common.DataTypes;
 
     /// <summary>
     /// Отношение к пациенту
     /// </summary>
     [Serializable]
-    public class IEMK_ENUM_FAMILY : PELVETECDataObject
+    public class IEMK_ENUM_FAMILY : AKUZDataObject
     {
         #region Именование полей класса
 
@@ -34,14 +32,14 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность соответствующая классу
         /// </summary>
-        public const string _Entity = "PELVETEC.IEMK_ENUM_FAMILY";
+        public const string _Entity = "AKUZ.IEMK_ENUM_FAMILY";
 
         #region Конструкторы класса
 
         /// <summary>
         /// Стандартный конструктор
         /// </summary> 
-        public IEMK_ENUM_FAMILY() : base("PELVETEC.IEMK_ENUM_FAMILY") 
+        public IEMK_ENUM_FAMILY() : base("AKUZ.IEMK_ENUM_FAMILY") 
         {
             
         }

@@ -4,7 +4,7 @@ using VCLib.Common;
 using PriteTra.Common;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Caches, per service code, the list of medical service ids; a code with no services is cached
@@ -49,11 +49,11 @@ namespace PELVETEC.Entities
                 // The process object is the list of codes still missing from the cache.
                 LexemList icms = (LexemList)process.Object;
 
-                QueryValue qv = new QueryValue("PELVETEC.MEDICAL_SERVICE", 
+                QueryValue qv = new QueryValue("AKUZ.MEDICAL_SERVICE", 
                     new Criterion(
                         new Path(MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode),
                         icms,
-                        CriterionOperator.Equals));
+                        CriterionOperator.Equal));
                 LexemList values = new LexemList();
                 values.Add(MEDICAL_SERVICE.siaMedicalServiceID);
                 values.Add(new Path(MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode));
@@ -139,13 +139,13 @@ namespace PELVETEC.Entities
                 if (fromApartmentOnly)
                 {
                     MEDICAL_SERVICE ms = 
-                        apartment["PELVETEC.MEDICAL_SERVICE", msid] as MEDICAL_SERVICE;
+                        apartment["AKUZ.MEDICAL_SERVICE", msid] as MEDICAL_SERVICE;
                     if (ms != null)
                         result.Add(ms);
                 }
                 else
                     result.Add((MEDICAL_SERVICE)
-                        (apartment.GetInstance("PELVETEC.MEDICAL_SERVICE", msid)));
+                        (apartment.GetInstance("AKUZ.MEDICAL_SERVICE", msid)));
             }
             return result;
         }

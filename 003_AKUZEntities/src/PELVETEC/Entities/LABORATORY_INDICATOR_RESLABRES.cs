@@ -3,21 +3,13 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Laboratory indicator entity that adds a result, a reference interval with low and high
@@ -102,8 +94,8 @@ namespace PELVETEC.Entities
             {
                 // Adds each item's own required attributes under the collection path, so nested
                 // post links and equipment are checked as well.
-                pc.GetCollection(sicLaboratoryIndicatorPostLinks).Add(GetRequiredAttributes("PELVETEC.LABORATORY_INDICATOR_POST_LINK", context));
-                pc.GetCollection(sicEquipmentAndConsumables).Add(GetRequiredAttributes("PELVETEC.EQUIPMENT_AND_CONSUMABLE", context));
+                pc.GetCollection(sicLaboratoryIndicatorPostLinks).Add(GetRequiredAttributes("AKUZ.LABORATORY_INDICATOR_POST_LINK", context));
+                pc.GetCollection(sicEquipmentAndConsumables).Add(GetRequiredAttributes("AKUZ.EQUIPMENT_AND_CONSUMABLE", context));
                 // sipEhrRusGrp472 is not declared in this class. It is required only in a
                 // validation context.
                 pc.Add(sipEhrRusGrp472);
@@ -163,7 +155,7 @@ namespace PELVETEC.Entities
 		public  const string pCdaTransfusinfoReslabres = "CdaTransfusinfoReslabres";
 
         public const string ObjectDescription = "Лабораторный показатель";
-        public const string _Entity = "PELVETEC.LABORATORY_INDICATOR_RESLABRES";
+        public const string _Entity = "AKUZ.LABORATORY_INDICATOR_RESLABRES";
 
         #endregion           
         /// <summary>

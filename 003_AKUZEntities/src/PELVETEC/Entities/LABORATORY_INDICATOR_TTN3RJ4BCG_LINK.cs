@@ -3,28 +3,20 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Link entity joining a LABORATORY_INDICATOR to an EHR_RUS_TTN3RJ4BCG reference entry. It has
 	/// its own Guid key rather than being keyed by the pair.
 	/// </summary>
 	[Serializable]
-	public class LABORATORY_INDICATOR_TTN3RJ4BCG_LINK : PELVETECDataObject
+	public class LABORATORY_INDICATOR_TTN3RJ4BCG_LINK : AKUZDataObject
 	{        
 
         #region МЕТОДЫ
@@ -109,7 +101,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Registered entity name used by both GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.LABORATORY_INDICATOR_TTN3RJ4BCG_LINK";
+        public const string _Entity = "AKUZ.LABORATORY_INDICATOR_TTN3RJ4BCG_LINK";
 
         #endregion           
         public static readonly StepString siaLaboratoryIndicatorTtn3rj4bcgLinkID = new StepString(aLaboratoryIndicatorTtn3rj4bcgLinkID);

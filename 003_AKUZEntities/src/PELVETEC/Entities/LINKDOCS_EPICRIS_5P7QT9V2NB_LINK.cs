@@ -3,28 +3,20 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Service within a referral: a link from a CDA_LINKDOCS_EPICRIS document to an
 	/// EHR_RUS_5P7QT9V2NB reference entry, with its own Guid key.
 	/// </summary>
 	[Serializable]
-	public class LINKDOCS_EPICRIS_5P7QT9V2NB_LINK : PELVETECDataObject
+	public class LINKDOCS_EPICRIS_5P7QT9V2NB_LINK : AKUZDataObject
 	{        
 
         #region МЕТОДЫ
@@ -109,7 +101,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Entity name shared by the GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.LINKDOCS_EPICRIS_5P7QT9V2NB_LINK";
+        public const string _Entity = "AKUZ.LINKDOCS_EPICRIS_5P7QT9V2NB_LINK";
 
         #endregion           
         public static readonly StepString siaLinkdocsEpicris5p7qt9v2nbLinkID = new StepString(aLinkdocsEpicris5p7qt9v2nbLinkID);

@@ -5,10 +5,10 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
    [Serializable]
-   public class LOYALITY_CARD : PELVETECDataObject
+   public class LOYALITY_CARD : AKUZDataObject
    {
       public const string aLoyalityCardID = "LoyalityCardID";
       public const string aCreateDate = "CreateDate";
@@ -24,7 +24,7 @@ namespace PELVETEC.Entities
 
 	  public const string ObjectDescription = "Карта лояльности";
 
-     public const string _Entity = "PELVETEC.LOYALITY_CARD";
+     public const string _Entity = "AKUZ.LOYALITY_CARD";
     
      public LOYALITY_CARD() : base(_Entity) { }
 	  protected LOYALITY_CARD(string DataName) : base(DataName) { }
@@ -140,7 +140,7 @@ namespace PELVETEC.Entities
   	
       
        [Serializable]
-       public class LOYALITY_CARD_LEXEM : PELVETECDataObject
+       public class LOYALITY_CARD_LEXEM : AKUZDataObject
        {
           public const string aLoyalityCardLexemID = "LoyalityCardLexemID";
           public const string aLexemName = "LexemName";
@@ -155,7 +155,7 @@ namespace PELVETEC.Entities
 
        public const string ObjectDescription = "Алгоритм начисления бонусов";
 
-        public const string _Entity = "PELVETEC.LOYALITY_CARD_LEXEM";
+        public const string _Entity = "AKUZ.LOYALITY_CARD_LEXEM";
     
         public LOYALITY_CARD_LEXEM() : base(_Entity) { }
 	    protected LOYALITY_CARD_LEXEM(string DataName) : base(DataName) { }
@@ -267,7 +267,7 @@ namespace PELVETEC.Entities
   	
       
        [Serializable]
-       public class LOYALITY_TRANSACTION : PELVETECDataObject
+       public class LOYALITY_TRANSACTION : AKUZDataObject
        {
           public const string aLoyalityTransactionID = "LoyalityTransactionID";
           public const string aTransactionDate = "TransactionDate";
@@ -290,7 +290,7 @@ namespace PELVETEC.Entities
 
        public const string ObjectDescription = "Транзакции по карте лояльности";
 
-        public const string _Entity = "PELVETEC.LOYALITY_TRANSACTION";
+        public const string _Entity = "AKUZ.LOYALITY_TRANSACTION";
     
         public LOYALITY_TRANSACTION() : base(_Entity) { }
 	    protected LOYALITY_TRANSACTION(string DataName) : base(DataName) { }
@@ -465,7 +465,7 @@ namespace PELVETEC.Entities
   	
       
        [Serializable]
-       public class MEDICAL_SERVICE_CONTRACT_TEMPLATE : PELVETECDataObject
+       public class MEDICAL_SERVICE_CONTRACT_TEMPLATE : AKUZDataObject
        {
           public const string aMedicalServiceContractTemplateID = "MedicalServiceContractTemplateID";
 
@@ -476,7 +476,7 @@ namespace PELVETEC.Entities
 
        public const string ObjectDescription = "Связка мед.услуги с шаблоном договора";
 
-        public const string _Entity = "PELVETEC.MEDICAL_SERVICE_CONTRACT_TEMPLATE";
+        public const string _Entity = "AKUZ.MEDICAL_SERVICE_CONTRACT_TEMPLATE";
     
         public MEDICAL_SERVICE_CONTRACT_TEMPLATE() : base(_Entity) { }
 	    protected MEDICAL_SERVICE_CONTRACT_TEMPLATE(string DataName) : base(DataName) { }
@@ -553,7 +553,7 @@ namespace PELVETEC.Entities
   	
       
        [Serializable]
-       public class PAYMENT_BASE : PELVETECDataObject
+       public class PAYMENT_BASE : AKUZDataObject
        {
           public const string aPaymentBaseID = "PaymentBaseID";
           public const string aCost = "Cost";
@@ -573,7 +573,7 @@ namespace PELVETEC.Entities
 
        public const string ObjectDescription = "Оплата услуги";
 
-        public const string _Entity = "PELVETEC.PAYMENT_BASE";
+        public const string _Entity = "AKUZ.PAYMENT_BASE";
     
         public PAYMENT_BASE() : base(_Entity) { }
 	    protected PAYMENT_BASE(string DataName) : base(DataName) { }
@@ -735,7 +735,7 @@ namespace PELVETEC.Entities
 
          public const string ObjectDescription = "Оплата по договору с предприятием";
 
-         public const string _Entity = "PELVETEC.PAYMENT_COMPANY";
+         public const string _Entity = "AKUZ.PAYMENT_COMPANY";
     
          public PAYMENT_COMPANY() : base(_Entity) { }
 	      protected PAYMENT_COMPANY(string DataName) : base(DataName) { }
@@ -779,7 +779,7 @@ namespace PELVETEC.Entities
 
        public const string ObjectDescription = "Оплата услуги по гарантийному письму";
 
-       public const string _Entity = "PELVETEC.PAYMENT_GUARANTEE";
+       public const string _Entity = "AKUZ.PAYMENT_GUARANTEE";
     
         public PAYMENT_GUARANTEE() : base(_Entity) { }
 	    protected PAYMENT_GUARANTEE(string DataName) : base(DataName) { }

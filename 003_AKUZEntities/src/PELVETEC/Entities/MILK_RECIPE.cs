@@ -7,7 +7,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using VCLib.SDProcessing;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Milk-product prescription recorded on an ambulance card. Only categories 1 to 5 get date,
@@ -115,7 +115,7 @@ namespace PELVETEC.Entities
         #endregion
 
         public const String ObjectDescription = "Рецепт молочной кухни";
-        public const String _Entity = "PELVETEC.MILK_RECIPE";
+        public const String _Entity = "AKUZ.MILK_RECIPE";
 
         #region Методы
         public MILK_RECIPE()

@@ -5,7 +5,7 @@ using PriteTra.Expression;
 using VCLib.SDProcessing;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Patient's request to receive dairy kitchen products. It links to an ambulance card and a
@@ -13,7 +13,7 @@ namespace PELVETEC.Entities
     /// birthday.
     /// </summary>
     [Serializable()]
-    public class MILK_REQUEST : PELVETECDataObject
+    public class MILK_REQUEST : AKUZDataObject
     {
         #region Описание атрибутов объекта
         public const String aMilkRequestID = "MilkRequestID";
@@ -66,7 +66,7 @@ namespace PELVETEC.Entities
         #endregion
 
         public const String ObjectDescription = "Заявка на получение молочной кухни";
-        public const String _Entity = "PELVETEC.MILK_REQUEST";
+        public const String _Entity = "AKUZ.MILK_REQUEST";
 
         #region Методы
         public MILK_REQUEST()

@@ -1,18 +1,17 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Collection;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Mercury;
+using PriteTra;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Использованный цоликлон
     /// </summary>
     [Serializable]
-    public class MONOCLONAL_ANTIBODY_REAGENT : PELVETEC.Entities.PELVETECDataObject, PELVETEC.Entities.IGenerateTransfusionDataObject
+    public class MONOCLONAL_ANTIBODY_REAGENT : AKUZ.Entities.AKUZDataObject, AKUZ.Entities.IGenerateTransfusionDataObject
     {
         #region Field definitions
 
@@ -53,7 +52,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Использованный цоликлон entity.
         /// </summary>
-        public const string _Entity = @"PELVETEC.MONOCLONAL_ANTIBODY_REAGENT";
+        public const string _Entity = @"AKUZ.MONOCLONAL_ANTIBODY_REAGENT";
 
         #endregion
         #endregion
@@ -83,7 +82,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Анализ на гемотрансфузионную среду (BloodAnalysisDirection).
         /// </summary>
-        public PELVETEC.Entities.TRANSFUSION_REQUEST BloodAnalysisDirection { get { return (PELVETEC.Entities.TRANSFUSION_REQUEST)this.Fields[pBloodAnalysisDirection].Value; } set { this.Fields[pBloodAnalysisDirection].Value = value; } }
+        public AKUZ.Entities.TRANSFUSION_REQUEST BloodAnalysisDirection { get { return (AKUZ.Entities.TRANSFUSION_REQUEST)this.Fields[pBloodAnalysisDirection].Value; } set { this.Fields[pBloodAnalysisDirection].Value = value; } }
 
         #endregion
         #endregion
@@ -92,7 +91,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.MONOCLONAL_ANTIBODY_REAGENT"/> class.
         /// </summary>
-        public MONOCLONAL_ANTIBODY_REAGENT() : base("PELVETEC.MONOCLONAL_ANTIBODY_REAGENT") { }
+        public MONOCLONAL_ANTIBODY_REAGENT() : base("AKUZ.MONOCLONAL_ANTIBODY_REAGENT") { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PELVETEC.Entities.MONOCLONAL_ANTIBODY_REAGENT"/> class.
@@ -260,7 +259,7 @@ namespace PELVETEC.Entities
         #endregion
         #region Specific commands definitions
         #endregion
-        #region PELVETECDataObject
+        #region AKUZDataObject
 
         /// <summary>
         ///  Для построения совмещенного дата объекта методом GenerateSdoContract

@@ -4,7 +4,7 @@ using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 
 	/// <summary>
@@ -43,7 +43,7 @@ namespace PELVETEC.Entities
      	/// <summary>
 		/// Внутреннее имя класса
 		/// </summary>
-		public const string _Entity = "PELVETEC.MSE_REFERRAL_v2_ATTACHMENT";
+		public const string _Entity = "AKUZ.MSE_REFERRAL_v2_ATTACHMENT";
 
 		/// <summary>
 		/// Конструктор по умолчанию

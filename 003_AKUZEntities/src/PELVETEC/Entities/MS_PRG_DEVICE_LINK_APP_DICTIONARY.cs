@@ -1,23 +1,21 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Objects;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Data;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
 using PriteTra;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Связка аппарата процедуры и периодичности назначений
   /// </summary>
   [Serializable]
-  public class MS_PRG_DEVICE_LINK_APP_DICTIONARY: PELVETECDataObject
+  public class MS_PRG_DEVICE_LINK_APP_DICTIONARY: AKUZDataObject
   {
     /// <summary>
     /// Each name constant must match the attribute name in the object description. The StepString
@@ -34,8 +32,8 @@ namespace PELVETEC.Entities
     /// _Entity repeats the literal passed by the parameterless constructor. GetInstance resolves
     /// the class through it, so the two must stay equal.
     /// </summary>
-    public const string _Entity="PELVETEC.MS_PRG_DEVICE_LINK_APP_DICTIONARY";
-    public MS_PRG_DEVICE_LINK_APP_DICTIONARY(): base("PELVETEC.MS_PRG_DEVICE_LINK_APP_DICTIONARY") { }
+    public const string _Entity="AKUZ.MS_PRG_DEVICE_LINK_APP_DICTIONARY";
+    public MS_PRG_DEVICE_LINK_APP_DICTIONARY(): base("AKUZ.MS_PRG_DEVICE_LINK_APP_DICTIONARY") { }
     protected MS_PRG_DEVICE_LINK_APP_DICTIONARY(string DataName): base(DataName) { }
     protected MS_PRG_DEVICE_LINK_APP_DICTIONARY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     /// <summary>

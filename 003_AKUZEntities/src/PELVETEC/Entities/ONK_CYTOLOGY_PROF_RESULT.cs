@@ -1,18 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Entity.Object;
-using PriteTra.Entity.Reference;
-using PriteTra.Entity.Register;
 using PriteTra.Common;
-using PriteTra.Entity;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DBMS;
-using PriteTra.SystemData;
 using PriteTra;
 using System.Linq.Expressions;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Результат цитологического исследования материала, полученного при профилактическом гинекологическом осмотре, скрининге
@@ -48,10 +42,10 @@ namespace PELVETEC.Entities
         /// Must equal the name passed to the base constructor below, because GetInstance looks the
         /// entity up by this value.
         /// </summary>
-        public const string _Entity = "PELVETEC.ONK_CYTOLOGY_PROF_RESULT";
+        public const string _Entity = "AKUZ.ONK_CYTOLOGY_PROF_RESULT";
 
         public ONK_CYTOLOGY_PROF_RESULT()
-            :base("PELVETEC.ONK_CYTOLOGY_PROF_RESULT")
+            :base("AKUZ.ONK_CYTOLOGY_PROF_RESULT")
         {
 
         }

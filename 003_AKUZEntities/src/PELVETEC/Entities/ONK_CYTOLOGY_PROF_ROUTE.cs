@@ -1,18 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Entity.Object;
-using PriteTra.Entity.Reference;
-using PriteTra.Entity.Register;
 using PriteTra.Common;
-using PriteTra.Entity;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DBMS;
-using PriteTra.SystemData;
 using PriteTra;
 using System.Linq.Expressions;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Направление на цитологическое исследование материала, полученного при профилактическом гинекологическом осмотре, скрининге
@@ -29,10 +23,10 @@ namespace PELVETEC.Entities
         public const string aMenopause = "Menopause"; // Менопауза
         public const string chScrapingReceived = "ScrapingReceived"; // Получен соскоб
         public const string ObjectDescription = "Направление на цитологическое исследование материала, полученного при профилактическом гинекологическом осмотре, скрининге";
-        public const string _Entity = "PELVETEC.ONK_CYTOLOGY_PROF_ROUTE";
+        public const string _Entity = "AKUZ.ONK_CYTOLOGY_PROF_ROUTE";
 
         public ONK_CYTOLOGY_PROF_ROUTE()
-            :base("PELVETEC.ONK_CYTOLOGY_PROF_ROUTE")
+            :base("AKUZ.ONK_CYTOLOGY_PROF_ROUTE")
         {
 
         }

@@ -1,18 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Entity.Object;
-using PriteTra.Entity.Reference;
-using PriteTra.Entity.Register;
 using PriteTra.Common;
-using PriteTra.Entity;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DBMS;
-using PriteTra.SystemData;
 using PriteTra;
 using System.Linq.Expressions;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Результат цитологического диагностического исследования
@@ -26,10 +20,10 @@ namespace PELVETEC.Entities
         /// name, and all of its data comes from ONK_CYTOLOGY_RESULT_BASE.
         /// </summary>
         public const string ObjectDescription = "Результат цитологического диагностического исследования";
-        public const string _Entity = "PELVETEC.ONK_CYTOLOGY_RESULT";
+        public const string _Entity = "AKUZ.ONK_CYTOLOGY_RESULT";
 
         public ONK_CYTOLOGY_RESULT()
-            :base("PELVETEC.ONK_CYTOLOGY_RESULT")
+            :base("AKUZ.ONK_CYTOLOGY_RESULT")
         {
 
         }

@@ -1,19 +1,13 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Entity.Object;
-using PriteTra.Entity.Reference;
-using PriteTra.Entity.Register;
 using PriteTra.Common;
-using PriteTra.Entity;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DBMS;
-using PriteTra.SystemData;
 using PriteTra;
 using System.Linq.Expressions;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Результат цитологического исследования базовый
@@ -58,13 +52,13 @@ namespace PELVETEC.Entities
         /// Derived classes declare their own _Entity, which hides this one. Inside this class it
         /// always refers to the base entity.
         /// </summary>
-        public const string _Entity = "PELVETEC.ONK_CYTOLOGY_RESULT_BASE";
+        public const string _Entity = "AKUZ.ONK_CYTOLOGY_RESULT_BASE";
 
         /// <summary>
         /// Public, so the base result can also exist as an object under its own entity name.
         /// </summary>
         public ONK_CYTOLOGY_RESULT_BASE()
-            :base("PELVETEC.ONK_CYTOLOGY_RESULT_BASE")
+            :base("AKUZ.ONK_CYTOLOGY_RESULT_BASE")
         {
 
         }

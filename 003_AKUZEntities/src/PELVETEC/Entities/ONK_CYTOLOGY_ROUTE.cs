@@ -1,18 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using PriteTra.Entity.Object;
-using PriteTra.Entity.Reference;
-using PriteTra.Entity.Register;
 using PriteTra.Common;
-using PriteTra.Entity;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.DBMS;
-using PriteTra.SystemData;
 using PriteTra;
 using System.Linq.Expressions;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Направление на цитологическое диагностическое исследование
@@ -33,10 +27,10 @@ namespace PELVETEC.Entities
         public const string aExaminationData = "ExaminationData"; // Данные осмотра, диагноз направившего врача
 
         public const string ObjectDescription = "Направление на цитологическое диагностическое исследование";
-        public const string _Entity = "PELVETEC.ONK_CYTOLOGY_ROUTE";
+        public const string _Entity = "AKUZ.ONK_CYTOLOGY_ROUTE";
 
         public ONK_CYTOLOGY_ROUTE()
-            :base("PELVETEC.ONK_CYTOLOGY_ROUTE")
+            :base("AKUZ.ONK_CYTOLOGY_ROUTE")
         {
 
         }

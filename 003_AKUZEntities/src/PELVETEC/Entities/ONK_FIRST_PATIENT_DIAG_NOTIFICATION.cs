@@ -8,7 +8,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Класс - Извещение о больном с впервые в жизни установленным диагнозом ЗНО
@@ -125,7 +125,7 @@ namespace PELVETEC.Entities
     /// Определен с средствах генератора! 
     /// При модификации полный контроль не осуществляется.
     /// </remarks> 
-    public const String _Entity = @"PELVETEC.ONK_FIRST_PATIENT_DIAG_NOTIFICATION";
+    public const String _Entity = @"AKUZ.ONK_FIRST_PATIENT_DIAG_NOTIFICATION";
     #endregion
 
     #region Constructors
@@ -134,7 +134,7 @@ namespace PELVETEC.Entities
     /// Конструкор по умолчанию
     /// </summary>
     public ONK_FIRST_PATIENT_DIAG_NOTIFICATION()
-      : base("PELVETEC.ONK_FIRST_PATIENT_DIAG_NOTIFICATION")
+      : base("AKUZ.ONK_FIRST_PATIENT_DIAG_NOTIFICATION")
     {
     }
 
@@ -488,7 +488,7 @@ namespace PELVETEC.Entities
         // confirms that the configured clinic exists.
         QueryValue queryValue = new QueryValue
         {
-          EntityName = "PELVETEC.LPU_MAIN",
+          EntityName = "AKUZ.LPU_MAIN",
           Top = 1,
           Value = LPU_MAIN.siaLpuID,
           Condition = new Criterion(new Path(LPU_MAIN.siaLpuID), new ConstOperand(onkDispanser))
@@ -500,8 +500,8 @@ namespace PELVETEC.Entities
         {
           // The diagnosing clinic and the intended destination both default to the configured
           // clinic, each fetched by the same key from this object's apartment.
-          LpuTo = (LPU_MAIN)Apartment.GetInstance("PELVETEC.LPU_MAIN", qvr[0, 0]);
-          PatientTo = (LPU_MAIN)Apartment.GetInstance("PELVETEC.LPU_MAIN", qvr[0, 0]);
+          LpuTo = (LPU_MAIN)Apartment.GetInstance("AKUZ.LPU_MAIN", qvr[0, 0]);
+          PatientTo = (LPU_MAIN)Apartment.GetInstance("AKUZ.LPU_MAIN", qvr[0, 0]);
         }
       }
     }

@@ -7,7 +7,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Класс - Гормоноиммунотерапевтическое лечение
@@ -40,7 +40,7 @@ namespace PELVETEC.Entities
     /// Определен с средствах генератора! 
     /// При модификации полный контроль не осуществляется.
     /// </remarks> 
-    public const String _Entity = @"PELVETEC.ONK_HORMONIMMUNTHERAPIE";
+    public const String _Entity = @"AKUZ.ONK_HORMONIMMUNTHERAPIE";
     #endregion
 
     #region Constructors
@@ -49,7 +49,7 @@ namespace PELVETEC.Entities
     /// Конструкор по умолчанию
     /// </summary>
     public ONK_HORMONIMMUNTHERAPIE()
-      : base("PELVETEC.ONK_HORMONIMMUNTHERAPIE")
+      : base("AKUZ.ONK_HORMONIMMUNTHERAPIE")
     {
     }
 

@@ -3,28 +3,20 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Treatment complication for a patient with acute coronary syndrome: a link from a
 	/// CDA_OPERATION to an EHR_RUS_RVU1ATM49N reference entry, with its own Guid key.
 	/// </summary>
 	[Serializable]
-	public class OPERATION_ONMKOKS_RVU1ATM49N_LINK : PELVETECDataObject
+	public class OPERATION_ONMKOKS_RVU1ATM49N_LINK : AKUZDataObject
 	{        
 
         #region МЕТОДЫ
@@ -107,7 +99,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Entity name used by both GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.OPERATION_ONMKOKS_RVU1ATM49N_LINK";
+        public const string _Entity = "AKUZ.OPERATION_ONMKOKS_RVU1ATM49N_LINK";
 
         #endregion           
         public static readonly StepString siaOperationOnmkoksRvu1atm49nLinkID = new StepString(aOperationOnmkoksRvu1atm49nLinkID);

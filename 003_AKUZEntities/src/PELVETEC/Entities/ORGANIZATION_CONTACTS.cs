@@ -3,27 +3,19 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Contacts of an organisation, stored as a single free-text string and attached to an
 	/// INFORMATION_EDUCATIONAL_INSTITUTION. This entity has no reference-book links.
 	/// </summary>
 	[Serializable]
-	public class ORGANIZATION_CONTACTS : PELVETECDataObject
+	public class ORGANIZATION_CONTACTS : AKUZDataObject
 	{        
 
         #region МЕТОДЫ
@@ -105,7 +97,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Entity name used by both GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.ORGANIZATION_CONTACTS";
+        public const string _Entity = "AKUZ.ORGANIZATION_CONTACTS";
 
         #endregion           
         public static readonly StepString siaOrganizationContactsID = new StepString(aOrganizationContactsID);

@@ -2,14 +2,11 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Ado;
 using PriteTra.Common.Fields;
-using PriteTra.CrossPlatform.Collections;
-using PriteTra.Data.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Outcome of a sports-medicine visit. It adds a severity choice, an injury-cause choice and a
@@ -22,7 +19,7 @@ namespace PELVETEC.Entities
 		#region Именованные константы : PELVETEC.OUTCOME_OF_SPORTS_MEDICINE
 	
 		public const string ObjectDescription = "Данные об исходе физкультурника";
-		public const string _Entity			  = "PELVETEC.OUTCOME_OF_SPORTS_MEDICINE";
+		public const string _Entity			  = "AKUZ.OUTCOME_OF_SPORTS_MEDICINE";
 
 		public static class _ConditionSeverity 
 		{
@@ -100,7 +97,7 @@ namespace PELVETEC.Entities
 	    /// up by _Entity.
 	    /// </summary>
 	    public OUTCOME_OF_SPORTS_MEDICINE () 
-		 : base ("PELVETEC.OUTCOME_OF_SPORTS_MEDICINE") 
+		 : base ("AKUZ.OUTCOME_OF_SPORTS_MEDICINE") 
 		{
 
 		}

@@ -3,16 +3,13 @@ using System.Runtime.Serialization;
 using System.Globalization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Ado;
 using PriteTra.Common.Fields;
-using PriteTra.CrossPlatform.Collections;
-using PriteTra.Data.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PELVETEC.Entities; 
+using AKUZ.Entities; 
 using VCLib.Entities; 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Outcome of a trauma case. It adds plaster and ligation counts, a referral place, a referral
@@ -24,7 +21,7 @@ namespace PELVETEC.Entities
 		#region Именованные константы : PELVETEC.OUTCOME_OF_TRAUMATOLOGY
 		
 		public const string ObjectDescription = "Исход травматологического случая обращения";
-		public const string _Entity			  = "PELVETEC.OUTCOME_OF_TRAUMATOLOGY";                         
+		public const string _Entity			  = "AKUZ.OUTCOME_OF_TRAUMATOLOGY";                         
 
 		
 
@@ -59,7 +56,7 @@ namespace PELVETEC.Entities
 		#region Constructors
 		
 	    public OUTCOME_OF_TRAUMATOLOGY () 
-		 : base ("PELVETEC.OUTCOME_OF_TRAUMATOLOGY") 
+		 : base ("AKUZ.OUTCOME_OF_TRAUMATOLOGY") 
 		{
 
 		}

@@ -1,17 +1,15 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Objects;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Data;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
 using PriteTra;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Внешний случай обращения
@@ -32,8 +30,8 @@ namespace PELVETEC.Entities
     /// Must equal the literal in the parameterless constructor, because the GetInstance methods
     /// look the class up by it.
     /// </summary>
-    public const string _Entity="PELVETEC.OUTSIDE_EVENT";
-    public OUTSIDE_EVENT(): base("PELVETEC.OUTSIDE_EVENT") { }
+    public const string _Entity="AKUZ.OUTSIDE_EVENT";
+    public OUTSIDE_EVENT(): base("AKUZ.OUTSIDE_EVENT") { }
     protected OUTSIDE_EVENT(string DataName): base(DataName) { }
     protected OUTSIDE_EVENT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected OUTSIDE_EVENT(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context): base(info, context) {}

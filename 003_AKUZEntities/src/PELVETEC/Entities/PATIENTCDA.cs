@@ -5,18 +5,15 @@ using PriteTra;
 using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
-using PriteTra.Entities.Criterion;
 using PriteTra.Attributes;
-using PriteTra.Exceptions;
 
 using VCLib.Common;
 using VCLib;
 
-using ASPECT.Entities;
 using STOR.Entities;
 using PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Patient identity fields for a clinical document, copied from a PATIENT entity by

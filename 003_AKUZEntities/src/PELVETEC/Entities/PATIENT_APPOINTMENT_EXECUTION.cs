@@ -15,10 +15,9 @@ using VCLib.Entities;
 
 using STOR.Entities;
 using PHARM.Entities;
-using VCLib.Extensions.BaseObject;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   [Serializable()]
   public class PATIENT_APPOINTMENT_EXECUTION: STOR.Entities.PATIENT_DRUG_DELIVERY
@@ -53,7 +52,7 @@ namespace PELVETEC.Entities
 
 
     public const string ObjectDescription = "Выполнение назначения на пациента";
-    public const string _Entity = "PELVETEC.PATIENT_APPOINTMENT_EXECUTION";
+    public const string _Entity = "AKUZ.PATIENT_APPOINTMENT_EXECUTION";
 
     public PATIENT_APPOINTMENT_EXECUTION()
       : base(_Entity)
@@ -426,22 +425,22 @@ namespace PELVETEC.Entities
            cond.Add(new Criterion(new Path(REMAINS.siaGTINSerialNumber), new ConstOperand("")));
         }
         cond.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(LocalConfiguration.Storage)));
-        cond.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.GREATER));
+        cond.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
         // RestOnDay is a parameterised attribute evaluated for the given date. A batch must have
         // stock both now and on that day.
-        cond.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ILexem[] { new ConstOperand(date) }))), new ConstOperand(0), CriterionOperator.GREATER));
+        cond.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ILexem[] { new ConstOperand(date) }))), new ConstOperand(0), CriterionOperator.Greater));
              
         // The MNN and trade-name filters are OR-ed together, and added only when non-empty so that
         // an empty IN list is avoided.
-        Criteria moc = new Criteria(ConditionType.OR);
+        Criteria moc = new Criteria(ConditionType.Or);
         if(mnnIds.Count > 0)
-          moc.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.sipCMnn, C_MNN.siaCMnnID), mnnIds, CriterionOperator.IN));
+          moc.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.sipCMnn, C_MNN.siaCMnnID), mnnIds, CriterionOperator.In));
         if(ctrnIds.Count > 0)
-          moc.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.siaCTrnID), ctrnIds, CriterionOperator.IN));
+          moc.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.siaCTrnID), ctrnIds, CriterionOperator.In));
         
         if (paymentType != null)
         {
-          Criteria paycond = new Criteria(ConditionType.OR);
+          Criteria paycond = new Criteria(ConditionType.Or);
           paycond.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(paymentType)));
           //параметр для отображения препаратов к которым не указана форма оплаты
           paycond.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand("VCLib.ENUMS", null, null)));

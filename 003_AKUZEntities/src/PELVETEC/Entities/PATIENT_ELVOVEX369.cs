@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using System;
     using System.Runtime.Serialization;
@@ -6,15 +6,13 @@ namespace PELVETEC.Entities
     using PriteTra.Description;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Containers;
     using PriteTra.Expression;
-    using PriteTra.Common.DataTypes;
 
     /// <summary>
     /// Классификатор льготных категорий НСИ для пациента
     /// </summary>
     [Serializable]
-    public class PATIENT_ELVOVEX369 : PELVETECDataObject
+    public class PATIENT_ELVOVEX369 : AKUZDataObject
     {
         #region Именование полей класса
 
@@ -34,14 +32,14 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность соответствующая классу
         /// </summary>
-        public const string _Entity = "PELVETEC.PATIENT_ELVOVEX369";
+        public const string _Entity = "AKUZ.PATIENT_ELVOVEX369";
 
         #region Конструкторы класса
 
         /// <summary>
         /// Стандартный конструктор
         /// </summary> 
-        public PATIENT_ELVOVEX369() : base("PELVETEC.PATIENT_ELVOVEX369") 
+        public PATIENT_ELVOVEX369() : base("AKUZ.PATIENT_ELVOVEX369") 
         {
             
         }

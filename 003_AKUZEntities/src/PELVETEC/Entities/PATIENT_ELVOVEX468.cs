@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using System;
     using System.Runtime.Serialization;
@@ -6,15 +6,13 @@ namespace PELVETEC.Entities
     using PriteTra.Description;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Containers;
     using PriteTra.Expression;
-    using PriteTra.Common.DataTypes;
 
     /// <summary>
     /// Социальные статусы по НСИ пациента
     /// </summary>
     [Serializable]
-    public class PATIENT_ELVOVEX468 : PELVETECDataObject
+    public class PATIENT_ELVOVEX468 : AKUZDataObject
     {
         #region Именование полей класса
 
@@ -34,14 +32,14 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность соответствующая классу
         /// </summary>
-        public const string _Entity = "PELVETEC.PATIENT_ELVOVEX468";
+        public const string _Entity = "AKUZ.PATIENT_ELVOVEX468";
 
         #region Конструкторы класса
 
         /// <summary>
         /// Стандартный конструктор
         /// </summary> 
-        public PATIENT_ELVOVEX468() : base("PELVETEC.PATIENT_ELVOVEX468") 
+        public PATIENT_ELVOVEX468() : base("AKUZ.PATIENT_ELVOVEX468") 
         {
             
         }

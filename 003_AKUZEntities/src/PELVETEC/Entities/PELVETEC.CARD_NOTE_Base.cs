@@ -6,11 +6,10 @@ using PriteTra.Common;
 using VCLib;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Extensions;
 using EHR.Entities;
 
 
-namespace PELVETEC.Entities 
+namespace AKUZ.Entities 
 {
   /// <summary>
   /// Экземпляр класса <c>CARD_NOTE</c> представляет
@@ -86,7 +85,7 @@ namespace PELVETEC.Entities
         /// Entity name used by the public constructor, both GetInstance overloads and
         /// GenerateDocNumber.
         /// </summary>
-        public const string _Entity = "PELVETEC.CARD_NOTE";
+        public const string _Entity = "AKUZ.CARD_NOTE";
         #endregion
 
         #region Member fields

@@ -6,15 +6,12 @@ using VCLib.Entities;
   using PriteTra.Common;
 using VCLib.Common;
 using VCLib.Exceptions;
-using VCLib.Extensions;
-using PriteTra.Exceptions;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Interfaces;
 using VCLib.SDProcessing;
 using VCLib.Expressions;
 using VCLib;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   public partial class CARD_NOTE : AMBULANCE_CARD_RECORD
   {
@@ -123,7 +120,7 @@ namespace PELVETEC.Entities
       {
         PriteTra.Expression.PathsCollection paths = new PriteTra.Expression.PathsCollection();
         // Only a flag is raised on the recipient key; the recipient's own messages are not copied.
-        paths.Add(BaseObject.GetRequiredAttributes("PELVETEC.CARD_NOTE_RECIPIENT", context));
+        paths.Add(BaseObject.GetRequiredAttributes("AKUZ.CARD_NOTE_RECIPIENT", context));
         CardNoteRecipient.FetchAttributes = paths;
         CardNoteRecipient.Fetch(false);
 
@@ -136,7 +133,7 @@ namespace PELVETEC.Entities
 
       // Entity PELVETEC.CDA_RECIPE skips the SNILS check. Dashes are turned into spaces and the
       // ends trimmed, so a SNILS made only of dashes and spaces counts as missing.
-      if (Description.Name != "PELVETEC.CDA_RECIPE")
+      if (Description.Name != "AKUZ.CDA_RECIPE")
       {
         // Обязательность СНИЛС пациента
         if (AmbulanceCard?.Patient?.SNILS == null || string.IsNullOrEmpty(AmbulanceCard?.Patient?.SNILS.Snils.Value.Replace('-', ' ').Trim()))
@@ -244,11 +241,11 @@ namespace PELVETEC.Entities
           // Each info object's required attributes are placed under its role path, so it validates
           // with its own fields loaded.
           result.GetCollection(new PriteTra.Expression.Path(silCdaDocumentedEventInfo))
-            .Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_DOCUMENTED_EVENT_INFO", context));
+            .Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_DOCUMENTED_EVENT_INFO", context));
         result.GetCollection(new PriteTra.Expression.Path(silCdaPaymentSourceInfo))
-          .Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_PAYMENT_SOURCE_INFO", context));
+          .Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_PAYMENT_SOURCE_INFO", context));
         result.GetCollection(new PriteTra.Expression.Path(silCdaRouteInfo))
-          .Add(BaseObject.GetRequiredAttributes("PELVETEC.CDA_ROUTE_INFO", context));
+          .Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_ROUTE_INFO", context));
           result.Add(new PriteTra.Expression.Path(sipEmdrDocType, EMDR_DOC_TYPE.sipEhrRusS2DLJAP3QT, EHR.Entities.EHR_RUS_S2DLJAP3QT.siaPATIENT_INFO) );
         // Заполнение сущности для формирования ВИМИС
         result.Add(new PriteTra.Expression.Path(sichWhereToSend));

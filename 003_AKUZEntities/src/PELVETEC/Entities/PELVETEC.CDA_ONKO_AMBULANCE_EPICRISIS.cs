@@ -5,7 +5,7 @@ using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using PriteTra;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     /// <summary>
     /// СМС 12 Оказание медицинской помощи в амбулаторных условиях
     /// </summary>
@@ -82,7 +82,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Имя сущности «CDA_ONKO_AMBULANCE_EPICRISIS»
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ONKO_AMBULANCE_EPICRISIS";
+        public const string _Entity = "AKUZ.CDA_ONKO_AMBULANCE_EPICRISIS";
 
         /// <summary>
         /// Создает экземпляр класса «СМС 12 Оказание медицинской помощи в амбулаторных условиях»

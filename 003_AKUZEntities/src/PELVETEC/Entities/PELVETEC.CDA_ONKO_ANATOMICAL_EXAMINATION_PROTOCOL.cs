@@ -5,7 +5,7 @@ using PriteTra.Common.Fields;
 using System.Runtime.Serialization;
 using PriteTra;
 
-namespace PELVETEC.Entities {
+namespace AKUZ.Entities {
     /// <summary>
     /// Протокол прижизненного патолого-анатомического исследования биопсийного (операционного) материала
     /// </summary>
@@ -58,7 +58,7 @@ namespace PELVETEC.Entities {
         /// <summary>
         /// Имя сущности «CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL»
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL";
+        public const string _Entity = "AKUZ.CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL";
 
         /// <summary>
         /// Создает экземпляр класса «Протокол прижизненного патолого-анатомического исследования биопсийного (операционного) материала»

@@ -8,17 +8,15 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Collections;
 using PriteTra.Common.Collections;
-using Recipe.Common.EntityOperationLog;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Медицинские услуги, на которые направлен пациент
 	/// </summary>
 	[Serializable]
-	public class CDA_SECTION_SERVICES_RENMEZO : PELVETECDataObject
+	public class CDA_SECTION_SERVICES_RENMEZO : AKUZDataObject
 	{
 		/// <summary>
 		/// Field keys for this entity. The a prefix marks plain attributes, p marks a link to a
@@ -40,7 +38,7 @@ namespace PELVETEC.Entities
 		#region Statics
 		public const string ObjectDescription = @"Медицинские услуги, на которые направлен пациент";
 
-		public const string _Entity = @"PELVETEC.CDA_SECTION_SERVICES_RENMEZO";
+		public const string _Entity = @"AKUZ.CDA_SECTION_SERVICES_RENMEZO";
 
 		/// <summary>
 		/// StepString copies of the keys. They serve as paths in required-attribute lists and as
@@ -64,7 +62,7 @@ namespace PELVETEC.Entities
 		/// The public constructor binds the instance to the name held in _Entity. The protected
 		/// constructors serve the factory and deserialization.
 		/// </summary>
-		public CDA_SECTION_SERVICES_RENMEZO() : base("PELVETEC.CDA_SECTION_SERVICES_RENMEZO")
+		public CDA_SECTION_SERVICES_RENMEZO() : base("AKUZ.CDA_SECTION_SERVICES_RENMEZO")
 		{
 		}
 
@@ -240,7 +238,7 @@ namespace PELVETEC.Entities
 			var fields = base.GetRequiredAttributes(context);
 			if (context is ValidationContext)
 			{
-				fields.GetCollection(sicCdaServiceAkeneos).Add(GetRequiredAttributes("PELVETEC.CDA_SERVICE_RENMEZO", context));
+				fields.GetCollection(sicCdaServiceAkeneos).Add(GetRequiredAttributes("AKUZ.CDA_SERVICE_RENMEZO", context));
 				fields.Add(sipCdaRenmezoReferralProvisionMedicalServices);
 				fields.Add(sipCdaConsultationInDispensaryProtocol);
 				fields.Add(sipCdaConsultationProtocolV4);

@@ -8,18 +8,16 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Collections;
 using PriteTra.Common.Collections;
-using Recipe.Common.EntityOperationLog;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Информация об исследованных материалах
 	/// </summary>
 	[Serializable]
-    public class CDA_SECTION_SPECIMENS_RENMEZO : PELVETECDataObject
+    public class CDA_SECTION_SPECIMENS_RENMEZO : AKUZDataObject
 	{
 		/// <summary>
 		/// Keys looked up in Fields, with the same a, p and c prefixes for attributes, links and
@@ -40,7 +38,7 @@ namespace PELVETEC.Entities
 		#region Statics
 		public const string ObjectDescription = @"Информация об исследованных материалах";
 
-		public const string _Entity = @"PELVETEC.CDA_SECTION_SPECIMENS_RENMEZO";
+		public const string _Entity = @"AKUZ.CDA_SECTION_SPECIMENS_RENMEZO";
 
 		public static readonly StepString siaMatCollectTime = new StepString(aMatCollectTime);
 		public static readonly StepString siaResInfo = new StepString(aResInfo);
@@ -56,7 +54,7 @@ namespace PELVETEC.Entities
 		#endregion
 
 		#region Constructors
-		public CDA_SECTION_SPECIMENS_RENMEZO() : base("PELVETEC.CDA_SECTION_SPECIMENS_RENMEZO")
+		public CDA_SECTION_SPECIMENS_RENMEZO() : base("AKUZ.CDA_SECTION_SPECIMENS_RENMEZO")
 		{
 		}
 
@@ -216,10 +214,10 @@ namespace PELVETEC.Entities
 			var fields = base.GetRequiredAttributes(context);
 			if (context is ValidationContext)
 			{
-				fields.GetCollection(sicCdaStudySampleInfoAkeneos).Add(GetRequiredAttributes("PELVETEC.CDA_STUDY_SAMPLE_INFO_RENMEZO", context));
-				fields.GetCollection(sicCdaLaborotoryEmployeeAkeneos).Add(GetRequiredAttributes("PELVETEC.CDA_LABOROTORY_EMPLOYEE_RENMEZO", context));
-				fields.GetCollection(sicCdaSampleDescAkeneos).Add(GetRequiredAttributes("PELVETEC.CDA_SAMPLE_DESC_RENMEZO", context));
-				fields.GetCollection(sicCdaStudySampleInfoRenmezoNews).Add(GetRequiredAttributes("PELVETEC.CDA_STUDY_SAMPLE_INFO_RENMEZO_NEW", context));
+				fields.GetCollection(sicCdaStudySampleInfoAkeneos).Add(GetRequiredAttributes("AKUZ.CDA_STUDY_SAMPLE_INFO_RENMEZO", context));
+				fields.GetCollection(sicCdaLaborotoryEmployeeAkeneos).Add(GetRequiredAttributes("AKUZ.CDA_LABOROTORY_EMPLOYEE_RENMEZO", context));
+				fields.GetCollection(sicCdaSampleDescAkeneos).Add(GetRequiredAttributes("AKUZ.CDA_SAMPLE_DESC_RENMEZO", context));
+				fields.GetCollection(sicCdaStudySampleInfoRenmezoNews).Add(GetRequiredAttributes("AKUZ.CDA_STUDY_SAMPLE_INFO_RENMEZO_NEW", context));
 			}
 			
 			return fields;

@@ -8,18 +8,16 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Collections;
 using PriteTra.Common.Collections;
-using Recipe.Common.EntityOperationLog;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Состояние при поступлении
 	/// </summary>
 	[Serializable]
-    public class CDA_SECTION_STATEADM_RENMEZO : PELVETECDataObject
+    public class CDA_SECTION_STATEADM_RENMEZO : AKUZDataObject
 	{
 		/// <summary>
 		/// Keys looked up in Fields, with the a and p prefixes for attributes and links. Each must
@@ -36,7 +34,7 @@ namespace PELVETEC.Entities
 		#region Statics
 		public const string ObjectDescription = @"Состояние при поступлении";
 
-		public const string _Entity = @"PELVETEC.CDA_SECTION_STATEADM_RENMEZO";
+		public const string _Entity = @"AKUZ.CDA_SECTION_STATEADM_RENMEZO";
 
 		public static readonly StepString siaPregnancyDuration = new StepString(aPregnancyDuration);
 		public static readonly StepString siaAnamnesisDisease = new StepString(aAnamnesisDisease);
@@ -52,7 +50,7 @@ namespace PELVETEC.Entities
 		/// This class overrides neither GetRequiredAttributes nor InternalValidate, so only the
 		/// rules in PELVETECDataObject apply to it.
 		/// </summary>
-		public CDA_SECTION_STATEADM_RENMEZO() : base("PELVETEC.CDA_SECTION_STATEADM_RENMEZO")
+		public CDA_SECTION_STATEADM_RENMEZO() : base("AKUZ.CDA_SECTION_STATEADM_RENMEZO")
 		{
 		}
 

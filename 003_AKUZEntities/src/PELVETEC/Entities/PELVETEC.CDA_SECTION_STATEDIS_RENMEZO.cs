@@ -8,18 +8,16 @@ using PriteTra.Expression;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Collections;
 using PriteTra.Common.Collections;
-using Recipe.Common.EntityOperationLog;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Состояние при выписке
 	/// </summary>
 	[Serializable]
-    public class CDA_SECTION_STATEDIS_RENMEZO : PELVETECDataObject
+    public class CDA_SECTION_STATEDIS_RENMEZO : AKUZDataObject
 	{
 		/// <summary>
 		/// Keys looked up in Fields, with the a and p prefixes for attributes and links.
@@ -37,7 +35,7 @@ namespace PELVETEC.Entities
 		#region Statics
 		public const string ObjectDescription = @"Состояние при выписке";
 
-		public const string _Entity = @"PELVETEC.CDA_SECTION_STATEDIS_RENMEZO";
+		public const string _Entity = @"AKUZ.CDA_SECTION_STATEDIS_RENMEZO";
 
 		public static readonly StepString siaPregnancyInterruptTerm = new StepString(aPregnancyInterruptTerm);
 		public static readonly StepString siaFetalCount = new StepString(aFetalCount);
@@ -49,7 +47,7 @@ namespace PELVETEC.Entities
 		#endregion
 
 		#region Constructors
-		public CDA_SECTION_STATEDIS_RENMEZO() : base("PELVETEC.CDA_SECTION_STATEDIS_RENMEZO")
+		public CDA_SECTION_STATEDIS_RENMEZO() : base("AKUZ.CDA_SECTION_STATEDIS_RENMEZO")
 		{
 		}
 

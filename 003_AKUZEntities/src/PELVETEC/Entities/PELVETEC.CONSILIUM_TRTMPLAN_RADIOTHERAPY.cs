@@ -6,20 +6,14 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DOQueryBuilder;
 using PriteTra.Description;
-using PriteTra.Description.Parser;
 using PriteTra.Expression;
-using PriteTra.ObjectRepository;
-using PriteTra.Reporting;
-using PriteTra.SearchModel;
-using PriteTra.Search.Schema;
 using PriteTra.Server;
 
 using EHR.Entities;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Entity for the radiotherapy refinement of an oncology treatment plan. Every property reads
@@ -27,7 +21,7 @@ namespace PELVETEC.Entities
 	/// entity description. A mismatch only shows up when that property is first read.
 	/// </summary>
 	[Serializable()]
-	public class CONSILIUM_TRTMPLAN_RADIOTHERAPY : PELVETECDataObject
+	public class CONSILIUM_TRTMPLAN_RADIOTHERAPY : AKUZDataObject
 	{
 	#region Public Constants
         public const string aConsiliumTrtmplanRadiotherapyID = "ConsiliumTrtmplanRadiotherapyID";
@@ -52,14 +46,14 @@ namespace PELVETEC.Entities
 		/// Must stay equal to the name passed to the default constructor. The factory methods look
 		/// instances up by this name and cast the result to this class.
 		/// </summary>
-		public const string _Entity = "PELVETEC.CONSILIUM_TRTMPLAN_RADIOTHERAPY";
+		public const string _Entity = "AKUZ.CONSILIUM_TRTMPLAN_RADIOTHERAPY";
 
 	#region Constructors
 		/// <summary>
 		/// Default constructor.
 		/// </summary>
 		public CONSILIUM_TRTMPLAN_RADIOTHERAPY() :
-			base("PELVETEC.CONSILIUM_TRTMPLAN_RADIOTHERAPY") 
+			base("AKUZ.CONSILIUM_TRTMPLAN_RADIOTHERAPY") 
 		{
 		}
         
@@ -379,7 +373,7 @@ namespace PELVETEC.Entities
 
 			if (context is ValidationContext)
 			{
-				requiredAttributes.GetCollection(sicDrugInstrAssertions).Add(BaseObject.GetRequiredAttributes("PELVETEC.DRUG_INSTR_ASSERTION", context));
+				requiredAttributes.GetCollection(sicDrugInstrAssertions).Add(BaseObject.GetRequiredAttributes("AKUZ.DRUG_INSTR_ASSERTION", context));
 			}
 			return requiredAttributes;
 		}

@@ -6,27 +6,21 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DOQueryBuilder;
 using PriteTra.Description;
-using PriteTra.Description.Parser;
 using PriteTra.Expression;
-using PriteTra.ObjectRepository;
-using PriteTra.Reporting;
-using PriteTra.SearchModel;
-using PriteTra.Search.Schema;
 using PriteTra.Server;
 
 using EHR.Entities;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Entity for the surgical refinement of an oncology treatment plan, with four child link
 	/// lists. As with the other keys, their names must match the entity description.
 	/// </summary>
 	[Serializable()]
-	public class CONSILIUM_TRTMPLAN_SURGICAL : PELVETECDataObject
+	public class CONSILIUM_TRTMPLAN_SURGICAL : AKUZDataObject
 	{
 	#region Public Constants
         public const string aConsiliumTrtmplanSurgicalID = "ConsiliumTrtmplanSurgicalID";
@@ -43,14 +37,14 @@ namespace PELVETEC.Entities
 	#endregion
 
 		public const string ObjectDescription = "Уточнение хирургический метода лечения по профилю онкология";
-		public const string _Entity = "PELVETEC.CONSILIUM_TRTMPLAN_SURGICAL";
+		public const string _Entity = "AKUZ.CONSILIUM_TRTMPLAN_SURGICAL";
 
 	#region Constructors
 		/// <summary>
 		/// Default constructor.
 		/// </summary>
 		public CONSILIUM_TRTMPLAN_SURGICAL() :
-			base("PELVETEC.CONSILIUM_TRTMPLAN_SURGICAL") 
+			base("AKUZ.CONSILIUM_TRTMPLAN_SURGICAL") 
 		{
 		}
         
@@ -233,10 +227,10 @@ namespace PELVETEC.Entities
 				// These are registered only for a ValidationContext. Each link entity name must be
 				// the exact description name of the rows held in the matching list, or their
 				// required fields are taken from the wrong type.
-				requiredAttributes.GetCollection(sicTrtmplanSurgical5p7qt9v2nbLinks).Add(BaseObject.GetRequiredAttributes("PELVETEC.TRTMPLAN_SURGICAL_5P7QT9V2NB_LINK", context));
-				requiredAttributes.GetCollection(sicTrtmplanSurgicalE9KQBO3QN3Links).Add(BaseObject.GetRequiredAttributes("PELVETEC.TRTMPLAN_SURGICAL_E9KQBO3QN3_LINK", context));
-				requiredAttributes.GetCollection(sicTrtmplanSurgicalC32006Links).Add(BaseObject.GetRequiredAttributes("PELVETEC.TRTMPLAN_SURGICAL_C32006_LINK", context));
-				requiredAttributes.GetCollection(sicTrtmplanSurgicalUb1vf1jiuiLinks).Add(BaseObject.GetRequiredAttributes("PELVETEC.TRTMPLAN_SURGICAL_UB1VF1JIUI_LINK", context));
+				requiredAttributes.GetCollection(sicTrtmplanSurgical5p7qt9v2nbLinks).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_SURGICAL_5P7QT9V2NB_LINK", context));
+				requiredAttributes.GetCollection(sicTrtmplanSurgicalE9KQBO3QN3Links).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_SURGICAL_E9KQBO3QN3_LINK", context));
+				requiredAttributes.GetCollection(sicTrtmplanSurgicalC32006Links).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_SURGICAL_C32006_LINK", context));
+				requiredAttributes.GetCollection(sicTrtmplanSurgicalUb1vf1jiuiLinks).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_SURGICAL_UB1VF1JIUI_LINK", context));
 			}
 			return requiredAttributes;
 		}

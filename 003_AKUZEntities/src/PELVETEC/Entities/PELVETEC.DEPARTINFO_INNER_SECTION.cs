@@ -5,25 +5,19 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DOQueryBuilder;
 using PriteTra.Description;
-using PriteTra.Description.Parser;
 using PriteTra.Expression;
-using PriteTra.ObjectRepository;
-using PriteTra.Reporting;
-using PriteTra.SearchModel;
-using PriteTra.Search.Schema;
 using PriteTra.Server;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Subsection holding a single reference to a patient's stay in a department. It adds no
 	/// required-attribute or validation rules of its own, so only base-class rules apply.
 	/// </summary>
 	[Serializable()]
-	public class DEPARTINFO_INNER_SECTION : PELVETECDataObject
+	public class DEPARTINFO_INNER_SECTION : AKUZDataObject
 	{
 	#region Public Constants
         public const string aDepartinfoInnerSectionID = "DepartinfoInnerSectionID";
@@ -35,14 +29,14 @@ namespace PELVETEC.Entities
 		/// Must equal the name given to the default constructor. The factory methods look instances
 		/// up by it and cast the result to this class.
 		/// </summary>
-		public const string _Entity = "PELVETEC.DEPARTINFO_INNER_SECTION";
+		public const string _Entity = "AKUZ.DEPARTINFO_INNER_SECTION";
 
 	#region Constructors
 		/// <summary>
 		/// Default constructor.
 		/// </summary>
 		public DEPARTINFO_INNER_SECTION() :
-			base("PELVETEC.DEPARTINFO_INNER_SECTION") 
+			base("AKUZ.DEPARTINFO_INNER_SECTION") 
 		{
 		}
         

@@ -5,18 +5,13 @@ using System.Runtime.Serialization;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DOQueryBuilder;
 using PriteTra.Description;
-using PriteTra.Description.Parser;
 using PriteTra.Expression;
-using PriteTra.ObjectRepository;
-using PriteTra.Reporting;
-using PriteTra.SearchModel;
-using PriteTra.Search.Schema;
 using PriteTra.Server;
+using EHR.Entities;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Coding record for mechanical lung ventilation during a department stay. It holds begin and
@@ -24,7 +19,7 @@ namespace PELVETEC.Entities
 	/// dictionary. No validation is overridden, so only base rules apply.
 	/// </summary>
 	[Serializable()]
-	public class DEPARTINFO_LUNGVENTILATOR_CODING : PELVETECDataObject
+	public class DEPARTINFO_LUNGVENTILATOR_CODING : AKUZDataObject
 	{
 	#region Public Constants
         public const string aDepartinfoLungventilatorCodingID = "DepartinfoLungventilatorCodingID";
@@ -39,14 +34,14 @@ namespace PELVETEC.Entities
 		/// Must equal the name given to the default constructor, since the factory methods look
 		/// instances up by it and cast the result to this class.
 		/// </summary>
-		public const string _Entity = "PELVETEC.DEPARTINFO_LUNGVENTILATOR_CODING";
+		public const string _Entity = "AKUZ.DEPARTINFO_LUNGVENTILATOR_CODING";
 
 	#region Constructors
 		/// <summary>
 		/// Default constructor.
 		/// </summary>
 		public DEPARTINFO_LUNGVENTILATOR_CODING() :
-			base("PELVETEC.DEPARTINFO_LUNGVENTILATOR_CODING") 
+			base("AKUZ.DEPARTINFO_LUNGVENTILATOR_CODING") 
 		{
 		}
         

@@ -1,19 +1,17 @@
 using System;
 using System.Data.SqlTypes;
-using PriteTra.DataProvider;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Core;
 using VCLib.Exceptions;
 using VCLib.Entities;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Осмотр врачей-специалистов - Анатомические локализации
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -41,14 +39,14 @@ public class EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK : PELVETECDataObject
 	/// this name and casts the result to this class, so a mismatch can return an object of another
 	/// class and the cast then throws InvalidCastException.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK") {	}
+	public EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -192,13 +190,13 @@ public class EXAMINFO_DOCVISIT_DGU0H3GBK1_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_GFH8V2JTQ2
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -221,14 +219,14 @@ public class EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK : PELVETECDataObject
 	/// Must stay equal to the public constructor's literal, because GetInstance resolves by this
 	/// name and casts to EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK") {	}
+	public EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -349,13 +347,13 @@ public class EXAMINFO_DOCVISIT_GFH8V2JTQ2_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_J7N76L1P3R
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_J7N76L1P3R_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_J7N76L1P3R_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -376,14 +374,14 @@ public class EXAMINFO_DOCVISIT_J7N76L1P3R_LINK : PELVETECDataObject
 	/// <summary>
 	/// Must equal the constructor's literal for the GetInstance casts to succeed.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_J7N76L1P3R_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_J7N76L1P3R_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_J7N76L1P3R_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_J7N76L1P3R_LINK") {	}
+	public EXAMINFO_DOCVISIT_J7N76L1P3R_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_J7N76L1P3R_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -504,13 +502,13 @@ public class EXAMINFO_DOCVISIT_J7N76L1P3R_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_J9V1193N8L
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_J9V1193N8L_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_J9V1193N8L_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -532,14 +530,14 @@ public class EXAMINFO_DOCVISIT_J9V1193N8L_LINK : PELVETECDataObject
 	/// Must equal the constructor's literal, because GetInstance resolves by this name and casts to
 	/// this class.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_J9V1193N8L_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_J9V1193N8L_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_J9V1193N8L_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_J9V1193N8L_LINK") {	}
+	public EXAMINFO_DOCVISIT_J9V1193N8L_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_J9V1193N8L_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -659,13 +657,13 @@ public class EXAMINFO_DOCVISIT_J9V1193N8L_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_K474KQSJEB
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_K474KQSJEB_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_K474KQSJEB_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -685,14 +683,14 @@ public class EXAMINFO_DOCVISIT_K474KQSJEB_LINK : PELVETECDataObject
 	/// <summary>
 	/// Must equal the constructor's literal for the GetInstance casts to hold.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_K474KQSJEB_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_K474KQSJEB_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_K474KQSJEB_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_K474KQSJEB_LINK") {	}
+	public EXAMINFO_DOCVISIT_K474KQSJEB_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_K474KQSJEB_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -812,13 +810,13 @@ public class EXAMINFO_DOCVISIT_K474KQSJEB_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_OEP30QTP19
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_OEP30QTP19_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_OEP30QTP19_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -840,14 +838,14 @@ public class EXAMINFO_DOCVISIT_OEP30QTP19_LINK : PELVETECDataObject
 	/// Must equal the constructor's literal, because GetInstance casts to
 	/// EXAMINFO_DOCVISIT_OEP30QTP19_LINK.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_OEP30QTP19_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_OEP30QTP19_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_OEP30QTP19_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_OEP30QTP19_LINK") {	}
+	public EXAMINFO_DOCVISIT_OEP30QTP19_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_OEP30QTP19_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>
@@ -967,13 +965,13 @@ public class EXAMINFO_DOCVISIT_OEP30QTP19_LINK : PELVETECDataObject
 	#endregion
 }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Связка связывает CDA_EXAMINFO_DOCVISIT_CARDIOLOGY и EHR_RUS_Pq4nbgfejo
 /// </summary>
 [Serializable]
-public class EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK : PELVETECDataObject
+public class EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK : AKUZDataObject
 {
 	#region Имена констант
 	#region Имена аттрибутов
@@ -994,14 +992,14 @@ public class EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK : PELVETECDataObject
 	/// <summary>
 	/// Must equal the constructor's literal for the GetInstance casts to succeed.
 	/// </summary>
-	public const string _Entity = "PELVETEC.EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK";
+	public const string _Entity = "AKUZ.EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK";
 	#endregion
 	#endregion
 	/// <summary>
 	/// Внутренний конструктор для различных способов создания объекта 
 	/// на основе описания объектов и имени сущности.
 	/// </summary>
-	public EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK() : base(@"PELVETEC.EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK") {	}
+	public EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK() : base(@"AKUZ.EXAMINFO_DOCVISIT_PQ4NBGFEJO_LINK") {	}
 	#region "Производные конструкторы"
 	
 	/// <summary>

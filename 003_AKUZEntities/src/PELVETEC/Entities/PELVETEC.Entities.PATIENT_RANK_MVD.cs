@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
@@ -6,11 +6,9 @@ namespace PELVETEC.Entities
 	using VCLib.Entities;
 
 	using PriteTra;
-	using PriteTra.Enum;
 	using PriteTra.Common;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Expression;
 	using PriteTra.Common.Fields;
 
 	/// <summary>
@@ -18,7 +16,7 @@ namespace PELVETEC.Entities
 	/// stored field, so rename all three together.
 	/// </summary>
 	[System.Serializable]
-	public class PATIENT_RANK_MVD : PELVETECDataObject
+	public class PATIENT_RANK_MVD : AKUZDataObject
 	{
 		#region declarations
 
@@ -26,7 +24,7 @@ namespace PELVETEC.Entities
 		public const string aCode = "Code";
 		public const string aName = "Name";
 		public const string ObjectDescription = "Звания органов внутренних дел РФ";
-		public const string _Entity = "PELVETEC.PATIENT_RANK_MVD";
+		public const string _Entity = "AKUZ.PATIENT_RANK_MVD";
 
 		#endregion
 

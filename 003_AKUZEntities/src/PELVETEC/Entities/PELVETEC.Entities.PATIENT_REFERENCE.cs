@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
@@ -6,11 +6,9 @@ namespace PELVETEC.Entities
 	using VCLib.Entities;
 
 	using PriteTra;
-	using PriteTra.Enum;
 	using PriteTra.Common;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Expression;
 	using PriteTra.Common.Fields;
 
 	/// <summary>
@@ -18,7 +16,7 @@ namespace PELVETEC.Entities
 	/// only during validation.
 	/// </summary>
 	[System.Serializable]
-	public class PATIENT_REFERENCE : PELVETECDataObject
+	public class PATIENT_REFERENCE : AKUZDataObject
 	{
 		#region declarations
 
@@ -33,7 +31,7 @@ namespace PELVETEC.Entities
         public const string pPatient = "Patient";
         public const string pBenefits = "Benefits";
 		public const string ObjectDescription = "Справки пациента";
-		public const string _Entity = "PELVETEC.PATIENT_REFERENCE";
+		public const string _Entity = "AKUZ.PATIENT_REFERENCE";
 
 		/// <summary>
 		/// Only _1 and _2 change behaviour below. _1 skips the start-after-issue check, and both _1

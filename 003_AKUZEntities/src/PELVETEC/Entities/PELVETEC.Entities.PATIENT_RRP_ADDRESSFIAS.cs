@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
@@ -8,11 +8,9 @@ namespace PELVETEC.Entities
 	using FIAS.Entities;
 
 	using PriteTra;
-	using PriteTra.Enum;
 	using PriteTra.Common;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Expression;
 	using PriteTra.Common.Fields;
 
 	/// <summary>
@@ -20,7 +18,7 @@ namespace PELVETEC.Entities
 	/// validation of its own beyond the base class.
 	/// </summary>
 	[System.Serializable]
-	public class PATIENT_RRP_ADDRESSFIAS : PELVETECDataObject
+	public class PATIENT_RRP_ADDRESSFIAS : AKUZDataObject
 	{
 		#region declarations
 
@@ -47,7 +45,7 @@ namespace PELVETEC.Entities
         public const string pFullADDR = "FullADDR";
         public const string pFullADDR2 = "FullADDR2";
 		public const string ObjectDescription = "Адрес пациента в РРП г.Севастополь";
-		public const string _Entity = "PELVETEC.PATIENT_RRP_ADDRESSFIAS";
+		public const string _Entity = "AKUZ.PATIENT_RRP_ADDRESSFIAS";
 
 		/// <summary>
 		/// Only 1 and 2 are defined here, with no zero value as in the other choice sets of these

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
@@ -6,18 +6,16 @@ namespace PELVETEC.Entities
 	using VCLib.Entities;
 
 	using PriteTra;
-	using PriteTra.Enum;
 	using PriteTra.Common;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Expression;
 	using PriteTra.Common.Fields;
 
 	/// <summary>
 	/// Result of an external service check, linked to one registry record.
 	/// </summary>
 	[System.Serializable]
-	public class PATIENT_RRP_CHECKRESULT : PELVETECDataObject
+	public class PATIENT_RRP_CHECKRESULT : AKUZDataObject
 	{
 		#region declarations
 		
@@ -33,7 +31,7 @@ namespace PELVETEC.Entities
 		public const string pPatientRrpRegistration = "PatientRrpRegistration";
 
 		public const string ObjectDescription = "Результат проверок сторонних сервисов в РРП г. Севастополь";
-		public const string _Entity = "PELVETEC.PATIENT_RRP_CHECKRESULT";
+		public const string _Entity = "AKUZ.PATIENT_RRP_CHECKRESULT";
 		public static class _Type
 		{
 			public const int _0   = 0;

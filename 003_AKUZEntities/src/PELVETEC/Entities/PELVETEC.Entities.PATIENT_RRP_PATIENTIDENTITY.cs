@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
@@ -7,11 +7,9 @@ namespace PELVETEC.Entities
 	using EHR.Entities;
 
 	using PriteTra;
-	using PriteTra.Enum;
 	using PriteTra.Common;
 	using PriteTra.Description;
 	using PriteTra.Expression;
-	using PriteTra.Common.Expression;
 	using PriteTra.Common.Fields;
 
 	/// <summary>
@@ -19,7 +17,7 @@ namespace PELVETEC.Entities
 	/// and no date rules are applied here.
 	/// </summary>
 	[System.Serializable]
-	public class PATIENT_RRP_PATIENTIDENTITY : PELVETECDataObject
+	public class PATIENT_RRP_PATIENTIDENTITY : AKUZDataObject
 	{
 		#region declarations
 
@@ -39,7 +37,7 @@ namespace PELVETEC.Entities
         public const string pPatientRrpRegistration = "PatientRrpRegistration";
         public const string pDocumentType = "DocumentType";
 		public const string ObjectDescription = "Данные о документе, удостоверяющем личность пациента в РРП г.Севастополь";
-		public const string _Entity = "PELVETEC.PATIENT_RRP_PATIENTIDENTITY";
+		public const string _Entity = "AKUZ.PATIENT_RRP_PATIENTIDENTITY";
 
 		#endregion
 

@@ -1,12 +1,12 @@
 using PriteTra.Common;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Объект: `Лабораторный показатель`
     /// </summary>
     [System.Serializable]
-    public class CDA_LAB_INDICATOR_MED_CERT : PELVETECDataObject
+    public class CDA_LAB_INDICATOR_MED_CERT : AKUZDataObject
     {
         #region Имена атрибутов
 
@@ -67,7 +67,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя описания объекта данных
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_LAB_INDICATOR_MED_CERT";
+        public const string _Entity = "AKUZ.CDA_LAB_INDICATOR_MED_CERT";
         #endregion
 
         #region Конструкторы
@@ -77,7 +77,7 @@ namespace PELVETEC.Entities
         /// casts the result to this class.
         /// </summary>
         public CDA_LAB_INDICATOR_MED_CERT()
-            : base("PELVETEC.CDA_LAB_INDICATOR_MED_CERT"){}
+            : base("AKUZ.CDA_LAB_INDICATOR_MED_CERT"){}
 
         /// <summary>
         /// Lets the factory and derived classes bind the instance to another description name.
@@ -278,13 +278,13 @@ namespace PELVETEC.Entities
         #endregion
     }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Объект: `Информация об использованном оборудовании и расходных материалах`
     /// </summary>
     [System.Serializable]
-    public class CDA_LAB_PARAMETER_ANALYSER : PELVETECDataObject
+    public class CDA_LAB_PARAMETER_ANALYSER : AKUZDataObject
     {
         #region Имена атрибутов
 
@@ -314,7 +314,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя описания объекта данных
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_LAB_PARAMETER_ANALYSER";
+        public const string _Entity = "AKUZ.CDA_LAB_PARAMETER_ANALYSER";
         #endregion
 
         #region Конструкторы
@@ -324,7 +324,7 @@ namespace PELVETEC.Entities
         /// casts the result to this class.
         /// </summary>
         public CDA_LAB_PARAMETER_ANALYSER()
-            : base("PELVETEC.CDA_LAB_PARAMETER_ANALYSER"){}
+            : base("AKUZ.CDA_LAB_PARAMETER_ANALYSER"){}
 
         protected CDA_LAB_PARAMETER_ANALYSER(string DataName)
             : base(DataName){ }
@@ -426,13 +426,13 @@ namespace PELVETEC.Entities
         #endregion
     }
 }
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Объект: `Лабораторный параметр`
     /// </summary>
     [System.Serializable]
-    public class CDA_LAB_PARAMETER_CHEM_TOX : PELVETECDataObject
+    public class CDA_LAB_PARAMETER_CHEM_TOX : AKUZDataObject
     {
         #region Имена атрибутов
 
@@ -550,7 +550,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя описания объекта данных
         /// </summary>
-        public const string _Entity = "PELVETEC.CDA_LAB_PARAMETER_CHEM_TOX";
+        public const string _Entity = "AKUZ.CDA_LAB_PARAMETER_CHEM_TOX";
         #endregion
 
         #region Конструкторы
@@ -560,7 +560,7 @@ namespace PELVETEC.Entities
         /// casts the result to this class.
         /// </summary>
         public CDA_LAB_PARAMETER_CHEM_TOX()
-            : base("PELVETEC.CDA_LAB_PARAMETER_CHEM_TOX"){}
+            : base("AKUZ.CDA_LAB_PARAMETER_CHEM_TOX"){}
 
         protected CDA_LAB_PARAMETER_CHEM_TOX(string DataName)
             : base(DataName){ }
@@ -771,7 +771,7 @@ namespace PELVETEC.Entities
                 // Executor paths come from the description named "PELVETEC.CDA_EXECUTOR_CHEM_TOX"
                 // and are nested under the CdaExecutorChemToxs path. That string must match the
                 // child entity's registered name, or the child paths will not be found.
-                paths.GetCollection(sicCdaExecutorChemToxs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("PELVETEC.CDA_EXECUTOR_CHEM_TOX", context));
+                paths.GetCollection(sicCdaExecutorChemToxs).Add(PriteTra.Common.BaseObject.GetRequiredAttributes("AKUZ.CDA_EXECUTOR_CHEM_TOX", context));
             }
 
             return paths;

@@ -1,17 +1,14 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Message;
-using PriteTra.Data;
-using PriteTra.Data.Query;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Expression.Reduction;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
+using Fields = PriteTra.Common.Fields;
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	#region CDA_MO_REFERRAL_RENMEZO entity
 
@@ -19,7 +16,7 @@ namespace PELVETEC.Entities
 	/// <para xml:lang="ru">Организация, куда направлен пациент, АКИНЕО</para>
 	/// </summary>
 	[Serializable]
-	public class CDA_MO_REFERRAL_RENMEZO : PELVETECDataObject
+	public class CDA_MO_REFERRAL_RENMEZO : AKUZDataObject
 	{
 
 		#region Fields
@@ -175,7 +172,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// <para xml:lang="ru">Имя объекта</para>
 		/// </summary>
-		public const string _Entity = (string)"PELVETEC.CDA_MO_REFERRAL_RENMEZO";
+		public const string _Entity = (string)"AKUZ.CDA_MO_REFERRAL_RENMEZO";
 		
 		/// <summary>
 		/// <para xml:lang="ru">Возвращает экземпляр объекта класса CDA_MO_REFERRAL_RENMEZO.</para>

@@ -5,25 +5,25 @@ using PriteTra.Description;
 using PriteTra.Expression;
 using VCLib.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
-    #region PELVETECDataObject
+    #region AKUZDataObject
 
     /// <summary>
     /// Shared base for this module's data objects; it only forwards each constructor to the
     /// matching base constructor.
     /// </summary>
     [Serializable]
-    public class PELVETECDataObject : VCLibDataObject
+    public class AKUZDataObject : VCLibDataObject
     {
         #region Constructors
 
-        protected PELVETECDataObject(string DataName) : 
+        protected AKUZDataObject(string DataName) : 
             base(DataName)
         {
         }
 
-        protected PELVETECDataObject(IObjectDescription od, Apartment apartment, object pkValue) :
+        protected AKUZDataObject(IObjectDescription od, Apartment apartment, object pkValue) :
             base(od, apartment, pkValue)
         {
         }
@@ -32,7 +32,7 @@ namespace PELVETEC.Entities
         /// Serialization constructor, needed because the class is marked serializable and must
         /// rebuild its base state.
         /// </summary>
-        protected PELVETECDataObject(SerializationInfo info, StreamingContext context)
+        protected AKUZDataObject(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
         }

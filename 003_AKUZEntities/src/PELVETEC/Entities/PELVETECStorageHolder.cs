@@ -1,7 +1,7 @@
 using PriteTra.Expression;
 using STOR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     public class PELVETECStorageHolder : StorageHolder
     {
@@ -22,20 +22,20 @@ namespace PELVETEC.Entities
             var result = base.GetRequiredAttributes();
             result.Add(new Path(
                 STORAGE.sipIssuePlace,
-                new StepAs("PELVETEC.LPU_ISSUE_PLACE"),
+                new StepAs("AKUZ.LPU_ISSUE_PLACE"),
                 LPU_ISSUE_PLACE.sipLpuMain
             ));
             // A division reaches the main institution only through its branch, so the path takes
             // two extra steps.
             result.Add(new Path(
                 STORAGE.sipIssuePlace,
-                new StepAs("PELVETEC.DIVISION_ISSUE_PLACE"),
+                new StepAs("AKUZ.DIVISION_ISSUE_PLACE"),
                 DIVISION_ISSUE_PLACE.sipDivision,
                 DIVISION.sipBranch,
                 BRANCH.sipLpuMain));
             result.Add(new Path(
                 STORAGE.sipIssuePlace,
-                new StepAs("PELVETEC.BRANCH_ISSUE_PLACE"),
+                new StepAs("AKUZ.BRANCH_ISSUE_PLACE"),
                 BRANCH_ISSUE_PLACE.sipBranch,
                 BRANCH.sipLpuMain
             ));
@@ -43,7 +43,7 @@ namespace PELVETEC.Entities
             // four chains.
             result.Add(new Path(
                 STORAGE.sipIssuePlace,
-                new StepAs("PELVETEC.SENTRY_ISSUE_PLACE"),
+                new StepAs("AKUZ.SENTRY_ISSUE_PLACE"),
                 SENTRY_ISSUE_PLACE.sipPost,
                 RESOURCE.sipDivision,
                 DIVISION.sipBranch,

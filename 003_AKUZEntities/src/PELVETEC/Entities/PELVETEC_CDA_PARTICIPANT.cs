@@ -3,26 +3,20 @@ using System.ComponentModel;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
-using PriteTra.Cryptography;
-using PriteTra.Data;
 using PriteTra.Expression;
-using PriteTra.Lemmas;
-using PriteTra.Reflection;
 using VCLib.Expressions;
 using System.Linq;
 using VCLib.SDProcessing;
 using VCLib.Entities;
 using VCLib.Common;
-using VCLib.Entities.Factory;
-using VCLib.Entities.Factory.MSSQL;
 using EHR.Entities;
 using FIAS.Entities;
 using EHR;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     [Serializable()]
-    public class CDA_PARTICIPANT : PELVETECDataObject
+    public class CDA_PARTICIPANT : AKUZDataObject
     {
         public const string aReceiverSNILS = "ReceiverSNILS";
 
@@ -50,10 +44,10 @@ namespace PELVETEC.Entities
 
         public const string ObjectDescription = "Получатель документа";
 
-        public const string _Entity = "PELVETEC.CDA_PARTICIPANT";
+        public const string _Entity = "AKUZ.CDA_PARTICIPANT";
 
         public CDA_PARTICIPANT()
-            : base("PELVETEC.CDA_PARTICIPANT")
+            : base("AKUZ.CDA_PARTICIPANT")
         {
         }
 
@@ -243,10 +237,10 @@ namespace PELVETEC.Entities
 
         public const string ObjectDescription = "Получатель документа в свидетельстве о рождении";
 
-        public new const string _Entity = "PELVETEC.CDA_PARTICIPANT_BIRTH_CERT";
+        public new const string _Entity = "AKUZ.CDA_PARTICIPANT_BIRTH_CERT";
 
         public CDA_PARTICIPANT_BIRTH_CERT()
-            : base("PELVETEC.CDA_PARTICIPANT_BIRTH_CERT")
+            : base("AKUZ.CDA_PARTICIPANT_BIRTH_CERT")
         {
         }
 
@@ -396,10 +390,10 @@ namespace PELVETEC.Entities
 
         public const string ObjectDescription = "Получатель документа в свидетельстве о смерти";
 
-        public new const string _Entity = "PELVETEC.CDA_PARTICIPANT_DEATH_CERT";
+        public new const string _Entity = "AKUZ.CDA_PARTICIPANT_DEATH_CERT";
 
         public CDA_PARTICIPANT_DEATH_CERT()
-            : base("PELVETEC.CDA_PARTICIPANT_DEATH_CERT")
+            : base("AKUZ.CDA_PARTICIPANT_DEATH_CERT")
         {
         }
 
@@ -518,7 +512,7 @@ namespace PELVETEC.Entities
                 res.Add(CDA_PARTICIPANT.siaDocumentNumber);
                 res.Add(CDA_PARTICIPANT.siaIssueDate);
 
-                res.GetCollection(sipKLADRAddr).Add(BaseObject.GetRequiredAttributes("PELVETEC.PATIENT_ADDRESS", context));
+                res.GetCollection(sipKLADRAddr).Add(BaseObject.GetRequiredAttributes("AKUZ.PATIENT_ADDRESS", context));
             }
             return res;
         }

@@ -1,17 +1,15 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Objects;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Data;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
 using PriteTra;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// Направление на физиотерапию
@@ -45,8 +43,8 @@ namespace PELVETEC.Entities
     /// Описание объекта
     /// </summary>
     public const string ObjectDescription = "Направление на физиотерапию";
-    public const string _Entity="PELVETEC.PHYSICAL_THERAPY_REFERRAL";
-    public PHYSICAL_THERAPY_REFERRAL(): base("PELVETEC.PHYSICAL_THERAPY_REFERRAL") { }
+    public const string _Entity="AKUZ.PHYSICAL_THERAPY_REFERRAL";
+    public PHYSICAL_THERAPY_REFERRAL(): base("AKUZ.PHYSICAL_THERAPY_REFERRAL") { }
     protected PHYSICAL_THERAPY_REFERRAL(string DataName): base(DataName) { }
     protected PHYSICAL_THERAPY_REFERRAL(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected PHYSICAL_THERAPY_REFERRAL(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context): base(info, context) {}

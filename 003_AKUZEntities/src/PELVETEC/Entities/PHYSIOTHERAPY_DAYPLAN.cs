@@ -1,23 +1,21 @@
 using System;
 using PriteTra.Expression;
 using PriteTra.Common;
-using PriteTra.Common.Objects;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Attributes;
-using PriteTra.Data;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 
 using PriteTra;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
   /// <summary>
   /// План на день для физиотерапии
   /// </summary>
   [Serializable]
-  public class PHYSIOTHERAPY_DAYPLAN: PELVETECDataObject
+  public class PHYSIOTHERAPY_DAYPLAN: AKUZDataObject
   {
     public const string aPhysiotherapyDayplanID="PhysiotherapyDayplanID";
     public const string aRecordDate="RecordDate";
@@ -35,8 +33,8 @@ namespace PELVETEC.Entities
     /// Must equal the literal in the parameterless constructor, since GetInstance resolves the
     /// class through it.
     /// </summary>
-    public const string _Entity="PELVETEC.PHYSIOTHERAPY_DAYPLAN";
-    public PHYSIOTHERAPY_DAYPLAN(): base("PELVETEC.PHYSIOTHERAPY_DAYPLAN") { }
+    public const string _Entity="AKUZ.PHYSIOTHERAPY_DAYPLAN";
+    public PHYSIOTHERAPY_DAYPLAN(): base("AKUZ.PHYSIOTHERAPY_DAYPLAN") { }
     protected PHYSIOTHERAPY_DAYPLAN(string DataName): base(DataName) { }
     protected PHYSIOTHERAPY_DAYPLAN(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue) { }
     protected PHYSIOTHERAPY_DAYPLAN(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context): base(info, context) {}

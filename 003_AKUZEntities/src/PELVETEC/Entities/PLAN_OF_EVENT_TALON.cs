@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Талон на запись
     /// </summary>
     [Serializable]
-    public class PLAN_OF_EVENT_TALON : PELVETECDataObject
+    public class PLAN_OF_EVENT_TALON : AKUZDataObject
     {
         // Поле ссылки на объект из класса ObstetricLinkTalon
         public const string aObstetricLinkTalonID = "ObstetricLinkTalonID";
@@ -30,7 +30,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя класса
         /// </summary>
-        public const string _Entity = "PELVETEC.PLAN_OF_EVENT_TALON";
+        public const string _Entity = "AKUZ.PLAN_OF_EVENT_TALON";
 
         #region Description
 

@@ -1,14 +1,11 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Ado;
 using PriteTra.Common.Fields;
-using PriteTra.CrossPlatform.Collections;
-using PriteTra.Data.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Diagnostics result for pregnant patients. It declares no fields, defaults or rules of its
@@ -21,13 +18,13 @@ namespace PELVETEC.Entities
 		#region Именованные константы : PELVETEC.PREGNANT_DIAGNOSTICS
 		
 		public const string ObjectDescription = "Диагностика беременных";
-		public const string _Entity			  = "PELVETEC.PREGNANT_DIAGNOSTICS";
+		public const string _Entity			  = "AKUZ.PREGNANT_DIAGNOSTICS";
 		#endregion
 
 		#region Constructors
 		
 	    public PREGNANT_DIAGNOSTICS () 
-		 : base ("PELVETEC.PREGNANT_DIAGNOSTICS") 
+		 : base ("AKUZ.PREGNANT_DIAGNOSTICS") 
 		{
 
 		}

@@ -1,27 +1,24 @@
 using System;
 using System.Runtime.Serialization;
 using PriteTra.Common;
-using PriteTra.Common.Ado;
 using PriteTra.Common.Fields;
-using PriteTra.CrossPlatform.Collections;
-using PriteTra.Data.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PHARM.Entities; 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Prescription that links a doctor visit to a prescription record. It only exposes fields and
 	/// sets no defaults, required paths or validation of its own.
 	/// </summary>
 	[Serializable]
-	public class PRESCRIPTION : PELVETECDataObject
+	public class PRESCRIPTION : AKUZDataObject
 	{
 		#region Именованные константы : PELVETEC.PRESCRIPTION
 		
 		public const string ObjectDescription = "Назначение";
-		public const string _Entity			  = "PELVETEC.PRESCRIPTION";
+		public const string _Entity			  = "AKUZ.PRESCRIPTION";
                                                 
 
 		
@@ -41,7 +38,7 @@ namespace PELVETEC.Entities
 		#region Constructors
 		
 	    public PRESCRIPTION () 
-		 : base ("PELVETEC.PRESCRIPTION") 
+		 : base ("AKUZ.PRESCRIPTION") 
 		{
 
 		}

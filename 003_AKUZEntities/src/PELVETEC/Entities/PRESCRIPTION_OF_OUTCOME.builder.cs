@@ -2,27 +2,24 @@ using System;
 using System.Runtime.Serialization;
 using PriteTra;
 using PriteTra.Common;
-using PriteTra.Common.Ado;
 using PriteTra.Common.Fields;
-using PriteTra.CrossPlatform.Collections;
-using PriteTra.Data.Common;
 using PriteTra.Description;
 using PriteTra.Expression;
 using EHR.Entities; 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Referral issued from an inspection outcome. NAZR selects the kind of referral, and
 	/// InternalValidate requires a different target field for each kind.
 	/// </summary>
 	[Serializable]
-	public class PRESCRIPTION_OF_OUTCOME : PELVETECDataObject
+	public class PRESCRIPTION_OF_OUTCOME : AKUZDataObject
 	{
 		#region Именованные константы : PELVETEC.PRESCRIPTION_OF_OUTCOME
 		
 		public const string ObjectDescription = "Направление";
-		public const string _Entity			  = "PELVETEC.PRESCRIPTION_OF_OUTCOME";                         
+		public const string _Entity			  = "AKUZ.PRESCRIPTION_OF_OUTCOME";                         
 
 		/// <summary>
 		/// Groups of NAZR codes. GetNAZ maps the six codes onto these four groups, and
@@ -84,7 +81,7 @@ namespace PELVETEC.Entities
 		#region Constructors
 		
 	    public PRESCRIPTION_OF_OUTCOME () 
-		 : base ("PELVETEC.PRESCRIPTION_OF_OUTCOME") 
+		 : base ("AKUZ.PRESCRIPTION_OF_OUTCOME") 
 		{
 
 		}

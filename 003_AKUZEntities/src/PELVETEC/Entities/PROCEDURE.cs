@@ -3,7 +3,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Description;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Процедуры
@@ -18,7 +18,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя класса
         /// </summary>
-        public const string _Entity = "PELVETEC.PROCEDURE";
+        public const string _Entity = "AKUZ.PROCEDURE";
 
         #region Description
 

@@ -3,12 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Resources;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Linq;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Outpatient control card for a pneumonia patient. Every field is looked up by name in
@@ -16,7 +14,7 @@ namespace PELVETEC.Entities
 	/// "PELVETEC.PULMO_AMBULANCE_MOVEMENT_CARD".
 	/// </summary>
 	[Serializable]
-	public class PULMO_AMBULANCE_MOVEMENT_CARD : PELVETECDataObject
+	public class PULMO_AMBULANCE_MOVEMENT_CARD : AKUZDataObject
 	{
 		
 		#region Constants (34) 
@@ -78,7 +76,7 @@ namespace PELVETEC.Entities
 		public const string cPulmoComputerTomographys = "PulmoComputerTomographys";
 
 		public const string ObjectDescription = "Контрольная карта больного пневмонией (поликлиника)";
-		public const string _Entity = "PELVETEC.PULMO_AMBULANCE_MOVEMENT_CARD";
+		public const string _Entity = "AKUZ.PULMO_AMBULANCE_MOVEMENT_CARD";
 		#endregion Constants 
 
 		#region Constructors (3) 

@@ -3,12 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Resources;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Linq;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Registry record holding bacterial infection signs: two lab values and two yes/no findings.
@@ -30,7 +28,7 @@ namespace PELVETEC.Entities
 		public const string aGenitalTractDischarge = "GenitalTractDischarge";
 		
 		public const string ObjectDescription = "Признаки бактериальной инфекции";
-		public const string _Entity = "PELVETEC.PULMO_BACTERIAL_INFECTION_SIGNS";
+		public const string _Entity = "AKUZ.PULMO_BACTERIAL_INFECTION_SIGNS";
 		#endregion Constants 
 
 		#region Constructors (3) 

@@ -3,12 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Resources;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Linq;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Registry record for blood clotting tests. With no Initialize override, all four values start
@@ -31,7 +29,7 @@ namespace PELVETEC.Entities
 		public const string aDDimer = "DDimer";
 		
 		public const string ObjectDescription = "Коагулограмма";
-		public const string _Entity = "PELVETEC.PULMO_COAGULOGRAM";
+		public const string _Entity = "AKUZ.PULMO_COAGULOGRAM";
 		#endregion Constants 
 
 		#region Constructors (3) 

@@ -3,12 +3,10 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
-using PriteTra.Common.Resources;
 using PriteTra.Description;
 using PriteTra.Expression;
-using PriteTra.Linq;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Registry record for a CT lung finding. It may be tied to a hospital card or stay unlinked.
@@ -29,7 +27,7 @@ namespace PELVETEC.Entities
 		/// Display name for this entity, kept as its short form.
 		/// </summary>
 		public const string ObjectDescription = "КТ";
-		public const string _Entity = "PELVETEC.PULMO_COMPUTER_TOMOGRAPHY";
+		public const string _Entity = "AKUZ.PULMO_COMPUTER_TOMOGRAPHY";
 		#endregion Constants 
 
 		#region Constructors (3) 

@@ -1,28 +1,26 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using PriteTra.Schema;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Security;
 using PriteTra.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Запрос на квитанцию по случаю обращения
     /// </summary>
     [Serializable]
-    public class RABBIT_BILL_REQUEST : PELVETECDataObject
+    public class RABBIT_BILL_REQUEST : AKUZDataObject
     {
 
 #region Constants...
 
 		// Class specific
-		public new const string _Entity = "PELVETEC.RABBIT_BILL_REQUEST";
+		public new const string _Entity = "AKUZ.RABBIT_BILL_REQUEST";
 
         // Attributes names...
 

@@ -1,28 +1,26 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using PriteTra.Schema;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Security;
 using PriteTra.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Изъятие пакета из Rabbit
     /// </summary>
     [Serializable]
-    public class RABBIT_RECEIVE_OBJECT : PELVETECDataObject
+    public class RABBIT_RECEIVE_OBJECT : AKUZDataObject
     {
 
 #region Constants...
 
 		// Class specific
-		public new const string _Entity = "PELVETEC.RABBIT_RECEIVE_OBJECT";
+		public new const string _Entity = "AKUZ.RABBIT_RECEIVE_OBJECT";
 
         // Attributes names...
 

@@ -8,63 +8,33 @@ using PriteTra.Description;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Filters;
 
-using VCLib.Common.Utils;
-using VCLib.Entities.HelpObjects;
 
-using VCLib.Expressions.Extensions;
-using VCLib.Expressions.Filters;
-using VCLib.Expressions.Form;
-using VCLib.Entities.Commands;
-using VCLib.Entities.Arguments;
-using MIAC.Utils;
 using System.Runtime.Serialization;
 using System;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Filters;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Description.Extensions;
-using PriteTra.StorEngine;
 
-using PriteTra.Common.Iterators;
-using VCLib.Expressions.Form;
-using VCLib.Expressions.Extensions;
-using VCLib.Expressions.Filters;
-using VCLib.Entities.Commands;
-using VCLib.Entities.Arguments;
 using System.Runtime.Serialization;
 using System.Text;
 using VCLib.Common;
-using VCLib.Common.Utils;
 using System;
 using PriteTra;
 using PriteTra.Expression;
-using PriteTra.Filters;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Description;
 using PriteTra.Common.Fields;
-using PriteTra.Description.Extensions;
-using PriteTra.StorEngine;
 
-using PriteTra.Common.Iterators;
-using VCLib.Expressions.Form;
-using VCLib.Expressions.Extensions;
-using VCLib.Expressions.Filters;
-using VCLib.Entities.Commands;
-using PELVETEC.ChangeSignatory;
-using VCLib.Entities.Arguments;
 using System.Runtime.Serialization;
 using System.Linq.Expressions;
 using VCLib.SDProcessing;
-using VCLib.Extensions.BaseObject;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	//---------------------------------------------------------------------------------------------------------------
 	// Сущность "RECIPE_BASE"
@@ -177,7 +147,7 @@ namespace PELVETEC.Entities
 		/// This entity name roots GetInstance, the default constructor and every path below.
 		/// Changing it breaks all of them together.
 		/// </summary>
-		public const string _Entity = "PELVETEC.RECIPE_BASE";
+		public const string _Entity = "AKUZ.RECIPE_BASE";
 		/// <summary>
 		/// This is the validation context name for cancelling a recipe. GetRequiredAttributes and
 		/// InternalValidate both compare against it, so they must stay in step.
@@ -426,11 +396,11 @@ namespace PELVETEC.Entities
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), sipPost, POST.sipWorker, WORKER.siaLastName));
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), sipPost, POST.sipWorker, WORKER.siaFirstName));
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), sipPost, POST.sipWorker, WORKER.siaFatherName));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.siaProtokolKek));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_BASE.siaSpec));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipRequestCatalog));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaRegFin));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaFedFin));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.siaProtokolKek));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_BASE.siaSpec));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipRequestCatalog));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaRegFin));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaFedFin));
 				// An Update export needs a much wider set: the prescriber post and organisation
 				// codes, the patient's card, documents, policy, addresses and phones, and the drug
 				// and benefit details.
@@ -474,37 +444,37 @@ namespace PELVETEC.Entities
 					RequiredAttributes.Add(new Path(new StepAs(_Entity), sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.siaHouseGUID));
 					RequiredAttributes.Add(new Path(new StepAs(_Entity), sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaAOGUID));
 					RequiredAttributes.Add(new Path(new StepAs(_Entity), sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaHouseGUID));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaDoseView));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaUnitsCount));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipBenefits, BENEFITS.sipBenefitViews, VCLib.Entities.ENUMS.siaCode));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipBenefits, BENEFITS.sipBenefitType, VCLib.Entities.ENUMS.siaCode));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipBenefits, BENEFITS.siaBenefitCode));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipMedicationForms, PHARM.Entities.MEDICATION_FORMS.siaName));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipMedicationForms, PHARM.Entities.MEDICATION_FORMS.siaCode));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sichDiscount));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sipPharmacy));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaSigna));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.sichPalliativ));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE_BASE.siaIntakeEndDate));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE_BASE.siaCito));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE_BASE.siaStatim));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE_BASE.siaSpec));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), RECIPE.siaDopFin));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaOtherID));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaOtherID));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.siaProtokolKek));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_BASE.siaVKDate));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_BASE.siaVKNumber));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipPatientReference));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipEhrRus9a9g09e8kl, EHR.Entities.EHR_RUS_9A9G09E8KL.siaCodeEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.sipEhrRusP08TSH954N, EHR.Entities.EHR_RUS_P08TSH954N.siaCodeEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.sipEhrRus575VSF88OG, EHR.Entities.EHR_RUS_575VSF88OG.siaCodeEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE.sipEhrRusD4U765T5TH, EHR.Entities.EHR_RUS_D4U765T5TH.siaIdEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipEhrRus6kiqts8t99, EHR.Entities.EHR_RUS_6KIQTS8T99.siaIdEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE.sipEhrRusD4U765T5TH, EHR.Entities.EHR_RUS_D4U765T5TH.siaIdEHR));
-					RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE_GENERAL"), RECIPE_GENERAL.sipProductOwner, LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaDoseView));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaUnitsCount));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipBenefits, BENEFITS.sipBenefitViews, VCLib.Entities.ENUMS.siaCode));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipBenefits, BENEFITS.sipBenefitType, VCLib.Entities.ENUMS.siaCode));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipBenefits, BENEFITS.siaBenefitCode));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipMedicationForms, PHARM.Entities.MEDICATION_FORMS.siaName));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipMedicationForms, PHARM.Entities.MEDICATION_FORMS.siaCode));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sichDiscount));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sipPharmacy));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaSigna));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.sichPalliativ));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE_BASE.siaIntakeEndDate));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE_BASE.siaCito));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE_BASE.siaStatim));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE_BASE.siaSpec));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), RECIPE.siaDopFin));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaOtherID));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCMnn, PHARM.Entities.C_MNN.siaNameRus));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaOtherID));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.siaNameRus));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.siaProtokolKek));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_BASE.siaVKDate));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_BASE.siaVKNumber));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipPatientReference));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipEhrRus9a9g09e8kl, EHR.Entities.EHR_RUS_9A9G09E8KL.siaCodeEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.sipEhrRusP08TSH954N, EHR.Entities.EHR_RUS_P08TSH954N.siaCodeEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipCTrn, PHARM.Entities.C_TRN.sipEhrRus575VSF88OG, EHR.Entities.EHR_RUS_575VSF88OG.siaCodeEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE.sipEhrRusD4U765T5TH, EHR.Entities.EHR_RUS_D4U765T5TH.siaIdEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipEhrRus6kiqts8t99, EHR.Entities.EHR_RUS_6KIQTS8T99.siaIdEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE.sipEhrRusD4U765T5TH, EHR.Entities.EHR_RUS_D4U765T5TH.siaIdEHR));
+					RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE_GENERAL"), RECIPE_GENERAL.sipProductOwner, LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid));
 				}
 			}
 
@@ -514,10 +484,10 @@ namespace PELVETEC.Entities
 			if (context is StyleContext)
 			{
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), siaDeleted));
-				RequiredAttributes.Add(new Path(new StepAs("PELVETEC.RECIPE"), sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
+				RequiredAttributes.Add(new Path(new StepAs("AKUZ.RECIPE"), sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), sicRecipeSignatures, RECIPE_SIGNATURE.sichDataState));
 				RequiredAttributes.Add(new Path(new StepAs(_Entity), sicRecipeSignatures, RECIPE_SIGNATURE.siaSignatureDateTime));
-				RequiredAttributes.Add(new Path(new StepAs(_Entity), sicRecipeSignatures, RECIPE_SIGNATURE.sipRecipeBase, new StepAs("PELVETEC.RECIPE_GENERAL"), sichStatus));
+				RequiredAttributes.Add(new Path(new StepAs(_Entity), sicRecipeSignatures, RECIPE_SIGNATURE.sipRecipeBase, new StepAs("AKUZ.RECIPE_GENERAL"), sichStatus));
 			}
 
 			ValidationContext vc = context as ValidationContext;

@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Подпись медицинской записи
 	/// </summary>
 	[Serializable]
-    public class RECORD_SIGN: PELVETECDataObject
+    public class RECORD_SIGN: AKUZDataObject
 	{
 		// Поле первичный ключ
 		public const string aRecordSignID = "RecordSignID";
@@ -30,7 +30,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Имя класса
 		/// </summary>
-		public const string _Entity = "PELVETEC.RECORD_SIGN";
+		public const string _Entity = "AKUZ.RECORD_SIGN";
 		
 		#region Description
 		

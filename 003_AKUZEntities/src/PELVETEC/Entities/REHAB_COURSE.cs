@@ -6,13 +6,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Курс реабилитации
     /// </summary>
     [Serializable]
-    public class REHAB_COURSE : PELVETECDataObject
+    public class REHAB_COURSE : AKUZDataObject
     {
         // Поле первичный ключ
         public const string aRehabCourseID = "RehabCourseID";
@@ -50,7 +50,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя класса
         /// </summary>
-        public const string _Entity = "PELVETEC.REHAB_COURSE";
+        public const string _Entity = "AKUZ.REHAB_COURSE";
 
         #region Description
 

@@ -6,13 +6,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Регистр реабилитации
     /// </summary>
     [Serializable]
-    public class REHAB_REGISTRY : PELVETECDataObject
+    public class REHAB_REGISTRY : AKUZDataObject
     {
         // Поле первичный ключ
         public const string aRehabRegistryID = "RehabRegistryID";
@@ -43,7 +43,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя класса
         /// </summary>
-        public const string _Entity = "PELVETEC.REHAB_REGISTRY";
+        public const string _Entity = "AKUZ.REHAB_REGISTRY";
 
         #region Description
 

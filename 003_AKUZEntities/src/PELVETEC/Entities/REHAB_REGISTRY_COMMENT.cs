@@ -5,13 +5,13 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Коментарии к регистру реабилитации
     /// </summary>
     [Serializable]
-    public class REHAB_REGISTRY_COMMENT : PELVETECDataObject
+    public class REHAB_REGISTRY_COMMENT : AKUZDataObject
     {
         // Поле первичный ключ
         public const string aRehabRegistryCommentsID = "RehabRegistryCommentsID";
@@ -28,7 +28,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Имя класса
         /// </summary>
-        public const string _Entity = "PELVETEC.REHAB_REGISTRY_COMMENT";
+        public const string _Entity = "AKUZ.REHAB_REGISTRY_COMMENT";
 
         #region Description
 

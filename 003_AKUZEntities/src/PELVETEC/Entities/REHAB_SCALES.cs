@@ -3,9 +3,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Lib;
 using PriteTra.Description;
-using PriteTra.Type;
 using System.Runtime.Serialization;
 
 using VCLib.Entities;
@@ -13,7 +11,7 @@ using VCLib.Entities;
 using EHR.Entities;
 using PriteTra.Common.Collections;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Rehabilitation scale record. Each scale pairs an integer score with a GZipStringField of
@@ -89,7 +87,7 @@ namespace PELVETEC.Entities
         /// This entity name is passed to the base constructor and to GetInstance. Changing it
         /// breaks the link to the entity description.
         /// </summary>
-        public const string _Entity = "PELVETEC.REHAB_SCALES";
+        public const string _Entity = "AKUZ.REHAB_SCALES";
         #endregion Constants
         #endregion Entity
         #region Constructor

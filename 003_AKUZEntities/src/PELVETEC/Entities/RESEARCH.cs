@@ -3,9 +3,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Lib;
 using PriteTra.Description;
-using PriteTra.Type;
 using System.Runtime.Serialization;
 
 using VCLib.Entities;
@@ -13,7 +11,7 @@ using VCLib.Entities;
 using EHR.Entities;
 using PriteTra.Common.Collections;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// A study, as a medical service, with free-text ResearchInfo, four reference fields, and child
@@ -54,7 +52,7 @@ namespace PELVETEC.Entities
         public static readonly StepString sicDefaultExchangePoints = new StepString("DefaultExchangePoints");
         #endregion
         public const string ObjectDescription = "Исследование";
-        public const string _Entity = "PELVETEC.RESEARCH";
+        public const string _Entity = "AKUZ.RESEARCH";
         #endregion Constants
         #endregion Entity
         #region Constructor

@@ -3,23 +3,21 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Lib;
 using PriteTra.Description;
-using PriteTra.Type;
 using System.Runtime.Serialization;
 
 using VCLib.Entities;
 
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// A study parameter with range bounds, unit, choice fields and LIS codes. Norma has no
     /// property; CalculateAttribute produces it from MinValue and MaxValue.
     /// </summary>
     [Serializable]
-    public class RESEARCH_PARAM : PELVETECDataObject
+    public class RESEARCH_PARAM : AKUZDataObject
     {
         #region Entity
         #region Constants
@@ -63,7 +61,7 @@ namespace PELVETEC.Entities
         public static readonly StepString siaNorma = new StepString("Norma");
         #endregion
         public const string ObjectDescription = "Параметр исследования";
-        public const string _Entity = "PELVETEC.RESEARCH_PARAM";
+        public const string _Entity = "AKUZ.RESEARCH_PARAM";
         #endregion Constants
 		#region Enums
         /// <summary>

@@ -3,24 +3,22 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Lib;
 using PriteTra.Description;
-using PriteTra.Type;
 using System.Runtime.Serialization;
 
 using VCLib.Entities;
 
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// A link row between one RESEARCH and one RESEARCH_PARAM, with an integer OrderNum and a Guid
     /// key.
     /// </summary>
     [Serializable]
-    public class RESEARCH_PARAMS : PELVETECDataObject
+    public class RESEARCH_PARAMS : AKUZDataObject
     {
         #region Entity
         #region Constants
@@ -42,7 +40,7 @@ namespace PELVETEC.Entities
         public static readonly StepString sipResearchParam = new StepString("ResearchParam");
         #endregion
         public const string ObjectDescription = "Параметры исследования";
-        public const string _Entity = "PELVETEC.RESEARCH_PARAMS";
+        public const string _Entity = "AKUZ.RESEARCH_PARAMS";
         #endregion Constants
         #endregion Entity
         #region Constructor

@@ -3,24 +3,22 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Lib;
 using PriteTra.Description;
-using PriteTra.Type;
 using System.Runtime.Serialization;
 
 using VCLib.Entities;
 
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// One code for a research parameter within a named code system, used for lab information
     /// systems. It points back to its parameter through ResearchParam.
     /// </summary>
     [Serializable]
-    public class RESEARCH_PARAM_CODE : PELVETECDataObject
+    public class RESEARCH_PARAM_CODE : AKUZDataObject
     {
         #region Entity
         #region Constants
@@ -48,7 +46,7 @@ namespace PELVETEC.Entities
         public static readonly StepString sipResearchParam = new StepString("ResearchParam");
         #endregion
         public const string ObjectDescription = "Кодировка параметра для ЛИС";
-        public const string _Entity = "PELVETEC.RESEARCH_PARAM_CODE";
+        public const string _Entity = "AKUZ.RESEARCH_PARAM_CODE";
         #endregion Constants
         #endregion Entity
         #region Constructor

@@ -7,14 +7,13 @@ using PriteTra.Expression;
 using EHR.Entities;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.OQLStrings;
 using FIAS.Entities;
 using SELSARIA.Entities;
 using PHARM.Entities;
 using VMP.Entities;
 using OBSC.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Narcology register entry layered on the ambulance card record, adding dispensary-observation
@@ -192,7 +191,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Запись в РНБ регистре";
 
-		public const string _Entity = "PELVETEC.RNB_REGISTER_RECORD";
+		public const string _Entity = "AKUZ.RNB_REGISTER_RECORD";
 
 		/// <summary>
 		/// Only codes _0 and _2 carry a rule here: InternalValidate then requires the review-board

@@ -5,15 +5,14 @@ using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Description;
 using System.Runtime.Serialization;
-using PriteTra.OQLStrings;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// One follow-up visit of a register record, holding the planned and the actual turnout date.
 	/// </summary>
 	[Serializable]
-	public class RNB_REGISTER_VISIT : PELVETECDataObject
+	public class RNB_REGISTER_VISIT : AKUZDataObject
 	{
 		public RNB_REGISTER_VISIT() : base(_Entity) { }
 		
@@ -100,7 +99,7 @@ namespace PELVETEC.Entities
 		/// This class adds no required attributes or validation, so neither date is demanded and no
 		/// order between planned and actual date is enforced.
 		/// </summary>
-		public const string _Entity = "PELVETEC.RNB_REGISTER_VISIT";
+		public const string _Entity = "AKUZ.RNB_REGISTER_VISIT";
 
 		public const string aRnbRegisterVisitID = "RnbRegisterVisitID";
 		public const string aPlannedTurnoutDate = "PlannedTurnoutDate";

@@ -4,22 +4,17 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.OQLStrings;
 using PriteTra.Description;
-using VCLib.Common.Fields;
-using PriteTra.Printing;
-using PriteTra.Printing.Fields;
-using PriteTra.Printing.Fields.Collections;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Contact of a person in the COVID-19 vaccination register, tied to a vaccination event.
 	/// </summary>
 	[Serializable]
-	public class RVC19_CONTACT : PELVETECDataObject
+	public class RVC19_CONTACT : AKUZDataObject
 	{
 		public RVC19_CONTACT() : base(_Entity) { }
 		
@@ -97,7 +92,7 @@ namespace PELVETEC.Entities
 
 		public const string ObjectDescription = "Контакт пациента в регистре вакцинированных COVID-19";
 
-		public const string _Entity = "PELVETEC.RVC19_CONTACT";
+		public const string _Entity = "AKUZ.RVC19_CONTACT";
 
 		public static class _contact_type 
 		{

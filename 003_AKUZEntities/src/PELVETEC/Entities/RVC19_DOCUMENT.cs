@@ -3,22 +3,17 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.OQLStrings;
 using PriteTra.Description;
-using VCLib.Common.Fields;
-using PriteTra.Printing;
-using PriteTra.Printing.Fields;
-using PriteTra.Printing.Fields.Collections;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Identity document of a person in the COVID-19 vaccination register, tied to a vaccination
 	/// event and typed by the persdoc_type reference.
 	/// </summary>
 	[Serializable]
-	public class RVC19_DOCUMENT : PELVETECDataObject
+	public class RVC19_DOCUMENT : AKUZDataObject
 	{
 		public RVC19_DOCUMENT() : base(_Entity) { }
 		
@@ -123,7 +118,7 @@ namespace PELVETEC.Entities
 		/// This class adds no required attributes or validation, so series, number, issuer and
 		/// start date may each be empty here.
 		/// </summary>
-		public const string _Entity = "PELVETEC.RVC19_DOCUMENT";
+		public const string _Entity = "AKUZ.RVC19_DOCUMENT";
 
 		/// <summary>
 		/// These strings must match the entity description exactly, including lower case and

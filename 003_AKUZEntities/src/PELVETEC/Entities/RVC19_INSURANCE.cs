@@ -3,22 +3,17 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.OQLStrings;
 using PriteTra.Description;
-using VCLib.Common.Fields;
-using PriteTra.Printing;
-using PriteTra.Printing.Fields;
-using PriteTra.Printing.Fields.Collections;
 using System.Runtime.Serialization;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Insurance policy of a person in the COVID-19 vaccination register, tied to a vaccination
 	/// event, with a policy type and an insurer reference.
 	/// </summary>
 	[Serializable]
-	public class RVC19_INSURANCE : PELVETECDataObject
+	public class RVC19_INSURANCE : AKUZDataObject
 	{
 		public RVC19_INSURANCE() : base(_Entity) { }
 		
@@ -116,7 +111,7 @@ namespace PELVETEC.Entities
 		/// This class adds no required attributes or validation, so series and number may both be
 		/// empty here.
 		/// </summary>
-		public const string _Entity = "PELVETEC.RVC19_INSURANCE";
+		public const string _Entity = "AKUZ.RVC19_INSURANCE";
 
 		/// <summary>
 		/// These strings must match the entity description exactly, including lower case and

@@ -1,28 +1,26 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using PriteTra.Schema;
 using PriteTra.Description;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;
-using PriteTra.Security;
 using PriteTra.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// Справка о допуске к управлению транспортным средством
     /// </summary>
     [Serializable]
-    public class SPRAVKA_GIBDD : PELVETECDataObject
+    public class SPRAVKA_GIBDD : AKUZDataObject
     {
 
 #region Constants...
 
 		// Class specific
-		public new const string _Entity = "PELVETEC.SPRAVKA_GIBDD";
+		public new const string _Entity = "AKUZ.SPRAVKA_GIBDD";
 
         // Attributes names...
 

@@ -5,13 +5,13 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для: Связка секции Информация о лечении - Медицинские услуги
 	/// </summary>
 	[Serializable]
-	public partial class SUM_SECTIONS_MEDSERVICE : PELVETECDataObject
+	public partial class SUM_SECTIONS_MEDSERVICE : AKUZDataObject
 	{
 		/// <summary>
 		/// Атрибут ObjectDescription = "Связка секции Информация о лечении - Медицинские услуги"
@@ -21,7 +21,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Атрибут _Entity = "PELVETEC.SUM_SECTIONS_MEDSERVICE"
 		/// </summary>	
-		new public const string _Entity = "PELVETEC.SUM_SECTIONS_MEDSERVICE";
+		new public const string _Entity = "AKUZ.SUM_SECTIONS_MEDSERVICE";
 
 		/// <summary>
 		/// Атрибут DataName = "SumSectionsMedserviceID"
@@ -67,7 +67,7 @@ namespace PELVETEC.Entities
 		/// description. This literal must stay equal to _Entity, because GetInstance looks the
 		/// entity up by _Entity and casts the result to this class.
 		/// </summary>
-		public SUM_SECTIONS_MEDSERVICE() : base("PELVETEC.SUM_SECTIONS_MEDSERVICE")
+		public SUM_SECTIONS_MEDSERVICE() : base("AKUZ.SUM_SECTIONS_MEDSERVICE")
 		{}
 		
 		/// <summary>

@@ -5,13 +5,13 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для: Особое указание
 	/// </summary>
 	[Serializable]
-	public partial class SUM_SECTIONS_SPECINSTRUCTION : PELVETECDataObject
+	public partial class SUM_SECTIONS_SPECINSTRUCTION : AKUZDataObject
 	{
 		/// <summary>
 		/// Атрибут ObjectDescription = "Особое указание"
@@ -21,7 +21,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Атрибут _Entity = "PELVETEC.SUM_SECTIONS_SPECINSTRUCTION"
 		/// </summary>	
-		new public const string _Entity = "PELVETEC.SUM_SECTIONS_SPECINSTRUCTION";
+		new public const string _Entity = "AKUZ.SUM_SECTIONS_SPECINSTRUCTION";
 
 		/// <summary>
 		/// Атрибут DataName = "SumSectionsSpecinstructionID"
@@ -67,7 +67,7 @@ namespace PELVETEC.Entities
 		/// literal must stay equal to _Entity, which GetInstance uses for lookup before casting to
 		/// this class.
 		/// </summary>
-		public SUM_SECTIONS_SPECINSTRUCTION() : base("PELVETEC.SUM_SECTIONS_SPECINSTRUCTION")
+		public SUM_SECTIONS_SPECINSTRUCTION() : base("AKUZ.SUM_SECTIONS_SPECINSTRUCTION")
 		{}
 		
 		/// <summary>

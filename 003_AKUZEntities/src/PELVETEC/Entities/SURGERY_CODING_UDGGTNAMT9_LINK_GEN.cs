@@ -5,13 +5,13 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для: Связка операции - использование аппаратуры
 	/// </summary>
 	[Serializable]
-	public partial class SURGERY_CODING_UDGGTNAMT9_LINK : PELVETECDataObject
+	public partial class SURGERY_CODING_UDGGTNAMT9_LINK : AKUZDataObject
 	{
 		/// <summary>
 		/// Атрибут ObjectDescription = "Связка операции - использование аппаратуры"
@@ -21,7 +21,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Атрибут _Entity = "PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK"
 		/// </summary>	
-		new public const string _Entity = "PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK";
+		new public const string _Entity = "AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK";
 
 		/// <summary>
 		/// Атрибут DataName = "SurgeryCodingUdggtnamt9LinkID"
@@ -46,7 +46,7 @@ namespace PELVETEC.Entities
 		/// Binds to "PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK". This literal must equal _Entity,
 		/// which GetInstance uses before casting.
 		/// </summary>
-		public SURGERY_CODING_UDGGTNAMT9_LINK() : base("PELVETEC.SURGERY_CODING_UDGGTNAMT9_LINK")
+		public SURGERY_CODING_UDGGTNAMT9_LINK() : base("AKUZ.SURGERY_CODING_UDGGTNAMT9_LINK")
 		{}
 		
 		/// <summary>

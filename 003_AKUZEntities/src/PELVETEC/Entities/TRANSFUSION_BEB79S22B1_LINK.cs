@@ -3,28 +3,20 @@ using PriteTra;
 using PriteTra.UI;
 using PriteTra.Description;
 using PriteTra.DataAccess;
-using PriteTra.UI.GridView;
 using PriteTra.Common;
 using System.Runtime.Serialization;
-using PriteTra.UI.TreeView;
-using PriteTra.UI.ComboBox;
-using PriteTra.Checking;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
-using PriteTra.Data;
-using PriteTra.DataAccess.Connections;
-using PriteTra.DataAccess.SqlSelect;
-using PriteTra.Syntax;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Indication for blood transfusion: a link from a CDA_SECTION_TRANSFUSION to an
 	/// EHR_RUS_BEB79S22B1 reference entry, with its own Guid key.
 	/// </summary>
 	[Serializable]
-	public class TRANSFUSION_BEB79S22B1_LINK : PELVETECDataObject
+	public class TRANSFUSION_BEB79S22B1_LINK : AKUZDataObject
 	{        
 
         #region МЕТОДЫ
@@ -108,7 +100,7 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Registered entity name shared by the GetInstance overloads.
         /// </summary>
-        public const string _Entity = "PELVETEC.TRANSFUSION_BEB79S22B1_LINK";
+        public const string _Entity = "AKUZ.TRANSFUSION_BEB79S22B1_LINK";
 
         #endregion           
         public static readonly StepString siaTransfusionBeb79s22b1LinkID = new StepString(aTransfusionBeb79s22b1LinkID);

@@ -4,17 +4,16 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Description;
-using VCL.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Serializable with a protected (SerializationInfo, StreamingContext) constructor, which the
 	/// runtime calls when deserializing; removing it breaks deserialization.
 	/// </summary>
 	[Serializable]
-	public class TRANSFUSION_T223619B9Q_LINK : PELVETECDataObject
+	public class TRANSFUSION_T223619B9Q_LINK : AKUZDataObject
 	{
 	#region Declarations
 	public const string aTransfusionT223619B9QLinkID = "TransfusionT223619B9QLinkID";
@@ -26,7 +25,7 @@ namespace PELVETEC.Entities
 	/// Entity name passed to the base constructor and to both GetInstance lookups, so all must stay
 	/// identical.
 	/// </summary>
-	public const string _Entity = "PELVETEC.TRANSFUSION_T223619B9Q_LINK";
+	public const string _Entity = "AKUZ.TRANSFUSION_T223619B9Q_LINK";
 	#endregion
 
 	#region Constructors
@@ -50,21 +49,21 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// A null field value casts to null; a value of another type throws InvalidCastException.
 		/// </summary>
-		public PELVETEC.Entities.CDA_SECTION_TRANSFUSION CdaSectionTransfusion { get { return (PELVETEC.Entities.CDA_SECTION_TRANSFUSION)Fields[pCdaSectionTransfusion].Value; } set { Fields[pCdaSectionTransfusion].Value = value; } }
+		public AKUZ.Entities.CDA_SECTION_TRANSFUSION CdaSectionTransfusion { get { return (AKUZ.Entities.CDA_SECTION_TRANSFUSION)Fields[pCdaSectionTransfusion].Value; } set { Fields[pCdaSectionTransfusion].Value = value; } }
 		public EHR.Entities.EHR_RUS_T223619B9Q EhrRusT223619B9Q { get { return (EHR.Entities.EHR_RUS_T223619B9Q)Fields[pEhrRusT223619B9Q].Value; } set { Fields[pEhrRusT223619B9Q].Value = value; } }
 	#endregion
 	#region Methods
-		public static PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK GetInstance(bool isNew = true, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK)GetInstance(_Entity, isNew);
-		 	return (PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK)apartment.GetInstance(_Entity, isNew);
+		public static AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK GetInstance(bool isNew = true, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK)GetInstance(_Entity, isNew);
+		 	return (AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK)apartment.GetInstance(_Entity, isNew);
 		}
 		
 		/// <summary>
 		/// Chosen for any non-bool key such as a Guid; a bool argument goes to the isNew overload.
 		/// </summary>
-		public static PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK GetInstance(object primaryKey, Apartment apartment = null)
-		{ if (apartment == null) return (PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK)GetInstance(_Entity, primaryKey);
-		  return (PELVETEC.Entities.TRANSFUSION_T223619B9Q_LINK)apartment.GetInstance(_Entity, primaryKey);
+		public static AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK GetInstance(object primaryKey, Apartment apartment = null)
+		{ if (apartment == null) return (AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK)GetInstance(_Entity, primaryKey);
+		  return (AKUZ.Entities.TRANSFUSION_T223619B9Q_LINK)apartment.GetInstance(_Entity, primaryKey);
 		}
 
 		

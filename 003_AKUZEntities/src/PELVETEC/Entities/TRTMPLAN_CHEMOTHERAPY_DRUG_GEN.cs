@@ -5,13 +5,13 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 	/// <summary>
 	/// Класс для: Назначенный препарат
 	/// </summary>
 	[Serializable]
-	public partial class TRTMPLAN_CHEMOTHERAPY_DRUG : PELVETECDataObject
+	public partial class TRTMPLAN_CHEMOTHERAPY_DRUG : AKUZDataObject
 	{
 		/// <summary>
 		/// Атрибут ObjectDescription = "Назначенный препарат"
@@ -21,7 +21,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Атрибут _Entity = "PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG"
 		/// </summary>	
-		new public const string _Entity = "PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG";
+		new public const string _Entity = "AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG";
 
 		/// <summary>
 		/// Атрибут DataName = "TrtmplanChemotherapyDrugID"
@@ -65,7 +65,7 @@ namespace PELVETEC.Entities
 		/// Binds to "PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG". This literal must equal _Entity, which
 		/// GetInstance uses before casting.
 		/// </summary>
-		public TRTMPLAN_CHEMOTHERAPY_DRUG() : base("PELVETEC.TRTMPLAN_CHEMOTHERAPY_DRUG")
+		public TRTMPLAN_CHEMOTHERAPY_DRUG() : base("AKUZ.TRTMPLAN_CHEMOTHERAPY_DRUG")
 		{}
 		
 		/// <summary>
@@ -270,7 +270,7 @@ namespace PELVETEC.Entities
 				// Places the required attributes of "PELVETEC.TRTMPLAN_DRUG_INSTR" under the
 				// TrtmplanDrugInstrs path. The entity name must stay equal to the child type named
 				// in the description.
-				retValue.GetCollection(sicTrtmplanDrugInstrs).Add(BaseObject.GetRequiredAttributes("PELVETEC.TRTMPLAN_DRUG_INSTR", context));
+				retValue.GetCollection(sicTrtmplanDrugInstrs).Add(BaseObject.GetRequiredAttributes("AKUZ.TRTMPLAN_DRUG_INSTR", context));
 			}
 			
 			return retValue;

@@ -5,14 +5,12 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.DataAccess;
 using PriteTra.Expression;
-using PriteTra.IO;
 using PriteTra.Common.Collections;
 using EHR.Entities;
 using PriteTra;
 using VCLib.SDProcessing;
-using VCLib.Slice;
-using PELVETEC.Entities;
-namespace PELVETEC.Entities
+using AKUZ.Entities;
+namespace AKUZ.Entities
 {
     // PELVETEC.VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT
     /// <summary>
@@ -65,7 +63,7 @@ namespace PELVETEC.Entities
         /// Entity name passed to the base constructor and to both GetInstance overloads; the casts
         /// there only succeed while this name resolves to this class.
         /// </summary>
-        public const string _Entity = "PELVETEC.VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT";
+        public const string _Entity = "AKUZ.VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT";
 
         #endregion
         #region Cons

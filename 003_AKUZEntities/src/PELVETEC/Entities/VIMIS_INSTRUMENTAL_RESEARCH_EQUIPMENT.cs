@@ -1,19 +1,18 @@
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using System;
 using PriteTra.DataAccess;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using EHR.Entities;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// One piece of equipment used for an instrumental research, with its name, serial and
     /// inventory numbers and a link to the EhrRusC10004 reference.
     /// </summary>
     [Serializable]
-    public class VIMIS_INSTRUMENTAL_RESEARCH_EQUIPMENT : PELVETECDataObject
+    public class VIMIS_INSTRUMENTAL_RESEARCH_EQUIPMENT : AKUZDataObject
     {
         #region Static
         /// <summary>
@@ -42,7 +41,7 @@ namespace PELVETEC.Entities
         #endregion
         #region Description
         public const string ObjectDescription = "Оборудование для инструментального исследования";
-        public const string _Entity = "PELVETEC.VIMIS_INSTRUMENTAL_RESEARCH_EQUIPMENT";
+        public const string _Entity = "AKUZ.VIMIS_INSTRUMENTAL_RESEARCH_EQUIPMENT";
         #endregion
         #region Cons
         public VIMIS_INSTRUMENTAL_RESEARCH_EQUIPMENT()

@@ -1,5 +1,4 @@
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using System;
 using PriteTra.DataAccess;
 using System.Runtime.Serialization;
@@ -7,14 +6,14 @@ using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra;
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     /// <summary>
     /// An earlier instrumental research protocol linked for comparison. It hangs under the related
     /// documents section and owns a child list of its services.
     /// </summary>
     [Serializable]
-    public class VIMIS_INSTR_RES_REFERENCE_DOC : PELVETECDataObject
+    public class VIMIS_INSTR_RES_REFERENCE_DOC : AKUZDataObject
     {
         #region Static
         public const string aVimisInstrResReferenceDocID = "VimisInstrResReferenceDocID";
@@ -42,7 +41,7 @@ namespace PELVETEC.Entities
         #endregion
         #region Description
         public const string ObjectDescription = "ВИМИС: Связанный документ - Протокол ранее выполненного инструментального исследования, для сравнения результатов текущего протокола";
-        public const string _Entity = "PELVETEC.VIMIS_INSTR_RES_REFERENCE_DOC";
+        public const string _Entity = "AKUZ.VIMIS_INSTR_RES_REFERENCE_DOC";
         #endregion
         #region Cons
         public VIMIS_INSTR_RES_REFERENCE_DOC()
@@ -194,7 +193,7 @@ namespace PELVETEC.Entities
             {
                 // The entity name is a literal and has to equal the service class's entity name,
                 // or no service rules are found.
-                attributes.GetCollection(sicVimisReferenceDocServices).Add(BaseObject.GetRequiredAttributes("PELVETEC.VIMIS_REFERENCE_DOC_SERVICE", context));
+                attributes.GetCollection(sicVimisReferenceDocServices).Add(BaseObject.GetRequiredAttributes("AKUZ.VIMIS_REFERENCE_DOC_SERVICE", context));
             }
             return attributes;
         }

@@ -1,19 +1,19 @@
 using PriteTra.Common;
-using PriteTra.Common.Expressions;
 using System;
 using PriteTra.DataAccess;
 using System.Runtime.Serialization;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using EHR.Entities;
-namespace PELVETEC.Entities
+using PriteTra;
+namespace AKUZ.Entities
 {
     /// <summary>
     /// One patient medical card entry in section 7, linked to the ambulance card, the documentation
     /// type, and blood group and Rh reference values.
     /// </summary>
     [Serializable]
-    public class VIMIS_MEDICAL_CARD : PELVETECDataObject
+    public class VIMIS_MEDICAL_CARD : AKUZDataObject
     {
         #region Static
         public const string aNumber = "Number";
@@ -52,7 +52,7 @@ namespace PELVETEC.Entities
         #endregion
         #region Description
         public const string ObjectDescription = "Информация о медицинской карте пациента";
-        public const string _Entity = "PELVETEC.VIMIS_MEDICAL_CARD";
+        public const string _Entity = "AKUZ.VIMIS_MEDICAL_CARD";
         #endregion
         #region Cons
         public VIMIS_MEDICAL_CARD()

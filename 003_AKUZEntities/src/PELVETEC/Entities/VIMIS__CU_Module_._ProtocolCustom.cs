@@ -1,35 +1,23 @@
 using System;
 using PriteTra;
-using PriteTra.Apartments;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
-using PriteTra.Common.DataPort;
 using PriteTra.Common.Fields;
-using PriteTra.Custom;
 using PriteTra.Description;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using PriteTra.Report;
-using VCLib.Commands;
 using VCLib.Common;
-using VCLib.Common.Containers;
-using VCLib.Common.Documents;
-using VCLib.Common.RefBooks;
 using VCLib.Expressions;
-using VCLib.SDProcessing.Exchange;
 using EHR.Entities;
-using EHR.Entities.DataExchange;
-using EHR.Entities.Processes;
 using OBSC.Entities;
 using VMP.Entities;
 using STOR.Entities;
-using Recipe.Common;
 
 
 
 
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
 /// <summary>
 /// Объект "Прием (осмотр) врача-специалиста" (Клиницист)
@@ -646,7 +634,7 @@ namespace PELVETEC.Entities
 	    /// <summary>
 	    /// Имя сущности
 	    /// </summary>
-		public const string _Entity = "PELVETEC.VIMIS_CONSULTATION_PROTOCOL_CUSTOM";
+		public const string _Entity = "AKUZ.VIMIS_CONSULTATION_PROTOCOL_CUSTOM";
 
 	    #endregion Атрибуты 
 
@@ -654,7 +642,7 @@ namespace PELVETEC.Entities
 		/// <summary>
 		/// Конструктор класса VIMIS_CONSULTATION_PROTOCOL_CUSTOM
 		/// </summary>
-		public VIMIS_CONSULTATION_PROTOCOL_CUSTOM(): base("PELVETEC.VIMIS_CONSULTATION_PROTOCOL_CUSTOM")
+		public VIMIS_CONSULTATION_PROTOCOL_CUSTOM(): base("AKUZ.VIMIS_CONSULTATION_PROTOCOL_CUSTOM")
 		{
 		}
 

@@ -1,4 +1,4 @@
-namespace PELVETEC.Entities
+namespace AKUZ.Entities
 {
     using System;
     using System.Runtime.Serialization;
@@ -6,9 +6,7 @@ namespace PELVETEC.Entities
     using PriteTra.Description;
     using PriteTra.Common;
     using PriteTra.Common.Fields;
-    using PriteTra.Common.Containers;
     using PriteTra.Expression;
-    using PriteTra.Common.DataTypes;
 
     /// <summary>
     /// Монитор очереди к врачу
@@ -32,14 +30,14 @@ namespace PELVETEC.Entities
         /// <summary>
         /// Сущность соответствующая классу
         /// </summary>
-        public const string _Entity = "PELVETEC.VITAQUEUE_SINGLE_MONITOR";
+        public const string _Entity = "AKUZ.VITAQUEUE_SINGLE_MONITOR";
 
         #region Конструкторы класса
 
         /// <summary>
         /// Стандартный конструктор
         /// </summary> 
-        public VITAQUEUE_SINGLE_MONITOR() : base("PELVETEC.VITAQUEUE_SINGLE_MONITOR") 
+        public VITAQUEUE_SINGLE_MONITOR() : base("AKUZ.VITAQUEUE_SINGLE_MONITOR") 
         {
             
         }

@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class ASSOCIATED_AND_COMPLICATION_DISEASE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aAssociatedAndComplicationDiseaseID = "AssociatedAndComplicationDiseaseID";
+		public const string aMkb = "Mkb";
+		public const string aDiagnos = "Diagnos";
+		public const string chType = "Type";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "ASSOCIATED_AND_COMPLICATION_DISEASE";
+		public const string _Entity = "AKUZ.ASSOCIATED_AND_COMPLICATION_DISEASE";
+		#endregion
+
+		#region Constructors
+		public ASSOCIATED_AND_COMPLICATION_DISEASE() : base(_Entity)
+		{
+		}
+
+		protected ASSOCIATED_AND_COMPLICATION_DISEASE(string DataName) : base(DataName)
+		{
+		}
+
+		protected ASSOCIATED_AND_COMPLICATION_DISEASE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected ASSOCIATED_AND_COMPLICATION_DISEASE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ASSOCIATED_AND_COMPLICATION_DISEASE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ASSOCIATED_AND_COMPLICATION_DISEASE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField AssociatedAndComplicationDiseaseID
+		{
+			get { return (GuidField)Fields[aAssociatedAndComplicationDiseaseID]; }
+		}
+
+		public StringField Mkb
+		{
+			get { return (StringField)Fields[aMkb]; }
+		}
+
+		public StringField Diagnos
+		{
+			get { return (StringField)Fields[aDiagnos]; }
+		}
+
+		public ChoiceField Type
+		{
+			get { return (ChoiceField)Fields[chType]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static ASSOCIATED_AND_COMPLICATION_DISEASE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (ASSOCIATED_AND_COMPLICATION_DISEASE)BaseObject.GetInstance(_Entity, isNew) : (ASSOCIATED_AND_COMPLICATION_DISEASE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static ASSOCIATED_AND_COMPLICATION_DISEASE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (ASSOCIATED_AND_COMPLICATION_DISEASE)BaseObject.GetInstance(_Entity, primaryKey) : (ASSOCIATED_AND_COMPLICATION_DISEASE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaAssociatedAndComplicationDiseaseID = new StepString(aAssociatedAndComplicationDiseaseID);
+		public static readonly StepString siaMkb = new StepString(aMkb);
+		public static readonly StepString siaDiagnos = new StepString(aDiagnos);
+		public static readonly StepString sichType = new StepString(chType);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class BREATH_INTOXICATION_DIAGNOSTICS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aBreathIntoxicationDiagnosticsID = "BreathIntoxicationDiagnosticsID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Первый отказ от освидетельствования на состояние алкогольного опьянения с помощью технического средства измерений";
+		public const string _Entity = "AKUZ.BREATH_INTOXICATION_DIAGNOSTICS";
+		#endregion
+
+		#region Constructors
+		public BREATH_INTOXICATION_DIAGNOSTICS() : base(_Entity)
+		{
+		}
+
+		protected BREATH_INTOXICATION_DIAGNOSTICS(string DataName) : base(DataName)
+		{
+		}
+
+		protected BREATH_INTOXICATION_DIAGNOSTICS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected BREATH_INTOXICATION_DIAGNOSTICS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new BREATH_INTOXICATION_DIAGNOSTICS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new BREATH_INTOXICATION_DIAGNOSTICS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField BreathIntoxicationDiagnosticsID
+		{
+			get { return (GuidField)Fields[aBreathIntoxicationDiagnosticsID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static BREATH_INTOXICATION_DIAGNOSTICS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (BREATH_INTOXICATION_DIAGNOSTICS)BaseObject.GetInstance(_Entity, isNew) : (BREATH_INTOXICATION_DIAGNOSTICS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static BREATH_INTOXICATION_DIAGNOSTICS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (BREATH_INTOXICATION_DIAGNOSTICS)BaseObject.GetInstance(_Entity, primaryKey) : (BREATH_INTOXICATION_DIAGNOSTICS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaBreathIntoxicationDiagnosticsID = new StepString(aBreathIntoxicationDiagnosticsID);
+		#endregion
+	}
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_DGN_CONCOM_PATH_AUTOPSY : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaDgnConcomPathAutopsyID = "CdaDgnConcomPathAutopsyID";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string aIsUnderlyingTumor = "IsUnderlyingTumor";
+		public const string cConsiliumDgnStagingSystems = "ConsiliumDgnStagingSystems";
+		public const string cConsiliumDgnDgu0h3gbk1Links = "ConsiliumDgnDgu0h3gbk1Links";
+		public const string cConsiliumDgnNk0444Links = "ConsiliumDgnNk0444Links";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_DGN_CONCOM_PATH_AUTOPSY";
+		public const string _Entity = "AKUZ.CDA_DGN_CONCOM_PATH_AUTOPSY";
+		#endregion
+
+		#region Constructors
+		public CDA_DGN_CONCOM_PATH_AUTOPSY() : base(_Entity)
+		{
+		}
+
+		protected CDA_DGN_CONCOM_PATH_AUTOPSY(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_DGN_CONCOM_PATH_AUTOPSY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_DGN_CONCOM_PATH_AUTOPSY(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_DGN_CONCOM_PATH_AUTOPSY(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_DGN_CONCOM_PATH_AUTOPSY(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaDgnConcomPathAutopsyID
+		{
+			get { return (GuidField)Fields[aCdaDgnConcomPathAutopsyID]; }
+		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
+
+		public BoolField IsUnderlyingTumor
+		{
+			get { return (BoolField)Fields[aIsUnderlyingTumor]; }
+		}
+
+		public ChildList ConsiliumDgnStagingSystems
+		{
+			get { return (ChildList)Fields[cConsiliumDgnStagingSystems]; }
+		}
+
+		public ChildList ConsiliumDgnDgu0h3gbk1Links
+		{
+			get { return (ChildList)Fields[cConsiliumDgnDgu0h3gbk1Links]; }
+		}
+
+		public ChildList ConsiliumDgnNk0444Links
+		{
+			get { return (ChildList)Fields[cConsiliumDgnNk0444Links]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_DGN_CONCOM_PATH_AUTOPSY GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_CONCOM_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, isNew) : (CDA_DGN_CONCOM_PATH_AUTOPSY)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_DGN_CONCOM_PATH_AUTOPSY GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_CONCOM_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_DGN_CONCOM_PATH_AUTOPSY)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaDgnConcomPathAutopsyID = new StepString(aCdaDgnConcomPathAutopsyID);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString siaIsUnderlyingTumor = new StepString(aIsUnderlyingTumor);
+		public static readonly StepString sicConsiliumDgnStagingSystems = new StepString(cConsiliumDgnStagingSystems);
+		public static readonly StepString sicConsiliumDgnDgu0h3gbk1Links = new StepString(cConsiliumDgnDgu0h3gbk1Links);
+		public static readonly StepString sicConsiliumDgnNk0444Links = new StepString(cConsiliumDgnNk0444Links);
+		#endregion
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_DGN_MAIN_PATH_AUTOPSY : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaDgnMainPathAutopsyID = "CdaDgnMainPathAutopsyID";
+		public const string aMainTumorSign = "MainTumorSign";
+		public const string cCdaDgnStadingMalPathAutopsys = "CdaDgnStadingMalPathAutopsys";
+		public const string cCdaDgnMetasLocPathAutopsys = "CdaDgnMetasLocPathAutopsys";
+		public const string cCdaDgnDisMetasPathAutopsys = "CdaDgnDisMetasPathAutopsys";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Связь CdaDgnMainPathAutopsy";
+		public const string _Entity = "AKUZ.CDA_DGN_MAIN_PATH_AUTOPSY";
+		#endregion
+
+		#region Constructors
+		public CDA_DGN_MAIN_PATH_AUTOPSY() : base(_Entity)
+		{
+		}
+
+		protected CDA_DGN_MAIN_PATH_AUTOPSY(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_DGN_MAIN_PATH_AUTOPSY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_DGN_MAIN_PATH_AUTOPSY(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_DGN_MAIN_PATH_AUTOPSY(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_DGN_MAIN_PATH_AUTOPSY(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaDgnMainPathAutopsyID
+		{
+			get { return (GuidField)Fields[aCdaDgnMainPathAutopsyID]; }
+		}
+
+		public BoolField MainTumorSign
+		{
+			get { return (BoolField)Fields[aMainTumorSign]; }
+		}
+
+		public ChildList CdaDgnStadingMalPathAutopsys
+		{
+			get { return (ChildList)Fields[cCdaDgnStadingMalPathAutopsys]; }
+		}
+
+		public ChildList CdaDgnMetasLocPathAutopsys
+		{
+			get { return (ChildList)Fields[cCdaDgnMetasLocPathAutopsys]; }
+		}
+
+		public ChildList CdaDgnDisMetasPathAutopsys
+		{
+			get { return (ChildList)Fields[cCdaDgnDisMetasPathAutopsys]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_DGN_MAIN_PATH_AUTOPSY GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_MAIN_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, isNew) : (CDA_DGN_MAIN_PATH_AUTOPSY)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_DGN_MAIN_PATH_AUTOPSY GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_MAIN_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_DGN_MAIN_PATH_AUTOPSY)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaDgnMainPathAutopsyID = new StepString(aCdaDgnMainPathAutopsyID);
+		public static readonly StepString siaMainTumorSign = new StepString(aMainTumorSign);
+		public static readonly StepString sicCdaDgnStadingMalPathAutopsys = new StepString(cCdaDgnStadingMalPathAutopsys);
+		public static readonly StepString sicCdaDgnMetasLocPathAutopsys = new StepString(cCdaDgnMetasLocPathAutopsys);
+		public static readonly StepString sicCdaDgnDisMetasPathAutopsys = new StepString(cCdaDgnDisMetasPathAutopsys);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaDgnNosologicalUnitComplicationID = "CdaDgnNosologicalUnitComplicationID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION";
+		public const string _Entity = "AKUZ.CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION";
+		#endregion
+
+		#region Constructors
+		public CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION() : base(_Entity)
+		{
+		}
+
+		protected CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaDgnNosologicalUnitComplicationID
+		{
+			get { return (GuidField)Fields[aCdaDgnNosologicalUnitComplicationID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION)BaseObject.GetInstance(_Entity, isNew) : (CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_DGN_NOSOLOGICAL_UNIT_COMPLICATION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaDgnNosologicalUnitComplicationID = new StepString(aCdaDgnNosologicalUnitComplicationID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_IMM_DOCVISIT_VACCREACTION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaImmDocvisitVaccreactionID = "CdaImmDocvisitVaccreactionID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_IMM_DOCVISIT_VACCREACTION";
+		public const string _Entity = "AKUZ.CDA_IMM_DOCVISIT_VACCREACTION";
+		#endregion
+
+		#region Constructors
+		public CDA_IMM_DOCVISIT_VACCREACTION() : base(_Entity)
+		{
+		}
+
+		protected CDA_IMM_DOCVISIT_VACCREACTION(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_IMM_DOCVISIT_VACCREACTION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_IMM_DOCVISIT_VACCREACTION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_IMM_DOCVISIT_VACCREACTION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_IMM_DOCVISIT_VACCREACTION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaImmDocvisitVaccreactionID
+		{
+			get { return (GuidField)Fields[aCdaImmDocvisitVaccreactionID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_IMM_DOCVISIT_VACCREACTION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_IMM_DOCVISIT_VACCREACTION)BaseObject.GetInstance(_Entity, isNew) : (CDA_IMM_DOCVISIT_VACCREACTION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_IMM_DOCVISIT_VACCREACTION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_IMM_DOCVISIT_VACCREACTION)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_IMM_DOCVISIT_VACCREACTION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaImmDocvisitVaccreactionID = new StepString(aCdaImmDocvisitVaccreactionID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_LABOROTORY_EMPLOYEE_RENMEZO : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaLaborotoryEmployeeRenmezoID = "CdaLaborotoryEmployeeRenmezoID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на документ типа CDA_LABOROTORY_EMPLOYEE_RENMEZO[ REFERENCE_TO_LAB_EMPLOYEE_RENMEZO. CdaLaborotoryEmployeeRenmezo ]";
+		public const string _Entity = "AKUZ.CDA_LABOROTORY_EMPLOYEE_RENMEZO";
+		#endregion
+
+		#region Constructors
+		public CDA_LABOROTORY_EMPLOYEE_RENMEZO() : base(_Entity)
+		{
+		}
+
+		protected CDA_LABOROTORY_EMPLOYEE_RENMEZO(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_LABOROTORY_EMPLOYEE_RENMEZO(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_LABOROTORY_EMPLOYEE_RENMEZO(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_LABOROTORY_EMPLOYEE_RENMEZO(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_LABOROTORY_EMPLOYEE_RENMEZO(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaLaborotoryEmployeeRenmezoID
+		{
+			get { return (GuidField)Fields[aCdaLaborotoryEmployeeRenmezoID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_LABOROTORY_EMPLOYEE_RENMEZO GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LABOROTORY_EMPLOYEE_RENMEZO)BaseObject.GetInstance(_Entity, isNew) : (CDA_LABOROTORY_EMPLOYEE_RENMEZO)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_LABOROTORY_EMPLOYEE_RENMEZO GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LABOROTORY_EMPLOYEE_RENMEZO)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_LABOROTORY_EMPLOYEE_RENMEZO)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaLaborotoryEmployeeRenmezoID = new StepString(aCdaLaborotoryEmployeeRenmezoID);
+		#endregion
+	}
+}

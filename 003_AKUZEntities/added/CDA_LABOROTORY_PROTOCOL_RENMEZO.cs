@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_LABOROTORY_PROTOCOL_RENMEZO : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaLaborotoryProtocolRenmezoID = "CdaLaborotoryProtocolRenmezoID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на документ типа CDA_LABOROTORY_PROTOCOL_RENMEZO[ CN_CDA_LABOROTORY_PROTOCOL_RENMEZO. CdaLaborotoryProtocolRenmezo ]";
+		public const string _Entity = "AKUZ.CDA_LABOROTORY_PROTOCOL_RENMEZO";
+		#endregion
+
+		#region Constructors
+		public CDA_LABOROTORY_PROTOCOL_RENMEZO() : base(_Entity)
+		{
+		}
+
+		protected CDA_LABOROTORY_PROTOCOL_RENMEZO(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_LABOROTORY_PROTOCOL_RENMEZO(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_LABOROTORY_PROTOCOL_RENMEZO(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_LABOROTORY_PROTOCOL_RENMEZO(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_LABOROTORY_PROTOCOL_RENMEZO(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaLaborotoryProtocolRenmezoID
+		{
+			get { return (GuidField)Fields[aCdaLaborotoryProtocolRenmezoID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_LABOROTORY_PROTOCOL_RENMEZO GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LABOROTORY_PROTOCOL_RENMEZO)BaseObject.GetInstance(_Entity, isNew) : (CDA_LABOROTORY_PROTOCOL_RENMEZO)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_LABOROTORY_PROTOCOL_RENMEZO GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LABOROTORY_PROTOCOL_RENMEZO)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_LABOROTORY_PROTOCOL_RENMEZO)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaLaborotoryProtocolRenmezoID = new StepString(aCdaLaborotoryProtocolRenmezoID);
+		#endregion
+	}
+}

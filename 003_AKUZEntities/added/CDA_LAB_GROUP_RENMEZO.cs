@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_LAB_GROUP_RENMEZO : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaLabGroupRenmezoID = "CdaLabGroupRenmezoID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_LAB_GROUP_RENMEZO";
+		public const string _Entity = "AKUZ.CDA_LAB_GROUP_RENMEZO";
+		#endregion
+
+		#region Constructors
+		public CDA_LAB_GROUP_RENMEZO() : base(_Entity)
+		{
+		}
+
+		protected CDA_LAB_GROUP_RENMEZO(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_LAB_GROUP_RENMEZO(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_LAB_GROUP_RENMEZO(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_LAB_GROUP_RENMEZO(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_LAB_GROUP_RENMEZO(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaLabGroupRenmezoID
+		{
+			get { return (GuidField)Fields[aCdaLabGroupRenmezoID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_LAB_GROUP_RENMEZO GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LAB_GROUP_RENMEZO)BaseObject.GetInstance(_Entity, isNew) : (CDA_LAB_GROUP_RENMEZO)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_LAB_GROUP_RENMEZO GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LAB_GROUP_RENMEZO)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_LAB_GROUP_RENMEZO)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaLabGroupRenmezoID = new StepString(aCdaLabGroupRenmezoID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_LINKDOCS_MEDPRESCRIPTIONS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaLinkdocsMedprescriptionsID = "CdaLinkdocsMedprescriptionsID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_LINKDOCS_MEDPRESCRIPTIONS";
+		public const string _Entity = "AKUZ.CDA_LINKDOCS_MEDPRESCRIPTIONS";
+		#endregion
+
+		#region Constructors
+		public CDA_LINKDOCS_MEDPRESCRIPTIONS() : base(_Entity)
+		{
+		}
+
+		protected CDA_LINKDOCS_MEDPRESCRIPTIONS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_LINKDOCS_MEDPRESCRIPTIONS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_LINKDOCS_MEDPRESCRIPTIONS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_LINKDOCS_MEDPRESCRIPTIONS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_LINKDOCS_MEDPRESCRIPTIONS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaLinkdocsMedprescriptionsID
+		{
+			get { return (GuidField)Fields[aCdaLinkdocsMedprescriptionsID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_LINKDOCS_MEDPRESCRIPTIONS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LINKDOCS_MEDPRESCRIPTIONS)BaseObject.GetInstance(_Entity, isNew) : (CDA_LINKDOCS_MEDPRESCRIPTIONS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_LINKDOCS_MEDPRESCRIPTIONS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_LINKDOCS_MEDPRESCRIPTIONS)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_LINKDOCS_MEDPRESCRIPTIONS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaLinkdocsMedprescriptionsID = new StepString(aCdaLinkdocsMedprescriptionsID);
+		#endregion
+	}
+}

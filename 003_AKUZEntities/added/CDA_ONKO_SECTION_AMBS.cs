@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_ONKO_SECTION_AMBS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaOnkoSectionAmbsID = "CdaOnkoSectionAmbsID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "СМС 7.Своведения о случае оказания медицинской помощи в амбулаторных условиях";
+		public const string _Entity = "AKUZ.CDA_ONKO_SECTION_AMBS";
+		#endregion
+
+		#region Constructors
+		public CDA_ONKO_SECTION_AMBS() : base(_Entity)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_AMBS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_AMBS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_AMBS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_ONKO_SECTION_AMBS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_ONKO_SECTION_AMBS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaOnkoSectionAmbsID
+		{
+			get { return (GuidField)Fields[aCdaOnkoSectionAmbsID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_ONKO_SECTION_AMBS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_ONKO_SECTION_AMBS)BaseObject.GetInstance(_Entity, isNew) : (CDA_ONKO_SECTION_AMBS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_ONKO_SECTION_AMBS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_ONKO_SECTION_AMBS)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_ONKO_SECTION_AMBS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaOnkoSectionAmbsID = new StepString(aCdaOnkoSectionAmbsID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_ONKO_SECTION_ANALYSISCLINICCASE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaOnkoSectionAnalysiscliniccaseID = "CdaOnkoSectionAnalysiscliniccaseID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_ONKO_SECTION_ANALYSISCLINICCASE";
+		public const string _Entity = "AKUZ.CDA_ONKO_SECTION_ANALYSISCLINICCASE";
+		#endregion
+
+		#region Constructors
+		public CDA_ONKO_SECTION_ANALYSISCLINICCASE() : base(_Entity)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_ANALYSISCLINICCASE(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_ANALYSISCLINICCASE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_ONKO_SECTION_ANALYSISCLINICCASE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_ONKO_SECTION_ANALYSISCLINICCASE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_ONKO_SECTION_ANALYSISCLINICCASE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaOnkoSectionAnalysiscliniccaseID
+		{
+			get { return (GuidField)Fields[aCdaOnkoSectionAnalysiscliniccaseID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_ONKO_SECTION_ANALYSISCLINICCASE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_ONKO_SECTION_ANALYSISCLINICCASE)BaseObject.GetInstance(_Entity, isNew) : (CDA_ONKO_SECTION_ANALYSISCLINICCASE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_ONKO_SECTION_ANALYSISCLINICCASE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_ONKO_SECTION_ANALYSISCLINICCASE)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_ONKO_SECTION_ANALYSISCLINICCASE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaOnkoSectionAnalysiscliniccaseID = new StepString(aCdaOnkoSectionAnalysiscliniccaseID);
+		#endregion
+	}
+}

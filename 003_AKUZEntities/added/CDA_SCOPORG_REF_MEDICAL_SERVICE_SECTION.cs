@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaScoporgRefMedicalServiceSectionID = "CdaScoporgRefMedicalServiceSectionID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Секция Scoporg направления в формате CDA (Обеспечение схемы с делегированными полномочиями организации, выдавшей направление)";
+		public const string _Entity = "AKUZ.CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION";
+		#endregion
+
+		#region Constructors
+		public CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION() : base(_Entity)
+		{
+		}
+
+		protected CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaScoporgRefMedicalServiceSectionID
+		{
+			get { return (GuidField)Fields[aCdaScoporgRefMedicalServiceSectionID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION)BaseObject.GetInstance(_Entity, isNew) : (CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SCOPORG_REF_MEDICAL_SERVICE_SECTION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaScoporgRefMedicalServiceSectionID = new StepString(aCdaScoporgRefMedicalServiceSectionID);
+		#endregion
+	}
+}

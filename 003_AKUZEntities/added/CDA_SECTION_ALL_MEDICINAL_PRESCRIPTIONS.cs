@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionAllMedicinalPrescriptionsID = "CdaSectionAllMedicinalPrescriptionsID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Возвращает или задает атрибут \"Cda";
+		public const string _Entity = "AKUZ.CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionAllMedicinalPrescriptionsID
+		{
+			get { return (GuidField)Fields[aCdaSectionAllMedicinalPrescriptionsID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_ALL_MEDICINAL_PRESCRIPTIONS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionAllMedicinalPrescriptionsID = new StepString(aCdaSectionAllMedicinalPrescriptionsID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_ANAM_DOCVISIT : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionAnamDocvisitID = "CdaSectionAnamDocvisitID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Секция анамнеза заболевания";
+		public const string _Entity = "AKUZ.CDA_SECTION_ANAM_DOCVISIT";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_ANAM_DOCVISIT() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_ANAM_DOCVISIT(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_ANAM_DOCVISIT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_ANAM_DOCVISIT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_ANAM_DOCVISIT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_ANAM_DOCVISIT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionAnamDocvisitID
+		{
+			get { return (GuidField)Fields[aCdaSectionAnamDocvisitID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_ANAM_DOCVISIT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_ANAM_DOCVISIT)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_ANAM_DOCVISIT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_ANAM_DOCVISIT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_ANAM_DOCVISIT)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_ANAM_DOCVISIT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionAnamDocvisitID = new StepString(aCdaSectionAnamDocvisitID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCINFO_PATH_AUTOPSY : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocinfoPathAutopsyID = "CdaSectionDocinfoPathAutopsyID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Секция информации о документе";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_PATH_AUTOPSY";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCINFO_PATH_AUTOPSY() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_PATH_AUTOPSY(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_PATH_AUTOPSY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_PATH_AUTOPSY(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCINFO_PATH_AUTOPSY(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCINFO_PATH_AUTOPSY(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocinfoPathAutopsyID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocinfoPathAutopsyID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCINFO_PATH_AUTOPSY GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCINFO_PATH_AUTOPSY)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCINFO_PATH_AUTOPSY GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_PATH_AUTOPSY)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCINFO_PATH_AUTOPSY)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocinfoPathAutopsyID = new StepString(aCdaSectionDocinfoPathAutopsyID);
+		#endregion
+	}
+}

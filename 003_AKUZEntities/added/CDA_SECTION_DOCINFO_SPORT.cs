@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCINFO_SPORT : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocinfoSportID = "CdaSectionDocinfoSportID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_SECTION_DOCINFO_SPORT";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_SPORT";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCINFO_SPORT() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_SPORT(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_SPORT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_SPORT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCINFO_SPORT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCINFO_SPORT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocinfoSportID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocinfoSportID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCINFO_SPORT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_SPORT)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCINFO_SPORT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCINFO_SPORT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_SPORT)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCINFO_SPORT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocinfoSportID = new StepString(aCdaSectionDocinfoSportID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCINFO_STUDENTTEMPDIS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocinfoStudenttempdisID = "CdaSectionDocinfoStudenttempdisID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на CDA_SECTION_DOCINFO_STUDENTTEMPDIS через .CARD_NOTE.CDA_SECTION_DOCINFO_STUDENTTEMPDIS";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_STUDENTTEMPDIS";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCINFO_STUDENTTEMPDIS() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_STUDENTTEMPDIS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_STUDENTTEMPDIS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_STUDENTTEMPDIS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCINFO_STUDENTTEMPDIS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCINFO_STUDENTTEMPDIS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocinfoStudenttempdisID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocinfoStudenttempdisID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCINFO_STUDENTTEMPDIS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_STUDENTTEMPDIS)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCINFO_STUDENTTEMPDIS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCINFO_STUDENTTEMPDIS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_STUDENTTEMPDIS)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCINFO_STUDENTTEMPDIS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocinfoStudenttempdisID = new StepString(aCdaSectionDocinfoStudenttempdisID);
+		#endregion
+	}
+}

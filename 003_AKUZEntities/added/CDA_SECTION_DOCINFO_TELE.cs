@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCINFO_TELE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocinfoTeleID = "CdaSectionDocinfoTeleID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_SECTION_DOCINFO_TELE";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_TELE";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCINFO_TELE() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_TELE(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_TELE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_TELE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCINFO_TELE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCINFO_TELE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocinfoTeleID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocinfoTeleID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCINFO_TELE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_TELE)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCINFO_TELE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCINFO_TELE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_TELE)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCINFO_TELE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocinfoTeleID = new StepString(aCdaSectionDocinfoTeleID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocinfoWorkExemptionFordonorID = "CdaSectionDocinfoWorkExemptionFordonorID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocinfoWorkExemptionFordonorID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocinfoWorkExemptionFordonorID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCINFO_WORK_EXEMPTION_FORDONOR)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocinfoWorkExemptionFordonorID = new StepString(aCdaSectionDocinfoWorkExemptionFordonorID);
+		#endregion
+	}
+}

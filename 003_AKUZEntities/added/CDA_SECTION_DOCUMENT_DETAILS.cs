@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCUMENT_DETAILS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocumentDetailsID = "CdaSectionDocumentDetailsID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "CDA_SECTION_DOCUMENT_DETAILS";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCUMENT_DETAILS";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCUMENT_DETAILS() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_DETAILS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_DETAILS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_DETAILS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCUMENT_DETAILS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCUMENT_DETAILS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocumentDetailsID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocumentDetailsID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCUMENT_DETAILS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCUMENT_DETAILS)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCUMENT_DETAILS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCUMENT_DETAILS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCUMENT_DETAILS)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCUMENT_DETAILS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocumentDetailsID = new StepString(aCdaSectionDocumentDetailsID);
+		#endregion
+	}
+}

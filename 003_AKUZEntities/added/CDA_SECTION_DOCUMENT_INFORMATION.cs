@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_SECTION_DOCUMENT_INFORMATION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaSectionDocumentInformationID = "CdaSectionDocumentInformationID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "карточка класса CDA_SECTION_DOCUMENT_INFORMATION";
+		public const string _Entity = "AKUZ.CDA_SECTION_DOCUMENT_INFORMATION";
+		#endregion
+
+		#region Constructors
+		public CDA_SECTION_DOCUMENT_INFORMATION() : base(_Entity)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_INFORMATION(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_INFORMATION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_SECTION_DOCUMENT_INFORMATION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_SECTION_DOCUMENT_INFORMATION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_SECTION_DOCUMENT_INFORMATION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaSectionDocumentInformationID
+		{
+			get { return (GuidField)Fields[aCdaSectionDocumentInformationID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_SECTION_DOCUMENT_INFORMATION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCUMENT_INFORMATION)BaseObject.GetInstance(_Entity, isNew) : (CDA_SECTION_DOCUMENT_INFORMATION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_SECTION_DOCUMENT_INFORMATION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_SECTION_DOCUMENT_INFORMATION)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_SECTION_DOCUMENT_INFORMATION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaSectionDocumentInformationID = new StepString(aCdaSectionDocumentInformationID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CDA_VRT_PROTOCOL_VARIANT : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aCdaVrtProtocolVariantID = "CdaVrtProtocolVariantID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Получить ассоциацию CdaVrtProtocolVariant";
+		public const string _Entity = "AKUZ.CDA_VRT_PROTOCOL_VARIANT";
+		#endregion
+
+		#region Constructors
+		public CDA_VRT_PROTOCOL_VARIANT() : base(_Entity)
+		{
+		}
+
+		protected CDA_VRT_PROTOCOL_VARIANT(string DataName) : base(DataName)
+		{
+		}
+
+		protected CDA_VRT_PROTOCOL_VARIANT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CDA_VRT_PROTOCOL_VARIANT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CDA_VRT_PROTOCOL_VARIANT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CDA_VRT_PROTOCOL_VARIANT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField CdaVrtProtocolVariantID
+		{
+			get { return (GuidField)Fields[aCdaVrtProtocolVariantID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CDA_VRT_PROTOCOL_VARIANT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_VRT_PROTOCOL_VARIANT)BaseObject.GetInstance(_Entity, isNew) : (CDA_VRT_PROTOCOL_VARIANT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CDA_VRT_PROTOCOL_VARIANT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CDA_VRT_PROTOCOL_VARIANT)BaseObject.GetInstance(_Entity, primaryKey) : (CDA_VRT_PROTOCOL_VARIANT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaCdaVrtProtocolVariantID = new StepString(aCdaVrtProtocolVariantID);
+		#endregion
+	}
+}

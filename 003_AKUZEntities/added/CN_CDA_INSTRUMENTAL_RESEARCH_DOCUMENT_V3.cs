@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3 : CARD_NOTE
+	{
+		#region Attributes names
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "Карта вызова";
+		public new const string _Entity = "AKUZ.CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3";
+		#endregion
+
+		#region Constructors
+		public CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3() : base(_Entity)
+		{
+		}
+
+		protected CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3(string DataName) : base(DataName)
+		{
+		}
+
+		protected CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3(DataName);
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3)BaseObject.GetInstance(_Entity, isNew) : (CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3)BaseObject.GetInstance(_Entity, primaryKey) : (CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}

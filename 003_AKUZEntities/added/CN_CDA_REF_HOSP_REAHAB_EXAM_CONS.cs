@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CN_CDA_REF_HOSP_REAHAB_EXAM_CONS : CARD_NOTE
+	{
+		#region Attributes names
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "CN_CDA_REF_HOSP_REAHAB_EXAM_CONS";
+		public new const string _Entity = "AKUZ.CN_CDA_REF_HOSP_REAHAB_EXAM_CONS";
+		#endregion
+
+		#region Constructors
+		public CN_CDA_REF_HOSP_REAHAB_EXAM_CONS() : base(_Entity)
+		{
+		}
+
+		protected CN_CDA_REF_HOSP_REAHAB_EXAM_CONS(string DataName) : base(DataName)
+		{
+		}
+
+		protected CN_CDA_REF_HOSP_REAHAB_EXAM_CONS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CN_CDA_REF_HOSP_REAHAB_EXAM_CONS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CN_CDA_REF_HOSP_REAHAB_EXAM_CONS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CN_CDA_REF_HOSP_REAHAB_EXAM_CONS(DataName);
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static CN_CDA_REF_HOSP_REAHAB_EXAM_CONS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CN_CDA_REF_HOSP_REAHAB_EXAM_CONS)BaseObject.GetInstance(_Entity, isNew) : (CN_CDA_REF_HOSP_REAHAB_EXAM_CONS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static CN_CDA_REF_HOSP_REAHAB_EXAM_CONS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CN_CDA_REF_HOSP_REAHAB_EXAM_CONS)BaseObject.GetInstance(_Entity, primaryKey) : (CN_CDA_REF_HOSP_REAHAB_EXAM_CONS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}

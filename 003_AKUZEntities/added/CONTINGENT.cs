@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class CONTINGENT : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aContingentID = "ContingentID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Социальная категория";
+		public const string _Entity = "AKUZ.CONTINGENT";
+		#endregion
+
+		#region Constructors
+		public CONTINGENT() : base(_Entity)
+		{
+		}
+
+		protected CONTINGENT(string DataName) : base(DataName)
+		{
+		}
+
+		protected CONTINGENT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected CONTINGENT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new CONTINGENT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new CONTINGENT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField ContingentID
+		{
+			get { return (GuidField)Fields[aContingentID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static CONTINGENT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (CONTINGENT)BaseObject.GetInstance(_Entity, isNew) : (CONTINGENT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static CONTINGENT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (CONTINGENT)BaseObject.GetInstance(_Entity, primaryKey) : (CONTINGENT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaContingentID = new StepString(aContingentID);
+		#endregion
+	}
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class ENTRY_AMBULANCE : ENTRY_BASE
+	{
+		#region Attributes names
+		public const string lWaitingList = "WaitingList";
+		public const string pAmbulanceEvent = "AmbulanceEvent";
+		public const string aEntryDate = "EntryDate";
+		public const string pResource = "Resource";
+		public const string aTimeOrTurn = "TimeOrTurn";
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "ENTRY_AMBULANCE";
+		public new const string _Entity = "AKUZ.ENTRY_AMBULANCE";
+		#endregion
+
+		#region Constructors
+		public ENTRY_AMBULANCE() : base(_Entity)
+		{
+		}
+
+		protected ENTRY_AMBULANCE(string DataName) : base(DataName)
+		{
+		}
+
+		protected ENTRY_AMBULANCE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected ENTRY_AMBULANCE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ENTRY_AMBULANCE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ENTRY_AMBULANCE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public WAITING_LIST WaitingList
+		{
+			get { return (WAITING_LIST)Fields[lWaitingList].Value; }
+			set { Fields[lWaitingList].Value = value; }
+		}
+
+		public AMBULANCE_EVENT AmbulanceEvent
+		{
+			get { return (AMBULANCE_EVENT)Fields[pAmbulanceEvent].Value; }
+			set { Fields[pAmbulanceEvent].Value = value; }
+		}
+
+		public DateTimeField EntryDate
+		{
+			get { return (DateTimeField)Fields[aEntryDate]; }
+		}
+
+		public RESOURCE Resource
+		{
+			get { return (RESOURCE)Fields[pResource].Value; }
+			set { Fields[pResource].Value = value; }
+		}
+
+		public StringField TimeOrTurn
+		{
+			get { return (StringField)Fields[aTimeOrTurn]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static ENTRY_AMBULANCE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (ENTRY_AMBULANCE)BaseObject.GetInstance(_Entity, isNew) : (ENTRY_AMBULANCE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static ENTRY_AMBULANCE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (ENTRY_AMBULANCE)BaseObject.GetInstance(_Entity, primaryKey) : (ENTRY_AMBULANCE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString silWaitingList = new StepString(lWaitingList);
+		public static readonly StepString sipAmbulanceEvent = new StepString(pAmbulanceEvent);
+		public static readonly StepString siaEntryDate = new StepString(aEntryDate);
+		public static readonly StepString sipResource = new StepString(pResource);
+		public static readonly StepString siaTimeOrTurn = new StepString(aTimeOrTurn);
+		#endregion
+	}
+}

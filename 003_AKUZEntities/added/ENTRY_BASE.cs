@@ -1,0 +1,99 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class ENTRY_BASE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aEntryBaseID = "EntryBaseID";
+		public const string aEntryDate = "EntryDate";
+		public const string pResource = "Resource";
+		public const string lTicket = "Ticket";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "ENTRY_BASE";
+		public const string _Entity = "AKUZ.ENTRY_BASE";
+		#endregion
+
+		#region Constructors
+		public ENTRY_BASE() : base(_Entity)
+		{
+		}
+
+		protected ENTRY_BASE(string DataName) : base(DataName)
+		{
+		}
+
+		protected ENTRY_BASE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected ENTRY_BASE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ENTRY_BASE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ENTRY_BASE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EntryBaseID
+		{
+			get { return (GuidField)Fields[aEntryBaseID]; }
+		}
+
+		public DateTimeField EntryDate
+		{
+			get { return (DateTimeField)Fields[aEntryDate]; }
+		}
+
+		public RESOURCE Resource
+		{
+			get { return (RESOURCE)Fields[pResource].Value; }
+			set { Fields[pResource].Value = value; }
+		}
+
+		public TICKET Ticket
+		{
+			get { return (TICKET)Fields[lTicket].Value; }
+			set { Fields[lTicket].Value = value; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static ENTRY_BASE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (ENTRY_BASE)BaseObject.GetInstance(_Entity, isNew) : (ENTRY_BASE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static ENTRY_BASE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (ENTRY_BASE)BaseObject.GetInstance(_Entity, primaryKey) : (ENTRY_BASE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEntryBaseID = new StepString(aEntryBaseID);
+		public static readonly StepString siaEntryDate = new StepString(aEntryDate);
+		public static readonly StepString sipResource = new StepString(pResource);
+		public static readonly StepString silTicket = new StepString(lTicket);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class HOSPITAL_BMAIN : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aHospitalBmainID = "HospitalBmainID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "HOSPITAL_BMAIN";
+		public const string _Entity = "AKUZ.HOSPITAL_BMAIN";
+		#endregion
+
+		#region Constructors
+		public HOSPITAL_BMAIN() : base(_Entity)
+		{
+		}
+
+		protected HOSPITAL_BMAIN(string DataName) : base(DataName)
+		{
+		}
+
+		protected HOSPITAL_BMAIN(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected HOSPITAL_BMAIN(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new HOSPITAL_BMAIN(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new HOSPITAL_BMAIN(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField HospitalBmainID
+		{
+			get { return (GuidField)Fields[aHospitalBmainID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static HOSPITAL_BMAIN GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (HOSPITAL_BMAIN)BaseObject.GetInstance(_Entity, isNew) : (HOSPITAL_BMAIN)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static HOSPITAL_BMAIN GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (HOSPITAL_BMAIN)BaseObject.GetInstance(_Entity, primaryKey) : (HOSPITAL_BMAIN)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaHospitalBmainID = new StepString(aHospitalBmainID);
+		#endregion
+	}
+}

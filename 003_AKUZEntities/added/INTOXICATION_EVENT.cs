@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class INTOXICATION_EVENT : AMBULANCE_EVENT
+	{
+		#region Attributes names
+		public const string aPatientFIO = "PatientFIO";
+		public const string aAge = "Age";
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "Обращение";
+		public new const string _Entity = "AKUZ.INTOXICATION_EVENT";
+		#endregion
+
+		#region Constructors
+		public INTOXICATION_EVENT() : base(_Entity)
+		{
+		}
+
+		protected INTOXICATION_EVENT(string DataName) : base(DataName)
+		{
+		}
+
+		protected INTOXICATION_EVENT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected INTOXICATION_EVENT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new INTOXICATION_EVENT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new INTOXICATION_EVENT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public StringField PatientFIO
+		{
+			get { return (StringField)Fields[aPatientFIO]; }
+		}
+
+		public StringField Age
+		{
+			get { return (StringField)Fields[aAge]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static INTOXICATION_EVENT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (INTOXICATION_EVENT)BaseObject.GetInstance(_Entity, isNew) : (INTOXICATION_EVENT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static INTOXICATION_EVENT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (INTOXICATION_EVENT)BaseObject.GetInstance(_Entity, primaryKey) : (INTOXICATION_EVENT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaPatientFIO = new StepString(aPatientFIO);
+		public static readonly StepString siaAge = new StepString(aAge);
+		#endregion
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class INTOXICATION_SAMPLES : ROUTE_TO_DIAGNOSTICS_SAMPLES
+	{
+		#region Attributes names
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "INTOXICATION_SAMPLES";
+		public new const string _Entity = "AKUZ.INTOXICATION_SAMPLES";
+		#endregion
+
+		#region Constructors
+		public INTOXICATION_SAMPLES() : base(_Entity)
+		{
+		}
+
+		protected INTOXICATION_SAMPLES(string DataName) : base(DataName)
+		{
+		}
+
+		protected INTOXICATION_SAMPLES(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected INTOXICATION_SAMPLES(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new INTOXICATION_SAMPLES(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new INTOXICATION_SAMPLES(DataName);
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static INTOXICATION_SAMPLES GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (INTOXICATION_SAMPLES)BaseObject.GetInstance(_Entity, isNew) : (INTOXICATION_SAMPLES)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static INTOXICATION_SAMPLES GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (INTOXICATION_SAMPLES)BaseObject.GetInstance(_Entity, primaryKey) : (INTOXICATION_SAMPLES)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+
+namespace AKUZ.Entities
+{
+	/// <summary>
+	/// The settings of the running program that the AKUZ entities read: the logged-in user and his post
+	/// (workplace), the branch, institution and institution settings that follow from the post, and the
+	/// institution-wide defaults. The client sets them after login, the server for the user of a process; what
+	/// is not set explicitly follows from CurrentPost.
+	/// </summary>
+	public static class LocalConfiguration
+	{
+		private static BRANCH branch;
+		private static LPU_MAIN lpuMain;
+		private static REGION defaultRegion;
+		private static ISet<int> deathOutcomeCodes = new HashSet<int>();
+
+		#region User and workplace
+
+		/// <summary>
+		/// The logged-in user (the framework's current user as the AKUZ entity).
+		/// </summary>
+		public static USERS CurrentUser
+		{
+			get { return PriteTra.Common.LocalConfiguration.CurrentUser as USERS; }
+			set { PriteTra.Common.LocalConfiguration.CurrentUser = value; }
+		}
+
+		/// <summary>
+		/// The post the user works at in this session.
+		/// </summary>
+		public static POST CurrentPost { get; set; }
+
+		/// <summary>
+		/// The branch of the institution: set explicitly, else that of the division of CurrentPost.
+		/// </summary>
+		public static BRANCH Branch
+		{
+			get
+			{
+				if (branch != null)
+					return branch;
+				var post = CurrentPost;
+				return post == null || post.Division == null ? null : post.Division.Branch;
+			}
+			set { branch = value; }
+		}
+
+		/// <summary>
+		/// The institution (МО): set explicitly, else that of Branch.
+		/// </summary>
+		public static LPU_MAIN LpuMain
+		{
+			get
+			{
+				if (lpuMain != null)
+					return lpuMain;
+				var b = Branch;
+				return b == null ? null : b.LpuMain;
+			}
+			set { lpuMain = value; }
+		}
+
+		/// <summary>
+		/// The settings of LpuMain, from the settings holder; null when there are none.
+		/// </summary>
+		public static LPU_SETTINGS LpuSettings
+		{
+			get
+			{
+				var holder = LpuSettingsHolder.CurrentHolder;
+				return holder == null ? null : holder.GetLpuSettings(LpuMain);
+			}
+		}
+
+		/// <summary>
+		/// The storage (pharmacy warehouse) the user issues and receives goods at.
+		/// </summary>
+		public static STOR.Entities.STORAGE Storage { get; set; }
+
+		/// <summary>
+		/// The city new addresses get by default.
+		/// </summary>
+		public static CITY UserCity { get; set; }
+
+		/// <summary>
+		/// The home region of the institution: set explicitly, else the region of UserCity. Addresses in other
+		/// regions are shown with their region.
+		/// </summary>
+		public static REGION DefaultRegion
+		{
+			get
+			{
+				if (defaultRegion != null)
+					return defaultRegion;
+				var city = UserCity;
+				return city == null ? null : city.Region;
+			}
+			set { defaultRegion = value; }
+		}
+
+		#endregion
+
+		#region Institution defaults
+
+		/// <summary>
+		/// The territorial compulsory insurance fund (ТФОМС) as an insurance company.
+		/// </summary>
+		public static INSURANCE_COMPANY FOMS { get; set; }
+
+		/// <summary>
+		/// The result of care (V009) and the outcome (V012) new cases get.
+		/// </summary>
+		public static V009_RESULT V009ResultDefault { get; set; }
+
+		public static V012_OUTCOME V012OutcomeDefault { get; set; }
+
+		/// <summary>
+		/// The fluorography device of this workplace.
+		/// </summary>
+		public static PRG_DEVICE PrgDevice { get; set; }
+
+		/// <summary>
+		/// The registration number of the information system and the number of its installation: the parts of
+		/// the OIDs of the documents it issues (....MisNumber.EkzMisNumber.67).
+		/// </summary>
+		public static int MisNumber { get; set; }
+
+		public static int EkzMisNumber { get; set; }
+
+		/// <summary>
+		/// Ambulance card numbers follow the register rules of ЕВВ/ЕВИК (at most 7 characters).
+		/// </summary>
+		public static bool UseEVVEVIKRegisters { get; set; }
+
+		/// <summary>
+		/// The exchange of resources with the federal registry of appointments is on.
+		/// </summary>
+		public static bool EnableObmerex { get; set; }
+
+		/// <summary>
+		/// The institutions (code) and their divisions (codes) that order drugs through the Dallenia pharmacy
+		/// system; null when the integration is off.
+		/// </summary>
+		public static Dictionary<string, List<string>> DalleniaFarmIntegration { get; set; }
+
+		/// <summary>
+		/// The prefix of the numbers of referrals to diagnostics; null for none.
+		/// </summary>
+		public static string PrefixNumberInRouteToDiagnostic { get; set; }
+
+		/// <summary>
+		/// The codes of the outcomes (ENUMS) that mean the death of the patient.
+		/// </summary>
+		public static ISet<int> DeathOutcomeCodes
+		{
+			get { return deathOutcomeCodes; }
+			set { deathOutcomeCodes = value ?? new HashSet<int>(); }
+		}
+
+		#endregion
+
+		/// <summary>
+		/// The current date and time as the server has it.
+		/// </summary>
+		public static DateTime GetDateTime()
+		{
+			return PriteTra.Common.LocalConfiguration.GetDateTime();
+		}
+
+		/// <summary>
+		/// Whether the ICD-10 code is an oncological diagnosis: a malignant neoplasm (C00-C97) or an in situ
+		/// neoplasm (D00-D09).
+		/// </summary>
+		public static bool IsOnkDiagnosis(string mkb)
+		{
+			if (string.IsNullOrWhiteSpace(mkb))
+				return false;
+			mkb = mkb.Trim().ToUpperInvariant();
+			if (mkb.Length < 3 || !char.IsDigit(mkb[1]) || !char.IsDigit(mkb[2]))
+				return false;
+			var number = (mkb[1] - '0') * 10 + (mkb[2] - '0');
+			return mkb[0] == 'C' && number <= 97 || mkb[0] == 'D' && number <= 9;
+		}
+
+		/// <summary>
+		/// Whether the outcome is one of DeathOutcomeCodes.
+		/// </summary>
+		public static bool IsDeathOutcome(VCLib.Entities.ENUMS outcome)
+		{
+			return outcome != null && !outcome.Code.IsNull && deathOutcomeCodes.Contains(outcome.Code.Value);
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class MEDICAL_CERTIFICATE_NUMBER : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aMedicalCertificateNumberID = "MedicalCertificateNumberID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Новый Серия(для печати)";
+		public const string _Entity = "AKUZ.MEDICAL_CERTIFICATE_NUMBER";
+		#endregion
+
+		#region Constructors
+		public MEDICAL_CERTIFICATE_NUMBER() : base(_Entity)
+		{
+		}
+
+		protected MEDICAL_CERTIFICATE_NUMBER(string DataName) : base(DataName)
+		{
+		}
+
+		protected MEDICAL_CERTIFICATE_NUMBER(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected MEDICAL_CERTIFICATE_NUMBER(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new MEDICAL_CERTIFICATE_NUMBER(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new MEDICAL_CERTIFICATE_NUMBER(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField MedicalCertificateNumberID
+		{
+			get { return (GuidField)Fields[aMedicalCertificateNumberID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static MEDICAL_CERTIFICATE_NUMBER GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (MEDICAL_CERTIFICATE_NUMBER)BaseObject.GetInstance(_Entity, isNew) : (MEDICAL_CERTIFICATE_NUMBER)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static MEDICAL_CERTIFICATE_NUMBER GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (MEDICAL_CERTIFICATE_NUMBER)BaseObject.GetInstance(_Entity, primaryKey) : (MEDICAL_CERTIFICATE_NUMBER)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaMedicalCertificateNumberID = new StepString(aMedicalCertificateNumberID);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class PATIENTROUTE_DEPARTINFO_SURGERY : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aPatientrouteDepartinfoSurgeryID = "PatientrouteDepartinfoSurgeryID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Хирургия в маршруте пациента";
+		public const string _Entity = "AKUZ.PATIENTROUTE_DEPARTINFO_SURGERY";
+		#endregion
+
+		#region Constructors
+		public PATIENTROUTE_DEPARTINFO_SURGERY() : base(_Entity)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_SURGERY(string DataName) : base(DataName)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_SURGERY(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_SURGERY(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new PATIENTROUTE_DEPARTINFO_SURGERY(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new PATIENTROUTE_DEPARTINFO_SURGERY(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField PatientrouteDepartinfoSurgeryID
+		{
+			get { return (GuidField)Fields[aPatientrouteDepartinfoSurgeryID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static PATIENTROUTE_DEPARTINFO_SURGERY GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENTROUTE_DEPARTINFO_SURGERY)BaseObject.GetInstance(_Entity, isNew) : (PATIENTROUTE_DEPARTINFO_SURGERY)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static PATIENTROUTE_DEPARTINFO_SURGERY GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENTROUTE_DEPARTINFO_SURGERY)BaseObject.GetInstance(_Entity, primaryKey) : (PATIENTROUTE_DEPARTINFO_SURGERY)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaPatientrouteDepartinfoSurgeryID = new StepString(aPatientrouteDepartinfoSurgeryID);
+		#endregion
+	}
+}

@@ -1,0 +1,170 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class PATIENT_ADDRESS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aPatientAddressID = "PatientAddressID";
+		public const string aAddress = "Address";
+		public const string aFreeAddressString = "FreeAddressString";
+		public const string aHouse = "House";
+		public const string pStreet = "Street";
+		public const string pDistrict = "District";
+		public const string pCity = "City";
+		public const string aBlock = "Block";
+		public const string aFlat = "Flat";
+		public const string aAOGUID = "AOGUID";
+		public const string chLocation = "Location";
+		public const string aHouseGUID = "HouseGUID";
+		public const string aZIPCode = "ZIPCode";
+		public const string aAddressFederalService = "AddressFederalService";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Свойство для навигации \"Как указано в TDL\". Описание навигации: Как указано в TDL";
+		public const string _Entity = "AKUZ.PATIENT_ADDRESS";
+		#endregion
+
+		#region Constructors
+		public PATIENT_ADDRESS() : base(_Entity)
+		{
+		}
+
+		protected PATIENT_ADDRESS(string DataName) : base(DataName)
+		{
+		}
+
+		protected PATIENT_ADDRESS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected PATIENT_ADDRESS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new PATIENT_ADDRESS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new PATIENT_ADDRESS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField PatientAddressID
+		{
+			get { return (GuidField)Fields[aPatientAddressID]; }
+		}
+
+		public StringField Address
+		{
+			get { return (StringField)Fields[aAddress]; }
+		}
+
+		public StringField FreeAddressString
+		{
+			get { return (StringField)Fields[aFreeAddressString]; }
+		}
+
+		public StringField House
+		{
+			get { return (StringField)Fields[aHouse]; }
+		}
+
+		public STREET Street
+		{
+			get { return (STREET)Fields[pStreet].Value; }
+			set { Fields[pStreet].Value = value; }
+		}
+
+		public DISTRICT District
+		{
+			get { return (DISTRICT)Fields[pDistrict].Value; }
+			set { Fields[pDistrict].Value = value; }
+		}
+
+		public CITY City
+		{
+			get { return (CITY)Fields[pCity].Value; }
+			set { Fields[pCity].Value = value; }
+		}
+
+		public StringField Block
+		{
+			get { return (StringField)Fields[aBlock]; }
+		}
+
+		public StringField Flat
+		{
+			get { return (StringField)Fields[aFlat]; }
+		}
+
+		public GuidField AOGUID
+		{
+			get { return (GuidField)Fields[aAOGUID]; }
+		}
+
+		public ChoiceField Location
+		{
+			get { return (ChoiceField)Fields[chLocation]; }
+		}
+
+		public GuidField HouseGUID
+		{
+			get { return (GuidField)Fields[aHouseGUID]; }
+		}
+
+		public StringField ZIPCode
+		{
+			get { return (StringField)Fields[aZIPCode]; }
+		}
+
+		public StringField AddressFederalService
+		{
+			get { return (StringField)Fields[aAddressFederalService]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static PATIENT_ADDRESS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENT_ADDRESS)BaseObject.GetInstance(_Entity, isNew) : (PATIENT_ADDRESS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static PATIENT_ADDRESS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENT_ADDRESS)BaseObject.GetInstance(_Entity, primaryKey) : (PATIENT_ADDRESS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaPatientAddressID = new StepString(aPatientAddressID);
+		public static readonly StepString siaAddress = new StepString(aAddress);
+		public static readonly StepString siaFreeAddressString = new StepString(aFreeAddressString);
+		public static readonly StepString siaHouse = new StepString(aHouse);
+		public static readonly StepString sipStreet = new StepString(pStreet);
+		public static readonly StepString sipDistrict = new StepString(pDistrict);
+		public static readonly StepString sipCity = new StepString(pCity);
+		public static readonly StepString siaBlock = new StepString(aBlock);
+		public static readonly StepString siaFlat = new StepString(aFlat);
+		public static readonly StepString siaAOGUID = new StepString(aAOGUID);
+		public static readonly StepString sichLocation = new StepString(chLocation);
+		public static readonly StepString siaHouseGUID = new StepString(aHouseGUID);
+		public static readonly StepString siaZIPCode = new StepString(aZIPCode);
+		public static readonly StepString siaAddressFederalService = new StepString(aAddressFederalService);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class POST_TYPE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aPostTypeID = "PostTypeID";
+		public const string pEhrRusMdp365 = "EhrRusMdp365";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Тип должности";
+		public const string _Entity = "AKUZ.POST_TYPE";
+		#endregion
+
+		#region Constructors
+		public POST_TYPE() : base(_Entity)
+		{
+		}
+
+		protected POST_TYPE(string DataName) : base(DataName)
+		{
+		}
+
+		protected POST_TYPE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected POST_TYPE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new POST_TYPE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new POST_TYPE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField PostTypeID
+		{
+			get { return (GuidField)Fields[aPostTypeID]; }
+		}
+
+		public EHR.Entities.EHR_RUS_MDP365 EhrRusMdp365
+		{
+			get { return (EHR.Entities.EHR_RUS_MDP365)Fields[pEhrRusMdp365].Value; }
+			set { Fields[pEhrRusMdp365].Value = value; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static POST_TYPE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (POST_TYPE)BaseObject.GetInstance(_Entity, isNew) : (POST_TYPE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static POST_TYPE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (POST_TYPE)BaseObject.GetInstance(_Entity, primaryKey) : (POST_TYPE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaPostTypeID = new StepString(aPostTypeID);
+		public static readonly StepString sipEhrRusMdp365 = new StepString(pEhrRusMdp365);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class REGISTRATION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aRegistrationID = "RegistrationID";
+		public const string pLpuMain = "LpuMain";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на сущность 'REGISTRATION'";
+		public const string _Entity = "AKUZ.REGISTRATION";
+		#endregion
+
+		#region Constructors
+		public REGISTRATION() : base(_Entity)
+		{
+		}
+
+		protected REGISTRATION(string DataName) : base(DataName)
+		{
+		}
+
+		protected REGISTRATION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected REGISTRATION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new REGISTRATION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new REGISTRATION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField RegistrationID
+		{
+			get { return (GuidField)Fields[aRegistrationID]; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static REGISTRATION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (REGISTRATION)BaseObject.GetInstance(_Entity, isNew) : (REGISTRATION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static REGISTRATION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (REGISTRATION)BaseObject.GetInstance(_Entity, primaryKey) : (REGISTRATION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaRegistrationID = new StepString(aRegistrationID);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class ROUTE_TO_DOCTOR_INSPECTION : ROUTE_RECORD
+	{
+		#region Attributes names
+		public const string chProcessingState = "ProcessingState";
+		public const string pSpeciality = "Speciality";
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "Указывает на объект 'Направление к врачу', в состав которого входит данный объект";
+		public new const string _Entity = "AKUZ.ROUTE_TO_DOCTOR_INSPECTION";
+		#endregion
+
+		#region Constructors
+		public ROUTE_TO_DOCTOR_INSPECTION() : base(_Entity)
+		{
+		}
+
+		protected ROUTE_TO_DOCTOR_INSPECTION(string DataName) : base(DataName)
+		{
+		}
+
+		protected ROUTE_TO_DOCTOR_INSPECTION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected ROUTE_TO_DOCTOR_INSPECTION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new ROUTE_TO_DOCTOR_INSPECTION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new ROUTE_TO_DOCTOR_INSPECTION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public ChoiceField ProcessingState
+		{
+			get { return (ChoiceField)Fields[chProcessingState]; }
+		}
+
+		public SPECIALITY Speciality
+		{
+			get { return (SPECIALITY)Fields[pSpeciality].Value; }
+			set { Fields[pSpeciality].Value = value; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static ROUTE_TO_DOCTOR_INSPECTION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (ROUTE_TO_DOCTOR_INSPECTION)BaseObject.GetInstance(_Entity, isNew) : (ROUTE_TO_DOCTOR_INSPECTION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static ROUTE_TO_DOCTOR_INSPECTION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (ROUTE_TO_DOCTOR_INSPECTION)BaseObject.GetInstance(_Entity, primaryKey) : (ROUTE_TO_DOCTOR_INSPECTION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString sichProcessingState = new StepString(chProcessingState);
+		public static readonly StepString sipSpeciality = new StepString(pSpeciality);
+		#endregion
+	}
+}

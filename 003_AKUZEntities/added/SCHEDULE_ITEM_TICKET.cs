@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class SCHEDULE_ITEM_TICKET : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aScheduleItemTicketID = "ScheduleItemTicketID";
+		public const string aTicketTime = "TicketTime";
+		public const string aNumber = "Number";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "SCHEDULE_ITEM_TICKET";
+		public const string _Entity = "AKUZ.SCHEDULE_ITEM_TICKET";
+		#endregion
+
+		#region Constructors
+		public SCHEDULE_ITEM_TICKET() : base(_Entity)
+		{
+		}
+
+		protected SCHEDULE_ITEM_TICKET(string DataName) : base(DataName)
+		{
+		}
+
+		protected SCHEDULE_ITEM_TICKET(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected SCHEDULE_ITEM_TICKET(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new SCHEDULE_ITEM_TICKET(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new SCHEDULE_ITEM_TICKET(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField ScheduleItemTicketID
+		{
+			get { return (GuidField)Fields[aScheduleItemTicketID]; }
+		}
+
+		public StringField TicketTime
+		{
+			get { return (StringField)Fields[aTicketTime]; }
+		}
+
+		public IntField Number
+		{
+			get { return (IntField)Fields[aNumber]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static SCHEDULE_ITEM_TICKET GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHEDULE_ITEM_TICKET)BaseObject.GetInstance(_Entity, isNew) : (SCHEDULE_ITEM_TICKET)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static SCHEDULE_ITEM_TICKET GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHEDULE_ITEM_TICKET)BaseObject.GetInstance(_Entity, primaryKey) : (SCHEDULE_ITEM_TICKET)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaScheduleItemTicketID = new StepString(aScheduleItemTicketID);
+		public static readonly StepString siaTicketTime = new StepString(aTicketTime);
+		public static readonly StepString siaNumber = new StepString(aNumber);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class SPORTS_ORGANISATION : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aSportsOrganisationID = "SportsOrganisationID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Поле SportsOrganisation";
+		public const string _Entity = "AKUZ.SPORTS_ORGANISATION";
+		#endregion
+
+		#region Constructors
+		public SPORTS_ORGANISATION() : base(_Entity)
+		{
+		}
+
+		protected SPORTS_ORGANISATION(string DataName) : base(DataName)
+		{
+		}
+
+		protected SPORTS_ORGANISATION(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected SPORTS_ORGANISATION(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new SPORTS_ORGANISATION(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new SPORTS_ORGANISATION(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField SportsOrganisationID
+		{
+			get { return (GuidField)Fields[aSportsOrganisationID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static SPORTS_ORGANISATION GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (SPORTS_ORGANISATION)BaseObject.GetInstance(_Entity, isNew) : (SPORTS_ORGANISATION)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static SPORTS_ORGANISATION GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (SPORTS_ORGANISATION)BaseObject.GetInstance(_Entity, primaryKey) : (SPORTS_ORGANISATION)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaSportsOrganisationID = new StepString(aSportsOrganisationID);
+		#endregion
+	}
+}

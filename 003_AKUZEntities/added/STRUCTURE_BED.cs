@@ -1,0 +1,112 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class STRUCTURE_BED : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aStructureBedID = "StructureBedID";
+		public const string chStructureBedType = "StructureBedType";
+		public const string aDateBegin = "DateBegin";
+		public const string aDateEnd = "DateEnd";
+		public const string aName = "Name";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Профиль койки";
+		public const string _Entity = "AKUZ.STRUCTURE_BED";
+		#endregion
+
+		#region Constructors
+		public STRUCTURE_BED() : base(_Entity)
+		{
+		}
+
+		protected STRUCTURE_BED(string DataName) : base(DataName)
+		{
+		}
+
+		protected STRUCTURE_BED(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected STRUCTURE_BED(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new STRUCTURE_BED(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new STRUCTURE_BED(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField StructureBedID
+		{
+			get { return (GuidField)Fields[aStructureBedID]; }
+		}
+
+		public ChoiceField StructureBedType
+		{
+			get { return (ChoiceField)Fields[chStructureBedType]; }
+		}
+
+		public DateTimeField DateBegin
+		{
+			get { return (DateTimeField)Fields[aDateBegin]; }
+		}
+
+		public DateTimeField DateEnd
+		{
+			get { return (DateTimeField)Fields[aDateEnd]; }
+		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+		#endregion
+
+		#region Choice codes
+		public static class _StructureBedType
+		{
+			public const int _1 = 1;
+			public const int _2 = 2;
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static STRUCTURE_BED GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (STRUCTURE_BED)BaseObject.GetInstance(_Entity, isNew) : (STRUCTURE_BED)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static STRUCTURE_BED GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (STRUCTURE_BED)BaseObject.GetInstance(_Entity, primaryKey) : (STRUCTURE_BED)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaStructureBedID = new StepString(aStructureBedID);
+		public static readonly StepString sichStructureBedType = new StepString(chStructureBedType);
+		public static readonly StepString siaDateBegin = new StepString(aDateBegin);
+		public static readonly StepString siaDateEnd = new StepString(aDateEnd);
+		public static readonly StepString siaName = new StepString(aName);
+		#endregion
+	}
+}

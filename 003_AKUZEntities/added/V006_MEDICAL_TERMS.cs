@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class V006_MEDICAL_TERMS : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aV006MedicalTermsID = "V006MedicalTermsID";
+		public const string aDATEBEG = "DATEBEG";
+		public const string aDATEEND = "DATEEND";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "V006_MEDICAL_TERMS";
+		public const string _Entity = "AKUZ.V006_MEDICAL_TERMS";
+		#endregion
+
+		#region Constructors
+		public V006_MEDICAL_TERMS() : base(_Entity)
+		{
+		}
+
+		protected V006_MEDICAL_TERMS(string DataName) : base(DataName)
+		{
+		}
+
+		protected V006_MEDICAL_TERMS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected V006_MEDICAL_TERMS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new V006_MEDICAL_TERMS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new V006_MEDICAL_TERMS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField V006MedicalTermsID
+		{
+			get { return (GuidField)Fields[aV006MedicalTermsID]; }
+		}
+
+		public DateTimeField DATEBEG
+		{
+			get { return (DateTimeField)Fields[aDATEBEG]; }
+		}
+
+		public DateTimeField DATEEND
+		{
+			get { return (DateTimeField)Fields[aDATEEND]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static V006_MEDICAL_TERMS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (V006_MEDICAL_TERMS)BaseObject.GetInstance(_Entity, isNew) : (V006_MEDICAL_TERMS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static V006_MEDICAL_TERMS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (V006_MEDICAL_TERMS)BaseObject.GetInstance(_Entity, primaryKey) : (V006_MEDICAL_TERMS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaV006MedicalTermsID = new StepString(aV006MedicalTermsID);
+		public static readonly StepString siaDATEBEG = new StepString(aDATEBEG);
+		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
+		#endregion
+	}
+}

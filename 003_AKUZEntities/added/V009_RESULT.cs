@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class V009_RESULT : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aV009ResultID = "V009ResultID";
+		public const string aDATEBEG = "DATEBEG";
+		public const string aDATEEND = "DATEEND";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Поле данных \"Связанный с этим объектом экземпляр объекта данных доступные результаты визита\"";
+		public const string _Entity = "AKUZ.V009_RESULT";
+		#endregion
+
+		#region Constructors
+		public V009_RESULT() : base(_Entity)
+		{
+		}
+
+		protected V009_RESULT(string DataName) : base(DataName)
+		{
+		}
+
+		protected V009_RESULT(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected V009_RESULT(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new V009_RESULT(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new V009_RESULT(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField V009ResultID
+		{
+			get { return (GuidField)Fields[aV009ResultID]; }
+		}
+
+		public StringField DATEBEG
+		{
+			get { return (StringField)Fields[aDATEBEG]; }
+		}
+
+		public StringField DATEEND
+		{
+			get { return (StringField)Fields[aDATEEND]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static V009_RESULT GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (V009_RESULT)BaseObject.GetInstance(_Entity, isNew) : (V009_RESULT)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static V009_RESULT GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (V009_RESULT)BaseObject.GetInstance(_Entity, primaryKey) : (V009_RESULT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaV009ResultID = new StepString(aV009ResultID);
+		public static readonly StepString siaDATEBEG = new StepString(aDATEBEG);
+		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class VACCINE : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aVaccineID = "VaccineID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "VACCINE";
+		public const string _Entity = "AKUZ.VACCINE";
+		#endregion
+
+		#region Constructors
+		public VACCINE() : base(_Entity)
+		{
+		}
+
+		protected VACCINE(string DataName) : base(DataName)
+		{
+		}
+
+		protected VACCINE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected VACCINE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new VACCINE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new VACCINE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField VaccineID
+		{
+			get { return (GuidField)Fields[aVaccineID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static VACCINE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (VACCINE)BaseObject.GetInstance(_Entity, isNew) : (VACCINE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static VACCINE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (VACCINE)BaseObject.GetInstance(_Entity, primaryKey) : (VACCINE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaVaccineID = new StepString(aVaccineID);
+		#endregion
+	}
+}

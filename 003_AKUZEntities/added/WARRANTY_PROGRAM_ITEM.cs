@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class WARRANTY_PROGRAM_ITEM : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aWarrantyProgramItemID = "WarrantyProgramItemID";
+		public const string aCode = "Code";
+		public const string aName = "Name";
+		public const string aFullName = "FullName";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Позиция в программе";
+		public const string _Entity = "AKUZ.WARRANTY_PROGRAM_ITEM";
+		#endregion
+
+		#region Constructors
+		public WARRANTY_PROGRAM_ITEM() : base(_Entity)
+		{
+		}
+
+		protected WARRANTY_PROGRAM_ITEM(string DataName) : base(DataName)
+		{
+		}
+
+		protected WARRANTY_PROGRAM_ITEM(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected WARRANTY_PROGRAM_ITEM(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new WARRANTY_PROGRAM_ITEM(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new WARRANTY_PROGRAM_ITEM(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField WarrantyProgramItemID
+		{
+			get { return (GuidField)Fields[aWarrantyProgramItemID]; }
+		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		public StringField FullName
+		{
+			get { return (StringField)Fields[aFullName]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static WARRANTY_PROGRAM_ITEM GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (WARRANTY_PROGRAM_ITEM)BaseObject.GetInstance(_Entity, isNew) : (WARRANTY_PROGRAM_ITEM)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static WARRANTY_PROGRAM_ITEM GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (WARRANTY_PROGRAM_ITEM)BaseObject.GetInstance(_Entity, primaryKey) : (WARRANTY_PROGRAM_ITEM)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaWarrantyProgramItemID = new StepString(aWarrantyProgramItemID);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString siaFullName = new StepString(aFullName);
+		#endregion
+	}
+}

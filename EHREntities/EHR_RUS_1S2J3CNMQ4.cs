@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_1S2J3CNMQ4 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus1s2j3cnmq4ID = "EhrRus1s2j3cnmq4ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_1S2J3CNMQ4";
+		public const string _Entity = "EHR.EHR_RUS_1S2J3CNMQ4";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_1S2J3CNMQ4() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_1S2J3CNMQ4(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_1S2J3CNMQ4(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_1S2J3CNMQ4(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_1S2J3CNMQ4(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_1S2J3CNMQ4(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus1s2j3cnmq4ID
+		{
+			get { return (GuidField)Fields[aEhrRus1s2j3cnmq4ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_1S2J3CNMQ4 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_1S2J3CNMQ4)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_1S2J3CNMQ4)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_1S2J3CNMQ4 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_1S2J3CNMQ4)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_1S2J3CNMQ4)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus1s2j3cnmq4ID = new StepString(aEhrRus1s2j3cnmq4ID);
+		#endregion
+	}
+}

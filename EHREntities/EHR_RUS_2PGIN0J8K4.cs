@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_2PGIN0J8K4 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus2pgin0j8k4ID = "EhrRus2pgin0j8k4ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Свойство для навигации \"Единица измерения\". Описание навигации: Единица измерения()";
+		public const string _Entity = "EHR.EHR_RUS_2PGIN0J8K4";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_2PGIN0J8K4() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_2PGIN0J8K4(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_2PGIN0J8K4(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_2PGIN0J8K4(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_2PGIN0J8K4(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_2PGIN0J8K4(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus2pgin0j8k4ID
+		{
+			get { return (GuidField)Fields[aEhrRus2pgin0j8k4ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_2PGIN0J8K4 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_2PGIN0J8K4)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_2PGIN0J8K4)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_2PGIN0J8K4 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_2PGIN0J8K4)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_2PGIN0J8K4)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus2pgin0j8k4ID = new StepString(aEhrRus2pgin0j8k4ID);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_3UC5BB3Q1B : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus3uc5bb3q1bID = "EhrRus3uc5bb3q1bID";
+		public const string aIdEHR = "IdEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Цель направления";
+		public const string _Entity = "EHR.EHR_RUS_3UC5BB3Q1B";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_3UC5BB3Q1B() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_3UC5BB3Q1B(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_3UC5BB3Q1B(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_3UC5BB3Q1B(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_3UC5BB3Q1B(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_3UC5BB3Q1B(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus3uc5bb3q1bID
+		{
+			get { return (GuidField)Fields[aEhrRus3uc5bb3q1bID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_3UC5BB3Q1B GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_3UC5BB3Q1B)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_3UC5BB3Q1B)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_3UC5BB3Q1B GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_3UC5BB3Q1B)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_3UC5BB3Q1B)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus3uc5bb3q1bID = new StepString(aEhrRus3uc5bb3q1bID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		#endregion
+	}
+}

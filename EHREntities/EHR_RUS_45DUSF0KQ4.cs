@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_45DUSF0KQ4 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus45dusf0kq4ID = "EhrRus45dusf0kq4ID";
+		public const string aIdEHR = "IdEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Вид свидетельства о смерти, который указан в свойствах источника данных для примечательной ссылки \"VidSvidetSmerti\"";
+		public const string _Entity = "EHR.EHR_RUS_45DUSF0KQ4";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_45DUSF0KQ4() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_45DUSF0KQ4(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_45DUSF0KQ4(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_45DUSF0KQ4(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_45DUSF0KQ4(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_45DUSF0KQ4(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus45dusf0kq4ID
+		{
+			get { return (GuidField)Fields[aEhrRus45dusf0kq4ID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_45DUSF0KQ4 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_45DUSF0KQ4)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_45DUSF0KQ4)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_45DUSF0KQ4 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_45DUSF0KQ4)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_45DUSF0KQ4)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus45dusf0kq4ID = new StepString(aEhrRus45dusf0kq4ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_5P7QT9V2NB : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus5p7qt9v2nbID = "EhrRus5p7qt9v2nbID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Указатель \"Документ\"";
+		public const string _Entity = "EHR.EHR_RUS_5P7QT9V2NB";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_5P7QT9V2NB() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_5P7QT9V2NB(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_5P7QT9V2NB(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_5P7QT9V2NB(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_5P7QT9V2NB(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_5P7QT9V2NB(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus5p7qt9v2nbID
+		{
+			get { return (GuidField)Fields[aEhrRus5p7qt9v2nbID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_5P7QT9V2NB GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_5P7QT9V2NB)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_5P7QT9V2NB)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_5P7QT9V2NB GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_5P7QT9V2NB)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_5P7QT9V2NB)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus5p7qt9v2nbID = new StepString(aEhrRus5p7qt9v2nbID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_6UP84PBIOQ : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRus6up84pbioqID = "EhrRus6up84pbioqID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Живот имеет плоскую форму";
+		public const string _Entity = "EHR.EHR_RUS_6UP84PBIOQ";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_6UP84PBIOQ() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_6UP84PBIOQ(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_6UP84PBIOQ(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_6UP84PBIOQ(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_6UP84PBIOQ(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_6UP84PBIOQ(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRus6up84pbioqID
+		{
+			get { return (GuidField)Fields[aEhrRus6up84pbioqID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_6UP84PBIOQ GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_6UP84PBIOQ)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_6UP84PBIOQ)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_6UP84PBIOQ GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_6UP84PBIOQ)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_6UP84PBIOQ)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRus6up84pbioqID = new StepString(aEhrRus6up84pbioqID);
+		#endregion
+	}
+}

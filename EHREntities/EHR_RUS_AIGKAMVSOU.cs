@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_AIGKAMVSOU : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusAigkamvsouID = "EhrRusAigkamvsouID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_AIGKAMVSOU";
+		public const string _Entity = "EHR.EHR_RUS_AIGKAMVSOU";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_AIGKAMVSOU() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_AIGKAMVSOU(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_AIGKAMVSOU(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_AIGKAMVSOU(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_AIGKAMVSOU(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_AIGKAMVSOU(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusAigkamvsouID
+		{
+			get { return (GuidField)Fields[aEhrRusAigkamvsouID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_AIGKAMVSOU GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_AIGKAMVSOU)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_AIGKAMVSOU)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_AIGKAMVSOU GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_AIGKAMVSOU)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_AIGKAMVSOU)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusAigkamvsouID = new StepString(aEhrRusAigkamvsouID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_BDN3RPDK9A : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusBdn3rpdk9aID = "EhrRusBdn3rpdk9aID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_BDN3RPDK9A";
+		public const string _Entity = "EHR.EHR_RUS_BDN3RPDK9A";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_BDN3RPDK9A() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_BDN3RPDK9A(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_BDN3RPDK9A(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_BDN3RPDK9A(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_BDN3RPDK9A(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_BDN3RPDK9A(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusBdn3rpdk9aID
+		{
+			get { return (GuidField)Fields[aEhrRusBdn3rpdk9aID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_BDN3RPDK9A GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_BDN3RPDK9A)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_BDN3RPDK9A)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_BDN3RPDK9A GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_BDN3RPDK9A)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_BDN3RPDK9A)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusBdn3rpdk9aID = new StepString(aEhrRusBdn3rpdk9aID);
+		#endregion
+	}
+}

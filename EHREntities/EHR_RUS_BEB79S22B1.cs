@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_BEB79S22B1 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusBeb79s22b1ID = "EhrRusBeb79s22b1ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_BEB79S22B1";
+		public const string _Entity = "EHR.EHR_RUS_BEB79S22B1";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_BEB79S22B1() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_BEB79S22B1(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_BEB79S22B1(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_BEB79S22B1(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_BEB79S22B1(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_BEB79S22B1(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusBeb79s22b1ID
+		{
+			get { return (GuidField)Fields[aEhrRusBeb79s22b1ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_BEB79S22B1 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_BEB79S22B1)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_BEB79S22B1)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_BEB79S22B1 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_BEB79S22B1)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_BEB79S22B1)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusBeb79s22b1ID = new StepString(aEhrRusBeb79s22b1ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_C32001 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusC32001ID = "EhrRusC32001ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_C32001";
+		public const string _Entity = "EHR.EHR_RUS_C32001";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_C32001() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_C32001(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_C32001(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_C32001(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_C32001(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_C32001(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusC32001ID
+		{
+			get { return (GuidField)Fields[aEhrRusC32001ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_C32001 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C32001)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_C32001)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_C32001 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C32001)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_C32001)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusC32001ID = new StepString(aEhrRusC32001ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_C32006 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusC32006ID = "EhrRusC32006ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Внешний справочник «Код и расшифровка кодирования операций (V143)» (1.2.643.5.1.13.13.11.1102) [value]";
+		public const string _Entity = "EHR.EHR_RUS_C32006";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_C32006() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_C32006(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_C32006(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_C32006(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_C32006(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_C32006(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusC32006ID
+		{
+			get { return (GuidField)Fields[aEhrRusC32006ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_C32006 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C32006)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_C32006)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_C32006 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C32006)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_C32006)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusC32006ID = new StepString(aEhrRusC32006ID);
+		#endregion
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_CNCM76CLKE : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusCncm76clkeID = "EhrRusCncm76clkeID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "переменная для свойства ConsultationType";
+		public const string _Entity = "EHR.EHR_RUS_CNCM76CLKE";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_CNCM76CLKE() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_CNCM76CLKE(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_CNCM76CLKE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_CNCM76CLKE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_CNCM76CLKE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_CNCM76CLKE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusCncm76clkeID
+		{
+			get { return (GuidField)Fields[aEhrRusCncm76clkeID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_CNCM76CLKE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_CNCM76CLKE)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_CNCM76CLKE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_CNCM76CLKE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_CNCM76CLKE)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_CNCM76CLKE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusCncm76clkeID = new StepString(aEhrRusCncm76clkeID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_D4U765T5TH : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusD4u765t5thID = "EhrRusD4u765t5thID";
+		public const string aIdEHR = "IdEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Связь с общероссийским классификатором (D4U765T5TH)";
+		public const string _Entity = "EHR.EHR_RUS_D4U765T5TH";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_D4U765T5TH() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_D4U765T5TH(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_D4U765T5TH(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_D4U765T5TH(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_D4U765T5TH(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_D4U765T5TH(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusD4u765t5thID
+		{
+			get { return (GuidField)Fields[aEhrRusD4u765t5thID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_D4U765T5TH GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_D4U765T5TH)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_D4U765T5TH)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_D4U765T5TH GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_D4U765T5TH)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_D4U765T5TH)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusD4u765t5thID = new StepString(aEhrRusD4u765t5thID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_DVL105 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusDvl105ID = "EhrRusDvl105ID";
+		public const string aNameEHR = "NameEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Аллергическая реакция на &quot;аллерген&quot;-действующее вещество";
+		public const string _Entity = "EHR.EHR_RUS_DVL105";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_DVL105() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_DVL105(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_DVL105(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_DVL105(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_DVL105(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_DVL105(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusDvl105ID
+		{
+			get { return (GuidField)Fields[aEhrRusDvl105ID]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_DVL105 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_DVL105)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_DVL105)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_DVL105 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_DVL105)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_DVL105)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusDvl105ID = new StepString(aEhrRusDvl105ID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		#endregion
+	}
+}

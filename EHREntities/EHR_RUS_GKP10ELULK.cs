@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_GKP10ELULK : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusGkp10elulkID = "EhrRusGkp10elulkID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_GKP10ELULK";
+		public const string _Entity = "EHR.EHR_RUS_GKP10ELULK";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_GKP10ELULK() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_GKP10ELULK(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_GKP10ELULK(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_GKP10ELULK(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_GKP10ELULK(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_GKP10ELULK(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusGkp10elulkID
+		{
+			get { return (GuidField)Fields[aEhrRusGkp10elulkID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_GKP10ELULK GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_GKP10ELULK)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_GKP10ELULK)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_GKP10ELULK GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_GKP10ELULK)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_GKP10ELULK)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusGkp10elulkID = new StepString(aEhrRusGkp10elulkID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_HR3349F8GV : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusHr3349f8gvID = "EhrRusHr3349f8gvID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_HR3349F8GV";
+		public const string _Entity = "EHR.EHR_RUS_HR3349F8GV";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_HR3349F8GV() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_HR3349F8GV(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_HR3349F8GV(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_HR3349F8GV(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_HR3349F8GV(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_HR3349F8GV(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusHr3349f8gvID
+		{
+			get { return (GuidField)Fields[aEhrRusHr3349f8gvID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_HR3349F8GV GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_HR3349F8GV)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_HR3349F8GV)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_HR3349F8GV GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_HR3349F8GV)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_HR3349F8GV)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusHr3349f8gvID = new StepString(aEhrRusHr3349f8gvID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_HVROK6QV2R : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusHvrok6qv2rID = "EhrRusHvrok6qv2rID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_HVROK6QV2R";
+		public const string _Entity = "EHR.EHR_RUS_HVROK6QV2R";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_HVROK6QV2R() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_HVROK6QV2R(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_HVROK6QV2R(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_HVROK6QV2R(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_HVROK6QV2R(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_HVROK6QV2R(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusHvrok6qv2rID
+		{
+			get { return (GuidField)Fields[aEhrRusHvrok6qv2rID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_HVROK6QV2R GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_HVROK6QV2R)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_HVROK6QV2R)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_HVROK6QV2R GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_HVROK6QV2R)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_HVROK6QV2R)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusHvrok6qv2rID = new StepString(aEhrRusHvrok6qv2rID);
+		#endregion
+	}
+}

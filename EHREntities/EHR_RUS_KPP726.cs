@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_KPP726 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusKpp726ID = "EhrRusKpp726ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на объект \"Элемент 4.4.5. Сведения о последствиях возникших нетипичных реакций\"";
+		public const string _Entity = "EHR.EHR_RUS_KPP726";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_KPP726() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_KPP726(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_KPP726(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_KPP726(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_KPP726(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_KPP726(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusKpp726ID
+		{
+			get { return (GuidField)Fields[aEhrRusKpp726ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_KPP726 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_KPP726)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_KPP726)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_KPP726 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_KPP726)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_KPP726)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusKpp726ID = new StepString(aEhrRusKpp726ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_LE9DN2D3AE : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusLe9dn2d3aeID = "EhrRusLe9dn2d3aeID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_LE9DN2D3AE";
+		public const string _Entity = "EHR.EHR_RUS_LE9DN2D3AE";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_LE9DN2D3AE() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_LE9DN2D3AE(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_LE9DN2D3AE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_LE9DN2D3AE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_LE9DN2D3AE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_LE9DN2D3AE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusLe9dn2d3aeID
+		{
+			get { return (GuidField)Fields[aEhrRusLe9dn2d3aeID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_LE9DN2D3AE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_LE9DN2D3AE)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_LE9DN2D3AE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_LE9DN2D3AE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_LE9DN2D3AE)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_LE9DN2D3AE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusLe9dn2d3aeID = new StepString(aEhrRusLe9dn2d3aeID);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_NJATRJIRHQ : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusNjatrjirhqID = "EhrRusNjatrjirhqID";
+		public const string aIdEHR = "IdEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_NJATRJIRHQ";
+		public const string _Entity = "EHR.EHR_RUS_NJATRJIRHQ";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_NJATRJIRHQ() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_NJATRJIRHQ(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_NJATRJIRHQ(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_NJATRJIRHQ(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_NJATRJIRHQ(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_NJATRJIRHQ(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusNjatrjirhqID
+		{
+			get { return (GuidField)Fields[aEhrRusNjatrjirhqID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_NJATRJIRHQ GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_NJATRJIRHQ)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_NJATRJIRHQ)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_NJATRJIRHQ GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_NJATRJIRHQ)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_NJATRJIRHQ)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusNjatrjirhqID = new StepString(aEhrRusNjatrjirhqID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		#endregion
+	}
+}

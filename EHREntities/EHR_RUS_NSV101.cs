@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_NSV101 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusNsv101ID = "EhrRusNsv101ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Международное непатентованное название";
+		public const string _Entity = "EHR.EHR_RUS_NSV101";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_NSV101() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_NSV101(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_NSV101(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_NSV101(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_NSV101(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_NSV101(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusNsv101ID
+		{
+			get { return (GuidField)Fields[aEhrRusNsv101ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_NSV101 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_NSV101)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_NSV101)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_NSV101 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_NSV101)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_NSV101)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusNsv101ID = new StepString(aEhrRusNsv101ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_OEP30QTP19 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusOep30qtp19ID = "EhrRusOep30qtp19ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Тоны сердца";
+		public const string _Entity = "EHR.EHR_RUS_OEP30QTP19";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_OEP30QTP19() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_OEP30QTP19(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_OEP30QTP19(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_OEP30QTP19(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_OEP30QTP19(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_OEP30QTP19(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusOep30qtp19ID
+		{
+			get { return (GuidField)Fields[aEhrRusOep30qtp19ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_OEP30QTP19 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_OEP30QTP19)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_OEP30QTP19)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_OEP30QTP19 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_OEP30QTP19)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_OEP30QTP19)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusOep30qtp19ID = new StepString(aEhrRusOep30qtp19ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_OFVKMJJPEP : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusOfvkmjjpepID = "EhrRusOfvkmjjpepID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_OFVKMJJPEP";
+		public const string _Entity = "EHR.EHR_RUS_OFVKMJJPEP";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_OFVKMJJPEP() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_OFVKMJJPEP(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_OFVKMJJPEP(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_OFVKMJJPEP(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_OFVKMJJPEP(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_OFVKMJJPEP(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusOfvkmjjpepID
+		{
+			get { return (GuidField)Fields[aEhrRusOfvkmjjpepID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_OFVKMJJPEP GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_OFVKMJJPEP)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_OFVKMJJPEP)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_OFVKMJJPEP GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_OFVKMJJPEP)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_OFVKMJJPEP)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusOfvkmjjpepID = new StepString(aEhrRusOfvkmjjpepID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_PQ4NBGFEJO : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusPq4nbgfejoID = "EhrRusPq4nbgfejoID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Дыхание";
+		public const string _Entity = "EHR.EHR_RUS_PQ4NBGFEJO";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_PQ4NBGFEJO() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_PQ4NBGFEJO(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_PQ4NBGFEJO(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_PQ4NBGFEJO(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_PQ4NBGFEJO(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_PQ4NBGFEJO(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusPq4nbgfejoID
+		{
+			get { return (GuidField)Fields[aEhrRusPq4nbgfejoID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_PQ4NBGFEJO GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_PQ4NBGFEJO)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_PQ4NBGFEJO)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_PQ4NBGFEJO GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_PQ4NBGFEJO)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_PQ4NBGFEJO)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusPq4nbgfejoID = new StepString(aEhrRusPq4nbgfejoID);
+		#endregion
+	}
+}

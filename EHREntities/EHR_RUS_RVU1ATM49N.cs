@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_RVU1ATM49N : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusRvu1atm49nID = "EhrRusRvu1atm49nID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на Справочник МКБ (Прототип поля)";
+		public const string _Entity = "EHR.EHR_RUS_RVU1ATM49N";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_RVU1ATM49N() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_RVU1ATM49N(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_RVU1ATM49N(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_RVU1ATM49N(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_RVU1ATM49N(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_RVU1ATM49N(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusRvu1atm49nID
+		{
+			get { return (GuidField)Fields[aEhrRusRvu1atm49nID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_RVU1ATM49N GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_RVU1ATM49N)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_RVU1ATM49N)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_RVU1ATM49N GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_RVU1ATM49N)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_RVU1ATM49N)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusRvu1atm49nID = new StepString(aEhrRusRvu1atm49nID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_SAG7K9KVE0 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusSag7k9kve0ID = "EhrRusSag7k9kve0ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_SAG7K9KVE0";
+		public const string _Entity = "EHR.EHR_RUS_SAG7K9KVE0";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_SAG7K9KVE0() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_SAG7K9KVE0(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_SAG7K9KVE0(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_SAG7K9KVE0(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_SAG7K9KVE0(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_SAG7K9KVE0(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusSag7k9kve0ID
+		{
+			get { return (GuidField)Fields[aEhrRusSag7k9kve0ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_SAG7K9KVE0 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_SAG7K9KVE0)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_SAG7K9KVE0)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_SAG7K9KVE0 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_SAG7K9KVE0)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_SAG7K9KVE0)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusSag7k9kve0ID = new StepString(aEhrRusSag7k9kve0ID);
+		#endregion
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_UC5L6TNL42 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusUc5l6tnl42ID = "EhrRusUc5l6tnl42ID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ограничения репродуктивного характера к применению использования ассистированных репродуктивных технологий";
+		public const string _Entity = "EHR.EHR_RUS_UC5L6TNL42";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_UC5L6TNL42() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_UC5L6TNL42(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_UC5L6TNL42(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_UC5L6TNL42(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_UC5L6TNL42(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_UC5L6TNL42(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusUc5l6tnl42ID
+		{
+			get { return (GuidField)Fields[aEhrRusUc5l6tnl42ID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_UC5L6TNL42 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_UC5L6TNL42)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_UC5L6TNL42)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_UC5L6TNL42 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_UC5L6TNL42)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_UC5L6TNL42)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusUc5l6tnl42ID = new StepString(aEhrRusUc5l6tnl42ID);
+		#endregion
+	}
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace PHARM.Entities
+{
+	[Serializable]
+	public class BILL_OF_GOODS : VCLibDataObject
+	{
+		#region Attributes names
+		public const string aBillOfGoodsID = "BillOfGoodsID";
+		public const string aRate = "Rate";
+		public const string pCTrn = "CTrn";
+		public const string pMedicationForms = "MedicationForms";
+		public const string aOtherID = "OtherID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "Ссылка на товарный чек";
+		public const string _Entity = "PHARM.BILL_OF_GOODS";
+		#endregion
+
+		#region Constructors
+		public BILL_OF_GOODS() : base(_Entity)
+		{
+		}
+
+		protected BILL_OF_GOODS(string DataName) : base(DataName)
+		{
+		}
+
+		protected BILL_OF_GOODS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected BILL_OF_GOODS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new BILL_OF_GOODS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new BILL_OF_GOODS(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField BillOfGoodsID
+		{
+			get { return (GuidField)Fields[aBillOfGoodsID]; }
+		}
+
+		public IntField Rate
+		{
+			get { return (IntField)Fields[aRate]; }
+		}
+
+		public C_TRN CTrn
+		{
+			get { return (C_TRN)Fields[pCTrn].Value; }
+			set { Fields[pCTrn].Value = value; }
+		}
+
+		public MEDICATION_FORMS MedicationForms
+		{
+			get { return (MEDICATION_FORMS)Fields[pMedicationForms].Value; }
+			set { Fields[pMedicationForms].Value = value; }
+		}
+
+		public GuidField OtherID
+		{
+			get { return (GuidField)Fields[aOtherID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static BILL_OF_GOODS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (BILL_OF_GOODS)BaseObject.GetInstance(_Entity, isNew) : (BILL_OF_GOODS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static BILL_OF_GOODS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (BILL_OF_GOODS)BaseObject.GetInstance(_Entity, primaryKey) : (BILL_OF_GOODS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaBillOfGoodsID = new StepString(aBillOfGoodsID);
+		public static readonly StepString siaRate = new StepString(aRate);
+		public static readonly StepString sipCTrn = new StepString(pCTrn);
+		public static readonly StepString sipMedicationForms = new StepString(pMedicationForms);
+		public static readonly StepString siaOtherID = new StepString(aOtherID);
+		#endregion
+	}
+}

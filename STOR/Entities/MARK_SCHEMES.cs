@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace STOR.Entities
+{
+	[Serializable]
+	public class MARK_SCHEMES : VCLibDataObject
+	{
+		#region Attributes names
+		public const string aMarkSchemesID = "MarkSchemesID";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "MARK_SCHEMES";
+		public const string _Entity = "STOR.MARK_SCHEMES";
+		#endregion
+
+		#region Constructors
+		public MARK_SCHEMES() : base(_Entity)
+		{
+		}
+
+		protected MARK_SCHEMES(string DataName) : base(DataName)
+		{
+		}
+
+		protected MARK_SCHEMES(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected MARK_SCHEMES(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new MARK_SCHEMES(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new MARK_SCHEMES(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField MarkSchemesID
+		{
+			get { return (GuidField)Fields[aMarkSchemesID]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static MARK_SCHEMES GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (MARK_SCHEMES)BaseObject.GetInstance(_Entity, isNew) : (MARK_SCHEMES)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static MARK_SCHEMES GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (MARK_SCHEMES)BaseObject.GetInstance(_Entity, primaryKey) : (MARK_SCHEMES)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaMarkSchemesID = new StepString(aMarkSchemesID);
+		#endregion
+	}
+}

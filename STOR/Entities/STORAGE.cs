@@ -1,0 +1,92 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace STOR.Entities
+{
+	[Serializable]
+	public class STORAGE : VCLibDataObject
+	{
+		#region Attributes names
+		public const string aStorageID = "StorageID";
+		public const string aAutomaticWritingOff = "AutomaticWritingOff";
+		public const string pIssuePlace = "IssuePlace";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "STORAGE";
+		public const string _Entity = "STOR.STORAGE";
+		#endregion
+
+		#region Constructors
+		public STORAGE() : base(_Entity)
+		{
+		}
+
+		protected STORAGE(string DataName) : base(DataName)
+		{
+		}
+
+		protected STORAGE(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected STORAGE(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new STORAGE(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new STORAGE(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField StorageID
+		{
+			get { return (GuidField)Fields[aStorageID]; }
+		}
+
+		public StringField AutomaticWritingOff
+		{
+			get { return (StringField)Fields[aAutomaticWritingOff]; }
+		}
+
+		public AKUZ.Entities.ISSUE_PLACE IssuePlace
+		{
+			get { return (AKUZ.Entities.ISSUE_PLACE)Fields[pIssuePlace].Value; }
+			set { Fields[pIssuePlace].Value = value; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static STORAGE GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (STORAGE)BaseObject.GetInstance(_Entity, isNew) : (STORAGE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static STORAGE GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (STORAGE)BaseObject.GetInstance(_Entity, primaryKey) : (STORAGE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaStorageID = new StepString(aStorageID);
+		public static readonly StepString siaAutomaticWritingOff = new StepString(aAutomaticWritingOff);
+		public static readonly StepString sipIssuePlace = new StepString(pIssuePlace);
+		#endregion
+	}
+}

@@ -1,0 +1,4 @@
+namespace VCLib.WinForms.Controls
+{
+	public delegate void SelectedDateChangedEventHandler(object sender, SelectedDateChangedEventArgs e);
+}
