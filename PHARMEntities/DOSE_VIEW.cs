@@ -17,6 +17,14 @@ namespace PHARM.Entities
 		#region Attributes names
 		public const string aDoseViewID = "DoseViewID";
 		public const string aCode = "Code";
+		public const string aName = "Name";
+		public const string chViewType = "ViewType";
+		public const string aOtherID = "OtherID";
+		public const string aFullName = "FullName";
+		public const string aFedCode = "FedCode";
+		public const string aRegCode = "RegCode";
+		public const string pEhrRusS0JLHGTLBJ = "EhrRusS0JLHGTLBJ";
+		public const string pEhrRusC20006 = "EhrRusC20006";
 		#endregion
 
 		#region Object description
@@ -62,6 +70,48 @@ namespace PHARM.Entities
 		{
 			get { return (IntField)Fields[aCode]; }
 		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		public ChoiceField ViewType
+		{
+			get { return (ChoiceField)Fields[chViewType]; }
+		}
+
+		public IntField OtherID
+		{
+			get { return (IntField)Fields[aOtherID]; }
+		}
+
+		public StringField FullName
+		{
+			get { return (StringField)Fields[aFullName]; }
+		}
+
+		public StringField FedCode
+		{
+			get { return (StringField)Fields[aFedCode]; }
+		}
+
+		public StringField RegCode
+		{
+			get { return (StringField)Fields[aRegCode]; }
+		}
+
+		public EHR.Entities.EHR_RUS_S0JLHGTLBJ EhrRusS0JLHGTLBJ
+		{
+			get { return (EHR.Entities.EHR_RUS_S0JLHGTLBJ)Fields[pEhrRusS0JLHGTLBJ].Value; }
+			set { Fields[pEhrRusS0JLHGTLBJ].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C20006 EhrRusC20006
+		{
+			get { return (EHR.Entities.EHR_RUS_C20006)Fields[pEhrRusC20006].Value; }
+			set { Fields[pEhrRusC20006].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +129,14 @@ namespace PHARM.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaDoseViewID = new StepString(aDoseViewID);
 		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString sichViewType = new StepString(chViewType);
+		public static readonly StepString siaOtherID = new StepString(aOtherID);
+		public static readonly StepString siaFullName = new StepString(aFullName);
+		public static readonly StepString siaFedCode = new StepString(aFedCode);
+		public static readonly StepString siaRegCode = new StepString(aRegCode);
+		public static readonly StepString sipEhrRusS0JLHGTLBJ = new StepString(pEhrRusS0JLHGTLBJ);
+		public static readonly StepString sipEhrRusC20006 = new StepString(pEhrRusC20006);
 		#endregion
 	}
 }

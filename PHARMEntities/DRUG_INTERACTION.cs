@@ -19,6 +19,8 @@ namespace PHARM.Entities
 		public const string pPreparatMNN = "PreparatMNN";
 		public const string pPreparatTrn = "PreparatTrn";
 		public const string chType = "Type";
+		public const string pCMnn = "CMnn";
+		public const string pCTrn = "CTrn";
 		#endregion
 
 		#region Object description
@@ -76,6 +78,18 @@ namespace PHARM.Entities
 		{
 			get { return (ChoiceField)Fields[chType]; }
 		}
+
+		public C_MNN CMnn
+		{
+			get { return (C_MNN)Fields[pCMnn].Value; }
+			set { Fields[pCMnn].Value = value; }
+		}
+
+		public C_TRN CTrn
+		{
+			get { return (C_TRN)Fields[pCTrn].Value; }
+			set { Fields[pCTrn].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -95,6 +109,8 @@ namespace PHARM.Entities
 		public static readonly StepString sipPreparatMNN = new StepString(pPreparatMNN);
 		public static readonly StepString sipPreparatTrn = new StepString(pPreparatTrn);
 		public static readonly StepString sichType = new StepString(chType);
+		public static readonly StepString sipCMnn = new StepString(pCMnn);
+		public static readonly StepString sipCTrn = new StepString(pCTrn);
 		#endregion
 	}
 }

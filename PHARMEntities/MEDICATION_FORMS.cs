@@ -18,6 +18,12 @@ namespace PHARM.Entities
 		public const string aMedicationFormsID = "MedicationFormsID";
 		public const string aName = "Name";
 		public const string aCode = "Code";
+		public const string aNameLat = "NameLat";
+		public const string aActive = "Active";
+		public const string chFormType = "FormType";
+		public const string aRegCode = "RegCode";
+		public const string aFedCode = "FedCode";
+		public const string pEhrRusPelrivio431 = "EhrRusPelrivio431";
 		#endregion
 
 		#region Object description
@@ -68,6 +74,37 @@ namespace PHARM.Entities
 		{
 			get { return (StringField)Fields[aCode]; }
 		}
+
+		public StringField NameLat
+		{
+			get { return (StringField)Fields[aNameLat]; }
+		}
+
+		public BoolField Active
+		{
+			get { return (BoolField)Fields[aActive]; }
+		}
+
+		public ChoiceField FormType
+		{
+			get { return (ChoiceField)Fields[chFormType]; }
+		}
+
+		public StringField RegCode
+		{
+			get { return (StringField)Fields[aRegCode]; }
+		}
+
+		public StringField FedCode
+		{
+			get { return (StringField)Fields[aFedCode]; }
+		}
+
+		public EHR.Entities.EHR_RUS_PELRIVIO431 EhrRusPelrivio431
+		{
+			get { return (EHR.Entities.EHR_RUS_PELRIVIO431)Fields[pEhrRusPelrivio431].Value; }
+			set { Fields[pEhrRusPelrivio431].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +123,12 @@ namespace PHARM.Entities
 		public static readonly StepString siaMedicationFormsID = new StepString(aMedicationFormsID);
 		public static readonly StepString siaName = new StepString(aName);
 		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaNameLat = new StepString(aNameLat);
+		public static readonly StepString siaActive = new StepString(aActive);
+		public static readonly StepString sichFormType = new StepString(chFormType);
+		public static readonly StepString siaRegCode = new StepString(aRegCode);
+		public static readonly StepString siaFedCode = new StepString(aFedCode);
+		public static readonly StepString sipEhrRusPelrivio431 = new StepString(pEhrRusPelrivio431);
 		#endregion
 	}
 }

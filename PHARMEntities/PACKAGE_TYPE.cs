@@ -17,6 +17,8 @@ namespace PHARM.Entities
 		#region Attributes names
 		public const string aPackageTypeID = "PackageTypeID";
 		public const string aName = "Name";
+		public const string aCode = "Code";
+		public const string aShortName = "ShortName";
 		#endregion
 
 		#region Object description
@@ -62,6 +64,16 @@ namespace PHARM.Entities
 		{
 			get { return (StringField)Fields[aName]; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
+
+		public StringField ShortName
+		{
+			get { return (StringField)Fields[aShortName]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +91,8 @@ namespace PHARM.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaPackageTypeID = new StepString(aPackageTypeID);
 		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaShortName = new StepString(aShortName);
 		#endregion
 	}
 }

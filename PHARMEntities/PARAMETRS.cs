@@ -16,6 +16,9 @@ namespace PHARM.Entities
 	{
 		#region Attributes names
 		public const string aParametrsID = "ParametrsID";
+		public const string aName = "Name";
+		public const string aMeasureUnits = "MeasureUnits";
+		public const string cParametrsCodess = "ParametrsCodess";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,21 @@ namespace PHARM.Entities
 		{
 			get { return (GuidField)Fields[aParametrsID]; }
 		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		public StringField MeasureUnits
+		{
+			get { return (StringField)Fields[aMeasureUnits]; }
+		}
+
+		public ChildList ParametrsCodess
+		{
+			get { return (ChildList)Fields[cParametrsCodess]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +90,9 @@ namespace PHARM.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaParametrsID = new StepString(aParametrsID);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString siaMeasureUnits = new StepString(aMeasureUnits);
+		public static readonly StepString sicParametrsCodess = new StepString(cParametrsCodess);
 		#endregion
 	}
 }

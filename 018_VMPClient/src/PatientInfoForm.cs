@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RaldaVia.SDProcessing;
+using VCLib.SDProcessing;
 using PriteTra.Client;
 using PriteTra.Common;
 using PriteTra.Entities;
@@ -10,7 +10,6 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using Step = PriteTra.Expression.Step;
 using VMP.Entities;
-using PriteTra.Expression.Types;
 namespace VMP.Client
 {
     public partial class PatientInfoForm : VMPDataForm

@@ -11,7 +11,7 @@ using VCLib.Entities;
 namespace VMP.Entities
 {
     /// <summary>
-    /// Случай ВМП (only the attributes that the built code uses so far; the stages and statuses come with 018_VMPClient)
+    /// Случай ВМП (only the attributes that the built code uses so far: the patient of PatientInfoForm; the stages and statuses wait for the rest of 018_VMPClient)
     /// </summary>
     [Serializable]
     public class VMP_EVENT : VCLibDataObject
@@ -22,6 +22,7 @@ namespace VMP.Entities
         public const string aNumber = "Number";
         public const string aEventDate = "EventDate";
         public const string aCloseDate = "CloseDate";
+        public const string pPatientInfo = "PatientInfo";
         public const string cVmpStageFiless = "VmpStageFiless";
 
         public const string ObjectDescription = "Случай ВМП";
@@ -31,6 +32,7 @@ namespace VMP.Entities
         public static readonly StepString siaNumber = new StepString(aNumber);
         public static readonly StepString siaEventDate = new StepString(aEventDate);
         public static readonly StepString siaCloseDate = new StepString(aCloseDate);
+        public static readonly StepString sipPatientInfo = new StepString(pPatientInfo);
         public static readonly StepString sicVmpStageFiless = new StepString(cVmpStageFiless);
 
         #endregion
@@ -89,6 +91,15 @@ namespace VMP.Entities
         public DateTimeField CloseDate
         {
             get { return (DateTimeField)Fields[aCloseDate]; }
+        }
+
+        /// <summary>
+        /// Сведения о пациенте (PATIENT_INFO)
+        /// </summary>
+        public PATIENT_INFO PatientInfo
+        {
+            get { return (PATIENT_INFO)Fields[pPatientInfo].Value; }
+            set { Fields[pPatientInfo].Value = value; }
         }
 
         /// <summary>

@@ -35,6 +35,11 @@ namespace PriteTra.Common
 		/// The stored object of the entity with this key: the instance already in the apartment, or a new instance
 		/// whose fields are loaded by Fetch.
 		/// </summary>
+		public BaseObject GetInstance(int entityIndex, object primaryKey)
+		{
+			return GetInstance(BaseObject.GetObjectDescription(entityIndex).Name, primaryKey);
+		}
+
 		public BaseObject GetInstance(string entityName, object primaryKey)
 		{
 			if (primaryKey == null)

@@ -8,7 +8,7 @@ namespace PriteTra.Common
 	/// (GetNotifyKeys: Notify). The host makes it by its class, calls Initialize with its registration, starts the
 	/// components it references first and then starts it.
 	/// </summary>
-	public abstract class BaseHandler
+	public abstract class BaseHandler : VCLib.ISchemaComponent
 	{
 		/// <summary>
 		/// The component's registration: key, state, settings and the other components.

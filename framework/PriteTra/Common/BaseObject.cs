@@ -166,6 +166,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The stored object of the entity with this id (IObjectDescription.Index) and key, in a new apartment.
+		/// </summary>
+		public static BaseObject GetInstance(int entityIndex, object primaryKey)
+		{
+			return new Apartment().GetInstance(entityIndex, primaryKey);
+		}
+
+		/// <summary>
 		/// The same stored object (EqualsTo), or both null.
 		/// </summary>
 		public static bool Equals(BaseObject a, BaseObject b)
@@ -223,6 +231,17 @@ namespace PriteTra.Common
 			var od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
 			if (od == null)
 				throw new ArgumentException("Unknown entity " + entityName + ".");
+			return od;
+		}
+
+		/// <summary>
+		/// The description of the entity with this id (IObjectDescription.Index).
+		/// </summary>
+		public static IObjectDescription GetObjectDescription(int entityIndex)
+		{
+			var od = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityIndex);
+			if (od == null)
+				throw new ArgumentException("Unknown entity id " + entityIndex + ".");
 			return od;
 		}
 
@@ -306,6 +325,14 @@ namespace PriteTra.Common
 				EnsureFields();
 				return fields;
 			}
+		}
+
+		/// <summary>
+		/// The id of the object's entity (Description.Index).
+		/// </summary>
+		public int DataIndex
+		{
+			get { return Description.Index; }
 		}
 
 		public bool IsNew
@@ -681,8 +708,36 @@ namespace PriteTra.Common
 						paths.Add(new StepString(attribute.Name));
 				}
 			}
+			if (refetch)
+				OnReset();
 			DataProvider.Current.Fetch(this, PathsCollection.Expand(Description, paths), refetch);
 			Load();
+		}
+
+		/// <summary>
+		/// Drops the values read from storage (fields not edited here become unread and are fetched again on
+		/// the next Fetch) and lets the entity clear what it derived from them (OnReset).
+		/// </summary>
+		public void Reset()
+		{
+			if (fields != null)
+			{
+				foreach (Field field in fields)
+				{
+					if (field.WasEdited || field is ChildList)
+						continue;
+					field.RestoreState(null, false, false);
+				}
+			}
+			OnReset();
+		}
+
+		/// <summary>
+		/// Runs when the object's state is reset (Reset, or Fetch with refetch, before the values are read
+		/// again): an entity drops the values it cached or parsed from its attributes.
+		/// </summary>
+		protected virtual void OnReset()
+		{
 		}
 
 		/// <summary>

@@ -5,6 +5,7 @@ using System.Reflection;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
+using PriteTra.Description.Realization;
 
 namespace PriteTra.Description
 {
@@ -157,7 +158,7 @@ namespace PriteTra.Description
 			switch (kind)
 			{
 				case AttributeKind.Parent:
-					return new ReflectedParentAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					return new LinkAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
 				case AttributeKind.Child:
 				case AttributeKind.Link:
 					return new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
@@ -217,23 +218,23 @@ namespace PriteTra.Description
 			var all = set.Descriptions.OfType<ReflectedObjectDescription>().ToList();
 			foreach (var description in all)
 			{
-				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
+				foreach (var parent in description.Attributes.OfType<LinkAttributeDescription>())
 				{
 					if (parent.RelatedObjectDescription == null && parent.RelatedType != null)
 						parent.RelatedObjectDescription = FindByType(set, parent.RelatedType);
 				}
 			}
 			// Parent links by the description they point to: the candidates for child lists and back-links.
-			var pointing = new Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>>();
+			var pointing = new Dictionary<IObjectDescription, List<LinkAttributeDescription>>();
 			foreach (var description in all)
 			{
-				foreach (var parent in description.Attributes.OfType<ReflectedParentAttributeDescription>())
+				foreach (var parent in description.Attributes.OfType<LinkAttributeDescription>())
 				{
 					if (parent.Owner != description || parent.RelatedObjectDescription == null)
 						continue;
-					List<ReflectedParentAttributeDescription> list;
+					List<LinkAttributeDescription> list;
 					if (!pointing.TryGetValue(parent.RelatedObjectDescription, out list))
-						pointing.Add(parent.RelatedObjectDescription, list = new List<ReflectedParentAttributeDescription>());
+						pointing.Add(parent.RelatedObjectDescription, list = new List<LinkAttributeDescription>());
 					list.Add(parent);
 				}
 			}
@@ -247,7 +248,7 @@ namespace PriteTra.Description
 			}
 		}
 
-		private static void ResolveChild(ObjectDescriptionSet set, ReflectedObjectDescription owner, ReflectedChildAttributeDescription child, Dictionary<IObjectDescription, List<ReflectedParentAttributeDescription>> pointing)
+		private static void ResolveChild(ObjectDescriptionSet set, ReflectedObjectDescription owner, ReflectedChildAttributeDescription child, Dictionary<IObjectDescription, List<LinkAttributeDescription>> pointing)
 		{
 			string target;
 			if (RelationOverrides.TryGetValue(owner.Name + "." + child.Name, out target))
@@ -261,10 +262,10 @@ namespace PriteTra.Description
 				}
 				return;
 			}
-			var candidates = new List<ReflectedParentAttributeDescription>();
+			var candidates = new List<LinkAttributeDescription>();
 			for (IObjectDescription o = owner; o != null; o = o.BaseDescription)
 			{
-				List<ReflectedParentAttributeDescription> list;
+				List<LinkAttributeDescription> list;
 				if (pointing.TryGetValue(o, out list))
 					candidates.AddRange(list);
 			}

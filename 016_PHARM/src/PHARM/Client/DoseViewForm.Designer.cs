@@ -230,7 +230,7 @@ namespace PHARM.Client
 			this.Controls.Add(this.RegCodeLabel);
 			this.Controls.Add(this.RegCodeDbcTextBox);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.Standard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Margin = new System.Windows.Forms.Padding(7, 6, 7, 6);
 			this.MaximumSize = new System.Drawing.Size(596, 268);
 			this.MinimumSize = new System.Drawing.Size(596, 268);

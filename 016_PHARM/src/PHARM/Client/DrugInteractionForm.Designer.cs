@@ -143,8 +143,8 @@ namespace PHARM.Client
 			this.Controls.Add(this.PreparatMNNVCLibLinkBox);
 			this.Controls.Add(this.PreparatTrnLabel);
 			this.Controls.Add(this.PreparatTrnVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Standard;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllowEmptyValues;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(469, 137);
 			this.MinimumSize = new System.Drawing.Size(469, 137);
 			this.Name = "DrugInteractionForm";

@@ -91,8 +91,8 @@ namespace PHARM.Client
 			this.Controls.Add(this.CodeDbcTextBox);
 			this.Controls.Add(this.DictionaryCodeLabel);
 			this.Controls.Add(this.DictionaryCodeDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchWithAppConfirm;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AppConfirm;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(346, 57);
 			this.MinimumSize = new System.Drawing.Size(346, 57);
 			this.Name = "ParametrsCodesForm";

@@ -110,7 +110,7 @@ namespace PHARM.Client
 			this.Controls.Add(this.DescrDbcTextBox);
 			this.Controls.Add(this.CodeLabel);
 			this.Controls.Add(this.CodePHARMNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchWithAppConfirm;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(459, 165);
 			this.MinimumSize = new System.Drawing.Size(459, 165);
 			this.Name = "PharmGroupForm";

@@ -237,7 +237,7 @@ namespace PHARM.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchWithAppConfirm;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(383, 193);
 			this.MinimumSize = new System.Drawing.Size(383, 193);
 			this.Name = "ProductFormForm";

@@ -18,5 +18,11 @@ namespace PriteTra.Common.Fields
 		{
 			get { return string.IsNullOrEmpty(Value); }
 		}
+
+		/// <summary>The length of the value, 0 when it is empty.</summary>
+		public int Length
+		{
+			get { return Value == null ? 0 : Value.Length; }
+		}
 	}
 }

@@ -14,6 +14,11 @@ namespace PriteTra.Processes.UI
 		/// The process that opens a new object of entityName (modal or not), in context, for the list owner; init
 		/// (may be null) fills the new object before the form opens.
 		/// </summary>
+		public static Process Create(string entityName, bool modal = false, string context = null)
+		{
+			return Create(entityName, modal, context, null, null);
+		}
+
 		public static Process Create(string entityName, bool modal, string context, IDataControl owner, System.Action<BaseObject> init)
 		{
 			var obj = BaseObject.GetInstance(entityName, true);

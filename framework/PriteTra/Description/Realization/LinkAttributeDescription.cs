@@ -1,14 +1,15 @@
 using System;
 using PriteTra.Common.Fields;
+using PriteTra.Description;
 
-namespace PriteTra.Description
+namespace PriteTra.Description.Realization
 {
 	/// <summary>
 	/// A parent link (p attribute): a column holding the key of the related entity, named after the attribute.
 	/// </summary>
-	public class ReflectedParentAttributeDescription : ReflectedAttributeDescription, IParentAttributeDescription
+	public class LinkAttributeDescription : ReflectedAttributeDescription, IParentAttributeDescription
 	{
-		public ReflectedParentAttributeDescription(ReflectedObjectDescription owner, string name, Type relatedType)
+		public LinkAttributeDescription(ReflectedObjectDescription owner, string name, Type relatedType)
 			: base(owner, name, AttributeKind.Parent, typeof(ObjectField))
 		{
 			RelatedType = relatedType;
