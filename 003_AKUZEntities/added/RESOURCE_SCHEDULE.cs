@@ -88,9 +88,9 @@ namespace AKUZ.Entities
 			get { return (IntField)Fields[aWeekType]; }
 		}
 
-		public StringField DayType
+		public IntField DayType
 		{
-			get { return (StringField)Fields[aDayType]; }
+			get { return (IntField)Fields[aDayType]; }
 		}
 		#endregion
 

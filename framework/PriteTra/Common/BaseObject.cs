@@ -675,6 +675,24 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The same stored object in another apartment (a new one if none is given), with the attributes of paths
+		/// (links followed) fetched.
+		/// </summary>
+		public BaseObject GetTheSame(PathsCollection paths, Apartment otherApartment = null)
+		{
+			var same = GetTheSame(otherApartment);
+			if (paths != null)
+				same.FetchAttributes.Add(paths);
+			same.Fetch();
+			return same;
+		}
+
+		public T GetTheSame<T>(PathsCollection paths, Apartment otherApartment = null) where T : BaseObject
+		{
+			return (T)GetTheSame(paths, otherApartment);
+		}
+
+		/// <summary>
 		/// The same stored object: same root entity and key (or the same instance when there is no key).
 		/// </summary>
 		public bool EqualsTo(BaseObject other)

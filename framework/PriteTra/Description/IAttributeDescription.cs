@@ -6,6 +6,8 @@ namespace PriteTra.Description
 	public interface IAttributeDescription : IAttribute
 	{
 		IObjectDescription Owner { get; }
+		/// <summary>The description that declares the attribute (a derived entity shares its base's attributes).</summary>
+		IObjectDescription DeclaringOwner { get; }
 		/// <summary>Caption (the XML-doc or constant text), may be empty.</summary>
 		string Description { get; }
 		IAttributeMappingInfo MappingInfo { get; }

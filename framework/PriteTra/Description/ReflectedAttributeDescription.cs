@@ -21,6 +21,15 @@ namespace PriteTra.Description
 
 		public IObjectDescription Owner { get; private set; }
 
+		/// <summary>
+		/// The description that declares the attribute: the Owner, since a derived description holds the very
+		/// attribute descriptions of its base.
+		/// </summary>
+		public IObjectDescription DeclaringOwner
+		{
+			get { return Owner; }
+		}
+
 		public AttributeKind Kind { get; private set; }
 
 		/// <summary>
