@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus1b89nfugr3ID = "EhrRus1b89nfugr3ID";
+		public const string aIdEHR = "IdEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRus1b89nfugr3ID]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus1b89nfugr3ID = new StepString(aEhrRus1b89nfugr3ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
 	}
 }

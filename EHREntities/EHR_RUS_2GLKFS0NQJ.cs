@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus2glkfs0nqjID = "EhrRus2glkfs0nqjID";
+		public const string aCodeEHR = "CodeEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRus2glkfs0nqjID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus2glkfs0nqjID = new StepString(aEhrRus2glkfs0nqjID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus5ghj6na301ID = "EhrRus5ghj6na301ID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,27 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRus5ghj6na301ID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +97,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus5ghj6na301ID = new StepString(aEhrRus5ghj6na301ID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

@@ -16,6 +16,11 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus5p7qt9v2nbID = "EhrRus5p7qt9v2nbID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +61,32 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRus5p7qt9v2nbID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +103,11 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus5p7qt9v2nbID = new StepString(aEhrRus5p7qt9v2nbID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

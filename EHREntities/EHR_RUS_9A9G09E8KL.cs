@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRus9a9g09e8klID = "EhrRus9a9g09e8klID";
 		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aCodeEHR]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus9a9g09e8klID = new StepString(aEhrRus9a9g09e8klID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRus9fagmdr69iID = "EhrRus9fagmdr69iID";
+		public const string aIdEHR = "IdEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRus9fagmdr69iID]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus9fagmdr69iID = new StepString(aEhrRus9fagmdr69iID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
 	}
 }

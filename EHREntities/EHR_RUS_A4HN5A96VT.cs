@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusA4hn5a96vtID = "EhrRusA4hn5a96vtID";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string aPidEHR = "PidEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,26 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusA4hn5a96vtID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public IntField PidEHR
+		{
+			get { return (IntField)Fields[aPidEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +96,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusA4hn5a96vtID = new StepString(aEhrRusA4hn5a96vtID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaPidEHR = new StepString(aPidEHR);
 		#endregion
 	}
 }

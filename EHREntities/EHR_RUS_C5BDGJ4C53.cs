@@ -16,6 +16,9 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusC5bdgj4c53ID = "EhrRusC5bdgj4c53ID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string aPidEHR = "PidEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,21 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusC5bdgj4c53ID]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public IntField PidEHR
+		{
+			get { return (IntField)Fields[aPidEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +90,9 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusC5bdgj4c53ID = new StepString(aEhrRusC5bdgj4c53ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaPidEHR = new StepString(aPidEHR);
 		#endregion
 	}
 }

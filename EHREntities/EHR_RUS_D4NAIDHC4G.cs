@@ -16,6 +16,8 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusD4naidhc4gID = "EhrRusD4naidhc4gID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +58,16 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusD4naidhc4gID]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -73,6 +85,8 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusD4naidhc4gID = new StepString(aEhrRusD4naidhc4gID);
 		public static readonly StepString siamed = new StepString("med");
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusDgu0h3gbk1ID = "EhrRusDgu0h3gbk1ID";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,27 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusDgu0h3gbk1ID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +97,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusDgu0h3gbk1ID = new StepString(aEhrRusDgu0h3gbk1ID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

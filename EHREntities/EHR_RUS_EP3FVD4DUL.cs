@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusEp3fvd4dulID = "EhrRusEp3fvd4dulID";
+		public const string aCodeEHR = "CodeEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusEp3fvd4dulID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusEp3fvd4dulID = new StepString(aEhrRusEp3fvd4dulID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		#endregion
 	}
 }

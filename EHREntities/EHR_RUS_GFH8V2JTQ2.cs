@@ -16,6 +16,8 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusGfh8v2jtq2ID = "EhrRusGfh8v2jtq2ID";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +58,17 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusGfh8v2jtq2ID]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +85,8 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusGfh8v2jtq2ID = new StepString(aEhrRusGfh8v2jtq2ID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

@@ -64,9 +64,9 @@ namespace EHR.Entities
 			get { return (IntField)Fields[aIdEHR]; }
 		}
 
-		public BaseObject EhrRusRefBooks
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
-			get { return (BaseObject)Fields[pEhrRusRefBooks].Value; }
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
 			set { Fields[pEhrRusRefBooks].Value = value; }
 		}
 		#endregion

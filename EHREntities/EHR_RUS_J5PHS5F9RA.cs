@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusJ5phs5f9raID = "EhrRusJ5phs5f9raID";
 		public const string aNameEHR = "NameEHR";
+		public const string aIdEHR = "IdEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusJ5phs5f9raID = new StepString(aEhrRusJ5phs5f9raID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
 	}
 }

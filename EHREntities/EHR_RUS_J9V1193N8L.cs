@@ -16,6 +16,8 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusJ9v1193n8lID = "EhrRusJ9v1193n8lID";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +58,17 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusJ9v1193n8lID]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +85,8 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusJ9v1193n8lID = new StepString(aEhrRusJ9v1193n8lID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusKpf365ID = "EhrRusKpf365ID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string aPidEHR = "PidEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,26 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusKpf365ID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public IntField PidEHR
+		{
+			get { return (IntField)Fields[aPidEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +96,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusKpf365ID = new StepString(aEhrRusKpf365ID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaPidEHR = new StepString(aPidEHR);
 		#endregion
 	}
 }

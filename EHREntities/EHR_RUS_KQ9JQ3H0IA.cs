@@ -16,6 +16,9 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusKq9jq3h0iaID = "EhrRusKq9jq3h0iaID";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,21 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusKq9jq3h0iaID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +90,9 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusKq9jq3h0iaID = new StepString(aEhrRusKq9jq3h0iaID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

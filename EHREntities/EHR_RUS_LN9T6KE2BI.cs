@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusLn9t6ke2biID = "EhrRusLn9t6ke2biID";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusLn9t6ke2biID]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusLn9t6ke2biID = new StepString(aEhrRusLn9t6ke2biID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusM9ju40c9ncID = "EhrRusM9ju40c9ncID";
+		public const string aCodeEHR = "CodeEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusM9ju40c9ncID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusM9ju40c9ncID = new StepString(aEhrRusM9ju40c9ncID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		#endregion
 	}
 }

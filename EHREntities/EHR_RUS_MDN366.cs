@@ -19,6 +19,8 @@ namespace EHR.Entities
 		public const string aCodeEHR = "CodeEHR";
 		public const string aNameEHR = "NameEHR";
 		public const string aPHONE = "PHONE";
+		public const string aIdEHR = "IdEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -74,6 +76,17 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aPHONE]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -93,6 +106,8 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaPHONE = new StepString(aPHONE);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

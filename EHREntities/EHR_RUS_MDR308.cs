@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusMdr308ID = "EhrRusMdr308ID";
+		public const string aoid = "oid";
+		public const string aNameEHR = "NameEHR";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,29 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusMdr308ID]; }
 		}
+
+		/// <summary>
+		/// OID of the medical organization in the federal register.
+		/// </summary>
+		public StringField oid
+		{
+			get { return (StringField)Fields[aoid]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,7 +99,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusMdr308ID = new StepString(aEhrRusMdr308ID);
-		public static readonly StepString siaoid = new StepString("oid");
+		public static readonly StepString siaoid = new StepString(aoid);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
 	}
 }

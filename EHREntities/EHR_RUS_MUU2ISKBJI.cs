@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusMuu2iskbjiID = "EhrRusMuu2iskbjiID";
+		public const string aEhrRusID = "EhrRusID";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusMuu2iskbjiID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusMuu2iskbjiID = new StepString(aEhrRusMuu2iskbjiID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusN1j8q2soiuID = "EhrRusN1j8q2soiuID";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusN1j8q2soiuID]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusN1j8q2soiuID = new StepString(aEhrRusN1j8q2soiuID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

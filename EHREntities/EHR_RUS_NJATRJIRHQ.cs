@@ -17,6 +17,8 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusNjatrjirhqID = "EhrRusNjatrjirhqID";
 		public const string aIdEHR = "IdEHR";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +64,16 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +91,8 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusNjatrjirhqID = new StepString(aEhrRusNjatrjirhqID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusNjctskl9tgID = "EhrRusNjctskl9tgID";
+		public const string aEhrRusID = "EhrRusID";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusNjctskl9tgID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusNjctskl9tgID = new StepString(aEhrRusNjctskl9tgID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		#endregion
 	}
 }

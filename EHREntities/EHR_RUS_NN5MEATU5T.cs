@@ -18,6 +18,7 @@ namespace EHR.Entities
 		public const string aEhrRusNn5meatu5tID = "EhrRusNn5meatu5tID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -68,6 +69,12 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +93,7 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusNn5meatu5tID = new StepString(aEhrRusNn5meatu5tID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

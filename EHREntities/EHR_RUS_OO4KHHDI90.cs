@@ -16,6 +16,10 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusOo4khhdi90ID = "EhrRusOo4khhdi90ID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aEhrRusID = "EhrRusID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +60,26 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusOo4khhdi90ID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +96,10 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusOo4khhdi90ID = new StepString(aEhrRusOo4khhdi90ID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -18,6 +18,8 @@ namespace EHR.Entities
 		public const string aEhrRusP5spkc6m8qID = "EhrRusP5spkc6m8qID";
 		public const string aIdEHR = "IdEHR";
 		public const string aCategory = "Category";
+		public const string aCodeEHR = "CodeEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -68,6 +70,17 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aCategory]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +99,8 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusP5spkc6m8qID = new StepString(aEhrRusP5spkc6m8qID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaCategory = new StepString(aCategory);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

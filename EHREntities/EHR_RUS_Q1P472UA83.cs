@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusQ1p472ua83ID = "EhrRusQ1p472ua83ID";
+		public const string aEhrRusID = "EhrRusID";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusQ1p472ua83ID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusQ1p472ua83ID = new StepString(aEhrRusQ1p472ua83ID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		#endregion
 	}
 }

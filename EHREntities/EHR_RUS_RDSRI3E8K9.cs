@@ -16,6 +16,9 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusRdsri3e8k9ID = "EhrRusRdsri3e8k9ID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aIdEHR = "IdEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,22 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusRdsri3e8k9ID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +91,9 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusRdsri3e8k9ID = new StepString(aEhrRusRdsri3e8k9ID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusRe5497lfe4ID = "EhrRusRe5497lfe4ID";
 		public const string aFullName = "FullName";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aFullName]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusRe5497lfe4ID = new StepString(aEhrRusRe5497lfe4ID);
 		public static readonly StepString siaFullName = new StepString(aFullName);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -19,6 +19,7 @@ namespace EHR.Entities
 		public const string aCodeEHR = "CodeEHR";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -65,15 +66,20 @@ namespace EHR.Entities
 			get { return (StringField)Fields[aCodeEHR]; }
 		}
 
-		public BaseObject EhrRusRefBooks
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
-			get { return (BaseObject)Fields[pEhrRusRefBooks].Value; }
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
 			set { Fields[pEhrRusRefBooks].Value = value; }
 		}
 
 		public IntField IdEHR
 		{
 			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
 		}
 		#endregion
 
@@ -94,6 +100,7 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

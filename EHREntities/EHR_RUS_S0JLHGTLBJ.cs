@@ -18,6 +18,8 @@ namespace EHR.Entities
 		public const string aEhrRusS0jlhgtlbjID = "EhrRusS0jlhgtlbjID";
 		public const string aIdEHR = "IdEHR";
 		public const string aFULLNAME = "FULLNAME";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -68,6 +70,16 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aFULLNAME]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +98,8 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusS0jlhgtlbjID = new StepString(aEhrRusS0jlhgtlbjID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaFULLNAME = new StepString(aFULLNAME);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -19,6 +19,8 @@ namespace EHR.Entities
 		public const string aIdEHR = "IdEHR";
 		public const string aTYPE = "TYPE";
 		public const string aPATIENT_INFO = "PATIENT_INFO";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -74,6 +76,16 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aPATIENT_INFO]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -93,6 +105,8 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaTYPE = new StepString(aTYPE);
 		public static readonly StepString siaPATIENT_INFO = new StepString(aPATIENT_INFO);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusS5bmrqsuaiID = "EhrRusS5bmrqsuaiID";
+		public const string aEhrRusID = "EhrRusID";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusS5bmrqsuaiID]; }
 		}
+
+		public GuidField EhrRusID
+		{
+			get { return (GuidField)Fields[aEhrRusID]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusS5bmrqsuaiID = new StepString(aEhrRusS5bmrqsuaiID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		#endregion
 	}
 }

@@ -16,6 +16,9 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusSdo8u3n5roID = "EhrRusSdo8u3n5roID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +59,22 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusSdo8u3n5roID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +91,9 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusSdo8u3n5roID = new StepString(aEhrRusSdo8u3n5roID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

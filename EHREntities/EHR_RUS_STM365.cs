@@ -16,6 +16,8 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusStm365ID = "EhrRusStm365ID";
+		public const string aCodeEHR = "CodeEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +58,16 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusStm365ID]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +84,8 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusStm365ID = new StepString(aEhrRusStm365ID);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusT0cqrccn79ID = "EhrRusT0cqrccn79ID";
+		public const string aIdEHR = "IdEHR";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,11 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusT0cqrccn79ID]; }
 		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +78,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusT0cqrccn79ID = new StepString(aEhrRusT0cqrccn79ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace EHR.Entities
 	{
 		#region Attributes names
 		public const string aEhrRusT223619b9qID = "EhrRusT223619b9qID";
+		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
 		#region Object description
@@ -56,6 +57,12 @@ namespace EHR.Entities
 		{
 			get { return (GuidField)Fields[aEhrRusT223619b9qID]; }
 		}
+
+		public EHR_RUS_REF_BOOKS EhrRusRefBooks
+		{
+			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
+			set { Fields[pEhrRusRefBooks].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -72,6 +79,7 @@ namespace EHR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusT223619b9qID = new StepString(aEhrRusT223619b9qID);
+		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}
 }

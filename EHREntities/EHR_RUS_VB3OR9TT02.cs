@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusVb3or9tt02ID = "EhrRusVb3or9tt02ID";
 		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusVb3or9tt02ID = new StepString(aEhrRusVb3or9tt02ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

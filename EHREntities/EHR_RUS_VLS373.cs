@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusVls373ID = "EhrRusVls373ID";
 		public const string aNameEHR = "NameEHR";
+		public const string aCodeEHR = "CodeEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public StringField CodeEHR
+		{
+			get { return (StringField)Fields[aCodeEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusVls373ID = new StepString(aEhrRusVls373ID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		#endregion
 	}
 }

@@ -23,6 +23,24 @@ namespace AKUZ.Entities
 		public const string aCreationDateTime = "CreationDateTime";
 		public const string cOutcomeOfInspections = "OutcomeOfInspections";
 		public const string cAmbulanceRecords = "AmbulanceRecords";
+		public const string cAllScheduledVaccinations = "AllScheduledVaccinations";
+		public const string cAllergicAnamnesiss = "AllergicAnamnesiss";
+		public const string cAmbulanceEvents = "AmbulanceEvents";
+		public const string cCalcPaidContractList = "CalcPaidContractList";
+		public const string cCardNotes = "CardNotes";
+		public const string cDiscountCards = "DiscountCards";
+		public const string cDispanserisationInits = "DispanserisationInits";
+		public const string cMonitoringPrograms = "MonitoringPrograms";
+		public const string cSchedluedVaccinations = "SchedluedVaccinations";
+		public const string cStemEntityName = "StemEntityName";
+		public const string cVaccinationAccepts = "VaccinationAccepts";
+		public const string cVaccinationCancels = "VaccinationCancels";
+		public const string cVaccinationImmunitys = "VaccinationImmunitys";
+		public const string cWaitingLists = "WaitingLists";
+		public const string lDeathCertificate = "DeathCertificate";
+		public const string lSportsControlCard = "SportsControlCard";
+		public const string pCreatorUser = "CreatorUser";
+		public const string pState = "State";
 		#endregion
 
 		#region Object description
@@ -106,6 +124,100 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cAmbulanceRecords]; }
 		}
+
+		public ChildList AllScheduledVaccinations
+		{
+			get { return (ChildList)Fields[cAllScheduledVaccinations]; }
+		}
+
+		public ChildList AllergicAnamnesiss
+		{
+			get { return (ChildList)Fields[cAllergicAnamnesiss]; }
+		}
+
+		public ChildList AmbulanceEvents
+		{
+			get { return (ChildList)Fields[cAmbulanceEvents]; }
+		}
+
+		public ChildList CalcPaidContractList
+		{
+			get { return (ChildList)Fields[cCalcPaidContractList]; }
+		}
+
+		public ChildList CardNotes
+		{
+			get { return (ChildList)Fields[cCardNotes]; }
+		}
+
+		public ChildList DiscountCards
+		{
+			get { return (ChildList)Fields[cDiscountCards]; }
+		}
+
+		public ChildList DispanserisationInits
+		{
+			get { return (ChildList)Fields[cDispanserisationInits]; }
+		}
+
+		public ChildList MonitoringPrograms
+		{
+			get { return (ChildList)Fields[cMonitoringPrograms]; }
+		}
+
+		public ChildList SchedluedVaccinations
+		{
+			get { return (ChildList)Fields[cSchedluedVaccinations]; }
+		}
+
+		public ChildList StemEntityName
+		{
+			get { return (ChildList)Fields[cStemEntityName]; }
+		}
+
+		public ChildList VaccinationAccepts
+		{
+			get { return (ChildList)Fields[cVaccinationAccepts]; }
+		}
+
+		public ChildList VaccinationCancels
+		{
+			get { return (ChildList)Fields[cVaccinationCancels]; }
+		}
+
+		public ChildList VaccinationImmunitys
+		{
+			get { return (ChildList)Fields[cVaccinationImmunitys]; }
+		}
+
+		public ChildList WaitingLists
+		{
+			get { return (ChildList)Fields[cWaitingLists]; }
+		}
+
+		public DEATH_CERTIFICATE DeathCertificate
+		{
+			get { return (DEATH_CERTIFICATE)Fields[lDeathCertificate].Value; }
+			set { Fields[lDeathCertificate].Value = value; }
+		}
+
+		public SPORTS_CONTROL_CARD SportsControlCard
+		{
+			get { return (SPORTS_CONTROL_CARD)Fields[lSportsControlCard].Value; }
+			set { Fields[lSportsControlCard].Value = value; }
+		}
+
+		public VCLib.Entities.BASE_USERS CreatorUser
+		{
+			get { return (VCLib.Entities.BASE_USERS)Fields[pCreatorUser].Value; }
+			set { Fields[pCreatorUser].Value = value; }
+		}
+
+		public STATE State
+		{
+			get { return (STATE)Fields[pState].Value; }
+			set { Fields[pState].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -130,6 +242,24 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCreationDateTime = new StepString(aCreationDateTime);
 		public static readonly StepString sicOutcomeOfInspections = new StepString(cOutcomeOfInspections);
 		public static readonly StepString sicAmbulanceRecords = new StepString(cAmbulanceRecords);
+		public static readonly StepString sicAllScheduledVaccinations = new StepString(cAllScheduledVaccinations);
+		public static readonly StepString sicAllergicAnamnesiss = new StepString(cAllergicAnamnesiss);
+		public static readonly StepString sicAmbulanceEvents = new StepString(cAmbulanceEvents);
+		public static readonly StepString sicCalcPaidContractList = new StepString(cCalcPaidContractList);
+		public static readonly StepString sicCardNotes = new StepString(cCardNotes);
+		public static readonly StepString sicDiscountCards = new StepString(cDiscountCards);
+		public static readonly StepString sicDispanserisationInits = new StepString(cDispanserisationInits);
+		public static readonly StepString sicMonitoringPrograms = new StepString(cMonitoringPrograms);
+		public static readonly StepString sicSchedluedVaccinations = new StepString(cSchedluedVaccinations);
+		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
+		public static readonly StepString sicVaccinationAccepts = new StepString(cVaccinationAccepts);
+		public static readonly StepString sicVaccinationCancels = new StepString(cVaccinationCancels);
+		public static readonly StepString sicVaccinationImmunitys = new StepString(cVaccinationImmunitys);
+		public static readonly StepString sicWaitingLists = new StepString(cWaitingLists);
+		public static readonly StepString silDeathCertificate = new StepString(lDeathCertificate);
+		public static readonly StepString silSportsControlCard = new StepString(lSportsControlCard);
+		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
+		public static readonly StepString sipState = new StepString(pState);
 		#endregion
 	}
 }

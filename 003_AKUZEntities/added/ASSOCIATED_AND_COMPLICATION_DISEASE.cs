@@ -18,6 +18,8 @@ namespace AKUZ.Entities
 		public const string aMkb = "Mkb";
 		public const string aDiagnos = "Diagnos";
 		public const string chType = "Type";
+		public const string pDispanserisationInit = "DispanserisationInit";
+		public const string pMedicalEpisode = "MedicalEpisode";
 		#endregion
 
 		#region Object description
@@ -73,6 +75,18 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chType]; }
 		}
+
+		public DISPANSERISATION_INIT DispanserisationInit
+		{
+			get { return (DISPANSERISATION_INIT)Fields[pDispanserisationInit].Value; }
+			set { Fields[pDispanserisationInit].Value = value; }
+		}
+
+		public MEDICAL_EPISODE MedicalEpisode
+		{
+			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			set { Fields[pMedicalEpisode].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -92,6 +106,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaMkb = new StepString(aMkb);
 		public static readonly StepString siaDiagnos = new StepString(aDiagnos);
 		public static readonly StepString sichType = new StepString(chType);
+		public static readonly StepString sipDispanserisationInit = new StepString(pDispanserisationInit);
+		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		#endregion
 	}
 }

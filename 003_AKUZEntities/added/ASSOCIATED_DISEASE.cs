@@ -25,6 +25,8 @@ namespace AKUZ.Entities
 		public const string pCheckUpStatus = "CheckUpStatus";
 		public const string aExternalCause = "ExternalCause";
 		public const string chTraumaT = "TraumaT";
+		public const string cStemEntityName = "StemEntityName";
+		public const string pMedicalExamination = "MedicalExamination";
 		#endregion
 
 		#region Object description
@@ -119,6 +121,17 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chTraumaT]; }
 		}
+
+		public ChildList StemEntityName
+		{
+			get { return (ChildList)Fields[cStemEntityName]; }
+		}
+
+		public MEDICAL_EXAMINATION MedicalExamination
+		{
+			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
+			set { Fields[pMedicalExamination].Value = value; }
+		}
 		#endregion
 
 		#region Choice codes
@@ -153,6 +166,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCheckUpStatus = new StepString(pCheckUpStatus);
 		public static readonly StepString siaExternalCause = new StepString(aExternalCause);
 		public static readonly StepString sichTraumaT = new StepString(chTraumaT);
+		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
+		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
 	}
 }

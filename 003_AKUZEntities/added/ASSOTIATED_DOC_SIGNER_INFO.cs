@@ -16,6 +16,9 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aAssotiatedDocSignerInfoID = "AssotiatedDocSignerInfoID";
 		public const string aFIO = "FIO";
+		public const string pEhrRusLs9r0q4vr4 = "EhrRusLs9r0q4vr4";
+		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
+		public const string pEhrRusRl682 = "EhrRusRl682";
 		#endregion
 
 		#region Object description
@@ -61,6 +64,30 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aFIO]; }
 		}
+
+		/// <summary>
+		/// Role of the signer.
+		/// </summary>
+		public EHR.Entities.EHR_RUS_LS9R0Q4VR4 EhrRusLs9r0q4vr4
+		{
+			get { return (EHR.Entities.EHR_RUS_LS9R0Q4VR4)Fields[pEhrRusLs9r0q4vr4].Value; }
+			set { Fields[pEhrRusLs9r0q4vr4].Value = value; }
+		}
+
+		/// <summary>
+		/// Speciality of the signer.
+		/// </summary>
+		public EHR.Entities.EHR_RUS_UK23AMLFL7 EhrRusUk23amlfl7
+		{
+			get { return (EHR.Entities.EHR_RUS_UK23AMLFL7)Fields[pEhrRusUk23amlfl7].Value; }
+			set { Fields[pEhrRusUk23amlfl7].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRusRl682
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRusRl682].Value; }
+			set { Fields[pEhrRusRl682].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +105,9 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaAssotiatedDocSignerInfoID = new StepString(aAssotiatedDocSignerInfoID);
 		public static readonly StepString siaFIO = new StepString(aFIO);
+		public static readonly StepString sipEhrRusLs9r0q4vr4 = new StepString(pEhrRusLs9r0q4vr4);
+		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
+		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aBreathIntoxicationDiagnosticsID = "BreathIntoxicationDiagnosticsID";
+		public const string chAnotherResult = "AnotherResult";
+		public const string pCheckDevice = "CheckDevice";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,17 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aBreathIntoxicationDiagnosticsID]; }
 		}
+
+		public ChoiceField AnotherResult
+		{
+			get { return (ChoiceField)Fields[chAnotherResult]; }
+		}
+
+		public INTOXICATION_CHECK_DEVICE CheckDevice
+		{
+			get { return (INTOXICATION_CHECK_DEVICE)Fields[pCheckDevice].Value; }
+			set { Fields[pCheckDevice].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +84,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaBreathIntoxicationDiagnosticsID = new StepString(aBreathIntoxicationDiagnosticsID);
+		public static readonly StepString sichAnotherResult = new StepString(chAnotherResult);
+		public static readonly StepString sipCheckDevice = new StepString(pCheckDevice);
 		#endregion
 	}
 }

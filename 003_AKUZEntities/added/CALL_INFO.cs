@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCallInfoID = "CallInfoID";
+		public const string chCallType = "CallType";
+		public const string lSickCallEmergency = "SickCallEmergency";
+		public const string lSickCallReject = "SickCallReject";
+		public const string pInitialCallInfo = "InitialCallInfo";
+		public const string pState = "State";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,35 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCallInfoID]; }
 		}
+
+		public ChoiceField CallType
+		{
+			get { return (ChoiceField)Fields[chCallType]; }
+		}
+
+		public SICK_CALL_EMERGENCY SickCallEmergency
+		{
+			get { return (SICK_CALL_EMERGENCY)Fields[lSickCallEmergency].Value; }
+			set { Fields[lSickCallEmergency].Value = value; }
+		}
+
+		public SICK_CALL_REJECT SickCallReject
+		{
+			get { return (SICK_CALL_REJECT)Fields[lSickCallReject].Value; }
+			set { Fields[lSickCallReject].Value = value; }
+		}
+
+		public CALL_INFO InitialCallInfo
+		{
+			get { return (CALL_INFO)Fields[pInitialCallInfo].Value; }
+			set { Fields[pInitialCallInfo].Value = value; }
+		}
+
+		public STATE State
+		{
+			get { return (STATE)Fields[pState].Value; }
+			set { Fields[pState].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +105,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCallInfoID = new StepString(aCallInfoID);
+		public static readonly StepString sichCallType = new StepString(chCallType);
+		public static readonly StepString silSickCallEmergency = new StepString(lSickCallEmergency);
+		public static readonly StepString silSickCallReject = new StepString(lSickCallReject);
+		public static readonly StepString sipInitialCallInfo = new StepString(pInitialCallInfo);
+		public static readonly StepString sipState = new StepString(pState);
 		#endregion
 	}
 }

@@ -17,6 +17,9 @@ namespace AKUZ.Entities
 		public const string aCdaConsultationID = "CdaConsultationID";
 		public const string pMedicalExamination = "MedicalExamination";
 		public const string chStatus = "Status";
+		public const string chPriorityOfConsultation = "PriorityOfConsultation";
+		public const string pCdaSectionProc = "CdaSectionProc";
+		public const string pResearch = "Research";
 		#endregion
 
 		#region Object description
@@ -68,6 +71,23 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chStatus]; }
 		}
+
+		public ChoiceField PriorityOfConsultation
+		{
+			get { return (ChoiceField)Fields[chPriorityOfConsultation]; }
+		}
+
+		public CDA_SECTION_PROC CdaSectionProc
+		{
+			get { return (CDA_SECTION_PROC)Fields[pCdaSectionProc].Value; }
+			set { Fields[pCdaSectionProc].Value = value; }
+		}
+
+		public RESEARCH Research
+		{
+			get { return (RESEARCH)Fields[pResearch].Value; }
+			set { Fields[pResearch].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +106,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaConsultationID = new StepString(aCdaConsultationID);
 		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		public static readonly StepString sichStatus = new StepString(chStatus);
+		public static readonly StepString sichPriorityOfConsultation = new StepString(chPriorityOfConsultation);
+		public static readonly StepString sipCdaSectionProc = new StepString(pCdaSectionProc);
+		public static readonly StepString sipResearch = new StepString(pResearch);
 		#endregion
 	}
 }

@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaConsultationDocumentID = "CdaConsultationDocumentID";
+		public const string lCdaSectionDocinfoProtocolConsultation = "CdaSectionDocinfoProtocolConsultation";
+		public const string lCdaSectionResinfoConsultation = "CdaSectionResinfoConsultation";
+		public const string lCdaSectionVitalparam = "CdaSectionVitalparam";
+		public const string pCardNote = "CardNote";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,36 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaConsultationDocumentID]; }
 		}
+
+		public CDA_SECTION_DOCINFO_PROTOCOL_CONSULTATION CdaSectionDocinfoProtocolConsultation
+		{
+			get { return (CDA_SECTION_DOCINFO_PROTOCOL_CONSULTATION)Fields[lCdaSectionDocinfoProtocolConsultation].Value; }
+			set { Fields[lCdaSectionDocinfoProtocolConsultation].Value = value; }
+		}
+
+		public CDA_SECTION_RESINFO_CONSULTATION CdaSectionResinfoConsultation
+		{
+			get { return (CDA_SECTION_RESINFO_CONSULTATION)Fields[lCdaSectionResinfoConsultation].Value; }
+			set { Fields[lCdaSectionResinfoConsultation].Value = value; }
+		}
+
+		public CDA_SECTION_VITALPARAM CdaSectionVitalparam
+		{
+			get { return (CDA_SECTION_VITALPARAM)Fields[lCdaSectionVitalparam].Value; }
+			set { Fields[lCdaSectionVitalparam].Value = value; }
+		}
+
+		public CARD_NOTE CardNote
+		{
+			get { return (CARD_NOTE)Fields[pCardNote].Value; }
+			set { Fields[pCardNote].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +106,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaConsultationDocumentID = new StepString(aCdaConsultationDocumentID);
+		public static readonly StepString silCdaSectionDocinfoProtocolConsultation = new StepString(lCdaSectionDocinfoProtocolConsultation);
+		public static readonly StepString silCdaSectionResinfoConsultation = new StepString(lCdaSectionResinfoConsultation);
+		public static readonly StepString silCdaSectionVitalparam = new StepString(lCdaSectionVitalparam);
+		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaDataPlannedTreatmentID = "CdaDataPlannedTreatmentID";
+		public const string cCdaPrescribedDrugs = "CdaPrescribedDrugs";
+		public const string pEhrRusBfn9quhpdg = "EhrRusBfn9quhpdg";
+		public const string pEhrRusC42001 = "EhrRusC42001";
+		public const string pEhrRusC43013 = "EhrRusC43013";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,29 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaDataPlannedTreatmentID]; }
 		}
+
+		public ChildList CdaPrescribedDrugs
+		{
+			get { return (ChildList)Fields[cCdaPrescribedDrugs]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BFN9QUHPDG EhrRusBfn9quhpdg
+		{
+			get { return (EHR.Entities.EHR_RUS_BFN9QUHPDG)Fields[pEhrRusBfn9quhpdg].Value; }
+			set { Fields[pEhrRusBfn9quhpdg].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42001 EhrRusC42001
+		{
+			get { return (EHR.Entities.EHR_RUS_C42001)Fields[pEhrRusC42001].Value; }
+			set { Fields[pEhrRusC42001].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C43013 EhrRusC43013
+		{
+			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
+			set { Fields[pEhrRusC43013].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +98,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDataPlannedTreatmentID = new StepString(aCdaDataPlannedTreatmentID);
+		public static readonly StepString sicCdaPrescribedDrugs = new StepString(cCdaPrescribedDrugs);
+		public static readonly StepString sipEhrRusBfn9quhpdg = new StepString(pEhrRusBfn9quhpdg);
+		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
+		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
 	}
 }

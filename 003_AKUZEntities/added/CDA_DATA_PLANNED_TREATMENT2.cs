@@ -15,6 +15,13 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaDataPlannedTreatment2ID = "CdaDataPlannedTreatment2ID";
+		public const string cCdaSpecialInstructions2s = "CdaSpecialInstructions2s";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusC42001 = "EhrRusC42001";
+		public const string pEhrRusC43013 = "EhrRusC43013";
+		public const string pEhrRusJd79mnas45 = "EhrRusJd79mnas45";
+		public const string pEhrRusMrd365 = "EhrRusMrd365";
+		public const string pEhrRusTrd365 = "EhrRusTrd365";
 		#endregion
 
 		#region Object description
@@ -55,6 +62,47 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaDataPlannedTreatment2ID]; }
 		}
+
+		public ChildList CdaSpecialInstructions2s
+		{
+			get { return (ChildList)Fields[cCdaSpecialInstructions2s]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42001 EhrRusC42001
+		{
+			get { return (EHR.Entities.EHR_RUS_C42001)Fields[pEhrRusC42001].Value; }
+			set { Fields[pEhrRusC42001].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C43013 EhrRusC43013
+		{
+			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
+			set { Fields[pEhrRusC43013].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_JD79MNAS45 EhrRusJd79mnas45
+		{
+			get { return (EHR.Entities.EHR_RUS_JD79MNAS45)Fields[pEhrRusJd79mnas45].Value; }
+			set { Fields[pEhrRusJd79mnas45].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_MRD365 EhrRusMrd365
+		{
+			get { return (EHR.Entities.EHR_RUS_MRD365)Fields[pEhrRusMrd365].Value; }
+			set { Fields[pEhrRusMrd365].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_TRD365 EhrRusTrd365
+		{
+			get { return (EHR.Entities.EHR_RUS_TRD365)Fields[pEhrRusTrd365].Value; }
+			set { Fields[pEhrRusTrd365].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +119,13 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDataPlannedTreatment2ID = new StepString(aCdaDataPlannedTreatment2ID);
+		public static readonly StepString sicCdaSpecialInstructions2s = new StepString(cCdaSpecialInstructions2s);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
+		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
+		public static readonly StepString sipEhrRusJd79mnas45 = new StepString(pEhrRusJd79mnas45);
+		public static readonly StepString sipEhrRusMrd365 = new StepString(pEhrRusMrd365);
+		public static readonly StepString sipEhrRusTrd365 = new StepString(pEhrRusTrd365);
 		#endregion
 	}
 }

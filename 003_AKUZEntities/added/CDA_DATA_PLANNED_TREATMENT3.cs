@@ -15,6 +15,13 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaDataPlannedTreatment3ID = "CdaDataPlannedTreatment3ID";
+		public const string cCdaClarificationOnkoOperations = "CdaClarificationOnkoOperations";
+		public const string cCdaMedServiceOperations = "CdaMedServiceOperations";
+		public const string cCdaOperationCodingFhsos = "CdaOperationCodingFhsos";
+		public const string cCdaOperationCodingHospitals = "CdaOperationCodingHospitals";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusC42001 = "EhrRusC42001";
+		public const string pEhrRusC43013 = "EhrRusC43013";
 		#endregion
 
 		#region Object description
@@ -55,6 +62,44 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaDataPlannedTreatment3ID]; }
 		}
+
+		public ChildList CdaClarificationOnkoOperations
+		{
+			get { return (ChildList)Fields[cCdaClarificationOnkoOperations]; }
+		}
+
+		public ChildList CdaMedServiceOperations
+		{
+			get { return (ChildList)Fields[cCdaMedServiceOperations]; }
+		}
+
+		public ChildList CdaOperationCodingFhsos
+		{
+			get { return (ChildList)Fields[cCdaOperationCodingFhsos]; }
+		}
+
+		public ChildList CdaOperationCodingHospitals
+		{
+			get { return (ChildList)Fields[cCdaOperationCodingHospitals]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42001 EhrRusC42001
+		{
+			get { return (EHR.Entities.EHR_RUS_C42001)Fields[pEhrRusC42001].Value; }
+			set { Fields[pEhrRusC42001].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C43013 EhrRusC43013
+		{
+			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
+			set { Fields[pEhrRusC43013].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +116,13 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDataPlannedTreatment3ID = new StepString(aCdaDataPlannedTreatment3ID);
+		public static readonly StepString sicCdaClarificationOnkoOperations = new StepString(cCdaClarificationOnkoOperations);
+		public static readonly StepString sicCdaMedServiceOperations = new StepString(cCdaMedServiceOperations);
+		public static readonly StepString sicCdaOperationCodingFhsos = new StepString(cCdaOperationCodingFhsos);
+		public static readonly StepString sicCdaOperationCodingHospitals = new StepString(cCdaOperationCodingHospitals);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
+		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
 	}
 }

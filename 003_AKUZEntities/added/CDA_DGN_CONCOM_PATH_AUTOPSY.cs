@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string cConsiliumDgnStagingSystems = "ConsiliumDgnStagingSystems";
 		public const string cConsiliumDgnDgu0h3gbk1Links = "ConsiliumDgnDgu0h3gbk1Links";
 		public const string cConsiliumDgnNk0444Links = "ConsiliumDgnNk0444Links";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
 		#endregion
 
 		#region Object description
@@ -86,6 +87,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cConsiliumDgnNk0444Links]; }
 		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -107,6 +114,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicConsiliumDgnStagingSystems = new StepString(cConsiliumDgnStagingSystems);
 		public static readonly StepString sicConsiliumDgnDgu0h3gbk1Links = new StepString(cConsiliumDgnDgu0h3gbk1Links);
 		public static readonly StepString sicConsiliumDgnNk0444Links = new StepString(cConsiliumDgnNk0444Links);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
 		#endregion
 	}
 }

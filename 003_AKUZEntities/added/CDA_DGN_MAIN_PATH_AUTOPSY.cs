@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string cCdaDgnStadingMalPathAutopsys = "CdaDgnStadingMalPathAutopsys";
 		public const string cCdaDgnMetasLocPathAutopsys = "CdaDgnMetasLocPathAutopsys";
 		public const string cCdaDgnDisMetasPathAutopsys = "CdaDgnDisMetasPathAutopsys";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
 		#endregion
 
 		#region Object description
@@ -79,6 +80,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaDgnDisMetasPathAutopsys]; }
 		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -99,6 +106,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaDgnStadingMalPathAutopsys = new StepString(cCdaDgnStadingMalPathAutopsys);
 		public static readonly StepString sicCdaDgnMetasLocPathAutopsys = new StepString(cCdaDgnMetasLocPathAutopsys);
 		public static readonly StepString sicCdaDgnDisMetasPathAutopsys = new StepString(cCdaDgnDisMetasPathAutopsys);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		#endregion
 	}
 }

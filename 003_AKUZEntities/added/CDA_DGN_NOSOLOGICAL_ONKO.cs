@@ -15,6 +15,23 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaDgnNosologicalOnkoID = "CdaDgnNosologicalOnkoID";
+		public const string cCdaDgnCancerStagingSystemOnkos = "CdaDgnCancerStagingSystemOnkos";
+		public const string cCdaDgnClarificationDiseaseOnkos = "CdaDgnClarificationDiseaseOnkos";
+		public const string cCdaDgnConfirmationMethodOnkos = "CdaDgnConfirmationMethodOnkos";
+		public const string cCdaDgnLocalizationMetastasisOnkos = "CdaDgnLocalizationMetastasisOnkos";
+		public const string cCdaDgnLocalizationRemoteMetastasisOnkos = "CdaDgnLocalizationRemoteMetastasisOnkos";
+		public const string cCdaDgnPatientRiskGroupOnkos = "CdaDgnPatientRiskGroupOnkos";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusKafr0muv26 = "EhrRusKafr0muv26";
+		public const string pEhrRusKkcvc7gl7o = "EhrRusKkcvc7gl7o";
+		public const string pEhrRusLsbf6mftcs = "EhrRusLsbf6mftcs";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pEhrRusNk0369 = "EhrRusNk0369";
+		public const string pEhrRusNk0466 = "EhrRusNk0466";
+		public const string pEhrRusNk0467 = "EhrRusNk0467";
+		public const string pEhrRusOmgv473n1g = "EhrRusOmgv473n1g";
+		public const string pEhrRusPrk237 = "EhrRusPrk237";
+		public const string pEhrRusVaerkaoh7m = "EhrRusVaerkaoh7m";
 		#endregion
 
 		#region Object description
@@ -55,6 +72,102 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaDgnNosologicalOnkoID]; }
 		}
+
+		public ChildList CdaDgnCancerStagingSystemOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnCancerStagingSystemOnkos]; }
+		}
+
+		public ChildList CdaDgnClarificationDiseaseOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnClarificationDiseaseOnkos]; }
+		}
+
+		public ChildList CdaDgnConfirmationMethodOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnConfirmationMethodOnkos]; }
+		}
+
+		public ChildList CdaDgnLocalizationMetastasisOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnLocalizationMetastasisOnkos]; }
+		}
+
+		public ChildList CdaDgnLocalizationRemoteMetastasisOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnLocalizationRemoteMetastasisOnkos]; }
+		}
+
+		public ChildList CdaDgnPatientRiskGroupOnkos
+		{
+			get { return (ChildList)Fields[cCdaDgnPatientRiskGroupOnkos]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_KAFR0MUV26 EhrRusKafr0muv26
+		{
+			get { return (EHR.Entities.EHR_RUS_KAFR0MUV26)Fields[pEhrRusKafr0muv26].Value; }
+			set { Fields[pEhrRusKafr0muv26].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_KKCVC7GL7O EhrRusKkcvc7gl7o
+		{
+			get { return (EHR.Entities.EHR_RUS_KKCVC7GL7O)Fields[pEhrRusKkcvc7gl7o].Value; }
+			set { Fields[pEhrRusKkcvc7gl7o].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_LSBF6MFTCS EhrRusLsbf6mftcs
+		{
+			get { return (EHR.Entities.EHR_RUS_LSBF6MFTCS)Fields[pEhrRusLsbf6mftcs].Value; }
+			set { Fields[pEhrRusLsbf6mftcs].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_NK0369 EhrRusNk0369
+		{
+			get { return (EHR.Entities.EHR_RUS_NK0369)Fields[pEhrRusNk0369].Value; }
+			set { Fields[pEhrRusNk0369].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_NK0466 EhrRusNk0466
+		{
+			get { return (EHR.Entities.EHR_RUS_NK0466)Fields[pEhrRusNk0466].Value; }
+			set { Fields[pEhrRusNk0466].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_NK0467 EhrRusNk0467
+		{
+			get { return (EHR.Entities.EHR_RUS_NK0467)Fields[pEhrRusNk0467].Value; }
+			set { Fields[pEhrRusNk0467].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_OMGV473N1G EhrRusOmgv473n1g
+		{
+			get { return (EHR.Entities.EHR_RUS_OMGV473N1G)Fields[pEhrRusOmgv473n1g].Value; }
+			set { Fields[pEhrRusOmgv473n1g].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_PRK237 EhrRusPrk237
+		{
+			get { return (EHR.Entities.EHR_RUS_PRK237)Fields[pEhrRusPrk237].Value; }
+			set { Fields[pEhrRusPrk237].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_VAERKAOH7M EhrRusVaerkaoh7m
+		{
+			get { return (EHR.Entities.EHR_RUS_VAERKAOH7M)Fields[pEhrRusVaerkaoh7m].Value; }
+			set { Fields[pEhrRusVaerkaoh7m].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +184,23 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDgnNosologicalOnkoID = new StepString(aCdaDgnNosologicalOnkoID);
+		public static readonly StepString sicCdaDgnCancerStagingSystemOnkos = new StepString(cCdaDgnCancerStagingSystemOnkos);
+		public static readonly StepString sicCdaDgnClarificationDiseaseOnkos = new StepString(cCdaDgnClarificationDiseaseOnkos);
+		public static readonly StepString sicCdaDgnConfirmationMethodOnkos = new StepString(cCdaDgnConfirmationMethodOnkos);
+		public static readonly StepString sicCdaDgnLocalizationMetastasisOnkos = new StepString(cCdaDgnLocalizationMetastasisOnkos);
+		public static readonly StepString sicCdaDgnLocalizationRemoteMetastasisOnkos = new StepString(cCdaDgnLocalizationRemoteMetastasisOnkos);
+		public static readonly StepString sicCdaDgnPatientRiskGroupOnkos = new StepString(cCdaDgnPatientRiskGroupOnkos);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusKafr0muv26 = new StepString(pEhrRusKafr0muv26);
+		public static readonly StepString sipEhrRusKkcvc7gl7o = new StepString(pEhrRusKkcvc7gl7o);
+		public static readonly StepString sipEhrRusLsbf6mftcs = new StepString(pEhrRusLsbf6mftcs);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipEhrRusNk0369 = new StepString(pEhrRusNk0369);
+		public static readonly StepString sipEhrRusNk0466 = new StepString(pEhrRusNk0466);
+		public static readonly StepString sipEhrRusNk0467 = new StepString(pEhrRusNk0467);
+		public static readonly StepString sipEhrRusOmgv473n1g = new StepString(pEhrRusOmgv473n1g);
+		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
+		public static readonly StepString sipEhrRusVaerkaoh7m = new StepString(pEhrRusVaerkaoh7m);
 		#endregion
 	}
 }

@@ -17,6 +17,15 @@ namespace AKUZ.Entities
 		public const string aCdaDgnNosologicalUnitID = "CdaDgnNosologicalUnitID";
 		public const string aMkbCode = "MkbCode";
 		public const string pCdaSectionDgnMedicinalPrescriptions = "CdaSectionDgnMedicinalPrescriptions";
+		public const string cCdaNosologicalUnitHtz230Links = "CdaNosologicalUnitHtz230Links";
+		public const string lCdaDgnCardiology = "CdaDgnCardiology";
+		public const string lCdaDgnNeurology = "CdaDgnNeurology";
+		public const string lDgnClarificationOnko = "DgnClarificationOnko";
+		public const string lDgnObstetricsAndGynecology = "DgnObstetricsAndGynecology";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusKkcvc7gl7o = "EhrRusKkcvc7gl7o";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pEhrRusPrk237 = "EhrRusPrk237";
 		#endregion
 
 		#region Object description
@@ -68,6 +77,59 @@ namespace AKUZ.Entities
 			get { return (CDA_SECTION_DGN_MEDICINAL_PRESCRIPTIONS)Fields[pCdaSectionDgnMedicinalPrescriptions].Value; }
 			set { Fields[pCdaSectionDgnMedicinalPrescriptions].Value = value; }
 		}
+
+		public ChildList CdaNosologicalUnitHtz230Links
+		{
+			get { return (ChildList)Fields[cCdaNosologicalUnitHtz230Links]; }
+		}
+
+		public CDA_DGN_CARDIOLOGY CdaDgnCardiology
+		{
+			get { return (CDA_DGN_CARDIOLOGY)Fields[lCdaDgnCardiology].Value; }
+			set { Fields[lCdaDgnCardiology].Value = value; }
+		}
+
+		public CDA_DGN_NEUROLOGY CdaDgnNeurology
+		{
+			get { return (CDA_DGN_NEUROLOGY)Fields[lCdaDgnNeurology].Value; }
+			set { Fields[lCdaDgnNeurology].Value = value; }
+		}
+
+		public DGN_CLARIFICATION_ONKO DgnClarificationOnko
+		{
+			get { return (DGN_CLARIFICATION_ONKO)Fields[lDgnClarificationOnko].Value; }
+			set { Fields[lDgnClarificationOnko].Value = value; }
+		}
+
+		public DGN_OBSTETRICS_AND_GYNECOLOGY DgnObstetricsAndGynecology
+		{
+			get { return (DGN_OBSTETRICS_AND_GYNECOLOGY)Fields[lDgnObstetricsAndGynecology].Value; }
+			set { Fields[lDgnObstetricsAndGynecology].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_KKCVC7GL7O EhrRusKkcvc7gl7o
+		{
+			get { return (EHR.Entities.EHR_RUS_KKCVC7GL7O)Fields[pEhrRusKkcvc7gl7o].Value; }
+			set { Fields[pEhrRusKkcvc7gl7o].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_PRK237 EhrRusPrk237
+		{
+			get { return (EHR.Entities.EHR_RUS_PRK237)Fields[pEhrRusPrk237].Value; }
+			set { Fields[pEhrRusPrk237].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +148,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaDgnNosologicalUnitID = new StepString(aCdaDgnNosologicalUnitID);
 		public static readonly StepString siaMkbCode = new StepString(aMkbCode);
 		public static readonly StepString sipCdaSectionDgnMedicinalPrescriptions = new StepString(pCdaSectionDgnMedicinalPrescriptions);
+		public static readonly StepString sicCdaNosologicalUnitHtz230Links = new StepString(cCdaNosologicalUnitHtz230Links);
+		public static readonly StepString silCdaDgnCardiology = new StepString(lCdaDgnCardiology);
+		public static readonly StepString silCdaDgnNeurology = new StepString(lCdaDgnNeurology);
+		public static readonly StepString silDgnClarificationOnko = new StepString(lDgnClarificationOnko);
+		public static readonly StepString silDgnObstetricsAndGynecology = new StepString(lDgnObstetricsAndGynecology);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusKkcvc7gl7o = new StepString(pEhrRusKkcvc7gl7o);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaDgnNosologicalUnitComorbidityID = "CdaDgnNosologicalUnitComorbidityID";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaDgnNosologicalUnitComorbidityID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaDgnNosologicalUnitComorbidityID = new StepString(aCdaDgnNosologicalUnitComorbidityID);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		#endregion
 	}
 }

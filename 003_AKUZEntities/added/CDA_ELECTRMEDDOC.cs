@@ -16,6 +16,10 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaElectrmeddocID = "CdaElectrmeddocID";
 		public const string pCardNote = "CardNote";
+		public const string lCdaSectionDocinfoMedcertificate = "CdaSectionDocinfoMedcertificate";
+		public const string lCdaSectionMedicalReportLinkdocs = "CdaSectionMedicalReportLinkdocs";
+		public const string lCdaSectionSurgInterventionAftersur = "CdaSectionSurgInterventionAftersur";
+		public const string lCdaSectionVitalparamElectrmeddoc = "CdaSectionVitalparamElectrmeddoc";
 		#endregion
 
 		#region Object description
@@ -62,6 +66,30 @@ namespace AKUZ.Entities
 			get { return (CARD_NOTE)Fields[pCardNote].Value; }
 			set { Fields[pCardNote].Value = value; }
 		}
+
+		public CDA_SECTION_DOCINFO_MEDCERTIFICATE CdaSectionDocinfoMedcertificate
+		{
+			get { return (CDA_SECTION_DOCINFO_MEDCERTIFICATE)Fields[lCdaSectionDocinfoMedcertificate].Value; }
+			set { Fields[lCdaSectionDocinfoMedcertificate].Value = value; }
+		}
+
+		public CDA_SECTION_MEDICAL_REPORT_LINKDOCS CdaSectionMedicalReportLinkdocs
+		{
+			get { return (CDA_SECTION_MEDICAL_REPORT_LINKDOCS)Fields[lCdaSectionMedicalReportLinkdocs].Value; }
+			set { Fields[lCdaSectionMedicalReportLinkdocs].Value = value; }
+		}
+
+		public CDA_SECTION_SURG_INTERVENTION_AFTERSUR CdaSectionSurgInterventionAftersur
+		{
+			get { return (CDA_SECTION_SURG_INTERVENTION_AFTERSUR)Fields[lCdaSectionSurgInterventionAftersur].Value; }
+			set { Fields[lCdaSectionSurgInterventionAftersur].Value = value; }
+		}
+
+		public CDA_SECTION_VITALPARAM_ELECTRMEDDOC CdaSectionVitalparamElectrmeddoc
+		{
+			get { return (CDA_SECTION_VITALPARAM_ELECTRMEDDOC)Fields[lCdaSectionVitalparamElectrmeddoc].Value; }
+			set { Fields[lCdaSectionVitalparamElectrmeddoc].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +107,10 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaElectrmeddocID = new StepString(aCdaElectrmeddocID);
 		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString silCdaSectionDocinfoMedcertificate = new StepString(lCdaSectionDocinfoMedcertificate);
+		public static readonly StepString silCdaSectionMedicalReportLinkdocs = new StepString(lCdaSectionMedicalReportLinkdocs);
+		public static readonly StepString silCdaSectionSurgInterventionAftersur = new StepString(lCdaSectionSurgInterventionAftersur);
+		public static readonly StepString silCdaSectionVitalparamElectrmeddoc = new StepString(lCdaSectionVitalparamElectrmeddoc);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaHistMaterialPathAutopsyID = "CdaHistMaterialPathAutopsyID";
+		public const string pEhrRusNbpeonsbp4 = "EhrRusNbpeonsbp4";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaHistMaterialPathAutopsyID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_NBPEONSBP4 EhrRusNbpeonsbp4
+		{
+			get { return (EHR.Entities.EHR_RUS_NBPEONSBP4)Fields[pEhrRusNbpeonsbp4].Value; }
+			set { Fields[pEhrRusNbpeonsbp4].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaHistMaterialPathAutopsyID = new StepString(aCdaHistMaterialPathAutopsyID);
+		public static readonly StepString sipEhrRusNbpeonsbp4 = new StepString(pEhrRusNbpeonsbp4);
 		#endregion
 	}
 }

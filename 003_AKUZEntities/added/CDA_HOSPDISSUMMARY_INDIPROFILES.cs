@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaHospdissummaryIndiprofilesID = "CdaHospdissummaryIndiprofilesID";
+		public const string lCdaSectionHospVimis = "CdaSectionHospVimis";
+		public const string lCdaSectionLinkdocsVimis = "CdaSectionLinkdocsVimis";
+		public const string lCdaSectionOrderVimis = "CdaSectionOrderVimis";
+		public const string lCdaSectionReftreatVimis = "CdaSectionReftreatVimis";
+		public const string pEhrRusPrk373 = "EhrRusPrk373";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,36 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaHospdissummaryIndiprofilesID]; }
 		}
+
+		public CDA_SECTION_HOSP_VIMIS CdaSectionHospVimis
+		{
+			get { return (CDA_SECTION_HOSP_VIMIS)Fields[lCdaSectionHospVimis].Value; }
+			set { Fields[lCdaSectionHospVimis].Value = value; }
+		}
+
+		public CDA_SECTION_LINKDOCS_VIMIS CdaSectionLinkdocsVimis
+		{
+			get { return (CDA_SECTION_LINKDOCS_VIMIS)Fields[lCdaSectionLinkdocsVimis].Value; }
+			set { Fields[lCdaSectionLinkdocsVimis].Value = value; }
+		}
+
+		public CDA_SECTION_ORDER_VIMIS CdaSectionOrderVimis
+		{
+			get { return (CDA_SECTION_ORDER_VIMIS)Fields[lCdaSectionOrderVimis].Value; }
+			set { Fields[lCdaSectionOrderVimis].Value = value; }
+		}
+
+		public CDA_SECTION_REFTREAT_VIMIS CdaSectionReftreatVimis
+		{
+			get { return (CDA_SECTION_REFTREAT_VIMIS)Fields[lCdaSectionReftreatVimis].Value; }
+			set { Fields[lCdaSectionReftreatVimis].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_PRK373 EhrRusPrk373
+		{
+			get { return (EHR.Entities.EHR_RUS_PRK373)Fields[pEhrRusPrk373].Value; }
+			set { Fields[pEhrRusPrk373].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +106,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaHospdissummaryIndiprofilesID = new StepString(aCdaHospdissummaryIndiprofilesID);
+		public static readonly StepString silCdaSectionHospVimis = new StepString(lCdaSectionHospVimis);
+		public static readonly StepString silCdaSectionLinkdocsVimis = new StepString(lCdaSectionLinkdocsVimis);
+		public static readonly StepString silCdaSectionOrderVimis = new StepString(lCdaSectionOrderVimis);
+		public static readonly StepString silCdaSectionReftreatVimis = new StepString(lCdaSectionReftreatVimis);
+		public static readonly StepString sipEhrRusPrk373 = new StepString(pEhrRusPrk373);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaImmDocvisitID = "CdaImmDocvisitID";
+		public const string pEhrRusUijcgbk4md = "EhrRusUijcgbk4md";
+		public const string pEhrRusUijcgbk4mdResult = "EhrRusUijcgbk4mdResult";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaImmDocvisitID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_UIJCGBK4MD EhrRusUijcgbk4md
+		{
+			get { return (EHR.Entities.EHR_RUS_UIJCGBK4MD)Fields[pEhrRusUijcgbk4md].Value; }
+			set { Fields[pEhrRusUijcgbk4md].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UIJCGBK4MD EhrRusUijcgbk4mdResult
+		{
+			get { return (EHR.Entities.EHR_RUS_UIJCGBK4MD)Fields[pEhrRusUijcgbk4mdResult].Value; }
+			set { Fields[pEhrRusUijcgbk4mdResult].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaImmDocvisitID = new StepString(aCdaImmDocvisitID);
+		public static readonly StepString sipEhrRusUijcgbk4md = new StepString(pEhrRusUijcgbk4md);
+		public static readonly StepString sipEhrRusUijcgbk4mdResult = new StepString(pEhrRusUijcgbk4mdResult);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaImmDocvisitVaccreactionID = "CdaImmDocvisitVaccreactionID";
+		public const string cImmVaccreactionKpp726Links = "ImmVaccreactionKpp726Links";
+		public const string pEhrRusDvl105 = "EhrRusDvl105";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,17 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaImmDocvisitVaccreactionID]; }
 		}
+
+		public ChildList ImmVaccreactionKpp726Links
+		{
+			get { return (ChildList)Fields[cImmVaccreactionKpp726Links]; }
+		}
+
+		public EHR.Entities.EHR_RUS_DVL105 EhrRusDvl105
+		{
+			get { return (EHR.Entities.EHR_RUS_DVL105)Fields[pEhrRusDvl105].Value; }
+			set { Fields[pEhrRusDvl105].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +84,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaImmDocvisitVaccreactionID = new StepString(aCdaImmDocvisitVaccreactionID);
+		public static readonly StepString sicImmVaccreactionKpp726Links = new StepString(cImmVaccreactionKpp726Links);
+		public static readonly StepString sipEhrRusDvl105 = new StepString(pEhrRusDvl105);
 		#endregion
 	}
 }

@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaLaborotoryEmployeeRenmezoID = "CdaLaborotoryEmployeeRenmezoID";
+		public const string pEhrRusMdr308 = "EhrRusMdr308";
+		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,24 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaLaborotoryEmployeeRenmezoID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_MDR308 EhrRusMdr308
+		{
+			get { return (EHR.Entities.EHR_RUS_MDR308)Fields[pEhrRusMdr308].Value; }
+			set { Fields[pEhrRusMdr308].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UK23AMLFL7 EhrRusUk23amlfl7
+		{
+			get { return (EHR.Entities.EHR_RUS_UK23AMLFL7)Fields[pEhrRusUk23amlfl7].Value; }
+			set { Fields[pEhrRusUk23amlfl7].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +92,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLaborotoryEmployeeRenmezoID = new StepString(aCdaLaborotoryEmployeeRenmezoID);
+		public static readonly StepString sipEhrRusMdr308 = new StepString(pEhrRusMdr308);
+		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaLaborotoryProtocolRenmezoID = "CdaLaborotoryProtocolRenmezoID";
+		public const string lCdaSectionAnalysersRenmezo = "CdaSectionAnalysersRenmezo";
+		public const string lCdaSectionReslabRenmezo = "CdaSectionReslabRenmezo";
+		public const string lCdaSectionServices = "CdaSectionServices";
+		public const string lCdaSectionSpecimensRenmezo = "CdaSectionSpecimensRenmezo";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaLaborotoryProtocolRenmezoID]; }
 		}
+
+		public CDA_SECTION_ANALYSERS_RENMEZO CdaSectionAnalysersRenmezo
+		{
+			get { return (CDA_SECTION_ANALYSERS_RENMEZO)Fields[lCdaSectionAnalysersRenmezo].Value; }
+			set { Fields[lCdaSectionAnalysersRenmezo].Value = value; }
+		}
+
+		public CDA_SECTION_RESLAB_RENMEZO CdaSectionReslabRenmezo
+		{
+			get { return (CDA_SECTION_RESLAB_RENMEZO)Fields[lCdaSectionReslabRenmezo].Value; }
+			set { Fields[lCdaSectionReslabRenmezo].Value = value; }
+		}
+
+		public CDA_SECTION_SERVICES CdaSectionServices
+		{
+			get { return (CDA_SECTION_SERVICES)Fields[lCdaSectionServices].Value; }
+			set { Fields[lCdaSectionServices].Value = value; }
+		}
+
+		public CDA_SECTION_SPECIMENS_RENMEZO CdaSectionSpecimensRenmezo
+		{
+			get { return (CDA_SECTION_SPECIMENS_RENMEZO)Fields[lCdaSectionSpecimensRenmezo].Value; }
+			set { Fields[lCdaSectionSpecimensRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLaborotoryProtocolRenmezoID = new StepString(aCdaLaborotoryProtocolRenmezoID);
+		public static readonly StepString silCdaSectionAnalysersRenmezo = new StepString(lCdaSectionAnalysersRenmezo);
+		public static readonly StepString silCdaSectionReslabRenmezo = new StepString(lCdaSectionReslabRenmezo);
+		public static readonly StepString silCdaSectionServices = new StepString(lCdaSectionServices);
+		public static readonly StepString silCdaSectionSpecimensRenmezo = new StepString(lCdaSectionSpecimensRenmezo);
 		#endregion
 	}
 }

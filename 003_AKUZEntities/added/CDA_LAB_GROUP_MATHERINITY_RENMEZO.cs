@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaLabGroupMatherinityRenmezoID = "CdaLabGroupMatherinityRenmezoID";
+		public const string lCdaLabIndicatorBloodRenmezo = "CdaLabIndicatorBloodRenmezo";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaLabGroupMatherinityRenmezoID]; }
 		}
+
+		public CDA_LAB_INDICATOR_BLOOD_RENMEZO CdaLabIndicatorBloodRenmezo
+		{
+			get { return (CDA_LAB_INDICATOR_BLOOD_RENMEZO)Fields[lCdaLabIndicatorBloodRenmezo].Value; }
+			set { Fields[lCdaLabIndicatorBloodRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLabGroupMatherinityRenmezoID = new StepString(aCdaLabGroupMatherinityRenmezoID);
+		public static readonly StepString silCdaLabIndicatorBloodRenmezo = new StepString(lCdaLabIndicatorBloodRenmezo);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaLabGroupRenmezoID = "CdaLabGroupRenmezoID";
+		public const string cCdaLabIndicatorAkeneos = "CdaLabIndicatorAkeneos";
+		public const string pCdaExecutorRenmezo = "CdaExecutorRenmezo";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,17 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaLabGroupRenmezoID]; }
 		}
+
+		public ChildList CdaLabIndicatorAkeneos
+		{
+			get { return (ChildList)Fields[cCdaLabIndicatorAkeneos]; }
+		}
+
+		public CDA_EXECUTOR_RENMEZO CdaExecutorRenmezo
+		{
+			get { return (CDA_EXECUTOR_RENMEZO)Fields[pCdaExecutorRenmezo].Value; }
+			set { Fields[pCdaExecutorRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +84,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLabGroupRenmezoID = new StepString(aCdaLabGroupRenmezoID);
+		public static readonly StepString sicCdaLabIndicatorAkeneos = new StepString(cCdaLabIndicatorAkeneos);
+		public static readonly StepString sipCdaExecutorRenmezo = new StepString(pCdaExecutorRenmezo);
 		#endregion
 	}
 }

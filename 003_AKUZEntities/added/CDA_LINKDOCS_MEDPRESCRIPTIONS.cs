@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaLinkdocsMedprescriptionsID = "CdaLinkdocsMedprescriptionsID";
+		public const string pEhrRusSlm365 = "EhrRusSlm365";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaLinkdocsMedprescriptionsID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_SLM365 EhrRusSlm365
+		{
+			get { return (EHR.Entities.EHR_RUS_SLM365)Fields[pEhrRusSlm365].Value; }
+			set { Fields[pEhrRusSlm365].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaLinkdocsMedprescriptionsID = new StepString(aCdaLinkdocsMedprescriptionsID);
+		public static readonly StepString sipEhrRusSlm365 = new StepString(pEhrRusSlm365);
 		#endregion
 	}
 }

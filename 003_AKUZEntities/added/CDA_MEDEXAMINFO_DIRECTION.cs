@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaMedexaminfoDirectionID = "CdaMedexaminfoDirectionID";
+		public const string pEhrRusC42001 = "EhrRusC42001";
+		public const string pEhrRusC44006 = "EhrRusC44006";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
+		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaMedexaminfoDirectionID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_C42001 EhrRusC42001
+		{
+			get { return (EHR.Entities.EHR_RUS_C42001)Fields[pEhrRusC42001].Value; }
+			set { Fields[pEhrRusC42001].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C44006 EhrRusC44006
+		{
+			get { return (EHR.Entities.EHR_RUS_C44006)Fields[pEhrRusC44006].Value; }
+			set { Fields[pEhrRusC44006].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UFV619E3SU EhrRusUfv619e3su
+		{
+			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
+			set { Fields[pEhrRusUfv619e3su].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaMedexaminfoDirectionID = new StepString(aCdaMedexaminfoDirectionID);
+		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
+		public static readonly StepString sipEhrRusC44006 = new StepString(pEhrRusC44006);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
+		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		#endregion
 	}
 }

@@ -19,6 +19,26 @@ namespace AKUZ.Entities
 		public const string pRealAddress = "RealAddress";
 		public const string lCdaMseReferralGuardian = "CdaMseReferralGuardian";
 		public const string cCdaMseReferralPatientContacts = "CdaMseReferralPatientContacts";
+		public const string cCdaMseReferralMembers = "CdaMseReferralMembers";
+		public const string lCdaDocumentMedicsocialexamrefuse = "CdaDocumentMedicsocialexamrefuse";
+		public const string lCdaMseReferralPatientIdentityDoc = "CdaMseReferralPatientIdentityDoc";
+		public const string lCdaMseReferralSectionConsent = "CdaMseReferralSectionConsent";
+		public const string lCdaMseReferralSectionDgn = "CdaMseReferralSectionDgn";
+		public const string lCdaMseReferralSectionEdu = "CdaMseReferralSectionEdu";
+		public const string lCdaMseReferralSectionLinkdocs = "CdaMseReferralSectionLinkdocs";
+		public const string lCdaMseReferralSectionOutspecmedcare = "CdaMseReferralSectionOutspecmedcare";
+		public const string lCdaMseReferralSectionProc = "CdaMseReferralSectionProc";
+		public const string lCdaMseReferralSectionRegime = "CdaMseReferralSectionRegime";
+		public const string lCdaMseReferralSectionScoporg = "CdaMseReferralSectionScoporg";
+		public const string lCdaMseReferralSectionScores = "CdaMseReferralSectionScores";
+		public const string lCdaMseReferralSectionSocanam = "CdaMseReferralSectionSocanam";
+		public const string lCdaMseReferralSectionStatecur = "CdaMseReferralSectionStatecur";
+		public const string lCdaMseReferralSectionVitalparam = "CdaMseReferralSectionVitalparam";
+		public const string lCdaMseReferralSectionWork = "CdaMseReferralSectionWork";
+		public const string lCdaMseReferralSourcePayment = "CdaMseReferralSourcePayment";
+		public const string pCardNote = "CardNote";
+		public const string pEventBase = "EventBase";
+		public const string pInsurancePolicyType = "InsurancePolicyType";
 		#endregion
 
 		#region Object description
@@ -60,15 +80,15 @@ namespace AKUZ.Entities
 			get { return (GuidField)Fields[aCdaMseReferralID]; }
 		}
 
-		public BaseObject LegalAddress
+		public PATIENT_ADDRESS LegalAddress
 		{
-			get { return (BaseObject)Fields[pLegalAddress].Value; }
+			get { return (PATIENT_ADDRESS)Fields[pLegalAddress].Value; }
 			set { Fields[pLegalAddress].Value = value; }
 		}
 
-		public BaseObject RealAddress
+		public PATIENT_ADDRESS RealAddress
 		{
-			get { return (BaseObject)Fields[pRealAddress].Value; }
+			get { return (PATIENT_ADDRESS)Fields[pRealAddress].Value; }
 			set { Fields[pRealAddress].Value = value; }
 		}
 
@@ -81,6 +101,125 @@ namespace AKUZ.Entities
 		public ChildList CdaMseReferralPatientContacts
 		{
 			get { return (ChildList)Fields[cCdaMseReferralPatientContacts]; }
+		}
+
+		public ChildList CdaMseReferralMembers
+		{
+			get { return (ChildList)Fields[cCdaMseReferralMembers]; }
+		}
+
+		public CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE CdaDocumentMedicsocialexamrefuse
+		{
+			get { return (CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE)Fields[lCdaDocumentMedicsocialexamrefuse].Value; }
+			set { Fields[lCdaDocumentMedicsocialexamrefuse].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC CdaMseReferralPatientIdentityDoc
+		{
+			get { return (CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC)Fields[lCdaMseReferralPatientIdentityDoc].Value; }
+			set { Fields[lCdaMseReferralPatientIdentityDoc].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_CONSENT CdaMseReferralSectionConsent
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_CONSENT)Fields[lCdaMseReferralSectionConsent].Value; }
+			set { Fields[lCdaMseReferralSectionConsent].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_DGN CdaMseReferralSectionDgn
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_DGN)Fields[lCdaMseReferralSectionDgn].Value; }
+			set { Fields[lCdaMseReferralSectionDgn].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_EDU CdaMseReferralSectionEdu
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_EDU)Fields[lCdaMseReferralSectionEdu].Value; }
+			set { Fields[lCdaMseReferralSectionEdu].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_LINKDOCS CdaMseReferralSectionLinkdocs
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_LINKDOCS)Fields[lCdaMseReferralSectionLinkdocs].Value; }
+			set { Fields[lCdaMseReferralSectionLinkdocs].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE CdaMseReferralSectionOutspecmedcare
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE)Fields[lCdaMseReferralSectionOutspecmedcare].Value; }
+			set { Fields[lCdaMseReferralSectionOutspecmedcare].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_PROC CdaMseReferralSectionProc
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_PROC)Fields[lCdaMseReferralSectionProc].Value; }
+			set { Fields[lCdaMseReferralSectionProc].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_REGIME CdaMseReferralSectionRegime
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_REGIME)Fields[lCdaMseReferralSectionRegime].Value; }
+			set { Fields[lCdaMseReferralSectionRegime].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_SCOPORG CdaMseReferralSectionScoporg
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_SCOPORG)Fields[lCdaMseReferralSectionScoporg].Value; }
+			set { Fields[lCdaMseReferralSectionScoporg].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_SCORES CdaMseReferralSectionScores
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_SCORES)Fields[lCdaMseReferralSectionScores].Value; }
+			set { Fields[lCdaMseReferralSectionScores].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_SOCANAM CdaMseReferralSectionSocanam
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_SOCANAM)Fields[lCdaMseReferralSectionSocanam].Value; }
+			set { Fields[lCdaMseReferralSectionSocanam].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_STATECUR CdaMseReferralSectionStatecur
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_STATECUR)Fields[lCdaMseReferralSectionStatecur].Value; }
+			set { Fields[lCdaMseReferralSectionStatecur].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_VITALPARAM CdaMseReferralSectionVitalparam
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_VITALPARAM)Fields[lCdaMseReferralSectionVitalparam].Value; }
+			set { Fields[lCdaMseReferralSectionVitalparam].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SECTION_WORK CdaMseReferralSectionWork
+		{
+			get { return (CDA_MSE_REFERRAL_SECTION_WORK)Fields[lCdaMseReferralSectionWork].Value; }
+			set { Fields[lCdaMseReferralSectionWork].Value = value; }
+		}
+
+		public CDA_MSE_REFERRAL_SOURCE_PAYMENT CdaMseReferralSourcePayment
+		{
+			get { return (CDA_MSE_REFERRAL_SOURCE_PAYMENT)Fields[lCdaMseReferralSourcePayment].Value; }
+			set { Fields[lCdaMseReferralSourcePayment].Value = value; }
+		}
+
+		public CARD_NOTE CardNote
+		{
+			get { return (CARD_NOTE)Fields[pCardNote].Value; }
+			set { Fields[pCardNote].Value = value; }
+		}
+
+		public EVENT_BASE EventBase
+		{
+			get { return (EVENT_BASE)Fields[pEventBase].Value; }
+			set { Fields[pEventBase].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BOL18HMUNF InsurancePolicyType
+		{
+			get { return (EHR.Entities.EHR_RUS_BOL18HMUNF)Fields[pInsurancePolicyType].Value; }
+			set { Fields[pInsurancePolicyType].Value = value; }
 		}
 		#endregion
 
@@ -102,6 +241,26 @@ namespace AKUZ.Entities
 		public static readonly StepString sipRealAddress = new StepString(pRealAddress);
 		public static readonly StepString silCdaMseReferralGuardian = new StepString(lCdaMseReferralGuardian);
 		public static readonly StepString sicCdaMseReferralPatientContacts = new StepString(cCdaMseReferralPatientContacts);
+		public static readonly StepString sicCdaMseReferralMembers = new StepString(cCdaMseReferralMembers);
+		public static readonly StepString silCdaDocumentMedicsocialexamrefuse = new StepString(lCdaDocumentMedicsocialexamrefuse);
+		public static readonly StepString silCdaMseReferralPatientIdentityDoc = new StepString(lCdaMseReferralPatientIdentityDoc);
+		public static readonly StepString silCdaMseReferralSectionConsent = new StepString(lCdaMseReferralSectionConsent);
+		public static readonly StepString silCdaMseReferralSectionDgn = new StepString(lCdaMseReferralSectionDgn);
+		public static readonly StepString silCdaMseReferralSectionEdu = new StepString(lCdaMseReferralSectionEdu);
+		public static readonly StepString silCdaMseReferralSectionLinkdocs = new StepString(lCdaMseReferralSectionLinkdocs);
+		public static readonly StepString silCdaMseReferralSectionOutspecmedcare = new StepString(lCdaMseReferralSectionOutspecmedcare);
+		public static readonly StepString silCdaMseReferralSectionProc = new StepString(lCdaMseReferralSectionProc);
+		public static readonly StepString silCdaMseReferralSectionRegime = new StepString(lCdaMseReferralSectionRegime);
+		public static readonly StepString silCdaMseReferralSectionScoporg = new StepString(lCdaMseReferralSectionScoporg);
+		public static readonly StepString silCdaMseReferralSectionScores = new StepString(lCdaMseReferralSectionScores);
+		public static readonly StepString silCdaMseReferralSectionSocanam = new StepString(lCdaMseReferralSectionSocanam);
+		public static readonly StepString silCdaMseReferralSectionStatecur = new StepString(lCdaMseReferralSectionStatecur);
+		public static readonly StepString silCdaMseReferralSectionVitalparam = new StepString(lCdaMseReferralSectionVitalparam);
+		public static readonly StepString silCdaMseReferralSectionWork = new StepString(lCdaMseReferralSectionWork);
+		public static readonly StepString silCdaMseReferralSourcePayment = new StepString(lCdaMseReferralSourcePayment);
+		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString sipEventBase = new StepString(pEventBase);
+		public static readonly StepString sipInsurancePolicyType = new StepString(pInsurancePolicyType);
 		#endregion
 	}
 }

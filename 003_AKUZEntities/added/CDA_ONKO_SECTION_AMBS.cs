@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionAmbsID = "CdaOnkoSectionAmbsID";
+		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
+		public const string pEhrRusVcnvg4b5fg = "EhrRusVcnvg4b5fg";
+		public const string pEhrRusVrs365 = "EhrRusVrs365";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,24 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionAmbsID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_UFV619E3SU EhrRusUfv619e3su
+		{
+			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
+			set { Fields[pEhrRusUfv619e3su].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_VCNVG4B5FG EhrRusVcnvg4b5fg
+		{
+			get { return (EHR.Entities.EHR_RUS_VCNVG4B5FG)Fields[pEhrRusVcnvg4b5fg].Value; }
+			set { Fields[pEhrRusVcnvg4b5fg].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_VRS365 EhrRusVrs365
+		{
+			get { return (EHR.Entities.EHR_RUS_VRS365)Fields[pEhrRusVrs365].Value; }
+			set { Fields[pEhrRusVrs365].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +92,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionAmbsID = new StepString(aCdaOnkoSectionAmbsID);
+		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
+		public static readonly StepString sipEhrRusVcnvg4b5fg = new StepString(pEhrRusVcnvg4b5fg);
+		public static readonly StepString sipEhrRusVrs365 = new StepString(pEhrRusVrs365);
 		#endregion
 	}
 }

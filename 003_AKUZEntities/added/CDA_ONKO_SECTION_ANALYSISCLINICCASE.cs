@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionAnalysiscliniccaseID = "CdaOnkoSectionAnalysiscliniccaseID";
+		public const string pEhrRusNk0372 = "EhrRusNk0372";
+		public const string pLpuMain = "LpuMain";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionAnalysiscliniccaseID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_NK0372 EhrRusNk0372
+		{
+			get { return (EHR.Entities.EHR_RUS_NK0372)Fields[pEhrRusNk0372].Value; }
+			set { Fields[pEhrRusNk0372].Value = value; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionAnalysiscliniccaseID = new StepString(aCdaOnkoSectionAnalysiscliniccaseID);
+		public static readonly StepString sipEhrRusNk0372 = new StepString(pEhrRusNk0372);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		#endregion
 	}
 }

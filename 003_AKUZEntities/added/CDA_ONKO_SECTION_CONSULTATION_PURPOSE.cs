@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionConsultationPurposeID = "CdaOnkoSectionConsultationPurposeID";
+		public const string pEhrRusAivq61h6kb = "EhrRusAivq61h6kb";
+		public const string pEhrRusGvrblihu3b = "EhrRusGvrblihu3b";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionConsultationPurposeID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_AIVQ61H6KB EhrRusAivq61h6kb
+		{
+			get { return (EHR.Entities.EHR_RUS_AIVQ61H6KB)Fields[pEhrRusAivq61h6kb].Value; }
+			set { Fields[pEhrRusAivq61h6kb].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_GVRBLIHU3B EhrRusGvrblihu3b
+		{
+			get { return (EHR.Entities.EHR_RUS_GVRBLIHU3B)Fields[pEhrRusGvrblihu3b].Value; }
+			set { Fields[pEhrRusGvrblihu3b].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionConsultationPurposeID = new StepString(aCdaOnkoSectionConsultationPurposeID);
+		public static readonly StepString sipEhrRusAivq61h6kb = new StepString(pEhrRusAivq61h6kb);
+		public static readonly StepString sipEhrRusGvrblihu3b = new StepString(pEhrRusGvrblihu3b);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaOnkoSectionDgnID = "CdaOnkoSectionDgnID";
 		public const string pCdaOnkoConciliumProtocol = "CdaOnkoConciliumProtocol";
+		public const string cCdaOnkoCodeDgnBases = "CdaOnkoCodeDgnBases";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,11 @@ namespace AKUZ.Entities
 			get { return (CDA_ONKO_CONCILIUM_PROTOCOL)Fields[pCdaOnkoConciliumProtocol].Value; }
 			set { Fields[pCdaOnkoConciliumProtocol].Value = value; }
 		}
+
+		public ChildList CdaOnkoCodeDgnBases
+		{
+			get { return (ChildList)Fields[cCdaOnkoCodeDgnBases]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionDgnID = new StepString(aCdaOnkoSectionDgnID);
 		public static readonly StepString sipCdaOnkoConciliumProtocol = new StepString(pCdaOnkoConciliumProtocol);
+		public static readonly StepString sicCdaOnkoCodeDgnBases = new StepString(cCdaOnkoCodeDgnBases);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionDirectionInfoID = "CdaOnkoSectionDirectionInfoID";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
+		public const string pEhrRusQbreemvdru = "EhrRusQbreemvdru";
+		public const string pEhrRusRe5497lfe4 = "EhrRusRe5497lfe4";
+		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionDirectionInfoID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_QBREEMVDRU EhrRusQbreemvdru
+		{
+			get { return (EHR.Entities.EHR_RUS_QBREEMVDRU)Fields[pEhrRusQbreemvdru].Value; }
+			set { Fields[pEhrRusQbreemvdru].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_RE5497LFE4 EhrRusRe5497lfe4
+		{
+			get { return (EHR.Entities.EHR_RUS_RE5497LFE4)Fields[pEhrRusRe5497lfe4].Value; }
+			set { Fields[pEhrRusRe5497lfe4].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UFV619E3SU EhrRusUfv619e3su
+		{
+			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
+			set { Fields[pEhrRusUfv619e3su].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionDirectionInfoID = new StepString(aCdaOnkoSectionDirectionInfoID);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
+		public static readonly StepString sipEhrRusQbreemvdru = new StepString(pEhrRusQbreemvdru);
+		public static readonly StepString sipEhrRusRe5497lfe4 = new StepString(pEhrRusRe5497lfe4);
+		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		#endregion
 	}
 }

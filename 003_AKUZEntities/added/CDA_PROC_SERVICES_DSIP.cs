@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaProcServicesDsipID = "CdaProcServicesDsipID";
+		public const string cProcServicesDsips = "ProcServicesDsips";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaProcServicesDsipID]; }
 		}
+
+		public ChildList ProcServicesDsips
+		{
+			get { return (ChildList)Fields[cProcServicesDsips]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaProcServicesDsipID = new StepString(aCdaProcServicesDsipID);
+		public static readonly StepString sicProcServicesDsips = new StepString(cProcServicesDsips);
 		#endregion
 	}
 }

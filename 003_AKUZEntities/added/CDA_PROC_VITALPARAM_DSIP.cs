@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaProcVitalparamDsipID = "CdaProcVitalparamDsipID";
+		public const string cProcVitalparamDsips = "ProcVitalparamDsips";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaProcVitalparamDsipID]; }
 		}
+
+		public ChildList ProcVitalparamDsips
+		{
+			get { return (ChildList)Fields[cProcVitalparamDsips]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaProcVitalparamDsipID = new StepString(aCdaProcVitalparamDsipID);
+		public static readonly StepString sicProcVitalparamDsips = new StepString(cProcVitalparamDsips);
 		#endregion
 	}
 }

@@ -16,6 +16,8 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaQuestionnaireProtocolID = "CdaQuestionnaireProtocolID";
 		public const string pCardNote = "CardNote";
+		public const string lCdaSectionForm = "CdaSectionForm";
+		public const string lCdaSectionLinkdocsMedprescriptions = "CdaSectionLinkdocsMedprescriptions";
 		#endregion
 
 		#region Object description
@@ -62,6 +64,18 @@ namespace AKUZ.Entities
 			get { return (AMBULANCE_CARD_RECORD)Fields[pCardNote].Value; }
 			set { Fields[pCardNote].Value = value; }
 		}
+
+		public CDA_SECTION_FORM CdaSectionForm
+		{
+			get { return (CDA_SECTION_FORM)Fields[lCdaSectionForm].Value; }
+			set { Fields[lCdaSectionForm].Value = value; }
+		}
+
+		public CDA_SECTION_LINKDOCS_MEDPRESCRIPTIONS CdaSectionLinkdocsMedprescriptions
+		{
+			get { return (CDA_SECTION_LINKDOCS_MEDPRESCRIPTIONS)Fields[lCdaSectionLinkdocsMedprescriptions].Value; }
+			set { Fields[lCdaSectionLinkdocsMedprescriptions].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +93,8 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaQuestionnaireProtocolID = new StepString(aCdaQuestionnaireProtocolID);
 		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString silCdaSectionForm = new StepString(lCdaSectionForm);
+		public static readonly StepString silCdaSectionLinkdocsMedprescriptions = new StepString(lCdaSectionLinkdocsMedprescriptions);
 		#endregion
 	}
 }

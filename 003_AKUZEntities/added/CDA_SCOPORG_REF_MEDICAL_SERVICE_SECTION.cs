@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaScoporgRefMedicalServiceSectionID = "CdaScoporgRefMedicalServiceSectionID";
+		public const string cCdaScoporgRefMedicalServices = "CdaScoporgRefMedicalServices";
+		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
+		public const string pLpuMain = "LpuMain";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,23 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaScoporgRefMedicalServiceSectionID]; }
 		}
+
+		public ChildList CdaScoporgRefMedicalServices
+		{
+			get { return (ChildList)Fields[cCdaScoporgRefMedicalServices]; }
+		}
+
+		public EHR.Entities.EHR_RUS_UFV619E3SU EhrRusUfv619e3su
+		{
+			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
+			set { Fields[pEhrRusUfv619e3su].Value = value; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +91,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaScoporgRefMedicalServiceSectionID = new StepString(aCdaScoporgRefMedicalServiceSectionID);
+		public static readonly StepString sicCdaScoporgRefMedicalServices = new StepString(cCdaScoporgRefMedicalServices);
+		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionAllMedicinalPrescriptionsID = "CdaSectionAllMedicinalPrescriptionsID";
+		public const string cCdaAllAllergicReactions = "CdaAllAllergicReactions";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionAllMedicinalPrescriptionsID]; }
 		}
+
+		public ChildList CdaAllAllergicReactions
+		{
+			get { return (ChildList)Fields[cCdaAllAllergicReactions]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionAllMedicinalPrescriptionsID = new StepString(aCdaSectionAllMedicinalPrescriptionsID);
+		public static readonly StepString sicCdaAllAllergicReactions = new StepString(cCdaAllAllergicReactions);
 		#endregion
 	}
 }

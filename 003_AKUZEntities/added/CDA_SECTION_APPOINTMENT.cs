@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionAppointmentID = "CdaSectionAppointmentID";
+		public const string cCdaAppointmentMedicamentLinks = "CdaAppointmentMedicamentLinks";
+		public const string cCdaAppointmentServiceLinks = "CdaAppointmentServiceLinks";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,16 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionAppointmentID]; }
 		}
+
+		public ChildList CdaAppointmentMedicamentLinks
+		{
+			get { return (ChildList)Fields[cCdaAppointmentMedicamentLinks]; }
+		}
+
+		public ChildList CdaAppointmentServiceLinks
+		{
+			get { return (ChildList)Fields[cCdaAppointmentServiceLinks]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +83,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionAppointmentID = new StepString(aCdaSectionAppointmentID);
+		public static readonly StepString sicCdaAppointmentMedicamentLinks = new StepString(cCdaAppointmentMedicamentLinks);
+		public static readonly StepString sicCdaAppointmentServiceLinks = new StepString(cCdaAppointmentServiceLinks);
 		#endregion
 	}
 }

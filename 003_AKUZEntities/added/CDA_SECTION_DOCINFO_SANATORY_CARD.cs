@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaSectionDocinfoSanatoryCardID = "CdaSectionDocinfoSanatoryCardID";
 		public const string aAccompanyNeedSign = "AccompanyNeedSign";
+		public const string pCdaDocumentSanatoryCard = "CdaDocumentSanatoryCard";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (BoolField)Fields[aAccompanyNeedSign]; }
 		}
+
+		public CDA_DOC_CHILD_SANATORY_CARD CdaDocumentSanatoryCard
+		{
+			get { return (CDA_DOC_CHILD_SANATORY_CARD)Fields[pCdaDocumentSanatoryCard].Value; }
+			set { Fields[pCdaDocumentSanatoryCard].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoSanatoryCardID = new StepString(aCdaSectionDocinfoSanatoryCardID);
 		public static readonly StepString siaAccompanyNeedSign = new StepString(aAccompanyNeedSign);
+		public static readonly StepString sipCdaDocumentSanatoryCard = new StepString(pCdaDocumentSanatoryCard);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoStateSecretID = "CdaSectionDocinfoStateSecretID";
+		public const string cCdaConsultStateSecrets = "CdaConsultStateSecrets";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoStateSecretID]; }
 		}
+
+		public ChildList CdaConsultStateSecrets
+		{
+			get { return (ChildList)Fields[cCdaConsultStateSecrets]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoStateSecretID = new StepString(aCdaSectionDocinfoStateSecretID);
+		public static readonly StepString sicCdaConsultStateSecrets = new StepString(cCdaConsultStateSecrets);
 		#endregion
 	}
 }

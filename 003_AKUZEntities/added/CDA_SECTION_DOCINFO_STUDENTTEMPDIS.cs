@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoStudenttempdisID = "CdaSectionDocinfoStudenttempdisID";
+		public const string pCdaStudentTemporaryDisability = "CdaStudentTemporaryDisability";
+		public const string pEhrRusC43005 = "EhrRusC43005";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoStudenttempdisID]; }
 		}
+
+		public CDA_STUDENT_TEMPORARY_DISABILITY CdaStudentTemporaryDisability
+		{
+			get { return (CDA_STUDENT_TEMPORARY_DISABILITY)Fields[pCdaStudentTemporaryDisability].Value; }
+			set { Fields[pCdaStudentTemporaryDisability].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C43005 EhrRusC43005
+		{
+			get { return (EHR.Entities.EHR_RUS_C43005)Fields[pEhrRusC43005].Value; }
+			set { Fields[pEhrRusC43005].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoStudenttempdisID = new StepString(aCdaSectionDocinfoStudenttempdisID);
+		public static readonly StepString sipCdaStudentTemporaryDisability = new StepString(pCdaStudentTemporaryDisability);
+		public static readonly StepString sipEhrRusC43005 = new StepString(pEhrRusC43005);
 		#endregion
 	}
 }

@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoTeleID = "CdaSectionDocinfoTeleID";
+		public const string chTypeOfConsultation = "TypeOfConsultation";
+		public const string pCdaTeleconsultation = "CdaTeleconsultation";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,23 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoTeleID]; }
 		}
+
+		public ChoiceField TypeOfConsultation
+		{
+			get { return (ChoiceField)Fields[chTypeOfConsultation]; }
+		}
+
+		public CDA_TELECONSULTATION CdaTeleconsultation
+		{
+			get { return (CDA_TELECONSULTATION)Fields[pCdaTeleconsultation].Value; }
+			set { Fields[pCdaTeleconsultation].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +91,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoTeleID = new StepString(aCdaSectionDocinfoTeleID);
+		public static readonly StepString sichTypeOfConsultation = new StepString(chTypeOfConsultation);
+		public static readonly StepString sipCdaTeleconsultation = new StepString(pCdaTeleconsultation);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoWeaponID = "CdaSectionDocinfoWeaponID";
+		public const string pCdaPassingNarcologicalDispensary = "CdaPassingNarcologicalDispensary";
+		public const string pCdaWeapon = "CdaWeapon";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoWeaponID]; }
 		}
+
+		public CDA_PASSING_NARCOLOGICAL_DISPENSARY CdaPassingNarcologicalDispensary
+		{
+			get { return (CDA_PASSING_NARCOLOGICAL_DISPENSARY)Fields[pCdaPassingNarcologicalDispensary].Value; }
+			set { Fields[pCdaPassingNarcologicalDispensary].Value = value; }
+		}
+
+		public CDA_WEAPON CdaWeapon
+		{
+			get { return (CDA_WEAPON)Fields[pCdaWeapon].Value; }
+			set { Fields[pCdaWeapon].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoWeaponID = new StepString(aCdaSectionDocinfoWeaponID);
+		public static readonly StepString sipCdaPassingNarcologicalDispensary = new StepString(pCdaPassingNarcologicalDispensary);
+		public static readonly StepString sipCdaWeapon = new StepString(pCdaWeapon);
 		#endregion
 	}
 }

@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocumentDetailsID = "CdaSectionDocumentDetailsID";
+		public const string cCdaMedicalServCodingRecs = "CdaMedicalServCodingRecs";
+		public const string pEhrRusC42007 = "EhrRusC42007";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,23 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocumentDetailsID]; }
 		}
+
+		public ChildList CdaMedicalServCodingRecs
+		{
+			get { return (ChildList)Fields[cCdaMedicalServCodingRecs]; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42007 EhrRusC42007
+		{
+			get { return (EHR.Entities.EHR_RUS_C42007)Fields[pEhrRusC42007].Value; }
+			set { Fields[pEhrRusC42007].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +91,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocumentDetailsID = new StepString(aCdaSectionDocumentDetailsID);
+		public static readonly StepString sicCdaMedicalServCodingRecs = new StepString(cCdaMedicalServCodingRecs);
+		public static readonly StepString sipEhrRusC42007 = new StepString(pEhrRusC42007);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocumentInformationID = "CdaSectionDocumentInformationID";
+		public const string cCdaNameRecProsthesiss = "CdaNameRecProsthesiss";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocumentInformationID]; }
 		}
+
+		public ChildList CdaNameRecProsthesiss
+		{
+			get { return (ChildList)Fields[cCdaNameRecProsthesiss]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocumentInformationID = new StepString(aCdaSectionDocumentInformationID);
+		public static readonly StepString sicCdaNameRecProsthesiss = new StepString(cCdaNameRecProsthesiss);
 		#endregion
 	}
 }

@@ -15,6 +15,35 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionExaminationSpecialistDoctorsID = "CdaSectionExaminationSpecialistDoctorsID";
+		public const string cCdaAbdomenDescriptions = "CdaAbdomenDescriptions";
+		public const string cCdaBreathAssessments = "CdaBreathAssessments";
+		public const string cCdaCharacteristicsPulsations = "CdaCharacteristicsPulsations";
+		public const string cCdaCharacteristicsWheezings = "CdaCharacteristicsWheezings";
+		public const string cCdaDescriptionHeartMurmurs = "CdaDescriptionHeartMurmurs";
+		public const string cCdaEdemaLocalizations = "CdaEdemaLocalizations";
+		public const string cCdaEdemaTypess = "CdaEdemaTypess";
+		public const string cCdaPatientHeartSoundsAssessments = "CdaPatientHeartSoundsAssessments";
+		public const string cCdaPulseDescriptions = "CdaPulseDescriptions";
+		public const string cCdaSkinAssessments = "CdaSkinAssessments";
+		public const string cCdaTongueDescriptions = "CdaTongueDescriptions";
+		public const string pEhrRusAivq61h6kb = "EhrRusAivq61h6kb";
+		public const string pEhrRusBcvqu912p4 = "EhrRusBcvqu912p4";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusC42010 = "EhrRusC42010";
+		public const string pEhrRusFrn430 = "EhrRusFrn430";
+		public const string pEhrRusGrpl9dnvg8 = "EhrRusGrpl9dnvg8";
+		public const string pEhrRusGvrblihu3b = "EhrRusGvrblihu3b";
+		public const string pEhrRusHmntmack08 = "EhrRusHmntmack08";
+		public const string pEhrRusIdvajkhmck = "EhrRusIdvajkhmck";
+		public const string pEhrRusJgnghfvhjd = "EhrRusJgnghfvhjd";
+		public const string pEhrRusJluh4f78s3 = "EhrRusJluh4f78s3";
+		public const string pEhrRusKc9p8v2hfn = "EhrRusKc9p8v2hfn";
+		public const string pEhrRusKggb29600e = "EhrRusKggb29600e";
+		public const string pEhrRusRhgir2k661 = "EhrRusRhgir2k661";
+		public const string pEhrRusSqg9sfek5l = "EhrRusSqg9sfek5l";
+		public const string pEhrRusTaho571het = "EhrRusTaho571het";
+		public const string pEhrRusUe9843jmmg = "EhrRusUe9843jmmg";
+		public const string pEhrRusVcnvg4b5fg = "EhrRusVcnvg4b5fg";
 		#endregion
 
 		#region Object description
@@ -55,6 +84,169 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionExaminationSpecialistDoctorsID]; }
 		}
+
+		public ChildList CdaAbdomenDescriptions
+		{
+			get { return (ChildList)Fields[cCdaAbdomenDescriptions]; }
+		}
+
+		public ChildList CdaBreathAssessments
+		{
+			get { return (ChildList)Fields[cCdaBreathAssessments]; }
+		}
+
+		public ChildList CdaCharacteristicsPulsations
+		{
+			get { return (ChildList)Fields[cCdaCharacteristicsPulsations]; }
+		}
+
+		public ChildList CdaCharacteristicsWheezings
+		{
+			get { return (ChildList)Fields[cCdaCharacteristicsWheezings]; }
+		}
+
+		public ChildList CdaDescriptionHeartMurmurs
+		{
+			get { return (ChildList)Fields[cCdaDescriptionHeartMurmurs]; }
+		}
+
+		public ChildList CdaEdemaLocalizations
+		{
+			get { return (ChildList)Fields[cCdaEdemaLocalizations]; }
+		}
+
+		public ChildList CdaEdemaTypess
+		{
+			get { return (ChildList)Fields[cCdaEdemaTypess]; }
+		}
+
+		public ChildList CdaPatientHeartSoundsAssessments
+		{
+			get { return (ChildList)Fields[cCdaPatientHeartSoundsAssessments]; }
+		}
+
+		public ChildList CdaPulseDescriptions
+		{
+			get { return (ChildList)Fields[cCdaPulseDescriptions]; }
+		}
+
+		public ChildList CdaSkinAssessments
+		{
+			get { return (ChildList)Fields[cCdaSkinAssessments]; }
+		}
+
+		public ChildList CdaTongueDescriptions
+		{
+			get { return (ChildList)Fields[cCdaTongueDescriptions]; }
+		}
+
+		public EHR.Entities.EHR_RUS_AIVQ61H6KB EhrRusAivq61h6kb
+		{
+			get { return (EHR.Entities.EHR_RUS_AIVQ61H6KB)Fields[pEhrRusAivq61h6kb].Value; }
+			set { Fields[pEhrRusAivq61h6kb].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BCVQU912P4 EhrRusBcvqu912p4
+		{
+			get { return (EHR.Entities.EHR_RUS_BCVQU912P4)Fields[pEhrRusBcvqu912p4].Value; }
+			set { Fields[pEhrRusBcvqu912p4].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42010 EhrRusC42010
+		{
+			get { return (EHR.Entities.EHR_RUS_C42010)Fields[pEhrRusC42010].Value; }
+			set { Fields[pEhrRusC42010].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_FRN430 EhrRusFrn430
+		{
+			get { return (EHR.Entities.EHR_RUS_FRN430)Fields[pEhrRusFrn430].Value; }
+			set { Fields[pEhrRusFrn430].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_GRPL9DNVG8 EhrRusGrpl9dnvg8
+		{
+			get { return (EHR.Entities.EHR_RUS_GRPL9DNVG8)Fields[pEhrRusGrpl9dnvg8].Value; }
+			set { Fields[pEhrRusGrpl9dnvg8].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_GVRBLIHU3B EhrRusGvrblihu3b
+		{
+			get { return (EHR.Entities.EHR_RUS_GVRBLIHU3B)Fields[pEhrRusGvrblihu3b].Value; }
+			set { Fields[pEhrRusGvrblihu3b].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_HMNTMACK08 EhrRusHmntmack08
+		{
+			get { return (EHR.Entities.EHR_RUS_HMNTMACK08)Fields[pEhrRusHmntmack08].Value; }
+			set { Fields[pEhrRusHmntmack08].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_IDVAJKHMCK EhrRusIdvajkhmck
+		{
+			get { return (EHR.Entities.EHR_RUS_IDVAJKHMCK)Fields[pEhrRusIdvajkhmck].Value; }
+			set { Fields[pEhrRusIdvajkhmck].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_JGNGHFVHJD EhrRusJgnghfvhjd
+		{
+			get { return (EHR.Entities.EHR_RUS_JGNGHFVHJD)Fields[pEhrRusJgnghfvhjd].Value; }
+			set { Fields[pEhrRusJgnghfvhjd].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_JLUH4F78S3 EhrRusJluh4f78s3
+		{
+			get { return (EHR.Entities.EHR_RUS_JLUH4F78S3)Fields[pEhrRusJluh4f78s3].Value; }
+			set { Fields[pEhrRusJluh4f78s3].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_KC9P8V2HFN EhrRusKc9p8v2hfn
+		{
+			get { return (EHR.Entities.EHR_RUS_KC9P8V2HFN)Fields[pEhrRusKc9p8v2hfn].Value; }
+			set { Fields[pEhrRusKc9p8v2hfn].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_KGGB29600E EhrRusKggb29600e
+		{
+			get { return (EHR.Entities.EHR_RUS_KGGB29600E)Fields[pEhrRusKggb29600e].Value; }
+			set { Fields[pEhrRusKggb29600e].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_RHGIR2K661 EhrRusRhgir2k661
+		{
+			get { return (EHR.Entities.EHR_RUS_RHGIR2K661)Fields[pEhrRusRhgir2k661].Value; }
+			set { Fields[pEhrRusRhgir2k661].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_SQG9SFEK5L EhrRusSqg9sfek5l
+		{
+			get { return (EHR.Entities.EHR_RUS_SQG9SFEK5L)Fields[pEhrRusSqg9sfek5l].Value; }
+			set { Fields[pEhrRusSqg9sfek5l].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_TAHO571HET EhrRusTaho571het
+		{
+			get { return (EHR.Entities.EHR_RUS_TAHO571HET)Fields[pEhrRusTaho571het].Value; }
+			set { Fields[pEhrRusTaho571het].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UE9843JMMG EhrRusUe9843jmmg
+		{
+			get { return (EHR.Entities.EHR_RUS_UE9843JMMG)Fields[pEhrRusUe9843jmmg].Value; }
+			set { Fields[pEhrRusUe9843jmmg].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_VCNVG4B5FG EhrRusVcnvg4b5fg
+		{
+			get { return (EHR.Entities.EHR_RUS_VCNVG4B5FG)Fields[pEhrRusVcnvg4b5fg].Value; }
+			set { Fields[pEhrRusVcnvg4b5fg].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +263,35 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionExaminationSpecialistDoctorsID = new StepString(aCdaSectionExaminationSpecialistDoctorsID);
+		public static readonly StepString sicCdaAbdomenDescriptions = new StepString(cCdaAbdomenDescriptions);
+		public static readonly StepString sicCdaBreathAssessments = new StepString(cCdaBreathAssessments);
+		public static readonly StepString sicCdaCharacteristicsPulsations = new StepString(cCdaCharacteristicsPulsations);
+		public static readonly StepString sicCdaCharacteristicsWheezings = new StepString(cCdaCharacteristicsWheezings);
+		public static readonly StepString sicCdaDescriptionHeartMurmurs = new StepString(cCdaDescriptionHeartMurmurs);
+		public static readonly StepString sicCdaEdemaLocalizations = new StepString(cCdaEdemaLocalizations);
+		public static readonly StepString sicCdaEdemaTypess = new StepString(cCdaEdemaTypess);
+		public static readonly StepString sicCdaPatientHeartSoundsAssessments = new StepString(cCdaPatientHeartSoundsAssessments);
+		public static readonly StepString sicCdaPulseDescriptions = new StepString(cCdaPulseDescriptions);
+		public static readonly StepString sicCdaSkinAssessments = new StepString(cCdaSkinAssessments);
+		public static readonly StepString sicCdaTongueDescriptions = new StepString(cCdaTongueDescriptions);
+		public static readonly StepString sipEhrRusAivq61h6kb = new StepString(pEhrRusAivq61h6kb);
+		public static readonly StepString sipEhrRusBcvqu912p4 = new StepString(pEhrRusBcvqu912p4);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusC42010 = new StepString(pEhrRusC42010);
+		public static readonly StepString sipEhrRusFrn430 = new StepString(pEhrRusFrn430);
+		public static readonly StepString sipEhrRusGrpl9dnvg8 = new StepString(pEhrRusGrpl9dnvg8);
+		public static readonly StepString sipEhrRusGvrblihu3b = new StepString(pEhrRusGvrblihu3b);
+		public static readonly StepString sipEhrRusHmntmack08 = new StepString(pEhrRusHmntmack08);
+		public static readonly StepString sipEhrRusIdvajkhmck = new StepString(pEhrRusIdvajkhmck);
+		public static readonly StepString sipEhrRusJgnghfvhjd = new StepString(pEhrRusJgnghfvhjd);
+		public static readonly StepString sipEhrRusJluh4f78s3 = new StepString(pEhrRusJluh4f78s3);
+		public static readonly StepString sipEhrRusKc9p8v2hfn = new StepString(pEhrRusKc9p8v2hfn);
+		public static readonly StepString sipEhrRusKggb29600e = new StepString(pEhrRusKggb29600e);
+		public static readonly StepString sipEhrRusRhgir2k661 = new StepString(pEhrRusRhgir2k661);
+		public static readonly StepString sipEhrRusSqg9sfek5l = new StepString(pEhrRusSqg9sfek5l);
+		public static readonly StepString sipEhrRusTaho571het = new StepString(pEhrRusTaho571het);
+		public static readonly StepString sipEhrRusUe9843jmmg = new StepString(pEhrRusUe9843jmmg);
+		public static readonly StepString sipEhrRusVcnvg4b5fg = new StepString(pEhrRusVcnvg4b5fg);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionScoresLabodeliRenmezoID = "CdaSectionScoresLabodeliRenmezoID";
+		public const string cCdaApgarScaleNewbornAkeneos = "CdaApgarScaleNewbornAkeneos";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionScoresLabodeliRenmezoID]; }
 		}
+
+		public ChildList CdaApgarScaleNewbornAkeneos
+		{
+			get { return (ChildList)Fields[cCdaApgarScaleNewbornAkeneos]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionScoresLabodeliRenmezoID = new StepString(aCdaSectionScoresLabodeliRenmezoID);
+		public static readonly StepString sicCdaApgarScaleNewbornAkeneos = new StepString(cCdaApgarScaleNewbornAkeneos);
 		#endregion
 	}
 }

@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaVrtOocytesInfoID = "CdaVrtOocytesInfoID";
+		public const string cCdaVrtMm2fi32odvs = "CdaVrtMm2fi32odvs";
+		public const string cCdaVrtMm2fi32odvsExodus = "CdaVrtMm2fi32odvsExodus";
+		public const string pEhrRusRl682 = "EhrRusRl682";
+		public const string pLpuMain = "LpuMain";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,34 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaVrtOocytesInfoID]; }
 		}
+
+		public ChildList CdaVrtMm2fi32odvs
+		{
+			get { return (ChildList)Fields[cCdaVrtMm2fi32odvs]; }
+		}
+
+		public ChildList CdaVrtMm2fi32odvsExodus
+		{
+			get { return (ChildList)Fields[cCdaVrtMm2fi32odvsExodus]; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRusRl682
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRusRl682].Value; }
+			set { Fields[pEhrRusRl682].Value = value; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +104,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaVrtOocytesInfoID = new StepString(aCdaVrtOocytesInfoID);
+		public static readonly StepString sicCdaVrtMm2fi32odvs = new StepString(cCdaVrtMm2fi32odvs);
+		public static readonly StepString sicCdaVrtMm2fi32odvsExodus = new StepString(cCdaVrtMm2fi32odvsExodus);
+		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaVrtProtocolVariantID = "CdaVrtProtocolVariantID";
+		public const string cCdaTransferredEmbryoss = "CdaTransferredEmbryoss";
+		public const string pEhrRusRl682 = "EhrRusRl682";
+		public const string pLpuMain = "LpuMain";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,29 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaVrtProtocolVariantID]; }
 		}
+
+		public ChildList CdaTransferredEmbryoss
+		{
+			get { return (ChildList)Fields[cCdaTransferredEmbryoss]; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRusRl682
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRusRl682].Value; }
+			set { Fields[pEhrRusRl682].Value = value; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +98,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaVrtProtocolVariantID = new StepString(aCdaVrtProtocolVariantID);
+		public static readonly StepString sicCdaTransferredEmbryoss = new StepString(cCdaTransferredEmbryoss);
+		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

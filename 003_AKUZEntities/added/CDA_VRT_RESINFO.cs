@@ -15,6 +15,13 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaVrtResinfoID = "CdaVrtResinfoID";
+		public const string cCdaVrtEquipmentDevices = "CdaVrtEquipmentDevices";
+		public const string cCdaVrtFollicleSizes = "CdaVrtFollicleSizes";
+		public const string pCardNote = "CardNote";
+		public const string pEhrRusQbreemvdru = "EhrRusQbreemvdru";
+		public const string pEhrRusRl682 = "EhrRusRl682";
+		public const string pLpuMain = "LpuMain";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +62,46 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaVrtResinfoID]; }
 		}
+
+		public ChildList CdaVrtEquipmentDevices
+		{
+			get { return (ChildList)Fields[cCdaVrtEquipmentDevices]; }
+		}
+
+		public ChildList CdaVrtFollicleSizes
+		{
+			get { return (ChildList)Fields[cCdaVrtFollicleSizes]; }
+		}
+
+		public CARD_NOTE CardNote
+		{
+			get { return (CARD_NOTE)Fields[pCardNote].Value; }
+			set { Fields[pCardNote].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_QBREEMVDRU EhrRusQbreemvdru
+		{
+			get { return (EHR.Entities.EHR_RUS_QBREEMVDRU)Fields[pEhrRusQbreemvdru].Value; }
+			set { Fields[pEhrRusQbreemvdru].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRusRl682
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRusRl682].Value; }
+			set { Fields[pEhrRusRl682].Value = value; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +118,13 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaVrtResinfoID = new StepString(aCdaVrtResinfoID);
+		public static readonly StepString sicCdaVrtEquipmentDevices = new StepString(cCdaVrtEquipmentDevices);
+		public static readonly StepString sicCdaVrtFollicleSizes = new StepString(cCdaVrtFollicleSizes);
+		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString sipEhrRusQbreemvdru = new StepString(pEhrRusQbreemvdru);
+		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

@@ -15,6 +15,12 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aConsiliumTrtmplanDataID = "ConsiliumTrtmplanDataID";
+		public const string lConsiliumTrtmplanChemotherapy = "ConsiliumTrtmplanChemotherapy";
+		public const string lConsiliumTrtmplanRadiotherapy = "ConsiliumTrtmplanRadiotherapy";
+		public const string lConsiliumTrtmplanSurgical = "ConsiliumTrtmplanSurgical";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusC42001 = "EhrRusC42001";
+		public const string pEhrRusC43013 = "EhrRusC43013";
 		#endregion
 
 		#region Object description
@@ -55,6 +61,42 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aConsiliumTrtmplanDataID]; }
 		}
+
+		public CONSILIUM_TRTMPLAN_CHEMOTHERAPY ConsiliumTrtmplanChemotherapy
+		{
+			get { return (CONSILIUM_TRTMPLAN_CHEMOTHERAPY)Fields[lConsiliumTrtmplanChemotherapy].Value; }
+			set { Fields[lConsiliumTrtmplanChemotherapy].Value = value; }
+		}
+
+		public CONSILIUM_TRTMPLAN_RADIOTHERAPY ConsiliumTrtmplanRadiotherapy
+		{
+			get { return (CONSILIUM_TRTMPLAN_RADIOTHERAPY)Fields[lConsiliumTrtmplanRadiotherapy].Value; }
+			set { Fields[lConsiliumTrtmplanRadiotherapy].Value = value; }
+		}
+
+		public CONSILIUM_TRTMPLAN_SURGICAL ConsiliumTrtmplanSurgical
+		{
+			get { return (CONSILIUM_TRTMPLAN_SURGICAL)Fields[lConsiliumTrtmplanSurgical].Value; }
+			set { Fields[lConsiliumTrtmplanSurgical].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C42001 EhrRusC42001
+		{
+			get { return (EHR.Entities.EHR_RUS_C42001)Fields[pEhrRusC42001].Value; }
+			set { Fields[pEhrRusC42001].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_C43013 EhrRusC43013
+		{
+			get { return (EHR.Entities.EHR_RUS_C43013)Fields[pEhrRusC43013].Value; }
+			set { Fields[pEhrRusC43013].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +113,12 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaConsiliumTrtmplanDataID = new StepString(aConsiliumTrtmplanDataID);
+		public static readonly StepString silConsiliumTrtmplanChemotherapy = new StepString(lConsiliumTrtmplanChemotherapy);
+		public static readonly StepString silConsiliumTrtmplanRadiotherapy = new StepString(lConsiliumTrtmplanRadiotherapy);
+		public static readonly StepString silConsiliumTrtmplanSurgical = new StepString(lConsiliumTrtmplanSurgical);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
+		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
 	}
 }

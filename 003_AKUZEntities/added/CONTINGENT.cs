@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aContingentID = "ContingentID";
+		public const string chDispType = "DispType";
+		public const string chProfile = "Profile";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,16 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aContingentID]; }
 		}
+
+		public ChoiceField DispType
+		{
+			get { return (ChoiceField)Fields[chDispType]; }
+		}
+
+		public ChoiceField Profile
+		{
+			get { return (ChoiceField)Fields[chProfile]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +83,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaContingentID = new StepString(aContingentID);
+		public static readonly StepString sichDispType = new StepString(chDispType);
+		public static readonly StepString sichProfile = new StepString(chProfile);
 		#endregion
 	}
 }

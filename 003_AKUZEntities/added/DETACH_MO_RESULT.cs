@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aDetachMoResultID = "DetachMoResultID";
+		public const string lDocument = "Document";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aDetachMoResultID]; }
 		}
+
+		public DOCUMENT Document
+		{
+			get { return (DOCUMENT)Fields[lDocument].Value; }
+			set { Fields[lDocument].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaDetachMoResultID = new StepString(aDetachMoResultID);
+		public static readonly StepString silDocument = new StepString(lDocument);
 		#endregion
 	}
 }

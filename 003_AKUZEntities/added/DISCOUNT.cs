@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aDiscountID = "DiscountID";
+		public const string pLpuMain = "LpuMain";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,15 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aDiscountID]; }
 		}
+
+		/// <summary>
+		/// Medical organization the discount belongs to.
+		/// </summary>
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +81,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaDiscountID = new StepString(aDiscountID);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		#endregion
 	}
 }

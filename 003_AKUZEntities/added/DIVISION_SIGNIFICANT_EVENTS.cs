@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aDivisionSignificantEventsID = "DivisionSignificantEventsID";
+		public const string pMedicalEpisode = "MedicalEpisode";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,18 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aDivisionSignificantEventsID]; }
 		}
+
+		public MEDICAL_EPISODE MedicalEpisode
+		{
+			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			set { Fields[pMedicalEpisode].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +85,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaDivisionSignificantEventsID = new StepString(aDivisionSignificantEventsID);
+		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

@@ -18,6 +18,21 @@ namespace AKUZ.Entities
 		public const string lReceptionDiagnosis = "ReceptionDiagnosis";
 		public const string lObstetricsServices = "ObstetricsServices";
 		public const string pHospitalizationType = "HospitalizationType";
+		public const string cDivisionEpicriss = "DivisionEpicriss";
+		public const string cEpicrissCollection = "EpicrissCollection";
+		public const string cMedicalcardRegistrations = "MedicalcardRegistrations";
+		public const string cRouteToOperations = "RouteToOperations";
+		public const string chCommonStatus = "CommonStatus";
+		public const string chVidHospitalisation = "VidHospitalisation";
+		public const string lCdaHospitalEpicris = "CdaHospitalEpicris";
+		public const string lInspectiontosiffilis = "Inspectiontosiffilis";
+		public const string lNotificationAboutHospital = "NotificationAboutHospital";
+		public const string lPrepareDataHospitalisation = "PrepareDataHospitalisation";
+		public const string lVimisHospitalEpicrisis = "VimisHospitalEpicrisis";
+		public const string pAdmissionDivision = "AdmissionDivision";
+		public const string pChannelsHospitalisation = "ChannelsHospitalisation";
+		public const string pHospitalSummaryEpicris = "HospitalSummaryEpicris";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -77,6 +92,90 @@ namespace AKUZ.Entities
 			get { return (VCLib.Entities.ENUMS)Fields[pHospitalizationType].Value; }
 			set { Fields[pHospitalizationType].Value = value; }
 		}
+
+		public ChildList DivisionEpicriss
+		{
+			get { return (ChildList)Fields[cDivisionEpicriss]; }
+		}
+
+		public ChildList EpicrissCollection
+		{
+			get { return (ChildList)Fields[cEpicrissCollection]; }
+		}
+
+		public ChildList MedicalcardRegistrations
+		{
+			get { return (ChildList)Fields[cMedicalcardRegistrations]; }
+		}
+
+		public ChildList RouteToOperations
+		{
+			get { return (ChildList)Fields[cRouteToOperations]; }
+		}
+
+		public ChoiceField CommonStatus
+		{
+			get { return (ChoiceField)Fields[chCommonStatus]; }
+		}
+
+		public ChoiceField VidHospitalisation
+		{
+			get { return (ChoiceField)Fields[chVidHospitalisation]; }
+		}
+
+		public CDA_HOSPITAL_EPICRIS CdaHospitalEpicris
+		{
+			get { return (CDA_HOSPITAL_EPICRIS)Fields[lCdaHospitalEpicris].Value; }
+			set { Fields[lCdaHospitalEpicris].Value = value; }
+		}
+
+		public INSPECTIONTOSIFFILIS Inspectiontosiffilis
+		{
+			get { return (INSPECTIONTOSIFFILIS)Fields[lInspectiontosiffilis].Value; }
+			set { Fields[lInspectiontosiffilis].Value = value; }
+		}
+
+		public NOTIFICATION_ABOUT_HOSPITAL NotificationAboutHospital
+		{
+			get { return (NOTIFICATION_ABOUT_HOSPITAL)Fields[lNotificationAboutHospital].Value; }
+			set { Fields[lNotificationAboutHospital].Value = value; }
+		}
+
+		public PREPARE_DATA_HOSPITALISATION PrepareDataHospitalisation
+		{
+			get { return (PREPARE_DATA_HOSPITALISATION)Fields[lPrepareDataHospitalisation].Value; }
+			set { Fields[lPrepareDataHospitalisation].Value = value; }
+		}
+
+		public VIMIS_HOSPITAL_EPICRISIS VimisHospitalEpicrisis
+		{
+			get { return (VIMIS_HOSPITAL_EPICRISIS)Fields[lVimisHospitalEpicrisis].Value; }
+			set { Fields[lVimisHospitalEpicrisis].Value = value; }
+		}
+
+		public DIVISION AdmissionDivision
+		{
+			get { return (DIVISION)Fields[pAdmissionDivision].Value; }
+			set { Fields[pAdmissionDivision].Value = value; }
+		}
+
+		public CHANNELS_HOSPITALISATION ChannelsHospitalisation
+		{
+			get { return (CHANNELS_HOSPITALISATION)Fields[pChannelsHospitalisation].Value; }
+			set { Fields[pChannelsHospitalisation].Value = value; }
+		}
+
+		public HOSPITAL_SUMMARY_EPICRIS HospitalSummaryEpicris
+		{
+			get { return (HOSPITAL_SUMMARY_EPICRIS)Fields[pHospitalSummaryEpicris].Value; }
+			set { Fields[pHospitalSummaryEpicris].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -96,6 +195,21 @@ namespace AKUZ.Entities
 		public static readonly StepString silReceptionDiagnosis = new StepString(lReceptionDiagnosis);
 		public static readonly StepString silObstetricsServices = new StepString(lObstetricsServices);
 		public static readonly StepString sipHospitalizationType = new StepString(pHospitalizationType);
+		public static readonly StepString sicDivisionEpicriss = new StepString(cDivisionEpicriss);
+		public static readonly StepString sicEpicrissCollection = new StepString(cEpicrissCollection);
+		public static readonly StepString sicMedicalcardRegistrations = new StepString(cMedicalcardRegistrations);
+		public static readonly StepString sicRouteToOperations = new StepString(cRouteToOperations);
+		public static readonly StepString sichCommonStatus = new StepString(chCommonStatus);
+		public static readonly StepString sichVidHospitalisation = new StepString(chVidHospitalisation);
+		public static readonly StepString silCdaHospitalEpicris = new StepString(lCdaHospitalEpicris);
+		public static readonly StepString silInspectiontosiffilis = new StepString(lInspectiontosiffilis);
+		public static readonly StepString silNotificationAboutHospital = new StepString(lNotificationAboutHospital);
+		public static readonly StepString silPrepareDataHospitalisation = new StepString(lPrepareDataHospitalisation);
+		public static readonly StepString silVimisHospitalEpicrisis = new StepString(lVimisHospitalEpicrisis);
+		public static readonly StepString sipAdmissionDivision = new StepString(pAdmissionDivision);
+		public static readonly StepString sipChannelsHospitalisation = new StepString(pChannelsHospitalisation);
+		public static readonly StepString sipHospitalSummaryEpicris = new StepString(pHospitalSummaryEpicris);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

@@ -19,11 +19,18 @@ namespace AKUZ.Entities
 		public const string aEntryDate = "EntryDate";
 		public const string pResource = "Resource";
 		public const string aTimeOrTurn = "TimeOrTurn";
+		public const string pAmbulanceRecord = "AmbulanceRecord";
+		public const string pExtraResource = "ExtraResource";
+		public const string pMedicalExamination = "MedicalExamination";
 		#endregion
 
 		#region Object description
 		public new const string ObjectDescription = "ENTRY_AMBULANCE";
 		public new const string _Entity = "AKUZ.ENTRY_AMBULANCE";
+		/// <summary>
+		/// The entity name under the name the server code queries by.
+		/// </summary>
+		public const string sicClassName = _Entity;
 		#endregion
 
 		#region Constructors
@@ -82,6 +89,24 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aTimeOrTurn]; }
 		}
+
+		public AMBULANCE_RECORD AmbulanceRecord
+		{
+			get { return (AMBULANCE_RECORD)Fields[pAmbulanceRecord].Value; }
+			set { Fields[pAmbulanceRecord].Value = value; }
+		}
+
+		public RESOURCE ExtraResource
+		{
+			get { return (RESOURCE)Fields[pExtraResource].Value; }
+			set { Fields[pExtraResource].Value = value; }
+		}
+
+		public MEDICAL_EXAMINATION MedicalExamination
+		{
+			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
+			set { Fields[pMedicalExamination].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -102,6 +127,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siaEntryDate = new StepString(aEntryDate);
 		public static readonly StepString sipResource = new StepString(pResource);
 		public static readonly StepString siaTimeOrTurn = new StepString(aTimeOrTurn);
+		public static readonly StepString sipAmbulanceRecord = new StepString(pAmbulanceRecord);
+		public static readonly StepString sipExtraResource = new StepString(pExtraResource);
+		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
 	}
 }

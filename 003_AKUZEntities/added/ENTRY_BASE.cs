@@ -18,6 +18,9 @@ namespace AKUZ.Entities
 		public const string aEntryDate = "EntryDate";
 		public const string pResource = "Resource";
 		public const string lTicket = "Ticket";
+		public const string chEntryKind = "EntryKind";
+		public const string chEntryPlace = "EntryPlace";
+		public const string pCreatorUser = "CreatorUser";
 		#endregion
 
 		#region Object description
@@ -75,6 +78,22 @@ namespace AKUZ.Entities
 			get { return (TICKET)Fields[lTicket].Value; }
 			set { Fields[lTicket].Value = value; }
 		}
+
+		public ChoiceField EntryKind
+		{
+			get { return (ChoiceField)Fields[chEntryKind]; }
+		}
+
+		public ChoiceField EntryPlace
+		{
+			get { return (ChoiceField)Fields[chEntryPlace]; }
+		}
+
+		public USERS CreatorUser
+		{
+			get { return (USERS)Fields[pCreatorUser].Value; }
+			set { Fields[pCreatorUser].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -94,6 +113,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siaEntryDate = new StepString(aEntryDate);
 		public static readonly StepString sipResource = new StepString(pResource);
 		public static readonly StepString silTicket = new StepString(lTicket);
+		public static readonly StepString sichEntryKind = new StepString(chEntryKind);
+		public static readonly StepString sichEntryPlace = new StepString(chEntryPlace);
+		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
 		#endregion
 	}
 }

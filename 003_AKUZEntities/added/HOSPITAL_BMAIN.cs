@@ -15,6 +15,9 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aHospitalBmainID = "HospitalBmainID";
+		public const string cbRees = "bRees";
+		public const string chPaymentType = "PaymentType";
+		public const string pLpuMain = "LpuMain";
 		#endregion
 
 		#region Object description
@@ -55,6 +58,22 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aHospitalBmainID]; }
 		}
+
+		public ChildList bRees
+		{
+			get { return (ChildList)Fields[cbRees]; }
+		}
+
+		public ChoiceField PaymentType
+		{
+			get { return (ChoiceField)Fields[chPaymentType]; }
+		}
+
+		public LPU_MAIN LpuMain
+		{
+			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
+			set { Fields[pLpuMain].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +90,9 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaHospitalBmainID = new StepString(aHospitalBmainID);
+		public static readonly StepString sicbRees = new StepString(cbRees);
+		public static readonly StepString sichPaymentType = new StepString(chPaymentType);
+		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aHospPatientrouteDepartinfoID = "HospPatientrouteDepartinfoID";
+		public const string pEhrRusBr9ap1s2qb = "EhrRusBr9ap1s2qb";
+		public const string pEhrRusFnjc2avcap = "EhrRusFnjc2avcap";
+		public const string pEhrRusRl682 = "EhrRusRl682";
+		public const string pPost = "Post";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aHospPatientrouteDepartinfoID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_BR9AP1S2QB EhrRusBr9ap1s2qb
+		{
+			get { return (EHR.Entities.EHR_RUS_BR9AP1S2QB)Fields[pEhrRusBr9ap1s2qb].Value; }
+			set { Fields[pEhrRusBr9ap1s2qb].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_FNJC2AVCAP EhrRusFnjc2avcap
+		{
+			get { return (EHR.Entities.EHR_RUS_FNJC2AVCAP)Fields[pEhrRusFnjc2avcap].Value; }
+			set { Fields[pEhrRusFnjc2avcap].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRusRl682
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRusRl682].Value; }
+			set { Fields[pEhrRusRl682].Value = value; }
+		}
+
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaHospPatientrouteDepartinfoID = new StepString(aHospPatientrouteDepartinfoID);
+		public static readonly StepString sipEhrRusBr9ap1s2qb = new StepString(pEhrRusBr9ap1s2qb);
+		public static readonly StepString sipEhrRusFnjc2avcap = new StepString(pEhrRusFnjc2avcap);
+		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
+		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
 	}
 }

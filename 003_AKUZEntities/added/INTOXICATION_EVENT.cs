@@ -16,6 +16,13 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aPatientFIO = "PatientFIO";
 		public const string aAge = "Age";
+		public const string chInspectionReasonDocument = "InspectionReasonDocument";
+		public const string chPatientInformationDocument = "PatientInformationDocument";
+		public const string chProvisionalDiagnosis = "ProvisionalDiagnosis";
+		public const string pIntoxicationActPlace = "IntoxicationActPlace";
+		public const string pIntoxicationCheckAct = "IntoxicationCheckAct";
+		public const string pIntoxicationRejection = "IntoxicationRejection";
+		public const string pIntoxicationResult = "IntoxicationResult";
 		#endregion
 
 		#region Object description
@@ -61,6 +68,45 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aAge]; }
 		}
+
+		public ChoiceField InspectionReasonDocument
+		{
+			get { return (ChoiceField)Fields[chInspectionReasonDocument]; }
+		}
+
+		public ChoiceField PatientInformationDocument
+		{
+			get { return (ChoiceField)Fields[chPatientInformationDocument]; }
+		}
+
+		public ChoiceField ProvisionalDiagnosis
+		{
+			get { return (ChoiceField)Fields[chProvisionalDiagnosis]; }
+		}
+
+		public INTOXICATION_ACT_PLACE IntoxicationActPlace
+		{
+			get { return (INTOXICATION_ACT_PLACE)Fields[pIntoxicationActPlace].Value; }
+			set { Fields[pIntoxicationActPlace].Value = value; }
+		}
+
+		public INTOXICATION_CHECK_ACT IntoxicationCheckAct
+		{
+			get { return (INTOXICATION_CHECK_ACT)Fields[pIntoxicationCheckAct].Value; }
+			set { Fields[pIntoxicationCheckAct].Value = value; }
+		}
+
+		public INTOXICATION_REJECTION IntoxicationRejection
+		{
+			get { return (INTOXICATION_REJECTION)Fields[pIntoxicationRejection].Value; }
+			set { Fields[pIntoxicationRejection].Value = value; }
+		}
+
+		public INTOXICATION_RESULT IntoxicationResult
+		{
+			get { return (INTOXICATION_RESULT)Fields[pIntoxicationResult].Value; }
+			set { Fields[pIntoxicationResult].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +124,13 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaPatientFIO = new StepString(aPatientFIO);
 		public static readonly StepString siaAge = new StepString(aAge);
+		public static readonly StepString sichInspectionReasonDocument = new StepString(chInspectionReasonDocument);
+		public static readonly StepString sichPatientInformationDocument = new StepString(chPatientInformationDocument);
+		public static readonly StepString sichProvisionalDiagnosis = new StepString(chProvisionalDiagnosis);
+		public static readonly StepString sipIntoxicationActPlace = new StepString(pIntoxicationActPlace);
+		public static readonly StepString sipIntoxicationCheckAct = new StepString(pIntoxicationCheckAct);
+		public static readonly StepString sipIntoxicationRejection = new StepString(pIntoxicationRejection);
+		public static readonly StepString sipIntoxicationResult = new StepString(pIntoxicationResult);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aIpraOrganizationID = "IpraOrganizationID";
+		public const string pDepartment = "Department";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aIpraOrganizationID]; }
 		}
+
+		public DEPARTMENT Department
+		{
+			get { return (DEPARTMENT)Fields[pDepartment].Value; }
+			set { Fields[pDepartment].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaIpraOrganizationID = new StepString(aIpraOrganizationID);
+		public static readonly StepString sipDepartment = new StepString(pDepartment);
 		#endregion
 	}
 }

@@ -15,6 +15,16 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aIpraPersonID = "IpraPersonID";
+		public const string cPhones = "Phones";
+		public const string chCitizenship = "Citizenship";
+		public const string chIsMale = "IsMale";
+		public const string chPlaceKind_Legal_Address = "PlaceKind_Legal_Address";
+		public const string chPlaceKind_Real_Address = "PlaceKind_Real_Address";
+		public const string chPlaceType_Legal_Address = "PlaceType_Legal_Address";
+		public const string chPlaceType_Real_Address = "PlaceType_Real_Address";
+		public const string chType_Legal_Address = "Type_Legal_Address";
+		public const string chType_Real_Address = "Type_Real_Address";
+		public const string pSNILS = "SNILS";
 		#endregion
 
 		#region Object description
@@ -55,6 +65,57 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aIpraPersonID]; }
 		}
+
+		public ChildList Phones
+		{
+			get { return (ChildList)Fields[cPhones]; }
+		}
+
+		public ChoiceField Citizenship
+		{
+			get { return (ChoiceField)Fields[chCitizenship]; }
+		}
+
+		public ChoiceField IsMale
+		{
+			get { return (ChoiceField)Fields[chIsMale]; }
+		}
+
+		public ChoiceField PlaceKind_Legal_Address
+		{
+			get { return (ChoiceField)Fields[chPlaceKind_Legal_Address]; }
+		}
+
+		public ChoiceField PlaceKind_Real_Address
+		{
+			get { return (ChoiceField)Fields[chPlaceKind_Real_Address]; }
+		}
+
+		public ChoiceField PlaceType_Legal_Address
+		{
+			get { return (ChoiceField)Fields[chPlaceType_Legal_Address]; }
+		}
+
+		public ChoiceField PlaceType_Real_Address
+		{
+			get { return (ChoiceField)Fields[chPlaceType_Real_Address]; }
+		}
+
+		public ChoiceField Type_Legal_Address
+		{
+			get { return (ChoiceField)Fields[chType_Legal_Address]; }
+		}
+
+		public ChoiceField Type_Real_Address
+		{
+			get { return (ChoiceField)Fields[chType_Real_Address]; }
+		}
+
+		public SNILS SNILS
+		{
+			get { return (SNILS)Fields[pSNILS].Value; }
+			set { Fields[pSNILS].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +132,16 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaIpraPersonID = new StepString(aIpraPersonID);
+		public static readonly StepString sicPhones = new StepString(cPhones);
+		public static readonly StepString sichCitizenship = new StepString(chCitizenship);
+		public static readonly StepString sichIsMale = new StepString(chIsMale);
+		public static readonly StepString sichPlaceKind_Legal_Address = new StepString(chPlaceKind_Legal_Address);
+		public static readonly StepString sichPlaceKind_Real_Address = new StepString(chPlaceKind_Real_Address);
+		public static readonly StepString sichPlaceType_Legal_Address = new StepString(chPlaceType_Legal_Address);
+		public static readonly StepString sichPlaceType_Real_Address = new StepString(chPlaceType_Real_Address);
+		public static readonly StepString sichType_Legal_Address = new StepString(chType_Legal_Address);
+		public static readonly StepString sichType_Real_Address = new StepString(chType_Real_Address);
+		public static readonly StepString sipSNILS = new StepString(pSNILS);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aIssuePlaceID = "IssuePlaceID";
+		public const string cStorages = "Storages";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aIssuePlaceID]; }
 		}
+
+		public ChildList Storages
+		{
+			get { return (ChildList)Fields[cStorages]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaIssuePlaceID = new StepString(aIssuePlaceID);
+		public static readonly StepString sicStorages = new StepString(cStorages);
 		#endregion
 	}
 }

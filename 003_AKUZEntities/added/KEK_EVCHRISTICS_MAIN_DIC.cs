@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aKekEvchristicsMainDicID = "KekEvchristicsMainDicID";
+		public const string cKekEvchristicsSubDics = "KekEvchristicsSubDics";
+		public const string cKekEventResultsDics = "KekEventResultsDics";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,16 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aKekEvchristicsMainDicID]; }
 		}
+
+		public ChildList KekEvchristicsSubDics
+		{
+			get { return (ChildList)Fields[cKekEvchristicsSubDics]; }
+		}
+
+		public ChildList KekEventResultsDics
+		{
+			get { return (ChildList)Fields[cKekEventResultsDics]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +83,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaKekEvchristicsMainDicID = new StepString(aKekEvchristicsMainDicID);
+		public static readonly StepString sicKekEvchristicsSubDics = new StepString(cKekEvchristicsSubDics);
+		public static readonly StepString sicKekEventResultsDics = new StepString(cKekEventResultsDics);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aKekEvchristicsSubDicID = "KekEvchristicsSubDicID";
+		public const string pKekEvchristicsMainDic = "KekEvchristicsMainDic";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aKekEvchristicsSubDicID]; }
 		}
+
+		public KEK_EVCHRISTICS_MAIN_DIC KekEvchristicsMainDic
+		{
+			get { return (KEK_EVCHRISTICS_MAIN_DIC)Fields[pKekEvchristicsMainDic].Value; }
+			set { Fields[pKekEvchristicsMainDic].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaKekEvchristicsSubDicID = new StepString(aKekEvchristicsSubDicID);
+		public static readonly StepString sipKekEvchristicsMainDic = new StepString(pKekEvchristicsMainDic);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aMedicalCertificateNumberID = "MedicalCertificateNumberID";
+		public const string chNumberState = "NumberState";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aMedicalCertificateNumberID]; }
 		}
+
+		public ChoiceField NumberState
+		{
+			get { return (ChoiceField)Fields[chNumberState]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaMedicalCertificateNumberID = new StepString(aMedicalCertificateNumberID);
+		public static readonly StepString sichNumberState = new StepString(chNumberState);
 		#endregion
 	}
 }

@@ -29,6 +29,25 @@ namespace AKUZ.Entities
 		public const string cResourceServices = "ResourceServices";
 		public const string aResearchKind = "ResearchKind";
 		public const string aProfile = "Profile";
+		public const string cMedicalServiceLinkIndicators = "MedicalServiceLinkIndicators";
+		public const string cMedicalServiceLinks = "MedicalServiceLinks";
+		public const string cMedicalServiceMkbLinks = "MedicalServiceMkbLinks";
+		public const string cMedicalServicePrgDeviceLinks = "MedicalServicePrgDeviceLinks";
+		public const string cMedicalServiceWords = "MedicalServiceWords";
+		public const string cMidicalServiceSpecialitys = "MidicalServiceSpecialitys";
+		public const string cPaidServiceCosts = "PaidServiceCosts";
+		public const string chDispType = "DispType";
+		public const string chPayType = "PayType";
+		public const string lAnalysisInfoServiceLink = "AnalysisInfoServiceLink";
+		public const string lAnalysisMedicalServiceLink = "AnalysisMedicalServiceLink";
+		public const string pDestinationLinkOmsProgram = "DestinationLinkOmsProgram";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusBpd4r559mf = "EhrRusBpd4r559mf";
+		public const string pMedicalServiceLinkMedicament = "MedicalServiceLinkMedicament";
+		public const string pMedicalServiceType = "MedicalServiceType";
+		public const string pParamEntity = "ParamEntity";
+		public const string pPerformerLpu = "PerformerLpu";
+		public const string pVaccinalTypeFer3 = "VaccinalTypeFer3";
 		#endregion
 
 		#region Object description
@@ -80,9 +99,9 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cMedicalServicePointExchangeLinks]; }
 		}
 
-		public EHR.Entities.EHR_RUS_RE5497LFE4 ResearchType
+		public VCLib.Entities.ENTITIES ResearchType
 		{
-			get { return (EHR.Entities.EHR_RUS_RE5497LFE4)Fields[pResearchType].Value; }
+			get { return (VCLib.Entities.ENTITIES)Fields[pResearchType].Value; }
 			set { Fields[pResearchType].Value = value; }
 		}
 
@@ -142,6 +161,111 @@ namespace AKUZ.Entities
 		{
 			get { return (IntField)Fields[aProfile]; }
 		}
+
+		public ChildList MedicalServiceLinkIndicators
+		{
+			get { return (ChildList)Fields[cMedicalServiceLinkIndicators]; }
+		}
+
+		public ChildList MedicalServiceLinks
+		{
+			get { return (ChildList)Fields[cMedicalServiceLinks]; }
+		}
+
+		public ChildList MedicalServiceMkbLinks
+		{
+			get { return (ChildList)Fields[cMedicalServiceMkbLinks]; }
+		}
+
+		public ChildList MedicalServicePrgDeviceLinks
+		{
+			get { return (ChildList)Fields[cMedicalServicePrgDeviceLinks]; }
+		}
+
+		public ChildList MedicalServiceWords
+		{
+			get { return (ChildList)Fields[cMedicalServiceWords]; }
+		}
+
+		public ChildList MidicalServiceSpecialitys
+		{
+			get { return (ChildList)Fields[cMidicalServiceSpecialitys]; }
+		}
+
+		public ChildList PaidServiceCosts
+		{
+			get { return (ChildList)Fields[cPaidServiceCosts]; }
+		}
+
+		public ChoiceField DispType
+		{
+			get { return (ChoiceField)Fields[chDispType]; }
+		}
+
+		public ChoiceField PayType
+		{
+			get { return (ChoiceField)Fields[chPayType]; }
+		}
+
+		public ANALYSIS_INFO_SERVICE_LINK AnalysisInfoServiceLink
+		{
+			get { return (ANALYSIS_INFO_SERVICE_LINK)Fields[lAnalysisInfoServiceLink].Value; }
+			set { Fields[lAnalysisInfoServiceLink].Value = value; }
+		}
+
+		public ANALYSIS_MEDICAL_SERVICE_LINK AnalysisMedicalServiceLink
+		{
+			get { return (ANALYSIS_MEDICAL_SERVICE_LINK)Fields[lAnalysisMedicalServiceLink].Value; }
+			set { Fields[lAnalysisMedicalServiceLink].Value = value; }
+		}
+
+		public DESTINATION_LINK_OMS_PROGRAM DestinationLinkOmsProgram
+		{
+			get { return (DESTINATION_LINK_OMS_PROGRAM)Fields[pDestinationLinkOmsProgram].Value; }
+			set { Fields[pDestinationLinkOmsProgram].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_BPD4R559MF EhrRusBpd4r559mf
+		{
+			get { return (EHR.Entities.EHR_RUS_BPD4R559MF)Fields[pEhrRusBpd4r559mf].Value; }
+			set { Fields[pEhrRusBpd4r559mf].Value = value; }
+		}
+
+		public MEDICAL_SERVICE_LINK_MEDICAMENT MedicalServiceLinkMedicament
+		{
+			get { return (MEDICAL_SERVICE_LINK_MEDICAMENT)Fields[pMedicalServiceLinkMedicament].Value; }
+			set { Fields[pMedicalServiceLinkMedicament].Value = value; }
+		}
+
+		public MEDICAL_SERVICE_TYPE MedicalServiceType
+		{
+			get { return (MEDICAL_SERVICE_TYPE)Fields[pMedicalServiceType].Value; }
+			set { Fields[pMedicalServiceType].Value = value; }
+		}
+
+		public VCLib.Entities.ENTITIES ParamEntity
+		{
+			get { return (VCLib.Entities.ENTITIES)Fields[pParamEntity].Value; }
+			set { Fields[pParamEntity].Value = value; }
+		}
+
+		public LPU_MAIN PerformerLpu
+		{
+			get { return (LPU_MAIN)Fields[pPerformerLpu].Value; }
+			set { Fields[pPerformerLpu].Value = value; }
+		}
+
+		public VACCINAL_TYPE_FER3 VaccinalTypeFer3
+		{
+			get { return (VACCINAL_TYPE_FER3)Fields[pVaccinalTypeFer3].Value; }
+			set { Fields[pVaccinalTypeFer3].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -172,6 +296,25 @@ namespace AKUZ.Entities
 		public static readonly StepString sicResourceServices = new StepString(cResourceServices);
 		public static readonly StepString siaResearchKind = new StepString(aResearchKind);
 		public static readonly StepString siaProfile = new StepString(aProfile);
+		public static readonly StepString sicMedicalServiceLinkIndicators = new StepString(cMedicalServiceLinkIndicators);
+		public static readonly StepString sicMedicalServiceLinks = new StepString(cMedicalServiceLinks);
+		public static readonly StepString sicMedicalServiceMkbLinks = new StepString(cMedicalServiceMkbLinks);
+		public static readonly StepString sicMedicalServicePrgDeviceLinks = new StepString(cMedicalServicePrgDeviceLinks);
+		public static readonly StepString sicMedicalServiceWords = new StepString(cMedicalServiceWords);
+		public static readonly StepString sicMidicalServiceSpecialitys = new StepString(cMidicalServiceSpecialitys);
+		public static readonly StepString sicPaidServiceCosts = new StepString(cPaidServiceCosts);
+		public static readonly StepString sichDispType = new StepString(chDispType);
+		public static readonly StepString sichPayType = new StepString(chPayType);
+		public static readonly StepString silAnalysisInfoServiceLink = new StepString(lAnalysisInfoServiceLink);
+		public static readonly StepString silAnalysisMedicalServiceLink = new StepString(lAnalysisMedicalServiceLink);
+		public static readonly StepString sipDestinationLinkOmsProgram = new StepString(pDestinationLinkOmsProgram);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusBpd4r559mf = new StepString(pEhrRusBpd4r559mf);
+		public static readonly StepString sipMedicalServiceLinkMedicament = new StepString(pMedicalServiceLinkMedicament);
+		public static readonly StepString sipMedicalServiceType = new StepString(pMedicalServiceType);
+		public static readonly StepString sipParamEntity = new StepString(pParamEntity);
+		public static readonly StepString sipPerformerLpu = new StepString(pPerformerLpu);
+		public static readonly StepString sipVaccinalTypeFer3 = new StepString(pVaccinalTypeFer3);
 		#endregion
 	}
 }

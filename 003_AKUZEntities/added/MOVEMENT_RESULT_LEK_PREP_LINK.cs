@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aMovementResultLekPrepLinkID = "MovementResultLekPrepLinkID";
+		public const string cLekPreps = "LekPreps";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aMovementResultLekPrepLinkID]; }
 		}
+
+		public ChildList LekPreps
+		{
+			get { return (ChildList)Fields[cLekPreps]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaMovementResultLekPrepLinkID = new StepString(aMovementResultLekPrepLinkID);
+		public static readonly StepString sicLekPreps = new StepString(cLekPreps);
 		#endregion
 	}
 }

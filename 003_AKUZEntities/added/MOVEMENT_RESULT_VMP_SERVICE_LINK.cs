@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aMovementResultVmpServiceLinkID = "MovementResultVmpServiceLinkID";
+		public const string chPaymentType = "PaymentType";
+		public const string pMovementResult = "MovementResult";
+		public const string pV022PatientModel = "V022PatientModel";
+		public const string pVmpService = "VmpService";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,29 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aMovementResultVmpServiceLinkID]; }
 		}
+
+		public ChoiceField PaymentType
+		{
+			get { return (ChoiceField)Fields[chPaymentType]; }
+		}
+
+		public MOVEMENT_RESULT MovementResult
+		{
+			get { return (MOVEMENT_RESULT)Fields[pMovementResult].Value; }
+			set { Fields[pMovementResult].Value = value; }
+		}
+
+		public V022_PATIENT_MODEL V022PatientModel
+		{
+			get { return (V022_PATIENT_MODEL)Fields[pV022PatientModel].Value; }
+			set { Fields[pV022PatientModel].Value = value; }
+		}
+
+		public VMP_SERVICE VmpService
+		{
+			get { return (VMP_SERVICE)Fields[pVmpService].Value; }
+			set { Fields[pVmpService].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +98,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaMovementResultVmpServiceLinkID = new StepString(aMovementResultVmpServiceLinkID);
+		public static readonly StepString sichPaymentType = new StepString(chPaymentType);
+		public static readonly StepString sipMovementResult = new StepString(pMovementResult);
+		public static readonly StepString sipV022PatientModel = new StepString(pV022PatientModel);
+		public static readonly StepString sipVmpService = new StepString(pVmpService);
 		#endregion
 	}
 }

@@ -15,6 +15,22 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aObstetricsRisksAnketaID = "ObstetricsRisksAnketaID";
+		public const string chAnketaType = "AnketaType";
+		public const string lExtragenitalDiseasePt1 = "ExtragenitalDiseasePt1";
+		public const string lExtragenitalDiseasePt2 = "ExtragenitalDiseasePt2";
+		public const string lExtragenitalDiseasePt3 = "ExtragenitalDiseasePt3";
+		public const string lExtragenitalDiseasePt4 = "ExtragenitalDiseasePt4";
+		public const string lExtragenitalDiseasePt5 = "ExtragenitalDiseasePt5";
+		public const string lFetusComplications = "FetusComplications";
+		public const string lObstetricsAnamnesisPt1 = "ObstetricsAnamnesisPt1";
+		public const string lObstetricsAnamnesisPt2 = "ObstetricsAnamnesisPt2";
+		public const string lObstetricsAnamnesisPt3 = "ObstetricsAnamnesisPt3";
+		public const string lPregnantComplicationsPt1 = "PregnantComplicationsPt1";
+		public const string lPregnantComplicationsPt2 = "PregnantComplicationsPt2";
+		public const string lPregnantComplicationsPt3 = "PregnantComplicationsPt3";
+		public const string lPregnantComplicationsPt4 = "PregnantComplicationsPt4";
+		public const string lSociobiologicalRiskFactors = "SociobiologicalRiskFactors";
+		public const string pPatient = "Patient";
 		#endregion
 
 		#region Object description
@@ -55,6 +71,101 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aObstetricsRisksAnketaID]; }
 		}
+
+		public ChoiceField AnketaType
+		{
+			get { return (ChoiceField)Fields[chAnketaType]; }
+		}
+
+		public EXTRAGENITAL_DISEASE_PT1 ExtragenitalDiseasePt1
+		{
+			get { return (EXTRAGENITAL_DISEASE_PT1)Fields[lExtragenitalDiseasePt1].Value; }
+			set { Fields[lExtragenitalDiseasePt1].Value = value; }
+		}
+
+		public EXTRAGENITAL_DISEASE_PT2 ExtragenitalDiseasePt2
+		{
+			get { return (EXTRAGENITAL_DISEASE_PT2)Fields[lExtragenitalDiseasePt2].Value; }
+			set { Fields[lExtragenitalDiseasePt2].Value = value; }
+		}
+
+		public EXTRAGENITAL_DISEASE_PT3 ExtragenitalDiseasePt3
+		{
+			get { return (EXTRAGENITAL_DISEASE_PT3)Fields[lExtragenitalDiseasePt3].Value; }
+			set { Fields[lExtragenitalDiseasePt3].Value = value; }
+		}
+
+		public EXTRAGENITAL_DISEASE_PT4 ExtragenitalDiseasePt4
+		{
+			get { return (EXTRAGENITAL_DISEASE_PT4)Fields[lExtragenitalDiseasePt4].Value; }
+			set { Fields[lExtragenitalDiseasePt4].Value = value; }
+		}
+
+		public EXTRAGENITAL_DISEASE_PT5 ExtragenitalDiseasePt5
+		{
+			get { return (EXTRAGENITAL_DISEASE_PT5)Fields[lExtragenitalDiseasePt5].Value; }
+			set { Fields[lExtragenitalDiseasePt5].Value = value; }
+		}
+
+		public FETUS_COMPLICATIONS FetusComplications
+		{
+			get { return (FETUS_COMPLICATIONS)Fields[lFetusComplications].Value; }
+			set { Fields[lFetusComplications].Value = value; }
+		}
+
+		public OBSTETRICS_ANAMNESIS_PT1 ObstetricsAnamnesisPt1
+		{
+			get { return (OBSTETRICS_ANAMNESIS_PT1)Fields[lObstetricsAnamnesisPt1].Value; }
+			set { Fields[lObstetricsAnamnesisPt1].Value = value; }
+		}
+
+		public OBSTETRICS_ANAMNESIS_PT2 ObstetricsAnamnesisPt2
+		{
+			get { return (OBSTETRICS_ANAMNESIS_PT2)Fields[lObstetricsAnamnesisPt2].Value; }
+			set { Fields[lObstetricsAnamnesisPt2].Value = value; }
+		}
+
+		public OBSTETRICS_ANAMNESIS_PT3 ObstetricsAnamnesisPt3
+		{
+			get { return (OBSTETRICS_ANAMNESIS_PT3)Fields[lObstetricsAnamnesisPt3].Value; }
+			set { Fields[lObstetricsAnamnesisPt3].Value = value; }
+		}
+
+		public PREGNANT_COMPLICATIONS_PT1 PregnantComplicationsPt1
+		{
+			get { return (PREGNANT_COMPLICATIONS_PT1)Fields[lPregnantComplicationsPt1].Value; }
+			set { Fields[lPregnantComplicationsPt1].Value = value; }
+		}
+
+		public PREGNANT_COMPLICATIONS_PT2 PregnantComplicationsPt2
+		{
+			get { return (PREGNANT_COMPLICATIONS_PT2)Fields[lPregnantComplicationsPt2].Value; }
+			set { Fields[lPregnantComplicationsPt2].Value = value; }
+		}
+
+		public PREGNANT_COMPLICATIONS_PT3 PregnantComplicationsPt3
+		{
+			get { return (PREGNANT_COMPLICATIONS_PT3)Fields[lPregnantComplicationsPt3].Value; }
+			set { Fields[lPregnantComplicationsPt3].Value = value; }
+		}
+
+		public PREGNANT_COMPLICATIONS_PT4 PregnantComplicationsPt4
+		{
+			get { return (PREGNANT_COMPLICATIONS_PT4)Fields[lPregnantComplicationsPt4].Value; }
+			set { Fields[lPregnantComplicationsPt4].Value = value; }
+		}
+
+		public SOCIOBIOLOGICAL_RISK_FACTORS SociobiologicalRiskFactors
+		{
+			get { return (SOCIOBIOLOGICAL_RISK_FACTORS)Fields[lSociobiologicalRiskFactors].Value; }
+			set { Fields[lSociobiologicalRiskFactors].Value = value; }
+		}
+
+		public PATIENT Patient
+		{
+			get { return (PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +182,22 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaObstetricsRisksAnketaID = new StepString(aObstetricsRisksAnketaID);
+		public static readonly StepString sichAnketaType = new StepString(chAnketaType);
+		public static readonly StepString silExtragenitalDiseasePt1 = new StepString(lExtragenitalDiseasePt1);
+		public static readonly StepString silExtragenitalDiseasePt2 = new StepString(lExtragenitalDiseasePt2);
+		public static readonly StepString silExtragenitalDiseasePt3 = new StepString(lExtragenitalDiseasePt3);
+		public static readonly StepString silExtragenitalDiseasePt4 = new StepString(lExtragenitalDiseasePt4);
+		public static readonly StepString silExtragenitalDiseasePt5 = new StepString(lExtragenitalDiseasePt5);
+		public static readonly StepString silFetusComplications = new StepString(lFetusComplications);
+		public static readonly StepString silObstetricsAnamnesisPt1 = new StepString(lObstetricsAnamnesisPt1);
+		public static readonly StepString silObstetricsAnamnesisPt2 = new StepString(lObstetricsAnamnesisPt2);
+		public static readonly StepString silObstetricsAnamnesisPt3 = new StepString(lObstetricsAnamnesisPt3);
+		public static readonly StepString silPregnantComplicationsPt1 = new StepString(lPregnantComplicationsPt1);
+		public static readonly StepString silPregnantComplicationsPt2 = new StepString(lPregnantComplicationsPt2);
+		public static readonly StepString silPregnantComplicationsPt3 = new StepString(lPregnantComplicationsPt3);
+		public static readonly StepString silPregnantComplicationsPt4 = new StepString(lPregnantComplicationsPt4);
+		public static readonly StepString silSociobiologicalRiskFactors = new StepString(lSociobiologicalRiskFactors);
+		public static readonly StepString sipPatient = new StepString(pPatient);
 		#endregion
 	}
 }

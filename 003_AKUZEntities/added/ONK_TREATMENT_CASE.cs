@@ -19,6 +19,14 @@ namespace AKUZ.Entities
 		public const string pN003OnkT = "N003OnkT";
 		public const string pN004OnkN = "N004OnkN";
 		public const string pN005OnkM = "N005OnkM";
+		public const string cBDiags = "BDiags";
+		public const string cBProts = "BProts";
+		public const string cOnkoServices = "OnkoServices";
+		public const string chONK_GROUP = "ONK_GROUP";
+		public const string pDiagnosticsResults = "DiagnosticsResults";
+		public const string pMedicalEpisode = "MedicalEpisode";
+		public const string pN000Ds1T = "N000Ds1T";
+		public const string pOutcomeOfInspection = "OutcomeOfInspection";
 		#endregion
 
 		#region Object description
@@ -83,6 +91,50 @@ namespace AKUZ.Entities
 			get { return (N005_OnkM)Fields[pN005OnkM].Value; }
 			set { Fields[pN005OnkM].Value = value; }
 		}
+
+		public ChildList BDiags
+		{
+			get { return (ChildList)Fields[cBDiags]; }
+		}
+
+		public ChildList BProts
+		{
+			get { return (ChildList)Fields[cBProts]; }
+		}
+
+		public ChildList OnkoServices
+		{
+			get { return (ChildList)Fields[cOnkoServices]; }
+		}
+
+		public ChoiceField ONK_GROUP
+		{
+			get { return (ChoiceField)Fields[chONK_GROUP]; }
+		}
+
+		public DIAGNOSTICS_RESULTS DiagnosticsResults
+		{
+			get { return (DIAGNOSTICS_RESULTS)Fields[pDiagnosticsResults].Value; }
+			set { Fields[pDiagnosticsResults].Value = value; }
+		}
+
+		public MEDICAL_EPISODE MedicalEpisode
+		{
+			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			set { Fields[pMedicalEpisode].Value = value; }
+		}
+
+		public N000_DS1_T N000Ds1T
+		{
+			get { return (N000_DS1_T)Fields[pN000Ds1T].Value; }
+			set { Fields[pN000Ds1T].Value = value; }
+		}
+
+		public OUTCOME_OF_INSPECTION OutcomeOfInspection
+		{
+			get { return (OUTCOME_OF_INSPECTION)Fields[pOutcomeOfInspection].Value; }
+			set { Fields[pOutcomeOfInspection].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +155,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipN003OnkT = new StepString(pN003OnkT);
 		public static readonly StepString sipN004OnkN = new StepString(pN004OnkN);
 		public static readonly StepString sipN005OnkM = new StepString(pN005OnkM);
+		public static readonly StepString sicBDiags = new StepString(cBDiags);
+		public static readonly StepString sicBProts = new StepString(cBProts);
+		public static readonly StepString sicOnkoServices = new StepString(cOnkoServices);
+		public static readonly StepString sichONK_GROUP = new StepString(chONK_GROUP);
+		public static readonly StepString sipDiagnosticsResults = new StepString(pDiagnosticsResults);
+		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
+		public static readonly StepString sipN000Ds1T = new StepString(pN000Ds1T);
+		public static readonly StepString sipOutcomeOfInspection = new StepString(pOutcomeOfInspection);
 		#endregion
 	}
 }

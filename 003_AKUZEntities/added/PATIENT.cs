@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.Text;
 
 using PriteTra;
 using PriteTra.Common;
@@ -27,7 +28,7 @@ namespace AKUZ.Entities
 		public const string pSNILS = "SNILS";
 		public const string lPalliativeRegistry = "PalliativeRegistry";
 		public const string aFIO = "FIO";
-		public const string cFIO = "FIO";
+		public const string acFIO = "cFIO";
 		public const string pAddressLegal = "AddressLegal";
 		public const string cIncapacityPeriods = "IncapacityPeriods";
 		public const string cBskRegisterRecordss = "BskRegisterRecordss";
@@ -50,6 +51,35 @@ namespace AKUZ.Entities
 		public const string cPatientBenefitss = "PatientBenefitss";
 		public const string pPrgContingent = "PrgContingent";
 		public const string aUniqueId = "UniqueId";
+		public const string cPolicys = "Policys";
+		public const string cClinicExaminationItems = "ClinicExaminationItems";
+		public const string cObstetricsRisksAnketas = "ObstetricsRisksAnketas";
+		public const string cPatientContingents = "PatientContingents";
+		public const string cPatientElvovex369s = "PatientElvovex369s";
+		public const string cPatientElvovex468s = "PatientElvovex468s";
+		public const string cPatientFieldEditReasons = "PatientFieldEditReasons";
+		public const string cPatientIdentityRequests = "PatientIdentityRequests";
+		public const string cPatientParents = "PatientParents";
+		public const string cPlanOfEventss = "PlanOfEventss";
+		public const string cPulmoRegistries = "PulmoRegistries";
+		public const string cRegistrations = "Registrations";
+		public const string cSpravkaGibdds = "SpravkaGibdds";
+		public const string chCellanoGroup = "CellanoGroup";
+		public const string chDegreeOfTerm = "DegreeOfTerm";
+		public const string chDispanserisationInitStatus = "DispanserisationInitStatus";
+		public const string chFeedingType = "FeedingType";
+		public const string chFieldsChangeCharacteristic = "FieldsChangeCharacteristic";
+		public const string chMultipleBorn = "MultipleBorn";
+		public const string chSpecialCase = "SpecialCase";
+		public const string lCovidRegistryPerson = "CovidRegistryPerson";
+		public const string lOnkRegistry = "OnkRegistry";
+		public const string pBirthplace = "Birthplace";
+		public const string pBloodGroup = "BloodGroup";
+		public const string pBskRegisterRecords = "BskRegisterRecords";
+		public const string pDmsPolicy = "DmsPolicy";
+		public const string pJob = "Job";
+		public const string pRhesus_factor = "Rhesus_factor";
+		public const string pSocialStatus = "SocialStatus";
 		#endregion
 
 		#region Object description
@@ -155,6 +185,14 @@ namespace AKUZ.Entities
 		public StringField FIO
 		{
 			get { return (StringField)Fields[aFIO]; }
+		}
+
+		/// <summary>
+		/// Full name calculated from the last, first and father name ("Last First Father"; empty parts are left out).
+		/// </summary>
+		public string cFIO
+		{
+			get { return (string)GetAttribute(siacFIO); }
 		}
 
 		public PATIENT_ADDRESS AddressLegal
@@ -272,6 +310,187 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aUniqueId]; }
 		}
+
+		/// <summary>
+		/// Insurance policies of the patient (OMS and DMS).
+		/// </summary>
+		public ChildList Policys
+		{
+			get { return (ChildList)Fields[cPolicys]; }
+		}
+
+		public ChildList ClinicExaminationItems
+		{
+			get { return (ChildList)Fields[cClinicExaminationItems]; }
+		}
+
+		public ChildList ObstetricsRisksAnketas
+		{
+			get { return (ChildList)Fields[cObstetricsRisksAnketas]; }
+		}
+
+		public ChildList PatientContingents
+		{
+			get { return (ChildList)Fields[cPatientContingents]; }
+		}
+
+		public ChildList PatientElvovex369s
+		{
+			get { return (ChildList)Fields[cPatientElvovex369s]; }
+		}
+
+		public ChildList PatientElvovex468s
+		{
+			get { return (ChildList)Fields[cPatientElvovex468s]; }
+		}
+
+		public ChildList PatientFieldEditReasons
+		{
+			get { return (ChildList)Fields[cPatientFieldEditReasons]; }
+		}
+
+		public ChildList PatientIdentityRequests
+		{
+			get { return (ChildList)Fields[cPatientIdentityRequests]; }
+		}
+
+		public ChildList PatientParents
+		{
+			get { return (ChildList)Fields[cPatientParents]; }
+		}
+
+		public ChildList PlanOfEventss
+		{
+			get { return (ChildList)Fields[cPlanOfEventss]; }
+		}
+
+		public ChildList PulmoRegistries
+		{
+			get { return (ChildList)Fields[cPulmoRegistries]; }
+		}
+
+		public ChildList Registrations
+		{
+			get { return (ChildList)Fields[cRegistrations]; }
+		}
+
+		public ChildList SpravkaGibdds
+		{
+			get { return (ChildList)Fields[cSpravkaGibdds]; }
+		}
+
+		public ChoiceField CellanoGroup
+		{
+			get { return (ChoiceField)Fields[chCellanoGroup]; }
+		}
+
+		public ChoiceField DegreeOfTerm
+		{
+			get { return (ChoiceField)Fields[chDegreeOfTerm]; }
+		}
+
+		public ChoiceField DispanserisationInitStatus
+		{
+			get { return (ChoiceField)Fields[chDispanserisationInitStatus]; }
+		}
+
+		public ChoiceField FeedingType
+		{
+			get { return (ChoiceField)Fields[chFeedingType]; }
+		}
+
+		public ChoiceField FieldsChangeCharacteristic
+		{
+			get { return (ChoiceField)Fields[chFieldsChangeCharacteristic]; }
+		}
+
+		public ChoiceField MultipleBorn
+		{
+			get { return (ChoiceField)Fields[chMultipleBorn]; }
+		}
+
+		public ChoiceField SpecialCase
+		{
+			get { return (ChoiceField)Fields[chSpecialCase]; }
+		}
+
+		public COVID_REGISTRY_PERSON CovidRegistryPerson
+		{
+			get { return (COVID_REGISTRY_PERSON)Fields[lCovidRegistryPerson].Value; }
+			set { Fields[lCovidRegistryPerson].Value = value; }
+		}
+
+		public ONK_REGISTRY OnkRegistry
+		{
+			get { return (ONK_REGISTRY)Fields[lOnkRegistry].Value; }
+			set { Fields[lOnkRegistry].Value = value; }
+		}
+
+		public BIRTHPLACE Birthplace
+		{
+			get { return (BIRTHPLACE)Fields[pBirthplace].Value; }
+			set { Fields[pBirthplace].Value = value; }
+		}
+
+		public VCLib.Entities.ENUMS BloodGroup
+		{
+			get { return (VCLib.Entities.ENUMS)Fields[pBloodGroup].Value; }
+			set { Fields[pBloodGroup].Value = value; }
+		}
+
+		public BSK_REGISTER_RECORDS BskRegisterRecords
+		{
+			get { return (BSK_REGISTER_RECORDS)Fields[pBskRegisterRecords].Value; }
+			set { Fields[pBskRegisterRecords].Value = value; }
+		}
+
+		public DMS_POLICY DmsPolicy
+		{
+			get { return (DMS_POLICY)Fields[pDmsPolicy].Value; }
+			set { Fields[pDmsPolicy].Value = value; }
+		}
+
+		public PATIENT_JOB Job
+		{
+			get { return (PATIENT_JOB)Fields[pJob].Value; }
+			set { Fields[pJob].Value = value; }
+		}
+
+		public VCLib.Entities.ENUMS Rhesus_factor
+		{
+			get { return (VCLib.Entities.ENUMS)Fields[pRhesus_factor].Value; }
+			set { Fields[pRhesus_factor].Value = value; }
+		}
+
+		public SOCIAL_STATUS SocialStatus
+		{
+			get { return (SOCIAL_STATUS)Fields[pSocialStatus].Value; }
+			set { Fields[pSocialStatus].Value = value; }
+		}
+		#endregion
+
+		#region Calculated attributes
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			switch (of.Description.Name)
+			{
+				case acFIO:
+					StringBuilder builder = new StringBuilder();
+					foreach (StringField part in new[] { LastName, FirstName, FatherName })
+					{
+						if (part.IsEmpty)
+							continue;
+						if (builder.Length > 0)
+							builder.Append(' ');
+						builder.Append(part.Value.Trim());
+					}
+					of.Value = builder.ToString();
+					break;
+				default:
+					base.CalculateAttribute(of, step);
+					break;
+			}
+		}
 		#endregion
 
 		#region Checks
@@ -296,6 +515,49 @@ namespace AKUZ.Entities
 					return false;
 			}
 			return !(cyrillic && latin);
+		}
+
+		/// <summary>
+		/// True when the letters of one name part are either all Cyrillic or all Latin; characters that are not
+		/// letters do not count.
+		/// </summary>
+		public static bool StringRusOrEngOnly(string value)
+		{
+			if (string.IsNullOrEmpty(value))
+				return true;
+			bool cyrillic = false, latin = false;
+			foreach (char ch in value)
+			{
+				if (ch >= '\u0400' && ch <= '\u04FF')
+					cyrillic = true;
+				else if ((ch >= 'A' && ch <= 'Z') || (ch >= 'a' && ch <= 'z'))
+					latin = true;
+			}
+			return !(cyrillic && latin);
+		}
+		#endregion
+
+		#region Policies
+		/// <summary>
+		/// The DMS policy of the patient in force on the given date (issued on or before it and valid through it or
+		/// without an end); of several such policies the one issued last. Null when there is none.
+		/// </summary>
+		public DMS_POLICY GetPolicyDMS(DateTime date)
+		{
+			DMS_POLICY result = null;
+			foreach (BaseObject obj in Policys)
+			{
+				DMS_POLICY policy = obj as DMS_POLICY;
+				if (policy == null)
+					continue;
+				if (!policy.IssueDate.IsNull && policy.IssueDate.Value.Date > date.Date)
+					continue;
+				if (!policy.ValidThrough.IsNull && policy.ValidThrough.Value.Date < date.Date)
+					continue;
+				if (result == null || (!policy.IssueDate.IsNull && (result.IssueDate.IsNull || policy.IssueDate.Value > result.IssueDate.Value)))
+					result = policy;
+			}
+			return result;
 		}
 		#endregion
 
@@ -325,6 +587,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipSNILS = new StepString(pSNILS);
 		public static readonly StepString silPalliativeRegistry = new StepString(lPalliativeRegistry);
 		public static readonly StepString siaFIO = new StepString(aFIO);
+		public static readonly StepString siacFIO = new StepString(acFIO);
 		public static readonly StepString sipAddressLegal = new StepString(pAddressLegal);
 		public static readonly StepString sicIncapacityPeriods = new StepString(cIncapacityPeriods);
 		public static readonly StepString sicBskRegisterRecordss = new StepString(cBskRegisterRecordss);
@@ -348,6 +611,35 @@ namespace AKUZ.Entities
 		public static readonly StepString sicPatientBenefitss = new StepString(cPatientBenefitss);
 		public static readonly StepString sipPrgContingent = new StepString(pPrgContingent);
 		public static readonly StepString siaUniqueId = new StepString(aUniqueId);
+		public static readonly StepString sicPolicys = new StepString(cPolicys);
+		public static readonly StepString sicClinicExaminationItems = new StepString(cClinicExaminationItems);
+		public static readonly StepString sicObstetricsRisksAnketas = new StepString(cObstetricsRisksAnketas);
+		public static readonly StepString sicPatientContingents = new StepString(cPatientContingents);
+		public static readonly StepString sicPatientElvovex369s = new StepString(cPatientElvovex369s);
+		public static readonly StepString sicPatientElvovex468s = new StepString(cPatientElvovex468s);
+		public static readonly StepString sicPatientFieldEditReasons = new StepString(cPatientFieldEditReasons);
+		public static readonly StepString sicPatientIdentityRequests = new StepString(cPatientIdentityRequests);
+		public static readonly StepString sicPatientParents = new StepString(cPatientParents);
+		public static readonly StepString sicPlanOfEventss = new StepString(cPlanOfEventss);
+		public static readonly StepString sicPulmoRegistries = new StepString(cPulmoRegistries);
+		public static readonly StepString sicRegistrations = new StepString(cRegistrations);
+		public static readonly StepString sicSpravkaGibdds = new StepString(cSpravkaGibdds);
+		public static readonly StepString sichCellanoGroup = new StepString(chCellanoGroup);
+		public static readonly StepString sichDegreeOfTerm = new StepString(chDegreeOfTerm);
+		public static readonly StepString sichDispanserisationInitStatus = new StepString(chDispanserisationInitStatus);
+		public static readonly StepString sichFeedingType = new StepString(chFeedingType);
+		public static readonly StepString sichFieldsChangeCharacteristic = new StepString(chFieldsChangeCharacteristic);
+		public static readonly StepString sichMultipleBorn = new StepString(chMultipleBorn);
+		public static readonly StepString sichSpecialCase = new StepString(chSpecialCase);
+		public static readonly StepString silCovidRegistryPerson = new StepString(lCovidRegistryPerson);
+		public static readonly StepString silOnkRegistry = new StepString(lOnkRegistry);
+		public static readonly StepString sipBirthplace = new StepString(pBirthplace);
+		public static readonly StepString sipBloodGroup = new StepString(pBloodGroup);
+		public static readonly StepString sipBskRegisterRecords = new StepString(pBskRegisterRecords);
+		public static readonly StepString sipDmsPolicy = new StepString(pDmsPolicy);
+		public static readonly StepString sipJob = new StepString(pJob);
+		public static readonly StepString sipRhesus_factor = new StepString(pRhesus_factor);
+		public static readonly StepString sipSocialStatus = new StepString(pSocialStatus);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aPatientrouteDepartinfoLungventilatorID = "PatientrouteDepartinfoLungventilatorID";
+		public const string cDepartinfoLungventilatorCodings = "DepartinfoLungventilatorCodings";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aPatientrouteDepartinfoLungventilatorID]; }
 		}
+
+		public ChildList DepartinfoLungventilatorCodings
+		{
+			get { return (ChildList)Fields[cDepartinfoLungventilatorCodings]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaPatientrouteDepartinfoLungventilatorID = new StepString(aPatientrouteDepartinfoLungventilatorID);
+		public static readonly StepString sicDepartinfoLungventilatorCodings = new StepString(cDepartinfoLungventilatorCodings);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aPatientrouteDepartinfoSurgeryID = "PatientrouteDepartinfoSurgeryID";
+		public const string cDepartinfoSurgeryCodings = "DepartinfoSurgeryCodings";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aPatientrouteDepartinfoSurgeryID]; }
 		}
+
+		public ChildList DepartinfoSurgeryCodings
+		{
+			get { return (ChildList)Fields[cDepartinfoSurgeryCodings]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaPatientrouteDepartinfoSurgeryID = new StepString(aPatientrouteDepartinfoSurgeryID);
+		public static readonly StepString sicDepartinfoSurgeryCodings = new StepString(cDepartinfoSurgeryCodings);
 		#endregion
 	}
 }

@@ -28,6 +28,7 @@ namespace AKUZ.Entities
 		public const string aHouseGUID = "HouseGUID";
 		public const string aZIPCode = "ZIPCode";
 		public const string aAddressFederalService = "AddressFederalService";
+		public const string pPoliticalDistrict = "PoliticalDistrict";
 		#endregion
 
 		#region Object description
@@ -136,6 +137,12 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aAddressFederalService]; }
 		}
+
+		public POLITICAL_DISTRICT PoliticalDistrict
+		{
+			get { return (POLITICAL_DISTRICT)Fields[pPoliticalDistrict].Value; }
+			set { Fields[pPoliticalDistrict].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -165,6 +172,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaHouseGUID = new StepString(aHouseGUID);
 		public static readonly StepString siaZIPCode = new StepString(aZIPCode);
 		public static readonly StepString siaAddressFederalService = new StepString(aAddressFederalService);
+		public static readonly StepString sipPoliticalDistrict = new StepString(pPoliticalDistrict);
 		#endregion
 	}
 }

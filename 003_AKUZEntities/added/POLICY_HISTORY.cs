@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aPolicyHistoryID = "PolicyHistoryID";
+		public const string pPatient = "Patient";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aPolicyHistoryID]; }
 		}
+
+		public PATIENT Patient
+		{
+			get { return (PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaPolicyHistoryID = new StepString(aPolicyHistoryID);
+		public static readonly StepString sipPatient = new StepString(pPatient);
 		#endregion
 	}
 }

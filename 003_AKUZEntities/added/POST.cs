@@ -20,8 +20,21 @@ namespace AKUZ.Entities
 		public const string aMedicalWorkerCode = "MedicalWorkerCode";
 		public const string aCode = "Code";
 		public const string pEhrRusIq1cpdehrk = "EhrRusIq1cpdehrk";
-		public const string aResponsiblePerson = "ResponsiblePerson";
+		public const string pResponsiblePerson = "ResponsiblePerson";
 		public const string pEhrRusLS9R0Q4VR4 = "EhrRusLS9R0Q4VR4";
+		public const string cDloAccessedPostsDirections = "DloAccessedPostsDirections";
+		public const string cPostRooms = "PostRooms";
+		public const string cPostSignRoles = "PostSignRoles";
+		public const string cStemEntityName = "StemEntityName";
+		public const string cUsers = "Users";
+		public const string chProfileSP = "ProfileSP";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusFmqd3f8d1m = "EhrRusFmqd3f8d1m";
+		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
+		public const string pMedicalSpeciality = "MedicalSpeciality";
+		public const string pV002Profile = "V002Profile";
+		public const string pV015Speciality = "V015Speciality";
+		public const string pV021Speciality = "V021Speciality";
 		#endregion
 
 		#region Object description
@@ -92,15 +105,88 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRusIq1cpdehrk].Value = value; }
 		}
 
-		public StringField ResponsiblePerson
+		public STOR.Entities.POST ResponsiblePerson
 		{
-			get { return (StringField)Fields[aResponsiblePerson]; }
+			get { return (STOR.Entities.POST)Fields[pResponsiblePerson].Value; }
+			set { Fields[pResponsiblePerson].Value = value; }
 		}
 
 		public EHR.Entities.EHR_RUS_LS9R0Q4VR4 EhrRusLS9R0Q4VR4
 		{
 			get { return (EHR.Entities.EHR_RUS_LS9R0Q4VR4)Fields[pEhrRusLS9R0Q4VR4].Value; }
 			set { Fields[pEhrRusLS9R0Q4VR4].Value = value; }
+		}
+
+		public ChildList DloAccessedPostsDirections
+		{
+			get { return (ChildList)Fields[cDloAccessedPostsDirections]; }
+		}
+
+		public ChildList PostRooms
+		{
+			get { return (ChildList)Fields[cPostRooms]; }
+		}
+
+		public ChildList PostSignRoles
+		{
+			get { return (ChildList)Fields[cPostSignRoles]; }
+		}
+
+		public ChildList StemEntityName
+		{
+			get { return (ChildList)Fields[cStemEntityName]; }
+		}
+
+		public ChildList Users
+		{
+			get { return (ChildList)Fields[cUsers]; }
+		}
+
+		public ChoiceField ProfileSP
+		{
+			get { return (ChoiceField)Fields[chProfileSP]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_FMQD3F8D1M EhrRusFmqd3f8d1m
+		{
+			get { return (EHR.Entities.EHR_RUS_FMQD3F8D1M)Fields[pEhrRusFmqd3f8d1m].Value; }
+			set { Fields[pEhrRusFmqd3f8d1m].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_UK23AMLFL7 EhrRusUk23amlfl7
+		{
+			get { return (EHR.Entities.EHR_RUS_UK23AMLFL7)Fields[pEhrRusUk23amlfl7].Value; }
+			set { Fields[pEhrRusUk23amlfl7].Value = value; }
+		}
+
+		public MEDICAL_SPECIALITY MedicalSpeciality
+		{
+			get { return (MEDICAL_SPECIALITY)Fields[pMedicalSpeciality].Value; }
+			set { Fields[pMedicalSpeciality].Value = value; }
+		}
+
+		public V002_PROFILE V002Profile
+		{
+			get { return (V002_PROFILE)Fields[pV002Profile].Value; }
+			set { Fields[pV002Profile].Value = value; }
+		}
+
+		public V015_SPECIALITY V015Speciality
+		{
+			get { return (V015_SPECIALITY)Fields[pV015Speciality].Value; }
+			set { Fields[pV015Speciality].Value = value; }
+		}
+
+		public V021_SPECIALITY V021Speciality
+		{
+			get { return (V021_SPECIALITY)Fields[pV021Speciality].Value; }
+			set { Fields[pV021Speciality].Value = value; }
 		}
 		#endregion
 
@@ -123,8 +209,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaMedicalWorkerCode = new StepString(aMedicalWorkerCode);
 		public static readonly StepString siaCode = new StepString(aCode);
 		public static readonly StepString sipEhrRusIq1cpdehrk = new StepString(pEhrRusIq1cpdehrk);
-		public static readonly StepString siaResponsiblePerson = new StepString(aResponsiblePerson);
+		public static readonly StepString sipResponsiblePerson = new StepString(pResponsiblePerson);
 		public static readonly StepString sipEhrRusLS9R0Q4VR4 = new StepString(pEhrRusLS9R0Q4VR4);
+		public static readonly StepString sicDloAccessedPostsDirections = new StepString(cDloAccessedPostsDirections);
+		public static readonly StepString sicPostRooms = new StepString(cPostRooms);
+		public static readonly StepString sicPostSignRoles = new StepString(cPostSignRoles);
+		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
+		public static readonly StepString sicUsers = new StepString(cUsers);
+		public static readonly StepString sichProfileSP = new StepString(chProfileSP);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusFmqd3f8d1m = new StepString(pEhrRusFmqd3f8d1m);
+		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
+		public static readonly StepString sipMedicalSpeciality = new StepString(pMedicalSpeciality);
+		public static readonly StepString sipV002Profile = new StepString(pV002Profile);
+		public static readonly StepString sipV015Speciality = new StepString(pV015Speciality);
+		public static readonly StepString sipV021Speciality = new StepString(pV021Speciality);
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aPostTreatID = "PostTreatID";
 		public const string pPost = "Post";
 		public const string aBeginCareDate = "BeginCareDate";
+		public const string pMedicalEpisode = "MedicalEpisode";
 		#endregion
 
 		#region Object description
@@ -68,6 +69,12 @@ namespace AKUZ.Entities
 		{
 			get { return (DateTimeField)Fields[aBeginCareDate]; }
 		}
+
+		public MEDICAL_EPISODE MedicalEpisode
+		{
+			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			set { Fields[pMedicalEpisode].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +93,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaPostTreatID = new StepString(aPostTreatID);
 		public static readonly StepString sipPost = new StepString(pPost);
 		public static readonly StepString siaBeginCareDate = new StepString(aBeginCareDate);
+		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aPostTypeID = "PostTypeID";
 		public const string pEhrRusMdp365 = "EhrRusMdp365";
+		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_MDP365)Fields[pEhrRusMdp365].Value; }
 			set { Fields[pEhrRusMdp365].Value = value; }
 		}
+
+		public EHR.Entities.EHR_RUS_UK23AMLFL7 EhrRusUk23amlfl7
+		{
+			get { return (EHR.Entities.EHR_RUS_UK23AMLFL7)Fields[pEhrRusUk23amlfl7].Value; }
+			set { Fields[pEhrRusUk23amlfl7].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +86,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaPostTypeID = new StepString(aPostTypeID);
 		public static readonly StepString sipEhrRusMdp365 = new StepString(pEhrRusMdp365);
+		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		#endregion
 	}
 }

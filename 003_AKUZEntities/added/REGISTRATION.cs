@@ -16,6 +16,11 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aRegistrationID = "RegistrationID";
 		public const string pLpuMain = "LpuMain";
+		public const string chAttachmentStatus = "AttachmentStatus";
+		public const string chCause = "Cause";
+		public const string chProfile = "Profile";
+		public const string chStatus = "Status";
+		public const string lRegistrationCancel = "RegistrationCancel";
 		#endregion
 
 		#region Object description
@@ -62,6 +67,32 @@ namespace AKUZ.Entities
 			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
 			set { Fields[pLpuMain].Value = value; }
 		}
+
+		public ChoiceField AttachmentStatus
+		{
+			get { return (ChoiceField)Fields[chAttachmentStatus]; }
+		}
+
+		public ChoiceField Cause
+		{
+			get { return (ChoiceField)Fields[chCause]; }
+		}
+
+		public ChoiceField Profile
+		{
+			get { return (ChoiceField)Fields[chProfile]; }
+		}
+
+		public ChoiceField Status
+		{
+			get { return (ChoiceField)Fields[chStatus]; }
+		}
+
+		public REGISTRATION_CANCEL RegistrationCancel
+		{
+			get { return (REGISTRATION_CANCEL)Fields[lRegistrationCancel].Value; }
+			set { Fields[lRegistrationCancel].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +110,11 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaRegistrationID = new StepString(aRegistrationID);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sichAttachmentStatus = new StepString(chAttachmentStatus);
+		public static readonly StepString sichCause = new StepString(chCause);
+		public static readonly StepString sichProfile = new StepString(chProfile);
+		public static readonly StepString sichStatus = new StepString(chStatus);
+		public static readonly StepString silRegistrationCancel = new StepString(lRegistrationCancel);
 		#endregion
 	}
 }

@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aRegistryID = "RegistryID";
+		public const string cLocalRemoteEntrys = "LocalRemoteEntrys";
+		public const string cRegistryResourceGroups = "RegistryResourceGroups";
 		#endregion
 
 		#region Object description
@@ -55,6 +57,16 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aRegistryID]; }
 		}
+
+		public ChildList LocalRemoteEntrys
+		{
+			get { return (ChildList)Fields[cLocalRemoteEntrys]; }
+		}
+
+		public ChildList RegistryResourceGroups
+		{
+			get { return (ChildList)Fields[cRegistryResourceGroups]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +83,8 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaRegistryID = new StepString(aRegistryID);
+		public static readonly StepString sicLocalRemoteEntrys = new StepString(cLocalRemoteEntrys);
+		public static readonly StepString sicRegistryResourceGroups = new StepString(cRegistryResourceGroups);
 		#endregion
 	}
 }

@@ -15,6 +15,20 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aResourceVisitPlanID = "ResourceVisitPlanID";
+		public const string cResourcePlanMonths = "ResourcePlanMonths";
+		public const string pPlanType = "PlanType";
+		public const string pResourcePlanApril = "ResourcePlanApril";
+		public const string pResourcePlanAugust = "ResourcePlanAugust";
+		public const string pResourcePlanDecember = "ResourcePlanDecember";
+		public const string pResourcePlanFebruary = "ResourcePlanFebruary";
+		public const string pResourcePlanJanuary = "ResourcePlanJanuary";
+		public const string pResourcePlanJuly = "ResourcePlanJuly";
+		public const string pResourcePlanJune = "ResourcePlanJune";
+		public const string pResourcePlanMarch = "ResourcePlanMarch";
+		public const string pResourcePlanMay = "ResourcePlanMay";
+		public const string pResourcePlanNovember = "ResourcePlanNovember";
+		public const string pResourcePlanOctober = "ResourcePlanOctober";
+		public const string pResourcePlanSeptember = "ResourcePlanSeptember";
 		#endregion
 
 		#region Object description
@@ -55,6 +69,89 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aResourceVisitPlanID]; }
 		}
+
+		public ChildList ResourcePlanMonths
+		{
+			get { return (ChildList)Fields[cResourcePlanMonths]; }
+		}
+
+		public RESOURCE_VISIT_PLAN_TYPE PlanType
+		{
+			get { return (RESOURCE_VISIT_PLAN_TYPE)Fields[pPlanType].Value; }
+			set { Fields[pPlanType].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanApril
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanApril].Value; }
+			set { Fields[pResourcePlanApril].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanAugust
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanAugust].Value; }
+			set { Fields[pResourcePlanAugust].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanDecember
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanDecember].Value; }
+			set { Fields[pResourcePlanDecember].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanFebruary
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanFebruary].Value; }
+			set { Fields[pResourcePlanFebruary].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanJanuary
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanJanuary].Value; }
+			set { Fields[pResourcePlanJanuary].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanJuly
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanJuly].Value; }
+			set { Fields[pResourcePlanJuly].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanJune
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanJune].Value; }
+			set { Fields[pResourcePlanJune].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanMarch
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanMarch].Value; }
+			set { Fields[pResourcePlanMarch].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanMay
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanMay].Value; }
+			set { Fields[pResourcePlanMay].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanNovember
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanNovember].Value; }
+			set { Fields[pResourcePlanNovember].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanOctober
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanOctober].Value; }
+			set { Fields[pResourcePlanOctober].Value = value; }
+		}
+
+		public RESOURCE_PLAN_MONTH ResourcePlanSeptember
+		{
+			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanSeptember].Value; }
+			set { Fields[pResourcePlanSeptember].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +168,20 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaResourceVisitPlanID = new StepString(aResourceVisitPlanID);
+		public static readonly StepString sicResourcePlanMonths = new StepString(cResourcePlanMonths);
+		public static readonly StepString sipPlanType = new StepString(pPlanType);
+		public static readonly StepString sipResourcePlanApril = new StepString(pResourcePlanApril);
+		public static readonly StepString sipResourcePlanAugust = new StepString(pResourcePlanAugust);
+		public static readonly StepString sipResourcePlanDecember = new StepString(pResourcePlanDecember);
+		public static readonly StepString sipResourcePlanFebruary = new StepString(pResourcePlanFebruary);
+		public static readonly StepString sipResourcePlanJanuary = new StepString(pResourcePlanJanuary);
+		public static readonly StepString sipResourcePlanJuly = new StepString(pResourcePlanJuly);
+		public static readonly StepString sipResourcePlanJune = new StepString(pResourcePlanJune);
+		public static readonly StepString sipResourcePlanMarch = new StepString(pResourcePlanMarch);
+		public static readonly StepString sipResourcePlanMay = new StepString(pResourcePlanMay);
+		public static readonly StepString sipResourcePlanNovember = new StepString(pResourcePlanNovember);
+		public static readonly StepString sipResourcePlanOctober = new StepString(pResourcePlanOctober);
+		public static readonly StepString sipResourcePlanSeptember = new StepString(pResourcePlanSeptember);
 		#endregion
 	}
 }

@@ -7,6 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 using PriteTra.Description;
 using PriteTra.Expression;
+using VCLib.Entities;
 
 namespace AKUZ.Entities
 {
@@ -15,6 +16,16 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aRouteToDiagnosticsSamplesID = "RouteToDiagnosticsSamplesID";
+		public const string pRouteToDiagnostics = "RouteToDiagnostics";
+		public const string aDateTimeSampling = "DateTimeSampling";
+		public const string aTestTubeNumber = "TestTubeNumber";
+		public const string aNumberDirection = "NumberDirection";
+		public const string pPost = "Post";
+		public const string pUsers = "Users";
+		public const string pPaymentType = "PaymentType";
+		public const string pSampleDiagnostics = "SampleDiagnostics";
+		public const string cPatientAppointmentExecutions = "PatientAppointmentExecutions";
+		public const string cRouteToDiagnosticsFiles = "RouteToDiagnosticsFiles";
 		#endregion
 
 		#region Object description
@@ -55,6 +66,88 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aRouteToDiagnosticsSamplesID]; }
 		}
+
+		/// <summary>
+		/// Referral to diagnostics the sample is taken for.
+		/// </summary>
+		public ROUTE_TO_DIAGNOSTICS RouteToDiagnostics
+		{
+			get { return (ROUTE_TO_DIAGNOSTICS)Fields[pRouteToDiagnostics].Value; }
+			set { Fields[pRouteToDiagnostics].Value = value; }
+		}
+
+		/// <summary>
+		/// Date and time the sample was taken.
+		/// </summary>
+		public DateTimeField DateTimeSampling
+		{
+			get { return (DateTimeField)Fields[aDateTimeSampling]; }
+		}
+
+		/// <summary>
+		/// Number of the test tube.
+		/// </summary>
+		public StringField TestTubeNumber
+		{
+			get { return (StringField)Fields[aTestTubeNumber]; }
+		}
+
+		public StringField NumberDirection
+		{
+			get { return (StringField)Fields[aNumberDirection]; }
+		}
+
+		/// <summary>
+		/// Post of the worker who took the sample.
+		/// </summary>
+		public POST Post
+		{
+			get { return (POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
+
+		/// <summary>
+		/// User who took the sample.
+		/// </summary>
+		public USERS Users
+		{
+			get { return (USERS)Fields[pUsers].Value; }
+			set { Fields[pUsers].Value = value; }
+		}
+
+		/// <summary>
+		/// Payment kind of the study.
+		/// </summary>
+		public ENUMS PaymentType
+		{
+			get { return (ENUMS)Fields[pPaymentType].Value; }
+			set { Fields[pPaymentType].Value = value; }
+		}
+
+		/// <summary>
+		/// Kind of sample.
+		/// </summary>
+		public SAMPLE_DIAGNOSTICS SampleDiagnostics
+		{
+			get { return (SAMPLE_DIAGNOSTICS)Fields[pSampleDiagnostics].Value; }
+			set { Fields[pSampleDiagnostics].Value = value; }
+		}
+
+		/// <summary>
+		/// Executions (consumables) of the sampling.
+		/// </summary>
+		public ChildList PatientAppointmentExecutions
+		{
+			get { return (ChildList)Fields[cPatientAppointmentExecutions]; }
+		}
+
+		/// <summary>
+		/// Files of the sample.
+		/// </summary>
+		public ChildList RouteToDiagnosticsFiles
+		{
+			get { return (ChildList)Fields[cRouteToDiagnosticsFiles]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +164,16 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaRouteToDiagnosticsSamplesID = new StepString(aRouteToDiagnosticsSamplesID);
+		public static readonly StepString sipRouteToDiagnostics = new StepString(pRouteToDiagnostics);
+		public static readonly StepString siaDateTimeSampling = new StepString(aDateTimeSampling);
+		public static readonly StepString siaTestTubeNumber = new StepString(aTestTubeNumber);
+		public static readonly StepString siaNumberDirection = new StepString(aNumberDirection);
+		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString sipUsers = new StepString(pUsers);
+		public static readonly StepString sipPaymentType = new StepString(pPaymentType);
+		public static readonly StepString sipSampleDiagnostics = new StepString(pSampleDiagnostics);
+		public static readonly StepString sicPatientAppointmentExecutions = new StepString(cPatientAppointmentExecutions);
+		public static readonly StepString sicRouteToDiagnosticsFiles = new StepString(cRouteToDiagnosticsFiles);
 		#endregion
 	}
 }

@@ -16,11 +16,21 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string chProcessingState = "ProcessingState";
 		public const string pSpeciality = "Speciality";
+		public const string cIclDeviceResearchs = "IclDeviceResearchs";
+		public const string cRouteToDoctorInspectionEntity = "RouteToDoctorInspectionEntity";
+		public const string cStemEntityName = "StemEntityName";
+		public const string chRequestSource = "RequestSource";
+		public const string chRouteType = "RouteType";
+		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		#endregion
 
 		#region Object description
 		public new const string ObjectDescription = "Указывает на объект 'Направление к врачу', в состав которого входит данный объект";
 		public new const string _Entity = "AKUZ.ROUTE_TO_DOCTOR_INSPECTION";
+		/// <summary>
+		/// The entity name under the name the server code queries by.
+		/// </summary>
+		public const string sicClassName = _Entity;
 		#endregion
 
 		#region Constructors
@@ -62,6 +72,37 @@ namespace AKUZ.Entities
 			get { return (SPECIALITY)Fields[pSpeciality].Value; }
 			set { Fields[pSpeciality].Value = value; }
 		}
+
+		public ChildList IclDeviceResearchs
+		{
+			get { return (ChildList)Fields[cIclDeviceResearchs]; }
+		}
+
+		public ChildList RouteToDoctorInspectionEntity
+		{
+			get { return (ChildList)Fields[cRouteToDoctorInspectionEntity]; }
+		}
+
+		public ChildList StemEntityName
+		{
+			get { return (ChildList)Fields[cStemEntityName]; }
+		}
+
+		public ChoiceField RequestSource
+		{
+			get { return (ChoiceField)Fields[chRequestSource]; }
+		}
+
+		public ChoiceField RouteType
+		{
+			get { return (ChoiceField)Fields[chRouteType]; }
+		}
+
+		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
+		{
+			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
+			set { Fields[pEhrRusCncm76clke].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +120,12 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString sichProcessingState = new StepString(chProcessingState);
 		public static readonly StepString sipSpeciality = new StepString(pSpeciality);
+		public static readonly StepString sicIclDeviceResearchs = new StepString(cIclDeviceResearchs);
+		public static readonly StepString sicRouteToDoctorInspectionEntity = new StepString(cRouteToDoctorInspectionEntity);
+		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
+		public static readonly StepString sichRequestSource = new StepString(chRequestSource);
+		public static readonly StepString sichRouteType = new StepString(chRouteType);
+		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		#endregion
 	}
 }

@@ -18,7 +18,7 @@ namespace AKUZ.Entities
 		public const string aDuration = "Duration";
 		public const string aBeginTime = "BeginTime";
 		public const string aEndTime = "EndTime";
-		public const string aReason = "Reason";
+		public const string chReason = "Reason";
 		#endregion
 
 		#region Object description
@@ -60,9 +60,13 @@ namespace AKUZ.Entities
 			get { return (GuidField)Fields[aScheduleFreetimeID]; }
 		}
 
-		public StringField Duration
+		/// <summary>
+		/// Length of the break in minutes.
+		/// </summary>
+		public int Duration
 		{
-			get { return (StringField)Fields[aDuration]; }
+			get { return Fields[aDuration].Value == null ? 0 : Convert.ToInt32(Fields[aDuration].Value); }
+			set { Fields[aDuration].Value = value; }
 		}
 
 		public DateTimeField BeginTime
@@ -70,14 +74,17 @@ namespace AKUZ.Entities
 			get { return (DateTimeField)Fields[aBeginTime]; }
 		}
 
-		public StringField EndTime
+		public DateTimeField EndTime
 		{
-			get { return (StringField)Fields[aEndTime]; }
+			get { return (DateTimeField)Fields[aEndTime]; }
 		}
 
-		public StringField Reason
+		/// <summary>
+		/// Kind of reception the time is kept for (a ticket type code, see TICKET.TicketTypeEntity).
+		/// </summary>
+		public ChoiceField Reason
 		{
-			get { return (StringField)Fields[aReason]; }
+			get { return (ChoiceField)Fields[chReason]; }
 		}
 		#endregion
 
@@ -98,7 +105,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDuration = new StepString(aDuration);
 		public static readonly StepString siaBeginTime = new StepString(aBeginTime);
 		public static readonly StepString siaEndTime = new StepString(aEndTime);
-		public static readonly StepString siaReason = new StepString(aReason);
+		public static readonly StepString sichReason = new StepString(chReason);
 		#endregion
 	}
 }

@@ -17,6 +17,10 @@ namespace AKUZ.Entities
 		public const string aScheduleItemTicketID = "ScheduleItemTicketID";
 		public const string aTicketTime = "TicketTime";
 		public const string aNumber = "Number";
+		public const string chCategory = "Category";
+		public const string chEPGUAge = "EPGUAge";
+		public const string chEPGUType = "EPGUType";
+		public const string chTicketType = "TicketType";
 		#endregion
 
 		#region Object description
@@ -67,6 +71,26 @@ namespace AKUZ.Entities
 		{
 			get { return (IntField)Fields[aNumber]; }
 		}
+
+		public ChoiceField Category
+		{
+			get { return (ChoiceField)Fields[chCategory]; }
+		}
+
+		public ChoiceField EPGUAge
+		{
+			get { return (ChoiceField)Fields[chEPGUAge]; }
+		}
+
+		public ChoiceField EPGUType
+		{
+			get { return (ChoiceField)Fields[chEPGUType]; }
+		}
+
+		public ChoiceField TicketType
+		{
+			get { return (ChoiceField)Fields[chTicketType]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -85,6 +109,10 @@ namespace AKUZ.Entities
 		public static readonly StepString siaScheduleItemTicketID = new StepString(aScheduleItemTicketID);
 		public static readonly StepString siaTicketTime = new StepString(aTicketTime);
 		public static readonly StepString siaNumber = new StepString(aNumber);
+		public static readonly StepString sichCategory = new StepString(chCategory);
+		public static readonly StepString sichEPGUAge = new StepString(chEPGUAge);
+		public static readonly StepString sichEPGUType = new StepString(chEPGUType);
+		public static readonly StepString sichTicketType = new StepString(chTicketType);
 		#endregion
 	}
 }

@@ -15,6 +15,14 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSchetZSlID = "SchetZSlID";
+		public const string cSchetFileSluchs = "SchetFileSluchs";
+		public const string cSchetSluchs = "SchetSluchs";
+		public const string chFOR_POM = "FOR_POM";
+		public const string chIDSP = "IDSP";
+		public const string chOPLATA = "OPLATA";
+		public const string chUSL_OK = "USL_OK";
+		public const string chVIDPOM = "VIDPOM";
+		public const string pSchetZap = "SchetZap";
 		#endregion
 
 		#region Object description
@@ -55,6 +63,47 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSchetZSlID]; }
 		}
+
+		public ChildList SchetFileSluchs
+		{
+			get { return (ChildList)Fields[cSchetFileSluchs]; }
+		}
+
+		public ChildList SchetSluchs
+		{
+			get { return (ChildList)Fields[cSchetSluchs]; }
+		}
+
+		public ChoiceField FOR_POM
+		{
+			get { return (ChoiceField)Fields[chFOR_POM]; }
+		}
+
+		public ChoiceField IDSP
+		{
+			get { return (ChoiceField)Fields[chIDSP]; }
+		}
+
+		public ChoiceField OPLATA
+		{
+			get { return (ChoiceField)Fields[chOPLATA]; }
+		}
+
+		public ChoiceField USL_OK
+		{
+			get { return (ChoiceField)Fields[chUSL_OK]; }
+		}
+
+		public ChoiceField VIDPOM
+		{
+			get { return (ChoiceField)Fields[chVIDPOM]; }
+		}
+
+		public SCHET_ZAP SchetZap
+		{
+			get { return (SCHET_ZAP)Fields[pSchetZap].Value; }
+			set { Fields[pSchetZap].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +120,14 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSchetZSlID = new StepString(aSchetZSlID);
+		public static readonly StepString sicSchetFileSluchs = new StepString(cSchetFileSluchs);
+		public static readonly StepString sicSchetSluchs = new StepString(cSchetSluchs);
+		public static readonly StepString sichFOR_POM = new StepString(chFOR_POM);
+		public static readonly StepString sichIDSP = new StepString(chIDSP);
+		public static readonly StepString sichOPLATA = new StepString(chOPLATA);
+		public static readonly StepString sichUSL_OK = new StepString(chUSL_OK);
+		public static readonly StepString sichVIDPOM = new StepString(chVIDPOM);
+		public static readonly StepString sipSchetZap = new StepString(pSchetZap);
 		#endregion
 	}
 }

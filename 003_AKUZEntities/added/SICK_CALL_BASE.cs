@@ -15,6 +15,18 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSickCallBaseID = "SickCallBaseID";
+		public const string chAge = "Age";
+		public const string chCallLocation = "CallLocation";
+		public const string chCallSign = "CallSign";
+		public const string chInitiatorType = "InitiatorType";
+		public const string chSex = "Sex";
+		public const string lEntryToSickCall = "EntryToSickCall";
+		public const string lSickCallCancel = "SickCallCancel";
+		public const string lSickCallConfirm = "SickCallConfirm";
+		public const string pPatient = "Patient";
+		public const string pSickCallAddress = "SickCallAddress";
+		public const string pState = "State";
+		public const string pUsers = "Users";
 		#endregion
 
 		#region Object description
@@ -55,6 +67,73 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSickCallBaseID]; }
 		}
+
+		public ChoiceField Age
+		{
+			get { return (ChoiceField)Fields[chAge]; }
+		}
+
+		public ChoiceField CallLocation
+		{
+			get { return (ChoiceField)Fields[chCallLocation]; }
+		}
+
+		public ChoiceField CallSign
+		{
+			get { return (ChoiceField)Fields[chCallSign]; }
+		}
+
+		public ChoiceField InitiatorType
+		{
+			get { return (ChoiceField)Fields[chInitiatorType]; }
+		}
+
+		public ChoiceField Sex
+		{
+			get { return (ChoiceField)Fields[chSex]; }
+		}
+
+		public ENTRY_TO_SICK_CALL EntryToSickCall
+		{
+			get { return (ENTRY_TO_SICK_CALL)Fields[lEntryToSickCall].Value; }
+			set { Fields[lEntryToSickCall].Value = value; }
+		}
+
+		public SICK_CALL_CANCEL SickCallCancel
+		{
+			get { return (SICK_CALL_CANCEL)Fields[lSickCallCancel].Value; }
+			set { Fields[lSickCallCancel].Value = value; }
+		}
+
+		public SICK_CALL_CONFIRM SickCallConfirm
+		{
+			get { return (SICK_CALL_CONFIRM)Fields[lSickCallConfirm].Value; }
+			set { Fields[lSickCallConfirm].Value = value; }
+		}
+
+		public PATIENT Patient
+		{
+			get { return (PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
+
+		public PATIENT_ADDRESS SickCallAddress
+		{
+			get { return (PATIENT_ADDRESS)Fields[pSickCallAddress].Value; }
+			set { Fields[pSickCallAddress].Value = value; }
+		}
+
+		public STATE State
+		{
+			get { return (STATE)Fields[pState].Value; }
+			set { Fields[pState].Value = value; }
+		}
+
+		public USERS Users
+		{
+			get { return (USERS)Fields[pUsers].Value; }
+			set { Fields[pUsers].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +150,18 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSickCallBaseID = new StepString(aSickCallBaseID);
+		public static readonly StepString sichAge = new StepString(chAge);
+		public static readonly StepString sichCallLocation = new StepString(chCallLocation);
+		public static readonly StepString sichCallSign = new StepString(chCallSign);
+		public static readonly StepString sichInitiatorType = new StepString(chInitiatorType);
+		public static readonly StepString sichSex = new StepString(chSex);
+		public static readonly StepString silEntryToSickCall = new StepString(lEntryToSickCall);
+		public static readonly StepString silSickCallCancel = new StepString(lSickCallCancel);
+		public static readonly StepString silSickCallConfirm = new StepString(lSickCallConfirm);
+		public static readonly StepString sipPatient = new StepString(pPatient);
+		public static readonly StepString sipSickCallAddress = new StepString(pSickCallAddress);
+		public static readonly StepString sipState = new StepString(pState);
+		public static readonly StepString sipUsers = new StepString(pUsers);
 		#endregion
 	}
 }

@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSignRoleID = "SignRoleID";
+		public const string cPostSignRoles = "PostSignRoles";
+		public const string chSignType = "SignType";
+		public const string pEhrRus = "EhrRus";
+		public const string pEmdrDocType = "EmdrDocType";
+		public const string pSignForm = "SignForm";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,34 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSignRoleID]; }
 		}
+
+		public ChildList PostSignRoles
+		{
+			get { return (ChildList)Fields[cPostSignRoles]; }
+		}
+
+		public ChoiceField SignType
+		{
+			get { return (ChoiceField)Fields[chSignType]; }
+		}
+
+		public EHR.Entities.EHR_RUS_RL682 EhrRus
+		{
+			get { return (EHR.Entities.EHR_RUS_RL682)Fields[pEhrRus].Value; }
+			set { Fields[pEhrRus].Value = value; }
+		}
+
+		public EMDR_DOC_TYPE EmdrDocType
+		{
+			get { return (EMDR_DOC_TYPE)Fields[pEmdrDocType].Value; }
+			set { Fields[pEmdrDocType].Value = value; }
+		}
+
+		public VCLib.Entities.FILE SignForm
+		{
+			get { return (VCLib.Entities.FILE)Fields[pSignForm].Value; }
+			set { Fields[pSignForm].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +104,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSignRoleID = new StepString(aSignRoleID);
+		public static readonly StepString sicPostSignRoles = new StepString(cPostSignRoles);
+		public static readonly StepString sichSignType = new StepString(chSignType);
+		public static readonly StepString sipEhrRus = new StepString(pEhrRus);
+		public static readonly StepString sipEmdrDocType = new StepString(pEmdrDocType);
+		public static readonly StepString sipSignForm = new StepString(pSignForm);
 		#endregion
 	}
 }

@@ -54,9 +54,12 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField SnilsID
+		/// <summary>
+		/// The SNILS number itself in the form "XXX-XXX-XXX YY"; it is the key of the record.
+		/// </summary>
+		public StringField SnilsID
 		{
-			get { return (GuidField)Fields[aSnilsID]; }
+			get { return (StringField)Fields[aSnilsID]; }
 		}
 
 		public StringField Snils

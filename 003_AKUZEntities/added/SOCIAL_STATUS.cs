@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSocialStatusID = "SocialStatusID";
+		public const string pEhrRusElvovex468 = "EhrRusElvovex468";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSocialStatusID]; }
 		}
+
+		public EHR.Entities.EHR_RUS_ELVOVEX468 EhrRusElvovex468
+		{
+			get { return (EHR.Entities.EHR_RUS_ELVOVEX468)Fields[pEhrRusElvovex468].Value; }
+			set { Fields[pEhrRusElvovex468].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSocialStatusID = new StepString(aSocialStatusID);
+		public static readonly StepString sipEhrRusElvovex468 = new StepString(pEhrRusElvovex468);
 		#endregion
 	}
 }

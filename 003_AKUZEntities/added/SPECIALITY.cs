@@ -16,6 +16,11 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aSpecialityID = "SpecialityID";
 		public const string aName = "Name";
+		public const string cRelatedSpecialityLinks = "RelatedSpecialityLinks";
+		public const string cStemEntityName = "StemEntityName";
+		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
+		public const string pEhrRusLs9r0q4vr4 = "EhrRusLs9r0q4vr4";
+		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
 		#endregion
 
 		#region Object description
@@ -61,6 +66,34 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aName]; }
 		}
+
+		public ChildList RelatedSpecialityLinks
+		{
+			get { return (ChildList)Fields[cRelatedSpecialityLinks]; }
+		}
+
+		public ChildList StemEntityName
+		{
+			get { return (ChildList)Fields[cStemEntityName]; }
+		}
+
+		public EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7n
+		{
+			get { return (EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7n].Value; }
+			set { Fields[pEhrRusBo2nf8pt7n].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_LS9R0Q4VR4 EhrRusLs9r0q4vr4
+		{
+			get { return (EHR.Entities.EHR_RUS_LS9R0Q4VR4)Fields[pEhrRusLs9r0q4vr4].Value; }
+			set { Fields[pEhrRusLs9r0q4vr4].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_LS9R0Q4VR4 EhrRusUk23amlfl7
+		{
+			get { return (EHR.Entities.EHR_RUS_LS9R0Q4VR4)Fields[pEhrRusUk23amlfl7].Value; }
+			set { Fields[pEhrRusUk23amlfl7].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +111,11 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaSpecialityID = new StepString(aSpecialityID);
 		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString sicRelatedSpecialityLinks = new StepString(cRelatedSpecialityLinks);
+		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
+		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
+		public static readonly StepString sipEhrRusLs9r0q4vr4 = new StepString(pEhrRusLs9r0q4vr4);
+		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		#endregion
 	}
 }

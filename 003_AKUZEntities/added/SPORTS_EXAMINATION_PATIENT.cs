@@ -15,6 +15,11 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSportsExaminationPatientID = "SportsExaminationPatientID";
+		public const string chSportDegree = "SportDegree";
+		public const string lSportsExaminationAddInfo = "SportsExaminationAddInfo";
+		public const string pAmbulanceCard = "AmbulanceCard";
+		public const string pPatient = "Patient";
+		public const string pSportsExaminationList = "SportsExaminationList";
 		#endregion
 
 		#region Object description
@@ -55,6 +60,35 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSportsExaminationPatientID]; }
 		}
+
+		public ChoiceField SportDegree
+		{
+			get { return (ChoiceField)Fields[chSportDegree]; }
+		}
+
+		public SPORTS_EXAMINATION_ADD_INFO SportsExaminationAddInfo
+		{
+			get { return (SPORTS_EXAMINATION_ADD_INFO)Fields[lSportsExaminationAddInfo].Value; }
+			set { Fields[lSportsExaminationAddInfo].Value = value; }
+		}
+
+		public AMBULANCE_CARD AmbulanceCard
+		{
+			get { return (AMBULANCE_CARD)Fields[pAmbulanceCard].Value; }
+			set { Fields[pAmbulanceCard].Value = value; }
+		}
+
+		public PATIENT Patient
+		{
+			get { return (PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
+
+		public SPORTS_EXAMINATION_LIST SportsExaminationList
+		{
+			get { return (SPORTS_EXAMINATION_LIST)Fields[pSportsExaminationList].Value; }
+			set { Fields[pSportsExaminationList].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +105,11 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSportsExaminationPatientID = new StepString(aSportsExaminationPatientID);
+		public static readonly StepString sichSportDegree = new StepString(chSportDegree);
+		public static readonly StepString silSportsExaminationAddInfo = new StepString(lSportsExaminationAddInfo);
+		public static readonly StepString sipAmbulanceCard = new StepString(pAmbulanceCard);
+		public static readonly StepString sipPatient = new StepString(pPatient);
+		public static readonly StepString sipSportsExaminationList = new StepString(pSportsExaminationList);
 		#endregion
 	}
 }

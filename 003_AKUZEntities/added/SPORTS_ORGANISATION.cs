@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSportsOrganisationID = "SportsOrganisationID";
+		public const string chTrainingProfile = "TrainingProfile";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSportsOrganisationID]; }
 		}
+
+		public ChoiceField TrainingProfile
+		{
+			get { return (ChoiceField)Fields[chTrainingProfile]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSportsOrganisationID = new StepString(aSportsOrganisationID);
+		public static readonly StepString sichTrainingProfile = new StepString(chTrainingProfile);
 		#endregion
 	}
 }

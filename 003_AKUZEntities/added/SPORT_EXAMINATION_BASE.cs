@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aSportExaminationBaseID = "SportExaminationBaseID";
+		public const string lSportsExaminationAddInfo = "SportsExaminationAddInfo";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aSportExaminationBaseID]; }
 		}
+
+		public SPORTS_EXAMINATION_ADD_INFO SportsExaminationAddInfo
+		{
+			get { return (SPORTS_EXAMINATION_ADD_INFO)Fields[lSportsExaminationAddInfo].Value; }
+			set { Fields[lSportsExaminationAddInfo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSportExaminationBaseID = new StepString(aSportExaminationBaseID);
+		public static readonly StepString silSportsExaminationAddInfo = new StepString(lSportsExaminationAddInfo);
 		#endregion
 	}
 }

@@ -20,6 +20,8 @@ namespace AKUZ.Entities
 		public const string aName = "Name";
 		public const string pDistrict = "District";
 		public const string pCreatorUser = "CreatorUser";
+		public const string chActualStatus = "ActualStatus";
+		public const string pCity = "City";
 		#endregion
 
 		#region Object description
@@ -87,6 +89,17 @@ namespace AKUZ.Entities
 			get { return (USERS)Fields[pCreatorUser].Value; }
 			set { Fields[pCreatorUser].Value = value; }
 		}
+
+		public ChoiceField ActualStatus
+		{
+			get { return (ChoiceField)Fields[chActualStatus]; }
+		}
+
+		public CITY City
+		{
+			get { return (CITY)Fields[pCity].Value; }
+			set { Fields[pCity].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -108,6 +121,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaName = new StepString(aName);
 		public static readonly StepString sipDistrict = new StepString(pDistrict);
 		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
+		public static readonly StepString sichActualStatus = new StepString(chActualStatus);
+		public static readonly StepString sipCity = new StepString(pCity);
 		#endregion
 	}
 }

@@ -19,6 +19,11 @@ namespace AKUZ.Entities
 		public const string aDateBegin = "DateBegin";
 		public const string aDateEnd = "DateEnd";
 		public const string aName = "Name";
+		public const string pEhrRusFnjc2avcap = "EhrRusFnjc2avcap";
+		public const string pEhrRusPmb751 = "EhrRusPmb751";
+		public const string pProfile = "Profile";
+		public const string pV002Profile = "V002Profile";
+		public const string pV020StructureBed = "V020StructureBed";
 		#endregion
 
 		#region Object description
@@ -79,6 +84,36 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aName]; }
 		}
+
+		public EHR.Entities.EHR_RUS_FNJC2AVCAP EhrRusFnjc2avcap
+		{
+			get { return (EHR.Entities.EHR_RUS_FNJC2AVCAP)Fields[pEhrRusFnjc2avcap].Value; }
+			set { Fields[pEhrRusFnjc2avcap].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_PMB751 EhrRusPmb751
+		{
+			get { return (EHR.Entities.EHR_RUS_PMB751)Fields[pEhrRusPmb751].Value; }
+			set { Fields[pEhrRusPmb751].Value = value; }
+		}
+
+		public PROFILE Profile
+		{
+			get { return (PROFILE)Fields[pProfile].Value; }
+			set { Fields[pProfile].Value = value; }
+		}
+
+		public V002_PROFILE V002Profile
+		{
+			get { return (V002_PROFILE)Fields[pV002Profile].Value; }
+			set { Fields[pV002Profile].Value = value; }
+		}
+
+		public V020_STRUCTURE_BED V020StructureBed
+		{
+			get { return (V020_STRUCTURE_BED)Fields[pV020StructureBed].Value; }
+			set { Fields[pV020StructureBed].Value = value; }
+		}
 		#endregion
 
 		#region Choice codes
@@ -107,6 +142,11 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDateBegin = new StepString(aDateBegin);
 		public static readonly StepString siaDateEnd = new StepString(aDateEnd);
 		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString sipEhrRusFnjc2avcap = new StepString(pEhrRusFnjc2avcap);
+		public static readonly StepString sipEhrRusPmb751 = new StepString(pEhrRusPmb751);
+		public static readonly StepString sipProfile = new StepString(pProfile);
+		public static readonly StepString sipV002Profile = new StepString(pV002Profile);
+		public static readonly StepString sipV020StructureBed = new StepString(pV020StructureBed);
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aV012OutcomeID = "V012OutcomeID";
 		public const string aDATEBEG = "DATEBEG";
 		public const string aDATEEND = "DATEEND";
+		public const string pDL_USLOV = "DL_USLOV";
 		#endregion
 
 		#region Object description
@@ -58,14 +59,20 @@ namespace AKUZ.Entities
 			get { return (GuidField)Fields[aV012OutcomeID]; }
 		}
 
-		public StringField DATEBEG
+		public DateTimeField DATEBEG
 		{
-			get { return (StringField)Fields[aDATEBEG]; }
+			get { return (DateTimeField)Fields[aDATEBEG]; }
 		}
 
-		public StringField DATEEND
+		public DateTimeField DATEEND
 		{
-			get { return (StringField)Fields[aDATEEND]; }
+			get { return (DateTimeField)Fields[aDATEEND]; }
+		}
+
+		public V006_MEDICAL_TERMS DL_USLOV
+		{
+			get { return (V006_MEDICAL_TERMS)Fields[pDL_USLOV].Value; }
+			set { Fields[pDL_USLOV].Value = value; }
 		}
 		#endregion
 
@@ -85,6 +92,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaV012OutcomeID = new StepString(aV012OutcomeID);
 		public static readonly StepString siaDATEBEG = new StepString(aDATEBEG);
 		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
+		public static readonly StepString sipDL_USLOV = new StepString(pDL_USLOV);
 		#endregion
 	}
 }

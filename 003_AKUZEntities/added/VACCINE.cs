@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aVaccineID = "VaccineID";
+		public const string cContrVacctinations = "ContrVacctinations";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,11 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aVaccineID]; }
 		}
+
+		public ChildList ContrVacctinations
+		{
+			get { return (ChildList)Fields[cContrVacctinations]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +77,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaVaccineID = new StepString(aVaccineID);
+		public static readonly StepString sicContrVacctinations = new StepString(cContrVacctinations);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aVimisHospitalEpicrisisID = "VimisHospitalEpicrisisID";
+		public const string pCardNote = "CardNote";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aVimisHospitalEpicrisisID]; }
 		}
+
+		public CARD_NOTE CardNote
+		{
+			get { return (CARD_NOTE)Fields[pCardNote].Value; }
+			set { Fields[pCardNote].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaVimisHospitalEpicrisisID = new StepString(aVimisHospitalEpicrisisID);
+		public static readonly StepString sipCardNote = new StepString(pCardNote);
 		#endregion
 	}
 }

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aVimisInnerDiagnosisID = "VimisInnerDiagnosisID";
+		public const string lVimisDiagClarification = "VimisDiagClarification";
+		public const string pEhrRusMk291qg5ln = "EhrRusMk291qg5ln";
+		public const string pEhrRusMkb308 = "EhrRusMkb308";
+		public const string pEhrRusPrk237 = "EhrRusPrk237";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aVimisInnerDiagnosisID]; }
 		}
+
+		public VIMIS_DIAG_CLARIFICATION VimisDiagClarification
+		{
+			get { return (VIMIS_DIAG_CLARIFICATION)Fields[lVimisDiagClarification].Value; }
+			set { Fields[lVimisDiagClarification].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_MK291QG5LN EhrRusMk291qg5ln
+		{
+			get { return (EHR.Entities.EHR_RUS_MK291QG5LN)Fields[pEhrRusMk291qg5ln].Value; }
+			set { Fields[pEhrRusMk291qg5ln].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_MKB308 EhrRusMkb308
+		{
+			get { return (EHR.Entities.EHR_RUS_MKB308)Fields[pEhrRusMkb308].Value; }
+			set { Fields[pEhrRusMkb308].Value = value; }
+		}
+
+		public EHR.Entities.EHR_RUS_PRK237 EhrRusPrk237
+		{
+			get { return (EHR.Entities.EHR_RUS_PRK237)Fields[pEhrRusPrk237].Value; }
+			set { Fields[pEhrRusPrk237].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaVimisInnerDiagnosisID = new StepString(aVimisInnerDiagnosisID);
+		public static readonly StepString silVimisDiagClarification = new StepString(lVimisDiagClarification);
+		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
+		public static readonly StepString sipEhrRusMkb308 = new StepString(pEhrRusMkb308);
+		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		#endregion
 	}
 }

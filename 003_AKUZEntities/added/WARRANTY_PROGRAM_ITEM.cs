@@ -18,6 +18,8 @@ namespace AKUZ.Entities
 		public const string aCode = "Code";
 		public const string aName = "Name";
 		public const string aFullName = "FullName";
+		public const string cWarrantyProgramItemRates = "WarrantyProgramItemRates";
+		public const string pWarrantyProgramGroup = "WarrantyProgramGroup";
 		#endregion
 
 		#region Object description
@@ -73,6 +75,17 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aFullName]; }
 		}
+
+		public ChildList WarrantyProgramItemRates
+		{
+			get { return (ChildList)Fields[cWarrantyProgramItemRates]; }
+		}
+
+		public WARRANTY_PROGRAM_GROUP WarrantyProgramGroup
+		{
+			get { return (WARRANTY_PROGRAM_GROUP)Fields[pWarrantyProgramGroup].Value; }
+			set { Fields[pWarrantyProgramGroup].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -92,6 +105,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCode = new StepString(aCode);
 		public static readonly StepString siaName = new StepString(aName);
 		public static readonly StepString siaFullName = new StepString(aFullName);
+		public static readonly StepString sicWarrantyProgramItemRates = new StepString(cWarrantyProgramItemRates);
+		public static readonly StepString sipWarrantyProgramGroup = new StepString(pWarrantyProgramGroup);
 		#endregion
 	}
 }

@@ -37,6 +37,18 @@ namespace AKUZ.Entities
 			public const int _1 = 1;
 			public const int _2 = 2;
 		}
+		/// <summary>
+		/// Codes of the "BenefitViews" enumeration (BenefitViews).
+		/// </summary>
+		public static class _BenefitViews
+		{
+			public const int _1 = 1;
+			public const int _2 = 2;
+			public const int _3 = 3;
+			public const int _4 = 4;
+			public const int _5 = 5;
+			public const int _6 = 6;
+		}
 		public const string aBenefitsID = "BenefitsID";
 		public static readonly StepString siaBenefitsID = new StepString(aBenefitsID);
 		public const string aBenefitCode = "BenefitCode";

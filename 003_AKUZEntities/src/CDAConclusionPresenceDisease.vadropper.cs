@@ -45,6 +45,7 @@ namespace AKUZ.Entities
 			set { Fields[pCardNote].Value = value; }
 		}
 		
+		public const string pCdaConclusionPresenceDisease = "CdaConclusionPresenceDisease";
 		public static readonly StepString silCdaSectionDocumentInformationCivil = new StepString( lCdaSectionDocumentInformationCivil );
 		/// <summary>
 		/// Link field keyed back to the owner through pCdaConclusionPresenceDisease, with
@@ -122,7 +123,7 @@ namespace AKUZ.Entities
 			  "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete ), "VCLib.Client",
 			  "VCLib.Client.DbControls.Icons.Remove.ico", true );
 			collection.AddToAll( ProcessCommand.CreateForObjectDefault( OpenFormCommandName,
-			  OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Open ),
+			  PriteTra.Processes.UI.OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Open ),
 			  "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		

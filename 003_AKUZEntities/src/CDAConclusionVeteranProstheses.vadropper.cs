@@ -44,6 +44,12 @@ namespace AKUZ.Entities
 			set { Fields[pCardNote].Value = value; }
 		}
 		
+		public const string pCdaConclusionVeteranProstheses = "CdaConclusionVeteranProstheses";
+		/// <summary>
+		/// The owner attribute the linked documents are keyed on: the card note, which outlives the
+		/// conclusion's versions.
+		/// </summary>
+		public const string pRealKey = pCardNote;
 		public static readonly StepString silCdaSectionDocumentInformation = new StepString( lCdaSectionDocumentInformation );
 		public const string lCdaSectionDocumentInformation = "CdaSectionDocumentInformation";
 		/// <summary>
@@ -137,7 +143,7 @@ namespace AKUZ.Entities
 			  "COMMAND_DELETE", PriteTra.Common.ProcessCommandPurpose.Delete ), "VCLib.Client",
 			  "VCLib.Client.DbControls.Icons.Remove.ico", true );
 			collection.AddToAll( ProcessCommand.CreateForObjectDefault( OpenFormCommandName,
-			  OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Open ),
+			  PriteTra.Processes.UI.OpenFormProcess.Create( this, true, context ), PriteTra.Common.ProcessCommandPurpose.Open ),
 			  "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 		}
 		

@@ -15,7 +15,7 @@ namespace AKUZ.Entities {
 	/// </summary>
 	[Serializable]
 	[Entity("AKUZ.CDA_DEATH_CERTIFICATE_V5_LOGIC_VAL_MESSAGE", ObjectDescription="Ошибка или предупреждение в ответе от сервиса логической проверки СЭМД")]
-	public class CDA_DEATH_CERTIFICATE_V5_LOGIC_VAL_MESSAGE : AKUZ.Entities.AKUZDataObject{
+	public partial class CDA_DEATH_CERTIFICATE_V5_LOGIC_VAL_MESSAGE : AKUZ.Entities.AKUZDataObject{
 		/// <summary>
 		/// One error or warning from the reply of the logical-check service. Each message has its
 		/// own Guid and points to a CDA_DEATH_CERTIFICATE_V5_LOGICAL_VALID through the step below,

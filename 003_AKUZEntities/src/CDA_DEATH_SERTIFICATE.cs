@@ -19,7 +19,7 @@ namespace AKUZ.Entities {
 	/// </summary>
 	[Serializable]
 	[Entity("AKUZ.CDA_DEATH_SERTIFICATE", ObjectDescription="Свидетельство о смерти")]
-	public class CDA_DEATH_SERTIFICATE : AKUZ.Entities.CDA_DOCUMENT{
+	public partial class CDA_DEATH_SERTIFICATE : AKUZ.Entities.CDA_DOCUMENT{
 		/// <summary>
 		/// Дата заполнения
 		/// </summary>

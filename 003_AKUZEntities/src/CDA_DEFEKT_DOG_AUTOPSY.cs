@@ -16,7 +16,7 @@ namespace AKUZ.Entities {
 	/// </summary>
 	[Serializable]
 	[Entity("AKUZ.CDA_DEFEKT_DOG_AUTOPSY", ObjectDescription="Дефекты догоспитального этапа")]
-	public class CDA_DEFEKT_DOG_AUTOPSY : AKUZ.Entities.AKUZDataObject{
+	public partial class CDA_DEFEKT_DOG_AUTOPSY : AKUZ.Entities.AKUZDataObject{
 		/// <summary>
 		/// A pre-hospital-stage defect linked to the same section type as CDA_DEFEKT_GOS_AUTOPSY.
 		/// Its text goes in Opisanie, and ZnachenPolya here refers to an EHR_RUS_AAG981BONR record

@@ -16,7 +16,7 @@ namespace AKUZ.Entities {
 	/// </summary>
 	[Serializable]
 	[Entity("AKUZ.CDA_DEFEKT_GOS_AUTOPSY", ObjectDescription="Дефекты госпитального этапа")]
-	public class CDA_DEFEKT_GOS_AUTOPSY : AKUZ.Entities.AKUZDataObject{
+	public partial class CDA_DEFEKT_GOS_AUTOPSY : AKUZ.Entities.AKUZDataObject{
 		/// <summary>
 		/// A hospital-stage defect tied to an autopsy-results section. Here ZnachenPolya is free
 		/// text in a StringField, while CDA_DEFEKT_DOG_AUTOPSY uses the same step name for a

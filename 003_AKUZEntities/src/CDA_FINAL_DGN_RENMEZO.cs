@@ -165,6 +165,18 @@ namespace AKUZ.Entities
                 public const int _1 = 1;
 			}
 
+			/// <summary>
+			/// DgnType codes by the kind of diagnosis they mark in the section: preliminary (0) or final (1).
+			/// </summary>
+			public static class enmDgnType
+			{
+				public static class CDAFDDTSentChoices
+				{
+					public const int Предварительный = _DgnType._0;
+					public const int Заключительный = _DgnType._1;
+				}
+			}
+
 
 			#endregion
 			#region override: Initialize

@@ -128,6 +128,8 @@ namespace AKUZ.Entities
 			public const int _0= 0;
 			/// <summary>Значение для 'E-mail'.</summary>
 			public const int _1= 1;
+			/// <summary>Телефон (the same code as _0).</summary>
+			public const int Телефон = _0;
 		}
 
 /// <summary>

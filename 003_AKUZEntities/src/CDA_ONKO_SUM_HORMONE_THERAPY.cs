@@ -57,13 +57,13 @@ namespace AKUZ.Entities
             // below reads the same key, so the two must change together.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pEhrRusC43013]).Value = (EHR.Entities.EHR_RUS_C43013)value;
+                ((Common.Fields.ObjectField)Fields[pEhrRusC43013]).Value = (EHR.Entities.EHR_RUS_C43013)value;
             }
             get
             {
                 // A null stored value comes back as null. A stored object of another type makes
                 // the cast throw.
-                return (EHR.Entities.EHR_RUS_C43013) ((Common.Fields.ReferenceField)Fields[pEhrRusC43013]).Value;
+                return (EHR.Entities.EHR_RUS_C43013) ((Common.Fields.ObjectField)Fields[pEhrRusC43013]).Value;
             }
         }
     
@@ -86,11 +86,11 @@ namespace AKUZ.Entities
         {
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
+                ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
             }
             get
             {
-                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value;
+                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value;
             }
         }
     

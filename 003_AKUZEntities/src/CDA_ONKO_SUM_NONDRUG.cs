@@ -130,13 +130,13 @@ namespace AKUZ.Entities
             // getter reads the same key, so renaming the constant affects both.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pEhrRus5p7qt9v2nb]).Value = (EHR.Entities.EHR_RUS_5P7QT9V2NB)value;
+                ((Common.Fields.ObjectField)Fields[pEhrRus5p7qt9v2nb]).Value = (EHR.Entities.EHR_RUS_5P7QT9V2NB)value;
             }
             get
             {
                 // A null stored value comes back as null. A stored object of another type makes
                 // the cast throw InvalidCastException.
-                return (EHR.Entities.EHR_RUS_5P7QT9V2NB) ((Common.Fields.ReferenceField)Fields[pEhrRus5p7qt9v2nb]).Value;
+                return (EHR.Entities.EHR_RUS_5P7QT9V2NB) ((Common.Fields.ObjectField)Fields[pEhrRus5p7qt9v2nb]).Value;
             }
         }
     
@@ -161,13 +161,13 @@ namespace AKUZ.Entities
             // pCdaOnkoSectionSum key.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
+                ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
             }
             get
             {
                 // Returns null when no section has been linked. The cast throws only if some other
                 // type was stored.
-                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value;
+                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value;
             }
         }
     

@@ -130,13 +130,13 @@ namespace AKUZ.Entities
             // pCdaOnkoSectionSum key.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
+                ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value = (CDA_ONKO_SECTION_SUM)value;
             }
             get
             {
                 // Returns null when nothing is linked. The cast throws only if another type was
                 // stored.
-                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ReferenceField)Fields[pCdaOnkoSectionSum]).Value;
+                return (CDA_ONKO_SECTION_SUM) ((Common.Fields.ObjectField)Fields[pCdaOnkoSectionSum]).Value;
             }
         }
     
@@ -161,13 +161,13 @@ namespace AKUZ.Entities
             // renaming the constant affects both.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pEhrRusOo4khhdi90]).Value = (EHR.Entities.EHR_RUS_OO4KHHDI90)value;
+                ((Common.Fields.ObjectField)Fields[pEhrRusOo4khhdi90]).Value = (EHR.Entities.EHR_RUS_OO4KHHDI90)value;
             }
             get
             {
                 // A null stored value comes back as null. A stored object of another type makes
                 // the cast throw.
-                return (EHR.Entities.EHR_RUS_OO4KHHDI90) ((Common.Fields.ReferenceField)Fields[pEhrRusOo4khhdi90]).Value;
+                return (EHR.Entities.EHR_RUS_OO4KHHDI90) ((Common.Fields.ObjectField)Fields[pEhrRusOo4khhdi90]).Value;
             }
         }
     

@@ -58,13 +58,13 @@ namespace AKUZ.Entities
             // or it throws.
             set
             {
-                ((Common.Fields.ReferenceField)Fields[pCardNote]).Value = (CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL)value;
+                ((Common.Fields.ObjectField)Fields[pCardNote]).Value = (CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL)value;
             }
             get
             {
                 // Returns null when no card note is linked. The cast throws only if another type
                 // was stored.
-                return (CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL) ((Common.Fields.ReferenceField)Fields[pCardNote]).Value;
+                return (CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL) ((Common.Fields.ObjectField)Fields[pCardNote]).Value;
             }
         }
     

@@ -120,12 +120,12 @@ namespace AKUZ.Entities
     {
 		get
 		{
-			PropertyField F = this.Fields[pEhrRusRs675];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusRs675];
 			return((EHR.Entities.EHR_RUS_RS675)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pEhrRusRs675];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusRs675];
 			F.Value = value;
 		}
 	}
@@ -139,12 +139,12 @@ namespace AKUZ.Entities
 		{
 			// The link value can be null when no irritant type is set; CalculateAttribute checks
 			// for that before reading NameEHR.
-			PropertyField F = this.Fields[pEhrRusDvl105];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusDvl105];
 			return((EHR.Entities.EHR_RUS_DVL105)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pEhrRusDvl105];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusDvl105];
 			F.Value = value;
 		}
 	}
@@ -156,12 +156,12 @@ namespace AKUZ.Entities
     {
 		get
 		{
-			PropertyField F = this.Fields[pEhrRusKpp726];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusKpp726];
 			return((EHR.Entities.EHR_RUS_KPP726)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pEhrRusKpp726];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusKpp726];
 			F.Value = value;
 		}
 	}
@@ -173,12 +173,12 @@ namespace AKUZ.Entities
     {
 		get
 		{
-			PropertyField F = this.Fields[pCdaSectionAllRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaSectionAllRenmezo];
 			return((CDA_SECTION_ALL_RENMEZO)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pCdaSectionAllRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaSectionAllRenmezo];
 			F.Value = value;
 		}
 	}
@@ -190,12 +190,12 @@ namespace AKUZ.Entities
     {
 		get
 		{
-			PropertyField F = this.Fields[pCdaPathologicalReactionsNewbornRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaPathologicalReactionsNewbornRenmezo];
 			return((CDA_PATHOLOGICAL_REACTIONS_NEWBORN_RENMEZO)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pCdaPathologicalReactionsNewbornRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaPathologicalReactionsNewbornRenmezo];
 			F.Value = value;
 		}
 	}

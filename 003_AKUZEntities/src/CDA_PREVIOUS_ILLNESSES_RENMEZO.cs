@@ -111,12 +111,12 @@ namespace AKUZ.Entities
     {
 		get
 		{
-			PropertyField F = this.Fields[pCdaSectionObstetricanamnRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaSectionObstetricanamnRenmezo];
 			return((CDA_SECTION_OBSTETRICANAMN_RENMEZO)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pCdaSectionObstetricanamnRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaSectionObstetricanamnRenmezo];
 			F.Value = value;
 		}
 	}

@@ -102,12 +102,12 @@ namespace AKUZ.Entities
 		{
 			// The outcome link can be unset. It is not among the required attributes and is not
 			// checked in InternalValidate.
-			PropertyField F = this.Fields[pEhrRusHvp675];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusHvp675];
 			return((EHR.Entities.EHR_RUS_HVP675)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pEhrRusHvp675];
+			ObjectField F = (ObjectField)this.Fields[pEhrRusHvp675];
 			F.Value = value;
 		}
 	}
@@ -121,12 +121,12 @@ namespace AKUZ.Entities
 		{
 			// Points to a CDA_PREVIOUS_PREGNANCY_RENMEZO, the type whose child list holds info
 			// items.
-			PropertyField F = this.Fields[pCdaPreviousPregnancyRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaPreviousPregnancyRenmezo];
 			return((CDA_PREVIOUS_PREGNANCY_RENMEZO)F.Value);
 		}
 		set
 		{
-			PropertyField F = this.Fields[pCdaPreviousPregnancyRenmezo];
+			ObjectField F = (ObjectField)this.Fields[pCdaPreviousPregnancyRenmezo];
 			F.Value = value;
 		}
 	}

@@ -87,7 +87,7 @@ namespace AKUZ.Entities{
 			{
 				result.Add(new Path(sipEhrRusAnhco4hvbo, EHR_RUS_ANHCO4HVBO.lanlenorIdEHR));
 				result.Add(new Path(sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.sipEhrRusMdr308));
-				result.Add(new Path(sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.lanlenorName));
+				result.Add(new Path(sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaName));
 				result.GetCollection(sicCdaSectionNbinfos).Add(BaseObject.GetRequiredAttributes("AKUZ.CDA_SECTION_NBINFO", context));
 			}
 			return result;

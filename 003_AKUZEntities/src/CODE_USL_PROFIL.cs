@@ -116,7 +116,7 @@ namespace AKUZ.Entities
 			// A null apartment falls back to the global VCBaseObject factory. Otherwise the
 			// instance belongs to the given apartment.
 			if(apartment == null)
-				return (CODE_USL_PROFIL)VCLib.Entities.VCBaseObject.GetInstance(_Entity, isNew);		
+				return (CODE_USL_PROFIL)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);		
 			
 			return (CODE_USL_PROFIL)apartment.GetInstance(_Entity, isNew);
 		}
@@ -127,7 +127,7 @@ namespace AKUZ.Entities
 		public static CODE_USL_PROFIL GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			if(apartment == null)
-				return (CODE_USL_PROFIL)VCLib.Entities.VCBaseObject.GetInstance(_Entity, primaryKey);		
+				return (CODE_USL_PROFIL)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);		
 			
 			return (CODE_USL_PROFIL)apartment.GetInstance(_Entity, primaryKey);
 		}

@@ -147,7 +147,7 @@ namespace AKUZ.Entities
 			// A null apartment uses the global VCBaseObject factory. Otherwise the given apartment
 			// creates the object or resolves the key.
 			if(apartment == null)
-				return (COMP_USL)VCLib.Entities.VCBaseObject.GetInstance(_Entity, isNew);		
+				return (COMP_USL)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);		
 			
 			return (COMP_USL)apartment.GetInstance(_Entity, isNew);
 		}
@@ -158,7 +158,7 @@ namespace AKUZ.Entities
 		public static COMP_USL GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			if(apartment == null)
-				return (COMP_USL)VCLib.Entities.VCBaseObject.GetInstance(_Entity, primaryKey);		
+				return (COMP_USL)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);		
 			
 			return (COMP_USL)apartment.GetInstance(_Entity, primaryKey);
 		}

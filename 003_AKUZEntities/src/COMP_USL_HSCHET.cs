@@ -141,7 +141,7 @@ public class COMP_USL_HSCHET: AKUZDataObject
 		// Without an apartment the global VCBaseObject factory is used. Otherwise the given
 		// apartment is used, with the same rule for the primary-key overload.
 		if(apartment == null)
-			return (COMP_USL_HSCHET)VCLib.Entities.VCBaseObject.GetInstance(_Entity, isNew);		
+			return (COMP_USL_HSCHET)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);		
 			
 		return (COMP_USL_HSCHET)apartment.GetInstance(_Entity, isNew);
 	}
@@ -152,7 +152,7 @@ public class COMP_USL_HSCHET: AKUZDataObject
 	public static COMP_USL_HSCHET GetInstance(object primaryKey, Apartment apartment = null)
 	{
 		if(apartment == null)
-			return (COMP_USL_HSCHET)VCLib.Entities.VCBaseObject.GetInstance(_Entity, primaryKey);		
+			return (COMP_USL_HSCHET)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);		
 			
 		return (COMP_USL_HSCHET)apartment.GetInstance(_Entity, primaryKey);
 	}

@@ -1026,7 +1026,7 @@ namespace AKUZ.Entities {
       object stateObj = serverHolderresult["State"];
       object parameters = serverHolderresult["Parameters"];
       //Если задача была создана и значение не нулл
-      if (stateObj != null && (ExecutionState)stateObj == ExecutionState.Succeeded) {
+      if (stateObj != null && (ExecutionState)stateObj == ExecutionState.Running) {
         SortedList<string, string> resultParams = parameters as SortedList<string, string>;
         string workWith263;
         if (resultParams != null && resultParams.Count > 0 && resultParams.TryGetValue("WorkWith263", out workWith263)) {
@@ -1055,7 +1055,7 @@ namespace AKUZ.Entities {
       object stateObj = serverHolderresult["State"];
       object parameters = serverHolderresult["Parameters"];
       //Если задача была создана и значение не нулл
-      if (stateObj != null && (ExecutionState)stateObj == ExecutionState.Succeeded) {
+      if (stateObj != null && (ExecutionState)stateObj == ExecutionState.Running) {
         SortedList<string, string> resultParams = parameters as SortedList<string, string>;
         if (resultParams != null && resultParams.Count > 0) {
           string workWithISZL;

@@ -193,7 +193,7 @@ namespace AKUZ.Entities
 
             // The base initialization runs first so these defaults overwrite whatever it sets,
             // rather than being overwritten by it.
-            SaveFileLocation.Value = FileLocation.InDatabase;
+            SaveFileLocation.Value = _SaveFileLocation._1;
             Zipped.Value = true;
             // Default document name given to every new file; callers may replace it after
             // creation.

@@ -4,6 +4,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;
+using PriteTra.Server;
 using VCLib.Common;
 using Expression = PriteTra.Expression;
 
@@ -21,7 +22,7 @@ namespace AKUZ.Entities
         {
             this.Description = "";
             this.storedEntity = "AKUZ.LPU_SETTINGS";
-            this.refreshMode = RefreshMode.SingleQuery;
+            this.refreshMode = RefreshMode.LoadFromDb;
         }
 
         /// <summary>
@@ -34,9 +35,9 @@ namespace AKUZ.Entities
                 Starter starter = Starter.CurrentStarter;
                 if (starter != null)
                 {
-                    Starter.ComponentInfo ci = starter.GetComponentInfo(LpuSettingsHolder.Key);
+                    ComponentInfo ci = starter.GetComponentInfo(LpuSettingsHolder.Key);
                     if (ci != null)
-                        return (LpuSettingsHolder) ci.Component;
+                        return (LpuSettingsHolder) ci.Instance;
                 }
                 return null;
             }

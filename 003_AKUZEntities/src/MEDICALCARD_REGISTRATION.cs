@@ -559,11 +559,11 @@ namespace AKUZ.Entities
                 PathsCollection hospitalizationTypePaths = new PathsCollection();
                 // These four paths are exactly the values that InternalValidate reads for the
                 // admission-type and date checks. They are kept together in one nested collection.
-                hospitalizationTypePaths.Add(new Path(sipEmergencyEvent, siaEventDate));
+                hospitalizationTypePaths.Add(new Path(sipEmergencyEvent, EVENT_BASE.siaEventDate));
                 hospitalizationTypePaths.Add((Step)siaMovementTimeDate);
                 // This path must stay in step with the DIRECTION cast and the
                 // ChannelsHospitalisation.HospitalisationType read in InternalValidate.
-                hospitalizationTypePaths.Add(new Path(sipEmergencyEvent, sipDirection, new StepAs("AKUZ.DIRECTION"), DIRECTION.sipChannelsHospitalisation, CHANNELS_HOSPITALISATION.sichHospitalisationType));
+                hospitalizationTypePaths.Add(new Path(sipEmergencyEvent, EVENT_BASE.sipDirection, new StepAs("AKUZ.DIRECTION"), DIRECTION.sipChannelsHospitalisation, CHANNELS_HOSPITALISATION.sichHospitalisationType));
                 hospitalizationTypePaths.Add((Step)sipHospitalizationType);
                 paths.Add(hospitalizationTypePaths);
 
@@ -573,7 +573,7 @@ namespace AKUZ.Entities
 
                 // The closing date and the admission date are required because the closing-date
                 // check compares them.
-                paths.Add(new Path(sipEmergencyEvent, siaCloseDate));
+                paths.Add(new Path(sipEmergencyEvent, EVENT_BASE.siaCloseDate));
                 paths.Add(new Path(siaMovementTimeDate));
             }
 

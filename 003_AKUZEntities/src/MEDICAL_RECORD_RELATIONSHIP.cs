@@ -43,6 +43,12 @@ namespace AKUZ.Entities
 			public const int _4 = 4;
 			public const int _5 = 5;
 			public const int _6 = 6;
+			/// <summary>Referral to an operation and its cancellation (both directions)</summary>
+			public const int ROUTE_TO_OPERATION_CANCEL_OPERATION = 7;
+			/// <summary>First examination by the anesthetist before the operation</summary>
+			public const int PreoperativeCare = 8;
+			/// <summary>Anesthesia care card of the operation</summary>
+			public const int AnesthesiaCareCard = 9;
 		}
 		#endregion
 		#endregion

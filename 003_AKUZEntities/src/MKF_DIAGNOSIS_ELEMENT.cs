@@ -718,7 +718,7 @@ namespace AKUZ.Entities
           if (this.MkfDiagnosis.PhaseRehabilitation is THIRD_PHASE_REHABILITATION)
           {
             foreach (MKF_DIAGNOSIS _mkfDiagnosis
-                 in this.MkfDiagnosis.PhaseRehabilitation.MkfDiagnosis)
+                 in new[] { this.MkfDiagnosis.PhaseRehabilitation.MkfDiagnosis })
             {
               foreach (MKF_DIAGNOSIS_ELEMENT _mkfDiagnosisElement
                 in _mkfDiagnosis.MkfDiagnosisElements)

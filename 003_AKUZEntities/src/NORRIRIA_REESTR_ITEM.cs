@@ -388,7 +388,7 @@ namespace AKUZ.Entities
 			// Without an apartment, the item comes from the global VCBaseObject factory. With one,
 			// it comes from that apartment.
 			if(apartment == null)
-				return (NORRIRIA_REESTR_ITEM)VCLib.Entities.VCBaseObject.GetInstance(_Entity, isNew);		
+				return (NORRIRIA_REESTR_ITEM)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);		
 			
 			return (NORRIRIA_REESTR_ITEM)apartment.GetInstance(_Entity, isNew);
 		}
@@ -403,7 +403,7 @@ namespace AKUZ.Entities
 		public static NORRIRIA_REESTR_ITEM GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			if(apartment == null)
-				return (NORRIRIA_REESTR_ITEM)VCLib.Entities.VCBaseObject.GetInstance(_Entity, primaryKey);		
+				return (NORRIRIA_REESTR_ITEM)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);		
 			
 			return (NORRIRIA_REESTR_ITEM)apartment.GetInstance(_Entity, primaryKey);
 		}

@@ -288,7 +288,7 @@ namespace AKUZ.Entities
         /// <param name="needTrueFetch">производить true fetch или доразгухпор - если взаимодействие с базой не производилась, будет произведено не точная загрузка</param>
         /// <param name="needFetch">необходимо ли производить обновление информации</param>
         /// <returns></returns>
-        public OPERATION_PROTOCOL_STAGE GetActualStage(bool needTrueFetch, bool needFetch = true)
+        public OPERATION_PROTOCOL_STAGE GetActualStage(bool needTrueFetch = false, bool needFetch = true)
         {
             // When needFetch is false, the stages already in memory are used as they are.
             if (needFetch)
@@ -340,7 +340,7 @@ namespace AKUZ.Entities
         /// <param name="stageType">значение определённого этапа</param>
         /// <param name="needTrueFetch">производить true fetch или доразгухпор - если взаимодействие с базой не производилась, будет произведено не точная загрузка</param>
         /// <returns></returns>
-        public OPERATION_PROTOCOL_STAGE GetSpecificStage(int stageType, bool needTrueFetch)
+        public OPERATION_PROTOCOL_STAGE GetSpecificStage(int stageType, bool needTrueFetch = false)
         {
             // Unlike GetActualStage, this always fetches before searching.
             FetchAttributes.Add(new Path(new ILexem[] { sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType }));

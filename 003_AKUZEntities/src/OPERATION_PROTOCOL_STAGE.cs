@@ -98,6 +98,8 @@ namespace AKUZ.Entities
             public const int _2 = 2;
             public const int _3 = 3;
             public const int _4 = 4;
+            /// <summary>The last stage: the operation is finished</summary>
+            public const int Finish = _4;
         }
 
         /// <summary>

@@ -89,11 +89,11 @@ public class PARENTS_DEASISEAS : AKUZDataObject
   /// <summary>
   /// Доступ к ссылке на мастер-объект 'ParentsChild'
   /// </summary>
-  public PARENTS_CHILD ParentsChild { get { return (PARENTS_CHILD) ((ReferenceField) Fields [pParentsChild]).Value; } 
+  public PARENTS_CHILD ParentsChild { get { return (PARENTS_CHILD) ((ObjectField) Fields [pParentsChild]).Value; } 
                                       // Sets the owning relative. The getter returns null when no
                                       // master is set and throws InvalidCastException if the
                                       // reference holds another entity type.
-                                      set { ((ReferenceField) Fields [pParentsChild]).Value = value; } }
+                                      set { ((ObjectField) Fields [pParentsChild]).Value = value; } }
 #endregion
 
 #region Объявление полей и моделей объекта

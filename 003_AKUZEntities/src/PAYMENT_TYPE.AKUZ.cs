@@ -14,7 +14,7 @@ namespace AKUZ.Entities
 	/// Вид оплаты
 	/// </summary>
 	[Serializable]
-	public  class PAYMENT_TYPE : AKUZDataObject
+	public  partial class PAYMENT_TYPE : AKUZDataObject
 	{
 		#region Константы для имён атрибутов и цепочек 
 

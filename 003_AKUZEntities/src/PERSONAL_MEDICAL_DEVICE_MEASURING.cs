@@ -337,9 +337,9 @@ namespace AKUZ.Entities
                     // A null bound keeps the previous value. A glucometer with only MaxGlucosa set
                     // leaves the minimum at 0.
                     if (!persGlucoMetr.MinGlucosa.IsNull)
-                        MinGlucosa = persGlucoMetr.MinGlucosa.Value;
+                        MinGlucosa = (double)persGlucoMetr.MinGlucosa.Value;
                     if (!persGlucoMetr.MaxGlucosa.IsNull)
-                        MaxGlucosa = persGlucoMetr.MaxGlucosa.Value;
+                        MaxGlucosa = (double)persGlucoMetr.MaxGlucosa.Value;
                 }
                 if (device is PERSONAL_TONOMETR)
                 {
@@ -380,8 +380,8 @@ namespace AKUZ.Entities
                     // ends are present. A single bound on its own is ignored.
                     if (!glucoMeasureRef.RefGlucoseHigh.IsNull && !glucoMeasureRef.RefGlucoseLow.IsNull)
                     {
-                        MaxGlucosa = glucoMeasureRef.RefGlucoseHigh.Value;
-                        MinGlucosa = glucoMeasureRef.RefGlucoseLow.Value;
+                        MaxGlucosa = (double)glucoMeasureRef.RefGlucoseHigh.Value;
+                        MinGlucosa = (double)glucoMeasureRef.RefGlucoseLow.Value;
                     }
                     // Comparisons are strict, so a value equal to a bound is not red. With limits
                     // 3.9 and 10, a reading of 10 passes and 10.1 is red.

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using VCLib.Common;
+using VCProcess = VCLib.Common.Process;
 using VCLib.Entities;
 using PriteTra.Processes.UI;
 
@@ -330,7 +331,7 @@ namespace AKUZ.Entities
       // PrgDevice is required only when ResearchLpu is set, ExaminationType is set and not 6, and
       // ResearchLpu equals the card's LPU.
       ValidateErrorsCollection validateErrorsCollection = base.InternalValidate(context);
-      if (this.ResearchLpu == null && !((BoolField_) this.Foreigner).Value)
+      if (this.ResearchLpu == null && !((BoolField) this.Foreigner).Value)
         validateErrorsCollection[(BaseObject) this, (Step) DIAGNOSTICS_RESULTS.sipResearchLpu] = "Обязательное поле";
       else if (this.ResearchLpu != null && this.PrgDevice == null && (!((ObjectField_) this.ExaminationType).IsNull && this.ExaminationType.Value != 6) && object.Equals(this.GetAttribute((Step) DIAGNOSTICS_RESULTS.sipResearchLpu), this.GetAttribute(new Path((ILexem) AMBULANCE_CARD_RECORD.sipAmbulanceEvent, (ILexem) EVENT_BASE.sipAmbulanceCard, (ILexem) AMBULANCE_CARD.sipCardLpu))))
         validateErrorsCollection[(BaseObject) this, (Step) PRG_DIAGNOSTICS.sipPrgDevice] = "Обязательное поле";

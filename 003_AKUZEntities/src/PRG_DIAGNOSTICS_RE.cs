@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using VCLib.Common;
+using VCProcess = VCLib.Common.Process;
 using VCLib.Entities;
 using PriteTra.Processes.UI;
 

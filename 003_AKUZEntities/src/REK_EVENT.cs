@@ -329,7 +329,7 @@ namespace AKUZ.Entities
             LpuMain = LocalConfiguration.LpuMain;
 
             // Date drops the time part: a local clock of 14:35 stores that day at 00:00.
-            EventBeginDate.Value = AKUZDataObject.LocalConfiguration.GetDateTime().Date;
+            EventBeginDate.Value = LocalConfiguration.GetDateTime().Date;
         }
     }
 }

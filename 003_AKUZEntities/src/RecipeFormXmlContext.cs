@@ -1,4 +1,5 @@
 using PriteTra;
+using Recipe.Common.Messages;
 
 namespace AKUZ.Entities
 {

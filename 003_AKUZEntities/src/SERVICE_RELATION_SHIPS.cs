@@ -248,6 +248,19 @@ using PriteTra.Description;
 			public const int _1 = 1;
 			public const int _2 = 2;
 		}
+		/// <summary>
+		/// Named RelationshipType codes; Value is the stored code.
+		/// </summary>
+		public static class enServiceRelationShipTypeEnum
+		{
+			public sealed class Item
+			{
+				internal Item(int value) { Value = value; }
+				public int Value { get; private set; }
+			}
+			/// <summary>The medical record is required for (precedes) the service.</summary>
+			public static readonly Item Необходимое = new Item(_RelationshipType._1);
+		}
 		#endregion Fields
 		#endregion Fields Access
 

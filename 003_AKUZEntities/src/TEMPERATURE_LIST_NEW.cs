@@ -120,55 +120,55 @@ namespace AKUZ.Entities
     /// <summary>Конструктор для создания нового экземпляра объекта</summary>
     protected override BaseObject KernelGetObject () { return new TEMPERATURE_LIST_NEW(DataName); }
     /// <summary>Идентификатор</summary>
-    public GuidField TemperatureListNewID { get { return Fields[aTemperatureListNewID]; } }
+    public GuidField TemperatureListNewID { get { return (GuidField)Fields[aTemperatureListNewID]; } }
     /// <summary>Температура</summary>
-    public DecimalField Temperature { get { return Fields[aTemperature]; } }
+    public DecimalField Temperature { get { return (DecimalField)Fields[aTemperature]; } }
     /// <summary>Пульс</summary>
-    public IntField Pulse { get { return Fields[aPulse]; } }
+    public IntField Pulse { get { return (IntField)Fields[aPulse]; } }
     /// <summary>Систолическое давление</summary>
-    public IntField SysPresure { get { return Fields[aSysPresure]; } }
+    public IntField SysPresure { get { return (IntField)Fields[aSysPresure]; } }
     /// <summary>Диастолическое давление</summary>
-    public IntField DiaPresure { get { return Fields[aDiaPresure]; } }
+    public IntField DiaPresure { get { return (IntField)Fields[aDiaPresure]; } }
     /// <summary>Ванна</summary>
-    public BoolField Bath { get { return Fields[aBath]; } }
+    public BoolField Bath { get { return (BoolField)Fields[aBath]; } }
     /// <summary>Стул</summary>
-    public BoolField Chair { get { return Fields[aChair]; } }
+    public BoolField Chair { get { return (BoolField)Fields[aChair]; } }
     /// <summary>Диурез</summary>
-    public IntField DailyUrine { get { return Fields[aDailyUrine]; } }
+    public IntField DailyUrine { get { return (IntField)Fields[aDailyUrine]; } }
     /// <summary>Выпитая жидкость</summary>
-    public IntField DrunkLiquid { get { return Fields[aDrunkLiquid]; } }
+    public IntField DrunkLiquid { get { return (IntField)Fields[aDrunkLiquid]; } }
     /// <summary>Частота дыхательных движений</summary>
-    public IntField RespiratoryRate { get { return Fields[aRespiratoryRate]; } }
+    public IntField RespiratoryRate { get { return (IntField)Fields[aRespiratoryRate]; } }
     /// <summary>Вес</summary>
-    public DecimalField Weight { get { return Fields[aWeight]; } }
+    public DecimalField Weight { get { return (DecimalField)Fields[aWeight]; } }
     /// <summary>Время осмотра</summary>
-    public DateTimeField ExaminationTime { get { return Fields[aExaminationTime]; } }
+    public DateTimeField ExaminationTime { get { return (DateTimeField)Fields[aExaminationTime]; } }
     /// <summary>Насыщение крови кислородом</summary>
-    public IntField Saturation { get { return Fields[aSaturation]; } }
+    public IntField Saturation { get { return (IntField)Fields[aSaturation]; } }
     /// <summary>Функция</summary>
-    public DateTimeField PostingDate { get { return Fields[aPostingDate]; } }
+    public DateTimeField PostingDate { get { return (DateTimeField)Fields[aPostingDate]; } }
     /// <summary>Дата записи</summary>
-    public DateTimeField RecordDate { get { return Fields[aRecordDate]; } }
+    public DateTimeField RecordDate { get { return (DateTimeField)Fields[aRecordDate]; } }
     /// <summary>Время записи</summary>
-    public DateTimeField RecordTime { get { return Fields[aRecordTime]; } }
+    public DateTimeField RecordTime { get { return (DateTimeField)Fields[aRecordTime]; } }
     /// <summary>Рост</summary>
-    public IntField Height { get { return Fields[aHeight]; } }
+    public IntField Height { get { return (IntField)Fields[aHeight]; } }
     /// <summary>Индекс массы тела</summary>
-    public DecimalField BMI { get { return Fields[aBMI]; } }
+    public DecimalField BMI { get { return (DecimalField)Fields[aBMI]; } }
     /// <summary>Окружность живота</summary>
-    public IntField StomacCircle { get { return Fields[aStomacCircle]; } }
+    public IntField StomacCircle { get { return (IntField)Fields[aStomacCircle]; } }
     /// <summary>Высота стояния дна матки</summary>
-    public IntField UterusHeight { get { return Fields[aUterusHeight]; } }
+    public IntField UterusHeight { get { return (IntField)Fields[aUterusHeight]; } }
     /// <summary>Систолическое давление с правой руки</summary>
-    public IntField SysPressureRight { get { return Fields[aSysPressureRight]; } }
+    public IntField SysPressureRight { get { return (IntField)Fields[aSysPressureRight]; } }
     /// <summary>Диастолическое давление с правой руки</summary>
-    public IntField DiaPressureRight { get { return Fields[aDiaPressureRight]; } }
+    public IntField DiaPressureRight { get { return (IntField)Fields[aDiaPressureRight]; } }
     /// <summary>Объем введенной жидкости</summary>
-    public IntField InsertedLiquid { get { return Fields[aInsertedLiquid]; } }
+    public IntField InsertedLiquid { get { return (IntField)Fields[aInsertedLiquid]; } }
     /// <summary>Осмотрен</summary>
-    public ChoiceField Inspection { get { return Fields[chInspection]; } }
+    public ChoiceField Inspection { get { return (ChoiceField)Fields[chInspection]; } }
     /// <summary>Состояние околоплодных вод</summary>
-    public ChoiceField GenitalDischarge { get { return Fields[chGenitalDischarge]; } }
+    public ChoiceField GenitalDischarge { get { return (ChoiceField)Fields[chGenitalDischarge]; } }
     /// <summary>Медицинское обследование</summary>
     public MEDICAL_EXAMINATION MedicalExamination { get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; } set { Fields[pMedicalExamination].Value = value; } }
     /// <summary>Карта записи в бригаду экстренного выезда</summary>

@@ -92,33 +92,33 @@ namespace AKUZ.Entities
     /// <summary>Конструктор для создания нового экземпляра объекта</summary>
     protected override BaseObject KernelGetObject () { return new THROMBOLYSIS(DataName); }
     /// <summary>Идентификатор</summary>
-    public GuidField ThrombolysisID { get { return Fields[aThrombolysisID]; } }
+    public GuidField ThrombolysisID { get { return (GuidField)Fields[aThrombolysisID]; } }
     /// <summary>ФИО</summary>
-    public StringField FIO { get { return Fields[aFIO]; } }
+    public StringField FIO { get { return (StringField)Fields[aFIO]; } }
     /// <summary>Возраст</summary>
-    public IntField Age { get { return Fields[aAge]; } }
+    public IntField Age { get { return (IntField)Fields[aAge]; } }
     /// <summary>Вес</summary>
-    public DecimalField Weight { get { return Fields[aWeight]; } }
+    public DecimalField Weight { get { return (DecimalField)Fields[aWeight]; } }
     /// <summary>Рост</summary>
-    public DecimalField Height { get { return Fields[aHeight]; } }
+    public DecimalField Height { get { return (DecimalField)Fields[aHeight]; } }
     /// <summary>Дата</summary>
-    public DateTimeField Date { get { return Fields[aDate]; } }
+    public DateTimeField Date { get { return (DateTimeField)Fields[aDate]; } }
     /// <summary>Аномалия клиренса креатинина</summary>
-    public StringField KeratinClearanceAbnormalRate { get { return Fields[aKeratinClearanceAbnormalRate]; } }
+    public StringField KeratinClearanceAbnormalRate { get { return (StringField)Fields[aKeratinClearanceAbnormalRate]; } }
     /// <summary>Мекханическая вентиляция легких</summary>
-    public ChoiceField RiskFactor1Point { get { return Fields[chRiskFactor1Point]; } }
+    public ChoiceField RiskFactor1Point { get { return (ChoiceField)Fields[chRiskFactor1Point]; } }
     /// <summary>Обострение ХОБЛ</summary>
-    public ChoiceField RiskFactor2Point { get { return Fields[chRiskFactor2Point]; } }
+    public ChoiceField RiskFactor2Point { get { return (ChoiceField)Fields[chRiskFactor2Point]; } }
     /// <summary>Катетер в центральной вене</summary>
-    public ChoiceField RiskFactor3Point { get { return Fields[chRiskFactor3Point]; } }
+    public ChoiceField RiskFactor3Point { get { return (ChoiceField)Fields[chRiskFactor3Point]; } }
     /// <summary>Катетер в центральной вене</summary>
-    public ChoiceField RiskFactor5Point { get { return Fields[chRiskFactor5Point]; } }
+    public ChoiceField RiskFactor5Point { get { return (ChoiceField)Fields[chRiskFactor5Point]; } }
     /// <summary>Для женщин</summary>
-    public ChoiceField ForFemalesOnly { get { return Fields[chForFemalesOnly]; } }
+    public ChoiceField ForFemalesOnly { get { return (ChoiceField)Fields[chForFemalesOnly]; } }
     /// <summary>Факторы повышенного кровотечения</summary>
-    public ChoiceField IncreasedBleedingFactors { get { return Fields[chIncreasedBleedingFactors]; } }
+    public ChoiceField IncreasedBleedingFactors { get { return (ChoiceField)Fields[chIncreasedBleedingFactors]; } }
     /// <summary>Интермиттирующая пневмокомпрессия голени</summary>
-    public ChoiceField IntermittentPneumocompression { get { return Fields[chIntermittentPneumocompression]; } }
+    public ChoiceField IntermittentPneumocompression { get { return (ChoiceField)Fields[chIntermittentPneumocompression]; } }
     /// <summary>Карта регистрации в поликлинике</summary>
     public MEDICALCARD_REGISTRATION MedicalcardRegistration { get { return (MEDICALCARD_REGISTRATION)Fields[pMedicalcardRegistration].Value; } set { Fields[pMedicalcardRegistration].Value = value; } }
     /// <summary>Пол</summary>

@@ -56,11 +56,11 @@ namespace AKUZ.Entities
     /// <summary>Конструктор для создания нового экземпляра объекта</summary>
     protected override BaseObject KernelGetObject () { return new THROMBOLYSIS_RISK_FACTOR(DataName); }
     /// <summary>Идентификатор</summary>
-    public GuidField ThrombolysisRiskFactorsID { get { return Fields[aThrombolysisRiskFactorsID]; } }
+    public GuidField ThrombolysisRiskFactorsID { get { return (GuidField)Fields[aThrombolysisRiskFactorsID]; } }
     /// <summary>Наименование</summary>
-    public StringField Description { get { return Fields[aDescription]; } }
+    public StringField Description { get { return (StringField)Fields[aDescription]; } }
     /// <summary>Балл</summary>
-    public ChoiceField PointCount { get { return Fields[chPointCount]; } }
+    public ChoiceField PointCount { get { return (ChoiceField)Fields[chPointCount]; } }
     /// <summary>Тромболизис</summary>
     public THROMBOLYSIS Thrombolysis { get { return (THROMBOLYSIS)Fields[pThrombolysis].Value; } set { Fields[pThrombolysis].Value = value; } }
     /// <summary>Получить экземпляр сущности</summary>

@@ -139,7 +139,7 @@ namespace AKUZ.Entities
 			{
 				// Each complaint link must have IdEHR set on its referenced EHR_RUS_EU8K9JP5V7
 				// entity.
-				result.Add(new Path(sicVaccinatedRegistryObsComplaintLinks, VACCINATED_REGISTRY_OBS_COMPLAINT_LINK.sipEhrRusEu8k9jp5v7, EHR.Entities.EHR_RUS_EU8K9JP5V7.siaIdEHR));
+				result.Add(new PriteTra.Expression.Path(sicVaccinatedRegistryObsComplaintLinks, VACCINATED_REGISTRY_OBS_COMPLAINT_LINK.sipEhrRusEu8k9jp5v7, EHR.Entities.EHR_RUS_EU8K9JP5V7.siaIdEHR));
 			}
 			return result;
 		}

@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using PriteTra.Description;
 using PriteTra.Expression;
 using EHR.Entities;
+using Fields = PriteTra.Common.Fields.Field;
 
 
 #region CLINREC_ACTIVITY_ONKO_1

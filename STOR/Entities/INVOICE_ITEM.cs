@@ -38,7 +38,7 @@ namespace STOR.Entities
 		public const string aScanerCheck = "ScanerCheck";
 		public const string cPatientDrugDeliverys = "PatientDrugDeliverys";
 		public const string aTotalApplicationCount = "TotalApplicationCount";
-		public const string aTotalPackageType = "TotalPackageType";
+		public const string pTotalPackageType = "TotalPackageType";
 		#endregion
 
 		#region Object description
@@ -86,9 +86,9 @@ namespace STOR.Entities
 			set { Fields[pStorageInvoice].Value = value; }
 		}
 
-		public StringField OrdinalNumber
+		public IntField OrdinalNumber
 		{
-			get { return (StringField)Fields[aOrdinalNumber]; }
+			get { return (IntField)Fields[aOrdinalNumber]; }
 		}
 
 		public DecimalField Amount
@@ -192,14 +192,15 @@ namespace STOR.Entities
 			get { return (ChildList)Fields[cPatientDrugDeliverys]; }
 		}
 
-		public StringField TotalApplicationCount
+		public DecimalField TotalApplicationCount
 		{
-			get { return (StringField)Fields[aTotalApplicationCount]; }
+			get { return (DecimalField)Fields[aTotalApplicationCount]; }
 		}
 
-		public StringField TotalPackageType
+		public PHARM.Entities.PACKAGE_TYPE TotalPackageType
 		{
-			get { return (StringField)Fields[aTotalPackageType]; }
+			get { return (PHARM.Entities.PACKAGE_TYPE)Fields[pTotalPackageType].Value; }
+			set { Fields[pTotalPackageType].Value = value; }
 		}
 		#endregion
 
@@ -212,6 +213,38 @@ namespace STOR.Entities
 		public static INVOICE_ITEM GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (INVOICE_ITEM)BaseObject.GetInstance(_Entity, primaryKey) : (INVOICE_ITEM)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Converts an amount given in packageType into remainsPackageType of the batch. The batch's
+		/// PackageCoefficient is the number of smaller packages in one batch package; an amount in the
+		/// batch package is returned as is.
+		/// </summary>
+		public static decimal GetRemainsAmount(REMAINS remains, decimal amount, PHARM.Entities.PACKAGE_TYPE packageType, PHARM.Entities.PACKAGE_TYPE remainsPackageType)
+		{
+			if (BaseObject.Equals(packageType, remainsPackageType) || remains == null || remains.PackageCoefficient.IsNull || remains.PackageCoefficient.Value == 0)
+				return amount;
+			if (BaseObject.Equals(packageType, remains.PackageType))
+				return amount * remains.PackageCoefficient.Value;
+			return amount / remains.PackageCoefficient.Value;
+		}
+
+		/// <summary>
+		/// Recounts the totals after Amount or PackageType changed: TotalApplicationCount is the amount in
+		/// the package of the batch the item was prepared from, TotalPackageType that package.
+		/// </summary>
+		public void RecalculateItem()
+		{
+			if (PrepareRemains == null)
+			{
+				TotalPackageType = PackageType;
+				TotalApplicationCount.Value = Amount.Value;
+				return;
+			}
+			TotalPackageType = PrepareRemains.PackageType;
+			TotalApplicationCount.Value = GetRemainsAmount(PrepareRemains, Amount.Value, PackageType, PrepareRemains.PackageType);
 		}
 		#endregion
 
@@ -239,7 +272,7 @@ namespace STOR.Entities
 		public static readonly StepString siaScanerCheck = new StepString(aScanerCheck);
 		public static readonly StepString sicPatientDrugDeliverys = new StepString(cPatientDrugDeliverys);
 		public static readonly StepString siaTotalApplicationCount = new StepString(aTotalApplicationCount);
-		public static readonly StepString siaTotalPackageType = new StepString(aTotalPackageType);
+		public static readonly StepString sipTotalPackageType = new StepString(pTotalPackageType);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace STOR.Entities
 	{
 		#region Attributes names
 		public const string aMarkSchemesID = "MarkSchemesID";
+		public const string aCode = "Code";
 		#endregion
 
 		#region Object description
@@ -52,9 +53,20 @@ namespace STOR.Entities
 		#endregion
 
 		#region Fields
-		public GuidField MarkSchemesID
+		/// <summary>
+		/// Number of the marking scheme (e.g. 531, 10531).
+		/// </summary>
+		public IntField MarkSchemesID
 		{
-			get { return (GuidField)Fields[aMarkSchemesID]; }
+			get { return (IntField)Fields[aMarkSchemesID]; }
+		}
+
+		/// <summary>
+		/// Code of the scheme passed to the marking service.
+		/// </summary>
+		public IntField Code
+		{
+			get { return (IntField)Fields[aCode]; }
 		}
 		#endregion
 
@@ -72,6 +84,7 @@ namespace STOR.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaMarkSchemesID = new StepString(aMarkSchemesID);
+		public static readonly StepString siaCode = new StepString(aCode);
 		#endregion
 	}
 }

@@ -68,9 +68,9 @@ namespace STOR.Entities
 			set { Fields[pRemains].Value = value; }
 		}
 
-		public IntField Amount
+		public DecimalField Amount
 		{
-			get { return (IntField)Fields[aAmount]; }
+			get { return (DecimalField)Fields[aAmount]; }
 		}
 
 		public PHARM.Entities.PACKAGE_TYPE PackageType

@@ -192,9 +192,9 @@ namespace STOR.Entities
 			get { return (StringField)Fields[aRestOnDay]; }
 		}
 
-		public BaseObject DefaultPackageType
+		public PHARM.Entities.PACKAGE_TYPE DefaultPackageType
 		{
-			get { return (BaseObject)Fields[pDefaultPackageType].Value; }
+			get { return (PHARM.Entities.PACKAGE_TYPE)Fields[pDefaultPackageType].Value; }
 			set { Fields[pDefaultPackageType].Value = value; }
 		}
 
@@ -213,6 +213,16 @@ namespace STOR.Entities
 		public static REMAINS GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (REMAINS)BaseObject.GetInstance(_Entity, primaryKey) : (REMAINS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// True when the batch holds the given product (its BillOfGoods is the same object).
+		/// </summary>
+		public static bool EqualsProduct(REMAINS remains, PHARM.Entities.BILL_OF_GOODS billOfGoods)
+		{
+			return remains != null && BaseObject.Equals(remains.BillOfGoods, billOfGoods);
 		}
 		#endregion
 

@@ -18,6 +18,9 @@ namespace STOR.Entities
 		public const string aStorageID = "StorageID";
 		public const string aAutomaticWritingOff = "AutomaticWritingOff";
 		public const string pIssuePlace = "IssuePlace";
+		public const string pResponsiblePerson = "ResponsiblePerson";
+		public const string aMark = "Mark";
+		public const string chWriteOffType = "WriteOffType";
 		#endregion
 
 		#region Object description
@@ -69,6 +72,31 @@ namespace STOR.Entities
 			get { return (AKUZ.Entities.ISSUE_PLACE)Fields[pIssuePlace].Value; }
 			set { Fields[pIssuePlace].Value = value; }
 		}
+
+		/// <summary>
+		/// Materially responsible person of the storage.
+		/// </summary>
+		public POST ResponsiblePerson
+		{
+			get { return (POST)Fields[pResponsiblePerson].Value; }
+			set { Fields[pResponsiblePerson].Value = value; }
+		}
+
+		/// <summary>
+		/// Marking of goods is on for the storage.
+		/// </summary>
+		public BoolField Mark
+		{
+			get { return (BoolField)Fields[aMark]; }
+		}
+
+		/// <summary>
+		/// Write-off of marked goods: 0 no marking document; 1 and 2 the kinds of marking document of a write-off.
+		/// </summary>
+		public ChoiceField WriteOffType
+		{
+			get { return (ChoiceField)Fields[chWriteOffType]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +115,9 @@ namespace STOR.Entities
 		public static readonly StepString siaStorageID = new StepString(aStorageID);
 		public static readonly StepString siaAutomaticWritingOff = new StepString(aAutomaticWritingOff);
 		public static readonly StepString sipIssuePlace = new StepString(pIssuePlace);
+		public static readonly StepString sipResponsiblePerson = new StepString(pResponsiblePerson);
+		public static readonly StepString siaMark = new StepString(aMark);
+		public static readonly StepString sichWriteOffType = new StepString(chWriteOffType);
 		#endregion
 	}
 }

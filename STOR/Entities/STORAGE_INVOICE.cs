@@ -17,6 +17,11 @@ namespace STOR.Entities
 		#region Attributes names
 		public const string aStorageInvoiceID = "StorageInvoiceID";
 		public const string cInvoiceItems = "InvoiceItems";
+		public const string aDate = "Date";
+		public const string pResponsiblePerson = "ResponsiblePerson";
+		public const string pStorage = "Storage";
+		public const string pMarkSchemes = "MarkSchemes";
+		public const string chState = "State";
 		#endregion
 
 		#region Object description
@@ -62,6 +67,46 @@ namespace STOR.Entities
 		{
 			get { return (ChildList)Fields[cInvoiceItems]; }
 		}
+
+		/// <summary>
+		/// Invoice date.
+		/// </summary>
+		public DateTimeField Date
+		{
+			get { return (DateTimeField)Fields[aDate]; }
+		}
+
+		/// <summary>
+		/// Materially responsible person of the invoice.
+		/// </summary>
+		public POST ResponsiblePerson
+		{
+			get { return (POST)Fields[pResponsiblePerson].Value; }
+			set { Fields[pResponsiblePerson].Value = value; }
+		}
+
+		public STORAGE Storage
+		{
+			get { return (STORAGE)Fields[pStorage].Value; }
+			set { Fields[pStorage].Value = value; }
+		}
+
+		/// <summary>
+		/// Marking scheme of the invoice.
+		/// </summary>
+		public MARK_SCHEMES MarkSchemes
+		{
+			get { return (MARK_SCHEMES)Fields[pMarkSchemes].Value; }
+			set { Fields[pMarkSchemes].Value = value; }
+		}
+
+		/// <summary>
+		/// State of the invoice.
+		/// </summary>
+		public ChoiceField State
+		{
+			get { return (ChoiceField)Fields[chState]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +124,11 @@ namespace STOR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaStorageInvoiceID = new StepString(aStorageInvoiceID);
 		public static readonly StepString sicInvoiceItems = new StepString(cInvoiceItems);
+		public static readonly StepString siaDate = new StepString(aDate);
+		public static readonly StepString sipResponsiblePerson = new StepString(pResponsiblePerson);
+		public static readonly StepString sipStorage = new StepString(pStorage);
+		public static readonly StepString sipMarkSchemes = new StepString(pMarkSchemes);
+		public static readonly StepString sichState = new StepString(chState);
 		#endregion
 	}
 }

@@ -11,6 +11,10 @@ namespace Recipe.Common.Messages
 		ConfirmationRecipeFromServer,
 		IssueAndSubsidyRecipe,
 		SubsidyServicing,
-		OtherProcessingOnAS
+		OtherProcessingOnAS,
+		// the kinds of recipe XML that FormRecipeXmlProcess is asked for from the client forms
+		Add,
+		Update,
+		Sign
 	}
 }

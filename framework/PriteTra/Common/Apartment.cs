@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using PriteTra.Description;
 
@@ -9,9 +10,17 @@ namespace PriteTra.Common
 	/// Links and children of an object are made in its apartment.
 	/// </summary>
 	[Serializable]
-	public class Apartment
+	public class Apartment : IEnumerable<BaseObject>
 	{
 		private readonly Dictionary<string, BaseObject> objects = new Dictionary<string, BaseObject>();
+
+		/// <summary>
+		/// A new object of the entity in this apartment.
+		/// </summary>
+		public BaseObject GetInstance(string entityName)
+		{
+			return GetInstance(entityName, true);
+		}
 
 		/// <summary>
 		/// A new object of the entity when isNew (with a new key if the key is a Guid, and Initialize run); otherwise
@@ -90,6 +99,19 @@ namespace PriteTra.Common
 		public IEnumerable<BaseObject> Objects
 		{
 			get { return objects.Values; }
+		}
+
+		/// <summary>
+		/// The objects with a key in the apartment as they are now (reading them may put more objects in).
+		/// </summary>
+		public IEnumerator<BaseObject> GetEnumerator()
+		{
+			return new List<BaseObject>(objects.Values).GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 
 		private static IObjectDescription GetDescription(string entityName)

@@ -299,6 +299,14 @@ namespace PriteTra.Common
 			get { return dataName; }
 		}
 
+		/// <summary>
+		/// The identity of the object: entity name and primary key.
+		/// </summary>
+		public KernelId KernelId
+		{
+			get { return new KernelId(dataName, PrimaryKey); }
+		}
+
 		public IObjectDescription Description
 		{
 			get
@@ -346,6 +354,16 @@ namespace PriteTra.Common
 		public bool IsModified()
 		{
 			return isNew || Fields.Any(f => f.WasEdited);
+		}
+
+		/// <summary>
+		/// IsModified; with withChildren also true when an object of a child list is modified (at any depth).
+		/// </summary>
+		public bool IsModified(bool withChildren)
+		{
+			if (IsModified())
+				return true;
+			return withChildren && fields != null && fields.OfType<ChildList>().Any(list => list.WasReaded && list.Any(child => child.IsModified(true)));
 		}
 
 		public object PrimaryKey
@@ -467,6 +485,27 @@ namespace PriteTra.Common
 		/// <summary>
 		/// Whether the object's entity is entityName or derives from it.
 		/// </summary>
+		/// <summary>
+		/// Sets the value of the attribute as coming from origin (see ValueOriginEnum).
+		/// </summary>
+		public void SetField(IAttributeDescription attribute, object value, ValueOriginEnum origin)
+		{
+			var field = (Field)Fields[attribute];
+			switch (origin)
+			{
+				case ValueOriginEnum.Default:
+					if (field.IsNull)
+						field.SetDefault(value);
+					break;
+				case ValueOriginEnum.Loaded:
+					field.Load(value);
+					break;
+				default:
+					field.Value = value;
+					break;
+			}
+		}
+
 		public bool IsInheritedFrom(string entityName)
 		{
 			for (var d = Description; d != null; d = d.BaseDescription)
@@ -491,6 +530,19 @@ namespace PriteTra.Common
 			var field = Fields[step.Name];
 			CalculateAttribute(field, step);
 			return ((Field)field).RawValue;
+		}
+
+		/// <summary>
+		/// Calculates the calculated attributes (IsCalculating) among fields for the context; an entity that
+		/// calculates more overrides it.
+		/// </summary>
+		protected virtual void InternalCalculate(IList<IObjectField> fields, RequiredAttributeContext context)
+		{
+			foreach (var field in fields)
+			{
+				if (field.Description.IsCalculating)
+					CalculateAttributeInternal(field);
+			}
 		}
 
 		/// <summary>
@@ -606,9 +658,9 @@ namespace PriteTra.Common
 		/// <summary>
 		/// Validates each object of a child list (or the linked object) and adds the messages to errors.
 		/// </summary>
-		public void Validate(ValidationContext context, Step step, ValidateErrorsCollection errors)
+		public void Validate(ValidationContext context, ILexem path, ValidateErrorsCollection errors)
 		{
-			var value = Fields[step.Name].Value;
+			var value = GetAttribute(path);
 			var children = value as ChildList;
 			if (children != null)
 			{
@@ -617,6 +669,18 @@ namespace PriteTra.Common
 			}
 			else if (value is BaseObject)
 				errors.Join(((BaseObject)value).Validate(context));
+		}
+
+		/// <summary>
+		/// Validates the objects of every child list and adds the messages to errors.
+		/// </summary>
+		public void Validate(ValidationContext context, ValidateErrorsCollection errors)
+		{
+			foreach (var children in Fields.OfType<ChildList>())
+			{
+				foreach (var child in children)
+					errors.Join(child.Validate(context));
+			}
 		}
 
 		#endregion
@@ -647,11 +711,14 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// Copies the read or edited values, links included, of another object of the entity; child lists are left.
+		/// With paths only the attributes of its first steps are copied (null: all).
 		/// </summary>
-		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite)
+		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)
 		{
 			foreach (Field field in source.Fields)
 			{
+				if (paths != null && !paths.Contains(new StepString(field.Name)))
+					continue;
 				if (!field.WasReaded && !field.WasEdited || field.Description.IsChild || field.Description.IsLink || field.Description.IsCalculating || !Fields.Contains(field.Name))
 					continue;
 				var target = Fields[field.Name];
@@ -662,34 +729,25 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// The same stored object in another apartment (a new one if none is given).
+		/// The same stored object in another apartment (a new one if none is given); x.GetTheSame(apartment) without
+		/// a type argument is BaseObjectExtensions.GetTheSame, typed as x.
 		/// </summary>
-		public BaseObject GetTheSame(Apartment otherApartment = null)
-		{
-			return (otherApartment ?? new Apartment()).GetInstance(DataName, PrimaryKey);
-		}
-
 		public T GetTheSame<T>(Apartment otherApartment = null) where T : BaseObject
 		{
-			return (T)GetTheSame(otherApartment);
+			return (T)(otherApartment ?? new Apartment()).GetInstance(DataName, PrimaryKey);
 		}
 
 		/// <summary>
 		/// The same stored object in another apartment (a new one if none is given), with the attributes of paths
 		/// (links followed) fetched.
 		/// </summary>
-		public BaseObject GetTheSame(PathsCollection paths, Apartment otherApartment = null)
+		public T GetTheSame<T>(PathsCollection paths, Apartment otherApartment = null) where T : BaseObject
 		{
-			var same = GetTheSame(otherApartment);
+			var same = GetTheSame<T>(otherApartment);
 			if (paths != null)
 				same.FetchAttributes.Add(paths);
 			same.Fetch();
 			return same;
-		}
-
-		public T GetTheSame<T>(PathsCollection paths, Apartment otherApartment = null) where T : BaseObject
-		{
-			return (T)GetTheSame(paths, otherApartment);
 		}
 
 		/// <summary>
@@ -730,6 +788,28 @@ namespace PriteTra.Common
 				OnReset();
 			DataProvider.Current.Fetch(this, PathsCollection.Expand(Description, paths), refetch);
 			Load();
+		}
+
+		/// <summary>
+		/// Fetch; with fetchSecondaryRecords the child lists among the first steps of FetchAttributes that were read
+		/// and not changed here are read again, without refetching the object's own fields. The isolation level is
+		/// that of the reading transaction: PostgreSQL reads ReadUncommitted as ReadCommitted, the level the fetch
+		/// runs at.
+		/// </summary>
+		public void Fetch(bool refetch, bool fetchSecondaryRecords, System.Data.IsolationLevel isolationLevel = System.Data.IsolationLevel.Unspecified)
+		{
+			if (fetchSecondaryRecords && !refetch && !isNew && fields != null)
+			{
+				foreach (var step in FetchAttributes)
+				{
+					if (step is StepAs || !Fields.Contains(step.Name))
+						continue;
+					var children = Fields[step.Name] as ChildList;
+					if (children != null && children.WasReaded && !children.WasEdited)
+						children.RestoreState(null, false, false);
+				}
+			}
+			Fetch(refetch);
 		}
 
 		/// <summary>
@@ -786,11 +866,30 @@ namespace PriteTra.Common
 			DataProvider.Current.Save(saved, deleted);
 			foreach (var obj in saved)
 				obj.AcceptChanges();
+			foreach (var obj in deleted)
+				obj.MarkDeleted();
 		}
 
 		public void Delete()
 		{
 			DataProvider.Current.Save(new BaseObject[0], new[] { this });
+			MarkDeleted();
+		}
+
+		/// <summary>
+		/// Whether the object was removed from a child list and is deleted by the next save of its owner.
+		/// </summary>
+		public bool ForDelete { get; internal set; }
+
+		/// <summary>
+		/// Whether the object was deleted from storage (Delete, or the save that deleted it).
+		/// </summary>
+		public bool IsDeleted { get; private set; }
+
+		private void MarkDeleted()
+		{
+			ForDelete = false;
+			IsDeleted = true;
 		}
 
 		internal static void CollectChanges(BaseObject obj, List<BaseObject> saved, List<BaseObject> deleted, HashSet<BaseObject> seen)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace PriteTra.Common
@@ -11,7 +12,8 @@ namespace PriteTra.Common
 	/// Packs values into a binary stream with a tag of their kind: null, the simple types, enums (by type name and
 	/// value), types that have a wrapper (by the wrapper's name), and other serializable types through
 	/// BinaryFormatter. Wrappers are the IBinarySerializableWrapper classes of the loaded assemblies, found by name
-	/// (see IBinarySerializableWrapper), or registered with RegisterWrapper.
+	/// (see IBinarySerializableWrapper), or registered with RegisterWrapper; an IBinarySerializable packs itself
+	/// and is found again by its TypeId.
 	/// </summary>
 	public static class BinarySerializer
 	{
@@ -34,12 +36,14 @@ namespace PriteTra.Common
 			Bytes,
 			Enum,
 			Wrapped,
-			Formatted
+			Formatted,
+			SelfPacked
 		}
 
 		private const string WrapperSuffix = "Wrapper";
 		private static readonly object sync = new object();
 		private static readonly Dictionary<string, IBinarySerializableWrapper> wrappers = new Dictionary<string, IBinarySerializableWrapper>(StringComparer.OrdinalIgnoreCase);
+		private static readonly Dictionary<string, Type> selfPacked = new Dictionary<string, Type>();
 		private static readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
 
 		static BinarySerializer()
@@ -147,6 +151,14 @@ namespace PriteTra.Common
 				wrapper.Pack(writer, value);
 				return;
 			}
+			var packing = value as IBinarySerializable;
+			if (packing != null)
+			{
+				writer.Write((byte)Tag.SelfPacked);
+				writer.Write(packing.TypeId);
+				packing.Pack(writer);
+				return;
+			}
 			if (!type.IsSerializable)
 				throw new InvalidOperationException("No wrapper packs " + type.FullName + " (a class " + key + WrapperSuffix + " is looked for).");
 			writer.Write((byte)Tag.Formatted);
@@ -206,6 +218,14 @@ namespace PriteTra.Common
 						if (wrapper == null)
 							throw new InvalidOperationException("No wrapper " + key + WrapperSuffix + " is loaded.");
 						return wrapper.UnPack(reader);
+					}
+				case Tag.SelfPacked:
+					{
+						var typeId = reader.ReadString();
+						var type = FindSelfPacked(typeId);
+						if (type == null)
+							throw new InvalidOperationException("No IBinarySerializable type with TypeId " + typeId + " is loaded.");
+						return Activator.CreateInstance(type, reader);
 					}
 				case Tag.Formatted:
 					using (var stream = new MemoryStream(reader.ReadBytes(reader.ReadInt32())))
@@ -270,6 +290,23 @@ namespace PriteTra.Common
 			}
 		}
 
+		private static Type FindSelfPacked(string typeId)
+		{
+			lock (sync)
+			{
+				Type type;
+				if (selfPacked.TryGetValue(typeId, out type))
+					return type;
+			}
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+				Scan(assembly);
+			lock (sync)
+			{
+				Type type;
+				return selfPacked.TryGetValue(typeId, out type) ? type : null;
+			}
+		}
+
 		private static void Scan(Assembly assembly)
 		{
 			lock (sync)
@@ -288,6 +325,18 @@ namespace PriteTra.Common
 			}
 			foreach (var type in types)
 			{
+				if (!type.IsAbstract && !type.IsInterface && !type.ContainsGenericParameters && typeof(IBinarySerializable).IsAssignableFrom(type)
+					&& type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(BinaryReader) }, null) != null)
+				{
+					// TypeId is a constant of the type; an uninitialized instance gives it without running a constructor.
+					var typeId = ((IBinarySerializable)FormatterServices.GetUninitializedObject(type)).TypeId;
+					lock (sync)
+					{
+						if (!selfPacked.ContainsKey(typeId))
+							selfPacked[typeId] = type;
+					}
+					continue;
+				}
 				if (type.IsAbstract || type.IsInterface || !typeof(IBinarySerializableWrapper).IsAssignableFrom(type)
 					|| !type.Name.EndsWith(WrapperSuffix, StringComparison.Ordinal) || type.GetConstructor(Type.EmptyTypes) == null)
 					continue;

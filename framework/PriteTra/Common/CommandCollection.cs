@@ -83,11 +83,17 @@ namespace PriteTra.Common
 
 		/// <summary>
 		/// Adds a command to the menu, the toolbar and the context menu, with the icon held as the resource
-		/// iconResource of the assembly iconAssembly; beginGroup puts a separator before it.
+		/// iconResource of the assembly iconAssembly; beginGroup puts a separator before it; recurent adds it to the
+		/// sub-collections (and theirs) as well.
 		/// </summary>
-		public void AddToAll(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		public void AddToAll(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false, bool recurent = false)
 		{
 			Add(command, CommandPlaces.All, iconAssembly, iconResource, beginGroup);
+			if (recurent)
+			{
+				foreach (var collection in collections)
+					collection.AddToAll(command, iconAssembly, iconResource, beginGroup, true);
+			}
 		}
 
 		public void Add(Command command, CommandPlaces places, string iconAssembly, string iconResource, bool beginGroup)

@@ -45,6 +45,11 @@ namespace PriteTra.Common
 			get { return this[step.Name]; }
 		}
 
+		public IObjectField this[IAttributeDescription attribute]
+		{
+			get { return this[attribute.Name]; }
+		}
+
 		public int Count
 		{
 			get { return items.Count; }
@@ -53,6 +58,18 @@ namespace PriteTra.Common
 		public bool Contains(string name)
 		{
 			return byName.ContainsKey(name);
+		}
+
+		/// <summary>
+		/// The fields by attribute name as a dictionary; it holds the same field objects, so a value set through it
+		/// is set on the object.
+		/// </summary>
+		public static explicit operator Dictionary<string, Field>(FieldCollection fields)
+		{
+			var result = new Dictionary<string, Field>(fields.items.Count);
+			foreach (var field in fields.items)
+				result.Add(field.Name, (Field)field);
+			return result;
 		}
 
 		private static IObjectField CreateField(BaseObject owner, IAttributeDescription attribute)

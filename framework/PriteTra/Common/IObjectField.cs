@@ -13,7 +13,7 @@ namespace PriteTra.Common
 		object Value { get; set; }
 		bool IsNull { get; set; }
 		bool HasValue { get; }
-		bool WasEdited { get; }
+		bool WasEdited { get; set; }
 		bool WasReaded { get; set; }
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using PriteTra.Expression;
 
 namespace PriteTra.Common
 {
@@ -16,6 +17,19 @@ namespace PriteTra.Common
 		public QueryResult(IEnumerable<BaseObject> objects)
 			: base(objects)
 		{
+		}
+
+		/// <summary>
+		/// Orders the objects by the values of the keys, the first key first; descending[i] reverses key i (missing
+		/// entries are ascending). Equal objects keep their order; nulls come first.
+		/// </summary>
+		public void Sort(LexemList keys, IList<bool> descending)
+		{
+			if (keys == null || keys.Count == 0 || Count < 2)
+				return;
+			var sorted = new BaseObjectComparer(keys, descending).Order(this);
+			Clear();
+			AddRange(sorted);
 		}
 	}
 }

@@ -8,10 +8,11 @@ namespace PriteTra.Common
 {
 	/// <summary>
 	/// Validation messages, keyed by object and attribute (errors[this, siaName] = "..."; a second message for the same
-	/// key replaces the first), plus messages that belong to no attribute (Add).
+	/// key replaces the first), plus messages that belong to no attribute (Add). Enumerated, it gives per object its
+	/// identity and its messages by attribute name (the messages that belong to no object come under a null key).
 	/// </summary>
 	[Serializable]
-	public class ValidateErrorsCollection : IEnumerable<ValidateErrorsCollection.Error>
+	public class ValidateErrorsCollection : IEnumerable<KeyValuePair<KernelId, Dictionary<string, string>>>
 	{
 		[Serializable]
 		public class Error
@@ -130,9 +131,34 @@ namespace PriteTra.Common
 			return string.Join(Environment.NewLine, items.Select(e => e.ToString()));
 		}
 
-		public IEnumerator<Error> GetEnumerator()
+		public IEnumerator<KeyValuePair<KernelId, Dictionary<string, string>>> GetEnumerator()
 		{
-			return items.GetEnumerator();
+			var groups = new List<KeyValuePair<KernelId, Dictionary<string, string>>>();
+			var byObject = new Dictionary<BaseObject, Dictionary<string, string>>(new BaseObject.ReferenceComparer());
+			Dictionary<string, string> general = null;
+			foreach (var error in items)
+			{
+				Dictionary<string, string> messages;
+				if (error.Object == null)
+				{
+					if (general == null)
+					{
+						general = new Dictionary<string, string>();
+						groups.Add(new KeyValuePair<KernelId, Dictionary<string, string>>(null, general));
+					}
+					messages = general;
+				}
+				else if (!byObject.TryGetValue(error.Object, out messages))
+				{
+					messages = new Dictionary<string, string>();
+					byObject.Add(error.Object, messages);
+					groups.Add(new KeyValuePair<KernelId, Dictionary<string, string>>(error.Object.KernelId, messages));
+				}
+				var key = error.Attribute ?? string.Empty;
+				string current;
+				messages[key] = messages.TryGetValue(key, out current) ? current + Environment.NewLine + error.Message : error.Message;
+			}
+			return groups.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()

@@ -105,7 +105,7 @@ namespace PriteTra.DataAccess
 		}
 
 		/// <summary>
-		/// The CLR type of an attribute's column value: T of its ValueField&lt;T&gt;, for a parent link that of the
+		/// The CLR type of an attribute's column value: T of its ObjectField_&lt;T&gt;, for a parent link that of the
 		/// related key; null when unknown.
 		/// </summary>
 		public static Type GetValueType(IAttributeDescription attribute)
@@ -122,7 +122,7 @@ namespace PriteTra.DataAccess
 			var reflected = attribute as ReflectedAttributeDescription;
 			for (var t = reflected == null ? null : reflected.FieldType; t != null; t = t.BaseType)
 			{
-				if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(ValueField<>))
+				if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(ObjectField_<>))
 					return t.GetGenericArguments()[0];
 			}
 			return null;

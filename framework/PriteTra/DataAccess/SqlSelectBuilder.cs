@@ -266,9 +266,32 @@ namespace PriteTra.DataAccess
 			var criterion = condition as Criterion;
 			if (criterion == null)
 				throw new NotSupportedException("A condition of type " + condition.GetType().Name + " cannot be turned into SQL.");
+			if (criterion.LeftFunction != null)
+			{
+				var value = FunctionSql(node, criterion.LeftFunction);
+				var compared = Compare(node, value, null, criterion);
+				return criterion.Not ? "NOT COALESCE(" + compared + ", FALSE)" : compared;
+			}
 			var start = criterion.Left.OwnerQueryLevel > 0 ? Level(criterion.Left.OwnerQueryLevel) : node;
 			var comparison = PathCondition(start, criterion.Left, 0, criterion);
 			return criterion.Not ? "NOT COALESCE(" + comparison + ", FALSE)" : comparison;
+		}
+
+		/// <summary>
+		/// The SQL value of a function: RegularExpression as 1 or 0 (PostgreSQL's ~, with the word boundary \b of
+		/// the pattern written \y), Str as text.
+		/// </summary>
+		private string FunctionSql(Node node, Function function)
+		{
+			if (function is RegularExpression)
+			{
+				var pattern = function.Parameters[0].Evaluate(null, null) as string;
+				var text = "CAST(" + Operand(function.Parameters[1], null) + " AS text)";
+				return "(CASE WHEN " + text + " ~ " + AddParameter(pattern == null ? null : pattern.Replace("\\b", "\\y")) + " THEN 1 ELSE 0 END)";
+			}
+			if (function is Str)
+				return "CAST(" + Operand(function.Parameters[0], null) + " AS text)";
+			throw new NotSupportedException("The function " + function.GetType().Name + " cannot be turned into SQL.");
 		}
 
 		private static IObjectDescription Description(string entityName)
@@ -416,7 +439,7 @@ namespace PriteTra.DataAccess
 					return value == null ? column + " IS NOT NULL" : "(" + column + " <> " + AddParameter(SqlNames.Coerce(attribute, value)) + " OR " + column + " IS NULL)";
 				case CriterionOperator.Like:
 				case CriterionOperator.NotLike:
-					var text = SqlNames.GetValueType(attribute) == typeof(string) ? column : "CAST(" + column + " AS text)";
+					var text = attribute != null && SqlNames.GetValueType(attribute) == typeof(string) ? column : "CAST(" + column + " AS text)";
 					var pattern = other ?? AddParameter(value == null ? null : value.ToString());
 					return text + (criterion.Operator == CriterionOperator.Like ? " ILIKE " : " NOT ILIKE ") + pattern;
 				case CriterionOperator.In:

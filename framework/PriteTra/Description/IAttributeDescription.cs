@@ -8,8 +8,6 @@ namespace PriteTra.Description
 		IObjectDescription Owner { get; }
 		/// <summary>The description that declares the attribute (a derived entity shares its base's attributes).</summary>
 		IObjectDescription DeclaringOwner { get; }
-		/// <summary>Caption (the XML-doc or constant text), may be empty.</summary>
-		string Description { get; }
 		IAttributeMappingInfo MappingInfo { get; }
 		bool IsValue { get; }
 		bool IsChoice { get; }

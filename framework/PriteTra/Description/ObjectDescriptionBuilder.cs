@@ -16,7 +16,9 @@ namespace PriteTra.Description
 	/// its base description is that of the nearest entity base class. The table is {Domain}.T_{SHORT}. The key of a
 	/// root is the attribute {Short}ID (ObstetricParamID for OBSTETRIC_PARAM), else the first declared *ID value
 	/// attribute, else a Guid attribute {Short}ID is added. A child list is resolved to the entity whose parent link
-	/// points to the owner: by the name {Child}s, else the only candidate; RelationOverrides settles the rest.
+	/// points to the owner: by the name {Child}s, else the only candidate; RelationOverrides settles the rest. A parent
+	/// link whose property names no entity class points to the entity named like it (HearingAidRegisterRecord to
+	/// HEARING_AID_REGISTER_RECORD); without one it is not stored.
 	/// </summary>
 	public static class ObjectDescriptionBuilder
 	{
@@ -166,13 +168,45 @@ namespace PriteTra.Description
 			Type fieldType;
 			if (propertyType != null && typeof(Field).IsAssignableFrom(propertyType) && !propertyType.IsAbstract)
 				fieldType = propertyType;
+			else if (kind == AttributeKind.Value && propertyType != null && FieldTypeOf(propertyType) != null)
+				fieldType = FieldTypeOf(propertyType);
 			else if (kind == AttributeKind.Choice)
 				fieldType = typeof(ChoiceField);
 			else
 				fieldType = name.EndsWith("ID", StringComparison.Ordinal) ? typeof(GuidField) : typeof(StringField);
-			var attribute = new ReflectedValueAttributeDescription(owner, name, kind, fieldType);
+			var attribute = kind == AttributeKind.Choice
+				? new ChoiceAttributeDescription(owner, name, fieldType, type)
+				: new ReflectedValueAttributeDescription(owner, name, kind, fieldType);
 			attribute.IsCalculating = calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
 			return attribute;
+		}
+
+		/// <summary>
+		/// The field class of a value attribute whose property has a plain type (int Duration: IntField); null for
+		/// another type.
+		/// </summary>
+		private static Type FieldTypeOf(Type propertyType)
+		{
+			var type = Nullable.GetUnderlyingType(propertyType) ?? propertyType;
+			if (type == typeof(int))
+				return typeof(IntField);
+			if (type == typeof(long))
+				return typeof(LongField);
+			if (type == typeof(decimal))
+				return typeof(DecimalField);
+			if (type == typeof(DateTime))
+				return typeof(DateTimeField);
+			if (type == typeof(bool))
+				return typeof(BoolField);
+			if (type == typeof(Guid))
+				return typeof(GuidField);
+			if (type == typeof(string))
+				return typeof(StringField);
+			if (type == typeof(byte))
+				return typeof(ByteField);
+			if (type == typeof(byte[]))
+				return typeof(ImageField);
+			return null;
 		}
 
 		private static Type GetPropertyType(Type type, string name)
@@ -222,6 +256,9 @@ namespace PriteTra.Description
 				{
 					if (parent.RelatedObjectDescription == null && parent.RelatedType != null)
 						parent.RelatedObjectDescription = FindByType(set, parent.RelatedType);
+					// No property of an entity class (none, or typed BaseObject): the entity named like the link.
+					if (parent.RelatedObjectDescription == null)
+						parent.RelatedObjectDescription = FindByName(all, parent.Name);
 				}
 			}
 			// Parent links by the description they point to: the candidates for child lists and back-links.
@@ -295,6 +332,15 @@ namespace PriteTra.Description
 					return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// The only description whose short name gives the link name (HEARING_AID_REGISTER_RECORD for HearingAidRegisterRecord).
+		/// </summary>
+		private static IObjectDescription FindByName(IEnumerable<ReflectedObjectDescription> descriptions, string name)
+		{
+			var found = descriptions.Where(d => ToCamel(d.ShortName) == name).Take(2).ToList();
+			return found.Count == 1 ? found[0] : null;
 		}
 
 		private static IObjectDescription FindByType(ObjectDescriptionSet set, Type type)

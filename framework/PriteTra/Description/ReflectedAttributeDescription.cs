@@ -76,7 +76,7 @@ namespace PriteTra.Description
 		/// </summary>
 		public bool IsCalculating { get; internal set; }
 
-		public bool IsMappedToDB
+		public virtual bool IsMappedToDB
 		{
 			get { return !IsCalculating && Kind != AttributeKind.Child && Kind != AttributeKind.Link; }
 		}

@@ -44,6 +44,14 @@ namespace PriteTra.Expression
 			items.Add(criterion);
 		}
 
+		/// <summary>
+		/// Adds a condition held under a lexem type (a Criterion or Criteria kept in a list of lexems).
+		/// </summary>
+		public void Add(ILexem criterion)
+		{
+			items.Add((ICriterion)criterion);
+		}
+
 		public Criteria Clone()
 		{
 			return new Criteria(Type, items.ToArray()) { Not = Not };

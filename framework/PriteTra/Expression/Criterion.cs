@@ -15,9 +15,20 @@ namespace PriteTra.Expression
 	{
 		public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
 		{
-			Left = left is Step ? new Path(left) : (Path)left;
+			if (left is Function)
+				LeftFunction = (Function)left;
+			else
+				Left = left is Step ? new Path(left) : (Path)left;
 			Right = right;
 			Operator = op;
+		}
+
+		/// <summary>
+		/// The comparison with a constant value (a ConstOperand).
+		/// </summary>
+		public Criterion(ILexem left, object value, CriterionOperator op = CriterionOperator.Equal)
+			: this(left, new ConstOperand(value), op)
+		{
 		}
 
 		/// <summary>
@@ -43,7 +54,24 @@ namespace PriteTra.Expression
 		/// </summary>
 		public bool IgnoreEmpty { get; set; }
 
+		/// <summary>
+		/// The path compared; null when a function is compared (LeftFunction).
+		/// </summary>
 		public Path Left { get; private set; }
+
+		/// <summary>
+		/// The function compared instead of a path (new Criterion(new RegularExpression(...), new ConstOperand(0),
+		/// CriterionOperator.NotEqual)); null when a path is.
+		/// </summary>
+		public Function LeftFunction { get; private set; }
+
+		/// <summary>
+		/// The left side: the path or the function.
+		/// </summary>
+		public ILexem LeftLexem
+		{
+			get { return (ILexem)Left ?? LeftFunction; }
+		}
 
 		public ILexem Right { get; private set; }
 
@@ -61,7 +89,7 @@ namespace PriteTra.Expression
 
 		public bool IsMetBy(object obj)
 		{
-			var left = Left.Evaluate(obj, null);
+			var left = LeftLexem.Evaluate(obj, null);
 			var right = Right.Evaluate(obj, null);
 			var leftObject = left as BaseObject;
 			if (leftObject != null)

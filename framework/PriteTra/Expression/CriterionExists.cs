@@ -56,7 +56,7 @@ namespace PriteTra.Expression
 			var value = right.Evaluate(outer, null);
 			var bo = value as BaseObject;
 			Operand operand = bo != null ? (Operand)new BaseObjectOperand(bo) : new ConstOperand(value);
-			return new Criterion(criterion.Left, operand, criterion.Operator) { Not = criterion.Not };
+			return new Criterion(criterion.LeftLexem, operand, criterion.Operator) { Not = criterion.Not };
 		}
 	}
 }

@@ -109,7 +109,7 @@ namespace PriteTra.Expression
 			var criterion = lexem as Criterion;
 			if (criterion != null)
 			{
-				Collect(criterion.Left, paths, level);
+				Collect(criterion.LeftLexem, paths, level);
 				Collect(criterion.Right, paths, level);
 				return;
 			}
@@ -141,6 +141,12 @@ namespace PriteTra.Expression
 			if (count != null)
 			{
 				Collect(count.Lexem, paths, level);
+				return;
+			}
+			var function = lexem as Function;
+			if (function != null)
+			{
+				Collect(function.Parameters, paths, level);
 				return;
 			}
 			var lexems = lexem as LexemList;

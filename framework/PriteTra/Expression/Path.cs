@@ -59,6 +59,26 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Appends steps (or paths) and returns the path: with copy a new path of this one's steps and the given
+		/// ones (this one unchanged), else this path itself.
+		/// </summary>
+		public Path Add(bool copy, params ILexem[] lexems)
+		{
+			var target = copy ? new Path(this) { OwnerQueryLevel = OwnerQueryLevel } : this;
+			foreach (var lexem in lexems)
+				target.Add(lexem);
+			return target;
+		}
+
+		/// <summary>
+		/// A new path of this one's steps followed by the given step or path.
+		/// </summary>
+		public Path Append(ILexem lexem)
+		{
+			return Add(true, lexem);
+		}
+
+		/// <summary>
 		/// Walks the steps; a null on the way gives null.
 		/// </summary>
 		public override object Evaluate(object obj, Hashtable parameters)

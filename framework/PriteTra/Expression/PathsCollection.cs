@@ -70,6 +70,14 @@ namespace PriteTra.Expression
 				collection = collection.GetCollection(step);
 		}
 
+		/// <summary>
+		/// Adds the path of the given steps.
+		/// </summary>
+		public void Add(params Step[] steps)
+		{
+			Add(new Path(steps));
+		}
+
 		public void Add(PathsList paths)
 		{
 			if (paths == null)
@@ -190,6 +198,30 @@ namespace PriteTra.Expression
 		public bool Contains(Step step)
 		{
 			return children.ContainsKey(step.Key);
+		}
+
+		/// <summary>
+		/// The paths of the tree, one from the top to each end, in the order they were added.
+		/// </summary>
+		public PathsList ToPathsList()
+		{
+			var list = new PathsList();
+			CollectPaths(this, new List<Step>(), list);
+			return list;
+		}
+
+		private static void CollectPaths(PathsCollection collection, List<Step> prefix, PathsList list)
+		{
+			foreach (var step in collection.steps)
+			{
+				prefix.Add(step);
+				var below = collection.children[step.Key];
+				if (below.Count == 0)
+					list.Add(new Path(prefix.ToArray()));
+				else
+					CollectPaths(below, prefix, list);
+				prefix.RemoveAt(prefix.Count - 1);
+			}
 		}
 
 		public PathsCollection Clone()

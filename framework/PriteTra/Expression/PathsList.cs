@@ -26,5 +26,13 @@ namespace PriteTra.Expression
 		{
 			Add(new Path(step));
 		}
+
+		/// <summary>
+		/// The paths as a list of lexems (sort keys).
+		/// </summary>
+		public static implicit operator LexemList(PathsList paths)
+		{
+			return paths == null ? null : new LexemList(paths.ToArray());
+		}
 	}
 }

@@ -34,6 +34,14 @@ namespace PriteTra.Expression
 			get { return Name; }
 		}
 
+		/// <summary>
+		/// A path of this step followed by the given step or path.
+		/// </summary>
+		public Path Append(ILexem lexem)
+		{
+			return new Path(this, lexem);
+		}
+
 		public override string ToString()
 		{
 			return Name;

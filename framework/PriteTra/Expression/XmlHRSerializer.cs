@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using PriteTra.Common;
+using PriteTra.Description;
 
 namespace PriteTra.Expression
 {
@@ -20,7 +21,9 @@ namespace PriteTra.Expression
 	/// &lt;/Criteria&gt;
 	/// </code>
 	/// and Object (Entity, Key, KeyType, Text), Exists (Entity, Not, a condition), ChildExists (Entity, Step,
-	/// Not, a condition), Count (a lexem or none), List (lexems). A step with parameters holds them as a List.
+	/// Not, a condition), Count (a lexem or none), List (lexems), Function (Name, its parameters), UserQuery
+	/// (Type, Text, Entity, MultiValue; the value asked for is not kept). A step with parameters holds them as a
+	/// List.
 	/// Constants keep their type; a collection constant (for In) holds Item elements.
 	/// </summary>
 	public class XmlHRSerializer
@@ -42,7 +45,7 @@ namespace PriteTra.Expression
 				return new XElement("Criteria", new XAttribute("Type", criteria.Type), new XAttribute("Not", criteria.Not), criteria.Select(Write));
 			var criterion = lexem as Criterion;
 			if (criterion != null)
-				return new XElement("Criterion", new XAttribute("Operator", criterion.Operator), new XAttribute("Not", criterion.Not), Write(criterion.Left), Write(criterion.Right));
+				return new XElement("Criterion", new XAttribute("Operator", criterion.Operator), new XAttribute("Not", criterion.Not), Write(criterion.LeftLexem), Write(criterion.Right));
 			var exists = lexem as CriterionExists;
 			if (exists != null)
 				return new XElement("Exists", new XAttribute("Entity", exists.EntityName ?? string.Empty), new XAttribute("Not", exists.Not), exists.Condition == null ? null : Write(exists.Condition));
@@ -56,6 +59,10 @@ namespace PriteTra.Expression
 			var step = lexem as Step;
 			if (step != null)
 				return new XElement("Path", new XAttribute("OwnerQueryLevel", 0), WriteStep(step));
+			var userQuery = lexem as UserQueryOperand;
+			if (userQuery != null)
+				return new XElement("UserQuery", new XAttribute("Type", userQuery.Type), new XAttribute("Text", userQuery.Text ?? string.Empty),
+					userQuery.Entity == null ? null : new XAttribute("Entity", userQuery.Entity), new XAttribute("MultiValue", userQuery.isMultiValue));
 			var constant = lexem as ConstOperand;
 			if (constant != null)
 				return WriteConst(constant.Obj);
@@ -65,6 +72,9 @@ namespace PriteTra.Expression
 					bo.PrimaryKey == null ? null : new XAttribute("Key", Format(bo.PrimaryKey)),
 					bo.PrimaryKey == null ? null : new XAttribute("KeyType", bo.PrimaryKey.GetType().FullName),
 					bo.DisplayText == null ? null : new XAttribute("Text", bo.DisplayText));
+			var function = lexem as Function;
+			if (function != null)
+				return new XElement("Function", new XAttribute("Name", function.GetType().Name), function.Parameters.Select(Write));
 			var count = lexem as Count;
 			if (count != null)
 				return new XElement("Count", count.Lexem == null ? null : Write(count.Lexem));
@@ -174,6 +184,12 @@ namespace PriteTra.Expression
 						path.Add(ReadStep(step));
 					path.OwnerQueryLevel = (int?)element.Attribute("OwnerQueryLevel") ?? 0;
 					return path;
+				case "UserQuery":
+					return new UserQueryOperand((DataType)Enum.Parse(typeof(DataType), (string)element.Attribute("Type")), (string)element.Attribute("Text"))
+					{
+						Entity = (string)element.Attribute("Entity"),
+						isMultiValue = (bool?)element.Attribute("MultiValue") == true
+					};
 				case "Const":
 					return new ConstOperand(ReadConst(element));
 				case "Object":
@@ -186,6 +202,8 @@ namespace PriteTra.Expression
 					return counted == null ? new Count() : new Count(Read(counted));
 				case "List":
 					return new LexemList(element.Elements().Select(Read).ToArray());
+				case "Function":
+					return Function.Create((string)element.Attribute("Name"), new LexemList(element.Elements().Select(Read).ToArray()));
 			}
 			throw new FormatException("Unknown lexem element " + element.Name.LocalName + ".");
 		}

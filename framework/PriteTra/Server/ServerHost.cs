@@ -23,6 +23,11 @@ namespace PriteTra.Server
 		private readonly List<SchemaStarter> schemaStarters = new List<SchemaStarter>();
 		private bool started;
 
+		public ServerHost()
+		{
+			starter.Provider.IsServerSide = true;
+		}
+
 		public Starter Starter
 		{
 			get { return starter; }

@@ -27,6 +27,20 @@ namespace PriteTra.Server
 			get { return provider; }
 		}
 
+		/// <summary>
+		/// The starter of this program: the one that started its components last (the host's); null before.
+		/// </summary>
+		public static Starter CurrentStarter { get; private set; }
+
+		/// <summary>
+		/// The registered component of the key; null when it is not registered.
+		/// </summary>
+		public ComponentInfo GetComponentInfo(ComponentKey key)
+		{
+			ComponentInfo info;
+			return provider.TryGetComponentInfo(key, out info) ? info : null;
+		}
+
 		public void AddComponent(ComponentKey key, Type type)
 		{
 			AddComponent(key, type, StartupType.Start);
@@ -65,6 +79,7 @@ namespace PriteTra.Server
 		/// </summary>
 		public void StartComponents()
 		{
+			CurrentStarter = this;
 			var infos = provider.Components;
 			foreach (var info in infos)
 			{

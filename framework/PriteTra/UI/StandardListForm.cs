@@ -27,6 +27,7 @@ namespace PriteTra.UI
 
 		private readonly ToolStrip toolStrip;
 		private readonly TextBox filterBox;
+		private static readonly Dictionary<string, string> savedFilters = new Dictionary<string, string>();
 		private readonly ListView listView;
 		private readonly StatusStrip statusStrip;
 		private readonly ToolStripStatusLabel countLabel;
@@ -43,7 +44,11 @@ namespace PriteTra.UI
 			toolStrip.Items.Add(new ToolStripButton("Открыть", null, (s, e) => OpenSelected()));
 			var filterPanel = new Panel { Dock = DockStyle.Top, Height = 28 };
 			filterBox = new TextBox { Name = "filterBox", Location = new Point(64, 3), Width = 260 };
-			filterBox.TextChanged += (s, e) => ShowRows();
+			filterBox.TextChanged += (s, e) =>
+			{
+				ShowRows();
+				SaveState();
+			};
 			filterPanel.Controls.Add(new Label { Text = "Фильтр:", Location = new Point(6, 6), AutoSize = true });
 			filterPanel.Controls.Add(filterBox);
 
@@ -168,9 +173,28 @@ namespace PriteTra.UI
 				LoadObjects(false);
 		}
 
+		/// <summary>
+		/// Keeps the filter text of the list (by FormID) for its next opening, unless the parameters say not to.
+		/// </summary>
+		private void SaveState()
+		{
+			if (ListParams == null || !ListParams.SaveListState)
+				return;
+			lock (savedFilters)
+				savedFilters[FormID] = FilterText;
+		}
+
 		public override void Initialize()
 		{
 			base.Initialize();
+			if (ListParams != null && ListParams.SaveListState)
+			{
+				string text;
+				lock (savedFilters)
+					savedFilters.TryGetValue(FormID, out text);
+				if (!string.IsNullOrEmpty(text))
+					FilterText = text;
+			}
 			if (ListParams != null && ListParams.MultiSelect)
 				listView.MultiSelect = true;
 			else

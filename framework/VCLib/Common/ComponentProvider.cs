@@ -11,6 +11,11 @@ namespace VCLib.Common
 		private readonly Dictionary<ComponentKey, ComponentInfo> components = new Dictionary<ComponentKey, ComponentInfo>();
 		private readonly List<ComponentInfo> ordered = new List<ComponentInfo>();
 
+		/// <summary>
+		/// Whether the components run in the application server (set by the server host); false in the client.
+		/// </summary>
+		public bool IsServerSide { get; set; }
+
 		public ComponentInfo GetComponentInfo(ComponentKey key)
 		{
 			ComponentInfo info;

@@ -37,7 +37,7 @@ namespace VCLib.Common
 			byName[key] = value;
 		}
 
-		public bool ContainsKey(string key)
+		public bool Contains(string key)
 		{
 			return byName.ContainsKey(key);
 		}

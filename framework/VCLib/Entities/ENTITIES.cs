@@ -103,6 +103,14 @@ namespace VCLib.Entities
 		}
 
 		/// <summary>
+		/// The entity name as descriptions have it: schema and name, e.g. "AKUZ.X_RAY_DIAGNOSTICS".
+		/// </summary>
+		public string FullName
+		{
+			get { return Schema.Value + "." + EntName.Value; }
+		}
+
+		/// <summary>
 		/// The entity it derives from.
 		/// </summary>
 		public ENTITIES BaseEntity

@@ -36,6 +36,14 @@ namespace VCLib.Entities
 
 		#endregion
 
+		/// <summary>
+		/// The running enum holder (BaseEnumHolder.CurrentHolder), that gives the values by list and code.
+		/// </summary>
+		public static PriteTra.Entities.BaseEnumHolder CurrentHolder
+		{
+			get { return PriteTra.Entities.BaseEnumHolder.CurrentHolder; }
+		}
+
 		#region Constructors
 
 		public ENUMS()

@@ -13,7 +13,7 @@ namespace PriteTra.Common.Collections
 	/// owner. Removed children that were stored are kept in RemovedItems until the owner is saved.
 	/// </summary>
 	[Serializable]
-	public class ChildList : Field, IEnumerable<BaseObject>
+	public class ChildList : ObjectField_, IEnumerable<BaseObject>
 	{
 		private readonly List<BaseObject> items = new List<BaseObject>();
 		private readonly List<BaseObject> removed = new List<BaseObject>();
@@ -82,7 +82,8 @@ namespace PriteTra.Common.Collections
 			if (!items.Contains(child))
 			{
 				items.Add(child);
-				removed.Remove(child);
+				if (removed.Remove(child))
+					child.ForDelete = false;
 				RestoreState(null, true, WasReaded);
 			}
 		}
@@ -97,7 +98,10 @@ namespace PriteTra.Common.Collections
 			if (!items.Remove(child))
 				return false;
 			if (!child.IsNew)
+			{
 				removed.Add(child);
+				child.ForDelete = true;
+			}
 			RestoreState(null, true, WasReaded);
 			return true;
 		}
@@ -134,18 +138,7 @@ namespace PriteTra.Common.Collections
 		{
 			if (keys == null || keys.Count == 0 || items.Count < 2)
 				return;
-			IOrderedEnumerable<BaseObject> ordered = null;
-			for (var i = 0; i < keys.Count; i++)
-			{
-				var key = keys[i];
-				Func<BaseObject, object> selector = child => key.Evaluate(child, null);
-				var desc = descending != null && i < descending.Count && descending[i];
-				if (ordered == null)
-					ordered = desc ? items.OrderByDescending(selector, KeyComparer.Instance) : items.OrderBy(selector, KeyComparer.Instance);
-				else
-					ordered = desc ? ordered.ThenByDescending(selector, KeyComparer.Instance) : ordered.ThenBy(selector, KeyComparer.Instance);
-			}
-			var sorted = ordered.ToList();
+			var sorted = new BaseObjectComparer(keys, descending).Order(items);
 			items.Clear();
 			items.AddRange(sorted);
 		}
@@ -157,28 +150,7 @@ namespace PriteTra.Common.Collections
 
 		public void Sort(PathsList keys, bool[] descending = null)
 		{
-			Sort(keys == null ? null : new LexemList(keys.ToArray()), descending);
-		}
-
-		/// <summary>
-		/// Compares sort keys: objects by their display names, other values as they compare, null first.
-		/// </summary>
-		private class KeyComparer : IComparer<object>
-		{
-			public static readonly KeyComparer Instance = new KeyComparer();
-
-			public int Compare(object x, object y)
-			{
-				if (x is BaseObject)
-					x = ((BaseObject)x).DisplayName;
-				if (y is BaseObject)
-					y = ((BaseObject)y).DisplayName;
-				if (x == null || y == null)
-					return x == null ? (y == null ? 0 : -1) : 1;
-				if (x is string && y is string)
-					return string.Compare((string)x, (string)y, StringComparison.CurrentCulture);
-				return Comparer.DefaultInvariant.Compare(x, y);
-			}
+			Sort((LexemList)keys, descending);
 		}
 
 		#endregion
@@ -233,6 +205,8 @@ namespace PriteTra.Common.Collections
 		internal void LoadItems(IEnumerable<BaseObject> loaded)
 		{
 			items.Clear();
+			foreach (var child in removed)
+				child.ForDelete = false;
 			removed.Clear();
 			items.AddRange(loaded);
 			RestoreState(null, false, true);

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type bool.
 	/// </summary>
 	[Serializable]
-	public class BoolField : ValueField<bool>
+	public class BoolField : ObjectField_<bool>
 	{
 		public BoolField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type byte.
 	/// </summary>
 	[Serializable]
-	public class ByteField : ValueField<byte>
+	public class ByteField : ObjectField_<byte>
 	{
 		public ByteField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type DateTime.
 	/// </summary>
 	[Serializable]
-	public class DateTimeField : ValueField<DateTime>
+	public class DateTimeField : ObjectField_<DateTime>
 	{
 		public DateTimeField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type decimal.
 	/// </summary>
 	[Serializable]
-	public class DecimalField : ValueField<decimal>
+	public class DecimalField : ObjectField_<decimal>
 	{
 		public DecimalField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -72,9 +72,13 @@ namespace PriteTra.Common.Fields
 			get { return !IsNull; }
 		}
 
+		/// <summary>
+		/// Whether the value was changed since it was read or saved; set to have an unchanged field saved too.
+		/// </summary>
 		public bool WasEdited
 		{
 			get { return wasEdited; }
+			set { wasEdited = value; }
 		}
 
 		/// <summary>
@@ -150,6 +154,14 @@ namespace PriteTra.Common.Fields
 			wasEdited = false;
 		}
 
+		/// <summary>
+		/// Sets a default value: the field is not marked edited.
+		/// </summary>
+		internal void SetDefault(object defaultValue)
+		{
+			value = ConvertValue(defaultValue);
+		}
+
 		internal void RestoreState(object restoredValue, bool edited, bool readed)
 		{
 			value = restoredValue;
@@ -161,16 +173,6 @@ namespace PriteTra.Common.Fields
 		{
 			var v = GetValue();
 			return v == null ? string.Empty : v.ToString();
-		}
-
-		/// <summary>
-		/// The value formatted (a date with "dd.MM.yyyy" ...); empty while the field is null.
-		/// </summary>
-		public string ToString(string format, IFormatProvider provider)
-		{
-			var v = GetValue();
-			var formattable = v as IFormattable;
-			return v == null ? string.Empty : formattable != null ? formattable.ToString(format, provider) : v.ToString();
 		}
 	}
 }

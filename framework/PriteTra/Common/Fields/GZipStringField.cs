@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A long text; the data provider stores it gzip-compressed.
 	/// </summary>
 	[Serializable]
-	public class GZipStringField : ValueField<string>
+	public class GZipStringField : ObjectField_<string>
 	{
 		public GZipStringField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

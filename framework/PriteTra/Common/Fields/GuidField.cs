@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type Guid.
 	/// </summary>
 	[Serializable]
-	public class GuidField : ValueField<Guid>
+	public class GuidField : ObjectField_<Guid>
 	{
 		public GuidField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

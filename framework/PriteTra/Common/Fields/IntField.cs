@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type int.
 	/// </summary>
 	[Serializable]
-	public class IntField : ValueField<int>
+	public class IntField : ObjectField_<int>
 	{
 		public IntField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -8,7 +8,7 @@ namespace PriteTra.Common.Fields
 	/// column; setting it sets that object's parent link to the owner.
 	/// </summary>
 	[Serializable]
-	public class LinkedObjectField : Field
+	public class LinkedObjectField : ObjectField_
 	{
 		public LinkedObjectField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type long.
 	/// </summary>
 	[Serializable]
-	public class LongField : ValueField<long>
+	public class LongField : ObjectField_<long>
 	{
 		public LongField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

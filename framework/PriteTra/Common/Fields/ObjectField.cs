@@ -8,7 +8,7 @@ namespace PriteTra.Common.Fields
 	/// then taken from the owner's apartment when first read.
 	/// </summary>
 	[Serializable]
-	public class ObjectField : Field
+	public class ObjectField : ObjectField_
 	{
 		private object key;
 

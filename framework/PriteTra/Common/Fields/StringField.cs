@@ -7,7 +7,7 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type string.
 	/// </summary>
 	[Serializable]
-	public class StringField : ValueField<string>
+	public class StringField : ObjectField_<string>
 	{
 		public StringField(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)

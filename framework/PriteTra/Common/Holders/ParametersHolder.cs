@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using PriteTra.Description;
 using VCLib.Common;
 
@@ -11,9 +12,27 @@ namespace PriteTra.Common.Holders
 	{
 		public static readonly ComponentKey Key = new ComponentKey("PriteTra", "ParametersHolder");
 
+		private Dictionary<string, object> tempParameters = new Dictionary<string, object>();
+
 		public ParametersHolder()
 		{
 			Description = "Parameters";
+		}
+
+		/// <summary>
+		/// The values by parameter name set for the template or report about to be made (SetTempParameters).
+		/// </summary>
+		public IDictionary<string, object> TempParameters
+		{
+			get { return tempParameters; }
+		}
+
+		/// <summary>
+		/// Replaces the temporary parameter values with the given ones.
+		/// </summary>
+		public void SetTempParameters(IDictionary<string, object> parameters)
+		{
+			tempParameters = parameters == null ? new Dictionary<string, object>() : new Dictionary<string, object>(parameters);
 		}
 
 		/// <summary>

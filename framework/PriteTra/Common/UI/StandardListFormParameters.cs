@@ -33,6 +33,11 @@ namespace PriteTra.Common.UI
 
 		public bool MultiSelect { get; set; }
 
+		/// <summary>
+		/// Whether the list keeps the user's filter for its next opening (true by default).
+		/// </summary>
+		public bool SaveListState { get; set; } = true;
+
 		public ICriterion HiddenFilterLexem { get; set; }
 
 		public ICriterion PreferedFilterLexem { get; set; }

@@ -21,5 +21,14 @@ namespace PriteTra.Description.Realization
 		public Type RelatedType { get; private set; }
 
 		public IObjectDescription RelatedObjectDescription { get; internal set; }
+
+		/// <summary>
+		/// A link whose related entity is not among the descriptions (no class of the build) has no key type to
+		/// store: it is kept in the object only.
+		/// </summary>
+		public override bool IsMappedToDB
+		{
+			get { return base.IsMappedToDB && RelatedObjectDescription != null; }
+		}
 	}
 }

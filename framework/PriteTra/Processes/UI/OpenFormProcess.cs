@@ -24,11 +24,11 @@ namespace PriteTra.Processes.UI
 		public const string ReadOnly = "ReadOnly";
 
 		/// <summary>
-		/// A data value: the form (IDataControl) the new one belongs to.
+		/// A data value: the form (or control of a form) the new one belongs to.
 		/// </summary>
 		public const string Owner = "Owner";
 
-		public static Process Create(object obj, bool modal = false, string context = null, IDataControl owner = null, Path path = null, bool readOnly = false)
+		public static Process Create(object obj, bool modal = false, string context = null, object owner = null, Path path = null, bool readOnly = false)
 		{
 			var process = new Process(Name, obj);
 			process.SetParameterValue(ForceModal, modal);
@@ -46,7 +46,7 @@ namespace PriteTra.Processes.UI
 		/// <summary>
 		/// Opens the form and returns its data when it closed (for a form that is not modal, at once: null).
 		/// </summary>
-		public static object Run(object obj, bool modal = false, string context = null, IDataControl owner = null, Path path = null, bool readOnly = false)
+		public static object Run(object obj, bool modal = false, string context = null, object owner = null, Path path = null, bool readOnly = false)
 		{
 			var process = Create(obj, modal, context, owner, path, readOnly);
 			return process.Run()[process];

@@ -1,3 +1,4 @@
+using PriteTra.Common;
 using PriteTra.Common.UI;
 using VCLib.Common;
 
@@ -23,6 +24,15 @@ namespace PriteTra.Processes.UI
 		{
 			var process = Create(parameters, modal);
 			return process.Run()[process];
+		}
+
+		/// <summary>
+		/// Opens the list modal to choose one object; the object chosen, null when none was.
+		/// </summary>
+		public static BaseObject OpenListModal(StandardListFormParameters parameters)
+		{
+			parameters.MultiSelect = false;
+			return Run(parameters, true) as BaseObject;
 		}
 	}
 }

@@ -8,9 +8,9 @@ namespace PriteTra.Common.Fields
 	/// A field holding a value of type T; Value gives default(T) while the field is null.
 	/// </summary>
 	[Serializable]
-	public abstract class ValueField<T> : Field
+	public abstract class ObjectField_<T> : ObjectField_
 	{
-		protected ValueField(BaseObject owner, IAttributeDescription description)
+		protected ObjectField_(BaseObject owner, IAttributeDescription description)
 			: base(owner, description)
 		{
 		}

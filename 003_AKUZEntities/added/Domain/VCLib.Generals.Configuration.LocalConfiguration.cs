@@ -1,0 +1,36 @@
+using System;
+using AKUZ.Entities;
+
+namespace VCLib.Generals.Configuration
+{
+	/// <summary>
+	/// The settings of the running program under the name the oncology parts use; they are those of
+	/// AKUZ.Entities.LocalConfiguration.
+	/// </summary>
+	public static class LocalConfiguration
+	{
+		/// <summary>
+		/// The post the user works at in this session.
+		/// </summary>
+		public static POST CurrentPost
+		{
+			get { return AKUZ.Entities.LocalConfiguration.CurrentPost; }
+		}
+
+		/// <summary>
+		/// The institution of the user.
+		/// </summary>
+		public static LPU_MAIN LpuMain
+		{
+			get { return AKUZ.Entities.LocalConfiguration.LpuMain; }
+		}
+
+		/// <summary>
+		/// The current date and time as the server has it.
+		/// </summary>
+		public static DateTime GetDateTime()
+		{
+			return AKUZ.Entities.LocalConfiguration.GetDateTime();
+		}
+	}
+}

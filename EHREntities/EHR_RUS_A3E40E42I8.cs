@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_A3E40E42I8 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusA3e40e42i8ID = "EhrRusA3e40e42i8ID";
+		public const string aIdEHR = "IdEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_A3E40E42I8";
+		public const string _Entity = "EHR.EHR_RUS_A3E40E42I8";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_A3E40E42I8() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_A3E40E42I8(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_A3E40E42I8(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_A3E40E42I8(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_A3E40E42I8(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_A3E40E42I8(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusA3e40e42i8ID
+		{
+			get { return (GuidField)Fields[aEhrRusA3e40e42i8ID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_A3E40E42I8 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_A3E40E42I8)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_A3E40E42I8)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_A3E40E42I8 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_A3E40E42I8)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_A3E40E42I8)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusA3e40e42i8ID = new StepString(aEhrRusA3e40e42i8ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_C51006 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusC51006ID = "EhrRusC51006ID";
+		public const string aNameEHR = "NameEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_C51006";
+		public const string _Entity = "EHR.EHR_RUS_C51006";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_C51006() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_C51006(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_C51006(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_C51006(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_C51006(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_C51006(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusC51006ID
+		{
+			get { return (GuidField)Fields[aEhrRusC51006ID]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_C51006 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C51006)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_C51006)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_C51006 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_C51006)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_C51006)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusC51006ID = new StepString(aEhrRusC51006ID);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		#endregion
+	}
+}

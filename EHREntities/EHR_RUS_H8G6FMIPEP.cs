@@ -1,0 +1,91 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_H8G6FMIPEP : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusH8g6fmipepID = "EhrRusH8g6fmipepID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_H8G6FMIPEP";
+		public const string _Entity = "EHR.EHR_RUS_H8G6FMIPEP";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_H8G6FMIPEP() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_H8G6FMIPEP(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_H8G6FMIPEP(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_H8G6FMIPEP(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_H8G6FMIPEP(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_H8G6FMIPEP(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusH8g6fmipepID
+		{
+			get { return (GuidField)Fields[aEhrRusH8g6fmipepID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_H8G6FMIPEP GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_H8G6FMIPEP)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_H8G6FMIPEP)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_H8G6FMIPEP GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_H8G6FMIPEP)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_H8G6FMIPEP)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusH8g6fmipepID = new StepString(aEhrRusH8g6fmipepID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+
+namespace EHR.Entities
+{
+	[Serializable]
+	public class EHR_RUS_MLT559 : EHRDataObject
+	{
+		#region Attributes names
+		public const string aEhrRusMlt559ID = "EhrRusMlt559ID";
+		public const string aIdEHR = "IdEHR";
+		public const string aNameEHR = "NameEHR";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "EHR_RUS_MLT559";
+		public const string _Entity = "EHR.EHR_RUS_MLT559";
+		#endregion
+
+		#region Constructors
+		public EHR_RUS_MLT559() : base(_Entity)
+		{
+		}
+
+		protected EHR_RUS_MLT559(string DataName) : base(DataName)
+		{
+		}
+
+		protected EHR_RUS_MLT559(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected EHR_RUS_MLT559(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new EHR_RUS_MLT559(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new EHR_RUS_MLT559(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField EhrRusMlt559ID
+		{
+			get { return (GuidField)Fields[aEhrRusMlt559ID]; }
+		}
+
+		public IntField IdEHR
+		{
+			get { return (IntField)Fields[aIdEHR]; }
+		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static EHR_RUS_MLT559 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_MLT559)BaseObject.GetInstance(_Entity, isNew) : (EHR_RUS_MLT559)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static EHR_RUS_MLT559 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (EHR_RUS_MLT559)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_MLT559)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaEhrRusMlt559ID = new StepString(aEhrRusMlt559ID);
+		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		#endregion
+	}
+}

@@ -1,0 +1,20 @@
+using PriteTra.Common;
+using PriteTra.Expression;
+
+namespace PriteTra.Description
+{
+	/// <summary>
+	/// Members of an object description that follow paths.
+	/// </summary>
+	public static class ObjectDescriptionExtensions
+	{
+		/// <summary>
+		/// The description of the attribute at the end of the path (BaseObject.GetAttributeDescription); null when
+		/// it is missing and throwIfMissing is false.
+		/// </summary>
+		public static IAttributeDescription GetAttributeDescription(this IObjectDescription description, ILexem path, bool throwIfMissing = true)
+		{
+			return BaseObject.GetAttributeDescription(description, path, throwIfMissing);
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections;
+using System.Globalization;
+
+namespace PriteTra.Expression
+{
+	/// <summary>
+	/// A value as text: parameters (value) or (value, format), e.g. a time with "HH:mm"; null stays null.
+	/// </summary>
+	[Serializable]
+	public class Str : Function
+	{
+		public Str(LexemList parameters)
+			: base(parameters)
+		{
+		}
+
+		public override object Evaluate(object obj, Hashtable parameters)
+		{
+			return Evaluate(obj, parameters, Parameters[0], Parameters.Count > 1 ? Parameters[1] : null, CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>
+		/// The value of the lexem on obj as text in the format (a lexem giving the format string, or null) for the
+		/// provider; a field (IFormattable) gives its value so; null stays null.
+		/// </summary>
+		public static object Evaluate(object obj, Hashtable parameters, ILexem value, ILexem format, IFormatProvider provider)
+		{
+			var result = value.Evaluate(obj, parameters);
+			if (result == null)
+				return null;
+			var text = format == null ? null : format.Evaluate(obj, parameters) as string;
+			var formattable = result as IFormattable;
+			return formattable != null ? formattable.ToString(text, provider) : result.ToString();
+		}
+	}
+}
