@@ -15,7 +15,7 @@ namespace EHR.Entities
 	public class EHR_RUS_MDN366 : EHRDataObject
 	{
 		#region Attributes names
-		public const string aEhrRusMdn366ID = "EhrRusMdn366ID";
+		public const string aEhrRusID = "EhrRusID";
 		public const string aCodeEHR = "CodeEHR";
 		public const string aNameEHR = "NameEHR";
 		public const string aPHONE = "PHONE";
@@ -57,9 +57,9 @@ namespace EHR.Entities
 		#endregion
 
 		#region Fields
-		public GuidField EhrRusMdn366ID
+		public GuidField EhrRusID
 		{
-			get { return (GuidField)Fields[aEhrRusMdn366ID]; }
+			get { return (GuidField)Fields[aEhrRusID]; }
 		}
 
 		public StringField CodeEHR
@@ -102,7 +102,7 @@ namespace EHR.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaEhrRusMdn366ID = new StepString(aEhrRusMdn366ID);
+		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaPHONE = new StepString(aPHONE);

@@ -26,6 +26,7 @@ namespace EHR.Entities
 		public const string aUpdateDate = "UpdateDate";
 		public const string aDeleted = "Deleted";
 		public const string pEntities = "Entities";
+		public const string pUserUploadedRefBook = "UserUploadedRefBook";
 		#endregion
 
 		#region Object description
@@ -103,6 +104,12 @@ namespace EHR.Entities
 			get { return (VCLib.Entities.ENTITIES)Fields[pEntities].Value; }
 			set { Fields[pEntities].Value = value; }
 		}
+
+		public VCLib.Entities.BASE_USERS UserUploadedRefBook
+		{
+			get { return (VCLib.Entities.BASE_USERS)Fields[pUserUploadedRefBook].Value; }
+			set { Fields[pUserUploadedRefBook].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -126,6 +133,7 @@ namespace EHR.Entities
 		public static readonly StepString siaUpdateDate = new StepString(aUpdateDate);
 		public static readonly StepString siaDeleted = new StepString(aDeleted);
 		public static readonly StepString sipEntities = new StepString(pEntities);
+		public static readonly StepString sipUserUploadedRefBook = new StepString(pUserUploadedRefBook);
 		#endregion
 	}
 }

@@ -35,11 +35,11 @@ namespace AKUZ.Client
 			this.VidAbortaComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.WeightAbortusComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.label23 = new System.Windows.Forms.Label();
-			this.SurgicalDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.SurgicalDateBox = new PriteTra.UI.VCLibDateBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.PostLinkBox = new PriteTra.UI.PostLinkBox();
 			this.label2 = new System.Windows.Forms.Label();
-			this.DivisionLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.DivisionLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.IsLegalCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.PregnancyInterruptionTermExactlyNumBox = new PriteTra.UI.DbcNumBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -311,11 +311,11 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcComboBoxTbl VidAbortaComboBox;
 		private PriteTra.UI.DbcComboBoxTbl WeightAbortusComboBox;
 		private System.Windows.Forms.Label label23;
-		private PriteTra.UI.RaldaViaDateBox SurgicalDateBox;
+		private PriteTra.UI.VCLibDateBox SurgicalDateBox;
 		private System.Windows.Forms.Label label1;
 		private PriteTra.UI.PostLinkBox PostLinkBox;
 		private System.Windows.Forms.Label label2;
-		private PriteTra.UI.RaldaViaLinkBox DivisionLinkBox;
+		private PriteTra.UI.VCLibLinkBox DivisionLinkBox;
 		private PriteTra.UI.DbcCheckBox IsLegalCheckBox;
 		private PriteTra.UI.DbcNumBox PregnancyInterruptionTermExactlyNumBox;
 		private System.Windows.Forms.Label label3;

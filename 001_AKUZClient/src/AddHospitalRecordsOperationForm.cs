@@ -9,7 +9,7 @@ namespace AKUZ.Client
     using PriteTra.Expression;
     using PriteTra.UI;
     using PriteTra.Processes.UI;
-    using RaldaVia.Extensions.BaseObject;
+    using VCLib.Extensions.BaseObject;
 
     public class AddHospitalRecordsOperationForm : FindHospitalChartForm, IComparer
     {

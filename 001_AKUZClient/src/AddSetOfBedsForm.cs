@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
-using RaldaVia.WinForms.Controls;
+using VCLib.WinForms.Controls;
 using AKUZ.Common;
 using AKUZ.Entities;
 using AKUZ.Entities.Collections;
@@ -178,8 +178,8 @@ namespace AKUZ.Client
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.StructureBedLinkBox = new PriteTra.UI.LinkBox();
             this.label8 = new System.Windows.Forms.Label();
-            RaldaVia.WinForms.Controls.WinUIButton OkWinUIButton = new RaldaVia.WinForms.Controls.WinUIButton();
-            RaldaVia.WinForms.Controls.WinUIButton CancelWinUIButton = new RaldaVia.WinForms.Controls.WinUIButton();
+            VCLib.WinForms.Controls.WinUIButton OkWinUIButton = new VCLib.WinForms.Controls.WinUIButton();
+            VCLib.WinForms.Controls.WinUIButton CancelWinUIButton = new VCLib.WinForms.Controls.WinUIButton();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -19,7 +19,7 @@ namespace AKUZ.Client
     {
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdditionalHospitalServicesForm));
-      this.VisitDateDTP = new PriteTra.UI.RaldaViaDateBox();
+      this.VisitDateDTP = new PriteTra.UI.VCLibDateBox();
       this.label3 = new System.Windows.Forms.Label();
       this.label5 = new System.Windows.Forms.Label();
       this.PostLinkBox = new PriteTra.UI.PostLinkBox();
@@ -28,19 +28,19 @@ namespace AKUZ.Client
       this.ServiceLinkBox = new PriteTra.UI.MedicalServiceLinkBox();
       this.VidOplatyBox = new PriteTra.UI.DbcComboBoxTbl();
       this.label2 = new System.Windows.Forms.Label();
-      this.DivisionLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.DivisionLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.label4 = new System.Windows.Forms.Label();
-      this.patientDivisionLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.patientDivisionLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.label6 = new System.Windows.Forms.Label();
       this.label7 = new System.Windows.Forms.Label();
       this.MkbLinkBox = new PriteTra.UI.MKBCodeLinkBox();
-      this.DateOutDateBox = new PriteTra.UI.RaldaViaDateBox();
+      this.DateOutDateBox = new PriteTra.UI.VCLibDateBox();
       this.label8 = new System.Windows.Forms.Label();
       this.QuantityDbcNumBox = new PriteTra.UI.DbcNumBox();
       this.label9 = new System.Windows.Forms.Label();
       this.AnotherLpuRadioButton = new System.Windows.Forms.RadioButton();
       this.CurrentLpuRadioButton = new System.Windows.Forms.RadioButton();
-      this.LpuMainLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.LpuMainLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.label10 = new System.Windows.Forms.Label();
       this.MainTabControl = new System.Windows.Forms.TabControl();
       this.InfoTabPage = new System.Windows.Forms.TabPage();
@@ -398,7 +398,7 @@ namespace AKUZ.Client
 
     #endregion
 
-    private PriteTra.UI.RaldaViaDateBox VisitDateDTP;
+    private PriteTra.UI.VCLibDateBox VisitDateDTP;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label5;
     private PriteTra.UI.PostLinkBox PostLinkBox;
@@ -407,19 +407,19 @@ namespace AKUZ.Client
     private PriteTra.UI.MedicalServiceLinkBox ServiceLinkBox;
     private PriteTra.UI.DbcComboBoxTbl VidOplatyBox;
     private System.Windows.Forms.Label label2;
-    private PriteTra.UI.RaldaViaLinkBox DivisionLinkBox;
+    private PriteTra.UI.VCLibLinkBox DivisionLinkBox;
     private System.Windows.Forms.Label label4;
-    private PriteTra.UI.RaldaViaLinkBox patientDivisionLinkBox;
+    private PriteTra.UI.VCLibLinkBox patientDivisionLinkBox;
     private System.Windows.Forms.Label label6;
     private System.Windows.Forms.Label label7;
     private PriteTra.UI.MKBCodeLinkBox MkbLinkBox;
-    private PriteTra.UI.RaldaViaDateBox DateOutDateBox;
+    private PriteTra.UI.VCLibDateBox DateOutDateBox;
     private System.Windows.Forms.Label label8;
     private PriteTra.UI.DbcNumBox QuantityDbcNumBox;
     private System.Windows.Forms.Label label9;
     private System.Windows.Forms.RadioButton AnotherLpuRadioButton;
     private System.Windows.Forms.RadioButton CurrentLpuRadioButton;
-    private PriteTra.UI.RaldaViaLinkBox LpuMainLinkBox;
+    private PriteTra.UI.VCLibLinkBox LpuMainLinkBox;
     private System.Windows.Forms.Label label10;
     private System.Windows.Forms.TabControl MainTabControl;
     private System.Windows.Forms.TabPage InfoTabPage;

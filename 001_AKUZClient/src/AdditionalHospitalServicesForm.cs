@@ -336,7 +336,7 @@ namespace AKUZ.Client
       else
         caption = string.Format("{0}(АК номер №{1})", hospitalrecord.AmbulanceCard.Patient.FIO.Value, hospitalrecord.AmbulanceCard.Number.Value);
 
-      RaldaVia.Common.Process process = OpenFormProcess.Create(hospitalrecord.Clone(), true, "WriteOffPatientContext", null, null);
+      VCLib.Common.Process process = OpenFormProcess.Create(hospitalrecord.Clone(), true, "WriteOffPatientContext", null, null);
       process.SetParameterValue("DatePath", new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
       process.SetParameterValue("MedicamentsPath", new Path(HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.sipMedicalServiceLinkMedicament, MEDICAL_SERVICE_LINK_MEDICAMENT.sicConsumabless));
       process.SetParameterValue("ItemsPath", new Path(HOSPITAL_SERVICE.sicPatientAppointmentExecutions));

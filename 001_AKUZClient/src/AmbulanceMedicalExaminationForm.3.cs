@@ -10,15 +10,15 @@ using AKUZ.Entities;
 using PriteTra.UI.Common;
 using AKUZ.Common;
 using PriteTra.Common.Collections;
-using RaldaVia.WinForms;
-using RaldaVia.Common;
-using RaldaVia.Entities;
+using VCLib.WinForms;
+using VCLib.Common;
+using VCLib.Entities;
 using PriteTra.UI.Fields;
 using PriteTra.UI.CardGenerating;
 using PriteTra.Expression;
 using PriteTra.UI.WordProcessor;
 using PR = AKUZ.PROTOCOLS;
-using RaldaVia.ProtocolChecking;
+using VCLib.ProtocolChecking;
 
 namespace AKUZ.Client
 {

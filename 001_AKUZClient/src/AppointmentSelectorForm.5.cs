@@ -11,9 +11,9 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using STOR.Entities;
-using RaldaVia.Extensions.BaseObject;
-using RaldaVia.FormParameterManager;
-using RaldaVia.UI;
+using VCLib.Extensions.BaseObject;
+using VCLib.FormParameterManager;
+using VCLib.UI;
 
 namespace AKUZ.Client
 {

@@ -8,12 +8,12 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using AKUZ.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using static PriteTra.Common.BaseObject;
 
 namespace AKUZ.Client
 {
-    using RaldaVia.SDProcessing.Types;
+    using VCLib.SDProcessing.Types;
     using Criteria = PriteTra.Expression.Criteria;
 
     /// <summary>
@@ -1332,8 +1332,8 @@ namespace AKUZ.Client
             Criteria crit = GetCurrentPostCriteria();
             Criteria dayHospitalSubCriteria = new Criteria(ConditionType.Or);
             // Both alternatives go in one OR group, so a post in either division type passes.
-            dayHospitalSubCriteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12808, null)));
-            dayHospitalSubCriteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12809, null)));
+            dayHospitalSubCriteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12808, null)));
+            dayHospitalSubCriteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12809, null)));
             crit.Add(dayHospitalSubCriteria);
             return crit;
         }
@@ -1400,7 +1400,7 @@ namespace AKUZ.Client
         {
             Criteria crit = new Criteria();
             crit.Add(new Criterion(new Path(DIVISION.siaIsActive), new ConstOperand(true)));
-            crit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12807, null)));
+            crit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12807, null)));
             if (!SupervisorClientModule.IsLoaded)
             {
                 crit.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
@@ -1413,7 +1413,7 @@ namespace AKUZ.Client
         {
             Criteria crit = new Criteria();
             crit.Add(new Criterion(new Path(DIVISION.siaIsActive), new ConstOperand(true)));
-            crit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12806, null)));
+            crit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12806, null)));
             if (!SupervisorClientModule.IsLoaded)
             {
                 crit.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
@@ -1430,15 +1430,15 @@ namespace AKUZ.Client
                 crit.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             }
             Criteria divCrit = new Criteria(ConditionType.Or);
-            divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12802, null)));
-            divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12810, null)));
+            divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12802, null)));
+            divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12810, null)));
 
             // The two extra division types are offered to duty doctors in one region value, or
             // when the clock is before a fixed cut-off date.
             if (LocalConfiguration.LpuSettings.Region == 11 || LocalConfiguration.GetDateTime() < new DateTime(2024, 12, 25))
             {
-                divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12808, null)));
-                divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12809, null)));
+                divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12808, null)));
+                divCrit.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12809, null)));
             }
 
             crit.Add(divCrit);
@@ -1454,8 +1454,8 @@ namespace AKUZ.Client
                 crit.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             }
             Criteria dayHospitalSubCriteria = new Criteria(ConditionType.Or);
-            dayHospitalSubCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12808, null)));
-            dayHospitalSubCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("RaldaVia.ENUMS", 12809, null)));
+            dayHospitalSubCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12808, null)));
+            dayHospitalSubCriteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12809, null)));
             crit.Add(dayHospitalSubCriteria);
             return crit;
         }

@@ -27,15 +27,15 @@ namespace AKUZ.Client
             this.EstimatedDDateLabel = new System.Windows.Forms.Label();
             this.DRegistrationDateLabel = new System.Windows.Forms.Label();
             this.PlaceLabel = new System.Windows.Forms.Label();
-            this.DateBeginRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.DateEndRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.MedicalServiceRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.DateBeginRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.DateEndRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.MedicalServiceRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.ExclusionReasonDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
-            this.LpuMainRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.LpuMainToRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.PostRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.EstimatedDDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.DRegistrationDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.LpuMainRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.LpuMainToRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.PostRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.EstimatedDDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.DRegistrationDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.PlaceDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
             this.PreparatsGroupBox = new System.Windows.Forms.GroupBox();
             this.PreparatsDataGrid = new PriteTra.UI.DbcDataGridView();
@@ -47,7 +47,7 @@ namespace AKUZ.Client
             this.DelLinkLabel = new System.Windows.Forms.LinkLabel();
             this.AddLinkLabel = new System.Windows.Forms.LinkLabel();
             this.label2 = new System.Windows.Forms.Label();
-            this.CloseDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.CloseDateBox = new PriteTra.UI.VCLibDateBox();
             this.CheckMoAttachmentLinkLabel = new System.Windows.Forms.LinkLabel();
             this.PortavitaButton = new PriteTra.UI.GlassButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -574,15 +574,15 @@ namespace AKUZ.Client
             this.PerformLayout();
         }
 
-        private PriteTra.UI.RaldaViaDateBox DateBeginRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaDateBox DateEndRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaLinkBox MedicalServiceRaldaViaLinkBox;
+        private PriteTra.UI.VCLibDateBox DateBeginRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DateEndRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox MedicalServiceRaldaViaLinkBox;
         private PriteTra.UI.DbcComboBoxTbl ExclusionReasonDbcComboBoxTbl;
-        private PriteTra.UI.RaldaViaLinkBox LpuMainRaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaLinkBox LpuMainToRaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaLinkBox PostRaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaDateBox EstimatedDDateRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaDateBox DRegistrationDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox LpuMainRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox LpuMainToRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox PostRaldaViaLinkBox;
+        private PriteTra.UI.VCLibDateBox EstimatedDDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DRegistrationDateRaldaViaDateBox;
         private PriteTra.UI.DbcComboBoxTbl PlaceDbcComboBoxTbl;
         private System.Windows.Forms.Label PeriodLabel;
         private System.Windows.Forms.Label MedicalServiceLabel;
@@ -603,7 +603,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.LinkLabel DelLinkLabel;
         private System.Windows.Forms.LinkLabel AddLinkLabel;
         private System.Windows.Forms.Label label2;
-        private PriteTra.UI.RaldaViaDateBox CloseDateBox;
+        private PriteTra.UI.VCLibDateBox CloseDateBox;
         private System.Windows.Forms.LinkLabel CheckMoAttachmentLinkLabel;
         private PriteTra.UI.GlassButton PortavitaButton;
         private System.Windows.Forms.GroupBox groupBox1;

@@ -3,13 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using RaldaVia.Common;
+using VCLib.Common;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using PHARM.Entities;
 using AKUZ.Entities;
 
@@ -776,7 +776,7 @@ namespace AKUZ.Client
             newSensFetchAttributes.Add(new Path(BSK_REGISTER_RECORDS.sipPatient, PATIENT.siaDocNumber));
 
             newSensFetchAttributes.Add(new Path(BSK_REGISTER_RECORDS.sipPatient, PATIENT.sipSNILS, SNILS.siaSnils));
-            newSensFetchAttributes.Add(new Path(BSK_REGISTER_RECORDS.sipPatient, PATIENT.sipDocType, RaldaVia.Entities.ENUMS.siaAlias));
+            newSensFetchAttributes.Add(new Path(BSK_REGISTER_RECORDS.sipPatient, PATIENT.sipDocType, VCLib.Entities.ENUMS.siaAlias));
             
             BskRegisterRecords.FetchAttributes.Add(newSensFetchAttributes);
             BskRegisterRecords.Fetch();
@@ -1015,7 +1015,7 @@ namespace AKUZ.Client
                 }
             }
 
-            RaldaVia.Common.Process process = new RaldaVia.Common.Process("PortavitaPostProcessName", BskRegisterRecords.Patient);
+            VCLib.Common.Process process = new VCLib.Common.Process("PortavitaPostProcessName", BskRegisterRecords.Patient);
 
             process.SetParameterValue("username", RouteToRegistryClientModule.PortavitaUsername);
             process.SetParameterValue("password", RouteToRegistryClientModule.PortavitaPassword);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PriteTra;
 using PriteTra.UI;
 
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 using AKUZ.Entities;
 

@@ -17,10 +17,10 @@ namespace AKUZ.Client
         /// </summary>        
         private IContainer components = null;
 
-        private RaldaViaLinkBox FIASCityRaldaViaLinkBox;
-        private RaldaViaLinkBox FIASStreetRaldaViaLinkBox;
-        private RaldaViaLinkBox FIASHouseRaldaViaLinkBox;
-        private RaldaViaLinkBox RegionObjRaldaViaLinkBox;
+        private VCLibLinkBox FIASCityRaldaViaLinkBox;
+        private VCLibLinkBox FIASStreetRaldaViaLinkBox;
+        private VCLibLinkBox FIASHouseRaldaViaLinkBox;
+        private VCLibLinkBox RegionObjRaldaViaLinkBox;
         private Label FIASCityLabel;
         private Label FIASStreetLabel;
         private Label FIASHouseLabel;
@@ -44,10 +44,10 @@ namespace AKUZ.Client
             FIASStreetLabel = new Label();
             FIASHouseLabel = new Label();
             RegionObjLabel = new Label();
-            FIASCityRaldaViaLinkBox = new RaldaViaLinkBox();
-            FIASStreetRaldaViaLinkBox = new RaldaViaLinkBox();
-            FIASHouseRaldaViaLinkBox = new RaldaViaLinkBox();
-            RegionObjRaldaViaLinkBox = new RaldaViaLinkBox();
+            FIASCityRaldaViaLinkBox = new VCLibLinkBox();
+            FIASStreetRaldaViaLinkBox = new VCLibLinkBox();
+            FIASHouseRaldaViaLinkBox = new VCLibLinkBox();
+            RegionObjRaldaViaLinkBox = new VCLibLinkBox();
             ((ISupportInitialize)errorProvider).BeginInit();
             SuspendLayout();
             // 

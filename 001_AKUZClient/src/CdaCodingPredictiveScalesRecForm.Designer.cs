@@ -6,10 +6,10 @@ namespace AKUZ.Client
     /// Требуется переменная конструктора.
     /// </summary>
     private System.ComponentModel.IContainer components = null;
-    private PriteTra.UI.RaldaViaLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
-    private PriteTra.UI.RaldaViaDateBox DateTimeScaleRaldaViaDateBox;
-    private PriteTra.UI.RaldaViaLinkBox EhrRusS0JLHGTLBJVCLibLinkBox;
-    private PriteTra.UI.RaldaViaLinkBox EhrRusBl1q5ar6fuRaldaViaLinkBox;
+    private PriteTra.UI.VCLibLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
+    private PriteTra.UI.VCLibDateBox DateTimeScaleRaldaViaDateBox;
+    private PriteTra.UI.VCLibLinkBox EhrRusS0JLHGTLBJVCLibLinkBox;
+    private PriteTra.UI.VCLibLinkBox EhrRusBl1q5ar6fuRaldaViaLinkBox;
     private PriteTra.UI.DbcListView2 CdaParamClinicScalessDbcListView2;
     private System.Windows.Forms.Label EhrRusEhndeh99siLabel;
     private System.Windows.Forms.Label DateTimeScaleLabel;
@@ -43,10 +43,10 @@ namespace AKUZ.Client
       this.EhrRusS0JLHGTLBJLabel = new System.Windows.Forms.Label();
       this.EhrRusBl1q5ar6fuLabel = new System.Windows.Forms.Label();
       this.CdaParamClinicScalessLabel = new System.Windows.Forms.Label();
-      this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-      this.DateTimeScaleRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-      this.EhrRusS0JLHGTLBJVCLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-      this.EhrRusBl1q5ar6fuRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+      this.DateTimeScaleRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+      this.EhrRusS0JLHGTLBJVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
+      this.EhrRusBl1q5ar6fuRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.CdaParamClinicScalessDbcListView2 = new PriteTra.UI.DbcListView2();
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();

@@ -11,7 +11,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Xml;
 
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Client
 {

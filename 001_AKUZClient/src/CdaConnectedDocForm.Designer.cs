@@ -43,12 +43,12 @@ namespace AKUZ.Client
 			this.DocSeriesLabel = new System.Windows.Forms.Label();
 			this.DocNumberLabel = new System.Windows.Forms.Label();
 			this.RefDocLinkLabel = new System.Windows.Forms.Label();
-			this.EhrRusSlm365RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.IssueDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.EhrRusSlm365RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.IssueDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.DocSeriesDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.DocNumberDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.DocDescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.CardNoteRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.CardNoteRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -204,9 +204,9 @@ namespace AKUZ.Client
 		#endregion
 
 		private System.Windows.Forms.Label EhrRusSlm365Label;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusSlm365RaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusSlm365RaldaViaLinkBox;
 		private System.Windows.Forms.Label IssueDateLabel;
-		private PriteTra.UI.RaldaViaDateBox IssueDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox IssueDateRaldaViaDateBox;
 		private System.Windows.Forms.Label DocDescriptionLabel;
 		private System.Windows.Forms.Label DocSeriesLabel;
 		private PriteTra.UI.DbcTextBox DocSeriesDbcTextBox;
@@ -214,6 +214,6 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcTextBox DocNumberDbcTextBox;
 		private System.Windows.Forms.Label RefDocLinkLabel;
 		private PriteTra.UI.DbcTextBox DocDescriptionDbcTextBox;
-		private PriteTra.UI.RaldaViaLinkBox CardNoteRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox CardNoteRaldaViaLinkBox;
 	}
 }

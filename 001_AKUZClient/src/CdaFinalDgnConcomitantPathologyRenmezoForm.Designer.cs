@@ -25,11 +25,11 @@ namespace AKUZ.Client
             this.DoctorSnilsLabel = new System.Windows.Forms.Label();
             this.PostCodeLabel = new System.Windows.Forms.Label();
             this.MoIdLabel = new System.Windows.Forms.Label();
-            this.EhrRusMk291qg5lnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRusMk291qg5lnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.DoctorDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.EhrRusMkb308RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.EhrRusPrk237RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.DgnSetDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.EhrRusMkb308RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.EhrRusPrk237RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.DgnSetDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.DoctorSnilsDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.PostCodeDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.MoIdDbcTextBox = new PriteTra.UI.DbcTextBox();
@@ -274,11 +274,11 @@ namespace AKUZ.Client
             this.PerformLayout();
         }
 
-        private PriteTra.UI.RaldaViaLinkBox EhrRusMk291qg5lnRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox EhrRusMk291qg5lnRaldaViaLinkBox;
         private PriteTra.UI.DbcTextBox DoctorDescDbcTextBox;
-        private PriteTra.UI.RaldaViaLinkBox EhrRusMkb308RaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaLinkBox EhrRusPrk237RaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaDateBox DgnSetDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox EhrRusMkb308RaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox EhrRusPrk237RaldaViaLinkBox;
+        private PriteTra.UI.VCLibDateBox DgnSetDateRaldaViaDateBox;
         private PriteTra.UI.DbcTextBox DoctorSnilsDbcTextBox;
         private PriteTra.UI.DbcTextBox PostCodeDbcTextBox;
         private PriteTra.UI.DbcTextBox MoIdDbcTextBox;

@@ -27,8 +27,8 @@ namespace AKUZ.Client
 
         private System.ComponentModel.IContainer components;
         private DbcTextBox DiagnosisDbcTextBox;
-        private RaldaViaLinkBox EhrRusApke6ar2v5RaldaViaLinkBox;
-        private RaldaViaLinkBox EhrRusMk291qg5lnRaldaViaLinkBox;
+        private VCLibLinkBox EhrRusApke6ar2v5RaldaViaLinkBox;
+        private VCLibLinkBox EhrRusMk291qg5lnRaldaViaLinkBox;
         private System.Windows.Forms.Label DiagnosisLabel;
         private System.Windows.Forms.Label MkbLabel;
         private System.Windows.Forms.Label EhrRusApke6ar2v5Label;
@@ -111,8 +111,8 @@ namespace AKUZ.Client
             this.EhrRusApke6ar2v5Label = new System.Windows.Forms.Label();
             this.EhrRusMk291qg5lnLabel = new System.Windows.Forms.Label();
             this.DiagnosisDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.EhrRusApke6ar2v5RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.EhrRusMk291qg5lnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRusApke6ar2v5RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.EhrRusMk291qg5lnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.MkbDbcTextBox = new PriteTra.UI.MKBCodeLinkBox();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

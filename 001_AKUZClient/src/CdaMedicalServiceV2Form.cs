@@ -18,12 +18,12 @@ namespace AKUZ.Client
     public class CdaMedicalServiceV2Form : AKUZDataForm
     {
         private IContainer components;
-        private RaldaViaLinkBox EhrRus5p7qt9v2nbRaldaViaLinkBox;
-        private RaldaViaDateBox DateServiceRaldaViaDateBox;
+        private VCLibLinkBox EhrRus5p7qt9v2nbRaldaViaLinkBox;
+        private VCLibDateBox DateServiceRaldaViaDateBox;
         private Label EhrRus5p7qt9v2nbLabel;
         private Label DateServiceLabel;
         private Label TimeServiceLabel;
-        private RaldaViaDateBox TimeServiceRaldaViaDateBox;
+        private VCLibDateBox TimeServiceRaldaViaDateBox;
 
         /// <summary>
         /// Casts the bound object, so a panel attached to any other entity type throws
@@ -71,9 +71,9 @@ namespace AKUZ.Client
             this.EhrRus5p7qt9v2nbLabel = new System.Windows.Forms.Label();
             this.DateServiceLabel = new System.Windows.Forms.Label();
             this.TimeServiceLabel = new System.Windows.Forms.Label();
-            this.EhrRus5p7qt9v2nbRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.DateServiceRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.TimeServiceRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.EhrRus5p7qt9v2nbRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.DateServiceRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.TimeServiceRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -140,7 +140,7 @@ namespace AKUZ.Client
             this.TimeServiceRaldaViaDateBox.DateTimeFormat = "HH:mm";
             this.TimeServiceRaldaViaDateBox.EditTextInShortDateFromat = true;
             this.TimeServiceRaldaViaDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeServiceRaldaViaDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.HHmm;
+            this.TimeServiceRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHmm;
             this.TimeServiceRaldaViaDateBox.Location = new System.Drawing.Point(240, 92);
             this.TimeServiceRaldaViaDateBox.Name = "TimeServiceRaldaViaDateBox";
             this.TimeServiceRaldaViaDateBox.Size = new System.Drawing.Size(112, 20);

@@ -129,7 +129,7 @@ namespace AKUZ.Client
                     }
                 }
             }
-            else if (sender is PriteTra.UI.RaldaViaLinkBox)
+            else if (sender is PriteTra.UI.VCLibLinkBox)
             {
                 e = new CDAGreenBaseForm.OnEditedEventArgs();
             }

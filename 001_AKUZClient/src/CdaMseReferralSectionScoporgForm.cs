@@ -17,15 +17,15 @@ namespace AKUZ.Client
   public class CdaMseReferralSectionScoporgForm : AKUZDataForm
   {
     private System.ComponentModel.IContainer components;
-    private PriteTra.UI.RaldaViaLinkBox TreatmentProcedureRaldaViaLinkBox;
-    private PriteTra.UI.RaldaViaDateBox ProtocolDateRaldaViaDateBox;
+    private PriteTra.UI.VCLibLinkBox TreatmentProcedureRaldaViaLinkBox;
+    private PriteTra.UI.VCLibDateBox ProtocolDateRaldaViaDateBox;
     private PriteTra.UI.DbcCheckBox PalliativeNeededDbcCheckBox;
     private System.Windows.Forms.Label TreatmentProcedureLabel;
     private System.Windows.Forms.Label ProtocolNumberLabel;
     private System.Windows.Forms.Label ExpertPlaceLabel;
     private System.Windows.Forms.Label PalliativeNeededLabel;
     private System.Windows.Forms.Label IssueDateLabel;
-    private PriteTra.UI.RaldaViaLinkBox RepresentedOrganizationRaldaViaLinkBox;
+    private PriteTra.UI.VCLibLinkBox RepresentedOrganizationRaldaViaLinkBox;
     private System.Windows.Forms.Label RepresentedOrganizationLabel;
     private PriteTra.UI.DbcDateBox2 IssueDateDbcDateBox2;
     private PriteTra.UI.DbcTextBox ProtocolNumberDbcTextBox;
@@ -35,11 +35,11 @@ namespace AKUZ.Client
     private PriteTra.UI.DbcCheckBox PrimaryProstheticsNeededDbcCheckBox;
     private System.Windows.Forms.GroupBox TopGroupBox;
     private System.Windows.Forms.GroupBox groupBox1;
-    private PriteTra.UI.RaldaViaLinkBox LocationTypeRaldaViaLinkBox;
+    private PriteTra.UI.VCLibLinkBox LocationTypeRaldaViaLinkBox;
     private System.Windows.Forms.Label LocationTypeLabel;
     private AKUZMaskedTextBox OGRNAKUZMaskedTextBox;
     private System.Windows.Forms.Label OrganizationLabel;
-    private PriteTra.UI.RaldaViaLinkBox OrganizationRaldaViaLinkBox;
+    private PriteTra.UI.VCLibLinkBox OrganizationRaldaViaLinkBox;
     private System.Windows.Forms.Label OIDOrgLabel;
     private PriteTra.UI.DbcTextBox OIDOrgDbcTextBox;
     private System.Windows.Forms.Label OGRNLabel;
@@ -50,8 +50,8 @@ namespace AKUZ.Client
     private GroupBox groupBox2;
     private System.Windows.Forms.LinkLabel addressLinkLabel;
     private OrgAddressForm AddressForm;
-    private RaldaViaLinkBox CitizenshipCategoriesRaldaViaLinkBox;
-    private RaldaViaLinkBox MilitaryDutyRaldaViaLinkBox;
+    private VCLibLinkBox CitizenshipCategoriesRaldaViaLinkBox;
+    private VCLibLinkBox MilitaryDutyRaldaViaLinkBox;
     private Label CitizenshipCategoriesLabel;
     private Label MilitaryDutyLabel;
     /// <summary>
@@ -499,12 +499,12 @@ namespace AKUZ.Client
       this.IssueDateLabel = new System.Windows.Forms.Label();
       this.CitizenshipCategoriesLabel = new System.Windows.Forms.Label();
       this.MilitaryDutyLabel = new System.Windows.Forms.Label();
-      this.TreatmentProcedureRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-      this.ProtocolDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+      this.TreatmentProcedureRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+      this.ProtocolDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
       this.PalliativeNeededDbcCheckBox = new PriteTra.UI.DbcCheckBox();
-      this.CitizenshipCategoriesRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-      this.MilitaryDutyRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-      this.RepresentedOrganizationRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.CitizenshipCategoriesRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+      this.MilitaryDutyRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+      this.RepresentedOrganizationRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.RepresentedOrganizationLabel = new System.Windows.Forms.Label();
       this.IssueDateDbcDateBox2 = new PriteTra.UI.DbcDateBox2();
       this.ProtocolNumberDbcTextBox = new PriteTra.UI.DbcTextBox();
@@ -520,11 +520,11 @@ namespace AKUZ.Client
       this.groupBox1 = new System.Windows.Forms.GroupBox();
       this.OGRNAKUZMaskedTextBox = new PriteTra.UI.AKUZMaskedTextBox();
       this.OrganizationLabel = new System.Windows.Forms.Label();
-      this.OrganizationRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.OrganizationRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.OIDOrgLabel = new System.Windows.Forms.Label();
       this.OIDOrgDbcTextBox = new PriteTra.UI.DbcTextBox();
       this.OGRNLabel = new System.Windows.Forms.Label();
-      this.LocationTypeRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.LocationTypeRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.LocationTypeLabel = new System.Windows.Forms.Label();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
       this.addressLinkLabel = new System.Windows.Forms.LinkLabel();

@@ -15,11 +15,11 @@ namespace AKUZ.Client
 		/// <summary>
 		/// Отображение данных сущности 'Результаты расчетов по УОЗ'
 		/// </summary>
-		RaldaViaLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
-		RaldaViaDateBox CalcDateRaldaViaDateBox;
-		RaldaViaLinkBox EhrRusS0JLHGTLBJVCLibLinkBox;
+		VCLibLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
+		VCLibDateBox CalcDateRaldaViaDateBox;
+		VCLibLinkBox EhrRusS0JLHGTLBJVCLibLinkBox;
 		DbcTextBox ResultValueDbcTextBox;
-		RaldaViaLinkBox EhrRusLsbf6mftcsRaldaViaLinkBox;
+		VCLibLinkBox EhrRusLsbf6mftcsRaldaViaLinkBox;
 		DbcListView2 CdaOncConsStagParamssDbcListView2;
 		Label EhrRusEhndeh99siLabel;
 		Label CalcDateLabel;
@@ -94,15 +94,15 @@ namespace AKUZ.Client
 		{
 			this.components = new System.ComponentModel.Container();
 			this.EhrRusEhndeh99siLabel = new System.Windows.Forms.Label();
-			this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.CalcDateLabel = new System.Windows.Forms.Label();
-			this.CalcDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.CalcDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.EhrRusS0JLHGTLBJLabel = new System.Windows.Forms.Label();
-			this.EhrRusS0JLHGTLBJVCLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusS0JLHGTLBJVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.ResultValueLabel = new System.Windows.Forms.Label();
 			this.ResultValueDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.EhrRusLsbf6mftcsLabel = new System.Windows.Forms.Label();
-			this.EhrRusLsbf6mftcsRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusLsbf6mftcsRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.CdaOncConsStagParamssLabel = new System.Windows.Forms.Label();
 			this.CdaOncConsStagParamssDbcListView2 = new PriteTra.UI.DbcListView2();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

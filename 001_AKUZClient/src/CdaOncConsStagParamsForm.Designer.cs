@@ -12,8 +12,8 @@ namespace AKUZ.Client
 		/// <summary>
 		/// Отображение данных сущности 'Параметры клинической шкалы или опросника'
 		/// </summary>
-		PriteTra.UI.RaldaViaDateBox ResValueRaldaViaDateBox;
-		PriteTra.UI.RaldaViaLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
+		PriteTra.UI.VCLibDateBox ResValueRaldaViaDateBox;
+		PriteTra.UI.VCLibLinkBox EhrRusEhndeh99siRaldaViaLinkBox;
 		Label ResValueLabel;
 		Label EhrRusEhndeh99siLabel;
 
@@ -62,9 +62,9 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.ResValueLabel = new System.Windows.Forms.Label();
-			this.ResValueRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.ResValueRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.EhrRusEhndeh99siLabel = new System.Windows.Forms.Label();
-			this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusEhndeh99siRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.helpProvider)).BeginInit();

@@ -12,7 +12,7 @@ namespace AKUZ.Client
 		/// <summary>
 		/// Отображение данных сущности 'Осложнения итогового документа онкоконсилиума'
 		/// </summary>
-		PriteTra.UI.RaldaViaLinkBox EhrRusRvu1atm49nRaldaViaLinkBox;
+		PriteTra.UI.VCLibLinkBox EhrRusRvu1atm49nRaldaViaLinkBox;
 		PriteTra.UI.DbcTextBox ComplicationDescriptionDbcTextBox;
 		Label EhrRusRvu1atm49nLabel;
 		Label ComplicationDescriptionLabel;
@@ -62,7 +62,7 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.EhrRusRvu1atm49nLabel = new System.Windows.Forms.Label();
-			this.EhrRusRvu1atm49nRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusRvu1atm49nRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.ComplicationDescriptionLabel = new System.Windows.Forms.Label();
 			this.ComplicationDescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using RaldaVia.Common;
-using RaldaVia.Entities;
+using VCLib.Common;
+using VCLib.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Constraints;
 using PriteTra.Common.Definitions;
@@ -17,15 +17,15 @@ namespace AKUZ.Client
     /// </summary>
     public class CdaOnkoAmbsvVisitForm : AKUZDataForm
     {
-        private PriteTra.UI.RaldaViaDateBox DateBeginRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaDateBox DateEndRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaLinkBox PostRaldaViaLinkBox;
-        private PriteTra.UI.RaldaViaLinkBox EhrRusT2IA7UQPSPVCLibLinkBox;
+        private PriteTra.UI.VCLibDateBox DateBeginRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DateEndRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox PostRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox EhrRusT2IA7UQPSPVCLibLinkBox;
         private PriteTra.UI.DbcListView2 CdaOnkoAmbsvVisitServiceLinksDbcListView2;
         private PriteTra.UI.DbcTextBox ComplaintsDbcTextBox;
         private PriteTra.UI.DbcTextBox ObjectiveDataDbcTextBox;
         private PriteTra.UI.DbcTextBox ConclusionDbcTextBox;
-        private PriteTra.UI.RaldaViaLinkBox EhrRusApke6ar2v5RaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox EhrRusApke6ar2v5RaldaViaLinkBox;
         private PriteTra.UI.DbcListView2 CdaOnkoAmbsvVisitDiagnosissDbcListView2;
         private PriteTra.UI.DbcTextBox RecomendationsDbcTextBox;
         private System.Windows.Forms.Label DateBeginLabel;
@@ -114,15 +114,15 @@ this.ConclusionLabel = new System.Windows.Forms.Label();
 this.EhrRusApke6ar2v5Label = new System.Windows.Forms.Label();
 this.CdaOnkoAmbsvVisitDiagnosissLabel = new System.Windows.Forms.Label();
 this.RecomendationsLabel = new System.Windows.Forms.Label();
-this.DateBeginRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-this.DateEndRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-this.PostRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-this.EhrRusT2IA7UQPSPVCLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+this.DateBeginRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+this.DateEndRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+this.PostRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+this.EhrRusT2IA7UQPSPVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 this.CdaOnkoAmbsvVisitServiceLinksDbcListView2 = new PriteTra.UI.DbcListView2();
 this.ComplaintsDbcTextBox = new PriteTra.UI.DbcTextBox();
 this.ObjectiveDataDbcTextBox = new PriteTra.UI.DbcTextBox();
 this.ConclusionDbcTextBox = new PriteTra.UI.DbcTextBox();
-this.EhrRusApke6ar2v5RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+this.EhrRusApke6ar2v5RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 this.CdaOnkoAmbsvVisitDiagnosissDbcListView2 = new PriteTra.UI.DbcListView2();
 this.RecomendationsDbcTextBox = new PriteTra.UI.DbcTextBox();
 

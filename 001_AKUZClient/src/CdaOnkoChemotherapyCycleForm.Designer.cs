@@ -39,15 +39,15 @@ namespace AKUZ.Client
 			this.CdaOnkoChemotherapyDrugLinksLabel = new System.Windows.Forms.Label();
 			this.CdaOnkoChemotherapyComplicationLinksLabel = new System.Windows.Forms.Label();
 			this.MedicalOrganisationIDDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.EhrRusNk0464RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.CycleBeginDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.CycleEndDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.EhrRusN1J8Q2SOIUVCLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusNk0464RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.CycleBeginDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+			this.CycleEndDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+			this.EhrRusN1J8Q2SOIUVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.ChemotherapyDurationDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.EhrRusTrt365RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.EhrRusC42001RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EhrRusTrt365RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.EhrRusC42001RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.CdaOnkoChemotherapyDrugLinksDbcDataGridView = new PriteTra.UI.DbcDataGridView();
-			this.CdaOnkoChemotherapyComplicationLinksRaldaViaListView = new PriteTra.UI.RaldaViaListView();
+			this.CdaOnkoChemotherapyComplicationLinksRaldaViaListView = new PriteTra.UI.VCLibListView();
 			this.columnHeader1 = (new System.Windows.Forms.ColumnHeader());
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.CdaOnkoChemotherapyDrugLinksDbcDataGridView)).BeginInit();
@@ -313,13 +313,13 @@ namespace AKUZ.Client
 		#endregion
 		
 		private PriteTra.UI.DbcTextBox MedicalOrganisationIDDbcTextBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusNk0464RaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaDateBox CycleBeginDateRaldaViaDateBox;
-		private PriteTra.UI.RaldaViaDateBox CycleEndDateRaldaViaDateBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusN1J8Q2SOIUVCLibLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusNk0464RaldaViaLinkBox;
+		private PriteTra.UI.VCLibDateBox CycleBeginDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox CycleEndDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusN1J8Q2SOIUVCLibLinkBox;
 		private PriteTra.UI.DbcTextBox ChemotherapyDurationDbcTextBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusTrt365RaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusC42001RaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusTrt365RaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusC42001RaldaViaLinkBox;
 		private System.Windows.Forms.Label MedicalOrganisationIDLabel;
 		private System.Windows.Forms.Label EhrRusNk0464Label;
 		private System.Windows.Forms.Label CycleBeginDateLabel;
@@ -331,7 +331,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label CdaOnkoChemotherapyDrugLinksLabel;
 		private System.Windows.Forms.Label CdaOnkoChemotherapyComplicationLinksLabel;
 		private PriteTra.UI.DbcDataGridView CdaOnkoChemotherapyDrugLinksDbcDataGridView;
-		private PriteTra.UI.RaldaViaListView CdaOnkoChemotherapyComplicationLinksRaldaViaListView;
+		private PriteTra.UI.VCLibListView CdaOnkoChemotherapyComplicationLinksRaldaViaListView;
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 	}
 }

@@ -58,7 +58,7 @@ new DbcDataGridViewColumn(
         EHR_RUS_2M69I03GTD.siaNameEHR //EHR_RUS_2M69I03GTD
         ),
     new Path(CDA_ONKO_CHEMOTHERAPY_DRUG_LINK.sipEhrRus2m69i03gtd)//CDA_ONKO_CHEMOTHERAPY_DRUG_LINK                
-    ,typeof(RaldaViaLinkBox)
+    ,typeof(VCLibLinkBox)
     ,null
     ,null
 )

@@ -6,7 +6,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using AKUZ.Entities;
-using RaldaVia.WinForms.Controls;
+using VCLib.WinForms.Controls;
 
 namespace AKUZ.Client
 {
@@ -438,7 +438,7 @@ namespace AKUZ.Client
 					}
 				}
 			}
-			else if (sender is RaldaViaLinkBox)
+			else if (sender is VCLibLinkBox)
 			{
 				// Link boxes always report an edit to the base handler. They never go through the
 				// section switch.

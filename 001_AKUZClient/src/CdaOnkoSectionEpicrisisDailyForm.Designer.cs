@@ -42,18 +42,18 @@ namespace AKUZ.Client
             this.CdaOnkoEpicrisisDailyTtn3rj4bcgLinksLabel = new System.Windows.Forms.Label();
             this.CdaOnkoEpicrisisDailyQbreemvdruLinksLabel = new System.Windows.Forms.Label();
             this.CdaOnkoEpicrisisDailyDrugDosesLabel = new System.Windows.Forms.Label();
-            this.EhrRusC42010RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.ExaminationDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.EhrRusGrpl9dnvg8RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.EhrRusS34V9KPD7GVCLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.EhrRusIgo9v4b7olRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRusC42010RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.ExaminationDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.EhrRusGrpl9dnvg8RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.EhrRusS34V9KPD7GVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.EhrRusIgo9v4b7olRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.ComplaintsDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.CdaOnkoEpicrisisDailyTtn3rj4bcgLinksRaldaViaListView = new PriteTra.UI.RaldaViaListView();
+            this.CdaOnkoEpicrisisDailyTtn3rj4bcgLinksRaldaViaListView = new PriteTra.UI.VCLibListView();
             this.IDColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.NameColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.AnalColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.SpecimenColumnHeader = new System.Windows.Forms.ColumnHeader();
-            this.CdaOnkoEpicrisisDailyQbreemvdruLinksRaldaViaListView = new PriteTra.UI.RaldaViaListView();
+            this.CdaOnkoEpicrisisDailyQbreemvdruLinksRaldaViaListView = new PriteTra.UI.VCLibListView();
             this.ColumnHeaderID = new System.Windows.Forms.ColumnHeader();
             this.ColumnHeaderName = new System.Windows.Forms.ColumnHeader();
             this.LocalColumnHeader = new System.Windows.Forms.ColumnHeader();
@@ -333,14 +333,14 @@ namespace AKUZ.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaLinkBox EhrRusC42010RaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaDateBox ExaminationDateRaldaViaDateBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusGrpl9dnvg8RaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusS34V9KPD7GVCLibLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox EhrRusIgo9v4b7olRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusC42010RaldaViaLinkBox;
+		private PriteTra.UI.VCLibDateBox ExaminationDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusGrpl9dnvg8RaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusS34V9KPD7GVCLibLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRusIgo9v4b7olRaldaViaLinkBox;
 		private PriteTra.UI.DbcTextBox ComplaintsDbcTextBox;
-		private PriteTra.UI.RaldaViaListView CdaOnkoEpicrisisDailyTtn3rj4bcgLinksRaldaViaListView;
-		private PriteTra.UI.RaldaViaListView CdaOnkoEpicrisisDailyQbreemvdruLinksRaldaViaListView;
+		private PriteTra.UI.VCLibListView CdaOnkoEpicrisisDailyTtn3rj4bcgLinksRaldaViaListView;
+		private PriteTra.UI.VCLibListView CdaOnkoEpicrisisDailyQbreemvdruLinksRaldaViaListView;
 		private PriteTra.UI.DbcListView2 CdaOnkoEpicrisisDailyDrugDosesDbcListView2;
 		private System.Windows.Forms.Label EhrRusC42010Label;
 		private System.Windows.Forms.Label ExaminationDateLabel;

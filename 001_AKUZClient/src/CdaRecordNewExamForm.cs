@@ -9,7 +9,7 @@ using PriteTra.UI.Common;
 using AKUZ.Entities;
 using AKUZ.Common;
 using EHR.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Client
 {
@@ -25,10 +25,10 @@ namespace AKUZ.Client
 			get { return (CDA_DOPOLN_ISS_AUTOPSY)DataObjectAtPath; }
 		}
 
-		private RaldaViaDateBox DataIssledRaldaViaDateBox;
-		private RaldaViaLinkBox DivisionRaldaViaLinkBox;
-		private RaldaViaLinkBox VzyatiMaterDlyaDopolnIssledRaldaViaLinkBox;
-		private RaldaViaLinkBox NaznachDopolnIssledRaldaViaLinkBox;
+		private VCLibDateBox DataIssledRaldaViaDateBox;
+		private VCLibLinkBox DivisionRaldaViaLinkBox;
+		private VCLibLinkBox VzyatiMaterDlyaDopolnIssledRaldaViaLinkBox;
+		private VCLibLinkBox NaznachDopolnIssledRaldaViaLinkBox;
 		private Label DataIssledLabel;
 		private Label DivisionLabel;
 		private Label VzyatiMaterDlyaDopolnIssledLabel;
@@ -72,10 +72,10 @@ namespace AKUZ.Client
 			this.DivisionLabel = new System.Windows.Forms.Label();
 			this.VzyatiMaterDlyaDopolnIssledLabel = new System.Windows.Forms.Label();
 			this.NaznachDopolnIssledLabel = new System.Windows.Forms.Label();
-			this.DataIssledRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.DivisionRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.VzyatiMaterDlyaDopolnIssledRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.NaznachDopolnIssledRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.DataIssledRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+			this.DivisionRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.VzyatiMaterDlyaDopolnIssledRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.NaznachDopolnIssledRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.helpProvider)).BeginInit();
@@ -210,7 +210,7 @@ namespace AKUZ.Client
 			get { return (CDA_PRICHIN_SM_AUTOPSY)DataObjectAtPath; }
 		}
 
-		private RaldaViaLinkBox PrichinSmertiRaldaViaLinkBox;
+		private VCLibLinkBox PrichinSmertiRaldaViaLinkBox;
 		private DbcTextBox MkbDescDbcTextBox;
 		private Label PrichinSmertiLabel;
 		private Label MkbCodeLabel;
@@ -278,7 +278,7 @@ namespace AKUZ.Client
 			this.PrichinSmertiLabel = new System.Windows.Forms.Label();
 			this.MkbCodeLabel = new System.Windows.Forms.Label();
 			this.MkbDescLabel = new System.Windows.Forms.Label();
-			this.PrichinSmertiRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.PrichinSmertiRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

@@ -29,14 +29,14 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
             this.label1 = new System.Windows.Forms.Label();
-            this.EhrRus1ensc4gohnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRus1ensc4gohnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.label5 = new System.Windows.Forms.Label();
             this.MISIdLabel = new System.Windows.Forms.Label();
             this.OriginalDocIdDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.OriginalDocExtensionDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.DocIssueTimeDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DocIssueTimeDateBox = new PriteTra.UI.VCLibDateBox();
             this.TreatmentDateLabel = new System.Windows.Forms.Label();
-            this.DocIssueDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DocIssueDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.DocIssueTimeDateBox.ButtonVisible = false;
             this.DocIssueTimeDateBox.DateTimeFormat = "HH:mm";
             this.DocIssueTimeDateBox.EditTextInShortDateFromat = true;
-            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.DateAndTimeShort;
+            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
             this.DocIssueTimeDateBox.Location = new System.Drawing.Point(469, 64);
             this.DocIssueTimeDateBox.Name = "DocIssueTimeDateBox";
             this.DocIssueTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -154,13 +154,13 @@ namespace AKUZ.Client
 		#endregion
 
 		private System.Windows.Forms.Label label1;
-		private PriteTra.UI.RaldaViaLinkBox EhrRus1ensc4gohnRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox EhrRus1ensc4gohnRaldaViaLinkBox;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label MISIdLabel;
 		private PriteTra.UI.DbcTextBox OriginalDocIdDbcTextBox;
 		private PriteTra.UI.DbcTextBox OriginalDocExtensionDbcTextBox;
-		private PriteTra.UI.RaldaViaDateBox DocIssueTimeDateBox;
+		private PriteTra.UI.VCLibDateBox DocIssueTimeDateBox;
 		private System.Windows.Forms.Label TreatmentDateLabel;
-		private PriteTra.UI.RaldaViaDateBox DocIssueDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox DocIssueDateRaldaViaDateBox;
 	}
 }

@@ -18,9 +18,9 @@ namespace AKUZ.Client
     public class CdaRelatedDocumentDetailsForm : AKUZDataForm
     {
         private IContainer components;
-        private RaldaViaLinkBox EhrRusSlm365RaldaViaLinkBox;
+        private VCLibLinkBox EhrRusSlm365RaldaViaLinkBox;
         private DbcTextBox DocumentDetailsDbcTextBox;
-        private RaldaViaDateBox DateIssueRaldaViaDateBox;
+        private VCLibDateBox DateIssueRaldaViaDateBox;
         private DbcTextBox DocumentNumberDbcTextBox;
         private DbcTextBox UQmisDbcTextBox;
         private DbcTextBox UQremdDbcTextBox;
@@ -90,9 +90,9 @@ namespace AKUZ.Client
             this.DocumentNumberLabel = new System.Windows.Forms.Label();
             this.UQmisLabel = new System.Windows.Forms.Label();
             this.UQremdLabel = new System.Windows.Forms.Label();
-            this.EhrRusSlm365RaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRusSlm365RaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.DocumentDetailsDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.DateIssueRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DateIssueRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.DocumentNumberDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.UQmisDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.UQremdDbcTextBox = new PriteTra.UI.DbcTextBox();

@@ -33,9 +33,9 @@ namespace AKUZ.Client
          this.MedicalIndicationsLabel = new System.Windows.Forms.Label();
          this.RestrictionsToCategoriesDbcBitCheckedListBox = new PriteTra.UI.DbcBitCheckedListBox();
          this.MedicalIndicationsDbcBitCheckedListBox = new PriteTra.UI.DbcBitCheckedListBox();
-         this.MedicalСontraindicationsRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-         this.MedicalRestrictionsLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-         this.MedicalIndicationsRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+         this.MedicalСontraindicationsRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+         this.MedicalRestrictionsLinkBox = new PriteTra.UI.VCLibLinkBox();
+         this.MedicalIndicationsRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
          this.label1 = new System.Windows.Forms.Label();
          this.label2 = new System.Windows.Forms.Label();
          this.label3 = new System.Windows.Forms.Label();
@@ -177,9 +177,9 @@ namespace AKUZ.Client
       private System.Windows.Forms.Label MedicalIndicationsLabel;
       private PriteTra.UI.DbcBitCheckedListBox RestrictionsToCategoriesDbcBitCheckedListBox;
       private PriteTra.UI.DbcBitCheckedListBox MedicalIndicationsDbcBitCheckedListBox;
-      private PriteTra.UI.RaldaViaLinkBox MedicalСontraindicationsRaldaViaLinkBox;
-      private PriteTra.UI.RaldaViaLinkBox MedicalRestrictionsLinkBox;
-      private PriteTra.UI.RaldaViaLinkBox MedicalIndicationsRaldaViaLinkBox;
+      private PriteTra.UI.VCLibLinkBox MedicalСontraindicationsRaldaViaLinkBox;
+      private PriteTra.UI.VCLibLinkBox MedicalRestrictionsLinkBox;
+      private PriteTra.UI.VCLibLinkBox MedicalIndicationsRaldaViaLinkBox;
       private System.Windows.Forms.Label label1;
       private System.Windows.Forms.Label label2;
       private System.Windows.Forms.Label label3;

@@ -5,8 +5,8 @@ using PriteTra.Common;
 using PriteTra.UI;
 using PriteTra;
 using PriteTra.Expression;
-using RaldaVia.Expressions;
-using RaldaVia.Entities;
+using VCLib.Expressions;
+using VCLib.Entities;
 using EHR.Entities;
 using AKUZ.Entities;
 
@@ -15,8 +15,8 @@ namespace AKUZ.Client
     public class CdaSectionSumForm : AKUZDataForm
     {
         private System.ComponentModel.IContainer components = null;
-        private RaldaViaListView CdaMedicamentsDbcListView2;
-        private RaldaViaListView CdaNonMedicamentsDbcListView2;
+        private VCLibListView CdaMedicamentsDbcListView2;
+        private VCLibListView CdaNonMedicamentsDbcListView2;
         private Label CdaSectionLinkDiagnosissLabel;
         private Label CdaMedicamentsLabel;
         private Label CdaNonMedicamentsLabel;
@@ -29,7 +29,7 @@ namespace AKUZ.Client
         private ColumnHeader columnHeader7;
         private ColumnHeader columnHeader8;
         private DbcLabel PatientdbcLabel;
-        private RaldaViaListView VMPListView;
+        private VCLibListView VMPListView;
         private ColumnHeader columnHeader9;
         private ColumnHeader columnHeader10;
         private ColumnHeader columnHeader11;
@@ -232,18 +232,18 @@ namespace AKUZ.Client
             this.CdaSectionLinkDiagnosissLabel = new Label();
             this.CdaMedicamentsLabel = new Label();
             this.CdaNonMedicamentsLabel = new Label();
-            this.CdaMedicamentsDbcListView2 = new RaldaViaListView();
+            this.CdaMedicamentsDbcListView2 = new VCLibListView();
             this.columnHeader1 = new ColumnHeader();
             this.columnHeader2 = new ColumnHeader();
             this.columnHeader3 = new ColumnHeader();
             this.columnHeader4 = new ColumnHeader();
-            this.CdaNonMedicamentsDbcListView2 = new RaldaViaListView();
+            this.CdaNonMedicamentsDbcListView2 = new VCLibListView();
             this.columnHeader5 = new ColumnHeader();
             this.columnHeader6 = new ColumnHeader();
             this.columnHeader7 = new ColumnHeader();
             this.columnHeader8 = new ColumnHeader();
             this.PatientdbcLabel = new DbcLabel();
-            this.VMPListView = new RaldaViaListView();
+            this.VMPListView = new VCLibListView();
             this.columnHeader9 = new ColumnHeader();
             this.columnHeader10 = new ColumnHeader();
             this.columnHeader11 = new ColumnHeader();

@@ -7,10 +7,10 @@ using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using AKUZ.Entities;
 using AKUZ.Client.ChildCard.Utils;
-using RaldaVia.Common;
+using VCLib.Common;
 
 namespace AKUZ.Client {
 	/// <summary>

@@ -7,7 +7,7 @@ using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using EHR.Entities;
 using AKUZ.Entities;
 using AKUZ.Common.Parser;

@@ -43,9 +43,9 @@ namespace AKUZ.Client
 			this.components = new System.ComponentModel.Container();
 			this.MeasuaringDateLabel = new System.Windows.Forms.Label();
 			this.CdaVitalparamBasesDbcListView2 = new PriteTra.UI.DbcListView2();
-			this.MeasuaringDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.MeasuaringDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.CdaVitalparamsLabel = new System.Windows.Forms.Label();
-			this.MeasuringTimeBox = new PriteTra.UI.RaldaViaDateBox();
+			this.MeasuringTimeBox = new PriteTra.UI.VCLibDateBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.MeasuringTimeBox.ButtonVisible = false;
 			this.MeasuringTimeBox.DateTimeFormat = "HH:mm";
 			this.MeasuringTimeBox.EditTextInShortDateFromat = true;
-			this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.HHmm;
+			this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHmm;
 			this.MeasuringTimeBox.Location = new System.Drawing.Point(420, 10);
 			this.MeasuringTimeBox.Name = "MeasuringTimeBox";
 			this.MeasuringTimeBox.Size = new System.Drawing.Size(67, 20);
@@ -133,9 +133,9 @@ namespace AKUZ.Client
 		#endregion
 
 		private PriteTra.UI.DbcListView2 CdaVitalparamBasesDbcListView2;
-		private PriteTra.UI.RaldaViaDateBox MeasuaringDateRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox MeasuaringDateRaldaViaDateBox;
 		private System.Windows.Forms.Label MeasuaringDateLabel;
 		private System.Windows.Forms.Label CdaVitalparamsLabel;
-		private PriteTra.UI.RaldaViaDateBox MeasuringTimeBox;
+		private PriteTra.UI.VCLibDateBox MeasuringTimeBox;
 	}
 }

@@ -8,7 +8,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using EHR.Entities;
 using AKUZ.Entities;
 using AKUZ.Client.ChildCard.Utils;
@@ -22,12 +22,12 @@ namespace AKUZ.Client {
 	public class CdaVitalparamsChildForm : AKUZDataForm {
 		#region Простые свойства
 		IContainer components = null;
-		private RaldaViaDateBox MeasurementDateRaldaViaDateBox;
+		private VCLibDateBox MeasurementDateRaldaViaDateBox;
 		private DbcTextBox DoctorCommentDbcTextBox;
 		private Label MeasurementDateLabel;
 		private Label DoctorCommentLabel;
 		private Label CdaVitalparamChildsLabel;
-        private RaldaViaDateBox MeasureTimeRaldaViaDateBox;
+        private VCLibDateBox MeasureTimeRaldaViaDateBox;
         private DbcDataGridView CdaVitalParamsDbcDataGrid;
 		#endregion
 
@@ -62,12 +62,12 @@ namespace AKUZ.Client {
 
 			CdaVitalParamsDbcDataGrid.SetDataPath(new Path(CDA_VITALPARAMS_CHILD.sicCdaVitalparamChilds));
 			// Each link column takes two paths. One goes through the linked entry to its
-			// siaNameEHR, and one goes to the link itself, edited with a RaldaViaLinkBox.
+			// siaNameEHR, and one goes to the link itself, edited with a VCLibLinkBox.
 			CdaVitalParamsDbcDataGrid.Columns.Add(
 				new DbcDataGridViewColumn(
 					new Path(CDA_VITALPARAM_CHILD.sipEhrRus672CB5S1Q8, EHR_RUS_672CB5S1Q8.siaNameEHR)
 					, new Path((Step)CDA_VITALPARAM_CHILD.sipEhrRus672CB5S1Q8)
-					, typeof(RaldaViaLinkBox), null, null)
+					, typeof(VCLibLinkBox), null, null)
 					{
 						HeaderText = "Наименование",
 						Width = 250
@@ -80,7 +80,7 @@ namespace AKUZ.Client {
 				new DbcDataGridViewColumn(
 					new Path(CDA_VITALPARAM_CHILD.sipEhrRusS0JLHGTLBJ, EHR_RUS_S0JLHGTLBJ.siaNameEHR)
 					, new Path((Step)CDA_VITALPARAM_CHILD.sipEhrRusS0JLHGTLBJ)
-					, typeof(RaldaViaLinkBox), null, null)
+					, typeof(VCLibLinkBox), null, null)
 					{
 						HeaderText = "Ед. измерения",
 						Width = 100
@@ -104,9 +104,9 @@ namespace AKUZ.Client {
             this.MeasurementDateLabel = new System.Windows.Forms.Label();
             this.DoctorCommentLabel = new System.Windows.Forms.Label();
             this.CdaVitalparamChildsLabel = new System.Windows.Forms.Label();
-            this.MeasurementDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.MeasurementDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.DoctorCommentDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MeasureTimeRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.MeasureTimeRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.CdaVitalParamsDbcDataGrid = new PriteTra.UI.DbcDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CdaVitalParamsDbcDataGrid)).BeginInit();
@@ -165,7 +165,7 @@ namespace AKUZ.Client {
             this.MeasureTimeRaldaViaDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MeasureTimeRaldaViaDateBox.ButtonVisible = false;
             this.MeasureTimeRaldaViaDateBox.DateTimeFormat = "HH:mm";
-            this.MeasureTimeRaldaViaDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.Single;
+            this.MeasureTimeRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Single;
             this.MeasureTimeRaldaViaDateBox.Location = new System.Drawing.Point(380, 10);
             this.MeasureTimeRaldaViaDateBox.Name = "MeasureTimeRaldaViaDateBox";
             this.MeasureTimeRaldaViaDateBox.Size = new System.Drawing.Size(81, 20);

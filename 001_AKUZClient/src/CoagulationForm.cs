@@ -105,7 +105,7 @@ namespace AKUZ.Client
         /// </summary>
         private void InitializeComponent()
         {
-            this.DateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.DateLabel = new System.Windows.Forms.Label();
             this.FibrinogenAKUZNumBox = new PriteTra.UI.AKUZNumBox();
             this.FibrinogenLabel = new System.Windows.Forms.Label();
@@ -573,7 +573,7 @@ namespace AKUZ.Client
         ///<summary>
         ///Date
         ///</summary>
-        private PriteTra.UI.RaldaViaDateBox DateRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DateRaldaViaDateBox;
         ///<summary>
         ///Дата выполнения:
         ///</summary>

@@ -34,11 +34,11 @@ namespace AKUZ.Client
 			this.pregnancy_trimesterLabel = new System.Windows.Forms.Label();
 			this.information_flu_idLabel = new System.Windows.Forms.Label();
 			this.information_flu_textLabel = new System.Windows.Forms.Label();
-			this.symptom_dateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.symptom_dateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.pregnancyDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
 			this.pregnancy_trimesterDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
 			this.vaccination_information_fluDbcCheckBox = new PriteTra.UI.DbcCheckBox();
-			this.information_flu_idRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.information_flu_idRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.information_flu_textDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.vaccination_information_airDbcCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.PathologiesDbcListView2 = new PriteTra.UI.DbcListView2();
@@ -875,11 +875,11 @@ namespace AKUZ.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaDateBox symptom_dateRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox symptom_dateRaldaViaDateBox;
 		private PriteTra.UI.DbcComboBoxTbl pregnancyDbcComboBoxTbl;
 		private PriteTra.UI.DbcComboBoxTbl pregnancy_trimesterDbcComboBoxTbl;
 		private PriteTra.UI.DbcCheckBox vaccination_information_fluDbcCheckBox;
-		private PriteTra.UI.RaldaViaLinkBox information_flu_idRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox information_flu_idRaldaViaLinkBox;
 		private PriteTra.UI.DbcTextBox information_flu_textDbcTextBox;
 		private PriteTra.UI.DbcCheckBox vaccination_information_airDbcCheckBox;
 		private PriteTra.UI.DbcListView2 PathologiesDbcListView2;

@@ -18,11 +18,11 @@ namespace AKUZ.Client
 	{
 		private System.ComponentModel.IContainer components;
 
-		private PriteTra.UI.RaldaViaLinkBox DmsContractLinkBox;
+		private PriteTra.UI.VCLibLinkBox DmsContractLinkBox;
 		private System.Windows.Forms.Label label3;
-		private PriteTra.UI.RaldaViaDateBox ValidThroughDateBox;
-		private PriteTra.UI.RaldaViaDateBox IssueDateBox;
-		private PriteTra.UI.RaldaViaLinkBox InsuranceCompanyLinkBox;
+		private PriteTra.UI.VCLibDateBox ValidThroughDateBox;
+		private PriteTra.UI.VCLibDateBox IssueDateBox;
+		private PriteTra.UI.VCLibLinkBox InsuranceCompanyLinkBox;
 		private PriteTra.UI.AKUZMaskedTextBox NumberTextBox;
 		private PriteTra.UI.AKUZMaskedTextBox SerialTextBox;
 		private System.Windows.Forms.Label label1;
@@ -252,11 +252,11 @@ namespace AKUZ.Client
 
 		private void InitializeComponent()
 		{
-			this.DmsContractLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.DmsContractLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label3 = new System.Windows.Forms.Label();
-			this.ValidThroughDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.IssueDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.InsuranceCompanyLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.ValidThroughDateBox = new PriteTra.UI.VCLibDateBox();
+			this.IssueDateBox = new PriteTra.UI.VCLibDateBox();
+			this.InsuranceCompanyLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.NumberTextBox = new PriteTra.UI.AKUZMaskedTextBox();
 			this.SerialTextBox = new PriteTra.UI.AKUZMaskedTextBox();
 			this.label1 = new System.Windows.Forms.Label();

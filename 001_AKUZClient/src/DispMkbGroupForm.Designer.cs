@@ -19,12 +19,12 @@ namespace AKUZ.Client
             this.NameDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.ContextTextBox = new PriteTra.UI.DbcTextBox();
-            this.MKBListView = new PriteTra.UI.RaldaViaListView();
+            this.MKBListView = new PriteTra.UI.VCLibListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.ExaminationTemplatesLabel = new System.Windows.Forms.Label();
-            this.AddWinUIButton = new RaldaVia.WinForms.Controls.WinUIButton();
-            this.DeleteWinUIButton = new RaldaVia.WinForms.Controls.WinUIButton();
+            this.AddWinUIButton = new VCLib.WinForms.Controls.WinUIButton();
+            this.DeleteWinUIButton = new VCLib.WinForms.Controls.WinUIButton();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -186,11 +186,11 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox NameDbcTextBox;
         private System.Windows.Forms.Label label3;
         private PriteTra.UI.DbcTextBox ContextTextBox;
-        private PriteTra.UI.RaldaViaListView MKBListView;
+        private PriteTra.UI.VCLibListView MKBListView;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.Label ExaminationTemplatesLabel;
-        private RaldaVia.WinForms.Controls.WinUIButton AddWinUIButton;
-        private RaldaVia.WinForms.Controls.WinUIButton DeleteWinUIButton;
+        private VCLib.WinForms.Controls.WinUIButton AddWinUIButton;
+        private VCLib.WinForms.Controls.WinUIButton DeleteWinUIButton;
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RaldaVia.Common;
+using VCLib.Common;
 using PriteTra;
 using PriteTra.Common;
 using AKUZ.Entities;

@@ -14,11 +14,11 @@ using PriteTra.Common.UI;
 using PriteTra.EntityCore;
 using PriteTra.Expression;
 using STOR.Entities;
-using RaldaVia.Client;
-using RaldaVia.Common;
-using RaldaVia.Common.Utility;
+using VCLib.Client;
+using VCLib.Common;
+using VCLib.Common.Utility;
 using Path = PriteTra.Expression.Path;
-using Process = RaldaVia.Common.Process;
+using Process = VCLib.Common.Process;
 
 #endregion
 

@@ -10,7 +10,7 @@ using PriteTra.UI.Common.Services;
 using PriteTra;
 using PriteTra.Common;
 using AKUZ.Entities;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Extensions.BaseObject;
 using PriteTra.Controls.SimpleControls;
 
 namespace AKUZ.Client

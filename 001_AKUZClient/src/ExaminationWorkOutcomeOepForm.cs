@@ -16,7 +16,7 @@ namespace AKUZ.Client
   public class ExaminationWorkOutcomeOepForm : AKUZDataForm
   {
     private IContainer components;
-    private RaldaViaLinkBox ExaminationWorkRaldaViaLinkBox;
+    private VCLibLinkBox ExaminationWorkRaldaViaLinkBox;
     private Label ExaminationWorkLabel;
     private DbcComboBoxTbl SicknessModeComboBox;
     private DbcTextBox MkbTextBox;
@@ -159,7 +159,7 @@ namespace AKUZ.Client
     private void InitializeComponent()
     {
       this.ExaminationWorkLabel = new System.Windows.Forms.Label();
-      this.ExaminationWorkRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+      this.ExaminationWorkRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
       this.SicknessModeComboBox = new PriteTra.UI.DbcComboBoxTbl();
       this.MkbTextBox = new PriteTra.UI.DbcTextBox();
       this.label8 = new System.Windows.Forms.Label();

@@ -16,7 +16,7 @@ namespace AKUZ.Client
 
 		private DbcComboBoxTbl GenderDbcComboBoxTbl;
 		private System.Windows.Forms.Label label1;
-		private RaldaViaDateBox BirthDateRaldaViaDateBox;
+		private VCLibDateBox BirthDateRaldaViaDateBox;
 		private System.Windows.Forms.Label BirthDateLabel;
 		private DbcTextBox PatronymicDbcTextBox;
 		private System.Windows.Forms.Label PatronymicLabel;
@@ -33,7 +33,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.ToolStripButton EditRecordToolStripButton;
 		private System.Windows.Forms.ToolStripButton AddRecordToolStripButton;
 		private System.Windows.Forms.ToolStripButton RefreshRecordsToolStripButton;
-		private RaldaViaListView FrbtRecordsRaldaViaListView;
+		private VCLibListView FrbtRecordsRaldaViaListView;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
 		private System.Windows.Forms.ColumnHeader PatientCardColumnHeader;
 		private System.Windows.Forms.ColumnHeader RecordTypeColumnHeader;
@@ -80,7 +80,7 @@ namespace AKUZ.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrbtAmbulanceCardForm));
             this.GenderDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
             this.label1 = new System.Windows.Forms.Label();
-            this.BirthDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.BirthDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.BirthDateLabel = new System.Windows.Forms.Label();
             this.PatronymicDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.PatronymicLabel = new System.Windows.Forms.Label();
@@ -97,7 +97,7 @@ namespace AKUZ.Client
             this.AddToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.RefreshToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.FrbtRecordsRaldaViaListView = new PriteTra.UI.RaldaViaListView();
+            this.FrbtRecordsRaldaViaListView = new PriteTra.UI.VCLibListView();
             this.PatientCardColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.Security;
 using PriteTra.Processes.Common;
 using PriteTra.Processes.UI;
-using RaldaVia.Common;
+using VCLib.Common;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

@@ -13,8 +13,8 @@ namespace AKUZ.Client
     public class FrbtTubDispBactForm : AKUZDataForm
     {
         private System.ComponentModel.IContainer components;
-        private PriteTra.UI.RaldaViaDateBox TestDateRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaLinkBox MethodIdRaldaViaLinkBox;
+        private PriteTra.UI.VCLibDateBox TestDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox MethodIdRaldaViaLinkBox;
         private System.Windows.Forms.Label TestDateLabel;
         private System.Windows.Forms.Label MethodIdLabel;
         private System.Windows.Forms.Label PositiveLabel;
@@ -88,8 +88,8 @@ namespace AKUZ.Client
             this.MethodIdLabel = new System.Windows.Forms.Label();
             this.PositiveLabel = new System.Windows.Forms.Label();
             this.CreatorMoOidLabel = new System.Windows.Forms.Label();
-            this.TestDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.MethodIdRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.TestDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.MethodIdRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.CreatorMoOidMdr308Control = new AKUZ.Client.CustomControls.Mdr308Control();
             this.PositiveDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

@@ -13,10 +13,10 @@ namespace AKUZ.Client
     public class FrbtTubDispDisabilityForm : AKUZDataForm
     {
         private System.ComponentModel.IContainer components;
-        private PriteTra.UI.RaldaViaLinkBox DisabilityRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox DisabilityRaldaViaLinkBox;
         private PriteTra.UI.DbcComboBoxTbl InTubDeptIdDbcComboBoxTbl;
-        private PriteTra.UI.RaldaViaDateBox DateSetRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaDateBox DateChangeRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DateSetRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DateChangeRaldaViaDateBox;
         private System.Windows.Forms.Label TubCauseLabel;
         private System.Windows.Forms.Label DisabilityLabel;
         private System.Windows.Forms.Label MoOidLabel;
@@ -88,10 +88,10 @@ namespace AKUZ.Client
             this.InTubDeptIdLabel = new System.Windows.Forms.Label();
             this.DateSetLabel = new System.Windows.Forms.Label();
             this.DateChangeLabel = new System.Windows.Forms.Label();
-            this.DisabilityRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.DisabilityRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.InTubDeptIdDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
-            this.DateSetRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.DateChangeRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DateSetRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.DateChangeRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.MoOidMdr308Control = new AKUZ.Client.CustomControls.Mdr308Control();
             this.TubCauseDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

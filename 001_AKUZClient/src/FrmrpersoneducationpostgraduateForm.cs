@@ -293,7 +293,7 @@ namespace AKUZ.Client
 
         private void raldaViaLinkBox_OnEdited(object sender, EventArgs e)
         {
-            RaldaViaLinkBox c = sender as RaldaViaLinkBox;
+            VCLibLinkBox c = sender as VCLibLinkBox;
             if (c != null)
             {
                 // Reads the object the edited link box points to now; null means the link was

@@ -17,10 +17,10 @@ private System.ComponentModel.IContainer components;
 private PriteTra.UI.AKUZNumBox institutionIdAKUZNumBox;
 private PriteTra.UI.DbcTextBox certSerialDbcTextBox;
 private PriteTra.UI.DbcTextBox certNumberDbcTextBox;
-private PriteTra.UI.RaldaViaDateBox examDateRaldaViaDateBox;
-private PriteTra.UI.RaldaViaDateBox passDateRaldaViaDateBox;
+private PriteTra.UI.VCLibDateBox examDateRaldaViaDateBox;
+private PriteTra.UI.VCLibDateBox passDateRaldaViaDateBox;
 private PriteTra.UI.AKUZNumBox specIdAKUZNumBox;
-private PriteTra.UI.RaldaViaLinkBox FrmrPersonRaldaViaLinkBox;
+private PriteTra.UI.VCLibLinkBox FrmrPersonRaldaViaLinkBox;
 private Label institutionIdLabel;
 private Label certSerialLabel;
 private Label certNumberLabel;
@@ -101,7 +101,7 @@ static private Dictionary<string, LinkInfo> dictionary = new Dictionary<string,L
 /// </summary>
 private void raldaViaLinkBox_OnEdited(object sender, EventArgs e)
 {
-    RaldaViaLinkBox raldaViaLinkBox = sender as RaldaViaLinkBox;
+    VCLibLinkBox raldaViaLinkBox = sender as VCLibLinkBox;
     if (raldaViaLinkBox != null)
     {
         var link = DataObjectAtPath.GetAttribute(raldaViaLinkBox.DataPath) as BaseObject;
@@ -181,24 +181,24 @@ private void InitializeComponent()
         this.institutionIdAKUZNumBox = new PriteTra.UI.AKUZNumBox();
         this.certSerialDbcTextBox = new PriteTra.UI.DbcTextBox();
         this.certNumberDbcTextBox = new PriteTra.UI.DbcTextBox();
-        this.examDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-        this.passDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+        this.examDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+        this.passDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
         this.specIdAKUZNumBox = new PriteTra.UI.AKUZNumBox();
-        this.FrmrPersonRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+        this.FrmrPersonRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
         this.groupBox2 = new System.Windows.Forms.GroupBox();
-        this.modifyDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-        this.createDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+        this.modifyDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+        this.createDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
         this.createDateLabel = new System.Windows.Forms.Label();
         this.modifyDateLabel = new System.Windows.Forms.Label();
         this.ObjectStatusLabel = new System.Windows.Forms.Label();
         this.ObjectStatusDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
         this.groupBox1 = new System.Windows.Forms.GroupBox();
-        this.institutionvcLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-        this.specvcLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+        this.institutionvcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
+        this.specvcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
         this.ActionsToolStrip = new System.Windows.Forms.ToolStrip();
         this.MarkToDeleteToolStripButton = new System.Windows.Forms.ToolStripButton();
         this.label1 = new System.Windows.Forms.Label();
-        this.endDateDateBox = new PriteTra.UI.RaldaViaDateBox();
+        this.endDateDateBox = new PriteTra.UI.VCLibDateBox();
         ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
         this.groupBox2.SuspendLayout();
@@ -537,18 +537,18 @@ private void InitializeComponent()
 #endregion
 
 	private System.Windows.Forms.GroupBox groupBox2;
-	private PriteTra.UI.RaldaViaDateBox modifyDateRaldaViaDateBox;
-	private PriteTra.UI.RaldaViaDateBox createDateRaldaViaDateBox;
+	private PriteTra.UI.VCLibDateBox modifyDateRaldaViaDateBox;
+	private PriteTra.UI.VCLibDateBox createDateRaldaViaDateBox;
 	private System.Windows.Forms.Label createDateLabel;
 	private System.Windows.Forms.Label modifyDateLabel;
 	private System.Windows.Forms.Label ObjectStatusLabel;
 	private PriteTra.UI.DbcComboBoxTbl ObjectStatusDbcComboBoxTbl;
 	private System.Windows.Forms.GroupBox groupBox1;
-	private PriteTra.UI.RaldaViaLinkBox institutionvcLibLinkBox;
-	private PriteTra.UI.RaldaViaLinkBox specvcLibLinkBox;
+	private PriteTra.UI.VCLibLinkBox institutionvcLibLinkBox;
+	private PriteTra.UI.VCLibLinkBox specvcLibLinkBox;
     private System.Windows.Forms.ToolStrip ActionsToolStrip;
     private System.Windows.Forms.ToolStripButton MarkToDeleteToolStripButton;
-	private PriteTra.UI.RaldaViaDateBox endDateDateBox;
+	private PriteTra.UI.VCLibDateBox endDateDateBox;
 	private System.Windows.Forms.Label label1;
 }
 }

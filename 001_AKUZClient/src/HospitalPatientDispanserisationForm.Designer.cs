@@ -24,12 +24,12 @@ namespace AKUZ.Client
             this.MkbTextBox = new PriteTra.UI.DbcTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label59 = new System.Windows.Forms.Label();
-            this.DateBeginDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DateBeginDateBox = new PriteTra.UI.VCLibDateBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.DispanserisationPresenceListView = new PriteTra.UI.RaldaViaListView();
+            this.DispanserisationPresenceListView = new PriteTra.UI.VCLibListView();
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
-            this.DispanserisationEventsListView = new PriteTra.UI.RaldaViaListView();
+            this.DispanserisationEventsListView = new PriteTra.UI.VCLibListView();
             this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
@@ -39,7 +39,7 @@ namespace AKUZ.Client
             this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
             this.label16 = new System.Windows.Forms.Label();
-            this.DateEndDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.DateEndDateBox = new PriteTra.UI.VCLibDateBox();
             this.label15 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.MkbTextBox1 = new PriteTra.UI.DbcTextBox();
@@ -47,7 +47,7 @@ namespace AKUZ.Client
             this.label21 = new System.Windows.Forms.Label();
             this.CheckUpStatusEndComboBox = new PriteTra.UI.DbcComboBoxTbl();
             this.label20 = new System.Windows.Forms.Label();
-            this.Post2LinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.Post2LinkBox = new PriteTra.UI.VCLibLinkBox();
             this.DiagnosisAccompanyingDiseasesDbcListView2 = new PriteTra.UI.DbcListView2();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.ClouseDynemicButton = new System.Windows.Forms.Button();
@@ -531,27 +531,27 @@ namespace AKUZ.Client
         #endregion
 
         private System.Windows.Forms.Label label18;
-        private PriteTra.UI.RaldaViaDateBox DateBeginDateBox;
+        private PriteTra.UI.VCLibDateBox DateBeginDateBox;
         private System.Windows.Forms.Label label59;
         private PriteTra.UI.DbcTextBox MkbTextBox;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label3;
         private PriteTra.UI.DbcComboBoxTbl CheckUpStatusBeginComboBox;
         private PriteTra.UI.MKBCodeLinkBox MkbLinkBox;
-        private PriteTra.UI.RaldaViaListView DispanserisationPresenceListView;
+        private PriteTra.UI.VCLibListView DispanserisationPresenceListView;
         private System.Windows.Forms.ColumnHeader columnHeader5;
         private System.Windows.Forms.ColumnHeader columnHeader7;
         private System.Windows.Forms.ColumnHeader columnHeader8;
         private System.Windows.Forms.ColumnHeader columnHeader9;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ColumnHeader columnHeader11;
-        private PriteTra.UI.RaldaViaListView DispanserisationEventsListView;
+        private PriteTra.UI.VCLibListView DispanserisationEventsListView;
         private System.Windows.Forms.ColumnHeader columnHeader6;
         private System.Windows.Forms.ColumnHeader columnHeader12;
         private System.Windows.Forms.ColumnHeader columnHeader13;
         private System.Windows.Forms.ColumnHeader columnHeader14;
         private System.Windows.Forms.Label label16;
-        private PriteTra.UI.RaldaViaDateBox DateEndDateBox;
+        private PriteTra.UI.VCLibDateBox DateEndDateBox;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label6;
         private PriteTra.UI.DbcTextBox MkbTextBox1;
@@ -559,7 +559,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label label21;
         private PriteTra.UI.DbcComboBoxTbl CheckUpStatusEndComboBox;
         private System.Windows.Forms.Label label20;
-        private PriteTra.UI.RaldaViaLinkBox Post2LinkBox;
+        private PriteTra.UI.VCLibLinkBox Post2LinkBox;
         private PriteTra.UI.DbcListView2 DiagnosisAccompanyingDiseasesDbcListView2;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Button ClouseDynemicButton;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using RaldaVia.SDProcessing.Types;
+using VCLib.SDProcessing.Types;
 using PriteTra.Expression;
 
 namespace AKUZ.Client
@@ -11,7 +11,7 @@ namespace AKUZ.Client
         /// Deferred: the predicate runs only as the result is enumerated, and again on every
         /// enumeration.
         /// </summary>
-        public static IEnumerable<T> CustomWhere<T>(this IEnumerable<T> source, RaldaVia.SDProcessing.Types.Func<T, Boolean> predicate)
+        public static IEnumerable<T> CustomWhere<T>(this IEnumerable<T> source, VCLib.SDProcessing.Types.Func<T, Boolean> predicate)
         {
             foreach (T item in source)
             {
@@ -22,7 +22,7 @@ namespace AKUZ.Client
             }
         }
 
-        public static IEnumerable<TResult> CustomSelect<T, TResult>(this IEnumerable<T> source, RaldaVia.SDProcessing.Types.Func<T, TResult> selector)
+        public static IEnumerable<TResult> CustomSelect<T, TResult>(this IEnumerable<T> source, VCLib.SDProcessing.Types.Func<T, TResult> selector)
         {
             foreach (T item in source)
             {
@@ -33,7 +33,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Stops at the first match; an empty source gives false.
         /// </summary>
-        public static Boolean CustomAny<T>(this IEnumerable<T> source, RaldaVia.SDProcessing.Types.Func<T, Boolean> selector)
+        public static Boolean CustomAny<T>(this IEnumerable<T> source, VCLib.SDProcessing.Types.Func<T, Boolean> selector)
         {
             foreach (T item in source)
             {

@@ -10,14 +10,14 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using RaldaVia.Client;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Client;
+using VCLib.Extensions.BaseObject;
 using AkuzEnums = AKUZ.Entities;
 using AKUZ.Entities;
 using PriteTra.Entities;
 using AKUZ.Common;
 using System.Text.RegularExpressions;
-using RaldaVia.Diagnostics;
+using VCLib.Diagnostics;
 using PriteTra.Common.UI;
 
 namespace AKUZ.Client
@@ -620,8 +620,8 @@ namespace AKUZ.Client
             public System.Nullable<DateTime> Birthday;
 
             public PATIENT_ADDRESS Address;
-            public RaldaVia.Entities.ENUMS Sex;
-            public RaldaVia.Entities.ENUMS DocType;
+            public VCLib.Entities.ENUMS Sex;
+            public VCLib.Entities.ENUMS DocType;
             public SOCIAL_STATUS SocialStatus;
         }
 
@@ -1129,7 +1129,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label label7;
         private DbcTextBox BirthdayTextBox;
         private DbcTextBox FIOTextBox;
-        private RaldaViaDateBox LastExaminationDateBox;
+        private VCLibDateBox LastExaminationDateBox;
         private Label label3;
         private Label label4;
         private DbcDataGridView MedServiceDataGrid;
@@ -1215,7 +1215,7 @@ namespace AKUZ.Client
             this.FIOTextBox = new PriteTra.UI.DbcTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.LastExaminationDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.LastExaminationDateBox = new PriteTra.UI.VCLibDateBox();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.IsFinishedComboBox = new PriteTra.UI.DbcComboBoxTbl();
             this.label12 = new System.Windows.Forms.Label();

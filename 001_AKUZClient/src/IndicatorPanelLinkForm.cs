@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IndicatorPanelLinkForm));
 			this.PanelOrderLabel = new System.Windows.Forms.Label();
 			this.VisitPlaceLabel = new System.Windows.Forms.Label();
-			this.VisitPlaceAKUZLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.VisitPlaceAKUZLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.PanelOrderNumericUpDown = new PriteTra.UI.DbcNumericUpDown();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.PanelOrderNumericUpDown)).BeginInit();
@@ -179,7 +179,7 @@ namespace AKUZ.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaLinkBox VisitPlaceAKUZLinkBox;
+		private PriteTra.UI.VCLibLinkBox VisitPlaceAKUZLinkBox;
 		private System.Windows.Forms.Label PanelOrderLabel;
 		private System.Windows.Forms.Label VisitPlaceLabel;
 		private PriteTra.UI.DbcNumericUpDown PanelOrderNumericUpDown;

@@ -120,7 +120,7 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.VisitPlaceLabel = new System.Windows.Forms.Label();
-			this.VisitPlaceAKUZLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.VisitPlaceAKUZLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.IndicatorPanelGroupBox = new System.Windows.Forms.GroupBox();
 			this.BlinkRateNumericUpDown = new PriteTra.UI.DbcNumericUpDown();
 			this.PanelAddressDbcNumericUpDown = new PriteTra.UI.DbcNumericUpDown();
@@ -286,7 +286,7 @@ namespace AKUZ.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaLinkBox VisitPlaceAKUZLinkBox;
+		private PriteTra.UI.VCLibLinkBox VisitPlaceAKUZLinkBox;
 		private System.Windows.Forms.Label VisitPlaceLabel;
 		private System.Windows.Forms.GroupBox IndicatorPanelGroupBox;
 		private PriteTra.UI.DbcNumericUpDown BlinkRateNumericUpDown;

@@ -6,8 +6,8 @@ namespace AKUZ.Client
         /// Требуется переменная конструктора.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private PriteTra.UI.RaldaViaDateBox SendingTimeDateBox;
-        private PriteTra.UI.RaldaViaDateBox SendingDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox SendingTimeDateBox;
+        private PriteTra.UI.VCLibDateBox SendingDateRaldaViaDateBox;
         private System.Windows.Forms.Label SendingDateTimeLabel;
 
         /// <summary> 
@@ -32,8 +32,8 @@ namespace AKUZ.Client
         private void InitializeComponent()
         {
             this.SendingDateTimeLabel = new System.Windows.Forms.Label();
-            this.SendingTimeDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.SendingDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.SendingTimeDateBox = new PriteTra.UI.VCLibDateBox();
+            this.SendingDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -53,7 +53,7 @@ namespace AKUZ.Client
             this.SendingTimeDateBox.ButtonVisible = false;
             this.SendingTimeDateBox.DateTimeFormat = "HH:mm";
             this.SendingTimeDateBox.EditTextInShortDateFromat = true;
-            this.SendingTimeDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.Dot;
+            this.SendingTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Dot;
             this.SendingTimeDateBox.Location = new System.Drawing.Point(370, 3);
             this.SendingTimeDateBox.Name = "SendingTimeDateBox";
             this.SendingTimeDateBox.Size = new System.Drawing.Size(59, 20);

@@ -35,7 +35,7 @@ namespace AKUZ.Client
             this.postLinkBox = new PriteTra.UI.PostLinkBox();
             this.label1 = new System.Windows.Forms.Label();
             this.EvidenceTextBox = new PriteTra.UI.DbcTextBox();
-            this.CloseDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.CloseDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.label2 = new System.Windows.Forms.Label();
             this.ConclusionInfoDbcTextBox = new PriteTra.UI.DbcTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -170,7 +170,7 @@ namespace AKUZ.Client
         private PriteTra.UI.PostLinkBox postLinkBox;
         private System.Windows.Forms.Label label1;
         private PriteTra.UI.DbcTextBox EvidenceTextBox;
-        private PriteTra.UI.RaldaViaDateBox CloseDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox CloseDateRaldaViaDateBox;
         private System.Windows.Forms.Label label2;
         private PriteTra.UI.DbcTextBox ConclusionInfoDbcTextBox;
 	}

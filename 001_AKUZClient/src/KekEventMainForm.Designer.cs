@@ -34,9 +34,9 @@ namespace AKUZ.Client
 			this.ExaminationTypeItemsLabel = new System.Windows.Forms.Label();
 			this.ExaminationComissionLabel = new System.Windows.Forms.Label();
 			this.AmbulanceCardLabel = new System.Windows.Forms.Label();
-			this.PatientRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.ExaminationComissionRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.AmbulanceCardRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.PatientRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.ExaminationComissionRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.AmbulanceCardRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.RefferalSummaryTextBox = new PriteTra.UI.DbcTextBox();
 			this.RefferallinkLabel = new System.Windows.Forms.LinkLabel();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -61,10 +61,10 @@ namespace AKUZ.Client
 			this.ResultAddlinkLabel = new System.Windows.Forms.LinkLabel();
 			this.ResultCorrectionlinkLabel = new System.Windows.Forms.LinkLabel();
 			this.QualitySummaryTextBox = new PriteTra.UI.DbcTextBox();
-			this.EventCharacteristicsSubLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.EventCharacteristicsSubLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
-			this.ExpertiseDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.ExpertiseDateBox = new PriteTra.UI.VCLibDateBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.helpProvider)).BeginInit();
@@ -496,9 +496,9 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label ExaminationTypeItemsLabel;
 		private System.Windows.Forms.Label ExaminationComissionLabel;
 		private System.Windows.Forms.Label AmbulanceCardLabel;
-		private PriteTra.UI.RaldaViaLinkBox PatientRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox ExaminationComissionRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox AmbulanceCardRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox PatientRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox ExaminationComissionRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox AmbulanceCardRaldaViaLinkBox;
 		private PriteTra.UI.DbcTextBox RefferalSummaryTextBox;
 		private System.Windows.Forms.LinkLabel RefferallinkLabel;
 		private System.Windows.Forms.MenuStrip menuStrip1;
@@ -522,10 +522,10 @@ namespace AKUZ.Client
 		private System.Windows.Forms.LinkLabel ResultAddlinkLabel;
 		private System.Windows.Forms.LinkLabel ResultCorrectionlinkLabel;
 		private PriteTra.UI.DbcTextBox QualitySummaryTextBox;
-        private PriteTra.UI.RaldaViaLinkBox EventCharacteristicsSubLinkBox;
+        private PriteTra.UI.VCLibLinkBox EventCharacteristicsSubLinkBox;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
-        private PriteTra.UI.RaldaViaDateBox ExpertiseDateBox;
+        private PriteTra.UI.VCLibDateBox ExpertiseDateBox;
         private PriteTra.UI.DbcTextBox ResultInTextBox;
 	}
 }

@@ -7,7 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Client
 {
@@ -246,10 +246,10 @@ namespace AKUZ.Client
                 else { return; }
             }
 
-            List<RaldaVia.Common.Collections.ReportResult> prints = Utils.GenerateReport(KekEvent.KekRefferal, "KeKRefferral");
-            foreach (RaldaVia.Common.Collections.ReportResult printer in prints)
+            List<VCLib.Common.Collections.ReportResult> prints = Utils.GenerateReport(KekEvent.KekRefferal, "KeKRefferral");
+            foreach (VCLib.Common.Collections.ReportResult printer in prints)
             {
-                RaldaVia.Client.Utils.OpenFile(printer, RegistryClientModule.ReportsPrintMode, false, printer.Printer);
+                VCLib.Client.Utils.OpenFile(printer, RegistryClientModule.ReportsPrintMode, false, printer.Printer);
             }
         }
         private void PrintMenuItem_Click(object sender, EventArgs e)
@@ -266,10 +266,10 @@ namespace AKUZ.Client
                 else { return; }
             }
 
-            List<RaldaVia.Common.Collections.ReportResult> prints = Utils.GenerateReport(KekEvent, "KeKExpertiseProtokol");
-            foreach (RaldaVia.Common.Collections.ReportResult printer in prints)
+            List<VCLib.Common.Collections.ReportResult> prints = Utils.GenerateReport(KekEvent, "KeKExpertiseProtokol");
+            foreach (VCLib.Common.Collections.ReportResult printer in prints)
             {
-                RaldaVia.Client.Utils.OpenFile(printer, RegistryClientModule.ReportsPrintMode, false, printer.Printer);
+                VCLib.Client.Utils.OpenFile(printer, RegistryClientModule.ReportsPrintMode, false, printer.Printer);
             }
         }
 

@@ -30,13 +30,13 @@ namespace AKUZ.Client
 		{
             this.V011DrugLabel = new System.Windows.Forms.Label();
             this.LekPrDateInjLinksLabel = new System.Windows.Forms.Label();
-            this.V011DrugRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.V011DrugRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.LekPrDateInjLinkDbcDataGrid = new PriteTra.UI.DbcDataGridView();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.V024DoprKrLabel = new System.Windows.Forms.Label();
-            this.V024DoprKrRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.V024DoprKrRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.N020OnkLekpLabel = new System.Windows.Forms.Label();
-            this.N020OnkLekpRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.N020OnkLekpRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LekPrDateInjLinkDbcDataGrid)).BeginInit();
             this.SuspendLayout();
@@ -164,14 +164,14 @@ namespace AKUZ.Client
 
 		#endregion
 
-        private PriteTra.UI.RaldaViaLinkBox V011DrugRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox V011DrugRaldaViaLinkBox;
         private System.Windows.Forms.Label V011DrugLabel;
         private System.Windows.Forms.Label LekPrDateInjLinksLabel;
         private PriteTra.UI.DbcDataGridView LekPrDateInjLinkDbcDataGrid;
         private System.Windows.Forms.LinkLabel linkLabel1;
         private System.Windows.Forms.Label V024DoprKrLabel;
-        private PriteTra.UI.RaldaViaLinkBox V024DoprKrRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox V024DoprKrRaldaViaLinkBox;
         private System.Windows.Forms.Label N020OnkLekpLabel;
-        private PriteTra.UI.RaldaViaLinkBox N020OnkLekpRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox N020OnkLekpRaldaViaLinkBox;
 	}
 }

@@ -16,9 +16,9 @@ namespace AKUZ.Client
         private void InitializeComponent()
         {
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.CrReRegDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.CrLicDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.CrBeginDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.CrReRegDateBox = new PriteTra.UI.VCLibDateBox();
+            this.CrLicDateBox = new PriteTra.UI.VCLibDateBox();
+            this.CrBeginDateBox = new PriteTra.UI.VCLibDateBox();
             this.label39 = new System.Windows.Forms.Label();
             this.label34 = new System.Windows.Forms.Label();
             this.label38 = new System.Windows.Forms.Label();
@@ -31,7 +31,7 @@ namespace AKUZ.Client
             this.CrReRegResaonTextBox = new PriteTra.UI.DbcTextBox();
             this.CrLicNumberTextBox = new PriteTra.UI.DbcTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.LcCloseDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.LcCloseDateBox = new PriteTra.UI.VCLibDateBox();
             this.AddLicenselinkLabel = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
@@ -224,9 +224,9 @@ namespace AKUZ.Client
         }
 
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private PriteTra.UI.RaldaViaDateBox CrReRegDateBox;
-        private PriteTra.UI.RaldaViaDateBox CrLicDateBox;
-        private PriteTra.UI.RaldaViaDateBox CrBeginDateBox;
+        private PriteTra.UI.VCLibDateBox CrReRegDateBox;
+        private PriteTra.UI.VCLibDateBox CrLicDateBox;
+        private PriteTra.UI.VCLibDateBox CrBeginDateBox;
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label38;
@@ -239,7 +239,7 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox CrReRegResaonTextBox;
         private PriteTra.UI.DbcTextBox CrLicNumberTextBox;
         private System.Windows.Forms.Label label1;
-        private PriteTra.UI.RaldaViaDateBox LcCloseDateBox;
+        private PriteTra.UI.VCLibDateBox LcCloseDateBox;
         private System.Windows.Forms.LinkLabel AddLicenselinkLabel;
     }
 }

@@ -34,15 +34,15 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.LpuMainLabel = new System.Windows.Forms.Label();
-			this.LpuMainRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.ServiceLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.LpuMainRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.ServiceLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.MedicamentsGroupBox = new System.Windows.Forms.GroupBox();
 			this.ElementsDataGrid = new PriteTra.UI.DbcDataGridView();
 			this.label2 = new System.Windows.Forms.Label();
-			this.SamplesLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.SamplesLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label3 = new System.Windows.Forms.Label();
-			this.VaccineDrugLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.VaccineDrugLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			this.MedicamentsGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ElementsDataGrid)).BeginInit();
@@ -191,15 +191,15 @@ namespace AKUZ.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaLinkBox LpuMainRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox LpuMainRaldaViaLinkBox;
 		private System.Windows.Forms.Label LpuMainLabel;
-		private PriteTra.UI.RaldaViaLinkBox ServiceLinkBox;
+		private PriteTra.UI.VCLibLinkBox ServiceLinkBox;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.GroupBox MedicamentsGroupBox;
 		private PriteTra.UI.DbcDataGridView ElementsDataGrid;
 		private System.Windows.Forms.Label label2;
-		private PriteTra.UI.RaldaViaLinkBox SamplesLibLinkBox;
+		private PriteTra.UI.VCLibLinkBox SamplesLibLinkBox;
 		private System.Windows.Forms.Label label3;
-		private PriteTra.UI.RaldaViaLinkBox VaccineDrugLibLinkBox;
+		private PriteTra.UI.VCLibLinkBox VaccineDrugLibLinkBox;
 	}
 }

@@ -41,7 +41,7 @@ namespace AKUZ.Client
 					new DbcDataGridViewColumn(
 							new Path(CONSUMABLES.sipBillOfGoods, BaseObject.SSDisplayName),
 							new Path(CONSUMABLES.sipBillOfGoods),
-							typeof (RaldaViaLinkBox),
+							typeof (VCLibLinkBox),
 							null,
 							null)
 					{HeaderText = "Медикамент", Width = 300});
@@ -102,7 +102,7 @@ namespace AKUZ.Client
     /// </summary>
     private void BillOfGoodsRaldaViaLinkBox_OnSelecting(object sender, EventArgs e)
     {
-			RaldaViaLinkBox box = (RaldaViaLinkBox)sender;
+			VCLibLinkBox box = (VCLibLinkBox)sender;
       if (LocalConfiguration.Storage != null)
       {
         Criteria billOfGoodsCriteria = new Criteria();
@@ -136,9 +136,9 @@ namespace AKUZ.Client
 
     private void ElementsDataGrid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
-      if (ElementsDataGrid.EditingControl is RaldaViaLinkBox)
+      if (ElementsDataGrid.EditingControl is VCLibLinkBox)
       {
-        RaldaViaLinkBox box = (RaldaViaLinkBox)ElementsDataGrid.EditingControl;
+        VCLibLinkBox box = (VCLibLinkBox)ElementsDataGrid.EditingControl;
         // Always unsubscribing first keeps the handler attached at most once, because the grid can
         // reuse the same editing control for many cells.
         box.OnSelecting -= this.BillOfGoodsRaldaViaLinkBox_OnSelecting;

@@ -14,8 +14,8 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Client;
 using System.IO.Ports;
-using RaldaVia.Common;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Common;
+using VCLib.Extensions.BaseObject;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using AKUZ.Entities;
@@ -30,7 +30,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.ErrorProvider deathInfoErrorProvider;
        private ColumnHeader DateEndColumnHeader;
        const string CAPTION="Поиск амбулаторной карты";
-       protected RaldaViaListView MonitoringProgramsRaldaViaListView;
+       protected VCLibListView MonitoringProgramsRaldaViaListView;
        bool firstRefresh = true;
         string searchText = string.Empty;
 		// <summary>
@@ -408,7 +408,7 @@ namespace AKUZ.Client
                             DeleteReasonForm drf = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                             if (drf.ShowDialog() == DialogResult.OK)
                             {
-                                RaldaVia.Common.Process deleteEntryReserveProc = RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null,  drf.ReasonTextBox.Text,drf.TypeDeleteReason);
+                                VCLib.Common.Process deleteEntryReserveProc = RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null,  drf.ReasonTextBox.Text,drf.TypeDeleteReason);
                                 deleteEntryReserveProc.Run();
                                 EntryBase = null;
                             }
@@ -484,10 +484,10 @@ namespace AKUZ.Client
                     {
                         if (searchText[0] == 'Д')
                         {
-                            searchText = RaldaVia.SDProcessing.U.RusToLat(searchText, true, false);
+                            searchText = VCLib.SDProcessing.U.RusToLat(searchText, true, false);
                         }
 
-                        RaldaVia.Common.Process proc = new RaldaVia.Common.Process("GetPatientByCode", searchText);
+                        VCLib.Common.Process proc = new VCLib.Common.Process("GetPatientByCode", searchText);
                         PathsCollection lexem = new PathsCollection();
                         lexem.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.siaNumber));
                         lexem.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
@@ -785,7 +785,7 @@ namespace AKUZ.Client
                     "\r\n\r\nУ выбранного пациента нет амбулаторной карты в данной МО.\r\nСоздать амбулаторную карту?",
                     CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    RaldaVia.Common.Process createCardProcess = new RaldaVia.Common.Process("CreateAmbulanceCardProcess");
+                    VCLib.Common.Process createCardProcess = new VCLib.Common.Process("CreateAmbulanceCardProcess");
                     createCardProcess.SetParameterValue("patient_id", patient.PatientID.Value);
                     createCardProcess.SetParameterValue("lpu_code", LocalConfiguration.LpuMain.Code.Value);
                     ProcessOutput createCardOutput = createCardProcess.Run();
@@ -969,7 +969,7 @@ namespace AKUZ.Client
 
                 patient.AmbulanceCards.Add(card);
 
-                RaldaVia.Common.Process processObject = OpenFormProcess.Create(card, true, newCardFormContext);
+                VCLib.Common.Process processObject = OpenFormProcess.Create(card, true, newCardFormContext);
 
                 // The current entry is passed to the card form so a new card can be tied to it.
                 processObject.SetDataValue("entry", EntryBase);
@@ -1155,7 +1155,7 @@ namespace AKUZ.Client
             newPATIENT_MONITORING_PROGRAM.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
             newPATIENT_MONITORING_PROGRAM.AmbulanceCard = DataObjectclone;
 
-            RaldaVia.Common.Process process = OpenFormProcess.Create(newPATIENT_MONITORING_PROGRAM, true);
+            VCLib.Common.Process process = OpenFormProcess.Create(newPATIENT_MONITORING_PROGRAM, true);
             ProcessOutput outputs = process.Run();
             newPATIENT_MONITORING_PROGRAM = outputs[process] as PATIENT_MONITORING_PROGRAM;
             if (newPATIENT_MONITORING_PROGRAM != null)
@@ -1236,7 +1236,7 @@ namespace AKUZ.Client
             this.MonitoringProgramsGroupBox = new System.Windows.Forms.GroupBox();
             this.OpenMonitoringProgramLinkLabel = new System.Windows.Forms.LinkLabel();
             this.AddMonitoringProgramLinkLabel = new System.Windows.Forms.LinkLabel();
-            this.MonitoringProgramsRaldaViaListView = new PriteTra.UI.RaldaViaListView();
+            this.MonitoringProgramsRaldaViaListView = new PriteTra.UI.VCLibListView();
             this.DateBeginColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.DateEndColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.PostColumnHeader = new System.Windows.Forms.ColumnHeader();

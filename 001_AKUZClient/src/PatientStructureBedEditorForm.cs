@@ -7,7 +7,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-using RaldaVia.Expressions;
+using VCLib.Expressions;
 
 using AKUZ.Common;
 using AKUZ.Client.DataForms.Hospital.Hospital_Division;
@@ -22,7 +22,7 @@ namespace AKUZ.Client
 
 		private System.ComponentModel.IContainer components;
 		private GroupBox groupBox1;
-		private RaldaViaListView MovenmentsListView;
+		private VCLibListView MovenmentsListView;
 		private ColumnHeader columnHeader2;
 		private ColumnHeader columnHeader1;
 		private ColumnHeader columnHeader3;
@@ -224,7 +224,7 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.MovenmentsListView = new PriteTra.UI.RaldaViaListView();
+			this.MovenmentsListView = new PriteTra.UI.VCLibListView();
 			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader3 = new System.Windows.Forms.ColumnHeader();

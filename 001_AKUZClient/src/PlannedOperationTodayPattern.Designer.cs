@@ -27,9 +27,9 @@ namespace AKUZ.Client {
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.searchControl1 = new RaldaVia.WinForms.Controls.SearchControl();
-            this.IsMyOperatinoWinUICheckBox = new RaldaVia.WinForms.Controls.WinUICheckBox();
-            this.scallableListView1 = new RaldaVia.WinForms.Controls.ScallableListView();
+            this.searchControl1 = new VCLib.WinForms.Controls.SearchControl();
+            this.IsMyOperatinoWinUICheckBox = new VCLib.WinForms.Controls.WinUICheckBox();
+            this.scallableListView1 = new VCLib.WinForms.Controls.ScallableListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -174,9 +174,9 @@ namespace AKUZ.Client {
 		}
 		#endregion
 
-        private RaldaVia.WinForms.Controls.SearchControl searchControl1;
-        private RaldaVia.WinForms.Controls.WinUICheckBox IsMyOperatinoWinUICheckBox;
-        private RaldaVia.WinForms.Controls.ScallableListView scallableListView1;
+        private VCLib.WinForms.Controls.SearchControl searchControl1;
+        private VCLib.WinForms.Controls.WinUICheckBox IsMyOperatinoWinUICheckBox;
+        private VCLib.WinForms.Controls.ScallableListView scallableListView1;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;

@@ -1,28 +1,28 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RaldaVia.UI.Factory;
+using VCLib.UI.Factory;
 using PriteTra.UserInterface.Factory;
 using PriteTra.UI.Controls;
 using PriteTra.Common.Fields;
 using PriteTra.UI.Common;
-using RaldaVia.UI.Common;
-using RaldaVia.Common;
-using RaldaVia.WinForms.Common;
+using VCLib.UI.Common;
+using VCLib.Common;
+using VCLib.WinForms.Common;
 using PriteTra.Common;
 using PriteTra.Common.Controls;
 using AKUZ.Entities;
 using PriteTra.Processes.Common;
 using PriteTra.Processes.UI;
 using PriteTra.UI.UserInterface;
-using RaldaVia.UI;
-using RaldaVia.Common.Configuration;
+using VCLib.UI;
+using VCLib.Common.Configuration;
 using PriteTra.UI.Printing.Common;
 using PriteTra.Expression;
 using PriteTra.Common.Reporting.Planning;
 using PriteTra.Common.Configuration;
-using RaldaVia.WinForms.Controls;
-using RaldaVia.WinForms.Controls.NetGrid;
+using VCLib.WinForms.Controls;
+using VCLib.WinForms.Controls.NetGrid;
 
 namespace AKUZ.Client
 {

@@ -1,15 +1,15 @@
 using System.Windows.Forms;
 using AKUZ.Entities;
-using RaldaVia.Client;
-using RaldaVia.WinForms.Controls;
-using RaldaVia.Common;
+using VCLib.Client;
+using VCLib.WinForms.Controls;
+using VCLib.Common;
 using PriteTra.UI.BindableControls;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RaldaVia.Entities;
-using RaldaVia.Entities.Common;
-using RaldaVia.Expressions;
+using VCLib.Entities;
+using VCLib.Entities.Common;
+using VCLib.Expressions;
 
 namespace AKUZ.Client
 {

@@ -6,11 +6,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RaldaVia.WinForms.Controls;
+using VCLib.WinForms.Controls;
 using AKUZ.Common;
 using AKUZ.Entities;
 using PriteTra.Common.Interfaces;
-using RaldaVia.WinForms.Controls.NetGrid;
+using VCLib.WinForms.Controls.NetGrid;
 
 namespace AKUZ.Client
 {

@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
-using RaldaVia.WinForms.Controls;
-using RaldaVia.WinForms.Controls.DataControl;
-using RaldaVia.WinForms.Controls.WinUIButton;
-using RaldaVia.WinForms.Controls.WinUICheckBox;
-using RaldaVia.WinForms.Controls.WinUITextBox;
+using VCLib.WinForms.Controls;
+using VCLib.WinForms.Controls.DataControl;
+using VCLib.WinForms.Controls.WinUIButton;
+using VCLib.WinForms.Controls.WinUICheckBox;
+using VCLib.WinForms.Controls.WinUITextBox;
 
 namespace AKUZ.Client;
 

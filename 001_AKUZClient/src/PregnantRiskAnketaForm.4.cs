@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using AKUZ.Common;
 using AKUZ.Entities;
-using RaldaVia.Common;
-using RaldaVia.Entities;
+using VCLib.Common;
+using VCLib.Entities;
 
 namespace AKUZ.Client
 {

@@ -21,9 +21,9 @@ namespace AKUZ.Client
             this.DownTimeEndLabel = new System.Windows.Forms.Label();
             this.PrgDeviceLabel = new System.Windows.Forms.Label();
             this.NameDowntimeLabel = new System.Windows.Forms.Label();
-            this.DownTimeStartRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.DownTimeEndRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-            this.PrgDeviceRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.DownTimeStartRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.DownTimeEndRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+            this.PrgDeviceRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.NameDowntimeDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
@@ -124,9 +124,9 @@ namespace AKUZ.Client
 
         #endregion
 
-        private PriteTra.UI.RaldaViaDateBox DownTimeStartRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaDateBox DownTimeEndRaldaViaDateBox;
-        private PriteTra.UI.RaldaViaLinkBox PrgDeviceRaldaViaLinkBox;
+        private PriteTra.UI.VCLibDateBox DownTimeStartRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox DownTimeEndRaldaViaDateBox;
+        private PriteTra.UI.VCLibLinkBox PrgDeviceRaldaViaLinkBox;
         private PriteTra.UI.DbcComboBoxTbl NameDowntimeDbcComboBoxTbl;
         private System.Windows.Forms.Label DownTimeStartLabel;
         private System.Windows.Forms.Label DownTimeEndLabel;

@@ -9,7 +9,7 @@ using PriteTra.UI.Common;
 using AKUZ.Entities;
 using AKUZ.Client.Holders;
 using PHARM.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Client
 {  
@@ -31,7 +31,7 @@ namespace AKUZ.Client
         private PriteTra.UI.PostLinkBox PostLinkBox;
         private Label label10;
         private DbcNumBox UnitCountNumBox;
-        private RaldaViaLinkBox PharmacyLinkBox;
+        private VCLibLinkBox PharmacyLinkBox;
         private Label label5;
         private Label label11;
         private Label label12;
@@ -377,7 +377,7 @@ namespace AKUZ.Client
             if (Recipe != null && Recipe.Benefits != null && Recipe.Benefits.BenefitType != null &&
                           BaseObject.Equals(Recipe.Benefits.BenefitType, UIHelper.GetComponent<EnumHolder>(this, EnumHolder.Key)["BenefitType", 1, null]) && DopFinMode)
             {
-                RaldaViaLinkBox link = ((RaldaViaLinkBox)sender);
+                VCLibLinkBox link = ((VCLibLinkBox)sender);
                 CriterionExists exGroup = new CriterionExists();
                 exGroup.EntityName = "AKUZ.FR_DOCUMENT";
                 Criteria crit = new Criteria();
@@ -789,7 +789,7 @@ namespace AKUZ.Client
             PostLinkBox = new PriteTra.UI.PostLinkBox();
             label10 = new Label();
             UnitCountNumBox = new DbcNumBox();
-            PharmacyLinkBox = new RaldaViaLinkBox();
+            PharmacyLinkBox = new VCLibLinkBox();
             label5 = new Label();
             label11 = new Label();
             label12 = new Label();

@@ -5,18 +5,18 @@ namespace AKUZ.Client
     using System;
     using System.Collections.Generic;
 
-    using RaldaVia.Client;
-    using RaldaVia.Common;
-    using RaldaVia.Expressions;
+    using VCLib.Client;
+    using VCLib.Common;
+    using VCLib.Expressions;
     using PriteTra.Common;
     using PriteTra.UI.Common;
     using PriteTra.Common.UI;
     #endregion
-    class RegisterClientModule : RaldaVia.Client.ClientModuleBase
+    class RegisterClientModule : VCLib.Client.ClientModuleBase
     {
         #region Public methods
 
-        public static RaldaVia.Common.ComponentKey Key = new RaldaVia.Common.ComponentKey("AKUZ", "RegisterClientModule");
+        public static VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("AKUZ", "RegisterClientModule");
 
         /// <summary>
         /// Reports whether the module registered under Key has been loaded by the client module
@@ -156,7 +156,7 @@ namespace AKUZ.Client
         #endregion
     }
 
-    class RegistersClientModule : RaldaVia.Client.ClientModuleBase
+    class RegistersClientModule : VCLib.Client.ClientModuleBase
     {
         public override void InitializeModule(CommandCollection commands, System.Collections.Hashtable features)
         {
@@ -166,15 +166,15 @@ namespace AKUZ.Client
             // prescriber registers.
             if (LocalAdminClientModule.IsLoaded)
             {
-                Process processImportBeneficiaries = new RaldaVia.Common.Process("ImportFederalBeneficiariesProcess");
+                Process processImportBeneficiaries = new VCLib.Common.Process("ImportFederalBeneficiariesProcess");
                 commandCollection.AddToMenu(new ProcessCommand("Обновление регистров федеральных льготников", processImportBeneficiaries));
 
-                Process processImportDloAccessedPosts = new RaldaVia.Common.Process("ImportDLOAccessedPostProcess");
+                Process processImportDloAccessedPosts = new VCLib.Common.Process("ImportDLOAccessedPostProcess");
                 commandCollection.AddToMenu(new ProcessCommand("Обновление регистров врачей, имеющих право на выписку рецептов", processImportDloAccessedPosts));
             }
         }
 
-        public static RaldaVia.Common.ComponentKey Key = new RaldaVia.Common.ComponentKey("AKUZ", "RegistersClientModule");
+        public static VCLib.Common.ComponentKey Key = new VCLib.Common.ComponentKey("AKUZ", "RegistersClientModule");
 
 
         /// <summary>

@@ -14,10 +14,10 @@ using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.Parameters;
 using PriteTra.UI;
-using RaldaVia.Client.Utils;
-using RaldaVia.Common;
-using RaldaVia.Extensions.BaseObject;
-using RaldaVia.Common.Collections;
+using VCLib.Client.Utils;
+using VCLib.Common;
+using VCLib.Extensions.BaseObject;
+using VCLib.Common.Collections;
 using System.Collections.Generic;
 
 namespace AKUZ.Client

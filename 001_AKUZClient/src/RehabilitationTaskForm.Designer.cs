@@ -37,8 +37,8 @@ namespace AKUZ.Client
             this.RehabilitationTaskDictionaryLabel = new System.Windows.Forms.Label();
             this.MdkPostLabel = new System.Windows.Forms.Label();
             this.CommentsDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.RehabilitationTaskDictionaryRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.PostingDateRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.RehabilitationTaskDictionaryRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.PostingDateRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
             this.PostingDateLabel = new System.Windows.Forms.Label();
             this.RecordPostRaldaViaLinkBox = new PriteTra.UI.DbcLabel();
             this.RehabilitationTargetComboBox = new System.Windows.Forms.ComboBox();
@@ -309,7 +309,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label MkfDiagnosisElementLabel;
         private System.Windows.Forms.Label RehabilitationTaskDictionaryLabel;
         private System.Windows.Forms.Label MdkPostLabel;
-        private PriteTra.UI.RaldaViaDateBox PostingDateRaldaViaDateBox;
+        private PriteTra.UI.VCLibDateBox PostingDateRaldaViaDateBox;
         private System.Windows.Forms.Label PostingDateLabel;
         private PriteTra.UI.DbcLabel RecordPostRaldaViaLinkBox;
         private System.Windows.Forms.ComboBox RehabilitationTargetComboBox;
@@ -322,7 +322,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.ComboBox DomencomboBox;
         private PriteTra.UI.DbcListView RehabilitationTechnologyListView;
         private System.Windows.Forms.ColumnHeader columnHeader5;
-        private PriteTra.UI.RaldaViaLinkBox RehabilitationTaskDictionaryRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox RehabilitationTaskDictionaryRaldaViaLinkBox;
         private PriteTra.UI.DbcTextBox CommentsDbcTextBox;
     }
 }

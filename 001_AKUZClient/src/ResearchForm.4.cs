@@ -5,11 +5,11 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.UI;
 using PriteTra.Common.UI;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 using AKUZ.Entities;
 using PriteTra.Processes.UI;
-using RaldaVia.Common;
+using VCLib.Common;
 using PriteTra.Common.Data;
 
 namespace AKUZ.Client
@@ -30,7 +30,7 @@ namespace AKUZ.Client
                 // as its base entity.
                 var neBaseEntityExists = new CriterionExists()
                 {
-                    EntityName = "RaldaVia.ENTITIES",
+                    EntityName = "VCLib.ENTITIES",
                     Condition =
                         new Criterion(
                         new Path(ENTITIES.sipBaseEntity),
@@ -60,7 +60,7 @@ namespace AKUZ.Client
             PathsCollection paths = new PathsCollection(ENTITIES.siaEntDesc);
             StandardListFormParameters parameters = new StandardListFormParameters();
 
-            parameters.Entity = "RaldaVia.ENTITIES";
+            parameters.Entity = "VCLib.ENTITIES";
             parameters.ShowFilterBar = false;
             parameters.MultiSelect = false;
             parameters.HiddenFilterLexem = baseCriteria;
@@ -71,7 +71,7 @@ namespace AKUZ.Client
             QueryResult objs = (QueryResult)OpenListProcess.Run(parameters, true);
             if (objs != null && objs.Count > 0)
             {
-                RaldaVia.Entities.ENTITIES obj = (objs[0]) as RaldaVia.Entities.ENTITIES;
+                VCLib.Entities.ENTITIES obj = (objs[0]) as VCLib.Entities.ENTITIES;
                 if (obj != null)
                 {
                     MedicalService.ParamEntity = obj;
@@ -193,7 +193,7 @@ namespace AKUZ.Client
                 service.MedicalServicePrgDeviceLinks.AddNewChild();
             newObj.MedicalService = service;
 
-            object obj = RaldaVia.Processes.UI.OpenFormProcess.Run(newObj, false, Context, this, null, false);
+            object obj = VCLib.Processes.UI.OpenFormProcess.Run(newObj, false, Context, this, null, false);
             if (obj is MEDICAL_SERVICE_PRG_DEVICE_LINK)
             {
                 MedicalService.MergeFrom(

@@ -1,7 +1,7 @@
 using System;
-using RaldaVia.Expressions;
+using VCLib.Expressions;
 using System.Windows.Forms;
-using RaldaVia.Common;
+using VCLib.Common;
 using AKUZ.Entities;
 
 using PriteTra.UI.Common;

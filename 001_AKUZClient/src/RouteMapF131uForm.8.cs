@@ -7,20 +7,20 @@ namespace AKUZ.Client
     using System.Drawing;
     using System.Windows.Forms;
     using EHR.Common.Data;
-    using RaldaVia.Common;
-    using RaldaVia.Client;
-    using RaldaVia.Expressions;
-    using RaldaVia.WinForms.Controls;
-    using RaldaVia.Common.Data.AttributeValues;
-    using RaldaVia.Entities;
-    using RaldaVia.Common.Data;
-    using RaldaVia.Client.Data;
+    using VCLib.Common;
+    using VCLib.Client;
+    using VCLib.Expressions;
+    using VCLib.WinForms.Controls;
+    using VCLib.Common.Data.AttributeValues;
+    using VCLib.Entities;
+    using VCLib.Common.Data;
+    using VCLib.Client.Data;
     using EHR.Entities;
     using STOR.Entities;
-    using RaldaVia.Client.Report;
+    using VCLib.Client.Report;
     using System.Net.Mail;
-    using RaldaVia.Common.Reporting;
-    using raldaVia = RaldaVia.Common;
+    using VCLib.Common.Reporting;
+    using raldaVia = VCLib.Common;
     using EHR.Common.MetaData.AttributeValues;
 
     /// <summary>

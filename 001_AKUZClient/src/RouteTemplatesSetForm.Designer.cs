@@ -33,7 +33,7 @@ namespace AKUZ.Client
 			this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
 			this.LpuMainLabel = new System.Windows.Forms.Label();
-			this.LpuMainDbcLinkBox2 = new PriteTra.UI.RaldaViaLinkBox();
+			this.LpuMainDbcLinkBox2 = new PriteTra.UI.VCLibLinkBox();
 			this.postLinkBox1 = new PriteTra.UI.PostLinkBox();
 			this.label1 = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -238,7 +238,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.ColumnHeader columnHeader3;
 		private System.Windows.Forms.ColumnHeader columnHeader4;
 		private System.Windows.Forms.Label LpuMainLabel;
-		private PriteTra.UI.RaldaViaLinkBox LpuMainDbcLinkBox2;
+		private PriteTra.UI.VCLibLinkBox LpuMainDbcLinkBox2;
 		private System.Windows.Forms.ColumnHeader columnHeader5;
 		private PriteTra.UI.PostLinkBox postLinkBox1;
 		private System.Windows.Forms.Label label1;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using AKUZ.Client.Properties;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Client
 {
@@ -109,7 +109,7 @@ namespace AKUZ.Client
             this.Connect(this.FullOperationNameTextBox);
             this.AddServiceLibListView.SetDataPath(new Path(AKUZ.Entities.ROUTE_TO_OPERATION.sicRouteToOperationAddServices));
             this.AddServiceLibListView.Columns.Add(new PriteTra.UI.DbcDataGridViewColumn(new Path(AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService,  AKUZ.Entities.MEDICAL_SERVICE.siaName),
-                                           new Path(AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService), typeof(RaldaViaLinkBox))
+                                           new Path(AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService), typeof(VCLibLinkBox))
             { HeaderText = "Наименование", Width = 300 });
             this.Connect(this.AddServiceLibListView);
             
@@ -586,7 +586,7 @@ namespace AKUZ.Client
         private void DivisionLinkBox_OnEdited(object sender, EventArgs e)
         {
             this.RouteToOperation.MedicalService = null;
-            if (((RaldaViaLinkBox)sender).Name == "DivisionLinkBox")
+            if (((VCLibLinkBox)sender).Name == "DivisionLinkBox")
             {
                 this.RouteToOperation.StructureBed = null;
             }
@@ -1062,9 +1062,9 @@ namespace AKUZ.Client
         /// </summary>
         private void AddServiceLibListView_OnAdded(object sender, PriteTra.UI.DbcListViewEventArgs e)
         {
-            if (((RaldaViaListView)sender).SelectedObject != null)
+            if (((VCLibListView)sender).SelectedObject != null)
             {
-                AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE RelationshipLink = (AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE)((RaldaViaListView)sender).SelectedObject;
+                AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE RelationshipLink = (AKUZ.Entities.ROUTE_TO_OPERATION_ADD_SERVICE)((VCLibListView)sender).SelectedObject;
                 if (!RouteToOperation.FullNameOperation.IsEmpty)
                 {
                     RouteToOperation.FullNameOperation.Value = RouteToOperation.FullNameOperation.Value + RelationshipLink.MedicalService.Name.Value;
@@ -1079,9 +1079,9 @@ namespace AKUZ.Client
         /// </summary>
         private void AddServiceLibListView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (this.AddServiceLibListView.EditingControl is RaldaViaLinkBox)
+            if (this.AddServiceLibListView.EditingControl is VCLibLinkBox)
             {
-                RaldaViaLinkBox link = (RaldaViaLinkBox)this.AddServiceLibListView.EditingControl;
+                VCLibLinkBox link = (VCLibLinkBox)this.AddServiceLibListView.EditingControl;
                 link.OnSelecting -= new EventHandler(this.AddServiceLibListView_OnSelecting);
 
                 if (link.Entity == "AKUZ.MEDICAL_SERVICE")
@@ -1097,7 +1097,7 @@ namespace AKUZ.Client
         /// </summary>
         private void AddServiceLibListView_OnSelecting(object sender, EventArgs e)
         {
-            RaldaViaLinkBox link = (RaldaViaLinkBox)sender;
+            VCLibLinkBox link = (VCLibLinkBox)sender;
             Criteria SubCriteria = new Criteria();
             MathOperator MathOper = new MathOperator
             {

@@ -30,7 +30,7 @@ namespace AKUZ.Client
         {
             this.components = new System.ComponentModel.Container();
             this.PostLinkBox = new PriteTra.UI.PostLinkBox();
-            this.RouteDateDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.RouteDateDateBox = new PriteTra.UI.VCLibDateBox();
             this.label8 = new System.Windows.Forms.Label();
             this.MkbTextBox = new PriteTra.UI.DbcTextBox();
             this.label59 = new System.Windows.Forms.Label();
@@ -55,8 +55,8 @@ namespace AKUZ.Client
             this.Otmenabutton = new System.Windows.Forms.Button();
             this.RemoveHoldbutton = new System.Windows.Forms.Button();
             this.Holdbutton = new System.Windows.Forms.Button();
-            this.StructureBedLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.DivisionLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.StructureBedLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.DivisionLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.RouteTypeComboBox = new PriteTra.UI.DbcComboBoxTbl();
             this.label10 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -78,12 +78,12 @@ namespace AKUZ.Client
             this.panel1 = new System.Windows.Forms.Panel();
             this.AnestesiologLinkBox = new PriteTra.UI.PostLinkBox();
             this.OperationResultButton = new System.Windows.Forms.Button();
-            this.OperationDateBox = new PriteTra.UI.RaldaViaDateBox();
+            this.OperationDateBox = new PriteTra.UI.VCLibDateBox();
             this.DeleteProtocolbutton = new System.Windows.Forms.Button();
             this.label16 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.SurgeonListView = new PriteTra.UI.RaldaViaListView();
+            this.SurgeonListView = new PriteTra.UI.VCLibListView();
             this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -773,7 +773,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label label6;
         private PriteTra.UI.DbcTextBox RefferalCommentTextBox;        
         private PriteTra.UI.PostLinkBox PostLinkBox;
-        private PriteTra.UI.RaldaViaDateBox RouteDateDateBox;
+        private PriteTra.UI.VCLibDateBox RouteDateDateBox;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TabControl MainTabControl;
         private System.Windows.Forms.TabPage ConsultationTabPage;
@@ -781,17 +781,17 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcComboBoxTbl RouteTypeComboBox;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label7;
-        private PriteTra.UI.RaldaViaLinkBox DivisionLinkBox;
-        private PriteTra.UI.RaldaViaDateBox OperationDateBox;
+        private PriteTra.UI.VCLibLinkBox DivisionLinkBox;
+        private PriteTra.UI.VCLibDateBox OperationDateBox;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.FlowLayoutPanel Indicatorpanel;
-        private PriteTra.UI.RaldaViaListView SurgeonListView;
+        private PriteTra.UI.VCLibListView SurgeonListView;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ColumnHeader columnHeader11;
         private System.Windows.Forms.Button OperationResultButton;
         private System.Windows.Forms.Button DeleteProtocolbutton;
-        private PriteTra.UI.RaldaViaLinkBox StructureBedLinkBox;
+        private PriteTra.UI.VCLibLinkBox StructureBedLinkBox;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Button Otmenabutton;

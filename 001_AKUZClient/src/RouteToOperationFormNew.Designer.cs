@@ -16,7 +16,7 @@ namespace AKUZ.Client
 		private void InitializeComponent()
 		{
 			this.PostLinkBox = new PriteTra.UI.PostLinkBox();
-			this.RouteDateDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.RouteDateDateBox = new PriteTra.UI.VCLibDateBox();
 			this.label8 = new System.Windows.Forms.Label();
 			this.MkbTextBox = new PriteTra.UI.DbcTextBox();
 			this.label59 = new System.Windows.Forms.Label();
@@ -27,7 +27,7 @@ namespace AKUZ.Client
 			this.PatientLabel = new PriteTra.UI.DbcLabel();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.Epicrisbutton = new RaldaVia.WinForms.Controls.WinUIButton();
+			this.Epicrisbutton = new VCLib.WinForms.Controls.WinUIButton();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.InformationTextBox = new PriteTra.UI.DbcTextBox();
 			this.linkLabel1 = new System.Windows.Forms.LinkLabel();
@@ -42,16 +42,16 @@ namespace AKUZ.Client
 			this.label13 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label14 = new System.Windows.Forms.Label();
-			this.OperationResultButton = new RaldaVia.WinForms.Controls.WinUIButton();
-			this.OperationDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.DeleteProtocolbutton = new RaldaVia.WinForms.Controls.WinUIButton();
+			this.OperationResultButton = new VCLib.WinForms.Controls.WinUIButton();
+			this.OperationDateBox = new PriteTra.UI.VCLibDateBox();
+			this.DeleteProtocolbutton = new VCLib.WinForms.Controls.WinUIButton();
 			this.label11 = new System.Windows.Forms.Label();
 			this.panel4 = new System.Windows.Forms.Panel();
 			this.DivisionLinkBox = new PriteTra.UI.DbcLabel();
 			this.StructureBedLinkBox = new PriteTra.UI.DbcLabel();
 			this.label1 = new System.Windows.Forms.Label();
-			this.DeletePredbutton = new RaldaVia.WinForms.Controls.WinUIButton();
-			this.winUIButton1 = new RaldaVia.WinForms.Controls.WinUIButton();
+			this.DeletePredbutton = new VCLib.WinForms.Controls.WinUIButton();
+			this.winUIButton1 = new VCLib.WinForms.Controls.WinUIButton();
 			this.AddServiceLibListView = new PriteTra.UI.DbcDataGridView();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -589,16 +589,16 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label label6;
 		private PriteTra.UI.DbcTextBox RefferalCommentTextBox;
 		private PriteTra.UI.PostLinkBox PostLinkBox;
-		private PriteTra.UI.RaldaViaDateBox RouteDateDateBox;
+		private PriteTra.UI.VCLibDateBox RouteDateDateBox;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Label label3;
 		private PriteTra.UI.DbcComboBoxTbl RouteTypeComboBox;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label7;
-		private PriteTra.UI.RaldaViaDateBox OperationDateBox;
+		private PriteTra.UI.VCLibDateBox OperationDateBox;
 		private System.Windows.Forms.Label label11;
-		private RaldaVia.WinForms.Controls.WinUIButton OperationResultButton;
-		private RaldaVia.WinForms.Controls.WinUIButton DeleteProtocolbutton;
+		private VCLib.WinForms.Controls.WinUIButton OperationResultButton;
+		private VCLib.WinForms.Controls.WinUIButton DeleteProtocolbutton;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.Panel panel2;
@@ -609,13 +609,13 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcLabel RsearchNameLabel;
 		private System.Windows.Forms.Label label13;
 		private PriteTra.UI.DbcLinkBox2 MedicalServiceLinkBox;
-		private RaldaVia.WinForms.Controls.WinUIButton Epicrisbutton;
+		private VCLib.WinForms.Controls.WinUIButton Epicrisbutton;
 		private System.Windows.Forms.Panel panel4;
 		private PriteTra.UI.DbcLabel DivisionLinkBox;
 		private PriteTra.UI.DbcLabel StructureBedLinkBox;
 		private System.Windows.Forms.Label label1;
-		private RaldaVia.WinForms.Controls.WinUIButton DeletePredbutton;
-		private RaldaVia.WinForms.Controls.WinUIButton winUIButton1;
+		private VCLib.WinForms.Controls.WinUIButton DeletePredbutton;
+		private VCLib.WinForms.Controls.WinUIButton winUIButton1;
 		private PriteTra.UI.DbcDataGridView AddServiceLibListView;
 	}
 }

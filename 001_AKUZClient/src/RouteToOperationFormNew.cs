@@ -10,17 +10,17 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using AKUZ.Entities;
-using RaldaVia.Client;
-using RaldaVia.Client.Config;
-using RaldaVia.Common.TypeKeys;
-using RaldaVia.Extensions.BaseObject;
-using RaldaVia.WinForms.Controls;
+using VCLib.Client;
+using VCLib.Client.Config;
+using VCLib.Common.TypeKeys;
+using VCLib.Extensions.BaseObject;
+using VCLib.WinForms.Controls;
 using AKUZ.Common;
-using RaldaVia.Common;
-using RaldaVia.Client.ClientEnv;
-using RaldaVia.Client.Reports.WinFormsReport;
-using RaldaVia.Client.UI.Majors.Teleport;
-using RaldaVia.Expressions;
+using VCLib.Common;
+using VCLib.Client.ClientEnv;
+using VCLib.Client.Reports.WinFormsReport;
+using VCLib.Client.UI.Majors.Teleport;
+using VCLib.Expressions;
 using System.Linq;
 using AKUZ.Common.Extensions;
 using AKUZ.Entities.Extensions;
@@ -35,7 +35,7 @@ using VMP.Client.Entities.CalculationIndex;
 using VMP.Client.ServiceImplementationTypes.MedicalServices.OperationServices;
 using VMP.Client.ServiceImplementationTypes.MedicalServices.OperationServices.TKeys;
 using VMP.Client.TKeys;
-using Process = RaldaVia.Common.Process;
+using Process = VCLib.Common.Process;
 
 namespace AKUZ.Client
 {
@@ -132,7 +132,7 @@ namespace AKUZ.Client
             Connect(FullOperationNameTextBox);
 
             AddServiceLibListView.SetDataPath(new Path(ROUTE_TO_OPERATION.sicRouteToOperationAddServices));
-            AddServiceLibListView.Columns.Add(new DbcDataGridViewColumn(new Path(ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaName),new Path(ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService),typeof(RaldaViaLinkBox)) { HeaderText = "Наименование", Width = 550 });
+            AddServiceLibListView.Columns.Add(new DbcDataGridViewColumn(new Path(ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaName),new Path(ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService),typeof(VCLibLinkBox)) { HeaderText = "Наименование", Width = 550 });
 
             Connect(AddServiceLibListView);
 
@@ -1124,7 +1124,7 @@ namespace AKUZ.Client
         /// </summary>
         private void AddServiceLibListView_OnAdded(object sender, DbcListViewEventArgs e)
         {
-            var sourceListView = (RaldaViaListView)sender;
+            var sourceListView = (VCLibListView)sender;
             if (sourceListView.SelectedObject != null)
             {
                 var subItem = (ROUTE_TO_OPERATION_ADD_SERVICE) sourceListView.SelectedObject;
@@ -1139,7 +1139,7 @@ namespace AKUZ.Client
             // Only services whose pay type is greater than 1 are offered (pay type − 1 > 0). They
             // must also be either common services with no performing institution, or services of
             // the local institution, and of the operation type.
-            var sourceLibList = (RaldaViaLinkBox)sender;
+            var sourceLibList = (VCLibLinkBox)sender;
             var searchCriteria = new Criteria();
             var cost = new MathOperator();
             cost.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Subtraction);
@@ -1347,9 +1347,9 @@ namespace AKUZ.Client
         /// </summary>
         private void AddServiceLibListView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (AddServiceLibListView.EditingControl is RaldaViaLinkBox)
+            if (AddServiceLibListView.EditingControl is VCLibLinkBox)
             {
-                var linkbox = (RaldaViaLinkBox)AddServiceLibListView.EditingControl;
+                var linkbox = (VCLibLinkBox)AddServiceLibListView.EditingControl;
                 linkbox.OnSelecting -= AddServiceLibListView_OnSelecting;
                 var entity = linkbox.Entity;
 

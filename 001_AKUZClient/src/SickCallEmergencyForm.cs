@@ -19,9 +19,9 @@ namespace AKUZ.Client
     using System.Text.RegularExpressions;
     using System.Threading;
     using System.Windows.Forms;
-    using RaldaVia.Common;
-    using RaldaVia.Entities;
-    using RaldaVia.Extensions.BaseObject;
+    using VCLib.Common;
+    using VCLib.Entities;
+    using VCLib.Extensions.BaseObject;
 
     /// <summary>
     /// This form edits one SICK_CALL_EMERGENCY. A new call can be handed to a doctor or rejected
@@ -53,7 +53,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Button btnSearch;
         private PriteTra.UI.DbcTextBox AgeText;
         private System.Windows.Forms.Label label5;
-        private PriteTra.UI.RaldaViaLinkBox State;
+        private PriteTra.UI.VCLibLinkBox State;
         private System.Windows.Forms.Label label6;
         private PriteTra.UI.DbcTextBox Reason;
         private System.Windows.Forms.Label label7;
@@ -67,7 +67,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.GroupBox AddressGroupBox;
         private System.Windows.Forms.GroupBox PatientGroupBox;
         private System.Windows.Forms.Label label4;
-        private PriteTra.UI.RaldaViaDateBox Birthday;
+        private PriteTra.UI.VCLibDateBox Birthday;
         private System.Windows.Forms.Label label10;
         private PriteTra.UI.DbcTextBox CallDateTextBox;
         private System.Windows.Forms.Label label11;
@@ -1346,7 +1346,7 @@ namespace AKUZ.Client
             this.btnSearch = new System.Windows.Forms.Button();
             this.AgeText = new PriteTra.UI.DbcTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.State = new PriteTra.UI.RaldaViaLinkBox();
+            this.State = new PriteTra.UI.VCLibLinkBox();
             this.label6 = new System.Windows.Forms.Label();
             this.Reason = new PriteTra.UI.DbcTextBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -1362,7 +1362,7 @@ namespace AKUZ.Client
             this.SickAddressControl = new SickAddressControl();
             this.PatientGroupBox = new System.Windows.Forms.GroupBox();
             this.label17 = new System.Windows.Forms.Label();
-            this.Birthday = new PriteTra.UI.RaldaViaDateBox();
+            this.Birthday = new PriteTra.UI.VCLibDateBox();
             this.label4 = new System.Windows.Forms.Label();
             this.AgeComboBox = new PriteTra.UI.DbcComboBoxTbl();
             this.label10 = new System.Windows.Forms.Label();

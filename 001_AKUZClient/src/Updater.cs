@@ -13,8 +13,8 @@ namespace AKUZ.Client
             try
             {
                 DateTime stamp = AKUZ.Entities.LocalConfiguration.GetDateTime();
-                RaldaVia.Common.Process timeStampSet
-                    = new RaldaVia.Common.Process("TimeStampHolderSet");
+                VCLib.Common.Process timeStampSet
+                    = new VCLib.Common.Process("TimeStampHolderSet");
                 timeStampSet.SetParameterValue("Key", controlName);
                 timeStampSet.SetParameterValue("timeStamp", stamp);
                 timeStampSet.SetParameterValue("lifeTime", new TimeSpan(0, 30, 0));
@@ -34,8 +34,8 @@ namespace AKUZ.Client
         {
             try
             {
-                RaldaVia.Common.Process timeStampCheck =
-                       new RaldaVia.Common.Process("TimeStampHolderCheck");
+                VCLib.Common.Process timeStampCheck =
+                       new VCLib.Common.Process("TimeStampHolderCheck");
                 timeStampCheck.SetParameterValue("Key", controlName);
                 return timeStampCheck.Run()[timeStampCheck] as DateTime?[];
             }catch (Exception)

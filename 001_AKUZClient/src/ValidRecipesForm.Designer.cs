@@ -9,7 +9,7 @@ using PriteTra.Common.Parameters;
 using PriteTra.UI.Binding;
 using PriteTra.UI;
 using System.Drawing.Text;
-using RaldaVia.Common;
+using VCLib.Common;
 using AKUZ.Client;
 
 namespace AKUZ.Client

@@ -16,15 +16,15 @@ namespace AKUZ.Client
 	/// </summary>
 	public class WaitingListForm : AKUZDataForm
 	{
-		private PriteTra.UI.RaldaViaDateBox DateFromRaldaViaDateBox;
-		private PriteTra.UI.RaldaViaDateBox DateToRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox DateFromRaldaViaDateBox;
+		private PriteTra.UI.VCLibDateBox DateToRaldaViaDateBox;
 		private PriteTra.UI.DbcTextBox EmailDbcTextBox;
 		private PriteTra.UI.DbcTextBox ComplaintDbcTextBox;
 		private PriteTra.UI.DbcTextBox PhoneDbcTextBox;
-		private PriteTra.UI.RaldaViaLinkBox AmbulanceCardRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox SpecialityRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox ResourceRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox BranchRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox AmbulanceCardRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox SpecialityRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox ResourceRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox BranchRaldaViaLinkBox;
 		private PriteTra.UI.DbcComboBoxTbl EntryPlaceDbcComboBoxTbl;
 		private PriteTra.UI.DbcComboBoxTbl StatusDbcComboBoxTbl;
 		/// <summary>
@@ -45,21 +45,21 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label EntryPlaceLabel;
 		private System.Windows.Forms.Label StatusLabel;
 		private System.Windows.Forms.Label CreatorUserLabel;
-		private PriteTra.UI.RaldaViaLinkBox CreatorUserRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox CreatorUserRaldaViaLinkBox;
 		/// <summary>
 		/// This casts the form's bound object; it fails if the form is bound to anything other than
 		/// a waiting-list entry.
 		/// </summary>
 		private WAITING_LIST WaitingList { get { return (WAITING_LIST)DataObjectAtPath; } } 
-		private PriteTra.UI.RaldaViaDateBox TimeToDateBox;
-		private PriteTra.UI.RaldaViaDateBox TimeFromDateBox;
+		private PriteTra.UI.VCLibDateBox TimeToDateBox;
+		private PriteTra.UI.VCLibDateBox TimeFromDateBox;
 		private DbcBitCheckedListBox dbcBitCheckedListBoxPreferredWeek;
 		private GroupBox groupBox1;
 		private DbcCheckBox EnableAutoRecDbcCheckBox;
 		private GroupBox AutoRecGroupBox;
 		private DbcBitCheckedListBox NotifyTypeDbcBitCheckedListBox;
 		private Button CheckPhoneButton;
-		private PriteTra.UI.RaldaViaLinkBox RemoteEntryvcLibLinkBox;
+		private PriteTra.UI.VCLibLinkBox RemoteEntryvcLibLinkBox;
 		private Label label1;
 
 		public WaitingListForm() 
@@ -241,28 +241,28 @@ namespace AKUZ.Client
 			this.BranchLabel = new System.Windows.Forms.Label();
 			this.EntryPlaceLabel = new System.Windows.Forms.Label();
 			this.StatusLabel = new System.Windows.Forms.Label();
-			this.DateFromRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.DateToRaldaViaDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.DateFromRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
+			this.DateToRaldaViaDateBox = new PriteTra.UI.VCLibDateBox();
 			this.EmailDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.ComplaintDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.PhoneDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.AmbulanceCardRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.SpecialityRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.ResourceRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.BranchRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.AmbulanceCardRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.SpecialityRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.ResourceRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.BranchRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.EntryPlaceDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
 			this.StatusDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
 			this.CreatorUserLabel = new System.Windows.Forms.Label();
-			this.CreatorUserRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-			this.TimeToDateBox = new PriteTra.UI.RaldaViaDateBox();
-			this.TimeFromDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.CreatorUserRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+			this.TimeToDateBox = new PriteTra.UI.VCLibDateBox();
+			this.TimeFromDateBox = new PriteTra.UI.VCLibDateBox();
 			this.dbcBitCheckedListBoxPreferredWeek = new PriteTra.UI.DbcBitCheckedListBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.EnableAutoRecDbcCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.AutoRecGroupBox = new System.Windows.Forms.GroupBox();
 			this.NotifyTypeDbcBitCheckedListBox = new PriteTra.UI.DbcBitCheckedListBox();
 			this.CheckPhoneButton = new System.Windows.Forms.Button();
-			this.RemoteEntryvcLibLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+			this.RemoteEntryvcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label1 = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -524,7 +524,7 @@ namespace AKUZ.Client
 			this.TimeToDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.TimeToDateBox.ButtonVisible = false;
 			this.TimeToDateBox.DateTimeFormat = "HH:mm";
-			this.TimeToDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.DateAndTimeShort;
+			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
 			this.TimeToDateBox.Location = new System.Drawing.Point(183, 215);
 			this.TimeToDateBox.Name = "TimeToDateBox";
 			this.TimeToDateBox.Size = new System.Drawing.Size(143, 20);
@@ -535,7 +535,7 @@ namespace AKUZ.Client
 			this.TimeFromDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.TimeFromDateBox.ButtonVisible = false;
 			this.TimeFromDateBox.DateTimeFormat = "HH:mm";
-			this.TimeFromDateBox.InputDateFormat = PriteTra.UI.RaldaViaDateBox.InputFormat.DateAndTimeShort;
+			this.TimeFromDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
 			this.TimeFromDateBox.Location = new System.Drawing.Point(183, 189);
 			this.TimeFromDateBox.Name = "TimeFromDateBox";
 			this.TimeFromDateBox.Size = new System.Drawing.Size(143, 20);

@@ -427,7 +427,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label2;
 		private PriteTra.UI.PostLinkBox PostLinkBox;
-		private PriteTra.UI.RaldaViaDateBox PostingDateBox;
+		private PriteTra.UI.VCLibDateBox PostingDateBox;
 		private PriteTra.UI.DbcLabel NameLabel;
 		private PriteTra.UI.DbcTextBox DescriptiontextBox;
 		private System.Windows.Forms.FlowLayoutPanel Mainpanel;
@@ -452,7 +452,7 @@ namespace AKUZ.Client
 			this.label4 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.PostLinkBox = new PriteTra.UI.PostLinkBox();
-			this.PostingDateBox = new PriteTra.UI.RaldaViaDateBox();
+			this.PostingDateBox = new PriteTra.UI.VCLibDateBox();
 			this.NameLabel = new PriteTra.UI.DbcLabel();
 			this.DescriptiontextBox = new PriteTra.UI.DbcTextBox();
 			this.Mainpanel = new System.Windows.Forms.FlowLayoutPanel();

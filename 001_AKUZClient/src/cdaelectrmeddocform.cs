@@ -225,7 +225,7 @@ namespace AKUZ.Client
                     }
                 }
             }
-            else if (sender is RaldaViaLinkBox)
+            else if (sender is VCLibLinkBox)
             {
                 // A link box edit always passes edited-event args to the base, even with no
                 // section object.

@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string lCdaSectionVitalparam = "CdaSectionVitalparam";
 		public const string pCardNote = "CardNote";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
+		public const string pMedicalExamination = "MedicalExamination";
 		#endregion
 
 		#region Object description
@@ -90,6 +91,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
 			set { Fields[pEhrRusCncm76clke].Value = value; }
 		}
+
+		public MEDICAL_EXAMINATION MedicalExamination
+		{
+			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
+			set { Fields[pMedicalExamination].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -111,6 +118,7 @@ namespace AKUZ.Entities
 		public static readonly StepString silCdaSectionVitalparam = new StepString(lCdaSectionVitalparam);
 		public static readonly StepString sipCardNote = new StepString(pCardNote);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
+		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
 	}
 }

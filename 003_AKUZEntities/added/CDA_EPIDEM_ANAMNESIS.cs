@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaEpidemAnamnesisID = "CdaEpidemAnamnesisID";
+		public const string pCdaAnamnesisLife = "CdaAnamnesisLife";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaEpidemAnamnesisID]; }
 		}
+
+		public CDA_ANAMNESIS_LIFE CdaAnamnesisLife
+		{
+			get { return (CDA_ANAMNESIS_LIFE)Fields[pCdaAnamnesisLife].Value; }
+			set { Fields[pCdaAnamnesisLife].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaEpidemAnamnesisID = new StepString(aCdaEpidemAnamnesisID);
+		public static readonly StepString sipCdaAnamnesisLife = new StepString(pCdaAnamnesisLife);
 		#endregion
 	}
 }

@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string lCdaSectionReslabRenmezo = "CdaSectionReslabRenmezo";
 		public const string lCdaSectionServices = "CdaSectionServices";
 		public const string lCdaSectionSpecimensRenmezo = "CdaSectionSpecimensRenmezo";
+		public const string pCnCdaLaborotoryProtocolRenmezo = "CnCdaLaborotoryProtocolRenmezo";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,12 @@ namespace AKUZ.Entities
 			get { return (CDA_SECTION_SPECIMENS_RENMEZO)Fields[lCdaSectionSpecimensRenmezo].Value; }
 			set { Fields[lCdaSectionSpecimensRenmezo].Value = value; }
 		}
+
+		public CN_CDA_LABOROTORY_PROTOCOL_RENMEZO CnCdaLaborotoryProtocolRenmezo
+		{
+			get { return (CN_CDA_LABOROTORY_PROTOCOL_RENMEZO)Fields[pCnCdaLaborotoryProtocolRenmezo].Value; }
+			set { Fields[pCnCdaLaborotoryProtocolRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +110,7 @@ namespace AKUZ.Entities
 		public static readonly StepString silCdaSectionReslabRenmezo = new StepString(lCdaSectionReslabRenmezo);
 		public static readonly StepString silCdaSectionServices = new StepString(lCdaSectionServices);
 		public static readonly StepString silCdaSectionSpecimensRenmezo = new StepString(lCdaSectionSpecimensRenmezo);
+		public static readonly StepString sipCnCdaLaborotoryProtocolRenmezo = new StepString(pCnCdaLaborotoryProtocolRenmezo);
 		#endregion
 	}
 }

@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
 		public const string pEhrRusVcnvg4b5fg = "EhrRusVcnvg4b5fg";
 		public const string pEhrRusVrs365 = "EhrRusVrs365";
+		public const string pCdaOnkoAmbulanceEpicrisis = "CdaOnkoAmbulanceEpicrisis";
 		#endregion
 
 		#region Object description
@@ -76,6 +77,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_VRS365)Fields[pEhrRusVrs365].Value; }
 			set { Fields[pEhrRusVrs365].Value = value; }
 		}
+
+		public CDA_ONKO_AMBULANCE_EPICRISIS CdaOnkoAmbulanceEpicrisis
+		{
+			get { return (CDA_ONKO_AMBULANCE_EPICRISIS)Fields[pCdaOnkoAmbulanceEpicrisis].Value; }
+			set { Fields[pCdaOnkoAmbulanceEpicrisis].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -95,6 +102,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		public static readonly StepString sipEhrRusVcnvg4b5fg = new StepString(pEhrRusVcnvg4b5fg);
 		public static readonly StepString sipEhrRusVrs365 = new StepString(pEhrRusVrs365);
+		public static readonly StepString sipCdaOnkoAmbulanceEpicrisis = new StepString(pCdaOnkoAmbulanceEpicrisis);
 		#endregion
 	}
 }

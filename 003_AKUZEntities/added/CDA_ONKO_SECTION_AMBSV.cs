@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionAmbsvID = "CdaOnkoSectionAmbsvID";
+		public const string pCdaOnkoAmbulanceEpicrisis = "CdaOnkoAmbulanceEpicrisis";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionAmbsvID]; }
 		}
+
+		public CDA_ONKO_AMBULANCE_EPICRISIS CdaOnkoAmbulanceEpicrisis
+		{
+			get { return (CDA_ONKO_AMBULANCE_EPICRISIS)Fields[pCdaOnkoAmbulanceEpicrisis].Value; }
+			set { Fields[pCdaOnkoAmbulanceEpicrisis].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionAmbsvID = new StepString(aCdaOnkoSectionAmbsvID);
+		public static readonly StepString sipCdaOnkoAmbulanceEpicrisis = new StepString(pCdaOnkoAmbulanceEpicrisis);
 		#endregion
 	}
 }

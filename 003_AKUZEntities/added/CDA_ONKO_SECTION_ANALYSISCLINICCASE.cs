@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aCdaOnkoSectionAnalysiscliniccaseID = "CdaOnkoSectionAnalysiscliniccaseID";
 		public const string pEhrRusNk0372 = "EhrRusNk0372";
 		public const string pLpuMain = "LpuMain";
+		public const string pCdaOnkoNeglectedProtocolV4 = "CdaOnkoNeglectedProtocolV4";
 		#endregion
 
 		#region Object description
@@ -69,6 +70,12 @@ namespace AKUZ.Entities
 			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
 			set { Fields[pLpuMain].Value = value; }
 		}
+
+		public CDA_ONKO_NEGLECTED_PROTOCOL_V4 CdaOnkoNeglectedProtocolV4
+		{
+			get { return (CDA_ONKO_NEGLECTED_PROTOCOL_V4)Fields[pCdaOnkoNeglectedProtocolV4].Value; }
+			set { Fields[pCdaOnkoNeglectedProtocolV4].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +94,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaOnkoSectionAnalysiscliniccaseID = new StepString(aCdaOnkoSectionAnalysiscliniccaseID);
 		public static readonly StepString sipEhrRusNk0372 = new StepString(pEhrRusNk0372);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sipCdaOnkoNeglectedProtocolV4 = new StepString(pCdaOnkoNeglectedProtocolV4);
 		#endregion
 	}
 }

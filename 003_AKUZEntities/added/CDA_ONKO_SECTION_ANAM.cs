@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaOnkoSectionAnamID = "CdaOnkoSectionAnamID";
+		public const string pCdaOnkoNeglectedProtocolV4 = "CdaOnkoNeglectedProtocolV4";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaOnkoSectionAnamID]; }
 		}
+
+		public CDA_ONKO_NEGLECTED_PROTOCOL_V4 CdaOnkoNeglectedProtocolV4
+		{
+			get { return (CDA_ONKO_NEGLECTED_PROTOCOL_V4)Fields[pCdaOnkoNeglectedProtocolV4].Value; }
+			set { Fields[pCdaOnkoNeglectedProtocolV4].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaOnkoSectionAnamID = new StepString(aCdaOnkoSectionAnamID);
+		public static readonly StepString sipCdaOnkoNeglectedProtocolV4 = new StepString(pCdaOnkoNeglectedProtocolV4);
 		#endregion
 	}
 }

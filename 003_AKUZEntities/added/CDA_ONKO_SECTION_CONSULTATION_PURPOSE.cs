@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aCdaOnkoSectionConsultationPurposeID = "CdaOnkoSectionConsultationPurposeID";
 		public const string pEhrRusAivq61h6kb = "EhrRusAivq61h6kb";
 		public const string pEhrRusGvrblihu3b = "EhrRusGvrblihu3b";
+		public const string pCdaOnkoConsultationProtocol = "CdaOnkoConsultationProtocol";
 		#endregion
 
 		#region Object description
@@ -69,6 +70,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_GVRBLIHU3B)Fields[pEhrRusGvrblihu3b].Value; }
 			set { Fields[pEhrRusGvrblihu3b].Value = value; }
 		}
+
+		public CDA_ONKO_CONSULTATION_PROTOCOL CdaOnkoConsultationProtocol
+		{
+			get { return (CDA_ONKO_CONSULTATION_PROTOCOL)Fields[pCdaOnkoConsultationProtocol].Value; }
+			set { Fields[pCdaOnkoConsultationProtocol].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +94,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaOnkoSectionConsultationPurposeID = new StepString(aCdaOnkoSectionConsultationPurposeID);
 		public static readonly StepString sipEhrRusAivq61h6kb = new StepString(pEhrRusAivq61h6kb);
 		public static readonly StepString sipEhrRusGvrblihu3b = new StepString(pEhrRusGvrblihu3b);
+		public static readonly StepString sipCdaOnkoConsultationProtocol = new StepString(pCdaOnkoConsultationProtocol);
 		#endregion
 	}
 }

@@ -17,6 +17,16 @@ namespace AKUZ.Entities
 		public const string aCdaOnkoSectionDgnID = "CdaOnkoSectionDgnID";
 		public const string pCdaOnkoConciliumProtocol = "CdaOnkoConciliumProtocol";
 		public const string cCdaOnkoCodeDgnBases = "CdaOnkoCodeDgnBases";
+		public const string pCdaOnkoAmbulanceEpicrisis = "CdaOnkoAmbulanceEpicrisis";
+		public const string pCdaOnkoAnatomicalExaminationProtocol = "CdaOnkoAnatomicalExaminationProtocol";
+		public const string pCdaOnkoConsultationProtocol = "CdaOnkoConsultationProtocol";
+		public const string pCdaOnkoCytologyResearchProtocol = "CdaOnkoCytologyResearchProtocol";
+		public const string pCdaOnkoDispanserisationInit = "CdaOnkoDispanserisationInit";
+		public const string pCdaOnkoInpatientTreatment = "CdaOnkoInpatientTreatment";
+		public const string pCdaOnkoNeglectedProtocol = "CdaOnkoNeglectedProtocol";
+		public const string pCdaOnkoRetrospectiveData = "CdaOnkoRetrospectiveData";
+		public const string pCdaOnkoRouteToMedicalService = "CdaOnkoRouteToMedicalService";
+		public const string pCdaOnkoSurgicalOperationProtocol = "CdaOnkoSurgicalOperationProtocol";
 		#endregion
 
 		#region Object description
@@ -68,6 +78,66 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaOnkoCodeDgnBases]; }
 		}
+
+		public CDA_ONKO_AMBULANCE_EPICRISIS CdaOnkoAmbulanceEpicrisis
+		{
+			get { return (CDA_ONKO_AMBULANCE_EPICRISIS)Fields[pCdaOnkoAmbulanceEpicrisis].Value; }
+			set { Fields[pCdaOnkoAmbulanceEpicrisis].Value = value; }
+		}
+
+		public CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL CdaOnkoAnatomicalExaminationProtocol
+		{
+			get { return (CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL)Fields[pCdaOnkoAnatomicalExaminationProtocol].Value; }
+			set { Fields[pCdaOnkoAnatomicalExaminationProtocol].Value = value; }
+		}
+
+		public CDA_ONKO_CONSULTATION_PROTOCOL CdaOnkoConsultationProtocol
+		{
+			get { return (CDA_ONKO_CONSULTATION_PROTOCOL)Fields[pCdaOnkoConsultationProtocol].Value; }
+			set { Fields[pCdaOnkoConsultationProtocol].Value = value; }
+		}
+
+		public CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL CdaOnkoCytologyResearchProtocol
+		{
+			get { return (CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL)Fields[pCdaOnkoCytologyResearchProtocol].Value; }
+			set { Fields[pCdaOnkoCytologyResearchProtocol].Value = value; }
+		}
+
+		public CDA_ONKO_DISPANSERISATION_INIT CdaOnkoDispanserisationInit
+		{
+			get { return (CDA_ONKO_DISPANSERISATION_INIT)Fields[pCdaOnkoDispanserisationInit].Value; }
+			set { Fields[pCdaOnkoDispanserisationInit].Value = value; }
+		}
+
+		public CDA_ONKO_INPATIENT_TREATMENT CdaOnkoInpatientTreatment
+		{
+			get { return (CDA_ONKO_INPATIENT_TREATMENT)Fields[pCdaOnkoInpatientTreatment].Value; }
+			set { Fields[pCdaOnkoInpatientTreatment].Value = value; }
+		}
+
+		public CDA_ONKO_NEGLECTED_PROTOCOL CdaOnkoNeglectedProtocol
+		{
+			get { return (CDA_ONKO_NEGLECTED_PROTOCOL)Fields[pCdaOnkoNeglectedProtocol].Value; }
+			set { Fields[pCdaOnkoNeglectedProtocol].Value = value; }
+		}
+
+		public CDA_ONKO_RETROSPECTIVE_DATA CdaOnkoRetrospectiveData
+		{
+			get { return (CDA_ONKO_RETROSPECTIVE_DATA)Fields[pCdaOnkoRetrospectiveData].Value; }
+			set { Fields[pCdaOnkoRetrospectiveData].Value = value; }
+		}
+
+		public CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE CdaOnkoRouteToMedicalService
+		{
+			get { return (CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE)Fields[pCdaOnkoRouteToMedicalService].Value; }
+			set { Fields[pCdaOnkoRouteToMedicalService].Value = value; }
+		}
+
+		public CDA_ONKO_SURGICAL_OPERATION_PROTOCOL CdaOnkoSurgicalOperationProtocol
+		{
+			get { return (CDA_ONKO_SURGICAL_OPERATION_PROTOCOL)Fields[pCdaOnkoSurgicalOperationProtocol].Value; }
+			set { Fields[pCdaOnkoSurgicalOperationProtocol].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +156,16 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaOnkoSectionDgnID = new StepString(aCdaOnkoSectionDgnID);
 		public static readonly StepString sipCdaOnkoConciliumProtocol = new StepString(pCdaOnkoConciliumProtocol);
 		public static readonly StepString sicCdaOnkoCodeDgnBases = new StepString(cCdaOnkoCodeDgnBases);
+		public static readonly StepString sipCdaOnkoAmbulanceEpicrisis = new StepString(pCdaOnkoAmbulanceEpicrisis);
+		public static readonly StepString sipCdaOnkoAnatomicalExaminationProtocol = new StepString(pCdaOnkoAnatomicalExaminationProtocol);
+		public static readonly StepString sipCdaOnkoConsultationProtocol = new StepString(pCdaOnkoConsultationProtocol);
+		public static readonly StepString sipCdaOnkoCytologyResearchProtocol = new StepString(pCdaOnkoCytologyResearchProtocol);
+		public static readonly StepString sipCdaOnkoDispanserisationInit = new StepString(pCdaOnkoDispanserisationInit);
+		public static readonly StepString sipCdaOnkoInpatientTreatment = new StepString(pCdaOnkoInpatientTreatment);
+		public static readonly StepString sipCdaOnkoNeglectedProtocol = new StepString(pCdaOnkoNeglectedProtocol);
+		public static readonly StepString sipCdaOnkoRetrospectiveData = new StepString(pCdaOnkoRetrospectiveData);
+		public static readonly StepString sipCdaOnkoRouteToMedicalService = new StepString(pCdaOnkoRouteToMedicalService);
+		public static readonly StepString sipCdaOnkoSurgicalOperationProtocol = new StepString(pCdaOnkoSurgicalOperationProtocol);
 		#endregion
 	}
 }

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class CDA_ONKO_SECTION_DGN_NEW : CDA_SECTION_DGN_PATH_AUTOPSY
 	{
 		#region Attributes names
+		public const string pCdaOnkoNeglectedProtocolV4 = "CdaOnkoNeglectedProtocolV4";
 		#endregion
 
 		#region Object description
@@ -49,6 +50,14 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		public CDA_ONKO_NEGLECTED_PROTOCOL_V4 CdaOnkoNeglectedProtocolV4
+		{
+			get { return (CDA_ONKO_NEGLECTED_PROTOCOL_V4)Fields[pCdaOnkoNeglectedProtocolV4].Value; }
+			set { Fields[pCdaOnkoNeglectedProtocolV4].Value = value; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static CDA_ONKO_SECTION_DGN_NEW GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +71,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public static readonly StepString sipCdaOnkoNeglectedProtocolV4 = new StepString(pCdaOnkoNeglectedProtocolV4);
 		#endregion
 	}
 }

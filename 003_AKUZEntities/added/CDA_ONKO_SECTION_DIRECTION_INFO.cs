@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusQbreemvdru = "EhrRusQbreemvdru";
 		public const string pEhrRusRe5497lfe4 = "EhrRusRe5497lfe4";
 		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
+		public const string pCdaOnkoRouteToMedicalService = "CdaOnkoRouteToMedicalService";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_UFV619E3SU)Fields[pEhrRusUfv619e3su].Value; }
 			set { Fields[pEhrRusUfv619e3su].Value = value; }
 		}
+
+		public CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE CdaOnkoRouteToMedicalService
+		{
+			get { return (CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE)Fields[pCdaOnkoRouteToMedicalService].Value; }
+			set { Fields[pCdaOnkoRouteToMedicalService].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +110,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusQbreemvdru = new StepString(pEhrRusQbreemvdru);
 		public static readonly StepString sipEhrRusRe5497lfe4 = new StepString(pEhrRusRe5497lfe4);
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
+		public static readonly StepString sipCdaOnkoRouteToMedicalService = new StepString(pCdaOnkoRouteToMedicalService);
 		#endregion
 	}
 }

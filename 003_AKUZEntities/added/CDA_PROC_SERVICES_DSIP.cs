@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaProcServicesDsipID = "CdaProcServicesDsipID";
 		public const string cProcServicesDsips = "ProcServicesDsips";
+		public const string pCdaSectionProcDsipandpmo = "CdaSectionProcDsipandpmo";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cProcServicesDsips]; }
 		}
+
+		public CDA_SECTION_PROC_DSIPANDPMO CdaSectionProcDsipandpmo
+		{
+			get { return (CDA_SECTION_PROC_DSIPANDPMO)Fields[pCdaSectionProcDsipandpmo].Value; }
+			set { Fields[pCdaSectionProcDsipandpmo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaProcServicesDsipID = new StepString(aCdaProcServicesDsipID);
 		public static readonly StepString sicProcServicesDsips = new StepString(cProcServicesDsips);
+		public static readonly StepString sipCdaSectionProcDsipandpmo = new StepString(pCdaSectionProcDsipandpmo);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaProcVitalparamDsipID = "CdaProcVitalparamDsipID";
 		public const string cProcVitalparamDsips = "ProcVitalparamDsips";
+		public const string pCdaSectionProcDsipandpmo = "CdaSectionProcDsipandpmo";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cProcVitalparamDsips]; }
 		}
+
+		public CDA_SECTION_PROC_DSIPANDPMO CdaSectionProcDsipandpmo
+		{
+			get { return (CDA_SECTION_PROC_DSIPANDPMO)Fields[pCdaSectionProcDsipandpmo].Value; }
+			set { Fields[pCdaSectionProcDsipandpmo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaProcVitalparamDsipID = new StepString(aCdaProcVitalparamDsipID);
 		public static readonly StepString sicProcVitalparamDsips = new StepString(cProcVitalparamDsips);
+		public static readonly StepString sipCdaSectionProcDsipandpmo = new StepString(pCdaSectionProcDsipandpmo);
 		#endregion
 	}
 }

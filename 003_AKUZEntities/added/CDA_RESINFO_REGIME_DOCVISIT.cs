@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaResinfoRegimeDocvisitID = "CdaResinfoRegimeDocvisitID";
+		public const string pCdaSectionResinfoDocvisit = "CdaSectionResinfoDocvisit";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaResinfoRegimeDocvisitID]; }
 		}
+
+		public CDA_SECTION_RESINFO_DOCVISIT CdaSectionResinfoDocvisit
+		{
+			get { return (CDA_SECTION_RESINFO_DOCVISIT)Fields[pCdaSectionResinfoDocvisit].Value; }
+			set { Fields[pCdaSectionResinfoDocvisit].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaResinfoRegimeDocvisitID = new StepString(aCdaResinfoRegimeDocvisitID);
+		public static readonly StepString sipCdaSectionResinfoDocvisit = new StepString(pCdaSectionResinfoDocvisit);
 		#endregion
 	}
 }

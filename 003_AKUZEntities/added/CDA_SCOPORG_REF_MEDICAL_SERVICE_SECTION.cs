@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string cCdaScoporgRefMedicalServices = "CdaScoporgRefMedicalServices";
 		public const string pEhrRusUfv619e3su = "EhrRusUfv619e3su";
 		public const string pLpuMain = "LpuMain";
+		public const string pCdaRefMedicalServices = "CdaRefMedicalServices";
 		#endregion
 
 		#region Object description
@@ -75,6 +76,12 @@ namespace AKUZ.Entities
 			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
 			set { Fields[pLpuMain].Value = value; }
 		}
+
+		public CDA_REF_MEDICAL_SERVICES CdaRefMedicalServices
+		{
+			get { return (CDA_REF_MEDICAL_SERVICES)Fields[pCdaRefMedicalServices].Value; }
+			set { Fields[pCdaRefMedicalServices].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -94,6 +101,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaScoporgRefMedicalServices = new StepString(cCdaScoporgRefMedicalServices);
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString sipCdaRefMedicalServices = new StepString(pCdaRefMedicalServices);
 		#endregion
 	}
 }

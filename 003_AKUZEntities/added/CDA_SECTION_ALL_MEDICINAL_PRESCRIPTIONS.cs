@@ -16,6 +16,8 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaSectionAllMedicinalPrescriptionsID = "CdaSectionAllMedicinalPrescriptionsID";
 		public const string cCdaAllAllergicReactions = "CdaAllAllergicReactions";
+		public const string pCdaCompletedPrescriptions = "CdaCompletedPrescriptions";
+		public const string pCdaDocumentCompletedMedApp = "CdaDocumentCompletedMedApp";
 		#endregion
 
 		#region Object description
@@ -61,6 +63,18 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaAllAllergicReactions]; }
 		}
+
+		public CDA_COMPLETED_PRESCRIPTIONS CdaCompletedPrescriptions
+		{
+			get { return (CDA_COMPLETED_PRESCRIPTIONS)Fields[pCdaCompletedPrescriptions].Value; }
+			set { Fields[pCdaCompletedPrescriptions].Value = value; }
+		}
+
+		public CDA_DOCUMENT_COMPLETED_MED_APP CdaDocumentCompletedMedApp
+		{
+			get { return (CDA_DOCUMENT_COMPLETED_MED_APP)Fields[pCdaDocumentCompletedMedApp].Value; }
+			set { Fields[pCdaDocumentCompletedMedApp].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +92,8 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionAllMedicinalPrescriptionsID = new StepString(aCdaSectionAllMedicinalPrescriptionsID);
 		public static readonly StepString sicCdaAllAllergicReactions = new StepString(cCdaAllAllergicReactions);
+		public static readonly StepString sipCdaCompletedPrescriptions = new StepString(pCdaCompletedPrescriptions);
+		public static readonly StepString sipCdaDocumentCompletedMedApp = new StepString(pCdaDocumentCompletedMedApp);
 		#endregion
 	}
 }

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class CDA_SECTION_ANAM_CONSULTATION : CDA_SECTION_ANAM
 	{
 		#region Attributes names
+		public const string pVimisCdaConsultationProtocol = "VimisCdaConsultationProtocol";
 		#endregion
 
 		#region Object description
@@ -49,6 +50,14 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		public VIMIS_CDA_CONSULTATION_PROTOCOL VimisCdaConsultationProtocol
+		{
+			get { return (VIMIS_CDA_CONSULTATION_PROTOCOL)Fields[pVimisCdaConsultationProtocol].Value; }
+			set { Fields[pVimisCdaConsultationProtocol].Value = value; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static CDA_SECTION_ANAM_CONSULTATION GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +71,7 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public static readonly StepString sipVimisCdaConsultationProtocol = new StepString(pVimisCdaConsultationProtocol);
 		#endregion
 	}
 }

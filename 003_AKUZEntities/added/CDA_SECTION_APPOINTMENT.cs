@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aCdaSectionAppointmentID = "CdaSectionAppointmentID";
 		public const string cCdaAppointmentMedicamentLinks = "CdaAppointmentMedicamentLinks";
 		public const string cCdaAppointmentServiceLinks = "CdaAppointmentServiceLinks";
+		public const string pCdaSurOperationDocument = "CdaSurOperationDocument";
 		#endregion
 
 		#region Object description
@@ -67,6 +68,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaAppointmentServiceLinks]; }
 		}
+
+		public CDA_SUR_OPERATION_DOCUMENT CdaSurOperationDocument
+		{
+			get { return (CDA_SUR_OPERATION_DOCUMENT)Fields[pCdaSurOperationDocument].Value; }
+			set { Fields[pCdaSurOperationDocument].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -85,6 +92,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaSectionAppointmentID = new StepString(aCdaSectionAppointmentID);
 		public static readonly StepString sicCdaAppointmentMedicamentLinks = new StepString(cCdaAppointmentMedicamentLinks);
 		public static readonly StepString sicCdaAppointmentServiceLinks = new StepString(cCdaAppointmentServiceLinks);
+		public static readonly StepString sipCdaSurOperationDocument = new StepString(pCdaSurOperationDocument);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoDocvisitID = "CdaSectionDocinfoDocvisitID";
+		public const string pCdaDocumentDoctorVisit = "CdaDocumentDoctorVisit";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoDocvisitID]; }
 		}
+
+		public CDA_DOCUMENT_DOCTOR_VISIT CdaDocumentDoctorVisit
+		{
+			get { return (CDA_DOCUMENT_DOCTOR_VISIT)Fields[pCdaDocumentDoctorVisit].Value; }
+			set { Fields[pCdaDocumentDoctorVisit].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoDocvisitID = new StepString(aCdaSectionDocinfoDocvisitID);
+		public static readonly StepString sipCdaDocumentDoctorVisit = new StepString(pCdaDocumentDoctorVisit);
 		#endregion
 	}
 }

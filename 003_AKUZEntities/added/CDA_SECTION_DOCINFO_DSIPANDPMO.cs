@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoDsipandpmoID = "CdaSectionDocinfoDsipandpmoID";
+		public const string pCdaDsipandpmoEpicris = "CdaDsipandpmoEpicris";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoDsipandpmoID]; }
 		}
+
+		public CDA_DSIPANDPMO_EPICRIS CdaDsipandpmoEpicris
+		{
+			get { return (CDA_DSIPANDPMO_EPICRIS)Fields[pCdaDsipandpmoEpicris].Value; }
+			set { Fields[pCdaDsipandpmoEpicris].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoDsipandpmoID = new StepString(aCdaSectionDocinfoDsipandpmoID);
+		public static readonly StepString sipCdaDsipandpmoEpicris = new StepString(pCdaDsipandpmoEpicris);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoPathAutopsyID = "CdaSectionDocinfoPathAutopsyID";
+		public const string pCdaDocumentPathoanatomicAutopsy = "CdaDocumentPathoanatomicAutopsy";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoPathAutopsyID]; }
 		}
+
+		public CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY CdaDocumentPathoanatomicAutopsy
+		{
+			get { return (CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY)Fields[pCdaDocumentPathoanatomicAutopsy].Value; }
+			set { Fields[pCdaDocumentPathoanatomicAutopsy].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoPathAutopsyID = new StepString(aCdaSectionDocinfoPathAutopsyID);
+		public static readonly StepString sipCdaDocumentPathoanatomicAutopsy = new StepString(pCdaDocumentPathoanatomicAutopsy);
 		#endregion
 	}
 }

@@ -63,9 +63,9 @@ namespace AKUZ.Entities
 			get { return (BoolField)Fields[aAccompanyNeedSign]; }
 		}
 
-		public CDA_DOC_CHILD_SANATORY_CARD CdaDocumentSanatoryCard
+		public CDA_DOCUMENT_SANATORY_CARD CdaDocumentSanatoryCard
 		{
-			get { return (CDA_DOC_CHILD_SANATORY_CARD)Fields[pCdaDocumentSanatoryCard].Value; }
+			get { return (CDA_DOCUMENT_SANATORY_CARD)Fields[pCdaDocumentSanatoryCard].Value; }
 			set { Fields[pCdaDocumentSanatoryCard].Value = value; }
 		}
 		#endregion

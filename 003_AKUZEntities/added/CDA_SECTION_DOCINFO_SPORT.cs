@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoSportID = "CdaSectionDocinfoSportID";
+		public const string pCdaNoContraindicationsSport = "CdaNoContraindicationsSport";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoSportID]; }
 		}
+
+		public CDA_NO_CONTRAINDICATIONS_SPORT CdaNoContraindicationsSport
+		{
+			get { return (CDA_NO_CONTRAINDICATIONS_SPORT)Fields[pCdaNoContraindicationsSport].Value; }
+			set { Fields[pCdaNoContraindicationsSport].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoSportID = new StepString(aCdaSectionDocinfoSportID);
+		public static readonly StepString sipCdaNoContraindicationsSport = new StepString(pCdaNoContraindicationsSport);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaSectionDocinfoStateSecretID = "CdaSectionDocinfoStateSecretID";
 		public const string cCdaConsultStateSecrets = "CdaConsultStateSecrets";
+		public const string pCdaDocMedcontrAbsenceStateSecret = "CdaDocMedcontrAbsenceStateSecret";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaConsultStateSecrets]; }
 		}
+
+		public CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET CdaDocMedcontrAbsenceStateSecret
+		{
+			get { return (CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET)Fields[pCdaDocMedcontrAbsenceStateSecret].Value; }
+			set { Fields[pCdaDocMedcontrAbsenceStateSecret].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoStateSecretID = new StepString(aCdaSectionDocinfoStateSecretID);
 		public static readonly StepString sicCdaConsultStateSecrets = new StepString(cCdaConsultStateSecrets);
+		public static readonly StepString sipCdaDocMedcontrAbsenceStateSecret = new StepString(pCdaDocMedcontrAbsenceStateSecret);
 		#endregion
 	}
 }

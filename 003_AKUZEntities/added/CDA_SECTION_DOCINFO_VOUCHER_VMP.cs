@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoVoucherVmpID = "CdaSectionDocinfoVoucherVmpID";
+		public const string pCdaDocumentProvisionVoucherVmp = "CdaDocumentProvisionVoucherVmp";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoVoucherVmpID]; }
 		}
+
+		public CDA_DOCUMENT_PROVISION_VOUCHER_VMP CdaDocumentProvisionVoucherVmp
+		{
+			get { return (CDA_DOCUMENT_PROVISION_VOUCHER_VMP)Fields[pCdaDocumentProvisionVoucherVmp].Value; }
+			set { Fields[pCdaDocumentProvisionVoucherVmp].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoVoucherVmpID = new StepString(aCdaSectionDocinfoVoucherVmpID);
+		public static readonly StepString sipCdaDocumentProvisionVoucherVmp = new StepString(pCdaDocumentProvisionVoucherVmp);
 		#endregion
 	}
 }

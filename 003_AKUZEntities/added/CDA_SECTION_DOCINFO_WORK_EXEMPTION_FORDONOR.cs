@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionDocinfoWorkExemptionFordonorID = "CdaSectionDocinfoWorkExemptionFordonorID";
+		public const string pCdaWorkExemptionFordonor = "CdaWorkExemptionFordonor";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionDocinfoWorkExemptionFordonorID]; }
 		}
+
+		public CDA_WORK_EXEMPTION_FORDONOR CdaWorkExemptionFordonor
+		{
+			get { return (CDA_WORK_EXEMPTION_FORDONOR)Fields[pCdaWorkExemptionFordonor].Value; }
+			set { Fields[pCdaWorkExemptionFordonor].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocinfoWorkExemptionFordonorID = new StepString(aCdaSectionDocinfoWorkExemptionFordonorID);
+		public static readonly StepString sipCdaWorkExemptionFordonor = new StepString(pCdaWorkExemptionFordonor);
 		#endregion
 	}
 }

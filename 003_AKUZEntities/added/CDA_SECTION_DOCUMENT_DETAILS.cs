@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string cCdaMedicalServCodingRecs = "CdaMedicalServCodingRecs";
 		public const string pEhrRusC42007 = "EhrRusC42007";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
+		public const string pCdaOnkoConsultationProtocolV4 = "CdaOnkoConsultationProtocolV4";
 		#endregion
 
 		#region Object description
@@ -75,6 +76,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
 			set { Fields[pEhrRusCncm76clke].Value = value; }
 		}
+
+		public CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4
+		{
+			get { return (CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value; }
+			set { Fields[pCdaOnkoConsultationProtocolV4].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -94,6 +101,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaMedicalServCodingRecs = new StepString(cCdaMedicalServCodingRecs);
 		public static readonly StepString sipEhrRusC42007 = new StepString(pEhrRusC42007);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
+		public static readonly StepString sipCdaOnkoConsultationProtocolV4 = new StepString(pCdaOnkoConsultationProtocolV4);
 		#endregion
 	}
 }

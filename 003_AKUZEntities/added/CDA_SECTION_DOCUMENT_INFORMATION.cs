@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaSectionDocumentInformationID = "CdaSectionDocumentInformationID";
 		public const string cCdaNameRecProsthesiss = "CdaNameRecProsthesiss";
+		public const string pCdaConclusionVeteranProstheses = "CdaConclusionVeteranProstheses";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaNameRecProsthesiss]; }
 		}
+
+		public CDA_CONCLUSION_VETERAN_PROSTHESES CdaConclusionVeteranProstheses
+		{
+			get { return (CDA_CONCLUSION_VETERAN_PROSTHESES)Fields[pCdaConclusionVeteranProstheses].Value; }
+			set { Fields[pCdaConclusionVeteranProstheses].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionDocumentInformationID = new StepString(aCdaSectionDocumentInformationID);
 		public static readonly StepString sicCdaNameRecProsthesiss = new StepString(cCdaNameRecProsthesiss);
+		public static readonly StepString sipCdaConclusionVeteranProstheses = new StepString(pCdaConclusionVeteranProstheses);
 		#endregion
 	}
 }

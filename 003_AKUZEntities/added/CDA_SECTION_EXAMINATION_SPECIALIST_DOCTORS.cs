@@ -44,6 +44,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusTaho571het = "EhrRusTaho571het";
 		public const string pEhrRusUe9843jmmg = "EhrRusUe9843jmmg";
 		public const string pEhrRusVcnvg4b5fg = "EhrRusVcnvg4b5fg";
+		public const string pCdaOnkoConsultationProtocolV4 = "CdaOnkoConsultationProtocolV4";
 		#endregion
 
 		#region Object description
@@ -247,6 +248,12 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_VCNVG4B5FG)Fields[pEhrRusVcnvg4b5fg].Value; }
 			set { Fields[pEhrRusVcnvg4b5fg].Value = value; }
 		}
+
+		public CDA_ONKO_CONSULTATION_PROTOCOL_V4 CdaOnkoConsultationProtocolV4
+		{
+			get { return (CDA_ONKO_CONSULTATION_PROTOCOL_V4)Fields[pCdaOnkoConsultationProtocolV4].Value; }
+			set { Fields[pCdaOnkoConsultationProtocolV4].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -292,6 +299,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusTaho571het = new StepString(pEhrRusTaho571het);
 		public static readonly StepString sipEhrRusUe9843jmmg = new StepString(pEhrRusUe9843jmmg);
 		public static readonly StepString sipEhrRusVcnvg4b5fg = new StepString(pEhrRusVcnvg4b5fg);
+		public static readonly StepString sipCdaOnkoConsultationProtocolV4 = new StepString(pCdaOnkoConsultationProtocolV4);
 		#endregion
 	}
 }

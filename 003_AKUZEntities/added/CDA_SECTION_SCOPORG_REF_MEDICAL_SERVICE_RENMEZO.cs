@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionScoporgRefMedicalServiceRenmezoID = "CdaSectionScoporgRefMedicalServiceRenmezoID";
+		public const string pCdaRenmezoReferralProvisionMedicalServices = "CdaRenmezoReferralProvisionMedicalServices";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionScoporgRefMedicalServiceRenmezoID]; }
 		}
+
+		public CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES CdaRenmezoReferralProvisionMedicalServices
+		{
+			get { return (CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES)Fields[pCdaRenmezoReferralProvisionMedicalServices].Value; }
+			set { Fields[pCdaRenmezoReferralProvisionMedicalServices].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionScoporgRefMedicalServiceRenmezoID = new StepString(aCdaSectionScoporgRefMedicalServiceRenmezoID);
+		public static readonly StepString sipCdaRenmezoReferralProvisionMedicalServices = new StepString(pCdaRenmezoReferralProvisionMedicalServices);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCdaSectionScoresKasRenmezoID = "CdaSectionScoresKasRenmezoID";
+		public const string pCdaNorviNex = "CdaNorviNex";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aCdaSectionScoresKasRenmezoID]; }
 		}
+
+		public CDA_KAS_RENMEZO CdaNorviNex
+		{
+			get { return (CDA_KAS_RENMEZO)Fields[pCdaNorviNex].Value; }
+			set { Fields[pCdaNorviNex].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionScoresKasRenmezoID = new StepString(aCdaSectionScoresKasRenmezoID);
+		public static readonly StepString sipCdaNorviNex = new StepString(pCdaNorviNex);
 		#endregion
 	}
 }

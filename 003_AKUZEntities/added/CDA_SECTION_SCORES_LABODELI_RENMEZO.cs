@@ -16,6 +16,8 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aCdaSectionScoresLabodeliRenmezoID = "CdaSectionScoresLabodeliRenmezoID";
 		public const string cCdaApgarScaleNewbornAkeneos = "CdaApgarScaleNewbornAkeneos";
+		public const string pCdaMaterinityEpicris = "CdaMaterinityEpicris";
+		public const string pCdaMatherinityHospDischargeEpicrisisRenmezo = "CdaMatherinityHospDischargeEpicrisisRenmezo";
 		#endregion
 
 		#region Object description
@@ -61,6 +63,18 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cCdaApgarScaleNewbornAkeneos]; }
 		}
+
+		public CDA_MATERINITY_EPICRIS CdaMaterinityEpicris
+		{
+			get { return (CDA_MATERINITY_EPICRIS)Fields[pCdaMaterinityEpicris].Value; }
+			set { Fields[pCdaMaterinityEpicris].Value = value; }
+		}
+
+		public CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO CdaMatherinityHospDischargeEpicrisisRenmezo
+		{
+			get { return (CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO)Fields[pCdaMatherinityHospDischargeEpicrisisRenmezo].Value; }
+			set { Fields[pCdaMatherinityHospDischargeEpicrisisRenmezo].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +92,8 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaSectionScoresLabodeliRenmezoID = new StepString(aCdaSectionScoresLabodeliRenmezoID);
 		public static readonly StepString sicCdaApgarScaleNewbornAkeneos = new StepString(cCdaApgarScaleNewbornAkeneos);
+		public static readonly StepString sipCdaMaterinityEpicris = new StepString(pCdaMaterinityEpicris);
+		public static readonly StepString sipCdaMatherinityHospDischargeEpicrisisRenmezo = new StepString(pCdaMatherinityHospDischargeEpicrisisRenmezo);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aConscriptResultID = "ConscriptResultID";
+		public const string pMovementResult = "MovementResult";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aConscriptResultID]; }
 		}
+
+		public MOVEMENT_RESULT MovementResult
+		{
+			get { return (MOVEMENT_RESULT)Fields[pMovementResult].Value; }
+			set { Fields[pMovementResult].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaConscriptResultID = new StepString(aConscriptResultID);
+		public static readonly StepString sipMovementResult = new StepString(pMovementResult);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aConsiliumTrtmplanChemotherapyID = "ConsiliumTrtmplanChemotherapyID";
+		public const string pConsiliumTrtmplanData = "ConsiliumTrtmplanData";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aConsiliumTrtmplanChemotherapyID]; }
 		}
+
+		public CONSILIUM_TRTMPLAN_DATA ConsiliumTrtmplanData
+		{
+			get { return (CONSILIUM_TRTMPLAN_DATA)Fields[pConsiliumTrtmplanData].Value; }
+			set { Fields[pConsiliumTrtmplanData].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaConsiliumTrtmplanChemotherapyID = new StepString(aConsiliumTrtmplanChemotherapyID);
+		public static readonly StepString sipConsiliumTrtmplanData = new StepString(pConsiliumTrtmplanData);
 		#endregion
 	}
 }

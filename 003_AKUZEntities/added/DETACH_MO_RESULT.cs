@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aDetachMoResultID = "DetachMoResultID";
 		public const string lDocument = "Document";
+		public const string pPatientAttachment = "PatientAttachment";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,12 @@ namespace AKUZ.Entities
 			get { return (DOCUMENT)Fields[lDocument].Value; }
 			set { Fields[lDocument].Value = value; }
 		}
+
+		public PATIENT_ATTACHMENT PatientAttachment
+		{
+			get { return (PATIENT_ATTACHMENT)Fields[pPatientAttachment].Value; }
+			set { Fields[pPatientAttachment].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +86,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaDetachMoResultID = new StepString(aDetachMoResultID);
 		public static readonly StepString silDocument = new StepString(lDocument);
+		public static readonly StepString sipPatientAttachment = new StepString(pPatientAttachment);
 		#endregion
 	}
 }

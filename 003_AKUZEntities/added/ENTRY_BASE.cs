@@ -117,5 +117,79 @@ namespace AKUZ.Entities
 		public static readonly StepString sichEntryPlace = new StepString(chEntryPlace);
 		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
 		#endregion
+
+		#region Nested types
+		/// <summary>
+		/// The outcome of an entry to a ticket, one member per meaning (the server's registration holders set it, the
+		/// client forms show it).
+		/// </summary>
+		public enum EntryResult
+		{
+			Undefined,
+			Success,
+			Error,
+			TicketNotFound,
+			/// <summary>The ticket is already taken.</summary>
+			TicketExists,
+			TicketDeleted,
+			TicketWasPast,
+			/// <summary>The patient already has an entry to this specialist.</summary>
+			DuplicateEntry,
+			/// <summary>The patient's entry limit for the day is used up.</summary>
+			ByLimit,
+			AgeMismatch,
+			/// <summary>The patient's age does not fit the profile of the medical organization.</summary>
+			LPUTypeOld,
+			CANCELED,
+			CostChanged,
+			DateUnavailable,
+			IncorrectEntryDay,
+			WorkDayClosed
+		}
+
+		/// <summary>
+		/// The data of an entry made through the federal registry (FER) or OBMEREX for a ticket.
+		/// </summary>
+		[Serializable]
+		public class FedRegEntryData
+		{
+			public string Token { get; set; }
+			public string ServiceTypeID { get; set; }
+			public string SlotID { get; set; }
+			public string Surname { get; set; }
+			public string Name { get; set; }
+			public string Patronymic { get; set; }
+			public string Phone { get; set; }
+			public string ClientID { get; set; }
+			public string FerResourceID { get; set; }
+			public string FerServiceTypeID { get; set; }
+			public string FerSlotID { get; set; }
+			public string Gender { get; set; }
+			public DateTime Birthday { get; set; }
+			public string ObmerexUser { get; set; }
+			public string ObmerexPass { get; set; }
+			public string ObmerexPatientID { get; set; }
+			public string ObmerexResourceID { get; set; }
+			public string ObmerexServiceID { get; set; }
+		}
+
+		/// <summary>
+		/// One entry of a group save (RegistrationEntryHolder): what is booked, for whom, and how it went.
+		/// </summary>
+		[Serializable]
+		public class EntryInfo
+		{
+			public WAITING_LIST WaitingList { get; set; }
+			public RESOURCE Resource { get; set; }
+			public ENTRY_AMBULANCE Entry { get; set; }
+			public FedRegEntryData FerData { get; set; }
+			public string MedicalServiceCode { get; set; }
+			public Guid AmbulanceCardID { get; set; }
+			public int? PostID { get; set; }
+			public TICKET Ticket { get; set; }
+			public EntryResult Result { get; set; }
+			public string Error { get; set; }
+		}
+		#endregion
 	}
 }

@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string abuildingId = "buildingId";
 		public const string abuildingName = "buildingName";
 		public const string cFrmoFloors = "FrmoFloors";
+		public const string pFrmoMoEquipment = "FrmoMoEquipment";
 		#endregion
 
 		#region Object description
@@ -73,6 +74,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cFrmoFloors]; }
 		}
+
+		public FRMO_mo_equipment FrmoMoEquipment
+		{
+			get { return (FRMO_mo_equipment)Fields[pFrmoMoEquipment].Value; }
+			set { Fields[pFrmoMoEquipment].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -92,6 +99,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siabuildingId = new StepString(abuildingId);
 		public static readonly StepString siabuildingName = new StepString(abuildingName);
 		public static readonly StepString sicFrmoFloors = new StepString(cFrmoFloors);
+		public static readonly StepString sipFrmoMoEquipment = new StepString(pFrmoMoEquipment);
 		#endregion
 	}
 }

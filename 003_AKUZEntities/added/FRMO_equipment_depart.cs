@@ -19,6 +19,7 @@ namespace AKUZ.Entities
 		public const string adepartName = "departName";
 		public const string cFrmoRoomss = "FrmoRoomss";
 		public const string cFrmoSubdivisions = "FrmoSubdivisions";
+		public const string pFrmoMoEquipment = "FrmoMoEquipment";
 		#endregion
 
 		#region Object description
@@ -79,6 +80,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cFrmoSubdivisions]; }
 		}
+
+		public FRMO_mo_equipment FrmoMoEquipment
+		{
+			get { return (FRMO_mo_equipment)Fields[pFrmoMoEquipment].Value; }
+			set { Fields[pFrmoMoEquipment].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -99,6 +106,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siadepartName = new StepString(adepartName);
 		public static readonly StepString sicFrmoRoomss = new StepString(cFrmoRoomss);
 		public static readonly StepString sicFrmoSubdivisions = new StepString(cFrmoSubdivisions);
+		public static readonly StepString sipFrmoMoEquipment = new StepString(pFrmoMoEquipment);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aHospStateadmDgnID = "HospStateadmDgnID";
+		public const string pCdaHospStateadm = "CdaHospStateadm";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aHospStateadmDgnID]; }
 		}
+
+		public CDA_HOSP_STATEADM CdaHospStateadm
+		{
+			get { return (CDA_HOSP_STATEADM)Fields[pCdaHospStateadm].Value; }
+			set { Fields[pCdaHospStateadm].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaHospStateadmDgnID = new StepString(aHospStateadmDgnID);
+		public static readonly StepString sipCdaHospStateadm = new StepString(pCdaHospStateadm);
 		#endregion
 	}
 }

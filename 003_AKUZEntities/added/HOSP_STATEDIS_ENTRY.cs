@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aHospStatedisEntryID = "HospStatedisEntryID";
+		public const string pCdaHospStatedis = "CdaHospStatedis";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aHospStatedisEntryID]; }
 		}
+
+		public CDA_HOSP_STATEDIS CdaHospStatedis
+		{
+			get { return (CDA_HOSP_STATEDIS)Fields[pCdaHospStatedis].Value; }
+			set { Fields[pCdaHospStatedis].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaHospStatedisEntryID = new StepString(aHospStatedisEntryID);
+		public static readonly StepString sipCdaHospStatedis = new StepString(pCdaHospStatedis);
 		#endregion
 	}
 }

@@ -16,6 +16,8 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aMovementResultLekPrepLinkID = "MovementResultLekPrepLinkID";
 		public const string cLekPreps = "LekPreps";
+		public const string pOutcomeOfInspection = "OutcomeOfInspection";
+		public const string pMedicalEpisode = "MedicalEpisode";
 		#endregion
 
 		#region Object description
@@ -61,6 +63,18 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cLekPreps]; }
 		}
+
+		public OUTCOME_OF_INSPECTION OutcomeOfInspection
+		{
+			get { return (OUTCOME_OF_INSPECTION)Fields[pOutcomeOfInspection].Value; }
+			set { Fields[pOutcomeOfInspection].Value = value; }
+		}
+
+		public MEDICAL_EPISODE MedicalEpisode
+		{
+			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
+			set { Fields[pMedicalEpisode].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +92,8 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaMovementResultLekPrepLinkID = new StepString(aMovementResultLekPrepLinkID);
 		public static readonly StepString sicLekPreps = new StepString(cLekPreps);
+		public static readonly StepString sipOutcomeOfInspection = new StepString(pOutcomeOfInspection);
+		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aVimisCdaConsultationDocumentID = "VimisCdaConsultationDocumentID";
+		public const string pMedicalExamination = "MedicalExamination";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,12 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aVimisCdaConsultationDocumentID]; }
 		}
+
+		public MEDICAL_EXAMINATION MedicalExamination
+		{
+			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
+			set { Fields[pMedicalExamination].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +78,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaVimisCdaConsultationDocumentID = new StepString(aVimisCdaConsultationDocumentID);
+		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
 	}
 }

@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aVimisHospitalEpicrisisID = "VimisHospitalEpicrisisID";
 		public const string pCardNote = "CardNote";
+		public const string pEmergencyEvent = "EmergencyEvent";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,12 @@ namespace AKUZ.Entities
 			get { return (CARD_NOTE)Fields[pCardNote].Value; }
 			set { Fields[pCardNote].Value = value; }
 		}
+
+		public EMERGENCY_EVENT EmergencyEvent
+		{
+			get { return (EMERGENCY_EVENT)Fields[pEmergencyEvent].Value; }
+			set { Fields[pEmergencyEvent].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +86,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaVimisHospitalEpicrisisID = new StepString(aVimisHospitalEpicrisisID);
 		public static readonly StepString sipCardNote = new StepString(pCardNote);
+		public static readonly StepString sipEmergencyEvent = new StepString(pEmergencyEvent);
 		#endregion
 	}
 }

@@ -184,7 +184,7 @@ namespace AKUZ.Entities {
 	    protected override void Initialize() {
 	        base.Initialize();
             // New templates default to the locally configured hospital and to printing.
-            PerformerLpu = PriteTra.Common.BaseObjectExtensions.GetTheSame<LPU_MAIN>(LocalConfiguration.LpuMain);
+            PerformerLpu = VCLib.Extensions.BaseObject.BaseObjectExtensions.GetTheSame<LPU_MAIN>(LocalConfiguration.LpuMain);
 	        RequiresPrinting.Value = true;
 	    }
 

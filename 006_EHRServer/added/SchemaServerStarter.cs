@@ -5,8 +5,7 @@ namespace EHR.Server
 {
 	/// <summary>
 	/// Registers the EHR schema's server components (reference books of the federal NSI) with the host. Written
-	/// like AKUZ's SchemaServerStarter; the components of 006 that are not in the build yet (see EHRServer.csproj)
-	/// are registered when they come in.
+	/// like AKUZ's SchemaServerStarter.
 	/// </summary>
 	internal class SchemaServerStarter : SchemaStarter
 	{
@@ -26,6 +25,12 @@ namespace EHR.Server
 			starter.OverrideComponent(PriteTra.Server.Holders.UsersHolder.Key, typeof(EHR.Server.UsersHolder));
 			starter.AddComponent(SaveNotifyHandler.Key, typeof(SaveNotifyHandler));
 			starter.AddComponent(DeleteNotifyHandler.Key, typeof(DeleteNotifyHandler));
+			starter.AddComponent(EHRRefBooksHolder.Key, typeof(EHRRefBooksHolder));
+			starter.AddComponent(EhrReferenceHolder.Key, typeof(EhrReferenceHolder));
+			starter.AddComponent(GetEhrItemsHolder.Key, typeof(GetEhrItemsHolder));
+			starter.AddComponent(EHR_RUS_MDN366_Holder.Key, typeof(EHR_RUS_MDN366_Holder));
+			starter.AddComponent(ScriptCreatorHandler.Key, typeof(ScriptCreatorHandler));
+			starter.AddComponent(LoadEHRProcessHolder.Key, typeof(LoadEHRProcessHolder));
 		}
 	}
 }

@@ -322,7 +322,7 @@ namespace EHR.Server
 		/// <inheritdoc/>
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
 		{
-			if (stage == NotifyStage.Notification)
+			if (stage == NotifyStage.After)
 			{
 				EHR_RUS_REF_BOOKS masterObject = process.Object as EHR_RUS_REF_BOOKS;
 				if (masterObject != null)

@@ -228,7 +228,7 @@ namespace EHR.Server
             }
             else
             {
-                var criteria = (Operator)process.GetParameterValue("criteria");
+                var criteria = (ICriterion)process.GetParameterValue("criteria");
                 var pc = (PathsCollection)process.GetParameterValue("pc");
                 if (criteria != null || pc != null)
                 {

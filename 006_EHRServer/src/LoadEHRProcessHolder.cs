@@ -2,9 +2,7 @@ using EHR.Entities;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.UI;
-using PriteTra.Deco;
 using PriteTra.Description;
-using PriteTra.DX.Tasks;
 using PriteTra.Expression;
 using PriteTra.Parsing;
 using PriteTra.Processes;
@@ -22,6 +20,7 @@ using System.Text;
 using System.Data;
 using System.Net;
 using System.IO;
+using Path = System.IO.Path;
 using System.ServiceModel;
 using System.Threading;
 using System.Collections.Concurrent;
@@ -434,7 +433,7 @@ namespace EHR.Server
                             {
                                 Buttons = MessageBoxButtons.OK,
                                 Caption = "Невозможно загрузить справочник",
-                                Icon = MessageBoxIcon.Exclamation,
+                                Icon = MessageBoxIcon.Warning,
                                 Text = $"Справочник \"{code_fe}\" версии {version_fe} уже в процессе загрузки!"
                             });
                         break;

@@ -15,7 +15,6 @@ using IProcess = VCLib.Common.IProcess;
 using Process = VCLib.Common.Process;
 using ProcessKey = PriteTra.Common.ProcessKey;
 using System.Xml.Linq;
-using System.IO;
 
 namespace EHR.Server
 {

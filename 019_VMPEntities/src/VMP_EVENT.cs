@@ -11,7 +11,7 @@ using VCLib.Entities;
 namespace VMP.Entities
 {
     /// <summary>
-    /// Случай ВМП (only the attributes that the built code uses so far: the patient of PatientInfoForm; the stages and statuses wait for the rest of 018_VMPClient)
+    /// Случай ВМП: пациент, этапы (поликлиника, подтверждение, выбор МО, оказание) и статус
     /// </summary>
     [Serializable]
     public class VMP_EVENT : VCLibDataObject
@@ -24,9 +24,33 @@ namespace VMP.Entities
         public const string aCloseDate = "CloseDate";
         public const string pPatientInfo = "PatientInfo";
         public const string cVmpStageFiless = "VmpStageFiless";
+        public const string aEmergencyHelp = "EmergencyHelp";
+        public const string chCurrentStatus = "CurrentStatus";
+        public const string cVmpEventStages = "VmpEventStages";
+        public const string lPolyclinicVmpStage = "PolyclinicVmpStage";
+        public const string lMedicalCareConfirmationStage = "MedicalCareConfirmationStage";
+        public const string lChoiceMedicalCareProviderStage = "ChoiceMedicalCareProviderStage";
+        public const string lVmpExecutionResultStage = "VmpExecutionResultStage";
+
+        /// <summary>
+        /// Коды статусов случая: те же, что VMP_EVENT_STATUS.enumStatuses
+        /// </summary>
+        public enum CurrentStatusEnum
+        {
+            Created = (int)VMP_EVENT_STATUS.enumStatuses.Created,
+            Open = (int)VMP_EVENT_STATUS.enumStatuses.Open,
+            HospZavOtd = (int)VMP_EVENT_STATUS.enumStatuses.HospZavOtd,
+            HospMedCategory = (int)VMP_EVENT_STATUS.enumStatuses.HospMedCategory,
+            Refusal = (int)VMP_EVENT_STATUS.enumStatuses.Refusal
+        }
 
         public const string ObjectDescription = "Случай ВМП";
         public const string _Entity = "VMP.VMP_EVENT";
+        /// <summary>
+        /// The entity name, as the client lists and forms name it.
+        /// </summary>
+        public const string EntityId = _Entity;
+        public const string EntityName = _Entity;
 
         public static readonly StepString siaVmpEventID = new StepString(aVmpEventID);
         public static readonly StepString siaNumber = new StepString(aNumber);
@@ -34,6 +58,17 @@ namespace VMP.Entities
         public static readonly StepString siaCloseDate = new StepString(aCloseDate);
         public static readonly StepString sipPatientInfo = new StepString(pPatientInfo);
         public static readonly StepString sicVmpStageFiless = new StepString(cVmpStageFiless);
+        public static readonly StepString siaEmergencyHelp = new StepString(aEmergencyHelp);
+        public static readonly StepString sichCurrentStatus = new StepString(chCurrentStatus);
+        /// <summary>
+        /// The name of the status choice, as ChoiceOperand takes it.
+        /// </summary>
+        public const string siaCurrentStatusId = chCurrentStatus;
+        public static readonly StepString sicVmpEventStages = new StepString(cVmpEventStages);
+        public static readonly StepString silPolyclinicVmpStage = new StepString(lPolyclinicVmpStage);
+        public static readonly StepString silMedicalCareConfirmationStage = new StepString(lMedicalCareConfirmationStage);
+        public static readonly StepString silChoiceMedicalCareProviderStage = new StepString(lChoiceMedicalCareProviderStage);
+        public static readonly StepString silVmpExecutionResultStage = new StepString(lVmpExecutionResultStage);
 
         #endregion
 
@@ -108,6 +143,66 @@ namespace VMP.Entities
         public ChildList VmpStageFiless
         {
             get { return (ChildList)Fields[cVmpStageFiless]; }
+        }
+
+        /// <summary>
+        /// Экстренная помощь
+        /// </summary>
+        public BoolField EmergencyHelp
+        {
+            get { return (BoolField)Fields[aEmergencyHelp]; }
+        }
+
+        /// <summary>
+        /// Текущий статус случая (CurrentStatusEnum)
+        /// </summary>
+        public ChoiceField CurrentStatus
+        {
+            get { return (ChoiceField)Fields[chCurrentStatus]; }
+        }
+
+        /// <summary>
+        /// Этапы случая (VMP_EVENT_STAGE)
+        /// </summary>
+        public ChildList VmpEventStages
+        {
+            get { return (ChildList)Fields[cVmpEventStages]; }
+        }
+
+        /// <summary>
+        /// Этап направления поликлиникой
+        /// </summary>
+        public POLYCLINIC_VMP_STAGE PolyclinicVmpStage
+        {
+            get { return (POLYCLINIC_VMP_STAGE)Fields[lPolyclinicVmpStage].Value; }
+            set { Fields[lPolyclinicVmpStage].Value = value; }
+        }
+
+        /// <summary>
+        /// Этап подтверждения необходимости помощи
+        /// </summary>
+        public MEDICAL_CARE_CONFIRMATION_STAGE MedicalCareConfirmationStage
+        {
+            get { return (MEDICAL_CARE_CONFIRMATION_STAGE)Fields[lMedicalCareConfirmationStage].Value; }
+            set { Fields[lMedicalCareConfirmationStage].Value = value; }
+        }
+
+        /// <summary>
+        /// Этап выбора МО
+        /// </summary>
+        public CHOICE_MEDICAL_CARE_PROVIDER_STAGE ChoiceMedicalCareProviderStage
+        {
+            get { return (CHOICE_MEDICAL_CARE_PROVIDER_STAGE)Fields[lChoiceMedicalCareProviderStage].Value; }
+            set { Fields[lChoiceMedicalCareProviderStage].Value = value; }
+        }
+
+        /// <summary>
+        /// Этап оказания помощи
+        /// </summary>
+        public VMP_EXECUTION_RESULT_STAGE VmpExecutionResultStage
+        {
+            get { return (VMP_EXECUTION_RESULT_STAGE)Fields[lVmpExecutionResultStage].Value; }
+            set { Fields[lVmpExecutionResultStage].Value = value; }
         }
 
         #endregion

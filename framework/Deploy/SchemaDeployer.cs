@@ -22,6 +22,11 @@ namespace PriteTra.Deploy
 	{
 		public const string EntitiesEntity = "VCLib.ENTITIES";
 
+		/// <summary>
+		/// The DDL commands run in one transaction (each takes a few of PostgreSQL's lock slots).
+		/// </summary>
+		private const int DdlPartCommands = 500;
+
 		private readonly string connectionString;
 
 		public SchemaDeployer(string connectionString)
@@ -51,6 +56,13 @@ namespace PriteTra.Deploy
 				if (existingTables == null || !existingTables.Contains((table.Dbo + "." + table.ShortName).ToLowerInvariant()))
 					GenerateXml.UpdateDBFromObjDescription(database, description);
 			}
+			// PostgreSQL cuts names at 63 characters: a longer unique-constraint name gets the short form that 010
+			// gives foreign keys (ending in a hash), so two long names with the same beginning stay apart.
+			foreach (var table in database.Tables.Values)
+			{
+				foreach (DBStructure.UniqueConstraint constraint in table.UniqueConstraints)
+					constraint.Name = ForeignKey.MakeFKShortName(constraint.Name) ?? constraint.Name;
+			}
 			return project;
 		}
 
@@ -71,7 +83,8 @@ namespace PriteTra.Deploy
 		}
 
 		/// <summary>
-		/// Runs the DDL and fills the registry in one transaction; the descriptions get their ids.
+		/// Runs the DDL in parts of DdlPartCommands commands, a transaction each, and fills the registry with the last
+		/// part; the descriptions get their ids. A part that fails leaves the parts before it in place.
 		/// </summary>
 		public void Deploy()
 		{
@@ -82,16 +95,51 @@ namespace PriteTra.Deploy
 			{
 				connection.Open();
 				var ddl = dialect.DoModelTransform(BuildModel(ReadTables(connection)).GetXml());
-				using (var transaction = connection.BeginTransaction())
+				// PostgreSQL keeps a lock on each relation made until the transaction ends, and its lock table is small
+				// (max_locks_per_transaction 64 by default), too small for the thousands of tables of all entities: the
+				// DDL runs in parts of DdlPartCommands commands, a transaction each; the registry comes with the last part.
+				var parts = SplitDdl(ddl, DdlPartCommands);
+				for (var i = 0; i < parts.Count; i++)
 				{
-					new DBUtils.DBUtils(dialect, connection, transaction).ParseCommands(new StringReader(ddl));
-					EntityRegistry.Synchronize(connection, transaction, ObjectDescriptionHelper.CurrentSet, true);
-					transaction.Commit();
+					using (var transaction = connection.BeginTransaction())
+					{
+						new DBUtils.DBUtils(dialect, connection, transaction).ParseCommands(new StringReader(parts[i]));
+						if (i == parts.Count - 1)
+							EntityRegistry.Synchronize(connection, transaction, ObjectDescriptionHelper.CurrentSet, true);
+						transaction.Commit();
+					}
 				}
 			}
 			var provider = DataProvider.IsSet ? DataProvider.Current as PostgreDataProvider : null;
 			if (provider != null)
 				provider.ResetRegistry();
+		}
+
+		/// <summary>
+		/// The DDL cut after every count-th command separator (--pgsql:go); at least one part.
+		/// </summary>
+		private static List<string> SplitDdl(string ddl, int count)
+		{
+			var parts = new List<string>();
+			var part = new System.Text.StringBuilder();
+			var commands = 0;
+			using (var reader = new StringReader(ddl))
+			{
+				string line;
+				while ((line = reader.ReadLine()) != null)
+				{
+					part.AppendLine(line);
+					if (string.Equals(line.Trim(), "--pgsql:go", StringComparison.OrdinalIgnoreCase) && ++commands == count)
+					{
+						parts.Add(part.ToString());
+						part.Clear();
+						commands = 0;
+					}
+				}
+			}
+			if (part.Length > 0 || parts.Count == 0)
+				parts.Add(part.ToString());
+			return parts;
 		}
 
 		/// <summary>

@@ -10,8 +10,8 @@ using PriteTra.Parsing;
 namespace Entities.Tests
 {
 	/// <summary>
-	/// A database of its own per test class (AKUZ_TEST_PG, a local PostgreSQL by default) with the schema of all
-	/// entities of the build deployed, and the PostgreSQL provider on it as DataProvider.Current.
+	/// One database for the test classes of the Database collection (AKUZ_TEST_PG, a local PostgreSQL by default) with the
+	/// schema of all entities of the build deployed, and the PostgreSQL provider on it as DataProvider.Current.
 	/// </summary>
 	public class DatabaseFixture : IDisposable
 	{

@@ -11,7 +11,8 @@ namespace Entities.Tests
 	/// <summary>
 	/// Value queries, EXISTS conditions, lookups and sorting over stored OBSC entities.
 	/// </summary>
-	public class ExpressionTests : IClassFixture<DatabaseFixture>
+	[Collection(DatabaseCollection.Name)]
+	public class ExpressionTests
 	{
 		private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 

@@ -13,7 +13,8 @@ namespace Entities.Tests
 	/// <summary>
 	/// Save, fetch, query and delete of real entities through the PostgreSQL provider.
 	/// </summary>
-	public class PersistenceTests : IClassFixture<DatabaseFixture>
+	[Collection(DatabaseCollection.Name)]
+	public class PersistenceTests
 	{
 		private readonly DatabaseFixture db;
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using AKUZ.Entities;
+using Npgsql;
 using PriteTra.Deploy;
 using PriteTra.Description;
 using VCLib.Entities;
@@ -11,12 +13,20 @@ namespace Entities.Tests
 	/// <summary>
 	/// The schema deployed for all entities of the build.
 	/// </summary>
-	public class SchemaTests : IClassFixture<DatabaseFixture>
+	[Collection(DatabaseCollection.Name)]
+	public class SchemaTests
 	{
 		private const string ForeignKeyOn = "select count(*) from information_schema.table_constraints c join information_schema.key_column_usage k" +
 			" on k.constraint_schema = c.constraint_schema and k.constraint_name = c.constraint_name" +
 			" join information_schema.constraint_column_usage r on r.constraint_schema = c.constraint_schema and r.constraint_name = c.constraint_name" +
 			" where c.constraint_type = 'FOREIGN KEY' and k.table_schema = @p0 and k.table_name = @p1 and k.column_name = @p2 and r.table_schema = @p3 and r.table_name = @p4";
+
+		/// <summary>
+		/// Every foreign key of the database as "schema.table.column>schema.table" (the referenced table).
+		/// </summary>
+		private const string ForeignKeys = "select n.nspname || '.' || c.relname || '.' || a.attname || '>' || rn.nspname || '.' || rc.relname from pg_constraint k" +
+			" join pg_class c on c.oid = k.conrelid join pg_namespace n on n.oid = c.relnamespace join pg_class rc on rc.oid = k.confrelid" +
+			" join pg_namespace rn on rn.oid = rc.relnamespace join pg_attribute a on a.attrelid = k.conrelid and a.attnum = k.conkey[1] where k.contype = 'f'";
 
 		private readonly DatabaseFixture db;
 
@@ -28,30 +38,51 @@ namespace Entities.Tests
 		[Fact]
 		public void EveryEntityHasItsTableKeysAndRegistryRow()
 		{
-			// A second deploy on the same database (the server's DeploySchema=true at each start) adds only what is missing.
+			// A second deploy on the same database (the server's DeploySchema=true at each start) adds only what is missing:
+			// here the tables of AKUZ.Entities.
+			ObjectDescriptionBuilder.AddAssembly(db.Set, typeof(MKB).Assembly);
 			new SchemaDeployer(db.ConnectionString).Deploy();
+			// The catalog is read once (a query per link takes minutes over thousands of tables).
+			var tables = new HashSet<string>(Rows("select table_schema || '.' || table_name from information_schema.tables"));
+			var keys = new HashSet<string>(Rows(ForeignKeys));
+			var registry = new HashSet<string>(Rows("select entname || '=' || entityid from vclib.t_entities"));
 			var missing = new List<string>();
 			foreach (var d in db.Set.Descriptions)
 			{
-				var table = d.MappingInfo.DefaultTable;
-				var schema = table.Dbo.ToLowerInvariant();
-				var name = table.ShortName.ToLowerInvariant();
-				if ((long)db.Scalar("select count(*) from information_schema.tables where table_schema = @p0 and table_name = @p1", schema, name) != 1)
-					missing.Add("table " + table.Name);
-				if (d.BaseDescription != null && (long)db.Scalar(ForeignKeyOn, schema, name, d.PrimaryKey.Name.ToLowerInvariant(),
-					d.BaseDescription.MappingInfo.DefaultTable.Dbo.ToLowerInvariant(), d.BaseDescription.MappingInfo.DefaultTable.ShortName.ToLowerInvariant()) != 1)
+				var table = Lower(d.MappingInfo.DefaultTable);
+				if (!tables.Contains(table))
+					missing.Add("table " + d.MappingInfo.DefaultTable.Name);
+				if (d.BaseDescription != null && !keys.Contains(table + "." + d.PrimaryKey.Name.ToLowerInvariant() + ">" + Lower(d.BaseDescription.MappingInfo.DefaultTable)))
 					missing.Add("key of " + d.Name + " to its base");
-				foreach (var link in d.Attributes.OfType<IParentAttributeDescription>().Where(a => a.Owner == d))
+				foreach (var link in d.Attributes.OfType<IParentAttributeDescription>().Where(a => a.Owner == d && a.IsMappedToDB))
 				{
-					var target = link.RelatedObjectDescription.MappingInfo.DefaultTable;
-					if ((long)db.Scalar(ForeignKeyOn, schema, name, link.Name.ToLowerInvariant(), target.Dbo.ToLowerInvariant(), target.ShortName.ToLowerInvariant()) != 1)
+					if (!keys.Contains(table + "." + link.Name.ToLowerInvariant() + ">" + Lower(link.RelatedObjectDescription.MappingInfo.DefaultTable)))
 						missing.Add("foreign key " + link);
 				}
-				if (!d.Index.Equals(db.Scalar("select entityid from vclib.t_entities where entname = @p0", d.Name)))
+				if (!registry.Contains(d.Name + "=" + d.Index))
 					missing.Add("registry row of " + d.Name);
 			}
 			Assert.Empty(missing);
-			Assert.True(db.Set.Descriptions.Count > 10);
+			Assert.True(db.Set.Descriptions.Count > 1000);
+		}
+
+		private static string Lower(ITable table)
+		{
+			return (table.Dbo + "." + table.ShortName).ToLowerInvariant();
+		}
+
+		private IEnumerable<string> Rows(string sql)
+		{
+			using (var connection = new NpgsqlConnection(db.ConnectionString))
+			{
+				connection.Open();
+				using (var command = new NpgsqlCommand(sql, connection))
+				using (var reader = command.ExecuteReader())
+				{
+					while (reader.Read())
+						yield return reader.GetString(0);
+				}
+			}
 		}
 
 		[Fact]

@@ -14,7 +14,8 @@ namespace Entities.Tests
 	/// Conditions that become sub-queries and system steps in PostgreSQL (EXISTS tied to the outer row, child
 	/// lists reached through links, the entity id, an empty link), and the enum holder read from the database.
 	/// </summary>
-	public class SubQueryTests : IClassFixture<DatabaseFixture>
+	[Collection(DatabaseCollection.Name)]
+	public class SubQueryTests
 	{
 		private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 

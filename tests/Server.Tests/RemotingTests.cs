@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
+using EHR.Entities;
 using OBSC.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Common;
+using VCLib.Entities;
 using VCLib.Remoting;
 using Xunit;
 
@@ -34,6 +37,29 @@ namespace Server.Tests
 			Assert.Contains("EHR.SaveNotifyHandler=EHR.Server.SaveNotifyHandler", components);
 			Assert.Contains("EHR.DeleteNotifyHandler=EHR.Server.DeleteNotifyHandler", components);
 			Assert.Contains("PriteTra.ParametersHolder=EHR.Server.ParametersHolder", components);
+		}
+
+		[Fact]
+		public void EhrReferenceBookSavedByTheClientIsServedByTheEhrRefBooksHolder()
+		{
+			RemotingClient.Connect("127.0.0.1", server.Port);
+			var apartment = new Apartment();
+			var book = EHR_RUS_REF_BOOKS.GetInstance(true, apartment);
+			book.Code.Value = "T" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpperInvariant();
+			book.Name.Value = "Страховые медицинские организации";
+			book.OID.Value = "1.2.643.5.1.13.13.99.2.183";
+			book.CurrVersion.Value = "2.14";
+			book.Deleted.Value = false;
+			book.Entities = ENTITIES.GetInstance(BaseObject.GetObjectDescription(EHR_RUS_MDN366._Entity).Index, apartment);
+
+			book.Save();
+
+			var latest = new Process("GetRefBookLatestVersionProcess");
+			latest.SetParameterValue("CodeEHR", book.Code.Value);
+			Assert.Equal("2.14", latest.Run()[latest]);
+			var guid = new Process("GetLatestEhrRefBookProcess");
+			guid.SetParameterValue("CodeEHR", book.Code.Value);
+			Assert.Equal(book.PrimaryKeyAsString, guid.Run()[guid]);
 		}
 
 		[Fact]

@@ -221,6 +221,14 @@ namespace PriteTra.Common
 			return GetAttributeDescription(GetObjectDescription(entityName), path, throwIfMissing);
 		}
 
+		/// <summary>
+		/// As above, for the entity of the entity id (VCLib.T_ENTITIES.EntityID).
+		/// </summary>
+		public static IAttributeDescription GetAttributeDescription(int entityIndex, ILexem path, bool throwIfMissing = true)
+		{
+			return GetAttributeDescription(GetObjectDescription(entityIndex), path, throwIfMissing);
+		}
+
 		public IAttributeDescription GetAttributeDescription(ILexem path, bool throwIfMissing = true)
 		{
 			return GetAttributeDescription(Description, path, throwIfMissing);

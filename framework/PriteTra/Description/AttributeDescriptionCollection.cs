@@ -16,6 +16,24 @@ namespace PriteTra.Description
 			get { return byName.TryGetValue(name, out var a) ? a : null; }
 		}
 
+		/// <summary>
+		/// The attribute at the position (in the order they were added).
+		/// </summary>
+		public IAttributeDescription this[int index]
+		{
+			get { return items[index]; }
+		}
+
+		public bool TryGetValue(string name, out IAttributeDescription attribute)
+		{
+			if (name == null)
+			{
+				attribute = null;
+				return false;
+			}
+			return byName.TryGetValue(name, out attribute);
+		}
+
 		public ICollection<IAttributeDescription> Values
 		{
 			get { return items; }

@@ -15,6 +15,12 @@ namespace PriteTra.Description
 		Bool,
 		Binary,
 		/// <summary>A parent link, child list or back-link: the value is an object.</summary>
-		Reference
+		Reference,
+		/// <summary>Integer by the name some callers use.</summary>
+		Int32 = Integer,
+		/// <summary>Bool by the name some callers use.</summary>
+		Boolean = Bool,
+		/// <summary>A floating-point value; no field class of the framework has it yet.</summary>
+		Double = Reference + 1
 	}
 }

@@ -20,6 +20,10 @@ namespace PriteTra.Description
 		bool IsCalculating { get; }
 		bool IsLexem { get; }
 		bool IsSpread { get; }
+		/// <summary>A value from a fixed list (the choice attributes).</summary>
+		bool IsEnum { get; }
+		/// <summary>An attribute added to the entity at run time, not declared by its class.</summary>
+		bool IsCustom { get; }
 		/// <summary>The kind of value (from the field class).</summary>
 		DataType Type { get; }
 	}

@@ -8,6 +8,10 @@ namespace PriteTra.Description
 		/// <summary>Entity name, "Domain.SHORT" (the _Entity constant).</summary>
 		string Name { get; }
 		string ShortName { get; }
+		/// <summary>The schema: the part of Name before the dot.</summary>
+		string SchemaName { get; }
+		/// <summary>The attribute by which the entity's rows group into a tree in lists; null when they do not.</summary>
+		string CanGroupInTreeListBy { get; }
 		/// <summary>Caption: the ObjectDescription constant.</summary>
 		string Description { get; }
 		/// <summary>Entity type id (the type_ column, VCLib.T_ENTITIES.EntityID).</summary>
@@ -18,5 +22,9 @@ namespace PriteTra.Description
 		IObjectMappingInfo MappingInfo { get; }
 		IValueAttributeDescription PrimaryKey { get; }
 		AttributeDescriptionCollection Attributes { get; }
+		/// <summary>The attributes by position (Attributes).</summary>
+		AttributeDescriptionCollection Fields { get; }
+		/// <summary>The entity's custom settings by name (e.g. the attribute that an outside column name maps to); a missing name gives null.</summary>
+		System.Collections.Specialized.NameValueCollection Custom { get; }
 	}
 }

@@ -31,6 +31,16 @@ namespace PriteTra.Description
 
 		public string ShortName { get; private set; }
 
+		public string SchemaName
+		{
+			get { return Data.Schema; }
+		}
+
+		public string CanGroupInTreeListBy
+		{
+			get { return null; }
+		}
+
 		public string Description { get; private set; }
 
 		public int Index { get; private set; }
@@ -64,6 +74,16 @@ namespace PriteTra.Description
 		{
 			get { return attributes; }
 		}
+
+		public AttributeDescriptionCollection Fields
+		{
+			get { return Attributes; }
+		}
+
+		/// <summary>
+		/// Empty until something sets the entity's custom settings.
+		/// </summary>
+		public System.Collections.Specialized.NameValueCollection Custom { get; } = new System.Collections.Specialized.NameValueCollection();
 
 		public override string ToString()
 		{

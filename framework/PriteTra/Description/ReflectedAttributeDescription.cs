@@ -91,6 +91,19 @@ namespace PriteTra.Description
 			get { return false; }
 		}
 
+		public bool IsEnum
+		{
+			get { return IsChoice; }
+		}
+
+		/// <summary>
+		/// False: a reflected attribute is declared by its entity class.
+		/// </summary>
+		public bool IsCustom
+		{
+			get { return false; }
+		}
+
 		public DataType Type
 		{
 			get

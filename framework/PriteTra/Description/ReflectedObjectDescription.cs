@@ -39,6 +39,23 @@ namespace PriteTra.Description
 
 		public string ShortName { get; private set; }
 
+		public string SchemaName
+		{
+			get { return Domain; }
+		}
+
+		/// <summary>
+		/// The entity class's constant CanGroupInTreeListBy, if it declares one.
+		/// </summary>
+		public string CanGroupInTreeListBy
+		{
+			get
+			{
+				var constant = EntityType == null ? null : EntityType.GetField("CanGroupInTreeListBy", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy);
+				return constant == null ? null : constant.GetValue(null) as string;
+			}
+		}
+
 		public string Description { get; private set; }
 
 		/// <summary>
@@ -64,6 +81,16 @@ namespace PriteTra.Description
 		public IValueAttributeDescription PrimaryKey { get; internal set; }
 
 		public AttributeDescriptionCollection Attributes { get; private set; }
+
+		public AttributeDescriptionCollection Fields
+		{
+			get { return Attributes; }
+		}
+
+		/// <summary>
+		/// Empty until something sets the entity's custom settings.
+		/// </summary>
+		public System.Collections.Specialized.NameValueCollection Custom { get; } = new System.Collections.Specialized.NameValueCollection();
 
 		public override string ToString()
 		{

@@ -6,6 +6,10 @@ namespace PriteTra.Expression
 	public enum ConditionType
 	{
 		And,
-		Or
+		Or,
+		/// <summary>The name some callers use for And.</summary>
+		LogicalAnd = And,
+		/// <summary>The name some callers use for Or.</summary>
+		LogicalOr = Or
 	}
 }

@@ -15,6 +15,10 @@ namespace PriteTra.Expression
 		Like,
 		NotLike,
 		In,
-		NotIn
+		NotIn,
+		/// <summary>Equal by another name (IS: with a null right operand, IS NULL).</summary>
+		Is = Equal,
+		/// <summary>NotEqual by another name (IS NOT: with a null right operand, IS NOT NULL).</summary>
+		IsNot = NotEqual
 	}
 }

@@ -110,12 +110,24 @@ namespace VCLib.Common
 			rwLock.ExitUpgradeableReadLock();
 		}
 
-		public void UpgradeToWriterLock()
+		/// <summary>
+		/// From the upgradeable read lock to the write lock; the cookie goes back to DowngradeFromWriterLock.
+		/// </summary>
+		public LockCookie UpgradeToWriterLock()
 		{
 			rwLock.EnterWriteLock();
+			return default(LockCookie);
 		}
 
 		public void DowngradeFromWriterLock()
+		{
+			rwLock.ExitWriteLock();
+		}
+
+		/// <summary>
+		/// Back from the write lock to the upgradeable read lock taken before UpgradeToWriterLock.
+		/// </summary>
+		public void DowngradeFromWriterLock(ref LockCookie cookie)
 		{
 			rwLock.ExitWriteLock();
 		}

@@ -113,6 +113,30 @@ namespace VCLib.Common
 			return parameters.TryGetValue(name, out value);
 		}
 
+		/// <summary>
+		/// The parameter's value as T; default(T) when the process has no such parameter.
+		/// </summary>
+		public T GetParameterValue<T>(string name)
+		{
+			object value;
+			return parameters.TryGetValue(name, out value) && value != null ? (T)value : default(T);
+		}
+
+		/// <summary>
+		/// True when the process has the parameter and its value is a T.
+		/// </summary>
+		public bool TryGetParameterValue<T>(string name, out T value)
+		{
+			object raw;
+			if (parameters.TryGetValue(name, out raw) && raw is T)
+			{
+				value = (T)raw;
+				return true;
+			}
+			value = default(T);
+			return false;
+		}
+
 		public IEnumerable<string> ParameterNames
 		{
 			get { return parameters.Keys; }
@@ -136,6 +160,17 @@ namespace VCLib.Common
 			while (p.parent != null)
 				p = p.parent;
 			return p;
+		}
+
+		/// <summary>
+		/// The process to add sub-processes to so that they run in one transaction: with createNew a new
+		/// KERNEL_TRANSACTION head (this process is not added to it), else the head of this process's tree.
+		/// </summary>
+		public Process GetTransactionProcess(bool createNew)
+		{
+			if (createNew)
+				return new Process(PriteTra.Server.Processing.ServerProcessor.TRANSACTION) { NeedTransaction = true };
+			return GetHeadProcess();
 		}
 
 		/// <summary>

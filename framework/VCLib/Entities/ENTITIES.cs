@@ -22,6 +22,7 @@ namespace VCLib.Entities
 		public const string aSchema = "Schema";
 		public const string pBaseEntity = "BaseEntity";
 		public const string aBaseEntityName = "BaseEntityName";
+		public const string aCanGroupInTreeListBy = "CanGroupInTreeListBy";
 		public const string ObjectDescription = "Сущность";
 		public const string _Entity = "VCLib.ENTITIES";
 
@@ -31,6 +32,7 @@ namespace VCLib.Entities
 		public static readonly StepString siaSchema = new StepString(aSchema);
 		public static readonly StepString sipBaseEntity = new StepString(pBaseEntity);
 		public static readonly StepString siaBaseEntityName = new StepString(aBaseEntityName);
+		public static readonly StepString siaCanGroupInTreeListBy = new StepString(aCanGroupInTreeListBy);
 
 		#endregion
 
@@ -122,6 +124,14 @@ namespace VCLib.Entities
 		public StringField BaseEntityName
 		{
 			get { return (StringField)Fields[aBaseEntityName]; }
+		}
+
+		/// <summary>
+		/// The attribute by which the entity's rows group into a tree in lists (EHR reference books); null for none.
+		/// </summary>
+		public StringField CanGroupInTreeListBy
+		{
+			get { return (StringField)Fields[aCanGroupInTreeListBy]; }
 		}
 
 		#endregion

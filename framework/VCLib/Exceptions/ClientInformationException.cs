@@ -12,12 +12,13 @@ namespace VCLib.Exceptions
 	[Serializable]
 	public class ClientInformationException : Exception
 	{
-		public ClientInformationException(string message, string caption = null, MessageBoxIcon icon = MessageBoxIcon.Information, Exception innerException = null, string details = null)
+		/// <param name="advancedException">An error with the further text, when details is not given.</param>
+		public ClientInformationException(string message, string caption = null, MessageBoxIcon icon = MessageBoxIcon.Information, Exception innerException = null, string details = null, Exception advancedException = null)
 			: base(message, innerException)
 		{
 			Caption = caption;
 			Icon = icon;
-			Details = details;
+			Details = details ?? (advancedException == null ? null : advancedException.Message);
 		}
 
 		protected ClientInformationException(SerializationInfo info, StreamingContext context)

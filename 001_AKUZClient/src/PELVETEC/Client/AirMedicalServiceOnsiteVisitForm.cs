@@ -5,7 +5,7 @@ using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -17,9 +17,9 @@ namespace PELVETEC.Client
 		/// The form's bound object. Every handler reads and writes through it, so they must not run
 		/// before a data object is set.
 		/// </summary>
-		private PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT AirMedicalServiceOnsiteVisit
+		private AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT AirMedicalServiceOnsiteVisit
 		{
-			get { return (PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT)DataObjectAtPath; }
+			get { return (AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT)DataObjectAtPath; }
 		}
         /// <summary>
         /// Both kept times begin as the current local time. A first date pick therefore gets the
@@ -38,102 +38,102 @@ namespace PELVETEC.Client
 		protected override void CustomInitControls()
 		{
 			// DoctorsListView
-			this.DoctorsListView.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.sicAirMedicalServiceBaseRecordPostLinks);
+			this.DoctorsListView.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.sicAirMedicalServiceBaseRecordPostLinks);
 			PathsList pathsList338584 = new PathsList();
 			pathsList338584.Add(new Path(
-				PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD_POST_LINK.sipPost, 
-				PELVETEC.Entities.RESOURCE.sipSpeciality, 
-				PELVETEC.Entities.SPECIALITY.siaName));
+				AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD_POST_LINK.sipPost, 
+				AKUZ.Entities.RESOURCE.sipSpeciality, 
+				AKUZ.Entities.SPECIALITY.siaName));
 			pathsList338584.Add(new Path(
-				PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD_POST_LINK.sipPost, 
-				PELVETEC.Entities.POST.sipWorker, 
-				PELVETEC.Entities.WORKER.siaFIO));
+				AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD_POST_LINK.sipPost, 
+				AKUZ.Entities.POST.sipWorker, 
+				AKUZ.Entities.WORKER.siaFIO));
 			this.DoctorsListView.Attributes  = pathsList338584;
 		
 			this.Connect(this.DoctorsListView);
 			// RecordDateBox
 			
-				this.RecordDateBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaRecordDateTime  );
+				this.RecordDateBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaRecordDateTime  );
 			
 			this.Connect(this.RecordDateBox);
 			// RecordTimeBox
 			
-				this.RecordTimeBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaRecordDateTime  );
+				this.RecordTimeBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaRecordDateTime  );
 			this.RecordTimeBox.EditTextInShortDateFromat = false;
 			this.Connect(this.RecordTimeBox);
 			// DeathDateBox
 			
-				this.DeathDateBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaTimeOfDeath);
+				this.DeathDateBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaTimeOfDeath);
 			this.Connect(this.DeathDateBox);
 
 			// DeathTimeBox
 			
-				this.DeathTimeBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaTimeOfDeath);
+				this.DeathTimeBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaTimeOfDeath);
 			this.DeathTimeBox.EditTextInShortDateFromat = false;
 			this.Connect(this.DeathTimeBox);
 
 			// HospitalOutcomeComboBox
-				this.HospitalOutcomeComboBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitOutcome  );
+				this.HospitalOutcomeComboBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitOutcome  );
 			this.Connect(this.HospitalOutcomeComboBox);
             // ResultComboBox
-            this.ResultComboBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitResult)  ;
+            this.ResultComboBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitResult)  ;
             this.Connect(this.ResultComboBox);
             // MissionComboBox
-            this.MissionComboBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitMission) ;
+            this.MissionComboBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sichVisitMission) ;
             this.Connect(this.MissionComboBox);
             // MkbLinkBox
-            this.MkbLinkBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaMkb);
-			this.MkbLinkBox.FetchAttributes = new PathsCollection(PELVETEC.Entities.MKB.siaName);
+            this.MkbLinkBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaMkb);
+			this.MkbLinkBox.FetchAttributes = new PathsCollection(AKUZ.Entities.MKB.siaName);
 			this.Connect(this.MkbLinkBox);
 			// DiagnosisTextBox
 			
-				this.DiagnosisTextBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaDiagnosis);
+				this.DiagnosisTextBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaDiagnosis);
 			this.Connect(this.DiagnosisTextBox);
 			// ResponsibleDoctorLinkBox
 			
-				this.ResponsibleDoctorLinkBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.sipResponsibleDoctor);
+				this.ResponsibleDoctorLinkBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.sipResponsibleDoctor);
 			// Only resources in divisions whose branch belongs to the local main LPU can be chosen
 			// as responsible doctor.
 			this.ResponsibleDoctorLinkBox.HiddenFilter = 
 				new Criterion(
 					new Path(
-					PELVETEC.Entities.RESOURCE.sipDivision, 
-					PELVETEC.Entities.DIVISION.sipBranch,
-					PELVETEC.Entities.BRANCH.sipLpuMain),
-					new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.LpuMain));
+					AKUZ.Entities.RESOURCE.sipDivision, 
+					AKUZ.Entities.DIVISION.sipBranch,
+					AKUZ.Entities.BRANCH.sipLpuMain),
+					new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain));
 
 			
 			
 			this.Connect(this.ResponsibleDoctorLinkBox);
 			// EmergencyVehicleVcLibLinkBox
 			
-				this.EmergencyVehicleVcLibLinkBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipAirMedicalServiceEmergencyVehicle)  ;
+				this.EmergencyVehicleVcLibLinkBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipAirMedicalServiceEmergencyVehicle)  ;
 			this.Connect(this.EmergencyVehicleVcLibLinkBox);
 			// HospitalizationToLpuLinkBox
 			
-				this.HospitalizationToLpuLinkBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipHospitalizationToLpu);
+				this.HospitalizationToLpuLinkBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipHospitalizationToLpu);
 			this.Connect(this.HospitalizationToLpuLinkBox);
 
 			// EvacuationToLpuLinkBox
 			
-				this.EvacuationToLpuLinkBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipEvacuationToLpu)  ;
+				this.EvacuationToLpuLinkBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.sipEvacuationToLpu)  ;
 			
 			this.Connect(this.EvacuationToLpuLinkBox);
 			// VisitEndDateBox
 			
-				this.VisitEndDateBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaVisitEndTime);
+				this.VisitEndDateBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaVisitEndTime);
 			
 			this.Connect(this.VisitEndDateBox);
 			// VisitEndTimeBox
 			
-				this.VisitEndTimeBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaVisitEndTime);
+				this.VisitEndTimeBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaVisitEndTime);
 			this.VisitEndTimeBox.EditTextInShortDateFromat = false ;
 			this.Connect(this.VisitEndTimeBox);
 			// KilometrageNumBox
 			
-				this.KilometrageNumBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaKilometrage);
+				this.KilometrageNumBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaKilometrage);
 			this.Connect(this.KilometrageNumBox);
-            this.TaskPrepareTextBox.SetDataPath(PELVETEC.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaBrigadePreparationTime);
+            this.TaskPrepareTextBox.SetDataPath(AKUZ.Entities.AIR_MEDICAL_SERVICE_ONSITE_VISIT.siaBrigadePreparationTime);
             this.Connect(this.TaskPrepareTextBox);
         }
 
@@ -146,7 +146,7 @@ namespace PELVETEC.Client
 		{
 			PathsCollection res = base.GetRequiredAttributes(context);
 			res.Add(new Path(
-				PELVETEC.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaMkb));
+				AKUZ.Entities.AIR_MEDICAL_SERVICE_BASE_RECORD.siaMkb));
 			return res;
 		}
 		#endregion
@@ -260,11 +260,11 @@ namespace PELVETEC.Client
             PathsCollection hiddenFilterAttributes = new PathsCollection();
             hiddenFilterAttributes.Add(
                 new Path(
-                    PELVETEC.Entities.POST.sipWorker,
+                    AKUZ.Entities.POST.sipWorker,
                     BaseObject.SSDisplayName));
             hiddenFilterAttributes.Add(
                 new Path(
-                    PELVETEC.Entities.RESOURCE.sipSpeciality,
+                    AKUZ.Entities.RESOURCE.sipSpeciality,
                     BaseObject.SSDisplayName));
             listParameters.FetchAttributes = hiddenFilterAttributes;
             if (AirMedicalServiceOnsiteVisit.AirMedicalServiceBaseRecordPostLinks.Count > 0)
@@ -277,13 +277,13 @@ namespace PELVETEC.Client
                 }
                 listParameters.HiddenFilterLexem = new Criterion(
                     new Path(
-                        PELVETEC.Entities.POST.sipWorker,
-                        PELVETEC.Entities.WORKER.siaWorkerID),
+                        AKUZ.Entities.POST.sipWorker,
+                        AKUZ.Entities.WORKER.siaWorkerID),
                     workerValuesLexemList,CriterionOperator.NotIn,
                     true);
             }
             BaseObject selectedObject = PriteTra.Processes.UI.OpenListProcess.OpenListModal(listParameters);
-            PELVETEC.Entities.POST post = selectedObject as PELVETEC.Entities.POST;
+            AKUZ.Entities.POST post = selectedObject as AKUZ.Entities.POST;
 			if (post != null)
 			{
 				AIR_MEDICAL_SERVICE_BASE_RECORD_POST_LINK item = 

@@ -20,7 +20,7 @@ using PriteTra.Description.Data;
 using PriteTra.Expression;
 using VCLib.WinForms.Controls;
 using VCLib.Extensions.Array;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using System.Web;
 using mshtml;

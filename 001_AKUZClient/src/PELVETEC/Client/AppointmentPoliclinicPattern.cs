@@ -7,7 +7,7 @@ using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.NetGrid;
 using PriteTra.Common;
 using PriteTra.UI.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client;
 using PriteTra.Client.WinAppFramework;
 using PriteTra.Expression;
@@ -381,7 +381,7 @@ namespace PELVETEC.Client
             {
                 Query QueryPRECORD = new Query("PELVETEC.REPEATED_PRESCRIPTION_RECORD");
                 Criteria criteria = new Criteria();
-                criteria.Add(new Criterion(new Path(PELVETEC.Entities.MEDICAL_RECORD.sipPost), new BaseObjectOperand(this.CurrentPost)));
+                criteria.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_RECORD.sipPost), new BaseObjectOperand(this.CurrentPost)));
 
                 // A repeat record qualifies when its event has an ambulance entry dated
                 // CurrentDate, or has no ambulance entries at all. The first check compares for
@@ -391,11 +391,11 @@ namespace PELVETEC.Client
                 Criteria crInDis = new Criteria(ConditionType.And);
                 CriterionChildExists ccDis = new CriterionChildExists()
                 {
-                    Path = new Path(PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances),
+                    Path = new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances),
                     Condition = new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate)) };
                 crInDis.Add(ccDis);
 
-                Criterion cInDis = new Criterion(new ChildCount(new Path(PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances),
+                Criterion cInDis = new Criterion(new ChildCount(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances),
                     new Count()), new ConstOperand(0));
 
                 crIn.Add(crInDis);
@@ -588,8 +588,8 @@ namespace PELVETEC.Client
             // are limited to cards of the local LPU_MAIN and to events not of EMERGENCY_EVENT
             // type. Which post did the visit is checked later for each row.
             criteria.Add(new Criterion(new Path(ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality,SPECIALITY.siaSpecialityID), new ConstOperand(this.CurrentPost.Speciality.SpecialityID.Value)));
-            criteria.Add(new Criterion(new Path(PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-            criteria.Add(new Criterion(new Path(PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.EMERGENCY_EVENT"), CriterionOperator.NotEqual, true));
+            criteria.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
+            criteria.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.EMERGENCY_EVENT"), CriterionOperator.NotEqual, true));
 
             if (!executeNoNeed)
             {
@@ -847,11 +847,11 @@ namespace PELVETEC.Client
             {
                 this.ARMMainForm.SetInfoPanel(SelectedObject);
             }
-            else if (SelectedObject is PELVETEC.Entities.REPEATED_PRESCRIPTION_RECORD)
+            else if (SelectedObject is AKUZ.Entities.REPEATED_PRESCRIPTION_RECORD)
             {
                 this.ARMMainForm.SetInfoPanel(SelectedObject);
             }
-            else if (SelectedObject is PELVETEC.Entities.ROUTE_TO_DOCTOR_INSPECTION)
+            else if (SelectedObject is AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION)
             {
                 this.ARMMainForm.SetInfoPanel(SelectedObject);
             }

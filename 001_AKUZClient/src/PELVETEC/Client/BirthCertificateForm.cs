@@ -6,7 +6,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Common;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using SELSARIA.Entities;
 
 namespace PELVETEC.Client
@@ -108,11 +108,11 @@ namespace PELVETEC.Client
 		/// The bound data object cast to the certificate; every handler reads and writes the
 		/// certificate through it.
 		/// </summary>
-		private PELVETEC.Entities.BIRTH_CERTIFICATE BirthCertificate
+		private AKUZ.Entities.BIRTH_CERTIFICATE BirthCertificate
 		{
 			get
 			{
-				return (PELVETEC.Entities.BIRTH_CERTIFICATE)DataObjectAtPath;
+				return (AKUZ.Entities.BIRTH_CERTIFICATE)DataObjectAtPath;
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace PELVETEC.Client
 			
 			// Mother's address comes from the PELVETEC entity path, unlike the other fields, and is
 			// shown through the embedded address form.
-			AddressRealForm.SetDataPath((Step)PELVETEC.Entities.BIRTH_CERTIFICATE.sipMotherAddress);
+			AddressRealForm.SetDataPath((Step)AKUZ.Entities.BIRTH_CERTIFICATE.sipMotherAddress);
 			this.Connect(AddressRealForm);
 			
 			SubjectTextBox1.SetDataPath((Step)SELSARIA.Entities.BIRTH_CERTIFICATE.siaChildBirthAddressSubject);
@@ -251,9 +251,9 @@ namespace PELVETEC.Client
 			this.Connect(LicenceDateDateBox);
 			MotherPlaceCheckBox.SetDataPath((Step)SELSARIA.Entities.BIRTH_CERTIFICATE.siaMotherPlace);
 			this.Connect(MotherPlaceCheckBox);
-			RoutePostVCLibLinkBox.SetDataPath((Step)PELVETEC.Entities.BIRTH_CERTIFICATE.sipPost);
+			RoutePostVCLibLinkBox.SetDataPath((Step)AKUZ.Entities.BIRTH_CERTIFICATE.sipPost);
 			this.Connect(RoutePostVCLibLinkBox);
-			AddressRealForm.SetDataPath((Step)PELVETEC.Entities.BIRTH_CERTIFICATE.sipMotherAddress);
+			AddressRealForm.SetDataPath((Step)AKUZ.Entities.BIRTH_CERTIFICATE.sipMotherAddress);
 			this.Connect(AddressRealForm);
 
 		}
@@ -327,13 +327,13 @@ namespace PELVETEC.Client
 		{
 			PathsCollection attrs = base.GetRequiredAttributes(context);
 			
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipPost, PELVETEC.Entities.POST.sipWorker, PELVETEC.Entities.WORKER.siaLastName}));
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipPost, PELVETEC.Entities.POST.sipWorker, PELVETEC.Entities.WORKER.siaFirstName}));
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipPost, PELVETEC.Entities.POST.sipWorker, PELVETEC.Entities.WORKER.siaFatherName}));
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipPost, PELVETEC.Entities.RESOURCE.sipSpeciality, PELVETEC.Entities.SPECIALITY.siaName}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipPost, AKUZ.Entities.POST.sipWorker, AKUZ.Entities.WORKER.siaLastName}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipPost, AKUZ.Entities.POST.sipWorker, AKUZ.Entities.WORKER.siaFirstName}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipPost, AKUZ.Entities.POST.sipWorker, AKUZ.Entities.WORKER.siaFatherName}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipPost, AKUZ.Entities.RESOURCE.sipSpeciality, AKUZ.Entities.SPECIALITY.siaName}));
 			
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipMotherAddress, PELVETEC.Entities.PATIENT_ADDRESS.sipStreet, PELVETEC.Entities.STREET.sipCity}));
-			attrs.Add(new Path(new ILexem[] {PELVETEC.Entities.BIRTH_CERTIFICATE.sipMotherAddress, PELVETEC.Entities.PATIENT_ADDRESS.sipStreet, PELVETEC.Entities.STREET.sipDistrict}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipMotherAddress, AKUZ.Entities.PATIENT_ADDRESS.sipStreet, AKUZ.Entities.STREET.sipCity}));
+			attrs.Add(new Path(new ILexem[] {AKUZ.Entities.BIRTH_CERTIFICATE.sipMotherAddress, AKUZ.Entities.PATIENT_ADDRESS.sipStreet, AKUZ.Entities.STREET.sipDistrict}));
 			
 			// Needed by RefreshData, which reads Culled.Value on the first refresh.
 			attrs.Add(new Path((Step)SELSARIA.Entities.BIRTH_CERTIFICATE.siaCulled));

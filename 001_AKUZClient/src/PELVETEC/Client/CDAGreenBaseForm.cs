@@ -22,7 +22,7 @@ using VCLib.Exceptions;
 using VCLib.SDProcessing;
 using VCLib.SDProcessing.Types;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.MessageObjects.CDA_RU02;
 using Path = PriteTra.Expression.Path;
 using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
@@ -66,7 +66,7 @@ namespace PELVETEC.Client
 		protected override void CustomInitControls()
 		{
 			//Подготовка связки PATIENT
-			PatientdbcLabel.SetDataPath(new Path(PELVETEC.Entities.CDA_DOCUMENT.sipCardNote, Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
+			PatientdbcLabel.SetDataPath(new Path(AKUZ.Entities.CDA_DOCUMENT.sipCardNote, Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
 			Connect(PatientdbcLabel);
 
 			AuthorLinkBox.SetDataPath(new Path(CDA_DOCUMENT.sipCardNote, MEDICAL_RECORD.sipPost));

@@ -4,7 +4,7 @@ namespace PELVETEC.Client
     using PELVETEC.Client.Signing;
     using PELVETEC.Common;
     using PELVETEC.Common.MessageObjects;
-    using PELVETEC.Entities;
+    using AKUZ.Entities;
     using PELVETEC.Messaging;
     using PELVETEC.Processes;
     using EHR.Entities;
@@ -59,9 +59,9 @@ namespace PELVETEC.Client
         /// удобства для обращения к атрибуте формы <see cref="Data"/>.
         /// </summary>
         /// <value>МИ документация.</value>
-        private PELVETEC.Entities.CARD_NOTE CardNote
+        private AKUZ.Entities.CARD_NOTE CardNote
         {
-            get { return (PELVETEC.Entities.CARD_NOTE)this.DataObjectAtPath; }
+            get { return (AKUZ.Entities.CARD_NOTE)this.DataObjectAtPath; }
         }
 
         private const string RequiredDocExtension = ".pdf";
@@ -311,8 +311,8 @@ namespace PELVETEC.Client
             paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.siaName));
 
             paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sicVimisTriggerPointLinks, VIMIS_TRIGGER_POINT_LINK.sipEhrRusBm5l74bot3, EHR.Entities.EHR_RUS_BM5L74BOT3.siaEhrRusID));
-            paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sicEmdrAssotiatedDocsConditions, PELVETEC.Entities.EMDR_ASSOTIATED_DOCS_CONDITION.sipEhrRusSlm365, EHR.Entities.EHR_RUS_SLM365.siaIdEHR));//SLM365 id
-            paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sicEmdrAssotiatedDocsConditions, PELVETEC.Entities.EMDR_ASSOTIATED_DOCS_CONDITION.sipEhrRusSlm365, EHR.Entities.EHR_RUS_SLM365.siaNameEHR));//SLM365 value
+            paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sicEmdrAssotiatedDocsConditions, AKUZ.Entities.EMDR_ASSOTIATED_DOCS_CONDITION.sipEhrRusSlm365, EHR.Entities.EHR_RUS_SLM365.siaIdEHR));//SLM365 id
+            paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sicEmdrAssotiatedDocsConditions, AKUZ.Entities.EMDR_ASSOTIATED_DOCS_CONDITION.sipEhrRusSlm365, EHR.Entities.EHR_RUS_SLM365.siaNameEHR));//SLM365 value
             paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sipEhrRusNjatrjirhq));//Получатель
             paths.Add(new Path(CARD_NOTE.sipEmdrDocType, EMDR_DOC_TYPE.sipEhrRusS2DLJAP3QT));
 
@@ -458,7 +458,7 @@ namespace PELVETEC.Client
                         // Editing is offered for a CDA document other than an MSE referral, or for
                         // a non-SEMD document whose file already exists. An MSE referral is always
                         // opened through its own process instead.
-                        if ((CardNote.CdaDocument != null && !(CardNote.CdaDocument is PELVETEC.Entities.CDA_MSE_REFERRAL))
+                        if ((CardNote.CdaDocument != null && !(CardNote.CdaDocument is AKUZ.Entities.CDA_MSE_REFERRAL))
                             || (CardNote.CdaDocument is null && !CardNote.EmdrDocType.IsSemd.Value && CardNote.CardNoteFile != null))
                         {
                             DegenerateDocumentButton.Enabled = true;
@@ -805,7 +805,7 @@ namespace PELVETEC.Client
         /// <summary>
         /// Отмечаем ошибки заполнения документов при отправке, которые выставляет сервер без проверок на подписи
         /// </summary>
-        public static StringBuilder FindWarningsWithoutSignatures(PELVETEC.Entities.CARD_NOTE cn, string emptyFileErr = "Документ не был создан.")
+        public static StringBuilder FindWarningsWithoutSignatures(AKUZ.Entities.CARD_NOTE cn, string emptyFileErr = "Документ не был создан.")
         {
             var stringBuilder = new StringBuilder();
             if (!cn.ErrorDocMessage.IsEmpty)
@@ -2427,7 +2427,7 @@ namespace PELVETEC.Client
             PrintDocument(this.CardNote, this, this.GetSchemaComponent());
         }
 
-        public static void PrintDocument(PELVETEC.Entities.CARD_NOTE cn, IForm form, ISchemaComponent schemaComponent)
+        public static void PrintDocument(AKUZ.Entities.CARD_NOTE cn, IForm form, ISchemaComponent schemaComponent)
         {
             // Printing uses a clone, and the file it produces is not attached to the card note.
             // The template and source object are still read from the live data. EmdrTemplate and

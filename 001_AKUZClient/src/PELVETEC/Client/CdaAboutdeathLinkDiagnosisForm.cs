@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.UI;

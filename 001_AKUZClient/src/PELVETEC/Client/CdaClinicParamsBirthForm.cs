@@ -9,11 +9,11 @@ namespace PELVETEC.Client
         /// <summary>
         /// Объект редактирования
         /// </summary>
-        private PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH CdaClinicParamsBirth
+        private AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH CdaClinicParamsBirth
         {
             // Cast of the object bound at the form's data path; it must be a
             // CDA_CLINIC_PARAMS_BIRTH, or the cast throws.
-            get { return (PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH)DataObjectAtPath; }
+            get { return (AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH)DataObjectAtPath; }
         }
 
         public CdaClinicParamsBirthForm()
@@ -29,20 +29,20 @@ namespace PELVETEC.Client
             // Date and time are bound to separate attributes, and the edit handlers below keep
             // them in step.
             DateObstetricResearchVCLibDateBox.SetDataPath(
-                PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH.siaDateObstetricResearch);
+                AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH.siaDateObstetricResearch);
             Connect(DateObstetricResearchVCLibDateBox);
 
             TimeObstetricResearchVCLibDateBox.SetDataPath(
-                PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH.siaTimeObstetricResearch);
+                AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH.siaTimeObstetricResearch);
             Connect(TimeObstetricResearchVCLibDateBox);
 
             EhrRus13G5MCAGRSVCLibLinkBox.SetDataPath(
-                PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH.sipEhrRus13G5MCAGRS);
+                AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH.sipEhrRus13G5MCAGRS);
             Connect(EhrRus13G5MCAGRSVCLibLinkBox);
 
             // This box holds the examination result, while the box above holds its type.
             vcLibLinkBox1.SetDataPath(
-                PELVETEC.Entities.CDA_CLINIC_PARAMS_BIRTH.sipEhrRus13G5MCAGRSResult);
+                AKUZ.Entities.CDA_CLINIC_PARAMS_BIRTH.sipEhrRus13G5MCAGRSResult);
             Connect(vcLibLinkBox1);
         }
 

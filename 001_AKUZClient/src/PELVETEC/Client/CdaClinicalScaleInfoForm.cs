@@ -11,7 +11,7 @@ using PriteTra.UI.Common;
 using VCLib.Entities;
 using VCLib.Expressions;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client;
 using PELVETEC.Common;
 

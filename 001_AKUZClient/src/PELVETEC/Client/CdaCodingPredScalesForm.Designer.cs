@@ -43,7 +43,7 @@ namespace PELVETEC.Client
             ResultInterpretationDbcTextBox = new PriteTra.UI.DbcTextBox();
             CdaParameterScalesDbcListView2 = new PriteTra.UI.DbcListView2();
             TimePredScaleVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-            ResultPredScaleNumBox = new PriteTra.UI.PELVETECNumBox();
+            ResultPredScaleNumBox = new PriteTra.UI.AKUZNumBox();
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(presetProvider)).BeginInit();
             SuspendLayout();
@@ -253,6 +253,6 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Label ResultInterpretationLabel;
         private System.Windows.Forms.Label CdaParameterScalesLabel;
         private PriteTra.UI.VCLibDateBox TimePredScaleVCLibDateBox;
-        private PriteTra.UI.PELVETECNumBox ResultPredScaleNumBox;
+        private PriteTra.UI.AKUZNumBox ResultPredScaleNumBox;
     }
 }

@@ -11,11 +11,11 @@ namespace PELVETEC.Client
         /// <summary>
         /// Объект редактирования
         /// </summary>
-        private PELVETEC.Entities.CDA_CODING_PRED_SCALES CdaCodingPredScales
+        private AKUZ.Entities.CDA_CODING_PRED_SCALES CdaCodingPredScales
         {
             // Only valid while the bound object is a CDA_CODING_PRED_SCALES; the handlers below
             // read it on every edit.
-            get { return (PELVETEC.Entities.CDA_CODING_PRED_SCALES)DataObjectAtPath; }
+            get { return (AKUZ.Entities.CDA_CODING_PRED_SCALES)DataObjectAtPath; }
         }
 
         /// <summary>
@@ -32,39 +32,39 @@ namespace PELVETEC.Client
         protected override void CustomInitControls()
         {
             EhrRusEhndeh99siVCLibLinkBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.sipEhrRusEhndeh99si);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.sipEhrRusEhndeh99si);
             Connect(EhrRusEhndeh99siVCLibLinkBox);
 
             DatePredScaleVCLibDateBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.siaDatePredScale);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.siaDatePredScale);
             Connect(DatePredScaleVCLibDateBox);
 
             TimePredScaleVCLibDateBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.siaTimePredScale);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.siaTimePredScale);
             Connect(TimePredScaleVCLibDateBox);
 
             // The number box is limited by its designer settings to 0–100, so a score outside that
             // range cannot be entered.
             ResultPredScaleNumBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.siaResultPredScale);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.siaResultPredScale);
             Connect(ResultPredScaleNumBox);
 
             EhrRusS0JLHGTLBJVCLibLinkBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.sipEhrRusS0JLHGTLBJ);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.sipEhrRusS0JLHGTLBJ);
             Connect(EhrRusS0JLHGTLBJVCLibLinkBox);
 
             EhrRusBl1q5ar6fuVCLibLinkBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.sipEhrRusBl1q5ar6fu);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.sipEhrRusBl1q5ar6fu);
             Connect(EhrRusBl1q5ar6fuVCLibLinkBox);
 
             ResultInterpretationDbcTextBox.SetDataPath(
-                PELVETEC.Entities.CDA_CODING_PRED_SCALES.siaResultInterpretation);
+                AKUZ.Entities.CDA_CODING_PRED_SCALES.siaResultInterpretation);
             Connect(ResultInterpretationDbcTextBox);
 
             // The parameter list is bound through a collection path, unlike the single attributes
             // above, so it shows one row per scale parameter.
             CdaParameterScalesDbcListView2.SetDataPath(
-                new PriteTra.Expression.Path(PELVETEC.Entities.CDA_CODING_PRED_SCALES.sicCdaParameterScales));
+                new PriteTra.Expression.Path(AKUZ.Entities.CDA_CODING_PRED_SCALES.sicCdaParameterScales));
             Connect(CdaParameterScalesDbcListView2);
         }
 

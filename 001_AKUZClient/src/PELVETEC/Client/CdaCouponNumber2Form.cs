@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.UI;
 using PriteTra.Processes.UI;
 using PriteTra.Processes;

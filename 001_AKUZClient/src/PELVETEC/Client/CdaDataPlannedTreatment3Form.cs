@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Processes.UI;
 using PriteTra.Common.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Expression;
 using EHR.Entities;
 using PriteTra.UI;

@@ -25,46 +25,46 @@ namespace PELVETEC.Client
         /// The bound data object is cast to this section's entity; a different type would throw
         /// here.
         /// </summary>
-        private PELVETEC.Entities.CDA_DGN_DSIPANDPMO CdaDgnDsipandpmo { get { return (PELVETEC.Entities.CDA_DGN_DSIPANDPMO)DataObjectAtPath; } }
+        private AKUZ.Entities.CDA_DGN_DSIPANDPMO CdaDgnDsipandpmo { get { return (AKUZ.Entities.CDA_DGN_DSIPANDPMO)DataObjectAtPath; } }
 
         protected override void CustomInitControls()
         {
-            MkbCodeLinkBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaMkbCode);
+            MkbCodeLinkBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaMkbCode);
             Connect(MkbCodeLinkBox);
 
-            MkbDescDbcTextBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaMkbDesc);
+            MkbDescDbcTextBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaMkbDesc);
             Connect(MkbDescDbcTextBox);
 
-            DiagnosisDateVCLibDateBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaDiagnosisDate);
+            DiagnosisDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaDiagnosisDate);
             Connect(DiagnosisDateVCLibDateBox);
             // The time box shares the diagnosis date path with the date box above; it shows only
             // HH:mm, so both edit one stored value and must keep the same path.
-            DiagnosisTimeDateBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaDiagnosisDate);
+            DiagnosisTimeDateBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaDiagnosisDate);
             Connect(DiagnosisTimeDateBox);
 
-            EhrRusPrk237VcLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.sipEhrRusPrk237);
+            EhrRusPrk237VcLibLinkBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.sipEhrRusPrk237);
             Connect(EhrRusPrk237VcLibLinkBox);
 
-            DispensaryObservationDateVcLibDateBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaDispensaryObservationDate);
+            DispensaryObservationDateVcLibDateBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaDispensaryObservationDate);
             Connect(DispensaryObservationDateVcLibDateBox);
             // As with the diagnosis date, this time box binds the same date field as the box
             // above, so date and time are one stored value.
-            DispensaryObservationTimeVcLibDateBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaDispensaryObservationDate);
+            DispensaryObservationTimeVcLibDateBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaDispensaryObservationDate);
             Connect(DispensaryObservationTimeVcLibDateBox);
 
-            IsObservationEstablishedDbcCheckBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaIsObservationEstablished);
+            IsObservationEstablishedDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaIsObservationEstablished);
             Connect(IsObservationEstablishedDbcCheckBox);
 
-            PostVcLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.sipPost);
+            PostVcLibLinkBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.sipPost);
             Connect(PostVcLibLinkBox);
 
-            IsNewDiseaseDbcCheckBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaIsNewDisease);
+            IsNewDiseaseDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaIsNewDisease);
             Connect(IsNewDiseaseDbcCheckBox);
 
-            IsNewObservationDbcCheckBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.siaIsNewObservation);
+            IsNewObservationDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.siaIsNewObservation);
             Connect(IsNewObservationDbcCheckBox);
  
-            EhrRusStm365VcLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_DGN_DSIPANDPMO.sipEhrRusStm365);
+            EhrRusStm365VcLibLinkBox.SetDataPath(AKUZ.Entities.CDA_DGN_DSIPANDPMO.sipEhrRusStm365);
             Connect(EhrRusStm365VcLibLinkBox);
 
         }

@@ -6,7 +6,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.Processes.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -17,7 +17,7 @@ namespace PELVETEC.Client
 	public class CdaHospLanamGeneticdForm : PELVETECDataForm
 	{
 		private IContainer components;
-		protected RaldaViaListView HospLanamGeneticdsDbcListView;
+		protected VCLibListView HospLanamGeneticdsDbcListView;
 		private ColumnHeader columnHeader6;
 		private Label label2;
 		private Label label1;
@@ -91,7 +91,7 @@ namespace PELVETEC.Client
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.HospLanamGeneticdsDbcListView = new PriteTra.UI.RaldaViaListView();
+			this.HospLanamGeneticdsDbcListView = new PriteTra.UI.VCLibListView();
 			this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();

@@ -6,7 +6,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.Processes.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -18,11 +18,11 @@ namespace PELVETEC.Client
 	public class CdaHospLanamObstetricanamnForm : PELVETECDataForm
 	{
 		private IContainer components;
-		protected RaldaViaListView HospLanamObstetricanamnsDbcListView;
+		protected VCLibListView HospLanamObstetricanamnsDbcListView;
 		private ColumnHeader columnHeader6;
         private Label label2;
         private Label label1;
-        private RaldaViaLinkBox EhrRusS0JLHGTLBJRaldaViaLinkBox;
+        private VCLibLinkBox EhrRusS0JLHGTLBJRaldaViaLinkBox;
         private DbcCheckBox IsPrevGynecologicalDisExsistsDbcCheckBox;
         private Label label6;
         private DbcTextBox PreviousPregnanciesNumberDbcTextBox;
@@ -114,12 +114,12 @@ namespace PELVETEC.Client
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.HospLanamObstetricanamnsDbcListView = new PriteTra.UI.RaldaViaListView();
+            this.HospLanamObstetricanamnsDbcListView = new PriteTra.UI.VCLibListView();
             this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.EhrRusS0JLHGTLBJRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.EhrRusS0JLHGTLBJRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.IsPrevGynecologicalDisExsistsDbcCheckBox = new PriteTra.UI.DbcCheckBox();
             this.label6 = new System.Windows.Forms.Label();
             this.PreviousPregnanciesNumberDbcTextBox = new PriteTra.UI.DbcTextBox();

@@ -6,7 +6,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.Processes.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -16,7 +16,7 @@ namespace PELVETEC.Client
 	public class CdaHospLanamPrvdsForm : PELVETECDataForm
 	{
 		private IContainer components;
-		protected RaldaViaListView HospLanamPrvdssDbcListView;
+		protected VCLibListView HospLanamPrvdssDbcListView;
 		private ColumnHeader columnHeader6;
 
 		#region Propersties
@@ -83,7 +83,7 @@ namespace PELVETEC.Client
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.HospLanamPrvdssDbcListView = new PriteTra.UI.RaldaViaListView();
+			this.HospLanamPrvdssDbcListView = new PriteTra.UI.VCLibListView();
 			this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Xsl;
 
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 using EHR.Entities;
 
@@ -67,7 +67,7 @@ namespace PELVETEC.Client
                             // state blocks a duplicate, while messages in any other state do not.
                             EMDR_MESSAGE emdrMessage = cardNote.EmdrMessages.AddNewChild() as EMDR_MESSAGE;
                             emdrMessage.MessageID.Value = Guid.NewGuid().ToString();
-                            emdrMessage.CreatedDate.Value = PELVETEC.Entities.LocalConfiguration.GetDateTime();
+                            emdrMessage.CreatedDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
                             emdrMessage.RegistrationState.Value = (int)ERRegistrationState.NotSent;
                             emdrMessage.WhereToSend.Value = whereToSend;
 
@@ -396,7 +396,7 @@ namespace PELVETEC.Client
         {
             Criteria hiddenFilter = new Criteria();
 
-            hiddenFilter.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.LpuMain)));
+            hiddenFilter.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
 
             DateTime date;
             CDA_MSE_REFERRAL_SECTION_SCOPORG referralSectionScoporg = CdaMseReferral.GetAttribute(CDA_MSE_REFERRAL.silCdaMseReferralSectionScoporg) as CDA_MSE_REFERRAL_SECTION_SCOPORG;
@@ -406,7 +406,7 @@ namespace PELVETEC.Client
             }
             else
             { 
-                date = PELVETEC.Entities.LocalConfiguration.GetDateTime(); 
+                date = AKUZ.Entities.LocalConfiguration.GetDateTime(); 
             }
 
             hiddenFilter.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(date), CriterionOperator.LessOrEqual));

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
@@ -24,9 +24,9 @@ namespace PELVETEC.Client
 		/// Typed view of the bound object; the cast throws if DataObjectAtPath holds anything other
 		/// than CDA_ONKO_RESLAB_INDICATOR.
 		/// </summary>
-		private PELVETEC.Entities.CDA_ONKO_RESLAB_INDICATOR CdaOnkoReslabIndicator
+		private AKUZ.Entities.CDA_ONKO_RESLAB_INDICATOR CdaOnkoReslabIndicator
 		{
-			get { return (PELVETEC.Entities.CDA_ONKO_RESLAB_INDICATOR)DataObjectAtPath; }
+			get { return (AKUZ.Entities.CDA_ONKO_RESLAB_INDICATOR)DataObjectAtPath; }
 		}
 
 		#endregion Поля

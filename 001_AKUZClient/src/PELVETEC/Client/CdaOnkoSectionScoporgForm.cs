@@ -6,7 +6,7 @@ namespace PELVETEC.Client {
     using PriteTra.Common;
     using PriteTra.Expression;
     using PriteTra.Types;
-    using PELVETEC.Entities;
+    using AKUZ.Entities;
     using VCLib.Expressions;
 
 

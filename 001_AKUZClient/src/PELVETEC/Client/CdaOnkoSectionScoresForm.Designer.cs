@@ -30,8 +30,8 @@ namespace PELVETEC.Client {
             this.EhrRusGrpl9dnvg8Label = new System.Windows.Forms.Label();
             this.EhrRusS34V9KPD7GLabel = new System.Windows.Forms.Label();
             this.ScaleDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
-            this.VLIAKUZNumBox = new PriteTra.UI.PELVETECNumBox();
-            this.PointsPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.VLIAKUZNumBox = new PriteTra.UI.AKUZNumBox();
+            this.PointsPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.DescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.EhrRusGrpl9dnvg8VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.EhrRusS34V9KPD7GVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
@@ -218,8 +218,8 @@ namespace PELVETEC.Client {
         private System.Windows.Forms.Label VLILabel;
         private System.Windows.Forms.Label PointsLabel;
         private System.Windows.Forms.GroupBox groupBox1;
-        private PriteTra.UI.PELVETECNumBox VLIAKUZNumBox;
-        private PriteTra.UI.PELVETECNumBox PointsPELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox VLIAKUZNumBox;
+        private PriteTra.UI.AKUZNumBox PointsPELVETECNumBox;
         private System.Windows.Forms.Label DescriptionLabel;
         private PriteTra.UI.DbcTextBox DescriptionDbcTextBox;
         private System.Windows.Forms.Label EhrRusGrpl9dnvg8Label;

@@ -7,7 +7,7 @@ namespace PELVETEC.Client {
     using PriteTra.UI;
     using PriteTra.UI.Common;
     using PriteTra.Common;
-    using CdaOnkoSectionScores = PELVETEC.Entities.CDA_ONKO_SECTION_SCORES;
+    using CdaOnkoSectionScores = AKUZ.Entities.CDA_ONKO_SECTION_SCORES;
 
     /// <summary>
     /// Класс CdaOnkoSectionScoresForm.

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using PriteTra.Expression;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

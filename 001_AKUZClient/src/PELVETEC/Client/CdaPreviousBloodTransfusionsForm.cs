@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common.UI;
 using PELVETEC.Client;
 
@@ -27,13 +27,13 @@ namespace PELVETEC.Client
     /// <summary>
     /// Фактический объект, с которым работает форма
     ///</summary>
-    private PELVETEC.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS CdaPreviousBloodTransfusions
+    private AKUZ.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS CdaPreviousBloodTransfusions
     {
       get
       {
         // The cast throws if DataObjectAtPath holds another entity type; a null data object comes
         // back as null.
-        return (PELVETEC.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS) DataObjectAtPath; 
+        return (AKUZ.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS) DataObjectAtPath; 
       }
     }
     
@@ -46,11 +46,11 @@ namespace PELVETEC.Client
     {
 			// Each control gets its data path before Connect, so the binding is registered with
 			// the attribute already known.
-			DateTransfusionVCLibDateBox.SetDataPath(PELVETEC.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS.siaDateTransfusion);
+			DateTransfusionVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS.siaDateTransfusion);
 			Connect(DateTransfusionVCLibDateBox);
 			// The link box is bound to a reference attribute, so it stores a linked object rather
 			// than typed text.
-			EhrRus39CQBH3PULVCLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS.sipEhrRus39CQBH3PUL);
+			EhrRus39CQBH3PULVCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_PREVIOUS_BLOOD_TRANSFUSIONS.sipEhrRus39CQBH3PUL);
 			Connect(EhrRus39CQBH3PULVCLibLinkBox);
     }
   }

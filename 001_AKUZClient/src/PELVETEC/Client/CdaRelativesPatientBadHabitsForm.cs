@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common.UI;
 using PELVETEC.Client;
 using EHR.Entities;
@@ -27,11 +27,11 @@ namespace PELVETEC.Client
     /// <summary>
     /// Фактический объект, с которым работает форма
     ///</summary>
-    private PELVETEC.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS CdaRelativesPatientBadHabits
+    private AKUZ.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS CdaRelativesPatientBadHabits
     {
       get
       {
-        return (PELVETEC.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS) DataObjectAtPath; 
+        return (AKUZ.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS) DataObjectAtPath; 
       }
     }
     
@@ -42,9 +42,9 @@ namespace PELVETEC.Client
     /// </summary>
     protected override void CustomInitControls()
     {
-			CdaRelativeBadHabitssDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS.sicCdaRelativeBadHabitss));
+			CdaRelativeBadHabitssDbcListView2.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS.sicCdaRelativeBadHabitss));
 			Connect(CdaRelativeBadHabitssDbcListView2);
-			CdaCodingDiseaseRelativePatientsDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS.sicCdaCodingDiseaseRelativePatients));
+			CdaCodingDiseaseRelativePatientsDbcListView2.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.CDA_RELATIVES_PATIENT_BAD_HABITS.sicCdaCodingDiseaseRelativePatients));
 			Connect(CdaCodingDiseaseRelativePatientsDbcListView2);
     }
     
@@ -80,7 +80,7 @@ namespace PELVETEC.Client
           // so picking one again adds a duplicate row.
           foreach (EHR.Entities.EHR_RUS_HBT180 hbt in r)
           {
-            PELVETEC.Entities.CDA_RELATIVE_BAD_HABITS cdaRelativesPatientBadHabits = (PELVETEC.Entities.CDA_RELATIVE_BAD_HABITS)CdaRelativesPatientBadHabits.CdaRelativeBadHabitss.AddNewChild();
+            AKUZ.Entities.CDA_RELATIVE_BAD_HABITS cdaRelativesPatientBadHabits = (AKUZ.Entities.CDA_RELATIVE_BAD_HABITS)CdaRelativesPatientBadHabits.CdaRelativeBadHabitss.AddNewChild();
             cdaRelativesPatientBadHabits.EhrRusHbt180 = hbt;
           }
           // The form is marked dirty once for the whole batch, then refreshed so the new rows
@@ -91,7 +91,7 @@ namespace PELVETEC.Client
       }
       else if (result is EHR.Entities.EHR_RUS_HBT180)
       {
-        PELVETEC.Entities.CDA_RELATIVE_BAD_HABITS cdaRelativesPatientBadHabits = (PELVETEC.Entities.CDA_RELATIVE_BAD_HABITS)CdaRelativesPatientBadHabits.CdaRelativeBadHabitss.AddNewChild();
+        AKUZ.Entities.CDA_RELATIVE_BAD_HABITS cdaRelativesPatientBadHabits = (AKUZ.Entities.CDA_RELATIVE_BAD_HABITS)CdaRelativesPatientBadHabits.CdaRelativeBadHabitss.AddNewChild();
         cdaRelativesPatientBadHabits.EhrRusHbt180 = (EHR.Entities.EHR_RUS_HBT180)result;
         SetDirty();
         RefreshData();

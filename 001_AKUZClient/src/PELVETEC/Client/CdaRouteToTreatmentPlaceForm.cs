@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PriteTra.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.Expression;

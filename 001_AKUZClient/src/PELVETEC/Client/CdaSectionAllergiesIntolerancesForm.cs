@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common.UI;
 
 namespace PELVETEC.Client
@@ -26,13 +26,13 @@ namespace PELVETEC.Client
     /// <summary>
     /// Фактический объект, с которым работает форма
     ///</summary>
-    private PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES CdaSectionAllergiesIntolerances
+    private AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES CdaSectionAllergiesIntolerances
     {
       get
       {
         // The cast throws if DataObjectAtPath holds another entity type; a null data object comes
         // back as null.
-        return (PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES) DataObjectAtPath; 
+        return (AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES) DataObjectAtPath; 
       }
     }
     
@@ -45,13 +45,13 @@ namespace PELVETEC.Client
     {
 			// The text box and check box bind straight to scalar attributes, and each control gets
 			// its path before Connect.
-			AllAnamnesisDbcTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllAnamnesis);
+			AllAnamnesisDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllAnamnesis);
 			Connect(AllAnamnesisDbcTextBox);
-			AllReactionsBoolDbcCheckBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllReactionsBool);
+			AllReactionsBoolDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.siaAllReactionsBool);
 			Connect(AllReactionsBoolDbcCheckBox);
 			// The child collection is bound through a Path object, as the other list views here
 			// are, rather than through a bare attribute id.
-			CdaAllergicReactionsHistorysDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.sicCdaAllergicReactionsHistorys));
+			CdaAllergicReactionsHistorysDbcListView2.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.CDA_SECTION_ALLERGIES_INTOLERANCES.sicCdaAllergicReactionsHistorys));
 			Connect(CdaAllergicReactionsHistorysDbcListView2);
     }
   }

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
@@ -17,9 +17,9 @@ namespace PELVETEC.Client
     /// This is the form's data object, cast to the medical-certificate section. The cast fails if
     /// the form is bound to any other entity type.
     /// </summary>
-    private PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE CdaSectionDocinfoMedcertificate
+    private AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE CdaSectionDocinfoMedcertificate
     {
-      get { return (PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE)DataObjectAtPath; }
+      get { return (AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE)DataObjectAtPath; }
     }
 
     public CdaSectionDocinfoMedcertificateForm()
@@ -34,33 +34,33 @@ namespace PELVETEC.Client
     protected override void CustomInitControls()
     {
       EhrRusSlm365VCLibLinkBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusSlm365);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusSlm365);
       Connect(EhrRusSlm365VCLibLinkBox);
       EhrRus876TV2P893VCLibLinkBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRus876TV2P893);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRus876TV2P893);
       Connect(EhrRus876TV2P893VCLibLinkBox);
       ConclusionDbcTextBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.siaConclusion);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.siaConclusion);
       Connect(ConclusionDbcTextBox);
       CommentDbcTextBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.siaComment);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.siaComment);
       Connect(CommentDbcTextBox);
       CdaMedcertificateWorkplaceLinksDbcListView2.SetDataPath(
-        new PriteTra.Expression.Path(PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaMedcertificateWorkplaceLinks));
+        new PriteTra.Expression.Path(AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaMedcertificateWorkplaceLinks));
       Connect(CdaMedcertificateWorkplaceLinksDbcListView2);
       EhrRusCtg435VCLibLinkBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusCtg435);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusCtg435);
       Connect(EhrRusCtg435VCLibLinkBox);
       EhrRusSvk277VCLibLinkBox.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusSvk277);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sipEhrRusSvk277);
       Connect(EhrRusSvk277VCLibLinkBox);
       CdaImmunbioldrugMedcertificatesDbcListView2.SetDataPath(
-        new PriteTra.Expression.Path(PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaImmunbioldrugMedcertificates));
+        new PriteTra.Expression.Path(AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaImmunbioldrugMedcertificates));
       Connect(CdaImmunbioldrugMedcertificatesDbcListView2);
       // This list is bound with the path constant directly, while the other two lists wrap theirs
       // in a PriteTra.Expression.Path.
       CdaOtherInformationMedcertificatesDbcListView2.SetDataPath(
-        PELVETEC.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaOtherInformationMedcertificates);
+        AKUZ.Entities.CDA_SECTION_DOCINFO_MEDCERTIFICATE.sicCdaOtherInformationMedcertificates);
       Connect(CdaOtherInformationMedcertificatesDbcListView2);
     }
 
@@ -77,7 +77,7 @@ namespace PELVETEC.Client
 
       // Each picked workplace becomes a new child link. Entries already in the list are not
       // checked, so picking one again adds a second link to it.
-      foreach (PELVETEC.Entities.WORKPLACE workplace in qr)
+      foreach (AKUZ.Entities.WORKPLACE workplace in qr)
       {
         ((CDA_MEDCERTIFICATE_WORKPLACE_LINK)CdaSectionDocinfoMedcertificate.CdaMedcertificateWorkplaceLinks.AddNewChild()).Workplace = workplace;
       }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
 
@@ -15,7 +15,7 @@ namespace PELVETEC.Client
     public class CdaSectionDocinfoSanatoriumForm : PELVETECDataForm
     {
         private IContainer components;
-        private PELVETECNumBox DocNumberPELVETECNumBox;
+        private AKUZNumBox DocNumberPELVETECNumBox;
         private VCLibLinkBox EhrRusJ5PHS5F9RAVCLibLinkBox;
         private VCLibLinkBox EhrRusTk8nse8kn9VCLibLinkBox;
         private DbcCheckBox IsNeedExcortDbcCheckBox;
@@ -102,7 +102,7 @@ namespace PELVETEC.Client
             EhrRusTk8nse8kn9Label = new Label();
             DoctorCommentLabel = new Label();
             EhrRus876TV2P893Label = new Label();
-            DocNumberPELVETECNumBox = new PELVETECNumBox();
+            DocNumberPELVETECNumBox = new AKUZNumBox();
             EhrRusJ5PHS5F9RAVCLibLinkBox = new VCLibLinkBox();
             EhrRusTk8nse8kn9VCLibLinkBox = new VCLibLinkBox();
             IsNeedExcortDbcCheckBox = new DbcCheckBox();

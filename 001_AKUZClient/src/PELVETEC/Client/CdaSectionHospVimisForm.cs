@@ -10,7 +10,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.Common.Components;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -62,10 +62,10 @@ namespace PELVETEC.Client
 		/// Null when the bound object is not a CDA_SECTION_HOSP_VIMIS; every handler here
 		/// dereferences it without a check.
 		/// </summary>
-		private PELVETEC.Entities.CDA_SECTION_HOSP_VIMIS CdaSectionHospVimis
+		private AKUZ.Entities.CDA_SECTION_HOSP_VIMIS CdaSectionHospVimis
 		{
 			get {
-				return this.DataObjectAtPath as PELVETEC.Entities.CDA_SECTION_HOSP_VIMIS; 
+				return this.DataObjectAtPath as AKUZ.Entities.CDA_SECTION_HOSP_VIMIS; 
 			}
 		}
 		

@@ -19,7 +19,7 @@ using NumericUpDown = PriteTra.Common.UI.Controls.NumericUpDown;
 using MaskingTextBox = PriteTra.Common.UI.Controls.MaskingTextBox;
 
 using PriteTra.Controls.ObjectList;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
 namespace PELVETEC.Client {
@@ -531,7 +531,7 @@ namespace PELVETEC.Client {
         if (iQueryResult != null && iQueryResult.Count > 0) {
           foreach (var iBaseObject in iQueryResult) {
             var iEhrRus3nf34s40ji = (EHR.Entities.EHR_RUS_3NF34S40JI)iBaseObject;
-            ((PELVETEC.Entities.CDA_REACTION_VAC_CODING)CdaSectionImmunizationRec.CdaReactionVacCodings.AddNewChild()).EhrRus3nf34s40ji = iEhrRus3nf34s40ji;
+            ((AKUZ.Entities.CDA_REACTION_VAC_CODING)CdaSectionImmunizationRec.CdaReactionVacCodings.AddNewChild()).EhrRus3nf34s40ji = iEhrRus3nf34s40ji;
           }
           // The record is marked dirty only after at least one child was added. The refresh
           // afterwards makes the list view show the new rows.
@@ -543,7 +543,7 @@ namespace PELVETEC.Client {
         // added.
         var iEhrRus3nf34s40ji = iEntity as EHR.Entities.EHR_RUS_3NF34S40JI;
         if (iEhrRus3nf34s40ji != null) {
-          ((PELVETEC.Entities.CDA_REACTION_VAC_CODING)CdaSectionImmunizationRec.CdaReactionVacCodings.AddNewChild()).EhrRus3nf34s40ji = iEhrRus3nf34s40ji;
+          ((AKUZ.Entities.CDA_REACTION_VAC_CODING)CdaSectionImmunizationRec.CdaReactionVacCodings.AddNewChild()).EhrRus3nf34s40ji = iEhrRus3nf34s40ji;
           SetDirty();
           RefreshData();
         }
@@ -573,7 +573,7 @@ namespace PELVETEC.Client {
         if (iQueryResult != null && iQueryResult.Count > 0) {
           foreach (var iBaseObject in iQueryResult) {
             var iEhrRus5r7i6khnqs = (EHR.Entities.EHR_RUS_5R7I6KHNQS)iBaseObject;
-            ((PELVETEC.Entities.CDA_CONTRAINDICATION_CODING)CdaSectionImmunizationRec.CdaContraindicationCodings.AddNewChild()).EhrRus5r7i6khnqs = iEhrRus5r7i6khnqs;
+            ((AKUZ.Entities.CDA_CONTRAINDICATION_CODING)CdaSectionImmunizationRec.CdaContraindicationCodings.AddNewChild()).EhrRus5r7i6khnqs = iEhrRus5r7i6khnqs;
           }
           // The form is marked dirty so the new children are saved, then refreshed so the list
           // view shows them.
@@ -585,7 +585,7 @@ namespace PELVETEC.Client {
         // ignored.
         var iEhrRus5r7i6khnqs = iEntity as EHR.Entities.EHR_RUS_5R7I6KHNQS;
         if (iEhrRus5r7i6khnqs != null) {
-          ((PELVETEC.Entities.CDA_CONTRAINDICATION_CODING)CdaSectionImmunizationRec.CdaContraindicationCodings.AddNewChild()).EhrRus5r7i6khnqs = iEhrRus5r7i6khnqs;
+          ((AKUZ.Entities.CDA_CONTRAINDICATION_CODING)CdaSectionImmunizationRec.CdaContraindicationCodings.AddNewChild()).EhrRus5r7i6khnqs = iEhrRus5r7i6khnqs;
           SetDirty();
           RefreshData();
         }

@@ -6,7 +6,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
 namespace PELVETEC.Client
@@ -20,10 +20,10 @@ namespace PELVETEC.Client
 		private System.ComponentModel.IContainer components;
 		private PriteTra.UI.VCLibLinkBox EhrRusHvp675VCLibLinkBox;
 		private PriteTra.UI.VCLibDateBox DatePregnancyOutcomeVCLibDateBox;
-		private PriteTra.UI.PELVETECNumBox PregnancyInterruptTermPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox PregnancyInterruptTermPELVETECNumBox;
 		private PriteTra.UI.VCLibLinkBox EhrRus5p7qt9v2nbVCLibLinkBox;
-		private PriteTra.UI.PELVETECNumBox NewbornCountPELVETECNumBox;
-		private PriteTra.UI.PELVETECNumBox ChildBirthTermPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox NewbornCountPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox ChildBirthTermPELVETECNumBox;
 		private System.Windows.Forms.Label EhrRusHvp675Label;
 		private System.Windows.Forms.Label DatePregnancyOutcomeLabel;
 		private System.Windows.Forms.Label PregnancyInterruptTermLabel;
@@ -134,10 +134,10 @@ namespace PELVETEC.Client
 			this.CdaNewbornAkeneosLabel = new System.Windows.Forms.Label();
 			this.EhrRusHvp675VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.DatePregnancyOutcomeVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-			this.PregnancyInterruptTermPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.PregnancyInterruptTermPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
 			this.EhrRus5p7qt9v2nbVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-			this.NewbornCountPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
-			this.ChildBirthTermPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.NewbornCountPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
+			this.ChildBirthTermPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.CdaNewbornAkeneosVcLibListView = new PriteTra.UI.VCLibListView();

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.UI;
 using PriteTra.Expression;

@@ -14,9 +14,9 @@ namespace PELVETEC.Client
 		private System.ComponentModel.IContainer components;
 
 
-		private PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA CdaSectionNewbornData
+		private AKUZ.Entities.CDA_SECTION_NEWBORN_DATA CdaSectionNewbornData
 		{
-			get { return (PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA)DataObjectAtPath; }
+			get { return (AKUZ.Entities.CDA_SECTION_NEWBORN_DATA)DataObjectAtPath; }
 		}
 
 	
@@ -29,46 +29,46 @@ namespace PELVETEC.Client
 		protected override void CustomInitControls()
 		{
 
-			SurnameDbcTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaSurname);
+			SurnameDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaSurname);
 			this.Connect(SurnameDbcTextBox);
 
-			GenderComboBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.sichGender);
+			GenderComboBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.sichGender);
 			this.Connect(GenderComboBox);
 
-			BirthDateVCLibDateBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaBirthDateTime);
+			BirthDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaBirthDateTime);
 			this.Connect(BirthDateVCLibDateBox);
 
-			NewbornAmountNumBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaNewbornAmount);
+			NewbornAmountNumBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaNewbornAmount);
 			this.Connect(NewbornAmountNumBox);
 
-			BirthTimeBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaBirthDateTime);
+			BirthTimeBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaBirthDateTime);
 			this.Connect(BirthTimeBox);
 
-			WeightPELVETECNumBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaWeight);
+			WeightPELVETECNumBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaWeight);
 			this.Connect(WeightPELVETECNumBox);
 
-			BirthOrderakuzNumBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaBirth_order);
+			BirthOrderakuzNumBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaBirth_order);
 			this.Connect(BirthOrderakuzNumBox);
 
-			GestationPeriodWeekNumBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaGestationPeriodWeek);
+			GestationPeriodWeekNumBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaGestationPeriodWeek);
 			this.Connect(GestationPeriodWeekNumBox);
 
-			GestationPeriodDaysNumBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaGestationPeriodDays);
+			GestationPeriodDaysNumBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaGestationPeriodDays);
 			this.Connect(GestationPeriodDaysNumBox);
 
 			 
-			MkbCodeLinkBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaMkbCode);
+			MkbCodeLinkBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaMkbCode);
 			this.Connect(MkbCodeLinkBox);
-			MkbDescriptionbcTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaMkbDesc);
+			MkbDescriptionbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaMkbDesc);
 			this.Connect(MkbDescriptionbcTextBox);
 
-			SeriesDbcTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaSeries);
+			SeriesDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaSeries);
 			this.Connect(SeriesDbcTextBox);
 
-			NumberTextBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaNumber);
+			NumberTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaNumber);
 			this.Connect(NumberTextBox);
 
-			IssueDateVCLibDateBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_NEWBORN_DATA.siaIssueDate);
+			IssueDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_NEWBORN_DATA.siaIssueDate);
 			this.Connect(IssueDateVCLibDateBox);
 
 		}
@@ -175,8 +175,8 @@ namespace PELVETEC.Client
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-			this.WeightPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
-			this.BirthOrderakuzNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.WeightPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
+			this.BirthOrderakuzNumBox = new PriteTra.UI.AKUZNumBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.SampleIdLabel = new System.Windows.Forms.Label();
 			this.SurnameDbcTextBox = new PriteTra.UI.DbcTextBox();
@@ -189,7 +189,7 @@ namespace PELVETEC.Client
 			this.BirthDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 			this.GenderComboBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.label4 = new System.Windows.Forms.Label();
-			this.NewbornAmountNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.NewbornAmountNumBox = new PriteTra.UI.AKUZNumBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.NumberTextBox = new PriteTra.UI.DbcTextBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -200,9 +200,9 @@ namespace PELVETEC.Client
 			this.label9 = new System.Windows.Forms.Label();
 			this.MkbDescriptionbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.label7 = new System.Windows.Forms.Label();
-			this.GestationPeriodWeekNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.GestationPeriodWeekNumBox = new PriteTra.UI.AKUZNumBox();
 			this.label6 = new System.Windows.Forms.Label();
-			this.GestationPeriodDaysNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.GestationPeriodDaysNumBox = new PriteTra.UI.AKUZNumBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			this.groupBox1.SuspendLayout();
@@ -525,8 +525,8 @@ namespace PELVETEC.Client
 
 
 		private System.Windows.Forms.Label label1;
-		private PELVETECNumBox WeightPELVETECNumBox;
-		private PELVETECNumBox BirthOrderakuzNumBox;
+		private AKUZNumBox WeightPELVETECNumBox;
+		private AKUZNumBox BirthOrderakuzNumBox;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label SampleIdLabel;
 		private DbcTextBox SurnameDbcTextBox;
@@ -539,15 +539,15 @@ namespace PELVETEC.Client
 		private VCLibDateBox BirthDateVCLibDateBox;
 		private DbcComboBoxTbl GenderComboBox;
 		private System.Windows.Forms.Label label4;
-		private PELVETECNumBox NewbornAmountNumBox;
+		private AKUZNumBox NewbornAmountNumBox;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private DbcTextBox NumberTextBox;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private PELVETECNumBox GestationPeriodWeekNumBox;
+		private AKUZNumBox GestationPeriodWeekNumBox;
 		private System.Windows.Forms.Label label6;
-		private PELVETECNumBox GestationPeriodDaysNumBox;
+		private AKUZNumBox GestationPeriodDaysNumBox;
 		private System.Windows.Forms.Label label7;
 		private MKBCodeLinkBox MkbCodeLinkBox;
 		private System.Windows.Forms.Label label8;

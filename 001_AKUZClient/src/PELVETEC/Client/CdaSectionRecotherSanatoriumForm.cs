@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
 

@@ -45,7 +45,7 @@ namespace PELVETEC.Client
             this.CdaCodingIdentifiedPathsDbcListView2 = new PriteTra.UI.DbcListView2();
             this.CdaLink2sLabel = new System.Windows.Forms.Label();
             this.CdaLink2sDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.HealthCareCodingPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.HealthCareCodingPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.HealthCareCodingLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -315,7 +315,7 @@ namespace PELVETEC.Client
         private PriteTra.UI.DbcListView2 CdaDiagnosisCodingsDbcListView2;
         private PriteTra.UI.DbcListView2 CdaCodingIdentifiedPathsDbcListView2;
         private PriteTra.UI.DbcListView2 CdaLink2sDbcListView2;
-        private PriteTra.UI.PELVETECNumBox HealthCareCodingPELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox HealthCareCodingPELVETECNumBox;
         private System.Windows.Forms.Label DateStudyLabel;
         private System.Windows.Forms.Label PostLabel;
         private System.Windows.Forms.Label MicroscopicDescriptionLabel;

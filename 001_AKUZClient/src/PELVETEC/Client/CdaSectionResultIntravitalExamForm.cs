@@ -10,7 +10,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.EventArgs;
 using PriteTra.Processes.UI;
 using VCLib.Entities.Expressions;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

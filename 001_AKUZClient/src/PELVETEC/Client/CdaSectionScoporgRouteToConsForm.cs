@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.UI.Common;
 

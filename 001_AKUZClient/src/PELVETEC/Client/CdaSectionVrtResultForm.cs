@@ -18,8 +18,8 @@ namespace PELVETEC.Client
 	using VCLib.Expressions;
 	using VCLib.Common;
 
-	using PELVETEC.Entities;
-	using PELVETEC.Entities.Lists;
+	using AKUZ.Entities;
+	using AKUZ.Entities.Lists;
 	using Common;
 	using Common.Interfaces;
 	using Common.Lists;

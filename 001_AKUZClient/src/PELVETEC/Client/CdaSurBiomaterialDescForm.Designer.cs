@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Controls.SimpleControls;
@@ -18,7 +18,7 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Label label5;
         private VCLibLinkBox EhrRusE9QTA1H4LJVcLibLinkBox;
         
-        private PELVETEC.Entities.CDA_SUR_BIOMATERIAL_DESC CdaSurBiomaterialDesc { get { return (CDA_SUR_BIOMATERIAL_DESC)DataObjectAtPath; } }
+        private AKUZ.Entities.CDA_SUR_BIOMATERIAL_DESC CdaSurBiomaterialDesc { get { return (CDA_SUR_BIOMATERIAL_DESC)DataObjectAtPath; } }
         private System.Windows.Forms.Label label22;
         protected VCLibListView CdaDgnMethodChildPathAutopsyvcLibListView;
         private System.Windows.Forms.ColumnHeader columnHeader4;

@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Controls.SimpleControls;
@@ -18,7 +18,7 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Label label5;
         private VCLibLinkBox EhrRus4cduprr2ptVcLibLinkBox;
         
-        private PELVETEC.Entities.CDA_SUR_CAESAREAN_STAGE CdaSurCaesareanStage { get { return (CDA_SUR_CAESAREAN_STAGE)DataObjectAtPath; } }
+        private AKUZ.Entities.CDA_SUR_CAESAREAN_STAGE CdaSurCaesareanStage { get { return (CDA_SUR_CAESAREAN_STAGE)DataObjectAtPath; } }
         private System.Windows.Forms.Label label22;
         protected VCLibListView CdaSurOperationFeaturevcLibListView;
         private System.Windows.Forms.ColumnHeader columnHeader4;

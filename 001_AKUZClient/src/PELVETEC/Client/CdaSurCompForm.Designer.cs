@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Client;
 using EHR.Entities;
 
@@ -17,7 +17,7 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Label EhrRusMk291qg5lnLabel;
         private System.Windows.Forms.Label EhrRusMkb308Label;
         private System.Windows.Forms.Label DiagnosisDateLabel;
-        private PELVETEC.Entities.CDA_SUR_COMP CdaSurComp { get { return (CDA_SUR_COMP)DataObjectAtPath; } }
+        private AKUZ.Entities.CDA_SUR_COMP CdaSurComp { get { return (CDA_SUR_COMP)DataObjectAtPath; } }
 
         public CdaSurCompForm()
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using PELVETEC.Client.Properties;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Collections;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using VCLib.WinForms.Controls.NetGrid;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;

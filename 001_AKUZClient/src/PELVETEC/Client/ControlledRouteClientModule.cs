@@ -11,7 +11,7 @@ using PriteTra.Common.UI;
 using PriteTra.Expression;
 using VCLib.Client;
 using VCLib.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.UI.Common;
 
 namespace PELVETEC.Client

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -80,7 +80,7 @@ namespace PELVETEC.Client
             this.street_nameDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.houseDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.flatDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.flat_typePELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.flat_typePELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -249,7 +249,7 @@ namespace PELVETEC.Client
         private DbcTextBox street_nameDbcTextBox;
         private DbcTextBox houseDbcTextBox;
         private DbcTextBox flatDbcTextBox;
-        private PELVETECNumBox flat_typePELVETECNumBox;
+        private AKUZNumBox flat_typePELVETECNumBox;
         private Label addr_typeLabel;
         private Label regionLabel;
         private Label area_nameLabel;

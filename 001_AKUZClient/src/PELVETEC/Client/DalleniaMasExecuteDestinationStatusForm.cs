@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;

@@ -11,7 +11,7 @@ using PriteTra.Client.ClientModules;
 using PriteTra.Processes.UI;
 using VCLib;
 using VMP.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.Entities;

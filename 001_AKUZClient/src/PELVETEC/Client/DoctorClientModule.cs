@@ -5,7 +5,7 @@ using VCLib.Client;
 using PriteTra.Common;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System.Windows.Forms;
 using PriteTra.Common.UI;
 using PriteTra.Context;

@@ -7,7 +7,7 @@ namespace PELVETEC.Client
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private PriteTra.UI.DbcTextBox CommentDbcTextBox;
-        private PriteTra.UI.PELVETECNumBox RequestCodePELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox RequestCodePELVETECNumBox;
         private PriteTra.UI.DbcCheckBox ProcessedDbcCheckBox;
         private PriteTra.UI.DbcCheckBox UserProcessedDbcCheckBox;
         private PriteTra.UI.DbcTextBox WorkerDbcTextBox;
@@ -46,7 +46,7 @@ namespace PELVETEC.Client
             this.BaseDrugRequestItemLabel = new System.Windows.Forms.Label();
             this.DrugRequestLabel = new System.Windows.Forms.Label();
             this.CommentDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.RequestCodePELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.RequestCodePELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.ProcessedDbcCheckBox = new PriteTra.UI.DbcCheckBox();
             this.UserProcessedDbcCheckBox = new PriteTra.UI.DbcCheckBox();
             this.WorkerDbcTextBox = new PriteTra.UI.DbcTextBox();

@@ -4,7 +4,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Security;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

@@ -25,7 +25,7 @@ using PriteTra.Processes;
 using PriteTra.Client;
 using PELVETEC.Common.MessageObjects;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Processes.UI;
 using VCLib.Exceptions;
 using PELVETEC.Common.Processes;
@@ -1521,7 +1521,7 @@ namespace PELVETEC.Client
                     {
                         // Region 11 queries status through the RIEMK process. Every other region
                         // uses the mass registry request below.
-                        if (PELVETEC.Entities.LocalConfiguration.LpuMain.LpuSettings.Region == 11)
+                        if (AKUZ.Entities.LocalConfiguration.LpuMain.LpuSettings.Region == 11)
                         {
                             process.SendOnServer = false;
                             // A group runs this case once per selected item. The flag on the head
@@ -1568,7 +1568,7 @@ namespace PELVETEC.Client
                         else
                         {
                             // This branch is reached only when the region is not 11.
-                            if (PELVETEC.Entities.LocalConfiguration.LpuMain.LpuSettings.Region == 11)
+                            if (AKUZ.Entities.LocalConfiguration.LpuMain.LpuSettings.Region == 11)
                             {
                                 break;
                             }

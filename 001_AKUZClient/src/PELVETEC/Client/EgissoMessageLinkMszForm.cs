@@ -4,7 +4,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.Expressions;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Entities;
 using PELVETEC.Common;
 
@@ -17,7 +17,7 @@ namespace PELVETEC.Client
     {
         private System.ComponentModel.IContainer components;
         private PriteTra.UI.VCLibLinkBox EgissoMszVCLibLinkBox;
-        private PriteTra.UI.PELVETECNumBox RecordsPELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox RecordsPELVETECNumBox;
         private System.Windows.Forms.Label EgissoMszLabel;
         private System.Windows.Forms.Label RecordsLabel;
         private System.Windows.Forms.GroupBox CriteriaGroupBox;
@@ -96,7 +96,7 @@ namespace PELVETEC.Client
             EgissoMszLabel = new System.Windows.Forms.Label();
             RecordsLabel = new System.Windows.Forms.Label();
             EgissoMszVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-            RecordsPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            RecordsPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             CriteriaGroupBox = new System.Windows.Forms.GroupBox();
             FilterEditor = new VCLib.Client.dbcFilterEditor();
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).BeginInit();

@@ -11,7 +11,7 @@ using PriteTra.UI.Common;
 using VCLib.Common;
 using VCLib.Client;
 using VCLib.Expressions;
-using Entities = PELVETEC.Entities;
+using Entities = AKUZ.Entities;
 
 namespace PELVETEC.Client {
 	/// <summary>

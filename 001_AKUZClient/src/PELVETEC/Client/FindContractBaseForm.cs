@@ -14,7 +14,7 @@ using PriteTra.UI.WinForms;
 using PriteTra.Common.Client;
 using PriteTra;
 using PriteTra.Client;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {
@@ -66,9 +66,9 @@ namespace PELVETEC.Client
             this.SearchTextBox.Text = KnownInformation;
         }
 
-        protected PELVETEC.Entities.PHYSICAL_CONTRACT Contract
+        protected AKUZ.Entities.PHYSICAL_CONTRACT Contract
         {
-            get { return (PELVETEC.Entities.PHYSICAL_CONTRACT)DataObject; }
+            get { return (AKUZ.Entities.PHYSICAL_CONTRACT)DataObject; }
             // The order matters. The bound controls and labels are refreshed before ChangeOk
             // fires, so subscribers see the panel already showing the new contract, or the cleared
             // state for null.

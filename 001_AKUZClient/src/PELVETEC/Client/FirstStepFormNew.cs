@@ -8,7 +8,7 @@ using PriteTra.Processes;
 using PriteTra.UI;
 using VCLib.Common;
 using VCLib.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common.Collections;
 using PriteTra.UI.Common;
 using PriteTra.Processes.UI;

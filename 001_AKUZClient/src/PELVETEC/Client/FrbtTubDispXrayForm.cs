@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PriteTra.UI;
 using PriteTra.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client.CustomControls;
 using VCLib.Client;
 
@@ -28,11 +28,11 @@ namespace PELVETEC.Client
         /// The object this form is bound to. The cast assumes the form is always opened on a
         /// FRBT_TUB_DISP_XRAY record.
         /// </summary>
-        private PELVETEC.Entities.FRBT_TUB_DISP_XRAY FrbtTubDispXray
+        private AKUZ.Entities.FRBT_TUB_DISP_XRAY FrbtTubDispXray
         {
             get
             {
-                return (PELVETEC.Entities.FRBT_TUB_DISP_XRAY)this.DataObjectAtPath;
+                return (AKUZ.Entities.FRBT_TUB_DISP_XRAY)this.DataObjectAtPath;
             }
         }
 
@@ -47,11 +47,11 @@ namespace PELVETEC.Client
         /// </summary>
         protected override void CustomInitControls()
         {
-            this.XrayDateVCLibDateBox.SetDataPath(PELVETEC.Entities.FRBT_TUB_DISP_XRAY.siaXrayDate);
+            this.XrayDateVCLibDateBox.SetDataPath(AKUZ.Entities.FRBT_TUB_DISP_XRAY.siaXrayDate);
             this.Connect(this.XrayDateVCLibDateBox);
-            this.MethodIdVCLibLinkBox.SetDataPath(PELVETEC.Entities.FRBT_TUB_DISP_XRAY.sipMethodId);
+            this.MethodIdVCLibLinkBox.SetDataPath(AKUZ.Entities.FRBT_TUB_DISP_XRAY.sipMethodId);
             this.Connect(this.MethodIdVCLibLinkBox);
-            this.ResultIdVCLibLinkBox.SetDataPath(PELVETEC.Entities.FRBT_TUB_DISP_XRAY.sipResultId);
+            this.ResultIdVCLibLinkBox.SetDataPath(AKUZ.Entities.FRBT_TUB_DISP_XRAY.sipResultId);
             this.Connect(this.ResultIdVCLibLinkBox);
         }
 

@@ -9,7 +9,7 @@ namespace PELVETEC.Client
 	using PriteTra.UI;
 	using PriteTra.UI.Common;
 	using EHR.Entities;
-	using PELVETEC.Entities;
+	using AKUZ.Entities;
 
 	/// <summary>
 	/// Форма стационарного подразделения.
@@ -17,10 +17,10 @@ namespace PELVETEC.Client
 	public class FrmodeparthospitalForm : PELVETECDataForm
 	{
 		private System.ComponentModel.IContainer components;
-		private PriteTra.UI.PELVETECNumBox hospitalModeIdPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox hospitalModeIdPELVETECNumBox;
 		private PriteTra.UI.DbcCheckBox ambulanceDbcCheckBox;
 		private PriteTra.UI.DbcListView2 hospitalSubdivisionsDbcListView2;
-		private PriteTra.UI.PELVETECNumBox homeBedCountPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox homeBedCountPELVETECNumBox;
 		private PriteTra.UI.DbcTextBox buildingIdDbcTextBox;
 		private PriteTra.UI.VCLibLinkBox FrmoMoDepartVCLibLinkBox;
 		private System.Windows.Forms.Label hospitalModeIdLabel;
@@ -35,13 +35,13 @@ namespace PELVETEC.Client
 		/// <summary>
 		/// Редактируемое стационарное подразделение
 		/// </summary>
-		private PELVETEC.Entities.FRMO_departHospital Frmodeparthospital
+		private AKUZ.Entities.FRMO_departHospital Frmodeparthospital
 		{
 			get
 			{
 				// Throws InvalidCastException if the bound object is not a FRMO_departHospital. A
 				// null object stays null.
-				return (PELVETEC.Entities.FRMO_departHospital) this.DataObjectAtPath;
+				return (AKUZ.Entities.FRMO_departHospital) this.DataObjectAtPath;
 			}
 		}
 
@@ -58,7 +58,7 @@ namespace PELVETEC.Client
 		/// </summary>
 		protected override void CustomInitControls()
 		{
-			hospitalModeVcLibLinkBox.SetDataPath(PELVETEC.Entities.FRMO_departHospital.siphospitalModeId);
+			hospitalModeVcLibLinkBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.siphospitalModeId);
 			this.Connect(hospitalModeVcLibLinkBox);
 			// A new collection replaces any earlier fetch list. The Add on the next line must
 			// follow this assignment, or the display name would be dropped.
@@ -66,18 +66,18 @@ namespace PELVETEC.Client
 			// Fetches the display name along with the identifier so the box can show readable text
 			// for the chosen mode.
 			this.hospitalModeVcLibLinkBox.FetchAttributes.Add(Step.SSDisplayName);
-			ambulanceDbcCheckBox.SetDataPath(PELVETEC.Entities.FRMO_departHospital.siaambulance);
+			ambulanceDbcCheckBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.siaambulance);
 			this.Connect(ambulanceDbcCheckBox);
-			hospitalSubdivisionsDbcListView2.SetDataPath(new Path(PELVETEC.Entities.FRMO_departHospital.sichospitalSubdivisions));
+			hospitalSubdivisionsDbcListView2.SetDataPath(new Path(AKUZ.Entities.FRMO_departHospital.sichospitalSubdivisions));
 			this.Connect(hospitalSubdivisionsDbcListView2);
 			// The add and delete link labels inside the group box act as the list's own buttons,
 			// so no click handlers are wired on the form.
 			hospitalSubdivisionsDbcListView2.SetAddButton(addDescriptionLinkLabel);
 			hospitalSubdivisionsDbcListView2.SetDelButton(delDescriptionLinkLabel);
 			hospitalSubdivisionsDbcListView2.FormContext = "frmo";
-			homeBedCountPELVETECNumBox.SetDataPath(PELVETEC.Entities.FRMO_departHospital.siahomeBedCount);
+			homeBedCountPELVETECNumBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.siahomeBedCount);
 			this.Connect(homeBedCountPELVETECNumBox);
-			FrmoMoDepartVCLibLinkBox.SetDataPath(PELVETEC.Entities.FRMO_departHospital.sipFrmoMoDepart);
+			FrmoMoDepartVCLibLinkBox.SetDataPath(AKUZ.Entities.FRMO_departHospital.sipFrmoMoDepart);
 			this.Connect(FrmoMoDepartVCLibLinkBox);
 		}
 
@@ -107,10 +107,10 @@ namespace PELVETEC.Client
 			this.homeBedCountLabel = new System.Windows.Forms.Label();
 			this.buildingIdLabel = new System.Windows.Forms.Label();
 			this.FrmoMoDepartLabel = new System.Windows.Forms.Label();
-			this.hospitalModeIdPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.hospitalModeIdPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
 			this.ambulanceDbcCheckBox = new PriteTra.UI.DbcCheckBox();
 			this.hospitalSubdivisionsDbcListView2 = new PriteTra.UI.DbcListView2();
-			this.homeBedCountPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.homeBedCountPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
 			this.buildingIdDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.FrmoMoDepartVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.addDescriptionLinkLabel = new System.Windows.Forms.LinkLabel();

@@ -9,7 +9,7 @@ namespace PELVETEC.Client
   using System;
   using System.Windows.Forms;
 
-  using PELVETEC.Entities;
+  using AKUZ.Entities;
   using EHR.Entities;
   
   using PriteTra.Processes.UI;

@@ -8,9 +8,9 @@ namespace PELVETEC.Client
 	{
 		#region Свойства
 
-		private PELVETEC.Entities.FRMO_territorialDepart Frmoterritorialdepart
+		private AKUZ.Entities.FRMO_territorialDepart Frmoterritorialdepart
 		{
-			get { return (PELVETEC.Entities.FRMO_territorialDepart)this.DataObjectAtPath; }
+			get { return (AKUZ.Entities.FRMO_territorialDepart)this.DataObjectAtPath; }
 		}
 
 		#endregion
@@ -30,29 +30,29 @@ namespace PELVETEC.Client
 		/// </summary>
 		protected override void CustomInitControls()
 		{
-			this.moTerritorialDepartNameDbcTextBox.SetDataPath(PELVETEC.Entities.FRMO_territorialDepart.siamoTerritorialDepartName);
+			this.moTerritorialDepartNameDbcTextBox.SetDataPath(AKUZ.Entities.FRMO_territorialDepart.siamoTerritorialDepartName);
 			this.Connect(this.moTerritorialDepartNameDbcTextBox);
 
 			// The identifier box is disabled in the designer, so this binding only displays the
 			// value.
-			this.moTerritorialDepartIdDbcTextBox.SetDataPath(PELVETEC.Entities.FRMO_territorialDepart.siamoTerritorialDepartId);
+			this.moTerritorialDepartIdDbcTextBox.SetDataPath(AKUZ.Entities.FRMO_territorialDepart.siamoTerritorialDepartId);
 			this.Connect(this.moTerritorialDepartIdDbcTextBox);
 
-			this.createDateVCLibDateBox.SetDataPath(PELVETEC.Entities.FRMO_territorialDepart.siacreateDate);
+			this.createDateVCLibDateBox.SetDataPath(AKUZ.Entities.FRMO_territorialDepart.siacreateDate);
 			this.Connect(this.createDateVCLibDateBox);
 
-			this.modifyDateVCLibDateBox.SetDataPath(PELVETEC.Entities.FRMO_territorialDepart.siamodifyDate);
+			this.modifyDateVCLibDateBox.SetDataPath(AKUZ.Entities.FRMO_territorialDepart.siamodifyDate);
 			this.Connect(this.modifyDateVCLibDateBox);
 
-			this.ObjectStatusDbcComboBoxTbl.SetDataPath(PELVETEC.Entities.FRMO_territorialDepart.sichObjectStatus);
+			this.ObjectStatusDbcComboBoxTbl.SetDataPath(AKUZ.Entities.FRMO_territorialDepart.sichObjectStatus);
 			this.Connect(this.ObjectStatusDbcComboBoxTbl);
 
-			this.FrmoMoMarksDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.FRMO_territorialDepart.sicFrmoMoMarks));
+			this.FrmoMoMarksDbcListView2.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.FRMO_territorialDepart.sicFrmoMoMarks));
 			// Both list views use the same form context when opening or adding items.
 			FrmoMoMarksDbcListView2.FormContext = "frmo";
 			this.Connect(this.FrmoMoMarksDbcListView2);
 
-			this.FrmoBuildingssDbcListView2.SetDataPath(new PriteTra.Expression.Path(PELVETEC.Entities.FRMO_territorialDepart.sicFrmoBuildings));
+			this.FrmoBuildingssDbcListView2.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.FRMO_territorialDepart.sicFrmoBuildings));
 			FrmoBuildingssDbcListView2.FormContext = "frmo";
 			this.Connect(this.FrmoBuildingssDbcListView2);
 		}
@@ -62,7 +62,7 @@ namespace PELVETEC.Client
         {
             // The history form needs the identifier, so it is added to the fetch list before
             // fetching; without it Value may not be loaded.
-            this.Frmoterritorialdepart.FetchAttributes.Add(PELVETEC.Entities.FRMO_territorialDepart.siamoTerritorialDepartId);
+            this.Frmoterritorialdepart.FetchAttributes.Add(AKUZ.Entities.FRMO_territorialDepart.siamoTerritorialDepartId);
 
             this.Frmoterritorialdepart.Fetch(false);
             // The entity name string must match the key the history form looks records up by.
@@ -74,36 +74,36 @@ namespace PELVETEC.Client
 		{
 			// The organization's oid comes from the local configuration, so the picker only offers
 			// buildings belonging to this organization.
-			var moOid = PELVETEC.Entities.LocalConfiguration.LpuMain.GetAttributeAsString(
-				new PriteTra.Expression.Path(PELVETEC.Entities.LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid));
+			var moOid = AKUZ.Entities.LocalConfiguration.LpuMain.GetAttributeAsString(
+				new PriteTra.Expression.Path(AKUZ.Entities.LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid));
 			// The hidden filter keeps buildings of this organization that have no territorial
 			// subdivision yet, so a building cannot be picked for two subdivisions.
 			var listParameters = new PriteTra.Common.UI.StandardListFormParameters()
 			{
 				Entity = "PELVETEC.FRMO_building",
 				SaveListState = false,
-				FetchAttributes = new PriteTra.Expression.PathsCollection() { PELVETEC.Entities.FRMO_building.siaid },
+				FetchAttributes = new PriteTra.Expression.PathsCollection() { AKUZ.Entities.FRMO_building.siaid },
 				HiddenFilterLexem = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And)
 				{
 					new PriteTra.Expression.Criterion(
-						new PriteTra.Expression.Path(PELVETEC.Entities.FRMO_building.sipFrmoMo, PELVETEC.Entities.FRMO_mo.siaoid),
+						new PriteTra.Expression.Path(AKUZ.Entities.FRMO_building.sipFrmoMo, AKUZ.Entities.FRMO_mo.siaoid),
 						new PriteTra.Expression.ConstOperand(moOid)
 					),
 					new PriteTra.Expression.Criterion(
-						new PriteTra.Expression.Path(PELVETEC.Entities.FRMO_building.sipFrmoTerritorialDepart),
+						new PriteTra.Expression.Path(AKUZ.Entities.FRMO_building.sipFrmoTerritorialDepart),
 						new PriteTra.Expression.ConstOperand((PriteTra.Expression.ConstOperand)null)
 					)
 				}
 			};
 			// Returns null when the user cancels or picks nothing; then the record is left
 			// unchanged.
-			var item = PriteTra.Processes.UI.OpenListProcess.OpenListModal(listParameters) as PELVETEC.Entities.FRMO_building;
+			var item = PriteTra.Processes.UI.OpenListProcess.OpenListModal(listParameters) as AKUZ.Entities.FRMO_building;
 
 			if (item != null)
 			{
 				// The building is added on a clone and merged back, so the bound object changes in
 				// one step.
-				var newFrmoterritorialdepart = (PELVETEC.Entities.FRMO_territorialDepart)this.Frmoterritorialdepart.Clone();
+				var newFrmoterritorialdepart = (AKUZ.Entities.FRMO_territorialDepart)this.Frmoterritorialdepart.Clone();
 				newFrmoterritorialdepart.FrmoBuildings.AddChild(item);
 				this.Frmoterritorialdepart.MergeFrom(newFrmoterritorialdepart);
 

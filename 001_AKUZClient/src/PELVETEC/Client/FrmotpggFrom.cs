@@ -7,9 +7,9 @@ namespace PELVETEC.Client
 	{
 		#region Свойства
 
-		private PELVETEC.Entities.FRMO_tpgg Frmotpgg
+		private AKUZ.Entities.FRMO_tpgg Frmotpgg
 		{
-			get { return (PELVETEC.Entities.FRMO_tpgg)this.DataObjectAtPath; }
+			get { return (AKUZ.Entities.FRMO_tpgg)this.DataObjectAtPath; }
 		}
 
 		#endregion
@@ -31,15 +31,15 @@ namespace PELVETEC.Client
 		{
 			// All three boxes are ForceReadOnly in the designer, so these bindings display values
 			// without editing them.
-			this.yearPELVETECNumBox.SetDataPath(PELVETEC.Entities.FRMO_tpgg.siayear);
+			this.yearPELVETECNumBox.SetDataPath(AKUZ.Entities.FRMO_tpgg.siayear);
 			this.Connect(this.yearPELVETECNumBox);
 
 			// The designer limits each box to the range 0 to 100, so a stored value outside that
 			// range may not show as entered.
-			this.visitCountPELVETECNumBox.SetDataPath(PELVETEC.Entities.FRMO_tpgg.siavisitCount);
+			this.visitCountPELVETECNumBox.SetDataPath(AKUZ.Entities.FRMO_tpgg.siavisitCount);
 			this.Connect(this.visitCountPELVETECNumBox);
 
-			this.visitOmsPELVETECNumBox.SetDataPath(PELVETEC.Entities.FRMO_tpgg.siavisitOms);
+			this.visitOmsPELVETECNumBox.SetDataPath(AKUZ.Entities.FRMO_tpgg.siavisitOms);
 			this.Connect(this.visitOmsPELVETECNumBox);
 		}
 		#endregion
@@ -68,9 +68,9 @@ namespace PELVETEC.Client
             this.aoidAreaLabel = new System.Windows.Forms.Label();
             this.aoidStreetLabel = new System.Windows.Forms.Label();
             this.regionLabel = new System.Windows.Forms.Label();
-            this.yearPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
-            this.visitCountPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
-            this.visitOmsPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.yearPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
+            this.visitCountPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
+            this.visitOmsPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.FrmoMoDepartLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -193,9 +193,9 @@ namespace PELVETEC.Client
 		private System.Windows.Forms.Label aoidAreaLabel;
 		private System.Windows.Forms.Label aoidStreetLabel;
 		private System.Windows.Forms.Label regionLabel;
-		private PriteTra.UI.PELVETECNumBox yearPELVETECNumBox;
-		private PriteTra.UI.PELVETECNumBox visitCountPELVETECNumBox;
-		private PriteTra.UI.PELVETECNumBox visitOmsPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox yearPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox visitCountPELVETECNumBox;
+		private PriteTra.UI.AKUZNumBox visitOmsPELVETECNumBox;
 		private System.Windows.Forms.Label FrmoMoDepartLabel;
 		#endregion
 	}

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using VCLib.Common;
 using VCLib.Extensions;
 using VCLib.Extensions.BaseObject;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client.Properties;
 using EHR.Entities;
 using VMP.Entities;

@@ -13,7 +13,7 @@ using VCLib.Common;
 using VCLib.WinForms;
 using VCLib.WinForms.UI;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PELVETEC.Client;
 

@@ -12,7 +12,7 @@ using PriteTra.UI.Common;
 using VCLib.Common;
 using VCLib.Client;
 using VCLib.Expressions;
-using Entities = PELVETEC.Entities;
+using Entities = AKUZ.Entities;
 using STOR.Entities;
 
 namespace PELVETEC.Client {

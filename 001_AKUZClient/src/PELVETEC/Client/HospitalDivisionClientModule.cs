@@ -10,7 +10,7 @@ using VCLib.Controls.Interfaces;
 using VCLib.Entities;
 using VCLib.Expressions;
 using VCLib.Extensions;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PriteTra.UI.Common;
 using PriteTra.Expression;

@@ -6,7 +6,7 @@ using PriteTra.UI;
 using PriteTra.Common;
 using PriteTra.Expression;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

@@ -7,7 +7,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using VCLib.Common;
 using VCLib.WinForms.Controls.NetGrid;

@@ -7,7 +7,7 @@ using PriteTra.UI.Common;
 using VCLib.Common;
 using VCLib.Common.Collections;
 using VCLib.SDProcessing;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Processes.UI;
 
 namespace PELVETEC.Client

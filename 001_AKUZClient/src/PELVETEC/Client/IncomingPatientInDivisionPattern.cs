@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Expression;

@@ -16,7 +16,7 @@ using VCLib.WinForms;
 using VCLib.WinForms.UI;
 using VCLib.Common;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client;
 using System.Xml.Serialization;
 using PELVETEC.MessageObjects.IEMK.CDA_RU01;

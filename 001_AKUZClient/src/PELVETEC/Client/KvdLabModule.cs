@@ -6,7 +6,7 @@ namespace PELVETEC.Client
     using PriteTra;
     using PriteTra.Common;
     using PriteTra.UI.Common;
-    using PELVETEC.Entities;
+    using AKUZ.Entities;
     using PriteTra.Processes.UI;
     using PriteTra.Common.UI;
     using VCLib.Common;

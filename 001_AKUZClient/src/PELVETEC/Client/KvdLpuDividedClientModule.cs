@@ -2,7 +2,7 @@ namespace PELVETEC.Client
 {
     using VCLib.Client;
     using PriteTra.Common;
-    using PELVETEC.Entities;
+    using AKUZ.Entities;
     using System.Collections;
     using PriteTra.Common.UI;
     using PriteTra.UI.Common;

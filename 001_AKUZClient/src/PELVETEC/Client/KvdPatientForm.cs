@@ -12,9 +12,9 @@ using VMP.Client;
 using PriteTra.UI;
 using GraphicObjects;
 using PELVETEC.Common;
-using PELVETEC.Entities;
-using PELVETEC.Entities.ParseDataLib;
-using PELVETEC.Entities.Kvd;
+using AKUZ.Entities;
+using AKUZ.Entities.ParseDataLib;
+using AKUZ.Entities.Kvd;
 using EHR.Entities;
 using PHARM.Entities;
 using STOR.Entities;
@@ -30,16 +30,16 @@ namespace PELVETEC.Client
         /// so it never carries over between forms.
         /// </summary>
         bool internalUpdate = false;
-        PELVETEC.Entities.PATIENT_ADDRESS addressLegalForDelete;
+        AKUZ.Entities.PATIENT_ADDRESS addressLegalForDelete;
 
         /// <summary>
         /// At most one of these three selection fields is set by a constructor, because each
         /// overload assigns exactly one of them. All three are null when the form is built from the
         /// context-only or onlyPatient overloads. Code that reads them must handle the null case.
         /// </summary>
-        private PELVETEC.Entities.KVD_ANALYSIS               SelectAnalysis      = null;
-        private PELVETEC.Entities.KVD_NOTIFICATION           SelectNotification  = null;
-        private PELVETEC.Entities.AMBULANCE_EVENT            AmbEvent            = null;
+        private AKUZ.Entities.KVD_ANALYSIS               SelectAnalysis      = null;
+        private AKUZ.Entities.KVD_NOTIFICATION           SelectNotification  = null;
+        private AKUZ.Entities.AMBULANCE_EVENT            AmbEvent            = null;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label KodLabel;
@@ -239,7 +239,7 @@ namespace PELVETEC.Client
  		/// during initialization saw SelectNotification as null. This constructor only records the
  		/// notification and does not load it.
  		/// </summary>
- 		public KvdPatientForm( string context, PELVETEC.Entities.KVD_NOTIFICATION SelectNotification ) : this( context )
+ 		public KvdPatientForm( string context, AKUZ.Entities.KVD_NOTIFICATION SelectNotification ) : this( context )
 		{
             this.SelectNotification = SelectNotification;
 		}
@@ -248,7 +248,7 @@ namespace PELVETEC.Client
         /// Same chaining order as the notification overload. The analysis is assigned after the
         /// controls are built, and SelectNotification and AmbEvent stay null for this instance.
         /// </summary>
-        public KvdPatientForm( string context, PELVETEC.Entities.KVD_ANALYSIS selectAnalysis ) : this( context )
+        public KvdPatientForm( string context, AKUZ.Entities.KVD_ANALYSIS selectAnalysis ) : this( context )
         {
             SelectAnalysis = selectAnalysis;
         }
@@ -257,7 +257,7 @@ namespace PELVETEC.Client
         /// Opening from an ambulance event sets only AmbEvent. The selected analysis and
         /// notification remain null, and OnlyPatient keeps its false default.
         /// </summary>
-        public KvdPatientForm(string context, PELVETEC.Entities.AMBULANCE_EVENT ambEvent) : this(context)
+        public KvdPatientForm(string context, AKUZ.Entities.AMBULANCE_EVENT ambEvent) : this(context)
         {
             AmbEvent = ambEvent;
         }
@@ -291,7 +291,7 @@ namespace PELVETEC.Client
         /// holds anything other than a KVD_PATIENT, the read throws InvalidCastException. A null
         /// data object passes through as null, so callers must check before touching members.
         /// </summary>
-        private PELVETEC.Entities.KVD_PATIENT KvdPatient => (KVD_PATIENT)this.DataObjectAtPath;
+        private AKUZ.Entities.KVD_PATIENT KvdPatient => (KVD_PATIENT)this.DataObjectAtPath;
 
         /// <summary>
         /// A public const, so the string is compiled into any assembly that references it. Changing

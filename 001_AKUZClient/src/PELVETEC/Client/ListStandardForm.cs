@@ -8,7 +8,7 @@ using PriteTra.UI.Common;
 using PriteTra.Processes.UI;
 using PriteTra.Expression;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 
 namespace PELVETEC.Client

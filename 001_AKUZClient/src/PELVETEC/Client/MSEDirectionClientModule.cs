@@ -25,7 +25,7 @@ using EHR.Entities;
 using EHR.Entities.Processes;
 using EHR.Client;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PELVETEC.UI.Client;
 

@@ -5,7 +5,7 @@ using GraphicObjects;
 using PriteTra.UI;
 using PriteTra.WorkWithFIASService;
 using PELVETECClient.WorkWithImages;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PELVETEC.Client.AddDialogs;
 using PriteTra.Controls.ComboboxExtension;
@@ -20,9 +20,9 @@ namespace PELVETEC.Client
     {
         #region Ïîëÿ
 
-        PELVETEC.Entities.DIRECTION_BASE directionForDelete;
+        AKUZ.Entities.DIRECTION_BASE directionForDelete;
 
-        public PELVETEC.Entities.DIVISION CurrentDivision;
+        public AKUZ.Entities.DIVISION CurrentDivision;
 
         private bool editable;
 

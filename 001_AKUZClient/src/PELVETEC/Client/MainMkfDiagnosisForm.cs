@@ -12,7 +12,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.Data;
 using PriteTra.UI.ParameterForms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.WinForms.Controls;
 using PriteTra.Processes.UI;
 using VCLib.Common;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.MessageObjects.DoRegistry;
 using PriteTra.Common;
 using PriteTra.Controls;
@@ -126,31 +126,31 @@ namespace PELVETEC.Client {
 			_rawQuota = new RawQuota();
 
 			Query QueryResource = new Query(RESOURCE_SCHEDULE.ClassName);			
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sipResource));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sichDayType));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sichWeekType));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes,
-			  PELVETEC.Entities.SCHEDULE_TIME.siaBeginTime));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes,
-			  PELVETEC.Entities.SCHEDULE_TIME.siaEndTime));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes, PELVETEC.Entities.MEDICAL_SERVICE_TIME.sipMedicalService));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes,
-			  PELVETEC.Entities.SCHEDULE_TIME.siaBeginTime));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes,
-			  PELVETEC.Entities.SCHEDULE_TIME.siaEndTime));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes, PELVETEC.Entities.ENTRY_PLACE_TIME.sichEntryPlace));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.siaWorkBegin));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.siaWorkEnd));
-			QueryResource.ReturnAttributes.Add(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
-			  PELVETEC.Entities.SCHEDULE_ITEM.sichDaysOfWeek));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sichDayType));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sichWeekType));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes,
+			  AKUZ.Entities.SCHEDULE_TIME.siaBeginTime));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes,
+			  AKUZ.Entities.SCHEDULE_TIME.siaEndTime));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicMedicalServiceTimes, AKUZ.Entities.MEDICAL_SERVICE_TIME.sipMedicalService));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes,
+			  AKUZ.Entities.SCHEDULE_TIME.siaBeginTime));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes,
+			  AKUZ.Entities.SCHEDULE_TIME.siaEndTime));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sicEntryPlaceTimes, AKUZ.Entities.ENTRY_PLACE_TIME.sichEntryPlace));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.siaWorkBegin));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.siaWorkEnd));
+			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems,
+			  AKUZ.Entities.SCHEDULE_ITEM.sichDaysOfWeek));
 
 
 		  /*
@@ -163,11 +163,11 @@ namespace PELVETEC.Client {
 		  QueryResource.Condition = critResourceSchedule;		   
 		  // Schedules are fetched for resources not in the given list, matching only those with at
 		  // least one actual schedule item.
-		  critResourceSchedule.Add(new Criterion(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sipResource, PELVETEC.Entities.RESOURCE.siaResourceID), new ConstOperand(resourcesID), CriterionOperator.NotIn));
+		  critResourceSchedule.Add(new Criterion(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.siaResourceID), new ConstOperand(resourcesID), CriterionOperator.NotIn));
 		  CriterionChildExists critSI = new CriterionChildExists();
-		  critSI.Path = new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sicScheduleItems);
-		  critSI.EntityName = PELVETEC.Entities.SCHEDULE_ITEM.ClassName;
-		  critSI.Condition = new Criterion(PELVETEC.Entities.SCHEDULE_ITEM.siaActual, new ConstOperand(true));
+		  critSI.Path = new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems);
+		  critSI.EntityName = AKUZ.Entities.SCHEDULE_ITEM.ClassName;
+		  critSI.Condition = new Criterion(AKUZ.Entities.SCHEDULE_ITEM.siaActual, new ConstOperand(true));
 		  critResourceSchedule.Add(critSI);
 			
 			QueryResult qResourceSchedule = QueryResource.Run();

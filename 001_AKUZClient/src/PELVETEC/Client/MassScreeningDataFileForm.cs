@@ -32,8 +32,8 @@ namespace PELVETEC.Client {
         /// <summary>
         /// The patient file that this form is bound to, taken from the form's data path.
         /// </summary>
-        private PELVETEC.Entities.MASS_SCREENING_DATA_FILE File {
-            get { return (PELVETEC.Entities.MASS_SCREENING_DATA_FILE)base.DataObjectAtPath; }
+        private AKUZ.Entities.MASS_SCREENING_DATA_FILE File {
+            get { return (AKUZ.Entities.MASS_SCREENING_DATA_FILE)base.DataObjectAtPath; }
         }
 
         private bool isFirstRefresh = true;
@@ -46,19 +46,19 @@ namespace PELVETEC.Client {
         }
 
         protected override void CustomInitControls() {
-            this.FileNameTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.siaFileName);
+            this.FileNameTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.siaFileName);
             this.Connect(this.FileNameTextBox);
-            this.FIOTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.siaFIO);
+            this.FIOTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.siaFIO);
             this.Connect(this.FIOTextBox);
-            this.BirthdateDateBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.siaBirthdate);
+            this.BirthdateDateBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.siaBirthdate);
             this.Connect(this.BirthdateDateBox);
-            this.SnilsTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.siaSnils);
+            this.SnilsTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.siaSnils);
             this.Connect(this.SnilsTextBox);
-            this.AddressTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.siaAddress);
+            this.AddressTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.siaAddress);
             this.Connect(this.AddressTextBox);
-            this.AmbCardTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.sipAmbulanceCard);
+            this.AmbCardTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.sipAmbulanceCard);
             this.Connect(this.AmbCardTextBox);
-            this.DiagnosticTextBox.SetDataPath(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.sipPrgDiagnostics);
+            this.DiagnosticTextBox.SetDataPath(AKUZ.Entities.MASS_SCREENING_DATA_FILE.sipPrgDiagnostics);
             this.Connect(this.DiagnosticTextBox);
         }
 
@@ -71,7 +71,7 @@ namespace PELVETEC.Client {
             attributes.Add(PriteTra.Expression.Step.All);
             // Loads the path from the examination through its ambulance event to the card, so the
             // linked examination's card is available without further fetches.
-            attributes.Add(new Path(PELVETEC.Entities.MASS_SCREENING_DATA_FILE.sipPrgDiagnostics, PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, PELVETEC.Entities.EVENT_BASE.sipAmbulanceCard));
+            attributes.Add(new Path(AKUZ.Entities.MASS_SCREENING_DATA_FILE.sipPrgDiagnostics, AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AKUZ.Entities.EVENT_BASE.sipAmbulanceCard));
 
             return attributes;
         }
@@ -91,13 +91,13 @@ namespace PELVETEC.Client {
                         // ProcessedByOperator or a later status. In post mode it stays locked
                         // until the status is past FiltracionOptimized. Any other context always
                         // makes the form read-only.
-                        if (File.Archive.ProcessingStatus.Value >= (int)PELVETEC.Entities.MassScreeningDataArchive.ProcessingStatuses.ProcessedByOperator) {
+                        if (File.Archive.ProcessingStatus.Value >= (int)AKUZ.Entities.MassScreeningDataArchive.ProcessingStatuses.ProcessedByOperator) {
                             this.Enabled = false;
                         }
                         break;
                     case "HandleArchiveByPost":
                         this.AmbCardButton.Text = "Открыть";
-                        if (File.Archive.ProcessingStatus.Value <= (int)PELVETEC.Entities.MassScreeningDataArchive.ProcessingStatuses.FiltracionOptimized) {
+                        if (File.Archive.ProcessingStatus.Value <= (int)AKUZ.Entities.MassScreeningDataArchive.ProcessingStatuses.FiltracionOptimized) {
                             this.Enabled = false;
                         }
                         break;
@@ -161,9 +161,9 @@ namespace PELVETEC.Client {
                 // The search address is created in the file's own apartment. The raw address text
                 // goes into the free-form string with an undefined location, because the file
                 // holds no structured address.
-                search.Address = (PELVETEC.Entities.PATIENT_ADDRESS)File.Apartment.GetInstance("PELVETEC.PATIENT_ADDRESS", true);
+                search.Address = (AKUZ.Entities.PATIENT_ADDRESS)File.Apartment.GetInstance("PELVETEC.PATIENT_ADDRESS", true);
                 search.Address.FreeAddressString.Value = File.Address.Value;
-                search.Address.Location.Value = (int)PELVETEC.Entities.AddressLocations.Undefined;
+                search.Address.Location.Value = (int)AKUZ.Entities.AddressLocations.Undefined;
             }
 
             if (!File.Birthdate.IsNull) {
@@ -179,8 +179,8 @@ namespace PELVETEC.Client {
 
             // Any result that is not an ambulance card, including a cancelled search, leaves the
             // link unchanged.
-            if (result is PELVETEC.Entities.AMBULANCE_CARD) {
-                File.AmbulanceCard = (PELVETEC.Entities.AMBULANCE_CARD)result;
+            if (result is AKUZ.Entities.AMBULANCE_CARD) {
+                File.AmbulanceCard = (AKUZ.Entities.AMBULANCE_CARD)result;
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -190,13 +190,13 @@ namespace PELVETEC.Client {
             // Opens a copy obtained through GetTheSame, not the linked instance. This path assumes
             // a card is already linked, since File.AmbulanceCard is dereferenced without a null
             // check.
-            PELVETEC.Entities.AMBULANCE_CARD result =
+            AKUZ.Entities.AMBULANCE_CARD result =
                 OpenFormProcess.Run(File.AmbulanceCard.GetTheSame(),
                     true,
                     null,
                     null,
                     null,
-                    false) as PELVETEC.Entities.AMBULANCE_CARD;
+                    false) as AKUZ.Entities.AMBULANCE_CARD;
             if (result != null) {
                 // The returned card is merged into the currently linked card before the reference
                 // is replaced. Other objects holding the old instance then see the edited values
@@ -209,7 +209,7 @@ namespace PELVETEC.Client {
         }
 
         private void DiagnosticButton_Click(object sender, EventArgs e) {
-            PELVETEC.Entities.PRG_DIAGNOSTICS diagnostics = null;
+            AKUZ.Entities.PRG_DIAGNOSTICS diagnostics = null;
             // Creates a fresh examination on the file only when none is linked; otherwise the
             // existing one is edited. Defaults come from a separate process so a new examination
             // starts with its risk group dictionary, contingent and decision already set.
@@ -224,13 +224,13 @@ namespace PELVETEC.Client {
             
             // The dialog edits a clone, so cancelling leaves the original untouched. Changes reach
             // it only through MergeFrom after a non-null result.
-            PELVETEC.Entities.PRG_DIAGNOSTICS newForm = diagnostics.Clone() as PELVETEC.Entities.PRG_DIAGNOSTICS;
-            PELVETEC.Entities.PRG_DIAGNOSTICS result = OpenFormProcess.Run(newForm,
+            AKUZ.Entities.PRG_DIAGNOSTICS newForm = diagnostics.Clone() as AKUZ.Entities.PRG_DIAGNOSTICS;
+            AKUZ.Entities.PRG_DIAGNOSTICS result = OpenFormProcess.Run(newForm,
                     true,
                     null,
                     this,
                     null,
-                    false) as PELVETEC.Entities.PRG_DIAGNOSTICS;
+                    false) as AKUZ.Entities.PRG_DIAGNOSTICS;
             if (result != null) {
                 diagnostics.MergeFrom(result);
                 // A new examination is attached to the file only after the dialog returns a

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Processes;
 
 namespace PELVETEC.Client
@@ -332,7 +332,7 @@ namespace PELVETEC.Client
                         {
                             Criteria crit2 = new Criteria();
                             crit2.Add(filter);
-                            crit2.Add(new Criterion(AMBULANCE_CARD.sipCardLpu, new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.LpuMain)));
+                            crit2.Add(new Criterion(AMBULANCE_CARD.sipCardLpu, new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                             CriterionChildExists child = new CriterionChildExists(AMBULANCE_CARD._Entity,
                                                                                   PATIENT.sicAmbulanceCards,
                                                                                   crit2);

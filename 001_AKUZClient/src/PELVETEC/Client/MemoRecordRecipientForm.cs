@@ -7,7 +7,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.Common;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

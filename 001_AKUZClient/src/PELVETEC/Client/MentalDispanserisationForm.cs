@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Controls.ObjectList;
@@ -14,14 +14,14 @@ using PriteTra.Processes.UI;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.Entities;
-using AmbulanceCard = PELVETEC.Entities.AMBULANCE_CARD;
-using AmbulanceCardRecord = PELVETEC.Entities.AMBULANCE_CARD_RECORD;
+using AmbulanceCard = AKUZ.Entities.AMBULANCE_CARD;
+using AmbulanceCardRecord = AKUZ.Entities.AMBULANCE_CARD_RECORD;
 using Criteria = PriteTra.Expression.Criteria;
 using Criterion = PriteTra.Expression.Criterion;
-using Mkb = PELVETEC.Entities.MKB;
+using Mkb = AKUZ.Entities.MKB;
 using Query = PriteTra.Expression.Query;
-using Resource = PELVETEC.Entities.RESOURCE;
-using Speciality = PELVETEC.Entities.SPECIALITY;
+using Resource = AKUZ.Entities.RESOURCE;
+using Speciality = AKUZ.Entities.SPECIALITY;
 
 namespace PELVETEC.Client
 {

@@ -3,7 +3,7 @@ namespace PELVETEC.Client
     using System;
     using System.Text;
     using System.Windows.Forms;
-    using PELVETEC.Entities;
+    using AKUZ.Entities;
     using PriteTra.Common;
     using PriteTra.Expression;
     using PriteTra.Processes.UI;
@@ -194,7 +194,7 @@ namespace PELVETEC.Client
                 // booking are dropped from the loaded lists directly, without marking the form
                 // changed.
                 PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(admissionAmbulance, true,
-                                                                           (int) PELVETEC.Entities.EntryPlace.Ambulance).Run();
+                                                                           (int) AKUZ.Entities.EntryPlace.Ambulance).Run();
                 this.MovementsDivisionCard.Movement.EmergencyEvent.EntryAmbulances.GetRealList().Remove(admissionAmbulance);
 
                 this.MovementsDivisionCard.Movement.EmergencyEvent.RouteToDiagnosticss.GetRealList().Remove(routeToDiagnostics);

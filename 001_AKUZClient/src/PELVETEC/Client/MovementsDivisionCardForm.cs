@@ -14,7 +14,7 @@ using PriteTra.UI.Printing;
 using PriteTra.Common.Fields;
 using PriteTra.Processes.UI;
 using PriteTra.Common.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 
 namespace PELVETEC.Client
@@ -544,21 +544,21 @@ namespace PELVETEC.Client
             var crit = new CriterionExists();
             crit.EntityName = "PELVETEC.DIVISION_LINK_STRUCTURE_BED";
             var critExists = new Criteria();
-            critExists.Add(new Criterion(PELVETEC.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(this.MovementsDivisionCard.Division)));
+            critExists.Add(new Criterion(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(this.MovementsDivisionCard.Division)));
             var critExistsExists = new CriterionChildExists();
             critExistsExists.EntityName ="PELVETEC.AMOUNT_BED";
-            critExistsExists.Path = new Path(PELVETEC.Entities.DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
+            critExistsExists.Path = new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             var critExistsExistsOur = new Criteria();
-            critExistsExistsOur.Add(new Criterion(PELVETEC.Entities.AMOUNT_BED.siaDateBegin, new ConstOperand(MovementsDivisionCard.GetAttribute(PELVETEC.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.LessEqual));
+            critExistsExistsOur.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateBegin, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.LessEqual));
             var critOr1 = new Criteria(ConditionType.Or);
-            critOr1.Add(new Criterion(PELVETEC.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(null)));
-            critOr1.Add(new Criterion(PELVETEC.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(MovementsDivisionCard.GetAttribute(PELVETEC.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.MoreEqual));
+            critOr1.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(null)));
+            critOr1.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.MoreEqual));
             critExistsExistsOur.Add(critOr1);
             critExistsExists.Condition = critExistsExistsOur;
             critExists.Add(critExistsExists);
             // The structure id is compared against the outer query level, tying the exists check
             // to each listed structure.
-            critExists.Add(new Criterion(new Path(PELVETEC.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, PELVETEC.Entities.STRUCTURE_BED.siaStructureBedID), new Path(PELVETEC.Entities.STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
+            critExists.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new Path(AKUZ.Entities.STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
             crit.Condition = critExists;
             StructureBedVCLibLinkBox.HiddenFilter = crit;
         }

@@ -8,7 +8,7 @@ using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Expression.ObjectSource;
 using PriteTra.UI.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.DevExpressControls.UI;
 using VCLib.Extensions.BaseObject;
 using System.Windows.Forms;

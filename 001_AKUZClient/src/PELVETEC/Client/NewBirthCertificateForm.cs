@@ -18,11 +18,11 @@ namespace PELVETEC.Client
         /// The form's current data object, cast to the certificate entity. All handlers read and
         /// write through it.
         /// </summary>
-        private PELVETEC.Entities.BIRTH_CERTIFICATE BirthCertificate
+        private AKUZ.Entities.BIRTH_CERTIFICATE BirthCertificate
         {
             get
             {
-                return (PELVETEC.Entities.BIRTH_CERTIFICATE)DataObjectAtPath;
+                return (AKUZ.Entities.BIRTH_CERTIFICATE)DataObjectAtPath;
             }
         }
         public NewBirthCertificateForm()

@@ -6,9 +6,9 @@ namespace PELVETEC.Client
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private PELVETEC.Entities.ONK_CHEMOTHERAPY OnkChemotherapy
+        private AKUZ.Entities.ONK_CHEMOTHERAPY OnkChemotherapy
         {
-            get { return (PELVETEC.Entities.ONK_CHEMOTHERAPY)DataObjectAtPath; }
+            get { return (AKUZ.Entities.ONK_CHEMOTHERAPY)DataObjectAtPath; }
 
         }
 

@@ -17,33 +17,33 @@ namespace PELVETEC.Client
         /// </summary>
         protected override void CustomInitControls()
         {
-           this.DateBeginVCLibDateBox.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.siaDateBegin);
+           this.DateBeginVCLibDateBox.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.siaDateBegin);
            Connect(this.DateBeginVCLibDateBox);
 
-           this.DateEndVCLibDateBox.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.siaDateEnd);
+           this.DateEndVCLibDateBox.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.siaDateEnd);
            Connect(this.DateEndVCLibDateBox);
 
-           this.OnkTreatmentStageVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.sipOnkTreatmentStage);
+           this.OnkTreatmentStageVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.sipOnkTreatmentStage);
            Connect(this.OnkTreatmentStageVCLibLinkBox);
 
            // The combo box is a drop-down list, so only listed treatment conditions can be chosen,
            // never typed text.
-           this.TreatmentConditionsDbcComboBoxTbl.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.sichTreatmentConditions);
+           this.TreatmentConditionsDbcComboBoxTbl.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.sichTreatmentConditions);
            Connect(this.TreatmentConditionsDbcComboBoxTbl);
 
-           this.LpuMainVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.sipLpuMain);
+           this.LpuMainVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.sipLpuMain);
            Connect(this.LpuMainVCLibLinkBox);
 
-           this.TreatmentComplicationsVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CONDITION_TREAT.sipTreatmentComplications);
+           this.TreatmentComplicationsVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CONDITION_TREAT.sipTreatmentComplications);
            Connect(this.TreatmentComplicationsVCLibLinkBox);
 
-           this.ChemotherapyDrugVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CHEMOTHERAPY.sipChemotherapyDrug);
+           this.ChemotherapyDrugVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CHEMOTHERAPY.sipChemotherapyDrug);
            Connect(this.ChemotherapyDrugVCLibLinkBox);
 
-           this.ChemotherapyTypeVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CHEMOTHERAPY.sipChemotherapyType);
+           this.ChemotherapyTypeVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CHEMOTHERAPY.sipChemotherapyType);
            Connect(this.ChemotherapyTypeVCLibLinkBox);
 
-           this.AnticancerDrugSchemaVCLibLinkBox.SetDataPath(PELVETEC.Entities.ONK_CHEMOTHERAPY.sipAnticancerDrugSchema);
+           this.AnticancerDrugSchemaVCLibLinkBox.SetDataPath(AKUZ.Entities.ONK_CHEMOTHERAPY.sipAnticancerDrugSchema);
            Connect(this.AnticancerDrugSchemaVCLibLinkBox);
         }
     }

@@ -21,7 +21,7 @@ using VCLib.Entities;
 using VCLib.Crypto;
 
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client {
 	/// <summary>

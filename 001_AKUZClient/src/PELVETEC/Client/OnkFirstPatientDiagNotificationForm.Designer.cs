@@ -49,7 +49,7 @@ namespace PELVETEC.Client
             this.LpuFromVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.LpuToVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.FirstTreatDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-            this.TumorNumberPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.TumorNumberPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.MetastasisLocalizationVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.MorphologyTypeVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.TumorProcessStageVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
@@ -558,7 +558,7 @@ namespace PELVETEC.Client
         private PriteTra.UI.VCLibLinkBox LpuFromVCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox LpuToVCLibLinkBox;
         private PriteTra.UI.VCLibDateBox FirstTreatDateVCLibDateBox;
-        private PriteTra.UI.PELVETECNumBox TumorNumberPELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox TumorNumberPELVETECNumBox;
         private PriteTra.UI.VCLibLinkBox MetastasisLocalizationVCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox MorphologyTypeVCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox TumorProcessStageVCLibLinkBox;

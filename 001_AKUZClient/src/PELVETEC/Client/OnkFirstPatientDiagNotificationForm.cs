@@ -9,7 +9,7 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PriteTra.UI.Common;
 using PriteTra.Messaging;

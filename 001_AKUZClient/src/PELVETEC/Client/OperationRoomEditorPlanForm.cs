@@ -11,7 +11,7 @@ using PriteTra.Processes.UI;
 using PriteTra.Common;
 using PriteTra.Expression;
 using System.Windows.Forms.Calendar;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client;
 using PriteTra.Common.Fields;
 using System.Linq;

@@ -1,7 +1,7 @@
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Processes;
 using PriteTra.UI;
 using PriteTra.Attributes;

@@ -24,11 +24,11 @@ namespace PELVETEC.Client
 		/// <summary>
 		/// Gets optional data for control CdaPostponedOperationCodingsDbcListView2.
 		/// </summary> 
-		private PELVETEC.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS CdaSectionTransferredOperations
+		private AKUZ.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS CdaSectionTransferredOperations
 		{ 
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS)DataObjectAtPath;
+				return (AKUZ.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS)DataObjectAtPath;
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace PELVETEC.Client
 
 		protected override void CustomInitControls()
 		{
-			this.CdaPostponedOperationCodingsDbcListView2.SetDataPath((new PriteTra.Expression.Path((PELVETEC.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS.sicCdaPostponedOperationCodings))));
+			this.CdaPostponedOperationCodingsDbcListView2.SetDataPath((new PriteTra.Expression.Path((AKUZ.Entities.CDA_SECTION_TRANSFERRED_OPERATIONS.sicCdaPostponedOperationCodings))));
 
 			this.Connect(CdaPostponedOperationCodingsDbcListView2);
             

@@ -1,7 +1,7 @@
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
@@ -54,7 +54,7 @@ namespace PELVETEC.Client
                     foreach (BaseObject obj in eCollection)
                     {
                         EHR.Entities.EHR_RUS_T223619B9Q EhrRusT223619B9Q = (EHR.Entities.EHR_RUS_T223619B9Q)obj;
-                        PELVETEC.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS cdaPreviouslyOccuringComlication = (PELVETEC.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS)CdaSectionTransfusionHistory.CdaPreviouslyOccuringComlicationss.AddNewChild();
+                        AKUZ.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS cdaPreviouslyOccuringComlication = (AKUZ.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS)CdaSectionTransfusionHistory.CdaPreviouslyOccuringComlicationss.AddNewChild();
                         cdaPreviouslyOccuringComlication.EhrRusT223619B9Q = EhrRusT223619B9Q;
                     }
                     // Marks the form changed and redraws once after all rows are added.
@@ -68,7 +68,7 @@ namespace PELVETEC.Client
                 EHR.Entities.EHR_RUS_T223619B9Q eObject = eR as EHR.Entities.EHR_RUS_T223619B9Q;
                 if (eObject != null)
                 {
-                    PELVETEC.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS cdaPreviouslyOccuringComlication = (PELVETEC.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS)CdaSectionTransfusionHistory.CdaPreviouslyOccuringComlicationss.AddNewChild();
+                    AKUZ.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS cdaPreviouslyOccuringComlication = (AKUZ.Entities.CDA_PREVIOUSLY_OCCURING_COMLICATIONS)CdaSectionTransfusionHistory.CdaPreviouslyOccuringComlicationss.AddNewChild();
                     cdaPreviouslyOccuringComlication.EhrRusT223619B9Q = eObject;
                     SetDirty();
                     RefreshData();

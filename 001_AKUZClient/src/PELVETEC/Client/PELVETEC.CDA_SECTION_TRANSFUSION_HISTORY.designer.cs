@@ -24,11 +24,11 @@ namespace PELVETEC.Client
 		/// <summary>
 		/// Gets optional data for control EhrRusGrp472VCLibLinkBox.
 		/// </summary> 
-		private PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY CdaSectionTransfusionHistory
+		private AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY CdaSectionTransfusionHistory
 		{ 
 			get
 			{
-				return (PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY)DataObjectAtPath;
+				return (AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY)DataObjectAtPath;
 			}
 		}
 
@@ -209,27 +209,27 @@ namespace PELVETEC.Client
 
 		protected override void CustomInitControls()
 		{
-			this.EhrRusGrp472VCLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sipEhrRusGrp472);
+			this.EhrRusGrp472VCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sipEhrRusGrp472);
 
 			this.Connect(EhrRusGrp472VCLibLinkBox);
             
 		
-			this.CdaPreviousBloodTransfusionssDbcListView2.SetDataPath((new PriteTra.Expression.Path((PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sicCdaPreviousBloodTransfusionss))));
+			this.CdaPreviousBloodTransfusionssDbcListView2.SetDataPath((new PriteTra.Expression.Path((AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sicCdaPreviousBloodTransfusionss))));
 
 			this.Connect(CdaPreviousBloodTransfusionssDbcListView2);
             
 		
-			this.DateReactionVCLibDateBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY.siaDateReaction);
+			this.DateReactionVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY.siaDateReaction);
 
 			this.Connect(DateReactionVCLibDateBox);
             
 		
-			this.EhrRusT223619B9QVCLibLinkBox.SetDataPath(PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sipEhrRusT223619B9Q);
+			this.EhrRusT223619B9QVCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sipEhrRusT223619B9Q);
 
 			this.Connect(EhrRusT223619B9QVCLibLinkBox);
             
 		
-			this.CdaPreviouslyOccuringComlicationssDbcListView2.SetDataPath((new PriteTra.Expression.Path((PELVETEC.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sicCdaPreviouslyOccuringComlicationss))));
+			this.CdaPreviouslyOccuringComlicationssDbcListView2.SetDataPath((new PriteTra.Expression.Path((AKUZ.Entities.CDA_SECTION_TRANSFUSION_HISTORY.sicCdaPreviouslyOccuringComlicationss))));
 
 			this.Connect(CdaPreviouslyOccuringComlicationssDbcListView2);
             

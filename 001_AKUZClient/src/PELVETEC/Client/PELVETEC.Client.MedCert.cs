@@ -82,9 +82,9 @@ namespace PELVETEC.Client
 
             if (features["MedCertBlankLpuName"] != null)
             {
-                PELVETEC.Entities.MEDICAL_CERTIFICATE_FEATURE feature = (PELVETEC.Entities.MEDICAL_CERTIFICATE_FEATURE)features["MedCertBlankLpuName"];
+                AKUZ.Entities.MEDICAL_CERTIFICATE_FEATURE feature = (AKUZ.Entities.MEDICAL_CERTIFICATE_FEATURE)features["MedCertBlankLpuName"];
                 feature.FetchAttributes = new PathsCollection();
-                feature.FetchAttributes.Add(PELVETEC.Entities.MEDICAL_CERTIFICATE_FEATURE.siaLpuNameLexem);
+                feature.FetchAttributes.Add(AKUZ.Entities.MEDICAL_CERTIFICATE_FEATURE.siaLpuNameLexem);
                 // Only the lexem attribute is fetched, so any other attribute of the feature is
                 // not loaded here.
                 feature.Fetch(false);
@@ -124,16 +124,16 @@ namespace PELVETEC.Client
                     // Unprinted certificates are those with no FORMS_CORRUPTION child of form type
                     // 0, limited to the current user's main clinic.
                     Criteria command_crit = new Criteria();
-                    CriterionChildExists c = new CriterionChildExists("PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION", (PELVETEC.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateFormsCorruptions),
-                                                                  new Criterion(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, new ConstOperand(0)));
+                    CriterionChildExists c = new CriterionChildExists("PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION", (AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateFormsCorruptions),
+                                                                  new Criterion(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, new ConstOperand(0)));
                     // Not makes this a "no such child exists" test, the opposite of the "Printed"
                     // list below, which selects form type 0 records.
                     c.Not = true;
                     // The path runs certificate post, division, branch and main clinic, so
                     // certificates whose post has no division or branch do not match.
-                    command_crit.Add(new Criterion(new Path(PELVETEC.Entities.MEDICAL_RECORD.sipPost, PELVETEC.Entities.RESOURCE.sipDivision
-                                                                                                , PELVETEC.Entities.DIVISION.sipBranch
-                                                                                                , PELVETEC.Entities.BRANCH.sipLpuMain), new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
+                    command_crit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.RESOURCE.sipDivision
+                                                                                                , AKUZ.Entities.DIVISION.sipBranch
+                                                                                                , AKUZ.Entities.BRANCH.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
                     command_crit.Add(c);
                     p.HiddenFilterLexem = command_crit;
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
@@ -146,12 +146,12 @@ namespace PELVETEC.Client
                     // Spoiled forms are FORMS_CORRUPTION records of form type 1 whose certificate
                     // belongs to the current main clinic.
                     command_crit = new Criteria();
-                    command_crit.Add(new Criterion(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, 
+                    command_crit.Add(new Criterion(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, 
                                                    new ConstOperand(1)));
-                    command_crit.Add(new Criterion(new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate, 
-                                                    PELVETEC.Entities.MEDICAL_RECORD.sipPost, PELVETEC.Entities.RESOURCE.sipDivision, 
-                                                    PELVETEC.Entities.DIVISION.sipBranch, PELVETEC.Entities.BRANCH.sipLpuMain), 
-                                                   new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
+                    command_crit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate, 
+                                                    AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.RESOURCE.sipDivision, 
+                                                    AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain), 
+                                                   new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
                     p.HiddenFilterLexem = command_crit;
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
                     p = new StandardListFormParameters();
@@ -163,12 +163,12 @@ namespace PELVETEC.Client
                     // Printed forms are FORMS_CORRUPTION records of form type 0, the same form
                     // type the unprinted list excludes.
                     command_crit = new Criteria();
-                    command_crit.Add(new Criterion(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, 
+                    command_crit.Add(new Criterion(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sichFormType, 
                                                    new ConstOperand(0)));
-                    command_crit.Add(new Criterion(new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate, 
-                                                        PELVETEC.Entities.MEDICAL_RECORD.sipPost, PELVETEC.Entities.RESOURCE.sipDivision, 
-                                                        PELVETEC.Entities.DIVISION.sipBranch, PELVETEC.Entities.BRANCH.sipLpuMain),
-                                                    new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
+                    command_crit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate, 
+                                                        AKUZ.Entities.MEDICAL_RECORD.sipPost, AKUZ.Entities.RESOURCE.sipDivision, 
+                                                        AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain),
+                                                    new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.CurrentUser.Branch.LpuMain)));
                     p.HiddenFilterLexem = command_crit;
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
                 }
@@ -203,11 +203,11 @@ namespace PELVETEC.Client
                 // cancel.
                 case "InputMedicalCertificateForm":
                     process.SendOnServer = false;
-                    PELVETEC.Entities.AMBULANCE_CARD card;
+                    AKUZ.Entities.AMBULANCE_CARD card;
                     do
                     {
                         Process p1 = OpenFormProcess.Create(new AmbulanceCardEditForm(MedCertPrintClientModule.MedCertPrintCtx, MedCertPrintClientModule.MedCertPrintCtx) { SchemaComponent = this }, true);
-                        card = p1.Run()[p1] as PELVETEC.Entities.AMBULANCE_CARD;
+                        card = p1.Run()[p1] as AKUZ.Entities.AMBULANCE_CARD;
                     }
                     while (card != null);
                     return;
@@ -230,7 +230,7 @@ namespace PELVETEC.Client
                         case "PELVETEC.MEDICAL_CERTIFICATE_PROLONGATION":
                             // Doctor details are filled in on a new prolongation before its form
                             // is bound.
-                            MedCertPrintClientModule.PrepareMedicalCertificateProlongation((PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION)form_object);
+                            MedCertPrintClientModule.PrepareMedicalCertificateProlongation((AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION)form_object);
                             form = new MedicalCertificateProlongationForm();
                             break;
                         case "PELVETEC.MEDICAL_CERTIFICATE_FORMS_CORRUPTION":
@@ -240,8 +240,8 @@ namespace PELVETEC.Client
                             if (context == MedCertPrintClientModule.MedCertPrintCtx)
                             {
                                 form = new MedicalCertificateForm();
-                                PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION corr = (PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION)form_object;
-                                corr.FetchAttributes.Add(PELVETEC.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate);
+                                AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION corr = (AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION)form_object;
+                                corr.FetchAttributes.Add(AKUZ.Entities.MEDICAL_CERTIFICATE_FORMS_CORRUPTION.sipMedicalCertificate);
                                 corr.Fetch();
                                 form_object = corr.MedicalCertificate;
                             }
@@ -281,7 +281,7 @@ namespace PELVETEC.Client
                 switch (process.Name)
                 {
                     case "INTERACTIVE_SAVE":
-                        PELVETEC.Entities.MEDICAL_CERTIFICATE certificate = (PELVETEC.Entities.MEDICAL_CERTIFICATE)process.Object;
+                        AKUZ.Entities.MEDICAL_CERTIFICATE certificate = (AKUZ.Entities.MEDICAL_CERTIFICATE)process.Object;
                         string lpuName = null;
                         if (MedCertPrintClientModule.MedCertLpuName != null)
                         {
@@ -298,33 +298,33 @@ namespace PELVETEC.Client
                         string context = process.GetParameter("Context") as string;
                         IForm form = null;
                         BaseObject obj = (BaseObject)process.Object;
-                        if (obj is PELVETEC.Entities.AMBULANCE_CARD && context == MedCertPrintClientModule.MedCertPrintCtx)
+                        if (obj is AKUZ.Entities.AMBULANCE_CARD && context == MedCertPrintClientModule.MedCertPrintCtx)
                         {
                             // A new card gets a generated number and, if it has none, a new
                             // patient linked in both directions before its form opens.
                             if (obj.IsNew)
                             {
-                                PELVETEC.Entities.AMBULANCE_CARD card = (PELVETEC.Entities.AMBULANCE_CARD)obj;
+                                AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)obj;
                                 if (card.Number.IsNull)
                                     // инициализация номера
-                                    card.Number.Value = PELVETEC.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", PELVETEC.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
-                                                                    PELVETEC.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, PELVETEC.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                    card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                                                    AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, AKUZ.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                                 if (card.Patient == null)
                                 {
-                                    card.Patient = (PELVETEC.Entities.PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
+                                    card.Patient = (AKUZ.Entities.PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
                                     card.Patient.AmbulanceCards.Add(card);
                                 }
                             }
                             form = new AmbulanceCardForm();
                         }
-                        else if (obj is PELVETEC.Entities.AMBULANCE_EVENT && context == "new")
+                        else if (obj is AKUZ.Entities.AMBULANCE_EVENT && context == "new")
                         {
                             form = new EventDORDERELForm(true);
-                            ((PELVETEC.Entities.AMBULANCE_EVENT)obj).EventDate.Value = PELVETEC.Entities.LocalConfiguration.GetDateTime().Date;
-                            ((PELVETEC.Entities.AMBULANCE_EVENT)obj).EventPerpose = ((BaseEnumHolder)_enumHolder.Get<PELVETEC.Entities.EnumHolder>())["DirectionPerpose",
+                            ((AKUZ.Entities.AMBULANCE_EVENT)obj).EventDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
+                            ((AKUZ.Entities.AMBULANCE_EVENT)obj).EventPerpose = ((BaseEnumHolder)_enumHolder.Get<AKUZ.Entities.EnumHolder>())["DirectionPerpose",
                                                                                    7, obj.Apartment];
                         }
-                        else if (obj is PELVETEC.Entities.AMBULANCE_EVENT && context == MedCertPrintClientModule.MedCertPrintCtx)
+                        else if (obj is AKUZ.Entities.AMBULANCE_EVENT && context == MedCertPrintClientModule.MedCertPrintCtx)
                         {
                             if (obj.IsNew)
                             {
@@ -353,42 +353,42 @@ namespace PELVETEC.Client
         /// and those whose signature object is already marked as received from the FSS are left
         /// alone.
         /// </summary>
-        public static void PrepareMedicalCertificateProlongation(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation)
+        public static void PrepareMedicalCertificateProlongation(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION prolongation)
         {
             if (prolongation.IsNew)
             {
                 prolongation.FetchAttributes = new PathsCollection
                 {
-                    new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipMedicalCertificate,
-                             PELVETEC.Entities.MEDICAL_CERTIFICATE.sichObjectsFromFss),
-                    new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipMedicalCertificate,
-                             PELVETEC.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateProlongations)
+                    new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipMedicalCertificate,
+                             AKUZ.Entities.MEDICAL_CERTIFICATE.sichObjectsFromFss),
+                    new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipMedicalCertificate,
+                             AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateProlongations)
                 };
                 prolongation.Fetch(false);
                 // ObjectsFromFss is a bit mask indexed by the signature object. For example,
                 // signature object 2 tests bit value 4, so 6 & 4 != 0 and the method returns.
                 if ((prolongation.MedicalCertificate.ObjectsFromFss.Value 
                     & (int)Math.Pow(2, (int)prolongation.GetAttribute(
-                                                        PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sichSignatureObject)))  != 0)
+                                                        AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sichSignatureObject)))  != 0)
                     return;
-                PELVETEC.Entities.POST post = null;
+                AKUZ.Entities.POST post = null;
                 // В создаваемом ЛН только одно продление, устанавливаем должность
                 if (prolongation.MedicalCertificate.MedicalCertificateProlongations.Count == 1)
-                    post = ((PELVETEC.Entities.MEDICAL_RECORD)prolongation.MedicalCertificate).Post;
+                    post = ((AKUZ.Entities.MEDICAL_RECORD)prolongation.MedicalCertificate).Post;
                 // иначе, должность текущего пользователя
                 else
-                    post = PELVETEC.Entities.LocalConfiguration.CurrentPost;
+                    post = AKUZ.Entities.LocalConfiguration.CurrentPost;
                 if (post != null)
                 {
                     prolongation.Post = post;
                     prolongation.FetchAttributes = new PathsCollection
                     {
-                        new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
-                                 PELVETEC.Entities.POST.sipWorker, PELVETEC.Entities.WORKER.siaFIO),
-                        new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
-                                 PELVETEC.Entities.RESOURCE.sipSpeciality, PELVETEC.Entities.SPECIALITY.siaShortName),
-                        new Path(PELVETEC.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
-                                 PELVETEC.Entities.RESOURCE.sipSpeciality, PELVETEC.Entities.SPECIALITY.siaNameForFSS)
+                        new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
+                                 AKUZ.Entities.POST.sipWorker, AKUZ.Entities.WORKER.siaFIO),
+                        new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
+                                 AKUZ.Entities.RESOURCE.sipSpeciality, AKUZ.Entities.SPECIALITY.siaShortName),
+                        new Path(AKUZ.Entities.MEDICAL_CERTIFICATE_PROLONGATION.sipPost,
+                                 AKUZ.Entities.RESOURCE.sipSpeciality, AKUZ.Entities.SPECIALITY.siaNameForFSS)
                     };
                     prolongation.Fetch(false);
                     // The name is upper-cased with dots removed, so "Ivanov I.I." becomes "IVANOV

@@ -8,7 +8,7 @@ using System.Collections;
 using PriteTra.UI.Common;
 using EHR.Client;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.UI.WinControls;
 using PriteTra.Processes.UI;
 using PriteTra.Common;
@@ -69,8 +69,8 @@ namespace PELVETEC.Client
             criteria.Add(base.GetFilterLexem(culled));
             // The clinic criterion is added only when the user has a current post; without one,
             // only the base filter applies.
-            if (this.FilterByLpu && (PELVETEC.Entities.LocalConfiguration.CurrentPost != null))
-                criteria.Add(new Criterion(PELVETEC.Entities.BIRTH_CERTIFICATE.sipLpuMain, new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.Branch.LpuMain)));
+            if (this.FilterByLpu && (AKUZ.Entities.LocalConfiguration.CurrentPost != null))
+                criteria.Add(new Criterion(AKUZ.Entities.BIRTH_CERTIFICATE.sipLpuMain, new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.Branch.LpuMain)));
             return criteria;
         }
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
@@ -91,15 +91,15 @@ namespace PELVETEC.Client
                     process.SendOnServer = false;
                     IForm form = null;
                     BaseObject obj = (BaseObject)process.Object;
-                    if (obj is PELVETEC.Entities.AMBULANCE_CARD && context == Context)
+                    if (obj is AKUZ.Entities.AMBULANCE_CARD && context == Context)
                     {
                         if (obj.IsNew)
                         {
-                            PELVETEC.Entities.AMBULANCE_CARD card = (PELVETEC.Entities.AMBULANCE_CARD)obj;
+                            AKUZ.Entities.AMBULANCE_CARD card = (AKUZ.Entities.AMBULANCE_CARD)obj;
                             if (card.Number.IsNull)
                                 // инициализация номера
-                                card.Number.Value = PELVETEC.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", PELVETEC.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
-                                                                PELVETEC.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, PELVETEC.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber("PELVETEC.AMBULANCE_CARD", AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                                                AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, AKUZ.Entities.LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                             if (card.Patient == null)
                             {
                                 card.Patient = (PATIENT)card.Apartment.GetInstance("PELVETEC.PATIENT", true);
@@ -154,7 +154,7 @@ namespace PELVETEC.Client
         {
             get
             {
-                return PELVETEC.Entities.LocalConfiguration.PrintFullBirthCertificate
+                return AKUZ.Entities.LocalConfiguration.PrintFullBirthCertificate
                                 ? "DecoredMedBirthCert"
                                 : "MedBirthCert";
             }
@@ -195,7 +195,7 @@ namespace PELVETEC.Client
         /// </summary>
         public bool CanLoad()
         {
-            if (PELVETEC.Entities.LocalConfiguration.CurrentPost == null)
+            if (AKUZ.Entities.LocalConfiguration.CurrentPost == null)
                 TraceWrapper.WriteLine("Модуль не загружен, не указана должность пользователя.", ToString(), LogLevel.Error);
             return true;
         }

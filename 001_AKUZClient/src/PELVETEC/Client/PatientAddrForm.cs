@@ -17,7 +17,7 @@ using PriteTra.UI.Common;
 using STOR.Entities;
 using STOR.Client;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PriteTra.Common;
 using PriteTra.Controls.GridListMasters;

@@ -17,7 +17,7 @@ using System.Data;
 using System.Drawing;
 using System.ComponentModel;
 using VCLib.Client.KkmIntegration;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Processes;
 
 
@@ -277,7 +277,7 @@ namespace PELVETEC.Client
 			}
             ShowPanelAfterUpdate(PaymentPanel);
 
-            this.CostContractLabel.Text = string.Format("{0:C2}", (decimal)((PELVETEC.Entities.PHYSICAL_CONTRACT)MainFoundForm.DataObject).GetAttribute(PHYSICAL_CONTRACT.siaTotalPaidCost));
+            this.CostContractLabel.Text = string.Format("{0:C2}", (decimal)((AKUZ.Entities.PHYSICAL_CONTRACT)MainFoundForm.DataObject).GetAttribute(PHYSICAL_CONTRACT.siaTotalPaidCost));
             this.UslugiCounterLabel.Text = ((PAID_SERVICE_CONTRACT)this.MainFoundForm.DataObject).EventServices.Count.ToString();
             this.CalculateCostContract(physicalContract);
         }

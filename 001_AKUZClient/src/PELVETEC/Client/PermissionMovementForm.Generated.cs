@@ -23,9 +23,9 @@ namespace PELVETEC.Client
         /// <summary>
         /// Редактируемый объект данных.
         /// </summary>
-        private PELVETEC.Entities.PERMISSION_MOVEMENT PermissionMovement
+        private AKUZ.Entities.PERMISSION_MOVEMENT PermissionMovement
         {
-            get { return ((PELVETEC.Entities.PERMISSION_MOVEMENT)this.DataObjectAtPath); }
+            get { return ((AKUZ.Entities.PERMISSION_MOVEMENT)this.DataObjectAtPath); }
         }
 
         /// <summary>
@@ -86,11 +86,11 @@ namespace PELVETEC.Client
 
         protected override void CustomInitControls()
         {
-			this.IsVisitPermissionDbcCheckBox.SetDataPath(PELVETEC.Entities.PERMISSION_MOVEMENT.siaIsVisitPermission);
+			this.IsVisitPermissionDbcCheckBox.SetDataPath(AKUZ.Entities.PERMISSION_MOVEMENT.siaIsVisitPermission);
 			this.Connect(this.IsVisitPermissionDbcCheckBox);
-			this.IsVisitinQuietTimeDbcComboBoxTbl.SetDataPath(PELVETEC.Entities.PERMISSION_MOVEMENT.sichIsVisitinQuietTime);
+			this.IsVisitinQuietTimeDbcComboBoxTbl.SetDataPath(AKUZ.Entities.PERMISSION_MOVEMENT.sichIsVisitinQuietTime);
 			this.Connect(this.IsVisitinQuietTimeDbcComboBoxTbl);
-			this.isViewByRelativeCheckBox.SetDataPath(PELVETEC.Entities.PERMISSION_MOVEMENT.siaisViewByRelative);
+			this.isViewByRelativeCheckBox.SetDataPath(AKUZ.Entities.PERMISSION_MOVEMENT.siaisViewByRelative);
 			this.Connect(this.isViewByRelativeCheckBox);
         }
 
@@ -99,8 +99,8 @@ namespace PELVETEC.Client
 			PathsCollection paths = base.GetRequiredAttributes(context);
 			// Both visit times are listed as required attributes even when visits are forbidden.
 			// IsValid enforces them only while permission is on.
-			paths.Add(new Path(PELVETEC.Entities.PERMISSION_MOVEMENT.siaVisitTimeBegin));
-			paths.Add(new Path(PELVETEC.Entities.PERMISSION_MOVEMENT.siaVisitTimeEnd));
+			paths.Add(new Path(AKUZ.Entities.PERMISSION_MOVEMENT.siaVisitTimeBegin));
+			paths.Add(new Path(AKUZ.Entities.PERMISSION_MOVEMENT.siaVisitTimeEnd));
 			return paths;
 		}
 

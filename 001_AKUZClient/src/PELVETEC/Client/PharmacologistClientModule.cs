@@ -1,5 +1,5 @@
 #region Using Directives
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 using PriteTra.Common;
 using PriteTra.Expression;
@@ -59,7 +59,7 @@ namespace PELVETEC.Client
 
                 StandardListFormParameters Формы_валидность = new StandardListFormParameters();
                 Формы_валидность.Caption = @"Столы питания";
-                Формы_валидность.Entity = PELVETEC.Entities.APPOINTMENT_DIET_DICTIONARY.EntityName;
+                Формы_валидность.Entity = AKUZ.Entities.APPOINTMENT_DIET_DICTIONARY.EntityName;
                 Формы_валидность.MultiSelect = true;
                 collec.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(Формы_валидность)));
 
@@ -68,7 +68,7 @@ namespace PELVETEC.Client
 
                 
                 MonoComponentAppointmentListParameters.Caption = "Монокомпонентное лекарственное назначение";
-                MonoComponentAppointmentListParameters.Entity = PELVETEC.Entities.APPOINTMENT_DICTIONARY.EntityName;
+                MonoComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY.EntityName;
                 MonoComponentAppointmentListParameters.MultiSelect = true;
                 MonoComponentAppointmentListParameters.FormID = "Моно-Назначение";
 
@@ -77,11 +77,11 @@ namespace PELVETEC.Client
                 // procedure does not.
                 Criteria letCrit = new Criteria(ConditionType.Or);
                 Criteria l0 = new Criteria(ConditionType.And);
-                l0.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1)));
-                l0.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(0)));
+                l0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1)));
+                l0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(0)));
                 Criteria l1 = new Criteria(ConditionType.And);
-                l1.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(0)));
-                l1.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1)));
+                l1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(0)));
+                l1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1)));
 
                 letCrit.Add(l0);
                 letCrit.Add(l1);
@@ -92,7 +92,7 @@ namespace PELVETEC.Client
 
 
                 PolyComponentAppointmentListParameters.Caption = "Поликомпонентное лекарственное назначение";
-                PolyComponentAppointmentListParameters.Entity = PELVETEC.Entities.APPOINTMENT_DICTIONARY.EntityName;
+                PolyComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY.EntityName;
                 PolyComponentAppointmentListParameters.MultiSelect = true;
                 PolyComponentAppointmentListParameters.FormID = "Поли-Назначение";
 
@@ -100,11 +100,11 @@ namespace PELVETEC.Client
                 // adds records with none of either. The mono list's records also appear here.
                 letCrit = new Criteria(ConditionType.Or);
                 Criteria m0 = new Criteria(ConditionType.Or);
-                m0.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
-                m0.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
+                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
+                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
                 Criteria m1 = new Criteria(ConditionType.And);
-                m1.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.Less));
-                m1.Add(new Criterion(new ChildCount(new Path(PELVETEC.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.Less));
+                m1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.Less));
+                m1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.Less));
 
                 letCrit.Add(m0);
                 letCrit.Add(m1);
@@ -116,7 +116,7 @@ namespace PELVETEC.Client
 
                 StandardListFormParameters StandardAppointmentListParameters = new StandardListFormParameters();
                 StandardAppointmentListParameters.Caption = @"Шаблоны лечения";
-                StandardAppointmentListParameters.Entity = PELVETEC.Entities.STANDART_APPOINTMENT_DICTIONARY.EntityName;
+                StandardAppointmentListParameters.Entity = AKUZ.Entities.STANDART_APPOINTMENT_DICTIONARY.EntityName;
                 StandardAppointmentListParameters.MultiSelect = true;
                 // An empty criteria object is set, so the template list has no hidden filter.
                 letCrit = new Criteria();
@@ -128,12 +128,12 @@ namespace PELVETEC.Client
                     StandardListFormParameters Назначения_Стационар_Шаблоны = new StandardListFormParameters();
                     Назначения_Стационар_Шаблоны.Caption = "Шаблоны назначений стационара";
                     Назначения_Стационар_Шаблоны.Context = "Template";
-                    Назначения_Стационар_Шаблоны.Entity = PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.EntityName;
+                    Назначения_Стационар_Шаблоны.Entity = AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.EntityName;
                     Назначения_Стационар_Шаблоны.MultiSelect = true;
                     Criteria criterias = new Criteria();
                     // Inpatient templates are limited to divisions whose branch belongs to the
                     // current main LPU.
-                    criterias.Add(new Criterion(new Path(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipDivision, PELVETEC.Entities.DIVISION.sipBranch, PELVETEC.Entities.BRANCH.sipLpuMain), new BaseObjectOperand(PELVETEC.Entities.LocalConfiguration.LpuMain)));
+                    criterias.Add(new Criterion(new Path(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipDivision, AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                     Назначения_Стационар_Шаблоны.HiddenFilterLexem = criterias;
                     collec.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(Назначения_Стационар_Шаблоны)));
                 }
@@ -236,11 +236,11 @@ namespace PELVETEC.Client
                                 // display names are fetched before reading, so the fields used
                                 // below are loaded.
                                 hospitalDestination.FetchAttributes = new PathsCollection();
-                                hospitalDestination.FetchAttributes.Add(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaRecipe);
-                                hospitalDestination.FetchAttributes.Add(new Path(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipPost, BaseObject.SSDisplayName));
-                                hospitalDestination.FetchAttributes.Add(new Path(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipDivision, BaseObject.SSDisplayName));
-                                hospitalDestination.FetchAttributes.Add(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaMKBCode);
-                                hospitalDestination.FetchAttributes.Add(PELVETEC.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaMainComponentName);
+                                hospitalDestination.FetchAttributes.Add(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaRecipe);
+                                hospitalDestination.FetchAttributes.Add(new Path(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipPost, BaseObject.SSDisplayName));
+                                hospitalDestination.FetchAttributes.Add(new Path(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.sipDivision, BaseObject.SSDisplayName));
+                                hospitalDestination.FetchAttributes.Add(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaMKBCode);
+                                hospitalDestination.FetchAttributes.Add(AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.siaMainComponentName);
                                 hospitalDestination.Fetch(false);
                                 // The stored XML is turned back into the serializable shape and
                                 // then into the working recipe. MKB, division and post are taken

@@ -6,7 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using VCLib.Client;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 #endregion
 
 namespace PELVETEC.Client
@@ -23,10 +23,10 @@ namespace PELVETEC.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY.EntityName));
-            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK.EntityName));
-            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON.EntityName));
-            keys.Add(new ProcessKey(PELVETEC.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK.EntityName));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY.EntityName));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK.EntityName));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON.EntityName));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK.EntityName));
             return keys;
         }
         public static ComponentKey Key = new ComponentKey("PELVETEC", "PlanOfEventsClientModule");

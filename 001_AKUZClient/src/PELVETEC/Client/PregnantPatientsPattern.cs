@@ -15,7 +15,7 @@ using VCLib.Entities;
 using VCLib.Expressions;
 using VCLib.WinForms.Controls;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.WinForms.Controls.NetGrid;
 using System.Runtime.CompilerServices;
 using PriteTra.UI.UserInterface;

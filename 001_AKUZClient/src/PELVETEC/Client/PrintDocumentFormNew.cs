@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.UI.Common;
 using PriteTra.UI.UserInterface;

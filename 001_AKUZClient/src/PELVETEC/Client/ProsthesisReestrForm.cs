@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 using PriteTra;
 using PriteTra.Client;
@@ -23,7 +23,7 @@ namespace PELVETEC.Client
     {
         private IContainer components;
         private VCLibDateBox CreationDateVCLibDateBox;
-        private PELVETECNumBox NumberPELVETECNumBox;
+        private AKUZNumBox NumberPELVETECNumBox;
         private VCLibDateBox DateBeginVCLibDateBox;
         private VCLibDateBox DateEndVCLibDateBox;
         private VCLibLinkBox ContractVCLibLinkBox;
@@ -241,7 +241,7 @@ namespace PELVETEC.Client
             this.NumberLabel = new System.Windows.Forms.Label();
             this.ContractLabel = new System.Windows.Forms.Label();
             this.CreationDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-            this.NumberPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.NumberPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.DateBeginVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.DateEndVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.ContractVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using PriteTra.Expression;
 using PriteTra.UI;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.UI.Common;
 using PriteTra;

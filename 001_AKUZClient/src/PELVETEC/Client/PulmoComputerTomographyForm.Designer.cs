@@ -6,7 +6,7 @@ namespace PELVETEC.Client
         ///  Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private PriteTra.UI.PELVETECNumBox CTLungLesionPELVETECNumBox;
+        private PriteTra.UI.AKUZNumBox CTLungLesionPELVETECNumBox;
         private PriteTra.UI.VCLibDateBox RecordDateVCLibDateBox;
         private System.Windows.Forms.Label CTLungLesionLabel;
         private System.Windows.Forms.Label RecordDateLabel;
@@ -61,7 +61,7 @@ namespace PELVETEC.Client
             this.CTLungLesionLabel = new System.Windows.Forms.Label();
             this.RecordDateLabel = new System.Windows.Forms.Label();
 
-            this.CTLungLesionPELVETECNumBox = new PriteTra.UI.PELVETECNumBox();
+            this.CTLungLesionPELVETECNumBox = new PriteTra.UI.AKUZNumBox();
             this.RecordDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 
             this.CreatedPostVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();

@@ -16,7 +16,7 @@ using VCLib.Entities;
 using VCLib.Client;
 using VCLib.SDProcessing;
 using PriteTra.Controls.ObjectList;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using EHR.Entities;
@@ -225,7 +225,7 @@ namespace PELVETEC.Client
             // side means read-only. The same rule is repeated at the attachment handlers below;
             // change them all together.
             bool flag = !PulmoClientModule.IsAdmin &&
-                    (!PulmoClientModule.IsAmbulance || (PELVETEC.Entities.LocalConfiguration.LpuMain == null || this.PulmoRegistry.LpuMain == null || !BaseObject.Equals(this.PulmoRegistry.LpuMain, PELVETEC.Entities.LocalConfiguration.LpuMain)));
+                    (!PulmoClientModule.IsAmbulance || (AKUZ.Entities.LocalConfiguration.LpuMain == null || this.PulmoRegistry.LpuMain == null || !BaseObject.Equals(this.PulmoRegistry.LpuMain, AKUZ.Entities.LocalConfiguration.LpuMain)));
 
             if (PulmoRegistry.PulmoAmbulanceMovementCard != null)
             {
@@ -620,9 +620,9 @@ namespace PELVETEC.Client
             // && binds tighter than ||: read-only unless admin, or the ambulance role with a
             // current post and the examination created by that post or by the current user.
             bool readOnly = !PulmoClientModule.IsAdmin && (!PulmoClientModule.IsAmbulance || 
-                PELVETEC.Entities.LocalConfiguration.CurrentPost == null || 
-                !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) && 
-                !BaseObject.Equals(obj.User, PELVETEC.Entities.LocalConfiguration.CurrentUser));
+                AKUZ.Entities.LocalConfiguration.CurrentPost == null || 
+                !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) && 
+                !BaseObject.Equals(obj.User, AKUZ.Entities.LocalConfiguration.CurrentUser));
 
             // The dialog edits a clone; a non-null result goes back to the list view through
             // e.DataObjects, and a cancel (null) adds nothing.
@@ -643,8 +643,8 @@ namespace PELVETEC.Client
             if (!PulmoClientModule.IsAdmin)
             {
                 if (!PulmoClientModule.IsAmbulance ||
-                    PELVETEC.Entities.LocalConfiguration.CurrentPost == null || !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) && 
-                    !BaseObject.Equals(obj.User, PELVETEC.Entities.LocalConfiguration.CurrentUser))
+                    AKUZ.Entities.LocalConfiguration.CurrentPost == null || !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) && 
+                    !BaseObject.Equals(obj.User, AKUZ.Entities.LocalConfiguration.CurrentUser))
                 {
                     MessageBox.Show("Недостаточно прав для удаления, осмотр создан другим пользователем", "Недостаточно прав");
                     e.Handled = true;
@@ -664,9 +664,9 @@ namespace PELVETEC.Client
         {
             PULMO_HOSPITAL_MOVEMENT_CARD obj = (PULMO_HOSPITAL_MOVEMENT_CARD)this.PulmoHospitalMovementCardsDbcListView2.SelectedObject;
             bool readOnly = !PulmoClientModule.IsAdmin && (!PulmoClientModule.IsHospital ||
-                PELVETEC.Entities.LocalConfiguration.CurrentPost == null ||
-                !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) &&
-                !BaseObject.Equals(obj.User, PELVETEC.Entities.LocalConfiguration.CurrentUser));
+                AKUZ.Entities.LocalConfiguration.CurrentPost == null ||
+                !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) &&
+                !BaseObject.Equals(obj.User, AKUZ.Entities.LocalConfiguration.CurrentUser));
 
             PULMO_HOSPITAL_MOVEMENT_CARD pulmoHospitalMovementCard = (PULMO_HOSPITAL_MOVEMENT_CARD)obj.Clone();
             pulmoHospitalMovementCard = OpenFormProcess.Run(pulmoHospitalMovementCard, true, this.Context, this, this.PulmoHospitalMovementCardsDbcListView2.DataPath, readOnly) 
@@ -686,8 +686,8 @@ namespace PELVETEC.Client
             if (!PulmoClientModule.IsAdmin)
             {
                 if (!PulmoClientModule.IsHospital ||
-                    PELVETEC.Entities.LocalConfiguration.CurrentPost == null || !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) &&
-                    !BaseObject.Equals(obj.User, PELVETEC.Entities.LocalConfiguration.CurrentUser))
+                    AKUZ.Entities.LocalConfiguration.CurrentPost == null || !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) &&
+                    !BaseObject.Equals(obj.User, AKUZ.Entities.LocalConfiguration.CurrentUser))
                 {
                     MessageBox.Show("Недостаточно прав для удаления, осмотр создан другим пользователем", "Недостаточно прав");
                     return;
@@ -713,9 +713,9 @@ namespace PELVETEC.Client
             // Same rule as for examinations, but the kt role also qualifies and the record's Users
             // is compared.
             bool readOnly = !PulmoClientModule.IsAdmin && (!PulmoClientModule.IsAmbulance && !PulmoClientModule.IsKT ||
-                PELVETEC.Entities.LocalConfiguration.CurrentPost == null ||
-                !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) &&
-                !BaseObject.Equals(obj.Users, PELVETEC.Entities.LocalConfiguration.CurrentUser));
+                AKUZ.Entities.LocalConfiguration.CurrentPost == null ||
+                !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) &&
+                !BaseObject.Equals(obj.Users, AKUZ.Entities.LocalConfiguration.CurrentUser));
 
             PULMO_RECORD pulmoComputerTomography = (PULMO_RECORD)obj.Clone();
             pulmoComputerTomography = OpenFormProcess.Run(pulmoComputerTomography, true, this.Context, this, this.PulmoRecordsDbcListView2.DataPath, readOnly)
@@ -733,9 +733,9 @@ namespace PELVETEC.Client
             if (!PulmoClientModule.IsAdmin)
             {
                 if (!PulmoClientModule.IsAmbulance && !PulmoClientModule.IsKT || 
-                    (PELVETEC.Entities.LocalConfiguration.CurrentPost == null || 
-                    !BaseObject.Equals(obj.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost) && 
-                    !BaseObject.Equals(obj.Users, PELVETEC.Entities.LocalConfiguration.CurrentUser)))
+                    (AKUZ.Entities.LocalConfiguration.CurrentPost == null || 
+                    !BaseObject.Equals(obj.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost) && 
+                    !BaseObject.Equals(obj.Users, AKUZ.Entities.LocalConfiguration.CurrentUser)))
                 {
                     MessageBox.Show("Недостаточно прав для удаления, данные о КТ внесены другим пользователем", "Недостаточно прав");
                     return;
@@ -765,8 +765,8 @@ namespace PELVETEC.Client
                 // Editable when the user holds both the ambulance and the hospital roles, or when
                 // the current post created the outcome; admin is not part of this rule.
                 bool readOnly = (!PulmoClientModule.IsAmbulance || !PulmoClientModule.IsHospital) && 
-                                    (PELVETEC.Entities.LocalConfiguration.CurrentPost == null ||
-                                    !BaseObject.Equals(this.PulmoRegistry.PulmoOutcome.CreatedPost, PELVETEC.Entities.LocalConfiguration.CurrentPost));
+                                    (AKUZ.Entities.LocalConfiguration.CurrentPost == null ||
+                                    !BaseObject.Equals(this.PulmoRegistry.PulmoOutcome.CreatedPost, AKUZ.Entities.LocalConfiguration.CurrentPost));
                 pulmoOutcome = PriteTra.Processes.UI.OpenFormProcess.Run(pulmoOutcome, true, "Pulmology", this,
                                                                  PULMO_REGISTRY.silPulmoOutcome, readOnly) as
                                PULMO_OUTCOME;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client.Controls;
 using System.Drawing.Printing;
 using System.Timers;

@@ -1,7 +1,7 @@
 #region Using
 
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra;
 using PriteTra.UI;
 using PriteTra.UI.Designer.ComponentFormDesigner;
@@ -176,21 +176,21 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Panel NedelnayaDozaPanel;
         private System.Windows.Forms.Panel DnevnayaDozaPanel;
         private System.Windows.Forms.Label InTheMorning6Label;
-        private PELVETECNumBox InTheMorning6PELVETECNumBox;
+        private AKUZNumBox InTheMorning6PELVETECNumBox;
         private System.Windows.Forms.Label BeforeBreakfastLabel;
-        private PELVETECNumBox BeforeBreakfastPELVETECNumBox;
+        private AKUZNumBox BeforeBreakfastPELVETECNumBox;
         private System.Windows.Forms.Label BeforeDinnerLabel;
-        private PELVETECNumBox BeforeDinnerPELVETECNumBox;
+        private AKUZNumBox BeforeDinnerPELVETECNumBox;
         private System.Windows.Forms.Label BeforeSupperLabel;
-        private PELVETECNumBox BeforeSupperPELVETECNumBox;
+        private AKUZNumBox BeforeSupperPELVETECNumBox;
         private System.Windows.Forms.Label ForTheNightLabel;
-        private PELVETECNumBox ForTheNightPELVETECNumBox;
+        private AKUZNumBox ForTheNightPELVETECNumBox;
         private System.Windows.Forms.Label WeekQuantifyLabel;
-        private PELVETECNumBox WeekQuantifyPELVETECNumBox;
+        private AKUZNumBox WeekQuantifyPELVETECNumBox;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label WeeksLabel;
-        private PELVETECNumBox WeeksPELVETECNumBox;
-        private PELVETECNumBox WeekDosePELVETECNumBox;
+        private AKUZNumBox WeeksPELVETECNumBox;
+        private AKUZNumBox WeekDosePELVETECNumBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Button RefreshStatusButton;
         private DbcCheckBox SpecCheckBox;

@@ -14,7 +14,7 @@ using PriteTra.UI.Common;
 
 using VCLib.Common;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

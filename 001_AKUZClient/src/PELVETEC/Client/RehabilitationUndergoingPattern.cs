@@ -22,7 +22,7 @@ using PriteTra.Processes.Data;
 using PriteTra.UI.Icons;
 using PriteTra.Processes;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 
 namespace PELVETEC.Client
@@ -170,7 +170,7 @@ namespace PELVETEC.Client
 
             if (listOfActiveEmergencyEstabilished != null)
             {
-                foreach (PELVETEC.Entities.EXAMINATION_BASE currentsect in listOfActiveEmergencyEstabilished)
+                foreach (AKUZ.Entities.EXAMINATION_BASE currentsect in listOfActiveEmergencyEstabilished)
                 {
                     // Each result must have an ambulance card with a patient, and a rehabilitation
                     // card with a course, since these are dereferenced unguarded.

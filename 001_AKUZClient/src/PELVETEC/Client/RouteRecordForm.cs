@@ -7,7 +7,7 @@ using PriteTra.Expression;
 
 using VCLib.Entities;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Client
 {

@@ -27,7 +27,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 
 using PELVETEC.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Reporting;
 
 using System.Data.SqlClient;
@@ -269,7 +269,7 @@ namespace PELVETEC.Client
 
                         bool changed;
                         var formOld = OpenFormProcess.Run(copy_relation.MedicalRecordLink, true, this.Context, this, new Path(
-    new PriteTra.Expression.ILexem[] { PELVETEC.Entities.MEDICAL_RECORD.sicRelationships, PELVETEC.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink }), out changed);
+    new PriteTra.Expression.ILexem[] { AKUZ.Entities.MEDICAL_RECORD.sicRelationships, AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink }), out changed);
                         if ((formOld is BaseObject) && (changed))
                         {
                             relation.MergeFrom(copy_relation, global::PriteTra.Common.MergeOverwriteMode.NotEmpty, null);
@@ -385,7 +385,7 @@ namespace PELVETEC.Client
                         MEDICAL_RECORD_RELATIONSHIP copy_relation = (MEDICAL_RECORD_RELATIONSHIP)relation.Clone();
 
                         BaseObject abc = OpenFormProcess.Run(copy_relation.MedicalRecordLink, true, this.Context, this, new Path(
-      new PriteTra.Expression.ILexem[] { PELVETEC.Entities.MEDICAL_RECORD.sicRelationships, PELVETEC.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink })) as BaseObject;
+      new PriteTra.Expression.ILexem[] { AKUZ.Entities.MEDICAL_RECORD.sicRelationships, AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink })) as BaseObject;
                         // Here a change is detected through IsModified on the object the form
                         // returns, not through a changed flag.
                         if ((abc != null) && (abc.IsModified()))
@@ -508,25 +508,25 @@ namespace PELVETEC.Client
             {
                 QueryValue query = new QueryValue();
                 query.EntityName = "PELVETEC.RESOURCE_SCHEDULE";
-                query.Value = new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.siaResourceScheduleID);
+                query.Value = new Path(AKUZ.Entities.RESOURCE_SCHEDULE.siaResourceScheduleID);
                 Criteria single_criteria = new PriteTra.Expression.Criteria(
-                    new CriterionChildExists(new Path(PELVETEC.Entities.RESOURCE_SCHEDULE.sipResource, PELVETEC.Entities.RESOURCE.sicResourceServices), "PELVETEC.RESOURCE_SERVICE",
-                                                new Criterion(new Path(PELVETEC.Entities.RESOURCE_SERVICE.sipMedicalService),
+                    new CriterionChildExists(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sicResourceServices), "PELVETEC.RESOURCE_SERVICE",
+                                                new Criterion(new Path(AKUZ.Entities.RESOURCE_SERVICE.sipMedicalService),
                                                             new PriteTra.Expression.BaseObjectOperand(this.RouteToDiagnostics.Research)
                                                             )));
 
                 // The cast assumes the referral's post is a RESOURCE with division, branch and
                 // main organisation all set. A missing link throws.
                 single_criteria = new PriteTra.Expression.Criteria(single_criteria,
-                    new Criterion(new Path(new PriteTra.Expression.ILexem[] { PELVETEC.Entities.RESOURCE_SCHEDULE.sipResource, PELVETEC.Entities.RESOURCE.sipDivision, PELVETEC.Entities.DIVISION.sipBranch, PELVETEC.Entities.BRANCH.sipLpuMain }),
-                   new BaseObjectOperand(((PELVETEC.Entities.RESOURCE)this.RouteToDiagnostics.Post).Division.Branch.LpuMain)));
+                    new Criterion(new Path(new PriteTra.Expression.ILexem[] { AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sipDivision, AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain }),
+                   new BaseObjectOperand(((AKUZ.Entities.RESOURCE)this.RouteToDiagnostics.Post).Division.Branch.LpuMain)));
                         
                         // Only schedules where BeginDate is on or before the route date and
                         // EndDate is on or after it match. For example, a schedule running from
                         // the 1st to the 31st matches a route date of the 15th.
                         single_criteria = new PriteTra.Expression.Criteria(single_criteria,
-                                                                               new Criterion(new ConstOperand(this.RouteToDiagnostics.RouteDate.Value), PELVETEC.Entities.RESOURCE_SCHEDULE.siaBeginDate, CriterionOperator.LessOrEqual),
-                                                                               new Criterion(new ConstOperand(this.RouteToDiagnostics.RouteDate.Value), PELVETEC.Entities.RESOURCE_SCHEDULE.siaEndDate, CriterionOperator.GreaterOrEqual));
+                                                                               new Criterion(new ConstOperand(this.RouteToDiagnostics.RouteDate.Value), AKUZ.Entities.RESOURCE_SCHEDULE.siaBeginDate, CriterionOperator.LessOrEqual),
+                                                                               new Criterion(new ConstOperand(this.RouteToDiagnostics.RouteDate.Value), AKUZ.Entities.RESOURCE_SCHEDULE.siaEndDate, CriterionOperator.GreaterOrEqual));
                 query.Condition = single_criteria;
                 // Only whether a schedule exists matters, so a single row is enough.
                 query.Top = 1;

@@ -18,7 +18,7 @@ namespace PELVETEC.Client
     /// </summary>
     public class RouteToPhPLaboratoryForm : PELVETEC.Client.PELVETECDataForm
     {
-        private global::PELVETEC.Entities.POST post_;
+        private global::AKUZ.Entities.POST post_;
         private DateTime date_;
 
         private global::System.ComponentModel.IContainer components = (global::System.ComponentModel.IContainer)null;
@@ -28,7 +28,7 @@ namespace PELVETEC.Client
         private global::PriteTra.UI.GlassButton RouteAddButton;
         private global::PriteTra.UI.LinkBox ResearchLinkBox;
 
-        public RouteToPhPLaboratoryForm(PELVETEC.Entities.POST post, DateTime dater)
+        public RouteToPhPLaboratoryForm(AKUZ.Entities.POST post, DateTime dater)
             : base()
         {
             this.InitializeComponent();
@@ -36,22 +36,22 @@ namespace PELVETEC.Client
             this.date_ = dater;
         }
 
-        private global::PELVETEC.Entities.AMBULANCE_EVENT ambulance_Event
+        private global::AKUZ.Entities.AMBULANCE_EVENT ambulance_Event
         {
             get
             {
                 // Recast on every access, so it follows whatever object the form is currently
                 // bound to.
-                return (global::PELVETEC.Entities.AMBULANCE_EVENT)DataObjectAtPath;
+                return (global::AKUZ.Entities.AMBULANCE_EVENT)DataObjectAtPath;
             }
         }
 
         protected override void CustomInitControls()
         {
             ResearchLinkBox.Entity = "PELVETEC.RESEARCH";
-            ResearchLinkBox.DisplayLexem = new Path(global::PELVETEC.Entities.MEDICAL_SERVICE.siaName);
-            ResearchLinkBox.SetSearchPath(new Path(global::PELVETEC.Entities.MEDICAL_SERVICE.siaName), new Path(global::PELVETEC.Entities.MEDICAL_SERVICE.siaCode));
-            ResearchLinkBox.HiddenFilter = new Criterion(global::PELVETEC.Entities.MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand((ConstOperand)null));
+            ResearchLinkBox.DisplayLexem = new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaName);
+            ResearchLinkBox.SetSearchPath(new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaName), new Path(global::AKUZ.Entities.MEDICAL_SERVICE.siaCode));
+            ResearchLinkBox.HiddenFilter = new Criterion(global::AKUZ.Entities.MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand((ConstOperand)null));
 
         }
 
@@ -71,12 +71,12 @@ namespace PELVETEC.Client
 
         private void RouteAddButton_Click(object sender, EventArgs e)
         {
-            global::PELVETEC.Entities.ROUTE_TO_DIAGNOSTICS newrow = (global::PELVETEC.Entities.ROUTE_TO_DIAGNOSTICS)BaseObject.GetInstance("PELVETEC.ROUTE_TO_DIAGNOSTICS", true);
+            global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS newrow = (global::AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)BaseObject.GetInstance("PELVETEC.ROUTE_TO_DIAGNOSTICS", true);
             newrow.AmbulanceEvent = ambulance_Event;
             newrow.Post = post_;
             newrow.Priority.Value = 2;
             newrow.SpecialMark.Value = 1;
-            newrow.Research = (PELVETEC.Entities.RESEARCH)ResearchLinkBox.SelectedObject;
+            newrow.Research = (AKUZ.Entities.RESEARCH)ResearchLinkBox.SelectedObject;
             // Only the calendar day is kept; a time of 14:30 on the chosen day is stored as
             // midnight of that day.
             newrow.RouteDate.Value = date_.Date;
@@ -86,7 +86,7 @@ namespace PELVETEC.Client
             // Tag always refers to a row the event already holds.
             ambulance_Event.AmbulanceRecords.Add(newrow);
 
-            ListViewItem item = new ListViewItem(((PELVETEC.Entities.MEDICAL_SERVICE)(PELVETEC.Entities.RESEARCH)ResearchLinkBox.SelectedObject).Name.ToString());
+            ListViewItem item = new ListViewItem(((AKUZ.Entities.MEDICAL_SERVICE)(AKUZ.Entities.RESEARCH)ResearchLinkBox.SelectedObject).Name.ToString());
             // The Tag is how the Delete handler finds the row to remove again; an item without it
             // would cast to null.
             item.Tag = newrow;
@@ -99,7 +99,7 @@ namespace PELVETEC.Client
             // Only a single selected item is deleted; with several selected, Delete does nothing.
             if (e.KeyData == Keys.Delete && RoutelistView.SelectedItems.Count == 1)
             {
-                PELVETEC.Entities.ROUTE_TO_DIAGNOSTICS selected_row = (PELVETEC.Entities.ROUTE_TO_DIAGNOSTICS)RoutelistView.SelectedItems[0].Tag;
+                AKUZ.Entities.ROUTE_TO_DIAGNOSTICS selected_row = (AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)RoutelistView.SelectedItems[0].Tag;
                 // The row leaves the event's collection before its list item goes, keeping both in
                 // step.
                 ambulance_Event.AmbulanceRecords.Remove(selected_row);

@@ -34,9 +34,9 @@ namespace PELVETEC.Client
 			this.SignFormLinkBox = new PriteTra.UI.MedicalServiceLinkBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.MinNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.MinNumBox = new PriteTra.UI.AKUZNumBox();
 			this.label3 = new System.Windows.Forms.Label();
-			this.MaxNumBox = new PriteTra.UI.PELVETECNumBox();
+			this.MaxNumBox = new PriteTra.UI.AKUZNumBox();
 			this.SignRulesLinkBox = new PriteTra.UI.MedicalServiceLinkBox();
 			this.label4 = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -204,9 +204,9 @@ namespace PELVETEC.Client
 		private PriteTra.UI.MedicalServiceLinkBox SignFormLinkBox;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private PriteTra.UI.PELVETECNumBox MinNumBox;
+		private PriteTra.UI.AKUZNumBox MinNumBox;
 		private System.Windows.Forms.Label label3;
-		private PriteTra.UI.PELVETECNumBox MaxNumBox;
+		private PriteTra.UI.AKUZNumBox MaxNumBox;
 		private PriteTra.UI.MedicalServiceLinkBox SignRulesLinkBox;
 		private System.Windows.Forms.Label label4;
 		

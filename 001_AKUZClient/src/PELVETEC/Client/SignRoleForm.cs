@@ -6,7 +6,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.Common;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 
 

@@ -14,7 +14,7 @@ using PriteTra.Expression;
 using VCLib.Common;
 using VCLib.WinForms.Controls;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.MessageObjects.DoRegistry;
 using VCLib.Entities;
 using System.Linq;

@@ -1,6 +1,6 @@
 #region
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Controls;
 using PriteTra.Description;
@@ -42,7 +42,7 @@ namespace PELVETEC.Client
             }
             else if (descr.Name == DIAGNOSTICS_DICTIONARY.EntityName)
             {
-                base.AddLexemToOrderBy(PELVETEC.Entities.DIAGNOSTICS_DICTIONARY.siaParentCode, false);
+                base.AddLexemToOrderBy(AKUZ.Entities.DIAGNOSTICS_DICTIONARY.siaParentCode, false);
             }
             else if (descr.Name == VACCINE_LIBRARY.EntityName)
             {
@@ -54,23 +54,23 @@ namespace PELVETEC.Client
             }
             else if (descr.Name == MKBO.EntityName)
             {
-                base.AddLexemToOrderBy(PELVETEC.Entities.MKBO.siaMCBOCode, false);
+                base.AddLexemToOrderBy(AKUZ.Entities.MKBO.siaMCBOCode, false);
             }
             else if (descr.Name == V004_SPECIALITY.EntityName)
             {
-                base.AddLexemToOrderBy(PELVETEC.Entities.V004_SPECIALITY.siaName, false);
+                base.AddLexemToOrderBy(AKUZ.Entities.V004_SPECIALITY.siaName, false);
             }
             else if (descr.RootDescription == BaseObject.GetObjectDescription(IPRA_RHB_DIC.EntityName))
             {
                 base.AddLexemToOrderBy(RHB_DIC_GROUP.siaNAME, false);
             }
-            else if (descr.RootDescription == BaseObject.GetObjectDescription(PELVETEC.Entities.ANALYSIS_TEMPLATE.EntityName))
+            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.ANALYSIS_TEMPLATE.EntityName))
             {
                 base.AddLexemToOrderBy(ANALYSIS_TEMPLATE.siaName, false);
             }
-            else if (descr.RootDescription == BaseObject.GetObjectDescription(PELVETEC.Entities.SPORTS_COMPETITIONS.EntityName))
+            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.SPORTS_COMPETITIONS.EntityName))
             {
-                base.AddLexemToOrderBy(PELVETEC.Entities.SPORTS_COMPETITIONS.siaName, false);
+                base.AddLexemToOrderBy(AKUZ.Entities.SPORTS_COMPETITIONS.siaName, false);
             }
 
             // The handler is empty, so subscribing only keeps the hook in place; removing it

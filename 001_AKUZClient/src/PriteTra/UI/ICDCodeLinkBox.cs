@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using PriteTra.Expression;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Client;
 using PriteTra.Client;
 using System.ComponentModel;

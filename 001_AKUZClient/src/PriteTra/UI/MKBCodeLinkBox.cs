@@ -7,7 +7,7 @@ using PriteTra.Common.UI;
 using PriteTra.Expression;
 using VCLib.Crypto;
 using PriteTra.Client.RefValueSearch;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System.Windows.Forms;
 
 namespace PriteTra.UI
@@ -147,7 +147,7 @@ namespace PriteTra.UI
                 {
                     // The query runs only when the stored code differs from the current selection,
                     // which avoids a query on every refresh.
-                    if (this.SelectedObject == null || ((PELVETEC.Entities.MKB)SelectedObject).MCBCode.Value != MCB_CODE)
+                    if (this.SelectedObject == null || ((AKUZ.Entities.MKB)SelectedObject).MCBCode.Value != MCB_CODE)
                     {
 
                         Criteria cond = new Criteria();

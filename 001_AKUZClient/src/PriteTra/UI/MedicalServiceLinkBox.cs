@@ -12,7 +12,7 @@ using VCLib.WinForms;
 using VCLib.WinForms.Controls;
 using PELVETEC;
 using Recipe.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Expression;
 
 namespace PriteTra.UI

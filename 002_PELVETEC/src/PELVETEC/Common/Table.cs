@@ -7,6 +7,7 @@ using System.Text;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
+using PriteTra.UI.Common;
 using VCLib.Common;
 
 namespace PELVETEC.Common {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace PELVETEC.Messaging
+namespace AKUZ.Messaging
 {
     /// <summary>
     /// Представляет устройство обработки и учета вызовов.

@@ -1,6 +1,6 @@
 using System;
 
-namespace PELVETEC.Messaging
+namespace AKUZ.Messaging
 {
     /// <summary>
     /// Реализует базовый функционал машинного вызова.

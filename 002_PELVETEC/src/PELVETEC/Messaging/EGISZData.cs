@@ -1,10 +1,10 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System;
 using System.Collections.Generic;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-namespace PELVETEC.Messaging
+namespace AKUZ.Messaging
 {
     /// <summary>
     /// Request attributes for the associated documents search. The meaning of the int keys in

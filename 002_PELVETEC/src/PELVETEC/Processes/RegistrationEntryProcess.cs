@@ -4,7 +4,7 @@ using VCLib.Entities;
 using PriteTra.Expression;
 using PriteTra.Common;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Extensions.BaseObject;
 
 namespace PELVETEC.Processes
@@ -108,7 +108,7 @@ namespace PELVETEC.Processes
             return lastOutput["EntryError"] as string;
         }
 
-        public static bool Run(RESOURCE res, ENTRY_BASE entry, PELVETEC.Entities.WORK_SCHEDULE_ITEM item)
+        public static bool Run(RESOURCE res, ENTRY_BASE entry, AKUZ.Entities.WORK_SCHEDULE_ITEM item)
         {
             return Run(res, entry, item, false);
         }
@@ -117,7 +117,7 @@ namespace PELVETEC.Processes
         /// The flag travels under ParamName, the same name that GetLastInfo later reads from the
         /// output.
         /// </summary>
-        public static bool Run(RESOURCE res, ENTRY_BASE entry, PELVETEC.Entities.WORK_SCHEDULE_ITEM item, bool forceAdditionalTicket)
+        public static bool Run(RESOURCE res, ENTRY_BASE entry, AKUZ.Entities.WORK_SCHEDULE_ITEM item, bool forceAdditionalTicket)
         {
             VCLib.Common.Process p = new VCLib.Common.Process(Name, entry);
 
@@ -185,7 +185,7 @@ namespace PELVETEC.Processes
             return (bool)lastOutput[p];
         }
 
-        public static bool RunRecalcTicketsProcess(RESOURCE res, PELVETEC.Entities.WORK_SCHEDULE_ITEM item, int primaryCount, int secondaryCount)
+        public static bool RunRecalcTicketsProcess(RESOURCE res, AKUZ.Entities.WORK_SCHEDULE_ITEM item, int primaryCount, int secondaryCount)
         {
             VCLib.Common.Process p = new VCLib.Common.Process(RecalcTicketsProcessName, item);
 

@@ -2,7 +2,7 @@ using VCLib.Entities;
 using PriteTra.Expression;
 using PriteTra.Common;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Processes
 {

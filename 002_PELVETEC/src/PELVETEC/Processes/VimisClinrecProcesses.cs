@@ -1,5 +1,5 @@
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 namespace PELVETEC.Processes
 {

@@ -7,10 +7,10 @@ namespace PriteTra.Description.Realization
 	/// <summary>
 	/// A parent link (p attribute): a column holding the key of the related entity, named after the attribute.
 	/// </summary>
-	public class LinkAttributeDescription : ReflectedAttributeDescription, IParentAttributeDescription
+	public class LinkAttributeDescription : ParentAttributeDescription, IParentAttributeDescription
 	{
 		public LinkAttributeDescription(ReflectedObjectDescription owner, string name, Type relatedType)
-			: base(owner, name, AttributeKind.Parent, typeof(ObjectField))
+			: base(owner, name)
 		{
 			RelatedType = relatedType;
 		}

@@ -8,6 +8,8 @@ namespace VCLib.Common.Logging
 		Debug,
 		Info,
 		Warning,
-		Error
+		Error,
+		/// <summary>Error by the name some callers use.</summary>
+		ERROR = Error
 	}
 }

@@ -6,7 +6,7 @@ using AKUZ.Common;
 using AKUZ.Entities;
 using AKUZ.MessageObjects;
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml.Serialization;
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Entities.ENTRY_BASE;
+using static AKUZ.Entities.ENTRY_BASE;
 using PriteTra.Common;
 
 namespace AKUZ.Common.BinarySerializerWrappers

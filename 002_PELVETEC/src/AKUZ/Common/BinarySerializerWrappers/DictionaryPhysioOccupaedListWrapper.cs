@@ -4,7 +4,7 @@ using System.IO;
 using AKUZ.Common;
 using AKUZ.Entities;
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

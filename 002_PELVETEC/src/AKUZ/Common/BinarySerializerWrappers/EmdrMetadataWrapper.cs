@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using AKUZ.Messaging;
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

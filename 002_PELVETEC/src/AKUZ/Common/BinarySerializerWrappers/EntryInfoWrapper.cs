@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using AKUZ.Entities;
-using AKUZ.Entities.ENTRY_BASE;
+using static AKUZ.Entities.ENTRY_BASE;
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using AKUZ.Entities;
-using AKUZ.Entities.ENTRY_BASE;
+using static AKUZ.Entities.ENTRY_BASE;
 using PriteTra.Common;
 
 namespace AKUZ.Common.BinarySerializerWrappers

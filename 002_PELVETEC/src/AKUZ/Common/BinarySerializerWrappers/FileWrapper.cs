@@ -1,7 +1,7 @@
 using System.IO;
 using AKUZ.MessageObjects;
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

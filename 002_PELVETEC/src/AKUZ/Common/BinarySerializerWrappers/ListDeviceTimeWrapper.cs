@@ -4,7 +4,7 @@ using PriteTra.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

@@ -1,7 +1,7 @@
 using AKUZ.Entities;
 using PriteTra.Common;
 using System;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

@@ -3,7 +3,7 @@ using System.IO;
 
 using PriteTra.Common;
 
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
 namespace AKUZ.Common.BinarySerializerWrappers
 {

@@ -3,7 +3,7 @@ using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
 using PELVETEC.Processes;
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Packs a QuotaData array as a presence flag, a count, then one flag per element, so a null

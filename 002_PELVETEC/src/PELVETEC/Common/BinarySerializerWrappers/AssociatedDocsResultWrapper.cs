@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
-using PELVETEC.Messaging;
-namespace PELVETEC.Common.BinarySerializerWrappers
+using AKUZ.Messaging;
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     public class AssociatedDocsResultWrapper: IBinarySerializableWrapper
     {

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
-using PELVETEC.Common.Messaging;
+using AKUZ.Common.Messaging;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Layout: organization, contractDate ticks, optional contractNumber, billDate ticks, optional

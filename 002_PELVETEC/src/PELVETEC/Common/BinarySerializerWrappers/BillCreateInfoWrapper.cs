@@ -4,9 +4,9 @@ using System.Linq;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
-using PELVETEC.Common.Messaging;
+using AKUZ.Common.Messaging;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// A long fixed-order layout. Every field after the organization is read by position. If Pack

@@ -4,13 +4,13 @@ using System.Linq;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
-using PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
+using static AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule;
 using PELVETEC.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Packs a time slot in this order: From and To, the occupied place, the actual date, the

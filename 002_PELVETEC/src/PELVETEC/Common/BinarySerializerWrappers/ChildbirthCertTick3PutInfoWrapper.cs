@@ -1,9 +1,9 @@
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
-using PELVETEC.Common.Messaging;
+using AKUZ.Common.Messaging;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Layout: organization through ChildbirthCertOrgInfoWrapper, then the ticket through

@@ -1,6 +1,6 @@
 using System;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Packs personInfoFull as a presence byte followed by the fields in a fixed order. UnPack must
@@ -18,7 +18,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.personInfoFull v = (PELVETEC.Common.Messaging.personInfoFull)value;
+                AKUZ.Common.Messaging.personInfoFull v = (AKUZ.Common.Messaging.personInfoFull)value;
                 // Only the ticks are stored, so the DateTimeKind is lost and the value reads back
                 // as Unspecified. birthDate is always written and has no presence flag.
                 writer.Write(v.birthDate.Ticks);
@@ -68,7 +68,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.personInfoFull v = new PELVETEC.Common.Messaging.personInfoFull();
+                AKUZ.Common.Messaging.personInfoFull v = new AKUZ.Common.Messaging.personInfoFull();
                 v.birthDate = new DateTime(reader.ReadInt64());
                 if (reader.ReadBoolean())
                     v.firstName = reader.ReadString();
@@ -81,16 +81,16 @@ namespace PELVETEC.Common.BinarySerializerWrappers
                 PriteTra.Common.IBinarySerializableWrapper wrapper = new MedicalInsuranceOptWrapper();
                 // The reads follow the Pack order: insurance, snils, identifying document,
                 // residence address.
-                v.medicalInsurance = (PELVETEC.Common.Messaging.MedicalInsuranceOpt)wrapper.UnPack(reader);
+                v.medicalInsurance = (AKUZ.Common.Messaging.MedicalInsuranceOpt)wrapper.UnPack(reader);
 
                 wrapper = new SnilsOptWrapper();
-                v.snils = (PELVETEC.Common.Messaging.SnilsOpt)wrapper.UnPack(reader);
+                v.snils = (AKUZ.Common.Messaging.SnilsOpt)wrapper.UnPack(reader);
 
                 wrapper = new IdentifyingDocumentOptWrapper();
-                v.identifyingDocument = (PELVETEC.Common.Messaging.IdentifyingDocumentOpt)wrapper.UnPack(reader);
+                v.identifyingDocument = (AKUZ.Common.Messaging.IdentifyingDocumentOpt)wrapper.UnPack(reader);
 
                 wrapper = new ResidenceAddressOptWrapper();
-                v.residenceAddress = (PELVETEC.Common.Messaging.ResidenceAddressOpt)wrapper.UnPack(reader);
+                v.residenceAddress = (AKUZ.Common.Messaging.ResidenceAddressOpt)wrapper.UnPack(reader);
 
                 return v;
             }

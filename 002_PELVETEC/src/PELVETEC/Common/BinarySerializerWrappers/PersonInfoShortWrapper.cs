@@ -1,6 +1,6 @@
 using System;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// This class has its own field layout, distinct from PersonInfoFullWrapper. A stream written
@@ -18,7 +18,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.personInfoShort v = (PELVETEC.Common.Messaging.personInfoShort)value;
+                AKUZ.Common.Messaging.personInfoShort v = (AKUZ.Common.Messaging.personInfoShort)value;
                 writer.Write(v.birthDate.Ticks);
                 if (v.firstName != null)
                 {
@@ -57,7 +57,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.personInfoShort v = new PELVETEC.Common.Messaging.personInfoShort();
+                AKUZ.Common.Messaging.personInfoShort v = new AKUZ.Common.Messaging.personInfoShort();
                 v.birthDate = new DateTime(reader.ReadInt64());
                 if (reader.ReadBoolean())
                     v.firstName = reader.ReadString();

@@ -1,4 +1,4 @@
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Wrapper for any person. After the presence byte, a second bool picks the subtype: true for
@@ -16,16 +16,16 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.person v = (PELVETEC.Common.Messaging.person)value;
+                AKUZ.Common.Messaging.person v = (AKUZ.Common.Messaging.person)value;
                 // Each subtype wrapper writes its own presence byte after this discriminator. A
                 // person record therefore starts with two true bytes.
-                if (v is PELVETEC.Common.Messaging.personInfoShort)
+                if (v is AKUZ.Common.Messaging.personInfoShort)
                 {
                     writer.Write(true);
                     PersonInfoShortWrapper wrapper = new PersonInfoShortWrapper();
                     wrapper.Pack(writer, v);
                 }
-                else if (v is PELVETEC.Common.Messaging.personInfoFull)
+                else if (v is AKUZ.Common.Messaging.personInfoFull)
                 {
                     writer.Write(false);
                     PersonInfoFullWrapper wrapper = new PersonInfoFullWrapper();
@@ -46,17 +46,17 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.person p = null;
+                AKUZ.Common.Messaging.person p = null;
                 // A false discriminator always means the full form; the reader has no third case.
                 if (reader.ReadBoolean())
                 {
                     PersonInfoShortWrapper wrapper = new PersonInfoShortWrapper();
-                    p = (PELVETEC.Common.Messaging.personInfoShort)wrapper.UnPack(reader);
+                    p = (AKUZ.Common.Messaging.personInfoShort)wrapper.UnPack(reader);
                 }
                 else
                 {
                     PersonInfoFullWrapper wrapper = new PersonInfoFullWrapper();
-                    p = (PELVETEC.Common.Messaging.personInfoFull)wrapper.UnPack(reader);
+                    p = (AKUZ.Common.Messaging.personInfoFull)wrapper.UnPack(reader);
                 }
                 return p;
             }

@@ -1,6 +1,6 @@
 using System;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// The field order here is the wire format. A new field has to go at the same position in both
@@ -18,7 +18,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.pregnancyInformation v = (PELVETEC.Common.Messaging.pregnancyInformation)value;
+                AKUZ.Common.Messaging.pregnancyInformation v = (AKUZ.Common.Messaging.pregnancyInformation)value;
                 writer.Write(v.isMultiplePregnancy);
                 // obstetricStatus and pregnancyTimeOnCreateErs have no presence flag and are read
                 // back with ReadInt32, so each always takes 4 bytes.
@@ -63,7 +63,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.pregnancyInformation v = new PELVETEC.Common.Messaging.pregnancyInformation();
+                AKUZ.Common.Messaging.pregnancyInformation v = new AKUZ.Common.Messaging.pregnancyInformation();
                 v.isMultiplePregnancy = reader.ReadBoolean();
                 v.obstetricStatus = reader.ReadInt32();
                 if (reader.ReadBoolean())

@@ -1,4 +1,4 @@
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Wrapper for ProlongationVkInfo: three flagged strings, then a flagged nested prolongation.
@@ -11,7 +11,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.ProlongationVkInfo v = (PELVETEC.Common.Messaging.ProlongationVkInfo)value;
+                AKUZ.Common.Messaging.ProlongationVkInfo v = (AKUZ.Common.Messaging.ProlongationVkInfo)value;
                 if (v.RefUri != null)
                 {
                     writer.Write(true);
@@ -54,7 +54,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.ProlongationVkInfo v = new PELVETEC.Common.Messaging.ProlongationVkInfo();
+                AKUZ.Common.Messaging.ProlongationVkInfo v = new AKUZ.Common.Messaging.ProlongationVkInfo();
                 // Absent fields are set to null explicitly, so the result does not depend on the
                 // constructor's defaults.
                 if (reader.ReadBoolean())
@@ -72,7 +72,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
                 if (reader.ReadBoolean())
                 {
                     MedCertProlongationInfoWrapper wrapper = new MedCertProlongationInfoWrapper();
-                    v.Prolongation = (PELVETEC.Common.Messaging.MedCertProlongationInfo)wrapper.UnPack(reader);
+                    v.Prolongation = (AKUZ.Common.Messaging.MedCertProlongationInfo)wrapper.UnPack(reader);
                 }
                 else
                     v.Prolongation = null;

@@ -1,7 +1,7 @@
 using System;
-using PELVETEC.Common.Messaging;
+using AKUZ.Common.Messaging;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Обертка для RegistryAskInfo

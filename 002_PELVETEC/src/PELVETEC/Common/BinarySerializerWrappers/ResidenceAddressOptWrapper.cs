@@ -1,4 +1,4 @@
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Both strings are optional independently. A record may carry an address, a noDataReason, both
@@ -16,7 +16,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             if (value != null)
             {
                 writer.Write(true);
-                PELVETEC.Common.Messaging.ResidenceAddressOpt v = (PELVETEC.Common.Messaging.ResidenceAddressOpt)value;
+                AKUZ.Common.Messaging.ResidenceAddressOpt v = (AKUZ.Common.Messaging.ResidenceAddressOpt)value;
                 if (v.residenceAddress != null)
                 {
                     writer.Write(true);
@@ -47,7 +47,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
             // PersonInfoFullWrapper call the wrapper without adding its own flag.
             if (reader.ReadBoolean())
             {
-                PELVETEC.Common.Messaging.ResidenceAddressOpt v = new PELVETEC.Common.Messaging.ResidenceAddressOpt();
+                AKUZ.Common.Messaging.ResidenceAddressOpt v = new AKUZ.Common.Messaging.ResidenceAddressOpt();
                 if (reader.ReadBoolean())
                     v.residenceAddress = reader.ReadString();
                 if (reader.ReadBoolean())

@@ -1,6 +1,6 @@
 using System;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// Layout: flagged EmdrID, Version, VersionFieldSpecified, flagged LocalUid, two dates through
@@ -10,8 +10,8 @@ namespace PELVETEC.Common.BinarySerializerWrappers
     {
         public void Pack(System.IO.BinaryWriter writer, object value)
         {
-            PELVETEC.Messaging.SearchMatch info =
-                value as PELVETEC.Messaging.SearchMatch;
+            AKUZ.Messaging.SearchMatch info =
+                value as AKUZ.Messaging.SearchMatch;
             if (info != null)
             {
                 writer.Write(true);
@@ -66,8 +66,8 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean()) //notNilFlag
             {
-                PELVETEC.Messaging.SearchMatch info =
-                    new PELVETEC.Messaging.SearchMatch();
+                AKUZ.Messaging.SearchMatch info =
+                    new AKUZ.Messaging.SearchMatch();
                 //Ref
                 if (reader.ReadBoolean()) //notNilFlag
                 {

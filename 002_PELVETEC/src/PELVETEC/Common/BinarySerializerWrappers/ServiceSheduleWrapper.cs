@@ -3,9 +3,9 @@ using System.IO;
 using System.Collections.Generic;
 
 using PriteTra.Common;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Packs a ServiceShedule as nested presence flags and counts. UnPack reads the fields in
@@ -15,7 +15,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 	{
 		public void Pack(BinaryWriter writer, object value)
 		{
-			PELVETEC.MessageObjects.ServiceShedule serviceShedule = value as PELVETEC.MessageObjects.ServiceShedule;
+			AKUZ.MessageObjects.ServiceShedule serviceShedule = value as AKUZ.MessageObjects.ServiceShedule;
 			if (serviceShedule != null)
 			{
 				// Each apartment is written once per message. Its first reference writes -1 and
@@ -246,7 +246,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 		{
 			if (reader.ReadBoolean())
 			{
-				PELVETEC.MessageObjects.ServiceShedule serviceShedule = new PELVETEC.MessageObjects.ServiceShedule();
+				AKUZ.MessageObjects.ServiceShedule serviceShedule = new AKUZ.MessageObjects.ServiceShedule();
 				// Filled in the same order in which Pack assigned indices, so index n names the
 				// n-th apartment read inline in this message.
 				List<Apartment> apartments = new List<Apartment>();
@@ -270,7 +270,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 					}
 
 					// The KernelId read here picks the service out of the resolved apartment.
-					serviceShedule.Service = (PELVETEC.Entities.MEDICAL_SERVICE)ap[new KernelId(reader).PrimaryKeyField];
+					serviceShedule.Service = (AKUZ.Entities.MEDICAL_SERVICE)ap[new KernelId(reader).PrimaryKeyField];
 				}
 				else
 				{
@@ -284,7 +284,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 				if (reader.ReadBoolean())
 				{
 					int dateSheduleCount = reader.ReadInt32();
-					serviceShedule.DateShedules = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule>();
+					serviceShedule.DateShedules = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule>();
 
 					for (int i = 0; i < dateSheduleCount; i++)
 					{
@@ -293,7 +293,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 						// list, not as a null element.
 						if (reader.ReadBoolean())
 						{
-							PELVETEC.MessageObjects.ServiceShedule.DateShedule dateShedule = new PELVETEC.MessageObjects.ServiceShedule.DateShedule();
+							AKUZ.MessageObjects.ServiceShedule.DateShedule dateShedule = new AKUZ.MessageObjects.ServiceShedule.DateShedule();
 
 							dateShedule.ActualDateSpecified = reader.ReadBoolean();
 							DateTimeWrapper dtWrapper = new DateTimeWrapper();
@@ -307,13 +307,13 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 							if (reader.ReadBoolean())
 							{
 								int deviceScheduleCount = reader.ReadInt32();
-								dateShedule.DevicesSchedule = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule>();
+								dateShedule.DevicesSchedule = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule>();
 
 								for (int j = 0; j < deviceScheduleCount; j++)
 								{
 									if (reader.ReadBoolean())
 									{
-										PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule deviceShedule = new PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule();
+										AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule deviceShedule = new AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule();
 
 										if (reader.ReadBoolean())
 										{
@@ -331,7 +331,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 												ap = apartments[index];
 											}
 
-											deviceShedule.PrgDevice = (PELVETEC.Entities.PRG_DEVICE)ap[new KernelId(reader).PrimaryKeyField];
+											deviceShedule.PrgDevice = (AKUZ.Entities.PRG_DEVICE)ap[new KernelId(reader).PrimaryKeyField];
 										}
 										else
 										{
@@ -345,12 +345,12 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 										{
 											BusyTimeWrapper busyTimeWrapper = new BusyTimeWrapper();
 											int busyTimeCount = reader.ReadInt32();
-											deviceShedule.BusyTimes = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
+											deviceShedule.BusyTimes = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
 											for (int k = 0; k < busyTimeCount; k++)
 											{
 												if (reader.ReadBoolean())
 												{
-													deviceShedule.BusyTimes.Add((PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
+													deviceShedule.BusyTimes.Add((AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
 												}
 											}
 										}
@@ -361,12 +361,12 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 										{
 											BusyTimeWrapper busyTimeWrapper = new BusyTimeWrapper();
 											int preliminaryTimeCount = reader.ReadInt32();
-											deviceShedule.PreliminaryTimes = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
+											deviceShedule.PreliminaryTimes = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
 											for (int k = 0; k < preliminaryTimeCount; k++)
 											{
 												if (reader.ReadBoolean())
 												{
-													deviceShedule.PreliminaryTimes.Add((PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
+													deviceShedule.PreliminaryTimes.Add((AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
 												}
 											}
 										}
@@ -377,12 +377,12 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 										{
 											BusyTimeWrapper busyTimeWrapper = new BusyTimeWrapper();
 											int extraTimeCount = reader.ReadInt32();
-											deviceShedule.ExtraTimes = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
+											deviceShedule.ExtraTimes = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime>();
 											for (int k = 0; k < extraTimeCount; k++)
 											{
 												if (reader.ReadBoolean())
 												{
-													deviceShedule.ExtraTimes.Add((PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
+													deviceShedule.ExtraTimes.Add((AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.BusyTime)busyTimeWrapper.UnPack(reader));
 												}
 											}
 										}
@@ -393,12 +393,12 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 										{
 											WorkTimeWrapper workTimeWrapper = new WorkTimeWrapper();
 											int workTimeCount = reader.ReadInt32();
-											deviceShedule.WorkTimes = new List<PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.WorkTime>();
+											deviceShedule.WorkTimes = new List<AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.WorkTime>();
 											for (int k = 0; k < workTimeCount; k++)
 											{
 												if (reader.ReadBoolean())
 												{
-													deviceShedule.WorkTimes.Add((PELVETEC.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.WorkTime)workTimeWrapper.UnPack(reader));
+													deviceShedule.WorkTimes.Add((AKUZ.MessageObjects.ServiceShedule.DateShedule.DeviceShedule.WorkTime)workTimeWrapper.UnPack(reader));
 												}
 											}
 										}

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
 using System.Xml.Serialization;
-using PELVETEC.EntityClasses;
+using AKUZ.Entities;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Writes NotAfter, then NotBefore, then an optional serial number. UnPack casts both dates
@@ -20,7 +20,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 			if (value != null)
 			{
 				writer.Write(true);
-				var signInfo = value as PELVETEC.Entities.SignInfo;
+				var signInfo = value as AKUZ.Entities.SignInfo;
 				BinarySerializer.PackObject(writer, signInfo.NotAfter);
 				BinarySerializer.PackObject(writer, signInfo.NotBefore);
 				// BinaryWriter.Write(string) rejects null, so a flag precedes the serial number. A
@@ -44,7 +44,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 		{
 			if (reader.ReadBoolean())
 			{
-				PELVETEC.Entities.SignInfo o = new PELVETEC.Entities.SignInfo();
+				AKUZ.Entities.SignInfo o = new AKUZ.Entities.SignInfo();
 				o.NotAfter = (DateTime)BinarySerializer.UnpackObject(reader);
 				o.NotBefore = (DateTime)BinarySerializer.UnpackObject(reader);
 				if (reader.ReadBoolean())

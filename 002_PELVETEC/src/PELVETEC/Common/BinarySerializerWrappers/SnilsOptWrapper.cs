@@ -1,12 +1,12 @@
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
 using System.Xml.Serialization;
-using PELVETEC.EntityClasses;
+using AKUZ.Entities;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Writes two optional strings, snils then noDataReason. Each is preceded by a presence flag

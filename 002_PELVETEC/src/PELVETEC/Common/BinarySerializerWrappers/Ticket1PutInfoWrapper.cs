@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
 using System.Xml.Serialization;
-using PELVETEC.EntityClasses;
+using AKUZ.Entities;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Layout: presence flag, person info, ersNumber, createDate, dir_id, two Int32 pregnancy

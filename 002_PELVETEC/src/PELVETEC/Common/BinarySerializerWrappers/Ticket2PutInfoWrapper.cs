@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
 using System.Xml.Serialization;
-using PELVETEC.EntityClasses;
+using AKUZ.Entities;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Starts with the same fields as a plain ticketInfo: person info, ersNumber, createDate and

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using PriteTra.Common;
 using PriteTra.Entities;
-using PELVETEC.Common.Messaging;
-using PELVETEC.Entities;
+using AKUZ.Common.Messaging;
+using AKUZ.Entities;
 using System.Xml.Serialization;
-using PELVETEC.EntityClasses;
+using AKUZ.Entities;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Dispatches on the runtime type. A byte tag of 1, 2 or 3 picks the ticket wrapper, which then

@@ -1,6 +1,6 @@
 using PriteTra.Common;
 using System.IO;
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// TicketID goes through BinarySerializer and is cast back to Guid. It is followed by an
@@ -13,7 +13,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 			if (value != null)
 			{
 				writer.Write(true);
-				PELVETEC.MessageObjects.TicketNumber serviceShedule = (PELVETEC.MessageObjects.TicketNumber)value;
+				AKUZ.MessageObjects.TicketNumber serviceShedule = (AKUZ.MessageObjects.TicketNumber)value;
 				BinarySerializer.PackObject(writer, serviceShedule.TicketID);
 				// BinaryWriter.Write(string) throws on null, so Number is preceded by a presence
 				// flag.
@@ -36,7 +36,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 		{
 			if (reader.ReadBoolean())
 			{
-				PELVETEC.MessageObjects.TicketNumber serviceShedule = new PELVETEC.MessageObjects.TicketNumber();
+				AKUZ.MessageObjects.TicketNumber serviceShedule = new AKUZ.MessageObjects.TicketNumber();
 				serviceShedule.TicketID = (System.Guid)BinarySerializer.UnpackObject(reader);
 				if (reader.ReadBoolean())
 				{

@@ -1,6 +1,6 @@
 using PriteTra.Common;
 using System.IO;
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Layout: presence flag, Status (read back as Int32), then Number, Text, Date, Time and Color.
@@ -14,7 +14,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 			if (value != null)
 			{
 				writer.Write(true);
-				PELVETEC.MessageObjects.Ticket serviceShedule = (PELVETEC.MessageObjects.Ticket)value;
+				AKUZ.MessageObjects.Ticket serviceShedule = (AKUZ.MessageObjects.Ticket)value;
 				writer.Write(serviceShedule.Status);
 				// BinaryWriter.Write(string) throws on null, so every string carries a presence
 				// flag.
@@ -73,7 +73,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 		{
 			if (reader.ReadBoolean())
 			{
-				PELVETEC.MessageObjects.Ticket serviceShedule = new PELVETEC.MessageObjects.Ticket();
+				AKUZ.MessageObjects.Ticket serviceShedule = new AKUZ.MessageObjects.Ticket();
 				serviceShedule.Status = reader.ReadInt32();
 				// A false flag sets the field to null explicitly instead of leaving the
 				// constructed value.

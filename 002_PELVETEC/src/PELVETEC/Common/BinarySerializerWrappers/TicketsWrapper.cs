@@ -1,9 +1,9 @@
 using PriteTra.Common;
 using System.IO;
 using System.Collections.Generic;
-using VCLib.Common.BinarySerializableWrappers;
+using PriteTra.Common.BinarySerializableWrappers;
 using System;
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
 	/// <summary>
 	/// Holds two optional ticket lists, primary then delayed. Each is a presence flag, an Int32
@@ -16,7 +16,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 			if (value != null)
 			{
 				writer.Write(true);
-				PELVETEC.MessageObjects.Tickets serviceShedule = (PELVETEC.MessageObjects.Tickets)value;
+				AKUZ.MessageObjects.Tickets serviceShedule = (AKUZ.MessageObjects.Tickets)value;
 				if (serviceShedule.PrimaryTickets != null)
 				{
 					writer.Write(true);
@@ -26,7 +26,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 					// null ticket is written as false and read back as a null element, so the
 					// count stays aligned.
 					IBinarySerializableWrapper wrapper = new TicketWrapper();
-					foreach (PELVETEC.MessageObjects.Ticket ticket in serviceShedule.PrimaryTickets)
+					foreach (AKUZ.MessageObjects.Ticket ticket in serviceShedule.PrimaryTickets)
 					{
 						wrapper.Pack(writer, ticket);
 					}
@@ -41,7 +41,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 					writer.Write(serviceShedule.DelayedTickets.Count);
 
 					IBinarySerializableWrapper wrapper = new TicketWrapper();
-					foreach (PELVETEC.MessageObjects.Ticket ticket in serviceShedule.DelayedTickets)
+					foreach (AKUZ.MessageObjects.Ticket ticket in serviceShedule.DelayedTickets)
 					{
 						wrapper.Pack(writer, ticket);
 					}
@@ -61,26 +61,26 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 		{
 			if (reader.ReadBoolean())
 			{
-				PELVETEC.MessageObjects.Tickets serviceShedule = new PELVETEC.MessageObjects.Tickets();
+				AKUZ.MessageObjects.Tickets serviceShedule = new AKUZ.MessageObjects.Tickets();
 				if (reader.ReadBoolean())
 				{
 					int ticketCount = reader.ReadInt32();
-					serviceShedule.PrimaryTickets = new List<PELVETEC.MessageObjects.Ticket>();
+					serviceShedule.PrimaryTickets = new List<AKUZ.MessageObjects.Ticket>();
 					IBinarySerializableWrapper wrapper = new TicketWrapper();
 					for (int j = 0; j < ticketCount; j++)
 					{
-						serviceShedule.PrimaryTickets.Add((PELVETEC.MessageObjects.Ticket)wrapper.UnPack(reader));
+						serviceShedule.PrimaryTickets.Add((AKUZ.MessageObjects.Ticket)wrapper.UnPack(reader));
 					}
 				}
 				// A false flag leaves DelayedTickets unset.
 				if (reader.ReadBoolean())
 				{
 					int ticketCount = reader.ReadInt32();
-					serviceShedule.DelayedTickets = new List<PELVETEC.MessageObjects.Ticket>();
+					serviceShedule.DelayedTickets = new List<AKUZ.MessageObjects.Ticket>();
 					IBinarySerializableWrapper wrapper = new TicketWrapper();
 					for (int j = 0; j < ticketCount; j++)
 					{
-						serviceShedule.DelayedTickets.Add((PELVETEC.MessageObjects.Ticket)wrapper.UnPack(reader));
+						serviceShedule.DelayedTickets.Add((AKUZ.MessageObjects.Ticket)wrapper.UnPack(reader));
 					}
 				}
 				return serviceShedule;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     public class RequestAssociatedDocsAttrsWrapper : PriteTra.Common.IBinarySerializableWrapper
     {
@@ -8,8 +8,8 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             // Because of the as cast, a value of any other type is written exactly like null, as a
             // single false byte.
-            PELVETEC.Messaging.RequestAssociatedDocsAttrs info =
-                value as PELVETEC.Messaging.RequestAssociatedDocsAttrs;
+            AKUZ.Messaging.RequestAssociatedDocsAttrs info =
+                value as AKUZ.Messaging.RequestAssociatedDocsAttrs;
             if (info != null)
             {
                 writer.Write(true);
@@ -43,11 +43,11 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 
         public object UnPack(System.IO.BinaryReader reader)
         {
-            PELVETEC.Messaging.RequestAssociatedDocsAttrs info = null;
+            AKUZ.Messaging.RequestAssociatedDocsAttrs info = null;
 
             if (reader.ReadBoolean()) //notNilFlag
             {
-                info = new PELVETEC.Messaging.RequestAssociatedDocsAttrs();
+                info = new AKUZ.Messaging.RequestAssociatedDocsAttrs();
                 //Ref
                 if (reader.ReadBoolean()) //notNilFlag
                 {
@@ -56,13 +56,13 @@ namespace PELVETEC.Common.BinarySerializerWrappers
 
                 PersonalSignatureMessagingWrapper psWrapper = new PersonalSignatureMessagingWrapper();
 
-                info.Ps = psWrapper.UnPack(reader) as PELVETEC.Messaging.PersonalSignatureMessaging;
+                info.Ps = psWrapper.UnPack(reader) as AKUZ.Messaging.PersonalSignatureMessaging;
 
 
                 VCLib.Entities.BinarySerializableWrappers.DictionaryIntKvpIntBaseobjectWrapper condWrapper = new VCLib.Entities.BinarySerializableWrappers.DictionaryIntKvpIntBaseobjectWrapper();
                 // If the unpacked object is not this exact dictionary type, the as cast gives null
                 // instead of throwing.
-                info.Conditions = condWrapper.UnPack(reader) as System.Collections.Generic.Dictionary<int, System.Collections.Generic.KeyValuePair<int, PELVETEC.Entities.EMDR_ASSOTIATED_DOCS_CONDITION>>;
+                info.Conditions = condWrapper.UnPack(reader) as System.Collections.Generic.Dictionary<int, System.Collections.Generic.KeyValuePair<int, AKUZ.Entities.EMDR_ASSOTIATED_DOCS_CONDITION>>;
 
 
             }

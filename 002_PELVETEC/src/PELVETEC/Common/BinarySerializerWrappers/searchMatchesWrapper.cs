@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// A null list writes a false flag, while an empty list writes true and a count of 0. The two
@@ -11,8 +11,8 @@ namespace PELVETEC.Common.BinarySerializerWrappers
     {
         public void Pack(System.IO.BinaryWriter writer, object value)
         {
-            PELVETEC.Messaging.SearchMatches info =
-                value as PELVETEC.Messaging.SearchMatches;
+            AKUZ.Messaging.SearchMatches info =
+                value as AKUZ.Messaging.SearchMatches;
             if (info != null)
             {
                 writer.Write(true);
@@ -45,24 +45,24 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean()) //notNilFlag
             {
-                PELVETEC.Messaging.SearchMatches info =
-                    new PELVETEC.Messaging.SearchMatches();
+                AKUZ.Messaging.SearchMatches info =
+                    new AKUZ.Messaging.SearchMatches();
                 //Ref
                 if (reader.ReadBoolean()) //notNilFlag
                 {
                     int count = reader.ReadInt32();
                     // The count read from the stream also sets the list's initial capacity.
-                    info.SearchMatchesList = new List<PELVETEC.Messaging.SearchMatch>(count);
+                    info.SearchMatchesList = new List<AKUZ.Messaging.SearchMatch>(count);
                     for (int i = 0; i < count; i++)
                     {
                         // An element that does not unpack as a SearchMatch is added as null, so
                         // the count still equals what was written.
-                        info.SearchMatchesList.Add(PriteTra.Common.BinarySerializer.UnpackObject(reader) as PELVETEC.Messaging.SearchMatch);
+                        info.SearchMatchesList.Add(PriteTra.Common.BinarySerializer.UnpackObject(reader) as AKUZ.Messaging.SearchMatch);
                     }
                 }
 
                 // MetchesPage is read last, after all the list items.
-                info.MetchesPage = PriteTra.Common.BinarySerializer.UnpackObject(reader) as PELVETEC.Messaging.MatchesPage;
+                info.MetchesPage = PriteTra.Common.BinarySerializer.UnpackObject(reader) as AKUZ.Messaging.MatchesPage;
 
                 return info;
             }

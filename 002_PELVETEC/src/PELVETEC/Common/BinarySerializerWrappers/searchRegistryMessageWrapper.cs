@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace PELVETEC.Common.BinarySerializerWrappers
+namespace AKUZ.Common.BinarySerializerWrappers
 {
     /// <summary>
     /// All fields are written in a fixed order with no tags, and UnPack reads them in the same
@@ -12,8 +12,8 @@ namespace PELVETEC.Common.BinarySerializerWrappers
     {
         public void Pack(System.IO.BinaryWriter writer, object value)
         {
-            PELVETEC.Messaging.SearchRegistryMessage info =
-                value as PELVETEC.Messaging.SearchRegistryMessage;
+            AKUZ.Messaging.SearchRegistryMessage info =
+                value as AKUZ.Messaging.SearchRegistryMessage;
             if (info != null)
             {
                 writer.Write(true);
@@ -119,7 +119,7 @@ namespace PELVETEC.Common.BinarySerializerWrappers
                 // an object of another type comes back as null.
                 PriteTra.Common.BinarySerializer.PackObject(writer, info.Matches);
 
-                System.Collections.Generic.List<PELVETEC.Messaging.Error> errorList = info.ErrorList;
+                System.Collections.Generic.List<AKUZ.Messaging.Error> errorList = info.ErrorList;
                 // A null ErrorList writes false, while an empty one writes true and a count of 0,
                 // so null and empty stay distinct.
                 if (errorList != null)
@@ -146,12 +146,12 @@ namespace PELVETEC.Common.BinarySerializerWrappers
         {
             if (reader.ReadBoolean()) //notNilFlag
             {
-                PELVETEC.Messaging.SearchRegistryMessage info =
-                    new PELVETEC.Messaging.SearchRegistryMessage();
+                AKUZ.Messaging.SearchRegistryMessage info =
+                    new AKUZ.Messaging.SearchRegistryMessage();
                 //Ref
                 PersonalSignatureMessagingWrapper psWrapper = new PersonalSignatureMessagingWrapper();
 
-                info.Sign = (PELVETEC.Messaging.PersonalSignatureMessaging)psWrapper.UnPack(reader);
+                info.Sign = (AKUZ.Messaging.PersonalSignatureMessaging)psWrapper.UnPack(reader);
                 info.SendAddress = reader.ReadInt32();
                 if (reader.ReadBoolean()) //notNilFlag
                 {
@@ -201,17 +201,17 @@ namespace PELVETEC.Common.BinarySerializerWrappers
                 info.PageSpecified = reader.ReadBoolean();
                 info.Page = reader.ReadInt32();
 
-                info.Matches = PriteTra.Common.BinarySerializer.UnpackObject(reader) as PELVETEC.Messaging.SearchMatches;
+                info.Matches = PriteTra.Common.BinarySerializer.UnpackObject(reader) as AKUZ.Messaging.SearchMatches;
 
                 if (reader.ReadBoolean()) //notNilFlag
                 {
                     int count = reader.ReadInt32();
                     // The count sets the list capacity. Items that do not unpack as Error are
                     // stored as null, so the count is kept.
-                    info.ErrorList = new List<PELVETEC.Messaging.Error>(count);
+                    info.ErrorList = new List<AKUZ.Messaging.Error>(count);
                     for (int i = 0; i < count; i++)
                     {
-                        info.ErrorList.Add(PriteTra.Common.BinarySerializer.UnpackObject(reader) as PELVETEC.Messaging.Error);
+                        info.ErrorList.Add(PriteTra.Common.BinarySerializer.UnpackObject(reader) as AKUZ.Messaging.Error);
                     }
                 }
 

@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +9,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace PELVETEC.Common.Messaging
+namespace AKUZ.Common.Messaging
 {
     /// <summary>
     /// Signs a SOAP envelope with a GOST key via the platform SignedXml. References may point at

@@ -15,7 +15,7 @@ using PriteTra.Processes.UI;
 
 using PELVETEC.Client;
 using PELVETEC.Common.Cross.KLADR.Entities;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.Common.UI;
 using PriteTra.Processes.Validation;
@@ -41,7 +41,7 @@ namespace PELVETEC.Client.DataForms.CDAForms.VIMIS
 			QueryValue queryValue = new QueryValue()
 			{
 				Top = 1,
-				EntityName = PELVETEC.Entities.OUTCOME_OF_INSPECTION.LocalName, // Сущность, агрегируемая запросом
+				EntityName = AKUZ.Entities.OUTCOME_OF_INSPECTION.LocalName, // Сущность, агрегируемая запросом
 				Value = MEDICAL_RECORD.siaMedicalRecordID // Значение, соответствующее пути, загружается автоматически
 			};
 
@@ -58,7 +58,7 @@ namespace PELVETEC.Client.DataForms.CDAForms.VIMIS
 			// correlated: it looks only at records of the same ambulance card.
 			conditions.Add(
 				new Criterion(
-					PELVETEC.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard,
+					AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard,
 					new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard) { OwnerQueryLevel = 1 }) // <-- OwnerQueryLevel!!!
 			);
 
@@ -162,7 +162,7 @@ namespace PELVETEC.Client.DataForms.CDAForms.VIMIS
 			if (this.DinfoLlabel.Tag != null)
 			{
 				this.DinfoLlabel.Visible=true;
-				OpenFormProcess.OpenModal((PELVETEC.Entities.DISPANSERISATION_INIT)PriteTra.Common.BaseObject.GetInstance(PELVETEC.Entities.DISPANSERISATION_INIT.LocalName, (Guid)this.DinfoLlabel.Tag));               
+				OpenFormProcess.OpenModal((AKUZ.Entities.DISPANSERISATION_INIT)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.DISPANSERISATION_INIT.LocalName, (Guid)this.DinfoLlabel.Tag));               
 			}
 			else
 				this.DinfoLlabel.Visible=false;

@@ -1,0 +1,18 @@
+// Added: names that 001's files use for classes held elsewhere, pointed at the one class (DESIGN "One class, one
+// name"); PELVETECDataForm is in PELVETECDataFormAlias.cs.
+// The framework's PriteTra.RequiredAttributeContext, which 001's forms name in GetRequiredAttributes without
+// importing PriteTra.
+global using RequiredAttributeContext = PriteTra.RequiredAttributeContext;
+// PELVETEC.Client stands for AKUZ.Client (DESIGN): the classes of either namespace are seen in the files of the other.
+global using AKUZ.Client;
+global using PELVETEC.Client;
+// The framework's custom-search event of the link boxes (VCLib.SDProcessing), which 001's link boxes and forms
+// name without importing VCLib.SDProcessing.
+global using CustomSearchEventArgs = VCLib.SDProcessing.CustomSearchEventArgs;
+global using CustomSearchEventHandler = VCLib.SDProcessing.CustomSearchEventHandler;
+// Names that two imported namespaces both hold, pointed at the one 001 means: the local configuration of the AKUZ
+// entities (as AKUZ.Entities.LocalConfiguration in the shipped aliases), and the WinForms message-box enums that
+// 001's MessageBox.Show calls take (as in most shipped aliases).
+global using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+global using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+global using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;

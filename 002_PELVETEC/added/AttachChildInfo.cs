@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace AKUZ.Common.Messaging
+{
+	/// <summary>A request to the birth-certificate (ERS) service to attach children to a certificate.</summary>
+	[Serializable]
+	public class AttachChildInfo
+	{
+		/// <summary>The organisation that sends the request.</summary>
+		public ChildbirthCertOrgInfo medicalOrganization;
+
+		/// <summary>The mother.</summary>
+		public personInfoFull personInfo;
+
+		/// <summary>The number of the certificate.</summary>
+		public string ersNumber;
+
+		/// <summary>The children.</summary>
+		public List<child> children;
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+
+namespace AKUZ.Common.Messaging
+{
+	/// <summary>A request to the birth-certificate (ERS) service to create a bill for certificate tickets.</summary>
+	[Serializable]
+	public class BillCreateInfo
+	{
+		/// <summary>The organisation that sends the request.</summary>
+		public ChildbirthCertOrgInfo medicalOrganization;
+
+		/// <summary>The date of the contract.</summary>
+		public DateTime contractDate;
+
+		/// <summary>The number of the contract.</summary>
+		public string contractNumber;
+
+		/// <summary>The number of the bill.</summary>
+		public string billNumber;
+
+		/// <summary>The date of the bill.</summary>
+		public DateTime billDate;
+
+		/// <summary>The checking account at the bank.</summary>
+		public string bankCheckingAcc;
+
+		/// <summary>The name of the bank.</summary>
+		public string bankName;
+
+		/// <summary>The BIK of the bank.</summary>
+		public string bankBIK;
+
+		/// <summary>The amount of the bill.</summary>
+		public decimal billAmount;
+
+		/// <summary>The name of the bill.</summary>
+		public string billName;
+
+		/// <summary>The correspondent account of the bank.</summary>
+		public string bankCorrAcc;
+
+		/// <summary>The identifier of the direction (dir_id).</summary>
+		public string dir_id;
+
+		/// <summary>The identifier gb_id.</summary>
+		public string gb_id;
+
+		/// <summary>The number of the register.</summary>
+		public string registerNumber;
+
+		/// <summary>The date of the register.</summary>
+		public DateTime registerDate;
+
+		/// <summary>The month billed.</summary>
+		public string month;
+
+		/// <summary>The year billed.</summary>
+		public string year;
+
+		/// <summary>How many tickets the bill is for, as the sender states it.</summary>
+		public int ticketsCount;
+
+		/// <summary>The tickets billed.</summary>
+		public List<BillTicket> ticketArray;
+	}
+}

@@ -1,0 +1,7 @@
+namespace AKUZ.Messaging
+{
+	/// <summary>The party a machine call (ICalling) is addressed to.</summary>
+	public interface IRecipient
+	{
+	}
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+using VCLib.Entities;
+using EHR.Entities;
+
+namespace VMP.Entities
+{
+	/// <summary>
+	/// Статус этапа ВМП: поликлиника
+	/// </summary>
+	[Serializable]
+	public class POLYCLINIC_VMP_STAGE_STATUS : VMP_STAGE_STATUS
+	{
+		#region Attributes names
+		#endregion
+
+		/// <summary>
+		/// Коды статусов (Status)
+		/// </summary>
+		public enum enumStatuses
+		{
+			Prepare = 1,
+			NeedConsultation = 2,
+			Confirm = 3,
+			Manual = 4
+		}
+
+		#region Object description
+		public new const string ObjectDescription = "Статус этапа ВМП: поликлиника";
+		public new const string _Entity = "VMP.POLYCLINIC_VMP_STAGE_STATUS";
+		/// <summary>
+		/// The entity name, as the client lists and forms name it.
+		/// </summary>
+		public new const string EntityId = _Entity;
+		public new const string EntityName = _Entity;
+		#endregion
+
+		#region Constructors
+		public POLYCLINIC_VMP_STAGE_STATUS() : base(_Entity)
+		{
+		}
+
+		protected POLYCLINIC_VMP_STAGE_STATUS(string DataName) : base(DataName)
+		{
+		}
+
+		protected POLYCLINIC_VMP_STAGE_STATUS(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected POLYCLINIC_VMP_STAGE_STATUS(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new POLYCLINIC_VMP_STAGE_STATUS(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new POLYCLINIC_VMP_STAGE_STATUS(DataName);
+		}
+		#endregion
+
+		#region Fields
+
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static new POLYCLINIC_VMP_STAGE_STATUS GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (POLYCLINIC_VMP_STAGE_STATUS)BaseObject.GetInstance(_Entity, isNew) : (POLYCLINIC_VMP_STAGE_STATUS)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static new POLYCLINIC_VMP_STAGE_STATUS GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (POLYCLINIC_VMP_STAGE_STATUS)BaseObject.GetInstance(_Entity, primaryKey) : (POLYCLINIC_VMP_STAGE_STATUS)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+
+namespace PriteTra.Common
+{
+	/// <summary>
+	/// A scope with an apartment of its own as the thread's current one (Current): a new apartment, or with
+	/// inherit true the apartment already current (a new one when there is none). Dispose brings back the previous.
+	/// </summary>
+	public sealed class ApartmentContext : IDisposable
+	{
+		[ThreadStatic]
+		private static Apartment current;
+
+		private readonly Apartment previous;
+		private bool disposed;
+
+		public ApartmentContext(bool inherit)
+		{
+			previous = current;
+			Apartment = inherit && previous != null ? previous : new Apartment();
+			current = Apartment;
+		}
+
+		/// <summary>
+		/// The apartment of the innermost scope of the thread; null outside every scope.
+		/// </summary>
+		public static Apartment Current
+		{
+			get { return current; }
+		}
+
+		/// <summary>
+		/// The apartment of this scope.
+		/// </summary>
+		public Apartment Apartment { get; private set; }
+
+		public void Dispose()
+		{
+			if (disposed)
+				return;
+			disposed = true;
+			current = previous;
+		}
+	}
+}
