@@ -652,7 +652,7 @@ namespace AKUZ.Client
         }
         private void InitializeComponent()
 		{
-			this.FetchMode = FetchMode.NoFetch;
+			this.FetchMode = FetchMode.None;
 			this.Name = "AKUZDataForm";
 		}
     }

@@ -8,6 +8,10 @@ namespace PriteTra
 		All,
 		Menu,
 		ToolBar,
-		ContextMenu
+		ContextMenu,
+		/// <summary>Asks which documents of the object are still to be made (SelectEmdrTemplateForm).</summary>
+		CheckExistence,
+		/// <summary>As CheckExistence, and which of the documents made are out of date.</summary>
+		CheckExistenceAndActuality
 	}
 }

@@ -13,6 +13,48 @@ namespace PriteTra.Common
 	public class Apartment : IEnumerable<BaseObject>
 	{
 		private readonly Dictionary<string, BaseObject> objects = new Dictionary<string, BaseObject>();
+		private readonly Guid id = Guid.NewGuid();
+
+		public Apartment()
+		{
+		}
+
+		/// <summary>
+		/// An apartment written by Pack: its id and its objects, which are put into it.
+		/// </summary>
+		public Apartment(System.IO.BinaryReader reader)
+		{
+			id = new Guid(reader.ReadBytes(16));
+			var data = reader.ReadBytes(reader.ReadInt32());
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter(null, new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All, this));
+			using (var stream = new System.IO.MemoryStream(data))
+				foreach (var obj in (BaseObject[])formatter.Deserialize(stream))
+					Register(obj);
+		}
+
+		/// <summary>
+		/// Identifies the apartment (kept by Pack).
+		/// </summary>
+		public Guid Id
+		{
+			get { return id; }
+		}
+
+		/// <summary>
+		/// Writes the id and the objects with a key of the apartment.
+		/// </summary>
+		public void Pack(System.IO.BinaryWriter writer)
+		{
+			writer.Write(id.ToByteArray());
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter(null, new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All, this));
+			using (var stream = new System.IO.MemoryStream())
+			{
+				formatter.Serialize(stream, new List<BaseObject>(objects.Values).ToArray());
+				var data = stream.ToArray();
+				writer.Write(data.Length);
+				writer.Write(data);
+			}
+		}
 
 		/// <summary>
 		/// A new object of the entity in this apartment.
@@ -79,6 +121,14 @@ namespace PriteTra.Common
 		public BaseObject this[string entityName, object primaryKey]
 		{
 			get { return GetInstance(entityName, primaryKey); }
+		}
+
+		/// <summary>
+		/// The object of this apartment with the key of keyField's entity and value (GetInstance).
+		/// </summary>
+		public BaseObject this[Fields.Field keyField]
+		{
+			get { return GetInstance(keyField.Owner.DataName, keyField.Value); }
 		}
 
 		public bool Contains(BaseObject obj)

@@ -379,6 +379,14 @@ namespace PriteTra.Common
 			get { return Fields[Description.PrimaryKey.Name].Value; }
 		}
 
+		/// <summary>
+		/// The field of the primary key.
+		/// </summary>
+		public Field PrimaryKeyField
+		{
+			get { return (Field)Fields[Description.PrimaryKey.Name]; }
+		}
+
 		public string PrimaryKeyAsString
 		{
 			get

@@ -29,5 +29,13 @@ namespace PriteTra.Common
 		/// A separator goes before the command.
 		/// </summary>
 		public bool BeginGroup { get; private set; }
+
+		/// <summary>
+		/// The command of the item (so that foreach (Command c in collection) walks the commands).
+		/// </summary>
+		public static explicit operator Command(CommandItem item)
+		{
+			return item == null ? null : item.Command;
+		}
 	}
 }

@@ -15,6 +15,32 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A KernelId written by Pack.
+		/// </summary>
+		public KernelId(System.IO.BinaryReader reader)
+		{
+			Entity = reader.ReadString();
+			PrimaryKey = BinarySerializer.UnpackObject(reader);
+		}
+
+		/// <summary>
+		/// Writes the entity name and the key.
+		/// </summary>
+		public void Pack(System.IO.BinaryWriter writer)
+		{
+			writer.Write(Entity);
+			BinarySerializer.PackObject(writer, PrimaryKey);
+		}
+
+		/// <summary>
+		/// The key field of an object of the entity with this key (not bound to any apartment of the caller).
+		/// </summary>
+		public Fields.Field PrimaryKeyField
+		{
+			get { return BaseObject.GetInstance(Entity, PrimaryKey).PrimaryKeyField; }
+		}
+
+		/// <summary>
 		/// The entity name (BaseObject.DataName).
 		/// </summary>
 		public string Entity { get; private set; }

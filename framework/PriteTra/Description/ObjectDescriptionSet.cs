@@ -41,6 +41,14 @@ namespace PriteTra.Description
 		}
 
 		/// <summary>
+		/// An empty set over parent, for descriptions made while it is current (ObjectDescriptionContext).
+		/// </summary>
+		public ObjectDescriptionSet(ObjectDescriptionSet parent)
+			: this(parent, null, null)
+		{
+		}
+
+		/// <summary>
 		/// The set whose descriptions this one extends (null for the program's set).
 		/// </summary>
 		public ObjectDescriptionSet Parent { get; private set; }

@@ -128,6 +128,18 @@ namespace PriteTra.UI
 				handler(this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Raised when the commands of the form's object (ContextCommands) changed and are to be asked for again.
+		/// </summary>
+		public event EventHandler ContextCmdStateChanged;
+
+		public void SendContextCmdStateChanged()
+		{
+			var handler = ContextCmdStateChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);

@@ -1,0 +1,39 @@
+using System;
+using PriteTra.Common;
+
+namespace PriteTra.UI.Common
+{
+	/// <summary>
+	/// A command of a form (a toolbar button): the form handles it in ExecCommand by its Code.
+	/// </summary>
+	[Serializable]
+	public class FormCommand : Command
+	{
+		/// <summary>
+		/// A command with the caption name that the form recognises by code.
+		/// </summary>
+		public FormCommand(string name, string code)
+			: base(name)
+		{
+			Code = code;
+		}
+
+		/// <summary>
+		/// The key by which the form recognises the command ("DefaultCommandOK", "Save", ...).
+		/// </summary>
+		public string Code { get; set; }
+
+		/// <summary>
+		/// The command is one of the form's default buttons (made by CreateDefault).
+		/// </summary>
+		public bool Default { get; set; }
+
+		/// <summary>
+		/// A default button of the form with the caption name and the key code.
+		/// </summary>
+		public static FormCommand CreateDefault(string name, string code)
+		{
+			return new FormCommand(name, code) { Default = true };
+		}
+	}
+}
