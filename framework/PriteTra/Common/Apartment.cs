@@ -26,7 +26,7 @@ namespace PriteTra.Common
 		{
 			id = new Guid(reader.ReadBytes(16));
 			var data = reader.ReadBytes(reader.ReadInt32());
-			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter(null, new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All, this));
+			var formatter = CreateFormatter();
 			using (var stream = new System.IO.MemoryStream(data))
 				foreach (var obj in (BaseObject[])formatter.Deserialize(stream))
 					Register(obj);
@@ -46,7 +46,7 @@ namespace PriteTra.Common
 		public void Pack(System.IO.BinaryWriter writer)
 		{
 			writer.Write(id.ToByteArray());
-			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter(null, new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All, this));
+			var formatter = CreateFormatter();
 			using (var stream = new System.IO.MemoryStream())
 			{
 				formatter.Serialize(stream, new List<BaseObject>(objects.Values).ToArray());
@@ -54,6 +54,14 @@ namespace PriteTra.Common
 				writer.Write(data.Length);
 				writer.Write(data);
 			}
+		}
+
+		/// <summary>
+		/// The formatter of Pack and of the reading constructor: objects it reads belong to this apartment.
+		/// </summary>
+		private System.Runtime.Serialization.Formatters.Binary.BinaryFormatter CreateFormatter()
+		{
+			return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter(null, new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All, this));
 		}
 
 		/// <summary>

@@ -499,9 +499,6 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Whether the object's entity is entityName or derives from it.
-		/// </summary>
-		/// <summary>
 		/// Sets the value of the attribute as coming from origin (see ValueOriginEnum).
 		/// </summary>
 		public void SetField(IAttributeDescription attribute, object value, ValueOriginEnum origin)
@@ -522,6 +519,9 @@ namespace PriteTra.Common
 			}
 		}
 
+		/// <summary>
+		/// Whether the object's entity is entityName or derives from it.
+		/// </summary>
 		public bool IsInheritedFrom(string entityName)
 		{
 			for (var d = Description; d != null; d = d.BaseDescription)

@@ -165,11 +165,12 @@ namespace PriteTra.Description
 				case AttributeKind.Link:
 					return new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
 			}
+			var plainFieldType = kind == AttributeKind.Value && propertyType != null ? FieldTypeOf(propertyType) : null;
 			Type fieldType;
 			if (propertyType != null && typeof(Field).IsAssignableFrom(propertyType) && !propertyType.IsAbstract)
 				fieldType = propertyType;
-			else if (kind == AttributeKind.Value && propertyType != null && FieldTypeOf(propertyType) != null)
-				fieldType = FieldTypeOf(propertyType);
+			else if (plainFieldType != null)
+				fieldType = plainFieldType;
 			else if (kind == AttributeKind.Choice)
 				fieldType = typeof(ChoiceField);
 			else
