@@ -23,6 +23,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "ATC_LINK_C_TRN";
 		public const string _Entity = "PHARM.ATC_LINK_C_TRN";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

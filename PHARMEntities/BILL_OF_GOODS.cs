@@ -25,6 +25,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "Ссылка на товарный чек";
 		public const string _Entity = "PHARM.BILL_OF_GOODS";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

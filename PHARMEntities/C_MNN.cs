@@ -25,6 +25,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "Поле данных \"Связанный с этим объектом экземпляр объекта данных мнн\"";
 		public const string _Entity = "PHARM.C_MNN";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

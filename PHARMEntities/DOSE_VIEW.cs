@@ -30,6 +30,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "Получить или установить родительский объект";
 		public const string _Entity = "PHARM.DOSE_VIEW";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

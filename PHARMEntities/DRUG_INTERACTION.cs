@@ -26,6 +26,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "DRUG_INTERACTION";
 		public const string _Entity = "PHARM.DRUG_INTERACTION";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

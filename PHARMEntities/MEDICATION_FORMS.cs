@@ -29,6 +29,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "Поле данных \"Связанный с этим объектом экземпляр объекта данных лекарственные формы\"";
 		public const string _Entity = "PHARM.MEDICATION_FORMS";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "MNN_MKB_LINK";
 		public const string _Entity = "PHARM.MNN_MKB_LINK";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

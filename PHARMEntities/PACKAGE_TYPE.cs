@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "PACKAGE_TYPE";
 		public const string _Entity = "PHARM.PACKAGE_TYPE";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

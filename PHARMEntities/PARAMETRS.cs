@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "PARAMETRS";
 		public const string _Entity = "PHARM.PARAMETRS";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

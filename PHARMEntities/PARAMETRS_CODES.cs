@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "PARAMETRS_CODES";
 		public const string _Entity = "PHARM.PARAMETRS_CODES";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

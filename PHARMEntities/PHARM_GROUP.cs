@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "PHARM_GROUP";
 		public const string _Entity = "PHARM.PHARM_GROUP";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

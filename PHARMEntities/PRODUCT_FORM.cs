@@ -29,6 +29,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "PRODUCT_FORM";
 		public const string _Entity = "PHARM.PRODUCT_FORM";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

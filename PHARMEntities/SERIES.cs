@@ -29,6 +29,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "SERIES";
 		public const string _Entity = "PHARM.SERIES";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

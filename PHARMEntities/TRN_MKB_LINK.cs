@@ -24,6 +24,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "TRN_MKB_LINK";
 		public const string _Entity = "PHARM.TRN_MKB_LINK";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

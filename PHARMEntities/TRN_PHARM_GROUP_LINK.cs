@@ -23,6 +23,7 @@ namespace PHARM.Entities
 		#region Object description
 		public const string ObjectDescription = "TRN_PHARM_GROUP_LINK";
 		public const string _Entity = "PHARM.TRN_PHARM_GROUP_LINK";
+		public const string sClassName = _Entity;
 		#endregion
 
 		#region Constructors

@@ -1,9 +1,42 @@
 // Added (no file of 001 declares it): the base of the client's action classes (Open...Action, ...). Each action
 // gives its Name, GroupName and Icon as static properties of its own.
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
 namespace AKUZ.Client
 {
 	/// <summary>An action of the AKUZ client; the class's static Name, GroupName and Icon describe it.</summary>
 	public abstract class ActionBase
 	{
+		private readonly ActionUser user = new ActionUser();
+
+		/// <summary>The messages of the last business-rules check (BreEngine).</summary>
+		protected string _messageProtocol;
+
+		/// <summary>The user the action runs for.</summary>
+		protected ActionUser User
+		{
+			get { return user; }
+		}
+
+		protected GlobalSettings GetGlobalSettings()
+		{
+			return new GlobalSettings();
+		}
+
+		/// <summary>The name of the action: the DisplayName of its class, else the class's name.</summary>
+		protected static string GetFromType(Type type)
+		{
+			var attribute = type.GetCustomAttribute<DisplayNameAttribute>();
+			return attribute != null ? attribute.DisplayName : type.Name;
+		}
+
+		/// <summary>The group of the action: the Category of its class, null when it has none.</summary>
+		protected static string GetFromGroupAttribute(Type type)
+		{
+			var attribute = type.GetCustomAttribute<CategoryAttribute>();
+			return attribute != null ? attribute.Category : null;
+		}
 	}
 }

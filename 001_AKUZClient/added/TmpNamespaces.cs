@@ -1183,6 +1183,7 @@ namespace PriteTra.Interactions { }
 namespace PriteTra.Interface { }
 namespace PriteTra.Interfaces { }
 namespace PriteTra.Interfaces.UI { }
+namespace PriteTra.Interop { }
 namespace PriteTra.Internals.Expression.UI { }
 namespace PriteTra.Java.Collection { }
 namespace PriteTra.Job { }
@@ -1668,6 +1669,7 @@ namespace PriteTra.UI.FormHandler { }
 namespace PriteTra.UI.FormPrintableDecorator { }
 namespace PriteTra.UI.FormViewer { }
 namespace PriteTra.UI.Forms { }
+namespace PriteTra.UI.Forms.RealizationForm { }
 namespace PriteTra.UI.FormsCollection { }
 namespace PriteTra.UI.GAction.Client { }
 namespace PriteTra.UI.GLib { }
@@ -1824,7 +1826,6 @@ namespace PriteTra.UI.UI_Fields.Properties { }
 namespace PriteTra.UI.UnboundControlsNew { }
 namespace PriteTra.UI.UndoRedoSupport { }
 namespace PriteTra.UI.UniClasses { }
-namespace PriteTra.UI.UserARMSettings { }
 namespace PriteTra.UI.UserControls.Shell { }
 namespace PriteTra.UI.Util { }
 namespace PriteTra.UI.Utilities { }
@@ -1934,6 +1935,7 @@ namespace Recipe.Common.Components { }
 namespace Recipe.Common.Entities { }
 namespace Recipe.Common.Parser { }
 namespace Recipe.Common.RecordSchema { }
+namespace Recipe.Common.Resources { }
 namespace Recipe.Common.Signing { }
 namespace Recipe.Common.Store { }
 namespace Recipe.Common.Types { }
@@ -2365,6 +2367,7 @@ namespace VCLib.Expressions.Operands { }
 namespace VCLib.Expressions.Parser { }
 namespace VCLib.Expressions.SpecialQuries { }
 namespace VCLib.Expressions.Tables { }
+namespace VCLib.Expressions.VSA { }
 namespace VCLib.Expressions.WinForms { }
 namespace VCLib.Extensions { }
 namespace VCLib.Extensions.Apartment { }

@@ -1,7 +1,7 @@
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
-using PriteTra.UI.UserARMSettings;
+using static PriteTra.UI.UserARMSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

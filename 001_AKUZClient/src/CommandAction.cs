@@ -38,7 +38,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.Command;
+        public static Image Icon { get; } = Properties.Resources.Command;
         #endregion
     }
 }

@@ -104,7 +104,7 @@ namespace AKUZ.Client
             monthStart = monthStart.AddDays(-curDate.Day + 1);
             // This is the preferred filter, not the hidden one, so it is only the initial
             // condition for the list.
-            var monthStartPreferedCrit = new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(monthStart.AddHours(-curDate.Hour + 1)), CriterionOperator.GreaterEqual);
+            var monthStartPreferedCrit = new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(monthStart.AddHours(-curDate.Hour + 1)), CriterionOperator.GreaterOrEqual);
 
             var OtherFolderListParam = new StandardListFormParameters()
             {
@@ -318,7 +318,7 @@ namespace AKUZ.Client
                                 CARD_NOTE.sipEmdrDocType,
                                 EMDR_DOC_TYPE.siaEmdrDocTypeID),
                             new LexemList() { docSignExistsQuery },
-                            CriterionOperator.PrefixNotExists);
+                            CriterionOperator.In);
                         Criteria crit = new Criteria();
                         if (!isEMDA)
                             crit.Add(filterlex);

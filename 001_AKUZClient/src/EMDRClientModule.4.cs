@@ -40,7 +40,7 @@ using PriteTra.Client.UI.Exceptions;
 using PriteTra.FieldControls.Common.ToolTip;
 using PriteTra.Resources;
 using VCLib.Processes.External.DataGridView;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using VCLib.Client.Processes.UI;
 using VCLib.Client.Processes.UI.TreeNode;
 using PriteTra.Processes.Database;
@@ -58,7 +58,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Модуль для работы с ЭМДР
     /// </summary>
-    internal partial class EMDRClientModule : ClientModuleBase, ICommandsProvider
+    internal partial class EMDRClientModule : ClientModuleBase, PriteTra.ICommandsProvider
     {
         #region Методы (private)
 
@@ -150,7 +150,7 @@ namespace AKUZ.Client
                 {
                     Query query = new Query(objectDescriptionName);
                     query.Top = 1;
-                    query.Condition = new Criterion(CARD_NOTE.siaMedicalRecordID, recordId, CriterionOperator.EqualsTo);
+                    query.Condition = new Criterion(CARD_NOTE.siaMedicalRecordID, recordId, CriterionOperator.Equal);
                     // pcMain is the caller's collection and is not copied, so the Add calls below
                     // also change it for the records that follow.
                     query.ReturnAttributes = pcMain;

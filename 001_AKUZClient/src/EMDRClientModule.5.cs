@@ -295,7 +295,7 @@ namespace AKUZ.Client
 			cdaDoc = process.Run()[process] as CDA_DOCUMENT;
 			if (cdaDoc != null)
 			{
-				cn.CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.Full, null);
+				cn.CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.Overwrite, null);
 			}
 			return cdaDoc;
 		}
@@ -584,7 +584,7 @@ namespace AKUZ.Client
 						// The merge copies the result back into the caller's note. The serialized
 						// document is then set again by hand, so it holds the generated text
 						// whatever the merge did with it.
-						cn.MergeFrom(_cn, MergeOverwriteMode.Full, null);
+						cn.MergeFrom(_cn, MergeOverwriteMode.Overwrite, null);
 						cn.CdaDocument.SerializedCompletedDocument = _cn.CdaDocument.SerializedCompletedDocument;
 					}
 				}

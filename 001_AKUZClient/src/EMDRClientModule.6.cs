@@ -51,7 +51,7 @@ namespace AKUZ.Client
                     {
                         // A message already on the integration bus or registered means the note
                         // has gone out, so it is neither re-signed nor re-queued.
-                        if (msg.RegistrationState.Value == (int)EmdrMessageRegistrationState.AddedToIntegrationBus || msg.RegistrationState.Value == (int)EmdrMessageRegistrationState.Registered)
+                        if (msg.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.AddedToIntegrationBus || msg.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Registered)
                         {
                             hasDelete = true;
                             break;
@@ -196,7 +196,7 @@ namespace AKUZ.Client
                                 {
                                     if (reTry)
                                     {
-                                        CARD_NOTE_SENDING_RETRY retry = (CARD_NOTE_SENDING_RETRY)BaseObject.GetInstance(CARD_NOTE_SENDING_RETRY.ConstantName, true);
+                                        CARD_NOTE_SENDING_RETRY retry = (CARD_NOTE_SENDING_RETRY)BaseObject.GetInstance(CARD_NOTE_SENDING_RETRY._Entity, true);
                                         retry.CardNote = cardNote;
                                         retry.Exception.Value = ex.Message;
                                         Process showRetry = OpenFormProcess.Create(retry, true);
@@ -242,7 +242,7 @@ namespace AKUZ.Client
                             List<int> usedCodes = new List<int>();
                             foreach (EMDR_MESSAGE message in cardNote.EmdrMessages)
                             {
-                                if (message.RegistrationState.Value == (int)EmdrMessageRegistrationState.NoConnection)
+                                if (message.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.NoConnection)
                                 {
                                     usedCodes.Add(message.WhereToSend.Value);
                                 }
@@ -257,7 +257,7 @@ namespace AKUZ.Client
                                     EMDR_MESSAGE msg = (cardNote.EmdrMessages.AddNewChild() as EMDR_MESSAGE);
                                     msg.MessageID.Value = System.Guid.NewGuid().ToString();
                                     msg.CreatedDate.Value = currentDateTime;
-                                    msg.RegistrationState.Value = (int)EmdrMessageRegistrationState.NoConnection;
+                                    msg.RegistrationState.Value = (int)EMDR_MESSAGE.MessageRegistrationState.NoConnection;
                                     msg.WhereToSend.Value = wts;
                                     // Only the queue service destination carries the note's
                                     // profiles.
@@ -297,10 +297,10 @@ namespace AKUZ.Client
                     string objClassName = newObject.Description.Name;
                     switch (objClassName)
                     {
-                        case AKUZ.Entities.EMDR_TEMPLATE.ConstantName:
+                        case AKUZ.Entities.EMDR_TEMPLATE._Entity:
                             newForm = new EmdrTemplateForm();
                             break;
-                        case AKUZ.Entities.EMDR_MESSAGE.ConstantName:
+                        case AKUZ.Entities.EMDR_MESSAGE._Entity:
                             // Message forms are given only in these two contexts; the modal one
                             // also forces the form to be modal.
                             if (context == EMDR_CARD_NOTE_CONTEXT)
@@ -311,142 +311,142 @@ namespace AKUZ.Client
                                 process.SetParameterValue("ForceModal", true);
                             }
                             break;
-                        case AKUZ.Entities.CN_CDA_RECIPE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_WEAPON.ConstantName:
+                        case AKUZ.Entities.CN_CDA_RECIPE._Entity:
+                        case AKUZ.Entities.CN_CDA_WEAPON._Entity:
                         case AKUZ.Entities.CN_CDA_TICKET.ConstantName:
-                        case AKUZ.Entities.CARD_NOTE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_HOSPITAL_EPICRIS.ConstantName:
-                        case AKUZ.Entities.CN_CDA_TELECONSULTATION.ConstantName:
-                        case AKUZ.Entities.CN_CDA_DISPANSERISATION.ConstantName:
-                        case AKUZ.Entities.CN_CDA_LABORATORY_PROTOCOL.ConstantName:
-                        case AKUZ.Entities.CN_CDA_MEDICAL_CERTIFICATE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_BIRTH_SERTIFICATE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_DEATH_SERTIFICATE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_DISPENSARY_STATUS.ConstantName:
-                        case AKUZ.Entities.CN_CDA_DOC_PREOP_EPICRIS.ConstantName:
-                        case AKUZ.Entities.CN_CDA_ONC_CONS_PROTOCOL.ConstantName:
-                        case AKUZ.Entities.CN_CDA_NEED_ELDERLY_CARE.ConstantName:
-                        case AKUZ.Entities.CN_CDA_KID_SANATORY_CARD.ConstantName:
-                        case AKUZ.Entities.CN_CDA_MSE_REFERRAL.ConstantName:
-                        case AKUZ.Entities.CN_CDA_PROTOCOL_VRT.ConstantName:
-                        case AKUZ.Entities.CN_CDA_ELECTRMEDDOC.ConstantName:
+                        case AKUZ.Entities.CARD_NOTE._Entity:
+                        case AKUZ.Entities.CN_CDA_HOSPITAL_EPICRIS._Entity:
+                        case AKUZ.Entities.CN_CDA_TELECONSULTATION._Entity:
+                        case AKUZ.Entities.CN_CDA_DISPANSERISATION._Entity:
+                        case AKUZ.Entities.CN_CDA_LABORATORY_PROTOCOL._Entity:
+                        case AKUZ.Entities.CN_CDA_MEDICAL_CERTIFICATE._Entity:
+                        case AKUZ.Entities.CN_CDA_BIRTH_SERTIFICATE._Entity:
+                        case AKUZ.Entities.CN_CDA_DEATH_SERTIFICATE._Entity:
+                        case AKUZ.Entities.CN_CDA_DISPENSARY_STATUS._Entity:
+                        case AKUZ.Entities.CN_CDA_DOC_PREOP_EPICRIS._Entity:
+                        case AKUZ.Entities.CN_CDA_ONC_CONS_PROTOCOL._Entity:
+                        case AKUZ.Entities.CN_CDA_NEED_ELDERLY_CARE._Entity:
+                        case AKUZ.Entities.CN_CDA_KID_SANATORY_CARD._Entity:
+                        case AKUZ.Entities.CN_CDA_MSE_REFERRAL._Entity:
+                        case AKUZ.Entities.CN_CDA_PROTOCOL_VRT._Entity:
+                        case AKUZ.Entities.CN_CDA_ELECTRMEDDOC._Entity:
                         case AKUZ.Entities.CN_CDA_CONSULTATION_DOCUMENT.ConstantName:
-                        case AKUZ.Entities.CN_CDA_ONKO_PRESCRIBING_DRUG.ConstantName:
-                        case CN_CDA_DOCUMENT_DOCTOR_VISIT.ConstantName:
-                        case CN_CDA_DOCUMENT_SUR_PROTOCOL.ConstantName:
-                        case CN_CDA_ROUTE_TO_CONSULTATION.ConstantName:
-                        case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT.ConstantName:
-                        case CN_CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY.ConstantName:
-                        case CN_VIMIS_CONSULTATION_PROTOCOL_CUSTOM.ConstantName:
-                        case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4.ConstantName:
-                        case CN_CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE.ConstantName:
-                        case CN_CDA_DOCUMENT_PROVISION_VOUCHER_VMP.ConstantName:
-                        case CN_CDA_DRIVER_LICENSE_MED_CERTIFICATE.ConstantName:
-                        case CN_CDA_ADMISSION_TO_DRIVING.ConstantName:
-                        case CN_CDA_DEATH_CERTIFICATE_V5.ConstantName:
+                        case AKUZ.Entities.CN_CDA_ONKO_PRESCRIBING_DRUG._Entity:
+                        case CN_CDA_DOCUMENT_DOCTOR_VISIT._Entity:
+                        case CN_CDA_DOCUMENT_SUR_PROTOCOL._Entity:
+                        case CN_CDA_ROUTE_TO_CONSULTATION._Entity:
+                        case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                        case CN_CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY._Entity:
+                        case CN_VIMIS_CONSULTATION_PROTOCOL_CUSTOM._Entity:
+                        case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4._Entity:
+                        case CN_CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE._Entity:
+                        case CN_CDA_DOCUMENT_PROVISION_VOUCHER_VMP._Entity:
+                        case CN_CDA_DRIVER_LICENSE_MED_CERTIFICATE._Entity:
+                        case CN_CDA_ADMISSION_TO_DRIVING._Entity:
+                        case CN_CDA_DEATH_CERTIFICATE_V5._Entity:
                         case CN_VIMIS_HOSPITAL_EPICRISIS.ConstantName:
-                        case CN_CDA_REF_MEDICAL_SERVICES.ConstantName:
-                        case CN_CDA_DOCUMENT_MEDEXAMINFO.ConstantName:
-                        case CN_CDA_REF_HOSP_REAHAB_EXAM_CONS.ConstantName:
-                        case CN_CDA_DOCUMENT_PREGNANCY_RECORD.ConstantName:
-                        case CN_CDA_DOCUMENT_VMPSMP_DIRECTION.ConstantName:
-                        case CN_CDA_DOC_ADOPT_MED_EXAMINATION.ConstantName:
-                        case CN_CDA_MEDICAL_INDICATIONS_CHILD.ConstantName:
-                        case CN_CDA_MATERINITY_EPICRIS.ConstantName:
-                        case CN_CDA_DSIPANDPMO_EPICRIS.ConstantName:
-                        case CN_BIRTH_HISTORY_PROTOCOL.ConstantName:
-                        case CN_CDA_CHILD_HEALTH_STATE.ConstantName:
-                        case CN_CDA_PROTOCOL_PATHOLOG_ANATOMIC_EXAMIN.ConstantName:
-                        case CN_CDA_NEWLY_MALIGNANT_NEOPLAZM_NOT_ONKO.ConstantName:
-                        case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3.ConstantName:
-                        case CN_CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET.ConstantName:
-                        case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT.ConstantName:
+                        case CN_CDA_REF_MEDICAL_SERVICES._Entity:
+                        case CN_CDA_DOCUMENT_MEDEXAMINFO._Entity:
+                        case CN_CDA_REF_HOSP_REAHAB_EXAM_CONS._Entity:
+                        case CN_CDA_DOCUMENT_PREGNANCY_RECORD._Entity:
+                        case CN_CDA_DOCUMENT_VMPSMP_DIRECTION._Entity:
+                        case CN_CDA_DOC_ADOPT_MED_EXAMINATION._Entity:
+                        case CN_CDA_MEDICAL_INDICATIONS_CHILD._Entity:
+                        case CN_CDA_MATERINITY_EPICRIS._Entity:
+                        case CN_CDA_DSIPANDPMO_EPICRIS._Entity:
+                        case CN_BIRTH_HISTORY_PROTOCOL._Entity:
+                        case CN_CDA_CHILD_HEALTH_STATE._Entity:
+                        case CN_CDA_PROTOCOL_PATHOLOG_ANATOMIC_EXAMIN._Entity:
+                        case CN_CDA_NEWLY_MALIGNANT_NEOPLAZM_NOT_ONKO._Entity:
+                        case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3._Entity:
+                        case CN_CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET._Entity:
+                        case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT._Entity:
                         case CN_VIMIS_CDA_CONSULTATION_DOCUMENT.ConstantName:
-                        case CN_VIMIS_CDA_CONSULTATION_PROTOCOL.ConstantName:
+                        case CN_VIMIS_CDA_CONSULTATION_PROTOCOL._Entity:
                         case CN_CDA_HOSPDISSUMMARY_INDIPROFILES.ConstantName:
-                        case CN_CDA_ABSENCE_CONTACTS_INFECTIOUS.ConstantName:
-                        case CN_CDA_DOCUMENT_PRELIMINARYMEDEXAM.ConstantName:
-                        case CN_CDA_DOCUMENT_CHEMICAL_POISONING.ConstantName:
-                        case CN_CDA_DOCUMENT_NEONATAL_SCREENING.ConstantName:
-                        case CN_CDA_CONCLUSION_PRESENCE_DISEASE.ConstantName:
-                        case CN_CDA_HEMOTRANSFUSION_DOCUMENT.ConstantName:
-                        case CN_CDA_ONKO_INPATIENT_TREATMENT.ConstantName:
-                        case CN_CDA_MEDICAL_SERVICES_PAYMENT.ConstantName:
-                        case CN_CDA_ONKO_AMBULANCE_EPICRISIS.ConstantName:
-                        case CN_CDA_DOCUMENT_STAGE_EPICRISIS.ConstantName:
-                        case CN_CDA_DOCUMENT_ONKO_RETRO_DATA.ConstantName:
-                        case CN_CDA_MEDMANIPULATION_PROTOCOL.ConstantName:
-                        case CN_CDA_MINOR_PHYSICAL_EDUCATION.ConstantName:
-                        case CN_CDA_ROUTE_TO_TREATMENT_PLACE.ConstantName:
-                        case CN_CDA_CONSULTATION_PROTOCOL_V4.ConstantName:
-                        case CN_CDA_VACCINATIONS_CERTIFICATE.ConstantName:
-                        case CN_CDA_CONTRAINDICATIONS_TO_GUN.ConstantName:
-                        case CN_CDA_DOCUMENT_PROTOCOLEXTRACT.ConstantName:
-                        case CN_CDA_DOCUMENT_RETURN_REF_EXAM.ConstantName:
-                        case CN_VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT.ConstantName:
-                        case CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL.ConstantName:
-                        case CN_CDA_SANATORIUM_TREATMENT_CERTIFICATE.ConstantName:
-                        case CN_CDA_CYTOLOGICAL_EXAMINATION_PROTOCOL.ConstantName:
-                        case CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO.ConstantName:
-                        case CN_CDA_CONSULTATION_PROTOCOL_RENMEZO.ConstantName:
-                        case CN_VIMIS_PRENATAL_RISKS_CALCULATION.ConstantName:
-                        case CN_CDA_DOCUMENT_VITRO_FERTILIZATION.ConstantName:
-                        case CN_CDA_STUDENT_TEMPORARY_DISABILITY.ConstantName:
-                        case CN_CDA_EXAMINATION_ATTENDING_DOCTOR.ConstantName:
-                        case CN_CDA_LABOROTORY_PROTOCOL_RENMEZO.ConstantName:
-                        case CN_CDA_ONKO_CONSULTATION_PROTOCOL.ConstantName:
-                        case CN_CDA_ONKO_DISPANSERISATION_INIT.ConstantName:
-                        case CN_CDA_DROPOUT_PERSON_STATIC_CARD.ConstantName:
-                        case CN_CDA_ONKO_CONCILIUM_PROTOCOL_V4.ConstantName:
-                        case CN_CDA_ONKO_NEGLECTED_PROTOCOL_V4.ConstantName:
-                        case CN_CDA_DOCUMENT_COMPLETED_MED_APP.ConstantName:
-                        case CN_CDA_DOCUMENT_MEDRECORD_EXTRACT.ConstantName:
-                        case CN_CDA_NO_CONTRAINDICATIONS_SPORT.ConstantName:
-                        case CN_CDA_TRAVELLING_ABROAD_MED_CERT.ConstantName:
-                        case CN_CDA_SURG_INTERVENTION_PROTOCOL.ConstantName:
-                        case CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO.ConstantName:
-                        case CN_CDA_ONKO_INSTRUMENTAL_RESEARCH_DOCUMENT.ConstantName:
-                        case CN_CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL.ConstantName:
-                        case CN_CDA_KAS_RENMEZO.ConstantName:
-                        case CN_CDA_ROUTTODIAG.ConstantName:
-                        case CN_CDA_DOCINSPECT.ConstantName:
-                        case CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES.ConstantName:
-                        case CN_CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL.ConstantName:
-                        case CN_CDA_ONKO_CONCILIUM_PROTOCOL.ConstantName:
-                        case CN_CDA_ONKO_NEGLECTED_PROTOCOL.ConstantName:
-                        case CN_CDA_ONKO_RETROSPECTIVE_DATA.ConstantName:
-                        case CN_CDA_COMPLETED_PRESCRIPTIONS.ConstantName:
-                        case CN_CDA_DOCUMENT_ONKO_VMP_TALON.ConstantName:
-                        case CN_CDA_WORK_EXEMPTION_FORDONOR.ConstantName:
-                        case CN_CDA_BLOOD_DONATION_DOCUMENT.ConstantName:
-                        case CN_CDA_DOCUMENT_COUPON_SPACARD.ConstantName:
-                        case CN_CDA_DOC_CHILD_SANATORY_CARD.ConstantName:
-                        case CN_CDA_ONKO_VMP_TALON.ConstantName:
-                        case CN_CDA_ADDITIONALEXAM.ConstantName:
-                        case CN_CDA_MEDCERTIFICATE.ConstantName:
-                        case CN_CDA_NOT_IDENTIFIED.ConstantName:
-                        case CN_CDA_ONKO_CONSULTATION_PROTOCOL_V4.ConstantName:
-                        case CN_CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE.ConstantName:
-                        case CN_CDA_DOCUMENT_HEIGHTWORKCONCLUSION.ConstantName:
-                        case CN_CDA_DOCUMENT_PROTOCOLEXTRACT_REV2.ConstantName:
-                        case CN_CDA_CONCLUSION_VETERAN_PROSTHESES.ConstantName:
-                        case CN_CDA_MEDICAL_MANIPULATION_PROTOCOL.ConstantName:
-                        case CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.ConstantName:
-                        case CN_CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL.ConstantName:
-                        case CN_CDA_PASSING_NARCOLOGICAL_DISPENSARY.ConstantName:
-                        case CN_CDA_SUR_OPERATION_DOCUMENT.ConstantName:
+                        case CN_CDA_ABSENCE_CONTACTS_INFECTIOUS._Entity:
+                        case CN_CDA_DOCUMENT_PRELIMINARYMEDEXAM._Entity:
+                        case CN_CDA_DOCUMENT_CHEMICAL_POISONING._Entity:
+                        case CN_CDA_DOCUMENT_NEONATAL_SCREENING._Entity:
+                        case CN_CDA_CONCLUSION_PRESENCE_DISEASE._Entity:
+                        case CN_CDA_HEMOTRANSFUSION_DOCUMENT._Entity:
+                        case CN_CDA_ONKO_INPATIENT_TREATMENT._Entity:
+                        case CN_CDA_MEDICAL_SERVICES_PAYMENT._Entity:
+                        case CN_CDA_ONKO_AMBULANCE_EPICRISIS._Entity:
+                        case CN_CDA_DOCUMENT_STAGE_EPICRISIS._Entity:
+                        case CN_CDA_DOCUMENT_ONKO_RETRO_DATA._Entity:
+                        case CN_CDA_MEDMANIPULATION_PROTOCOL._Entity:
+                        case CN_CDA_MINOR_PHYSICAL_EDUCATION._Entity:
+                        case CN_CDA_ROUTE_TO_TREATMENT_PLACE._Entity:
+                        case CN_CDA_CONSULTATION_PROTOCOL_V4._Entity:
+                        case CN_CDA_VACCINATIONS_CERTIFICATE._Entity:
+                        case CN_CDA_CONTRAINDICATIONS_TO_GUN._Entity:
+                        case CN_CDA_DOCUMENT_PROTOCOLEXTRACT._Entity:
+                        case CN_CDA_DOCUMENT_RETURN_REF_EXAM._Entity:
+                        case CN_VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                        case CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL._Entity:
+                        case CN_CDA_SANATORIUM_TREATMENT_CERTIFICATE._Entity:
+                        case CN_CDA_CYTOLOGICAL_EXAMINATION_PROTOCOL._Entity:
+                        case CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO._Entity:
+                        case CN_CDA_CONSULTATION_PROTOCOL_RENMEZO._Entity:
+                        case CN_VIMIS_PRENATAL_RISKS_CALCULATION._Entity:
+                        case CN_CDA_DOCUMENT_VITRO_FERTILIZATION._Entity:
+                        case CN_CDA_STUDENT_TEMPORARY_DISABILITY._Entity:
+                        case CN_CDA_EXAMINATION_ATTENDING_DOCTOR._Entity:
+                        case CN_CDA_LABOROTORY_PROTOCOL_RENMEZO._Entity:
+                        case CN_CDA_ONKO_CONSULTATION_PROTOCOL._Entity:
+                        case CN_CDA_ONKO_DISPANSERISATION_INIT._Entity:
+                        case CN_CDA_DROPOUT_PERSON_STATIC_CARD._Entity:
+                        case CN_CDA_ONKO_CONCILIUM_PROTOCOL_V4._Entity:
+                        case CN_CDA_ONKO_NEGLECTED_PROTOCOL_V4._Entity:
+                        case CN_CDA_DOCUMENT_COMPLETED_MED_APP._Entity:
+                        case CN_CDA_DOCUMENT_MEDRECORD_EXTRACT._Entity:
+                        case CN_CDA_NO_CONTRAINDICATIONS_SPORT._Entity:
+                        case CN_CDA_TRAVELLING_ABROAD_MED_CERT._Entity:
+                        case CN_CDA_SURG_INTERVENTION_PROTOCOL._Entity:
+                        case CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO._Entity:
+                        case CN_CDA_ONKO_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                        case CN_CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL._Entity:
+                        case CN_CDA_KAS_RENMEZO._Entity:
+                        case CN_CDA_ROUTTODIAG._Entity:
+                        case CN_CDA_DOCINSPECT._Entity:
+                        case CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES._Entity:
+                        case CN_CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL._Entity:
+                        case CN_CDA_ONKO_CONCILIUM_PROTOCOL._Entity:
+                        case CN_CDA_ONKO_NEGLECTED_PROTOCOL._Entity:
+                        case CN_CDA_ONKO_RETROSPECTIVE_DATA._Entity:
+                        case CN_CDA_COMPLETED_PRESCRIPTIONS._Entity:
+                        case CN_CDA_DOCUMENT_ONKO_VMP_TALON._Entity:
+                        case CN_CDA_WORK_EXEMPTION_FORDONOR._Entity:
+                        case CN_CDA_BLOOD_DONATION_DOCUMENT._Entity:
+                        case CN_CDA_DOCUMENT_COUPON_SPACARD._Entity:
+                        case CN_CDA_DOC_CHILD_SANATORY_CARD._Entity:
+                        case CN_CDA_ONKO_VMP_TALON._Entity:
+                        case CN_CDA_ADDITIONALEXAM._Entity:
+                        case CN_CDA_MEDCERTIFICATE._Entity:
+                        case CN_CDA_NOT_IDENTIFIED._Entity:
+                        case CN_CDA_ONKO_CONSULTATION_PROTOCOL_V4._Entity:
+                        case CN_CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE._Entity:
+                        case CN_CDA_DOCUMENT_HEIGHTWORKCONCLUSION._Entity:
+                        case CN_CDA_DOCUMENT_PROTOCOLEXTRACT_REV2._Entity:
+                        case CN_CDA_CONCLUSION_VETERAN_PROSTHESES._Entity:
+                        case CN_CDA_MEDICAL_MANIPULATION_PROTOCOL._Entity:
+                        case CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO._Entity:
+                        case CN_CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL._Entity:
+                        case CN_CDA_PASSING_NARCOLOGICAL_DISPENSARY._Entity:
+                        case CN_CDA_SUR_OPERATION_DOCUMENT._Entity:
                         case CN_CDA_QUESTIONNAIRE_PROTOCOL.ConstantName:
-                        case CN_CDA_DOCUMENT_DIRECTION_VRT.ConstantName:
-                        case CN_CDA_POISONING_NOTIFICATION.ConstantName:
-                        case CN_CDA_DOCUMENT_SANATORY_CARD.ConstantName:
-                        case CN_CDA_MEDICAL_REPORT_RESULTS.ConstantName:
-                        case CN_CDA_CHEMICAL_TOXICOLOGICAL_STUDIES_RESULTS.ConstantName:
-                        case CN_CDA_POSTVACCINATION_COMPLICATIONS_DOCUMENT.ConstantName:
-                        case CN_CDA_POOL.ConstantName:
-                        case CN_CDA_COUPON_NUMBER_2.ConstantName:
-                        case CN_CDA_REPORT_FOR_ELMK.ConstantName:
-                        case CN_CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE.ConstantName:
-                        case CN_CDA_AUTOPSY.ConstantName:
+                        case CN_CDA_DOCUMENT_DIRECTION_VRT._Entity:
+                        case CN_CDA_POISONING_NOTIFICATION._Entity:
+                        case CN_CDA_DOCUMENT_SANATORY_CARD._Entity:
+                        case CN_CDA_MEDICAL_REPORT_RESULTS._Entity:
+                        case CN_CDA_CHEMICAL_TOXICOLOGICAL_STUDIES_RESULTS._Entity:
+                        case CN_CDA_POSTVACCINATION_COMPLICATIONS_DOCUMENT._Entity:
+                        case CN_CDA_POOL._Entity:
+                        case CN_CDA_COUPON_NUMBER_2._Entity:
+                        case CN_CDA_REPORT_FOR_ELMK._Entity:
+                        case CN_CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE._Entity:
+                        case CN_CDA_AUTOPSY._Entity:
                             // The card note form is used only in these folder contexts. In any
                             // other context newForm stays null and the default handling proceeds.
                             if (context == EMDR_CARD_NOTE_CONTEXT ||
@@ -522,7 +522,7 @@ namespace AKUZ.Client
                             {
                                 CommandCollection cc = collection.GetCollectionForAll("Действия с документом");
                                 Process degenerateProcess = new Process("DegenerateCdaDocProcessName", cn) {NeedReturn = false };
-                                ProcessCommand degenerateCmd = ProcessCommand.CreateForObjectDefault("Перегенерировать документ", degenerateProcess, ProcessCommandPurpose.Edit);
+                                ProcessCommand degenerateCmd = ProcessCommand.CreateForObjectDefault("Перегенерировать документ", degenerateProcess, ProcessCommandPurpose.Other);
                                 cc.AddToAll(degenerateCmd, "AKUZ.Client", "AKUZ.Client.Resources.arrow_refresh.ico");
                             }
                         }
@@ -540,11 +540,11 @@ namespace AKUZ.Client
                     // The error folder can request the registration result, or change the patient
                     // data in the registry and resend.
                     case EMDR_WITH_ERROR_CONTEXT:
-                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Запросить результат регистрации", EMDRIntegrationProcess.CreateRequestRegistrationStateProcess(cn), ProcessCommandPurpose.Edit), "AKUZ.Client", "AKUZ.Client.Resources.Edit2.ico");
-                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Изменить данные в ГИП и переотправить документ", EMDRIntegrationProcess.ChangeDataInGIPForCardNotePatientAndResendDocumentProcess(cn), ProcessCommandPurpose.Edit), "AKUZ.Client", "AKUZ.Client.Resources.gip_resend.ico");
+                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Запросить результат регистрации", EMDRIntegrationProcess.CreateRequestRegistrationStateProcess(cn), ProcessCommandPurpose.Other), "AKUZ.Client", "AKUZ.Client.Resources.Other2.ico");
+                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Изменить данные в ГИП и переотправить документ", EMDRIntegrationProcess.ChangeDataInGIPForCardNotePatientAndResendDocumentProcess(cn), ProcessCommandPurpose.Other), "AKUZ.Client", "AKUZ.Client.Resources.gip_resend.ico");
                         break;
                     case EMDR_SENT_CONTEXT:
-                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Запросить результат регистрации", EMDRIntegrationProcess.CreateRequestRegistrationStateProcess(cn), ProcessCommandPurpose.Edit), "AKUZ.Client", "AKUZ.Client.Resources.Edit2.ico");
+                        collection.AddToAll(ProcessCommand.CreateForObjectDefault("Запросить результат регистрации", EMDRIntegrationProcess.CreateRequestRegistrationStateProcess(cn), ProcessCommandPurpose.Other), "AKUZ.Client", "AKUZ.Client.Resources.Other2.ico");
                         break;
                 }
             }
@@ -557,7 +557,7 @@ namespace AKUZ.Client
                 // local admin module is loaded.
                 if (context == EMDR_CARD_NOTE_CONTEXT && LocalAdminClientModule.IsLoaded)
                 {
-                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Повторно отправить документ", EMDRIntegrationProcess.CreateResendDocumentProcess(bo), ProcessCommandPurpose.Edit), "AKUZ.Client", "AKUZ.Client.Resources.Edit2.ico");
+                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Повторно отправить документ", EMDRIntegrationProcess.CreateResendDocumentProcess(bo), ProcessCommandPurpose.Other), "AKUZ.Client", "AKUZ.Client.Resources.Other2.ico");
                 }
             }
             else if (bo is AKUZ.Entities.SIGN_ROLE)
@@ -567,7 +567,7 @@ namespace AKUZ.Client
                     "VCLib.Client.DbControls.Icons.Properties.ico");
                 if (context == "admin_post_sign_role_context" && AdministrationClientModule.IsLoaded())
                 {
-                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Повторно отправить документ", EMDRIntegrationProcess.CreateResendDocumentProcess(bo), ProcessCommandPurpose.Edit), "AKUZ.Client", "AKUZ.Client.Resources.Edit2.ico");
+                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Повторно отправить документ", EMDRIntegrationProcess.CreateResendDocumentProcess(bo), ProcessCommandPurpose.Other), "AKUZ.Client", "AKUZ.Client.Resources.Other2.ico");
                 }
             }
         }

@@ -37,6 +37,7 @@ using AKUZ.Common;
 using AKUZ.Entities;
 using EHR.Entities;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using VMP.Client;
 using VCLib.Client.UI;
 using AKUZ.Messaging;
@@ -113,7 +114,7 @@ namespace AKUZ.Client
             // as well as for an empty result.
             if(gList.Count > 0)
             {
-                Query q = new Query() { EntityName = CARD_NOTE.ClassName };
+                Query q = new Query() { EntityName = CARD_NOTE._Entity };
                 q.ReturnAttributes = new PathsCollection()
                 {
                     new Path(CARD_NOTE.siaName),
@@ -177,7 +178,7 @@ namespace AKUZ.Client
                     new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(gList.ToArray()), CriterionOperator.In),
                     new CriterionChildExists()
                     {
-                        EntityName = CARD_NOTE_SIGNATURE.ClassName,
+                        EntityName = CARD_NOTE_SIGNATURE._Entity,
                         Path = new Path(CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures),
                         Condition = new Criteria()
                         {
@@ -199,7 +200,7 @@ namespace AKUZ.Client
         {
             Query q = new Query()
             {
-                EntityName = CARD_NOTE.ClassName,
+                EntityName = CARD_NOTE._Entity,
                 Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(objects), CriterionOperator.In)
             };
             q.ReturnAttributes = new PathsCollection()

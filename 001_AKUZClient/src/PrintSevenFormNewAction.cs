@@ -61,7 +61,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by all instances; disposing it would break every later use.
         /// </summary>
-        public static Image Icon { get; } = Pictures.smallStello;
+        public static Image Icon { get; } = Properties.Resources.smallStello;
         #endregion
     }
 }

@@ -41,7 +41,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as RefferalCallInfoAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.notesOk;
+        public static Image Icon { get; } = Properties.Resources.notesOk;
         #endregion
     }
 }

@@ -42,7 +42,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as TakeNewPatientAction and TakeNewPatientInDayHospitalAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.PersonIn;
+        public static Image Icon { get; } = Properties.Resources.PersonIn;
 
         #endregion
     }

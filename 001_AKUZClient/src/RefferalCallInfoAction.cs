@@ -44,7 +44,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as ProtocolActivityAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.notesOk;
+        public static Image Icon { get; } = Properties.Resources.notesOk;
         #endregion
     }
 }

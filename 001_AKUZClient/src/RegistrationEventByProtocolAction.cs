@@ -35,6 +35,6 @@ namespace AKUZ.Client
         /// <summary>
         /// Initialized once when the type is first used.
         /// </summary>
-        public static Image Icon { get; } = Pictures.notesWhistle;
+        public static Image Icon { get; } = Properties.Resources.notesWhistle;
     }
 }

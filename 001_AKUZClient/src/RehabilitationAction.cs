@@ -42,7 +42,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as both rehabilitation dictionary actions.
         /// </summary>
-        public static Image Icon { get; } = Pictures.CommentAdd;
+        public static Image Icon { get; } = Properties.Resources.CommentAdd;
 
         #endregion
         

@@ -41,7 +41,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as RehabilitationAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.CommentAdd;
+        public static Image Icon { get; } = Properties.Resources.CommentAdd;
         #endregion
     }
 }

@@ -56,7 +56,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as REKRefferalAction and RehabilitationTechnologyDictionaryAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.BreastFeed;
+        public static Image Icon { get; } = Properties.Resources.BreastFeed;
         #endregion
     }
 }

@@ -42,7 +42,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as RehabilitationRefferalAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.BreastFeed;
+        public static Image Icon { get; } = Properties.Resources.BreastFeed;
         #endregion
     }
 }

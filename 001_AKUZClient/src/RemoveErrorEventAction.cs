@@ -35,6 +35,6 @@ namespace AKUZ.Client
         /// <summary>
         /// This action defines no Name, only group and icon.
         /// </summary>
-        public static Image Icon { get; } = Pictures.DeleteException;
+        public static Image Icon { get; } = Properties.Resources.DeleteException;
     }
 }

@@ -37,7 +37,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as ReportsEmergenceEventAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.OpenBook;
+        public static Image Icon { get; } = Properties.Resources.OpenBook;
         #endregion
     }
     #endregion

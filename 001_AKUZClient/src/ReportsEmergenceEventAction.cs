@@ -53,6 +53,6 @@ namespace AKUZ.Client
         /// "new" hides the base member instead of overriding it, so code holding the base type
         /// still sees the base values. Expression-bodied, so it is reread on every access.
         /// </summary>
-        public static new Image Icon => Pictures.OpenBook;
+        public static new Image Icon => Properties.Resources.OpenBook;
     }
 }

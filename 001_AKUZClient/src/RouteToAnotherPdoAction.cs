@@ -40,7 +40,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.ArrowHarness;
+        public static Image Icon { get; } = Properties.Resources.ArrowHarness;
         #endregion
     }
 }

@@ -54,7 +54,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.icoiconsweets308;
+        public static Image Icon { get; } = Properties.Resources.icoiconsweets308;
         #endregion
     }
 }

@@ -45,7 +45,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.Address;
+        public static Image Icon { get; } = Properties.Resources.Address;
         #endregion
     }
 }

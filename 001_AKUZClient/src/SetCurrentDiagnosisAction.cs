@@ -46,7 +46,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.ArrowRefreshSmall;
+        public static Image Icon { get; } = Properties.Resources.ArrowRefreshSmall;
         #endregion
     }
 }

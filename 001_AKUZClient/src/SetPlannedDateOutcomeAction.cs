@@ -46,7 +46,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.eraser16;
+        public static Image Icon { get; } = Properties.Resources.eraser16;
         #endregion
     }
 }

@@ -45,7 +45,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Paired in icon style with TakePregnantFromMonitoringAction, which uses MinusRed.
         /// </summary>
-        public static Image Icon { get; } = Pictures.PlusGreen;
+        public static Image Icon { get; } = Properties.Resources.PlusGreen;
         #endregion
     }
 }

@@ -49,7 +49,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as SettingsDivisionAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.ProcessesSettings;
+        public static Image Icon { get; } = Properties.Resources.ProcessesSettings;
         #endregion
     }
 }

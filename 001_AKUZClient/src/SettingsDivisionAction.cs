@@ -46,7 +46,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as SetTreatmentDoctorAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.ProcessesSettings;
+        public static Image Icon { get; } = Properties.Resources.ProcessesSettings;
         #endregion
     }
 }

@@ -42,7 +42,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.CancelError;
+        public static Image Icon { get; } = Properties.Resources.CancelError;
 
         #endregion
     }

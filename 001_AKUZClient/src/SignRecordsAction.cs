@@ -49,7 +49,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.DigiSign;
+        public static Image Icon { get; } = Properties.Resources.DigiSign;
         #endregion
     }
     #endregion

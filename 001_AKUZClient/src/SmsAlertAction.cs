@@ -38,7 +38,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.SendMail;
+        public static Image Icon { get; } = Properties.Resources.SendMail;
         #endregion
     }
     #endregion

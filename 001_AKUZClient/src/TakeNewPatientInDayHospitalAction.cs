@@ -41,7 +41,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as TakeNewPatientAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.PersonIn;
+        public static Image Icon { get; } = Properties.Resources.PersonIn;
         #endregion
     }
 }

@@ -41,7 +41,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Static image shared by every use of the action.
         /// </summary>
-        public static Image Icon { get; } = Pictures.RefreshGreen;
+        public static Image Icon { get; } = Properties.Resources.RefreshGreen;
         #endregion
 
         /// <summary>

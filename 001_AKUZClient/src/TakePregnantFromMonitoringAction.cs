@@ -40,7 +40,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Paired in icon style with SetPregnantOnMonitoringAction, which uses PlusGreen.
         /// </summary>
-        public static Image Icon { get; } = Pictures.MinusRed;
+        public static Image Icon { get; } = Properties.Resources.MinusRed;
         #endregion
     }
 }

@@ -45,7 +45,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as TemperatureListInReanimaitionAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.MultyGraphes;
+        public static Image Icon { get; } = Properties.Resources.MultyGraphes;
         #endregion
     }
 }

@@ -40,7 +40,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Same icon as TemperatureListAction.
         /// </summary>
-        public static Image Icon { get; } = Pictures.MultyGraphes;
+        public static Image Icon { get; } = Properties.Resources.MultyGraphes;
         #endregion
     }
 }

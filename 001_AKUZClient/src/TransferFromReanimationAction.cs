@@ -45,7 +45,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Paired in icon style with TransferToReanimationAction, which uses RefreshRed.
         /// </summary>
-        public static Image Icon { get; } = Pictures.RefreshBlue;
+        public static Image Icon { get; } = Properties.Resources.RefreshBlue;
         #endregion
     }
 }

@@ -49,7 +49,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Paired in icon style with TransferFromReanimationAction, which uses RefreshBlue.
         /// </summary>
-        public static Image Icon { get; } = Pictures.RefreshRed;
+        public static Image Icon { get; } = Properties.Resources.RefreshRed;
         #endregion
     }
 }

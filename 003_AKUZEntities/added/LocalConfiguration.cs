@@ -140,6 +140,19 @@ namespace AKUZ.Entities
 		public static bool EnableObmerex { get; set; }
 
 		/// <summary>
+		/// Medical documents are registered through АЭМД (the regional archive) instead of РЭМД.
+		/// </summary>
+		public static bool EMDAIntegrationUsing { get; set; }
+
+		/// <summary>
+		/// The identifiers of the information system and of the client entity given by the register of medical
+		/// documents (РЭМД); null when not set.
+		/// </summary>
+		public static string EmdrSystemID { get; set; }
+
+		public static string EmdrClientEntityID { get; set; }
+
+		/// <summary>
 		/// The institutions (code) and their divisions (codes) that order drugs through the Dallenia pharmacy
 		/// system; null when the integration is off.
 		/// </summary>

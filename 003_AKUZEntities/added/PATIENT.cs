@@ -71,6 +71,7 @@ namespace AKUZ.Entities
 		public const string chFieldsChangeCharacteristic = "FieldsChangeCharacteristic";
 		public const string chMultipleBorn = "MultipleBorn";
 		public const string chSpecialCase = "SpecialCase";
+		public const string chVmcl = "Vmcl";
 		public const string lCovidRegistryPerson = "CovidRegistryPerson";
 		public const string lOnkRegistry = "OnkRegistry";
 		public const string pBirthplace = "Birthplace";
@@ -414,6 +415,14 @@ namespace AKUZ.Entities
 			get { return (ChoiceField)Fields[chSpecialCase]; }
 		}
 
+		/// <summary>
+		/// The kinds of medical care whose documents the patient allowed to be shown (ВМКЛ), one bit each.
+		/// </summary>
+		public ChoiceField Vmcl
+		{
+			get { return (ChoiceField)Fields[chVmcl]; }
+		}
+
 		public COVID_REGISTRY_PERSON CovidRegistryPerson
 		{
 			get { return (COVID_REGISTRY_PERSON)Fields[lCovidRegistryPerson].Value; }
@@ -631,6 +640,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichFieldsChangeCharacteristic = new StepString(chFieldsChangeCharacteristic);
 		public static readonly StepString sichMultipleBorn = new StepString(chMultipleBorn);
 		public static readonly StepString sichSpecialCase = new StepString(chSpecialCase);
+		public static readonly StepString sichVmcl = new StepString(chVmcl);
 		public static readonly StepString silCovidRegistryPerson = new StepString(lCovidRegistryPerson);
 		public static readonly StepString silOnkRegistry = new StepString(lOnkRegistry);
 		public static readonly StepString sipBirthplace = new StepString(pBirthplace);

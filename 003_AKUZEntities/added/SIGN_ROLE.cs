@@ -17,6 +17,8 @@ namespace AKUZ.Entities
 		public const string aSignRoleID = "SignRoleID";
 		public const string cPostSignRoles = "PostSignRoles";
 		public const string chSignType = "SignType";
+		public const string aMax = "Max";
+		public const string aMin = "Min";
 		public const string pEhrRus = "EhrRus";
 		public const string pEmdrDocType = "EmdrDocType";
 		public const string pSignForm = "SignForm";
@@ -66,6 +68,16 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cPostSignRoles]; }
 		}
 
+		public IntField Max
+		{
+			get { return (IntField)Fields[aMax]; }
+		}
+
+		public IntField Min
+		{
+			get { return (IntField)Fields[aMin]; }
+		}
+
 		public ChoiceField SignType
 		{
 			get { return (ChoiceField)Fields[chSignType]; }
@@ -106,6 +118,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaSignRoleID = new StepString(aSignRoleID);
 		public static readonly StepString sicPostSignRoles = new StepString(cPostSignRoles);
 		public static readonly StepString sichSignType = new StepString(chSignType);
+		public static readonly StepString siaMax = new StepString(aMax);
+		public static readonly StepString siaMin = new StepString(aMin);
 		public static readonly StepString sipEhrRus = new StepString(pEhrRus);
 		public static readonly StepString sipEmdrDocType = new StepString(pEmdrDocType);
 		public static readonly StepString sipSignForm = new StepString(pSignForm);

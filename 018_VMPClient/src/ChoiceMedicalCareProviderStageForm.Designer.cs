@@ -324,7 +324,7 @@ namespace VMP.Client
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.OnShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(766, 338);
             this.MinimumSize = new System.Drawing.Size(766, 338);
             this.Name = "ChoiceMedicalCareProviderStageForm";

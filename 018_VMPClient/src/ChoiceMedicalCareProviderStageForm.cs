@@ -238,7 +238,7 @@ namespace VMP.Client
                                 
                                 c.Add(new Criterion(new Path(VMP_PLAN_ITEM.sipVmpPlan, VMP_PLAN.siaYear),
                                                     new ConstOperand(LocalConfiguration.GetDateTime().Year),
-                                                    CriterionOperator.GreaterThanOrEqualToOperator));
+                                                    CriterionOperator.GreaterOrEqual));
                                 c.Add(new Criterion(
                                           new Path(VMP_PLAN_ITEM.sipVmpPlan, VMP_PLAN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid),
                                           new ConstOperand(ChoiceMedicalCareProviderStageC.EhrRusMdr308.oid.Value)));
@@ -387,7 +387,7 @@ namespace VMP.Client
             var c1 = new Criteria();
             c1.Add(new Criterion(new Path(VMP_PLAN_ITEM.sipVmpPlan, VMP_PLAN.siaYear),
                                  new ConstOperand(
-                                     LocalConfiguration.GetDateTime().Year), CriterionOperator.GreaterThanOrEqualToOperator));
+                                     LocalConfiguration.GetDateTime().Year), CriterionOperator.GreaterOrEqual));
             c1.Add(new Criterion(new Path(VMP_PLAN_ITEM.sipEhrRusOo4khhdi90), new BaseObjectOperand(ChoiceMedicalCareProviderStage.EhrRusOo4khhdi90)));
             c1.Add(new Criterion(new Path(VMP_PLAN_ITEM.sipVmpPlan, VMP_PLAN.sipEhrRusMdr308),
                                      new Path(EHR_RUS_MDR308.siaEhrRusID) { OwnerQueryLevel = 1 }));

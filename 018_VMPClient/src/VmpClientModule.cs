@@ -346,7 +346,7 @@ namespace VMP.Client
             // The date range covers the current calendar year of LocalConfiguration. For year Y it
             // runs from 1 January Y inclusive to 1 January Y+1 exclusive.
             Criteria dateCriteria = new Criteria();
-            dateCriteria.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.MoreEQ));
+            dateCriteria.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.GreaterOrEqual));
             dateCriteria.Add(new Criterion(new Path(VMP_EVENT.siaEventDate), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year + 1, 1, 1)), CriterionOperator.Less));
             p = new PriteTra.Common.UI.StandardListFormParameters();
             p.Caption = "Лечение оказано";

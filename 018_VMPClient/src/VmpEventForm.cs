@@ -726,7 +726,7 @@ namespace VMP.Client
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.PatientGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NotifyBeforeFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(788, 497);
             this.MinimumSize = new System.Drawing.Size(788, 497);
             this.Name = "VmpEventForm";

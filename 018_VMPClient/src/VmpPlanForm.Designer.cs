@@ -242,7 +242,7 @@ namespace VMP.Client
 			this.Controls.Add(this.YearVMPNumBox);
 			this.Controls.Add(this.EhrRusMdr308Label);
 			this.Controls.Add(this.EhrRusMdr308VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(626, 327);
 			this.Name = "VmpPlanForm";
 			this.Size = new System.Drawing.Size(626, 327);

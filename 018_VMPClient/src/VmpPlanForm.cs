@@ -111,7 +111,7 @@ namespace VMP.Client
 				// The default visible filter is types starting on 1 January of the current local
 				// year, for example 2024-01-01; the user can change it, unlike the hidden
 				// criteria.
-				parameters.PreferedFilterLexem = new Criterion(new Path(EHR_RUS_OO4KHHDI90.siaDATE_BEGIN), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.EQ);
+				parameters.PreferedFilterLexem = new Criterion(new Path(EHR_RUS_OO4KHHDI90.siaDATE_BEGIN), new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.Equal);
 				Criteria criteria = new Criteria();
 				criteria.Add(new Criterion(new Path(EHR_RUS_OO4KHHDI90.siaCodeEHR),new ConstOperand(VmpPlan.EhrRusFmqd3f8d1m.IdEHR.Value.ToString())));
 				// GroupNumber must be set before adding, since its Value is read here without a

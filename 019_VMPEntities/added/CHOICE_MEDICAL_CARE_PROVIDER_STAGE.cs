@@ -31,8 +31,8 @@ namespace VMP.Entities
 		/// </summary>
 		public enum CurrentStatusEnum
 		{
-			SendVmp = 1,
-			ConfirmByMO = 2
+			SendVmp = VMP_EVENT_STAGE_STATUS_TYPE.Запрос_в_МО,
+			ConfirmByMO = VMP_EVENT_STAGE_STATUS_TYPE.Ожидание_ВМП
 		}
 
 		#region Object description

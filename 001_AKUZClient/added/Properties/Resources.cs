@@ -602,5 +602,155 @@ namespace AKUZ.Client.Properties
 		{
 			get { return (Bitmap)ResourceManager.GetObject("word", Culture); }
 		}
+
+		internal static Bitmap Address
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Address", Culture); }
+		}
+
+		internal static Bitmap ArrowHarness
+		{
+			get { return (Bitmap)ResourceManager.GetObject("ArrowHarness", Culture); }
+		}
+
+		internal static Bitmap ArrowRefreshSmall
+		{
+			get { return (Bitmap)ResourceManager.GetObject("ArrowRefreshSmall", Culture); }
+		}
+
+		internal static Bitmap BHeartGreen
+		{
+			get { return (Bitmap)ResourceManager.GetObject("BHeartGreen", Culture); }
+		}
+
+		internal static Bitmap BreastFeed
+		{
+			get { return (Bitmap)ResourceManager.GetObject("BreastFeed", Culture); }
+		}
+
+		internal static Bitmap CancelError
+		{
+			get { return (Bitmap)ResourceManager.GetObject("CancelError", Culture); }
+		}
+
+		internal static Bitmap CaseAccept
+		{
+			get { return (Bitmap)ResourceManager.GetObject("CaseAccept", Culture); }
+		}
+
+		internal static Bitmap Command
+		{
+			get { return (Bitmap)ResourceManager.GetObject("Command", Culture); }
+		}
+
+		internal static Bitmap CommentAdd
+		{
+			get { return (Bitmap)ResourceManager.GetObject("CommentAdd", Culture); }
+		}
+
+		internal static Bitmap DeleteException
+		{
+			get { return (Bitmap)ResourceManager.GetObject("DeleteException", Culture); }
+		}
+
+		internal static Bitmap DigiSign
+		{
+			get { return (Bitmap)ResourceManager.GetObject("DigiSign", Culture); }
+		}
+
+		internal static Bitmap HospitalizeGreen
+		{
+			get { return (Bitmap)ResourceManager.GetObject("HospitalizeGreen", Culture); }
+		}
+
+		internal static Bitmap MinusRed
+		{
+			get { return (Bitmap)ResourceManager.GetObject("MinusRed", Culture); }
+		}
+
+		internal static Bitmap MultyGraphes
+		{
+			get { return (Bitmap)ResourceManager.GetObject("MultyGraphes", Culture); }
+		}
+
+		internal static Bitmap OpenBook
+		{
+			get { return (Bitmap)ResourceManager.GetObject("OpenBook", Culture); }
+		}
+
+		internal static Bitmap PersonIn
+		{
+			get { return (Bitmap)ResourceManager.GetObject("PersonIn", Culture); }
+		}
+
+		internal static Bitmap PlusGreen
+		{
+			get { return (Bitmap)ResourceManager.GetObject("PlusGreen", Culture); }
+		}
+
+		internal static Bitmap PrinterDocument16
+		{
+			get { return (Bitmap)ResourceManager.GetObject("PrinterDocument16", Culture); }
+		}
+
+		internal static Bitmap ProcessesSettings
+		{
+			get { return (Bitmap)ResourceManager.GetObject("ProcessesSettings", Culture); }
+		}
+
+		internal static Bitmap RefreshBlue
+		{
+			get { return (Bitmap)ResourceManager.GetObject("RefreshBlue", Culture); }
+		}
+
+		internal static Bitmap RefreshGreen
+		{
+			get { return (Bitmap)ResourceManager.GetObject("RefreshGreen", Culture); }
+		}
+
+		internal static Bitmap RefreshRed
+		{
+			get { return (Bitmap)ResourceManager.GetObject("RefreshRed", Culture); }
+		}
+
+		internal static Bitmap SendMail
+		{
+			get { return (Bitmap)ResourceManager.GetObject("SendMail", Culture); }
+		}
+
+		internal static Bitmap eraser16
+		{
+			get { return (Bitmap)ResourceManager.GetObject("eraser16", Culture); }
+		}
+
+		internal static Bitmap icoFertility
+		{
+			get { return (Bitmap)ResourceManager.GetObject("icoFertility", Culture); }
+		}
+
+		internal static Bitmap icoiconsweets308
+		{
+			get { return (Bitmap)ResourceManager.GetObject("icoiconsweets308", Culture); }
+		}
+
+		internal static Bitmap notesCorrection
+		{
+			get { return (Bitmap)ResourceManager.GetObject("notesCorrection", Culture); }
+		}
+
+		internal static Bitmap notesOk
+		{
+			get { return (Bitmap)ResourceManager.GetObject("notesOk", Culture); }
+		}
+
+		internal static Bitmap notesWhistle
+		{
+			get { return (Bitmap)ResourceManager.GetObject("notesWhistle", Culture); }
+		}
+
+		internal static Bitmap smallStello
+		{
+			get { return (Bitmap)ResourceManager.GetObject("smallStello", Culture); }
+		}
 	}
 }

@@ -10,7 +10,7 @@ namespace EncodingBase
 	{
 		public static Encoding DefaultEncoding;
 		protected BitArray bits;
-		protected Codecs.BitCodec[] codecs;
+		protected BitCodec[] codecs;
 		private BitCodec.BitCodecMode mode;
 
 		/// <summary>

@@ -3,7 +3,7 @@ namespace ExtendedModels
 	/// <summary>
 	/// Inherits encoding from Codecs.BitCodec and adds only a bit count.
 	/// </summary>
-	public class ExtendedEntity : Codecs.BitCodec
+	public class ExtendedEntity : EncodingBase.BitCodec
 	{
 		private int bitCount;
 	}

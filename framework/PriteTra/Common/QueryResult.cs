@@ -20,6 +20,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Orders the objects by the values of the keys, ascending.
+		/// </summary>
+		public void Sort(LexemList keys)
+		{
+			Sort(keys, null);
+		}
+
+		/// <summary>
 		/// Orders the objects by the values of the keys, the first key first; descending[i] reverses key i (missing
 		/// entries are ascending). Equal objects keep their order; nulls come first.
 		/// </summary>

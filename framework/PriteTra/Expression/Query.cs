@@ -53,6 +53,11 @@ namespace PriteTra.Expression
 		public int Offset { get; set; }
 
 		/// <summary>
+		/// Whether the provider may read through a temporary table; the objects returned are the same either way.
+		/// </summary>
+		public bool TempTableMode { get; set; }
+
+		/// <summary>
 		/// The isolation level of the reading transaction (ReadUncommitted for reads that must not wait for
 		/// writers); Unspecified leaves the provider's default.
 		/// </summary>

@@ -247,7 +247,7 @@ namespace PriteTra.UI
 			if (OnAdd != null)
 			{
 				OnAdd(this, args);
-				if (args.Cancel)
+				if (args.Cancel || args.Handled)
 					return;
 			}
 			else if (AddDefault(args.DataObjects))
@@ -288,7 +288,7 @@ namespace PriteTra.UI
 			if (OnOpen != null)
 			{
 				OnOpen(this, args);
-				if (args.Cancel)
+				if (args.Cancel || args.Handled)
 					return;
 			}
 			else if (OpenFormProcess.Run(selected, true, FormContext, this, DataPath, dc.EffectiveReadOnly) != null && !dc.EffectiveReadOnly)
@@ -309,7 +309,7 @@ namespace PriteTra.UI
 			if (OnDel != null)
 			{
 				OnDel(this, args);
-				if (args.Cancel)
+				if (args.Cancel || args.Handled)
 					return;
 			}
 			else

@@ -17,5 +17,11 @@ namespace PriteTra.UI
 		}
 
 		public List<BaseObject> DataObjects { get; private set; }
+
+		/// <summary>
+		/// The handler has dealt with the action itself: the list goes no further (it raises no OnAdded, OnOpened or
+		/// OnDeleted).
+		/// </summary>
+		public bool Handled { get; set; }
 	}
 }

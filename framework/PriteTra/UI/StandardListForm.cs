@@ -370,7 +370,17 @@ namespace PriteTra.UI
 			{
 				var obj = BaseObject.GetInstance(ListParams.Entity, true);
 				if (OpenFormProcess.Run(obj, true, ListParams.Context, this) != null)
+				{
 					LoadObjects(true);
+					if (ListParams.AutoSelectNewObject)
+					{
+						listView.SelectedItems.Clear();
+						foreach (ListViewItem item in listView.Items)
+							item.Selected = BaseObject.Equals(item.Tag as BaseObject, obj);
+						if (listView.SelectedItems.Count > 0 && ListParams.CloseOnSelect)
+							Choose();
+					}
+				}
 			}
 			catch (Exception ex)
 			{

@@ -20,7 +20,7 @@ using PriteTra;
 using VCLib.Extensions.BaseObject;
 using VCLib.Client;
 using PELVETEC.Messaging;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using PriteTra.Processes;
 using PriteTra.Client;
 using PELVETEC.Common.MessageObjects;
@@ -35,11 +35,11 @@ using VCLib.Reporting;
 using PriteTra.Report;
 using VCLib.Diagnostics.Configuration;
 using Newtonsoft.Json;
-using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
+    using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
     /// <summary>
     /// Модуль клиента СЭМД
     /// </summary>
@@ -794,7 +794,7 @@ namespace PELVETEC.Client
                             Query q = new Query("PELVETEC.CARD_NOTE");
                             // The "Objects" parameter must be a non-null list. Top equals the id
                             // count, so no match is cut off.
-                            q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(ids), CriterionOperator.ValueIn);
+                            q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(ids), CriterionOperator.In);
                             q.ReturnAttributes = new PathsCollection();
                             q.ReturnAttributes.Add(new Path(CARD_NOTE.sicEmdrMessages, EMDR_MESSAGE.sichWhereToSend));
                             q.ReturnAttributes.Add(new Path(CARD_NOTE.sicEmdrMessages, EMDR_MESSAGE.siaWarnings));
@@ -831,7 +831,7 @@ namespace PELVETEC.Client
                         valuePaths.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipConvertionFromEntity, ENTITIES.siaEntName));
                         valuePaths.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipConvertionFromEntity, ENTITIES.sipSchema, SCHEMA.siaSchemaName));
                         qv.Value = valuePaths;
-                        qv.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, cardNoteIds, CriterionOperator.ValueIn);
+                        qv.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, cardNoteIds, CriterionOperator.In);
                         List<object[]> rows = (List<object[]>)qv.Run();
                         Dictionary<Guid, KeyValuePair<string, LexemList>> templateRecords = new Dictionary<Guid, KeyValuePair<string, LexemList>>(rows.Count);
                         Dictionary<Guid, KeyValuePair<string, string>> templateNames = new Dictionary<Guid, KeyValuePair<string, string>>(rows.Count);
@@ -913,7 +913,7 @@ namespace PELVETEC.Client
                                     offset++;
                                 }
                                 Query q = new Query(entityName);
-                                q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, batch, CriterionOperator.ValueIn);
+                                q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, batch, CriterionOperator.In);
                                 q.ReturnAttributes = new PathsCollection();
                                 q.ReturnAttributes.Add(new Path(CARD_NOTE.sipEmdrTemplate, FILE.siaContent));
                                 q.ReturnAttributes.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.siaPrefillLexemForCardNote));
@@ -972,7 +972,7 @@ namespace PELVETEC.Client
                                         sourceIds.Add(new ConstOperand(cn.EmdrBaseObjectID.Value));
                                     }
                                     Query sourceQuery = new Query(templateEntry.Value.Key);
-                                    sourceQuery.Condition = new Criterion(new StepString(sourceDescription.PrimaryKey.Name), sourceIds, CriterionOperator.ValueIn);
+                                    sourceQuery.Condition = new Criterion(new StepString(sourceDescription.PrimaryKey.Name), sourceIds, CriterionOperator.In);
                                     sourceQuery.ReturnAttributes = reportAttributes;
                                     QueryResult sources = sourceQuery.Run();
                                     if (sources.Count > 0)
@@ -1491,7 +1491,7 @@ namespace PELVETEC.Client
                                     }
                                 }
                                 //если провели отправку в различные внешние системы, то объект с которого происходило превращение сохранили их значения
-                                objectFromConvert.MergeFrom(amcNew, MergeOverwriteMode.OverwriteAll, null);
+                                objectFromConvert.MergeFrom(amcNew, MergeOverwriteMode.Overwrite, null);
 
                                 if (owner != null)
                                 {
@@ -1626,7 +1626,7 @@ namespace PELVETEC.Client
                             q.ReturnAttributes = pathesCollection;
                             q.Condition = new Criterion(
                                 new Path(EMDR_MESSAGE.sipCardNote, MEDICAL_RECORD.siaMedicalRecordID),
-                                new ConstOperand(mRpReq.Keys), CriterionOperator.ValueIn);
+                                new ConstOperand(mRpReq.Keys), CriterionOperator.In);
                             QueryResult result = q.Run();
                             // The messages are sorted by state before the selection loop reads
                             // them.
@@ -1931,7 +1931,7 @@ namespace PELVETEC.Client
 
                                         q = new Query();
                                         q.EntityName = "PELVETEC.RECIPE_GENERAL";
-                                        q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, l2, CriterionOperator.ValueIn);
+                                        q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, l2, CriterionOperator.In);
                                         q.ReturnAttributes = new PathsCollection();
                                         q.ReturnAttributes.Add(new Path(RECIPE_BASE.silCdaRecipe));
                                         q.ReturnAttributes.Add(new Path(RECIPE_BASE.siaDeleted));
@@ -2028,7 +2028,7 @@ namespace PELVETEC.Client
                         {
                             break;
                         }
-                        cardNote.MergeFrom(editedCardNote, MergeOverwriteMode.OverwriteAll, null);
+                        cardNote.MergeFrom(editedCardNote, MergeOverwriteMode.Overwrite, null);
                         if (owner != null)
                         {
                             owner.SetDirty();
@@ -2086,7 +2086,7 @@ namespace PELVETEC.Client
                                 valuePaths.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipConvertionFromEntity, ENTITIES.siaEntName));
                                 valuePaths.Add(new Path(CARD_NOTE.sipEmdrTemplate, EMDR_TEMPLATE.sipConvertionFromEntity, ENTITIES.sipSchema, SCHEMA.siaSchemaName));
                                 qv.Value = valuePaths;
-                                qv.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(ids), CriterionOperator.ValueIn);
+                                qv.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(ids), CriterionOperator.In);
                                 List<object[]> rows = (List<object[]>)qv.Run();
                                 Dictionary<Guid, KeyValuePair<string, LexemList>> templateRecords = new Dictionary<Guid, KeyValuePair<string, LexemList>>(rows.Count);
                                 foreach (object[] row in rows)
@@ -2206,7 +2206,7 @@ namespace PELVETEC.Client
                             atPath.Add(CARD_NOTE.silActualVimisEmdrMessage);
                             atPath.Add(CARD_NOTE.silActualIemkEmdrMessage);
                             q.ReturnAttributes = atPath;
-                            q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, ll, CriterionOperator.ValueIn);
+                            q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, ll, CriterionOperator.In);
                             QueryResult qr = q.Run();
                             StringBuilder sb = new StringBuilder();
                             foreach (CARD_NOTE cn in qr)

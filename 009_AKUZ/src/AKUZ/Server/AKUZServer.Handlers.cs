@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.UI;
@@ -26,7 +26,7 @@ namespace AKUZ.Server
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
 		{
 			ParametersHolder param = _parametersHolder.Get<ParametersHolder>();
-			if (stage == NotifyStage.BeforeSave)
+			if (stage == NotifyStage.Before)
 			{
 
 				BaseObject obj = (BaseObject)process.Object;

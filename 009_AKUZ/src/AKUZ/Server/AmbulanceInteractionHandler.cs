@@ -63,7 +63,7 @@ namespace AKUZ.Server
         public override void Prepare(Process process, ProcessOutput processOutput)
         {
             SPEventInfo eventInfo = new SPEventInfo();
-            USERS user = PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
+            USERS user = PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
             if (user != null) { eventInfo.BranchID = user.Branch.LpuID.Value; }
             
             // A non-string "Context" parameter counts as absent because of the "as" cast.
@@ -223,10 +223,10 @@ namespace AKUZ.Server
                         // A call with no initial call is New; one that has an initial call is
                         // Repeat.
                         if (call_Info.InitialCallInfo == null) {
-                            calling.CallType = CallType.New;
+                            calling.CallType = CallType.Calling;
                         }
                         else {
-                            calling.CallType = CallType.Repeat;
+                            calling.CallType = CallType.ReCalling;
                         }
                     }
                     calling.SelnovioNumber = call_Info.Number.Value;

@@ -788,7 +788,7 @@ namespace AKUZ.Server
                 cmd.CommandTimeout = Configuration.LongCommandTimeout;
                 cmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", guidPackage, VCDBType.Guid));
 
-                using (IDataReader dataReader = (IDataReader)SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Select, ct))
+                using (IDataReader dataReader = (IDataReader)SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Reader, ct))
                 {
                     FileZip fileZip = new FileZip();
                     // Each result row carries the XML text in column 0 and the base file name in
@@ -885,7 +885,7 @@ namespace AKUZ.Server
                 cmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", messageId));
                 cmd.Parameters.Add(Parser.Current.CreateParameter("XML", field));
 
-                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Insert, ct);
+                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.NonQuery, ct);
             }
         }
 

@@ -665,7 +665,7 @@ namespace AKUZ.Server
         {
             Query qMovementDateLPU = new Query("AKUZ.MOVEMENT");
             Criteria qCriteriaDateLPU = new Criteria();
-            qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(ystart), CriterionOperator.More));
+            qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(ystart), CriterionOperator.Greater));
             qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(yend), CriterionOperator.LessOrEquals));
             // The event type and movement type are fixed entity references; both must match for a
             // row to be returned.

@@ -6,7 +6,7 @@ using PriteTra.Persistence.Schema;
 using PriteTra.Filter;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using PriteTra.Persistence.Caching;
 using PriteTra.Persistence.SqlAdapter;
 using PriteTra.Common;

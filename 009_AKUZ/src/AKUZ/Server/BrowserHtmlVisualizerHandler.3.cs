@@ -9,7 +9,7 @@ using PriteTra.Expression;
 using PriteTra.Server.Database;
 using System.Text.RegularExpressions;
 using PriteTra.Common.Fields;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using AKUZ.Entities;
 
 namespace AKUZ.Server

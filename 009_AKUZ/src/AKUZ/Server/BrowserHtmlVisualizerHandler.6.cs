@@ -7,7 +7,7 @@ using PriteTra.Resource;
 using System;
 using System.Net;
 using System.Text;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Server
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
-using RaldaVia.Tools;
+using VCLib.Tools;
 using PriteTra;
 using PriteTra.Calculation;
 using PriteTra.Common;
@@ -12,7 +12,7 @@ using PriteTra.Expression;
 using PriteTra.Module.Medstat;
 using PriteTra.Module.Medstat.Entities;
 using AKUZ.Entities;
-using RaldaVia.Tools.Improvement;
+using VCLib.Tools.Improvement;
 using PriteTra.Framework;
 
 namespace AKUZ.Server

@@ -14,7 +14,7 @@ namespace AKUZ.Server {
     using VCLib.Processes;
     using VCLib.SDProcessing;
     using PriteTra.Description;
-    using AKUZ.Processes;
+    using PELVETEC.Processes;
     using VCLib.Extensions.BaseObject;
     using PriteTra.Entities;
     using Path = PriteTra.Expression.Path;
@@ -202,7 +202,7 @@ namespace AKUZ.Server {
             DateTime dateEnd = dateBegin.AddDays(7.0);
             Criteria scheduleCriteria = new Criteria(ConditionType.Or);
             Criteria workDateCriteria = new Criteria();
-            workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.More));
+            workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.Greater));
             workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
             workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(null), true));
             scheduleCriteria.Add(workDateCriteria);
@@ -217,7 +217,7 @@ namespace AKUZ.Server {
             };
             Criteria periodCriteria = new Criteria();
             periodCriteria.Add(scheduleItemExists);
-            periodCriteria.Add(new Criterion(new ConstOperand(dateEnd), new Path(RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.More));
+            periodCriteria.Add(new Criterion(new ConstOperand(dateEnd), new Path(RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.Greater));
             periodCriteria.Add(new Criterion(new ConstOperand(dateBegin), new Path(RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.LessOrEqual));
             resourceScheduleExists.Condition = periodCriteria;
             resourceScheduleCriteria.Add(resourceScheduleExists);
@@ -386,7 +386,7 @@ namespace AKUZ.Server {
             DateTime dateBegin = now.Date;
             DateTime dateEnd = dateBegin.AddDays(7.0);
             Criteria condition = new Criteria();
-            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.More));
+            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.Greater));
             condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
             condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(null), true));
             if (lpuCode.Length > 0) {
@@ -809,7 +809,7 @@ namespace AKUZ.Server {
                     eventCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(eventType)));
                     eventCriteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard), new BaseObjectOperand("AKUZ.AMBULANCE_CARD", acId, null)));
                     eventCriteria.Add(new Criterion(new Path(EVENT_BASE.siaCloseDate), new ConstOperand(null)));
-                    eventCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(ticket.WorkScheduleItem.WorkDate.Value.AddDays(-14.0)), CriterionOperator.More));
+                    eventCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(ticket.WorkScheduleItem.WorkDate.Value.AddDays(-14.0)), CriterionOperator.Greater));
                     eventQuery.Condition = eventCriteria;
                     eventQuery.AddLexemToOrderBy(EVENT_BASE.siaEventDate, true);
                     MathOperator eventIdWithSeparator = new MathOperator {
@@ -1049,7 +1049,7 @@ namespace AKUZ.Server {
             }
             Criteria periodCriteria = new Criteria(ConditionType.Or);
             Criteria workDateCriteria = new Criteria();
-            workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.More));
+            workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.Greater));
             workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
             workDateCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(null), true));
             periodCriteria.Add(workDateCriteria);
@@ -1058,12 +1058,12 @@ namespace AKUZ.Server {
             };
             Criteria scheduleCondition = new Criteria();
             scheduleCondition.Add(new Criterion(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource }), new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource }) { OwnerQueryLevel=1 }));
-            scheduleCondition.Add(new Criterion(new ConstOperand(dateEnd), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate }), CriterionOperator.More));
+            scheduleCondition.Add(new Criterion(new ConstOperand(dateEnd), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate }), CriterionOperator.Greater));
             scheduleCondition.Add(new Criterion(new ConstOperand(dateBegin), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate }), CriterionOperator.LessOrEqual));
             scheduleExists.Condition = scheduleCondition;
             Criteria previousCriteria = new Criteria();
             previousCriteria.Add(scheduleExists);
-            previousCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin.AddDays(-14.0)), CriterionOperator.More));
+            previousCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin.AddDays(-14.0)), CriterionOperator.Greater));
             previousCriteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.Less));
             periodCriteria.Add(previousCriteria);
             condition.Add(periodCriteria);
@@ -1125,7 +1125,7 @@ namespace AKUZ.Server {
             Case profileCase = new Case();
             LexemList profileLexems = new LexemList();
             profileLexems.Add(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaProfile }));
-            var profileValue = profileCase.If(new Criterion(new StringLen(profileLexems), new ConstOperand(100), CriterionOperator.MoreOrEqual), new ConstOperand("1")).Else(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaProfile }));
+            var profileValue = profileCase.If(new Criterion(new StringLen(profileLexems), new ConstOperand(100), CriterionOperator.GreaterOrEqual), new ConstOperand("1")).Else(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaProfile }));
             workItemValues.Add(profileValue);
             workItemValues.Add(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceID }));
             workItemQuery.AddLexemToOrderBy(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName }));
@@ -1244,7 +1244,7 @@ namespace AKUZ.Server {
                 ticketCriteria.Add(new Criterion(new Path(new ILexem[] { TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.siaWorkScheduleID }), new ConstOperand(scheduleIds.ToArray()), CriterionOperator.In));
                 ticketCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PRIMARY_TICKET"), CriterionOperator.Is));
                 ticketCriteria.Add(new Criterion(TICKET.sichCategory, new ConstOperand(1)));
-                ticketCriteria.Add(new Criterion(new Path(new ILexem[] { TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate }), new ConstOperand(dateBegin), CriterionOperator.More));
+                ticketCriteria.Add(new Criterion(new Path(new ILexem[] { TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate }), new ConstOperand(dateBegin), CriterionOperator.Greater));
                 ticketCriteria.Add(new Criterion(new Path(new ILexem[] { TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate }), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
                 QueryValue ticketQuery = new QueryValue {
                     EntityName = "AKUZ.TICKET",
@@ -1522,7 +1522,7 @@ namespace AKUZ.Server {
                 new Criterion(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode }), new ConstOperand(lpuCode)),
                 new Criterion(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode }), new ConstOperand(branchCode)),
                 new Criterion(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.sipSpeciality }), new ConstOperand(null), true),
-                new Criterion(new ConstOperand(endDate), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate }), CriterionOperator.More),
+                new Criterion(new ConstOperand(endDate), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate }), CriterionOperator.Greater),
                 new Criterion(new ConstOperand(beginDate), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate }), CriterionOperator.LessOrEqual)
             };
             MathOperator permission = new MathOperator { Sign = "&" };
@@ -1537,7 +1537,7 @@ namespace AKUZ.Server {
             };
             Criteria existsCondition = new Criteria {
                 new Criterion(new Path(new ILexem[] { WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource }), new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource }) { OwnerQueryLevel=1 }),
-                new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(beginDate), CriterionOperator.More)
+                new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(beginDate), CriterionOperator.Greater)
             };
             workItemExists.Condition = existsCondition;
             values.Add(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaResourceScheduleID }));
@@ -1557,7 +1557,7 @@ namespace AKUZ.Server {
             Case profileCase = new Case();
             LexemList profileLexems = new LexemList();
             profileLexems.Add(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.siaProfile }));
-            var profileValue = profileCase.If(new Criterion(new StringLen(profileLexems), new ConstOperand(100), CriterionOperator.MoreOrEqual), new ConstOperand("1")).Else(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.siaProfile }));
+            var profileValue = profileCase.If(new Criterion(new StringLen(profileLexems), new ConstOperand(100), CriterionOperator.GreaterOrEqual), new ConstOperand("1")).Else(new Path(new ILexem[] { SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource, RESOURCE.siaProfile }));
             values.Add(profileValue);
             query.Value = values;
 

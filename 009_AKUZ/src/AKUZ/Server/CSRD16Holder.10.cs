@@ -10,7 +10,7 @@ using VCLib.Collections.Dictionary;
 using System.Linq;
 using VCLib.Common;
 using AKUZ.Common;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
 

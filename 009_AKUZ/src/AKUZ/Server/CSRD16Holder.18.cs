@@ -31,7 +31,7 @@ namespace AKUZ.Server
             critsRouteToDoctorInspection.Add(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.EVENT_BASE.siaCloseDate, new ConstOperand(null)));
             // Only referrals routed within the last month count, measured from the server's local
             // clock. A referral from exactly one month ago is excluded, because More is strict.
-            critsRouteToDoctorInspection.Add(new Criterion(PRESCRIPTION_RECORD.siaRouteDate, new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.More));
+            critsRouteToDoctorInspection.Add(new Criterion(PRESCRIPTION_RECORD.siaRouteDate, new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.Greater));
             // This NOT EXISTS drops referrals already followed by an appointment: one sharing the
             // outer row's ambulance event and medical record. OwnerQueryLevel = 1 makes both paths
             // refer to the outer referral query.
@@ -133,7 +133,7 @@ namespace AKUZ.Server
                 // The bound is midnight of date_begin and the comparison is strict, so an
                 // appointment at exactly 00:00 that day is not counted. Any later time on that day
                 // is counted.
-                critEntriesToDoctorInspection.Add(new Criterion(ENTRY_BASE.siaEntryDate, new ConstOperand(dateBegin.Date), CriterionOperator.More));
+                critEntriesToDoctorInspection.Add(new Criterion(ENTRY_BASE.siaEntryDate, new ConstOperand(dateBegin.Date), CriterionOperator.Greater));
             }
 
             qv = new QueryValue();

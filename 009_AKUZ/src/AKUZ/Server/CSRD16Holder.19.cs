@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server.Services;
 using PriteTra.Common;
 using PriteTra.Entities;

@@ -6,15 +6,15 @@ using System.Text;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Server
 {
     partial class CSRD16Holder : PriteTra.Common.CachedDataHolder<string, System.Collections.Generic.Dictionary<string, object>>
     {
-        static RaldaVia.SDProcessing.DataObject getTicketsClinicalExamination(RaldaVia.SDProcessing.DataObject processObject)
+        static VCLib.SDProcessing.DataObject getTicketsClinicalExamination(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance("get_tickets_clinical_examination");
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance("get_tickets_clinical_examination");
 
             Guid patientId = processObject.GetGuid("patient_id");
 
@@ -109,8 +109,8 @@ namespace AKUZ.Server
                         }
                     }
                 }
-                RaldaVia.SDProcessing.DataObjectList listitemlist = resul.SetList("records");
-                RaldaVia.SDProcessing.DataObjectList time_lengthslist = null;
+                VCLib.SDProcessing.DataObjectList listitemlist = resul.SetList("records");
+                VCLib.SDProcessing.DataObjectList time_lengthslist = null;
 
                 DateTime d = DateTime.MinValue;
                 int count = 0;
@@ -126,7 +126,7 @@ namespace AKUZ.Server
                         }
                         count++;
                         d = item.Key.Date;
-                        RaldaVia.SDProcessing.DataObject newitem = listitemlist.Add("record");
+                        VCLib.SDProcessing.DataObject newitem = listitemlist.Add("record");
                         var cultureInfo = new System.Globalization.CultureInfo("ru-RU");
 
                         newitem.SetString("day_of_week", string.Format("{0}  {1}", item.Key.ToShortDateString(), cultureInfo.DateTimeFormat.GetDayName(item.Key.DayOfWeek)));
@@ -134,7 +134,7 @@ namespace AKUZ.Server
                     }
                     foreach (var time in item.Value.OrderBy(p => p))
                     {
-                        RaldaVia.SDProcessing.DataObject newtime = time_lengthslist.Add("time_length");
+                        VCLib.SDProcessing.DataObject newtime = time_lengthslist.Add("time_length");
                         newtime.SetDateTime("date", item.Key);
                         newtime.SetInt("time", time);
                     }
@@ -154,9 +154,9 @@ namespace AKUZ.Server
             return resul;
         }
 
-        static RaldaVia.SDProcessing.DataObject setPassClinicalExamination(RaldaVia.SDProcessing.DataObject processObject)
+        static VCLib.SDProcessing.DataObject setPassClinicalExamination(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance("set_pass_clinical_examination");
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance("set_pass_clinical_examination");
             Guid patientId = processObject.GetGuid("patient_id");
 
             PriteTra.Expression.Query listingQuery = new PriteTra.Expression.Query("AKUZ.CLINIC_EXAMINATION_ITEM");
@@ -186,9 +186,9 @@ namespace AKUZ.Server
             return resul;
         }
 
-        static RaldaVia.SDProcessing.DataObject setRenouncementClinicalExamination(RaldaVia.SDProcessing.DataObject processObject)
+        static VCLib.SDProcessing.DataObject setRenouncementClinicalExamination(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance("result_renouncement_clinic_examination");
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance("result_renouncement_clinic_examination");
             Guid patientId = processObject.GetGuid("patient_id");
 
             PriteTra.Expression.Query listingQuery = new PriteTra.Expression.Query("AKUZ.CLINIC_EXAMINATION_ITEM");
@@ -218,9 +218,9 @@ namespace AKUZ.Server
             return resul;
         }
 
-        static RaldaVia.SDProcessing.DataObject getDiagnosticsResult(RaldaVia.SDProcessing.DataObject processObject)
+        static VCLib.SDProcessing.DataObject getDiagnosticsResult(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance(processObject.Name);
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance(processObject.Name);
 
             Criterion queryCriterion = new Criterion(new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(processObject.GetString("medical_record_id")));
             PriteTra.Expression.Query query = new PriteTra.Expression.Query("AKUZ.DIAGNOSTICS_RESULTS", queryCriterion);
@@ -246,14 +246,14 @@ namespace AKUZ.Server
                 {
                     document = System.IO.File.ReadAllBytes(templateFile);
                 }
-                RaldaVia.Common.Process createImportTemplate = new RaldaVia.Common.Process("CREATE_DOCUMENT_FROM_MEMORY", queryResult[0] as AKUZ.Entities.DIAGNOSTICS_RESULTS);
+                VCLib.Common.Process createImportTemplate = new VCLib.Common.Process("CREATE_DOCUMENT_FROM_MEMORY", queryResult[0] as AKUZ.Entities.DIAGNOSTICS_RESULTS);
                 createImportTemplate.SetParameterValue("TemplateName", "DiagnosticsResultReport.doc");
                 createImportTemplate.SetParameterValue("TemplateContent", document);
                 createImportTemplate.SetParameterValue("NEED_FETCH", true);
                 createImportTemplate.SetParameterValue("SMART_FETCH", false);
                 createImportTemplate.SetParameterValue("OutputFormat", 1);
-                RaldaVia.Common.CachedParameterCollection results = createImportTemplate.Run();
-                RaldaVia.Common.Collections.ReportResults reportResults = results[createImportTemplate] as RaldaVia.Common.Collections.ReportResults;
+                VCLib.Common.CachedParameterCollection results = createImportTemplate.Run();
+                VCLib.Common.Collections.ReportResults reportResults = results[createImportTemplate] as VCLib.Common.Collections.ReportResults;
                 if (reportResults.Count > 0)
                 {
                     resul.SetInt("result", 0);
@@ -268,9 +268,9 @@ namespace AKUZ.Server
             return resul;
         }
 
-        private RaldaVia.SDProcessing.DataObject getDoctorVisitNotify(RaldaVia.SDProcessing.DataObject processObject)
+        private VCLib.SDProcessing.DataObject getDoctorVisitNotify(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance("doctor_visit_notify_list");
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance("doctor_visit_notify_list");
 
             bool debug = processObject.Contains("debug");
             if(!debug && !_DORVEZOServicesHolder.Get<DORVEZOServicesHolder>().GetServiceStatus("DoctorVisitNotify"))
@@ -281,7 +281,7 @@ namespace AKUZ.Server
             }
 
             resul.SetInt("NewVersion", 1);
-            RaldaVia.SDProcessing.DataObjectList visitList = resul.SetList("visits");
+            VCLib.SDProcessing.DataObjectList visitList = resul.SetList("visits");
 
             List<string> notifyDone = [.. processObject.GetString("notify_done", true).Split(';')];
 
@@ -294,7 +294,7 @@ namespace AKUZ.Server
             PriteTra.Common.QueryResult queryResult = query.Run();
 
             int c1 = 0, c2 = 0;
-            RaldaVia.Common.Process blankProcess = new RaldaVia.Common.Process("BLANK_PROCESS");
+            VCLib.Common.Process blankProcess = new VCLib.Common.Process("BLANK_PROCESS");
             foreach (DOCTOR_VISIT_NOTIFY notifyItem in queryResult)
             {
                 if (System.DateTime.Now - notifyItem.CreationDT.Value > TimeSpan.FromDays(2) ||
@@ -316,7 +316,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    RaldaVia.SDProcessing.DataObject visitListItem = visitList.Add("visit");
+                    VCLib.SDProcessing.DataObject visitListItem = visitList.Add("visit");
                     visitListItem.SetGuid("visit_id", notifyItem.VisitID.Value);
                     visitListItem.SetGuid("patient_id", notifyItem.PatientID.Value);
                     visitListItem.SetGuid("post_id", notifyItem.PostID.Value);
@@ -338,9 +338,9 @@ namespace AKUZ.Server
             return resul;
         }
 
-        private RaldaVia.SDProcessing.DataObject getDoctorVisitNotify2(RaldaVia.SDProcessing.DataObject processObject)
+        private VCLib.SDProcessing.DataObject getDoctorVisitNotify2(VCLib.SDProcessing.DataObject processObject)
         {
-            RaldaVia.SDProcessing.DataObject resul = RaldaVia.SDProcessing.DataObject.GetNewInstance("doctor_visit_notify_list");
+            VCLib.SDProcessing.DataObject resul = VCLib.SDProcessing.DataObject.GetNewInstance("doctor_visit_notify_list");
 
             bool debug = processObject.Contains("debug");
             if (!debug && !_DORVEZOServicesHolder.Get<DORVEZOServicesHolder>().GetServiceStatus("DoctorVisitNotify"))
@@ -350,7 +350,7 @@ namespace AKUZ.Server
                 return resul;
             }
 
-            RaldaVia.SDProcessing.DataObjectList visitList = resul.SetList("visits");
+            VCLib.SDProcessing.DataObjectList visitList = resul.SetList("visits");
 
             List<string> notifyDone = [.. processObject.GetString("notify_done", true).Split(';')];
 
@@ -363,7 +363,7 @@ namespace AKUZ.Server
             PriteTra.Common.QueryResult queryResult = query.Run();
 
             int c1 = 0, c2 = 0;
-            RaldaVia.Common.Process blankProcess = new RaldaVia.Common.Process("BLANK_PROCESS");
+            VCLib.Common.Process blankProcess = new VCLib.Common.Process("BLANK_PROCESS");
             foreach (DOCTOR_VISIT_NOTIFY2 notifyItem in queryResult)
             {
                 if (System.DateTime.Now - notifyItem.CreationDT.Value > TimeSpan.FromDays(2))
@@ -382,7 +382,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    RaldaVia.SDProcessing.DataObject visitListItem = visitList.Add("visit");
+                    VCLib.SDProcessing.DataObject visitListItem = visitList.Add("visit");
                     visitListItem.SetGuid("visit_id", notifyItem.DoctorVisitNotifyID.Value);
                     visitListItem.SetGuid("medicalrecord_id", notifyItem.MedicalRecordID.Value);
                     visitListItem.SetGuid("patient_id", notifyItem.PatientID.Value);

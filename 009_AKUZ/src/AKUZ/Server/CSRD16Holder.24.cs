@@ -102,7 +102,7 @@ namespace AKUZ.Server
                     {
                         // Empty name and document fields go to the import as empty strings. The
                         // birthday is passed as is.
-                        VCLib.Common.Process pr = AKUZ.Processes.ImportPatientPolisysProcess.Create(
+                        VCLib.Common.Process pr = PELVETEC.Processes.ImportPatientPolisysProcess.Create(
                             patient.LastName.IsEmpty ? string.Empty : patient.LastName.Value,
                             patient.FirstName.IsEmpty ? string.Empty : patient.FirstName.Value,
                             patient.FatherName.IsEmpty ? string.Empty : patient.FatherName.Value,

@@ -30,7 +30,7 @@ namespace AKUZ.Server
             // The top value caps only the rows returned. The count query further down ignores it.
             var top = processObject.GetInt("top");
             var c = new Criteria();
-            c.Add(new Criterion(SICK_CALL_BASE.sipPatient, new ConstOperand(guids), CriterionOperator.IN)); // пациент - среди указанных
+            c.Add(new Criterion(SICK_CALL_BASE.sipPatient, new ConstOperand(guids), CriterionOperator.In)); // пациент - среди указанных
             var q = new PriteTra.Expression.Query("AKUZ." + SICK_CALL_BASE.EntityName);
             q.Top = top;
             q.ReturnAttributes.Add(Step.All);

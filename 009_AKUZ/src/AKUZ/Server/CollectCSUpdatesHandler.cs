@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;

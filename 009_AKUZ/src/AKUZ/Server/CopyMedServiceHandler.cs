@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Common;
 using PriteTra.Common.Collections;
 using PriteTra.Description;

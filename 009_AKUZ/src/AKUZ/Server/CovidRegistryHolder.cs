@@ -10,23 +10,23 @@ using System.Linq;
 
 namespace AKUZ.Server
 {
-    using RaldaVia.Common;
+    using VCLib.Common;
     using PriteTra.Threading;
     using PriteTra.Common;
-    using RaldaVia.Crypto.GostCryptography.Reflection;
-    using RaldaVia.Tools;
+    using VCLib.Crypto.GostCryptography.Reflection;
+    using VCLib.Tools;
     using Newtonsoft.Json;
     using AKUZ.Entities;
     using PriteTra.Expression;
     using PriteTra.Common.Fields;
-    using RaldaVia.Common.Logging;
+    using VCLib.Common.Logging;
     using AKUZ.Server.Services.CovidRegistry.CovidRegistryTypes;
     using CovidRegistryTypes = AKUZ.Server.Services.CovidRegistry.CovidRegistryTypes;
-    using RaldaVia.SDProcessing;
+    using VCLib.SDProcessing;
 	using EHR.Entities;
-	using RaldaVia.Entities;
-	using RaldaVia.Processes;
-    using RaldaVia.Extensions.BaseObject;
+	using VCLib.Entities;
+	using VCLib.Processes;
+    using VCLib.Extensions.BaseObject;
     using GostCryptography.Pkcs;
     using Microsoft.AspNetCore.WebUtilities;
 
@@ -212,7 +212,7 @@ namespace AKUZ.Server
         /// Routes each registry process to its handler. Any exception becomes a failure result with
         /// the full exception text in "message", so no error leaves Prepare.
         /// </summary>
-        public override void Prepare(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             switch (process.Name)
             {
@@ -367,7 +367,7 @@ namespace AKUZ.Server
         /// the attempt as a person request. The registry's outcome arrives later through the
         /// asynchronous handler.
         /// </summary>
-        private void UpdatingPersonData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void UpdatingPersonData(VCLib.Common.Process process, ProcessOutput processOutput)
 		{
             var crr = process.Object as COVID_REGISTRY_REG;
 
@@ -437,7 +437,7 @@ namespace AKUZ.Server
         /// object may be a person or a record; whichever it is gets linked to the request, so the
         /// later reply can update it.
         /// </summary>
-        private void GettingRegAndPersonData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void GettingRegAndPersonData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var crp = process.Object as COVID_REGISTRY_PERSON;
             var crr = process.Object as COVID_REGISTRY_REG;
@@ -492,7 +492,7 @@ namespace AKUZ.Server
         /// Sends the whole record with PUT /reg/{id}. Preliminary post-mortem diagnosis files from
         /// every stage go with it as multipart parts.
         /// </summary>
-        private void UpdatingRegData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void UpdatingRegData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var bcrr = process.Object as COVID_REGISTRY_REG;
 
@@ -563,7 +563,7 @@ namespace AKUZ.Server
         /// Creates the record in the registry with POST /record. The registry's id for the record
         /// is only known when the asynchronous reply arrives.
         /// </summary>
-        private void CreatingRegData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void CreatingRegData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var bp = BlankProcess.Create();
             var bcrr = process.Object as COVID_REGISTRY_REG;
@@ -618,7 +618,7 @@ namespace AKUZ.Server
         /// Deletes the record in the registry with DELETE /reg/{id}. The local record is not
         /// changed here; its state changes when the registry's reply arrives.
         /// </summary>
-        private void DeletingRegData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingRegData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var bcrr = process.Object as COVID_REGISTRY_REG;
             
@@ -666,7 +666,7 @@ namespace AKUZ.Server
         /// Deletes one epidemiological contact of a record in the registry. The URL needs the
         /// registry ids of both the record and the contact, so both must already be known.
         /// </summary>
-        private void DeletingEpidcontactData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingEpidcontactData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var epidcontact = process.Object as COVID_REGISTRY_REG_EPIDCONTACT;
 
@@ -712,7 +712,7 @@ namespace AKUZ.Server
         /// Deletes one movement entry of a record in the registry. It uses the same id rules as
         /// contact deletion.
         /// </summary>
-        private void DeletingMovementData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingMovementData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var movement = process.Object as COVID_REGISTRY_REG_MOVEMENT;
 
@@ -758,7 +758,7 @@ namespace AKUZ.Server
         /// Deletes one daily observation of a treatment stage. The URL needs the registry ids of
         /// the record, the stage and the observation.
         /// </summary>
-        private void DeletingDailyData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingDailyData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var daily = process.Object as COVID_REGISTRY_STAGE_DAILY;
 
@@ -805,7 +805,7 @@ namespace AKUZ.Server
         /// Deletes one laboratory exam of a treatment stage. It uses the same id chain as daily
         /// observations.
         /// </summary>
-        private void DeletingExamData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingExamData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var exam = process.Object as COVID_REGISTRY_STAGE_EXAM;
 
@@ -852,7 +852,7 @@ namespace AKUZ.Server
         /// Deletes one instrumental exam of a treatment stage. It uses the same id chain as daily
         /// observations.
         /// </summary>
-        private void DeletingInstrExamData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingInstrExamData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var instr_exam = process.Object as COVID_REGISTRY_STAGE_INSTR_EXAM;
 
@@ -899,7 +899,7 @@ namespace AKUZ.Server
         /// Deletes one antiviral treatment entry of a treatment stage. It uses the same id chain as
         /// daily observations.
         /// </summary>
-        private void DeletingAntiviralData(RaldaVia.Common.Process process, ProcessOutput processOutput)
+        private void DeletingAntiviralData(VCLib.Common.Process process, ProcessOutput processOutput)
         {
             var antiviral = process.Object as COVID_REGISTRY_STAGE_ANTIVIRAL;
 
@@ -1354,7 +1354,7 @@ namespace AKUZ.Server
                             // This process gathers every update made while handling the reply,
                             // including the update of the reply itself. They are run as one batch
                             // after handling finishes.
-                            RaldaVia.Common.Process blankProcess = new RaldaVia.Common.Process("BLANK_PROCESS");
+                            VCLib.Common.Process blankProcess = new VCLib.Common.Process("BLANK_PROCESS");
 
                             try
                             {
@@ -1410,7 +1410,7 @@ namespace AKUZ.Server
             /// requests still in the waiting state can match, so a second reply for the same
             /// session is not applied again.
             /// </summary>
-            private void AsyncRequestProcessing(COVID_REGISTRY_ASYNC_REQUEST crar, RaldaVia.Common.Process blankProcess)
+            private void AsyncRequestProcessing(COVID_REGISTRY_ASYNC_REQUEST crar, VCLib.Common.Process blankProcess)
             {
                 var bcrrq = new Query(COVID_REGISTRY_BASE_REQUEST.ObjectName);
                 // Only the first request found is used when more than one request shares a session

@@ -46,7 +46,7 @@ namespace AKUZ.Server {
             }
         }
 
-        public override void Prepare(RaldaVia.Common.Process process, RaldaVia.Common.ProcessOutput processOutput) {
+        public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput) {
 
             base.Prepare(process, processOutput);
 

@@ -69,19 +69,19 @@ namespace AKUZ.Server
                         switch (box.Type)
                         {
                             case DataType.Decimal:
-                                nativeDbType = NativeDbType.N;
+                                nativeDbType = NativeDbType.Numeric;
                                 break;
                             case DataType.LongInt:
-                                nativeDbType = NativeDbType.I;
+                                nativeDbType = NativeDbType.Integer;
                                 break;
                             case DataType.String:
-                                nativeDbType = NativeDbType.C;
+                                nativeDbType = NativeDbType.Char;
                                 break;
                             case DataType.Date:
-                                nativeDbType = NativeDbType.D;
+                                nativeDbType = NativeDbType.Date;
                                 break;
                             case DataType.Double:
-                                nativeDbType = NativeDbType.O;
+                                nativeDbType = NativeDbType.Double;
                                 break;
                             default:
                                 throw new Exception("Нераспознанный тип: " + box.Type.ToString());
@@ -91,27 +91,27 @@ namespace AKUZ.Server
                         // with neither set the export fails. Decimal and LongInt columns get only
                         // the scale as their size, and string columns get their maximum character
                         // length.
-                        if (nativeDbType == NativeDbType.D)
+                        if (nativeDbType == NativeDbType.Date)
                         {
                             fields.Add(new DBFField(nm, nativeDbType));
                         }
-                        else if (nativeDbType == NativeDbType.O)
+                        else if (nativeDbType == NativeDbType.Double)
                         {
                             ValueAttributeDescription tmp = (ValueAttributeDescription)box;
                             if (tmp.NumericScale != -1)
                             {
-                                fields.Add(new DBFField(nm, NativeDbType.N, tmp.NumericPrecision, tmp.NumericScale));
+                                fields.Add(new DBFField(nm, NativeDbType.Numeric, tmp.NumericPrecision, tmp.NumericScale));
                             }
                             else if (tmp.NumericPrecision != -1)
                             {
-                                fields.Add(new DBFField(nm, NativeDbType.N, tmp.NumericPrecision));
+                                fields.Add(new DBFField(nm, NativeDbType.Numeric, tmp.NumericPrecision));
                             }
                             else
                             {
                                 throw new Exception("Не указана длина поля: " + nm);
                             }
                         }
-                        else if (nativeDbType == NativeDbType.N || nativeDbType == NativeDbType.I)
+                        else if (nativeDbType == NativeDbType.Numeric || nativeDbType == NativeDbType.Integer)
                         {
                             fields.Add(new DBFField(nm, nativeDbType, ((ValueAttributeDescription)box).NumericScale));
                         }

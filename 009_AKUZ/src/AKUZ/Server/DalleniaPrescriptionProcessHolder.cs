@@ -1229,7 +1229,7 @@ namespace AKUZ.Server
         /// </summary>
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.INSERT)
+            if (stage == NotifyStage.After)
             {
                 // FromDallenia is honoured only when it is a bool. A missing flag, or one of any
                 // other type, counts as false.

@@ -14,10 +14,10 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
-using RaldaVia.Common;
-using RaldaVia.Entities;
-using RaldaVia.Exceptions;
-using SD_U = RaldaVia.SDProcessing.U;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Exceptions;
+using SD_U = VCLib.SDProcessing.U;
 
 namespace AKUZ.Server
 {
@@ -70,7 +70,7 @@ namespace AKUZ.Server
                     // parameters or from ApartmentContext reach this handler, and the next run
                     // waits 30 minutes.
                     timeout = TimeSpan.FromMinutes(30);
-                    TraceWrapper.WriteLine("SendObjectToDarsThread: " + e.ToString(), "DarsProcessHolder", RaldaVia.Common.Logging.LogLevel.Error);
+                    TraceWrapper.WriteLine("SendObjectToDarsThread: " + e.ToString(), "DarsProcessHolder", VCLib.Common.Logging.LogLevel.Error);
                 }
                 // Returning true keeps the loop thread running after an error.
                 return true;
@@ -363,7 +363,7 @@ namespace AKUZ.Server
                                         mtd.ObjId.Value = rb.MedicalRecordID.Value;
                                         // Links the message to the entity set of AKUZ.RECIPE_BASE,
                                         // found by the index of that object description.
-                                        mtd.Entities = (RaldaVia.Entities.ENTITIES)mtd.Apartment.GetInstance("RaldaVia.ENTITIES", PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.RECIPE_BASE").Index);
+                                        mtd.Entities = (VCLib.Entities.ENTITIES)mtd.Apartment.GetInstance("VCLib.ENTITIES", PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.RECIPE_BASE").Index);
 
                                         AKUZ.MessageObjects.DarsModels.SignaturePrescription signaturePrescription = new AKUZ.MessageObjects.DarsModels.SignaturePrescription();
                                         signaturePrescription.signatures = new List<string>();
@@ -510,7 +510,7 @@ namespace AKUZ.Server
                                             // dates. A younger patient gets no value.
                                             if(rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value.AddYears(1) < LocalConfiguration.GetDateTime().Date)
                                             {
-                                                outPrescription.childMonths = SD_U.GetDateTimeDiff(RaldaVia.SDProcessing.DatePartEnum.Month, rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value, LocalConfiguration.GetDateTime().Date);
+                                                outPrescription.childMonths = SD_U.GetDateTimeDiff(VCLib.SDProcessing.DatePartEnum.Month, rb.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Value, LocalConfiguration.GetDateTime().Date);
                                             }
                                             outPrescription.sex = (AKUZ.MessageObjects.DarsModels.Sex)rb.AmbulanceEvent.AmbulanceCard.Patient.Sex.Code.Value;
                                             // A SNILS made only of fourteen spaces counts as not
@@ -797,7 +797,7 @@ namespace AKUZ.Server
                     }
                     catch (Exception e)
                     {
-                        TraceWrapper.WriteLine("SendObjectToPharmacyThread: SendNewPrescriptionsToDarsProcess -  " + e.ToString(), "DarsProcessHolder", RaldaVia.Common.Logging.LogLevel.Error);
+                        TraceWrapper.WriteLine("SendObjectToPharmacyThread: SendNewPrescriptionsToDarsProcess -  " + e.ToString(), "DarsProcessHolder", VCLib.Common.Logging.LogLevel.Error);
                     }
 
                     try
@@ -810,13 +810,13 @@ namespace AKUZ.Server
                     }
                     catch (Exception e)
                     {
-                        TraceWrapper.WriteLine("SendObjectToPharmacyThread: CancelPrescriptionsInDarsProcess -  " + e.ToString(), "DarsProcessHolder", RaldaVia.Common.Logging.LogLevel.Error);
+                        TraceWrapper.WriteLine("SendObjectToPharmacyThread: CancelPrescriptionsInDarsProcess -  " + e.ToString(), "DarsProcessHolder", VCLib.Common.Logging.LogLevel.Error);
                     }
                 }
             }
             catch (Exception ex)
             {
-                TraceWrapper.WriteLine("SendObjectToPharmacyThread: " + ex.ToString(), "DarsProcessHolder", RaldaVia.Common.Logging.LogLevel.Error);
+                TraceWrapper.WriteLine("SendObjectToPharmacyThread: " + ex.ToString(), "DarsProcessHolder", VCLib.Common.Logging.LogLevel.Error);
             }
             finally
             {

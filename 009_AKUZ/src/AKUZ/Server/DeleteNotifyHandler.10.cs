@@ -1,7 +1,7 @@
 using AKUZ.Entities;
 using System;
 using System.Collections;
-using RaldaVia.Common;
+using VCLib.Common;
 
 namespace AKUZ.Server
 {
@@ -383,7 +383,7 @@ namespace AKUZ.Server
             process.Add(PriteTra.Processes.ExecStoredProcedureProcess.Create("sp_DirectDispancerEVVEVIKDelete", hashtable));
         }
 
-        void APPOINTMENT_PROLONGATION_Notify(RaldaVia.Common.Process process)
+        void APPOINTMENT_PROLONGATION_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.APPOINTMENT_PROLONGATION appointmentProlongation = (AKUZ.Entities.APPOINTMENT_PROLONGATION)process.Object;
 
@@ -420,7 +420,7 @@ namespace AKUZ.Server
                     // Each date that is not yet done gets its own child Delete process. That
                     // process runs DESTINATION_EXECUTION_DATE_Notify, which clears the execution
                     // times under that date.
-                    process.Add(new RaldaVia.Common.Process("Delete", destinationExecutionDate));
+                    process.Add(new VCLib.Common.Process("Delete", destinationExecutionDate));
                 }
                 else
                 {
@@ -431,7 +431,7 @@ namespace AKUZ.Server
             }
         }
 
-        void DESTINATION_EXECUTION_DATE_Notify(RaldaVia.Common.Process process)
+        void DESTINATION_EXECUTION_DATE_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.DESTINATION_EXECUTION_DATE destinationExecutionDate = (AKUZ.Entities.DESTINATION_EXECUTION_DATE)process.Object;
 
@@ -445,7 +445,7 @@ namespace AKUZ.Server
             destinationExecutionDate.AppointmentExecutionTimes.RemoveAll();
         }
 
-        void DESTINATION_EXECUTION_TIME_Notify(RaldaVia.Common.Process process)
+        void DESTINATION_EXECUTION_TIME_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.DESTINATION_EXECUTION_TIME destinationExecutionTime = (AKUZ.Entities.DESTINATION_EXECUTION_TIME)process.Object;
 
@@ -469,7 +469,7 @@ namespace AKUZ.Server
             destinationExecutionTime.PatientAppointmentExecutions.RemoveAll();
         }
 
-        void MEDICAL_SERVICE_LINK_MEDICAMENT_Notify(RaldaVia.Common.Process process)
+        void MEDICAL_SERVICE_LINK_MEDICAMENT_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT link = (AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT)process.Object;
 
@@ -480,7 +480,7 @@ namespace AKUZ.Server
             link.Consumabless.RemoveAll();
         }
 
-        void ONK_TREATMENT_CASE_Notify(RaldaVia.Common.Process process)
+        void ONK_TREATMENT_CASE_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.ONK_TREATMENT_CASE entity = (AKUZ.Entities.ONK_TREATMENT_CASE)process.Object;
 
@@ -497,7 +497,7 @@ namespace AKUZ.Server
             entity.BProts.RemoveAll();
         }
 
-        void ONKO_SERVICE_Notify(RaldaVia.Common.Process process)
+        void ONKO_SERVICE_Notify(VCLib.Common.Process process)
         {
             AKUZ.Entities.ONKO_SERVICE entity = (AKUZ.Entities.ONKO_SERVICE)process.Object;
 

@@ -841,7 +841,7 @@ namespace AKUZ.Server
                         qr = new Query();
                         qr.Top = 1;
                         qr.EntityName = IHE_CLINICALDOCUMENT_EVENT.entityName;
-                        qr.Condition = new Criterion(IHE_CLINICALDOCUMENT_EVENT.siaResultId, lexemlist, PriteTra.Expression.CriterionOperator.IN);
+                        qr.Condition = new Criterion(IHE_CLINICALDOCUMENT_EVENT.siaResultId, lexemlist, PriteTra.Expression.CriterionOperator.In);
                         QueryResult qres = qr.Run();
                         if (qres.Count > 0)
                         {

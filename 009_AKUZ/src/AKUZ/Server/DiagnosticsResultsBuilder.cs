@@ -137,6 +137,11 @@ namespace AKUZ.Server
     public virtual void DoCustomAction()
     {
     }
+
+    public virtual ILexem GetBillLexem(BaseObject bObj)
+    {
+      throw new NotSupportedException();
+    }
     #endregion
   }
 }

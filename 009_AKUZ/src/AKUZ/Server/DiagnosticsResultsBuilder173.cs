@@ -8,7 +8,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-using RaldaVia.Common;
+using VCLib.Common;
 
 namespace AKUZ.Server
 {

@@ -6,7 +6,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 
 namespace AKUZ.Server
 {

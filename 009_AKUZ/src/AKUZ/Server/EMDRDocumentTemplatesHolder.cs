@@ -31,7 +31,7 @@ namespace AKUZ.Server
             // связывание с сущностей, в пространство имен которой будут помещены лексемы бо-ов холдера
             storedEntity = "AKUZ.EMDR_TEMPLATE";
             // режим обновления холдера
-            refreshMode = RefreshMode.CheckLastModified;
+            refreshMode = RefreshMode.LoadFromDb;
         }
 
         /// <summary>

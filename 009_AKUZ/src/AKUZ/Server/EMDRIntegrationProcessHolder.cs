@@ -363,7 +363,7 @@ namespace AKUZ.Server{
         {
             // Only the pre-execute stage is handled, so the save is stopped before anything is
             // written.
-            if (stage == NotifyStage.PreExecute)
+            if (stage == NotifyStage.Before)
             {
                 if (process.Name.Equals("KERNEL_INSERT") || process.Name.Equals("KERNEL_UPDATE"))
                 {

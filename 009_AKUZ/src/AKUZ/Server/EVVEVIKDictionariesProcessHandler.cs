@@ -7,11 +7,11 @@ using System.Xml;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Proxies;
-using RaldaVia.Common;
-using RaldaVia.Communication;
-using RaldaVia.Communication.Entities;
-using RaldaVia.SDProcessing;
-using RaldaVia.SDProcessing.Entities;
+using VCLib.Common;
+using VCLib.Communication;
+using VCLib.Communication.Entities;
+using VCLib.SDProcessing;
+using VCLib.SDProcessing.Entities;
 using PriteTra.Expression;
 using System.Xml.XPath;
 using AKUZ.Entities;
@@ -19,13 +19,13 @@ using AKUZ.Server.Processes;
 using PriteTra.Common.UI;
 using PriteTra.Common.Fields;
 using System.Collections;
-using RaldaVia.Tools;
+using VCLib.Tools;
 using PriteTra.Processes;
 using RabbitMQ.Client;
 using System.Configuration;
 using static AKUZ.Server.EVVEVIKHospitalizationHandler;
 using static AKUZ.Server.EVVEVIKSmoHandler;
-using RaldaVia.SmevEntities;
+using VCLib.SmevEntities;
 
 namespace AKUZ.Server
 {

@@ -12,11 +12,11 @@ using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Proxies;
-using RaldaVia.Common;
-using RaldaVia.Communication;
-using RaldaVia.Communication.Entities;
-using RaldaVia.SDProcessing;
-using RaldaVia.SDProcessing.Entities;
+using VCLib.Common;
+using VCLib.Communication;
+using VCLib.Communication.Entities;
+using VCLib.SDProcessing;
+using VCLib.SDProcessing.Entities;
 
 namespace AKUZ.Server
 {

@@ -267,7 +267,7 @@ namespace AKUZ.Server
                                 // "Xml" and the queue name.
                                 foreach (var param in processParams)
                                     cmd.Parameters.Add(Parser.Current.CreateParameter(param.Key, param.Value));
-                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.ExecuteNonQuery, cancellationToken);
+                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.NonQuery, cancellationToken);
                             }
                         }
                         finally
@@ -455,7 +455,7 @@ namespace AKUZ.Server
                         com.CommandType = CommandType.StoredProcedure;
                         com.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                         com.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", so.MessageId));
-                        SqlLogFile.ExecuteAndLog(com, SqlCommandType.ExecuteNonQuery, cancellationToken);
+                        SqlLogFile.ExecuteAndLog(com, SqlCommandType.NonQuery, cancellationToken);
                     }
                 }
                 #endregion

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server;
 using ws.telritec.fer3N;
 using EHR.Entities;

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server.MisLpuRegistrator;
 using AKUZ.Server.Services;
 using PriteTra.Common;

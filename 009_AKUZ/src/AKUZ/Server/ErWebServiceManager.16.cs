@@ -2,7 +2,7 @@ using System;
 
 namespace AKUZ.Server
 {
-    internal partial class ErWebServiceManager : RaldaVia.Common.HolderBase
+    internal partial class ErWebServiceManager : VCLib.Common.HolderBase
     {
         /// <summary>
         /// Each kind has an explicit number, so adding or reordering members does not change the

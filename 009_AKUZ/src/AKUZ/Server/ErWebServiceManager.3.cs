@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server.Services;
 using AKUZ.Server.Utils;
 using PriteTra.Common;
@@ -12,11 +12,11 @@ using System.Security;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Data;
-using RaldaVia.Common;
-using RaldaVia.Extensions.BaseObject;
-using RaldaVia.Tools;
-using RaldaVia.Entities;
-using RaldaVia.SDProcessing;
+using VCLib.Common;
+using VCLib.Extensions.BaseObject;
+using VCLib.Tools;
+using VCLib.Entities;
+using VCLib.SDProcessing;
 
 namespace AKUZ.Server
 {

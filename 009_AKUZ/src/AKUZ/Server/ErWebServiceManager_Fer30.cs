@@ -85,7 +85,7 @@ namespace AKUZ.Server
             // only when that code is not 1, including when there is no registered patient.
             if(sessionData.Patient?.Sex?.Code?.Value == 1)
             {
-                exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode), SPECIALITY.FemaileSpecs, CriterionOperator.IN, true));
+                exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode), SPECIALITY.FemaileSpecs, CriterionOperator.In, true));
             }
             else if (sessionData.PatientData != null)
             {
@@ -94,7 +94,7 @@ namespace AKUZ.Server
                 if ((StringComparer.InvariantCultureIgnoreCase.Compare(sessionData.PatientData.Sex, "M") == 0) ||
                     (StringComparer.InvariantCultureIgnoreCase.Compare(sessionData.PatientData.Sex, "М") == 0))
                 {
-                    exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode), SPECIALITY.FemaileSpecs, CriterionOperator.IN, true));
+                    exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode), SPECIALITY.FemaileSpecs, CriterionOperator.In, true));
                 }
             }
 
@@ -168,7 +168,7 @@ namespace AKUZ.Server
                 if (specIDs != null)
                 {
                     exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, POST_TYPE.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaIdEHR),
-                        specIDs, CriterionOperator.IN));
+                        specIDs, CriterionOperator.In));
                 }
 
                 if (sessionData.Patient != null)

@@ -76,6 +76,10 @@ namespace AKUZ.Server
     }
 
 
+    public virtual void FillSluch(StringBuilder errBilder, AKUZ.Entities.SCHET_SLUCH sluch, BaseObject bo, AKUZ.Entities.SCHET_ZAP zap)
+    {
+    }
+
     public virtual void DoCustomAction()
     {
 

@@ -82,7 +82,7 @@ namespace AKUZ.Server
             // Matches a result's research, viewed as AKUZ.RESEARCH, against the configured codes.
             // It is added to the patient filter in
             // GetLastDiagnosticsResutsOfPatientFilteredByFgCodes.
-            _fgMedicalServiceCodesCriterion = new Criterion(DIAGNOSTICS_RESULTS.sipResearch + new StepAs("AKUZ.RESEARCH") + MEDICAL_SERVICE.siaCode, lmOperands, CriterionOperator.IN);
+            _fgMedicalServiceCodesCriterion = new Criterion(DIAGNOSTICS_RESULTS.sipResearch + new StepAs("AKUZ.RESEARCH") + MEDICAL_SERVICE.siaCode, lmOperands, CriterionOperator.In);
 
             // A configured contingent code takes priority. The numeric default-period parameter is
             // read only when no contingent code is set.

@@ -62,32 +62,32 @@ namespace AKUZ.Server
 		/// </summary>
 		private static DBFField[] FieldsOfPAC = new DBFField[]
 		{
-			new DBFField("LPU", NativeDbType.CHAR, 4),
-			new DBFField("KOD", NativeDbType.CHAR, 7),
-			new DBFField("POLIS", NativeDbType.CHAR, 25),
-			new DBFField("TBK", NativeDbType.CHAR, 2),
+			new DBFField("LPU", NativeDbType.Char, 4),
+			new DBFField("KOD", NativeDbType.Char, 7),
+			new DBFField("POLIS", NativeDbType.Char, 25),
+			new DBFField("TBK", NativeDbType.Char, 2),
 			new DBFField("TIPD", NativeDbType.Numeric, 1),
-			new DBFField("NOMDOK", NativeDbType.CHAR, 16),
-			new DBFField("FAM", NativeDbType.CHAR, 30),
-			new DBFField("NAME", NativeDbType.CHAR, 30),
-			new DBFField("OTCH", NativeDbType.CHAR, 30),
-			new DBFField("POL", NativeDbType.CHAR, 1),
+			new DBFField("NOMDOK", NativeDbType.Char, 16),
+			new DBFField("FAM", NativeDbType.Char, 30),
+			new DBFField("NAME", NativeDbType.Char, 30),
+			new DBFField("OTCH", NativeDbType.Char, 30),
+			new DBFField("POL", NativeDbType.Char, 1),
 			new DBFField("DROD", NativeDbType.Date),
-			new DBFField("SNILS", NativeDbType.CHAR, 14),
-			new DBFField("KODADR", NativeDbType.CHAR, 11),
-			new DBFField("STREET", NativeDbType.CHAR, 30),
+			new DBFField("SNILS", NativeDbType.Char, 14),
+			new DBFField("KODADR", NativeDbType.Char, 11),
+			new DBFField("STREET", NativeDbType.Char, 30),
 			new DBFField("HOUSE", NativeDbType.Numeric, 4),
-			new DBFField("HOUSELET", NativeDbType.CHAR, 1),
+			new DBFField("HOUSELET", NativeDbType.Char, 1),
 			new DBFField("BLOCK", NativeDbType.Numeric, 2),
 			new DBFField("FLAT", NativeDbType.Numeric, 4),
-			new DBFField("FLATLET", NativeDbType.CHAR, 1),
-			new DBFField("VIL", NativeDbType.CHAR, 1),
-			new DBFField("SOC", NativeDbType.CHAR, 3),
-			new DBFField("CAT1", NativeDbType.CHAR, 3),
-			new DBFField("CAT2", NativeDbType.CHAR, 3),
-			new DBFField("CAT3", NativeDbType.CHAR, 3),
-			new DBFField("SOST_R", NativeDbType.CHAR, 1),
-			new DBFField("APU_PR", NativeDbType.CHAR, 4),
+			new DBFField("FLATLET", NativeDbType.Char, 1),
+			new DBFField("VIL", NativeDbType.Char, 1),
+			new DBFField("SOC", NativeDbType.Char, 3),
+			new DBFField("CAT1", NativeDbType.Char, 3),
+			new DBFField("CAT2", NativeDbType.Char, 3),
+			new DBFField("CAT3", NativeDbType.Char, 3),
+			new DBFField("SOST_R", NativeDbType.Char, 1),
+			new DBFField("APU_PR", NativeDbType.Char, 4),
 			new DBFField("D_UCHET", NativeDbType.Logical, 1),
 			new DBFField("DATR", NativeDbType.Date),
 			new DBFField("DAT_O", NativeDbType.Date)
@@ -107,13 +107,13 @@ namespace AKUZ.Server
 
 		private static DBFField[] FieldsOfCopyright = new DBFField[]
 		{
-			new DBFField("LPU", NativeDbType.CHAR, 4),
-			new DBFField("PROGRAM", NativeDbType.CHAR, 200),
-			new DBFField("NAME", NativeDbType.CHAR, 200),
-			new DBFField("INN", NativeDbType.CHAR, 12),
-			new DBFField("KPP", NativeDbType.CHAR, 9),
-			new DBFField("PHONE", NativeDbType.CHAR, 50),
-			new DBFField("EMAIL", NativeDbType.CHAR, 50)
+			new DBFField("LPU", NativeDbType.Char, 4),
+			new DBFField("PROGRAM", NativeDbType.Char, 200),
+			new DBFField("NAME", NativeDbType.Char, 200),
+			new DBFField("INN", NativeDbType.Char, 12),
+			new DBFField("KPP", NativeDbType.Char, 9),
+			new DBFField("PHONE", NativeDbType.Char, 50),
+			new DBFField("EMAIL", NativeDbType.Char, 50)
 		};
 
 		private enum FieldsSPO
@@ -139,17 +139,17 @@ namespace AKUZ.Server
 		/// </summary>
 		private static DBFField[] FieldsOfSPO = new DBFField[]
 		{
-			new DBFField("LPU", NativeDbType.CHAR, 4),
-			new DBFField("TALON", NativeDbType.CHAR, 6),
-			new DBFField("KOD", NativeDbType.CHAR, 7),
+			new DBFField("LPU", NativeDbType.Char, 4),
+			new DBFField("TALON", NativeDbType.Char, 6),
+			new DBFField("KOD", NativeDbType.Char, 7),
 			new DBFField("KOD_V", NativeDbType.Numeric, 3),
 			new DBFField("DATN", NativeDbType.Date),
 			new DBFField("DATK", NativeDbType.Date),
-			new DBFField("CEL", NativeDbType.CHAR, 2),
-			new DBFField("ISHOD", NativeDbType.CHAR, 2),
-			new DBFField("VID_O", NativeDbType.CHAR, 1),
-			new DBFField("REE", NativeDbType.CHAR, 1),
-			new DBFField("PV", NativeDbType.CHAR, 3),
+			new DBFField("CEL", NativeDbType.Char, 2),
+			new DBFField("ISHOD", NativeDbType.Char, 2),
+			new DBFField("VID_O", NativeDbType.Char, 1),
+			new DBFField("REE", NativeDbType.Char, 1),
+			new DBFField("PV", NativeDbType.Char, 3),
 			new DBFField("STO", NativeDbType.Numeric, 9, 2),
 			new DBFField("DATR", NativeDbType.Date)
 		};
@@ -177,18 +177,18 @@ namespace AKUZ.Server
 		/// </summary>
 		private static DBFField[] FieldsOfMKB = new DBFField[]
 		{
-			new DBFField("LPU", NativeDbType.CHAR, 4),
-			new DBFField("TALON", NativeDbType.CHAR, 6),
-			new DBFField("KOD", NativeDbType.CHAR, 7),
+			new DBFField("LPU", NativeDbType.Char, 4),
+			new DBFField("TALON", NativeDbType.Char, 6),
+			new DBFField("KOD", NativeDbType.Char, 7),
 			new DBFField("KOD_V", NativeDbType.Numeric, 3),
-			new DBFField("MKB", NativeDbType.CHAR, 5),
-			new DBFField("HARAK", NativeDbType.CHAR, 1),
-			new DBFField("TRAVM", NativeDbType.CHAR, 2),
-			new DBFField("KATEG", NativeDbType.CHAR, 2),
-			new DBFField("VID", NativeDbType.CHAR, 1),
-			new DBFField("AKTIV", NativeDbType.CHAR, 1),
-			new DBFField("PROF", NativeDbType.CHAR, 1),
-			new DBFField("STADIA", NativeDbType.CHAR, 1)
+			new DBFField("MKB", NativeDbType.Char, 5),
+			new DBFField("HARAK", NativeDbType.Char, 1),
+			new DBFField("TRAVM", NativeDbType.Char, 2),
+			new DBFField("KATEG", NativeDbType.Char, 2),
+			new DBFField("VID", NativeDbType.Char, 1),
+			new DBFField("AKTIV", NativeDbType.Char, 1),
+			new DBFField("PROF", NativeDbType.Char, 1),
+			new DBFField("STADIA", NativeDbType.Char, 1)
 		};
 		private static DBFWriter WriterMKB = null;
 
@@ -219,22 +219,22 @@ namespace AKUZ.Server
 		/// </summary>
 		private static DBFField[] FieldsOfPOS = new DBFField[]
 		{
-			new DBFField("LPU", NativeDbType.CHAR, 4),
-			new DBFField("TALON", NativeDbType.CHAR, 6),
-			new DBFField("KOD", NativeDbType.CHAR, 7),
+			new DBFField("LPU", NativeDbType.Char, 4),
+			new DBFField("TALON", NativeDbType.Char, 6),
+			new DBFField("KOD", NativeDbType.Char, 7),
 			new DBFField("DATR", NativeDbType.Date),
 			new DBFField("KOD_V", NativeDbType.Numeric, 3),
-			new DBFField("KODV", NativeDbType.CHAR, 3),
-			new DBFField("CEL", NativeDbType.CHAR, 2),
-			new DBFField("VID", NativeDbType.CHAR, 1),
-			new DBFField("GDE", NativeDbType.CHAR, 1),
-			new DBFField("OPLATA", NativeDbType.CHAR, 1),
-			new DBFField("VID_O", NativeDbType.CHAR, 1),
-			new DBFField("REE", NativeDbType.CHAR, 1),
-			new DBFField("PV", NativeDbType.CHAR, 3),
+			new DBFField("KODV", NativeDbType.Char, 3),
+			new DBFField("CEL", NativeDbType.Char, 2),
+			new DBFField("VID", NativeDbType.Char, 1),
+			new DBFField("GDE", NativeDbType.Char, 1),
+			new DBFField("OPLATA", NativeDbType.Char, 1),
+			new DBFField("VID_O", NativeDbType.Char, 1),
+			new DBFField("REE", NativeDbType.Char, 1),
+			new DBFField("PV", NativeDbType.Char, 3),
 			new DBFField("STO", NativeDbType.Numeric, 9),
-			new DBFField("KOD_PGG", NativeDbType.CHAR, 8),
-			new DBFField("PERV", NativeDbType.CHAR, 1),
+			new DBFField("KOD_PGG", NativeDbType.Char, 8),
+			new DBFField("PERV", NativeDbType.Char, 1),
 			new DBFField("LGOT_F", NativeDbType.Logical, 1),
 			new DBFField("LGOT_R", NativeDbType.Logical, 1)
 		};

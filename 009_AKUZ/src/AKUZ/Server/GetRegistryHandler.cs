@@ -1,6 +1,6 @@
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Common;
 using PriteTra.Expression;
 using System;

@@ -149,7 +149,7 @@ namespace AKUZ.Server
             {
                 // The link is written at commit stage, inside the same transaction, so the
                 // registration row already exists when the event points to it.
-                if (stage == NotifyStage.PROCESS_COMMIT && process.Object is MEDICALCARD_REGISTRATION)
+                if (stage == NotifyStage.After && process.Object is MEDICALCARD_REGISTRATION)
                 {
                     MEDICALCARD_REGISTRATION medrec = (MEDICALCARD_REGISTRATION)process.Object;
 
@@ -170,7 +170,7 @@ namespace AKUZ.Server
                         cmd.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("mcr", medrec.PrimaryKey, PriteTra.Parsing.VCDBType.Guid));
                         cmd.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("ev", medrec.EmergencyEvent.PrimaryKey, PriteTra.Parsing.VCDBType.Guid));
 
-                        PriteTra.LogFile.SqlLogFile.ExecuteAndLog(cmd, PriteTra.Common.SqlCommandType.Update, ct);
+                        PriteTra.LogFile.SqlLogFile.ExecuteAndLog(cmd, PriteTra.Common.SqlCommandType.NonQuery, ct);
                     }
                 }
             }
@@ -178,7 +178,7 @@ namespace AKUZ.Server
             {
                 // The unlink is done at begin stage, so the event stops referencing the
                 // registration before the registration row is deleted.
-                if (stage == NotifyStage.PROCESS_BEGIN && process.Object is MEDICALCARD_REGISTRATION)
+                if (stage == NotifyStage.Before && process.Object is MEDICALCARD_REGISTRATION)
                 {
                     MEDICALCARD_REGISTRATION medrec = (MEDICALCARD_REGISTRATION)process.Object;
 
@@ -197,7 +197,7 @@ namespace AKUZ.Server
                         cmd.CommandText = sql;
                         cmd.Parameters.Add(PriteTra.Parsing.Parser.Current.CreateParameter("mcr", medrec.PrimaryKey, PriteTra.Parsing.VCDBType.Guid));
 
-                        PriteTra.LogFile.SqlLogFile.ExecuteAndLog(cmd, PriteTra.Common.SqlCommandType.Update, ct);
+                        PriteTra.LogFile.SqlLogFile.ExecuteAndLog(cmd, PriteTra.Common.SqlCommandType.NonQuery, ct);
                     }
                 }
             }

@@ -13,13 +13,13 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 
 using AKUZ.Server.Holders;
 using AKUZ.Server.Services.HostService;
-using RaldaVia.Common;
-using RaldaVia.Common.Logging;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Common;
+using VCLib.Common.Logging;
+using VCLib.Extensions.BaseObject;
 
 using Path = PriteTra.Expression.Path;
 
@@ -324,7 +324,7 @@ namespace AKUZ.Server
                 var holder = _enumHolder.Get<EnumHolder>();
                 AKUZ.Entities.AMBULANCE_EVENT event_ = (AKUZ.Entities.AMBULANCE_EVENT)card.Apartment.GetInstance(type, true);
                 event_.EventDate.Value = LocalConfiguration.GetDateTime().Date;
-                event_.EventPerpose = ((BaseEnumHolder)holder)["DirectionPerpose", 7, null].GetTheSame<RaldaVia.Entities.ENUMS>(event_.Apartment);
+                event_.EventPerpose = ((BaseEnumHolder)holder)["DirectionPerpose", 7, null].GetTheSame<VCLib.Entities.ENUMS>(event_.Apartment);
                 event_.AmbulanceCard = card;
 
                 AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION entry = (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)event_.EntryToDoctorInspections.AddNewChild();

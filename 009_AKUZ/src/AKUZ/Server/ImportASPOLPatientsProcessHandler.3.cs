@@ -6,8 +6,8 @@ using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using System.Data.Odbc;
 
-using RaldaVia.Common;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Common;
+using VCLib.Extensions.BaseObject;
 
 using PriteTra.Expression;
 using PriteTra.Entities;
@@ -119,7 +119,7 @@ namespace AKUZ.Server
 					null, 
 					ObjectDescriptionHelper.CurrentSet.GetObjectDescription(INSURANCE_COMPANY.ClassName)
 					);
-				var iFOMS = (INSURANCE_COMPANY)RaldaVia.Entities.RaldaViaDataObject.GetObject(INSURANCE_COMPANY.ClassName, new Criterion(ORGANIZATION.siaCode, new ConstOperand("99")), null, false, false);
+				var iFOMS = (INSURANCE_COMPANY)VCLib.Entities.VCLibDataObject.GetObject(INSURANCE_COMPANY.ClassName, new Criterion(ORGANIZATION.siaCode, new ConstOperand("99")), null, false, false);
 				var cities = new Dictionary<string, CITY>();
 				var localStreetBuffer = new Dictionary<string, STREET>();
 
@@ -1038,7 +1038,7 @@ namespace AKUZ.Server
 												if (events.as_mkb_list != null && events.as_mkb_list.Count > 0)
 												{
 													int ishod_pos;
-													RaldaVia.Entities.ENUMS result;
+													VCLib.Entities.ENUMS result;
 													int myformatharak;
 													// The diagnosis code is cut to 5 characters, then
 													// trimmed.

@@ -12,7 +12,7 @@ using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
-using RaldaVia.Common;
+using VCLib.Common;
 
 namespace AKUZ.Server
 {

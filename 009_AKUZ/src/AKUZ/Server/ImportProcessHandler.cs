@@ -11,7 +11,7 @@ using System.Text;
 using AKUZ.Entities;
 using AKUZ.Common;
 using PriteTra.Expression;
-using RaldaVia.Common;
+using VCLib.Common;
 using PriteTra.Server.Processing;
 using System.Threading;
 using PriteTra.LogFile;
@@ -136,7 +136,7 @@ namespace AKUZ.Server
                 com.Connection = trans.Connection;
                 com.CommandText = "alter table AKUZ.T_MKB disable trigger all";
                 com.CommandType = CommandType.Text;
-                SqlLogFile.ExecuteAndLog(com, SqlCommandType.ExecuteNonQuery, ctn);
+                SqlLogFile.ExecuteAndLog(com, SqlCommandType.NonQuery, ctn);
             }
             else if (process.Name == RecalcTreeParamsProcess.Name)
             {
@@ -150,7 +150,7 @@ namespace AKUZ.Server
                 // Recalculating the whole tree can run for a long time, so the timeout is set to
                 // 6000 seconds.
                 com.CommandTimeout = 6000;
-                SqlLogFile.ExecuteAndLog(com, SqlCommandType.ExecuteNonQuery, ctn);
+                SqlLogFile.ExecuteAndLog(com, SqlCommandType.NonQuery, ctn);
             }
             base.Execute(process, processOutput);
         }

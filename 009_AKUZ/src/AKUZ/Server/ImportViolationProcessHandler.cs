@@ -111,7 +111,7 @@ namespace AKUZ.Server
                                 cmd.Connection = transaction.Connection;
                                 cmd.CommandText = command;
                                 cmd.CommandType = CommandType.Text;
-                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Update, ct);
+                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.NonQuery, ct);
                             }
                             // Must run after the delete and before the update, because the update
                             // finds the new rows by their null user column.
@@ -128,7 +128,7 @@ namespace AKUZ.Server
                                 cmd.Connection = transaction.Connection;
                                 cmd.CommandText = command;
                                 cmd.CommandType = CommandType.Text;
-                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Update, ct);
+                                SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.NonQuery, ct);
                             }
                         }
                         finally

@@ -293,7 +293,7 @@ namespace AKUZ.Server
                 if (session != null)
                     process.Add(new Process("IndicatorPanelSwitchOff", session));
             }
-            if (stage == NotifyStage.Commit && process.Name == "KERNEL_SAVE")
+            if (stage == NotifyStage.AfterCommit && process.Name == "KERNEL_SAVE")
             {
                 EQUEUE_TABLO et = process.Object as EQUEUE_TABLO;
                 et.FetchAttributes = new PathsCollection().Plus(
@@ -1024,7 +1024,7 @@ namespace AKUZ.Server
                 history.SessionID.Value = session;
                 history.VisitPlaceCode.Value = visitPlaceCode;
                 history.PanelValue.Value = panelValue;
-                USERS user = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                USERS user = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
                 if (user != null)
                     history.CreatorUser = user.GetTheSame(history.Apartment);
                 history.CreationDateTime.Value = LocalConfiguration.GetDateTime();

@@ -465,7 +465,7 @@ namespace AKUZ.Server
 			// passes, and so does a longer code such as "A53.90"?, since it sorts after "A53.9"…
 			// only codes strictly greater than "A51.0" and strictly less than "A53.9" are
 			// exported.
-			criteria.Add(new Criterion(KVD_NOTIFICATION.siaMkb, new ConstOperand("A51.0"), CriterionOperator.More));
+			criteria.Add(new Criterion(KVD_NOTIFICATION.siaMkb, new ConstOperand("A51.0"), CriterionOperator.Greater));
 			criteria.Add(new Criterion(KVD_NOTIFICATION.siaMkb, new ConstOperand("A53.9"), CriterionOperator.Less));
 			criteria.Add(new Criterion(new Path(KVD_NOTIFICATION.sipKvdPatient, KVD_PATIENT.siaAnonymous), new ConstOperand(false)));
 			query.ReturnAttributes.Add(new Path(KVD_NOTIFICATION.sipKvdPatient, KVD_PATIENT.siaLastName));
@@ -497,7 +497,7 @@ namespace AKUZ.Server
 				// The date bounds are also strict. A diagnosis dated exactly on dateBegin or
 				// dateEnd is left out. If the end value carries a midnight time, the whole last
 				// day is dropped as well.
-				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDiagDate, new ConstOperand(dateBegin), CriterionOperator.More));
+				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDiagDate, new ConstOperand(dateBegin), CriterionOperator.Greater));
 				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDiagDate, new ConstOperand(dateEnd), CriterionOperator.Less));
 				criteria.Add(new Criterion(new Path(KVD_NOTIFICATION.sipNotifyAddress, PATIENT_ADDRESS.sipCity, CITY.sipRajon), new ConstOperand((ConstOperand)null), true));
 			}
@@ -506,7 +506,7 @@ namespace AKUZ.Server
 				// In this branch the range is applied to the registration date, not the diagnosis
 				// date. This criterion also keeps only patients whose real-address city name
 				// equals the literal shown.
-				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDate, new ConstOperand(dateBegin), CriterionOperator.More));
+				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDate, new ConstOperand(dateBegin), CriterionOperator.Greater));
 				criteria.Add(new Criterion(KVD_NOTIFICATION.siaDate, new ConstOperand(dateEnd), CriterionOperator.Less));
 				criteria.Add(new Criterion(new Path(KVD_NOTIFICATION.sipKvdPatient, KVD_PATIENT.sipAddressReal, PATIENT_ADDRESS.sipCity, CITY.siaName), new ConstOperand("Казань")));
 			}

@@ -30,7 +30,7 @@ namespace AKUZ.Server
         {
             // All work happens in the Prepare stage, before the process commits, so changes made
             // to the object here are saved together with it.
-            if (stage == NotifyStage.Prepare)
+            if (stage == NotifyStage.Before)
             {
                 var obj = (BaseObject)process.Object;
                 if (process.Name == "Save")

@@ -377,7 +377,7 @@ namespace AKUZ.Server
                 register_item_by_reg.Add(new Criterion(REGISTER_ITEM.sipRegister, new ConstOperand(null)));
                 criteria.Add(new CriterionChildExists("AKUZ.REGISTER_ITEM", builder.RegisterItems, register_item_by_reg));
             }
-            criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateBegin.Value), CriterionOperator.MoreOrEquals));
+            criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateBegin.Value), CriterionOperator.GreaterOrEqual));
             // The upper bound is the day after DateEnd with a strict comparison, so services at
             // any time on the last day are included.
             criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateEnd.Value.AddDays(1)), CriterionOperator.LessThan));
@@ -447,7 +447,7 @@ namespace AKUZ.Server
                         {
                             case 0:
                                 Criteria family_doc_new_current_cond = new Criteria();
-                                family_doc_new_current_cond.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.MoreOrEquals));
+                                family_doc_new_current_cond.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.GreaterOrEqual));
                                 Criteria family_doc_cond_1 = new Criteria(ConditionType.Or);
                                 family_doc_cond_1.Add(new Criterion(new Path(VISIT.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand(new string[] { "115", "009", "111", "039", "112", "230" }), CriterionOperator.In));
                                 Criteria family_doc_cond_2 = new Criteria(ConditionType.Or);
@@ -467,7 +467,7 @@ namespace AKUZ.Server
                                 break;
                             case 1:
                                 Criteria family_doc_cond = new Criteria();
-                                family_doc_cond.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.MoreOrEquals));
+                                family_doc_cond.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.GreaterOrEqual));
                                 family_doc_cond.Add(new Criterion(new Path(VISIT.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand(new string[] { "115", "009", "111", "039", "112", "230" }), CriterionOperator.In, true));
                                 family_doc_cond.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipEventType), new BaseObjectOperand("VCLib.ENTITIES", 646), true));
                                 Criteria family_doc_cond_4 = new Criteria(ConditionType.Or);

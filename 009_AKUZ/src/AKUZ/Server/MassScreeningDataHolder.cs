@@ -8,9 +8,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using Microsoft.IO;
-using RaldaVia.Common;
-using RaldaVia.Common.Logging;
-using RaldaVia.Entities;
+using VCLib.Common;
+using VCLib.Common.Logging;
+using VCLib.Entities;
 
 namespace AKUZ.Server
 {
@@ -163,7 +163,7 @@ namespace AKUZ.Server
             // is kept.
             if (!(contingent is null) && !(riskGroup is null) && !(enums is null))
                 _defaultBOForPrgDiagnostics =
-                    AKUZ.Processes.MassScreeningDataProcesses.GetDefaultBaseObjectsForPrgDiagnosticsProcess.MapObjectsToBOArray(contingent, riskGroup, enums);
+                    PELVETEC.Processes.MassScreeningDataProcesses.GetDefaultBaseObjectsForPrgDiagnosticsProcess.MapObjectsToBOArray(contingent, riskGroup, enums);
         }
 
         private MassScreeningFileDto GetDtoFromFileData(byte[] data)

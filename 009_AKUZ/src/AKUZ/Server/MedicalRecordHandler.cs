@@ -41,7 +41,7 @@ namespace AKUZ.Server
 
                     // текущий пользователь по умолчанию
                     if (mRecord.Users == null)
-                        mRecord.Users = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                        mRecord.Users = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
 
                     if (mRecord is AMBULANCE_CARD_RECORD) {
                         AMBULANCE_CARD_RECORD acr = (mRecord as AMBULANCE_CARD_RECORD);
@@ -58,7 +58,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if (stage == NotifyStage.AfterSuccess && process.Name == "KERNEL_DELETE" && process.Object is MEDICAL_RECORD)
+            else if (stage == NotifyStage.After && process.Name == "KERNEL_DELETE" && process.Object is MEDICAL_RECORD)
             {
                 CancellationToken cancelToken;
                 // Uses the delete's own transaction, so the link rows go or stay together with the

@@ -79,7 +79,7 @@ namespace AKUZ.Server
 				// The registration can be either a CHILD_REGISTRATION or a
 				// MEDICALCARD_REGISTRATION. Both branches are listed because FillZap and FillSluch
 				// read each subtype differently.
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sipSex, RaldaVia.Entities.ENUMS.siaCode));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sipSex, VCLib.Entities.ENUMS.siaCode));
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.siaDataBurn));
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber));
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sichMultipleBorn));
@@ -346,7 +346,7 @@ namespace AKUZ.Server
 
 			EnumHolder currentEnumHolder = SchetBuilder.CurrentEnumHolder;
 			
-			RaldaVia.Entities.ENUMS hospType;
+			VCLib.Entities.ENUMS hospType;
 			// A mother's registration gives its own hospitalization type and lists low-weight
 			// newborns in VNOV_M. A child registration takes the type from its parent
 			// registration.
@@ -387,7 +387,7 @@ namespace AKUZ.Server
 				schetSluch.EXTR.Value = 2;
 			}
 
-			RaldaVia.Entities.ENUMS divisionType = movementResult.Division.DivisionType;
+			VCLib.Entities.ENUMS divisionType = movementResult.Division.DivisionType;
 			// Division type 2 maps to USL_OK 1, VIDPOM 31, IDSP 32. Types 8, 9 and 10 share USL_OK
 			// 2, VIDPOM 13, IDSP 34. Any other type leaves all three unset and adds a message.
 			if (divisionType.EqualsTo(currentEnumHolder["DivisionType", 2, (Apartment)null]))

@@ -337,7 +337,7 @@ namespace AKUZ.Server
                     MOVEMENT_RESULT.sipMedicalcardRegistration,
                     new StepAs("AKUZ.CHILD_REGISTRATION"),
                     CHILD_REGISTRATION.sipSex,
-                    RaldaVia.Entities.ENUMS.siaCode));
+                    VCLib.Entities.ENUMS.siaCode));
 
                 pc.Add(new Path(
                     MOVEMENT_RESULT.sipMedicalcardRegistration,
@@ -855,7 +855,7 @@ namespace AKUZ.Server
             }
 
             BaseEnumHolder eh = SchetBuilder.CurrentEnumHolder;
-            RaldaVia.Entities.ENUMS be;
+            VCLib.Entities.ENUMS be;
 
             if(mr.MedicalcardRegistration is MEDICALCARD_REGISTRATION)
             {

@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;

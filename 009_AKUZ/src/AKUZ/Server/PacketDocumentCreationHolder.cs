@@ -139,7 +139,7 @@ namespace AKUZ.Server
         {
             base.Notify(stage, process, processOutput);
 
-            if (stage == NotifyStage.HolderUpdate)
+            if (stage == NotifyStage.AfterCommit)
             {
                 // On a holder update, the queue is rebuilt from the active rules. Rules that were
                 // already queued keep their next-run time, and new ones are due immediately.

@@ -15,7 +15,7 @@ using VCLib.Diagnostics.Configuration;
 	/// Answers the current session's post, worker, facility and organization as query parameters,
 	/// filling them lazily from LocalConfiguration when the base holder has no value.
 	/// </summary>
-	public class ParametersHolder: PriteTra.Server.Holders.ParametersHolder
+	public class ParametersHolder: PriteTra.Common.Holders.ParametersHolder
 	{
 	    #region Методы 
 

@@ -153,7 +153,7 @@ namespace AKUZ.Server
 		{
 			switch (stage)
 			{
-				case NotifyStage.AfterSave:
+				case NotifyStage.After:
 					switch (process.Name)
 					{
 						case KernelInsertProcess.Name:

@@ -73,7 +73,7 @@ namespace AKUZ.Server
         {
             // Acts only after the result is applied, so the source row and its identifiers already
             // exist when list rows are derived from it.
-            if (stage == NotifyStage.AfterSuccessfullResultApply)
+            if (stage == NotifyStage.AfterCommit)
             {
                 switch (process.Name)
                 {
@@ -295,7 +295,7 @@ namespace AKUZ.Server
                                 query1.ReturnAttributes.Add(PATIENT_MEDICATIONS_LIST.siaObjId);
                                 // Matches list rows by ObjId only, across all source entities the
                                 // list draws from.
-                                query1.Condition = new Criterion(PATIENT_MEDICATIONS_LIST.siaObjId, lexemList, CriterionOperator.IN);
+                                query1.Condition = new Criterion(PATIENT_MEDICATIONS_LIST.siaObjId, lexemList, CriterionOperator.In);
                                 foreach(PATIENT_MEDICATIONS_LIST item in query1.Run())
                                 {
                                     if (dates.Count > 0)

@@ -93,7 +93,7 @@ namespace AKUZ.Server
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
             Criteria outerCriteria = new Criteria(ConditionType.And);
-            criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year,1,1)), CriterionOperator.MoreOrEqual));
+            criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year,1,1)), CriterionOperator.GreaterOrEqual));
             criteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
 
             criteria.Add(outerCriteria);
@@ -197,7 +197,7 @@ namespace AKUZ.Server
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(SCHEDULED_VACCINATION.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
             outerCriteria = new Criteria(ConditionType.And);
-            outerCriteria.Add(new Criterion(new Path(SCHEDULED_VACCINATION.siaScheduledDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.MoreOrEqual));
+            outerCriteria.Add(new Criterion(new Path(SCHEDULED_VACCINATION.siaScheduledDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
             outerCriteria.Add(new Criterion(new Path(SCHEDULED_VACCINATION.siaScheduledDate), new ConstOperand(new DateTime(year, 12, 31)), CriterionOperator.LessOrEqual));
             criteria.Add(outerCriteria);
             patientQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(SCHEDULED_VACCINATION.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode));
@@ -221,7 +221,7 @@ namespace AKUZ.Server
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
             outerCriteria = new Criteria(ConditionType.And);
-            outerCriteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.MoreOrEqual));
+            outerCriteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
             outerCriteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 12, 31)), CriterionOperator.LessOrEqual));
             criteria.Add(outerCriteria);
             patientQuery.Condition = criteria;
@@ -396,7 +396,7 @@ namespace AKUZ.Server
                     patientQuery.Top = 1;
                     criteria = new Criteria();
                     criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(patientsQr[0])));
-                    criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(scv.ScheduledDate.Value), CriterionOperator.MoreOrEqual));
+                    criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(scv.ScheduledDate.Value), CriterionOperator.GreaterOrEqual));
 
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(VACCINATION_ACCEPT.sicVaccinationLinkLibrarys);
@@ -433,7 +433,7 @@ namespace AKUZ.Server
                         patientQuery.Top = 1;
                         criteria = new Criteria();
                         criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(patientsQr[0])));
-                        criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(scv.ScheduledDate.Value), CriterionOperator.MoreOrEqual));
+                        criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(scv.ScheduledDate.Value), CriterionOperator.GreaterOrEqual));
 
                         cce = new CriterionChildExists();
                         cce.Path = new Path(VACCINATION_CANCEL.sicVaccinationLinkVtypes);
@@ -463,7 +463,7 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(patientsQr[0])));
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.Less));
             Criteria innerC = new Criteria(ConditionType.Or);
-            innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.MoreOrEqual));
+            innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
             innerC.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(null), CriterionOperator.IsNull));
             criteria.Add(innerC);
             patientQuery.Condition = criteria;
@@ -568,7 +568,7 @@ namespace AKUZ.Server
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient), new BaseObjectOperand(patientsQr[0])));
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
-            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.MoreOrEqual));
+            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
 
             patientQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.sichBranchSettings));
             patientQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode));
@@ -649,7 +649,7 @@ namespace AKUZ.Server
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(PatientID)));
             criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year + 1, 1, 1)), CriterionOperator.LessOrEqual));
-            criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.MoreOrEqual));
+            criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(new DateTime(year, 1, 1)), CriterionOperator.GreaterOrEqual));
             // Only routes for research with this service code are treated as HIV screening.
             criteria.Add(new Criterion(new Path(ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaCode), new ConstOperand("A26.06.049.001")));
             patientQuery.ReturnAttributes = new PathsCollection()

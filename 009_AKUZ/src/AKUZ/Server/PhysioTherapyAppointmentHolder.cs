@@ -1134,8 +1134,8 @@ namespace AKUZ.Server
             PriteTra.Expression.Query query = new Query("AKUZ.PHYSIOTHERAPY_OCCUPIED_PLACE");
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(PHYSIOTHERAPY_OCCUPIED_PLACE.sichStatus, new ConstOperand(2), true));
-            criteria.Add(new Criterion(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaPrgDeviceID), new ConstOperand(prgGuids.ToArray()), CriterionOperator.IN));
-            criteria.Add(new Criterion(PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordDate, new ConstOperand(dates.ToArray()), CriterionOperator.IN));
+            criteria.Add(new Criterion(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaPrgDeviceID), new ConstOperand(prgGuids.ToArray()), CriterionOperator.In));
+            criteria.Add(new Criterion(PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordDate, new ConstOperand(dates.ToArray()), CriterionOperator.In));
             query.ReturnAttributes.Add(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaSessionCount));
             query.ReturnAttributes.Add(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaName));
             query.ReturnAttributes.Add(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordDate));

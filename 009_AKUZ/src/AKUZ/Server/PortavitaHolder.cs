@@ -3,21 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using RaldaVia.Common;
-using RaldaVia.Common.Logging;
+using VCLib.Common;
+using VCLib.Common.Logging;
 using PriteTra.Common;
 using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.Description;
 using AKUZ.Entities;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using System.Web;
 using NHapiTools.Base.Net;
 using NHapi.Base.Parser;
 using NHapi.Model.V24.Message;
 using NHapi.Model.V24.Group;
 using NHapi.Model.V24.Datatype;
-using RaldaVia.Exceptions;
+using VCLib.Exceptions;
 using RestSharp;
 
 

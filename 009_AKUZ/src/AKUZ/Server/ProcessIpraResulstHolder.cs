@@ -217,7 +217,7 @@ namespace AKUZ.Server
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.HandleObject && process.Object is BaseObject)
+            if (stage == NotifyStage.After && process.Object is BaseObject)
             {
                 BaseObject bo = (BaseObject)process.Object;
                 switch (process.Name)

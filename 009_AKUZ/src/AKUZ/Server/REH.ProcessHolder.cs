@@ -6,11 +6,11 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
 
-using RaldaVia.Common;
-using RaldaVia.Diagnostics;
-using RaldaVia.Expressions;
-using RaldaVia.Processing;
-using RaldaVia.Tools;
+using VCLib.Common;
+using VCLib.Diagnostics;
+using VCLib.Expressions;
+using VCLib.Processing;
+using VCLib.Tools;
 
 using PriteTra.Common;
 using PriteTra.Entities;

@@ -403,7 +403,7 @@ namespace AKUZ.Server
 							command.Parameters.Add(Parser.Current.CreateParameter("CaseFlag", false));
 							command.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
 
-							using (var rdr = (IDataReader)SqlLogFile.ExecuteAndLog(command, SqlCommandType.DataReader, cancellationToken))
+							using (var rdr = (IDataReader)SqlLogFile.ExecuteAndLog(command, SqlCommandType.Reader, cancellationToken))
 							{
 								if (rdr.Read())
 								{
@@ -453,7 +453,7 @@ namespace AKUZ.Server
 					command.Parameters.Add(Parser.Current.CreateParameter("CaseFlag", true));
 					command.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
 
-					using (var rdr = (IDataReader)SqlLogFile.ExecuteAndLog(command, SqlCommandType.DataReader, cancellationToken))
+					using (var rdr = (IDataReader)SqlLogFile.ExecuteAndLog(command, SqlCommandType.Reader, cancellationToken))
 					{
 						if (rdr.Read())
 						{

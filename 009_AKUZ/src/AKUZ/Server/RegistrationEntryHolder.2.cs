@@ -6,7 +6,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using VCLib.Entities;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 
 namespace AKUZ.Server
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using PriteTra.Entities;
 using PriteTra.Common;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using System.Data;
 using PriteTra.Expression;
 using VCLib.Common;
@@ -235,7 +235,7 @@ namespace AKUZ.Server
                 // The case must have started within 14 days before the ticket's work date. For a
                 // work date of 20 March, only cases dated after 6 March qualify, and anything
                 // older opens a new case.
-                afCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(theTicket.WorkScheduleItem.WorkDate.Value.AddDays(-14)), CriterionOperator.More));
+                afCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(theTicket.WorkScheduleItem.WorkDate.Value.AddDays(-14)), CriterionOperator.Greater));
                 afQuery.Condition = afCriteria;
                 // Cases are ordered by event date with the flag set; because Top is 1, a single
                 // case is the one chosen from several candidates.

@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using EHR.Entities;
 using PriteTra;
 using PriteTra.Common;

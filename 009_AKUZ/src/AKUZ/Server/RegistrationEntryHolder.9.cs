@@ -100,7 +100,7 @@ namespace AKUZ.Server
             // booking.
             if (QueryExists.Run().Count > 0)
             {
-                entryInfo.Result = Entities.ENTRY_BASE.EntryResult.DUPLICATE;
+                entryInfo.Result = Entities.ENTRY_BASE.EntryResult.DuplicateEntry;
                 entryInfo.Error = "Запись к этому специалисту уже существует!";
                 return false;
             }

@@ -435,7 +435,7 @@ namespace AKUZ.Server
         /// Cached quotas keyed by resource id, then by a string key. They are rebuilt whole on
         /// start and per resource on change, and emptied on stop.
         /// </summary>
-        private IDictionary<int, IDictionary<string, AKUZ.Processes.QuotaData>> Quotas = new System.Collections.Generic.Dictionary<int, IDictionary<string, AKUZ.Processes.QuotaData>>();
+        private IDictionary<int, IDictionary<string, PELVETEC.Processes.QuotaData>> Quotas = new System.Collections.Generic.Dictionary<int, IDictionary<string, PELVETEC.Processes.QuotaData>>();
         private IDictionary<int, System.Collections.Generic.Dictionary<int, Guid>> ResourcesGroupsByResources = new Dictionary<int, System.Collections.Generic.Dictionary<int, Guid>>();
         private IDictionary<int, Dictionary<Guid, Guid>> ResourcesGroupsByDivisions = new Dictionary<int, Dictionary<Guid, Guid>>();
         private IDictionary<int, System.Collections.Generic.Dictionary<Guid, HashSet<int>>> ResourcesGroupsQuotaRules = new Dictionary<int, System.Collections.Generic.Dictionary<Guid, HashSet<int>>>();

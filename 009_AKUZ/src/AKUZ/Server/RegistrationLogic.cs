@@ -7,7 +7,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Entities;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Processes.LowLevel;
 using VCLib.WebApi.Entities;
 using VCLib.Smev.SmevNSI;

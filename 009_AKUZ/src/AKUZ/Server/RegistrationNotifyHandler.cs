@@ -19,7 +19,7 @@ public class RegistrationNotifyHandler : BaseHandler
     /// </summary>
     public override void Notify ( PriteTra.Common.NotifyStage stage , VCLib.Common.Process process , VCLib.Common.ProcessOutput processOutput )
     { BaseObject obj = ( BaseObject ) process.Object ;
-        if (stage == NotifyStage.PreExecute)
+        if (stage == NotifyStage.Before)
         { string processName = obj.Description.RootDescription.Name ;
             switch (processName)
             {
@@ -34,14 +34,14 @@ public class RegistrationNotifyHandler : BaseHandler
         // Runs after the change is saved, so a message is only sent for a registration that was
         // actually stored. The message object and type come from the parameters set during
         // PreExecute; if neither message class is present, nothing is sent.
-        if (stage == NotifyStage.PostExecute)
+        if (stage == NotifyStage.After)
         { var MessageObject = process.GetParameterValue ( "JSonObject" ) ;
             var MessageType = ( string ) process.GetParameterValue ( "AttachmentMessageType" ) ;
             if (MessageObject is AKUZ.MessageObjects.Attachment attachment)
-            { AKUZ.Processes.SendAttachmentsProcess.Run ( JsonConvert.SerializeObject ( attachment.GetJsonObject ( ) , Formatting.None ) , attachment.MoCode , MessageType ) ;
+            { PELVETEC.Processes.SendAttachmentsProcess.Run ( JsonConvert.SerializeObject ( attachment.GetJsonObject ( ) , Formatting.None ) , attachment.MoCode , MessageType ) ;
             }
             else if (MessageObject is AKUZ.MessageObjects.AttachmentCancel attachmentCancel)
-            { AKUZ.Processes.SendAttachmentsProcess.Run ( JsonConvert.SerializeObject ( attachmentCancel.GetJsonObject ( ) , Formatting.None ) , attachmentCancel.CancelledAttachment.MoCode , MessageType ) ;
+            { PELVETEC.Processes.SendAttachmentsProcess.Run ( JsonConvert.SerializeObject ( attachmentCancel.GetJsonObject ( ) , Formatting.None ) , attachmentCancel.CancelledAttachment.MoCode , MessageType ) ;
             }
         }
     }

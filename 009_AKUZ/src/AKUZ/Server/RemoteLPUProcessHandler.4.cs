@@ -1,6 +1,6 @@
 using AKUZ.Common.Sod;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server.Cache;
 using AKUZ.Server.Services;
 using AKUZ.Server.Sod;

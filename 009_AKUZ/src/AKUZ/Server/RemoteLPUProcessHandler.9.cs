@@ -8,7 +8,7 @@ namespace AKUZ.Server
     using System.Text;
 
     using AKUZ.Entities;
-    using AKUZ.Processes;
+    using PELVETEC.Processes;
     using AKUZ.Server.Services;
 
     using PriteTra.Common;

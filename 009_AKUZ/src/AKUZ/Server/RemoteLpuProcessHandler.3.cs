@@ -5,13 +5,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using TraceWrapper = PriteTra.Common.TraceWrapper;
-using ENUMS = RaldaVia.Entities.ENUMS;
-using DataObject = RaldaVia.SDProcessing.DataObject;
-using DataObjectList = RaldaVia.SDProcessing.DataObjectList;
+using ENUMS = VCLib.Entities.ENUMS;
+using DataObject = VCLib.SDProcessing.DataObject;
+using DataObjectList = VCLib.SDProcessing.DataObjectList;
 using AKUZ.Entities;
 using AKUZ.Common;
 using AKUZ.Server.Services;
-using RaldaVia.Entities;
+using VCLib.Entities;
 using PriteTra.Description.Realization;
 
 namespace AKUZ.Server
@@ -44,7 +44,7 @@ namespace AKUZ.Server
                     DataObjectList list = toReturn.SetList(name);
                     foreach (ENUMS value in _enumHolder.Get<EnumHolder>()[name].TYPES_OF_ENUM)
                     {
-                        DataObject objEnum = list.Add("RaldaVia.ENUMS");
+                        DataObject objEnum = list.Add("VCLib.ENUMS");
                         objEnum.SetInt("Code", value.Code.Value);
                         objEnum.SetString("Name", value.Name.Value);
                     }
@@ -53,7 +53,7 @@ namespace AKUZ.Server
                 DataObjectList insuranceCompanyDOList = toReturn.SetList("InsuranceCompany");
                 foreach (var insuranceCompany in insuranceCompanies)
                 {
-                    DataObject objEnum = insuranceCompanyDOList.Add("RaldaVia.ENUMS");
+                    DataObject objEnum = insuranceCompanyDOList.Add("VCLib.ENUMS");
                     objEnum.SetString("Code", insuranceCompany.Code);
                     objEnum.SetString("Name", insuranceCompany.Name);
                     objEnum.SetString("template", insuranceCompany.Template);
@@ -357,7 +357,7 @@ namespace AKUZ.Server
                         DataObjectList directorObjectList = toReturn.SetList("Directors");
                         foreach (Object[] row in result)
                         {
-                            DataObject objEnum = directorObjectList.Add(RaldaVia.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = directorObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
                             // Casts follow the column order of the Value list (code, then name).
                             // Changing that order breaks these casts.
                             objEnum.SetInt("Code", (int)row[0]);
@@ -371,7 +371,7 @@ namespace AKUZ.Server
                         // reset, so it must not be consumed earlier.
                         while (employmentPair.MoveNext())
                         {
-                            DataObject objEnum = employmentObjectList.Add(RaldaVia.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = employmentObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
                             objEnum.SetInt("Code", employmentPair.Current.Key);
                             objEnum.SetString("Name", employmentPair.Current.Value);
                         }
@@ -381,7 +381,7 @@ namespace AKUZ.Server
                         DataObjectList policyFormObjectList = toReturn.SetList("PolicyForms");
                         while (policyFormPair.MoveNext())
                         {
-                            DataObject objEnum = policyFormObjectList.Add(RaldaVia.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = policyFormObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
                             objEnum.SetInt("Code", policyFormPair.Current.Key);
                             objEnum.SetString("Name", policyFormPair.Current.Value);
                         }
@@ -399,7 +399,7 @@ namespace AKUZ.Server
                         DataObjectList socialStatusObjectList = toReturn.SetList("SocialStatuses");
                         foreach (Object[] row in result)
                         {
-                            DataObject objEnum = socialStatusObjectList.Add(RaldaVia.Entities.ENUMS.genTypeName);
+                            DataObject objEnum = socialStatusObjectList.Add(VCLib.Entities.ENUMS.genTypeName);
                             // Value lists name first, then code. The indexes here follow that
                             // order, which is the reverse of the director rows.
                             objEnum.SetString("Name", (string)row[0]);
@@ -414,7 +414,7 @@ namespace AKUZ.Server
                 // Any failure, including lookup of an unknown enum name or attribute, is logged
                 // and returned as an error object instead of being thrown, so the partner gets no
                 // partial lists.
-                TraceWrapper.WriteLine(ex.ToString(), "RemoteLpu", RaldaVia.Common.Logging.LogLevel.Error);
+                TraceWrapper.WriteLine(ex.ToString(), "RemoteLpu", VCLib.Common.Logging.LogLevel.Error);
                 return MsgService.GetErrorDataObject("Ошибка при получении справочников: " + ex.Message, ex.ToString());
             }
         }

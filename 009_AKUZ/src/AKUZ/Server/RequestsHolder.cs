@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Text;
 
-using RaldaVia.SDProcessing;
-using RaldaVia.Common;
-using RaldaVia.Common.Collections;
-using RaldaVia.Extensions.DataReaderWriter;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.SDProcessing;
+using VCLib.Common;
+using VCLib.Common.Collections;
+using VCLib.Extensions.DataReaderWriter;
+using VCLib.Extensions.BaseObject;
 
 using PriteTra.Common;
 using PriteTra.Common.Holders;
@@ -22,7 +22,7 @@ using PriteTra.Reports.ReportController;
 using PriteTra.SecurityAccess;
 using PriteTra.Settings;
 
-using RaldaVia.Entities;
+using VCLib.Entities;
 using AKUZ.Entities;
 
 
@@ -213,7 +213,7 @@ namespace AKUZ.Server
                 {
                     // Errors are only logged; the loop still returns true and waits ten minutes,
                     // so one bad request holds back the rest of that pass until the next cycle.
-                    TraceWrapper.WriteLine(e.ToString(), "RequestsLoopThread", RaldaVia.Common.Logging.LogLevel.Error);
+                    TraceWrapper.WriteLine(e.ToString(), "RequestsLoopThread", VCLib.Common.Logging.LogLevel.Error);
                 }
                 finally
                 {
@@ -382,7 +382,7 @@ namespace AKUZ.Server
                 }
                 catch (Exception e)
                 {
-                    PriteTra.Common.TraceWrapper.WriteLine(e.ToString(), "RequestsProcessingLoopThread", RaldaVia.Common.Logging.LogLevel.Error);
+                    PriteTra.Common.TraceWrapper.WriteLine(e.ToString(), "RequestsProcessingLoopThread", VCLib.Common.Logging.LogLevel.Error);
                 }
                 finally
                 {
@@ -459,14 +459,14 @@ namespace AKUZ.Server
                     rep.FilterValue.Value = filterLexem.Xml;
 
                     // Generate the reports
-                    RaldaVia.Common.Process p = new RaldaVia.Common.Process("REPORT_CREATE", rep);
+                    VCLib.Common.Process p = new VCLib.Common.Process("REPORT_CREATE", rep);
                     // The name is stored before the process runs so the wrapping exception can
                     // name the failing report.
                     currentReportName = rep.RepName.Value;
                     p.SetParameterValue("REPORT_NAME", currentReportName);
                     p.SetParameterValue("ClientFilter", XmlHRSerializer.ReadString(rep.FilterValue.Value));
                     ProcessOutput po = p.Run();
-                    RaldaVia.Common.Process p2 = po[p] as RaldaVia.Common.Process;
+                    VCLib.Common.Process p2 = po[p] as VCLib.Common.Process;
                     if (p2 != null)
                     {
                         ReportResults ret = p2.Object as ReportResults;
@@ -524,16 +524,16 @@ namespace AKUZ.Server
                         // Every field SendResults reads is listed here so it can build the message
                         // from this one query without more round trips.
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sipRequestGroupRequest, REQUEST_GROUP_REQUEST.sipRequestTypeGroup, REQUEST_TYPE_GROUP.siaCode));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicRequestResultFiles, RaldaVia.Entities.FILE.siaName));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicRequestResultFiles, VCLib.Entities.FILE.siaName));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicRequestResultFiles, REQUEST_RESULT_FILE.siaFileSigned));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicRequestResultFiles, RaldaVia.Entities.FILE.siaContent));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicRequestResultFiles, VCLib.Entities.FILE.siaContent));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sichStatus));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, RaldaVia.Entities.FILE.siaContent));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, RaldaVia.Entities.FILE.siaName));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, VCLib.Entities.FILE.siaContent));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, VCLib.Entities.FILE.siaName));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.siaZipped));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.siaAuthor));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, CARD_NOTE_SIGNATURE.siaEhrRus7pjsam6gjm));
-                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, RaldaVia.Entities.FILE.siaContent));
+                        query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sicRequestRunTypes, REQUEST_RUN_TYPE.sicCardNotes, CARD_NOTE.silCardNoteFile, CARD_NOTE_FILE.sicCardNoteSignatures, VCLib.Entities.FILE.siaContent));
                         query.ReturnAttributes.Add(new Path(REQUEST_RECIEVED.sipLpuMain, LPU_MAIN.siaCode));
 
                         foreach (REQUEST_RECIEVED rr in query.Run())
@@ -555,7 +555,7 @@ namespace AKUZ.Server
                 }
                 catch (Exception e)
                 {
-                    TraceWrapper.WriteLine(e.ToString(), "RequestsDoneLoopThread", RaldaVia.Common.Logging.LogLevel.Error);
+                    TraceWrapper.WriteLine(e.ToString(), "RequestsDoneLoopThread", VCLib.Common.Logging.LogLevel.Error);
                 }
                 finally
                 {
@@ -588,8 +588,8 @@ namespace AKUZ.Server
             {
                 REQUEST_TYPE_PROCESS requestTypeProcess = (REQUEST_TYPE_PROCESS)requestType;
                 requestTypeProcess.FetchAttributes.Add(Step.All);
-                requestTypeProcess.FetchAttributes.Add(new Path(REQUEST_TYPE_PROCESS.sipBaseEntity, RaldaVia.Entities.ENTITIES.siaEntName));
-                requestTypeProcess.FetchAttributes.Add(new Path(REQUEST_TYPE_PROCESS.sipChildEntity, RaldaVia.Entities.ENTITIES.siaEntName));
+                requestTypeProcess.FetchAttributes.Add(new Path(REQUEST_TYPE_PROCESS.sipBaseEntity, VCLib.Entities.ENTITIES.siaEntName));
+                requestTypeProcess.FetchAttributes.Add(new Path(REQUEST_TYPE_PROCESS.sipChildEntity, VCLib.Entities.ENTITIES.siaEntName));
                 requestTypeProcess.Fetch(false);
 
                 // Парсинг запроса к родителю
@@ -982,7 +982,7 @@ namespace AKUZ.Server
                     sb.Entities = wpg.Entity;
                 }
 
-                RaldaVia.Common.Process process = new RaldaVia.Common.Process("CreateSchetReestrProcessHandler", schet);
+                VCLib.Common.Process process = new VCLib.Common.Process("CreateSchetReestrProcessHandler", schet);
                 process.SetParameterValue("Bill", true);
                 // Bill mode with BillObject limits the registry run to this one record.
                 process.SetParameterValue("BillObject", bObj);
@@ -991,7 +991,7 @@ namespace AKUZ.Server
                 {
                     output = process.Run();
                 }
-                catch (RaldaVia.Common.ProcessException ex)
+                catch (VCLib.Common.ProcessException ex)
                 {
                     error = ex.ToString();
                     return null;

@@ -2,30 +2,30 @@ using System;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
-using RaldaVia.Common;
+using VCLib.Common;
 using AKUZ.Entities;
 
 using PriteTra.Entities;
 using PriteTra.Processes;
 using PriteTra.Processes.LowLevel;
-using RaldaVia.Extensions.BaseObject;
+using VCLib.Extensions.BaseObject;
 using PriteTra.Common.UI;
-using RaldaVia.SDProcessing;
-using RaldaVia.Exceptions;
+using VCLib.SDProcessing;
+using VCLib.Exceptions;
 using PriteTra.Server.Holders;
 using PriteTra.GlobalDefinitions;
 using PriteTra.Server.Srw;
 using PriteTra.Data.DBMS;
 using PriteTra.Server.Server;
-using RaldaVia.Crypto.Signature;
+using VCLib.Crypto.Signature;
 using PriteTra.Server.Server.Managers.AuthorizeManagersProfile;
 using PriteTra.GlobalDefinitions.Residence;
-using RaldaVia.Tools;
+using VCLib.Tools;
 using PriteTra.Server.Server.Managers.LocalConfigurationManagerProfile;
-using RaldaVia.Server.Services;
+using VCLib.Server.Services;
 
-using RaldaVia.Smev;
-using RaldaVia.CoreWCF.Configuration;
+using VCLib.Smev;
+using VCLib.CoreWCF.Configuration;
 
 namespace AKUZ.Server
 {

@@ -1,6 +1,6 @@
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

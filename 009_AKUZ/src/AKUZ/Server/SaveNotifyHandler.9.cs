@@ -253,7 +253,7 @@ namespace AKUZ.Server
             if (_sickCall.IsNew)
             {
                 // проставление пользователя, создавшего запись
-                USERS _user = PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
+                USERS _user = PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
                 if (_user!=null)
                 {
                     // The current user is re-bound into the same context as the record before it
@@ -277,7 +277,7 @@ namespace AKUZ.Server
                 // The creator and the time are stamped before the send, so the send process sees
                 // them.
                 _sms.CreateDateTime.Value = LocalConfiguration.GetDateTime();
-                _sms.Users = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                _sms.Users = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
                 // A failed send is only traced. It does not abort the save, so the SMS record is
                 // still stored.
                 try
@@ -300,7 +300,7 @@ namespace AKUZ.Server
             {
                 SICK_CALL_ACCEPT _acceptRecord = (SICK_CALL_ACCEPT)obj;
 
-                USERS _user = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                USERS _user = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
                 if(_user != null)
                 {
                     _acceptRecord.Users = (USERS)_user.GetTheSame(_acceptRecord.Apartment);
@@ -349,7 +349,7 @@ namespace AKUZ.Server
             {
                 SICK_CALL_CANCEL _cancelRecord = (SICK_CALL_CANCEL)obj;
 
-                USERS _user = PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
+                USERS _user = PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt() as USERS;
                 if (_user != null)
                 {
                     _cancelRecord.Registrator = (USERS)_user.GetTheSame(_cancelRecord.Apartment);
@@ -367,7 +367,7 @@ namespace AKUZ.Server
             {
                 SICK_CALL_REJECT _cancelRecord = (SICK_CALL_REJECT)obj;
 
-                USERS _user = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                USERS _user = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
                 _cancelRecord.Registrator = _user == null ? null : (USERS)_user.GetTheSame(_cancelRecord.Apartment);
                 _cancelRecord.EnterDate.Value = LocalConfiguration.GetDateTime();
             }
@@ -382,7 +382,7 @@ namespace AKUZ.Server
                 SICK_CALL_CONFIRM _confirmRecord = (SICK_CALL_CONFIRM)obj;
 
                 // There is no null check on the current user, unlike the other handlers.
-                _confirmRecord.Users = (USERS)((PriteTra.Common.BaseObject)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt()).GetTheSame(_confirmRecord.Apartment);
+                _confirmRecord.Users = (USERS)((PriteTra.Common.BaseObject)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt()).GetTheSame(_confirmRecord.Apartment);
                 _confirmRecord.EnterDate.Value = LocalConfiguration.GetDateTime();
             }
         }

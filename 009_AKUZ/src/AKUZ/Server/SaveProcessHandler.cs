@@ -5,7 +5,7 @@ using System.Text;
 using AKUZ.Entities;
 using VCLib.Common;
 using VCLib.SDProcessing;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Messaging;
 using PriteTra.Common.Utils;
 using PriteTra.Common.UI;

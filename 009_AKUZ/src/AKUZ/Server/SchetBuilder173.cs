@@ -49,6 +49,7 @@ namespace AKUZ.Server {
 		public virtual void FillZap(StringBuilder errBilder, SCHET_ZAP sz, OMS_POLICY policy, BaseObject bo) { }
 		public virtual void FillSluch(StringBuilder errBilder, SCHET_SLUCH sluch, BaseObject bo, SCHET_ZAP zap) { }
 		public virtual void DoCustomAction() { }
+		public virtual ILexem GetBillLexem(BaseObject bObj) { throw new NotSupportedException(); }
 
 		#endregion
 

@@ -142,6 +142,11 @@ namespace AKUZ.Server
         {
 
         }
+
+        public virtual ILexem GetBillLexem(BaseObject bObj)
+        {
+            throw new System.NotSupportedException();
+        }
         #endregion
     }
 }

@@ -49,5 +49,10 @@ namespace AKUZ.Server
         public virtual void DoCustomAction()
         {
         }
+
+        public virtual ILexem GetBillLexem(BaseObject bObj)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

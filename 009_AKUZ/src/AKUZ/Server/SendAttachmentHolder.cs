@@ -1,7 +1,7 @@
 using AKUZ.Common.ObjectServices;
 using AKUZ.Entities;
 using AKUZ.MessageObjects;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using PriteTra.Common;
 using PriteTra.Common.Holders;
 using PriteTra.Expression;

@@ -64,7 +64,7 @@ namespace AKUZ.Server
         {
             // Runs only at the Post stage, so the saved object already exists and GetTheSame can
             // refer to it when it is linked from new monitoring records.
-            if (stage == NotifyStage.Post)
+            if (stage == NotifyStage.After)
             {
                 switch (process.Name)
                 {

@@ -26,7 +26,7 @@ namespace AKUZ.Server
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
             base.Notify(stage, process, processOutput);
-            if (stage == NotifyStage.BeforeInternalPerform)
+            if (stage == NotifyStage.Before)
             {
                 var visit = process.Object as DOCTOR_INSPECTION_RE;
                 if (visit == null) return;

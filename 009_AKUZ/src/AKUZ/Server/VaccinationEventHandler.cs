@@ -5,7 +5,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using AKUZ.Entities;
 using PriteTra.Processes;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using VCLib.Common;
 
 namespace AKUZ.Server
@@ -97,14 +97,14 @@ namespace AKUZ.Server
                 }
             }
 
-            if (stage == NotifyStage.BeforeInternalPerform)
+            if (stage == NotifyStage.Before)
             {
                 if (process.Object is VACCINATION_CANCEL || process.Object is VACCINATION_LINK || process.Object is MANTU_ACCEPT)
                 {
                     collectInfo();
                 }
             }
-            else if (stage == NotifyStage.InitAfterCommitOnTransactionCommit)
+            else if (stage == NotifyStage.AfterCommit)
             {
                 var headProcess = process.GetHeadProcess();
                 // A refusal triggers a full reschedule (null types) only when no link in the

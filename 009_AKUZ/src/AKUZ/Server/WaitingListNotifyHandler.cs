@@ -1,5 +1,5 @@
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using AKUZ.Server.Services;
 using EHR.Entities;
 using PriteTra.Common;
@@ -10,10 +10,10 @@ using PriteTra.Expression;
 using PriteTra.Processes.LowLevel;
 using System;
 using System.Collections.Generic;
-using RaldaVia.Common;
-using RaldaVia.Entities;
-using RaldaVia.Extensions.BaseObject;
-using RaldaVia.WebApi.Entities;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Extensions.BaseObject;
+using VCLib.WebApi.Entities;
 
 namespace AKUZ.Server
 {
@@ -43,7 +43,7 @@ namespace AKUZ.Server
             };
         }
 
-        public override void Notify(NotifyStage stage, RaldaVia.Common.Process process, ProcessOutput processOutput)
+        public override void Notify(NotifyStage stage, VCLib.Common.Process process, ProcessOutput processOutput)
         {
             WAITING_LIST wl = (WAITING_LIST)process.Object;
 
@@ -118,7 +118,7 @@ namespace AKUZ.Server
             }
         }
 
-        private void Process_WaitingList(RaldaVia.Common.Process process, ProcessOutput processOutput, WAITING_LIST wl)
+        private void Process_WaitingList(VCLib.Common.Process process, ProcessOutput processOutput, WAITING_LIST wl)
         {
             wl.FetchAttributes.Add(WAITING_LIST.sipBranch);
             wl.FetchAttributes.Add(WAITING_LIST.siaTimeTo);

@@ -98,7 +98,7 @@ namespace AKUZ.Server
             // At the start of each insert, update or delete, the affected organisation id is
             // recorded on the head process. At the end stage the cache is rebuilt for exactly
             // those organisations.
-            if (stage == NotifyStage.BeginProcess)
+            if (stage == NotifyStage.Before)
             {
                 if (process.Object is WORKER_HOLIDAY holiday)
                 {
@@ -128,7 +128,7 @@ namespace AKUZ.Server
                                         
                 }
             }
-            else if (stage == NotifyStage.EndProcess)
+            else if (stage == NotifyStage.AfterCommit)
             {
                 var ids = GetLpuInfoFromProcess(process);
 

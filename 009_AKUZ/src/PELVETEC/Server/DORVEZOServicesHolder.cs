@@ -2,7 +2,7 @@ using PriteTra.Common.Holders;
 using PriteTra.Expression;
 using VCLib.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 
 namespace PELVETEC.Server
@@ -20,8 +20,8 @@ namespace PELVETEC.Server
 			: base()
 		{
             Description = "";
-			refreshMode = RefreshMode.ALL;
-			storedEntity = DORVEZO_SERVICES.StoredEntityName;
+			refreshMode = RefreshMode.LoadFromDb;
+			storedEntity = DORVEZO_SERVICES._Entity;
 		}
 
 		/// <summary>

@@ -35,7 +35,7 @@ namespace PELVETEC.Server
             WriterFields = fields;
             Fields = add_fields;
 
-            NativeDbType NativeType = NativeDbType.N;
+            NativeDbType NativeType = NativeDbType.Numeric;
             if (Fields == null)
             {
                 Fields = new Dictionary<string, Path>();
@@ -59,50 +59,50 @@ namespace PELVETEC.Server
                     {
                         switch (attribdescr.Type)
                         {
-                            case DataType.Numeric:
-                                NativeType = NativeDbType.N;
+                            case DataType.Decimal:
+                                NativeType = NativeDbType.Numeric;
                                 break;
                             case DataType.Integer:
-                                NativeType = NativeDbType.I;
+                                NativeType = NativeDbType.Integer;
                                 break;
                             case DataType.String:
-                                NativeType = NativeDbType.C;
+                                NativeType = NativeDbType.Char;
                                 break;
-                            case DataType.Date:
-                                NativeType = NativeDbType.D;
+                            case DataType.DateTime:
+                                NativeType = NativeDbType.Date;
                                 break;
                             case DataType.Double:
-                                NativeType = NativeDbType.O;
+                                NativeType = NativeDbType.Double;
                                 break;
                             default:
                                 throw new Exception("Нераспознанный тип: " + attribdescr.Type.ToString());
                         }
                         // Date columns take no length; Double is written as N with precision, plus
                         // scale when one is set, and fails when neither is set.
-                        if (NativeType == NativeDbType.D)
+                        if (NativeType == NativeDbType.Date)
                         {
                             WriterFields.Add(new DBFField(attribdescr.Name, NativeType));
                         }
-                        else if (NativeType == NativeDbType.O)
+                        else if (NativeType == NativeDbType.Double)
                         {
-                            if (((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericScale != -1)
-                                WriterFields.Add(new DBFField(attribdescr.Name, NativeDbType.N, ((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericPrecision, ((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericScale));
-                            else if (((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericPrecision != -1)
-                                WriterFields.Add(new DBFField(attribdescr.Name, NativeDbType.N, ((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericPrecision));
+                            if (((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericScale != -1)
+                                WriterFields.Add(new DBFField(attribdescr.Name, NativeDbType.Numeric, ((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericPrecision, ((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericScale));
+                            else if (((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericPrecision != -1)
+                                WriterFields.Add(new DBFField(attribdescr.Name, NativeDbType.Numeric, ((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericPrecision));
                             else
                                 throw new Exception("Не указана длина поля: " + attribdescr.Name);
                         }
-                        else if ((NativeType == NativeDbType.N) || (NativeType == NativeDbType.I))
+                        else if ((NativeType == NativeDbType.Numeric) || (NativeType == NativeDbType.Integer))
                         {
                             // Numeric and Integer columns take NumericScale as their only size
                             // argument.
-                            WriterFields.Add(new DBFField(attribdescr.Name, NativeType, ((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).NumericScale));
+                            WriterFields.Add(new DBFField(attribdescr.Name, NativeType, ((PriteTra.Description.IValueAttributeDescription)attribdescr).NumericScale));
                         }
                         else
                         {
                             // String columns are sized by the attribute's maximum character
                             // length.
-                            WriterFields.Add(new DBFField(attribdescr.Name, NativeType, ((PriteTra.Description.Realization.ValueAttributeDescription)attribdescr).CharacterMaximumLength));
+                            WriterFields.Add(new DBFField(attribdescr.Name, NativeType, ((PriteTra.Description.IValueAttributeDescription)attribdescr).CharacterMaximumLength));
                         }
                         // Fields.Add throws on a duplicate name, including one already present in
                         // a passed-in add_fields.

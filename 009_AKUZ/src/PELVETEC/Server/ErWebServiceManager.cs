@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Processes;
 using EHR.Entities;
 using EHR.Server;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using Newtonsoft.Json;
 using RabbitMQ.Client;

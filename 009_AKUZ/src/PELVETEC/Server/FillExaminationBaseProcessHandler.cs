@@ -27,9 +27,9 @@ namespace PELVETEC.Server
 		{
 			// Any other process, or an object that is not an EXAMINATION_BASE, is ignored and
 			// leaves processOutput unchanged.
-			if (process.Name == "FillExaminationBaseProcess" && process.Object is PELVETEC.Entities.EXAMINATION_BASE)
+			if (process.Name == "FillExaminationBaseProcess" && process.Object is AKUZ.Entities.EXAMINATION_BASE)
 			{
-				PELVETEC.Entities.EXAMINATION_BASE examinationBase = (PELVETEC.Entities.EXAMINATION_BASE)process.Object;
+				AKUZ.Entities.EXAMINATION_BASE examinationBase = (AKUZ.Entities.EXAMINATION_BASE)process.Object;
 
 				// Назначим все необходимые атрибуты выборки
 				examinationBase.FetchAttributes = new PriteTra.Expression.PathsCollection();

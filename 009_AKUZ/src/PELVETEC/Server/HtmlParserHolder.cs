@@ -1,5 +1,5 @@
-using PELVETEC.Entities;
-using PELVETEC.MessageObjects;
+using AKUZ.Entities;
+using AKUZ.MessageObjects;
 using PHARM.Entities;
 using RestSharp;
 using System;
@@ -159,7 +159,7 @@ namespace PELVETEC.Server
                         MEDICAL_EXAMINATION me = (MEDICAL_EXAMINATION)BaseObject.GetInstance("PELVETEC.MEDICAL_EXAMINATION", id);
                         // Only the Examination attribute is requested, so Fetch loads just that
                         // field for this instance.
-                        me.FetchAttributes.Add(PELVETEC.Entities.MEDICAL_EXAMINATION.siaExamination);
+                        me.FetchAttributes.Add(AKUZ.Entities.MEDICAL_EXAMINATION.siaExamination);
                         me.Fetch(false);                        
                         if(!me.Examination.IsEmpty)
                         {
@@ -219,7 +219,7 @@ namespace PELVETEC.Server
                         // configuration unchanged for later use.
                         var oldFetch = me.FetchAttributes;
                         me.FetchAttributes = new PathsCollection();
-                        me.FetchAttributes.Add(PELVETEC.Entities.MEDICAL_EXAMINATION.siaExamination);
+                        me.FetchAttributes.Add(AKUZ.Entities.MEDICAL_EXAMINATION.siaExamination);
                         me.Fetch(false);
                         me.FetchAttributes = oldFetch;
                         if (me.Examination.IsEmpty)
@@ -262,7 +262,7 @@ namespace PELVETEC.Server
                         var tagName = (string)process.GetParameter("atribute"); //Получение параметра
                         var oldFetch = me.FetchAttributes;
                         me.FetchAttributes = new PathsCollection();
-                        me.FetchAttributes.Add(PELVETEC.Entities.MEDICAL_EXAMINATION.siaExamination);
+                        me.FetchAttributes.Add(AKUZ.Entities.MEDICAL_EXAMINATION.siaExamination);
                         me.Fetch(false);
                         me.FetchAttributes = oldFetch;
                         if (me.Examination.IsEmpty)

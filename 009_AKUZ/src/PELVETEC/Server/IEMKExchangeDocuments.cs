@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using EHR.Server;
 using PriteTra.Common;
 using PriteTra.Common.Holders;

@@ -17,7 +17,7 @@ using PriteTra.Description;
 using PriteTra.Processes.LowLevel;
 using PriteTra.Threading;
 
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Server.Services.MilkRecipe;
 
 using MSS = Milk.Department.Front.WebServices.MIRSyncService.ServiceClasses;

@@ -1,6 +1,6 @@
-using PELVETEC.Entities;
-using PELVETEC.MessageObjects;
-using PELVETEC.MessageObjects.IEMK.CDA_RU01;
+using AKUZ.Entities;
+using AKUZ.MessageObjects;
+using AKUZ.MessageObjects.IEMK.CDA_RU01;
 using PELVETEC.Server.Services.RLIS;
 using EHR.Entities;
 using PriteTra.Common;
@@ -811,9 +811,9 @@ namespace PELVETEC.Server
 			ROUTE_TO_DIAGNOSTICS outerRouteToDiagnostics = incomingRouteToDiagnostics.GetAttribute(INCOMING_ROUTE_TO_DIAGNOSTICS.sipOriginalRouteToDiagnostics) as ROUTE_TO_DIAGNOSTICS;
 
 			DateTime operationDate = LocalConfiguration.GetDateTime();
-			PELVETEC.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = (POCD_MT000040ClinicalDocument)(new XmlSerializer(typeof(POCD_MT000040ClinicalDocument)).Deserialize(new StringReader(incomingRouteToDiagnostics.RouteAsXml.Value)));
+			AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = (POCD_MT000040ClinicalDocument)(new XmlSerializer(typeof(POCD_MT000040ClinicalDocument)).Deserialize(new StringReader(incomingRouteToDiagnostics.RouteAsXml.Value)));
 			PATIENT patient = (PATIENT)process.GetParameterValue("Patient");
-			PELVETEC.Entities.AMBULANCE_EVENT ambulanceEvent = null;
+			AKUZ.Entities.AMBULANCE_EVENT ambulanceEvent = null;
 			AMBULANCE_CARD ambulanceCard = null;
 			if (patient != null)
 			{
@@ -950,7 +950,7 @@ namespace PELVETEC.Server
 				// The close date is set on reused events too, overwriting any earlier close date.
 				ambulanceEvent.CloseDate.Value = routeDate.Date;
 
-				ROUTE_TO_DIAGNOSTICS routeToDiagnosticsOverload = PELVETEC.MessageObjects.XCDA_FactoryClinicalDocument.CreateIncomingRouteToDiagnostics(ambulanceEvent, patient, document, out string error);
+				ROUTE_TO_DIAGNOSTICS routeToDiagnosticsOverload = AKUZ.MessageObjects.XCDA_FactoryClinicalDocument.CreateIncomingRouteToDiagnostics(ambulanceEvent, patient, document, out string error);
 
 				// The factory returns null on failure and puts the reason in error. A non-null
 				// route can still come with a non-empty error, and that error is recorded below.
@@ -1624,7 +1624,7 @@ namespace PELVETEC.Server
 			}
 		}
 
-		private static byte[] GetClinicalDocument(DIAGNOSTICS_RESULTS diagnosticsResult, byte[] content, string fileExtension, List<CustomPost> posts, PELVETEC.Entities.LPU_MAIN lpu)
+		private static byte[] GetClinicalDocument(DIAGNOSTICS_RESULTS diagnosticsResult, byte[] content, string fileExtension, List<CustomPost> posts, AKUZ.Entities.LPU_MAIN lpu)
 		{
 			#region fetch
 			diagnosticsResult.FetchAttributes = new PathsCollection();
@@ -1641,12 +1641,12 @@ namespace PELVETEC.Server
 			#endregion
 			diagnosticsResult.Fetch(false);
 
-			PELVETEC.Entities.EXAMINATION_BASE examinationBase = diagnosticsResult.AmbulanceEvent as PELVETEC.Entities.EXAMINATION_BASE;
+			AKUZ.Entities.EXAMINATION_BASE examinationBase = diagnosticsResult.AmbulanceEvent as AKUZ.Entities.EXAMINATION_BASE;
 			// This is true only for examination events whose type is neither DISPENSARY nor
 			// DISPENSARY_CHILD. Non-examination events give false.
 			bool typedispencerView = examinationBase != null && (examinationBase.ExaminationType.ExaminationType.Value != (int)ExaminationTypeEnum.DISPENSARY) && (examinationBase.ExaminationType.ExaminationType.Value != (int)ExaminationTypeEnum.DISPENSARY_CHILD);
 
-			PELVETEC.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = XCDA_FactoryClinicalDocument.GetRealClinicalDocument(lpu, lpu, posts, null, (diagnosticsResult.AmbulanceEvent).AmbulanceCard.Patient, typedispencerView);
+			AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = XCDA_FactoryClinicalDocument.GetRealClinicalDocument(lpu, lpu, posts, null, (diagnosticsResult.AmbulanceEvent).AmbulanceCard.Patient, typedispencerView);
 
 			// A fresh code element is filled from the research below.
 			document.code = new CE();
@@ -1704,7 +1704,7 @@ namespace PELVETEC.Server
 			}
 			body.text.Text = new string[] { strBuilder.ToString() };
 
-			var doc = new XmlSerializer(typeof(PELVETEC.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument));
+			var doc = new XmlSerializer(typeof(AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument));
 			var stream = new MemoryStream();
 			using (StreamWriter streamWriter = new StreamWriter(stream, Encoding.UTF8))
 			{
@@ -1720,7 +1720,7 @@ namespace PELVETEC.Server
 			// This returns null when the LPU code has no cached settings or the parameter is
 			// absent. Callers that build URLs from it then get a relative path such as
 			// "/api/authenticate".
-			if (!((CachedDataHolder<string, PELVETEC.Entities.LPU_SETTINGS>)_lpuSettingsHolder.Get<LpuSettingsHolder>()).TryGetValue(code, out LPU_SETTINGS settings))
+			if (!((CachedDataHolder<string, AKUZ.Entities.LPU_SETTINGS>)_lpuSettingsHolder.Get<LpuSettingsHolder>()).TryGetValue(code, out LPU_SETTINGS settings))
 			{
 				return null;
 			}

@@ -1,7 +1,7 @@
 using PriteTra.Common.Holders;
 using PriteTra.Expression;
 using VCLib.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System;
 
 namespace PELVETEC.Server
@@ -17,9 +17,9 @@ namespace PELVETEC.Server
 		{
             Description = "Холдер вакцин";
 			
-			storedEntity = VACCINE_LIBRARY.StoredEntityName;/* Имя таблицы БД */
+			storedEntity = VACCINE_LIBRARY._Entity;/* Имя таблицы БД */
             // The whole table is reloaded on refresh.
-            refreshMode = RefreshMode.ALL;						/* Полное обновление кэша */
+            refreshMode = RefreshMode.LoadFromDb;						/* Полное обновление кэша */
 		}
 
         protected override Guid GetHashKey(VACCINE_LIBRARY bo)

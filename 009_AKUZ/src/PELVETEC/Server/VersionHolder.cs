@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Common;
@@ -109,7 +109,7 @@ namespace PELVETEC.Server
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.PostProcessing)
+            if (stage == NotifyStage.After)
             {
                 if (!(process.Object is BaseObject bo))
                     return;

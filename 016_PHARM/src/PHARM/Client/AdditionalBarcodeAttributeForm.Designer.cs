@@ -131,7 +131,7 @@ namespace PHARM.Client
             this.Controls.Add(this.BarcodeTemplateAttributeVCLibLinkBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnStart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(576, 306);
             this.Name = "AdditionalBarcodeAttributeForm";
             this.Size = new System.Drawing.Size(576, 306);

@@ -491,7 +491,7 @@ namespace PHARM.Client
             this.Controls.Add(this.SizePHARMNumBox);
             this.Controls.Add(this.DescriptionLabel);
             this.Controls.Add(this.DescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EntireCard;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(643, 407);
             this.Name = "BarcodeTemplateAttributeForm";
             this.Size = new System.Drawing.Size(643, 440);

@@ -33,8 +33,8 @@ namespace PHARM.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CTrnForDrugClassificationLinkForm));
             this.CTrnLabel = new System.Windows.Forms.Label();
             this.GroupsOfDrugsClassificationLabel = new System.Windows.Forms.Label();
-            this.CTrnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-            this.GroupsOfDrugsClassificationRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+            this.CTrnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+            this.GroupsOfDrugsClassificationRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -83,7 +83,7 @@ namespace PHARM.Client
             this.Controls.Add(this.CTrnRaldaViaLinkBox);
             this.Controls.Add(this.GroupsOfDrugsClassificationLabel);
             this.Controls.Add(this.GroupsOfDrugsClassificationRaldaViaLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Loading;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 59);
             this.MinimumSize = new System.Drawing.Size(490, 59);
             this.Name = "CTrnForDrugClassificationLinkForm";
@@ -96,8 +96,8 @@ namespace PHARM.Client
 
 		#endregion
 
-		private PriteTra.UI.RaldaViaLinkBox CTrnRaldaViaLinkBox;
-	    private PriteTra.UI.RaldaViaLinkBox GroupsOfDrugsClassificationRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox CTrnRaldaViaLinkBox;
+	    private PriteTra.UI.VCLibLinkBox GroupsOfDrugsClassificationRaldaViaLinkBox;
         private System.Windows.Forms.Label CTrnLabel;
         private System.Windows.Forms.Label GroupsOfDrugsClassificationLabel;
 	}

@@ -5,8 +5,8 @@ using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.Utils;
 using PHARM.Entities;
-using RaldaVia.Common;
-using RaldaVia.Entities;
+using VCLib.Common;
+using VCLib.Entities;
 
 namespace PHARM.Client
 {

@@ -35,10 +35,10 @@ namespace PHARM.Client
 		    this.CMnnLabel = new System.Windows.Forms.Label();
 		    this.CTrnLabel = new System.Windows.Forms.Label();
 		    this.AtcLabel = new System.Windows.Forms.Label();
-		    this.MedicalFactorsRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-		    this.CMnnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-		    this.CTrnRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
-		    this.AtcRaldaViaLinkBox = new PriteTra.UI.RaldaViaLinkBox();
+		    this.MedicalFactorsRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+		    this.CMnnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+		    this.CTrnRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
+		    this.AtcRaldaViaLinkBox = new PriteTra.UI.VCLibLinkBox();
 		    ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 		    this.SuspendLayout();
 		    //
@@ -133,8 +133,8 @@ namespace PHARM.Client
 		    this.Controls.Add(this.CTrnRaldaViaLinkBox);
             this.Controls.Add(this.AtcLabel);
             this.Controls.Add(this.AtcRaldaViaLinkBox);
-		    this.FetchMode = PriteTra.UI.FetchMode.Loading;
-		    this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manually;
+		    this.FetchMode = PriteTra.UI.FetchMode.Default;
+		    this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 		    this.MinimumSize = new System.Drawing.Size(490, 112);
 		    this.Name = "ContraindicationsForm";
 		    this.Size = new System.Drawing.Size(490, 112);
@@ -146,10 +146,10 @@ namespace PHARM.Client
 
 		#endregion
 
-        private PriteTra.UI.RaldaViaLinkBox MedicalFactorsRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox CMnnRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox CTrnRaldaViaLinkBox;
-		private PriteTra.UI.RaldaViaLinkBox AtcRaldaViaLinkBox;
+        private PriteTra.UI.VCLibLinkBox MedicalFactorsRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox CMnnRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox CTrnRaldaViaLinkBox;
+		private PriteTra.UI.VCLibLinkBox AtcRaldaViaLinkBox;
         private System.Windows.Forms.Label MedicalFactorsLabel;
         private System.Windows.Forms.Label CMnnLabel;
         private System.Windows.Forms.Label CTrnLabel;

@@ -131,8 +131,8 @@ namespace PHARM.Client
             this.Controls.Add(this.CTrnVCLibLinkBox);
             this.Controls.Add(this.AtcLabel);
             this.Controls.Add(this.AtcVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MetadataOnly1;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 114);
             this.MinimumSize = new System.Drawing.Size(490, 114);
             this.Name = "IndicationsForm";

@@ -161,8 +161,8 @@ namespace PHARM.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.mainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.MetadataOnly1;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(500, 364);
             this.Name = "MedicalFactorsForm";
             this.Size = new System.Drawing.Size(500, 364);

@@ -3,7 +3,7 @@ using PriteTra.Controls;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.FilterEditor;
-using PriteTra.UI.ObjectList;
+using static PriteTra.UI.ObjectList;
 using PriteTra.UI.Common;
 using VCLib.Client;
 

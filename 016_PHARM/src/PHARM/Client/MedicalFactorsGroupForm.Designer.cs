@@ -92,8 +92,8 @@ namespace PHARM.Client
             this.Controls.Add(this.MedicamentsGroupBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MetadataOnly1;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(473, 385);
             this.Name = "MedicalFactorsGroupForm";
             this.Size = new System.Drawing.Size(473, 385);

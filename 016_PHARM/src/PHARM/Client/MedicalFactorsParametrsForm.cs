@@ -129,8 +129,8 @@ namespace PHARM.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.MeasureUnitsLabel);
             this.Controls.Add(this.MeasureUnitsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchPath;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DontAsk;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(414, 55);
             this.MinimumSize = new System.Drawing.Size(414, 55);
             this.Name = "MedicalFactorsParametrsForm";

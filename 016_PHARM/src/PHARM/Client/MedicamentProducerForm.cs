@@ -389,7 +389,7 @@ namespace PHARM.Client
             this.Controls.Add(this.AddressLabel);
             this.Controls.Add(this.AddressDbcTextBox);
             this.Controls.Add(this.CountryLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(458, 336);
             this.MinimumSize = new System.Drawing.Size(458, 336);
             this.Name = "MedicamentProducerForm";

@@ -14,9 +14,35 @@ namespace PriteTra.Common.Holders
 
 		private Dictionary<string, object> tempParameters = new Dictionary<string, object>();
 
+		/// <summary>
+		/// The request parameters by step name (CURRENT_POST ...); a ConstOperand holds the value.
+		/// </summary>
+		protected Dictionary<string, object> innerHashtable = new Dictionary<string, object>();
+
 		public ParametersHolder()
 		{
 			Description = "Parameters";
+		}
+
+		/// <summary>
+		/// The value of a request parameter named by a step (the Obj of its ConstOperand); null when it has none.
+		/// </summary>
+		public virtual object GetRequestAttribute(PriteTra.Expression.ILexem step)
+		{
+			var s = step as PriteTra.Expression.Step;
+			object value;
+			if (s == null || !innerHashtable.TryGetValue(s.Name, out value))
+				return null;
+			var operand = value as PriteTra.Expression.ConstOperand;
+			return operand != null ? operand.Obj : value;
+		}
+
+		/// <summary>
+		/// The user of the running process (BASE_USERS.GetCurrentUser).
+		/// </summary>
+		public static VCLib.Entities.BASE_USERS GetCurrentUserSt()
+		{
+			return VCLib.Entities.BASE_USERS.GetCurrentUser();
 		}
 
 		/// <summary>

@@ -53,6 +53,11 @@ namespace PriteTra.Common.UI
 		public bool CloseOnSelect { get; set; }
 
 		/// <summary>
+		/// An object created from the list is selected in it once stored (and chosen, when the list closes on choice).
+		/// </summary>
+		public bool AutoSelectNewObject { get; set; }
+
+		/// <summary>
 		/// Identifies the list among the open forms; the entity name when not set.
 		/// </summary>
 		public string FormID { get; set; }

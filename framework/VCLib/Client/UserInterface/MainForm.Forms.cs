@@ -255,6 +255,14 @@ namespace VCLib.Client.UserInterface
 			return value is T ? (T)value : default(T);
 		}
 
+		/// <summary>
+		/// A window setting of the user read as the given type; null when not set.
+		/// </summary>
+		public object GetGuiConfig(string key, Type type)
+		{
+			return GuiConfig.Get(key, type);
+		}
+
 		public void SetGuiConfig(string key, object value)
 		{
 			GuiConfig.Set(key, value);

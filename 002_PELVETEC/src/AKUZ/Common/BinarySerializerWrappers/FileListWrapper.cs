@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using AKUZ.MessageObjects;
+using File = AKUZ.MessageObjects.File;
 using PriteTra.Common;
 
 namespace AKUZ.Common.BinarySerializerWrappers

@@ -1,5 +1,6 @@
 using System.IO;
 using AKUZ.MessageObjects;
+using File = AKUZ.MessageObjects.File;
 using PriteTra.Common;
 using PriteTra.Common.BinarySerializableWrappers;
 

@@ -72,7 +72,7 @@ namespace AKUZ.Server.Handlers
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.AfterProcessing)
+            if (stage == NotifyStage.After)
             {
                 var processObject = process.Object;
 

@@ -33,7 +33,7 @@ namespace AKUZ.Server.Holders
 		public override void Notify(PriteTra.Common.NotifyStage stage, Process process, VCLib.Common.ProcessOutput processOutput)
 		{
 			base.Notify(stage, process, processOutput);
-			if (stage == PriteTra.Common.NotifyStage.Prepare && process.Object is PriteTra.Common.BaseObject)
+			if (stage == PriteTra.Common.NotifyStage.Before && process.Object is PriteTra.Common.BaseObject)
 			{
 				var o = (PriteTra.Common.BaseObject)process.Object;
 				switch (process.Name)

@@ -13,7 +13,7 @@ namespace AKUZ.Server.Holders
         {
             Description = "Холдер перевода ошибок федеральных сервисов документооборота";
             storedEntity = "AKUZ.EMDR_MESSAGE_TRANSLATE_ERROR";
-            refreshMode = RefreshMode.LazyIncrementalReplacing;
+            refreshMode = RefreshMode.UseSavedObject;
         }
 
         /// <summary>

@@ -7,9 +7,9 @@ using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
-using RaldaVia.SDProcessing;
+using VCLib.SDProcessing;
 
-public partial class FrmoHolder : RaldaVia.Common.HolderBase
+public partial class FrmoHolder : VCLib.Common.HolderBase
 {
     /// <summary>
     /// Copies one registry department record into depart and its child collections; coded values

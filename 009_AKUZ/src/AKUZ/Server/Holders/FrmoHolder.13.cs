@@ -4,8 +4,8 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
 using System;
-using RaldaVia.Common;
-using RaldaVia.SDProcessing;
+using VCLib.Common;
+using VCLib.SDProcessing;
 
 namespace AKUZ.Server.Holders
 {

@@ -91,7 +91,7 @@ internal class ScheduleAutoGenHolder : HolderBase
     {
         // Refreshes once per head process: OnceRefresh marks the chain, and updates made by this
         // holder carry not_refresh to avoid re-collecting.
-        if (stage == NotifyStage.Final)
+        if (stage == NotifyStage.AfterCommit)
             if (process.GetParameterValue("not_refresh") is null &&
                 process.GetHeadProcess().GetParameterValue("OnceRefresh") is null)
             {

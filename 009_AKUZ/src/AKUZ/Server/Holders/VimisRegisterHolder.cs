@@ -378,7 +378,7 @@ WHERE NOT EXISTS(SELECT * FROM {7} where type_ = {8} and {9} = '{10}');",
         {
             switch (stage)
             {
-                case NotifyStage.PreCheck:
+                case NotifyStage.Before:
 
                     CARD_NOTE obj = process.Object as CARD_NOTE;
 
@@ -485,7 +485,7 @@ WHERE NOT EXISTS(SELECT * FROM {7} where type_ = {8} and {9} = '{10}');",
 
                     break;
 
-                case NotifyStage.Activation:
+                case NotifyStage.After:
                     if (process.Name == "KERNEL_UPDATE")
                     {
                         var setting = process.Object as VIMIS_CONSOLIDATION_SETTING;
@@ -502,7 +502,7 @@ WHERE NOT EXISTS(SELECT * FROM {7} where type_ = {8} and {9} = '{10}');",
 
                 // The cache is changed only after commit, so a rolled-back change never reaches
                 // it.
-                case NotifyStage.PostCommit:
+                case NotifyStage.AfterCommit:
                     var po = process.Object;
                     var entity = po as VIMIS_CONSOLIDATION_SETTING;
 

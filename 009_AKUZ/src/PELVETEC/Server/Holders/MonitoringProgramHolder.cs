@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Common;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -4,7 +4,7 @@ using System.Net.Security;
 using System.ServiceModel.Description;
 using System.Net.Http.Headers;
 using System.Security.Cryptography.X509Certificates;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 
 
 namespace ws.telritec.fer3

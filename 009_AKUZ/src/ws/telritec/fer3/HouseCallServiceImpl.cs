@@ -1,5 +1,5 @@
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using RabbitMQ.Client;
 using System.Globalization;
 using System.Security.Cryptography;

@@ -1,4 +1,4 @@
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using VCLib.Server;
 using VCLib.Entities;
 using VCLib.Expressions;

@@ -11,11 +11,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
-using RaldaVia.Common;
-using RaldaVia.Diagnostics;
-using RaldaVia.Entities;
-using RaldaVia.Server.Collections;
-using RaldaVia.Tools;
+using VCLib.Common;
+using VCLib.Diagnostics;
+using VCLib.Entities;
+using VCLib.Server.Collections;
+using VCLib.Tools;
 using static AKUZ.Server.Handlers.Netrica.NetricaExchangeHandler;
 
 namespace AKUZ.Server.Handlers.Netrica
@@ -260,7 +260,7 @@ namespace AKUZ.Server.Handlers.Netrica
             patientPaths.Add(PATIENT.sipOmsPolicy, POLICY.sipInsuranceCompany, ORGANIZATION.siaName);
             patientPaths.Add(PATIENT.sipOmsPolicy, POLICY.sipInsuranceCompany, INSURANCE_COMPANY.sipInsurer, INSURER.siaSmoCod);
 
-            patientPaths.Add(PATIENT.sipDocType, RaldaVia.Entities.ENUMS.siaCode);
+            patientPaths.Add(PATIENT.sipDocType, VCLib.Entities.ENUMS.siaCode);
             patientPaths.Add(PATIENT.siaDocSeries);
             patientPaths.Add(PATIENT.siaDocNumber);
             patientPaths.Add(PATIENT.siaDocIssueDate);

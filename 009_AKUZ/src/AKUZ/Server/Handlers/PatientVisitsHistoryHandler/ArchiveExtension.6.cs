@@ -41,7 +41,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 new StepAs("AKUZ.EVENT_BASE"),
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             query.ReturnAttributes = new PathsCollection();
             // The shared event attributes are loaded under the event path because
             // GetEmergencyEventNodeName and the date sort read event data from every record.
@@ -98,7 +98,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 new StepAs("AKUZ.EVENT_BASE"),
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             query.ReturnAttributes = new PathsCollection();
             query.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             query.ReturnAttributes.Add(new Path(new PriteTra.Expression.ILexem[]
@@ -142,7 +142,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 MOVEMENT.sipEmergencyEvent,
                 new StepAs("AKUZ.EVENT_BASE"),
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             query.ReturnAttributes = new PathsCollection();
             query.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             query.ReturnAttributes.Add(new Path(new PriteTra.Expression.ILexem[]
@@ -176,7 +176,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 new StepAs("AKUZ.EVENT_BASE"),
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             // The OR group is added to the AND criteria. Only epicrises whose type equals 3 or 5
             // and whose event is in the list are returned.
             Criteria epicrisisTypeCriteria = new Criteria(PriteTra.Expression.ConditionType.OR);
@@ -220,7 +220,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             {
                 AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             query.ReturnAttributes = new PathsCollection();
             query.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
@@ -255,7 +255,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             {
                 AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                 EVENT_BASE.siaEventID
-            }), new ConstOperand(guids.ToArray()), CriterionOperator.IN));
+            }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             query.ReturnAttributes = new PathsCollection();
             query.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             query.ReturnAttributes.Add(new Path(new PriteTra.Expression.ILexem[]

@@ -1,7 +1,7 @@
 using AKUZ.Entities;
-using RaldaVia.Common;
-using RaldaVia.Entities;
-using RaldaVia.Server;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Server;
 using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes;
@@ -161,7 +161,7 @@ namespace AKUZ.Server.Holders.VimisRegister
 				"Content",
 				new QueryValue
 				(
-					"RaldaVia.FILE_CONTENT",
+					"VCLib.FILE_CONTENT",
 					new Criterion
 					(
 						FILE_CONTENT.siaFileContentID,
@@ -279,7 +279,7 @@ namespace AKUZ.Server.Holders.VimisRegister
 					: $"{row[map[FILE.siaName]]}";
 				string file = System.IO.Path.Combine
 				(
-					RaldaVia.Server.BaseConfiguration.FileStorageFolder,
+					VCLib.Server.BaseConfiguration.FileStorageFolder,
 					$"{row[map[FILE.siaFolder]]}",
 					fileNameForm
 				);

@@ -1,3 +1,4 @@
+using System;
 using CoreWCF;
 using CoreWCF.Web;
 

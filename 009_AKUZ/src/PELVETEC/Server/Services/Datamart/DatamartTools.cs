@@ -1,5 +1,5 @@
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using Avro.AvroObjectServices.Schemas;
 using Avro.AvroObjectServices.Schemas.Abstract;
 using System;

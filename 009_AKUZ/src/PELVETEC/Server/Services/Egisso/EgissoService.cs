@@ -1,11 +1,11 @@
 using System;
 
-using VC;
-using RaldaVia.Diagnostics;
-using RaldaVia.Common;
-using RaldaVia.Tools;
-using RaldaVia.Entities;
-using RaldaVia.Server;
+using VCLib;
+using VCLib.Diagnostics;
+using VCLib.Common;
+using VCLib.Tools;
+using VCLib.Entities;
+using VCLib.Server;
 
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -1,5 +1,5 @@
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using RabbitMQ.Client.Events;
 using VCLib.Common;
 using VCLib.Entities;

@@ -1,5 +1,5 @@
 using PELVETEC.Common;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using System.Configuration;
 using System.Text;
 using System.Xml;

@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;

@@ -175,7 +175,7 @@ namespace AKUZ.Server.Services.MonitoringProgramService.MessageHandlers
             /// </summary>
             public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
             {
-                if (stage == NotifyStage.PostProcess && process.Name == "UNREGISTER_USER")
+                if (stage == NotifyStage.After && process.Name == "UNREGISTER_USER")
                 {
                     if (process.Object is ConnectedUser user)
                     {

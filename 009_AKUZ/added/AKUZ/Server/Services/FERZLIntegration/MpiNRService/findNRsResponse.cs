@@ -1,0 +1,8 @@
+namespace AKUZ.Server.Services.FERZLIntegration.MpiNRService
+{
+    [System.Serializable]
+    [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://ffoms.ru/types/24.1.4/mpiNRSchema")]
+    public class findNRsResponse : CommonResponseType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace AKUZ.Server.Services.FERZLIntegration.MpiPersonInfoService
+{
+    [System.Serializable]
+    [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://ffoms.ru/types/24.1.4/mpiPersonInfoSchema")]
+    public class findPersonsByPersCriteriaRequest : CommonRequestType
+    {
+    }
+}

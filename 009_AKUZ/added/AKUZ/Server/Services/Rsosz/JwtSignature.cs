@@ -1,0 +1,12 @@
+namespace AKUZ.Server.Services.Rsosz
+{
+    public class JwtSignature
+    {
+        public JwtSignature(byte[] value)
+        {
+            Value = value;
+        }
+
+        public byte[] Value { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Bindings2
+{
+    internal interface IBinding
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ProcessHandlers
+{
+    internal interface IProcessHandler
+    {
+    }
+}

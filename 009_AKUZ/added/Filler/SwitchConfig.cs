@@ -1,0 +1,6 @@
+namespace SwitchSettings
+{
+    internal class SwitchConfig
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Workflow
+{
+    internal abstract class WorkflowStageBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace IPC.Server.Service
+{
+    [DataContract]
+    public abstract class IndicatorPanelBase
+    {
+    }
+}

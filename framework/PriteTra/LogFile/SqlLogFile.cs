@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Threading;
+using PriteTra.Common;
+using VCLib.Common.Logging;
+
+namespace PriteTra.LogFile
+{
+	/// <summary>
+	/// Runs handler SQL with cancellation and writes the command text, its time and any error to the log
+	/// (category "SQL").
+	/// </summary>
+	public static class SqlLogFile
+	{
+		public const string Category = "SQL";
+
+		public static object ExecuteAndLog(IDbCommand command, SqlCommandType type, CancellationToken token)
+		{
+			token.ThrowIfCancellationRequested();
+			Stopwatch watch = Stopwatch.StartNew();
+			try
+			{
+				using (token.Register(command.Cancel))
+				{
+					object result;
+					switch (type)
+					{
+						case SqlCommandType.Reader:
+							result = command.ExecuteReader();
+							break;
+						case SqlCommandType.Scalar:
+							result = command.ExecuteScalar();
+							break;
+						case SqlCommandType.Xml:
+							System.Data.SqlClient.SqlCommand sqlCommand = command as System.Data.SqlClient.SqlCommand;
+							if (sqlCommand == null)
+								throw new NotSupportedException("XML-результат запроса поддерживает только MS SQL.");
+							result = sqlCommand.ExecuteXmlReader();
+							break;
+						default:
+							result = command.ExecuteNonQuery();
+							break;
+					}
+					TraceWrapper.WriteLine(type + " " + watch.ElapsedMilliseconds + " ms: " + command.CommandText, Category, LogLevel.Debug);
+					return result;
+				}
+			}
+			catch (Exception ex)
+			{
+				TraceWrapper.WriteLine(type + " " + command.CommandText + Environment.NewLine + ex.Message, Category, LogLevel.Error);
+				throw;
+			}
+		}
+	}
+}

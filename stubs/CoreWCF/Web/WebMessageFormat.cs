@@ -1,0 +1,9 @@
+// Stand-in for CoreWCF.Web.WebMessageFormat.
+namespace CoreWCF.Web
+{
+    public enum WebMessageFormat
+    {
+        Xml,
+        Json
+    }
+}
