@@ -352,6 +352,7 @@ namespace AKUZ.Validation.Crypto { }
 namespace AKUZ.Vimis.ClinicalRecommendations.ClinrecClient { }
 namespace AKUZ.WebClient.Intergation.AKUZInformation { }
 namespace AKUZ.WebClient.Intergation.Hurrem.WebAPI { }
+namespace AKUZ.WordIntegration { }
 namespace AKUZ.WordManager { }
 namespace AKUZHelperDeviceService { }
 namespace APXUDataGrid { }
@@ -2545,7 +2546,6 @@ namespace VCLib.WinForms.Controls { }
 namespace VCLib.WinForms.Controls.Base { }
 namespace VCLib.WinForms.Controls.Buttons { }
 namespace VCLib.WinForms.Controls.Cda { }
-namespace VCLib.WinForms.Controls.ChartControl { }
 namespace VCLib.WinForms.Controls.Common { }
 namespace VCLib.WinForms.Controls.Common.AbstractLayers { }
 namespace VCLib.WinForms.Controls.CommonControls { }

@@ -136,7 +136,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDriverLicenseResinfoRestrictionsLinksDbcListView2);
             this.Controls.Add(this.CdaDriverLicenseResinfoConclusionLinksLabel);
             this.Controls.Add(this.CdaDriverLicenseResinfoConclusionLinksDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchFromCache;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(475, 444);
             this.MinimumSize = new System.Drawing.Size(475, 444);
             this.Name = "CdaSectionDriverLicenseResinfoForm";

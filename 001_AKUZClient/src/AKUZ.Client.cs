@@ -125,7 +125,7 @@ namespace AKUZ.Client
 
             p = new StandardListFormParameters();
             p.Caption = "Лица, включенные в списки на медосмотр";
-            p.Entity = SPORTS_EXAMINATION_PATIENT.Entity;
+            p.Entity = SPORTS_EXAMINATION_PATIENT._Entity;
             p.Context = Context;
             p.MultiSelect = false;
             // Patients are filtered through their examination list's main LPU, so this list
@@ -158,9 +158,9 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORT_EXAMINATION_BASE.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORT_EXAMINATION_BASE._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT.Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH.Entity));
             return keys;
@@ -170,10 +170,10 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ACTIVITY.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", OUTCOME_OF_SPORTS_MEDICINE.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", OUTCOME_OF_SPORTS_MEDICINE._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_LIST.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_PATIENT.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ORGANISATION.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_PATIENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ORGANISATION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH.Entity));
             return keys;
         }
@@ -195,16 +195,16 @@ namespace AKUZ.Client
                     case SPORTS_ACTIVITY.Entity:
                         newForm = new SportsActivityForm();
                         break;
-                    case OUTCOME_OF_SPORTS_MEDICINE.Entity:
+                    case OUTCOME_OF_SPORTS_MEDICINE._Entity:
                         newForm = new OutcomeOfSportsInspectionForm();
                         break;
                     case SPORTS_EXAMINATION_LIST.Entity:
                         newForm = new SportsExaminationListForm();
                         break;
-                    case SPORTS_EXAMINATION_PATIENT.Entity:
+                    case SPORTS_EXAMINATION_PATIENT._Entity:
                         newForm = new SportsExaminationPatientForm();
                         break;
-                    case SPORTS_ORGANISATION.Entity:
+                    case SPORTS_ORGANISATION._Entity:
                         newForm = new SportsOrganisationForm();
                         break;
                     default:
@@ -245,7 +245,7 @@ namespace AKUZ.Client
                     {
                         switch (bo.Description.Name)
                         {
-                            case AMBULANCE_CARD.Entity:
+                            case AMBULANCE_CARD._Entity:
                                 {
                                     // Only new ambulance cards get a form here; for an existing
                                     // card newForm stays null, so no form is opened by this
@@ -259,7 +259,7 @@ namespace AKUZ.Client
                                         // local date and time, and the code of the card's LPU.
                                         if (card.Number.IsNull)
                                         {
-                                            card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.Entity,
+                                            card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
                                                 LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                 LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                                 LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
@@ -270,7 +270,7 @@ namespace AKUZ.Client
                                             // the card's own apartment, and the card is added to
                                             // that patient's AmbulanceCards so both sides of the
                                             // link point at each other before the form opens.
-                                            card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT.Entity, true);
+                                            card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
                                             card.Patient.AmbulanceCards.Add(card);
                                         }
                                         newForm = new AmbulanceCardForm();
@@ -280,7 +280,7 @@ namespace AKUZ.Client
                             case SPORTS_MEDICAL_EVENT.Entity:
                                 newForm = new SportsMedicalEventForm();
                                 break;
-                            case SPORT_EXAMINATION_BASE.Entity:
+                            case SPORT_EXAMINATION_BASE._Entity:
                                 newForm = new SportsExaminationBaseForm(false);
                                 break;
                             case ROUTE_MAP_SPORT.Entity:
@@ -289,7 +289,7 @@ namespace AKUZ.Client
                             case SPORTS_FUNCTIONAL_RESEARCH.Entity:
                                 newForm = new SportsFunctionalResearchForm();
                                 break;
-                            case DIRECTION_BASE.Entity:
+                            case DIRECTION_BASE._Entity:
                                 newForm = new AmbulanceDirectionToHospitalisationForm();
                                 break;
                             default:
@@ -321,7 +321,7 @@ namespace AKUZ.Client
         public void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
         {
             string objectName = bo.Description.Name;
-            if (objectName == ONK_ANATOMICAL_EXAMINATION_PROTOCOL.Entity
+            if (objectName == ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity
               || objectName == ONK_FIRST_PATIENT_DIAG_NOTIFICATION.Entity)
             {
                 collection.RemoveByName("Удалить");
@@ -349,8 +349,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPRAVKA_GIBDD.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_CONCLUSION.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPRAVKA_GIBDD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_CONCLUSION._Entity));
             return keys;
         }
 
@@ -362,8 +362,8 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey(GibddSpravkaInput, null));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPRAVKA_GIBDD.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_CONCLUSION.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPRAVKA_GIBDD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_CONCLUSION._Entity));
             return keys;
         }
 
@@ -397,10 +397,10 @@ namespace AKUZ.Client
                 string context = (string)process.GetParameter("Context");
                 switch (bo.Description.Name)
                 {
-                    case SPRAVKA_GIBDD.Entity:
+                    case SPRAVKA_GIBDD._Entity:
                         newForm = new SpravkaGibddForm();
                         break;
-                    case DOCTOR_CONCLUSION.Entity:
+                    case DOCTOR_CONCLUSION._Entity:
                         newForm = new DoctorConclusionForm();
                         break;
                     default:

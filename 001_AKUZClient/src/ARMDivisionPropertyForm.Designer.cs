@@ -725,7 +725,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.LazyLoading;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(782, 394);
             this.Name = "ARMDivisionPropertyForm";
             this.Size = new System.Drawing.Size(782, 394);

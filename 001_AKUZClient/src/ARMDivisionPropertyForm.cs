@@ -295,7 +295,7 @@ namespace AKUZ.Client
 
                 if (addedHoliday != null)
                 {
-                    resource.MergeFrom(cloneResource, MergeOverwriteMode.OverwriteExclude);
+                    resource.MergeFrom(cloneResource, MergeOverwriteMode.Overwrite);
                     ChildList childs = resource.WorkerHolidays;
                     var sb = new StringBuilder();
                     if (childs.Count == 1) HolidayListView.SelectedItems[0].SubItems[1].Text = ""; // если этой строчки не будет - в строке отсется "Не установлено"
@@ -367,7 +367,7 @@ namespace AKUZ.Client
             if (clonedBed != null)
             {
                 // Merging changes the list's object in place instead of replacing it.
-                selectBed.MergeFrom(clonedBed, MergeOverwriteMode.OverwriteExclude);
+                selectBed.MergeFrom(clonedBed, MergeOverwriteMode.Overwrite);
                 RefreshData();
             }
         }
@@ -1079,7 +1079,7 @@ namespace AKUZ.Client
 
             if (clonedService != null)
             {
-                selectedService.MergeFrom(clonedService, MergeOverwriteMode.OverwriteExclude);
+                selectedService.MergeFrom(clonedService, MergeOverwriteMode.Overwrite);
                 RefreshData();
             }
         }
@@ -1095,7 +1095,7 @@ namespace AKUZ.Client
 
             if (serv != null)
             {
-                Division.MergeFrom(division, MergeOverwriteMode.OverwriteExclude);
+                Division.MergeFrom(division, MergeOverwriteMode.Overwrite);
                 RefreshData();
             }
         }

@@ -93,8 +93,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.IcmsLinkBox);
             this.Controls.Add(this.NameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchFull;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveData;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(720, 517);
             this.Name = "ASOProtocolPropertyForm";
             this.Size = new System.Drawing.Size(720, 517);

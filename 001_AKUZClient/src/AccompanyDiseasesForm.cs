@@ -179,7 +179,7 @@ namespace AKUZ.Client
         {
             PriteTra.Expression.Criteria critWhere = new PriteTra.Expression.Criteria();
             critWhere.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard),
-                new BaseObjectOperand(Entities.AMBULANCE_CARD.EntityName, AccompanyingDiseases.OutcomeOfInspection.AmbulanceCard.AmbulanceCardID.Value, null)));
+                new BaseObjectOperand(Entities.AMBULANCE_CARD._Entity, AccompanyingDiseases.OutcomeOfInspection.AmbulanceCard.AmbulanceCardID.Value, null)));
 
             var query = new PriteTra.Expression.QueryValue();
             query.Top = 1;
@@ -304,7 +304,7 @@ namespace AKUZ.Client
                     {
                         // Edits from the modal form are merged back into the linked instance so
                         // the outcome keeps referring to the same object.
-                        objectToEdit1.MergeFrom(objectToEdit2, PriteTra.Common.MergeOverwriteMode.OverwriteFromSource, null);
+                        objectToEdit1.MergeFrom(objectToEdit2, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         this.DInfoLlabel.Text = objectToEdit1.DisplayName;
                         this.SetDirty();
                     }
@@ -329,7 +329,7 @@ namespace AKUZ.Client
             AKUZ.Entities.DISPANSERISATION_INIT dispansInit = (AKUZ.Entities.DISPANSERISATION_INIT)toolStripSender.Tag;
             // The chosen card came from a separate query, so it is brought into this outcome's
             // apartment first; the returned instance is the one to link.
-            dispansInit = AccompanyingDiseases.Apartment.Add(dispansInit, PriteTra.Common.MergeOverwriteMode.OverwriteToDestination);
+            dispansInit = AccompanyingDiseases.Apartment.Add(dispansInit, PriteTra.Common.MergeOverwriteMode.Overwrite);
             ((AKUZ.Entities.OUTCOME_OF_INSPECTION)AccompanyingDiseases).DiapanserizationInit = dispansInit;
             this.FillDispansLinkLabel.Text = "Удалить";
             this.DInfoLlabel.Tag = dispansInit;
@@ -343,7 +343,7 @@ namespace AKUZ.Client
             // The new card is built on a clone so that cancelling the card form leaves this
             // outcome untouched; the clone is merged back only when the form returns a card.
             AKUZ.Entities.OUTCOME_OF_INSPECTION copy = (AKUZ.Entities.OUTCOME_OF_INSPECTION)AccompanyingDiseases.Clone();
-            var newDispan = (AKUZ.Entities.DISPANSERISATION_INIT)copy.Apartment.GetInstance(AKUZ.Entities.DISPANSERISATION_INIT.EntityName, true);
+            var newDispan = (AKUZ.Entities.DISPANSERISATION_INIT)copy.Apartment.GetInstance(AKUZ.Entities.DISPANSERISATION_INIT._Entity, true);
             copy.DiapanserizationInit = newDispan;
             copy.AmbulanceEvent.AmbulanceRecords.Add(newDispan);
             // Related objects are re-fetched into the new card's apartment, since entities from
@@ -356,7 +356,7 @@ namespace AKUZ.Client
             var form = PriteTra.Processes.UI.OpenFormProcess.Run(newDispan, true, null, this, null);
             if (form is AKUZ.Entities.DISPANSERISATION_INIT)
             {
-                this.AccompanyingDiseases.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.OverwriteFromSource, null);
+                this.AccompanyingDiseases.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 FillDispansLinkLabel.Text = "Удалить";
                 // The card is read back from the outcome after the merge, not taken from

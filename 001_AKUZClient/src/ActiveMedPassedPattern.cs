@@ -5,7 +5,7 @@ namespace AKUZ.Client
     using System.Drawing;
     using System.Windows.Forms;
 
-    using UpperMenuActions;
+    using static AKUZ.Client.UpperMenuActions;
 
     using PriteTra.Expression;
     using PriteTra.Processes.UI;

@@ -599,7 +599,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DicomModalityLabel);
 			this.Controls.Add(this.IsAvailableForOtherMoDbcCheckBox);
 			this.Controls.Add(this.DicomModalityVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.MainObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(740, 376);
 			this.Name = "AddingEquipmentForm";
 			this.Size = new System.Drawing.Size(740, 376);

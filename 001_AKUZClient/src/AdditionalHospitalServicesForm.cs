@@ -32,7 +32,7 @@ namespace AKUZ.Client
       Criteria date = new Criteria();
       date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LessThanOrEqual));
       Criteria dateEnd = new Criteria(ConditionType.Or);
-      dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanOrEqual));
+      dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
       date.Add(dateEnd);
       filter.Add(date);
@@ -200,7 +200,7 @@ namespace AKUZ.Client
       Criteria date = new Criteria();
       date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(postDate), CriterionOperator.LessThanOrEqual));
       Criteria dateEnd = new Criteria(ConditionType.Or);
-      dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(postDate), CriterionOperator.GreaterThanOrEqual));
+      dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(postDate), CriterionOperator.GreaterOrEqual));
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
       date.Add(dateEnd);
 
@@ -269,7 +269,7 @@ namespace AKUZ.Client
       HOSPITAL_SERVICE tempService = (HOSPITAL_SERVICE)hospitalrecord.Clone();
       if (OpenFormProcess.Run(tempService.OnkoService, true, null, this, new Path(HOSPITAL_SERVICE.silOnkoService)) as ONKO_SERVICE != null)
       {
-        hospitalrecord.MergeFrom(tempService, MergeOverwriteMode.NonEmptyOverwriteMode);
+        hospitalrecord.MergeFrom(tempService, MergeOverwriteMode.Overwrite);
         SetDirty();
       }
     }

@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IdDbcTextBox);
             this.Controls.Add(this.NumberLabel);
             this.Controls.Add(this.NumberAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "AdjastableIpraInfoForm";
             this.Size = new System.Drawing.Size(395, 57);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -163,7 +163,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Execute)
+            if (stage == NotifyStage.After)
             {
                 switch (process.Name)
                 {

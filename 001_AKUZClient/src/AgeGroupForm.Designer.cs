@@ -159,7 +159,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.DateRemoveVCLibDateBox);
       this.Controls.Add(this.NameLabel);
       this.Controls.Add(this.NameDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MinimumSize = new System.Drawing.Size(658, 342);
       this.Name = "AgeGroupForm";
       this.Size = new System.Drawing.Size(722, 456);

@@ -698,7 +698,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.AgedDestinationsGroupBox);
             this.Controls.Add(this.AgedQuestionnaireGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Editor;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(642, 779);
             this.MinimumSize = new System.Drawing.Size(642, 779);
             this.Name = "AgedQuestionnaireRecordForm";

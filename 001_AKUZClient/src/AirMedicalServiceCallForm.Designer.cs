@@ -104,7 +104,7 @@ namespace AKUZ.Client {
 			this.CallTimeBox.ButtonVisible = false;
 			this.CallTimeBox.DateTimeFormat = "HH:mm";
 			this.CallTimeBox.EditTextInShortDateFromat = true;
-			this.CallTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+			this.CallTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.CallTimeBox.Location = new System.Drawing.Point(327, 9);
 			this.CallTimeBox.Name = "CallTimeBox";
 			this.CallTimeBox.Size = new System.Drawing.Size(108, 20);

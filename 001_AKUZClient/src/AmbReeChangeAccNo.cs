@@ -93,7 +93,7 @@ namespace AKUZ.Client
             {
                 QueryValue qvv = new QueryValue();
                 qvv.EntityName = "AKUZ.INSURANCE_COMPANY";
-                qvv.Condition = new Criterion(ORGANIZATION.siaCode, new ConstOperand(lst.ToArray()), CriterionOperator.in_);
+                qvv.Condition = new Criterion(ORGANIZATION.siaCode, new ConstOperand(lst.ToArray()), CriterionOperator.In);
                 lxmAllColumnAndAdd = new LexemList();
                 lxmAllColumnAndAdd.Add(new Path(AKUZ.Entities.ORGANIZATION.siaName));
                 lxmAllColumnAndAdd.Add(new Path(AKUZ.Entities.ORGANIZATION.siaCode));

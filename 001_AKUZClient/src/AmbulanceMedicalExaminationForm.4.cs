@@ -314,9 +314,9 @@ namespace AKUZ.Client
                 Criteria mc = new Criteria();
                 // A service is offered only if it is active on the examination date: it begins on
                 // or before that date and either ends on or after it or has no end date.
-                mc.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.LE));
+                mc.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.LessOrEqual));
                 Criteria orCrit = new Criteria(ConditionType.Or);
-                orCrit.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.GE));
+                orCrit.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.GreaterOrEqual));
                 orCrit.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand((ConstOperand)null)));
                 mc.Add(orCrit);
                 // The service must also list the doctor's specialty among its specialties.
@@ -379,7 +379,7 @@ namespace AKUZ.Client
                     operation = proc.Run()[proc] as AMBULANCE_SURGICAL_OPERATION;
                     if (operation != null)
                     {
-                        MedicalExamination.MergeFrom(mes, MergeOverwriteMode.UseTargetValues, null);
+                        MedicalExamination.MergeFrom(mes, MergeOverwriteMode.Overwrite, null);
                         SetDirty();
                         SetUet();
                         ServicesListView.RefreshData();

@@ -33,7 +33,7 @@ namespace AKUZ.Client
 				Criteria orCriteria1 = new Criteria(ConditionType.Or);
 				orCriteria1.Add(new CriterionExists
 				{
-					EntityName = AVAILABLE_VISIT_RESULT.EntityName,
+					EntityName = AVAILABLE_VISIT_RESULT._Entity,
 					Condition = new Criteria
 						{
 							new Criterion(AVAILABLE_VISIT_RESULT.sipVisitPurpose, new BaseObjectOperand(MedicalExamination.DoctorVisit.VisitPurpose)),
@@ -43,7 +43,7 @@ namespace AKUZ.Client
 				orCriteria1.Add(new CriterionExists
 				{
 					Not = true,
-					EntityName = AVAILABLE_VISIT_RESULT.EntityName,
+					EntityName = AVAILABLE_VISIT_RESULT._Entity,
 					Condition = new Criterion(AVAILABLE_VISIT_RESULT.sipVisitPurpose, new BaseObjectOperand(MedicalExamination.DoctorVisit.VisitPurpose))
 				});
 				orCriteria = orCriteria1;
@@ -116,8 +116,8 @@ namespace AKUZ.Client
 			// examination date are offered. A null end date means the service never expires.
 			Criteria c = new Criteria();
 			c.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand(null)));
-			c.Add(new Criterion(MEDICAL_SERVICE.sipServiceType, new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(DENTIST_SERVICE.EntityName).Index)));
-			c.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(today), CriterionOperator.LessEq));
+			c.Add(new Criterion(MEDICAL_SERVICE.sipServiceType, new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
+			c.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(today), CriterionOperator.LessOrEqual));
 			Criteria cGroup = new Criteria(ConditionType.Or);
 			cGroup.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(today), CriterionOperator.GreatEq));
 			cGroup.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
@@ -130,7 +130,7 @@ namespace AKUZ.Client
 			{
 				MedicalServiceLinkBox.PreferredFilter = new CriterionChildExists
 				{
-					EntityName = RESOURCE_SERVICE.EntityName,
+					EntityName = RESOURCE_SERVICE._Entity,
 					Condition = new Criterion(RESOURCE_SERVICE.sipResource, new BaseObjectOperand(MedicalExamination.Post)),
 					Path = MEDICAL_SERVICE.sicResourceServices
 				};
@@ -198,7 +198,7 @@ namespace AKUZ.Client
 							{
 								new Criterion(
 								   new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard),
-									new BaseObjectOperand(AMBULANCE_CARD.EntityName, MedicalExamination.AmbulanceEvent.AmbulanceCard.AmbulanceCardID.Value)
+									new BaseObjectOperand(AMBULANCE_CARD._Entity, MedicalExamination.AmbulanceEvent.AmbulanceCard.AmbulanceCardID.Value)
                         ), 
 								new Criterion(
 							        new Path(MEDICAL_RECORD.siaMedicalRecordID),

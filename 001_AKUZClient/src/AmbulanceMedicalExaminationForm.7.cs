@@ -28,7 +28,7 @@ namespace AKUZ.Client
         {
             StandardListFormParameters parameters = new StandardListFormParameters();
 
-            parameters.Entity = POST.ClassName;
+            parameters.Entity = POST._Entity;
             parameters.ShowFilterBar = true;
             parameters.SwitchOffPreview = true;
             parameters.MultiSelect = true;
@@ -127,7 +127,7 @@ namespace AKUZ.Client
                         new ConstOperand(MedicalExamination.AmbulanceEvent.AmbulanceCard.AmbulanceCardID.Value)));
                     cons.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand(MedicalExamination.Mkb.Value)));
                     cons.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd,
-                        new BaseObjectOperand(DISPANSERISATION_END.ClassName)));
+                        new BaseObjectOperand(DISPANSERISATION_END._Entity)));
 
                     LexemList ll = new LexemList();
 
@@ -141,16 +141,16 @@ namespace AKUZ.Client
                     // three-character group. A code shorter than three characters would throw
                     // here.
                     string mkb = MedicalExamination.Mkb.Value.Substring(0, 3) + "%%";
-                    query = new Query(DISPANSERISATION_INIT.ClassName);
+                    query = new Query(DISPANSERISATION_INIT._Entity);
 
                     // The Case keeps an init record when its end link is empty, or when the end
                     // was posted after the examination date. It yields false otherwise, so records
                     // closed on or before the examination date are dropped.
                     Criterion cr = new Criterion(new Case().
                                     If(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd),
-                                                    new BaseObjectOperand(DISPANSERISATION_END.ClassName)), new ConstOperand(true)).
+                                                    new BaseObjectOperand(DISPANSERISATION_END._Entity)), new ConstOperand(true)).
                                     If(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, UPDATING_DISPANSERISATION_INIT.siaPostingDate),
-                                        new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.More),
+                                        new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.Greater),
                                         new ConstOperand(true)).
                                     Else(new ConstOperand(false)), new ConstOperand(true));
 
@@ -322,7 +322,7 @@ namespace AKUZ.Client
             }
             EHR_RUS_CNCM76CLKE place = MedicalExamination.Post.EhrRusCncm76clke;
             {
-                Query query = new Query(PROPERTY_PROTOCOL_ME.ClassName);
+                Query query = new Query(PROPERTY_PROTOCOL_ME._Entity);
 
                 Criteria cons = new Criteria();
 
@@ -337,7 +337,7 @@ namespace AKUZ.Client
                 cons2.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.sipLpuMain), new ConstOperand(null)));
 
                 Criteria cons3 = new Criteria(ConditionType.Or);
-                cons3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.More));
+                cons3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
                 cons3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(null)));
 
                 cons.Add(cons2);

@@ -117,7 +117,7 @@ namespace AKUZ.Client
 			}
 			else
 			{
-				Query qMovements = new Query(MOVEMENTS_DIVISION_CARD.EntityName);
+				Query qMovements = new Query(MOVEMENTS_DIVISION_CARD._Entity);
 				Criteria criteriaMovements = new Criteria();
 				criteriaMovements.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain),
 					new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
@@ -129,7 +129,7 @@ namespace AKUZ.Client
 				{
 					CriterionChildExists cce = new CriterionChildExists();
 					cce.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
-					cce.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD.EntityName;
+					cce.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD._Entity;
 					Criteria cceCondition = new Criteria();
 					Criteria criteria11 = new Criteria(ConditionType.Or);
 
@@ -143,7 +143,7 @@ namespace AKUZ.Client
 						   new BaseObjectOperand(division, null)));
 
 					cceCondition.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(this._selectDay),
-						   CriterionOperator.LessEq));
+						   CriterionOperator.LessOrEqual));
 
 					cce.Condition = cceCondition;
 					criteriaMovements.Add(cce);
@@ -151,7 +151,7 @@ namespace AKUZ.Client
 				else
 				{
 					criteriaMovements.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn),
-						new ConstOperand(this._selectDay), CriterionOperator.LessEq));
+						new ConstOperand(this._selectDay), CriterionOperator.LessOrEqual));
 
 					Criteria criteria1 = new Criteria(ConditionType.Or);
 					criteria1.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
@@ -192,14 +192,14 @@ namespace AKUZ.Client
 			}
 
 			//Назначения в операционную
-			Query qRoutes = new Query(ROUTE_TO_OPERATION.EntityName);
+			Query qRoutes = new Query(ROUTE_TO_OPERATION._Entity);
 
 			Criteria criteria = new Criteria();
 			// Only routes of patients found above and routed to this ward are loaded.
 			Guid[] values = new Guid[this.patientElements.Count];
 			this.patientElements.Keys.CopyTo(values, 0);
 			criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaEventID),
-				new ConstOperand(values), PriteTra.Expression.CriterionOperator.Included));
+				new ConstOperand(values), PriteTra.Expression.CriterionOperator.In));
 
 			criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.sipRoutingDivision), new BaseObjectOperand(division, null)));
 
@@ -383,7 +383,7 @@ namespace AKUZ.Client
 				ROUTE_TO_OPERATION selectedRouteTemp = (ROUTE_TO_OPERATION)selectedRoute.Clone();
 				selectedRouteTemp.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent , EVENT_BASE.sipAmbulanceCard , AMBULANCE_CARD.sipPatient , PATIENT.siaBirthday));
 				selectedRouteTemp.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent , EVENT_BASE.sipAmbulanceCard , AMBULANCE_CARD.sipPatient , PATIENT.siacFIO));
-                selectedRouteTemp.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent , new StepAs(EMERGENCY_EVENT.EntityName) , EMERGENCY_EVENT.silPrepareDataHospitalisation , PREPARE_DATA_HOSPITALISATION.siaWeight));
+                selectedRouteTemp.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent , new StepAs(EMERGENCY_EVENT._Entity) , EMERGENCY_EVENT.silPrepareDataHospitalisation , PREPARE_DATA_HOSPITALISATION.siaWeight));
 				selectedRouteTemp.Fetch(false);
 
                 // A plan is not created without a weight recorded at hospitalisation; the user is
@@ -477,7 +477,7 @@ namespace AKUZ.Client
 				{
 					// Merging by Id copies the new plan link and its records back to the route
 					// shown in the list before saving.
-					selectedRoute.MergeFrom(selectedRouteTemp, MergeOverwriteMode.Id);
+					selectedRoute.MergeFrom(selectedRouteTemp, MergeOverwriteMode.Overwrite);
 					ArmExtension.ArmSave(selectedRoute, ArmExtension.ArmSaveMode.Merge);
 				}
 			}
@@ -587,7 +587,7 @@ namespace AKUZ.Client
 				if (links.Count == 0 && this.IsValid())
 				{
 					ROUTE_TO_OPERATION routeTemp = (ROUTE_TO_OPERATION)route.Clone();
-					CANCEL_OPERATION cancelOperation = (CANCEL_OPERATION)CANCEL_OPERATION.GetInstance(CANCEL_OPERATION.EntityName, true);
+					CANCEL_OPERATION cancelOperation = (CANCEL_OPERATION)CANCEL_OPERATION.GetInstance(CANCEL_OPERATION._Entity, true);
 					cancelOperation.AmbulanceEvent = routeTemp.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(cancelOperation.Apartment);
 
 					// The link is made both ways, from the route to the cancellation and back,
@@ -627,7 +627,7 @@ namespace AKUZ.Client
 						// The clone is merged back before the cancellation is added to the event
 						// records and saved, so the saved route carries the new link and any stage
 						// changes.
-						route.MergeFrom(routeTemp, MergeOverwriteMode.Id);
+						route.MergeFrom(routeTemp, MergeOverwriteMode.Overwrite);
 						route.AmbulanceEvent.AmbulanceRecords.Add(cancelOperation);
 						ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
 						this.GetInteriorLocation();
@@ -671,7 +671,7 @@ namespace AKUZ.Client
 					{
 						foreach (MEDICAL_RECORD_RELATIONSHIP rel in list)
 						{
-							route.MergeFrom(rel.MedicalRecord, MergeOverwriteMode.Id);
+							route.MergeFrom(rel.MedicalRecord, MergeOverwriteMode.Overwrite);
 						}
 						ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
 						this.GetInteriorLocation();

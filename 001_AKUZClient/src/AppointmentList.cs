@@ -388,7 +388,7 @@ namespace AKUZ.Client
             Query q = new Query("AKUZ.DESTINATION_EXECUTE_ELEMENT");
 
             Criteria criterions = new Criteria();
-            Criteria criterionStatus = new Criteria(ConditionType.or);
+            Criteria criterionStatus = new Criteria(ConditionType.Or);
             // Either the element has no status record at all, or its status is 0. Only status 0
             // produces an execution entry below. Elements with no status still make the procedure
             // row appear, with an empty execution cell.

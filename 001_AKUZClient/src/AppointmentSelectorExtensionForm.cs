@@ -262,7 +262,7 @@ namespace AKUZ.Client
                         // The "in" filter limits the performer picker to the codes collected
                         // above; it always includes the local facility's own code, so the local
                         // facility stays selectable.
-                        criteria.Add(new Criterion(new Path(LPU_MAIN.siaCode), new ConstOperand(lpus.ToArray()), CriterionOperator.InObjectPropertyValues));
+                        criteria.Add(new Criterion(new Path(LPU_MAIN.siaCode), new ConstOperand(lpus.ToArray()), CriterionOperator.In));
                         RemoteMOLinkBox.HiddenFilter = criteria;
                     }
                     else
@@ -427,7 +427,7 @@ namespace AKUZ.Client
 						ADD_PARAMS_BASE editedAddParamsBase = process.Run()[process] as ADD_PARAMS_BASE;
 						if (editedAddParamsBase != null)
 						{
-							RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.All);
+							RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.Overwrite);
 						}
 					}
 					else if (cloneRecord.Research.ParamEntity != null)
@@ -445,7 +445,7 @@ namespace AKUZ.Client
 
 						if (newAddParamsBase != null)
 						{
-							RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.All);
+							RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.Overwrite);
 						}
 					}
 					RefreshData();
@@ -466,7 +466,7 @@ namespace AKUZ.Client
 					editedAddInfo = process.Run()[process] as ROUTE_TO_DIAGNOSTICS_ADD_INFO;
 					if (editedAddInfo != null)
 					{
-						RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.All);
+						RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.Overwrite);
 					}
 				}
 				else
@@ -490,7 +490,7 @@ namespace AKUZ.Client
 					editedAddInfo = process.Run()[process] as ROUTE_TO_DIAGNOSTICS_ADD_INFO;
 					if (editedAddInfo != null)
 					{
-						RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.All);
+						RouteRecord.MergeFrom(cloneRecord, MergeOverwriteMode.Overwrite);
 					}
 				}
 			}
@@ -619,7 +619,7 @@ namespace AKUZ.Client
 							StandardListFormParameters options = new StandardListFormParameters();
 							options.Entity = "AKUZ.ONK_MOVEMENT_CARD";
 							options.MultiSelect = false;
-							options.HiddenFilterLexem = new Criterion(ONK_MOVEMENT_CARD.siaOnkMovementCardID, lastParadigms, CriterionOperator.InObjectPropertyValues);
+							options.HiddenFilterLexem = new Criterion(ONK_MOVEMENT_CARD.siaOnkMovementCardID, lastParadigms, CriterionOperator.In);
 							options.SaveListState = false;
 							options.Caption = "Выберите маршрутную карту в рамках которой проводится исследование!";
 
@@ -764,7 +764,7 @@ namespace AKUZ.Client
 			var record = (ROUTE_RECORD)RouteRecord.Clone();
 			if (VCLib.Client.AdministratorClientModule.CreateDocumentList(record.RouteRecordFiles).Count > 0)
 			{
-				RouteRecord.MergeFrom(record, MergeOverwriteMode.All);
+				RouteRecord.MergeFrom(record, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				FilesListView.RefreshData();
 			}

@@ -175,7 +175,7 @@ namespace AKUZ.Client
             {
                 // The clone's edits are merged into the original event, including undefined
                 // values, so that fields cleared on the form are also cleared.
-                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.YesOverwriteWithUndefined, null);
+                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.Overwrite, null);
                 if (HospitalARMSClientModule.IsLoaded() && HospitalARMSClientModule.ArmDoctorEnable)
                     ArmExtension.ArmSave(originalEvent, ArmExtension.ArmSaveMode.Merge);
                 else
@@ -367,7 +367,7 @@ namespace AKUZ.Client
 
             if (!save)
             {
-                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.YesOverwriteWithUndefined, null);
+                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.Overwrite, null);
                 if (HospitalARMSClientModule.IsLoaded() && HospitalARMSClientModule.ArmDoctorEnable)
                     ArmExtension.ArmSave(originalEvent, ArmExtension.ArmSaveMode.Merge);
                 else

@@ -32,7 +32,7 @@ namespace AKUZ.Client
 
             needExtraInformation = false;
             mergedRoute = false;
-            ROUTE_TO_DOCTOR_INSPECTION newRoute = (ROUTE_TO_DOCTOR_INSPECTION)cloneEvent.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION.EntityName, true);
+            ROUTE_TO_DOCTOR_INSPECTION newRoute = (ROUTE_TO_DOCTOR_INSPECTION)cloneEvent.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity, true);
 
             newRoute.Speciality = speciality;
             newRoute.RoutingDivision = division;
@@ -251,11 +251,11 @@ namespace AKUZ.Client
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.silAnalysisMedicalServiceLink));
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.sicServiceLinkClarifyQuestions));
             service.FetchAttributes.Add(new Path(new ILexem[]{MEDICAL_SERVICE.sipResearchType,  ENTITIES.siaEntityID}));
-            service.FetchAttributes.Add(new Path(new ILexem[] {new StepAs(RESEARCH.EntityName), RESEARCH.sicParameters }));
+            service.FetchAttributes.Add(new Path(new ILexem[] {new StepAs(RESEARCH._Entity), RESEARCH.sicParameters }));
             service.FetchAttributes.Add(new Path(new ILexem[] {RESEARCH.sicResearchSampless, RESEARCH_SAMPLES.sipSampleDiagnostics }));
             service.FetchAttributes.Add(new Path(new ILexem[] { MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate }));
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.siaEconomicCode));
-            service.FetchAttributes.Add(new Path(new ILexem[] { new StepAs(RESEARCH.EntityName), RESEARCH.sipEhrRusGkp10elulk, EHR.Entities.EHR_RUS_GKP10ELULK.siaIdEHR }));
+            service.FetchAttributes.Add(new Path(new ILexem[] { new StepAs(RESEARCH._Entity), RESEARCH.sipEhrRusGkp10elulk, EHR.Entities.EHR_RUS_GKP10ELULK.siaIdEHR }));
             service.Fetch();
             newRoute.Research = service as RESEARCH;
             // The X-ray branch needs a research type, a non-empty economic code and a type name
@@ -264,7 +264,7 @@ namespace AKUZ.Client
             if (newRoute.Research.ResearchType != null && !newRoute.Research.EconomicCode.IsEmpty && newRoute.Research.ResearchType.FullName == "AKUZ.X_RAY_DIAGNOSTICS")
             {
                 needExtraInformation = true;
-                Query medServiceByEconomicCodeQ = new Query(DIAGNOSTICS_DICTIONARY.EntityName);
+                Query medServiceByEconomicCodeQ = new Query(DIAGNOSTICS_DICTIONARY._Entity);
                 medServiceByEconomicCodeQ.Condition = new Criterion(new Path(new ILexem[] { DIAGNOSTICS_DICTIONARY.sipResearch, MEDICAL_SERVICE.siaEconomicCode }), new ConstOperand(newRoute.Research.EconomicCode.Value));
                 medServiceByEconomicCodeQ.ReturnAttributes = new PathsCollection();
                 medServiceByEconomicCodeQ.ReturnAttributes.Add(new Path(DIAGNOSTICS_DICTIONARY.sipParentID));
@@ -427,7 +427,7 @@ namespace AKUZ.Client
         {
             // The referral type is 3 for diagnostics and 1 for consultation. Any other route type
             // runs with no condition and takes whichever row comes back first.
-            Query refTypeQ = new Query(V028_REFERRAL_TYPE.EntityName);
+            Query refTypeQ = new Query(V028_REFERRAL_TYPE._Entity);
             refTypeQ.Top = 1;
             refTypeQ.ReturnAttributes.Add(V028_REFERRAL_TYPE.siaN_VN);
             if (route is ROUTE_TO_DIAGNOSTICS)
@@ -456,7 +456,7 @@ namespace AKUZ.Client
             // consultations, for routes with no research and for routes without a type.
             if (diagnosticRoute != null && diagnosticRoute.Research != null && !diagnosticRoute.Research.OnkType.IsNull)
             {
-                refTypeQ = new Query(V029_RESEARCH_METHOD.EntityName);
+                refTypeQ = new Query(V029_RESEARCH_METHOD._Entity);
                 refTypeQ.Top = 1;
                 refTypeQ.ReturnAttributes.Add(V029_RESEARCH_METHOD.siaN_MET);
                 refTypeQ.Condition = new Criterion(new Path(V029_RESEARCH_METHOD.siaIDMET), new ConstOperand(diagnosticRoute.Research.OnkType.Value));

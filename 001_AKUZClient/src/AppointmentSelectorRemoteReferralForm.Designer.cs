@@ -236,9 +236,9 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.RouteRecordsVcLibListView);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.AtStart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.UseDefault;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "AppointmentSelectorRemoteReferralForm";
             this.Size = new System.Drawing.Size(913, 402);

@@ -139,7 +139,7 @@ namespace AKUZ.Client
                 // merged back, but the existing outcome is still returned.
                 if (form.Run()[form] != null)
                 {
-                    meData.MergeFrom(meDataClone, MergeOverwriteMode.FromClone);
+                    meData.MergeFrom(meDataClone, MergeOverwriteMode.Overwrite);
                 }
                 return outcomeOfInspection;
             }
@@ -292,9 +292,9 @@ namespace AKUZ.Client
                     Criteria criteria = new Criteria();
                     Criteria endCriteria = new Criteria(ConditionType.Or);
                     endCriteria.Add(new Criterion(DISPANSERISATION_INIT.silDispanserisationEnd, new ConstOperand(null)));
-                    endCriteria.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(outcomeOfInspection.PostingDate.Value.Date), CriterionOperator.NotLess));
+                    endCriteria.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(outcomeOfInspection.PostingDate.Value.Date), CriterionOperator.GreaterOrEqual));
                     criteria.Add(endCriteria);
-                    criteria.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(meDataClone.LastMedicalExamination.ExaminationDate.Value), CriterionOperator.LessOrEquals));
+                    criteria.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(meDataClone.LastMedicalExamination.ExaminationDate.Value), CriterionOperator.LessOrEqual));
                     criteria.Add(new Criterion(DISPANSERISATION_INIT.siaCurrentMkb, new ConstOperand(outcomeOfInspection.MKBCode.Value.Substring(0, 3) + "%"), CriterionOperator.Like));
                     criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), new BaseObjectOperand(outcomeOfInspection.AmbulanceCard)));
                     criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription("AKUZ.PREGNANT_DISPANSERISATION").Index), true));
@@ -384,7 +384,7 @@ namespace AKUZ.Client
                     // merging. The returned outcome is the instance from the caller's apartment,
                     // not the clone's.
                     SendOutcomeCDA(meDataClone.MedicalExaminationMain);
-                    meData.MergeFrom(meDataClone, MergeOverwriteMode.FromClone);
+                    meData.MergeFrom(meDataClone, MergeOverwriteMode.Overwrite);
                     return meData.Apartment[outcomeOfInspection] as OUTCOME_OF_INSPECTION;
                 }
                 else

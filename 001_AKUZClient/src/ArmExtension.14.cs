@@ -15,7 +15,7 @@ using PriteTra.Description;
 
 namespace AKUZ.Client
 {
-	public class ArmExtension
+	public partial class ArmExtension
 	{
         /// <summary>
         /// После закрытия СЛ отправляем протокол МКЗ второй МО

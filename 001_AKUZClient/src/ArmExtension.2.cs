@@ -17,7 +17,7 @@ namespace AKUZ.Client
 {
     using VCLib.SDProcessing.Types;
 
-    public class ArmExtension
+    public partial class ArmExtension
     {
         public static Tuple<BaseObject, BaseObject> GetRefferal(Guid patientID, DateTime actualDateTime, bool onlyToday)
         {

@@ -11,7 +11,7 @@ using VCLib.WinForms;
 
 namespace AKUZ.Client
 {
-    public class ArmExtension
+    public partial class ArmExtension
     {
         /// <summary>
         /// Returns the reanimation card open at currentDateTime, or null when card is null or

@@ -18,7 +18,7 @@ namespace AKUZ.Client
     /// Класс содержит расширения для поиска карточки по коду баркода.
     /// Так же расширения для установки ListView в NetGrid по умолчанию
     /// </summary>
-    public class ArmExtension
+    public partial class ArmExtension
     {
         /// <summary>
         /// Перемення-флаг установленна ли обнова

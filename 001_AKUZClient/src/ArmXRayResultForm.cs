@@ -130,7 +130,7 @@ namespace AKUZ.Client
                 if (copyAddInfo != null)
                 {
                     RouteToDiagnostics.AddParamsBase.MergeFrom(copyAddInfo,
-                        PriteTra.Common.MergeOverwriteMode.MergeRecursive, null);
+                        PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     // Marked dirty before refreshing so the merged parameters are kept as unsaved
                     // changes.
                     SetDirty();

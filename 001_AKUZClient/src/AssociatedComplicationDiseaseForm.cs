@@ -341,7 +341,7 @@ namespace AKUZ.Client
 					{
 						// The card was saved inside the opened form, so the clone that holds the
 						// link is merged back with overwrite, and this form reloads.
-						this.AssociatedDisease.MergeFrom(newDInit, MergeOverwriteMode.ForceOverrite);
+						this.AssociatedDisease.MergeFrom(newDInit, MergeOverwriteMode.Overwrite);
 						DoRefresh();
 						RefreshData();
 					}
@@ -349,7 +349,7 @@ namespace AKUZ.Client
 					{
 						// The card came back unsaved, so the link from the clone is merged in and
 						// then saved from this form.
-						this.AssociatedDisease.MergeFrom(newDInit, MergeOverwriteMode.ForceOverrite);
+						this.AssociatedDisease.MergeFrom(newDInit, MergeOverwriteMode.Overwrite);
 						this.SetDirty();
 						this.Save();
 						DoRefresh();

@@ -122,13 +122,13 @@ namespace AKUZ.Client
 
             res.Add(new Path(AUTOPSY_PROTOCOL.sichProtocolType));            
 
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
 
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
-            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
+            res.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
 
             return res;
         }
@@ -195,13 +195,13 @@ namespace AKUZ.Client
                     query.ReturnAttributes = new PathsCollection(new Path(AUTOPSY_PROTOCOL.sipLpuMain));
                     query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaNumber));
                     query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaDeathDate));
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
 
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
-                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
+                    query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
 
                     Criteria mainWhere = new Criteria();
                     mainWhere.Add(new Criterion(new Path(AUTOPSY_PROTOCOL.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));                    
@@ -406,11 +406,11 @@ namespace AKUZ.Client
                     // value, including one the code does not list, creates a standard one.
                     if (protocol.ProtocolType.Value == 1)
                     {
-                        protocol.MedicalDeathCertificate = (PERINATAL_DEATH_CERTIFICATE)protocol.Apartment.GetInstance(PERINATAL_DEATH_CERTIFICATE.EntityName, true);
+                        protocol.MedicalDeathCertificate = (PERINATAL_DEATH_CERTIFICATE)protocol.Apartment.GetInstance(PERINATAL_DEATH_CERTIFICATE._Entity, true);
                     }
                     else
                     {
-                        protocol.MedicalDeathCertificate = (DEATH_CERTIFICATE)protocol.Apartment.GetInstance(DEATH_CERTIFICATE.EntityName, true);
+                        protocol.MedicalDeathCertificate = (DEATH_CERTIFICATE)protocol.Apartment.GetInstance(DEATH_CERTIFICATE._Entity, true);
                     }
 
                     // Loads only the fields copied below. The address uses StepAll so every
@@ -469,7 +469,7 @@ namespace AKUZ.Client
                     // address.
                     if (protocol.AddressLegal != null)
                     {
-                        PATIENT_ADDRESS address = (PATIENT_ADDRESS)BaseObject.GetInstance(PATIENT_ADDRESS.EntityName, true);
+                        PATIENT_ADDRESS address = (PATIENT_ADDRESS)BaseObject.GetInstance(PATIENT_ADDRESS._Entity, true);
                         foreach (IAttributeDescription att in address.Description.Attributes.Values)
                         {
                             if (!att.IsPrimaryKey && att.IsMappedToDB && att.MappingInfo.IsStored)
@@ -480,7 +480,7 @@ namespace AKUZ.Client
                         }
                         protocol.MedicalDeathCertificate.Address = address;
 
-                        address = (PATIENT_ADDRESS)BaseObject.GetInstance(PATIENT_ADDRESS.EntityName, true);
+                        address = (PATIENT_ADDRESS)BaseObject.GetInstance(PATIENT_ADDRESS._Entity, true);
                         foreach (IAttributeDescription att in address.Description.Attributes.Values)
                         {
                             if (!att.IsPrimaryKey && att.IsMappedToDB && att.MappingInfo.IsStored)
@@ -539,24 +539,24 @@ namespace AKUZ.Client
             {
                 if (this.Protocol.MedicalDeathCertificate is DEATH_CERTIFICATE)
                 {
-                    this.TheDeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
+                    this.TheDeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipTheDeathOccured, EHR_RUS_PJMM362TUB.siaNameEHR));
                     this.Connect(this.TheDeathOccuredTextBox);
 
-                    this.BasementDeathTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
+                    this.BasementDeathTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipBasementDeath, EHR_RUS_1U0MKKMBN1.siaNameEHR));
                     this.Connect(this.BasementDeathTextBox);
 
-                    this.DeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE.EntityName), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
+                    this.DeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(DEATH_CERTIFICATE._Entity), DEATH_CERTIFICATE.sipDeathOccured, EHR_RUS_L0T0ENKF8H.siaNameEHR));
                     this.Connect(this.DeathOccuredTextBox);
                 }
                 else
                 {
-                    this.TheDeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
+                    this.TheDeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichCauseOfChildDeath));
                     this.Connect(this.TheDeathOccuredTextBox);
 
-                    this.BasementDeathTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
+                    this.BasementDeathTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichBasementDeath));
                     this.Connect(this.BasementDeathTextBox);
 
-                    this.DeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE.EntityName), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
+                    this.DeathOccuredTextBox.SetDataPath(new Path(AUTOPSY_PROTOCOL.silMedicalDeathCertificate, new StepAs(PERINATAL_DEATH_CERTIFICATE._Entity), PERINATAL_DEATH_CERTIFICATE.sichPlaceOfDeath));
                     this.Connect(this.DeathOccuredTextBox);
                 }
 

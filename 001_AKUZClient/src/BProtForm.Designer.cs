@@ -66,8 +66,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.N001OnkPrOtVCLibLinkBox);
 			this.Controls.Add(this.D_PROTLabel);
 			this.Controls.Add(this.D_PROTVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(428, 52);
 			this.MinimumSize = new System.Drawing.Size(428, 52);
 			this.Name = "BProtForm";

@@ -122,7 +122,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
                 c.Add(c1);
@@ -133,7 +133,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
                 c.Add(c1);
@@ -147,7 +147,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
                 c.Add(c1);
@@ -159,7 +159,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
                 c.Add(c1);
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
                 c.Add(c1);
@@ -185,7 +185,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
                 c.Add(c1);
@@ -196,7 +196,7 @@ namespace AKUZ.Client
             // "4.1".
             if (!String.IsNullOrEmpty(prefilter))
             {
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaCode), new ConstOperand("%" + prefilter + "%"), CriterionOperator.LIKE));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaName), new ConstOperand("%" + prefilter + "%"), CriterionOperator.LIKE));
                 c.Add(c1);
@@ -207,7 +207,7 @@ namespace AKUZ.Client
             Guid[] items = this.GetOldIncludeFactors().ToArray();
             if (items.Length > 0)
             {
-                Criterion c1 = new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID), new ConstOperand(items), CriterionOperator.IN, true);
+                Criterion c1 = new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID), new ConstOperand(items), CriterionOperator.In, true);
                 c.Add(c1);
             }
 
@@ -236,7 +236,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
             }
@@ -247,7 +247,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
             }
@@ -258,7 +258,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
             }
@@ -269,7 +269,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
             }
@@ -280,7 +280,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
             }
@@ -291,7 +291,7 @@ namespace AKUZ.Client
                                     new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
-                Criteria c1 = new Criteria(ConditionType.OR);
+                Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
             }

@@ -494,7 +494,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateRemoveLabel);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.NameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.AsMuchAsPossible;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(703, 425);
             this.Name = "BaseProtocolPropertyForm";
             this.Size = new System.Drawing.Size(703, 425);

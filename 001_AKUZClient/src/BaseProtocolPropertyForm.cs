@@ -645,7 +645,7 @@ namespace AKUZ.Client
             NewPropertyForms = OpenFormProcess.Run(NewPropertyForms, true, null, this, null) as PROPERTY_PROTOCOL_FORMS;
             if (NewPropertyForms != null)
             {
-                BaseProtocolProperty.MergeFrom(NewProperty, MergeOverwriteMode.CurrentHasPriority, null);
+                BaseProtocolProperty.MergeFrom(NewProperty, MergeOverwriteMode.Overwrite, null);
                 ((BaseForm)this).SetDirty();
                 ((BaseDataForm)this).RefreshData();
             }

@@ -1677,7 +1677,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutForce;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.MinimumSize = new System.Drawing.Size(719, 507);
             this.Name = "BirthCertificate2NewForm";

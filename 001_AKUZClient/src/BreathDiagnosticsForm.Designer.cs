@@ -198,7 +198,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StartTimeLabel);
 			this.Controls.Add(this.BreathAlcoholeAKUZNumBox);
 			this.Controls.Add(this.BreathAlcoholeLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(500, 156);
 			this.MinimumSize = new System.Drawing.Size(500, 156);
 			this.Name = "BreathDiagnosticsForm";

@@ -265,7 +265,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BenefitViewsDbcComboBoxTbl);
             this.Controls.Add(this.ChangeTypeLabel);
             this.Controls.Add(this.ChangeTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(471, 279);
             this.MinimumSize = new System.Drawing.Size(471, 279);
             this.Name = "BskDirectionDataForm";

@@ -542,7 +542,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RouteRequiredDbcComboBoxTbl);
             this.Controls.Add(this.BundleTypeLabel);
             this.Controls.Add(this.BundleTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.PostUpdatingRefill;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(603, 536);
             this.MinimumSize = new System.Drawing.Size(603, 536);
             this.Name = "BundleMedicalExaminationForm";

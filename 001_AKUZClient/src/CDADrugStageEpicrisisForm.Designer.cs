@@ -140,7 +140,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ExactMatch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(499, 211);
             this.MinimumSize = new System.Drawing.Size(499, 211);
             this.Name = "CdaDrugStageEpicrisisForm";

@@ -31,7 +31,7 @@ namespace AKUZ.Client
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AKUZ.Client.CdaGistresultForm));
 			this.EhrRusMkb308Label = new System.Windows.Forms.Label();
 			this.DiagnosisMkbTextBox = new PriteTra.UI.DbcTextBox();
-			this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -92,6 +92,6 @@ namespace AKUZ.Client
 
 		private System.Windows.Forms.Label EhrRusMkb308Label;
 		private PriteTra.UI.DbcTextBox DiagnosisMkbTextBox;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
 	}
 }

@@ -46,7 +46,7 @@ namespace AKUZ.Client
             this.ResTimeDateBox.ButtonVisible = false;
             this.ResTimeDateBox.DateTimeFormat = "HH:mm";
             this.ResTimeDateBox.EditTextInShortDateFromat = true;
-            this.ResTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IfDateAbsentAssignCurrentDate;
+            this.ResTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ResTimeDateBox.Location = new System.Drawing.Point(386, 27);
             this.ResTimeDateBox.Name = "ResTimeDateBox";
             this.ResTimeDateBox.Size = new System.Drawing.Size(125, 20);
@@ -128,7 +128,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResDateVCLibDateBox);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ExactMatch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(533, 232);
             this.Name = "CdaGistresultStageEpicrisisForm";
             this.Size = new System.Drawing.Size(533, 188);

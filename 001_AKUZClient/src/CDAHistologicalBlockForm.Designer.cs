@@ -117,7 +117,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DiscriptionHistologicalBlockDbcTextBox);
 			this.Controls.Add(this.HistologicalBlockNumberLabel);
 			this.Controls.Add(this.HistologicalBlockNumberDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDataSet;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1000, 149);
 			this.MinimumSize = new System.Drawing.Size(403, 149);
 			this.Name = "CdaHistologicalBlockForm";

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 						// Runs only when the section dialog returned an object, overwriting the
 						// document with the clone that now holds the edited or newly created
 						// section.
-						CdaDocumentDirectionVrt.MergeFrom(Doc, MergeOverwriteMode.ForceOverwrite, null);
+						CdaDocumentDirectionVrt.MergeFrom(Doc, MergeOverwriteMode.Overwrite, null);
 						OnSectionEditionButtonChange(TypeOfAction.Addition, button);
 					}
                 }

@@ -128,8 +128,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DescrDbcTextBox);
             this.Controls.Add(this.UsersLabel);
             this.Controls.Add(this.UsersVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Preload;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(434, 160);
             this.MinimumSize = new System.Drawing.Size(434, 160);
             this.Name = "CancelHospitalizationReferralForm";

@@ -107,7 +107,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MedicalDescriptionDbcTextBox);
 			this.Controls.Add(this.EhrRusMkb308Label);
 			this.Controls.Add(this.EhrRusMkb308VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Inherited;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 640);
 			this.Name = "CdaAddexameventAdditionalexamForm";
 			this.Size = new System.Drawing.Size(490, 96);

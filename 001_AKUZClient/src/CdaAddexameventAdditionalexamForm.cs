@@ -52,7 +52,7 @@ namespace AKUZ.Client
 			EhrRusMk291qg5lnVCLibLinkBox.HiddenFilter = new Criterion(
 				EHR_RUS_MK291QG5LN.siaIdEHR,
 				list,
-				CriterionOperator.IN);
+				CriterionOperator.In);
 		}
 	}
 }

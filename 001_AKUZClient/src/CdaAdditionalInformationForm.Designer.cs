@@ -192,7 +192,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.PSIlabel);
       this.Controls.Add(this.PaymentButtonDelete);
       this.Controls.Add(this.PaymentButtonAdd);
-      this.FetchMode = PriteTra.UI.FetchMode.InMemory;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(539, 147);
       this.MinimumSize = new System.Drawing.Size(539, 147);
       this.Name = "CdaAdditionalInformationForm";

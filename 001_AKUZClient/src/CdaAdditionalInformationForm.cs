@@ -127,7 +127,7 @@ namespace AKUZ.Client
 					// This merges the cloned document carrying the new part, not the value
 					// returned by the editor. The buttons switch to edit mode only after a
 					// successful merge.
-					CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.ForcePrimary);
+					CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.Overwrite);
           SetDirty();
           PaymentButtonAdd.Text = "Изменить";
           PaymentButtonDelete.Enabled = true;
@@ -141,7 +141,7 @@ namespace AKUZ.Client
 				oldPsi = OpenFormProcess.Run(oldPsi, true, null, this) as CDA_PAYMENT_SOURCE_INFO;
 				if (oldPsi != null)
 				{
-          CdaDocument.CardNote.CdaPaymentSourceInfo.MergeFrom(oldPsi, MergeOverwriteMode.ForcePrimary);
+          CdaDocument.CardNote.CdaPaymentSourceInfo.MergeFrom(oldPsi, MergeOverwriteMode.Overwrite);
           SetDirty();
 				}
 			}
@@ -175,7 +175,7 @@ namespace AKUZ.Client
         newRi = OpenFormProcess.Run(newRi, true, null, this) as CDA_ROUTE_INFO;
         if (newRi != null)
         {
-          CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.ForcePrimary);
+          CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.Overwrite);
           SetDirty();
           RouteInfoAddButton.Text = "Изменить";
           RouteInfoDeleteButton.Enabled = true;
@@ -187,7 +187,7 @@ namespace AKUZ.Client
         oldRi = OpenFormProcess.Run(oldRi, true, null, this) as CDA_ROUTE_INFO;
         if (oldRi != null)
         {
-          CdaDocument.CardNote.CdaRouteInfo.MergeFrom(oldRi, MergeOverwriteMode.ForcePrimary);
+          CdaDocument.CardNote.CdaRouteInfo.MergeFrom(oldRi, MergeOverwriteMode.Overwrite);
           SetDirty();
         }
       }
@@ -216,7 +216,7 @@ namespace AKUZ.Client
         newDei = OpenFormProcess.Run(newDei, true, null, this) as CDA_DOCUMENTED_EVENT_INFO;
         if (newDei != null)
         {
-          CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.ForcePrimary);
+          CdaDocument.MergeFrom(cdaDoc, MergeOverwriteMode.Overwrite);
           SetDirty();
           DocumentedEventAddButton.Text = "Изменить";
           DocumentedEventDeleteButton.Enabled = true;
@@ -228,7 +228,7 @@ namespace AKUZ.Client
         oldDei = OpenFormProcess.Run(oldDei, true, null, this) as CDA_DOCUMENTED_EVENT_INFO;
         if (oldDei != null)
         {
-          CdaDocument.CardNote.CdaDocumentedEventInfo.MergeFrom(oldDei, MergeOverwriteMode.ForcePrimary);
+          CdaDocument.CardNote.CdaDocumentedEventInfo.MergeFrom(oldDei, MergeOverwriteMode.Overwrite);
           SetDirty();
         }
       }

@@ -282,7 +282,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrMkbMainVCLibLinkBox);
             this.Controls.Add(this.EhrMkbExternalLabel);
             this.Controls.Add(this.EhrMkbExternalVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Install;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(472, 477);
             this.MinimumSize = new System.Drawing.Size(472, 477);
             this.Name = "CdaAmbsvVisitV4Form";

@@ -138,7 +138,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus4hr8gh5s7jLabel);
             this.Controls.Add(this.EhrRus4hr8gh5s7jVCLibLinkBox);
             this.Controls.Add(this.CdaEpidemAnamnesisLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Copy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(492, 171);
             this.MinimumSize = new System.Drawing.Size(492, 171);
             this.Name = "CdaAnamnesisLifeForm";

@@ -313,7 +313,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusJgur22l1qoVCLibLinkBox);
             this.Controls.Add(this.ValueCDdbcTextBox);
             this.Controls.Add(this.ValueSTdbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Extended;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(622, 539);
             this.Name = "CdaChildBioFactorRouttodiagForm";
             this.Size = new System.Drawing.Size(622, 134);

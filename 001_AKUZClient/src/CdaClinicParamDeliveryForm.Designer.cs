@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateTimeObstetricExamVCLibDateBox);
             this.Controls.Add(this.CdaClinicParamDeliveryResultLabel);
             this.Controls.Add(this.CdaClinicParamDeliveryResultVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Copy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(593, 97);
             this.MinimumSize = new System.Drawing.Size(593, 97);
             this.Name = "CdaClinicParamDeliveryForm";

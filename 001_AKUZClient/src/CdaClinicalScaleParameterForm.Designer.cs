@@ -79,7 +79,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateMeasureVCLibDateBox);
             this.Controls.Add(this.EhrRusR5BNFBVEJDLabel);
             this.Controls.Add(this.EhrRusR5BNFBVEJDVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnFormVisible;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaClinicalScaleParameterForm";
             this.Size = new System.Drawing.Size(328, 113);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

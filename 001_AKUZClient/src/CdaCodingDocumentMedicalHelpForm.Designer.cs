@@ -210,7 +210,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDgnNosologicalUnitComorbiditysDbcListView2);
             this.Controls.Add(this.CdaDgnNosologicalUnitComplicationsLabel);
             this.Controls.Add(this.CdaDgnNosologicalUnitComplicationsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Append;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaCodingDocumentMedicalHelpForm";
             this.Size = new System.Drawing.Size(471, 510);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -74,7 +74,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaPathCodingSpecBookssLabel);
             this.Controls.Add(this.CdaPathCodingSpecBookssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaCodingIdentifiedPathForm";
             this.Size = new System.Drawing.Size(365, 148);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.SpecialOpinionLabel);
             this.Controls.Add(this.SpecialOpinionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaCodingOpinionMemberCouncilForm";
             this.Size = new System.Drawing.Size(490, 85);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -177,7 +177,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRusBl1q5ar6fuRaldaViaLinkBox);
       this.Controls.Add(this.CdaParamClinicScalessLabel);
       this.Controls.Add(this.CdaParamClinicScalessDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.Custom;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaCodingPredictiveScalesRecForm";
       this.Size = new System.Drawing.Size(490, 285);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

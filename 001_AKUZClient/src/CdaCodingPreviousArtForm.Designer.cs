@@ -248,7 +248,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaComplicationsArtMkbsDbcListView2);
             this.Controls.Add(this.CdaComplicationsArtOnkosLabel);
             this.Controls.Add(this.CdaComplicationsArtOnkosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ReadOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaCodingPreviousArtForm";
             this.Size = new System.Drawing.Size(490, 435);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

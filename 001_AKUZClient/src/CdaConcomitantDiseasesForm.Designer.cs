@@ -29,7 +29,7 @@ namespace AKUZ.Client
         private void InitializeComponent()
         {
             this.DgnDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.DgnMkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.DgnMkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.DgnMKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.DgnMKBDescLabel = new System.Windows.Forms.Label();
             this.DgnDescLabel = new System.Windows.Forms.Label();
@@ -125,7 +125,7 @@ namespace AKUZ.Client
         #endregion
 
         private PriteTra.UI.DbcTextBox DgnDescDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox DgnMkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox DgnMkbCodeLinkBox;
         private PriteTra.UI.DbcTextBox DgnMKBDescDbcTextBox;
         private System.Windows.Forms.Label DgnMKBDescLabel;
         private System.Windows.Forms.Label DgnDescLabel;

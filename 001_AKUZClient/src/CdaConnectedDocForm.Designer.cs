@@ -192,7 +192,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DocNumberLabel);
 			this.Controls.Add(this.DocNumberDbcTextBox);
 			this.Controls.Add(this.RefDocLinkLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(749, 197);
 			this.MinimumSize = new System.Drawing.Size(749, 197);
 			this.Name = "CdaConnectedDocForm";

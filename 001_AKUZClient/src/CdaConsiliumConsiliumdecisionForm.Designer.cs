@@ -197,7 +197,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CouncilDecisionDbcTextBox);
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
             this.Controls.Add(this.EhrRusB415UBPNSDVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Attributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 436);
             this.MinimumSize = new System.Drawing.Size(542, 436);
             this.Name = "CdaConsiliumConsiliumdecisionForm";

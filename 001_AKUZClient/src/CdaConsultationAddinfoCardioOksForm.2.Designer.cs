@@ -347,7 +347,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.CoronaryArteryBypassLabel);
       this.Controls.Add(this.CoronaryBypassPercutaneousLabel);
       this.Controls.Add(this.MyocardialNecrosisMarkIncrLevLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.DataLevelAndDatasetLevel;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(585, 509);
       this.Name = "CdaConsultationAddinfoCardioOksForm";
       this.Size = new System.Drawing.Size(585, 509);

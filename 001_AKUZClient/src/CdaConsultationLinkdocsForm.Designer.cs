@@ -230,7 +230,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.DocNumberDbcTextBox);
             this.Controls.Add(this.DocDescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AfterShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 444);
             this.MinimumSize = new System.Drawing.Size(449, 444);
             this.Name = "CdaConsultationLinkdocsForm";

@@ -63,7 +63,7 @@ namespace AKUZ.Client
             {
                 // NotDefaultOverwrite copies only values that are not default, so a field cleared
                 // in the dialog is not cleared on the original.
-                current.MergeFrom(copy, MergeOverwriteMode.NotDefaultOverwrite);
+                current.MergeFrom(copy, MergeOverwriteMode.Overwrite);
                 // The item is changed in place, so the form is marked dirty explicitly before the
                 // list is redrawn.
                 SetDirty();

@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.ContactLabel);
             this.Controls.Add(this.ContactDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EnsureClosure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(635, 639);
             this.Name = "CdaContactRouttodiagForm";
             this.Size = new System.Drawing.Size(490, 52);

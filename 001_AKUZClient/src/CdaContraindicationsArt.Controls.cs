@@ -141,7 +141,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateContrVCLibDateBox);
             this.Controls.Add(this.DateEndContrLabel);
             this.Controls.Add(this.DateEndContrVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaContraindicationsArtForm";
             this.Size = new System.Drawing.Size(490, 174);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -489,7 +489,7 @@ namespace AKUZ.Client
 			this.Controls.Add (this.DescriptionLocalizationDbcTextBox);
 			this.Controls.Add (this.CdaSpecialInstructions2sLabel);
 			this.Controls.Add (this.CdaSpecialInstructions2sDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.ServerOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDataPlannedTreatment2Form";
 			this.Size = new System.Drawing.Size (494, 550);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit ();

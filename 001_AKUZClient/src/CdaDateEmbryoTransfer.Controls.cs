@@ -102,7 +102,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateEmbryoTransferVCLibDateBox);
 			this.Controls.Add(this.NumberEmbryoLabel);
 			this.Controls.Add(this.NumberEmbryoAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaDateEmbryoTransferForm";
 			this.Size = new System.Drawing.Size(389, 110);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

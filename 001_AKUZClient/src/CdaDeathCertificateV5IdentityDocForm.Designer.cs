@@ -186,7 +186,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IssueOrgCodeDbcTextBox);
             this.Controls.Add(this.IssueDateLabel);
             this.Controls.Add(this.IssueDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.HEADER_AND_ONE_DEPTH_LEVEL;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(477, 167);
             this.MinimumSize = new System.Drawing.Size(477, 167);
             this.Name = "CdaMseReferralPatientIdentityDocForm";

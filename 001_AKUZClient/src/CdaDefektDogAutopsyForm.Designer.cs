@@ -87,7 +87,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OpisanieDbcTextBox);
 			this.Controls.Add(this.ZnachenPolyaLabel);
 			this.Controls.Add(this.ZnachenPolyaVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Keyboard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaDefektDogAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 64);

@@ -61,7 +61,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.ZnachenPolyaLabel);
 			this.Controls.Add(this.ZnachenPolyaDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Keyboard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaDefektGosAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 48);

@@ -65,7 +65,7 @@ namespace AKUZ.Client
             if (ece != null) {
                 // Merging into the existing instance keeps the object held by the list rather than
                 // swapping in the clone.
-                ce.MergeFrom (ece, MergeOverwriteMode.IfIncomingNotNullPreferIncoming);
+                ce.MergeFrom (ece, MergeOverwriteMode.Overwrite);
                 this.SetDirty ();
                 this.RefreshData ();
             }

@@ -60,7 +60,7 @@ namespace AKUZ.Client
             // Only a confirmed edit returns non-null, and only then is the form marked dirty.
             if (ece != null) {
                 // Updates the original object in place so the list keeps the same instance.
-                ce.MergeFrom (ece, MergeOverwriteMode.IfIncomingNotNullPreferIncoming);
+                ce.MergeFrom (ece, MergeOverwriteMode.Overwrite);
                 this.SetDirty ();
                 this.RefreshData ();
             }

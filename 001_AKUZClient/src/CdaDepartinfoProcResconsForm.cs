@@ -59,7 +59,7 @@ namespace AKUZ.Client
             ece = OpenFormProcess.Run (ece, true, null, this, null) as DEPARTINFO_PROC_RESCONS;
             // A null result means no confirmed edit, so no merge and no dirty flag.
             if (ece != null) {
-                ce.MergeFrom (ece, MergeOverwriteMode.IfIncomingNotNullPreferIncoming);
+                ce.MergeFrom (ece, MergeOverwriteMode.Overwrite);
                 this.SetDirty ();
                 this.RefreshData ();
             }

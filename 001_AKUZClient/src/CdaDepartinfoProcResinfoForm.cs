@@ -60,7 +60,7 @@ namespace AKUZ.Client
             if (ece != null) {
                 // Confirmed changes are merged into the original instance; the list keeps the same
                 // object.
-                ce.MergeFrom (ece, MergeOverwriteMode.IfIncomingNotNullPreferIncoming);
+                ce.MergeFrom (ece, MergeOverwriteMode.Overwrite);
                 this.SetDirty ();
                 this.RefreshData ();
             }

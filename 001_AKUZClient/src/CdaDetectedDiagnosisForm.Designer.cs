@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.MkbCodeDbcTextBox);
             this.Controls.Add(this.MkbCodeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.HEADER_AND_ONE_DEPTH_LEVEL;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaDetectedDiagnosisForm";
             this.Size = new System.Drawing.Size(490, 153);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -71,7 +71,7 @@ namespace AKUZ.Client
             this.TreatmentTimeDateBox.ButtonVisible = false;
             this.TreatmentTimeDateBox.DateTimeFormat = "HH:mm";
             this.TreatmentTimeDateBox.EditTextInShortDateFromat = true;
-            this.TreatmentTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeInput;
+            this.TreatmentTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TreatmentTimeDateBox.Location = new System.Drawing.Point(300, 130);
             this.TreatmentTimeDateBox.Name = "TreatmentTimeDateBox";
             this.TreatmentTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -95,7 +95,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TreatmentDateLabel);
             this.Controls.Add(this.TreatmentDateVCLibDateBox);
             this.Controls.Add(this.SurgicalTreatmentDescLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnEnter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(382, 163);
             this.MinimumSize = new System.Drawing.Size(382, 163);
             this.Name = "CdaDgnAcsSurTreatsForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.Label2);
 			this.Controls.Add(this.FirstVcLibLinkBox);
 			this.Controls.Add(this.SecondVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.MemberExplicit;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(379, 114);
 			this.MinimumSize = new System.Drawing.Size(379, 114);
 			this.Name = "CdaDgnCardiologyTwoLinkForm";

@@ -21,7 +21,7 @@ namespace AKUZ.Client
             this.DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             this.ClinicalDiagnosisdbcTextBox = new PriteTra.UI.DbcTextBox();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeMkbLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeMkbLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             this.DiagnosisTimeVcLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.ExecutionTimeLabel = new System.Windows.Forms.Label();
@@ -172,7 +172,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label DiagnosisDescriptionLabel;
         private PriteTra.UI.DbcTextBox ClinicalDiagnosisdbcTextBox;
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox MkbCodeMkbLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeMkbLinkBox;
         private System.Windows.Forms.Label MkbLabel;
         private PriteTra.UI.VCLibDateBox DiagnosisTimeVcLibDateBox;
         private System.Windows.Forms.Label ExecutionTimeLabel;

@@ -49,7 +49,7 @@ namespace AKUZ.Client
             this.SuspicionDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.DiagnosisDescriptionLabel = ( (System.Windows.Forms.Label)( new System.Windows.Forms.Label() ) );
             this.SusDgnDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.SusDgnMkbLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.SusDgnMkbLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbLabel = ( (System.Windows.Forms.Label)( new System.Windows.Forms.Label() ) );
             this.PatientAgeDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.label1 = ( (System.Windows.Forms.Label)( new System.Windows.Forms.Label() ) );
@@ -772,7 +772,7 @@ namespace AKUZ.Client
         private VCLibDateBox SuspicionDateVCLibDateBox;
         private Label DiagnosisDescriptionLabel;
         private DbcTextBox SusDgnDescDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox SusDgnMkbLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox SusDgnMkbLinkBox;
         private Label MkbLabel;
         private DbcTextBox PatientAgeDbcTextBox;
         private Label label1;

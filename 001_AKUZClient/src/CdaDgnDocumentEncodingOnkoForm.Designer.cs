@@ -188,7 +188,7 @@ partial class CdaDgnDocumentEncodingOnkoForm
 		this.Controls.Add(this.DocNumDbcTextBox);
 		this.Controls.Add(this.CardNoteLabel);
 		this.Controls.Add(this.CardNoteVCLibLinkBox);
-		this.FetchMode = PriteTra.UI.FetchMode.Undefined;
+		this.FetchMode = PriteTra.UI.FetchMode.Default;
 		this.MinimumSize = new System.Drawing.Size(477, 185);
 		this.Name = "CdaDgnDocumentEncodingOnkoForm";
 		this.Size = new System.Drawing.Size(477, 185);

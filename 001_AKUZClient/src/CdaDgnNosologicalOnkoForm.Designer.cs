@@ -74,7 +74,7 @@ namespace AKUZ.Client {
             this.EhrRusOmgv473n1gVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.EhrRusKafr0muv26VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.CdaDgnConfirmationMethodOnkosDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.ОсновноеЗаболевание = new System.Windows.Forms.TabPage();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -885,7 +885,7 @@ namespace AKUZ.Client {
 		private System.Windows.Forms.Label EhrRusOmgv473n1gLabel;
 		private System.Windows.Forms.Label EhrRusKafr0muv26Label;
 		private System.Windows.Forms.Label CdaDgnConfirmationMethodOnkosLabel;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage ОсновноеЗаболевание;
 		private System.Windows.Forms.TabPage tabPage1;

@@ -33,7 +33,7 @@ namespace AKUZ.Client
             this.MKBDescLabel = new System.Windows.Forms.Label();
             this.EhrRusMk291qg5lnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.MKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();
@@ -122,6 +122,6 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label EhrRusMk291qg5lnLabel;
         private System.Windows.Forms.Label MKBCodeLabel;
         private System.Windows.Forms.Label MKBDescLabel;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
     }
 }

@@ -52,7 +52,7 @@ namespace AKUZ.Client
 			this.EhrRusMk291qg5lnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.EhrRusPrk237VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.DiagnosisDescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
 			this.DiagnosisDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 			this.Htz230LinksLabel = new System.Windows.Forms.Label();
 			this.CdaNosologicalUnitHtz230LinksDbcListViewDbcListView = new PriteTra.UI.VCLibListView();
@@ -411,7 +411,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label MkbLabel;
 		private System.Windows.Forms.Label EhrRusPrk237Label;
 		private System.Windows.Forms.Label DiagnosisDescriptionLabel;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
 		private PriteTra.UI.VCLibDateBox DiagnosisDateVCLibDateBox;
         private System.Windows.Forms.Label Htz230LinksLabel;
         protected PriteTra.UI.VCLibListView CdaNosologicalUnitHtz230LinksDbcListViewDbcListView;

@@ -29,7 +29,7 @@ namespace AKUZ.Client
             this.DgnMKBCodeLabel = new System.Windows.Forms.Label();
             this.DgnMKBDescLabel = new System.Windows.Forms.Label();
             this.DgnDescTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.DgnLabConfirmedCheckBox = new PriteTra.UI.DbcCheckBox();
             this.DgnSetDateBox = new PriteTra.UI.VCLibDateBox();
             this.MkbDescTextBox = new PriteTra.UI.DbcTextBox();
@@ -157,7 +157,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label DgnDescLabel;
         private System.Windows.Forms.Label DgnMKBCodeLabel;
         private System.Windows.Forms.Label DgnMKBDescLabel;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
         private PriteTra.UI.DbcCheckBox DgnLabConfirmedCheckBox;
         private PriteTra.UI.VCLibDateBox DgnSetDateBox;
         private PriteTra.UI.DbcTextBox MkbDescTextBox;

@@ -23,7 +23,7 @@ namespace AKUZ.Client
 		#region Windows Form Designer generated code
 
 		private System.Windows.Forms.Label AnamnezLabel;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
 		private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
 		private PriteTra.UI.VCLibLinkBox EhrRusMk291qg5lnVcLibLinkBox;
 		private System.Windows.Forms.Label label2;
@@ -39,7 +39,7 @@ namespace AKUZ.Client
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.EhrRusMk291qg5lnVcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();

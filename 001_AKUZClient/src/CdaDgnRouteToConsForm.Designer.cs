@@ -20,7 +20,7 @@ namespace AKUZ.Client
             this.MKBDescLabel = new System.Windows.Forms.Label();
             this.DescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.MKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.mkbCodeLinkBox1 = new global::EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new global::PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -105,6 +105,6 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label DescriptionLabel;
         private System.Windows.Forms.Label MKBCodeLabel;
         private System.Windows.Forms.Label MKBDescLabel;
-        private global::EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+        private global::PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
     }
 }

@@ -135,7 +135,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisDateVCLibDateBox);
             this.Controls.Add(this.EhrRusMkb308Label);
             this.Controls.Add(this.EhrRusMkb308VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Off;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(445, 84);
             this.Name = "CdaDgnSpDegValNewBornRenmezoForm";
             this.Size = new System.Drawing.Size(452, 141);

@@ -35,7 +35,7 @@ namespace AKUZ.Client
 			this.StepenjObosnDiagnLabel = new System.Windows.Forms.Label();
 			this.VidNozolEdinDiagnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.KlinichFormulDiagnDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
 			this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.StepenjObosnDiagnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -180,7 +180,7 @@ namespace AKUZ.Client
 
 		private PriteTra.UI.VCLibLinkBox VidNozolEdinDiagnVCLibLinkBox;
 		private PriteTra.UI.DbcTextBox KlinichFormulDiagnDbcTextBox;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
 		private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
 		private PriteTra.UI.VCLibLinkBox StepenjObosnDiagnVCLibLinkBox;
 		private System.Windows.Forms.Label VidNozolEdinDiagnLabel;

@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisLabel);
             this.Controls.Add(this.DiagnosisDbcTextBox);
             this.Controls.Add(this.MkbLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.HEADER_AND_ONE_DEPTH_LEVEL;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(423, 235);
             this.Name = "CdaDiagnosisForm";
             this.Size = new System.Drawing.Size(423, 235);

@@ -301,8 +301,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ValueMinLinkBox);
             this.Controls.Add(this.ValueMaxLinkBox);
             this.Controls.Add(this.RefferenceDescriptionVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(611, 465);
             this.Name = "CdaDicLaboratoryParameterForm";
             this.Size = new System.Drawing.Size(611, 465);

@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IssueOrgCodeDbcTextBox);
             this.Controls.Add(this.IssueDateLabel);
             this.Controls.Add(this.IssueDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SelectedOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 175);
             this.MinimumSize = new System.Drawing.Size(490, 175);
             this.Name = "CdaDispPatientDocumentForm";

@@ -206,7 +206,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PeriodEndDbcTextBox);
 			this.Controls.Add(this.LinkMISLabel);
 			this.Controls.Add(this.LinkMISDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.CurrentObjectAutoRefresh;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDocumentEncodingListForm";
 			this.Size = new System.Drawing.Size(470, 254);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

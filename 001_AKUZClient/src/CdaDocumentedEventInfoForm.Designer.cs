@@ -69,8 +69,8 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDocumentedEventsLabel);
 			this.Controls.Add(this.CdaDocumentedEventsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Ordinary;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DelayCanCancel;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 160);
 			this.Name = "CdaDocumentedEventInfoForm";
 			this.Size = new System.Drawing.Size(490, 160);

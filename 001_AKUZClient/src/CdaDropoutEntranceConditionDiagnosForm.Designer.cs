@@ -200,7 +200,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.AdditionalDiagnosInfoLabel);
             this.Controls.Add(this.AdditionalDiagnosInfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Once;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaDropoutEntranceConditionDiagnosForm";
             this.Size = new System.Drawing.Size(565, 446);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CardNoteVCLibLinkBox);
             this.Controls.Add(this.CdaDropoutWorkReleaseInfosLabel);
             this.Controls.Add(this.CdaDropoutWorkReleaseInfosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.bfmManualFetch;            
+            this.FetchMode = PriteTra.UI.FetchMode.None;            
             this.MinimumSize = new System.Drawing.Size(601, 468);
             this.Name = "CdaDropoutIncapacityCertificateInfoForm";
             this.Size = new System.Drawing.Size(601, 468);

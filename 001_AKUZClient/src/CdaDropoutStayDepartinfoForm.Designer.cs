@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BedDaysCountLabel);
             this.Controls.Add(this.BedDaysCountAKUZNumBox);
             this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(546, 344);
             this.Name = "CdaDropoutStayDepartinfoForm";
             this.Size = new System.Drawing.Size(546, 344);

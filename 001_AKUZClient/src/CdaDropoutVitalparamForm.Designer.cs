@@ -84,7 +84,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.EhrRus672CB5S1Q8VCLibLinkBox );
 			this.Controls.Add( this.EhrRusGrp472Label );
 			this.Controls.Add( this.EhrRusGrp472VCLibLinkBox );
-			this.FetchMode = PriteTra.UI.FetchMode.UsingSelect;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size( 490, 110 );
 			this.Name = "CdaDropoutVitalparamForm";
 			this.Size = new System.Drawing.Size( 490, 110 );

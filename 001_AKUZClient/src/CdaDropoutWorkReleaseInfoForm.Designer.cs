@@ -82,7 +82,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.IncapacityBeginDateVCLibDateBox );
 			this.Controls.Add( this.IncapacityEndDateLabel );
 			this.Controls.Add( this.IncapacityEndDateVCLibDateBox );
-			this.FetchMode = PriteTra.UI.FetchMode.UsingSelect;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size( 360, 110 );
 			this.Name = "CdaDropoutWorkReleaseInfoForm";
 			this.Size = new System.Drawing.Size( 360, 110 );

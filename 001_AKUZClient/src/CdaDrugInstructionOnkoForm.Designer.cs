@@ -163,7 +163,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.NameLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Static;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1000, 1000);
 			this.Name = "CdaDrugInstructionOnkoForm";
 			this.Size = new System.Drawing.Size(571, 240);

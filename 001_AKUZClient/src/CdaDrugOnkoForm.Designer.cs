@@ -162,7 +162,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.EhrRus9a9g09e8klVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Static;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(485, 353);
 			this.Name = "CdaDrugOnkoForm";
 			this.Size = new System.Drawing.Size(485, 233);

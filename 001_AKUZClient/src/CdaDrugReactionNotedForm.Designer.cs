@@ -123,7 +123,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusDvl105VCLibLinkBox);
 			this.Controls.Add(this.CdaReactionCodingDrugsLabel);
 			this.Controls.Add(this.CdaReactionCodingDrugsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.CurrentObjectAutoRefresh;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDrugReactionNotedForm";
 			this.Size = new System.Drawing.Size(502, 201);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

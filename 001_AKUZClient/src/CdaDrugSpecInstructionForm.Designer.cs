@@ -58,7 +58,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.SpecInstructionsDbcTextBox);
             this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ReadOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(500, 163);
             this.MinimumSize = new System.Drawing.Size(382, 0);
             this.Name = "CdaDrugSpecInstructionForm";

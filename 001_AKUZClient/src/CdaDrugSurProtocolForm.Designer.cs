@@ -179,7 +179,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IntakeEndDateLabel);
             this.Controls.Add(this.TreatmentEndDateVCLibDateBox);
             this.Controls.Add(this.CdaMedicamentInstructionsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.fmAddMembersToContainer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(515, 308);
             this.MinimumSize = new System.Drawing.Size(515, 308);
             this.Name = "CdaDrugSurProtocolForm";

@@ -84,7 +84,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDeviceDbcTextBox);
             this.Controls.Add(this.IDDeviceLabel);
             this.Controls.Add(this.IDDeviceDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchByData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaEquipmentDeviceForm";
             this.Size = new System.Drawing.Size(421, 137);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -74,7 +74,7 @@ partial class CdaEventinfoAddexameventAdditionalexamForm
 		this.Controls.Add(this.EhrRusNpij31vju7VCLibLinkBox);
 		this.Controls.Add(this.CdaAddexameventAdditionalexamsLabel);
 		this.Controls.Add(this.CdaAddexameventAdditionalexamsDbcListView2);
-		this.FetchMode = PriteTra.UI.FetchMode.EntireObjectEx;
+		this.FetchMode = PriteTra.UI.FetchMode.Full;
 		this.MaximumSize = new System.Drawing.Size(640, 640);
 		this.Name = "CdaEventinfoAddexameventAdditionalexamForm";
 		this.Size = new System.Drawing.Size(490, 210);

@@ -60,7 +60,7 @@ namespace AKUZ.Client
             _HiddenIdList.Add(new ConstOperand(74));
 
             // Record types with ids 73 and 74 are excluded from the conclusion lookup.
-            EhrRus876TV2P893VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, _HiddenIdList, CriterionOperator.NotEqualIn);
+            EhrRus876TV2P893VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, _HiddenIdList, CriterionOperator.NotIn);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace AKUZ.Client
             _WorkerPosts.Add(new ConstOperand(109));
             // Posts whose record type id is one of these four are hidden from the list; the same
             // list is also limited by the end-date group below.
-            _HiddenCriteria.Add(new Criterion(new Path(POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR), _WorkerPosts, CriterionOperator.NotEqualIn));
+            _HiddenCriteria.Add(new Criterion(new Path(POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR), _WorkerPosts, CriterionOperator.NotIn));
             
             // Or-group: a post counts as current when it has no end date, or ends today or later.
             // Comparing against the date part keeps a post ending today selectable all day.

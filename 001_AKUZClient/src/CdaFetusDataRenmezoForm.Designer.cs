@@ -158,7 +158,7 @@ namespace AKUZ.Client
 	        this.Controls.Add(this.InBornDefectDbcCheckBox);
 	        this.Controls.Add(this.ChromosomalAberrationsSuspectedDbcCheckBox);
 	        this.Controls.Add(this.FetalHeartbeatDbcCheckBox);
-	        this.FetchMode = PriteTra.UI.FetchMode.ExceptNullOnly;
+	        this.FetchMode = PriteTra.UI.FetchMode.Default;
 	        this.MaximumSize = new System.Drawing.Size(2000, 108);
 	        this.MinimumSize = new System.Drawing.Size(652, 108);
 	        this.Name = "CdaFetusDataRenmezoForm";

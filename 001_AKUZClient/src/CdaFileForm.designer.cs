@@ -134,7 +134,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AddDateVCLibDateBox);
 			this.Controls.Add(this.DescriptionLabel);
 			this.Controls.Add(this.DescriptionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchOnInitialization;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaFileForm";
 			this.Size = new System.Drawing.Size(490, 151);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

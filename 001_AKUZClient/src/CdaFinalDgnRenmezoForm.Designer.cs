@@ -189,7 +189,7 @@ namespace AKUZ.Client
 	        this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
 	        this.Controls.Add(this.CdaDgnSpecifiedDegreeOfValidityAkeneosLabel);
 	        this.Controls.Add(this.CdaFinalDgnConcomitantPathologyAkeneosLabel);
-	        this.FetchMode = PriteTra.UI.FetchMode.ExceptNullOnly;
+	        this.FetchMode = PriteTra.UI.FetchMode.Default;
 	        this.MaximumSize = new System.Drawing.Size(2000, 279);
 	        this.MinimumSize = new System.Drawing.Size(490, 279);
 	        this.Name = "CdaFinalDgnRenmezoForm";

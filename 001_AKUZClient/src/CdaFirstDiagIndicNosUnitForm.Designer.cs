@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AgeLabel);
             this.Controls.Add(this.AgeAKUZNumBox);
             this.MaximumSize = new System.Drawing.Size(635, 640);
-            this.FetchMode = PriteTra.UI.FetchMode.SameTyped;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaFirstDiagIndicNosUnitForm";
             this.Size = new System.Drawing.Size(490, 103);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

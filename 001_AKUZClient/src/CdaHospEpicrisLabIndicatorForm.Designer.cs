@@ -485,7 +485,7 @@ namespace AKUZ.Client
 			this.Controls.Add (this.ResearchMaterialGroupBox);
 			this.Controls.Add (this.tabControl1);
 			this.Controls.Add (this.ReferIntervalGroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Key;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size (489, 570);
 			this.MinimumSize = new System.Drawing.Size (489, 570);
 			this.Name = "CdaHospEpicrisLabIndicatorForm";

@@ -468,7 +468,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.EhrRus4hr8gh5s7jVCLibLinkBox);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.Latest;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(442, 551);
 			this.MinimumSize = new System.Drawing.Size(442, 551);
 			this.Name = "CdaHospLanamForm";

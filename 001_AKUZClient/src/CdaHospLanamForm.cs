@@ -196,7 +196,7 @@ namespace AKUZ.Client
 
 						// The clone is merged back only when the dialog returned a section. A
 						// cancelled or dropped section leaves the record untouched.
-						this.CdaHospLanam.MergeFrom(cloneCdaHospLanam, MergeOverwriteMode.IfNull, null);
+						this.CdaHospLanam.MergeFrom(cloneCdaHospLanam, MergeOverwriteMode.Overwrite, null);
 					}
 
 				}

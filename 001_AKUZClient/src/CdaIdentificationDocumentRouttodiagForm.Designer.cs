@@ -195,7 +195,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IssueOrgNameDbcTextBox);
             this.Controls.Add(this.IssueOrgCodeLabel);
             this.Controls.Add(this.IssueOrgCodeAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EnsureClosure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(635, 639);
             this.Name = "CdaIdentificationDocumentRouttodiagForm";
             this.Size = new System.Drawing.Size(490, 149);

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IntroductionDateVCLibDateBox);
 			this.Controls.Add(this.EhrRusEjqdjjqaqjLabel);
 			this.Controls.Add(this.EhrRusEjqdjjqaqjVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnBeginOfPopulateControls;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(620, 84);
 			this.MinimumSize = new System.Drawing.Size(620, 84);
 			this.Name = "CdaSectionImmVacCertMedcertificateForm";

@@ -43,7 +43,7 @@ namespace AKUZ.Client
             this.ClarificationExternalCauseLabel = new System.Windows.Forms.Label();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.EhrRusMk291qg5lnLabel = new System.Windows.Forms.Label();
-            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
             this.EhrRusApke6ar2v5VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.EhrRusApke6ar2v5Label = new System.Windows.Forms.Label();
             this.EhrRusMk291qg5lnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
@@ -406,7 +406,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label ClarificationExternalCauseLabel;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Label EhrRusMk291qg5lnLabel;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
         private PriteTra.UI.VCLibLinkBox EhrRusApke6ar2v5VCLibLinkBox;
         private System.Windows.Forms.Label EhrRusApke6ar2v5Label;
         private PriteTra.UI.VCLibLinkBox EhrRusMk291qg5lnVCLibLinkBox;

@@ -71,7 +71,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.UsedAnalyzerLabel);
             this.Controls.Add(this.UsedAnalyzerDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaInfUsedEquipmentForm";
             this.Size = new System.Drawing.Size(490, 63);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

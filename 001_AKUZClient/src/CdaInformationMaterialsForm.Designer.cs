@@ -263,7 +263,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HealthCareCodingAKUZNumBox);
             this.Controls.Add(this.CdaLink1CodsLabel);
             this.Controls.Add(this.CdaLink1CodsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaInformationMaterialsForm";
             this.Size = new System.Drawing.Size(490, 535);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.InstructionLabel);
             this.Controls.Add(this.InstructionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.fmAddMembersToContainer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 85);
             this.MinimumSize = new System.Drawing.Size(490, 85);
             this.Name = "CdaInstructionAddInfoForm";

@@ -237,7 +237,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusS0JLHGTLBJDoseVCLibLinkBox);
 			this.Controls.Add(this.CdaSpecialInstructionsDrugsLabel);
 			this.Controls.Add(this.CdaSpecialInstructionsDrugsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchDataCollections;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaInstructionsUseDrugForm";
 			this.Size = new System.Drawing.Size(417, 394);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -182,7 +182,7 @@ namespace AKUZ.Client
             this.ResearchStartTimeDateBox.ButtonVisible = false;
 			this.ResearchStartTimeDateBox.DateTimeFormat = "HH:mm";
             this.ResearchStartTimeDateBox.EditTextInShortDateFromat = true;
-			this.ResearchStartTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddMMyyyy;
+			this.ResearchStartTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.ResearchStartTimeDateBox.Location = new System.Drawing.Point(146, 25);
 			this.ResearchStartTimeDateBox.Name = "ResearchStartTimeDateBox";
 			this.ResearchStartTimeDateBox.Size = new System.Drawing.Size(50, 20);
@@ -194,7 +194,7 @@ namespace AKUZ.Client
 			this.ResearchEndvcLibDateBox.ButtonVisible = false;
 			this.ResearchEndvcLibDateBox.DateTimeFormat = "HH:mm";
 			this.ResearchEndvcLibDateBox.EditTextInShortDateFromat = true;
-			this.ResearchEndvcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddMMyyyy;
+			this.ResearchEndvcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.ResearchEndvcLibDateBox.Location = new System.Drawing.Point(350, 25);
 			this.ResearchEndvcLibDateBox.Name = "ResearchEndvcLibDateBox";
 			this.ResearchEndvcLibDateBox.Size = new System.Drawing.Size(50, 20);
@@ -219,7 +219,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus876TV2P893Label);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJLinkBox);
 			this.Controls.Add(this.EhrRusQbreemvdruVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Todatabase;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(435, 500);
 			this.MinimumSize = new System.Drawing.Size(435, 259);
 			this.Name = "CdaInstrumentalResearchInfoV3Form";

@@ -452,7 +452,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaExecutorAkeneosLabel);
             this.Controls.Add(this.CdaReferenceToAnalyserAkeneosLabel);
             this.Controls.Add(this.ReferenceToConsumableAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.SpecifiedOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(541, 645);
             this.MinimumSize = new System.Drawing.Size(541, 645);
             this.Name = "CdaLabIndicatorRenmezoForm";

@@ -196,7 +196,7 @@ namespace AKUZ.Client
       Controls.Add(CdaLabGroupMatherinityAkeneosVcLibListView);
       Controls.Add(groupBox1);
       Controls.Add(CdaLabGroupMatherinityAkeneosLabel);
-      FetchMode = PriteTra.UI.FetchMode.Lazy;
+      FetchMode = PriteTra.UI.FetchMode.None;
       MinimumSize = new Size(492, 256);
       Name = "CdaLabResearchMatherinityRenmezoForm";
       Size = new Size(492, 256);

@@ -457,7 +457,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.StudiesGroupingLabel);
       this.Controls.Add(this.StudiesGroupingDbcTextBox);
       this.Controls.Add(this.CdaLabParameterAkeneosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Auto;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(980, 254);
       this.MinimumSize = new System.Drawing.Size(980, 254);
       this.Name = "CdaLabResearchRenmezoForm";

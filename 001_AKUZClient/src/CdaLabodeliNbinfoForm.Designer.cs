@@ -262,7 +262,7 @@ namespace AKUZ.Client
             this.BirthTimeDateBox.ButtonVisible = false;
             this.BirthTimeDateBox.DateTimeFormat = "HH:mm";
             this.BirthTimeDateBox.EditTextInShortDateFromat = true;
-            this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Both;
+            this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.BirthTimeDateBox.Location = new System.Drawing.Point(469, 148);
             this.BirthTimeDateBox.Name = "BirthTimeDateBox";
             this.BirthTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -294,7 +294,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusHvp675VcLibLinkBox);
             this.Controls.Add(this.EhrRusC51007VcLibLinkBox);
             this.Controls.Add(this.EhrRusNb5m9balpiVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PageFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 408);
             this.MinimumSize = new System.Drawing.Size(542, 408);
             this.Name = "CdaLabodeliNbinfoForm";

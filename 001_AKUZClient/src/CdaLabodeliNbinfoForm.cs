@@ -88,7 +88,7 @@ namespace AKUZ.Client
             modified = OpenFormProcess.Run(modified, true, null, this) as LABODELI_NBINFO_VITALPARAM;
             if (modified != null)
             {
-                param.MergeFrom(modified, MergeOverwriteMode.ForceCopyVirtualAndPhysicalReferences);
+                param.MergeFrom(modified, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -122,7 +122,7 @@ namespace AKUZ.Client
                     // The merge takes the clone that holds the section, so a newly created section
                     // is kept only when the form was confirmed.
                     if (newScore != null)
-                        CdaLabodeliNbinfo.MergeFrom(modified, MergeOverwriteMode.ForceCopyVirtualAndPhysicalReferences);
+                        CdaLabodeliNbinfo.MergeFrom(modified, MergeOverwriteMode.Overwrite);
                 }
                 else
                 {

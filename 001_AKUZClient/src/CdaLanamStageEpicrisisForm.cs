@@ -80,7 +80,7 @@ namespace AKUZ.Client
             {
                 // Merging into the existing instance, rather than swapping in the clone, keeps the
                 // same object inside the parent collection that the list view is bound to.
-                cdaDisinfolanamstageepic.MergeFrom(newObj, MergeOverwriteMode.NoBlanks);
+                cdaDisinfolanamstageepic.MergeFrom(newObj, MergeOverwriteMode.Overwrite);
                 // The merge changes the entity directly rather than through a connected control,
                 // so the form has to be marked modified here.
                 base.SetDirty();
@@ -97,7 +97,7 @@ namespace AKUZ.Client
             // factors.
             if (newObj != null)
             {
-                cdacomdc.MergeFrom(newObj, MergeOverwriteMode.NoBlanks);
+                cdacomdc.MergeFrom(newObj, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 RefreshData();
             }
@@ -110,7 +110,7 @@ namespace AKUZ.Client
             // Same clone, edit and merge sequence, applied to occupational hazards.
             if (newObj != null)
             {
-                cdacomdc.MergeFrom(newObj, MergeOverwriteMode.NoBlanks);
+                cdacomdc.MergeFrom(newObj, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 RefreshData();
             }
@@ -123,7 +123,7 @@ namespace AKUZ.Client
             // Same clone, edit and merge sequence, applied to harmful habits.
             if (newObj != null)
             {
-                cdabadhabstageepicrisis.MergeFrom(newObj, MergeOverwriteMode.NoBlanks);
+                cdabadhabstageepicrisis.MergeFrom(newObj, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 RefreshData();
             }

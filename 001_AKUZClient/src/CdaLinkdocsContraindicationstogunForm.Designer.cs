@@ -226,7 +226,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DocIdentifierInRemdLinkdbcTextBox);
             this.Controls.Add(this.DocIdentifierInMisLinkExtensiondbcTextBox);
             this.Controls.Add(this.DocIdentifierInMisLinkDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(383, 256);
             this.MinimumSize = new System.Drawing.Size(383, 256);
             this.Name = "CdaLinkdocsContraindicationstogunForm";

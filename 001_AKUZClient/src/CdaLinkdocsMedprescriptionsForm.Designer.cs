@@ -129,7 +129,7 @@ namespace AKUZ.Client
             this.DocIssueTimeDateBox.ButtonVisible = false;
             this.DocIssueTimeDateBox.DateTimeFormat = "HH:mm";
             this.DocIssueTimeDateBox.EditTextInShortDateFromat = true;
-            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dateAndTime;
+            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.DocIssueTimeDateBox.Location = new System.Drawing.Point(380, 66);
             this.DocIssueTimeDateBox.Name = "DocIssueTimeDateBox";
             this.DocIssueTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusSlm365VCLibLinkBox);
             this.Controls.Add(this.DocNumberLabel);
             this.Controls.Add(this.DocNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ReadOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(442, 138);
             this.MinimumSize = new System.Drawing.Size(442, 138);
             this.Name = "CdaLinkdocsMedprescriptionsForm";

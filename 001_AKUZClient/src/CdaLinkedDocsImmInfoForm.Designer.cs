@@ -190,8 +190,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocLinkLabel);
             this.Controls.Add(this.DocLinkDbcTextBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.FM_AUTO;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAlways;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(329, 371);
             this.Name = "CdaLinkedDocsImmInfoForm";
             this.Size = new System.Drawing.Size(329, 371);

@@ -195,7 +195,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVjqd8ittojVCLibLinkBox);
             this.Controls.Add(this.LinkDocumentLabel);
             this.Controls.Add(this.LinkDocumentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaLinkedDocumentsInfoForm";
             this.Size = new System.Drawing.Size(351, 311);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

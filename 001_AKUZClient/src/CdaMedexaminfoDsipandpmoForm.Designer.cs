@@ -107,7 +107,7 @@ namespace AKUZ.Client
             this.ConductTimeDateBox.ButtonVisible = false;
             this.ConductTimeDateBox.DateTimeFormat = "HH:mm";
             this.ConductTimeDateBox.EditTextInShortDateFromat = true;
-            this.ConductTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dfNone;
+            this.ConductTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ConductTimeDateBox.Location = new System.Drawing.Point(477, 106);
             this.ConductTimeDateBox.Name = "ConductTimeDateBox";
             this.ConductTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -297,7 +297,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IsMedIndicationIdentifiedDbcCheckBox);
             this.Controls.Add(this.EhrRusC44006VcLibLinkBox);
             this.Controls.Add(this.EhrRusP6NDSKTKOBVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.fmBrutal;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(555, 549);
             this.MinimumSize = new System.Drawing.Size(555, 549);
             this.Name = "CdaMedexaminfoDsipandpmoForm";

@@ -113,7 +113,7 @@ namespace AKUZ.Client
             {
                 // A full merge copies every edited field back into the object held by the
                 // collection. The list keeps the same instance instead of receiving a replacement.
-                obj.MergeFrom(objCopy, MergeOverwriteMode.Full);
+                obj.MergeFrom(objCopy, MergeOverwriteMode.Overwrite);
                 // Marking the form dirty comes before refreshing, so the merged change counts as
                 // an unsaved edit to the document.
                 SetDirty();
@@ -129,7 +129,7 @@ namespace AKUZ.Client
             objCopy = OpenFormProcess.Run(objCopy, true, null, this) as CDA_MEDEXAMINFO_MKB_LINK;
             if (objCopy != null)
             {
-                obj.MergeFrom(objCopy, MergeOverwriteMode.Full);
+                obj.MergeFrom(objCopy, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -143,7 +143,7 @@ namespace AKUZ.Client
             objCopy = OpenFormProcess.Run(objCopy, true, null, this) as CDA_MEDEXAMINFO_DIRECTION;
             if (objCopy != null)
             {
-                obj.MergeFrom(objCopy, MergeOverwriteMode.Full);
+                obj.MergeFrom(objCopy, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

@@ -70,7 +70,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus5p7qt9v2nbsVCLibLinkBox);
 			this.Controls.Add(this.DateTimeServiceLabel);
 			this.Controls.Add(this.DateTimeServiceVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaMedicalServCodingRecForm";
 			this.Size = new System.Drawing.Size(490, 112);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

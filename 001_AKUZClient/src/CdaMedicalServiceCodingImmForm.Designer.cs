@@ -97,7 +97,7 @@ AKUZ.Entities.CDA_MEDICAL_SERVICE_CODING_IMM CdaMedicalServiceCodingImm
             this.TimeServiceVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeServiceVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeServiceVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeServiceVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeInput;
+            this.TimeServiceVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeServiceVCLibDateBox.Location = new System.Drawing.Point(153, 85);
             this.TimeServiceVCLibDateBox.Name = "TimeServiceVCLibDateBox";
             this.TimeServiceVCLibDateBox.Size = new System.Drawing.Size(112, 20);
@@ -113,8 +113,8 @@ AKUZ.Entities.CDA_MEDICAL_SERVICE_CODING_IMM CdaMedicalServiceCodingImm
             this.Controls.Add(this.DateServiceLabel);
             this.Controls.Add(this.DateServiceVCLibDateBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Manual;
-            this.FetchMode = PriteTra.UI.FetchMode.PipeScript;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.LiveSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaMedicalServiceCodingImmForm";
             this.Size = new System.Drawing.Size(275, 115);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ServiceDateLabel);
             this.Controls.Add(this.ServiceDateVCLibDateBox);
             this.Controls.Add(this.ServiceTimeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaMedicalServiceInfoForm";
             this.Size = new System.Drawing.Size(323, 212);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -236,7 +236,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DosageS0JLHGTLBJLabel);
             this.Controls.Add(this.DosageS0JLHGTLBJVCLibLinkBox);
             this.Controls.Add(this.CdaInstructionAddInfosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(462, 278);
             this.MinimumSize = new System.Drawing.Size(462, 278);
             this.Name = "CdaMedicamentInstructionForm";

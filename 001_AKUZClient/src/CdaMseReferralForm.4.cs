@@ -66,7 +66,7 @@ namespace AKUZ.Client
             {
                 // AlwaysOverwrite copies every value from the edited clone, including values the
                 // user cleared, over the current referral.
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 // RefreshData redraws the form from the merged referral, and SetDirty marks it as
                 // needing a save.
                 RefreshData(); SetDirty();
@@ -83,7 +83,7 @@ namespace AKUZ.Client
 
             if (OpenFormProcess.Run(obj.CdaMseReferralSectionOutspecmedcare, true, null, this, new Path(CDA_MSE_REFERRAL.silCdaMseReferralSectionOutspecmedcare), out isOk, ForceReadOnly) is CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE && isOk)
             {
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 RefreshData(); SetDirty();
             }
         }
@@ -97,7 +97,7 @@ namespace AKUZ.Client
             bool isOk;
             if (OpenFormProcess.Run(obj.CdaMseReferralSectionLinkdocs, true, null, this, new Path(CDA_MSE_REFERRAL.silCdaMseReferralSectionLinkdocs), out isOk, ForceReadOnly) is CDA_MSE_REFERRAL_SECTION_LINKDOCS && isOk)
             {
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 RefreshData(); SetDirty();
             }
         }
@@ -381,7 +381,7 @@ namespace AKUZ.Client
             // true.
             if (OpenFormProcess.Run(obj.CdaMseReferralSourcePayment, true, null, this, new Path(CDA_MSE_REFERRAL.silCdaMseReferralSourcePayment), out isOk, ForceReadOnly) is BaseObject && isOk)
             {
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
 
                 // The delete link is shown once a payment source exists. RefreshData is not called
                 // here, so only this link and the dirty flag change.
@@ -404,7 +404,7 @@ namespace AKUZ.Client
             bool isOk;
             if (OpenFormProcess.Run(obj.CdaMseReferralGuardian, true, null, this, new Path(CDA_MSE_REFERRAL.silCdaMseReferralGuardian),out isOk, ForceReadOnly) is BaseObject && isOk)
             {
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
 
                 // The delete link for the guardian becomes visible only after a confirmed edit.
                 DeleteCdaMseReferralGuardianLinkLabel.Visible = true;
@@ -449,7 +449,7 @@ namespace AKUZ.Client
             {
                 // After a confirmed edit the document is merged back and the form is marked dirty.
                 // No link visibility changes here.
-                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.AlwaysOverwrite);
+                CdaMseReferral.MergeFrom(obj, MergeOverwriteMode.Overwrite);
 
                 SetDirty();
             }

@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IssueOrgCodeDbcTextBox);
             this.Controls.Add(this.IssueDateLabel);
             this.Controls.Add(this.IssueDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(483, 175);
             this.MinimumSize = new System.Drawing.Size(483, 175);
             this.Name = "CdaMseReferralGuardianIdentityDocForm";

@@ -154,7 +154,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentIssueDateVCLibDateBox);
             this.Controls.Add(this.EmdrIDLabel);
             this.Controls.Add(this.EmdrIDDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(571, 210);
             this.Name = "CdaMseReferralLinkdocsDocForm";
             this.Size = new System.Drawing.Size(571, 210);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ContactValueDbcTextBox);
             this.Controls.Add(this.ContactTypeLabel);
             this.Controls.Add(this.ContactTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaMseReferralPatientContactForm";
             this.Size = new System.Drawing.Size(364, 69);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -122,7 +122,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResultDbcTextBox);
             this.Controls.Add(this.CdaMseReferralReslabIndicatorsLabel);
             this.Controls.Add(this.CdaMseReferralReslabIndicatorsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.InitialAndAfterSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(578, 368);
             this.Name = "CdaMseReferralProcReslabForm";
             this.Size = new System.Drawing.Size(578, 368);

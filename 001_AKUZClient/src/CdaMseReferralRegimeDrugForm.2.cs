@@ -128,7 +128,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CoursesMultiplicityDbcTextBox);
             this.Controls.Add(this.TakingMultiplicityLabel);
             this.Controls.Add(this.TakingMultiplicityDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.InitialAndAfterSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 113);
             this.MinimumSize = new System.Drawing.Size(623, 113);
             this.Name = "CdaMseReferralRegimeDrugForm";

@@ -89,7 +89,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RecommendationDbcTextBox);
             this.Controls.Add(this.RecommendationTypeLabel);
             this.Controls.Add(this.RecommendationTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.InitialAndAfterSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(388, 227);
             this.Name = "CdaMseReferralRegimeRegimeForm";
             this.Size = new System.Drawing.Size(388, 227);

@@ -463,7 +463,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label8);
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.BodyWeightLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(433, 265);
 			this.MinimumSize = new System.Drawing.Size(433, 265);
 			this.Name = "CdaMseReferralSectionVitalparamForm";

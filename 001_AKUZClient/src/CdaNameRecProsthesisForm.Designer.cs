@@ -100,7 +100,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.RecExecutorLabel);
 			this.Controls.Add(this.RecExecutorDbcTextBox);
 			this.Controls.Add(this.RecMarkDbcCheckBox);
-			this.FetchMode = PriteTra.UI.FetchMode.DefaultFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaNameRecProsthesisForm";
 			this.Size = new System.Drawing.Size(430, 199);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -316,7 +316,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NewbornConditionDbcTextBox);
 			this.Controls.Add(this.CdaSectionVitalparamEpicrisisRenmezoLabel);
 			this.Controls.Add(this.CdaSectionScoresLabodeliRenmezoLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Age;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(625, 319);
 			this.MinimumSize = new System.Drawing.Size(625, 319);
 			this.Name = "CdaNewbornNorviNexForm";

@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.BeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BeginTimeVcLibDateBox.ButtonVisible = false;
             this.BeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeOnly;
+            this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVcLibDateBox.Location = new System.Drawing.Point(309, 60);
             this.BeginTimeVcLibDateBox.Name = "BeginTimeVcLibDateBox";
             this.BeginTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.EndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EndTimeVcLibDateBox.ButtonVisible = false;
             this.EndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeOnly;
+            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeVcLibDateBox.Location = new System.Drawing.Point(309, 85);
             this.EndTimeVcLibDateBox.Name = "EndTimeVcLibDateBox";
             this.EndTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);

@@ -242,7 +242,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
 			this.Controls.Add(this.PostLabel);
 			this.Controls.Add(this.PostVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnFly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(555, 308);
 			this.MinimumSize = new System.Drawing.Size(555, 308);
 			this.Name = "CdaOncConsScoresDetailForm";

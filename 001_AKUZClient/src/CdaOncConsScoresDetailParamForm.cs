@@ -103,7 +103,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ParamDateLabel);
             this.Controls.Add(this.EhrRusR5BNFBVEJDLabel);
             this.Controls.Add(this.EhrRusR5BNFBVEJDVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(312, 73);
             this.MinimumSize = new System.Drawing.Size(312, 73);
             this.Name = "CdaOncConsScoresDetailParamForm";

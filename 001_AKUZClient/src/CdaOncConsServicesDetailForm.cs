@@ -130,7 +130,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CommentDbcTextBox);
             this.Controls.Add(this.ServiceDateLabel);
             this.Controls.Add(this.ServiceDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(437, 152);
             this.MinimumSize = new System.Drawing.Size(437, 152);
             this.Name = "CdaOncConsServicesDetailForm";

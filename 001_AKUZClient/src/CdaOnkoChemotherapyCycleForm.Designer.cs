@@ -300,7 +300,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusC42001RaldaViaLinkBox);
 			this.Controls.Add(this.CdaOnkoChemotherapyDrugLinksLabel);
 			this.Controls.Add(this.CdaOnkoChemotherapyComplicationLinksLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.StandardFetchMode;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(2000, 460);
 			this.MinimumSize = new System.Drawing.Size(879, 460);
 			this.Name = "CdaOnkoChemotherapyCycleForm";

@@ -125,7 +125,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.CdaOnkoDgnsLabel);
             this.Controls.Add(this.CdaOnkoDgnComplicationsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(456, 275);
             this.Name = "CdaOnkoCodeDgnFinalForm";
             this.Size = new System.Drawing.Size(456, 275);

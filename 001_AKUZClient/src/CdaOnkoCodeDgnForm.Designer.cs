@@ -95,7 +95,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.CdaOnkoDgnsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(468, 170);
             this.Name = "CdaOnkoCodeDgnForm";
             this.Size = new System.Drawing.Size(468, 170);

@@ -55,7 +55,7 @@ namespace AKUZ.Client
             this.FirstDiagnosisDateLabel = new System.Windows.Forms.Label();
             this.EhrRusKkcvc7gl7oLabel = new System.Windows.Forms.Label();
             this.EhrRusMk291qg5lnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-            this.EhrRusMkb308VCLibLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.EhrRusMkb308VCLibLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.EhrRusPrk237VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.EhrRusNk0466VCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.TumorVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
@@ -84,7 +84,7 @@ namespace AKUZ.Client
             this.SusDiagnosisDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.SusMkbLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.SusMkbLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.FirstDiagnosisDate = new PriteTra.UI.VCLibDateBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -848,7 +848,7 @@ namespace AKUZ.Client
         #endregion
 
         private PriteTra.UI.VCLibLinkBox EhrRusMk291qg5lnVCLibLinkBox;
-        private EHR.Client.MKBCodeLinkBox EhrRusMkb308VCLibLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox EhrRusMkb308VCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox EhrRusPrk237VCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox EhrRusNk0466VCLibLinkBox;
         private PriteTra.UI.VCLibLinkBox TumorVCLibLinkBox;
@@ -910,6 +910,6 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox SusDiagnosisDbcTextBox;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
-        private EHR.Client.MKBCodeLinkBox SusMkbLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox SusMkbLinkBox;
     }
 }

@@ -277,7 +277,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AppearedVCLibDateBox);
             this.Controls.Add(this.ConsultationProtocolLinkLabel);
             this.Controls.Add(this.ConsultationProtocolLinkDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(516, 209);
             this.Name = "CdaOnkoDispansaryObservationCheckForm";
             this.Size = new System.Drawing.Size(516, 209);

@@ -102,7 +102,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusNk0467VCLibLinkBox);
             this.Controls.Add(this.PeriodDateEndLabel);
             this.Controls.Add(this.PeriodDateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(657, 55);
             this.MinimumSize = new System.Drawing.Size(657, 55);
             this.Name = "CdaOnkoDispansaryObservationPeriodForm";

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
             this.Controls.Add(this.DoseQuantityLabel);
             this.Controls.Add(this.DoseQuantityAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Init;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(385, 76);
             this.MinimumSize = new System.Drawing.Size(385, 76);
             this.Name = "CdaOnkoEpicrisisDailyDrugDoseForm";

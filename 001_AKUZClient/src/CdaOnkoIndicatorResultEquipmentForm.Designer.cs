@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UsedMaterialIDDbcTextBox);
             this.Controls.Add(UsedMaterialNameLabel);
             this.Controls.Add(this.UsedMaterialNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.IsMasterForDataObjectChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(456, 51);
             this.MinimumSize = new System.Drawing.Size(456, 51);
             this.Name = "CdaOnkoIndicatorResultEquipmentForm";

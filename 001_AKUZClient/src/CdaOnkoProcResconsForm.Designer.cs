@@ -57,7 +57,7 @@ namespace AKUZ.Client
             this.CdaOnkoResconsPostLinksVCLibListView = new PriteTra.UI.VCLibListView();
             this.CdaOnkoResconsServiceLinksDbcListView2 = new PriteTra.UI.DbcListView2();
             this.CdaOnkoResconsMkbLinksVCLibListView = new PriteTra.UI.VCLibListView();
-            this.MkbCodeDbcTextBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeDbcTextBox = new PriteTra.UI.MKBCodeLinkBox();
             this.SpecialityColumnHeader = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.FIOColumnHeader = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.MkbCodeColumnHeader = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
@@ -445,7 +445,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label CdaOnkoResconsPostLinksLabel;
         private System.Windows.Forms.Label CdaOnkoResconsServiceLinksLabel;
         private System.Windows.Forms.Label CdaOnkoResconsMkbLinksLabel;
-        private EHR.Client.MKBCodeLinkBox MkbCodeDbcTextBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeDbcTextBox;
         private System.Windows.Forms.ColumnHeader FIOColumnHeader;
         private System.Windows.Forms.ColumnHeader SpecialityColumnHeader;
         private System.Windows.Forms.ColumnHeader MkbCodeColumnHeader;

@@ -285,8 +285,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReceiveTreatmentLabel);
             this.Controls.Add(this.ObjectiveStatusLabel);
             this.Controls.Add(this.ObjectiveStatusDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Button;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.LikeDataTable;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 349);
             this.Name = "CdaOnkoSectionConsultationPurposeForm";
             this.Size = new System.Drawing.Size(490, 349);

@@ -95,7 +95,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoDgnsDbcListView2);
             this.Controls.Add(this.AddLinkLabel);
             this.Controls.Add(this.CdaOnkoDgnsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 200);
             this.Name = "CdaOnkoSectionDgnForm";
             this.Size = new System.Drawing.Size(490, 200);

@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOnkoDispansaryObservationPeriodsVcLibListView);
             this.Controls.Add(this.CdaOnkoDispansaryObservationPeriodsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaOnkoSectionDispansaryObservationPeriodForm";
             this.Size = new System.Drawing.Size(490, 210);

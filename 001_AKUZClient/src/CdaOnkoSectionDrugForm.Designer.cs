@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42001Label);
             this.Controls.Add(this.EhrRusC80KO8QJF4Label);
             this.Controls.Add(this.CdaOnkoDrugsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 196);
             this.MinimumSize = new System.Drawing.Size(490, 196);
             this.Name = "CdaOnkoSectionDrugForm";

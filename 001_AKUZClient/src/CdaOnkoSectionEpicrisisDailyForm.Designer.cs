@@ -320,7 +320,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoEpicrisisDailyTtn3rj4bcgLinksLabel);
             this.Controls.Add(this.CdaOnkoEpicrisisDailyQbreemvdruLinksLabel);
             this.Controls.Add(this.CdaOnkoEpicrisisDailyDrugDosesLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(574, 560);
             this.MinimumSize = new System.Drawing.Size(574, 560);
             this.Name = "CdaOnkoSectionEpicrisisDailyForm";

@@ -253,7 +253,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusPrk373Label);
 			this.Controls.Add(this.EhrRusPrk373VCLibLinkBox);
 			this.Controls.Add(this.DeathDateTimeLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Standart;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(593, 226);
 			this.MinimumSize = new System.Drawing.Size(593, 226);
 			this.Name = "CdaOnkoSectionHospForm";

@@ -154,8 +154,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusIgo9v4b7olLabel);
 			this.Controls.Add(this.EhrRusIgo9v4b7olVCLibLinkBox);
 			this.Controls.Add(this.CdaOnkoInformationUsedEquipmentsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Standart;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 191);
 			this.Name = "CdaOnkoSectionInformationForm";
 			this.Size = new System.Drawing.Size(490, 191);

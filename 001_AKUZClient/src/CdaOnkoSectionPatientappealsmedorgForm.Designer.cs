@@ -135,8 +135,8 @@ namespace AKUZ.Client
             this.Controls.Add( this.label1 );
             this.Controls.Add( this.CdaOnkoPatientappealsmedorgDbcListView );
             this.Controls.Add( this.label2 );
-            this.FetchMode = PriteTra.UI.FetchMode.EditData;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveInPlace;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size( 466, 144 );
             this.MinimumSize = new System.Drawing.Size( 466, 144 );
             this.Name = "CdaOnkoSectionPatientappealsmedorgForm";

@@ -163,7 +163,7 @@ namespace AKUZ.Client
             this.Controls.Add( this.CdaOnkoProcReslabsDbcListView2 );
             this.Controls.Add( this.CdaOnkoProcResmorsLabel );
             this.Controls.Add( this.CdaOnkoProcResmorsDbcListView2 );
-            this.FetchMode = PriteTra.UI.FetchMode.EditData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size( 490, 504 );
             this.MinimumSize = new System.Drawing.Size( 490, 504 );
             this.Name = "CdaOnkoSectionProcForm";

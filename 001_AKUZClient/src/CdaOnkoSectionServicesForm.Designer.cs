@@ -70,7 +70,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOnkoServicessDbcListView2);
 			this.Controls.Add(this.CdaOnkoServicessLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Visible;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 141);
 			this.Name = "CdaOnkoSectionServicesForm";
 			this.Size = new System.Drawing.Size(490, 141);

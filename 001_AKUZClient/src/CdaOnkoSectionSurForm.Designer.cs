@@ -82,7 +82,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOnkoSurOperationsVcLibListView);
             this.Controls.Add(this.CdaOnkoSurOperationsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 170);
             this.Name = "CdaOnkoSectionSurForm";
             this.Size = new System.Drawing.Size(490, 170);

@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ChemotherapyDateBeginVCLibDateBox);
             this.Controls.Add(this.ChemotherapyDateEndLabel);
             this.Controls.Add(this.ChemotherapyDateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 201);
             this.Name = "CdaOnkoSectionTreatmentInfoForm";
             this.Size = new System.Drawing.Size(490, 201);

@@ -119,7 +119,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ServiceDateTimeLabel);
             this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
             this.Controls.Add(this.EhrRusTtn3rj4bcgLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutP3entities;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(597, 103);
             this.MinimumSize = new System.Drawing.Size(597, 103);
             this.Name = "CdaOnkoServicesForm";

@@ -97,7 +97,7 @@ namespace AKUZ.Client
             this.StartTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.StartTimeVcLibDateBox.ButtonVisible = false;
             this.StartTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.StartTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InputTimeOnly;
+            this.StartTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.StartTimeVcLibDateBox.Location = new System.Drawing.Point(360, 29);
             this.StartTimeVcLibDateBox.Name = "StartTimeVcLibDateBox";
             this.StartTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.EndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EndTimeVcLibDateBox.ButtonVisible = false;
             this.EndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InputTimeOnly;
+            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeVcLibDateBox.Location = new System.Drawing.Point(360, 54);
             this.EndTimeVcLibDateBox.Name = "EndTimeVcLibDateBox";
             this.EndTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -127,7 +127,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BeginDateTimeVCLibDateBox);
             this.Controls.Add(this.EndDateTimeLabel);
             this.Controls.Add(this.EndDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutP3entities;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(465, 80);
             this.MinimumSize = new System.Drawing.Size(465, 80);
             this.Name = "CdaOnkoSocanamBenefitForm";

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC43013Label);
             this.Controls.Add(this.EhrRusC43013VCLibLinkBox);
             this.Controls.Add(this.CdaOnkoChemotherapyCyclesLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutP3entities;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(579, 152);
             this.Name = "CdaOnkoSumChemotherapyForm";
             this.Size = new System.Drawing.Size(579, 152);

@@ -511,7 +511,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoOperationPostLinksLabel);
             this.Controls.Add(this.EhrRusC42001Label);
             this.Controls.Add(this.OperationProtocolLinkLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.CREATE_OR_UPDATE;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(653, 721);
             this.MinimumSize = new System.Drawing.Size(653, 600);
             this.Name = "CdaOnkoSurOperationForm";

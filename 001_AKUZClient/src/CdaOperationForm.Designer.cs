@@ -362,7 +362,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOperationEquipmentsDbcListView2);
             this.Controls.Add(this.CdaOperationExtensionsLabel);
             this.Controls.Add(this.CdaOperationExtensionsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.SearchLoadingByParameters;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1022, 477);
 			this.MinimumSize = new System.Drawing.Size(1022, 477);
             this.Name = "CdaOperationForm";

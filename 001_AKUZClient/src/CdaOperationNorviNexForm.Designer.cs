@@ -393,7 +393,7 @@ namespace AKUZ.Client
 			this.EndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.EndTimeVcLibDateBox.ButtonVisible = false;
 			this.EndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+			this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.EndTimeVcLibDateBox.Location = new System.Drawing.Point(482, 145);
 			this.EndTimeVcLibDateBox.Name = "EndTimeVcLibDateBox";
 			this.EndTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -404,7 +404,7 @@ namespace AKUZ.Client
 			this.BeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.BeginTimeVcLibDateBox.ButtonVisible = false;
 			this.BeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+			this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.BeginTimeVcLibDateBox.Location = new System.Drawing.Point(482, 120);
 			this.BeginTimeVcLibDateBox.Name = "BeginTimeVcLibDateBox";
 			this.BeginTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -445,7 +445,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaOperationAnesthesiaRenmezoKasLinksDbcListView2);
 			this.Controls.Add(this.CdaOperationDgnNorviNexsLabel);
 			this.Controls.Add(this.CdaOperationDgnNorviNexsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(588, 718);
 			this.MinimumSize = new System.Drawing.Size(588, 718);
 			this.Name = "CdaOperationNorviNexForm";

@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.DocIssueTimeDateBox.ButtonVisible = false;
             this.DocIssueTimeDateBox.DateTimeFormat = "HH:mm";
             this.DocIssueTimeDateBox.EditTextInShortDateFromat = true;
-            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
+            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.DocIssueTimeDateBox.Location = new System.Drawing.Point(469, 64);
             this.DocIssueTimeDateBox.Name = "DocIssueTimeDateBox";
             this.DocIssueTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OriginalDocExtensionDbcTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusSlm365RaldaViaLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 133);
             this.MinimumSize = new System.Drawing.Size(542, 133);
             this.Name = "CdaOrderVimisForm";

@@ -57,7 +57,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.InformationLabel);
 			this.Controls.Add(this.InformationDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnBeginOfPopulateControls;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 640);
 			this.Name = "CdaOtherInformationMedcertificateForm";
 			this.Size = new System.Drawing.Size(490, 85);

@@ -91,7 +91,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.label2);
             this.Controls.Add(this.ReceivingDateLabel);
             this.Controls.Add(this.ReceivingDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnlyRequired;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaParticipantBirthCertForm";
             this.Size = new System.Drawing.Size(570, 461);
             this.Controls.SetChildIndex(this.groupBox1, 0);

@@ -360,7 +360,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FullADDRLabel);
             this.Controls.Add(this.ReceivingDateLabel);
             this.Controls.Add(this.ReceivingDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FromCurrentRecord;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaParticipantDeathCertForm";
             this.Controls.SetChildIndex(this.groupBox1, 0);
             this.Controls.SetChildIndex(this.groupBox2, 0);

@@ -82,7 +82,7 @@ namespace AKUZ.Client
                 // clone never erase data on the bound record.
                 CdaParticipantDeathCert.MergeFrom(
                     cdaParticipantDeathCert,
-                    MergeOverwriteMode.OverwriteNotNull, null);
+                    MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
                 // The combo box is reloaded before its text is set, so the new or changed address

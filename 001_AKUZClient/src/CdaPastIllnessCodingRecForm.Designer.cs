@@ -35,7 +35,7 @@ namespace AKUZ.Client
 			this.YearEndDiseaseVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 			this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.MkbDescLabel = new System.Windows.Forms.Label();
-			this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			this.SuspendLayout();
@@ -154,7 +154,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label YearEndDiseaseLabel;
 		private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
 		private System.Windows.Forms.Label MkbDescLabel;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
 
 	}
 }

@@ -31,7 +31,7 @@ namespace AKUZ.Client
             this.label1 = new System.Windows.Forms.Label();
             this.IndicationsDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.MkbDescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbDescriptioDbcTextBox = new System.Windows.Forms.Label();
             this.DgnMKBCodeLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -124,7 +124,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label label1;
         private PriteTra.UI.VCLibDateBox IndicationsDateVCLibDateBox;
         private PriteTra.UI.DbcTextBox MkbDescriptionDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label MkbDescriptioDbcTextBox;
         private System.Windows.Forms.Label DgnMKBCodeLabel;
     }

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaPostvaccinationLinkdocsDetailsDbcListView2);
             this.Controls.Add(this.CdaPostvaccinationLinkdocsDetailsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Undefined;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(439, 152);
             this.MinimumSize = new System.Drawing.Size(439, 152);
             this.Name = "CdaPostvaccinationLinkdocsForm";

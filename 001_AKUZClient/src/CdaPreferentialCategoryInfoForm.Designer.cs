@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.TimeStartBenefitVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeStartBenefitVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeStartBenefitVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeStartBenefitVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.date;
+            this.TimeStartBenefitVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeStartBenefitVCLibDateBox.Location = new System.Drawing.Point(191, 47);
             this.TimeStartBenefitVCLibDateBox.Name = "TimeStartBenefitVCLibDateBox";
             this.TimeStartBenefitVCLibDateBox.Size = new System.Drawing.Size(91, 20);
@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.TimeEndBenefitVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeEndBenefitVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeEndBenefitVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeEndBenefitVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.date;
+            this.TimeEndBenefitVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeEndBenefitVCLibDateBox.Location = new System.Drawing.Point(191, 118);
             this.TimeEndBenefitVCLibDateBox.Name = "TimeEndBenefitVCLibDateBox";
             this.TimeEndBenefitVCLibDateBox.Size = new System.Drawing.Size(91, 20);
@@ -142,7 +142,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateEndBenefitVCLibDateBox);
             this.Controls.Add(this.EhrRusSdo8u3n5roLabel);
             this.Controls.Add(this.EhrRusSdo8u3n5roVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SuperLazy;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaPreferentialCategoryInfoForm";
             this.Size = new System.Drawing.Size(398, 234);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

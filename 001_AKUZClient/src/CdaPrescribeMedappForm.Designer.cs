@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.DispOfMedicinalProductTimeDateBox.ButtonVisible = false;
             this.DispOfMedicinalProductTimeDateBox.DateTimeFormat = "HH:mm";
             this.DispOfMedicinalProductTimeDateBox.EditTextInShortDateFromat = true;
-            this.DispOfMedicinalProductTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOnly_No;
+            this.DispOfMedicinalProductTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DispOfMedicinalProductTimeDateBox.Location = new System.Drawing.Point(725, 25);
             this.DispOfMedicinalProductTimeDateBox.Name = "DispOfMedicinalProductTimeDateBox";
             this.DispOfMedicinalProductTimeDateBox.Size = new System.Drawing.Size(66, 20);
@@ -216,7 +216,7 @@ namespace AKUZ.Client
             this.InjectionEndTimeVcLibDateBox.ButtonVisible = false;
             this.InjectionEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.InjectionEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.InjectionEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOnly_No;
+            this.InjectionEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.InjectionEndTimeVcLibDateBox.Location = new System.Drawing.Point(306, 89);
             this.InjectionEndTimeVcLibDateBox.Name = "InjectionEndTimeVcLibDateBox";
             this.InjectionEndTimeVcLibDateBox.Size = new System.Drawing.Size(66, 20);
@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.InjectionStartTimeVcLibDateBox.ButtonVisible = false;
             this.InjectionStartTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.InjectionStartTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.InjectionStartTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOnly_No;
+            this.InjectionStartTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.InjectionStartTimeVcLibDateBox.Location = new System.Drawing.Point(306, 36);
             this.InjectionStartTimeVcLibDateBox.Name = "InjectionStartTimeVcLibDateBox";
             this.InjectionStartTimeVcLibDateBox.Size = new System.Drawing.Size(66, 20);
@@ -448,7 +448,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DispOfMedicinalProductDateVCLibDateBox);
             this.Controls.Add(this.EhrRus9a9g09e8klVcLibLinkBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetching;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaPrescribeMedappForm";
             this.Size = new System.Drawing.Size(800, 361);
             this.MaximumSize = new System.Drawing.Size(800, 361);

@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PlannedEndDrugVCLibDateBox);
             this.Controls.Add(this.CdaInstructionsUsePreparationsLabel);
             this.Controls.Add(this.CdaInstructionsUsePreparationsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.LazyAll;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaPrescribedDrugForm";
             this.Size = new System.Drawing.Size(490, 260);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

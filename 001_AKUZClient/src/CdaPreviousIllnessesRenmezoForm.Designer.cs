@@ -120,7 +120,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CdaPreviousPregnancyPathologyAkeneosLabel);
             this.Controls.Add(this.InfertilityDurationLabel);
             this.Controls.Add(this.InfertilityDurationAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(484, 152);
             this.MinimumSize = new System.Drawing.Size(484, 152);
             this.Name = "CdaPreviousIllnessesRenmezoForm";

@@ -140,7 +140,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.PreviousBirthsCountLabel);
             this.Controls.Add(this.PreviousBirthsCountAKUZNumBox);
             this.Controls.Add(this.CdaPreviousPregnancyInfoAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(466, 179);
             this.MinimumSize = new System.Drawing.Size(466, 179);
             this.Name = "CdaPreviousPregnancyRenmezoForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
 			this.Controls.Add(this.ServiceDateTimeLabel);
 			this.Controls.Add(this.ServiceDateTimeVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 79);
 			this.MinimumSize = new System.Drawing.Size(490, 79);
 			this.Name = "CdaProcResinstrServiceLinkV4Form";

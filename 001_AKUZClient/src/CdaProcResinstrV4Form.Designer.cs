@@ -195,7 +195,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaProcResinstrServiceLinkV4sDbcListView2);
 			this.Controls.Add(this.ResearchDocumentLinkLabel);
 			this.Controls.Add(this.ResearchDocumentLinkDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(549, 369);
 			this.MinimumSize = new System.Drawing.Size(549, 303);
 			this.Name = "CdaProcResinstrV4Form";

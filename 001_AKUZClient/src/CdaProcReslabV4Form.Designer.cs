@@ -216,7 +216,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResultTextDbcTextBox);
             this.Controls.Add(this.CdaReslabGroupV4sLabel);
             this.Controls.Add(this.CdaReslabGroupV4sDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ByForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(515, 476);
             this.MinimumSize = new System.Drawing.Size(515, 476);
             this.Name = "CdaProcReslabV4Form";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add(this.ServiceDateLabel);
             this.Controls.Add(this.ServiceDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 76);
             this.MinimumSize = new System.Drawing.Size(490, 76);
             this.Name = "CdaProcResmorServiceLinkV4Form";

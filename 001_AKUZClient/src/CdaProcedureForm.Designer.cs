@@ -227,7 +227,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MedicalServiceVCLibLinkBox);
             this.Controls.Add(this.EhrRusEc7l1a1icmLabel);
             this.Controls.Add(this.EhrRusEc7l1a1icmVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Undefined;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(473, 391);
             this.MinimumSize = new System.Drawing.Size(473, 391);
             this.Name = "CdaProcedureForm";

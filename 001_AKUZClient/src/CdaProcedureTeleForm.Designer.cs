@@ -133,7 +133,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.ProcedureDateVCLibDateBox);
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(946, 270);
             this.MinimumSize = new System.Drawing.Size(473, 166);
             this.Name = "CdaProcedureTeleForm";

@@ -40,7 +40,7 @@ namespace AKUZ.Client
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.CdaProvedOperVmeshatDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.helpProvider)).BeginInit();
@@ -200,6 +200,6 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label MkbDescLabel;
         private DbcTextBox MkbDescDbcTextBox;
         private System.Windows.Forms.Label CdaProvedOperVmeshatLabel;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
     }
 }

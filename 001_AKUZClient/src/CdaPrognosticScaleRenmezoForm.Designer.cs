@@ -135,7 +135,7 @@ namespace AKUZ.Client
             this.PrognosticScaleTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.PrognosticScaleTimeVCLibDateBox.ButtonVisible = false;
             this.PrognosticScaleTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.PrognosticScaleTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.timeOnly;
+            this.PrognosticScaleTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.PrognosticScaleTimeVCLibDateBox.Location = new System.Drawing.Point(415, 60);
             this.PrognosticScaleTimeVCLibDateBox.Name = "PrognosticScaleTimeVCLibDateBox";
             this.PrognosticScaleTimeVCLibDateBox.Size = new System.Drawing.Size(70, 20);
@@ -182,7 +182,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusBl1q5ar6fuLabel);
             this.Controls.Add(this.EhrRusBl1q5ar6fuVCLibLinkBox);
             this.Controls.Add(this.CdaClinicalScaleParameterAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.viaEntireMaster;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(643, 237);
             this.MinimumSize = new System.Drawing.Size(643, 237);
             this.Name = "CdaPrognosticScaleRenmezoForm";

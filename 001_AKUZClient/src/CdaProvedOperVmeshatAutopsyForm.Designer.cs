@@ -137,7 +137,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.StatusCodeDbcTextBox);
             this.Controls.Add(this.DateInterventionLabel);
             this.Controls.Add(this.DateInterventionVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchSelfOrChildrens;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(642, 644);
             this.Name = "CdaProvedOperVmeshatAutopsyForm";
             this.Size = new System.Drawing.Size(513, 119);

@@ -220,8 +220,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocDateVcLibDateBox);
             this.Controls.Add(this.EhrRusNjatrjirhqVcLibLinkBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Class;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SelectionWindow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(554, 253);
             this.MinimumSize = new System.Drawing.Size(554, 253);
             this.Name = "CdaReferenceDocRenmezoForm";

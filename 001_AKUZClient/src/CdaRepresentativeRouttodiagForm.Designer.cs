@@ -286,7 +286,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaContactRouttodiagsDbcListView2);
             this.Controls.Add(this.LpuMainLabel);
             this.Controls.Add(this.LpuMainVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(568, 645);
             this.MinimumSize = new System.Drawing.Size(568, 645);
             this.Name = "CdaRepresentativeRouttodiagForm";

@@ -69,7 +69,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaConsResultAkeneosVcLibListView);
             this.Controls.Add(this.CdaConsResultAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Class;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 105);
             this.Name = "CdaResconsNewbornRenmezoForm";
             this.Size = new System.Drawing.Size(490, 105);

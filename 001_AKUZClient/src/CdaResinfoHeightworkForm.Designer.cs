@@ -89,7 +89,7 @@ namespace AKUZ.Client
 			this.ExaminationTimeDateBox.ButtonVisible = false;
 			this.ExaminationTimeDateBox.DateTimeFormat = "HH:mm";
 			this.ExaminationTimeDateBox.EditTextInShortDateFromat = true;
-			this.ExaminationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDateTime;
+			this.ExaminationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.ExaminationTimeDateBox.Location = new System.Drawing.Point(472, 22);
 			this.ExaminationTimeDateBox.Name = "ExaminationTimeDateBox";
 			this.ExaminationTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ConclusionDbcTextBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.PostVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Ordinary;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 244);
 			this.MinimumSize = new System.Drawing.Size(542, 244);
 			this.Name = "CdaResinfoHeightworkForm";

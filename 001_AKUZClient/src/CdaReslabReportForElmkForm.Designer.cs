@@ -213,7 +213,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocInMISDbcTextBox);
             this.Controls.Add(this.DocInREMDLabel);
             this.Controls.Add(this.DocInREMDDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(640, 270);
             this.MinimumSize = new System.Drawing.Size(0, 270);
             this.Name = "CdaReslabReportForElmkForm";

@@ -330,7 +330,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NumberMedicalServicesAKUZNumBox);
             this.Controls.Add(this.CdaMedicalServicesLabel);
             this.Controls.Add(this.CdaMedicalServicesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.LoadAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaResultsResearchForm";
             this.Size = new System.Drawing.Size(478, 534);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

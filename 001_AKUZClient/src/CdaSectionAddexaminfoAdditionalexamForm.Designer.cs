@@ -76,7 +76,7 @@ partial class CdaSectionAddexaminfoAdditionalexamForm
 		this.Controls.Add(this.CdaAddexaminfoEventinfoAdditionalexamsDbcListView2);
 		this.Controls.Add(this.DivisionLabel);
 		this.Controls.Add(this.DivisionVCLibLinkBox);
-		this.FetchMode = PriteTra.UI.FetchMode.EntireObjectEx;
+		this.FetchMode = PriteTra.UI.FetchMode.Full;
 		this.MaximumSize = new System.Drawing.Size(640, 640);
 		this.Name = "CdaSectionAddexaminfoAdditionalexamForm";
 		this.Size = new System.Drawing.Size(490, 229);

@@ -82,7 +82,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IsAllergicReactionsExistsDbcCheckBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
             this.Controls.Add(this.CdaAllAllergicReactionsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ReadOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 278);
             this.MinimumSize = new System.Drawing.Size(542, 278);
             this.Name = "CdaSectionAllMedicinalPrescriptionsForm";

@@ -246,7 +246,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusH10OAVSRR4Label);
             this.Controls.Add(this.EhrRusH10OAVSRR4VCLibLinkBox);
             this.Controls.Add(this.CdaSectionLinkDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ExpectedVisible;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(645, 335);
             this.MinimumSize = new System.Drawing.Size(645, 335);
             this.Name = "CdaSectionAmbsAmbulatoryEpicrisisForm";

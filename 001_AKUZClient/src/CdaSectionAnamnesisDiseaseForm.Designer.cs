@@ -187,7 +187,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DatePatientsIllVCLibDateBox);
 			this.Controls.Add(this.DateProgDiseaseLabel);
 			this.Controls.Add(this.DateProgDiseaseVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaSectionAnamnesisDiseaseForm";
 			this.Size = new System.Drawing.Size(558, 333);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

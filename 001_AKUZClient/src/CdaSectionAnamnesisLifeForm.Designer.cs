@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateDefinitionGroupVCLibDateBox);
             this.Controls.Add(this.EhrRus4hr8gh5s7jLabel);
             this.Controls.Add(this.EhrRus4hr8gh5s7jVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LazyAll;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionAnamnesisLifeForm";
             this.Size = new System.Drawing.Size(613, 170);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

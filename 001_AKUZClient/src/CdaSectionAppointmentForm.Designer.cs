@@ -126,7 +126,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaAppointmentMedicamentLinksDbcListView2);
             this.Controls.Add(this.CdaAppointmentMedicamentLinksLabel);
             this.Controls.Add(this.CdaAppointmentServiceLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 278);
             this.MinimumSize = new System.Drawing.Size(490, 278);
             this.Name = "CdaSectionAppointmentForm";

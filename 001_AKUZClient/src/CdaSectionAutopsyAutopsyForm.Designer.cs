@@ -143,7 +143,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RezuljtVipolnDoRezuljtatDbcTextBox);
             this.Controls.Add(this.CdaDopolnIssAutopsyLabel);
             this.Controls.Add(this.CdaDopolnIssAutopsyDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.PresetProvider;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(640, 460);
             this.Name = "CdaSectionAutopsyAutopsyForm";
             this.Size = new System.Drawing.Size(510, 367);

@@ -209,7 +209,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaAddStudiesPathAutopsyvcLibListView);
             this.Controls.Add(this.CdaHistMaterialPathAutopsyDbcListView);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.NoAutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(423, 476);
             this.MinimumSize = new System.Drawing.Size(423, 476);
             this.Name = "CdaSectionAutopsyPathAutopsyForm";

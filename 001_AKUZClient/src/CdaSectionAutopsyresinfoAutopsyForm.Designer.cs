@@ -157,7 +157,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDefektGosAutopsyDbcListView2);
             this.Controls.Add(this.CdaPrichinSmAutopsyLabel);
             this.Controls.Add(this.CdaPrichinSmAutopsyDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.PresetProvider;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(640, 640);
             this.Name = "CdaSectionAutopsyresinfoAutopsyForm";
             this.Size = new System.Drawing.Size(531, 502);

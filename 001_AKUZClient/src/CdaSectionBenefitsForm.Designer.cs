@@ -74,7 +74,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaBenefitsLabel);
             this.Controls.Add(this.CdaBenefitsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(323, 227);
             this.MinimumSize = new System.Drawing.Size(323, 227);
             this.Name = "CdaSectionBenefitsForm";

@@ -201,7 +201,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusBdn3rpdk9aVCLibLinkBox);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
 			this.Controls.Add(this.BenefitValueInPercentsAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.AllAtPath;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(566, 219);
 			this.MinimumSize = new System.Drawing.Size(566, 219);
 			this.Name = "CdaSectionBenefitsRecipeForm";

@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocIssueDateVCLibDateBox);
             this.Controls.Add(this.EhrRus6le4ngig4cLabel);
             this.Controls.Add(this.EhrRus6le4ngig4cVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnPropertyChanged;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(460, 103);
             this.MinimumSize = new System.Drawing.Size(460, 103);
             this.Name = "CdaSectionBenefitsSanatoriumForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
 		    this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 		    this.Controls.Add(this.CdaBiofactorRouttodiagsLabel);
 		    this.Controls.Add(this.CdaBiofactorRouttodiagsDbcListView2);
-		    this.FetchMode = PriteTra.UI.FetchMode.FirstBranchOnly;
+		    this.FetchMode = PriteTra.UI.FetchMode.Default;
 		    this.MaximumSize = new System.Drawing.Size(622, 539);
 		    this.Name = "CdaSectionBiofactorRouttodiagForm";
 		    this.Size = new System.Drawing.Size(490, 210);

@@ -388,7 +388,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaSectionDiagnosisOnkosLabel);
             this.Controls.Add(this.CdaLink3sLabel);
             this.Controls.Add(this.CdaLink3sDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.OnActivated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionConclusionInstrumentalStudyForm";
             this.Size = new System.Drawing.Size(644, 573);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -54,7 +54,7 @@ partial class CdaSectionConsentAdditionalexamForm
 		this.Controls.Add(this.DateConsentVCLibDateBox);
 		this.Controls.Add(this.IsConsentReceivedDbcCheckBox);
 		this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
-		this.FetchMode = PriteTra.UI.FetchMode.EntireObjectEx;
+		this.FetchMode = PriteTra.UI.FetchMode.Full;
 		this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 		this.MaximumSize = new System.Drawing.Size(640, 640);
 		this.Name = "CdaSectionConsentAdditionalexamForm";

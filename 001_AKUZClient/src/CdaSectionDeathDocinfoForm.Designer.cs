@@ -217,7 +217,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PreliminaryCertificateNumberLabel);
 			this.Controls.Add(this.DocSeriaDbcTextBox);
 			this.Controls.Add(this.PreliminaryCertificateSeriaDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.SetChildParse_PK_After;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(442, 230);
 			this.MinimumSize = new System.Drawing.Size(442, 230);
 			this.Name = "CdaSectionDeathDocinfoForm";

@@ -180,7 +180,7 @@ namespace AKUZ.Client
             this.DeathTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.DeathTimeVcLibDateBox.ButtonVisible = false;
             this.DeathTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.DeathTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Unknown;
+            this.DeathTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DeathTimeVcLibDateBox.Location = new System.Drawing.Point(411, 3);
             this.DeathTimeVcLibDateBox.Name = "DeathTimeVcLibDateBox";
             this.DeathTimeVcLibDateBox.Size = new System.Drawing.Size(60, 20);
@@ -191,7 +191,7 @@ namespace AKUZ.Client
             this.PatProcessTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.PatProcessTimeVcLibDateBox.ButtonVisible = false;
             this.PatProcessTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.PatProcessTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Unknown;
+            this.PatProcessTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PatProcessTimeVcLibDateBox.Location = new System.Drawing.Point(411, 103);
             this.PatProcessTimeVcLibDateBox.Name = "PatProcessTimeVcLibDateBox";
             this.PatProcessTimeVcLibDateBox.Size = new System.Drawing.Size(60, 20);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaDgnsLabel);
             this.Controls.Add(this.CdaDgnsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(638, 350);
             this.Name = "CdaSectionDgnForm";
             this.Size = new System.Drawing.Size(644, 358);

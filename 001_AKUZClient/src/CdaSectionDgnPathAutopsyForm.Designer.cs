@@ -186,7 +186,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CdaDgnMainPathAutopsyDbcListView);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusApke6ar2v5VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.BelowPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(423, 355);
             this.MinimumSize = new System.Drawing.Size(423, 355);
             this.Name = "CdaSectionDgnPathAutopsyForm";

@@ -59,7 +59,7 @@ namespace AKUZ.Client {
                 // Merging into the existing object, rather than replacing it, keeps the same
                 // instance in the section's collection; values from the edited clone win on
                 // conflict.
-                dataVersion.MergeFrom(clone, MergeOverwriteMode.PreferOther, null);
+                dataVersion.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 // The form is marked dirty before refreshing so the edit is recorded as an unsaved
                 // change.
                 this.SetDirty();
@@ -78,7 +78,7 @@ namespace AKUZ.Client {
             CDA_DGN_CONCOM_PATH_AUTOPSY clone = dataVersion.Clone() as CDA_DGN_CONCOM_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_DGN_CONCOM_PATH_AUTOPSY;
             if (clone != null) {
-                dataVersion.MergeFrom(clone, MergeOverwriteMode.PreferOther, null);
+                dataVersion.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -95,7 +95,7 @@ namespace AKUZ.Client {
             CDA_DGN_COML_PATH_AUTOPSY clone = dataVersion.Clone() as CDA_DGN_COML_PATH_AUTOPSY;
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CDA_DGN_COML_PATH_AUTOPSY;
             if (clone != null) {
-                dataVersion.MergeFrom(clone, MergeOverwriteMode.PreferOther, null);
+                dataVersion.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }

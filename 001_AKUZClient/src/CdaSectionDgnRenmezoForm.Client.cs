@@ -63,7 +63,7 @@ namespace AKUZ.Client
                     // Merging the whole clone overwrites the section with it; SetDirty and
                     // RefreshData follow so the change is flagged and the list shows the new row.
                     CdaSectionDgn.MergeFrom(cloneCDA_SECTION_DGN_RENMEZO,
-                        PriteTra.Common.MergeOverwriteMode.All);
+                        PriteTra.Common.MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -87,7 +87,7 @@ namespace AKUZ.Client
                 if (newCDA_FINAL_DGN_RENMEZO != null)
                 {
                     CdaSectionDgn.MergeFrom(cloneCDA_SECTION_DGN_RENMEZO,
-                        PriteTra.Common.MergeOverwriteMode.All);
+                        PriteTra.Common.MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }

@@ -30,7 +30,7 @@ namespace AKUZ.Client
             this.EhrRusMk291qg5lnLabel = new System.Windows.Forms.Label();
             this.EhrRusMkb308Label = new System.Windows.Forms.Label();
             this.EhrRusMk291qg5lnVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
             this.DiagnosisMkbTextBox = new PriteTra.UI.DbcTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
@@ -113,7 +113,7 @@ namespace AKUZ.Client
         private PriteTra.UI.VCLibLinkBox EhrRusMk291qg5lnVCLibLinkBox;
         private System.Windows.Forms.Label EhrRusMk291qg5lnLabel;
         private System.Windows.Forms.Label EhrRusMkb308Label;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
         private PriteTra.UI.DbcTextBox DiagnosisMkbTextBox;
     }
 }

@@ -70,7 +70,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaIndicationNosologicalUnitsLabel);
             this.Controls.Add(this.CdaIndicationNosologicalUnitsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionDiagnosisInfoForm";
             this.Size = new System.Drawing.Size(417, 186);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.DigestiveSystemLabel);
             this.Controls.Add(this.DigestiveSystemDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionDigestiveSystemForm";
             this.Size = new System.Drawing.Size(490, 135);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

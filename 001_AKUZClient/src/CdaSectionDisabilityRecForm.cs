@@ -70,7 +70,7 @@ namespace AKUZ.Client {
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDisabilityRecsLabel);
 			this.Controls.Add(this.CdaDisabilityRecsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnlyBase;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionDisabilityRecForm";
 			this.Size = new System.Drawing.Size(490, 115);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -172,7 +172,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ChildDisabilityDbcTextBox);
             this.Controls.Add(this.EhrRusSvs747Label);
             this.Controls.Add(this.EhrRusSvs747VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnLoadAndNew;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(727, 150);
             this.MinimumSize = new System.Drawing.Size(727, 150);
             this.Name = "CdaSectionDisabilityRouteForm";

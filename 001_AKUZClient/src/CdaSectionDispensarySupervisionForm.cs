@@ -149,7 +149,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.EhrRusEp3fvd4dulVCLibLinkBox);
 			this.Controls.Add(this.CdaDispensaryDatasLabel);
 			this.Controls.Add(this.CdaDispensaryDatasDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnlyBase;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionDispensarySupervisionForm";
 			this.Size = new System.Drawing.Size(490, 262);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

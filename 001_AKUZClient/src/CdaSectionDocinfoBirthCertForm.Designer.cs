@@ -142,8 +142,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NumberDocumentDbcTextBox);
             this.Controls.Add(this.ConsentElectDocLabel);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
-            this.FetchMode = PriteTra.UI.FetchMode.GridAndPath;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Never;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "CdaSectionDocinfoBirthCertForm";
             this.Size = new System.Drawing.Size(403, 128);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -176,7 +176,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRustk8nse8kn9vcLibLinkBox);
             this.Controls.Add(this.EhrRusogua9dd8pmVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(399, 277);
             this.MinimumSize = new System.Drawing.Size(399, 277);
             this.Name = "CdaSectionDocinfoChildSanCardForm";

@@ -380,7 +380,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.DateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DelayedOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(634, 399);
             this.MinimumSize = new System.Drawing.Size(634, 399);
             this.Name = "CdaSectionDocinfoDispanserisationForm";

@@ -151,7 +151,7 @@ namespace AKUZ.Client
                                             new Criterion(new Path(FIAS.Entities.HOUSE.siaAOGUID),
                                                 new ConstOperand(CdaSectionDocinfoDispanserisation.GetAttribute(new Path(CDA_SECTION_DOCINFO_DISPANSERISATION.sipFIASStreet, FIAS.Entities.ADDROBJ.siaAOGUID)))),
                                             new Criterion(new Path(FIAS.Entities.HOUSE.siaEndDate),
-                                                new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATER_OR_EQUAL)
+                                                new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual)
                                             };
         }
 

@@ -87,7 +87,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentSeriaDbcTextBox);
             this.Controls.Add(this.PassportNumberLabel);
             this.Controls.Add(this.NumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DemandLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionDocinfoForm";
             this.Size = new System.Drawing.Size(263, 89);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

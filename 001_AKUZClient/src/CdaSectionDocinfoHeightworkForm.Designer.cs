@@ -205,7 +205,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.EhrRusPrp365VcLibLinkBox);
 			this.Controls.Add(this.CdaHeightworkPrf26LinksVcLibListView);
 			this.Controls.Add(this.label3);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 458);
 			this.MinimumSize = new System.Drawing.Size(542, 458);
 			this.Name = "CdaSectionDocinfoHeightworkForm";

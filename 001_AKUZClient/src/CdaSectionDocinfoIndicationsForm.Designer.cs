@@ -232,7 +232,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CdaSectionChildDgnsDbcListView2);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.False;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ShowPrompt;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaSectionDocinfoIndicationsForm";
             this.Size = new System.Drawing.Size(652, 529);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

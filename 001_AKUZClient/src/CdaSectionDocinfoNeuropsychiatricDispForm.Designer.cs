@@ -87,8 +87,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusCeqeuksg9rVCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DemandLoad;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.BackwardImmediately;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(770, 78);
             this.MinimumSize = new System.Drawing.Size(770, 78);
             this.Name = "CdaSectionDocinfoNeuropsychiatricDispForm";

@@ -69,7 +69,7 @@ namespace AKUZ.Client
             this.VremyaPostuplVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.VremyaPostuplVCLibDateBox.ButtonVisible = false;
             this.VremyaPostuplVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.VremyaPostuplVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.AUTODETECT;
+            this.VremyaPostuplVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VremyaPostuplVCLibDateBox.Location = new System.Drawing.Point(369, 10);
             this.VremyaPostuplVCLibDateBox.Name = "VremyaPostuplVCLibDateBox";
             this.VremyaPostuplVCLibDateBox.Size = new System.Drawing.Size(104, 20);

@@ -56,7 +56,7 @@ namespace AKUZ.Client {
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.AutopsyNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.BelowPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(440, 53);
             this.MinimumSize = new System.Drawing.Size(440, 53);
             this.Name = "CdaSectionDocinfoPathAutopsyForm";

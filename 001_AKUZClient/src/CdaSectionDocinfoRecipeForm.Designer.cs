@@ -235,7 +235,7 @@ namespace AKUZ.Client
             this.MedicalComissionTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.MedicalComissionTimeBox.ButtonVisible = false;
             this.MedicalComissionTimeBox.DateTimeFormat = "HH:mm";
-            this.MedicalComissionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IfBadText_ShowErrorMessage;
+            this.MedicalComissionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.MedicalComissionTimeBox.Location = new System.Drawing.Point(380, 44);
             this.MedicalComissionTimeBox.Name = "MedicalComissionTimeBox";
             this.MedicalComissionTimeBox.Size = new System.Drawing.Size(67, 20);
@@ -293,7 +293,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusJp1ngctvc7VCLibLinkBox);
             this.Controls.Add(this.EhrRusEjeo5hivnkLabel);
             this.Controls.Add(this.EhrRusEjeo5hivnkVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(475, 216);
             this.MinimumSize = new System.Drawing.Size(475, 216);
             this.Name = "CdaSectionDocinfoRecipeForm";

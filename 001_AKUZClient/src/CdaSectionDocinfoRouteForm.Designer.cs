@@ -158,7 +158,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HospitalizationDateVCLibDateBox);
             this.Controls.Add(this.LpuMainLabel);
             this.Controls.Add(this.LpuMainVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnLoadAndNew;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Margin = new System.Windows.Forms.Padding(7, 6, 7, 6);
             this.Name = "CdaSectionDocinfoRouteForm";
             this.Size = new System.Drawing.Size(492, 127);

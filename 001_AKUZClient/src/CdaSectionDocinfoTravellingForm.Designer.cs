@@ -110,8 +110,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DemandLoad;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.BackwardImmediately;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 124);
             this.MinimumSize = new System.Drawing.Size(490, 124);
             this.Name = "CdaSectionDocinfoTravellingForm";

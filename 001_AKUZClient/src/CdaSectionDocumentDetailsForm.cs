@@ -149,7 +149,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.CdaMedicalServCodingRecsDbcListView2);
 			this.Controls.Add(this.EhrRusC42007Label);
 			this.Controls.Add(this.EhrRusC42007VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnlyBase;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionDocumentDetailsForm";
 			this.Size = new System.Drawing.Size(490, 255);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CommentDbcTextBox);
             this.Controls.Add(this.EhrRus876TV2P893Label);
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SuperLazy;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionDocumentInformationForm";
             this.Size = new System.Drawing.Size(479, 388);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -72,7 +72,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSectionDriverLicenseExaminfoDetailsDbcListView2);
             this.Controls.Add(this.CdaSectionDriverLicenseExaminfoDetailsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchFromCache;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 210);
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionDriverLicenseExaminfoForm";

@@ -211,7 +211,7 @@ namespace AKUZ.Client
             this.TimeDisableVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeDisableVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeDisableVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeDisableVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NUMERIC;
+            this.TimeDisableVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeDisableVCLibDateBox.Location = new System.Drawing.Point(368, 13);
             this.TimeDisableVCLibDateBox.Name = "TimeDisableVCLibDateBox";
             this.TimeDisableVCLibDateBox.Size = new System.Drawing.Size(99, 20);
@@ -224,7 +224,7 @@ namespace AKUZ.Client
             this.TimeDisableHZVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeDisableHZVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeDisableHZVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeDisableHZVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NUMERIC;
+            this.TimeDisableHZVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeDisableHZVCLibDateBox.Location = new System.Drawing.Point(368, 44);
             this.TimeDisableHZVCLibDateBox.Name = "TimeDisableHZVCLibDateBox";
             this.TimeDisableHZVCLibDateBox.Size = new System.Drawing.Size(99, 20);
@@ -251,8 +251,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.UserExtensionEnabled;
-            this.FetchMode = PriteTra.UI.FetchMode.ReleaseOnSelect;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DoNothingAfterSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "CdaSectionElderlyDocinfoForm";
             this.Size = new System.Drawing.Size(483, 504);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -63,7 +63,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.JustificationOfDirectionLabel);
             this.Controls.Add(this.JustificationOfDirectionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(535, 252);
             this.MinimumSize = new System.Drawing.Size(535, 252);
             this.Name = "CdaSectionEluForm";

@@ -64,7 +64,7 @@ namespace AKUZ.Client
 		    this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 		    this.Controls.Add(this.EpidemiologicalHistoryLabel);
 		    this.Controls.Add(this.EpidemiologicalHistoryDbcTextBox);
-		    this.FetchMode = PriteTra.UI.FetchMode.FirstBranchOnly;
+		    this.FetchMode = PriteTra.UI.FetchMode.Default;
 		    this.MaximumSize = new System.Drawing.Size(622, 539);
 		    this.Name = "CdaSectionEpidemRouttodiagForm";
 		    this.Size = new System.Drawing.Size(622, 129);

@@ -1840,7 +1840,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.Action;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionExaminationSpecialistDoctorsForm";
             this.Size = new System.Drawing.Size(652, 665);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

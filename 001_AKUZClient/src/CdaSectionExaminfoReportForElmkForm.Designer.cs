@@ -73,7 +73,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaExaminfoReportForElmksLabel);
 			this.Controls.Add(this.CdaExaminfoReportForElmksDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.LoadForDoing;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 640);
 			this.Name = "CdaSectionExaminfoReportForElmkForm";
 			this.Size = new System.Drawing.Size(490, 170);

@@ -297,7 +297,7 @@ namespace AKUZ.Client
             this.RegistrationTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.RegistrationTimeBox.ButtonVisible = false;
             this.RegistrationTimeBox.DateTimeFormat = "HH:mm";
-            this.RegistrationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+            this.RegistrationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.RegistrationTimeBox.Location = new System.Drawing.Point(162, 25);
             this.RegistrationTimeBox.Name = "RegistrationTimeBox";
             this.RegistrationTimeBox.Size = new System.Drawing.Size(60, 20);
@@ -308,7 +308,7 @@ namespace AKUZ.Client
             this.MicroDescriptionTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MicroDescriptionTimeBox.ButtonVisible = false;
             this.MicroDescriptionTimeBox.DateTimeFormat = "HH:mm";
-            this.MicroDescriptionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+            this.MicroDescriptionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.MicroDescriptionTimeBox.Location = new System.Drawing.Point(162, 64);
             this.MicroDescriptionTimeBox.Name = "MicroDescriptionTimeBox";
             this.MicroDescriptionTimeBox.Size = new System.Drawing.Size(60, 20);
@@ -319,7 +319,7 @@ namespace AKUZ.Client
             this.ConclusionTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ConclusionTimeBox.ButtonVisible = false;
             this.ConclusionTimeBox.DateTimeFormat = "HH:mm";
-            this.ConclusionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+            this.ConclusionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ConclusionTimeBox.Location = new System.Drawing.Point(392, 64);
             this.ConclusionTimeBox.Name = "ConclusionTimeBox";
             this.ConclusionTimeBox.Size = new System.Drawing.Size(60, 20);
@@ -330,7 +330,7 @@ namespace AKUZ.Client
             this.ResearchEndTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ResearchEndTimeBox.ButtonVisible = false;
             this.ResearchEndTimeBox.DateTimeFormat = "HH:mm";
-            this.ResearchEndTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+            this.ResearchEndTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ResearchEndTimeBox.Location = new System.Drawing.Point(392, 25);
             this.ResearchEndTimeBox.Name = "ResearchEndTimeBox";
             this.ResearchEndTimeBox.Size = new System.Drawing.Size(60, 20);
@@ -365,7 +365,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusTqa1n9de8gVCLibLinkBox);
             this.Controls.Add(this.CdaGistresultsLabel);
             this.Controls.Add(this.CdaGistresultsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(470, 673);
             this.MinimumSize = new System.Drawing.Size(470, 673);
             this.Name = "CdaSectionGistresultForm";

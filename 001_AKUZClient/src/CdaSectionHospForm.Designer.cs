@@ -428,7 +428,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVcnvg4b5fgVCLibLinkBox);
             this.Controls.Add(this.EhrRusVrs365Label);
             this.Controls.Add(this.EhrRusVrs365VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SuperFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(1000, 399);
             this.MinimumSize = new System.Drawing.Size(1000, 399);
             this.Name = "CdaSectionHospForm";

@@ -215,7 +215,7 @@ namespace AKUZ.Client
             this.IntroductionTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.IntroductionTimeVcLibDateBox.ButtonVisible = false;
             this.IntroductionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.IntroductionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Format1;
+            this.IntroductionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.IntroductionTimeVcLibDateBox.Location = new System.Drawing.Point(360, 29);
             this.IntroductionTimeVcLibDateBox.Name = "IntroductionTimeVcLibDateBox";
             this.IntroductionTimeVcLibDateBox.Size = new System.Drawing.Size(73, 20);
@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.AccountingTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.AccountingTimeVcLibDateBox.ButtonVisible = false;
             this.AccountingTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.AccountingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Format1;
+            this.AccountingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.AccountingTimeVcLibDateBox.Location = new System.Drawing.Point(360, 79);
             this.AccountingTimeVcLibDateBox.Name = "AccountingTimeVcLibDateBox";
             this.AccountingTimeVcLibDateBox.Size = new System.Drawing.Size(73, 20);
@@ -266,7 +266,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaComplicationsVacCertsDbcListView2);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Owner;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(620, 343);
             this.MinimumSize = new System.Drawing.Size(620, 343);
             this.Name = "CdaSectionImmVacCertForm";

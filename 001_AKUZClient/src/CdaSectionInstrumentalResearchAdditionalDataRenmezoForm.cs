@@ -113,9 +113,9 @@ namespace AKUZ.Client
                 this,
                 new Path(CDA_SECTION_INSTRUMENTAL_RESEARCH_ADDITIONAL_DATA_RENMEZO.sicCdaFetusDataAkeneos)) != null)
             {
-                // MergeOverwriteMode.All overwrites the live section with every value of the
+                // MergeOverwriteMode.Overwrite overwrites the live section with every value of the
                 // clone, including the new child in CdaFetusDataAkeneos.
-                SectionIRAddData.MergeFrom(newValue, MergeOverwriteMode.All, null);
+                SectionIRAddData.MergeFrom(newValue, MergeOverwriteMode.Overwrite, null);
                 // The form is marked dirty before refreshing, so the merged row counts as an
                 // unsaved change.
                 SetDirty();

@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.FieldsTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotUse;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(780, 343);
             this.MinimumSize = new System.Drawing.Size(0, 343);
             this.Name = "CdaSectionInstrumentalResearchResinfoV3Form";

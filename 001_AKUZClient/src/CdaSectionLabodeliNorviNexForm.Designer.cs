@@ -343,7 +343,7 @@ namespace AKUZ.Client
             this.ScoreTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ScoreTimeVcLibDateBox.ButtonVisible = false;
             this.ScoreTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ScoreTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.ScoreTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ScoreTimeVcLibDateBox.Location = new System.Drawing.Point(424, 28);
             this.ScoreTimeVcLibDateBox.Name = "ScoreTimeVcLibDateBox";
             this.ScoreTimeVcLibDateBox.Size = new System.Drawing.Size(79, 20);
@@ -354,7 +354,7 @@ namespace AKUZ.Client
             this.PregnancyOutcomeTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.PregnancyOutcomeTimeVcLibDateBox.ButtonVisible = false;
             this.PregnancyOutcomeTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.PregnancyOutcomeTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.PregnancyOutcomeTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PregnancyOutcomeTimeVcLibDateBox.Location = new System.Drawing.Point(424, 128);
             this.PregnancyOutcomeTimeVcLibDateBox.Name = "PregnancyOutcomeTimeVcLibDateBox";
             this.PregnancyOutcomeTimeVcLibDateBox.Size = new System.Drawing.Size(79, 20);
@@ -407,7 +407,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaFetalInfoNorviNexsLabel);
             this.Controls.Add(this.CdaNewbornNorviNexsLabel);
             this.Controls.Add(this.CdaNewbornNorviNexsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.GetCoupled;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 505);
             this.MinimumSize = new System.Drawing.Size(598, 505);
             this.Name = "CdaSectionLabodeliNorviNexForm";

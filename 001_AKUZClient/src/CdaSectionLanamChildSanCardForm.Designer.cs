@@ -60,7 +60,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.LifeAnamnesisDbcTextBox);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(545, 130);
             this.MinimumSize = new System.Drawing.Size(545, 130);
             this.Name = "CdaSectionLanamChildSanCardForm";

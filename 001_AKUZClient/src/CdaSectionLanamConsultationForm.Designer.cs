@@ -110,7 +110,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus4hr8gh5s7jVcLibLinkBox);
       this.Controls.Add(this.AnamnezLabel);
       this.Controls.Add(this.AnamnezDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Auto;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(449, 230);
       this.MinimumSize = new System.Drawing.Size(449, 230);
       this.Name = "CdaSectionLanamConsultationForm";

@@ -282,7 +282,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LifeAnamnesisDbcTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.PopupControlMultiple;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 510);
             this.MinimumSize = new System.Drawing.Size(449, 510);
             this.Name = "CdaSectionLanamPreopEpicrisForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             {
                 // ObjWinsAll lets the edited copy overwrite every field of the original entry. The
                 // entry keeps its identity and its place in the collection.
-                dataObject.MergeFrom(clone, MergeOverwriteMode.ObjWinsAll, null);
+                dataObject.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 // Merging into the object does not flag the form as changed by itself. Without
                 // SetDirty the edit could be lost on save.
                 SetDirty();
@@ -99,7 +99,7 @@ namespace AKUZ.Client
 
             if (clone != null)
             {
-                dataObject.MergeFrom(clone, MergeOverwriteMode.ObjWinsAll, null);
+                dataObject.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -114,7 +114,7 @@ namespace AKUZ.Client
 
             if (clone != null)
             {
-                dataObject.MergeFrom(clone, MergeOverwriteMode.ObjWinsAll, null);
+                dataObject.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -129,7 +129,7 @@ namespace AKUZ.Client
 
             if (clone != null)
             {
-                dataObject.MergeFrom(clone, MergeOverwriteMode.ObjWinsAll, null);
+                dataObject.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

@@ -196,7 +196,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusMk291qg5lnVCLibLinkBox);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.CallParent;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(586, 424);
 			this.Name = "CdaSectionLinkDiagnosisForm";
 			this.Size = new System.Drawing.Size(586, 424);

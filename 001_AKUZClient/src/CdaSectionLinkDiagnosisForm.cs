@@ -133,7 +133,7 @@ namespace AKUZ.Client
             {
               // Copies the edited clone back into the original instance so every reference to it
               // sees the change.
-              CdaSectionLinkDiagnosis.CdaDiagnosis.MergeFrom(resultCdaDiagnosis, MergeOverwriteMode.Yes);
+              CdaSectionLinkDiagnosis.CdaDiagnosis.MergeFrom(resultCdaDiagnosis, MergeOverwriteMode.Overwrite);
               // Remove-then-add moves the diagnosis to the end of the list so the collection
               // reports the change.
               baseDocumentSaveDiagnosis.RemoveAt(i);
@@ -199,7 +199,7 @@ namespace AKUZ.Client
           cloneItem.CdaDiagnosis = newCdaDiagnosis;
           // The clone, now pointing at the new diagnosis, is merged into the bound object before
           // marking dirty and refreshing.
-          CdaSectionLinkDiagnosis.MergeFrom(cloneItem, MergeOverwriteMode.Yes);
+          CdaSectionLinkDiagnosis.MergeFrom(cloneItem, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }

@@ -179,7 +179,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.RefDocLinkLabel);
 			this.Controls.Add(this.RefDocLinkDbcTextBox);
 			this.Controls.Add(this.RefDocLinkExtensionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDataObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(834, 178);
 			this.MinimumSize = new System.Drawing.Size(834, 178);
 			this.Name = "CdaSectionLinkdocsChemToxForm";

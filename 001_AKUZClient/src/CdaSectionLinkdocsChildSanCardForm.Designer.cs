@@ -92,7 +92,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaLinkdocsSanatoryCardVcLibListView);
             this.Controls.Add(this.RefDocLinkLabel);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(444, 197);
             this.MinimumSize = new System.Drawing.Size(444, 197);
             this.Name = "CdaSectionLinkdocsSanatoryCardForm";

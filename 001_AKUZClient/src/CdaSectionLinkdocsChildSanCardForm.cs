@@ -79,7 +79,7 @@ namespace AKUZ.Client
             {
                 // Передать изменения
                 sourceObject.MergeFrom(editObject,
-                                       MergeOverwriteMode.Replace, null);
+                                       MergeOverwriteMode.Overwrite, null);
                 // Модифицировать форму
                 SetDirty();
                 // Обновить данные в форме

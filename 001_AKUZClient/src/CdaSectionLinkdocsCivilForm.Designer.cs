@@ -72,7 +72,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaLinkdocsCivilsLabel);
 			this.Controls.Add(this.CdaLinkdocsCivilsDbcListView2);
 			this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
-			this.FetchMode = PriteTra.UI.FetchMode.DefaultFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Name = "CdaSectionLinkdocsCivilForm";
 			this.Size = new System.Drawing.Size(356, 149);

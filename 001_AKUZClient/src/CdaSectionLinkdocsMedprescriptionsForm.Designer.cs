@@ -70,7 +70,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaLinkdocsMedprescriptionssDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.OnRefreshData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 278);
             this.MinimumSize = new System.Drawing.Size(542, 278);
             this.Name = "CdaSectionLinkdocsMedprescriptionsForm";

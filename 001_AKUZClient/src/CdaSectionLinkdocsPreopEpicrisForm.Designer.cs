@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaLinkdocsPreopEpicrisVcLibListView);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.Poll;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(435, 160);
             this.MinimumSize = new System.Drawing.Size(435, 160);
             this.Name = "CdaSectionLinkdocsPreopEpicrisForm";

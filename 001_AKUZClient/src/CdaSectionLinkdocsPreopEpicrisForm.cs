@@ -39,7 +39,7 @@ namespace AKUZ.Client
             {
                 // Merging into the existing object keeps the same item in the list; SetDirty then
                 // marks the section as changed.
-                currentCdaLinkdocsPreopEpicris.MergeFrom(cdaLinkdocsPreopEpicris, PriteTra.Common.MergeOverwriteMode.Set);
+                currentCdaLinkdocsPreopEpicris.MergeFrom(cdaLinkdocsPreopEpicris, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

@@ -52,7 +52,7 @@ namespace AKUZ.Client
 			c1 = OpenFormProcess.Run(c1, true, null, this) as CDA_LINKDOCS_TIE_SANATORY_CARD;
 			if (c1 != null)
 			{
-				cdl.MergeFrom(c1, MergeOverwriteMode.MergeMainAll);
+				cdl.MergeFrom(c1, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}

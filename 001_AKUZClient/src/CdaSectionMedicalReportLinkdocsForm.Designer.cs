@@ -116,7 +116,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SelectExistsResearchLinkLabel);
             this.Controls.Add(this.CdaLinkdocsInformationsLabel);
             this.Controls.Add(this.CdaLinkdocsInformationsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.WITH_BO;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionMedicalReportLinkdocsForm";
             this.Size = new System.Drawing.Size(620, 128);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

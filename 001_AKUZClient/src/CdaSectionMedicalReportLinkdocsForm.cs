@@ -78,7 +78,7 @@ namespace AKUZ.Client
             Criteria mainFilter = new Criteria();
             mainFilter.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(CdaSectionMedicalReportLinkdocs.GetAttribute(CDA_SECTION_MEDICAL_REPORT_LINKDOCS.siaPatient))));
 
-            Criteria liotovominCriteria = new Criteria(ConditionType.OR);
+            Criteria liotovominCriteria = new Criteria(ConditionType.Or);
             // Rows pass this group if either holds: the card's clinic has the 262144 bit of its
             // Preferences set (bitwise AND equals the bit), or the card belongs to the clinic in
             // the CURRENT_LPU_MAIN parameter. Example: with Preferences 262144 + 4 the AND gives
@@ -350,7 +350,7 @@ namespace AKUZ.Client
             // PATIENT.siaPatientID. Both take the same section attribute as the constant.
             mainFilter.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new ConstOperand(CdaSectionMedicalReportLinkdocs.GetAttribute(CDA_SECTION_MEDICAL_REPORT_LINKDOCS.siaPatient))));
 
-            Criteria liotovominCriteria = new Criteria(ConditionType.OR);
+            Criteria liotovominCriteria = new Criteria(ConditionType.Or);
             // Same OR group as in the examination picker. Both copies must stay in step, or the
             // two pickers would show records from different sets of clinics.
             liotovominCriteria.Add(new Criterion(new MathOperator()

@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TransfusionTimeVCLibDateBox);
             this.Controls.Add(this.TransfusionDateTimeLabel);
             this.Controls.Add(this.TransfusionDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.No;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(444, 64);
             this.MinimumSize = new System.Drawing.Size(444, 64);
             this.Name = "CdaSectionNewbornTransfusionForm";

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.BackgroundImage =  (System.Drawing.Image)AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaClinicalScaleInfosLabel);
             this.Controls.Add(this.CdaClinicalScaleInfosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Max;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionObjectiveAssessmentForm";
             this.Size = new System.Drawing.Size(433, 183);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -68,7 +68,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOncConsResconsDetailsLabel);
 			this.Controls.Add(this.CdaOncConsResconsDetailsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(484, 141);
 			this.MinimumSize = new System.Drawing.Size(484, 141);
 			this.Name = "CdaSectionOncConsResconsForm";

@@ -67,7 +67,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOncConsScoresDetailsLabel);
 			this.Controls.Add(this.CdaOncConsScoresDetailsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 210);
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaSectionOncConsScoresForm";

@@ -103,7 +103,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NumberOfServicesAKUZNumBox);
 			this.Controls.Add(this.CdaOncConsServicesDetailsLabel);
 			this.Controls.Add(this.CdaOncConsServicesDetailsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(478, 197);
 			this.MinimumSize = new System.Drawing.Size(478, 197);
 			this.Name = "CdaSectionOncConsServicesForm";

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOncConsSursLabel);
             this.Controls.Add(this.CdaOncConsSursDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Append;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(484, 141);
             this.MinimumSize = new System.Drawing.Size(484, 141);
             this.Name = "CdaSectionOncConsSurForm";

@@ -112,7 +112,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDocumentLabel);
             this.Controls.Add(this.CdaOperationsLabel);
             this.Controls.Add(this.CdaOperationsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.DefaultClone;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(659, 417);
             this.Name = "CdaSectionOperationForm";
             this.Size = new System.Drawing.Size(659, 417);

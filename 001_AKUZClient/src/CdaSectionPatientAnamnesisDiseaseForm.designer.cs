@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = (System.Drawing.Image)AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.PatientAnamnesisDiseaseLabel);
             this.Controls.Add(this.PatientAnamnesisDiseaseDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Max;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionPatientAnamnesisDiseaseForm";
             this.Size = new System.Drawing.Size(490, 152);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

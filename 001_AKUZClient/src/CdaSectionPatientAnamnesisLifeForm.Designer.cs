@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = (System.Drawing.Image)AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.PatientAnamnesisLifeLabel);
             this.Controls.Add(this.PatientAnamnesisLifeDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Max;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionPatientAnamnesisLifeForm";
             this.Size = new System.Drawing.Size(490, 129);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

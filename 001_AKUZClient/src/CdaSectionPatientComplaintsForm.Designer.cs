@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = (System.Drawing.Image)AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.PatientComplaintsLabel);
             this.Controls.Add(this.PatientComplaintsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Max;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionPatientComplaintsForm";
             this.Size = new System.Drawing.Size(485, 171);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

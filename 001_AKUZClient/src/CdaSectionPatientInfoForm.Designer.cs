@@ -194,7 +194,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusP360COA3OBVCLibLinkBox);
             this.Controls.Add(this.EhrRusA5GB2P232PLabel);
             this.Controls.Add(this.EhrRusA5GB2P232PVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnActivate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionPatientInfoForm";
             this.Size = new System.Drawing.Size(394, 379);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -135,7 +135,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRusApke6ar2v5Label);
       this.Controls.Add(this.EhrRusC42010VCLibLinkBox);
       this.Controls.Add(this.VimisInnerDiagnosissLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Auto;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(542, 278);
       this.MinimumSize = new System.Drawing.Size(542, 278);
       this.Name = "CdaSectionPatobjConsultationForm";

@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Poll;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(496, 182);
             this.MinimumSize = new System.Drawing.Size(496, 182);
             this.Name = "CdaPatobjStageEpicrisisForm";

@@ -246,7 +246,7 @@ namespace AKUZ.Client
                         {
                             // MergeReferences copies the clone's link, including a newly created
                             // one, back into the bound section object.
-                            CdaSectionPlansur.MergeFrom(plansur, PriteTra.Common.MergeOverwriteMode.MergeReferences, null);
+                            CdaSectionPlansur.MergeFrom(plansur, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         }
                     }
                 }

@@ -492,7 +492,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.BloodGroupDefinitionDateVCLibDateBox);
             this.Controls.Add(this.EhrRusGrp472Label);
             this.Controls.Add(this.EhrRusGrp472VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(931, 567);
             this.MinimumSize = new System.Drawing.Size(931, 567);
             this.Name = "CdaSectionPlansurForm";

@@ -422,7 +422,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DueDateAKUZNumBox);
 			this.Controls.Add(this.CdaSectionNewbornFirstsLabel);
 			this.Controls.Add(this.CdaSectionNewbornFirstsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Normal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionPregnancyBirthForm";
 			this.Size = new System.Drawing.Size(490, 519);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

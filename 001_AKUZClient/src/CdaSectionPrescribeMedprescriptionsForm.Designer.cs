@@ -113,7 +113,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostVCLibLinkBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnRefreshData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 278);
             this.MinimumSize = new System.Drawing.Size(542, 278);
             this.Name = "CdaSectionPrescribeMedprescriptionsForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             // A null result, or one of another type, leaves the selected row exactly as it was.
             if (chEntity != null)
         	{
-                driver.MergeFrom(chEntity, MergeOverwriteMode.kInitEmpty, null);
+                driver.MergeFrom(chEntity, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 // FetchMode is OnRefreshData, so the list shows the merged drug values only after
                 // this call.

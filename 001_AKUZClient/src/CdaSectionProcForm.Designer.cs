@@ -199,7 +199,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaConsultationsLabel);
             this.Controls.Add(this.CdaResearchsLabel);
             this.Controls.Add(this.CdaResearchsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FromDatabase;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(704, 400);
             this.MinimumSize = new System.Drawing.Size(704, 400);
             this.Name = "CdaSectionProcForm";

@@ -218,7 +218,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PatientdbcLabel);
 			this.Controls.Add(this.CdaSectionLinkDiagnosissLabel);
 			this.FetchMode = PriteTra.UI.FetchMode.Default;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Common;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(516, 328);
 			this.Name = "CdaSectionProcHospEpicrisForm";
 			this.Size = new System.Drawing.Size(516, 328);

@@ -138,7 +138,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(444, 417);
 			this.MinimumSize = new System.Drawing.Size(444, 417);
 			this.Name = "CdaSectionProcPreopEpicrisForm";

@@ -165,7 +165,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisChangedDbcCheckBox);
             this.Controls.Add(this.RegimeAndRecommendationsLabel);
             this.Controls.Add(this.RegimeAndRecommendationsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Blocked;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(562, 280);
             this.MinimumSize = new System.Drawing.Size(562, 280);
             this.Name = "CdaSectionResconsConsDispForm";

@@ -42,11 +42,11 @@ namespace AKUZ.Client
 			this.ConclusionTabPage = new System.Windows.Forms.TabPage();
 			this.RecommendationsTabPage = new System.Windows.Forms.TabPage();
 			this.OtherTabPage = new System.Windows.Forms.TabPage();
-			this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
 			this.MKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.PatMKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.PatMkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+			this.PatMkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
 			this.label2 = new System.Windows.Forms.Label();
 			( ( System.ComponentModel.ISupportInitialize )( this.errorProvider ) ).BeginInit();
 			this.FieldsTabControl.SuspendLayout();
@@ -314,9 +314,9 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcTextBox DbcProtocolTextBox;
 		private System.Windows.Forms.Label label2;
 		private PriteTra.UI.DbcTextBox PatMKBDescDbcTextBox;
-		private EHR.Client.MKBCodeLinkBox PatMkbCodeLinkBox;
+		private PriteTra.UI.MKBCodeLinkBox PatMkbCodeLinkBox;
 		private System.Windows.Forms.Label label1;
 		private PriteTra.UI.DbcTextBox MKBDescDbcTextBox;
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
 	}
 }

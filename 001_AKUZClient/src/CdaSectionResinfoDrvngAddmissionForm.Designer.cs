@@ -161,7 +161,7 @@ namespace AKUZ.Client
          this.Controls.Add(this.RestrictionsToCategoriesDbcBitCheckedListBox);
          this.Controls.Add(this.MedicalIndicationsLabel);
          this.Controls.Add(this.MedicalIndicationsDbcBitCheckedListBox);
-         this.FetchMode = PriteTra.UI.FetchMode.OnceGeneral;
+         this.FetchMode = PriteTra.UI.FetchMode.Default;
          this.MaximumSize = new System.Drawing.Size(1370, 400);
          this.MinimumSize = new System.Drawing.Size(1000, 400);
          this.Name = "CdaSectionResinfoDrvngAddmissionForm";

@@ -59,7 +59,7 @@ namespace AKUZ.Client {
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaResinfoHeightworksDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaSectionResinfoHeightworkForm";

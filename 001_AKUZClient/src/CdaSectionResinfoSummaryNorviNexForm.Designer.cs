@@ -100,7 +100,7 @@ namespace AKUZ.Client
 			this.SummaryTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.SummaryTimeVcLibDateBox.ButtonVisible = false;
 			this.SummaryTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.SummaryTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeOnly;
+			this.SummaryTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.SummaryTimeVcLibDateBox.Location = new System.Drawing.Point(315, 28);
 			this.SummaryTimeVcLibDateBox.Name = "SummaryTimeVcLibDateBox";
 			this.SummaryTimeVcLibDateBox.Size = new System.Drawing.Size(60, 20);

@@ -161,7 +161,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReferenceDocLinkDbcTextBox);
             this.Controls.Add(this.ReferenceDocExtensionLinkLabel);
             this.Controls.Add(this.ReferenceDocExtensionLinkDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NoAutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(2000, 151);
             this.MinimumSize = new System.Drawing.Size(563, 151);
             this.Name = "CdaSectionResinstrMedCertForm";

@@ -189,7 +189,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DocInMISDbcTextBox);
 			this.Controls.Add(this.DocInREMDLabel);
 			this.Controls.Add(this.DocInREMDDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.LoadForDoing;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 218);
 			this.MinimumSize = new System.Drawing.Size(0, 218);
 			this.Name = "CdaSectionResinstrReportForElmkForm";

@@ -94,7 +94,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResearchGroupDbcTextBox);
 			this.Controls.Add(this.CdaLabResearchChemToxsLabel);
 			this.Controls.Add(this.CdaLabResearchChemToxsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDataObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(659, 154);
 			this.Name = "CdaSectionReslabChemToxForm";
 			this.Size = new System.Drawing.Size(659, 154);

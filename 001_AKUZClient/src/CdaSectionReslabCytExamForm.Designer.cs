@@ -188,7 +188,7 @@ namespace AKUZ.Client
             this.ConclusionSetTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ConclusionSetTimeVcLibDateBox.ButtonVisible = false;
             this.ConclusionSetTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ConclusionSetTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHColonMM;
+            this.ConclusionSetTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ConclusionSetTimeVcLibDateBox.Location = new System.Drawing.Point(364, 253);
             this.ConclusionSetTimeVcLibDateBox.Name = "ConclusionSetTimeVcLibDateBox";
             this.ConclusionSetTimeVcLibDateBox.Size = new System.Drawing.Size(85, 20);
@@ -224,7 +224,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ConclusionSetDateTimeLabel);
             this.Controls.Add(this.ConclusionSetDateTimeVCLibDateBox);
             this.Controls.Add(this.PostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ExplicitLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionReslabCytExamForm";
             this.Size = new System.Drawing.Size(802, 303);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaLaboratoryResearchMedCertsLabel);
             this.Controls.Add(this.CdaLaboratoryResearchMedCertsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.NoAutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionReslabMedCertForm";
             this.Size = new System.Drawing.Size(490, 210);

@@ -335,7 +335,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LengthDbcTextBox);
             this.Controls.Add(this.WasBornInChildBirthLabel);
             this.Controls.Add(this.WasBornInChildBirthDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnActivate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(459, 292);
             this.MinimumSize = new System.Drawing.Size(459, 292);
             this.Name = "CdaSectionSbinfoForm";

@@ -102,7 +102,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.DateVcLibDateBox);
 			this.Controls.Add(this.EhrRusQbreemvdruLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Async;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(420, 136);
 			this.MinimumSize = new System.Drawing.Size(420, 136);
 			this.Name = "CdaSectionScoresEpicrisForm";

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             this.Apgar1TimeVcLibDateBox.ButtonVisible = false;
             this.Apgar1TimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.Apgar1TimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.Apgar1TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MaskedTextBox;
+            this.Apgar1TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.Apgar1TimeVcLibDateBox.Location = new System.Drawing.Point(245, 45);
             this.Apgar1TimeVcLibDateBox.Name = "Apgar1TimeVcLibDateBox";
             this.Apgar1TimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.Apgar5TimeVcLibDateBox.ButtonVisible = false;
             this.Apgar5TimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.Apgar5TimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.Apgar5TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MaskedTextBox;
+            this.Apgar5TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.Apgar5TimeVcLibDateBox.Location = new System.Drawing.Point(245, 45);
             this.Apgar5TimeVcLibDateBox.Name = "Apgar5TimeVcLibDateBox";
             this.Apgar5TimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -198,7 +198,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionScoresNewbornForm";
             this.Size = new System.Drawing.Size(573, 157);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

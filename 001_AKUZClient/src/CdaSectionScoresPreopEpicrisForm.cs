@@ -52,7 +52,7 @@ namespace AKUZ.Client {
 			CDA_SCORES_PREOP_EPICRIS target = source.Clone() as CDA_SCORES_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_SCORES_PREOP_EPICRIS;
 			if(target != null) {
-				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.RemoveAlways, null);
+				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}

@@ -82,7 +82,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaServicesPrescribesDbcListView);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnRefreshData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 278);
             this.MinimumSize = new System.Drawing.Size(542, 278);
             this.Name = "CdaSectionServicesMedprescriptionsForm";

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaInstrumentalResearchServicesLabel);
             this.Controls.Add(this.CdaInstrumentalResearchServicesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(467, 155);
             this.MinimumSize = new System.Drawing.Size(467, 155);
             this.Name = "CdaSectionServicesNewbornForm";

@@ -204,7 +204,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CdaSignstudResinfosVcLibListView);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ByFullKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 418);
             this.MinimumSize = new System.Drawing.Size(542, 418);
             this.Name = "CdaSectionSignstudConsultationForm";

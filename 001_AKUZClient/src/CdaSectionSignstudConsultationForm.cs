@@ -89,7 +89,7 @@ namespace AKUZ.Client
                 // Merging into the existing instance keeps the same object in the collection.
                 // SetDirty marks the section for saving, and RefreshData redraws the rows with the
                 // new values.
-                oldInstrumentalResearch.MergeFrom(instrumentalResearch, MergeOverwriteMode.Yes);
+                oldInstrumentalResearch.MergeFrom(instrumentalResearch, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.RefreshData();
@@ -109,7 +109,7 @@ namespace AKUZ.Client
 
             if (labRes != null)
             {
-                oldLabRes.MergeFrom(labRes, MergeOverwriteMode.Yes);
+                oldLabRes.MergeFrom(labRes, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.RefreshData();
@@ -128,7 +128,7 @@ namespace AKUZ.Client
 
             if (gistResult != null)
             {
-                oldGistResult.MergeFrom(gistResult, MergeOverwriteMode.Yes);
+                oldGistResult.MergeFrom(gistResult, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.RefreshData();

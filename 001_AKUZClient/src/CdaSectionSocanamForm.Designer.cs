@@ -324,7 +324,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOccupationalHazardsDbcListView2);
             this.Controls.Add(this.CdaPreferentialCategorysLabel);
             this.Controls.Add(this.CdaPreferentialCategorysDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(611, 764);
             this.MinimumSize = new System.Drawing.Size(611, 764);
             this.Name = "CdaSectionSocanamForm";

@@ -250,7 +250,7 @@ namespace AKUZ.Client
             this.Controls.Add( this.CdaBadHabitsAddictionssLabel );
             this.Controls.Add( this.CdaBadHabitsAddictionssDbcListView2 );
             this.Controls.Add( this.CdaSectionEducationRecLabel );
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionSocialHistoryForm";
             this.Size = new System.Drawing.Size( 518, 485 );
             ( (System.ComponentModel.ISupportInitialize)( this.errorProvider ) ).EndInit();

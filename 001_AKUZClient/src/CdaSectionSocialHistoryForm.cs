@@ -82,7 +82,7 @@ namespace AKUZ.Client
 					// OverwriteProperties copies the clone's properties, including the new
 					// education record, onto the bound object; the edited child itself is not
 					// merged separately here.
-					CdaSectionSocialHistory.MergeFrom( workingCopy, MergeOverwriteMode.OverwriteProperties, null );
+					CdaSectionSocialHistory.MergeFrom( workingCopy, MergeOverwriteMode.Overwrite, null );
 					this.SetDirty();
 					RefreshData();
 				}
@@ -95,7 +95,7 @@ namespace AKUZ.Client
 				tempObject = OpenFormProcess.Run( tempObject, true, null, this ) as AKUZ.Entities.CDA_SECTION_EDUCATION_REC;
 				if ( tempObject != null )
 				{
-					CdaSectionSocialHistory.CdaSectionEducationRec.MergeFrom( tempObject, MergeOverwriteMode.OverwriteProperties, null );
+					CdaSectionSocialHistory.CdaSectionEducationRec.MergeFrom( tempObject, MergeOverwriteMode.Overwrite, null );
 					this.SetDirty();
 					RefreshData();
 				}

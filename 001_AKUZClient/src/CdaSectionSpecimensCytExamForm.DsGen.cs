@@ -241,7 +241,7 @@ namespace AKUZ.Client
             this.SampleTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.SampleTimeVcLibDateBox.ButtonVisible = false;
             this.SampleTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.SampleTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDate;
+            this.SampleTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SampleTimeVcLibDateBox.Location = new System.Drawing.Point(408, 28);
             this.SampleTimeVcLibDateBox.Name = "SampleTimeVcLibDateBox";
             this.SampleTimeVcLibDateBox.Size = new System.Drawing.Size(68, 20);
@@ -290,7 +290,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MaterialDescDbcTextBox);
             this.Controls.Add(this.CdaPostLinksLabel);
             this.Controls.Add(this.CdaMatSamplesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Static;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 384);
             this.MinimumSize = new System.Drawing.Size(681, 384);
             this.Name = "CdaSectionSpecimensCytExamForm";

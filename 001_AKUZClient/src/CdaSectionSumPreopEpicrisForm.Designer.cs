@@ -125,7 +125,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.CdaDrugStageEpicrisisVcLibListView);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(435, 305);
 			this.MinimumSize = new System.Drawing.Size(435, 305);
 			this.Name = "CdaSectionSumPreopEpicrisForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client {
 			CDA_DRUG_STAGE_EPICRISIS target = source.Clone() as CDA_DRUG_STAGE_EPICRISIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_DRUG_STAGE_EPICRISIS;
 			if(target != null) {
-				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.RemoveAlways, null);
+				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}
@@ -87,7 +87,7 @@ namespace AKUZ.Client {
 			CDA_NONDRUG_PREOP_EPICRIS target = source.Clone() as CDA_NONDRUG_PREOP_EPICRIS;
 			target = OpenFormProcess.Run(target, true, null, this, null) as CDA_NONDRUG_PREOP_EPICRIS;
 			if(target != null) {
-				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.RemoveAlways, null);
+				source.MergeFrom(target, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}

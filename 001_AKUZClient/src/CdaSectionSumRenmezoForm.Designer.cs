@@ -516,7 +516,7 @@ namespace AKUZ.Client
             this.RespiratoryScoreTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.RespiratoryScoreTimeVcLibDateBox.ButtonVisible = false;
             this.RespiratoryScoreTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.RespiratoryScoreTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.RespiratoryScoreTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.RespiratoryScoreTimeVcLibDateBox.Location = new System.Drawing.Point(413, 119);
             this.RespiratoryScoreTimeVcLibDateBox.Name = "RespiratoryScoreTimeVcLibDateBox";
             this.RespiratoryScoreTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -527,7 +527,7 @@ namespace AKUZ.Client
             this.RespiratoryEndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.RespiratoryEndTimeVcLibDateBox.ButtonVisible = false;
             this.RespiratoryEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.RespiratoryEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.RespiratoryEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.RespiratoryEndTimeVcLibDateBox.Location = new System.Drawing.Point(413, 96);
             this.RespiratoryEndTimeVcLibDateBox.Name = "RespiratoryEndTimeVcLibDateBox";
             this.RespiratoryEndTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -538,7 +538,7 @@ namespace AKUZ.Client
             this.RespiratoryBeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.RespiratoryBeginTimeVcLibDateBox.ButtonVisible = false;
             this.RespiratoryBeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.RespiratoryBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.RespiratoryBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.RespiratoryBeginTimeVcLibDateBox.Location = new System.Drawing.Point(413, 70);
             this.RespiratoryBeginTimeVcLibDateBox.Name = "RespiratoryBeginTimeVcLibDateBox";
             this.RespiratoryBeginTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -566,7 +566,7 @@ namespace AKUZ.Client
             this.EKMOEndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EKMOEndTimeVcLibDateBox.ButtonVisible = false;
             this.EKMOEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.EKMOEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.EKMOEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.EKMOEndTimeVcLibDateBox.Location = new System.Drawing.Point(413, 71);
             this.EKMOEndTimeVcLibDateBox.Name = "EKMOEndTimeVcLibDateBox";
             this.EKMOEndTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -577,7 +577,7 @@ namespace AKUZ.Client
             this.EKMOBeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EKMOBeginTimeVcLibDateBox.ButtonVisible = false;
             this.EKMOBeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.EKMOBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.EKMOBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.EKMOBeginTimeVcLibDateBox.Location = new System.Drawing.Point(413, 45);
             this.EKMOBeginTimeVcLibDateBox.Name = "EKMOBeginTimeVcLibDateBox";
             this.EKMOBeginTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -607,7 +607,7 @@ namespace AKUZ.Client
             this.VasopressorEndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.VasopressorEndTimeVcLibDateBox.ButtonVisible = false;
             this.VasopressorEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.VasopressorEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.VasopressorEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VasopressorEndTimeVcLibDateBox.Location = new System.Drawing.Point(412, 115);
             this.VasopressorEndTimeVcLibDateBox.Name = "VasopressorEndTimeVcLibDateBox";
             this.VasopressorEndTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -618,7 +618,7 @@ namespace AKUZ.Client
             this.VasopressorBeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.VasopressorBeginTimeVcLibDateBox.ButtonVisible = false;
             this.VasopressorBeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.VasopressorBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.VasopressorBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VasopressorBeginTimeVcLibDateBox.Location = new System.Drawing.Point(414, 70);
             this.VasopressorBeginTimeVcLibDateBox.Name = "VasopressorBeginTimeVcLibDateBox";
             this.VasopressorBeginTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -645,7 +645,7 @@ namespace AKUZ.Client
             this.BloodBeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BloodBeginTimeVcLibDateBox.ButtonVisible = false;
             this.BloodBeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.BloodBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dtfCustom;
+            this.BloodBeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.BloodBeginTimeVcLibDateBox.Location = new System.Drawing.Point(413, 42);
             this.BloodBeginTimeVcLibDateBox.Name = "BloodBeginTimeVcLibDateBox";
             this.BloodBeginTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -687,7 +687,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.fmIfNeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1139, 631);
             this.MinimumSize = new System.Drawing.Size(1139, 631);
             this.Name = "CdaSectionSumRenmezoForm";

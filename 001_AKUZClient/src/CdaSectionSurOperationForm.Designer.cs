@@ -447,7 +447,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OperationEndDateTimeVCLibDateBox);
             this.Controls.Add(this.ProtocolNumberLabel);
             this.Controls.Add(this.ProtocolNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AllEntities;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(673, 523);
             this.MinimumSize = new System.Drawing.Size(673, 523);
             this.Name = "CdaSectionSurOperationForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSvedenVitAutopsyLabel);
             this.Controls.Add(this.CdaSvedenVitAutopsyDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ByParent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(640, 460);
             this.Name = "CdaSectionSystemsBodyAutopsyForm";
             this.Size = new System.Drawing.Size(490, 210);

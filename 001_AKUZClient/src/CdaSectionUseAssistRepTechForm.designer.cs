@@ -527,7 +527,7 @@ namespace AKUZ.Client {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionUseAssistRepTechForm";
             this.Size = new System.Drawing.Size(552, 553);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

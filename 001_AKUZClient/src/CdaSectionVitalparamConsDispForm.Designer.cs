@@ -71,7 +71,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaVitalparamssLabel);
             this.Controls.Add(this.CdaVitalparamssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Blocked;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionVitalparamConsDispForm";
             this.Size = new System.Drawing.Size(490, 210);

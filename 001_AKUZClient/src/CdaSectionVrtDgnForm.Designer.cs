@@ -76,7 +76,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaVrtDiagnosissLabel);
 			this.Controls.Add(this.CdaVrtDiagnosissDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.ClassType;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(596, 210);
 			this.Name = "CdaSectionVrtDgnForm";
 			this.Size = new System.Drawing.Size(596, 210);

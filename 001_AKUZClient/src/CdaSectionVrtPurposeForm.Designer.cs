@@ -112,7 +112,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.LpuMainLabel);
 			this.Controls.Add(this.LpuMainVCLibLinkBox);
 			this.Controls.Add(this.CommentLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.ClassType;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(448, 210);
 			this.Name = "CdaSectionVrtPurposeForm";
 			this.Size = new System.Drawing.Size(448, 210);

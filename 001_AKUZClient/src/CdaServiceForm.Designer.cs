@@ -90,7 +90,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ExecuteDateVCLibDateBox);
             this.Controls.Add(this.MedicalServiceLabel);
             this.Controls.Add(this.MedicalServiceVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAllInitially;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(488, 55);
             this.MinimumSize = new System.Drawing.Size(488, 55);
             this.Name = "CdaServiceForm";

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateTimeOfServiceLabel);
             this.Controls.Add(this.QuantityLabel);
             this.Controls.Add(this.QuantityAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LoadOne;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 146);
             this.MinimumSize = new System.Drawing.Size(436, 146);
             this.Name = "CdaServiceSemdForm";

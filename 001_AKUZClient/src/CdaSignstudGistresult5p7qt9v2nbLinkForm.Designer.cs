@@ -95,7 +95,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ServiceDateVcLibDateBox);
             this.Controls.Add(this.EhrRusQbreemvdruLabel);
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByFullKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(420, 101);
             this.MinimumSize = new System.Drawing.Size(420, 101);
             this.Name = "CdaSignstudGistresult5p7qt9v2nbLinkForm";

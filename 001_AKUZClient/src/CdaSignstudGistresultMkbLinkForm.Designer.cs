@@ -31,7 +31,7 @@ namespace AKUZ.Client
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.AnamnezLabel = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -98,6 +98,6 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
         private System.Windows.Forms.Label AnamnezLabel;
         private System.Windows.Forms.Label label1;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
     }
 }

@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EquipmentExtensionDbcTextBox);
             this.Controls.Add(this.DocNumberLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Id;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(442, 122);
             this.MinimumSize = new System.Drawing.Size(442, 122);
             this.Name = "CdaSignstudResinfoEquipmentForm";

@@ -30,7 +30,7 @@ namespace AKUZ.Client
         {
             this.DocNumberLabel = new System.Windows.Forms.Label();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
@@ -98,7 +98,7 @@ namespace AKUZ.Client
 
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
         private System.Windows.Forms.Label DocNumberLabel;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label label1;
     }
 }

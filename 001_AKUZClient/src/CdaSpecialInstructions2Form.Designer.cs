@@ -59,7 +59,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.SpecialInstructionsLabel);
       this.Controls.Add(this.SpecialInstructionsDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnNewItem;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSpecialInstructions2Form";
       this.Size = new System.Drawing.Size(490, 85);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

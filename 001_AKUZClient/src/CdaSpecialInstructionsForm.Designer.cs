@@ -62,7 +62,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.SpecialInstructionsSTLabel);
       this.Controls.Add(this.SpecialInstructionsSTDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnNewItem;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSpecialInstructionsForm";
       this.Size = new System.Drawing.Size(460, 94);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -378,7 +378,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaSpecimensRouttodiagPostLinksDbcListView2);
             this.Controls.Add(this.EhrRus2d47t0ffegLabel);
             this.Controls.Add(this.EhrRus2d47t0ffegVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ExplicitConfigured;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(622, 539);
             this.Name = "CdaSpecimensRouttodiagForm";
             this.Size = new System.Drawing.Size(532, 399);

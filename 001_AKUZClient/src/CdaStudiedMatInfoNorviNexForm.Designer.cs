@@ -238,7 +238,7 @@ namespace AKUZ.Client
             this.SamplingTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.SamplingTimeVcLibDateBox.ButtonVisible = false;
             this.SamplingTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.SamplingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+            this.SamplingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SamplingTimeVcLibDateBox.Location = new System.Drawing.Point(392, 85);
             this.SamplingTimeVcLibDateBox.Name = "SamplingTimeVcLibDateBox";
             this.SamplingTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -277,7 +277,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaReslabServiceNorviNexsDbcListView2);
             this.Controls.Add(this.ServiceCountLabel);
             this.Controls.Add(this.ServiceCountAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 514);
             this.MinimumSize = new System.Drawing.Size(589, 514);
             this.Name = "CdaStudiedMatInfoNorviNexForm";

@@ -134,7 +134,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.MaterialQuantityDbcTextBox);
       this.Controls.Add(this.BarcodeLabel);
       this.Controls.Add(this.BarcodeDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnNewItem;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaStudySampleInfForm";
       this.Size = new System.Drawing.Size(601, 160);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             this.SamplingTimeVCLibDateBox.ButtonVisible = false;
             this.SamplingTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.SamplingTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.SamplingTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DATE;
+            this.SamplingTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
             this.SamplingTimeVCLibDateBox.Location = new System.Drawing.Point(155, 27);
             this.SamplingTimeVCLibDateBox.Name = "SamplingTimeVCLibDateBox";
             this.SamplingTimeVCLibDateBox.Size = new System.Drawing.Size(114, 20);
@@ -241,7 +241,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.SampleIdExtLabel);
             this.Controls.Add(this.SampleIdExtDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ANYWAY;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaStudySampleInfoForm";
             this.Size = new System.Drawing.Size(576, 301);
             this.MinimumSize = new System.Drawing.Size(576, 301);

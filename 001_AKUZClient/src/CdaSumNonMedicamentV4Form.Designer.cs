@@ -122,7 +122,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateBeginVCLibDateBox);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.DateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UseCurrentObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 160);
             this.MinimumSize = new System.Drawing.Size(490, 160);
             this.Name = "CdaSumNonMedicamentV4Form";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOperationAkeneosVcLibListView);
             this.Controls.Add(this.CdaOperationAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Create;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 153);
             this.Name = "CdaSurNewbornRenmezoForm";
             this.Size = new System.Drawing.Size(490, 153);

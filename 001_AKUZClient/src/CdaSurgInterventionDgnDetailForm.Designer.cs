@@ -414,7 +414,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusP5SPKC6M8QNodusVCLibLinkBox);
             this.Controls.Add(this.EhrRusLsbf6mftcsLabel);
             this.Controls.Add(this.EhrRusLsbf6mftcsVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(902, 320);
             this.MinimumSize = new System.Drawing.Size(902, 320);
             this.Name = "CdaSurgInterventionDgnDetailForm";

@@ -219,7 +219,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(722, 166);
             this.MinimumSize = new System.Drawing.Size(722, 166);
             this.Name = "CdaSurgInterventionLinkdocsDetailForm";

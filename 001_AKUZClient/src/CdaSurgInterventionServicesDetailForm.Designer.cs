@@ -102,7 +102,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.ServiceDateLabel);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(564, 91);
             this.MinimumSize = new System.Drawing.Size(564, 91);
             this.Name = "CdaSurgInterventionServicesDetailForm";

@@ -77,7 +77,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.BiomaterialInfoLabel);
             this.Controls.Add(this.BiomaterialInfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(522, 69);
             this.MinimumSize = new System.Drawing.Size(522, 69);
             this.Name = "CdaSurgInterventionSurBiomaterialForm";

@@ -75,7 +75,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.ConsumablesNameDbcTextBox);
             this.Controls.Add(this.ConsumablesIdLabel);
             this.Controls.Add(this.ConsumablesIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(555, 42);
             this.MinimumSize = new System.Drawing.Size(555, 42);
             this.Name = "CdaSurgInterventionsSurConsumablesForm";

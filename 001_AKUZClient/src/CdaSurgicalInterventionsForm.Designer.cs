@@ -540,7 +540,7 @@ namespace AKUZ.Client
 			this.TimeEndOperationVcLibDateBox.ButtonVisible = false;
 			this.TimeEndOperationVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeEndOperationVcLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeEndOperationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Fmt_ddMMyy;
+			this.TimeEndOperationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeEndOperationVcLibDateBox.Location = new System.Drawing.Point(360, 174);
 			this.TimeEndOperationVcLibDateBox.Name = "TimeEndOperationVcLibDateBox";
 			this.TimeEndOperationVcLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -553,7 +553,7 @@ namespace AKUZ.Client
 			this.TimeStartOperationVcLibDateBox.ButtonVisible = false;
 			this.TimeStartOperationVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeStartOperationVcLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeStartOperationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Fmt_ddMMyy;
+			this.TimeStartOperationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeStartOperationVcLibDateBox.Location = new System.Drawing.Point(360, 148);
 			this.TimeStartOperationVcLibDateBox.Name = "TimeStartOperationVcLibDateBox";
 			this.TimeStartOperationVcLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -607,7 +607,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.CurrentObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSurgicalInterventionsForm";
 			this.Size = new System.Drawing.Size(546, 521);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

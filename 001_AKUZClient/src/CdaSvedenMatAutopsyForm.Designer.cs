@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.KolichObjektLabel);
             this.Controls.Add(this.KolichObjektAKUZNumBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Off;
-            this.FetchMode = PriteTra.UI.FetchMode.ByParent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(640, 460);
             this.Name = "CdaSvedenMatAutopsyForm";

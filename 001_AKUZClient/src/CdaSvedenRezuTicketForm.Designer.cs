@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.VremyaProvedOperVmeshatVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.VremyaProvedOperVmeshatVCLibDateBox.ButtonVisible = false;
             this.VremyaProvedOperVmeshatVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.VremyaProvedOperVmeshatVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.StandartInput;
+            this.VremyaProvedOperVmeshatVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VremyaProvedOperVmeshatVCLibDateBox.Location = new System.Drawing.Point(166, 21);
             this.VremyaProvedOperVmeshatVCLibDateBox.Name = "VremyaProvedOperVmeshatVCLibDateBox";
             this.VremyaProvedOperVmeshatVCLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.VremyaOkonchOperVmeshatVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.VremyaOkonchOperVmeshatVCLibDateBox.ButtonVisible = false;
             this.VremyaOkonchOperVmeshatVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.VremyaOkonchOperVmeshatVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.StandartInput;
+            this.VremyaOkonchOperVmeshatVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VremyaOkonchOperVmeshatVCLibDateBox.Location = new System.Drawing.Point(415, 21);
             this.VremyaOkonchOperVmeshatVCLibDateBox.Name = "VremyaOkonchOperVmeshatVCLibDateBox";
             this.VremyaOkonchOperVmeshatVCLibDateBox.Size = new System.Drawing.Size(80, 20);

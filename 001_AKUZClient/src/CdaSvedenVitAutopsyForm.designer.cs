@@ -142,7 +142,7 @@ partial class CdaSvedenVitAutopsyForm
 			this.Controls.Add(this.KommentVrachaSobrannDannimDbcTextBox);
 			this.Controls.Add(this.CdaVitaljnPaAutopsyLabel);
 			this.Controls.Add(this.CdaVitaljnPaAutopsyDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaSvedenVitAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 260);

@@ -262,8 +262,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus2glkfs0nqjLabel);
             this.Controls.Add(this.EhrRus2glkfs0nqjVCLibLinkBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.FetchNothing;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Check;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(362, 537);
             this.Name = "CdaTalrafenParameterForm";
             this.Size = new System.Drawing.Size(362, 537);

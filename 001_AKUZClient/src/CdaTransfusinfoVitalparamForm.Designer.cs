@@ -103,7 +103,7 @@ namespace AKUZ.Client
             MeasureTimeVcLibDateBox.ButtonVisible = false;
             MeasureTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             MeasureTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            MeasureTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateWithTime;
+            MeasureTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             MeasureTimeVcLibDateBox.Location = new System.Drawing.Point(265, 64);
             MeasureTimeVcLibDateBox.Name = "MeasureTimeVcLibDateBox";
             MeasureTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);
@@ -369,7 +369,7 @@ namespace AKUZ.Client
             Controls.Add(label5);
             Controls.Add(MeasureTimeVcLibDateBox);
             Controls.Add(MeasureDateVcLibDateBox);
-            FetchMode = PriteTra.UI.FetchMode.Focus;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(542, 344);
             MinimumSize = new System.Drawing.Size(542, 344);
             Name = "CdaTransfusinfoVitalparamForm";

@@ -132,7 +132,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.CdaDataPlannedTreatment2sDbcListView2);
       this.Controls.Add(this.CdaDataPlannedTreatment3sLabel);
       this.Controls.Add(this.CdaDataPlannedTreatment3sDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.OnNewItem;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaTreatmentPlanForm";
       this.Size = new System.Drawing.Size(476, 421);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

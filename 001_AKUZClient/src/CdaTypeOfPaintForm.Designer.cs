@@ -97,7 +97,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaHistologicalBlocksDbcListView2);
             this.Controls.Add(this.EhrRusA5TOC815RSLabel);
             this.Controls.Add(this.EhrRusA5TOC815RSVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LoadOne;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(453, 271);
             this.Name = "CdaTypeOfPaintForm";
             this.Size = new System.Drawing.Size(453, 271);

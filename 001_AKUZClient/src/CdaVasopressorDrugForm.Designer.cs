@@ -205,7 +205,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusS0JLHGTLBJSpeedVCLibLinkBox);
             this.Controls.Add(this.EhrRusDvl105Label);
             this.Controls.Add(this.EhrRusDvl105VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Create;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(601, 113);
             this.MinimumSize = new System.Drawing.Size(601, 113);
             this.Name = "CdaVasopressorDrugForm";

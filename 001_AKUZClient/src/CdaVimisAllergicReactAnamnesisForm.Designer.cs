@@ -132,7 +132,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DatePathVCLibDateBox);
 			this.Controls.Add(this.AgentPathLabel);
 			this.Controls.Add(this.AgentPathDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Async;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVimisAllergicReactAnamnesisForm";
 			this.Size = new System.Drawing.Size(470, 247);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

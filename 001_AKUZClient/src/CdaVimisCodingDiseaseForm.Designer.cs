@@ -35,7 +35,7 @@ namespace AKUZ.Client
 			this.MKBDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.DateStartDiseaseVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 			this.DateEndDiseaseVCLibDateBox = new PriteTra.UI.VCLibDateBox();
-			this.mkbCodeLinkBox2 = new EHR.Client.MKBCodeLinkBox();
+			this.mkbCodeLinkBox2 = new PriteTra.UI.MKBCodeLinkBox();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
 			this.SuspendLayout();
@@ -143,6 +143,6 @@ namespace AKUZ.Client
 		private PriteTra.UI.VCLibDateBox DateStartDiseaseVCLibDateBox;
 		private PriteTra.UI.VCLibDateBox DateEndDiseaseVCLibDateBox;
 		
-		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox2;
+		private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox2;
 	}
 }

@@ -59,7 +59,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.EhrRusStr473Label);
 			this.Controls.Add(this.EhrRusStr473VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Async;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVimisComplicationsOnmkForm";
 			this.Size = new System.Drawing.Size(700, 107);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

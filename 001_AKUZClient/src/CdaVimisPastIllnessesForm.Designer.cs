@@ -16,7 +16,7 @@ namespace AKUZ.Client {
         private Label IllPeriodToLabel;
         private DbcTextBox MkbDescDbcTextBox;
         private Label label1;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox1;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -40,7 +40,7 @@ namespace AKUZ.Client {
             this.IllPeriodToVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
             this.SuspendLayout();

@@ -124,7 +124,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DenumeratorValueResultAKUZNumBox);
             this.Controls.Add(this.EhrRus2glkfs0nqjLabel);
             this.Controls.Add(this.EhrRus2glkfs0nqjVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Object;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaVimisPregnancyRiskForm";
             this.Size = new System.Drawing.Size(490, 135);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

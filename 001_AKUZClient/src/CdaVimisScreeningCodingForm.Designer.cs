@@ -173,8 +173,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
-            this.FetchMode = PriteTra.UI.FetchMode.Basic;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAndClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(431, 290);
             this.MinimumSize = new System.Drawing.Size(431, 290);
             this.Name = "CdaVimisScreeningCodingForm";

@@ -120,7 +120,7 @@ namespace AKUZ.Client {
                     // OverwriteNonNull copies only non-null values from the clone, so this merge
                     // can add the new risk but cannot clear the other two risks. Removal goes only
                     // through the delete buttons, which assign null directly.
-                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     // SetDirty comes before RefreshData so the form is already marked changed when
                     // the buttons are redrawn. Without SetDirty, the SaveAndClose behaviour has no
                     // pending change to save.
@@ -136,7 +136,7 @@ namespace AKUZ.Client {
                 if (clonedCdaVimisTrisomyRisk != null) {
                     // Because the merge skips nulls, a field the user clears in the nested form
                     // keeps its old value here.
-                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk21.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk21.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -154,7 +154,7 @@ namespace AKUZ.Client {
                 clonedCdaVimisScreeningCoding.CdaVimisTrisomyRisk18 = cdaVimisTrisomyRisk;
                 cdaVimisTrisomyRisk = OpenFormProcess.Run(cdaVimisTrisomyRisk, true, null, this, null) as CDA_VIMIS_TRISOMY_RISK;
                 if (cdaVimisTrisomyRisk != null) {
-                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -162,7 +162,7 @@ namespace AKUZ.Client {
                 CDA_VIMIS_TRISOMY_RISK clonedCdaVimisTrisomyRisk = (CDA_VIMIS_TRISOMY_RISK)CdaVimisScreeningCoding.CdaVimisTrisomyRisk18.Clone();
                 clonedCdaVimisTrisomyRisk = OpenFormProcess.Run(clonedCdaVimisTrisomyRisk, true, null, this, null) as CDA_VIMIS_TRISOMY_RISK;
                 if (clonedCdaVimisTrisomyRisk != null) {
-                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk18.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk18.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -180,7 +180,7 @@ namespace AKUZ.Client {
                 clonedCdaVimisScreeningCoding.CdaVimisTrisomyRisk13 = cdaVimisTrisomyRisk;
                 cdaVimisTrisomyRisk = OpenFormProcess.Run(cdaVimisTrisomyRisk, true, null, this, null) as CDA_VIMIS_TRISOMY_RISK;
                 if (cdaVimisTrisomyRisk != null) {
-                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.MergeFrom(clonedCdaVimisScreeningCoding, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -188,7 +188,7 @@ namespace AKUZ.Client {
                 CDA_VIMIS_TRISOMY_RISK clonedCdaVimisTrisomyRisk = (CDA_VIMIS_TRISOMY_RISK)CdaVimisScreeningCoding.CdaVimisTrisomyRisk13.Clone();
                 clonedCdaVimisTrisomyRisk = OpenFormProcess.Run(clonedCdaVimisTrisomyRisk, true, null, this, null) as CDA_VIMIS_TRISOMY_RISK;
                 if (clonedCdaVimisTrisomyRisk != null) {
-                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk13.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.OverwriteNonNull, null);
+                    CdaVimisScreeningCoding.CdaVimisTrisomyRisk13.MergeFrom(clonedCdaVimisTrisomyRisk, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }

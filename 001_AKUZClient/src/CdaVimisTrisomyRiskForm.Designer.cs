@@ -192,7 +192,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DenomeratorValueResultAKUZNumBox);
             this.Controls.Add(this.EhrRus2glkfs0nqjLabel);
             this.Controls.Add(this.EhrRus2glkfs0nqjVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaVimisTrisomyRiskForm";
             this.Size = new System.Drawing.Size(490, 205);
 

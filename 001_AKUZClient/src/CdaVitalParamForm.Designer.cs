@@ -281,7 +281,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
             this.Controls.Add(this.EhrRusS0JLHGTLBJLabel);
             this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(509, 167);
             this.MinimumSize = new System.Drawing.Size(509, 167);
             this.Name = "CdaVitalParamForm";

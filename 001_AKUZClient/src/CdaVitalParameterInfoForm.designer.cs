@@ -325,7 +325,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.HightBorderRefDbcTextBox);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJHighRefLabel);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJHighRefVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.PresetValue;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVitalParameterInfoForm";
 			this.Size = new System.Drawing.Size(379, 547);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -69,7 +69,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaCodingVitalParamsLabel);
             this.Controls.Add(this.CdaCodingVitalParamsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaVitalParamsNewbornForm";
             this.Size = new System.Drawing.Size(490, 170);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -684,7 +684,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusGb3suanfnoVCLibLinkBox);
             this.Controls.Add(this.DonorSignDbcCheckBox);
             this.Controls.Add(this.CdaVrtMm2fi32odvsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(984, 682);
             this.MinimumSize = new System.Drawing.Size(984, 682);
             this.Name = "CdaVrtOocytesInfoForm";

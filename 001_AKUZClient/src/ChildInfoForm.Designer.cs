@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HeightAKUZNumBox);
             this.Controls.Add(this.WeightLabel);
             this.Controls.Add(this.WeightAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Wrapped;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(221, 81);
             this.MinimumSize = new System.Drawing.Size(221, 81);
             this.Name = "ChildInfoForm";

@@ -190,7 +190,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.Talon31PriceAKUZNumBox);
             this.Controls.Add(this.Talon32PriceLabel);
             this.Controls.Add(this.Talon32PriceAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AllObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(490, 126);
             this.MinimumSize = new System.Drawing.Size(490, 126);
             this.Name = "ChildbirthCertificateBillPricesForm";

@@ -348,7 +348,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.FssStatusDbcComboBoxTbl);
             this.Controls.Add(this.OGRNCodeLabel);
             this.Controls.Add(this.OGRNCodeDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(600, 950);
             this.MinimumSize = new System.Drawing.Size(600, 579);
             this.Name = "ChildbirthCertificateFssInfoForm";

@@ -123,8 +123,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.GestationalAgeAKUZNumBox);
             this.Controls.Add(this.OccupationTypeLabel);
             this.Controls.Add(this.OccupationTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Wrapped;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DataAddingWithRefresh;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(507, 56);
             this.MinimumSize = new System.Drawing.Size(507, 56);
             this.Name = "ChildbirthPreventivePreparationForm";

@@ -30,7 +30,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters lParams = new StandardListFormParameters();
             lParams.Caption = "Амбулаторный прием в стационаре";
-            lParams.Entity = CLINICAL_AMBULANCE_EVENT.TABLE_NAME;
+            lParams.Entity = CLINICAL_AMBULANCE_EVENT._Entity;
             // Filters events through their ambulance card's institution, not a field on the event
             // itself.
             lParams.HiddenFilterLexem = new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain));
@@ -57,13 +57,13 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             keys.Add(new ProcessKey("InputClinicalAmbulanceEvent"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINICAL_AMBULANCE_INSPECTION.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINICAL_AMBULANCE_INSPECTION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.TABLE_NAME));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION.TABLE_NAME));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DIAGNOSTICS.TABLE_NAME));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ADD_CLARIFY_QUESTIONS.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DIAGNOSTICS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ADD_CLARIFY_QUESTIONS._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_SURGICAL_OPERATION.TABLE_NAME));
             return keys;
         }
@@ -84,7 +84,7 @@ namespace AKUZ.Client
                     // visits for several patients in one go; closing the search ends the loop.
                     do
                     {
-                        AdmissionFindCardForm form = new AdmissionFindCardForm(CLINICAL_AMBULANCE_EVENT.TABLE_NAME, ClinicalContext);
+                        AdmissionFindCardForm form = new AdmissionFindCardForm(CLINICAL_AMBULANCE_EVENT._Entity, ClinicalContext);
                         form.SchemaComponent = this;
 
                         Process p = OpenFormProcess.Create(form, true);
@@ -101,13 +101,13 @@ namespace AKUZ.Client
                         IForm formToOpen = null;
                         switch (object_.Description.Name)
                         {
-                            case CLINICAL_AMBULANCE_INSPECTION.TABLE_NAME:
+                            case CLINICAL_AMBULANCE_INSPECTION._Entity:
                                 // Sets the context before the form is queued so that later
                                 // handlers see the inspection as clinical.
                                 process.SetParameterValue("Context", ClinicalContext);
                                 formToOpen = new AdmissionDoctorInspectionForm();
                                 break;
-                            case ADD_CLARIFY_QUESTIONS.TABLE_NAME:
+                            case ADD_CLARIFY_QUESTIONS._Entity:
                                 formToOpen = new AddClarifyQuestionsForm();
                                 break;
                         }
@@ -145,14 +145,14 @@ namespace AKUZ.Client
                                 // institution's code and the current date.
                                 if (card.Number.IsNull)
                                 {
-                                    card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.TABLE_NAME, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                    card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                                 }
                                 // A new card without a patient gets a fresh patient from the same
                                 // apartment, and the card is added to that patient's card list so
                                 // both sides of the link agree.
                                 if (card.Patient == null)
                                 {
-                                    card.Patient = (PATIENT)((BaseObject)card).Apartment.GetInstance(PATIENT.TABLE_NAME, true);
+                                    card.Patient = (PATIENT)((BaseObject)card).Apartment.GetInstance(PATIENT._Entity, true);
                                     card.Patient.AmbulanceCards.Add(card);
                                 }
                             }
@@ -163,7 +163,7 @@ namespace AKUZ.Client
                         {
                             if (object_.IsNew)
                                 (object_ as CLINICAL_AMBULANCE_EVENT).CloseDate.Value = LocalConfiguration.GetDateTime().Date;
-                            formToOpen = new EmergencyEventForm(CLINICAL_AMBULANCE_INSPECTION.TABLE_NAME);
+                            formToOpen = new EmergencyEventForm(CLINICAL_AMBULANCE_INSPECTION._Entity);
                         }
                         else if (object_ is ROUTE_TO_DIAGNOSTICS)
                         {

@@ -466,7 +466,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.DateCreationLabel);
             this.Controls.Add(this.DateCreationVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MultiColumn;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(730, 700);
             this.Name = "ClinicalExaminationReproductiveWomanForm";
             this.Size = new System.Drawing.Size(713, 700);

@@ -262,7 +262,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.IdAkuzNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "ClinrecSummaryForm";
             this.Size = new System.Drawing.Size(592, 310);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -318,7 +318,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanel1);
-            this.FetchMode = PriteTra.UI.FetchMode.Progressive;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "ClrProtocolForm";
             this.Size = new System.Drawing.Size(689, 835);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -570,7 +570,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MedicationFormsVCLibLinkBox);
             this.Controls.Add(this.RGDoseViewLabel);
             this.Controls.Add(this.RGDoseViewDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SELECT;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(569, 300);
             this.MinimumSize = new System.Drawing.Size(569, 300);
             this.Name = "CommercialRecipeElementForm";

@@ -488,7 +488,7 @@ namespace AKUZ.Client
           critex.Path = new Path(DRUG_KEK_RESULT.sicDrugKekResultMedicamentss);
           critex.EntityName = "AKUZ.DRUG_KEK_RESULT_MEDICAMENTS";
 
-          Criteria c = new Criteria(ConditionType.Any);
+          Criteria c = new Criteria(ConditionType.Or);
           if (RecipeFormElement.CTrn.CMnn != null) c.Add(new Criterion(new Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCMnn),
                                                  new BaseObjectOperand(RecipeFormElement.CTrn.CMnn, null)));
           c.Add(new Criterion(new Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCTrn), new BaseObjectOperand(RecipeFormElement.CTrn, null)));
@@ -505,7 +505,7 @@ namespace AKUZ.Client
           critex.Path = new Path(DRUG_KEK_RESULT.sicDrugKekResultMedicamentss);
           critex.EntityName = "AKUZ.DRUG_KEK_RESULT_MEDICAMENTS";
 
-          Criteria c = new Criteria(ConditionType.Any);
+          Criteria c = new Criteria(ConditionType.Or);
           c.Add(new Criterion(new Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCMnn), new BaseObjectOperand(RecipeFormElement.CMnn, null)));
           c.Add(new Criterion(new Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCTrn, C_TRN.sipCMnn), new BaseObjectOperand(RecipeFormElement.CMnn, null)));
 
@@ -548,7 +548,7 @@ namespace AKUZ.Client
         {
           RECIPE_GENERAL recip = (RECIPE_GENERAL)output[p];
 
-          RecipeFormElement.RecipeForm.MergeFrom(recip, MergeOverwriteMode.Merge, null);
+          RecipeFormElement.RecipeForm.MergeFrom(recip, MergeOverwriteMode.Overwrite, null);
 
           SetDirty();
         }

@@ -8,7 +8,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.Expression.ORMExt;
 using PriteTra.Processes.UI;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.Common;
 using VCLib.Diagnostics;
 using VCLib.WinForms.Controls.NetGrid;

@@ -47,7 +47,7 @@ namespace AKUZ.Client
             {
                 StandardListFormParameters lParams = new StandardListFormParameters();
                 lParams.Caption = "Классификатор МКБ";
-                lParams.Entity = MKB.TABLE_NAME;
+                lParams.Entity = MKB._Entity;
                 command = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(lParams));
                 collection.Add(command);
             }
@@ -91,7 +91,7 @@ namespace AKUZ.Client
                         card = p.Run()[p] as AMBULANCE_CARD;
                         if (card != null)
                         {
-                            Query q = new Query(CONSCRIPT_CONSULTATION_EVENT.TABLE_NAME);
+                            Query q = new Query(CONSCRIPT_CONSULTATION_EVENT._Entity);
                             Criterion cri = new Criterion(EVENT_BASE.sipAmbulanceCard, new BaseObjectOperand(card));
                             q.Condition = cri;
                             // Only two rows are requested because the code needs to know only
@@ -105,7 +105,7 @@ namespace AKUZ.Client
                                 if (ares.Count > 1)
                                 {
                                     StandardListFormParameters lParams = new StandardListFormParameters();
-                                    lParams.Entity = CONSCRIPT_CONSULTATION_EVENT.TABLE_NAME;
+                                    lParams.Entity = CONSCRIPT_CONSULTATION_EVENT._Entity;
                                     lParams.ShowFilterBar = false;
                                     lParams.Context = "conscript";
                                     lParams.HiddenFilterLexem = cri;

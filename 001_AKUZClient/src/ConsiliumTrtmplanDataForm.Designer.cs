@@ -205,7 +205,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.TreatmentDescriptionDbcTextBox);
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
-            this.FetchMode = PriteTra.UI.FetchMode.InAllFetchModes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(422, 354);
             this.MinimumSize = new System.Drawing.Size(422, 354);
             this.Name = "ConsiliumTrtmplanDataForm";

@@ -8,7 +8,7 @@ using PriteTra.Common.UI;
 using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.UI;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 
 namespace AKUZ.Client
 {

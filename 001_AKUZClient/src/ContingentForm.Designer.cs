@@ -195,7 +195,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DispTypeLabel);
 			this.Controls.Add(this.DispTypeDbcComboBoxTbl);
 			this.FetchMode = PriteTra.UI.FetchMode.Default;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CurrentObject;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 190);
 			this.MinimumSize = new System.Drawing.Size(490, 190);
 			this.Name = "ContingentForm";

@@ -193,8 +193,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.groupBox5);
-            this.FetchMode = PriteTra.UI.FetchMode.Never;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllFields;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "ContrVacctinationForm";
             this.Size = new System.Drawing.Size(401, 423);
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).EndInit();

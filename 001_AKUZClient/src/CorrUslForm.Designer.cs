@@ -425,7 +425,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CODE_MDDbcTextBox);
             this.Controls.Add(this.COMENTULabel);
             this.Controls.Add(this.COMENTUDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Defined;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 587);
             this.MinimumSize = new System.Drawing.Size(490, 587);
             this.Name = "CorrUslForm";

@@ -91,8 +91,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CouncilDateVCLibDateBox);
             this.Controls.Add(this.CouncilGoalLabel);
             this.Controls.Add(this.CouncilGoalVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnActivate;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.KeepAsDraft;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(439, 52);
             this.MinimumSize = new System.Drawing.Size(439, 52);
             this.Name = "CouncilForm";

@@ -157,7 +157,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.issued_byDbcTextBox);
             this.Controls.Add(this.date_beginLabel);
             this.Controls.Add(this.date_beginVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UseWhoCanSeeSummaries;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(430, 132);
             this.Name = "CovidRegistryPersdocForm";
             this.Size = new System.Drawing.Size(430, 132);

@@ -29,7 +29,7 @@ namespace AKUZ.Client
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.mainMKBCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.mainMKBCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.mainLabel = new System.Windows.Forms.Label();
             this.mainDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.ComplicationsLabel = new System.Windows.Forms.Label();
@@ -245,7 +245,7 @@ namespace AKUZ.Client
 
         }
         #endregion
-        private EHR.Client.MKBCodeLinkBox mainMKBCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox mainMKBCodeLinkBox;
         private System.Windows.Forms.Label mainLabel;
         private PriteTra.UI.DbcTextBox mainDbcTextBox;
         private System.Windows.Forms.Label ComplicationsLabel;

@@ -418,7 +418,7 @@ namespace AKUZ.Client
                 bo = (BaseObject)PriteTra.Processes.UI.OpenFormProcess.Run(bo, true, this.listView.FormContext, _dc.GetOwner(), listView.DataPath);
                 if(bo!=null)
                 {
-                    DataObject.MergeFrom(bufferBO, MergeOverwriteMode.MergeCollection, null);
+                    DataObject.MergeFrom(bufferBO, MergeOverwriteMode.Overwrite, null);
                     registerObject(bo);
                 }
             }

@@ -30,7 +30,7 @@ namespace AKUZ.Client
         {
             this.DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             this.ClinikalDgnDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -121,7 +121,7 @@ namespace AKUZ.Client
 
         private System.Windows.Forms.Label DiagnosisDescriptionLabel;
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label MkbLabel;
         private PriteTra.UI.DbcTextBox ClinikalDgnDbcTextBox;
         private System.Windows.Forms.Label label1;

@@ -174,7 +174,7 @@ namespace AKUZ.Client
 			this.ConsultationTimeDateBox.ButtonVisible = false;
 			this.ConsultationTimeDateBox.DateTimeFormat = "HH:mm";
 			this.ConsultationTimeDateBox.EditTextInShortDateFromat = true;
-			this.ConsultationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.YearMonthDayWithDot;
+			this.ConsultationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.ConsultationTimeDateBox.Location = new System.Drawing.Point(442, 22);
 			this.ConsultationTimeDateBox.Name = "ConsultationTimeDateBox";
 			this.ConsultationTimeDateBox.Size = new System.Drawing.Size(59, 20);

@@ -117,7 +117,7 @@ namespace AKUZ.Client
 			{
 				// Merging into the existing instance keeps the list holding the same object.
 				// SetDirty flags the form as changed, and RefreshData redraws the row text.
-				procSectionsMedserviceTemp.MergeFrom(procSectionsMedservice, PriteTra.Common.MergeOverwriteMode.OverwriteNull);
+				procSectionsMedserviceTemp.MergeFrom(procSectionsMedservice, PriteTra.Common.MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -136,7 +136,7 @@ namespace AKUZ.Client
 
 			if (departinfo_procResconsDgn != null)
 			{
-				departinfo_procResconsDgnTemp.MergeFrom(departinfo_procResconsDgn, PriteTra.Common.MergeOverwriteMode.OverwriteNull);
+				departinfo_procResconsDgnTemp.MergeFrom(departinfo_procResconsDgn, PriteTra.Common.MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}

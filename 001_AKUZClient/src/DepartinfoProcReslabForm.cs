@@ -46,7 +46,7 @@ namespace AKUZ.Client
 			// A null result merges nothing and leaves the record unmarked.
 			if (clone != null)
 			{
-				original.MergeFrom(clone, MergeOverwriteMode.MotherIfNullOrEmpty);
+				original.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 				// The record is marked changed only after a merge. The list is then refreshed to
 				// show the merged values.
 				SetDirty();

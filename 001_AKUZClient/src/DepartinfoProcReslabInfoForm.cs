@@ -43,7 +43,7 @@ namespace AKUZ.Client
 			// When the editor returns null, there is no merge, no change flag and no refresh.
 			if (clone != null)
 			{
-				original.MergeFrom(clone, MergeOverwriteMode.MotherIfNullOrEmpty);
+				original.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 				// Flag the record as changed, then redraw the list with the merged values.
 				SetDirty();
 				RefreshData();

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 			// A null result skips the merge and the change flag.
 			if (clone != null)
 			{
-				original.MergeFrom(clone, MergeOverwriteMode.MotherIfNullOrEmpty);
+				original.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}

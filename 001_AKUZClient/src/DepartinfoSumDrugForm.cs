@@ -48,7 +48,7 @@ namespace AKUZ.Client
 			// A null result leaves the entry and the record's change flag as they were.
 			if (clone != null)
 			{
-				original.MergeFrom(clone, MergeOverwriteMode.MotherIfNullOrEmpty);
+				original.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 				// Mark the record changed, then refresh so the list shows the merged values.
 				SetDirty();
 				RefreshData();

@@ -84,7 +84,7 @@ namespace AKUZ.Client
             this.DrugTakingBeginTimeDateBox.ButtonVisible = false;
             this.DrugTakingBeginTimeDateBox.DateTimeFormat = "HH:mm";
             this.DrugTakingBeginTimeDateBox.EditTextInShortDateFromat = true;
-            this.DrugTakingBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHMM;
+            this.DrugTakingBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.DrugTakingBeginTimeDateBox.Location = new System.Drawing.Point(477, 64);
             this.DrugTakingBeginTimeDateBox.Name = "DrugTakingBeginTimeDateBox";
             this.DrugTakingBeginTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.DrugTakingEndTimeVcLibDateBox.ButtonVisible = false;
             this.DrugTakingEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.DrugTakingEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.DrugTakingEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHMM;
+            this.DrugTakingEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.DrugTakingEndTimeVcLibDateBox.Location = new System.Drawing.Point(477, 106);
             this.DrugTakingEndTimeVcLibDateBox.Name = "DrugTakingEndTimeVcLibDateBox";
             this.DrugTakingEndTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);
@@ -249,7 +249,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DrugTakingBeginDateVCLibDateBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRus9a9g09e8klVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFocus;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 406);
             this.MinimumSize = new System.Drawing.Size(542, 406);
             this.Name = "DepartinfoSumPrescribdrugForm";

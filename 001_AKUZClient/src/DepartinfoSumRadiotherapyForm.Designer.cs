@@ -132,7 +132,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.DepartinfoSumRadiotherapyDgnsVcLibListView);
 			this.Controls.Add(this.DepartinfoSumRadiotherapyentrysDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.SingleRow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 234);
 			this.MinimumSize = new System.Drawing.Size(542, 234);
 			this.Name = "DepartinfoSumRadiotherapyForm";

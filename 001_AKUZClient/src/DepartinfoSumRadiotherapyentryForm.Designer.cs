@@ -421,7 +421,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.RadiotherapyBeginDateVCLibDateBox);
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.EhrRusJd79mnas45VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByName;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 739);
 			this.MinimumSize = new System.Drawing.Size(542, 739);
 			this.Name = "DepartinfoSumRadiotherapyentryForm";

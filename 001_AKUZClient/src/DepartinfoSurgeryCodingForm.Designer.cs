@@ -123,7 +123,7 @@ namespace AKUZ.Client
             this.SurBeginTimeDateBox.ButtonVisible = false;
             this.SurBeginTimeDateBox.DateTimeFormat = "HH:mm";
             this.SurBeginTimeDateBox.EditTextInShortDateFromat = true;
-            this.SurBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.SurBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SurBeginTimeDateBox.Location = new System.Drawing.Point(442, 148);
             this.SurBeginTimeDateBox.Name = "SurBeginTimeDateBox";
             this.SurBeginTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -342,7 +342,7 @@ namespace AKUZ.Client
             this.SurEndTimeVcLibDateBox.ButtonVisible = false;
             this.SurEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.SurEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.SurEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.SurEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SurEndTimeVcLibDateBox.Location = new System.Drawing.Point(442, 190);
             this.SurEndTimeVcLibDateBox.Name = "SurEndTimeVcLibDateBox";
             this.SurEndTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);
@@ -487,7 +487,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.EhrRus1kqrr908p1VcLibLinkBox);
             this.Controls.Add(this.EhrRus5p7qt9v2nbVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectAndLinksAndAsReferenceAndOneToMany;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1012, 563);
             this.MinimumSize = new System.Drawing.Size(1012, 563);
             this.Name = "DepartinfoSurgeryCodingForm";

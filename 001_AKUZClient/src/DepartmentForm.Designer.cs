@@ -115,8 +115,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CodeDbcTextBox);
             this.Controls.Add(this.InstitutionLabel);
             this.Controls.Add(this.InstitutionDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveNested;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(490, 116);
             this.MinimumSize = new System.Drawing.Size(490, 116);
             this.Name = "DepartmentForm";

@@ -99,7 +99,7 @@ namespace AKUZ.Client
             this.DrugInteractionForm.DisplayFormat = null;
             this.DrugInteractionForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DrugInteractionForm.ForceReadOnly = true;
-            this.DrugInteractionForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Custom;
+            this.DrugInteractionForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.DrugInteractionForm.InModalState = false;
             this.DrugInteractionForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.DrugInteractionForm.Location = new System.Drawing.Point(0, 0);
@@ -654,7 +654,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.CommitedMultiple;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(843, 486);
             this.MinimumSize = new System.Drawing.Size(843, 486);
             this.Name = "DestinationCorrectForm";

@@ -122,7 +122,7 @@ namespace AKUZ.Client
 
       var preferedFilterLexem = new Criteria();
       preferedFilterLexem.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
-      var orCriteria = new Criteria(ConditionType.Any);
+      var orCriteria = new Criteria(ConditionType.Or);
       orCriteria.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
       orCriteria.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddMonths(-1)), CriterionOperator.GreaterOrEqual));
       preferedFilterLexem.Add(orCriteria);
@@ -504,7 +504,7 @@ namespace AKUZ.Client
                        };
           // A standard is visible when it is linked to this clinic or has no clinic links at all,
           // since a link count of 0 means it is shared.
-          var lpuFilter = new Criteria(ConditionType.Any);
+          var lpuFilter = new Criteria(ConditionType.Or);
           var childExists = new CriterionChildExists();
           childExists.Path = new Path(HOSPITAL_STANDART.sicHospitalStandartLinkLpumains);
           childExists.EntityName = "AKUZ.HOSPITAL_STANDART_LINK_LPUMAIN";
@@ -1107,7 +1107,7 @@ namespace AKUZ.Client
       // Notify runs before Prepare's form choice and only replaces the form for particular
       // contexts; for any other context viewForm stays null and the default editor chosen
       // elsewhere is used.
-      if (stage != NotifyStage.Prepare || process.Name != "COMMAND_OPEN_FORM")
+      if (stage != NotifyStage.Before || process.Name != "COMMAND_OPEN_FORM")
         return;
 
       var context = process.GetParameter("Context") as string;

@@ -88,7 +88,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MilkProductsVCLibLinkBox);
             this.Controls.Add(this.AmountLabel);
             this.Controls.Add(this.AmountAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(605, 61);
             this.Name = "DirectionToDryMilkLinkProductForm";
             this.Size = new System.Drawing.Size(605, 61);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReleaseDateVCLibDateBox);
             this.Controls.Add(this.ReleasePostLabel);
             this.Controls.Add(this.ReleasePostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "DirectionToDryMilkProductMiniForm";
             this.Size = new System.Drawing.Size(602, 64);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

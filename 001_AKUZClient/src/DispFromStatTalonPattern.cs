@@ -12,7 +12,7 @@ using AKUZ.Entities;
 using PriteTra.UI.Common;
 using PriteTra.Processes.UI;
 using PriteTra.Entities;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using PriteTra;
 using VCLib.WinForms.Controls;
 

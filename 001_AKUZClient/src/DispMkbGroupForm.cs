@@ -79,7 +79,7 @@ namespace AKUZ.Client
             {
                 if (strcode == null || strcode.Equals(string.Empty))
                     continue;
-                Query Query = new Query(MKB.Entity);
+                Query Query = new Query(MKB._Entity);
                 Query.Condition = new Criterion(MKB.siaMCBCode, new ConstOperand(strcode));
                 Query.ReturnAttributes.Add(MKB.siaMCBCode);
                 Query.ReturnAttributes.Add(MKB.siaName);
@@ -102,7 +102,7 @@ namespace AKUZ.Client
         private void AddMkbWinUIButton_Click(object sender, EventArgs e)
         {
             StandardListFormParameters listParams = new StandardListFormParameters();
-            listParams.Entity = MKB.Entity;
+            listParams.Entity = MKB._Entity;
             listParams.Context = "DispMkbGroup";
             listParams.SaveListState = true; //Сохранить состояние списка
             listParams.MultiSelect = true;

@@ -427,7 +427,7 @@ namespace AKUZ.Client
 		public override void Notify(NotifyStage stage, Process process, VCLib.Common.ProcessOutput processOutput)
 		{
 			// Only the AfterProcess stage is handled. Every other stage returns at once.
-			if (stage != NotifyStage.AfterProcess) return;
+			if (stage != NotifyStage.After) return;
 			switch (process.Name)
 			{
 				case "COMMAND_OPEN_FORM":

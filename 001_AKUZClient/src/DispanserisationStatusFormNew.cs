@@ -1691,7 +1691,7 @@ namespace AKUZ.Client
                  mainCriteria.Add(
                     new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanEqual));
                 mainCriteria.Add(
-                    new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.LessThan)); 
+                    new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Less)); 
                 
                 query.Top = 1;
                 query.Condition = mainCriteria;

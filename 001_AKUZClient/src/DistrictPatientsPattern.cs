@@ -5,7 +5,7 @@ using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.WinForms.Controls;
 
 namespace AKUZ.Client

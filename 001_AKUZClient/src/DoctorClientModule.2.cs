@@ -192,7 +192,7 @@ namespace AKUZ.Client
                 if (comm == null)
                 {
                     StandardListFormParameters lfparam = new StandardListFormParameters() { Caption = "Классификатор МКБ" };
-                    lfparam.Entity = MKB.EntityName;
+                    lfparam.Entity = MKB._Entity;
 
                     comm = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(lfparam));
 
@@ -222,7 +222,7 @@ namespace AKUZ.Client
                     {
                         param.Caption += " ( " + LocalConfiguration.CurrentPost.Worker.FIO.Value + " )";
                     }
-                    param.Entity = ENTRY_AMBULANCE.EntityName;
+                    param.Entity = ENTRY_AMBULANCE._Entity;
                     param.Context = Context;
                     param.StyleType = "COLOR_TYPE";
                     Criteria hiddenfilter = new Criteria();
@@ -281,7 +281,7 @@ namespace AKUZ.Client
                             {
                                 param = new StandardListFormParameters();
                                 param.Caption = "Записи на прием ( " + postRoom.Room.Name.Value + " )";
-                                param.Entity = ENTRY_AMBULANCE.EntityName;
+                                param.Entity = ENTRY_AMBULANCE._Entity;
                                 param.Context = this.Context;
                                 param.StyleType = "COLOR_TYPE";
 
@@ -305,7 +305,7 @@ namespace AKUZ.Client
                     {
                         param = new StandardListFormParameters();
                         param.Caption = "Записи на диспансеризацию";
-                        param.Entity = CLINIC_EXAMINATION_ENTRY.EntityName;
+                        param.Entity = CLINIC_EXAMINATION_ENTRY._Entity;
                         param.Context = this.Context;
                         param.StyleType = "COLOR_TYPE";
 
@@ -377,20 +377,20 @@ namespace AKUZ.Client
                     {
                         param = new StandardListFormParameters();
                         param.Caption = "Очередь вызовов";
-                        param.Entity = ENTRY_PRE.EntityName;
+                        param.Entity = ENTRY_PRE._Entity;
                         param.Context = "indicator_panel";
                         param.StyleType = "COLOR_TYPE";
                         Criteria cr = new Criteria();
                         // The hidden filter allows both ambulance reception kinds for the same
                         // post type and division. The preferred filter narrows this to the first
                         // kind for this post only.
-                        cr.Add(new Criterion(new Path(ENTRY_BASE.sichEntryKind), new LexemList { new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE.EntityName, ENTRY_PRE.sidEntryKind), new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE_SECOND, ENTRY_PRE.EntityName, ENTRY_PRE.sidEntryKind) }, CriterionOperator.In));
+                        cr.Add(new Criterion(new Path(ENTRY_BASE.sichEntryKind), new LexemList { new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.sidEntryKind), new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE_SECOND, ENTRY_PRE._Entity, ENTRY_PRE.sidEntryKind) }, CriterionOperator.In));
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource, RESOURCE.sipPostType), new BaseObjectOperand(LocalConfiguration.CurrentPost.PostType)));
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource, RESOURCE.sipDivision), new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)));
                         param.HiddenFilterLexem = cr;
                         cr = new Criteria();
                         cr.Add(new Criterion(new Path(ENTRY_BASE.sipResource), new BaseObjectOperand(LocalConfiguration.CurrentPost)));
-                        cr.Add(new Criterion(ENTRY_BASE.sichEntryKind, new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE.EntityName, ENTRY_PRE.sidEntryKind)));
+                        cr.Add(new Criterion(ENTRY_BASE.sichEntryKind, new ChoiceOperand((object)ENTRY_PRE.EntryKind.RECEPTION_AMBULANCE, ENTRY_PRE._Entity, ENTRY_PRE.sidEntryKind)));
                         param.PreferedFilterLexem = cr;
                         param.SaveListState = false;
                         param.MultiSelect = false;
@@ -429,7 +429,7 @@ namespace AKUZ.Client
                     // with And.
                     CriterionExists criterionExists1 = new CriterionExists()
                     {
-                        EntityName = DOCTOR_INSPECTION.EntityName,
+                        EntityName = DOCTOR_INSPECTION._Entity,
                         Condition = new Criteria
                                 {
                                 {new Criterion(VISIT.siaVisitID, new Path(VISIT.siaVisitID) { OwnerQueryLevel = 1 }) },
@@ -439,7 +439,7 @@ namespace AKUZ.Client
 
                     CriterionExists criterionExists2 = new CriterionExists()
                     {
-                        EntityName = DOCTOR_INSPECTION_RE.EntityName,
+                        EntityName = DOCTOR_INSPECTION_RE._Entity,
                         Condition = new Criteria
                                 {
                                 {new Criterion(DOCTOR_INSPECTION_RE.sipDoctorInspection, new Path(VISIT.siaVisitID) { OwnerQueryLevel = 1 }) },
@@ -469,7 +469,7 @@ namespace AKUZ.Client
                     // the current post.
                     param.PreferedFilterLexem = new CriterionExists()
                     {
-                        EntityName = DOCTOR_VISIT.EntityName,
+                        EntityName = DOCTOR_VISIT._Entity,
                         // у посещения выходит обращение врача
                         Condition = new Criteria
                         {
@@ -484,7 +484,7 @@ namespace AKUZ.Client
                     // у посещения врач с таким снилсом и ЛПУ = это ЛПУ
                     param.HiddenFilterLexem = new CriterionExists()
                     {
-                        EntityName = DOCTOR_VISIT.EntityName,
+                        EntityName = DOCTOR_VISIT._Entity,
                         Condition = new Criteria()
                         {
                             new Criterion(
@@ -509,14 +509,14 @@ namespace AKUZ.Client
 
                     param = new StandardListFormParameters();
                     param.Caption = "Черновики";
-                    param.Entity = MEDICAL_EXAMINATION.EntityName;
+                    param.Entity = MEDICAL_EXAMINATION._Entity;
                     param.Context = "unsigned_records";
                     // Drafts are the current post's medical examinations that have no record sign.
                     // The post is compared by ID value instead of by object.
                     param.HiddenFilterLexem = new Criteria()
                     {
                         new Criterion(new Path(MEDICAL_RECORD.sipPost,RESOURCE.siaResourceID), new ConstOperand(LocalConfiguration.CurrentPost.ResourceID.Value)),
-                        new Criterion(new Path(MEDICAL_RECORD.silRecordSign),new BaseObjectOperand(RECORD_SIGN.EntityName))
+                        new Criterion(new Path(MEDICAL_RECORD.silRecordSign),new BaseObjectOperand(RECORD_SIGN._Entity))
                     };
                     param.SaveListState = false;
                     param.MultiSelect = false;

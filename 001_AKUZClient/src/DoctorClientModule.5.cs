@@ -38,7 +38,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Initial)
+            if (stage == NotifyStage.Before)
             {
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {
@@ -56,7 +56,7 @@ namespace AKUZ.Client
                     }
                 }
             }
-            else if (stage == NotifyStage.Final)
+            else if (stage == NotifyStage.After)
             {
                 if (process.Name == "COMMAND_OPEN_FORM" && process.Object is BaseObject)
                 {
@@ -613,7 +613,7 @@ namespace AKUZ.Client
                                 criteria.Add(new Criterion(new Path(EXAMINATION_TYPE.sichExaminationType), new ConstOperand(clinicEntry.ClinicExaminationItem.ExaminationType.Value)));
                                 DateTime currentDate = LocalConfiguration.GetDateTime().Date;
                                 criteria.Add(new Criterion(new Path(EXAMINATION_TYPE.siaDateBegin), new ConstOperand(currentDate), CriterionOperator.LessOrEqual));
-                                Criteria criteria2 = new Criteria(ConditionType.Any);
+                                Criteria criteria2 = new Criteria(ConditionType.Or);
                                 criteria2.Add(new Criterion(new Path(EXAMINATION_TYPE.siaDateEnd), new ConstOperand(null)));
                                 criteria2.Add(new Criterion(new Path(EXAMINATION_TYPE.siaDateEnd), new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual));
                                 criteria.Add(criteria2);

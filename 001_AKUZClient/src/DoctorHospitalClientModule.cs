@@ -372,7 +372,7 @@ namespace AKUZ.Client
 		public override void Notify( NotifyStage stage, Process process, ProcessOutput processOutput )
 		{
 			// Forms are opened only at the Handle stage. Every other stage is ignored.
-			if ( stage != NotifyStage.Handle )
+			if ( stage != NotifyStage.After )
 				return;
 
 			if ( process.Name == "COMMAND_OPEN_FORM" )

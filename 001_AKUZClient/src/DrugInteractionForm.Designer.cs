@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ElementsDataGrid);
             this.Controls.Add(this.InfoLabel);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DontSave;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "DrugInteractionForm";
             this.Size = new System.Drawing.Size(817, 439);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -227,7 +227,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ExpertiseCharacteristicsDbcComboBoxTbl);
             this.Controls.Add(this.ResultLabel);
             this.Controls.Add(this.ResultDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.OwnerVision;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(717, 603);
             this.MinimumSize = new System.Drawing.Size(717, 603);
             this.Name = "DrugKekResultForm";

@@ -149,8 +149,8 @@ namespace AKUZ.Client
             if (!AdministrationClientModule.IsLoaded())
             {
                 if (!isEMDA)
-                    cmd.Command = null;
-                cmdmain.Command = null;
+                    cmd.Action = null;
+                cmdmain.Action = null;
             }
 
             var folderParam = new StandardListFormParameters();
@@ -216,7 +216,7 @@ namespace AKUZ.Client
 
                     // The command returned here becomes cmdmain2. In admin mode the personal inbox
                     // is added under it rather than directly under cmdmain.
-                    cmdmain2 = AddCmdFolderCommand(ref cmdmain, crit, INBOX_PS, EMDR_CARD_NOTE_CONTEXT,
+                    cmdmain2 = GetOrCreateCardNotesFolderCommand(ref cmdmain, crit, INBOX_PS, EMDR_CARD_NOTE_CONTEXT,
                         monthStartPreferedCrit, INBOX_PS, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                 }
 
@@ -252,10 +252,10 @@ namespace AKUZ.Client
                     // Where the inbox is placed depends on admin mode: under the admin inbox
                     // folder, or directly under the main root.
                     if (AdministrationClientModule.IsLoaded())
-                        AddCmdFolderCommand(ref cmdmain2, crit, folderName, USER_FOLDER_OPENING,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain2, crit, folderName, USER_FOLDER_OPENING,
                             monthStartPreferedCrit, folderName, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                     else
-                        AddCmdFolderCommand(ref cmdmain, crit, folderName, USER_FOLDER_OPENING,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain, crit, folderName, USER_FOLDER_OPENING,
                             monthStartPreferedCrit, folderName, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                 }
 
@@ -273,7 +273,7 @@ namespace AKUZ.Client
                         // that needs the organisation's signature, without checking roles.
                         crit.Add(new Criterion(CARD_NOTE.siaNeedMoSign, new ConstOperand(true)));
                         crit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
-                        AddCmdFolderCommand(ref cmdmain, crit, INBOX_MOS, EMDR_CARD_NOTE_MO_SIGN,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain, crit, INBOX_MOS, EMDR_CARD_NOTE_MO_SIGN,
                             monthStartPreferedCrit, INBOX_MOS, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.MoFolder, ListCardNotesForm.ListCardNotesFormType.remd);
 
                         Criteria crit1 = new Criteria();
@@ -288,7 +288,7 @@ namespace AKUZ.Client
                         // records formed with errors.
                         crit1.Add(new Criterion(CARD_NOTE.siaErrorDocMessage, new ConstOperand(null), true));
                         crit1.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
-                        AddCmdFolderCommand(ref cmdmain, crit1, "Документы, сформированные с ошибками", ASYNC_SENDING_CONTEXT,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain, crit1, "Документы, сформированные с ошибками", ASYNC_SENDING_CONTEXT,
                            monthStartPreferedCrit, "Документы, сформированные с ошибками", "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                     }
                     else
@@ -329,7 +329,7 @@ namespace AKUZ.Client
                         crit.Add(moSignExistsCrit);
                         crit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
 
-                        AddCmdFolderCommand(ref cmdmain, crit, INBOX_MOS, EMDR_CARD_NOTE_MO_SIGN,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain, crit, INBOX_MOS, EMDR_CARD_NOTE_MO_SIGN,
                             monthStartPreferedCrit, INBOX_MOS, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.MoFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                     }
                 }
@@ -351,7 +351,7 @@ namespace AKUZ.Client
                     criterionChildExists.Condition = signatureCrit;
                     crit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
                     crit.Add(criterionChildExists);
-                    AddCmdFolderCommand(ref cmdmain, crit, "Документы, без авторов персональных подписей", EMDR_CARD_NOTE_CONTEXT,
+                    GetOrCreateCardNotesFolderCommand(ref cmdmain, crit, "Документы, без авторов персональных подписей", EMDR_CARD_NOTE_CONTEXT,
                            monthStartPreferedCrit, "Документы, без авторов персональных подписей", "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                 }
 
@@ -385,7 +385,7 @@ namespace AKUZ.Client
                     delayedFolderCrit.Add(filterlex);
                 delayedFolderCrit.Add(lpuMainCrit);
                 delayedFolderCrit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
-                AddCmdFolderCommand(ref cmdmain, delayedFolderCrit, DELAYED, ASYNC_SENDING_CONTEXT,
+                GetOrCreateCardNotesFolderCommand(ref cmdmain, delayedFolderCrit, DELAYED, ASYNC_SENDING_CONTEXT,
                             monthStartPreferedCrit, DELAYED, "ListCardNotesForm", ListCardNotesForm.ListCardNotesFormMode.PersonalFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                 if (!isEMDA)
                 {
@@ -399,7 +399,7 @@ namespace AKUZ.Client
                     delayedCrit2Step.Add(new Criterion(CARD_NOTE.siaReadyToBeSent, new ConstOperand(false)));
                     delayedCrit2Step.Add(new Criterion(CARD_NOTE.siaIsDelayed, new ConstOperand(true)));
                     delayedCrit1Step.Add(delayedCrit2Step);
-                    AddCmdCommand(ref cmd, folderParam, delayedFolderCrit, DELAYED, ASYNC_SENDING_CONTEXT, monthStartPreferedCrit);
+                    GetOrCreateCardNoteListCommand(ref cmd, folderParam, delayedFolderCrit, DELAYED, ASYNC_SENDING_CONTEXT, monthStartPreferedCrit);
                 }
                 // signFolderCrit is cloned for each folder because each adds its own status
                 // conditions. Adding to it directly would stack every folder's conditions.
@@ -414,12 +414,12 @@ namespace AKUZ.Client
                         , new ConstOperand(1)));
                 else folderCrit.Add(filterGraph3s);
                 folderCrit.Add(new Criterion(CARD_NOTE.siaRegistered, new ConstOperand(true)));
-                AddCmdCommand(ref cmdmain, folderParam, folderCrit, REGISTRED, "emdr_other_folder_context", monthStartPreferedCrit);
+                GetOrCreateCardNoteListCommand(ref cmdmain, folderParam, folderCrit, REGISTRED, "emdr_other_folder_context", monthStartPreferedCrit);
                 if (!isEMDA)
                 {
                     folderCrit = (vimisFilterlex.Clone() as Criteria);
                     folderCrit.Add(new Criterion(CARD_NOTE.siaRegistered, new ConstOperand(true)));
-                    AddCmdCommand(ref cmd, folderParam, folderCrit, REGISTRED, "emdr_other_folder_context", monthStartPreferedCrit);
+                    GetOrCreateCardNoteListCommand(ref cmd, folderParam, folderCrit, REGISTRED, "emdr_other_folder_context", monthStartPreferedCrit);
                 }
                 if (ShowAllFolders)
                 {
@@ -430,15 +430,15 @@ namespace AKUZ.Client
                         folderCrit.Add(filterGraph3s);
                     // SENT is built from registration false only. Which records count as sent
                     // depends on filterSupervisorCrit with the arguments shown.
-                    folderCrit.Add(filterSupervisorCrit(1, true, !isEMDA));
+                    folderCrit.Add(GetRegistrationStateCriteria(1, true, !isEMDA));
                     folderCrit.Add(new Criterion(CARD_NOTE.siaRegistered, new ConstOperand(false)));
-                    AddCmdCommand(ref cmdmain, folderParam, folderCrit, SENT, EMDR_SENT_CONTEXT, monthStartPreferedCrit);
+                    GetOrCreateCardNoteListCommand(ref cmdmain, folderParam, folderCrit, SENT, EMDR_SENT_CONTEXT, monthStartPreferedCrit);
                     if (!isEMDA)
                     {
                         folderCrit = (vimisFilterlex.Clone() as Criteria);
-                        folderCrit.Add(filterSupervisorCrit(1, false, true));
+                        folderCrit.Add(GetRegistrationStateCriteria(1, false, true));
                         folderCrit.Add(new Criterion(CARD_NOTE.siaRegistered, new ConstOperand(false)));
-                        AddCmdCommand(ref cmd, folderParam, folderCrit, SENT, EMDR_SENT_CONTEXT, monthStartPreferedCrit);
+                        GetOrCreateCardNoteListCommand(ref cmd, folderParam, folderCrit, SENT, EMDR_SENT_CONTEXT, monthStartPreferedCrit);
                     }
                     folderCrit = (signFolderCrit.Clone() as Criteria);
                     folderCrit.Add(new Criterion(CARD_NOTE.siaReadyToBeSent, new ConstOperand(true)));
@@ -446,9 +446,9 @@ namespace AKUZ.Client
                         folderCrit.Add(filterlex);
                     else
                         folderCrit.Add(filterGraph3s);
-                    folderCrit.Add(filterSupervisorCrit(2, true, !isEMDA));
+                    folderCrit.Add(GetRegistrationStateCriteria(2, true, !isEMDA));
                     folderCrit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")));
-                    AddCmdFolderCommand(ref cmdmain, folderCrit, WITH_ERRORS, EMDR_WITH_ERROR_CONTEXT,
+                    GetOrCreateCardNotesFolderCommand(ref cmdmain, folderCrit, WITH_ERRORS, EMDR_WITH_ERROR_CONTEXT,
                         monthStartPreferedCrit, WITH_ERRORS, "ListCardNotesForm",
                         ListCardNotesForm.ListCardNotesFormMode.ErrorFolder, ListCardNotesForm.ListCardNotesFormType.remd);
 
@@ -465,19 +465,19 @@ namespace AKUZ.Client
                                                 Operand2 = new ConstOperand(1)
                                             }
                                             , new ConstOperand(1)),
-                            filterSupervisorCrit(2, true, !isEMDA),
+                            GetRegistrationStateCriteria(2, true, !isEMDA),
                             new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED")),
                             new Criterion(CARD_NOTE.siaSystemError, new ConstOperand(true))
                         };
-                        AddCmdFolderCommand(ref cmdmain, folderCrit, "Документы с системными ошибками", EMDR_WITH_ERROR_CONTEXT,
+                        GetOrCreateCardNotesFolderCommand(ref cmdmain, folderCrit, "Документы с системными ошибками", EMDR_WITH_ERROR_CONTEXT,
                         monthStartPreferedCrit, "Документы с системными ошибками", "ListCardNotesForm",
                         ListCardNotesForm.ListCardNotesFormMode.ErrorFolder, ListCardNotesForm.ListCardNotesFormType.remd);
                     }
                     if (!isEMDA)
                     {
                         folderCrit = (vimisFilterlex.Clone() as Criteria);
-                        folderCrit.Add(filterSupervisorCrit(2, false, true));
-                        AddCmdFolderCommand(ref cmd, folderCrit, WITH_ERRORS, EMDR_WITH_ERROR_CONTEXT,
+                        folderCrit.Add(GetRegistrationStateCriteria(2, false, true));
+                        GetOrCreateCardNotesFolderCommand(ref cmd, folderCrit, WITH_ERRORS, EMDR_WITH_ERROR_CONTEXT,
                         monthStartPreferedCrit, WITH_ERRORS, "ListCardNotesForm",
                         ListCardNotesForm.ListCardNotesFormMode.ErrorFolder, ListCardNotesForm.ListCardNotesFormType.vimis);
                     }
@@ -489,12 +489,12 @@ namespace AKUZ.Client
                     // Unlike the other folders, this one adds the deleted-record condition with
                     // the extra flag, so it lists the records the other folders leave out.
                     folderCrit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED"), true));
-                    AddCmdCommand(ref cmdmain, folderParam, folderCrit, DELETED, "emdr_other_folder_context", monthStartPreferedCrit);
+                    GetOrCreateCardNoteListCommand(ref cmdmain, folderParam, folderCrit, DELETED, "emdr_other_folder_context", monthStartPreferedCrit);
                     if (!isEMDA)
                     {
                         folderCrit = (vimisFilterlex.Clone() as Criteria);
                         folderCrit.Add(new Criterion(new Path(CARD_NOTE.silCardNoteDeleted), new BaseObjectOperand("AKUZ.CARD_NOTE_DELETED"), true));
-                        AddCmdCommand(ref cmd, folderParam, folderCrit, DELETED, "emdr_other_folder_context", monthStartPreferedCrit);
+                        GetOrCreateCardNoteListCommand(ref cmd, folderParam, folderCrit, DELETED, "emdr_other_folder_context", monthStartPreferedCrit);
                     }
 
                     // The reference lists hang under the main root's "Справочники" group. They are

@@ -520,7 +520,7 @@ namespace AKUZ.Client
                             // Regeneration is offered only when the supervisor module is loaded.
                             if (SupervisorClientModule.IsLoaded)
                             {
-                                CommandCollection cc = collection.GetCollectionForAll("Действия с документом");
+                                CommandCollection cc = collection.GetCollection("Действия с документом");
                                 Process degenerateProcess = new Process("DegenerateCdaDocProcessName", cn) {NeedReturn = false };
                                 ProcessCommand degenerateCmd = ProcessCommand.CreateForObjectDefault("Перегенерировать документ", degenerateProcess, ProcessCommandPurpose.Other);
                                 cc.AddToAll(degenerateCmd, "AKUZ.Client", "AKUZ.Client.Resources.arrow_refresh.ico");

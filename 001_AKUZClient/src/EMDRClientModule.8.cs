@@ -94,7 +94,7 @@ namespace AKUZ.Client
         {
             // If the caption is already used, the existing command is returned as is, even if its
             // parameters differ.
-            RootCommand rootCommand = Folder.Commands.FindByName(caption) as RootCommand;
+            RootCommand rootCommand = Folder.Commands.GetCommand(caption) as RootCommand;
             if (rootCommand == null)
             {
                 VCLib.Common.Process process = new VCLib.Common.Process(procName);
@@ -116,7 +116,7 @@ namespace AKUZ.Client
         /// </summary>
         internal static RootCommand GetOrCreateCardNoteListCommand(ref RootCommand remdOrAemdFolder, StandardListFormParameters slfp, Lexem inboxGroupByTypeCriteria, string caption, string context, Lexem prefFilter)
         {
-            RootCommand inbox = remdOrAemdFolder.Commands.FindByName(caption) as RootCommand;
+            RootCommand inbox = remdOrAemdFolder.Commands.GetCommand(caption) as RootCommand;
             if (inbox == null)
             {
                 slfp = new StandardListFormParameters();

@@ -237,7 +237,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LockGroupNameDbcTextBox);
             this.Controls.Add(this.OperationsLabel);
             this.Controls.Add(this.OperationsDbcBitCheckedListBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Common;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(535, 224);
             this.Name = "EVVEVIKSynchronizationConfigForm";
             this.Size = new System.Drawing.Size(535, 224);

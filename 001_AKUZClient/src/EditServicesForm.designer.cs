@@ -189,7 +189,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.MedServiceDataGrid);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.FromCache;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(1034, 533);
             this.Name = "EditServicesForm";

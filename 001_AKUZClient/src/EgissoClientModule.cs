@@ -34,7 +34,7 @@ namespace AKUZ.Client
             CommandCollection mainMenu = commands.GetCollection("Модуль Администратора"  + Command.Delimitr + "Администрирование");
             StandardListFormParameters pms = new StandardListFormParameters();
             pms.Caption = "Пакеты сообщений в ЕГИССО";
-            pms.Entity = EGISSO_MESSAGES.DescriptionName;
+            pms.Entity = EGISSO_MESSAGES._Entity;
             // Only packages linked to the current user are listed, and the user cannot remove this
             // filter.
             pms.HiddenFilterLexem = new Criterion(
@@ -51,7 +51,7 @@ namespace AKUZ.Client
             CommandCollection mainMenuHandbook = commands.GetCollection("Справочники");
             pms = new StandardListFormParameters();
             pms.Caption = "Справочник типов сообщений ЕГИССО";
-            pms.Entity = EGISSO_MESSAGE_TYPE.DescriptionName;
+            pms.Entity = EGISSO_MESSAGE_TYPE._Entity;
             pms.SaveListState = false;
             mainMenuHandbook.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(pms)));
         }
@@ -71,14 +71,14 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES_ELEMENTS.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_TYPE.DescriptionName));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES._Entity));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES_ELEMENTS._Entity));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_TYPE._Entity));
             result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MSZ.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MSZ_ATTRIBUTES.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, NAMESPACE.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, SMEV_ANSWERS.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_LINK_MSZ.DescriptionName));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MSZ_ATTRIBUTES._Entity));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, NAMESPACE._Entity));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, SMEV_ANSWERS._Entity));
+            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_LINK_MSZ._Entity));
             return result;
         }
 
@@ -100,29 +100,29 @@ namespace AKUZ.Client
 
                 switch (obj.Description.Name)
                 {
-                    case EGISSO_MESSAGES.DescriptionName:
+                    case EGISSO_MESSAGES._Entity:
                         form = new EgissoMessagesForm();
                         break;
-                    case EGISSO_MESSAGE_TYPE.DescriptionName:
+                    case EGISSO_MESSAGE_TYPE._Entity:
                         form = new EgissoMessageTypeForm();
                         break;
                     case EGISSO_MSZ.DescriptionName:
                         form = new EgissoMszForm();
                         break;
-                    case EGISSO_MSZ_ATTRIBUTES.DescriptionName:
+                    case EGISSO_MSZ_ATTRIBUTES._Entity:
                         EGISSO_MSZ_ATTRIBUTES mszAttr = (EGISSO_MSZ_ATTRIBUTES)obj;
                         // An empty fetch list is set before EgissoMsz.Entities is read; the form
                         // is given the entity list of the linked MSZ.
                         mszAttr.FetchAttributes = new PathsCollection();
                         form = new EgissoMszAttributesForm(mszAttr.EgissoMsz.Entities);
                         break;
-                    case NAMESPACE.DescriptionName:
+                    case NAMESPACE._Entity:
                         form = new NamespaceForm();
                         break;
-                    case SMEV_ANSWERS.DescriptionName:
+                    case SMEV_ANSWERS._Entity:
                         form = new SmevAnswersForm();
                         break;
-                    case EGISSO_MESSAGE_LINK_MSZ.DescriptionName:
+                    case EGISSO_MESSAGE_LINK_MSZ._Entity:
                         form = new EgissoMessageLinkMszForm();
                         break;
 

@@ -142,7 +142,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EditMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "EgissoMessageTypeForm";
             this.Size = new System.Drawing.Size(490, 185);

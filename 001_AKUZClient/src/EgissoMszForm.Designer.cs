@@ -210,8 +210,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Immediately;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(669, 365);
             this.Name = "EgissoMszForm";
             this.Size = new System.Drawing.Size(669, 365);

@@ -807,7 +807,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.SelectedPropertiesWithoutMemo;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(752, 454);
             this.Name = "EmdrDocTypeForm";
             this.Size = new System.Drawing.Size(752, 454);

@@ -133,7 +133,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.AfterProcessing)
+            if (stage == NotifyStage.After)
             {
                 if (process.Name == ProcessKeys.COMMAND_OPEN_FORM && process.Object is BaseObject)
                 {

@@ -623,7 +623,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Margin = new System.Windows.Forms.Padding(9, 12, 9, 12);
             this.MaximumSize = new System.Drawing.Size(894, 1128);
             this.MinimumSize = new System.Drawing.Size(894, 1128);

@@ -786,7 +786,7 @@ namespace AKUZ.Client
 			this.AcceptTimeVCLibDateBox.ButtonVisible = false;
 			this.AcceptTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.AcceptTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			this.AcceptTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DDMMYYYY;
+			this.AcceptTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
 			this.AcceptTimeVCLibDateBox.Location = new System.Drawing.Point(27, 60);
 			this.AcceptTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.AcceptTimeVCLibDateBox.Name = "AcceptTimeVCLibDateBox";
@@ -800,7 +800,7 @@ namespace AKUZ.Client
 			this.PassTimeVCLibDateBox.ButtonVisible = false;
 			this.PassTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.PassTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			this.PassTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DDMMYYYY;
+			this.PassTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
 			this.PassTimeVCLibDateBox.Location = new System.Drawing.Point(117, 60);
 			this.PassTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.PassTimeVCLibDateBox.Name = "PassTimeVCLibDateBox";
@@ -813,7 +813,7 @@ namespace AKUZ.Client
 			this.LeaveTimeVCLibDateBox.ButtonVisible = false;
 			this.LeaveTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.LeaveTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			this.LeaveTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DDMMYYYY;
+			this.LeaveTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
 			this.LeaveTimeVCLibDateBox.Location = new System.Drawing.Point(206, 60);
 			this.LeaveTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.LeaveTimeVCLibDateBox.Name = "LeaveTimeVCLibDateBox";
@@ -826,7 +826,7 @@ namespace AKUZ.Client
 			this.BackTimeVCLibDateBox.ButtonVisible = false;
 			this.BackTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.BackTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			this.BackTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DDMMYYYY;
+			this.BackTimeVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
 			this.BackTimeVCLibDateBox.Location = new System.Drawing.Point(720, 60);
 			this.BackTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.BackTimeVCLibDateBox.Name = "BackTimeVCLibDateBox";

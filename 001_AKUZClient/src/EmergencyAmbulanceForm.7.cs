@@ -408,7 +408,7 @@ namespace AKUZ.Client
             this.TreatmentRejectionDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
             this.TreatmentRejectionDateBox.EditTextInShortDateFromat = true;
-            this.TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.YMD;
+            this.TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TreatmentRejectionDateBox.Location = new System.Drawing.Point(634, 465);
             this.TreatmentRejectionDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.TreatmentRejectionDateBox.Name = "TreatmentRejectionDateBox";
@@ -497,7 +497,7 @@ namespace AKUZ.Client
             this.PoliceReportTimeDateBox.ButtonVisible = false;
             this.PoliceReportTimeDateBox.DateTimeFormat = "HH:mm";
             this.PoliceReportTimeDateBox.EditTextInShortDateFromat = true;
-            this.PoliceReportTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMY;
+            this.PoliceReportTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PoliceReportTimeDateBox.Location = new System.Drawing.Point(483, 29);
             this.PoliceReportTimeDateBox.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.PoliceReportTimeDateBox.Name = "PoliceReportTimeDateBox";

@@ -130,7 +130,7 @@ namespace AKUZ.Client
             this.ExecutionTimeVCLibDateBox.BorderStyle = BorderStyle.Fixed3D;
             this.ExecutionTimeVCLibDateBox.ButtonVisible = false;
             this.ExecutionTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.ExecutionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TEXT;
+            this.ExecutionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ExecutionTimeVCLibDateBox.Location = new System.Drawing.Point(670, 95);
             this.ExecutionTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.ExecutionTimeVCLibDateBox.Name = "ExecutionTimeVCLibDateBox";
@@ -404,7 +404,7 @@ namespace AKUZ.Client
             this.FinishEventTimeVCLibDateBox.BorderStyle = BorderStyle.Fixed3D;
             this.FinishEventTimeVCLibDateBox.ButtonVisible = false;
             this.FinishEventTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.FinishEventTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TEXT;
+            this.FinishEventTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.FinishEventTimeVCLibDateBox.Location = new System.Drawing.Point(206, 271);
             this.FinishEventTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.FinishEventTimeVCLibDateBox.Name = "FinishEventTimeVCLibDateBox";
@@ -425,7 +425,7 @@ namespace AKUZ.Client
             this.StartEventTimeVCLibDateBox.BorderStyle = BorderStyle.Fixed3D;
             this.StartEventTimeVCLibDateBox.ButtonVisible = false;
             this.StartEventTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.StartEventTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TEXT;
+            this.StartEventTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.StartEventTimeVCLibDateBox.Location = new System.Drawing.Point(206, 231);
             this.StartEventTimeVCLibDateBox.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.StartEventTimeVCLibDateBox.Name = "StartEventTimeVCLibDateBox";

@@ -94,8 +94,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EmergencyAmbulanceButton);
             this.Controls.Add(this.EventDateLabel);
             this.Controls.Add(this.EventDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OwnerVision;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AutosaveAsIs;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(334, 57);
             this.MinimumSize = new System.Drawing.Size(334, 57);
             this.Name = "EmergencyCallEventForm";

@@ -117,7 +117,7 @@ namespace AKUZ.Client
                 cloneEvent.EmergencyAmbulance = emergencyAmbulance;
                 // Merge first, then mark dirty and refresh, so the button icon and the delete
                 // state reflect the new link.
-                EmergencyCallEvent.MergeFrom(cloneEvent, MergeOverwriteMode.All, null);
+                EmergencyCallEvent.MergeFrom(cloneEvent, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

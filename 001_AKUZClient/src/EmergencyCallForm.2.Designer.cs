@@ -514,8 +514,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.FormRowsDialog;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDataDeleteRow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(596, 733);
             this.MinimumSize = new System.Drawing.Size(596, 733);
             this.Name = "EmergencyCallForm";

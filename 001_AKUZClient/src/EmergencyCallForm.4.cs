@@ -640,7 +640,7 @@ namespace AKUZ.Client
             TreatmentRejectionDateBox.BorderStyle = BorderStyle.Fixed3D;
             TreatmentRejectionDateBox.DateTimeFormat = "dd.MM.yyyy hh:mm";
             TreatmentRejectionDateBox.EditTextInShortDateFromat = true;
-            TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MaskedEdit;
+            TreatmentRejectionDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             TreatmentRejectionDateBox.Location = new Point(423, 302);
             TreatmentRejectionDateBox.Name = "TreatmentRejectionDateBox";
             TreatmentRejectionDateBox.Size = new Size(154, 20);
@@ -731,7 +731,7 @@ namespace AKUZ.Client
             PoliceReportTimeDateBox.ButtonVisible = false;
             PoliceReportTimeDateBox.DateTimeFormat = "HH:mm";
             PoliceReportTimeDateBox.EditTextInShortDateFromat = true;
-            PoliceReportTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+            PoliceReportTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             PoliceReportTimeDateBox.Location = new Point(322, 19);
             PoliceReportTimeDateBox.Name = "PoliceReportTimeDateBox";
             PoliceReportTimeDateBox.Size = new Size(53, 20);

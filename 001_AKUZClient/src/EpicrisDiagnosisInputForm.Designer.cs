@@ -302,7 +302,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label17);
             this.Controls.Add(this.label59);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveInRoot;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(567, 263);
             this.MinimumSize = new System.Drawing.Size(567, 263);
             this.Name = "EpicrisDiagnosisInputForm";

@@ -115,10 +115,10 @@ namespace AKUZ.Client
                     criteria.Add(new CriterionChildExists("AKUZ.MES_MKB_LINK", MES.sicMesMkbLinks, logical));
                     // Uses the same active-at-discharge window as the list picker: the standard
                     // was added by the end date and is not yet expired on it.
-                    criteria.Add(new Criterion(MES.siaDateAdd, new ConstOperand(EpicrisDiagnos.HospitalSummaryEpicris.DateEnd.Value), CriterionOperator.LessOrEquals));
+                    criteria.Add(new Criterion(MES.siaDateAdd, new ConstOperand(EpicrisDiagnos.HospitalSummaryEpicris.DateEnd.Value), CriterionOperator.LessOrEqual));
                     //Фильтр для действующих МЭС
                     Criteria validCrit = new Criteria(ConditionType.Or);
-                    validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(EpicrisDiagnos.HospitalSummaryEpicris.DateEnd.Value), CriterionOperator.GreaterThanOrEqual));
+                    validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(EpicrisDiagnos.HospitalSummaryEpicris.DateEnd.Value), CriterionOperator.GreaterOrEqual));
                     validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(null)));
                     criteria.Add(validCrit);
                     // Условие для Типа Учреждения
@@ -266,10 +266,10 @@ namespace AKUZ.Client
                     Criteria aktauCrit = new Criteria(ConditionType.Or);
                     Criteria aktauLpu = new Criteria();
                     aktauLpu.Add(new Criterion(MES.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-                    aktauLpu.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEquals));
+                    aktauLpu.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEqual));
                     Criteria validDate = new Criteria(ConditionType.Or);
                     validDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(null)));
-                    validDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterThanOrEqual));
+                    validDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     aktauLpu.Add(validDate);
                     CriterionExists mainLpuExists = new CriterionExists();
                     mainLpuExists.Not = true;
@@ -279,22 +279,22 @@ namespace AKUZ.Client
                     // OwnerQueryLevel = 1 points at the outer row's code. The subquery therefore
                     // looks for a main-institution standard with the same code as the candidate.
                     mainLpuCond.Add(new Criterion(MES.siaCode, new Path(MES.siaCode) { OwnerQueryLevel = 1 }));
-                    mainLpuCond.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEquals));
+                    mainLpuCond.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     mainLpuExists.Condition = mainLpuCond;
                     aktauLpu.Add(mainLpuExists);
                     aktauCrit.Add(aktauLpu);
                     Criteria mainLpu = new Criteria();
                     mainLpu.Add(new Criterion(MES.sipLpu, new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)));
                     Criteria mainLpuPart = new Criteria(ConditionType.Or);
-                    mainLpuPart.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEquals));
+                    mainLpuPart.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     CriterionExists aktauCritExists = new CriterionExists();
                     aktauCritExists.Not = true;
                     aktauCritExists.EntityName = "AKUZ.MES";
                     Criteria aktauCond = new Criteria();
                     aktauCond.Add(new Criterion(MES.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                     aktauCond.Add(new Criterion(MES.siaCode, new Path(MES.siaCode) { OwnerQueryLevel = 1 }));
-                    aktauCond.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEquals));
-                    aktauCond.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterThanOrEqual));
+                    aktauCond.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEqual));
+                    aktauCond.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     aktauCritExists.Condition = aktauCond;
                     mainLpuPart.Add(aktauCritExists);
                     mainLpu.Add(mainLpuPart);
@@ -305,11 +305,11 @@ namespace AKUZ.Client
                 {
                     // A standard is active when it was added on or before the discharge date and
                     // its validity date is empty or on or after that date.
-                    logical.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEquals));
+                    logical.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEqual));
 
                     Criteria validCrit = new Criteria(ConditionType.Or);
                     validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(null)));
-                    validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterThanOrEqual));
+                    validCrit.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     logical.Add(validCrit);
 
                     // A standard belongs to the local institution, or to the main institution only
@@ -327,10 +327,10 @@ namespace AKUZ.Client
                     Criteria aktauLpu = new Criteria();
                     aktauLpu.Add(new Criterion(MES.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                     aktauLpu.Add(new Criterion(MES.siaCode, new Path(MES.siaCode) { OwnerQueryLevel = 1 }));
-                    aktauLpu.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEquals));
+                    aktauLpu.Add(new Criterion(MES.siaDateAdd, new ConstOperand(endDate), CriterionOperator.LessOrEqual));
                     Criteria aktauValidDate = new Criteria(ConditionType.Or);
                     aktauValidDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(null)));
-                    aktauValidDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterThanOrEqual));
+                    aktauValidDate.Add(new Criterion(MES.siaValidDate, new ConstOperand(endDate), CriterionOperator.GreaterOrEqual));
                     aktauLpu.Add(aktauValidDate);
 
                     criterionExists.Condition = aktauLpu;

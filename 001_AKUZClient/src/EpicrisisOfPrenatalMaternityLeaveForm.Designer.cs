@@ -238,8 +238,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EpicrisisTypeDbcComboBoxTbl);
             this.Controls.Add(this.DateLabel);
             this.Controls.Add(this.DateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(288, 159);
             this.MinimumSize = new System.Drawing.Size(288, 159);
             this.Name = "EpicrisisOfPrenatalMaternityLeaveForm";

@@ -76,8 +76,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.textBox1);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnDemand;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AdaptiveSave;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(517, 352);
             this.Name = "ErrorsForm";
             this.Size = new System.Drawing.Size(517, 352);

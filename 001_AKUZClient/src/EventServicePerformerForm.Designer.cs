@@ -158,7 +158,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PostAKUZLinkBox);
 			this.Controls.Add(this.DateAKUZDateBox3);
 			this.Controls.Add(this.label8);
-			this.FetchMode = PriteTra.UI.FetchMode.PropertiesOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(556, 226);
 			this.MinimumSize = new System.Drawing.Size(556, 226);
 			this.Name = "EventServicePerformerForm";

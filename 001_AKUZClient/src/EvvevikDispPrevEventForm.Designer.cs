@@ -180,7 +180,7 @@ namespace AKUZ.Client {
 		    this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 		    this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		    this.Controls.Add(this.groupBox2);
-		    this.FetchMode = PriteTra.UI.FetchMode.Detailed;
+		    this.FetchMode = PriteTra.UI.FetchMode.Full;
 		    this.Name = "EvvevikDispPrevEventForm";
 		    this.Size = new System.Drawing.Size(508, 200);
 		    ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

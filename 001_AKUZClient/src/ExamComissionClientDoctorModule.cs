@@ -49,9 +49,9 @@ namespace AKUZ.Client
         }
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Postprocess)
+            if (stage == NotifyStage.After)
             {
-                if (process.Name == ProcessCommand.OpenFormProcessName)
+                if (process.Name == OpenFormProcess.Name)
                 {
                     string context = process.GetParameter("Context") as string;
                     bool? showModal = process.GetParameter("ForceModal") as bool?;

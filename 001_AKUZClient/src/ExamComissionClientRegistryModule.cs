@@ -102,7 +102,7 @@ namespace AKUZ.Client
         {
             switch (stage)
             {
-                case NotifyStage.Local:
+                case NotifyStage.After:
                     switch (process.Name)
                     {
                         case PriteTra.ProcessType.COMMAND_OPEN_FORM:
@@ -124,19 +124,19 @@ namespace AKUZ.Client
                                     if (string.Equals("ImportWorkers", context))
                                     {
                                         form = new MainImportWorkersForm();
-                                        ((AKUZDataForm)form).FetchMode = FetchMode.Tablepiece;
+                                        ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                     }
 
                                     if (string.Equals("RegistryImportWorker", context))
                                     {
                                         form = new ImportWorkerForm();
-                                        ((AKUZDataForm)form).FetchMode = FetchMode.Tablepiece;
+                                        ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                     }
 
                                     if (string.Equals("RegistryImport", context))
                                     {
                                         form = new NewWorkerToPatientImportForm();
-                                        ((AKUZDataForm)form).FetchMode = FetchMode.Tablepiece;
+                                        ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                     }
                                     // Every request form is shown modally, whatever the caller
                                     // asked for.

@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.ExaminationTemplatesLabel);
             this.Controls.Add(this.ExaminationTemplatesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.LayoutLinked;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.MinimumSize = new System.Drawing.Size(450, 330);
             this.Name = "ExaminationTemplateTypeForm";

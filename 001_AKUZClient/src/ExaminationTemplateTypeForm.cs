@@ -74,7 +74,7 @@ namespace AKUZ.Client
 			{
 				// This merge happens only when the form returns a template. The clone's state
 				// overwrites the live object, and RefreshData then re-checks the entity lock.
-				ExaminationTemplateType.MergeFrom(localCopy, PriteTra.Common.MergeOverwriteMode.ServerUnconditionally, null);
+				ExaminationTemplateType.MergeFrom(localCopy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}
@@ -88,7 +88,7 @@ namespace AKUZ.Client
 			var process = PriteTra.Processes.UI.OpenFormProcess.Create(template, true, null, this);
 			if ((template = process.Run()[process] as AKUZ.Entities.EXAMINATION_TEMPLATE) != null)
 			{
-				((DbcListView2)sender).SelectedObject.MergeFrom(template, PriteTra.Common.MergeOverwriteMode.ServerUnconditionally, null);
+				((DbcListView2)sender).SelectedObject.MergeFrom(template, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}

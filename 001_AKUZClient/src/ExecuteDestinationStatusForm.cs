@@ -67,7 +67,7 @@ namespace AKUZ.Client
             this.worker = worker;
 
             destGridAdapter.QueryResult = qr;
-            destGridAdapter.entityName = DESTINATION_EXECUTE_ELEMENT.EntityName;
+            destGridAdapter.entityName = DESTINATION_EXECUTE_ELEMENT._Entity;
             destGridAdapter.NetGrid = this.DestsIGrid;
             destGridAdapter.Mode = GridAdapter.AdapterMode.Multi;
             destGridAdapter.AllowChangeColums = false;
@@ -209,7 +209,7 @@ namespace AKUZ.Client
                     // подбор медикаментов
                     if (dedb.HospitalDestinationLekComponent.Procedure == null && dedb.PatientAppointmentExecutions.Count == 0)
                     {
-                        Query query = new Query(STOR.Entities.REMAINS.EntityName);
+                        Query query = new Query(STOR.Entities.REMAINS._Entity);
                         query.ReturnAttributes = AKUZ.Entities.PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions();
                         Criteria criteria = new Criteria();
                         // When the storage uses marking, only remains whose GTIN serial number
@@ -224,7 +224,7 @@ namespace AKUZ.Client
                             , new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
                         criteria.Add(new Criterion(
                             new Path(STOR.Entities.REMAINS.siaAmount)
-                            , new ConstOperand(0), PriteTra.Expression.CriterionOperator.GreaterThan));
+                            , new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
                         // A trade-name component filters by its exact trade name; only when it has
                         // none does the international name filter apply, through the trade name of
                         // the bill of goods. A component with neither gets no drug filter at all.
@@ -250,7 +250,7 @@ namespace AKUZ.Client
                             ENUMS _paymentType = ee?.MedicalcardRegistration?.PaymentType;
                             if (_paymentType != null)
                             {
-                                Criteria cc = new Criteria(ConditionType.or);
+                                Criteria cc = new Criteria(ConditionType.Or);
                                 cc.Add(new Criterion(
                                             new Path(
                                                 REMAINS.sipPaymentType,
@@ -315,7 +315,7 @@ namespace AKUZ.Client
             // An empty result carries no entity type, so the adapter is told the entity explicitly
             // to keep the columns of the lower grid.
             if (qr.Count == 0)
-                remainsGridAdapter.SetEntity(PATIENT_APPOINTMENT_EXECUTION.EntityName);
+                remainsGridAdapter.SetEntity(PATIENT_APPOINTMENT_EXECUTION._Entity);
             remainsGridAdapter.RefreshData();
         }
 
@@ -329,7 +329,7 @@ namespace AKUZ.Client
             // создание объекта для статуса выполнения назначения
             if (dee.DestExecuteElementStatus == null)
             {
-                dee.DestExecuteElementStatus = (DEST_EXECUTE_ELEMENT_STATUS)dee.Apartment.GetInstance(DEST_EXECUTE_ELEMENT_STATUS.EntityName, true);
+                dee.DestExecuteElementStatus = (DEST_EXECUTE_ELEMENT_STATUS)dee.Apartment.GetInstance(DEST_EXECUTE_ELEMENT_STATUS._Entity, true);
                 dee.DestExecuteElementStatus.Status.Value = 0;
                 dee.DestExecuteElementStatus.Post = worker;
                 dee.DestExecuteElementStatus.PostingDate.Value = currentDateTime;
@@ -516,7 +516,7 @@ namespace AKUZ.Client
                             }
                             if (pae == null)
                             {
-                                Query query = new Query(STOR.Entities.REMAINS.EntityName);
+                                Query query = new Query(STOR.Entities.REMAINS._Entity);
                                 PathsCollection pscAll = AKUZ.Entities.PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions();
                                 query.ReturnAttributes = pscAll;
                                 Criteria criteria = new Criteria();
@@ -528,7 +528,7 @@ namespace AKUZ.Client
                                     , new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.Storage)));
                                 criteria.Add(new Criterion(
                                     new Path(STOR.Entities.REMAINS.siaAmount)
-                                    , new ConstOperand(0), PriteTra.Expression.CriterionOperator.GreaterThan));
+                                    , new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
                                 // Besides a positive current amount, the package must have a
                                 // positive rest on the prescription's declare date, checked
                                 // through the RestOnDay step.
@@ -536,7 +536,7 @@ namespace AKUZ.Client
                                     new Path(
                                         new StepString("RestOnDay", new LexemList(
                                             new ConstOperand(dee.DeclareDateTime.Value.Date))))
-                                    , new ConstOperand(0), PriteTra.Expression.CriterionOperator.GreaterThan));
+                                    , new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
 
                                 // The international-name and trade-name ID filters are added as
                                 // separate conditions of the criteria, and only when their lists
@@ -548,18 +548,18 @@ namespace AKUZ.Client
                                             PHARM.Entities.BILL_OF_GOODS.sipCTrn,
                                             PHARM.Entities.C_TRN.sipCMnn,
                                             C_MNN.siaCMnnID)
-                                        , NumberList, PriteTra.Expression.CriterionOperator.Inside));
+                                        , NumberList, PriteTra.Expression.CriterionOperator.In));
                                 if (TrnNumberList.Count > 0)
                                     criteria.Add(new Criterion(
                                         new Path(
                                             STOR.Entities.REMAINS.sipBillOfGoods,
                                             PHARM.Entities.BILL_OF_GOODS.sipCTrn,
                                             C_TRN.siaCTrnID)
-                                        , TrnNumberList, PriteTra.Expression.CriterionOperator.Inside));
+                                        , TrnNumberList, PriteTra.Expression.CriterionOperator.In));
                                     EMERGENCY_EVENT ee = dee.HospitalDestination.AmbulanceEvent as EMERGENCY_EVENT;
                                     if (ee != null && ee.MedicalcardRegistration != null && ee.MedicalcardRegistration.PaymentType != null)
                                     {
-                                        Criteria cc = new Criteria(ConditionType.or);
+                                        Criteria cc = new Criteria(ConditionType.Or);
                                         criteria.Add(cc);
                                         cc.Add(new Criterion(
                                             new Path(
@@ -671,7 +671,7 @@ namespace AKUZ.Client
                             }
                         }
                         PriteTra.Common.UI.StandardListFormParameters slfp = new PriteTra.Common.UI.StandardListFormParameters();
-                        slfp.Entity = STOR.Entities.REMAINS.EntityName;
+                        slfp.Entity = STOR.Entities.REMAINS._Entity;
                         slfp.MultiSelect = true;
                         PathsCollection pscAll = AKUZ.Entities.PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions();
                         slfp.FetchAttributes = pscAll;
@@ -685,7 +685,7 @@ namespace AKUZ.Client
                         if (remainsIDs.Count > 0)
                             criteria.Add(new Criterion(
                                 new Path(STOR.Entities.REMAINS.siaRemainsID)
-                                , remainsIDs, PriteTra.Expression.CriterionOperator.Inside, true));
+                                , remainsIDs, PriteTra.Expression.CriterionOperator.In, true));
                         if (NumberList.Count > 0)
                             criteria.Add(new Criterion(
                                 new Path(
@@ -693,24 +693,24 @@ namespace AKUZ.Client
                                     PHARM.Entities.BILL_OF_GOODS.sipCTrn,
                                     PHARM.Entities.C_TRN.sipCMnn,
                                     C_MNN.siaCMnnID)
-                                , NumberList, PriteTra.Expression.CriterionOperator.Inside));
+                                , NumberList, PriteTra.Expression.CriterionOperator.In));
                         if (TrnNumberList.Count > 0)
                             criteria.Add(new Criterion(
                                 new Path(
                                     STOR.Entities.REMAINS.sipBillOfGoods,
                                     PHARM.Entities.BILL_OF_GOODS.sipCTrn,
                                     C_TRN.siaCTrnID)
-                                , TrnNumberList, PriteTra.Expression.CriterionOperator.Inside));
+                                , TrnNumberList, PriteTra.Expression.CriterionOperator.In));
                         criteria.Add(new Criterion(
                             new Path(STOR.Entities.REMAINS.siaAmount)
-                            , new ConstOperand(0), PriteTra.Expression.CriterionOperator.GreaterThan));
+                            , new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
                         criteria.Add(new Criterion(
                             new Path(STOR.Entities.REMAINS.sipStorage)
                             , new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
                         EMERGENCY_EVENT ee = dee.HospitalDestination.AmbulanceEvent as EMERGENCY_EVENT;
                         if (ee != null && ee.MedicalcardRegistration != null && ee.MedicalcardRegistration.PaymentType != null)
                         {
-                            Criteria cc = new Criteria(ConditionType.or);
+                            Criteria cc = new Criteria(ConditionType.Or);
                             criteria.Add(cc);
 
                             cc.Add(new Criterion(

@@ -159,8 +159,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostingDateVCLibDateBox);
             this.Controls.Add(this.PregnancyAgeLabel);
             this.Controls.Add(this.PregnancyAgeAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.kSimple;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.kAlways;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(487, 169);
             this.MinimumSize = new System.Drawing.Size(487, 169);
             this.Name = "ExtragenitalDiseasesForm";

@@ -1139,7 +1139,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.dbcCheckBox1);
       this.Controls.Add(this.groupBox3);
       this.Controls.Add(this.groupBox2);
-      this.FetchMode = PriteTra.UI.FetchMode.Single;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(741, 775);
       this.MinimumSize = new System.Drawing.Size(741, 557);
       this.Name = "FastMedicalcardRegistrationForm";

@@ -312,7 +312,7 @@ namespace AKUZ.Client
           new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection)) as DIRECTION;
         if (direction != null)
         {
-          MedicalcardRegistration.EmergencyEvent.Direction.MergeFrom(direction, MergeOverwriteMode.All);
+          MedicalcardRegistration.EmergencyEvent.Direction.MergeFrom(direction, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -489,7 +489,7 @@ namespace AKUZ.Client
 
       if (res != null)
       {
-        MedicalcardRegistration.MergeFrom(res.MedicalcardRegistration, MergeOverwriteMode.All);
+        MedicalcardRegistration.MergeFrom(res.MedicalcardRegistration, MergeOverwriteMode.Overwrite);
         SetDirty();
         MovenmentsListView.RefreshData();
       }
@@ -645,7 +645,7 @@ namespace AKUZ.Client
         objServ = OpenFormProcess.Run(objServ, true, null, this, null) as OBSTETRICS_SERVICES;
         if (objServ != null)
         {
-          MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.All);
+          MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -657,7 +657,7 @@ namespace AKUZ.Client
         objserv = OpenFormProcess.Run(objserv, true, null, this, new Path(MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.silObstetricsServices)) as OBSTETRICS_SERVICES;
         if (objserv != null)
         {
-          MedicalcardRegistration.EmergencyEvent.ObstetricsServices.MergeFrom(objserv, MergeOverwriteMode.All);
+          MedicalcardRegistration.EmergencyEvent.ObstetricsServices.MergeFrom(objserv, MergeOverwriteMode.Overwrite);
           SetDirty();
         }
       }
@@ -688,7 +688,7 @@ namespace AKUZ.Client
       if (pdh != null)
       {
         eventNew.PrepareDataHospitalisation = pdh;
-        MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.All);
+        MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.Overwrite);
         SetDirty();
         RefreshData();
       }
@@ -711,7 +711,7 @@ namespace AKUZ.Client
       if (pdh != null)
       {
         eventNew.Inspectiontosiffilis = pdh;
-        MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.All);
+        MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.Overwrite);
         SetDirty();
         RefreshData();
       }
@@ -825,7 +825,7 @@ namespace AKUZ.Client
         reason = OpenFormProcess.Run(f, true, null, this) as PATIENT_FIELD_EDIT_REASON;
         if (reason != null && oldField != eventNew.NumberIB.Value)
         {
-          MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.All);
+          MedicalcardRegistration.EmergencyEvent.MergeFrom(eventNew, MergeOverwriteMode.Overwrite);
           this.MedicalcardRegistration.MedCardNumber.Value = eventNew.NumberIB.Value;
           SetFullMedCardNum();
         }

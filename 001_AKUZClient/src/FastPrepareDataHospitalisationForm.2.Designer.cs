@@ -1644,7 +1644,7 @@ namespace AKUZ.Client
             this.TravmaTimeBox.ButtonVisible = false;
             this.TravmaTimeBox.DateTimeFormat = "HH:mm";
             this.TravmaTimeBox.EditTextInShortDateFromat = true;
-            this.TravmaTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DayMonthYear;
+            this.TravmaTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TravmaTimeBox.Location = new System.Drawing.Point(445, 9);
             this.TravmaTimeBox.Name = "TravmaTimeBox";
             this.TravmaTimeBox.Size = new System.Drawing.Size(119, 20);
@@ -3194,7 +3194,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostLinkBox);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.groupBox3);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(610, 700);
             this.MinimumSize = new System.Drawing.Size(610, 700);
             this.Name = "FastPrepareDataHospitalisationForm";

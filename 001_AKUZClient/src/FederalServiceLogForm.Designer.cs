@@ -258,7 +258,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.UsersLabel);
             this.Controls.Add(this.UsersVCLibLinkBox);
             this.FetchMode = PriteTra.UI.FetchMode.Full;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AsksBefore;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(459, 396);
             this.Name = "FederalServiceLogForm";
             this.Size = new System.Drawing.Size(459, 396);

@@ -113,7 +113,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateBeginVCLibDateBox);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.DateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LayoutLinked;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(393, 81);
             this.MinimumSize = new System.Drawing.Size(393, 81);
             this.Name = "FinanceRewardForm";

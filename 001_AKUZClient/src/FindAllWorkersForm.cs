@@ -56,7 +56,7 @@ namespace AKUZ.Client
 
         private void FindAllWorkersForm_Load(object sender, EventArgs e)
         {
-            DivisionLinkBox.Entity = DIVISION.Entity;
+            DivisionLinkBox.Entity = DIVISION._Entity;
             DivisionLinkBox.SelectedObject = LocalConfiguration.CurrentPost.Division;
             // Only departments whose branch belongs to the current LpuMain can be chosen.
             DivisionLinkBox.HiddenFilter = new Criterion(
@@ -69,7 +69,7 @@ namespace AKUZ.Client
             // The department type code is fetched together with the department.
             DivisionLinkBox.FetchAttributes.Add(new Path(AKUZ.Entities.DIVISION.sipDivisionType, VCLib.Entities.ENUMS.siaCode));
 
-            AnketaTypelinkBox.Entity = SAMPLE_LIST_QUALITY.Entity;
+            AnketaTypelinkBox.Entity = SAMPLE_LIST_QUALITY._Entity;
             // Only questionnaire types of the current LpuMain are offered.
             AnketaTypelinkBox.HiddenFilter = new Criterion(
                 new Path(SAMPLE_LIST_QUALITY.sipLpuMain),
@@ -154,25 +154,25 @@ namespace AKUZ.Client
                 // Both bounds are inclusive, and AddDays keeps the picker's time of day. A start
                 // of 01.03 with period 15 covers 01.03 through 16.03.
                 middleForAndCriteria.Add(new Criterion(
-                                                   new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterEqualThan));
+                                                   new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterOrEqual));
                 middleForAndCriteria.Add(new Criterion(
-                                                   new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessEqualThan));
+                                                   new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessOrEqual));
                 childCriteria.Add(middleForAndCriteria);
                 childCriteria.Add(new Criterion(
                                   new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.MOVEMENT_RESULT"), CriterionOperator.IsNotNull));
                 exitsCriteria.Add(childCriteria);
                 Criteria middleForOrCriteria = new Criteria();
                 CriterionExists criterionExists = new CriterionExists();
-                criterionExists.EntityName = AKUZ.Entities.DOCTOR_INSPECTION.Entity;
+                criterionExists.EntityName = AKUZ.Entities.DOCTOR_INSPECTION._Entity;
                 Criteria newForANDCriteria = new Criteria();
                 newForANDCriteria.Add(new Criterion(
                     new Path(AKUZ.Entities.DOCTOR_INSPECTION.sipLastDoctorVisit, AKUZ.Entities.VISIT.siaVisitDate),
                     new ConstOperand(PeriodBeginTimePicker.Value),
-                    CriterionOperator.GreaterEqualThan));
+                    CriterionOperator.GreaterOrEqual));
                 newForANDCriteria.Add(new Criterion(
                                   new Path(AKUZ.Entities.VISIT.siaVisitDate),
                                   new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)),
-                                  CriterionOperator.LessEqualThan));
+                                  CriterionOperator.LessOrEqual));
                 newForANDCriteria.Add(new Criterion(
                     new Path(AKUZ.Entities.VISIT.sipOutcomeRecord, AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID),
                     new Path(AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID) { OwnerQueryLevel = 1 }));
@@ -324,7 +324,7 @@ namespace AKUZ.Client
                     string[] CommandNames = Element.Id.Split(new string[] { "&", "=", ";", "|", "\"" },
                         StringSplitOptions.RemoveEmptyEntries);
                     Guid guid = new Guid(CommandNames[1]);
-                    Query moq = new Query(MEDICAL_RECORD.Entity, new Criterion(
+                    Query moq = new Query(MEDICAL_RECORD._Entity, new Criterion(
                         new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(guid))) { Top = 1 };
                     moq.ReturnAttributes.Add(MEDICAL_RECORD.sipPost);
                     // Top = 1 with index 0 expects the record to exist. An empty result throws
@@ -351,7 +351,7 @@ namespace AKUZ.Client
                         SAMPLE_LIST_QUESTION.siaScoreLexem));
 
                     StandardListFormParameters parameters = new StandardListFormParameters();
-                    parameters.Entity = SAMPLE_LIST_QUALITY.Entity;
+                    parameters.Entity = SAMPLE_LIST_QUALITY._Entity;
                     parameters.FetchAttributes = qualitylist;
                     parameters.Context = "";
                     parameters.SaveListState = true;
@@ -382,7 +382,7 @@ namespace AKUZ.Client
                     quality.Fetch(false);
                     if (quality != null)
                     {
-                        LIST_QUALITY newlist = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY.Entity, true);
+                        LIST_QUALITY newlist = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY._Entity, true);
                         newlist.PostingDate.Value = LocalConfiguration.GetDateTime();
                         newlist.Post = LocalConfiguration.CurrentPost;
                         newlist.Name.Value = quality.Name.Value;
@@ -541,7 +541,7 @@ namespace AKUZ.Client
             else if ((CommandNames[2] == "OpenDayExtract" || CommandNames[2] == "OpenEventExtract") &&
                 U.GuidTryParse(CommandNames[3], out guid))
             {
-                Query moq = new Query(MEDICAL_RECORD.Entity, new Criterion(
+                Query moq = new Query(MEDICAL_RECORD._Entity, new Criterion(
                        new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(guid))) { Top = 1 };
                 moq.ReturnAttributes.Add(new Path(new StepAs("AKUZ.AMBULANCE_CARD_RECORD"),
                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent));
@@ -619,7 +619,7 @@ namespace AKUZ.Client
             //открытие анкеты в режиме просмотра
             else if (CommandNames[2] == "OpenAnketa" && U.GuidTryParse(CommandNames[3], out guid))
             {
-                LIST_QUALITY quality = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY.Entity, guid);
+                LIST_QUALITY quality = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY._Entity, guid);
                 this.SetBrowserText(GetReportText(quality, "AnketaHtml"));
                 BrowserPageIndex = 3;
                 if (ListOutcome.Length > 0 || CommonHtml.Length > 0 || ListAnketsHtml.Length > 0)
@@ -635,7 +635,7 @@ namespace AKUZ.Client
             //открытие анкеты в режиме заполнения 
             else if (CommandNames[2] == "OpenAnketaForm" && U.GuidTryParse(CommandNames[3], out guid))
             {
-                LIST_QUALITY quality = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY.Entity, guid);
+                LIST_QUALITY quality = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY._Entity, guid);
                 quality = PriteTra.Processes.UI.OpenFormProcess.OpenModal(quality,
                     "QualityControl") as LIST_QUALITY;
                 // The edited questionnaire is saved only when the form returns it.
@@ -657,7 +657,7 @@ namespace AKUZ.Client
             //создание анкеты
             else if (CommandNames[2] == "CreateAnketa" && U.GuidTryParse(CommandNames[3], out guid))
             {
-                Query moq = new Query(MEDICAL_RECORD.Entity, new Criterion(
+                Query moq = new Query(MEDICAL_RECORD._Entity, new Criterion(
                     new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(guid))) { Top = 1 };
                 moq.ReturnAttributes.Add(MEDICAL_RECORD.sipPost);
                 OUTCOME_OF_INSPECTION outcome = (OUTCOME_OF_INSPECTION)moq.Run()[0];
@@ -682,7 +682,7 @@ namespace AKUZ.Client
                     SAMPLE_LIST_QUESTION.siaScoreLexem));
 
                 StandardListFormParameters parameters = new StandardListFormParameters();
-                parameters.Entity = SAMPLE_LIST_QUALITY.Entity;
+                parameters.Entity = SAMPLE_LIST_QUALITY._Entity;
                 parameters.FetchAttributes = qualitylist;
                 parameters.Context = "";
                 parameters.SaveListState = true;
@@ -695,7 +695,7 @@ namespace AKUZ.Client
                 SAMPLE_LIST_QUALITY quality = OpenListProcess.OpenListModal(parameters) as SAMPLE_LIST_QUALITY;
                 if (quality != null)
                 {
-                    LIST_QUALITY newlist = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY.Entity, true);
+                    LIST_QUALITY newlist = (LIST_QUALITY)BaseObject.GetInstance(LIST_QUALITY._Entity, true);
                     newlist.PostingDate.Value = LocalConfiguration.GetDateTime();
                     newlist.Post = LocalConfiguration.CurrentPost;
                     newlist.Name.Value = quality.Name.Value;
@@ -782,7 +782,7 @@ namespace AKUZ.Client
             DataObject PostAnketaListHtml = DataObject.GetNewInstance("PostAnketaListHtml");
 
             PostAnketaListHtml.SetString("PostAnketaPeriod", string.Format("Отчетный период : с {0} по {1}", PeriodBeginTimePicker.Value.ToShortDateString(), PeriodBeginTimePicker.Value.AddDays(period).ToShortDateString()));
-            POST post = (POST)BaseObject.GetInstance(POST.Entity, key);
+            POST post = (POST)BaseObject.GetInstance(POST._Entity, key);
             post.FetchAttributes = new PathsCollection();
             post.FetchAttributes.Add(new Path(PriteTra.Common.BaseObject.SSDisplayName));
             post.Fetch(false);
@@ -790,9 +790,9 @@ namespace AKUZ.Client
 
             Criteria exitsCriteria = new Criteria();
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterOrEqual));
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessOrEqual));
             exitsCriteria.Add(new Criterion(
                 new Path(MEDICAL_RECORD.sipPost),
                 new BaseObjectOperand(post)
@@ -809,7 +809,7 @@ namespace AKUZ.Client
 
             outcomequery.ReturnAttributes.Add(new Path(
                                                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
-                                                    new StepAs(EMERGENCY_EVENT.Entity),
+                                                    new StepAs(EMERGENCY_EVENT._Entity),
                                                     EMERGENCY_EVENT.sipMedicalcardRegistration,
                                                     MOVEMENT.siaMedCardNumber));
 
@@ -969,7 +969,7 @@ namespace AKUZ.Client
             DataObject PostAnketaListHtml = DataObject.GetNewInstance("PostAnketaListHtml");
 
             PostAnketaListHtml.SetString("PostAnketaPeriod", string.Format("Отчетный период : с {0} по {1}", PeriodBeginTimePicker.Value.ToShortDateString(), PeriodBeginTimePicker.Value.AddDays(period).ToShortDateString()));
-            POST post = (POST)BaseObject.GetInstance(POST.Entity, key);
+            POST post = (POST)BaseObject.GetInstance(POST._Entity, key);
             post.FetchAttributes = new PathsCollection();
             post.FetchAttributes.Add(new Path(PriteTra.Common.BaseObject.SSDisplayName));
             post.Fetch(false);
@@ -978,9 +978,9 @@ namespace AKUZ.Client
 
             Criteria exitsCriteria = new Criteria();
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterOrEqual));
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessOrEqual));
             exitsCriteria.Add(new Criterion(
                 new Path(MEDICAL_RECORD.sipPost),
                 new BaseObjectOperand(post)
@@ -1011,7 +1011,7 @@ namespace AKUZ.Client
 
             outcomequery.ReturnAttributes.Add(new Path(
                                                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
-                                                    new StepAs(EMERGENCY_EVENT.Entity),
+                                                    new StepAs(EMERGENCY_EVENT._Entity),
                                                     EMERGENCY_EVENT.sipMedicalcardRegistration,
                                                     MOVEMENT.siaMedCardNumber));
 
@@ -1094,7 +1094,7 @@ namespace AKUZ.Client
             DataObject PostAnketaListHtml = DataObject.GetNewInstance("PostAnketaListHtml");
 
             PostAnketaListHtml.SetString("PostAnketaPeriod", string.Format("Отчетный период : с {0} по {1}", PeriodBeginTimePicker.Value.ToShortDateString(), PeriodBeginTimePicker.Value.AddDays(period).ToShortDateString()));
-            POST post = (POST)BaseObject.GetInstance(POST.Entity, key);
+            POST post = (POST)BaseObject.GetInstance(POST._Entity, key);
             post.FetchAttributes = new PathsCollection();
             post.FetchAttributes.Add(new Path(PriteTra.Common.BaseObject.SSDisplayName));
             post.Fetch(false);
@@ -1103,9 +1103,9 @@ namespace AKUZ.Client
 
             Criteria exitsCriteria = new Criteria();
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value), CriterionOperator.GreaterOrEqual));
             exitsCriteria.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessEqualThan));
+                new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PeriodBeginTimePicker.Value.AddDays(period)), CriterionOperator.LessOrEqual));
             exitsCriteria.Add(new Criterion(
                 new Path(MEDICAL_RECORD.sipPost),
                 new BaseObjectOperand(post)
@@ -1127,7 +1127,7 @@ namespace AKUZ.Client
 
             outcomequery.ReturnAttributes.Add(new Path(
                                                     AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
-                                                    new StepAs(EMERGENCY_EVENT.Entity),
+                                                    new StepAs(EMERGENCY_EVENT._Entity),
                                                     EMERGENCY_EVENT.sipMedicalcardRegistration,
                                                     MOVEMENT.siaMedCardNumber));
 
@@ -1223,7 +1223,7 @@ namespace AKUZ.Client
             ListAnketsHtml = string.Empty;
             DataObject AnketsListHtml = DataObject.GetNewInstance("AnketsListHtml");
                 AnketsListHtml.SetString("PostAnketaPeriod", string.Format("Отчетный период : с {0} по {1}", PeriodBeginTimePicker.Value.ToShortDateString(), PeriodBeginTimePicker.Value.AddDays(period).ToShortDateString()));
-            Query moq = new Query(MEDICAL_RECORD.Entity, new Criterion(
+            Query moq = new Query(MEDICAL_RECORD._Entity, new Criterion(
                   new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(key))) { Top = 1 };
             moq.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sipPost, PriteTra.Common.BaseObject.SSDisplayName));
             moq.ReturnAttributes.Add(new Path(new StepAs("AKUZ.OUTCOME_OF_INSPECTION"), OUTCOME_OF_INSPECTION.sicListQualitys,
@@ -1373,7 +1373,7 @@ namespace AKUZ.Client
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(POST.sipDivision),
                     new BaseObjectOperand((DIVISION)DivisionLinkBox.SelectedObject)));
-                Query core = new Query(POST.Entity, crit);
+                Query core = new Query(POST._Entity, crit);
                 core.ReturnAttributes.Add(BaseObject.SSDisplayName);
                 QueryResult result= core.Run();
                 // The people of the department are listed in order of the worker's FIO. The first

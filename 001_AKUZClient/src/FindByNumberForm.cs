@@ -146,7 +146,7 @@ namespace AKUZ.Client
 								AMBULANCE_CARD.sipPatient, 
 								PATIENT.siaFIO }),
 							new ConstOperand(brakedText[0] + "%"),
-							CriterionOperator.Matches));
+							CriterionOperator.Like));
 					}
 					else
 					{
@@ -164,7 +164,7 @@ namespace AKUZ.Client
 																				lastName,
 																				firstName,
 																				patronymic)),
-							CriterionOperator.Matches));
+							CriterionOperator.Like));
 					}
 
 					// Excludes appointments that already have a visit for the same post, ambulance

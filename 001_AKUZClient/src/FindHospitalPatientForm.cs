@@ -592,7 +592,7 @@ namespace AKUZ.Client
                     child.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPhoneNumbers);
                     child.EntityName = "AKUZ.PHONE_NUMBER";
 
-                    Criteria cPhone = new Criteria(ConditionType.OR);
+                    Criteria cPhone = new Criteria(ConditionType.Or);
                     foreach (Criterion item in list)
                     {
                         cPhone.Add(item);
@@ -702,7 +702,7 @@ namespace AKUZ.Client
                 // bounds are strict comparisons.
                 DateTime start = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
                 DateTime end = DateTime.Parse("01-01-" + (start.Year + 1).ToString(), CultureInfo.InvariantCulture);
-                c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.More));
+                c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.Greater));
                 c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
             }            
         }
@@ -729,7 +729,7 @@ namespace AKUZ.Client
             {
                 DateTime start = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
                 DateTime end = DateTime.Parse("01-01-" + (start.Year + 1).ToString(), CultureInfo.InvariantCulture);
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.More));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.Greater));
                 c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
             }
             else

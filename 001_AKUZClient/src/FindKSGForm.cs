@@ -465,18 +465,18 @@ namespace AKUZ.Client
 
 			MOVEMENT_RESULT mr = _result as MOVEMENT_RESULT;
 			if (mr != null) {
-				Criteria crOr = new Criteria(ConditionType.OR);
+				Criteria crOr = new Criteria(ConditionType.Or);
 				crOr.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(null)));
-				crOr.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(mr.DatOut.Value), CriterionOperator.GreaterEqual));
+				crOr.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(mr.DatOut.Value), CriterionOperator.GreaterOrEqual));
 
-				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaDateAdd), new ConstOperand(mr.DatOut.Value), CriterionOperator.LessEqual));
+				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaDateAdd), new ConstOperand(mr.DatOut.Value), CriterionOperator.LessOrEqual));
 				criteria.Add(crOr);
 
 				EnumHolder eh = schemaComponent.CI.Provider.GetComponentInfo(BaseEnumHolder.Key).Get<EnumHolder>();
 				// Hospital type 4 is always allowed. Polyclinic divisions add polyclinic
 				// procedures; hospital division types add one-day, day and stationary care. Any
 				// other division type adds no hospital-type filter.
-				Criteria crOrHosp = new Criteria(ConditionType.OR);
+				Criteria crOrHosp = new Criteria(ConditionType.Or);
 				crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand(4, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
 				if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.PolyclinicDivision, null])) {
 					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.PolyclinicProcedure, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
@@ -492,11 +492,11 @@ namespace AKUZ.Client
 			}
 			else {
 				DateTime begDate = (null != _result ? _result.PostingDate.Value : _episode.DateIn.Value);
-				Criteria data = new Criteria(ConditionType.OR);
+				Criteria data = new Criteria(ConditionType.Or);
 				data.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(null)));
-				data.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(begDate), CriterionOperator.GreaterEqual));
+				data.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaValidDate), new ConstOperand(begDate), CriterionOperator.GreaterOrEqual));
 
-				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaDateAdd), new ConstOperand(begDate), CriterionOperator.LessEqual));
+				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaDateAdd), new ConstOperand(begDate), CriterionOperator.LessOrEqual));
 				criteria.Add(data);
 				// Cases other than movement results search only the default medical care type.
 				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)DictionariesClientModule.DefaultMedicalCare, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
@@ -504,7 +504,7 @@ namespace AKUZ.Client
 
 			if (IsFindOnMkb){
 				string mkb = (null != _result ? _result.MKBCode.Value : _episode.Mkb.Value);
-				Criteria or = new Criteria(ConditionType.OR);
+				Criteria or = new Criteria(ConditionType.Or);
 				or.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCode), new ConstOperand(mkb)));
 				Criteria and = new Criteria();
 				and.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCode), new ConstOperand("%."), CriterionOperator.Like));
@@ -517,8 +517,8 @@ namespace AKUZ.Client
 				// Range links: those that have an end code and whose bounds contain the diagnosis,
 				// mirroring the third rule in Mkb.
 				and2.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCodeTo), new ConstOperand(null), true));
-				and2.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCode), new ConstOperand(mkb), CriterionOperator.LessEqual));
-				and2.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCodeTo), new ConstOperand(mkb), CriterionOperator.GreaterEqual));
+				and2.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCode), new ConstOperand(mkb), CriterionOperator.LessOrEqual));
+				and2.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCodeTo), new ConstOperand(mkb), CriterionOperator.GreaterOrEqual));
 				or.Add(and2);
 				mr = _result as MOVEMENT_RESULT;
 				if (mr!=null) {
@@ -549,7 +549,7 @@ namespace AKUZ.Client
 
 					// The main code may be absent here, so a link may match on accompanying or
 					// complication diagnoses alone.
-					Criteria com_1_1 = new Criteria(ConditionType.OR);
+					Criteria com_1_1 = new Criteria(ConditionType.Or);
 					com_1_1.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbCode), new ConstOperand(null)));
 					com_1_1.Add(or);
 
@@ -567,9 +567,9 @@ namespace AKUZ.Client
 					if (_aan.Count > 0 || hasComDiag) {
 						if (_aan.Count > 0) {
 
-							Criteria cOr = new Criteria(ConditionType.OR);
+							Criteria cOr = new Criteria(ConditionType.Or);
 
-							Criteria com_1_2_1 = new Criteria(ConditionType.OR);
+							Criteria com_1_2_1 = new Criteria(ConditionType.Or);
 							com_1_2_1.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbAddition), _aans, CriterionOperator.In));
 							com_1_2_1.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbAddition), _aan, CriterionOperator.In));
 
@@ -579,7 +579,7 @@ namespace AKUZ.Client
 							cOr_1.Add(com_1_2_1);
 							if (hasComDiag) {
 
-								Criteria cOr_comCode = new Criteria(ConditionType.OR);
+								Criteria cOr_comCode = new Criteria(ConditionType.Or);
 								cOr_comCode.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbComCode), new ConstOperand(null)));
 								cOr_comCode.Add(new Criterion(new Path(MES_MKB_LINK.siaMkbComCode), _ccd, CriterionOperator.In));
 								cOr_1.Add(cOr_comCode);
@@ -599,7 +599,7 @@ namespace AKUZ.Client
 
 						}
 
-						Criteria com = new Criteria(ConditionType.OR);
+						Criteria com = new Criteria(ConditionType.Or);
 						com.Add(com_1);
 						com.Add(dbAdd);
 

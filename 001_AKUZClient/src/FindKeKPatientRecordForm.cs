@@ -124,7 +124,7 @@ namespace AKUZ.Client
                 if (valuation != null && valuation.IsModified())
                     if (MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        ((KEK_EVENT)lvItem.Tag).MergeFrom(valuation, MergeOverwriteMode.UseNewValue, null);
+                        ((KEK_EVENT)lvItem.Tag).MergeFrom(valuation, MergeOverwriteMode.Overwrite, null);
                         ((KEK_EVENT)lvItem.Tag).Save();
                         // The old row is removed and a new one is appended, so the edited entry
                         // moves to the end of the list.
@@ -182,7 +182,7 @@ namespace AKUZ.Client
                 if (valuation != null && valuation.IsModified())
                     if (MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        ((KEK_EVENT)lvItem.Tag).MergeFrom(valuation, MergeOverwriteMode.UseNewValue, null);
+                        ((KEK_EVENT)lvItem.Tag).MergeFrom(valuation, MergeOverwriteMode.Overwrite, null);
                         ((KEK_EVENT)lvItem.Tag).Save();
                         // The old row is removed and a new one is appended, so the edited entry
                         // moves to the end of the list.

@@ -99,7 +99,7 @@ namespace AKUZ.Client
               {
                   if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OK) == DialogResult.OK)
                   {
-                      (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.AllFieldsDependant, null);
+                      (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.Overwrite, null);
                       (ww.Tag as REK_EVENT).Save();
                       // The rebuilt row is appended at the end of the list, not at the old
                       // position, and its Tag becomes the edited clone.
@@ -155,7 +155,7 @@ namespace AKUZ.Client
                   if (System.Windows.Forms.MessageBox.Show("Изменения в журнале необходимо сохранить.Продолжить?", "Сохранение изменений", MessageBoxButtons.OK) == DialogResult.OK)
                   {
 
-                      (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.AllFieldsDependant, null);
+                      (ww.Tag as REK_EVENT).MergeFrom(nn, MergeOverwriteMode.Overwrite, null);
                       (ww.Tag as REK_EVENT).Save();
                       ExaminationlistView.Items.Remove(ww);
                       GenerateListViewItem(nn);

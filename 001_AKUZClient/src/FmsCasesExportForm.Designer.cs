@@ -149,7 +149,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.CasesLabel);
       this.Controls.Add(this.CasesDbcListView2);
       this.FetchMode = PriteTra.UI.FetchMode.None;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllData;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MinimumSize = new System.Drawing.Size(693, 359);
       this.Name = "FmsCasesExportForm";
       this.Size = new System.Drawing.Size(693, 359);

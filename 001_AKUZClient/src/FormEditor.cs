@@ -414,9 +414,9 @@ namespace AKUZ.Client
                     // any value type not listed here, they keep a null data control.
                     if (attrDesc.Type == DataType.String || (attrDesc.Type == DataType.Guid && ShowGuids))
                         dataControl = new DbcTextBox();
-                    else if(attrDesc.Type == DataType.Date) 
+                    else if(attrDesc.Type == DataType.DateTime) 
                         dataControl = new VCLibDateBox();
-                    else if (attrDesc.Type == DataType.Numeric)
+                    else if (attrDesc.Type == DataType.Decimal)
                         dataControl = new DbcNumBox();
                     else if (attrDesc.Type == DataType.Integer)
                         dataControl = new DbcNumBox();

@@ -104,11 +104,11 @@ namespace AKUZ.Client
                 // the second's.
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate),
                     new ConstOperand(StartMonthCalendar.SelectionStart.Date),
-                    CriterionOperator.GE));
+                    CriterionOperator.GreaterOrEqual));
 
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate),
                     new ConstOperand(EndMonthCalendar.SelectionEnd.Date),
-                    CriterionOperator.LE));
+                    CriterionOperator.LessOrEqual));
             }
             else
             {
@@ -118,19 +118,19 @@ namespace AKUZ.Client
                 DateTime EndYear = BeginYear.AddYears(1).AddDays(-1);
                 crit.Add(new Criterion(
                     new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber),
-                    new ConstOperand(NumberBeginBox.Value), CriterionOperator.GE));
+                    new ConstOperand(NumberBeginBox.Value), CriterionOperator.GreaterOrEqual));
 
                 crit.Add(new Criterion(
                     new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber),
-                    new ConstOperand(NumberEndBox.Value), CriterionOperator.LE));
+                    new ConstOperand(NumberEndBox.Value), CriterionOperator.LessOrEqual));
 
                 crit.Add(new Criterion(
                     new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate),
-                    new ConstOperand(BeginYear), CriterionOperator.GE));
+                    new ConstOperand(BeginYear), CriterionOperator.GreaterOrEqual));
 
                 crit.Add(new Criterion(
                     new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate),
-                    new ConstOperand(EndYear), CriterionOperator.LE));
+                    new ConstOperand(EndYear), CriterionOperator.LessOrEqual));
             }
 
             SQ.Condition = crit;
@@ -387,8 +387,8 @@ namespace AKUZ.Client
             DateTime BeginYear = new DateTime(Convert.ToInt32(YearBox.Text), 1, 1);
             DateTime EndYear = BeginYear.AddYears(1).AddDays(-1);
             Criteria crit = new Criteria();
-            crit.Add(new Criterion(MOVEMENT.siaMovementDate, new ConstOperand(BeginYear), CriterionOperator.GE));
-            crit.Add(new Criterion(MOVEMENT.siaMovementDate, new ConstOperand(EndYear), CriterionOperator.LE));
+            crit.Add(new Criterion(MOVEMENT.siaMovementDate, new ConstOperand(BeginYear), CriterionOperator.GreaterOrEqual));
+            crit.Add(new Criterion(MOVEMENT.siaMovementDate, new ConstOperand(EndYear), CriterionOperator.LessOrEqual));
             QP.Condition = crit;
             QueryValueResult result = QP.Run();
             if (result.Count > 0)

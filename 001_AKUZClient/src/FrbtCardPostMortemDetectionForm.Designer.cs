@@ -500,7 +500,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiseaseDescriptionDbcTextBox);
             this.Controls.Add(this.DeathMoTypeIdLabel);
             this.Controls.Add(this.RegCodeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Asynchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(823, 440);
             this.MinimumSize = new System.Drawing.Size(823, 440);
             this.Name = "FrbtCardPostMortemDetectionForm";

@@ -588,7 +588,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LastNameDbcTextBox);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.BirthLastNameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.LeaveAsIs;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "FrbtPatientForm";
             this.Size = new System.Drawing.Size(453, 459);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

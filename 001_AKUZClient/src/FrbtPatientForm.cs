@@ -185,7 +185,7 @@ namespace AKUZ.Client
             {
                 // Full overwrite mode replaces the patient's data with the clone's. That clone is
                 // the one that received the new document.
-                FrbtPatient.MergeFrom(framePatientClone, MergeOverwriteMode.Full);                
+                FrbtPatient.MergeFrom(framePatientClone, MergeOverwriteMode.Overwrite);                
                 this.SetDirty();
                 FrbtPatientDocumentsVCLibListView.RefreshData();
             }
@@ -209,7 +209,7 @@ namespace AKUZ.Client
             frbtPatientDocumentClone = curObj as FRBT_PATIENT_DOCUMENT;
             if (frbtPatientDocumentClone != null)
             {
-                frbtPatientDocument.MergeFrom(frbtPatientDocumentClone, MergeOverwriteMode.Full);
+                frbtPatientDocument.MergeFrom(frbtPatientDocumentClone, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 FrbtPatientDocumentsVCLibListView.RefreshData();
             }
@@ -226,7 +226,7 @@ namespace AKUZ.Client
             frbtPatientClone = loadFRBTPatientDocumentsProcess.Run()[loadFRBTPatientDocumentsProcess] as FRBT_PATIENT;
             if (frbtPatientClone != null)
             {
-                FrbtPatient.MergeFrom(frbtPatientClone, MergeOverwriteMode.Full);
+                FrbtPatient.MergeFrom(frbtPatientClone, MergeOverwriteMode.Overwrite);
                 // The reload counts as a change, so the form becomes dirty and a later Save will
                 // ask to update the register.
                 this.SetDirty();
@@ -303,7 +303,7 @@ namespace AKUZ.Client
             frbtPatientClone = loadFRBTPatientRelativesProcess.Run()[loadFRBTPatientRelativesProcess] as FRBT_PATIENT;
             if (frbtPatientClone != null)
             {
-                FrbtPatient.MergeFrom(frbtPatientClone, MergeOverwriteMode.Full);
+                FrbtPatient.MergeFrom(frbtPatientClone, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 FrbtPatientRelativesVCLibListView.RefreshData();
             }
@@ -320,7 +320,7 @@ namespace AKUZ.Client
             object procOut = openFormProcess.Run()[openFormProcess];
             if (procOut is FRBT_PATIENT_RELATIVE)
             {
-                FrbtPatient.MergeFrom(framePatientClone, MergeOverwriteMode.Full);
+                FrbtPatient.MergeFrom(framePatientClone, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 FrbtPatientRelativesVCLibListView.RefreshData();
             }
@@ -341,7 +341,7 @@ namespace AKUZ.Client
             frbtPatientRelativeClone = curObj as FRBT_PATIENT_RELATIVE;
             if (frbtPatientRelativeClone != null)
             {
-                frbtPatientRelative.MergeFrom(frbtPatientRelativeClone, MergeOverwriteMode.Full);
+                frbtPatientRelative.MergeFrom(frbtPatientRelativeClone, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 FrbtPatientRelativesVCLibListView.RefreshData();
             }

@@ -142,8 +142,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatronymicDbcTextBox);
             this.Controls.Add(this.PhoneLabel);
             this.Controls.Add(this.PhoneDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UseFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Delayed;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(352, 184);
             this.MinimumSize = new System.Drawing.Size(352, 184);
             this.Name = "FrbtPatientRelativeForm";

@@ -268,7 +268,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.latitudeAKUZNumBox);
             this.Controls.Add(this.longtitudeLabel);
             this.Controls.Add(this.longtitudeAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByPk;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(674, 404);
             this.MinimumSize = new System.Drawing.Size(674, 404);
             this.Name = "FrmobuildingaddressForm";

@@ -485,7 +485,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.visitPerShiftAgedAKUZNumBox);
 			this.Controls.Add(this.FrmoFloorsLabel);
 			this.Controls.Add(this.FrmoFloorsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.DataObjectFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(544, 539);
 			this.Name = "FrmodepartbuildingsForm";
 			this.Size = new System.Drawing.Size(544, 539);

@@ -276,7 +276,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.labOidDbcTextBox);
             this.Controls.Add(this.roomTypeIdLabel);
             this.Controls.Add(this.roomTypeIdVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Found;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(513, 360);
             this.MinimumSize = new System.Drawing.Size(513, 360);
             this.Name = "FrmodepartlabForm";

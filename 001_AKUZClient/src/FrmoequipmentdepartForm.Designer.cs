@@ -136,7 +136,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FrmoRoomssDbcListView2);
             this.Controls.Add(this.FrmoSubdivisionsLabel);
             this.Controls.Add(this.FrmoSubdivisionsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoDelayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "FrmoequipmentdepartForm";
             this.Size = new System.Drawing.Size(722, 384);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

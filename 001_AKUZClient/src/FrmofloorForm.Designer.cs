@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.floorNameDbcTextBox);
             this.Controls.Add(this.FrmoRoomssLabel);
             this.Controls.Add(this.FrmoRoomssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoDelayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(603, 198);
             this.Name = "FrmofloorForm";
             this.Size = new System.Drawing.Size(603, 198);

@@ -111,7 +111,7 @@ namespace AKUZ.Client
                 // Sets the back reference on the building itself to the live object, not the
                 // clone.
                 selectedBuild.FrmoHospitalSubdivision = Frmohospitalsubdivision;
-                Frmohospitalsubdivision.MergeFrom(r_Frmohospitalsubdivision, MergeOverwriteMode.NotNull, null);
+                Frmohospitalsubdivision.MergeFrom(r_Frmohospitalsubdivision, MergeOverwriteMode.Overwrite, null);
                 // SetDirty marks unsaved changes, NeedMoreData reloads the required attributes,
                 // and RefreshData redraws the lists, in that order.
                 SetDirty();

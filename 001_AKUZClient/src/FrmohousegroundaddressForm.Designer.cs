@@ -166,7 +166,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.longtitudeAKUZNumBox);
             this.Controls.Add(this.postIndexLabel);
             this.Controls.Add(this.postIndexDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Margin = new System.Windows.Forms.Padding(5);
             this.MaximumSize = new System.Drawing.Size(685, 403);
             this.MinimumSize = new System.Drawing.Size(685, 403);

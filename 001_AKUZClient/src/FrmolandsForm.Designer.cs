@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.landAreaAKUZNumBox);
             this.Controls.Add(this.FrmoMoLabel);
             this.Controls.Add(this.FrmoMoVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(452, 93);
             this.MinimumSize = new System.Drawing.Size(452, 93);
             this.Name = "FrmolandsForm";

@@ -191,8 +191,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.regionLibLinkBox);
             this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Online;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Silent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Margin = new System.Windows.Forms.Padding(5);
             this.MaximumSize = new System.Drawing.Size(686, 437);
             this.MinimumSize = new System.Drawing.Size(686, 437);

@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.latitudeAKUZNumBox);
             this.Controls.Add(this.longitudeLabel);
             this.Controls.Add(this.longitudeAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Online;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(741, 124);
             this.MinimumSize = new System.Drawing.Size(741, 124);
             this.Name = "FrmomobiledepartaddressForm";

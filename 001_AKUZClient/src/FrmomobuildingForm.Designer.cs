@@ -393,7 +393,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.hasTroubleDbcCheckBox);
             this.Controls.Add(this.ObjectStatusLabel);
             this.Controls.Add(this.ObjectStatusDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.OffLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(536, 277);
             this.Name = "FrmomobuildingForm";
             this.Size = new System.Drawing.Size(536, 277);

@@ -387,7 +387,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.aoidStreetDbcTextBox);
             this.Controls.Add(this.houseidLabel);
             this.Controls.Add(this.houseidDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnSelfInit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(678, 447);
             this.Name = "FrmoregorgaddressForm";
             this.Size = new System.Drawing.Size(678, 447);

@@ -136,7 +136,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.addressTypeIdDbcComboBoxTbl);
             this.Controls.Add(this.regDateLabel);
             this.Controls.Add(this.addressTypeIdLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotAutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(630, 360);
             this.Name = "FrmrpersonaddressForm";
             this.Size = new System.Drawing.Size(630, 360);

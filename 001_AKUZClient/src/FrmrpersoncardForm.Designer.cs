@@ -726,7 +726,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DepartIdVcLibLinkBox);
             this.Controls.Add(this.organizationIdvcLibLinkBox);
             this.Controls.Add(this.nrPmuDepartIdLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(641, 802);
             this.Name = "FrmrpersoncardForm";
             this.Size = new System.Drawing.Size(641, 802);

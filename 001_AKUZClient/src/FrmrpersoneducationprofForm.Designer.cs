@@ -1096,7 +1096,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.educationTypeIdLabel);
       this.Controls.Add(this.beginYearLabel);
       this.Controls.Add(this.FrmrPersonLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.DetachFetch;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(671, 988);
       this.Name = "FrmrpersoneducationprofForm";
       this.Size = new System.Drawing.Size(671, 988);

@@ -389,7 +389,7 @@ namespace AKUZ.Client
             this.Controls.Add( this.specIdLabel );
             this.Controls.Add( this.postIdLabel );
             this.Controls.Add( this.FrmrPersonLabel );
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size( 670, 223 );
             this.Name = "FrmrpersoneducationqualificationForm";
             this.Size = new System.Drawing.Size( 670, 223 );

@@ -101,7 +101,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FrmrAccreditationProcedureVCLibLinkBox);
             this.Controls.Add(this.FrmrAccreditationDocumentLabel);
             this.Controls.Add(this.FrmrAccreditationDocumentVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FormLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(533,101);
             this.Name = "FrmrsecretariesForm";
             this.Size = new System.Drawing.Size(533,101);

@@ -84,7 +84,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CodeAKUZNumBox);
             this.Controls.Add(this.EhrRusB3VF35HG9RLabel);
             this.Controls.Add(this.EhrRusB3VF35HG9RVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FormLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(416,83);
             this.MinimumSize = new System.Drawing.Size(416,83);
             this.Name = "FrmrserviceForm";

@@ -117,8 +117,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.reasonIdLabel);
             this.Controls.Add(this.beginDateLabel);
             this.Controls.Add(this.endDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FormLoad;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DataObjectChanged;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490,88);
             this.Name = "FrmrtemporaryderelictionForm";
             this.Size = new System.Drawing.Size(490,88);

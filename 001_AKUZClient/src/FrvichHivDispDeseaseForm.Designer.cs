@@ -33,7 +33,7 @@ namespace AKUZ.Client
       this.FindPersonIdPanel = new System.Windows.Forms.Panel();
       this.PersonIdAsWorkerDbcLinkBox2 = new PriteTra.UI.VCLibLinkBox();
       this.PersonIdDbcTextBox = new PriteTra.UI.DbcTextBox();
-      this.DiseaseMkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+      this.DiseaseMkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
       this.DiseaseTextBox = new System.Windows.Forms.TextBox();
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
       this.SuspendLayout();

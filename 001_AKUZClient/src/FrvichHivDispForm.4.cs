@@ -43,7 +43,7 @@ namespace AKUZ.Client
             {
                 // Merging into the original object rather than swapping in the clone keeps the
                 // instance the list view holds, so the refresh below shows the edited values.
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 // Marks the whole record as changed so the form treats the merged child edit as
                 // unsaved data.
                 this.SetDirty();
@@ -76,7 +76,7 @@ namespace AKUZ.Client
 
             if (editedObject != null)
             {
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 DispHospsDbcListView.RefreshData();
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 
             if (editedObject != null)
             {
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 DispVisitsDbcListView.RefreshData();
@@ -138,7 +138,7 @@ namespace AKUZ.Client
 
             if (editedObject != null)
             {
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 DispExamsDbcListView.RefreshData();
@@ -169,7 +169,7 @@ namespace AKUZ.Client
 
             if (editedObject != null)
             {
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 DispStagesDbcListView.RefreshData();
@@ -199,7 +199,7 @@ namespace AKUZ.Client
                 // The whole cloned record, which now holds the new child, is merged back with
                 // OverwriteAll; this is the only step that puts the new entry into the record the
                 // form shows.
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 // The refresh has to come after the merge, or the list would still show the
                 // collection as it was before the add.
@@ -223,7 +223,7 @@ namespace AKUZ.Client
             Hashtable results = process.Run();
             if (results[process] is AKUZ.Entities.FRVICH_HIV_DISP_CHEKUP)
             {
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 DispChekupsDbcListView.RefreshData();
             }
@@ -244,7 +244,7 @@ namespace AKUZ.Client
             Hashtable results = process.Run();
             if (results[process] is AKUZ.Entities.FRVICH_HIV_DISP_VISIT)
             {
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 DispVisitsDbcListView.RefreshData();
             }
@@ -265,7 +265,7 @@ namespace AKUZ.Client
             Hashtable results = process.Run();
             if (results[process] is AKUZ.Entities.FRVICH_HIV_DISP_EXAM)
             {
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 DispExamsDbcListView.RefreshData();
             }
@@ -286,7 +286,7 @@ namespace AKUZ.Client
             Hashtable results = process.Run();
             if (results[process] is AKUZ.Entities.FRVICH_HIV_DISP_STAGE)
             {
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 DispStagesDbcListView.RefreshData();
             }
@@ -319,7 +319,7 @@ namespace AKUZ.Client
 
             if (editedObject != null)
             {
-                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                originalObject.MergeFrom(editedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 // Disease edits refresh two controls: the list and the disease text box, which
@@ -347,7 +347,7 @@ namespace AKUZ.Client
             // drops the cloned record along with the child added to it.
             if (results[process] is AKUZ.Entities.FRVICH_HIV_DISP_DESEASE)
             {
-                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+                FrvichHivDisp.MergeFrom(dispFormEditedObject, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 DispDiseasesDbcListView.RefreshData();
                 // The disease text box is refreshed after the merge so it reflects the newly added

@@ -1922,7 +1922,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DeseaseAsMkb308VCLibLinkBox);
             this.Controls.Add(this.DeathReasonIdLabel);
             this.Controls.Add(this.DeathReasonIdVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Continue;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(783, 438);
             this.Name = "FrvichHivDispForm";
             this.Size = new System.Drawing.Size(1087, 438);

@@ -180,7 +180,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EndDateVCLibDateBox);
             this.Controls.Add(this.FinalMkbLabel);
             this.Controls.Add(this.FinalMkbAsMkb308VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchControl;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(519, 115);
             this.Name = "FrvichHivDispHospForm";
             this.Size = new System.Drawing.Size(606, 115);

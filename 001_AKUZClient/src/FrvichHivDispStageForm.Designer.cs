@@ -132,7 +132,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.StageDateLabel);
             this.Controls.Add(this.StageDateVCLibDateBox);
             this.Controls.Add(this.PersonIdLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchControl;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "FrvichHivDispStageForm";
             this.Size = new System.Drawing.Size(551, 97);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

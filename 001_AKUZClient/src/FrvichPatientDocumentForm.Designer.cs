@@ -186,7 +186,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentIdVCLibLinkBox);
             this.Controls.Add(this.CreateDateLabel);
             this.Controls.Add(this.CreateDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Controlled;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(585, 192);
             this.MinimumSize = new System.Drawing.Size(585, 192);
             this.Name = "FrvichPatientDocumentForm";

@@ -158,7 +158,7 @@ namespace AKUZ.Client
                 {
                     // Values from the registry overwrite the bound document, then the controls are
                     // refreshed to show them.
-                    FrvichPatientDocument.MergeFrom(frvichPatientDocument, MergeOverwriteMode.SET, null);
+                    FrvichPatientDocument.MergeFrom(frvichPatientDocument, MergeOverwriteMode.Overwrite, null);
                     RefreshData();
                     return;
                 }

@@ -122,7 +122,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DosageCountIdVCLibLinkBox);
 			this.Controls.Add(this.PackCountLabel);
 			this.Controls.Add(this.PackCountAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDirectly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "FrvznReleasedRecipeForm";
 			this.Size = new System.Drawing.Size(605, 87);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -169,7 +169,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.OrganizationLabel);
             this.Controls.Add(this.OrganizationVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ChildsByParentServiceRequest;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(611, 160);
             this.MinimumSize = new System.Drawing.Size(611, 160);
             this.Name = "FssContractForm";

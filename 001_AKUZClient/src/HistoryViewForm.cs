@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using PriteTra.UI;
 using PriteTra.UI.Bars;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using PriteTra.UI.Lib;
 using AKUZ.Entities;
 using PriteTra.UI.Obsolete;

@@ -58,7 +58,7 @@ namespace AKUZ.Client
             {
                 // Copy every edited value back onto the original object, which stays in the
                 // collection. Then mark the form changed and redraw the list.
-                link.MergeFrom(newLink, MergeOverwriteMode.OverwriteAll, null);
+                link.MergeFrom(newLink, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

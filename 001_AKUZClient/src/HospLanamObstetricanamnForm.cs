@@ -57,7 +57,7 @@ namespace AKUZ.Client
             {
                 // Overwrite the original in place so it keeps its spot in the collection. Then
                 // flag the form as changed and refresh the list.
-                link.MergeFrom(newLink, MergeOverwriteMode.OverwriteAll, null);
+                link.MergeFrom(newLink, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

@@ -174,7 +174,7 @@ namespace AKUZ.Client
             this.PatientAdmissionTimeDateBox.ButtonVisible = false;
             this.PatientAdmissionTimeDateBox.DateTimeFormat = "HH:mm";
             this.PatientAdmissionTimeDateBox.EditTextInShortDateFromat = true;
-            this.PatientAdmissionTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.VarDate;
+            this.PatientAdmissionTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PatientAdmissionTimeDateBox.Location = new System.Drawing.Point(364, 22);
             this.PatientAdmissionTimeDateBox.Name = "PatientAdmissionTimeDateBox";
             this.PatientAdmissionTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -224,7 +224,7 @@ namespace AKUZ.Client
             this.PatientTransferTimeVcLibDateBox.ButtonVisible = false;
             this.PatientTransferTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.PatientTransferTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.PatientTransferTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.VarDate;
+            this.PatientTransferTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PatientTransferTimeVcLibDateBox.Location = new System.Drawing.Point(364, 64);
             this.PatientTransferTimeVcLibDateBox.Name = "PatientTransferTimeVcLibDateBox";
             this.PatientTransferTimeVcLibDateBox.Size = new System.Drawing.Size(70, 20);
@@ -371,7 +371,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostVcLibLinkBox);
             this.Controls.Add(this.EhrRusRl682VcLibLinkBox);
             this.Controls.Add(this.label4);
-            this.FetchMode = PriteTra.UI.FetchMode.Current;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(442, 373);
             this.MinimumSize = new System.Drawing.Size(442, 373);
             this.Name = "HospPatientrouteDepartinfoForm";

@@ -134,7 +134,7 @@ namespace AKUZ.Client
                     {
                         // Only new content is merged in from the clone, so values already on the
                         // bound object are not overwritten.
-                        this.HospPatientrouteDepartinfo.MergeFrom(tempDepartinfo, MergeOverwriteMode.newOnly, null);
+                        this.HospPatientrouteDepartinfo.MergeFrom(tempDepartinfo, MergeOverwriteMode.Overwrite, null);
                     }
                 }
                 else

@@ -42,7 +42,7 @@ namespace AKUZ.Client
 			{
 				// Force merge copies the edited values back into the listed entry, then the form
 				// is marked dirty so the change gets saved.
-				selectedItem.MergeFrom(editedItem, MergeOverwriteMode.Force, null);
+				selectedItem.MergeFrom(editedItem, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				RefreshData();
 			}

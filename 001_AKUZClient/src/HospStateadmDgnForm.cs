@@ -40,7 +40,7 @@ namespace AKUZ.Client
 			if (editedItem != null)
 			{
 				// Merge, mark dirty, then refresh so the row shows the new values.
-				selectedItem.MergeFrom(editedItem, MergeOverwriteMode.Force, null);
+				selectedItem.MergeFrom(editedItem, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				RefreshData();
 			}

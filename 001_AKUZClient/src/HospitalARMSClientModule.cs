@@ -863,7 +863,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Production && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
                 string context = process.GetParameter("Context") as string;
                 // Unlike Prepare, ForceModal is respected here. It is replaced only where a branch

@@ -26,14 +26,14 @@ namespace AKUZ.Client
 			var group = collection.GetCollection(MedicalcardArchiveTree);
 			listParams = new PriteTra.Common.UI.StandardListFormParameters();
             listParams.Caption = "Отправленные списки";
-            listParams.Entity = MEDICALCARD_ARCHIVE_PREPARE.EntityName;
+            listParams.Entity = MEDICALCARD_ARCHIVE_PREPARE._Entity;
             var hiddenLexem = new PriteTra.Expression.Criteria();
             var hiddenLexemCiteria = new PriteTra.Expression.CriterionChildExists();
-            hiddenLexemCiteria.EntityName = MEDICALCARD_ARCHIVE_MOVEMENT_LINK.EntityName;
+            hiddenLexemCiteria.EntityName = MEDICALCARD_ARCHIVE_MOVEMENT_LINK._Entity;
             hiddenLexemCiteria.Path = new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_PREPARE.sicMedicalcardArchiveMovementLinks);
             // The preparation document is listed only when it has a movement link whose archive
             // reference matches the archive entity operand.
-            hiddenLexemCiteria.Condition = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive), new PriteTra.Expression.BaseObjectOperand(MEDICALCARD_ARCHIVE.EntityName));
+            hiddenLexemCiteria.Condition = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive), new PriteTra.Expression.BaseObjectOperand(MEDICALCARD_ARCHIVE._Entity));
             hiddenLexem.Add(hiddenLexemCiteria);
             // Both criteria go into one hidden filter, so the user cannot remove them from the
             // list form, and other users' documents never appear.
@@ -47,15 +47,15 @@ namespace AKUZ.Client
             listParams = new PriteTra.Common.UI.StandardListFormParameters();
 
             listParams.Caption = "Списки с отметкой о принятии";
-            listParams.Entity = MEDICALCARD_ARCHIVE_PREPARE.EntityName;
+            listParams.Entity = MEDICALCARD_ARCHIVE_PREPARE._Entity;
             hiddenLexem = new PriteTra.Expression.Criteria();
             hiddenLexemCiteria = new PriteTra.Expression.CriterionChildExists();
-            hiddenLexemCiteria.EntityName = MEDICALCARD_ARCHIVE_MOVEMENT_LINK.EntityName;
+            hiddenLexemCiteria.EntityName = MEDICALCARD_ARCHIVE_MOVEMENT_LINK._Entity;
             hiddenLexemCiteria.Path = new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_PREPARE.sicMedicalcardArchiveMovementLinks);
             // This list differs from the sent-lists menu entry only by the extra true argument on
             // the child-exists condition; both filters still restrict rows to documents created by
             // the current user.
-            hiddenLexemCiteria.Condition = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive), new PriteTra.Expression.BaseObjectOperand(MEDICALCARD_ARCHIVE.EntityName), true);
+            hiddenLexemCiteria.Condition = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive), new PriteTra.Expression.BaseObjectOperand(MEDICALCARD_ARCHIVE._Entity), true);
             hiddenLexem.Add(hiddenLexemCiteria);
             hiddenLexem.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(MEDICALCARD_ARCHIVE_PREPARE.sipCreatedByUser), new PriteTra.Expression.BaseObjectOperand(AKUZ.Entities.LocalConfiguration.CurrentUser)));
             listParams.HiddenFilterLexem = hiddenLexem;
@@ -93,7 +93,7 @@ namespace AKUZ.Client
                         // not sent to the server.
                         process.SendOnServer = false;
 
-                        MEDICALCARD_ARCHIVE_PREPARE serverObject = (MEDICALCARD_ARCHIVE_PREPARE)PriteTra.Common.BaseObject.GetInstance(MEDICALCARD_ARCHIVE_PREPARE.EntityName, true);
+                        MEDICALCARD_ARCHIVE_PREPARE serverObject = (MEDICALCARD_ARCHIVE_PREPARE)PriteTra.Common.BaseObject.GetInstance(MEDICALCARD_ARCHIVE_PREPARE._Entity, true);
                         
                         // When no post is selected, Division stays at the value GetInstance gave
                         // it, but Post is still assigned the null post.
@@ -115,7 +115,7 @@ namespace AKUZ.Client
                         PriteTra.Common.BaseObject serverObject = (PriteTra.Common.BaseObject)process.Object;
                         // Only preparation documents get the dedicated form. For any other entity,
                         // value stays null and no form process is added.
-                        if (serverObject.Description.Name == MEDICALCARD_ARCHIVE_PREPARE.EntityName)
+                        if (serverObject.Description.Name == MEDICALCARD_ARCHIVE_PREPARE._Entity)
                             value = new MedicalcardArchivePrepareForm();
                         if (value != null)
                         {
@@ -134,7 +134,7 @@ namespace AKUZ.Client
         public override void Notify(PriteTra.Common.NotifyStage stage, Process process, ProcessOutput processOutput)
         {
             // Only the AfterJob stage is handled. Other stages fall through with no effect.
-            if (stage == PriteTra.Common.NotifyStage.AfterJob)
+            if (stage == PriteTra.Common.NotifyStage.After)
             {
                 switch (process.Name)
                 {

@@ -69,7 +69,7 @@ namespace AKUZ.Client
             // The year is read once, when the module is initialised, and baked in as a constant. A
             // session left open across New Year keeps filtering on the old year until the module
             // is initialised again.
-            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.equal));
+            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal));
             fp.PreferedFilterLexem = cr;
             
             fp.MultiSelect = false;
@@ -99,7 +99,7 @@ namespace AKUZ.Client
             fp.HiddenFilterLexem = criteria;
 
             cr = new Criteria();
-            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.equal));
+            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal));
             fp.PreferedFilterLexem = cr;
 
             fp.MultiSelect = false;
@@ -125,7 +125,7 @@ namespace AKUZ.Client
             fp.HiddenFilterLexem = criteria;
 
             cr = new Criteria();
-            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.equal));
+            cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal));
             fp.PreferedFilterLexem = cr;
 
             fp.MultiSelect = false;
@@ -154,7 +154,7 @@ namespace AKUZ.Client
                 fp.HiddenFilterLexem = criteria;
 
                 cr = new Criteria();
-                cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.equal));
+                cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal));
                 fp.PreferedFilterLexem = cr;
 
                 fp.MultiSelect = false;
@@ -177,7 +177,7 @@ namespace AKUZ.Client
                 fp.HiddenFilterLexem = criteria;
 
                 cr = new Criteria();
-                cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.equal));
+                cr.Add(new Criterion(new DatePart(VCLib.SDProcessing.DatePartEnum.Year, BASE_DRUG_REQUEST.siaRequestDate), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal));
                 fp.PreferedFilterLexem = cr;
 
                 fp.MultiSelect = false;
@@ -197,7 +197,7 @@ namespace AKUZ.Client
                 fp = new StandardListFormParameters();
 
                 fp.Caption = "Заявочный список на медикаменты для стационара";
-                fp.Entity = HOSPITAL_REQUEST_CATALOG.EntityName;
+                fp.Entity = HOSPITAL_REQUEST_CATALOG._Entity;
                 // This context must match the one checked in Notify, or the catalog list opens no
                 // form.
                 fp.Context = LvnConstants.HospDictionaryContext;
@@ -217,8 +217,8 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetNotifyKeys();
 
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST.EntityName));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND.EntityName));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG.EntityName));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
 
             return keys;
         }
@@ -227,8 +227,8 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetProcessKeys();
 
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST.EntityName));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND.EntityName));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG.EntityName));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
 
             return keys;
         }
@@ -239,7 +239,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Execute && process.Name == Constants.PROCESS_OPEN_FORM)
+            if (stage == NotifyStage.After && process.Name == Constants.PROCESS_OPEN_FORM)
             {
                 // The context is null when the parameter is missing or is not a string. Null never
                 // equals the dictionary context, so a catalog entry then gets no form.

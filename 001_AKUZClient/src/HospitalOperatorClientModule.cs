@@ -82,7 +82,7 @@ namespace AKUZ.Client
                         AKUZ.Entities.LocalConfiguration.LpuMain)))
                 .Add(new Criterion(
                     AKUZ.Entities.MOVEMENT_RESULT.siaDatOut,
-                    new ConstOperand(new DateTime(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.Year - 1, 1, 1)), CriterionOperator.OperatorMoreOrEqual));
+                    new ConstOperand(new DateTime(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.Year - 1, 1, 1)), CriterionOperator.GreaterOrEqual));
             // Preferred filter on discharge date, bound to the CURRENT_DATE parameter. Unlike the
             // hidden filter, the user may change it.
             parameters.PreferedFilterLexem = new Criterion(AKUZ.Entities.MOVEMENT_RESULT.siaDatOut,

@@ -1376,7 +1376,7 @@ namespace AKUZ.Client
                     // The edits are merged into the original card rather than replacing it. The
                     // object reached from selectedObject and from the label's Tag therefore
                     // receives them, and that same object is what gets saved.
-                    ac.MergeFrom(ac_clone, MergeOverwriteMode.OverwriteByExistent); 
+                    ac.MergeFrom(ac_clone, MergeOverwriteMode.Overwrite); 
                     ArmExtension.ArmSave(ac, ArmExtension.ArmSaveMode.Merge);
                     // Refresh clears and recreates every row, including the label that raised this
                     // event. Nothing after this call should use sender.

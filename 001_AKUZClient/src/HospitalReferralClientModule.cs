@@ -97,12 +97,12 @@ namespace AKUZ.Client
                 filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new ConstOperand(null), true));
                 // Without the negation flag this keeps referrals with no cancellation; the
                 // rejected list negates the same criterion to show the cancelled ones.
-                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.typeClassName)));
+                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity)));
                 // The NOT EXISTS subquery excludes referrals for which an emergency event was
                 // already created, matching through its direction.
                 CriterionExists existsCriterion = new CriterionExists();
                 existsCriterion.Not = true;
-                existsCriterion.EntityName = EMERGENCY_EVENT.typeClassName;
+                existsCriterion.EntityName = EMERGENCY_EVENT._Entity;
                 Criteria condition = new Criteria();
                 // OwnerQueryLevel = 1 makes the right-hand path refer to the outer referral row,
                 // not the event inside the subquery; dropping it would compare the event with
@@ -139,12 +139,12 @@ namespace AKUZ.Client
                 {
                     filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 }
-                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.typeClassName)));
+                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity)));
 
                 // The same four-field match as the processed list, but without Not, so it requires
                 // the event to exist.
                 existsCriterion = new CriterionExists();                
-                existsCriterion.EntityName = EMERGENCY_EVENT.typeClassName;
+                existsCriterion.EntityName = EMERGENCY_EVENT._Entity;
                 condition = new Criteria();
                 condition.Add(new Criterion(new Path(EVENT_BASE.sipDirection, DIRECTION_BASE.siaDirectionDate), new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.siaReferralDate) { OwnerQueryLevel = 1 }));
                 condition.Add(new Criterion(new Path(EVENT_BASE.sipDirection, DIRECTION_BASE.sipDirectorLpu), new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipLpuMainFrom) { OwnerQueryLevel = 1 }));
@@ -180,9 +180,9 @@ namespace AKUZ.Client
                 // emergency event. A referral that has an event but no date appears in neither
                 // this list nor the processed one.
                 filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new ConstOperand(null)));
-                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.typeClassName)));
+                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity)));
                 existsCriterion = new CriterionExists { Not = true };
-                existsCriterion.EntityName = EMERGENCY_EVENT.typeClassName;
+                existsCriterion.EntityName = EMERGENCY_EVENT._Entity;
                 condition = new Criteria();
                 condition.Add(new Criterion(new Path(EVENT_BASE.sipDirection, DIRECTION_BASE.siaDirectionDate), new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.siaReferralDate) { OwnerQueryLevel = 1 }));
                 condition.Add(new Criterion(new Path(EVENT_BASE.sipDirection, DIRECTION_BASE.sipDirectorLpu), new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipLpuMainFrom) { OwnerQueryLevel = 1 }));
@@ -213,14 +213,14 @@ namespace AKUZ.Client
                 }
                 // Negated cancellation criterion: only cancelled referrals. This list alone allows
                 // multi-select.
-                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.typeClassName), true));
+                filter.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity), true));
                 list_params.HiddenFilterLexem = filter;
                 list_params.MultiSelect = true;
                 hospRefCommands.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(list_params)));
 
                 StandardListFormParameters list_params_free_beds = new StandardListFormParameters();
                 list_params_free_beds.Caption = "Информация о свободных койках";
-                list_params_free_beds.Entity = FREE_BEDS_INFORMATION.typeClassName;
+                list_params_free_beds.Entity = FREE_BEDS_INFORMATION._Entity;
                 // The "FreeBeds" context is required by Notify before it opens
                 // FreeBedsInformationForm for this entity.
                 list_params_free_beds.Context = "FreeBeds";
@@ -257,7 +257,7 @@ namespace AKUZ.Client
             //Маршрутизация команд локльно (Prepare)
             list.Add(new ProcessKey("CreateEVVEVIKHospitalisation", EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
             list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION.typeClassName));
+            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
 
             return list;
         }    
@@ -323,7 +323,7 @@ namespace AKUZ.Client
                         // the HospitalFindCard process.
                         if (!evvevik.PatientID.IsNull)
                         {
-                            Query existingPatientQuery = new Query(PATIENT.typeClassName);
+                            Query existingPatientQuery = new Query(PATIENT._Entity);
                             existingPatientQuery.ReturnAttributes = new PathsCollection();
                             existingPatientQuery.ReturnAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
                             existingPatientQuery.Condition = new Criterion(
@@ -375,10 +375,10 @@ namespace AKUZ.Client
                                 // The event is created in the referral's apartment, and the
                                 // direction is filled from the referral. This gives the new event
                                 // the date, LPU and number that the list subqueries match on.
-                                EMERGENCY_EVENT newEvt = (EMERGENCY_EVENT)evvevik.Apartment.GetInstance(EMERGENCY_EVENT.typeClassName, true);
+                                EMERGENCY_EVENT newEvt = (EMERGENCY_EVENT)evvevik.Apartment.GetInstance(EMERGENCY_EVENT._Entity, true);
                                 newEvt.AmbulanceCard = existingCard;
                                 newEvt.AdmissionDivision = ArmExtension.GetAdmissionDivision(null, null);
-                                DIRECTION newDir = (DIRECTION)BaseObject.GetInstance(DIRECTION.typeClassName, true);
+                                DIRECTION newDir = (DIRECTION)BaseObject.GetInstance(DIRECTION._Entity, true);
                                 newDir.Perpose = newEvt.EventPerpose;
                                 DIRECTION.FillFromRDSHOSPITALIZATION_REFERRAL(newEvt, newDir, evvevik);
                                 newEvt.Direction = newDir;
@@ -459,7 +459,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION.typeClassName));
+            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
             keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
             return keys;
         }
@@ -483,7 +483,7 @@ namespace AKUZ.Client
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             // Forms are built only in the Postprocess stage; every other stage is ignored.
-            if (stage != NotifyStage.Postprocess) return;
+            if (stage != NotifyStage.After) return;
 
             IForm f = null;
             string context = process.GetParameter("Context") as string;

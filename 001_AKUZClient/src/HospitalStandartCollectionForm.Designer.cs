@@ -168,7 +168,7 @@ namespace AKUZ.Client
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(splitContainer1);
             Controls.Add(StandartInfoTextBox);
-            FetchMode = PriteTra.UI.FetchMode.ExcludeChildren;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(761, 566);
             MinimumSize = new System.Drawing.Size(761, 566);
             Name = "HospitalStandartCollectionForm";

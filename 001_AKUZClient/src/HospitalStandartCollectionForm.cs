@@ -117,7 +117,7 @@ namespace AKUZ.Client
 			// sex filter is added.
 			if (HospitalStandart.StandartSexType.Value != 0)
 			{
-				var cd = new Criteria(ConditionType.OR);
+				var cd = new Criteria(ConditionType.Or);
 				cd.Add(new Criterion(HOSPITAL_STANDART.sichStandartSexType, new ConstOperand(0)));
 				cd.Add(new Criterion(HOSPITAL_STANDART.sichStandartSexType, new ConstOperand(HospitalStandart.StandartSexType.Value)));
 				c.Add(cd);
@@ -126,7 +126,7 @@ namespace AKUZ.Client
 			// Same rule for age category: 0 on either side matches every category.
 			if (HospitalStandart.StandartAgeCategory.Value != 0)
 			{
-				var cd = new Criteria(ConditionType.OR);
+				var cd = new Criteria(ConditionType.Or);
 				cd.Add(new Criterion(HOSPITAL_STANDART.sichStandartAgeCategory, new ConstOperand(0)));
 				cd.Add(new Criterion(HOSPITAL_STANDART.sichStandartAgeCategory, new ConstOperand(HospitalStandart.StandartAgeCategory.Value)));
 				c.Add(cd);
@@ -137,7 +137,7 @@ namespace AKUZ.Client
 
             if (lpuind)
             {
-                var cee = new Criteria(ConditionType.OR);
+                var cee = new Criteria(ConditionType.Or);
                 // Facility filter: a candidate passes if it has no facility links at all, or if at
                 // least one of its links points to a facility linked to this standard. Candidates
                 // without links are treated as fitting every facility.
@@ -159,7 +159,7 @@ namespace AKUZ.Client
 
             if (bedind)
             {
-                var csa = new Criteria(ConditionType.OR);
+                var csa = new Criteria(ConditionType.Or);
                 // Bed-type filter, same rule as the facility filter: candidates with zero bed
                 // links always pass, otherwise one shared bed type is enough.
                 csa.Add(new Criterion(new ChildCount(new Path(HOSPITAL_STANDART.sicHospitalStandartLinkBeds), new Count()), new ConstOperand(0)));

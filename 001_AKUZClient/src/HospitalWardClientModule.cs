@@ -524,7 +524,7 @@ namespace  AKUZ.Client
         {
             // Only runs after processes have been created, and only for open-form requests on
             // business objects.
-            if (stage == NotifyStage.AfterCreateProcesses && process.Name == PriteTra.Client.ClientModules.Processes.CommandOpenForm)
+            if (stage == NotifyStage.After && process.Name == PriteTra.Client.ClientModules.Processes.CommandOpenForm)
             {
                 string context = process.GetParameter("Context") as string;
                 // The form is picked in two passes. The first switch goes by context, the second

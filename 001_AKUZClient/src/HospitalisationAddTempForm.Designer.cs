@@ -197,7 +197,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DivisionVCLibLinkBox);
             this.Controls.Add(this.StructureBedLabel);
             this.Controls.Add(this.StructureBedVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CopyMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 110);
             this.MinimumSize = new System.Drawing.Size(490, 110);
             this.Name = "HospitalisationAddTempForm";

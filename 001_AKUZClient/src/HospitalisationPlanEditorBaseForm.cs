@@ -128,7 +128,7 @@ namespace AKUZ.Client
                     }
                 }
 
-                Query operationQuery = new Query(ROUTE_TO_OPERATION.ClassSchema);
+                Query operationQuery = new Query(ROUTE_TO_OPERATION._Entity);
                 Criteria operationCriteria = new Criteria();
                 operationCriteria.Add(new Criterion(PRESCRIPTION_RECORD.sipRoutingDivision, new BaseObjectOperand(this.CurrentDivision)));
                 operationCriteria.Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(this.SelectDay), CriterionOperator.GreaterOrEqual));
@@ -180,7 +180,7 @@ namespace AKUZ.Client
                     
                 }
 
-                Query approvedOperationQuery = new Query(PLANNED_OPERATION.ClassSchema);
+                Query approvedOperationQuery = new Query(PLANNED_OPERATION._Entity);
                 Criteria approvedOperationCriteria = new Criteria();
                 approvedOperationCriteria.Add(new Criterion(new Path(PLANNED_OPERATION.sipDayOperationPlan, DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.sipDivision), new BaseObjectOperand(this.CurrentDivision)));
                 approvedOperationCriteria.Add(new Criterion(new Path(PLANNED_OPERATION.sipDayOperationPlan, DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.SelectDay), CriterionOperator.GreaterOrEqual));
@@ -562,7 +562,7 @@ namespace AKUZ.Client
                 #region  Операции
 
                 List<ListViewItem> listResult = new List<ListViewItem>();
-                Query operationQuery = new Query(ROUTE_TO_OPERATION.ClassSchema);
+                Query operationQuery = new Query(ROUTE_TO_OPERATION._Entity);
                 Criteria operationCriteria = new Criteria();
                 operationCriteria.Add(new Criterion(PRESCRIPTION_RECORD.sipRoutingDivision, new BaseObjectOperand(this.CurrentDivision)));
                 operationCriteria.Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(selectDate.date)));
@@ -637,7 +637,7 @@ namespace AKUZ.Client
                
                 // Referral links whose planned date is this day. They let referral-based
                 // operations appear beside routes in the same list.
-                Query rhrlrQuery = new Query(EVVEVIK_HOSP_REF_LINK_RESEARCH.ClassSchema);
+                Query rhrlrQuery = new Query(EVVEVIK_HOSP_REF_LINK_RESEARCH._Entity);
                 Criteria rhrlrCriteria = new Criteria();
                 rhrlrCriteria.Add(new Criterion(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo), new BaseObjectOperand(this.CurrentDivision)));
                 rhrlrCriteria.Add(new Criterion(EVVEVIK_HOSP_REF_LINK_RESEARCH.siaPlannedDate, new ConstOperand(selectDate.date)));

@@ -95,8 +95,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ParamValueDbcTextBox);
             this.Controls.Add(this.ParamUnitsLabel);
             this.Controls.Add(this.ParamUnitsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Initial;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(483, 94);
             this.MinimumSize = new System.Drawing.Size(483, 94);
             this.Name = "IclResearchParamForm";

@@ -124,8 +124,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.IemkMKBLabel);
             this.Controls.Add(this.IemkEnumFamilyLabel);
             this.Controls.Add(this.IemkEnumFamilyVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDataPathChanged;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 200);
             this.MinimumSize = new System.Drawing.Size(490, 200);
             this.Name = "IemkDiseaseRelativeForm";

@@ -183,8 +183,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusC44005VCLibLinkBox);
             this.Controls.Add(this.EhrRusC32001Label);
             this.Controls.Add(this.EhrRusC32001VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchRefreshAndAllChildren;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAndNotCloseForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(800, 140);
             this.MinimumSize = new System.Drawing.Size(800, 140);
             this.Name = "IemkEpicrisServicesForm";

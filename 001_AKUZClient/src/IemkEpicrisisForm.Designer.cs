@@ -646,8 +646,8 @@ namespace AKUZ.Client {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchObjects;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveByForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(800, 600);
             this.MinimumSize = new System.Drawing.Size(800, 600);
             this.Name = "IemkEpicrisisForm";

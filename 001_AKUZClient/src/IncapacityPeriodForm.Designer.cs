@@ -95,7 +95,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.BeginDateVCLibDateBox);
 			this.Controls.Add(this.EndDateLabel);
 			this.Controls.Add(this.EndDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Whole;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(362, 72);
 			this.MinimumSize = new System.Drawing.Size(362, 72);
 			this.Name = "IncapacityPeriodForm";

@@ -383,7 +383,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Dynamic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(796, 532);
             this.MinimumSize = new System.Drawing.Size(796, 532);
             this.Name = "IndividualValuationForm";

@@ -116,8 +116,8 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.Whole;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnlyThisForm;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(255, 116);
 			this.MinimumSize = new System.Drawing.Size(255, 116);
 			this.Name = "InputStateForm";

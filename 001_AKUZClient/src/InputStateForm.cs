@@ -81,7 +81,7 @@ namespace AKUZ.Client
 				// needs an exact match.
 				if (this.Reg.Profile.IsNull || this.Reg.Profile.Value == 1 || this.Reg.Profile.Value == 2)
 				{ 
-					Criteria baby1 = new Criteria(ConditionType.OR);
+					Criteria baby1 = new Criteria(ConditionType.Or);
 					baby1.Add(new Criterion(new Path(STATE.sichStateProfile), new ChoiceOperand(1, "AKUZ.STATE", "StateProfile")));
 					baby1.Add(new Criterion(new Path(STATE.sichStateProfile), new ChoiceOperand(2, "AKUZ.STATE", "StateProfile")));					
 					crit.Add(baby1);

@@ -53,7 +53,7 @@ namespace AKUZ.Client
             this.SendingTimeDateBox.ButtonVisible = false;
             this.SendingTimeDateBox.DateTimeFormat = "HH:mm";
             this.SendingTimeDateBox.EditTextInShortDateFromat = true;
-            this.SendingTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Dot;
+            this.SendingTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SendingTimeDateBox.Location = new System.Drawing.Point(370, 3);
             this.SendingTimeDateBox.Name = "SendingTimeDateBox";
             this.SendingTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -75,7 +75,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SendingTimeDateBox);
             this.Controls.Add(this.SendingDateRaldaViaDateBox);
             this.Controls.Add(this.SendingDateTimeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoCommit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(440, 26);
             this.MinimumSize = new System.Drawing.Size(440, 26);
             this.Name = "IntoxicationAddInfoForm";

@@ -1015,7 +1015,7 @@ namespace AKUZ.Client
             // 
             this.TestTimeNumBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TestTimeNumBox.DateTimeFormat = "HH:mm";
-            this.TestTimeNumBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.yyyyMMdd;
+            this.TestTimeNumBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TestTimeNumBox.Location = new System.Drawing.Point(330, 17);
             this.TestTimeNumBox.Name = "TestTimeNumBox";
             this.TestTimeNumBox.Size = new System.Drawing.Size(226, 20);
@@ -1345,7 +1345,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.postLabel);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.EvidenceDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Load;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(620, 420);
             this.Name = "IntoxicationCheckActForm";
             this.Size = new System.Drawing.Size(603, 740);

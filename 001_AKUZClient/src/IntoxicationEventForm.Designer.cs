@@ -574,7 +574,7 @@ namespace AKUZ.Client
 			this.InspectionTimeVCLibDateBox.ButtonVisible = false;
 			this.InspectionTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.InspectionTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			this.InspectionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.OnlyTimeLocal;
+			this.InspectionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.InspectionTimeVCLibDateBox.Location = new System.Drawing.Point(554, 121);
 			this.InspectionTimeVCLibDateBox.Name = "InspectionTimeVCLibDateBox";
 			this.InspectionTimeVCLibDateBox.Size = new System.Drawing.Size(69, 20);
@@ -687,7 +687,7 @@ namespace AKUZ.Client
 			this.CloseTimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.CloseTimeDateBox.ButtonVisible = false;
 			this.CloseTimeDateBox.DateTimeFormat = "HH:mm";
-			this.CloseTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.OnlyTimeLocal;
+			this.CloseTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.CloseTimeDateBox.Location = new System.Drawing.Point(405, 403);
 			this.CloseTimeDateBox.Name = "CloseTimeDateBox";
 			this.CloseTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -737,7 +737,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EventDateVCLibDateBox);
 			this.Controls.Add(this.NumberLabel);
 			this.Controls.Add(this.NumberAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(670, 800);
 			this.MinimumSize = new System.Drawing.Size(670, 800);
 			this.Name = "IntoxicationEventForm";

@@ -64,12 +64,12 @@ namespace AKUZ.Client
 			// The date box and the time box below are both bound to InspectionDateTime. Each one
 			// edits only its own part of the value.
 			this.InspectionDateVCLibDateBox.SetDataPath(INTOXICATION_EVENT.siaInspectionDateTime);
-			this.InspectionDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.OnlyDateLocal;
+			this.InspectionDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.InspectionDateVCLibDateBox.DateTimeFormat = "dd.MM.yyyy";
 			this.Connect(this.InspectionDateVCLibDateBox);
 			this.InspectionTimeVCLibDateBox.SetDataPath(INTOXICATION_EVENT.siaInspectionDateTime);
 			this.InspectionTimeVCLibDateBox.EditTextInShortDateFromat = false;
-			this.InspectionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.OnlyTimeLocal;
+			this.InspectionTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.InspectionTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.InspectionTimeVCLibDateBox.ButtonVisible = false;
 			this.Connect(this.InspectionTimeVCLibDateBox);
@@ -269,7 +269,7 @@ namespace AKUZ.Client
 				// The year comes from today's date, not from the inspection date. If the top
 				// number found is 41, the new act gets 42. If none is found for that place and
 				// year, numbering restarts at 1.
-				Query query = new Query(INTOXICATION_EVENT.ENTITY_NAME);
+				Query query = new Query(INTOXICATION_EVENT._Entity);
 				query.Top = 1;
 				query.Condition = new Criteria(
 					new Criterion(new Path(INTOXICATION_EVENT.sipIntoxicationActPlace), new BaseObjectOperand(place)),
@@ -316,7 +316,7 @@ namespace AKUZ.Client
 					return;
 				}
 
-				this.IntoxicationEvent.IntoxicationCheckAct.MergeFrom(checkAct, MergeOverwriteMode.Always, null);
+				this.IntoxicationEvent.IntoxicationCheckAct.MergeFrom(checkAct, MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}else
@@ -324,7 +324,7 @@ namespace AKUZ.Client
 				// The new record is added to a cloned event so that the child form sees it in
 				// context. The live event only receives it through MergeFrom after OK.
 				INTOXICATION_EVENT intEvent = (INTOXICATION_EVENT)this.IntoxicationEvent.Clone();
-				INTOXICATION_CHECK_ACT newCheckAct = (INTOXICATION_CHECK_ACT)intEvent.Apartment.GetInstance(INTOXICATION_CHECK_ACT.ENTITY_NAME, true);
+				INTOXICATION_CHECK_ACT newCheckAct = (INTOXICATION_CHECK_ACT)intEvent.Apartment.GetInstance(INTOXICATION_CHECK_ACT._Entity, true);
 				newCheckAct.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				intEvent.AmbulanceRecords.Add(newCheckAct);
 				newCheckAct = OpenFormProcess.Run(newCheckAct, true, this.Context, this, new Path(INTOXICATION_EVENT.sipIntoxicationCheckAct)) as INTOXICATION_CHECK_ACT;
@@ -379,7 +379,7 @@ namespace AKUZ.Client
 				}
 				#region Создание отказа
 				INTOXICATION_EVENT intEvent = (INTOXICATION_EVENT)this.IntoxicationEvent.Clone();
-				INTOXICATION_REJECTION newRejection = (INTOXICATION_REJECTION)intEvent.Apartment.GetInstance(INTOXICATION_REJECTION.ENTITY_NAME, true);
+				INTOXICATION_REJECTION newRejection = (INTOXICATION_REJECTION)intEvent.Apartment.GetInstance(INTOXICATION_REJECTION._Entity, true);
 				intEvent.AmbulanceRecords.Add(newRejection);
 				newRejection = OpenFormProcess.Run(newRejection, true, this.Context, this, new Path(INTOXICATION_EVENT.sipIntoxicationRejection)) as INTOXICATION_REJECTION;
 
@@ -390,7 +390,7 @@ namespace AKUZ.Client
 
                 // Creating a rejection also creates a conclusion derived from its reason, so the
                 // act has a conclusion without a separate step.
-                INTOXICATION_RESULT newIntoxResult = (INTOXICATION_RESULT)intEvent.Apartment.GetInstance(INTOXICATION_RESULT.ENTITY_NAME, true);
+                INTOXICATION_RESULT newIntoxResult = (INTOXICATION_RESULT)intEvent.Apartment.GetInstance(INTOXICATION_RESULT._Entity, true);
 				newIntoxResult.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				newIntoxResult.Conclusion.Value = newRejection.Reason.Value == 0 ? CONCLUSION.Отказ_от_осв : CONCLUSION.Прерван;
 				intEvent.AmbulanceRecords.Add(newIntoxResult);
@@ -417,7 +417,7 @@ namespace AKUZ.Client
 					return;
 				}
 
-				this.IntoxicationEvent.IntoxicationResult.MergeFrom(result, MergeOverwriteMode.Always, null);
+				this.IntoxicationEvent.IntoxicationResult.MergeFrom(result, MergeOverwriteMode.Overwrite, null);
 				
 				this.SetDirty();
 				this.RefreshData();
@@ -426,7 +426,7 @@ namespace AKUZ.Client
 			}else
 			{
 				INTOXICATION_EVENT intEvent = (INTOXICATION_EVENT)this.IntoxicationEvent.Clone();
-				INTOXICATION_RESULT newResult = (INTOXICATION_RESULT)intEvent.Apartment.GetInstance(INTOXICATION_RESULT.ENTITY_NAME, true);
+				INTOXICATION_RESULT newResult = (INTOXICATION_RESULT)intEvent.Apartment.GetInstance(INTOXICATION_RESULT._Entity, true);
 				newResult.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				if (IntoxicationEvent.IntoxicationCheckAct != null)
 				{
@@ -510,12 +510,12 @@ namespace AKUZ.Client
 				// general ROUTE_TO_DIAGNOSTICS and false creates a ROUTE_TO_INTOXICATION_RESEARCH.
 				if (routeClicked)
 				{
-					backRefToForm = new PriteTra.Expression.Path(AMBULANCE_EVENT.sicDiagnosticsResultss, new StepAs(ROUTE_TO_DIAGNOSTICS.ENTITY_NAME));
-					newRecord = (ROUTE_TO_DIAGNOSTICS)this.IntoxicationEvent.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS.ENTITY_NAME, true);
+					backRefToForm = new PriteTra.Expression.Path(AMBULANCE_EVENT.sicDiagnosticsResultss, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity));
+					newRecord = (ROUTE_TO_DIAGNOSTICS)this.IntoxicationEvent.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true);
 				}else
 				{
-					backRefToForm = new PriteTra.Expression.Path(AMBULANCE_EVENT.sicDiagnosticsResultss, new StepAs(ROUTE_TO_INTOXICATION_RESEARCH.ENTITY_NAME));
-					newRecord = (ROUTE_TO_INTOXICATION_RESEARCH)this.IntoxicationEvent.Apartment.GetInstance(ROUTE_TO_INTOXICATION_RESEARCH.ENTITY_NAME, true);
+					backRefToForm = new PriteTra.Expression.Path(AMBULANCE_EVENT.sicDiagnosticsResultss, new StepAs(ROUTE_TO_INTOXICATION_RESEARCH._Entity));
+					newRecord = (ROUTE_TO_INTOXICATION_RESEARCH)this.IntoxicationEvent.Apartment.GetInstance(ROUTE_TO_INTOXICATION_RESEARCH._Entity, true);
 				}
 				newRecord.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				newRecord.AmbulanceEvent = this.IntoxicationEvent;
@@ -568,7 +568,7 @@ namespace AKUZ.Client
 
                 if (MessageBox.Show(this, "Вы действительно хотите отменить направление?", "Отмена направления", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 				{
-					CANCEL_DIAGNOSTICS cancel = (CANCEL_DIAGNOSTICS)BaseObject.GetInstance(CANCEL_DIAGNOSTICS.ENTITY_NAME, true);
+					CANCEL_DIAGNOSTICS cancel = (CANCEL_DIAGNOSTICS)BaseObject.GetInstance(CANCEL_DIAGNOSTICS._Entity, true);
 					cancel.AmbulanceEvent = (INTOXICATION_EVENT) route.AmbulanceEvent.GetTheSame(cancel.Apartment);
 					cancel.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 
@@ -583,13 +583,13 @@ namespace AKUZ.Client
 					cancelRouteRel.MedicalRecordLink = route;
 					cancelRouteRel.RelationshipType.Value = 0;
 
-					cancel = OpenFormProcess.Run(cancel, true, null, this, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(INTOXICATION_EVENT.ENTITY_NAME), AMBULANCE_EVENT.sicAmbulanceRecords)) as CANCEL_DIAGNOSTICS;
+					cancel = OpenFormProcess.Run(cancel, true, null, this, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(INTOXICATION_EVENT._Entity), AMBULANCE_EVENT.sicAmbulanceRecords)) as CANCEL_DIAGNOSTICS;
 
 					if (cancel != null)
 					{
 						// The clone now carries the new relationship, so it is merged back into
 						// the matching route in the event before the cancel record is added.
-						IntoxicationEvent.RouteToDiagnosticss.GetSuchObject(route).MergeFrom(route, MergeOverwriteMode.Always, null);
+						IntoxicationEvent.RouteToDiagnosticss.GetSuchObject(route).MergeFrom(route, MergeOverwriteMode.Overwrite, null);
 						this.IntoxicationEvent.AmbulanceRecords.Add(cancel);
 						this.SetDirty();
 						this.RouteToDiagnosticsListView.RefreshData();

@@ -170,7 +170,7 @@ namespace AKUZ.Client
                 else
                 {
                     this.IntoxicationRejection.FirstBreathIntoxicationDiagnostics = IntoxicationRejection.Apartment.GetInstance(
-                            BREATH_INTOXICATION_DIAGNOSTICS.EntityName, true)
+                            BREATH_INTOXICATION_DIAGNOSTICS._Entity, true)
                         as BREATH_INTOXICATION_DIAGNOSTICS;
                 }
 
@@ -196,7 +196,7 @@ namespace AKUZ.Client
                 else
                 {
                     this.IntoxicationRejection.SecondBreathIntoxicationDiagnostics = IntoxicationRejection.Apartment.GetInstance(
-                            BREATH_INTOXICATION_DIAGNOSTICS.EntityName, true)
+                            BREATH_INTOXICATION_DIAGNOSTICS._Entity, true)
                         as BREATH_INTOXICATION_DIAGNOSTICS;
                 }
 
@@ -216,9 +216,9 @@ namespace AKUZ.Client
             boxes = new Dictionary<string, ComboBox>(5);
             controls = new Dictionary<ComboBox, DbcTextBox>(5);
 
-            boxes.Add(INTOXICATION_ACT_APPEARANCE.EntityName, AppearanceComboBox);
+            boxes.Add(INTOXICATION_ACT_APPEARANCE._Entity, AppearanceComboBox);
             controls.Add(AppearanceComboBox, AppearanceDescriptionDbcTextBox);
-            boxes.Add(INTOXICATION_ACT_MENTAL_STATE.EntityName, BehaviorComboBox);
+            boxes.Add(INTOXICATION_ACT_MENTAL_STATE._Entity, BehaviorComboBox);
             controls.Add(BehaviorComboBox, BehaviorDescriptionDbcTextBox);
             
 
@@ -235,7 +235,7 @@ namespace AKUZ.Client
 
         private void GetChoise()
         {
-            var q = new Query(INTOXICATION_ACT_CHOICE.EntityName)
+            var q = new Query(INTOXICATION_ACT_CHOICE._Entity)
                         {
                             ReturnAttributes = new PathsCollection
                                                    {

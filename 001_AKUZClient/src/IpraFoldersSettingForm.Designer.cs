@@ -166,7 +166,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SuccessFolderLabel);
             this.Controls.Add(this.IpraPrgOivLabel);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AutomaticOnCancel;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(800, 107);
             this.MinimumSize = new System.Drawing.Size(657, 107);
             this.Name = "IpraFoldersSettingForm";

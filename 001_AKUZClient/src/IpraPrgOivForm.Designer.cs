@@ -89,8 +89,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.SHNAMEDbcTextBox);			
 			this.Controls.Add(this.UDTLabel);			
 			this.Controls.Add(this.UDTVCLibDateBox);			
-			this.FetchMode = PriteTra.UI.FetchMode.ForInfoForm;			
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAsSeparated;			
+			this.FetchMode = PriteTra.UI.FetchMode.Default;			
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;			
 			this.MinimumSize = new System.Drawing.Size(392, 83);			
 			this.Name = "IpraPrgOivForm";
 			this.Size = new System.Drawing.Size(392, 83);

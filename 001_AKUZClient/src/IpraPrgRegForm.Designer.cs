@@ -155,8 +155,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OKR_NAMEDbcTextBox);			
 			this.Controls.Add(this.OKR_SHNAMELabel);			
 			this.Controls.Add(this.OKR_SHNAMEDbcTextBox);			
-			this.FetchMode = PriteTra.UI.FetchMode.ForInfoForm;			
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAsSeparated;			
+			this.FetchMode = PriteTra.UI.FetchMode.Default;			
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;			
 			this.MinimumSize = new System.Drawing.Size(395, 165);			
 			this.Name = "IpraPrgRegForm";
 			this.Size = new System.Drawing.Size(395, 165);

@@ -96,8 +96,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NAMEDbcTextBox);
             this.Controls.Add(this.SHNAMELabel);
             this.Controls.Add(this.SHNAMEDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Ask;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(388, 81);
             this.Name = "IpraRhbDicForm";
             this.Size = new System.Drawing.Size(388, 81);

@@ -96,8 +96,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SHNAMEDbcTextBox);
             this.Controls.Add(this.UDTLabel);
             this.Controls.Add(this.UDTVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Ask;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(384, 81);
             this.Name = "IpraRhbGtsrForm";
             this.Size = new System.Drawing.Size(384, 81);

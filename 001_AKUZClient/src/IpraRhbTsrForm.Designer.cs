@@ -117,8 +117,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SCODEDbcTextBox);
             this.Controls.Add(this.UDTLabel);
             this.Controls.Add(this.UDTVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveNested;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MinimumSize = new System.Drawing.Size(389, 107);
             this.Name = "IpraRhbTsrForm";
             this.Size = new System.Drawing.Size(389, 107);

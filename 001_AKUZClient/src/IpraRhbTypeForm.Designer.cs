@@ -117,8 +117,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SHNAMEDbcTextBox);
             this.Controls.Add(this.UDTLabel);
             this.Controls.Add(this.UDTVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveNested;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MinimumSize = new System.Drawing.Size(389, 110);
             this.Name = "IpraRhbTypeForm";
             this.Size = new System.Drawing.Size(389, 110);

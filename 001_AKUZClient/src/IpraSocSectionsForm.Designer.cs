@@ -411,7 +411,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PeriodFromLabel);
 			this.Controls.Add(this.PeriodToLabel);
 			this.Controls.Add(this.GroupTypeLabel);
-			this.FetchMode = FetchMode.OnEntry;
+			this.FetchMode = FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(566, 302);
 			this.Name = "IpraSocSectionsForm";
 			this.Size = new System.Drawing.Size(566, 302);

@@ -189,8 +189,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.SearchtextBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.ByDataObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDirectlyWhenDataComplete;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "KEKQCResultCorrectionForm";
             this.Size = new System.Drawing.Size(842, 427);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -471,7 +471,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EventCharacteristicsLinkBox);
 			this.Controls.Add(this.AmbulanceCardRaldaViaLinkBox);
 			this.Controls.Add(this.menuStrip1);
-			this.FetchMode = PriteTra.UI.FetchMode.OneObjectWithChoices;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(757, 620);
 			this.MinimumSize = new System.Drawing.Size(757, 620);
 			this.Name = "KekEventMainForm";

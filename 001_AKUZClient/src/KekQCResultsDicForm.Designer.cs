@@ -106,8 +106,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ShortNameTextBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByDataObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDirectlyWhenDataComplete;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(758, 83);
             this.MinimumSize = new System.Drawing.Size(758, 83);
             this.Name = "KekQCResultsDicForm";

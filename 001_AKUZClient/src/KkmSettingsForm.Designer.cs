@@ -328,7 +328,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ConnectionSettingsGroupBox);
             this.Controls.Add(this.PostsLabel);
             this.Controls.Add(this.PostsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Selected;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "KkmSettingsForm";
             this.Size = new System.Drawing.Size(483, 486);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -91,7 +91,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PurveyorNameDbcTextBox);
             this.Controls.Add(this.PurveyorVATINLabel);
             this.Controls.Add(this.PurveyorVATINDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Selected;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "KkmSubagentForm";
             this.Size = new System.Drawing.Size(475, 90);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

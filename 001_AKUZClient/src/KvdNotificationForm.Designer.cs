@@ -1482,8 +1482,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.ForEdit;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Asynchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(610, 663);
             this.Name = "KvdNotificationForm";
             this.Size = new System.Drawing.Size(610, 663);

@@ -297,7 +297,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.PreExecite)
+            if (stage == NotifyStage.Before)
             {
                 var context = process.GetParameter("Context") as string;
                 string skipStreet = process.GetParameterValue("skip_street") as string;

@@ -169,8 +169,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.FirstNameDbcTextBox);
             this.Controls.Add(this.LastNameLabel);
             this.Controls.Add(this.LastNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NonLazy;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnManualCommit;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(333, 150);
             this.MinimumSize = new System.Drawing.Size(333, 150);
             this.Name = "KvdPatientMkbContactForm";

@@ -203,7 +203,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.PreExecite && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == NotifyStage.Before && process.Name == "COMMAND_OPEN_FORM")
             {
                 string context = process.GetParameter("Context") as string;
                 if (process.Object is BaseObject)

@@ -180,7 +180,7 @@ namespace AKUZ.Client
             this.ExecutionTimeVcLibDateBox.ButtonVisible = false;
             this.ExecutionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.ExecutionTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ExecutionTimeVcLibDateBox.Location = new System.Drawing.Point(265, 64);
             this.ExecutionTimeVcLibDateBox.Name = "ExecutionTimeVcLibDateBox";
             this.ExecutionTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);
@@ -264,7 +264,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusNbpeonsbp4VcLibLinkBox);
             this.Controls.Add(this.EhrRusGrp472VcLibLinkBox);
             this.Controls.Add(this.EhrRusTtn3rj4bcgVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 466);
             this.MinimumSize = new System.Drawing.Size(542, 466);
             this.Name = "LaboratoryIndicatorReslabForm";

@@ -35,14 +35,14 @@ namespace AKUZ.Client {
 			menu.AddToMenu(new ProcessCommand("Перегенерация справочника назначений", "RegenerateAppointmentHolder"));
 			menu.AddToMenu(new ProcessCommand("Очистить отмененные назначения за определенный период", "ClearCancelledDestinations"));
 
-			StandardListFormParameters par = new StandardListFormParameters { Caption = "Объединение амбулаторных карт", Entity = AMBULANCE_CARD.EntityName, Context = "UniteObjects", MultiSelect = true };
+			StandardListFormParameters par = new StandardListFormParameters { Caption = "Объединение амбулаторных карт", Entity = AMBULANCE_CARD._Entity, Context = "UniteObjects", MultiSelect = true };
 			par.HiddenFilterLexem = new Criterion(AMBULANCE_CARD.sipCardLpu, new BaseObjectOperand(LocalConfiguration.LpuMain));
 			menu.AddToMenu(ProcessCommand.CreateOpenListCommand(par));
 
 			// Merging patients is offered only when the UnitePatients feature is present; its
 			// value is not checked.
 			if (features["UnitePatients"] != null){
-				par = new StandardListFormParameters { Caption = "Объединение пациентов", Entity = PATIENT.EntityName, Context = "UniteObjects", MultiSelect = true };
+				par = new StandardListFormParameters { Caption = "Объединение пациентов", Entity = PATIENT._Entity, Context = "UniteObjects", MultiSelect = true };
 				menu.AddToMenu(ProcessCommand.CreateOpenListCommand(par));
 			}
 
@@ -58,7 +58,7 @@ namespace AKUZ.Client {
 			menu.AddToMenu(ProcessCommand.CreateOpenListCommand(par));
 
             CommandCollection adminCommands = commands.GetCollection("Модуль Администратора/Администрирование");
-			par = new StandardListFormParameters { Caption = "Службы управления электронной очередью", Entity = INDICATOR_PANEL_CONTROLLER.EntityName, Context = "indicator_panel", StyleType = "COLOR_TYPE", MultiSelect = false };
+			par = new StandardListFormParameters { Caption = "Службы управления электронной очередью", Entity = INDICATOR_PANEL_CONTROLLER._Entity, Context = "indicator_panel", StyleType = "COLOR_TYPE", MultiSelect = false };
 			// Without the supervisor module the list is limited to the current institution's queue
 			// services; with it all institutions are shown.
 			if (!SupervisorClientModule.IsLoaded) {
@@ -70,7 +70,7 @@ namespace AKUZ.Client {
             
 			CommandCollection pattern = adminCommands.GetCollection("Шаблоны");
 			pattern.AddToMenu(new ProcessCommand("Управление шаблонами", ProcessNames.ShablonAdminProcess));
-			par = new StandardListFormParameters { Caption = "Предустановленные шаблоны", Entity = EXAMINATION_TEMPLATE_TYPE.EntityName, HiddenFilterLexem = new Criterion(new Path(EXAMINATION_TEMPLATE_TYPE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)), MultiSelect = false };
+			par = new StandardListFormParameters { Caption = "Предустановленные шаблоны", Entity = EXAMINATION_TEMPLATE_TYPE._Entity, HiddenFilterLexem = new Criterion(new Path(EXAMINATION_TEMPLATE_TYPE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)), MultiSelect = false };
 			pattern.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
 			CommandCollection dictionaries = commands.GetCollection("Справочники");
@@ -81,7 +81,7 @@ namespace AKUZ.Client {
 			par.HiddenFilterLexem = new Criterion(SUBMISSION_CONDITION_DESTINATION.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain));
 			dictionaries.Add(cmd);
 
-			par = new StandardListFormParameters { Caption = "Справочник периодичности назначений", Entity = APPOINTMENTS_FREQUENCY_DICTIONARY.EntityName, MultiSelect = true, Context = "AdminFrequencyDictionaryContext" };
+			par = new StandardListFormParameters { Caption = "Справочник периодичности назначений", Entity = APPOINTMENTS_FREQUENCY_DICTIONARY._Entity, MultiSelect = true, Context = "AdminFrequencyDictionaryContext" };
 			cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par));
 			// Same order as above: the filter is assigned after the command was created from par,
 			// so it relies on par being held by reference.
@@ -91,11 +91,11 @@ namespace AKUZ.Client {
 			par = new StandardListFormParameters { Caption = "Предустановленные фильтры", Entity = PRESET_FILTER.EntityName, MultiSelect = true, PreferedFilterLexem = new Criterion(new Path(PRESET_FILTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))};
 			dictionaries.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
-			par = new StandardListFormParameters { Caption = "Справочник лексем для постановки на контроль беременных", Entity = MONITORED_PREGNANT_RECORDS_LEXEM.EntityName, MultiSelect = true };
+			par = new StandardListFormParameters { Caption = "Справочник лексем для постановки на контроль беременных", Entity = MONITORED_PREGNANT_RECORDS_LEXEM._Entity, MultiSelect = true };
 			dictionaries.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
 			CommandCollection stationary = commands.GetCollection("Стационар");
-			par = new StandardListFormParameters { Caption = "Справочник мероприятий оперативного вмешательства", Entity = OSE_DICTIONARY.EntityName, MultiSelect = true };
+			par = new StandardListFormParameters { Caption = "Справочник мероприятий оперативного вмешательства", Entity = OSE_DICTIONARY._Entity, MultiSelect = true };
 			// Without the supervisor module, operation events are suggested for the current
 			// institution plus those with no division at all.
 			if (!SupervisorClientModule.IsLoaded)
@@ -124,8 +124,8 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override List<ProcessKey> GetNotifyKeys() {
 			List<ProcessKey> p = base.GetNotifyKeys();
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", APPOINTMENTS_FREQUENCY_DICTIONARY.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", APPOINTMENTS_FREQUENCY_DICTIONARY._Entity));
 			return p;
 		}
 
@@ -135,27 +135,27 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> p = base.GetProcessKeys();
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_EXAMINATION_TYPES.EntityName));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", SUBMISSION_CONDITION_DESTINATION.EntityName));
 			p.Add(new ProcessKey("AnalisRabbit"));
 			p.Add(new ProcessKey("ClearCancelledDestinations"));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", OSE_DICTIONARY.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", OSE_DICTIONARY._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DICTIONARY_ANAESTHESIA_DRUG.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE_TYPE.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE_TYPE._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE._Entity));
             p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER_LINK_ENTITY.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MONITORED_PREGNANT_RECORDS_LEXEM.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER_LINK_ENTITY._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MONITORED_PREGNANT_RECORDS_LEXEM._Entity));
             p.Add(new ProcessKey(ProcessNames.ShablonAdminProcess));
 			p.Add(new ProcessKey("RegenerateAppointmentHolder"));
             p.Add(new ProcessKey("UniteObjectsProcess"));
             p.Add(new ProcessKey(ProcessNames.DeleteRouteToDiagnostics));
-            p.Add(new ProcessKey("COMMAND_OPEN_FORM", APPOINTMENTS_FREQUENCY_DICTIONARY.EntityName));
-            p.Add(new ProcessKey(ProcessNames.DeactivateAdminAppointmentProcess, APPOINTMENTS_FREQUENCY_DICTIONARY.EntityName));
+            p.Add(new ProcessKey("COMMAND_OPEN_FORM", APPOINTMENTS_FREQUENCY_DICTIONARY._Entity));
+            p.Add(new ProcessKey(ProcessNames.DeactivateAdminAppointmentProcess, APPOINTMENTS_FREQUENCY_DICTIONARY._Entity));
 
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_ELEMENT.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_SERVICE_PRG_DEVICE_LINK.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_ELEMENT._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE.EntityName));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_LIST.EntityName));
 
@@ -211,7 +211,7 @@ namespace AKUZ.Client {
 							_form = new SubmissionConditionDestinationForm();
 							isModal = true;
 							break;
-						case OSE_DICTIONARY.EntityName:
+						case OSE_DICTIONARY._Entity:
                             _form = new DicOperationStageEventForm();
                             isModal = true;
 							break;
@@ -219,32 +219,32 @@ namespace AKUZ.Client {
                             _form = new DictionaryAnaesthesiaDrugForm();
                             isModal = true;
 							break;
-						case EXAMINATION_TEMPLATE_TYPE.EntityName:
+						case EXAMINATION_TEMPLATE_TYPE._Entity:
 							_form = new ExaminationTemplateTypeForm();
 							isModal = true;
 							break;
-						case EXAMINATION_TEMPLATE.EntityName:
+						case EXAMINATION_TEMPLATE._Entity:
 							_form = new ExaminationTemplateForm();
 							isModal = true;
 							break;
 						case PRESET_FILTER.EntityName:
 							_form = new PresetFilterForm();
 							break;
-						case PRESET_FILTER_LINK_ENTITY.EntityName:
+						case PRESET_FILTER_LINK_ENTITY._Entity:
 							// EntitiesList may be absent or of another type, in which case the
 							// form gets null.
 							_form = new PresetFilterLinkEntityForm(process.GetParameterValue("EntitiesList") as List<string>);
 							break;
-						case MONITORED_PREGNANT_RECORDS_LEXEM.EntityName:
+						case MONITORED_PREGNANT_RECORDS_LEXEM._Entity:
 							_form = new MonitoredPregnantRecordsLexemForm();
 							break;
-						case MEDICAL_SERVICE_PRG_DEVICE_LINK.EntityName:
+						case MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity:
 							_form = new MedicalServicePrgDeviceLinkForm();
 							break;
 						case DEVICE_SCHEDULE_LIST.EntityName:
 							_form = new DeviceScheduleListForm();
 							break;
-						case DEVICE_SCHEDULE_ELEMENT.EntityName:
+						case DEVICE_SCHEDULE_ELEMENT._Entity:
 							_form = new DeviceScheduleElementForm();
 							break;
 						case DEVICE_SCHEDULE.EntityName:
@@ -269,7 +269,7 @@ namespace AKUZ.Client {
 
 						// The primary key description of the referral entity is used to build a
 						// change notice for that entity type.
-						IValueAttributeDescription primaryKey = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(ROUTE_TO_DIAGNOSTICS.EntityName).PrimaryKey;
+						IValueAttributeDescription primaryKey = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(ROUTE_TO_DIAGNOSTICS._Entity).PrimaryKey;
 
 						KernelObject obj = new KernelObject(primaryKey);
 						// The key value is a fresh Guid, not the deleted object's key, so the

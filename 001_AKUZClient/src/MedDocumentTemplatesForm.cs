@@ -158,7 +158,7 @@ namespace AKUZ.Client
             Query query = new Query(CARD_NOTE_TEMPLATE.SchemaName);
             // Only paper templates linked to an electronic template are loaded.
             query.Condition = new Criterion(new Path(CARD_NOTE_TEMPLATE.sipEmdrTemplate), 
-                new BaseObjectOperand(EMDR_TEMPLATE.SchemaName));
+                new BaseObjectOperand(EMDR_TEMPLATE._Entity));
             query.ReturnAttributes = new PathsCollection
             {
                 FILE.siaName,
@@ -181,7 +181,7 @@ namespace AKUZ.Client
 
             #region Получение потомков типа медицинского осмотра
 
-            IObjectDescription examinationDescription = BaseObject.GetObjectDescription(MEDICAL_EXAMINATION.SchemaName);
+            IObjectDescription examinationDescription = BaseObject.GetObjectDescription(MEDICAL_EXAMINATION._Entity);
 
             IObjectDescriptionCollection descendantDescriptions = ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[examinationDescription].AsTree();
 
@@ -480,18 +480,18 @@ namespace AKUZ.Client
         /// </summary>
         private void HandleCardNoteTemplate(CARD_NOTE_TEMPLATE cardNoteTemplate)
         {
-            CARD_NOTE card_note = (CARD_NOTE)_medExamination.Apartment.GetInstance(CARD_NOTE.SchemaName);
+            CARD_NOTE card_note = (CARD_NOTE)_medExamination.Apartment.GetInstance(CARD_NOTE._Entity);
             card_note.AmbulanceCard = _medExamination.AmbulanceEvent.AmbulanceCard;
             card_note.AmbulanceEvent = _medExamination.AmbulanceEvent;
 
-            CARD_NOTE_FILE card_note_file = (CARD_NOTE_FILE) card_note.Apartment.GetInstance(CARD_NOTE_FILE.SchemaName);
+            CARD_NOTE_FILE card_note_file = (CARD_NOTE_FILE) card_note.Apartment.GetInstance(CARD_NOTE_FILE._Entity);
             card_note_file.CardNote = card_note;
             card_note_file.Name.Value = cardNoteTemplate.Name.Value;
             card_note_file.FileDescription.Value = cardNoteTemplate.FileDescription.Value;
             card_note.CardNoteFile = card_note_file;
           
             card_note.DocumentType.Value = cardNoteTemplate.TypeDocument.Value;
-            card_note.EmdrBaseObjectName.Value = CARD_NOTE.SchemaName;
+            card_note.EmdrBaseObjectName.Value = CARD_NOTE._Entity;
             // The note points to its own record ID as its base object.
             card_note.EmdrBaseObjectID.Value = card_note.MedicalRecordID.Value.ToString();
             
@@ -563,7 +563,7 @@ namespace AKUZ.Client
         private void HandleCardNote(CARD_NOTE cardNote)
         {
             EMDRClientModule.CallOpenCardNoteProcess(ownerForm, cardNote);
-            _medExamination.MergeFrom(cardNote.AmbulanceCardRecord, MergeOverwriteMode.OverwriteIfModified);
+            _medExamination.MergeFrom(cardNote.AmbulanceCardRecord, MergeOverwriteMode.Overwrite);
             MergeClone = true;
         }
 

@@ -202,7 +202,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label4);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnChanged;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(794, 97);
             this.Name = "MedicalCertificateCloseForm";
             this.Size = new System.Drawing.Size(794, 97);

@@ -177,7 +177,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ServiceLinkBox);
 			this.Controls.Add(this.LpuMainLabel);
 			this.Controls.Add(this.LpuMainRaldaViaLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(538, 303);
 			this.Name = "MedicalServiceLinkMedicamentForm";
 			this.Size = new System.Drawing.Size(538, 303);

@@ -138,8 +138,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.QuantityAKUZNumBox);
             this.Controls.Add(this.InfoLabel);
             this.Controls.Add(this.InfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAll;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AcceptButtonAndSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(404, 115);
             this.MinimumSize = new System.Drawing.Size(404, 115);
             this.Name = "MedicalSuppliesTypeForm";

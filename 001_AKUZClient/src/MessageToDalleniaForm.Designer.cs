@@ -272,7 +272,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RequestTypeDbcComboBoxTbl);
             this.Controls.Add(this.CreateDateTimeLabel);
             this.Controls.Add(this.CreateDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(808, 320);
             this.Name = "MessageToDalleniaForm";
             this.Size = new System.Drawing.Size(808, 320);

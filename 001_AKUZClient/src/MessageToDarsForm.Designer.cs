@@ -297,7 +297,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CreateDateTimeVCLibDateBox);
 			this.Controls.Add(this.RecipeLabel);
 			this.Controls.Add(this.RecipeVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.DisableAllAutoFetches;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MinimumSize = new System.Drawing.Size(808, 346);
 			this.Name = "MessageToDarsForm";
 			this.Size = new System.Drawing.Size(808, 346);

@@ -145,7 +145,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostVCLibLinkBox);
             this.Controls.Add(this.DateLabel);
             this.Controls.Add(this.DateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchFull;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(588, 341);
             this.Name = "MessageToPortavitaForm";
             this.Size = new System.Drawing.Size(588, 341);

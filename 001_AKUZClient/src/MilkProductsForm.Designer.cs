@@ -269,7 +269,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NormaIssueAKUZNumBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Eager;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "MilkProductsForm";
             this.Size = new System.Drawing.Size(722, 454);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using System.Drawing;
 using AKUZ.Entities;
 using VCLib.WinForms.Controls;
@@ -14,7 +14,7 @@ namespace AKUZ.Client
     /// </summary>
     class MonitoringProgramChart
     {
-        private VCLib.WinForms.Controls.ChartControl.GraphPane chart;
+        private ZedGraph.GraphPane chart;
 
         /// <summary>
         /// Конструктор класса
@@ -23,7 +23,7 @@ namespace AKUZ.Client
         /// <param name="device_links">Медицинские приборы, заявленные в программе мониторинга</param>
         /// <param name="first">Первое измерение</param>
         /// <param name="last">Последнее измерение</param>
-        public MonitoringProgramChart(VCLib.WinForms.Controls.ChartControl.GraphPane chart, IEnumerable device_links, DateTime first, DateTime last)
+        public MonitoringProgramChart(ZedGraph.GraphPane chart, IEnumerable device_links, DateTime first, DateTime last)
         {
             this.chart = chart;
             ref_values = GetReferenceValues(device_links);

@@ -16,7 +16,7 @@ using PriteTra.UI.DataFormatters;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using VCLib.WinForms.Controls;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using EHR.Entities;
 using AKUZ.Entities;
 using System.Drawing.Drawing2D;
@@ -48,7 +48,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.TabPage tabPage4;
         private PriteTra.UI.DbcListView GlucListView;
         private System.Windows.Forms.TabPage tabPage1;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl1;
+        private ZedGraph.ZedGraphControl zedGraphControl1;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.ColumnHeader columnHeader4;
@@ -958,7 +958,7 @@ namespace AKUZ.Client
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
             this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.zedGraphControl1 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            this.zedGraphControl1 = new ZedGraph.ZedGraphControl();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.DaysRadioButton = new System.Windows.Forms.RadioButton();

@@ -39,7 +39,7 @@ namespace AKUZ.Client
         private TabPage tabPage4;
         private PriteTra.UI.DbcListView GlucListView;
         private TabPage tabPage1;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl1;
+        private ZedGraph.ZedGraphControl zedGraphControl1;
         private TabControl tabControl1;
         private ColumnHeader columnHeader3;
         private ColumnHeader columnHeader4;
@@ -76,12 +76,12 @@ namespace AKUZ.Client
             InitializeComponent();
             // Gives the control a fresh pane with a date X axis, before any curves are added in
             // CreateChart.
-            zedGraphControl1.GraphPane = new VCLib.WinForms.Controls.ChartControl.GraphPane();
-            VCLib.WinForms.Controls.ChartControl.GraphPane parametersPane = zedGraphControl1.GraphPane;
+            zedGraphControl1.GraphPane = new ZedGraph.GraphPane();
+            ZedGraph.GraphPane parametersPane = zedGraphControl1.GraphPane;
             parametersPane.Title.Text = "Данные измерений";
             parametersPane.XAxis.IsVisible = true;
             parametersPane.XAxis.Title.Text = "Дата";
-            parametersPane.XAxis.Type = VCLib.WinForms.Controls.ChartControl.AxisType.Date;
+            parametersPane.XAxis.Type = ZedGraph.AxisType.Date;
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
 
@@ -379,7 +379,7 @@ namespace AKUZ.Client
                 }
             }
             chart.AddDiaries();
-            zedGraphControl1.PointValueEvent += new VCLib.WinForms.Controls.ChartControl.ZedGraphControl.PointValueHandler(MonitoringProgramChart.GetToolType);
+            zedGraphControl1.PointValueEvent += new ZedGraph.ZedGraphControl.PointValueHandler(MonitoringProgramChart.GetToolType);
 
             // Pads the axis by 10% of the plotted span on each side. First 1 Jan and Last 11 Jan
             // give a 10-day span, so the axis runs from 31 Dec to 12 Jan. With zero or one points,
@@ -389,15 +389,15 @@ namespace AKUZ.Client
                 dateTo = chart.Last.AddSeconds((chart.Last - chart.First).TotalSeconds * 0.1);
                 dateFrom = chart.First.AddSeconds(-(chart.Last - chart.First).TotalSeconds * 0.1);
             }
-            zedGraphControl1.ScrollMaxX = new VCLib.WinForms.Controls.ChartControl.XDate(dateTo).XLDate;
-            zedGraphControl1.ScrollMinX = new VCLib.WinForms.Controls.ChartControl.XDate(dateFrom).XLDate;
+            zedGraphControl1.ScrollMaxX = new ZedGraph.XDate(dateTo).XLDate;
+            zedGraphControl1.ScrollMinX = new ZedGraph.XDate(dateFrom).XLDate;
             zedGraphControl1.GraphPane.XAxis.Scale.Format = "dd-MM-yy\nHH:mm";
-            zedGraphControl1.GraphPane.XAxis.Scale.Min = new VCLib.WinForms.Controls.ChartControl.XDate(dateFrom).XLDate;
-            zedGraphControl1.GraphPane.XAxis.Scale.Max = new VCLib.WinForms.Controls.ChartControl.XDate(dateTo).XLDate;
+            zedGraphControl1.GraphPane.XAxis.Scale.Min = new ZedGraph.XDate(dateFrom).XLDate;
+            zedGraphControl1.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate(dateTo).XLDate;
 
             zedGraphControl1.IsZoomOnMouseCenter = true;
 
-            zedGraphControl1.ZoomEvent += new VCLib.WinForms.Controls.ChartControl.ZedGraphControl.ZoomEventHandler(chart.ZoomChart);
+            zedGraphControl1.ZoomEvent += new ZedGraph.ZedGraphControl.ZoomEventHandler(chart.ZoomChart);
 
             // Puts a quarter of the positive range below zero. With Max 300, the axis starts at
             // -75.
@@ -965,7 +965,7 @@ namespace AKUZ.Client
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
             this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.zedGraphControl1 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            this.zedGraphControl1 = new ZedGraph.ZedGraphControl();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.DaysRadioButton = new System.Windows.Forms.RadioButton();

@@ -137,7 +137,7 @@ namespace AKUZ.Client
         {
             // The handler acts only in the On stage of the open-form command; every other stage or
             // process name is ignored.
-            if (stage == NotifyStage.On && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
                 // Only objects derived from BaseObject are handled; any other object makes the
                 // whole notification a no-op.

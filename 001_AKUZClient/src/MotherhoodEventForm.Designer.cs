@@ -102,8 +102,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.EventDateDTP);
             this.Controls.Add(this.label4);
-            this.FetchMode = PriteTra.UI.FetchMode.OnShow;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllModifications;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(344, 80);
             this.MinimumSize = new System.Drawing.Size(344, 80);
             this.Name = "MotherhoodEventForm";

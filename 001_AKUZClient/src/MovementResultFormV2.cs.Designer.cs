@@ -173,7 +173,7 @@ namespace AKUZ.Client {
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.panel7);
-			this.FetchMode = PriteTra.UI.FetchMode.Entity;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(658, 700);
 			this.MinimumSize = new System.Drawing.Size(658, 700);
 			this.Name = "MovementResultFormV2";

@@ -168,7 +168,7 @@ namespace AKUZ.Client
                 // A bed profile qualifies if it has no end date or ends on or after the admission
                 // day, and it began strictly before that day. A null RealDateIn takes the default
                 // date of the underlying value here.
-                crit1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(MovementsDivisionReanimationCard.RealDateIn.Date), CriterionOperator.GreaterEqual));
+                crit1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(MovementsDivisionReanimationCard.RealDateIn.Date), CriterionOperator.GreaterOrEqual));
                 subQuery.Add(crit1);
                 subQuery.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(MovementsDivisionReanimationCard.RealDateIn.Date), CriterionOperator.Less));
 
@@ -230,7 +230,7 @@ namespace AKUZ.Client
             exist_crit.Add(new Criterion(AMOUNT_BED.siaDateBegin, new ConstOperand(((BaseObject)MovementsDivisionReanimationCard).GetAttribute(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.Less));
             var exist_crit1 = new Criteria(ConditionType.Or);
             exist_crit1.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(null)));
-            exist_crit1.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(((BaseObject)MovementsDivisionReanimationCard).GetAttribute(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.GreaterEqual));
+            exist_crit1.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(((BaseObject)MovementsDivisionReanimationCard).GetAttribute(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.GreaterOrEqual));
             exist_crit.Add(exist_crit1);
             exist1.Condition = exist_crit;
             crit.Add(exist1);

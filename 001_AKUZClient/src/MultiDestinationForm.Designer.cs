@@ -45,7 +45,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
             this.FetchMode = default(PriteTra.UI.FetchMode);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Implicitly;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(850, 520);
             this.MinimumSize = new System.Drawing.Size(850, 520);
             this.Name = "MultiDestinationForm";

@@ -104,7 +104,7 @@ namespace AKUZ.Client
                     destForm.DisplayAttributes = null;
                     destForm.DisplayFormat = null;
                     destForm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    destForm.FormSaveBehaviour = SaveBehaviour.Implicitly;
+                    destForm.FormSaveBehaviour = SaveBehaviour.Default;
                     destForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
                     destForm.Location = new System.Drawing.Point(3, 3);
                     destForm.Name = "DestinationCorrectForm";

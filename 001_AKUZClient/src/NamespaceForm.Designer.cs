@@ -77,8 +77,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.AliasDbcTextBox);
             this.Controls.Add(this.UriLabel);
             this.Controls.Add(this.UriDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Immediately;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(494, 59);
             this.Name = "NamespaceForm";
             this.Size = new System.Drawing.Size(494, 59);

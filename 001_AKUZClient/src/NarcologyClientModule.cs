@@ -98,7 +98,7 @@ namespace AKUZ.Client
 
             // The criteria match rows tied to the user's own LpuMain or rows with no LpuMain, so
             // list entries shared by every organisation stay visible alongside the local ones.
-            ChoiceCriteria = new Criteria(ConditionType.OR)
+            ChoiceCriteria = new Criteria(ConditionType.Or)
             {
                 new Criterion(INTOXICATION_ACT_CHOICE.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)),
                 new Criterion(INTOXICATION_ACT_CHOICE.sipLpuMain, new ConstOperand(null))
@@ -132,7 +132,7 @@ namespace AKUZ.Client
             {
                 // This builds the same own-or-shared filter as ChoiceCriteria, and each reference
                 // list below uses it as a hidden filter so the user cannot remove it.
-                Criteria cr = new Criteria(ConditionType.OR)
+                Criteria cr = new Criteria(ConditionType.Or)
                 {
                     new Criterion(INTOXICATION_ACT_CHOICE.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)),
                     new Criterion(INTOXICATION_ACT_CHOICE.sipLpuMain, new ConstOperand(null))
@@ -222,19 +222,19 @@ namespace AKUZ.Client
                     // LpuMain.
                     LexemList lpuIds = SubLpusInfoDic.CustomWhere(x => x.Value).CustomSelect(x => x.Key).CustomToLexemList();
                     LexemList subLpusIds = SubLpusInfoDic.CustomWhere(x => !x.Value).CustomSelect(x => x.Key).CustomToLexemList();
-                    Criteria criteria = new Criteria(ConditionType.OR);
+                    Criteria criteria = new Criteria(ConditionType.Or);
 
                     // The direct-id group applies only under full administration; the LpuMain
                     // group applies to both admin kinds.
                     if (IsFullAdministration)
                         if (lpuIds.Count > 0)
                             criteria.Add(new Criteria { new Criterion(new Path(
-                                EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.siaLpuID), lpuIds, CriterionOperator.IN) });
+                                EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.siaLpuID), lpuIds, CriterionOperator.In) });
                     // Each group is added only when it has ids, so an empty IN list never goes
                     // into the query; if both are empty the OR criteria has no members.
                     if (subLpusIds.Count > 0)
                         criteria.Add(new Criteria { new Criterion(new Path(
-                            EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID), subLpusIds, CriterionOperator.IN) });
+                            EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID), subLpusIds, CriterionOperator.In) });
 
                     cmd.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                     {

@@ -251,7 +251,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox1);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AutoSave;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "NorririaReestrForm";
             this.Size = new System.Drawing.Size(543, 125);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -31,7 +31,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters lParams = new StandardListFormParameters();
             lParams.Caption = "Счета-реестры";
-            lParams.Entity = AKUZ.Entities.NORRIRIA_REESTR.TABLE_NAME;
+            lParams.Entity = AKUZ.Entities.NORRIRIA_REESTR._Entity;
             // The list is always restricted to the local main institution, so registries of other
             // institutions never appear.
             lParams.HiddenFilterLexem = new Criterion(AKUZ.Entities.NORRIRIA_REESTR.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain));
@@ -43,7 +43,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR_ITEM.TABLE_NAME));
 
             return keys;
@@ -57,7 +57,7 @@ namespace AKUZ.Client
             // SendOnServer is still cleared below.
             switch (bo.Description.Name)
             {
-                case NORRIRIA_REESTR.TABLE_NAME:
+                case NORRIRIA_REESTR._Entity:
                     // Only a new registry is stamped with the local institution; an existing one
                     // keeps its stored value.
                     if (bo.IsNew)

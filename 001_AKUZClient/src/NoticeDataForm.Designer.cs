@@ -86,8 +86,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.TransferTimeVCLibDateBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAll;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AcceptButtonAndSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Margin = new System.Windows.Forms.Padding(1);
             this.MaximumSize = new System.Drawing.Size(343, 72);
             this.MinimumSize = new System.Drawing.Size(343, 72);

@@ -137,7 +137,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.fosterDoctorFIOLabel);
             this.Controls.Add(this.ReasonLabel);
             this.Controls.Add(this.ReasonDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Separate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MaximumSize = new System.Drawing.Size(592, 242);

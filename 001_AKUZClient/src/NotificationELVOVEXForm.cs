@@ -52,7 +52,7 @@ namespace AKUZ.Client
 
             fosterDoctorFIODbcTextBox.SetDataPath(new Path(NOTIFICATION_RESULT_HOSPITALISATION.sipPost));
             // Lists the related attributes fetched along with the post, through its resource,
-            // division and worker. The form uses FetchMode.Separate, so extra display data must be
+            // division and worker. The form uses FetchMode.Default, so extra display data must be
             // named here.
             fosterDoctorFIODbcTextBox.FetchAttributes = new PathsCollection
             {

@@ -513,7 +513,7 @@ internal class OncologyClientModule : ClientModuleBase, ICommandsProvider
 
     public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
     {
-        if (stage == NotifyStage.Start)
+        if (stage == NotifyStage.Before)
         {
 
             if (process.Name == "COMMAND_OPEN_FORM")

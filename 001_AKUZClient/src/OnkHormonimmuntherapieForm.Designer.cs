@@ -212,7 +212,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HormonimmuntherapieDrugVCLibLinkBox);
             this.Controls.Add(this.HormonimmuntherapieTypeLabel);
             this.Controls.Add(this.HormonimmuntherapieTypeVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FilterDependsOtherStates;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(603, 201);
             this.MinimumSize = new System.Drawing.Size(603, 201);
             this.Name = "OnkHormonimmuntherapieForm";

@@ -62,7 +62,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.LexemDbcFilterEditor);
             this.Controls.Add(this.ClientModuleFeatureLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FilterDependsOtherStates;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(500, 250);
             this.Name = "OnkLexemFeatureForm";
             this.Size = new System.Drawing.Size(500, 250);

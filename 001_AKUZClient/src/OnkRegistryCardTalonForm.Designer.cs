@@ -525,7 +525,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ExecutedReabilitationDbcTextBox);
             this.Controls.Add(this.ClinicalGroupLabel);
             this.Controls.Add(this.ClinicalGroupDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectsByIDs;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(625, 507);
             this.MinimumSize = new System.Drawing.Size(625, 507);
             this.Name = "OnkRegistryCardTalonForm";

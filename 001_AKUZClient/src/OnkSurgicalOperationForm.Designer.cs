@@ -180,7 +180,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TreatmentComplicationsLabel);
             this.Controls.Add(this.TreatmentComplicationsVCLibLinkBox);
 
-            this.FetchMode = PriteTra.UI.FetchMode.InOneQuery;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(563, 152);
             this.MinimumSize = new System.Drawing.Size(563, 152);
 

@@ -25,7 +25,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Entities;
 using VCLib.Expressions.Functions;
 using VCLib.Common.Snippets;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.WinForms.Controls.NetGrid.ControlObjects;
 using Recipe.Common;
 using PHARM.Entities;

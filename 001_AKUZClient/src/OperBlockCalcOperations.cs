@@ -532,7 +532,7 @@ namespace AKUZ.Client
 
             Query q1 = new Query("AKUZ.OPERATION_BLOCK");
             q1.Condition = new Criteria();
-            ((Criteria)q1.Condition).Add(new Criterion(OPERATION_BLOCK.siaDateBegin, new ConstOperand(d2), CriterionOperator.Lesser));
+            ((Criteria)q1.Condition).Add(new Criterion(OPERATION_BLOCK.siaDateBegin, new ConstOperand(d2), CriterionOperator.Less));
             ((Criteria)q1.Condition).Add(new Criterion(new IsNull(OPERATION_BLOCK.siaDateEnd, new ConstOperand(d1)), new ConstOperand(d1), CriterionOperator.Greater));
             
             q1.ReturnAttributes =
@@ -685,7 +685,7 @@ namespace AKUZ.Client
             Query q = new Query("AKUZ.FREE_BEDS_INFORMATION");
             q.Condition = new Criteria();
             ((Criteria)q.Condition).Add(new Criterion(FREE_BEDS_INFORMATION.siaActualDate, new ConstOperand(d1), CriterionOperator.Greater));
-            ((Criteria)q.Condition).Add(new Criterion(FREE_BEDS_INFORMATION.siaActualDate, new ConstOperand(d2), CriterionOperator.Lesser));
+            ((Criteria)q.Condition).Add(new Criterion(FREE_BEDS_INFORMATION.siaActualDate, new ConstOperand(d2), CriterionOperator.Less));
             if (division != null)
             {
                 ((Criteria)q.Condition).Add(new Criterion(new Path(FREE_BEDS_INFORMATION.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipDivision), new BaseObjectOperand(division, null)));
@@ -712,7 +712,7 @@ namespace AKUZ.Client
                 ((Criteria)qr1_1.Condition).Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.sipEmergencyEvent, new ConstOperand(null)));
                 ((Criteria)qr1_1.Condition).Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral, new ConstOperand(null)));
                 ((Criteria)qr1_1.Condition).Add(new Criterion(new IsNull(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new ConstOperand(d1), CriterionOperator.Greater));
-                ((Criteria)qr1_1.Condition).Add(new Criterion(new IsNull(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new ConstOperand(d2), CriterionOperator.Lesser));
+                ((Criteria)qr1_1.Condition).Add(new Criterion(new IsNull(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new ConstOperand(d2), CriterionOperator.Less));
                 if (division != null)
                 {
                     ((Criteria)qr1_1.Condition).Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, new BaseObjectOperand(division, null)));
@@ -783,7 +783,7 @@ namespace AKUZ.Client
                 Query q1_1 = new Query("AKUZ.ROUTE_TO_OPERATION");
                 q1_1.Condition = new Criteria();
                 ((Criteria)q1_1.Condition).Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(d1), CriterionOperator.Greater));
-                ((Criteria)q1_1.Condition).Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(d2), CriterionOperator.Lesser));
+                ((Criteria)q1_1.Condition).Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(d2), CriterionOperator.Less));
                 if (division != null)
                 {
                     ((Criteria)q1_1.Condition).Add(new Criterion(PRESCRIPTION_RECORD.sipRoutingDivision, new BaseObjectOperand(division, null)));

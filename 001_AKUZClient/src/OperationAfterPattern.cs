@@ -6,7 +6,7 @@ using PriteTra.UI.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.WinForms.Controls;
 using PriteTra.Processes.UI;
 

@@ -16,7 +16,7 @@ using AKUZ.Entities;
 using PriteTra.WinForms.Controls.GridView;
 using VCLib.WinForms.Controls.NetGrid;
 using System.Collections.Generic;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using PriteTra.UI.Common;
 using PriteTra.UI.OperProt;
 

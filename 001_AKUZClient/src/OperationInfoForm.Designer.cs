@@ -173,8 +173,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.InfoStateDbcComboBoxTbl);
 			this.Controls.Add(this.InfoLabel);
 			this.Controls.Add(this.InfoDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchAll;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AcceptButtonAndSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(406, 160);
 			this.MinimumSize = new System.Drawing.Size(406, 160);
 			this.Name = "OperationInfoForm";

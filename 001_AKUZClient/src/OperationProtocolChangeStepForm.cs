@@ -316,7 +316,7 @@ namespace AKUZ.Client
                         this.CheckExistStage(seletStage.StageType.Value, pr);
                         this.selectStage.ClosePost = pr.ClosePost;
                         this.selectStage.EndTime.Value = pr.CloseDateTime.Value;
-                        this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Rewrite);
+                        this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Overwrite);
                         ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                         DoRefresh();
                     }
@@ -418,7 +418,7 @@ namespace AKUZ.Client
                                             // Rewrite merge copies the clone's stages into the
                                             // bound protocol before saving. DoRefresh then redraws
                                             // the map from the saved state.
-                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Rewrite);
+                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Overwrite);
                                             ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                             DoRefresh();
                                         }
@@ -479,7 +479,7 @@ namespace AKUZ.Client
                                             stage.CreatePost = this.selectStage.ClosePost;
                                             stage.BeginTime.Value = this.selectStage.EndTime.Value;
                                             stage.StageType.Value = 0;
-                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Rewrite);
+                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Overwrite);
                                             ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                             DoRefresh();
                                         }
@@ -536,7 +536,7 @@ namespace AKUZ.Client
                                             stage.CreatePost = this.selectStage.ClosePost;
                                             stage.BeginTime.Value = this.selectStage.EndTime.Value;
                                             stage.StageType.Value = 0;
-                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Rewrite);
+                                            this.OperationProtocol.MergeFrom(pr, MergeOverwriteMode.Overwrite);
                                             ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                             DoRefresh();
                                         }
@@ -579,7 +579,7 @@ namespace AKUZ.Client
                     newStage.StageType.Value = stage;
                     newStage.CreatePost = tmpobj.ClosePost;
                     newStage.BeginTime.Value = tmpobj.EndTime.Value;
-                    this.OperationProtocol.MergeFrom(operationProtocolTemp, MergeOverwriteMode.Rewrite);
+                    this.OperationProtocol.MergeFrom(operationProtocolTemp, MergeOverwriteMode.Overwrite);
                     ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                     DoRefresh();
                 }

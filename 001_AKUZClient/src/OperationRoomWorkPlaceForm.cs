@@ -554,7 +554,7 @@ namespace AKUZ.Client
                         // there is no gap between stages.
                         stage.BeginTime.Value = selectStage.EndTime.Value;
                         stage.StageType.Value = 3;
-                        selectProtocol.MergeFrom(protocolTemp, MergeOverwriteMode.SourceWorkObject, null);
+                        selectProtocol.MergeFrom(protocolTemp, MergeOverwriteMode.Overwrite, null);
                         this.selectStage = stage;
                         ArmExtension.ArmSave(this.selectProtocol, ArmExtension.ArmSaveMode.Merge);
                     }
@@ -634,7 +634,7 @@ namespace AKUZ.Client
                             ose.Post = (POST)PostlinkBox.SelectedObject;
                             if (OpenFormProcess.Run(ose, true, (string)null, this, (Path)null) is OPERATION_STAGE_EVENT)
                             {
-                                selectProtocol.MergeFrom(protocolTemp, MergeOverwriteMode.SourceWorkObject, null);
+                                selectProtocol.MergeFrom(protocolTemp, MergeOverwriteMode.Overwrite, null);
                                 ArmExtension.ArmSave(selectProtocol, ArmExtension.ArmSaveMode.Merge);
                                 this.Refresh();
                             }

@@ -10,7 +10,7 @@ using PriteTra.Common.Fields;
 using System.Collections;
 using AKUZ.Client;
 using PriteTra.Processes.UI;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using AKUZ.Common;
 using PriteTra.Expression.Interfaces;
 using System.Xml.XPath;

@@ -507,7 +507,7 @@ namespace AKUZ.Client
             Controls.Add(AmbulanceEventVCLibLinkBox);
             Controls.Add(ExaminationConclusionLabel);
             Controls.Add(ExaminationConclusionDbcBitCheckedListBox);
-            FetchMode = PriteTra.UI.FetchMode.Bookmark;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             Name = "OutcomeOfExaminationProForm";
             Size = new System.Drawing.Size(563, 730);
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).EndInit();

@@ -156,7 +156,7 @@ namespace AKUZ.Client
             // starting with "F".
             Criteria mkbFilter = new Criteria();
             mkbFilter.Add(MkbLinkBox.HiddenFilter);
-            mkbFilter.Add(new Criterion(new Path(AKUZ.Entities.MKB.siaMCBCode), new ConstOperand("F%"), CriterionOperator.like));
+            mkbFilter.Add(new Criterion(new Path(AKUZ.Entities.MKB.siaMCBCode), new ConstOperand("F%"), CriterionOperator.Like));
             MkbLinkBox.HiddenFilter = mkbFilter;
             if (!OutcomeOfMentalInspection.MKBCode.IsNull)
             {

@@ -62,7 +62,7 @@ namespace AKUZ.Client
 					new Path(new ILexem[] { AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu }),
 					new BaseObjectOperand(LocalConfiguration.LpuMain, null)
 				));
-			hiddenCriteria.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Date.Year - 1, 1, 1)), CriterionOperator.GreaterEqual));
+			hiddenCriteria.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Date.Year - 1, 1, 1)), CriterionOperator.GreaterOrEqual));
 
 			// Without the supervisor module the clinic and year limits are forced as a hidden
 			// filter, and the user starts from the first day of the previous month. For example,
@@ -73,7 +73,7 @@ namespace AKUZ.Client
 				p.HiddenFilterLexem = hiddenCriteria;
 				DateTime dateStart = LocalConfiguration.GetDateTime().AddMonths(-1);
 				DateTime dt = new DateTime(dateStart.Year, dateStart.Month, 1);
-				p.PreferedFilterLexem = new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(dt), CriterionOperator.GreaterEqual);
+				p.PreferedFilterLexem = new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(dt), CriterionOperator.GreaterOrEqual);
 			}
 			else
 			{

@@ -371,7 +371,7 @@ namespace AKUZ.Client
                     crit3.Add(new Criterion(
                         new Path(AKUZ.Entities.ENTRY_BASE.siaEntryDate),
                         new ConstOperand(this.DateBeginTimePicker.Value.Date),
-                        CriterionOperator.GreaterOrEquals
+                        CriterionOperator.GreaterOrEqual
                     ));
                     // The upper bound is the day after the end date with a strict less-than, so
                     // every entry on the end date counts whatever its time; e.g. an end date of 10
@@ -379,7 +379,7 @@ namespace AKUZ.Client
                     crit3.Add(new Criterion(
                         new Path(AKUZ.Entities.ENTRY_BASE.siaEntryDate),
                         new ConstOperand(this.DateEndTimePicker.Value.Date.AddDays(1)),
-                        CriterionOperator.LessThan
+                        CriterionOperator.Less
                         )
                     );
 

@@ -8,7 +8,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 
 using VCLib.Common;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 
 namespace AKUZ.Client
 {

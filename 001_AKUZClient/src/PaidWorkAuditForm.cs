@@ -10,7 +10,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.UI;
 using VCLib.Common;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using VCLib.WinForms.Controls.NetGrid;
 using Process = VCLib.Common.Process;
 

@@ -913,7 +913,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PalliativeCaresLabel);
 			this.Controls.Add(this.PalliativeUsedMedicinessLabel);
 			this.Controls.Add(this.UsedMedicinesAddLinkLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.AllDependencies;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(685, 1314);
 			this.MinimumSize = new System.Drawing.Size(685, 739);
 			this.Name = "PalliativeCareRecordForm";

@@ -200,7 +200,7 @@ namespace AKUZ.Client
 				if (templateObject != null)
 				{
 					PalliativeCareRecord.PalliativeRecomendations.MergeFrom(templateObject,
-																																						MergeOverwriteMode.OverwriteAttributes,
+																																						MergeOverwriteMode.Overwrite,
 																																						null);
 					SetDirty();
 					RefreshData();
@@ -241,7 +241,7 @@ namespace AKUZ.Client
 				if (templateObject != null)
 				{
 					PalliativeCareRecord.RouteToPalliativeTreat.MergeFrom(templateObject,
-																																						MergeOverwriteMode.OverwriteAttributes,
+																																						MergeOverwriteMode.Overwrite,
 																																						null);
 					SetDirty();
 					RefreshData();
@@ -474,7 +474,7 @@ namespace AKUZ.Client
 				if (templateObject != null)
 				{
 					PalliativeCareRecord.PatronageServiceUnit.MergeFrom(templateObject,
-																																						MergeOverwriteMode.OverwriteAttributes,
+																																						MergeOverwriteMode.Overwrite,
 																																						null);
 					SetDirty();
 					RefreshData();
@@ -519,7 +519,7 @@ namespace AKUZ.Client
 
 					if (PriteTra.Processes.UI.OpenFormProcess.Run(palliativeNeededEquipment, true, null, this, (Path)null) is PALLIATIVE_NEEDED_EQUIPMENT)
 						{
-							PalliativeCareRecord.PallieativeRegistry.MergeFrom(pallieativeRegistry, MergeOverwriteMode.OverwriteAttributes, null);
+							PalliativeCareRecord.PallieativeRegistry.MergeFrom(pallieativeRegistry, MergeOverwriteMode.Overwrite, null);
 							SetDirty();
 							NeededEquipmentDbcListView2.RefreshData();
 						}

@@ -105,7 +105,7 @@ namespace AKUZ.Client
                     DatePartEnum.Day,
                     new ConstOperand(90),
                     new ParamHolderParam(new StepString("CURRENT_DATE"))),
-                CriterionOperator.Lower
+                CriterionOperator.Less
                 );
             setRouteCollection(FolderAdult, cAge, " (Взрослые)");
 
@@ -305,7 +305,7 @@ namespace AKUZ.Client
             param.HiddenFilterLexem = new Criterion(
                 new Path(PALLIATIVE_REGISTRY.siaDateEnd),
                 new ConstOperand(LocalConfiguration.GetDateTime().Date),
-                CriterionOperator.Lower);
+                CriterionOperator.Less);
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
             folder.Add(cmd);

@@ -151,7 +151,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.InsertionRouteDbcComboBoxTbl);
             this.Controls.Add(this.FormLabel);
             this.Controls.Add(this.FormDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(671, 131);
             this.MinimumSize = new System.Drawing.Size(371, 131);
             this.Name = "PalliativeFoodForm";

@@ -303,7 +303,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateBeginVCLibDateBox);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.DateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(657, 360);
             this.Name = "PalliativeMedicalProductForm";
             this.Size = new System.Drawing.Size(657, 360);

@@ -113,7 +113,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TRNDbcTextBox);
             this.Controls.Add(this.MedicinesTypeLabel);
             this.Controls.Add(this.MedicinesTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ByObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "PalliativeMedicalProductsForm";
             this.Size = new System.Drawing.Size(492, 184);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -134,7 +134,7 @@ namespace AKUZ.Client
             // PostLinkBox keeps its current filter.
             if (postIDs.Count > 0)
             {
-                PostLinkBox.PreferredFilter = new Criterion(RESOURCE.siaResourceID, new ConstOperand(postIDs), CriterionOperator.IN);
+                PostLinkBox.PreferredFilter = new Criterion(RESOURCE.siaResourceID, new ConstOperand(postIDs), CriterionOperator.In);
             }
         }
 	}

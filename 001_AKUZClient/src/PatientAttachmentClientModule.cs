@@ -54,12 +54,12 @@ namespace AKUZ.Client {
 					Entity = "AKUZ.PATIENT_ATTACHMENT",
 					HiddenFilterLexem = new Criteria() {
 						new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-						new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT.Entity, "MessageType")),
+						new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
 						new Criterion(PATIENT_ATTACHMENT.silAttachmentResult, new ConstOperand(null)),
 						new Criterion(PATIENT_ATTACHMENT.silCancelResponse, new ConstOperand(null)),
 						new Criterion(PATIENT_ATTACHMENT.silDetachMoResult, new ConstOperand(null)),
 						new Criterion(PATIENT_ATTACHMENT.silCancelResult, new ConstOperand(null)),
-						new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+						new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 					},
 					MultiSelect = true
 				}));
@@ -72,11 +72,11 @@ namespace AKUZ.Client {
 						Entity = "AKUZ.PATIENT_ATTACHMENT",
 						HiddenFilterLexem = new Criteria() {
 							new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.DetachMo, PATIENT_ATTACHMENT.Entity, "MessageType")),
+							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.DetachMo, PATIENT_ATTACHMENT._Entity, "MessageType")),
 							new Criterion(PATIENT_ATTACHMENT.silAttachmentResult, new ConstOperand(null)),
 							new Criterion(PATIENT_ATTACHMENT.silCancelResponse, new ConstOperand(null)),
 							new Criterion(PATIENT_ATTACHMENT.silDetachMoResult, new ConstOperand(null)),
-							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 						},
 						MultiSelect = true
 					}));
@@ -89,11 +89,11 @@ namespace AKUZ.Client {
 						Entity = "AKUZ.PATIENT_ATTACHMENT",
 						HiddenFilterLexem = new Criteria() {
 							new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT.Entity, "MessageType")),
+							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT._Entity, "MessageType")),
 							new Criterion(PATIENT_ATTACHMENT.silAttachmentResult, new ConstOperand(null)),
 							new Criterion(PATIENT_ATTACHMENT.silCancelResponse, new ConstOperand(null)),
 							new Criterion(PATIENT_ATTACHMENT.silDetachMoResult, new ConstOperand(null)),
-							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 						},
 						MultiSelect = true
 					}));
@@ -114,9 +114,9 @@ namespace AKUZ.Client {
 							Entity = "AKUZ.PATIENT_ATTACHMENT",
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT.Entity, "MessageType")),
+								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Ok, ATTACHMENT_RESULT.Entity, "StatusCode")),
-								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
 						}));
@@ -129,9 +129,9 @@ namespace AKUZ.Client {
 							Entity = "AKUZ.PATIENT_ATTACHMENT",
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT.Entity, "MessageType")),
+								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Error, ATTACHMENT_RESULT.Entity, "StatusCode")),
-								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
 						}));
@@ -146,9 +146,9 @@ namespace AKUZ.Client {
 							Entity = "AKUZ.PATIENT_ATTACHMENT",
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT.Entity, "MessageType")),
+								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
 								new Criterion(PATIENT_ATTACHMENT.silCancelResult, new ConstOperand(null), true),
-								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
 						}));
@@ -161,9 +161,9 @@ namespace AKUZ.Client {
 						Entity = "AKUZ.PATIENT_ATTACHMENT",
 						HiddenFilterLexem = new Criteria() {
 							new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.DetachMo, PATIENT_ATTACHMENT.Entity, "MessageType")),
+							new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.DetachMo, PATIENT_ATTACHMENT._Entity, "MessageType")),
 							new Criterion(PATIENT_ATTACHMENT.silDetachMoResult, new ConstOperand(null), true),
-							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+							new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 						},
 						MultiSelect = true
 					}));
@@ -180,9 +180,9 @@ namespace AKUZ.Client {
 							Entity = "AKUZ.PATIENT_ATTACHMENT",
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT.Entity, "MessageType")),
-								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silCancelResponse, CANCEL_RESPONSE.sichResult }), new ChoiceOperand((int)CancelResponseResult.Ok, CANCEL_RESPONSE.Entity, "Result")),
-								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT._Entity, "MessageType")),
+								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silCancelResponse, CANCEL_RESPONSE.sichResult }), new ChoiceOperand((int)CancelResponseResult.Ok, CANCEL_RESPONSE._Entity, "Result")),
+								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
 						}));
@@ -196,9 +196,9 @@ namespace AKUZ.Client {
 							Entity = "AKUZ.PATIENT_ATTACHMENT",
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
-								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT.Entity, "MessageType")),
-								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silCancelResponse, CANCEL_RESPONSE.sichResult }), new ChoiceOperand((int)CancelResponseResult.Error, CANCEL_RESPONSE.Entity, "Result")),
-								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT.Entity, "Result"))
+								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.CancelRequest, PATIENT_ATTACHMENT._Entity, "MessageType")),
+								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silCancelResponse, CANCEL_RESPONSE.sichResult }), new ChoiceOperand((int)CancelResponseResult.Error, CANCEL_RESPONSE._Entity, "Result")),
+								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
 						}));
@@ -233,12 +233,12 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ATTACHMENT.Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ATTACHMENT._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ATTACHMENT_RESULT.Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DETACH_MO_RESULT.Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_RESPONSE.Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_ORG.Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_ORG_DEPART.Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DETACH_MO_RESULT._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_RESPONSE._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_ORG._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_ORG_DEPART._Entity));
 			return keys;
 		}
 
@@ -254,7 +254,7 @@ namespace AKUZ.Client {
 				string fmContext = process.GetParameter("Context") as string;
                 IForm form = null;
                 switch (bo.Description.Name) {
-                    case PATIENT_ATTACHMENT.Entity: {
+                    case PATIENT_ATTACHMENT._Entity: {
                         // Only attachments opened from this module's lists get
                         // PatientAttachmentForm.
                         if (fmContext == _patientAttachmentCtx) {
@@ -272,16 +272,16 @@ namespace AKUZ.Client {
 					case ATTACHMENT_RESULT.Entity: {
 						form = new AttachmentResultForm();
 					} break;
-					case DETACH_MO_RESULT.Entity: {
+					case DETACH_MO_RESULT._Entity: {
 						form = new DetachMedicalOrgForm();
 					} break;
-					case CANCEL_RESPONSE.Entity: {
+					case CANCEL_RESPONSE._Entity: {
 						form = new CancelResponseForm();
 					} break;
-					case MEDICAL_ORG.Entity: {
+					case MEDICAL_ORG._Entity: {
 						form = new ChoicedMOInfoForm();
 					} break;
-					case MEDICAL_ORG_DEPART.Entity: {
+					case MEDICAL_ORG_DEPART._Entity: {
 						form = new ChoicedMODepartInfoForm();
 					} break;
 				}

@@ -194,8 +194,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.DatesGroupBox);
             this.Controls.Add(this.EhrRusM00002GroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Required;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAndClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(355, 217);
             this.MinimumSize = new System.Drawing.Size(355, 217);
             this.Name = "PatientBenefitsDirectionDrugsForm";

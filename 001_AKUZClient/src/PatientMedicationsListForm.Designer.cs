@@ -445,7 +445,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MedicationFormsVCLibLinkBox);
             this.Controls.Add(this.RGDoseViewLabel);
             this.Controls.Add(this.RGDoseViewDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectControlMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(569, 325);
             this.MinimumSize = new System.Drawing.Size(569, 325);
             this.Name = "PatientMedicationsListForm";

@@ -1,5 +1,5 @@
 using System;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;

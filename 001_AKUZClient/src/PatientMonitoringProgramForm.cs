@@ -7,7 +7,7 @@ using PriteTra.UI;
 using VCLib.WinForms.Controls;
 using System.ComponentModel;
 using VCLib.Services.Common;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using AKUZ.Common;
 using AKUZ.Entities;
 
@@ -85,7 +85,7 @@ namespace AKUZ.Client
         private TabControl TabControl1;
         private TabPage ChartPage;
         private TabPage ListPage;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl1;
+        private ZedGraph.ZedGraphControl zedGraphControl1;
         private GroupBox patientInfoGroupBox;
         private LinkLabel getObservationLinkLabel;
         private VCLibDateBox BeginTimeDateBox;

@@ -195,7 +195,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.DateEndDbcTextBox);
       this.Controls.Add(this.DateBeginVCLibDateBox);
       this.Controls.Add(this.DateEndLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.AllRequestsOnRefresh;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
       this.MinimumSize = new System.Drawing.Size(658, 264);
       this.Name = "PatientMonitoringProgramTemplateForm";
       this.Size = new System.Drawing.Size(658, 264);

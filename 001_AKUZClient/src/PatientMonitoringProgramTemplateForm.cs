@@ -87,7 +87,7 @@ namespace AKUZ.Client
 				{
 					// Copies the clone back, including its new device link, and then redraws the
 					// list, because it is not told about the change.
-					this.PatientMonitoringProgram.MergeFrom(prog, PriteTra.Common.MergeOverwriteMode.OverwriteExisting, null);
+					this.PatientMonitoringProgram.MergeFrom(prog, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 					this.PatientMonitoringProgramDeviceLinksDbcListView2.RefreshData();
 
 					SetDirty();
@@ -110,7 +110,7 @@ namespace AKUZ.Client
 				newDevice = OpenFormProcess.Run(newDevice, true, null, this, new PriteTra.Expression.Path(PATIENT_MONITORING_PROGRAM_TEMPLATE.sicMonitoringProgramTemplateDeviceLinks), null) as PERSONAL_TONOMETR_TEMPLATE;
 				if (null != newDevice)
 				{
-					this.PatientMonitoringProgram.MergeFrom(prog, PriteTra.Common.MergeOverwriteMode.OverwriteExisting, null);
+					this.PatientMonitoringProgram.MergeFrom(prog, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 					this.PatientMonitoringProgramDeviceLinksDbcListView2.RefreshData();
 
 					SetDirty();

@@ -242,7 +242,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.expirationDateVCLibDateBox);
             this.Controls.Add(this.IssuerLabel);
             this.Controls.Add(this.IssuerDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CurrentObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1100, 177);
             this.MinimumSize = new System.Drawing.Size(329, 177);
             this.Name = "PatientRrpPatientidentityForm";

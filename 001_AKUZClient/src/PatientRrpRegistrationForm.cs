@@ -408,7 +408,7 @@ namespace AKUZ.Client
 			policyClone = process.Run()[process] as PATIENT_RRP_POLICY;
 			if (policyClone != null)
 			{
-				PatientRrpRegistration.Policy.MergeFrom(policyClone, MergeOverwriteMode.Always);
+				PatientRrpRegistration.Policy.MergeFrom(policyClone, MergeOverwriteMode.Overwrite);
 				SetDirty();
 			}
 		}
@@ -514,7 +514,7 @@ namespace AKUZ.Client
 			{
 				// Overwrites the selected row from the edited clone. Only the list view is
 				// refreshed.
-				infoElement.MergeFrom(infoElementClone, MergeOverwriteMode.Always);
+				infoElement.MergeFrom(infoElementClone, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				listView.RefreshData();
 			}

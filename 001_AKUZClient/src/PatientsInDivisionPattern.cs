@@ -11,7 +11,7 @@ using PriteTra.UI;
 using PriteTra.UI.UserInterface;
 using PriteTra.UI.Common;
 using PriteTra.Processes.UI;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.Common;
 using VCLib.Entities;
 using VCLib.WinForms.Controls;

@@ -85,7 +85,7 @@ namespace AKUZ.Client
             if (device != null)
             {
                 // A null result (nothing found) leaves the device untouched.
-                PersonalMedicalDevice.MergeFrom(device, MergeOverwriteMode.ChangeReferencesOnly, null);
+                PersonalMedicalDevice.MergeFrom(device, MergeOverwriteMode.Overwrite, null);
                 // base.RefreshData skips the override, so the button text is not updated here.
                 base.RefreshData();
                 // Merged values are not saved yet; marking the form dirty keeps them from being

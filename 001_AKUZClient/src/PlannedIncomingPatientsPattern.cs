@@ -11,7 +11,7 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using VCLib.WinForms.Controls;
 
 namespace AKUZ.Client

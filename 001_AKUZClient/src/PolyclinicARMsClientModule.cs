@@ -1808,7 +1808,7 @@ namespace AKUZ.Client
             // After an interactive save, the selected workstation's lists are refreshed for its
             // post and the date part of its current date-time. Nothing is refreshed when the
             // workstation has no context or post, or when the date is not a DateTime.
-            if (stage == NotifyStage.Applied)
+            if (stage == NotifyStage.After)
             {
                 string context = process.GetParameter("Context") as string;
                 bool forceModal = (process.GetParameter("ForceModal") as bool?).GetValueOrDefault();

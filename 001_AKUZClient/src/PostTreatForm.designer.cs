@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.BeginCareDateVCLibDateBox);
 			this.Controls.Add(this.EndCareDateLabel);
 			this.Controls.Add(this.EndCareDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(304, 78);
 			this.MinimumSize = new System.Drawing.Size(304, 78);
 			this.Name = "PostTreatForm";

@@ -89,15 +89,15 @@ namespace AKUZ.Client
             // appearance date, and finally the monitoring posting date.
             if (!PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.IsNull)
             {
-                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.Value), CriterionOperator.GE));
+                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.Value), CriterionOperator.GreaterOrEqual));
             }
             else if (PregnantDispanserisation.WomensConsultation.FirstAppearenceDate != null && !PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.IsNull)
             {
-                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.Value), CriterionOperator.GE));
+                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.Value), CriterionOperator.GreaterOrEqual));
             }
             else
             {
-                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.PostingDate.Value), CriterionOperator.GE));
+                cr1.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.PostingDate.Value), CriterionOperator.GreaterOrEqual));
             }
             query.ReturnAttributes = new PathsCollection(
                 new Path(AMBULANCE_CARD_RECORD.siaPostingDate),
@@ -132,15 +132,15 @@ namespace AKUZ.Client
             cr2.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription("AKUZ.MEDICAL_EXAMINATION_MAIN").Index)));
             if (!PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.IsNull)
             {
-                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.Value), CriterionOperator.GE));
+                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.EstimatedConceptionDateByUSI.Value), CriterionOperator.GreaterOrEqual));
             }
             if (PregnantDispanserisation.WomensConsultation.FirstAppearenceDate != null && !PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.IsNull)
             {
-                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.Value), CriterionOperator.GE));
+                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.WomensConsultation.FirstAppearenceDate.Value), CriterionOperator.GreaterOrEqual));
             }
             else
             {
-                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.PostingDate.Value), CriterionOperator.GE));
+                cr2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(PregnantDispanserisation.PostingDate.Value), CriterionOperator.GreaterOrEqual));
             }
             query.ReturnAttributes = new PathsCollection(
                 new Path(BaseObject.SSDisplayName),
@@ -201,12 +201,12 @@ namespace AKUZ.Client
             Query query = new Query("AKUZ.MOVEMENTS_DIVISION_CARD"); //MOVEMENTS_DIVISION_CARD
             Criteria cr1 = new Criteria();
             cr1.Add(new Criterion(new Path(MEDICAL_EPISODE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(PregnantDispanserisation.PatientBase)));
-            cr1.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(di), CriterionOperator.LE));
+            cr1.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(di), CriterionOperator.LessOrEqual));
             // Open stays (no DateOut) and stays ending after the start of pregnancy both pass.
             // Together with the DateIn bound, this keeps every stay that overlaps the window from
             // theto to di. A stay that started before conception but ended after it is listed; one
             // that ended before it is not.
-            Criteria cr2 = new Criteria(ConditionType.OR);
+            Criteria cr2 = new Criteria(ConditionType.Or);
             cr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
             cr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(theto), CriterionOperator.GT));
             cr1.Add(cr2);

@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.risksTopPanel);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.TopPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.Dispose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "PregnantRiskAnketaForm";
             this.Size = new System.Drawing.Size(855, 634);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -201,7 +201,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.splitContainer1);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "PregnantRisksPattern";
             this.Size = new System.Drawing.Size(1095, 563);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

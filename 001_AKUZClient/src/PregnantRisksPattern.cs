@@ -137,8 +137,8 @@ namespace AKUZ.Client
             panel1.SuspendLayout();
             risksForm = new PregnantRiskAnketaForm( RemoveRisksForm, false );
             risksForm.Dock = DockStyle.Fill;
-            risksForm.FetchMode = FetchMode.Normal;
-            risksForm.FormSaveBehaviour = SaveBehaviour.SaveOnOk;
+            risksForm.FetchMode = FetchMode.Default;
+            risksForm.FormSaveBehaviour = SaveBehaviour.Default;
             risksForm.Location = new System.Drawing.Point( 0, 0 );
             risksForm.Name = "PregnantRiskAssessmentNewForm";
             risksForm.ParentControl = null;

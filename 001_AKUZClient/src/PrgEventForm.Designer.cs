@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EventDateDTP);
             this.Controls.Add(this.label4);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(441, 139);
             this.MinimumSize = new System.Drawing.Size(441, 139);
             this.Name = "PrgEventForm";

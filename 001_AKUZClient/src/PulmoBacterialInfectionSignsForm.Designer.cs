@@ -176,7 +176,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CRPAKUZNumBox);
             this.Controls.Add(this.PurulentSputumDbcCheckBox);
             this.Controls.Add(this.GenitalTractDischargeDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(469, 124);
             this.MinimumSize = new System.Drawing.Size(469, 124);
             this.Name = "PulmoBacterialInfectionSignsForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
 				StandardListFormParameters p = new StandardListFormParameters();
 				p.Caption = "Пульмо регистр";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				if (!IsAdmin)
 				{
 					p.HiddenFilterLexem = crCurrLpu;
@@ -87,7 +87,7 @@ namespace AKUZ.Client
 				
 				// New records are those with neither an ambulance movement card nor an outcome.
 				Criteria criteria = new Criteria();
-				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD.EntityName, null)));
+				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null)));
 				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null)));
 				if (!IsAdmin)
 				{
@@ -96,7 +96,7 @@ namespace AKUZ.Client
 				p = new StandardListFormParameters();
 				p.Caption = "Новые записи";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				p.HiddenFilterLexem = criteria;
 				p.MultiSelect = false;
 				cmdKeepInMind = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p));
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 				// that have a card but still have no outcome.
 				criteria.Add(new Criterion(
 					new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard),
-					new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD.EntityName, null), true
+					new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null), true
 				));
 				criteria.Add(
 					new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null))
@@ -119,7 +119,7 @@ namespace AKUZ.Client
 				p = new StandardListFormParameters();
 				p.Caption = "Взятые на учёт";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				p.HiddenFilterLexem = criteria;
 				p.MultiSelect = false;
 				cmdKeepInMind = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p));
@@ -136,7 +136,7 @@ namespace AKUZ.Client
 				p = new StandardListFormParameters();
 				p.Caption = "Снятые с учёта";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				p.HiddenFilterLexem = criteria;
 				p.MultiSelect = false;
 				cmdKeepInMind = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p));
@@ -144,14 +144,14 @@ namespace AKUZ.Client
 
 				criteria = new Criteria();
 
-				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD.EntityName, null)));
+				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null)));
 				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null)));
 				// Extra condition on the "new records" filter: record date plus one day must be
 				// earlier than the current date. A record dated the 10th leaves the list on the
 				// 10th and 11th and appears from the 12th.
 				criteria.Add(new Criterion(
 					new DateAdd(DatePartEnum.Day, new ConstOperand(1), new Path(PULMO_REGISTRY.siaRecordDate)),
-					new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Lower
+					new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Less
 				));
 				if (!IsAdmin)
 				{
@@ -160,7 +160,7 @@ namespace AKUZ.Client
 				p = new StandardListFormParameters();
 				p.Caption = "Без наблюдения";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				p.HiddenFilterLexem = criteria;
 				p.MultiSelect = false;
 				cmdKeepInMind = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p));
@@ -193,7 +193,7 @@ namespace AKUZ.Client
 				sign.Operand1 = new Path(new ILexem[] { PULMO_REGISTRY.silPulmoAmbulanceMovementCard, PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions });
 				sign.Operand2 = new ChoiceOperand(
 					128,
-					PULMO_AMBULANCE_MOVEMENT_CARD.EntityName,
+					PULMO_AMBULANCE_MOVEMENT_CARD._Entity,
 					PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.PropertyName
 				);
 
@@ -201,7 +201,7 @@ namespace AKUZ.Client
 					sign,
 					new ChoiceOperand(
 						128,
-						PULMO_AMBULANCE_MOVEMENT_CARD.EntityName,
+						PULMO_AMBULANCE_MOVEMENT_CARD._Entity,
 						PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.PropertyName)
 				));
 
@@ -213,7 +213,7 @@ namespace AKUZ.Client
 				p = new StandardListFormParameters();
 				p.Caption = "Подконтрольные беременные";
 				p.Context = Context;
-				p.Entity = AKUZ.Entities.PULMO_REGISTRY.EntityName;
+				p.Entity = AKUZ.Entities.PULMO_REGISTRY._Entity;
 				p.HiddenFilterLexem = comorbidityCriteria;
 				p.MultiSelect = false;
 				cmdKeepInMind = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p));
@@ -285,7 +285,7 @@ namespace AKUZ.Client
 				new ConstOperand(0)));
 
 			QueryValue queryValue = new QueryValue();
-			queryValue.EntityName = LPU_GROUP_LINK.EntityName;
+			queryValue.EntityName = LPU_GROUP_LINK._Entity;
 			queryValue.Condition = criteria;
 			queryValue.Value = new Path(new ILexem[] { LPU_GROUP_LINK.sipLpuMain, LPU_MAIN.siaLpuID });
 
@@ -422,7 +422,7 @@ namespace AKUZ.Client
 
 		public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
 		{
-			if ((stage == NotifyStage.Finish) && (process.Name == ClientCommands.OpenForm))
+			if ((stage == NotifyStage.After) && (process.Name == ClientCommands.OpenForm))
 			{
 				string context = process.GetParameter(ParameterConstants.Context) as string;
 
@@ -457,7 +457,7 @@ namespace AKUZ.Client
 								if (acNew.Number.IsNull)
 								{
 									acNew.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-										AMBULANCE_CARD.EntityName,
+										AMBULANCE_CARD._Entity,
 										LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
 										LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
 										LocalConfiguration.GetDateTime(),
@@ -469,7 +469,7 @@ namespace AKUZ.Client
 								{
 									// The patient is created in the card's apartment and linked
 									// both ways, so the card is listed among the patient's cards.
-									acNew.Patient = (PATIENT)acNew.Apartment.GetInstance(PATIENT.EntityName, true);
+									acNew.Patient = (PATIENT)acNew.Apartment.GetInstance(PATIENT._Entity, true);
 
 									acNew.Patient.AmbulanceCards.Add(acNew);
 								}
@@ -501,7 +501,7 @@ namespace AKUZ.Client
 		{
 			// On registry records the "Новый" command is always removed; records are meant to be
 			// created only through the registry process.
-			if (bo.Description.Name == AKUZ.Entities.PULMO_REGISTRY.EntityName)
+			if (bo.Description.Name == AKUZ.Entities.PULMO_REGISTRY._Entity)
 			{
 				collection.RemoveByName("Новый");
 

@@ -236,7 +236,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FibrinogenAKUZNumBox);
             this.Controls.Add(this.DDimerLabel);
             this.Controls.Add(this.DDimerAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(400, 77);
             this.MinimumSize = new System.Drawing.Size(400, 77);
             this.Name = "PulmoCoagulogramForm";

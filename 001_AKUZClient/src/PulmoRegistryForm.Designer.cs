@@ -383,7 +383,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PulmoComputerTomographysGroupBox);
             this.Controls.Add(this.CreatedPostLabel);
             this.Controls.Add(this.CreatedPostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NotModifyExistedObjects;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(631, 446);
             this.Name = "PulmoRegistryForm";
             this.Size = new System.Drawing.Size(631, 446);

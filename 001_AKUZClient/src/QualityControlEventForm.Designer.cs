@@ -390,7 +390,7 @@ namespace AKUZ.Client
             this.BackColor = System.Drawing.SystemColors.Control;
             this.Controls.Add(this.Editpanel);
             this.Controls.Add(this.Browserpanel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDataChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(578, 474);
             this.MinimumSize = new System.Drawing.Size(578, 474);
             this.Name = "QualityControlEventForm";

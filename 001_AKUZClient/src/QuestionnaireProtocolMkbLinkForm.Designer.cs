@@ -30,7 +30,7 @@ namespace AKUZ.Client
         {
             this.DiagnosisDescriptionLabel = new System.Windows.Forms.Label();
             this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.MkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             this.MkbLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -99,7 +99,7 @@ namespace AKUZ.Client
 
         private System.Windows.Forms.Label DiagnosisDescriptionLabel;
         private PriteTra.UI.DbcTextBox MkbDescDbcTextBox;
-        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox MkbCodeLinkBox;
         private System.Windows.Forms.Label MkbLabel;
     }
 }

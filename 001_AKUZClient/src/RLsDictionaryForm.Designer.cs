@@ -205,7 +205,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.TRN_Label);
       this.Controls.Add(this.TRN_EngDbcTextBox);
       this.FetchMode = PriteTra.UI.FetchMode.None;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllData;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MaximumSize = new System.Drawing.Size(503, 188);
       this.MinimumSize = new System.Drawing.Size(503, 188);
       this.Name = "RLsDictionaryForm";

@@ -37,16 +37,16 @@ namespace AKUZ.Client
             this.label4 = new System.Windows.Forms.Label();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.zedGraphControl1 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            this.zedGraphControl1 = new ZedGraph.ZedGraphControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.zedGraphControl2 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            this.zedGraphControl2 = new ZedGraph.ZedGraphControl();
             this.panel2 = new System.Windows.Forms.Panel();
             this.MO1comboBox = new System.Windows.Forms.ComboBox();
             this.ErrorType1comboBox = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.zedGraphControl3 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            this.zedGraphControl3 = new ZedGraph.ZedGraphControl();
             this.panel3 = new System.Windows.Forms.Panel();
             this.MO2comboBox = new System.Windows.Forms.ComboBox();
             this.ErrorType2comboBox = new System.Windows.Forms.ComboBox();
@@ -192,7 +192,7 @@ namespace AKUZ.Client
             this.zedGraphControl1.ScrollMinY2 = 0;
             this.zedGraphControl1.Size = new System.Drawing.Size( 740, 365 );
             this.zedGraphControl1.TabIndex = 0;
-            this.zedGraphControl1.PointValueEvent += new VCLib.WinForms.Controls.ChartControl.ZedGraphControl.PointValueHandler( this.zedGraphControl1_PointValueEvent );
+            this.zedGraphControl1.PointValueEvent += new ZedGraph.ZedGraphControl.PointValueHandler( this.zedGraphControl1_PointValueEvent );
             // 
             // tabPage2
             // 
@@ -398,8 +398,8 @@ namespace AKUZ.Client
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl1;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl2;
+        private ZedGraph.ZedGraphControl zedGraphControl1;
+        private ZedGraph.ZedGraphControl zedGraphControl2;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.ComboBox MO1comboBox;
         private System.Windows.Forms.ComboBox ErrorType1comboBox;
@@ -408,7 +408,7 @@ namespace AKUZ.Client
         private PriteTra.UI.LinkBox EntitylinkBox;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TabPage tabPage3;
-        private VCLib.WinForms.Controls.ChartControl.ZedGraphControl zedGraphControl3;
+        private ZedGraph.ZedGraphControl zedGraphControl3;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.ComboBox MO2comboBox;
         private System.Windows.Forms.ComboBox ErrorType2comboBox;

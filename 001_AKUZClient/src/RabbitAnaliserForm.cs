@@ -11,7 +11,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using VCLib.Entities;
 using AKUZ.Entities;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using System.Linq;
 using VCLib.Common;
 using VCLib.WinForms.Controls;
@@ -84,8 +84,8 @@ namespace AKUZ.Client
             zedGraphControl1.GraphPane.CurveList.Clear();
             // Min and Max are both set to today so that the empty chart shows a single day until
             // an analysis is run.
-            zedGraphControl1.GraphPane.XAxis.Scale.Min = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
-            zedGraphControl1.GraphPane.XAxis.Scale.Max = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl1.GraphPane.XAxis.Scale.Min = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl1.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
 
             CreateLegend(zedGraphControl1);
             zedGraphControl1.Invalidate();
@@ -97,8 +97,8 @@ namespace AKUZ.Client
             zedGraphControl2.GraphPane.XAxis.Scale.Format = "dd-MM-yy";
             zedGraphControl2.GraphPane.CurveList.Clear();
 
-            zedGraphControl2.GraphPane.XAxis.Scale.Min = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
-            zedGraphControl2.GraphPane.XAxis.Scale.Max = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl2.GraphPane.XAxis.Scale.Min = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl2.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
 
             CreateLegend(zedGraphControl2);
             zedGraphControl2.Invalidate();
@@ -110,8 +110,8 @@ namespace AKUZ.Client
             zedGraphControl3.GraphPane.XAxis.Scale.Format = "dd-MM-yy";
             zedGraphControl3.GraphPane.CurveList.Clear();
 
-            zedGraphControl3.GraphPane.XAxis.Scale.Min = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
-            zedGraphControl3.GraphPane.XAxis.Scale.Max = new VCLib.WinForms.Controls.ChartControl.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl3.GraphPane.XAxis.Scale.Min = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
+            zedGraphControl3.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate(LocalConfiguration.GetDateTime().Date);
 
             CreateLegend(zedGraphControl3);
             zedGraphControl3.Invalidate();
@@ -855,7 +855,7 @@ namespace AKUZ.Client
             // axis maximum of 15 March.
             if ( minscale1X.DateTime == maxscale1X.DateTime || ( maxscale1X.DateTime < ( minscale1X.DateTime.AddDays( 5 ) ) ) )
             {
-                contol.GraphPane.XAxis.Scale.Max = new VCLib.WinForms.Controls.ChartControl.XDate( ( maxscale1X.DateTime.AddDays( 10 ) ) );
+                contol.GraphPane.XAxis.Scale.Max = new ZedGraph.XDate( ( maxscale1X.DateTime.AddDays( 10 ) ) );
             }
             else
             {

@@ -403,7 +403,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MovementTypeOutLabel);
             this.Controls.Add(this.StructureBedLabel);
             this.Controls.Add(this.StructureBedVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Tab;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(614, 495);
             this.MinimumSize = new System.Drawing.Size(614, 495);
             this.Name = "ReanimationMovenmentForm";

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 			// A null end date means the service is open-ended. Otherwise it must end strictly
 			// after now, so a service ending exactly now is excluded.
 			crnMedServF2Block1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
-			crnMedServF2Block1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.More));
+			crnMedServF2Block1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Greater));
 			crnMedServF2Block.Add(crnMedServF2Block1);
 			crnMedServFilter.Add(crnMedServF2Block);
 			this.MedicalServiceVCLibLinkBox.HiddenFilter = crnMedServFilter;

@@ -99,7 +99,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ConsumedDateVCLibDateBox);
             this.Controls.Add(this.ApplicationDateLabel);
             this.Controls.Add(this.ApplicationDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.ForceReadOnly = true;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MinimumSize = new System.Drawing.Size(528, 140);

@@ -64,12 +64,12 @@ namespace AKUZ.Client
                                     new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual),
                                     new Criteria(ConditionType.Or)
                                         {
-                                            new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterThan),
+                                            new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.Greater),
                                             new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null))
                                         },
                                     new Criteria(ConditionType.Or)
                                         {
-                                            new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterThan),
+                                            new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.Greater),
                                             new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null))
                                         },
                                     new Criteria(ConditionType.Or)
@@ -189,7 +189,7 @@ namespace AKUZ.Client
             // A reference is valid when it began on or before the recipe date and either has no
             // end date or ends after that date. The end day itself is excluded.
             filter.Add(new Criterion(PATIENT_REFERENCE.siaDateBegin, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual) );
-            filter.Add(new Criteria(ConditionType.Or) { new Criterion(PATIENT_REFERENCE.siaDateEnd,new ConstOperand(null)), new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(Recipe.RecipeDate.Value),CriterionOperator.GreaterThan) });
+            filter.Add(new Criteria(ConditionType.Or) { new Criterion(PATIENT_REFERENCE.siaDateEnd,new ConstOperand(null)), new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(Recipe.RecipeDate.Value),CriterionOperator.Greater) });
             // Only references of the SnowsBenefit type can back a prescription.
             filter.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)TypeOfReference.SnowsBenefit, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
             // When a benefit is already set, the list is narrowed to references for that benefit
@@ -388,7 +388,7 @@ namespace AKUZ.Client
                 {
                     // PreferThis keeps the recipe's own non-empty values and takes the rest from
                     // the stock result.
-                    Recipe.MergeFrom(res, MergeOverwriteMode.PreferThis);
+                    Recipe.MergeFrom(res, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     // The merge can replace referenced objects, so their data is reloaded before
                     // the dependent boxes are refreshed.

@@ -103,7 +103,7 @@ namespace AKUZ.Client
               CriterionChildExists c2 = new CriterionChildExists();
               c2.Path = new PriteTra.Expression.Path(DRUG_KEK_RESULT.sicDrugKekResultMedicamentss);
               c2.EntityName = "AKUZ.DRUG_KEK_RESULT_MEDICAMENTS";
-              Criteria c3 = new Criteria(ConditionType.OR);
+              Criteria c3 = new Criteria(ConditionType.Or);
               // With a trade name, protocols match by its MNN or by the trade name itself; with
               // only an MNN, they match by that MNN directly or through any trade name carrying
               // it.
@@ -119,7 +119,7 @@ namespace AKUZ.Client
               CriterionChildExists c2 = new CriterionChildExists();
               c2.Path = new PriteTra.Expression.Path(DRUG_KEK_RESULT.sicDrugKekResultMedicamentss);
               c2.EntityName = "AKUZ.DRUG_KEK_RESULT_MEDICAMENTS";
-              Criteria c3 = new Criteria(ConditionType.OR);
+              Criteria c3 = new Criteria(ConditionType.Or);
               c3.Add(new Criterion(new PriteTra.Expression.Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCMnn), new BaseObjectOperand(this.Recipe.CMnn)));
               c3.Add(new Criterion(new PriteTra.Expression.Path(DRUG_KEK_RESULT_MEDICAMENTS.sipCTrn, C_TRN.sipCMnn), new BaseObjectOperand(this.Recipe.CMnn)));
               c2.Condition = c3;
@@ -152,7 +152,7 @@ namespace AKUZ.Client
           if (o[p] != null)
           {
             RECIPE_GENERAL s = (RECIPE_GENERAL)o[p];
-            this.Recipe.MergeFrom(s, MergeOverwriteMode.Force);
+            this.Recipe.MergeFrom(s, MergeOverwriteMode.Overwrite);
             SetDirty();
             VKLinkLabel.Enabled = !ForceReadOnly && this.Recipe.ProtokolKek.Value;
           }

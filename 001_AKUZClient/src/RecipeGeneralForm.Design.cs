@@ -1482,7 +1482,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DnevnayaDozaPanel);
             this.Controls.Add(this.TrnPanel);
             this.Controls.Add(this.MnnPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.Queued;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(558, 470);
             this.MinimumSize = new System.Drawing.Size(558, 470);
             this.Name = "RecipeGeneralForm";

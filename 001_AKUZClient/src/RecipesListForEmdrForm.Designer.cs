@@ -91,7 +91,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.CreateSendEmdrButton);
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.OnShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(882, 518);
             this.Name = "RecipesListForEmdrForm";
             this.Size = new System.Drawing.Size(882, 518);

@@ -55,7 +55,7 @@ namespace AKUZ.Client
                 .Add(new Criterion(QUOTA_RULE.siaIsActive, new ConstOperand(true)))
                 .Add(new Criteria(ConditionType.Or)
                     .Add(new Criterion(QUOTA_RULE.siaDateEnd, new ConstOperand(null)))
-                    .Add(new Criterion(QUOTA_RULE.siaDateEnd, new ParamHolderParam(PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.GreaterEquals)));
+                    .Add(new Criterion(QUOTA_RULE.siaDateEnd, new ParamHolderParam(PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEqual)));
             regCommands.AddToMenu(
                 ProcessCommand.CreateOpenListCommand(quotaParameters));
 
@@ -64,7 +64,7 @@ namespace AKUZ.Client
                 new PriteTra.Common.UI.StandardListFormParameters()
                 {
                     Caption = "Группы записи",
-                    Entity = RESOURCE_GROUP_RECORD.EntityName,
+                    Entity = RESOURCE_GROUP_RECORD._Entity,
                     MultiSelect = false,
                     HiddenFilterLexem = AdministratorClientModule.IsLoaded() ? null :
                         new Criterion(RESOURCE_GROUP_RECORD.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain))
@@ -96,7 +96,7 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-                RESOURCE_SCHEDULE.EntityName));
+                RESOURCE_SCHEDULE._Entity));
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
@@ -124,7 +124,7 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-               RESOURCE_GROUP_RECORD.EntityName));
+               RESOURCE_GROUP_RECORD._Entity));
 
             result.Add(new ProcessKey(
                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
@@ -320,7 +320,7 @@ namespace AKUZ.Client
         {
             // Schedule items are opened at the Pre stage, so this form comes before any later
             // handler. In the registry context no form is added here.
-            if (stage == PriteTra.Common.NotifyStage.Pre && process.Name == PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName)
+            if (stage == PriteTra.Common.NotifyStage.Before && process.Name == PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName)
             {
                 IForm form = null;
                 var context = process.GetParameter("Context") as string;
@@ -374,7 +374,7 @@ namespace AKUZ.Client
         /// </summary>
         public static void PreparePostForm(BaseObject bo, out IForm form)
         {
-            form = new SpecialistPostForm(bo.Description.Name == POST.EntityName ? 
+            form = new SpecialistPostForm(bo.Description.Name == POST._Entity ? 
                 SpecialistPostForm.ResourceType.Doctor : 
                 SpecialistPostForm.ResourceType.Worker);
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VCLib.WinForms;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using AKUZ.Entities;
 using AKUZ.Common;
 using AKUZ.Aids;

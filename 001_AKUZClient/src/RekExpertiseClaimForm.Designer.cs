@@ -122,7 +122,7 @@ namespace AKUZ.Client
             this.BeginTimeVCLibDateBox.ButtonVisible = false;
             this.BeginTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HoursAndMinutes;
+            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVCLibDateBox.Location = new System.Drawing.Point(234, 7);
             this.BeginTimeVCLibDateBox.Name = "BeginTimeVCLibDateBox";
             this.BeginTimeVCLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -270,7 +270,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AnnotationTextBox);
             this.Controls.Add(this.ConclusionTextBox);
             this.Controls.Add(this.ExpertiseResultDescrDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(679, 479);
             this.MinimumSize = new System.Drawing.Size(679, 479);
             this.Name = "RekExpertiseClaimForm";

@@ -112,7 +112,7 @@ namespace AKUZ.Client
             this.BeginTimeVCLibDateBox.ButtonVisible = false;
             this.BeginTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHColonMM;
+            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVCLibDateBox.Location = new System.Drawing.Point(234, 7);
             this.BeginTimeVCLibDateBox.Name = "BeginTimeVCLibDateBox";
             this.BeginTimeVCLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AnnotationTextBox);
             this.Controls.Add(this.ConclusionTextBox);
             this.Controls.Add(this.ExpertiseResultDescrDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchNeedsConfirm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(679, 432);
             this.MinimumSize = new System.Drawing.Size(679, 432);
             this.Name = "RekExpertiseDocForm";

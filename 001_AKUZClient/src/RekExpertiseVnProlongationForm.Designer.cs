@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.BeginTimeVCLibDateBox.ButtonVisible = false;
             this.BeginTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeShort;
+            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVCLibDateBox.Location = new System.Drawing.Point(180, 7);
             this.BeginTimeVCLibDateBox.Name = "BeginTimeVCLibDateBox";
             this.BeginTimeVCLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -255,7 +255,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BeginTimeLabel);
             this.Controls.Add(this.ExpertiseTypeLabel);
             this.Controls.Add(this.ExpertiseTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(679, 327);
             this.MinimumSize = new System.Drawing.Size(679, 327);
             this.Name = "RekExpertiseVnProlongationForm";

@@ -61,7 +61,7 @@ namespace AKUZ.Client
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.RekSocialStatusLabel);
       this.Controls.Add(this.RekSocialStatusVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnEntry;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(490, 29);
       this.MinimumSize = new System.Drawing.Size(490, 29);
       this.Name = "RekRefferalLinkStatusForm";

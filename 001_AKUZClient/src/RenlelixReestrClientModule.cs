@@ -43,7 +43,7 @@ namespace AKUZ.Client
             args = new StandardListFormParameters()
             {
                 Caption = "Счета-реестры",
-                Entity = RENLELIX_REESTR_MAIN.EntityName,
+                Entity = RENLELIX_REESTR_MAIN._Entity,
                 HiddenFilterLexem = new Criterion(AKUZ.Entities.RENLELIX_REESTR_MAIN.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)),
                 MultiSelect = false
             };
@@ -58,7 +58,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> l = base.GetProcessKeys();
 
-            l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_MAIN.EntityName));
+            l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_MAIN._Entity));
             l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_ITEM.EntityName));
       
             return l;
@@ -72,7 +72,7 @@ namespace AKUZ.Client
             // form, so the dispatch relies only on the keys listed in GetProcessKeys.
             switch (obj.Description.Name)
             {
-                case RENLELIX_REESTR_MAIN.EntityName:
+                case RENLELIX_REESTR_MAIN._Entity:
                     {
                         // A new register is bound to the current facility, so it passes the same
                         // filter as the list.

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             contractHidden.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.LessOrEqual));
             // Despite its name, this group is an OR. A contract is current when it has not
             // finished yet or has no finish date at all.
-            Criteria and = new Criteria(ConditionType.OR);
+            Criteria and = new Criteria(ConditionType.Or);
             and.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
             and.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
             contractHidden.Add(and);

@@ -297,7 +297,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TableLayoutPanel);
             this.Controls.Add(this.CalculateRestButton);
             this.Controls.Add(this.OverRequestLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(707, 216);
             this.Name = "RequestCatalogPreviewForm";
             this.Size = new System.Drawing.Size(707, 216);

@@ -824,8 +824,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.menuStrip1);
-            this.FetchMode = PriteTra.UI.FetchMode.DefaultDetailLevel;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(955, 563);
             this.MinimumSize = new System.Drawing.Size(955, 563);
             this.Name = "RequestResultInputForm";

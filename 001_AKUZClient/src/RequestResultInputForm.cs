@@ -380,7 +380,7 @@ namespace AKUZ.Client
             {
                 // Union merges the clone back into the request. This differs from the Overwrite
                 // merge used for recommendations and signing data.
-                RequestResult.MergeFrom(clone, MergeOverwriteMode.Union, null);
+                RequestResult.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
             }

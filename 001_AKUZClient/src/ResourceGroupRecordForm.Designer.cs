@@ -210,7 +210,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResourceGroupRecordDivisionLinksLabel);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.ResourceGroupRecordSpecialityLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ImmediatelyAfterFormCreate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(467, 382);
             this.Name = "ResourceGroupRecordForm";
             this.Size = new System.Drawing.Size(467, 382);

@@ -82,7 +82,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.RemovingReasonComboBoxTbl);
             this.Controls.Add(this.CloseDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(419, 106);
             this.MinimumSize = new System.Drawing.Size(419, 106);
             this.Name = "RnbCancelStatcontrolForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
 			// условие выборки
 			PriteTra.Expression.Criteria criteria = new PriteTra.Expression.Criteria();
 			//все маршруты по выбранному ЛПУ
-			PriteTra.Expression.Criteria subcriteria = new PriteTra.Expression.Criteria(ConditionType.OR);
+			PriteTra.Expression.Criteria subcriteria = new PriteTra.Expression.Criteria(ConditionType.Or);
 			// A route matches if its LPU link equals either of these two operands.
 			subcriteria.Add(new PriteTra.Expression.Criterion(
 				new Path(ROUTE_DICTIONARY.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN")));
@@ -92,7 +92,7 @@ namespace AKUZ.Client
 			critchildexits.Condition = new Criterion(
 				new Path(ROLE_ROUTE_POINT_LINK.sipRoles),
 				new LexemList(qvCurrentRole),
-				CriterionOperator.IN);
+				CriterionOperator.In);
 			criteria.Add(critchildexits);			
 			// Stage index and stage role links are fetched here because the loop below reads them
 			// from the result.

@@ -1140,7 +1140,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.EntryGroupBox);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(503, 675);
             this.MinimumSize = new System.Drawing.Size(503, 528);
             this.Name = "RouteToDoctorInspectionForm";

@@ -953,7 +953,7 @@ namespace AKUZ.Client
             ROUTE_RECORD rr = (ROUTE_RECORD)RouteToDoctorInspection.Clone();
             if (VCLib.Client.AdministratorClientModule.CreateDocumentList(rr.RouteRecordFiles).Count > 0)
             {
-                RouteToDoctorInspection.MergeFrom(rr, MergeOverwriteMode.MergeNotEdited, null);
+                RouteToDoctorInspection.MergeFrom(rr, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 FilesListView.RefreshData();
             }
@@ -1302,7 +1302,7 @@ namespace AKUZ.Client
             ProcessOutput output = p.Run();
             if (output[p] != null)
             {
-                RouteToDoctorInspection.MergeFrom(rrCloned, MergeOverwriteMode.MergeNotEdited, null);
+                RouteToDoctorInspection.MergeFrom(rrCloned, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
             }
             IclResearchsListView.RefreshData();
@@ -1356,7 +1356,7 @@ namespace AKUZ.Client
             ROUTE_RECORD result = PriteTra.Processes.UI.OpenFormProcess.Run(DataObjectAtPath.Clone(), true, RouteRemoteEntryFormType, this) as ROUTE_RECORD;
             if (result != null)
             {
-                RouteToDoctorInspection.MergeFrom(result, MergeOverwriteMode.MergeNotEdited, null);
+                RouteToDoctorInspection.MergeFrom(result, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
             }
         }

@@ -1114,7 +1114,7 @@ namespace AKUZ.Client
             SubCriteria1.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.sipPerformerLpu,
                                         AKUZ.Entities.LPU_MAIN.siaCode), new ConstOperand(AKUZ.Entities.LocalConfiguration.LpuMain.Code.Value)));
             SubCriteria.Add(SubCriteria1);
-            SubCriteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.like));
+            SubCriteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.Like));
             link.PreferredFilter = SubCriteria;
         }
 

@@ -730,7 +730,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectFromServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(502, 648);
             this.MinimumSize = new System.Drawing.Size(502, 648);
             this.Name = "RouteToOperationForm";

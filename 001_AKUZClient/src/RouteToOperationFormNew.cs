@@ -165,7 +165,7 @@ namespace AKUZ.Client
                 Criteria researchDateCriteria = new Criteria(ConditionType.Or);
                 // A service still counts while its end date lies after today's date. The second
                 // criterion lets through division services that have no end date at all.
-                researchDateCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.More));
+                researchDateCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
                 researchDateCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.siaDateEnd), new ConstOperand(null)));
                 outerCriteria.Add(researchDateCriteria);
 
@@ -294,7 +294,7 @@ namespace AKUZ.Client
 							ANDCriteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 							ORCriteria_1.Add(ANDCriteria_);
 							Criteria ANDCriteria_1 = new Criteria();
-							ANDCriteria_1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.MoreOrEqual));
+							ANDCriteria_1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 							ANDCriteria_1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 							ORCriteria_1.Add(ANDCriteria_1);
 							criteria_.Add(ORCriteria_1);
@@ -546,7 +546,7 @@ namespace AKUZ.Client
             var changed = clonedRouteOper != null;
             if (changed)
             {
-                RouteToOperation.MergeFrom(clonedRouteOper, MergeOverwriteMode.OverwriteAll);
+                RouteToOperation.MergeFrom(clonedRouteOper, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -723,7 +723,7 @@ namespace AKUZ.Client
 			    operation = process.Run()["UIProcessParameters.DefaultResult"] as SURGICAL_OPERATION;
                 if (operation != null)
                 {
-                    RouteToOperation.MergeFrom(newRouteToOperation, MergeOverwriteMode.OverwriteAll);
+                    RouteToOperation.MergeFrom(newRouteToOperation, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -801,7 +801,7 @@ namespace AKUZ.Client
             searchCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipOperationRoomLinkDivision, OPERATION_ROOM_LINK_DIVISION.sipDivision,DIVISION.siaDivisionID), new ConstOperand(RouteToOperation.RoutingDivision.DivisionID.Value)));
             searchCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService,DIVISION_SERVICE.sipStructureBed), new BaseObjectOperand(RouteToOperation.StructureBed)));
             var durCriteria = new Criteria(ConditionType.Or);
-            durCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService, DIVISION_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.More));
+            durCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService, DIVISION_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             durCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService, DIVISION_SERVICE.siaDateEnd), new ConstOperand(null)));
             searchCriteria.Add(durCriteria);
             criterion.Condition = searchCriteria;
@@ -849,7 +849,7 @@ namespace AKUZ.Client
                 var form = OpenFormProcess.Run(new OperationProtocolDashForm(){DataObject = protocol, SchemaComponent = UIHelper.GetSchemaComponent(this) }, true, Context, this) as OPERATION_PROTOCOL;
                 if (form != null)
                 {
-                    RouteToOperation.MergeFrom(newRouteToOperation, MergeOverwriteMode.OverwriteAll);
+                    RouteToOperation.MergeFrom(newRouteToOperation, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -945,7 +945,7 @@ namespace AKUZ.Client
                        }
 
                    }
-                    RouteToOperation.MergeFrom(cancelOperation, MergeOverwriteMode.OverwriteAll);
+                    RouteToOperation.MergeFrom(cancelOperation, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                     return;
@@ -1002,7 +1002,7 @@ namespace AKUZ.Client
                     {
                         foreach (MEDICAL_RECORD_RELATIONSHIP item in editCancelOperation)
                         {
-                            RouteToOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.OverwriteAll);
+                            RouteToOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.Overwrite);
                         }
                         SetDirty();
                         RefreshData();
@@ -1040,7 +1040,7 @@ namespace AKUZ.Client
                     new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords)) as HOLD_OPERATION;
                 if (newhold != null)
                 {
-                    handleOperation.MergeFrom(cancelOperation, MergeOverwriteMode.OverwriteAll);
+                    handleOperation.MergeFrom(cancelOperation, MergeOverwriteMode.Overwrite);
                     handleOperation.AmbulanceEvent.AmbulanceRecords.Add(newhold);
                     SetDirty();
                     RefreshData();
@@ -1068,7 +1068,7 @@ namespace AKUZ.Client
                     {
                         foreach (MEDICAL_RECORD_RELATIONSHIP item in editCancelOperation)
                         {
-                            handleOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.OverwriteAll);
+                            handleOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.Overwrite);
                         }
                         SetDirty();
                         RefreshData();
@@ -1145,7 +1145,7 @@ namespace AKUZ.Client
             cost.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Subtraction);
             cost.Operand1 = new Path(MEDICAL_SERVICE.sichPayType);
             cost.Operand2 = new ConstOperand(1);
-            searchCriteria.Add(new Criterion(cost, new ConstOperand(0), CriterionOperator.More));
+            searchCriteria.Add(new Criterion(cost, new ConstOperand(0), CriterionOperator.Greater));
             var cortath = new Criteria(ConditionType.Or);
             var criteria = new Criteria(ConditionType.And);
 
@@ -1293,7 +1293,7 @@ namespace AKUZ.Client
             var result = process.Run()[process];
             if (result!=null)
             {
-                RouteToOperation.MergeFrom(newrouteToOperation, MergeOverwriteMode.OverwriteAll);
+                RouteToOperation.MergeFrom(newrouteToOperation, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

@@ -16,7 +16,7 @@ using VCLib.Common.UI;
 using VCLib.Entities;
 using System.Drawing.Printing;
 using VCLib.Common.Formatters;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using AKUZ.Client.ARM.MedReg;
 namespace AKUZ.Client
 {

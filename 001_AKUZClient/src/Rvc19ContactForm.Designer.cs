@@ -53,7 +53,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.contactAKUZMaskedTextBox);
             this.Controls.Add(this.contact_typeLabel);
             this.Controls.Add(this.contact_typeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.BySearchOnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(228, 59);
             this.MinimumSize = new System.Drawing.Size(228, 59);
             this.Name = "Rvc19ContactForm";

@@ -135,7 +135,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.issued_byDbcTextBox);
             this.Controls.Add(this.date_beginLabel);
             this.Controls.Add(this.date_beginVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.BySearchOnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(430, 132);
             this.Name = "Rvc19DocumentForm";
             this.Size = new System.Drawing.Size(430, 132);

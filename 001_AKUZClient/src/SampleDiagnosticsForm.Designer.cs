@@ -111,8 +111,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.CodeLabel);
             this.Controls.Add(this.CodeDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OK;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(366, 286);
             this.MinimumSize = new System.Drawing.Size(366, 286);
             this.Name = "SampleDiagnosticsForm";

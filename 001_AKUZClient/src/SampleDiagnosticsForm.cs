@@ -51,7 +51,7 @@ namespace AKUZ.Client
             {                           
                 // Brings the new link into the live object, then marks the form unsaved and
                 // reloads the list.
-                this.SampleDiagnostics.MergeFrom(TmpSample, MergeOverwriteMode.Incremental, null);
+                this.SampleDiagnostics.MergeFrom(TmpSample, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.MedicamentListView.RefreshData();
             }

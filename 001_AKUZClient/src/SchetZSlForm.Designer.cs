@@ -757,7 +757,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.INVAKUZNumBox);
             this.Controls.Add(this.MSELabel);
             this.Controls.Add(this.MSEAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Record;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "SchetZSlForm";
             this.Size = new System.Drawing.Size(994, 403);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -755,8 +755,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DOSTLabel);
             this.Controls.Add(this.DOSTDbcTextBox);
             this.Controls.Add(this.DR_PLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NONE;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AUTO_COMMIT;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(876, 587);
             this.MinimumSize = new System.Drawing.Size(876, 587);
             this.Name = "SchetZap66Form";

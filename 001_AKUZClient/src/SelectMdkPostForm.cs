@@ -202,7 +202,7 @@ namespace AKUZ.Client
                     {
                         // ForceOverwrite copies the clone's new MdkPost link and the added
                         // diagnosis specialist onto the original Task.
-                        Task.MergeFrom(newTask, MergeOverwriteMode.ForceOverwrite);
+                        Task.MergeFrom(newTask, MergeOverwriteMode.Overwrite);
 
                         DiscardData = false;
                         PriteTra.Processes.UI.CloseFormProcess.Run(this, false);

@@ -98,7 +98,7 @@ namespace AKUZ.Client
             this.CreateDateVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.CreateDateVCLibDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.CreateDateVCLibDateBox.ForceReadOnly = true;
-            this.CreateDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DATETIME;
+            this.CreateDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.CreateDateVCLibDateBox.Location = new System.Drawing.Point(162, 148);
             this.CreateDateVCLibDateBox.Name = "CreateDateVCLibDateBox";
             this.CreateDateVCLibDateBox.Size = new System.Drawing.Size(120, 20);
@@ -133,7 +133,7 @@ namespace AKUZ.Client
             this.ModifyDateVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ModifyDateVCLibDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.ModifyDateVCLibDateBox.ForceReadOnly = true;
-            this.ModifyDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DATETIME;
+            this.ModifyDateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ModifyDateVCLibDateBox.Location = new System.Drawing.Point(147, 50);
             this.ModifyDateVCLibDateBox.Name = "ModifyDateVCLibDateBox";
             this.ModifyDateVCLibDateBox.Size = new System.Drawing.Size(141, 20);
@@ -219,7 +219,7 @@ namespace AKUZ.Client
             this.ErrorDateVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ErrorDateVcLibDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.ErrorDateVcLibDateBox.ForceReadOnly = true;
-            this.ErrorDateVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DATETIME;
+            this.ErrorDateVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ErrorDateVcLibDateBox.Location = new System.Drawing.Point(147, 155);
             this.ErrorDateVcLibDateBox.Name = "ErrorDateVcLibDateBox";
             this.ErrorDateVcLibDateBox.Size = new System.Drawing.Size(141, 20);
@@ -311,7 +311,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CreateDateVCLibDateBox);
             this.Controls.Add(this.SendStatusLabel);
             this.Controls.Add(this.SendStatusDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.EMPTY;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(501, 499);
             this.Name = "SendingDnForm";
             this.Size = new System.Drawing.Size(501, 499);

@@ -134,8 +134,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ServiceLinkBox);
 			this.Controls.Add(this.AgeGroupVCLibLinkBox);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.SaveNew;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.LeaveOpen;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(473, 107);
 			this.MinimumSize = new System.Drawing.Size(473, 107);
 			this.Name = "ServiceCostForm";

@@ -348,11 +348,11 @@ namespace AKUZ.Client
                 {
                     { MOVEMENTS_DIVISION_CARD.sipDivision, division },
                     { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile },
-                    { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
-                    new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                    { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
+                    new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                     {
                         { MOVEMENTS_DIVISION_CARD.siaRealDateOut, null },
-                        { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                        { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater }
                     }
                 },
                 ReturnAttributes = new PriteTra.Expression.PathsCollection
@@ -379,15 +379,15 @@ namespace AKUZ.Client
             PriteTra.Expression.Criteria criteria1Men = new PriteTra.Expression.Criteria()
             {
                                     { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex), enumholder["Sex", 1]},
-                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-60), PriteTra.Expression.CriterionOperator.cLess }
+                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-60), PriteTra.Expression.CriterionOperator.Less }
             };
             PriteTra.Expression.Criteria criteria2Men = new PriteTra.Expression.Criteria()
             {
                                     { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex), enumholder["Sex", 2]},
-                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-55), PriteTra.Expression.CriterionOperator.cLess }
+                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-55), PriteTra.Expression.CriterionOperator.Less }
             };
 
-            PriteTra.Expression.Criteria criteria1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+            PriteTra.Expression.Criteria criteria1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                 {
                     criteria1Men,
                     criteria2Men
@@ -398,15 +398,15 @@ namespace AKUZ.Client
             PriteTra.Expression.Criteria criteria3Men = new PriteTra.Expression.Criteria()
             {
                                     { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex), enumholder["Sex", 1]},
-                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-60), PriteTra.Expression.CriterionOperator.cLess }
+                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-60), PriteTra.Expression.CriterionOperator.Less }
             };
             PriteTra.Expression.Criteria criteria4Men = new PriteTra.Expression.Criteria()
             {
                                     { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSex), enumholder["Sex", 2]},
-                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-55), PriteTra.Expression.CriterionOperator.cLess }
+                                    { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-55), PriteTra.Expression.CriterionOperator.Less }
             };
 
-            PriteTra.Expression.Criteria criteria2 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+            PriteTra.Expression.Criteria criteria2 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
             {
                 criteria3Men,
                 criteria4Men
@@ -428,14 +428,14 @@ namespace AKUZ.Client
                         EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD",
                         Condition = new PriteTra.Expression.Criteria()
                         {
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 { MOVEMENTS_DIVISION_CARD.siaRealDateOut, null},
-                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater }
                             },
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                         },
@@ -448,8 +448,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeIn, 2, true },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -462,8 +462,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeIn, 2, true },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
                             { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.sichLocation), 1}
                         },
                         Value = new PriteTra.Expression.Count()
@@ -477,9 +477,9 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeIn, 2, true },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
-                            { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-17), PriteTra.Expression.CriterionOperator.cGreater }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
+                            { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), BeginDateTime.AddYears(-17), PriteTra.Expression.CriterionOperator.Greater }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -493,8 +493,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeIn, 2, true},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -507,8 +507,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeIn, 2},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -521,8 +521,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 1},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -534,13 +534,13 @@ namespace AKUZ.Client
                         {
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 3},
                                 { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 7}
                             },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -553,8 +553,8 @@ namespace AKUZ.Client
                             criteria2,
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -567,8 +567,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 7},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -581,8 +581,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 6},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -595,9 +595,9 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 6},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
-                            { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-17), PriteTra.Expression.CriterionOperator.cGreater }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
+                            { new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), EndDateTime.AddYears(-17), PriteTra.Expression.CriterionOperator.Greater }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -611,8 +611,8 @@ namespace AKUZ.Client
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
                             { MOVEMENTS_DIVISION_CARD.sichMovementTypeOut, 6},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.cGreater },
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, BeginDateTime, PriteTra.Expression.CriterionOperator.Greater },
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -622,14 +622,14 @@ namespace AKUZ.Client
                         EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD",
                         Condition = new PriteTra.Expression.Criteria()
                         {
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 { MOVEMENTS_DIVISION_CARD.siaRealDateOut, null},
-                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Greater }
                             },
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -640,14 +640,14 @@ namespace AKUZ.Client
                         Condition = new PriteTra.Expression.Criteria()
                         {
                             criteria2,
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 { MOVEMENTS_DIVISION_CARD.siaRealDateOut, null},
-                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                                { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Greater }
                             },
                             { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                             { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess }
+                            { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less }
                         },
                         Value = new PriteTra.Expression.Count()
                     },
@@ -661,14 +661,14 @@ namespace AKUZ.Client
                             Path = new PriteTra.Expression.Path(ACCOMPANY.sipMovement, MOVEMENT.sicMovementsDivisionCards),
                             Condition = new PriteTra.Expression.Criteria()
                             {
-                                new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                                new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                                 {
                                     { MOVEMENTS_DIVISION_CARD.siaRealDateOut, null},
-                                    { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                                    { MOVEMENTS_DIVISION_CARD.siaRealDateOut, EndDateTime, PriteTra.Expression.CriterionOperator.Greater }
                                 },
                                 { MOVEMENTS_DIVISION_CARD.sipDivision, division},
                                 { MOVEMENTS_DIVISION_CARD.sipStructureBed, profile},
-                                { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
+                                { MOVEMENTS_DIVISION_CARD.siaRealDateIn, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
                             }
                         },
                         Value = new PriteTra.Expression.Count()
@@ -740,11 +740,11 @@ namespace AKUZ.Client
                 {
                     { new PriteTra.Expression.Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipStructureBed), profile},
                     { new PriteTra.Expression.Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipDivision), division },
-                    { AMOUNT_BED.siaDateBegin, EndDateTime, PriteTra.Expression.CriterionOperator.cLess },
-                new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.cOr)
+                    { AMOUNT_BED.siaDateBegin, EndDateTime, PriteTra.Expression.CriterionOperator.Less },
+                new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                 {
                         { AMOUNT_BED.siaDateEnd, null },
-                        { AMOUNT_BED.siaDateEnd, EndDateTime, PriteTra.Expression.CriterionOperator.cGreater }
+                        { AMOUNT_BED.siaDateEnd, EndDateTime, PriteTra.Expression.CriterionOperator.Greater }
                 }
 
             }

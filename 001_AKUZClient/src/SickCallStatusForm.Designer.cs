@@ -647,7 +647,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.DistanceSickLeaveDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Relay;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(619, 475);
             this.MinimumSize = new System.Drawing.Size(619, 475);
             this.Name = "SickCallStatusForm";

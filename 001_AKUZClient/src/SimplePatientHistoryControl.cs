@@ -142,10 +142,10 @@ namespace AKUZ.Client
                 amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
                 // StepAs narrows the records collection to one subtype so that attributes only
                 // that subtype has can be named.
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_EXAMINATION.siaExaminationDate));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), AMBULANCE_CARD_RECORD.siaPostingDate));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
                 amEvent.Fetch(false);
                 foreach (AMBULANCE_CARD_RECORD amRecord in amEvent.AmbulanceRecords)
                 {
@@ -239,15 +239,15 @@ namespace AKUZ.Client
                 amEvent.FetchAttributes.Add(new Path(EVENT_BASE.siaEventDate));
                 amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, MEDICAL_RECORD.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaShortName));
                 amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_EXAMINATION.siaExaminationDate)); 
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_EXAMINATION.siaMkb));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), DIAGNOSTICS_RESULTS.siaMkb));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), DIAGNOSTICS_RESULTS.siaDiagnosis));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), MEDICAL_RECORD.siaDiagOsn));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), AMBULANCE_CARD_RECORD.siaPostingDate));
-                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS.EntityName), MEDICAL_RECORD.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaShortName));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate)); 
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaMkb));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.siaMkb));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.siaDiagnosis));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.siaDiagOsn));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
+                amEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaShortName));
                 amEvent.Fetch(false);
                 foreach (AMBULANCE_CARD_RECORD amRecord in amEvent.AmbulanceRecords)
                 {
@@ -433,7 +433,7 @@ namespace AKUZ.Client
             string rez = String.Empty;
             if (cachedMKB == null)
             {
-                Query q = new Query(MKB.EntityName);
+                Query q = new Query(MKB._Entity);
                 q.ReturnAttributes.Add(MKB.siaMCBCode);
                 q.ReturnAttributes.Add(MKB.siaName);
                 cachedMKB = q.Run();

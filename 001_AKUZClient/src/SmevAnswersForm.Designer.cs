@@ -125,8 +125,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateVCLibDateBox);
             this.Controls.Add(this.MessageTypeLabel);
             this.Controls.Add(this.MessageTypeDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Immediately;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(644, 329);
             this.Name = "SmevAnswersForm";
             this.Size = new System.Drawing.Size(644, 329);

@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReasonDbcTextBox);
             this.Controls.Add(this.SymptomsLabel);
             this.Controls.Add(this.SymptomsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Stored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 171);
             this.MinimumSize = new System.Drawing.Size(490, 171);
             this.Name = "SportOvertrainingForm";

@@ -135,7 +135,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.SportsCompetitionsLabel);
             this.Controls.Add(this.SportsCompetitionsVCLibLinkBox);
             this.Controls.Add(this.CompetitionPartitionDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Stored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(497, 143);
             this.MinimumSize = new System.Drawing.Size(497, 143);
             this.Name = "SportsControlCardCompetitionForm";

@@ -854,7 +854,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RecordDateLabel);
             this.Controls.Add(this.RecordDateVCLibDateBox);
             this.Controls.Add(this.RecordTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(899, 522);
             this.Name = "SportsControlCardForm";
             this.Size = new System.Drawing.Size(919, 522);

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             // The filter keeps only ambulance events whose type is AKUZ.SPORT_EXAMINATION_BASE.
             // The item-activate handler depends on this when it casts the selected object to
             // SPORT_EXAMINATION_BASE.
-            crit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.SPORT_EXAMINATION_BASE"), CriterionOperator.cpEquals));
+            crit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.SPORT_EXAMINATION_BASE"), CriterionOperator.Equal));
             // The second criterion tests the route map of each examination against an AKUZ.ANKETA
             // operand. StepAs narrows the path to the examination type before silRouteMap is read.
             crit.Add(new Criterion(new Path(new StepAs("AKUZ.SPORT_EXAMINATION_BASE"), EXAMINATION_BASE.silRouteMap), new BaseObjectOperand("AKUZ.ANKETA", null, null), true));

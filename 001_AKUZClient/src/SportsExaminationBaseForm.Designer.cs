@@ -166,7 +166,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.ExaminationPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.Online;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(917, 602);
             this.MinimumSize = new System.Drawing.Size(917, 602);
             this.Name = "SportsExaminationBaseForm";

@@ -185,7 +185,7 @@ namespace AKUZ.Client
 		{
 			switch (bo.DataName)
 			{
-				case AMBULANCE_CARD.EntityName:
+				case AMBULANCE_CARD._Entity:
 					{
 						// The attach command is offered only for lists opened with a context
 						// starting with this prefix.
@@ -195,7 +195,7 @@ namespace AKUZ.Client
 						}
 						break;
 					}
-				case EVVEVIK_DISP_PATIENT.EntityName:
+				case EVVEVIK_DISP_PATIENT._Entity:
 					{
 						// Removes the "Новый" command from this entity's menus.
 						collection.RemoveByName("Новый");
@@ -214,7 +214,7 @@ namespace AKUZ.Client
 		{
 			// CustomObject must hold a StateStruct, otherwise the cast throws.
 			StateStruct state = (StateStruct)listParameters.CustomObject;
-			AKUZ.Entities.STATE stateBO = (AKUZ.Entities.STATE)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.STATE.EntityName, state.StateID);
+			AKUZ.Entities.STATE stateBO = (AKUZ.Entities.STATE)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.STATE._Entity, state.StateID);
 			stateBO.FetchAttributes = new PathsCollection();
 			stateBO.FetchAttributes.Add(new Path(AKUZ.Entities.STATE.siaCriteria));
 			stateBO.FetchAttributes.Add(new Path(AKUZ.Entities.STATE.siaAddressCriteria));
@@ -260,7 +260,7 @@ namespace AKUZ.Client
 					critsForDistrictNotContainsPatient.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID) { OwnerQueryLevel = 2 },
 																		 new Path(PATIENT.siaPatientID)));
 					QueryValue qSubQuery = new QueryValue();
-					qSubQuery.EntityName = PATIENT.EntityName;
+					qSubQuery.EntityName = PATIENT._Entity;
 					qSubQuery.Top = 1;
 					qSubQuery.Condition = critsForDistrictNotContainsPatient;
 					qSubQuery.Value = new Path(PATIENT.siaPatientID);
@@ -270,7 +270,7 @@ namespace AKUZ.Client
 					
 					// Not = true keeps cards whose patient is absent from that subquery, that is,
 					// patients living outside the district.
-					setFilter = new CriterionExists(PATIENT.EntityName, subCrit) { Not = true, Top = -1 };
+					setFilter = new CriterionExists(PATIENT._Entity, subCrit) { Not = true, Top = -1 };
 					
 					listParameters.PreferedFilterLexem = setFilter;
 				}
@@ -281,7 +281,7 @@ namespace AKUZ.Client
 					critsForDistrictContainsPatient.Add(((ICloneable)addLexem).Clone() as ILexem);
 					critsForDistrictContainsPatient.Add(new Criterion(new Path(PATIENT.siaPatientID),
 					                                                    new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID) { OwnerQueryLevel = 1 }));
-					setFilter = new CriterionExists(PATIENT.EntityName, critsForDistrictContainsPatient) { Top = -1 };
+					setFilter = new CriterionExists(PATIENT._Entity, critsForDistrictContainsPatient) { Top = -1 };
 					
 					listParameters.PreferedFilterLexem = setFilter;
 				}

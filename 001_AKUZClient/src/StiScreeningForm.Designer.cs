@@ -94,8 +94,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OutcomeDbcTextBox);
 			this.Controls.Add(this.SurveyTypeLabel);
 			this.Controls.Add(this.SurveyTypeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Read;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DoNotSaveEditOnExit;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(341, 120);
 			this.MinimumSize = new System.Drawing.Size(341, 120);
 			this.Name = "StiScreeningForm";

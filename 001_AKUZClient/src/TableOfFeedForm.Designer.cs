@@ -180,8 +180,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StartDateVCLibDateBox);
 			this.Controls.Add(this.EndDateLabel);
 			this.Controls.Add(this.EndDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ControlLock;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAndKeepLock;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(406, 159);
 			this.MinimumSize = new System.Drawing.Size(406, 159);
 			this.Name = "TableOfFeedForm";

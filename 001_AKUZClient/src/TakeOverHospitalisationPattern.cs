@@ -16,7 +16,7 @@ using AKUZ.Common;
 using PriteTra.Common;
 using PriteTra.Expression;
 using AKUZ.Client.Processes;
-using UpperMenuActions;
+using static AKUZ.Client.UpperMenuActions;
 using AKUZ.Client;
 
 

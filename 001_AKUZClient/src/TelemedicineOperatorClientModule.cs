@@ -67,7 +67,7 @@ namespace AKUZ.Client
                 StandardListFormParameters args = new StandardListFormParameters();
                 args.Caption = "Обращения по телеконсультации(регион)";
                 args.Context = Context;
-                args.Entity = REMOTE_DIRECTION.EntityName;
+                args.Entity = REMOTE_DIRECTION._Entity;
                 // All criteria here are combined with AND. The list shows type-1 directions that
                 // have no cancel record and no close date, which makes them the open requests.
                 args.HiddenFilterLexem = new Criteria(
@@ -86,7 +86,7 @@ namespace AKUZ.Client
                 args = new StandardListFormParameters();
                 args.Caption = "История телеконсультаций(регион)";
                 args.Context = Context;
-                args.Entity = REMOTE_DIRECTION.EntityName;
+                args.Entity = REMOTE_DIRECTION._Entity;
                 // History is the complement of the open list: type-1 directions that are either
                 // cancelled or closed, with the flag on each inner criterion inverting its match.
                 args.HiddenFilterLexem = new Criteria(
@@ -112,7 +112,7 @@ namespace AKUZ.Client
                 StandardListFormParameters args = new StandardListFormParameters();
                 args.Caption = "Исходящие обращения по телеконсультации";
                 args.Context = Context;
-                args.Entity = ROUTE_TO_DOCTOR_INSPECTION.EntityName;
+                args.Entity = ROUTE_TO_DOCTOR_INSPECTION._Entity;
                 // The filter path starts from PRESCRIPTION_RECORD fields while the listed entity
                 // is ROUTE_TO_DOCTOR_INSPECTION, so the two must share these fields. Only outgoing
                 // routes whose routing division belongs to the local main institution are shown.
@@ -131,7 +131,7 @@ namespace AKUZ.Client
                 args = new StandardListFormParameters();
                 args.Caption = "Входящие обращения по телеконсультации";
                 args.Context = Context;
-                args.Entity = REMOTE_DIRECTION.EntityName;
+                args.Entity = REMOTE_DIRECTION._Entity;
                 // These are the same open-request conditions as the regional list, narrowed to
                 // directions addressed to the local main institution.
                 args.HiddenFilterLexem = new Criteria(
@@ -149,7 +149,7 @@ namespace AKUZ.Client
                 args = new StandardListFormParameters();
                 args.Caption = "История телеконсультаций";
                 args.Context = Context;
-                args.Entity = REMOTE_DIRECTION.EntityName;
+                args.Entity = REMOTE_DIRECTION._Entity;
                 // Unlike the regional history, this list tests the result note ID rather than the
                 // close date, so a direction counts as history once it has a result note or a
                 // cancel record.
@@ -191,13 +191,13 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetProcessKeys();
 
             // This key set must stay in line with the case labels in Notify.
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM._Entity));
             keys.Add(new ProcessKey("viewCDADocument"));
             keys.Add(new ProcessKey("ViewTMCallsForm"));
 
@@ -208,16 +208,16 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
             // ROUTE_RECORD_CANCEL is among the notify keys but not the process keys, so its form
             // opens only through Notify.
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_RECORD_CANCEL.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM._Entity));
             keys.Add(new ProcessKey("viewCDADocument"));
             keys.Add(new ProcessKey("ViewTMCallsForm"));
 
@@ -226,7 +226,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Prepare)
+            if (stage == NotifyStage.Before)
             {
                 if ((process.Name == "COMMAND_OPEN_FORM") && (process.Object is BaseObject))
                 {
@@ -241,7 +241,7 @@ namespace AKUZ.Client
                     {
                         switch (entity.Description.Name)
                         {
-                            case REMOTE_DIRECTION.EntityName:
+                            case REMOTE_DIRECTION._Entity:
                                 form = new TeleconsultationRequestForm();
                                 // Only the request form is forced modal.
                                 process.SetParameterValue("ForceModal", true);
@@ -249,10 +249,10 @@ namespace AKUZ.Client
                             case REMOTE_DIRECTION_CANCEL.EntityName:
                                 form = new RemoteDirectionCancelForm();
                                 break;
-                            case REMOTE_DIRECTION_HISTORY_ENTRY.EntityName:
+                            case REMOTE_DIRECTION_HISTORY_ENTRY._Entity:
                                 form = new TeleconsultationEntryForm();
                                 break;
-                            case ROUTE_TO_DOCTOR_INSPECTION.EntityName:
+                            case ROUTE_TO_DOCTOR_INSPECTION._Entity:
                                 form = new RouteToDoctorInspectionForm();
                                 // Any non-empty value turns the flag on; its content is ignored.
                                 if (!String.IsNullOrEmpty((String)process.GetParameterValue("CommonSelectorUsage")))
@@ -261,13 +261,13 @@ namespace AKUZ.Client
                             case ROUTE_RECORD_CANCEL.EntityName:
                                 form = new RouteRecordCancelForm();
                                 break;
-                            case ICL_DEVICE_INPUT.EntityName:
+                            case ICL_DEVICE_INPUT._Entity:
                                 form = new IclDeviceInputForm();
                                 break;
                             case ICL_DEVICE_RESEARCH.EntityName:
                                 form = new IclDeviceResearchForm();
                                 break;
-                            case ICL_RESEARCH_PARAM.EntityName:
+                            case ICL_RESEARCH_PARAM._Entity:
                                 form = new IclResearchParamForm();
                                 break;
                         }
@@ -313,7 +313,7 @@ namespace AKUZ.Client
                         {
                             // The id is matched against the medical record ID, and only the first
                             // match is opened; no form opens when nothing matches.
-                            Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION.EntityName);
+                            Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
                             query.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(id));
                             query.Top = 1;
                             QueryResult result = query.Run();

@@ -333,7 +333,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.LexemLabel);
 			this.Controls.Add(this.ValueTypeLabel);
 			this.Controls.Add(this.ValueTypeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "TemperatureListParameterForm";
 			this.Size = new System.Drawing.Size(781, 574);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -131,7 +131,7 @@ namespace AKUZ.Client
             // The filter keeps services whose performer matches either of the two facility
             // criteria and that are in force today.
             Criteria result = new Criteria();
-            Criteria lpuCriteria = new Criteria(ConditionType.OR);
+            Criteria lpuCriteria = new Criteria(ConditionType.Or);
             lpuCriteria.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu,
                             new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)
                                             ));
@@ -144,7 +144,7 @@ namespace AKUZ.Client
             // began on or before today. In the second, today lies between begin and end inclusive.
             // For example, with today = 10th, begin = 1st and end = 10th, the service still
             // passes.
-            Criteria dateC = new Criteria(ConditionType.OR);
+            Criteria dateC = new Criteria(ConditionType.Or);
             Criteria dates = new Criteria();
             dates.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
             // Date strips the time of day, so the comparison is by calendar day.
@@ -152,7 +152,7 @@ namespace AKUZ.Client
             dateC.Add(dates);
 
             Criteria dates2 = new Criteria();
-            dates2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATER_OR_EQUAL));
+            dates2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             dates2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESS_OR_EQUAL));
             dateC.Add(dates2);
 

@@ -463,7 +463,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UsersLabel);
             this.Controls.Add(this.UsersVCLibLinkBox);
             this.Controls.Add(this.ActiveDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(505, 501);
             this.MinimumSize = new System.Drawing.Size(505, 501);
             this.Name = "ToothTemplateForm";

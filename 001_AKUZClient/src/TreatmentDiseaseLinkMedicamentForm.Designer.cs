@@ -102,8 +102,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CMnnVCLibLinkBox);
             this.Controls.Add(this.CTrnLabel);
             this.Controls.Add(this.CTrnVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LinkedOnly;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DBC;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 89);
             this.MinimumSize = new System.Drawing.Size(490, 89);
             this.Name = "TreatmentDiseaseLinkMedicamentForm";

@@ -285,8 +285,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CMnnVCLibLinkBox);
             this.Controls.Add(this.CTrnLabel);
             this.Controls.Add(this.CTrnVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.On;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllContextSensitive;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 369);
             this.Name = "TreatmentTemplateLinkMedicamentForm";
             this.Size = new System.Drawing.Size(490, 369);

@@ -203,8 +203,8 @@ namespace AKUZ.Client
             this.Controls.Add( this.MainTabControl );
             this.Controls.Add( this.NameLabel );
             this.Controls.Add( this.NameDbcTextBox );
-            this.FetchMode = PriteTra.UI.FetchMode.WholeObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoAction;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MinimumSize = new System.Drawing.Size( 490, 260 );
             this.Name = "TreatmentTemplateMedicamentGroupForm";
             this.Size = new System.Drawing.Size( 490, 260 );

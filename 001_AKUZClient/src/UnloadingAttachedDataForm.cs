@@ -204,7 +204,7 @@ namespace AKUZ.Client
             // Reads EmcID.Value directly. GetRequiredAttributes adds siaEmcID so that this
             // attribute is loaded with the form's data.
             var searchCrit = new Criterion(new Path(AMBULANCE_CARD.siaAmbulanceCardID), new ConstOperand(this.UnloadingAttachedData.EmcID.Value));
-            var Query = new Query(AMBULANCE_CARD.ClassName, searchCrit);
+            var Query = new Query(AMBULANCE_CARD._Entity, searchCrit);
             // The query looks up ambulance cards by ID. If none match, the button does nothing and
             // the user gets no message.
             var qr = Query.Run();

@@ -158,7 +158,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.LocationDbcTextBox);
 			this.Controls.Add(this.CesareanSectionLabel);
 			this.Controls.Add(this.CesareanSectionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Read;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(554, 243);
 			this.MinimumSize = new System.Drawing.Size(554, 243);
 			this.Name = "UterusScarInformationForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisLabel);
             this.Controls.Add(this.DiagnosisDbcTextBox);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Click;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(474, 87);
             this.MinimumSize = new System.Drawing.Size(474, 87);
             this.Name = "VaccinatedPregnancyChildAnomalyForm";

@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.priorityXpathDbcTextBox);
             this.Controls.Add(this.PriorityLexemLabel);
             this.Controls.Add(this.priorityLexemDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnSelected;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(544, 448);
             this.Name = "VimisConsolidationSettingForm";
             this.Size = new System.Drawing.Size(544, 448);

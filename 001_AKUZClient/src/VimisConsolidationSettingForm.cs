@@ -75,7 +75,7 @@ namespace AKUZ.Client
                 // Only the lexem path is merged back, so other fields edited on the form are not
                 // overwritten by the copy.
                 VimisConsolidationSetting.MergeFrom(changesContainer,
-                    PriteTra.Common.MergeOverwriteMode.ChildObjectWhenAllChildPathsIsDifferent,
+                    PriteTra.Common.MergeOverwriteMode.Overwrite,
                     pricCol);
             }
 

@@ -39,7 +39,7 @@ namespace AKUZ.Client
             this.DiagnosisDescriptionDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.ClarificationButton = new System.Windows.Forms.Button();
             this.DeleteClarificationButton = new System.Windows.Forms.Button();
-            this.mkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
+            this.mkbCodeLinkBox = new PriteTra.UI.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -198,6 +198,6 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label DiagnosisDescriptionLabel;
         private System.Windows.Forms.Button ClarificationButton;
         private System.Windows.Forms.Button DeleteClarificationButton;
-        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
+        private PriteTra.UI.MKBCodeLinkBox mkbCodeLinkBox;
     }
 }

@@ -71,7 +71,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.VimisMedicalCardsLabel);
             this.Controls.Add(this.VimisMedicalCardsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(396, 265);
             this.MinimumSize = new System.Drawing.Size(396, 265);
             this.Name = "VimisSectionMedicalCardForm";

@@ -96,7 +96,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.VimisMedicalCardsDbcListView);
             this.Controls.Add(this.VimisMedicalCardsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "VimisSectionMedicalCardFormNew";
             this.Size = new System.Drawing.Size(600, 346);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

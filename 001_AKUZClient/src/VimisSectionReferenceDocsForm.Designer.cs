@@ -56,7 +56,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.VimisInstrResReferenceDocsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(506, 298);
             this.MinimumSize = new System.Drawing.Size(506, 298);
             this.Name = "VimisSectionReferenceDocsForm";

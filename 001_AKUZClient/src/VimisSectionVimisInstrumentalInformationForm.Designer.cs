@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42001VCLibLinkBox);
             this.Controls.Add(this.EhrRusMas7Stea9TLabel);
             this.Controls.Add(this.EhrRusMas7Stea9TVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Form;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(471, 67);
             this.MinimumSize = new System.Drawing.Size(471, 67);
             this.Name = "VimisSectionVimisInstrumentalInformationForm";

@@ -18,7 +18,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.Client;
 using VCLib.Common;
-using VCLib.WinForms.Controls.ChartControl;
+using ZedGraph;
 using Control = System.Windows.Forms.Control;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Path = PriteTra.Expression.Path;

@@ -221,8 +221,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.TFomsCodeLabel);
 			this.Controls.Add(this.TFomsCodeDbcTextBox);
 			this.Controls.Add(this.AvailableVisitResultsBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.ObjectOnly;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnControlCauseFocusLose;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(497, 280);
 			this.MinimumSize = new System.Drawing.Size(497, 280);
 			this.Name = "VisitPurposeForm";

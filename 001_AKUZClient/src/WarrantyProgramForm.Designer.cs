@@ -372,7 +372,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameTextBox);
             this.Controls.Add(this.WarrantyGroupItemAddLink);
             this.Controls.Add(this.WarrantyGroupItemDelLink);
-            this.FetchMode = PriteTra.UI.FetchMode.RequiredAttributesOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(662, 451);
             this.Name = "WarrantyProgramForm";
             this.Size = new System.Drawing.Size(662, 451);

@@ -35,7 +35,7 @@ namespace AKUZ.Client
             {
                 VCLibDateBox db = (VCLibDateBox)dc;
                 db.EditTextInShortDateFromat = false;
-                db.InputDateFormat = VCLibDateBox.InputFormat.DayMonthYear;
+                db.InputDateFormat = VCLibDateBox.InputFormat.Date;
                 db.DateTimeFormat = "dd.MM.yyyy";
             }, null)
             {

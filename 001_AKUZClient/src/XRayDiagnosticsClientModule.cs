@@ -54,9 +54,9 @@ namespace AKUZ.Client
 			List<ProcessKey> keys = base.GetNotifyKeys();
 
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS._Entity));
 
 			return keys;
 		}
@@ -65,14 +65,14 @@ namespace AKUZ.Client
 		{
 			List<ProcessKey> keys = base.GetProcessKeys();
 
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
 			keys.Add(new ProcessKey("InputXRayDiagnostics", null));
 			keys.Add(new ProcessKey("InputXRayDiagnosticsHosp", null));
 			keys.Add(new ProcessKey("InputXRayDiagnosticsHosp0", null));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_ADD_INFO.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
 
 			return keys;
 		}
@@ -121,7 +121,7 @@ namespace AKUZ.Client
 					AMBULANCE_CARD card0;
 					do
 					{
-						Process newProcess0 = OpenFormProcess.Create(new FirstStepForm("xray", EMERGENCY_EVENT.EntityName, "xray") { EventListViewCanAdd = false, EventListViewCanDel = false, SchemaComponent = this, AdmissionDivision = (DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (POST)process.GetParameterValue("POST") }, true);
+						Process newProcess0 = OpenFormProcess.Create(new FirstStepForm("xray", EMERGENCY_EVENT._Entity, "xray") { EventListViewCanAdd = false, EventListViewCanDel = false, SchemaComponent = this, AdmissionDivision = (DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (POST)process.GetParameterValue("POST") }, true);
 						ProcessOutput ps = newProcess0.Run();
 						card0 = ps[newProcess0] as AMBULANCE_CARD;
 					}
@@ -140,7 +140,7 @@ namespace AKUZ.Client
 							X_RAY_ADD_INFO xrayAddInfo = (X_RAY_ADD_INFO)bo;
 							// The research EHR id is fetched first, since the type defaulting
 							// below reads it.
-							xrayAddInfo.FetchAttributes = new PathsCollection(new Path(X_RAY_ADD_INFO.sipRouteToDiagnostics, new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.sipResearch, RESEARCH.sipEhrRusGkp10elulk, EHR.Entities.EHR_RUS_GKP10ELULK.siaIdEHR));
+							xrayAddInfo.FetchAttributes = new PathsCollection(new Path(X_RAY_ADD_INFO.sipRouteToDiagnostics, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, RESEARCH.sipEhrRusGkp10elulk, EHR.Entities.EHR_RUS_GKP10ELULK.siaIdEHR));
 							xrayAddInfo.Fetch(false);
 
 							if (bo.IsNew)
@@ -182,7 +182,7 @@ namespace AKUZ.Client
 		/// </summary>
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
 		{
-			if (stage == NotifyStage.Finish && process.Name == "COMMAND_OPEN_FORM")
+			if (stage == NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
 			{
 				string context = process.GetParameter("Context") as string;
 				if (process.Object is BaseObject)
@@ -201,11 +201,11 @@ namespace AKUZ.Client
 							// the patient's card list.
 							if (card.Number.IsNull)
 							{
-								card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.EntityName, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+								card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
 							}
 							if (card.Patient == null)
 							{
-								card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT.EntityName, true);
+								card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
 								card.Patient.AmbulanceCards.Add(card);
 							}
 						}
@@ -249,7 +249,7 @@ namespace AKUZ.Client
 						}
 					}
 					else
-						if (context == "xray_event_form" && bo.Description.Name == DIRECTION_BASE.EntityName)
+						if (context == "xray_event_form" && bo.Description.Name == DIRECTION_BASE._Entity)
 					{
 						form = new AmbulanceDirectionToHospitalisationForm();
 					}
@@ -263,7 +263,7 @@ namespace AKUZ.Client
 							// code "500", provided exactly one such post is found.
 							if (xd.IsNew && LocalConfiguration.LpuMain.Code.Value == "6601")
 							{
-								var query = new Query(POST.EntityName) { Cacheable = true };
+								var query = new Query(POST._Entity) { Cacheable = true };
 								query.Condition = new Criterion(POST.siaCode, new ConstOperand("500"));
 								query.Top = 1;
 								QueryResult result = query.Run();
@@ -276,7 +276,7 @@ namespace AKUZ.Client
 							// result entry apart from plain X-ray input.
 							xd.FetchAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.sipResearchType, VCLib.Entities.ENTITIES.siaEntName));
 							xd.Fetch(false);
-							if (xd.Research != null && xd.Research.ResearchType != null && xd.Research.ResearchType.FullName == X_RAY_DIAGNOSTICS.EntityName)
+							if (xd.Research != null && xd.Research.ResearchType != null && xd.Research.ResearchType.FullName == X_RAY_DIAGNOSTICS._Entity)
 							{
 								ENTRY_AMBULANCE entry = process.GetParameterValue("entry") as ENTRY_AMBULANCE;
 								// For an existing record the entry is looked up from the record

@@ -75,7 +75,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.ResearchLabel);
             this.Controls.Add(this.ResearchVCLibLinkBox);
             this.Controls.Add(this.SampleDiagnosticsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.AfterSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(477, 65);
             this.MinimumSize = new System.Drawing.Size(477, 65);
             this.Name = "XRayResearchesForm";

@@ -33,6 +33,11 @@ namespace AKUZ.Entities
 		public static POST CurrentPost { get; set; }
 
 		/// <summary>
+		/// The organization the user works for in this session.
+		/// </summary>
+		public static ORGANIZATION Organization { get; set; }
+
+		/// <summary>
 		/// The branch of the institution: set explicitly, else that of the division of CurrentPost.
 		/// </summary>
 		public static BRANCH Branch

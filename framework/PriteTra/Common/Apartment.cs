@@ -124,6 +124,15 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Puts objects loaded elsewhere (e.g. by a query) into the apartment, so that they are found here.
+		/// </summary>
+		public void AddRange(IEnumerable<BaseObject> objs)
+		{
+			foreach (var obj in objs)
+				Register(obj);
+		}
+
+		/// <summary>
 		/// The stored object of the entity with this key (GetInstance).
 		/// </summary>
 		public BaseObject this[string entityName, object primaryKey]

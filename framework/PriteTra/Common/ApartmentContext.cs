@@ -34,6 +34,17 @@ namespace PriteTra.Common
 		/// </summary>
 		public Apartment Apartment { get; private set; }
 
+		/// <summary>
+		/// Hands the apartment over to other threads, which go on using the objects read in it: this thread
+		/// returns to the previous apartment now. The apartment holds nothing to release, so the context given
+		/// back (to dispose when those threads are done) is this one.
+		/// </summary>
+		public IDisposable DetachContect()
+		{
+			Dispose();
+			return this;
+		}
+
 		public void Dispose()
 		{
 			if (disposed)

@@ -344,6 +344,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The field of the attribute named attributeName.
+		/// </summary>
+		public IObjectField this[string attributeName]
+		{
+			get { return Fields[attributeName]; }
+		}
+
+		/// <summary>
 		/// The id of the object's entity (Description.Index).
 		/// </summary>
 		public int DataIndex

@@ -11,7 +11,7 @@ namespace PriteTra.Common
 	public class OrderBy
 	{
 		private readonly PathsList paths = new PathsList();
-		private readonly List<bool> ascending = new List<bool>();
+		private readonly List<bool> descOrders = new List<bool>();
 
 		public OrderBy(Path path, bool ascending = true)
 		{
@@ -29,7 +29,7 @@ namespace PriteTra.Common
 		public void Add(Path path, bool ascending = true)
 		{
 			paths.Add(path);
-			this.ascending.Add(ascending);
+			descOrders.Add(!ascending);
 		}
 
 		public void Add(StepString step, bool ascending = true)
@@ -42,14 +42,17 @@ namespace PriteTra.Common
 			get { return paths.Count; }
 		}
 
-		public PathsList Paths
+		public PathsList Lexems
 		{
 			get { return paths; }
 		}
 
-		public bool IsAscending(int index)
+		/// <summary>
+		/// For each key, whether it sorts descending.
+		/// </summary>
+		public IList<bool> DescOrders
 		{
-			return ascending[index];
+			get { return descOrders; }
 		}
 	}
 }

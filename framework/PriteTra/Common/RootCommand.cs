@@ -24,7 +24,7 @@ namespace PriteTra.Common
 		/// <summary>
 		/// The command the item runs; null when it only holds Commands.
 		/// </summary>
-		public Command Action { get; private set; }
+		public Command Action { get; set; }
 
 		/// <summary>
 		/// The items under this one.

@@ -11,5 +11,13 @@ namespace PriteTra.Expression
 	public abstract class Lexem : ILexem
 	{
 		public abstract object Evaluate(object obj, Hashtable parameters);
+
+		/// <summary>
+		/// The paths the expression reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes).
+		/// </summary>
+		public PathsCollection GetRequiredAttributes()
+		{
+			return LexemProcessor.GetRequiredAttributes(this);
+		}
 	}
 }

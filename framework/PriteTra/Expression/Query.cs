@@ -46,6 +46,19 @@ namespace PriteTra.Expression
 		public bool[] OrderByDescending { get; set; }
 
 		/// <summary>
+		/// Adds a sort key (a step is a path of one step), descending when told.
+		/// </summary>
+		public void AddLexemToOrderBy(ILexem lexem, bool descending = false)
+		{
+			var flags = new bool[OrderBy.Count + 1];
+			for (var i = 0; i < OrderBy.Count && OrderByDescending != null && i < OrderByDescending.Length; i++)
+				flags[i] = OrderByDescending[i];
+			flags[OrderBy.Count] = descending;
+			OrderBy.Add(lexem as Path ?? new Path(lexem));
+			OrderByDescending = flags;
+		}
+
+		/// <summary>
 		/// At most this many objects; 0 is no limit.
 		/// </summary>
 		public int Top { get; set; }

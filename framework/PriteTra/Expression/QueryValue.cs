@@ -46,6 +46,12 @@ namespace PriteTra.Expression
 		/// </summary>
 		public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.Unspecified;
 
+		/// <summary>
+		/// The lexems whose values make a group: one row per group, its Count lexems counted over the group and
+		/// its other lexems read from the group's first object.
+		/// </summary>
+		public LexemList GroupBy { get; set; }
+
 		private readonly PathsList orderBy = new PathsList();
 		private readonly List<bool> orderByDescending = new List<bool>();
 
@@ -83,12 +89,16 @@ namespace PriteTra.Expression
 		public QueryValueResult Run()
 		{
 			var lexems = Value ?? new LexemList();
-			var aggregated = lexems.Any(l => l is Count);
+			var grouped = GroupBy != null && GroupBy.Count > 0;
+			var aggregated = grouped || lexems.Any(l => l is Count);
 			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
 			query.OrderBy.AddRange(orderBy);
 			query.OrderByDescending = orderByDescending.ToArray();
 			foreach (var lexem in lexems)
 				AddPaths(query.ReturnAttributes, lexem);
+			if (grouped)
+				foreach (var lexem in GroupBy)
+					AddPaths(query.ReturnAttributes, lexem);
 			if (query.ReturnAttributes.Count == 0)
 				query.ReturnAttributes.Add(Step.CurrentObject);
 			var objects = query.Run();
@@ -102,7 +112,9 @@ namespace PriteTra.Expression
 			var groups = new List<KeyValuePair<object[], List<BaseObject>>>();
 			foreach (var obj in objects)
 			{
-				var key = lexems.Select(l => l is Count ? null : l.Evaluate(obj, null)).ToArray();
+				var key = grouped
+					? GroupBy.Select(l => l.Evaluate(obj, null)).ToArray()
+					: lexems.Select(l => l is Count ? null : l.Evaluate(obj, null)).ToArray();
 				var group = groups.FirstOrDefault(g => g.Key.SequenceEqual(key));
 				if (group.Key == null)
 				{
@@ -115,7 +127,9 @@ namespace PriteTra.Expression
 				groups.Add(new KeyValuePair<object[], List<BaseObject>>(new object[lexems.Count], new List<BaseObject>()));
 			foreach (var group in groups)
 			{
-				var row = (object[])group.Key.Clone();
+				var row = grouped
+					? lexems.Select(l => l is Count || group.Value.Count == 0 ? null : l.Evaluate(group.Value[0], null)).ToArray()
+					: (object[])group.Key.Clone();
 				for (var i = 0; i < lexems.Count; i++)
 				{
 					var count = lexems[i] as Count;

@@ -35,6 +35,11 @@ namespace PriteTra.Processes
 			get { return (Hashtable)GetParameterValue(ProcedureParametersParameter); }
 		}
 
+		public static ExecStoredProcedureProcess Create(string procedureName)
+		{
+			return Create(procedureName, null);
+		}
+
 		public static ExecStoredProcedureProcess Create(string procedureName, Hashtable parameters)
 		{
 			return new ExecStoredProcedureProcess(procedureName, parameters);

@@ -63,7 +63,14 @@ namespace PriteTra.UI
 		/// The form is shown in a dialog (opened modal).
 		/// </summary>
 		[Browsable(false)]
-		public bool InModalState { get; internal set; }
+		public bool InModalState { get; set; }
+
+		/// <summary>
+		/// Marks the form's data as changed; a plain form holds no data to save, a data form overrides it.
+		/// </summary>
+		public virtual void SetDirty()
+		{
+		}
 
 		public virtual bool CanClose(bool discardData)
 		{

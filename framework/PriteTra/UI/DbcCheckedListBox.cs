@@ -331,7 +331,7 @@ namespace PriteTra.UI
 					rows.Remove(row);
 			}
 			if (Order != null && Order.Count > 0)
-				rows.Sort(Order.Paths, Enumerable.Range(0, Order.Count).Select(i => !Order.IsAscending(i)).ToArray());
+				rows.Sort(Order.Lexems, Order.DescOrders.ToArray());
 			dc.SetDirty();
 			dc.RefreshDepended();
 			if (added != null && OnAdded != null)

@@ -31,6 +31,37 @@ namespace PriteTra.UI
 
 		public string StyleType { get; set; }
 
+		private bool canAddObjects = true;
+		private bool canDeleteObjects = true;
+
+		/// <summary>
+		/// Whether the user may add rows (children) when the grid is editable.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool CanAddObjects
+		{
+			get { return canAddObjects; }
+			set
+			{
+				canAddObjects = value;
+				UpdateAccess();
+			}
+		}
+
+		/// <summary>
+		/// Whether the user may delete rows (children) when the grid is editable.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool CanDeleteObjects
+		{
+			get { return canDeleteObjects; }
+			set
+			{
+				canDeleteObjects = value;
+				UpdateAccess();
+			}
+		}
+
 		[DefaultValue(null)]
 		public string Context { get; set; }
 
@@ -208,8 +239,8 @@ namespace PriteTra.UI
 		{
 			var readOnly = ForceReadOnly && !ForceEditable;
 			ReadOnly = readOnly;
-			AllowUserToAddRows = !readOnly;
-			AllowUserToDeleteRows = !readOnly;
+			AllowUserToAddRows = !readOnly && canAddObjects;
+			AllowUserToDeleteRows = !readOnly && canDeleteObjects;
 		}
 
 		/// <summary>

@@ -35,6 +35,7 @@ namespace PriteTra.UI
 		private List<string> columns = new List<string>();
 		private string loadError;
 		private bool deferLoad;
+		private bool filterable = true;
 
 		public StandardListForm()
 		{
@@ -121,6 +122,20 @@ namespace PriteTra.UI
 		public bool AutoRefreshAllowed { get; set; }
 
 		/// <summary>
+		/// Whether the list shows its filter bar (and so lets the user filter it).
+		/// </summary>
+		[System.ComponentModel.DefaultValue(true)]
+		public bool Filterable
+		{
+			get { return filterable; }
+			set
+			{
+				filterable = value;
+				filterBox.Parent.Visible = value && (ListParams == null || ListParams.ShowFilterBar);
+			}
+		}
+
+		/// <summary>
 		/// Whether a running indicator shows in the status bar while the objects are read.
 		/// </summary>
 		public bool ProcessIndicatorVisible { get; set; }
@@ -195,6 +210,7 @@ namespace PriteTra.UI
 				if (!string.IsNullOrEmpty(text))
 					FilterText = text;
 			}
+			filterBox.Parent.Visible = filterable && (ListParams == null || ListParams.ShowFilterBar);
 			if (ListParams != null && ListParams.MultiSelect)
 				listView.MultiSelect = true;
 			else

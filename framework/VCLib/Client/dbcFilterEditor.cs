@@ -23,6 +23,14 @@ namespace VCLib.Client
 		[DefaultValue(null)]
 		public string EntName { get; set; }
 
+		/// <summary>
+		/// Sets the editor up for the expressions over the entity entName (EntName).
+		/// </summary>
+		public void Initialize(string entName)
+		{
+			EntName = entName;
+		}
+
 		[DefaultValue(false)]
 		public bool HideAttributesTree { get; set; }
 

@@ -79,6 +79,14 @@ namespace VCLib.Common
 		}
 
 		/// <summary>
+		/// The sub-processes (foreach over a process).
+		/// </summary>
+		public IEnumerator<Process> GetEnumerator()
+		{
+			return children.GetEnumerator();
+		}
+
+		/// <summary>
 		/// The processes this one runs after.
 		/// </summary>
 		public IList<Process> Dependencies
@@ -152,6 +160,23 @@ namespace VCLib.Common
 				throw new ArgumentNullException("process");
 			process.parent = this;
 			children.Add(process);
+		}
+
+		/// <summary>
+		/// The process of this tree (this one or a sub-process at any depth) with the name and the object of the
+		/// sample; null when there is none.
+		/// </summary>
+		public Process GetSuchProcess(Process sample)
+		{
+			if (Name == sample.Name && Equals(Object, sample.Object))
+				return this;
+			foreach (var child in children)
+			{
+				var found = child.GetSuchProcess(sample);
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 
 		public Process GetHeadProcess()
@@ -252,6 +277,15 @@ namespace VCLib.Common
 			throw new ProcessException(message, innerException);
 		}
 
+		/// <summary>
+		/// Whether someone in this program follows the status of processes (StatusChanged), so that
+		/// SetProcesStatus is worth calling.
+		/// </summary>
+		public bool IsProcessIndication
+		{
+			get { return StatusChanged != null; }
+		}
+
 		public void SetProcesStatus(int percent, string text)
 		{
 			StatusPercent = percent;
@@ -259,6 +293,14 @@ namespace VCLib.Common
 			var handler = StatusChanged;
 			if (handler != null)
 				handler(null, new ProcessStatusEventArgs(this, percent, text));
+		}
+
+		/// <summary>
+		/// A new status text at the percent reached so far.
+		/// </summary>
+		public void SetProcesStatus(string text)
+		{
+			SetProcesStatus(StatusPercent, text);
 		}
 
 		#endregion

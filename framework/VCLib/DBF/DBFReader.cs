@@ -12,7 +12,7 @@ namespace VCLib.DBF
 	/// </summary>
 	public class DBFReader : IDisposable
 	{
-		private FileStream stream;
+		private Stream stream;
 		private readonly Encoding encoding;
 		private readonly int headerLength;
 		private readonly int recordLength;
@@ -21,8 +21,16 @@ namespace VCLib.DBF
 		private byte[] record;
 
 		public DBFReader(string path)
+			: this(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
 		{
-			stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+		}
+
+		/// <summary>
+		/// Reads the table from a stream that can seek (a file, the bytes of a file); Close closes the stream.
+		/// </summary>
+		public DBFReader(Stream stream)
+		{
+			this.stream = stream;
 			byte[] header = ReadBytes(32);
 			RecordCount = BitConverter.ToInt32(header, 4);
 			headerLength = BitConverter.ToInt16(header, 8);

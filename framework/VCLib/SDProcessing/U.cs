@@ -241,6 +241,25 @@ namespace VCLib.SDProcessing
 		#region Dates
 
 		/// <summary>
+		/// The date and time of an HL7 time stamp (CDA "value" of effectiveTime, birthTime ...): yyyyMMdd, optionally
+		/// followed by HHmm, ss and a zone (+0300); the time is taken as written, the zone is not applied.
+		/// </summary>
+		public static DateTime GetDateTimeFromSpecificString(this string value)
+		{
+			if (value == null)
+				throw new ArgumentNullException("value");
+			var digits = value.Trim();
+			var zone = digits.IndexOfAny(new[] { '+', '-' });
+			if (zone >= 0)
+				digits = digits.Substring(0, zone);
+			var dot = digits.IndexOf('.');
+			if (dot >= 0)
+				digits = digits.Substring(0, dot);
+			var formats = new[] { "yyyyMMddHHmmss", "yyyyMMddHHmm", "yyyyMMddHH", "yyyyMMdd" };
+			return DateTime.ParseExact(digits, formats, CultureInfo.InvariantCulture, DateTimeStyles.None);
+		}
+
+		/// <summary>
 		/// The number of whole units from from to to (negative when to is earlier): full years and months as an
 		/// age is counted (a birthday on 29 February counts on 28 February of other years), weeks and days of
 		/// the dates, hours, minutes and seconds of the time between.
@@ -321,6 +340,14 @@ namespace VCLib.SDProcessing
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Reads a Guid; false (and Guid.Empty) when the text is null or no Guid.
+		/// </summary>
+		public static bool GuidTryParse(this string s, out Guid result)
+		{
+			return Guid.TryParse(s, out result);
+		}
 
 		/// <summary>
 		/// Cuts a name to at most maxLength characters; a cut name ends with a hash of the whole name, so two long

@@ -14,6 +14,11 @@ namespace CoreWCF.Channels
 
         public bool IsEmpty => inner.IsEmpty;
 
+        public void WriteMessage(System.Xml.XmlWriter writer)
+        {
+            inner.WriteMessage(writer);
+        }
+
         public MessageBuffer CreateBufferedCopy(int maxBufferSize)
         {
             return new MessageBuffer(inner.CreateBufferedCopy(maxBufferSize));

@@ -627,7 +627,7 @@ namespace PELVETEC.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Transparent;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.PlannedStartTreatmentLabel);
 			this.Controls.Add(this.PlannedStartTreatmentVCLibDateBox);
 			this.Controls.Add(this.DescriptionTreatmentMethodLabel);
@@ -650,7 +650,7 @@ namespace PELVETEC.Client
 			this.Controls.Add(this.CdaClarificationOnkoOperationsDbcListView2);
 			this.Controls.Add(this.EhrRus1kqrr908p1Label);
 			this.Controls.Add(this.EhrRus1kqrr908p1VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.EntityContext;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDataPlannedTreatment3Form";
 			this.Size = new System.Drawing.Size(503, 544);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -76,7 +76,7 @@ namespace PELVETEC.Client
             // list redrawn.
             if (entity != null)
             {
-                selectedEntity.MergeFrom(entity, MergeOverwriteMode.BeState);
+                selectedEntity.MergeFrom(entity, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -157,12 +157,12 @@ namespace PELVETEC.Client
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.GeneticAnamnesDbcTextBox);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.HospLanamGeneticdsDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Standart;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 256);
 			this.MinimumSize = new System.Drawing.Size(542, 256);
 			this.Name = "CdaHospLanamGeneticdForm";

@@ -99,7 +99,7 @@ namespace PELVETEC.Client
             // is marked dirty and the list is redrawn.
             if (entity != null)
             {
-                selectedEntity.MergeFrom(entity, MergeOverwriteMode.BeState);
+                selectedEntity.MergeFrom(entity, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -259,7 +259,7 @@ namespace PELVETEC.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label6);
@@ -271,7 +271,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.EhrRusS0JLHGTLBJRaldaViaLinkBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.HospLanamObstetricanamnsDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Standart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 272);
             this.MinimumSize = new System.Drawing.Size(542, 272);
             this.Name = "CdaHospLanamObstetricanamnForm";

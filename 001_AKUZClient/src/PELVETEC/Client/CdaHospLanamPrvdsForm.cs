@@ -68,7 +68,7 @@ namespace PELVETEC.Client
             // RefreshData.
             if (entity != null)
             {
-                selectedEntity.MergeFrom(entity, MergeOverwriteMode.BeState);
+                selectedEntity.MergeFrom(entity, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -118,9 +118,9 @@ namespace PELVETEC.Client
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.HospLanamPrvdssDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Standart;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaHospLanamPrvdsForm";

@@ -117,14 +117,14 @@ namespace PELVETEC.Client {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.EhrRusUfv619e3suVCLibLinkBox);
             this.Controls.Add(this.CdaOnkoScoporgServiceLinksDbcListView2);
             this.Controls.Add(this.EhrRusUfv619e3suLabel);
             this.Controls.Add(this.LpuMainToLabel);
             this.Controls.Add(this.LpuMainToVCLibLinkBox);
             this.Controls.Add(this.CdaOnkoScoporgServiceLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.SameDataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Margin = new System.Windows.Forms.Padding(7, 6, 7, 6);
             this.MinimumSize = new System.Drawing.Size(653, 230);
             this.Name = "CdaOnkoSectionScoporgForm";

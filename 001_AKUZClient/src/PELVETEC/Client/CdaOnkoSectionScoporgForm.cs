@@ -44,7 +44,7 @@ namespace PELVETEC.Client {
             CDA_ONKO_SCOPORG_SERVICE_LINK cachedCurrent = current.Clone() as CDA_ONKO_SCOPORG_SERVICE_LINK;
             cachedCurrent = PriteTra.Processes.UI.OpenFormProcess.Run(cachedCurrent, true, null, this, null) as CDA_ONKO_SCOPORG_SERVICE_LINK;
             if (cachedCurrent != null) {
-                current.MergeFrom(cachedCurrent, MergeOverwriteMode.surrogate, null);
+                current.MergeFrom(cachedCurrent, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

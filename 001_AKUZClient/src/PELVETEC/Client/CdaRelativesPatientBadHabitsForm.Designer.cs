@@ -112,7 +112,7 @@ namespace PELVETEC.Client
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+      this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaRelativesPatientBadHabitsForm";
       this.Size = new System.Drawing.Size(300, 284);

@@ -341,7 +341,7 @@ namespace PELVETEC.Client
       // 
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
       this.BackColor = System.Drawing.Color.Transparent;
-      this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+      this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.EhrRusSlm365Label);
       this.Controls.Add(this.EhrRusSlm365VCLibLinkBox);
       this.Controls.Add(this.EhrRus876TV2P893Label);
@@ -360,7 +360,7 @@ namespace PELVETEC.Client
       this.Controls.Add(this.CdaImmunbioldrugMedcertificatesDbcListView2);
       this.Controls.Add(this.CdaOtherInformationMedcertificatesLabel);
       this.Controls.Add(this.CdaOtherInformationMedcertificatesDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MaximumSize = new System.Drawing.Size(640, 640);
       this.Name = "CdaSectionDocinfoMedcertificateForm";
       this.Size = new System.Drawing.Size(490, 626);

@@ -77,7 +77,7 @@ namespace PELVETEC.Client
             {
                 // An AND group with one criterion; further conditions can be added to it without
                 // changing the lookup call.
-                Criteria hiddenFilter = new Criteria(ConditionType.CT_AND);
+                Criteria hiddenFilter = new Criteria(ConditionType.And);
                 hiddenFilter.Add(
                     new Criterion(new Path(EHR.Entities.EHR_RUS_876TV2P893.siaNameForm),
                         new ConstOperand(CdaSectionDocinfoSanatorium.CdaSanatoriumTreatmentCertificate.CardNote.EmdrDocType.EhrRusSlm365.IdEHR.Value)));

@@ -304,7 +304,7 @@ namespace PELVETEC.Client
 			this.BirthTimeBox.ButtonVisible = false;
 			this.BirthTimeBox.DateTimeFormat = "HH:mm";
 			this.BirthTimeBox.EditTextInShortDateFromat = true;
-			this.BirthTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.YMD;
+			this.BirthTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.BirthTimeBox.Location = new System.Drawing.Point(342, 32);
 			this.BirthTimeBox.Name = "BirthTimeBox";
 			this.BirthTimeBox.Size = new System.Drawing.Size(100, 20);
@@ -490,8 +490,8 @@ namespace PELVETEC.Client
 			// CdaSectionNewbornDataForm
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.FetchMode = PriteTra.UI.FetchMode.FetchViaCore;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.GenderComboBox);

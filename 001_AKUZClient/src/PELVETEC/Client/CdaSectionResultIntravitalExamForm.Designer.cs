@@ -276,7 +276,7 @@ namespace PELVETEC.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.DateStudyLabel);
             this.Controls.Add(this.DateStudyVCLibDateBox);
             this.Controls.Add(this.PostLabel);
@@ -295,7 +295,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.CdaLink2sDbcListView2);
             this.Controls.Add(this.HealthCareCodingLabel);
             this.Controls.Add(this.HealthCareCodingPELVETECNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ExactForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionResultIntravitalExamForm";
             this.Size = new System.Drawing.Size(475, 585);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

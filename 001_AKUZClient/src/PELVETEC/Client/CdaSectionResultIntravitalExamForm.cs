@@ -99,7 +99,7 @@ namespace PELVETEC.Client
 				// Always-overwrite mode lets the clone's values, including the new link, replace
 				// those in the section. Marking the form dirty and refreshing follow so the change
 				// is saved and the list shows the added service.
-				this.CdaSectionResultIntravitalExam.MergeFrom(objCopy, MergeOverwriteMode.Always, null); // переносим из объекта copy
+				this.CdaSectionResultIntravitalExam.MergeFrom(objCopy, MergeOverwriteMode.Overwrite, null); // переносим из объекта copy
 				this.SetDirty();
 				this.RefreshData();
 			}

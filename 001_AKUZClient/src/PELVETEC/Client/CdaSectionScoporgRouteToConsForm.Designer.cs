@@ -120,7 +120,7 @@ namespace PELVETEC.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.EhrRusUfv619e3suLabel);
             this.Controls.Add(this.EhrRusUfv619e3suVCLibLinkBox);
             this.Controls.Add(this.LpuMainLabel);
@@ -129,7 +129,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(605, 130);
             this.MinimumSize = new System.Drawing.Size(605, 130);
             this.Name = "CdaSectionScoporgRouteToConsForm";

@@ -133,14 +133,14 @@ namespace PELVETEC.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.EhrRusMk291qg5lnLabel);
             this.Controls.Add(this.EhrRusMk291qg5lnVCLibLinkBox);
             this.Controls.Add(this.EhrRusMkb308Label);
             this.Controls.Add(this.EhrRusMkb308VCLibLinkBox);
             this.Controls.Add(this.DiagnosisDateLabel);
             this.Controls.Add(this.DiagnosisDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NonLazy;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(490, 111);
             this.MinimumSize = new System.Drawing.Size(490, 111);
             this.Name = "CdaSurCompForm";

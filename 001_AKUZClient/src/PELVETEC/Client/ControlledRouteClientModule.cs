@@ -245,7 +245,7 @@ namespace PELVETEC.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if(stage == NotifyStage.AfterRun)
+            if(stage == NotifyStage.After)
             {
                 switch(process.Name)
                 {

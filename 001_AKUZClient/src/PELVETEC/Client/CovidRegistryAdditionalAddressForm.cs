@@ -218,7 +218,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.houseDbcTextBox);
             this.Controls.Add(this.next_visit_dateLabel);
             this.Controls.Add(this.next_visit_dateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Filter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(488, 223);
             this.MinimumSize = new System.Drawing.Size(488, 223);
             this.Name = "CovidRegistryAdditionalAddressForm";

@@ -231,7 +231,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.flatDbcTextBox);
             this.Controls.Add(this.flat_typeLabel);
             this.Controls.Add(this.flat_typePELVETECNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Filter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(441, 187);
             this.MinimumSize = new System.Drawing.Size(441, 187);
             this.Name = "CovidRegistryAddressForm";

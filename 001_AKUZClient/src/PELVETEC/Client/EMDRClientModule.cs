@@ -15,20 +15,20 @@ using System.Windows.Forms;
 using System.Drawing;
 using VCLib.Common;
 using VCLib.Entities;
-using PELVETEC.WordIntegration;
+using AKUZ.WordIntegration;
 using PriteTra;
 using VCLib.Extensions.BaseObject;
 using VCLib.Client;
-using PELVETEC.Messaging;
+using AKUZ.Messaging;
 using static VCLib.Client.UserInterface.MainForm;
 using PriteTra.Processes;
 using PriteTra.Client;
-using PELVETEC.Common.MessageObjects;
-using PELVETEC.Common;
+using AKUZ.Common.MessageObjects;
+using AKUZ.Common;
 using AKUZ.Entities;
 using PriteTra.Processes.UI;
 using VCLib.Exceptions;
-using PELVETEC.Common.Processes;
+using AKUZ.Common.Processes;
 using VCLib.Crypto;
 using EHR.Entities;
 using VCLib.Reporting;
@@ -123,7 +123,7 @@ namespace AKUZ.Client
                                 cr.Add(new Criterion(new Path(CARD_NOTE_SIGNATURE.sipCardNoteFile, CARD_NOTE_FILE.sipCardNote, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(null), true));
                                 while (moreitems)
                                 {
-                                    Query q = new Query("PELVETEC.CARD_NOTE_SIGNATURE");
+                                    Query q = new Query("AKUZ.CARD_NOTE_SIGNATURE");
                                     q.Condition = cr;
                                     q.Offset = offset;
                                     q.ReturnAttributes = new PathsCollection();
@@ -168,7 +168,7 @@ namespace AKUZ.Client
                                 // record. No paging is needed here.
                                 foreach (Guid medId in process.GetParameterValue("Objects") as List<Guid>)
                                 {
-                                    Query q = new Query("PELVETEC.CARD_NOTE_SIGNATURE");
+                                    Query q = new Query("AKUZ.CARD_NOTE_SIGNATURE");
                                     Criteria cr = new Criteria();
                                     cr.Add(new Criterion(new Path(CARD_NOTE_SIGNATURE.sipCardNoteFile, CARD_NOTE_FILE.sipCardNote, MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(medId)));
                                     cr.Add(new Criterion(CARD_NOTE_SIGNATURE.sichSignType, new ConstOperand(signtype)));
@@ -281,8 +281,8 @@ namespace AKUZ.Client
                         break;
                     }
                 case "GetAssociatedDocsBackgroundProcess":
-                    PELVETEC.Messaging.RequestAssociatedDocsAttrs req =
-                        (PELVETEC.Messaging.RequestAssociatedDocsAttrs)process.GetParameterValue("RequestAssociatedDocsAttrs");
+                    AKUZ.Messaging.RequestAssociatedDocsAttrs req =
+                        (AKUZ.Messaging.RequestAssociatedDocsAttrs)process.GetParameterValue("RequestAssociatedDocsAttrs");
                     string FormId = process.GetParameterValue("FormId") as string;
                     VCLib.Common.Process assocProcess = EMDRIntegrationProcess.CreateGetAssociatedDocsProcess(req);
                     assocProcess.SetIndicationMode(false, true, false, "Ожидайте, идет загрузка документов для связи...");
@@ -346,7 +346,7 @@ namespace AKUZ.Client
                             {
                                 new UserQueryOperand(DataType.ChoiceList, description)
                                 {
-                                    Entity = "PELVETEC.CARD_NOTE_ASSOCIATION",
+                                    Entity = "AKUZ.CARD_NOTE_ASSOCIATION",
                                     ChoiceAttributeName = "AssociationType"
                                 }
                             };
@@ -400,31 +400,31 @@ namespace AKUZ.Client
                         string context = process.GetParameter("Context") as string;
                         // These checks are not exclusive. If several entity names matched, the
                         // last assignment would win, but each name appears once.
-                        if (baseObject.Description.Name.Equals("PELVETEC.DOCUMENT_PACKET_CREATION"))
+                        if (baseObject.Description.Name.Equals("AKUZ.DOCUMENT_PACKET_CREATION"))
                         {
                             form = new DocumentPacketCreationForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.ASSOTIATED_DOC_SIGNER_INFO"))
+                        if (baseObject.Description.Name.Equals("AKUZ.ASSOTIATED_DOC_SIGNER_INFO"))
                         {
                             form = new AssotiatedDocSignerInfoForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.CARD_NOTE_ASSOCIATION"))
+                        if (baseObject.Description.Name.Equals("AKUZ.CARD_NOTE_ASSOCIATION"))
                         {
                             form = new CardNoteAssociationForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.EMDR_MESSAGE_TRANSLATE_ERROR"))
+                        if (baseObject.Description.Name.Equals("AKUZ.EMDR_MESSAGE_TRANSLATE_ERROR"))
                         {
                             form = new EmdrMessageTranslateErrorForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.EMDR_ASSOTIATED_DOCS_CONDITION"))
+                        if (baseObject.Description.Name.Equals("AKUZ.EMDR_ASSOTIATED_DOCS_CONDITION"))
                         {
                             form = new EmdrAssotiatedDocsConditionForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.EMDR_DOC_TYPE"))
+                        if (baseObject.Description.Name.Equals("AKUZ.EMDR_DOC_TYPE"))
                         {
                             form = new EmdrDocTypeForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.SIGN_ROLE"))
+                        if (baseObject.Description.Name.Equals("AKUZ.SIGN_ROLE"))
                         {
                             // The same entity opens a different editor depending on the context
                             // passed by the caller.
@@ -437,11 +437,11 @@ namespace AKUZ.Client
                                 form = new SignRoleForm();
                             }
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.CARD_NOTE_SENDING_RETRY"))
+                        if (baseObject.Description.Name.Equals("AKUZ.CARD_NOTE_SENDING_RETRY"))
                         {
                             form = new MassSigningErrorForm();
                         }
-                        if (baseObject.Description.Name.Equals("PELVETEC.SCHEMATRON_FILE"))
+                        if (baseObject.Description.Name.Equals("AKUZ.SCHEMATRON_FILE"))
                         {
                             form = new PriteTra.UI.AdminModule.FilesForm();
                         }
@@ -489,7 +489,7 @@ namespace AKUZ.Client
 
                                 QueryValue qv = new QueryValue();
                                 qv.Condition = cr;
-                                qv.EntityName = "PELVETEC.CARD_NOTE_SIGNATURE";
+                                qv.EntityName = "AKUZ.CARD_NOTE_SIGNATURE";
                                 qv.Value = FILE.siaFileID;
 
                                 // The query fetches just the ids first. Each signature is then
@@ -497,7 +497,7 @@ namespace AKUZ.Client
                                 List<object[]> qr1 = (List<object[]>)qv.Run();
                                 foreach (object[] l2p in qr1)
                                 {
-                                    Query q = new Query("PELVETEC.CARD_NOTE_SIGNATURE");
+                                    Query q = new Query("AKUZ.CARD_NOTE_SIGNATURE");
                                     q.Condition = new Criterion(FILE.siaFileID, new ConstOperand(l2p[0]));
                                     q.ReturnAttributes = new PathsCollection();
                                     q.ReturnAttributes.Add(new Path(CARD_NOTE_SIGNATURE.sipPost));
@@ -764,7 +764,7 @@ namespace AKUZ.Client
                         if (l != null)
                         {
                             QueryValue qv = new QueryValue();
-                            qv.EntityName = "PELVETEC.CARD_NOTE";
+                            qv.EntityName = "AKUZ.CARD_NOTE";
                             // The filter is applied directly to the card note entity, so no path
                             // rebasing is needed here.
                             qv.Condition = l;
@@ -772,7 +772,7 @@ namespace AKUZ.Client
                             List<object[]> values = qv.Run() as List<object[]>;
                             foreach (object[] oo in values)
                             {
-                                Query q = new Query("PELVETEC.CARD_NOTE",
+                                Query q = new Query("AKUZ.CARD_NOTE",
                                     new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(oo[0])));
                                 q.ReturnAttributes = new PathsCollection();
                                 q.ReturnAttributes.Add(new Path(CARD_NOTE.sicEmdrMessages, EMDR_MESSAGE.sichWhereToSend));
@@ -791,7 +791,7 @@ namespace AKUZ.Client
                         else
                         {
                             List<Guid> ids = process.GetParameterValue("Objects") as List<Guid>;
-                            Query q = new Query("PELVETEC.CARD_NOTE");
+                            Query q = new Query("AKUZ.CARD_NOTE");
                             // The "Objects" parameter must be a non-null list. Top equals the id
                             // count, so no match is cut off.
                             q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(ids), CriterionOperator.In);
@@ -819,7 +819,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         LexemList cardNoteIds = GetIdCardNoteLL(process);
                         QueryValue qv = new QueryValue();
-                        qv.EntityName = "PELVETEC.CARD_NOTE";
+                        qv.EntityName = "AKUZ.CARD_NOTE";
                         LexemList valuePaths = new LexemList();
                         // The column order is fixed: template id, record id, template file name,
                         // handler, entity name and schema name. The row[] indexes below rely on
@@ -843,7 +843,7 @@ namespace AKUZ.Client
                             if (!templateRecords.TryGetValue(templateId, out entry))
                             {
                                 // The source entity's full name is built as "schema.entity". For
-                                // example, schema "PELVETEC" and entity "X" give "PELVETEC.X".
+                                // example, schema "PELVETEC" and entity "X" give "AKUZ.X".
                                 entry = new KeyValuePair<string, LexemList>((string)row[5] + "." + (string)row[4], new LexemList());
                             }
                             entry.Value.Add(new ConstOperand((Guid)row[1]));
@@ -854,7 +854,7 @@ namespace AKUZ.Client
                         }
                         // This index is used to test whether a source entity inherits from the
                         // ambulance card record.
-                        int ambulanceRecordIndex = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("PELVETEC.AMBULANCE_CARD_RECORD").Index;
+                        int ambulanceRecordIndex = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.AMBULANCE_CARD_RECORD").Index;
                         foreach (KeyValuePair<Guid, KeyValuePair<string, LexemList>> templateEntry in templateRecords)
                         {
                             int offset = 0;
@@ -875,7 +875,7 @@ namespace AKUZ.Client
                                 foreach (IAttributeDescription atrDesc in BaseObject.GetObjectDescription(int.Parse(template.EmdrDocType.SemdEntity.PrimaryKeyAsString)).Attributes)
                                 {
                                     if (atrDesc is IParentAttributeDescription parentAttribute && parentAttribute.RelatedObjectDescription.BaseDescription != null
-                                        && parentAttribute.RelatedObjectDescription.BaseDescription.Name.Equals("PELVETEC.CARD_NOTE"))
+                                        && parentAttribute.RelatedObjectDescription.BaseDescription.Name.Equals("AKUZ.CARD_NOTE"))
                                     {
                                         cardNoteDescription = parentAttribute.RelatedObjectDescription;
                                         break;
@@ -884,7 +884,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                cardNoteDescription = BaseObject.GetObjectDescription("PELVETEC.CARD_NOTE");
+                                cardNoteDescription = BaseObject.GetObjectDescription("AKUZ.CARD_NOTE");
                             }
                             string entityName;
                             if (template.EmdrDocType.IsSemd.Value)
@@ -1007,7 +1007,7 @@ namespace AKUZ.Client
                                             // card note is its own source; then the stored base
                                             // object; then the ambulance card record. If none
                                             // applies, an error is reported.
-                                            if (cardNote.DataIndex != BaseObject.GetObjectDescription("PELVETEC.CARD_NOTE").Index)
+                                            if (cardNote.DataIndex != BaseObject.GetObjectDescription("AKUZ.CARD_NOTE").Index)
                                             {
                                                 CreateDocumentFromTemplate(cardNote, cardNote.EmdrTemplate, true, null, false, false);
                                                 // The clone is saved, not the query result object
@@ -1117,7 +1117,7 @@ namespace AKUZ.Client
                                 foreach (IAttributeDescription atrDesc in PriteTra.Common.BaseObject.GetObjectDescription(int.Parse(emdrTemplate.EmdrDocType.SemdEntity.PrimaryKeyAsString)).Attributes)
                                 {
                                     if (atrDesc is PriteTra.Description.IParentAttributeDescription p && p.RelatedObjectDescription.BaseDescription != null
-                                        && p.RelatedObjectDescription.BaseDescription.Name.Equals("PELVETEC.CARD_NOTE"))
+                                        && p.RelatedObjectDescription.BaseDescription.Name.Equals("AKUZ.CARD_NOTE"))
                                     {
                                         cardNoteDescription = ((PriteTra.Description.IParentAttributeDescription)atrDesc).RelatedObjectDescription;
                                         break;
@@ -1126,7 +1126,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                cardNoteDescription = BaseObject.GetObjectDescription("PELVETEC.CARD_NOTE");
+                                cardNoteDescription = BaseObject.GetObjectDescription("AKUZ.CARD_NOTE");
                             }
 
                             //В случае отправки МО для прикладных документов идет сохранение локальных сведений, чтобы не затереть входящий объект,
@@ -1197,7 +1197,7 @@ namespace AKUZ.Client
                                 // Caller values for the card note are applied before the SEMD
                                 // object and the conversion lexeme. The lexeme can therefore still
                                 // overwrite them.
-                                if (paramsDict != null && paramsDict.TryGetValue("PELVETEC.CARD_NOTE", out Dictionary<string, object> cnParams))
+                                if (paramsDict != null && paramsDict.TryGetValue("AKUZ.CARD_NOTE", out Dictionary<string, object> cnParams))
                                 {
                                     foreach (KeyValuePair<string, object> keyValuePair in cnParams)
                                     {
@@ -1210,7 +1210,7 @@ namespace AKUZ.Client
                                 {
                                     cardNote.CdaDocument = cardNote.Apartment.GetInstance(int.Parse(emdrTemplate.EmdrDocType.SemdEntity.PrimaryKeyAsString), true) as CDA_DOCUMENT;
                                     cardNote.CdaDocument.CardNote = cardNote;
-                                    if (paramsDict != null && paramsDict.TryGetValue("PELVETEC.CDA_DOCUMENT", out Dictionary<string, object> semdParams))
+                                    if (paramsDict != null && paramsDict.TryGetValue("AKUZ.CDA_DOCUMENT", out Dictionary<string, object> semdParams))
                                     {
                                         foreach (KeyValuePair<string, object> keyValuePair in semdParams)
                                         {
@@ -1409,7 +1409,7 @@ namespace AKUZ.Client
                                         cardNote.EmdrTemplate = emdrTemplate;
 
                                         //создаем файл справки с привязкой к карте, название файла взято из шаблона
-                                        CARD_NOTE_FILE cardNoteFIle = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance("PELVETEC.CARD_NOTE_FILE", true);
+                                        CARD_NOTE_FILE cardNoteFIle = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance("AKUZ.CARD_NOTE_FILE", true);
                                         cardNote.CardNoteFile = cardNoteFIle;
                                         cardNoteFIle.CreateDateTime.Value = System.DateTime.Now;
                                         cardNoteFIle.CardNote = cardNote;
@@ -1614,7 +1614,7 @@ namespace AKUZ.Client
                                 }
                             }
 
-                            Query q = new Query("PELVETEC.EMDR_MESSAGE");
+                            Query q = new Query("AKUZ.EMDR_MESSAGE");
                             PathsCollection pathesCollection = new PathsCollection();
                             pathesCollection.Add(new Path(EMDR_MESSAGE.sipCardNote, AMBULANCE_CARD_RECORD.sipAmbulanceCard, BaseObject.SSDisplayName));
                             pathesCollection.Add(new Path(EMDR_MESSAGE.sipCardNote, CARD_NOTE.siaDocumentNumber));
@@ -1890,9 +1890,9 @@ namespace AKUZ.Client
                                 && (!string.IsNullOrEmpty(templateParams)))
                             {
                                 Query q = new Query();
-                                q.EntityName = "PELVETEC.EMDR_TEMPLATE";
+                                q.EntityName = "AKUZ.EMDR_TEMPLATE";
                                 Criteria crit = new Criteria();
-                                crit.Add(new Criterion(new Path(EMDR_TEMPLATE.sipEmdrDocType), new BaseObjectOperand("PELVETEC.EMDR_DOC_TYPE", null), true));
+                                crit.Add(new Criterion(new Path(EMDR_TEMPLATE.sipEmdrDocType), new BaseObjectOperand("AKUZ.EMDR_DOC_TYPE", null), true));
                                 crit.Add(new Criterion(new Path(FILE.siaFileID), new ConstOperand(new Guid(templateParams))));
                                 q.Condition = crit;
                                 q.ReturnAttributes = _emdrTemplateRequiredAttrs;
@@ -1930,7 +1930,7 @@ namespace AKUZ.Client
                                         }
 
                                         q = new Query();
-                                        q.EntityName = "PELVETEC.RECIPE_GENERAL";
+                                        q.EntityName = "AKUZ.RECIPE_GENERAL";
                                         q.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, l2, CriterionOperator.In);
                                         q.ReturnAttributes = new PathsCollection();
                                         q.ReturnAttributes.Add(new Path(RECIPE_BASE.silCdaRecipe));
@@ -2079,7 +2079,7 @@ namespace AKUZ.Client
                             if (ids != null)
                             {
                                 QueryValue qv = new QueryValue();
-                                qv.EntityName = "PELVETEC.CARD_NOTE";
+                                qv.EntityName = "AKUZ.CARD_NOTE";
                                 LexemList valuePaths = new LexemList();
                                 valuePaths.Add(new Path(CARD_NOTE.sipEmdrTemplate, FILE.siaFileID));
                                 valuePaths.Add(MEDICAL_RECORD.siaMedicalRecordID);
@@ -2108,7 +2108,7 @@ namespace AKUZ.Client
                             {
                                 Lexem filter = process.GetParameterValue("Filter") as Lexem;
                                 QueryValue qv = new QueryValue();
-                                qv.EntityName = "PELVETEC.CARD_NOTE";
+                                qv.EntityName = "AKUZ.CARD_NOTE";
                                 qv.Condition = filter;
                                 LexemList valuePaths = new LexemList();
                                 valuePaths.Add(MEDICAL_RECORD.siaMedicalRecordID);
@@ -2195,7 +2195,7 @@ namespace AKUZ.Client
                             {
                                 ll.Add(new ConstOperand(cn.MedicalRecordID.Value));
                             }
-                            Query q = new Query("PELVETEC.CARD_NOTE");
+                            Query q = new Query("AKUZ.CARD_NOTE");
                             PathsCollection atPath = new PathsCollection();
                             atPath.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
                             atPath.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.siaSnils));

@@ -173,8 +173,8 @@ namespace PELVETEC.Client
             Controls.Add(EgissoMszVCLibLinkBox);
             Controls.Add(RecordsLabel);
             Controls.Add(RecordsPELVETECNumBox);
-            FetchMode = PriteTra.UI.FetchMode.Immediate;
-            FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AfterPost;
+            FetchMode = PriteTra.UI.FetchMode.Default;
+            FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             MinimumSize = new System.Drawing.Size(568, 479);
             Name = "EgissoMessageLinkMszForm";
             Size = new System.Drawing.Size(568, 479);

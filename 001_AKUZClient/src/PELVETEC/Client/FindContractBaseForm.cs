@@ -266,7 +266,7 @@ namespace PELVETEC.Client
                 // query.
                 FIOTextBox.Tag = Contract.AmbulanceEvent.AmbulanceCard;
 
-                Query q = new Query(LOYALITY_CARD.EntityName);
+                Query q = new Query(LOYALITY_CARD._Entity);
                 Criteria c = new Criteria();
                 // Loyalty points are looked up by patient ID, limited to cards issued by the main
                 // LPU.
@@ -405,7 +405,7 @@ namespace PELVETEC.Client
         private void SbyContractNumber()
         {
 
-            PriteTra.Expression.Query q  = new PriteTra.Expression.Query (PHYSICAL_CONTRACT.EntityName);
+            PriteTra.Expression.Query q  = new PriteTra.Expression.Query (PHYSICAL_CONTRACT._Entity);
             PriteTra.Expression.Criteria c = new PriteTra.Expression.Criteria ();
             // Contract numbers are stored with the main LPU code appended after a slash, so
             // entering "125" in an LPU whose code is "77" searches for "125/77". Staff type only
@@ -499,7 +499,7 @@ namespace PELVETEC.Client
             string param = searchText;
             AMBULANCE_CARD resultCard = null;
 
-            PriteTra.Expression.Query q = new PriteTra.Expression.Query(AMBULANCE_CARD.EntityName);
+            PriteTra.Expression.Query q = new PriteTra.Expression.Query(AMBULANCE_CARD._Entity);
             PriteTra.Expression.Criteria c = new PriteTra.Expression.Criteria();
             // Card numbers are matched only among cards of the main LPU, so equal numbers in other
             // LPUs do not count as duplicates.
@@ -568,7 +568,7 @@ namespace PELVETEC.Client
                     retVal.Add(new PriteTra.Expression.Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAmbulanceCard, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
 
                     StandardListFormParameters param1 = new StandardListFormParameters();
-                    param1.Entity = PHYSICAL_CONTRACT.EntityName;
+                    param1.Entity = PHYSICAL_CONTRACT._Entity;
                     param1.Context = CAPTION;
                     param1.FetchAttributes = retVal;
                     param1.HiddenFilterLexem = HiddenFilter;                   
@@ -607,7 +607,7 @@ namespace PELVETEC.Client
                 if (e.KeyCode == Keys.F3) 
                 {
                     StandardListFormParameters param = new StandardListFormParameters();
-                    param.Entity = PHYSICAL_CONTRACT.EntityName;
+                    param.Entity = PHYSICAL_CONTRACT._Entity;
                     param.Context = CAPTION;
                     param.SaveListState = false;
                     param.HiddenFilterLexem = this.HiddenFilter;

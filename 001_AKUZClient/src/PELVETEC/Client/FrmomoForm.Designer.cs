@@ -1338,7 +1338,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.moDeptIdVCLibLinkBox);
             this.Controls.Add(this.oldOidLabel);
             this.Controls.Add(this.founderLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1160, 775);
             this.Name = "FrmomoForm";
             this.Size = new System.Drawing.Size(1160, 775);

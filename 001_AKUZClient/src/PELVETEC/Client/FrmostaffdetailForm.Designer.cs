@@ -488,7 +488,7 @@ namespace PELVETEC.Client
 			this.Controls.Add(this.staffNoteDbcTextBox);
 			this.Controls.Add(this.postFedCodeLabel);
 			this.Controls.Add(this.postFedCodeVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.PELVETECAccess;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "FrmostaffdetailForm";
 			this.Size = new System.Drawing.Size(630, 397);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -344,7 +344,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.FrmoMoMarksDbcListView2);
             this.Controls.Add(this.FrmoBuildingssLabel);
             this.Controls.Add(this.FrmoBuildingssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Include;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(810, 501);
             this.MinimumSize = new System.Drawing.Size(810, 501);
             this.Name = "FrmoterritorialdepartForm";

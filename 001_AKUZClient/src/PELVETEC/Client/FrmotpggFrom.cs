@@ -180,7 +180,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.aoidAreaLabel);
             this.Controls.Add(this.aoidStreetLabel);
             this.Controls.Add(this.regionLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Include;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "FrmotpggFrom";
             this.Size = new System.Drawing.Size(447, 102);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

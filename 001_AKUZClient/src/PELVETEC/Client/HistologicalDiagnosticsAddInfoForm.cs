@@ -240,8 +240,8 @@ namespace PELVETEC.Client
             this.Controls.Add(this.BiopsyGroupBox);
             this.Controls.Add(this.SampeTypeComboBox);
             this.Controls.Add(this.label12);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.UpdateDataObjectDirectly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(532, 222);
             this.MinimumSize = new System.Drawing.Size(532, 222);
             this.Name = "HistologicalDiagnosticsAddInfoForm";

@@ -40,7 +40,7 @@ namespace PELVETEC.Client {
 			// OVERDUE, BROKEN and ERROR are all clear. Only calls of the local facility are shown.
 			parameters = new StandardListFormParameters {
 				Caption = "Не обработанные",
-				Entity = Entities.HOSPITALISATION_ACTIVE_CALL.EntityName,
+				Entity = Entities.HOSPITALISATION_ACTIVE_CALL._Entity,
 				Context = Context,
 				HiddenFilterLexem = new Criteria {
 					new Criterion(
@@ -80,7 +80,7 @@ namespace PELVETEC.Client {
 			// list is again limited to the local facility.
 			parameters = new StandardListFormParameters {
 				Caption = "Принятые",
-				Entity = Entities.HOSPITALISATION_ACTIVE_CALL.EntityName,
+				Entity = Entities.HOSPITALISATION_ACTIVE_CALL._Entity,
 				Context = Context,
 				HiddenFilterLexem = new Criteria {
 					new Criterion(new MathOperator {
@@ -102,7 +102,7 @@ namespace PELVETEC.Client {
 			// set. The outer criteria then add the local facility condition.
 			parameters = new StandardListFormParameters {
 				Caption = "Отказанные",
-				Entity = Entities.HOSPITALISATION_ACTIVE_CALL.EntityName,
+				Entity = Entities.HOSPITALISATION_ACTIVE_CALL._Entity,
 				Context = Context,
 				HiddenFilterLexem = new Criteria {
 					new Criteria (ConditionType.Or)
@@ -137,12 +137,12 @@ namespace PELVETEC.Client {
 		/// </summary>
 		public override List<ProcessKey> GetNotifyKeys() {
 			List<ProcessKey> keys = base.GetNotifyKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL.EntityName));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
 			return keys;
 		}
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL.EntityName));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
 			return keys;
 		}
 
@@ -172,7 +172,7 @@ namespace PELVETEC.Client {
 		/// the object is a call. Any other context gets no form from here.
 		/// </summary>
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput) {
-			if (stage == NotifyStage.Complete) {
+			if (stage == NotifyStage.After) {
 				if ((process.Name == OpenFormCommand.Name) && (process.Object is BaseObject)) {
 					process.SendOnServer = false;
 					IForm f = null;

@@ -50,9 +50,9 @@ namespace PELVETEC.Client {
 			// matches the given operand.
 			parameters = new StandardListFormParameters {
 				Caption = "Направленные списки",
-				Entity = Entities.MEDICALCARD_ARCHIVE_PREPARE.EntityName,
+				Entity = Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity,
 				HiddenFilterLexem = new CriterionChildExists {
-					EntityName = Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK.EntityName,
+					EntityName = Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK._Entity,
 					Path = new Path(Entities.MEDICALCARD_ARCHIVE_PREPARE.sicMedicalcardArchiveMovementLinks),
 					Condition = new Criterion(new Path(Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive),
 					new BaseObjectOperand("PELVETEC.MEDICALCARD_ARCHIVE")),
@@ -65,12 +65,12 @@ namespace PELVETEC.Client {
 			// on the link condition.
 			parameters = new StandardListFormParameters {
 				Caption = "Принятые списки",
-				Entity = Entities.MEDICALCARD_ARCHIVE_PREPARE.EntityName,
+				Entity = Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity,
 				HiddenFilterLexem = new CriterionChildExists {
-					EntityName = Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK.EntityName,
+					EntityName = Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK._Entity,
 					Path = new Path(Entities.MEDICALCARD_ARCHIVE_PREPARE.sicMedicalcardArchiveMovementLinks),
 					Condition = new Criterion(new Path(Entities.MEDICALCARD_ARCHIVE_MOVEMENT_LINK.silMedicalcardArchive),
-					new BaseObjectOperand(Entities.MEDICALCARD_ARCHIVE.EntityName), true),
+					new BaseObjectOperand(Entities.MEDICALCARD_ARCHIVE._Entity), true),
 				},
 				Context = Context,
 				MultiSelect = true,
@@ -79,7 +79,7 @@ namespace PELVETEC.Client {
 
 			parameters = new StandardListFormParameters {
 				Caption = "Архив",
-				Entity = Entities.MEDICALCARD_ARCHIVE.EntityName,
+				Entity = Entities.MEDICALCARD_ARCHIVE._Entity,
 				Context = Context,
 				MultiSelect = true,
 			};
@@ -94,10 +94,10 @@ namespace PELVETEC.Client {
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
 			keys.Add(new ProcessKey(MedicalcardArchiveSearch));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_PREPARE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_LOCATION.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_MOVEMENT.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE.EntityName));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_LOCATION._Entity));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_MOVEMENT._Entity));
+			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE._Entity));
 			return keys;
 		}
 		#endregion
@@ -122,10 +122,10 @@ namespace PELVETEC.Client {
 					string context = process.GetParameter(OpenFormProcess.Context) as string;
 					BaseObject obj = (BaseObject)process.Object;
 					switch (obj.Description.Name) {
-						case Entities.MEDICALCARD_ARCHIVE_PREPARE.EntityName:
+						case Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity:
 							f = new MedicalcardArchivePrepareForm();
 							break;
-						case Entities.MEDICALCARD_ARCHIVE_LOCATION.EntityName:
+						case Entities.MEDICALCARD_ARCHIVE_LOCATION._Entity:
 							// A new location record gets the current user before its form opens.
 							// Existing records keep the user they already have.
 							if (obj.IsNew) {
@@ -136,11 +136,11 @@ namespace PELVETEC.Client {
 							}
 							f = new MedicalcardArchiveLocationForm();
 							break;
-						case Entities.MEDICALCARD_ARCHIVE_MOVEMENT.EntityName:
+						case Entities.MEDICALCARD_ARCHIVE_MOVEMENT._Entity:
 							f = new MedicalcardArchiveMovementForm();
 							break;
 						// Archive records open in the search form, not in a separate editor.
-						case Entities.MEDICALCARD_ARCHIVE.EntityName:
+						case Entities.MEDICALCARD_ARCHIVE._Entity:
 							f = new FindHospitalArchiveForm();
 							break;
 					}
@@ -154,7 +154,7 @@ namespace PELVETEC.Client {
 		}
 
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput) {
-			if (stage == NotifyStage.Complete) {
+			if (stage == NotifyStage.After) {
 				if ((process.Name == OpenFormCommand.Name)) {
 					string context = process.GetParameter(OpenFormProcess.Context) as string;
 					if (process.Object is BaseObject) {

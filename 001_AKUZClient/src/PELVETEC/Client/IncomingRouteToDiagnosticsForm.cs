@@ -105,7 +105,7 @@ namespace PELVETEC.Client
                 // saving discards the clone.
                 if (IncomingRouteToDiagnosticsClone0.RouteToDiagnostics != null && Saved)
                 {
-                    IncomingRouteToDiagnostics.MergeFrom(IncomingRouteToDiagnosticsClone0, MergeOverwriteMode.OverwriteModified);
+                    IncomingRouteToDiagnostics.MergeFrom(IncomingRouteToDiagnosticsClone0, MergeOverwriteMode.Overwrite);
 
                     SetDirty();
                 }
@@ -219,7 +219,7 @@ namespace PELVETEC.Client
                     
                     if (IncomingRouteToDiagnosticsClone1 != null && IncomingRouteToDiagnosticsClone1 != null)
                     {
-                        IncomingRouteToDiagnosticsClone0.MergeFrom(IncomingRouteToDiagnosticsClone1, MergeOverwriteMode.OverwriteModified);
+                        IncomingRouteToDiagnosticsClone0.MergeFrom(IncomingRouteToDiagnosticsClone1, MergeOverwriteMode.Overwrite);
 
                         IncomingRouteToDiagnosticsClone0.RouteToDiagnostics = OpenFormProcess.Run(IncomingRouteToDiagnosticsClone0.RouteToDiagnostics, true,
                             "incoming", this, new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRouteToDiagnostics)) as ROUTE_TO_DIAGNOSTICS;
@@ -238,7 +238,7 @@ namespace PELVETEC.Client
                                     IncomingRouteToDiagnosticsClone0.State.Value = (short)INCOMING_ROUTE_TO_DIAGNOSTICS.eState.Processed;
                                 }
                             }
-                            IncomingRouteToDiagnostics.MergeFrom(IncomingRouteToDiagnosticsClone0, MergeOverwriteMode.OverwriteModified);
+                            IncomingRouteToDiagnostics.MergeFrom(IncomingRouteToDiagnosticsClone0, MergeOverwriteMode.Overwrite);
 
                             SetDirty();
                         }
@@ -368,7 +368,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.IncomingDateTimeLabel);
             this.Controls.Add(this.StateLabel);
             this.Controls.Add(this.StateDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(471, 236);
             this.MinimumSize = new System.Drawing.Size(471, 236);
             this.Name = "IncomingRouteToDiagnosticsForm";

@@ -67,7 +67,7 @@ namespace PELVETEC.Client
             // Пациенты
             StandardListFormParameters patientListParams = new StandardListFormParameters();
             patientListParams.Caption = "Пациенты";
-            patientListParams.Entity = KVD_PATIENT.EntityName;
+            patientListParams.Entity = KVD_PATIENT._Entity;
             // Lists only patients with no UnitedKvdPatient set, so records merged into another
             // patient stay hidden.
             patientListParams.HiddenFilterLexem = new Criterion(new Path(KVD_PATIENT.sipUnitedKvdPatient), new ConstOperand(null));
@@ -79,13 +79,13 @@ namespace PELVETEC.Client
             // Анализы
             StandardListFormParameters analysisListParams = new StandardListFormParameters();
             analysisListParams.Caption = "Анализы";
-            analysisListParams.Entity = KVD_ANALYSIS.EntityName;
+            analysisListParams.Entity = KVD_ANALYSIS._Entity;
             analysisListParams.Context = KvdAnalysisAllCtx;
             analysisListParams.MultiSelect = true;
             kvdLabTree.AddToMenu(ProcessCommand.CreateOpenListCommand(analysisListParams));
 
             StandardListFormParameters kvdLpuListParams = new StandardListFormParameters();
-            kvdLpuListParams.Entity = KVD_LPU.EntityName;
+            kvdLpuListParams.Entity = KVD_LPU._Entity;
             kvdLpuListParams.Caption = "Учреждения";
             kvdLpuListParams.Context = KvdLpuListCtx;
             kvdLpuListParams.SaveListState = true;
@@ -108,7 +108,7 @@ namespace PELVETEC.Client
 
             Criteria criteria = new Criteria();
             CriterionChildExists criterion = new CriterionChildExists();
-            criterion.EntityName = EVENT_SERVICE.EntityName;
+            criterion.EntityName = EVENT_SERVICE._Entity;
             criterion.Path = new Path(AMBULANCE_EVENT.sicEventServices);
 
             Criteria condition = new Criteria(ConditionType.Or);
@@ -133,13 +133,13 @@ namespace PELVETEC.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS.EntityName));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
 
             return keys;
         }
@@ -150,13 +150,13 @@ namespace PELVETEC.Client
             keys.Add(new ProcessKey(FindKvdPatientProcessName));
             keys.Add(new ProcessKey("KVDAmbulanceCardSearchProcess"));
             keys.Add(new ProcessKey(FindKvdPatientROProcessName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS.EntityName));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
             return keys;
         }
 
@@ -202,7 +202,7 @@ namespace PELVETEC.Client
                         IForm form = null;
                         // Only doctor records get a form here; for every other entity the form is
                         // left to Notify.
-                        if (bo.DataName == KVD_DOCTOR.EntityName)
+                        if (bo.DataName == KVD_DOCTOR._Entity)
                         {
                             form = new DictionaryBaseForm();
                         }
@@ -254,7 +254,7 @@ namespace PELVETEC.Client
                                 }
                             }
                             break;
-                        case KVD_ANALYSIS.EntityName:
+                        case KVD_ANALYSIS._Entity:
                             switch (ctx)
                             {
                                 case KvdAnalysisAllCtx:
@@ -291,7 +291,7 @@ namespace PELVETEC.Client
                                 openForm = new KvdLabAnalysisForm();
                             }
                             break;
-                        case KVD_LPU.EntityName:
+                        case KVD_LPU._Entity:
                             if (ctx == KvdLpuListCtx)
                             {
                                 openForm = new KvdLpuForm();
@@ -373,7 +373,7 @@ namespace PELVETEC.Client
                             new Criterion(KVD_PATIENT.siaBirthday, new ConstOperand(migrant.AmbulanceCard.Patient.Birthday.Value)));
 
                         //checking exist such KVD_PATIENT
-                        var patientExistQuery = new Query(KVD_PATIENT.EntityName, patientCriteria);
+                        var patientExistQuery = new Query(KVD_PATIENT._Entity, patientCriteria);
                         patientExistQuery.ReturnAttributes.Add(KVD_PATIENT.sipUnitedKvdPatient);
                         // Two rows are enough to tell none, exactly one and several apart without
                         // loading every duplicate.
@@ -385,7 +385,7 @@ namespace PELVETEC.Client
                             // No match: a new unsaved patient is filled from the card, with
                             // SickCategory set to 8. Sex is copied only when the card has one.
                             kvdPatient =
-                                (KVD_PATIENT)BaseObject.GetInstance(KVD_PATIENT.EntityName, true);
+                                (KVD_PATIENT)BaseObject.GetInstance(KVD_PATIENT._Entity, true);
                             kvdPatient.LastName.Value = migrant.AmbulanceCard.Patient.LastName.Value;
                             kvdPatient.FirstName.Value = migrant.AmbulanceCard.Patient.FirstName.Value;
                             if (!migrant.AmbulanceCard.Patient.FatherName.IsNull)
@@ -412,7 +412,7 @@ namespace PELVETEC.Client
                             // records are excluded there, unlike in the query above. Cancelling
                             // leaves kvdPatient null and no form opens.
                             var prms = new StandardListFormParameters();
-                            prms.Entity = KVD_PATIENT.EntityName;
+                            prms.Entity = KVD_PATIENT._Entity;
                             prms.Context = "KVD_NOTIFY_MODULE_PATIENT_CTX";
                             prms.FetchAttributes = patientExistQuery.ReturnAttributes;
                             var morePatientCriteria = new Criteria();
@@ -472,7 +472,7 @@ namespace PELVETEC.Client
         /// </summary>
         public bool CanLoad()
         {
-            var etQuery = new Query(KVD_REASON.EntityName,
+            var etQuery = new Query(KVD_REASON._Entity,
                 new Criterion(KVD_REASON.siaName, new ConstOperand("На вызове")));
             etQuery.Top = 1;
             var et = etQuery.Run();
@@ -481,7 +481,7 @@ namespace PELVETEC.Client
                 TraceWrapper.WriteLine("Модуль лаборатория КВД:Справочник причин анализов не загружен.", "KvdLabModule", VCLib.Common.Logging.LogLevel.Warning);
                 return false;
             }
-            var etQuery1 = new Query(KVD_ANALYSIS_RESULT.EntityName,
+            var etQuery1 = new Query(KVD_ANALYSIS_RESULT._Entity,
                 new Criterion(KVD_ANALYSIS_RESULT.siaName, new ConstOperand("-")));
             etQuery1.Top = 1;
             var et1 = etQuery1.Run();

@@ -663,7 +663,7 @@ namespace PELVETEC.Client
             {
                 // Merging with overwrite copies the clone's changes onto the live examination
                 // before the event is saved.
-                this.CurrentExamination.MergeFrom(examinationClone, MergeOverwriteMode.Always);
+                this.CurrentExamination.MergeFrom(examinationClone, MergeOverwriteMode.Overwrite);
 
                 if (this.CurrentCard != null)
                 {
@@ -713,7 +713,7 @@ namespace PELVETEC.Client
 
             if (!word.DiscardData)
             {
-                this.CurrentExamination.MergeFrom(examinationClone, MergeOverwriteMode.Always);
+                this.CurrentExamination.MergeFrom(examinationClone, MergeOverwriteMode.Overwrite);
                 if (this.CurrentCard != null)
                 {
                     this.CurrentCard.Movement.EmergencyEvent = this.CurrentCard.Movement.EmergencyEvent;
@@ -741,7 +741,7 @@ namespace PELVETEC.Client
             HOSPITAL_STANDART_APPLICATION_HISTORY historyClone = (HOSPITAL_STANDART_APPLICATION_HISTORY)this.SelectedStandard.Clone();
             if (this.CancelStandard(historyClone))
             {
-                this.SelectedStandard.MergeFrom(historyClone, MergeOverwriteMode.Always);
+                this.SelectedStandard.MergeFrom(historyClone, MergeOverwriteMode.Overwrite);
                 ArmExtension.ArmSave(this.SelectedStandard, ArmExtension.ArmSaveMode.Merge);
                 this.GetStandarts(true);  
             }
@@ -964,7 +964,7 @@ namespace PELVETEC.Client
             this.CancelStandardWinUIButton.ActionBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.CancelStandardWinUIButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.CancelStandardWinUIButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
-            this.CancelStandardWinUIButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.delete1;
+            this.CancelStandardWinUIButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.delete1;
             this.CancelStandardWinUIButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CancelStandardWinUIButton.Border = true;
             this.CancelStandardWinUIButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
@@ -992,7 +992,7 @@ namespace PELVETEC.Client
             this.ReassignStandardWinUIButton.ActionBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.ReassignStandardWinUIButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ReassignStandardWinUIButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
-            this.ReassignStandardWinUIButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.reload2;
+            this.ReassignStandardWinUIButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.reload2;
             this.ReassignStandardWinUIButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ReassignStandardWinUIButton.Border = true;
             this.ReassignStandardWinUIButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
@@ -1020,7 +1020,7 @@ namespace PELVETEC.Client
             this.CreateStandardWinUIButton.ActionBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.CreateStandardWinUIButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.CreateStandardWinUIButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
-            this.CreateStandardWinUIButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.add;
+            this.CreateStandardWinUIButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.add;
             this.CreateStandardWinUIButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CreateStandardWinUIButton.Border = true;
             this.CreateStandardWinUIButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
@@ -1047,7 +1047,7 @@ namespace PELVETEC.Client
             this.OpenStandardWinUIButton.ActionBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.OpenStandardWinUIButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.OpenStandardWinUIButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
-            this.OpenStandardWinUIButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.files_image;
+            this.OpenStandardWinUIButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.files_image;
             this.OpenStandardWinUIButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.OpenStandardWinUIButton.Border = true;
             this.OpenStandardWinUIButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));

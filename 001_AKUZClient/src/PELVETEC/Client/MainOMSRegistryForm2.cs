@@ -25,7 +25,7 @@ namespace PELVETEC.Client {
 
 		private void GetAllSpecialitysWithShedule() {
 			SortedList<string, Guid> sortedSpecitialityList = new SortedList<string, Guid>();
-			Query querySpecs = new Query(RESOURCE.ClassName);
+			Query querySpecs = new Query(RESOURCE._Entity);
 			Criteria critSpecs = new Criteria();
 			critSpecs.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(selectedBranchCode)));				
 			// A resource qualifies when it began before the current date and has no end date or
@@ -33,14 +33,14 @@ namespace PELVETEC.Client {
 			critSpecs.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(currentDate), CriterionOperator.Less));
 			Criteria critDateEnd = new Criteria(ConditionType.Or);
 			critDateEnd.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)));
-			critDateEnd.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(currentDate), CriterionOperator.More));
+			critDateEnd.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(currentDate), CriterionOperator.Greater));
 			critSpecs.Add(critDateEnd);						
 			/*
 							критерий, что есть расписание
 			*/
 			CriterionChildExists criteriaShedule = new CriterionChildExists();
 			criteriaShedule.Path = new Path(RESOURCE.sicResourceSchedules);
-			criteriaShedule.EntityName = RESOURCE_SCHEDULE.ClassName;
+			criteriaShedule.EntityName = RESOURCE_SCHEDULE._Entity;
 			critSpecs.Add(criteriaShedule);
 
 			querySpecs.Condition = critSpecs;
@@ -76,7 +76,7 @@ namespace PELVETEC.Client {
 				CurrentBranch = branchRes[0] as BRANCH;
 			}
 			SPECIALITY speciality = null;
-			QueryBranch = new Query(SPECIALITY.ClassName);
+			QueryBranch = new Query(SPECIALITY._Entity);
 			critBranch = new Criteria();
 			critBranch.Add(new Criterion(SPECIALITY.siaCode, new ConstOperand(selectedSpecialityId)));
 			QueryBranch.Top = 1;
@@ -125,7 +125,7 @@ namespace PELVETEC.Client {
 			}
 			_rawQuota = new RawQuota();
 
-			Query QueryResource = new Query(RESOURCE_SCHEDULE.ClassName);			
+			Query QueryResource = new Query(RESOURCE_SCHEDULE._Entity);			
 			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource));
 			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sichDayType));
 			QueryResource.ReturnAttributes.Add(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sichWeekType));
@@ -166,7 +166,7 @@ namespace PELVETEC.Client {
 		  critResourceSchedule.Add(new Criterion(new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.siaResourceID), new ConstOperand(resourcesID), CriterionOperator.NotIn));
 		  CriterionChildExists critSI = new CriterionChildExists();
 		  critSI.Path = new Path(AKUZ.Entities.RESOURCE_SCHEDULE.sicScheduleItems);
-		  critSI.EntityName = AKUZ.Entities.SCHEDULE_ITEM.ClassName;
+		  critSI.EntityName = AKUZ.Entities.SCHEDULE_ITEM._Entity;
 		  critSI.Condition = new Criterion(AKUZ.Entities.SCHEDULE_ITEM.siaActual, new ConstOperand(true));
 		  critResourceSchedule.Add(critSI);
 			

@@ -72,7 +72,7 @@ namespace PELVETEC.Client
 			this.Controls.Add(this.checkBox1);
 			this.Controls.Add(this.PostLabel);
 			this.Controls.Add(this.PostVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ProcessiveWithAutoSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(548, 55);
 			this.MinimumSize = new System.Drawing.Size(548, 55);
 			this.Name = "MemoRecordRecipientForm";

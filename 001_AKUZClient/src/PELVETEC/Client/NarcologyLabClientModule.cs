@@ -178,7 +178,7 @@ namespace PELVETEC.Client
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             // Forms are opened after the UI exists; earlier stages are ignored.
-            if (stage != NotifyStage.AfterUICreated)
+            if (stage != NotifyStage.After)
                 return;
             
             if (process.Name == "COMMAND_OPEN_FORM")

@@ -876,7 +876,7 @@ namespace PELVETEC.Client
             this.ChildBirthTimeVCLibDateBox.ButtonVisible = false;
             this.ChildBirthTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.ChildBirthTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.ChildBirthTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+            this.ChildBirthTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ChildBirthTimeVCLibDateBox.Location = new System.Drawing.Point(166, 33);
             this.ChildBirthTimeVCLibDateBox.Name = "ChildBirthTimeVCLibDateBox";
             this.ChildBirthTimeVCLibDateBox.Size = new System.Drawing.Size(453, 20);
@@ -1394,7 +1394,7 @@ namespace PELVETEC.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyFirst;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(658, 1000);
             this.MinimumSize = new System.Drawing.Size(658, 620);
             this.Name = "NewBirthCertificateForm";

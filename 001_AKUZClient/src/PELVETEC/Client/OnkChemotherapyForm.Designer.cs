@@ -239,7 +239,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.ChemotherapyDrugVCLibLinkBox);
             this.Controls.Add(this.ChemotherapyTypeLabel);
             this.Controls.Add(this.ChemotherapyTypeVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnAddFirst;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(603, 226);
             this.MinimumSize = new System.Drawing.Size(603, 226);
             this.Name = "OnkChemotherapyForm";

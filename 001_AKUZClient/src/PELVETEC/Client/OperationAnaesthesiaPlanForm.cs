@@ -653,7 +653,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.WeightLabel);
             this.Controls.Add(this.label12);
             this.Controls.Add(this.label11);
-            this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "OperationAnaesthesiaPlanForm";
             this.Size = new System.Drawing.Size(636, 427);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

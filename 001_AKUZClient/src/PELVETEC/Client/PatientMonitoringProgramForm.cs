@@ -55,7 +55,7 @@ namespace PELVETEC.Client
             TabControl1 = new System.Windows.Forms.TabControl();
             ChartPage = new System.Windows.Forms.TabPage();
             panel4 = new System.Windows.Forms.Panel();
-            zedGraphControl1 = new VCLib.WinForms.Controls.ChartControl.ZedGraphControl();
+            zedGraphControl1 = new ZedGraph.ZedGraphControl();
             panel3 = new System.Windows.Forms.Panel();
             MonthRadioButton = new System.Windows.Forms.RadioButton();
             WeekRadioButton = new System.Windows.Forms.RadioButton();

@@ -343,7 +343,7 @@ namespace PELVETEC.Client
 			this.Controls.Add(this.VisitTimeEndLabel);
 			this.Controls.Add(this.IsVisitinQuietTimeLabel);
 			this.Controls.Add(this.IsVisitinQuietTimeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.AllProperties;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(468, 135);
 			this.MinimumSize = new System.Drawing.Size(468, 135);
 			this.Name = "PermissionMovementForm";

@@ -59,7 +59,7 @@ namespace PELVETEC.Client
 
                 StandardListFormParameters Формы_валидность = new StandardListFormParameters();
                 Формы_валидность.Caption = @"Столы питания";
-                Формы_валидность.Entity = AKUZ.Entities.APPOINTMENT_DIET_DICTIONARY.EntityName;
+                Формы_валидность.Entity = AKUZ.Entities.APPOINTMENT_DIET_DICTIONARY._Entity;
                 Формы_валидность.MultiSelect = true;
                 collec.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(Формы_валидность)));
 
@@ -68,7 +68,7 @@ namespace PELVETEC.Client
 
                 
                 MonoComponentAppointmentListParameters.Caption = "Монокомпонентное лекарственное назначение";
-                MonoComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY.EntityName;
+                MonoComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY._Entity;
                 MonoComponentAppointmentListParameters.MultiSelect = true;
                 MonoComponentAppointmentListParameters.FormID = "Моно-Назначение";
 
@@ -92,7 +92,7 @@ namespace PELVETEC.Client
 
 
                 PolyComponentAppointmentListParameters.Caption = "Поликомпонентное лекарственное назначение";
-                PolyComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY.EntityName;
+                PolyComponentAppointmentListParameters.Entity = AKUZ.Entities.APPOINTMENT_DICTIONARY._Entity;
                 PolyComponentAppointmentListParameters.MultiSelect = true;
                 PolyComponentAppointmentListParameters.FormID = "Поли-Назначение";
 
@@ -100,8 +100,8 @@ namespace PELVETEC.Client
                 // adds records with none of either. The mono list's records also appear here.
                 letCrit = new Criteria(ConditionType.Or);
                 Criteria m0 = new Criteria(ConditionType.Or);
-                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
-                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.GreaterEqual));
+                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.GreaterOrEqual));
+                m0.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.GreaterOrEqual));
                 Criteria m1 = new Criteria(ConditionType.And);
                 m1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkMedicaments), new Count()), new ConstOperand(1), CriterionOperator.Less));
                 m1.Add(new Criterion(new ChildCount(new Path(AKUZ.Entities.APPOINTMENT_DICTIONARY.sicAppointmentDirLinkProcedures), new Count()), new ConstOperand(1), CriterionOperator.Less));
@@ -116,7 +116,7 @@ namespace PELVETEC.Client
 
                 StandardListFormParameters StandardAppointmentListParameters = new StandardListFormParameters();
                 StandardAppointmentListParameters.Caption = @"Шаблоны лечения";
-                StandardAppointmentListParameters.Entity = AKUZ.Entities.STANDART_APPOINTMENT_DICTIONARY.EntityName;
+                StandardAppointmentListParameters.Entity = AKUZ.Entities.STANDART_APPOINTMENT_DICTIONARY._Entity;
                 StandardAppointmentListParameters.MultiSelect = true;
                 // An empty criteria object is set, so the template list has no hidden filter.
                 letCrit = new Criteria();
@@ -128,7 +128,7 @@ namespace PELVETEC.Client
                     StandardListFormParameters Назначения_Стационар_Шаблоны = new StandardListFormParameters();
                     Назначения_Стационар_Шаблоны.Caption = "Шаблоны назначений стационара";
                     Назначения_Стационар_Шаблоны.Context = "Template";
-                    Назначения_Стационар_Шаблоны.Entity = AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY.EntityName;
+                    Назначения_Стационар_Шаблоны.Entity = AKUZ.Entities.HOSPITAL_DESTINATION_DICTIONARY._Entity;
                     Назначения_Стационар_Шаблоны.MultiSelect = true;
                     Criteria criterias = new Criteria();
                     // Inpatient templates are limited to divisions whose branch belongs to the
@@ -155,13 +155,13 @@ namespace PELVETEC.Client
             // Prepare handles it.
             if (LocalConfiguration.CurrentPost != null)
             {
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_APPOINTMENT_DICTIONARY.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_LINK_MKB.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DICTIONARY.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIET_DICTIONARY.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_PROCEDURE.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_MEDICAMENT.EntityName));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, HOSPITAL_DESTINATION_DICTIONARY.EntityName));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_APPOINTMENT_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_LINK_MKB._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIET_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_PROCEDURE._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_MEDICAMENT._Entity));
+                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, HOSPITAL_DESTINATION_DICTIONARY._Entity));
             }
             return keys;
         }
@@ -181,40 +181,40 @@ namespace PELVETEC.Client
                 switch (processedObj.Description.Name)
                 {
                    
-                    case APPOINTMENT_DICTIONARY.EntityName:
+                    case APPOINTMENT_DICTIONARY._Entity:
                         {
                             form = new AppointmentDictionaryForm();
                         }
                         break;
-                    case APPOINTMENT_DIET_DICTIONARY.EntityName:
+                    case APPOINTMENT_DIET_DICTIONARY._Entity:
                         {
                             form = new AppointmentDietDictionaryForm();
                             break;
                         }
-                    case STANDART_APPOINTMENT_DICTIONARY.EntityName:
+                    case STANDART_APPOINTMENT_DICTIONARY._Entity:
                         {
                             form = new StandartAppointmentDictionaryForm();
                         }
                         break;
-                    case STANDART_LINK_MKB.EntityName:
+                    case STANDART_LINK_MKB._Entity:
                         {
                             form = new StandartAppointmentDiagnosisForm();
                         }
                         break;
-                    case STANDART_LINK_DIET.EntityName:
+                    case STANDART_LINK_DIET._Entity:
                         {
                             form = new AppointmentDietLinkForm();
                         }
                         break;
-                    case APPOINTMENT_DIR_LINK_PROCEDURE.EntityName:
+                    case APPOINTMENT_DIR_LINK_PROCEDURE._Entity:
                         {
                             form = new AppointmentProcedureLinkForm();
                         }
                         break;
-                    case APPOINTMENT_DIR_LINK_MEDICAMENT.EntityName:
+                    case APPOINTMENT_DIR_LINK_MEDICAMENT._Entity:
                         form = new AppointmentMedicamentLinkForm();
                         break;
-                    case HOSPITAL_DESTINATION_DICTIONARY.EntityName:
+                    case HOSPITAL_DESTINATION_DICTIONARY._Entity:
                         {
                             // Inpatient templates don't use the generic form path. The recipe is
                             // edited in a modal creator form and saved here, and form stays null.

@@ -398,8 +398,8 @@ namespace PELVETEC.Client
             this.Controls.Add(this.DateEndVCLibDateBox);
             this.Controls.Add(this.ContractLabel);
             this.Controls.Add(this.ContractVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Current;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ModelObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(601, 88);
             this.MinimumSize = new System.Drawing.Size(601, 88);
             this.Name = "ProsthesisReestrForm";

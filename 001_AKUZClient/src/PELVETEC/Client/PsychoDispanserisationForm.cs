@@ -803,7 +803,7 @@ namespace PELVETEC.Client
             this.Controls.Add(this.label27);
             this.Controls.Add(this.label26);
             this.Controls.Add(this.label25);
-            this.FetchMode = PriteTra.UI.FetchMode.OneObjectMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(935, 854);
             this.MinimumSize = new System.Drawing.Size(935, 854);
             this.Name = "PsychoDispanserisationForm";

@@ -185,7 +185,7 @@ namespace PELVETEC.Client
 			this.Controls.Add(this.SignTypeLabel);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.ProcessiveWithAutoSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(345, 193);
 			this.MinimumSize = new System.Drawing.Size(345, 193);
 			this.Name = "SignRoleForm";

@@ -28,7 +28,7 @@ namespace PELVETEC.Client
             // hierarchies) or the exact entity name, and the first match wins.
             IObjectDescription descr = BaseObject.GetObjectDescription(entityName);
 
-            if (descr.RootDescription == BaseObject.GetObjectDescription(MEDICAL_SERVICE.EntityName))
+            if (descr.RootDescription == BaseObject.GetObjectDescription(MEDICAL_SERVICE._Entity))
             {
                 base.AddLexemToOrderBy(MEDICAL_SERVICE_TYPE.siaName, false);
             }
@@ -40,19 +40,19 @@ namespace PELVETEC.Client
                 base.AddLexemToOrderBy(ICMS_TYPE.siaCode, false);
                 Context = "TreeListView";
             }
-            else if (descr.Name == DIAGNOSTICS_DICTIONARY.EntityName)
+            else if (descr.Name == DIAGNOSTICS_DICTIONARY._Entity)
             {
                 base.AddLexemToOrderBy(AKUZ.Entities.DIAGNOSTICS_DICTIONARY.siaParentCode, false);
             }
-            else if (descr.Name == VACCINE_LIBRARY.EntityName)
+            else if (descr.Name == VACCINE_LIBRARY._Entity)
             {
                 base.AddLexemToOrderBy(VACCINE_TYPE.siaName, false);
             }
-            else if (descr.Name == INSURER.EntityName)
+            else if (descr.Name == INSURER._Entity)
             {
                 base.AddLexemToOrderBy(INSURER_REGION.siaName, false);
             }
-            else if (descr.Name == MKBO.EntityName)
+            else if (descr.Name == MKBO._Entity)
             {
                 base.AddLexemToOrderBy(AKUZ.Entities.MKBO.siaMCBOCode, false);
             }
@@ -64,7 +64,7 @@ namespace PELVETEC.Client
             {
                 base.AddLexemToOrderBy(RHB_DIC_GROUP.siaNAME, false);
             }
-            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.ANALYSIS_TEMPLATE.EntityName))
+            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.ANALYSIS_TEMPLATE._Entity))
             {
                 base.AddLexemToOrderBy(ANALYSIS_TEMPLATE.siaName, false);
             }

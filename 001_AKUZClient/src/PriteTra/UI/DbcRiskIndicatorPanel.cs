@@ -20,6 +20,7 @@ using VCLib.Entities;
 using System.IO;
 using VMP.Entities;
 using VCLib.Expressions;
+using Path = PriteTra.Expression.Path;
 
 namespace PriteTra.UI
 {

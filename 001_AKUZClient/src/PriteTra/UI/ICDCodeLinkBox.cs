@@ -52,7 +52,7 @@ namespace PriteTra.UI
                 if (!EnteredText.StartsWith("*"))
                 {
                     e.Condition = new Criteria();
-                    e.Condition.Add(new Criterion(MKB.siaMCBCode, new ConstOperand(txt + "%"), CriterionOperator.like));
+                    e.Condition.Add(new Criterion(MKB.siaMCBCode, new ConstOperand(txt + "%"), CriterionOperator.Like));
                 }
                 else if (txt.Length > 1)
                 {
@@ -66,7 +66,7 @@ namespace PriteTra.UI
                     {
                         sb.Append(name[i] + "%");
                     }
-                    e.Condition.Add(new Criterion(MKB.siaName, new ConstOperand(sb.ToString()), CriterionOperator.like));
+                    e.Condition.Add(new Criterion(MKB.siaName, new ConstOperand(sb.ToString()), CriterionOperator.Like));
                 }
             }
         }
@@ -109,12 +109,12 @@ namespace PriteTra.UI
 		{
 			Criteria cond = new Criteria();
 			// Дата исключения должна быть пуста или превышать текущую дату
-			Criteria cond2 = new Criteria(ConditionType.or);
-			cond2.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.greaterOrEqual));
+			Criteria cond2 = new Criteria(ConditionType.Or);
+			cond2.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
 			cond2.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand((ConstOperand)null)));
 
 			CriterionChildExists childexists = new CriterionChildExists();
-			childexists.EntityName = MKB.EntityName;
+			childexists.EntityName = MKB._Entity;
 			childexists.Path = MKB.sicChildren;
 			childexists.Not = true;
 
@@ -194,7 +194,7 @@ namespace PriteTra.UI
             if ((PreferredFilter != null) && UsePreferredFilterOnCustomSearch)
             {
                 Criteria criteria = PreferredFilter as Criteria;
-                if ((criteria != null) && (criteria.Type == ConditionType.and))
+                if ((criteria != null) && (criteria.Type == ConditionType.And))
                 {
                     criteria = (Criteria)((Lexem)criteria).Clone();
                     criteria.Add(searchCond);
@@ -241,7 +241,7 @@ namespace PriteTra.UI
                 {
                     Criteria tmp = query.Condition as Criteria;
 
-                    if (tmp != null && tmp.Type == ConditionType.and)
+                    if (tmp != null && tmp.Type == ConditionType.And)
                     {
                         tmp.Add(ListParams.HiddenFilterLexem);
                     }

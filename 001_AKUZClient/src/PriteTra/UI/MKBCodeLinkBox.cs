@@ -52,12 +52,12 @@ namespace PriteTra.UI
 
         public void SetDataPath(Path path)
         {
-            this.Entity = MKB.EntityName;
+            this.Entity = MKB._Entity;
             this.path = path;
         }
         public void SetDataPath(PriteTra.Expression.Step step)
         {
-            this.Entity = MKB.EntityName;
+            this.Entity = MKB._Entity;
             this.path = new Path(step);
         }
         #endregion
@@ -156,7 +156,7 @@ namespace PriteTra.UI
                         // match if several exist.
                         cond.Add(new Criterion(MKB.siaEndCode, new ConstOperand((ConstOperand)null)));
 
-                        Query query = new Query(MKB.EntityName, cond);
+                        Query query = new Query(MKB._Entity, cond);
                         query.ReturnAttributes.Add(MKB.siaMCBCode);
                         query.ReturnAttributes.Add(MKB.siaName);
                         if (FetchAttributes != null)

@@ -117,7 +117,7 @@ namespace PriteTra.UI
             // no child entries, so only leaf codes can be picked.
             Criteria _defaultFilter = new Criteria();
             Criteria critDates = new Criteria(ConditionType.Or);
-            critDates.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterEqual));
+            critDates.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
             critDates.Add(new Criterion(new Path(MKB.siaExcludeDate), new ConstOperand(null)));
             CriterionChildExists criChildren = new CriterionChildExists();
             criChildren.EntityName = "AKUZ.MKB";

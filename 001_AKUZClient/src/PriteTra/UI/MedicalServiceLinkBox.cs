@@ -51,14 +51,14 @@ namespace PriteTra.UI
                     // The three conditions are joined by OR, so a match on code, name or any
                     // search word of the service is enough; each is a prefix match on the trimmed
                     // text.
-                    e.Condition = new Criteria(ConditionType.or);
-                    e.Condition.Add(new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(txt + "%"), CriterionOperator.like));
-                    e.Condition.Add(new Criterion(MEDICAL_SERVICE.siaName, new ConstOperand(txt + "%"), CriterionOperator.like));
+                    e.Condition = new Criteria(ConditionType.Or);
+                    e.Condition.Add(new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(txt + "%"), CriterionOperator.Like));
+                    e.Condition.Add(new Criterion(MEDICAL_SERVICE.siaName, new ConstOperand(txt + "%"), CriterionOperator.Like));
 
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(MEDICAL_SERVICE.sicMedicalServiceWords);
                     cce.EntityName = MEDICAL_SERVICE_WORD.EntityName;
-                    cce.Condition = new Criterion(new Path(MEDICAL_SERVICE_WORD.siaSearchWord), new ConstOperand(txt + "%"), CriterionOperator.like);
+                    cce.Condition = new Criterion(new Path(MEDICAL_SERVICE_WORD.siaSearchWord), new ConstOperand(txt + "%"), CriterionOperator.Like);
                     e.Condition.Add(cce);
             }
         }

@@ -14,9 +14,9 @@ namespace PriteTra.UI
     {
         public Path DateAttribute;
         private Path[] searchPaths = new Path[] {
-            new Path(new ILexem[]{new StepAs(POST.EntityName),POST.siaCode}),
-            new Path(new ILexem[]{new StepAs(POST.EntityName),POST.sipWorker,WORKER.siaFIO}),
-            new Path(new ILexem[]{new StepAs(ROOM.EntityName),ROOM.siaName})
+            new Path(new ILexem[]{new StepAs(POST._Entity),POST.siaCode}),
+            new Path(new ILexem[]{new StepAs(POST._Entity),POST.sipWorker,WORKER.siaFIO}),
+            new Path(new ILexem[]{new StepAs(ROOM._Entity),ROOM.siaName})
         };
 
 
@@ -63,10 +63,10 @@ namespace PriteTra.UI
                 if (date != null) dat = ((DateTime)date).Date;
             }
 
-            filter.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(dat), CriterionOperator.LE));
+            filter.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(dat), CriterionOperator.LessOrEqual));
             Criteria conditionDateFilter = new Criteria(ConditionType.Or);
             conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand((ConstOperand)null)));
-            conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(dat), CriterionOperator.GE));
+            conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(dat), CriterionOperator.GreaterOrEqual));
             filter.Add(conditionDateFilter);
 
             // Exclude holiday workers
@@ -77,8 +77,8 @@ namespace PriteTra.UI
             notExistholiday.Path = new Path(RESOURCE.sicWorkerHolidays);
             notExistholiday.Not = true;
             Criteria existHolidayContion = new Criteria();
-            existHolidayContion.Add(new Criterion(new Path(AKUZ.Entities.WORKER_HOLIDAY.siaBeginDate), new ConstOperand(dat), CriterionOperator.LE));
-            existHolidayContion.Add(new Criterion(new Path(AKUZ.Entities.WORKER_HOLIDAY.siaEndDate), new ConstOperand(dat), CriterionOperator.GE));
+            existHolidayContion.Add(new Criterion(new Path(AKUZ.Entities.WORKER_HOLIDAY.siaBeginDate), new ConstOperand(dat), CriterionOperator.LessOrEqual));
+            existHolidayContion.Add(new Criterion(new Path(AKUZ.Entities.WORKER_HOLIDAY.siaEndDate), new ConstOperand(dat), CriterionOperator.GreaterOrEqual));
             notExistholiday.Condition = existHolidayContion;
             filter.Add(notExistholiday);
 

@@ -121,7 +121,7 @@ namespace AKUZ.Server
             // OwnerQueryLevel 2 points past the EXISTS level to the outer card query, because this
             // criterion sits inside the nested top-1 subquery.
             paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(AMBULANCE_CARD.sipPatient) { OwnerQueryLevel = 2 }));
-            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(d), CriterionOperator.lte));
+            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(d), CriterionOperator.LessOrEqual));
 
             Criteria and = new Criteria(ConditionType.Or);
             and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL.EntityName, null)));
@@ -129,7 +129,7 @@ namespace AKUZ.Server
             paramSearchCriteria.Add(and);
             // Registrations need an attachment status above 0 and must pass the cancellation group
             // above.
-            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION.EntityName, REGISTRATION.sichAttachmentStatus.FieldName), CriterionOperator.gt));
+            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION.EntityName, REGISTRATION.sichAttachmentStatus.FieldName), CriterionOperator.Greater));
 
             and = new Criteria(ConditionType.Or);
             and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(2, REGISTRATION.EntityName, REGISTRATION.sichProfile.FieldName)));
@@ -151,9 +151,9 @@ namespace AKUZ.Server
             childpolicys.EntityName = POLICY.EntityName;
 
             paramSearchCriteria = new Criteria();
-            paramSearchCriteria.Add(new Criterion(new Path(POLICY.siaIssueDate), new ConstOperand(d), CriterionOperator.lte));
+            paramSearchCriteria.Add(new Criterion(new Path(POLICY.siaIssueDate), new ConstOperand(d), CriterionOperator.LessOrEqual));
             and = new Criteria(ConditionType.Or);
-            and.Add(new Criterion(new Path(POLICY.siaValidThrough), new ConstOperand(d), CriterionOperator.gte));
+            and.Add(new Criterion(new Path(POLICY.siaValidThrough), new ConstOperand(d), CriterionOperator.GreaterOrEqual));
             and.Add(new Criterion(new Path(POLICY.siaValidThrough), new ConstOperand(null)));
             paramSearchCriteria.Add(and);
             // Without an insurer on the header, policies are matched on an empty OMS insurer
@@ -171,7 +171,7 @@ namespace AKUZ.Server
             // Living patients are kept, and so are patients whose death date falls after the month
             // start.
             and.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate), new ConstOperand(null)));
-            and.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate), new ConstOperand(d), CriterionOperator.gt));
+            and.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate), new ConstOperand(d), CriterionOperator.Greater));
             cr.Add(and);
 
             QueryResult allAmcs = Amc(cr);

@@ -57,7 +57,7 @@ internal partial class CSRD16Holder
     // marks any slot at or before now as taken.
     crt.Add(new Criterion(TICKET.siaTicketTime,
        new ConstOperand(LocalConfiguration.GetDateTime()),
-       CriterionOperator.Gross));
+       CriterionOperator.Greater));
     crt.Add(new Criterion(
        new Path(new ILexem[] { TICKET.sipWorkScheduleItem,
              WORK_SCHEDULE_ITEM.siaWorkDate }),

@@ -182,7 +182,7 @@ namespace AKUZ.Server
             eventCriteria.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(null)));
             // Only events dated at most 14 days before the ticket's work date are reused, e.g. a
             // work date of the 20th accepts events from the 6th onward.
-            eventCriteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(ticket.WorkScheduleItem.WorkDate.Value.AddDays(-14)), CriterionOperator.MoreOrEqual));
+            eventCriteria.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(ticket.WorkScheduleItem.WorkDate.Value.AddDays(-14)), CriterionOperator.GreaterOrEqual));
             eventQuery.Condition = eventCriteria;
             // Ordered by event date with Top = 1, so a single event is picked when several
             // qualify.

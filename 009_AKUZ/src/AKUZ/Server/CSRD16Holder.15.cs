@@ -106,7 +106,7 @@ namespace AKUZ.Server
                     l2.Add(new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AKUZ.Entities.EVENT_BASE.siaCloseDate), new ConstOperand(null)));
                     // The one-month window comes from the server clock, not the ticket date.
                     // AddMonths clamps the day: run on 31 March, the bound is 28 or 29 February.
-                    l2.Add(new Criterion(new Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.GreatEqual));
+                    l2.Add(new Criterion(new Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(DateTime.Now.AddMonths(-1)), CriterionOperator.GreaterOrEqual));
 
                     // NOT EXISTS subquery. OwnerQueryLevel = 1 points the right-hand paths at the
                     // row of the outer query. A referral is skipped once an entry already uses

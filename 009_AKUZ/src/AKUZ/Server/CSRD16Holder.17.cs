@@ -112,7 +112,7 @@ namespace AKUZ.Server
                 // In the open view a row passes if its event is still open or if the entry date is
                 // within the last 14 days, so recently closed appointments still appear. This uses
                 // DateTime.Now, while the other filters use LocalConfiguration.GetDateTime().
-                orCriteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(DateTime.Now.Date.AddDays(-14)), PriteTra.Expression.CriterionOperator.Gte));
+                orCriteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(DateTime.Now.Date.AddDays(-14)), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 criteria.Add(orCriteria);
             }
             else
@@ -277,7 +277,7 @@ namespace AKUZ.Server
               new ConstOperand(patient_id))); // по пациеннту
             // The services list covers the last 14 days by creation time, in both views.
             crit_service.Add(new Criterion(new Path(EVENT_SERVICE.siaCreationDateTime),
-              new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-14)), PriteTra.Expression.CriterionOperator.Gte)); // за последние две недели
+              new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-14)), PriteTra.Expression.CriterionOperator.GreaterOrEqual)); // за последние две недели
             CriterionChildExists critChildEntries = new CriterionChildExists();
             // Keeps only services with no linked entry, meaning services not yet booked.
             critChildEntries.Not = true;

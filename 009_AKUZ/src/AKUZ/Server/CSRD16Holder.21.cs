@@ -28,7 +28,7 @@ namespace AKUZ.Server
 
       // Не выводить списанных
       workersCriteria.Add(new Criterion(new Path(WORKER.siaIsRedundant), new ConstOperand(false)));
-      var orCriteria = new Criteria(ConditionType.OR);
+      var orCriteria = new Criteria(ConditionType.Or);
 
       // имеются должности в указанном подразделении
       CriterionChildExists postExists = new CriterionChildExists();

@@ -288,7 +288,7 @@ namespace AKUZ.Server
             PriteTra.Expression.Query query = new PriteTra.Expression.Query("AKUZ.DOCTOR_VISIT_NOTIFY");
             if (!debug)
             {
-                query.Condition = new Criterion(new Path(DOCTOR_VISIT_NOTIFY.siaCreationDT), new ConstOperand(DateTime.Now.AddHours(-24)), CriterionOperator.GreaterEqual);
+                query.Condition = new Criterion(new Path(DOCTOR_VISIT_NOTIFY.siaCreationDT), new ConstOperand(DateTime.Now.AddHours(-24)), CriterionOperator.GreaterOrEqual);
             }
             query.ReturnAttributes.Add(PriteTra.Expression.Step.All);
             PriteTra.Common.QueryResult queryResult = query.Run();
@@ -357,7 +357,7 @@ namespace AKUZ.Server
             PriteTra.Expression.Query query = new PriteTra.Expression.Query("AKUZ.DOCTOR_VISIT_NOTIFY2");
             if (!debug)
             {
-                query.Condition = new Criterion(new Path(DOCTOR_VISIT_NOTIFY2.siaCreationDT), new ConstOperand(DateTime.Now.AddHours(-24)), CriterionOperator.GreaterEqual);
+                query.Condition = new Criterion(new Path(DOCTOR_VISIT_NOTIFY2.siaCreationDT), new ConstOperand(DateTime.Now.AddHours(-24)), CriterionOperator.GreaterOrEqual);
             }
             query.ReturnAttributes.Add(PriteTra.Expression.Step.All);
             PriteTra.Common.QueryResult queryResult = query.Run();

@@ -32,7 +32,7 @@ namespace AKUZ.Server {
 					return MsgService.GetErrorDataObject("Неверный аргумент (patient_ids).");
 				}
 
-				Query query = new Query("AKUZ.PATIENT", new Criterion(AKUZ.Entities.PATIENT.siaPatientID, new ConstOperand(patientIds), CriterionOperator.IN));
+				Query query = new Query("AKUZ.PATIENT", new Criterion(AKUZ.Entities.PATIENT.siaPatientID, new ConstOperand(patientIds), CriterionOperator.In));
 				// Loads each patient's registration state, the region code of its clinic settings
 				// and the registration status, which are read later by CheckAccess and the status
 				// check.
@@ -166,7 +166,7 @@ namespace AKUZ.Server {
 					// The IN criterion is added only when ids exist, so an empty list never
 					// reaches the query.
 					if (stateIDs.Count > 0) {
-						statesCriteria.Add(new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.STATE.siaStateID), stateIDs, CriterionOperator.IN));
+						statesCriteria.Add(new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.STATE.siaStateID), stateIDs, CriterionOperator.In));
 					}
 				} else {
 					foreach (AKUZ.Entities.PATIENT patient in patients) {

@@ -48,8 +48,8 @@ namespace AKUZ.Server
             // Rows whose resource has no speciality are left out. Every output row therefore
             // carries a speciality id to group on.
             condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality), new ConstOperand((ConstOperand)null), true));
-            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.MoreEquals));
-            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessEquals));
+            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+            condition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
             // Rows are kept only when the permission bit selected by the 16384 choice is clear,
             // meaning the bitwise AND equals 0.
             condition.Add(new Criterion(new MathOperator()
@@ -80,8 +80,8 @@ namespace AKUZ.Server
             CriterionExists exists = new CriterionExists();
             exists.EntityName = "AKUZ.WORK_SCHEDULE_ITEM";
             Criteria subCondition = new Criteria();
-            subCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.MoreEquals));
-            subCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessEquals));
+            subCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+            subCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
             exists.Condition = subCondition;
             // Column 1 is 1 when the exists check finds a schedule item dated inside the range,
             // and 0 otherwise. It feeds canrecord.

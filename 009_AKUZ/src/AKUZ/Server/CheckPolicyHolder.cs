@@ -635,10 +635,10 @@ namespace AKUZ.Server
 						new Criteria(ConditionType.Or)
 							.Add(new Criterion(PATIENT.siaLastCheckPolicysTime, new ConstOperand(null)))
 							.Add(new Criterion(PATIENT.siaLastCheckPolicysTime, new ConstOperand(DateTime.Today.AddMonths(-1)),
-								CriterionOperator.IsEarlier)));
+								CriterionOperator.Less)));
 					//смещение по страницам
 					if (!Guid.Empty.Equals(lastPatientID))
-						criteria.Add(new Criterion(PATIENT.siaPatientID, new ConstOperand(lastPatientID), CriterionOperator.NotEq));
+						criteria.Add(new Criterion(PATIENT.siaPatientID, new ConstOperand(lastPatientID), CriterionOperator.NotEqual));
 					// Results are ordered by PatientID so that lastPatientID marks where the
 					// previous page ended.
 					query.Condition = criteria;

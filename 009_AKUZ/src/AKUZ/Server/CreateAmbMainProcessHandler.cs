@@ -212,11 +212,11 @@ namespace AKUZ.Server {
 									// The year window is [1 Jan of RdtMax year, 1 Jan of the next
 									// year), so a RdtMax on 31 Dec at any time of day still falls
 									// inside it.
-									tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.sipAmbMain, AMBMAIN.siaRdtMax), new ConstOperand(new DateTime(rdtMax.Year, 1, 1)), CriterionOperator.GreatEq));
+									tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.sipAmbMain, AMBMAIN.siaRdtMax), new ConstOperand(new DateTime(rdtMax.Year, 1, 1)), CriterionOperator.GreaterOrEqual));
 									tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.sipAmbMain, AMBMAIN.siaRdtMax), new ConstOperand(new DateTime(rdtMax.Year, 1, 1).AddYears(1)), CriterionOperator.Less));
                                     // Only numbers from the requested start upward matter, because
                                     // numbering below never looks at lower values.
-                                    tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.siaReeNumber), new ConstOperand(num), CriterionOperator.GreatEq));
+                                    tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.siaReeNumber), new ConstOperand(num), CriterionOperator.GreaterOrEqual));
 
                                     QueryValue reeNums = new QueryValue();
                                     reeNums.EntityName = AMBREE.BASEOBJECT;

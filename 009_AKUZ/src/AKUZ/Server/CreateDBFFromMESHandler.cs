@@ -126,8 +126,8 @@ namespace AKUZ.Server
                 // A closed entry is one whose end date falls in the current calendar year. For
                 // example, in 2014 the range is after 2013-12-31 and up to 2014-12-31.
                 DateTime dt = LocalConfiguration.GetDateTime().Date;
-                cr.Add(new Criterion(MES.siaValidDate, new ConstOperand(new DateTime(dt.Year - 1, 12, 31)), CriterionOperator.GreaterThan));
-                cr.Add(new Criterion(MES.siaValidDate, new ConstOperand(new DateTime(dt.Year, 12, 31)), CriterionOperator.LessOrEquals));
+                cr.Add(new Criterion(MES.siaValidDate, new ConstOperand(new DateTime(dt.Year - 1, 12, 31)), CriterionOperator.Greater));
+                cr.Add(new Criterion(MES.siaValidDate, new ConstOperand(new DateTime(dt.Year, 12, 31)), CriterionOperator.LessOrEqual));
 
             }
             // The third argument appears to invert the test, so daily takes hospital type 0 and

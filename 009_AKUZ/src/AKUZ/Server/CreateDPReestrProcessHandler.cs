@@ -134,7 +134,7 @@ namespace AKUZ.Server
                         itemCond.Add(itemTwoCond);
 
                         forFetch.Add(itemCond);
-                        forFetch.Add(new Criterion(AKUZ.Entities.DP_REESTR_ITEM.siaP_NOM, new ConstOperand(nums.ToArray()), CriterionOperator.EqualsToOfList));
+                        forFetch.Add(new Criterion(AKUZ.Entities.DP_REESTR_ITEM.siaP_NOM, new ConstOperand(nums.ToArray()), CriterionOperator.In));
                         // Items are keyed by P_NOM, so numbers are assumed unique within the
                         // register's items.
                         var dict = AKUZ.Common.BaseObjectStorage<int, AKUZ.Entities.DP_REESTR_ITEM>.Create(AKUZ.Entities.DP_REESTR_ITEM.siaP_NOM, null, forFetch, obj.Apartment, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.DP_REESTR_ITEM"));

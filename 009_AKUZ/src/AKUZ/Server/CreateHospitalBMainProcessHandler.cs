@@ -628,9 +628,9 @@ namespace AKUZ.Server
                                     // same calendar year, from num upward.
                                     criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain), new BaseObjectOperand(aMain), true));
                                     criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain, HOSPITAL_BMAIN.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain, HOSPITAL_BMAIN.siaDateEnd), new ConstOperand(new DateTime(dateBeg.Year, 1, 1)), CriterionOperator.GE));
-                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain, HOSPITAL_BMAIN.siaDateEnd), new ConstOperand(new DateTime(dateBeg.Year, 1, 1).AddYears(1)), CriterionOperator.LT));
-                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.siaReeNumber), new ConstOperand(num), CriterionOperator.GE));
+                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain, HOSPITAL_BMAIN.siaDateEnd), new ConstOperand(new DateTime(dateBeg.Year, 1, 1)), CriterionOperator.GreaterOrEqual));
+                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.sipbMain, HOSPITAL_BMAIN.siaDateEnd), new ConstOperand(new DateTime(dateBeg.Year, 1, 1).AddYears(1)), CriterionOperator.Less));
+                                    criteria.Add(new Criterion(new Path(HOSPITAL_BREE.siaReeNumber), new ConstOperand(num), CriterionOperator.GreaterOrEqual));
                                     QueryValue queryVal = new QueryValue()
                                     {
                                         EntityName = "AKUZ.HOSPITAL_BREE",

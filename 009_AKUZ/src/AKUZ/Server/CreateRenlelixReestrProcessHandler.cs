@@ -785,8 +785,8 @@ namespace AKUZ.Server
                 // on the last day is included. For example, with an end date of 31 March the limit
                 // is below 1 April 00:00. The lower bound excludes a value exactly equal to
                 // midnight of DateBegin.
-                c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateBegin.Date), CriterionOperator.Bigger));
-                c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateEnd.Date.AddDays(1)), CriterionOperator.Lower));
+                c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateBegin.Date), CriterionOperator.Greater));
+                c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateEnd.Date.AddDays(1)), CriterionOperator.Less));
                 // Patients whose special case is "Студент" are excluded.
                 c.Add(new Criterion(builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase), new ChoiceOperand((int)PATIENT.SpecialCase.Студент, "AKUZ.PATIENT", "SpecialCase"), true));
                 // Keeps only patients whose OMS policy, taken as of the visit date, belongs to the
@@ -795,7 +795,7 @@ namespace AKUZ.Server
                 // Compares the date of the 18th birthday with the visit date. The adult category
                 // keeps visits where the 18th birthday is earlier than the visit. Every other
                 // category keeps visits where it is later.
-                c.Add(new Criterion(new DateAdd(DatePartEnum.Year, new ConstOperand(18), builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)), builder.DatePath, this.reg.SocialCategory.Value == (int)RENLELIX_REESTR_MAIN.SocialCategoryType.Взрослое_население ? CriterionOperator.Lower : CriterionOperator.Bigger));
+                c.Add(new Criterion(new DateAdd(DatePartEnum.Year, new ConstOperand(18), builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)), builder.DatePath, this.reg.SocialCategory.Value == (int)RENLELIX_REESTR_MAIN.SocialCategoryType.Взрослое_население ? CriterionOperator.Less : CriterionOperator.Greater));
                 // Only for non-adult categories: the regional budget category requires the social
                 // status fund code to equal 1, and every other category requires it to differ from
                 // 1.

@@ -238,7 +238,7 @@ namespace AKUZ.Server
 
                             Criteria searchCriteria = new Criteria();
 
-                            searchCriteria.Add(new Criterion(DESTINATION_EXECUTE_ELEMENT.siaDestinationExecuteElementID, destExecuteElementIds, CriterionOperator.InList));
+                            searchCriteria.Add(new Criterion(DESTINATION_EXECUTE_ELEMENT.siaDestinationExecuteElementID, destExecuteElementIds, CriterionOperator.In));
 
                             searchCriteria.Add(new Criterion(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination, new ConstOperand(loadRealisation.prescriptionId)));
 
@@ -932,7 +932,7 @@ namespace AKUZ.Server
                             pc.Add(new Path(MESSAGE_TO_ANOTHER_SYSTEM.siaObjId));
 
                             Criteria cr = new Criteria();
-                            cr.Add(new Criterion(MESSAGE_TO_ANOTHER_SYSTEM.siaMessageToAnotherSystemID, records, CriterionOperator.InList));
+                            cr.Add(new Criterion(MESSAGE_TO_ANOTHER_SYSTEM.siaMessageToAnotherSystemID, records, CriterionOperator.In));
                             q.Condition = cr;
                             q.ReturnAttributes = pc;
 
@@ -1087,7 +1087,7 @@ namespace AKUZ.Server
 
                                     Query q = new Query() { EntityName = "PHARM.BILL_OF_GOODS", ReturnAttributes = retCol };
                                     Criteria c = new Criteria();
-                                    c.Add(new Criterion(BILL_OF_GOODS.siaOtherID, prepCodes, CriterionOperator.InList));
+                                    c.Add(new Criterion(BILL_OF_GOODS.siaOtherID, prepCodes, CriterionOperator.In));
                                     c.Add(new Criterion(BILL_OF_GOODS.siaActive, new ConstOperand(true)));
                                     q.Condition = c;
                                     var qRes = q.Run();

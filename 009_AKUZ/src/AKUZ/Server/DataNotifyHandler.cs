@@ -257,8 +257,8 @@ namespace AKUZ.Server
                     Criteria c = new Criteria(ConditionType.AND);
                     // Deleted prescriptions are left out. Both date bounds are inclusive.
                     c.Add(new Criterion(RECIPE_BASE.siaDeleted, new ConstOperand(false)));
-                    c.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(dateArray[i]), CriterionOperator.GreaterOrEqualThan));
-                    c.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqualThan));
+                    c.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(dateArray[i]), CriterionOperator.GreaterOrEqual));
+                    c.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqual));
                     Query q = new Query("AKUZ.RECIPE", c);
                     // The event, its ambulance card and the benefit view code are fetched along
                     // with the rows, because the loop below reads all three for every
@@ -351,10 +351,10 @@ namespace AKUZ.Server
                         Path = new Path(PATIENT.sipSNILS, SNILS.sicFrRecords),
                         Condition = new Criteria
                         {
-                            new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(fd), CriterionOperator.LessOrEqualThan),
-                            new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(fd), CriterionOperator.LessOrEqualThan),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan) },
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan) },
+                            new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(fd), CriterionOperator.LessOrEqual),
+                            new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(fd), CriterionOperator.LessOrEqual),
+                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
+                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
                             new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(true)),
                             new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(false)),
                             new CriterionExists
@@ -364,7 +364,7 @@ namespace AKUZ.Server
                                 Condition = new Criteria
                                 {
                                     new Criterion(new Path(FR_RECORD.sipSnils), new Path(FR_RECORD.sipSnils) { OwnerQueryLevel = 1 }),
-                                    new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterThan),
+                                    new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Greater),
                                     new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(false)), new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(true)) }
                                 }
                             }
@@ -383,8 +383,8 @@ namespace AKUZ.Server
                         Path = new Path(PATIENT.sicPatientBenefitss),
                         Condition = new Criteria
                         {
-                            new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqualThan),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan) },
+                            new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqual),
+                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
                             new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24202, null)), new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24203, null)) }
                         }
                     });
@@ -399,8 +399,8 @@ namespace AKUZ.Server
                         Condition = new Criteria
                         {
                             new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24204, null)),
-                            new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqualThan),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan) }
+                            new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqual),
+                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) }
                         }
                     });
                     r.Data7.Value = q.Run().Count.ToString();
@@ -428,9 +428,9 @@ namespace AKUZ.Server
                             new Criteria(ConditionType.AND) { new Criterion(DLO_ACCESSED_POSTS.siaPostCode, branchPostCode), new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings) { OwnerQueryLevel = 1 }, new ConstOperand(null), true) }
                         },
                         new Criterion(new Path(DLO_ACCESSED_POSTS.sipLpuMain), new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain) { OwnerQueryLevel = 1 }),
-                        new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(fd), CriterionOperator.LessOrEqualThan),
-                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan), new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null)) },
-                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqualThan), new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)) }
+                        new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(fd), CriterionOperator.LessOrEqual),
+                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null)) },
+                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)) }
                     };
                     // Counts posts, not people. Each post with at least one matching access record
                     // counts once.
@@ -707,8 +707,8 @@ namespace AKUZ.Server
                 q.IsolationLevel = IsolationLevel.ReadUncommitted;
                 q.TempTableMode = true;
                 var crRange = new Criteria();
-                crRange.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateBegin.Value), CriterionOperator.GreaterOrEqualThan));
-                crRange.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqualThan));
+                crRange.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateBegin.Value), CriterionOperator.GreaterOrEqual));
+                crRange.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqual));
                 {
                     var r = resolver.GetCondition();
                     if (r != null)
@@ -879,7 +879,7 @@ namespace AKUZ.Server
                 scrr.Add(new Criterion(REGISTRATION.siaRegistrationID, nRPath));
                 scrr.Add(new Criterion(REGISTRATION.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 scrr.Add(new Criterion(REGISTRATION.sichStatus, new ConstOperand(1)));
-                scrr.Add(new Criterion(REGISTRATION.siaRegistrationDate, new ConstOperand(data.DateBegin.Value), CriterionOperator.LessOrEqualThan));
+                scrr.Add(new Criterion(REGISTRATION.siaRegistrationDate, new ConstOperand(data.DateBegin.Value), CriterionOperator.LessOrEqual));
                 // Registrations without an area number are skipped, because the number becomes the
                 // row key.
                 scrr.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(null), true));
@@ -955,8 +955,8 @@ namespace AKUZ.Server
                 q.IsolationLevel = IsolationLevel.ReadUncommitted;
                 q.TempTableMode = true;
                 var cr = new Criteria();
-                cr.Add(new Criterion(evPath.Add(true, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateBegin.Value), CriterionOperator.GreaterOrEqualThan));
-                cr.Add(new Criterion(evPath.Add(true, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqualThan));
+                cr.Add(new Criterion(evPath.Add(true, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateBegin.Value), CriterionOperator.GreaterOrEqual));
+                cr.Add(new Criterion(evPath.Add(true, EVENT_BASE.siaCloseDate), new ConstOperand(data.DateEnd.Value), CriterionOperator.LessOrEqual));
                 {
                     var r = resolver.GetCondition();
                     if (r != null)
@@ -1797,7 +1797,7 @@ namespace AKUZ.Server
                 var qVcr = new Criteria();
                 // OwnerQueryLevel 2 refers two query levels up, to the visit row, through the
                 // contract subquery.
-                qVcr.Add(new Criterion(new Path(POLICY.siaIssueDate), new Path(VISIT.siaVisitDate){OwnerQueryLevel = 2}, CriterionOperator.LessOrEqualThan));
+                qVcr.Add(new Criterion(new Path(POLICY.siaIssueDate), new Path(VISIT.siaVisitDate){OwnerQueryLevel = 2}, CriterionOperator.LessOrEqual));
                 qVcr.Add(new Criterion(new Path(POLICY.sipPatient), new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient) { OwnerQueryLevel = 2 }));
                 qV.Condition = qVcr;
                 qV.AddLexemToOrderBy(POLICY.siaIssueDate, true);

@@ -482,11 +482,11 @@ namespace AKUZ.Server
 			// Until 13:59 the window opens at the current moment; from 14:00 it opens at midnight
 			// of the next day. For example, at 15:10 on day D the earliest slot searched is 00:00
 			// on D+1.
-			cr.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(dt.Hour <= 13 ? dt : dt.Date.AddDays(1)), CriterionOperator.GreaterEqual));
+			cr.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(dt.Hour <= 13 ? dt : dt.Date.AddDays(1)), CriterionOperator.GreaterOrEqual));
 			// The window always closes at 23:59 on the day after today, whatever the start.
 			// Together with the start rule, a request at 15:10 on day D covers only day D+1, and
 			// one at 09:00 covers the rest of D and all of D+1.
-			cr.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(dt.Date.AddDays(2).AddMinutes(-1)), CriterionOperator.LessEqual));
+			cr.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(dt.Date.AddDays(2).AddMinutes(-1)), CriterionOperator.LessOrEqual));
 			var q = new QueryValue("AKUZ.TICKET", cr);
 			q.Value = new LexemList(TICKET.siaTicketID, TICKET.siaTicketTime, TICKET.siaTimeLength);
 			var res = q.Run();

@@ -315,7 +315,7 @@ namespace AKUZ.Server
 					new Criterion(
 						new Path(WORK_SCHEDULE_ITEM.siaFreeTicketCount),
 						new ConstOperand(0),
-						CriterionOperator.GT
+						CriterionOperator.Greater
 					)
 				);
 			}

@@ -202,7 +202,7 @@ namespace AKUZ.Server
 						}
 					},
 					new ConstOperand(0),
-					CriterionOperator.Equals));
+					CriterionOperator.Equal));
 			}
 
 			// Post filtering by registry post id applies only without a follow-up card; with a

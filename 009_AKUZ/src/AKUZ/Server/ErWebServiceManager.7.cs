@@ -86,7 +86,7 @@ namespace AKUZ.Server
                         RESOURCE.sipDivision,
                         DIVISION.sipBranch,
                         BRANCH.sipEhrRusBr9ap1s2qb,
-                        EHR.Entities.EHR_RUS_BR9AP1S2QB.siaCodeEHR), spList, CriterionOperator.InList));
+                        EHR.Entities.EHR_RUS_BR9AP1S2QB.siaCodeEHR), spList, CriterionOperator.In));
                 }
                 else if (ll.Count > 0)
                 {
@@ -98,7 +98,7 @@ namespace AKUZ.Server
                         BRANCH.sipLpuMain,
                         LPU_MAIN.sipEhrRusMdr308,
                         EHR_RUS_MDR308.siaoid), 
-                    ll, CriterionOperator.InList));
+                    ll, CriterionOperator.In));
                 }
                 else
                 {
@@ -149,7 +149,7 @@ namespace AKUZ.Server
 
             // Only slots that still have at least one free ticket are returned.
             criteria.Add(
-                new Criterion(new Path((Step)WORK_SCHEDULE_ITEM.siaFreeTicketCount), new ConstOperand(0), CriterionOperator.GreaterThen)
+                new Criterion(new Path((Step)WORK_SCHEDULE_ITEM.siaFreeTicketCount), new ConstOperand(0), CriterionOperator.Greater)
             );
 
             // Entry place 9 selects permission flag 4096 instead of 16; flag 8192 is always
@@ -182,7 +182,7 @@ namespace AKUZ.Server
                                               WORK_SCHEDULE.sipResource, 
                                               RESOURCE.sipSpeciality,
                                               SPECIALITY.siaCode
-                                          }), SPECIALITY.FemaileSpecs, CriterionOperator.InList, true)
+                                          }), SPECIALITY.FemaileSpecs, CriterionOperator.In, true)
                 );
             }
 

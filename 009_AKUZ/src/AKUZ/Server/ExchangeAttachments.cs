@@ -394,8 +394,8 @@ namespace AKUZ.Server
 				stateNotConstrain.EntityName = "AKUZ.REGISTRATION";
 				Criteria stateCriterion = new Criteria(ConditionType.Or);
 				Criteria cDate = new Criteria();
-				cDate.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(reportDate1), CriterionOperator.GreaterEqual));
-				cDate.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(reportDate2), CriterionOperator.LessEqual));
+				cDate.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(reportDate1), CriterionOperator.GreaterOrEqual));
+				cDate.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(reportDate2), CriterionOperator.LessOrEqual));
 				cDate.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
 				Criteria chcP = new Criteria(ConditionType.Or);
 				chcP.Add(new Criterion(REGISTRATION.sichProfile, new ChoiceOperand(1, "AKUZ.REGISTRATION", "Profile")));

@@ -254,8 +254,8 @@ namespace AKUZ.Server
 			export.AddTable(new B_PAC());
 			Criteria crAmbulanceEvent = new Criteria();
 			crAmbulanceEvent.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-			crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateBegin), CriterionOperator.Geq));
-			crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateEnd), CriterionOperator.Leq));
+			crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+			crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
 			Query querAmbulanceEvent = new Query("AKUZ.AMBULANCE_EVENT", crAmbulanceEvent);
 			export.Run(querAmbulanceEvent, conn);
 		}
@@ -274,8 +274,8 @@ namespace AKUZ.Server
 							{
 								Criteria crAmbulanceEvent = new Criteria();
 								crAmbulanceEvent.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-								crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateBegin), CriterionOperator.Geq));
-								crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateEnd), CriterionOperator.Leq));
+								crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+								crAmbulanceEvent.Add(new Criterion(AMBULANCE_EVENT.siaCloseDate, new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
 								crAmbulanceEvent.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode), new ConstOperand(lm.Code.Value)));
 								
 								// The final argument negates this criterion, excluding patients

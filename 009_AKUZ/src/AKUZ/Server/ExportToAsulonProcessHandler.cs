@@ -131,15 +131,15 @@ namespace AKUZ.Server
         {
             Criteria cr = new Criteria();
             cr.Add(DLO_ACCESSED_POSTS.sipLpuMain.Name, lm.LpuID.Value);
-            cr.Add(DLO_ACCESSED_POSTS.siaBeginAccessDate.Name, CriterionOperator.LessEqual, dateEnd);
+            cr.Add(DLO_ACCESSED_POSTS.siaBeginAccessDate.Name, CriterionOperator.LessOrEqual, dateEnd);
 
             var ind = new Criteria(ConditionType.Or);
-            ind.Add(DLO_ACCESSED_POSTS.siaExpulsionDate.Name, CriterionOperator.GreaterEqual, dateBegin);
+            ind.Add(DLO_ACCESSED_POSTS.siaExpulsionDate.Name, CriterionOperator.GreaterOrEqual, dateBegin);
             ind.Add(DLO_ACCESSED_POSTS.siaExpulsionDate.Name, null);
             cr.Add(ind);
 
             var ind1 = new Criteria(ConditionType.Or);
-            ind1.Add(DLO_ACCESSED_POSTS.siaEndAccessDate.Name, CriterionOperator.GreaterEqual, dateBegin);
+            ind1.Add(DLO_ACCESSED_POSTS.siaEndAccessDate.Name, CriterionOperator.GreaterOrEqual, dateBegin);
             ind1.Add(DLO_ACCESSED_POSTS.siaEndAccessDate.Name, null);
             cr.Add(ind1);
 
@@ -251,7 +251,7 @@ namespace AKUZ.Server
             c.EntityName = "AKUZ.PATIENT_BENEFITS";
             var cond = new Criteria();
             cond.Add(PATIENT_BENEFITS.siaLPU_INF.Name, lm.Code.Value);
-            cond.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name, new LexemList(new ConstOperand(2), new ConstOperand(3), new ConstOperand(7)), CriterionOperator.OneOf);
+            cond.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name, new LexemList(new ConstOperand(2), new ConstOperand(3), new ConstOperand(7)), CriterionOperator.In);
             CriterionExists npb = new CriterionExists();
             npb.Not = true;
             npb.EntityName = "AKUZ.PATIENT_BENEFITS";
@@ -276,7 +276,7 @@ namespace AKUZ.Server
             c.Condition = cond;
             cr.Add(c);
             cr.Add("LPU_INF", lm.Code.Value);
-            cr.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name, new LexemList(new ConstOperand(2), new ConstOperand(3), new ConstOperand(7)), CriterionOperator.OneOf);
+            cr.Add(PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name, new LexemList(new ConstOperand(2), new ConstOperand(3), new ConstOperand(7)), CriterionOperator.In);
             
             Query eq = new Query(PATIENT_BENEFITS.ObjectName, cr);
             eq.ReturnAttributes.Add(PATIENT_BENEFITS.siaPAC_ID.Name);

@@ -117,7 +117,7 @@ namespace AKUZ.Server
             // inner loop always has something to expand.
             rightCriteriaVaccine.Add(new Criterion(new ChildCount(
                 new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sicBranchVaccineDictLinks), 
-                new PriteTra.Expression.Count(new PriteTra.Expression.Null())), new ConstOperand(0), CriterionOperator.More));
+                new PriteTra.Expression.Count(new PriteTra.Expression.Null())), new ConstOperand(0), CriterionOperator.Greater));
 
 
             Query QueryBranchVaccineDictLink = new Query();

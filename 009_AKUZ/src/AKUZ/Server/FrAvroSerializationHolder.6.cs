@@ -248,7 +248,7 @@ namespace AKUZ.Server
 
             // A state is current when it has no actual date or its actual date is today or later,
             // and its begin date is today or earlier; only the date part is compared.
-            Criteria actualCondition = new Criteria(ConditionType.OR);
+            Criteria actualCondition = new Criteria(ConditionType.Or);
             actualCondition.Add(new Criterion(STATE.siaActualDate, new ConstOperand(null)));
             actualCondition.Add(new Criterion(STATE.siaActualDate, new ConstOperand(_Datetime.Date), CriterionOperator.GREATER_OR_EQUAL));
             rootCondition.Add(actualCondition);
@@ -324,7 +324,7 @@ namespace AKUZ.Server
             DateTime _Datetime = LocalConfiguration.GetDateTime();
             Criteria rootCondition = new Criteria();
 
-            Criteria actualCondition = new Criteria(ConditionType.OR);
+            Criteria actualCondition = new Criteria(ConditionType.Or);
             actualCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaActualDate), new ConstOperand(null)));
             actualCondition.Add(new Criterion(new Path(STATE_POST.sipState, STATE.siaActualDate), new ConstOperand(_Datetime.Date), CriterionOperator.GREATER_OR_EQUAL));
             rootCondition.Add(actualCondition);

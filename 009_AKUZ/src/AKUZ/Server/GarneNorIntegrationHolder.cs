@@ -995,8 +995,8 @@ namespace AKUZ.Server
                             DateTime dateBegin = (DateTime)process.GetParameterValue("DateBegin");
                             DateTime dateEnd = (DateTime)process.GetParameterValue("DateEnd");
                             PriteTra.Expression.Criteria c = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                            c.Add(new Criterion(AKUZ.Entities.MOVEMENT.siaCreationDateTime, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GE));
-                            c.Add(new Criterion(AKUZ.Entities.MOVEMENT.siaCreationDateTime, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LE));
+                            c.Add(new Criterion(AKUZ.Entities.MOVEMENT.siaCreationDateTime, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+                            c.Add(new Criterion(AKUZ.Entities.MOVEMENT.siaCreationDateTime, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LessOrEqual));
                             PriteTra.Expression.Query queryMov = new PriteTra.Expression.Query("AKUZ.MOVEMENT", c);
                             PriteTra.Common.QueryResult movresult = queryMov.Run();
                             if (movresult.Count > 0)
@@ -1008,8 +1008,8 @@ namespace AKUZ.Server
                             }
                             process.SetProcesStatus(33, "Выгрузка данных по коечному фонду...");
                             c = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                            c.Add(new Criterion(AKUZ.Entities.MOVEMENTS_CARD.siaCreateDate, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GE));
-                            c.Add(new Criterion(AKUZ.Entities.MOVEMENTS_CARD.siaCreateDate, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LE));
+                            c.Add(new Criterion(AKUZ.Entities.MOVEMENTS_CARD.siaCreateDate, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+                            c.Add(new Criterion(AKUZ.Entities.MOVEMENTS_CARD.siaCreateDate, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LessOrEqual));
                             PriteTra.Expression.Query queryMovCard = new PriteTra.Expression.Query("AKUZ.MOVEMENTS_CARD", c);
                             queryMovCard.ReturnAttributes.Add(new Path(MOVEMENTS_CARD.sichMovementType));
                             PriteTra.Common.QueryResult movCardresult = queryMovCard.Run();
@@ -1022,8 +1022,8 @@ namespace AKUZ.Server
                             }
                             process.SetProcesStatus(66, "Выгрузка данных по выписке отделения...");
                             c = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                            c.Add(new Criterion(AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GE));
-                            c.Add(new Criterion(AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LE));
+                            c.Add(new Criterion(AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(dateBegin), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+                            c.Add(new Criterion(AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(dateEnd), PriteTra.Expression.CriterionOperator.LessOrEqual));
                             PriteTra.Expression.Query queryresultExit = new PriteTra.Expression.Query("AKUZ.MOVEMENT_RESULT", c);
                             PriteTra.Common.QueryResult exitresultExit = queryresultExit.Run();
                             if (exitresultExit.Count > 0)

@@ -59,7 +59,7 @@ namespace AKUZ.Server
             // The top-level criteria join their members with the default condition type;
             // orCriteria uses OR instead.
             PriteTra.Expression.Criteria upperCriteria = new PriteTra.Expression.Criteria();
-            PriteTra.Expression.Criteria orCriteria = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.OR);
+            PriteTra.Expression.Criteria orCriteria = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
             // A NOT EXISTS subquery over division cards. It matches events that have no ward stay
             // with an empty discharge date.
             PriteTra.Expression.CriterionExists movementexists = new PriteTra.Expression.CriterionExists();

@@ -90,7 +90,7 @@ namespace AKUZ.Server
                         criteriaEmergency.Add(new Criterion(new Path(EVENT_BASE.siaEventID), new ConstOperand(eventId), true));
                         criteriaEmergency.Add(new Criterion(new Path(EMERGENCY_EVENT.sipAdmissionDivision, DIVISION.siaIDNumberCard), new ConstOperand(idNumberCard)));
                         criteriaEmergency.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.GreaterOrEqual));
-                        criteriaEmergency.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(start.AddYears(1)), CriterionOperator.LessThen));
+                        criteriaEmergency.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(start.AddYears(1)), CriterionOperator.Less));
                         // Only numbers at or above the candidate matter; lower ones cannot collide
                         // with it.
                         criteriaEmergency.Add(new Criterion(new Path(EMERGENCY_EVENT.siaNumberIB), new ConstOperand(nIB), CriterionOperator.GreaterOrEqual));

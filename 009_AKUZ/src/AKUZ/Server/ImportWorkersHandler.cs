@@ -934,7 +934,7 @@ namespace AKUZ.Server
             var itemValue1 = new Path(MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode);
             LexemList valueIcmService = new LexemList();
             valueIcmService.Add(new ConstOperand(icmCodes.ToArray()));
-            Criterion cIcm = new Criterion(itemValue1, valueIcmService, CriterionOperator.OperatorInList);
+            Criterion cIcm = new Criterion(itemValue1, valueIcmService, CriterionOperator.In);
             c.Add(cIcm);
 
             ((PHYSICAL_CONTRACT)mainService.Contract).FetchAttributes.Add(PHYSICAL_CONTRACT.sipContract);
@@ -975,7 +975,7 @@ namespace AKUZ.Server
                     }
 
                     //Проверка #4150: Расчет стоимости услуг ОДС.
-                    c.Add(new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(med_ids), CriterionOperator.OperatorInList));
+                    c.Add(new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(med_ids), CriterionOperator.In));
                 };
                 PayType = 4; //предопределенное
             }
@@ -1015,15 +1015,15 @@ namespace AKUZ.Server
             Criteria condServiceCosts1 = new Criteria();
             condServiceCosts1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(null)));
             condServiceCosts1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate),
-                new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.OperatorBiggerOrEqual));
+                new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.GreaterOrEqual));
             orServiceCosts.Add(condServiceCosts1);
 
             Criteria condServiceCosts2 = new Criteria();
             condServiceCosts2.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd),
                 new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value),
-                CriterionOperator.OperatorLessOrEqual));
+                CriterionOperator.LessOrEqual));
             condServiceCosts2.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate),
-                new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.OperatorBiggerOrEqual));
+                new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.GreaterOrEqual));
             orServiceCosts.Add(condServiceCosts2);
             ccServiceCosts.Add(orServiceCosts);
             CServiceCosts.Condition = ccServiceCosts;
@@ -1035,12 +1035,12 @@ namespace AKUZ.Server
 
             Criteria op1 = new Criteria();
             op1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
-            op1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.OperatorBiggerOrEqual));
+            op1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.GreaterOrEqual));
             orOr.Add(op1);
 
             Criteria op2 = new Criteria();
-            op2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.OperatorLessOrEqual));
-            op2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.OperatorBiggerOrEqual));
+            op2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.LessOrEqual));
+            op2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value), CriterionOperator.GreaterOrEqual));
             orOr.Add(op2);
 
             c.Add(orOr);
@@ -1112,7 +1112,7 @@ namespace AKUZ.Server
             // The parts are joined with % and a non-breaking space. For "Ivanov Ivan Ivanovich"
             // the pattern is "Ivanov%", NBSP, "Ivan%", NBSP, "Ivanovich%". With fewer parts the
             // trailing pattern is just "%", NBSP and "%".
-            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\xA0', Name1, Name2, Name3)), CriterionOperator.OperatorLike));
+            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\xA0', Name1, Name2, Name3)), CriterionOperator.Like));
             c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(BirthDate)));
             q.Condition = c;
             QueryResult qr = q.Run();

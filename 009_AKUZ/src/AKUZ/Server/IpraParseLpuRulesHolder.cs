@@ -118,7 +118,7 @@ namespace AKUZ.Server
 				AcquireReaderLock();
 				try
 				{
-					Query query = new Query(IPRA_MAIN.cncClassName, new Criterion(IPRA_MAIN.siaIpraMainID, filter, CriterionOperator.IN))
+					Query query = new Query(IPRA_MAIN.cncClassName, new Criterion(IPRA_MAIN.siaIpraMainID, filter, CriterionOperator.In))
 					{ ReturnAttributes = new PathsCollection(requiredAttributes) };
 					// State is fetched as well because SetLpu resets it and writes it to history.
 					query.ReturnAttributes.Add(IPRA_MAIN.sichState);

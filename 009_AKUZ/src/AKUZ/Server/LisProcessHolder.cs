@@ -294,7 +294,7 @@ namespace AKUZ.Server
                     // The validity window is DateBegin <= RouteDate and (DateEnd is null or
                     // DateEnd > RouteDate). The end date is exclusive: a service ending on the
                     // route date does not match.
-                    criteria1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(routeToDiagnostics.RouteDate.Value), CriterionOperator.LessEqual));
+                    criteria1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(routeToDiagnostics.RouteDate.Value), CriterionOperator.LessOrEqual));
                     Criteria criteria2 = new Criteria(ConditionType.Or);
                     criteria2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
                     criteria2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(routeToDiagnostics.RouteDate.Value), CriterionOperator.Greater));
@@ -1073,7 +1073,7 @@ namespace AKUZ.Server
                 Criteria criteriaPost = new Criteria();
                 // The post must be valid on the posting date: DateBegin <= date and (DateEnd is
                 // null or DateEnd > date).
-                criteriaPost.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(main.PostingDate.Value), CriterionOperator.LessEqual));
+                criteriaPost.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(main.PostingDate.Value), CriterionOperator.LessOrEqual));
                 Criteria criteriaPost1 = new Criteria(ConditionType.Or);
                 criteriaPost1.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(null)));
                 criteriaPost1.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(main.PostingDate.Value), CriterionOperator.Greater));

@@ -145,8 +145,8 @@ namespace AKUZ.Server
 						criteria.Add(new Criterion(CLINIC_EXAMINATION_ITEM.sichStatus, new ChoiceOperand(0, "AKUZ.CLINIC_EXAMINATION_ITEM", "Status")));
 						// The year window comes from LocalConfiguration, not from the request, so
 						// only check-ups planned in the current calendar year are returned.
-						criteria.Add(new Criterion(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.GreaterOrEqualTo));
-						criteria.Add(new Criterion(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 12, 31)), CriterionOperator.LessOrEqualTo));
+						criteria.Add(new Criterion(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)), CriterionOperator.GreaterOrEqual));
+						criteria.Add(new Criterion(CLINIC_EXAMINATION_ITEM.siaDatePlannedDisp, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 12, 31)), CriterionOperator.LessOrEqual));
 						criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(_request.lpu_id)));
 						if (!String.IsNullOrEmpty(_request.unit_id))
 						{
@@ -692,9 +692,9 @@ namespace AKUZ.Server
 												routeToDiagnostics.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateNumber(ROUTE_TO_DIAGNOSTICS.sicStemEntityName, card.CardLpu.Code.Value);
 												Criteria criteria5 = new Criteria();
 												criteria5.Add(new Criterion(MEDICAL_SERVICE.siaCode, new ConstOperand(appointment.oncology.service_code)));
-												criteria5.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(appointment.date.Date), CriterionOperator.LessOrEqualTo));
+												criteria5.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(appointment.date.Date), CriterionOperator.LessOrEqual));
 												Criteria criteria8 = new Criteria(ConditionType.Disjunction);
-												criteria8.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(appointment.date.Date), CriterionOperator.GreaterOrEqualTo));
+												criteria8.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(appointment.date.Date), CriterionOperator.GreaterOrEqual));
 												criteria8.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
 												criteria5.Add(criteria8);
 												criteria5.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand(null)));

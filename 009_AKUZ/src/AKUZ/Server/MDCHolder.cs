@@ -101,13 +101,13 @@ namespace AKUZ.Server
                 }
 
                 Query cardQuery = new Query(AMBULANCE_CARD.Description.Name);
-                cardQuery.Condition = new Criterion(new Path(AMBULANCE_CARD.siaAmbulanceCardID), cardLexems, CriterionOperator.IN);
+                cardQuery.Condition = new Criterion(new Path(AMBULANCE_CARD.siaAmbulanceCardID), cardLexems, CriterionOperator.In);
                 cardQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipState, STATE.sipResponsiblePost, RESOURCE.sipDivision));
                 cardQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode));
                 QueryResult cardResult = cardQuery.Run();
 
                 Query eventQuery = new Query(EXAMINATION_BASE.Description.Name);
-                eventQuery.Condition = new Criterion(new Path(EVENT_BASE.siaEventID), caseLexems, CriterionOperator.IN);
+                eventQuery.Condition = new Criterion(new Path(EVENT_BASE.siaEventID), caseLexems, CriterionOperator.In);
                 eventQuery.ReturnAttributes.Add(new Path(EVENT_BASE.sipAmbulanceCard));
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sichType));
                 eventQuery.ReturnAttributes.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sichRouteRequired));
@@ -130,14 +130,14 @@ namespace AKUZ.Server
                 QueryResult eventResult = eventQuery.Run();
 
                 Query postQuery = new Query(POST.Description.Name);
-                postQuery.Condition = new Criterion(new Path(RESOURCE.siaResourceID), postLexems, CriterionOperator.IN);
+                postQuery.Condition = new Criterion(new Path(RESOURCE.siaResourceID), postLexems, CriterionOperator.In);
                 postQuery.ReturnAttributes.Add(POST.siaCode);
                 postQuery.ReturnAttributes.Add(new Path(RESOURCE.sipPostType, POST_TYPE.siaCode));
                 postQuery.ReturnAttributes.Add(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
                 QueryResult postResult = postQuery.Run();
 
                 Query lpuQuery = new Query(LPU_MAIN.Description.Name);
-                lpuQuery.Condition = new Criterion(new Path(LPU_MAIN.siaLpuCode), lpuLexems, CriterionOperator.IN);
+                lpuQuery.Condition = new Criterion(new Path(LPU_MAIN.siaLpuCode), lpuLexems, CriterionOperator.In);
                 lpuQuery.ReturnAttributes.Add(LPU_MAIN.siaLpuCode);
                 QueryResult lpuResult = lpuQuery.Run();
                 

@@ -292,7 +292,7 @@ namespace AKUZ.Server
                             // Ids are taken strictly above the returned value and ordered, so
                             // coupon i gets the i-th reserved number; for a result of 100 and 4
                             // coupons that is ids 101 to 104.
-                            query.Condition = new Criterion(MILK_COUPONS_ID.siaMilkCouponsIdID, new ConstOperand(rezult), CriterionOperator.More);
+                            query.Condition = new Criterion(MILK_COUPONS_ID.siaMilkCouponsIdID, new ConstOperand(rezult), CriterionOperator.Greater);
                             query.AddLexemToOrderBy(MILK_COUPONS_ID.siaMilkCouponsIdID);
                             var queryRezult = query.Run();
                             // A short read means the range was not fully reserved, so the save is

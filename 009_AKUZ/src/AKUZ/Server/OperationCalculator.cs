@@ -342,7 +342,7 @@ namespace AKUZ.Server
                 Criteria crts = new Criteria();
                 crts.Add(new Criterion(new Path(DIVISION_SERVICE.sipDivision, DIVISION.siaDivisionID), new ConstOperand(divisionId)));
                 crts.Add(new Criterion(new Path(DIVISION_SERVICE.sipStructureBed, STRUCTURE_BED.siaStructureBedID), new ConstOperand(strBedId)));
-                Criteria crts1 = new Criteria(ConditionType.OR);
+                Criteria crts1 = new Criteria(ConditionType.Or);
                 // The economic-code alternative is added only when the service exists and has a
                 // code. Otherwise the match is by id alone.
                 if (qr1.Count > 0)
@@ -2277,7 +2277,7 @@ namespace AKUZ.Server
                         new Criterion(EVVEVIK_HOSP_REF_LINK_RESEARCH.siaPlannedDate, new ConstOperand(null))
                     }
                 },
-                new Criteria(ConditionType.OR)
+                new Criteria(ConditionType.Or)
                 {
                     new Criterion(new IsNull(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new ConstOperand(d1), CriterionOperator.GreaterOrEqual),
                     new CriterionChildExists

@@ -168,7 +168,7 @@ namespace AKUZ.Server
 			List<QuotaData> capacities = new List<QuotaData>();
 			Query q = new Query("AKUZ.TICKET");
 			Criteria c = new Criteria();
-			c.Add(new Criterion(new Path(TICKET.siaTicketID), new ConstOperand(tickets), CriterionOperator.coIN));
+			c.Add(new Criterion(new Path(TICKET.siaTicketID), new ConstOperand(tickets), CriterionOperator.In));
 			q.Condition = c;
 			q.ReturnAttributes = new PathsCollection();
 			q.ReturnAttributes.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTicketCount));//Кол-во записей в расписании

@@ -178,8 +178,8 @@ namespace AKUZ.Server
                             // configured range, so numbers outside it never move the counter.
                             qvCriteria.Add(new Criterion(new Path(RECIPE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu),
                                 new BaseObjectOperand(requestedLS.Branch != null ? (BaseObject)requestedLS.Branch.LpuMain : requestedLS.LpuMain, null)));
-                            qvCriteria.Add(new Criterion(new Path(RECIPE.siaNumber), new ConstOperand(requestedLS.RecipeNumberBegin.Value), CriterionOperator.GreaterEqual));
-                            qvCriteria.Add(new Criterion(new Path(RECIPE.siaNumber), new ConstOperand(requestedLS.RecipeNumberEnd.Value), CriterionOperator.LittleEqual));
+                            qvCriteria.Add(new Criterion(new Path(RECIPE.siaNumber), new ConstOperand(requestedLS.RecipeNumberBegin.Value), CriterionOperator.GreaterOrEqual));
+                            qvCriteria.Add(new Criterion(new Path(RECIPE.siaNumber), new ConstOperand(requestedLS.RecipeNumberEnd.Value), CriterionOperator.LessOrEqual));
                             qv.Condition = qvCriteria;
                             QueryValueResult maxResult = qv.Run();
                             long maxNum = 0;

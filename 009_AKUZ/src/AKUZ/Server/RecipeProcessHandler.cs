@@ -447,14 +447,14 @@ namespace AKUZ.Server {
           ));
         cr.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateBegin),
           new PriteTra.Expression.ConstOperand(accessDate),
-          PriteTra.Expression.CriterionOperator.LessEqual));
+          PriteTra.Expression.CriterionOperator.LessOrEqual));
 
         PriteTra.Expression.Criteria c = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
         c.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateEnd),
                 new PriteTra.Expression.ConstOperand(null)));
         c.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateEnd),
                 new PriteTra.Expression.ConstOperand(accessDate),
-                PriteTra.Expression.CriterionOperator.GreaterEqual));
+                PriteTra.Expression.CriterionOperator.GreaterOrEqual));
         cr.Add(c);
         crit.Add(cr);
 
@@ -500,14 +500,14 @@ namespace AKUZ.Server {
         crexists_1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.sipLpuMain), new PriteTra.Expression.Path(new ILexem[] { RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain }) { OwnerQueryLevel = 1 }));
         // The access record must have begun by today, must not have ended or expelled the doctor
         // before today, and must match the post's speciality or leave the speciality empty.
-        crexists_1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaBeginAccessDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.LessEqual));
+        crexists_1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaBeginAccessDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.LessOrEqual));
         PriteTra.Expression.Criteria cr5_ = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
-        cr5_.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.GreaterEqual));
+        cr5_.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
         cr5_.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new PriteTra.Expression.ConstOperand(null)));
         crexists_1.Add(cr5_);
 
         PriteTra.Expression.Criteria cr6 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
-        cr6.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.GreaterEqual));
+        cr6.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new PriteTra.Expression.ConstOperand(accessDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
         cr6.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new PriteTra.Expression.ConstOperand(null)));
         crexists_1.Add(cr6);
 

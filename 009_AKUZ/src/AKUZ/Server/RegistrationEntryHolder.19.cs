@@ -182,7 +182,7 @@ namespace AKUZ.Server
                                                 if (Array.Exists(AKUZ.Entities.POST_TYPE.TherapyCodes, s => s == entry.Resource.Speciality.Code))
                                                 {
                                                     //Фильтруем жестко по должности
-                                                    criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.VISIT.sipPost, AKUZ.Entities.RESOURCE.sipPostType, AKUZ.Entities.POST_TYPE.siaCode), new PriteTra.Expression.ConstOperand(AKUZ.Entities.POST_TYPE.TherapyCodes), PriteTra.Expression.CriterionOperator.MemberIn));
+                                                    criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.VISIT.sipPost, AKUZ.Entities.RESOURCE.sipPostType, AKUZ.Entities.POST_TYPE.siaCode), new PriteTra.Expression.ConstOperand(AKUZ.Entities.POST_TYPE.TherapyCodes), PriteTra.Expression.CriterionOperator.In));
                                                 }
                                                 else
                                                 {
@@ -497,7 +497,7 @@ namespace AKUZ.Server
                                             criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.siaCloseDate), new PriteTra.Expression.ConstOperand(null)));
 
                                             //Проверяем интервал дат для обращения
-                                            criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new PriteTra.Expression.ConstOperand(sickCallAcceptLink.EntryDate.Value.AddDays(-14)), PriteTra.Expression.CriterionOperator.MoreOrEqual));
+                                            criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new PriteTra.Expression.ConstOperand(sickCallAcceptLink.EntryDate.Value.AddDays(-14)), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                                             criteriaSelect.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new PriteTra.Expression.ConstOperand(sickCallAcceptLink.EntryDate.Value), PriteTra.Expression.CriterionOperator.LessOrEqual));
                                             // An event with the purpose checked here or no purpose
                                             // at all qualifies.

@@ -92,7 +92,7 @@ namespace AKUZ.Server
                     // When booking for today, only other entries dated today count as duplicates;
                     // for a future date, any entry after today counts. Earlier entries are never
                     // matched.
-                    criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(dt.Date), dt.Date == entry.EntryDate.Value ? CriterionOperator.Equal : CriterionOperator.GreaterThan));
+                    criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(dt.Date), dt.Date == entry.EntryDate.Value ? CriterionOperator.Equal : CriterionOperator.Greater));
 
                     // If the resource's group allows this entry place (its EntryPlace bit mask and
                     // BitEntryPlace for the place overlap), a duplicate is any entry to any
@@ -215,7 +215,7 @@ namespace AKUZ.Server
                     // Remote referrals with the same policy and insurer on the same schedule item
                     // are counted as duplicates only if dated within the last 14 days; older ones
                     // are ignored.
-                    conditions.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(dt.Date.AddDays(-14)), CriterionOperator.GreaterThan));
+                    conditions.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(dt.Date.AddDays(-14)), CriterionOperator.Greater));
 
                     q.Condition = conditions;
                     if (q.Run().Count > 0)

@@ -196,7 +196,7 @@ namespace AKUZ.Server
                         criteria1.Add(STATE_POST.sipResource.SNot(RESOURCE.sipDivision, DIVISION.sipBranch).Compare(lpuId));
                         criteria1.Add(STATE_POST.siaDateBegin
                                 .Compare(request.dateFrom, CriterionOperator.IsLessEqualValues));
-                        var criteria2 = new Criteria(ConditionType.OR);
+                        var criteria2 = new Criteria(ConditionType.Or);
                         criteria2.Add(STATE_POST.siaDateEnd.Compare(IsNull));
                         criteria2.Add(STATE_POST.siaDateEnd
                             .Compare(request.dateTo, CriterionOperator.IsGreater));

@@ -47,7 +47,7 @@ namespace AKUZ.Server
             {
                 Criteria ticketCondition = new Criteria();
                 ticketCondition.Add(new Criterion(TICKET.sipEntryBase, new ConstOperand((ConstOperand)null)));
-                ticketCondition.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand((object)"AKUZ.SECONDARY_TICKET"), CriterionOperator.NotEQ));
+                ticketCondition.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand((object)"AKUZ.SECONDARY_TICKET"), CriterionOperator.NotEqual));
 
                 Criteria itemCondition = new Criteria();
                 itemCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(from), new ConstOperand(to)), CriterionOperator.BETWEEN));
@@ -76,7 +76,7 @@ namespace AKUZ.Server
                 // A null or empty speciality list means no speciality filter, so all resources of
                 // the LPU are candidates.
                 if (ConvertTicketSpecialities?.Length > 0)
-                    crit.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand((object)ConvertTicketSpecialities), CriterionOperator.IN));
+                    crit.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand((object)ConvertTicketSpecialities), CriterionOperator.In));
 
                 var value = new QueryValue()
                 {
@@ -173,7 +173,7 @@ namespace AKUZ.Server
                         new LexemList(
                             new ConstOperand(examSicID), //AKUZ.EXAM_TICKET
                             new ConstOperand(teleCsultationSicID)), //AKUZ.TELECONSULTATION_TICKET
-                        CriterionOperator.IN));
+                        CriterionOperator.In));
 
                     itemCondition = new Criteria();
                     // This second pass covers the single day before 'from'. At 9:00 on the 10th,
@@ -230,7 +230,7 @@ namespace AKUZ.Server
                                     new LexemList(
                                         new ConstOperand(examSicID), //AKUZ.EXAM_TICKET
                                         new ConstOperand(teleCsultationSicID)), //AKUZ.TELECONSULTATION_TICKET
-                                    CriterionOperator.IN));
+                                    CriterionOperator.In));
 
                                 Query q = new Query(
                                         "AKUZ.TICKET",

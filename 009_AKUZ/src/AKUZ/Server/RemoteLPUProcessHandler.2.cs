@@ -121,7 +121,7 @@ namespace AKUZ.Server
                     // A city code longer than 10 characters matches streets by the prefix of its
                     // first 11 characters plus "%" (LIKE), so streets of any city sharing that
                     // prefix qualify. A shorter code matches only streets of the resolved city.
-                    Criterion criterion = city.Length > 10 ? new Criterion(new Path(STREET.sipCity, CITY.siaCode), new ConstOperand(city.Substring(0, 11) + "%"), CriterionOperator.like) : new Criterion(STREET.sipCity, new ConstOperand(patientAddress.City.PrimaryKey));
+                    Criterion criterion = city.Length > 10 ? new Criterion(new Path(STREET.sipCity, CITY.siaCode), new ConstOperand(city.Substring(0, 11) + "%"), CriterionOperator.Like) : new Criterion(STREET.sipCity, new ConstOperand(patientAddress.City.PrimaryKey));
                     patientAddress.Street = (STREET)GetObject(streetCode, Streets, "AKUZ.STREET", STREET.siaCode, criterion);
                 }
                 // This is a fallback by name for a missing or unmatched street code. The name must
@@ -186,7 +186,7 @@ namespace AKUZ.Server
                         // The read is ReadUncommitted, so it can see tickets whose booking is not
                         // yet committed; registration itself decides whether a ticket is still
                         // free.
-                        Query query = new Query("AKUZ.TICKET", new Criterion(TICKET.siaTicketID, tickets, CriterionOperator.EqualIn)) { IsolationLevel = System.Data.IsolationLevel.ReadUncommitted };
+                        Query query = new Query("AKUZ.TICKET", new Criterion(TICKET.siaTicketID, tickets, CriterionOperator.In)) { IsolationLevel = System.Data.IsolationLevel.ReadUncommitted };
                         ticketResult = query.Run();
                     }
 

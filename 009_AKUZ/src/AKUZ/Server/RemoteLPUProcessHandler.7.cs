@@ -396,7 +396,7 @@ namespace AKUZ.Server
          }
          cr.Add(new Criterion(new Path(PRIMARY_TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), new ConstOperand(resourceID)));
          // EGT takes work dates on or after the given date.
-         cr.Add(new Criterion(new Path(PRIMARY_TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(date), CriterionOperator.EGT));
+         cr.Add(new Criterion(new Path(PRIMARY_TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
          qr.Condition = cr;
 

@@ -388,7 +388,7 @@ namespace AKUZ.Server
                                     BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{SICK_CALL_ACCEPT_LINK_ADD.EntityName}").Index,
                                     BaseObject.GetObjectDescription($"{AppProcesses.EntityNamespace}.{ENTRY_DISPANSERISATION.EntityName}").Index
                                 }
-                                   ), CriterionOperator.EqualAny), new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_AMBULANCE.EntityName}"), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, siaPatientName)).
+                                   ), CriterionOperator.In), new Path(TICKET.sipEntryBase, new StepAs($"{AppProcesses.EntityNamespace}.{ENTRY_AMBULANCE.EntityName}"), ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, siaPatientName)).
                                   Else(new ConstOperand(String.Empty))
                                 ))
                           ))

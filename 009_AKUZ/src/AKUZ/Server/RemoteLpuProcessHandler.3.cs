@@ -75,8 +75,8 @@ namespace AKUZ.Server
                         // it has at least one schedule item dated within [dateBegin, dateEnd],
                         // both ends inclusive.
                         critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceID), new Path(RESOURCE.siaResourceID) { OwnerQueryLevel = 1 }));
-                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterThanEqual));
-                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessThanEqual));
+                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
                         critExists.Condition = critCondition;
                         criteria.Add(critExists);
 
@@ -189,8 +189,8 @@ namespace AKUZ.Server
                         critExists.EntityName = WORK_SCHEDULE_ITEM.genTypeName;
                         Criteria critCondition = new Criteria();
                         critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceID), new Path(RESOURCE.siaResourceID) { OwnerQueryLevel = 1 }));
-                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterThanEqual));
-                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessThanEqual));
+                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+                        critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
                         critExists.Condition = critCondition;
                         criteria.Add(critExists);
 
@@ -211,7 +211,7 @@ namespace AKUZ.Server
                                 // that carries the Create permission bits. The filter in the loop
                                 // below then walks every loaded service of the resource and keeps
                                 // only those in the user's list.
-                                critCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.Inlist));
+                                critCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.In));
                                 critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE.genTypeName, RESOURCE_SERVICE.siaPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE.genTypeName, RESOURCE_SERVICE.siaPermission)));
                                 critExistsChild.Condition = critCondition;
                                 criteria.Add(critExistsChild);
@@ -285,8 +285,8 @@ namespace AKUZ.Server
                             // Correlated on the link's own resource. The commission's post must
                             // have a schedule item within the date range.
                             critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), new Path(COMISSION_LINK_POST.sipResource) { OwnerQueryLevel = 1 }));
-                            critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterThanEqual));
-                            critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessThanEqual));
+                            critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
+                            critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
                             critExists.Condition = critCondition;
                             subCriteria.Add(critExists);
                             criteria.Add(subCriteria);
@@ -294,11 +294,11 @@ namespace AKUZ.Server
                             // and either has no end date or ends on or after dateBegin. For
                             // example, with a range of 1–10, a commission running 5–20 is
                             // included, and one ending on 0 is not.
-                            criteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.siaBeginDate), new ConstOperand(dateEnd), CriterionOperator.LessThanEqual));
+                            criteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.siaBeginDate), new ConstOperand(dateEnd), CriterionOperator.LessOrEqual));
                             {
                                 Criteria sub2Criteria = new Criteria(ConditionType.Or);
                                 sub2Criteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.siaEndDate), new ConstOperand(null)));
-                                sub2Criteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.siaEndDate), new ConstOperand(dateBegin), CriterionOperator.GreaterThanEqual));
+                                sub2Criteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.siaEndDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
                                 criteria.Add(sub2Criteria);
                             }
                         }

@@ -523,7 +523,7 @@ namespace AKUZ.Server
                 // True when the 18th birthday falls after the event date, meaning the patient was
                 // under 18 on the event day. An event one day before the 18th birthday counts.
                 Criterion isteenager = new Criterion(
-                    new DateAdd(DatePartEnum.Year, new ConstOperand(18), new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)),EVENT_BASE.siaEventDate, CriterionOperator.LaterThan);
+                    new DateAdd(DatePartEnum.Year, new ConstOperand(18), new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)),EVENT_BASE.siaEventDate, CriterionOperator.Greater);
 
                 var dictHolder = (EnumHolder)this._enumHolder.Get<EnumHolder>();
                 var director = dictHolder["Director", 4];
@@ -549,8 +549,8 @@ namespace AKUZ.Server
 
                 Criteria crit = new Criteria();
                 // Events are selected by close date, and both period ends are inclusive.
-                crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(dataObj.StartDate.Value), CriterionOperator.LaterThanOrEqualTo));
-                crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(dataObj.EndDate.Value), CriterionOperator.EarlierThanOrEqualTo));
+                crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(dataObj.StartDate.Value), CriterionOperator.GreaterOrEqual));
+                crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(dataObj.EndDate.Value), CriterionOperator.LessOrEqual));
                 query.Condition = crit;
 
                 QueryResult queryResult = query.Run();
@@ -627,8 +627,8 @@ namespace AKUZ.Server
                 Criteria criteria = new Criteria();
                 // Referrals are filtered by the close date of their event, with both ends of the
                 // period inclusive.
-                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(dataObj.StartDate.Value), CriterionOperator.LaterThanOrEqualTo));
-                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(dataObj.EndDate.Value), CriterionOperator.EarlierThanOrEqualTo));
+                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(dataObj.StartDate.Value), CriterionOperator.GreaterOrEqual));
+                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(dataObj.EndDate.Value), CriterionOperator.LessOrEqual));
 
                 query.Condition = criteria;
                 queryResult = query.Run();

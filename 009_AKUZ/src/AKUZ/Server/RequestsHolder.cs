@@ -778,10 +778,10 @@ namespace AKUZ.Server
                     c.Add(new Criterion(CONTRACT.sipWarrantyProgram, new ConstOperand(null), true));
                     c.Add(new Criterion(CONTRACT.sichContractType, new ConstOperand(null), true));
                     c.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(lpu)));
-                    c.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.siLE));
+                    c.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessOrEqual));
                     c.Add(new Criterion(OMS_CONTRACT.sipInsuranceCompany, new BaseObjectOperand(policy.InsuranceCompany)));
                     Criteria c2 = new Criteria(ConditionType.SqlOr);
-                    c2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.siGE));
+                    c2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
                     c2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
                     c.Add(c2);
                     CriterionChildExists cce = new CriterionChildExists();
@@ -894,7 +894,7 @@ namespace AKUZ.Server
                     query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups));
                     query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.siGE));
+                    c.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups);
                     cce.EntityName = WARRANTY_PROGRAM_GROUP.cObjectDescription;

@@ -310,7 +310,7 @@ namespace AKUZ.Server
                 DateTime dt = new DateTime(motherhood_EVENT.EventDate.Value.Year, 1, 1);
                 Query query = new Query("AKUZ.MOTHERHOOD_EVENT", new Criteria(
                     new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), motherhood_EVENT.AmbulanceCard.CardLpu),
-                    new Criterion(new Path(EVENT_BASE.siaEventID), motherhood_EVENT.EventID.Value, CriterionOperator.Inequal),
+                    new Criterion(new Path(EVENT_BASE.siaEventID), motherhood_EVENT.EventID.Value, CriterionOperator.NotEqual),
                     new Criterion(new Path(MOTHERHOOD_EVENT.siaPassportNumber), motherhood_EVENT.PassportNumber.Value),
                     new Criterion(new Path(EVENT_BASE.siaEventDate), dt, CriterionOperator.Greater),
                     new Criterion(new Path(EVENT_BASE.siaEventDate), dt.AddYears(1), CriterionOperator.Less)

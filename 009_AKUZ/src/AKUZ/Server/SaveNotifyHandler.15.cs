@@ -77,8 +77,8 @@ namespace AKUZ.Server
                     criteria.Add(new Criterion(MOVEMENTS_DIVISION_CARD.sipMovement, new BaseObjectOperand(mdc.Movement)));
                     criteria.Add(new Criterion(MOVEMENTS_DIVISION_CARD.sipDivision, new BaseObjectOperand(mdc.Division)));
                     Criteria c2 = new Criteria(ConditionType.Or);
-                    c2.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(mdc.DateIn.Value.Date), CriterionOperator.LessEqual));
-                    c2.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(mdc.DateIn.Value.Date.AddDays(1)), CriterionOperator.GreaterEqual));
+                    c2.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(mdc.DateIn.Value.Date), CriterionOperator.LessOrEqual));
+                    c2.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(mdc.DateIn.Value.Date.AddDays(1)), CriterionOperator.GreaterOrEqual));
                     criteria.Add(c2);
                     query.Condition = criteria;
                     query.Top = 1;

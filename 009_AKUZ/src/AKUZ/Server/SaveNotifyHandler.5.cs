@@ -422,13 +422,13 @@ namespace AKUZ.Server
                                 new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu,
                                          MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1 },
                                 new Path( AMOUNT_BED.siaDateBegin),
-                                CriterionOperator.GreaterThanOrEqual));
+                                CriterionOperator.GreaterOrEqual));
                         var criteriaDateEndsCriteria = new Criteria(ConditionType.Or);
                         criteriaDateEndsCriteria.Add(new Criterion(
                                                          new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu,
                                                                   MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1 },
                                                          new Path(AMOUNT_BED.siaDateEnd),
-                                                         CriterionOperator.LessThanOrEqual));
+                                                         CriterionOperator.LessOrEqual));
                         // A period with no end date counts as open, so it contains every posting
                         // date on or after its start.
                         criteriaDateEndsCriteria.Add(new Criterion(

@@ -34,7 +34,7 @@ using PriteTra.Server.Fields;
 
 namespace AKUZ.Server
 {
-    internal class SaveNotifyHandler : PriteTra.Common.BaseHandler
+    internal partial class SaveNotifyHandler : PriteTra.Common.BaseHandler
     {
         private void MOVEMENT_Notify(Process process, BaseObject obj)
         {

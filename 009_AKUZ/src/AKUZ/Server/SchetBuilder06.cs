@@ -65,6 +65,11 @@ namespace AKUZ.Server
 		{
 		}
 
+		public virtual ILexem GetBillLexem(BaseObject bObj)
+		{
+			throw new System.NotSupportedException();
+		}
+
         #region Конструктор
         protected SchetBuilder06() { }
 		#endregion

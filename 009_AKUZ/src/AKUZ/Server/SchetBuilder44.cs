@@ -104,6 +104,11 @@ namespace AKUZ.Server
 		{
 		}
 
+		public virtual ILexem GetBillLexem(BaseObject bObj)
+		{
+			throw new NotSupportedException();
+		}
+
 		public abstract SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz);
 	}
 }

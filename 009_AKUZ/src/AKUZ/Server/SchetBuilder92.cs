@@ -35,6 +35,11 @@ namespace AKUZ.Server
         {
         }
 
+        public virtual ILexem GetBillLexem(BaseObject bObj)
+        {
+            throw new System.NotSupportedException();
+        }
+
 
     }
 

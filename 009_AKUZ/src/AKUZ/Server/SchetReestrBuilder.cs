@@ -816,7 +816,7 @@ namespace AKUZ.Server
 								// strict "less than". This keeps records from any time on the last
 								// day, e.g. for a period ending on day 31, everything before day
 								// 32 at 00:00 qualifies.
-								qCondition.Add(new Criterion(datePath, new ConstOperand(Schet.DateEnd.Date.AddDays(1d)), CriterionOperator.Lesser));
+								qCondition.Add(new Criterion(datePath, new ConstOperand(Schet.DateEnd.Date.AddDays(1d)), CriterionOperator.Less));
 							}
 							if (reeBuilder.EventPath != null)
 							{
@@ -2199,7 +2199,7 @@ namespace AKUZ.Server
 		/// Replaces every user operand with this name by the serialized lexem, and returns whether
 		/// any was found.
 		/// </summary>
-		internal static bool ReplaceUQOs(ref string filterValue, string uqoName, IXmlSerializable lexem)
+		internal static bool ReplaceUQOs(ref string filterValue, string uqoName, ILexem lexem)
 		{
 			string lexemString = new XmlHRSerializer().WriteXml(lexem);
 			return ReplaceUQOs2lexemString(ref filterValue, uqoName, lexemString);

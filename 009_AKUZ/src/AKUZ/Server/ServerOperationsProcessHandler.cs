@@ -308,7 +308,7 @@ namespace AKUZ.Server
 			// Keeps resources whose weekday mask has today's bit set, i.e. (AutoGenWeekDay &
 			// curWeekDay) is not zero.
 			crit.Add(new Criterion(mo, new ConstOperand(0), true));
-			crit.Add(new Criterion(new Path(RESOURCE.siaAutoGenDays), new ConstOperand(0), CriterionOperator.Above));
+			crit.Add(new Criterion(new Path(RESOURCE.siaAutoGenDays), new ConstOperand(0), CriterionOperator.Greater));
 			// Only resources that already have a schedule covering today are extended.
 			crit.Add(new CriterionChildExists
 			{
@@ -316,7 +316,7 @@ namespace AKUZ.Server
 				Path = new Path(RESOURCE.sicResourceSchedules),
 				Condition = new Criteria
 				{
-					new Criterion(new ConstOperand(curDate), new Path(RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.MoreOrEqual),
+					new Criterion(new ConstOperand(curDate), new Path(RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.GreaterOrEqual),
 					new Criterion(new ConstOperand(curDate), new Path(RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.LessOrEqual)
 				}
 			});

@@ -495,7 +495,7 @@ namespace AKUZ.Server
 
             var c2 = new Criteria(ConditionType.Or)
                 {
-                   new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterEq),
+                   new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterOrEqual),
                    new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(null))
                 };
 
@@ -598,7 +598,7 @@ namespace AKUZ.Server
 
             var c4 = new Criteria(ConditionType.Or)
                 {
-                   new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterEq),
+                   new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterOrEqual),
                    new Criterion(WORKER_HOLIDAY.siaEndDate, new ConstOperand(null))
                 };
 
@@ -706,7 +706,7 @@ namespace AKUZ.Server
                             new Criterion(WORKER_HOLIDAY_TRANSFER.siaTransferDate, new ConstOperand(null), true)
                             };
 
-            c3.Add(new Criterion(new Path(WORKER_HOLIDAY_TRANSFER.sipWorkerHoliday, WORKER_HOLIDAY.siaEndDate), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterEq));
+            c3.Add(new Criterion(new Path(WORKER_HOLIDAY_TRANSFER.sipWorkerHoliday, WORKER_HOLIDAY.siaEndDate), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddDays(-7)), CriterionOperator.GreaterOrEqual));
             c3.Add(new Criterion(new Path(WORKER_HOLIDAY_TRANSFER.sipWorkerHoliday, WORKER_HOLIDAY.sipResource), new ConstOperand(null)));
 
             if (lpuID != null)

@@ -10,7 +10,7 @@ using PriteTra.Expression;
 using VCLib.DBF;
 using Path = PriteTra.Expression.Path;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     /// <summary>
     /// Turns a list of entities into rows of a DBF table, one object array per entity in

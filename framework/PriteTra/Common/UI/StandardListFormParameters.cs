@@ -61,5 +61,15 @@ namespace PriteTra.Common.UI
 		/// Identifies the list among the open forms; the entity name when not set.
 		/// </summary>
 		public string FormID { get; set; }
+
+		/// <summary>
+		/// Whether the list shows its filter bar (true by default).
+		/// </summary>
+		public bool ShowFilterBar { get; set; } = true;
+
+		/// <summary>
+		/// The name of the colouring of the list's rows (e.g. "COLOR_TYPE"); null for none.
+		/// </summary>
+		public string StyleType { get; set; }
 	}
 }

@@ -51,5 +51,13 @@ namespace PriteTra.Processes.UI
 			var process = Create(obj, modal, context, owner, path, readOnly);
 			return process.Run()[process];
 		}
+
+		/// <summary>
+		/// Opens the form modal and returns its data when it closed.
+		/// </summary>
+		public static object OpenModal(object obj, string context = null, bool readOnly = false)
+		{
+			return Run(obj, true, context, readOnly: readOnly);
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using VCLib.Common;
@@ -33,6 +34,21 @@ namespace PriteTra.Processes.UI
 		{
 			parameters.MultiSelect = false;
 			return Run(parameters, true) as BaseObject;
+		}
+
+		/// <summary>
+		/// Opens the list modal to choose several objects; the objects chosen, empty when none were.
+		/// </summary>
+		public static QueryResult OpenListModalMultiSelect(StandardListFormParameters parameters)
+		{
+			parameters.MultiSelect = true;
+			var chosen = Run(parameters, true);
+			var result = new QueryResult();
+			if (chosen is IEnumerable<BaseObject>)
+				result.AddRange((IEnumerable<BaseObject>)chosen);
+			else if (chosen is BaseObject)
+				result.Add((BaseObject)chosen);
+			return result;
 		}
 	}
 }

@@ -25,5 +25,8 @@ namespace PriteTra.UI.Common
 
 		/// <summary>Shows the form's validation message for the control's attribute beside it, or clears it.</summary>
 		void ShowErrorOnControl(IDataControl control);
+
+		/// <summary>Marks the form's data as changed (to be saved).</summary>
+		void SetDirty();
 	}
 }

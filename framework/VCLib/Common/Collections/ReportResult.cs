@@ -14,6 +14,11 @@ namespace VCLib.Common.Collections
 		public byte[] Content { get; set; }
 
 		/// <summary>
+		/// The text encoding of Content when the document is text (XML, HTML); UTF-8 unless the report says otherwise.
+		/// </summary>
+		public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8;
+
+		/// <summary>
 		/// The printer to print on; null for the default printer.
 		/// </summary>
 		public string Printer { get; set; }

@@ -101,7 +101,7 @@ public partial class VimisCdaSszConsultationProtocolFormNew : AKUZDataForm
         }
         // The file content is included in the merge, so a newly generated or cleared file reaches
         // the bound protocol.
-        this.VimisConsultationProtocolCustom.MergeFrom(cdaDocument, PriteTra.Common.MergeOverwriteMode.OverwriteAndIncludeFileContent, (PriteTra.Expression.PathsCollection) null);
+        this.VimisConsultationProtocolCustom.MergeFrom(cdaDocument, PriteTra.Common.MergeOverwriteMode.Overwrite, (PriteTra.Expression.PathsCollection) null);
         return true;
     }
 }

@@ -555,7 +555,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
             this.TimeFirsSympTextBox1.DateTimeFormat = "HH:mm";
             this.TimeFirsSympTextBox1.EditTextInShortDateFromat = true;
             this.TimeFirsSympTextBox1.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeFirsSympTextBox1.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.USFormat;
+            this.TimeFirsSympTextBox1.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeFirsSympTextBox1.Location = new System.Drawing.Point(596, 533);
             this.TimeFirsSympTextBox1.Name = "TimeFirsSympTextBox1";
             this.TimeFirsSympTextBox1.Size = new System.Drawing.Size(159, 21);

@@ -89,7 +89,7 @@ namespace AKUZ.Server.GenericReport
 			Criteria cr1 = new Criteria();
 
 			cr1.Add(new Criterion(REGISTRATION.sipPatient, new Path(REGISTRATION.sipPatient) { OwnerQueryLevel = 1 }));
-			cr1.Add(new Criterion(REGISTRATION.siaRegistrationDate, d, CriterionOperator.LessOrEqualThan));
+			cr1.Add(new Criterion(REGISTRATION.siaRegistrationDate, d, CriterionOperator.LessOrEqual));
 
 			qv.Condition = cr1;
 

@@ -391,7 +391,7 @@ namespace AKUZ.Server.Handlers
                                                         new Path(DEST_EXECUTE_ELEMENT_STATUS.sipDestinationExecuteElement,
                                                                  DESTINATION_EXECUTE_ELEMENT.siaDestinationExecuteElementID),
                                                                 destList,
-                                                                CriterionOperator.InList));
+                                                                CriterionOperator.In));
 
                                     query.Condition = criteria;
 
@@ -421,11 +421,11 @@ namespace AKUZ.Server.Handlers
                                     oCriteria.Add(new Criterion(
                                                         new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, MEDICAL_RECORD.siaMedicalRecordID),
                                                         crList,
-                                                        CriterionOperator.InList));
+                                                        CriterionOperator.In));
                                     oCriteria.Add(new Criterion(
                                                         new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.siaMedicalRecordID),
                                                         crList,
-                                                        CriterionOperator.InList));
+                                                        CriterionOperator.In));
 
                                     criteria.Add(sCriteria);
                                     criteria.Add(oCriteria);

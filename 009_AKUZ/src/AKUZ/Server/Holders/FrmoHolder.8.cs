@@ -4,7 +4,7 @@ namespace AKUZ.Server.Holders {
     using Expr = PriteTra.Expression;
     using PriteTra.Expression;
 
-    public class FrmoHolder : VCLib.Common.HolderBase {
+    public partial class FrmoHolder : VCLib.Common.HolderBase {
         /// <summary>
         /// Builds the set of member paths to load for one air ambulance record. Each Path is a
         /// chain of members walked from FRMO_airAmbulance. A one-element path names a field of the

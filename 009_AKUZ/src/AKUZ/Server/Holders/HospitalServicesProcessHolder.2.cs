@@ -1249,7 +1249,7 @@ namespace AKUZ.Server.Holders
                                         AKUZ.Entities.MOVEMENTS_DIVISION.sipMovementsLpu,
                                         AKUZ.Entities.MOVEMENTS_LPU.siaPostingDate}),
                                     new PriteTra.Expression.ConstOperand(movements_lpu.PostingDate.Date),
-                                    PriteTra.Expression.CriterionOperator.LessOrEqualThan
+                                    PriteTra.Expression.CriterionOperator.LessOrEqual
                                 ));
                                 findGivindex.Add(new PriteTra.Expression.Criterion(
                                     new PriteTra.Expression.Path(AKUZ.Entities.MOVEMENTS_CARD.sichMovementType),

@@ -737,7 +737,7 @@ namespace AKUZ.Server.Holders
                             child.EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD";
                             Criteria childCriteria = new Criteria();
                             childCriteria.Add(new Criterion(new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));
-                            childCriteria.Add(new Criterion(new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination, MEDICAL_RECORD.siaRecordDate) { OwnerQueryLevel = 1 }, CriterionOperator.LessEqual));
+                            childCriteria.Add(new Criterion(new PriteTra.Expression.Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new PriteTra.Expression.Path(DESTINATION_EXECUTE_ELEMENT.sipHospitalDestination, MEDICAL_RECORD.siaRecordDate) { OwnerQueryLevel = 1 }, CriterionOperator.LessOrEqual));
                             child.Condition = childCriteria;
                             criteria.Add(child);
                             // Only dose entries for which no other entry of the same prescription

@@ -22,7 +22,7 @@ namespace AKUZ.Server.Holders
 	/// Adds an AKUZ FER3N multi-instance category on top of the base performance counters. Each
 	/// counter is a rate per second.
 	/// </summary>
-	public class PerformanceCounterHolder:VCLib.Server.Holders.PerformanceCounterHolder
+	public class PerformanceCounterHolder:VCLib.Server.Holders.BasePerformanceCounterHolder
 	{
 		protected const string FER3NCategoryName = "CyrizoServer: AKUZ FER3N";
 		protected const string FER3NCategoryHelp = "CyrizoServer's AKUZ FER3N performance counters";

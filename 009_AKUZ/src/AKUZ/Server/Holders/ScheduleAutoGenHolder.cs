@@ -160,7 +160,7 @@ internal class ScheduleAutoGenHolder : HolderBase
                         LPU_MAIN.siaDateRemove 
                     ),
                     new ConstOperand(from.Date), 
-                    CriterionOperator.GreaterEqual)
+                    CriterionOperator.GreaterOrEqual)
 
             }
         );

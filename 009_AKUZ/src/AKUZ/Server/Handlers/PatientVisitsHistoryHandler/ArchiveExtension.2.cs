@@ -10,7 +10,7 @@ using MO = AKUZ.MessageObjects;
 using OBSC = AKUZ.Entities;
 
 namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler {
-    internal class ArchiveExtension {
+    internal partial class ArchiveExtension {
         /// <summary>
         /// Builds the root "Диагнозы" node for the patient set by SetParameters. It has one child
         /// per diagnosis key, merged across all outpatient cards the user may see. Each child is

@@ -179,7 +179,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             }), new ConstOperand(guids.ToArray()), CriterionOperator.In));
             // The OR group is added to the AND criteria. Only epicrises whose type equals 3 or 5
             // and whose event is in the list are returned.
-            Criteria epicrisisTypeCriteria = new Criteria(PriteTra.Expression.ConditionType.OR);
+            Criteria epicrisisTypeCriteria = new Criteria(PriteTra.Expression.ConditionType.Or);
             epicrisisTypeCriteria.Add(new PriteTra.Expression.Criterion(new Path(HOSPITAL_SUMMARY_EPICRIS.sichEpicrisisType), new ConstOperand(3), true));
             epicrisisTypeCriteria.Add(new PriteTra.Expression.Criterion(new Path(HOSPITAL_SUMMARY_EPICRIS.sichEpicrisisType), new ConstOperand(5), true));
             criteria.Add(epicrisisTypeCriteria);

@@ -71,7 +71,7 @@ namespace AKUZ.Server.Holders.VimisRegister
 				(
 					operand,
 					new ConstOperand(0),
-					CriterionOperator.More
+					CriterionOperator.Greater
 				)
 			);
 			// The register and the note must also belong to the same patient. OwnerQueryLevel 1
