@@ -261,7 +261,7 @@ namespace AKUZ.Client
                                     msg.WhereToSend.Value = wts;
                                     // Only the queue service destination carries the note's
                                     // profiles.
-                                    if (wts == (int)WhereToSendCardNote.QueueService)
+                                    if (wts == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                                     {
                                         msg.VimisProfiles.Value = cardNote.VimisProfiles.Value;
                                     }

@@ -225,5 +225,22 @@ namespace AKUZ.Entities
 		public static readonly StepString sipV015Speciality = new StepString(pV015Speciality);
 		public static readonly StepString sipV021Speciality = new StepString(pV021Speciality);
 		#endregion
+
+		/// <summary>
+		/// The attributes of a post that a medical document (SEMD) signed by it takes: the position and speciality
+		/// codes and the worker's name and SNILS.
+		/// </summary>
+		public static PathsCollection GetPcForSemd()
+		{
+			PathsCollection pc = new PathsCollection();
+			pc.Add(BaseObject.SSDisplayName);
+			pc.Add(new Path(sipEhrRusLS9R0Q4VR4));
+			pc.Add(new Path(sipEhrRusUk23amlfl7));
+			pc.Add(new Path(sipEhrRus7pjsam6gjm));
+			pc.Add(new Path(sipV015Speciality));
+			pc.Add(new Path(sipWorker, WORKER.siaFIO));
+			pc.Add(new Path(sipWorker, WORKER.siaSnils));
+			return pc;
+		}
 	}
 }

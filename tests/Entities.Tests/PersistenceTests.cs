@@ -65,7 +65,7 @@ namespace Entities.Tests
 				new Criterion(OBSTETRIC_PROT_PARAM_LINK.sipObstetricProtocol, new BaseObjectOperand(saved)),
 				new Criterion(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameEn), new ConstOperand("%eight"), CriterionOperator.Like)));
 			query.OrderBy.Add(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
-			query.OrderByDescending = new[] { true };
+			query.OrderByDescending = new System.Collections.ArrayList { true };
 			query.Top = 1;
 			query.ReturnAttributes.Add(new Path(OBSTETRIC_PROT_PARAM_LINK.sipObstetricParam, OBSTETRIC_PARAM.siaNameRu));
 			var found = query.Run();

@@ -11,7 +11,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The tests' schema: an echo handler and an observer of the inserts of OBSTETRIC_PARAM. The server program
-	/// runs it when started with Schemas=EHRServer;Server.Tests.
+	/// runs it when started with Schemas=EHRServer;Server.Tests; with a database also 009's handlers of AkuzHandlerTests.
 	/// </summary>
 	internal class TestSchemaStarter : SchemaStarter
 	{
@@ -29,6 +29,16 @@ namespace Server.Tests
 		{
 			if (!DataProvider.IsSet)
 				DataProvider.Current = new MemoryDataProvider();
+			else
+			{
+				// 009's handlers of AkuzHandlerTests, while its SchemaServerStarter (which registers them) is not in the build
+				foreach (var name in new[] { "MedicalRecordHandler", "LaboratoryProcessHandler" })
+				{
+					var type = System.Type.GetType("AKUZ.Server." + name + ", AKUZ.ServerComponents", true);
+					if (!starter.Provider.Components.Any(c => c.ComponentType == type))
+						starter.AddComponent(new ComponentKey("AKUZ", name), type);
+				}
+			}
 			starter.AddComponent(EchoHandler.Key, typeof(EchoHandler));
 			starter.AddComponent(SaveWatcher.Key, typeof(SaveWatcher));
 		}

@@ -92,6 +92,9 @@ namespace PriteTra.Client
 
 		private void OpenForm(Process process, ProcessOutput output)
 		{
+			var modForm = process.Object as MainForm.ModForm;
+			if (modForm != null)
+				process.Object = modForm.CreateForm(process.GetParameterValue(MainForm.ModForm.ConstructParameters) as object[]);
 			var form = process.Object as IForm;
 			if (form == null)
 				return;

@@ -72,6 +72,11 @@ namespace PriteTra.Common
 			return GetInstance(entityName, true);
 		}
 
+		public BaseObject GetInstance(IObjectDescription description, bool isNew)
+		{
+			return GetInstance(description.Name, isNew);
+		}
+
 		/// <summary>
 		/// A new object of the entity when isNew (with a new key if the key is a Guid, and Initialize run); otherwise
 		/// an empty object that is not new and has no key.

@@ -587,6 +587,11 @@ namespace PriteTra.Common
 
 		#region Validation
 
+		public static PathsCollection GetRequiredAttributes(IObjectDescription description, RequiredAttributeContext context)
+		{
+			return GetRequiredAttributes(description.Name, context);
+		}
+
 		public static PathsCollection GetRequiredAttributes(string entityName, RequiredAttributeContext context)
 		{
 			return GetPrototype(GetObjectDescription(entityName)).GetRequiredAttributes(context);

@@ -81,6 +81,12 @@ namespace PriteTra.Common
 			Add(command, CommandPlaces.ToolBar, iconAssembly, iconResource, beginGroup);
 		}
 
+		public void AddToToolBar(Command command, string iconAssembly, string iconResource, CommandDisplayStyle displayStyle, bool beginGroup = false)
+		{
+			Add(command, CommandPlaces.ToolBar, iconAssembly, iconResource, beginGroup);
+			items[IndexOf(command.Name)].DisplayStyle = displayStyle;
+		}
+
 		/// <summary>
 		/// Adds a command to the menu, the toolbar and the context menu, with the icon held as the resource
 		/// iconResource of the assembly iconAssembly; beginGroup puts a separator before it; recurent adds it to the

@@ -30,6 +30,8 @@ namespace PriteTra.Common
 		/// </summary>
 		public bool BeginGroup { get; private set; }
 
+		public CommandDisplayStyle DisplayStyle { get; set; }
+
 		/// <summary>
 		/// The command of the item (so that foreach (Command c in collection) walks the commands).
 		/// </summary>

@@ -223,8 +223,8 @@ namespace PriteTra.DataAccess
 					for (var i = 0; i < query.OrderBy.Count; i++)
 					{
 						IAttributeDescription sortAttribute;
-						var descending = query.OrderByDescending != null && i < query.OrderByDescending.Length && query.OrderByDescending[i];
-						order.Add(builder.ColumnOf(node, query.OrderBy[i], out sortAttribute) + (descending ? " DESC" : string.Empty));
+						var descending = query.OrderByDescending != null && i < query.OrderByDescending.Count && query.OrderByDescending[i] as bool? == true;
+						order.Add(builder.ColumnOf(node, query.OrderBy[i] as Path ?? new Path(query.OrderBy[i]), out sortAttribute) + (descending ? " DESC" : string.Empty));
 					}
 				}
 				var sql = new StringBuilder("SELECT ").Append(string.Join(", ", select)).Append(" FROM ").Append(scope.From);

@@ -291,7 +291,15 @@ namespace PriteTra.DataAccess
 			}
 			if (function is Str)
 				return "CAST(" + Operand(function.Parameters[0], null) + " AS text)";
+			var math = function as MathOperator;
+			if (math != null)
+				return "(" + FunctionOperand(node, math.Operand1) + " " + math.Sign + " " + FunctionOperand(node, math.Operand2) + ")";
 			throw new NotSupportedException("The function " + function.GetType().Name + " cannot be turned into SQL.");
+		}
+
+		private string FunctionOperand(Node node, ILexem lexem)
+		{
+			return lexem is Function ? FunctionSql(node, (Function)lexem) : Operand(lexem, null);
 		}
 
 		private static IObjectDescription Description(string entityName)

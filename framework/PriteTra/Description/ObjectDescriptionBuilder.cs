@@ -307,6 +307,18 @@ namespace PriteTra.Description
 				if (pointing.TryGetValue(o, out list))
 					candidates.AddRange(list);
 			}
+			// A tree: {X}Children lists the objects whose own link {X}Parent or {X}ParentID points to the owner.
+			if (child.Name.EndsWith("Children", StringComparison.Ordinal))
+			{
+				var prefix = child.Name.Substring(0, child.Name.Length - "Children".Length);
+				var tree = candidates.FirstOrDefault(p => p.Owner == owner && (p.Name == prefix + "Parent" || p.Name == prefix + "ParentID"));
+				if (tree != null)
+				{
+					child.RelatedObjectDescription = owner;
+					child.RelatedAttributeDescription = tree;
+					return;
+				}
+			}
 			IObjectDescription childDescription = child.RelatedType != null ? FindByType(set, child.RelatedType) : null;
 			if (childDescription == null)
 			{

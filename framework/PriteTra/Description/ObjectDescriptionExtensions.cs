@@ -16,5 +16,18 @@ namespace PriteTra.Description
 		{
 			return BaseObject.GetAttributeDescription(description, path, throwIfMissing);
 		}
+
+		/// <summary>
+		/// The description is the one of the index or derives from it (through BaseDescription).
+		/// </summary>
+		public static bool IsInherited(this IObjectDescription description, int index)
+		{
+			for (var d = description; d != null; d = d.BaseDescription)
+			{
+				if (d.Index == index)
+					return true;
+			}
+			return false;
+		}
 	}
 }

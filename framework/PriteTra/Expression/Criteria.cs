@@ -39,6 +39,14 @@ namespace PriteTra.Expression
 			get { return items[index]; }
 		}
 
+		/// <summary>
+		/// The conditions joined, in order.
+		/// </summary>
+		public IEnumerable<ICriterion> Childs
+		{
+			get { return items; }
+		}
+
 		public void Add(ICriterion criterion)
 		{
 			items.Add(criterion);

@@ -75,6 +75,28 @@ namespace PriteTra.Expression
 
 		public ILexem Right { get; private set; }
 
+		/// <summary>
+		/// The left side (LeftLexem); set, it replaces the path or the function compared.
+		/// </summary>
+		public ILexem Exp1
+		{
+			get { return LeftLexem; }
+			set
+			{
+				LeftFunction = value as Function;
+				Left = LeftFunction != null ? null : value is Step ? new Path(value) : (Path)value;
+			}
+		}
+
+		/// <summary>
+		/// The right side (Right), settable.
+		/// </summary>
+		public ILexem Exp2
+		{
+			get { return Right; }
+			set { Right = value; }
+		}
+
 		public CriterionOperator Operator { get; private set; }
 
 		/// <summary>

@@ -33,6 +33,5 @@ namespace PriteTra.Expression
 		public static implicit operator LexemList(PathsList paths)
 		{
 			return paths == null ? null : new LexemList(paths.ToArray());
-		}
-	}
+		}	}
 }

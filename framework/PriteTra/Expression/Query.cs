@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using PriteTra.Common;
 using PriteTra.DataAccess;
 
@@ -29,7 +30,7 @@ namespace PriteTra.Expression
 			EntityName = entityName;
 			Condition = condition;
 			ReturnAttributes = new PathsCollection();
-			OrderBy = new PathsList();
+			OrderBy = new LexemList();
 		}
 
 		public string EntityName { get; set; }
@@ -39,21 +40,24 @@ namespace PriteTra.Expression
 		public PathsCollection ReturnAttributes { get; set; }
 
 		/// <summary>
-		/// Sort keys, ascending unless marked in OrderByDescending (same index).
+		/// Sort keys (paths or steps), ascending unless marked in OrderByDescending (same index).
 		/// </summary>
-		public PathsList OrderBy { get; set; }
+		public LexemList OrderBy { get; set; }
 
-		public bool[] OrderByDescending { get; set; }
+		/// <summary>
+		/// Flags (bool) of OrderBy by index: true sorts that key descending.
+		/// </summary>
+		public ArrayList OrderByDescending { get; set; }
 
 		/// <summary>
 		/// Adds a sort key (a step is a path of one step), descending when told.
 		/// </summary>
 		public void AddLexemToOrderBy(ILexem lexem, bool descending = false)
 		{
-			var flags = new bool[OrderBy.Count + 1];
-			for (var i = 0; i < OrderBy.Count && OrderByDescending != null && i < OrderByDescending.Length; i++)
-				flags[i] = OrderByDescending[i];
-			flags[OrderBy.Count] = descending;
+			var flags = new ArrayList();
+			for (var i = 0; i < OrderBy.Count; i++)
+				flags.Add(OrderByDescending != null && i < OrderByDescending.Count && OrderByDescending[i] as bool? == true);
+			flags.Add(descending);
 			OrderBy.Add(lexem as Path ?? new Path(lexem));
 			OrderByDescending = flags;
 		}

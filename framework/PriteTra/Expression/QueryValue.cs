@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using PriteTra.Common;
@@ -93,7 +94,7 @@ namespace PriteTra.Expression
 			var aggregated = grouped || lexems.Any(l => l is Count);
 			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
 			query.OrderBy.AddRange(orderBy);
-			query.OrderByDescending = orderByDescending.ToArray();
+			query.OrderByDescending = new ArrayList(orderByDescending.ToArray());
 			foreach (var lexem in lexems)
 				AddPaths(query.ReturnAttributes, lexem);
 			if (grouped)

@@ -45,6 +45,16 @@ namespace PriteTra.Processes
 			return new ExecStoredProcedureProcess(procedureName, parameters);
 		}
 
+		/// <summary>
+		/// The procedure run for an object: the object is the process's Object (for dependencies and observers).
+		/// </summary>
+		public static ExecStoredProcedureProcess Create(string procedureName, object obj, Hashtable parameters)
+		{
+			var process = Create(procedureName, parameters);
+			process.Object = obj;
+			return process;
+		}
+
 		public static ProcessOutput Run(string procedureName)
 		{
 			return Create(procedureName, null).Run();

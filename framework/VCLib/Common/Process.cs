@@ -63,6 +63,11 @@ namespace VCLib.Common
 		/// </summary>
 		public bool SendOnServer { get; set; } = true;
 
+		/// <summary>
+		/// The caller waits for the result of the process; false: the result is not sent back.
+		/// </summary>
+		public bool NeedReturn { get; set; } = true;
+
 		public Process ParentProcess
 		{
 			get { return parent; }
@@ -160,6 +165,27 @@ namespace VCLib.Common
 				throw new ArgumentNullException("process");
 			process.parent = this;
 			children.Add(process);
+		}
+
+		/// <summary>
+		/// Adds a sub-process; copyParameters gives it this process's parameters it does not set itself; with unique
+		/// it is not added when the tree already holds a process of its name and object.
+		/// </summary>
+		public void Add(Process process, bool copyParameters, bool unique)
+		{
+			if (process == null)
+				throw new ArgumentNullException("process");
+			if (unique && GetHeadProcess().GetSuchProcess(process) != null)
+				return;
+			if (copyParameters)
+			{
+				foreach (var pair in parameters)
+				{
+					if (!process.parameters.ContainsKey(pair.Key))
+						process.parameters[pair.Key] = pair.Value;
+				}
+			}
+			Add(process);
 		}
 
 		/// <summary>
@@ -302,6 +328,37 @@ namespace VCLib.Common
 		{
 			SetProcesStatus(StatusPercent, text);
 		}
+
+		/// <summary>
+		/// How the client shows the process while it runs: a progress bar (showProgress, up to maximum), a wait
+		/// window (showWaitForm), a cancel button (canCancel), with the text as the first status.
+		/// </summary>
+		public void SetIndicationMode(bool showProgress, bool showWaitForm, bool canCancel, int maximum, string text)
+		{
+			ShowProgress = showProgress;
+			ShowWaitForm = showWaitForm;
+			CanCancel = canCancel;
+			ProgressMaximum = maximum;
+			StatusText = text;
+		}
+
+		public void SetIndicationMode(bool showProgress, bool showWaitForm, bool canCancel, string text)
+		{
+			SetIndicationMode(showProgress, showWaitForm, canCancel, 100, text);
+		}
+
+		public void SetIndicationMode(bool showProgress, bool showWaitForm, bool canCancel)
+		{
+			SetIndicationMode(showProgress, showWaitForm, canCancel, 100, null);
+		}
+
+		public bool ShowProgress { get; private set; }
+
+		public bool ShowWaitForm { get; private set; }
+
+		public bool CanCancel { get; private set; }
+
+		public int ProgressMaximum { get; private set; } = 100;
 
 		#endregion
 

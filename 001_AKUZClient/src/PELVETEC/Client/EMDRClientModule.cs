@@ -1323,7 +1323,7 @@ namespace AKUZ.Client
                                 // A document sent anywhere other than IEMK must be linked to
                                 // either the EMD kinds reference or the VIMIS document types
                                 // reference.
-                                if (cardNote.EmdrDocType != null && cardNote.WhereToSend.Value != (int)CARD_NOTE.WHERE_TO_SEND.Iemk
+                                if (cardNote.EmdrDocType != null && cardNote.WhereToSend.Value != (int)EMDR_MESSAGE.AddressCodes.Iemk
                                     && cardNote.EmdrDocType.EhrRusS2DLJAP3QT == null && cardNote.EmdrDocType.EhrRusNjatrjirhq == null)
                                 {
                                     throw new ClientInformationException(

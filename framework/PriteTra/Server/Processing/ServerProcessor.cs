@@ -217,6 +217,7 @@ namespace PriteTra.Server.Processing
 				case KernelSaveProcess.KERNEL_SAVE:
 				case TRANSACTION:
 				case BLANK_PROCESS:
+				case GroupProcess.Name:
 					return true;
 			}
 			return false;

@@ -324,6 +324,20 @@ namespace VCLib.Client.UserInterface
 			return menuItem;
 		}
 
+		private static ToolStripItemDisplayStyle ToolStripStyle(CommandDisplayStyle style, System.Drawing.Image image)
+		{
+			switch (style)
+			{
+				case CommandDisplayStyle.Text:
+					return ToolStripItemDisplayStyle.Text;
+				case CommandDisplayStyle.Image:
+					return ToolStripItemDisplayStyle.Image;
+				case CommandDisplayStyle.ImageAndText:
+					return ToolStripItemDisplayStyle.ImageAndText;
+			}
+			return image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+		}
+
 		private void AddToolBar(List<ToolStrip> bars, string name, CommandCollection collection)
 		{
 			var items = collection.Where(i => (i.Places & CommandPlaces.ToolBar) != 0).ToList();
@@ -340,7 +354,7 @@ namespace VCLib.Client.UserInterface
 				{
 					Enabled = command.Enabled,
 					ToolTipText = command.Name,
-					DisplayStyle = image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text,
+					DisplayStyle = ToolStripStyle(item.DisplayStyle, image),
 					Tag = command
 				};
 				bar.Items.Add(button);
