@@ -18,6 +18,7 @@ namespace EHR.Entities
 		public const string aEhrRusBr9ap1s2qbID = "EhrRusBr9ap1s2qbID";
 		public const string aCodeEHR = "CodeEHR";
 		public const string aNameEHR = "NameEHR";
+		public const string amo_oid = "mo_oid";
 		#endregion
 
 		#region Object description
@@ -68,6 +69,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public StringField mo_oid
+		{
+			get { return (StringField)Fields[amo_oid]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +92,7 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusBr9ap1s2qbID = new StepString(aEhrRusBr9ap1s2qbID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siamo_oid = new StepString(amo_oid);
 		#endregion
 	}
 }

@@ -18,6 +18,8 @@ namespace EHR.Entities
 		public const string aEhrRusJ5phs5f9raID = "EhrRusJ5phs5f9raID";
 		public const string aNameEHR = "NameEHR";
 		public const string aIdEHR = "IdEHR";
+		public const string aCODE_FNS = "CODE_FNS";
+		public const string aSTATUS = "STATUS";
 		#endregion
 
 		#region Object description
@@ -68,6 +70,16 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		public StringField CODE_FNS
+		{
+			get { return (StringField)Fields[aCODE_FNS]; }
+		}
+
+		public StringField STATUS
+		{
+			get { return (StringField)Fields[aSTATUS]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +98,8 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusJ5phs5f9raID = new StepString(aEhrRusJ5phs5f9raID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaCODE_FNS = new StepString(aCODE_FNS);
+		public static readonly StepString siaSTATUS = new StepString(aSTATUS);
 		#endregion
 	}
 }

@@ -20,6 +20,7 @@ namespace EHR.Entities
 		public const string aNameEHR = "NameEHR";
 		public const string aEhrRusID = "EhrRusID";
 		public const string aIdEHR = "IdEHR";
+		public const string anameShort = "nameShort";
 		#endregion
 
 		#region Object description
@@ -83,6 +84,11 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		public StringField nameShort
+		{
+			get { return (StringField)Fields[anameShort]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -103,6 +109,7 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString sianameShort = new StepString(anameShort);
 		#endregion
 	}
 }

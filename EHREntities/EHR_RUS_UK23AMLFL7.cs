@@ -19,6 +19,7 @@ namespace EHR.Entities
 		public const string aNameEHR = "NameEHR";
 		public const string aIdEHR = "IdEHR";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
+		public const string afederal_code = "federal_code";
 		#endregion
 
 		#region Object description
@@ -75,6 +76,11 @@ namespace EHR.Entities
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
 			set { Fields[pEhrRusRefBooks].Value = value; }
 		}
+
+		public StringField federal_code
+		{
+			get { return (StringField)Fields[afederal_code]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -94,6 +100,7 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
+		public static readonly StepString siafederal_code = new StepString(afederal_code);
 		#endregion
 	}
 }

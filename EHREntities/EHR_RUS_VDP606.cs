@@ -19,6 +19,8 @@ namespace EHR.Entities
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
 		public const string aPidEHR = "PidEHR";
+		public const string aSHORT_NAME = "SHORT_NAME";
+		public const string aIS_ACTIVE = "IS_ACTIVE";
 		#endregion
 
 		#region Object description
@@ -74,6 +76,16 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aPidEHR]; }
 		}
+
+		public StringField SHORT_NAME
+		{
+			get { return (StringField)Fields[aSHORT_NAME]; }
+		}
+
+		public BoolField IS_ACTIVE
+		{
+			get { return (BoolField)Fields[aIS_ACTIVE]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -93,6 +105,8 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaPidEHR = new StepString(aPidEHR);
+		public static readonly StepString siaSHORT_NAME = new StepString(aSHORT_NAME);
+		public static readonly StepString siaIS_ACTIVE = new StepString(aIS_ACTIVE);
 		#endregion
 	}
 }

@@ -16,3 +16,6 @@ global using CustomSearchEventHandler = VCLib.SDProcessing.CustomSearchEventHand
 global using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 global using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 global using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+// The framework's data form (VCLib.Client.VCLibDataForm: DoRefresh, DoSave, GetRequiredAttributes), which 001's
+// files name BaseDataForm.
+global using BaseDataForm = VCLib.Client.VCLibDataForm;

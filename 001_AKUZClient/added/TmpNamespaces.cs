@@ -135,7 +135,6 @@ namespace AKUZ.Client.QueryViewForms { }
 namespace AKUZ.Client.Reestrs { }
 namespace AKUZ.Client.Registration { }
 namespace AKUZ.Client.Registry { }
-namespace AKUZ.Client.Report { }
 namespace AKUZ.Client.Reporting { }
 namespace AKUZ.Client.Reporting.Cda { }
 namespace AKUZ.Client.Reporting.Cda.ValueSets.VimisCdaConsultationProtocol { }
@@ -883,8 +882,6 @@ namespace PriteTra.CoreAttributes { }
 namespace PriteTra.CoreModel { }
 namespace PriteTra.Crash { }
 namespace PriteTra.Creator { }
-namespace PriteTra.Criteria { }
-namespace PriteTra.Criterion { }
 namespace PriteTra.CrossPlatform.UI { }
 namespace PriteTra.CrudEvents { }
 namespace PriteTra.CrudEvents.Event_Arguments { }
@@ -949,7 +946,6 @@ namespace PriteTra.DataControl { }
 namespace PriteTra.DataEntities { }
 namespace PriteTra.DataModel { }
 namespace PriteTra.DataModel.Forms { }
-namespace PriteTra.DataObject { }
 namespace PriteTra.DataProvider { }
 namespace PriteTra.DataSet { }
 namespace PriteTra.DataSetControls { }
@@ -1334,8 +1330,6 @@ namespace PriteTra.Protocol.Operations.Objects { }
 namespace PriteTra.Provider { }
 namespace PriteTra.Providers.Interfaces { }
 namespace PriteTra.Queries { }
-namespace PriteTra.Query { }
-namespace PriteTra.Query.Realization { }
 namespace PriteTra.RT.Client { }
 namespace PriteTra.RT.Common { }
 namespace PriteTra.Ranges { }
@@ -1419,7 +1413,6 @@ namespace PriteTra.Soap.Client.DebetInvoice.Local.Interfaces { }
 namespace PriteTra.Soap.Client.Local { }
 namespace PriteTra.Soap.Client.RoleAssignment.Local.Interfaces { }
 namespace PriteTra.Specifications.Entities { }
-namespace PriteTra.String { }
 namespace PriteTra.Struct.Responses { }
 namespace PriteTra.Structs { }
 namespace PriteTra.Structure { }
@@ -1455,7 +1448,6 @@ namespace PriteTra.UI.Attributes.Validation { }
 namespace PriteTra.UI.BackgroundJobs { }
 namespace PriteTra.UI.Barcode { }
 namespace PriteTra.UI.Bars { }
-namespace PriteTra.UI.BaseDataForm { }
 namespace PriteTra.UI.Bases { }
 namespace PriteTra.UI.Behavior { }
 namespace PriteTra.UI.BindableControls { }
@@ -1551,7 +1543,6 @@ namespace PriteTra.UI.Controls.ObjectList { }
 namespace PriteTra.UI.Controls.TreeView { }
 namespace PriteTra.UI.ControlsResources { }
 namespace PriteTra.UI.Converters { }
-namespace PriteTra.UI.Criteria { }
 namespace PriteTra.UI.Crypto { }
 namespace PriteTra.UI.CtxHelp { }
 namespace PriteTra.UI.CustomDataControls { }
@@ -1638,7 +1629,6 @@ namespace PriteTra.UI.Events { }
 namespace PriteTra.UI.Events.Controls { }
 namespace PriteTra.UI.Events.MouseActivityMonitor { }
 namespace PriteTra.UI.Exceptions { }
-namespace PriteTra.UI.Expression { }
 namespace PriteTra.UI.ExpressionBoxes { }
 namespace PriteTra.UI.ExpressionHelper { }
 namespace PriteTra.UI.ExpressionProgram { }
@@ -1775,7 +1765,6 @@ namespace PriteTra.UI.ProgressDialogManagement { }
 namespace PriteTra.UI.Properties { }
 namespace PriteTra.UI.Providers { }
 namespace PriteTra.UI.Queries { }
-namespace PriteTra.UI.Query { }
 namespace PriteTra.UI.QueryConstructor { }
 namespace PriteTra.UI.Regardings { }
 namespace PriteTra.UI.Registry { }

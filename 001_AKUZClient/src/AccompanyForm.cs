@@ -10,7 +10,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.WinForms.Controls.Common;
 using VCLib.WinForms.Controls.Common.AbstractLayers;
-using PriteTra.UI.Expression;
+using PriteTra.Expression;
 
 namespace AKUZ.Client
 {

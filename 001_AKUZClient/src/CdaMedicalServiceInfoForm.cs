@@ -6,7 +6,7 @@ using PriteTra.UI.Visuals;
 using System.Windows.Forms;
 using AKUZ.Entities;
 using VCLib.Diagnostics.Configuration;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 
 namespace AKUZ.Client
 {

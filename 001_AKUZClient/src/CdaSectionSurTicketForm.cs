@@ -8,7 +8,7 @@ using VCLib.Common.DataPath;
 using AKUZ.Entities;
 
 using PriteTra.Entity.Misc;
-using PriteTra.UI.BaseDataForm;
+using static VCLib.Client.VCLibDataForm;
 using PriteTra.UI.Common;
 using PriteTra.UI.ObjectProxy;
 using PriteTra.UI.ObjectProxy.FormStateHandlers;

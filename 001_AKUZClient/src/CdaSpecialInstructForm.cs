@@ -10,7 +10,7 @@ using AKUZ.Entities;
 using VCLib.Entities;
 using System.Data.SqlClient;
 using VCLib.Common;
-using PriteTra.DataObject;
+using static VCLib.SDProcessing.DataObject;
 using PriteTra.MetaData;
 
 namespace AKUZ.Client

@@ -1,5 +1,5 @@
 using PriteTra.UI;
-using PriteTra.UI.BaseDataForm;
+using static VCLib.Client.VCLibDataForm;
 namespace AKUZ.Client
 {
     partial class CdaSvedenRezuTicketForm

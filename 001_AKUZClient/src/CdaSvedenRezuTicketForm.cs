@@ -15,7 +15,7 @@ using EHR.Entities;
 
 using PriteTra.Entity.Misc;
 using PriteTra.UI;
-using PriteTra.UI.BaseDataForm;
+using static VCLib.Client.VCLibDataForm;
 using PriteTra.UI.Common;
 using PriteTra.UI.ObjectProxy;
 using PriteTra.UI.ObjectProxy.FormStateHandlers;

@@ -10,7 +10,7 @@ using VCLib.WinForms.Controls;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Common;
-using PriteTra.Criteria;
+using static PriteTra.Expression.Criteria;
 using PriteTra.Client;
 using PriteTra.Expression;
 using PriteTra.Entities;

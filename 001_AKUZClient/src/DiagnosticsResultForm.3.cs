@@ -13,7 +13,7 @@ using PriteTra.Processes.Base;
 using PriteTra.Processes.Logic;
 using PriteTra.Processes.Transactions;
 using PriteTra.Processes.UI;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Dialogs;

@@ -15,7 +15,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Collections;
 using PriteTra.Expression;
 using PriteTra.Filters;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.Processes.Entity;
 using VCLib.Client;
 using VCLib.Entities;

@@ -21,7 +21,7 @@ using STOR.Entities;
 using AKUZ.Entities.PMO;
 using VMP.Entities;
 using System.Collections.Generic;
-using PriteTra.String;
+using static System.String;
 using PriteTra.Common.Crud.VCSerializator;
 using PriteTra.Client.DragAndDrop;
 using PriteTra.Client.Organizators.MassDelete;

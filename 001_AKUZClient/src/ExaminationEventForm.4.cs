@@ -17,7 +17,7 @@ using VCLib.Diagnostics;
 using VCLib.Reporting;
 using System.IO;
 using VCLib.SDProcessing;
-using PriteTra.Criterion;
+using static PriteTra.Expression.Criterion;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.VCLibGridView;
 using MG = AKUZ.Common.MedicalExamination;

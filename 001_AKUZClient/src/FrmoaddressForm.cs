@@ -17,7 +17,7 @@ namespace AKUZ.Client
 	using PriteTra.Common;
 	using PriteTra.Common.Fields;
 	using PriteTra.Expression;
-	using PriteTra.Criterion;
+	using static PriteTra.Expression.Criterion;
 	using PriteTra.UI;
 	using PriteTra.UI.Common;
 

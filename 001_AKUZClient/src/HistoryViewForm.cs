@@ -29,7 +29,7 @@ using PriteTra.Expression.Reflection;
 using VCLib.WinForms.Controls;
 using FIAS.Client;
 using AKUZ.Common.Support;
-using AKUZ.Client.Report;
+using static VCLib.Entities.Report;
 using PriteTra.Errors;
 using AKUZ.Common.Extern;
 

@@ -12,7 +12,7 @@ using PriteTra.Client.UI.Commands;
 using PriteTra.Client.Local.Expression;
 using PriteTra.Client.Local;
 using PriteTra.UI.Common;
-using PriteTra.UI.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.UI.Search;
 using PriteTra.UI.Result;
 using VCLib.UI.WinForms;

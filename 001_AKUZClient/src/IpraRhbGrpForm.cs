@@ -4,7 +4,7 @@ using PriteTra.UI.Common;
 using PriteTra.Expression;
 using PriteTra.UI.Util;
 using PriteTra.Entities;
-using PriteTra.Criteria;
+using static PriteTra.Expression.Criteria;
 
 using AKUZ.Common;
 using AKUZ.Entities;

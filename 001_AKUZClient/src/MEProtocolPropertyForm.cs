@@ -7,7 +7,7 @@ using PriteTra.UI.Bars;
 using PriteTra.Entity;
 using AKUZ.Entities;
 using PriteTra.Expression;
-using AKUZ.Client.Report;
+using static VCLib.Entities.Report;
 using System.Xml.Serialization;
 using PriteTra.SDProcessing;
 using System.Security.Cryptography.X509Certificates;

@@ -15,7 +15,7 @@ using PriteTra.Client;
 using PriteTra.Description;
 using PriteTra.Persistence;
 using PriteTra.UI.Reports;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.UI.KeyboardLayout;
 using AKUZ.Entities;
 

@@ -9,7 +9,7 @@ using PriteTra.Common.Security;
 using PriteTra.Data;
 using PriteTra.Entities;
 using PriteTra.Expression;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.UI;
 using PriteTra.UI.Collections;
 using PriteTra.UI.Common;

@@ -20,7 +20,7 @@ using AKUZ.Reports;
 using EHR.Client;
 using EHR.Entities;
 using FIAS.Entities;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using VCLib.Client;
 using OBSC.Client;
 using PHARM.Client;

@@ -17,7 +17,7 @@ using EHR.Client;
 using EHR.Entities;
 using VCLib.Diagnostics;
 using VCLib.Client;
-using AKUZ.Client.Report;
+using static VCLib.Entities.Report;
 using FIAS.Entities;
 using VCLib.WinForms.Controls;
 using PHARM.Client;

@@ -15,7 +15,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Description.Realization;
 using PriteTra.Expression;
-using PriteTra.Query.Realization;
+using PriteTra.Expression;
 using VCLib.Controls;
 using VCLib.Entities;
 using VCLib.Common.Collections;
@@ -27,11 +27,11 @@ using VCLib.Interop;
 using PriteTra.DbManipulator;
 using DataField = PriteTra.UI.DataField;
 using PriteTra.DbManipulator.Exceptions;
-using PriteTra.Query;
+using static PriteTra.Expression.Query;
 using PriteTra.UI.Filters.Expression;
 using PriteTra.Common.Temporal.Realization;
 using PriteTra.DbManipulator.Validator;
-using PriteTra.UI.Expression;
+using PriteTra.Expression;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

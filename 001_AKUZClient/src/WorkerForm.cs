@@ -15,7 +15,7 @@ using System.Diagnostics;
 using VCLib.Common;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using AKUZ.Client.Properties;
-using PriteTra.UI.Criteria;
+using static PriteTra.Expression.Criteria;
 
 namespace AKUZ.Client
 {

@@ -33,6 +33,7 @@ namespace AKUZ.Entities
 		public const string pChannelsHospitalisation = "ChannelsHospitalisation";
 		public const string pHospitalSummaryEpicris = "HospitalSummaryEpicris";
 		public const string pPost = "Post";
+		public const string aDeliveryDate = "DeliveryDate";
 		#endregion
 
 		#region Object description
@@ -176,6 +177,11 @@ namespace AKUZ.Entities
 			get { return (POST)Fields[pPost].Value; }
 			set { Fields[pPost].Value = value; }
 		}
+
+		public DateTimeField DeliveryDate
+		{
+			get { return (DateTimeField)Fields[aDeliveryDate]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -210,6 +216,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipChannelsHospitalisation = new StepString(pChannelsHospitalisation);
 		public static readonly StepString sipHospitalSummaryEpicris = new StepString(pHospitalSummaryEpicris);
 		public static readonly StepString sipPost = new StepString(pPost);
+		public static readonly StepString siaDeliveryDate = new StepString(aDeliveryDate);
 		#endregion
 	}
 }

@@ -22,6 +22,10 @@ namespace AKUZ.Entities
 		public const string pAmbulanceRecord = "AmbulanceRecord";
 		public const string pExtraResource = "ExtraResource";
 		public const string pMedicalExamination = "MedicalExamination";
+		public const string aPlace = "Place";
+		public const string aWorkTime = "WorkTime";
+		public const string aNumber = "Number";
+		public const string aExtraEntryDate = "ExtraEntryDate";
 		#endregion
 
 		#region Object description
@@ -107,6 +111,26 @@ namespace AKUZ.Entities
 			get { return (MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
 			set { Fields[pMedicalExamination].Value = value; }
 		}
+
+		public StringField Place
+		{
+			get { return (StringField)Fields[aPlace]; }
+		}
+
+		public StringField WorkTime
+		{
+			get { return (StringField)Fields[aWorkTime]; }
+		}
+
+		public IntField Number
+		{
+			get { return (IntField)Fields[aNumber]; }
+		}
+
+		public DateTimeField ExtraEntryDate
+		{
+			get { return (DateTimeField)Fields[aExtraEntryDate]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -130,6 +154,10 @@ namespace AKUZ.Entities
 		public static readonly StepString sipAmbulanceRecord = new StepString(pAmbulanceRecord);
 		public static readonly StepString sipExtraResource = new StepString(pExtraResource);
 		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
+		public static readonly StepString siaPlace = new StepString(aPlace);
+		public static readonly StepString siaWorkTime = new StepString(aWorkTime);
+		public static readonly StepString siaNumber = new StepString(aNumber);
+		public static readonly StepString siaExtraEntryDate = new StepString(aExtraEntryDate);
 		#endregion
 	}
 }

@@ -48,6 +48,7 @@ namespace AKUZ.Entities
 		public const string pParamEntity = "ParamEntity";
 		public const string pPerformerLpu = "PerformerLpu";
 		public const string pVaccinalTypeFer3 = "VaccinalTypeFer3";
+		public const string aShortName = "ShortName";
 		#endregion
 
 		#region Object description
@@ -266,6 +267,11 @@ namespace AKUZ.Entities
 			get { return (VACCINAL_TYPE_FER3)Fields[pVaccinalTypeFer3].Value; }
 			set { Fields[pVaccinalTypeFer3].Value = value; }
 		}
+
+		public StringField ShortName
+		{
+			get { return (StringField)Fields[aShortName]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -315,6 +321,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipParamEntity = new StepString(pParamEntity);
 		public static readonly StepString sipPerformerLpu = new StepString(pPerformerLpu);
 		public static readonly StepString sipVaccinalTypeFer3 = new StepString(pVaccinalTypeFer3);
+		public static readonly StepString siaShortName = new StepString(aShortName);
 		#endregion
 	}
 }

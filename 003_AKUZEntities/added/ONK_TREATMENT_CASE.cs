@@ -27,6 +27,14 @@ namespace AKUZ.Entities
 		public const string pMedicalEpisode = "MedicalEpisode";
 		public const string pN000Ds1T = "N000Ds1T";
 		public const string pOutcomeOfInspection = "OutcomeOfInspection";
+		public const string aWeight = "Weight";
+		public const string aHeight = "Height";
+		public const string aBSA = "BSA";
+		public const string aK_FR = "K_FR";
+		public const string aSOD = "SOD";
+		public const string aMTSTZ = "MTSTZ";
+		public const string aMKB = "MKB";
+		public const string pN018OnkReas = "N018OnkReas";
 		#endregion
 
 		#region Object description
@@ -135,6 +143,46 @@ namespace AKUZ.Entities
 			get { return (OUTCOME_OF_INSPECTION)Fields[pOutcomeOfInspection].Value; }
 			set { Fields[pOutcomeOfInspection].Value = value; }
 		}
+		public DecimalField Weight
+		{
+			get { return (DecimalField)Fields[aWeight]; }
+		}
+
+		public IntField Height
+		{
+			get { return (IntField)Fields[aHeight]; }
+		}
+
+		public DecimalField BSA
+		{
+			get { return (DecimalField)Fields[aBSA]; }
+		}
+
+		public IntField K_FR
+		{
+			get { return (IntField)Fields[aK_FR]; }
+		}
+
+		public DecimalField SOD
+		{
+			get { return (DecimalField)Fields[aSOD]; }
+		}
+
+		public BoolField MTSTZ
+		{
+			get { return (BoolField)Fields[aMTSTZ]; }
+		}
+
+		public StringField MKB
+		{
+			get { return (StringField)Fields[aMKB]; }
+		}
+
+		public N018_OnkReas N018OnkReas
+		{
+			get { return (N018_OnkReas)Fields[pN018OnkReas].Value; }
+			set { Fields[pN018OnkReas].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -163,6 +211,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		public static readonly StepString sipN000Ds1T = new StepString(pN000Ds1T);
 		public static readonly StepString sipOutcomeOfInspection = new StepString(pOutcomeOfInspection);
+		public static readonly StepString siaWeight = new StepString(aWeight);
+		public static readonly StepString siaHeight = new StepString(aHeight);
+		public static readonly StepString siaBSA = new StepString(aBSA);
+		public static readonly StepString siaK_FR = new StepString(aK_FR);
+		public static readonly StepString siaSOD = new StepString(aSOD);
+		public static readonly StepString siaMTSTZ = new StepString(aMTSTZ);
+		public static readonly StepString siaMKB = new StepString(aMKB);
+		public static readonly StepString sipN018OnkReas = new StepString(pN018OnkReas);
 		#endregion
 	}
 }

@@ -81,6 +81,11 @@ namespace AKUZ.Entities
 		public const string pJob = "Job";
 		public const string pRhesus_factor = "Rhesus_factor";
 		public const string pSocialStatus = "SocialStatus";
+		public const string aAnnotation = "Annotation";
+		public const string aInn = "Inn";
+		public const string aENP = "ENP";
+		public const string aPlaceOfBirth = "PlaceOfBirth";
+		public const string aPatientIdentifierCode = "PatientIdentifierCode";
 		#endregion
 
 		#region Object description
@@ -476,6 +481,31 @@ namespace AKUZ.Entities
 			get { return (SOCIAL_STATUS)Fields[pSocialStatus].Value; }
 			set { Fields[pSocialStatus].Value = value; }
 		}
+
+		public StringField Annotation
+		{
+			get { return (StringField)Fields[aAnnotation]; }
+		}
+
+		public StringField Inn
+		{
+			get { return (StringField)Fields[aInn]; }
+		}
+
+		public StringField ENP
+		{
+			get { return (StringField)Fields[aENP]; }
+		}
+
+		public StringField PlaceOfBirth
+		{
+			get { return (StringField)Fields[aPlaceOfBirth]; }
+		}
+
+		public StringField PatientIdentifierCode
+		{
+			get { return (StringField)Fields[aPatientIdentifierCode]; }
+		}
 		#endregion
 
 		#region Calculated attributes
@@ -650,6 +680,11 @@ namespace AKUZ.Entities
 		public static readonly StepString sipJob = new StepString(pJob);
 		public static readonly StepString sipRhesus_factor = new StepString(pRhesus_factor);
 		public static readonly StepString sipSocialStatus = new StepString(pSocialStatus);
+		public static readonly StepString siaAnnotation = new StepString(aAnnotation);
+		public static readonly StepString siaInn = new StepString(aInn);
+		public static readonly StepString siaENP = new StepString(aENP);
+		public static readonly StepString siaPlaceOfBirth = new StepString(aPlaceOfBirth);
+		public static readonly StepString siaPatientIdentifierCode = new StepString(aPatientIdentifierCode);
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aPostTypeID = "PostTypeID";
 		public const string pEhrRusMdp365 = "EhrRusMdp365";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
+		public const string aCode = "Code";
 		#endregion
 
 		#region Object description
@@ -69,6 +70,11 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_UK23AMLFL7)Fields[pEhrRusUk23amlfl7].Value; }
 			set { Fields[pEhrRusUk23amlfl7].Value = value; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +93,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaPostTypeID = new StepString(aPostTypeID);
 		public static readonly StepString sipEhrRusMdp365 = new StepString(pEhrRusMdp365);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
+		public static readonly StepString siaCode = new StepString(aCode);
 		#endregion
 	}
 }

@@ -21,6 +21,12 @@ namespace AKUZ.Entities
 		public const string chProfile = "Profile";
 		public const string chStatus = "Status";
 		public const string lRegistrationCancel = "RegistrationCancel";
+		public const string aRegistrationDate = "RegistrationDate";
+		public const string pPatient = "Patient";
+		public const string pState = "State";
+		public const string aAttachDate = "AttachDate";
+		public const string aAttachNumber = "AttachNumber";
+		public const string aComment = "Comment";
 		#endregion
 
 		#region Object description
@@ -93,6 +99,38 @@ namespace AKUZ.Entities
 			get { return (REGISTRATION_CANCEL)Fields[lRegistrationCancel].Value; }
 			set { Fields[lRegistrationCancel].Value = value; }
 		}
+
+		public DateTimeField RegistrationDate
+		{
+			get { return (DateTimeField)Fields[aRegistrationDate]; }
+		}
+
+		public PATIENT Patient
+		{
+			get { return (PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
+
+		public STATE State
+		{
+			get { return (STATE)Fields[pState].Value; }
+			set { Fields[pState].Value = value; }
+		}
+
+		public DateTimeField AttachDate
+		{
+			get { return (DateTimeField)Fields[aAttachDate]; }
+		}
+
+		public StringField AttachNumber
+		{
+			get { return (StringField)Fields[aAttachNumber]; }
+		}
+
+		public StringField Comment
+		{
+			get { return (StringField)Fields[aComment]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -115,6 +153,12 @@ namespace AKUZ.Entities
 		public static readonly StepString sichProfile = new StepString(chProfile);
 		public static readonly StepString sichStatus = new StepString(chStatus);
 		public static readonly StepString silRegistrationCancel = new StepString(lRegistrationCancel);
+		public static readonly StepString siaRegistrationDate = new StepString(aRegistrationDate);
+		public static readonly StepString sipPatient = new StepString(pPatient);
+		public static readonly StepString sipState = new StepString(pState);
+		public static readonly StepString siaAttachDate = new StepString(aAttachDate);
+		public static readonly StepString siaAttachNumber = new StepString(aAttachNumber);
+		public static readonly StepString siaComment = new StepString(aComment);
 		#endregion
 	}
 }

@@ -26,6 +26,21 @@ namespace AKUZ.Entities
 		public const string pInsuranceCompany = "InsuranceCompany";
 		public const string pPatientAddress = "PatientAddress";
 		public const string pRemoteUser = "RemoteUser";
+		public const string aDirectionID = "DirectionID";
+		public const string aDirectionDate = "DirectionDate";
+		public const string aLastName = "LastName";
+		public const string aFirstName = "FirstName";
+		public const string aFatherName = "FatherName";
+		public const string aBirthday = "Birthday";
+		public const string aPolicySeries = "PolicySeries";
+		public const string aPolicyNumber = "PolicyNumber";
+		public const string aSnils = "Snils";
+		public const string aSmoCode = "SmoCode";
+		public const string aWorkPlace = "WorkPlace";
+		public const string aDirectionDoctor = "DirectionDoctor";
+		public const string aDirectionDoctorCode = "DirectionDoctorCode";
+		public const string pLpu = "Lpu";
+		public const string pSocialStatus = "SocialStatus";
 		#endregion
 
 		#region Object description
@@ -125,6 +140,83 @@ namespace AKUZ.Entities
 			get { return (REMOTE_USER)Fields[pRemoteUser].Value; }
 			set { Fields[pRemoteUser].Value = value; }
 		}
+
+		public GuidField DirectionID
+		{
+			get { return (GuidField)Fields[aDirectionID]; }
+		}
+
+		public DateTimeField DirectionDate
+		{
+			get { return (DateTimeField)Fields[aDirectionDate]; }
+		}
+
+		public StringField LastName
+		{
+			get { return (StringField)Fields[aLastName]; }
+		}
+
+		public StringField FirstName
+		{
+			get { return (StringField)Fields[aFirstName]; }
+		}
+
+		public StringField FatherName
+		{
+			get { return (StringField)Fields[aFatherName]; }
+		}
+
+		public DateTimeField Birthday
+		{
+			get { return (DateTimeField)Fields[aBirthday]; }
+		}
+
+		public StringField PolicySeries
+		{
+			get { return (StringField)Fields[aPolicySeries]; }
+		}
+
+		public StringField PolicyNumber
+		{
+			get { return (StringField)Fields[aPolicyNumber]; }
+		}
+
+		public StringField Snils
+		{
+			get { return (StringField)Fields[aSnils]; }
+		}
+
+		public StringField SmoCode
+		{
+			get { return (StringField)Fields[aSmoCode]; }
+		}
+
+		public StringField WorkPlace
+		{
+			get { return (StringField)Fields[aWorkPlace]; }
+		}
+
+		public StringField DirectionDoctor
+		{
+			get { return (StringField)Fields[aDirectionDoctor]; }
+		}
+
+		public StringField DirectionDoctorCode
+		{
+			get { return (StringField)Fields[aDirectionDoctorCode]; }
+		}
+
+		public LPU_MAIN Lpu
+		{
+			get { return (LPU_MAIN)Fields[pLpu].Value; }
+			set { Fields[pLpu].Value = value; }
+		}
+
+		public SOCIAL_STATUS SocialStatus
+		{
+			get { return (SOCIAL_STATUS)Fields[pSocialStatus].Value; }
+			set { Fields[pSocialStatus].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -152,6 +244,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipInsuranceCompany = new StepString(pInsuranceCompany);
 		public static readonly StepString sipPatientAddress = new StepString(pPatientAddress);
 		public static readonly StepString sipRemoteUser = new StepString(pRemoteUser);
+		public static readonly StepString siaDirectionID = new StepString(aDirectionID);
+		public static readonly StepString siaDirectionDate = new StepString(aDirectionDate);
+		public static readonly StepString siaLastName = new StepString(aLastName);
+		public static readonly StepString siaFirstName = new StepString(aFirstName);
+		public static readonly StepString siaFatherName = new StepString(aFatherName);
+		public static readonly StepString siaBirthday = new StepString(aBirthday);
+		public static readonly StepString siaPolicySeries = new StepString(aPolicySeries);
+		public static readonly StepString siaPolicyNumber = new StepString(aPolicyNumber);
+		public static readonly StepString siaSnils = new StepString(aSnils);
+		public static readonly StepString siaSmoCode = new StepString(aSmoCode);
+		public static readonly StepString siaWorkPlace = new StepString(aWorkPlace);
+		public static readonly StepString siaDirectionDoctor = new StepString(aDirectionDoctor);
+		public static readonly StepString siaDirectionDoctorCode = new StepString(aDirectionDoctorCode);
+		public static readonly StepString sipLpu = new StepString(pLpu);
+		public static readonly StepString sipSocialStatus = new StepString(pSocialStatus);
 		#endregion
 	}
 }

@@ -29,6 +29,9 @@ namespace AKUZ.Entities
 		public const string pResourcePlanNovember = "ResourcePlanNovember";
 		public const string pResourcePlanOctober = "ResourcePlanOctober";
 		public const string pResourcePlanSeptember = "ResourcePlanSeptember";
+		public const string aDateCalcutaleFact = "DateCalcutaleFact";
+		public const string aLexemCalcFact = "LexemCalcFact";
+		public const string aFactV = "FactV";
 		#endregion
 
 		#region Object description
@@ -152,6 +155,21 @@ namespace AKUZ.Entities
 			get { return (RESOURCE_PLAN_MONTH)Fields[pResourcePlanSeptember].Value; }
 			set { Fields[pResourcePlanSeptember].Value = value; }
 		}
+
+		public DateTimeField DateCalcutaleFact
+		{
+			get { return (DateTimeField)Fields[aDateCalcutaleFact]; }
+		}
+
+		public StringField LexemCalcFact
+		{
+			get { return (StringField)Fields[aLexemCalcFact]; }
+		}
+
+		public IntField FactV
+		{
+			get { return (IntField)Fields[aFactV]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -182,6 +200,9 @@ namespace AKUZ.Entities
 		public static readonly StepString sipResourcePlanNovember = new StepString(pResourcePlanNovember);
 		public static readonly StepString sipResourcePlanOctober = new StepString(pResourcePlanOctober);
 		public static readonly StepString sipResourcePlanSeptember = new StepString(pResourcePlanSeptember);
+		public static readonly StepString siaDateCalcutaleFact = new StepString(aDateCalcutaleFact);
+		public static readonly StepString siaLexemCalcFact = new StepString(aLexemCalcFact);
+		public static readonly StepString siaFactV = new StepString(aFactV);
 		#endregion
 	}
 }

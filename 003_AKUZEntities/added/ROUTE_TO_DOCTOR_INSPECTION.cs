@@ -22,6 +22,7 @@ namespace AKUZ.Entities
 		public const string chRequestSource = "RequestSource";
 		public const string chRouteType = "RouteType";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
+		public const string aRemoteDirectionID = "RemoteDirectionID";
 		#endregion
 
 		#region Object description
@@ -103,6 +104,11 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
 			set { Fields[pEhrRusCncm76clke].Value = value; }
 		}
+
+		public GuidField RemoteDirectionID
+		{
+			get { return (GuidField)Fields[aRemoteDirectionID]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -126,6 +132,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichRequestSource = new StepString(chRequestSource);
 		public static readonly StepString sichRouteType = new StepString(chRouteType);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
+		public static readonly StepString siaRemoteDirectionID = new StepString(aRemoteDirectionID);
 		#endregion
 	}
 }

@@ -34,6 +34,62 @@ namespace AKUZ.Entities
 		public const string lSchetKsgKpg = "SchetKsgKpg";
 		public const string lSchetOnkSls = "SchetOnkSls";
 		public const string pSchetZap = "SchetZap";
+		public const string aED_COL = "ED_COL";
+		public const string aRSLT = "RSLT";
+		public const string aDATE_1 = "DATE_1";
+		public const string aDATE_2 = "DATE_2";
+		public const string aDS0 = "DS0";
+		public const string aDS1 = "DS1";
+		public const string aDS2 = "DS2";
+		public const string aDS3 = "DS3";
+		public const string aISHOD = "ISHOD";
+		public const string aCODE_MES1 = "CODE_MES1";
+		public const string aCODE_MES2 = "CODE_MES2";
+		public const string aEvent = "Event";
+		public const string aNHISTORY = "NHISTORY";
+		public const string aEntityIndex = "EntityIndex";
+		public const string aPODR = "PODR";
+		public const string aKodPgg = "KodPgg";
+		public const string aVNOV_M = "VNOV_M";
+		public const string aPROFIL = "PROFIL";
+		public const string aRSLT_D = "RSLT_D";
+		public const string aP_OTK = "P_OTK";
+		public const string aDS_ONK = "DS_ONK";
+		public const string pSchetZSl = "SchetZSl";
+		public const string aIDDOKT = "IDDOKT";
+		public const string aPRVS = "PRVS";
+		public const string aLPU_1 = "LPU_1";
+		public const string aLPU = "LPU";
+		public const string aDS1_PR = "DS1_PR";
+		public const string aOS_SLUCH = "OS_SLUCH";
+		public const string aWEI = "WEI";
+		public const string aMETOD_HMP = "METOD_HMP";
+		public const string aVID_HMP = "VID_HMP";
+		public const string aTARIF = "TARIF";
+		public const string aError = "Error";
+		public const string aDN = "DN";
+		public const string aDN_DATE_1 = "DN_DATE_1";
+		public const string aCOMENTSL = "COMENTSL";
+		public const string aC_ZAB = "C_ZAB";
+		public const string aKD = "KD";
+		public const string aNPR_MO = "NPR_MO";
+		public const string aNPR_DATE = "NPR_DATE";
+		public const string aPODR_LVL = "PODR_LVL";
+		public const string aSL_ID = "SL_ID";
+		public const string aVB_P = "VB_P";
+		public const string aPR_AB = "PR_AB";
+		public const string aPROFIL_K = "PROFIL_K";
+		public const string aMODEL_HMP = "MODEL_HMP";
+		public const string aMKB_O_M = "MKB_O_M";
+		public const string aPROFIL_BED = "PROFIL_BED";
+		public const string aIVL = "IVL";
+		public const string aGROUP_HMP = "GROUP_HMP";
+		public const string aDLO = "DLO";
+		public const string aNAZ_SP = "NAZ_SP";
+		public const string aNAZ_V = "NAZ_V";
+		public const string aNAZ_PMP = "NAZ_PMP";
+		public const string aNAZR = "NAZR";
+		public const string aNAZ_PK = "NAZ_PK";
 		#endregion
 
 		#region Object description
@@ -172,6 +228,292 @@ namespace AKUZ.Entities
 			get { return (SCHET_ZAP)Fields[pSchetZap].Value; }
 			set { Fields[pSchetZap].Value = value; }
 		}
+		public DecimalField ED_COL
+		{
+			get { return (DecimalField)Fields[aED_COL]; }
+		}
+
+		public IntField RSLT
+		{
+			get { return (IntField)Fields[aRSLT]; }
+		}
+
+		public DateTimeField DATE_1
+		{
+			get { return (DateTimeField)Fields[aDATE_1]; }
+		}
+
+		public DateTimeField DATE_2
+		{
+			get { return (DateTimeField)Fields[aDATE_2]; }
+		}
+
+		public StringField DS0
+		{
+			get { return (StringField)Fields[aDS0]; }
+		}
+
+		public StringField DS1
+		{
+			get { return (StringField)Fields[aDS1]; }
+		}
+
+		public StringField DS2
+		{
+			get { return (StringField)Fields[aDS2]; }
+		}
+
+		public StringField DS3
+		{
+			get { return (StringField)Fields[aDS3]; }
+		}
+
+		public IntField ISHOD
+		{
+			get { return (IntField)Fields[aISHOD]; }
+		}
+
+		public StringField CODE_MES1
+		{
+			get { return (StringField)Fields[aCODE_MES1]; }
+		}
+
+		public StringField CODE_MES2
+		{
+			get { return (StringField)Fields[aCODE_MES2]; }
+		}
+
+		public GuidField Event
+		{
+			get { return (GuidField)Fields[aEvent]; }
+		}
+
+		public StringField NHISTORY
+		{
+			get { return (StringField)Fields[aNHISTORY]; }
+		}
+
+		public IntField EntityIndex
+		{
+			get { return (IntField)Fields[aEntityIndex]; }
+		}
+
+		public StringField PODR
+		{
+			get { return (StringField)Fields[aPODR]; }
+		}
+
+		public StringField KodPgg
+		{
+			get { return (StringField)Fields[aKodPgg]; }
+		}
+
+		public StringField VNOV_M
+		{
+			get { return (StringField)Fields[aVNOV_M]; }
+		}
+
+		public IntField PROFIL
+		{
+			get { return (IntField)Fields[aPROFIL]; }
+		}
+
+		public IntField RSLT_D
+		{
+			get { return (IntField)Fields[aRSLT_D]; }
+		}
+
+		public IntField P_OTK
+		{
+			get { return (IntField)Fields[aP_OTK]; }
+		}
+
+		public IntField DS_ONK
+		{
+			get { return (IntField)Fields[aDS_ONK]; }
+		}
+
+		public SCHET_Z_SL SchetZSl
+		{
+			get { return (SCHET_Z_SL)Fields[pSchetZSl].Value; }
+			set { Fields[pSchetZSl].Value = value; }
+		}
+
+		public StringField IDDOKT
+		{
+			get { return (StringField)Fields[aIDDOKT]; }
+		}
+
+		public IntField PRVS
+		{
+			get { return (IntField)Fields[aPRVS]; }
+		}
+
+		public StringField LPU_1
+		{
+			get { return (StringField)Fields[aLPU_1]; }
+		}
+
+		public StringField LPU
+		{
+			get { return (StringField)Fields[aLPU]; }
+		}
+
+		public IntField DS1_PR
+		{
+			get { return (IntField)Fields[aDS1_PR]; }
+		}
+
+		public StringField OS_SLUCH
+		{
+			get { return (StringField)Fields[aOS_SLUCH]; }
+		}
+
+		public DecimalField WEI
+		{
+			get { return (DecimalField)Fields[aWEI]; }
+		}
+
+		public StringField METOD_HMP
+		{
+			get { return (StringField)Fields[aMETOD_HMP]; }
+		}
+
+		public StringField VID_HMP
+		{
+			get { return (StringField)Fields[aVID_HMP]; }
+		}
+
+		public DecimalField TARIF
+		{
+			get { return (DecimalField)Fields[aTARIF]; }
+		}
+		public StringField Error
+		{
+			get { return (StringField)Fields[aError]; }
+		}
+
+		public IntField DN
+		{
+			get { return (IntField)Fields[aDN]; }
+		}
+
+		public DateTimeField DN_DATE_1
+		{
+			get { return (DateTimeField)Fields[aDN_DATE_1]; }
+		}
+
+		public StringField COMENTSL
+		{
+			get { return (StringField)Fields[aCOMENTSL]; }
+		}
+
+		public IntField C_ZAB
+		{
+			get { return (IntField)Fields[aC_ZAB]; }
+		}
+
+		public IntField KD
+		{
+			get { return (IntField)Fields[aKD]; }
+		}
+
+		public IntField NPR_MO
+		{
+			get { return (IntField)Fields[aNPR_MO]; }
+		}
+
+		public DateTimeField NPR_DATE
+		{
+			get { return (DateTimeField)Fields[aNPR_DATE]; }
+		}
+
+		public StringField PODR_LVL
+		{
+			get { return (StringField)Fields[aPODR_LVL]; }
+		}
+
+		public StringField SL_ID
+		{
+			get { return (StringField)Fields[aSL_ID]; }
+		}
+
+		public IntField VB_P
+		{
+			get { return (IntField)Fields[aVB_P]; }
+		}
+
+		public IntField PR_AB
+		{
+			get { return (IntField)Fields[aPR_AB]; }
+		}
+
+		public IntField PROFIL_K
+		{
+			get { return (IntField)Fields[aPROFIL_K]; }
+		}
+
+		public IntField MODEL_HMP
+		{
+			get { return (IntField)Fields[aMODEL_HMP]; }
+		}
+
+		public StringField MKB_O_M
+		{
+			get { return (StringField)Fields[aMKB_O_M]; }
+		}
+
+		public StringField PROFIL_BED
+		{
+			get { return (StringField)Fields[aPROFIL_BED]; }
+		}
+
+		public StringField IVL
+		{
+			get { return (StringField)Fields[aIVL]; }
+		}
+
+		public StringField GROUP_HMP
+		{
+			get { return (StringField)Fields[aGROUP_HMP]; }
+		}
+
+		public StringField DLO
+		{
+			get { return (StringField)Fields[aDLO]; }
+		}
+
+		public StringField NAZ_SP
+		{
+			get { return (StringField)Fields[aNAZ_SP]; }
+		}
+
+		public StringField NAZ_V
+		{
+			get { return (StringField)Fields[aNAZ_V]; }
+		}
+
+		public StringField NAZ_PMP
+		{
+			get { return (StringField)Fields[aNAZ_PMP]; }
+		}
+
+		public StringField NAZR
+		{
+			get { return (StringField)Fields[aNAZR]; }
+		}
+
+		public StringField NAZ_PK
+		{
+			get { return (StringField)Fields[aNAZ_PK]; }
+		}
+
+		private readonly System.Collections.Generic.List<SCHET_SLUCH> multiplySluchs = new System.Collections.Generic.List<SCHET_SLUCH>();
+
+		public System.Collections.Generic.List<SCHET_SLUCH> MultiplySluchs
+		{
+			get { return multiplySluchs; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -207,6 +549,62 @@ namespace AKUZ.Entities
 		public static readonly StepString silSchetKsgKpg = new StepString(lSchetKsgKpg);
 		public static readonly StepString silSchetOnkSls = new StepString(lSchetOnkSls);
 		public static readonly StepString sipSchetZap = new StepString(pSchetZap);
+		public static readonly StepString siaED_COL = new StepString(aED_COL);
+		public static readonly StepString siaRSLT = new StepString(aRSLT);
+		public static readonly StepString siaDATE_1 = new StepString(aDATE_1);
+		public static readonly StepString siaDATE_2 = new StepString(aDATE_2);
+		public static readonly StepString siaDS0 = new StepString(aDS0);
+		public static readonly StepString siaDS1 = new StepString(aDS1);
+		public static readonly StepString siaDS2 = new StepString(aDS2);
+		public static readonly StepString siaDS3 = new StepString(aDS3);
+		public static readonly StepString siaISHOD = new StepString(aISHOD);
+		public static readonly StepString siaCODE_MES1 = new StepString(aCODE_MES1);
+		public static readonly StepString siaCODE_MES2 = new StepString(aCODE_MES2);
+		public static readonly StepString siaEvent = new StepString(aEvent);
+		public static readonly StepString siaNHISTORY = new StepString(aNHISTORY);
+		public static readonly StepString siaEntityIndex = new StepString(aEntityIndex);
+		public static readonly StepString siaPODR = new StepString(aPODR);
+		public static readonly StepString siaKodPgg = new StepString(aKodPgg);
+		public static readonly StepString siaVNOV_M = new StepString(aVNOV_M);
+		public static readonly StepString siaPROFIL = new StepString(aPROFIL);
+		public static readonly StepString siaRSLT_D = new StepString(aRSLT_D);
+		public static readonly StepString siaP_OTK = new StepString(aP_OTK);
+		public static readonly StepString siaDS_ONK = new StepString(aDS_ONK);
+		public static readonly StepString sipSchetZSl = new StepString(pSchetZSl);
+		public static readonly StepString siaIDDOKT = new StepString(aIDDOKT);
+		public static readonly StepString siaPRVS = new StepString(aPRVS);
+		public static readonly StepString siaLPU_1 = new StepString(aLPU_1);
+		public static readonly StepString siaLPU = new StepString(aLPU);
+		public static readonly StepString siaDS1_PR = new StepString(aDS1_PR);
+		public static readonly StepString siaOS_SLUCH = new StepString(aOS_SLUCH);
+		public static readonly StepString siaWEI = new StepString(aWEI);
+		public static readonly StepString siaMETOD_HMP = new StepString(aMETOD_HMP);
+		public static readonly StepString siaVID_HMP = new StepString(aVID_HMP);
+		public static readonly StepString siaTARIF = new StepString(aTARIF);
+		public static readonly StepString siaError = new StepString(aError);
+		public static readonly StepString siaDN = new StepString(aDN);
+		public static readonly StepString siaDN_DATE_1 = new StepString(aDN_DATE_1);
+		public static readonly StepString siaCOMENTSL = new StepString(aCOMENTSL);
+		public static readonly StepString siaC_ZAB = new StepString(aC_ZAB);
+		public static readonly StepString siaKD = new StepString(aKD);
+		public static readonly StepString siaNPR_MO = new StepString(aNPR_MO);
+		public static readonly StepString siaNPR_DATE = new StepString(aNPR_DATE);
+		public static readonly StepString siaPODR_LVL = new StepString(aPODR_LVL);
+		public static readonly StepString siaSL_ID = new StepString(aSL_ID);
+		public static readonly StepString siaVB_P = new StepString(aVB_P);
+		public static readonly StepString siaPR_AB = new StepString(aPR_AB);
+		public static readonly StepString siaPROFIL_K = new StepString(aPROFIL_K);
+		public static readonly StepString siaMODEL_HMP = new StepString(aMODEL_HMP);
+		public static readonly StepString siaMKB_O_M = new StepString(aMKB_O_M);
+		public static readonly StepString siaPROFIL_BED = new StepString(aPROFIL_BED);
+		public static readonly StepString siaIVL = new StepString(aIVL);
+		public static readonly StepString siaGROUP_HMP = new StepString(aGROUP_HMP);
+		public static readonly StepString siaDLO = new StepString(aDLO);
+		public static readonly StepString siaNAZ_SP = new StepString(aNAZ_SP);
+		public static readonly StepString siaNAZ_V = new StepString(aNAZ_V);
+		public static readonly StepString siaNAZ_PMP = new StepString(aNAZ_PMP);
+		public static readonly StepString siaNAZR = new StepString(aNAZR);
+		public static readonly StepString siaNAZ_PK = new StepString(aNAZ_PK);
 		#endregion
 	}
 }

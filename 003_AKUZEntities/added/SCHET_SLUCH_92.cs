@@ -14,6 +14,9 @@ namespace AKUZ.Entities
 	public class SCHET_SLUCH_92 : SCHET_SLUCH
 	{
 		#region Attributes names
+		public const string cCompUsls = "CompUsls";
+		public const string cSchetLs92s = "SchetLs92s";
+		public const string cSchetMur92s = "SchetMur92s";
 		#endregion
 
 		#region Object description
@@ -49,6 +52,23 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		public ChildList CompUsls
+		{
+			get { return (ChildList)Fields[cCompUsls]; }
+		}
+
+		public ChildList SchetLs92s
+		{
+			get { return (ChildList)Fields[cSchetLs92s]; }
+		}
+
+		public ChildList SchetMur92s
+		{
+			get { return (ChildList)Fields[cSchetMur92s]; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static SCHET_SLUCH_92 GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +82,9 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public static readonly StepString sicCompUsls = new StepString(cCompUsls);
+		public static readonly StepString sicSchetLs92s = new StepString(cSchetLs92s);
+		public static readonly StepString sicSchetMur92s = new StepString(cSchetMur92s);
 		#endregion
 	}
 }

@@ -27,6 +27,13 @@ namespace AKUZ.Entities
 		public const string pSickCallAddress = "SickCallAddress";
 		public const string pState = "State";
 		public const string pUsers = "Users";
+		public const string aCallDate = "CallDate";
+		public const string aCallTime = "CallTime";
+		public const string aLastName = "LastName";
+		public const string aFirstName = "FirstName";
+		public const string aFatherName = "FatherName";
+		public const string aBirthday = "Birthday";
+		public const string aReason = "Reason";
 		#endregion
 
 		#region Object description
@@ -134,6 +141,41 @@ namespace AKUZ.Entities
 			get { return (USERS)Fields[pUsers].Value; }
 			set { Fields[pUsers].Value = value; }
 		}
+
+		public DateTimeField CallDate
+		{
+			get { return (DateTimeField)Fields[aCallDate]; }
+		}
+
+		public DateTimeField CallTime
+		{
+			get { return (DateTimeField)Fields[aCallTime]; }
+		}
+
+		public StringField LastName
+		{
+			get { return (StringField)Fields[aLastName]; }
+		}
+
+		public StringField FirstName
+		{
+			get { return (StringField)Fields[aFirstName]; }
+		}
+
+		public StringField FatherName
+		{
+			get { return (StringField)Fields[aFatherName]; }
+		}
+
+		public DateTimeField Birthday
+		{
+			get { return (DateTimeField)Fields[aBirthday]; }
+		}
+
+		public StringField Reason
+		{
+			get { return (StringField)Fields[aReason]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -162,6 +204,13 @@ namespace AKUZ.Entities
 		public static readonly StepString sipSickCallAddress = new StepString(pSickCallAddress);
 		public static readonly StepString sipState = new StepString(pState);
 		public static readonly StepString sipUsers = new StepString(pUsers);
+		public static readonly StepString siaCallDate = new StepString(aCallDate);
+		public static readonly StepString siaCallTime = new StepString(aCallTime);
+		public static readonly StepString siaLastName = new StepString(aLastName);
+		public static readonly StepString siaFirstName = new StepString(aFirstName);
+		public static readonly StepString siaFatherName = new StepString(aFatherName);
+		public static readonly StepString siaBirthday = new StepString(aBirthday);
+		public static readonly StepString siaReason = new StepString(aReason);
 		#endregion
 	}
 }

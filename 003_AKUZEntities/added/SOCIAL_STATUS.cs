@@ -16,6 +16,10 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aSocialStatusID = "SocialStatusID";
 		public const string pEhrRusElvovex468 = "EhrRusElvovex468";
+		public const string aCode = "Code";
+		public const string aName = "Name";
+		public const string aTFomsCode = "TFomsCode";
+		public const string aActual = "Actual";
 		#endregion
 
 		#region Object description
@@ -62,6 +66,26 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_ELVOVEX468)Fields[pEhrRusElvovex468].Value; }
 			set { Fields[pEhrRusElvovex468].Value = value; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		public IntField TFomsCode
+		{
+			get { return (IntField)Fields[aTFomsCode]; }
+		}
+
+		public BoolField Actual
+		{
+			get { return (BoolField)Fields[aActual]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +103,10 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaSocialStatusID = new StepString(aSocialStatusID);
 		public static readonly StepString sipEhrRusElvovex468 = new StepString(pEhrRusElvovex468);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
+		public static readonly StepString siaActual = new StepString(aActual);
 		#endregion
 	}
 }

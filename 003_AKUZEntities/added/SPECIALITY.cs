@@ -21,6 +21,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusBo2nf8pt7n = "EhrRusBo2nf8pt7n";
 		public const string pEhrRusLs9r0q4vr4 = "EhrRusLs9r0q4vr4";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
+		public const string aCode = "Code";
 		#endregion
 
 		#region Object description
@@ -94,6 +95,11 @@ namespace AKUZ.Entities
 			get { return (EHR.Entities.EHR_RUS_LS9R0Q4VR4)Fields[pEhrRusUk23amlfl7].Value; }
 			set { Fields[pEhrRusUk23amlfl7].Value = value; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -116,6 +122,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
 		public static readonly StepString sipEhrRusLs9r0q4vr4 = new StepString(pEhrRusLs9r0q4vr4);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
+		public static readonly StepString siaCode = new StepString(aCode);
 		#endregion
 	}
 }

@@ -22,6 +22,8 @@ namespace AKUZ.Entities
 		public const string pCreatorUser = "CreatorUser";
 		public const string chActualStatus = "ActualStatus";
 		public const string pCity = "City";
+		public const string aCode = "Code";
+		public const string aOkato = "Okato";
 		#endregion
 
 		#region Object description
@@ -100,6 +102,16 @@ namespace AKUZ.Entities
 			get { return (CITY)Fields[pCity].Value; }
 			set { Fields[pCity].Value = value; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
+
+		public StringField Okato
+		{
+			get { return (StringField)Fields[aOkato]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -123,6 +135,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
 		public static readonly StepString sichActualStatus = new StepString(chActualStatus);
 		public static readonly StepString sipCity = new StepString(pCity);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaOkato = new StepString(aOkato);
 		#endregion
 	}
 }

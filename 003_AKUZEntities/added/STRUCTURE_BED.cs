@@ -24,6 +24,7 @@ namespace AKUZ.Entities
 		public const string pProfile = "Profile";
 		public const string pV002Profile = "V002Profile";
 		public const string pV020StructureBed = "V020StructureBed";
+		public const string aCode = "Code";
 		#endregion
 
 		#region Object description
@@ -114,6 +115,11 @@ namespace AKUZ.Entities
 			get { return (V020_STRUCTURE_BED)Fields[pV020StructureBed].Value; }
 			set { Fields[pV020StructureBed].Value = value; }
 		}
+
+		public StringField Code
+		{
+			get { return (StringField)Fields[aCode]; }
+		}
 		#endregion
 
 		#region Choice codes
@@ -147,6 +153,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipProfile = new StepString(pProfile);
 		public static readonly StepString sipV002Profile = new StepString(pV002Profile);
 		public static readonly StepString sipV020StructureBed = new StepString(pV020StructureBed);
+		public static readonly StepString siaCode = new StepString(aCode);
 		#endregion
 	}
 }

@@ -14,6 +14,15 @@ namespace AKUZ.Entities
 	public class SURGICAL_OPERATION : HOSPITAL_RECORD
 	{
 		#region Attributes names
+		public const string aProtocolOperation = "ProtocolOperation";
+		public const string aBeginTime = "BeginTime";
+		public const string aEndTime = "EndTime";
+		public const string cAfterreffectOperations = "AfterreffectOperations";
+		public const string cParticipatedOperations = "ParticipatedOperations";
+		public const string cSurgicalOperationExtensionLinks = "SurgicalOperationExtensionLinks";
+		public const string chAnastesiaType = "AnastesiaType";
+		public const string chTypeOperation = "TypeOperation";
+		public const string lHospitalSummaryEpicris = "HospitalSummaryEpicris";
 		#endregion
 
 		#region Object description
@@ -49,6 +58,54 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Fields
+		public StringField ProtocolOperation
+		{
+			get { return (StringField)Fields[aProtocolOperation]; }
+		}
+
+		public DateTimeField BeginTime
+		{
+			get { return (DateTimeField)Fields[aBeginTime]; }
+		}
+
+		public DateTimeField EndTime
+		{
+			get { return (DateTimeField)Fields[aEndTime]; }
+		}
+
+		public ChildList AfterreffectOperations
+		{
+			get { return (ChildList)Fields[cAfterreffectOperations]; }
+		}
+
+		public ChildList ParticipatedOperations
+		{
+			get { return (ChildList)Fields[cParticipatedOperations]; }
+		}
+
+		public ChildList SurgicalOperationExtensionLinks
+		{
+			get { return (ChildList)Fields[cSurgicalOperationExtensionLinks]; }
+		}
+
+		public ChoiceField AnastesiaType
+		{
+			get { return (ChoiceField)Fields[chAnastesiaType]; }
+		}
+
+		public ChoiceField TypeOperation
+		{
+			get { return (ChoiceField)Fields[chTypeOperation]; }
+		}
+
+		public HOSPITAL_SUMMARY_EPICRIS HospitalSummaryEpicris
+		{
+			get { return (HOSPITAL_SUMMARY_EPICRIS)Fields[lHospitalSummaryEpicris].Value; }
+			set { Fields[lHospitalSummaryEpicris].Value = value; }
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public new static SURGICAL_OPERATION GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -62,6 +119,15 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public static readonly StepString siaProtocolOperation = new StepString(aProtocolOperation);
+		public static readonly StepString siaBeginTime = new StepString(aBeginTime);
+		public static readonly StepString siaEndTime = new StepString(aEndTime);
+		public static readonly StepString sicAfterreffectOperations = new StepString(cAfterreffectOperations);
+		public static readonly StepString sicParticipatedOperations = new StepString(cParticipatedOperations);
+		public static readonly StepString sicSurgicalOperationExtensionLinks = new StepString(cSurgicalOperationExtensionLinks);
+		public static readonly StepString sichAnastesiaType = new StepString(chAnastesiaType);
+		public static readonly StepString sichTypeOperation = new StepString(chTypeOperation);
+		public static readonly StepString silHospitalSummaryEpicris = new StepString(lHospitalSummaryEpicris);
 		#endregion
 	}
 }

@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aV002ProfileID = "V002ProfileID";
+		public const string aId = "Id";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,10 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aV002ProfileID]; }
 		}
+		public IntField Id
+		{
+			get { return (IntField)Fields[aId]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +76,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaV002ProfileID = new StepString(aV002ProfileID);
+		public static readonly StepString siaId = new StepString(aId);
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace AKUZ.Entities
 		public const string aV006MedicalTermsID = "V006MedicalTermsID";
 		public const string aDATEBEG = "DATEBEG";
 		public const string aDATEEND = "DATEEND";
+		public const string aIDUMP = "IDUMP";
 		#endregion
 
 		#region Object description
@@ -67,6 +68,10 @@ namespace AKUZ.Entities
 		{
 			get { return (DateTimeField)Fields[aDATEEND]; }
 		}
+		public IntField IDUMP
+		{
+			get { return (IntField)Fields[aIDUMP]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -85,6 +90,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaV006MedicalTermsID = new StepString(aV006MedicalTermsID);
 		public static readonly StepString siaDATEBEG = new StepString(aDATEBEG);
 		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
+		public static readonly StepString siaIDUMP = new StepString(aIDUMP);
 		#endregion
 	}
 }

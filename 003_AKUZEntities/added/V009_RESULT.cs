@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string aDATEBEG = "DATEBEG";
 		public const string aDATEEND = "DATEEND";
 		public const string pDL_USLOV = "DL_USLOV";
+		public const string aIDRMP = "IDRMP";
 		#endregion
 
 		#region Object description
@@ -74,6 +75,10 @@ namespace AKUZ.Entities
 			get { return (V006_MEDICAL_TERMS)Fields[pDL_USLOV].Value; }
 			set { Fields[pDL_USLOV].Value = value; }
 		}
+		public IntField IDRMP
+		{
+			get { return (IntField)Fields[aIDRMP]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -93,6 +98,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDATEBEG = new StepString(aDATEBEG);
 		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
 		public static readonly StepString sipDL_USLOV = new StepString(pDL_USLOV);
+		public static readonly StepString siaIDRMP = new StepString(aIDRMP);
 		#endregion
 	}
 }

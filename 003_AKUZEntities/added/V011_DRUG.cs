@@ -15,6 +15,7 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aV011DrugID = "V011DrugID";
+		public const string aS_NUM_REG = "S_NUM_REG";
 		#endregion
 
 		#region Object description
@@ -55,6 +56,10 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aV011DrugID]; }
 		}
+		public StringField S_NUM_REG
+		{
+			get { return (StringField)Fields[aS_NUM_REG]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +76,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaV011DrugID = new StepString(aV011DrugID);
+		public static readonly StepString siaS_NUM_REG = new StepString(aS_NUM_REG);
 		#endregion
 	}
 }

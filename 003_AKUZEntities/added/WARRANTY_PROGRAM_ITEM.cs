@@ -20,6 +20,10 @@ namespace AKUZ.Entities
 		public const string aFullName = "FullName";
 		public const string cWarrantyProgramItemRates = "WarrantyProgramItemRates";
 		public const string pWarrantyProgramGroup = "WarrantyProgramGroup";
+		public const string aCriteria = "Criteria";
+		public const string aPriority = "Priority";
+		public const string aServiceCode = "ServiceCode";
+		public const string aCode2 = "Code2";
 		#endregion
 
 		#region Object description
@@ -86,6 +90,30 @@ namespace AKUZ.Entities
 			get { return (WARRANTY_PROGRAM_GROUP)Fields[pWarrantyProgramGroup].Value; }
 			set { Fields[pWarrantyProgramGroup].Value = value; }
 		}
+		public StringField Criteria
+		{
+			get { return (StringField)Fields[aCriteria]; }
+		}
+
+		public IntField Priority
+		{
+			get { return (IntField)Fields[aPriority]; }
+		}
+
+		public IntField ServiceCode
+		{
+			get { return (IntField)Fields[aServiceCode]; }
+		}
+
+		public StringField Code2
+		{
+			get { return (StringField)Fields[aCode2]; }
+		}
+
+		public Lexem Condition
+		{
+			get { return Criteria.IsEmpty ? null : XmlHRSerializer.ReadString(Criteria.Value); }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -107,6 +135,10 @@ namespace AKUZ.Entities
 		public static readonly StepString siaFullName = new StepString(aFullName);
 		public static readonly StepString sicWarrantyProgramItemRates = new StepString(cWarrantyProgramItemRates);
 		public static readonly StepString sipWarrantyProgramGroup = new StepString(pWarrantyProgramGroup);
+		public static readonly StepString siaCriteria = new StepString(aCriteria);
+		public static readonly StepString siaPriority = new StepString(aPriority);
+		public static readonly StepString siaServiceCode = new StepString(aServiceCode);
+		public static readonly StepString siaCode2 = new StepString(aCode2);
 		#endregion
 	}
 }

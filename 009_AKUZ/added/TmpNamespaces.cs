@@ -475,3 +475,11 @@ namespace VCLib.Server.Notification { }
 namespace VCLib.Tools.Improvement { }
 namespace VCLib.WebApi.Constants { }
 namespace VCLib.XmlProcessing.Element { }
+namespace VCLib.Code { }
+namespace VCLib.Core.Entities.Enums { }
+namespace RM.Common { }
+namespace MedicalWebAPI.Entities { }
+namespace EHR.Common { }
+namespace PriteTra.Expression.Parser { }
+namespace PriteTra.Type { }
+namespace PriteTra.Apartment { }

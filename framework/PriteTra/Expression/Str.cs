@@ -24,7 +24,7 @@ namespace PriteTra.Expression
 		/// The value of the lexem on obj as text in the format (a lexem giving the format string, or null) for the
 		/// provider; a field (IFormattable) gives its value so; null stays null.
 		/// </summary>
-		public static object Evaluate(object obj, Hashtable parameters, ILexem value, ILexem format, IFormatProvider provider)
+		public static string Evaluate(object obj, Hashtable parameters, ILexem value, ILexem format, IFormatProvider provider)
 		{
 			var result = value.Evaluate(obj, parameters);
 			if (result == null)

@@ -45,18 +45,18 @@ namespace AKUZ.Server
 						case "AKUZ.ORG_ADDRESS":
 							ORG_ADDRESS_Notify(process, obj);
 							break;
-						case VISIT_PLACE.rn: VISIT_PLACE_Notify(process, obj); break;
-						case PERSON_INFO.rn: PERSON_INFO_Notify(process, obj); break;
+						case VISIT_PLACE._Entity: VISIT_PLACE_Notify(process, obj); break;
+						case PERSON_INFO._Entity: PERSON_INFO_Notify(process, obj); break;
 						case "AKUZ.FRMR_person":
 							FRMR_Notify(process, obj);
 							break;
 						case "AKUZ.AMOUNT_BED":
 							AMOUNT_BED_Notify(process, obj);
 							break;
-						case ENTRY_BASE.rn:
+						case ENTRY_BASE._Entity:
 							ENTRY_BASE_Notify(process, obj);
 							break;
-						case EVENT_BASE.rn:
+						case EVENT_BASE._Entity:
 							EVENT_BASE_Notify(process, obj, processOutput);
 							break;
 						case "AKUZ.DEATH_INFO":
@@ -68,7 +68,7 @@ namespace AKUZ.Server
 						case "AKUZ.MOVEMENTS_CARD":
 							MOVEMENTS_CARD_Notify(process, obj);
 							break;
-						case AMBULANCE_CARD.rn:
+						case AMBULANCE_CARD._Entity:
 							AMBULANCE_CARD_Notify(process, obj);
 							break;
 						case "AKUZ.DIRECTION_BASE":
@@ -80,10 +80,10 @@ namespace AKUZ.Server
 						case "AKUZ.SICK_CALL_BASE":
 							SICK_CALL_BASE_Notify(process, obj);
 							break;
-						case RECIPE_DISCARD.rn:
+						case RECIPE_DISCARD._Entity:
 							RECIPE_DISCARD_Notify(process, obj, param);
 							break;
-						case MEDICAL_RECORD.rn:
+						case MEDICAL_RECORD._Entity:
 							MEDICAL_RECORD_Notify(process, obj, processOutput);
 							break;
 						case "AKUZ.STATE_OF_TOOTH":
@@ -101,53 +101,53 @@ namespace AKUZ.Server
 						case "AKUZ.OBSTETRIC_HOSPITAL_STAGE":
 							OBSTETRIC_HOSPITAL_STAGE_Notify(process, obj);
 							break;
-						case PATIENT_MEDICATIONS_LIST.rn:
+						case PATIENT_MEDICATIONS_LIST._Entity:
 							// The edit time and editor are stamped on every save of a medication
 							// list.
 							PATIENT_MEDICATIONS_LIST patientPatients = (PATIENT_MEDICATIONS_LIST)process.Object;
 							patientPatients.LastEditDateTime.Value = LocalConfiguration.GetDateTime();
 							patientPatients.LastEditUsers = LocalConfiguration.CurrentUser;
 							break;
-						case MOVEMENT.rn:
+						case MOVEMENT._Entity:
 							MOVEMENT_Notify(process, obj);
 							break;
-						case RESOURCE.rn:
+						case RESOURCE._Entity:
 							RESOURCE_Notify(process, obj);
 							break;
-						case DIVISION.rn:
+						case DIVISION._Entity:
 							DIVISION_Notify(process, obj);
 							break;
-						case POLICY.rn:
+						case POLICY._Entity:
 							POLICY_Notify(process, obj);
 							break;
-						case WORKER.rn:
+						case WORKER._Entity:
 							WORKER_Notify(process, obj);
 							break;
-						case PATIENT.rn:
+						case PATIENT._Entity:
 							PATIENT_Notify(process, obj, processOutput);
 							break;
 						case "AKUZ.FRMO_mo":
 							FRMO_mo_Notify(process, obj);
 							break;
-						case PATIENT_PARENTS.rn:
+						case PATIENT_PARENTS._Entity:
 							PATIENT_PARENTS_Notify(process, obj);
 							break;
-						case ADDRESS_HISTORY.rn:
+						case ADDRESS_HISTORY._Entity:
 							ADDRESS_HISTORY_Notify(process, obj, param);
 							break;
-						case PATIENT_ADDRESS.rn:
+						case PATIENT_ADDRESS._Entity:
 							PATIENT_ADDRESS_Notify(process, obj);
 							break;
-						case ECONOMIC_PERIOD.rn:
+						case ECONOMIC_PERIOD._Entity:
 							ECONOMIC_PERIOD_Notify(process, obj);
 							break;
-						case INDICATOR_PANEL.rn:
+						case INDICATOR_PANEL._Entity:
 							INDICATOR_PANEL_Notify(process, obj);
 							break;
-						case PATIENT_REGIMEN.rn:
+						case PATIENT_REGIMEN._Entity:
 							PATIENT_REGIMEN_Notify(process, obj);
 							break;
-						case MEDICAL_EPISODE.rn:
+						case MEDICAL_EPISODE._Entity:
 							// Medical episodes are routed by concrete subtype. Any other subtype
 							// gets no before-save handling.
 							if (obj is MOVEMENTS_DIVISION_CARD)
@@ -159,19 +159,19 @@ namespace AKUZ.Server
 								MEDICAL_EXAMINATION_DATA_Notify(process, obj);
 							}
 							break;
-						case DEATH_OCCURENCE.rn:
+						case DEATH_OCCURENCE._Entity:
 							DEATH_OCCURENCE_Notify(process, obj);
 							break;
-						case MEDICAL_SERVICE.rn:
+						case MEDICAL_SERVICE._Entity:
 							MEDICAL_SERVICE_Notify(process, obj);
 							break;
-						case PHONE_NUMBER.rn:
+						case PHONE_NUMBER._Entity:
 							PHONE_NUMBER_Notify(process, obj);
 							break;
-						case REGISTRATION.rn:
+						case REGISTRATION._Entity:
 							REGISTRATION_Notify(process, obj);
 							break;
-						case EMDR_MESSAGE.rn:
+						case EMDR_MESSAGE._Entity:
 							{
 								EMDR_MESSAGE emdrMessage = (EMDR_MESSAGE)process.Object;
 								if (emdrMessage.IsNew)
@@ -398,19 +398,19 @@ namespace AKUZ.Server
 								}
 							}
 							break;
-						case WAITING_LIST.rn:
+						case WAITING_LIST._Entity:
 							WAITING_LIST_Notify(process, obj);
 							break;
-						case CDA_DOCUMENT.rn:
+						case CDA_DOCUMENT._Entity:
 							CDA_DOCUMENT_Notify(process, obj);
 							break;
-						case REMOTE_DIRECTION_HISTORY_ENTRY.rn:
+						case REMOTE_DIRECTION_HISTORY_ENTRY._Entity:
 							REMOTE_DIRECTION_HISTORY_ENTRY_Notify(process, obj);
 							break;
-						case CDA_MSE_REFERRAL_PROC_RESINSTR.rn:
+						case CDA_MSE_REFERRAL_PROC_RESINSTR._Entity:
 							CDA_MSE_REFERRAL_PROC_RESINSTR_Notify(process);
 							break;
-						case REQUEST_RUN_TYPE.rn:
+						case REQUEST_RUN_TYPE._Entity:
 							REQUEST_RUN_TYPE_Notify(process, obj);
 							break;
 						case "AKUZ.KVD_NOTIFICATION":
@@ -419,40 +419,40 @@ namespace AKUZ.Server
 						case SICK_CALL_ACCEPT.rn:
 							SICK_CALL_ACCEPT_Notify(process, obj);
 							break;
-						case SICK_CALL_CANCEL.rn:
+						case SICK_CALL_CANCEL._Entity:
 							SICK_CALL_CANCEL_Notify(process, obj);
 							break;
-						case SICK_CALL_REJECT.rn:
+						case SICK_CALL_REJECT._Entity:
 							SICK_CALL_REJECT_Notify(process, obj);
 							break;
-						case AUTOPSY_PROTOCOL.rn:
+						case AUTOPSY_PROTOCOL._Entity:
 							AUTOPSY_PROTOCOL_Notify(process, obj);
 							break;
-						case FMS_CASES_EXPORT.rn:
+						case FMS_CASES_EXPORT._Entity:
 							FMS_CASES_EXPORT_Notify(process, obj);
 							break;
-						case EVVEVIK_DISP_PROGRAM.rn:
+						case EVVEVIK_DISP_PROGRAM._Entity:
 							EVVEVIK_DISP_PROGRAM_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_card":
 							FRMR_Notify(process, obj);
 							break;
-						case VISIT.rn:
+						case VISIT._Entity:
 							VISIT_Notify(process, obj);
 							break;
 						case "VCLib.FILE":
 							FILE_Notify(process, obj);
 							break;
-						case SICK_CALL_CONFIRM.rn:
+						case SICK_CALL_CONFIRM._Entity:
 							SICK_CALL_CONFIRM_Notify(process, obj);
 							break;
-						case ONK_MOVEMENT_CARD.rn:
+						case ONK_MOVEMENT_CARD._Entity:
 							ONK_MOVEMENT_CARD_Notify(process, obj);
 							break;
-						case HOSPITAL_STANDART.rn:
+						case HOSPITAL_STANDART._Entity:
 							HOSPITAL_STANDART_Notify(process, obj);
 							break;
-						case EVENT_MEMO_RECORD.rn:
+						case EVENT_MEMO_RECORD._Entity:
 							EVENT_MEMO_RECORD_Notify(process, obj);
 							break;
 						case "AKUZ.FRMO_airAmbulance":
@@ -482,7 +482,7 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_SECTION_NBINFO":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "KLADRAddr" });
 							break;
-						case WORK_SCHEDULE_ITEM.rn:
+						case WORK_SCHEDULE_ITEM._Entity:
 							WORK_SCHEDULE_ITEM_Notify(process, obj);
 							break;
 						case "AKUZ.FRMO_mobileDeparts":
@@ -491,16 +491,16 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_SECTION_MOTHINFO":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "KLADRAddr" });
 							break;
-						case EVENT_SERVICE_RESULT.rn:
+						case EVENT_SERVICE_RESULT._Entity:
 							EVENT_SERVICE_RESULT_Notify(process, obj, param);
 							break;
-						case INDICATOR_PANEL_LINK.rn:
+						case INDICATOR_PANEL_LINK._Entity:
 							INDICATOR_PANEL_LINK_Notify(process, obj);
 							break;
-						case BSK_REGISTER_RECORDS.rn:
+						case BSK_REGISTER_RECORDS._Entity:
 							BSK_REGISTER_RECORDS_Notify(process, obj);
 							break;
-						case WRITE_OFF_ON_PATIENT.rn:
+						case WRITE_OFF_ON_PATIENT._Entity:
 							WRITE_OFF_ON_PATIENT_Notify(process, obj);
 							break;
 						case "AKUZ.FRMO_mo_house_ground":
@@ -509,13 +509,13 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_PARTICIPANT_DEATH_CERT":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "KLADRAddr" });
 							break;
-						case PATIENT_BENEFITS_DIRECTION.rn:
+						case PATIENT_BENEFITS_DIRECTION._Entity:
 							PATIENT_BENEFITS_DIRECTION_Notify(process, obj, param);
 							break;
-						case INDICATOR_PANEL_CONTROLLER.rn:
+						case INDICATOR_PANEL_CONTROLLER._Entity:
 							INDICATOR_PANEL_CONTROLLER_Notify(process, obj);
 							break;
-						case DESTINATION_EXECUTION_TIME.rn:
+						case DESTINATION_EXECUTION_TIME._Entity:
 							DESTINATION_EXECUTION_TIME_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_education_prof":
@@ -524,31 +524,31 @@ namespace AKUZ.Server
 						case "AKUZ.FRMR_person_education_cert":
 							FRMR_Notify(process, obj);
 							break;
-						case MONITORED_PREGNANT_RECORDS.rn:
+						case MONITORED_PREGNANT_RECORDS._Entity:
 							MONITORED_PREGNANT_RECORDS_Notify(process, obj);
 							break;
 						case "AKUZ.CDA_SECTION_DOCINFO_COUPON2":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "KLADRAddr" });
 							break;
-						case MEDICALCARD_ARCHIVE_PREPARE.rn:
+						case MEDICALCARD_ARCHIVE_PREPARE._Entity:
 							MEDICALCARD_ARCHIVE_PREPARE_Notify(process, obj);
 							break;
-						case MEDICAL_RECORD_RELATIONSHIP.rn:
+						case MEDICAL_RECORD_RELATIONSHIP._Entity:
 							MEDICAL_RECORD_RELATIONSHIP_Notify(process, obj);
 							break;
-						case NEWBORN_DEVELOPMENT_HISTORY.rn:
+						case NEWBORN_DEVELOPMENT_HISTORY._Entity:
 							NEWBORN_DEVELOPMENT_HISTORY_Notify(process, obj);
 							break;
-						case HOSPITALISATION_ACTIVE_CALL.rn:
+						case HOSPITALISATION_ACTIVE_CALL._Entity:
 							HOSPITALISATION_ACTIVE_CALL_Notify(process, obj);
 							break;
-						case DEST_EXECUTE_ELEMENT_STATUS.rn:
+						case DEST_EXECUTE_ELEMENT_STATUS._Entity:
 							DEST_EXECUTE_ELEMENT_STATUS_Notify(process, obj);
 							break;
-						case COVID_REGISTRY_REG_MOVEMENT.rn:
+						case COVID_REGISTRY_REG_MOVEMENT._Entity:
 							COVID_REGISTRY_REG_MOVEMENT_Notify(process, obj);
 							break;
-						case MASS_SCREENING_DATA_ARCHIVE.rn:
+						case MASS_SCREENING_DATA_ARCHIVE._Entity:
 							MASS_SCREENING_DATA_ARCHIVE_Notify(process, (MASS_SCREENING_DATA_ARCHIVE)process.Object);
 							break;
 						case "AKUZ.CDA_SECTION_DEADPATINFO_PERINATAL":
@@ -557,16 +557,16 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_MSE_REFERRAL_SCOPORG_REPR_ORG":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case TREATMENT_DISEASE_TEMPLATE_FACTOR.rn:
+						case TREATMENT_DISEASE_TEMPLATE_FACTOR._Entity:
 							TREATMENT_DISEASE_TEMPLATE_FACTOR_Notify(process, obj);
 							break;
-						case FILL_TREATMENT_DISEASES_PARAMETRS.rn:
+						case FILL_TREATMENT_DISEASES_PARAMETRS._Entity:
 							FILL_TREATMENT_DISEASES_PARAMETRS_Notify(process, obj);
 							break;
-						case APPOINTMENTS_FREQUENCY_DICTIONARY.rn:
+						case APPOINTMENTS_FREQUENCY_DICTIONARY._Entity:
 							APPOINTMENTS_FREQUENCY_DICTIONARY_Notify(process, obj);
 							break;
-						case PERSONAL_MEDICAL_DEVICE_MEASURING.rn:
+						case PERSONAL_MEDICAL_DEVICE_MEASURING._Entity:
 							PERSONAL_MEDICAL_DEVICE_MEASURING_Notify(process, obj);
 							break;
 						case "AKUZ.CDA_SECTION_WORK_MED_CERTIFICATE":
@@ -575,16 +575,16 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_MSE_REFERRAL_SECTION_SCOPORG":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case MEDICAL_CERTIFICATE_PROLONGATION.rn:
+						case MEDICAL_CERTIFICATE_PROLONGATION._Entity:
 							MEDICAL_CERTIFICATE_PROLONGATION_Notify(process, obj);
 							break;
 						case "AKUZ.CDA_WORKPLACE":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case EVENT_SERVICE.rn:
+						case EVENT_SERVICE._Entity:
 							EVENT_SERVICE_Notify(process, obj, param);
 							break;
-						case FMS_BASE_CASE.rn:
+						case FMS_BASE_CASE._Entity:
 							FMS_BASE_CASE_Notify(process, obj);
 							break;
 						case "AKUZ.FRMO_building":
@@ -596,10 +596,10 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_MSE_REFERRAL_SECTION_EDU":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case PRINT_DEATH_CERTIFICATE_FORM.rn:
+						case PRINT_DEATH_CERTIFICATE_FORM._Entity:
 							PRINT_DEATH_CERTIFICATE_FORM_Notify(process, obj);
 							break;
-						case ROUTE_TO_DIAGNOSTICS_SAMPLES.rn:
+						case ROUTE_TO_DIAGNOSTICS_SAMPLES._Entity:
 							ROUTE_TO_DIAGNOSTICS_SAMPLES_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_education_common":
@@ -608,19 +608,19 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_MSE_REFERRAL_SECTION_WORK":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case INCOMING_ROUTE_TO_DIAGNOSTICS.rn:
+						case INCOMING_ROUTE_TO_DIAGNOSTICS._Entity:
 							INCOMING_ROUTE_TO_DIAGNOSTICS_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_prof_organization":
 							FRMR_Notify(process, obj);
 							break;
-						case PREGNANT_DISPANSERISATION_END.rn:
+						case PREGNANT_DISPANSERISATION_END._Entity:
 							PREGNANT_DISPANSERISATION_END_Notify(process, obj);
 							break;
 						case "AKUZ.CDA_MSE_REFERRAL_GUARDIAN":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "PersonAddress" });
 							break;
-						case MEDICAL_DEATH_CERTIFICATE.rn:
+						case MEDICAL_DEATH_CERTIFICATE._Entity:
 							MEDICAL_DEATH_CERTIFICATE_Notify(process, obj);
 							break;
 						case CALC_LINK_MEDICAL_SERVICE.rn:
@@ -632,34 +632,34 @@ namespace AKUZ.Server
 						case "AKUZ.CDA_MSE_REFERRAL_SOURCE_PAYMENT":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case TRAUMATOLOGY_CONSULTATION_EVENT.rn:
+						case TRAUMATOLOGY_CONSULTATION_EVENT._Entity:
 							TRAUMATOLOGY_CONSULTATION_EVENT_Notify(process, obj);
 							break;
-						case CANCEL_HOSPITALIZATION_REFERRAL.rn:
+						case CANCEL_HOSPITALIZATION_REFERRAL._Entity:
 							CANCEL_HOSPITALIZATION_REFERRAL_Notify(process, obj);
 							break;
-						case APPOINTMENT_DIR_LINK_MEDICAMENT.rn:
+						case APPOINTMENT_DIR_LINK_MEDICAMENT._Entity:
 							APPOINTMENT_DIR_LINK_MEDICAMENT_Notify(process, obj);
 							break;
-						case POINT_EXCHANGE_CLINICALDOCUMENT.rn:
+						case POINT_EXCHANGE_CLINICALDOCUMENT._Entity:
 							POINT_EXCHANGE_CLINICALDOCUMENT_Notify(process, obj);
 							break;
-						case EVENT_SERVICE_PERFORMER.rn:
+						case EVENT_SERVICE_PERFORMER._Entity:
 							EVENT_SERVICE_PERFORMER_Notify(process, obj, param);
 							break;
-						case INDICATOR_PANEL_HISTORY.rn:
+						case INDICATOR_PANEL_HISTORY._Entity:
 							INDICATOR_PANEL_HISTORY_Notify(process, obj);
 							break;
-						case PRESCRIPTION_OF_OUTCOME.rn:
+						case PRESCRIPTION_OF_OUTCOME._Entity:
 							PRESCRIPTION_OF_OUTCOME_Notify(process, obj);
 							break;
-						case MEDICALCARD_ARCHIVE.rn:
+						case MEDICALCARD_ARCHIVE._Entity:
 							MEDICALCARD_ARCHIVE_Notify(process, obj);
 							break;
-						case EMERGENCY_AMBULANCE.rn:
+						case EMERGENCY_AMBULANCE._Entity:
 							EMERGENCY_AMBULANCE_Notify(process, obj);
 							break;
-						case IMPORTANT_OCCASIONS.rn:
+						case IMPORTANT_OCCASIONS._Entity:
 							IMPORTANT_OCCASIONS_Notify(process, obj);
 							break;
 						case EXAMINATION_TYPE_LINK.rn:
@@ -668,10 +668,10 @@ namespace AKUZ.Server
 						case CALC_LINK_WORK_FACTOR.rn:
 							CALC_LINK_WORK_FACTOR_Notify(process, obj);
 							break;
-						case INDIVIDUAL_EXAM_RESULT.rn:
+						case INDIVIDUAL_EXAM_RESULT._Entity:
 							INDIVIDUAL_EXAM_RESULT_Notify(process, obj);
 							break;
-						case DESTINATION_COMPONENTS.rn:
+						case DESTINATION_COMPONENTS._Entity:
 							DESTINATION_COMPONENTS_Notify(process, obj);
 							break;
 						case "AKUZ.FRMO_territorialDepart":
@@ -683,10 +683,10 @@ namespace AKUZ.Server
 						case SMS.rn:
 							SMS_Notify(process, obj);
 							break;
-						case CDA_SECTION_DOCINFO_ABSENCE_CONTACTS_INFECTIOUS.rn:
+						case CDA_SECTION_DOCINFO_ABSENCE_CONTACTS_INFECTIOUS._Entity:
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case CDA_SECTION_DOCINFO_CHEMICAL_POISONING.rn:
+						case CDA_SECTION_DOCINFO_CHEMICAL_POISONING._Entity:
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
 						case "AKUZ.FRMR_person_education_postgraduate":
@@ -706,7 +706,7 @@ namespace AKUZ.Server
 				BaseObject obj = (BaseObject)process.Object;
 				switch (obj.Description.RootDescription.Name)
 				{
-					case AMBULANCE_CARD.rn:
+					case AMBULANCE_CARD._Entity:
 						{
 							Process headProcess = process.GetHeadProcess();
 							// A record is pushed to the exchange only on first insert or when the
@@ -727,7 +727,7 @@ namespace AKUZ.Server
 							}
 						}
 						break;
-					case VISIT.rn:
+					case VISIT._Entity:
 						{
 							VISIT visit = (VISIT)process.Object;
 							// The duplicate-visit warning runs only for doctor visits saved by a
@@ -752,7 +752,7 @@ namespace AKUZ.Server
 								criteria.Add(new Criterion(VISIT.siaVisitDate, new ConstOperand(visit.VisitDate.Value)));
 								criteria.Add(new Criterion(VISIT.sipPost, new ConstOperand(((RESOURCE)visit.Post).ResourceID.Value)));
 								criteria.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new ConstOperand(((EVENT_BASE)visit.AmbulanceEvent).AmbulanceCard.Patient.PatientID.Value)));
-								Query duplicateQuery = new Query(DOCTOR_VISIT.rn, criteria);
+								Query duplicateQuery = new Query(DOCTOR_VISIT._Entity, criteria);
 								// Extra return attributes are added after the first run, so the
 								// second run loads the fields the message shows.
 								if (duplicateQuery.Run().Count > 0)
@@ -779,7 +779,7 @@ namespace AKUZ.Server
 							}
 						}
 						break;
-					case MEDICAL_RECORD.rn:
+					case MEDICAL_RECORD._Entity:
 						if (obj is MILK_RECIPE)
 						{
 							Process headProcess = process.GetHeadProcess();
@@ -822,7 +822,7 @@ namespace AKUZ.Server
 									try
 									{
 										MEDICAL_EXAMINATION actual;
-										Query recordQuery = new Query(MEDICAL_RECORD.rn);
+										Query recordQuery = new Query(MEDICAL_RECORD._Entity);
 										recordQuery.Condition = new Criterion(new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(examination.MedicalRecordID.Value));
 										recordQuery.Top = 1;
 										QueryResult recordResult = recordQuery.Run();
@@ -846,11 +846,11 @@ namespace AKUZ.Server
 											// Copies the main-examination link from the record the
 											// current main points to. This keeps the link aligned
 											// after an earlier swap.
-											Query mainQuery = new Query(MEDICAL_RECORD.rn);
+											Query mainQuery = new Query(MEDICAL_RECORD._Entity);
 											mainQuery.Condition = new Criterion(new Path(MEDICAL_RECORD.siaMedicalRecordID), new ConstOperand(((MEDICAL_RECORD)reExamination.MedicalExaminationMain).MedicalRecordID.Value));
 											mainQuery.Top = 1;
 											mainQuery.ReturnAttributes = new PathsCollection();
-											mainQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_RE.rn), MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
+											mainQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_RE._Entity), MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
 											QueryResult mainResult = mainQuery.Run();
 											if (mainResult.Count == 1)
 											{
@@ -956,7 +956,7 @@ namespace AKUZ.Server
 							}
 						}
 						break;
-					case EVENT_BASE.rn:
+					case EVENT_BASE._Entity:
 						if (obj is EXAMINATION_BASE)
 						{
 							// Booking details are sent on only when the save stored "USData" for
@@ -968,7 +968,7 @@ namespace AKUZ.Server
 							}
 						}
 						break;
-					case RECIPE_DISCARD.rn:
+					case RECIPE_DISCARD._Entity:
 						{
 							RECIPE_DISCARD recipeDiscard = (RECIPE_DISCARD)obj;
 							Process headProcess = process.GetHeadProcess();
@@ -979,7 +979,7 @@ namespace AKUZ.Server
 							}
 						}
 						break;
-					case WAITING_LIST.rn:
+					case WAITING_LIST._Entity:
 						{
 							// A waiting-list entry is removed only when the save stored
 							// "entry_amb". The entry_place, type_reason and status values are

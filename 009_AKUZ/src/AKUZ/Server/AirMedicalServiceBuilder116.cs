@@ -22,7 +22,7 @@ namespace AKUZ.Server
 
         public override string Entity
         {
-            get { return AIR_MEDICAL_SERVICE_ONSITE_VISIT.Entity; }
+            get { return AIR_MEDICAL_SERVICE_ONSITE_VISIT._Entity; }
         }
 
         public override Path EventPath
@@ -45,7 +45,7 @@ namespace AKUZ.Server
             // The case comes from the record's apartment and is registered on the invoice record
             // before it is filled, so its SchetZap link is set when FillSluch reads the birth
             // date.
-            SCHET_SLUCH_116 ss = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116.Entity, true);
+            SCHET_SLUCH_116 ss = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116._Entity, true);
             sz.SchetSluchs.Add(ss);
             return ss;
         }
@@ -114,7 +114,7 @@ namespace AKUZ.Server
 
             // Services are filled after DET is set, because the service builder copies the case's
             // DET.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_116.Entity, medRecord, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, SCHET_USL_116._Entity, medRecord, _pdBuilder);
             schetSluch.Event.Value = medRecord.AirMedicalServiceBaseRecordID.Value;
             schetSluch.EntityIndex.Value = medRecord.DataIndex;
         }

@@ -101,17 +101,17 @@ namespace AKUZ.Server
             Criteria cr = new Criteria();
             Criteria paramSearchCriteria;
             CriterionExists existsRegistration = new CriterionExists();
-            existsRegistration.EntityName = REGISTRATION.EntityName;
+            existsRegistration.EntityName = REGISTRATION._Entity;
 
             Criteria existsCriteria = new Criteria();
             // OwnerQueryLevel 1 ties the registration to the card of the outer query.
             existsCriteria.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(AMBULANCE_CARD.sipPatient) { OwnerQueryLevel = 1 }));
-            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(LPU_MAIN.EntityName, LocalConfiguration.LpuMain.LpuID.Value)));
-            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION.EntityName, REGISTRATION.sichStatus.FieldName)));
+            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(LPU_MAIN._Entity, LocalConfiguration.LpuMain.LpuID.Value)));
+            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichStatus.FieldName)));
 
             QueryValue conditionQuery = new QueryValue();
             conditionQuery.Top = 1;
-            conditionQuery.EntityName = REGISTRATION.EntityName;
+            conditionQuery.EntityName = REGISTRATION._Entity;
             conditionQuery.Value = new Path(REGISTRATION.siaRegistrationID);
             // The true flag on the order lexeme, together with Top 1, selects one registration by
             // registration date. This is the one the EXISTS condition compares against.
@@ -124,16 +124,16 @@ namespace AKUZ.Server
             paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(d), CriterionOperator.LessOrEqual));
 
             Criteria and = new Criteria(ConditionType.Or);
-            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL.EntityName, null)));
-            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL.EntityName, REGISTRATION_CANCEL.sichStatus.FieldName), true));
+            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL._Entity, null)));
+            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.sichStatus.FieldName), true));
             paramSearchCriteria.Add(and);
             // Registrations need an attachment status above 0 and must pass the cancellation group
             // above.
-            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION.EntityName, REGISTRATION.sichAttachmentStatus.FieldName), CriterionOperator.Greater));
+            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.sichAttachmentStatus.FieldName), CriterionOperator.Greater));
 
             and = new Criteria(ConditionType.Or);
-            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(2, REGISTRATION.EntityName, REGISTRATION.sichProfile.FieldName)));
-            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(1, REGISTRATION.EntityName, REGISTRATION.sichProfile.FieldName)));
+            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(2, REGISTRATION._Entity, REGISTRATION.sichProfile.FieldName)));
+            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichProfile.FieldName)));
             paramSearchCriteria.Add(and);
 
             conditionQuery.Condition = paramSearchCriteria;
@@ -144,11 +144,11 @@ namespace AKUZ.Server
             existsCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationID), conditionQuery));
             existsRegistration.Condition = existsCriteria;
             cr.Add(existsRegistration);
-            cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LPU_MAIN.EntityName, LocalConfiguration.LpuMain.LpuID.Value)));
+            cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LPU_MAIN._Entity, LocalConfiguration.LpuMain.LpuID.Value)));
 
             CriterionChildExists childpolicys = new CriterionChildExists();
             childpolicys.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys);
-            childpolicys.EntityName = POLICY.EntityName;
+            childpolicys.EntityName = POLICY._Entity;
 
             paramSearchCriteria = new Criteria();
             paramSearchCriteria.Add(new Criterion(new Path(POLICY.siaIssueDate), new ConstOperand(d), CriterionOperator.LessOrEqual));
@@ -159,9 +159,9 @@ namespace AKUZ.Server
             // Without an insurer on the header, policies are matched on an empty OMS insurer
             // reference. With an insurer, they are matched on the header's insurance company.
             if (header.InsuranceCompany.Insurer == null)
-                paramSearchCriteria.Add(new Criterion(new Path((new StepAs(OMS_POLICY.EntityName)), OMS_POLICY.sipInsurer), new BaseObjectOperand("AKUZ.INSURER", null), true));
+                paramSearchCriteria.Add(new Criterion(new Path((new StepAs(OMS_POLICY._Entity)), OMS_POLICY.sipInsurer), new BaseObjectOperand("AKUZ.INSURER", null), true));
             else
-                paramSearchCriteria.Add(new Criterion(new Path(POLICY.sipInsuranceCompany), new BaseObjectOperand(INSURANCE_COMPANY.EntityName, header.InsuranceCompany.OrganizationID.Value)));
+                paramSearchCriteria.Add(new Criterion(new Path(POLICY.sipInsuranceCompany), new BaseObjectOperand(INSURANCE_COMPANY._Entity, header.InsuranceCompany.OrganizationID.Value)));
 
             childpolicys.Condition = paramSearchCriteria;
 
@@ -480,7 +480,7 @@ namespace AKUZ.Server
                 // The running number is keyed by year, month and clinic code joined without
                 // padding. For example, month 3 and code "123456" give the key year + "3" +
                 // "123456".
-                int amountExportToday = GEN_NUMBERS.GenerateNumber(UNLOADING_ATTACHED_HEADER.EntityName, String.Format("{0}{1}{2}", header.YEAR.Value, header.MONTH.Value, LocalConfiguration.LpuMain.TFomsCode.Value));
+                int amountExportToday = GEN_NUMBERS.GenerateNumber(UNLOADING_ATTACHED_HEADER._Entity, String.Format("{0}{1}{2}", header.YEAR.Value, header.MONTH.Value, LocalConfiguration.LpuMain.TFomsCode.Value));
 
                 // The month is zero-padded to two digits, so 3 becomes "03".
                 string month = (header.MONTH.Value < 10) ? String.Format("0{0}", header.MONTH.Value) : header.MONTH.Value.ToString();
@@ -895,7 +895,7 @@ namespace AKUZ.Server
         /// </summary>
         private static QueryResult Amc(Criteria c)
         {
-            Query qr = new Query(AMBULANCE_CARD.EntityName, c)
+            Query qr = new Query(AMBULANCE_CARD._Entity, c)
             {
                 TempTableMode = true
             };
@@ -914,15 +914,15 @@ namespace AKUZ.Server
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaDocSeries));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaIssueDate));             //Для определения какой полис последний
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaValidThrough));           //Для определения, какие полисы не действующие 
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), POLICY.sipInsuranceCompany, ORGANIZATION.siaCode) { });
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), POLICY.sipInsuranceCompany, INSURANCE_COMPANY.sipInsurer, INSURER.siaSmoCod));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.sipInsuranceCompany, ORGANIZATION.siaCode) { });
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.sipInsuranceCompany, INSURANCE_COMPANY.sipInsurer, INSURER.siaSmoCod));
             // Both insurer paths are loaded, because the SMO code may come from the company's
             // insurer or from the policy's own insurer.
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), OMS_POLICY.sipInsurer, INSURER.siaSmoCod));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), OMS_POLICY.sichPolicyForm));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), POLICY.siaSerial));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), POLICY.siaNumber));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY.EntityName), POLICY.sipInsuranceCompany));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), OMS_POLICY.sipInsurer, INSURER.siaSmoCod));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), OMS_POLICY.sichPolicyForm));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.siaSerial));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.siaNumber));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.sipInsuranceCompany));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaBlock));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaFlat));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.siaHouse));
@@ -941,13 +941,13 @@ namespace AKUZ.Server
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.siaStateNumber));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCodeMz));
             qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sichStateProfile));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), RESOURCE.siaDateEnd));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), RESOURCE.sipPostType, POST_TYPE.siaName));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), RESOURCE.sipPostType, POST_TYPE.sipPostTypeGroup, VCLib.Entities.ENUMS.siaCode));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaLastName));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFirstName));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFatherName));
-            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaSnils));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), RESOURCE.siaDateEnd));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), RESOURCE.sipPostType, POST_TYPE.siaName));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), RESOURCE.sipPostType, POST_TYPE.sipPostTypeGroup, VCLib.Entities.ENUMS.siaCode));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
+            qr.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.sicStatePosts, STATE_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils));
             return qr.Run();
         }
     }

@@ -17,7 +17,7 @@ using PriteTra.Framework;
 
 namespace AKUZ.Server
 {
-    class BrowserHtmlVisualizerHandler : BaseHandler
+    partial class BrowserHtmlVisualizerHandler : BaseHandler
     {
         public string GetAnasthesiologicalCardContent(ANESTHESIOLOGICAL_CARE_CARD anesthesiaCard, POST currentPost, bool IsAdmin, bool IsLock, bool ShowSemdInDoctorDiary,bool ExaminationContentVisible, bool UseNewDoctorDiaryForm)
         {

@@ -18,7 +18,7 @@ using PriteTra.Common.Fields;
 
 namespace AKUZ.Server
 {
-    internal class BrowserHtmlVisualizerHandler : BaseHandler
+    internal partial class BrowserHtmlVisualizerHandler : BaseHandler
     {
         public string? GetPhaseRehabilitationContent(EVENT_REHABILITATION_CARD rehabilitation, POST? currentPost,
          bool IsAdmin, bool IsLock, bool ShowSemdInDoctorDiary, bool ExaminationContentVisible, bool UseNewDoctorDiaryForm, string Context)

@@ -95,12 +95,12 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID), new ConstOperand(branch_id)));
             // Only resources whose post has no end date are listed, and each must have at least
             // one resource schedule.
-            criteria.Add(new Criterion(new Path(new StepAs(POST.EntityName), RESOURCE.siaDateEnd), new ConstOperand(null)));
-            criteria.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicResourceSchedules), EntityName = RESOURCE_SCHEDULE.EntityName });
+            criteria.Add(new Criterion(new Path(new StepAs(POST._Entity), RESOURCE.siaDateEnd), new ConstOperand(null)));
+            criteria.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicResourceSchedules), EntityName = RESOURCE_SCHEDULE._Entity });
 
             QueryValue queryValue = new QueryValue();
             queryValue.Condition = criteria;
-            queryValue.EntityName = RESOURCE.EntityName;
+            queryValue.EntityName = RESOURCE._Entity;
             // GroupBy doubles as the returned column list, so result columns are read by position:
             // 0 permission, 1 profile, 2 worker FIO, 3 room name, 4 speciality id, 5 speciality
             // name, 6 division, 7 resource guid, 8 LPU id. Reordering these Adds shifts every
@@ -108,8 +108,8 @@ namespace AKUZ.Server
             queryValue.GroupBy = new LexemList(8);
             queryValue.GroupBy.Add(new Path(RESOURCE.sichPermission));
             queryValue.GroupBy.Add(new Path(RESOURCE.siaProfile));
-            queryValue.GroupBy.Add(new Path(new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFIO));
-            queryValue.GroupBy.Add(new Path(new StepAs(ROOM.EntityName), ROOM.siaName));
+            queryValue.GroupBy.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+            queryValue.GroupBy.Add(new Path(new StepAs(ROOM._Entity), ROOM.siaName));
             queryValue.GroupBy.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaSpecialityID));
             queryValue.GroupBy.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName));
             queryValue.GroupBy.Add(new Path(RESOURCE.sipDivision, DIVISION.siaFullName));
@@ -156,7 +156,7 @@ namespace AKUZ.Server
 
 
             Guid patient_id = dataObject.GetGuid("patient_id");
-            Query query = new Query(PATIENT.EntityName);
+            Query query = new Query(PATIENT._Entity);
             query.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sipLpuMain, LPU_MAIN.siaLpuID));
             query.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sichStatus));
             query.ReturnAttributes.Add(new Path(PATIENT.siccRegistrations, REGISTRATION.sipState, STATE.siaStateID));
@@ -245,7 +245,7 @@ namespace AKUZ.Server
             crit.Add(new Criterion(new Path(WAITING_LIST.siaWaitingListID), new ConstOperand(dataObject.GetGuid("del_id"))));
             crit.Add(new Criterion(new Path(WAITING_LIST.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(dataObject.GetGuid("patient"))));
             crit.Add(new Criterion(new Path(WAITING_LIST.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(dataObject.GetString("lpu_code"))));
-            query = new Query(WAITING_LIST.EntityName, crit);
+            query = new Query(WAITING_LIST._Entity, crit);
             query.ReturnAttributes.Add(new Path(WAITING_LIST.sipEntryAmbulance));
             result = query.Run();
             if (result.Count == 0)
@@ -281,7 +281,7 @@ namespace AKUZ.Server
             // The patient must hold an ambulance card in this LPU; the first card found is used.
             crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(dataObject.GetGuid("patient_id"))));
             crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode), new ConstOperand(dataObject.GetString("lpu_code"))));
-            query = new Query(AMBULANCE_CARD.EntityName, crit);
+            query = new Query(AMBULANCE_CARD._Entity, crit);
             result = query.Run();
             if (result.Count == 0)
             {
@@ -321,12 +321,12 @@ namespace AKUZ.Server
                     // example, on a Wednesday the current date minus 4 days. This means at least a
                     // current or future week is planned. Bit 128 is not checked here, unlike the
                     // listing.
-                    crit.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicWorkSchedules), EntityName = WORK_SCHEDULE.EntityName, Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-(int)LocalConfiguration.GetDateTime().DayOfWeek - 1)), CriterionOperator.GreatThan) });
-                    query = new Query(RESOURCE.EntityName, crit);
+                    crit.Add(new CriterionChildExists { Path = new Path(RESOURCE.sicWorkSchedules), EntityName = WORK_SCHEDULE._Entity, Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(-(int)LocalConfiguration.GetDateTime().DayOfWeek - 1)), CriterionOperator.GreatThan) });
+                    query = new Query(RESOURCE._Entity, crit);
                     query.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality));
                     query.ReturnAttributes.Add(new Path(RESOURCE.sichPermission));
                     query.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName));
-                    query.ReturnAttributes.Add(new Path(new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFIO));
+                    query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
                     result = query.Run();
                     // Exactly one resource must match both doctor_id and spec_id; zero or several
                     // is reported as doctor not found.
@@ -336,14 +336,14 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    query = new Query(SPECIALITY.EntityName, new Criterion(new Path(SPECIALITY.siaSpecialityID), new ConstOperand(dataObject.GetGuid("spec_id"))));
+                    query = new Query(SPECIALITY._Entity, new Criterion(new Path(SPECIALITY.siaSpecialityID), new ConstOperand(dataObject.GetGuid("spec_id"))));
                     query.ReturnAttributes.Add(new Path(SPECIALITY.siaName));
                     result = query.Run();
                     if (result.Count == 0 || result.Count != 1)
                         return MsgService.GetErrorDataObject("Не найдена специальность в ЛПУ.");
                     speciality = (SPECIALITY)result[0];
                 }
-                WAITING_LIST waitingList = (WAITING_LIST)BaseObject.GetInstance(WAITING_LIST.EntityName);
+                WAITING_LIST waitingList = (WAITING_LIST)BaseObject.GetInstance(WAITING_LIST._Entity);
                 waitingList.CreationDateTime.Value = LocalConfiguration.GetDateTime();
                 waitingList.DateFrom.Value = dataObject.GetDateTime("start_date");
                 waitingList.DateTo.Value = dataObject.GetDateTime("end_date");

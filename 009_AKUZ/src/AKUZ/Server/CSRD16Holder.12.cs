@@ -277,7 +277,7 @@ internal partial class CSRD16Holder
         if (!string.IsNullOrEmpty(policy))
         {
           CriterionChildExists crPolicies = new CriterionChildExists(
-              POLICY.ThisClass.Name,
+              POLICY._Entity,
               new Path(PATIENT.sicPolicys),
               null);
           crPolicies.Condition = new Criterion(
@@ -300,7 +300,7 @@ internal partial class CSRD16Holder
       }
       if (searchType == 1)
       {
-        Query qr = new Query(PATIENT.ThisClass.Name, cr);
+        Query qr = new Query(PATIENT._Entity, cr);
         qr.ReturnAttributes.Add(new Path(PATIENT.sipSNILS, SNILS.siaSnils));
         qr.ReturnAttributes.Add(new Path(PATIENT.sicPolicys,POLICY.siaNumber));
         QueryResult qrs = qr.Run();
@@ -351,7 +351,7 @@ internal partial class CSRD16Holder
       else if (searchType == 0)
       {
         QueryValue qvl = new QueryValue();
-        qvl.EntityName = PATIENT.ThisClass.Name;
+        qvl.EntityName = PATIENT._Entity;
         qvl.Value = PATIENT.siaPatientID;
         qvl.Condition = cr;
         // Top = 1 means that with several full matches an arbitrary first one is returned.
@@ -421,7 +421,7 @@ internal partial class CSRD16Holder
     if(mainRoot==null)
       return Services.MsgService.GetErrorDataObject("Настройки МО не найдены",200);
 
-    PATIENT patient = (PATIENT)BaseObject.GetInstance(PATIENT.ThisClass.Name, true);
+    PATIENT patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
     patient.LastName.Value = ln;
     patient.FirstName.Value = fn;
     patient.FatherName.Value = fthn;
@@ -442,7 +442,7 @@ internal partial class CSRD16Holder
     // The card number is generated from the clinic's name and display formats, the current time
     // and the clinic code.
     card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-     AMBULANCE_CARD.ThisClass.Name,
+     AMBULANCE_CARD._Entity,
      mainRoot.CardNumberNameFormat.Value,
      mainRoot.CardNumberDisplayFormat.Value,
      LocalConfiguration.GetDateTime(),
@@ -530,7 +530,7 @@ internal partial class CSRD16Holder
            new ConstOperand(born.Date)));
 
         CriterionChildExists crAmbulanceCard = new CriterionChildExists();
-        crAmbulanceCard.EntityName = AMBULANCE_CARD.ThisClass.Name;
+        crAmbulanceCard.EntityName = AMBULANCE_CARD._Entity;
         crAmbulanceCard.Path = new Path(PATIENT.sicAmbulanceCards);
         crAmbulanceCard.Condition = new Criterion(
             new Path(AMBULANCE_CARD.siaAmbulanceCardID),
@@ -539,7 +539,7 @@ internal partial class CSRD16Holder
         cr.Add(crAmbulanceCard);
 
 
-        Query qr = new Query(PATIENT.ThisClass.Name, cr);
+        Query qr = new Query(PATIENT._Entity, cr);
         qr.ReturnAttributes.Add(new Path(PATIENT.sipOmsPolicy, POLICY.siaNumber));
         qr.ReturnAttributes.Add(new Path(PATIENT.sipSNILS));
         qr.Top = 1;
@@ -577,7 +577,7 @@ internal partial class CSRD16Holder
     DateTime curDate = LocalConfiguration.GetDateTime().Date;
 
     CriterionChildExists ccc = new CriterionChildExists();
-    ccc.EntityName = AMBULANCE_CARD.ThisClass.Name;
+    ccc.EntityName = AMBULANCE_CARD._Entity;
     ccc.Path = new Path(PATIENT.sicAmbulanceCards);
     ccc.Condition = new Criterion(
        new Path(new ILexem[] { AMBULANCE_CARD.siaAmbulanceCardID }),
@@ -587,7 +587,7 @@ internal partial class CSRD16Holder
 
     // Takes the first patient owning any of the listed cards and reports that patient's
     // registrations. If none is found, error 201 is returned.
-    Query qr = new Query(PATIENT.ThisClass.Name, ccc);
+    Query qr = new Query(PATIENT._Entity, ccc);
     qr.ReturnAttributes.Add(new Path(
        PATIENT.siccRegistrations,
        REGISTRATION.sipLpuMain,
@@ -621,7 +621,7 @@ internal partial class CSRD16Holder
           REGISTRATION.sipState,
           STATE.sicStatePosts,
           STATE_POST.sipResource,
-          new StepAs(POST.ThisClass.Name),
+          new StepAs(POST._Entity),
           POST.sipWorker,
           WORKER.siaFIO }));
     qr.ReturnAttributes.Add(new Path(new ILexem[]
@@ -629,7 +629,7 @@ internal partial class CSRD16Holder
           REGISTRATION.sipState,
           STATE.sicStatePosts,
           STATE_POST.sipResource,
-          new StepAs(ROOM.ThisClass.Name),
+          new StepAs(ROOM._Entity),
           ROOM.siaName }));
     qr.ReturnAttributes.Add(new Path(new ILexem[]
        { PATIENT.siccRegistrations,

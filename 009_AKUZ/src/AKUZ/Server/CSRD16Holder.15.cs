@@ -81,7 +81,7 @@ namespace AKUZ.Server
                 {
 
                     QueryValue queryAmbulanceCardRecord = new QueryValue();
-                    queryAmbulanceCardRecord.EntityName = AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.ClassName;
+                    queryAmbulanceCardRecord.EntityName = AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity;
                     queryAmbulanceCardRecord.Top = 1;
                     LexemList l1 = new LexemList();
                     l1.Add(AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID);
@@ -114,7 +114,7 @@ namespace AKUZ.Server
                     // entry.
                     CriterionExists l3 = new CriterionExists();
                     l3.Not = true;
-                    l3.EntityName = AKUZ.Entities.ENTRY_AMBULANCE.ClassName;
+                    l3.EntityName = AKUZ.Entities.ENTRY_AMBULANCE._Entity;
                     Criteria l4 = new Criteria();
                     l4.Add(new Criterion(new Path(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceEvent), new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent) { OwnerQueryLevel = 1 }));
                     l4.Add(new Criterion(new Path(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceRecord,AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID), new Path(AKUZ.Entities.MEDICAL_RECORD.siaMedicalRecordID) { OwnerQueryLevel = 1 }));
@@ -139,13 +139,13 @@ namespace AKUZ.Server
                             return AKUZ.Server.Services.MsgService.GetErrorDataObject("Запись по направление на телеконсультацию находится в разработке. Обратитесь в СТП", 200);
 
                         }
-                        entryAmbulance = (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION.ClassName, true);
+                        entryAmbulance = (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         if (entryAmbulance is AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)
                             ((AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)entryAmbulance).EntryType = enumHolder["EntryType", 1, entryAmbulance.Apartment];
                         ambulanceEvent.EntryAmbulances.Add(entryAmbulance);
-                        entryAmbulance.AmbulanceRecord = (AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION)entryAmbulance.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.ClassName, ambulanceCardRecordResult[0, 0]);
+                        entryAmbulance.AmbulanceRecord = (AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION)entryAmbulance.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity, ambulanceCardRecordResult[0, 0]);
                         entryAmbulance.EntryPlace.Value = 2;
-                        ambulanceEvent.AmbulanceCard = (AKUZ.Entities.AMBULANCE_CARD)entryAmbulance.Apartment.GetInstance(AKUZ.Entities.AMBULANCE_CARD.ClassName, ambulanceCardRecordResult[0, 6]);
+                        ambulanceEvent.AmbulanceCard = (AKUZ.Entities.AMBULANCE_CARD)entryAmbulance.Apartment.GetInstance(AKUZ.Entities.AMBULANCE_CARD._Entity, ambulanceCardRecordResult[0, 6]);
                         // The card is re-linked on an event that already has one. These flags mark
                         // the field as loaded and unedited rather than changed.
                         ambulanceEvent.Fields["AmbulanceCard"].WasEdited = false;
@@ -161,15 +161,15 @@ namespace AKUZ.Server
                     bool needCreateEvent;
                     if (ambulanceCardAndEventResult.Count == 0)
                     {
-                        Query queryPatient = new Query(AKUZ.Entities.PATIENT.ClassName);
+                        Query queryPatient = new Query(AKUZ.Entities.PATIENT._Entity);
                         Criteria l1 = new Criteria();
                         l1.Add(new Criterion(AKUZ.Entities.PATIENT.siaPatientID, new ConstOperand(patientId)));
                         // Three SpecialCase conditions, on choice values 64, 2 and 4, also
                         // restrict the match. A patient excluded by them gets the same "not found"
                         // reply as an unknown id.
-                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(64, AKUZ.Entities.PATIENT.ClassName, "SpecialCase"), true));
-                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(2, AKUZ.Entities.PATIENT.ClassName, "SpecialCase"), true));
-                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(4, AKUZ.Entities.PATIENT.ClassName, "SpecialCase"), true));
+                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(64, AKUZ.Entities.PATIENT._Entity, "SpecialCase"), true));
+                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(2, AKUZ.Entities.PATIENT._Entity, "SpecialCase"), true));
+                        l1.Add(new Criterion(AKUZ.Entities.PATIENT.sichSpecialCase, new ChoiceOperand(4, AKUZ.Entities.PATIENT._Entity, "SpecialCase"), true));
                         queryPatient.Condition = l1;
                         queryPatient.ReturnAttributes.Add(new Path(AKUZ.Entities.PATIENT.siaLastName));
                         queryPatient.ReturnAttributes.Add(new Path(AKUZ.Entities.PATIENT.siaFirstName));
@@ -187,8 +187,8 @@ namespace AKUZ.Server
                         // The new card takes a generated number from the organisation's name and
                         // display formats. It is saved at once, before any event or entry exists,
                         // so it persists even if registration later fails.
-                        ambulanceCard = (AKUZ.Entities.AMBULANCE_CARD)AKUZ.Entities.AMBULANCE_CARD.GetInstance(AKUZ.Entities.AMBULANCE_CARD.ClassName, true);
-                        ambulanceCard.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber(AKUZ.Entities.AMBULANCE_CARD.ClassName,
+                        ambulanceCard = (AKUZ.Entities.AMBULANCE_CARD)AKUZ.Entities.AMBULANCE_CARD.GetInstance(AKUZ.Entities.AMBULANCE_CARD._Entity, true);
+                        ambulanceCard.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber(AKUZ.Entities.AMBULANCE_CARD._Entity,
                             lpuSettings.CardNumberNameFormat.Value, lpuSettings.CardNumberDisplayFormat.Value, DateTime.Now, lpuCode);
                         ambulanceCard.Patient = patient.GetTheSame<AKUZ.Entities.PATIENT>(ambulanceCard.Apartment);
                         ambulanceCard.CardLpu = ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch.LpuMain.GetTheSame(ambulanceCard.Apartment);
@@ -200,7 +200,7 @@ namespace AKUZ.Server
                         // one is created only when column 4 of the card lookup, the existing event
                         // reference, is null.
                         needCreateEvent = (MKDS || ambulanceCardAndEventResult[0, 4] == null);
-                        ambulanceCard = (AKUZ.Entities.AMBULANCE_CARD)AKUZ.Entities.AMBULANCE_CARD.GetInstance(AKUZ.Entities.AMBULANCE_CARD.ClassName, ambulanceCardAndEventResult[0, 0]);
+                        ambulanceCard = (AKUZ.Entities.AMBULANCE_CARD)AKUZ.Entities.AMBULANCE_CARD.GetInstance(AKUZ.Entities.AMBULANCE_CARD._Entity, ambulanceCardAndEventResult[0, 0]);
                     }
 
                     if (needCreateEvent)
@@ -225,14 +225,14 @@ namespace AKUZ.Server
                     }
                     if (ticket is AKUZ.Entities.TELECONSULTATION_TICKET)
                     {
-                        AKUZ.Entities.ENTRY_TO_TELECONSULTATION entryTeleconsultation = (AKUZ.Entities.ENTRY_TO_TELECONSULTATION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_TELECONSULTATION.ClassName, true);
+                        AKUZ.Entities.ENTRY_TO_TELECONSULTATION entryTeleconsultation = (AKUZ.Entities.ENTRY_TO_TELECONSULTATION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_TELECONSULTATION._Entity, true);
                         entryTeleconsultation.TypeEntry.Value = 0;
                         ambulanceEvent.EntryAmbulances.Add(entryTeleconsultation);
                         entryAmbulance = entryTeleconsultation;
                     }
                     else
                     {
-                        AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION entryToDoctor = (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION.ClassName, true);
+                        AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION entryToDoctor = (AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         entryToDoctor.EntryType = enumHolder["EntryType", 1, entryToDoctor.Apartment];
                         ambulanceEvent.EntryAmbulances.Add(entryToDoctor);
                         entryAmbulance = entryToDoctor;
@@ -297,7 +297,7 @@ namespace AKUZ.Server
             // StepAs narrows the path to doctor-inspection entries. Entries of other kinds never
             // satisfy the organisation condition, so they are reported as not found.
             chs.Add(new Criterion(new Path(
-                    new StepAs(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION.ClassName),
+                    new StepAs(AKUZ.Entities.ENTRY_TO_DOCTOR_INSPECTION._Entity),
                     AKUZ.Entities.ENTRY_BASE.sipResource,
                     AKUZ.Entities.RESOURCE.sipDivision,
                     AKUZ.Entities.DIVISION.sipBranch,
@@ -306,7 +306,7 @@ namespace AKUZ.Server
                 ), lpuCode));
 
             QueryValue queryAmbulanceCardRecord = new QueryValue();
-            queryAmbulanceCardRecord.EntityName = AKUZ.Entities.ENTRY_AMBULANCE.ClassName;
+            queryAmbulanceCardRecord.EntityName = AKUZ.Entities.ENTRY_AMBULANCE._Entity;
             queryAmbulanceCardRecord.Condition = chs;
             LexemList l1 = new LexemList();
             l1.Add(new Path(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceEvent, AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipPatient));

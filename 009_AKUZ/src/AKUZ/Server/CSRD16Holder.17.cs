@@ -9,6 +9,7 @@ using PriteTra.Expression;
 using PriteTra.Expression.Server;
 using VCLib.SDProcessing.Server;
 using PriteTra.Common;
+using VCLib.SDProcessing;
 
 namespace AKUZ.Server
 {

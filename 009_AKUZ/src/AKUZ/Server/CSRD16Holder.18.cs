@@ -37,14 +37,14 @@ namespace AKUZ.Server
             // refer to the outer referral query.
             CriterionExists critExists = new CriterionExists();
             critExists.Not = true;
-            critExists.EntityName = AKUZ.Entities.ENTRY_AMBULANCE.EntityName;
+            critExists.EntityName = AKUZ.Entities.ENTRY_AMBULANCE._Entity;
             Criteria critExiststsRouteToDoctorInspection = new Criteria();
             critExiststsRouteToDoctorInspection.Add(new Criterion(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceEvent, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent) { OwnerQueryLevel = 1, }));
             critExiststsRouteToDoctorInspection.Add(new Criterion(AKUZ.Entities.ENTRY_AMBULANCE.sipAmbulanceRecord.MEDICAL_RECORD.siaMedicalRecordID, new Path(MEDICAL_RECORD.siaMedicalRecordID) { OwnerQueryLevel = 1, }));
             critExists.Condition = critExiststsRouteToDoctorInspection;
             critsRouteToDoctorInspection.Add(critExists);
 
-            PriteTra.Expression.Query queryRouteToDoctorInspection = new PriteTra.Expression.Query(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.EntityName, critsRouteToDoctorInspection);
+            PriteTra.Expression.Query queryRouteToDoctorInspection = new PriteTra.Expression.Query(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity, critsRouteToDoctorInspection);
             queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_RECORD.sipPerformerLpu.LPU_MAIN.siaCode);
             queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality);
             queryRouteToDoctorInspection.ReturnAttributes.Add(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality.SPECIALITY.siaName);
@@ -83,7 +83,7 @@ namespace AKUZ.Server
             Guid[] patientIDs = processObject.GetString("patient_ids").Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).Select(x => new Guid(x)).ToArray();
 
             QueryValue qv = new QueryValue();
-            qv.EntityName = PATIENT.EntityName;
+            qv.EntityName = PATIENT._Entity;
             qv.Condition = new Criterion(PATIENT.siaPatientID, new ConstOperand(patientIDs), CriterionOperator.ListIncludes);
             qv.Value = new LexemList();
             qv.Value.Add(PATIENT.siaPatientID);
@@ -137,7 +137,7 @@ namespace AKUZ.Server
             }
 
             qv = new QueryValue();
-            qv.EntityName = ENTRY_TO_DOCTOR_INSPECTION.EntityName;
+            qv.EntityName = ENTRY_TO_DOCTOR_INSPECTION._Entity;
             qv.Condition = critEntriesToDoctorInspection;
             // Column 0 is the patient id and column 1 the appointment date, matching the casts
             // below.
@@ -186,7 +186,7 @@ namespace AKUZ.Server
             // branch, not to an error object.
             Criterion crit = new Criterion(VISIT.siaVisitID, new ConstOperand(processObject.GetString("visit_id")));
             QueryValue query = new QueryValue();
-            query.EntityName = DOCTOR_VISIT.EntityName;
+            query.EntityName = DOCTOR_VISIT._Entity;
             LexemList lexemList = new LexemList();
             lexemList.Add(VISIT.siaVisitDate);
             lexemList.Add(VISIT.sipPost.RESOURCE.sipSpeciality.SPECIALITY.siaName);
@@ -258,9 +258,9 @@ namespace AKUZ.Server
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.RESOURCE.sipDivision.DIVISION.sipBranch.BRANCH.siaBranchCode);
             // The resource is read both as POST and as ROOM, because an appointment's resource may
             // be either one.
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST.EntityName)).POST.sipWorker.WORKER.siaFIO);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST.EntityName)).POST.sipWorker.WORKER.siaSnils);
-            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.ROOM.EntityName)).ROOM.siaName);
+            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST._Entity)).POST.sipWorker.WORKER.siaFIO);
+            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.POST._Entity)).POST.sipWorker.WORKER.siaSnils);
+            queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.As(new StepAs(AKUZ.Entities.ROOM._Entity)).ROOM.siaName);
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_BASE.sipResource.RESOURCE.sipSpeciality.SPECIALITY.siaName);
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaTimeOrTurn);
             queryEvents.ReturnAttributes.Add(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections.ENTRY_AMBULANCE.siaWorkTime);

@@ -16,9 +16,8 @@ using VCLib.SDProcessing;
 
 namespace AKUZ.Server
 {
-    internal class CSRD16Holder : CachedDataHolder<string,Dictionary<string,object>>
+    internal partial class CSRD16Holder : CachedDataHolder<string,Dictionary<string,object>>
     {
-        private static Dictionary<string, Path> Entities;
 
         /// <summary>
         /// Returns the latest open visit (no close date) of the patient that has at least one

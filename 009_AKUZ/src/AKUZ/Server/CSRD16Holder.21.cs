@@ -32,7 +32,7 @@ namespace AKUZ.Server
 
       // имеются должности в указанном подразделении
       CriterionChildExists postExists = new CriterionChildExists();
-      postExists.EntityName = POST.EntityName;
+      postExists.EntityName = POST._Entity;
       postExists.Path = WORKER.sicPosts;
       var postExistsCriteria = new Criteria();
       postExistsCriteria.Add(
@@ -69,7 +69,7 @@ namespace AKUZ.Server
 
       var q = new Query()
       {
-        Entity = AKUZ.Entities.WORKER.EntityName,
+        Entity = AKUZ.Entities.WORKER._Entity,
         Condition = workersCriteria,
         TempTableMode = true
       };
@@ -197,12 +197,12 @@ namespace AKUZ.Server
       DataObjectList result_services = result.SetList("services");
       var q = new Query()
       {
-        Entity = MEDICAL_SERVICE.EntityName,
+        Entity = MEDICAL_SERVICE._Entity,
         Condition = new Criteria() {
         new CriterionChildExists()
         {
           Path = new Path(MEDICAL_SERVICE.sicResourceServices),
-          EntityName = RESOURCE_SERVICE.EntityName,
+          EntityName = RESOURCE_SERVICE._Entity,
           Condition = new Criteria() {
             new Criterion(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(lpu_code)),
             new Criterion(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branch_code))
@@ -308,7 +308,7 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = STREET.EntityName,
+          Entity = STREET._Entity,
           Condition = new Criterion(STREET.siaCode, new ConstOperand(code))
         };
         query.ReturnAttributes.Add(new StepAll());
@@ -335,7 +335,7 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = DISTRICT.EntityName,
+          Entity = DISTRICT._Entity,
           Condition = new Criterion(DISTRICT.siaCode, new ConstOperand(code))
         };
         query.ReturnAttributes.Add(new StepAll());
@@ -357,7 +357,7 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = CITY.EntityName,
+          Entity = CITY._Entity,
           Condition = new Criterion(CITY.siaCode, new ConstOperand(code))
         };
         query.ReturnAttributes.Add(new StepAll());
@@ -382,7 +382,7 @@ namespace AKUZ.Server
       {
         var query = new Query()
         {
-          Entity = RAJON.EntityName,
+          Entity = RAJON._Entity,
           Condition = new Criterion(RAJON.siaCode, new ConstOperand(code))
         };
         query.ReturnAttributes.Add(new StepAll());
@@ -412,7 +412,7 @@ namespace AKUZ.Server
       bool status = processObject.GetInt("status") > 0;
       var query = new Query()
       {
-        Entity = AKUZ.Entities.DORVEZO_SERVICES.EntityName,
+        Entity = AKUZ.Entities.DORVEZO_SERVICES._Entity,
         Condition = new Criterion(AKUZ.Entities.DORVEZO_SERVICES.siaDORVEZOServiceName, new ConstOperand(service_name))
       };
       query.ReturnAttributes.Add(DORVEZO_SERVICES.siaStatus);

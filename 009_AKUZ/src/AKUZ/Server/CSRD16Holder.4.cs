@@ -31,7 +31,7 @@ namespace AKUZ.Server
             var top = processObject.GetInt("top");
             var c = new Criteria();
             c.Add(new Criterion(SICK_CALL_BASE.sipPatient, new ConstOperand(guids), CriterionOperator.In)); // пациент - среди указанных
-            var q = new PriteTra.Expression.Query("AKUZ." + SICK_CALL_BASE.EntityName);
+            var q = new PriteTra.Expression.Query("AKUZ." + SICK_CALL_BASE._Entity);
             q.Top = top;
             q.ReturnAttributes.Add(Step.All);
             q.ReturnAttributes.Add(SICK_CALL_BASE.sichSex);
@@ -89,7 +89,7 @@ namespace AKUZ.Server
             // посчитаем вызовы, удовлетворяющие тому же условию
             var countQuery = new QueryValue()
             {
-                EntityName = "AKUZ." + SICK_CALL_BASE.EntityName,
+                EntityName = "AKUZ." + SICK_CALL_BASE._Entity,
                 Condition = c
             };
             countQuery.Value = new Count();
@@ -153,7 +153,7 @@ namespace AKUZ.Server
                     CALL_INFO callInfo;
                     var q1 = new Query()
                     {
-                        EntityName = "AKUZ." + CALL_INFO.EntityName,
+                        EntityName = "AKUZ." + CALL_INFO._Entity,
                         Condition = cc
                     };
                     q1.ReturnAttributes.Add(CALL_INFO.silSickCallReject);
@@ -194,7 +194,7 @@ namespace AKUZ.Server
                         c2.Add(new Criterion(VISIT.siaVisitDate, new ConstOperand(sickCall.SickCallAcceptLink.EntryDate.Value)));
                         c2.Add(new Criterion(VISIT.sipPost, new BaseObjectOperand(sickCall.SickCallAcceptLink.Resource)));
                         c2.Add(new Criterion(VISIT.sipAmbulanceEvent, new BaseObjectOperand(sickCall.SickCallAcceptLink.AmbulanceEvent)));
-                        var visitQuery = new Query("AKUZ." + VISIT.EntityName, c2);
+                        var visitQuery = new Query("AKUZ." + VISIT._Entity, c2);
                         // Top is 1, so v.Count == 1 means a visit was found.
                         visitQuery.Top = 1;
                         visitQuery.ReturnAttributes.Add(VISIT.siaVisitDate);

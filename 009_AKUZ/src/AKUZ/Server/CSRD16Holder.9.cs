@@ -9,7 +9,7 @@ namespace AKUZ.Server
     using Server.Services.ServicePoints;
     using System;
     using System.Collections.Generic;
-    using Processes;
+    using PELVETEC.Processes;
     using System.Linq;
     using System.Text;
     using VCLib;

@@ -113,7 +113,7 @@ namespace AKUZ.Server
             obj.SetContent(Convert.FromBase64String(dataObject.GetString("Content")));
             // The lookup key is the normalized version string, so an existing build with the same
             // version is replaced rather than duplicated.
-            Query query = new Query(BUILD_FILE.ClassName,
+            Query query = new Query(BUILD_FILE._Entity,
                 new Criterion(BUILD_FILE.siaBuildVersion, new ConstOperand(version.ToString())));
             query.Top = 1;
             QueryResult qr = query.Run();

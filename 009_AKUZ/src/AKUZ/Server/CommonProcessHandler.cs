@@ -36,11 +36,11 @@ namespace AKUZ.Server
             // The process object must be the division's Guid; any other type throws
             // InvalidCastException.
             Guid divisionIdn = (Guid)process.Object;
-            Query query = new Query(RESOURCE.ClassName);
+            Query query = new Query(RESOURCE._Entity);
             Criteria criteria = new Criteria();
             CriterionChildExists criterion = new CriterionChildExists();
             criterion.Path = new Path(RESOURCE.sicResourceVisitPlans);
-            criterion.EntityName = RESOURCE_VISIT_PLAN.ClassName;
+            criterion.EntityName = RESOURCE_VISIT_PLAN._Entity;
             // Selects only plans whose LexemCalcFact is non-empty; resources without such a plan
             // are skipped entirely.
             criterion.Condition = new Criterion(new Path(RESOURCE_VISIT_PLAN.siaLexemCalcFact), new ConstOperand(), true);
@@ -87,7 +87,7 @@ namespace AKUZ.Server
                     {
                         // Evaluates the plan's expression once per plan month; each result row is
                         // (month id, fact count).
-                        QueryValue qv = new QueryValue(RESOURCE_PLAN_MONTH.ClassName, new Criterion(RESOURCE_PLAN_MONTH.siaResourcePlanMonthID, new ConstOperand(planMonthsIdns.ToArray()), CriterionOperator.In));
+                        QueryValue qv = new QueryValue(RESOURCE_PLAN_MONTH._Entity, new Criterion(RESOURCE_PLAN_MONTH.siaResourcePlanMonthID, new ConstOperand(planMonthsIdns.ToArray()), CriterionOperator.In));
                         qv.Value = new LexemList(
                             new Path(RESOURCE_PLAN_MONTH.siaResourcePlanMonthID),
                             lexCalcFact
@@ -100,7 +100,7 @@ namespace AKUZ.Server
                             {
                                 // Rows are matched back to month objects already loaded in the
                                 // plan's apartment by id.
-                                RESOURCE_PLAN_MONTH pm = (RESOURCE_PLAN_MONTH)plan.Apartment[RESOURCE_PLAN_MONTH.ClassName, qrv[i, 0]];
+                                RESOURCE_PLAN_MONTH pm = (RESOURCE_PLAN_MONTH)plan.Apartment[RESOURCE_PLAN_MONTH._Entity, qrv[i, 0]];
                                 pm.FactV.Value = (int)qrv[i, 1];
                                 calcVisits.Add(KernelUpdateProcess.Create(pm));
                                 factSum += pm.FactV.Value;

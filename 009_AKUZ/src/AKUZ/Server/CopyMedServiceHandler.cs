@@ -64,10 +64,10 @@ namespace AKUZ.Server
             pc.Add(Step.All);
             // The RESEARCH paths load research-specific children only for services that are of
             // that subtype.
-            pc.Add(new Path(new StepAs(RESEARCH.ClassName), Step.All));
-            pc.Add(new Path(new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters, Step.All));
-            pc.Add(new Path(new StepAs(RESEARCH.ClassName), RESEARCH.sicResearchSampless, Step.All));
-            pc.Add(new Path(new StepAs(RESEARCH.ClassName), RESEARCH.sicDefaultExchangePoints, Step.All));
+            pc.Add(new Path(new StepAs(RESEARCH._Entity), Step.All));
+            pc.Add(new Path(new StepAs(RESEARCH._Entity), RESEARCH.sicParameters, Step.All));
+            pc.Add(new Path(new StepAs(RESEARCH._Entity), RESEARCH.sicResearchSampless, Step.All));
+            pc.Add(new Path(new StepAs(RESEARCH._Entity), RESEARCH.sicDefaultExchangePoints, Step.All));
 
             pc.Add(new Path(new ILexem[] { MEDICAL_SERVICE.sicMidicalServiceSpecialitys, Step.All }));
             pc.Add(new Path(new ILexem[] { MEDICAL_SERVICE.sicMedicalServiceLinks, Step.All }));
@@ -90,7 +90,7 @@ namespace AKUZ.Server
             // Only services with no performer facility (shared ones) are copied; ids of
             // facility-owned services are silently ignored.
             criteria.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand()));
-            Query query = new Query(MEDICAL_SERVICE.ClassName, criteria);
+            Query query = new Query(MEDICAL_SERVICE._Entity, criteria);
             query.ReturnAttributes = pc;
             query.TempTableMode = true;
             QueryResult services = query.Run();
@@ -152,13 +152,13 @@ namespace AKUZ.Server
                 // child lists above.
                 if (service.AnalysisMedicalServiceLink != null)
                 {
-                    ANALYSIS_MEDICAL_SERVICE_LINK anMedicalServiceLink = (ANALYSIS_MEDICAL_SERVICE_LINK)apartment.GetInstance(ANALYSIS_MEDICAL_SERVICE_LINK.ClassName);
+                    ANALYSIS_MEDICAL_SERVICE_LINK anMedicalServiceLink = (ANALYSIS_MEDICAL_SERVICE_LINK)apartment.GetInstance(ANALYSIS_MEDICAL_SERVICE_LINK._Entity);
                     CopyAttributes(service.AnalysisMedicalServiceLink, anMedicalServiceLink);
                     serviceNew.AnalysisMedicalServiceLink = anMedicalServiceLink;
                 }
                 if (service.AnalysisInfoServiceLink != null)
                 {
-                    ANALYSIS_INFO_SERVICE_LINK anMedicalServiceLink = (ANALYSIS_INFO_SERVICE_LINK)apartment.GetInstance(ANALYSIS_INFO_SERVICE_LINK.ClassName);
+                    ANALYSIS_INFO_SERVICE_LINK anMedicalServiceLink = (ANALYSIS_INFO_SERVICE_LINK)apartment.GetInstance(ANALYSIS_INFO_SERVICE_LINK._Entity);
                     CopyAttributes(service.AnalysisInfoServiceLink, anMedicalServiceLink);
                     serviceNew.AnalysisInfoServiceLink = anMedicalServiceLink;
                 }

@@ -49,26 +49,26 @@ namespace AKUZ.Server
         /// </summary>
         private static List<string> entities = new List<string>
         {
-            EHR_RUS_O00015.ObjectName,
-            EHR_RUS_CTZ557.ObjectName,
-            EHR_RUS_D7NUFL5QDB.ObjectName,
-            EHR_RUS_NN5MEATU5T.ObjectName,
-            EHR_RUS_J5PHS5F9RA.ObjectName,
-            EHR_RUS_F0VQ1LMPM7.ObjectName,
-            EHR_RUS_MDN366.ObjectName,
-            EHR_RUS_JU7B0P2S8B.ObjectName,
-            EHR_RUS_J12OD1T10J.ObjectName,
-            EHR_RUS_MDR308.ObjectName,
-            EHR_RUS_A4SV6A2T5D.ObjectName,
-            EHR_RUS_AKDSHS70RQ.ObjectName,
-            EHR_RUS_Q2BKCJFH29.ObjectName,
-            EHR_RUS_G91LCU4VRV.ObjectName,
-            EHR_RUS_BPD4R559MF.ObjectName,
-            EHR_RUS_OBBF9QB8M0.ObjectName,
-            EHR_RUS_NE6KEFVDGU.ObjectName,
-            EHR_RUS_HVROK6QV2R.ObjectName,
-            EHR_RUS_E0OHL38T2C.ObjectName,
-            EHR_RUS_C42010.ObjectName
+            EHR_RUS_O00015._Entity,
+            EHR_RUS_CTZ557._Entity,
+            EHR_RUS_D7NUFL5QDB._Entity,
+            EHR_RUS_NN5MEATU5T._Entity,
+            EHR_RUS_J5PHS5F9RA._Entity,
+            EHR_RUS_F0VQ1LMPM7._Entity,
+            EHR_RUS_MDN366._Entity,
+            EHR_RUS_JU7B0P2S8B._Entity,
+            EHR_RUS_J12OD1T10J._Entity,
+            EHR_RUS_MDR308._Entity,
+            EHR_RUS_A4SV6A2T5D._Entity,
+            EHR_RUS_AKDSHS70RQ._Entity,
+            EHR_RUS_Q2BKCJFH29._Entity,
+            EHR_RUS_G91LCU4VRV._Entity,
+            EHR_RUS_BPD4R559MF._Entity,
+            EHR_RUS_OBBF9QB8M0._Entity,
+            EHR_RUS_NE6KEFVDGU._Entity,
+            EHR_RUS_HVROK6QV2R._Entity,
+            EHR_RUS_E0OHL38T2C._Entity,
+            EHR_RUS_C42010._Entity
         };
 
         public override IList<ComponentKey> GetReferences()
@@ -99,19 +99,19 @@ namespace AKUZ.Server
                 // Most reference entities keep their registry code in IdEHR. These four keep it in
                 // their own attribute. An entity with none of these still gets the two extra
                 // columns, so its first column is then not a code.
-                if (entity == EHR_RUS_D7NUFL5QDB.ObjectName)
+                if (entity == EHR_RUS_D7NUFL5QDB._Entity)
                 {
                     lexems.Add(EHR_RUS_D7NUFL5QDB.siaID_NUMBER);
                 }
-                else if (entity == EHR_RUS_J5PHS5F9RA.ObjectName)
+                else if (entity == EHR_RUS_J5PHS5F9RA._Entity)
                 {
                     lexems.Add(EHR_RUS_J5PHS5F9RA.siaCODE_FNS);
                 }
-                else if (entity == EHR_RUS_MDN366.ObjectName)
+                else if (entity == EHR_RUS_MDN366._Entity)
                 {
                     lexems.Add(EHR_RUS_MDN366.siaCodeEHR);
                 }
-                else if (entity == EHR_RUS_MDR308.ObjectName)
+                else if (entity == EHR_RUS_MDR308._Entity)
                 {
                     lexems.Add(EHR_RUS_MDR308.siaoid);
                 }
@@ -1326,12 +1326,12 @@ namespace AKUZ.Server
 
                 try
                 {
-                    var q = new Query(COVID_REGISTRY_ASYNC_REQUEST.ObjectName);
+                    var q = new Query(COVID_REGISTRY_ASYNC_REQUEST._Entity);
                     // Only one reply is taken per pass. A reply that fails still leaves the
                     // unprocessed state, so one bad reply cannot block the queue.
                     q.Top = 1;
                     q.Condition = new Criterion(COVID_REGISTRY_ASYNC_REQUEST.sichStatus,
-                        new ChoiceOperand((int)COVID_REGISTRY_ENUM_ASYNC_REQUEST.Status.NOT_PROCESSED, COVID_REGISTRY_ASYNC_REQUEST.ObjectName, "Status"));
+                        new ChoiceOperand((int)COVID_REGISTRY_ENUM_ASYNC_REQUEST.Status.NOT_PROCESSED, COVID_REGISTRY_ASYNC_REQUEST._Entity, "Status"));
 
                     var result_attributes = new PathsCollection();
                     result_attributes.Add(COVID_REGISTRY_ASYNC_REQUEST.siaSessionID);
@@ -1412,14 +1412,14 @@ namespace AKUZ.Server
             /// </summary>
             private void AsyncRequestProcessing(COVID_REGISTRY_ASYNC_REQUEST crar, VCLib.Common.Process blankProcess)
             {
-                var bcrrq = new Query(COVID_REGISTRY_BASE_REQUEST.ObjectName);
+                var bcrrq = new Query(COVID_REGISTRY_BASE_REQUEST._Entity);
                 // Only the first request found is used when more than one request shares a session
                 // id.
                 bcrrq.Top = 1;
 
                 var bccrrqAndBlock = new Criteria();
                 bccrrqAndBlock.Add(new Criterion(COVID_REGISTRY_BASE_REQUEST.siaResponseSessionID, new ConstOperand(crar.SessionID.Value)));
-                bccrrqAndBlock.Add(new Criterion(COVID_REGISTRY_BASE_REQUEST.sichStatus, new ChoiceOperand((int)COVID_REGISTRY_ENUM.RequestStatus.WAITING_RESPONSE, COVID_REGISTRY_BASE_REQUEST.ObjectName, "Status")));
+                bccrrqAndBlock.Add(new Criterion(COVID_REGISTRY_BASE_REQUEST.sichStatus, new ChoiceOperand((int)COVID_REGISTRY_ENUM.RequestStatus.WAITING_RESPONSE, COVID_REGISTRY_BASE_REQUEST._Entity, "Status")));
 
                 bcrrq.Condition = bccrrqAndBlock;
 
@@ -1717,7 +1717,7 @@ namespace AKUZ.Server
                     // place rather than clearing it.
                     if (person.main.citizenship_country != null)
                     {
-                        citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, person.main.citizenship_country);
+                        citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, person.main.citizenship_country);
                         if (citizenship_country_primary_key != null)
                         {
                             crp.citizenship_country = EHR_RUS_O00015.GetInstance(citizenship_country_primary_key);
@@ -1730,7 +1730,7 @@ namespace AKUZ.Server
 
                     // Citizenship is looked up even when the code is null. The lookup then returns
                     // null, so a null code leaves the current value unchanged.
-                    int? citizenship_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_CTZ557.ObjectName, person.main.citizenship);
+                    int? citizenship_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_CTZ557._Entity, person.main.citizenship);
                     if (citizenship_primary_key != null)
                     {
                         crp.citizenship = EHR_RUS_CTZ557.GetInstance(citizenship_primary_key);
@@ -1738,7 +1738,7 @@ namespace AKUZ.Server
 
                     if (person.main.lastarrivalcountry != null)
                     {
-                        int? ec425_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_D7NUFL5QDB.ObjectName, person.main.lastarrivalcountry);
+                        int? ec425_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_D7NUFL5QDB._Entity, person.main.lastarrivalcountry);
                         if (ec425_primary_key != null)
                         {
                             crp.lastarrivalcountry = EHR_RUS_D7NUFL5QDB.GetInstance(ec425_primary_key);
@@ -1824,7 +1824,7 @@ namespace AKUZ.Server
                 {
                     COVID_REGISTRY_PERSDOC persdoc = (COVID_REGISTRY_PERSDOC)crp.Persdocs.AddNewChild();
 
-                    int? persdoc_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_NN5MEATU5T.ObjectName, item.persdoc_type);
+                    int? persdoc_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_NN5MEATU5T._Entity, item.persdoc_type);
                     if (persdoc_type_primary_key != null)
                     {
                         persdoc.persdoc_type = EHR_RUS_NN5MEATU5T.GetInstance(persdoc_type_primary_key);
@@ -1933,7 +1933,7 @@ namespace AKUZ.Server
                             // kind is kept in step.
                             if (Addresses.addr_type.Value == (api_Addresses.addr_type == "reg" ? (int)COVID_REGISTRY_ENUM.AddressType.REG : (int)COVID_REGISTRY_ENUM.AddressType.LIVE))
                             {
-                                int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, api_Addresses.address.region);
+                                int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, api_Addresses.address.region);
                                 if (region_primary_key != null)
                                 {
                                     Addresses.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2018,7 +2018,7 @@ namespace AKUZ.Server
                             break;
                     }
 
-                    int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, item.address.region);
+                    int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, item.address.region);
                     if (region_primary_key != null)
                     {
                         Addresses.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2081,7 +2081,7 @@ namespace AKUZ.Server
                         crp_insurance = COVID_REGISTRY_INSURANCE.GetInstance(true);
                     }
 
-                    int? policy_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_F0VQ1LMPM7.ObjectName, insurance.policy_type);
+                    int? policy_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_F0VQ1LMPM7._Entity, insurance.policy_type);
                     if (policy_type_primary_key != null)
                     {
                         crp_insurance.policy_type = EHR_RUS_F0VQ1LMPM7.GetInstance(policy_type_primary_key);
@@ -2092,7 +2092,7 @@ namespace AKUZ.Server
 
                     if (insurance.ins_org != null)
                     {
-                        int? ins_org_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDN366.ObjectName, insurance.ins_org);
+                        int? ins_org_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDN366._Entity, insurance.ins_org);
                         if (ins_org_primary_key != null)
                         {
                             crp_insurance.ins_org = EHR_RUS_MDN366.GetInstance(ins_org_primary_key);
@@ -2206,7 +2206,7 @@ namespace AKUZ.Server
 
                 if (reg.main.information_flu_id != null)
                 {
-                    int? information_flu_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_JU7B0P2S8B.ObjectName, reg.main.information_flu_id);
+                    int? information_flu_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_JU7B0P2S8B._Entity, reg.main.information_flu_id);
                     if (information_flu_id_primary_key != null)
                     {
                         covidRegistryReg.information_flu_id = EHR_RUS_JU7B0P2S8B.GetInstance(information_flu_id_primary_key);
@@ -2273,7 +2273,7 @@ namespace AKUZ.Server
 
                             if (address.region != null)
                             {
-                                int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, address.region);
+                                int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, address.region);
                                 if (region_primary_key != null)
                                 {
                                     covidRegistryAdditionalAddress.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2370,7 +2370,7 @@ namespace AKUZ.Server
 
                                 if (api_epidcontact.citizenship_country != null)
                                 {
-                                    int? citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, api_epidcontact.citizenship_country);
+                                    int? citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, api_epidcontact.citizenship_country);
                                     if (citizenship_country_primary_key != null)
                                     {
                                         epidcontact.citizenship_country = EHR_RUS_O00015.GetInstance(citizenship_country_primary_key);
@@ -2395,7 +2395,7 @@ namespace AKUZ.Server
                                     var epidcontactLive_address = epidcontact.LiveAddress;
                                     if (ecla.region != null)
                                     {
-                                        int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, ecla.region);
+                                        int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, ecla.region);
                                         if (region_primary_key != null)
                                         {
                                             epidcontactLive_address.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2452,7 +2452,7 @@ namespace AKUZ.Server
                     
                                     if (ecla.region != null)
                                     {
-                                        int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, ecla.region);
+                                        int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, ecla.region);
                                         if (region_primary_key != null)
                                         {
                                             epidcontactRegAddress.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2541,7 +2541,7 @@ namespace AKUZ.Server
 
                     if (item.citizenship_country != null)
                     {
-                        int? citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, item.citizenship_country);
+                        int? citizenship_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, item.citizenship_country);
                         if (citizenship_country_primary_key != null)
                         {
                             epidcontact.citizenship_country = EHR_RUS_O00015.GetInstance(citizenship_country_primary_key);
@@ -2566,7 +2566,7 @@ namespace AKUZ.Server
                         var epidcontactLive_address = epidcontact.LiveAddress;
                         if (ecla.region != null)
                         {
-                            int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, ecla.region);
+                            int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, ecla.region);
                             if (region_primary_key != null)
                             {
                                 epidcontactLive_address.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2623,7 +2623,7 @@ namespace AKUZ.Server
 
                         if (ecla.region != null)
                         {
-                            int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA.ObjectName, ecla.region);
+                            int? region_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J5PHS5F9RA._Entity, ecla.region);
                             if (region_primary_key != null)
                             {
                                 epidcontactRegAddress.region = EHR_RUS_J5PHS5F9RA.GetInstance(region_primary_key);
@@ -2705,7 +2705,7 @@ namespace AKUZ.Server
 
                                 if (api_Movement.departure_country != null)
                                 {
-                                    int? departure_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, api_Movement.departure_country);
+                                    int? departure_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, api_Movement.departure_country);
                                     if (departure_country_primary_key != null)
                                     {
                                         Movement.departure_country = EHR_RUS_O00015.GetInstance(departure_country_primary_key);
@@ -2732,7 +2732,7 @@ namespace AKUZ.Server
                                 {
                                     // The arrival point is resolved through the same country
                                     // reference as the departure country.
-                                    int? arrival_point_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, api_Movement.arrival_point);
+                                    int? arrival_point_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, api_Movement.arrival_point);
                                     if (arrival_point_primary_key != null)
                                     {
                                         Movement.arrival_point = EHR_RUS_O00015.GetInstance(arrival_point_primary_key);
@@ -2763,7 +2763,7 @@ namespace AKUZ.Server
 
                                 if (api_Movement.transport_id != null)
                                 {
-                                    int? transport_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J12OD1T10J.ObjectName, api_Movement.transport_id);
+                                    int? transport_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J12OD1T10J._Entity, api_Movement.transport_id);
                                     if (transport_id_primary_key != null)
                                     {
                                         Movement.transport_id = EHR_RUS_J12OD1T10J.GetInstance(transport_id_primary_key);
@@ -2830,7 +2830,7 @@ namespace AKUZ.Server
 
                     if (item.departure_country != null)
                     {
-                        int? departure_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, item.departure_country);
+                        int? departure_country_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, item.departure_country);
                         if (departure_country_primary_key != null)
                         {
                             Movement.departure_country = EHR_RUS_O00015.GetInstance(departure_country_primary_key);
@@ -2855,7 +2855,7 @@ namespace AKUZ.Server
 
                     if (item.arrival_point != null)
                     {
-                        int? arrival_point_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015.ObjectName, item.arrival_point);
+                        int? arrival_point_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_O00015._Entity, item.arrival_point);
                         if (arrival_point_primary_key != null)
                         {
                             Movement.arrival_point = EHR_RUS_O00015.GetInstance(arrival_point_primary_key);
@@ -2886,7 +2886,7 @@ namespace AKUZ.Server
 
                     if (item.transport_id != null)
                     {
-                        int? transport_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J12OD1T10J.ObjectName, item.transport_id);
+                        int? transport_id_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_J12OD1T10J._Entity, item.transport_id);
                         if (transport_id_primary_key != null)
                         {
                             Movement.transport_id = EHR_RUS_J12OD1T10J.GetInstance(transport_id_primary_key);
@@ -2950,13 +2950,13 @@ namespace AKUZ.Server
                     covidRegistryStage.id.Value = stage.main.id;
 
 
-                    int? mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308.ObjectName, stage.main.mo);
+                    int? mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308._Entity, stage.main.mo);
                     if (mo_primary_key != null)
                     {
                         covidRegistryStage.mo = EHR_RUS_MDR308.GetInstance(mo_primary_key);
                     }
 
-                    int? stage_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_A4SV6A2T5D.ObjectName, stage.main.mo);
+                    int? stage_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_A4SV6A2T5D._Entity, stage.main.mo);
 
                     if (stage_type_primary_key != null)
                     {
@@ -2967,7 +2967,7 @@ namespace AKUZ.Server
 
                     if (stage.main.mo != null)
                     {
-                        int? variant_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_AKDSHS70RQ.ObjectName, stage.main.mo);
+                        int? variant_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_AKDSHS70RQ._Entity, stage.main.mo);
                         if (variant_primary_key != null)
                         {
                             covidRegistryStage.variant = EHR_RUS_AKDSHS70RQ.GetInstance(variant_primary_key);
@@ -3005,7 +3005,7 @@ namespace AKUZ.Server
 
                     if (stage.main.disease_outcome != null)
                     {
-                        int? disease_outcome_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_361IUF0GP3.ObjectName, stage.main.disease_outcome);
+                        int? disease_outcome_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_361IUF0GP3._Entity, stage.main.disease_outcome);
                         if (disease_outcome_primary_key != null)
                         {
                             covidRegistryStage.disease_outcome = EHR_RUS_361IUF0GP3.GetInstance(disease_outcome_primary_key);
@@ -3190,13 +3190,13 @@ namespace AKUZ.Server
                             // reply.
                             covidRegistryStageExam.exam_date.Value = DateTime.Parse(exam.exam_date);
 
-                            int? exam_mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308.ObjectName, exam.exam_mo);
+                            int? exam_mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308._Entity, exam.exam_mo);
                             if (exam_mo_primary_key != null)
                             {
                                 covidRegistryStageExam.exam_mo = EHR_RUS_MDR308.GetInstance(exam_mo_primary_key);
                             }
 
-                            int? diagnostic_material_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_Q2BKCJFH29.ObjectName, exam.diagnostic_material);
+                            int? diagnostic_material_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_Q2BKCJFH29._Entity, exam.diagnostic_material);
                             if (diagnostic_material_primary_key != null)
                             {
                                 covidRegistryStageExam.diagnostic_material = EHR_RUS_Q2BKCJFH29.GetInstance(diagnostic_material_primary_key);
@@ -3204,13 +3204,13 @@ namespace AKUZ.Server
 
                             covidRegistryStageExam.diagnostic_material_detail.Value = exam.diagnostic_material_detail;
 
-                            int? exam_result_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_G91LCU4VRV.ObjectName, exam.exam_result);
+                            int? exam_result_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_G91LCU4VRV._Entity, exam.exam_result);
                             if (exam_result_primary_key != null)
                             {
                                 covidRegistryStageExam.exam_result = EHR_RUS_G91LCU4VRV.GetInstance(exam_result_primary_key);
                             }
 
-                            int? exam_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_BPD4R559MF.ObjectName, exam.exam_type);
+                            int? exam_type_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_BPD4R559MF._Entity, exam.exam_type);
                             if (exam_type_primary_key != null)
                             {
                                 covidRegistryStageExam.exam_type = EHR_RUS_BPD4R559MF.GetInstance(exam_type_primary_key);
@@ -3218,7 +3218,7 @@ namespace AKUZ.Server
 
                             if (exam.etiology != null)
                             {
-                                int? etiology_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_OBBF9QB8M0.ObjectName, exam.etiology);
+                                int? etiology_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_OBBF9QB8M0._Entity, exam.etiology);
                                 if (etiology_primary_key != null)
                                 {
                                     covidRegistryStageExam.etiology = EHR_RUS_OBBF9QB8M0.GetInstance(etiology_primary_key);
@@ -3242,7 +3242,7 @@ namespace AKUZ.Server
 
                             if (exam.diagnostic_material_mo != null)
                             {
-                                int? diagnostic_material_mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308.ObjectName, exam.diagnostic_material_mo);
+                                int? diagnostic_material_mo_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_MDR308._Entity, exam.diagnostic_material_mo);
                                 if (diagnostic_material_mo_primary_key != null)
                                 {
                                     covidRegistryStageExam.diagnostic_material_mo = EHR_RUS_MDR308.GetInstance(diagnostic_material_mo_primary_key);
@@ -3257,7 +3257,7 @@ namespace AKUZ.Server
 
                             if (exam.exam_method != null)
                             {
-                                int? exam_method_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_NE6KEFVDGU.ObjectName, exam.exam_method);
+                                int? exam_method_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_NE6KEFVDGU._Entity, exam.exam_method);
                                 if (exam_method_primary_key != null)
                                 {
                                     covidRegistryStageExam.exam_method = EHR_RUS_NE6KEFVDGU.GetInstance(exam_method_primary_key);
@@ -3272,7 +3272,7 @@ namespace AKUZ.Server
 
                             if (exam.pathogen != null)
                             {
-                                int? pathogen_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_HVROK6QV2R.ObjectName, exam.pathogen);
+                                int? pathogen_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_HVROK6QV2R._Entity, exam.pathogen);
                                 if (pathogen_primary_key != null)
                                 {
                                     covidRegistryStageExam.pathogen = EHR_RUS_HVROK6QV2R.GetInstance(pathogen_primary_key);
@@ -3285,7 +3285,7 @@ namespace AKUZ.Server
 
                             if (exam.test_system_serial != null)
                             {
-                                int? test_system_serial_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_E0OHL38T2C.ObjectName, exam.test_system_serial);
+                                int? test_system_serial_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_E0OHL38T2C._Entity, exam.test_system_serial);
                                 if (test_system_serial_primary_key != null)
                                 {
                                     covidRegistryStageExam.test_system_serial = EHR_RUS_E0OHL38T2C.GetInstance(test_system_serial_primary_key);
@@ -3334,7 +3334,7 @@ namespace AKUZ.Server
 
                             if (daily.disease_severity != null)
                             {
-                                int? disease_severity_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_C42010.ObjectName, daily.disease_severity);
+                                int? disease_severity_primary_key = CovidRegistryHolder.GetBaseObjectPrimaryKeyById(EHR_RUS_C42010._Entity, daily.disease_severity);
                                 if (disease_severity_primary_key != null)
                                 {
                                     covidRegistryStageDaily.disease_severity = EHR_RUS_C42010.GetInstance(disease_severity_primary_key);

@@ -1172,7 +1172,7 @@ namespace AKUZ.Server
 
             var c = new Criteria();
             c.Add(filter);
-            var q = new Query(DISPANSERISATION_PRESENCE.FullName);
+            var q = new Query(DISPANSERISATION_PRESENCE._Entity);
             q.Condition = c;
 
             q.ReturnAttributes = new PathsCollection();
@@ -1245,7 +1245,7 @@ namespace AKUZ.Server
             foreach (DISPANSERISATION_PRESENCE presense in results)
             {
 
-                var patient = (EVVEVIK_DISP_PATIENT)dp.Apartment.GetInstance(EVVEVIK_DISP_PATIENT.FullName, true);
+                var patient = (EVVEVIK_DISP_PATIENT)dp.Apartment.GetInstance(EVVEVIK_DISP_PATIENT._Entity, true);
 
                 patient.EvvevikDispPackage = dp;
 
@@ -1362,7 +1362,7 @@ namespace AKUZ.Server
         {
             var c = new Criteria();
             c.Add(filter);
-            var q = new Query(DISPANSERISATION_INIT.FullName);
+            var q = new Query(DISPANSERISATION_INIT._Entity);
             q.Condition = c;
 
             q.ReturnAttributes = new PathsCollection();
@@ -1408,7 +1408,7 @@ namespace AKUZ.Server
 
             foreach (DISPANSERISATION_INIT presense in results)
             {
-                var patient = (EVVEVIK_DISP_PATIENT)dp.Apartment.GetInstance(EVVEVIK_DISP_PATIENT.FullName, true);
+                var patient = (EVVEVIK_DISP_PATIENT)dp.Apartment.GetInstance(EVVEVIK_DISP_PATIENT._Entity, true);
 
                 patient.EvvevikDispPackage = dp;
 
@@ -1538,7 +1538,7 @@ namespace AKUZ.Server
         {
             var c = new Criteria();
             c.Add(filter);
-            var q = new Query(ONK_REGISTRY_CARD_TALON.FullName);
+            var q = new Query(ONK_REGISTRY_CARD_TALON._Entity);
             q.Condition = c;
 
             q.ReturnAttributes = new PathsCollection();

@@ -268,7 +268,7 @@ namespace AKUZ.Server
                     rm.FetchAttributes.Add(RENLELIX_REESTR_MAIN.siaDateEnd);
                     rm.FetchAttributes.Add(RENLELIX_REESTR_MAIN.sichSocialCategory);
                     rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipOmsContract, CONTRACT.sichContractType));
-                    rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipOmsContract, CONTRACT.sipOrganization, new StepAs(INSURANCE_COMPANY.EntityName), ORGANIZATION.siaCode));
+                    rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipOmsContract, CONTRACT.sipOrganization, new StepAs(INSURANCE_COMPANY._Entity), ORGANIZATION.siaCode));
                     rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.siaName));
                     rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.siaCriteria));
                     rm.FetchAttributes.Add(new Path(RENLELIX_REESTR_MAIN.sipWarrantyProgram, WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
@@ -391,7 +391,7 @@ namespace AKUZ.Server
         {
             public string Entity
             {
-                get { return DOCTOR_VISIT.EntityName; }
+                get { return DOCTOR_VISIT._Entity; }
             }
 
             public Path EventPath
@@ -430,8 +430,8 @@ namespace AKUZ.Server
                     l.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sipSicknessMode, ENUMS.siaCode));
                     l.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, ACCOMPANYING_DISEASES.sichTypeDisease));
                     l.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, OUTCOME_OF_INSPECTION.siaMKBCode));
-                    l.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION.EntityName), OUTCOM_OF_INSPECTION.sipOutcome, ENUMS.siaCode));
-                    l.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION.EntityName), OUTCOME_OF_CONSULTATION.sipOutcome, ENUMS.siaCode));
+                    l.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION._Entity), OUTCOM_OF_INSPECTION.sipOutcome, ENUMS.siaCode));
+                    l.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION._Entity), OUTCOME_OF_CONSULTATION.sipOutcome, ENUMS.siaCode));
                     l.Add(DatePath);
 
                     return l;
@@ -592,7 +592,7 @@ namespace AKUZ.Server
                 // further groups for that entity are ignored.
                 foreach (WARRANTY_PROGRAM_GROUP group in rm.WarrantyProgram.WarrantyProgramGroups)
                 {
-                    if (group.Entity.FullName == DOCTOR_VISIT.EntityName)
+                    if (group.Entity.FullName == DOCTOR_VISIT._Entity)
                     {
                         wpg = group;
                         break;
@@ -602,7 +602,7 @@ namespace AKUZ.Server
                 // Abort is relied on to stop here. Otherwise the null group would be used below.
                 if (wpg == null)
                 {
-                    process.Abort("Не найден обработчик группы тарифов с типом данных " + DOCTOR_VISIT.EntityName);
+                    process.Abort("Не найден обработчик группы тарифов с типом данных " + DOCTOR_VISIT._Entity);
                 }
 
                 if (wpg.DatePath.IsNull)

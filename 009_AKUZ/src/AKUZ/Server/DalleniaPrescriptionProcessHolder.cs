@@ -234,7 +234,7 @@ namespace AKUZ.Server
                             }
 
                             Query searchQuery = new Query();
-                            searchQuery.EntityName = DESTINATION_EXECUTE_ELEMENT.entityName;
+                            searchQuery.EntityName = DESTINATION_EXECUTE_ELEMENT._Entity;
 
                             Criteria searchCriteria = new Criteria();
 
@@ -272,7 +272,7 @@ namespace AKUZ.Server
                                 // is saved.
                                 foreach (var rec in loadRealisation.realisationItems)
                                 {
-                                    var execItem = targetAppartment[DESTINATION_EXECUTE_ELEMENT.entityName, rec.prescriptionExecuteElementID] as DESTINATION_EXECUTE_ELEMENT;
+                                    var execItem = targetAppartment[DESTINATION_EXECUTE_ELEMENT._Entity, rec.prescriptionExecuteElementID] as DESTINATION_EXECUTE_ELEMENT;
 
                                     if (execItem != null)
                                     {
@@ -302,7 +302,7 @@ namespace AKUZ.Server
                                             cond3.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                                             cond2.Add(cond3);
 
-                                            QueryValue qv = new QueryValue(POST.entityName, cond2);
+                                            QueryValue qv = new QueryValue(POST._Entity, cond2);
                                             // If several posts match, the first row returned is
                                             // used.
                                             qv.Top = 1;
@@ -374,7 +374,7 @@ namespace AKUZ.Server
                                             // prescriptionItemId is resolved only from objects
                                             // already loaded into this apartment. If it is not
                                             // found there, the component stays null.
-                                            newBarcode.HospitalDestinationLekComponent = targetAppartment[HOSPITAL_DESTINATION_LEK_COMPONENT.entityName, rec.prescriptionItemId] as HOSPITAL_DESTINATION_LEK_COMPONENT;
+                                            newBarcode.HospitalDestinationLekComponent = targetAppartment[HOSPITAL_DESTINATION_LEK_COMPONENT._Entity, rec.prescriptionItemId] as HOSPITAL_DESTINATION_LEK_COMPONENT;
                                             newBarcode.Amount.Value = 1;
                                             newBarcode.ExecuteDateTime.Value = DateTime.ParseExact(rec.executeDateTime, "yyyyMMddTHH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None);
 
@@ -388,7 +388,7 @@ namespace AKUZ.Server
                                                 // so they are queried again for every occurrence.
                                                 if (!prepCodes.TryGetValue(recInfo.prepCode, out bofId))
                                                 {
-                                                    QueryValue qv = new QueryValue() { EntityName = BILL_OF_GOODS.entityName };
+                                                    QueryValue qv = new QueryValue() { EntityName = BILL_OF_GOODS._Entity };
                                                     qv.Top = 1;
                                                     qv.Value = BILL_OF_GOODS.siaBillOfGoodsID;
                                                     Criteria qvC = new Criteria();
@@ -541,11 +541,11 @@ namespace AKUZ.Server
 
                                 hDest.FetchAttributes.Add(new Path(HOSPITAL_DESTINATION.sicDestinationExecuteElements, DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime));
 
-                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateIn));
-                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
-                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateIn));
-                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateOut));
-                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaChamber));
+                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateIn));
+                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
+                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateIn));
+                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaRealDateOut));
+                                hDest.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.siaChamber));
 
                                 hDest.Fetch(false);
 

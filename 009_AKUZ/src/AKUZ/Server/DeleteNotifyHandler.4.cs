@@ -55,10 +55,10 @@ namespace AKUZ.Server
                     bedCriteria.Add(new Criterion(new Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipStructureBed), new BaseObjectOperand(amt.DivisionLinkStructureBed.StructureBed)));
                     // OwnerQueryLevel 1 points the posting date at the outer movement card row,
                     // which ties this subquery to each candidate movement.
-                    bedCriteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu, MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1 }, new Path(AMOUNT_BED.siaDateBegin), CriterionOperator.LessEq));
+                    bedCriteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu, MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1 }, new Path(AMOUNT_BED.siaDateBegin), CriterionOperator.LessOrEqual));
                     Criteria dateEndCriteria = new Criteria(ConditionType.Or);
                     dateEndCriteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu, MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1 },
-                        new Path(AMOUNT_BED.siaDateEnd), CriterionOperator.GreaterEq));
+                        new Path(AMOUNT_BED.siaDateEnd), CriterionOperator.GreaterOrEqual));
                     // A remaining period with no end date covers every posting from its start
                     // onward.
                     dateEndCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand((ConstOperand)null)));

@@ -455,11 +455,11 @@ namespace AKUZ.Server
             hospitalSummaryEpicris.EpicrisServices.RemoveAll();
             hospitalSummaryEpicris.HospitalEpicrisFiles.RemoveAll();
 
-            Query epicrisLinkQuery = new Query(MOVEMENTS_DIVISION_CARD.entityName);
+            Query epicrisLinkQuery = new Query(MOVEMENTS_DIVISION_CARD._Entity);
             epicrisLinkQuery.Top = 1;
             CriterionChildExists criterionChildExists = new CriterionChildExists();
             criterionChildExists.Path = new Path(MOVEMENTS_DIVISION_CARD.sicCardEpicrisiss);
-            criterionChildExists.EntityName = CARD_EPICRISIS.entityName;
+            criterionChildExists.EntityName = CARD_EPICRISIS._Entity;
             criterionChildExists.Condition = new Criterion(CARD_EPICRISIS.sipHospitalSummaryEpicris, new BaseObjectOperand(hospitalSummaryEpicris));
             epicrisLinkQuery.Condition = criterionChildExists;
             epicrisLinkQuery.ReturnAttributes.Add(new Path(new ILexem[] { MOVEMENTS_DIVISION_CARD.sicCardEpicrisiss, CARD_EPICRISIS.sipHospitalSummaryEpicris }));
@@ -840,7 +840,7 @@ namespace AKUZ.Server
                         }
                         qr = new Query();
                         qr.Top = 1;
-                        qr.EntityName = IHE_CLINICALDOCUMENT_EVENT.entityName;
+                        qr.EntityName = IHE_CLINICALDOCUMENT_EVENT._Entity;
                         qr.Condition = new Criterion(IHE_CLINICALDOCUMENT_EVENT.siaResultId, lexemlist, PriteTra.Expression.CriterionOperator.In);
                         QueryResult qres = qr.Run();
                         if (qres.Count > 0)
@@ -856,13 +856,13 @@ namespace AKUZ.Server
                                 criteria.Add(new Criterion(ENTRY_TO_MEDSERVICE.sipMedicalService, new BaseObjectOperand(diag.Research)));
                                 criteria.Add(new Criterion(ENTRY_BASE.sipResource, new BaseObjectOperand(diag.Post)));
                                 criteria.Add(new Criterion(ENTRY_BASE.siaEntryDate, new ConstOperand(diag.PostingDate.Value)));
-                                Criteria orCriteria = new Criteria(ConditionType.CT_OR);
+                                Criteria orCriteria = new Criteria(ConditionType.Or);
                                 Criterion crresdate = new Criterion(ENTRY_AMBULANCE.siaExtraEntryDate, new ConstOperand(diag.PostingDate.Value), true);
                                 Criterion crresdeiter = new Criterion(ENTRY_AMBULANCE.sipExtraResource, new BaseObjectOperand(diag.Post), true);
                                 orCriteria.Add(crresdate);
                                 orCriteria.Add(crresdeiter);
                                 criteria.Add(orCriteria);
-                                Query select = new Query(ENTRY_TO_MEDSERVICE.entityName, criteria);
+                                Query select = new Query(ENTRY_TO_MEDSERVICE._Entity, criteria);
 
                                 select.ReturnAttributes.Add(ENTRY_AMBULANCE.siaExtraEntryDate);
                                 select.ReturnAttributes.Add(ENTRY_AMBULANCE.sipExtraResource);
@@ -1067,7 +1067,7 @@ namespace AKUZ.Server
                     }
                     else
                     {
-                        Query schetSluchQuery = new Query(SCHET_SLUCH.entityName);
+                        Query schetSluchQuery = new Query(SCHET_SLUCH._Entity);
                         schetSluchQuery.Condition = new Criterion(SCHET_SLUCH.siaEvent, new ConstOperand(movementResult.MedicalRecordID.Value));
                         schetSluchQuery.Top = 1;
                         if (schetSluchQuery.Run().Count > 0)
@@ -1077,7 +1077,7 @@ namespace AKUZ.Server
                         }
                     }
 
-                    Query mdcQuery = new Query(MOVEMENTS_DIVISION_CARD.entityName);
+                    Query mdcQuery = new Query(MOVEMENTS_DIVISION_CARD._Entity);
 
                     mdcQuery.Condition = new Criterion(MEDICAL_EPISODE.sipOutcomeRecord, new BaseObjectOperand(movementResult));
                     mdcQuery.ReturnAttributes.Add(MEDICAL_EPISODE.sipOutcomeRecord);

@@ -1,6 +1,7 @@
 using AKUZ.Entities;
 using PriteTra.Config;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using System;
 using System.IO;
 using System.ServiceModel;

@@ -30,7 +30,7 @@ namespace AKUZ.Server
 		/// <returns>потомок в памяти</returns>
 		public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
 		{
-			SCHET_SLUCH_03 sluch = ((SCHET_SLUCH_03)sz.Apartment.GetInstance(SCHET_SLUCH_03.asEntityName, true));
+			SCHET_SLUCH_03 sluch = ((SCHET_SLUCH_03)sz.Apartment.GetInstance(SCHET_SLUCH_03._Entity, true));
 			sz.SchetSluchs.Add(sluch);
 			return sluch;
 		}
@@ -179,7 +179,7 @@ namespace AKUZ.Server
 			{
 				// The oncology block is created only when an oncology treatment case is linked. It
 				// is attached to the case only after all its children are filled.
-				SCHET_ONK_SL so = (SCHET_ONK_SL)ss.Apartment.GetInstance(SCHET_ONK_SL.asEntityName, true);
+				SCHET_ONK_SL so = (SCHET_ONK_SL)ss.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
 				// N018OnkReas wins over N000Ds1T when both are set, so DS1_T is left empty only if
 				// neither reference is present.
 				if (dr.OnkTreatmentCase.N018OnkReas != null)
@@ -237,7 +237,7 @@ namespace AKUZ.Server
 				foreach (BaseObject item in dr.OnkTreatmentCase.BDiags)
 				{
 					B_DIAG b_diag = (B_DIAG)item;
-					SCHET_B_DIAG schet_b_diag = (SCHET_B_DIAG)ss.Apartment.GetInstance(SCHET_B_DIAG.asEntityName, true);
+					SCHET_B_DIAG schet_b_diag = (SCHET_B_DIAG)ss.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
 					// DIAG_TIP 1 takes the code from N007OnkMrf and any other type takes it from
 					// N010OnkIgh, so the reference that matches the type must be set on every
 					// B_DIAG.
@@ -262,7 +262,7 @@ namespace AKUZ.Server
 				foreach (BaseObject item in dr.OnkTreatmentCase.BProts)
 				{
 					B_PROT b_prot = (B_PROT)item;
-					SCHET_B_PROT schet_b_prot = (SCHET_B_PROT)ss.Apartment.GetInstance(SCHET_B_PROT.asEntityName, true);
+					SCHET_B_PROT schet_b_prot = (SCHET_B_PROT)ss.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
 					// N001OnkPrOt is dereferenced directly, so every B_PROT must reference a
 					// contraindication code.
 					schet_b_prot.PROT.Value = b_prot.N001OnkPrOt.ID_PrOt.Value;

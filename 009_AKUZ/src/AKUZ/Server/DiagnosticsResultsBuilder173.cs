@@ -18,7 +18,7 @@ namespace AKUZ.Server
 
         #region ISchetBuilder
 
-        public override string Entity => DIAGNOSTICS_RESULTS.Entity;
+        public override string Entity => DIAGNOSTICS_RESULTS._Entity;
 
         public override Path EventPath => new(AMBULANCE_CARD_RECORD.sipAmbulanceEvent);
 
@@ -39,9 +39,9 @@ namespace AKUZ.Server
         /// </summary>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            // This cast requires SCHET_SLUCH_173.Entity to produce a SCHET_SLUCH_173, and
+            // This cast requires SCHET_SLUCH_173._Entity to produce a SCHET_SLUCH_173, and
             // FillSluch casts back to that type.
-            var sluch = (SCHET_SLUCH_173)sz.Apartment.GetInstance(SCHET_SLUCH_173.Entity, true);
+            var sluch = (SCHET_SLUCH_173)sz.Apartment.GetInstance(SCHET_SLUCH_173._Entity, true);
             sz.SchetSluchs.Add(sluch);
             return sluch;
         }
@@ -161,7 +161,7 @@ namespace AKUZ.Server
             {
                 // The oncology block is created only when a treatment case exists. It is attached
                 // to the case after all its children are filled.
-                var schetOnkSl = (SCHET_ONK_SL)sluch173.Apartment.GetInstance(SCHET_ONK_SL.Entity, true);
+                var schetOnkSl = (SCHET_ONK_SL)sluch173.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
                 // N018OnkReas takes precedence over N000Ds1T. Both fill DS1_T, so N000Ds1T is used
                 // only when no reason is present. When neither is set, DS1_T is left unassigned.
                 if (diagnosticsResults.OnkTreatmentCase.N018OnkReas != null)
@@ -194,7 +194,7 @@ namespace AKUZ.Server
                 foreach (BaseObject item in diagnosticsResults.OnkTreatmentCase.BDiags)
                 {
                     var bDiag = (B_DIAG)item;
-                    var schetBDiag = (SCHET_B_DIAG)sluch173.Apartment.GetInstance(SCHET_B_DIAG.Entity, true);
+                    var schetBDiag = (SCHET_B_DIAG)sluch173.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
                     // Diagnostic type 1 takes its code from N007OnkMrf; any other DIAG_TIP value
                     // takes it from N010OnkIgh. The branch that is picked must have its reference
                     // set, because it is dereferenced here without a null check.
@@ -213,7 +213,7 @@ namespace AKUZ.Server
                 foreach (BaseObject item in diagnosticsResults.OnkTreatmentCase.BProts)
                 {
                     var bProt = (B_PROT)item;
-                    var schetBProt = (SCHET_B_PROT)sluch173.Apartment.GetInstance(SCHET_B_PROT.Entity, true);
+                    var schetBProt = (SCHET_B_PROT)sluch173.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
                     // N001OnkPrOt is dereferenced unconditionally, so every B_PROT row needs its
                     // contraindication reference.
                     schetBProt.PROT.Value = bProt.N001OnkPrOt.ID_PrOt.Value;
@@ -234,7 +234,7 @@ namespace AKUZ.Server
             }
             // This must run after DET is set above, because FillCustom copies sluch.DET into every
             // service line.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_173.Entity, diagnosticsResults, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, SCHET_USL_173._Entity, diagnosticsResults, _pdBuilder);
             sluch173.Event.Value = diagnosticsResults.MedicalRecordID.Value;
             sluch173.EntityIndex.Value = diagnosticsResults.DataIndex;
         }

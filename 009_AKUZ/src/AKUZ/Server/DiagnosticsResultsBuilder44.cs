@@ -2,7 +2,6 @@ using System.Text;
 using PriteTra.Common;
 using PriteTra.Expression;
 using Lexems = AKUZ.Entities;
-using OperationTypes = PriteTra.Expression.OperationType;
 
 namespace AKUZ.Server
 {

@@ -7,7 +7,6 @@ namespace AKUZ.Server {
 
 	using System.Text;
 
-	using ACH = AKUZ.Common.Heap;
 
 
 	/// <summary>
@@ -49,7 +48,7 @@ namespace AKUZ.Server {
 		/// must not add it again.
 		/// </summary>
 		public override AKUZ.Entities.SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz) {
-			SCHET_SLUCH_60 ss = (SCHET_SLUCH_60)sz.Apartment.GetInstance(SCHET_SLUCH_60.ENTITY, true);
+			SCHET_SLUCH_60 ss = (SCHET_SLUCH_60)sz.Apartment.GetInstance(SCHET_SLUCH_60._Entity, true);
 			sz.SchetSluchs.Add(ss);
 			return ss;
 		}
@@ -144,7 +143,7 @@ namespace AKUZ.Server {
 			// The oncology block and its diagnostics, protocols and services are built only when a
 			// treatment case is linked; otherwise SchetOnkSls stays untouched.
 			if (res.OnkTreatmentCase != null) {
-				SCHET_ONK_SL oncl = (SCHET_ONK_SL)ss.Apartment.GetInstance(SCHET_ONK_SL.ENTITY, true);
+				SCHET_ONK_SL oncl = (SCHET_ONK_SL)ss.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
 				// N018OnkReas wins over N000Ds1T when both are set; with neither, DS1_T stays
 				// unset.
 				if(res.OnkTreatmentCase.N018OnkReas !=  null) {
@@ -186,7 +185,7 @@ namespace AKUZ.Server {
 				}
 				foreach (BaseObject item in res.OnkTreatmentCase.BDiags) {
 					B_DIAG bdiag = (B_DIAG)item;
-					SCHET_B_DIAG sbd = (SCHET_B_DIAG)ss.Apartment.GetInstance(SCHET_B_DIAG.ENTITY, true);
+					SCHET_B_DIAG sbd = (SCHET_B_DIAG)ss.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
 					// DIAG_TIP 1 takes the code from N007OnkMrf, any other value from N010OnkIgh;
 					// the chosen reference must be set, as it is dereferenced without a null
 					// check.
@@ -210,7 +209,7 @@ namespace AKUZ.Server {
 				}
 				foreach (BaseObject item in res.OnkTreatmentCase.BProts) {
 					B_PROT bprot = (B_PROT)item;
-					SCHET_B_PROT sbp = (SCHET_B_PROT)ss.Apartment.GetInstance(SCHET_B_PROT.ENTITY, true);
+					SCHET_B_PROT sbp = (SCHET_B_PROT)ss.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
 					// N001OnkPrOt is dereferenced without a check, so every protocol row needs it
 					// set.
 					sbp.PROT.Value = bprot.N001OnkPrOt.ID_PrOt.Value;
@@ -227,7 +226,7 @@ namespace AKUZ.Server {
 			}
 			// FillUsl runs after DET is computed, because the service builder copies sluch.DET
 			// into each service.
-			FillUsl(sluch, SCHET_USL_60.ENTITY, res, _pdBuilder);
+			FillUsl(sluch, SCHET_USL_60._Entity, res, _pdBuilder);
 			// Post and its Division must be present; both are dereferenced without a null check.
 			ss.PODR.Value = res.Post.Division.CodeMz.Value;
 			ss.Event.Value = res.MedicalRecordID.Value;

@@ -195,5 +195,9 @@ namespace AKUZ.Server
                 pc.Add(new Path(DIAGNOSTICS_RESULTS.siaQuantity));
             }
         }
+        public override ILexem GetBillLexem(BaseObject bObj)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

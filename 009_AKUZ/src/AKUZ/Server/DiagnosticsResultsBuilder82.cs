@@ -239,5 +239,9 @@ namespace AKUZ.Server
             sluch_42.EntityIndex.Value = dr.DataIndex;
         }
         #endregion
+        public override ILexem GetBillLexem(BaseObject bObj)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

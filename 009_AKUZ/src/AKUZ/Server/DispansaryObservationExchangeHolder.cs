@@ -116,7 +116,7 @@ namespace AKUZ.Server
                     {
                         // Only records with state 0 are taken. State 1 means sent and state 2
                         // means failed, so neither is retried here.
-                        Query queryExcange = new Query(DISPANSARY_OBSERVATION_EXCHANGE.ObjectName,
+                        Query queryExcange = new Query(DISPANSARY_OBSERVATION_EXCHANGE._Entity,
                         new Criterion(DISPANSARY_OBSERVATION_EXCHANGE.sichSendState, new ConstOperand(0)));
                         // At most 100 records are handled per pass. They are ordered by the order
                         // attribute, with the true flag, and then by event date.
@@ -154,7 +154,7 @@ namespace AKUZ.Server
                             var procSave = new Process("BLANK_PROCESS");
 
                             #region patientQuery
-                            Query queryPat = new Query(PATIENT.ObjectName,
+                            Query queryPat = new Query(PATIENT._Entity,
                                 new Criterion(PATIENT.siaPatientID, patients, CriterionOperator.In));
                             queryPat.ReturnAttributes.Add(PATIENT.siaUniqueId);
                             queryPat.ReturnAttributes.Add(PATIENT.siaLastName);
@@ -164,10 +164,10 @@ namespace AKUZ.Server
                             queryPat.ReturnAttributes.Add(PATIENT.sipSNILS);
                             queryPat.ReturnAttributes.Add(new Path(PATIENT.sipSex, VCLib.Entities.ENUMS.siaEnumID));
                             queryPat.ReturnAttributes.Add(new Path(PATIENT.sipSocialStatus, SOCIAL_STATUS.siaName));
-                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY.ObjectName), OMS_POLICY.sichPolicyForm));
-                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY.ObjectName), POLICY.siaNumber));
-                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY.ObjectName), POLICY.siaValidThrough));
-                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY.ObjectName), POLICY.siaIssueDate));
+                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), OMS_POLICY.sichPolicyForm));
+                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.siaNumber));
+                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.siaValidThrough));
+                            queryPat.ReturnAttributes.Add(new Path(PATIENT.sicPolicys, new StepAs(OMS_POLICY._Entity), POLICY.siaIssueDate));
                             List<PATIENT> pats = null;
                             foreach (PATIENT p in queryPat.Run())
                             {

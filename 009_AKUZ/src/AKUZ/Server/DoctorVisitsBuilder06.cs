@@ -260,7 +260,7 @@ namespace AKUZ.Server
 
                 if (oi.OnkTreatmentCase != null)
                 {
-                    AKUZ.Entities.SCHET_ONK_SL onk = (AKUZ.Entities.SCHET_ONK_SL)sl.Apartment.GetInstance(SCHET_ONK_SL.siaName_, true);
+                    AKUZ.Entities.SCHET_ONK_SL onk = (AKUZ.Entities.SCHET_ONK_SL)sl.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
                     // A reason code from N018 takes precedence. The N000 value is used only when
                     // no N018 reference is set.
                     if (oi.OnkTreatmentCase.N018OnkReas != null)
@@ -316,7 +316,7 @@ namespace AKUZ.Server
                     foreach (BaseObject bo2 in oi.OnkTreatmentCase.BDiags)
                     {
                         AKUZ.Entities.B_DIAG b_diag = (AKUZ.Entities.B_DIAG)bo2;
-                        AKUZ.Entities.SCHET_B_DIAG sBDiag = (AKUZ.Entities.SCHET_B_DIAG)sl.Apartment.GetInstance(SCHET_B_DIAG.siaName_, true);
+                        AKUZ.Entities.SCHET_B_DIAG sBDiag = (AKUZ.Entities.SCHET_B_DIAG)sl.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
                         // DIAG_TIP 1 reads the N007 reference and any other value reads N010. The
                         // reference that matches the type must be present or this line throws.
                         sBDiag.DIAG_CODE.Value = b_diag.DIAG_TIP.Value == 1 ? b_diag.N007OnkMrf.ID_Mrf.Value : b_diag.N010OnkIgh.ID_Igh.Value;
@@ -338,7 +338,7 @@ namespace AKUZ.Server
                     foreach (BaseObject bo2 in oi.OnkTreatmentCase.BProts)
                     {
                         AKUZ.Entities.B_PROT b_prot = (AKUZ.Entities.B_PROT)bo2;
-                        AKUZ.Entities.SCHET_B_PROT sBProt = (AKUZ.Entities.SCHET_B_PROT)sl.Apartment.GetInstance(SCHET_B_PROT.siaName_, true);
+                        AKUZ.Entities.SCHET_B_PROT sBProt = (AKUZ.Entities.SCHET_B_PROT)sl.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
                         sBProt.PROT.Value = b_prot.N001OnkPrOt.ID_PrOt.Value;
                         sBProt.D_PROT.Value = b_prot.D_PROT.Value;
                         onk.SchetBProts.Add(sBProt);
@@ -355,7 +355,7 @@ namespace AKUZ.Server
                 foreach (BaseObject bo2 in oi.Councils)
                 {
                     COUNCIL council = (COUNCIL)bo2;
-                    SCHET_CONS schCons = (SCHET_CONS)sl.Apartment.GetInstance(SCHET_CONS.siaName_, true);
+                    SCHET_CONS schCons = (SCHET_CONS)sl.Apartment.GetInstance(SCHET_CONS._Entity, true);
                     schCons.PR_CONS.Value = council.CouncilGoal.Code.Value;
                     if (!council.CouncilDate.IsNull)
                     {
@@ -409,7 +409,7 @@ namespace AKUZ.Server
 
             // This adds one service for the visit itself. FillStomatUsl then adds one more per
             // dental service.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_06.siaName_, dv, _builder);
+            SchetBuilder.FillUsl(sluch, SCHET_USL_06._Entity, dv, _builder);
 
             if (!dv.Quantity.IsNull)
             {
@@ -504,7 +504,7 @@ namespace AKUZ.Server
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_06 ss = (SCHET_SLUCH_06)sz.Apartment.GetInstance(SCHET_SLUCH_06.siaName_, true);
+            SCHET_SLUCH_06 ss = (SCHET_SLUCH_06)sz.Apartment.GetInstance(SCHET_SLUCH_06._Entity, true);
             sz.SchetSluchs.Add(ss);
             return ss;
         }
@@ -572,7 +572,7 @@ namespace AKUZ.Server
         {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
             {
-                SCHET_USL_06 su = (SCHET_USL_06)SchetBuilder.FillUsl(sluch, SCHET_USL_06.siaName_, dv, _builder);
+                SCHET_USL_06 su = (SCHET_USL_06)SchetBuilder.FillUsl(sluch, SCHET_USL_06._Entity, dv, _builder);
                 // The generic fill sets CODE_USL from KodPgg. For dental services it is
                 // overwritten here with the service's own code.
                 su.CODE_USL.Value = aso.MedicalService.Code.Value;

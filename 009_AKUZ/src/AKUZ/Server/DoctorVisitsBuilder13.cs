@@ -168,7 +168,7 @@ namespace AKUZ.Server
             }
             else if (!sl.CODE_MES1.IsNull)
             {
-                SCHET_USL_13 su = (SCHET_USL_13)SchetBuilder.FillUsl(sluch, SCHET_USL_13.entEntityName, dv, this._builder);
+                SCHET_USL_13 su = (SCHET_USL_13)SchetBuilder.FillUsl(sluch, SCHET_USL_13._Entity, dv, this._builder);
                 su.CODE_USL.Value = sl.CODE_MES1.Value;
             }
             // CODE_MES1 is always cleared after its value has been used.
@@ -214,7 +214,7 @@ namespace AKUZ.Server
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_13 sl = (SCHET_SLUCH_13)sz.Apartment.GetInstance(SCHET_SLUCH_13.entEntityName, true);
+            SCHET_SLUCH_13 sl = (SCHET_SLUCH_13)sz.Apartment.GetInstance(SCHET_SLUCH_13._Entity, true);
 
             sz.SchetSluchs.Add(sl);
 
@@ -320,7 +320,7 @@ namespace AKUZ.Server
         {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
             {
-                SCHET_USL_13 su = (SCHET_USL_13)SchetBuilder.FillUsl(sluch, SCHET_USL_13.entEntityName,
+                SCHET_USL_13 su = (SCHET_USL_13)SchetBuilder.FillUsl(sluch, SCHET_USL_13._Entity,
                     dv, this._builder);
                 su.CODE_USL.Value = aso.MedicalService.Code.Value;
 

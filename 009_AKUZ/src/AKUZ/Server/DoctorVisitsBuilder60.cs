@@ -36,7 +36,7 @@ namespace AKUZ.Server
         /// </summary>
         public override string Entity
         {
-            get { return DOCTOR_VISIT.Entity; }
+            get { return DOCTOR_VISIT._Entity; }
         }
 
 
@@ -139,7 +139,7 @@ namespace AKUZ.Server
                 pc.Add(new Path(VISIT.sipRslt));
                 pc.Add(new Path(VISIT.sipIshod));
 
-                pc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE.Entity), DOCTOR_INSPECTION_RE.sipDoctorInspection));
+                pc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE._Entity), DOCTOR_INSPECTION_RE.sipDoctorInspection));
                 pc.Add(new Path(DOCTOR_VISIT.sicRouteRecords, ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV028ReferralType));
                 pc.Add(new Path(DOCTOR_VISIT.sicRouteRecords, ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV029ResearchMethod));
                 pc.Add(new Path(DOCTOR_VISIT.sicRouteRecords, ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.siaDS_ONK));
@@ -204,7 +204,7 @@ namespace AKUZ.Server
                 var oi = v.OutcomeRecord;
                 if (oi.OnkTreatmentCase != null )
                 {
-                    var o = (SCHET_ONK_SL) s.Apartment.GetInstance(SCHET_ONK_SL.Entity, true);
+                    var o = (SCHET_ONK_SL) s.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
                     // A reason code from N018 takes priority over the N000 code. DS1_T is left
                     // empty when neither reference is set.
                     if (oi.OnkTreatmentCase.N018OnkReas != null) o.DS1_T.Value = oi.OnkTreatmentCase.N018OnkReas.ID_REAS.Value;
@@ -225,7 +225,7 @@ namespace AKUZ.Server
                     foreach (BaseObject bdiag in oi.OnkTreatmentCase.BDiags)
                     {
                         B_DIAG bd = (B_DIAG)bdiag;
-                        SCHET_B_DIAG sbd = (SCHET_B_DIAG) s.Apartment.GetInstance(SCHET_B_DIAG.Entity, true);
+                        SCHET_B_DIAG sbd = (SCHET_B_DIAG) s.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
                         // DIAG_TIP 1 takes the code from the N007 reference and any other type
                         // takes it from N010. The reference that matches the type must be set.
                         sbd.DIAG_CODE.Value = bd.DIAG_TIP.Value == 1 ? bd.N007OnkMrf.ID_Mrf.Value : bd.N010OnkIgh.ID_Igh.Value;
@@ -242,7 +242,7 @@ namespace AKUZ.Server
                     foreach (BaseObject bprot in oi.OnkTreatmentCase.BProts)
                     {
                         B_PROT bp = (B_PROT)bprot;
-                        SCHET_B_PROT sbp = (SCHET_B_PROT)s.Apartment.GetInstance(SCHET_B_PROT.Entity, true);
+                        SCHET_B_PROT sbp = (SCHET_B_PROT)s.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
                         sbp.PROT.Value = bp.N001OnkPrOt.ID_PrOt.Value;
                         sbp.D_PROT.Value = bp.D_PROT.Value;
                         o.SchetBProts.Add(sbp);
@@ -262,7 +262,7 @@ namespace AKUZ.Server
                 foreach (BaseObject ocouncil in oi.Councils)
                 {
                     COUNCIL c = (COUNCIL)ocouncil;
-                    SCHET_CONS scons = (SCHET_CONS) s.Apartment.GetInstance(SCHET_CONS.Entity, true);
+                    SCHET_CONS scons = (SCHET_CONS) s.Apartment.GetInstance(SCHET_CONS._Entity, true);
                     scons.PR_CONS.Value = c.CouncilGoal.Code.Value;
                     if (!c.CouncilDate.IsNull) scons.DT_CONS.Value = c.CouncilDate.Value;
                     s.SchetConss.Add(scons);
@@ -307,7 +307,7 @@ namespace AKUZ.Server
             }
             else
             {
-                var u = (SCHET_USL_60) FillUsl(sluch, SCHET_USL_60.Entity, v, _builder);
+                var u = (SCHET_USL_60) FillUsl(sluch, SCHET_USL_60._Entity, v, _builder);
 
                 // The first operation code goes to VID_VME and the second to VID_VME2. The loop
                 // stops once both are set, so any further operation codes are not billed on this
@@ -335,8 +335,8 @@ namespace AKUZ.Server
                     {
                         bool bAdd = true;
                         // Если ссылка из посещения идет на исследование - проверим не отменено ли
-                        if (routerecord.Description.Name == ROUTE_TO_DIAGNOSTICS.Entity) foreach (BaseObject mrr in routerecord.Relationships)
-                                if (((MEDICAL_RECORD_RELATIONSHIP)mrr).MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS.Entity)
+                        if (routerecord.Description.Name == ROUTE_TO_DIAGNOSTICS._Entity) foreach (BaseObject mrr in routerecord.Relationships)
+                                if (((MEDICAL_RECORD_RELATIONSHIP)mrr).MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS._Entity)
                                     bAdd = false;
                         if (bAdd)
                         {
@@ -402,7 +402,7 @@ namespace AKUZ.Server
         /// </summary>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_60 s = (SCHET_SLUCH_60) sz.Apartment.GetInstance(SCHET_SLUCH_60.Entity, true);
+            SCHET_SLUCH_60 s = (SCHET_SLUCH_60) sz.Apartment.GetInstance(SCHET_SLUCH_60._Entity, true);
             sz.SchetSluchs.Add(s);
 
             return s;
@@ -477,7 +477,7 @@ namespace AKUZ.Server
             {
                 // One billing service is made for each visit service. Its code, diagnosis and
                 // count come from the operation; KOL_USL is the operation ratio.
-                SCHET_USL u = FillUsl(sluch, SCHET_USL_60.Entity, dv, _builder);
+                SCHET_USL u = FillUsl(sluch, SCHET_USL_60._Entity, dv, _builder);
 
                 u.CODE_USL.Value = aso.MedicalService.Code.Value;
                 if(!aso.MkbCode.IsEmpty)

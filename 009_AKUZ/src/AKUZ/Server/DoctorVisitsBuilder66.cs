@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using PriteTra.Common;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Entities;
 using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;

@@ -128,7 +128,7 @@ namespace AKUZ.Server {
             } else {
                 OUTCOME_OF_INSPECTION oi = dv.OutcomeRecord;
                 if (oi.OnkTreatmentCase != null) {
-                    SCHET_ONK_SL so = (SCHET_ONK_SL)s.Apartment.GetInstance(SCHET_ONK_SL.ENTITY, true);
+                    SCHET_ONK_SL so = (SCHET_ONK_SL)s.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
                     // The N018 reason takes precedence over the N000 code for DS1_T. If neither is
                     // present, DS1_T is left unset.
                     if (oi.OnkTreatmentCase.N018OnkReas != null) {
@@ -168,7 +168,7 @@ namespace AKUZ.Server {
                     }
                     foreach (PriteTra.Common.BaseObject bo_ in oi.OnkTreatmentCase.BDiags) {
                         B_DIAG bd = (B_DIAG)bo_;
-                        SCHET_B_DIAG sd = (SCHET_B_DIAG)s.Apartment.GetInstance(SCHET_B_DIAG.ENTITY, true);
+                        SCHET_B_DIAG sd = (SCHET_B_DIAG)s.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
                         // DIAG_TIP 1 reads the code and result from the N007/N008 pair, and any
                         // other type reads them from N010/N011. The result is written when either
                         // result reference exists, and it is read from the one that matches the
@@ -186,7 +186,7 @@ namespace AKUZ.Server {
                     }
                     foreach (PriteTra.Common.BaseObject bo_ in oi.OnkTreatmentCase.BProts) {
                         B_PROT bp = (B_PROT)bo_;
-                        SCHET_B_PROT bprot = (SCHET_B_PROT)s.Apartment.GetInstance(SCHET_B_PROT.ENTITY, true);
+                        SCHET_B_PROT bprot = (SCHET_B_PROT)s.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
                         bprot.PROT.Value = bp.N001OnkPrOt.ID_PrOt.Value;
                         bprot.D_PROT.Value = bp.D_PROT.Value;
                         so.SchetBProts.Add(bprot);
@@ -199,7 +199,7 @@ namespace AKUZ.Server {
                 }
                 foreach (var bo_ in oi.Councils) {
                     COUNCIL cl = (COUNCIL)bo_;
-                    SCHET_CONS sc = (SCHET_CONS)s.Apartment.GetInstance(SCHET_CONS.ENTITY, true);
+                    SCHET_CONS sc = (SCHET_CONS)s.Apartment.GetInstance(SCHET_CONS._Entity, true);
                     sc.PR_CONS.Value = cl.CouncilGoal.Code.Value;
                     if (!cl.CouncilDate.IsNull) {
                         sc.DT_CONS.Value = cl.CouncilDate.Value;
@@ -235,7 +235,7 @@ namespace AKUZ.Server {
             }
             // This adds one service for the visit itself, before the dental services are added by
             // FillStomatUsl.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_82.ENTITY, dv, _builder);
+            SchetBuilder.FillUsl(sluch, SCHET_USL_82._Entity, dv, _builder);
             if (!dv.Quantity.IsNull) {
                 s.ED_COL.Value = dv.Quantity.Value;
             } else if (ae is EMERGENCY_EVENT) {
@@ -307,7 +307,7 @@ namespace AKUZ.Server {
         }
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz) {
-            SCHET_SLUCH_82 s = (SCHET_SLUCH_82)sz.Apartment.GetInstance(SCHET_SLUCH_82.ENTITY, true);
+            SCHET_SLUCH_82 s = (SCHET_SLUCH_82)sz.Apartment.GetInstance(SCHET_SLUCH_82._Entity, true);
             sz.SchetSluchs.Add(s);
  
             return s;
@@ -370,7 +370,7 @@ namespace AKUZ.Server {
 
         private void FillStomatUsl(StringBuilder errBilder, SCHET_SLUCH sluch, DOCTOR_VISIT dv) {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices) {
-                SCHET_USL_82 su = (SCHET_USL_82)SchetBuilder.FillUsl(sluch, SCHET_USL_82.ENTITY, dv, _builder);
+                SCHET_USL_82 su = (SCHET_USL_82)SchetBuilder.FillUsl(sluch, SCHET_USL_82._Entity, dv, _builder);
                 su.CODE_USL.Value = aso.MedicalService.Code.Value;
                 if (!aso.MkbCode.IsEmpty) {
                     su.DS.Value = aso.MkbCode.Value;

@@ -17,7 +17,7 @@ namespace AKUZ.Server
             _pdBuilder = new(this);
         }
 
-        public override string Entity => EMERGENCY_AMBULANCE.EntityName;
+        public override string Entity => EMERGENCY_AMBULANCE._Entity;
 
         public override Path EventPath => new(EMERGENCY_AMBULANCE.sipEmergencyCallEvent);
 
@@ -31,7 +31,7 @@ namespace AKUZ.Server
         /// </summary>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_06 result = (SCHET_SLUCH_06)sz.Apartment.GetInstance(SCHET_SLUCH_06.EntityName, true);
+            SCHET_SLUCH_06 result = (SCHET_SLUCH_06)sz.Apartment.GetInstance(SCHET_SLUCH_06._Entity, true);
             sz.SchetSluchs.Add(result);
             return result;
         }
@@ -114,7 +114,7 @@ namespace AKUZ.Server
             }
             // The service's code is taken from CODE_MES1 before the next line overwrites it with
             // KodPgg, so this call must stay ahead of that assignment.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_06.EntityName, eCall, _pdBuilder).CODE_USL.Value = sl.CODE_MES1.Value;
+            SchetBuilder.FillUsl(sluch, SCHET_USL_06._Entity, eCall, _pdBuilder).CODE_USL.Value = sl.CODE_MES1.Value;
             sl.CODE_MES1.Value = sl.KodPgg.Value;
             // Event and EntityIndex link the case back to the source call record.
             sl.Event.Value = eCall.EmergencyAmbulanceID.Value;

@@ -48,7 +48,7 @@ namespace AKUZ.Server
         /// </summary>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_116 sl = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116.entEntityName, true);
+            SCHET_SLUCH_116 sl = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116._Entity, true);
 
             sz.SchetSluchs.Add(sl);
 
@@ -123,7 +123,7 @@ namespace AKUZ.Server
             // Order matters: the service code is taken from CODE_MES1 before CODE_MES1 is
             // overwritten with KodPgg on the next line, so swapping these lines would put KodPgg
             // into the service code.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_116.entEntityName, ea, this._pdBuilder).CODE_USL.Value = sl.CODE_MES1.Value;
+            SchetBuilder.FillUsl(sluch, SCHET_USL_116._Entity, ea, this._pdBuilder).CODE_USL.Value = sl.CODE_MES1.Value;
             sl.CODE_MES1.Value = sl.KodPgg.Value;
 
             sl.Event.Value = ea.EmergencyAmbulanceID.Value;

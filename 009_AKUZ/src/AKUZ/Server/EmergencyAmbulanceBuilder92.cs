@@ -50,7 +50,7 @@ namespace AKUZ.Server
         /// </summary>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            var sluch = (SCHET_SLUCH_92)sz.Apartment.GetInstance(Entities.SCHET_SLUCH_92.__type, true);
+            var sluch = (SCHET_SLUCH_92)sz.Apartment.GetInstance(Entities.SCHET_SLUCH_92._Entity, true);
             sz.SchetSluchs.Add(sluch);
             return sluch;
         }
@@ -115,7 +115,7 @@ namespace AKUZ.Server
 
             // The service takes CODE_MES1 as it is before the next line overwrites it with KodPgg.
             // Swapping the two lines would give the service the KodPgg value instead.
-            FillUsl(sluch, Entities.SCHET_USL_92.__type, ea, _pdBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
+            FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _pdBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
             sluch92.CODE_MES1.Value = sluch92.KodPgg.Value;
 
             sluch92.Event.Value = ea.EmergencyAmbulanceID.Value;

@@ -51,7 +51,7 @@ namespace AKUZ.Server
 
         public override Entities.SCHET_SLUCH CreateNewSluch(Entities.SCHET_ZAP sz)
         {
-            var sluch = (Entities.SCHET_SLUCH_92)sz.Apartment.GetInstance(Entities.SCHET_SLUCH_92.__type, true);
+            var sluch = (Entities.SCHET_SLUCH_92)sz.Apartment.GetInstance(Entities.SCHET_SLUCH_92._Entity, true);
             sz.SchetSluchs.Add(sluch);
             return sluch;
         }
@@ -350,7 +350,7 @@ namespace AKUZ.Server
 
             // The service takes CODE_MES1 as it is before the next line overwrites it with KodPgg;
             // the order of these two lines matters.
-            FillUsl(sluch, Entities.SCHET_USL_92.__type, ea, _uslBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
+            FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _uslBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
             sluch92.CODE_MES1.Value = sluch92.KodPgg.Value;
 
             sluch92.Event.Value = ea.EmergencyAmbulanceID.Value;

@@ -145,15 +145,15 @@ namespace AKUZ.Server
 			AMBULANCE_CARD card;
 			if (cardAndEventRes.Count == 0)
 			{
-				card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.SName, true);
+				card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
 				card.CardLpu = lpuSettings.LpuMain.GetTheSame(card.Apartment);
-				card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.SName, lpuSettings.CardNumberNameFormat.Value, lpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), lpuSettings.LpuMain.Code.Value);
+				card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, lpuSettings.CardNumberNameFormat.Value, lpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), lpuSettings.LpuMain.Code.Value);
 				card.Patient = patient.GetTheSame(card.Apartment);
 				var _ = new[] { patient.GetAttributeAsString(AKUZ.Entities.PATIENT.siaLastName), patient.GetAttributeAsString(AKUZ.Entities.PATIENT.siaFirstName), patient.GetAttributeAsString(AKUZ.Entities.PATIENT.siaFatherName) };
 			}
 			else
 			{
-				card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.SName, cardAndEventRes[0, 0]);
+				card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, cardAndEventRes[0, 0]);
 				card.Patient = patient.GetTheSame(card.Apartment);
 				var _ = new[] { cardAndEventRes[0, 1] == null ? string.Empty : (string)cardAndEventRes[0, 1], cardAndEventRes[0, 2] == null ? string.Empty : (string)cardAndEventRes[0, 2], cardAndEventRes[0, 3] == null ? string.Empty : (string)cardAndEventRes[0, 3] };
 			}
@@ -183,7 +183,7 @@ namespace AKUZ.Server
 			#region Проверка на дубль записи в текущую дату
 			var q = new QueryValue
 			{
-				EntityName = SICK_CALL_BASE.SName
+				EntityName = SICK_CALL_BASE._Entity
 			};
 			var criteriaSickCall = new Criteria();
 			criteriaSickCall.Add(new Criterion(new Path(SICK_CALL_BASE.siaCallDate), new ConstOperand(ticket.TicketTime.Value.Date)));
@@ -225,8 +225,8 @@ namespace AKUZ.Server
 			#endregion
 
 			#region создание записей
-			var sickCallEntry = (ENTRY_TO_SICK_CALL)ticket.Apartment.GetInstance(ENTRY_TO_SICK_CALL.SName, true);
-			var sickCall = (SICK_CALL_HOME)ticket.Apartment.GetInstance(SICK_CALL_HOME.SName, true);
+			var sickCallEntry = (ENTRY_TO_SICK_CALL)ticket.Apartment.GetInstance(ENTRY_TO_SICK_CALL._Entity, true);
+			var sickCall = (SICK_CALL_HOME)ticket.Apartment.GetInstance(SICK_CALL_HOME._Entity, true);
 
 			//карта вызова
 			sickCall.CallDate.Value = ticket.TicketTime.Value.Date;
@@ -345,7 +345,7 @@ namespace AKUZ.Server
 			//запрос и определение принадлежности
 			QueryValue q = new QueryValue
 			{
-				EntityName = ENTRY_TO_SICK_CALL.SName,
+				EntityName = ENTRY_TO_SICK_CALL._Entity,
 				Top = 1,
 				Condition = new Criteria(new Criterion(new Path(ENTRY_BASE.siaEntryBaseID), new ConstOperand(id))),
 				Value = new LexemList(ENTRY_BASE.siaEntryBaseID, ENTRY_TO_SICK_CALL.sipSickCallBaseObject, new Path(ENTRY_TO_SICK_CALL.sipSickCallBaseObject, SICK_CALL_BASE.silSickCallAcceptLink, SICK_CALL_ACCEPT_LINK.sipSickCallBase, SICK_CALL_BASE.silSickCallCancel), new QueryValue
@@ -380,19 +380,19 @@ namespace AKUZ.Server
 				return false;
 			}
 
-			var sickCallEntry = (ENTRY_TO_SICK_CALL)BaseObject.GetInstance(ENTRY_TO_SICK_CALL.SName, (Guid)res[0, 0]);
-			var sickCall = (SICK_CALL_HOME)sickCallEntry.Apartment.GetInstance(SICK_CALL_HOME.SName, (Guid)res[0, 1]);
+			var sickCallEntry = (ENTRY_TO_SICK_CALL)BaseObject.GetInstance(ENTRY_TO_SICK_CALL._Entity, (Guid)res[0, 0]);
+			var sickCall = (SICK_CALL_HOME)sickCallEntry.Apartment.GetInstance(SICK_CALL_HOME._Entity, (Guid)res[0, 1]);
 
 			//определяем процесс удаления записи
 			Process p = null;
 			if (res[0, 4] != null)
 			{
 				p = RegistrationEntryProcess.DeleteEntryProcess((ENTRY_BASE)(SICK_CALL_ACCEPT_LINK)sickCallEntry.Apartment.GetInstance(SICK_CALL_ACCEPT_LINK.SName, (Guid)res[0, 4]), entryPlace);
-				p.SetParameterValue(ENTRY_BASE.SName, sickCallEntry);
+				p.SetParameterValue(ENTRY_BASE._Entity, sickCallEntry);
 			}
 			else p = RegistrationEntryProcess.DeleteEntryProcess(sickCallEntry, entryPlace);
 
-			var cancelInfo = (SICK_CALL_CANCEL)sickCallEntry.Apartment.GetInstance(SICK_CALL_CANCEL.SName, true);
+			var cancelInfo = (SICK_CALL_CANCEL)sickCallEntry.Apartment.GetInstance(SICK_CALL_CANCEL._Entity, true);
 			//причина отмены вызова
 			cancelInfo.TypeDeleteReason.Value = 1;
 			cancelInfo.Reason.Value = entryPlace == 6 ? "Запрос пользователя портала гос услуги." : "Запрос колл-центра.";

@@ -70,7 +70,7 @@ namespace AKUZ.Server
                         new ConstOperand(SessionTimeout)
                     )
                 );
-            Query ticketQuery = new Query(TICKET.EntityName, crits);
+            Query ticketQuery = new Query(TICKET._Entity, crits);
             ticketQuery.ReturnAttributes = new PathsCollection(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource));
             ticketQuery.ReturnAttributes.Add(
                     new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate)
@@ -131,7 +131,7 @@ namespace AKUZ.Server
             #region получение амб карты и случая
             if (amb_card_qvr.Count == 0)
             {
-                Query patQuery = new Query(PATIENT.EntityName, new Criterion(PATIENT.siaPatientID, new ConstOperand(patientId)));
+                Query patQuery = new Query(PATIENT._Entity, new Criterion(PATIENT.siaPatientID, new ConstOperand(patientId)));
                 patQuery.ReturnAttributes.Add(PATIENT.siaLastName);
                 patQuery.ReturnAttributes.Add(PATIENT.siaFirstName);
                 patQuery.ReturnAttributes.Add(PATIENT.siaFatherName);
@@ -153,14 +153,14 @@ namespace AKUZ.Server
             }
             else
             {
-                amb_card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.EntityName, amb_card_qvr[0, 0]);
+                amb_card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, amb_card_qvr[0, 0]);
             }
             #endregion
 
             ENTRY_BASE entryBase = null;
             if (sessionData.SpecID == DispMedicalServiceCode)
             {
-                PATIENT pat = (PATIENT)BaseObject.GetInstance(PATIENT.EntityName, Guid.Parse(sessionData.PatientID));
+                PATIENT pat = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, Guid.Parse(sessionData.PatientID));
                 CLINIC_EXAMINATION_ITEM clinicExaminationItem = (CLINIC_EXAMINATION_ITEM)pat.ClinicExaminationItems.AddNewChild();
                 clinicExaminationItem.Patient = pat;
                 clinicExaminationItem.Branch = ticket.WorkScheduleItem.WorkSchedule.Resource.Division.Branch;
@@ -168,7 +168,7 @@ namespace AKUZ.Server
                 clinicExaminationItem.CreatePlace.Value = 2;
                 clinicExaminationItem.ExaminationType.Value = (int)ClinicExaminationWorkingKind.MedicalExamination;
 
-                CLINIC_EXAMINATION_ENTRY clinicExaminationEntry = (CLINIC_EXAMINATION_ENTRY)clinicExaminationItem.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY.EntityName, true);
+                CLINIC_EXAMINATION_ENTRY clinicExaminationEntry = (CLINIC_EXAMINATION_ENTRY)clinicExaminationItem.Apartment.GetInstance(CLINIC_EXAMINATION_ENTRY._Entity, true);
                 clinicExaminationEntry.EntryKind.Value = (int)EntryKind.Pacient;
                 clinicExaminationEntry.EntryPlace.Value = (int)EntryPlace.Other;
                 clinicExaminationItem.ClinicExaminationEntry = clinicExaminationEntry;

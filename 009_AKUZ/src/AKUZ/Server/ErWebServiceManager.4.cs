@@ -38,7 +38,7 @@ namespace AKUZ.Server
             }
 
             //2.Проверяем МО
-            Query query = new Query(BRANCH.ClassName, new Criterion(BRANCH.siaLpuID, new ConstOperand(lpuID)));
+            Query query = new Query(BRANCH._Entity, new Criterion(BRANCH.siaLpuID, new ConstOperand(lpuID)));
             query.ReturnAttributes.Add(new Path(BRANCH.siaName));
             query.ReturnAttributes.Add(new Path(BRANCH.silAddress, ADDRESS.siaAddressFederalService));
             query.ReturnAttributes.Add(new Path(BRANCH.siaRegistryPhones));
@@ -70,7 +70,7 @@ namespace AKUZ.Server
             critPostType.Add(new Criterion(POST_TYPE.sipEhrRusUk23amlfl7, new ConstOperand(null), true));
             CriterionExists critExist = new CriterionExists();
             critPostType.Add(critExist);
-            critExist.EntityName = WORK_SCHEDULE_ITEM.ClassName;
+            critExist.EntityName = WORK_SCHEDULE_ITEM._Entity;
             Criteria crit = new Criteria();
             critExist.Condition = crit;
             crit.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipPostType, POST_TYPE.siaPostTypeID), new Path(POST_TYPE.siaPostTypeID) { OwnerQueryLevel = 1 }));
@@ -84,14 +84,14 @@ namespace AKUZ.Server
             // The permission mask is tested as (permission & mask) == mask, so a resource needs
             // every bit in entryPlace2, not just one. Those bits are the Web bit, either the FOMS
             // bit or the ticket-search bit, and the SNILS bit when patient data is present.
-            crit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(entryPlace2, RESOURCE.ClassName, RESOURCE.CodePermission) }, new ChoiceOperand(entryPlace2, RESOURCE.ClassName, RESOURCE.CodePermission)));
+            crit.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.CodePermission) }, new ChoiceOperand(entryPlace2, RESOURCE._Entity, RESOURCE.CodePermission)));
             crit.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new LexemList(new ConstOperand(qDate1), new ConstOperand(qDate2)), Null.Between));
             // Items with no start time are excluded.
             crit.Add(new Criterion(WORK_SCHEDULE_ITEM.siaTimeBegin.Path(), new ConstOperand(null), true));
             if(CheckFreeTicketsOnSpec)
             {
                 QueryValue qv = new QueryValue();
-                qv.EntityName = AKUZ.Entities.PRIMARY_TICKET.ClassName;
+                qv.EntityName = AKUZ.Entities.PRIMARY_TICKET._Entity;
                 qv.Value = new Count();
                 Criteria ticketCrit = new Criteria();
                 ticketCrit.Add(new Criterion(TICKET.sipWorkScheduleItem.Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID),
@@ -118,17 +118,17 @@ namespace AKUZ.Server
             // the same trailing true flag as the null test on the post-type link.
             CriterionExists critPermExist = new CriterionExists();
             critPermExist.Not = true;
-            critPermExist.EntityName = WORKER_HOLIDAY.ClassName;
+            critPermExist.EntityName = WORKER_HOLIDAY._Entity;
             Criteria critPerm = new Criteria();
             Criteria critCondition = new Criteria(ConditionType.Or);
             critCondition.Add(new Criterion(WORKER_HOLIDAY.sipResource.Path(), new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource) { OwnerQueryLevel = 1 }));
             Criteria crit1 = new Criteria();
-            crit1.Add(new Criterion(WORKER_HOLIDAY.sipResource.Path(), new BaseObjectOperand(RESOURCE.ClassName)));
+            crit1.Add(new Criterion(WORKER_HOLIDAY.sipResource.Path(), new BaseObjectOperand(RESOURCE._Entity)));
             crit1.Add(new Criterion(WORKER_HOLIDAY.sipLpuMain.Path(), new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain) { OwnerQueryLevel = 1 }));
             critCondition.Add(crit1);
 
             critPerm.Add(critCondition);
-            critPerm.Add(new Criterion(WORKER_HOLIDAY.sichHolidayType.Path(), new ChoiceOperand((int)HolidayType.Disease, WORKER_HOLIDAY.ClassName, WORKER_HOLIDAY.CodeHolidayType), true));
+            critPerm.Add(new Criterion(WORKER_HOLIDAY.sichHolidayType.Path(), new ChoiceOperand((int)HolidayType.Disease, WORKER_HOLIDAY._Entity, WORKER_HOLIDAY.CodeHolidayType), true));
             critPerm.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }, new LexemList(WORKER_HOLIDAY.siaBeginDate.Path(), WORKER_HOLIDAY.siaEndDate.Path()), Null.Between));
             critPermExist.Condition = critPerm;
             crit.Add(critPermExist);
@@ -154,12 +154,12 @@ namespace AKUZ.Server
                 // подбираем специальности врачей которые указываются как вакцинирующие
                 CriterionChildExists critResServ = new CriterionChildExists();
                 critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                critResServ.EntityName = RESOURCE_SERVICE.ClassName;
+                critResServ.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria challServ = new Criteria();
                 // Here the service permission is tested as a bit mask, while the booking-type
                 // branches below compare it for equality with 1.
-                challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.CodePermission) }, new ChoiceOperand(1, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.CodePermission)));
-                challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE.ClassName).Index)));
+                challServ.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = RESOURCE_SERVICE.sichPermission.Path(), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission) }, new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.sipVaccinalTypeFer3), new ConstOperand(sd.VaccinationID.Value)));
 
                 critResServ.Condition = challServ;
@@ -173,10 +173,10 @@ namespace AKUZ.Server
                 {
                     CriterionChildExists critResServ = new CriterionChildExists();
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                    critResServ.EntityName = RESOURCE_SERVICE.ClassName;
+                    critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.CodePermission)));
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE.ClassName).Index)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     critResServ.Condition = challServ;
                     crit.Add(critResServ);
@@ -189,10 +189,10 @@ namespace AKUZ.Server
                 {
                     CriterionChildExists critResServ = new CriterionChildExists();
                     critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                    critResServ.EntityName = RESOURCE_SERVICE.ClassName;
+                    critResServ.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria challServ = new Criteria();
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.CodePermission)));
-                    challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE.ClassName).Index)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                    challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     critResServ.Condition = challServ;
                     crit.Add(critResServ);
@@ -206,10 +206,10 @@ namespace AKUZ.Server
                 	CriterionChildExists critResServ = new CriterionChildExists();
                 	critResServ.Not = true;
                 	critResServ.Path = WORK_SCHEDULE_ITEM.sipWorkSchedule.Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                	critResServ.EntityName = RESOURCE_SERVICE.ClassName;
+                	critResServ.EntityName = RESOURCE_SERVICE._Entity;
                 	Criteria challServ = new Criteria();
-                	challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.CodePermission)));
-                	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE.ClassName).Index)));
+                	challServ.Add(new Criterion(RESOURCE_SERVICE.sichPermission.Path(), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.CodePermission)));
+                	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 	challServ.Add(new Criterion(RESOURCE_SERVICE.sipMedicalService.Path(MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 	critResServ.Condition = challServ;
                 	crit.Add(critResServ);
@@ -231,7 +231,7 @@ namespace AKUZ.Server
             }
 
             //4.Запрос должностных типов
-            query = new Query(POST_TYPE.ClassName, critPostType);
+            query = new Query(POST_TYPE._Entity, critPostType);
             query.ReturnAttributes.Add(new Path(POST_TYPE.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaIdEHR));
             query.ReturnAttributes.Add(new Path(POST_TYPE.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaNameEHR));
             query.ReturnAttributes.Add(new Path(POST_TYPE.siaCode));

@@ -214,7 +214,7 @@ namespace AKUZ.Server
             rsc.Add(new Criterion(new Path(new ILexem[]
                                           {
                                               RESOURCE_SERVICE.sipMedicalService, PriteTra.Common.BaseObject.SSObjectTypeID, 
-                                          }), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE.EntityName).Index)));
+                                          }), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
             rsc.Add(new Criterion(new Path(new ILexem[]
                                           {
                                               RESOURCE_SERVICE.sipMedicalService,
@@ -225,7 +225,7 @@ namespace AKUZ.Server
             criteria.Add(rsCond);
 
             // Запрашиваемые величины
-                var q = new Query(WORK_SCHEDULE_ITEM.EntityName, criteria);
+                var q = new Query(WORK_SCHEDULE_ITEM._Entity, criteria);
             // Doctor fields are reached by treating the resource as a post, and room fields by
             // treating it as a room. For a resource of the other kind these columns come back
             // empty.

@@ -408,7 +408,7 @@ namespace AKUZ.Server
 			if ((patientData.OMS_Number ?? string.Empty).Trim().Length > 0) {
 				var childExistsCriterion = new CriterionChildExists();
 				childExistsCriterion.Path = new Path(AKUZ.Entities.PATIENT.sicPolicys);
-				childExistsCriterion.EntityName = AKUZ.Entities.POLICY.EntityName;
+				childExistsCriterion.EntityName = AKUZ.Entities.POLICY._Entity;
 
 				Criteria childRefCriteria = new Criteria();
 				childRefCriteria.Add(new Criterion(AKUZ.Entities.POLICY.siaNumber, new ConstOperand(patientData.OMS_Number)));
@@ -440,7 +440,7 @@ namespace AKUZ.Server
 			string mask = Regex.Replace(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', patientData.Last_Name, patientData.First_Name, patientData.Middle_Name), "[ёЁ]", "е");
 
 			mainRefCriteria.Add(new Criterion(AKUZ.Entities.PATIENT.siaFIO, new ConstOperand(mask), CriterionOperator.LikeStart));
-			Query query = new Query(AKUZ.Entities.PATIENT.EntityName, mainRefCriteria);
+			Query query = new Query(AKUZ.Entities.PATIENT._Entity, mainRefCriteria);
 			// Two rows are enough to tell "exactly one" from "several". The actual number of
 			// duplicates is never counted.
 			query.Top = 2;
@@ -460,7 +460,7 @@ namespace AKUZ.Server
 
 				var childExistsCriterion = new CriterionChildExists();
 				childExistsCriterion.Path = new Path(AKUZ.Entities.PATIENT.sicPolicys);
-				childExistsCriterion.EntityName = AKUZ.Entities.POLICY.EntityName;
+				childExistsCriterion.EntityName = AKUZ.Entities.POLICY._Entity;
 
 				var childRefCriteria = new Criteria();
 				childRefCriteria.Add(new Criterion(AKUZ.Entities.POLICY.siaNumber, new ConstOperand(patientData.OMS_Number)));
@@ -477,7 +477,7 @@ namespace AKUZ.Server
 
 				mainRefCriteria.Add(childExistsCriterion);
 
-				query = new Query(AKUZ.Entities.PATIENT.EntityName, mainRefCriteria);
+				query = new Query(AKUZ.Entities.PATIENT._Entity, mainRefCriteria);
 				query.Top = 2;
 				query.ReturnAttributes.Add(AKUZ.Entities.PATIENT.siaPatientID);
 				query.ReturnAttributes.Add(AKUZ.Entities.PATIENT.sipSNILS);

@@ -31,7 +31,7 @@ namespace AKUZ.Server
             // inclusive at both ends if Between is inclusive.
             DateTime endTime = startTime.AddDays(14);
             CriterionExists exists = new CriterionExists();
-            exists.EntityName = WORK_SCHEDULE_ITEM.TypeName;
+            exists.EntityName = WORK_SCHEDULE_ITEM._Entity;
             Criteria exC = new Criteria();
             exists.Condition = exC;
             // This ties the schedule item to the branch row of the outer query (OwnerQueryLevel
@@ -49,8 +49,8 @@ namespace AKUZ.Server
             }
             // A bitwise AND compared with the full mask means the resource must have every
             // requested permission bit set, not just any one of them.
-            exC.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(permFlags, RESOURCE.TypeName, RESOURCE.ATTR_Permission) },
-              new ChoiceOperand(permFlags, RESOURCE.TypeName, RESOURCE.ATTR_Permission)));
+            exC.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.ATTR_Permission) },
+              new ChoiceOperand(permFlags, RESOURCE._Entity, RESOURCE.ATTR_Permission)));
             exC.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
               new LexemList { new ConstOperand(startTime), new ConstOperand(endTime) }, CriterionOperator.Between));
             // Slots with no begin time are excluded.
@@ -64,13 +64,13 @@ namespace AKUZ.Server
                     if(entryPlace != 5)
                     {
                         QueryValue countQuery = new QueryValue();
-                        countQuery.EntityName = PRIMARY_TICKET.TypeName;
+                        countQuery.EntityName = PRIMARY_TICKET._Entity;
                         countQuery.Value = new Count();
                         Criteria countCriteria = new Criteria();
                         countCriteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkScheduleItemID),
                                                 new Path(WORK_SCHEDULE_ITEM.siaWorkScheduleItemID) { OwnerQueryLevel = 1 }));
-                        countCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, PRIMARY_TICKET.TypeName, PRIMARY_TICKET.ATTR_Category)));
-                        countCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE.TypeName, null)));
+                        countCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, PRIMARY_TICKET._Entity, PRIMARY_TICKET.ATTR_Category)));
+                        countCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE._Entity, null)));
                         // The upper bound is one day past endTime so tickets on the last day of
                         // the window with a time of day still fall inside the range.
                         countCriteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList { new ConstOperand(earliestTime), new ConstOperand(endTime.AddDays(1)) }, CriterionOperator.Between));
@@ -104,10 +104,10 @@ namespace AKUZ.Server
             {
                 CriterionChildExists exists2 = new CriterionChildExists();
                 exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                exists2.EntityName = RESOURCE_SERVICE.TypeName;
+                exists2.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria c = new Criteria();
-                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE.TypeName, RESOURCE_SERVICE.ATTR_Permission)));
-                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE.TypeName).Index)));
+                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                 exists2.Condition = c;
                 exC.Add(exists2);
@@ -116,13 +116,13 @@ namespace AKUZ.Server
             {
                 CriterionChildExists exists2 = new CriterionChildExists();
                 exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                exists2.EntityName = RESOURCE_SERVICE.TypeName;
+                exists2.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria c = new Criteria();
                 // Unlike the COVID case, this matches any permission value with bit 1 set, not
                 // exactly 1.
-                c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE.TypeName, RESOURCE_SERVICE.ATTR_Permission) },
-                    new ChoiceOperand(1, RESOURCE_SERVICE.TypeName, RESOURCE_SERVICE.ATTR_Permission)));
-                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE.TypeName).Index)));
+                c.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission) },
+                    new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                 c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipVaccinalTypeFer3), new ConstOperand(sessionData.VaccinationID.Value)));
                 exists2.Condition = c;
                 exC.Add(exists2);
@@ -133,10 +133,10 @@ namespace AKUZ.Server
                 {
                     CriterionChildExists exists2 = new CriterionChildExists();
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                    exists2.EntityName = RESOURCE_SERVICE.TypeName;
+                    exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE.TypeName, RESOURCE_SERVICE.ATTR_Permission)));
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE.TypeName).Index)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(DispMedicalServiceCode)));
                     exists2.Condition = c;
                     exC.Add(exists2);
@@ -155,10 +155,10 @@ namespace AKUZ.Server
                     CriterionChildExists exists2 = new CriterionChildExists();
                     exists2.Not = true;
                     exists2.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                    exists2.EntityName = RESOURCE_SERVICE.TypeName;
+                    exists2.EntityName = RESOURCE_SERVICE._Entity;
                     Criteria c = new Criteria();
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE.TypeName, RESOURCE_SERVICE.ATTR_Permission)));
-                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE.TypeName).Index)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sichPermission), new ChoiceOperand(1, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.ATTR_Permission)));
+                    c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
                     c.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(CovidMedicalServiceCode)));
                     exists2.Condition = c;
                     exC.Add(exists2);
@@ -191,7 +191,7 @@ namespace AKUZ.Server
             // 18 on the start date still counts as a minor because the comparison is strict.
             branchC.Add(new Criterion(BRANCH.sichLpuType, new ConstOperand(pdate.AddYears(18) < startTime ? 1 : 3), true));
 
-            Query branchQuery = new Query(BRANCH.TypeName, branchC);
+            Query branchQuery = new Query(BRANCH._Entity, branchC);
             branchQuery.ReturnAttributes.Add(BRANCH.siaName);
             branchQuery.ReturnAttributes.Add(new Path(BRANCH.silAddress, ADDRESS.siaAddressFederalService));
             branchQuery.ReturnAttributes.Add(BRANCH.siaRegistryPhones);
@@ -222,12 +222,12 @@ namespace AKUZ.Server
         {
             Criteria crRegistrationCurrent = new Criteria();
             crRegistrationCurrent.Add(new Criterion(new Path(REGISTRATION.sichStatus),
-                    new ChoiceOperand(1, REGISTRATION.TypeName, REGISTRATION.ATTR_Status)));
+                    new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.ATTR_Status)));
             crRegistrationCurrent.Add(new Criterion(new Path(REGISTRATION.sipPatient, PATIENT.siaPatientID),
                     new ConstOperand(patientID)));
             QueryValue registrationQueryValue = new QueryValue();
             registrationQueryValue.Top = 1;
-            registrationQueryValue.EntityName = REGISTRATION.TypeName;
+            registrationQueryValue.EntityName = REGISTRATION._Entity;
             registrationQueryValue.Value = new Path(REGISTRATION.siaRegistrationID);
             // The subquery picks the latest registration, by date descending, among those for the
             // same patient and profile that are not cancelled (no cancel record, or a cancel whose
@@ -237,12 +237,12 @@ namespace AKUZ.Server
                 Criteria exC = new Criteria();
                 exC.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(REGISTRATION.sipPatient) { OwnerQueryLevel = 1 }));
                 Criteria registrationCancelsC = new Criteria(ConditionType.Or);
-                registrationCancelsC.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL.TypeName, null)));
+                registrationCancelsC.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL._Entity, null)));
                 registrationCancelsC.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus),
-                    new ChoiceOperand(2, REGISTRATION_CANCEL.TypeName, REGISTRATION_CANCEL.ATTR_Status), true));
+                    new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.ATTR_Status), true));
                 exC.Add(registrationCancelsC);
                 exC.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus),
-                    new ChoiceOperand(0, REGISTRATION.TypeName, REGISTRATION.ATTR_AttachmentStatus), CriterionOperator.NotEqual));
+                    new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.ATTR_AttachmentStatus), CriterionOperator.NotEqual));
                 exC.Add(new Criterion(new Path(REGISTRATION.sichProfile), new Path(REGISTRATION.sichProfile) { OwnerQueryLevel = 1 }));
                 registrationQueryValue.Condition = exC;
             }
@@ -252,7 +252,7 @@ namespace AKUZ.Server
             crRegistrationCurrent.Add(new Criterion(new Path(REGISTRATION.siaRegistrationID), registrationQueryValue));
             QueryValueResult statesTable = new QueryValue
             {
-                EntityName = REGISTRATION.TypeName,
+                EntityName = REGISTRATION._Entity,
                 Condition = crRegistrationCurrent,
                 Value = new LexemList
                 {

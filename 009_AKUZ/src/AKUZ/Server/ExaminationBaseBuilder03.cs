@@ -164,7 +164,7 @@ namespace AKUZ.Server
 
 					if (visit != null)
 					{
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03.sEntityName, visit, _dv_builder);
+						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, visit, _dv_builder);
 						// When two lines match CODE_MES1, only a strictly later DATE_OUT replaces
 						// the chosen one, so on equal dates the first link in iteration order
 						// wins.
@@ -185,7 +185,7 @@ namespace AKUZ.Server
 							continue;
 						}
 
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03.sEntityName, dResult, _dr_builder);
+						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, dResult, _dr_builder);
 						if (medicalServiceCode == sluch03.CODE_MES1.Value &&
 							(maxP_OTKUsl == null || maxP_OTKUsl.DATE_OUT.Value < su03.DATE_OUT.Value))
 						{
@@ -200,7 +200,7 @@ namespace AKUZ.Server
 					{
 						// An "already done" link with neither visit nor result is filled from the
 						// link itself through its performer post.
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03.sEntityName, examLink, _etl_builder);
+						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, examLink, _etl_builder);
 					}
 					else if (examLink.Status.Value == (int)ExaminationStatus.Executed)
 					{
@@ -219,7 +219,7 @@ namespace AKUZ.Server
 				// produced nothing; it is filled only from the link's own execution date.
 				if (su03 == null)
 				{
-					su03 = (SCHET_USL_03)sluch03.Apartment.GetInstance(SCHET_USL_03.sEntityName,true);
+					su03 = (SCHET_USL_03)sluch03.Apartment.GetInstance(SCHET_USL_03._Entity,true);
 					sluch.SchetUsls.Add(su03);
 
 					su03.LPU.Value = sluch.LPU.Value;
@@ -451,7 +451,7 @@ namespace AKUZ.Server
 					{
 						// This extra line is added after the main loop, so it gets no P_OTK,
 						// COMENTU or date-range update from the loop.
-						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03.sEntityName, maxP_OTKVisit, _dv_builder);
+						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKVisit, _dv_builder);
 						su03.CODE_USL.Value =  sluch03.KodPgg.Value;
 					}
 				}
@@ -472,7 +472,7 @@ namespace AKUZ.Server
 					    && examBase.ExaminationType.ExaminationType.Value != (int)EHR.Common.enumExaminationTypeSprav.DopDispansery1
 					    && sluch03.KodPgg.Value != "963000")
 					{
-						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03.sEntityName, maxP_OTKDiagnosticsResults, _dr_builder);
+						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKDiagnosticsResults, _dr_builder);
 						su03.CODE_USL.Value = sluch03.KodPgg.Value;
 					}
 				}
@@ -532,7 +532,7 @@ namespace AKUZ.Server
 
 		public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
 		{
-			SCHET_SLUCH_03 sluch03 = (SCHET_SLUCH_03)sz.Apartment.GetInstance(SCHET_SLUCH_03.sEntityName, true);
+			SCHET_SLUCH_03 sluch03 = (SCHET_SLUCH_03)sz.Apartment.GetInstance(SCHET_SLUCH_03._Entity, true);
 			sz.SchetSluchs.Add(sluch03);
 			return sluch03;
 		}

@@ -90,7 +90,7 @@ namespace AKUZ.Server
 
                 _dv_builder.CollectRequiredAttributes(pc.GetCollection(new Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchVisit)));
 
-                _dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(Entities.DIAGNOSTICS_RESULTS.EntityName))));
+                _dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(Entities.DIAGNOSTICS_RESULTS._Entity))));
                 _etl_builder.CollectRequiredAttributes(pc.GetCollection(new Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks)));
 
                 return pc;
@@ -167,7 +167,7 @@ namespace AKUZ.Server
                     DIAGNOSTICS_RESULTS dr = etl.cBunchService;
                     if (visit != null)
                     {
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13.EntityName, visit, _dv_builder);
+                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, visit, _dv_builder);
                         // The main service is the line whose code equals the case CODE_MES1; among
                         // several matches the one with the latest DATE_OUT wins, and on equal
                         // dates the first one seen is kept.
@@ -179,7 +179,7 @@ namespace AKUZ.Server
                     }
                     else if (dr != null)
                     {
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13.EntityName, dr, _dr_builder);
+                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, dr, _dr_builder);
                         if (code_usl == ss.CODE_MES1.Value)
                         {
                             if (usl_main == null || usl_main.DATE_OUT.Value < usl.DATE_OUT.Value)
@@ -201,7 +201,7 @@ namespace AKUZ.Server
                         // Only a record-on-receipt link with neither a visit nor a diagnostic
                         // result is billed from the link itself, using its performer post and
                         // execution date.
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13.EntityName, etl, _etl_builder);
+                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, etl, _etl_builder);
                     }
                     else if (etl.Status.Value == ExaminationTypeLinkStatus.EXECUTED)
                     {
@@ -215,7 +215,7 @@ namespace AKUZ.Server
                 // Не нашлось услуги не выполненной
                 if (usl == null)
                 {
-                    usl = (SCHET_USL_13)sluch.Apartment.GetInstance(SCHET_USL_13.EntityName, true);
+                    usl = (SCHET_USL_13)sluch.Apartment.GetInstance(SCHET_USL_13._Entity, true);
                     sluch.SchetUsls.Add(usl);
                     usl.LPU.Value = sluch.LPU.Value;
 
@@ -343,7 +343,7 @@ namespace AKUZ.Server
                     if(eb.ExaminationType.ExaminationType.Value!= ExaminationType.PREEMPT_DELIBERATION
                         && eb.ExaminationType.ExaminationType.Value!= ExaminationType.STAGE_2_DELIBERATION)
                     {
-                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13.EntityName, visit_main, _dv_builder);
+                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, visit_main, _dv_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
                     }
 
@@ -356,7 +356,7 @@ namespace AKUZ.Server
                     if (eb.ExaminationType.ExaminationType.Value != ExaminationType.PREEMPT_DELIBERATION
                         && eb.ExaminationType.ExaminationType.Value != ExaminationType.STAGE_2_DELIBERATION)
                     {
-                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13.EntityName, dr_main, _dr_builder);
+                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, dr_main, _dr_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
                     }
                 }
@@ -423,7 +423,7 @@ namespace AKUZ.Server
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_13 ss = (SCHET_SLUCH_13)sz.Apartment.GetInstance(SCHET_SLUCH_13.EntityName, true);
+            SCHET_SLUCH_13 ss = (SCHET_SLUCH_13)sz.Apartment.GetInstance(SCHET_SLUCH_13._Entity, true);
             sz.SchetSluchs.Add(ss);
             return ss;
         }

@@ -173,7 +173,7 @@ namespace AKUZ.Server
 					
 					if (dv != null)
 					{
-						su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173.entityName, dv, _dv_builder);
+						su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173._Entity, dv, _dv_builder);
 
 						// The closing doctor is the latest line, by DATE_OUT, whose service code
 						// equals CODE_MES1 as it stands on entry. Line 460 overwrites CODE_MES1
@@ -188,7 +188,7 @@ namespace AKUZ.Server
 					}
 					else if (dr != null)
 					{
-						su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173.entityName, dr, _dr_builder);
+						su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173._Entity, dr, _dr_builder);
 						// Same selection as for visits. A diagnostics result found later with a
 						// later DATE_OUT replaces a visit as the closing line, and doktor_visit
 						// then stays as it was.
@@ -215,7 +215,7 @@ namespace AKUZ.Server
 						// An earlier-done service with no visit or result is billed from the
 						// link's own performer data. A Visited link without either gets no line.
 						if (etl.Status.Value == (int)MedicalBunchService.Status.VisitedEarlier)
-							su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173.entityName, etl, _etl_builder);
+							su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173._Entity, etl, _etl_builder);
 						else
 						{
 							errBilder.AppendLine("Медицинская услуга не проведена.");
@@ -229,7 +229,7 @@ namespace AKUZ.Server
 				// DATE_OUT.
 				if (su == null)
 				{
-					su = (SCHET_USL_173)s_sluch.Apartment.GetInstance(SCHET_USL_173.entityName, true);
+					su = (SCHET_USL_173)s_sluch.Apartment.GetInstance(SCHET_USL_173._Entity, true);
 					sluch.SchetUsls.Add(su);
 
 					su.LPU.Value = sluch.LPU.Value;
@@ -532,7 +532,7 @@ namespace AKUZ.Server
 
 		public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
 		{
-			SCHET_SLUCH slz = (SCHET_SLUCH)sz.Apartment.GetInstance(SCHET_SLUCH_173.entityName, true);
+			SCHET_SLUCH slz = (SCHET_SLUCH)sz.Apartment.GetInstance(SCHET_SLUCH_173._Entity, true);
 			sz.SchetSluchs.Add(slz);
 			return slz;
 		}

@@ -142,7 +142,7 @@ namespace AKUZ.Server
             this.code_usl_profilDict = new Dictionary<string, CODE_USL_PROFIL>();
             // The query is marked Cacheable and loads only the code, profile and speciality
             // columns. Those are the only fields read from these records.
-            Query q = new Query(CODE_USL_PROFIL.EntityName) { Cacheable = true,
+            Query q = new Query(CODE_USL_PROFIL._Entity) { Cacheable = true,
                                                               ReturnAttributes = new PathsCollection()
                                                                                                     {
                                                                                                         CODE_USL_PROFIL.siaCODE_USL,
@@ -203,10 +203,10 @@ namespace AKUZ.Server
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipRslt));
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipIshod));
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sichVisitLocation));
-                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, new StepAs(DOCTOR_INSPECTION.EntityName), DOCTOR_INSPECTION.siaNumber));
-                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, new StepAs(DOCTOR_INSPECTION_RE.EntityName), DOCTOR_INSPECTION_RE.sipDoctorInspection, DOCTOR_INSPECTION.siaNumber));
+                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, new StepAs(DOCTOR_INSPECTION._Entity), DOCTOR_INSPECTION.siaNumber));
+                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, new StepAs(DOCTOR_INSPECTION_RE._Entity), DOCTOR_INSPECTION_RE.sipDoctorInspection, DOCTOR_INSPECTION.siaNumber));
 
-                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION.EntityName), OUTCOM_OF_INSPECTION.sichHealthGroup));
+                pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION._Entity), OUTCOM_OF_INSPECTION.sichHealthGroup));
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sipSicknessMode));
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, ACCOMPANYING_DISEASES.sichTypeDisease));
                 pc.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, OUTCOME_OF_INSPECTION.siaMKBCode));
@@ -276,7 +276,7 @@ namespace AKUZ.Server
                 _dv_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit)));
                 // The StepAs narrows the bunched service to DIAGNOSTICS_RESULTS, so that builder's
                 // typed paths resolve.
-                _dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.EntityName))));
+                _dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity))));
                 _etl_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks)));
                 return pc;
             }
@@ -868,7 +868,7 @@ namespace AKUZ.Server
         /// <returns>Возвращает новый объект.</returns>
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_66 sluch = (SCHET_SLUCH_66)sz.Apartment.GetInstance(AKUZ.Entities.SCHET_SLUCH_66.EntityName, true);
+            SCHET_SLUCH_66 sluch = (SCHET_SLUCH_66)sz.Apartment.GetInstance(AKUZ.Entities.SCHET_SLUCH_66._Entity, true);
             sz.SchetSluchs.Add(sluch);
             return sluch;
         }

@@ -165,7 +165,7 @@ namespace AKUZ.Server
                     PROCEDURE_TREATMENT_RECORD ptr = etl.cProcedure;
                     if (dv != null)
                     {
-                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95.ClassAliasName, dv, this._dv_builder);
+                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, dv, this._dv_builder);
 
                         // The key service is the one whose code equals the case CODE_MES1. If
                         // several match, the one with the latest DATE_OUT wins, and ties keep the
@@ -179,7 +179,7 @@ namespace AKUZ.Server
                     }
                     else if (dr != null)
                     {
-                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95.ClassAliasName, dr, this._dr_builder);
+                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, dr, this._dr_builder);
 
                         if (codeUsl1_1 == s.CODE_MES1.Value && (luch == null || luch.DATE_OUT.Value < uslu.DATE_OUT.Value))
                         {
@@ -197,7 +197,7 @@ namespace AKUZ.Server
                     }
                     else if (ptr != null)
                     {
-                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95.ClassAliasName, ptr, this._ptr_builder);
+                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, ptr, this._ptr_builder);
 
                         // A procedure can become the key service, but it sets neither dvStar nor
                         // drStar, so RSLT and ISHOD then stay unset and the "result not given"
@@ -209,7 +209,7 @@ namespace AKUZ.Server
                     }
                     else if (etl.Status.Value == (int)ObjectControlClass.ConductedElsewhere)
                     {
-                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95.ClassAliasName, etl, this._etl_builder);
+                        uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, etl, this._etl_builder);
                     }
                     else
                     {
@@ -223,7 +223,7 @@ namespace AKUZ.Server
                 // continue. So a bare service line is created by hand.
                 if (uslu == null)
                 {
-                    uslu = (SCHET_USL_95)s.Apartment.GetInstance(SCHET_USL_95.ClassAliasName);
+                    uslu = (SCHET_USL_95)s.Apartment.GetInstance(SCHET_USL_95._Entity);
                     sluch.SchetUsls.Add(uslu);
                     uslu.LPU.Value = sluch.LPU.Value;
 
@@ -573,7 +573,7 @@ namespace AKUZ.Server
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
             // The new case is attached to the record here, so callers must not add it again.
-            SCHET_SLUCH_95 ss = (SCHET_SLUCH_95)sz.Apartment.GetInstance(SCHET_SLUCH_95.ClassAliasName);
+            SCHET_SLUCH_95 ss = (SCHET_SLUCH_95)sz.Apartment.GetInstance(SCHET_SLUCH_95._Entity);
             sz.SchetSluchs.Add(ss);
             return ss;
         }

@@ -449,7 +449,7 @@ namespace AKUZ.Server
         /// </summary>
         private DIAGNOSTICS_RESULTS GetLastDiagnosticsResutsOfPatientFilteredByFgCodes(Guid patientId)
         {
-            Query q = new Query(DIAGNOSTICS_RESULTS.EntityName);
+            Query q = new Query(DIAGNOSTICS_RESULTS._Entity);
             q.Condition = new Criteria(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceCard + AMBULANCE_CARD.sipPatient + PATIENT.siaPatientID, new ConstOperand(patientId)));
             q.Condition.Add(_fgMedicalServiceCodesCriterion);
             q.ReturnAttributes = _drRequiredAttributes;
@@ -569,7 +569,7 @@ namespace AKUZ.Server
             paths.Add(new Path(AMBULANCE_CARD.sicVaccinationCancels + VACCINATION_CANCEL.sicVaccinationLinkVtypes + VACCINATION_LINK_VTYPE.sipVaccineType + VACCINE_TYPE.siaName));
             paths.Add(new Path(AMBULANCE_CARD.sicVaccinationCancels + VACCINATION_CANCEL.sicVaccinationLinkVtypes + VACCINATION_LINK.siaPlannedVaccinationDate));
 
-            Query q = new Query(AMBULANCE_CARD.EntityName, criteria);
+            Query q = new Query(AMBULANCE_CARD._Entity, criteria);
             q.ReturnAttributes = paths;
             QueryResult qr = q.Run();
 

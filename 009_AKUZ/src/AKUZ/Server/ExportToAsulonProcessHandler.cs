@@ -36,7 +36,7 @@ namespace AKUZ.Server
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> ret = base.GetProcessKeys();
-            ret.Add(new ProcessKey("AsulonExportProcess", LPU_MAIN.ObjectName));
+            ret.Add(new ProcessKey("AsulonExportProcess", LPU_MAIN._Entity));
             return ret;
         }
 
@@ -510,7 +510,7 @@ namespace AKUZ.Server
                 cr.Add(RECIPE_BASE.siaRecipeDate.Name, new LexemList(new ConstOperand(dateBegin), new ConstOperand(dateEnd)), CriterionOperator.Between);
                 cr.Add(RECIPE_BASE.siaDeleted.Name, new ConstOperand(false));
             }
-            Query eq = new Query(RECIPE.ObjectName, cr);
+            Query eq = new Query(RECIPE._Entity, cr);
             eq.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Name + "." + EVENT_BASE.sipAmbulanceCard.Name + "." + AMBULANCE_CARD.sipPatient.Name + "." + PATIENT.sipSNILS.Name + "." + SNILS.siaSnils.Name);
             eq.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Name + "." + EVENT_BASE.sipAmbulanceCard.Name + "." + AMBULANCE_CARD.sipPatient.Name + "." + PATIENT.sicPatientBenefitss.Name + "." + PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.sipBenefitViews.Name + "." + ENUMS.siaCode.Name);
             eq.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Name + "." + EVENT_BASE.sipAmbulanceCard.Name + "." + AMBULANCE_CARD.sipPatient.Name + "." + PATIENT.sicPatientBenefitss.Name + "." + PATIENT_BENEFITS.sipBenefits.Name + "." + BENEFITS.siaBenefitCode.Name);
@@ -535,11 +535,11 @@ namespace AKUZ.Server
             eq.ReturnAttributes.Add(RECIPE_BASE.siaMKBCode.Name);
             eq.ReturnAttributes.Add(RECIPE_BASE.siaDeleted.Name);
             
-            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_REGIONAL.ObjectName), RECIPE_REGIONAL.sipMnn, MNN.siaCode }));
-            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_REGIONAL.ObjectName), RECIPE_REGIONAL.sipTrn, TRN.siaCode }));
+            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_REGIONAL._Entity), RECIPE_REGIONAL.sipMnn, MNN.siaCode }));
+            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_REGIONAL._Entity), RECIPE_REGIONAL.sipTrn, TRN.siaCode }));
 
-            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_FEDERAL.ObjectName), RECIPE_FEDERAL.sipMnn, MNN.siaCode }));
-            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_FEDERAL.ObjectName), RECIPE_FEDERAL.sipTrn, TRN.siaCode }));
+            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_FEDERAL._Entity), RECIPE_FEDERAL.sipMnn, MNN.siaCode }));
+            eq.ReturnAttributes.Add(new LexemPath(new ILexem[] { new StepAs(RECIPE_FEDERAL._Entity), RECIPE_FEDERAL.sipTrn, TRN.siaCode }));
 
             eq.ReturnAttributes.Add(RECIPE.sipMedicationForms.Name + "." + MEDICATION_FORMS.siaCode.Name);
             eq.ReturnAttributes.Add(RECIPE.siaDose.Name);

@@ -31,7 +31,7 @@ namespace AKUZ.Server
 
             Query query = new Query();
             query.Condition = criterion;
-            query.EntityName = RESOURCE.CLASS;
+            query.EntityName = RESOURCE._Entity;
             query.ReturnAttributes.Add(new Path(RESOURCE.siaResourceID));
             query.ReturnAttributes.Add(new Path(RESOURCE.sichDatamartPermission));
             query.ReturnAttributes.Add(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID));
@@ -42,14 +42,14 @@ namespace AKUZ.Server
             // The StepAs paths load attributes that exist only on the POST or ROOM subclass. Rows
             // of the other subclass have no value for them, so the loop below picks the mapping by
             // the runtime type.
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.CLASS), POST.sipWorker, WORKER.siaSnils));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.CLASS), POST.sipWorker, WORKER.siaLastName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.CLASS), POST.sipWorker, WORKER.siaFirstName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.CLASS), POST.sipWorker, WORKER.siaFatherName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.CLASS), POST.sipEhrRusLS9R0Q4VR4, EHR_RUS_LS9R0Q4VR4.siaIdEHR));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipEhrRusLS9R0Q4VR4, EHR_RUS_LS9R0Q4VR4.siaIdEHR));
 
-            query.ReturnAttributes.Add(new Path(new StepAs(ROOM.CLASS), ROOM.siaCode));
-            query.ReturnAttributes.Add(new Path(new StepAs(ROOM.CLASS), ROOM.siaName));
+            query.ReturnAttributes.Add(new Path(new StepAs(ROOM._Entity), ROOM.siaCode));
+            query.ReturnAttributes.Add(new Path(new StepAs(ROOM._Entity), ROOM.siaName));
 
             // Offset/Top paging needs a stable, unique order. Without sorting by ID, consecutive
             // pages could repeat or skip rows.
@@ -89,7 +89,7 @@ namespace AKUZ.Server
                             .Replace(" ", "");
                         dm_res.firstname = p.Worker.FirstName.Value;
                         dm_res.lastname = p.Worker.LastName.Value;
-                        dm_res.middlename = res.GetAttributeAsString(new Path(new StepAs(POST.CLASS), POST.sipWorker, WORKER.siaFatherName));
+                        dm_res.middlename = res.GetAttributeAsString(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
                     }
                     else
                     {
@@ -122,18 +122,18 @@ namespace AKUZ.Server
             Criteria criteria = new Criteria();
             // Because registration must be present, the loop can dereference p.Registration
             // directly.
-            criteria.Add(new Criterion(new Path(PATIENT.sipRegistration), new BaseObjectOperand(REGISTRATION.CLASS), true));
+            criteria.Add(new Criterion(new Path(PATIENT.sipRegistration), new BaseObjectOperand(REGISTRATION._Entity), true));
             // With Not set, this becomes "no child card matches". Removing it would export only
             // patients who have a recorded death.
             CriterionChildExists criterionChildExists = new CriterionChildExists();
             criterionChildExists.Not = true;
             criterionChildExists.Path = new Path(PATIENT.sicAmbulanceCards);
-            criterionChildExists.EntityName = AMBULANCE_CARD.CLASS;
-            criterionChildExists.Condition = new Criterion(new Path(AMBULANCE_CARD.silDeathInfo), new BaseObjectOperand(DEATH_INFO.CLASS), true);
+            criterionChildExists.EntityName = AMBULANCE_CARD._Entity;
+            criterionChildExists.Condition = new Criterion(new Path(AMBULANCE_CARD.silDeathInfo), new BaseObjectOperand(DEATH_INFO._Entity), true);
             criteria.Add(criterionChildExists);
 
             Query query = new Query();
-            query.EntityName = PATIENT.CLASS;
+            query.EntityName = PATIENT._Entity;
             query.Condition = criteria;
             query.ReturnAttributes.Add(new Path(PATIENT.sipRegistration, REGISTRATION.siaRegistrationID));
             query.ReturnAttributes.Add(new Path(PATIENT.sipAmbulanceCard));
@@ -233,14 +233,14 @@ namespace AKUZ.Server
                 ),
                 CriterionOperator.GreaterThenOrEqual);
             query.Condition = criterion;
-            query.EntityName = ENTRY_AMBULANCE.CLASS;
+            query.EntityName = ENTRY_AMBULANCE._Entity;
             query.ReturnAttributes.Add(new Path(ENTRY_BASE.siaEntryDate));
             query.ReturnAttributes.Add(new Path(ENTRY_BASE.silTicket));
             query.ReturnAttributes.Add(new Path(ENTRY_BASE.sichEntryKind));
             query.ReturnAttributes.Add(new Path(ENTRY_BASE.sichEntryPlace));
             query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord));
             query.ReturnAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient));
-            query.ReturnAttributes.Add(new Path(new StepAs(ENTRY_TO_MEDSERVICE.CLASS), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode));
+            query.ReturnAttributes.Add(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode));
             // The order is by the base entry ID, which is also the exported record id.
             query.AddLexemToOrderBy(new Path(ENTRY_BASE.siaEntryBaseID));
             query.Top = top;
@@ -364,7 +364,7 @@ namespace AKUZ.Server
                 ),
                 CriterionOperator.GreaterThenOrEqual));
             Query query = new Query();
-            query.EntityName = TICKET.CLASS;
+            query.EntityName = TICKET._Entity;
             query.Condition = criteria;
             query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase));
             query.ReturnAttributes.Add(new Path(TICKET.siaTicketTime));

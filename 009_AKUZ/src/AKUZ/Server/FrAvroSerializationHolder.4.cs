@@ -53,7 +53,7 @@ namespace AKUZ.Server
             rightCriteria.Add(internalCriteria);
 
             Query query = new Query();
-            query.EntityName = RESOURCE_SERVICE.entityName;
+            query.EntityName = RESOURCE_SERVICE._Entity;
             query.Condition = rightCriteria;
             query.ReturnAttributes.Add(new Path(RESOURCE_SERVICE.sipResource));
             query.ReturnAttributes.Add(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode));
@@ -121,7 +121,7 @@ namespace AKUZ.Server
 
 
             Query QueryBranchVaccineDictLink = new Query();
-            QueryBranchVaccineDictLink.EntityName = RESOURCE_SERVICE.entityName;
+            QueryBranchVaccineDictLink.EntityName = RESOURCE_SERVICE._Entity;
             QueryBranchVaccineDictLink.ReturnAttributes.Add(RESOURCE_SERVICE.sipResource);
             QueryBranchVaccineDictLink.ReturnAttributes.Add(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sicBranchVaccineDictLinks, BRANCH_VACCINE_DICT_LINK.siaDateBegin));
             QueryBranchVaccineDictLink.ReturnAttributes.Add(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sicBranchVaccineDictLinks, BRANCH_VACCINE_DICT_LINK.siaDateEnd));

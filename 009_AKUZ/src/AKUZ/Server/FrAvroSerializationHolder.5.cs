@@ -61,14 +61,14 @@ namespace AKUZ.Server
 				new Path(BaseObject.SSObjectTypeID),
 				new ConstOperand(new[]
 				{
-					BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME).Index,
-					BaseObject.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME).Index
+					BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS._Entity).Index,
+					BaseObject.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION._Entity).Index
 				}),
 				CriterionOperator.In));
 
 			var query = new Query();
 			query.Condition = symBlockCrit;
-			query.EntityName = ROUTE_RECORD.FULL_ENTITY_NAME;
+			query.EntityName = ROUTE_RECORD._Entity;
 
 			query.ReturnAttributes.Add(AMBULANCE_CARD_RECORD.siaPostingDate);
 			query.ReturnAttributes.Add(PRESCRIPTION_RECORD.siaRouteDate);
@@ -93,30 +93,30 @@ namespace AKUZ.Server
 
 			query.ReturnAttributes.Add(new Path(ROUTE_RECORD.sipTo_Branch, BRANCH.siaLpuID));
 
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.siaNumber));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaIdEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaNameEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR_RUS_5P7QT9V2NB.siaCodeEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR_RUS_5P7QT9V2NB.siaNameEHR));
 
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.siaNumber));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.sipEhrRusLs9r0q4vr4, EHR_RUS_LS9R0Q4VR4.siaIdEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.sipEhrRusUk23amlfl7, EHR_RUS_UK23AMLFL7.siaNameEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaIdEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaNameEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipMedicalService, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR_RUS_5P7QT9V2NB.siaNameEHR));
-			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.FULL_ENTITY_NAME),
+			query.ReturnAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				ROUTE_TO_DOCTOR_INSPECTION.sipMedicalService, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR_RUS_5P7QT9V2NB.siaCodeEHR));
 
 			// Paging by Offset/Top needs a fixed order. Without it, pages could repeat or skip
@@ -252,13 +252,13 @@ namespace AKUZ.Server
 			// some bit is shared.
 			var condition = new MathOperator() {Sign = "&"};
 			condition.Operand1 = new Path(MEDICAL_RECORD.sipPost, RESOURCE.sichPermission);
-			condition.Operand2 = new ChoiceOperand(16, POST.FULL_ENTITY_NAME, "Permission");
+			condition.Operand2 = new ChoiceOperand(16, POST._Entity, "Permission");
 
 			var crit = new Criterion(condition, new ChoiceOperand(16,
-				POST.FULL_ENTITY_NAME, "Permission"));
+				POST._Entity, "Permission"));
 
 			var query = new Query();
-			query.EntityName = DISPANSERISATION_INIT.FULL_ENTITY_NAME;
+			query.EntityName = DISPANSERISATION_INIT._Entity;
 			query.Condition = crit;
 
 			query.ReturnAttributes.Add(new Path(DISPANSERISATION_INIT.siaMkb));
@@ -354,14 +354,14 @@ namespace AKUZ.Server
 				{
 					Sign = "&",
 					Operand1 = new Path(WORKER_HOLIDAY.sipResource, RESOURCE.sichPermission),
-					Operand2 = new ChoiceOperand(16, RESOURCE.FULL_ENTITY_NAME,
+					Operand2 = new ChoiceOperand(16, RESOURCE._Entity,
 						"Permission")
 				},
-				new ChoiceOperand(16, RESOURCE.FULL_ENTITY_NAME, "Permission")));
+				new ChoiceOperand(16, RESOURCE._Entity, "Permission")));
 
 			var query = new Query();
 			query.Condition = condition;
-			query.EntityName = WORKER_HOLIDAY.FULL_ENTITY_NAME;
+			query.EntityName = WORKER_HOLIDAY._Entity;
 
 			query.ReturnAttributes.Add(new Path(WORKER_HOLIDAY.siaIntID));
 			query.ReturnAttributes.Add(new Path(WORKER_HOLIDAY.sipResource, RESOURCE.siaResourceID));

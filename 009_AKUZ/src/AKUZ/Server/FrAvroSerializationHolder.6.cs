@@ -74,14 +74,14 @@ namespace AKUZ.Server
                 {
                     Sign = "&",
                     Operand1 = new Path(RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE.ENTITY_NAME, "Permission")
+                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2, RESOURCE.ENTITY_NAME, "Permission")));
+                new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")));
 
             // Resources whose speciality has no linked profile entry are excluded; the loop below
             // reads IdEHR and NameEHR through that link for every row.
             conditionProfileReses.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.sipEhrRusBo2nf8pt7n),
-                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N.ENTITY_NAME), isNull: true));
+                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), isNull: true));
 
             #endregion
 
@@ -89,7 +89,7 @@ namespace AKUZ.Server
 
             Query queryProfileReses = new Query
             {
-                EntityName = RESOURCE.ENTITY_NAME
+                EntityName = RESOURCE._Entity
             };
 
             queryProfileReses.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.sipEhrRusBo2nf8pt7n, EHR_RUS_BO2NF8PT7N.siaIdEHR));
@@ -150,9 +150,9 @@ namespace AKUZ.Server
                 {
                     Sign = "&",
                     Operand1 = new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2128, RESOURCE.ENTITY_NAME, "Permission")
+                    Operand2 = new ChoiceOperand(Permission.HAS_PART2128, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2128, RESOURCE.ENTITY_NAME, "Permission")));
+                new ChoiceOperand(Permission.HAS_PART2128, RESOURCE._Entity, "Permission")));
 
             conditionInfSer.Add(new Criterion(
                 new MathOperator()
@@ -160,19 +160,19 @@ namespace AKUZ.Server
                     Sign = "&",
                     Operand1 = new Path(RESOURCE_SERVICE.sipResource,
                         RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE.ENTITY_NAME, "Permission")
+                    Operand2 = new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")
                 },
-                new ChoiceOperand(Permission.HAS_PART2, RESOURCE.ENTITY_NAME, "Permission")));
+                new ChoiceOperand(Permission.HAS_PART2, RESOURCE._Entity, "Permission")));
 
             // Only resource services whose own permission equals AVAILABLE are taken.
             conditionInfSer.Add(new Criterion(
                 new Path(RESOURCE_SERVICE.sichPermission),
-                new ChoiceOperand(AKUZ.Entities.ResourceServicePermission.AVAILABLE, RESOURCE_SERVICE.ENTITY_NAME, "Permission")));
+                new ChoiceOperand(AKUZ.Entities.ResourceServicePermission.AVAILABLE, RESOURCE_SERVICE._Entity, "Permission")));
 
             // Services with no linked profile entry are excluded, since the id and profile fields
             // below are read through that link.
             conditionInfSer.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n),
-                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N.ENTITY_NAME), isNull: true));
+                new BaseObjectOperand(EHR_RUS_BO2NF8PT7N._Entity), isNull: true));
 
             #endregion
 
@@ -182,7 +182,7 @@ namespace AKUZ.Server
             // replaced, including condition, order and paging.
             queryProfileReses = new Query
             {
-                EntityName = RESOURCE_SERVICE.ENTITY_NAME
+                EntityName = RESOURCE_SERVICE._Entity
             };
 
             queryProfileReses.ReturnAttributes.Add(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.sichPermission));
@@ -464,7 +464,7 @@ namespace AKUZ.Server
             // id order.
             PriteTra.Expression.Query query = new PriteTra.Expression.Query();
 
-            query.EntityName = AKUZ.Entities.DOCTOR_VISIT.ENTITY_NAME;
+            query.EntityName = AKUZ.Entities.DOCTOR_VISIT._Entity;
 
             query.ReturnAttributes.Add(new Path(VISIT.siaVisitID));
             query.ReturnAttributes.Add(new Path(VISIT.sipPost, RESOURCE.siaResourceID));

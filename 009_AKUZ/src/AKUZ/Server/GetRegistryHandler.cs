@@ -262,18 +262,18 @@ namespace AKUZ.Server {
                 }
             }
             // Запрос расписания
-            Query query = new Query(WORK_SCHEDULE.EntityName);
+            Query query = new Query(WORK_SCHEDULE._Entity);
             // Read uncommitted: the schedule may include changes that are not committed yet. The
             // registry is a read-only listing.
             query.IsolationLevel = IsolationLevel.ReadUncommitted;
             PathsCollection returnAttr = new PathsCollection();
             returnAttr.Add(WORK_SCHEDULE.siaDateBegin);
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), PriteTra.Common.BaseObject.SSDisplayName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), PriteTra.Common.BaseObject.SSDisplayName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFIO));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), PriteTra.Common.BaseObject.SSDisplayName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), PriteTra.Common.BaseObject.SSDisplayName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
             returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode));
             returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.siaName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaName));
             returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.siaName));
             returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.siaAdress));
             returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.siaProfile));
@@ -287,14 +287,14 @@ namespace AKUZ.Server {
                 returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices, RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode));
                 returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices, RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaName));
             }
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFirstName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaLastName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFatherName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.siaCode));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.sipPost, POST.sipWorker, WORKER.siaFirstName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.sipPost, POST.sipWorker, WORKER.siaLastName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.sipPost, POST.sipWorker, WORKER.siaFatherName));
-            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.siaCode));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.siaCode));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.sipPost, POST.sipWorker, WORKER.siaFirstName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.sipPost, POST.sipWorker, WORKER.siaLastName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.sipPost, POST.sipWorker, WORKER.siaFatherName));
+            returnAttr.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaCode));
             query.ReturnAttributes = returnAttr;
             Criteria criteria = new Criteria();
             // Keeps only active divisions, and branches that are either not removed or removed on
@@ -328,7 +328,7 @@ namespace AKUZ.Server {
                             throw new ArgumentException("Параметр MedicalServiceID должен быть Guid.");
                         }
                         var c = new CriterionChildExists {
-                            EntityName = RESOURCE_SERVICE.EntityName,
+                            EntityName = RESOURCE_SERVICE._Entity,
                             Path = new Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices),
                             Condition = new Criterion(RESOURCE_SERVICE.sipMedicalService, new ConstOperand(medServID))
                         };
@@ -339,7 +339,7 @@ namespace AKUZ.Server {
                             throw new ArgumentException("Параметр PointId должен быть Guid.");
                         }
                         var c = new CriterionChildExists {
-                            EntityName = RESOURCE_EXCHANGE_POINT_LINK.EntityName,
+                            EntityName = RESOURCE_EXCHANGE_POINT_LINK._Entity,
                             Path = new Path(WORK_SCHEDULE.sipResource, RESOURCE.sicResourceExchangePointLinks),
                             Condition = new Criterion(RESOURCE_EXCHANGE_POINT_LINK.sipPointExchangeClinicaldocument, new ConstOperand(pointId))
                         };
@@ -357,11 +357,11 @@ namespace AKUZ.Server {
             // is kept only when at least one ticket of that type exists under its items. The work
             // schedule is correlated through OwnerQueryLevel = 1.
             var ticketEntity = regData.IsDispanserisation
-                ? DISPANSERISATION_TICKET.EntityName
-                : (regData.IsTeleconsultation ? TELECONSULTATION_TICKET.EntityName : null);
+                ? DISPANSERISATION_TICKET._Entity
+                : (regData.IsTeleconsultation ? TELECONSULTATION_TICKET._Entity : null);
             if (ticketEntity != null) {
                 criteria.Add(new CriterionExists {
-                    EntityName = TICKET.EntityName,
+                    EntityName = TICKET._Entity,
                     Condition = new Criteria {
                         new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(PriteTra.Common.BaseObject.GetObjectDescription(ticketEntity).Index)),
                         new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule), new Path(WORK_SCHEDULE.siaWorkScheduleID) { OwnerQueryLevel = 1 })
@@ -588,7 +588,7 @@ namespace AKUZ.Server {
             if (postStatesResult.Count == 0) {
                 return null;
             }
-            registry = (REGISTRY)REGISTRY.GetInstance(REGISTRY.EntityName, Guid.NewGuid().ToString());
+            registry = (REGISTRY)REGISTRY.GetInstance(REGISTRY._Entity, Guid.NewGuid().ToString());
             registry.LpuCode.Value = regData.LpuCode;
             registry.BranchCode.Value = regData.BranchCode;
             registry.LpuName.Value = regData.LpuName;
@@ -604,7 +604,7 @@ namespace AKUZ.Server {
             if (regData.EntryRoute == RegistryData.RouteType.ByTreatment) {
                 // Checks the permission bits: the ZapVApp bit must be set in the resource
                 // permission. This applies only to the ByTreatment route.
-                criteria2.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand((int)Permission.ZapVApp, RESOURCE.EntityName, "Permission") }, new ChoiceOperand((int)Permission.ZapVApp, RESOURCE.EntityName, "Permission")));
+                criteria2.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand((int)Permission.ZapVApp, RESOURCE._Entity, "Permission") }, new ChoiceOperand((int)Permission.ZapVApp, RESOURCE._Entity, "Permission")));
             }
             criteria2.Add(new Criterion(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaCode), new ConstOperand(regData.LpuCode)));
             if (!string.IsNullOrEmpty(regData.BranchCode))
@@ -613,17 +613,17 @@ namespace AKUZ.Server {
             // window's Monday, so the schedule range is separate from the position window.
             criteria2.Add(new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(currentDate.AddDays(-7)), CriterionOperator.Greater));
 
-            query = new Query(WORK_SCHEDULE.EntityName, criteria2) {
+            query = new Query(WORK_SCHEDULE._Entity, criteria2) {
                 IsolationLevel = IsolationLevel.ReadUncommitted
             };
             PathsCollection returnAttr2 = new PathsCollection();
             returnAttr2.Add(WORK_SCHEDULE.siaDateBegin);
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), PriteTra.Common.BaseObject.SSDisplayName));
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.siaName));
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM.EntityName), ROOM.siaCode));
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), PriteTra.Common.BaseObject.SSDisplayName));
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.sipWorker, WORKER.siaFIO));
-            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST.EntityName), POST.siaCode));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), PriteTra.Common.BaseObject.SSDisplayName));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaName));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(ROOM._Entity), ROOM.siaCode));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), PriteTra.Common.BaseObject.SSDisplayName));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+            returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, new StepAs(POST._Entity), POST.siaCode));
             returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaName));
             returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.siaName));
             returnAttr2.Add(new Path(WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaName));
@@ -704,7 +704,7 @@ namespace AKUZ.Server {
             DateTime currentDate = LocalConfiguration.GetDateTime().Date;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), 
-                new BaseObjectOperand(RESOURCE.EntityName, resourceID)));
+                new BaseObjectOperand(RESOURCE._Entity, resourceID)));
             criteria.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.siaDateBegin),
                 new ConstOperand(currentDate.AddDays(-7)), CriterionOperator.Greater));
             // For teleconsultation, only items that hold at least one ticket of that type
@@ -712,11 +712,11 @@ namespace AKUZ.Server {
             if (ticketType == (int)TicketType.TeleconsultationTicket) {
                 criteria.Add(new CriterionChildExists {
                     Path = new Path(WORK_SCHEDULE_ITEM.sicTickets),
-                    EntityName = TICKET.EntityName,
-                    Condition = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(TELECONSULTATION_TICKET.EntityName), CriterionOperator.InHierarchy)
+                    EntityName = TICKET._Entity,
+                    Condition = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(TELECONSULTATION_TICKET._Entity), CriterionOperator.InHierarchy)
                 });
             }
-            Query query = new Query(WORK_SCHEDULE_ITEM.EntityName, criteria) { IsolationLevel = IsolationLevel.ReadUncommitted };
+            Query query = new Query(WORK_SCHEDULE_ITEM._Entity, criteria) { IsolationLevel = IsolationLevel.ReadUncommitted };
             query.ReturnAttributes.Add(WORK_SCHEDULE_ITEM.siaWorkDate);
             query.ReturnAttributes.Add(WORK_SCHEDULE_ITEM.siaSurgery);
             query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaCode));
@@ -728,7 +728,7 @@ namespace AKUZ.Server {
             query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sicTickets, TICKET.sichTicketType));
             query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sicTickets, TICKET.sichCategory));
             query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sicTickets, TICKET.sipEntryBase, PriteTra.Common.BaseObject.SSDisplayName));
-            query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sicTickets, TICKET.sipEntryBase,   new StepAs(ENTRY_AMBULANCE.EntityName),
+            query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sicTickets, TICKET.sipEntryBase,   new StepAs(ENTRY_AMBULANCE._Entity),
                 ENTRY_AMBULANCE.silWaitingList, WAITING_LIST.sichStatus));
             query.ReturnAttributes.Add(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.siaDateBegin));
             QueryResult result = query.Run();
@@ -800,28 +800,28 @@ namespace AKUZ.Server {
         /// </summary>
         private DataObject GetWorkScheduleItemTickets(Guid workScheduleItemID, bool withSecondaryTickets, int entryPlace) {
             Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(TICKET.sipWorkScheduleItem, new BaseObjectOperand(WORK_SCHEDULE_ITEM.EntityName, workScheduleItemID)));
+            criteria.Add(new Criterion(TICKET.sipWorkScheduleItem, new BaseObjectOperand(WORK_SCHEDULE_ITEM._Entity, workScheduleItemID)));
             if (!withSecondaryTickets) {
                 // The trailing true argument is shown only on this criterion. It makes the test
                 // exclude SECONDARY_TICKET and its subtypes when secondary tickets are not
                 // requested.
-                criteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(SECONDARY_TICKET.EntityName), CriterionOperator.InHierarchy, true));
+                criteria.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand(SECONDARY_TICKET._Entity), CriterionOperator.InHierarchy, true));
             }
             CriterionExists existsCriterion = ErWebServiceManager.GetScheduleTimeCondition(
                 RemoteLPUProcessHandler.BitEntryPlace[entryPlace]);
             criteria.Add(existsCriterion);
-            Query query = new Query(TICKET.EntityName, criteria) { IsolationLevel = IsolationLevel.ReadUncommitted };
+            Query query = new Query(TICKET._Entity, criteria) { IsolationLevel = IsolationLevel.ReadUncommitted };
             query.ReturnAttributes.Add(TICKET.siaNumber);
             query.ReturnAttributes.Add(TICKET.siaTicketTime);
             query.ReturnAttributes.Add(TICKET.sichTicketType);
             query.ReturnAttributes.Add(TICKET.sichCategory);
             query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, PriteTra.Common.BaseObject.SSDisplayName));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE.EntityName), ENTRY_TO_MEDSERVICE.sipMedicalService, PriteTra.Common.BaseObject.SSDisplayName));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE.EntityName), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE.EntityName), ENTRY_TO_MEDSERVICE.sipEventService, EVENT_SERVICE.siaAnalisisTemplate));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE.EntityName), ENTRY_TO_MEDSERVICE.sipEventService, EVENT_SERVICE.siaIsPaidService));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE.EntityName), ENTRY_AMBULANCE.siacPatientFullFIO));
-            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE.EntityName), ENTRY_AMBULANCE.silWaitingList, WAITING_LIST.sichStatus));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, PriteTra.Common.BaseObject.SSDisplayName));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService, EVENT_SERVICE.siaAnalisisTemplate));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService, EVENT_SERVICE.siaIsPaidService));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE._Entity), ENTRY_AMBULANCE.siacPatientFullFIO));
+            query.ReturnAttributes.Add(new Path(TICKET.sipEntryBase, new StepAs(ENTRY_AMBULANCE._Entity), ENTRY_AMBULANCE.silWaitingList, WAITING_LIST.sichStatus));
             QueryResult result = query.Run();
             result.Sort(new LexemList(TICKET.siaTicketTime));
             DataObject wsi = DataObject.GetNewInstance("WSItem");
@@ -852,7 +852,7 @@ namespace AKUZ.Server {
                     }
                     // The match uses the exact data name rather than "is", so subclasses of
                     // ENTRY_TO_MEDSERVICE are not handled here.
-                    if (ticket.EntryBase.DataName == ENTRY_TO_MEDSERVICE.EntityName) {
+                    if (ticket.EntryBase.DataName == ENTRY_TO_MEDSERVICE._Entity) {
                         var entryToMedservice = (ENTRY_TO_MEDSERVICE)ticket.EntryBase;
 
                         ticketData.SetString("MedServID", entryToMedservice.MedicalService.MedicalServiceID.Value.ToString());
@@ -868,7 +868,7 @@ namespace AKUZ.Server {
                                     // event's analysis template, one name per line. The service
                                     // that was booked is excluded by name.
                                     List<string> codes = ANALYSIS_TEMPLATE.GetCodes(DataObject.Deserialize(at, default(DataObject.XmlVersion)), "icms", true);
-                                    Query q = new Query(MEDICAL_SERVICE.EntityName) { IsolationLevel = IsolationLevel.ReadUncommitted };
+                                    Query q = new Query(MEDICAL_SERVICE._Entity) { IsolationLevel = IsolationLevel.ReadUncommitted };
                                     Criteria criteria2 = new Criteria();
                                     criteria2.Add(new Criterion(new Path(MEDICAL_SERVICE.sipPerformerLpu),
                                         new BaseObjectOperand(LocalConfiguration.LpuMain)));

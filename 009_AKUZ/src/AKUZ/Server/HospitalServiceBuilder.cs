@@ -19,7 +19,7 @@ namespace AKUZ.Server
 
         public string Entity
         {
-            get { return HOSPITAL_SERVICE.ClassName; }
+            get { return HOSPITAL_SERVICE._Entity; }
         }
 
         public Path EventPath
@@ -50,7 +50,7 @@ namespace AKUZ.Server
                 pc.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
                 pc.Add(new Path(HOSPITAL_RECORD.sipDivision, DIVISION.sipDivisionType));
                 pc.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.siaMedCardNumber));
-                pc.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, new StepAs(CHILD_REGISTRATION.ClassName), CHILD_REGISTRATION.sichChildNumber));
+                pc.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber));
                 pc.Add(new Path(HOSPITAL_RECORD.siaMKBCode));
 
                 return pc;

@@ -44,7 +44,7 @@ namespace AKUZ.Server
 				// found by code on later runs.
 				POST post;
 				Query q = new Query(
-					POST.ClassName,
+					POST._Entity,
 					new Criterion(POST.siaCode, new ConstOperand("000"))
 					);
 				QueryResult postResult = q.Run();
@@ -53,11 +53,11 @@ namespace AKUZ.Server
 					// Creating the fallback post takes the first post type with code "4001" and
 					// the first division. Both queries index [0], so an empty result throws before
 					// any patient is imported.
-					Query q4 = new Query(POST_TYPE.ClassName, new Criterion(POST_TYPE.siaCode, new ConstOperand("4001")));
-					Query q5 = new Query(DIVISION.ClassName);
+					Query q4 = new Query(POST_TYPE._Entity, new Criterion(POST_TYPE.siaCode, new ConstOperand("4001")));
+					Query q5 = new Query(DIVISION._Entity);
 					post = (POST)POST.GetInstance(true);
 
-					WORKER worker = (WORKER)post.Apartment.GetInstance(WORKER.ClassName, true);
+					WORKER worker = (WORKER)post.Apartment.GetInstance(WORKER._Entity, true);
 					worker.LastName.Value = "Неправльный";
 					worker.FirstName.Value = "Врач";
 					worker.IsRedundant.Value = false;
@@ -82,7 +82,7 @@ namespace AKUZ.Server
 					process.Abort("Не найден файл importstreets.csv в папке " + vpolFolder);
 
 				var streetLines = File.ReadAllLines(importStreetsFile);
-				var streetStore = BaseObjectStorage<Guid, STREET>.Create(STREET.siaStreetID, new PathsCollection(STREET.siaName), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STREET.ClassName));
+				var streetStore = BaseObjectStorage<Guid, STREET>.Create(STREET.siaStreetID, new PathsCollection(STREET.siaName), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STREET._Entity));
 				var streets = new System.Collections.Generic.SortedList<string, STREET>();
 				foreach (var line in streetLines)
 				{
@@ -98,17 +98,17 @@ namespace AKUZ.Server
 				}
 
 				process.SetProcesStatus(4, "Подготовка к импорту пациентов");
-				var lpuMains = BaseObjectStorage<string, LPU_MAIN>.Create(LPU_MAIN.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(LPU_MAIN.ClassName));
-				var socStatuss = BaseObjectStorage<string, SOCIAL_STATUS>.Create(SOCIAL_STATUS.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(SOCIAL_STATUS.ClassName));
-				var contengents = BaseObjectStorage<string, CONTINGENT>.Create(CONTINGENT.siaCode, new PathsCollection(CONTINGENT.siaCode), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CONTINGENT.ClassName));
-				var workplaces = BaseObjectStorage<string, WORKPLACE>.Create(WORKPLACE.siaCode, new PathsCollection(WORKPLACE.siaName), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(WORKPLACE.ClassName));
+				var lpuMains = BaseObjectStorage<string, LPU_MAIN>.Create(LPU_MAIN.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(LPU_MAIN._Entity));
+				var socStatuss = BaseObjectStorage<string, SOCIAL_STATUS>.Create(SOCIAL_STATUS.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(SOCIAL_STATUS._Entity));
+				var contengents = BaseObjectStorage<string, CONTINGENT>.Create(CONTINGENT.siaCode, new PathsCollection(CONTINGENT.siaCode), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CONTINGENT._Entity));
+				var workplaces = BaseObjectStorage<string, WORKPLACE>.Create(WORKPLACE.siaCode, new PathsCollection(WORKPLACE.siaName), ObjectDescriptionHelper.CurrentSet.GetObjectDescription(WORKPLACE._Entity));
 				Criteria crit = new Criteria();
 				crit.Add(new Criterion(STATE.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
 				// Sites are limited to the local polyclinic and exclude profile 99. Site numbers
 				// missing from this set are created while patients are imported and added back, so
 				// every number is created only once per run.
 				crit.Add(new Criterion(new Path(STATE.sichStateProfile), new ConstOperand(99), true));
-				var states = BaseObjectStorage<int, STATE>.Create(STATE.siaStateNumber, null, crit, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STATE.ClassName));
+				var states = BaseObjectStorage<int, STATE>.Create(STATE.siaStateNumber, null, crit, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STATE._Entity));
 				// Only companies with codes 51, 52 and 53 are matched by code. Any other company
 				// falls back to the company with code 99, and the source company name is kept on
 				// the policy.
@@ -117,9 +117,9 @@ namespace AKUZ.Server
 					new PathsCollection(INSURANCE_COMPANY.siaPolicyTemplate), 
 					new Criterion(ORGANIZATION.siaCode, new ConstOperand(new string[] { "51", "52", "53" }), CriterionOperator.In), 
 					null, 
-					ObjectDescriptionHelper.CurrentSet.GetObjectDescription(INSURANCE_COMPANY.ClassName)
+					ObjectDescriptionHelper.CurrentSet.GetObjectDescription(INSURANCE_COMPANY._Entity)
 					);
-				var iFOMS = (INSURANCE_COMPANY)VCLib.Entities.VCLibDataObject.GetObject(INSURANCE_COMPANY.ClassName, new Criterion(ORGANIZATION.siaCode, new ConstOperand("99")), null, false, false);
+				var iFOMS = (INSURANCE_COMPANY)VCLib.Entities.VCLibDataObject.GetObject(INSURANCE_COMPANY._Entity, new Criterion(ORGANIZATION.siaCode, new ConstOperand("99")), null, false, false);
 				var cities = new Dictionary<string, CITY>();
 				var localStreetBuffer = new Dictionary<string, STREET>();
 
@@ -127,12 +127,12 @@ namespace AKUZ.Server
 				var rberemStorage = A_ROD.Create(serverConn);
 				var aAdr2Storage = A_ADR2.Create(serverConn);
 				var patientStorage = PatientStorage.Create();
-				var infringmentStorage = BaseObjectStorage<string, INFRINGEMENT>.Create(INFRINGEMENT.siaInfringementCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(INFRINGEMENT.ClassName));
-				var restrictionStorage = BaseObjectStorage<string, RESTRICTIONS>.Create(RESTRICTIONS.siaRestrictionCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTIONS.ClassName));
-				var restrDegreeStorage = BaseObjectStorage<int, RESTRICTION_DEGREE>.Create(RESTRICTION_DEGREE.siaDegreeCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTION_DEGREE.ClassName));
-				var restrForecastStorage = BaseObjectStorage<int, RESTRICTION_FORECAST>.Create(RESTRICTION_FORECAST.siaForecastCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTION_FORECAST.ClassName));
-				var visitPurposeStorage = BaseObjectStorage<int, VISIT_PURPOSE>.Create(VISIT_PURPOSE.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(VISIT_PURPOSE.ClassName));
-				var medicalServiceStorage = BaseObjectStorage<string, MEDICAL_SERVICE>.Create(MEDICAL_SERVICE.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(MEDICAL_SERVICE.ClassName));
+				var infringmentStorage = BaseObjectStorage<string, INFRINGEMENT>.Create(INFRINGEMENT.siaInfringementCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(INFRINGEMENT._Entity));
+				var restrictionStorage = BaseObjectStorage<string, RESTRICTIONS>.Create(RESTRICTIONS.siaRestrictionCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTIONS._Entity));
+				var restrDegreeStorage = BaseObjectStorage<int, RESTRICTION_DEGREE>.Create(RESTRICTION_DEGREE.siaDegreeCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTION_DEGREE._Entity));
+				var restrForecastStorage = BaseObjectStorage<int, RESTRICTION_FORECAST>.Create(RESTRICTION_FORECAST.siaForecastCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(RESTRICTION_FORECAST._Entity));
+				var visitPurposeStorage = BaseObjectStorage<int, VISIT_PURPOSE>.Create(VISIT_PURPOSE.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(VISIT_PURPOSE._Entity));
+				var medicalServiceStorage = BaseObjectStorage<string, MEDICAL_SERVICE>.Create(MEDICAL_SERVICE.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(MEDICAL_SERVICE._Entity));
 				var aINVStorage = A_INV.Create((OleDbConnection)serverConn);
 				var aNOGStorage = A_NOG.Create((OleDbConnection)serverConn);
 				var aLGOTStorage = A_LGOT.Create((OleDbConnection)serverConn);
@@ -143,7 +143,7 @@ namespace AKUZ.Server
 					aSPOStorage = A_SPO.Create((OleDbConnection)serverConn);
 				else
 					aSPOStorage = new Dictionary<string, List<A_SPO>>();
-				var traumaStorage = BaseObjectStorage<int, TRAUMA>.Create(TRAUMA.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(TRAUMA.ClassName));
+				var traumaStorage = BaseObjectStorage<int, TRAUMA>.Create(TRAUMA.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(TRAUMA._Entity));
 
 				Query qДрФорму = new Query(DRUG_FORM.ClassName);
 				qДрФорму.ReturnAttributes = new PathsCollection
@@ -154,7 +154,7 @@ namespace AKUZ.Server
 					new Path(DRUG_FORM.sipMnn,MNN.siaCode),
 					new Path(DRUG_FORM.sipVolumeView,PHARM.Entities.DOSE_VIEW.siaCode),
 					new Path(DRUG_FORM.sipWeightView,PHARM.Entities.DOSE_VIEW.siaCode),
-					new Path(new StepAs(TRN_FORMS.ClassName), TRN_FORMS.sipTrn,TRN.siaCode)
+					new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn,TRN.siaCode)
 					};
 				foreach (DRUG_FORM entity in qДрФорму.Run())
 				{
@@ -342,7 +342,7 @@ namespace AKUZ.Server
 								// CardLpu is assigned a few lines below, so CardLpu must already
 								// be set on a new card.
 								ambCard.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber(
-									AMBULANCE_CARD.ClassName,
+									AMBULANCE_CARD._Entity,
 									AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
 									AKUZ.Entities.LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
 									new object[] { AKUZ.Entities.LocalConfiguration.GetDateTime(), ambCard.CardLpu.Code.Value }
@@ -417,7 +417,7 @@ namespace AKUZ.Server
 								{
 									foreach (var strah in insurances)
 									{
-										OMS_POLICY policy = (OMS_POLICY)patient.Apartment.GetInstance(OMS_POLICY.ClassName, true);
+										OMS_POLICY policy = (OMS_POLICY)patient.Apartment.GetInstance(OMS_POLICY._Entity, true);
 										INSURANCE_COMPANY company;
 
 										if (!insurance_companies.TryGetValue(strah.smo, out company))
@@ -546,7 +546,7 @@ namespace AKUZ.Server
 								
 								PATIENT_ADDRESS address;
 								if (patient.AddressReal == null)
-									address = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS.ClassName, true);
+									address = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
 								else
 									address = patient.AddressReal;
 								CITY city = null;
@@ -554,7 +554,7 @@ namespace AKUZ.Server
 								// are queried and logged again for every patient that uses them.
 								if (!cities.TryGetValue(kodadr, out city))
 								{
-									Query q3 = new Query(CITY.ClassName, new Criterion(CITY.siaOkato, new ConstOperand(kodadr)));
+									Query q3 = new Query(CITY._Entity, new Criterion(CITY.siaOkato, new ConstOperand(kodadr)));
 									QueryResult qr = q3.Run();
 									if (qr.Count > 0)
 									{
@@ -580,7 +580,7 @@ namespace AKUZ.Server
 										Criteria crit2 = new Criteria();
 										crit2.Add(new Criterion(STREET.siaName, new ConstOperand(streetName)));
 										crit2.Add(new Criterion(STREET.sipCity, new BaseObjectOperand(city)));
-										Query q2 = new Query(STREET.ClassName, crit2);
+										Query q2 = new Query(STREET._Entity, crit2);
 										QueryResult qr = q2.Run();
 										if (qr.Count > 0)
 										{
@@ -624,11 +624,11 @@ namespace AKUZ.Server
 										if (aAdr2Storage.TryGetValue(fileName, out adr2_list) && adr2_list.Count > 0)
 										{
 											var adr2item = adr2_list[0];
-											adrLegal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS.ClassName, true);
+											adrLegal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
 											CITY city2 = null;
 											if (!cities.TryGetValue(adr2item.kodadr, out city2))
 											{
-												Query q3 = new Query(CITY.ClassName, new Criterion(CITY.siaOkato, new ConstOperand(adr2item.kodadr)));
+												Query q3 = new Query(CITY._Entity, new Criterion(CITY.siaOkato, new ConstOperand(adr2item.kodadr)));
 												QueryResult qr = q3.Run();
 												if (qr.Count > 0)
 												{
@@ -653,7 +653,7 @@ namespace AKUZ.Server
 													Criteria crit2 = new Criteria();
 													crit2.Add(new Criterion(STREET.siaName, new ConstOperand(adr2item.kod_ul)));
 													crit2.Add(new Criterion(STREET.sipCity, new BaseObjectOperand(city2)));
-													Query q2 = new Query(STREET.ClassName, crit2);
+													Query q2 = new Query(STREET._Entity, crit2);
 													QueryResult qr = q2.Run();
 													if (qr.Count > 0)
 													{
@@ -845,7 +845,7 @@ namespace AKUZ.Server
 									{
 										foreach (var events in spos)
 										{
-											TREATMENT_EVENT someEvent = (TREATMENT_EVENT)patient.Apartment.GetInstance(TREATMENT_EVENT.ClassName, true);
+											TREATMENT_EVENT someEvent = (TREATMENT_EVENT)patient.Apartment.GetInstance(TREATMENT_EVENT._Entity, true);
 											someEvent.EventPerpose = _eh["DirectionPerpose", 7];
 											DateTime date;
 											// An event with an open or close date that fails to
@@ -959,7 +959,7 @@ namespace AKUZ.Server
 														{
 															if (medicalServiceStorage.ContainsKey(record.usl))
 															{
-																AMBULANCE_SURGICAL_OPERATION op = (AMBULANCE_SURGICAL_OPERATION)inspection.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.ClassName, true);
+																AMBULANCE_SURGICAL_OPERATION op = (AMBULANCE_SURGICAL_OPERATION)inspection.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
 																op.AmbulanceEvent = someEvent;
 																op.OperationDate.Value = as_datr;
 																op.PostingDate.Value = as_datr;
@@ -1019,7 +1019,7 @@ namespace AKUZ.Server
 																&& record.kod_v == post_code 
 																&& medicalServiceStorage.ContainsKey(record.usl))
 															{
-																AMBULANCE_SURGICAL_OPERATION op = (AMBULANCE_SURGICAL_OPERATION)inspection.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.ClassName, true);
+																AMBULANCE_SURGICAL_OPERATION op = (AMBULANCE_SURGICAL_OPERATION)inspection.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
 																op.AmbulanceEvent = someEvent;
 																op.OperationDate.Value = as_datr;
 																op.PostingDate.Value = as_datr;
@@ -1057,7 +1057,7 @@ namespace AKUZ.Server
 													}
 													else
 														result = _eh["OutcomePoly", 11];
-													OUTCOM_OF_INSPECTION outcome = (OUTCOM_OF_INSPECTION)inspection.Apartment.GetInstance(OUTCOM_OF_INSPECTION.ClassName, true);
+													OUTCOM_OF_INSPECTION outcome = (OUTCOM_OF_INSPECTION)inspection.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
 													inspection.OutcomeRecord = outcome;
 													outcome.AmbulanceEvent = someEvent;
 													outcome.AmbulanceCard = ambCard;

@@ -179,12 +179,12 @@ namespace AKUZ.Server
                         // created in that same apartment, so all schools from one file share it.
                         if(apartment == null)
                         {
-                            school = (SCHOOL)BaseObject.GetInstance(SCHOOL.typeName, true);
+                            school = (SCHOOL)BaseObject.GetInstance(SCHOOL._Entity, true);
                             apartment = school.Apartment;
                         }
                         else
                         {
-                            school = (SCHOOL)apartment.GetInstance(SCHOOL.typeName, true);
+                            school = (SCHOOL)apartment.GetInstance(SCHOOL._Entity, true);
                         }
                         school.FullName.Value = fullname;
                         school.UID.Value = uid;
@@ -435,7 +435,7 @@ namespace AKUZ.Server
                         String classNumberStr = reader.GetString(8) ?? String.Empty;
                         String classLetter = reader.GetString(9) ?? String.Empty;
 
-                        PERSON person = (PERSON)apartment.GetInstance(PERSON.typeName, true);
+                        PERSON person = (PERSON)apartment.GetInstance(PERSON._Entity, true);
                         person.LastName.Value = SaveNotifyHandler.ImproveName(lastName, false);
                         person.FirstName.Value = SaveNotifyHandler.ImproveName(firstName, false);
                         person.MiddleName.Value = SaveNotifyHandler.ImproveName(middleName, false);
@@ -474,7 +474,7 @@ namespace AKUZ.Server
                             }
                         }
 
-                        PERSON_SCHOOL personSchool = (PERSON_SCHOOL)person.Apartment.GetInstance(PERSON_SCHOOL.typeName, true);
+                        PERSON_SCHOOL personSchool = (PERSON_SCHOOL)person.Apartment.GetInstance(PERSON_SCHOOL._Entity, true);
                         // Enrolment starts on the date of the import run, not on any date taken
                         // from the file.
                         personSchool.BeginDate.Value = LocalConfiguration.GetDateTime().Date;
@@ -709,7 +709,7 @@ namespace AKUZ.Server
                         }
                         if (schoolLink == null)
                         {
-                            LPU_SCHOOL link = (LPU_SCHOOL)lpuMain.Apartment.GetInstance(LPU_SCHOOL.typeName, true);
+                            LPU_SCHOOL link = (LPU_SCHOOL)lpuMain.Apartment.GetInstance(LPU_SCHOOL._Entity, true);
                             link.LpuMain = lpuMain;
                             link.School = school;
                             link.BeginDate.Value = LocalConfiguration.GetDateTime().Date;

@@ -101,7 +101,7 @@ namespace AKUZ.Server
                             // The refresh matches database pharmacies to table rows by Code and
                             // maps each remaining column onto the attribute linked to it.
                             RefreshImport<String, PHARMACY> import = new RefreshImport<String, PHARMACY>(dataTable,
-                                new LinkItem(PHARMACY.siaCode, "Code"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(PHARMACY.typeName));
+                                new LinkItem(PHARMACY.siaCode, "Code"), null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(PHARMACY._Entity));
                             import.Add(new LinkItem(PHARMACY.siaName, "Name"));
                             import.Add(new LinkItem(PHARMACY.siaNameFull, "NameFull"));
                             import.Add(new LinkItem(PHARMACY.siaOGRN, "OGRN"));

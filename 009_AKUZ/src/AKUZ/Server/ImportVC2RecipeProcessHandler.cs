@@ -108,7 +108,7 @@ namespace AKUZ.Server
 				{
 					benefits.Add(curEnum.Code.Value, new SortedList<string, BENEFITS>());
 				}
-				Query q=new Query(BENEFITS.TypeName);
+				Query q=new Query(BENEFITS._Entity);
 				q.ReturnAttributes.Add(new Path(BENEFITS.sipBenefitViews, VCLib.Entities.ENUMS.siaCode));
 				q.ReturnAttributes.Add(new Path(BENEFITS.siaBenefitCode));
 				foreach(BaseObject o in q.Run())
@@ -188,7 +188,7 @@ namespace AKUZ.Server
 									qFormsResult = qForms.Run();
 									if (qFormsResult.Count == 0)
 									{
-										MNN_FORMS form=(MNN_FORMS)BaseObject.GetInstance(MNN_FORMS.TypeName);
+										MNN_FORMS form=(MNN_FORMS)BaseObject.GetInstance(MNN_FORMS._Entity);
 										form.Mnn=mnn;
 										form.MedicationForms=medForms;
 										form.DoseView=dose;
@@ -259,7 +259,7 @@ namespace AKUZ.Server
 									qFormsResult = qForms.Run();
 									if (qFormsResult.Count == 0)
 									{
-										TRN_FORMS form = (TRN_FORMS)BaseObject.GetInstance(TRN_FORMS.TypeName);
+										TRN_FORMS form = (TRN_FORMS)BaseObject.GetInstance(TRN_FORMS._Entity);
 										form.Trn = trn;
 										form.MedicationForms = medForms;
 										form.DoseView = dose;
@@ -317,7 +317,7 @@ namespace AKUZ.Server
 						// card is taken when several match. Birthday is checked above but is not
 						// used for matching.
 						cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(dr["PacientFIO"].ToString().Trim())));
-						Query qq = new Query(AMBULANCE_CARD.TypeName, cr);
+						Query qq = new Query(AMBULANCE_CARD._Entity, cr);
 						qq.ReturnAttributes.Add(new Path(AMBULANCE_CARD.siaNumber));
 						qq.TempTableMode = true;
 						PriteTra.Common.QueryResult qRes = qq.Run();
@@ -328,7 +328,7 @@ namespace AKUZ.Server
 						}
 						AMBULANCE_CARD ac = (AMBULANCE_CARD)qRes[0];
 
-						Query queryDoctors=new Query(POST.TypeName, new Criterion(POST.siaCode, new ConstOperand(dr["doctorcode"].ToString().Trim())));
+						Query queryDoctors=new Query(POST._Entity, new Criterion(POST.siaCode, new ConstOperand(dr["doctorcode"].ToString().Trim())));
 						PriteTra.Common.QueryResult qResult = queryDoctors.Run();
 						if (qResult.Count == 0)
 						{
@@ -351,7 +351,7 @@ namespace AKUZ.Server
 							AddToErrorLog("РЕЦЕПТ №" + dr["Number"].ToString(), "Неправльно указана дата рецепта.");
 							continue;
 						}
-						TREATMENT_EVENT te=(TREATMENT_EVENT)BaseObject.GetInstance(TREATMENT_EVENT.TypeName);
+						TREATMENT_EVENT te=(TREATMENT_EVENT)BaseObject.GetInstance(TREATMENT_EVENT._Entity);
 						te.AmbulanceCard=ac;
 						// The event purpose is enum value 7 of "DirectionPerpose" for the event's
 						// apartment. Event and close dates both equal the recipe date.
@@ -364,11 +364,11 @@ namespace AKUZ.Server
 						// file.
 						if (dr["Finance"].ToString().Trim() == "1")
 						{
-							RECIPE_FEDERAL recipeFederal=(RECIPE_FEDERAL)te.Apartment.GetInstance(RECIPE_FEDERAL.TypeName);
+							RECIPE_FEDERAL recipeFederal=(RECIPE_FEDERAL)te.Apartment.GetInstance(RECIPE_FEDERAL._Entity);
 							recipeFederal.AmbulanceEvent=te;
 							throw new NotImplementedException("Загрузка рецептов из второй версии не поддерживается.");
 						}
-						RECIPE_REGIONAL recipeRegional=(RECIPE_REGIONAL)te.Apartment.GetInstance(RECIPE_REGIONAL.TypeName);
+						RECIPE_REGIONAL recipeRegional=(RECIPE_REGIONAL)te.Apartment.GetInstance(RECIPE_REGIONAL._Entity);
 						recipeRegional.AmbulanceEvent=te;
 						if(dr["mnnprizn"].ToString().Trim() == "0")
 						{

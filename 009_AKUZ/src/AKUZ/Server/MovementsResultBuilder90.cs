@@ -147,7 +147,7 @@ namespace AKUZ.Server
 		/// </summary>
 		public override string Entity
 		{
-			get { return MOVEMENT_RESULT.ClassName; }
+			get { return MOVEMENT_RESULT._Entity; }
 		}
 		/// <summary>
 		/// Путь до события приема пациента.
@@ -503,7 +503,7 @@ namespace AKUZ.Server
 			{
 				if (sluch90.SchetKsgKpg == null)
 				{
-					sluch90.SchetKsgKpg = (SCHET_KSG_KPG) sluch90.Apartment.GetInstance(SCHET_KSG_KPG.ClassName, true);
+					sluch90.SchetKsgKpg = (SCHET_KSG_KPG) sluch90.Apartment.GetInstance(SCHET_KSG_KPG._Entity, true);
 				}
 				sluch90.SchetKsgKpg.IT_SL.Value = totalKsg;
 				sluch90.SchetKsgKpg.SL_K.Value = 1;
@@ -662,7 +662,7 @@ namespace AKUZ.Server
 			{
 				// The cancer block is created whenever a treatment case exists, even if every
 				// reference in it is empty.
-				SCHET_ONK_SL schetOnkSl = (SCHET_ONK_SL)sluch.Apartment.GetInstance(SCHET_ONK_SL.ClassName, true);
+				SCHET_ONK_SL schetOnkSl = (SCHET_ONK_SL)sluch.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
 				// The N018 reason takes precedence over N000. DS1_T is filled from N000 only when
 				// N018 is absent.
 				if (movementResult.OnkTreatmentCase.N018OnkReas != null)
@@ -718,7 +718,7 @@ namespace AKUZ.Server
 				
 				foreach (B_DIAG bDiag in ((OUTCOME_OF_INSPECTION)movementResult).OnkTreatmentCase.BDiags)
 				{
-					SCHET_B_DIAG schetBDiag = (SCHET_B_DIAG)sluch.Apartment.GetInstance(SCHET_B_DIAG.ClassName, true);
+					SCHET_B_DIAG schetBDiag = (SCHET_B_DIAG)sluch.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
 					// DIAG_TIP 1 selects the morphology reference. Any other type selects the
 					// marker reference for both the code and the result.
 					schetBDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == 1) ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
@@ -737,7 +737,7 @@ namespace AKUZ.Server
 				}
 				foreach (B_PROT bProt in ((OUTCOME_OF_INSPECTION)movementResult).OnkTreatmentCase.BProts)
 				{
-					SCHET_B_PROT schetBProt = (SCHET_B_PROT)sluch.Apartment.GetInstance(SCHET_B_PROT.ClassName, true);
+					SCHET_B_PROT schetBProt = (SCHET_B_PROT)sluch.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
 					schetBProt.PROT.Value = bProt.N001OnkPrOt.ID_PrOt.Value;
 					schetBProt.D_PROT.Value = bProt.D_PROT.Value;
 					schetOnkSl.SchetBProts.Add(schetBProt);
@@ -760,13 +760,13 @@ namespace AKUZ.Server
 						|| PriteTra.Common.BaseObject.Equals(hs.Research, movementResult.Research)))
 						)
 				{					
-					SchetBuilder.FillUsl(sluch, SCHET_USL_90.ClassName, record, 
+					SchetBuilder.FillUsl(sluch, SCHET_USL_90._Entity, record, 
 						_hosprecordBuilder);
 					// Each accompanying service produces one more service entry built from the
 					// same hospital record. Only its code is replaced afterwards.
 					foreach (ACCOMPANYING_SERVICE accompanyingService in hs.AccompanyingServices)
 					{
-						SchetBuilder.FillUsl(sluch, SCHET_USL_90.ClassName, record,
+						SchetBuilder.FillUsl(sluch, SCHET_USL_90._Entity, record,
 							_hosprecordBuilder).CODE_USL.Value = accompanyingService.MedicalService.Code.Value;
 					}
 
@@ -776,7 +776,7 @@ namespace AKUZ.Server
 			foreach (PriteTra.Common.BaseObject c in movementResult.Councils)
 			{
 				COUNCIL council = (COUNCIL) c;
-				SCHET_CONS schetCons = (SCHET_CONS)sluch90.Apartment.GetInstance(SCHET_CONS.ClassName, true);
+				SCHET_CONS schetCons = (SCHET_CONS)sluch90.Apartment.GetInstance(SCHET_CONS._Entity, true);
 				schetCons.PR_CONS.Value = council.CouncilGoal.Code.Value;
 				if (!council.CouncilDate.IsNull)
 				{
@@ -862,7 +862,7 @@ namespace AKUZ.Server
 		{
 			// The new case is attached to the register entry before it is returned, so the caller
 			// does not add it again.
-			SCHET_SLUCH_90 schetSluch = (SCHET_SLUCH_90)sz.Apartment.GetInstance(SCHET_SLUCH_90.ClassName, true);
+			SCHET_SLUCH_90 schetSluch = (SCHET_SLUCH_90)sz.Apartment.GetInstance(SCHET_SLUCH_90._Entity, true);
 			sz.SchetSluchs.Add(schetSluch);
 			return schetSluch;
 		}

@@ -82,7 +82,7 @@ namespace AKUZ.Server
                 {
                     cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaWorkScheduleID, new ConstOperand(workScheduleIDs), CriterionOperator.In));
                 }
-                Query schQuery = new Query(WORK_SCHEDULE.ClassName, cScheduleInner);
+                Query schQuery = new Query(WORK_SCHEDULE._Entity, cScheduleInner);
                 schQuery.ReturnAttributes.Add(new Path(WORK_SCHEDULE.siaDateBegin));
                 schQuery.ReturnAttributes.Add(new Path(WORK_SCHEDULE.sicWorkScheduleItems, WORK_SCHEDULE_ITEM.siaActual));
                 schQuery.ReturnAttributes.Add(new Path(WORK_SCHEDULE.sicWorkScheduleItems, WORK_SCHEDULE_ITEM.siaWorkDate));
@@ -191,7 +191,7 @@ namespace AKUZ.Server
                     {
                         cScheduleInner.Add(new Criterion(WORK_SCHEDULE.siaWorkScheduleID, new ConstOperand(workScheduleIDs), CriterionOperator.In));
                     }
-                    Query schQuery = new Query(WORK_SCHEDULE.ClassName, cScheduleInner);
+                    Query schQuery = new Query(WORK_SCHEDULE._Entity, cScheduleInner);
                     schQuery.ReturnAttributes.Add(new Path(WORK_SCHEDULE.siaDateBegin));
                     schQuery.ReturnAttributes.Add(new Path(WORK_SCHEDULE.sicWorkScheduleItems, WORK_SCHEDULE_ITEM.siaWorkDate));
                     schQuery.TempTableMode = true;

@@ -588,7 +588,7 @@ namespace AKUZ.Server
                 // repeats the same rows every time.
                 while (count == READ_COUNT)
                 {
-                    Query query = new Query(PATIENT.ClassName);
+                    Query query = new Query(PATIENT._Entity);
                     // Top is a ushort, so READ_COUNT must stay within 65535.
                     query.Top = (ushort)READ_COUNT;
                     query.TempTableMode = true;
@@ -837,7 +837,7 @@ namespace AKUZ.Server
         /// </summary>
         private static void AddLog(SessionInfo si, string name, DateTime reqTime, DateTime resTime, string request, string response, int result)
         {
-            ADAPTER_SERVICE_LOG log = (ADAPTER_SERVICE_LOG)BaseObject.GetInstance(ADAPTER_SERVICE_LOG.ClassName, true);
+            ADAPTER_SERVICE_LOG log = (ADAPTER_SERVICE_LOG)BaseObject.GetInstance(ADAPTER_SERVICE_LOG._Entity, true);
             log.SessionID.Value = si.ID;
             // Reads OrderNum, which increments the session counter.
             log.OrderNum.Value = si.OrderNum;

@@ -19,7 +19,7 @@ namespace AKUZ.Server
 
         public string Entity
         {
-            get { return PRG_DIAGNOSTICS.ClassName; }
+            get { return PRG_DIAGNOSTICS._Entity; }
         }
 
         public Path EventPath

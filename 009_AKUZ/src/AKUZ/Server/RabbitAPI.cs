@@ -170,7 +170,7 @@ namespace AKUZ.Server
                                     "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Warning);
                             }
                             var qv = new QueryValue();
-                            qv.EntityName = RECIPE.OB_NAME;
+                            qv.EntityName = RECIPE._Entity;
                             qv.Value = new Maximum(RECIPE.siaNumber);
                             var qvCriteria = new Criteria();
                             // The maximum is taken over recipes of the main clinic, which for a
@@ -247,7 +247,7 @@ namespace AKUZ.Server
             {
                 if (r is RECIPE_GENERAL)
                 {
-                    newRecipeNumber = GEN_NUMBERS.GenerateNumber(RECIPE_GENERAL.OB_NAME, r.Serial.Value, null);
+                    newRecipeNumber = GEN_NUMBERS.GenerateNumber(RECIPE_GENERAL._Entity, r.Serial.Value, null);
                 }
                 else
                 {
@@ -258,7 +258,7 @@ namespace AKUZ.Server
                         LocalConfiguration.GetDateTime().Year,
                         r.Serial.Value);
 
-                    newRecipeNumber = GEN_NUMBERS.GenerateNumber(RECIPE_FEDERAL.OB_NAME, value, null);
+                    newRecipeNumber = GEN_NUMBERS.GenerateNumber(RECIPE_FEDERAL._Entity, value, null);
                 }
             }
             // Both generation paths must yield a positive number; zero or less is reported as a
@@ -382,13 +382,13 @@ namespace AKUZ.Server
 
                 switch (objectDescription)
                 {
-                    case ROUTE_RECORD.OB_NAME:
-                        newFile = (ROUTE_RECORD_FILE)BaseObject.GetInstance(ROUTE_RECORD_FILE.OB_NAME, true);
-                        ((ROUTE_RECORD_FILE)newFile).RouteRecord = (ROUTE_RECORD)newFile.Apartment.GetInstance(ROUTE_RECORD.OB_NAME, id);
+                    case ROUTE_RECORD._Entity:
+                        newFile = (ROUTE_RECORD_FILE)BaseObject.GetInstance(ROUTE_RECORD_FILE._Entity, true);
+                        ((ROUTE_RECORD_FILE)newFile).RouteRecord = (ROUTE_RECORD)newFile.Apartment.GetInstance(ROUTE_RECORD._Entity, id);
                         break;
-                    case REMOTE_DIRECTION.OB_NAME:
+                    case REMOTE_DIRECTION._Entity:
                         newFile = (REMOTE_DIRECTION_FILE)BaseObject.GetInstance(REMOTE_DIRECTION_FILE.OB_NAME, true);
-                        ((REMOTE_DIRECTION_FILE)newFile).RemoteDirection = (REMOTE_DIRECTION)newFile.Apartment.GetInstance(REMOTE_DIRECTION.OB_NAME, id);
+                        ((REMOTE_DIRECTION_FILE)newFile).RemoteDirection = (REMOTE_DIRECTION)newFile.Apartment.GetInstance(REMOTE_DIRECTION._Entity, id);
                         break;
 
                     default:
@@ -418,7 +418,7 @@ namespace AKUZ.Server
         {
             Description = "";
 
-            storedEntity = USER_LPU_LOGIN.OB_NAME;
+            storedEntity = USER_LPU_LOGIN._Entity;
         }
 
         /// <summary>

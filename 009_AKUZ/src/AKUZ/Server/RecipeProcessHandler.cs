@@ -48,14 +48,14 @@ namespace AKUZ.Server {
       res.Add(new PriteTra.Common.ProcessKey("CreateRecipeServerProcess", null));
       res.Add(new PriteTra.Common.ProcessKey("NewDrugRequestOnServer", null));
       res.Add(new PriteTra.Common.ProcessKey("GetRequestItemRest", null));
-      res.Add(new PriteTra.Common.ProcessKey("INTERACTIVE_SAVE", "AKUZ." + RECIPE_BASE.EntityName));
+      res.Add(new PriteTra.Common.ProcessKey("INTERACTIVE_SAVE", "AKUZ." + RECIPE_BASE._Entity));
       res.Add(new PriteTra.Common.ProcessKey("CheckRecipeBarCodeServer", null));
       res.Add(new PriteTra.Common.ProcessKey("FormRecipeXmlProcess", null));
       res.Add(new PriteTra.Common.ProcessKey(RecipeMessageHandlingProcess, null));
-      res.Add(new PriteTra.Common.ProcessKey("SentRecipeProcess", "AKUZ." + RECIPE_GENERAL.EntityName));
-      res.Add(new PriteTra.Common.ProcessKey("CreateDrugRequestFromPatientDemandProcess", "AKUZ." + DRUG_REQUEST.EntityName));
-      res.Add(new PriteTra.Common.ProcessKey("FillSignaProcess", "AKUZ." + RECIPE.EntityName));
-      res.Add(new PriteTra.Common.ProcessKey("FillCommercialSignaProcess", "AKUZ." + RECIPE_FORM_ELEMENT.EntityName));
+      res.Add(new PriteTra.Common.ProcessKey("SentRecipeProcess", "AKUZ." + RECIPE_GENERAL._Entity));
+      res.Add(new PriteTra.Common.ProcessKey("CreateDrugRequestFromPatientDemandProcess", "AKUZ." + DRUG_REQUEST._Entity));
+      res.Add(new PriteTra.Common.ProcessKey("FillSignaProcess", "AKUZ." + RECIPE._Entity));
+      res.Add(new PriteTra.Common.ProcessKey("FillCommercialSignaProcess", "AKUZ." + RECIPE_FORM_ELEMENT._Entity));
       return res;
     }
 
@@ -103,7 +103,7 @@ namespace AKUZ.Server {
                 recipe.Fetch(false);
                 var crit = new PriteTra.Expression.Criteria();
                 crit.Add(new PriteTra.Expression.Criterion(RECIPE_SIGNATURE.sipRecipeBase, new PriteTra.Expression.ConstOperand(recipe.MedicalRecordID.Value)));
-                var qValue = new PriteTra.Expression.QueryValue("AKUZ." + RECIPE_SIGNATURE.EntityName, crit);
+                var qValue = new PriteTra.Expression.QueryValue("AKUZ." + RECIPE_SIGNATURE._Entity, crit);
                 // Read uncommitted, so signatures saved by a transaction that has not committed
                 // yet are still seen.
                 qValue.IsolationLevel = IsolationLevel.ReadUncommitted;
@@ -386,7 +386,7 @@ namespace AKUZ.Server {
         recipe.Fetch();
         ae = recipe.AmbulanceEvent;
         post = recipe.Post;
-        var query = new PriteTra.Expression.Query("AKUZ." + PHARMACY.EntityName, AKUZ.Entities.RECIPE_GENERAL.GetPharmacyFilter(recipeDate));
+        var query = new PriteTra.Expression.Query("AKUZ." + PHARMACY._Entity, AKUZ.Entities.RECIPE_GENERAL.GetPharmacyFilter(recipeDate));
         // Top 2 only tells one match from several: a pharmacy is set only when exactly one passes
         // the filter, otherwise it is cleared.
         query.Top = 2;
@@ -432,7 +432,7 @@ namespace AKUZ.Server {
 
         PriteTra.Expression.QueryValue query = new PriteTra.Expression.QueryValue();
         query.Top = 1;
-        query.EntityName = "AKUZ." + POST.EntityName;
+        query.EntityName = "AKUZ." + POST._Entity;
         query.Value = new PriteTra.Expression.Path(new PriteTra.Expression.Path(RESOURCE.siaResourceID));
 
         PriteTra.Expression.Criteria crit = new PriteTra.Expression.Criteria();
@@ -515,7 +515,7 @@ namespace AKUZ.Server {
         cr7.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.sipSpeciality), new PriteTra.Expression.Path(RESOURCE.sipSpeciality) { OwnerQueryLevel = 1 }));
         // A speciality criterion compared with an operand that names only the entity stands for an
         // access record with no speciality, which then covers every speciality.
-        cr7.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.sipSpeciality), new PriteTra.Expression.BaseObjectOperand("AKUZ." + SPECIALITY.EntityName)));
+        cr7.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DLO_ACCESSED_POSTS.sipSpeciality), new PriteTra.Expression.BaseObjectOperand("AKUZ." + SPECIALITY._Entity)));
         crexists_1.Add(cr7);
         cexists.Condition = crexists_1;
 
@@ -711,7 +711,7 @@ namespace AKUZ.Server {
       query2.AddLexemToOrderBy(FR_RECORD.siaVersion, true);
 
       var qv3 = new QueryValue();
-      qv3.EntityName = "AKUZ." + FR_DOCUMENT.EntityName;
+      qv3.EntityName = "AKUZ." + FR_DOCUMENT._Entity;
       qv3.Top = 1;
       qv3.Value = new Path(new ILexem[] { FR_DOCUMENT.sipBenefits, BENEFITS.siaBenefitsID });
       qv3.Condition = new PriteTra.Expression.Criterion(FR_DOCUMENT.sipSnils, new Path(new ILexem[] { FR_RECORD.sipSnils }) { OwnerQueryLevel = 1 });
@@ -736,7 +736,7 @@ namespace AKUZ.Server {
           // benefit found so far with the register benefit and drops the LD reference.
           if (flag3 || isPallaitiv && flag2)
           {
-            var benefitQuery = new PriteTra.Expression.Query("AKUZ." + BENEFITS.EntityName, new PriteTra.Expression.Criterion(BENEFITS.siaBenefitsID, new PriteTra.Expression.ConstOperand(queryValueResult2[0, 6])));
+            var benefitQuery = new PriteTra.Expression.Query("AKUZ." + BENEFITS._Entity, new PriteTra.Expression.Criterion(BENEFITS.siaBenefitsID, new PriteTra.Expression.ConstOperand(queryValueResult2[0, 6])));
             benefitQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { PriteTra.Common.BaseObject.SSDisplayName }));
             benefitQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { BENEFITS.sipBenefitViews, VCLib.Entities.ENUMS.siaCode }));
             benefitQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { BENEFITS.sipBenefitType, VCLib.Entities.ENUMS.siaCode }));
@@ -892,10 +892,10 @@ namespace AKUZ.Server {
           return;
         }
 
-        var query1 = new PriteTra.Expression.Query("AKUZ." + PHARMACY.EntityName);
+        var query1 = new PriteTra.Expression.Query("AKUZ." + PHARMACY._Entity);
         query1.Top = 2;
         var exists = new PriteTra.Expression.CriterionExists();
-        exists.EntityName = "AKUZ." + STATE_PHARMACY.EntityName;
+        exists.EntityName = "AKUZ." + STATE_PHARMACY._Entity;
         PriteTra.Expression.Criteria cr = new PriteTra.Expression.Criteria();
         cr.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new ILexem[] { STATE_PHARMACY.sipState, STATE.sipDivision, DIVISION.sipBranch }),
           new PriteTra.Expression.BaseObjectOperand(branch)));
@@ -926,7 +926,7 @@ namespace AKUZ.Server {
       // With EVVEVIK registers the date-based pharmacy filter overrides whatever was chosen above,
       // again only on exactly one match.
       if (LocalConfiguration.UseEVVEVIKRegisters) {
-        var query = new PriteTra.Expression.Query("AKUZ." + PHARMACY.EntityName, AKUZ.Entities.RECIPE_GENERAL.GetPharmacyFilter(recipeDate));
+        var query = new PriteTra.Expression.Query("AKUZ." + PHARMACY._Entity, AKUZ.Entities.RECIPE_GENERAL.GetPharmacyFilter(recipeDate));
         query.Top = 2;
         query.ReturnAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { PriteTra.Common.BaseObject.SSDisplayName }));
         PriteTra.Common.QueryResult result = query.Run();
@@ -1010,11 +1010,11 @@ namespace AKUZ.Server {
         // Deletion looks only for Trash signatures and everything else only for RecipeWithSign
         // ones, so a creation XML and a deletion XML are tracked apart.
         if (operationType == Recipe.Common.Messages.OperationType.DeletionRecipeFromServer) {
-          crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.Trash, "AKUZ." + RECIPE_SIGNATURE.EntityName, "SignedObject")));
+          crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.Trash, "AKUZ." + RECIPE_SIGNATURE._Entity, "SignedObject")));
         } else {
-          crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.RecipeWithSign, "AKUZ." + RECIPE_SIGNATURE.EntityName, "SignedObject")));
+          crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.RecipeWithSign, "AKUZ." + RECIPE_SIGNATURE._Entity, "SignedObject")));
         }
-        Query q = new Query("AKUZ." + RECIPE_SIGNATURE.EntityName, crit);
+        Query q = new Query("AKUZ." + RECIPE_SIGNATURE._Entity, crit);
         q.ReturnAttributes = new PathsCollection();
         q.ReturnAttributes.Add(new Path(RECIPE_SIGNATURE.siaSignatureDateTime));
         q.ReturnAttributes.Add(new Path(RECIPE_SIGNATURE.siaXmlData));
@@ -1066,7 +1066,7 @@ namespace AKUZ.Server {
             case Recipe.Common.Messages.OperationType.CreationRecipeOnServer:
               QueryValue qValue = new QueryValue();
               qValue.Top = 1;
-              qValue.EntityName = "AKUZ." + REGION.EntityName;
+              qValue.EntityName = "AKUZ." + REGION._Entity;
               qValue.Value = REGION.siaOkato;
               qValue.Condition = new Criterion(REGION.siaCode, new ConstOperand(LocalConfiguration.LpuSettings.RegionCode.Value));
               PriteTra.Common.QueryValueResult qValResult = qValue.Run();
@@ -1349,11 +1349,11 @@ namespace AKUZ.Server {
           Criteria crit = new Criteria();
           crit.Add(new Criterion(RECIPE_SIGNATURE.sipRecipeBase, new ConstOperand(recForm.MedicalRecordID.Value)));
           if (operationType == Recipe.Common.Messages.OperationType.DeletionRecipeFromServer) {
-            crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.Trash, "AKUZ." + RECIPE_SIGNATURE.EntityName, "SignedObject")));
+            crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.Trash, "AKUZ." + RECIPE_SIGNATURE._Entity, "SignedObject")));
           } else {
-            crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.RecipeWithSign, "AKUZ." + RECIPE_SIGNATURE.EntityName, "SignedObject")));
+            crit.Add(new Criterion(new Path(RECIPE_SIGNATURE.sichSignedObject), new ChoiceOperand((int)RECIPE_SIGNATURE.SignedObjectEnum.RecipeWithSign, "AKUZ." + RECIPE_SIGNATURE._Entity, "SignedObject")));
           }
-          Query q = new Query("AKUZ." + RECIPE_SIGNATURE.EntityName, crit);
+          Query q = new Query("AKUZ." + RECIPE_SIGNATURE._Entity, crit);
           q.ReturnAttributes = new PriteTra.Expression.PathsCollection();
           q.ReturnAttributes.Add(new Path(RECIPE_SIGNATURE.siaSignatureDateTime));
           q.ReturnAttributes.Add(new Path(RECIPE_SIGNATURE.siaXmlData));
@@ -1459,7 +1459,7 @@ namespace AKUZ.Server {
                 rx.Body.LpuName = recForm.Post.Division.Branch.LpuMain.Name.Value;
                 QueryValue qValue = new QueryValue();
                 qValue.Top = 1;
-                qValue.EntityName = "AKUZ." + REGION.EntityName;
+                qValue.EntityName = "AKUZ." + REGION._Entity;
                 qValue.Value = REGION.siaOkato;
                 qValue.Condition = new Criterion(REGION.siaCode, new ConstOperand(LocalConfiguration.LpuSettings.RegionCode.Value));
                 PriteTra.Common.QueryValueResult qValResult = qValue.Run();

@@ -20,15 +20,15 @@ namespace AKUZ.Server
             if (resID != null) EnterWriteLock(resID.Value);
             try
             {
-                Query query = new Query(RESOURCE_QUOTA.EntityName);
+                Query query = new Query(RESOURCE_QUOTA._Entity);
                 if (resID != null)
                 {
                     // A quota is picked when its link targets the resource directly, or when one
                     // of its group rows names a resource group containing the resource.
                     Criteria criteria = new Criteria(ConditionType.Or);
                     Criterion criterion1 = new Criterion(new Path(RESOURCE_GROUP_LINK.sipResource), resID);
-                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_QUOTA_GROUP.sipResourceGroup.Concat(RESOURCE_GROUP.sicResourceGroupLinks), RESOURCE_GROUP_LINK.EntityName, criterion1);
-                    CriterionChildExists cce1 = new CriterionChildExists(RESOURCE_QUOTA.sicResourceQuotaGroups, RESOURCE_QUOTA_GROUP.EntityName, cce2);
+                    CriterionChildExists cce2 = new CriterionChildExists(RESOURCE_QUOTA_GROUP.sipResourceGroup.Concat(RESOURCE_GROUP.sicResourceGroupLinks), RESOURCE_GROUP_LINK._Entity, criterion1);
+                    CriterionChildExists cce1 = new CriterionChildExists(RESOURCE_QUOTA.sicResourceQuotaGroups, RESOURCE_QUOTA_GROUP._Entity, cce2);
                     criteria.Add(cce1);
                     Criterion criterion2 = new Criterion(RESOURCE_QUOTA.sipResourceQuotaLink.Concat(RESOURCE_QUOTA_LINK.sipResource), resID);
                     criteria.Add(criterion2);
@@ -206,7 +206,7 @@ namespace AKUZ.Server
             this.ResourcesGroupsQuotaRules.Clear();
             DateTime dateCond = LocalConfiguration.GetDateTime().Date;
 
-            Query query = new Query(QUOTA_RULE.EntityName);
+            Query query = new Query(QUOTA_RULE._Entity);
             query.ReturnAttributes.Add(Step.All);
             query.ReturnAttributes.Add(QUOTA_RULE.siaEntryFilter);
             query.ReturnAttributes.Add(new Path(QUOTA_RULE.sicQuotaRuleDirectors, Step.All));

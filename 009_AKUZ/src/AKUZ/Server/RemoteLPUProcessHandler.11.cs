@@ -80,7 +80,7 @@ namespace AKUZ.Server
                 atDesc = null;
             #endregion
             #region DOCTOR_INSPECTION
-            Query q = new Query(DOCTOR_INSPECTION.MetaClassName,
+            Query q = new Query(DOCTOR_INSPECTION._Entity,
                 new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard),
                 new BaseObjectOperand(ac)));
             // Reads use ReadUncommitted, so the document can include records from transactions
@@ -112,7 +112,7 @@ namespace AKUZ.Server
             inspections.Sort(sortAttrs);
             #endregion
             #region VACCINATION_LINK_LIBRARY
-            q = new Query(VACCINATION_LINK_LIBRARY.MetaClassName,
+            q = new Query(VACCINATION_LINK_LIBRARY._Entity,
                 new Criterion(new Path(VACCINATION_LINK_LIBRARY.sipVaccinationAccept, AMBULANCE_CARD_RECORD.sipAmbulanceCard),
                 new BaseObjectOperand(ac)));
             q.IsolationLevel = IsolationLevel.ReadUncommitted;
@@ -135,7 +135,7 @@ namespace AKUZ.Server
             #region ANAMNES_TALRAFEN
             // Life-history notes are selected through MEDICAL_RECORD's card reference, unlike
             // vaccinations, which go through the accept record.
-            q = new Query(ANAMNES_TALRAFEN.MetaClassName,
+            q = new Query(ANAMNES_TALRAFEN._Entity,
                 new Criterion(MEDICAL_RECORD.sipAmbulanceCard,
                 new BaseObjectOperand(ac)));
             q.IsolationLevel = IsolationLevel.ReadUncommitted;

@@ -143,7 +143,7 @@ namespace AKUZ.Server
                         // No street of that name exists in the city, so a new one is saved at once
                         // with type "ул" and the given code, if any. This save happens before
                         // registration and is not undone if registration later fails.
-                        STREET street = (STREET)BaseObject.GetInstance(STREET.entityName);
+                        STREET street = (STREET)BaseObject.GetInstance(STREET._Entity);
                         street.City = patientAddress.City.GetTheSame(street.Apartment);
                         if (!string.IsNullOrEmpty(streetCode))
                         {
@@ -258,7 +258,7 @@ namespace AKUZ.Server
                             {
                                 //Получение амбулаторных карт направляемого пациента
                                 Query query = new Query();
-                                query.EntityName = PATIENT.entityName;
+                                query.EntityName = PATIENT._Entity;
                                 query.Condition = new Criterion(PATIENT.siaPatientID, new ConstOperand(remoteDirection.Patient.Value));
                                 query.ReturnAttributes = new PathsCollection { new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu), new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.siaCreationDateTime) };
                                 QueryResult res = query.Run();

@@ -68,7 +68,7 @@ namespace AKUZ.Server
                     criteria = new Criteria();
                     {
                         CriterionExists critExists = new CriterionExists();
-                        critExists.EntityName = WORK_SCHEDULE_ITEM.genTypeName;
+                        critExists.EntityName = WORK_SCHEDULE_ITEM._Entity;
                         Criteria critCondition = new Criteria();
                         // The inner Path with OwnerQueryLevel = 1 refers to the outer RESOURCE
                         // row, which makes this a correlated EXISTS. A resource qualifies only if
@@ -90,7 +90,7 @@ namespace AKUZ.Server
                         // Bitwise test (Permission & Observer) == Observer: every bit of the
                         // Observer choice value must be set in the resource's permission, and any
                         // other bits are ignored.
-                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE.genTypeName, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE.genTypeName, RESOURCE.siaPermission)));
+                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission)));
 
                         // A branch user sees resources that either belong to no branch group, or
                         // belong to at least one group linked to that user's branch. Without this
@@ -102,16 +102,16 @@ namespace AKUZ.Server
                                 CriterionChildExists dCritExists = new CriterionChildExists();
                                 dCritExists.Not = true;
                                 dCritExists.Path = new Path(RESOURCE.sicGroupBranchResources);
-                                dCritExists.EntityName = GROUP_BRANCH_RESOURCE.genTypeName;
+                                dCritExists.EntityName = GROUP_BRANCH_RESOURCE._Entity;
                                 subCriteria.Add(dCritExists);
                             }
                             {
                                 CriterionChildExists dCritExists = new CriterionChildExists();
                                 dCritExists.Path = new Path(RESOURCE.sicGroupBranchResources);
-                                dCritExists.EntityName = GROUP_BRANCH_RESOURCE.genTypeName;
+                                dCritExists.EntityName = GROUP_BRANCH_RESOURCE._Entity;
                                 CriterionChildExists dCritExistsChild = new CriterionChildExists();
                                 dCritExistsChild.Path = new Path(GROUP_BRANCH_RESOURCE.sipGroupBranch, GROUP_BRANCH.sicGroupBranchLinks);
-                                dCritExistsChild.EntityName = GROUP_BRANCH_LINK.genTypeName;
+                                dCritExistsChild.EntityName = GROUP_BRANCH_LINK._Entity;
                                 dCritExistsChild.Condition = new Criterion(new Path(GROUP_BRANCH_LINK.sipBranch), new ConstOperand(remoteUser.BranchUser.PrimaryKey));
                                 dCritExists.Condition = dCritExistsChild;
                                 subCriteria.Add(dCritExists);
@@ -120,21 +120,21 @@ namespace AKUZ.Server
                         }
                     }
 
-                    Query query = new Query(RESOURCE.genTypeName, criteria);
+                    Query query = new Query(RESOURCE._Entity, criteria);
                     query.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                     query.ReturnAttributes = new PathsCollection {
                 new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName),
                 new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode),
-                new Path(new StepAs(POST.genTypeName), POST.sipWorker, WORKER.siaFIO),
-                new Path(new StepAs(ROOM.genTypeName), ROOM.siaName),
+                new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO),
+                new Path(new StepAs(ROOM._Entity), ROOM.siaName),
                 new Path(RESOURCE.sichPermission),
                 new Path(RESOURCE.siaProfile)
             };
                     QueryResult result = query.Run();
                     result.Sort(new LexemList(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName),
                                               new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode),
-                                              new Path(new StepAs(POST.genTypeName), POST.sipWorker, WORKER.siaFIO),
-                                              new Path(new StepAs(ROOM.genTypeName), ROOM.siaName)));
+                                              new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO),
+                                              new Path(new StepAs(ROOM._Entity), ROOM.siaName)));
 
                     DataObjectList specialitiesObjectList = toReturn.SetList("Specialities");
 
@@ -157,7 +157,7 @@ namespace AKUZ.Server
                         if (!object.Equals(curSpecialityId, resource.Speciality.SpecialityID.Value))
                         {
                             curSpecialityId = resource.Speciality.SpecialityID.Value;
-                            DataObject specialityObject = specialitiesObjectList.Add(SPECIALITY.genTypeName);
+                            DataObject specialityObject = specialitiesObjectList.Add(SPECIALITY._Entity);
                             specialityObject.SetGuid("SpecialityID", resource.Speciality.SpecialityID.Value);
                             specialityObject.SetString("Name", resource.Speciality.Name.Value);
                             specialityObject.SetString("Code", resource.Speciality.Code.Value);
@@ -165,7 +165,7 @@ namespace AKUZ.Server
                         }
                         // resourcesObjectList is set by the branch above on the first row, because
                         // no speciality id equals Guid.Empty, so it is never null here.
-                        DataObject resourceObject = resourcesObjectList.Add(RESOURCE.genTypeName);
+                        DataObject resourceObject = resourcesObjectList.Add(RESOURCE._Entity);
                         // For a POST the name is the worker's FIO; any other resource uses the
                         // room name. Both are requested through StepAs in ReturnAttributes so the
                         // query loads them.
@@ -186,7 +186,7 @@ namespace AKUZ.Server
                     criteria = new Criteria();
                     {
                         CriterionExists critExists = new CriterionExists();
-                        critExists.EntityName = WORK_SCHEDULE_ITEM.genTypeName;
+                        critExists.EntityName = WORK_SCHEDULE_ITEM._Entity;
                         Criteria critCondition = new Criteria();
                         critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.siaResourceID), new Path(RESOURCE.siaResourceID) { OwnerQueryLevel = 1 }));
                         critCondition.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(dateBegin), CriterionOperator.GreaterOrEqual));
@@ -198,11 +198,11 @@ namespace AKUZ.Server
                         criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new ConstOperand(lpuSettings.LpuMain.LpuID.Value)));
                         if (branchCode != "None")
                             criteria.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
-                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE.genTypeName, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE.genTypeName, RESOURCE.siaPermission)));
+                        criteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission) }, new ChoiceOperand(Permissions.Observer, RESOURCE._Entity, RESOURCE.siaPermission)));
                         {
                             CriterionChildExists critExistsChild = new CriterionChildExists();
                             critExistsChild.Path = new Path(RESOURCE.sicResourceServices);
-                            critExistsChild.EntityName = RESOURCE_SERVICE.genTypeName;
+                            critExistsChild.EntityName = RESOURCE_SERVICE._Entity;
                             Guid[] medicalServices = new Guid[remoteMedicalServices.Keys.Count];
                             remoteMedicalServices.Keys.CopyTo(medicalServices, 0);
                             {
@@ -212,16 +212,16 @@ namespace AKUZ.Server
                                 // below then walks every loaded service of the resource and keeps
                                 // only those in the user's list.
                                 critCondition.Add(new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(medicalServices), CriterionOperator.In));
-                                critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE.genTypeName, RESOURCE_SERVICE.siaPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE.genTypeName, RESOURCE_SERVICE.siaPermission)));
+                                critCondition.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(RESOURCE_SERVICE.sichPermission), Operand2 = new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.siaPermission) }, new ChoiceOperand(Permissions.Create, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.siaPermission)));
                                 critExistsChild.Condition = critCondition;
                                 criteria.Add(critExistsChild);
                             }
 
-                            Query query = new Query(RESOURCE.genTypeName, criteria);
+                            Query query = new Query(RESOURCE._Entity, criteria);
                             query.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                             query.ReturnAttributes.Add(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaName));
-                            query.ReturnAttributes.Add(new Path(new StepAs(POST.genTypeName), POST.sipWorker, WORKER.siaFIO));
-                            query.ReturnAttributes.Add(new Path(new StepAs(ROOM.genTypeName), ROOM.siaName));
+                            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+                            query.ReturnAttributes.Add(new Path(new StepAs(ROOM._Entity), ROOM.siaName));
                             query.ReturnAttributes.Add(new Path(RESOURCE.sicResourceServices, RESOURCE_SERVICE.sipMedicalService));
                             query.ReturnAttributes.Add(new Path(RESOURCE.sichPermission));
 
@@ -243,7 +243,7 @@ namespace AKUZ.Server
                                             // this result is not sorted.
                                             if (!medServicesListesByGuid.TryGetValue(service.MedicalService.MedicalServiceID.Value, out specialityObject))
                                             {
-                                                specialityObject = medServicesObjectList.Add(MEDICAL_SERVICE.genTypeName);
+                                                specialityObject = medServicesObjectList.Add(MEDICAL_SERVICE._Entity);
                                                 specialityObject.SetGuid("MedicalServiceID", remServ.MedicalServiceID.Value);
                                                 specialityObject.SetString("Code", remServ.Code.Value);
                                                 specialityObject.SetString("Name", remServ.Name.Value);
@@ -257,7 +257,7 @@ namespace AKUZ.Server
                                             {
                                                 resourcesObjectList = specialityObject.SetList("Resources");
                                             }
-                                            DataObject resourceObject = resourcesObjectList.Add(RESOURCE.genTypeName);
+                                            DataObject resourceObject = resourcesObjectList.Add(RESOURCE._Entity);
                                             resourceObject.SetString("Name", resource is POST ? resource.GetAttributeAsString(new Path(POST.sipWorker, WORKER.siaFIO)) : resource.GetAttributeAsString(new Path(ROOM.siaName)));
                                             resourceObject.SetInt("ResourceID", resource.ResourceID.Value);
                                             resourceObject.SetInt("Permission", resource.Permission.Value);
@@ -280,7 +280,7 @@ namespace AKUZ.Server
                             if (branchCode != "None")
                                 subCriteria.Add(new Criterion(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipBranch, BRANCH.siaBranchCode), new ConstOperand(branchCode)));
                             CriterionExists critExists = new CriterionExists();
-                            critExists.EntityName = WORK_SCHEDULE_ITEM.genTypeName;
+                            critExists.EntityName = WORK_SCHEDULE_ITEM._Entity;
                             Criteria critCondition = new Criteria();
                             // Correlated on the link's own resource. The commission's post must
                             // have a schedule item within the date range.
@@ -307,8 +307,8 @@ namespace AKUZ.Server
                         query.IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                         query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipExaminationType, EXAMINATION_TYPE.siaName));
                         query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipExaminationType, EXAMINATION_TYPE.siaCode));
-                        query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipResource, new StepAs(POST.genTypeName), POST.sipWorker, WORKER.siaFIO));
-                        query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipResource, new StepAs(ROOM.genTypeName), ROOM.siaName));
+                        query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipResource, new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFIO));
+                        query.ReturnAttributes.Add(new Path(COMISSION_LINK_POST.sipResource, new StepAs(ROOM._Entity), ROOM.siaName));
                         {
                             QueryResult result = query.Run();
                             result.Sort(new LexemList(new Path(COMISSION_LINK_POST.sipExaminationComission, EXAMINATION_COMISSION.sipExaminationType, EXAMINATION_TYPE.siaName),
@@ -324,7 +324,7 @@ namespace AKUZ.Server
                                 if (!object.Equals(curExaminationTypeId, link.ExaminationComission.ExaminationType.ExaminationTypeID.Value))
                                 {
                                     curExaminationTypeId = link.ExaminationComission.ExaminationType.ExaminationTypeID.Value;
-                                    DataObject examinationTypeObject = examinationTypesObjectList.Add(EXAMINATION_TYPE.genTypeName);
+                                    DataObject examinationTypeObject = examinationTypesObjectList.Add(EXAMINATION_TYPE._Entity);
                                     examinationTypeObject.SetGuid("ExaminationTypeID", curExaminationTypeId);
                                     examinationTypeObject.SetString("Name", link.ExaminationComission.ExaminationType.Name.Value);
                                     examinationTypeObject.SetString("Code", link.ExaminationComission.ExaminationType.Code.Value);
@@ -332,7 +332,7 @@ namespace AKUZ.Server
                                 }
                                 // A resource linked to several commissions of the same type is
                                 // added once per link, so duplicates are possible.
-                                DataObject resourceObject = resourcesObjectList.Add(RESOURCE.genTypeName);
+                                DataObject resourceObject = resourcesObjectList.Add(RESOURCE._Entity);
                                 resourceObject.SetString("Name", link.Resource is POST ? link.Resource.GetAttributeAsString(new Path(POST.sipWorker, WORKER.siaFIO)) : link.Resource.GetAttributeAsString(ROOM.siaName));
                                 resourceObject.SetInt("ResourceID", link.Resource.ResourceID.Value);
                             }
@@ -341,7 +341,7 @@ namespace AKUZ.Server
                     {
                         var query = new QueryValue();
                         query.IsolationLevel = IsolationLevel.ReadUncommitted;
-                        query.EntityName = REMOTE_USER_DIRECTOR.genTypeName;
+                        query.EntityName = REMOTE_USER_DIRECTOR._Entity;
                         // With no remote user, directors of every remote user of this facility's
                         // LPU user are listed. Grouping by code and name removes duplicates.
                         if (remoteUser != null)

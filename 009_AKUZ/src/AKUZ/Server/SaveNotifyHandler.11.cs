@@ -49,7 +49,7 @@ namespace AKUZ.Server
                 }
                 // The last flag is true only while the address-update holder is Active.
                 // ProcessAddress gets the names of the two address fields to handle.
-                ProcessAddress(process, entity, _GarFiasUpdateHolder.State == ExecutionState.Active, nameof(CDA_MSE_REFERRAL.RealAddress), nameof(CDA_MSE_REFERRAL.LegalAddress));
+                ProcessAddress(process, entity, _GarFiasUpdateHolder.State == ExecutionState.Running, nameof(CDA_MSE_REFERRAL.RealAddress), nameof(CDA_MSE_REFERRAL.LegalAddress));
             }
         }
 

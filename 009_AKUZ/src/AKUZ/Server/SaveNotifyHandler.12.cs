@@ -259,7 +259,7 @@ namespace AKUZ.Server
                                 Process subProc = KernelUpdateProcess.Create(recToSave);
                                 // The update must wait for the registration insert. Otherwise the
                                 // record would refer to a movement that does not exist yet.
-                                subProc.SetDependencyOn(KernelProcess.INSERT,medicalCardRegistration);
+                                subProc.SetDependencyOn(BaseObjectProcess.KERNEL_INSERT,medicalCardRegistration);
                                 process.Add(subProc);
                             }
 
@@ -432,7 +432,7 @@ namespace AKUZ.Server
                         MEDICAL_SERVICE ms = ws.telritec.fer3.dispensary.DispensaryServiceManager.GetDispMedicalService();
                         // Data is published only when the web service manager is open and a
                         // dispensary service is configured.
-                        if (_erWebServiceManager.State == ExecutionState.Opened && ms != null)
+                        if (_erWebServiceManager.State == ExecutionState.Running && ms != null)
                         {
                             CLINIC_EXAMINATION_ENTRY entry = examination_BASE.GetAttribute(new Path(EXAMINATION_BASE.sipClinicExaminationItem, CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry)) as CLINIC_EXAMINATION_ENTRY;
                             if(entry != null && entry.EntryPlace.Value == (int)ENTRY_PLACE.AT_HOME)

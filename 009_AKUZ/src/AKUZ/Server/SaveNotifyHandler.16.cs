@@ -131,7 +131,7 @@ namespace AKUZ.Server
                 }
             }
             // The last argument is true only while the address update holder is still pending.
-            this.ProcessAddress(process, oEmergencyAmbulance, (this._GarFiasUpdateHolder.State == ExecutionState.Pending), "Address");
+            this.ProcessAddress(process, oEmergencyAmbulance, (this._GarFiasUpdateHolder.State == ExecutionState.Running), "Address");
             // The creation time and creator are stamped only on the first save and left alone on
             // later saves.
             if (oEmergencyAmbulance.IsNew)

@@ -335,7 +335,7 @@ namespace AKUZ.Server
 				MEDICAL_CERTIFICATE_PROLONGATION prolongation = (MEDICAL_CERTIFICATE_PROLONGATION)process.Object;
 
 				prolongation.FetchAttributes = new PathsCollection();
-				prolongation.FetchAttributes.Add(BaseObject.GetRequiredAttributes(MEDICAL_CERTIFICATE_PROLONGATION.ClassName, new MedicalCertificateSaveContext()));
+				prolongation.FetchAttributes.Add(BaseObject.GetRequiredAttributes(MEDICAL_CERTIFICATE_PROLONGATION._Entity, new MedicalCertificateSaveContext()));
 				prolongation.FetchAttributes.Add(new Path(MEDICAL_CERTIFICATE_PROLONGATION.sipMedicalCertificate, MEDICAL_CERTIFICATE.sichObjectsFromFss));
 				prolongation.Fetch();
 
@@ -389,7 +389,7 @@ namespace AKUZ.Server
                 foreach (MEDICAL_EXAMINATION med_exam in med_exam_data.MedicalExaminationMain.MedicalExaminationRes)
                     medrec_ids.Add(med_exam.MedicalRecordID.Value);
 
-                Query q_visits = new Query(DOCTOR_VISIT.ClassName);
+                Query q_visits = new Query(DOCTOR_VISIT._Entity);
                 q_visits.Condition = new Criterion(DOCTOR_VISIT.sipMedicalExamination, new ConstOperand(medrec_ids), CriterionOperator.In);
 
                 foreach (DOCTOR_VISIT visit in q_visits.Run())

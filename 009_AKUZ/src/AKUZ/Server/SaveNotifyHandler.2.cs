@@ -7,6 +7,7 @@ namespace AKUZ.Server
     using FIAS.Entities;
     using PriteTra;
     using PriteTra.Common;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
     using PriteTra.Entities;
     using PriteTra.Expression;
     using PriteTra.Processes;
@@ -95,7 +96,7 @@ namespace AKUZ.Server
             var svHolderStateRes = svHolderState.Run();
             // Registration is skipped when the holder process did not execute or the patient has
             // no UniqueId. Neither case is reported to the caller.
-            if ((ExecutionState)svHolderStateRes[svHolderState] != ExecutionState.Executed || patient.UniqueId.IsEmpty)
+            if ((ExecutionState)svHolderStateRes[svHolderState] != ExecutionState.Running || patient.UniqueId.IsEmpty)
             {
                 return;
             }
@@ -152,7 +153,7 @@ namespace AKUZ.Server
                     return;
                 }
 
-                TraceWrapper.WriteLine("СНИЛС - обязателен, если пациент не лицо без определенного места жительства, не младенец или не иностранец.", "RRPIntegrationLog.SaveNotifyRequest", LogLevel.Trace);
+                TraceWrapper.WriteLine("СНИЛС - обязателен, если пациент не лицо без определенного места жительства, не младенец или не иностранец.", "RRPIntegrationLog.SaveNotifyRequest", LogLevel.Debug);
             }
         }
 

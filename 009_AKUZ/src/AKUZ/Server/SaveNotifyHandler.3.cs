@@ -550,7 +550,7 @@ namespace AKUZ.Server
                                      oldLink.MedicalService.Name.Value +
                                      " - данная услуга уже имеется в точке обмена. Обновите форму и проверьте список услуг.",
                                      "Ошибка выполнения операции",
-                                     PriteTra.Common.UI.MessageBoxIcon.Stop, null, null);
+                                     PriteTra.Common.UI.MessageBoxIcon.Error, null, null);
                                 }
                             }
                         }

@@ -215,7 +215,7 @@ namespace AKUZ.Server
 					// any match exists.
 					if (qv.Run().Count > 0)
 					{
-						throw new VCLib.Exceptions.ClientInformationException("В период действия терапии были выписаны льготные рецепты. Запрещено ставить данную причину исключения!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Stop);
+						throw new VCLib.Exceptions.ClientInformationException("В период действия терапии были выписаны льготные рецепты. Запрещено ставить данную причину исключения!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Error);
 					}
 				}
 				// Works on a clone, so fetching the patient's other records does not change the
@@ -242,7 +242,7 @@ namespace AKUZ.Server
 				}
 				if (find)
 				{
-					throw new VCLib.Exceptions.ClientInformationException("Существует запись с более поздней датой изменения! Изменения запрещены!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Stop);
+					throw new VCLib.Exceptions.ClientInformationException("Существует запись с более поздней датой изменения! Изменения запрещены!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Error);
 				}
 				// The timestamps are set only after both checks pass, so a refused save leaves
 				// them as they were.

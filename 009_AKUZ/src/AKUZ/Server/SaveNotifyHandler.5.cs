@@ -145,7 +145,7 @@ namespace AKUZ.Server
                 AUTOPSY_PROTOCOL autopsyProtocol = (AUTOPSY_PROTOCOL)obj;
                 // Address processing is told whether the GAR/FIAS update is busy. It is given only
                 // the address fields named here.
-                ProcessAddress(process, autopsyProtocol, _GarFiasUpdateHolder.State == ExecutionState.Busy, new string[] { "AddressLegal" });
+                ProcessAddress(process, autopsyProtocol, _GarFiasUpdateHolder.State == PriteTra.ExecutionState.Running, new string[] { "AddressLegal" });
             }
         }
 
@@ -224,7 +224,7 @@ namespace AKUZ.Server
 
                 // Addresses are processed before the date normalisation below, on every modified
                 // save.
-                ProcessAddress(process, medical_death_certificate, _GarFiasUpdateHolder.State == ExecutionState.Busy, new string[] { "Address", "DeathPlace" });
+                ProcessAddress(process, medical_death_certificate, _GarFiasUpdateHolder.State == PriteTra.ExecutionState.Running, new string[] { "Address", "DeathPlace" });
 
                 if (medical_death_certificate.IsNew)
                 {

@@ -2,6 +2,7 @@ using AKUZ.Entities;
 using PriteTra;
 using PriteTra.Common;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using System;
 using System.IO;
 using System.Xml;
@@ -110,7 +111,7 @@ namespace AKUZ.Server
 										c1.Add(new Criterion(
 											new Path(USER_CONFIG.sipUserID, USERS.StepWithAlias, USERS.sipPost, RESOURCE.siaResourceID),
 											new LexemList(new ConstOperand(rd.Initiator.Value), new ConstOperand(rdh.Post.PrimaryKey)),
-											CriterionOperator.Imn));
+											CriterionOperator.In));
 										q1.Condition = c1;
 										q1.ReturnAttributes = new PathsCollection(USER_CONFIG.siaConfigValue, new Path(USER_CONFIG.sipUserID, USERS.StepWithAlias, USERS.sipPost, POST.sipWorker, WORKER.siaFIO));
 										var r1 = q1.Run();

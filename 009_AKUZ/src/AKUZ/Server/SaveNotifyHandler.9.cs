@@ -263,7 +263,7 @@ namespace AKUZ.Server
             }
 
            // The final flag is true only while the address-update holder is finishing.
-           ProcessAddress(process, _sickCall, _GarFiasUpdateHolder.State == PriteTra.ExecutionState.Finishing, "SickCallAddress");
+           ProcessAddress(process, _sickCall, _GarFiasUpdateHolder.State == PriteTra.ExecutionState.Running, "SickCallAddress");
          
         }
         #endregion SIC_CALL_BASE_Notify
@@ -467,7 +467,7 @@ namespace AKUZ.Server
 
                 // The flag is raised on the head process only while the integration holder is
                 // finishing and the region is 2.
-                if (_milkIntegrationHolder.State == PriteTra.ExecutionState.Finishing)
+                if (_milkIntegrationHolder.State == PriteTra.ExecutionState.Running)
                 {
                     if (AKUZ.Entities.LocalConfiguration.LpuSettings.Region == 2)
                     {

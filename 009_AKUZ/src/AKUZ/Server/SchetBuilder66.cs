@@ -1,5 +1,5 @@
 using System.Text;
-using SCHET = AKUZ.Entities.SCHET_REESTR;
+using SCHET = AKUZ.Entities.SCHET;
 using PriteTra.Common;
 using PriteTra.Expression;
 using VCLib.Entities;

@@ -732,7 +732,7 @@ namespace AKUZ.Server
 						IObjectDescription bodesc = BaseObject.GetObjectDescription(reeBuilder.Entity);
 						qCondition.Add(new CriterionExists
 						{
-							EntityName = SCHET_ENTITY.Index,
+							EntityName = SCHET_ENTITY._Entity,
 							Condition = new Criteria
 							{
 								new Criterion(new Path(SCHET_ENTITY.sipLpuMain), new BaseObjectOperand(Schet.LpuMain)),

@@ -74,7 +74,7 @@ namespace AKUZ.Server
             do
             {
                 //формирование пакета 
-                var pQuery = new Query(SENDING_EXB_PACKAGE.typeName);
+                var pQuery = new Query(SENDING_EXB_PACKAGE._Entity);
                 pQuery.Top = queueSize;
                 pQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(SENDING_EXB_PACKAGE.siaPackageDate));
                 pQuery.ReturnAttributes.Add(new PriteTra.Expression.Path(SENDING_EXB_PACKAGE.sipLpuMain, LPU_MAIN.siaLpuCode));
@@ -192,7 +192,7 @@ namespace AKUZ.Server
         {
             //взять пакеты ДН, которым не присвоен пакет, найти к какому ЛПУ они принадлежат, если к этому ЛПУ уже подготавлиается пакет, то привязать к нему, иначе создать новый и привязать
             QueryResult examinations = null;
-            Query pQuery = new Query(SENDING_EXB_ITEM.typeName);
+            Query pQuery = new Query(SENDING_EXB_ITEM._Entity);
             pQuery.Condition = new Criteria { new Criterion(SENDING_EXB_ITEM.sipSendingExbPackage, new ConstOperand(null)) };  //только одна проверка! остальные не нужны!
             pQuery.ReturnAttributes = new PathsCollection {
                 new PriteTra.Expression.Path(SENDING_EXB_ITEM.sipExaminationBase, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu) };
@@ -217,7 +217,7 @@ namespace AKUZ.Server
                 if (LPU_MAIN.Equals(lastLpu, examination.ExaminationBase.AmbulanceCard.CardLpu) == false)
                 {
                     lastLpu = examination.ExaminationBase.AmbulanceCard.CardLpu;
-                    package = (SENDING_EXB_PACKAGE) examination.Apartment.GetInstance(SENDING_EXB_PACKAGE.typeName, true);
+                    package = (SENDING_EXB_PACKAGE) examination.Apartment.GetInstance(SENDING_EXB_PACKAGE._Entity, true);
                     //заполняем атрибуты
                     package.CreateDate.Value = now;
                     package.PackageDate.Value = now.Date;

@@ -81,10 +81,10 @@ namespace AKUZ.Server
             extraFilters = (int[])process.GetParameterValue("ExtraFilters");
             if (branchId.HasValue)
             {
-                Query lpuMainQuery = new Query($"{LPU_MAIN.ClassName}");
+                Query lpuMainQuery = new Query($"{LPU_MAIN._Entity}");
                 CriterionChildExists linkCriterion = new CriterionChildExists();
                 linkCriterion.Path = new Path(LPU_MAIN.sicBranchs);
-                linkCriterion.EntityName = $"{BRANCH.ClassName}";
+                linkCriterion.EntityName = $"{BRANCH._Entity}";
 
                 linkCriterion.Condition = new Criterion(BRANCH.siaLpuID, new ConstOperand(branchId.Value));
 
@@ -109,7 +109,7 @@ namespace AKUZ.Server
             var pvh = new AKUZ.MessageObjects.PatientVisitsHistory("Выписанные рецепты");
             pvh.Nodes = new System.Collections.Generic.List<AKUZ.MessageObjects.PatientVisitsHistory>();
 
-            Query query = new Query($"{RECIPE_BASE.ClassName}");
+            Query query = new Query($"{RECIPE_BASE._Entity}");
 
             // Selects every prescription on any ambulance card of the patient. Date and clinic
             // filtering happen in memory afterwards.

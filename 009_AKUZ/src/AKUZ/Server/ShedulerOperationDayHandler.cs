@@ -156,7 +156,7 @@ namespace AKUZ.Server
 
     private DateTime[] GetAvailableDaysByBedsS2(Dictionary<DateTime, int> outDays, Guid divisionID, Guid structureBedID, DateTime periodBegin, DateTime periodEnd)
     {
-      PriteTra.Expression.Query evvevikHospitalizationReferralQuery = new PriteTra.Expression.Query(EVVEVIK_HOSPITALIZATION_REFERRAL.EntityName);
+      PriteTra.Expression.Query evvevikHospitalizationReferralQuery = new PriteTra.Expression.Query(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.siaDivisionID), new PriteTra.Expression.ConstOperand(divisionID)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new PriteTra.Expression.ConstOperand(structureBedID)));
@@ -324,7 +324,7 @@ namespace AKUZ.Server
       csStructureBed1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new PriteTra.Expression.ConstOperand(null)));
       csStructureBed.Add(csStructureBed1);
       cs.Add(csStructureBed);
-      PriteTra.Expression.CriterionChildExists amountBedChExists = new PriteTra.Expression.CriterionChildExists() { Path = new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds), EntityName = AMOUNT_BED.EntityName };
+      PriteTra.Expression.CriterionChildExists amountBedChExists = new PriteTra.Expression.CriterionChildExists() { Path = new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds), EntityName = AMOUNT_BED._Entity };
       PriteTra.Expression.Criteria amountBedCriteria1 = new PriteTra.Expression.Criteria();
       amountBedCriteria1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEquals));
       PriteTra.Expression.Criteria amountBedCriteria2 = new PriteTra.Expression.Criteria() { ConditionType = PriteTra.Expression.ConditionType.Or };
@@ -460,7 +460,7 @@ namespace AKUZ.Server
 
     private int GetFreeBeds(DIVISION division, STRUCTURE_BED structureBed, DateTime actualDate)
     {
-      PriteTra.Expression.Query freeBedsQuery = new PriteTra.Expression.Query(HOSPITALIZATION_REFERRAL.EntityName);
+      PriteTra.Expression.Query freeBedsQuery = new PriteTra.Expression.Query(HOSPITALIZATION_REFERRAL._Entity);
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(REFERRAL.sipDivision), new PriteTra.Expression.BaseObjectOperand(division)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(HOSPITALIZATION_REFERRAL.sipStructureBed), new PriteTra.Expression.BaseObjectOperand(structureBed)));

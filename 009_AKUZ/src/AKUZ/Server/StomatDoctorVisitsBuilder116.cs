@@ -184,7 +184,7 @@ namespace AKUZ.Server
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_116 sluch = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116.szName, true);
+            SCHET_SLUCH_116 sluch = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116._Entity, true);
             sz.SchetSluchs.Add(sluch);
             return sluch;
         }
@@ -230,7 +230,7 @@ namespace AKUZ.Server
                 // services can still open a tooth case above.
                 if ((aso.MedicalService.PayType.Value & 1) != 0)
                 {
-                    SCHET_USL_116 su = (SCHET_USL_116)SchetBuilder.FillUsl(actSluch, SCHET_USL_116.szName, dv, _builder);
+                    SCHET_USL_116 su = (SCHET_USL_116)SchetBuilder.FillUsl(actSluch, SCHET_USL_116._Entity, dv, _builder);
                     su.ServiceId.Value = aso.MedicalRecordID.Value;
                     su.CODE_USL.Value = aso.MedicalService.EconomicCode.Value;
 

@@ -81,7 +81,7 @@ namespace AKUZ.Server
                     // This reads the value held in the database rather than the edited in-memory
                     // one. A non-bool result, such as null or no row, never sets need_proceed.
                     QueryValue qv = new QueryValue();
-                    qv.EntityName = WAITING_LIST.ObjectName;
+                    qv.EntityName = WAITING_LIST._Entity;
                     qv.Condition = new Criterion(WAITING_LIST.siaWaitingListID, new ConstOperand(wl.WaitingListID.Value));
                     qv.Value = WAITING_LIST.siaEnableAutoRec;
 
@@ -145,14 +145,14 @@ namespace AKUZ.Server
             DateTime dateTo = wl.DateTo.Value.Date > today.Date ? wl.DateTo.Value : today;          
 
             Query query = new Query();
-            query.EntityName = TICKET.ObjectName;
+            query.EntityName = TICKET._Entity;
 
             Criteria criteria = new Criteria();
             // Only tickets with no entry bound to them, and with the matching category, are
             // candidates. Primary tickets are left out.
             criteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand()));
-            criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(PRIMARY_TICKET.ObjectName), CriterionOperator.NotEquals));
-            criteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, TICKET.ObjectName, "Category")));
+            criteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.NotEquals));
+            criteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(1, TICKET._Entity, "Category")));
             criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(), true));
             // Between is given the date parts only, so the bounds cover whole days. The
             // time-of-day window is checked per ticket further down.

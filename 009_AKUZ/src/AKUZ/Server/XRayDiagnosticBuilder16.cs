@@ -16,7 +16,7 @@ namespace AKUZ.Server
 		public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
 		{
 			XR_SCHET_SLUCH_16 sluch =
-				(XR_SCHET_SLUCH_16)sz.Apartment.GetInstance(Entities.XR_SCHET_SLUCH_16.ENT, true);
+				(XR_SCHET_SLUCH_16)sz.Apartment.GetInstance(Entities.XR_SCHET_SLUCH_16._Entity, true);
 			sz.SchetSluchs.Add(sluch);
 			return sluch;
 		}
@@ -57,15 +57,15 @@ namespace AKUZ.Server
 				{
 					foreach (X_RAY_RESEARCHES rr in _ds.XRayResearchess)
 					{
-						SchetBuilder.FillUsl(sluch, SCHET_USL_16.ENT, bo, _xrayBuilder).CODE_USL.Value = rr.Research.EconomicCode.Value;
+						SchetBuilder.FillUsl(sluch, SCHET_USL_16._Entity, bo, _xrayBuilder).CODE_USL.Value = rr.Research.EconomicCode.Value;
 					}
 				}
-				else SchetBuilder.FillUsl(sluch, SCHET_USL_16.ENT, bo, _xrayBuilder);
+				else SchetBuilder.FillUsl(sluch, SCHET_USL_16._Entity, bo, _xrayBuilder);
 				// The return keeps the X-ray entity from getting the extra generic service line
 				// added below.
 				return;
 			}
-			SchetBuilder.FillUsl(sluch, SCHET_USL_16.ENT, bo, _xrayBuilder);
+			SchetBuilder.FillUsl(sluch, SCHET_USL_16._Entity, bo, _xrayBuilder);
 		}
 
 		public override PathsCollection RequiredAttributes

@@ -20,7 +20,7 @@ namespace AKUZ.Server
 
         public override string Entity
         {
-            get { return X_RAY_RESEARCHES.Entity; }
+            get { return X_RAY_RESEARCHES._Entity; }
         }
 
         public override Path EventPath
@@ -40,7 +40,7 @@ namespace AKUZ.Server
 
         public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
         {
-            SCHET_SLUCH_116 ss = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116.Entity, true);
+            SCHET_SLUCH_116 ss = (SCHET_SLUCH_116)sz.Apartment.GetInstance(SCHET_SLUCH_116._Entity, true);
             sz.SchetSluchs.Add(ss);
             return ss;
         }
@@ -114,7 +114,7 @@ namespace AKUZ.Server
                 schetSluch.ISHOD.Value = xr.V012Outcome.IDIZ.Value;
 
             // Must come after DET is set, because the service copies it.
-            SchetBuilder.FillUsl(sluch, SCHET_USL_116.Entity, medRecord, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, SCHET_USL_116._Entity, medRecord, _pdBuilder);
             schetSluch.Event.Value = medRecord.XRayResearchesID.Value;
             schetSluch.EntityIndex.Value = medRecord.DataIndex;
         }

@@ -51,7 +51,7 @@ namespace PELVETEC.Server
 			DateTime endd = startd.AddMonths(1);
 
 			CriterionExists criteria = new CriterionExists();
-			criteria.EntityName = WORK_SCHEDULE_ITEM.FullName;
+			criteria.EntityName = WORK_SCHEDULE_ITEM._Entity;
 			Criteria subCriteria = new Criteria();
 			criteria.Condition = subCriteria;
 			// This correlates the EXISTS subquery with the outer RESOURCE row, so a resource is
@@ -79,8 +79,8 @@ namespace PELVETEC.Server
                 new MathOperator() {
                     Sign = "&",
                     Operand1 = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission),
-                    Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE.ClassName, RESOURCE.__Permission) },
-                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE.ClassName, RESOURCE.__Permission)));
+                    Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission) },
+                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission)));
             // The window runs from today to the same day next month, for example 15.03 to 15.04.
             subCriteria.Add(new Criterion(
 				new Path(WORK_SCHEDULE_ITEM.siaWorkDate),
@@ -99,11 +99,11 @@ namespace PELVETEC.Server
             {
                 CriterionChildExists serviceExists = new CriterionChildExists();
                 serviceExists.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                serviceExists.EntityName = RESOURCE_SERVICE.FullName;
+                serviceExists.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sichPermission),
-                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.__Permission)));
+                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.__Permission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
                     new ConstOperand(BaseObject.GetObjectDescription(typeof(DENTIST_SERVICE)).Index)));
@@ -117,11 +117,11 @@ namespace PELVETEC.Server
             {
                 CriterionChildExists serviceExists = new CriterionChildExists();
                 serviceExists.Path = new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sicResourceServices);
-                serviceExists.EntityName = RESOURCE_SERVICE.FullName;
+                serviceExists.EntityName = RESOURCE_SERVICE._Entity;
                 Criteria servicesCriteria = new Criteria();
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sichPermission),
-                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE.ClassName, RESOURCE_SERVICE.__Permission)));
+                    new ChoiceOperand(PermTypes.Allow, RESOURCE_SERVICE._Entity, RESOURCE_SERVICE.__Permission)));
                 servicesCriteria.Add(new Criterion(
                     new Path(RESOURCE_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
                     new ConstOperand(BaseObject.GetObjectDescription(typeof(DENTIST_SERVICE)).Index)));
@@ -148,12 +148,12 @@ namespace PELVETEC.Server
 
                 subCriteria.Add(wsiCriteria);
             }
-            Query query = new Query(RESOURCE.FullName, criteria);
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.ClassName), POST.sipWorker, WORKER.siaLastName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.ClassName), POST.sipWorker, WORKER.siaFirstName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.ClassName), POST.sipWorker, WORKER.siaFatherName));
-            query.ReturnAttributes.Add(new Path(new StepAs(POST.ClassName), POST.sipWorker, WORKER.siaSnils));
-            query.ReturnAttributes.Add(new Path(new StepAs(ROOM.ClassName), ROOM.siaName));
+            Query query = new Query(RESOURCE._Entity, criteria);
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaLastName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFirstName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaFatherName));
+            query.ReturnAttributes.Add(new Path(new StepAs(POST._Entity), POST.sipWorker, WORKER.siaSnils));
+            query.ReturnAttributes.Add(new Path(new StepAs(ROOM._Entity), ROOM.siaName));
             query.ReturnAttributes.Add(new Path(RESOURCE.siaProfile));
 
             result = query.Run();
@@ -211,13 +211,13 @@ namespace PELVETEC.Server
             // are selected.
             resCriteria.Add(new Criterion(new Path(TICKET.siaTicketTime), new LexemList { new ConstOperand(dateBegin), new ConstOperand(dateEnd) }, CriterionOperator.Between));
 
-            resCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, TICKET.ClassName, TICKET.__Category)));
-            resCriteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(PRIMARY_TICKET.FullName), CriterionOperator.InstanceOf));
+            resCriteria.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, TICKET._Entity, TICKET.__Category)));
+            resCriteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(PRIMARY_TICKET._Entity), CriterionOperator.InstanceOf));
             resCriteria.Add(new Criterion(new Path(TICKET.sipEntryBase), new ConstOperand(null)));
             // This is the same bitmask test as in GetResourceInfo. Only tickets of resources with
             // all ER_MAIN permission bits set are kept.
-            resCriteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE.ClassName, RESOURCE.__Permission) }, 
-                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE.ClassName, RESOURCE.__Permission)));
+            resCriteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission), Operand2 = new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission) }, 
+                new ChoiceOperand(Permissions.ER_MAIN, RESOURCE._Entity, RESOURCE.__Permission)));
 
             // Registrations are loaded once per session and shared with GetResourceInfo.
             if (sessionData.Registrations == null)
@@ -232,7 +232,7 @@ namespace PELVETEC.Server
             // entryPlace indexes BitEntryPlace directly, so a value outside its range throws.
             CriterionExists scheduleTimeCondition = GetScheduleTimeCondition(RemoteLPUProcessHandler.BitEntryPlace[entryPlace]);
             resCriteria.Add(scheduleTimeCondition);
-            QueryValue admTickQuery = new QueryValue(TICKET.FullName, resCriteria);
+            QueryValue admTickQuery = new QueryValue(TICKET._Entity, resCriteria);
             LexemList admTickRetList = new LexemList();
             admTickQuery.Value = admTickRetList;
             admTickRetList.Add(TICKET.siaTicketID);
@@ -241,39 +241,39 @@ namespace PELVETEC.Server
             // This is a correlated count of the free primary tickets in the same schedule item
             // that have no entry.
             QueryValue primTickQuery = new QueryValue();
-            primTickQuery.EntityName = PRIMARY_TICKET.FullName;
+            primTickQuery.EntityName = PRIMARY_TICKET._Entity;
             primTickQuery.Value = new Count();
             Criteria countCondition1 = new Criteria();
             // Талончик в той же расписаниии
             countCondition1.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem), new Path(TICKET.sipWorkScheduleItem) { OwnerQueryLevel = 1 }));
             // На первичный прием
-            countCondition1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET.ClassName, PRIMARY_TICKET.__Category)));
-            countCondition1.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE.FullName, null, null)));
+            countCondition1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET._Entity, PRIMARY_TICKET.__Category)));
+            countCondition1.Add(new Criterion(new Path(TICKET.sipEntryBase), new BaseObjectOperand(ENTRY_BASE._Entity, null, null)));
             primTickQuery.Condition = countCondition1;
             admTickRetList.Add(primTickQuery);
             // This is a correlated count of free doctor entries made through the e-registry for
             // the same resource and work day.
             QueryValue enLogQuery = new QueryValue();
-            enLogQuery.EntityName = ENTRY_LOG.FullName;
+            enLogQuery.EntityName = ENTRY_LOG._Entity;
             enLogQuery.Value = new Count();
             Criteria countCondition2 = new Criteria();
             // По е-регистратуре
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichChannel), new ChoiceOperand(EntryChannels.Er, ENTRY_LOG.ClassName, ENTRY_LOG.__Channel)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichChannel), new ChoiceOperand(EntryChannels.Er, ENTRY_LOG._Entity, ENTRY_LOG.__Channel)));
             // На прием
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichEntryKind), new ChoiceOperand(EntryKinds.Doctor, ENTRY_LOG.ClassName, ENTRY_LOG.__EntryKind)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichEntryKind), new ChoiceOperand(EntryKinds.Doctor, ENTRY_LOG._Entity, ENTRY_LOG.__EntryKind)));
             countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sipResource), new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource) { OwnerQueryLevel = 1 }));
             countCondition2.Add(new Criterion(new Path(ENTRY_LOG.siaWorkDate), new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate) { OwnerQueryLevel = 1 }));
-            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand(PayTypes.FreeOfCharge, ENTRY_LOG.ClassName, ENTRY_LOG.__PayType)));
+            countCondition2.Add(new Criterion(new Path(ENTRY_LOG.sichPayType), new ChoiceOperand(PayTypes.FreeOfCharge, ENTRY_LOG._Entity, ENTRY_LOG.__PayType)));
             enLogQuery.Condition = countCondition2;
             admTickRetList.Add(enLogQuery);
             // This is a correlated count of all free primary tickets in the same schedule item,
             // whether booked or not.
             QueryValue absPrimTickQuery = new QueryValue();
-            absPrimTickQuery.EntityName = PRIMARY_TICKET.FullName;
+            absPrimTickQuery.EntityName = PRIMARY_TICKET._Entity;
             absPrimTickQuery.Value = new Count();
             Criteria countCondition3 = new Criteria();
             countCondition3.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem), new Path(TICKET.sipWorkScheduleItem) { OwnerQueryLevel = 1 }));
-            countCondition3.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET.ClassName, PRIMARY_TICKET.__Category)));
+            countCondition3.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand(TicketCategories.Free, PRIMARY_TICKET._Entity, PRIMARY_TICKET.__Category)));
             absPrimTickQuery.Condition = countCondition3;
             admTickRetList.Add(absPrimTickQuery);
             admTickRetList.Add(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID));

@@ -27,7 +27,7 @@ namespace AKUZ.Server.GenericReport
 
 		public string GetEntityName()
 		{
-			return PATIENT.Entity.Name;
+			return PATIENT._Entity.Name;
 		}
 
 		public IList Generate(IGenericReportResolver grr, Dictionary<string, ILexem> uco_table)
@@ -69,7 +69,7 @@ namespace AKUZ.Server.GenericReport
 			// A patient is kept only if their latest registration on or before the date belongs to
 			// the local main LPU and has status 1.
 			CriterionChildExists cce = new CriterionChildExists();
-			cce.EntityName = REGISTRATION.Entity.Name;
+			cce.EntityName = REGISTRATION._Entity.Name;
 			cce.Path = path.Add(true, PATIENT.sicRegistrations);
 
 			Criteria cr = new Criteria();
@@ -78,7 +78,7 @@ namespace AKUZ.Server.GenericReport
 
 			QueryValue qv = new QueryValue();
 			qv.Top = 1;
-			qv.EntityName = REGISTRATION.Entity.Name;
+			qv.EntityName = REGISTRATION._Entity.Name;
 			qv.Value = new Path(REGISTRATION.siaRegistrationID);
 
 			// With Top = 1 and this descending order, the subquery picks the newest registration

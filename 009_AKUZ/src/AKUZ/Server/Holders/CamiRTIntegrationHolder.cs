@@ -229,7 +229,7 @@ namespace AKUZ.Server.Holders
         public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
             var processKeys = base.GetProcessKeys();
-            processKeys.Add(new PriteTra.Common.ProcessKey("CamiRTServiceRequest", AKUZ.Entities.X_RAY_RESEARCH_SAMPLES.EntityName));
+            processKeys.Add(new PriteTra.Common.ProcessKey("CamiRTServiceRequest", AKUZ.Entities.X_RAY_RESEARCH_SAMPLES._Entity));
             processKeys.Add(new PriteTra.Common.ProcessKey("TryConnectToMongoDB", null));
             processKeys.Add(new PriteTra.Common.ProcessKey("GetImageUrlWithToken", null));
             processKeys.Add(new PriteTra.Common.ProcessKey("SendResourcesToRis", null));
@@ -356,9 +356,9 @@ namespace AKUZ.Server.Holders
             {
                 Top = 1,
                 EntityName = isBranch
-                                 ? AKUZ.Entities.BRANCH.EntityName
+                                 ? AKUZ.Entities.BRANCH._Entity
                                  : isDivision
-                                     ? AKUZ.Entities.DIVISION.EntityName
+                                     ? AKUZ.Entities.DIVISION._Entity
                                      : AKUZ.Entities.LPU_MAIN.EntityName,
                 Condition = !isBranch
                                 ? !isDivision
@@ -424,7 +424,7 @@ namespace AKUZ.Server.Holders
             var query = new PriteTra.Expression.Query
             {
                 Top = 1,
-                EntityName = AKUZ.Entities.POST.EntityName,
+                EntityName = AKUZ.Entities.POST._Entity,
                 Condition = new PriteTra.Expression.Criteria
                             {
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RESOURCE.siaResourceID), new PriteTra.Expression.ConstOperand(id)),
@@ -432,9 +432,9 @@ namespace AKUZ.Server.Holders
                                                               {
                                                                   Sign = "&",
                                                                   Operand1 = new PriteTra.Expression.Path(AKUZ.Entities.RESOURCE.sichPermission),
-                                                                  Operand2 = new PriteTra.Expression.ChoiceOperand(2048, AKUZ.Entities.RESOURCE.EntityName, "Permission")
+                                                                  Operand2 = new PriteTra.Expression.ChoiceOperand(2048, AKUZ.Entities.RESOURCE._Entity, "Permission")
                                                               },
-                                                              new PriteTra.Expression.ChoiceOperand(2048, AKUZ.Entities.RESOURCE.EntityName, "Permission")),
+                                                              new PriteTra.Expression.ChoiceOperand(2048, AKUZ.Entities.RESOURCE._Entity, "Permission")),
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.POST.sipEhrRusLS9R0Q4VR4), new PriteTra.Expression.ConstOperand(null), true),
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.POST.sipEhrRus7pjsam6gjm), new PriteTra.Expression.ConstOperand(null), true),
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RESOURCE.sipDivision, AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipEhrRusBr9ap1s2qb), new PriteTra.Expression.ConstOperand(null), true)
@@ -533,7 +533,7 @@ namespace AKUZ.Server.Holders
             var query = new PriteTra.Expression.Query
             {
                 Top = 1,
-                EntityName = AKUZ.Entities.PRG_DEVICE.EntityName,
+                EntityName = AKUZ.Entities.PRG_DEVICE._Entity,
                 Condition = new PriteTra.Expression.Criteria
                             {
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRG_DEVICE.siaPrgDeviceID), new PriteTra.Expression.ConstOperand(id.Value)),

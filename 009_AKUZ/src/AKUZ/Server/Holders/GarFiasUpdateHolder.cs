@@ -67,7 +67,7 @@ namespace AKUZ.Server.Holders
                     // Security checks are turned off for the query and for the nested processes it
                     // starts, and the finally block turns them back on even when a process throws.
                     SecurityManager.BypassSecurity = true;
-                    Query query = new Query(PATIENT_ADDRESS.EntityName);
+                    Query query = new Query(PATIENT_ADDRESS._Entity);
                     query.Top = count;
                     Criteria criteria = new Criteria();
                     // Only rows never stamped with an update date and still missing either the
@@ -116,14 +116,14 @@ namespace AKUZ.Server.Holders
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("GetGARAddressForPatientProcess", PATIENT_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("GetGARAddressForOrgProcess", ORG_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("GetGARAddressProcess", ADDRESS.EntityName));
+            keys.Add(new ProcessKey("GetGARAddressForPatientProcess", PATIENT_ADDRESS._Entity));
+            keys.Add(new ProcessKey("GetGARAddressForOrgProcess", ORG_ADDRESS._Entity));
+            keys.Add(new ProcessKey("GetGARAddressProcess", ADDRESS._Entity));
             // Registered with no entity, so this process is started without an object.
             keys.Add(new ProcessKey("StartGARThreadProcess", null));
-            keys.Add(new ProcessKey("UpdatePatientAddressFromGARProcess", PATIENT_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("UpdateOrgAddressFromGARProcess", ORG_ADDRESS.EntityName));
-            keys.Add(new ProcessKey("GetFiasAndUpdatePatientAddress", PATIENT_ADDRESS.EntityName));
+            keys.Add(new ProcessKey("UpdatePatientAddressFromGARProcess", PATIENT_ADDRESS._Entity));
+            keys.Add(new ProcessKey("UpdateOrgAddressFromGARProcess", ORG_ADDRESS._Entity));
+            keys.Add(new ProcessKey("GetFiasAndUpdatePatientAddress", PATIENT_ADDRESS._Entity));
 
             return keys;
         }
@@ -176,7 +176,7 @@ namespace AKUZ.Server.Holders
                             if (patientAddress.IsNew)
                             {
                                 var query = new QueryValue();
-                                query.EntityName = PATIENT_ADDRESS.EntityName;
+                                query.EntityName = PATIENT_ADDRESS._Entity;
                                 query.Top = 1;
                                 query.Value = PATIENT_ADDRESS.siaAddressID;
                                 query.Condition = new Criterion(new Path(PATIENT_ADDRESS.siaAddressID), new ConstOperand(patientAddress.AddressID.Value));
@@ -228,7 +228,7 @@ namespace AKUZ.Server.Holders
                             if (orgAddress.IsNew)
                             {
                                 var query = new QueryValue();
-                                query.EntityName = ORG_ADDRESS.EntityName;
+                                query.EntityName = ORG_ADDRESS._Entity;
                                 query.Top = 1;
                                 query.Value = ORG_ADDRESS.siaOrgAddressID;
                                 query.Condition = new Criterion(new Path(ORG_ADDRESS.siaOrgAddressID), new ConstOperand(orgAddress.OrgAddressID.Value));

@@ -126,7 +126,7 @@ namespace AKUZ.Server.Holders
 			//IClist
 			Dictionary<string, INSURANCE_COMPANY> IClist = new Dictionary<string, INSURANCE_COMPANY>();
 
-			Query ICQuery = new Query(INSURANCE_COMPANY.TypeName);
+			Query ICQuery = new Query(INSURANCE_COMPANY._Entity);
 			ICQuery.Condition = new Criterion(INSURANCE_COMPANY.sipInsurer, new ConstOperand(null), true);
 			ICQuery.ReturnAttributes = new PathsCollection(ORGANIZATION.siaCode);
 			ICQuery.ReturnAttributes.Add(ORGANIZATION.siaName);
@@ -142,7 +142,7 @@ namespace AKUZ.Server.Holders
 
 			Dictionary<string, LPU_MAIN> LpuList = new Dictionary<string, LPU_MAIN>();
 
-			Query LpuListQuery = new Query(LPU_MAIN.TypeName);
+			Query LpuListQuery = new Query(LPU_MAIN._Entity);
 			LpuListQuery.Condition = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(null), true);
 			LpuListQuery.ReturnAttributes = new PathsCollection(LPU_MAIN.siaLpuCode);
 
@@ -158,10 +158,10 @@ namespace AKUZ.Server.Holders
 			data["LpuList"] = LpuList;
 
 			//Страховая АкБарсМед
-			data["welneLorIC"] = VCLibDataObject.GetObject(INSURANCE_COMPANY.TypeName, new Criterion(ORGANIZATION.siaCode, "51"), new PathsCollection(BaseObject.SSDisplayName)) as INSURANCE_COMPANY;
+			data["welneLorIC"] = VCLibDataObject.GetObject(INSURANCE_COMPANY._Entity, new Criterion(ORGANIZATION.siaCode, "51"), new PathsCollection(BaseObject.SSDisplayName)) as INSURANCE_COMPANY;
 
 			//Страховая ЧулпанМед
-			data["vcicIC"] = VCLibDataObject.GetObject(INSURANCE_COMPANY.TypeName, new Criterion(ORGANIZATION.siaCode, "53"), new PathsCollection(BaseObject.SSDisplayName)) as INSURANCE_COMPANY;
+			data["vcicIC"] = VCLibDataObject.GetObject(INSURANCE_COMPANY._Entity, new Criterion(ORGANIZATION.siaCode, "53"), new PathsCollection(BaseObject.SSDisplayName)) as INSURANCE_COMPANY;
 		}
 
 		/// <summary>
@@ -1229,7 +1229,7 @@ namespace AKUZ.Server.Holders
 				}
 				else if (process.Object is ILexem)
 				{
-					Query query = new Query(PATIENT.TypeName);
+					Query query = new Query(PATIENT._Entity);
 					query.TempTableMode = true;
 					PathsCollection ReturnAttributes = new PathsCollection();
 					{
@@ -1354,7 +1354,7 @@ namespace AKUZ.Server.Holders
 				int ic1 = READ_COUNT;
 				while (ic1 == READ_COUNT)
 				{
-					Query query = new Query(PATIENT.TypeName);
+					Query query = new Query(PATIENT._Entity);
 					query.Top = READ_COUNT;
 					query.TempTableMode = true;
 					PathsCollection ReturnAttributes = new PathsCollection();

@@ -341,7 +341,7 @@ namespace PELVETEC.Server.Holders
                             MEDICAL_DEVICE_MANUFACTURER manufacturer = null;
                             if (!string.IsNullOrEmpty(device.Manufacturer))
                             {
-                                Query manufacturerQuery = new Query(MEDICAL_DEVICE_MANUFACTURER.FullName,
+                                Query manufacturerQuery = new Query(MEDICAL_DEVICE_MANUFACTURER._Entity,
                                     MEDICAL_DEVICE_MANUFACTURER.siaName.Equality(new ConstOperand(device.Manufacturer)))
                                 {
                                     ReturnAttributes = new PriteTra.Expression.PathsCollection(BaseObject.SSDisplayName)
@@ -360,7 +360,7 @@ namespace PELVETEC.Server.Holders
                             }
 
                             int? sichDeviceType = null;
-                            var attributeDescription = BaseObject.GetAttributeDescription(PERSONAL_MEDICAL_DEVICE_MODEL.FullName, new Path(PERSONAL_MEDICAL_DEVICE_MODEL.sichDeviceType)) as IChoiceAttributeDescription;
+                            var attributeDescription = BaseObject.GetAttributeDescription(PERSONAL_MEDICAL_DEVICE_MODEL._Entity, new Path(PERSONAL_MEDICAL_DEVICE_MODEL.sichDeviceType)) as IChoiceAttributeDescription;
                             if(device.Type != null)
                             {
                                 // VP_DT code 1 maps to local type 0 and code 2 to type 1.
@@ -393,7 +393,7 @@ namespace PELVETEC.Server.Holders
                                 Criteria criteria = PERSONAL_MEDICAL_DEVICE_MODEL.siaName.Equality(new ConstOperand(name))
                                         .And(PERSONAL_MEDICAL_DEVICE_MODEL.sipMedicalDeviceManufacturer.Equality(new ConstOperand(manufacturer.MedicalDeviceManufacturerID.Value)))
                                         .And(PERSONAL_MEDICAL_DEVICE_MODEL.sichDeviceType.Equality(new ConstOperand(sichDeviceType)));
-                                Query modelQuery = new Query(PERSONAL_MEDICAL_DEVICE_MODEL.FullName, criteria);
+                                Query modelQuery = new Query(PERSONAL_MEDICAL_DEVICE_MODEL._Entity, criteria);
                                 modelQuery.ReturnAttributes = new PriteTra.Expression.PathsCollection(BaseObject.SSDisplayName) { PERSONAL_MEDICAL_DEVICE_MODEL.sichDeviceType };
                                 modelQuery.Top = 1;
 
@@ -1031,7 +1031,7 @@ namespace PELVETEC.Server.Holders
                 case "CloseExpiredProgramms":
                     {
                         // Selects programs still ACTIVE whose DateEnd is earlier than now.
-                        Query q = new Query(PATIENT_MONITORING_PROGRAM.FullName);
+                        Query q = new Query(PATIENT_MONITORING_PROGRAM._Entity);
                         q.Condition = new Criteria {
                             new Criterion(new Path(PATIENT_MONITORING_PROGRAM.siaDateEnd),
                                     new ConstOperand(DateTime.Now),
@@ -1194,7 +1194,7 @@ namespace PELVETEC.Server.Holders
                             // not treated as one and continues to the measurement path.
                             if (updateObject == null || updateObject is PERSONAL_MEASURING_COMMENT)
                             {
-                                var personalComment = (PERSONAL_MEASURING_COMMENT)updateObject ?? (PERSONAL_MEASURING_COMMENT)program.Apartment.GetInstance(PERSONAL_MEASURING_COMMENT.FullName);
+                                var personalComment = (PERSONAL_MEASURING_COMMENT)updateObject ?? (PERSONAL_MEASURING_COMMENT)program.Apartment.GetInstance(PERSONAL_MEASURING_COMMENT._Entity);
                                 // With no single effective time, the Period end is used, which
                                 // must then be present.
                                 personalComment.CommentDateTime.Value = (effectiveDateTime != null) ? effectiveDateTime.Value : dateEnd.Value;
@@ -1307,7 +1307,7 @@ namespace PELVETEC.Server.Holders
                         // Codes 1 and 2 both produce a tonometer row.
                         if (coding.Code == "1" || coding.Code == "2")
                         {
-                            var personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING.FullName);
+                            var personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING._Entity);
                             personalTonometrMeasuring.MeasuringDateTime.Value = (effectiveDateTime != null) ? effectiveDateTime.Value : dateEnd.Value;
                             personalTonometrMeasuring.ResourceID.Value = obs.Id;
                             personalTonometrMeasuring.SysMeasureValue.Value = 0;
@@ -1327,7 +1327,7 @@ namespace PELVETEC.Server.Holders
                         }
                         else if (coding.Code == "3")
                         {
-                            var personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING.FullName);
+                            var personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING._Entity);
                             personalGlucometrMeasuring.MeasuringDateTime.Value = (effectiveDateTime != null) ? effectiveDateTime.Value : dateEnd.Value;
                             personalGlucometrMeasuring.ResourceID.Value = obs.Id;
                             personalGlucometrMeasuring.GlucoseMeasureValue.Value = 0;
@@ -1679,7 +1679,7 @@ namespace PELVETEC.Server.Holders
         /// </summary>
         static PERSONAL_TONOMETR_MEASURING MakeTonometer(PATIENT_MONITORING_PROGRAM_DEVICE_LINK link, Observation obs, DateTime effectiveDateTime, BaseObject updateObject)
         {
-            PERSONAL_TONOMETR_MEASURING personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING.FullName);
+            PERSONAL_TONOMETR_MEASURING personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING._Entity);
             personalTonometrMeasuring.MeasuringDateTime.Value = effectiveDateTime;
             personalTonometrMeasuring.ResourceID.Value = obs.Id;
             personalTonometrMeasuring.VersionId.Value = obs.VersionId;
@@ -1805,7 +1805,7 @@ namespace PELVETEC.Server.Holders
         static PERSONAL_GLUCOMETR_MEASURING MakeGlucometer(PATIENT_MONITORING_PROGRAM_DEVICE_LINK link, Observation obs, DateTime effectiveDateTime, BaseObject updateObject)
         {
             PERSONAL_GLUCOMETR_MEASURING personalGlucometrMeasuring = null;
-            personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING.FullName);
+            personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)link.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING._Entity);
             personalGlucometrMeasuring.MeasuringDateTime.Value = effectiveDateTime;
             personalGlucometrMeasuring.ResourceID.Value = obs.Id;
             personalGlucometrMeasuring.VersionId.Value = obs.VersionId;
@@ -1995,7 +1995,7 @@ namespace PELVETEC.Server.Holders
         /// </summary>
         static PERSONAL_TONOMETR_MEASURING MakeTonometer_Old(PATIENT_MONITORING_PROGRAM bo, Observation obs, DateTime effectiveDateTime, BaseObject updateObject)
         {
-            PERSONAL_TONOMETR_MEASURING personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)bo.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING.FullName);
+            PERSONAL_TONOMETR_MEASURING personalTonometrMeasuring = (PERSONAL_TONOMETR_MEASURING)updateObject ?? (PERSONAL_TONOMETR_MEASURING)bo.Apartment.GetInstance(PERSONAL_TONOMETR_MEASURING._Entity);
             personalTonometrMeasuring.MeasuringDateTime.Value = effectiveDateTime;
             personalTonometrMeasuring.ResourceID.Value = obs.Id;
             personalTonometrMeasuring.VersionId.Value = obs.VersionId;
@@ -2061,7 +2061,7 @@ namespace PELVETEC.Server.Holders
         /// </summary>
         static PERSONAL_GLUCOMETR_MEASURING MakeGlucometer_Old(PATIENT_MONITORING_PROGRAM bo, Observation obs, DateTime effectiveDateTime, BaseObject updateObject)
         {
-            PERSONAL_GLUCOMETR_MEASURING personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)bo.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING.FullName);
+            PERSONAL_GLUCOMETR_MEASURING personalGlucometrMeasuring = (PERSONAL_GLUCOMETR_MEASURING)updateObject ?? (PERSONAL_GLUCOMETR_MEASURING)bo.Apartment.GetInstance(PERSONAL_GLUCOMETR_MEASURING._Entity);
             personalGlucometrMeasuring.MeasuringDateTime.Value = effectiveDateTime;
             personalGlucometrMeasuring.ResourceID.Value = obs.Id;
             personalGlucometrMeasuring.VersionId.Value = obs.VersionId;
@@ -2629,7 +2629,7 @@ namespace PELVETEC.Server.Holders
                                     // skipped and not acknowledged.
                                     if (criteria.Count > 0)
                                     {
-                                        Query q = new Query(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.FullName);
+                                        Query q = new Query(PATIENT_MONITORING_PROGRAM_DEVICE_LINK._Entity);
                                         q.Condition = new Criteria {
                                                 criteria,
                                                 new Criterion(
@@ -2656,7 +2656,7 @@ namespace PELVETEC.Server.Holders
                                         var link = queryResult[0] as PATIENT_MONITORING_PROGRAM_DEVICE_LINK;
                                         PERSONAL_MEDICAL_DEVICE_MEASURING personalMedicalDeviceMeasuring = null;
 
-                                        Query queryForResult = new Query(PERSONAL_MEDICAL_DEVICE_MEASURING.FullName);
+                                        Query queryForResult = new Query(PERSONAL_MEDICAL_DEVICE_MEASURING._Entity);
                                         // Only a stored measurement of this program with the same
                                         // resource id and the same VersionId is reused. For a new
                                         // version nothing matches, and HandleObservation creates a
@@ -2705,7 +2705,7 @@ namespace PELVETEC.Server.Holders
                                                         new Criterion(new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.siaTaskID), new ConstOperand(task.Id))),
                                                         new ConstOperand(0), CriterionOperator.Greater);
 
-                                    Query programCount = new Query(PATIENT_MONITORING_PROGRAM.FullName);
+                                    Query programCount = new Query(PATIENT_MONITORING_PROGRAM._Entity);
                                     programCount.Condition = new Criteria {
                                         Count1ProgramInWork,
                                         new Criterion(new Path(PATIENT_MONITORING_PROGRAM.sichProgramStatus), new ConstOperand(), true) };
@@ -2915,7 +2915,7 @@ namespace PELVETEC.Server.Holders
                     // carried into the next.
                     using (new ApartmentContext(true))
                     {
-                        Query q = new Query(PATIENT_MONITORING_PROGRAM.FullName);
+                        Query q = new Query(PATIENT_MONITORING_PROGRAM._Entity);
                         q.ReturnAttributes = new PathsCollection();
                         q.ReturnAttributes.Add(new Path(PATIENT_MONITORING_PROGRAM.sipAmbulanceCard,
                             AMBULANCE_CARD.sipCardLpu));

@@ -21,11 +21,11 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             var nodes = new List<PatientVisitsHistory>();
 
             //Получаем МО
-            var medicalExaminationQuery = new Query(MEDICAL_EXAMINATION.ENTITY_NAME);
+            var medicalExaminationQuery = new Query(MEDICAL_EXAMINATION._Entity);
 
             var medicalExaminationCriteria = new Criteria();
-            medicalExaminationCriteria.Add(new Criterion(new Path(new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
-            medicalExaminationCriteria.Add(ifEventIncluded(MEDICAL_EXAMINATION.ENTITY_NAME));
+            medicalExaminationCriteria.Add(new Criterion(new Path(new StepAs(MEDICAL_EXAMINATION._Entity), AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
+            medicalExaminationCriteria.Add(ifEventIncluded(MEDICAL_EXAMINATION._Entity));
             medicalExaminationQuery.Condition = medicalExaminationCriteria;
             // Every query loads the shared event attributes so GetEvent can build event nodes
             // without extra round trips.
@@ -44,24 +44,24 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sichProfileSP));
 
             medicalExaminationQuery.ReturnAttributes.Add(new Path(
-                new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
+                new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
             medicalExaminationQuery.ReturnAttributes.Add(new Path(
-                new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, MEDICAL_EXAMINATION.siaExaminationDate));
+                new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, MEDICAL_EXAMINATION.siaExaminationDate));
             medicalExaminationQuery.ReturnAttributes.Add(new Path(
-                new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, AMBULANCE_CARD_RECORD.siaPostingDate));
+                new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.sicMedicalExaminationRes, AMBULANCE_CARD_RECORD.siaPostingDate));
 
             medicalExaminationQuery.ReturnAttributes.Add(new Path(MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sichVisitLocation)); //Код места оказания МП
             medicalExaminationQuery.ReturnAttributes.Add(new Path(MEDICAL_EXAMINATION.sichMedicalExaminationType));//Вид полученной медицинской помощи
             medicalExaminationQuery.ReturnAttributes.Add(new Path(MEDICAL_EXAMINATION.siaExaminationDate));//Дата приема пациента
             //Дата  осмотра 
-            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION_MAIN.silMedicalExaminationData));
+            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.silMedicalExaminationData));
             //Дата создания документа
-            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), AMBULANCE_CARD_RECORD.siaPostingDate));
+            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
 
-            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION_MAIN.sipcLastMedicalExamination,
+            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.sipcLastMedicalExamination,
                 AMBULANCE_CARD_RECORD.siaPostingDate));
 
-            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_RE.ENTITY_NAME), MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
+            medicalExaminationQuery.ReturnAttributes.Add(new Path(new StepAs(MEDICAL_EXAMINATION_RE._Entity), MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));
 
             //Поля специфичных для повторных приемов
             medicalExaminationQuery.ReturnAttributes.Add(new Path(MEDICAL_EXAMINATION.siaExaminationDate));
@@ -87,10 +87,10 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             List<BaseObject> patientExams = medicalExaminationQuery.Run().ToList();
 
             //Получаем Диагностические исследования
-            var patientInspectionsQuery = new Query(AKUZ.Entities.DIAGNOSTICS_RESULTS.ENTITY_NAME);
+            var patientInspectionsQuery = new Query(AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity);
             var patientInspectionsCriteria = new Criteria();
             patientInspectionsCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
-            patientInspectionsCriteria.Add(ifEventIncluded(AKUZ.Entities.DIAGNOSTICS_RESULTS.ENTITY_NAME));
+            patientInspectionsCriteria.Add(ifEventIncluded(AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity));
             patientInspectionsQuery.Condition = patientInspectionsCriteria;
             patientInspectionsQuery.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             patientInspectionsQuery.ReturnAttributes.Add(new Path(AKUZ.Entities.DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
@@ -107,10 +107,10 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                        
 
             //хирургическая операция
-            var surgicalOperationQuery = new Query(AKUZ.Entities.SURGICAL_OPERATION.ENTITY_NAME);
+            var surgicalOperationQuery = new Query(AKUZ.Entities.SURGICAL_OPERATION._Entity);
             var surgicalOperationCriteria = new Criteria();
             surgicalOperationCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
-            surgicalOperationCriteria.Add(ifEventIncluded(AKUZ.Entities.SURGICAL_OPERATION.ENTITY_NAME));
+            surgicalOperationCriteria.Add(ifEventIncluded(AKUZ.Entities.SURGICAL_OPERATION._Entity));
             surgicalOperationQuery.Condition = surgicalOperationCriteria;
             surgicalOperationQuery.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             surgicalOperationQuery.ReturnAttributes.Add(new Path(HOSPITAL_RECORD.siaName));
@@ -124,7 +124,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 patientExams.Add(record);
 
             //эпикриз
-            var hospitalEpicrisisQuery = new Query(HOSPITAL_SUMMARY_EPICRIS.ENTITY_NAME);
+            var hospitalEpicrisisQuery = new Query(HOSPITAL_SUMMARY_EPICRIS._Entity);
 
             var hospitalEpicrisisCriteria = new Criteria();
             hospitalEpicrisisCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
@@ -133,7 +133,7 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
             epicrisisTypesCriteria.Add(new Criterion(new Path(HOSPITAL_SUMMARY_EPICRIS.sichEpicrisisType), new ConstOperand(3), true));
             epicrisisTypesCriteria.Add(new Criterion(new Path(HOSPITAL_SUMMARY_EPICRIS.sichEpicrisisType), new ConstOperand(5), true));
             hospitalEpicrisisCriteria.Add(epicrisisTypesCriteria);
-            hospitalEpicrisisCriteria.Add(ifEventIncluded(HOSPITAL_SUMMARY_EPICRIS.ENTITY_NAME));
+            hospitalEpicrisisCriteria.Add(ifEventIncluded(HOSPITAL_SUMMARY_EPICRIS._Entity));
             hospitalEpicrisisQuery.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             hospitalEpicrisisQuery.ReturnAttributes.Add(new Path(HOSPITAL_SUMMARY_EPICRIS.sipDivision, DIVISION.siaName));
             hospitalEpicrisisQuery.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
@@ -166,10 +166,10 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 patientExams.Add(record);
 
             //Результат обращения
-            var movementResultQuery = new Query(MOVEMENT_RESULT.ENTITY_NAME);
+            var movementResultQuery = new Query(MOVEMENT_RESULT._Entity);
             var movementResultCriteria = new Criteria();
             movementResultCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), card));
-            movementResultCriteria.Add(ifEventIncluded(MOVEMENT_RESULT.ENTITY_NAME));
+            movementResultCriteria.Add(ifEventIncluded(MOVEMENT_RESULT._Entity));
 
             movementResultQuery.ReturnAttributes.GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)).Add(commonEventPathsCollection);
             movementResultQuery.ReturnAttributes.Add(new Path(MOVEMENT_RESULT.siaDatOut));

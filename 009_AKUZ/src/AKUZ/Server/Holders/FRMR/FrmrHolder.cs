@@ -192,7 +192,7 @@ namespace AKUZ.Server.Holders.FRMR
 
             PriteTra.Common.QueryValueResult oksmDataResult = new QueryValue()
             {
-              EntityName = POST.EntityName,
+              EntityName = POST._Entity,
               Value = new LexemList { new Path(POST.sipWorker, WORKER.siaSnils) },
               Condition = new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.silLpuSettings, LPU_SETTINGS.siaRegionCode), new ConstOperand(soato))
             }.Run();
@@ -224,12 +224,12 @@ namespace AKUZ.Server.Holders.FRMR
     {
       PriteTra.Common.QueryValueResult snilsResults = new QueryValue()
       {
-        EntityName = WORKER.EntityName,
+        EntityName = WORKER._Entity,
         Value = new Path(WORKER.siaSnils),
         Condition = new CriterionChildExists()
         {
           Path = new Path(WORKER.sicPosts),
-          EntityName = POST.EntityName,
+          EntityName = POST._Entity,
           Condition = new Criterion(
                   new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain),
                   new BaseObjectOperand(LocalConfiguration.LpuMain))
@@ -336,7 +336,7 @@ namespace AKUZ.Server.Holders.FRMR
     }
     private static bool TryGetPerson(string snils, out FRMR_person person, bool isRrmr = false)
     {
-      PriteTra.Expression.Query query = new PriteTra.Expression.Query(FRMR_person.EntityName, new Criterion(new Path(FRMR_person.siasnils), new ConstOperand(snils)));
+      PriteTra.Expression.Query query = new PriteTra.Expression.Query(FRMR_person._Entity, new Criterion(new Path(FRMR_person.siasnils), new ConstOperand(snils)));
       if (isRrmr)
       {
         query.ReturnAttributes = new PathsCollection()
@@ -1359,7 +1359,7 @@ namespace AKUZ.Server.Holders.FRMR
 
         DataObjectList peopleInfo = DataObject.GetFromJson(response.Content).GetList("content");
         Dictionary<string, DataObject> dataByCardId = GetDataByAttribute("snils", peopleInfo);
-        PriteTra.Common.QueryResult dataResult = new PriteTra.Expression.Query(FRMR_person.EntityName)
+        PriteTra.Common.QueryResult dataResult = new PriteTra.Expression.Query(FRMR_person._Entity)
         {
           Condition = new Criterion(new Path(FRMR_person.siasnils), new ConstOperand(dataByCardId.Keys.ToArray()), CriterionOperator.In),
           ReturnAttributes = new PathsCollection()

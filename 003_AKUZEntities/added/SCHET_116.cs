@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class SCHET_116 : SCHET
+	{
+		#region Attributes names
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "Счет-реестр 116";
+		public new const string _Entity = "AKUZ.SCHET_116";
+		#endregion
+
+		#region Constructors
+		public SCHET_116() : base(_Entity)
+		{
+		}
+
+		protected SCHET_116(string DataName) : base(DataName)
+		{
+		}
+
+		protected SCHET_116(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected SCHET_116(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new SCHET_116(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new SCHET_116(DataName);
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static SCHET_116 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHET_116)BaseObject.GetInstance(_Entity, isNew) : (SCHET_116)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static SCHET_116 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHET_116)BaseObject.GetInstance(_Entity, primaryKey) : (SCHET_116)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}

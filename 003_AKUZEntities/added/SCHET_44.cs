@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class SCHET_44 : SCHET
+	{
+		#region Attributes names
+		#endregion
+
+		#region Object description
+		public new const string ObjectDescription = "Счет-реестр 44";
+		public new const string _Entity = "AKUZ.SCHET_44";
+		#endregion
+
+		#region Constructors
+		public SCHET_44() : base(_Entity)
+		{
+		}
+
+		protected SCHET_44(string DataName) : base(DataName)
+		{
+		}
+
+		protected SCHET_44(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected SCHET_44(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new SCHET_44(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new SCHET_44(DataName);
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public new static SCHET_44 GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHET_44)BaseObject.GetInstance(_Entity, isNew) : (SCHET_44)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public new static SCHET_44 GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (SCHET_44)BaseObject.GetInstance(_Entity, primaryKey) : (SCHET_44)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		#endregion
+	}
+}
