@@ -1,9 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Npgsql;
 
 namespace Server.Tests
@@ -16,8 +11,7 @@ namespace Server.Tests
 	{
 		private readonly string adminConnectionString;
 		private readonly string databaseName;
-		private readonly System.Diagnostics.Process server;
-		private readonly StringWriter log = new StringWriter();
+		private readonly ServerProcessFixture server;
 
 		public AkuzServerFixture()
 		{
@@ -26,57 +20,19 @@ namespace Server.Tests
 			databaseName = "akuz_srv_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
-			var tcp = new TcpListener(IPAddress.Loopback, 0);
-			tcp.Start();
-			Port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-			tcp.Stop();
-			var dir = Path.GetDirectoryName(typeof(AkuzServerFixture).Assembly.Location);
-			var exe = Path.Combine(dir, "AKUZ.Server.exe");
-			var arguments = "ListenAddress=127.0.0.1 Port=" + Port + " Schemas=AKUZ.ServerComponents;Server.Tests StopOnInputEnd=true DeploySchema=true \"ConnectionString=" + ConnectionString + "\"";
-			var onMono = Type.GetType("Mono.Runtime") != null;
-			var start = new ProcessStartInfo(onMono ? "mono" : exe, onMono ? "--debug \"" + exe + "\" " + arguments : arguments)
-			{
-				WorkingDirectory = dir,
-				UseShellExecute = false,
-				RedirectStandardInput = true,
-				RedirectStandardOutput = true,
-				RedirectStandardError = true
-			};
-			start.EnvironmentVariables.Remove("AKUZ_CONNECTION_STRING");
-			var ready = new ManualResetEvent(false);
-			server = System.Diagnostics.Process.Start(start);
-			server.OutputDataReceived += (s, e) =>
-			{
-				if (e.Data == null)
-					return;
-				lock (log)
-					log.WriteLine(e.Data);
-				if (e.Data.StartsWith("AKUZ server started", StringComparison.Ordinal))
-					ready.Set();
-			};
-			server.ErrorDataReceived += (s, e) =>
-			{
-				if (e.Data != null)
-					lock (log)
-						log.WriteLine(e.Data);
-			};
-			server.BeginOutputReadLine();
-			server.BeginErrorReadLine();
-			if (!ready.WaitOne(TimeSpan.FromSeconds(300)) || server.HasExited)
-				throw new InvalidOperationException("The server did not start:\n" + Log);
+			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\"", 300);
 		}
 
-		public int Port { get; private set; }
+		public int Port
+		{
+			get { return server.Port; }
+		}
 
 		public string ConnectionString { get; private set; }
 
 		public string Log
 		{
-			get
-			{
-				lock (log)
-					return log.ToString();
-			}
+			get { return server.Log; }
 		}
 
 		public object Scalar(string sql, params object[] args)
@@ -95,15 +51,7 @@ namespace Server.Tests
 
 		public void Dispose()
 		{
-			try
-			{
-				server.StandardInput.Close();
-				if (!server.WaitForExit(15000))
-					server.Kill();
-			}
-			catch (InvalidOperationException)
-			{
-			}
+			server.Dispose();
 			NpgsqlConnection.ClearAllPools();
 			// a database name cannot be a parameter; it is made above of letters, digits and "_"
 			using (var connection = new NpgsqlConnection(adminConnectionString))

@@ -1,8 +1,4 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Npgsql;
 using VCLib.Processes;
 using VCLib.Remoting;
@@ -19,8 +15,7 @@ namespace Server.Tests
 		private readonly string adminConnectionString;
 		private readonly string connectionString;
 		private readonly string databaseName;
-		private readonly System.Diagnostics.Process server;
-		private readonly StringWriter log = new StringWriter();
+		private readonly ServerProcessFixture server;
 
 		public GenerateNumberTests()
 		{
@@ -33,45 +28,8 @@ namespace Server.Tests
 			Execute(adminConnectionString, "CREATE DATABASE \"" + databaseName + "\"");
 			Execute(connectionString, "CREATE SCHEMA akuz; CREATE TABLE akuz.t_gen_numbers (gennumbersid uuid PRIMARY KEY, entityid integer, numbername varchar(255), nextnumber integer)");
 
-			var tcp = new TcpListener(IPAddress.Loopback, 0);
-			tcp.Start();
-			var port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-			tcp.Stop();
-			var dir = Path.GetDirectoryName(typeof(GenerateNumberTests).Assembly.Location);
-			var exe = Path.Combine(dir, "AKUZ.Server.exe");
-			var arguments = "ListenAddress=127.0.0.1 Port=" + port + " Schemas=AKUZ.ServerComponents StopOnInputEnd=true \"ConnectionString=" + connectionString + "\"";
-			var onMono = Type.GetType("Mono.Runtime") != null;
-			var start = new System.Diagnostics.ProcessStartInfo(onMono ? "mono" : exe, onMono ? "--debug \"" + exe + "\" " + arguments : arguments)
-			{
-				WorkingDirectory = dir,
-				UseShellExecute = false,
-				RedirectStandardInput = true,
-				RedirectStandardOutput = true,
-				RedirectStandardError = true
-			};
-			start.EnvironmentVariables.Remove("AKUZ_CONNECTION_STRING");
-			var ready = new ManualResetEvent(false);
-			server = System.Diagnostics.Process.Start(start);
-			server.OutputDataReceived += (s, e) =>
-			{
-				if (e.Data == null)
-					return;
-				lock (log)
-					log.WriteLine(e.Data);
-				if (e.Data.StartsWith("AKUZ server started", StringComparison.Ordinal))
-					ready.Set();
-			};
-			server.ErrorDataReceived += (s, e) =>
-			{
-				if (e.Data != null)
-					lock (log)
-						log.WriteLine(e.Data);
-			};
-			server.BeginOutputReadLine();
-			server.BeginErrorReadLine();
-			if (!ready.WaitOne(TimeSpan.FromSeconds(120)) || server.HasExited)
-				throw new InvalidOperationException("The server did not start:\n" + log);
-			RemotingClient.Connect("127.0.0.1", port);
+			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents \"ConnectionString=" + connectionString + "\"", 120);
+			RemotingClient.Connect("127.0.0.1", server.Port);
 		}
 
 		[Fact]
@@ -111,15 +69,7 @@ namespace Server.Tests
 
 		public void Dispose()
 		{
-			try
-			{
-				server.StandardInput.Close();
-				if (!server.WaitForExit(15000))
-					server.Kill();
-			}
-			catch (InvalidOperationException)
-			{
-			}
+			server.Dispose();
 			NpgsqlConnection.ClearAllPools();
 			// a database name cannot be a parameter; it is made above of letters, digits and "_"
 			Execute(adminConnectionString, "DROP DATABASE IF EXISTS \"" + databaseName + "\" WITH (FORCE)");

@@ -9,7 +9,7 @@ namespace Server.Tests
 {
 	/// <summary>
 	/// The server program (AKUZ.Server.exe) in a process of its own, listening on a free port of 127.0.0.1, with the
-	/// EHR schema and the tests' schema, without a database.
+	/// EHR schema and the tests' schema, without a database; the other server fixtures start it with their own settings.
 	/// </summary>
 	public sealed class ServerProcessFixture : IDisposable
 	{
@@ -17,11 +17,19 @@ namespace Server.Tests
 		private readonly StringWriter log = new StringWriter();
 
 		public ServerProcessFixture()
+			: this("Schemas=EHRServer;Server.Tests ConnectionString=", 60)
+		{
+		}
+
+		/// <summary>
+		/// Starts the server with these settings (beside its address and port) and waits up to seconds for it.
+		/// </summary>
+		internal ServerProcessFixture(string settings, int seconds)
 		{
 			Port = FreePort();
 			var dir = Path.GetDirectoryName(typeof(ServerProcessFixture).Assembly.Location);
 			var exe = Path.Combine(dir, "AKUZ.Server.exe");
-			var arguments = "ListenAddress=127.0.0.1 Port=" + Port + " Schemas=EHRServer;Server.Tests StopOnInputEnd=true ConnectionString=";
+			var arguments = "ListenAddress=127.0.0.1 Port=" + Port + " StopOnInputEnd=true " + settings;
 			var onMono = Type.GetType("Mono.Runtime") != null;
 			var start = new ProcessStartInfo(onMono ? "mono" : exe, onMono ? "--debug \"" + exe + "\" " + arguments : arguments)
 			{
@@ -51,7 +59,7 @@ namespace Server.Tests
 			};
 			server.BeginOutputReadLine();
 			server.BeginErrorReadLine();
-			if (!ready.WaitOne(TimeSpan.FromSeconds(60)) || server.HasExited)
+			if (!ready.WaitOne(TimeSpan.FromSeconds(seconds)) || server.HasExited)
 				throw new InvalidOperationException("The server did not start:\n" + Log);
 		}
 
