@@ -15,6 +15,7 @@ namespace EHR.Entities
 	public class EHR_RUS_9PDRCQ63TV : EHRDataObject
 	{
 		#region Attributes names
+		public const string aRZN = "RZN";
 		public const string aEhrRus9pdrcq63tvID = "EhrRus9pdrcq63tvID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
@@ -55,6 +56,10 @@ namespace EHR.Entities
 		#endregion
 
 		#region Fields
+		public IntField RZN
+		{
+			get { return (IntField)Fields[aRZN]; }
+		}
 		public GuidField EhrRus9pdrcq63tvID
 		{
 			get { return (GuidField)Fields[aEhrRus9pdrcq63tvID]; }
@@ -94,6 +99,7 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
+		public static readonly StepString siaRZN = new StepString(aRZN);
 		#endregion
 	}
 }

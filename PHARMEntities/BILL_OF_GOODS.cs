@@ -15,6 +15,7 @@ namespace PHARM.Entities
 	public class BILL_OF_GOODS : VCLibDataObject
 	{
 		#region Attributes names
+		public const string aRegCode = "RegCode";
 		public const string aBillOfGoodsID = "BillOfGoodsID";
 		public const string aRate = "Rate";
 		public const string pCTrn = "CTrn";
@@ -57,6 +58,10 @@ namespace PHARM.Entities
 		#endregion
 
 		#region Fields
+		public StringField RegCode
+		{
+			get { return (StringField)Fields[aRegCode]; }
+		}
 		public GuidField BillOfGoodsID
 		{
 			get { return (GuidField)Fields[aBillOfGoodsID]; }
@@ -103,6 +108,7 @@ namespace PHARM.Entities
 		public static readonly StepString sipCTrn = new StepString(pCTrn);
 		public static readonly StepString sipMedicationForms = new StepString(pMedicationForms);
 		public static readonly StepString siaOtherID = new StepString(aOtherID);
+		public static readonly StepString siaRegCode = new StepString(aRegCode);
 		#endregion
 	}
 }

@@ -425,7 +425,7 @@ namespace AKUZ.Client
                     protocol.FetchAttributes.Add(new Path(AUTOPSY_PROTOCOL.sipMaritalStatus, EHR_RUS_JJD6FHFVQC.siaNameEHR));
                     protocol.FetchAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaDeathDate));
                     protocol.FetchAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaBirthYear));
-                    protocol.FetchAttributes.Add(new Path(AUTOPSY_PROTOCOL.sipAddressLegal, new StepAll()));
+                    protocol.FetchAttributes.Add(new Path(AUTOPSY_PROTOCOL.sipAddressLegal, Step.All));
                     protocol.Fetch(false);
 
                     // Links the certificate back to the protocol before it is filled, so the

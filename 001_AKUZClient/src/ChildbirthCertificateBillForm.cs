@@ -152,7 +152,7 @@ namespace AKUZ.Client
             paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.siaBillNumber));
             // StepAll loads every attribute of the price reference, because
             // FillTalonListButton_Click reads all the coupon prices from it.
-            paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.sipChildbirthCertificateBillPrices, new StepAll()));
+            paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.sipChildbirthCertificateBillPrices, Step.All));
             paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.sipLpuMain, LPU_MAIN.siaOGRNCode));
             paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.siaOGRNCode));
             paths.Add(new Path(CHILDBIRTH_CERTIFICATE_BILL.sipMonth, VCLib.Entities.ENUMS.siaCode));

@@ -142,7 +142,7 @@ namespace AKUZ.Client
             temp.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, PHYSICAL_CONTRACT.sichWhoIsPayer));
             temp.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipDmsPolicy));
 			temp.Add(new Path(AMBULANCE_EVENT.sicPhysicalContracts, CONTRACT.siaContractDate));
-			temp.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.HEMODIALYSIS_RECORD"), new StepAll()));
+			temp.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.HEMODIALYSIS_RECORD"), Step.All));
             temp.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipDirectionPrintTemplate));
 
 			return temp;

@@ -38,7 +38,7 @@ namespace AKUZ.Client
             result.Add(new Path(AMBULANCE_EVENT.sicMedicalExaminations));
             result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sipVisitPurpose));
             result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicBundleMedicalExaminations, BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup, AGE_GROUP.siaCriteria));
-            result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicBundleMedicalExaminations, new StepAll()));
+            result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicBundleMedicalExaminations, Step.All));
             result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicBundleMedicalExaminations, BUNDLE_MEDICAL_EXAMINATION.sicRequiredDocsForExaminationLinks, REQUIRED_DOCS_FOR_EXAMINATION_LINK.sipRequiredDocsForExamination, REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs));
             result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicRequiredDocsForExaminations, REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs, Step.All));
             result.Add(new Path(EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sicRequiredDocsForExaminations, Step.All));

@@ -1484,7 +1484,7 @@ namespace AKUZ.Client
                 new ChoiceOperand((int)BUNDLE_MEDICAL_EXAMINATION.ConditionConst.Not_defined, "AKUZ.BUNDLE_MEDICAL_EXAMINATION", "Condition"));
             // Не сохранять набор свойств в последний список, а использовать стандартный набор
             slfp.SaveListState = false;
-            slfp.FetchAttributes = new PathsCollection(new StepAll());
+            slfp.FetchAttributes = new PathsCollection(Step.All);
             slfp.FetchAttributes.Add(new Path(BUNDLE_MEDICAL_EXAMINATION.siaExpirationDate));
             slfp.FetchAttributes.Add(new Path(BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup, AGE_GROUP.siaCriteria));
             slfp.FetchAttributes.Add(new Path(BUNDLE_MEDICAL_EXAMINATION.sipSpeciality, Step.All));

@@ -743,7 +743,7 @@ namespace AKUZ.Client
             pathsCollection.Add(new Path(MEDICAL_EXAMINATION.siaTransferredDiseasesText));
             pathsCollection.Add(new Path(MEDICAL_EXAMINATION.sichExaminationTypesContent));
             pathsCollection.Add(new Path(MEDICAL_EXAMINATION.siaHeartRetractionFrequence));
-            pathsCollection.Add(new Path(new ILexem[] { MEDICAL_EXAMINATION.silTemperatureListNew, new StepAll() }));
+            pathsCollection.Add(new Path(new ILexem[] { MEDICAL_EXAMINATION.silTemperatureListNew, Step.All }));
             pathsCollection.Add(new Path(new ILexem[] { AMBULANCE_CARD_RECORD.sicCardNotes, CARD_NOTE.sipEmdrDocType }));
             pathsCollection.Add(new Path(new ILexem[] { MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sipPost }));
             pathsCollection.Add(new Path(new ILexem[] { MEDICAL_EXAMINATION.sipDoctorVisit, VISIT.sipRslt }));

@@ -392,7 +392,7 @@ namespace AKUZ.Client
             pc.Add(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_CERTIFICATE.sicMedicalCertificateServdatas, PriteTra.Expression.Step.All }));
             pc.Add(new Path(AKUZ.Entities.MEDICAL_CERTIFICATE.siaOnCareSnils));
             // StepAll loads all of the certificate's own attributes.
-            pc.Add(new Path(new StepAll()));
+            pc.Add(new Path(Step.All));
             pc.Add(new Path(new ILexem[] { AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
                                            AKUZ.Entities.EVENT_BASE.sipAmbulanceCard,
                                            AKUZ.Entities.AMBULANCE_CARD.sipPatient,
@@ -441,7 +441,7 @@ namespace AKUZ.Client
                                            AKUZ.Entities.SPECIALITY.siaShortName }));
 
             #region ПОЛЯ процесса отправки
-            pc.Add(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_CERTIFICATE.silMedicalCertificateMseInfo, new StepAll() }));
+            pc.Add(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_CERTIFICATE.silMedicalCertificateMseInfo, Step.All }));
             pc.Add(new Path(AKUZ.Entities.MEDICAL_CERTIFICATE.siaOnCare));
             pc.Add(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_CERTIFICATE.sipCausesCodeIzm, VCLib.Entities.ENUMS.siaShortName }));
 

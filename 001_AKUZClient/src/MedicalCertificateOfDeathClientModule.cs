@@ -399,7 +399,7 @@ namespace AKUZ.Client
                 cr.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaDocIssueOrg));
                 cr.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaDocIssueDate));
                 cr.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaDocIssueOrgNumber));
-                cr.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, new StepAll()));
+                cr.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, Step.All));
 
                 cr.FetchAttributes.Add(new Path(CHILD_REGISTRATION.siaWeight));
                 cr.FetchAttributes.Add(new Path(CHILD_REGISTRATION.siaHeight));
@@ -559,7 +559,7 @@ namespace AKUZ.Client
                 ac.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaDocIssueOrg));
                 ac.FetchAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaDocIssueOrgNumber));
                 ac.FetchAttributes.Add(
-                    new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, new StepAll()));
+                    new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, Step.All));
 
                 ac.Fetch(false);
 

@@ -471,7 +471,7 @@ namespace AKUZ.Client
 				// the examination type is the same for the whole list.
 				exam_type.FetchAttributes = new
 					PathsCollection {
-					new Path(EXAMINATION_TYPE.sicBundleMedicalExaminations, new StepAll()),
+					new Path(EXAMINATION_TYPE.sicBundleMedicalExaminations, Step.All),
 					new Path(EXAMINATION_TYPE.sicBundleMedicalExaminations, BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup, AGE_GROUP.siaCriteria) };
 				SportsExaminationList.ExaminationType.Fetch(false);
 				foreach (BUNDLE_MEDICAL_EXAMINATION bundle in SportsExaminationList.ExaminationType.BundleMedicalExaminations)

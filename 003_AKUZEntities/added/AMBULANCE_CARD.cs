@@ -41,6 +41,7 @@ namespace AKUZ.Entities
 		public const string lSportsControlCard = "SportsControlCard";
 		public const string pCreatorUser = "CreatorUser";
 		public const string pState = "State";
+		public const string lSkipDublicateControlReason = "SkipDublicateControlReason";
 		#endregion
 
 		#region Object description
@@ -218,6 +219,11 @@ namespace AKUZ.Entities
 			get { return (STATE)Fields[pState].Value; }
 			set { Fields[pState].Value = value; }
 		}
+		public SKIP_DUBLICATE_CONTROL_REASON SkipDublicateControlReason
+		{
+			get { return (SKIP_DUBLICATE_CONTROL_REASON)Fields[lSkipDublicateControlReason].Value; }
+			set { Fields[lSkipDublicateControlReason].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -260,6 +266,7 @@ namespace AKUZ.Entities
 		public static readonly StepString silSportsControlCard = new StepString(lSportsControlCard);
 		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
 		public static readonly StepString sipState = new StepString(pState);
+		public static readonly StepString silSkipDublicateControlReason = new StepString(lSkipDublicateControlReason);
 		#endregion
 	}
 }

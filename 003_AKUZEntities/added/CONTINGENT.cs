@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class CONTINGENT : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aTFomsCode = "TFomsCode";
 		public const string aContingentID = "ContingentID";
 		public const string chDispType = "DispType";
 		public const string chProfile = "Profile";
@@ -53,6 +54,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField TFomsCode
+		{
+			get { return (StringField)Fields[aTFomsCode]; }
+		}
 		public GuidField ContingentID
 		{
 			get { return (GuidField)Fields[aContingentID]; }
@@ -85,6 +90,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaContingentID = new StepString(aContingentID);
 		public static readonly StepString sichDispType = new StepString(chDispType);
 		public static readonly StepString sichProfile = new StepString(chProfile);
+		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
 		#endregion
 	}
 }

@@ -34,6 +34,9 @@ namespace AKUZ.Entities
 		public const string pHospitalSummaryEpicris = "HospitalSummaryEpicris";
 		public const string pPost = "Post";
 		public const string aDeliveryDate = "DeliveryDate";
+		public const string lTakeOverHospitalisation = "TakeOverHospitalisation";
+		public const string pDoctorWardExamination = "DoctorWardExamination";
+		public const string aNumberIB = "NumberIB";
 		#endregion
 
 		#region Object description
@@ -178,9 +181,26 @@ namespace AKUZ.Entities
 			set { Fields[pPost].Value = value; }
 		}
 
+		/// <summary>The number of the in-patient case history (ИБ) within its admission division and year.</summary>
+		public IntField NumberIB
+		{
+			get { return (IntField)Fields[aNumberIB]; }
+		}
+
 		public DateTimeField DeliveryDate
 		{
 			get { return (DateTimeField)Fields[aDeliveryDate]; }
+		}
+		public TAKE_OVER_HOSPITALISATION TakeOverHospitalisation
+		{
+			get { return (TAKE_OVER_HOSPITALISATION)Fields[lTakeOverHospitalisation].Value; }
+			set { Fields[lTakeOverHospitalisation].Value = value; }
+		}
+
+		public DOCTOR_WARD_EXAMINATION DoctorWardExamination
+		{
+			get { return (DOCTOR_WARD_EXAMINATION)Fields[pDoctorWardExamination].Value; }
+			set { Fields[pDoctorWardExamination].Value = value; }
 		}
 		#endregion
 
@@ -217,6 +237,9 @@ namespace AKUZ.Entities
 		public static readonly StepString sipHospitalSummaryEpicris = new StepString(pHospitalSummaryEpicris);
 		public static readonly StepString sipPost = new StepString(pPost);
 		public static readonly StepString siaDeliveryDate = new StepString(aDeliveryDate);
+		public static readonly StepString silTakeOverHospitalisation = new StepString(lTakeOverHospitalisation);
+		public static readonly StepString sipDoctorWardExamination = new StepString(pDoctorWardExamination);
+		public static readonly StepString siaNumberIB = new StepString(aNumberIB);
 		#endregion
 	}
 }

@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string cbRees = "bRees";
 		public const string chPaymentType = "PaymentType";
 		public const string pLpuMain = "LpuMain";
+		public const string aIsReported = "IsReported";
 		#endregion
 
 		#region Object description
@@ -74,6 +75,10 @@ namespace AKUZ.Entities
 			get { return (LPU_MAIN)Fields[pLpuMain].Value; }
 			set { Fields[pLpuMain].Value = value; }
 		}
+		public BoolField IsReported
+		{
+			get { return (BoolField)Fields[aIsReported]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -93,6 +98,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicbRees = new StepString(cbRees);
 		public static readonly StepString sichPaymentType = new StepString(chPaymentType);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
+		public static readonly StepString siaIsReported = new StepString(aIsReported);
 		#endregion
 	}
 }

@@ -209,5 +209,30 @@ namespace AKUZ.Entities
 		{
 			return outcome != null && !outcome.Code.IsNull && deathOutcomeCodes.Contains(outcome.Code.Value);
 		}
+
+		/// <summary>
+		/// The last day of the latest month that the institution has closed (CLOSING_MONTHS: Years and the month
+		/// number in Months.Code); null when it has closed none. Nothing dated on or before it may be entered.
+		/// </summary>
+		public static DateTime? GetLastClosingMonthDate(Guid lpuId)
+		{
+			var query = new PriteTra.Expression.Query(CLOSING_MONTHS._Entity,
+				new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CLOSING_MONTHS.sipLpu, LPU_MAIN.siaLpuID), new PriteTra.Expression.ConstOperand(lpuId)));
+			query.ReturnAttributes.Add(CLOSING_MONTHS.siaYears);
+			query.ReturnAttributes.Add(new PriteTra.Expression.Path(CLOSING_MONTHS.sipMonths, VCLib.Entities.ENUMS.siaCode));
+			DateTime? last = null;
+			foreach (CLOSING_MONTHS closed in query.Run())
+			{
+				if (closed.Years.IsNull || closed.Months == null || closed.Months.Code.IsNull)
+					continue;
+				var month = closed.Months.Code.Value;
+				if (month < 1 || month > 12)
+					continue;
+				var date = new DateTime(closed.Years.Value, month, DateTime.DaysInMonth(closed.Years.Value, month));
+				if (last == null || date > last.Value)
+					last = date;
+			}
+			return last;
+		}
 	}
 }

@@ -49,6 +49,7 @@ namespace AKUZ.Entities
 		public const string pPerformerLpu = "PerformerLpu";
 		public const string pVaccinalTypeFer3 = "VaccinalTypeFer3";
 		public const string aShortName = "ShortName";
+		public const string aInternalCode = "InternalCode";
 		#endregion
 
 		#region Object description
@@ -272,6 +273,11 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aShortName]; }
 		}
+
+		public StringField InternalCode
+		{
+			get { return (StringField)Fields[aInternalCode]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -322,6 +328,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipPerformerLpu = new StepString(pPerformerLpu);
 		public static readonly StepString sipVaccinalTypeFer3 = new StepString(pVaccinalTypeFer3);
 		public static readonly StepString siaShortName = new StepString(aShortName);
+		public static readonly StepString siaInternalCode = new StepString(aInternalCode);
 		#endregion
 	}
 }

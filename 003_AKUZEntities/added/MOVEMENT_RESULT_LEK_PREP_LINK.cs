@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string cLekPreps = "LekPreps";
 		public const string pOutcomeOfInspection = "OutcomeOfInspection";
 		public const string pMedicalEpisode = "MedicalEpisode";
+		public const string aWeight = "Weight";
 		#endregion
 
 		#region Object description
@@ -75,6 +76,11 @@ namespace AKUZ.Entities
 			get { return (MEDICAL_EPISODE)Fields[pMedicalEpisode].Value; }
 			set { Fields[pMedicalEpisode].Value = value; }
 		}
+
+		public DecimalField Weight
+		{
+			get { return (DecimalField)Fields[aWeight]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -94,6 +100,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicLekPreps = new StepString(cLekPreps);
 		public static readonly StepString sipOutcomeOfInspection = new StepString(pOutcomeOfInspection);
 		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
+		public static readonly StepString siaWeight = new StepString(aWeight);
 		#endregion
 	}
 }

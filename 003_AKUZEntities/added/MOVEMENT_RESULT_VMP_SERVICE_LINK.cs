@@ -14,6 +14,8 @@ namespace AKUZ.Entities
 	public class MOVEMENT_RESULT_VMP_SERVICE_LINK : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aMKBCode = "MKBCode";
+		public const string aDateVmp = "DateVmp";
 		public const string aMovementResultVmpServiceLinkID = "MovementResultVmpServiceLinkID";
 		public const string chPaymentType = "PaymentType";
 		public const string pMovementResult = "MovementResult";
@@ -55,6 +57,14 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField MKBCode
+		{
+			get { return (StringField)Fields[aMKBCode]; }
+		}
+		public DateTimeField DateVmp
+		{
+			get { return (DateTimeField)Fields[aDateVmp]; }
+		}
 		public GuidField MovementResultVmpServiceLinkID
 		{
 			get { return (GuidField)Fields[aMovementResultVmpServiceLinkID]; }
@@ -102,6 +112,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipMovementResult = new StepString(pMovementResult);
 		public static readonly StepString sipV022PatientModel = new StepString(pV022PatientModel);
 		public static readonly StepString sipVmpService = new StepString(pVmpService);
+		public static readonly StepString siaDateVmp = new StepString(aDateVmp);
+		public static readonly StepString siaMKBCode = new StepString(aMKBCode);
 		#endregion
 	}
 }

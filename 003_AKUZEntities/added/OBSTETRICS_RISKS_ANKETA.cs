@@ -168,6 +168,29 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Methods
+		/// <summary>
+		/// Clears the questionnaire: its answer parts (the one-to-one back-linked objects) are read and unlinked,
+		/// so the questionnaire holds no answers (the deletion of a pregnancy record calls it before removing it).
+		/// </summary>
+		public void ClearAnketa()
+		{
+			var parts = new[]
+			{
+				lExtragenitalDiseasePt1, lExtragenitalDiseasePt2, lExtragenitalDiseasePt3, lExtragenitalDiseasePt4,
+				lExtragenitalDiseasePt5, lFetusComplications, lObstetricsAnamnesisPt1, lObstetricsAnamnesisPt2,
+				lObstetricsAnamnesisPt3, lPregnantComplicationsPt1, lPregnantComplicationsPt2, lPregnantComplicationsPt3,
+				lPregnantComplicationsPt4, lSociobiologicalRiskFactors
+			};
+			FetchAttributes = new PathsCollection();
+			foreach (var part in parts)
+				FetchAttributes.Add(new StepString(part));
+			Fetch(false);
+			foreach (var part in parts)
+				Fields[part].Value = null;
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public static OBSTETRICS_RISKS_ANKETA GetInstance(bool isNew = true, Apartment apartment = null)
 		{

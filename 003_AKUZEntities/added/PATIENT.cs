@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	public class PATIENT : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aChildNumber = "ChildNumber";
+		public const string lPatientAddInfo = "PatientAddInfo";
 		public const string aPatientID = "PatientID";
 		public const string pPolicyOMS = "PolicyOMS";
 		public const string cPhoneNumbers = "PhoneNumbers";
@@ -122,6 +124,15 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public IntField ChildNumber
+		{
+			get { return (IntField)Fields[aChildNumber]; }
+		}
+		public PATIENT_ADD_INFO PatientAddInfo
+		{
+			get { return (PATIENT_ADD_INFO)Fields[lPatientAddInfo].Value; }
+			set { Fields[lPatientAddInfo].Value = value; }
+		}
 		public GuidField PatientID
 		{
 			get { return (GuidField)Fields[aPatientID]; }
@@ -598,6 +609,27 @@ namespace AKUZ.Entities
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// The OMS policy of the patient in force on the given date, chosen as GetPolicyDMS chooses. Null when there is none.
+		/// </summary>
+		public OMS_POLICY GetPolicyOMS(DateTime date)
+		{
+			OMS_POLICY result = null;
+			foreach (BaseObject obj in Policys)
+			{
+				OMS_POLICY policy = obj as OMS_POLICY;
+				if (policy == null)
+					continue;
+				if (!policy.IssueDate.IsNull && policy.IssueDate.Value.Date > date.Date)
+					continue;
+				if (!policy.ValidThrough.IsNull && policy.ValidThrough.Value.Date < date.Date)
+					continue;
+				if (result == null || (!policy.IssueDate.IsNull && (result.IssueDate.IsNull || policy.IssueDate.Value > result.IssueDate.Value)))
+					result = policy;
+			}
+			return result;
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -609,6 +641,47 @@ namespace AKUZ.Entities
 		public static PATIENT GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (PATIENT)BaseObject.GetInstance(_Entity, primaryKey) : (PATIENT)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Reliability of the personal data (DOST of the registers)
+		/// <summary>The patient has no patronymic (DOST 1).</summary>
+		public bool FatherNameMissing
+		{
+			get { return FatherName.IsNull || string.IsNullOrWhiteSpace(FatherName.Value); }
+		}
+
+		/// <summary>The patient has no last name (DOST 2).</summary>
+		public bool LastNameMissing
+		{
+			get { return LastName.IsNull || string.IsNullOrWhiteSpace(LastName.Value); }
+		}
+
+		/// <summary>The patient has no first name (DOST 3).</summary>
+		public bool FirstNameMissing
+		{
+			get { return FirstName.IsNull || string.IsNullOrWhiteSpace(FirstName.Value); }
+		}
+
+		/// <summary>The day of birth is not known (DOST 4): the patient has no birthday.</summary>
+		public bool BirthDayMissing
+		{
+			get { return Birthday.IsNull; }
+		}
+
+		/// <summary>
+		/// Only the year of birth is known (DOST 5). The birthday is a whole date, so a known birthday is never
+		/// a year alone.
+		/// </summary>
+		public bool OnlyBirthYearNotMissing
+		{
+			get { return false; }
+		}
+
+		/// <summary>The birthday does not fit the calendar (DOST 6): a birthday after today.</summary>
+		public bool WrongBirthDay
+		{
+			get { return !Birthday.IsNull && Birthday.Value.Date > DateTime.Today; }
 		}
 		#endregion
 
@@ -685,6 +758,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaENP = new StepString(aENP);
 		public static readonly StepString siaPlaceOfBirth = new StepString(aPlaceOfBirth);
 		public static readonly StepString siaPatientIdentifierCode = new StepString(aPatientIdentifierCode);
+		public static readonly StepString silPatientAddInfo = new StepString(lPatientAddInfo);
+		public static readonly StepString siaChildNumber = new StepString(aChildNumber);
 		#endregion
 	}
 }

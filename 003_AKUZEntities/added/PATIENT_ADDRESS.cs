@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class PATIENT_ADDRESS : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aCityAddress = "CityAddress";
 		public const string aPatientAddressID = "PatientAddressID";
 		public const string aAddress = "Address";
 		public const string aFreeAddressString = "FreeAddressString";
@@ -65,6 +66,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField CityAddress
+		{
+			get { return (StringField)Fields[aCityAddress]; }
+		}
 		public GuidField PatientAddressID
 		{
 			get { return (GuidField)Fields[aPatientAddressID]; }
@@ -173,6 +178,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaZIPCode = new StepString(aZIPCode);
 		public static readonly StepString siaAddressFederalService = new StepString(aAddressFederalService);
 		public static readonly StepString sipPoliticalDistrict = new StepString(pPoliticalDistrict);
+		public static readonly StepString siaCityAddress = new StepString(aCityAddress);
 		#endregion
 	}
 }

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class POST : RESOURCE
 	{
 		#region Attributes names
+		public const string pV004Speciality = "V004Speciality";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		public const string pWorker = "Worker";
 		public const string pEhrRus7pjsam6gjm = "EhrRus7pjsam6gjm";
@@ -71,6 +72,11 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public V004_SPECIALITY V004Speciality
+		{
+			get { return (V004_SPECIALITY)Fields[pV004Speciality].Value; }
+			set { Fields[pV004Speciality].Value = value; }
+		}
 		public EHR.Entities.EHR_RUS_CNCM76CLKE EhrRusCncm76clke
 		{
 			get { return (EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pEhrRusCncm76clke].Value; }
@@ -224,6 +230,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipV002Profile = new StepString(pV002Profile);
 		public static readonly StepString sipV015Speciality = new StepString(pV015Speciality);
 		public static readonly StepString sipV021Speciality = new StepString(pV021Speciality);
+		public static readonly StepString sipV004Speciality = new StepString(pV004Speciality);
 		#endregion
 
 		/// <summary>

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class POST_TYPE : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aTFomsCode = "TFomsCode";
 		public const string aPostTypeID = "PostTypeID";
 		public const string pEhrRusMdp365 = "EhrRusMdp365";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
@@ -54,6 +55,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public IntField TFomsCode
+		{
+			get { return (IntField)Fields[aTFomsCode]; }
+		}
 		public GuidField PostTypeID
 		{
 			get { return (GuidField)Fields[aPostTypeID]; }
@@ -94,6 +99,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMdp365 = new StepString(pEhrRusMdp365);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
 		#endregion
 	}
 }

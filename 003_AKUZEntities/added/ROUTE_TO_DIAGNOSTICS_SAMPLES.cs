@@ -26,6 +26,7 @@ namespace AKUZ.Entities
 		public const string pSampleDiagnostics = "SampleDiagnostics";
 		public const string cPatientAppointmentExecutions = "PatientAppointmentExecutions";
 		public const string cRouteToDiagnosticsFiles = "RouteToDiagnosticsFiles";
+		public const string lRouteToDiagnosticsSamplesReject = "RouteToDiagnosticsSamplesReject";
 		#endregion
 
 		#region Object description
@@ -148,6 +149,11 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cRouteToDiagnosticsFiles]; }
 		}
+		public ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT RouteToDiagnosticsSamplesReject
+		{
+			get { return (ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT)Fields[lRouteToDiagnosticsSamplesReject].Value; }
+			set { Fields[lRouteToDiagnosticsSamplesReject].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -174,6 +180,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipSampleDiagnostics = new StepString(pSampleDiagnostics);
 		public static readonly StepString sicPatientAppointmentExecutions = new StepString(cPatientAppointmentExecutions);
 		public static readonly StepString sicRouteToDiagnosticsFiles = new StepString(cRouteToDiagnosticsFiles);
+		public static readonly StepString silRouteToDiagnosticsSamplesReject = new StepString(lRouteToDiagnosticsSamplesReject);
 		#endregion
 	}
 }

@@ -23,6 +23,7 @@ namespace AKUZ.Entities
 		public const string chRouteType = "RouteType";
 		public const string pEhrRusCncm76clke = "EhrRusCncm76clke";
 		public const string aRemoteDirectionID = "RemoteDirectionID";
+		public const string aIsRemoteRoute = "IsRemoteRoute";
 		#endregion
 
 		#region Object description
@@ -109,6 +110,10 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aRemoteDirectionID]; }
 		}
+		public BoolField IsRemoteRoute
+		{
+			get { return (BoolField)Fields[aIsRemoteRoute]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -133,6 +138,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichRouteType = new StepString(chRouteType);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		public static readonly StepString siaRemoteDirectionID = new StepString(aRemoteDirectionID);
+		public static readonly StepString siaIsRemoteRoute = new StepString(aIsRemoteRoute);
 		#endregion
 	}
 }

@@ -34,6 +34,7 @@ namespace AKUZ.Entities
 		public const string aFatherName = "FatherName";
 		public const string aBirthday = "Birthday";
 		public const string aReason = "Reason";
+		public const string lSickCallAcceptLink = "SickCallAcceptLink";
 		#endregion
 
 		#region Object description
@@ -176,6 +177,11 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aReason]; }
 		}
+		public SICK_CALL_ACCEPT_LINK SickCallAcceptLink
+		{
+			get { return (SICK_CALL_ACCEPT_LINK)Fields[lSickCallAcceptLink].Value; }
+			set { Fields[lSickCallAcceptLink].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -211,6 +217,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaFatherName = new StepString(aFatherName);
 		public static readonly StepString siaBirthday = new StepString(aBirthday);
 		public static readonly StepString siaReason = new StepString(aReason);
+		public static readonly StepString silSickCallAcceptLink = new StepString(lSickCallAcceptLink);
 		#endregion
 	}
 }

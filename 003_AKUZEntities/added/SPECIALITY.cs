@@ -14,6 +14,8 @@ namespace AKUZ.Entities
 	public class SPECIALITY : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aTFomsCode = "TFomsCode";
+		public const string aCodeMz = "CodeMz";
 		public const string aSpecialityID = "SpecialityID";
 		public const string aName = "Name";
 		public const string cRelatedSpecialityLinks = "RelatedSpecialityLinks";
@@ -58,6 +60,14 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public IntField TFomsCode
+		{
+			get { return (IntField)Fields[aTFomsCode]; }
+		}
+		public StringField CodeMz
+		{
+			get { return (StringField)Fields[aCodeMz]; }
+		}
 		public GuidField SpecialityID
 		{
 			get { return (GuidField)Fields[aSpecialityID]; }
@@ -123,6 +133,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusLs9r0q4vr4 = new StepString(pEhrRusLs9r0q4vr4);
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaCodeMz = new StepString(aCodeMz);
+		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
 		#endregion
 	}
 }

@@ -11,16 +11,15 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SPORT_EXAMINATION_BASE : AKUZDataObject
+	public class SPORT_EXAMINATION_BASE : EXAMINATION_BASE
 	{
 		#region Attributes names
-		public const string aSportExaminationBaseID = "SportExaminationBaseID";
 		public const string lSportsExaminationAddInfo = "SportsExaminationAddInfo";
 		#endregion
 
 		#region Object description
-		public const string ObjectDescription = "SPORT_EXAMINATION_BASE";
-		public const string _Entity = "AKUZ.SPORT_EXAMINATION_BASE";
+		public new const string ObjectDescription = "SPORT_EXAMINATION_BASE";
+		public new const string _Entity = "AKUZ.SPORT_EXAMINATION_BASE";
 		#endregion
 
 		#region Constructors
@@ -52,11 +51,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public GuidField SportExaminationBaseID
-		{
-			get { return (GuidField)Fields[aSportExaminationBaseID]; }
-		}
-
 		public SPORTS_EXAMINATION_ADD_INFO SportsExaminationAddInfo
 		{
 			get { return (SPORTS_EXAMINATION_ADD_INFO)Fields[lSportsExaminationAddInfo].Value; }
@@ -65,19 +59,18 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static object instances retrieving methods
-		public static SPORT_EXAMINATION_BASE GetInstance(bool isNew = true, Apartment apartment = null)
+		public static new SPORT_EXAMINATION_BASE GetInstance(bool isNew = true, Apartment apartment = null)
 		{
 			return apartment == null ? (SPORT_EXAMINATION_BASE)BaseObject.GetInstance(_Entity, isNew) : (SPORT_EXAMINATION_BASE)apartment.GetInstance(_Entity, isNew);
 		}
 
-		public static SPORT_EXAMINATION_BASE GetInstance(object primaryKey, Apartment apartment = null)
+		public static new SPORT_EXAMINATION_BASE GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (SPORT_EXAMINATION_BASE)BaseObject.GetInstance(_Entity, primaryKey) : (SPORT_EXAMINATION_BASE)apartment.GetInstance(_Entity, primaryKey);
 		}
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaSportExaminationBaseID = new StepString(aSportExaminationBaseID);
 		public static readonly StepString silSportsExaminationAddInfo = new StepString(lSportsExaminationAddInfo);
 		#endregion
 	}

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class SPTERR : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aOkato = "Okato";
 		public const string aSpterrID = "SpterrID";
 		#endregion
 
@@ -51,6 +52,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField Okato
+		{
+			get { return (StringField)Fields[aOkato]; }
+		}
 		public GuidField SpterrID
 		{
 			get { return (GuidField)Fields[aSpterrID]; }
@@ -71,6 +76,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSpterrID = new StepString(aSpterrID);
+		public static readonly StepString siaOkato = new StepString(aOkato);
 		#endregion
 	}
 }

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class SPTF : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aOkato = "Okato";
 		public const string aSptfID = "SptfID";
 		#endregion
 
@@ -51,6 +52,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField Okato
+		{
+			get { return (StringField)Fields[aOkato]; }
+		}
 		public GuidField SptfID
 		{
 			get { return (GuidField)Fields[aSptfID]; }
@@ -71,6 +76,7 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaSptfID = new StepString(aSptfID);
+		public static readonly StepString siaOkato = new StepString(aOkato);
 		#endregion
 	}
 }

@@ -14,6 +14,7 @@ namespace AKUZ.Entities
 	public class STRUCTURE_BED : AKUZDataObject
 	{
 		#region Attributes names
+		public const string aCodeMz = "CodeMz";
 		public const string aStructureBedID = "StructureBedID";
 		public const string chStructureBedType = "StructureBedType";
 		public const string aDateBegin = "DateBegin";
@@ -61,6 +62,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public StringField CodeMz
+		{
+			get { return (StringField)Fields[aCodeMz]; }
+		}
 		public GuidField StructureBedID
 		{
 			get { return (GuidField)Fields[aStructureBedID]; }
@@ -116,9 +121,9 @@ namespace AKUZ.Entities
 			set { Fields[pV020StructureBed].Value = value; }
 		}
 
-		public StringField Code
+		public IntField Code
 		{
-			get { return (StringField)Fields[aCode]; }
+			get { return (IntField)Fields[aCode]; }
 		}
 		#endregion
 
@@ -154,6 +159,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipV002Profile = new StepString(pV002Profile);
 		public static readonly StepString sipV020StructureBed = new StepString(pV020StructureBed);
 		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaCodeMz = new StepString(aCodeMz);
 		#endregion
 	}
 }

@@ -14,6 +14,8 @@ namespace AKUZ.Entities
 	public class SURGICAL_OPERATION : HOSPITAL_RECORD
 	{
 		#region Attributes names
+		public const string pResearch = "Research";
+		public const string aIsMajor = "IsMajor";
 		public const string aProtocolOperation = "ProtocolOperation";
 		public const string aBeginTime = "BeginTime";
 		public const string aEndTime = "EndTime";
@@ -59,6 +61,15 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
+		public MEDICAL_SERVICE Research
+		{
+			get { return (MEDICAL_SERVICE)Fields[pResearch].Value; }
+			set { Fields[pResearch].Value = value; }
+		}
+		public BoolField IsMajor
+		{
+			get { return (BoolField)Fields[aIsMajor]; }
+		}
 		public StringField ProtocolOperation
 		{
 			get { return (StringField)Fields[aProtocolOperation]; }
@@ -128,6 +139,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sichAnastesiaType = new StepString(chAnastesiaType);
 		public static readonly StepString sichTypeOperation = new StepString(chTypeOperation);
 		public static readonly StepString silHospitalSummaryEpicris = new StepString(lHospitalSummaryEpicris);
+		public static readonly StepString siaIsMajor = new StepString(aIsMajor);
+		public static readonly StepString sipResearch = new StepString(pResearch);
 		#endregion
 	}
 }

@@ -14,7 +14,7 @@ namespace AKUZ.Entities {
     /// and computes Type and PatientBenefitss on request instead of storing them.
     /// </summary>
     [Serializable()]
-    public class VISIT : AKUZDataObject {
+    public partial class VISIT : AKUZDataObject {
         public const string aVisitID = "VisitID";
         
         public const string aVisitDate = "VisitDate";

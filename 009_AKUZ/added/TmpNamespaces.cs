@@ -483,3 +483,19 @@ namespace EHR.Common { }
 namespace PriteTra.Expression.Parser { }
 namespace PriteTra.Type { }
 namespace PriteTra.Apartment { }
+namespace STOR.Common { }
+namespace STOR.Server { }
+namespace AKUZ.Entities.Configuration { }
+namespace PriteTra.Entities.Configuration { }
+namespace VCLib.CoreWCF.Configuration { }
+namespace VCLib.Entities.Directory { }
+namespace AKUZ.Entities.MessageTypes { }
+namespace AKUZ.Entities.V004TypesPublicAssistence { }
+namespace TimersTransform { }
+namespace AdditionalConnectionsDB { }
+// Added (helper starter): namespaces that the shipped SchemaServerStarter imports and that no file declares.
+namespace AKUZ.Server.Services.Dispansary { }
+namespace AKUZ.Server.Services.EMDR { }
+namespace AKUZ.Server.Services.FederalService { }
+namespace AKUZ.Server.Services.DalleniaPrescription { }
+namespace AKUZ.Server.Services.Vimis { }

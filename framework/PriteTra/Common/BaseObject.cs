@@ -663,7 +663,7 @@ namespace PriteTra.Common
 				var children = field as ChildList;
 				if (children != null)
 				{
-					foreach (var child in children)
+					foreach (BaseObject child in (IEnumerable<BaseObject>)children)
 						CheckRequired(child, below, errors);
 				}
 				else if (field.Value is BaseObject)
@@ -693,7 +693,7 @@ namespace PriteTra.Common
 			var children = value as ChildList;
 			if (children != null)
 			{
-				foreach (var child in children)
+				foreach (BaseObject child in (IEnumerable<BaseObject>)children)
 					errors.Join(child.Validate(context));
 			}
 			else if (value is BaseObject)
@@ -707,7 +707,7 @@ namespace PriteTra.Common
 		{
 			foreach (var children in Fields.OfType<ChildList>())
 			{
-				foreach (var child in children)
+				foreach (BaseObject child in (IEnumerable<BaseObject>)children)
 					errors.Join(child.Validate(context));
 			}
 		}
@@ -742,6 +742,14 @@ namespace PriteTra.Common
 		/// Copies the read or edited values, links included, of another object of the entity; child lists are left.
 		/// With paths only the attributes of its first steps are copied (null: all).
 		/// </summary>
+		/// <summary>
+		/// MergeFrom with the attributes of the paths (null: all), source values replacing the target's.
+		/// </summary>
+		public void MergeFrom(BaseObject source, PathsCollection paths)
+		{
+			MergeFrom(source, MergeOverwriteMode.Overwrite, paths);
+		}
+
 		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)
 		{
 			foreach (Field field in source.Fields)
@@ -935,7 +943,7 @@ namespace PriteTra.Common
 				saved.Add(obj);
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{
-				deleted.AddRange(children.RemovedItems);
+				deleted.AddRange(children.DeletedItems);
 				foreach (var child in children)
 					CollectChanges(child, saved, deleted, seen);
 			}

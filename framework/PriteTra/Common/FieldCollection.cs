@@ -61,6 +61,15 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// The field of the attribute of that name, or false when the entity has no such attribute.
+		/// </summary>
+		public bool TryGetField(string name, out IObjectField field)
+		{
+			field = null;
+			return name != null && byName.TryGetValue(name, out field);
+		}
+
+		/// <summary>
 		/// The fields by attribute name as a dictionary; it holds the same field objects, so a value set through it
 		/// is set on the object.
 		/// </summary>

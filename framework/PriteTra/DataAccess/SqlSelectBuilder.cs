@@ -458,6 +458,11 @@ namespace PriteTra.DataAccess
 						return isIn ? "FALSE" : "TRUE";
 					var list = string.Join(", ", values.Select(v => AddParameter(SqlNames.Coerce(attribute, v))));
 					return isIn ? column + " IN (" + list + ")" : "(" + column + " NOT IN (" + list + ") OR " + column + " IS NULL)";
+				case CriterionOperator.Between:
+					var bounds = value is IEnumerable && !(value is string) ? ((IEnumerable)value).Cast<object>().ToList() : new List<object>();
+					if (bounds.Count != 2)
+						throw new NotSupportedException("Between takes a pair of bounds.");
+					return column + " BETWEEN " + AddParameter(SqlNames.Coerce(attribute, bounds[0])) + " AND " + AddParameter(SqlNames.Coerce(attribute, bounds[1]));
 			}
 			var operand = other ?? (value == null ? "NULL" : AddParameter(SqlNames.Coerce(attribute, value)));
 			switch (criterion.Operator)

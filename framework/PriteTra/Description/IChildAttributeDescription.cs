@@ -3,9 +3,8 @@ namespace PriteTra.Description
 	/// <summary>
 	/// A child list or back-link: RelatedAttributeDescription is the parent attribute of the related entity that points back.
 	/// </summary>
-	public interface IChildAttributeDescription : IAttributeDescription
+	public interface IChildAttributeDescription : IReferenceAttributeDescription
 	{
-		IObjectDescription RelatedObjectDescription { get; }
 		IAttributeDescription RelatedAttributeDescription { get; }
 	}
 }

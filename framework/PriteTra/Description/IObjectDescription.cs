@@ -26,5 +26,9 @@ namespace PriteTra.Description
 		AttributeDescriptionCollection Fields { get; }
 		/// <summary>The entity's custom settings by name (e.g. the attribute that an outside column name maps to); a missing name gives null.</summary>
 		System.Collections.Specialized.NameValueCollection Custom { get; }
+		/// <summary>The set the description was made in (the descriptions derived from it are found there).</summary>
+		ObjectDescriptionSet OwnerSet { get; }
+		/// <summary>A new object of the entity in the apartment (Apartment.GetInstance of Name, new).</summary>
+		PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment);
 	}
 }

@@ -1,7 +1,6 @@
 namespace PriteTra.Description
 {
-	public interface IParentAttributeDescription : IAttributeDescription
+	public interface IParentAttributeDescription : IReferenceAttributeDescription
 	{
-		IObjectDescription RelatedObjectDescription { get; }
 	}
 }

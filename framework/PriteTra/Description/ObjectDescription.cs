@@ -22,6 +22,16 @@ namespace PriteTra.Description
 
 		public ObjectDescriptionSet Set { get; private set; }
 
+		public ObjectDescriptionSet OwnerSet
+		{
+			get { return Set; }
+		}
+
+		public PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment)
+		{
+			return apartment.GetInstance(Name, true);
+		}
+
 		/// <summary>
 		/// What the description was made from, with its attributes.
 		/// </summary>

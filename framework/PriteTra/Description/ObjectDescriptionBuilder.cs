@@ -108,7 +108,7 @@ namespace PriteTra.Description
 			}
 			var captionField = type.GetField("ObjectDescription", DeclaredStatic);
 			var caption = captionField != null && captionField.FieldType == typeof(string) ? (string)captionField.GetValue(null) : null;
-			description = new ReflectedObjectDescription(type, GetEntityName(type), caption, baseDescription, set.Count + 1);
+			description = new ReflectedObjectDescription(type, GetEntityName(type), caption, baseDescription, set.Count + 1) { OwnerSet = set };
 			var calculates = HasCalculateAttribute(type);
 			foreach (var constant in type.GetFields(DeclaredStatic).Where(f => f.IsLiteral && f.FieldType == typeof(string)).OrderBy(f => f.MetadataToken))
 			{

@@ -8,7 +8,7 @@ namespace PriteTra.Description
 	/// <summary>
 	/// All entity descriptions of the program by name, with the descriptions derived from each.
 	/// </summary>
-	public class ObjectDescriptionSet
+	public class ObjectDescriptionSet : IEnumerable<IObjectDescription>
 	{
 		private readonly Dictionary<string, IObjectDescription> byName = new Dictionary<string, IObjectDescription>();
 		private readonly Dictionary<int, IObjectDescription> byIndex = new Dictionary<int, IObjectDescription>();
@@ -84,6 +84,34 @@ namespace PriteTra.Description
 		public IList<IObjectDescription> Descriptions
 		{
 			get { return items; }
+		}
+
+		/// <summary>
+		/// The descriptions derived from the given one: with recursive all of them at any depth (DerivedDescriptions),
+		/// else only those whose base it is.
+		/// </summary>
+		public IList<IObjectDescription> GetDerivedDescriptions(IObjectDescription description, bool recursive)
+		{
+			List<IObjectDescription> derived;
+			lock (byName)
+			{
+				if (description == null || !DerivedDescriptions.TryGetValue(description, out derived))
+					return new List<IObjectDescription>();
+				return recursive ? derived.ToList() : derived.Where(d => d.BaseDescription == description).ToList();
+			}
+		}
+
+		/// <summary>
+		/// The descriptions in the order they were added (Descriptions).
+		/// </summary>
+		public IEnumerator<IObjectDescription> GetEnumerator()
+		{
+			return Descriptions.GetEnumerator();
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 
 		public IObjectDescription GetObjectDescription(string name)

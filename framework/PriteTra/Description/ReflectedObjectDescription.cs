@@ -30,6 +30,16 @@ namespace PriteTra.Description
 
 		public Type EntityType { get; private set; }
 
+		/// <summary>
+		/// The set that ObjectDescriptionBuilder made the description in.
+		/// </summary>
+		public ObjectDescriptionSet OwnerSet { get; internal set; }
+
+		public PriteTra.Common.BaseObject GetObject(PriteTra.Common.Apartment apartment)
+		{
+			return apartment.GetInstance(Name, true);
+		}
+
 		public string Name { get; private set; }
 
 		/// <summary>

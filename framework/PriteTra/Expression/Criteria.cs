@@ -47,9 +47,13 @@ namespace PriteTra.Expression
 			get { return items; }
 		}
 
-		public void Add(ICriterion criterion)
+		/// <summary>
+		/// Adds a condition; gives this list back, so that conditions can be added in a chain.
+		/// </summary>
+		public Criteria Add(ICriterion criterion)
 		{
 			items.Add(criterion);
+			return this;
 		}
 
 		/// <summary>

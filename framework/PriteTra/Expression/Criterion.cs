@@ -141,6 +141,14 @@ namespace PriteTra.Expression
 					var pattern = "^" + Regex.Escape(right.ToString()).Replace("%", ".*").Replace("_", ".") + "$";
 					return Regex.IsMatch(left.ToString(), pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline) == (Operator == CriterionOperator.Like);
 			}
+			if (Operator == CriterionOperator.Between)
+			{
+				var bounds = Flatten(right).ToList();
+				if (left == null || bounds.Count != 2 || bounds[0] == null || bounds[1] == null)
+					return false;
+				return Comparer.DefaultInvariant.Compare(left, Convert.ChangeType(bounds[0], left.GetType())) >= 0
+					&& Comparer.DefaultInvariant.Compare(left, Convert.ChangeType(bounds[1], left.GetType())) <= 0;
+			}
 			if (left == null || right == null)
 				return false;
 			var order = Comparer.DefaultInvariant.Compare(left, Convert.ChangeType(right, left.GetType()));

@@ -14,6 +14,20 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class CriterionChildExists : Lexem, ICriterion
 	{
+		public CriterionChildExists()
+		{
+		}
+
+		/// <summary>
+		/// Met when the children (or the object) that the path reaches hold one of the entity that meets the condition.
+		/// </summary>
+		public CriterionChildExists(string entityName, ILexem path, ICriterion condition)
+		{
+			EntityName = entityName;
+			Path = path;
+			Condition = condition;
+		}
+
 		public string EntityName { get; set; }
 
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace PriteTra.Expression
 {
 	/// <summary>
-	/// The comparison of a Criterion. In and NotIn take a collection as the right operand; Like takes a SQL pattern
+	/// The comparison of a Criterion. In and NotIn take a collection as the right operand, Between a pair of bounds; Like takes a SQL pattern
 	/// (% and _).
 	/// </summary>
 	public enum CriterionOperator
@@ -16,6 +16,8 @@ namespace PriteTra.Expression
 		NotLike,
 		In,
 		NotIn,
+		/// <summary>Between the two values of the right operand (a pair: from, to), both bounds included.</summary>
+		Between,
 		/// <summary>Equal by another name (IS: with a null right operand, IS NULL).</summary>
 		Is = Equal,
 		/// <summary>NotEqual by another name (IS NOT: with a null right operand, IS NOT NULL).</summary>

@@ -79,6 +79,27 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A new path of the path's steps followed by the step (a + b + c of steps).
+		/// </summary>
+		public static Path operator +(Path left, Step right)
+		{
+			return left.Append(right);
+		}
+
+		/// <summary>
+		/// Text joined to a path stays text, as the concatenation of its dotted form.
+		/// </summary>
+		public static string operator +(Path left, string right)
+		{
+			return string.Concat(left, right);
+		}
+
+		public static string operator +(string left, Path right)
+		{
+			return string.Concat(left, right);
+		}
+
+		/// <summary>
 		/// Walks the steps; a null on the way gives null.
 		/// </summary>
 		public override object Evaluate(object obj, Hashtable parameters)

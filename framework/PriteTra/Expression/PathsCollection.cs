@@ -32,6 +32,15 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The paths of a list (PathsList).
+		/// </summary>
+		public PathsCollection(IEnumerable<Path> paths)
+		{
+			foreach (var path in paths)
+				Add(path);
+		}
+
+		/// <summary>
 		/// The paths given; a step is a path of one step.
 		/// </summary>
 		public PathsCollection(params ILexem[] paths)

@@ -67,6 +67,12 @@ namespace PriteTra.Expression
 		/// </summary>
 		public int Top { get; set; }
 
+		/// <summary>
+		/// The caller allows the result to come from a cache of earlier runs (reference books that rarely change).
+		/// A permission, not a demand: the data providers here read the database on every run.
+		/// </summary>
+		public bool Cacheable { get; set; }
+
 		public int Offset { get; set; }
 
 		/// <summary>

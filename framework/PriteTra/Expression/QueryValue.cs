@@ -8,7 +8,7 @@ namespace PriteTra.Expression
 {
 	/// <summary>
 	/// A query for values instead of objects: for each object of the entity that meets the condition, a row of
-	/// the values of the lexems of Value (paths, steps, functions). When Value holds aggregates (Count) the
+	/// the values of the lexems of Value (paths, steps, functions). When Value holds aggregates (Count, Maximum) the
 	/// objects are grouped by the other lexems and each group gives one row; with aggregates only, there is one
 	/// row. Top limits the rows. As an operand (Criterion with In) it stands for the values of its first lexem,
 	/// a sub-query in SQL.
@@ -91,7 +91,7 @@ namespace PriteTra.Expression
 		{
 			var lexems = Value ?? new LexemList();
 			var grouped = GroupBy != null && GroupBy.Count > 0;
-			var aggregated = grouped || lexems.Any(l => l is Count);
+			var aggregated = grouped || lexems.Any(IsAggregate);
 			var query = new Query(EntityName, Condition) { Top = aggregated ? 0 : Top, IsolationLevel = IsolationLevel };
 			query.OrderBy.AddRange(orderBy);
 			query.OrderByDescending = new ArrayList(orderByDescending.ToArray());
@@ -115,7 +115,7 @@ namespace PriteTra.Expression
 			{
 				var key = grouped
 					? GroupBy.Select(l => l.Evaluate(obj, null)).ToArray()
-					: lexems.Select(l => l is Count ? null : l.Evaluate(obj, null)).ToArray();
+					: lexems.Select(l => IsAggregate(l) ? null : l.Evaluate(obj, null)).ToArray();
 				var group = groups.FirstOrDefault(g => g.Key.SequenceEqual(key));
 				if (group.Key == null)
 				{
@@ -124,24 +124,35 @@ namespace PriteTra.Expression
 				}
 				group.Value.Add(obj);
 			}
-			if (groups.Count == 0 && lexems.All(l => l is Count))
+			if (groups.Count == 0 && lexems.All(IsAggregate))
 				groups.Add(new KeyValuePair<object[], List<BaseObject>>(new object[lexems.Count], new List<BaseObject>()));
 			foreach (var group in groups)
 			{
 				var row = grouped
-					? lexems.Select(l => l is Count || group.Value.Count == 0 ? null : l.Evaluate(group.Value[0], null)).ToArray()
+					? lexems.Select(l => IsAggregate(l) || group.Value.Count == 0 ? null : l.Evaluate(group.Value[0], null)).ToArray()
 					: (object[])group.Key.Clone();
 				for (var i = 0; i < lexems.Count; i++)
 				{
 					var count = lexems[i] as Count;
 					if (count != null)
 						row[i] = count.Aggregate(group.Value);
+					var maximum = lexems[i] as Maximum;
+					if (maximum != null)
+						row[i] = maximum.Aggregate(group.Value);
 				}
 				result.Add(row);
 				if (Top > 0 && result.Count == Top)
 					break;
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// An aggregate lexem (Count, Maximum): computed over a group of objects, not read from one.
+		/// </summary>
+		private static bool IsAggregate(ILexem lexem)
+		{
+			return lexem is Count || lexem is Maximum;
 		}
 
 		/// <summary>
@@ -155,6 +166,8 @@ namespace PriteTra.Expression
 				paths.Add((Step)lexem);
 			else if (lexem is Count && ((Count)lexem).Lexem != null)
 				AddPaths(paths, ((Count)lexem).Lexem);
+			else if (lexem is Maximum)
+				AddPaths(paths, ((Maximum)lexem).Lexem);
 			else if (lexem is LexemList)
 			{
 				foreach (var item in (LexemList)lexem)

@@ -42,6 +42,27 @@ namespace PriteTra.Expression
 			return new Path(this, lexem);
 		}
 
+		/// <summary>
+		/// The path of the two steps: VISIT.sipPost + RESOURCE.sipDivision.
+		/// </summary>
+		public static Path operator +(Step left, Step right)
+		{
+			return new Path(left, right);
+		}
+
+		/// <summary>
+		/// Text joined to a step stays text (step + "." + step), as the concatenation of its name.
+		/// </summary>
+		public static string operator +(Step left, string right)
+		{
+			return string.Concat(left, right);
+		}
+
+		public static string operator +(string left, Step right)
+		{
+			return string.Concat(left, right);
+		}
+
 		public override string ToString()
 		{
 			return Name;

@@ -64,5 +64,20 @@ namespace PriteTra.Processes
 		{
 			return Create(procedureName, parameters).Run();
 		}
+
+		/// <summary>
+		/// Run with the parameters given as a dictionary of names and values.
+		/// </summary>
+		public static ProcessOutput Run(string procedureName, System.Collections.Generic.IDictionary<string, object> parameters)
+		{
+			Hashtable table = null;
+			if (parameters != null)
+			{
+				table = new Hashtable();
+				foreach (var pair in parameters)
+					table[pair.Key] = pair.Value;
+			}
+			return Create(procedureName, table).Run();
+		}
 	}
 }

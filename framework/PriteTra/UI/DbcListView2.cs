@@ -82,7 +82,12 @@ namespace PriteTra.UI
 
 		public event DbcListViewCancelEventHandler OnAdd;
 
-		public event DbcListViewCancelEventHandler OnOpen;
+		/// <summary>
+		/// The handlers that open the chosen object in place of the list (attached with += as either handler kind).
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DbcListViewOpenEvent OnOpen { get; set; }
 
 		public event DbcListViewCancelEventHandler OnDel;
 
@@ -287,7 +292,7 @@ namespace PriteTra.UI
 			var args = new DbcListViewCancelEventArgs(null);
 			if (OnOpen != null)
 			{
-				OnOpen(this, args);
+				OnOpen.Invoke(this, args);
 				if (args.Cancel || args.Handled)
 					return;
 			}

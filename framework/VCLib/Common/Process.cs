@@ -44,6 +44,7 @@ namespace VCLib.Common
 			Name = name;
 			Object = obj;
 			Guid = Guid.NewGuid();
+			InitializedFromServer = Runner is PriteTra.Server.Processing.ServerProcessor;
 		}
 
 		public string Name { get; private set; }
@@ -51,6 +52,19 @@ namespace VCLib.Common
 		public object Object { get; set; }
 
 		public Guid Guid { get; private set; }
+
+		/// <summary>
+		/// The process was made in the server program (by a handler, a thread or a holder), not sent by a client;
+		/// a process the server sends to a client keeps it (a client tells a push from the server by it).
+		/// </summary>
+		public bool InitializedFromServer { get; private set; }
+
+		/// <summary>
+		/// Set by an observer in the Before stage when it has done the process's work itself (e.g. marked an object
+		/// deleted instead of deleting it): the server then runs neither the process's handlers nor its own work
+		/// nor its sub-processes.
+		/// </summary>
+		public bool StopProcessing { get; set; }
 
 		/// <summary>
 		/// Whether the process's work must run in a transaction (persistence processes do).
@@ -217,7 +231,7 @@ namespace VCLib.Common
 		/// The process to add sub-processes to so that they run in one transaction: with createNew a new
 		/// KERNEL_TRANSACTION head (this process is not added to it), else the head of this process's tree.
 		/// </summary>
-		public Process GetTransactionProcess(bool createNew)
+		public Process GetTransactionProcess(bool createNew = false)
 		{
 			if (createNew)
 				return new Process(PriteTra.Server.Processing.ServerProcessor.TRANSACTION) { NeedTransaction = true };
@@ -288,6 +302,39 @@ namespace VCLib.Common
 			if (Runner == null)
 				throw new InvalidOperationException("No process runner is set (VCLib.Common.Process.Runner).");
 			return Runner.Run(this);
+		}
+
+		/// <summary>
+		/// Runs the process on a thread of its own and returns at once. When it has finished, the output goes to
+		/// the handler and to onResult; an exception that stops it goes to the handler and to onError (with
+		/// neither of them, to ExceptionHandler.Catch). The callbacks run on that thread. state is kept as the
+		/// result's AsyncState.
+		/// </summary>
+		public IAsyncResult RunAsync(IHandleAsyncProcessOutput handler, ResultFunction onResult = null, ExceptionFunction onError = null, object state = null)
+		{
+			return System.Threading.Tasks.Task.Factory.StartNew(s =>
+			{
+				ProcessOutput output;
+				try
+				{
+					output = Run();
+				}
+				catch (Exception ex)
+				{
+					if (handler != null)
+						handler.HandleProcessException(this, ex);
+					if (onError != null)
+						onError(ex);
+					else if (handler == null)
+						PriteTra.Client.ExceptionHandler.Catch(ex);
+					return;
+				}
+				if (handler != null)
+					handler.HandleProcessOutput(this, output);
+				if (onResult != null)
+					onResult(this, output);
+			}, state, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskCreationOptions.LongRunning,
+				System.Threading.Tasks.TaskScheduler.Default);
 		}
 
 		/// <summary>

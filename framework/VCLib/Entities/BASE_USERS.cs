@@ -89,6 +89,21 @@ namespace VCLib.Entities
 			set { Fields[pIdentity].Value = value; }
 		}
 
+		/// <summary>
+		/// Whether the user holds the role of that name (a VCLib.USERS_ROLES row links the user to a VCLib.ROLES of
+		/// that Name). A new user holds no role.
+		/// </summary>
+		public bool IsInRole(string roleName)
+		{
+			if (IsNew || string.IsNullOrEmpty(roleName))
+				return false;
+			var condition = new Criteria();
+			condition.Add(new Criterion(USERS_ROLES.sipUserID, new BaseObjectOperand(this)));
+			condition.Add(new Criterion(new Path(USERS_ROLES.sipRoleID, ROLES.siaName), new ConstOperand(roleName)));
+			var query = new Query(USERS_ROLES._Entity, condition) { Top = 1 };
+			return query.Run().Count > 0;
+		}
+
 		#endregion
 
 		#region Get instance

@@ -17,10 +17,12 @@ namespace VCLib.Entities
 		#region Constants
 
 		public const string aRoleID = "RoleID";
+		public const string aName = "Name";
 		public const string ObjectDescription = "Роль";
 		public const string _Entity = "VCLib.ROLES";
 
 		public static readonly StepString siaRoleID = new StepString(aRoleID);
+		public static readonly StepString siaName = new StepString(aName);
 
 		#endregion
 
@@ -63,6 +65,14 @@ namespace VCLib.Entities
 		public GuidField RoleID
 		{
 			get { return (GuidField)Fields[aRoleID]; }
+		}
+
+		/// <summary>
+		/// The role's name ("Администратор" ...), as BASE_USERS.IsInRole asks for it.
+		/// </summary>
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
 		}
 
 		#endregion

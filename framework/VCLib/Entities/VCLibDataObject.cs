@@ -91,6 +91,18 @@ namespace VCLib.Entities
 			return result[0];
 		}
 
+		/// <summary>
+		/// The registry row (VCLib.ENTITIES) of the entity named: the object whose key is the entity's id in
+		/// VCLib.T_ENTITIES, for the links that name an entity (type links, "Entities" attributes).
+		/// </summary>
+		public static ENTITIES GetEntity(string entityName)
+		{
+			var description = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
+			if (description == null)
+				throw new ArgumentException("No entity " + entityName + " is described.", "entityName");
+			return ENTITIES.GetInstance((object)description.Index);
+		}
+
 		#endregion
 	}
 }

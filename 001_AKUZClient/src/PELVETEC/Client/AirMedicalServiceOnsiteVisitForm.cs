@@ -7,7 +7,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class AirMedicalServiceOnsiteVisitForm : PELVETECDataForm
 	{

@@ -25,7 +25,7 @@ using PELVETEC.Common;
 using System.Web;
 using mshtml;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class AmbulanceMedicalExaminationForm: PELVETECDataForm
 	{

@@ -1,6 +1,6 @@
 using PriteTra.Client.WinAppFramework;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     partial class AppointmentPoliclinicPattern
     {

@@ -8,11 +8,11 @@ using VCLib.WinForms.Controls.NetGrid;
 using PriteTra.Common;
 using PriteTra.UI.Common;
 using AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using PriteTra.Client.WinAppFramework;
 using PriteTra.Expression;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class AppointmentPoliclinicPattern : MainPattern
     {

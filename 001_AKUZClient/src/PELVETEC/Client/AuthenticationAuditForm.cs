@@ -8,7 +8,7 @@ using VCLib.Common.Text;
 using VCLib.Entities;
 using VCLib.WinForms.Controls.Exceptions;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class AuthenticationAuditForm : PELVETEC.Client.PELVETECDataForm
     {

@@ -9,7 +9,7 @@ using VCLib.Common;
 using AKUZ.Entities;
 using SELSARIA.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class BirthCertificateForm: PELVETECDataForm
 	{

@@ -28,7 +28,7 @@ using Path = PriteTra.Expression.Path;
 using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
 using MessageBox = System.Windows.Forms.MessageBox;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class CDAGreenBaseForm:CDABaseForm
 	{

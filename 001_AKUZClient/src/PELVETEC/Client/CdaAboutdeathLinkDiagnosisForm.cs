@@ -10,7 +10,7 @@ using PriteTra.UI.Diagnostics;
 using VCLib.Entities;
 using VCLib.Expressions;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class CdaAboutdeathLinkDiagnosisForm : PELVETECDataForm
 	{

@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Edits a cytology analyser's name, an ID from the lab system's equipment reference, and an

@@ -1,5 +1,5 @@
 using PriteTra.UI;
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Форма редактирования параметров осмотра врача акушера-гинеколога

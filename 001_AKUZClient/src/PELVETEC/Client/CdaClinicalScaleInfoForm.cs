@@ -12,11 +12,11 @@ using VCLib.Entities;
 using VCLib.Expressions;
 
 using AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using PELVETEC.Common;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class CdaClinicalScaleInfoForm : PELVETECDataForm
 	{

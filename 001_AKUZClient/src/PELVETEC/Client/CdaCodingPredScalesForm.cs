@@ -1,7 +1,7 @@
 using PriteTra.Common;
 using PriteTra.UI;
 using System;
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Форма редактирования результатов расчета прогностической шкалы

@@ -8,7 +8,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 using PriteTra.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Coupon No. 2 for travel to treatment. It holds one child section (document info), edited

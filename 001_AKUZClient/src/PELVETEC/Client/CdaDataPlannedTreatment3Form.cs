@@ -8,7 +8,7 @@ using EHR.Entities;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class CdaDataPlannedTreatment3Form : PELVETECDataForm
 	{

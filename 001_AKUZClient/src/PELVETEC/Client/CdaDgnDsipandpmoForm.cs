@@ -12,7 +12,7 @@ using Entity = PriteTra.BaseEntity;
 using PriteTra.Expression;
 using EHR.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CdaDgnDsipandpmoForm : PELVETEC.Client.PELVETECDataForm
     {

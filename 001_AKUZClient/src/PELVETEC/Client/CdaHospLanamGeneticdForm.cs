@@ -8,7 +8,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Family-history panel: a free-text anamnesis box above a list of affected relatives. The

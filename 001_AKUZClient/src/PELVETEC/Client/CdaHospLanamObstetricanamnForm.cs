@@ -8,7 +8,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Obstetric-history panel: pregnancy and birth counts, a gynaecological-illness flag,

@@ -8,7 +8,7 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Previous-diagnoses panel: one list with a single column and no other input.

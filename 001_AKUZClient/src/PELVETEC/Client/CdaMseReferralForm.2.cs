@@ -23,7 +23,7 @@ using VCLib.SDProcessing;
 
 using VCLib.Extensions.BaseObject;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CdaMseReferralForm : PELVETECDataForm
     {

@@ -7,7 +7,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Обращение на МСЭ

@@ -2,7 +2,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using VCLib.WinForms.Expressions;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	partial class CdaOnkoResmorServiceLinkForm : PELVETECDataForm
 	{

@@ -11,7 +11,7 @@ using VCLib.WinForms.Expressions;
 using VCLib.WinForms.FormExtensions;
 using VCLibDialogs.Search;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Форма отображения связи между услугой из ЕГИСЗ и услугой, оказанной в рамках онкологии

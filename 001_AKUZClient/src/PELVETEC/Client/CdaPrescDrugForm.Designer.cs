@@ -3,7 +3,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class CdaPrescDrugForm : PELVETECDataForm
     {

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PELVETEC.Common.UI;
-using PELVETEC.Client;
+using AKUZ.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
   /// <summary>
   /// Форма для PELVETEC.CDA_PREVIOUS_BLOOD_TRANSFUSIONS <br />

@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 using AKUZ.Entities;
 using PELVETEC.Common.UI;
-using PELVETEC.Client;
+using AKUZ.Client;
 using EHR.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
   /// <summary>
   /// Форма для PELVETEC.CDA_RELATIVES_PATIENT_BAD_HABITS <br />

@@ -10,7 +10,7 @@ using PriteTra.Common.Fields;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CdaRouteToTreatmentPlaceForm : CDAGreenBaseForm
     {

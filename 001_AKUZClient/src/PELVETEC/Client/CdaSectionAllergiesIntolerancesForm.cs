@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PELVETEC.Common.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
   /// <summary>
   /// Форма для PELVETEC.CDA_SECTION_ALLERGIES_INTOLERANCES <br />

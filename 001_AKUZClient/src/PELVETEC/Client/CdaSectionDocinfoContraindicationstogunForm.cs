@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Edits only the comment of a drug contraindication card's document-info section, through one

@@ -5,7 +5,7 @@ using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PHARM.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
   /// <summary>
   /// This is the editing panel for the medical-certificate section of a clinical document.

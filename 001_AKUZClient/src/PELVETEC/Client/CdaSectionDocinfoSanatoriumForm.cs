@@ -6,7 +6,7 @@ using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Data-entry panel bound to a CDA_SECTION_DOCINFO_SANATORIUM; each editor reads and writes one

@@ -1,4 +1,4 @@
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     partial class CdaSectionDropoutEntranceConditionForm
     {

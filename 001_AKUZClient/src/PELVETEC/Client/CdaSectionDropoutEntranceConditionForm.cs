@@ -5,7 +5,7 @@ using VCLib.Common;
 using VCLib.WinForms.Controls;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CdaSectionDropoutEntranceConditionForm : PELVETECDataForm
     {

@@ -12,7 +12,7 @@ using PriteTra.UI.Common.Components;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Summary description for CdaSectionHospVimisForm.

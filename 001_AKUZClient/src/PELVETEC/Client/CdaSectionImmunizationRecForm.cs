@@ -22,7 +22,7 @@ using PriteTra.Controls.ObjectList;
 using AKUZ.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
   public class CdaSectionImmunizationRecForm : PELVETECDataForm {
 
     #region <Windows Form Designer generated code> 

@@ -9,7 +9,7 @@ using PriteTra.UI.Common;
 using AKUZ.Entities;
 using EHR.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Form for one clinical document section holding pregnancy interruption data, birth data and

@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Lists the documents linked to a contraindication card. Rows can be opened for editing

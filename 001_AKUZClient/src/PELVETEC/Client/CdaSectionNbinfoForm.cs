@@ -19,7 +19,7 @@ using VCLib.WinForms.DbFullTextSearch;
 using VCLib.WinForms.Controls;
 using EHR.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Форма записи раздела CDA.

@@ -6,7 +6,7 @@ using EHR.Client;
 using EHR.Entities;
 using PriteTra.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class CdaSectionNewbornDataForm : PELVETECDataForm
 	{

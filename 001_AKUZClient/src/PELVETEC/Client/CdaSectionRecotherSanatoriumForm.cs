@@ -5,7 +5,7 @@ using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Panel for a CDA_SECTION_RECOTHER_SANATORIUM: the treatment recommendation flag plus two

@@ -12,7 +12,7 @@ using PriteTra.Processes.UI;
 using VCLib.Entities.Expressions;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Summary description for CdaSectionResultIntravitalExamForm.

@@ -14,14 +14,14 @@ using PriteTra.Processes.EventArgs;
 using PriteTra.Processes.UI;
 using VCLib.Entities.Expressions;
 using Entities = AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using AKUZ.Entities;
 using PELVETEC.Common;
 using PELVETEC.Reporting;
 using EHR.Entities;
 using PriteTra.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Summary description for CdaSectionResultLabStudiesForm.

@@ -6,7 +6,7 @@ using AKUZ.Entities;
 using EHR.Entities;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CdaSectionScoporgRouteToConsForm : PELVETECDataForm
     {

@@ -6,7 +6,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using Recipe.Common.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class CdaSurBiomaterialDescForm : PELVETECDataForm
     {

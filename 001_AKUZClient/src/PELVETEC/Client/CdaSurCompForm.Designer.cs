@@ -2,7 +2,7 @@ using AKUZ.Entities;
 using EHR.Client;
 using EHR.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class CdaSurCompForm : PELVETECDataForm
     {

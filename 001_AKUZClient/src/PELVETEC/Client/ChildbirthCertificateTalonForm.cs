@@ -20,7 +20,7 @@ using VCLib.WinForms.Services;
 using Process=VCLib.Common.Process;
 using String=System.String;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Editor for one birth-certificate coupon (CHILDBIRTH_CERTIFICATE_TALON). Once either

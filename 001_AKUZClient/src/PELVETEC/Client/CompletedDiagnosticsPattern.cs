@@ -12,7 +12,7 @@ using VCLib.WinForms.Controls;
 using PriteTra.Processes;
 using PriteTra.Processes.UI.Dialogs;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class CompletedDiagnosticsPattern : MainPattern
     {

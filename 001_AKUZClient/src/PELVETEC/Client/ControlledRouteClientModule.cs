@@ -14,7 +14,7 @@ using VCLib.Entities;
 using AKUZ.Entities;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Client module for controlled routes: registers menu commands, claims the processes listed in

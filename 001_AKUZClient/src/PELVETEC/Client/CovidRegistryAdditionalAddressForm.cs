@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PriteTra.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Edit panel for one workplace, school or childcare place record, laid out at a fixed 488x223

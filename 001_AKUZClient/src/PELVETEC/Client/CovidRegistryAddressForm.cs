@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PriteTra.UI;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Edit panel for one case address, laid out at a fixed 441x187 size since minimum and maximum

@@ -1,5 +1,5 @@
 using System;
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     partial class DalleniaMasExecuteDestinationStatusForm : PriteTra.UI.BaseForm
     {

@@ -18,7 +18,7 @@ using VCLib.Common;
 using VCLib.Entities.UtilityComponents;
 using VCLib.WinForms.Controls.NetGrid;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Окно выполнения назначений (истории)

@@ -17,7 +17,7 @@ using VCLib.Common;
 using VCLib.Entities;
 using VMP.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     class DiagnosticianClientModule : ClientModuleBase, ICommandsProvider
     {

@@ -16,7 +16,7 @@ using PELVETEC.Client.Properties;
 using PELVETEC.Common;
 using EHR.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	partial class DoctorClientModule : ClientModuleBase
 	{

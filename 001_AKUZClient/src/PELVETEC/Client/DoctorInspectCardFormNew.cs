@@ -15,7 +15,7 @@ using PELVETEC.Common;
 using System.Xml.XPath;
 using System.Security.Cryptography;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class DoctorInspectCardFormNew : PELVETECDataForm, PriteTra.UI.Interfaces.IObjectChangeNotificationTracker, IPayment
     {

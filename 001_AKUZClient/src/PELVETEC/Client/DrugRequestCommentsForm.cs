@@ -6,7 +6,7 @@ using PriteTra.UI.Security;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Класс формы "Комментарии заявки" (просмотр)

@@ -8,7 +8,7 @@ using AKUZ.Entities;
 using VCLib.Entities;
 using PELVETEC.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Данные критериев отправки сообщений в ЕГИССО о мерах соц. поддержки

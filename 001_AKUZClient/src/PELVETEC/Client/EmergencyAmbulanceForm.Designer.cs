@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class EmergencyAmbulanceForm : PELVETECDataForm
     {

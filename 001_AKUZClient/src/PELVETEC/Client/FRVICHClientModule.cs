@@ -13,7 +13,7 @@ using VCLib.Client;
 using VCLib.Expressions;
 using Entities = AKUZ.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	/// <summary>
 	/// Client module that picks the editing form for each HIV register record type when an
 	/// open-form process runs for it.

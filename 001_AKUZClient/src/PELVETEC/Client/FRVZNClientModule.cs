@@ -13,7 +13,7 @@ using VCLib.Client;
 using VCLib.Expressions;
 using Entities = AKUZ.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	/// <summary>
 	/// Client module that opens the editing form for records of the second patient register.
 	/// </summary>

@@ -16,7 +16,7 @@ using PriteTra;
 using PriteTra.Client;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Форма поиска пациента

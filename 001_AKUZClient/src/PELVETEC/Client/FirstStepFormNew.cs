@@ -20,7 +20,7 @@ using PriteTra.Description;
 using PriteTra.Client;
 using PELVETEC.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// форма для ввода первичных данных пациента (фио и др.) и открытия ИБ

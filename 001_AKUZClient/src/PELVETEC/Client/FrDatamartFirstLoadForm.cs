@@ -14,7 +14,7 @@ using PELVETEC.Processes;
 using System;
 using System.Drawing;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// One-time initial load of data mart entities. Each button starts the load for one entity and

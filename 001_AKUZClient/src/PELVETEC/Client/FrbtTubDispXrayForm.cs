@@ -6,7 +6,7 @@ using AKUZ.Entities;
 using PELVETEC.Client.CustomControls;
 using VCLib.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Edit form for one tuberculosis dispensary X-ray record. It shows the examination date,

@@ -4,7 +4,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
   using System;
   using System.Windows.Forms;

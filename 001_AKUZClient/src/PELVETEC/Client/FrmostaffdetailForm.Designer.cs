@@ -6,7 +6,7 @@ using VCLib.WinForms.Controls;
 using AKUZ.Entities;
 using PriteTra.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class FrmostaffdetailForm : PELVETECDataForm
 	{

@@ -1,4 +1,4 @@
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Edit form for a territorial subdivision record; controls bind to the entity returned by

@@ -1,4 +1,4 @@
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Form showing yearly visit counts, total and under mandatory insurance, for one record.

@@ -18,7 +18,7 @@ using PriteTra.Common.UI;
 using OBSC.Entities;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class FrvichAmbulanceCardForm : PELVETECDataForm
     {

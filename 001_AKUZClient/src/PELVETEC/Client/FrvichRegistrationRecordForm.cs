@@ -14,7 +14,7 @@ using VCLib.Common;
 
 using EHR.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Карта ведомственного регистра ВИЧ-инфицированных

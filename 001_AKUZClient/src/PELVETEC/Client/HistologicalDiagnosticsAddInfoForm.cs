@@ -15,9 +15,9 @@ using VCLib.WinForms.UI;
 
 using AKUZ.Entities;
 using PELVETEC.Common;
-using PELVETEC.Client;
+using AKUZ.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Editor for the extra details of a histology sample. Once the record has been saved, all of

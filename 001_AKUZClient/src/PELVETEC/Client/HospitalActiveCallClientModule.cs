@@ -15,7 +15,7 @@ using VCLib.Expressions;
 using Entities = AKUZ.Entities;
 using STOR.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	/// <summary>
 	/// Adds the unprocessed, accepted and refused incoming-call lists to the hospital menu, and
 	/// opens the call form from those lists.

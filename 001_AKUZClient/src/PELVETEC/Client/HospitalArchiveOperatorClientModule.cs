@@ -15,7 +15,7 @@ using VCLib.Expressions;
 using Entities = AKUZ.Entities;
 using STOR.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	/// <summary>
 	/// Archive operator module. It adds menus for sent lists, accepted lists and the archive, plus
 	/// an archive search command, and opens the matching forms.

@@ -20,7 +20,7 @@ using System.Data;
 using Recipe.Common;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 { 
     class HospitalDivisionClientModule: ClientModuleBase
 	{

@@ -6,7 +6,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	partial class HospitalisationActiveCallForm
 	{

@@ -8,7 +8,7 @@ using PriteTra.Expression;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class HospitalisationActiveCallForm : PELVETECDataForm
 	{

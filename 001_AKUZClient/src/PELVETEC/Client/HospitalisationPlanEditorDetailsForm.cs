@@ -12,7 +12,7 @@ using PELVETEC.Common;
 using VCLib.Common;
 using VCLib.WinForms.Controls.NetGrid;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class HospitalisationPlanEditorDetailsForm : BaseForm
     {

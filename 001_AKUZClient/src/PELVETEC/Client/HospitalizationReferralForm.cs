@@ -10,7 +10,7 @@ using VCLib.SDProcessing;
 using AKUZ.Entities;
 using PriteTra.Processes.UI;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class HospitalizationReferralForm : PELVETECDataForm
     {

@@ -10,7 +10,7 @@ using PriteTra.Expression;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.NetGrid;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class IncomingPatientInDivisionPattern : MainPattern
     {

@@ -17,14 +17,14 @@ using VCLib.WinForms.UI;
 using VCLib.Common;
 
 using AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using System.Xml.Serialization;
 using PELVETEC.MessageObjects.IEMK.CDA_RU01;
 using System.Globalization;
 
 using Path = PriteTra.Expression.Path;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Form for an incoming referral for diagnostics. It finds or picks the patient named in the

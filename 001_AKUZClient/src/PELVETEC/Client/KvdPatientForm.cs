@@ -21,7 +21,7 @@ using STOR.Entities;
 using OBSC.Entities;
 using OBSC.Client;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class KvdPatientForm : PELVETECDataForm
 	{

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 using AKUZ.Entities;
 using PELVETEC.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Screen listing the treatment templates applied to one ambulance event. Templates are

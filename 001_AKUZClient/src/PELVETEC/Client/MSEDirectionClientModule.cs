@@ -30,7 +30,7 @@ using PELVETEC.Common;
 using PELVETEC.UI.Client;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     internal class MSEDirectionClientModule : ClientModuleBase, ICommandsProvider, ILoadableClientModule, IClientModule
     {

@@ -14,7 +14,7 @@ using VCLib.Crypto.Contracts;
 using VCLib.Diagnostics;
 using WorkWithFIASService;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class MainHospitalForm : PELVETECDataForm
     {

@@ -18,7 +18,7 @@ using PriteTra.Processes.UI;
 using VCLib.Common;
 using PriteTra.Methodology.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Карта медицинской реабилитации

@@ -20,7 +20,7 @@ using VCLib.SDProcessing;
 using VCLib.WinForms.Controls;
 using PELVETEC.IntegrationSystem.Proxies;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	public partial class MainOMSRegistryForm2 : BaseForm {
 
 		private void GetAllSpecialitysWithShedule() {

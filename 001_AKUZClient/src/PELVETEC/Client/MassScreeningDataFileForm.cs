@@ -10,7 +10,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.Extensions.BaseObject;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
     public class MassScreeningDataFileForm : PELVETECDataForm {
         private PriteTra.UI.DbcTextBox FileNameTextBox;
         private PriteTra.UI.DbcTextBox FIOTextBox;

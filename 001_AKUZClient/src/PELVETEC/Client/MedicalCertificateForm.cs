@@ -14,7 +14,7 @@ using PriteTra.UI.Common;
 using AKUZ.Entities;
 using PELVETEC.Processes;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class MedicalCertificateForm : PELVETECDataForm
 	{

@@ -9,7 +9,7 @@ using PriteTra.Common;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Форма описывает структуру, описывающую пункты памятки медицинской записи

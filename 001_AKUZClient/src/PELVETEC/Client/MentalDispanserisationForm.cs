@@ -23,7 +23,7 @@ using Query = PriteTra.Expression.Query;
 using Resource = AKUZ.Entities.RESOURCE;
 using Speciality = AKUZ.Entities.SPECIALITY;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class MentalDispanserisationForm : PELVETECDataForm
     {

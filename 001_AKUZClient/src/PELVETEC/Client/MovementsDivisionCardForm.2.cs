@@ -1,4 +1,4 @@
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     using System;
     using System.Text;

@@ -17,7 +17,7 @@ using PriteTra.Common.UI;
 using AKUZ.Entities;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// База для форм перемещений

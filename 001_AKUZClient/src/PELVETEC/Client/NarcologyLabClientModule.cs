@@ -14,7 +14,7 @@ using VCLib.Extensions.BaseObject;
 using System.Windows.Forms;
 using VCLib.Expressions;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     class NarcologyLabClientModule : VCLib.Client.ClientModuleBase, ILoadableClientModule, ICommandsProvider
     {

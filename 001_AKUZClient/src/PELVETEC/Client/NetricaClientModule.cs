@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using VCLib.Client;
 using VCLib.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     class NetricaClientModule : ClientModuleBase
     {

@@ -7,7 +7,7 @@ using PriteTra.Common.Fields;
 using PriteTra.UI.Client.Common;
 using PriteTra.Common.Data;
 using PriteTra.Expression;
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class NewBirthCertificateForm : PELVETECDataForm 
     {

@@ -23,7 +23,7 @@ using VCLib.Crypto;
 using PELVETEC.Common;
 using AKUZ.Entities;
 
-namespace PELVETEC.Client {
+namespace AKUZ.Client {
 	/// <summary>
 	/// Маршрутная карта цитологического исследования
 	/// </summary>

@@ -14,7 +14,7 @@ using PELVETEC.Common;
 using PriteTra.UI.Common;
 using PriteTra.Messaging;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Извещение о первом установлении диагноза злокачественного новообразования у больного

@@ -15,7 +15,7 @@ using VCLib.Common;
 using VCLib.Common.Collections;
 using VCLib.WinForms.Controls;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class OperationAnaesthesiaPlanForm : PELVETECDataForm
     {

@@ -5,7 +5,7 @@ using PriteTra.Client;
 using PriteTra.Common;
 using System.Drawing;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class OperationBlockPane : UserControl
     {

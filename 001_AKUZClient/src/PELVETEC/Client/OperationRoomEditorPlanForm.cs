@@ -12,11 +12,11 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using System.Windows.Forms.Calendar;
 using AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using PriteTra.Common.Fields;
 using System.Linq;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class OperationRoomEditorPlanForm : BaseForm
     {

@@ -9,7 +9,7 @@ using PriteTra.Common.Reporting;
 
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	//------------------------------------------------
 	//	Class CdaSectionTransferredOperationsForm

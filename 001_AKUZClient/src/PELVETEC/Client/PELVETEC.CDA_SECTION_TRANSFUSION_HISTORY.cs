@@ -12,7 +12,7 @@ using EHR.Entities;
 
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	//------------------------------------------------
 	//	Class CdaSectionTransfusionHistoryForm

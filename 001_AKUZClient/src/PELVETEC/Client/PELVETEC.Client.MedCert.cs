@@ -32,7 +32,7 @@ using VCLib.WinForms.Controls;
 using VMP.Client;
 using Recipe.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Client module for sick-leave certificate entry and printing. Its static flags are set from

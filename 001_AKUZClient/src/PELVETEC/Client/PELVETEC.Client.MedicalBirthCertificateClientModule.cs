@@ -21,7 +21,7 @@ using EHR.Common;
 using VCLib.Common.Logging;
 using PriteTra.Expression;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Birth certificate module for the PELVETEC entity. It adds clinic filtering, its own form and

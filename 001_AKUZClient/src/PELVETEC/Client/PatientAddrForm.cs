@@ -19,7 +19,7 @@ using STOR.Client;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class PatientAddrForm : PELVETECDataForm
     {

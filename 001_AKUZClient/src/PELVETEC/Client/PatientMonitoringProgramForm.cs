@@ -8,7 +8,7 @@ using PriteTra.Controls.GridListMasters;
 using PriteTra.Expression;
 using PriteTra.UI;
 using EHR.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using PriteTra.Dialogs.ChartOptions;
 using PriteTra.Environment;
 using VMP.Entities;
@@ -19,7 +19,7 @@ using PriteTra.UI.Grid;
 using PriteTra.UI.GridMasters;
 using PriteTra.UI.ObjectForms;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class PatientMonitoringProgramForm : PELVETECDataForm
     {

@@ -21,7 +21,7 @@ using AKUZ.Entities;
 using PELVETEC.Processes;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class PayMasterPatientForm : BaseForm
     {

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     ///Описывает методы и свойства формы редактирования объекта "Выдача нового пропуска".

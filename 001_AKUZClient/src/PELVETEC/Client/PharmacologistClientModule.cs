@@ -21,7 +21,7 @@ using Path = PriteTra.Expression.Path;
 
 #endregion
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Adds the diet, appointment and treatment-template dictionary commands and opens their edit

@@ -9,7 +9,7 @@ using VCLib.Common;
 using AKUZ.Entities;
 #endregion
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Opens forms for obstetric surveys and plan-of-event links, cancel links and talons.

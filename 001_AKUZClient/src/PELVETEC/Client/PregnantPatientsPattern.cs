@@ -23,7 +23,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Collections;
 #endregion
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Lists pregnant patients of the current post in one of two modes: open pregnancy cards, or

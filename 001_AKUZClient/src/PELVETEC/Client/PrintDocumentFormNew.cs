@@ -15,7 +15,7 @@ using VCLib.Entities;
 using VCLib.Client.Extenders;
 using RecipeCommon;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class PrintDocumentFormNew : PriteTra.UI.BaseForm
     {

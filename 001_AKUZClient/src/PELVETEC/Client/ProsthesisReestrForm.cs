@@ -17,7 +17,7 @@ using VCLib.Extensions.BaseObject;
 
 using Path = PriteTra.Expression.Path;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public class ProsthesisReestrForm : PELVETECDataForm
     {

@@ -10,7 +10,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Processes.UI;
 using PriteTra.Data.Services;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class PsychoDispanserisationForm : MentalDispanserisationForm
 	{

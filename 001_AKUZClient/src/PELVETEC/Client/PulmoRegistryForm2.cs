@@ -22,7 +22,7 @@ using PriteTra.UI.Common;
 using EHR.Entities;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class PulmoRegistryForm2 : PELVETECDataForm
 	{

@@ -16,7 +16,7 @@ using VCLib.Common;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class RehabRegistryCourseForm : PELVETECDataForm
 	{

@@ -25,7 +25,7 @@ using PriteTra.Processes;
 using AKUZ.Entities;
 using PELVETEC.Common;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Паттерн "Просмотра Картотеки Реабилитации (Доврачебный Диспетчер)"

@@ -9,7 +9,7 @@ using VCLib.Entities;
 
 using AKUZ.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	/// <summary>
 	/// Представляет форму просмотра данных записи в федеральный сервис.

@@ -51,7 +51,7 @@ using VCLib.Client.Diagnostics;
 using PriteTra.Expression.Interfaces;
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     public partial class RouteToDiagnosticsForm : PELVETECDataForm
     {

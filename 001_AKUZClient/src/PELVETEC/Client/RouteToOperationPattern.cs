@@ -9,7 +9,7 @@ using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.UserInterface;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Workstation view listing ROUTE_TO_OPERATION records for the current operation room or,

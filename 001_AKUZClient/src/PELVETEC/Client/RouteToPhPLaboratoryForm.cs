@@ -10,7 +10,7 @@ using PriteTra.UI;
 
 
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Panel that builds diagnostic referrals for the ambulance event bound through

@@ -19,7 +19,7 @@ using PELVETEC.MessageObjects.DoRegistry;
 using VCLib.Entities;
 using System.Linq;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public class SpecialitySelectorForm : BaseForm
 	{

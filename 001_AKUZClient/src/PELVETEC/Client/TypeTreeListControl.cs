@@ -9,7 +9,7 @@ using PriteTra.UI;
 
 #endregion
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Tree list of reference dictionaries that fixes a per-entity sort order and opens "Add"

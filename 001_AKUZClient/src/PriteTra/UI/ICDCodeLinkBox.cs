@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using PELVETEC.Client;
+using AKUZ.Client;
 using PriteTra.Client;
 using System.ComponentModel;
 using System.Data;

@@ -274,7 +274,7 @@ namespace PELVETEC.Processes
                     // ENTRY_PRE under "ENTRY".
                     if (entryFromOutput is ENTRY_PRE)
                     {
-                        bo.MergeFrom(entryFromOutput, MergeOverwriteMode.CurrentFirst);
+                        bo.MergeFrom(entryFromOutput, MergeOverwriteMode.KeepExisting);
                     }
                 }
             }

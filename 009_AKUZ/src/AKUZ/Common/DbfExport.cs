@@ -5,6 +5,7 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 using Microsoft.Data.SqlClient;
+using PELVETEC.Common;
 
 namespace AKUZ.Common
 {

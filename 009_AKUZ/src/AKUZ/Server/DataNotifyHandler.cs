@@ -13,6 +13,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Description;
 using PriteTra.Entities;
 using PriteTra.Expression;
+using PriteTra.UI.Common;
 using AKUZ.Entities;
 using AKUZ.Common;
 

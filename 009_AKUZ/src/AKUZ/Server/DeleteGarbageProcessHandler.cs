@@ -13,6 +13,9 @@ using VCLib.Services.Entities;
 using VCLib.Services.Engines;
 using VCLib.Services.Common;
 using Step = PriteTra.Expression.Step;
+using Path = PriteTra.Expression.Path;
+using FILE = VCLib.Entities.FILE;
+using PriteTra.Common.Collections;
 using PriteTra.Common.Engine;
 using PriteTra.Common.ORMapping;
 using VCLib.Exceptions;
@@ -21,7 +24,7 @@ using System.IO;
 
 namespace AKUZ.Server
 {
-    internal class DeleteNotifyHandler : BaseHandler
+    internal partial class DeleteNotifyHandler : BaseHandler
     {
 
         #region Конструктор
@@ -208,7 +211,7 @@ namespace AKUZ.Server
             archive.Fetch();
 
             // ProcessingStatus must have a value, and only ProcessedByOperator allows deletion.
-            if (archive.ProcessingStatus.Value!=(int)AKUZ.Entities.MassScreeningDataArchiveProcessingStatusTypes.ProcessedByOperator)
+            if (archive.ProcessingStatus.Value!=(int)AKUZ.Entities.MASS_SCREENING_DATA_ARCHIVE._ProcessingStatus._0)
             {
                 throw new ClientInformationException("Удаление архива запрещено - можно удалять архив, только со статусом \"Обрабатывается оператором\"");
 

@@ -215,7 +215,7 @@ namespace AKUZ.Server
             {
                 var calcLinkWorkFactorQuery =
                                  new PriteTra.Expression.
-                                     Query(AKUZ.Entities.CALC_LINK_WORK_FACTOR.EntityDefault);
+                                     Query(AKUZ.Entities.CALC_LINK_WORK_FACTOR._Entity);
 
 
                 var criteria = new PriteTra.Expression.Criteria();

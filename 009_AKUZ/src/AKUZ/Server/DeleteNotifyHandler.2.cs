@@ -33,7 +33,7 @@ namespace AKUZ.Server
             void SetDeleteProcessDependency(BaseObject bo, Process b)
             {
                 if (bo is CDA_DIAGNOSIS_PATHOLOGY cdaDiagnosisPathology)
-                    SetDependency<CDA_DIAGNOSIS_PATHOLOGY>(cdaDiagnosisPathology, CDA_DIAGNOSIS_PATHOLOGY.sipCdaDiagnosis, b);
+                    SetDependency(cdaDiagnosisPathology, CDA_DIAGNOSIS_PATHOLOGY.sipCdaDiagnosis, b);
             }
 
             // The Before stage runs ahead of the actual delete, so every check below can still

@@ -36,8 +36,8 @@ namespace AKUZ.Server
                     {
                         // Any message in either of these two states is enough to block deletion,
                         // so the scan stops at the first match.
-                        if (emdrMessage.RegistrationState.Value == EMDR_MESSAGE.REGISTRATION_STATE.AWAIT || 
-                            emdrMessage.RegistrationState.Value == EMDR_MESSAGE.REGISTRATION_STATE.REGISTERED)
+                        if (emdrMessage.RegistrationState.Value == EMDR_MESSAGE._RegistrationState._1 || 
+                            emdrMessage.RegistrationState.Value == EMDR_MESSAGE._RegistrationState._3)
                         {
                             allInCreatedOrErrorState = false;
                             break;

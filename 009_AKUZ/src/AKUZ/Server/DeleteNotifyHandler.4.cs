@@ -50,7 +50,7 @@ namespace AKUZ.Server
                     Criteria bedCriteria = new Criteria();
                     // Leaves out the period being deleted, so it cannot count as covering its own
                     // movements.
-                    bedCriteria.Add(new Criterion(new Path(new StepCurrent()), new ConstOperand(amt.AmountBedID.Value), true));
+                    bedCriteria.Add(new Criterion(new Path(Step.CurrentObject), new ConstOperand(amt.AmountBedID.Value), true));
                     bedCriteria.Add(new Criterion(new Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipDivision), new BaseObjectOperand(amt.DivisionLinkStructureBed.Division)));
                     bedCriteria.Add(new Criterion(new Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipStructureBed), new BaseObjectOperand(amt.DivisionLinkStructureBed.StructureBed)));
                     // OwnerQueryLevel 1 points the posting date at the outer movement card row,

@@ -741,7 +741,7 @@ namespace AKUZ.Server
 
                         //remove pregnant status if pregnant dispanserization is last and alive
                         bool isAliveLastPregnant = false;
-                        foreach (BaseObject ci in pd.AmbulanceCard.MentalDispanserisationInits)
+                        foreach (BaseObject ci in pd.AmbulanceCard.DispanserisationInits)
                         {
                             PREGNANT_DISPANSERISATION pregnantDi = ci as PREGNANT_DISPANSERISATION;
                             if (pregnantDi != null
@@ -935,7 +935,7 @@ namespace AKUZ.Server
                     bool allMessagesRegistered = true;
                     foreach (PriteTra.Common.BaseObject bo in cardNote.EmdrMessages)
                     {
-                        if (((EMDR_MESSAGE)bo).RegistrationState.Value == (short)EMDR_REGISTRATION_STATUS.ACCEPTED || ((EMDR_MESSAGE)bo).RegistrationState.Value == (short)EMDR_REGISTRATION_STATUS.WAITED)
+                        if (((EMDR_MESSAGE)bo).RegistrationState.Value == (short)EMDR_MESSAGE._RegistrationState._0 || ((EMDR_MESSAGE)bo).RegistrationState.Value == (short)EMDR_MESSAGE._RegistrationState._1)
                         {
                             allMessagesRegistered = false;
                             break;
@@ -1098,10 +1098,10 @@ namespace AKUZ.Server
 
                         if (!changed)
                         {
-                            if (cardForDelete.MovementTypeOut.Value == (short)MOVEMENT_TYPE_OUT.TRANSFER_IN_ANOTHER_HOSPITAL
-                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENT_TYPE_OUT.DEAD
-                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENT_TYPE_OUT.DEAD_ADULT_BY_CHILD
-                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENT_TYPE_OUT.RETURN_FROM_THE_HOSPITAL)
+                            if (cardForDelete.MovementTypeOut.Value == (short)MOVEMENTS_DIVISION_CARD._MovementTypeOut._1
+                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENTS_DIVISION_CARD._MovementTypeOut._6
+                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENTS_DIVISION_CARD._MovementTypeOut._7
+                                || cardForDelete.MovementTypeOut.Value == (short)MOVEMENTS_DIVISION_CARD._MovementTypeOut._3)
                             {
                                 changed = true;
 

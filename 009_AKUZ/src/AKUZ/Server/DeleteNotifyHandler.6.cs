@@ -33,10 +33,10 @@ namespace AKUZ.Server
             DOCTOR_VISIT doctorVisit = process.Object as DOCTOR_VISIT;
             if (doctorVisit != default(DOCTOR_VISIT))
             {
-                IUsers user = ParametersHolder.GetCurrentUserSt();
+                VCLib.Entities.BASE_USERS user = ParametersHolder.GetCurrentUserSt();
                 // Administrators and visits that were never saved bypass the closed-month check.
                 // Anonymous calls with no current user bypass it too.
-                if ((user != default(IUsers)) && (!user.IsInRole("Администратор")) && (!doctorVisit.IsNew))
+                if ((user != default(VCLib.Entities.BASE_USERS)) && (!user.IsInRole("Администратор")) && (!doctorVisit.IsNew))
                 {
                     doctorVisit.FetchAttributes = new PathsCollection(new Path(AKUZ.Entities.VISIT.sipPost, AKUZ.Entities.RESOURCE.sipDivision, AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain));
                     doctorVisit.Fetch(false);
@@ -72,7 +72,7 @@ namespace AKUZ.Server
                     throw new ClientInformationException("Невозможно удалить посещение, так как имеется хирургическое вмешательство!",
                         "Ошибка выполнения операции", MessageBoxIcon.Error);
                 //... удалим МЭО, если не в составе случая ССМП
-                if ((doctorVisit.MedicalExamination != default(EXAMINATION_BASE)) && (doctorVisit.AmbulanceEvent as EMERGENCY_EVENT == default(EMERGENCY_EVENT)))
+                if ((doctorVisit.MedicalExamination != default(MEDICAL_EXAMINATION)) && (doctorVisit.AmbulanceEvent as EMERGENCY_EVENT == default(EMERGENCY_EVENT)))
                 {
                     // An examination may already be scheduled for deletion in this transaction. In
                     // that case the existing process is reused and only bound to the visit, so the
@@ -107,7 +107,7 @@ namespace AKUZ.Server
                     // queued.
                     doctorInspection.DoctorInspectionRes.RemoveAll();
                     //исход записи
-                    if (doctorInspection.OutcomeRecord != default(OUTCOME_RECORD))
+                    if (doctorInspection.OutcomeRecord != default(OUTCOME_OF_INSPECTION))
                     {
                         Process subprocess = DeleteProcess.Create(doctorInspection.OutcomeRecord);
                         subprocess.SetDependencyOn("KERNEL_DELETE", doctorInspection);

@@ -37,18 +37,18 @@ namespace AKUZ.Server
             movement.FetchAttributes = new PathsCollection();
             // Every collection removed below must be listed here; a collection that is not fetched
             // would be empty in memory and its rows would be left behind.
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicMovementResults));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.silPermissionMovenments));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicAccompanys));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicMovementResults));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.silPermissionMovenments));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicAccompanys));
             movement.FetchAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicHistoryEatTables));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicHospitalSummaryEpicriss));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicLocationPatients));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicMovementsCards));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicMovementsDivisionCards));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicOperationsPlans));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicPatientMovements));
-            movement.FetchAttributes.Add(new Step(MOVEMENT.sicTransfusionRequests));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicHistoryEatTables));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicHospitalSummaryEpicriss));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicLocationPatients));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicMovementsCards));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicMovementsDivisionCards));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicOperationsPlans));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicPatientMovements));
+            movement.FetchAttributes.Add(new Path(MOVEMENT.sicTransfusionRequests));
             movement.Fetch();
             //проверяем на имеющиеся медзаписи, на которые есть ссылка в реестре
             if (movement.MovementResults.Count > 0)
@@ -72,7 +72,7 @@ namespace AKUZ.Server
                 // Existence is all that matters, so a single row is enough and the query stops at
                 // the first match.
                 query.Top = 1; // достаточно одной записи
-                QueryResultCollection result = query.Run();
+                QueryResult result = query.Run();
                 if (result.Count > 0)
                 {
                     // The check runs before any dependent item is removed, so a refused deletion
@@ -128,7 +128,7 @@ namespace AKUZ.Server
 
             // дополнительная загрузка
             item.FetchAttributes = new PathsCollection();
-            item.FetchAttributes.Add(new Step(WARRANTY_PROGRAM_ITEM.sicWarrantyProgramItemRates));
+            item.FetchAttributes.Add(new Path(WARRANTY_PROGRAM_ITEM.sicWarrantyProgramItemRates));
             // Fetch is called with false here, unlike most handlers, which call it without an
             // argument.
             item.Fetch(false);
@@ -142,8 +142,8 @@ namespace AKUZ.Server
 
             // дополнительная загрузка
             group.FetchAttributes = new PathsCollection();
-            group.FetchAttributes.Add(new Step(WARRANTY_PROGRAM_GROUP.sicWarrantyProgramItems));
-            group.FetchAttributes.Add(new Step(WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupRates));
+            group.FetchAttributes.Add(new Path(WARRANTY_PROGRAM_GROUP.sicWarrantyProgramItems));
+            group.FetchAttributes.Add(new Path(WARRANTY_PROGRAM_GROUP.sicWarrantyProgramGroupRates));
             group.Fetch(false);
 
             // Group rates and items are both fetched above, so both collections are emptied in the
@@ -158,7 +158,7 @@ namespace AKUZ.Server
 
             // дополнительная загрузка
             filter.FetchAttributes = new PathsCollection();
-            filter.FetchAttributes.Add(new Step(WARRANTY_PROGRAM_MO_FILTER.sicWarrantyProgramGroupFilters));
+            filter.FetchAttributes.Add(new Path(WARRANTY_PROGRAM_MO_FILTER.sicWarrantyProgramGroupFilters));
             filter.Fetch(false);
 
             filter.WarrantyProgramGroupFilters.RemoveAll();
@@ -174,7 +174,7 @@ namespace AKUZ.Server
 
             // The step is added to the existing fetch list instead of a new one, so whatever was
             // already listed is loaded as well.
-            schedule.FetchAttributes.Add(new Step(RESOURCE_SCHEDULE.sicScheduleItems));
+            schedule.FetchAttributes.Add(new Path(RESOURCE_SCHEDULE.sicScheduleItems));
             schedule.Fetch();
 
             schedule.ScheduleItems.RemoveAll();
@@ -189,7 +189,7 @@ namespace AKUZ.Server
             MEDICAL_SERVICE_PRG_DEVICE_LINK link = (MEDICAL_SERVICE_PRG_DEVICE_LINK)process.Object;
 
             // The step is added to the existing fetch list, as in the schedule handler above.
-            link.FetchAttributes.Add(new Step(MEDICAL_SERVICE_PRG_DEVICE_LINK.sicDeviceScheduleLists));
+            link.FetchAttributes.Add(new Path(MEDICAL_SERVICE_PRG_DEVICE_LINK.sicDeviceScheduleLists));
             link.Fetch();
 
             link.DeviceScheduleLists.RemoveAll();
@@ -203,7 +203,7 @@ namespace AKUZ.Server
         {
             DEVICE_SCHEDULE_LIST list = (DEVICE_SCHEDULE_LIST)process.Object;
 
-            list.FetchAttributes.Add(new Step(DEVICE_SCHEDULE_LIST.sicDeviceSchedules));
+            list.FetchAttributes.Add(new Path(DEVICE_SCHEDULE_LIST.sicDeviceSchedules));
             list.Fetch();
 
             list.DeviceSchedules.RemoveAll();
@@ -236,12 +236,12 @@ namespace AKUZ.Server
             item.FetchAttributes = new PathsCollection();
             // All six time and ticket collections are loaded together so that every one of them
             // can be emptied after a single fetch.
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicScheduleFreetimes));
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicScheduleItemTickets));
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicEntryChannelTimes));
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicEntryPlaceTimes));
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicMedicalServiceTimes));
-            item.FetchAttributes.Add(new Step(SCHEDULE_ITEM.sicScheduleTimes));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicScheduleFreetimes));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicScheduleItemTickets));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicEntryChannelTimes));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicEntryPlaceTimes));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicMedicalServiceTimes));
+            item.FetchAttributes.Add(new Path(SCHEDULE_ITEM.sicScheduleTimes));
             item.Fetch();
 
             //заменить все подчиненные связи
@@ -262,7 +262,7 @@ namespace AKUZ.Server
             DEVICE_SCHEDULE schedule = (DEVICE_SCHEDULE)process.Object;
 
             schedule.FetchAttributes = new PathsCollection();
-            schedule.FetchAttributes.Add(new Step(DEVICE_SCHEDULE.sicDeviceScheduleElements));
+            schedule.FetchAttributes.Add(new Path(DEVICE_SCHEDULE.sicDeviceScheduleElements));
             schedule.Fetch();
 
             schedule.DeviceScheduleElements.RemoveAll();           
@@ -279,8 +279,8 @@ namespace AKUZ.Server
             quota.FetchAttributes = new PathsCollection();
             // Groups and remote users are both loaded so that the quota leaves no dependent rows
             // behind.
-            quota.FetchAttributes.Add(new Step(RESOURCE_QUOTA.sicResourceQuotaGroups));
-            quota.FetchAttributes.Add(new Step(RESOURCE_QUOTA.sicResourceQuotaRemoteUsers));
+            quota.FetchAttributes.Add(new Path(RESOURCE_QUOTA.sicResourceQuotaGroups));
+            quota.FetchAttributes.Add(new Path(RESOURCE_QUOTA.sicResourceQuotaRemoteUsers));
             quota.Fetch();
 
             quota.ResourceQuotaGroups.RemoveAll();
@@ -296,7 +296,7 @@ namespace AKUZ.Server
             TOOTH_TEMPLATE template = (TOOTH_TEMPLATE)process.Object;
 
             template.FetchAttributes = new PathsCollection();
-            template.FetchAttributes.Add(new Step(TOOTH_TEMPLATE.sicToothTemplateLinkMedicalServices));
+            template.FetchAttributes.Add(new Path(TOOTH_TEMPLATE.sicToothTemplateLinkMedicalServices));
             template.Fetch();
 
             template.ToothTemplateLinkMedicalServices.RemoveAll();
@@ -331,7 +331,7 @@ namespace AKUZ.Server
             if (military != null)
             {
                 military.FetchAttributes = new PathsCollection();
-                military.FetchAttributes.Add(new Step(MILITARY_DIRECTION.sicConscriptDirectionFors));
+                military.FetchAttributes.Add(new Path(MILITARY_DIRECTION.sicConscriptDirectionFors));
                 military.Fetch();
                 military.ConscriptDirectionFors.RemoveAll();
             }
@@ -349,7 +349,7 @@ namespace AKUZ.Server
                         process.Abort("Удаление направления запрещено.");
                     }
                     remote.FetchAttributes = new PathsCollection();
-                    remote.FetchAttributes.Add(new Step(REMOTE_DIRECTION.sicRemoteDirectionHistoryEntrys));
+                    remote.FetchAttributes.Add(new Path(REMOTE_DIRECTION.sicRemoteDirectionHistoryEntrys));
                     remote.Fetch();
                     remote.RemoteDirectionHistoryEntrys.RemoveAll();
                 }
@@ -367,7 +367,7 @@ namespace AKUZ.Server
             presc.FetchAttributes = new PathsCollection();
             // Only the single prescription record link is loaded, because nothing else is removed
             // here.
-            presc.FetchAttributes.Add(new Step(PRESCRIPTION.sipPrescriptionRecord));
+            presc.FetchAttributes.Add(new Path(PRESCRIPTION.sipPrescriptionRecord));
             presc.Fetch();
 
             // The prescription record is deleted by a subprocess that depends on the
@@ -387,7 +387,7 @@ namespace AKUZ.Server
             drugDemand.FetchAttributes = new PathsCollection();
             // Pharmacy demands are removed here; the handler for each pharmacy demand then removes
             // its patient demands in turn.
-            drugDemand.FetchAttributes.Add(new Step(DRUG_DEMAND.sicPharmacyDrugDemands));
+            drugDemand.FetchAttributes.Add(new Path(DRUG_DEMAND.sicPharmacyDrugDemands));
             drugDemand.Fetch();
 
             drugDemand.PharmacyDrugDemands.RemoveAll();
@@ -401,7 +401,7 @@ namespace AKUZ.Server
         {
             PHARMACY_DRUG_DEMAND pharmacyDrugDemand = (PHARMACY_DRUG_DEMAND)process.Object;
             pharmacyDrugDemand.FetchAttributes = new PathsCollection();
-            pharmacyDrugDemand.FetchAttributes.Add(new Step(PHARMACY_DRUG_DEMAND.sicPatientDrugDemands));
+            pharmacyDrugDemand.FetchAttributes.Add(new Path(PHARMACY_DRUG_DEMAND.sicPatientDrugDemands));
             pharmacyDrugDemand.Fetch();
 
             pharmacyDrugDemand.PatientDrugDemands.RemoveAll();
@@ -417,7 +417,7 @@ namespace AKUZ.Server
 
             // дополнительная загрузка
             specialDrug.FetchAttributes = new PathsCollection();
-            specialDrug.FetchAttributes.Add(new Step(SPECIAL_DRUG.sicSpecialDrugPahrmacys));
+            specialDrug.FetchAttributes.Add(new Path(SPECIAL_DRUG.sicSpecialDrugPahrmacys));
             specialDrug.Fetch();
 
             // заменить все подчиненные связи
@@ -433,7 +433,7 @@ namespace AKUZ.Server
             KVD_ANALYSIS analysis = (KVD_ANALYSIS)process.Object;
 
             analysis.FetchAttributes = new PathsCollection();
-            analysis.FetchAttributes.Add(new Step(KVD_ANALYSIS.sicKvdLabAnalysis));
+            analysis.FetchAttributes.Add(new Path(KVD_ANALYSIS.sicKvdLabAnalysis));
             analysis.Fetch();
 
             analysis.KvdLabAnalysis.RemoveAll();
@@ -471,9 +471,9 @@ namespace AKUZ.Server
         {
             AMBREE ambree = (AMBREE)process.Object;
             ambree.FetchAttributes = new PathsCollection();
-            ambree.FetchAttributes.Add(new Step(AMBREE.sicAmbSers));
-            ambree.FetchAttributes.Add(new Step(AMBREE.sicAmbSops));
-            ambree.FetchAttributes.Add(new Step(AMBREE.silAmbTf));            
+            ambree.FetchAttributes.Add(new Path(AMBREE.sicAmbSers));
+            ambree.FetchAttributes.Add(new Path(AMBREE.sicAmbSops));
+            ambree.FetchAttributes.Add(new Path(AMBREE.silAmbTf));            
             ambree.Fetch(false);
 
             //Удаляем все связанные объекты, не проверяя процесса удаления
@@ -514,13 +514,13 @@ namespace AKUZ.Server
         {
             HOSPITAL_BREE bRee = (HOSPITAL_BREE)process.Object;
             bRee.FetchAttributes = new PathsCollection();
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbSops));            
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbInts));
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbIntlcs));
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbIntmets));
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbIntsops));
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.sicbMedser));
-            bRee.FetchAttributes.Add(new Step(HOSPITAL_BREE.silbTf));            
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbSops));            
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbInts));
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbIntlcs));
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbIntmets));
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbIntsops));
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.sicbMedser));
+            bRee.FetchAttributes.Add(new Path(HOSPITAL_BREE.silbTf));            
             bRee.Fetch(false);
 
             //Удаляем все связанные объекты, не проверяя процесса удаления

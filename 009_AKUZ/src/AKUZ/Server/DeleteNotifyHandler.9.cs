@@ -401,7 +401,7 @@ namespace AKUZ.Server
                 foreach (MEDICAL_RECORD_RELATIONSHIP relLink in rel.MedicalRecordLink.Relationships)
                 {
                     if (relLink.MedicalRecordLink.MedicalRecordID == rel.MedicalRecord.MedicalRecordID && rel.MedicalRecordLink.Relationships.Count == 1)
-                        process.Add(PriteTra.Processes.DeleteProcess.Create(rel.MedicalRecordLink), execute: true);
+                        process.Add(PriteTra.Processes.DeleteProcess.Create(rel.MedicalRecordLink));
                 }
             }
         }
@@ -415,7 +415,7 @@ namespace AKUZ.Server
             if (consult != null)
             {
                 consult.FetchAttributes = new PathsCollection(AIR_MEDICAL_SERVICE_CONSULTATION.silAirMedicalServiceOnsiteVisit);
-                consult.Fetch(fetchSecondaryRecords : false);
+                consult.Fetch(false, fetchSecondaryRecords : false);
                 if (consult.AirMedicalServiceOnsiteVisit != null)
                 {
                     process.Abort("Сначала удалите выезд, соответствующий этой консультации!");
@@ -428,7 +428,7 @@ namespace AKUZ.Server
             // This runs for every base record, consultation or not. It replaces any fetch
             // attributes set above with the post-link collection.
             rec.FetchAttributes = new PathsCollection(AIR_MEDICAL_SERVICE_BASE_RECORD.sicAirMedicalServiceBaseRecordPostLinks);
-            rec.Fetch(fetchSecondaryRecords: false);
+            rec.Fetch(false, fetchSecondaryRecords: false);
             rec.AirMedicalServiceBaseRecordPostLinks.RemoveAll();
         }
 

@@ -12,7 +12,7 @@ namespace AKUZ.Server
 	{
 		private DiagnosticsResultsUslBuilder03 _pdBuilder;
 
-		public override string Entity { get { return AKUZ.Entities.DIAGNOSTICS_RESULTS.asEntityName; } }
+		public override string Entity { get { return AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity; } }
 		public override Path EventPath { get { return new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent); } }
 		public override Path PostPath { get { return new Path(MEDICAL_RECORD.sipPost); } }
 		public override Path DatePath { get { return new Path(AMBULANCE_CARD_RECORD.siaPostingDate); } }

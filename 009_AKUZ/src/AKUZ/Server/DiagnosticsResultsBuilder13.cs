@@ -197,7 +197,7 @@ namespace AKUZ.Server
 
             // Services are built here, after DET is set on the case, because the service builder
             // copies that flag.
-            FillUsl(sluch, "AKUZ.SCHET_USL_13", dr, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_13", dr, _pdBuilder);
             schetSluch.PODR.Value = dr.Post.Division.CodeMz.Value;
             schetSluch.Event.Value = dr.MedicalRecordID.Value;
             // EntityIndex keeps the source row's data index so a case can be matched back to the

@@ -327,7 +327,7 @@ namespace AKUZ.Server
             // The service records are filled after the oncology block and before PODR, T_PRVD and
             // Event, through the nested builder, which reads DET from the case; DET must already
             // be set at this point.
-            FillUsl(sluch, "AKUZ.SCHET_USL_44", pd, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_44", pd, _pdBuilder);
             // Post, Division and PostType are dereferenced without checks; the paths for them are
             // listed in RequiredAttributes, so they are expected to be loaded.
             sc.PODR.Value = pd.Post.Division.CodeMz.Value;

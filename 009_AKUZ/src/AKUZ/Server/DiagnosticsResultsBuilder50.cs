@@ -122,7 +122,7 @@ namespace AKUZ.Server
       }
       // FillUsl runs after DET is set because each service line copies DET from the case in
       // FillCustom; moving this call above the age check would copy a stale value.
-      FillUsl(sluch, "AKUZ.SCHET_USL_50", dr, _pdBuilder);
+      SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_50", dr, _pdBuilder);
       // The department code written to PODR is the division's CodeMz, not its Code, although both
       // are requested in RequiredAttributes.
       ss.PODR.Value = ((RESOURCE)dr.Post).Division.CodeMz.Value;

@@ -21,7 +21,7 @@ namespace AKUZ.Server {
 
 		public override string Entity {
 			get {
-				return DIAGNOSTICS_RESULTS.ENTITY;
+				return DIAGNOSTICS_RESULTS._Entity;
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace AKUZ.Server {
 			}
 			// FillUsl runs after DET is computed, because the service builder copies sluch.DET
 			// into each service.
-			FillUsl(sluch, SCHET_USL_60._Entity, res, _pdBuilder);
+			SchetBuilder.FillUsl(sluch, SCHET_USL_60._Entity, res, _pdBuilder);
 			// Post and its Division must be present; both are dereferenced without a null check.
 			ss.PODR.Value = res.Post.Division.CodeMz.Value;
 			ss.Event.Value = res.MedicalRecordID.Value;

@@ -340,7 +340,7 @@ namespace AKUZ.Server
             }
             // The service is filled after the case fields are set, because FillCustom copies DET
             // from the case.
-            var usl = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", bo, _pdBuilder);
+            var usl = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", bo, _pdBuilder);
             if (_mgi != null)
             {
                 var mgi = ar.GetAttribute(_mgi);

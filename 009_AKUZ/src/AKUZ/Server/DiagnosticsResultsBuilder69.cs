@@ -13,7 +13,6 @@ using VCLib.Parsing;
 using PHARM.Entities;
 
 using AKUZ.Entities;
-using AKUZ.Server.Struct;
 using VCLib.Expressions;
 using OBSC.Entities;
 
@@ -109,7 +108,7 @@ namespace AKUZ.Server
 
             // Service entries are built before the department code is written to the case, so
             // FillUsl works from the case as it stands at this point.
-            FillUsl(sluch, "AKUZ." + nameof(SCHET_USL_69), dr, _pdBuilder);
+            SchetBuilder.FillUsl(sluch, "AKUZ." + nameof(SCHET_USL_69), dr, _pdBuilder);
 
             sluch69.PODR.Value = dr.Post.Division.CodeMz.Value;
             sluch69.Event.Value = dr.MedicalRecordID.Value;

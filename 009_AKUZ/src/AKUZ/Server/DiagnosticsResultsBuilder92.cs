@@ -243,7 +243,7 @@ namespace AKUZ.Server
 				{
 					// FillUsl runs FillCustom, which sets KOL_USL to the result's quantity; the
 					// assignments below overwrite that value, so they must come after this call.
-					SCHET_USL su = FillUsl(sluch, "AKUZ.SCHET_USL_92", dr, _pdBuilder);
+					SCHET_USL su = SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_92", dr, _pdBuilder);
 					su.ServiceId.Value = rr.XRayResearchesID.Value;
 					su.CODE_USL.Value = rr.Research.EconomicCode.Value;
 					su.KOL_USL.Value = 1;
@@ -251,7 +251,7 @@ namespace AKUZ.Server
 			}
 			else
 			{
-				FillUsl(sluch, "AKUZ.SCHET_USL_92", dr, _pdBuilder);
+				SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_92", dr, _pdBuilder);
 			}
 
 			// The department code (CodeMz) is written to the case as well as to every service line

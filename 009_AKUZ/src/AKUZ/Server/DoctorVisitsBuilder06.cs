@@ -29,7 +29,7 @@ namespace AKUZ.Server
         {
             get
             {
-                return AKUZ.Entities.DOCTOR_VISIT.siaName_;
+                return AKUZ.Entities.DOCTOR_VISIT._Entity;
             }
         }
 
@@ -431,12 +431,12 @@ namespace AKUZ.Server
                 {
                     bool to_nap = true;
                     //Проверка наличия отмены в диагностике
-                    if (((BaseObject)rr).Description.Name == ROUTE_TO_DIAGNOSTICS.siaName_)
+                    if (((BaseObject)rr).Description.Name == ROUTE_TO_DIAGNOSTICS._Entity)
                     {
                         foreach (BaseObject bo2 in rr.Relationships)
                         {
                             if (((MEDICAL_RECORD_RELATIONSHIP)bo2).MedicalRecordLink.Description.Name ==
-                                CANCEL_DIAGNOSTICS.siaName_)
+                                CANCEL_DIAGNOSTICS._Entity)
                             {
                                 to_nap = false;
                             }

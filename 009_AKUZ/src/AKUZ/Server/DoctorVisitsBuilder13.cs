@@ -39,7 +39,7 @@ namespace AKUZ.Server
 
         public override String Entity
         {
-            get { return DOCTOR_VISIT.entEntityName; }
+            get { return DOCTOR_VISIT._Entity; }
         }
 
         public override Path EventPath
@@ -82,7 +82,7 @@ namespace AKUZ.Server
                 uc.Add(new Path(VISIT.sipRslt));
                 uc.Add(new Path(VISIT.sipIshod));
 
-                uc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE.entEntityName), DOCTOR_INSPECTION_RE.sipDoctorInspection));
+                uc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE._Entity), DOCTOR_INSPECTION_RE.sipDoctorInspection));
 
                 uc.Add(new Path(DOCTOR_VISIT.sicDoctorVisitServices, AMBULANCE_SURGICAL_OPERATION.siaRatio));
                 uc.Add(new Path(DOCTOR_VISIT.sicDoctorVisitServices, AMBULANCE_SURGICAL_OPERATION.siaMkbCode));

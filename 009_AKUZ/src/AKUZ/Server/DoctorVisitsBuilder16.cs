@@ -259,7 +259,7 @@ namespace AKUZ.Server
 					FillStomatUsl(sl, dv, "AKUZ.SCHET_USL_16", _builder);
 					sl.ED_COL.Value = dv.Quantity.Value;
 				}
-				else FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
+				else SchetBuilder.FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
 				// For an inspection, the repeated visits are billed under the same record. Their
 				// quantities add to ED_COL, and DATE_2 moves forward to the latest repeated visit
 				// date.
@@ -272,7 +272,7 @@ namespace AKUZ.Server
 						// branch. Otherwise ED_COL keeps whatever value it had before.
 						sl.ED_COL.Value += re.Quantity.Value;
 					}
-					else FillUsl(sl, "AKUZ.SCHET_USL_16", re, _builder);
+					else SchetBuilder.FillUsl(sl, "AKUZ.SCHET_USL_16", re, _builder);
 					if (sl.DATE_2.Value < re.VisitDate.Value) sl.DATE_2.Value = re.VisitDate.Value;
 				}
 			}
@@ -286,9 +286,9 @@ namespace AKUZ.Server
 						FillStomatUsl(sl, dv, "AKUZ.SCHET_USL_16", _builder);
 						sl.ED_COL.Value = dv.Quantity.Value;
 					}
-					else FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
+					else SchetBuilder.FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
 				}
-				else FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
+				else SchetBuilder.FillUsl(sl, "AKUZ.SCHET_USL_16", dv, _builder);
 				
 				Guid visitID;
 				if (dv is DOCTOR_INSPECTION_RE)
@@ -329,7 +329,7 @@ namespace AKUZ.Server
 				// others are skipped.
 				if ((uOper.MedicalService.PayType.Value & 1) != 0)
 				{
-					SCHET_USL usl = FillUsl(sluch, uslEntity, dv, builder);
+					SCHET_USL usl = SchetBuilder.FillUsl(sluch, uslEntity, dv, builder);
 
 					usl.CODE_USL.Value = uOper.MedicalService.Code.Value;
 

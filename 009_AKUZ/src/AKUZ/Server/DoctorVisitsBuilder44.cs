@@ -251,7 +251,7 @@ namespace AKUZ.Server
                 s.T_KSG.Value = s.CODE_MES1.Value;
             }
             DateTime dr = s.SchetZap.DR.Value;
-            EnumHolder eh = CurrentEnumHolder;
+            EnumHolder eh = SchetBuilder.CurrentEnumHolder;
 
             // DET is 1 when the patient is under 18 on DATE_1. On the 18th birthday itself the
             // later date is not greater, so DET is 0.
@@ -678,7 +678,7 @@ namespace AKUZ.Server
         {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
             {
-                SCHET_USL su = FillUsl(sluch, "AKUZ.SCHET_USL_44", dv, _builder);
+                SCHET_USL su = SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_44", dv, _builder);
                 POST post = aso.PerformedServicePost;
                 if (post.V002Profile != null)
                 {
@@ -694,9 +694,9 @@ namespace AKUZ.Server
                 if (!String.IsNullOrEmpty(code))
                 {
                     su.CODE_MD.Value = code;
-                    if (!doctorsCollection.ContainsKey(code))
+                    if (!SchetBuilder.doctorsCollection.ContainsKey(code))
                     {
-                        doctorsCollection.Add(code, SchetReestrBuilder.GetDokt(su.Apartment, post, code));
+                        SchetBuilder.doctorsCollection.Add(code, SchetReestrBuilder.GetDokt(su.Apartment, post, code));
                     }
                 }
 
@@ -728,7 +728,7 @@ namespace AKUZ.Server
                         // service. Everything else comes from FillUsl.
                         for (int i = 1; i < aso.Ratio.Value; i++)
                         {
-                            SCHET_USL su1 = FillUsl(sluch, "AKUZ.SCHET_USL_44", dv, _builder);
+                            SCHET_USL su1 = SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_44", dv, _builder);
                             su1.CODE_USL.Value = su.CODE_USL.Value;
                             su1.KOL_USL.Value = su.KOL_USL.Value;
                             if (!su.DS.IsNull)

@@ -307,7 +307,7 @@ namespace AKUZ.Server
             }
             else
             {
-                var u = (SCHET_USL_60) FillUsl(sluch, SCHET_USL_60._Entity, v, _builder);
+                var u = (SCHET_USL_60) SchetBuilder.FillUsl(sluch, SCHET_USL_60._Entity, v, _builder);
 
                 // The first operation code goes to VID_VME and the second to VID_VME2. The loop
                 // stops once both are set, so any further operation codes are not billed on this
@@ -477,7 +477,7 @@ namespace AKUZ.Server
             {
                 // One billing service is made for each visit service. Its code, diagnosis and
                 // count come from the operation; KOL_USL is the operation ratio.
-                SCHET_USL u = FillUsl(sluch, SCHET_USL_60._Entity, dv, _builder);
+                SCHET_USL u = SchetBuilder.FillUsl(sluch, SCHET_USL_60._Entity, dv, _builder);
 
                 u.CODE_USL.Value = aso.MedicalService.Code.Value;
                 if(!aso.MkbCode.IsEmpty)

@@ -628,7 +628,7 @@ namespace AKUZ.Server
             }
 
             // Услуга
-            SCHET_USL_66 ssu = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
+            SCHET_USL_66 ssu = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
 
             // Выполнение ОФГИ!!!
             FillASOUsl(errBilder, ss66, dv);
@@ -639,7 +639,7 @@ namespace AKUZ.Server
             {
                 if (dv.VisitLocation.Value == 3 || dv.VisitLocation.Value == 4)
                 {
-                    SCHET_USL_66 ssu660 = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
+                    SCHET_USL_66 ssu660 = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
                     ssu660.CODE_USL.Value = "B04.069.333";
 
                     if (ssu.RAZDEL_USL.HasValue)
@@ -805,7 +805,7 @@ namespace AKUZ.Server
         {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
             {
-                SCHET_USL_66 su = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
+                SCHET_USL_66 su = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", dv, _builder);
 
                 su.CODE_USL.Value = aso.MedicalService.Code.Value;
 

@@ -18,7 +18,7 @@ namespace AKUZ.Server {
             _builder = new DoctorVisitUslBuilder82(this);
         }
 
-        public override string Entity => DOCTOR_VISIT.ENTITY;
+        public override string Entity => DOCTOR_VISIT._Entity;
 
         public override PriteTra.Expression.Path EventPath { get => VISIT.P(x => x.AmbulanceEvent); }
         public override PriteTra.Expression.Path PostPath { get => VISIT.P(x => x.Post); }
@@ -250,9 +250,9 @@ namespace AKUZ.Server {
             foreach (ROUTE_RECORD rr in (System.Collections.IEnumerable)dv.GetAttribute(DOCTOR_VISIT.sicRouteRecords)) {
                 if (rr.RouteToOnk != null) {
                     bool onkRoute = true;
-                    if (rr.Description.Name == ROUTE_TO_DIAGNOSTICS.ENTITY) {
+                    if (rr.Description.Name == ROUTE_TO_DIAGNOSTICS._Entity) {
                         foreach (PriteTra.Common.BaseObject bo_ in rr.Relationships) {
-                            if (((MEDICAL_RECORD_RELATIONSHIP)bo_).MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS.ENTITY) {
+                            if (((MEDICAL_RECORD_RELATIONSHIP)bo_).MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS._Entity) {
                                 onkRoute = false;
                             }
                         }

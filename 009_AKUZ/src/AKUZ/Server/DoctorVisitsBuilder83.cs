@@ -432,7 +432,7 @@ namespace AKUZ.Server
             {
                 // способ вызова – по поводу заболевания
                 sls.IDSP.Value = 29;
-                SCHET_USL su = (SCHET_USL)FillUsl(sluch, "AKUZ.SCHET_USL_83", dv, _builder);
+                SCHET_USL su = (SCHET_USL)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_83", dv, _builder);
                 // A CODE_MES1 already set on the case overrides the visit's own service code.
                 if (!sls.CODE_MES1.IsNull) su.CODE_USL.Value = sls.CODE_MES1.Value;
                 else if (dv.MedicalService != null)
@@ -608,7 +608,7 @@ namespace AKUZ.Server
                 // billed and 2 is not.
                 if ((aso.MedicalService.PayType.Value & 1) != 0)
                 {
-                    SCHET_USL su = (SCHET_USL)FillUsl(sluch, "AKUZ.SCHET_USL_83", dv, _builder);
+                    SCHET_USL su = (SCHET_USL)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_83", dv, _builder);
                     su.CODE_USL.Value = aso.MedicalService.Code.Value;
                     if (!aso.MedicalService.EconomicCode.IsEmpty)
                     {

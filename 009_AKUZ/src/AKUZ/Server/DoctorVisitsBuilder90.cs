@@ -1,5 +1,4 @@
 using AKUZ.Entities;
-using AKUZ.Server.Properties;
 using PriteTra.Common.Fields;
 using PriteTra.Common;
 using PriteTra.Expression;

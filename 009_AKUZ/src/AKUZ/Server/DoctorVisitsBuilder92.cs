@@ -414,7 +414,7 @@ namespace AKUZ.Server
         }
         else
         {
-          SCHET_USL_92 su = (SCHET_USL_92)FillUsl(sluch, "AKUZ.SCHET_USL_92", bo, _builder);
+          SCHET_USL_92 su = (SCHET_USL_92)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_92", bo, _builder);
           // Visit location 5 marks the service as a telemedicine (TNM) coupon.
           if (doctorVisit.VisitLocation.Value == 5)
           {

@@ -17,7 +17,7 @@ namespace AKUZ.Server
         
         public override String Entity
         {
-            get { return EMERGENCY_AMBULANCE.entEntityName; }
+            get { return EMERGENCY_AMBULANCE._Entity; }
         }
 
         public override Path EventPath

@@ -23,7 +23,7 @@ namespace AKUZ.Server
         /// The entity type name this builder accepts; FillSluch casts the source object to
         /// EMERGENCY_AMBULANCE, so objects of any other type would fail the cast.
         /// </summary>
-        public override string Entity => Entities.EMERGENCY_AMBULANCE.__type;
+        public override string Entity => Entities.EMERGENCY_AMBULANCE._Entity;
 
         public override Path EventPath => new Path(Entities.EMERGENCY_AMBULANCE.sipEmergencyCallEvent);
 
@@ -115,7 +115,7 @@ namespace AKUZ.Server
 
             // The service takes CODE_MES1 as it is before the next line overwrites it with KodPgg.
             // Swapping the two lines would give the service the KodPgg value instead.
-            FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _pdBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
+            SchetBuilder.FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _pdBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
             sluch92.CODE_MES1.Value = sluch92.KodPgg.Value;
 
             sluch92.Event.Value = ea.EmergencyAmbulanceID.Value;

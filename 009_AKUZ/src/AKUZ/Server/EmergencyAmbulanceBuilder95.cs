@@ -101,7 +101,7 @@ namespace AKUZ.Server {
 
             // Order matters: the service line takes CODE_MES1 before the next line overwrites it
             // with KodPgg. Swapping them would give the service the KodPgg value.
-            var su = FillUsl(sluch, "AKUZ.SCHET_USL_95", _vc, _pdBuilder);
+            var su = SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_95", _vc, _pdBuilder);
             su.CODE_USL.Value = _sluch.CODE_MES1.Value;
             _sluch.CODE_MES1.Value = _sluch.KodPgg.Value;
 

@@ -24,7 +24,7 @@ namespace AKUZ.Server
 
         #region properties
 
-        public override string Entity => Entities.EMERGENCY_AMBULANCE.__type;
+        public override string Entity => Entities.EMERGENCY_AMBULANCE._Entity;
 
         /// <summary>
         /// Event and post paths are null here, unlike the standard builder; the case is linked to
@@ -350,7 +350,7 @@ namespace AKUZ.Server
 
             // The service takes CODE_MES1 as it is before the next line overwrites it with KodPgg;
             // the order of these two lines matters.
-            FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _uslBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
+            SchetBuilder.FillUsl(sluch, Entities.SCHET_USL_92._Entity, ea, _uslBuilder).CODE_USL.Value = sluch92.CODE_MES1.Value;
             sluch92.CODE_MES1.Value = sluch92.KodPgg.Value;
 
             sluch92.Event.Value = ea.EmergencyAmbulanceID.Value;

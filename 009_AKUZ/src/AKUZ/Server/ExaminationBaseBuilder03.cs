@@ -21,7 +21,7 @@ namespace AKUZ.Server
 
 		public override string Entity
 		{
-			get { return EXAMINATION_BASE.sEntityName; }
+			get { return EXAMINATION_BASE._Entity; }
 		}
 
 		public override Path EventPath
@@ -88,7 +88,7 @@ namespace AKUZ.Server
 				//врач и диагностика
 				_dv_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit)));
 				_dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks,
-					EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.sEntityName))));
+					EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity))));
 
 				_etl_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks)));
 
@@ -164,7 +164,7 @@ namespace AKUZ.Server
 
 					if (visit != null)
 					{
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, visit, _dv_builder);
+						su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, visit, _dv_builder);
 						// When two lines match CODE_MES1, only a strictly later DATE_OUT replaces
 						// the chosen one, so on equal dates the first link in iteration order
 						// wins.
@@ -185,7 +185,7 @@ namespace AKUZ.Server
 							continue;
 						}
 
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, dResult, _dr_builder);
+						su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, dResult, _dr_builder);
 						if (medicalServiceCode == sluch03.CODE_MES1.Value &&
 							(maxP_OTKUsl == null || maxP_OTKUsl.DATE_OUT.Value < su03.DATE_OUT.Value))
 						{
@@ -200,7 +200,7 @@ namespace AKUZ.Server
 					{
 						// An "already done" link with neither visit nor result is filled from the
 						// link itself through its performer post.
-						su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, examLink, _etl_builder);
+						su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, examLink, _etl_builder);
 					}
 					else if (examLink.Status.Value == (int)ExaminationStatus.Executed)
 					{
@@ -325,7 +325,7 @@ namespace AKUZ.Server
 					//DS2 обращение->Сопутствующие заболевания
 					if (maxP_OTKVisit.OutcomeRecord != null)
 					{
-						EnumHolder holder = CurrentEnumHolder;
+						EnumHolder holder = SchetBuilder.CurrentEnumHolder;
 						// DS1_PR is set to 1 only for an acute or exacerbated chronic main
 						// diagnosis; otherwise it is left as is.
 						if (BaseObject.Equals(maxP_OTKVisit.OutcomeRecord.SicknessMode, holder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null]) ||
@@ -451,7 +451,7 @@ namespace AKUZ.Server
 					{
 						// This extra line is added after the main loop, so it gets no P_OTK,
 						// COMENTU or date-range update from the loop.
-						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKVisit, _dv_builder);
+						SCHET_USL_03 su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKVisit, _dv_builder);
 						su03.CODE_USL.Value =  sluch03.KodPgg.Value;
 					}
 				}
@@ -472,7 +472,7 @@ namespace AKUZ.Server
 					    && examBase.ExaminationType.ExaminationType.Value != (int)EHR.Common.enumExaminationTypeSprav.DopDispansery1
 					    && sluch03.KodPgg.Value != "963000")
 					{
-						SCHET_USL_03 su03 = (SCHET_USL_03)FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKDiagnosticsResults, _dr_builder);
+						SCHET_USL_03 su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, maxP_OTKDiagnosticsResults, _dr_builder);
 						su03.CODE_USL.Value = sluch03.KodPgg.Value;
 					}
 				}
@@ -672,11 +672,11 @@ namespace AKUZ.Server
 						// A referral counts unless it is a diagnostics referral linked to a
 						// cancellation record.
 						bool cancelRoute = true;
-						if (routeRecord.Description.Name == ROUTE_TO_DIAGNOSTICS.sEntityName)
+						if (routeRecord.Description.Name == ROUTE_TO_DIAGNOSTICS._Entity)
 						{
 							foreach (MEDICAL_RECORD_RELATIONSHIP relationship in routeRecord.Relationships)
 							{
-								if (relationship.MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS.sEntityName)
+								if (relationship.MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS._Entity)
 								{
 									cancelRoute = false;
 								}

@@ -314,7 +314,7 @@ namespace AKUZ.Server
 						ssl.ISHOD.Value = visit.Ishod.IDIZ.Value;
 					if (visit.OutcomeRecord != null)
                     {
-						var eh = CurrentEnumHolder;
+						var eh = SchetBuilder.CurrentEnumHolder;
 						// DS1_PR is set to 1 when the sickness mode is item 1 or 2 of the enum;
 						// otherwise it is left unset.
 						if (visit.OutcomeRecord.SicknessMode.Equals(eh["SicknessMode", 1]) || visit.OutcomeRecord.SicknessMode.Equals(eh["SicknessMode", 2]))

@@ -70,7 +70,7 @@ namespace AKUZ.Server
 				_dr_builder.CollectRequiredAttributes(res.GetCollection(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.DIAGNOSTICS_RESULTS"))));
 				res.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.DIAGNOSTICS_RESULTS"), DIAGNOSTICS_RESULTS.sipResearchLpu, LPU_MAIN.siaLpuCode));
 				res.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs("AKUZ.DIAGNOSTICS_RESULTS"), DIAGNOSTICS_RESULTS.sipPaymentType));
-				res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION.siEntityName), OUTCOM_OF_INSPECTION.sichHealthGroup));
+				res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOM_OF_INSPECTION._Entity), OUTCOM_OF_INSPECTION.sichHealthGroup));
 				return res;
 			}
 		}

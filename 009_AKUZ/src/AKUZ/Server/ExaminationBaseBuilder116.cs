@@ -206,8 +206,8 @@ namespace AKUZ.Server
                     PROCEDURE_TREATMENT_RECORD bProcedure = etl.cProcedure;
                     if (bVisit != null)
                     {
-                        _dv_builder.CurrWP = CurrentPG.WarrantyProgram;
-                        schetUsl = (SCHET_USL_116)FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bVisit, _dv_builder);
+                        _dv_builder.CurrWP = SchetBuilder.CurrentPG.WarrantyProgram;
+                        schetUsl = (SCHET_USL_116)SchetBuilder.FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bVisit, _dv_builder);
                         if (economicCode == schetSluch116.CODE_MES1.Value)
                         {
                             if (resSUsl == null || resSUsl.DATE_OUT.Value < schetUsl.DATE_OUT.Value)
@@ -219,7 +219,7 @@ namespace AKUZ.Server
                     }
                     else if (bService != null)
                     {
-                        schetUsl = (SCHET_USL_116)FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bService, _dr_builder);
+                        schetUsl = (SCHET_USL_116)SchetBuilder.FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bService, _dr_builder);
                         if (economicCode == schetSluch116.CODE_MES1.Value)
                         {
                             if (resSUsl == null || resSUsl.DATE_OUT.Value < schetUsl.DATE_OUT.Value)
@@ -244,7 +244,7 @@ namespace AKUZ.Server
                     }
                     else if (bProcedure != null)
                     {
-                        schetUsl = (SCHET_USL_116)FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bProcedure, _ptr_builder);
+                        schetUsl = (SCHET_USL_116)SchetBuilder.FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", bProcedure, _ptr_builder);
                         if (economicCode == schetSluch116.CODE_MES1.Value)
                         {
                             if (resSUsl == null || resSUsl.DATE_OUT.Value < schetUsl.DATE_OUT.Value)
@@ -256,7 +256,7 @@ namespace AKUZ.Server
                     else if (etl.PerformerPost != null ||
                         etl.PerformerLpu != null)
                     {
-                        schetUsl = (SCHET_USL_116)FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", etl, _etl_builder);
+                        schetUsl = (SCHET_USL_116)SchetBuilder.FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", etl, _etl_builder);
                     }
                     else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.settled)
                     {

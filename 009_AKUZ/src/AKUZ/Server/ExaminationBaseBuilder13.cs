@@ -24,7 +24,7 @@ namespace AKUZ.Server
         {
             get
             {
-                return Entities.EXAMINATION_BASE.EntityName;
+                return Entities.EXAMINATION_BASE._Entity;
             }
         }
 
@@ -167,7 +167,7 @@ namespace AKUZ.Server
                     DIAGNOSTICS_RESULTS dr = etl.cBunchService;
                     if (visit != null)
                     {
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, visit, _dv_builder);
+                        usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, visit, _dv_builder);
                         // The main service is the line whose code equals the case CODE_MES1; among
                         // several matches the one with the latest DATE_OUT wins, and on equal
                         // dates the first one seen is kept.
@@ -179,7 +179,7 @@ namespace AKUZ.Server
                     }
                     else if (dr != null)
                     {
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, dr, _dr_builder);
+                        usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, dr, _dr_builder);
                         if (code_usl == ss.CODE_MES1.Value)
                         {
                             if (usl_main == null || usl_main.DATE_OUT.Value < usl.DATE_OUT.Value)
@@ -201,7 +201,7 @@ namespace AKUZ.Server
                         // Only a record-on-receipt link with neither a visit nor a diagnostic
                         // result is billed from the link itself, using its performer post and
                         // execution date.
-                        usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, etl, _etl_builder);
+                        usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, etl, _etl_builder);
                     }
                     else if (etl.Status.Value == ExaminationTypeLinkStatus.EXECUTED)
                     {
@@ -343,7 +343,7 @@ namespace AKUZ.Server
                     if(eb.ExaminationType.ExaminationType.Value!= ExaminationType.PREEMPT_DELIBERATION
                         && eb.ExaminationType.ExaminationType.Value!= ExaminationType.STAGE_2_DELIBERATION)
                     {
-                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, visit_main, _dv_builder);
+                        SCHET_USL_13 usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, visit_main, _dv_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
                     }
 
@@ -356,7 +356,7 @@ namespace AKUZ.Server
                     if (eb.ExaminationType.ExaminationType.Value != ExaminationType.PREEMPT_DELIBERATION
                         && eb.ExaminationType.ExaminationType.Value != ExaminationType.STAGE_2_DELIBERATION)
                     {
-                        SCHET_USL_13 usl = (SCHET_USL_13)FillUsl(ss, SCHET_USL_13._Entity, dr_main, _dr_builder);
+                        SCHET_USL_13 usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, dr_main, _dr_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
                     }
                 }

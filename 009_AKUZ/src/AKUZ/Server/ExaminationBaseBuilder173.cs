@@ -19,7 +19,7 @@ namespace AKUZ.Server
 
 		public override string Entity
 		{
-			get { return EXAMINATION_BASE.entityName; }
+			get { return EXAMINATION_BASE._Entity; }
 		}
 
 		public override Path EventPath
@@ -94,7 +94,7 @@ namespace AKUZ.Server
 				// the builder's paths stay relative to a visit, a diagnostics result or the link
 				// itself.
 				_dv_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit)));
-				_dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.entityName))));
+				_dr_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity))));
 				_etl_builder.CollectRequiredAttributes(pc.GetCollection(new Path(EXAMINATION_BASE.sicExaminationTypeLinks)));
 
 				return pc;
@@ -343,7 +343,7 @@ namespace AKUZ.Server
 
 					if (doktor_visit.OutcomeRecord != null)
 					{
-						var enum_holder = CurrentEnumHolder;
+						var enum_holder = SchetBuilder.CurrentEnumHolder;
 						// The main diagnosis is flagged as first identified only for the two
 						// sickness modes ZABOLEVNIE and MEROPRIAT.
 						if ((BaseObject.Equals(doktor_visit.OutcomeRecord.SicknessMode, enum_holder["SicknessMode", (int)SnachHelper.SicknessMode.ZABOLEVNIE, null]))

@@ -183,7 +183,7 @@ namespace AKUZ.Server
 
                     if (dv != null)
                     {
-                        usl = (SCHET_USL)FillUsl(sls44, "AKUZ.SCHET_USL_44", dv, _dv_builder);
+                        usl = (SCHET_USL)SchetBuilder.FillUsl(sls44, "AKUZ.SCHET_USL_44", dv, _dv_builder);
                         C_SLUCH++;
                         // The closing line is the one whose service code equals CODE_MES1, and
                         // among several such lines the one with the latest DATE_OUT wins; this
@@ -196,7 +196,7 @@ namespace AKUZ.Server
                     }
                     else if (dr != null)
                     {
-                        usl = (SCHET_USL)FillUsl(sls44, "AKUZ.SCHET_USL_44", dr, _dr_builder);
+                        usl = (SCHET_USL)SchetBuilder.FillUsl(sls44, "AKUZ.SCHET_USL_44", dr, _dr_builder);
                         C_SLUCH++;
                         if (stl_CODE_USL == sls44.CODE_MES1.Value)
                         {
@@ -220,7 +220,7 @@ namespace AKUZ.Server
                     }
                     else if (etl.Status.Value == 2)
                     {
-                        usl = (SCHET_USL)FillUsl(sls44, "AKUZ.SCHET_USL_44", etl, _etl_builder);
+                        usl = (SCHET_USL)SchetBuilder.FillUsl(sls44, "AKUZ.SCHET_USL_44", etl, _etl_builder);
                     }
                     else
                     {

@@ -135,7 +135,7 @@ namespace AKUZ.Server
                     DIAGNOSTICS_RESULTS diagnRes = etl.cBunchService;
                     if (visit != null)
                     {
-                        uslForUmp = (SCHET_USL_50)FillUsl(sluch50, "AKUZ.SCHET_USL_50", visit, _dv_builder);
+                        uslForUmp = (SCHET_USL_50)SchetBuilder.FillUsl(sluch50, "AKUZ.SCHET_USL_50", visit, _dv_builder);
                         // CODE_MES1 is compared before it is overwritten from KodPgg at the end of
                         // this method, so the match uses the value it holds on entry. Among
                         // matching lines the one with the latest DATE_OUT wins and later feeds the
@@ -152,7 +152,7 @@ namespace AKUZ.Server
                         // ambulance card's clinic; otherwise the item gets no line and no error.
                         if (diagnRes.ResearchLpu == null || !BaseObject.Equals(diagnRes.ResearchLpu, examBase.AmbulanceCard.CardLpu))
                             continue;
-                        uslForUmp = (SCHET_USL_50)FillUsl(sluch50, "AKUZ.SCHET_USL_50", diagnRes, _dr_builder);
+                        uslForUmp = (SCHET_USL_50)SchetBuilder.FillUsl(sluch50, "AKUZ.SCHET_USL_50", diagnRes, _dr_builder);
                         if (meduslCode == sluch50.CODE_MES1.Value && (uslForSluch == null || uslForSluch.DATE_OUT.Value < uslForUmp.DATE_OUT.Value))
                         {
                             uslForSluch = uslForUmp;
@@ -164,7 +164,7 @@ namespace AKUZ.Server
                         // With neither a visit nor a diagnostic result, DoneEarlier is filled from
                         // the item itself, while Done gets a case-level error and no line.
                         if (etl.Status.Value == Status.DoneEarlier)
-                            uslForUmp = (SCHET_USL_50)FillUsl(sluch50, "AKUZ.SCHET_USL_50", etl, _etl_builder);
+                            uslForUmp = (SCHET_USL_50)SchetBuilder.FillUsl(sluch50, "AKUZ.SCHET_USL_50", etl, _etl_builder);
                         else if (etl.Status.Value == Status.Done)
                         {
                             errBilder.AppendLine("Медицинская услуга не проведена.");
@@ -255,7 +255,7 @@ namespace AKUZ.Server
                     // left unset otherwise.
                     if (visitForSluch.OutcomeRecord != null)
                     {
-                        EnumHolder ench = CurrentEnumHolder;
+                        EnumHolder ench = SchetBuilder.CurrentEnumHolder;
                         if (BaseObject.Equals
                             (
                                 visitForSluch.OutcomeRecord.SicknessMode,ench["SicknessMode",BaseTypeSicknessMode.Основное_заболевание_ОЗ])

@@ -183,7 +183,7 @@ namespace AKUZ.Server
                     // is billed as a visit.
                     if (currentVisit != null)
                     {
-                        su = FillUsl(schetSluch, "AKUZ.SCHET_USL_60", currentVisit, _dv_builder);
+                        su = SchetBuilder.FillUsl(schetSluch, "AKUZ.SCHET_USL_60", currentVisit, _dv_builder);
 
                         // The main service is the one whose code equals CODE_MES1. On ties the
                         // latest DATE_OUT wins, and an equal date keeps the earlier one. A visit
@@ -198,7 +198,7 @@ namespace AKUZ.Server
                     }
                     else if (currentDR != null)
                     {
-                        su = FillUsl(schetSluch, "AKUZ.SCHET_USL_60", currentDR, _dr_builder);
+                        su = SchetBuilder.FillUsl(schetSluch, "AKUZ.SCHET_USL_60", currentDR, _dr_builder);
 
                         if (code == schetSluch.CODE_MES1.Value)
                         {

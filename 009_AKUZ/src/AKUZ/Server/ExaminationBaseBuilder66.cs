@@ -161,7 +161,7 @@ namespace AKUZ.Server
         #region Mandatory implementation
         public override string Entity
         {
-            get { return EXAMINATION_BASE.EntityName; }
+            get { return EXAMINATION_BASE._Entity; }
         }
 
         public override Path EventPath

@@ -167,7 +167,7 @@ namespace AKUZ.Server
                     DIAGNOSTICS_RESULTS dR = etl.cBunchService;
                     if (dV != null)
                     {
-                        ou = (SCHET_USL_69)sluch69.FillUsl("AKUZ.SCHET_USL_69", dV, _dv_builder);
+                        ou = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", dV, _dv_builder);
 
                         // The line whose service code equals CODE_MES1 is the closing examination.
                         // When several match, the one with the latest DATE_OUT wins, and a tie
@@ -196,7 +196,7 @@ namespace AKUZ.Server
                         {
                             continue;
                         }
-                        ou = (SCHET_USL_69)sluch69.FillUsl("AKUZ.SCHET_USL_69", dR, _dr_builder);
+                        ou = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", dR, _dr_builder);
 
                         if (refID == sluch69.CODE_MES1.Value)
                         {
@@ -399,7 +399,7 @@ namespace AKUZ.Server
                     if (examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.БИЛ &&
                         examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.ВИЛ)
                     {
-                        SCHET_USL_69 armPggUslSU = (SCHET_USL_69)sluch69.FillUsl("AKUZ.SCHET_USL_69", lOuD, _dv_builder);
+                        SCHET_USL_69 armPggUslSU = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", lOuD, _dv_builder);
                         armPggUslSU.CODE_USL.Value = sluch69.KodPgg.Value;
                     }
                 }
@@ -417,7 +417,7 @@ namespace AKUZ.Server
                     if (examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.БИЛ &&
                         examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.ВИЛ)
                     {
-                        SCHET_USL_69 armPggUslSU = (SCHET_USL_69)sluch69.FillUsl("AKUZ.SCHET_USL_69", outR, _dr_builder);
+                        SCHET_USL_69 armPggUslSU = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", outR, _dr_builder);
                         armPggUslSU.CODE_USL.Value = sluch69.KodPgg.Value;
                     }
                 }

@@ -240,7 +240,7 @@ namespace AKUZ.Server {
 					}
 					if (null != closingСonclusionOfCommission.OutcomeRecord) {
 
-						EnumHolder eh = CurrentEnumHolder;
+						EnumHolder eh = SchetBuilder.CurrentEnumHolder;
 						// A sickness mode equal to entry 1 or 2 of the SicknessMode enum sets
 						// DS1_PR.
 						if (closingСonclusionOfCommission.OutcomeRecord.SicknessMode.Equals(eh["SicknessMode", 1]) || closingСonclusionOfCommission.OutcomeRecord.SicknessMode.Equals(eh["SicknessMode", 2])) {

@@ -168,7 +168,7 @@ namespace AKUZ.Server
 						{
 							// посещение
 
-							usl_83 = (SCHET_USL_83) FillUsl(sluch_83, "AKUZ.SCHET_USL_83", visit, _dv_builder);
+							usl_83 = (SCHET_USL_83) SchetBuilder.FillUsl(sluch_83, "AKUZ.SCHET_USL_83", visit, _dv_builder);
 
 							// Only a service whose code equals CODE_MES1 may become shortest_usl.
 							// A null code (no MedicalService) never matches unless CODE_MES1 is
@@ -197,7 +197,7 @@ namespace AKUZ.Server
 								continue;
 							}
 
-							usl_83 = (SCHET_USL_83) FillUsl(sluch_83, "AKUZ.SCHET_USL_83", diagnosis, _dr_builder);
+							usl_83 = (SCHET_USL_83) SchetBuilder.FillUsl(sluch_83, "AKUZ.SCHET_USL_83", diagnosis, _dr_builder);
 							// FillCustom already sets PR_II, and this line repeats it after
 							// FillUsl.
 							usl_83.PR_II.Value = diagnosis.UsingAI.Value == true ? 1 : 0;
@@ -218,7 +218,7 @@ namespace AKUZ.Server
 						}
 						else if (linkObj.Status.Value == 2)
 						{	
-							usl_83 = (SCHET_USL_83)FillUsl(sluch_83, "AKUZ.SCHET_USL_83", linkObj, _etl_builder);
+							usl_83 = (SCHET_USL_83)SchetBuilder.FillUsl(sluch_83, "AKUZ.SCHET_USL_83", linkObj, _etl_builder);
 						}
 						else if (linkObj.Status.Value == 1)
 						{

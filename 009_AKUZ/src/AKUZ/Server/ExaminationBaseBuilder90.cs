@@ -176,7 +176,7 @@ namespace AKUZ.Server
 
                         if (dvs != null) //для приемов
                         {
-                            usl = (SCHET_USL_90)FillUsl(ss, "AKUZ.SCHET_USL_90", dvs, _dv_builder);
+                            usl = (SCHET_USL_90)SchetBuilder.FillUsl(ss, "AKUZ.SCHET_USL_90", dvs, _dv_builder);
 
                             // The closing service is the one whose code equals CODE_MES1 and has
                             // the latest DATE_OUT. The strict comparison keeps the earlier
@@ -189,7 +189,7 @@ namespace AKUZ.Server
                         }
                         else if (dr != null) // для исследований
                         {
-                            usl = (SCHET_USL_90)FillUsl(ss, "AKUZ.SCHET_USL_90", dr, _dr_builder);
+                            usl = (SCHET_USL_90)SchetBuilder.FillUsl(ss, "AKUZ.SCHET_USL_90", dr, _dr_builder);
 
 
                             if (eco_code == ss.CODE_MES1.Value)
@@ -211,7 +211,7 @@ namespace AKUZ.Server
                         }
                         else if (ptr != null) //для прцедур
                         {
-                            usl = (SCHET_USL_90)FillUsl(ss, "AKUZ.SCHET_USL_90", ptr, _ptr_builder);
+                            usl = (SCHET_USL_90)SchetBuilder.FillUsl(ss, "AKUZ.SCHET_USL_90", ptr, _ptr_builder);
 
                             // Procedures can close the case, but they give no visit or result, so
                             // RSLT and ISHOD stay unset from this branch.
@@ -223,7 +223,7 @@ namespace AKUZ.Server
                         }
                         else if (etl.Status.Value == 2)
                         {
-                            usl = (SCHET_USL_90)FillUsl(ss, "AKUZ.SCHET_USL_90", etl, _etl_builder);
+                            usl = (SCHET_USL_90)SchetBuilder.FillUsl(ss, "AKUZ.SCHET_USL_90", etl, _etl_builder);
                         }
                         else if (etl.Status.Value == 1)
                         {
@@ -323,7 +323,7 @@ namespace AKUZ.Server
                     if (lastVisit.OutcomeRecord != null)
                     {
                         OUTCOME_OF_INSPECTION ooi = lastVisit.OutcomeRecord;
-                        EnumHolder rsm = CurrentEnumHolder;
+                        EnumHolder rsm = SchetBuilder.CurrentEnumHolder;
                         // DS1_PR is set to 1 only for SicknessMode entries 1 and 2, and is
                         // otherwise left untouched.
                         if (BaseObject.Equals(ooi.SicknessMode, rsm["SicknessMode", 1]) || BaseObject.Equals(ooi.SicknessMode, rsm["SicknessMode", 2]))

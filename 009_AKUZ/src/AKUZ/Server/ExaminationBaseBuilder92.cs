@@ -195,7 +195,7 @@ namespace AKUZ.Server
                         PROCEDURE_TREATMENT_RECORD ptr = etl.cProcedure;
                         if (dVisit != null)
                         {
-                            su = (SCHET_USL_92)FillUsl(sluch92, "AKUZ.SCHET_USL_92", dVisit, _dv_builder);
+                            su = (SCHET_USL_92)SchetBuilder.FillUsl(sluch92, "AKUZ.SCHET_USL_92", dVisit, _dv_builder);
                             // The line whose code equals CODE_MES1 and has the latest DATE_OUT
                             // becomes visitUsl. The case's profile, speciality, doctor, diagnosis,
                             // division, result and outcome are all copied from it after the loop.
@@ -215,7 +215,7 @@ namespace AKUZ.Server
                         }
                         else if (diaResult != null)
                         {
-                            su = (SCHET_USL_92)FillUsl(sluch92, "AKUZ.SCHET_USL_92", diaResult, _dr_builder);
+                            su = (SCHET_USL_92)SchetBuilder.FillUsl(sluch92, "AKUZ.SCHET_USL_92", diaResult, _dr_builder);
                             if (code == sluch92.CODE_MES1.Value)
                             {
                                 if (visitUsl == null || visitUsl.DATE_OUT.Value < su.DATE_OUT.Value)
@@ -234,7 +234,7 @@ namespace AKUZ.Server
                         }
                         else if (ptr != null)
                         {
-                            su = (SCHET_USL_92)FillUsl(sluch92, "AKUZ.SCHET_USL_92", ptr, _ptr_builder);
+                            su = (SCHET_USL_92)SchetBuilder.FillUsl(sluch92, "AKUZ.SCHET_USL_92", ptr, _ptr_builder);
                             if (code == sluch92.CODE_MES1.Value)
                             {
                                 if (visitUsl == null || visitUsl.DATE_OUT.Value < su.DATE_OUT.Value)
@@ -251,7 +251,7 @@ namespace AKUZ.Server
                             // A status 2 link with no linked record is billed from the link
                             // itself, using its performer, execution date and economic service
                             // code.
-                            su = (SCHET_USL_92)FillUsl(sluch92, "AKUZ.SCHET_USL_92", etl, _etl_builder);
+                            su = (SCHET_USL_92)SchetBuilder.FillUsl(sluch92, "AKUZ.SCHET_USL_92", etl, _etl_builder);
                         }
                         else if (etl.Status.Value == 1)
                         {

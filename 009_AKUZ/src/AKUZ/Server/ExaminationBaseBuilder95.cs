@@ -19,7 +19,7 @@ namespace AKUZ.Server
         private DiagnosticsResultUslBuilder95 _dr_builder;
         private ProcedureTreatmentUslBuilder95 _ptr_builder;
         private ExaminationTypeLinkUslBuilder95 _etl_builder;
-        public override string Entity => EXAMINATION_BASE.ClassName;
+        public override string Entity => EXAMINATION_BASE._Entity;
 
         public override Path EventPath => new Path();
 
@@ -79,7 +79,7 @@ namespace AKUZ.Server
                 pc.Add(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, DIAGNOSTICS_RESULTS.sipV012Outcome);
 
                 _dv_builder.CollectRequiredAttributes(pc.GetCollection(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit));
-                _dr_builder.CollectRequiredAttributes(pc.GetCollection(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.ClassAliasName)));
+                _dr_builder.CollectRequiredAttributes(pc.GetCollection(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity)));
                 _ptr_builder.CollectRequiredAttributes(pc.GetCollection(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcProcedure));
                 _etl_builder.CollectRequiredAttributes(pc.GetCollection(EXAMINATION_BASE.sicExaminationTypeLinks));
 

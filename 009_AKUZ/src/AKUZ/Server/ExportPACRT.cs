@@ -188,7 +188,7 @@ namespace AKUZ.Server
 					new Criterion(
 						new Path(REGISTRATION.siaRegistrationDate),
 						new ConstOperand(reportDate),
-						CriterionOperator.LESS_OR_EQUAL),
+						CriterionOperator.LessOrEqual),
 					new Criterion(
 						new Path(REGISTRATION.sipLpuMain, LPU_MAIN.siaCode),
 						new ConstOperand(lm.Code.Value))

@@ -29,8 +29,8 @@ namespace AKUZ.Server
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(Process.KERNEL_INSERT, "AKUZ.MEDICALCARD_REGISTRATION"));
-            keys.Add(new ProcessKey(Process.KERNEL_DELETE, "AKUZ.MEDICALCARD_REGISTRATION"));
+            keys.Add(new ProcessKey(PriteTra.Processes.BaseObjectProcess.KERNEL_INSERT, "AKUZ.MEDICALCARD_REGISTRATION"));
+            keys.Add(new ProcessKey(PriteTra.Processes.BaseObjectProcess.KERNEL_DELETE, "AKUZ.MEDICALCARD_REGISTRATION"));
             return keys;
         }
 
@@ -145,7 +145,7 @@ namespace AKUZ.Server
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (process.Name == Process.KERNEL_INSERT)
+            if (process.Name == PriteTra.Processes.BaseObjectProcess.KERNEL_INSERT)
             {
                 // The link is written at commit stage, inside the same transaction, so the
                 // registration row already exists when the event points to it.
@@ -174,7 +174,7 @@ namespace AKUZ.Server
                     }
                 }
             }
-            else if (process.Name == Process.KERNEL_DELETE)
+            else if (process.Name == PriteTra.Processes.BaseObjectProcess.KERNEL_DELETE)
             {
                 // The unlink is done at begin stage, so the event stops referencing the
                 // registration before the registration row is deleted.

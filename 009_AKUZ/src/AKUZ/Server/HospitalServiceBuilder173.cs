@@ -69,7 +69,7 @@ namespace AKUZ.Server
 			SCHET_SLUCH_173 ss173 = (SCHET_SLUCH_173)sluch;
 			HOSPITAL_SERVICE hs = (HOSPITAL_SERVICE)bo;
 
-			EnumHolder elist = CurrentEnumHolder;
+			EnumHolder elist = SchetBuilder.CurrentEnumHolder;
 			// The ward type maps to USL_OK: Hospital 1, DayHospital 21, DaySurgery 22,
 			// KitchenPatient 23, and any other type, including an unmatched one, falls back to 3.
 			if (BaseObject.Equals(hs.Division.DivisionType, elist["DivisionType", (int)DivisionType.Hospital]))
@@ -115,7 +115,7 @@ namespace AKUZ.Server
 
 			// Service lines are built before the fixed case fields below and use _pdBuilder, which
 			// collects its own required attributes.
-			FillUsl(sluch, "AKUZ.SCHET_USL_173", bo, _pdBuilder);
+			SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_173", bo, _pdBuilder);
 
 			ss173.IDSP.Value = 4;
 			ss173.RSLT.Value = 304;

@@ -75,7 +75,7 @@ namespace AKUZ.Server
                                 new ConstOperand(d)
                             ));
 
-                        Query q0 = new Query(VISIT.clpMetaName, cr);
+                        Query q0 = new Query(VISIT._Entity, cr);
                         QueryResult qr0 = q0.Run();
                         // Only the first match is used; if several visits share doctor, patient
                         // and date, which one supplies the event depends on the query's order.
@@ -114,14 +114,14 @@ namespace AKUZ.Server
                                     new ConstOperand(DateTime.Parse(as_pusl.drod))
                                      ));
 
-                            Query q = new Query(AMBULANCE_CARD.clpMetaName, cr);
+                            Query q = new Query(AMBULANCE_CARD._Entity, cr);
                             qr0 = q.Run();
                             if (qr0.Count > 0)
                             {
                                 ac = (AMBULANCE_CARD)qr0[0];
                                 // A new treatment event is created for the card, dated on the
                                 // service date and closed the same day.
-                                te = (TREATMENT_EVENT)TREATMENT_EVENT.GetInstance(TREATMENT_EVENT.clpMetaName, true);
+                                te = (TREATMENT_EVENT)TREATMENT_EVENT.GetInstance(TREATMENT_EVENT._Entity, true);
                                 te.AmbulanceCard = ac;
                                 te.EventPerpose = _eh["DirectionPerpose", 7];
                                 te.EventDate.Value = d;
@@ -137,7 +137,7 @@ namespace AKUZ.Server
                             OUTCOM_OF_INSPECTION outcome = null;
                             ENUMS d_lech = _eh["OutcomePoly",11];
                             string mkb = as_pusl.mkb;
-                            outcome = (OUTCOM_OF_INSPECTION)te.Apartment.GetInstance(OUTCOM_OF_INSPECTION.clpMetaName, true);
+                            outcome = (OUTCOM_OF_INSPECTION)te.Apartment.GetInstance(OUTCOM_OF_INSPECTION._Entity, true);
                             outcome.AmbulanceEvent = te;
                             // Stays null when the event came from an existing visit, because the
                             // card variable is only set in the fallback branch.
@@ -193,7 +193,7 @@ namespace AKUZ.Server
                 // empty or unknown, becomes regional.
                 if (as_rec.vid == "3" || as_rec.vid == "5")
                 {
-                    RECIPE_FEDERAL rf = (RECIPE_FEDERAL)a.GetInstance(RECIPE_FEDERAL.clpMetaName, true);
+                    RECIPE_FEDERAL rf = (RECIPE_FEDERAL)a.GetInstance(RECIPE_FEDERAL._Entity, true);
                     rf.Dose.Value = as_rec.doz_ls;
                     // The total quantity is parsed as decimal and truncated to int, so "2.9" gives
                     // 2. Here, unlike the regional branch, a bad value throws instead of being
@@ -220,7 +220,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    re = (RECIPE_REGIONAL)a.GetInstance(RECIPE_REGIONAL.clpMetaName, true);
+                    re = (RECIPE_REGIONAL)a.GetInstance(RECIPE_REGIONAL._Entity, true);
                     RECIPE_REGIONAL rr = (RECIPE_REGIONAL)re;
                     rr.Dose.Value = as_rec.doz_ls;
                     int i;
@@ -378,7 +378,7 @@ namespace AKUZ.Server
                 #region лекарственные формы для данных документа
                 // Loads every drug form with its related codes once per run. Adding a second form
                 // with the same key throws, so the keys must be unique.
-                Query q = new Query(DRUG_FORM.clpMetaName);
+                Query q = new Query(DRUG_FORM._Entity);
                 q.ReturnAttributes = new PathsCollection(
                     new Path(Step.All),
                     new Path(DRUG_FORM.sipMedicationForms, MEDICATION_FORMS.siaCode),
@@ -386,7 +386,7 @@ namespace AKUZ.Server
                     new Path(DRUG_FORM.sipMnn, MNN.siaCode),
                     new Path(DRUG_FORM.sipVolumeView, DOSE_VIEW.siaCode),
                     new Path(DRUG_FORM.sipWeightView, DOSE_VIEW.siaCode),
-                    new Path(new StepAs(TRN_FORMS.clpMetaName), TRN_FORMS.sipTrn, TRN.siaCode));
+                    new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn, TRN.siaCode));
                 foreach (DRUG_FORM df in q.Run())
                 {
                     drugForms.Add(new DrugKey(df), df);
@@ -434,7 +434,7 @@ namespace AKUZ.Server
                                 new ConstOperand(d)
                             ));
 
-                        Query q0 = new Query(VISIT.clpMetaName, cr);
+                        Query q0 = new Query(VISIT._Entity, cr);
                         QueryResult qr0 = q0.Run();
                         if (qr0.Count > 0)
                         {
@@ -468,12 +468,12 @@ namespace AKUZ.Server
                                     new ConstOperand(DateTime.Parse(as_rec.drod))
                                      ));
 
-                            Query qc = new Query(AMBULANCE_CARD.clpMetaName, cr);
+                            Query qc = new Query(AMBULANCE_CARD._Entity, cr);
                             qr0 = qc.Run();
                             if (qr0.Count > 0)
                             {
                                 ac = (AMBULANCE_CARD)qr0[0];
-                                te = (TREATMENT_EVENT)TREATMENT_EVENT.GetInstance(TREATMENT_EVENT.clpMetaName, true);
+                                te = (TREATMENT_EVENT)TREATMENT_EVENT.GetInstance(TREATMENT_EVENT._Entity, true);
                                 te.AmbulanceCard = ac;
                                 te.EventPerpose = _eh["DirectionPerpose", 7];
                                 te.EventDate.Value = d;

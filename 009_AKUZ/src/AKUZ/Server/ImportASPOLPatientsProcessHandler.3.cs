@@ -145,7 +145,7 @@ namespace AKUZ.Server
 					aSPOStorage = new Dictionary<string, List<A_SPO>>();
 				var traumaStorage = BaseObjectStorage<int, TRAUMA>.Create(TRAUMA.siaCode, null, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(TRAUMA._Entity));
 
-				Query qДрФорму = new Query(DRUG_FORM.ClassName);
+				Query qДрФорму = new Query(DRUG_FORM._Entity);
 				qДрФорму.ReturnAttributes = new PathsCollection
 				{
 					new Path(Step.All),
@@ -911,7 +911,7 @@ namespace AKUZ.Server
 														otherVisits.Add(as_pos_listStorage[post_code][i]);
 												}
 												
-												AMBULANCE_DOCTOR_INSPECTION inspection = (AMBULANCE_DOCTOR_INSPECTION)patient.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION.ClassName, true);
+												AMBULANCE_DOCTOR_INSPECTION inspection = (AMBULANCE_DOCTOR_INSPECTION)patient.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
 												inspection.AmbulanceEvent = someEvent;
 												someEvent.DoctorInspections.Add(inspection);
 												inspection.VisitMark.Value = mainVisit.perv == "2" ? 2 : 1;

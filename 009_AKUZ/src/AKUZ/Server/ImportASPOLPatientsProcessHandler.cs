@@ -232,7 +232,7 @@ namespace AKUZ.Server
 
 			private MEDICAL_CERTIFICATE fillMedCertificate(AS_NETR as_netr, AMBULANCE_EVENT te, Apartment a)
 			{
-				MEDICAL_CERTIFICATE mc = (MEDICAL_CERTIFICATE)te.Apartment.GetInstance(MEDICAL_CERTIFICATE._ClassId, true);
+				MEDICAL_CERTIFICATE mc = (MEDICAL_CERTIFICATE)te.Apartment.GetInstance(MEDICAL_CERTIFICATE._Entity, true);
 				// The posting date is the import day, not a date from the source record.
 				mc.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
 				mc.MedicalCertificatesCauses = _eh["MedicalCertificatesCauses", 1];
@@ -303,9 +303,9 @@ namespace AKUZ.Server
 						// Visits are matched by full name, birth date and a visit date inside the
 						// sick-leave interval (both ends inclusive); the first match wins when
 						// several visits qualify.
-						crit.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(vrachOpenDate), CriterionOperator.GreaterThanEqual));
-						crit.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(vrachCloseDate), CriterionOperator.LessThanEqual));
-						Query q = new Query(VISIT._ClassId, crit);
+						crit.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(vrachOpenDate), CriterionOperator.GreaterOrEqual));
+						crit.Add(new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(vrachCloseDate), CriterionOperator.LessOrEqual));
+						Query q = new Query(VISIT._Entity, crit);
 						q.ReturnAttributes.Add(new Path(VISIT.sipAmbulanceEvent));
 
 						AMBULANCE_CARD card = null;
@@ -329,7 +329,7 @@ namespace AKUZ.Server
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFirstName), new ConstOperand(as_netr.name)));
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName), new ConstOperand(as_netr.otch)));
 							crit.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(DateTime.Parse(as_netr.drod))));
-							q = new Query(AMBULANCE_CARD._ClassId, crit);
+							q = new Query(AMBULANCE_CARD._Entity, crit);
 							result = q.Run();
 							if (result.Count > 0)
 							{
@@ -338,7 +338,7 @@ namespace AKUZ.Server
 								// The new case takes the sick-leave interval as its own event and
 								// close dates, so a later run can match the same patient through
 								// this case only if visits are added to it.
-								ev = (TREATMENT_EVENT) card.Apartment.GetInstance(TREATMENT_EVENT._ClassId, true);
+								ev = (TREATMENT_EVENT) card.Apartment.GetInstance(TREATMENT_EVENT._Entity, true);
 								ev.AmbulanceCard = card;
 								ev.EventPerpose = _eh["DirectionPerpose", 7];
 								ev.EventDate.Value = vrachOpenDate;

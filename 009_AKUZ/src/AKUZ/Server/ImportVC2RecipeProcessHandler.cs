@@ -12,6 +12,7 @@ using VCLib.Common;
 
 using AKUZ.Entities;
 using AKUZ.Common;
+using PELVETEC.Common;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;
@@ -61,7 +62,7 @@ namespace AKUZ.Server
                         new Criterion(INDICATOR.sichView, new ConstOperand(3)), null,
                         ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.INDICATOR"));
 
-                    using (var connection = Common.Provider<VfpProvider, OleDbConnection, OleDbCommand, OleDbDataReader>.CreateConnection(tempDirPath))
+                    using (var connection = PELVETEC.Common.Provider<VfpProvider, OleDbConnection, OleDbCommand, OleDbDataReader>.CreateConnection(tempDirPath))
                     {
                         connection.Open();
                         using (var command = new OleDbCommand($"SELECT * FROM M_MKRIT WHERE DOPKOD = 3 AND KOD < 1000", connection))

@@ -10,6 +10,8 @@ using PriteTra.Entities;
 using PriteTra.Expression;
 using Microsoft.Data.SqlClient;
 using VCLib.Common;
+using PELVETEC.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

@@ -262,7 +262,7 @@ namespace AKUZ.Server
             if(mr.MedicalcardRegistration is MEDICALCARD_REGISTRATION)
             {
                 hospitalizationType = ((MEDICALCARD_REGISTRATION)mr.MedicalcardRegistration).HospitalizationType;
-                foreach (var item in ((MEDICALCARD_REGISTRATION)mr.MedicalcardRegistration).ChildRegistration)
+                foreach (CHILD_REGISTRATION item in ((MEDICALCARD_REGISTRATION)mr.MedicalcardRegistration).ChildRegistration)
                 {
                     // Same low-weight rule as for VNOV_D: every child of this card with term under
                     // 38 and weight in (200, 2500) adds its weight to VNOV_M, joined with ";".
@@ -395,7 +395,7 @@ namespace AKUZ.Server
                 {
                     sls.WEI.Value = ((OUTCOME_OF_INSPECTION)mr).MovementResultLekPrepLink.Weight.Value;
                 }
-                foreach (var lekPrep in ((OUTCOME_OF_INSPECTION)mr).MovementResultLekPrepLink.LekPreps)
+                foreach (LEK_PREP lekPrep in ((OUTCOME_OF_INSPECTION)mr).MovementResultLekPrepLink.LekPreps)
                 {
                     var lek = (SCHET_LEK_PR_SL)sls.LekPrSls.AddNewChild();
                     lek.DATA_INJ.Value = lekPrep.DateInj.Value;
@@ -620,7 +620,7 @@ namespace AKUZ.Server
             {
                 schetOnkUsl.PPTR.Value = 1;
             }
-            foreach (var lp in os.LekPrs)
+            foreach (LEK_PR lp in os.LekPrs)
             {
                 var schetlp = (SCHET_LEK_PR)schetOnkUsl.SchetLekPrs.AddNewChild();
                 // The N020 drug identifier takes precedence over the V011 registration number for
@@ -641,7 +641,7 @@ namespace AKUZ.Server
                 // Injection dates are joined as yyyy-MM-dd, each followed by ";", e.g.
                 // "2023-01-05;2023-01-12;". With no dates the result is an empty string.
                 StringBuilder sb = new StringBuilder();
-                foreach (var di in lp.LekPrDateInjLinks)
+                foreach (LEK_PR_DATE_INJ_LINK di in lp.LekPrDateInjLinks)
                 {
                     var ldi = (LEK_PR_DATE_INJ_LINK)di;
                     sb.AppendFormat("{0:yyyy-MM-dd};", ldi.DATE_INJ.Value);
@@ -768,7 +768,7 @@ namespace AKUZ.Server
                 var so = hr as SURGICAL_OPERATION;
                 if (so != null)
                 {
-                    foreach (var item in so.SurgicalOperationExtensionLinks)
+                    foreach (SURGICAL_OPERATION_EXTENSION_LINK item in so.SurgicalOperationExtensionLinks)
                     {
                         var smd = (SCHET_MED_DEV)su.SchetMedDevs.AddNewChild();
                         // Each device entry takes the operation's posting date as its date.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using AKUZ.Entities;
-using AKUZ.Server.Entities;
 using EHR.Entities;
 using PriteTra.Common;
 using PriteTra.Common.Fields;

@@ -28,7 +28,7 @@ namespace AKUZ.Server
 
 		public override string Entity
 		{
-			get { return RootClasses.MOVEMENT_RESULT; }
+			get { return MOVEMENT_RESULT._Entity; }
 		}
 
 		public override Path EventPath
@@ -66,7 +66,7 @@ namespace AKUZ.Server
 				// StepAs narrows the event to EMERGENCY_EVENT, so the admission diagnosis is
 				// requested only for that subtype. FillSluch checks the same type before reading
 				// DS0.
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipAmbulanceEvent, new StepAs(RootClasses.EMERGENCY_EVENT), EMERGENCY_EVENT.silReceptionDiagnosis, DIAGNOSIS.siaMkb));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.silReceptionDiagnosis, DIAGNOSIS.siaMkb));
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.sicCouncils, COUNCIL.sipCouncilGoal, COUNCIL_GOAL.siaCode));
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.sicCouncils, COUNCIL.siaCouncilDate));
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, OUTCOME_OF_INSPECTION.siaMKBCode));
@@ -79,10 +79,10 @@ namespace AKUZ.Server
 				// The registration can be either a CHILD_REGISTRATION or a
 				// MEDICALCARD_REGISTRATION. Both branches are listed because FillZap and FillSluch
 				// read each subtype differently.
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sipSex, VCLib.Entities.ENUMS.siaCode));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.siaDataBurn));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sichMultipleBorn));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sipSex, VCLib.Entities.ENUMS.siaCode));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.siaDataBurn));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichMultipleBorn));
 
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.silOnkTreatmentCase, ONK_TREATMENT_CASE.sipN000Ds1T, N000_DS1_T.siaID_DS1_T));
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.silOnkTreatmentCase, ONK_TREATMENT_CASE.sipN002OnkStad, N002_OnkStad.siaID_St));
@@ -140,14 +140,14 @@ namespace AKUZ.Server
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.silMovementResultLekPrepLink, MOVEMENT_RESULT_LEK_PREP_LINK.sicLekPreps, LEK_PREP.silLekDose, LEK_DOSE.sipEhrRusS0JLHGTLBJ, EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaCodeEHR));
 				requiredAttributes.Add(new Path(OUTCOME_OF_INSPECTION.silMovementResultLekPrepLink, MOVEMENT_RESULT_LEK_PREP_LINK.sicLekPreps, LEK_PREP.silLekDose, LEK_DOSE.sipEhrRusS0JLHGTLBJ, EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR));
 
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.siaWeight));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.siaPregnantTerm));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.MEDICALCARD_REGISTRATION), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaWeight));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.MEDICALCARD_REGISTRATION), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaPregnantTerm));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.siaWeight));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.siaPregnantTerm));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaWeight));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaPregnantTerm));
 				// For a newborn, the hospitalization type is taken from the parent registration.
 				// Without this path, FillSluch has no EXTR source in the child branch.
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.CHILD_REGISTRATION), CHILD_REGISTRATION.sipMedicalcardRegistration, MEDICALCARD_REGISTRATION.sipHospitalizationType));
-				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(RootClasses.MEDICALCARD_REGISTRATION), MEDICALCARD_REGISTRATION.sipHospitalizationType));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sipMedicalcardRegistration, MEDICALCARD_REGISTRATION.sipHospitalizationType));
+				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sipHospitalizationType));
 
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipDivision, DIVISION.siaCode));
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode));
@@ -156,21 +156,21 @@ namespace AKUZ.Server
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipTreatmentResult));
 				requiredAttributes.Add(new Path(MOVEMENT_RESULT.sipTreatmentOutcome));
 
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_RECORD), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV028ReferralType));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_RECORD), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV029ResearchMethod));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_RECORD), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.siaDS_ONK));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_RECORD), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaLpuCode));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_RECORD), PRESCRIPTION_RECORD.siaRouteDate));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_TO_DIAGNOSTICS), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaEconomicCode));
-				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RootClasses.ROUTE_TO_DIAGNOSTICS), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV028ReferralType));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.sipV029ResearchMethod));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.siaDS_ONK));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaLpuCode));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), PRESCRIPTION_RECORD.siaRouteDate));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaEconomicCode));
+				requiredAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
 
 				// Paths in these sub-collections are relative to a single hospital record or
 				// waiver, not to the stay. The nested builders add their own paths with the same
 				// relative root.
 				PathsCollection hospitalRecordsCollection = requiredAttributes.GetCollection(new Path(MOVEMENT_RESULT.sicHospitalRecords));
 
-				hospitalRecordsCollection.Add(new Path(new StepAs(RootClasses.HOSPITAL_SERVICE), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.sichPayType));
-				hospitalRecordsCollection.Add(new Path(new StepAs(RootClasses.HOSPITAL_SERVICE), HOSPITAL_SERVICE.sichVidOplatiy));
+				hospitalRecordsCollection.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.sichPayType));
+				hospitalRecordsCollection.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sichVidOplatiy));
 
 				this._hosprecordBuilder.CollectRequiredAttributes(hospitalRecordsCollection);
 
@@ -464,11 +464,11 @@ namespace AKUZ.Server
 					bool allowAddRoute = true;
 					// A diagnostics referral that has a cancellation record among its
 					// relationships is skipped entirely.
-					if (route.Description.Name == RootClasses.ROUTE_TO_DIAGNOSTICS)
+					if (route.Description.Name == ROUTE_TO_DIAGNOSTICS._Entity)
 					{
 						foreach (MEDICAL_RECORD_RELATIONSHIP childRecord in route.Relationships)
 						{
-							if (childRecord.MedicalRecordLink.Description.Name == RootClasses.CANCEL_DIAGNOSTICS)
+							if (childRecord.MedicalRecordLink.Description.Name == CANCEL_DIAGNOSTICS._Entity)
 							{
 								allowAddRoute = false;
 							}
@@ -573,7 +573,7 @@ namespace AKUZ.Server
 			{
 				// Only one oncology block is built per case. It is assigned to the case after all
 				// its children are added.
-				SCHET_ONK_SL schetOnkSl = (SCHET_ONK_SL)schetSluch.Apartment.GetInstance(RootClasses.SCHET_ONK_SL, true);
+				SCHET_ONK_SL schetOnkSl = (SCHET_ONK_SL)schetSluch.Apartment.GetInstance(SCHET_ONK_SL._Entity, true);
 
 				// When both are present, the N018 reason takes precedence over the N000 value for
 				// DS1_T.
@@ -636,7 +636,7 @@ namespace AKUZ.Server
 				foreach (B_DIAG bd in movementResult.OnkTreatmentCase.BDiags)
 				{
 					B_DIAG bdiag = (B_DIAG)bd;
-					SCHET_B_DIAG sd = (SCHET_B_DIAG)schetSluch.Apartment.GetInstance(RootClasses.SCHET_B_DIAG, true);
+					SCHET_B_DIAG sd = (SCHET_B_DIAG)schetSluch.Apartment.GetInstance(SCHET_B_DIAG._Entity, true);
 
 					// DIAG_TIP 1 takes codes from the N007/N008 references; any other type takes
 					// them from N010/N011.
@@ -659,7 +659,7 @@ namespace AKUZ.Server
 				foreach (B_PROT bp in movementResult.OnkTreatmentCase.BProts)
 				{
 					B_PROT bprot = (B_PROT)bp;
-					SCHET_B_PROT sp = (SCHET_B_PROT)schetSluch.Apartment.GetInstance(RootClasses.SCHET_B_PROT, true);
+					SCHET_B_PROT sp = (SCHET_B_PROT)schetSluch.Apartment.GetInstance(SCHET_B_PROT._Entity, true);
 					sp.PROT.Value = bprot.N001OnkPrOt.ID_PrOt.Value;
 					sp.D_PROT.Value = bprot.D_PROT.Value;
 					schetOnkSl.SchetBProts.Add(sp);
@@ -686,7 +686,7 @@ namespace AKUZ.Server
 					{
 						if (hospitalService is ABORT_OPERATION || hospitalService is SURGICAL_OPERATION)
 						{
-							SchetBuilder.FillUsl(sluch, RootClasses.SCHET_USL_173, hospitalService, this._hosprecordBuilder);
+							SchetBuilder.FillUsl(sluch, SCHET_USL_173._Entity, hospitalService, this._hosprecordBuilder);
 						}
 					}
 				}
@@ -695,14 +695,14 @@ namespace AKUZ.Server
 			// Every declined service becomes a line, with no filtering.
 			foreach (SERVICE_WAIVERS_INFORMATION waversInfo in movementResult.ServiceWaiversInformations)
 			{
-				SchetBuilder.FillUsl(sluch, RootClasses.SCHET_USL_173, waversInfo, this._waivesUslBuilder);
+				SchetBuilder.FillUsl(sluch, SCHET_USL_173._Entity, waversInfo, this._waivesUslBuilder);
 			}
 
 			// Each council becomes a consultation entry. The date is optional, but the goal code
 			// is read unconditionally.
 			foreach (COUNCIL council in ((OUTCOME_OF_INSPECTION)bo).Councils)
 			{
-				SCHET_CONS schetCons = (SCHET_CONS)schetSluch.Apartment.GetInstance(RootClasses.SCHET_CONS, true);
+				SCHET_CONS schetCons = (SCHET_CONS)schetSluch.Apartment.GetInstance(SCHET_CONS._Entity, true);
 				schetCons.PR_CONS.Value = council.CouncilGoal.Code.Value;
 				if (!council.CouncilDate.IsNull)
 				{
@@ -795,7 +795,7 @@ namespace AKUZ.Server
 		/// </summary>
 		public override SCHET_SLUCH CreateNewSluch(SCHET_ZAP sz)
 		{
-			SCHET_SLUCH_173 schetSluch = (SCHET_SLUCH_173)sz.Apartment.GetInstance(RootClasses.SCHET_SLUCH_173, true);
+			SCHET_SLUCH_173 schetSluch = (SCHET_SLUCH_173)sz.Apartment.GetInstance(SCHET_SLUCH_173._Entity, true);
 			sz.SchetSluchs.Add(schetSluch);
 
 			return schetSluch;
@@ -847,7 +847,7 @@ namespace AKUZ.Server
 			{
 				get 
 				{ 
-					Path pRealDateOut = new Path(new StepAs(RootClasses.HOSPITAL_SERVICE), HOSPITAL_SERVICE.siaDateOut);
+					Path pRealDateOut = new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.siaDateOut);
 
 					// The service end date is the service's own DateOut when it is not null;
 					// otherwise it falls back to the posting date, which is also the start date.
@@ -862,7 +862,7 @@ namespace AKUZ.Server
 
 			public override ILexem CodeUslPath
 			{
-				get { return new Path(new StepAs(RootClasses.HOSPITAL_SERVICE), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode); }
+				get { return new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode); }
 			}
 
 			/// <summary>
@@ -873,10 +873,10 @@ namespace AKUZ.Server
 			{
 				base.CollectRequiredAttributes(pc);
 
-				pc.Add(new Path(new StepAs(RootClasses.HOSPITAL_SERVICE), HOSPITAL_SERVICE.siaQuantity));
+				pc.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.siaQuantity));
 				pc.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
-				pc.Add(new Path(new StepAs(RootClasses.SURGICAL_OPERATION), SURGICAL_OPERATION.sicSurgicalOperationExtensionLinks, SURGICAL_OPERATION_EXTENSION_LINK.siaSerialNumber));
-				pc.Add(new Path(new StepAs(RootClasses.SURGICAL_OPERATION), SURGICAL_OPERATION.sicSurgicalOperationExtensionLinks, SURGICAL_OPERATION_EXTENSION_LINK.sipEhrRus9pdrcq63tv, EHR.Entities.EHR_RUS_9PDRCQ63TV.siaIdEHR));
+				pc.Add(new Path(new StepAs(SURGICAL_OPERATION._Entity), SURGICAL_OPERATION.sicSurgicalOperationExtensionLinks, SURGICAL_OPERATION_EXTENSION_LINK.siaSerialNumber));
+				pc.Add(new Path(new StepAs(SURGICAL_OPERATION._Entity), SURGICAL_OPERATION.sicSurgicalOperationExtensionLinks, SURGICAL_OPERATION_EXTENSION_LINK.sipEhrRus9pdrcq63tv, EHR.Entities.EHR_RUS_9PDRCQ63TV.siaIdEHR));
 			}
 
 			public override void FillCustom(SCHET_USL su, SCHET_SLUCH sluch, BaseObject bo, StringBuilder errBuilder)

@@ -243,7 +243,7 @@ namespace AKUZ.Server
             if (!sluch44.CODE_MES1.IsNull)
                 sluch44.T_KSG.Value = sluch44.CODE_MES1.Value;
 
-            foreach (var ads in movResult.AccompanyingDiseasess)
+            foreach (ACCOMPANYING_DISEASES ads in movResult.AccompanyingDiseasess)
             {
                 if (!ads.MKBCode.IsEmpty)
                 {
@@ -533,7 +533,7 @@ namespace AKUZ.Server
                             // Only surgical operations and additional hospital services become
                             // billed services. Other hospital services, and services with no
                             // research, are skipped.
-                            SCHET_USL_44 nusl = (SCHET_USL_44)FillUsl(sluch, "AKUZ.SCHET_USL_44", hs, _hosprecordBuilder);
+                            SCHET_USL_44 nusl = (SCHET_USL_44)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_44", hs, _hosprecordBuilder);
                             if (hs is SURGICAL_OPERATION)
                             {
                                 operationCount++;
@@ -592,7 +592,7 @@ namespace AKUZ.Server
                     }
 
                     if (it_sl_sg > 0)
-                        FillKslp(sluch, "48", 1 + it_sl_sg);
+                        SchetBuilder.FillKslp(sluch, "48", 1 + it_sl_sg);
                 }
             }
 
@@ -603,7 +603,7 @@ namespace AKUZ.Server
             foreach (BaseObject bo_2 in movResult.MovementResultKslpLinks)
             {
                 MOVEMENT_RESULT_KSLP_LINK mrkl = (MOVEMENT_RESULT_KSLP_LINK)bo_2;
-                FillKslp(sluch, mrkl.Code.Value, mrkl.Ratio.Value);
+                SchetBuilder.FillKslp(sluch, mrkl.Code.Value, mrkl.Ratio.Value);
                 ratio += mrkl.Ratio.Value - 1;
             }
             ratio += 1;

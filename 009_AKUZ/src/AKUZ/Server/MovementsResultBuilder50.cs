@@ -193,7 +193,7 @@ namespace AKUZ.Server
             if (movres.MedicalcardRegistration is MEDICALCARD_REGISTRATION)
             {
                 hostype = ((MEDICALCARD_REGISTRATION)movres.MedicalcardRegistration).HospitalizationType;
-                foreach (var child in ((MEDICALCARD_REGISTRATION)movres.MedicalcardRegistration).ChildRegistration)
+                foreach (CHILD_REGISTRATION child in ((MEDICALCARD_REGISTRATION)movres.MedicalcardRegistration).ChildRegistration)
                 {
                     if ((!child.Weight.IsNull && (!child.PregnantTerm.IsNull) && (child.PregnantTerm.Value < 38) &&
                         (child.Weight.Value < 2500) &&
@@ -212,7 +212,7 @@ namespace AKUZ.Server
                 // registration.
                 hostype = ((CHILD_REGISTRATION)movres.MedicalcardRegistration).MedicalcardRegistration.HospitalizationType;
             }
-            var curHolder = (EnumHolder)CurrentEnumHolder;
+            var curHolder = (EnumHolder)SchetBuilder.CurrentEnumHolder;
             // Hospitalization type code 1 is reported as EXTR 1. Any other value, including a
             // missing one, becomes 2.
             if (hostype.EqualsTo(curHolder["HospitalizationType", 1]))
@@ -274,7 +274,7 @@ namespace AKUZ.Server
             {
                 if (hosptalRec is DAY_IN_REANIMATION)
                 {
-                    FillUsl(sluch, "AKUZ.SCHET_USL_50", hosptalRec, this._dayInReanimationBuilder);
+                    SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_50", hosptalRec, this._dayInReanimationBuilder);
                 }
                 else if (hosptalRec is HOSPITAL_SERVICE)
                 {
@@ -284,7 +284,7 @@ namespace AKUZ.Server
                     if ((hoser.Research == null) || ((hoser.Research.PayType.Value & (int)ePayTypeDisposit.PAY_TYPE_CHARGEABLE_PAID_SERVICE) == 0))
                         continue;
                     if ((opers != null) || (hoser is ABORT_OPERATION) || (hoser.VidOplatiy.Value == 2))
-                        FillUsl(sluch, "AKUZ.SCHET_USL_50", hosptalRec, this._hosprecordBuilder);
+                        SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_50", hosptalRec, this._hosprecordBuilder);
                 }
             }
             // Links the case back to its medical record and source row so that errors and the bill

@@ -326,7 +326,7 @@ namespace AKUZ.Server
 				}
 			}
 			ENUMS hType = rmedcardRegistration.HospitalizationType;
-			BaseEnumHolder eh = CurrentEnumHolder;
+			BaseEnumHolder eh = SchetBuilder.CurrentEnumHolder;
 			// Planned hospitalization maps to 1/3, urgent to 2/1, and any other type to 1/2, given
 			// as EXTR/FOR_POM.
 			if (hType.EqualsTo(eh["HospitalizationType", "Planned"]))

@@ -345,7 +345,7 @@ namespace AKUZ.Server
             MOVEMENT_RESULT lastHospitalOut = null;
             foreach (MOVEMENT_RESULT mv in movement.MovementResults)
             {
-                SCHET_USL_66 su = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", mv, _movementsBuilder);
+                SCHET_USL_66 su = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", mv, _movementsBuilder);
                 su.IDSERV.Value = su.SchetUslID.Value.ToString();
                 // Results with IDRMP 104, 109 or 204 still produce a service and widen the date
                 // range. They can never become the discharge result that fills the header.
@@ -819,13 +819,13 @@ namespace AKUZ.Server
                         }
                         else
                         {
-                            hrUsl = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _hosprecordBuilder);
+                            hrUsl = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _hosprecordBuilder);
                             hospitalUslDict.Add(key, hrUsl);
                         }
                     }
                     else if (hr is ADD_HOSPITAL_SERVICE)
                     {
-                        hrUsl = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _hosprecordBuilder);
+                        hrUsl = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _hosprecordBuilder);
                         // MGI is copied only when the schema has the xMGI attribute (see
                         // constructor) and the stored value is an int. Otherwise the field stays
                         // empty.
@@ -840,7 +840,7 @@ namespace AKUZ.Server
                     }
                     else if (hr is DAY_IN_REANIMATION)
                     {
-                        hrUsl = (SCHET_USL_66)FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _dayInReanimationBuilder);
+                        hrUsl = (SCHET_USL_66)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_66", hr, _dayInReanimationBuilder);
                         // A reanimation day has no diagnosis or code path of its own (see 1322).
                         // It takes DS, PODR and PROFIL from the service of its parent movement
                         // result, plus a fixed service code and section.

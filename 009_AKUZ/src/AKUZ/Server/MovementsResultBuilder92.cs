@@ -431,7 +431,7 @@ namespace AKUZ.Server
                 hType = ((CHILD_REGISTRATION)movementResult.MedicalcardRegistration).MedicalcardRegistration.HospitalizationType;
             }
             ENUMS flagHp;
-            flagHp = CurrentEnumHolder["HospitalizationType", 1];
+            flagHp = SchetBuilder.CurrentEnumHolder["HospitalizationType", 1];
             // EXTR is 1 when the admission type matches enum value 1 and 2 otherwise, so an
             // unmatched type is always billed as 2.
             if (hType.EqualsTo(flagHp))
@@ -452,7 +452,7 @@ namespace AKUZ.Server
             // excess over 1: ratios 1.2 and 1.3 give 1 + 0.2 + 0.3 = 1.5.
             foreach (MOVEMENT_RESULT_KSLP_LINK link in movementResult.MovementResultKslpLinks)
             {
-                FillKslp(sluch, link.Code.Value, link.Ratio.Value);
+                SchetBuilder.FillKslp(sluch, link.Code.Value, link.Ratio.Value);
                 ksgRatio += link.Ratio.Value - 1;
             }
             // The base 1 is added after the loop, so no links leaves the total at 1 and the KSG
@@ -478,13 +478,13 @@ namespace AKUZ.Server
 
             // Division type 2 is the round-the-clock ward; types 8, 9 and 10 are day wards. Any
             // other type leaves USL_OK, VIDPOM and IDSP unset and adds an error.
-            if (depType.EqualsTo(CurrentEnumHolder["DivisionType", 2])) //круглосуточный стационар
+            if (depType.EqualsTo(SchetBuilder.CurrentEnumHolder["DivisionType", 2])) //круглосуточный стационар
             { 
                 schetSluch.USL_OK.Value = 1;
                 schetSluch.VIDPOM.Value = 31;
                 schetSluch.IDSP.Value = 32;
             }            
-            else if (depType.EqualsTo(CurrentEnumHolder["DivisionType", 8]) || depType.EqualsTo(CurrentEnumHolder["DivisionType", 9]) || depType.EqualsTo(CurrentEnumHolder["DivisionType", 10])) //Дневной стационар
+            else if (depType.EqualsTo(SchetBuilder.CurrentEnumHolder["DivisionType", 8]) || depType.EqualsTo(SchetBuilder.CurrentEnumHolder["DivisionType", 9]) || depType.EqualsTo(SchetBuilder.CurrentEnumHolder["DivisionType", 10])) //Дневной стационар
             { 
                 schetSluch.USL_OK.Value = 2;
                 schetSluch.VIDPOM.Value = 13;
@@ -761,7 +761,7 @@ namespace AKUZ.Server
                     if ((hs is SURGICAL_OPERATION) || (hs.VidOplatiy.Value == 2) || BaseObject.Equals(hs.Research, movementResult.Research))
                     {
 
-                        FillUsl(sluch, "AKUZ.SCHET_USL_92", rcd, _hosprecordBuilder);
+                        SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_92", rcd, _hosprecordBuilder);
 
                         //Сопутствующие услуги
                         foreach (BaseObject bUsl in hs.AccompanyingServices)
@@ -769,7 +769,7 @@ namespace AKUZ.Server
                             ACCOMPANYING_SERVICE accService = (ACCOMPANYING_SERVICE)bUsl;
                             // Each accompanying service is billed as a copy of the parent record
                             // with only the service code replaced.
-                            SCHET_USL_92 accschetserv = (SCHET_USL_92)FillUsl(sluch, "AKUZ.SCHET_USL_92", rcd, _hosprecordBuilder);
+                            SCHET_USL_92 accschetserv = (SCHET_USL_92)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_92", rcd, _hosprecordBuilder);
                             accschetserv.CODE_USL.Value = accService.MedicalService.Code.Value;                          
                         }
                     }

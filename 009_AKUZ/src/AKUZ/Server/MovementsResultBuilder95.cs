@@ -566,7 +566,7 @@ namespace AKUZ.Server
 
             // Accompanying diagnoses with TypeDisease 0 go to DS2 and those with 1 go to DS3, each
             // joined with ";". Entries with an empty code or any other type are skipped.
-            foreach (var accompanDisease in movResult.AccompanyingDiseasess)
+            foreach (ACCOMPANYING_DISEASES accompanDisease in movResult.AccompanyingDiseasess)
             {
                 if (!accompanDisease.MKBCode.IsEmpty)
                 {
@@ -606,7 +606,7 @@ namespace AKUZ.Server
 
                 // For a mother's registration, the weight of every child that passes the same
                 // low-weight test as VNOV_D is collected into VNOV_M, separated by ";".
-                foreach (var ch in MEM.ChildRegistration)
+                foreach (CHILD_REGISTRATION ch in MEM.ChildRegistration)
                 {
                     if (!ch.Weight.IsNull && !ch.PregnantTerm.IsNull &&
                         ch.PregnantTerm.Value < 38 &&
@@ -779,7 +779,7 @@ namespace AKUZ.Server
                 {
                     schetSluch.WEI.Value = movResult.MovementResultLekPrepLink.Weight.Value;
                 }
-                foreach (var lekPrep in movResult.MovementResultLekPrepLink.LekPreps)
+                foreach (LEK_PREP lekPrep in movResult.MovementResultLekPrepLink.LekPreps)
                 {
                     var SLekPrSl = (SCHET_LEK_PR_SL)schetSluch.LekPrSls.AddNewChild();
                     SLekPrSl.DATA_INJ.Value = lekPrep.DateInj.Value;
@@ -1006,7 +1006,7 @@ namespace AKUZ.Server
                 schetOnkUsl.PPTR.Value = 1;
             }
 
-            foreach (var lekpr in os.LekPrs)
+            foreach (LEK_PR lekpr in os.LekPrs)
             {
                 var schLekPr = (SCHET_LEK_PR)schetOnkUsl.SchetLekPrs.AddNewChild();
                 if(lekpr.N020OnkLekp != null)
@@ -1103,7 +1103,7 @@ namespace AKUZ.Server
 
                     // Each extension link of an operation becomes one implanted-device row, dated
                     // by the operation's posting date.
-                    foreach (var SOE in surgoperation.SurgicalOperationExtensionLinks)
+                    foreach (SURGICAL_OPERATION_EXTENSION_LINK SOE in surgoperation.SurgicalOperationExtensionLinks)
                     {
                         var SMD = (SCHET_MED_DEV)su.SchetMedDevs.AddNewChild();
                         SMD.DATE_MED.Value = surgoperation.PostingDate.Value;

@@ -40,7 +40,7 @@ namespace AKUZ.Server
 
             // All deletions collect in one batch and run together in a single Run call.
             var pr = new VCLib.Common.Process("BLANK_PROCESS");
-            foreach (var task in p.MkfDiagnosis.RehabilitationTasks)
+            foreach (REHABILITATION_TASK task in p.MkfDiagnosis.RehabilitationTasks)
             {
                 // Technology links are queued before their task so no link is left pointing at a
                 // deleted task; element reason links below follow the same order.
@@ -55,7 +55,7 @@ namespace AKUZ.Server
             {
                 pr.Add(KernelDeleteProcess.Create(item));
             }
-            foreach (var element in p.MkfDiagnosis.MkfDiagnosisElements)
+            foreach (MKF_DIAGNOSIS_ELEMENT element in p.MkfDiagnosis.MkfDiagnosisElements)
             {
                 foreach (var link in element.MkfElementReasonDictionaryLinks) pr.Add(KernelDeleteProcess.Create(link));
                 pr.Add(KernelDeleteProcess.Create(element));

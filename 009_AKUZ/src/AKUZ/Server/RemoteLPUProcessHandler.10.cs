@@ -11,7 +11,7 @@ using VCLib.Common;
 using VCLib.Server;
 using VCLib.SDProcessing;
 
-using AKUZ.Process;
+using PELVETEC.Processes;
 using AKUZ.Entities;
 using EHR.Entities;
 

@@ -14,7 +14,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Processes.LowLevel;
 
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 
 
 namespace AKUZ.Server

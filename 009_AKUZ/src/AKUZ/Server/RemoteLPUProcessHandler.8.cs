@@ -12,7 +12,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Processes;
+using PELVETEC.Processes;
 using VCLib.Common;
 
 using System.IO.Compression;

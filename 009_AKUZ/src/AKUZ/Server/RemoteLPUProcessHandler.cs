@@ -11,8 +11,8 @@ using VCLib.Common;
 using VCLib.SDProcessing;
 using EHR.Entities;
 using EHR.Server;
-using RemoteUserHolder = AKUZ.Entities.RemoteUserHolder;
-using WorkerHolidayHolder=AKUZ.Common.WorkerHolidayHolder;
+using RemoteUserHolder = AKUZ.Server.RemoteUserHolder;
+using WorkerHolidayHolder=AKUZ.Server.WorkerHolidayHolder;
 
 namespace AKUZ.Server
 {
@@ -41,7 +41,7 @@ namespace AKUZ.Server
 			base.Initialize(info);
 
 		    _lpuSettingsHolder = info.Provider.GetComponentInfo(LpuSettingsHolder.Key);
-		    _remoteUserHolder = info.Provider.GetComponentInfo(AKUZ.Entities.RemoteUserHolder.Key);
+		    _remoteUserHolder = info.Provider.GetComponentInfo(AKUZ.Server.RemoteUserHolder.Key);
 		    _insuranceCompaniesHolder = info.Provider.GetComponentInfo(InsuranceCompaniesHolder.Key);
 		    _enumHolder = info.Provider.GetComponentInfo(BaseEnumHolder.Key);
 		    _remoteLpuProcessHolder = info.Provider.GetComponentInfo(RemoteLpuProcessHolder.Key);

@@ -471,11 +471,11 @@ namespace AKUZ.Server
 				// true. Both can apply in one save.
 				if (stateOfTooth.GeneralCondition.Value != (decimal)eGeneralCondition.enNorm)
 				{
-					CleanState(stateOfTooth, state: false);
+					CleanState(stateOfTooth, cleanAll: false);
 				}
 				if (stateOfTooth.TypeTooth.Value != (decimal)eTypeTooth.enPermanent && stateOfTooth.TypeTooth.Value != (decimal)eTypeTooth.enMilk)
 				{
-					CleanState(stateOfTooth, state: true);
+					CleanState(stateOfTooth, cleanAll: true);
 				}
 			}
 		}

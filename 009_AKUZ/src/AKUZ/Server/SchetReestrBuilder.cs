@@ -828,7 +828,7 @@ namespace AKUZ.Server
                                         EVENT_BASE.sipAmbulanceCard,
                                         AMBULANCE_CARD.sipPatient,
 										PATIENT.sichSpecialCase
-                                    }), new ChoiceOperand(64, PATIENT.Index, "SpecialCase"), true));
+                                    }), new ChoiceOperand(64, PATIENT._Entity, "SpecialCase"), true));
 							}
 						}
 
@@ -2141,7 +2141,7 @@ namespace AKUZ.Server
 				// DIRECTION.
 				pc.Add(builder.EventPath.Add(true,
 					EVENT_BASE.sipDirection,
-					new StepAs(DIRECTION.Index),
+					new StepAs(DIRECTION._Entity),
 					DIRECTION_BASE.sipDirectorLpu,
 					LPU_MAIN.siaLpuCode
 				));

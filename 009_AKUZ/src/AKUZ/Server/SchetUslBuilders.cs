@@ -173,7 +173,7 @@ namespace AKUZ.Server
         {
             base.CollectRequiredAttributes(pc);
             // Quantity is read in FillCustom, so it must be loaded as HOSPITAL_SERVICE.
-            pc.Add(new Path(new StepAs(HOSPITAL_SERVICE.ClassName), HOSPITAL_SERVICE.siaQuantity));
+            pc.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.siaQuantity));
         }
 
         public override void FillCustom(SCHET_USL su, SCHET_SLUCH sluch, BaseObject bo, StringBuilder errBuilder)

@@ -22,7 +22,7 @@ namespace AKUZ.Server
             _builder = new StomatDoctorVisitUslBuilder116(this);
         }
 
-        public override string Entity => DOCTOR_VISIT.szName;
+        public override string Entity => DOCTOR_VISIT._Entity;
 
         public override Path EventPath => new Path(VISIT.sipAmbulanceEvent);
 
@@ -49,10 +49,10 @@ namespace AKUZ.Server
                 pc.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, ACCOMPANYING_DISEASES.sichTypeDisease));
                 pc.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess, OUTCOME_OF_INSPECTION.siaMKBCode));
                 pc.Add(new Path(VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sipEhrRus5hi70r6mcm, EHR.Entities.EHR_RUS_5GHJ6NA301.siaCodeEHR));
-                pc.Add(new Path(VISIT.sipOutcomeRecord, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(DISPANSERISATION_INIT.szName), AMBULANCE_CARD_RECORD.siaPostingDate));
+                pc.Add(new Path(VISIT.sipOutcomeRecord, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(DISPANSERISATION_INIT._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
                 pc.Add(VISIT.sipRslt);
                 pc.Add(VISIT.sipIshod);
-                pc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE.szName), DOCTOR_INSPECTION_RE.sipDoctorInspection));
+                pc.Add(new Path(new StepAs(DOCTOR_INSPECTION_RE._Entity), DOCTOR_INSPECTION_RE.sipDoctorInspection));
                 pc.Add(new Path(DOCTOR_VISIT.sicDoctorVisitServices, AMBULANCE_SURGICAL_OPERATION.siaRatio));
                 pc.Add(new Path(DOCTOR_VISIT.sicDoctorVisitServices, AMBULANCE_SURGICAL_OPERATION.siaMkbCode));
                 pc.Add(new Path(DOCTOR_VISIT.sicDoctorVisitServices, AMBULANCE_SURGICAL_OPERATION.siaUet));

@@ -47,7 +47,7 @@ namespace AKUZ.Server
 			string mz = ((ds.Division != null) ? ds.Division : ds.Post.Division).CodeMz.Value;
 			while (mz.Length < 4) mz = "0" + mz;
 			sluch16.PODR.Value = lpu + mz;
-			if (Entity == Entities.X_RAY_DIAGNOSTICS.ENT)
+			if (Entity == Entities.X_RAY_DIAGNOSTICS._Entity)
 			{
 				X_RAY_DIAGNOSTICS _ds = (X_RAY_DIAGNOSTICS)ds;
 				// Each X-ray research yields its own service line carrying that research's
@@ -82,7 +82,7 @@ namespace AKUZ.Server
 				pcoll.Add(Entities.MEDICAL_RECORD.sipPost + Entities.RESOURCE.sipDivision + Entities.DIVISION.sipBranch + Entities.BRANCH.sipLpuMain + Entities.LPU_MAIN.siaCode);
 				// Research economic codes are requested only for the X-ray entity, matching the
 				// branch in FillSluch.
-				if (Entity == Entities.X_RAY_DIAGNOSTICS.ENT) pcoll.Add(Entities.X_RAY_DIAGNOSTICS.sicXRayResearchess + Entities.X_RAY_RESEARCHES.sipResearch + Entities.MEDICAL_SERVICE.siaEconomicCode);
+				if (Entity == Entities.X_RAY_DIAGNOSTICS._Entity) pcoll.Add(Entities.X_RAY_DIAGNOSTICS.sicXRayResearchess + Entities.X_RAY_RESEARCHES.sipResearch + Entities.MEDICAL_SERVICE.siaEconomicCode);
 				return pcoll;
 			}
 		}

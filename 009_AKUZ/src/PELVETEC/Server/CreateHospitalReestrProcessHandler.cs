@@ -5,12 +5,12 @@ using VCLib.Expressions;
 using VCLib.Server;
 using VCLib.Common;
 using System;
-using PELVETEC.Entities;
+using AKUZ.Entities;
 using PELVETEC.Common;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     using PriteTra.Common;
     using VCLib.Extensions.SqlReader;

@@ -29,7 +29,7 @@ namespace AKUZ.Server
                                 byte languageDriver,
                                 IList<BaseObject> elements,
                                 List<VCLib.DBF.DBFField> fields,
-                                Dictionary<string, Path> add_fields)
+                                Dictionary<string, Path> add_fields = null)
         {
             LanguageDriver = languageDriver;
             WriterFields = fields;

@@ -1,4 +1,4 @@
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     /// <summary>
     /// Error texts used as the last CSV column of error lines.

@@ -28,37 +28,38 @@ using VCLib.Tools;
 using Win32;
 using Path = System.IO.Path;
 
-using PELVETEC.Common;
-using PELVETEC.Entities;
-using PELVETEC.Messaging;
-using PELVETEC.Server.Handlers;
-using PELVETEC.Server.Holders;
-using PELVETEC.Server.Holders.FRMR;
-using PELVETEC.Server.Holders.PmpIntegrations;
-using PELVETEC.Server.NET_Framework.Handlers;
-using PELVETEC.Server.RIEMK;
-using PELVETEC.Server.Services;
-using PELVETEC.Server.Services.Asulon;
-using PELVETEC.Server.Services.CovidRegistry;
-using PELVETEC.Server.Services.Datamart.ShowCase;
-using PELVETEC.Server.Services.Dispansary;
-using PELVETEC.Server.Services.Zalnovex;
-using PELVETEC.Server.Services.Emergency;
-using PELVETEC.Server.Services.EMDR;
-using PELVETEC.Server.Services.ESTS;
-using PELVETEC.Server.Services.FederalService;
-using PELVETEC.Server.Services.HostService;
-using PELVETEC.Server.Services.MilkRecipe;
-using PELVETEC.Server.Services.MonitoringProgramService.MessageHandlers;
-using PELVETEC.Server.Services.PrescriptionService;
-using PELVETEC.Server.Services.Robot;
-using PELVETEC.Server.Services.DalleniaPrescription;
-using PELVETEC.Server.Services.TransferCallService;
-using PELVETEC.Server.Services.Vimis;
+using AKUZ.Common;
+using PELVETEC.Server;
+using AKUZ.Entities;
+using AKUZ.Messaging;
+using AKUZ.Server.Handlers;
+using AKUZ.Server.Holders;
+using AKUZ.Server.Holders.FRMR;
+using AKUZ.Server.Holders.PmpIntegrations;
+using AKUZ.Server.NET_Framework.Handlers;
+using AKUZ.Server.RIEMK;
+using AKUZ.Server.Services;
+using AKUZ.Server.Services.Asulon;
+using AKUZ.Server.Services.CovidRegistry;
+using AKUZ.Server.Services.Datamart.ShowCase;
+using AKUZ.Server.Services.Dispansary;
+using AKUZ.Server.Services.Zalnovex;
+using AKUZ.Server.Services.Emergency;
+using AKUZ.Server.Services.EMDR;
+using AKUZ.Server.Services.ESTS;
+using AKUZ.Server.Services.FederalService;
+using AKUZ.Server.Services.HostService;
+using AKUZ.Server.Services.MilkRecipe;
+using AKUZ.Server.Services.MonitoringProgramService.MessageHandlers;
+using AKUZ.Server.Services.PrescriptionService;
+using AKUZ.Server.Services.Robot;
+using AKUZ.Server.Services.DalleniaPrescription;
+using AKUZ.Server.Services.TransferCallService;
+using AKUZ.Server.Services.Vimis;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
-    internal class SchemaServerStarter : PELVETECSchemaStarter
+    internal class SchemaServerStarter : AKUZSchemaStarter
     {
         public SchemaServerStarter(Starter starter)
             : base(starter)
@@ -73,9 +74,9 @@ namespace PELVETEC.Server
         public override void Start()
         {
             starter.AddComponent(MassScreeningDataHolder.Key, typeof(MassScreeningDataHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.FRMR.FrmrHolder.Key, typeof(PELVETEC.Server.Holders.FRMR.FrmrHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.FrmoHolder.Key, typeof(PELVETEC.Server.Holders.FrmoHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.GarFiasUpdateHolder.Key, typeof(PELVETEC.Server.Holders.GarFiasUpdateHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.FRMR.FrmrHolder.Key, typeof(AKUZ.Server.Holders.FRMR.FrmrHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.FrmoHolder.Key, typeof(AKUZ.Server.Holders.FrmoHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.GarFiasUpdateHolder.Key, typeof(AKUZ.Server.Holders.GarFiasUpdateHolder), StartupType.Stopped);
             starter.AddComponent(FrAvroSerializationHolder.Key, typeof(FrAvroSerializationHolder), StartupType.Stopped);
             starter.AddComponent(FrDatamartSendHolder.Key, typeof(FrDatamartSendHolder), StartupType.Stopped);
             starter.AddComponent(PELVETEC.Server.Holders.MonitoringProgramHolder.Key, typeof(PELVETEC.Server.Holders.MonitoringProgramHolder));
@@ -90,7 +91,7 @@ namespace PELVETEC.Server
             // Loads the "PELVETEC.Server" configuration section before the components that depend
             // on it are registered; the returned value is not kept.
             ConfigurationManager.GetSection(@"PELVETEC.Server");
-            starter.OverrideComponent(BasePerformanceCounterHolder.Key, typeof(PELVETEC.Server.Holders.PerformanceCounterHolder));
+            starter.OverrideComponent(BasePerformanceCounterHolder.Key, typeof(AKUZ.Server.Holders.PerformanceCounterHolder));
             starter.OverrideComponent(PriteTra.Server.Holders.UsersHolder.Key, typeof(UsersHolder));
             starter.OverrideComponent(BaseEnumHolder.Key, typeof(EnumHolder));
             starter.OverrideComponent(PriteTra.Common.Holders.ParametersHolder.Key, typeof(ParametersHolder));
@@ -101,11 +102,11 @@ namespace PELVETEC.Server
             // local hospital runs it, and only there is the ambulance interaction handler added.
             if (Configuration.LocalHospital())
             {
-                starter.AddComponent(StateDiagramHolder.Key, typeof(StateDiagramHolder), StartupType.Worked);
+                starter.AddComponent(StateDiagramHolder.Key, typeof(StateDiagramHolder), StartupType.Start);
                 starter.AddComponent(new ComponentKey(Name, "AmbulanceInteractionHandler"), typeof(AmbulanceInteractionHandler));
             }
             else
-                starter.AddComponent(StateDiagramHolder.Key, typeof(StateDiagramHolder), StartupType.NotStarted);
+                starter.AddComponent(StateDiagramHolder.Key, typeof(StateDiagramHolder), StartupType.Stopped);
             starter.AddComponent(IndicatorPanelHolder.Key, typeof(IndicatorPanelHolder), StartupType.Stopped);
 
             starter.AddComponent(new ComponentKey(Name, "DeleteNotifyHandler"), typeof(DeleteNotifyHandler));
@@ -138,7 +139,7 @@ namespace PELVETEC.Server
             starter.AddComponent(new ComponentKey(Name, "LaboratoryProcessHandler"), typeof(LaboratoryProcessHandler));
             starter.AddComponent(new ComponentKey(Name, "CollectCSUpdatesHandler"), typeof(CollectCSUpdatesHandler));
             starter.AddComponent(new ComponentKey(Name, "RemoteLPUProcessHandler"), typeof(RemoteLPUProcessHandler));
-            starter.AddComponent(ExhangeMedicalInfoProcessHolder.Key, typeof(ExhangeMedicalInfoProcessHolder), StartupType.Worked);
+            starter.AddComponent(ExhangeMedicalInfoProcessHolder.Key, typeof(ExhangeMedicalInfoProcessHolder), StartupType.Start);
 
             starter.AddComponent(new ComponentKey(Name, "GetRegistryHandler"), typeof(GetRegistryHandler));
             starter.AddComponent(new ComponentKey(Name, "ServicesProcessHandler"), typeof(ServicesProcessHandler));
@@ -198,7 +199,7 @@ namespace PELVETEC.Server
             // picks whether it starts running or stopped, and it must be exactly the lowercase
             // string "true".
             if (ConfigurationManager.AppSettings["GarneNorIntegrationEnable"] == "true")
-                starter.AddComponent(GarneNorIntegrationHolder.Key, typeof(GarneNorIntegrationHolder), StartupType.Worked);
+                starter.AddComponent(GarneNorIntegrationHolder.Key, typeof(GarneNorIntegrationHolder), StartupType.Start);
             else
                 starter.AddComponent(GarneNorIntegrationHolder.Key, typeof(GarneNorIntegrationHolder), StartupType.Stopped);
             starter.AddComponent(new ComponentKey(Name, "ImportEVVEVIKRegistersHandler"), typeof(ImportEVVEVIKRegistersHandler));
@@ -226,7 +227,7 @@ namespace PELVETEC.Server
             starter.AddComponent(ImportPatientPolisysProcessHolder.Key, typeof(ImportPatientPolisysProcessHolder), StartupType.Stopped);
             starter.AddComponent(new ComponentKey(Name, "ErsFssHandler"), typeof(ErsFssHandler));
             starter.AddComponent(EMDRIntegrationProcessHolder.Key, typeof(EMDRIntegrationProcessHolder));
-            starter.AddComponent(PELVETEC.Server.Holders.EmdrMessageTranslateErrorHolder.Key, typeof(PELVETEC.Server.Holders.EmdrMessageTranslateErrorHolder));
+            starter.AddComponent(AKUZ.Server.Holders.EmdrMessageTranslateErrorHolder.Key, typeof(AKUZ.Server.Holders.EmdrMessageTranslateErrorHolder));
             starter.AddComponent(EMDRBirthCertificateHolder.Key, typeof(EMDRBirthCertificateHolder), StartupType.Stopped);
             starter.AddComponent(EMDRSendDocomentsHolder.Key, typeof(EMDRSendDocomentsHolder), StartupType.Stopped);
             starter.AddComponent(EMDRResendingHolder.Key, typeof(EMDRResendingHolder), StartupType.Stopped);
@@ -236,7 +237,7 @@ namespace PELVETEC.Server
             starter.AddComponent(new ComponentKey(Name, "CreateAmbulanceCardHandler"), typeof(CreateAmbulanceCardHandler));
             starter.AddComponent(new ComponentKey(Name, "FillExaminationBaseProcessHandler"), typeof(FillExaminationBaseProcessHandler));
             starter.AddComponent(CashMachineIntegrationHolder.Key, typeof(CashMachineIntegrationHolder));
-            starter.AddComponent(PELVETEC.Entities.LpuSettingsHolder.Key, typeof(LpuSettingsHolder));
+            starter.AddComponent(AKUZ.Entities.LpuSettingsHolder.Key, typeof(LpuSettingsHolder));
             starter.AddComponent(IcmMedicalServiceHolder.Key, typeof(IcmMedicalServiceHolder));
             starter.AddComponent(TehLabIntegrationHolder.Key, typeof(TehLabIntegrationHolder));
             starter.AddComponent(WebiomedIntegrationHolder.Key, typeof(WebiomedIntegrationHolder));
@@ -261,13 +262,13 @@ namespace PELVETEC.Server
             starter.AddComponent(DestinationIntegrationHolder.Key, typeof(DestinationIntegrationHolder), StartupType.Stopped);
             starter.AddComponent(SchetReestrHolder.Key, typeof(SchetReestrHolder));
             starter.AddComponent(STOR.Entities.StorageHolder.Key, typeof(PELVETECStorageHolder));
-            starter.AddComponent(STOR.Server.StorageProcessHolder.Key, typeof(PELVETECStorageProcessHolder));
+            starter.AddComponent(STOR.Server.StorageProcessHolder.Key, typeof(AKUZStorageProcessHolder));
             starter.AddComponent(DarsProcessHolder.Key, typeof(DarsProcessHolder), StartupType.Stopped);
             starter.AddComponent(DalleniaPrescriptionProcessHolder.Key, typeof(DalleniaPrescriptionProcessHolder), StartupType.Stopped);
             // The same setting also decides whether the MIR_KIR web service is published below, so
             // the holder and the service are switched on together.
             if (ConfigurationManager.AppSettings["MIRKIRIntegrationEnable"] == "true")
-                starter.AddComponent(MilkIntegrationHolder.Key, typeof(MilkIntegrationHolder), StartupType.Worked);
+                starter.AddComponent(MilkIntegrationHolder.Key, typeof(MilkIntegrationHolder), StartupType.Start);
             else
                 starter.AddComponent(MilkIntegrationHolder.Key, typeof(MilkIntegrationHolder), StartupType.Stopped);
 
@@ -278,7 +279,7 @@ namespace PELVETEC.Server
             starter.AddComponent(IpraFoldersSettingHolder.Key, typeof(IpraFoldersSettingHolder), StartupType.Start);
             starter.AddComponent(IpraParseLpuRulesHolder.Key, typeof(IpraParseLpuRulesHolder));
             starter.AddComponent(MSEReferralIntegrationHolder.Key, typeof(MSEReferralIntegrationHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.ScheduleAutoGenHolder.Key, typeof(PELVETEC.Server.Holders.ScheduleAutoGenHolder));
+            starter.AddComponent(AKUZ.Server.Holders.ScheduleAutoGenHolder.Key, typeof(AKUZ.Server.Holders.ScheduleAutoGenHolder));
             starter.AddComponent(ws.telritec.fer3.dispensary.DispensaryServiceManager.Key, typeof(ws.telritec.fer3.dispensary.DispensaryServiceManager));
             starter.AddComponent(ws.telritec.fer3.pmo20.DispensaryService.DispensaryServiceHolder.Key, typeof(ws.telritec.fer3.pmo20.DispensaryService.DispensaryServiceHolder));
             starter.AddComponent(MDCHolder.Key, typeof(MDCHolder), StartupType.Stopped);
@@ -294,7 +295,7 @@ namespace PELVETEC.Server
             starter.AddComponent(CopyAnalysisTemplateHolder.Key, typeof(CopyAnalysisTemplateHolder));
             starter.AddComponent(EMDRDocumentTemplatesHolder.Key, typeof(EMDRDocumentTemplatesHolder));
             starter.AddComponent(PatientLogHolder.Key, typeof(PatientLogHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.FederalServicesHolder.Key, typeof(PELVETEC.Server.Holders.FederalServicesHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.FederalServicesHolder.Key, typeof(AKUZ.Server.Holders.FederalServicesHolder), StartupType.Stopped);
             starter.AddComponent(HostHolder.Key, typeof(HostHolder));
             starter.AddComponent(RmisRemoteDirectionalIntegrationHolder.Key, typeof(RmisRemoteDirectionalIntegrationHolder), StartupType.Stopped);
             starter.AddComponent(RemoteDirectionFileSaveHolder.Key, typeof(RemoteDirectionFileSaveHolder));
@@ -305,7 +306,7 @@ namespace PELVETEC.Server
             starter.AddComponent(IAS6S2WebWorkspaceHolder.Key, typeof(IAS6S2WebWorkspaceHolder), StartupType.Stopped);
             starter.AddComponent(DeathCertificateHolder.Key, typeof(DeathCertificateHolder), StartupType.Stopped);
             starter.AddComponent(EnrichmentServiceHolder.Key, typeof(EnrichmentServiceHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.HospitalServicesProcessHolder.Key, typeof(PELVETEC.Server.Holders.HospitalServicesProcessHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.HospitalServicesProcessHolder.Key, typeof(AKUZ.Server.Holders.HospitalServicesProcessHolder), StartupType.Stopped);
             starter.AddComponent(DispansaryObservationExchangeHolder.Key, typeof(DispansaryObservationExchangeHolder), StartupType.Stopped);
             starter.AddComponent(TNMSValuesHolder.Key, typeof(TNMSValuesHolder));
             starter.AddComponent(AppointmentsHolder.Key, typeof(AppointmentsHolder));
@@ -313,18 +314,18 @@ namespace PELVETEC.Server
             // Unlike the other integration switches, the holder is not registered at all unless
             // enabled. Code that looks up this key must allow for it being absent.
             if (ConfigurationManager.AppSettings["OncorIntegrationEnable"] == "true")
-                starter.AddComponent(OncorIntegrationHolder.Key, typeof(OncorIntegrationHolder), StartupType.Worked);
+                starter.AddComponent(OncorIntegrationHolder.Key, typeof(OncorIntegrationHolder), StartupType.Start);
             starter.AddComponent(PatientIdentityServiceHolder.Key, typeof(PatientIdentityServiceHolder), StartupType.Stopped);
             starter.AddComponent(PatientAttachmentServiceHolder.Key, typeof(PatientAttachmentServiceHolder), StartupType.Stopped);
             starter.AddComponent(SendToIemkHolder.Key, typeof(SendToIemkHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.CamiRTIntegrationHolder.Key, typeof(PELVETEC.Server.Holders.CamiRTIntegrationHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.CamiRTIntegrationHolder.Key, typeof(AKUZ.Server.Holders.CamiRTIntegrationHolder), StartupType.Stopped);
             starter.AddComponent(VimisClinrecHolder.Key, typeof(VimisClinrecHolder));
-            starter.AddComponent(PELVETEC.Server.Holders.VimisRegisterHolder.Key, typeof(PELVETEC.Server.Holders.VimisRegisterHolder));
-            starter.AddComponent(PELVETEC.Server.Holders.OrphanedChildrenHolder.Key, typeof(PELVETEC.Server.Holders.OrphanedChildrenHolder), StartupType.Stopped);
-            starter.AddComponent(RecipeNumberRangeProcessHolder.Key, typeof(RecipeNumberRangeProcessHolder), StartupType.Worked);
+            starter.AddComponent(AKUZ.Server.Holders.VimisRegisterHolder.Key, typeof(AKUZ.Server.Holders.VimisRegisterHolder));
+            starter.AddComponent(AKUZ.Server.Holders.OrphanedChildrenHolder.Key, typeof(AKUZ.Server.Holders.OrphanedChildrenHolder), StartupType.Stopped);
+            starter.AddComponent(RecipeNumberRangeProcessHolder.Key, typeof(RecipeNumberRangeProcessHolder), StartupType.Start);
             starter.AddComponent(MLineHolder.Key, typeof(MLineHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.QueryPublisherHolder.Key, typeof(PELVETEC.Server.Holders.QueryPublisherHolder), StartupType.Stopped);
-            starter.AddComponent(PELVETEC.Server.Holders.QueryConsumerHolder.Key, typeof(PELVETEC.Server.Holders.QueryConsumerHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.QueryPublisherHolder.Key, typeof(AKUZ.Server.Holders.QueryPublisherHolder), StartupType.Stopped);
+            starter.AddComponent(AKUZ.Server.Holders.QueryConsumerHolder.Key, typeof(AKUZ.Server.Holders.QueryConsumerHolder), StartupType.Stopped);
             starter.AddComponent(PatientPrescriptionProcessHolder.Key, typeof(PatientPrescriptionProcessHolder), StartupType.Stopped);
 
             WebServiceHolder.CurrentHolder.AddService(@"PELVETEC.Server.Services.Zalnovex.UPPService", @"Сервис УПП (Екб)", typeof(UPPService));
@@ -378,7 +379,7 @@ namespace PELVETEC.Server
 
             // Makes ESIA-authenticated calls use their own server call context type, looked up by
             // the name "ESIA".
-            ServerCallContext.AddContextType(@"ESIA", typeof(PELVETEC.Server.EsiaAuthentication.EsiaServerCallContext));
+            ServerCallContext.AddContextType(@"ESIA", typeof(AKUZ.Server.EsiaAuthentication.EsiaServerCallContext));
         }
 
         /// <summary>
@@ -462,7 +463,7 @@ namespace PELVETEC.Server
                 // Descriptions derived from CARD_NOTE are the roots the deletion starts from, not
                 // sections of it. Stopping here keeps the walk from climbing back into the
                 // card-note hierarchy and from listing the card note itself as a section.
-                if (objDesc.BaseDescription?.Name == "PELVETEC.CARD_NOTE")
+                if (objDesc.BaseDescription?.Name == "AKUZ.CARD_NOTE")
                     return;
                 foreach (var childDesc in ObjectDescriptionHelper.CurrentSet.DerivedDescriptions[objDesc])
                 {
@@ -475,7 +476,7 @@ namespace PELVETEC.Server
                         // A parent attribute that points back to the card note links a section to
                         // its owner. Following it would mark the owner as something to delete
                         // along with the section.
-                        if (parentAttrDesc.RelatedObjectDescription?.Name == "PELVETEC.CARD_NOTE")
+                        if (parentAttrDesc.RelatedObjectDescription?.Name == "AKUZ.CARD_NOTE")
                             continue;
                     }
                     if (attrDesc.IsChild || attrDesc.IsLink)
@@ -498,7 +499,7 @@ namespace PELVETEC.Server
                 }
             }
 
-            IObjectDescription cardNoteDescription = PriteTra.Common.BaseObject.GetObjectDescription("PELVETEC.CARD_NOTE");
+            IObjectDescription cardNoteDescription = PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.CARD_NOTE");
             Apartment apartment = new Apartment();
             // Each concrete card-note kind declares its own link to a CDA document description.
             // This loop finds that description and walks the section paths it exposes.
@@ -524,10 +525,10 @@ namespace PELVETEC.Server
                 }
                 // A throwaway instance is created only to read CdaSectionsPaths. All instances
                 // share one Apartment and are never saved.
-                PELVETEC.Entities.CDA_DOCUMENT cdaDocument = cdaDocumentDescription.GetObject(apartment) as PELVETEC.Entities.CDA_DOCUMENT;
+                AKUZ.Entities.CDA_DOCUMENT cdaDocument = cdaDocumentDescription.GetObject(apartment) as AKUZ.Entities.CDA_DOCUMENT;
                 // The base CDA_DOCUMENT is skipped, so only card notes linked to a derived
                 // document type contribute sections.
-                if (!cdaDocument.Description.Name.Equals("PELVETEC.CDA_DOCUMENT"))
+                if (!cdaDocument.Description.Name.Equals("AKUZ.CDA_DOCUMENT"))
                 {
                     foreach (PriteTra.Expression.Path path in cdaDocument.CdaSectionsPaths)
                     {
@@ -540,16 +541,16 @@ namespace PELVETEC.Server
             }
             // These two descriptions are walked in addition to the per-document section paths, so
             // their dependent entities are also deleted with a record.
-            FindReferencedEntities(PriteTra.Common.BaseObject.GetObjectDescription("PELVETEC.CDA_DOCUMENTED_EVENT_INFO"));
-            FindReferencedEntities(PriteTra.Common.BaseObject.GetObjectDescription("PELVETEC.CDA_DIAGNOSIS"));
+            FindReferencedEntities(PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.CDA_DOCUMENTED_EVENT_INFO"));
+            FindReferencedEntities(PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.CDA_DIAGNOSIS"));
 
             // Assigned once, after the full set is built. DeleteNotifyHandler reads the finished
             // set from here on and does not see a partly filled one.
             DeleteNotifyHandler.SectionsForDetele = sectionsForDetele;
             // The start event is raised only when the local-hospital state diagram was registered
-            // with StartupType.Worked and is actually running. On other servers the holder is
+            // with StartupType.Start and is actually running. On other servers the holder is
             // registered as NotStarted.
-            if (Configuration.LocalHospital() && StateDiagramHolder.CurrentHolder.CI.State == PriteTra.ExecutionState.Worked)
+            if (Configuration.LocalHospital() && StateDiagramHolder.CurrentHolder.CI.State == PriteTra.ExecutionState.Running)
             {
                 var si = new SPEventInfo();
                 si.EventName = @"E13";

@@ -105,8 +105,8 @@ namespace PHARM.Client {
                     // Fetch the template together with all its attributes first; without the
                     // attribute path the loop below would see an unloaded or empty collection.
                     templ.FetchAttributes = new PriteTra.Expression.PathsCollection() {
-                        new PriteTra.Expression.StepAll(),
-                        new PriteTra.Expression.Path(PHARM.Entities.BARCODE_TEMPLATE.sicBarcodeTemplateAttributes,new PriteTra.Expression.StepAll())
+                        PriteTra.Expression.Step.All,
+                        new PriteTra.Expression.Path(PHARM.Entities.BARCODE_TEMPLATE.sicBarcodeTemplateAttributes,PriteTra.Expression.Step.All)
                     };
                     templ.Fetch();
                     // The entity reference is re-resolved in the copy's apartment, so the copy

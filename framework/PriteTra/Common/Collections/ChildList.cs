@@ -10,10 +10,10 @@ namespace PriteTra.Common.Collections
 {
 	/// <summary>
 	/// The children of an object (c attribute): the objects of the related entity whose parent link points to the
-	/// owner. Removed children that were stored are kept in RemovedItems until the owner is saved.
+	/// owner. Removed children that were stored are kept in DeletedItems until the owner is saved.
 	/// </summary>
 	[Serializable]
-	public class ChildList : ObjectField_, IEnumerable<BaseObject>
+	public class ChildList : ObjectField_, IList<BaseObject>
 	{
 		private readonly List<BaseObject> items = new List<BaseObject>();
 		private readonly List<BaseObject> removed = new List<BaseObject>();
@@ -46,7 +46,7 @@ namespace PriteTra.Common.Collections
 		/// <summary>
 		/// Stored children removed from the list; the save deletes them.
 		/// </summary>
-		public IList<BaseObject> RemovedItems
+		public IList<BaseObject> DeletedItems
 		{
 			get { return removed; }
 		}
@@ -228,14 +228,62 @@ namespace PriteTra.Common.Collections
 			return Name + "[" + items.Count + "]";
 		}
 
-		public IEnumerator<BaseObject> GetEnumerator()
+		/// <summary>
+		/// The children in order. `foreach (var child in list)` gets each as its own entity class (dynamic), so the
+		/// members of that class can be read without a cast; as IEnumerable&lt;BaseObject&gt; (LINQ, typed foreach)
+		/// the list gives BaseObjects.
+		/// </summary>
+		public IEnumerator<dynamic> GetEnumerator()
+		{
+			foreach (BaseObject item in items.ToArray())
+				yield return item;
+		}
+
+		#region IList<BaseObject> (callers that take the children as a list: DBF writers, reports)
+
+		BaseObject IList<BaseObject>.this[int index]
+		{
+			get { return items[index]; }
+			set
+			{
+				var old = items[index];
+				if (ReferenceEquals(old, value))
+					return;
+				Remove(old);
+				((IList<BaseObject>)this).Insert(index, value);
+			}
+		}
+
+		/// <summary>
+		/// Adds the child (Add: linked to the owner) at the position given.
+		/// </summary>
+		void IList<BaseObject>.Insert(int index, BaseObject child)
+		{
+			Add(child);
+			items.Remove(child);
+			items.Insert(Math.Min(index, items.Count), child);
+		}
+
+		bool ICollection<BaseObject>.IsReadOnly
+		{
+			get { return false; }
+		}
+
+		void ICollection<BaseObject>.CopyTo(BaseObject[] array, int arrayIndex)
+		{
+			items.CopyTo(array, arrayIndex);
+		}
+
+		#endregion
+
+		IEnumerator<BaseObject> IEnumerable<BaseObject>.GetEnumerator()
 		{
 			return items.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return GetEnumerator();
+			return items.GetEnumerator();
 		}
 	}
 }

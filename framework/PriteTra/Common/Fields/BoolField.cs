@@ -13,5 +13,13 @@ namespace PriteTra.Common.Fields
 			: base(owner, description)
 		{
 		}
+
+		/// <summary>
+		/// The flag's value; a field without a value (or no field) reads as false.
+		/// </summary>
+		public static explicit operator bool(BoolField field)
+		{
+			return field != null && !field.IsNull && field.Value;
+		}
 	}
 }

@@ -19,9 +19,32 @@ namespace PriteTra.Common.Holders
 		/// </summary>
 		protected Dictionary<string, object> innerHashtable = new Dictionary<string, object>();
 
+		private static ParametersHolder current;
+
 		public ParametersHolder()
 		{
 			Description = "Parameters";
+		}
+
+		/// <summary>
+		/// The running parameters holder of this process (the schema's class behind Key); null before it started.
+		/// </summary>
+		public static ParametersHolder CurrentHolder
+		{
+			get { return current; }
+		}
+
+		protected override void OnStart()
+		{
+			base.OnStart();
+			current = this;
+		}
+
+		protected override void OnStop()
+		{
+			if (current == this)
+				current = null;
+			base.OnStop();
 		}
 
 		/// <summary>

@@ -171,6 +171,8 @@ namespace PriteTra.Server.Processing
 				throw new ProcessException("No handler serves the process " + process.Name + ".");
 			foreach (var observer in watching)
 				observer.Notify(NotifyStage.Before, process, context.Output);
+			if (process.StopProcessing)
+				return;
 			foreach (var handler in served)
 				handler.Prepare(process, context.Output);
 			RunBuiltIn(process, context);

@@ -37,7 +37,7 @@ using VCLib.Tools;
 
 namespace AKUZ.Server.Services
 {
-    internal class MsgService : IMsgService
+    internal partial class MsgService : IMsgService
     {
         /// <summary>
         /// The switch is looked up by the name "InfomatAnswersLogging" in configuration, so

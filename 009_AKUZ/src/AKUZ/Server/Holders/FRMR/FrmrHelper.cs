@@ -157,7 +157,7 @@ namespace AKUZ.Server.Holders.FRMR
                 // addressId is written for every method except POST, so a create request never
                 // carries an address id. Any other method sends it, so the stored address must
                 // have one.
-                if (method != Method.POST)
+                if (method != Method.Post)
                     addressItemObj.SetString("addressId", address.addressId.Value);
                 addressItemObj.SetString("regDate", address.regDate.Value.ToString("yyyy-MM-ddTHH:mm:sszzz"));
                 addressItemObj.SetInt("addressTypeId", address.addressTypeId.Value);

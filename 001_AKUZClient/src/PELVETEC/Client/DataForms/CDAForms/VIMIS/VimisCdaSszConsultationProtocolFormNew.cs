@@ -13,7 +13,7 @@ using PriteTra.Processes.Querying;
 using PriteTra.Processes.UI;
 
 
-using PELVETEC.Client;
+using AKUZ.Client;
 using PELVETEC.Common.Cross.KLADR.Entities;
 using AKUZ.Entities;
 using EHR.Entities;
@@ -27,7 +27,7 @@ using PriteTra.UI.ProgressDialogManagement;
 using VCLib.Common;
 
 
-namespace PELVETEC.Client.DataForms.CDAForms.VIMIS
+namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 {
     /// <summary>
     /// Интерактивный протокол врачебной консультации - Невролог ССЗ
