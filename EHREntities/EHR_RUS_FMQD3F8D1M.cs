@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusFmqd3f8d1mID = "EhrRusFmqd3f8d1mID";
 		public const string aIdEHR = "IdEHR";
+		public const string aACTUAL = "ACTUAL";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,13 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+		/// <summary>
+		/// Признак актуальности
+		/// </summary>
+		public BoolField ACTUAL
+		{
+			get { return (BoolField)Fields[aACTUAL]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +87,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusFmqd3f8d1mID = new StepString(aEhrRusFmqd3f8d1mID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaACTUAL = new StepString(aACTUAL);
 		#endregion
 	}
 }

@@ -20,6 +20,9 @@ namespace EHR.Entities
 		public const string aEhrRusID = "EhrRusID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
+		public const string aICD_10 = "ICD_10";
+		public const string aDATE_BEGIN = "DATE_BEGIN";
+		public const string aGROUP = "GROUP";
 		#endregion
 
 		#region Object description
@@ -80,6 +83,29 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+		/// <summary>
+		/// Код МКБ-10 вида ВМП
+		/// </summary>
+		public StringField ICD_10
+		{
+			get { return (StringField)Fields[aICD_10]; }
+		}
+
+		/// <summary>
+		/// Дата начала действия
+		/// </summary>
+		public DateTimeField DATE_BEGIN
+		{
+			get { return (DateTimeField)Fields[aDATE_BEGIN]; }
+		}
+
+		/// <summary>
+		/// Номер группы ВМП
+		/// </summary>
+		public IntField GROUP
+		{
+			get { return (IntField)Fields[aGROUP]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -100,6 +126,9 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaICD_10 = new StepString(aICD_10);
+		public static readonly StepString siaDATE_BEGIN = new StepString(aDATE_BEGIN);
+		public static readonly StepString siaGROUP = new StepString(aGROUP);
 		#endregion
 	}
 }

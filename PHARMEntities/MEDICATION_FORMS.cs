@@ -71,9 +71,9 @@ namespace PHARM.Entities
 			get { return (StringField)Fields[aName]; }
 		}
 
-		public StringField Code
+		public IntField Code
 		{
-			get { return (StringField)Fields[aCode]; }
+			get { return (IntField)Fields[aCode]; }
 		}
 
 		public StringField NameLat

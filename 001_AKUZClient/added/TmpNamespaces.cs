@@ -86,8 +86,6 @@ namespace AKUZ.Client.DocumentGeneration { }
 namespace AKUZ.Client.Documents.Controlling { }
 namespace AKUZ.Client.EMK { }
 namespace AKUZ.Client.Election { }
-namespace AKUZ.Client.Entities { }
-namespace AKUZ.Client.Entities.CustomProducers { }
 namespace AKUZ.Client.EntityEditForms.Attorneys { }
 namespace AKUZ.Client.EntityEditForms.Documents { }
 namespace AKUZ.Client.Events.FormDataManager { }
@@ -2709,3 +2707,7 @@ namespace mshtml { }
 namespace my_xmlns { }
 namespace vkz { }
 namespace vwc { }
+namespace AKUZ.Reports.Custom { }
+namespace AKUZ.Reports.WinForms.AKUZReport { }
+namespace AKUZ.Client.DataForms.CDAForms.VIMIS { }
+namespace SELSARIA.Common { }

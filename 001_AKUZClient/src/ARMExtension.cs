@@ -336,9 +336,9 @@ namespace AKUZ.Client
                     // event day, meaning its removal date is empty or later. When no channel
                     // matches, the direction keeps no channel.
                     c2.Add(new Criterion(new Path(CHANNELS_HOSPITALISATION.sichHospitalisationType), new ConstOperand(0)));
-                    Criteria c3 = new Criteria(ConditionType.OR);
+                    Criteria c3 = new Criteria(ConditionType.Or);
                     c3.Add(new Criterion(new Path(CHANNELS_HOSPITALISATION.siaDateRemove), new ConstOperand(null)));
-                    c3.Add(new Criterion(new Path(CHANNELS_HOSPITALISATION.siaDateRemove), new ConstOperand(tempEvent.EventDate.Value.Date), CriterionOperator.GREATER));
+                    c3.Add(new Criterion(new Path(CHANNELS_HOSPITALISATION.siaDateRemove), new ConstOperand(tempEvent.EventDate.Value.Date), CriterionOperator.Greater));
                     c2.Add(c3);
                     qr2.ReturnAttributes.Add(new Path(DICTIONARY_BASE.siaName));
                     qr2.ReturnAttributes.Add(new Path(BaseObject.SSDisplayName));

@@ -23,6 +23,7 @@ using VCLib.WinForms.Controls.UI;
 using VCLib.WinForms.Reporting;
 using VCLib.Client.UserInterface;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using STOR.Client;
 
 namespace AKUZ.Client

@@ -29,7 +29,7 @@ namespace AKUZ.Client
     using VCLib.Entities;
     using VCLib.Extensions.BaseObject;
     using VCLib.Processes;
-    using BaseEnumHolder = AKUZ.Entities.BaseEnumHolder;
+    using BaseEnumHolder = PriteTra.Entities.BaseEnumHolder;
     using Path = PriteTra.Expression.Path;
 
     internal class AdministrationClientModule : ClientModuleBase, ICommandsProvider
@@ -1745,7 +1745,7 @@ namespace AKUZ.Client
             // kept and reused later still compares against the build moment.
             condition.Add(
                 new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(DateTime.Now),
-                              CriterionOperator.less));
+                              CriterionOperator.Less));
 
             // Or group: a registration passes this part through either of the two conditions on
             // its cancel link and the cancel's Draft status.
@@ -1772,7 +1772,7 @@ namespace AKUZ.Client
                         (int) Registration_AttachmentStatus.Current,
                         REGISTRATION.key,
                         REGISTRATION.chName_AttachmentStatus),
-                    CriterionOperator.notEqual));
+                    CriterionOperator.NotEqual));
             // Temporal and Total profiles are excluded from the candidate registrations.
             condition.Add(
                 new Criterion(
@@ -1780,7 +1780,7 @@ namespace AKUZ.Client
                     new LexemList(
                         new ChoiceOperand((int) Registration_Profile.Temporal, REGISTRATION.key, REGISTRATION.chName_Profile),
                         new ChoiceOperand((int) Registration_Profile.Total, REGISTRATION.key, REGISTRATION.chName_Profile)),
-                    CriterionOperator.notIn));
+                    CriterionOperator.NotIn));
             registrationID.Condition = condition;
             // Links the outer EXISTS row to the single ID chosen by the QueryValue; without it the
             // EXISTS would match any registration of the patient.

@@ -10,6 +10,7 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.UI;
 using PriteTra.Client;
 using PriteTra.Dialogs;

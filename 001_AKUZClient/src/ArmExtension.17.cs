@@ -196,7 +196,7 @@ namespace AKUZ.Client
                 new ConstOperand(null)));
             divServDateCrit.Add(
                 new Criterion(new Path(DIVISION_SERVICE.siaDateEnd),
-                new ConstOperand(currentDate), CriterionOperator.More));
+                new ConstOperand(currentDate), CriterionOperator.Greater));
             
             divServCrit.Add(divServDateCrit);
             
@@ -206,7 +206,7 @@ namespace AKUZ.Client
                 new ConstOperand(null)));
             medServCrit.Add(
                 new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaDateEnd),
-                new ConstOperand(currentDate), CriterionOperator.More));
+                new ConstOperand(currentDate), CriterionOperator.Greater));
             divServCrit.Add(medServCrit);
 
 
@@ -245,7 +245,7 @@ namespace AKUZ.Client
 
             orDateCriteria.Add(
                 new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd),
-                new ConstOperand(currentDate), CriterionOperator.More));
+                new ConstOperand(currentDate), CriterionOperator.Greater));
 
             pattOperationCrit.Add(orDateCriteria);
 
@@ -576,7 +576,7 @@ namespace AKUZ.Client
                     var query = new Query(ob.Name);
                     // The objects are chosen by primary key through an InList filter. The rows
                     // returned carry only the attributes the template needs.
-                    query.Condition = new Criterion(new StepString(ob.PrimaryKey.Name), new ConstOperand(objects.ToArray()), CriterionOperator.InList);
+                    query.Condition = new Criterion(new StepString(ob.PrimaryKey.Name), new ConstOperand(objects.ToArray()), CriterionOperator.In);
                     query.ReturnAttributes = GetRequiredAttributesForTemplate<T>(templateName, schemaComponent, formatType);
                     PrintReport(query.Run(), templateName, false, false, ob.Name, parameters);
                 }

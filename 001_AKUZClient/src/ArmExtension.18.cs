@@ -291,7 +291,7 @@ namespace AKUZ.Client
 
         private static bool running = false;
         private static Image BarCode_Image = null;
-        private static BarcodeUtils.TYPE BarCode_PrintType = (BarcodeUtils.TYPE)31;
+        private static VCLib.BarcodeUtils.TYPE BarCode_PrintType = (VCLib.BarcodeUtils.TYPE)31;
         private static int BarCode_PrintInfoType = 3;
         private static string BarCode_Code = null;
         private static string BarCode_FIO = null;
@@ -304,14 +304,6 @@ namespace AKUZ.Client
         private static int BarCode_pw = 0;
         private static int BarCode_ph = 0;
         private static PrintOrientation BarCode_PrintOrientation = PrintOrientation.Auto;
-        private static bool internalRefresh = false;
-
-        public enum ArmSaveMode
-        {
-            None = 0,
-            Fetch = 1,
-            Merge = 2,
-        }
 
         private enum PrintOrientation
         {

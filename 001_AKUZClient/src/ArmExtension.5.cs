@@ -64,8 +64,8 @@ namespace AKUZ.Client
                     // The event date must fall between 1 January and 31 December of the decoded
                     // year; both bounds are midnight, so an event timed later on 31 December is
                     // outside the range.
-                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GE));
-                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LE));
+                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GreaterOrEqual));
+                    Criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LessOrEqual));
                     q.Condition = Criteria;
                     // Only the first match is taken, and only the full barcode attribute is
                     // requested for the returned object.
@@ -89,8 +89,8 @@ namespace AKUZ.Client
                     // Station code and year are checked through the movement's parent call record
                     // rather than the movement itself.
                     criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaCode), new ConstOperand(ecCode)));
-                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GE));
-                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LE));
+                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 1, 1)), CriterionOperator.GreaterOrEqual));
+                    criteria.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(Convert.ToInt32(ecCardYear), 12, 31)), CriterionOperator.LessOrEqual));
                     query.Condition = criteria;
                     query.Top = 1;
                     query.ReturnAttributes = new PathsCollection();

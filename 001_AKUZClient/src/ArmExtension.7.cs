@@ -81,7 +81,7 @@ namespace AKUZ.Client
         public static bool UseDefaultTemplate(VCLib.ISchemaComponent schemaComponent, HOSPITAL_SUMMARY_EPICRIS examination, LPU_MAIN lpu)
         {
             var query = new Query(EXAMINATION_TEMPLATE.ENTITY_NAME);
-            var criteria = new Criteria(ConditionType.AND);
+            var criteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(new Path(EXAMINATION_TEMPLATE.sipExaminationTemplateType, EXAMINATION_TEMPLATE_TYPE.sipLpuMain), new BaseObjectOperand(lpu)));
             criteria.Add(new Criterion(new Path(EXAMINATION_TEMPLATE.sipExaminationTemplateType, EXAMINATION_TEMPLATE_TYPE.sipEntities), new BaseObjectOperand(VCLib.Entities.VCLibDataObject.GetEntity("AKUZ.HOSPITAL_SUMMARY_EPICRIS"))));
             query.Condition = criteria;
@@ -142,7 +142,7 @@ namespace AKUZ.Client
             // equals "*", or is empty. Without a context, only "*" and empty ones match.
             if (context != null)
             {
-                Criteria subCriteria2 = new Criteria(ConditionType.OR);
+                Criteria subCriteria2 = new Criteria(ConditionType.Or);
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.siaContext, new ConstOperand("%" + context + "%"), CriterionOperator.Like));
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.siaContext, new ConstOperand("*")));
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.siaContext, new ConstOperand()));
@@ -150,7 +150,7 @@ namespace AKUZ.Client
             }
             else
             {
-                Criteria subCriteria2 = new Criteria(ConditionType.OR);
+                Criteria subCriteria2 = new Criteria(ConditionType.Or);
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.siaContext, new ConstOperand("*")));
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.siaContext, new ConstOperand()));
                 criteria.Add(subCriteria2);
@@ -161,7 +161,7 @@ namespace AKUZ.Client
             // the local LPU.
             if (currentDivision != null)
             {
-                Criteria subCriteria2 = new Criteria(ConditionType.OR);
+                Criteria subCriteria2 = new Criteria(ConditionType.Or);
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.sipDivision, new ConstOperand()));
                 subCriteria2.Add(new Criterion(RISK_HOSPITAL_INDICATOR.sipDivision, new BaseObjectOperand(currentDivision)));
                 criteria.Add(subCriteria2);
@@ -283,7 +283,7 @@ namespace AKUZ.Client
         /// <param name="currentPost">Пост</param>
         /// <param name="schemaComponent">Компоннет схем</param>
         /// <returns>Код и диагноз</returns>
-        public static VCLib.SDProcessing.Types.Tuple<string, string> AddDiagnosisFromAnamnesis(AMBULANCE_CARD card, POST currentPost, VCLib.ISchemaComponent schemaComponent)
+        public static VCLib.SDProcessing.Types.Tuple<string, string> AddDiagnosisFromAnamnesis(AMBULANCE_CARD card, AKUZ.Entities.POST currentPost, VCLib.ISchemaComponent schemaComponent)
         {
             if (card != null)
             {

@@ -10,6 +10,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
 using PriteTra.Expression;
+using Path = PriteTra.Expression.Path;
 using PriteTra.Common.Fields;
 using System.Xml;
 using System.Xml.Serialization;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using AKUZ.Client.MessageObjects;
 using AKUZ.Common.CardNoteFactories;
 using AKUZ.Common.CDAValidators;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using AKUZ.Entities;
 using AKUZ.Reports.Custom;
 using EHR.Entities.MessageObjects;

@@ -223,7 +223,7 @@ namespace AKUZ.Client
             }
             // The key pairs the reduced code with documentTypeId. A null documentTypeId matches
             // only entries whose CDADocumentType was also null.
-            AKUZ.Common.MessageObjects.EhrRefBookStruct currentAKUZRefBookStruct = new AKUZ.Common.MessageObjects.EhrRefBookStruct(code, documentTypeId);
+            PELVETEC.Common.MessageObjects.EhrRefBookStruct currentAKUZRefBookStruct = new PELVETEC.Common.MessageObjects.EhrRefBookStruct(code, documentTypeId);
             EHR.Entities.MessageObjects.EhrRefBooks res;
             // TryGetValue leaves res null on a miss, so callers get null rather than an exception
             // when the pair of code and document type was never registered by
@@ -247,7 +247,7 @@ namespace AKUZ.Client
             {
                 foreach (EHR.Entities.MessageObjects.EhrRefBooks ehrRefBook in cdaDocument.ValidatedRefBooks)
                 {
-                    AKUZ.Common.MessageObjects.EhrRefBookStruct refBook = new AKUZ.Common.MessageObjects.EhrRefBookStruct(ehrRefBook.Code, ehrRefBook.CDADocumentType);
+                    PELVETEC.Common.MessageObjects.EhrRefBookStruct refBook = new PELVETEC.Common.MessageObjects.EhrRefBookStruct(ehrRefBook.Code, ehrRefBook.CDADocumentType);
                     EHR.Entities.MessageObjects.EhrRefBooks check;
 
                     // When two validated reference books share the same code and document type,

@@ -15,7 +15,7 @@ using VCLib.Client.CPA;
 using VCLib.Common;
 using VCLib.Diagnostics.Tracing;
 using VCLib.Reporting;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using AKUZ.Common.UI;
 using AKUZ.Entities;
 using AKUZ.Entities.UI;

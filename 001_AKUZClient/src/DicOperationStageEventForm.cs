@@ -131,7 +131,7 @@ namespace AKUZ.Client
                 SetDirty();
             }
             BarcodeOptions options = new BarcodeOptions();
-            options.Type = TYPE.Code128;
+            options.Type = TYPE.CODE128;
             options.IncludeLabel = true;
             options.AlternateLabel = "Создание";
             options.Width = 400;

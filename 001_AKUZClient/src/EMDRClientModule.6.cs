@@ -313,7 +313,7 @@ namespace AKUZ.Client
                             break;
                         case AKUZ.Entities.CN_CDA_RECIPE._Entity:
                         case AKUZ.Entities.CN_CDA_WEAPON._Entity:
-                        case AKUZ.Entities.CN_CDA_TICKET.ConstantName:
+                        case AKUZ.Entities.CN_CDA_TICKET._Entity:
                         case AKUZ.Entities.CARD_NOTE._Entity:
                         case AKUZ.Entities.CN_CDA_HOSPITAL_EPICRIS._Entity:
                         case AKUZ.Entities.CN_CDA_TELECONSULTATION._Entity:
@@ -330,7 +330,7 @@ namespace AKUZ.Client
                         case AKUZ.Entities.CN_CDA_MSE_REFERRAL._Entity:
                         case AKUZ.Entities.CN_CDA_PROTOCOL_VRT._Entity:
                         case AKUZ.Entities.CN_CDA_ELECTRMEDDOC._Entity:
-                        case AKUZ.Entities.CN_CDA_CONSULTATION_DOCUMENT.ConstantName:
+                        case AKUZ.Entities.CN_CDA_CONSULTATION_DOCUMENT._Entity:
                         case AKUZ.Entities.CN_CDA_ONKO_PRESCRIBING_DRUG._Entity:
                         case CN_CDA_DOCUMENT_DOCTOR_VISIT._Entity:
                         case CN_CDA_DOCUMENT_SUR_PROTOCOL._Entity:
@@ -344,7 +344,7 @@ namespace AKUZ.Client
                         case CN_CDA_DRIVER_LICENSE_MED_CERTIFICATE._Entity:
                         case CN_CDA_ADMISSION_TO_DRIVING._Entity:
                         case CN_CDA_DEATH_CERTIFICATE_V5._Entity:
-                        case CN_VIMIS_HOSPITAL_EPICRISIS.ConstantName:
+                        case CN_VIMIS_HOSPITAL_EPICRISIS._Entity:
                         case CN_CDA_REF_MEDICAL_SERVICES._Entity:
                         case CN_CDA_DOCUMENT_MEDEXAMINFO._Entity:
                         case CN_CDA_REF_HOSP_REAHAB_EXAM_CONS._Entity:
@@ -361,9 +361,9 @@ namespace AKUZ.Client
                         case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3._Entity:
                         case CN_CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET._Entity:
                         case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT._Entity:
-                        case CN_VIMIS_CDA_CONSULTATION_DOCUMENT.ConstantName:
+                        case CN_VIMIS_CDA_CONSULTATION_DOCUMENT._Entity:
                         case CN_VIMIS_CDA_CONSULTATION_PROTOCOL._Entity:
-                        case CN_CDA_HOSPDISSUMMARY_INDIPROFILES.ConstantName:
+                        case CN_CDA_HOSPDISSUMMARY_INDIPROFILES._Entity:
                         case CN_CDA_ABSENCE_CONTACTS_INFECTIOUS._Entity:
                         case CN_CDA_DOCUMENT_PRELIMINARYMEDEXAM._Entity:
                         case CN_CDA_DOCUMENT_CHEMICAL_POISONING._Entity:
@@ -435,7 +435,7 @@ namespace AKUZ.Client
                         case CN_CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL._Entity:
                         case CN_CDA_PASSING_NARCOLOGICAL_DISPENSARY._Entity:
                         case CN_CDA_SUR_OPERATION_DOCUMENT._Entity:
-                        case CN_CDA_QUESTIONNAIRE_PROTOCOL.ConstantName:
+                        case CN_CDA_QUESTIONNAIRE_PROTOCOL._Entity:
                         case CN_CDA_DOCUMENT_DIRECTION_VRT._Entity:
                         case CN_CDA_POISONING_NOTIFICATION._Entity:
                         case CN_CDA_DOCUMENT_SANATORY_CARD._Entity:

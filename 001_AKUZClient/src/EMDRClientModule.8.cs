@@ -121,7 +121,7 @@ namespace AKUZ.Client
             {
                 slfp = new StandardListFormParameters();
                 slfp.Caption = caption;
-                slfp.Entity = CARD_NOTE.Type.Name;
+                slfp.Entity = CARD_NOTE._Entity;
                 slfp.Context = context;
                 // Several notes can be selected at once in this list.
                 slfp.MultiSelect = true;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace AKUZ.Client
 {
-    public class ErrorsForm : PriteTra.UI.BaseDataForm
+    public class ErrorsForm : VCLib.Client.VCLibDataForm
     {
         private System.ComponentModel.IContainer components;
         private TextBox textBox1;

@@ -5,7 +5,7 @@ using AKUZ.Entities;
 
 namespace AKUZ.Client
 {
-    public partial class MassSigningErrorForm : PriteTra.UI.BaseDataForm
+    public partial class MassSigningErrorForm : VCLib.Client.VCLibDataForm
     {
         /// <summary>
         /// The cast throws InvalidCastException if DataObject holds any other type.

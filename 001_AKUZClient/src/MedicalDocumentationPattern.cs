@@ -144,12 +144,12 @@ namespace AKUZ.Client
             // Half-open window [today 00:00, tomorrow 00:00) on the posting date. With
             // CurrentDateTime at 14:30, records from 00:00 of that day up to but not including the
             // next midnight match. Every date filter in this class uses the same pair of bounds.
-            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
 
             crit.Add(new Criterion(MEDICAL_RECORD.sipPost, new BaseObjectOperand(CurrentPost)));
             // Only card notes with WhereToSend above zero are listed.
-            crit.Add(new Criterion(CARD_NOTE.sichWhereToSend, new ConstOperand(0), CriterionOperator.GreaterThan));
+            crit.Add(new Criterion(CARD_NOTE.sichWhereToSend, new ConstOperand(0), CriterionOperator.Greater));
             q.Condition = crit;
             var qr = q.Run();
 
@@ -548,8 +548,8 @@ namespace AKUZ.Client
 
             var crit = new Criteria();
             crit.Add(new Criterion(MEDICAL_RECORD.sipPost, new BaseObjectOperand(CurrentPost)));
-            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+            crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
             // The object's entity ID must equal one of the indexes collected above.
             crit.Add(new Criterion(new Path(BaseObject.SSObjectType, VCLib.Entities.ENTITIES.siaEntityID), BaseDescriptionsObject, CriterionOperator.Equals));
 
@@ -590,47 +590,47 @@ namespace AKUZ.Client
                             p.Add(new Path(PRINT_DEATH_CERTIFICATE_FORM.sicCdaDeathCertificateV5s));
                             p.Add(new Path(PRINT_DEATH_CERTIFICATE_FORM.sicCdaDeathSertificates));
                             crit.Add(new Criterion(new Path(PRINT_DEATH_CERTIFICATE_FORM.sipMedicalDeathCertificate, MEDICAL_DEATH_CERTIFICATE.sipPost), new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(new Path(PRINT_DEATH_CERTIFICATE_FORM.sipMedicalDeathCertificate, MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(new Path(PRINT_DEATH_CERTIFICATE_FORM.sipMedicalDeathCertificate, MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(new Path(PRINT_DEATH_CERTIFICATE_FORM.sipMedicalDeathCertificate, MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(new Path(PRINT_DEATH_CERTIFICATE_FORM.sipMedicalDeathCertificate, MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             break;
                         case "AKUZ.EMERGENCY_EVENT":
                             p.Add(new Path(EVENT_BASE.siaEventDate));
                             p.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO));
                             crit.Add(new Criterion(EMERGENCY_EVENT.sipPost, new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             p.Add(new Path(AMBULANCE_EVENT.sicCardNotes));
                             break;
                         case "AKUZ.ONK_ANATOMICAL_EXAMINATION_PROTOCOL":
                             p.Add(new Path(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate));
                             p.Add(new Path(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sipOnkMovementCard, ONK_MOVEMENT_CARD.siaFIO));
                             crit.Add(new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sipRoutePost, new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             p.Add(new Path(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.silCdaProtocolPathologAnatomicExamin));
                             break;
                         case "AKUZ.BIRTH_CERTIFICATE":
                             p.Add(new Path(SELSARIA.Entities.BIRTH_CERTIFICATE.siaCreateDateTime));
                             p.Add(new Path(SELSARIA.Entities.BIRTH_CERTIFICATE.siaChildLastName));
                             crit.Add(new Criterion(BIRTH_CERTIFICATE.sipPost, new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(SELSARIA.Entities.BIRTH_CERTIFICATE.siaCreateDateTime, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(SELSARIA.Entities.BIRTH_CERTIFICATE.siaCreateDateTime, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(SELSARIA.Entities.BIRTH_CERTIFICATE.siaCreateDateTime, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(SELSARIA.Entities.BIRTH_CERTIFICATE.siaCreateDateTime, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             p.Add(new Path(BIRTH_CERTIFICATE.sipCdaBirthSertificate));
                             break;
                         case "AKUZ.EXAMINATION_BASE":
                             p.Add(new Path(EVENT_BASE.siaEventDate));
                             p.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO));
                             crit.Add(new Criterion(EXAMINATION_BASE.sipPost, new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(EVENT_BASE.siaEventDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             p.Add(new Path(AMBULANCE_EVENT.sicCardNotes));
                             break;
                         case "AKUZ.REK_EXPERTISE":
                             p.Add(new Path(REK_EXPERTISE.siaBeginTime));
                             p.Add(new Path(REK_EXPERTISE.sipRekEvent, REK_EVENT.sipPatient, PATIENT.siaFIO));
                             crit.Add(new Criterion(new Path(REK_EXPERTISE.sipRekEvent, REK_EVENT.sipExaminationComission, EXAMINATION_COMISSION.sipHeaderPost), new BaseObjectOperand(CurrentPost)));
-                            crit.Add(new Criterion(REK_EXPERTISE.siaBeginTime, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crit.Add(new Criterion(REK_EXPERTISE.siaBeginTime, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crit.Add(new Criterion(REK_EXPERTISE.siaBeginTime, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crit.Add(new Criterion(REK_EXPERTISE.siaBeginTime, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             p.Add(new Path(REK_EXPERTISE.silCdaDocumentProtocolextract));
                             p.Add(new Path(REK_EXPERTISE.silCdaDocumentProtocolextractRev2));
                             break;
@@ -645,8 +645,8 @@ namespace AKUZ.Client
                             var crChildCri = new Criteria();
                             crChildCri.Add(new Criterion(CARD_NOTE.sipEmdrDocType, new ConstOperand(null), true));
                             crChildCri.Add(new Criterion(CARD_NOTE.sipAmbulanceCardRecord, new ConstOperand(null)));
-                            crChildCri.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterThanOrEqual));
-                            crChildCri.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.LessThan));
+                            crChildCri.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
+                            crChildCri.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
                             crChildCri.Add(new Criterion(MEDICAL_RECORD.sipPost, new BaseObjectOperand(CurrentPost)));
                             childCri.Condition = crChildCri;
                             q.Condition = childCri;

@@ -83,10 +83,10 @@ namespace AKUZ.Client
 			// Only posts active today qualify: begin date on or before today and end date empty or
 			// on or after today.
 			HiddenCriteria.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().Date),
-			    CriterionOperator.LessOrEqualThen));
+			    CriterionOperator.LessOrEqual));
 			Criteria DateEndCriteria = new Criteria(ConditionType.Or);
 			DateEndCriteria.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(null)));
-			DateEndCriteria.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.MoreOrEqualThen));
+			DateEndCriteria.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 			HiddenCriteria.Add(DateEndCriteria);
 			CriterionChildExists exists = new CriterionChildExists();
 			exists.Path = new Path(POST.sicPostSignRoles);

@@ -28,8 +28,6 @@ using AKUZ.Client.Signing;
 
 using DataObject = VCLib.SDProcessing.DataObject;
 using MessageBox = System.Windows.Forms.MessageBox;
-using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
-using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace AKUZ.Client
 {

@@ -19,6 +19,15 @@ namespace AKUZ.Entities
 		public const string chPaymentType = "PaymentType";
 		public const string pLpuMain = "LpuMain";
 		public const string aIsReported = "IsReported";
+		// The register's head fields, as the sibling AMBMAIN holds them (CreateHospitalBMainProcessHandler,
+		// HospitalReestrHelper); IsCalcIel: intensive-care days are counted by the IEL rule.
+		public const string aAccNo = "AccNo";
+		public const string aDateBegin = "DateBegin";
+		public const string aDateEnd = "DateEnd";
+		public const string aMakeDate = "MakeDate";
+		public const string aMakeTime = "MakeTime";
+		public const string aIsCalcIel = "IsCalcIel";
+		public const string pUsers = "Users";
 		#endregion
 
 		#region Object description
@@ -79,6 +88,24 @@ namespace AKUZ.Entities
 		{
 			get { return (BoolField)Fields[aIsReported]; }
 		}
+
+		public IntField AccNo { get { return (IntField)Fields[aAccNo]; } }
+
+		public DateTimeField DateBegin { get { return (DateTimeField)Fields[aDateBegin]; } }
+
+		public DateTimeField DateEnd { get { return (DateTimeField)Fields[aDateEnd]; } }
+
+		public DateTimeField MakeDate { get { return (DateTimeField)Fields[aMakeDate]; } }
+
+		public DateTimeField MakeTime { get { return (DateTimeField)Fields[aMakeTime]; } }
+
+		public BoolField IsCalcIel { get { return (BoolField)Fields[aIsCalcIel]; } }
+
+		public USERS Users
+		{
+			get { return (USERS)Fields[pUsers].Value; }
+			set { Fields[pUsers].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -99,6 +126,13 @@ namespace AKUZ.Entities
 		public static readonly StepString sichPaymentType = new StepString(chPaymentType);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString siaIsReported = new StepString(aIsReported);
+		public static readonly StepString siaAccNo = new StepString(aAccNo);
+		public static readonly StepString siaDateBegin = new StepString(aDateBegin);
+		public static readonly StepString siaDateEnd = new StepString(aDateEnd);
+		public static readonly StepString siaMakeDate = new StepString(aMakeDate);
+		public static readonly StepString siaMakeTime = new StepString(aMakeTime);
+		public static readonly StepString siaIsCalcIel = new StepString(aIsCalcIel);
+		public static readonly StepString sipUsers = new StepString(pUsers);
 		#endregion
 	}
 }

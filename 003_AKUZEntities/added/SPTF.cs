@@ -15,6 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aOkato = "Okato";
+		public const string aCode = "Code";
+		public const string aName = "Name";
 		public const string aSptfID = "SptfID";
 		#endregion
 
@@ -56,6 +58,16 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aOkato]; }
 		}
+		// Code: the territory code written into the hospital register (HOSPITAL_BREE.TERR, HOSPITAL_BTF.RTERR, IntFields);
+		// Code and Name: the client's search paths (PatientAddInfoForm).
+		public IntField Code
+		{
+			get { return (IntField)Fields[aCode]; }
+		}
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
 		public GuidField SptfID
 		{
 			get { return (GuidField)Fields[aSptfID]; }
@@ -77,6 +89,8 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaSptfID = new StepString(aSptfID);
 		public static readonly StepString siaOkato = new StepString(aOkato);
+		public static readonly StepString siaCode = new StepString(aCode);
+		public static readonly StepString siaName = new StepString(aName);
 		#endregion
 	}
 }

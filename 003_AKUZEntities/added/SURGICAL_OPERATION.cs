@@ -11,10 +11,9 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class SURGICAL_OPERATION : HOSPITAL_RECORD
+	public class SURGICAL_OPERATION : HOSPITAL_SERVICE
 	{
 		#region Attributes names
-		public const string pResearch = "Research";
 		public const string aIsMajor = "IsMajor";
 		public const string aProtocolOperation = "ProtocolOperation";
 		public const string aBeginTime = "BeginTime";
@@ -61,11 +60,6 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Fields
-		public MEDICAL_SERVICE Research
-		{
-			get { return (MEDICAL_SERVICE)Fields[pResearch].Value; }
-			set { Fields[pResearch].Value = value; }
-		}
 		public BoolField IsMajor
 		{
 			get { return (BoolField)Fields[aIsMajor]; }
@@ -140,7 +134,6 @@ namespace AKUZ.Entities
 		public static readonly StepString sichTypeOperation = new StepString(chTypeOperation);
 		public static readonly StepString silHospitalSummaryEpicris = new StepString(lHospitalSummaryEpicris);
 		public static readonly StepString siaIsMajor = new StepString(aIsMajor);
-		public static readonly StepString sipResearch = new StepString(pResearch);
 		#endregion
 	}
 }

@@ -63,9 +63,9 @@ namespace AKUZ.Entities
 			get { return (DateTimeField)Fields[aEffectiveDate]; }
 		}
 
-		public StringField Ratio2
+		public DecimalField Ratio2
 		{
-			get { return (StringField)Fields[aRatio2]; }
+			get { return (DecimalField)Fields[aRatio2]; }
 		}
 		#endregion
 

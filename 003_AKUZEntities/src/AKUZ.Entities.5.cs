@@ -341,7 +341,7 @@ namespace AKUZ.Entities
 	/// Реестр сведений о выписке
 	/// </summary>
 	[Serializable()]
-	public class MR_SCHET_SLUCH : SCHET_SLUCH
+	public partial class MR_SCHET_SLUCH : SCHET_SLUCH
 	{
 
 		#region Описание атрибутов (mandatory)

@@ -17,7 +17,7 @@ namespace AKUZ.Entities
     /// LEK_PR_DATE_INJ_LINK children, and every new record starts with one of them.
     /// </summary>
     [Serializable]
-    public class LEK_PR : AKUZDataObject
+    public partial class LEK_PR : AKUZDataObject
     {
         #region Атрибуты
 

@@ -13,7 +13,7 @@ namespace AKUZ.Entities
 	/// (bool), the PR_CONS choice, ten references and the LekPrs child list.
 	/// </summary>
 	[Serializable]
-	public class ONKO_SERVICE : AKUZDataObject
+	public partial class ONKO_SERVICE : AKUZDataObject
 	{
 		#region Поля сущности
 		public const string aOnkoServiceID = "OnkoServiceID";

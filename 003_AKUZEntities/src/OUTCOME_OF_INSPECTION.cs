@@ -19,7 +19,7 @@ namespace AKUZ.Entities
     /// OnkTreatmentCase to be a prefix of MKBCode.
     /// </summary>
     [Serializable]
-    public class OUTCOME_OF_INSPECTION : AMBULANCE_CARD_RECORD
+    public partial class OUTCOME_OF_INSPECTION : AMBULANCE_CARD_RECORD
     {
         protected OUTCOME_OF_INSPECTION(string DataName)
             : base(DataName)

@@ -6,16 +6,11 @@ namespace AKUZ.Server
 	/// Registers the AKUZ server components that SchemaServerStarter does not name: the handler of the framework's
 	/// process GenerateNumberProcess (GEN_NUMBERS). The host runs it beside the other starters of this assembly.
 	/// </summary>
-	internal class NumberingSchemaStarter : SchemaStarter
+	internal class NumberingSchemaStarter : AKUZSchemaStarter
 	{
 		public NumberingSchemaStarter(Starter starter)
 			: base(starter)
 		{
-		}
-
-		public override string Name
-		{
-			get { return "AKUZ"; }
 		}
 
 		public override void Start()

@@ -499,3 +499,9 @@ namespace AKUZ.Server.Services.EMDR { }
 namespace AKUZ.Server.Services.FederalService { }
 namespace AKUZ.Server.Services.DalleniaPrescription { }
 namespace AKUZ.Server.Services.Vimis { }
+namespace PriteTra.Common.DB { }
+namespace PriteTra.Common.Updater { }
+namespace EHR.Entities.Interface { }
+namespace EHR.Entities.Processes { }
+namespace AKUZ.Common.Processes { }
+namespace VCLib.Common.Configuration { }

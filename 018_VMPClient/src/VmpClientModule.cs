@@ -97,7 +97,7 @@ namespace VMP.Client
             }
             else
             {
-                profile = new BaseObjectOperand(EHR_RUS_FMQD3F8D1M.LogicalObjectId);
+                profile = new BaseObjectOperand(EHR_RUS_FMQD3F8D1M._Entity);
             }
             string maId = GetOidMo();
 
@@ -406,8 +406,8 @@ namespace VMP.Client
         public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
             List<PriteTra.Common.ProcessKey> result = base.GetProcessKeys();
-            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM, VMP_EVENT.EntityId));
-            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM, VMP_PLAN.EntityId));
+            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VMP_EVENT.EntityId));
+            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VMP_PLAN.EntityId));
 
             return result;
         }
@@ -417,8 +417,8 @@ namespace VMP.Client
         public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
             List<PriteTra.Common.ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM, VMP_EVENT.EntityId));
-            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM, VMP_PLAN.EntityId));
+            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VMP_EVENT.EntityId));
+            result.Add(new PriteTra.Common.ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VMP_PLAN.EntityId));
 
             return result;
         }
@@ -428,9 +428,9 @@ namespace VMP.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == PriteTra.Common.NotifyStage.After && process.Name == PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM)
+            if (stage == PriteTra.Common.NotifyStage.After && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
-                string context = process.GetParameter(PriteTra.Common.ParameterName.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 PriteTra.Common.BaseObject bo = process.Object as PriteTra.Common.BaseObject;
                 if (bo != null)
                 {
@@ -448,7 +448,7 @@ namespace VMP.Client
                             case VMP_EVENT.EntityId:
                                 // The form gets the SaveObject parameter, if any. Its Data is set
                                 // to bo further down only when the constructor left it null.
-                                f = new VmpEventForm(process.GetParameterValue(PriteTra.Common.ParameterName.SaveObject) as PriteTra.Common.BaseObject);
+                                f = new VmpEventForm(process.GetParameterValue(PriteTra.Processes.UI.OpenFormProcess.SaveObject) as PriteTra.Common.BaseObject);
 
 
                                 VMP.Entities.VMP_EVENT vmp = (VMP_EVENT)bo;
@@ -510,10 +510,10 @@ namespace VMP.Client
                                     }
                                 }
                                 // Event and plan forms are always forced modal.
-                                process.SetParameterValue(PriteTra.Common.ParameterName.ForceModal, true);
+                                process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
                                 break;
                             case VMP_PLAN.EntityId:
-                                process.SetParameterValue(PriteTra.Common.ParameterName.ForceModal, true);
+                                process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
                                 f = new VmpPlanForm();
                                 break;
                         }
@@ -525,7 +525,7 @@ namespace VMP.Client
                             f.Data = bo;
                         }
                         f.SchemaComponent = this;
-                        process.Add(new Process(PriteTra.Common.PredefinedProcessName.COMMAND_OPEN_FORM, f));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, f));
                     }
                 }
             }

@@ -95,8 +95,8 @@ namespace VMP.Client
         {
             // The case counts as closed for either closed status, denied or successful. Any other
             // status leaves the form editable.
-            Boolean close = (Common.CStatus)VmpEvent.GetAttribute(VMP_EVENT.sichCurrentStatus) == Common.CStatus.IsClosedDenied ||
-                (Common.CStatus)VmpEvent.GetAttribute(VMP_EVENT.sichCurrentStatus) == Common.CStatus.IsClosedSucsease;
+            Boolean close = (VMP_EVENT.CurrentStatusEnum)VmpEvent.GetAttribute(VMP_EVENT.sichCurrentStatus) == VMP_EVENT.CurrentStatusEnum.Refusal ||
+                (VMP_EVENT.CurrentStatusEnum)VmpEvent.GetAttribute(VMP_EVENT.sichCurrentStatus) == VMP_EVENT.CurrentStatusEnum.Closed;
 
             // ForceReadOnly and ForceEditable are always set as opposites, so reopening a case on
             // a later refresh unlocks these controls again.
@@ -202,7 +202,7 @@ namespace VMP.Client
 
                 // Only the user who attached the file may delete it. Anyone else is refused before
                 // the confirmation prompt.
-                if (!Object.Equals(LocalConfiguration.CurrentUser, fl.BaseUsers))
+                if (!Object.Equals(AKUZ.Entities.LocalConfiguration.CurrentUser, fl.BaseUsers))
                 {
                     MessageBox.Show("Файл может удалить только, добавивший его, пользователь!", "Удаление файла", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

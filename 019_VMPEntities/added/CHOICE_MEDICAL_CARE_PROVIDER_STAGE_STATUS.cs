@@ -19,6 +19,8 @@ namespace VMP.Entities
 	public class CHOICE_MEDICAL_CARE_PROVIDER_STAGE_STATUS : VMP_STAGE_STATUS
 	{
 		#region Attributes names
+		public const string aComment = "Comment";
+		public const string pEhrRusMdr308 = "EhrRusMdr308";
 		#endregion
 
 		/// <summary>
@@ -69,7 +71,22 @@ namespace VMP.Entities
 		#endregion
 
 		#region Fields
+		/// <summary>
+		/// Комментарий (причина отказа МО)
+		/// </summary>
+		public StringField Comment
+		{
+			get { return (StringField)Fields[aComment]; }
+		}
 
+		/// <summary>
+		/// МО, выбранная на этапе
+		/// </summary>
+		public EHR_RUS_MDR308 EhrRusMdr308
+		{
+			get { return (EHR_RUS_MDR308)Fields[pEhrRusMdr308].Value; }
+			set { Fields[pEhrRusMdr308].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -85,6 +102,8 @@ namespace VMP.Entities
 		#endregion
 
 		#region Static step indentify declarations
+		public static readonly StepString siaComment = new StepString(aComment);
+		public static readonly StepString sipEhrRusMdr308 = new StepString(pEhrRusMdr308);
 		#endregion
 	}
 }

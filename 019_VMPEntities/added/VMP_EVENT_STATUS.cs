@@ -31,7 +31,9 @@ namespace VMP.Entities
 			Open = 2,
 			HospZavOtd = 3,
 			HospMedCategory = 4,
-			Refusal = 5
+			Refusal = 5,
+			/// <summary>The case is closed: the care was given.</summary>
+			Closed = 6
 		}
 
 		#region Object description

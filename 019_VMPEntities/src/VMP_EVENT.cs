@@ -14,7 +14,7 @@ namespace VMP.Entities
     /// Случай ВМП: пациент, этапы (поликлиника, подтверждение, выбор МО, оказание) и статус
     /// </summary>
     [Serializable]
-    public class VMP_EVENT : VCLibDataObject
+    public partial class VMP_EVENT : VCLibDataObject
     {
         #region Constants
 
@@ -41,7 +41,8 @@ namespace VMP.Entities
             Open = (int)VMP_EVENT_STATUS.enumStatuses.Open,
             HospZavOtd = (int)VMP_EVENT_STATUS.enumStatuses.HospZavOtd,
             HospMedCategory = (int)VMP_EVENT_STATUS.enumStatuses.HospMedCategory,
-            Refusal = (int)VMP_EVENT_STATUS.enumStatuses.Refusal
+            Refusal = (int)VMP_EVENT_STATUS.enumStatuses.Refusal,
+            Closed = (int)VMP_EVENT_STATUS.enumStatuses.Closed
         }
 
         public const string ObjectDescription = "Случай ВМП";

@@ -27,6 +27,7 @@ namespace AKUZ.Client
 			starter.AddComponent(new ComponentKey(Name, "AKUZClientCommandUIHandler"), typeof(ClientCommandUIHandler));
 			starter.AddComponent(AdministratorClientModule.Key, typeof(AdministratorClientModule));
 			starter.AddComponent(DictionariesClientModule.Key, typeof(DictionariesClientModule));
+			starter.AddComponent(VCLib.Client.Holders.FilesWatcherHolder.Key, typeof(VCLib.Client.Holders.FilesWatcherHolder));
 		}
 	}
 }

@@ -33,6 +33,8 @@ namespace Client.Tests
 		[Fact]
 		public void AkuzStarterLoadsItsModulesAndTheMainMenuShowsTheirCommands()
 		{
+			// the program's modules bring the entity assembly with them; the dictionaries module lists its entities
+			System.Reflection.Assembly.Load("AKUZ.Entities");
 			var host = new ClientHost();
 			host.AddSchemaStarters(typeof(AKUZ.Client.SchemaClientStarter).Assembly);
 			try
@@ -46,7 +48,7 @@ namespace Client.Tests
 				{
 					window.BuildMenus(host.Commands);
 					var top = window.MainMenu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text).ToArray();
-					Assert.Equal(new[] { "Файл", "Модуль Администратора", "Окна", "Справка" }, top);
+					Assert.Equal(new[] { "Файл", "Модуль Администратора", "Справочники", "Окна", "Справка" }, top);
 					var users = Item(Item(Item(window.MainMenu.Items, "Модуль Администратора").DropDownItems, "Администрирование").DropDownItems, "Пользователи");
 					var command = Assert.IsType<ProcessCommand>(users.Tag);
 					Assert.Equal("COMMAND_OPEN_LIST", command.Process.Name);

@@ -49,6 +49,21 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void DeleteNotifyHandlerRefusesToDeleteAReportedHospitalRegister()
+		{
+			var reported = HOSPITAL_BMAIN.GetInstance(true, new Apartment());
+			reported.IsReported.Value = true;
+			SaveProcess.Run(reported);
+
+			// DeleteNotifyHandler.Notify (Before, "Delete") sends the root AKUZ.HOSPITAL_BMAIN to HOSPITAL_BMAIN_Notify,
+			// which aborts the deletion of a register that was reported
+			var refused = Assert.ThrowsAny<Exception>(() => DeleteProcess.Run(HOSPITAL_BMAIN.GetInstance(reported.PrimaryKey, new Apartment())));
+
+			Assert.Contains("Отчётный счет-реестр нельзя удалить!", refused.ToString());
+			Assert.Equal(1L, server.Scalar("SELECT count(*) FROM akuz.t_hospital_bmain WHERE hospitalbmainid = @p0", reported.PrimaryKey));
+		}
+
+		[Fact]
 		public void LaboratoryProcessHandlerDeletesAnAnalysisWithItsParts()
 		{
 			var apartment = new Apartment();

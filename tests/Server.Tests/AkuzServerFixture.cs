@@ -14,13 +14,21 @@ namespace Server.Tests
 		private readonly ServerProcessFixture server;
 
 		public AkuzServerFixture()
+			: this("")
+		{
+		}
+
+		/// <summary>
+		/// The same server with more settings (component settings as {schema}.{component}.{setting}=value).
+		/// </summary>
+		internal AkuzServerFixture(string settings)
 		{
 			var builder = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("AKUZ_TEST_PG") ?? "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres");
 			adminConnectionString = builder.ConnectionString;
 			databaseName = "akuz_srv_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			builder.Database = databaseName;
 			ConnectionString = builder.ConnectionString;
-			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\"", 300);
+			server = new ServerProcessFixture("Schemas=AKUZ.ServerComponents;Server.Tests DeploySchema=true \"ConnectionString=" + ConnectionString + "\" " + settings, 300);
 		}
 
 		public int Port
@@ -57,7 +65,8 @@ namespace Server.Tests
 			using (var connection = new NpgsqlConnection(adminConnectionString))
 			{
 				connection.Open();
-				using (var command = new NpgsqlCommand("DROP DATABASE IF EXISTS \"" + databaseName + "\" WITH (FORCE)", connection))
+				// dropping the thousands of tables of the deployed schema can outlast the default 30 seconds on a busy machine
+				using (var command = new NpgsqlCommand("DROP DATABASE IF EXISTS \"" + databaseName + "\" WITH (FORCE)", connection) { CommandTimeout = 600 })
 					command.ExecuteNonQuery();
 			}
 		}

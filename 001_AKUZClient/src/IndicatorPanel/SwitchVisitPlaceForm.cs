@@ -217,7 +217,7 @@ namespace AKUZ.Client.IndicatorPanel
 			// post.
 			if (LocalConfiguration.CurrentPost != null)
 			{
-				Criteria preferedFilterCrit = new Criteria(ConditionType.OR);
+				Criteria preferedFilterCrit = new Criteria(ConditionType.Or);
 
 				CriterionExists visitPlaceExistsPost = new CriterionExists();
 				visitPlaceExistsPost.EntityName = "AKUZ.SCHEDULE_ITEM";
@@ -229,10 +229,10 @@ namespace AKUZ.Client.IndicatorPanel
 				// OwnerQueryLevel = 1 refers to the outer VISIT_PLACE row, which ties the EXISTS
 				// subquery to each listed place.
 				criteriaAnd.Add(new Criterion(new Path(SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaVisitPlaceID), new Path(VISIT_PLACE.siaVisitPlaceID) { OwnerQueryLevel = 1 }));
-				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.LESS_OR_EQUAL));
-				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.GREATER_OR_EQUAL));
+				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaBeginDate), CriterionOperator.LessOrEqual));
+				criteriaAnd.Add(new Criterion(new ConstOperand(currDate), new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.siaEndDate), CriterionOperator.GreaterOrEqual));
 
-				Criteria criteriaOr = new Criteria(ConditionType.OR);
+				Criteria criteriaOr = new Criteria(ConditionType.Or);
 				criteriaOr.Add(new Criterion(new Path(SCHEDULE_ITEM.sipResourceSchedule, RESOURCE_SCHEDULE.sipResource), new BaseObjectOperand(LocalConfiguration.CurrentPost)));
 
 				#region Изменения
@@ -259,7 +259,7 @@ namespace AKUZ.Client.IndicatorPanel
 				Criteria criteriaAnd2 = new Criteria();
 				criteriaAnd2.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipPlace, VISIT_PLACE.siaVisitPlaceID), new Path(VISIT_PLACE.siaVisitPlaceID) { OwnerQueryLevel = 1 }));
 
-				Criteria criteriaOr2 = new Criteria(ConditionType.OR);
+				Criteria criteriaOr2 = new Criteria(ConditionType.Or);
 				criteriaOr2.Add(new Criterion(new Path(WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), new BaseObjectOperand(LocalConfiguration.CurrentPost)));
 
 				#region Изменения

@@ -31,7 +31,7 @@ namespace AKUZ.Client.Signing
             InitializeComponent();
 
             SignCheckResult checkResult = SignMethods.CheckSignature( content );
-            if ( checkResult == SignCheckResult.Unsigned )
+            if ( checkResult == SignCheckResult.NotSigned )
             {
                 SignValidLabel.Text = "Документ не подписан";
             }

@@ -22,6 +22,14 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Ascending by one key.
+		/// </summary>
+		public BaseObjectComparer(ILexem key)
+			: this(key, false)
+		{
+		}
+
+		/// <summary>
 		/// descending[i] reverses key i (missing entries are ascending).
 		/// </summary>
 		public BaseObjectComparer(LexemList keys, IList<bool> descending)

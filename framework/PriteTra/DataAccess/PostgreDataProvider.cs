@@ -58,6 +58,17 @@ namespace PriteTra.DataAccess
 			return scope;
 		}
 
+		/// <summary>
+		/// Until the result is disposed, the provider's calls on this thread run on connections of their own, outside
+		/// the transaction that UseTransaction set (a read on another connection, DataProcess).
+		/// </summary>
+		public static IDisposable SuppressTransaction()
+		{
+			var scope = new AmbientScope(ambient);
+			ambient = null;
+			return scope;
+		}
+
 		#region Fetch
 
 		public void Fetch(BaseObject obj, PathsCollection paths, bool refetch)
@@ -183,6 +194,17 @@ namespace PriteTra.DataAccess
 		/// One SELECT over the entity's tables: key, type_, the stored attributes among the first steps of the
 		/// return paths (all stored attributes when there are none); the deeper paths are fetched per object.
 		/// </summary>
+		/// <summary>
+		/// A query's condition as the criterion it is; a lexem that is no condition cannot be selected on.
+		/// </summary>
+		private static ICriterion AsCriterion(ILexem condition)
+		{
+			var criterion = condition as ICriterion;
+			if (criterion == null)
+				throw new NotSupportedException("The condition of a query must be a criterion, not " + condition.GetType().Name + ".");
+			return criterion;
+		}
+
 		private QueryResult RunQuery(NpgsqlConnection connection, NpgsqlTransaction transaction, Query query, bool refetch)
 		{
 			var description = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(query.EntityName);
@@ -216,7 +238,7 @@ namespace PriteTra.DataAccess
 				var node = builder.CreateRoot(description, scope);
 				var select = new List<string> { builder.KeyColumn(node), builder.TypeColumn(node) ?? "NULL" };
 				select.AddRange(columns.Select(a => builder.Column(node, a)));
-				var where = query.Condition == null ? null : builder.Condition(node, query.Condition);
+				var where = query.Condition == null ? null : builder.Condition(node, AsCriterion(query.Condition));
 				var order = new List<string>();
 				if (query.OrderBy != null)
 				{
@@ -299,18 +321,21 @@ namespace PriteTra.DataAccess
 		{
 			Execute(true, (connection, transaction) =>
 			{
-				var done = new HashSet<string>();
-				foreach (var obj in deleted)
-				{
-					if (!obj.IsNew)
-						DeleteObject(connection, transaction, obj.Description, obj.PrimaryKey, done);
-				}
+				// Inserts and updates first, deletes last: an update that unlinks an object from one being deleted (a
+				// delete observer detaching children instead of deleting them) must land before the delete and its
+				// cascade over the child lists.
 				foreach (var obj in saved)
 				{
 					if (obj.IsNew)
 						Insert(connection, transaction, obj);
 					else
 						Update(connection, transaction, obj);
+				}
+				var done = new HashSet<string>();
+				foreach (var obj in deleted)
+				{
+					if (!obj.IsNew)
+						DeleteObject(connection, transaction, obj.Description, obj.PrimaryKey, done);
 				}
 				return 0;
 			});

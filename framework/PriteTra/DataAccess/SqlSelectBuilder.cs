@@ -291,10 +291,47 @@ namespace PriteTra.DataAccess
 			}
 			if (function is Str)
 				return "CAST(" + Operand(function.Parameters[0], null) + " AS text)";
+			if (function is SubString)
+			{
+				var text = "CAST(" + FunctionOperand(node, function.Parameters[0]) + " AS text)";
+				var from = "(" + FunctionOperand(node, function.Parameters[1]) + ") + 1";
+				return function.Parameters.Count > 2
+					? "SUBSTRING(" + text + " FROM " + from + " FOR " + FunctionOperand(node, function.Parameters[2]) + ")"
+					: "SUBSTRING(" + text + " FROM " + from + ")";
+			}
+			var cast = function as Cast;
+			if (cast != null)
+				return "CAST(" + FunctionOperand(node, cast.Parameters[0]) + " AS " + SqlTypeOf(cast.TypeName) + ")";
 			var math = function as MathOperator;
 			if (math != null)
 				return "(" + FunctionOperand(node, math.Operand1) + " " + math.Sign + " " + FunctionOperand(node, math.Operand2) + ")";
+			var dateAdd = function as DateAdd;
+			if (dateAdd != null)
+				return "(" + FunctionOperand(node, dateAdd.Date) + " + (" + FunctionOperand(node, dateAdd.Number) + ") * INTERVAL '" + DateAdd.IntervalOf(dateAdd.DatePart) + "')";
 			throw new NotSupportedException("The function " + function.GetType().Name + " cannot be turned into SQL.");
+		}
+
+		/// <summary>
+		/// The PostgreSQL type of a Cast's .NET type name.
+		/// </summary>
+		private static string SqlTypeOf(string typeName)
+		{
+			var type = Cast.ClrType(typeName);
+			switch (Type.GetTypeCode(type))
+			{
+				case TypeCode.Int16: return "smallint";
+				case TypeCode.Int32: return "integer";
+				case TypeCode.Int64: return "bigint";
+				case TypeCode.Decimal: return "numeric";
+				case TypeCode.Double: return "double precision";
+				case TypeCode.Single: return "real";
+				case TypeCode.Boolean: return "boolean";
+				case TypeCode.DateTime: return "timestamp";
+				case TypeCode.String: return "text";
+			}
+			if (type == typeof(Guid))
+				return "uuid";
+			throw new NotSupportedException("Cast to " + typeName + " cannot be turned into SQL.");
 		}
 
 		private string FunctionOperand(Node node, ILexem lexem)
@@ -526,6 +563,8 @@ namespace PriteTra.DataAccess
 				return "(" + SubSelect((QueryValue)lexem) + ")";
 			if (lexem is Case)
 				return CaseOperand(Level(0), (Case)lexem, attribute);
+			if (lexem is DateAdd)
+				return FunctionSql(Level(0), (DateAdd)lexem);
 			if (lexem is Path || lexem is Step)
 			{
 				var path = lexem as Path ?? new Path(lexem);

@@ -136,6 +136,9 @@ namespace PriteTra.Description
 				return null;
 			if (constantName.StartsWith("ch", StringComparison.Ordinal) && constantName.Length > 2 && char.IsUpper(constantName[2]))
 				return AttributeKind.Choice;
+			// cc: a calculated child list ("cX", filled by the entity's CalculateAttribute)
+			if (constantName.StartsWith("cc", StringComparison.Ordinal) && constantName.Length > 2 && char.IsUpper(constantName[2]))
+				return AttributeKind.Child;
 			var first = constantName[0];
 			var second = constantName[1];
 			if (first == 'a' && char.IsLetter(second))
@@ -163,7 +166,10 @@ namespace PriteTra.Description
 					return new LinkAttributeDescription(owner, name, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
 				case AttributeKind.Child:
 				case AttributeKind.Link:
-					return new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					var child = new ReflectedChildAttributeDescription(owner, name, kind, propertyType != null && typeof(BaseObject).IsAssignableFrom(propertyType) ? propertyType : null);
+					// a child list named cX of an entity that calculates attributes is calculated, not stored
+					child.IsCalculating = kind == AttributeKind.Child && calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+					return child;
 			}
 			var plainFieldType = kind == AttributeKind.Value && propertyType != null ? FieldTypeOf(propertyType) : null;
 			Type fieldType;
@@ -280,7 +286,8 @@ namespace PriteTra.Description
 			{
 				foreach (var child in description.Attributes.OfType<ReflectedChildAttributeDescription>())
 				{
-					if (child.Owner == description && child.RelatedAttributeDescription == null)
+					// a calculated list (IsCalculating) holds what CalculateAttribute gives: no link points back
+					if (child.Owner == description && child.RelatedAttributeDescription == null && !child.IsCalculating)
 						ResolveChild(set, description, child, pointing);
 				}
 			}

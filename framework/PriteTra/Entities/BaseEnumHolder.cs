@@ -120,6 +120,28 @@ namespace PriteTra.Entities
 		}
 
 		/// <summary>
+		/// The value of the list enumType whose alias (ENUMS.Alias) is alias; null when there is none.
+		/// </summary>
+		public ENUMS this[string enumType, string alias]
+		{
+			get
+			{
+				AcquireReaderLock();
+				try
+				{
+					Dictionary<int, ENUMS> values;
+					if (enumType == null || alias == null || !byCode.TryGetValue(enumType, out values))
+						return null;
+					return values.Values.FirstOrDefault(v => !v.Alias.IsNull && v.Alias.Value == alias);
+				}
+				finally
+				{
+					ReleaseReaderLock();
+				}
+			}
+		}
+
+		/// <summary>
 		/// The holder's object of the value that obj stands for (the same key), with all its attributes read; null
 		/// when obj is null or unknown.
 		/// </summary>

@@ -19,6 +19,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Met when the children (or the object) that the path reaches hold one of the entity.
+		/// </summary>
+		public CriterionChildExists(string entityName, ILexem path)
+			: this(entityName, path, null)
+		{
+		}
+
+		/// <summary>
 		/// Met when the children (or the object) that the path reaches hold one of the entity that meets the condition.
 		/// </summary>
 		public CriterionChildExists(string entityName, ILexem path, ICriterion condition)

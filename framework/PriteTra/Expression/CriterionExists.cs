@@ -11,6 +11,19 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class CriterionExists : Lexem, ICriterion
 	{
+		public CriterionExists()
+		{
+		}
+
+		/// <summary>
+		/// Met when an object of the entity meets the condition (paths with OwnerQueryLevel 1 read the object tested).
+		/// </summary>
+		public CriterionExists(string entityName, ICriterion condition)
+		{
+			EntityName = entityName;
+			Condition = condition;
+		}
+
 		public string EntityName { get; set; }
 
 		public ICriterion Condition { get; set; }

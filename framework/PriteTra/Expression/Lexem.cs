@@ -8,9 +8,18 @@ namespace PriteTra.Expression
 	/// on an object in memory by Evaluate, and the data provider turns the same tree into SQL.
 	/// </summary>
 	[Serializable]
-	public abstract class Lexem : ILexem
+	public abstract class Lexem : ILexem, ICriterion
 	{
 		public abstract object Evaluate(object obj, Hashtable parameters);
+
+		/// <summary>
+		/// A lexem standing where a condition goes (a filter or a query condition held as a Lexem): met when it
+		/// evaluates to true for the object. The conditions (Criterion, Criteria, the Exists criteria) have their own.
+		/// </summary>
+		public bool IsMetBy(object obj)
+		{
+			return Evaluate(obj, null) is bool value && value;
+		}
 
 		/// <summary>
 		/// The paths the expression reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes).

@@ -12,5 +12,15 @@ namespace PriteTra.Expression
 		{
 			return lexem.Evaluate(obj, null);
 		}
+
+		/// <summary>
+		/// Adds the paths that the lexem reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes)
+		/// to the paths to fetch.
+		/// </summary>
+		public static void CollectRequiredAttributes(this ILexem lexem, PathsCollection paths)
+		{
+			if (lexem != null)
+				paths.Add(LexemProcessor.GetRequiredAttributes(lexem));
+		}
 	}
 }

@@ -20,6 +20,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A step where a path is expected is the path of that one step (new Path(step)).
+		/// </summary>
+		public static implicit operator Path(Step step)
+		{
+			return step == null ? null : new Path(step);
+		}
+
+		/// <summary>
 		/// 0: the path starts at the object of the query it is in; 1: at the object of the enclosing query (inside
 		/// CriterionExists), and so on.
 		/// </summary>

@@ -95,6 +95,23 @@ namespace PriteTra.Expression
 				Add(path);
 		}
 
+		/// <summary>
+		/// Adds the paths given below the end of every path of this collection (at the collection itself when it is
+		/// empty).
+		/// </summary>
+		public void AppendToEveryEnd(PathsCollection paths)
+		{
+			if (paths == null)
+				return;
+			if (steps.Count == 0)
+			{
+				Add(paths);
+				return;
+			}
+			foreach (var step in steps.ToArray())
+				children[step.Key].AppendToEveryEnd(paths);
+		}
+
 		public void Add(PathsCollection paths)
 		{
 			if (paths == null)
@@ -127,6 +144,14 @@ namespace PriteTra.Expression
 			foreach (var step in path)
 				collection = collection.GetCollection(step);
 			return collection;
+		}
+
+		/// <summary>
+		/// The paths below the end of the path of the given steps: GetCollection(new Path(steps)).
+		/// </summary>
+		public PathsCollection GetCollection(params ILexem[] steps)
+		{
+			return GetCollection(new Path(steps));
 		}
 
 		/// <summary>

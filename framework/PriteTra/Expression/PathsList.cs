@@ -28,6 +28,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// Adds the path as it is (List.Add; declared here so that a path is not taken for the steps of a new one).
+		/// </summary>
+		public new void Add(Path path)
+		{
+			base.Add(path);
+		}
+
+		/// <summary>
+		/// Adds the path of the steps given (pl.Add(VISIT.sipOutcomeRecord, OUTCOME.siaMKBCode)).
+		/// </summary>
+		public void Add(params ILexem[] steps)
+		{
+			base.Add(new Path(steps));
+		}
+
+		/// <summary>
 		/// The paths as a list of lexems (sort keys).
 		/// </summary>
 		public static implicit operator LexemList(PathsList paths)

@@ -25,7 +25,7 @@ namespace PriteTra.Expression
 		{
 		}
 
-		public Query(string entityName, ICriterion condition)
+		public Query(string entityName, ILexem condition)
 		{
 			EntityName = entityName;
 			Condition = condition;
@@ -35,7 +35,11 @@ namespace PriteTra.Expression
 
 		public string EntityName { get; set; }
 
-		public ICriterion Condition { get; set; }
+		/// <summary>
+		/// The condition the objects meet: a criterion (Criterion, Criteria ...); callers also give it as the lexem
+		/// that an entity keeps (WARRANTY_PROGRAM_GROUP.Condition).
+		/// </summary>
+		public ILexem Condition { get; set; }
 
 		public PathsCollection ReturnAttributes { get; set; }
 
@@ -99,6 +103,21 @@ namespace PriteTra.Expression
 		{
 			ReturnAttributes = PathsCollection.Expand(BaseObject.GetObjectDescription(EntityName), ReturnAttributes);
 			return DataProvider.Current.Run(this);
+		}
+
+		/// <summary>
+		/// Runs the query; with refetch the objects that were already in the query's Apartment get the stored values
+		/// of the ReturnAttributes again (read or edited fields too), so the result shows what is stored.
+		/// </summary>
+		public QueryResult Run(bool refetch)
+		{
+			var result = Run();
+			if (refetch && Apartment != null)
+			{
+				foreach (var obj in result)
+					DataProvider.Current.Fetch(obj, ReturnAttributes, true);
+			}
+			return result;
 		}
 	}
 }

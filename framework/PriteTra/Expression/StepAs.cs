@@ -18,6 +18,17 @@ namespace PriteTra.Expression
 			this.entityName = entityName;
 		}
 
+		/// <summary>
+		/// The cast to the entity of the class T (its _Entity constant).
+		/// </summary>
+		public static StepAs Create<T>() where T : BaseObject
+		{
+			var entityName = PriteTra.Description.ObjectDescriptionBuilder.GetEntityName(typeof(T));
+			if (entityName == null)
+				throw new ArgumentException(typeof(T).FullName + " is not an entity class.");
+			return new StepAs(entityName);
+		}
+
 		public string EntityName
 		{
 			get { return entityName; }

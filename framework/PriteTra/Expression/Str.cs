@@ -21,6 +21,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The value of the lexem on obj as text, unformatted; null stays null.
+		/// </summary>
+		public static string Evaluate(object obj, Hashtable parameters, ILexem value)
+		{
+			return Evaluate(obj, parameters, value, null, null);
+		}
+
+		/// <summary>
 		/// The value of the lexem on obj as text in the format (a lexem giving the format string, or null) for the
 		/// provider; a field (IFormattable) gives its value so; null stays null.
 		/// </summary>

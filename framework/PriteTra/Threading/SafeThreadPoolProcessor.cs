@@ -21,6 +21,7 @@ namespace PriteTra.Threading
 		private readonly List<Thread> threads = new List<Thread>();
 		private int wanted;
 		private int toStop;
+		private int inWork;
 
 		public SafeThreadPoolProcessor(string name, int threadCount, int batchSize, Action<T> handler)
 		{
@@ -38,6 +39,15 @@ namespace PriteTra.Threading
 		public int Count
 		{
 			get { lock (queue) return wanted; }
+		}
+
+		/// <summary>
+		/// The items not done yet: those waiting in the queue and those the threads are handling.
+		/// </summary>
+		public int GetQueueCount()
+		{
+			lock (queue)
+				return queue.Count + inWork;
 		}
 
 		public void Start()
@@ -139,6 +149,7 @@ namespace PriteTra.Threading
 					}
 					while (batch.Count < batchSize && queue.Count > 0)
 						batch.Add(queue.Dequeue());
+					inWork += batch.Count;
 				}
 				foreach (T item in batch)
 				{
@@ -152,6 +163,8 @@ namespace PriteTra.Threading
 					}
 					finally
 					{
+						lock (queue)
+							inWork--;
 						OnItemDone(item);
 					}
 				}

@@ -90,6 +90,14 @@ namespace PriteTra.UI
 		{
 		}
 
+		/// <summary>
+		/// The component of the program with the key (a module or holder), as UIHelper.GetComponent finds it for this form.
+		/// </summary>
+		public T GetComponent<T>(ComponentKey key) where T : class
+		{
+			return UIHelper.GetComponent<T>(this, key);
+		}
+
 		public BaseHandler GetSchemaComponent()
 		{
 			return SchemaComponent;

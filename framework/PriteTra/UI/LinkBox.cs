@@ -145,6 +145,11 @@ namespace PriteTra.UI
 			searchPaths = paths;
 		}
 
+		public void SetSearchPath(PathsList paths)
+		{
+			SetSearchPath(paths == null ? new Path[0] : paths.ToArray());
+		}
+
 		/// <summary>The paths the typed text is searched in; the first is also what the box shows.</summary>
 		public void SetSearchAndDisplayPath(params Path[] paths)
 		{

@@ -62,6 +62,7 @@ namespace PriteTra.UI
 				HideSelection = false
 			};
 			listView.DoubleClick += (s, e) => Choose();
+			listView.SelectedIndexChanged += (s, e) => ShowCount();
 			listView.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -141,6 +142,52 @@ namespace PriteTra.UI
 		public bool ProcessIndicatorVisible { get; set; }
 
 		/// <summary>
+		/// Raised when the user activates a row (Enter or double-click) of a list not opened to choose; with a handler
+		/// the list leaves opening the object to it.
+		/// </summary>
+		public event EventHandler ItemActivated;
+
+		/// <summary>
+		/// The status bar under the list (the count of rows, and of the rows selected).
+		/// </summary>
+		public bool StatusPanelVisible
+		{
+			get { return statusStrip.Visible; }
+			set { statusStrip.Visible = value; }
+		}
+
+		/// <summary>
+		/// How many rows are selected.
+		/// </summary>
+		public int SelectedItemsCount
+		{
+			get { return listView.SelectedItems.Count; }
+		}
+
+		/// <summary>
+		/// The objects of the selected rows, in their order; with fetch each is read (Fetch) first.
+		/// </summary>
+		public QueryResult GetSelectedObjects(bool fetch)
+		{
+			var result = new QueryResult();
+			foreach (var obj in Selected())
+			{
+				if (fetch && !obj.IsNew)
+					obj.Fetch();
+				result.Add(obj);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The condition the list reads its objects with: its hidden filter and the preferred one (null: all).
+		/// </summary>
+		public Lexem GetCurrentFilter()
+		{
+			return (Lexem)Condition();
+		}
+
+		/// <summary>
 		/// Sets the parameters of the list and sets it up; with load the objects are read now, else on Refresh.
 		/// </summary>
 		public void Initialize(PriteTra.Common.UI.StandardListFormParameters parameters, bool load)
@@ -217,6 +264,10 @@ namespace PriteTra.UI
 				listView.MultiSelect = false;
 			if (ListParams != null && ListParams.CloseOnSelect)
 				toolStrip.Items.Insert(0, new ToolStripButton("Выбрать", null, (s, e) => Choose()));
+			if (ListParams != null && ListParams.HasButtonExport)
+				toolStrip.Items.Add(new ToolStripButton("Экспорт", null, (s, e) => ExportRows()));
+			if (ListParams != null && ListParams.HasButtonReport)
+				toolStrip.Items.Add(new ToolStripButton("Печать", null, (s, e) => PrintRows()));
 			// Read once the window is laid out; an error shows in the status bar.
 			if (deferLoad)
 				return;
@@ -324,7 +375,74 @@ namespace PriteTra.UI
 				listView.Items.Add(item);
 			}
 			listView.EndUpdate();
-			countLabel.Text = loadError != null ? "Ошибка: " + loadError : string.Format("Записей: {0} из {1}", listView.Items.Count, objects.Count);
+			ShowCount();
+		}
+
+		private void ShowCount()
+		{
+			countLabel.Text = loadError != null
+				? "Ошибка: " + loadError
+				: string.Format("Записей: {0} из {1}", listView.Items.Count, objects.Count)
+					+ (listView.SelectedItems.Count > 1 ? string.Format(", выбрано: {0}", listView.SelectedItems.Count) : string.Empty);
+		}
+
+		/// <summary>
+		/// The rows shown, with their column headers, as text cells.
+		/// </summary>
+		private List<string[]> RowsAsText()
+		{
+			var rows = new List<string[]>();
+			rows.Add(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToArray());
+			foreach (ListViewItem item in listView.Items)
+				rows.Add(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray());
+			return rows;
+		}
+
+		private void ExportRows()
+		{
+			using (var dialog = new SaveFileDialog { Filter = "Таблица CSV (*.csv)|*.csv", FileName = (Caption ?? "list") + ".csv" })
+			{
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				var text = new System.Text.StringBuilder();
+				foreach (var row in RowsAsText())
+					text.AppendLine(string.Join(";", row.Select(c => "\"" + (c ?? string.Empty).Replace("\"", "\"\"") + "\"")));
+				System.IO.File.WriteAllText(dialog.FileName, text.ToString(), new System.Text.UTF8Encoding(true));
+			}
+		}
+
+		private void PrintRows()
+		{
+			var rows = RowsAsText();
+			int next = 0;
+			using (var document = new System.Drawing.Printing.PrintDocument { DocumentName = Caption })
+			using (var font = new Font(FontFamily.GenericSansSerif, 8f))
+			using (var bold = new Font(font, FontStyle.Bold))
+			{
+				document.BeginPrint += (s, e) => next = 1;
+				document.PrintPage += (s, e) =>
+				{
+					var bounds = e.MarginBounds;
+					int columns = rows[0].Length;
+					float width = columns == 0 ? bounds.Width : (float)bounds.Width / columns;
+					float y = bounds.Top;
+					float height = font.GetHeight(e.Graphics) + 2;
+					Action<string[], Font> line = (cells, f) =>
+					{
+						for (int i = 0; i < cells.Length && i < columns; i++)
+							e.Graphics.DrawString(cells[i] ?? string.Empty, f, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width - 2, height));
+						y += height;
+					};
+					e.Graphics.DrawString(Caption ?? string.Empty, bold, Brushes.Black, bounds.Left, y);
+					y += height * 2;
+					line(rows[0], bold);
+					while (next < rows.Count && y + height <= bounds.Bottom)
+						line(rows[next++], font);
+					e.HasMorePages = next < rows.Count;
+				};
+				using (var preview = new PrintPreviewDialog { Document = document })
+					preview.ShowDialog(this);
+			}
 		}
 
 		private static string Format(BaseObject obj, string attribute)
@@ -358,6 +476,12 @@ namespace PriteTra.UI
 			{
 				Data = ListParams.MultiSelect ? (object)selected : selected[0];
 				CloseFormProcess.Run(this, true);
+				return;
+			}
+			var activated = ItemActivated;
+			if (activated != null)
+			{
+				activated(this, EventArgs.Empty);
 				return;
 			}
 			OpenSelected();

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using VCLib.Common;
@@ -29,6 +31,34 @@ namespace VCLib.Client
 		public static bool IsLoaded()
 		{
 			return PriteTra.Client.ClientModules.ClientModulesProcessor.IsModuleLoaded(Key);
+		}
+
+		/// <summary>
+		/// Asks for files (several may be chosen) and adds each to the child list as a new file object of the list's
+		/// entity (a VCLib.FILE): its name, content and creation time. Gives the objects added; none when the user
+		/// cancels.
+		/// </summary>
+		public static List<BaseObject> CreateDocumentList(PriteTra.Common.Collections.ChildList documents)
+		{
+			var created = new List<BaseObject>();
+			using (var dialog = new OpenFileDialog { Multiselect = true, Title = "Выбор документов", Filter = "Все файлы (*.*)|*.*" })
+			{
+				if (dialog.ShowDialog() != DialogResult.OK)
+					return created;
+				foreach (var fileName in dialog.FileNames)
+				{
+					var document = documents.AddNewChild();
+					var file = document as FILE;
+					if (file != null)
+					{
+						file.Name.Value = System.IO.Path.GetFileName(fileName);
+						file.CreateDateTime.Value = PriteTra.Common.LocalConfiguration.GetDateTime();
+						file.SetContent(System.IO.File.ReadAllBytes(fileName));
+					}
+					created.Add(document);
+				}
+			}
+			return created;
 		}
 
 		public override void InitializeModule(CommandCollection commands, Hashtable features)

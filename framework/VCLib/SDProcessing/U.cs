@@ -12,6 +12,31 @@ namespace VCLib.SDProcessing
 	/// </summary>
 	public static class U
 	{
+		#region Versions
+
+		/// <summary>
+		/// Reads a version written as numbers joined by dots ("3.1", "3.1.1"; spaces around it are ignored).
+		/// False, with version null, for an empty or malformed text.
+		/// </summary>
+		public static bool TryParseVersion(string text, out Version version)
+		{
+			version = null;
+			if (string.IsNullOrWhiteSpace(text))
+				return false;
+			text = text.Trim();
+			if (text.IndexOf('.') < 0)
+			{
+				int major;
+				if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out major))
+					return false;
+				version = new Version(major, 0);
+				return true;
+			}
+			return Version.TryParse(text, out version);
+		}
+
+		#endregion
+
 		#region Check digits of Russian registration numbers
 
 		/// <summary>

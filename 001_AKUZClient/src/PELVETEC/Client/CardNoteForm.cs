@@ -5,7 +5,7 @@ namespace PELVETEC.Client
     using PELVETEC.Common;
     using PELVETEC.Common.MessageObjects;
     using AKUZ.Entities;
-    using PELVETEC.Messaging;
+    using AKUZ.Messaging;
     using PELVETEC.Processes;
     using EHR.Entities;
     using PriteTra.Client;

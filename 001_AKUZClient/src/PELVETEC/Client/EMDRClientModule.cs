@@ -464,7 +464,7 @@ namespace AKUZ.Client
                             POST currentPost = LocalConfiguration.CurrentPost;
                             // Post sign roles are fetched only for client CryptoAPI signing, where
                             // unsignProcessMethod can check them against the current post.
-                            if (signType == (int)CARD_NOTE_SIGNATURE.SignTypeE.ClientCryptoApi)
+                            if (signType == (int)CARD_NOTE_SIGNATURE._SignType._0)
                             {
                                 currentPost.FetchAttributes = new PathsCollection();
                                 currentPost.FetchAttributes.Add(new Path(POST.sicPostSignRoles, POST_SIGN_ROLE.sipSignRole, SIGN_ROLE.sipEmdrDocType));
@@ -1170,7 +1170,7 @@ namespace AKUZ.Client
                             // пост можно переопределить в лексеме, в противном случае будет установлен пост пользователя
                             ((MEDICAL_RECORD)cardNote).Post = LocalConfiguration.CurrentPost;
                             int cardType = 0;
-                            cardType = (int)CARD_NOTE.DocumentTypeE.Electronical;
+                            cardType = (int)CARD_NOTE._DocumentType._1;
                             DateTime now = LocalConfiguration.GetDateTime();
                             ((AMBULANCE_CARD_RECORD)cardNote).PostingDate.Value = LocalConfiguration.GetDateTime();
                             cardNote.DocumentType.Value = cardType;

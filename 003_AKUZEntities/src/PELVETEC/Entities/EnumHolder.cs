@@ -5,7 +5,7 @@ namespace AKUZ.Entities
     /// <summary>
     /// Adds nothing to the base holder; it only gives this module its own enum holder type.
     /// </summary>
-    public class EnumHolder : BaseEnumHolder
+    public partial class EnumHolder : BaseEnumHolder
     {
         #region Constructors
 

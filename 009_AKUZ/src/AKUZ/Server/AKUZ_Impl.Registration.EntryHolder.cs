@@ -214,7 +214,7 @@ namespace AKUZ.Server
 				var wsm = _erWebServiceManager.Get<ErWebServiceManager>();
 				// Only doctor inspection entries are reported, and only while the web service
 				// manager is executing.
-				if (wsm.CI.State == ExecutionState.Executing
+				if (wsm.CI.State == ExecutionState.Running
 					&& (entry.DataName == "AKUZ.ENTRY_TO_DOCTOR_INSPECTION" || entry.DataName == "AKUZ.ENTRY_TO_DOCTOR_INSPECTION_RE"))
 				{
 					RESOURCE resource = item.WorkSchedule.Resource;

@@ -94,7 +94,7 @@ namespace AKUZ.Server
 
 				// Only a new visit is reported, and only while the registry manager is active. The
 				// result is kept on the process and sent in PostExecute, after the save.
-				if (doctorVisit.Post != null && _ewsm.CI.State == ExecutionState.Active && process.Name == BaseObjectProcess.KERNEL_INSERT)
+				if (doctorVisit.Post != null && _ewsm.CI.State == ExecutionState.Running && process.Name == BaseObjectProcess.KERNEL_INSERT)
 				{
 					process.SetDataValue("AppointmentData", FindEntry(doctorVisit, _ewsm));
 				}
@@ -119,7 +119,7 @@ namespace AKUZ.Server
 				// a missing or non-int value gives null.
 				var cancellationReason = process.GetHeadProcess().GetDataValue(entryAmbulance.EntryBaseID.Value.ToString()) as int?;
 				var isWaitingList = false;
-				if (_ewsm.CI.State == ExecutionState.Active)
+				if (_ewsm.CI.State == ExecutionState.Running)
 				{
 					switch (entryAmbulance.DataName)
 					{
@@ -648,7 +648,7 @@ namespace AKUZ.Server
 		{
 			var _ewsm = _erWebServiceManager.Get<ErWebServiceManager>();
 
-			if (process.GetDataValue("AppointmentData") is ErWebServiceManager.USData resultDataShedule && _ewsm.CI.State == ExecutionState.Active)
+			if (process.GetDataValue("AppointmentData") is ErWebServiceManager.USData resultDataShedule && _ewsm.CI.State == ExecutionState.Running)
 			{
 				// Doctor bookings and sick-call links go to different registry calls. Any other
 				// entity is not sent.

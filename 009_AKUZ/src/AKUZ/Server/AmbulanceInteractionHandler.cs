@@ -108,7 +108,7 @@ namespace AKUZ.Server
         private void RaiseServerEvent(Process process, ProcessOutput processOutput, IEventInfo eventInfo)
         {
             StateDiagramHolder diagram = _stateDiagramHolder.Get<StateDiagramHolder>();
-            if (diagram.CI.State != ExecutionState.Active) { throw new Exception("Холдер диаграммы состояний не стартован."); }
+            if (diagram.CI.State != ExecutionState.Running) { throw new Exception("Холдер диаграммы состояний не стартован."); }
 
             string appCode = (string)process.GetParameterValue("AppCode");
             eventInfo.EventName = (string)process.GetParameterValue("EventName");
@@ -118,7 +118,7 @@ namespace AKUZ.Server
         private void RecipientConnect(Process process, ProcessOutput processOutput, IEventInfo eventInfo)
         {
             StateDiagramHolder diagram = _stateDiagramHolder.Get<StateDiagramHolder>();
-            if (diagram.CI.State != ExecutionState.Active) { throw new Exception("Холдер диаграммы состояний не стартован."); }
+            if (diagram.CI.State != ExecutionState.Running) { throw new Exception("Холдер диаграммы состояний не стартован."); }
             // E140 and E141 are raised on APP03 as a pair for connect and disconnect; the event
             // names and app code must match the ones the diagram handles.
             eventInfo.EventName = "E140";
@@ -128,7 +128,7 @@ namespace AKUZ.Server
         private void RecipientDisconnect(Process process, ProcessOutput processOutput, IEventInfo eventInfo)
         {
             StateDiagramHolder diagram = _stateDiagramHolder.Get<StateDiagramHolder>();
-            if (diagram.CI.State != ExecutionState.Active) { throw new Exception("Холдер диаграммы состояний не стартован."); }
+            if (diagram.CI.State != ExecutionState.Running) { throw new Exception("Холдер диаграммы состояний не стартован."); }
             eventInfo.EventName = "E141";
             diagram.RaiseEvent(eventInfo, "APP03");
         }
@@ -136,7 +136,7 @@ namespace AKUZ.Server
         private void GetNextCalling(Process process, ProcessOutput processOutput, IEventInfo eventInfo)
         {
             StateDiagramHolder diagram = _stateDiagramHolder.Get<StateDiagramHolder>();
-            if (diagram.CI.State != ExecutionState.Active) { throw new Exception("Холдер диаграммы состояний не стартован."); }
+            if (diagram.CI.State != ExecutionState.Running) { throw new Exception("Холдер диаграммы состояний не стартован."); }
             eventInfo.EventName = "E142";
             string context = null;
             // Waits with no time limit (-1 ms) for the diagram to answer. The call id is read only

@@ -666,7 +666,7 @@ namespace AKUZ.Server
             Query qMovementDateLPU = new Query("AKUZ.MOVEMENT");
             Criteria qCriteriaDateLPU = new Criteria();
             qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(ystart), CriterionOperator.Greater));
-            qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(yend), CriterionOperator.LessOrEquals));
+            qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(yend), CriterionOperator.LessOrEqual));
             // The event type and movement type are fixed entity references; both must match for a
             // row to be returned.
             qCriteriaDateLPU.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipEventType), new BaseObjectOperand("VCLib.ENTITIES", 584)));

@@ -12,7 +12,6 @@ using PriteTra.Processes.LowLevel;
 using PriteTra.Tools;
 using PriteTra.Updates;
 using PriteTra.WCFServices;
-using Microsoft.Office.Interop.Excel;
 using RabbitMQ.Client.Events;
 using RestSharp;
 using VCLib.Common;
@@ -202,7 +201,7 @@ namespace AKUZ.Server
                     reAttr.MappingInfo == null ||
                     reAttr.MappingInfo.IsFunction ||
                     !reAttr.IsMappedToDB ||
-                    reAttr.IsAdditional)
+                    reAttr.IsCustom)
                     continue;
                 StepString step = new StepString(reAttr.Name);
                 to.SetAttribute(step, from.GetAttribute(step));

@@ -5,6 +5,7 @@ using System.Text;
 using PriteTra.Processes;
 using VCLib.Common;
 using PriteTra.Common;
+using PriteTra.Description;
 using System.Collections;
 using AKUZ.Entities;
 using System.IO;
@@ -139,7 +140,7 @@ namespace AKUZ.Server {
 								}
 							}
 						}
-						PriteTra.Expression.Query ambRees = new PriteTra.Expression.Query(AMBREE.BASEOBJECT, ambMainCrit);						
+						PriteTra.Expression.Query ambRees = new PriteTra.Expression.Query(AMBREE._Entity, ambMainCrit);						
 						ambRees.IsolationLevel = IsolationLevel.ReadUncommitted;
 
 						foreach (AMBREE ree in ambRees.Run()) {
@@ -161,7 +162,7 @@ namespace AKUZ.Server {
 					notTfomsAmbMainCrit.Add(new Criterion(new Path(AMBREE.sipAmbMain), new BaseObjectOperand(ambMain)));
 					notTfomsAmbMainCrit.Add(new Criterion(new Path(AMBREE.siaTYPECONT), new ConstOperand(null), true));
 
-					Query notTfomsAmbMainRees = new Query(AMBREE.BASEOBJECT, notTfomsAmbMainCrit);
+					Query notTfomsAmbMainRees = new Query(AMBREE._Entity, notTfomsAmbMainCrit);
 					notTfomsAmbMainRees.ReturnAttributes.Add(new Path(AMBREE.siaTYPECONT));
 					notTfomsAmbMainRees.ReturnAttributes.Add(new Path(AMBREE.siaSCARD));
 					notTfomsAmbMainRees.ReturnAttributes.Add(new Path(AMBREE.siaSmo));
@@ -219,7 +220,7 @@ namespace AKUZ.Server {
                                     tfomsAmbReeCrit.Add(new Criterion(new Path(AMBREE.siaReeNumber), new ConstOperand(num), CriterionOperator.GreaterOrEqual));
 
                                     QueryValue reeNums = new QueryValue();
-                                    reeNums.EntityName = AMBREE.BASEOBJECT;
+                                    reeNums.EntityName = AMBREE._Entity;
                                     reeNums.Condition = tfomsAmbReeCrit;
                                     LexemList gr = new LexemList();
                                     gr.Add(new Path(AMBREE.siaReeNumber));
@@ -653,7 +654,7 @@ namespace AKUZ.Server {
 												pcsTf.Add(p);
 											}
 
-											Query q = new Query(AMBMAIN.BASEOBJECT, new Criterion(new Path(AMBMAIN.siaAmbMainID), new ConstOperand(ambMain.PrimaryKey)));
+											Query q = new Query(AMBMAIN._Entity, new Criterion(new Path(AMBMAIN.siaAmbMainID), new ConstOperand(ambMain.PrimaryKey)));
 											q.ReturnAttributes = pc;
 											q.TempTableMode = true;
 											q.IsolationLevel = IsolationLevel.ReadUncommitted;
@@ -806,7 +807,7 @@ namespace AKUZ.Server {
 								// The zip suffix is a generated number modulo 50, so it stays in
 								// 00–49. For example, 137 gives 37, so clinic 12 gets
 								// "001237.zip".
-								string arj = String.Format("{0:0000}{1:00}", smo, GEN_NUMBERS.GenerateNumber(AMBMAIN.BASEOBJECT, smo.ToString(), null) % 50) + ".zip";
+								string arj = String.Format("{0:0000}{1:00}", smo, GEN_NUMBERS.GenerateNumber(AMBMAIN._Entity, smo.ToString(), null) % 50) + ".zip";
 
 								string args = "a " + arj;
 								foreach (string f in filesToPack) {
@@ -847,7 +848,7 @@ namespace AKUZ.Server {
 							w.Fields = flds.ToArray();
 
 							QueryValue valsql = new QueryValue();
-							valsql.EntityName = AMBREE.BASEOBJECT;
+							valsql.EntityName = AMBREE._Entity;
 							PriteTra.Expression.Criteria c = new PriteTra.Expression.Criteria();
 							c.Add(new Criterion(new Path(AMBREE.sipAmbMain), new ConstOperand(ambMain.PrimaryKey)));
 							// Only TYPECONT 0 records are queried. Grouping sends each policy and
@@ -1167,7 +1168,7 @@ namespace AKUZ.Server {
 											}
 
 											QueryValue rees = new QueryValue();
-											rees.EntityName = AMBREE.BASEOBJECT;
+											rees.EntityName = AMBREE._Entity;
 											Criteria cc = new Criteria();
 											cc.Add(new Criterion(AMBREE.sipAmbMain, new ConstOperand(am.PrimaryKey)));
 											cc.Add(new Criterion(AMBREE.siaCONT, new ConstOperand(ambR.CONT.Value)));
@@ -1192,7 +1193,7 @@ namespace AKUZ.Server {
 											else {
 												accNo[0] = "0";
 												QueryValue ree11 = new QueryValue();
-												ree11.EntityName = AMBREE.BASEOBJECT;
+												ree11.EntityName = AMBREE._Entity;
 												ree11.Condition = new Criterion(AMBREE.sipAmbMain, new ConstOperand(am.PrimaryKey));
 												l = new LexemList();
 												l.Add(AMBREE.siaReeNumber);

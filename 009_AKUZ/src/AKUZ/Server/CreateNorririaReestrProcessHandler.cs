@@ -71,13 +71,13 @@ namespace AKUZ.Server
                             case DataType.Decimal:
                                 nativeDbType = NativeDbType.Numeric;
                                 break;
-                            case DataType.LongInt:
+                            case DataType.Integer:
                                 nativeDbType = NativeDbType.Integer;
                                 break;
                             case DataType.String:
                                 nativeDbType = NativeDbType.Char;
                                 break;
-                            case DataType.Date:
+                            case DataType.DateTime:
                                 nativeDbType = NativeDbType.Date;
                                 break;
                             case DataType.Double:
@@ -97,7 +97,7 @@ namespace AKUZ.Server
                         }
                         else if (nativeDbType == NativeDbType.Double)
                         {
-                            ValueAttributeDescription tmp = (ValueAttributeDescription)box;
+                            IValueAttributeDescription tmp = (IValueAttributeDescription)box;
                             if (tmp.NumericScale != -1)
                             {
                                 fields.Add(new DBFField(nm, NativeDbType.Numeric, tmp.NumericPrecision, tmp.NumericScale));
@@ -113,11 +113,11 @@ namespace AKUZ.Server
                         }
                         else if (nativeDbType == NativeDbType.Numeric || nativeDbType == NativeDbType.Integer)
                         {
-                            fields.Add(new DBFField(nm, nativeDbType, ((ValueAttributeDescription)box).NumericScale));
+                            fields.Add(new DBFField(nm, nativeDbType, ((IValueAttributeDescription)box).NumericScale));
                         }
                         else
                         {
-                            fields.Add(new DBFField(nm, nativeDbType, ((ValueAttributeDescription)box).CharacterMaximumLength));
+                            fields.Add(new DBFField(nm, nativeDbType, ((IValueAttributeDescription)box).CharacterMaximumLength));
                         }
                     }
                 }
@@ -297,13 +297,13 @@ namespace AKUZ.Server
                     Criteria orC = new Criteria(ConditionType.Or);
 
                     Criteria dmsApplyC = new Criteria();
-                    dmsApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DMS_CONTRACT.BaseClassName).Index)));
+                    dmsApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(DMS_CONTRACT._Entity).Index)));
                     dmsApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, CONTRACT.sipOrganization), new BaseObjectOperand(((CONTRACT)Reestr.DmsContract).Organization)));
                     orC.Add(dmsApplyC);
 
                     Criteria phyApplyC = new Criteria();
-                    phyApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(PHYSICAL_CONTRACT.BaseClassName).Index)));
-                    phyApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT.BaseClassName), PHYSICAL_CONTRACT.sipContract, CONTRACT.sipOrganization), new BaseObjectOperand(((CONTRACT)Reestr.DmsContract).Organization)));
+                    phyApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, BaseObject.SSObjectTypeID), new ConstOperand(BaseObject.GetObjectDescription(PHYSICAL_CONTRACT._Entity).Index)));
+                    phyApplyC.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT._Entity), PHYSICAL_CONTRACT.sipContract, CONTRACT.sipOrganization), new BaseObjectOperand(((CONTRACT)Reestr.DmsContract).Organization)));
                     orC.Add(phyApplyC);
 
                     c.Add(new Criterion(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, CONTRACT.sipLpuMain), new BaseObjectOperand(((CONTRACT)Reestr.DmsContract).LpuMain)));
@@ -326,7 +326,7 @@ namespace AKUZ.Server
                     PathsCollection r = new PathsCollection();
                     // Loading the patient's policies in the same query lets the per-row policy
                     // lookup run without extra queries.
-                    r.Add(AmbulanceCardPath.Add(true, AMBULANCE_CARD.sipPatient, PATIENT.sipPolicyDMS));
+                    r.Add(AmbulanceCardPath.Add(true, AMBULANCE_CARD.sipPatient, PATIENT.sipDmsPolicy));
                     r.Add(AmbulanceCardPath.Add(true, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, BaseObject.SSDisplayName));
                     r.Add(AmbulanceCardPath.Add(true, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaIssueDate));
                     r.Add(AmbulanceCardPath.Add(true, AMBULANCE_CARD.sipPatient, PATIENT.sicPolicys, POLICY.siaValidThrough));
@@ -343,7 +343,7 @@ namespace AKUZ.Server
                     r.Add(new Path(EVENT_SERVICE_RESULT.sipPost, POST.siaCode));
 
                     r.Add(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, CONTRACT.siaNumber));
-                    r.Add(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT.BaseClassName), PHYSICAL_CONTRACT.sipContract, CONTRACT.siaNumber));
+                    r.Add(new Path(EVENT_SERVICE_RESULT.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT._Entity), PHYSICAL_CONTRACT.sipContract, CONTRACT.siaNumber));
                     r.Add(AmbulanceCardPath);
                     return r;
                 }

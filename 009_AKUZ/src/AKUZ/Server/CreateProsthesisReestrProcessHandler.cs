@@ -109,11 +109,11 @@ namespace AKUZ.Server
 			if (!group.DatePath.IsEmpty)
 			{
 				Path path = LexemProcessor.ParseToPath(group.DatePath.Value);
-				filter.Add(new Criterion(path, new ConstOperand(prosthesisReestr.DateBegin.Date), Criterion.GreaterOrEqual));
+				filter.Add(new Criterion(path, new ConstOperand(prosthesisReestr.DateBegin.Date), CriterionOperator.GreaterOrEqual));
 				// The upper bound is the day after DateEnd with a strict less-than, so services
 				// posted at any time on the last day are included. For example, DateEnd 31.03
 				// gives a filter of date < 01.04 00:00.
-				filter.Add(new Criterion(path, new ConstOperand(prosthesisReestr.DateEnd.Date.AddDays(1)), Criterion.LowerThan));
+				filter.Add(new Criterion(path, new ConstOperand(prosthesisReestr.DateEnd.Date.AddDays(1)), CriterionOperator.Less));
 			}
 			filter.Add(new Criterion(new Path(HEARING_DIAGNOSTICS.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 			// Only diagnostics whose patient has a SNILS object are taken. Later lookups read
@@ -150,7 +150,7 @@ namespace AKUZ.Server
 			query.ReturnAttributes.Add(new Path(HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments, HEARING_AID_DOCUMENT.siadatkateg));
 			query.ReturnAttributes.Add(new Path(HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments, HEARING_AID_DOCUMENT.siacat));
 			query.ReturnAttributes.Add(new Path(HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments, HEARING_AID_DOCUMENT.siakateg));
-			query.Condition = new Criterion(new Path(HEARING_AID_REGISTER_RECORD.siasnils), new ConstOperand(snilses.ToArray()), Criterion.InList);
+			query.Condition = new Criterion(new Path(HEARING_AID_REGISTER_RECORD.siasnils), new ConstOperand(snilses.ToArray()), CriterionOperator.In);
 			QueryResult hearingAidRecords = query.Run();
 			Dictionary<string, HEARING_AID_REGISTER_RECORD> snilsesHearingAidRecord = new Dictionary<string, HEARING_AID_REGISTER_RECORD>();
 			foreach (HEARING_AID_REGISTER_RECORD hearingAidRecord in hearingAidRecords)
@@ -188,7 +188,7 @@ namespace AKUZ.Server
 				// Takes the category of the latest benefit document dated on or before the service
 				// date. It orders by datkateg descending and takes the first. Documents dated
 				// after the service are not considered.
-				ChildCount childCountHADocs = new ChildCount(HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments, new First(HEARING_AID_DOCUMENT.siakateg), new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(prosthesisReestrItem.datr.Value), Criterion.LowerOrEqual));
+				ChildCount childCountHADocs = new ChildCount(HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments, new First(HEARING_AID_DOCUMENT.siakateg), new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(prosthesisReestrItem.datr.Value), CriterionOperator.LessOrEqual));
 				childCountHADocs.AddLexemToOrderBy(HEARING_AID_DOCUMENT.siadatkateg, true);
 				string hearingAidKateg = Str.Evaluate(hearingAidRecord, null, childCountHADocs);
 				if (string.IsNullOrEmpty(hearingAidKateg))

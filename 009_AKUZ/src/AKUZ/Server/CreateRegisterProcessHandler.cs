@@ -62,7 +62,7 @@ namespace AKUZ.Server
                     AKUZ.Entities.REGISTER_CORR.sipRegisterMain)).Add(pc1);
 
                 PriteTra.Expression.PathsCollection pc2 = new PriteTra.Expression.PathsCollection();
-                BaseObjectDescription objD = PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.REGISTER_ITEM_V2");
+                IObjectDescription objD = PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.REGISTER_ITEM_V2");
                 foreach (IAttributeDescription attrD in objD.Attributes.Values)
                 {
                     // Only attributes whose names are all upper case are fetched. These are the

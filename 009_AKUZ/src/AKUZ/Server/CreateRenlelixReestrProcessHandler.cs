@@ -64,7 +64,7 @@ namespace AKUZ.Server
                 criteria.Add(new Criterion(new Path(RENLELIX_REESTR_ITEM.siaSUM), new ConstOperand(null), true));
 
                 QueryValue q = new QueryValue();
-                q.EntityName = RENLELIX_REESTR_ITEM.EntityName;
+                q.EntityName = RENLELIX_REESTR_ITEM._Entity;
                 q.Condition = criteria;
                 LexemList sl = new LexemList();
                 sl.Add(RENLELIX_REESTR_ITEM.siaMON);
@@ -810,7 +810,7 @@ namespace AKUZ.Server
             private RENLELIX_REESTR_ITEM CreateReestrItem(BaseObject bo, IReestrItemBuilder builder, WARRANTY_PROGRAM_GROUP pg)
             {
                 StringBuilder errb = new StringBuilder();
-                RENLELIX_REESTR_ITEM item = (RENLELIX_REESTR_ITEM)BaseObject.GetInstance(RENLELIX_REESTR_ITEM.EntityName, true);
+                RENLELIX_REESTR_ITEM item = (RENLELIX_REESTR_ITEM)BaseObject.GetInstance(RENLELIX_REESTR_ITEM._Entity, true);
                 item.MON.Value = this.reg.MakeDate.Month.ToString("00");
                 item.YEA.Value = this.reg.MakeDate.Year.ToString();
                 item.TYPER.Value = this.reg.Typer.Value;

@@ -10,6 +10,7 @@ namespace AKUZ.Server
     using PriteTra.Description;
     using PriteTra.Expression;
     using VCLib.Common;
+    using VCLib.Entities;
 
     /// <summary>
     /// Builds register items for one DP_REESTR_MAIN. The constructor reads DateBegin and DateEnd

@@ -297,7 +297,7 @@ namespace AKUZ.Server
                                             cond2.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                                             cond2.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(((AMBULANCE_CARD_RECORD)execItem.HospitalDestination).AmbulanceCard.CardLpu)));
 
-                                            Criteria cond3 = new Criteria(ConditionType.OR);
+                                            Criteria cond3 = new Criteria(ConditionType.Or);
                                             cond3.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(ConstOperand.NULL)));
                                             cond3.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                                             cond2.Add(cond3);

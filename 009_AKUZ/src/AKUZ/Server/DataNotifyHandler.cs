@@ -58,7 +58,7 @@ namespace AKUZ.Server
             // The report object is created under the process Guid. CollectRequiredAttributes then
             // fills its parameters (name, dates, division, Int1, Sex and so on) from the query
             // condition. Everything below reads those parameters, so this step must come first.
-            var r = (AKUZ.Entities.BASE_REPORT_COMP)BaseObject.GetInstance(AKUZ.Entities.BASE_REPORT_COMP.cEntityName, process.Guid);
+            var r = (AKUZ.Entities.BASE_REPORT_COMP)BaseObject.GetInstance(AKUZ.Entities.BASE_REPORT_COMP._Entity, process.Guid);
             CollectRequiredAttributes(r, query.Condition);
             var res = new QueryResult();
             if (r.Name.Value == "Сведения по участкам")
@@ -90,7 +90,7 @@ namespace AKUZ.Server
                 // Float1..Float16 so that they line up with Header1..Header16 above.
                 ReportByState<PATIENT>.Generate(r, new Report9Resolver(r), new Path());
                 // 2 часть отчета
-                r = (AKUZ.Entities.BASE_REPORT_COMP)BaseObject.GetInstance(AKUZ.Entities.BASE_REPORT_COMP.cEntityName, process.Guid);
+                r = (AKUZ.Entities.BASE_REPORT_COMP)BaseObject.GetInstance(AKUZ.Entities.BASE_REPORT_COMP._Entity, process.Guid);
                 CollectRequiredAttributes(r, query.Condition);
                 res.Add(r);
                 SetHeaderValues(r, false);
@@ -185,7 +185,7 @@ namespace AKUZ.Server
             // An explicit Division takes priority over a catchment-area number in Int1.
             if (data.Division != null)
             {
-                var division = BaseObject.GetInstance(DIVISION.cEntityName, data.Division.PrimaryKey);
+                var division = BaseObject.GetInstance(DIVISION._Entity, data.Division.PrimaryKey);
                 division.FetchAttributes = new PathsCollection(DIVISION.siaName);
                 division.Fetch();
                 data.Header18.Value = "Отделение: " + ((DIVISION)division).Name?.ToString();
@@ -255,7 +255,7 @@ namespace AKUZ.Server
                 DateTime[] dateArray = new DateTime[] { data.DateBegin.Value, new DateTime(data.DateBegin.Value.Year, 1, 1) };
                 for (int i = 0; i < 2; i++)
                 {
-                    Criteria c = new Criteria(ConditionType.AND);
+                    Criteria c = new Criteria(ConditionType.And);
                     // Deleted prescriptions are left out. Both date bounds are inclusive.
                     c.Add(new Criterion(RECIPE_BASE.siaDeleted, new ConstOperand(false)));
                     c.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(dateArray[i]), CriterionOperator.GreaterOrEqual));
@@ -346,27 +346,27 @@ namespace AKUZ.Server
                     // validity window and NSU window both contain today (an open end counts as
                     // still valid). Only records with no later version of the same SNILS that has
                     // NSU cleared or is deleted are counted.
-                    var q = new Query(PATIENT.cEntityName, new CriterionChildExists
+                    var q = new Query(PATIENT._Entity, new CriterionChildExists
                     {
-                        EntityName = FR_RECORD.cEntityName,
+                        EntityName = FR_RECORD._Entity,
                         Path = new Path(PATIENT.sipSNILS, SNILS.sicFrRecords),
                         Condition = new Criteria
                         {
                             new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(fd), CriterionOperator.LessOrEqual),
                             new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(fd), CriterionOperator.LessOrEqual),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
+                            new Criteria(ConditionType.Or) { new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
+                            new Criteria(ConditionType.Or) { new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)), new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
                             new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(true)),
                             new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(false)),
                             new CriterionExists
                             {
                                 Not = true,
-                                EntityName = FR_RECORD.cEntityName,
+                                EntityName = FR_RECORD._Entity,
                                 Condition = new Criteria
                                 {
                                     new Criterion(new Path(FR_RECORD.sipSnils), new Path(FR_RECORD.sipSnils) { OwnerQueryLevel = 1 }),
                                     new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Greater),
-                                    new Criteria(ConditionType.OR) { new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(false)), new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(true)) }
+                                    new Criteria(ConditionType.Or) { new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(false)), new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(true)) }
                                 }
                             }
                         }
@@ -378,30 +378,30 @@ namespace AKUZ.Server
                     // Counts patients with a benefit of either of two fixed benefit types that is
                     // active today. A patient with several matching benefits counts once, because
                     // the filter is an existence test on the patient.
-                    q = new Query(PATIENT.cEntityName, new CriterionChildExists
+                    q = new Query(PATIENT._Entity, new CriterionChildExists
                     {
-                        EntityName = PATIENT_BENEFITS.cEntityName,
+                        EntityName = PATIENT_BENEFITS._Entity,
                         Path = new Path(PATIENT.sicPatientBenefitss),
                         Condition = new Criteria
                         {
                             new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqual),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24202, null)), new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24203, null)) }
+                            new Criteria(ConditionType.Or) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) },
+                            new Criteria(ConditionType.Or) { new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24202, null)), new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24203, null)) }
                         }
                     });
                     r.Data9.Value = q.Run().Count.ToString();
                     #endregion
                     #region Data7
                     // Same test as Data9, for one other fixed benefit type.
-                    q = new Query(PATIENT.cEntityName, new CriterionChildExists
+                    q = new Query(PATIENT._Entity, new CriterionChildExists
                     {
-                        EntityName = PATIENT_BENEFITS.cEntityName,
+                        EntityName = PATIENT_BENEFITS._Entity,
                         Path = new Path(PATIENT.sicPatientBenefitss),
                         Condition = new Criteria
                         {
                             new Criterion(new Path(PATIENT_BENEFITS.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand("VCLib.ENUMS", 24204, null)),
                             new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), new ConstOperand(fd), CriterionOperator.LessOrEqual),
-                            new Criteria(ConditionType.OR) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) }
+                            new Criteria(ConditionType.Or) { new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)), new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual) }
                         }
                     });
                     r.Data7.Value = q.Run().Count.ToString();
@@ -420,22 +420,22 @@ namespace AKUZ.Server
                     // branch with settings is matched on the branch code. The access must be valid
                     // today: it has started, and both the expulsion date and the end-of-access
                     // date are either empty or not earlier than today.
-                    var postCondition = new Criteria(ConditionType.AND)
+                    var postCondition = new Criteria(ConditionType.And)
                     {
                         new Criterion(DLO_ACCESSED_POSTS.siaPostCode, lpuPostCode),
-                        new Criteria(ConditionType.OR)
+                        new Criteria(ConditionType.Or)
                         {
-                            new Criteria(ConditionType.AND) { new Criterion(DLO_ACCESSED_POSTS.siaPostCode, lpuPostCode), new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings) { OwnerQueryLevel = 1 }, new ConstOperand(null)) },
-                            new Criteria(ConditionType.AND) { new Criterion(DLO_ACCESSED_POSTS.siaPostCode, branchPostCode), new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings) { OwnerQueryLevel = 1 }, new ConstOperand(null), true) }
+                            new Criteria(ConditionType.And) { new Criterion(DLO_ACCESSED_POSTS.siaPostCode, lpuPostCode), new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings) { OwnerQueryLevel = 1 }, new ConstOperand(null)) },
+                            new Criteria(ConditionType.And) { new Criterion(DLO_ACCESSED_POSTS.siaPostCode, branchPostCode), new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.silLpuSettings) { OwnerQueryLevel = 1 }, new ConstOperand(null), true) }
                         },
                         new Criterion(new Path(DLO_ACCESSED_POSTS.sipLpuMain), new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain) { OwnerQueryLevel = 1 }),
                         new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(fd), CriterionOperator.LessOrEqual),
-                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null)) },
-                        new Criteria(ConditionType.OR) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)) }
+                        new Criteria(ConditionType.Or) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null)) },
+                        new Criteria(ConditionType.Or) { new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(fd), CriterionOperator.GreaterOrEqual), new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)) }
                     };
                     // Counts posts, not people. Each post with at least one matching access record
                     // counts once.
-                    q = new Query(POST.cEntityName, new CriterionExists(DLO_ACCESSED_POSTS.cEntityName, postCondition));
+                    q = new Query(POST._Entity, new CriterionExists(DLO_ACCESSED_POSTS._Entity, postCondition));
                     r.Data10.Value = q.Run().Count.ToString();
                     #endregion
                 }
@@ -603,7 +603,7 @@ namespace AKUZ.Server
         /// </summary>
         private static BASE_REPORT CreateTotalAllNumericByChildren(BASE_REPORT_COMP data)
         {
-            var total = (BASE_REPORT)data.Apartment.GetInstance(BASE_REPORT.cEntityName, true);
+            var total = (BASE_REPORT)data.Apartment.GetInstance(BASE_REPORT._Entity, true);
             foreach (BASE_REPORT child in data.BaseReports)
             {
                 foreach (IAttributeDescription attr in child.Description.Attributes.Values)
@@ -724,8 +724,8 @@ namespace AKUZ.Server
                 // because those get their own sections below. Each negated criterion passes true
                 // as its last argument.
                 var crOutp = new Criteria(crRange);
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION.cEntityName), true));
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION.cEntityName), true));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION._Entity), true));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION._Entity), true));
                 crOutp.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipEventPerpose), baoOutp, true));
                 q.Condition = crOutp;
                 var pathsCollection = new PathsCollection(returnPathsCollection);
@@ -761,7 +761,7 @@ namespace AKUZ.Server
                             revType.Data1.Value = revTypeV;
                             // The division row takes the division's primary key, so InitFields is
                             // needed to keep it from being loaded as an existing object.
-                            div = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, curDiv.PrimaryKey);
+                            div = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, curDiv.PrimaryKey);
                             InitFields(div);
                             div.Data1.Value = curDiv.FullName.Value;
                             revType.BaseReports.Add(div);
@@ -772,7 +772,7 @@ namespace AKUZ.Server
                         {
                             if (!div.PrimaryKey.Equals(curDiv.PrimaryKey))
                             {
-                                div = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, curDiv.PrimaryKey);
+                                div = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, curDiv.PrimaryKey);
                                 InitFields(div);
                                 div.Data1.Value = curDiv.FullName.Value;
                                 revType.BaseReports.Add(div);
@@ -803,21 +803,21 @@ namespace AKUZ.Server
                 var hierarchy2 = new LexemList();
                 hierarchy2.Add(new Path(VISIT.sipPost, RESOURCE.sipSpeciality, SPECIALITY.siaName));
                 crOutp = new Criteria(crRange);
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION.cEntityName), true));
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION.cEntityName), true));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION._Entity), true));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION._Entity), true));
                 crOutp.Add(new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipEventPerpose), baoOutp));
                 q.Condition = crOutp;
                 qr = q.Run();
                 qr.Sort(hierarchy2);
                 CollectSpec(data, qr, "МЕДИЦИНСКИЙ ОСМОТР", resolver);
                 crOutp = new Criteria(crRange);
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION.cEntityName)));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(CLINICAL_AMBULANCE_INSPECTION._Entity)));
                 q.Condition = crOutp;
                 qr = q.Run();
                 qr.Sort(hierarchy2);
                 CollectSpec(data, qr, "АМБУЛАТОРНЫЙ ПРИЕМ В СТАЦИОНАРЕ", resolver);
                 crOutp = new Criteria(crRange);
-                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION.cEntityName)));
+                crOutp.Add(new Criterion(new Path(VISIT.sipRecordType), VCLibDataObject.GetEntityOperand(ADMISSION_DOCTOR_INSPECTION._Entity)));
                 q.Condition = crOutp;
                 qr = q.Run();
                 qr.Sort(hierarchy2);
@@ -869,12 +869,12 @@ namespace AKUZ.Server
                 returnPathsCollection.Add(sp);
                 q.ReturnAttributes = returnPathsCollection;
                 var sc = new CriterionChildExists();
-                sc.EntityName = REGISTRATION.cEntityName;
+                sc.EntityName = REGISTRATION._Entity;
                 sc.Path = pPath.Add(true, pPath.Add(true, PATIENT.sicRegistrations));
                 var sQ = new QueryValue();
                 sQ.Top = 1;
-                sQ.EntityName = REGISTRATION.cEntityName;
-                var scrr = new Criteria(ConditionType.AND);
+                sQ.EntityName = REGISTRATION._Entity;
+                var scrr = new Criteria(ConditionType.And);
                 var nRPath = new Path(REGISTRATION.siaRegistrationID);
                 nRPath.OwnerQueryLevel = 1;
                 scrr.Add(new Criterion(REGISTRATION.siaRegistrationID, nRPath));
@@ -922,7 +922,7 @@ namespace AKUZ.Server
                         {
                             // The row object is created with the first patient's key, and
                             // InitFields keeps it from loading that patient's data.
-                            rgst = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, v.PrimaryKey);
+                            rgst = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, v.PrimaryKey);
                             InitFields(rgst);
                             rgst.Data1.Value = "Участок №" + curSt.ToString();
                             // Setting the parent makes IncBaseReportAttr add every count into "Все
@@ -949,9 +949,9 @@ namespace AKUZ.Server
                 var app = data.Apartment;
                 // The region and the two cities are looked up by fixed codes. The split below
                 // depends on these lookups finding their objects.
-                var rt = (REGION)VCLibDataObject.GetObject(REGION.cEntityName, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
-                var kazan = (CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
-                var naberezhnye = (CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000200000")));
+                var rt = (REGION)VCLibDataObject.GetObject(REGION._Entity, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
+                var kazan = (CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
+                var naberezhnye = (CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000200000")));
                 var q = new Query(resolver.GetDataName());
                 q.IsolationLevel = IsolationLevel.ReadUncommitted;
                 q.TempTableMode = true;
@@ -1022,16 +1022,16 @@ namespace AKUZ.Server
                                 var py = (POLITICAL_DISTRICT)v.GetAttribute(stsr);
                                 if (py == null)
                                 {
-                                    py = (POLITICAL_DISTRICT)app.GetInstance(POLITICAL_DISTRICT.cEntityName, pd);
+                                    py = (POLITICAL_DISTRICT)app.GetInstance(POLITICAL_DISTRICT._Entity, pd);
                                     py.Name.Value = "Другие";
                                     polytoshow.Add(py);
                                 }
                                 // An existing object with this key in the apartment is taken to
                                 // mean the row was already created. The loop below then finds it
                                 // among e1's children.
-                                if (app[BASE_REPORT.cEntityName, py.PrimaryKey] == null)
+                                if (app[BASE_REPORT._Entity, py.PrimaryKey] == null)
                                 {
-                                    br = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, py.PrimaryKey);
+                                    br = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, py.PrimaryKey);
                                     InitFields(br);
                                     // The row key equals the political district key, so polytoshow
                                     // is indexed by it to get the name.
@@ -1056,9 +1056,9 @@ namespace AKUZ.Server
                             }
                             else if (rajon != null)
                             {
-                                if (app[BASE_REPORT.cEntityName, rajon.PrimaryKey] == null)
+                                if (app[BASE_REPORT._Entity, rajon.PrimaryKey] == null)
                                 {
-                                    br = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, rajon.PrimaryKey);
+                                    br = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, rajon.PrimaryKey);
                                     InitFields(br);
                                     // Same key reuse for districts. A district of a city in rt
                                     // that is missing from rajontoshow makes this lookup fail.
@@ -1077,9 +1077,9 @@ namespace AKUZ.Server
                                     }
                                 }
                             }
-                            else if (app[BASE_REPORT.cEntityName, city.PrimaryKey] == null)
+                            else if (app[BASE_REPORT._Entity, city.PrimaryKey] == null)
                             {
-                                br = (BASE_REPORT)app.GetInstance(BASE_REPORT.cEntityName, city.PrimaryKey);
+                                br = (BASE_REPORT)app.GetInstance(BASE_REPORT._Entity, city.PrimaryKey);
                                 InitFields(br);
                                 br.Data1.Value = city.Name.Value;
                                 cities.BaseReports.Add(br);
@@ -1153,7 +1153,7 @@ namespace AKUZ.Server
             {
                 var res = new PathsCollection();
                 res.Add(AMBULANCE_EVENT.siacPatientAge);
-                res.Add(new Path(EVENT_BASE.sipDirection, new StepAs(MILITARY_DIRECTION.cEntityName), MILITARY_DIRECTION.sichMilitaryDirector));
+                res.Add(new Path(EVENT_BASE.sipDirection, new StepAs(MILITARY_DIRECTION._Entity), MILITARY_DIRECTION.sichMilitaryDirector));
                 return res;
             }
 
@@ -1164,7 +1164,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return CONSCRIPT_CONSULTATION_EVENT.cEntityName;
+                return CONSCRIPT_CONSULTATION_EVENT._Entity;
             }
 
             #endregion
@@ -1256,10 +1256,10 @@ namespace AKUZ.Server
             public PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
             {
                 var res = new PathsCollection();
-                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION.cEntityName), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichDirectionPurpose));
-                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION.cEntityName), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichInspectionNotComplete));
-                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION.cEntityName), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichValidityOfDirection));
-                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION.cEntityName), OUTCOME_OF_CONSCRIPT_CONSULTATION.sicReasonsForDiscrDiagnosis, REASON_FOR_DISCR_DIAGNOSIS.sichReason));
+                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION._Entity), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichDirectionPurpose));
+                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION._Entity), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichInspectionNotComplete));
+                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION._Entity), OUTCOME_OF_CONSCRIPT_CONSULTATION.sichValidityOfDirection));
+                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSCRIPT_CONSULTATION._Entity), OUTCOME_OF_CONSCRIPT_CONSULTATION.sicReasonsForDiscrDiagnosis, REASON_FOR_DISCR_DIAGNOSIS.sichReason));
                 return res;
             }
 
@@ -1275,7 +1275,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return CONSCRIPT_CONSULTATION_EVENT.cEntityName;
+                return CONSCRIPT_CONSULTATION_EVENT._Entity;
             }
 
             #endregion
@@ -1358,7 +1358,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return DOCTOR_VISIT.cEntityName;
+                return DOCTOR_VISIT._Entity;
             }
 
             #endregion
@@ -1373,7 +1373,7 @@ namespace AKUZ.Server
             /// Looked up once per resolver instance. Both the filter and the check in ResolveRow
             /// depend on it.
             /// </summary>
-            private CITY KazanCity = (CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
+            private CITY KazanCity = (CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
             #region IReportResolver Members
 
             public void ResolveRow(BASE_REPORT row, DOCTOR_INSPECTION v)
@@ -1423,7 +1423,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return DOCTOR_INSPECTION.cEntityName;
+                return DOCTOR_INSPECTION._Entity;
             }
 
             #endregion
@@ -1437,8 +1437,8 @@ namespace AKUZ.Server
             EnumHolder _eh;
             BaseObject RefuseOutcome;
             BaseObject UninspectedOutcome;
-            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
-            private AKUZ.Entities.REGION RTRegion = (AKUZ.Entities.REGION)VCLibDataObject.GetObject(REGION.cEntityName, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
+            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
+            private AKUZ.Entities.REGION RTRegion = (AKUZ.Entities.REGION)VCLibDataObject.GetObject(REGION._Entity, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
             #region IReportResolver Members
 
             public void ResolveRow(BASE_REPORT row, DOCTOR_INSPECTION v)
@@ -1508,7 +1508,7 @@ namespace AKUZ.Server
                 var res = new PathsCollection();
                 res.Add(dirCodePath); 
                 res.Add(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.sipCity, CITY.sipRegion));
-                res.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION.cEntityName), OUTCOME_OF_CONSULTATION.sipOutcome));
+                res.Add(new Path(VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION._Entity), OUTCOME_OF_CONSULTATION.sipOutcome));
                 return res;
             }
 
@@ -1523,7 +1523,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return DOCTOR_INSPECTION.cEntityName;
+                return DOCTOR_INSPECTION._Entity;
             }
 
             #endregion
@@ -1548,8 +1548,8 @@ namespace AKUZ.Server
             EnumHolder _eh;
             BaseObject RefuseOutcome;
             BaseObject UninspectedOutcome;
-            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
-            private AKUZ.Entities.REGION RTRegion = (AKUZ.Entities.REGION)VCLibDataObject.GetObject(REGION.cEntityName, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
+            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
+            private AKUZ.Entities.REGION RTRegion = (AKUZ.Entities.REGION)VCLibDataObject.GetObject(REGION._Entity, new Criterion(REGION.siaCode, new ConstOperand("1600000000000")));
             #region IReportResolver Members
 
             public void ResolveRow(BASE_REPORT row, AMBULANCE_EVENT ev)
@@ -1619,7 +1619,7 @@ namespace AKUZ.Server
                 var res = new PathsCollection();
                 res.Add(dirCodePath);
                 res.Add(new Path(AMBULANCE_EVENT.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.sipCity, CITY.sipRegion));
-                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION.cEntityName), OUTCOME_OF_CONSULTATION.sipOutcome));
+                res.Add(new Path(AMBULANCE_EVENT.sicDoctorInspections, VISIT.sipOutcomeRecord, new StepAs(OUTCOME_OF_CONSULTATION._Entity), OUTCOME_OF_CONSULTATION.sipOutcome));
                 return res;
             }
 
@@ -1636,7 +1636,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return AMBULANCE_EVENT.cEntityName;
+                return AMBULANCE_EVENT._Entity;
             }
 
             #endregion
@@ -1659,7 +1659,7 @@ namespace AKUZ.Server
             {
                 this._enumHolder = _enumHolder;
             }
-            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY.cEntityName, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
+            private AKUZ.Entities.CITY KazanCity = (AKUZ.Entities.CITY)VCLibDataObject.GetObject(CITY._Entity, new Criterion(CITY.siaCode, new ConstOperand("1600000100000")));
             #region IReportResolver Members
             public ILexem GetCondition()
             {
@@ -1704,7 +1704,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return AMBULANCE_DOCTOR_INSPECTION.cEntityName;
+                return AMBULANCE_DOCTOR_INSPECTION._Entity;
             }
 
             #endregion
@@ -1770,7 +1770,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return DOCTOR_INSPECTION.cEntityName;
+                return DOCTOR_INSPECTION._Entity;
             }
 
             #endregion
@@ -1789,12 +1789,12 @@ namespace AKUZ.Server
                 cr.Add(new Criterion(new Path(VISIT.sipPost, POST.siaInOms), new ConstOperand(true)));
                 var r = new CriterionExists();
                 r.Not = true;
-                r.EntityName = CONTRACT.cEntityName;
+                r.EntityName = CONTRACT._Entity;
                 var cond = new Criteria();
                 cond.Add(new Criterion(new Path(CONTRACT.sichContractType), new ConstOperand(4)));
                 var qV = new QueryValue();
                 qV.Top = 1;
-                qV.EntityName = POLICY.cEntityName;
+                qV.EntityName = POLICY._Entity;
                 var qVcr = new Criteria();
                 // OwnerQueryLevel 2 refers two query levels up, to the visit row, through the
                 // contract subquery.
@@ -1863,7 +1863,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return AMBULANCE_EVENT.cEntityName;
+                return AMBULANCE_EVENT._Entity;
             }
 
             #endregion
@@ -1966,7 +1966,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return PATIENT.cEntityName;
+                return PATIENT._Entity;
             }
 
             #endregion
@@ -2068,7 +2068,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return PATIENT.cEntityName;
+                return PATIENT._Entity;
             }
 
             #endregion
@@ -2175,7 +2175,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return PATIENT.cEntityName;
+                return PATIENT._Entity;
             }
 
             #endregion
@@ -2246,7 +2246,7 @@ namespace AKUZ.Server
 
             public string GetDataName()
             {
-                return PATIENT.cEntityName;
+                return PATIENT._Entity;
             }
 
             #endregion

@@ -16,6 +16,7 @@ using Step = PriteTra.Expression.Step;
 using Path = PriteTra.Expression.Path;
 using FILE = VCLib.Entities.FILE;
 using PriteTra.Common.Collections;
+using AKUZ.Common.Processes;
 using PriteTra.Common.Engine;
 using PriteTra.Common.ORMapping;
 using VCLib.Exceptions;
@@ -329,18 +330,18 @@ namespace AKUZ.Server
             string docNotRegMsg = "При проверке результата регистрации в РЭМД возникли ошибки, удаление документа невозможно! Повторите попытку позже!";
             var whereToSend = cardNote.GetWhereToSend();
             // A Success address counts as registered at once, and no registry call is made.
-            if (whereToSend.Any(x => EMDRAddressType.Success == (EMDRAddressType)x))
+            if (whereToSend.Any(x => EMDR_MESSAGE.AddressCodes.Iemk == (EMDR_MESSAGE.AddressCodes)x))
             {
                 return true;
             }
 
-            if (whereToSend.Any(x => EMDRAddressType.RIEMK == (EMDRAddressType)x))
+            if (whereToSend.Any(x => EMDR_MESSAGE.AddressCodes.Remd == (EMDR_MESSAGE.AddressCodes)x))
             {
                 Process searchProcess;
                 // Irk uses the RIEMK documents request keyed by localUid. Every other region uses
                 // the EMDR registry search keyed by LocalUid. Both look up
                 // cardNote.MedicalRecordID.
-                if (LocalConfiguration.LpuSettings.Region != AKUZ.Entities.Region.Irk) 
+                if (LocalConfiguration.LpuSettings.Region != LPU_SETTINGS._Region._11) 
                 {
                     searchProcess = EMDRIntegrationProcess.CreateSearchRegistryItemProcess(new AKUZ.Messaging.SearchRegistryMessage() { LocalUid = cardNote.MedicalRecordID.Value });
                 }
@@ -387,7 +388,7 @@ namespace AKUZ.Server
             {
                 // Messages with an empty EmdrID are skipped. The first message with an EmdrID that
                 // gets a decisive or failing reply ends the loop.
-                foreach (var emdrMessage in cardNote.EmdrMessages)
+                foreach (EMDR_MESSAGE emdrMessage in cardNote.EmdrMessages)
                 {
                     if (!emdrMessage.EmdrID.IsEmpty)
                     {

@@ -118,7 +118,7 @@ namespace AKUZ.Server
                         // Each entry is deleted through the registration process under the reason
                         // "service deleted", and depends on the service delete so the service goes
                         // first.
-                        Process deleteProcess = Processes.RegistrationEntryProcess.DeleteEntryProcess(item.GetTheSame<ENTRY_AMBULANCE>(), true, 1, null, "Услуга удалена");
+                        Process deleteProcess = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(item.GetTheSame<ENTRY_AMBULANCE>(), true, 1, null, "Услуга удалена");
                         deleteProcess.SetDependencyOn("KERNEL_DELETE", eventService);
                         process.Add(deleteProcess);
                         eventService.EntryToMedservices.Remove(item);

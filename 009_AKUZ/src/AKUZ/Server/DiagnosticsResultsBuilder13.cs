@@ -156,8 +156,8 @@ namespace AKUZ.Server
             DIAGNOSTICS_RESULTS dr = (DIAGNOSTICS_RESULTS) bo;
             AMBULANCE_EVENT evnt = dr.AmbulanceEvent;
 
-            schetSluch.VIDPOM.Value = (int) VID_POM.NormalHelpWolMedis;
-            schetSluch.IDSP.Value = (int)REASON_ORDER.ProvideMedicalCareOutsideOfMedicalOrganizationEmergencyCondition;
+            schetSluch.VIDPOM.Value = (int) VID_POM.PrimaryCare;
+            schetSluch.IDSP.Value = (int)IDSP.Service;
             // The quantity is converted to decimal because the register stores units as decimal;
             // the same value goes into the service's KOL_USL.
             schetSluch.ED_COL.Value = (decimal)dr.Quantity.Value;
@@ -179,19 +179,19 @@ namespace AKUZ.Server
             // When no care-conditions reference is linked, the case falls back to a fixed
             // care-condition value instead of leaving USL_OK empty.
             if (dr.V006MedicalTerms == null)
-                schetSluch.USL_OK.Value = (int) USL_OK.FreeAmbulanceCare;
+                schetSluch.USL_OK.Value = (int) USL_OK.Ambulatory;
             else
                 schetSluch.USL_OK.Value = dr.V006MedicalTerms.IDUMP.Value;
 
             // A missing result reference is reported as the fixed no-deviations result.
             if (dr.V009Result == null)
-                schetSluch.RSLT.Value = (int) RSLT.NoDeviationsDetected;
+                schetSluch.RSLT.Value = (int) RSLT.DynamicObservation;
             else
                 schetSluch.RSLT.Value = dr.V009Result.IDRMP.Value;
 
             // A missing outcome reference is reported as the fixed no-data outcome.
             if (dr.V012Outcome == null)
-                schetSluch.ISHOD.Value = (int) ISHOD.NoDataRegarding;
+                schetSluch.ISHOD.Value = (int) ISHOD.NoChange;
             else
                 schetSluch.ISHOD.Value = dr.V012Outcome.IDIZ.Value;
 

@@ -78,7 +78,7 @@ namespace AKUZ.Server
                 PathsCollection pc = base.RequiredAttributes;
                 
                 pc.Add(new Path(siaPostingDate));
-                pc.Add(new Path(sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
+                pc.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
                 
                 pc.Add(new Path(siaQuantity));
                 pc.Add(new Path(siaMkb));

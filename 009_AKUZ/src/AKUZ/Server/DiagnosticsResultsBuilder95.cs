@@ -113,8 +113,8 @@ namespace AKUZ.Server
             AMBULANCE_EVENT ev = diagnostics.AmbulanceEvent;
             // The care type and payment method are fixed for every record this builder handles and
             // do not depend on the record's data.
-            s.VIDPOM.Value = (int)M_VIDPOM._1_потоковое_пилотное_тестирование;
-            s.IDSP.Value = (int)M_IDSP._28_Диагностические_исследования_проводимые_в_амбулаторных_условиях_за_исключением_рентгенологических_методов_исследования;
+            s.VIDPOM.Value = (int)VID_POM.PrimaryCare;
+            s.IDSP.Value = (int)IDSP.Service;
             s.ED_COL.Value = diagnostics.Quantity.Value;
             s.NHISTORY.Value = ev.AmbulanceCard.Number.Value;
             // A diagnostic study is a one-day event, so the start and end dates are both the
@@ -127,17 +127,17 @@ namespace AKUZ.Server
             // is filed as an adult.
             if (del.AddYears(18) > s.DATE_1.Value)
             {
-                s.DET.Value = (int)M_DET._1_Несовершеннолетний;
+                s.DET.Value = (int)DET.Child;
             }
             else
             {
-                s.DET.Value = (int)M_DET._0_Взрослый;
+                s.DET.Value = (int)DET.Adult;
             }
             s.DS1.Value = diagnostics.Mkb.Value;
             // With no care-conditions entry, the case defaults to outpatient care.
             if (diagnostics.V006MedicalTerms == null)
             {
-                s.USL_OK.Value = (int)M_USL_OK._3_Амбулаторно;
+                s.USL_OK.Value = (int)USL_OK.Ambulatory;
             }
             else
             {
@@ -147,7 +147,7 @@ namespace AKUZ.Server
             // condition.
             if (diagnostics.V009Result == null)
             {
-                s.RSLT.Value = (int)M_RSLT._304_Динамическое_набл_без_измен_состояния;
+                s.RSLT.Value = (int)RSLT.DynamicObservation;
             }
             else
             {
@@ -156,7 +156,7 @@ namespace AKUZ.Server
             // With no outcome entry, the outcome defaults to the matching code 304.
             if (diagnostics.V012Outcome == null)
             {
-                s.ISHOD.Value = (int)M_ISHOD._304_Динамическое_наблюдение_без_изменения_состояния;
+                s.ISHOD.Value = (int)ISHOD.NoChange;
             }
             else
             {
@@ -225,12 +225,12 @@ namespace AKUZ.Server
                     SCHET_B_DIAG sDiag = (SCHET_B_DIAG)s.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
                     // Diagnostic type 1 takes its code from the N007 entry. Every other type takes
                     // it from the N010 entry.
-                    sDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == (int)M_DIAG_TIP._1_диагностика_новообразования ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value);
+                    sDiag.DIAG_CODE.Value = (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value);
                     // A result is written when either result link is present, and the diagnostic
                     // type again picks which of the two it is read from.
                     if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
                     {
-                        sDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == (int)M_DIAG_TIP._1_диагностика_новообразования ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value);
+                        sDiag.DIAG_RSLT.Value = (bDiag.DIAG_TIP.Value == (int)DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value);
                     }
                     sDiag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;
                     if (!bDiag.DIAG_DATE.IsNull)
@@ -291,7 +291,7 @@ namespace AKUZ.Server
             s.PODR.Value = ((MEDICAL_RECORD)diagnostics).Post.Division.CodeMz.Value;
             // The event id is narrowed to int, which links the case back to the source medical
             // record.
-            s.Event.Value = (int)diagnostics.MedicalRecordID.Value;
+            s.Event.Value = diagnostics.MedicalRecordID.Value;
             s.EntityIndex.Value = diagnostics.DataIndex;
         }
 
@@ -347,7 +347,7 @@ namespace AKUZ.Server
 
                 if (lekPr.V024DoprKr != null)
                 {
-                    slp.CODE_SH.Value = (int)lekPr.V024DoprKr.IDDKK.Value;
+                    slp.CODE_SH.Value = lekPr.V024DoprKr.IDDKK.Value;
                 }
                 // Injection dates are joined as yyyy-MM-dd, each followed by a semicolon. Two
                 // dates give "date1;date2;" with a trailing separator, and a drug with no dates

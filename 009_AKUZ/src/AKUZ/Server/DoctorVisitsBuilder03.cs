@@ -583,7 +583,7 @@ namespace AKUZ.Server
                 // joined into DS2 with ';' and no trailing separator. Example: two codes A and B
                 // give "A;B".
                 foreach (ACCOMPANYING_DISEASES ad in or.AccompanyingDiseasess)
-                    if (!ad.MKBCode.IsNull && (ad.TypeDisease.Value == (int) TypeDiseaseD.Сопутствующее))
+                    if (!ad.MKBCode.IsNull && (ad.TypeDisease.Value == (int) EHR.Common.enumDiseaseType.Acompany))
                     {
                         if (sluch3.DS2.IsEmpty)
                             sluch3.DS2.Value = ad.MKBCode.Value;

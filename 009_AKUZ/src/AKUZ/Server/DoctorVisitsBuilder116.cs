@@ -138,8 +138,8 @@ namespace AKUZ.Server
                 coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.siaDS_ONK));
                 coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaLpuCode));
                 coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, PRESCRIPTION_RECORD.siaRouteDate));
-                coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
-                coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
+                coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipV021Speciality, V021_SPECIALITY.siaId));
+                coll.Add(new Path(DOCTOR_VISIT.sicRouteRecords, MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipWorker, WORKER.siaSnils));
                 // Обращения к диагностике в соответствии с маршрутизацией
                 coll.Add(new Path(DOCTOR_VISIT.sicRouteToDiagnostics, ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaEconomicCode));
                 coll.Add(new Path(DOCTOR_VISIT.sicRouteToDiagnostics, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));

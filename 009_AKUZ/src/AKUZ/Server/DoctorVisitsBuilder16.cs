@@ -120,7 +120,7 @@ namespace AKUZ.Server
 
 			DOCTOR_VISIT dv = (DOCTOR_VISIT)bo;
 			DV_SCHET_SLUCH_16 sl = (DV_SCHET_SLUCH_16)sluch;
-			ENUMS outcomeRec = dv.OutcomeRecord;
+			BaseObject outcomeRec = dv.OutcomeRecord;
 
 			// The branch and division codes are each left-padded with zeros to four characters, so
 			// "12" and "305" become "0012" + "0305" = "00120305". A code longer than four

@@ -157,9 +157,9 @@ namespace AKUZ.Server
             AMBULANCE_EVENT ae = dv.AmbulanceEvent;
 
             ss.LPU_1.Value = String.Format("{0}.{1}", dv.Post.Division.Branch.BranchCode.Value, dv.Post.Division.Code.Value);
-            ss.USL_OK.Value = (int)USL_OK.Поликлиника;
-            ss.VIDPOM.Value = (int)VID_POM.Первичная_медико_санитарная_помощь;
-            ss.IDSP.Value = (int)IDSP.Посещение_с_профилактической_и_иной_целью;
+            ss.USL_OK.Value = (int)USL_OK.Ambulatory;
+            ss.VIDPOM.Value = (int)VID_POM.PrimaryCare;
+            ss.IDSP.Value = (int)IDSP.Visit;
             ss.NHISTORY.Value = ae.AmbulanceCard.Number.Value;
             ss.DATE_1.Value = dv.VisitDate.Value;
             ss.DATE_2.Value = dv.VisitDate.Value;
@@ -278,7 +278,7 @@ namespace AKUZ.Server
 
                 foreach (ACCOMPANYING_DISEASES ad in oi.AccompanyingDiseasess)
                 {
-                    if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (int)TYPE_DISEASE.Сопутствующее_заболевание)
+                    if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (int)EHR.Common.enumDiseaseType.Acompany)
                     {
                         // Accompanying diagnoses of the concomitant type are joined with ";". For
                         // example, codes A and B give "A;B". Other disease types and entries
@@ -322,7 +322,7 @@ namespace AKUZ.Server
             {
                 foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
                 {
-                    if ((aso.MedicalService.PayType.Value & (int)PAY_TYPE.КСлы) > 0)
+                    if ((aso.MedicalService.PayType.Value & (int)EHR.Common.enumMedicalServicePayType.OMS) > 0)
                     {
                         SCHET_USL_173 su = (SCHET_USL_173)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_173", dv, _builder);
                         su.CODE_USL.Value = aso.MedicalService.EconomicCode.Value;
@@ -463,7 +463,7 @@ namespace AKUZ.Server
         {
             foreach (AMBULANCE_SURGICAL_OPERATION aso in dv.DoctorVisitServices)
             {
-                if ((aso.MedicalService.PayType.Value & (int)PAY_TYPE.КСлы) != 0)
+                if ((aso.MedicalService.PayType.Value & (int)EHR.Common.enumMedicalServicePayType.OMS) != 0)
                 {
                     SCHET_USL_173 su = (SCHET_USL_173)SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_173", dv, _builder);
                     su.CODE_USL.Value = aso.MedicalService.EconomicCode.Value;

@@ -374,7 +374,7 @@ namespace AKUZ.Server
                 {
                     // Only accompanying diseases of type Inaccompaniable with a code go into DS2.
                     // They are joined with ";" in list order, for example "A01;B02".
-                    if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (decimal)TypeDisease.Inaccompaniable)
+                    if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (decimal)EHR.Common.enumDiseaseType.Acompany)
                     {
                         if (ss.DS2.IsEmpty)
                             ss.DS2.Value = ad.MKBCode.Value;
@@ -405,7 +405,7 @@ namespace AKUZ.Server
             // Each route record becomes a referral only when it carries oncology routing data. A
             // diagnostics route is left out when any of its links points to a diagnostics
             // cancellation.
-            foreach (var item in dv.GetAttribute(DOCTOR_VISIT.sicRouteRecords))
+            foreach (var item in (PriteTra.Common.Collections.ChildList)dv.GetAttribute(DOCTOR_VISIT.sicRouteRecords))
             {
                 ROUTE_RECORD rr = item as ROUTE_RECORD;
                 bool needAdd = true;

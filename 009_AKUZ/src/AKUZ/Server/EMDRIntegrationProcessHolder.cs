@@ -155,13 +155,6 @@ namespace AKUZ.Server{
             }
         }
 
-        public enum SignCheckResult
-        {
-            NotSigned,
-            Correct,
-            Incorrect
-        }
-
         public class EmdrRequestCallbackClearLoop : SafeLoopThread
         {
             public EmdrRequestCallbackClearLoop() : base("EmdrRequestCallbackClearLoop")

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using VCLib.Common;
+using PriteTra.Common;
 using VCLib.Entities.Holders;
 using RestSharp;
 using System.Net;

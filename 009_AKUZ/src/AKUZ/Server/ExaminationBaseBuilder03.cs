@@ -122,8 +122,8 @@ namespace AKUZ.Server
 			DateTime dateOUT = DateTime.MinValue;
 			foreach (EXAMINATION_TYPE_LINK examLink in examBase.ExaminationTypeLinks)
 			{
-				if (examLink.Status.Value != (int)ExaminationStatus.Refuse
-					&& examLink.Status.Value != (int)ExaminationStatus.Contraindication)
+				if (examLink.Status.Value != (int)ExaminationTypeLinkStatus.Refused
+					&& examLink.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled)
 				{
 					// P_OTK starts at 1 and is cleared by the first link that is neither a refusal
 					// nor a contraindication, so the case counts as refused only when every link
@@ -131,14 +131,14 @@ namespace AKUZ.Server
 					sluch03.P_OTK.Value = 0;
 				}
 
-				if (examLink.Status.Value == (int)ExaminationStatus.NotExecuted)
+				if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.NotPerformed)
 				{
 					errBilder.AppendLine("Медицинская услуга не выполнена.");
 					continue;
 				}
 				// Reconciled links yield no service line at all, and unlike NotExecuted they add
 				// no error.
-				if (examLink.Status.Value == (int)ExaminationStatus.Reconciled) continue;
+				if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.Skipped) continue;
 				StringBuilder medicalServicesErrBuilder = new StringBuilder();
 				string medicalServiceCode;
 				if (examLink.MedicalService != null)
@@ -156,8 +156,8 @@ namespace AKUZ.Server
 					medicalServicesErrBuilder.AppendLine("Не указана медицинская услуга.");
 				}
 				SCHET_USL_03 su03 = null;
-				if (examLink.Status.Value == (int)ExaminationStatus.Executed
-					|| examLink.Status.Value == (int)ExaminationStatus.Already)
+				if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.Performed
+					|| examLink.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
 				{
 					DOCTOR_VISIT visit = examLink.cBunchVisit;
 					DIAGNOSTICS_RESULTS dResult = examLink.cBunchService;
@@ -196,13 +196,13 @@ namespace AKUZ.Server
 							maxP_OTKDiagnosticsResults = dResult;
 						}
 					}
-					else if (examLink.Status.Value == (int)ExaminationStatus.Already)
+					else if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
 					{
 						// An "already done" link with neither visit nor result is filled from the
 						// link itself through its performer post.
 						su03 = (SCHET_USL_03)SchetBuilder.FillUsl(sluch03, SCHET_USL_03._Entity, examLink, _etl_builder);
 					}
-					else if (examLink.Status.Value == (int)ExaminationStatus.Executed)
+					else if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.Performed)
 					{
 						errBilder.AppendLine("Медицинская услуга не проведена.");
 						continue;
@@ -210,7 +210,7 @@ namespace AKUZ.Server
 
 					if (su03 != null)
 					{
-						su03.COMENTU.Value = examLink.Status.Value == (int)ExaminationStatus.Executed
+						su03.COMENTU.Value = examLink.Status.Value == (int)ExaminationTypeLinkStatus.Performed
 							? "Выполнена"
 							: "Выполнена ранее";
 					}
@@ -236,18 +236,18 @@ namespace AKUZ.Server
 					}
 					//            P_OTK USL 1                                         O(1)
 					//            COMENTU USL "Отказ"                                 O(1)
-					if (examLink.Status.Value == (int)ExaminationStatus.Refuse
-						|| examLink.Status.Value == (int)ExaminationStatus.Contraindication)
+					if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.Refused
+						|| examLink.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
 					{
 						// A refused or contraindicated service carries no diagnosis and is marked
 						// P_OTK = 1 on the line.
 						su03.DS.Value = null;
 						su03.P_OTK.Value = 1;
-						su03.COMENTU.Value = examLink.Status.Value == (int)ExaminationStatus.Refuse
+						su03.COMENTU.Value = examLink.Status.Value == (int)ExaminationTypeLinkStatus.Refused
 							? "Отказ"
 							: "Медицинские противопоказания";
 					}
-					else if (examLink.Status.Value == (int)ExaminationStatus.Already)
+					else if (examLink.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
 					{
 						su03.COMENTU.Value = "Выполнена ранее";
 					}
@@ -259,7 +259,7 @@ namespace AKUZ.Server
 				su03.CODE_USL.Value = medicalServiceCode;
 				// Services done earlier do not widen the case period; DATE_1/DATE_2 cover only
 				// services done within this examination.
-				if (examLink.Status.Value != (int)ExaminationStatus.Already)
+				if (examLink.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
 				{
 					if (su03.DATE_IN.Value < dateIN)
 					{
@@ -391,21 +391,21 @@ namespace AKUZ.Server
 							if (maxP_OTKVisit.OutcomeRecord.Post.V021Speciality != null) newNaz.NAZ_IDDOKT.Value = maxP_OTKVisit.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
 							switch (NAZ_R)
 							{
-								case (int)EHR.Common.enumDirectionImplType.Sickness:
-								case (int)EHR.Common.enumDirectionImplType.Invalidity:
+								case (int)PrescriptionOfOutcome_NAZR.Consultation:
+								case (int)PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
 									// Which reference the specialty for NAZ_SP comes from depends
 									// on the configured volume; with any other volume NAZ_SP stays
 									// empty.
-									if (Configuration.GetVolume() == "V015" && prOutcome.NAZ_SP!=null)
+									if (Configuration.GetSpecialityClassifier() == "V015" && prOutcome.NAZ_SP!=null)
 									{
 										newNaz.NAZ_SP.Value = prOutcome.NAZ_SP.RECID.Value;
 									}
-									else if (Configuration.GetVolume() == "V021" && prOutcome.NAZ_SP_V021!=null)
+									else if (Configuration.GetSpecialityClassifier() == "V021" && prOutcome.NAZ_SP_V021!=null)
 									{
 										newNaz.NAZ_SP.Value = prOutcome.NAZ_SP_V021.Id.Value;
 									}
 									break;
-								case (int)EHR.Common.enumDirectionImplType.Research:
+								case (int)PrescriptionOfOutcome_NAZR.Examination:
 									newNaz.NAZ_V.Value = prOutcome.V029ResearchMethod.IDMET.Value;
 									// The research service code is written only for
 									// oncology-suspect prescriptions.
@@ -414,11 +414,11 @@ namespace AKUZ.Server
 										newNaz.NAZ_USL.Value = prOutcome.Research.EconomicCode.Value;
 									}
 									break;
-								case (int)EHR.Common.enumDirectionImplType.MedReab:
-								case (int)EHR.Common.enumDirectionImplType.Palliative:
+								case (int)PrescriptionOfOutcome_NAZR.DayHospital:
+								case (int)PrescriptionOfOutcome_NAZR.Hospitalization:
 									newNaz.NAZ_PMP.Value = prOutcome.NAZ_PMP.Id.Value;
 									break;
-								case (int)EHR.Common.enumDirectionImplType.SanitaryTreatment:
+								case (int)PrescriptionOfOutcome_NAZR.Rehabilitation:
 									newNaz.NAZ_PK.Value = prOutcome.NAZ_PK.IDK_PR.Value;
 									break;
 							}

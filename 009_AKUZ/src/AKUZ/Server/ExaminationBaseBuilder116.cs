@@ -119,7 +119,7 @@ namespace AKUZ.Server
 
                 #region Назначения
 
-                pcol.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicPrescriptionOfOutcomes, new Step() { StepType = EnStepTypes.all }));
+                pcol.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicPrescriptionOfOutcomes, Step.All));
                 pcol.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicPrescriptionOfOutcomes, PRESCRIPTION_OF_OUTCOME.sipResearch, MEDICAL_SERVICE.siaEconomicCode));
                 pcol.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicPrescriptionOfOutcomes, PRESCRIPTION_OF_OUTCOME.sipPerformerLpu, LPU_MAIN.siaLpuCode));
                 pcol.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipOutcomeRecord, OUTCOME_OF_INSPECTION.sicPrescriptionOfOutcomes, PRESCRIPTION_OF_OUTCOME.sipNAZ_SP_V021, V021_SPECIALITY.siaId));
@@ -177,12 +177,12 @@ namespace AKUZ.Server
             System.DateTime maxDateOut = System.DateTime.MinValue;
             foreach (EXAMINATION_TYPE_LINK etl in examinationBase.ExaminationTypeLinks)
             {
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.notPerformed)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.NotPerformed)
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
                 }
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.inProgress)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Skipped)
                 {
                     continue;
                 }
@@ -198,8 +198,8 @@ namespace AKUZ.Server
                     sb.AppendLine("Не указана медицинская услуга.");
                 }
                 SCHET_USL_116 schetUsl = null;
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.settled ||
-                    etl.Status.Value == (int)ExaminationTypeLinkStatus.performedEarlier)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed ||
+                    etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     DOCTOR_VISIT bVisit = etl.cBunchVisit;
                     DIAGNOSTICS_RESULTS bService = etl.cBunchService;
@@ -258,7 +258,7 @@ namespace AKUZ.Server
                     {
                         schetUsl = (SCHET_USL_116)SchetBuilder.FillUsl(schetSluch116, "AKUZ.SCHET_USL_116", etl, _etl_builder);
                     }
-                    else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.settled)
+                    else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed)
                     {
                         errBilder.AppendLine("Медицинская услуга '" + economicCode + "' не проведена.");
                         continue;
@@ -278,28 +278,28 @@ namespace AKUZ.Server
                     {
                         sb.AppendLine("Дата выполнения(отмены) услуги не указана.");
                     }
-                    if (etl.Status.Value == (int)ExaminationTypeLinkStatus.missed ||
-                        etl.Status.Value == (int)ExaminationTypeLinkStatus.cancel)
+                    if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Refused ||
+                        etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
                     {
                         schetUsl.DS.Value = null;
                     }
                 }
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.performedEarlier)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     schetUsl.NPL.Value = 4;
                 }
-                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.cancel)
+                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
                 {
                     schetUsl.NPL.Value = 1;
                 }
-                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.missed)
+                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Refused)
                 {
                     schetUsl.NPL.Value = 2;
                 }
 
                 schetUsl.ServiceId.Value = etl.ExaminationTypeLinkID.Value;
                 schetUsl.CODE_USL.Value = economicCode;
-                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.performedEarlier)
+                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     if (schetUsl.DATE_IN.Value < minDateIn) minDateIn = schetUsl.DATE_IN.Value;
                     if (schetUsl.DATE_OUT.Value > maxDateOut) maxDateOut = schetUsl.DATE_OUT.Value;
@@ -402,10 +402,10 @@ namespace AKUZ.Server
                             foreach (B_DIAG bDiag in outRecord.OnkTreatmentCase.BDiags)
                             {
                                 var schetB_diag = (SCHET_B_DIAG)onkSl.Apartment.GetInstance("AKUZ.SCHET_B_DIAG", true);
-                                schetB_diag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == B_DIAG.DiagTip.Morphological ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
+                                schetB_diag.DIAG_CODE.Value = bDiag.DIAG_TIP.Value == DIAG_TIP.ENUM.Values.c1 ? bDiag.N007OnkMrf.ID_Mrf.Value : bDiag.N010OnkIgh.ID_Igh.Value;
                                 if (bDiag.N008OnkMrfRt != null || bDiag.N011OnkIghRt != null)
                                 {
-                                    schetB_diag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == B_DIAG.DiagTip.Morphological ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
+                                    schetB_diag.DIAG_RSLT.Value = bDiag.DIAG_TIP.Value == DIAG_TIP.ENUM.Values.c1 ? bDiag.N008OnkMrfRt.ID_R_M.Value : bDiag.N011OnkIghRt.ID_R_I.Value;
                                 }
                                 schetB_diag.DIAG_TIP.Value = bDiag.DIAG_TIP.Value;
 
@@ -433,9 +433,9 @@ namespace AKUZ.Server
                             }
                             (sluch as SCHET_SLUCH_116).SchetOnkSls = onkSl;
                         }
-                        var enumHolder = AKUZ.Server.SchetBuilder.CurrentEnumHolder;
-                        if (PriteTra.Common.BaseObject.Equals(outRecord.SicknessMode, enumHolder["SicknessMode", (int)AKUZ.Entities.SicknessMode.Weak, null]) ||
-                            PriteTra.Common.BaseObject.Equals(outRecord.SicknessMode, enumHolder["SicknessMode", (int)AKUZ.Entities.SicknessMode.Mid, null]))
+                        var enumHolder = SchetBuilder.CurrentEnumHolder;
+                        if (PriteTra.Common.BaseObject.Equals(outRecord.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null]) ||
+                            PriteTra.Common.BaseObject.Equals(outRecord.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null]))
                         {
                             schetSluch116.DS1_PR.Value = 1;
                         }
@@ -466,21 +466,21 @@ namespace AKUZ.Server
                             if (!bdis.MKBCode.IsNull && bdis.TypeDisease.Value == 0)
                             {
                                 string ods = string.Empty;
-                                if (PriteTra.Common.BaseObject.Equals(bdis.SicknessMode, enumHolder["SicknessMode", (int)AKUZ.Entities.SicknessMode.Weak, null]) ||
-                                    PriteTra.Common.BaseObject.Equals(bdis.SicknessMode, enumHolder["SicknessMode", (int)AKUZ.Entities.SicknessMode.Mid, null]))
+                                if (PriteTra.Common.BaseObject.Equals(bdis.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null]) ||
+                                    PriteTra.Common.BaseObject.Equals(bdis.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null]))
                                 {
                                     ods = "1";
                                 }
                                 string phase;
-                                if (PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.Cured, null]))
+                                if (PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.NoResult, null]))
                                 {
                                     phase = "1";
                                 }
-                                else if (PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.I, null]) ||
-                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.DispansInspection, null]) ||
-                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.Registered, null]) ||
-                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.NotNeedDynamicObservation, null]) ||
-                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)AKUZ.Entities.CheckUpStatus.NeedDynamicObservation, null]))
+                                else if (PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1A, null]) ||
+                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1B, null]) ||
+                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2A, null]) ||
+                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2B, null]) ||
+                                    PriteTra.Common.BaseObject.Equals(bdis.CheckUpStatus, enumHolder["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.DiagCrush, null]))
                                 {
                                     phase = "2";
                                 }
@@ -511,12 +511,12 @@ namespace AKUZ.Server
                             {
                                 case 1:
                                 case 2:
-                                    if (Configuration.VersionSp == "V015")
+                                    if (Configuration.GetSpecialityClassifier() == "V015")
                                     {
                                         if (presc.NAZ_SP != null)
                                             schetNaz.NAZ_SP.Value = presc.NAZ_SP.RECID.Value;
                                     }
-                                    else if (Configuration.VersionSp == "V021")
+                                    else if (Configuration.GetSpecialityClassifier() == "V021")
                                     {
                                         if (presc.NAZ_SP_V021 != null)
                                             schetNaz.NAZ_SP.Value = presc.NAZ_SP_V021.Id.Value;

@@ -127,11 +127,11 @@ namespace AKUZ.Server
                 // Any link that is neither refused nor done earlier clears the case refusal flag,
                 // so P_OTK stays 1 only when every link is a refusal or done earlier, and also
                 // when there are no links at all.
-                if (etl.Status.Value != ExaminationTypeLinkStatus.OTKAZ && etl.Status.Value != ExaminationTypeLinkStatus.PROIDENO_RANEE)
+                if (etl.Status.Value != ExaminationTypeLinkStatus.Refused && etl.Status.Value != ExaminationTypeLinkStatus.Cancelled)
                     ss.P_OTK.Value = 0;
 
                 // A link that could not be done adds a case error and produces no service line.
-                if (etl.Status.Value == ExaminationTypeLinkStatus.NELZJA)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.NotPerformed)
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
@@ -139,9 +139,9 @@ namespace AKUZ.Server
                 // Refused, done-earlier and the third skipped status produce no service line here,
                 // even though the block further down handles refused and done-earlier lines; those
                 // are reached only through statuses that pass this filter.
-                if (etl.Status.Value == ExaminationTypeLinkStatus.PROIDENO_RANEE
-                    || etl.Status.Value == ExaminationTypeLinkStatus.OTKAZ
-                    || etl.Status.Value == ExaminationTypeLinkStatus.PROIDENO_VNEM)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Cancelled
+                    || etl.Status.Value == ExaminationTypeLinkStatus.Refused
+                    || etl.Status.Value == ExaminationTypeLinkStatus.Skipped)
                     continue;
                 
                 StringBuilder errLine = new StringBuilder();
@@ -158,8 +158,8 @@ namespace AKUZ.Server
                 }
 
                 SCHET_USL_13 usl = null;
-                if (etl.Status.Value == ExaminationTypeLinkStatus.EXECUTED
-                   || etl.Status.Value == ExaminationTypeLinkStatus.RECORD_ON_RECIEPT)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Performed
+                   || etl.Status.Value == ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     // A doctor visit takes priority over a diagnostic result; a link that has both
                     // is billed only from the visit.
@@ -196,14 +196,14 @@ namespace AKUZ.Server
                             usl.COMENTU.Value = "ВЫПОЛНЕНО В ДРУГОЙ МО";
                         }
                     }
-                    else if (etl.Status.Value == ExaminationTypeLinkStatus.RECORD_ON_RECIEPT)
+                    else if (etl.Status.Value == ExaminationTypeLinkStatus.PerformedEarlier)
                     {
                         // Only a record-on-receipt link with neither a visit nor a diagnostic
                         // result is billed from the link itself, using its performer post and
                         // execution date.
                         usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, etl, _etl_builder);
                     }
-                    else if (etl.Status.Value == ExaminationTypeLinkStatus.EXECUTED)
+                    else if (etl.Status.Value == ExaminationTypeLinkStatus.Performed)
                     {
                         // An executed link with no visit and no diagnostic result is a case error,
                         // and no line is created.
@@ -232,8 +232,8 @@ namespace AKUZ.Server
                     // This branch sets the line's own refusal flag and clears its diagnosis; the
                     // final loop later copies the main doctor's PRVS and CODE_MD onto lines with
                     // this comment text.
-                    if (etl.Status.Value == ExaminationTypeLinkStatus.OTKAZ
-                        || etl.Status.Value == ExaminationTypeLinkStatus.PROIDENO_RANEE)
+                    if (etl.Status.Value == ExaminationTypeLinkStatus.Refused
+                        || etl.Status.Value == ExaminationTypeLinkStatus.Cancelled)
                     {
                         usl.DS.Value = null;
                         usl.P_OTK.Value = 1;
@@ -249,7 +249,7 @@ namespace AKUZ.Server
                 usl.CODE_USL.Value = code_usl;
 
                 // Дата начала случая - минимальная из всех
-                if (etl.Status.Value != ExaminationTypeLinkStatus.RECORD_ON_RECIEPT)
+                if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     if (usl.DATE_IN.Value < minDate)
                         minDate = usl.DATE_IN.Value;
@@ -298,7 +298,7 @@ namespace AKUZ.Server
                         // first found.
                         if (Equals(visit_main.OutcomeRecord.SicknessMode, eh["SicknessMode", 1, null]) ||
                             Equals(visit_main.OutcomeRecord.SicknessMode, eh["SicknessMode", 2, null]))
-                            ss.DS1_PR.Value = DS1_PR.OPERATIVE_SITUATION;
+                            ss.DS1_PR.Value = DS1_PR.FirstFound;
                         // Получаем сопутствующие заболевания
                         foreach (ACCOMPANYING_DISEASES ad in visit_main.OutcomeRecord.AccompanyingDiseasess)
                         {
@@ -323,15 +323,15 @@ namespace AKUZ.Server
                             ExaminationBaseBuilder116.SetUMString(ss.NAZR, nazr.ToString());
                             switch (nazr)
                             {
-                                case PrescriptionOfOutcome.NAZR_V025_LAB:
-                                case PrescriptionOfOutcome.NAZR_V025_FUNC:
+                                case PrescriptionOfOutcome_NAZR.Consultation:
+                                case PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
                                     ExaminationBaseBuilder116.SetUMString(ss.NAZ_SP, po.NAZ_SP.RECID.Value.ToString());
                                     break;
-                                case PrescriptionOfOutcome.NAZR_V029:
+                                case PrescriptionOfOutcome_NAZR.Examination:
                                     ExaminationBaseBuilder116.SetUMString(ss.NAZ_V, po.V029ResearchMethod.IDMET.Value.ToString());
                                     break;
-                                case PrescriptionOfOutcome.NAZR_V028:
-                                case PrescriptionOfOutcome.NAZR_V035:
+                                case PrescriptionOfOutcome_NAZR.DayHospital:
+                                case PrescriptionOfOutcome_NAZR.Hospitalization:
                                     ExaminationBaseBuilder116.SetUMString(ss.NAZ_PMP, po.NAZ_PMP.Id.Value.ToString());
                                     break;
 
@@ -340,8 +340,8 @@ namespace AKUZ.Server
                     }
                     // Except for the two excluded examination types, the main visit is billed
                     // again as an extra service line coded with the case KodPgg code.
-                    if(eb.ExaminationType.ExaminationType.Value!= ExaminationType.PREEMPT_DELIBERATION
-                        && eb.ExaminationType.ExaminationType.Value!= ExaminationType.STAGE_2_DELIBERATION)
+                    if(eb.ExaminationType.ExaminationType.Value!= EXAMINATION_TYPE._ExaminationType._4
+                        && eb.ExaminationType.ExaminationType.Value!= EXAMINATION_TYPE._ExaminationType._5)
                     {
                         SCHET_USL_13 usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, visit_main, _dv_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
@@ -353,8 +353,8 @@ namespace AKUZ.Server
                     if (dr_main.V009Result != null) ss.RSLT.Value = dr_main.V009Result.IDRMP.Value;
                     if (dr_main.V012Outcome != null) ss.ISHOD.Value = dr_main.V012Outcome.IDIZ.Value;
 
-                    if (eb.ExaminationType.ExaminationType.Value != ExaminationType.PREEMPT_DELIBERATION
-                        && eb.ExaminationType.ExaminationType.Value != ExaminationType.STAGE_2_DELIBERATION)
+                    if (eb.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._4
+                        && eb.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._5)
                     {
                         SCHET_USL_13 usl = (SCHET_USL_13)SchetBuilder.FillUsl(ss, SCHET_USL_13._Entity, dr_main, _dr_builder);
                         usl.CODE_USL.Value = ss.KodPgg.Value;
@@ -388,9 +388,9 @@ namespace AKUZ.Server
                 // minDate. For example, born 2008-05-10 and starting 2026-05-09 gives CHILD, and
                 // starting on 2026-05-10 gives ADULT.
                 if (ss.SchetZap.DR.Value.AddYears(18) > minDate)
-                    ss.DET.Value = Det.CHILD;
+                    ss.DET.Value = DET.Child;
                 else
-                    ss.DET.Value = Det.ADULT;
+                    ss.DET.Value = DET.Adult;
             }
 
             if (maxDate != DateTime.MinValue)

@@ -100,7 +100,7 @@ namespace AKUZ.Server
                 }
 
                 // Replaced links are skipped with no error and no line.
-                if ( link.Status.Value == (int)ExaminationTypeLinkClass.StatusValues.Replced )
+                if ( link.Status.Value == (int)ExaminationTypeLinkStatus.Skipped )
                 {
                     continue;
                 }
@@ -120,8 +120,8 @@ namespace AKUZ.Server
 
                 SCHET_USL_16? su = null;
 
-                if ( link.Status.Value == (int)ExaminationTypeLinkClass.StatusValues.OK ||
-                     link.Status.Value == (int)ExaminationTypeLinkClass.StatusValues.OKWithRemarks )
+                if ( link.Status.Value == (int)ExaminationTypeLinkStatus.Performed ||
+                     link.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier )
                 {
                     DOCTOR_VISIT? vis1 = link.cBunchVisit;
                     DIAGNOSTICS_RESULTS? dr = link.cBunchService;
@@ -191,8 +191,8 @@ namespace AKUZ.Server
                     }
 
                     // Refused services are billed with no diagnosis and the comment text ОТКАЗ.
-                    if ( link.Status.Value == (int)ExaminationTypeLinkClass.StatusValues.Refuse ||
-                         link.Status.Value == (int)ExaminationTypeLinkClass.StatusValues.RefuseWithRemarks )
+                    if ( link.Status.Value == (int)ExaminationTypeLinkStatus.Refused ||
+                         link.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled )
                     {
                         su.DS.Value = null;
                         su.COMENTU.Value = "ОТКАЗ";
@@ -203,7 +203,7 @@ namespace AKUZ.Server
 
                 // Lines with status OKWithRemarks still get billed but never widen the case
                 // period, so DATE_1 and DATE_2 come only from other statuses.
-                if ( link.Status.Value != (int)ExaminationTypeLinkClass.StatusValues.OKWithRemarks )
+                if ( link.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier )
                 {
                     if ( su.DATE_IN.Value < date_1 )
                     {

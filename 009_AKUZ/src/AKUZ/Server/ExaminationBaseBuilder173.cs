@@ -132,20 +132,20 @@ namespace AKUZ.Server
 			foreach(EXAMINATION_TYPE_LINK etl in exam_base.ExaminationTypeLinks)
 			{
 				// если услуга не отклонена, то случай не имеет отказа
-				if (etl.Status.Value != (int)MedicalBunchService.Status.Denial)
-					if (etl.Status.Value != (int)MedicalBunchService.Status.AgainDenial)
+				if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Refused)
+					if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled)
 						s_sluch.P_OTK.Value = 0;
 
 				// A service still waiting to be visited gets no line. It only adds a case-level
 				// error.
-				if (etl.Status.Value == (int)MedicalBunchService.Status.ToBeVisited)
+				if (etl.Status.Value == (int)ExaminationTypeLinkStatus.NotPerformed)
 				{
 					errBilder.AppendLine("Медицинская услуга не выполнена.");
 					continue;
 				}
 
 				// Не учитывается мед.услуга если она только что назначена во время обследования.
-				if (etl.Status.Value == (int)MedicalBunchService.Status.Appointed)				
+				if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Skipped)				
 					continue;
 
 				StringBuilder sb = new StringBuilder();
@@ -166,7 +166,7 @@ namespace AKUZ.Server
 				SCHET_USL_173 su = null;
 				// A visit takes priority over a diagnostics result when a link has both. Only one
 				// of them produces the line.
-				if ((etl.Status.Value == (int)MedicalBunchService.Status.Visited) || (etl.Status.Value == (int)MedicalBunchService.Status.VisitedEarlier))
+				if ((etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed) || (etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier))
 				{
 					DOCTOR_VISIT dv = etl.cBunchVisit;
 					DIAGNOSTICS_RESULTS dr = etl.cBunchService;
@@ -214,7 +214,7 @@ namespace AKUZ.Server
 					{
 						// An earlier-done service with no visit or result is billed from the
 						// link's own performer data. A Visited link without either gets no line.
-						if (etl.Status.Value == (int)MedicalBunchService.Status.VisitedEarlier)
+						if (etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
 							su = (SCHET_USL_173)SchetBuilder.FillUsl(s_sluch, SCHET_USL_173._Entity, etl, _etl_builder);
 						else
 						{
@@ -243,8 +243,8 @@ namespace AKUZ.Server
 						sb.AppendLine("Дата выполнения(отмены) услуги не указана.");
 					}
 					
-					if ((etl.Status.Value == (int)MedicalBunchService.Status.Denial) || 
-						(etl.Status.Value == (int)MedicalBunchService.Status.AgainDenial))
+					if ((etl.Status.Value == (int)ExaminationTypeLinkStatus.Refused) || 
+						(etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled))
 					{
 						su.DS.Value = null;
 						su.P_OTK.Value = 1;
@@ -276,7 +276,7 @@ namespace AKUZ.Server
 
 				// Earlier-done services lie outside the examination period, so they do not widen
 				// DATE_1 and DATE_2. Refused services do count, by their execution date.
-				if (etl.Status.Value != (int)MedicalBunchService.Status.VisitedEarlier)
+				if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
 				{
 					if (su.DATE_IN.Value < min_date)
 					{
@@ -346,10 +346,10 @@ namespace AKUZ.Server
 						var enum_holder = SchetBuilder.CurrentEnumHolder;
 						// The main diagnosis is flagged as first identified only for the two
 						// sickness modes ZABOLEVNIE and MEROPRIAT.
-						if ((BaseObject.Equals(doktor_visit.OutcomeRecord.SicknessMode, enum_holder["SicknessMode", (int)SnachHelper.SicknessMode.ZABOLEVNIE, null]))
-							|| (BaseObject.Equals(doktor_visit.OutcomeRecord.SicknessMode, enum_holder["SicknessMode", (int)SnachHelper.SicknessMode.MEROPRIAT, null])))
+						if ((BaseObject.Equals(doktor_visit.OutcomeRecord.SicknessMode, enum_holder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null]))
+							|| (BaseObject.Equals(doktor_visit.OutcomeRecord.SicknessMode, enum_holder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null])))
 						{
-							s_sluch.DS1_PR.Value = (int)SnachHelper.PrDiag.FirstlyIdent;
+							s_sluch.DS1_PR.Value = (int)DS1_PR.FirstFound;
 						}
 
 						foreach (ACCOMPANYING_DISEASES acc_d in doktor_visit.OutcomeRecord.AccompanyingDiseasess)
@@ -357,11 +357,11 @@ namespace AKUZ.Server
 							// Only primary accompanying diseases with a code go into DS2. Each
 							// entry is "code,flag", with entries joined by ";". For example,
 							// "J06,1;I10," means the second entry has no flag.
-							if (!acc_d.MKBCode.IsNull && (acc_d.TypeDisease.Value == (int)SnachHelper.TypeDisease.Primary))
+							if (!acc_d.MKBCode.IsNull && (acc_d.TypeDisease.Value == (int)EHR.Common.enumDiseaseType.Acompany))
 							{
 								string ds2_pr = string.Empty;
-								if (BaseObject.Equals(acc_d.SicknessMode, enum_holder["SicknessMode", (int)SnachHelper.SicknessMode.ZABOLEVNIE, null]) ||
-									BaseObject.Equals(acc_d.SicknessMode, enum_holder["SicknessMode", (int)SnachHelper.SicknessMode.MEROPRIAT, null]))
+								if (BaseObject.Equals(acc_d.SicknessMode, enum_holder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null]) ||
+									BaseObject.Equals(acc_d.SicknessMode, enum_holder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null]))
 								{
 									ds2_pr = "1";
 								}
@@ -396,24 +396,24 @@ namespace AKUZ.Server
 							switch (naz_r)
 							{
 								// могут быть переделаны в одной ветке, но на случай разночтений пусть будут отдельно.
-								case (int)NAZR.ParaklinUslugi:
-								case (int)NAZR.Konsult:
+								case (int)PrescriptionOfOutcome_NAZR.Consultation:
+								case (int)PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
 									// Which field supplies the target specialty depends on the
 									// configured reference layer. Any other setting leaves NAZ_SP
 									// empty.
-									if (Configuration.GetDbLayerApplying() == "V015")
+									if (Configuration.GetSpecialityClassifier() == "V015")
 									{
 										if (parf_rec.NAZ_SP != null)
 											t_sn.NAZ_SP.Value = parf_rec.NAZ_SP.RECID.Value;
 									}
-									else if (Configuration.GetDbLayerApplying() == "V021")
+									else if (Configuration.GetSpecialityClassifier() == "V021")
 									{
 										if (parf_rec.NAZ_SP_V021 != null)
 											t_sn.NAZ_SP.Value = parf_rec.NAZ_SP_V021.Id.Value;
 									}
 									break;
 
-								case (int)NAZR.Laboratornie:
+								case (int)PrescriptionOfOutcome_NAZR.Examination:
 									t_sn.NAZ_V.Value = parf_rec.V029ResearchMethod.IDMET.Value;
 									if (parf_rec.DS_ONK.Value) //при любом значении, кроме 0 (нет)
 									{
@@ -422,12 +422,12 @@ namespace AKUZ.Server
 									}
 									break;
 
-								case (int)NAZR.Lekarstva:
-								case (int)NAZR.Rastvori:
+								case (int)PrescriptionOfOutcome_NAZR.DayHospital:
+								case (int)PrescriptionOfOutcome_NAZR.Hospitalization:
 									t_sn.NAZ_PMP.Value = parf_rec.NAZ_PMP.Id.Value;
 									break;
 
-								case (int)NAZR.Procedura:
+								case (int)PrescriptionOfOutcome_NAZR.Rehabilitation:
 									t_sn.NAZ_PK.Value = parf_rec.NAZ_PK.IDK_PR.Value;
 									break;
 							}

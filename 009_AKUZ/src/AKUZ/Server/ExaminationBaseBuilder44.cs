@@ -437,12 +437,12 @@ namespace AKUZ.Server
                                     // The specialty comes from the V015 or V021 directory
                                     // depending on configuration; with any other setting, or with
                                     // the matching reference empty, NAZ_SP stays unset.
-                                    if (Configuration.GetSpecialityDirectoryCode() == "V015" && poo.NAZ_SP != null)
+                                    if (Configuration.GetSpecialityClassifier() == "V015" && poo.NAZ_SP != null)
                                     {
                                         ExaminationBaseBuilder116.SetUMString(sls44.NAZ_SP, poo.NAZ_SP.RECID.Value.ToString());
                                         naz.NAZ_SP.Value = poo.NAZ_SP.RECID.Value;
                                     }
-                                    else if (Configuration.GetSpecialityDirectoryCode() == "V021" && poo.NAZ_SP_V021 != null)
+                                    else if (Configuration.GetSpecialityClassifier() == "V021" && poo.NAZ_SP_V021 != null)
                                     {
                                         ExaminationBaseBuilder116.SetUMString(sls44.NAZ_SP, poo.NAZ_SP_V021.Id.Value.ToString());
                                         naz.NAZ_SP.Value = poo.NAZ_SP_V021.Id.Value;

@@ -106,16 +106,16 @@ namespace AKUZ.Server
                 // Case-level P_OTK starts at 1 and drops to 0 as soon as any item is neither
                 // Refusal nor Contraindication, so it stays 1 only when every item was declined;
                 // an empty item list also leaves 1.
-                if (etl.Status.Value != Status.Refusal && etl.Status.Value != Status.Contraindication)
+                if (etl.Status.Value != ExaminationTypeLinkStatus.Refused && etl.Status.Value != ExaminationTypeLinkStatus.Cancelled)
                     sluch50.P_OTK.Value = 0;
                 // Undone items only add a case-level error and produce no service line.
-                if (etl.Status.Value == Status.Undone)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.NotPerformed)
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
                 }
                 // Expired items are skipped silently: no line, no error, no effect on the dates.
-                if (etl.Status.Value == Status.Expired)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Skipped)
                     continue;
 
                 // Per-line errors are collected separately and attached to this line's Error at
@@ -129,7 +129,7 @@ namespace AKUZ.Server
                     errBuilder.AppendLine("Не указана медицинская услуга.");
 
                 SCHET_USL_50 uslForUmp = null;
-                if (etl.Status.Value == Status.Done || etl.Status.Value == Status.DoneEarlier)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Performed || etl.Status.Value == ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     DOCTOR_VISIT visit = etl.cBunchVisit;
                     DIAGNOSTICS_RESULTS diagnRes = etl.cBunchService;
@@ -163,9 +163,9 @@ namespace AKUZ.Server
                     {
                         // With neither a visit nor a diagnostic result, DoneEarlier is filled from
                         // the item itself, while Done gets a case-level error and no line.
-                        if (etl.Status.Value == Status.DoneEarlier)
+                        if (etl.Status.Value == ExaminationTypeLinkStatus.PerformedEarlier)
                             uslForUmp = (SCHET_USL_50)SchetBuilder.FillUsl(sluch50, "AKUZ.SCHET_USL_50", etl, _etl_builder);
-                        else if (etl.Status.Value == Status.Done)
+                        else if (etl.Status.Value == ExaminationTypeLinkStatus.Performed)
                         {
                             errBilder.AppendLine("Медицинская услуга не проведена.");
                             continue;
@@ -192,7 +192,7 @@ namespace AKUZ.Server
 
                     // A declined item carries no diagnosis and the marker "ОТКАЗ"; the loop after
                     // the main pass matches on that exact text to copy the doctor and specialty.
-                    if (etl.Status.Value == Status.Refusal || etl.Status.Value == Status.Contraindication)
+                    if (etl.Status.Value == ExaminationTypeLinkStatus.Refused || etl.Status.Value == ExaminationTypeLinkStatus.Cancelled)
                     {
                         uslForUmp.DS.Value = null;
                         uslForUmp.P_OTK.Value = 1;
@@ -212,7 +212,7 @@ namespace AKUZ.Server
                 // Items done earlier do not widen the case period. Declined items do count, using
                 // their execution date. A line with no date still reads here, because its DATE_IN
                 // was never set.
-                if (etl.Status.Value != Status.DoneEarlier)
+                if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     if (uslForUmp.DATE_IN.Value < minStart)
                         minStart = uslForUmp.DATE_IN.Value;
@@ -258,8 +258,8 @@ namespace AKUZ.Server
                         EnumHolder ench = SchetBuilder.CurrentEnumHolder;
                         if (BaseObject.Equals
                             (
-                                visitForSluch.OutcomeRecord.SicknessMode,ench["SicknessMode",BaseTypeSicknessMode.Основное_заболевание_ОЗ])
-                                || BaseObject.Equals(visitForSluch.OutcomeRecord.SicknessMode,ench["SicknessMode",BaseTypeSicknessMode.Впервые_выявленное_ОЗ])
+                                visitForSluch.OutcomeRecord.SicknessMode,ench["SicknessMode",EHR.Common.enumSicknessNature.Acute])
+                                || BaseObject.Equals(visitForSluch.OutcomeRecord.SicknessMode,ench["SicknessMode",EHR.Common.enumSicknessNature.ExacerbationChronic])
                             )
                             sluch50.DS1_PR.Value = 1;
                         // Only accompanying diseases with TypeDisease 0 and an MKB code are
@@ -271,8 +271,8 @@ namespace AKUZ.Server
                                 String ds1_pr = String.Empty;
                                 if (BaseObject.Equals
                                     (
-                                        acD.SicknessMode, ench["SicknessMode", BaseTypeSicknessMode.Основное_заболевание_ОЗ])
-                                        || BaseObject.Equals(acD.SicknessMode,ench["SicknessMode",BaseTypeSicknessMode.Впервые_выявленное_ОЗ])
+                                        acD.SicknessMode, ench["SicknessMode", EHR.Common.enumSicknessNature.Acute])
+                                        || BaseObject.Equals(acD.SicknessMode,ench["SicknessMode",EHR.Common.enumSicknessNature.ExacerbationChronic])
                                     )
                                     ds1_pr = "1";
                                 if(sluch50.DS2.IsEmpty)

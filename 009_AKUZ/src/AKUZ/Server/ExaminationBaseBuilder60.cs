@@ -140,20 +140,20 @@ namespace AKUZ.Server
                 // The case-level P_OTK starts at 1 and drops to 0 as soon as any link is not
                 // cancelled by the patient or by the MO. It stays 1 only when every link is such a
                 // cancellation; with no links at all it also stays 1.
-                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled_By_Patient &&
-                    etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled_By_MO)
+                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Refused &&
+                    etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled)
                 {
                     schetSluch.P_OTK.Value = 0;
                 }
 
                 // Not-performed links are reported at case level and produce no service line.
                 // Links cancelled as erroneous entries are skipped without any message.
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Not_Performed)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.NotPerformed)
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
                 }
-                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled_Erroneous_Entry)
+                else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Skipped)
                     continue;
 
                 // Holds this link's own messages, so one faulty service does not mix its text into
@@ -173,8 +173,8 @@ namespace AKUZ.Server
                 // Only Done and Cancelled links are built from their bound visit or diagnostic
                 // result. Any other status, or a Cancelled link with neither bound, falls through
                 // to the bare line built from the link itself further down.
-                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Done ||
-                    etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed ||
+                    etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     DOCTOR_VISIT currentVisit = etl.cBunchVisit;
                     DIAGNOSTICS_RESULTS currentDR = etl.cBunchService;
@@ -236,7 +236,7 @@ namespace AKUZ.Server
                         // A Done link with no visit and no result is a hard error and gets no
                         // line. A Cancelled link in the same state still falls through and gets a
                         // bare line.
-                        if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Done)
+                        if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed)
                         {
                             errBilder.AppendLine("Медицинская услуга не проведена.");
                             continue;
@@ -265,8 +265,8 @@ namespace AKUZ.Server
                     // For refusals, the line has no diagnosis and P_OTK is 1. PRVS takes the first
                     // speciality of the service that has a TFOMS code, and stays empty if none has
                     // one. Every other bare line is marked as already passed earlier.
-                    if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled_By_Patient ||
-                        etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled_By_MO)
+                    if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Refused ||
+                        etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
                     {
                         su.DS.Value = null;
                         su.P_OTK.Value = 1;
@@ -298,7 +298,7 @@ namespace AKUZ.Server
                 // Cancelled links still produce lines, but their dates do not widen the case
                 // period DATE_1..DATE_2. A line whose dates were never set reads them as their
                 // defaults here.
-                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled)
+                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     if (su.DATE_IN.Value < minUslDate)
                         minUslDate = su.DATE_IN.Value;
@@ -345,8 +345,8 @@ namespace AKUZ.Server
 
                         // DS1_PR is set to 1 only when the main outcome's sickness mode is one of
                         // the two "unwell" values. Otherwise it is left as it was.
-                        if (BaseObject.Equals(visitMain.OutcomeRecord.SicknessMode, eh["SicknessMode", (int)OutcomeOfInspection_SicknessMode.Unwell, null])
-                            || BaseObject.Equals(visitMain.OutcomeRecord.SicknessMode, eh["SicknessMode", (int)OutcomeOfInspection_SicknessMode.Unwell_ConditionRequiresMedicalAttention, null]))
+                        if (BaseObject.Equals(visitMain.OutcomeRecord.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null])
+                            || BaseObject.Equals(visitMain.OutcomeRecord.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null]))
                             schetSluch.DS1_PR.Value = 1;
 
                         // DS2 lists each main-type accompanying disease that has an MKB code,
@@ -356,21 +356,21 @@ namespace AKUZ.Server
                         // referral statuses, and 3 for everything else.
                         foreach (ACCOMPANYING_DISEASES ad in visitMain.OutcomeRecord.AccompanyingDiseasess)
                             if (!ad.MKBCode.IsNull
-                                && ad.TypeDisease.Value == (int)AccompanyingDiseases_TypeDisease.MainDiseases)
+                                && ad.TypeDisease.Value == (int)EHR.Common.enumDiseaseType.Acompany)
                             {
                                 string feature = string.Empty;
-                                if (BaseObject.Equals(ad.SicknessMode, eh["SicknessMode", (int)OutcomeOfInspection_SicknessMode.Unwell, null])
-                                    || BaseObject.Equals(ad.SicknessMode, eh["SicknessMode", (int)OutcomeOfInspection_SicknessMode.Unwell_ConditionRequiresMedicalAttention, null]))
+                                if (BaseObject.Equals(ad.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute, null])
+                                    || BaseObject.Equals(ad.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic, null]))
                                     feature = "1";
 
                                 string risk;
-                                if (BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Registered, null]))
+                                if (BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.NoResult, null]))
                                     risk = "1";
-                                else if (BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Has_Indications_For_Survey_in_Hospital, null]) ||
-                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Has_Indications_For_Survey_in_Sanatorium, null]) ||
-                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Is_on_Anti_Stoke_Dispensary_Supervision, null]) ||
-                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Increased_Dispensary_Supervision, null]) ||
-                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)OutcomeOfInspection_CheckUpStatus.Anticancer_Dispensarys, null]))
+                                else if (BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1A, null]) ||
+                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1B, null]) ||
+                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2A, null]) ||
+                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2B, null]) ||
+                                         BaseObject.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.DiagCrush, null]))
                                     risk = "2";
                                 else
                                     risk = "3";
@@ -394,33 +394,33 @@ namespace AKUZ.Server
 
                             switch (nazType)
                             {
-                                case (int)PrescriptionOfOutcome_NAZR.At_the_Reception_of_Specialist:
-                                case (int)PrescriptionOfOutcome_NAZR.At_Research_Center:
+                                case (int)PrescriptionOfOutcome_NAZR.Consultation:
+                                case (int)PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
                                     if (visitMain.OutcomeRecord.Post.V021Speciality != null)
                                         su_naz.NAZ_IDDOKT.Value = visitMain.OutcomeRecord.Post.V021Speciality.Id.Value.ToString();
 
                                     // NAZ_SP reads from V015 or V021 depending on the configured
                                     // speciality version. With any other value, or a missing
                                     // reference, NAZ_SP is left empty.
-                                    if (Configuration.GetSpecialityVersion() == "V015" && poo.NAZ_SP != null)
+                                    if (Configuration.GetSpecialityClassifier() == "V015" && poo.NAZ_SP != null)
                                         su_naz.NAZ_SP.Value = poo.NAZ_SP.RECID.Value;
-                                    else if (Configuration.GetSpecialityVersion() == "V021" && poo.NAZ_SP_V021 != null)
+                                    else if (Configuration.GetSpecialityClassifier() == "V021" && poo.NAZ_SP_V021 != null)
                                         su_naz.NAZ_SP.Value = poo.NAZ_SP_V021.Id.Value;
                                     break;
 
-                                case (int)PrescriptionOfOutcome_NAZR.Diagnostic:
+                                case (int)PrescriptionOfOutcome_NAZR.Examination:
                                     su_naz.NAZ_V.Value = poo.V029ResearchMethod.IDMET.Value;
                                     if (poo.DS_ONK.Value && poo.Research != null)
                                         su_naz.NAZ_USL.Value = poo.Research.EconomicCode.Value;
 
                                     break;
 
-                                case (int)PrescriptionOfOutcome_NAZR.Rehabilitation_And_Health_Resort:
-                                case (int)PrescriptionOfOutcome_NAZR.Palliative_Care:
+                                case (int)PrescriptionOfOutcome_NAZR.DayHospital:
+                                case (int)PrescriptionOfOutcome_NAZR.Hospitalization:
                                     su_naz.NAZ_PMP.Value = poo.NAZ_PMP.Id.Value;
 
                                     break;
-                                case (int)PrescriptionOfOutcome_NAZR.Screening_Blood_Test:
+                                case (int)PrescriptionOfOutcome_NAZR.Rehabilitation:
                                     su_naz.NAZ_PK.Value = poo.NAZ_PK.IDK_PR.Value;
 
                                     break;

@@ -633,7 +633,7 @@ namespace AKUZ.Server
                         var enumHolder = SchetBuilder.CurrentEnumHolder;
                         // DS1_PR is 1 when the main diagnosis sickness mode is enum value 1 or 2,
                         // otherwise 0.
-                        if (BaseObject.Equals(outcome.SicknessMode, enumHolder[nameof(Entities.SicknessMode), 1]) || BaseObject.Equals(outcome.SicknessMode, enumHolder[nameof(Entities.SicknessMode), 2]))
+                        if (BaseObject.Equals(outcome.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, 1]) || BaseObject.Equals(outcome.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, 2]))
                         {
                             schetSluch.DS1_PR.Value = 1;
                         }
@@ -647,7 +647,7 @@ namespace AKUZ.Server
                             if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == 0)
                             {
                                 string S_TIP = "0";
-                                if (BaseObject.Equals(ad.SicknessMode, enumHolder[nameof(Entities.SicknessMode), 1]) || BaseObject.Equals(ad.SicknessMode, enumHolder[nameof(Entities.SicknessMode), 2])) S_TIP = "1";
+                                if (BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, 1]) || BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, 2])) S_TIP = "1";
 
                                 if (schetSluch.DS2.IsEmpty) schetSluch.DS2.Value = String.Format("{0},{1}", ad.MKBCode.Value, S_TIP);
                                 else schetSluch.DS2.Value += String.Format(";{0},{1}", ad.MKBCode.Value, S_TIP);

@@ -127,14 +127,14 @@ namespace AKUZ.Server
                 // deleted or clipped. This check runs before the skips below, so NotConducted,
                 // Contraindicated and PerformedExceptServices links also clear the refusal even
                 // though they produce no service line.
-                if (etl.Status.Value != ExaminationTypeLinkStatus.Deleted &&
-                    etl.Status.Value != ExaminationTypeLinkStatus.Clip)
+                if (etl.Status.Value != ExaminationTypeLinkStatus.Refused &&
+                    etl.Status.Value != ExaminationTypeLinkStatus.Cancelled)
                 {
                     sluch69.P_OTK.Value = 0; //нашлось выполенное услуга, поэтому отказ не действует
                 }
 
                 // NotConducted links write an error for the whole case and add no service line.
-                if (etl.Status.Value == ExaminationTypeLinkStatus.NotConducted)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.NotPerformed)
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
@@ -142,8 +142,8 @@ namespace AKUZ.Server
 
                 // Contraindicated and PerformedExceptServices links are skipped without an error,
                 // so they add no service line and leave the case dates alone.
-                if (etl.Status.Value == ExaminationTypeLinkStatus.Contraindicated ||
-                    etl.Status.Value == ExaminationTypeLinkStatus.PerformedExceptServices)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Skipped ||
+                    etl.Status.Value == ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     continue;
                 }
@@ -161,7 +161,7 @@ namespace AKUZ.Server
                 }
 
                 SCHET_USL_69 ou = null;
-                if (etl.Status.Value == ExaminationTypeLinkStatus.PerformedFull)
+                if (etl.Status.Value == ExaminationTypeLinkStatus.Performed)
                 {
                     DOCTOR_VISIT dV = etl.cBunchVisit;
                     DIAGNOSTICS_RESULTS dR = etl.cBunchService;
@@ -241,8 +241,8 @@ namespace AKUZ.Server
                         nonEvenErrBuilder.AppendLine("Дата выполнения(отмены) услуги не указана.");
                     }
 
-                    if (etl.Status.Value == ExaminationTypeLinkStatus.Deleted ||
-                        etl.Status.Value == ExaminationTypeLinkStatus.Clip)
+                    if (etl.Status.Value == ExaminationTypeLinkStatus.Refused ||
+                        etl.Status.Value == ExaminationTypeLinkStatus.Cancelled)
                     {
                         ou.DS.Value = null;
                         ou.P_OTK.Value = 1;
@@ -267,7 +267,7 @@ namespace AKUZ.Server
                 // PerformedExceptServices never gets here because of the earlier continue, so this
                 // condition is always true in practice. Refusal lines therefore count toward
                 // DATE_1 and DATE_2 too.
-                if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedExceptServices)//трём все результаты кроме пилюль с отказом
+                if (etl.Status.Value != ExaminationTypeLinkStatus.PerformedEarlier)//трём все результаты кроме пилюль с отказом
                 {
                     if (ou.DATE_IN.Value < firstUslDate)
                     {
@@ -336,8 +336,8 @@ namespace AKUZ.Server
 
                         // The main diagnosis is flagged as newly found (DS1_PR=1) only for the
                         // Sickness and VisitSyhility modes.
-                        if (BaseObject.Equals(lOuD.OutcomeRecord.SicknessMode, enumHolder["SicknessMode", (int)EOSicknessMode.Sickness])
-                            || BaseObject.Equals(lOuD.OutcomeRecord.SicknessMode, enumHolder["SicknessMode", (int)EOSicknessMode.VisitSyhility]))
+                        if (BaseObject.Equals(lOuD.OutcomeRecord.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute])
+                            || BaseObject.Equals(lOuD.OutcomeRecord.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
                         {
                             sluch69.DS1_PR.Value = 1;
                         }
@@ -352,8 +352,8 @@ namespace AKUZ.Server
                             if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == 0 /*сопутстующие*/)
                             {
                                 String codeStr = String.Empty;
-                                if (BaseObject.Equals(ad.SicknessMode, enumHolder["SicknessMode", (int)EOSicknessMode.Sickness])
-                                   || BaseObject.Equals(ad.SicknessMode, enumHolder["SicknessMode", (int)EOSicknessMode.VisitSyhility]))
+                                if (BaseObject.Equals(ad.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute])
+                                   || BaseObject.Equals(ad.SicknessMode, enumHolder["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
                                 {
                                     codeStr = "1";
                                 }
@@ -396,8 +396,8 @@ namespace AKUZ.Server
                     // For every examination type except БИЛ and ВИЛ, an extra line is built from
                     // the same closing visit or test and given the KodPgg code. It is added after
                     // the date loop, so it does not change DATE_1 or DATE_2.
-                    if (examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.БИЛ &&
-                        examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.ВИЛ)
+                    if (examBase.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._4 &&
+                        examBase.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._5)
                     {
                         SCHET_USL_69 armPggUslSU = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", lOuD, _dv_builder);
                         armPggUslSU.CODE_USL.Value = sluch69.KodPgg.Value;
@@ -414,8 +414,8 @@ namespace AKUZ.Server
                         sluch69.ISHOD.Value = outR.V012Outcome.IDIZ.Value;
                     }
 
-                    if (examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.БИЛ &&
-                        examBase.ExaminationType.ExaminationType.Value != (Int32)EEE.ВИЛ)
+                    if (examBase.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._4 &&
+                        examBase.ExaminationType.ExaminationType.Value != EXAMINATION_TYPE._ExaminationType._5)
                     {
                         SCHET_USL_69 armPggUslSU = (SCHET_USL_69)SchetBuilder.FillUsl(sluch69, "AKUZ.SCHET_USL_69", outR, _dr_builder);
                         armPggUslSU.CODE_USL.Value = sluch69.KodPgg.Value;

@@ -337,8 +337,8 @@ namespace AKUZ.Server
 					{
 						EnumHolder enumHolder = SchetBuilder.CurrentEnumHolder;
 
-						if (BaseObject.Equals(doctor_visit.OutcomeRecord.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)SicknessMode.code.Trauma]) ||
-							BaseObject.Equals(doctor_visit.OutcomeRecord.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)SicknessMode.code.Health_issue]))
+						if (BaseObject.Equals(doctor_visit.OutcomeRecord.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)EHR.Common.enumSicknessNature.Acute]) ||
+							BaseObject.Equals(doctor_visit.OutcomeRecord.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
 						{
 							sluch_83.DS1_PR.Value = 1;
 						}
@@ -350,22 +350,22 @@ namespace AKUZ.Server
 							if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == 0)
 							{
 								string npr_mkb_pr = string.Empty;
-								if (BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)SicknessMode.code.Trauma]) ||
-									BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)SicknessMode.code.Health_issue]))
+								if (BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)EHR.Common.enumSicknessNature.Acute]) ||
+									BaseObject.Equals(ad.SicknessMode, enumHolder[EnumHolder.Names.SicknessMode, (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
 								{
 									npr_mkb_pr = "1";									
 								}
 
 								string pr_ds_onk;
-								if (BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.none_of_avg]))
+								if (BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.NoResult]))
 								{
 									pr_ds_onk = "1";
 								}
-								else if (BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.first_stage]) ||
-									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.second_stage]) ||
-									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.third_stage]) ||
-									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.fourth_stage]) ||
-									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)CheckUpStatus.code.microinvasive_carcinoma]) )
+								else if (BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.ResultED1A]) ||
+									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.ResultED1B]) ||
+									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.ResultED2A]) ||
+									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.ResultED2B]) ||
+									BaseObject.Equals(ad.CheckUpStatus, enumHolder[EnumHolder.Names.CheckUpStatus, (int)EHR.Common.enumCheckUpStatus.DiagCrush]) )
 								{
 									pr_ds_onk = "2";
 								}
@@ -405,11 +405,11 @@ namespace AKUZ.Server
 										// The specialty comes from V015 or V021 depending on the
 										// configured reference. Any other setting leaves NAZ_SP
 										// empty.
-										if (Configuration.GetSpravV015OrV021() == "V015" && outc.NAZ_SP != null) 
+										if (Configuration.GetSpecialityClassifier() == "V015" && outc.NAZ_SP != null) 
 										{
 											nazObj.NAZ_SP.Value = outc.NAZ_SP.RECID.Value;
 										}
-										else if (Configuration.GetSpravV015OrV021() == "V021" && outc.NAZ_SP_V021 != null)
+										else if (Configuration.GetSpecialityClassifier() == "V021" && outc.NAZ_SP_V021 != null)
 										{		
 											nazObj.NAZ_SP.Value = outc.NAZ_SP_V021.Id.Value;
 										}
@@ -487,11 +487,11 @@ namespace AKUZ.Server
 				// and with 2025-05-10 gives adult.
 				if (sluch_83.SchetZap.DR.Value.AddYears(18) > dataStart)
 				{
-					sluch_83.DET.Value = (int)DetType.code.ДО_18_ЛЕТ;
+					sluch_83.DET.Value = (int)DET.Child;
 				}
 				else
 				{
-					sluch_83.DET.Value = (int)DetType.code.ВЗРОСЛЫЙ;
+					sluch_83.DET.Value = (int)DET.Adult;
 				}
 			}
 

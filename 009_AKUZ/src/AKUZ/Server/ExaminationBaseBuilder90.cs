@@ -384,9 +384,9 @@ namespace AKUZ.Server
                                     // The specialist code comes from the V015 or the V021
                                     // reference, depending on the configured version. With any
                                     // other version, or a missing reference, NAZ_SP stays empty.
-                                    if (Configuration.GetEHR2005Version() == "V015" && po.NAZ_SP != null)
+                                    if (Configuration.GetSpecialityClassifier() == "V015" && po.NAZ_SP != null)
                                         sn.NAZ_SP.Value = po.NAZ_SP.RECID.Value;
-                                    else if (Configuration.GetEHR2005Version() == "V021" && po.NAZ_SP_V021 != null)
+                                    else if (Configuration.GetSpecialityClassifier() == "V021" && po.NAZ_SP_V021 != null)
                                         sn.NAZ_SP.Value = po.NAZ_SP_V021.Id.Value;
 
                                     if (!po.NAZ_DATE.IsNull)

@@ -427,11 +427,11 @@ namespace AKUZ.Server
                                     // The specialist comes from whichever reference model is
                                     // configured, V015 or V021. With any other setting, NAZ_SP
                                     // stays empty.
-                                    if (Configuration.SpravModel == "V015" && pr.NAZ_SP != null)
+                                    if (Configuration.GetSpecialityClassifier() == "V015" && pr.NAZ_SP != null)
                                     {
                                         naz.NAZ_SP.Value = pr.NAZ_SP.RECID.Value;
                                     }
-                                    else if (Configuration.SpravModel == "V021" && pr.NAZ_SP_V021 != null)
+                                    else if (Configuration.GetSpecialityClassifier() == "V021" && pr.NAZ_SP_V021 != null)
                                     {
                                         naz.NAZ_SP.Value = pr.NAZ_SP_V021.Id.Value;
                                     }

@@ -123,20 +123,20 @@ namespace AKUZ.Server
             {
                 // This check runs before the Empty and Execute skips below, so even a skipped link
                 // clears the case-level refusal flag.
-                if (etl.Status.Value != (int)ObjectControlClass.Refusal &&
-                    etl.Status.Value != (int)ObjectControlClass.RefusalPreviously)
+                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.Refused &&
+                    etl.Status.Value != (int)ExaminationTypeLinkStatus.Cancelled)
                 {
                     s.P_OTK.Value = 0;
                 }
 
-                if (etl.Status.Value == (int)ObjectControlClass.Empty) // На этапе проверки EXAMINATION_TYPE_LINK не может быть со статусом 0
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.NotPerformed) // На этапе проверки EXAMINATION_TYPE_LINK не может быть со статусом 0
                 {
                     errBilder.AppendLine("Медицинская услуга не выполнена.");
                     continue;
                 }
 
                 // Execute links are skipped without any error and produce no service line.
-                if (etl.Status.Value == (int)ObjectControlClass.Execute)  //Засчитываемые в программу ДД приемова
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Skipped)  //Засчитываемые в программу ДД приемова
                     continue;
 
                 // Errors for a single service are collected apart from errBilder so they can be
@@ -158,7 +158,7 @@ namespace AKUZ.Server
                 // For Done or ConductedElsewhere, the source is chosen in this order: doctor
                 // visit, then diagnostics result, then procedure record. Only the first non-null
                 // one is billed, even if several are filled.
-                if (etl.Status.Value == (int)ObjectControlClass.Done || etl.Status.Value == (int)ObjectControlClass.ConductedElsewhere)
+                if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Performed || etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     DOCTOR_VISIT dv = etl.cBunchVisit;
                     DIAGNOSTICS_RESULTS dr = etl.cBunchService;
@@ -207,7 +207,7 @@ namespace AKUZ.Server
                             luch = uslu;
                         }
                     }
-                    else if (etl.Status.Value == (int)ObjectControlClass.ConductedElsewhere)
+                    else if (etl.Status.Value == (int)ExaminationTypeLinkStatus.PerformedEarlier)
                     {
                         uslu = (SCHET_USL_95)SchetBuilder.FillUsl(s, SCHET_USL_95._Entity, etl, this._etl_builder);
                     }
@@ -239,7 +239,7 @@ namespace AKUZ.Server
                         usluErrorBilder.AppendLine("Дата выполнения(отмены) услуги не указана.");
                     }
 
-                    if (etl.Status.Value == (int)ObjectControlClass.Refusal || etl.Status.Value == (int)ObjectControlClass.RefusalPreviously)
+                    if (etl.Status.Value == (int)ExaminationTypeLinkStatus.Refused || etl.Status.Value == (int)ExaminationTypeLinkStatus.Cancelled)
                     {
                         //Отказ от услуги
                         uslu.DS.Value = null;
@@ -265,7 +265,7 @@ namespace AKUZ.Server
 
                 // Services done elsewhere do not widen DATE_1 and DATE_2, so the case period
                 // covers only what this organisation did or recorded as refused.
-                if (etl.Status.Value != (int)ObjectControlClass.ConductedElsewhere)
+                if (etl.Status.Value != (int)ExaminationTypeLinkStatus.PerformedEarlier)
                 {
                     if (uslu.DATE_IN.Value < dtIn) dtIn = uslu.DATE_IN.Value;
                     if (uslu.DATE_OUT.Value > dtOut) dtOut = uslu.DATE_OUT.Value;
@@ -332,8 +332,8 @@ namespace AKUZ.Server
 
                         // DS1_PR is 1 only for an acute or recurrent main disease; otherwise it is
                         // left unset.
-                        if (OUTCOME_OF_INSPECTION.Equals(oi.SicknessMode, eh["SicknessMode", (int)SicknessModeClass.Acute]) ||
-                            OUTCOME_OF_INSPECTION.Equals(oi.SicknessMode, eh["SicknessMode", (int)SicknessModeClass.Recrudescence]))
+                        if (OUTCOME_OF_INSPECTION.Equals(oi.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute]) ||
+                            OUTCOME_OF_INSPECTION.Equals(oi.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
                         {
                             s.DS1_PR.Value = 1;
                         }
@@ -342,27 +342,27 @@ namespace AKUZ.Server
                         {
                             // Only concomitant diseases that have an ICD code go into DS2; other
                             // disease types are ignored.
-                            if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (int)AccompanyingDiseasesTypeClass.Concomitant)
+                            if (!ad.MKBCode.IsNull && ad.TypeDisease.Value == (int)EHR.Common.enumDiseaseType.Acompany)
                             {
                                 string d1d2r = "0";  // 0-Не отмечено, 1-Выявленное заболевание, 2-Подозрение на заболевание 
 
-                                if (OUTCOME_OF_INSPECTION.Equals(ad.SicknessMode, eh["SicknessMode", (int)SicknessModeClass.Acute]) ||
-                                    OUTCOME_OF_INSPECTION.Equals(ad.SicknessMode, eh["SicknessMode", (int)SicknessModeClass.Recrudescence]))
+                                if (OUTCOME_OF_INSPECTION.Equals(ad.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.Acute]) ||
+                                    OUTCOME_OF_INSPECTION.Equals(ad.SicknessMode, eh["SicknessMode", (int)EHR.Common.enumSicknessNature.ExacerbationChronic]))
                                 {
                                     d1d2r = "1";
                                 }
 
                                 string d2d1ds = "3"; // 1-Впервые выявленное, 2-известное ранее, 3-не проходил
 
-                                if (OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.New]))
+                                if (OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.NoResult]))
                                 {
                                     d2d1ds = "1";
                                 }
-                                else if (OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.ConfirmedPrimary]) ||
-                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.Confirmed]) ||
-                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.NewSynchEnd]) ||
-                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.ConfirmedSynchEnd]) ||
-                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)CheckUpStatusExamClass.ConfirmedSecondary]))
+                                else if (OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1A]) ||
+                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED1B]) ||
+                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2A]) ||
+                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.ResultED2B]) ||
+                                    OUTCOME_OF_INSPECTION.Equals(ad.CheckUpStatus, eh["CheckUpStatus", (int)EHR.Common.enumCheckUpStatus.DiagCrush]))
                                 {
                                     d2d1ds = "2";
                                 }
@@ -401,16 +401,16 @@ namespace AKUZ.Server
 
                             switch (nazr)
                             {
-                                case (int)DoctorPrescriptionClass.Consultation:
-                                case (int)DoctorPrescriptionClass.Targeted:
+                                case (int)PrescriptionOfOutcome_NAZR.Consultation:
+                                case (int)PrescriptionOfOutcome_NAZR.ConsultationOtherMO:
                                     // The speciality code comes from whichever directory the
                                     // configuration selects. With any other USL_CODE value, NAZ_SP
                                     // stays empty.
-                                    if (Configuration.USL_CODE == "V015" && po.NAZ_SP != null)
+                                    if (Configuration.GetSpecialityClassifier() == "V015" && po.NAZ_SP != null)
                                     {
                                         n.NAZ_SP.Value = po.NAZ_SP.RECID.Value;
                                     }
-                                    else if (Configuration.USL_CODE == "V021" && po.NAZ_SP_V021 != null)
+                                    else if (Configuration.GetSpecialityClassifier() == "V021" && po.NAZ_SP_V021 != null)
                                     {
                                         n.NAZ_SP.Value = po.NAZ_SP_V021.Id.Value;
                                     }
@@ -421,7 +421,7 @@ namespace AKUZ.Server
                                     }
 
                                     break;
-                                case (int)DoctorPrescriptionClass.Research:
+                                case (int)PrescriptionOfOutcome_NAZR.Examination:
                                     // V029ResearchMethod is read without a null check, so a
                                     // Research prescription needs a research method set.
                                     n.NAZ_V.Value = po.V029ResearchMethod.IDMET.Value;
@@ -437,14 +437,14 @@ namespace AKUZ.Server
                                     }
 
                                     break;
-                                case (int)DoctorPrescriptionClass.Preferential:
-                                case (int)DoctorPrescriptionClass.PreferentislTargeted:
+                                case (int)PrescriptionOfOutcome_NAZR.DayHospital:
+                                case (int)PrescriptionOfOutcome_NAZR.Hospitalization:
                                     // NAZ_PMP and NAZ_PK lookups are likewise read without null
                                     // checks.
                                     n.NAZ_PMP.Value = po.NAZ_PMP.Id.Value;
 
                                     break;
-                                case (int)DoctorPrescriptionClass.LaboratoryExamination:
+                                case (int)PrescriptionOfOutcome_NAZR.Rehabilitation:
                                     n.NAZ_PK.Value = po.NAZ_PK.IDK_PR.Value;
 
                                     break;

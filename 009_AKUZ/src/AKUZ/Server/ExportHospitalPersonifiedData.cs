@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Path = System.IO.Path;
 using System.Reflection;
 using AKUZ.Entities;
 using PriteTra.Common.Fields;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using PriteTra.Expression;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 using INDICATOR = AKUZ.Entities.INDICATOR;
 using Process = VCLib.Common.Process;

@@ -406,7 +406,7 @@ namespace AKUZ.Server
 		/// B_SPO and BS_MKB tables. Initalize must reach each child table before any commands are
 		/// collected.
 		/// </summary>
-		private class B_PAC : AKUZ.Common.Table
+		private class B_PAC : PELVETEC.Common.Table
 		{
 			public B_PAC() : base("B_PAC")
 			{ 
@@ -653,7 +653,7 @@ namespace AKUZ.Server
 		/// visits to BS_POS. The logic matches CollectCommandsSPO, except that dates and post codes
 		/// here are not null-checked.
 		/// </summary>
-		private class B_SPO : AKUZ.Common.Table
+		private class B_SPO : PELVETEC.Common.Table
 		{
 			BS_POS bs_posTable = new BS_POS();
 
@@ -1061,7 +1061,7 @@ namespace AKUZ.Server
 			WriterPOS.WriteRecord(data);
 		}
 
-		private class BS_MKB : AKUZ.Common.Table
+		private class BS_MKB : PELVETEC.Common.Table
 		{
 			public BS_MKB()
 				: base("BS_MKB")
@@ -1101,7 +1101,7 @@ namespace AKUZ.Server
 			}
 		}
 
-		private class BS_POS : AKUZ.Common.Table
+		private class BS_POS : PELVETEC.Common.Table
 		{
 			public BS_POS()
 				: base("BS_POS")

@@ -166,7 +166,7 @@ namespace AKUZ.Server
             qHA.Condition = new Criterion(
                         new Path(HEARING_AID_REGISTER_RECORD.siasnils),
                         new ConstOperand(snilses.Keys.ToArray()),
-                        CriterionOperator.EqualsIn);
+                        CriterionOperator.In);
 
             foreach (BaseObject bo in qHA.Run())
             {
@@ -184,7 +184,7 @@ namespace AKUZ.Server
                         ChildCount cc = new ChildCount(
                             HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments,
                             new First(HEARING_AID_DOCUMENT.siakateg),
-                            new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(zd.Date), CriterionOperator.LessThen));
+                            new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(zd.Date), CriterionOperator.Less));
                         cc.AddLexemToOrderBy(HEARING_AID_DOCUMENT.siadatkateg, true);
                         string code = Str.Evaluate(bo_har, null, cc, null, null);
                         // An empty or null code still gets written to KATEG below, so the entry

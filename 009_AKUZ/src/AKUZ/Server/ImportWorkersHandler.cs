@@ -1005,13 +1005,13 @@ namespace AKUZ.Server
             // cost match.
             ccServiceCosts.Add(new Criterion(new Path(PAID_SERVICE_COST.siaCost), new ConstOperand(null), true)); // not equal null
             // Cost rows for the main LPU or with no LPU both qualify.
-            Criteria orLpuMain = new Criteria(ConditionType.OR);
+            Criteria orLpuMain = new Criteria(ConditionType.Or);
             orLpuMain.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             orLpuMain.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN")));
             ccServiceCosts.Add(orLpuMain);
             // The cost-row dates are compared with the contract start date. One branch covers rows
             // with no end date, the other covers rows with an end date.
-            Criteria orServiceCosts = new Criteria(ConditionType.OR);
+            Criteria orServiceCosts = new Criteria(ConditionType.Or);
             Criteria condServiceCosts1 = new Criteria();
             condServiceCosts1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(null)));
             condServiceCosts1.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate),
@@ -1031,7 +1031,7 @@ namespace AKUZ.Server
 
             // The service's own validity dates are compared with the contract start date in the
             // same two-branch form.
-            Criteria orOr = new Criteria(ConditionType.OR);
+            Criteria orOr = new Criteria(ConditionType.Or);
 
             Criteria op1 = new Criteria();
             op1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));

@@ -104,7 +104,7 @@ namespace AKUZ.Server
 
 			c1.Add(new Criterion(new Path(CONTRACT.siaStartDate), new ConstOperand(nowPlus14), CriterionOperator.LESS_OR_EQUAL));
 
-			Criteria cx = new Criteria(ConditionType.OR);
+			Criteria cx = new Criteria(ConditionType.Or);
 			// A missing finish date counts as an open-ended contract.
 			cx.Add(new Criterion(new Path(CONTRACT.siaFinishDate), new ConstOperand(null)));
 			cx.Add(new Criterion(new Path(CONTRACT.siaFinishDate), new ConstOperand(now), CriterionOperator.GREATER_OR_EQUAL));

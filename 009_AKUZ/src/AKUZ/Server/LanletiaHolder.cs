@@ -23,6 +23,7 @@ using VCLib.Common.Logging;
 using VCLib.Crypto.GostCryptography.Reflection;
 using VCLib.Exceptions;
 using VCLib.SDProcessing;
+using Process = VCLib.Common.Process;
 using VCLib.Server;
 
 namespace AKUZ.Server

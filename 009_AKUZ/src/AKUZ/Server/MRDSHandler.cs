@@ -73,7 +73,7 @@ namespace AKUZ.Server
                 }
                 catch (Exception ex)
                 {
-                    TraceWrapper.WriteLine(ex.ToString(), process.Name, LogLevel.Critical);
+                    TraceWrapper.WriteLine(ex.ToString(), process.Name, LogLevel.Error);
                     processOutput[process] = null;
                     processOutput["error"] = ex.Message;
                 }
@@ -132,7 +132,7 @@ namespace AKUZ.Server
                 {
                     // Logs the full exception at Critical level but returns only its Message to
                     // the caller.
-                    TraceWrapper.WriteLine(ex.ToString(), process.Name, LogLevel.Critical);
+                    TraceWrapper.WriteLine(ex.ToString(), process.Name, LogLevel.Error);
                     processOutput[process] = null;
                     processOutput["error"] = ex.Message;
                 }

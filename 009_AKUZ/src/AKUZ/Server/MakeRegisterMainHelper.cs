@@ -380,7 +380,7 @@ namespace AKUZ.Server
             criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateBegin.Value), CriterionOperator.GreaterOrEqual));
             // The upper bound is the day after DateEnd with a strict comparison, so services at
             // any time on the last day are included.
-            criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateEnd.Value.AddDays(1)), CriterionOperator.LessThan));
+            criteria.Add(new Criterion(builder.DatePath, new ConstOperand(reg.DateEnd.Value.AddDays(1)), CriterionOperator.Less));
 
             criteria.Add(new Criterion(builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressLegal, PATIENT_ADDRESS.sipCity), new ConstOperand(null), true));
             // The patient's special case is compared with choice 64 in negated form, so patients
@@ -434,7 +434,7 @@ namespace AKUZ.Server
                 {
                     // For type 0 the rule is birthday plus six years earlier than the service
                     // date: only patients aged six or more on the service date are selected.
-                    criteria.Add(new Criterion(new DateAdd(DatePartEnum.YEARS, new ConstOperand(6), builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)), currDateParam, CriterionOperator.LessThan));
+                    criteria.Add(new Criterion(new DateAdd(DatePartEnum.Year, new ConstOperand(6), builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)), currDateParam, CriterionOperator.Less));
                 } else
                 {
                     if (builder.Entity == "AKUZ.DOCTOR_VISIT")
@@ -442,7 +442,7 @@ namespace AKUZ.Server
                         Criteria family_doc_new_cond = new Criteria(ConditionType.Or);
                         // Visits before the fixed cut-off date pass unchanged; later visits must
                         // satisfy the medical-care-type rule built below.
-                        family_doc_new_cond.Add(new Criterion(builder.DatePath, new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.LessThan));
+                        family_doc_new_cond.Add(new Criterion(builder.DatePath, new ConstOperand(new DateTime(2011, 4, 1)), CriterionOperator.Less));
                         switch (reg.MedicalCareType.Value)
                         {
                             case 0:

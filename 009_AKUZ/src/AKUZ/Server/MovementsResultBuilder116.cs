@@ -146,8 +146,8 @@ namespace AKUZ.Server
 				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), ROUTE_RECORD.silRouteToOnk, ROUTE_TO_ONK.siaDS_ONK));
 				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaLpuCode));
 				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), PRESCRIPTION_RECORD.siaRouteDate));
-				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
-				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
+				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipV021Speciality, V021_SPECIALITY.siaId));
+				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_RECORD"), MEDICAL_RECORD.sipPost, AKUZ.Entities.POST.sipWorker, WORKER.siaSnils));
 				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaEconomicCode));
 				collection.GetCollection(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
 				_movementsBuilder.CollectRequiredAttributes(collection);
@@ -384,15 +384,15 @@ namespace AKUZ.Server
             }
 
             BaseEnumHolder eh = SchetBuilder.CurrentEnumHolder;
-			HospitalizationType_Enum hospitalizationType = medicalcardRegistration.HospitalizationType;
+			ENUMS hospitalizationType = medicalcardRegistration.HospitalizationType;
 			// Emergency gives EXTR 1 with FOR_POM 3, planned gives EXTR 2 with FOR_POM 1, and any
 			// other type is treated as urgent: EXTR 1 with FOR_POM 2.
-			if (hospitalizationType.EqualsTo(eh["HospitalizationType", (Int32)HospitalizationType.Экстренно, null]))
+			if (hospitalizationType.EqualsTo(eh["HospitalizationType", (Int32)HospitalizationType.Emergency, null]))
 			{
 				schetSluch116.EXTR.Value = 1;
 				schetSluch116.FOR_POM.Value = 3;
 			}
-			else if (hospitalizationType.EqualsTo(eh["HospitalizationType", (Int32)HospitalizationType.Плановая, null]))
+			else if (hospitalizationType.EqualsTo(eh["HospitalizationType", (Int32)HospitalizationType.Planned, null]))
 			{
 				schetSluch116.EXTR.Value = 2;
 				schetSluch116.FOR_POM.Value = 1;
@@ -403,28 +403,28 @@ namespace AKUZ.Server
 				schetSluch116.FOR_POM.Value = 2;
 			}
 
-			DivisionType_Enum divisionType = mr.Division.DivisionType;
+			ENUMS divisionType = mr.Division.DivisionType;
 			// All three day-hospital kinds map to the same codes. Any other division type leaves
 			// USL_OK unset and records an error.
-			if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.круглосуточный_стационар, null]))
+			if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.Hospital, null]))
 			{
 				schetSluch116.USL_OK.Value = 1;
 				schetSluch116.VIDPOM.Value = 31;
 				schetSluch116.IDSP.Value = 33;
 			}
-			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.дневной_стационар, null]))
+			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.DayHospital, null]))
 			{
 				schetSluch116.USL_OK.Value = 2;
 				schetSluch116.VIDPOM.Value = 13;
 				schetSluch116.IDSP.Value = 43;
 			}
-			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.дневной_стационар_на_дому, null]))
+			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.KitchenPatient, null]))
 			{
 				schetSluch116.USL_OK.Value = 2;
 				schetSluch116.VIDPOM.Value = 13;
 				schetSluch116.IDSP.Value = 43;
 			}
-			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.дневной_стационар_на_дому_при_ВМП, null]))
+			else if (divisionType.EqualsTo(eh["DivisionType", (Int32)DivisionType.DaySurgery, null]))
 			{
 				schetSluch116.USL_OK.Value = 2;
 				schetSluch116.VIDPOM.Value = 13;

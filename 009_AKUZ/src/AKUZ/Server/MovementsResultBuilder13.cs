@@ -62,7 +62,7 @@ namespace AKUZ.Server
 
                 col.Add(new Path(OUTCOME_OF_INSPECTION.siaMKBCode));
                 col.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent)
-                    .SetStep(new StepAs("AKUZ.EMERGENCY_EVENT"))
+                    .Append(new StepAs("AKUZ.EMERGENCY_EVENT"))
                     .Append(EMERGENCY_EVENT.silReceptionDiagnosis)
                     .Append(DIAGNOSIS.siaMkb));
                 col.Add(new Path(OUTCOME_OF_INSPECTION.sicAccompanyingDiseasess)
@@ -80,38 +80,38 @@ namespace AKUZ.Server
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
                     .Append(MOVEMENT.siaMedCardNumber));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))
                     .Append(CHILD_REGISTRATION.sipSex)
                     .Append(ENUMS.siaCode));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))
                     .Append(CHILD_REGISTRATION.siaDataBurn));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))
                     .Append(CHILD_REGISTRATION.sichChildNumber));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))
                     .Append(CHILD_REGISTRATION.sichMultipleBorn));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))
                     .Append(CHILD_REGISTRATION.siaWeight));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))             // Если ребёнок не один, то у матери будет дочерняя карта регистрации
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))             // Если ребёнок не один, то у матери будет дочерняя карта регистрации
                     .Append(CHILD_REGISTRATION.siaPregnantTerm));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
                     .Append(MEDICALCARD_REGISTRATION.sicChildRegistration)        // Если ребёнок в нужный период родился один, то запрос вернёт карту ребёнка
                     .Append(CHILD_REGISTRATION.siaWeight));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
                     .Append(MEDICALCARD_REGISTRATION.sicChildRegistration)         // если у матери несколько детей, то запрос вернёт дочернюю карту ребёнка
                     .Append(CHILD_REGISTRATION.siaPregnantTerm));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)
-                    .SetStep(new StepAs("AKUZ.CHILD_REGISTRATION"))             // Если ребёнок был один, то у него тип госпитализации будет главной карты регистарциии
+                    .Append(new StepAs("AKUZ.CHILD_REGISTRATION"))             // Если ребёнок был один, то у него тип госпитализации будет главной карты регистарциии
                     .Append(CHILD_REGISTRATION.sipMedicalcardRegistration)
                     .Append(MEDICALCARD_REGISTRATION.sipHospitalizationType));
                 col.Add(new Path(MOVEMENT_RESULT.sipMedicalcardRegistration)    // Если ребёнок был один, то запрос вернёт карту ребёнка и карту матери
-                    .SetStep(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
+                    .Append(new StepAs("AKUZ.MEDICALCARD_REGISTRATION"))
                     .Append(MEDICALCARD_REGISTRATION.sipHospitalizationType));
                 col.Add(new Path(MOVEMENT_RESULT.sipStructureBed)
                     .Append(STRUCTURE_BED.sipV002Profile));
@@ -141,7 +141,7 @@ namespace AKUZ.Server
 
                 // Intensive care days are loaded through the same hospital records collection,
                 // narrowed to that record type.
-                _dayInReanimationBuilder.CollectRequiredAttributes(col.GetCollection(new Path(MOVEMENT_RESULT.sicHospitalRecords).SetStep(new StepAs("AKUZ.DAY_IN_REANIMATION"))));
+                _dayInReanimationBuilder.CollectRequiredAttributes(col.GetCollection(new Path(MOVEMENT_RESULT.sicHospitalRecords).Append(new StepAs("AKUZ.DAY_IN_REANIMATION"))));
 
                 return col;
             }

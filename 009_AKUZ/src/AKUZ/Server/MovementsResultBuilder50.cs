@@ -281,7 +281,7 @@ namespace AKUZ.Server
                     var hoser = (HOSPITAL_SERVICE)hosptalRec;
                     var opers = hosptalRec as SURGICAL_OPERATION;
                     //если услуга несет денежный доход, то добавляем ее в случай
-                    if ((hoser.Research == null) || ((hoser.Research.PayType.Value & (int)ePayTypeDisposit.PAY_TYPE_CHARGEABLE_PAID_SERVICE) == 0))
+                    if ((hoser.Research == null) || ((hoser.Research.PayType.Value & (int)EHR.Common.enumMedicalServicePayType.OMS) == 0))
                         continue;
                     if ((opers != null) || (hoser is ABORT_OPERATION) || (hoser.VidOplatiy.Value == 2))
                         SchetBuilder.FillUsl(sluch, "AKUZ.SCHET_USL_50", hosptalRec, this._hosprecordBuilder);

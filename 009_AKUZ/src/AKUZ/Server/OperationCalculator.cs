@@ -1055,7 +1055,7 @@ namespace AKUZ.Server
                 new PriteTra.Expression.Criterion(
                     new Path(OPERATION_ROOM_WORKTIME.sipOperationRoom, OPERATION_ROOM.siaOperationRoomID),
                     new ConstOperand(opRoomIds.ToArray()),
-                    CriterionOperator.IsIn),
+                    CriterionOperator.In),
                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.OPERATION_ROOM_WORKTIME.siaSortIndex), new PriteTra.Expression.ConstOperand(ix))
             };
             qBeg.ReturnAttributes = new PathsCollection
@@ -1070,7 +1070,7 @@ namespace AKUZ.Server
                 new PriteTra.Expression.Criterion(
                     new Path(SPECIAL_DATE_OPERATION_ROOM.sipOperationRoom, OPERATION_ROOM.siaOperationRoomID),
                     new ConstOperand(opRoomIds.ToArray()),
-                    CriterionOperator.IsIn),
+                    CriterionOperator.In),
                 new PriteTra.Expression.Criterion(SPECIAL_DATE_OPERATION_ROOM.siaSpecialDate, new ConstOperand(opDate.Date))
             };
             qEnd.ReturnAttributes = new PathsCollection
@@ -1944,7 +1944,7 @@ namespace AKUZ.Server
             Query q1 = new Query("AKUZ.PLANNED_OPERATION");
             q1.Condition = new Criteria
             {
-                    new Criterion(new Path(PLANNED_OPERATION.sipDayOperationPlan, DAY_OPERATION_PLAN.sipOperationRoom, OPERATION_ROOM.siaOperationRoomID), new ConstOperand(keys.ToArray()), CriterionOperator.IsIn),
+                    new Criterion(new Path(PLANNED_OPERATION.sipDayOperationPlan, DAY_OPERATION_PLAN.sipOperationRoom, OPERATION_ROOM.siaOperationRoomID), new ConstOperand(keys.ToArray()), CriterionOperator.In),
                     new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(d1), CriterionOperator.GreaterOrEqual),
                     new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(d2), CriterionOperator.LessOrEqual)
             };
@@ -1982,7 +1982,7 @@ namespace AKUZ.Server
             PriteTra.Expression.Query opRms = new PriteTra.Expression.Query("AKUZ.PLANNED_OPERATION");
             opRms.Condition = new PriteTra.Expression.Criteria
             {
-                new PriteTra.Expression.Criterion(PLANNED_OPERATION.sipOperationRoom, new BaseObjectOperand(opRoom), CriterionOperator.IsIn),
+                new PriteTra.Expression.Criterion(PLANNED_OPERATION.sipOperationRoom, new BaseObjectOperand(opRoom), CriterionOperator.In),
                 new PriteTra.Expression.Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(dBg), CriterionOperator.GreaterOrEqual),
                 new PriteTra.Expression.Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(dEnd), CriterionOperator.LessOrEqual)
             };

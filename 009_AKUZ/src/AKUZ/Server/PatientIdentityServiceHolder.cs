@@ -224,7 +224,7 @@ namespace AKUZ.Server
                         // default) are polled. An empty value falls back to 60, but a non-numeric
                         // value makes double.Parse throw, and the outer catch retries after 10 s.
                         DateTime lastDate = DateTime.Now - TimeSpan.FromSeconds(double.Parse(String.IsNullOrEmpty(responseWaitingTimeString) ? "60" : responseWaitingTimeString));
-                        requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.siaSendRequestDate), new ConstOperand(lastDate), CriterionOperator.GreaterThan));
+                        requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.siaSendRequestDate), new ConstOperand(lastDate), CriterionOperator.Greater));
                         requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.sichIdentityResultType), new ConstOperand((int)IdentityResultType.Wait)));
                         query.Condition = requestCriteria;
                         query.ReturnAttributes.Add(new Path((Step) PATIENT_IDENTITY_REQUEST.siaRequestMessageID));
@@ -345,7 +345,7 @@ namespace AKUZ.Server
                             // Overdue waiting requests (sent at or before the cutoff) are never
                             // polled; only the oldest still-pending one matters, to compute when
                             // the next one will become overdue.
-                            updateCriteria.Add(new Criterion (PATIENT_IDENTITY_REQUEST.siaSendRequestDate, new ConstOperand(lastDate), CriterionOperator.LessThanOrEqualTo));
+                            updateCriteria.Add(new Criterion (PATIENT_IDENTITY_REQUEST.siaSendRequestDate, new ConstOperand(lastDate), CriterionOperator.LessOrEqual));
                             updateQuery.Condition = updateCriteria;
                             updateQuery.AddLexemToOrderBy(PATIENT_IDENTITY_REQUEST.siaSendRequestDate);
                             QueryResult updateResult = updateQuery.Run();

@@ -1206,10 +1206,10 @@ namespace AKUZ.Server
             DeviceScheduleQuery.Top = 1;
 
             Criteria scheduleListCriteria = new Criteria(ConditionType.And);
-            scheduleListCriteria.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDate), CriterionOperator.LessEqual));
+            scheduleListCriteria.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria orCrit = new Criteria(ConditionType.Or);
             orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand((ConstOperand)null)));
-            orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDate), CriterionOperator.GreaterEqual));
+            orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
             scheduleListCriteria.Add(orCrit);
             DeviceScheduleQuery.Condition = scheduleListCriteria;
 
@@ -1705,10 +1705,10 @@ namespace AKUZ.Server
             orderList.Add(DEVICE_SCHEDULE_LIST.siaDateBegin);
             DeviceScheduleQuery.OrderBy = orderList;
             Criteria scheduleListCriteria = new Criteria(ConditionType.And);
-            scheduleListCriteria.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDate), CriterionOperator.LessEqual));
+            scheduleListCriteria.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria orCrit = new Criteria(ConditionType.Or);
             orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand((ConstOperand)null)));
-            orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDate.AddDays(30)), CriterionOperator.GreaterEqual));
+            orCrit.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDate.AddDays(30)), CriterionOperator.GreaterOrEqual));
             scheduleListCriteria.Add(orCrit);
             DeviceScheduleQuery.Condition = scheduleListCriteria;
 

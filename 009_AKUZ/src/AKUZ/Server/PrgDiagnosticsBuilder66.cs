@@ -43,11 +43,11 @@ class PrgDiagnosticsBuilder66 : SchetBuilder66
             bar.Add(DIAGNOSTICS_RESULTS.siaNumber);
             // The division code and CodeMz are required because both the case and the service read
             // Post.Division.CodeMz with no null check.
-            bar.Add([MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCode]);
-            bar.Add([MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCodeMz]);
+            bar.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCode));
+            bar.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCodeMz));
             bar.Add(DIAGNOSTICS_RESULTS.sipV009Result);
             bar.Add(DIAGNOSTICS_RESULTS.sipV012Outcome);
-            bar.Add([AMBULANCE_CARD_RECORD.sicCardNotes, CARD_NOTE.sipEmdrDocType]);
+            bar.Add(new Path(AMBULANCE_CARD_RECORD.sicCardNotes, CARD_NOTE.sipEmdrDocType));
             // The service builder adds its own paths to the same collection, so duplicates with
             // the paths above can occur.
             _pdBuilder!.CollectRequiredAttributes(bar);
@@ -176,8 +176,8 @@ class PrgDiagnosticsBuilder66 : SchetBuilder66
 		public override void CollectRequiredAttributes(PathsCollection pc)
         {
             base.CollectRequiredAttributes(pc);
-            pc.Add([MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCode]);
-            pc.Add([MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCodeMz]);
+            pc.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCode));
+            pc.Add(new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.siaCodeMz));
         }
     }
 }

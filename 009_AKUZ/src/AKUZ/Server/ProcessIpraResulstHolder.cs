@@ -407,7 +407,7 @@ namespace AKUZ.Server
 		#region FolderThreads
 		public void StartFolderThread(IPRA_FOLDERS_SETTING folderSetting)
         {
-            if (CI.State != ExecutionState.Started)
+            if (CI.State != ExecutionState.Running)
                 throw new Exception(String.Format("Невозможно запустить загрузку файлов ИПРА из каталога \"{0}\", холдер \"{1}\" не запущен", folderSetting.LoadFrom.Value, CI.Key.ToString()));
 
             AcquireWriterLock();
@@ -435,7 +435,7 @@ namespace AKUZ.Server
 
         public void StopFolderThread(IPRA_FOLDERS_SETTING folderSetting)
         {
-            if (CI.State != ExecutionState.Started)
+            if (CI.State != ExecutionState.Running)
                 return;
 
             AcquireWriterLock();

@@ -780,7 +780,7 @@ namespace AKUZ.Server
                     c.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(lpu)));
                     c.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessOrEqual));
                     c.Add(new Criterion(OMS_CONTRACT.sipInsuranceCompany, new BaseObjectOperand(policy.InsuranceCompany)));
-                    Criteria c2 = new Criteria(ConditionType.SqlOr);
+                    Criteria c2 = new Criteria(ConditionType.Or);
                     c2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
                     c2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
                     c.Add(c2);

@@ -1632,7 +1632,7 @@ namespace AKUZ.Server
                     {
                         // The specialty classifier setting decides which post attribute becomes
                         // PRVS. Any value other than V015 or V021 uses V004.
-                        if (Configuration.SpecialityClassifier() == "V015")
+                        if (Configuration.GetSpecialityClassifier() == "V015")
                         {
                             if (pst.V015Speciality == null)
                             {
@@ -1643,7 +1643,7 @@ namespace AKUZ.Server
                                 sluch_.PRVS.Value = pst.V015Speciality.CODE.Value;
                             }
                         }
-                        else if (Configuration.SpecialityClassifier() == "V021")
+                        else if (Configuration.GetSpecialityClassifier() == "V021")
                         {
                             if (pst.V021Speciality == null)
                             {
@@ -1767,14 +1767,14 @@ namespace AKUZ.Server
                 {
                     usl.PROFIL.Value = pst.V002Profile.Id.Value;
                 }
-                if (Configuration.SpecialityClassifier() == "V015")
+                if (Configuration.GetSpecialityClassifier() == "V015")
                 {
                     if (pst.V015Speciality != null)
                     {
                         usl.PRVS.Value = pst.V015Speciality.CODE.Value;
                     }
                 }
-                else if (Configuration.SpecialityClassifier() == "V021")
+                else if (Configuration.GetSpecialityClassifier() == "V021")
                 {
                     if (pst.V021Speciality != null)
                     {
@@ -2149,11 +2149,11 @@ namespace AKUZ.Server
 			if (builder.PostPath != null)
 			{
 				pc.Add(builder.PostPath.Add(true, POST.sipV002Profile));
-				if (Configuration.SpecialityClassifier() == "V015")
+				if (Configuration.GetSpecialityClassifier() == "V015")
 				{
 					pc.Add(builder.PostPath.Add(true, new Path(POST.sipV015Speciality, V015_SPECIALITY.siaCODE)));
 				}
-				else if (Configuration.SpecialityClassifier() == "V021")
+				else if (Configuration.GetSpecialityClassifier() == "V021")
 				{
 					pc.Add(builder.PostPath.Add(true, new Path(POST.sipV021Speciality, V021_SPECIALITY.siaId)));
 				}

@@ -61,9 +61,9 @@ namespace AKUZ.Server
                 // Only one specialty classifier is requested, picked by the configured post
                 // category; any value other than "V015" or "V021" falls back to the V004
                 // specialty.
-                if(Configuration.PostCategory == "V015")
+                if(Configuration.GetSpecialityClassifier() == "V015")
                     pc.Add(PostPath.Add(true, new Path(POST.sipV015Speciality, V015_SPECIALITY.siaCODE)));
-                else if (Configuration.PostCategory == "V021")
+                else if (Configuration.GetSpecialityClassifier() == "V021")
                     pc.Add(PostPath.Add(true, new Path(POST.sipV021Speciality, V021_SPECIALITY.siaId)));
                 else
                     pc.Add(PostPath.Add(true, POST.sipV004Speciality));

@@ -181,7 +181,7 @@ namespace AKUZ.Server
 
                     }
                 }
-            } while (CI.State == ExecutionState.Executing && packages.Count == queueSize);
+            } while (CI.State == ExecutionState.Running && packages.Count == queueSize);
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace AKUZ.Server
             {
                 // The state is checked before each file, so a stop request takes effect between
                 // files and never mid-file.
-                if (CI.State != ExecutionState.Executing)
+                if (CI.State != ExecutionState.Running)
                     break;
 
                 try

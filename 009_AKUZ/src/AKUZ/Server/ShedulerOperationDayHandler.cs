@@ -70,7 +70,7 @@ namespace AKUZ.Server
       DateTime periodBegin = (DateTime)process.GetParameterValue("PeriodBegin");
       DateTime periodEnd = (DateTime)process.GetParameterValue("PeriodEnd");
       OperationCalculator calculator = new OperationCalculator();
-      PriteTra.Expression.Query divisionLinkStructureBedQuery = new PriteTra.Expression.Query(DIVISION_LINK_STRUCTURE_BED.EntityName);
+      PriteTra.Expression.Query divisionLinkStructureBedQuery = new PriteTra.Expression.Query(DIVISION_LINK_STRUCTURE_BED._Entity);
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.siaDivisionID), new PriteTra.Expression.ConstOperand(divisionID)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new PriteTra.Expression.ConstOperand(structureBedID)));
@@ -102,7 +102,7 @@ namespace AKUZ.Server
       {
         result.Add(periodBegin.Date.AddDays(i), 0);
       }
-      PriteTra.Expression.Query divisionLinkStructureBedQuery = new PriteTra.Expression.Query(DIVISION_LINK_STRUCTURE_BED.EntityName);
+      PriteTra.Expression.Query divisionLinkStructureBedQuery = new PriteTra.Expression.Query(DIVISION_LINK_STRUCTURE_BED._Entity);
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.siaDivisionID), new PriteTra.Expression.ConstOperand(divisionID)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new PriteTra.Expression.ConstOperand(structureBedID)));
@@ -110,14 +110,14 @@ namespace AKUZ.Server
       // and is either open-ended or lasts to at least periodEnd. Without such a row every day
       // stays at 0.
       PriteTra.Expression.CriterionChildExists chexists = new PriteTra.Expression.CriterionChildExists() { Path = new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds) };
-      PriteTra.Expression.Criteria csAmountBed = new PriteTra.Expression.Criteria() { ConditionType = PriteTra.Expression.ConditionType.Or };
+      PriteTra.Expression.Criteria csAmountBed = new PriteTra.Expression.Criteria() { Type = PriteTra.Expression.ConditionType.Or };
       PriteTra.Expression.Criteria csAmountBed1 = new PriteTra.Expression.Criteria();
-      csAmountBed1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.LessOrEquals));
+      csAmountBed1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.LessOrEqual));
       csAmountBed1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(null)));
       csAmountBed.Add(csAmountBed1);
       PriteTra.Expression.Criteria csAmountBed2 = new PriteTra.Expression.Criteria();
-      csAmountBed2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.LessOrEquals));
-      csAmountBed2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(periodEnd), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
+      csAmountBed2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.LessOrEqual));
+      csAmountBed2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(periodEnd), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
       csAmountBed.Add(csAmountBed2);
       chexists.Condition = csAmountBed;
       cs.Add(chexists);
@@ -160,8 +160,8 @@ namespace AKUZ.Server
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, DIVISION.siaDivisionID), new PriteTra.Expression.ConstOperand(divisionID)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new PriteTra.Expression.ConstOperand(structureBedID)));
-      cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
-      cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new PriteTra.Expression.ConstOperand(periodEnd), PriteTra.Expression.CriterionOperator.LessOrEquals));
+      cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new PriteTra.Expression.ConstOperand(periodBegin), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+      cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.siaPlannedDate), new PriteTra.Expression.ConstOperand(periodEnd), PriteTra.Expression.CriterionOperator.LessOrEqual));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.sipEmergencyEvent), new PriteTra.Expression.ConstOperand(null)));
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new PriteTra.Expression.ConstOperand(null)));
       evvevikHospitalizationReferralQuery.Condition = cs;
@@ -306,7 +306,7 @@ namespace AKUZ.Server
       HOSPITALIZATION_REFERRAL refferal = (HOSPITALIZATION_REFERRAL)process.GetParameterValue("refferal");
       bool filtered_GC = System.Convert.ToBoolean(process.GetParameterValue("FilteredMO"));
       PriteTra.Expression.Query drssQuery = new PriteTra.Expression.Query();
-      drssQuery.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+      drssQuery.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
       PriteTra.Expression.Criteria cs = new PriteTra.Expression.Criteria();
       cs.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed), new PriteTra.Expression.BaseObjectOperand(refferal.StructureBed)));
       // With the FilteredMO flag set and no linked research on the referral, only divisions using
@@ -318,25 +318,25 @@ namespace AKUZ.Server
       // The bed profile, a bed-amount row, and the division's branch must all be valid on
       // actualDate, where a null end date means still open; only active divisions are kept.
       PriteTra.Expression.Criteria csStructureBed = new PriteTra.Expression.Criteria();
-      csStructureBed.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateBegin), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEquals));
-      PriteTra.Expression.Criteria csStructureBed1 = new PriteTra.Expression.Criteria() { ConditionType = PriteTra.Expression.ConditionType.Or };
-      csStructureBed1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
+      csStructureBed.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateBegin), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEqual));
+      PriteTra.Expression.Criteria csStructureBed1 = new PriteTra.Expression.Criteria() { Type = PriteTra.Expression.ConditionType.Or };
+      csStructureBed1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
       csStructureBed1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd), new PriteTra.Expression.ConstOperand(null)));
       csStructureBed.Add(csStructureBed1);
       cs.Add(csStructureBed);
       PriteTra.Expression.CriterionChildExists amountBedChExists = new PriteTra.Expression.CriterionChildExists() { Path = new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds), EntityName = AMOUNT_BED._Entity };
       PriteTra.Expression.Criteria amountBedCriteria1 = new PriteTra.Expression.Criteria();
-      amountBedCriteria1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEquals));
-      PriteTra.Expression.Criteria amountBedCriteria2 = new PriteTra.Expression.Criteria() { ConditionType = PriteTra.Expression.ConditionType.Or };
-      amountBedCriteria2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
+      amountBedCriteria1.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateBegin, new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEqual));
+      PriteTra.Expression.Criteria amountBedCriteria2 = new PriteTra.Expression.Criteria() { Type = PriteTra.Expression.ConditionType.Or };
+      amountBedCriteria2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
       amountBedCriteria2.Add(new PriteTra.Expression.Criterion(AMOUNT_BED.siaDateEnd, new PriteTra.Expression.ConstOperand(null)));
       amountBedCriteria1.Add(amountBedCriteria2);
       amountBedChExists.Condition = amountBedCriteria1;
       cs.Add(amountBedChExists);
       PriteTra.Expression.Criteria csBranch = new PriteTra.Expression.Criteria();
-      csBranch.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch, BRANCH.siaDateAdd), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEquals));
-      PriteTra.Expression.Criteria csBranch1 = new PriteTra.Expression.Criteria() { ConditionType = PriteTra.Expression.ConditionType.Or };
-      csBranch1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch, BRANCH.siaDateRemove), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
+      csBranch.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch, BRANCH.siaDateAdd), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.LessOrEqual));
+      PriteTra.Expression.Criteria csBranch1 = new PriteTra.Expression.Criteria() { Type = PriteTra.Expression.ConditionType.Or };
+      csBranch1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch, BRANCH.siaDateRemove), new PriteTra.Expression.ConstOperand(actualDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
       csBranch1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch, BRANCH.siaDateRemove), new PriteTra.Expression.ConstOperand(null)));
       csBranch.Add(csBranch1);
       cs.Add(csBranch);
@@ -467,8 +467,8 @@ namespace AKUZ.Server
       PriteTra.Expression.Criteria criteria2 = new PriteTra.Expression.Criteria();
       // The half-open range from the start of actualDate to the next midnight takes in every time
       // of that one day.
-      criteria2.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new PriteTra.Expression.ConstOperand(actualDate.Date), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
-      criteria2.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new PriteTra.Expression.ConstOperand(actualDate.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.LessThen));
+      criteria2.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new PriteTra.Expression.ConstOperand(actualDate.Date), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+      criteria2.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new PriteTra.Expression.ConstOperand(actualDate.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
       cs.Add(criteria2);
       freeBedsQuery.Condition = cs;
       QueryResult qr = freeBedsQuery.Run();

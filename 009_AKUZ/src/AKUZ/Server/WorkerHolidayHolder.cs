@@ -181,7 +181,7 @@ namespace AKUZ.Server
                     // Other servers are told to refresh only while the server list holder is in
                     // the Created state. The calls run on a pool thread so the ending process does
                     // not wait for remote servers.
-                    if (servers.CI.State == PriteTra.ExecutionState.Created)
+                    if (servers.CI.State == PriteTra.ExecutionState.NotStarted)
                     {
                         ThreadPool.QueueUserWorkItem(SendToServers, servers.GetValues());
                     }
@@ -783,7 +783,7 @@ namespace AKUZ.Server
         /// </summary>
         public bool IsExistsHolidays(Guid lpuID, int? resourceID, DateTime modify)
         {
-            if (CI.State != PriteTra.ExecutionState.Created)
+            if (CI.State != PriteTra.ExecutionState.NotStarted)
                 return false;
 
             AcquireReaderLock();
@@ -831,7 +831,7 @@ namespace AKUZ.Server
         /// </summary>
         public Dictionary<DateTime, bool> IsExistsHolidays(Guid lpuID, int? resourceID, IEnumerable<DateTime> modify)
         {
-            if (CI.State != PriteTra.ExecutionState.Created)
+            if (CI.State != PriteTra.ExecutionState.NotStarted)
                 return null;
 
             var ret = modify.ToDictionary(date => date, value => false);

@@ -14,7 +14,7 @@ namespace PELVETEC.Server
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> processKeys = base.GetProcessKeys();
-			processKeys.Add(new ProcessKey("FillExaminationBaseProcess", "PELVETEC.EXAMINATION_BASE"));
+			processKeys.Add(new ProcessKey("FillExaminationBaseProcess", "AKUZ.EXAMINATION_BASE"));
 			return processKeys;
 		}
 
@@ -34,82 +34,82 @@ namespace PELVETEC.Server
 				// Назначим все необходимые атрибуты выборки
 				examinationBase.FetchAttributes = new PriteTra.Expression.PathsCollection();
 				// поля события обращения
-				examinationBase.FetchAttributes.Add(Entities.EVENT_BASE.siaCloseDate);
-				examinationBase.FetchAttributes.Add(Entities.EVENT_BASE.sipEventPerpose);
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.sicAmbulanceRecords));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipPost, Entities.RESOURCE.sipDivision));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipCardLpu));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.siaEventDate));
+				examinationBase.FetchAttributes.Add(AKUZ.Entities.EVENT_BASE.siaCloseDate);
+				examinationBase.FetchAttributes.Add(AKUZ.Entities.EVENT_BASE.sipEventPerpose);
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sicAmbulanceRecords));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipPost, AKUZ.Entities.RESOURCE.sipDivision));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipCardLpu));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipPatient));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.siaEventDate));
 
 				// Информация о виде медицинского осмотра
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, Entities.BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup, Entities.AGE_GROUP.siaCriteria));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, Entities.BUNDLE_MEDICAL_EXAMINATION.sicRequiredDocsForExaminationLinks, Entities.REQUIRED_DOCS_FOR_EXAMINATION_LINK.sipRequiredDocsForExamination, Entities.REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sicRequiredDocsForExaminations, Entities.REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sicRequiredDocsForExaminations, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sichRouteMapType));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sipExaminationType, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup, AKUZ.Entities.AGE_GROUP.siaCriteria));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sicBundleMedicalExaminations, AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sicRequiredDocsForExaminationLinks, AKUZ.Entities.REQUIRED_DOCS_FOR_EXAMINATION_LINK.sipRequiredDocsForExamination, AKUZ.Entities.REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sicRequiredDocsForExaminations, AKUZ.Entities.REQUIRED_DOCS_FOR_EXAMINATION.sipExaminationDocs, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sicRequiredDocsForExaminations, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sichRouteMapType));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, PriteTra.Expression.Step.All));
 
 				// Информация о услуге
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipSpeciality, Entities.SPECIALITY.siaCode));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipSpeciality, Entities.SPECIALITY.siaName));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService, Entities.MEDICAL_SERVICE.siaCode));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService, Entities.MEDICAL_SERVICE.siaName));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService, Entities.MEDICAL_SERVICE.sipIcmService, Entities.ICM_SERVICE.siaCode));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipSpeciality, AKUZ.Entities.SPECIALITY.siaCode));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipSpeciality, AKUZ.Entities.SPECIALITY.siaName));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaCode));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaName));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.sipIcmService, AKUZ.Entities.ICM_SERVICE.siaCode));
 				// The step narrows the medical service to PELVETEC.RESEARCH so that its analysis
 				// template link can be reached; services of other types do not have this path.
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService, new PriteTra.Expression.StepAs("PELVETEC.RESEARCH"), Entities.MEDICAL_SERVICE.silAnalysisMedicalServiceLink, Entities.ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipMedicalService, Entities.MEDICAL_SERVICE.siaCode));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchVisit));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchService));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService, new PriteTra.Expression.StepAs("AKUZ.RESEARCH"), AKUZ.Entities.MEDICAL_SERVICE.silAnalysisMedicalServiceLink, AKUZ.Entities.ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaCode));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipcBunchVisit));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipcBunchService));
 				// The procedure is viewed as PELVETEC.PROCEDURE_TREATMENT_RECORD so that its begin
 				// date is loaded, which SetBunch uses as the execution date.
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcProcedure, new PriteTra.Expression.StepAs("PELVETEC.PROCEDURE_TREATMENT_RECORD"), Entities.TREATMENT_RECORD.siaDataBegin));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipcProcedure, new PriteTra.Expression.StepAs("AKUZ.PROCEDURE_TREATMENT_RECORD"), AKUZ.Entities.TREATMENT_RECORD.siaDataBegin));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, PriteTra.Expression.Step.All));
 
 				// Информация об обязательных документах
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationOwnedDocss, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, Entities.ENTRY_BASE.sipResource, Entities.RESOURCE.sicResourceServices, Entities.RESOURCE_SERVICE.sipMedicalService));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sicAmbulanceEvents, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceEvent, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs("PELVETEC.EXAMINATION_BASE"), Entities.EXAMINATION_BASE.silRouteMap));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs("PELVETEC.EXAMINATION_BASE"), Entities.EXAMINATION_BASE.sipExaminationType, Entities.EXAMINATION_TYPE.sichRouteMapType));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicEventServices, PriteTra.Expression.Step.All));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationOwnedDocss, Entities.EXAMINATION_OWNED_DOCS.sipExaminationDocs, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationOwnedDocss, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicEntryToDoctorInspections, AKUZ.Entities.ENTRY_BASE.sipResource, AKUZ.Entities.RESOURCE.sicResourceServices, AKUZ.Entities.RESOURCE_SERVICE.sipMedicalService));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sicAmbulanceEvents, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceEvent, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs("AKUZ.EXAMINATION_BASE"), AKUZ.Entities.EXAMINATION_BASE.silRouteMap));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs("AKUZ.EXAMINATION_BASE"), AKUZ.Entities.EXAMINATION_BASE.sipExaminationType, AKUZ.Entities.EXAMINATION_TYPE.sichRouteMapType));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicEventServices, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationOwnedDocss, AKUZ.Entities.EXAMINATION_OWNED_DOCS.sipExaminationDocs, PriteTra.Expression.Step.All));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.sicExaminationTypeLinks, Entities.EXAMINATION_TYPE_LINK.sipcBunchVisit, Entities.VISIT.sipPost, Entities.RESOURCE.sicResourceServices));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.EXAMINATION_BASE.silRouteMap));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaHeight));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaWeight));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaWaist));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.sicExaminationTypeLinks, AKUZ.Entities.EXAMINATION_TYPE_LINK.sipcBunchVisit, AKUZ.Entities.VISIT.sipPost, AKUZ.Entities.RESOURCE.sicResourceServices));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.EXAMINATION_BASE.silRouteMap));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaHeight));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaWeight));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaWaist));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.MEDICAL_RECORD.siaRecordDate));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.MEDICAL_RECORD.siaRecordTime));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.MEDICAL_RECORD.siaRecordDate));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.MEDICAL_RECORD.siaRecordTime));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.sichAbsoluteHeartRisk));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.sichRelativeHeartRisk));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaPressureLower));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaPressureUpper));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U"), Entities.ROUTE_MAP_F131U.siaPulse));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.sichAbsoluteHeartRisk));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.sichRelativeHeartRisk));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaPressureLower));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaPressureUpper));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U"), AKUZ.Entities.ROUTE_MAP_F131U.siaPulse));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaHeight));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaWeight));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaWaist));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaHeight));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaWeight));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaWaist));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.MEDICAL_RECORD.siaRecordDate));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.MEDICAL_RECORD.siaRecordTime));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.MEDICAL_RECORD.siaRecordDate));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.MEDICAL_RECORD.siaRecordTime));
 
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaAbsoluteHeartRiskScore));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaRelativeHeartRiskScore));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.sichAbsoluteHeartRisk));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.sichRelativeHeartRisk));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaPressureLower));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaPressureUpper));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("PELVETEC.ROUTE_MAP_F131U_V2"), Entities.ROUTE_MAP_F131U_V2.siaPulse));
-				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(Entities.AMBULANCE_EVENT.sicAmbulanceRecords, PriteTra.Expression.Step.All));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaAbsoluteHeartRiskScore));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaRelativeHeartRiskScore));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.sichAbsoluteHeartRisk));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.sichRelativeHeartRisk));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaPressureLower));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaPressureUpper));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, new PriteTra.Expression.StepAs("AKUZ.ROUTE_MAP_F131U_V2"), AKUZ.Entities.ROUTE_MAP_F131U_V2.siaPulse));
+				examinationBase.FetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_EVENT.sicAmbulanceRecords, PriteTra.Expression.Step.All));
 
 				// The fetch must follow the full attribute list; SetBunch reads the links, their
 				// visits, services and procedures, the event date and the examination type's
@@ -120,7 +120,7 @@ namespace PELVETEC.Server
 				// whose status is still 0 sets it true again. The close date below is set only
 				// while this stays false, so an examination with no links is never closed here.
 				bool bunchesAreOk = examinationBase.ExaminationTypeLinks.Count == 0;
-				foreach (Entities.EXAMINATION_TYPE_LINK etl in examinationBase.ExaminationTypeLinks)
+				foreach (AKUZ.Entities.EXAMINATION_TYPE_LINK etl in examinationBase.ExaminationTypeLinks)
 				{
 					// Links with status 3 are skipped entirely: they are not relinked and cannot
 					// keep the examination open.
@@ -138,7 +138,7 @@ namespace PELVETEC.Server
 				{
 					// Only the date part of the configured current time is stored; for example, a
 					// run at 14:35 on some day stores midnight of that day.
-					examinationBase.CloseDate.Value = Entities.LocalConfiguration.GetDateTime().Date;
+					examinationBase.CloseDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().Date;
 				}
 
 				examinationBase.Save();
@@ -152,7 +152,7 @@ namespace PELVETEC.Server
 		/// </summary>
 		/// <param name="etl">Связка направления</param>
 		/// <returns>true, если поля связки были обновлены, в противном случае - false</returns>
-		static bool SetBunch(Entities.EXAMINATION_TYPE_LINK etl)
+		static bool SetBunch(AKUZ.Entities.EXAMINATION_TYPE_LINK etl)
 		{
 			// The return value reports whether the link changed, but Prepare ignores it and saves
 			// the examination anyway.
@@ -161,13 +161,13 @@ namespace PELVETEC.Server
 			int oldStatus = etl.Status.Value;
 			// The status is set to Taken up front; it is put back to oldStatus only if nothing was
 			// linked and there was no earlier link to clear.
-			etl.Status.Value = Entities.ExaminationTypeStatus.Taken;
+			etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Taken;
 
-			Entities.EXAMINATION_BASE eventBase = etl.ExaminationBase;
+			AKUZ.Entities.EXAMINATION_BASE eventBase = etl.ExaminationBase;
 
 			// For services a specialist visit wins over a record; for analyses the order is
 			// reversed. When both are set, only the preferred one is linked.
-			if (etl.Type.Value == Entities.ExaminationTypeLinkTypes.Service)
+			if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Service)
 			{
 				// Если выбран прием специалиста
 				if (etl.cBunchVisit != null)
@@ -184,7 +184,7 @@ namespace PELVETEC.Server
 					save = true;
 				}
 			}
-			else if (etl.Type.Value == Entities.ExaminationTypeLinkTypes.Analysis)
+			else if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Analysis)
 			{
 				// Если выбрано ЛОД
 				if (etl.cBunchService != null)
@@ -201,7 +201,7 @@ namespace PELVETEC.Server
 					save = true;
 				}
 			}
-			else if (etl.Type.Value == Entities.ExaminationTypeLinkTypes.Procedure)
+			else if (etl.Type.Value == AKUZ.Entities.ExaminationTypeLinkTypes.Procedure)
 			{
 				// A procedure counts only once it has an end date, but its execution date is taken
 				// from the begin date.
@@ -222,7 +222,7 @@ namespace PELVETEC.Server
 				{
 					etl.BunchID.IsNull = true;
 					etl.ExecutionDate.IsNull = true;
-					etl.Status.Value = Entities.ExaminationTypeStatus.Planned;
+					etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Planned;
 					SetBunch(etl);
 					save = true;
 				}
@@ -246,7 +246,7 @@ namespace PELVETEC.Server
 				etl.ExecutionDate.Value < eventBase.EventDate.Value
 			)
 			{
-				etl.Status.Value = Entities.ExaminationTypeStatus.Expired;
+				etl.Status.Value = AKUZ.Entities.ExaminationTypeStatus.Expired;
 			}
 
 			PriteTra.Expression.ILexem deviationLexem = null;
@@ -255,7 +255,7 @@ namespace PELVETEC.Server
 			// other type never match.
 			foreach (PriteTra.Common.BaseObject obj in eventBase.ExaminationType.BundleMedicalExaminations)
 			{
-				Entities.BUNDLE_MEDICAL_EXAMINATION bundle = (Entities.BUNDLE_MEDICAL_EXAMINATION)obj;
+				AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION bundle = (AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION)obj;
 				if
 				(
 					etl.Type.Value == bundle.Type.Value
@@ -264,13 +264,13 @@ namespace PELVETEC.Server
 					&&
 					(
 						(
-							bundle.Type.Value == Entities.BundleMedicalExaminationTypes.Service
+							bundle.Type.Value == AKUZ.Entities.BundleMedicalExaminationTypes.Service
 							&&
 							bundle.Speciality.Equals(etl.Speciality)
 						)
 						||
 						(
-							bundle.Type.Value == Entities.BundleMedicalExaminationTypes.Analysis
+							bundle.Type.Value == AKUZ.Entities.BundleMedicalExaminationTypes.Analysis
 							&&
 							bundle.MedicalService.Equals(etl.MedicalService)
 						)

@@ -53,6 +53,9 @@ namespace PriteTra.Common.Collections
 
 		protected override object GetValue()
 		{
+			// a calculated list (IsCalculating) is filled by the owner's CalculateAttribute when it is read
+			if (Description.IsCalculating)
+				base.GetValue();
 			return this;
 		}
 

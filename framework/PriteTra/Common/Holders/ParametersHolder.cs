@@ -12,6 +12,16 @@ namespace PriteTra.Common.Holders
 	{
 		public static readonly ComponentKey Key = new ComponentKey("PriteTra", "ParametersHolder");
 
+		/// <summary>
+		/// The request parameter of today's date (of the server).
+		/// </summary>
+		public static readonly PriteTra.Expression.StepString StepCurrentDate = new PriteTra.Expression.StepString("CURRENT_DATE");
+
+		/// <summary>
+		/// The request parameter of the user of the request (the key of the BASE_USERS).
+		/// </summary>
+		public static readonly PriteTra.Expression.StepString StepCurrentUser = new PriteTra.Expression.StepString("CURRENT_USER");
+
 		private Dictionary<string, object> tempParameters = new Dictionary<string, object>();
 
 		/// <summary>
@@ -55,9 +65,25 @@ namespace PriteTra.Common.Holders
 			var s = step as PriteTra.Expression.Step;
 			object value;
 			if (s == null || !innerHashtable.TryGetValue(s.Name, out value))
-				return null;
+				return GetCommonParameter(step);
 			var operand = value as PriteTra.Expression.ConstOperand;
 			return operand != null ? operand.Obj : value;
+		}
+
+		/// <summary>
+		/// The parameters every program has (StepCurrentDate: today; StepCurrentUser: the key of the request's
+		/// user); null for another step.
+		/// </summary>
+		public static object GetCommonParameter(PriteTra.Expression.ILexem step)
+		{
+			if (StepCurrentDate.Equals(step))
+				return LocalConfiguration.GetDateTime().Date;
+			if (StepCurrentUser.Equals(step))
+			{
+				var user = GetCurrentUserSt();
+				return user == null ? null : user.PrimaryKey;
+			}
+			return null;
 		}
 
 		/// <summary>

@@ -48,6 +48,16 @@ namespace PriteTra.Common.UI
 		public PathsCollection FetchAttributes { get; set; }
 
 		/// <summary>
+		/// The list has a button that saves its rows as a table file (CSV).
+		/// </summary>
+		public bool HasButtonExport { get; set; }
+
+		/// <summary>
+		/// The list has a button that prints its rows.
+		/// </summary>
+		public bool HasButtonReport { get; set; }
+
+		/// <summary>
 		/// The list closes when the user chooses an object, which becomes its result (a list opened to choose).
 		/// </summary>
 		public bool CloseOnSelect { get; set; }

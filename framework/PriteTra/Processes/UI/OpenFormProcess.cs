@@ -19,6 +19,11 @@ namespace PriteTra.Processes.UI
 
 		public const string Context = "Context";
 
+		/// <summary>
+		/// A process parameter: the object that the opened form saves (its object's owner, stored with it).
+		/// </summary>
+		public const string SaveObject = "SaveObject";
+
 		public const string PathParameter = "Path";
 
 		public const string ReadOnly = "ReadOnly";

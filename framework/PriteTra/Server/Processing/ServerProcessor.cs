@@ -216,6 +216,7 @@ namespace PriteTra.Server.Processing
 				case SaveProcess.SAVE:
 				case DeleteProcess.DELETE:
 				case ExecStoredProcedureProcess.EXEC_STORED_PROCEDURE:
+				case DataProcess.DATA_PROCESS:
 				case KernelSaveProcess.KERNEL_SAVE:
 				case TRANSACTION:
 				case BLANK_PROCESS:
@@ -256,6 +257,9 @@ namespace PriteTra.Server.Processing
 				case ExecStoredProcedureProcess.EXEC_STORED_PROCEDURE:
 					context.Output[process] = ExecStoredProcedure(process, context);
 					break;
+				case DataProcess.DATA_PROCESS:
+					context.Output[process] = RunQuery((DataProcess)process);
+					break;
 			}
 		}
 
@@ -264,6 +268,27 @@ namespace PriteTra.Server.Processing
 			if (obj == null)
 				throw new ProcessException("The process " + process.Name + " has no object.");
 			return obj;
+		}
+
+		/// <summary>
+		/// A DataProcess: its query on the server's data provider, in the head process's transaction; on a
+		/// connection of its own when the process asks for one, and on the database of its ConnectionString when
+		/// it names one.
+		/// </summary>
+		private static QueryResult RunQuery(DataProcess process)
+		{
+			var connectionString = process.ConnectionString;
+			if (!string.IsNullOrEmpty(connectionString))
+			{
+				using (PriteTra.DataAccess.PostgreDataProvider.SuppressTransaction())
+					return new PriteTra.DataAccess.PostgreDataProvider(new PriteTra.Parsing.Parser(connectionString)).Run(process.Query);
+			}
+			if (process.OwnConnection)
+			{
+				using (PriteTra.DataAccess.PostgreDataProvider.SuppressTransaction())
+					return PriteTra.DataAccess.DataProvider.Current.Run(process.Query);
+			}
+			return PriteTra.DataAccess.DataProvider.Current.Run(process.Query);
 		}
 
 		private static int ExecStoredProcedure(Process process, ProcessingContext context)

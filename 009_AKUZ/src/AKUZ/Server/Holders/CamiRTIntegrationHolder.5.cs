@@ -330,7 +330,7 @@ namespace AKUZ.Server.Holders
                         var tempExc = new LexemList(
                             _prKeysList.Select(x => new ConstOperand(x))
                         );
-                        condition.Add(new Criterion(new Path(LPU_MAIN.siaLpuID), tempExc, CriterionOperator.NOT_IN));
+                        condition.Add(new Criterion(new Path(LPU_MAIN.siaLpuID), tempExc, CriterionOperator.NotIn));
                     }
 
                     var result = query.Run();
@@ -421,7 +421,7 @@ namespace AKUZ.Server.Holders
                         var tempExc = new LexemList(
                             _prKeysList.Select(x => new ConstOperand(x))
                         );
-                        condition.Add(new Criterion(new Path(PRG_DEVICE.siaPrgDeviceID), tempExc, CriterionOperator.NOT_IN));
+                        condition.Add(new Criterion(new Path(PRG_DEVICE.siaPrgDeviceID), tempExc, CriterionOperator.NotIn));
                     }
 
                     var result = query.Run();

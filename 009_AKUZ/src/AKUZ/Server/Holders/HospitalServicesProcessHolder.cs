@@ -106,13 +106,13 @@ namespace AKUZ.Server.Holders
                         // date, or when any of its resuscitation stays begins or ends on that
                         // date. The OR group keeps these alternatives apart from the LpuMain
                         // filter, which must always hold.
-                        Criteria datesCriteria = new Criteria(ConditionType.OR);
+                        Criteria datesCriteria = new Criteria(ConditionType.Or);
                         datesCriteria.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(khForm.PostingDate.Value)));
                         datesCriteria.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(khForm.PostingDate.Value)));
                         CriterionChildExists reanimationExists = new CriterionChildExists();
                         reanimationExists.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
                         reanimationExists.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
-                        Criteria reanimationCriteria = new Criteria(ConditionType.OR);
+                        Criteria reanimationCriteria = new Criteria(ConditionType.Or);
                         reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(khForm.PostingDate.Value)));
                         reanimationCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(khForm.PostingDate.Value)));
                         reanimationExists.Condition = reanimationCriteria;

@@ -246,23 +246,23 @@ namespace PELVETEC.Server.Holders
                         string maskedAuthorization = string.IsNullOrEmpty(authorization) ? "" : "***";
                         TraceWrapper.WriteLine(
                             $"Логирование запроса - URL:{restClient.Options.BaseUrl}{url} Method:{method} Authorization: {maskedAuthorization} Request: {message}",
-                            "FrmoHolder", LogLevel.Warn);
+                            "FrmoHolder", LogLevel.Warning);
                         // An empty body usually means the call failed, so ErrorMessage is logged
                         // in its place.
                         if (!string.IsNullOrEmpty(res.Content))
                             TraceWrapper.WriteLine(
                             $"Логирование ответа - URL:{restClient.Options.BaseUrl}{url} Authorization: {maskedAuthorization} Response: {res.Content}",
-                            "FrmoHolder", LogLevel.Warn);
+                            "FrmoHolder", LogLevel.Warning);
                         else
                             TraceWrapper.WriteLine(
                             $"Логирование ответа - URL:{restClient.Options.BaseUrl}{url} Authorization: {maskedAuthorization} Response: {res.ErrorMessage}",
-                            "FrmoHolder", LogLevel.Warn);
+                            "FrmoHolder", LogLevel.Warning);
                     }
                     return res;
                 }
                 catch (Exception exc)
                 {
-                    TraceWrapper.WriteLine($"Exception:{exc} Request:{url}", "FrmoHolder", LogLevel.Warn);
+                    TraceWrapper.WriteLine($"Exception:{exc} Request:{url}", "FrmoHolder", LogLevel.Warning);
                 }
                 // Reached only after an exception. Callers must handle a null response.
                 return null;

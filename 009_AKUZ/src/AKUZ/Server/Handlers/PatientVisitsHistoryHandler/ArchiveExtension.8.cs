@@ -171,8 +171,8 @@ namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
                 existCriteria.Add(new Criterion(RECIEVE_SERVER_DATA_LOG.siaPatientID, new ConstOperand(patientID)));
                 // The day window is [today 00:00, tomorrow 00:00), both taken from the configured
                 // clock rather than the machine clock.
-                existCriteria.Add(new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greaterequal));
-                existCriteria.Add(new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Lesser));
+                existCriteria.Add(new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
+                existCriteria.Add(new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Less));
                 existQuery.Condition = existCriteria;
 
                 var existData = existQuery.Run();

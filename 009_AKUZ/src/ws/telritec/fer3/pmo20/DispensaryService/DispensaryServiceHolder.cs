@@ -703,7 +703,7 @@ namespace ws.telritec.fer3.pmo20.DispensaryService
                             Operand1 = new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource, RESOURCE.sichPermission)),
                             Operand2 = new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)
                         }, new ChoiceOperand((int)RESOURCE.Permission_.service_pmo2_dispensary, RESOURCE.sn, RESOURCE.siachPermission)));
-                        cr1.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.GreaterThan));
+                        cr1.Add(new Criterion(new Path(TICKET.siaTicketTime), new ConstOperand(LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.Greater));
                         cr1.Add(new Criterion(new Path(new LexemList(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaTimeBegin)), new ConstOperand(null), true));
                         cr1.Add(new Criterion(new Path(TICKET.sichCategory), new ChoiceOperand((int)TICKET.Category_.AvailableForAppointment, TICKET.sn, TICKET.siachCategory)));
                         cr1.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(EXAM_TICKET.sn), CriterionOperator.TypeIs));

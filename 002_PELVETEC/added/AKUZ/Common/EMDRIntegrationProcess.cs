@@ -192,6 +192,29 @@ namespace AKUZ.Common
             return new Process("GetDocumentsCheckProcess");
         }
 
+        /// <summary>
+        /// Searches the register of electronic medical documents for the documents the message
+        /// describes (LocalUid, patient, type ...); the reply is a SearchRegistryMessage with its
+        /// Matches or ErrorList, in the output under the process.
+        /// </summary>
+        public static Process CreateSearchRegistryItemProcess(SearchRegistryMessage message)
+        {
+            Process process = new Process("SearchRegistryItemProcess");
+            process.SetParameterValue("SearchRegistryMessage", message);
+            return process;
+        }
+
+        /// <summary>
+        /// Asks the register for the processing state of the document with the message's EmdrID;
+        /// the reply is a SearchRegistryMessage with its ProcessingState or ErrorList.
+        /// </summary>
+        public static Process CreateCheckStatusProcess(SearchRegistryMessage message)
+        {
+            Process process = new Process("CheckStatusProcess");
+            process.SetParameterValue("SearchRegistryMessage", message);
+            return process;
+        }
+
         public static Process CreateGetRegistryItemProcess(string emdrId)
         {
             Process process = new Process("GetRegistryItemProcess");
