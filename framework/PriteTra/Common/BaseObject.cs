@@ -944,7 +944,7 @@ namespace PriteTra.Common
 			foreach (var children in obj.Fields.OfType<ChildList>())
 			{
 				deleted.AddRange(children.DeletedItems);
-				foreach (var child in children)
+				foreach (BaseObject child in children)
 					CollectChanges(child, saved, deleted, seen);
 			}
 		}
