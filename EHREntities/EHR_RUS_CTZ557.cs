@@ -18,6 +18,7 @@ namespace EHR.Entities
 		public const string aEhrRusCtz557ID = "EhrRusCtz557ID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
+		public const string aNAME_F_088_u = "NAME_F_088_u";
 		#endregion
 
 		#region Object description
@@ -68,6 +69,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public StringField NAME_F_088_u
+		{
+			get { return (StringField)Fields[aNAME_F_088_u]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -86,6 +92,7 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusCtz557ID = new StepString(aEhrRusCtz557ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaNAME_F_088_u = new StepString(aNAME_F_088_u);
 		#endregion
 	}
 }

@@ -19,6 +19,7 @@ namespace EHR.Entities
 		public const string aCodeEHR = "CodeEHR";
 		public const string aEhrRusID = "EhrRusID";
 		public const string aNameEHR = "NameEHR";
+		public const string aCATEGORY_ICD10 = "CATEGORY_ICD10";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
@@ -76,6 +77,12 @@ namespace EHR.Entities
 			get { return (StringField)Fields[aNameEHR]; }
 		}
 
+		/// <summary>The MKB-10 codes and ranges the intervention is for, separated by ';' ("E10; E11-E14").</summary>
+		public StringField CATEGORY_ICD10
+		{
+			get { return (StringField)Fields[aCATEGORY_ICD10]; }
+		}
+
 		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
@@ -100,6 +107,7 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaCATEGORY_ICD10 = new StepString(aCATEGORY_ICD10);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}

@@ -21,6 +21,7 @@ namespace PHARM.Entities
 		public const string pCTrn = "CTrn";
 		public const string pMedicationForms = "MedicationForms";
 		public const string aOtherID = "OtherID";
+		public const string cBillOfGoodsLinkDoseViews = "BillOfGoodsLinkDoseViews";
 		#endregion
 
 		#region Object description
@@ -88,6 +89,11 @@ namespace PHARM.Entities
 		{
 			get { return (GuidField)Fields[aOtherID]; }
 		}
+
+		public ChildList BillOfGoodsLinkDoseViews
+		{
+			get { return (ChildList)Fields[cBillOfGoodsLinkDoseViews]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -109,6 +115,7 @@ namespace PHARM.Entities
 		public static readonly StepString sipMedicationForms = new StepString(pMedicationForms);
 		public static readonly StepString siaOtherID = new StepString(aOtherID);
 		public static readonly StepString siaRegCode = new StepString(aRegCode);
+		public static readonly StepString sicBillOfGoodsLinkDoseViews = new StepString(cBillOfGoodsLinkDoseViews);
 		#endregion
 	}
 }

@@ -1,11 +1,8 @@
 using PriteTra.Expression;
-using ss = PriteTra.Expression.StepSelector;
 using dt = System.Data;
 using PriteTra.UI.Common;
 using PriteTra.UI;
 using AKUZ.Entities;
-using gl = PriteTra.UI.GxGridHandler;
-using eex = PriteTra.Expression.ExpressionException;
 
 
 namespace AKUZ.Client

@@ -12,8 +12,8 @@ using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.UI;
-using PriteTra.UI.VCLib;
-using PriteTra.UI.VCLib.Grid;
+using VCLib;
+using VCLib.Grid;
 using PriteTra.Processes.UI;
 
 namespace AKUZ.Client

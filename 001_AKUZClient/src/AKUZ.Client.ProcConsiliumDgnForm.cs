@@ -14,8 +14,8 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.UI;
-using PriteTra.UI.VCLib;
-using PriteTra.UI.VCLib.Grid;
+using VCLib;
+using VCLib.Grid;
 
 
 namespace AKUZ.Client

@@ -8,8 +8,8 @@ using EHR.Client;
 using EHR.Entities;
 
 using PriteTra.UI;
-using PriteTra.UI.VCLib;
-using PriteTra.UI.VCLib.Grid;
+using VCLib;
+using VCLib.Grid;
 using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Processes.UI;

@@ -42,7 +42,6 @@ using Microsoft.Office.Interop.Word;
 using Process = VCLib.Common.Process;
 using Path = PriteTra.Expression.Path;
 using MessageBox = System.Windows.Forms.MessageBox;
-using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace AKUZ.Client
 {

@@ -24,8 +24,6 @@ using AKUZ.Common.EntityLists;
 using AKUZ.Client.UI;
 using AKUZ.Client.DocumentGeneration;
 using AKUZ.Client.Events.FormDataManager;
-using MesEvMessageBox = VCLib.Entities.Events.Managing.MessageBox;
-using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using System.Web;
 using VCLib.Crypto;
 using AKUZ.Client.CryptoIntegration;

@@ -8,11 +8,12 @@ using PriteTra.Processes.UI;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.UserInterface;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using VCLib.Common;
 
 #endregion
 
+using PriteTra.Client;
 namespace AKUZ.Client
 {
     class AKUZClientCommandUIHandler : ClientCommandUIHandler

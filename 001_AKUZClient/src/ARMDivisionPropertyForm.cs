@@ -16,7 +16,6 @@ using AKUZ.Entities;
 using PriteTra.UI.Tools;
 using System.Data;
 using System.Text;
-using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 namespace AKUZ.Client
 {

@@ -9,7 +9,6 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Client;
-using EhacClient = EHR.Client.EHRClient;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.Diagnostics;

@@ -20,7 +20,7 @@ namespace AKUZ.Client
     /// RecordDateTime apart, keeps the responsible doctor in the doctors list, and manages the
     /// linked onsite visit and the flight combination.
     /// </summary>
-    public class AirMedicalServiceConsultationForm : AKUZDataForm
+    public partial class AirMedicalServiceConsultationForm : AKUZDataForm
     {
         private AIR_MEDICAL_SERVICE_CONSULTATION AirMedicalServiceConsultation
         {

@@ -11,7 +11,6 @@ using PriteTra.Client;
 using PriteTra.Client.TreeProvider;
 using PriteTra.UI.Common;
 using PriteTra.UI.Forms;
-using EntityCollection = PriteTra.Common.EntityCollection;
 using ComponentKey = VCLib.Common.ComponentKey;
 
 namespace AKUZ.Client

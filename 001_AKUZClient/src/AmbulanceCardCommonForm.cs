@@ -822,7 +822,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Action для листа
     /// </summary>
-    private void EntityList_RunProcesses(object sender, RunProcessesEventArgs e)
+    private void EntityList_RunProcesses(object sender, ObjectList.RunProcessesEventArgs e)
     {
       foreach (var process in e.Processes)
       {

@@ -15,7 +15,7 @@ using PriteTra.Expression;
 using PriteTra.Reporting;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PriteTra.UI.DbcWordProcessor;
+using static PriteTra.UI.DbcWordProcessor;
 using WinForm.UI.Extension;
 using Microsoft.Office.Interop.Word;
 using VCLib.WinForms.Library.Controls;

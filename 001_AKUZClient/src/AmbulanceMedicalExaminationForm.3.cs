@@ -17,7 +17,6 @@ using PriteTra.UI.Fields;
 using PriteTra.UI.CardGenerating;
 using PriteTra.Expression;
 using PriteTra.UI.WordProcessor;
-using PR = AKUZ.PROTOCOLS;
 using VCLib.ProtocolChecking;
 
 namespace AKUZ.Client

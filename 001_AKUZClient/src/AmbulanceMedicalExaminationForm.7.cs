@@ -149,7 +149,7 @@ namespace AKUZ.Client
                     Criterion cr = new Criterion(new Case().
                                     If(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd),
                                                     new BaseObjectOperand(DISPANSERISATION_END._Entity)), new ConstOperand(true)).
-                                    If(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, UPDATING_DISPANSERISATION_INIT.siaPostingDate),
+                                    If(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, DISPANSERISATION_END.siaPostingDate),
                                         new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.Greater),
                                         new ConstOperand(true)).
                                     Else(new ConstOperand(false)), new ConstOperand(true));

@@ -17,7 +17,7 @@ using VCLib.WinForms.Controls.ObjectList;
 using PriteTra.Processes.UI;
 using PriteTra.Common.Fields;
 using System.Windows.Forms.Design;
-using VCLib.WinForms.Controls.WordProcessor;
+using static VCLib.WinForms.Controls.WordProcessor;
 
 namespace AKUZ.Client
 {

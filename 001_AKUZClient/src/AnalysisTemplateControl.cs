@@ -7,7 +7,7 @@ using IDataControl = PriteTra.UI.Common.IDataControl;
 
 namespace AKUZ.Client
 {
-    public partial class AnalysisTemplateControl : PriteTra.UI.BaseDataForm
+    public partial class AnalysisTemplateControl : BaseDataForm
     {
         
         #region –£–∑–ª–æ–≤—ã–µ –∞—Ç—Ä–∏–±—É—Ç—ã

@@ -30,7 +30,7 @@ using Newtonsoft.Json;
 
 namespace AKUZ.Client
 {
-	public class AppointmentSelectorExtensionForm : PriteTra.UI.BaseDataForm
+	public class AppointmentSelectorExtensionForm : BaseDataForm
 	{
 		private bool internalRefresh;
 		private System.ComponentModel.IContainer components;

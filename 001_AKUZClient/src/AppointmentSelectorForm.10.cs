@@ -19,7 +19,7 @@ namespace AKUZ.Client
     using PriteTra.UI.Common;
     using PriteTra.UI;
     using PriteTra.WinForms.Common;
-    using DW = VCLib.WinForms.Controls.SmartDataGridView;
+    using DW = PriteTra.Controls.SimpleControls.SmartDataGridView;
     using PriteTra.Core;
     using VCLib.WinForms.Controls;
     using VCLib.Client;

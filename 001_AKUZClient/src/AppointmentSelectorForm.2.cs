@@ -16,7 +16,6 @@ using System.Linq;
 using PriteTra.Common.Collections;
 using VCLib.WinForms.Controls;
 using VCLib.Client;
-using WinFormController = AKUZ.Common.WinFormController;
 
 namespace AKUZ.Client
 {

@@ -289,7 +289,6 @@ namespace AKUZ.Client
             }
         }
 
-        private static bool running = false;
         private static Image BarCode_Image = null;
         private static VCLib.BarcodeUtils.TYPE BarCode_PrintType = (VCLib.BarcodeUtils.TYPE)31;
         private static int BarCode_PrintInfoType = 3;

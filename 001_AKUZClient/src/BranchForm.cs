@@ -39,7 +39,7 @@ namespace AKUZ.Client {
         private Label label1;
         private GroupBox groupBox1;
         private LinkLabel addressLinkLabel;
-        private AddressForm AddressForm;
+        private OrgAddressForm AddressForm;
         private DbcTextBox NameTextBox;
         private DbcTextBox CodeTextBox;
         private Label label3;
@@ -1060,7 +1060,7 @@ namespace AKUZ.Client {
             this.LatitudeDbcTextBox = new PriteTra.UI.DbcNumBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.AddressForm = new AKUZ.Client.AddressForm();
+            this.AddressForm = new AKUZ.Client.OrgAddressForm();
             this.RegistryPhonesLabel = new System.Windows.Forms.Label();
             this.RegistryPhonesDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.NameTextBox = new PriteTra.UI.DbcTextBox();

@@ -7,7 +7,6 @@ namespace AKUZ.Client
   using PriteTra.Entities;
   using PriteTra.UI;
   using PriteTra.UI.Common;
-  using NewObjectsColor = PriteTra.UI.Color.NewObjectsColor;
    
   using Path = PriteTra.Expression.Path;
    

@@ -1,5 +1,3 @@
-using AKUZ.Client.EHR.Forms;
-using AKUZ.Client.EHR.Records_for_AKUZ;
 using AKUZ.Client.FddReports;
 using AKUZ.Client.Forms;
 using AKUZ.Common.Services;
@@ -17,7 +15,7 @@ using PriteTra.Protocol.Operations.Objects;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.Regardings;
-using PriteTra.UI.VCLib;
+using VCLib;
 using PriteTra.Utils;
 using System;
 using System.Collections.Generic;
@@ -33,7 +31,6 @@ namespace AKUZ.Client
     public partial class CardLinkDiagnosisPolyclinicForm : AKUZDataForm
     {
         #region "Design code"
-        private TNMSMaskedTextBox TNMSMaskedTextBox;
 
         #endregion
 

@@ -16,7 +16,6 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.Customization;
 using PriteTra.UI.Layout;
-using BDO = VCLib.Common.BaseDataObject;
 
 namespace AKUZ.Client
 {

@@ -15,7 +15,6 @@ using PriteTra.Entities.DU;
 using VCLib.Entities;
 using PriteTra.UI.Common;
 using System.IO;
-using Word = AKUZ.Client.Word;
 
 
 

@@ -11,7 +11,6 @@ using PriteTra.UI.PageElement;
 using PriteTra.UI.Common;
 using VCLib.Common.Controls.Reporting;
 using VCLib.Expressions;
-using GOperation = VCLib.Expressions.Operation;
 using VCLib.Diagnostics.Logs;
 using VCLib.Common.Controls.CommonWindows;
 using VCLib.Common.Controls.DynamicControls;
@@ -29,7 +28,6 @@ using VCLib.Common.Controls;
 
 using VCLib.WinForms.Controls.Reporting.RDInfoReport;
 using VCLib.Diagnostics.Logs;
-using SD = PriteTra.Processes.SingleDocument;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

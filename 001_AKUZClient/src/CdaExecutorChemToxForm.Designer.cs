@@ -1,7 +1,7 @@
 namespace AKUZ.Client {
     
     
-    public partial class CdaExecutorChemToxForm : PriteTra.UI.AKUZDataForm {
+    public partial class CdaExecutorChemToxForm : AKUZDataForm {
         
         /// <summary> 
         /// Required designer variable.

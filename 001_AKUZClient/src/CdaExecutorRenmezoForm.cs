@@ -7,7 +7,6 @@ using PriteTra.UI.Common;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using DialogResult = PriteTra.Utils.DialogResult;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

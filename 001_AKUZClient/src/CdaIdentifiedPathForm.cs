@@ -10,10 +10,8 @@ using PriteTra.Expression;
 using PriteTra.Diagnostics;
 using PriteTra.Debug;
 using PriteTra.Filters;
-using RENDERER = PriteTra.Client.Preferences.FormRenderer;
-using FILTER = PriteTra.Entity.Common.FilterParameterCollection;
 using PriteTra.UI.Security;
-using PriteTra.UI.VCLib;
+using VCLib;
 
 using AKUZ.Entities;
 

@@ -9,7 +9,7 @@ using PriteTra.Processes.UI;
 
 namespace AKUZ.Client
 {
-	public partial class CdaLabGroupMatherinityRenmezoForm : AKUZ.Common.AKUZDataForm
+	public partial class CdaLabGroupMatherinityRenmezoForm : AKUZDataForm
 	{
 		private AKUZ.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO CdaLabGroupMatherinityRenmezo { get { return (AKUZ.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO)this.DataObjectAtPath; } }
 		private bool firstRefresh = true;

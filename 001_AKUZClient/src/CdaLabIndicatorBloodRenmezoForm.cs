@@ -13,7 +13,6 @@ using PriteTra.Components;
 using PriteTra.Controls;
 using PriteTra.Controls.ObjectList;
 
-using CNST = AKUZ.Constants;
 using AKUZ.Entities;
 #endregion using
 

@@ -5,7 +5,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PriteTra.UI.VCLib;
+using VCLib;
 using VCLib.Controls.HistoryBox;
 using VCLib.Controls.TreeList;
 using AKUZ.Entities;

@@ -15,7 +15,6 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using EHR.Entities;
 using VCLib.Common;
-using Entities;
 using MedDocuments;
 using PriteTra.UI.Reporting;
 using HL7;

@@ -5,7 +5,6 @@ using PriteTra.UI.Common;
 using PriteTra.UI;
 using AKUZ.Entities;
 using AKUZ.Common;
-using Common;
 using VCLib.Entities;
 using EHR.Entities;
 

@@ -2,12 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using PriteTra.UI;
-using VSL = VCLib.Entities.SpecialLists;
-using DT = PriteTra.Data.DataTable;
 using PT = PriteTra.Expression.Path;
-using TM = PriteTra.Entities.DataObjectChangeType;
 using AKUZ.Entities;
-using TB = VCLib.Entities.VCLibTabl2;
 using PriteTra.UI.Common;
 using PriteTra.UI.Table.Attributes;
 using PriteTra.Data.Common;

@@ -18,7 +18,6 @@ using SELSARIA.Client.Search;
 using SELSARIA.Entities;
 using SELSARIA.Entities.Documents;
 using SELSARIA.Entities.Search;
-using Diagnostics;
 using EHR.Entities;
 using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
@@ -1335,12 +1334,6 @@ namespace AKUZ.Client
         #endregion
 
         #region Public Functions
-        public CdaMseReferralForm()
-		{
-			InitializeComponent();
-			MetadataProvider = ClientClassesFactory.Create<CdaMseReferralMetadataProvider>();
-			executor = ClientClassesFactory.Create<ClientExecutor>();
-		}
 
 		public override BaseObject Object
 		{
@@ -1930,118 +1923,13 @@ namespace AKUZ.Client
             }
         }
 
-        private void IdentityDocLinkLabel_Click(object sender, EventArgs e)
-        {
-            // Requires a saved referral, because its key is passed to the identity document form.
-            if (obj == null || MetadataUtil.IsNullObjectAndNullComplex(obj.Complex) || obj.Complex.Key == null)
-                return;
-            var IdentityDocForm = AppRootController.Instance.OpenForm(
-             typeof(PersonIdentityDocsForm), obj.Complex.Key) as PersonIdentityDocsForm;
-            if (IdentityDocForm != null && IdentityDocForm.Object == null)
-            {
-                IdentityDocForm.ParentForm = this;
-                IdentityDocForm.GetIdentityDocsbyPersonOnLoad = true;
-                IdentityDocForm.CardNoteCreateOnLoad = true;
-                IdentityDocForm.CardNoteLinkobjCd = SimpleCardNoteLinkObj.PatientObjCd;
-                // Relies on obj.Person being set; a null person throws here.
-                IdentityDocForm.CardNoteLinkobjKey = obj.Person.Key.ToString();
-                IdentityDocForm.ShowDialog(ParentForm);
-            }
-        }
 
         #endregion
 
         #region CreateAmbulanceEvent
 
-        // Создать новый случай обращения
-        private void CreateAmbulanceEventLinkLabel_Click(object sender, EventArgs e)
-		{
-			// Создается новое направление
-			var obj1 = new Direction();
-			// The new direction is initialised from this referral's association and created
-			// through a controller before it is opened.
-			obj1.Assoc.Init(this.obj);
-			var controller = new BaseObjectController();
-			controller.New(obj1.Assoc);
 
-            // Заполняется случай обращения на карте
-            if (obj != null && obj.Assoc.Directionpkey != null && obj1.Assoc.Cdaaspkey == null)
-                obj.Assoc.Directionpkey = obj1.Complex;
 
-            // Если это направление
-            if (obj != null && obj.Assoc.OrgRoleActionTpCode == "002" &&
-                obj.Assoc.DataTransferProtocolTpCode == "002" &&
-                obj.Assoc.OrgRoleTpCode == "001" &&
-                obj.Assoc.Directionpkey != null)
-                obj1.Complex = obj.Assoc.Directionpkey;
-
-            // Открывается направление на экран
-            ParentForm.OpenForm(obj1);
-
-			// Прерывается создание протокола
-			if (Owner is Form)
-				((Form) Owner).DialogResult = DialogResult.Abort;
-
-			Close();
-		}
-
-        // Предзаполнить из ранее созданного направления
-        private void PrefillLinkLabel_Click(object sender, EventArgs e)
-		{
-			var AspectsForm = ParentForm.OpenForm(
-				typeof(RefAspectsForm)) as RefAspectsForm;
-
-			if (AspectsForm != null && AspectsForm.Object == null)
-			{
-				AspectsForm.ParentForm = this;
-
-				// Prefill happens only when the user confirms with OK and has selected an aspect.
-				// Otherwise nothing is created and this form stays open.
-				if (AspectsForm.ShowDialog(ParentForm) == DialogResult.OK && AspectsForm.AspectsDbcListView2.SelectedObject != null)
-				{
-					// Предзаполняется направление
-					var obj1 = PrefillDirection((CarePrehospitalAspect) AspectsForm.AspectsDbcListView2.SelectedObject, null);
-					var controller = new BaseObjectController();
-					controller.New(obj1.Assoc);
-
-					// Открывается направление на экран
-					ParentForm.OpenForm(obj1);
-
-					// Заполняется случай обращения на карте
-					if (obj != null && obj.Assoc.CdaAssociation2ArrPkey.Count == 0)
-						obj.Assoc.Directionpkey = obj1.Complex;
-
-					// Прерывается создание протокола
-					if (Owner is Form)
-						((Form) Owner).DialogResult = DialogResult.Abort;
-
-					Close();
-				}
-			}
-		}
-
-        // Выбрать другой случай обращения
-        private void SelectAmbulanceEventLinkLabel_Click(object sender, EventArgs e)
-		{
-			var AmbulanceEventForm = AppRootController.Instance.OpenFormForObject(
-			   "AmbulanceEvent", null) as AmbulanceEventForm;
-
-			if (AmbulanceEventForm != null && AmbulanceEventForm.Object == null)
-			{
-				AmbulanceEventForm.ParentForm = this;
-
-				if (AmbulanceEventForm.ShowDialog(ParentForm) == DialogResult.OK && AmbulanceEventForm.Object != null)
-					if (obj != null)
-					{
-						obj.Assoc.Directionpkey = AmbulanceEventForm.Object.Complex;
-
-						// The chosen event reopens with Abort as its result. The link assigned on
-						// the line above stays on the referral object.
-						ParentForm.OpenForm(
-							"AmbulanceEvent", obj.Assoc.Directionpkey.Key, true, DialogResult.Abort);
-					}
-			}
-		}
 
         // Предзаполнить направление из связанного случая обращения
         private Direction PrefillDirection(CarePrehospitalAspect ambulanceEvent, DateTime? imposeTime)
@@ -2095,30 +1983,7 @@ namespace AKUZ.Client
 			return obj;
 		}
 
-        // Открыть АК
-		private void OpenAKLinkLabel_Click(object sender, EventArgs e)
-        {
-            if (obj != null && obj.Assoc.Ext2pkey != null)
-                ParentForm.OpenForm(FormOpenMode.ForceSearch, obj.Assoc.Ext2pkey);
-        }
 
-        // Обновить направление
-        private void RefreshPersDataLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-		{
-			// Если есть АК
-			if (obj != null && obj.Assoc.Ext2pkey != null)
-			{
-				//Если открыт на экране
-				if (OpenAmbulanceEventDbcLabel.Text != "")
-				{
-                    // Перезапись данных
-					RefreshPersDataOmport();
-				}
-
-				else
-					obj.CopyPersonalDetailsFromMedicalCards = true;
-			}
-		}
 
         // Поиск случая обращения по направлению
         private void ProcessAmbulanceEvent()
@@ -2285,21 +2150,6 @@ WHERE  ((??:cdaorg_t_link2cpreasponse_3x3x9:) = 1 and s.directionpkey = ??:opkey
         }
         #endregion
 
-        private void DiagnosesButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			var DiagnosesForm = ParentForm.OpenForm(
-				typeof(CdaMseReferralDiagsForm), obj.Complex.Key) as CdaMseReferralDiagsForm;
-
-			if (DiagnosesForm != null && DiagnosesForm.Object == null)
-			{
-				DiagnosesForm.ControllerDiag = cdaMseReferralController;
-				DiagnosesForm.ParentForm = this;
-				DiagnosesForm.ShowDialog(ParentForm);
-			}
-		}
 
 		private void Statecur2ButtonYear_Click(object sender, EventArgs e)
 		{
@@ -2343,372 +2193,30 @@ WHERE  ((??:cdaorg_t_link2cpreasponse_3x3x9:) = 1 and s.directionpkey = ??:opkey
 				StatecurForm.ConnectObject(obj);
 		}
 
-		private void AnamnesisButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var AnamnesisForm = ParentForm.OpenForm(
-				typeof(CdaMseReferralAnamnesForm), obj.Complex.Key) as CdaMseReferralAnamnesForm;
 
-			if (AnamnesisForm != null && AnamnesisForm.Object == null)
-			{
-				AnamnesisForm.ControllerAnamnes = cdaMseReferralController;
-				AnamnesisForm.ParentForm = this;
-				AnamnesisForm.ShowDialog(ParentForm);
-			}
-		}
 
-		private void VitalParamButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var VitalParamForm = ParentForm.OpenForm(
-				typeof(CdaMseReferralVitalParForm), obj.Complex.Key) as CdaMseReferralVitalParForm;
 
-			if (VitalParamForm != null && VitalParamForm.Object == null)
-			{
-				VitalParamForm.ControllerVitalpar = cdaMseReferralController;
-				VitalParamForm.ParentForm = this;
-				VitalParamForm.ShowDialog(ParentForm);
-			}
-		}
 
-		private void ObjConditionButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var ObjConditionForm = ParentForm.OpenForm(
-				typeof(CdaMseReferralObjCondForm), obj.Complex.Key) as CdaMseReferralObjCondForm;
 
-			if (ObjConditionForm != null && ObjConditionForm.Object == null)
-			{
-				ObjConditionForm.ControllerObjCod = cdaMseReferralController;
-				ObjConditionForm.ParentForm = this;
-				ObjConditionForm.ShowDialog(ParentForm);
-			}
-		}
 
-		private void DirectionButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			// The direction form edits obj.DiseaseHistory directly. It is created empty first so
-			// the form never receives null.
-			if (obj.DiseaseHistory == null)
-				obj.DiseaseHistory = new DiseaseHistoryForm.DirectionsModel();
 
-			var DirectionForm = ParentForm.OpenForm(
-				typeof(CdaMseReferralDirectionForm), obj.Complex.Key) as CdaMseReferralDirectionForm;
 
-			if (DirectionForm != null)
-			{
-				DirectionForm.Object = obj.DiseaseHistory;
-				DirectionForm.ControllerDirect = cdaMseReferralController;
-				DirectionForm.ParentForm = this;
-				DirectionForm.ShowDialog(ParentForm);
-			}
-		}
 
-		private void WorkButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralWorkForm), obj.Complex.Key) as CdaMseReferralWorkForm;
 
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerWork = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
 
-		/// <summary>
-		/// The section is loaded through its Parent link, and nothing happens when none exists. The
-		/// Changed flag tells the controller to rebuild this section. The other Delete*Button
-		/// handlers follow the same pattern.
-		/// </summary>
-		private void DeleteWorkButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var work = cdaMseReferralController.Load(new CdaMseReferralWork { Parent = obj.Assoc }, null);
 
-            if (work != null)
-            {
-                cdaMseReferralController.Delete(work);
-                cdaMseReferralController.WorkChanged = true;
-            }
-        }
 
-		private void EduButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralEducationForm), obj.Complex.Key) as CdaMseReferralEducationForm;
 
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerEdu = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
 
-		private void DeleteEduButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var edu = cdaMseReferralController.Load(new CdaMseReferralEducation { Parent = obj.Assoc }, null);
 
-            if (edu != null)
-            {
-                cdaMseReferralController.Delete(edu);
-                cdaMseReferralController.EduChanged = true;
-            }
-		}
 
-		private void StatecurButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
 
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralStateCurForm), obj.Complex.Key) as CdaMseReferralStateCurForm;
-
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerStateCur = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteStatecurButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var statecur = cdaMseReferralController.Load(new CdaMseReferralStateCur { Parent = obj.Assoc }, null);
-
-            if (statecur != null)
-            {
-                cdaMseReferralController.Delete(statecur);
-                cdaMseReferralController.StatecurChanged = true;
-            }
-        }
-
-		private void RegimeButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralRegimeForm), obj.Complex.Key) as CdaMseReferralRegimeForm;
-
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerRegime = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteRegimeButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var regime = cdaMseReferralController.Load(new CdaMseReferralRegime { Parent = obj.Assoc }, null);
-
-            if (regime != null)
-            {
-                cdaMseReferralController.Delete(regime);
-                cdaMseReferralController.RegimeChanged = true;
-            }
-        }
-
-		private void OutspecmedcareButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralOutsMedCareForm), obj.Complex.Key) as CdaMseReferralOutsMedCareForm;
-
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerOutspecmedcare = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteOutspecmedcareButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var outspecmedcare = cdaMseReferralController.Load(new CdaMseReferralOutspecmedcare { Parent = obj.Assoc }, null);
-
-            if (outspecmedcare != null)
-            {
-                cdaMseReferralController.Delete(outspecmedcare);
-                cdaMseReferralController.OutspecmedcareChanged = true;
-            }
-        }
-
-		private void ProcButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			if (obj.DiseaseHistory == null)
-				obj.DiseaseHistory = new DiseaseHistoryForm.DirectionsModel();
-
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralProcForm), obj.Complex.Key) as CdaMseReferralProcForm;
-
-			if (Form != null)
-			{
-				Form.Object = obj.DiseaseHistory;
-				Form.ControllerProc = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteProcButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var proc = cdaMseReferralController.Load(new CdaMseReferralProc { Parent = obj.Assoc }, null);
-
-            if (proc != null)
-            {
-                cdaMseReferralController.Delete(proc);
-                cdaMseReferralController.ProcChanged = true;
-            }
-        }
-
-		private void LinkdocsButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralLinkDocForm), obj.Complex.Key) as CdaMseReferralLinkDocForm;
-
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerLinkdoc = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteLinkdocsButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var linkdoc = cdaMseReferralController.Load(new CdaMseReferralLinkDoc { Parent = obj.Assoc }, null);
-
-            if (linkdoc != null)
-            {
-                cdaMseReferralController.Delete(linkdoc);
-                cdaMseReferralController.LinkdocsChanged = true;
-            }
-        }
-
-		private void ConsentButton_Click(object sender, EventArgs e)
-		{
-			if (obj == null)
-				return;
-
-			var Form = ParentForm.OpenForm(
-				typeof(CdaMseReferralConsentForm), obj.Complex.Key) as CdaMseReferralConsentForm;
-
-			if (Form != null && Form.Object == null)
-			{
-				Form.ControllerConsent = cdaMseReferralController;
-				Form.ParentForm = this;
-				Form.ShowDialog(ParentForm);
-			}
-		}
-
-		private void DeleteConsentButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var consent = cdaMseReferralController.Load(new CdaMseReferralConsent { Parent = obj.Assoc }, null);
-
-            if (consent != null)
-            {
-                cdaMseReferralController.Delete(consent);
-                cdaMseReferralController.ConsentChanged = true;
-            }
-        }
-
-		private void DeleteDirectionButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var direc = cdaMseReferralController.Load(new CdaMseReferralDirection { Parent = obj.Assoc }, null);
-
-            if (direc != null)
-            {
-                cdaMseReferralController.Delete(direc);
-                cdaMseReferralController.DirectChanged = true;
-            }
-        }
-
-		private void DeleteObjConditionButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var objcod = cdaMseReferralController.Load(new CdaMseReferralObjCod { Parent = obj.Assoc }, null);
-
-            if (objcod != null)
-            {
-                // Deleting the condition assessment also marks the two lsa/msa sections as
-                // changed, because they are regenerated together with it.
-                cdaMseReferralController.Delete(objcod);
-                cdaMseReferralController.ConditionChanged = true;
-                cdaMseReferralController.Lsa2mseChanged = true;
-                cdaMseReferralController.Msa2lsaChanged = true;
-            }
-        }
-
-		private void DeleteVitalParamButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var vitalpar = cdaMseReferralController.Load(new CdaMseReferralVitalpar { Parent = obj.Assoc }, null);
-            
-            if (vitalpar != null)
-            {
-                cdaMseReferralController.Delete(vitalpar);
-                cdaMseReferralController.VitalparChanged = true;
-            }
-        }
-
-		private void DeleteDiagnosesButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var diag = cdaMseReferralController.Load(new CdaMseReferralDiag{ Parent = obj.Assoc }, null);
-            if (diag != null)
-            {
-                cdaMseReferralController.Delete(diag);
-                cdaMseReferralController.DiagChanged = true;
-            }
-        }
-
-		private void DeleteAnamnesisButton_Click(object sender, EventArgs e)
-		{
-            if (obj == null) return;
-            var anamnes = cdaMseReferralController.Load(new CdaMseReferralAnamnes { Parent = obj.Assoc }, null);
-            if (anamnes != null)
-            {
-                cdaMseReferralController.Delete(anamnes);
-                cdaMseReferralController.AnamnesChanged = true;
-            }
-            
-
-        }
         private void SNILSAKUZMaskedTextBox_DbcEditTextChanged(object sender, DbcEventArgs e)
 		{
 			if (obj == null || obj.Person == null) return;
@@ -2763,249 +2271,14 @@ WHERE  ((??:cdaorg_t_link2cpreasponse_3x3x9:) = 1 and s.directionpkey = ??:opkey
 		{
         }
 
-		private void AuthorVCLibLinkBox_OnSelecting(object sender, EventArgs e)
-		{
-			if (obj != null && PersonIsNullOrRequired(obj.Complex))
-				ScanDocuments();
-		}
 
         #region Medical documents
-        private void PrintButton_Click(object sender, EventArgs e)
-        {
-            if (obj == null) return;
-            // Before printing, the server stamps estimateaim with its own current time, so the
-            // printout uses server time and not client time.
-            obj.UpdateExecutor().ExecuteCommand(@"
-declare @DateTime rsdatetime
-exec dbo.p_GetDateTime
-@DateTime = @DateTime output
-update dbo.n_cda_mse_referral
-set estimateaim = dbo.rf_UnifiedTimeRepresentation9(null, @DateTime, dbo.rf_UnifiedTimeRepresentation6(null,@DateTime, 1), 1, 'ru-RU')
 
-where pkey = ??:pkey:",
 
-    new Statement("pkey", obj.Assoc.Key));
-
-            PrintForm(ParentPkey);
-        }
-
-        private void CreateContentButton_Click(object sender, EventArgs e)
-        {
-            if (obj == null)
-                return;
-            // The config settings are built from ConfigString1 together with the configuration,
-            // metadata name and key. They let the controller deserialize the patient record linked
-            // through AssignorpersonName.
-            var oid1 = BaseObjectController.InitConfigSetting(obj.UpdateExecutor().Instance.ConfigString1, executor.Instance.Configuration.ConfigurationName, obj.Metadata.Name, obj.Complex.ToString());
-
-            var person_req = new BaseObject();
-            person_req.Metadata.ObjectName = "Person";
-            person_req.Metadata.Name = "Person";
-            person_req.MetadataName = "Person";
-            person_req.Complex = obj.AssignorpersonName;
-
-            var controller = new BaseObjectController
-            {
-                RefreshMode = RefreshMode.Preferred,
-                RefreshModeSetting = new RefreshModeSetting { RefreshMode = RefreshMode.OnlyRequired },
-                RefreshModeConfig = RefreshModeTypes.Linked,
-                Credentials = executor.Instance.Credentials,
-                VcsConfigIDForDeserializationByteArr = oid1,
-                ObjMetadataForDeserializationByteArr = obj
-            };
-
-            var person = controller.Load(person_req, null);
-            var ps = MetadataContext.Create(person_req);
-            MetadataContext.SetLastContext(ps);
-
-            // Sanitary transport code 005 requires a transport method. Without one, generation
-            // stops and the main tab is shown.
-            if (!(MetadataUtil.IsNullObjectAndNullComplex(obj.TypeMedTransportCode)) && obj.TypeMedTransportCode.Complex.Code == "005" && MetadataUtil.IsNullObjectAndNullComplex(obj.TransportMethodFlg))
-            {
-                MessageBox.Show("Отметьте способ транспортировки (Каталки / Инвалидные кресла) в соответствии с выбранным типом санитарного транспорта.",
-                            "Проверка заполнения коллекций формы",
-                            MessageBoxButtons.OK,
-                            MessageBoxIcon.Warning);
-
-                MainTabControl.SelectedIndex = 0;
-
-                return;
-            }
-            bool flag = true;
-            ObjectsList<SELSARIA.Entities.Documents.CdaAssociation2> asso2_collection = new ObjectsList<SELSARIA.Entities.Documents.CdaAssociation2>();
-            asso2_collection = obj.CdaAssociation2_LinkedByCdaMseReferralAssociationpkey;
-            ObjectsList<SELSARIA.Entities.Documents.CdaAssociation2> asso_collection = new ObjectsList<SELSARIA.Entities.Documents.CdaAssociation2>();
-            asso_collection = obj.CdaAssociation_LinkedByPkey;
-
-            // flag decides whether the request goes to the registry. A DIRECTION with no
-            // association2 links, or a REF_GEN or REF_SPEEC with no associations, is generated
-            // without sending.
-            if (!String.IsNullOrEmpty(obj.ObjectCd))
-            {
-                if (obj.ObjectCd == "DIRECTION")
-                {
-                    if (asso2_collection.Count == 0)
-                    {
-                        flag = false;
-                    }
-                }
-                if (obj.ObjectCd == "REF_GEN" || obj.ObjectCd == "REF_SPEEC")
-                {
-                    if (asso_collection.Count == 0)
-                    {
-                        flag = false;
-                    }
-                    else
-                    {
-                        var obj_refgen = executor.Fetch(
-                                ClassLoader.GetClassName("CdaAppSys"),
-                                new Expression(Field.Alias("CdaAppSys", "pkey"), Field.Par("appsyspkey")),
-                                new NameValueCollection { { "appsyspkey", asso_collection[0].AssoClinicalDoccpkey.Complex.Key.ToString() } }) as CdaAppSys;
-
-                        // For REF_GEN and REF_SPEEC, the patient of the first linked document must
-                        // match the referral in full name and sex, and must not be born after
-                        // today. Otherwise generation stops.
-                        var personRefGen = controller.Load(new BaseObject { Assoc = { ThisObjectCode = "007", SystemCode = "costi_pro_person", ID = obj_refgen.PatientPersonpkey.Complex.Key.ToString() } }, null) as Person;
-
-                        if (MetadataUtil.IsNullObjectAndNullComplex(personRefGen))
-                            throw new Exception("Не найдена карта в сопроводительном направлении");
-
-                        if (!(MetadataUtil.IsNullObjectAndNullComplex(personRefGen)) && !(MetadataUtil.IsNullObjectAndNullComplex(obj)) &&
-                            (obj.LastName != personRefGen.LastName ||
-                            obj.FirstName != personRefGen.FirstName ||
-                            obj.FatherName != personRefGen.FatherName ||
-                            obj.AdministrativeGenderCode.Complex.Code.ToString() != personRefGen.SexCodevl.Complex.Code.ToString() ||
-                            Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")) < Convert.ToInt32(Convert.ToDateTime(personRefGen.BirthTime).ToString("yyyyMMdd"))
-                            ))
-                        {
-                            MessageBox.Show(
-                            "Поле \"Фамилия в паспорте\", \"Имя в паспорте\", \"Отчество в паспорте\", \"Пол\" или \"Дата рождения\" в разделе Общие сведения не совпадает с ФИО и датой рождения консультанта, указанного на вкладке Услуга в разделе Описание услуги в направлении ЭПС (ожидание ответа)." +
-                            "\nПедиатр в ЛНМСЭ не найден." +
-                            "\nРешение: поставить галочку в поле \"Проставить без подтверждения\" на вкладке Медицинские документы выключить ЭПС, из которой поступило направление, создать СМСЭ, выбрать в пункте меню Справочники пункт Педиатры в ЛНМСЭ, найти педиатра, затем включить ЭПС, из которой поступило направление,  в это же направление добавить педиатра.",
-                            "Проверка заполнения коллекций формы",
-                            MessageBoxButtons.OK,
-                            MessageBoxIcon.Warning);
-
-                            return;
-                        }
-                    }
-                }
-            }
-
-            // A mismatch with the assigning person only shows a warning. Unlike the check above,
-            // generation continues.
-            if (!(MetadataUtil.IsNullObjectAndNullComplex(person)) && !(MetadataUtil.IsNullObjectAndNullComplex(obj)) && (
-                obj.LastName != person.LastName ||
-                obj.FirstName != person.FirstName ||
-                obj.FatherName != person.FatherName ||
-                obj.AdministrativeGenderCode.Complex.Code.ToString() != person.SexCodevl.Complex.Code.ToString() ||
-                Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")) < Convert.ToInt32(Convert.ToDateTime(person.BirthTime).ToString("yyyyMMdd"))
-                ))
-            {
-                    MessageBox.Show(
-                    "Поле \"Фамилия в паспорте\", \"Имя в паспорте\", \"Отчество в паспорте\", \"Пол\" или \"Дата рождения\" в разделе Общие сведения не совпадает с ФИО и датой рождения пациента, для которого формируется сопроводительное направление МСЭ." +
-                    "\nНо так как сведения об ответственном лице не совпадает с данными лица, для которого формируется данное направление, то и этот случай не об этом лице. Педиатр в ЛНМСЭ не будет подбираться.",
-                    "Проверка заполнения коллекций формы",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
-
-            }
-
-            // The server computes has_docs_flg from the lowest distance value of command type 046.
-            // A value over 1 is stored as it is. A value of 1 with isinfinity set gives 1, and
-            // anything else gives 0.
-            obj.UpdateExecutor().ExecuteCommand(@"
-update dbo.n_cda_mse_referral
-set has_docs_flg = (
-	select top 1
-
-		case 
-		when isnull(my_nm,0) > 1
-		then my_nm
-		else case 
-			when my_nm = 1 and isinfinity = 1 -- мс от МУ с бесс срв
-			then 1
-			else 0
-			end
-		end
-	as naz
-				
-	from 
-	(
-	select top 1 
-				dbo.rf_AmbulanceFarDistanceBr(
-				s.recordtypepkey,
-				dbo.rf_CarePrehospitalAspect4DocServiceTrTypeCode(s.pkey),
-				dbo.rf_OrganizationStructureBr(dbo.rf_ParseName(
-					dbo.rf_DocCarePrehospitalAspect3MethodDeliveryChildCodeBr(s.pkey),#ZKey#,1),
-						dbo.rf_ParseName(
-					dbo.rf_CarePrehospitalAspect4DocCarePrehospTrTypeCode(s.pkey),#ZSke#,1)),
-				s.organizationvpers,
-				co.pkey,
-				0,
-				dbo.rf_FpRidByNameBr(
-					dbo.rf_IsnullFDO(s.pkey),#IsnullFDO#,'date')) as my_nm,
-		dbo.rf_CarePrehospitalAspect4IsInfinityBr(s.pkey) as isinfinity
-	from command_fpr_client_view co
-	left join sstat_view s on s.pkey = dbo.rf_ParseName(
-														dbo.rf_DocCarePrehospitalAspect3DocVariantAspectTypeCode(dbo.rf_SourcePayment3SourcePaymentKeyBr(    ??:opkey:)),#ZKey#,1)
-	where co.commandtype = '046'
-	order by my_nm
-	) as calc
-)
-
-where pkey = ??:opkey:",
-
-    new Statement("opkey", obj.Assoc.Key));
-
-            var oid = BaseObjectController.InitConfigSetting("", executor.Instance.Configuration.ConfigurationName, obj.Metadata.Name, obj.Complex.ToString());
-
-            obj.UpdateExecutor().ExecuteCommand(@"
-update dbo.n_cda_mse_referral
-set deleteflg = null
-
-where pkey = ??:opkey:",
-
-    new Statement("opkey", oid));
-
-            // The document is generated only when checkObjects passes. Otherwise its message is
-            // raised as a UserException.
-            if (checkObjects(out string errorMessage))
-                CreateContentAppSysDocs(obj, SendRequestToEPS: flag);
-            else
-            {
-                throw new UserException(errorMessage);
-            }
-
-            return;
-        }
-
-        private void DeleteContentButton_Click(object sender, EventArgs e)
-        {
-            if (obj == null)
-                return;
-            var oid1 = BaseObjectController.InitConfigSetting(obj.UpdateExecutor().Instance.ConfigString1, executor.Instance.Configuration.ConfigurationName, obj.Metadata.Name, obj.Complex.ToString());
-
-            var controller = new BaseObjectController
-            {
-                RefreshMode = RefreshMode.Preferred,
-                RefreshModeSetting = new RefreshModeSetting { RefreshMode = RefreshMode.OnlyRequired },
-                RefreshModeConfig = RefreshModeTypes.Linked,
-                Credentials = executor.Instance.Credentials,
-                VcsConfigIDForDeserializationByteArr = oid1,
-                ObjMetadataForDeserializationByteArr = obj
-            };
-
-            DeleteContentAppSysDocs(obj);
-        }
         #endregion
 
         #region EMDRAndFileStore
 
-        private void RequestNewAssociatedDocsLinkLabel_Click(object sender, EventArgs e)
-        {
-            UpdateEmdrDocument();
-        }
 
         /// <summary>
         /// Обновляет связанные документы ЭМД и файлового хранилища
@@ -3021,45 +2294,7 @@ where pkey = ??:opkey:",
             obj.RequestNewAssociatedDocs = false;
         }
 
-        /// <summary>
-        /// Задержка перед каждым запросом - 2 секунды, чтобы сервер ЭПС успевал отвечать
-        /// </summary>
-        private void LifeTimer_Tick(object sender, EventArgs e)
-        {
-            // Results are polled only while some message is still waiting and the documents tab is
-            // open. Errors from the poll are swallowed, and the timer always restarts with a
-            // 30-second interval.
-            bool waitingObjectsExist = EmdrMessagesDbcListView2.Items.Cast<BaseObject>().Any(eachObj => ((CdaAppSys)eachObj).IsWaitingMessage());
 
-            if (waitingObjectsExist && MainTabControl.SelectedTab == CardNoteTabPage)
-            {
-                // The 2000 ms interval set here is replaced by 30000 before the timer restarts, so
-                // the next tick comes after 30 seconds.
-                LifeTimer.Interval = 2000;
-                try
-                {
-                    ParentCardNoteAppSysController?.RequestCdaRegistryAccessResultWithSaving(obj.Complex.Key.ToString(),
-                        EmdrMessagesDbcListView2.Items.Cast<CdaAppSys>().ToList(), ParentForm.MdiParent != null
-                            ? ParentForm.MdiParent as MainForm
-                            : ParentForm as MainForm);
-                }
-                catch
-                {
-                }
-                LifeTimer.Interval = 30000;
-                LifeTimer.Start();
-            }
-            else
-            {
-                LifeTimer.Interval = 30000;
-                LifeTimer.Start();
-            }
-        }
-
-        private void InformAboutLinkDocRequestLinkLabel_Click(object sender, EventArgs e)
-        {
-            RequestExistingAssociatedDocuments();
-        }
 
         /// <summary>
         /// Asks only for existing associations (false), unlike UpdateEmdrDocument, which also

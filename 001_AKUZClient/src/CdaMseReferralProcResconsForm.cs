@@ -26,7 +26,6 @@ namespace AKUZ.Client
     using PriteTra.UI.Common;
     using PriteTra.Utilities;
     using PriteTra.WinForms.Common;
-    using PriteTraFma = PriteTra.Mtp;
     
     
     /// <summary>

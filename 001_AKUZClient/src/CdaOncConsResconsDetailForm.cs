@@ -6,11 +6,7 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Crypto;
 
-using PropertyInfo = PriteTra.Expression.PropertyInfo;
-using DbExpr = PriteTra.Expression.DbExpr;
 using Step = PriteTra.Expression.Step;
-using GExpr = PriteTra.Expression.GExpr;
-using FltPar = VCLib.Common.FltPar;
 
 using AKUZ.Common;
 using AKUZ.Entities;

@@ -11,7 +11,6 @@ using PriteTra.Authorization;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Controls.UI.CommonControls;
-using DBC = PriteTra.UI.DbcControlsUtils;
 
 using VCLib.Expressions;
 using VCLib.Common;

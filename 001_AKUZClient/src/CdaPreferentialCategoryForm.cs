@@ -11,8 +11,6 @@ using PriteTra.UI.Common;
 using GE = PriteTra.Expression.Step;
 using PC = PriteTra.Expression.PathsCollection;
 using P = PriteTra.Expression.Path;
-using PA = PriteTra.Expression.PathAttribute;
-using A = PriteTra.Expression.Attribute;
 
 using AKUZ.Entities;
 using AKUZ.Client.Interfaces;

@@ -8,7 +8,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
-using ListForm = PriteTra.Common.UI.StandardListForm;
+using ListForm = PriteTra.UI.StandardListForm;
 using ListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 using UI = PriteTra.UI;
 

@@ -14,7 +14,6 @@ using PriteTra;
 using PriteTra.Common;
 using PriteTra.UI.Common;
 
-using A = PriteTra.Expression.Attribute;
 using GE = PriteTra.Expression.Step;
 using PC = PriteTra.Expression.PathsCollection;
 using P = PriteTra.Expression.Path;

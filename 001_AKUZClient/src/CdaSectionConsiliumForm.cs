@@ -11,7 +11,6 @@ using PriteTra.UI;
 using PriteTra.Processes.UI;
 using PriteTra.Expression;
 using PriteTra.Entities;
-using VCLibApp = VCLib.Client.App;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

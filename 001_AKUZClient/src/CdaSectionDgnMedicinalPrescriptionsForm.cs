@@ -5,7 +5,6 @@ using PriteTra.Controls.ObjectList;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;
-using PriteTra.UI.DbcListView.ColumnBuilders;
 using PriteTra.UI;
 
 using AKUZ.Client.Controls;

@@ -7,7 +7,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Common.Data;
 using PriteTra.Common.UI;
-using PriteTra.UI.ObjectList;
+using static PriteTra.UI.ObjectList;
 using PriteTra.Controls.ObjectList;
 using PriteTra.UI;
 

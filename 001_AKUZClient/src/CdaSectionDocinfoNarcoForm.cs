@@ -15,7 +15,6 @@ using PriteTra.UI;
 using AKUZ.Entities.CustomProducers;
 using PriteTra.UI.Common;
 using AKUZ.Entities;
-using AKUZ.Client.Entities.CustomProducers;
 using VCLib.Common;
 using VCLib.Crypto.Reporting;
 using VCLib.Entities;

@@ -14,8 +14,6 @@ using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.Windows.Forms;
 
-using FormsInteraction=PriteTra.UI.External.FormsInteraction;
-using OID_LIBRARY_ITEM=AKUZ.Entities.OID_LIBRARY_ITEM;
 
 namespace AKUZ.Client
 {

@@ -7,8 +7,6 @@ using PriteTra.Expression;
 using PriteTra.Expression.Construct;
 using PriteTra.Common;
 using PriteTra.Logic;
-using BEBaseDataSet = PriteTra.Data.BEDataSet<PriteTra.Data.BELocalDB>;
-using VEBaseDataSet = PriteTra.Data.VEDataSet<PriteTra.Data.VELocalDB>;
 using PriteTra.Data;
 using PriteTra.DocML;
 using VCLib.Entities;

@@ -21,8 +21,6 @@ using VMP.Entities;
 using SELSARIA.Entities;
 using AKUZ.Entities;
 using EHR.EHR_RUS_EMD008Enums;
-using VEBaseDataSet = PriteTra.Data.VEDataSet<PriteTra.Data.VELocalDB>;
-using BEBaseDataSet = PriteTra.Data.BEDataSet<PriteTra.Data.BELocalDB>;
 using PriteTra.UI.Containers;
 
 namespace AKUZ.Client

@@ -22,7 +22,6 @@ using VCLib.Entities;
 using VCLib.Client;
 using VCLib.Crypto;
 using VCSD;
-using AuxUtilities = VCLib.Crypto.AuxUtilities;
 
 namespace AKUZ.Client
 {

@@ -2,9 +2,6 @@ using System.Windows.Forms;
 using AKUZ.Common;
 using AKUZ.Entities;
 using EHR.Entities;
-using Enver = VCLib.Expressions.Envr;
-using PHRS = VCLib.Expressions.Phrase;
-using OPR = VCLib.Expressions.Operations;
 using FNC = VCLib.Expressions.Functions;
 namespace AKUZ.Client
 {

@@ -7,8 +7,6 @@ using PriteTra.Common;
 using PriteTra.UI;
 using VCLib.Common;
 using VCLib.WinForms;
-using AccessLevel = PriteTra.Access.AccessLevel;
-using EmployeeStatus = AKUZ.Entities.EmployeeStatus;
 using VCLib.Personalization;
 using AKUZ.Entities;
 

@@ -1,6 +1,5 @@
 using PriteTra.UI.Common;
 using BaseForm = PriteTra.UI.BaseForm;
-using HelpFile = PriteTra.UI.Common.HelpFile;
 
 namespace AKUZ.Client
 {

@@ -7,6 +7,7 @@ using AKUZ;
 using AKUZ.Entities;
 using EHR.Entities;
 
+using PriteTra.UI;
 namespace AKUZ.Client
 {
 	/// <summary>

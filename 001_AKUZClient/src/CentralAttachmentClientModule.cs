@@ -16,6 +16,7 @@ using Newtonsoft.Json;
 using AKUZ.MessageObjects;
 using AKUZ.Processes;
 
+using PriteTra;
 namespace AKUZ.Client
 {
     class CentralAttachmentClientModule : ClientModuleBase, ICommandsProvider

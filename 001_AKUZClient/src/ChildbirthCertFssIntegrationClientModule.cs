@@ -25,7 +25,7 @@ using AKUZ.Processes;
 using VCLib.Client.Reporting;
 
 using DataObject = VCLib.SDProcessing.DataObject;
-using TextImageRelation = PriteTra.Common.UI.TextImageRelation;
+using TextImageRelation = System.Windows.Forms.TextImageRelation;
 
 namespace AKUZ.Client
 {

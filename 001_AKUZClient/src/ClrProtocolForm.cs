@@ -13,7 +13,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using AKUZ.Common;
 using AKUZ.Entities;
-using VCLib.WinForms.Controls.WordProcessor;
+using static VCLib.WinForms.Controls.WordProcessor;
 using PriteTra.UI.WordProcessorForms;
 
 namespace AKUZ.Client

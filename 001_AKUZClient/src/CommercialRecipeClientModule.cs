@@ -19,7 +19,6 @@ using VCLib.Common.Security;
 using PriteTra.Processes.UI;
 using VCLib.WinForms.Controls;
 using AKUZ.Entities;
-using StandardControlsResourcesImage = PriteTra.Client.UI.StandardControlsResourcesImage;
 using VCLib.WinForms.Controls.FileTransfer;
 using VCLib.Interop.WIA;
 using AKUZ.Common;

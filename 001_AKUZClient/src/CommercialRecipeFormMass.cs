@@ -26,7 +26,6 @@ using VCLib.Extensions;
 using VCLib.Extensions.BaseObject;
 using VCLib.WinForms.Controls.UI;
 using TextBox = System.Windows.Forms.TextBox;
-using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
 namespace AKUZ.Client
 {

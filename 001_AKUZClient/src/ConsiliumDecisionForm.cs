@@ -16,7 +16,6 @@ using PriteTra.Expression;
 using PriteTra.Entities;
 using PriteTra.Processes.UI;
 
-using MessageBox = VCLib.WinForms.Controls.MessageBox;
 using AKUZ.Entities;
 
 

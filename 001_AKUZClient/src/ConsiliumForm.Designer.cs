@@ -40,7 +40,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.LinkLabel AddChlenlinkLabel;
         private System.Windows.Forms.LinkLabel AddChlenslinkLabel;
-        private PriteTra.UI.VCLibDateTimeBox ConsiliumTimeVCLibDateBox;
+        private PriteTra.UI.VCLibDateTimeControl ConsiliumTimeVCLibDateBox;
         private System.Windows.Forms.Label label7;
 
         /// <summary> 
@@ -96,7 +96,7 @@ namespace AKUZ.Client
             this.panel1 = new System.Windows.Forms.Panel();
             this.AddChlenlinkLabel = new System.Windows.Forms.LinkLabel();
             this.AddChlenslinkLabel = new System.Windows.Forms.LinkLabel();
-            this.ConsiliumTimeVCLibDateBox = new PriteTra.UI.VCLibDateTimeBox();
+            this.ConsiliumTimeVCLibDateBox = new PriteTra.UI.VCLibDateTimeControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.ConsiliumDecisionForm = new AKUZ.Client.ConsiliumDecisionForm();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();

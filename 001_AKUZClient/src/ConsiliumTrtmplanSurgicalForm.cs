@@ -9,8 +9,6 @@ using DataProvider = PriteTra.DataProvider;
 using VCLib = PriteTra;
 using Expressions = PriteTra.Expression;
 using AKUZ;
-using EntityClient = AKUZ.Client.BusinessObject;
-using Entity = AKUZ.Entities.BusinessObject;
 using AKUZ.Entities;
 
 

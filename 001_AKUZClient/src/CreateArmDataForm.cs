@@ -18,8 +18,6 @@ using AKUZ.Client.DataForms.Operation_Block.ARM.ArmForm.Common;
 using AKUZ.Entities;
 using AKUZ.Client.Dialogs;
 using AKUZ.Common;
-using VersionInfo = AKUZ.Common.VersionInfo;
-using Customization = AKUZ.Common.Customization;
 
 using System;
 using System.Drawing;
@@ -29,7 +27,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VCLib.Reporting;
 using VCLib.Controls;
-using ARMUtils = AKUZ.Client.DataForms.Operation_Block.ARM.ArmUtils.ARMUtils;
 using VMP.Client;
 
 namespace AKUZ.Client

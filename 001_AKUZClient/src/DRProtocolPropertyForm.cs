@@ -17,7 +17,6 @@ using PriteTra.Common;
 using PriteTra.UI.Common;
 using PriteTra.UI.Lib;
 using System.Drawing.Printing;
-using STORAGE.Entities;
 using PriteTra.UI.Obsolete;
 using AKUZ.Common.Components;
 using AKUZ.Common.Support;

@@ -18,22 +18,8 @@ using VCLib.Common;
 
 namespace AKUZ.Client
 {
-	public class DeathCertificateForm : AKUZDataForm
+	public partial class DeathCertificateForm : AKUZDataForm
 	{
-		private const string CAPTION = "Поиск карты получателя";
-		private DbcTextBox RecipientDocumentDbcTextBox;
-		private DbcTextBox RecipientDbcTextBox;
-		private DbcTextBox FatherNameTextBox;
-		private DbcTextBox FirstNameTextBox;
-		private DbcTextBox LastNameTextBox;
-		private AKUZMaskedTextBox SnilsMaskedTextBox;
-		private DbcTextBox SearchTextBox;
-		private System.ComponentModel.Container components = null;
-
-		private DEATH_CERTIFICATE Death
-		{
-			get { return this.BaseObject as DEATH_CERTIFICATE; }
-		}
 
 		private void SearchCard()
 		{
@@ -260,7 +246,6 @@ namespace AKUZ.Client
 				new ConstOperand(searchText));
 			return true;
 		}
-		private string searchText;
 
 		private static void SetBirthdateCriteria(int number, string snum, Criteria c)
         {

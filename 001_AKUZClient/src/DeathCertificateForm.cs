@@ -43,7 +43,6 @@ namespace AKUZ.Client
         /// the card of the person receiving the certificate.
         /// </summary>
         private const string CAPTION = "Поиск карты получателя";
-        private IContainer components;
         private TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;

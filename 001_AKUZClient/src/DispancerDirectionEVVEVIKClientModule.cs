@@ -15,6 +15,7 @@ using PriteTra.UI;
 using VCLib.Client;
 using AKUZ.Entities;
 
+using Process = VCLib.Common.Process;
 namespace AKUZ.Client
 {
 	/// <summary>

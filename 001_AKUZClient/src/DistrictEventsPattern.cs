@@ -21,7 +21,7 @@ using PriteTra.Diagnostics;
 
 namespace AKUZ.Client
 {
-    public partial class DistrictEventsPattern : EMDK.Client.MainPattern
+    public partial class DistrictEventsPattern : MainPattern
     {
         public static List<string> PatternEntities = new List<string>{"IMPORTANT_OCCASIONS"};
         private static string buttonColumnName = "Отметить прочитанным";

@@ -181,7 +181,7 @@ namespace AKUZ.Client
                 RoutelistView.AllowDrop = true;
                 InfoLabel.Text = "Дата: " + DivisionDayOperationPlan.OperationPlanDate.Value.Date.ToShortDateString() +
                     " Отделение: " + DivisionDayOperationPlan.Division.DisplayName;
-                calendar2.TimeScale = CalendarTimeScale.Minutes10;
+                calendar2.TimeScale = CalendarTimeScale.TenMinutes;
 
                 GenerateCalendar();
                 firstRefresh = false;
@@ -1664,32 +1664,32 @@ namespace AKUZ.Client
             {
                 case 1: 
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes5;
+                        calendar2.TimeScale = CalendarTimeScale.FiveMinutes;
                         break;
                     }
                 case 2: 
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes6;
+                        calendar2.TimeScale = CalendarTimeScale.SixMinutes;
                         break;
                     }
                 case 3:
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes10;
+                        calendar2.TimeScale = CalendarTimeScale.TenMinutes;
                         break;
                     }
                 case 4:
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes15;
+                        calendar2.TimeScale = CalendarTimeScale.FifteenMinutes;
                         break;
                     }
                 case 5:
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes30;
+                        calendar2.TimeScale = CalendarTimeScale.ThirtyMinutes;
                         break;
                     }
                 case 6:
                     {
-                        calendar2.TimeScale = CalendarTimeScale.Minutes60;
+                        calendar2.TimeScale = CalendarTimeScale.SixtyMinutes;
                         break;
                     }
             }

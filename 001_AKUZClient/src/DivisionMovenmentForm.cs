@@ -1023,7 +1023,7 @@ namespace AKUZ.Client
 
                 TEMPORARY_BED bed = (TEMPORARY_BED)card.Apartment.GetInstance("AKUZ.TEMPORARY_BED", true);
 
-                BedsSettingsForm form = new BedsSettingsForm(bedSettings, true);
+                BedsSettingsControl form = new BedsSettingsControl(bedSettings, true);
                 form.SchemaComponent = UIHelper.GetSchemaComponent(this);
 
                 OpenFormProcess.Run(form, true, "BedsCollection");

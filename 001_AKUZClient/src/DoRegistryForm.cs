@@ -77,7 +77,6 @@ namespace AKUZ.Client
 		private static QueryResult _lpuMains;
 		private static Dictionary<string, LPU_MAIN> _LpuMainsDictionary;
 
-		private IContainer components;
 		private VCLibListView divisionListView;
 		private ColumnHeader SpecColumnHeader;
 		private VCLibListView postsListView;

@@ -24,7 +24,6 @@ using VCLib.WinForms.Controls;
 using VCLib.WinForms.Forms;
 using VCLib.Client;
 using VCLib.Client.Proc;
-using FormProc = VCLib.Client.Proc.FormProc;
 using Path = PriteTra.Expression.Path;
 using EHR.Client;
 using EHR.Entities;

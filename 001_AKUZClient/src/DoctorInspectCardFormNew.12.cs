@@ -29,7 +29,6 @@ using VCLib.WinForms.Controls.WebBrowser;
 
 using EHR.Entities;
 
-using AKUZReference = AKUZ.References.Entities;
 
 using STOR.SmartDoctor.Client;
 

@@ -23,7 +23,6 @@ using VMPHelperClient;
 using Cursor = System.Windows.Forms.Cursor;
 using Cursors = System.Windows.Forms.Cursors;
 using ContextMenu = System.Windows.Forms.ContextMenu;
-using Message = AKUZ.UI.Windows.Common.Message;
 using EmergencyAmbulance = AKUZ.Entities.ENTRY_AMBULANCE;
 using AKUZ.Processes;
 using EHR.Entities;

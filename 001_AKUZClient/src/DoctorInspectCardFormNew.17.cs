@@ -27,7 +27,6 @@ namespace AKUZ.Client
 {
   public partial class DoctorInspectCardFormNew : AKUZDataForm, IObjectChangeNotificationTracker, IPayment
   {
-    private PathsCollection _shablonAttributes;
 
     /// <summary>
     /// Builds the attribute paths to prefetch when the card loads. A new collection is created on

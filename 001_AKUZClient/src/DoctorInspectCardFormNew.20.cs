@@ -37,7 +37,6 @@ using VCLib.Processes.UI;
 using Newtonsoft.Json.Linq;
 using Recipe.Common;
 using Diagnosis = AKUZ.Entities.Diagnosis;
-using OncoCareCreateRequest = EHR.Client.OncoCareCreateRequest;
 using Path = PriteTra.Expression.Path;
 using System.Web;
 using System.Web.Caching;

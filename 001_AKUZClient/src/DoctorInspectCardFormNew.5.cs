@@ -29,18 +29,6 @@ namespace AKUZ.Client
     public partial class DoctorInspectCardFormNew : AKUZDataForm, PriteTra.UI.Interfaces.IObjectChangeNotificationTracker, IPayment
     {
         #region Object Property
-        /// <summary>
-        /// Выберинный евент.
-        /// </summary>
-        private MEDICAL_EXAMINATION_MAIN Medical_Examination
-        {
-            get
-            {
-                // Returns null when the selected examination is not a MEDICAL_EXAMINATION_MAIN.
-                // The handlers below dereference this value without checking it.
-                return GetCurrentSelectedMedicalExamination() as MEDICAL_EXAMINATION_MAIN;
-            }
-        }
 
         #endregion Object Property
         private void CreateConsultationInVIMISFormat(object sender, EventArgs e)

@@ -12,7 +12,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using EHR.Entities;
 using VCLib.Entities;
-using SDProcessing.Common;
+using VCLib.SDProcessing.Common;
 using FIAS.Entities;
 using VCLib.Expressions;
 using VCLib.Expressions.Criteria;

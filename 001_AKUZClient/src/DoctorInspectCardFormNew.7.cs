@@ -39,7 +39,6 @@ namespace AKUZ.Client
 {
     public partial class DoctorInspectCardFormNew : AKUZDataForm, IObjectChangeNotificationTracker, IPayment
     {
-        MEDICAL_EXAMINATION_MAIN Medical_Examination { get; }
 
         private bool CreateEntryToDiagnostics(MEDICAL_EXAMINATION me, ROUTE_TO_DIAGNOSTICS route)
         {

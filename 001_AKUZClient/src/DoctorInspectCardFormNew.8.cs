@@ -19,8 +19,6 @@ using VCLib.Extensions.BaseObject;
 using VCLib.WinForms.Common;
 using VCLib.WinForms.Controls;
 using VCLib.Reporting;
-using GSocket = PriteTra.Sockets;
-using DataContext = VCLib.Interfaces.DataContext;
 using AKUZ.Common;
 using AKUZ.Entities;
 using AKUZ.Client.Common;

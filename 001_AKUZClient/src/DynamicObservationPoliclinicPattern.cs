@@ -1,6 +1,7 @@
 /// <summary>
 /// Пространство имен классов клиентской части системы
 /// </summary>
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     using AKUZ.Common;
@@ -23,7 +24,7 @@ namespace AKUZ.Client
     using System.Windows.Forms;
     using VCLib.SDProcessing;
     using VCLib.SDProcessing.Types;
-    using Action = VCLib.SDProcessing.Types.Action;
+    using Action = System.Action;
     using VCLib.Entities;
     using VCLib.WinForms.Controls.NetGrid;
     using VCLib.WinForms.Controls;

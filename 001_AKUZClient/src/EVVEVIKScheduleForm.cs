@@ -14,6 +14,7 @@ using AKUZ.Common;
 using VCLib.Common;
 using VCLib.Common.Collections;
 
+using DataObject = VCLib.SDProcessing.DataObject;
 namespace AKUZ.Client
 {
     public class EVVEVIKScheduleForm : BaseForm

@@ -9,7 +9,7 @@ using AKUZ.Client.Signing;
 using AKUZ.Entities;
 using System.Windows.Forms;
 using System;
-using PriteTra.UI.ObjectList;
+using static PriteTra.UI.ObjectList;
 
 namespace AKUZ.Client
 {

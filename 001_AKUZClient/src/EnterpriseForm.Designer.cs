@@ -31,7 +31,7 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox tbKPP;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.GroupBox groupBox4;
-        private AddressForm AddressForm;
+        private OrgAddressForm AddressForm;
         private System.Windows.Forms.LinkLabel LegaladdressLinkLabel;
         private System.Windows.Forms.Label BIKLabel;
         private DbcTextBox BIKDbcTextBox;
@@ -167,7 +167,7 @@ namespace AKUZ.Client
             this.label6 = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.LegaladdressLinkLabel = new System.Windows.Forms.LinkLabel();
-            this.AddressForm = new AKUZ.Client.AddressForm();
+            this.AddressForm = new AKUZ.Client.OrgAddressForm();
             this.BIKLabel = new System.Windows.Forms.Label();
             this.BIKDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.RSLabel = new System.Windows.Forms.Label();
@@ -297,7 +297,7 @@ namespace AKUZ.Client
             this.AddressForm.ShowErrorsForm = true;
             this.AddressForm.Size = new System.Drawing.Size(659, 109);
             this.AddressForm.TabIndex = 0;
-            this.AddressForm.OnAddressFormEdited += new System.EventHandler(this.AddressForm_OnEdited);
+            this.AddressForm.OnAddressEdited += new System.EventHandler(this.AddressForm_OnEdited);
             // 
             // BIKLabel
             // 

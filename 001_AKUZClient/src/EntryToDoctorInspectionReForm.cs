@@ -20,6 +20,7 @@ using AKUZ.Entities;
 using AKUZ.Data;
 using AKUZ.Processes; 
 
+using DataObject = VCLib.SDProcessing.DataObject;
 namespace AKUZ.Client
 {
     public class EntryToDoctorInspectionReForm :  AKUZDataForm, IComparer

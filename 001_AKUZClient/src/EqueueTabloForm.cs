@@ -11,7 +11,7 @@ using VMP.Common;
 using VMP.Common.Helpers;
 using VCLib.Entities;
 using VCLib.WinForms.Controls;
-using VCLib.Client.UserInterface.MainForm;
+using static VCLib.Client.UserInterface.MainForm;
 using PriteTra.Controls.ObjectList;
 
 namespace AKUZ.Client

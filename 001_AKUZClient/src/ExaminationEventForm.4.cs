@@ -20,7 +20,6 @@ using VCLib.SDProcessing;
 using static PriteTra.Expression.Criterion;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.VCLibGridView;
-using MG = AKUZ.Common.MedicalExamination;
 
 
 namespace AKUZ.Client

@@ -3,7 +3,7 @@ using PriteTra.Common;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PriteTra.UI.ObjectList;
+using static PriteTra.UI.ObjectList;
 
 namespace AKUZ.Client
 {

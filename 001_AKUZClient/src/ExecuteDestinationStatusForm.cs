@@ -19,6 +19,8 @@ using VMP.Entities;
 using PHARM.Entities;
 using VCLib.Extensions.BaseObject;
 
+using Path = PriteTra.Expression.Path;
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     public partial class ExecuteDestinationStatusForm : BaseForm

@@ -14,8 +14,6 @@ using PriteTra.Processes.UI;
 using PriteTra.UI;
 using VCLib.Common;
 using VCLib.WinForms.Controls;
-using VSDC = PriteTra.Data.SqlClient;
-using VMP = PriteTra.Data.SqlTypes;
 using ERH = AKUZ.Entities;
 using AKUZ.Common;
 using AKUZ.Entities;

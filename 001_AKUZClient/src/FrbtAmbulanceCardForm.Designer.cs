@@ -1,5 +1,6 @@
 using PriteTra;
 using PriteTra.UI;
+using AKUZ.Entities;
 
 namespace AKUZ.Client
 {

@@ -55,8 +55,8 @@ namespace AKUZ.Client
             // The facility picker holds two inner controls, a link box and a text box, each bound
             // to its own path of the same record; both need binding for the facility to be read
             // and written.
-            this.CreatorMoOidMdr308Control.MoIdAsMdr308RaldaViaLinkBox.SetDataPath(FRBT_TUB_DISP_BACT.sipCreatorMoOidAsMdr308);
-            this.Connect(this.CreatorMoOidMdr308Control.MoIdAsMdr308RaldaViaLinkBox);
+            this.CreatorMoOidMdr308Control.MoIdAsMdr308VCLibLinkBox.SetDataPath(FRBT_TUB_DISP_BACT.sipCreatorMoOidAsMdr308);
+            this.Connect(this.CreatorMoOidMdr308Control.MoIdAsMdr308VCLibLinkBox);
 
             this.CreatorMoOidMdr308Control.MoIdDbcTextBox.SetDataPath(FRBT_TUB_DISP_BACT.siaCreatorMoOid);
             this.Connect(this.CreatorMoOidMdr308Control.MoIdDbcTextBox);

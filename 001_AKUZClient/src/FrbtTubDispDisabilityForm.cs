@@ -45,8 +45,8 @@ namespace AKUZ.Client
             // The facility picker holds two inner controls, a link box and a text box, each bound
             // to its own path of the same record; both need binding for the facility to be read
             // and written.
-            this.MoOidMdr308Control.MoIdAsMdr308RaldaViaLinkBox.SetDataPath(FRBT_TUB_DISP_DISABILITY.sipMoOidAsMdr308);
-            this.Connect(this.MoOidMdr308Control.MoIdAsMdr308RaldaViaLinkBox);
+            this.MoOidMdr308Control.MoIdAsMdr308VCLibLinkBox.SetDataPath(FRBT_TUB_DISP_DISABILITY.sipMoOidAsMdr308);
+            this.Connect(this.MoOidMdr308Control.MoIdAsMdr308VCLibLinkBox);
 
             this.MoOidMdr308Control.MoIdDbcTextBox.SetDataPath(FRBT_TUB_DISP_DISABILITY.siaMoOid);
             this.Connect(this.MoOidMdr308Control.MoIdDbcTextBox);

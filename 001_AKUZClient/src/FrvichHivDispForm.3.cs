@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.UI.Common.DX;
-using PriteTra.UI.Configuration;
+using static PriteTra.UI.Configuration;
 using PriteTra.UI.Common.Transformers;
 using PriteTra.Common;
 using PriteTra.Common.UI;

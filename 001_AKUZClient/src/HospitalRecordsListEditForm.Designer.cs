@@ -7,8 +7,6 @@ using PriteTra.UI.Common;
 using PriteTra.UI.Conditions;
 using PriteTra.Entities;
 using PriteTra.Services;
-using EntityTools = PriteTra.Entities.BusinessKernel.EntityTools;
-using MessageType = PriteTra.Communication.MessageType;
 using PriteTra.Expression;
 using VIS;
 using PriteTra.External;

@@ -8,8 +8,6 @@ using PriteTra.UI.Common;
 using PriteTra.UI.Conditions;
 using PriteTra.Entities;
 using PriteTra.Services;
-using EntityTools = PriteTra.Entities.BusinessKernel.EntityTools;
-using MessageType = PriteTra.Communication.MessageType;
 using PriteTra.Expression;
 using VIS;
 using PriteTra.External;
@@ -17,7 +15,6 @@ using PriteTra.Common;
 using PriteTra.Common.AdapterTools;
 using PriteTra.UI.DataControllers;
 using AKUZ.Entities;
-using AKUZEnum = AKUZ.Entities.Common.Enum;
 
 namespace AKUZ.Client
 {

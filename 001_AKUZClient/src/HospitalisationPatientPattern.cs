@@ -21,10 +21,8 @@ using SDMetadata;
 using VCLib.Entities.Reports;
 using VCLib.Reporting;
 using STOR.Entities;
-using PersonObject = STOR.Entities.PersonObject;
 using STOR.Entities.Common;
 using Person = AKUZ.Entities.Person;
-using Recipe = STOR.Entities.Recipe;
 namespace AKUZ.Client
 {
     /// <summary>

@@ -15,7 +15,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Карточка образца для химико-токсикологических исследований
     /// </summary>
-    public class IntoxicationSamplesForm : AKUZDataForm
+    public partial class IntoxicationSamplesForm : AKUZDataForm
     {
 
         #region Свойства

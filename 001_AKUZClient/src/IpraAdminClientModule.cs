@@ -14,7 +14,6 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using VCLib.Common;
 using VCLib.Entities;
-using ICommand = PriteTra.Common.ICommand;
 
 namespace AKUZ.Client
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using PriteTra.UI.ObjectList;
+using static PriteTra.UI.ObjectList;
 using Expression = PriteTra.Expression;
 using PriteTra.UI.Interaction;
 using PriteTra.Controls.ObjectList;

@@ -7,7 +7,7 @@ namespace AKUZ.Client
     public class IpraParseLpuRuleForm : AKUZDataForm
     {
         private System.ComponentModel.IContainer components;
-        private PriteTra.UI.DbcFilterEditor ParseRuleDbcTextBox;
+        private VCLib.Client.dbcFilterEditor ParseRuleDbcTextBox;
         private PriteTra.UI.AKUZNumBox RuleOrderAKUZNumBox;
         private System.Windows.Forms.Label RuleOrderLabel;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -62,7 +62,7 @@ namespace AKUZ.Client
         private void InitializeComponent()
         {
             this.RuleOrderLabel = new System.Windows.Forms.Label();
-            this.ParseRuleDbcTextBox = new PriteTra.UI.DbcFilterEditor();
+            this.ParseRuleDbcTextBox = new VCLib.Client.dbcFilterEditor();
             this.RuleOrderAKUZNumBox = new PriteTra.UI.AKUZNumBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.LpuMainVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();

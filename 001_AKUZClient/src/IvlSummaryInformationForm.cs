@@ -18,7 +18,7 @@ namespace AKUZ.Client
         private DbcComboBoxTbl IvlTypeDbcComboBoxTbl;
         private VCLibDateBox TimeDateBox;
         private VCLibDateBox RouteDateDateBox;
-        private VCTimeDurationBoxTT DurationAKUZNumBox;
+        private PriteTra.UI.VCTimeDurationBoxTT DurationAKUZNumBox;
         private Label DateTimeBeginLabel;
         private Label DurationLabel;
         private Label IvlTypeLabel; private IContainer components;

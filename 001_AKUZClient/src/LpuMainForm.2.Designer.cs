@@ -30,7 +30,7 @@ namespace AKUZ.Client
             this.label34 = new System.Windows.Forms.Label();
             this.tabControl3 = new System.Windows.Forms.TabControl();
             this.tabPage8 = new System.Windows.Forms.TabPage();
-            this.AddressForm = new AddressForm();
+            this.AddressForm = new OrgAddressForm();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.LicensePanelForm = new LicenseForm();
             this.BankRequisitesTabPage = new System.Windows.Forms.TabPage();
@@ -3337,7 +3337,7 @@ namespace AKUZ.Client
         public System.Windows.Forms.Label DLOAccessModeLabel;
         private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.TabPage tabPage8;
-        public AddressForm AddressForm;
+        public OrgAddressForm AddressForm;
         private System.Windows.Forms.TabPage tabPage9;
         public LicenseForm LicensePanelForm;
         public System.Windows.Forms.TabPage BankRequisitesTabPage;

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 				LLOStandardListForm.RefreshList(false, true);
 		}
 
-		private void LLOStandardListForm_RunProcesses(object sender, PriteTra.Controls.ObjectList.RunProcessesEventArgs e)
+		private void LLOStandardListForm_RunProcesses(object sender, PriteTra.UI.ObjectList.RunProcessesEventArgs e)
 		{
 			bool refreshList = false;
 			foreach (VCLib.Common.Process process in e.Processes)

@@ -12,8 +12,6 @@ namespace AKUZ.Client {
         
         private global::PriteTra.UI.DbcTextBox DescriptionDbcTextBox;
         
-        private global::System.Windows.Forms.Label label15;
-        
         #endregion
     }
 }

@@ -18,7 +18,6 @@ using PriteTra.Common;
 using PriteTra.UI.Common;
 using PriteTra.UI.Lib;
 using System.Drawing.Printing;
-using STORAGE.Entities;
 using PriteTra.Description;
 using AKUZ.Client.AKUZComments;
 using AKUZ.Common.Components;

@@ -21,7 +21,7 @@ using VCLib.WinForms.Controls;
 using VCLib.SDProcessing;
 using PriteTra.Expression.Drivers;
 using AKUZ.Common;
-using PriteTra.UI.Configuration;
+using static PriteTra.UI.Configuration;
 using PriteTra.Common.Collections;
 using PriteTra.File;
 using VCLib.Client;

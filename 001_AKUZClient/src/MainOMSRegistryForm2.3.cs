@@ -8,7 +8,6 @@ namespace AKUZ.Client
     using AKUZ.OMSExchange.OMSObjects;
     using AKUZ.PersonalPatientRecord;
     using AKUZ.Reports.Helpers;
-    using TicketStatus = OMSExchange.Enums.TicketStatus;
     using PriteTra.Common;
     using PriteTra.Common.Properties;
     using PriteTra.Common.SDProcessing.Operands.BaseTypes;
@@ -37,7 +36,6 @@ namespace AKUZ.Client
     using VCLib.SDProcessing;
     using UnitedRegistry;
     using VCLib.Client;
-    using TicketObject = AKUZ.OMSExchange.OMSObjects.TicketObject;
 
     /// <summary>Основная форма регистратора</summary>
     public partial class MainOMSRegistryForm2: BaseForm

@@ -39,7 +39,7 @@ using System.Text;
 using PriteTra;
 using Path = PriteTra.Expression.Path;
 using DataObject = VCLib.SDProcessing.DataObject;
-using TextImageRelation = PriteTra.Common.UI.TextImageRelation;
+using TextImageRelation = System.Windows.Forms.TextImageRelation;
 
 namespace AKUZ.Client
 {

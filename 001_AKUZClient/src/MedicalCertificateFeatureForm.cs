@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using PriteTra.Common.UI;
 using PriteTra.Common;
 using PriteTra.Expression;
-using PriteTra.Expression.Query.Attributes;
 using PriteTra.UI.Common;
 using PriteTra.Presentation.UI;
 

@@ -19,6 +19,7 @@ using PriteTra.Expression;
 using VCLib.Reporting;
 using PriteTra.DataAccess.Criteria;
 
+using DataObject = VCLib.SDProcessing.DataObject;
 namespace AKUZ.Client
 {
     public partial class MedicalCertificateForm : AKUZDataForm

@@ -25,7 +25,6 @@ using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
 using VCLib.Client;
 using VCLib.Entities;
-using Person = PriteTra.Entities.Person;
 using PriteTra.Common.UI.Fields;
 using AKUZ.Entities;
 using VCLib.Extensions;

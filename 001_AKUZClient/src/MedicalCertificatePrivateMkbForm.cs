@@ -1,7 +1,6 @@
 using PriteTra.Common;
 using PriteTra.Common.UI;
 using PriteTra.Expression;
-using PriteTra.Expression.Query.Attributes;
 using PriteTra.Presentation.UI;
 using PriteTra.Processes.UI;
 using PriteTra.UI.Common;

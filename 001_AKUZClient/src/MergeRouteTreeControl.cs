@@ -13,6 +13,7 @@ using PriteTra.UI.Common;
 using VCLib.SDProcessing;
 using Path = PriteTra.Expression.Path;
 
+using DataObject = VCLib.SDProcessing.DataObject;
 namespace AKUZ.Client
 {
     public class MergeRouteTreeControl : TreeView, IDataControl, IRequiredAttributes, IDataControlProperties

@@ -20,7 +20,7 @@ namespace AKUZ.Client
 
 	using AKUZ.Common;
 
-	using BRTH.BirthForAbortion;
+	using SELSARIA.BirthForAbortion;
 
 	using EHR.Common;
 	using EHR.Discharge;

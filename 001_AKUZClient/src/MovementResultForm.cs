@@ -45,7 +45,7 @@ using VCLib.Diagnostics.Configuration;
 
 namespace AKUZ.Client
 {
-	public class MovementResultForm : AKUZDataForm
+	public partial class MovementResultForm : AKUZDataForm
 	{
 		#region Methods
 

@@ -23,8 +23,6 @@ using PriteTra.Entities;
 using ARMS.Client;
 using AKUZ.Client.ArmsCallHospitalization;
 using ARMS.Entities.Abstractions;
-using User = VCLib.Entities.USER;
-using Group = VCLib.Entities.GROUPS;
 
 namespace AKUZ.Client
 {

@@ -359,7 +359,7 @@ namespace AKUZ.Client
                         return;
                 }
                 TEMPORARY_BED instance = BaseObject.GetInstance("AKUZ.TEMPORARY_BED", true) as TEMPORARY_BED;
-                BedsSettingsForm bedsSettingsForm = new BedsSettingsForm(new BedSettings()
+                BedsSettingsControl bedsSettingsForm = new BedsSettingsControl(new BedSettings()
                 {
                     AgeType = this.ageType,
                     GenderType = this.genderType,

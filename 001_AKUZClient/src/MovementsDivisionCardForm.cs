@@ -13,8 +13,6 @@ using PriteTra.UI.Common.DataColumns;
 using PriteTra.UI.Common.UI.Printing;
 using Recipe.Common;
 using stor = STOR.Client;
-using storsd = STOR.Common.StdSiteDatabase;
-using stord = STOR.Common.AppDatabase;
 using denum = AKUZ.Entities;
 using apEntities = AKUZ.Entities;
 using AKUZ.Common;
@@ -65,7 +63,6 @@ namespace AKUZ.Client
 		private int hospType;
         private int ageType;
 
-		private static readonly PathsCollection ChamberReturnAttributes;
 		private BED_IN_PROFILE CurrentBed;
 		private Lexem _Filter;
 

@@ -22,7 +22,7 @@ namespace AKUZ.Client
     /// <summary>
     ///     Карта исследования МРТ
     /// </summary>
-    public class MrtResearchSampleForm : AKUZDataForm
+    public partial class MrtResearchSampleForm : AKUZDataForm
     {
         private AKUZ.Entities.MRT_RESEARCH_SAMPLE MrtResearchSample => (AKUZ.Entities.MRT_RESEARCH_SAMPLE)DataObjectAtPath;
         private bool isFlag;

@@ -4,7 +4,7 @@ using System.Data;
 
 using PriteTra.UI;
 using PriteTra.Common;
-using PriteTra.UI.Configuration;
+using static PriteTra.UI.Configuration;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Processes.Client;

@@ -12,7 +12,6 @@ using PriteTra.DataAccess.Schema;
 using PriteTra.Data;
 using PriteTra.DataAccess.LightDataTable;
 
-using EMPLOYEE = VCLib.Entities.EMPLOYEE;
 using PriteTra.Controls.RichControls;
 using VCLib.Interfaces;
 

@@ -26,7 +26,7 @@ using VCLib.Common;
 using VCLib.Common.Collections;
 using PHARM.Client;
 using AKUZ.Entities;
-using VCLib.WinForms.Controls.WordProcessor;
+using static VCLib.WinForms.Controls.WordProcessor;
 using EHR.Entities;
 
 namespace AKUZ.Client

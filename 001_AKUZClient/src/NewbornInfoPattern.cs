@@ -10,6 +10,7 @@ using STOR.Entities;
 using VCLib.Entities;
 using VCLib.WinForms.Controls;
 
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     public partial class NewbornInfoPattern : MainPattern

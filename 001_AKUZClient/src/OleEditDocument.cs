@@ -6,6 +6,7 @@ using System.IO;
 using VCLib.Interop.OLE;
 using VCLib.Interop.API;
 
+using FORMATETC = System.Runtime.InteropServices.ComTypes.FORMATETC;
 namespace AKUZ.Client
 {
     /// <summary>

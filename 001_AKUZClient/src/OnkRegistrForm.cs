@@ -8,7 +8,6 @@ using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.Processes.UI;
 using PriteTra.Common;
-using dcp;
 
 namespace AKUZ.Client
 {

@@ -35,6 +35,7 @@ using VCLib.Common.Processes.ConcreteCriterionGrid;
 using VCLib.Crypto;
 using SELSARIA.Entities;
 #endregion
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     /// <summary>

@@ -17,6 +17,7 @@ using AKUZ.Entities;
 using System.Windows.Forms;
 using VCLib.Common.Expressions;
 
+using PriteTra;
 namespace AKUZ.Client
 {
     internal class OperationBlockClientModule : ClientModuleBase, ICommandsProvider

@@ -1,6 +1,6 @@
 namespace AKUZ.Client
 {
-    partial class OperationCloseProtocolForm : PriteTra.UI.AKUZDataForm
+    partial class OperationCloseProtocolForm : AKUZDataForm
     {
         /// <summary>
         /// Требуется переменная конструктора.

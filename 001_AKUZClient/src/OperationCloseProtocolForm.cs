@@ -9,7 +9,7 @@ using AKUZ.Entities;
 
 namespace AKUZ.Client
 {
-    public partial class OperationCloseProtocolForm : PriteTra.UI.AKUZDataForm
+    public partial class OperationCloseProtocolForm : AKUZDataForm
     {   
         /// <summary>
         /// Создает новый экземпляр класса OperationCloseProtocolForm

@@ -14,7 +14,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Edits the end time and closing employee of one operation protocol stage.
     /// </summary>
-    public class OperationProtocolStageForm : AKUZDataForm
+    public partial class OperationProtocolStageForm : AKUZDataForm
         {
         private OPERATION_PROTOCOL_STAGE OperationProtocolStage
             {

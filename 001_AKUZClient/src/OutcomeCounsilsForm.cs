@@ -11,7 +11,7 @@ namespace AKUZ.Client
     /// <summary>
     /// Зона с консилиумами по осмотру.
     /// </summary>
-    public class OutcomeCounsilsForm : AKUZDataForm
+    public partial class OutcomeCounsilsForm : AKUZDataForm
     {
         #region PROPERTIES
 

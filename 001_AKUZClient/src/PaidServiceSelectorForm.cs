@@ -13,7 +13,6 @@ using PriteTra.Processes.UI;
 
 using AKUZ.Entities;
 using AKUZ.Common;
-using AKUZ.Client.Entities;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.CL;

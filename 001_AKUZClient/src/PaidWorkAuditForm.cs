@@ -14,6 +14,7 @@ using ZedGraph;
 using VCLib.WinForms.Controls.NetGrid;
 using Process = VCLib.Common.Process;
 
+using Label = System.Windows.Forms.Label;
 namespace AKUZ.Client
 {
     public partial class PaidWorkAuditForm : BaseForm

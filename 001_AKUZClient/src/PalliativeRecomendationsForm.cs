@@ -13,7 +13,7 @@ namespace AKUZ.Client
     /// <summary>
     ///   Форма для рекомендаций по необходимому уровню медико-социальной помощи.
     /// </summary>
-    public class PalliativeRecomendationsForm : AKUZDataForm
+    public partial class PalliativeRecomendationsForm : AKUZDataForm
     {
         /// <summary>
         /// Cast of the bound data object; throws InvalidCastException if the form is bound to

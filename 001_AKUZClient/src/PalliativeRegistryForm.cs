@@ -13,7 +13,7 @@ using PriteTra.Processes.UI;
 using PriteTra.Description;
 using AKUZ.Common;
 using AKUZ.Entities;
-using dcp = VCLib.SDProcessing.DataContracts;
+using dcp = PriteTra.Description;
 using VCLib.Reporting;
 using VCLib.Common;
 using VCLib.Diagnostics;

@@ -13,7 +13,6 @@ using AKUZ.Client.EMK;
 using AKUZ.Common;
 using AKUZ.Entities;
 using AKUZ.Entities.LAB;
-using Component.BarcodeTable;
 using PriteTra.Expression;
 using VCLib.Expressions;
 using System.Xml.Linq;

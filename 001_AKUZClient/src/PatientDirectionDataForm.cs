@@ -9,7 +9,6 @@ using PriteTra.Expression;
 using PriteTra.Common;
 
 using VCLib.Entities;
-using MKB.Common;
 using EHR.Common;
 
 using AKUZ.Entities;

@@ -160,7 +160,7 @@ namespace AKUZ.Client
         private Button GetAttachHistoryButton;
         private ColumnHeader columnHeader34;
         private LinkLabel OpenHistoryLinkLabel1;
-        private Process process1;
+        private System.Diagnostics.Process process1;
         private GroupBox groupBox14;
         private VCLibDateBox NextPRGvcLibDateBox;
         private VCLibDateBox LastPRGvcLibDateBox;

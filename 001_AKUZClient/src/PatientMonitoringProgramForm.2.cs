@@ -9,7 +9,6 @@ using VCLib.WinForms.Controls;
 using PriteTra.UI;
 using VCLib.Common;
 
-using Expression = PriteTra.Expression.Expression;
 
 namespace AKUZ.Client
 {

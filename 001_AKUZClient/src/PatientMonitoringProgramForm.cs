@@ -11,6 +11,7 @@ using ZedGraph;
 using AKUZ.Common;
 using AKUZ.Entities;
 
+using Label = System.Windows.Forms.Label;
 namespace AKUZ.Client
 {
     /// <summary>

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using PriteTra.Common.CollectionUtils;
 using PriteTra.UI.Common;
-using PriteTra.UI.VCLib;
+using VCLib;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using PriteTra.Common;

@@ -16,7 +16,6 @@ using VCLib.Common;
 using VCLib.Entities;
 using AKUZ.Entities;
 
-using Expression = PriteTra.Expression.Expression;
 
 namespace AKUZ.Client
 {

@@ -129,7 +129,7 @@ namespace AKUZ.Client
 			base.RefreshData();
 		}
 
-		private void PharmacyLinkBox_OnCustomSearch(object sender, PriteTra.UI.CustomSearchEventArgs e)
+		private void PharmacyLinkBox_OnCustomSearch(object sender, CustomSearchEventArgs e)
 		{
 			// An empty or blank search leaves the condition unset. A whole number is looked up as
 			// "№<number>" anywhere in the pharmacy name, surrounded by spaces; any other text is a

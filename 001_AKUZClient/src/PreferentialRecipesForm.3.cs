@@ -24,7 +24,6 @@ using VCLib.Common.Grid;
 using VCLib.SDProcessing;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.Editors.ObjectEditors;
-using SysHelper = PriteTra.Common.Fields.SysHelper;
 
 namespace AKUZ.Client
 {

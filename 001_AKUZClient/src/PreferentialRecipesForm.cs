@@ -375,10 +375,5 @@ namespace AKUZ.Client
             return sb.ToString();
         }
 
-        private static string HtmlText(object value)
-        {
-            return value == null ? string.Empty : System.Net.WebUtility.HtmlEncode(value.ToString());
-        }
-
     }
 }

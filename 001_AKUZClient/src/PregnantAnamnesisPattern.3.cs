@@ -12,11 +12,9 @@ using VCLib.WinForms.Controls;
 using AKUZ.Entities;
 
 using PriteTra.Processes.UI;
-using ToolTip = PriteTra.UI.ToolTip;
 using VCLib.Client;
 using VCLib.Expressions;
 using VCLib.Processes.UI;
-using Component = VCLib.Common.Component;
 
 namespace AKUZ.Client
 {

@@ -27,7 +27,6 @@ namespace AKUZ.Client
         /// </summary>
         private static Dictionary<TabPage, StringField> tabPagesStringFields = new Dictionary<TabPage, StringField>();
 
-        private IContainer components;
         private Panel mainPanel;
         private DbcCollapsePanel ProfessionalHazardCollapsePanel;
         private DbcCollapsePanel NoHazardCollapsePanel;

@@ -18,7 +18,7 @@ using PriteTra.SDProcessing;
 using AKUZ.Common.SDSettings;
 using PriteTra.Reporting;
 using System.Linq.Expressions;
-using Process = PriteTra.Expression.Process;
+using Process = VCLib.Common.Process;
 using System.Web;
 
 namespace AKUZ.Client

@@ -2,8 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.DataControl;
-using VCLib.WinForms.Controls.WinUIButton;
-using VCLib.WinForms.Controls.WinUICheckBox;
+using static VCLib.WinForms.Controls.WinUIButton;
+using static VCLib.WinForms.Controls.WinUICheckBox;
 using VCLib.WinForms.Controls.WinUITextBox;
 
 namespace AKUZ.Client;

@@ -16,6 +16,7 @@ using FIAS.Client;
 using STOR.Entities;
 using STOR.Client;
 
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     public partial class PregnantRisksPattern : DataFormPattern

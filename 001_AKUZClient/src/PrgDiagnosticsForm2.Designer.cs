@@ -67,7 +67,7 @@ namespace AKUZ.Client
            this.PrgGroupBox = new System.Windows.Forms.GroupBox();
            this.label2 = new System.Windows.Forms.Label();
            this.ResearchLinkBox = new PriteTra.UI.VCLibLinkBox();
-           this.PrgRiskGroupCheckedListBox = new PriteTra.UI.VCLibCheckedListBox();
+           this.PrgRiskGroupCheckedListBox = new PriteTra.UI.DbcCheckedListBox();
            this.ForeignerDbcCheckBox = new PriteTra.UI.DbcCheckBox();
            this.label15 = new System.Windows.Forms.Label();
            this.LpuLinkBox = new PriteTra.UI.VCLibLinkBox();
@@ -876,7 +876,7 @@ namespace AKUZ.Client
         private Label label15;
         private VCLibLinkBox LpuLinkBox;
         private DbcCheckBox ForeignerDbcCheckBox;
-        private VCLibCheckedListBox PrgRiskGroupCheckedListBox;
+        private DbcCheckedListBox PrgRiskGroupCheckedListBox;
         private Label label3;
         private VCLibLinkBox ResearchLinkBox;
         private Label label2;

@@ -61,7 +61,7 @@ namespace AKUZ.Client
 			process.SendOnServer = false;
 		}
 
-		public override void Notify(VCLib.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+		public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
 		{
 			if ((stage == NotifyStage.Finish) && (process.Name == ClientCommands.OpenForm))
 			{

@@ -167,7 +167,7 @@ namespace AKUZ.Client
 			get { return this.Recipe; }
 		}
 
-		PriteTra.UI.BaseDataForm IRecipePrintHandler.Form
+		BaseDataForm IRecipePrintHandler.Form
 		{
 			get { return this; }
 		}

@@ -1110,7 +1110,7 @@ namespace AKUZ.Client
       get { return this.Recipe; }
     }
 
-    PriteTra.UI.BaseDataForm AKUZ.Client.Holders.IRecipePrintHandler.Form
+    BaseDataForm AKUZ.Client.Holders.IRecipePrintHandler.Form
     {
       get { return this; }
     }

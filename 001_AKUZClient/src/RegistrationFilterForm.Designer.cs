@@ -27,7 +27,7 @@ namespace AKUZ.Client
       this.DivisionNameTextBox = new PriteTra.UI.DbcTextBox();
       this.ProfileDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
       this.label6 = new System.Windows.Forms.Label();
-      this.PatientFilterDbcFilterEditor = new PriteTra.UI.DbcFilterEditor();
+      this.PatientFilterDbcFilterEditor = new VCLib.Client.dbcFilterEditor();
       this.button1 = new System.Windows.Forms.Button();
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.presetProvider)).BeginInit();
@@ -214,7 +214,7 @@ namespace AKUZ.Client
     private PriteTra.UI.DbcTextBox DivisionNameTextBox;
     private PriteTra.UI.DbcComboBoxTbl ProfileDbcComboBoxTbl;
     private System.Windows.Forms.Label label6;
-    private PriteTra.UI.DbcFilterEditor PatientFilterDbcFilterEditor;
+    private VCLib.Client.dbcFilterEditor PatientFilterDbcFilterEditor;
     private System.Windows.Forms.Button button1;
   }
 }

@@ -51,7 +51,6 @@ using GAnge;
 using GAnge.Common;
 using GAnge.Common.CommandBars;
 using PriteTra.UI.Figures.GAngeElement;
-using HandlingItem = PriteTra.UI.Handling.Common.HandlingItem;
 
 
 namespace AKUZ.Client

@@ -100,7 +100,7 @@ namespace AKUZ.Client
 
             if (frc != null)
             {
-                frc.Data = (Common.BaseObject)obj;
+                frc.Data = (PriteTra.Common.BaseObject)obj;
                 frc.SchemaComponent = this;
                 process.Add(new VCLib.Common.Process("COMMAND_OPEN_FORM", frc));
             }

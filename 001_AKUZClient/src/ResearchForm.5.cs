@@ -22,13 +22,13 @@ namespace AKUZ.Client
 		/// </summary>
 		private class ObjectDescWrap
 		{
-			PriteTra.Description.Realization.ObjectDescription ObjDesc;
+			PriteTra.Description.ObjectDescription ObjDesc;
 			public int ObjectIndex
 			{
 				get { return ObjDesc.Index; }
 			}
 
-			public ObjectDescWrap(PriteTra.Description.Realization.ObjectDescription objDesc)
+			public ObjectDescWrap(PriteTra.Description.ObjectDescription objDesc)
 			{
 				ObjDesc = objDesc;
 			}

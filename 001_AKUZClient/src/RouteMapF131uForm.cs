@@ -15,8 +15,6 @@ using VCLib.Security.CPComponents.Common;
 using PriteTra.Dataset;
 using GOMEDIS.Entities;
 using VCLib.Common.Components;
-using Column = AKUZ.Entities.Column;
-using Row=AKUZ.Entities.Row;
 
 namespace AKUZ.Client
 {

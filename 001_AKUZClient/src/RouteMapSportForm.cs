@@ -19,7 +19,7 @@ using EHR.Entities;
 using VCLib.WinForms.Controls;
 using VCLib.Entities;
 using SELSARIA.Entities;
-using BRTH.Common;
+using SELSARIA.Common;
 using AKUZ.Client.Medsestra;
 using PriteTra.Commands;
 using VMP.Entities;

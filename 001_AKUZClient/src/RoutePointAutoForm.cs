@@ -25,7 +25,6 @@ using PriteTra.DbManipulator.Realization;
 using VCLib.Entities.Filters;
 using VCLib.Interop;
 using PriteTra.DbManipulator;
-using DataField = PriteTra.UI.DataField;
 using PriteTra.DbManipulator.Exceptions;
 using static PriteTra.Expression.Query;
 using PriteTra.UI.Filters.Expression;

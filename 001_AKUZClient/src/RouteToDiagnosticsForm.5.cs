@@ -21,7 +21,6 @@ namespace AKUZ.Client
 {	
 	public partial class RouteToDiagnosticsForm : AKUZDataForm
 	{
-        private int aitemGB;
 
         /// <summary>
         /// Keeps a bottom margin of aitemGB below the samples group as the tab page is resized.

@@ -12,7 +12,6 @@ using PriteTra.Processes.UI;
 using PriteTra.UI;
 using AKUZ.Common.Constants;
 using AKUZ.Entities;
-using String=PriteTra.Common.Fields.String_;
 using AKUZ.Common;
 using EHR.Entities;
 using AKUZ.Client.Prescriptions;

@@ -31,6 +31,7 @@ using VCLib.Extensions.BaseObject;
 using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 
+using Process = VCLib.Common.Process;
 namespace AKUZ.Client
 {
    internal class SchetReestrClientModule : ClientModuleBase, ICommandsProvider

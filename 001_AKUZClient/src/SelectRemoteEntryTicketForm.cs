@@ -1,6 +1,6 @@
 using AKUZ.Common;
 using AKUZ.Entities;
-using AKUZ.Entities.RegistryData;
+using static AKUZ.Entities.RegistryData;
 using PriteTra.Client;
 using PriteTra.Common;
 using PriteTra.Controls.SimpleControls;

@@ -15,7 +15,6 @@ using PriteTra.UI;
 using PriteTra.UI.Designer;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using PriteTra.UI.Configuration.Designer;
 using VCLib.Common;
 
 namespace AKUZ.Client

@@ -27,7 +27,6 @@ using VCLib.Expressions.Basic.Resolvers;
 using VCLib.Expressions.Containers;
 using VCLib.Expressions.Expressions;
 using VCLib.SDProcessing.Diagnostics;
-using IViewActions = PriteTra.ApplicationFramework.IViewActions;
 
 namespace AKUZ.Client
 {

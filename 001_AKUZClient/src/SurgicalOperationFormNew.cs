@@ -13,14 +13,13 @@ using System.Windows.Forms;
 using STOR.Entities;
 using EHR.Entities;
 using EHR.Client.UI;
-using ap = AKUZ.Client.AKUZPrompts;
 using at = AKUZ.Common.WordTemplates;
-using dp = AKUZ.Common.TextDataProcessors;
 using VCLib.Common;
 using PriteTra.UI.Common.Lookup;
 using System.Drawing;
 using VCLib.WinForms.Controls;
 
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client {
     public partial class SurgicalOperationFormNew : AKUZDataForm {
 

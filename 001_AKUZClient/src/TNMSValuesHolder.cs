@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using VCLib.Common;
 using AKUZ.Processes;
 
+using PriteTra.Common;
 namespace AKUZ.Client
 {
     public class TNMSValuesHolder : HolderBase

@@ -5,7 +5,7 @@ namespace AKUZ.Client
     using PriteTra;
     using PriteTra.Common.Fields;
     using PriteTra.Expression;
-    using PriteTra.ValidationContext;
+    using static PriteTra.ValidationContext;
     using VCLib.Common;
     using VCLib.Extensions.BaseObject;
     

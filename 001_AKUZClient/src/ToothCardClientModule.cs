@@ -21,6 +21,7 @@ using VMP.Client;
 using VCLib.Extensions.BaseObject;
 using VCLib.Common.UI;
 
+using VCLib.Client;
 namespace AKUZ.Client
 {
     /// <summary>

@@ -32,45 +32,45 @@ namespace AKUZ.Client
         /// Builds the menu once when the module loads. Each list command gets its own parameters
         /// object, so a later change to one entry does not reach the others.
         /// </summary>
-        public override void InitializeModule(Common.CommandCollection commands, Hashtable features)
+        public override void InitializeModule(PriteTra.Common.CommandCollection commands, Hashtable features)
         {
             // The parameter-settings entry goes into the administrator menu only when the
             // administration module is loaded, so without it that entry does not appear at all.
             if (AdministrationClientModule.IsLoaded())
             {
                 // Настройка параметров СПР
-                Common.CommandCollection parameters = commands.GetCollection("Модуль Администратора/Администрирование");
+                PriteTra.Common.CommandCollection parameters = commands.GetCollection("Модуль Администратора/Администрирование");
                 Common.UI.StandardListFormParameters args = new Common.UI.StandardListFormParameters() { Caption = "Настройка параметров СПР", Entity = FILL_TREATMENT_DISEASES_PARAMETRS.EntityName };
-                Common.Command commandSettings = Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(args));
+                PriteTra.Common.Command commandSettings = PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args));
                 parameters.Add(commandSettings);
             }
 
             // The cast needs GetCollection to return a Collection of commands; if it returns
             // another type, an InvalidCastException is thrown here and the module does not start.
-            Collection<Common.Command> coll = (Collection<Common.Command>)commands.GetCollection("Справочники").GetCollection("Система принятия решений");
+            Collection<PriteTra.Common.Command> coll = (Collection<PriteTra.Common.Command>)commands.GetCollection("Справочники").GetCollection("Система принятия решений");
             Common.UI.StandardListFormParameters args1;
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Шаблоны лечения";
             args1.Entity = TREATMENT_DISEASE_TEMPLATE.EntityName;
             args1.MultiSelect = true;
-            coll.Add(Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(args1)));
+            coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Факторы";
-            args1.Entity = MEDICAL_FACTOR.EntityName;
+            args1.Entity = MEDICAL_FACTORS.EntityName;
             // Factors and parameters open in the Dictionary context, unlike the treatment
             // templates, so the list form can treat them as a directory.
             args1.Context = Dictionary.Context;
             args1.MultiSelect = true;
-            coll.Add(Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(args1)));
+            coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Параметры";
-            args1.Entity = PARAMETR.EntityName;
+            args1.Entity = PARAMETRS.EntityName;
             args1.Context = Dictionary.Context;
             args1.MultiSelect = true;
-            coll.Add(Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(args1)));
+            coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
         }
 
         #region Работа со ссылкой на модуль
@@ -99,30 +99,30 @@ namespace AKUZ.Client
         /// <summary>
         /// Выполняемые функции модуля
         /// </summary>
-        public override List<Common.ProcessKey> GetProcessKeys()
+        public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
             // Every entity listed here needs a matching case in Prepare, or a request for it
             // passes through and produces no form.
-            List<Common.ProcessKey> l = base.GetProcessKeys();
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", QUESTIONS_TREATMENT_DISEASE_TEMPLATE.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_LINK_MEDICAMENT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_LINK_MEDICAMENT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_LINK_MKB.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", OBJECT_LINK_MEDICAL_FACTORS.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_RECEPTION_METOD.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_MEDICATIONS_FORM.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_DOSES.EntityName));
+            List<PriteTra.Common.ProcessKey> l = base.GetProcessKeys();
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", QUESTIONS_TREATMENT_DISEASE_TEMPLATE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_LINK_MEDICAMENT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_LINK_MEDICAMENT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_LINK_MKB.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", OBJECT_LINK_MEDICAL_FACTORS.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_RECEPTION_METOD.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_MEDICATIONS_FORM.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_DOSES.EntityName));
 
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_GROUP.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_FACTOR.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", FILL_TREATMENT_DISEASES_PARAMETRS.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_GROUP.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_FACTOR.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", FILL_TREATMENT_DISEASES_PARAMETRS.EntityName));
 
             // EVENT_BASE is also listed among the notify keys. Its form is built in Notify, not in
             // Prepare, because Prepare has no case for it.
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
 
             return l;
         }
@@ -130,10 +130,10 @@ namespace AKUZ.Client
         /// <summary>
         /// Сообщаемые модулем события
         /// </summary>
-        public override List<Common.ProcessKey> GetNotifyKeys()
+        public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
-            List<Common.ProcessKey> l = base.GetNotifyKeys();
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
+            List<PriteTra.Common.ProcessKey> l = base.GetNotifyKeys();
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
 
             return l;
         }
@@ -151,7 +151,7 @@ namespace AKUZ.Client
                 // If the process object is not a BaseObject, obj is null and the switch below
                 // throws a NullReferenceException. The code assumes COMMAND_OPEN_FORM always
                 // carries an entity.
-                Common.BaseObject obj = process.Object as Common.BaseObject;
+                PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
                 string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
                 Common.UI.IForm frc = null;
                 switch (obj.Description.Name)
@@ -227,13 +227,13 @@ namespace AKUZ.Client
         /// <summary>
         /// Коммуникация с другими сотставляющими
         /// </summary>
-        public override void Notify(Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+        public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == Common.NotifyStage.OnExit)
+            if (stage == PriteTra.Common.NotifyStage.OnExit)
             {
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {
-                    Common.BaseObject obj = process.Object as Common.BaseObject;
+                    PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
                     string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
                     Common.UI.IForm frc = null;
                     process.SendOnServer = false;

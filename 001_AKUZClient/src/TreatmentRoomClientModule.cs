@@ -50,7 +50,7 @@ namespace AKUZ.Client
 
         public override void InitializeModule(PriteTra.Common.CommandCollection commands, Hashtable features)
         {
-            Common.CommandCollection tr_room = (Common.CommandCollection)commands.GetCollection("Медицинские назначения").GetCollection("Кабинет иммунопрофилактики");
+            PriteTra.Common.CommandCollection tr_room = (PriteTra.Common.CommandCollection)commands.GetCollection("Медицинские назначения").GetCollection("Кабинет иммунопрофилактики");
 
             var filter = new Criteria();
             // The preferred filter is the current calendar year by route date. For example, with
@@ -86,7 +86,7 @@ namespace AKUZ.Client
             prmForm.PreferedFilterLexem = filter;
             prmForm.MultiSelect = false;
 
-            tr_room.Add(Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(prmForm)));
+            tr_room.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(prmForm)));
 
             // A new parameters object is needed here: reusing the first one would also change the
             // "Planned" entry that was already added.
@@ -108,7 +108,7 @@ namespace AKUZ.Client
             prmForm.PreferedFilterLexem = filter;
             prmForm.MultiSelect = false;
 
-            tr_room.Add(Common.RootCommand.CreateForAction(Common.ProcessCommand.CreateOpenListCommand(prmForm)));
+            tr_room.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(prmForm)));
         }
 
         #region Работа со ссылкой на модуль
@@ -129,16 +129,16 @@ namespace AKUZ.Client
         /// <summary>
         /// Сообщаемые модулем события
         /// </summary>
-        public override List<Common.ProcessKey> GetNotifyKeys()
+        public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
-            List<Common.ProcessKey> l = base.GetNotifyKeys();
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", INOCULATION_ACCEPT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_ACCEPT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", BCG_ACCEPT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_RESULT.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT.EntityName));
+            List<PriteTra.Common.ProcessKey> l = base.GetNotifyKeys();
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", INOCULATION_ACCEPT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_ACCEPT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_ACCEPT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_RESULT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT.EntityName));
 
             return l;
         }
@@ -146,13 +146,13 @@ namespace AKUZ.Client
         /// <summary>
         /// Выполняемые функции модуля
         /// </summary>
-        public override List<Common.ProcessKey> GetProcessKeys()
+        public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
-            List<Common.ProcessKey> l = base.GetProcessKeys();
+            List<PriteTra.Common.ProcessKey> l = base.GetProcessKeys();
 
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
-            l.Add(new Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK_LIBRARY.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK_LIBRARY.EntityName));
 
             return l;
         }
@@ -160,17 +160,17 @@ namespace AKUZ.Client
         /// <summary>
         /// Коммуникация с другими сотставляющими
         /// </summary>
-        public override void Notify(Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+        public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == Common.NotifyStage.OnExit && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == PriteTra.Common.NotifyStage.OnExit && process.Name == "COMMAND_OPEN_FORM")
             {
                 string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
                 // Non-entity objects are skipped here, unlike the helper module, which
                 // dereferences its object without checking.
-                if (process.Object is Common.BaseObject)
+                if (process.Object is PriteTra.Common.BaseObject)
                 { 
                     Common.UI.IForm frc = null;
-                    Common.BaseObject obj = process.Object as Common.BaseObject;
+                    PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
                     if (context == Context)
                     {
                         // These are separate ifs and not else-if, so with related types the last

@@ -9,7 +9,6 @@ using EHR.Client;
 using EHR.Entities;
 using PriteTra.UI;
 using Person = AKUZ.Entities.Person;
-using PersonDoc = AKUZ.Entities.PersonDoc;
 using PriteTra.Client;
 
 namespace AKUZ.Client

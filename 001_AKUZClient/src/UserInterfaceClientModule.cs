@@ -31,12 +31,12 @@ namespace AKUZ.Client
         /// <summary>
         /// Сообщаемые модулем события
         /// </summary>
-        public override List<Common.ProcessKey> GetNotifyKeys()
+        public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
-            List<Common.ProcessKey> l = base.GetNotifyKeys();
+            List<PriteTra.Common.ProcessKey> l = base.GetNotifyKeys();
             // Registered with a null entity, so it reacts to the process by name whatever object
             // the process carries.
-            l.Add(new Common.ProcessKey(OpenExtraUserSearchesProcess, null));
+            l.Add(new PriteTra.Common.ProcessKey(OpenExtraUserSearchesProcess, null));
 
             return l;
         }
@@ -44,10 +44,10 @@ namespace AKUZ.Client
         /// <summary>
         /// Выполняемые функции модуля
         /// </summary>
-        public override List<Common.ProcessKey> GetProcessKeys()
+        public override List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
-            List<Common.ProcessKey> l = base.GetProcessKeys();
-            l.Add(new Common.ProcessKey(OpenExtraUserSearchesProcess, null));
+            List<PriteTra.Common.ProcessKey> l = base.GetProcessKeys();
+            l.Add(new PriteTra.Common.ProcessKey(OpenExtraUserSearchesProcess, null));
 
             return l;
         }
@@ -67,9 +67,9 @@ namespace AKUZ.Client
         /// <summary>
         /// Коммуникация с другими сотставляющими
         /// </summary>
-        public override void Notify(Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+        public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == Common.NotifyStage.OnExit)
+            if (stage == PriteTra.Common.NotifyStage.OnExit)
             {
                 if (process.Name == OpenExtraUserSearchesProcess)
                 {

@@ -8,7 +8,7 @@ using PriteTra.Common.UI.Report;
 using PriteTra.Common.UI.Tree;
 using PriteTra.Controls.Report;
 using PriteTra.Expression;
-using PriteTra.Expression.VCLib;
+using VCLib;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI;

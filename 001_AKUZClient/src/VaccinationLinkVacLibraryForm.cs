@@ -10,7 +10,6 @@ using PriteTra.Controls.Dbc;
 using PriteTra.Expression;
 using AKUZ.Entities;
 
-using Cardex = SELSARIA.Entities.Cardex;
 using VCLib.Interfaces;
 using VCLib.Common;
 using VCLib.DAL;

@@ -15,6 +15,7 @@ using System.Collections;
 using System.Windows.Forms;
 using PriteTra.Processes.UI;
 
+using PriteTra;
 namespace AKUZ.Client
 {
     using AKUZ.Client.CustomControls;

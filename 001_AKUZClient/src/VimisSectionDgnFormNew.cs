@@ -19,7 +19,7 @@ using PriteTra.Report;
 using PriteTra.Common.UI.Diagnostics;
 using PriteTra.Crypto;
 using PriteTra.Common.Events;
-using PriteTra.EHR.Entities;
+using EHR.Entities;
 using System.Web;
 using OBSC.Entities;
 

@@ -16,7 +16,6 @@ using System.Collections;
 using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 using PriteTra.Common.Types;
-using BCHelper = PriteTra.Client.BusinessComponentsHelper;
 using VCLib.Client;
 using Process = VCLib.Common.Process;
 

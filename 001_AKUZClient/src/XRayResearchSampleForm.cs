@@ -7,7 +7,6 @@ using AKUZ.Entities;
 using PriteTra.Expression;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using RegisterInformation = PriteTra.RegisterInformation;
 using VCLib.Common;
 using VCLib.VCDE;
 using VCLib.WinForms.DataInputControls;
@@ -15,7 +14,6 @@ using PriteTra.Common;
 using PriteTra.Description;
 using VCLib.Common.Data.Meta;
 using VCLib.WinForms.Controls;
-using DataControl = VCLib.WinForms.DataControl;
 using EHR.Entities;
 
 namespace AKUZ.Client

@@ -18,6 +18,8 @@ namespace AKUZ.Entities
 		public const string aMkb = "Mkb";
 		public const string aDiagnos = "Diagnos";
 		public const string chType = "Type";
+		public const string aDetectionDate = "DetectionDate";
+		public const string aDescr = "Descr";
 		public const string pDispanserisationInit = "DispanserisationInit";
 		public const string pMedicalEpisode = "MedicalEpisode";
 		#endregion
@@ -71,6 +73,18 @@ namespace AKUZ.Entities
 			get { return (StringField)Fields[aDiagnos]; }
 		}
 
+		/// <summary>When the disease was found (the client form's DetectionDateBox; the accompanying disease's posting date).</summary>
+		public DateTimeField DetectionDate
+		{
+			get { return (DateTimeField)Fields[aDetectionDate]; }
+		}
+
+		/// <summary>A free-text description of the disease.</summary>
+		public StringField Descr
+		{
+			get { return (StringField)Fields[aDescr]; }
+		}
+
 		public ChoiceField Type
 		{
 			get { return (ChoiceField)Fields[chType]; }
@@ -106,6 +120,8 @@ namespace AKUZ.Entities
 		public static readonly StepString siaMkb = new StepString(aMkb);
 		public static readonly StepString siaDiagnos = new StepString(aDiagnos);
 		public static readonly StepString sichType = new StepString(chType);
+		public static readonly StepString siaDetectionDate = new StepString(aDetectionDate);
+		public static readonly StepString siaDescr = new StepString(aDescr);
 		public static readonly StepString sipDispanserisationInit = new StepString(pDispanserisationInit);
 		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		#endregion

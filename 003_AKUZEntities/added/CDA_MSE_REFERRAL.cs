@@ -17,6 +17,9 @@ namespace AKUZ.Entities
 		public const string aCdaMseReferralID = "CdaMseReferralID";
 		public const string pLegalAddress = "LegalAddress";
 		public const string pRealAddress = "RealAddress";
+		public const string aLastName = "LastName";
+		public const string aFirstName = "FirstName";
+		public const string aFatherName = "FatherName";
 		public const string lCdaMseReferralGuardian = "CdaMseReferralGuardian";
 		public const string cCdaMseReferralPatientContacts = "CdaMseReferralPatientContacts";
 		public const string cCdaMseReferralMembers = "CdaMseReferralMembers";
@@ -90,6 +93,22 @@ namespace AKUZ.Entities
 		{
 			get { return (PATIENT_ADDRESS)Fields[pRealAddress].Value; }
 			set { Fields[pRealAddress].Value = value; }
+		}
+
+		/// <summary>The patient's last name as the referral states it (the form copies it from the patient).</summary>
+		public StringField LastName
+		{
+			get { return (StringField)Fields[aLastName]; }
+		}
+
+		public StringField FirstName
+		{
+			get { return (StringField)Fields[aFirstName]; }
+		}
+
+		public StringField FatherName
+		{
+			get { return (StringField)Fields[aFatherName]; }
 		}
 
 		public CDA_MSE_REFERRAL_GUARDIAN CdaMseReferralGuardian
@@ -239,6 +258,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaMseReferralID = new StepString(aCdaMseReferralID);
 		public static readonly StepString sipLegalAddress = new StepString(pLegalAddress);
 		public static readonly StepString sipRealAddress = new StepString(pRealAddress);
+		public static readonly StepString siaLastName = new StepString(aLastName);
+		public static readonly StepString siaFirstName = new StepString(aFirstName);
+		public static readonly StepString siaFatherName = new StepString(aFatherName);
 		public static readonly StepString silCdaMseReferralGuardian = new StepString(lCdaMseReferralGuardian);
 		public static readonly StepString sicCdaMseReferralPatientContacts = new StepString(cCdaMseReferralPatientContacts);
 		public static readonly StepString sicCdaMseReferralMembers = new StepString(cCdaMseReferralMembers);

@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class DOCTOR_WARD_EXAMINATION : MEDICAL_EXAMINATION
+	public class DOCTOR_WARD_EXAMINATION : MEDICAL_EXAMINATION_MAIN
 	{
 		#region Attributes names
 		public const string pEmergencyEvent = "EmergencyEvent";

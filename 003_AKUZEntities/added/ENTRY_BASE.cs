@@ -21,6 +21,7 @@ namespace AKUZ.Entities
 		public const string chEntryKind = "EntryKind";
 		public const string chEntryPlace = "EntryPlace";
 		public const string pCreatorUser = "CreatorUser";
+		public const string aCreationDateTime = "CreationDateTime";
 		#endregion
 
 		#region Object description
@@ -60,6 +61,12 @@ namespace AKUZ.Entities
 		public GuidField EntryBaseID
 		{
 			get { return (GuidField)Fields[aEntryBaseID]; }
+		}
+
+		/// <summary>When the entry was created (stamped by the server on the first save, with CreatorUser).</summary>
+		public DateTimeField CreationDateTime
+		{
+			get { return (DateTimeField)Fields[aCreationDateTime]; }
 		}
 
 		public DateTimeField EntryDate
@@ -116,6 +123,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sichEntryKind = new StepString(chEntryKind);
 		public static readonly StepString sichEntryPlace = new StepString(chEntryPlace);
 		public static readonly StepString sipCreatorUser = new StepString(pCreatorUser);
+		public static readonly StepString siaCreationDateTime = new StepString(aCreationDateTime);
 		#endregion
 
 		#region Nested types

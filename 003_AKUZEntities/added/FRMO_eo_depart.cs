@@ -18,6 +18,7 @@ namespace AKUZ.Entities
 		public const string aeoDepartOid = "eoDepartOid";
 		public const string aeoDepartName = "eoDepartName";
 		public const string chObjectStatus = "ObjectStatus";
+		public const string amodifyDate = "modifyDate";
 		public const string pFrmoMo = "FrmoMo";
 		public const string cFrmoEducationTypes = "FrmoEducationTypes";
 		#endregion
@@ -71,6 +72,12 @@ namespace AKUZ.Entities
 			get { return (StringField)Fields[aeoDepartName]; }
 		}
 
+		/// <summary>When the department's record was last changed for the register (as the other FRMO departments).</summary>
+		public DateTimeField modifyDate
+		{
+			get { return (DateTimeField)Fields[amodifyDate]; }
+		}
+
 		public ChoiceField ObjectStatus
 		{
 			get { return (ChoiceField)Fields[chObjectStatus]; }
@@ -105,6 +112,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaeoDepartOid = new StepString(aeoDepartOid);
 		public static readonly StepString siaeoDepartName = new StepString(aeoDepartName);
 		public static readonly StepString sichObjectStatus = new StepString(chObjectStatus);
+		public static readonly StepString siamodifyDate = new StepString(amodifyDate);
 		public static readonly StepString sipFrmoMo = new StepString(pFrmoMo);
 		public static readonly StepString sicFrmoEducationTypes = new StepString(cFrmoEducationTypes);
 		#endregion

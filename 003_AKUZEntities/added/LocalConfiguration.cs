@@ -80,6 +80,18 @@ namespace AKUZ.Entities
 		}
 
 		/// <summary>
+		/// The institution works with the regional register (its LPU_SETTINGS say so); false without settings.
+		/// </summary>
+		public static bool UseRegionalRegister
+		{
+			get
+			{
+				var settings = LpuSettings;
+				return settings != null && !settings.Fields[LPU_SETTINGS.aUseRegionalRegister].IsNull && settings.UseRegionalRegister;
+			}
+		}
+
+		/// <summary>
 		/// The storage (pharmacy warehouse) the user issues and receives goods at.
 		/// </summary>
 		public static STOR.Entities.STORAGE Storage { get; set; }

@@ -50,6 +50,9 @@ namespace AKUZ.Entities
 		public const string pVaccinalTypeFer3 = "VaccinalTypeFer3";
 		public const string aShortName = "ShortName";
 		public const string aInternalCode = "InternalCode";
+		public const string aDateBegin = "DateBegin";
+		public const string aDateEnd = "DateEnd";
+		public const string aIsCommonService = "IsCommonService";
 		#endregion
 
 		#region Object description
@@ -278,6 +281,21 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aInternalCode]; }
 		}
+
+		public DateTimeField DateBegin
+		{
+			get { return (DateTimeField)Fields[aDateBegin]; }
+		}
+
+		public DateTimeField DateEnd
+		{
+			get { return (DateTimeField)Fields[aDateEnd]; }
+		}
+
+		public BoolField IsCommonService
+		{
+			get { return (BoolField)Fields[aIsCommonService]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -329,6 +347,9 @@ namespace AKUZ.Entities
 		public static readonly StepString sipVaccinalTypeFer3 = new StepString(pVaccinalTypeFer3);
 		public static readonly StepString siaShortName = new StepString(aShortName);
 		public static readonly StepString siaInternalCode = new StepString(aInternalCode);
+		public static readonly StepString siaDateBegin = new StepString(aDateBegin);
+		public static readonly StepString siaDateEnd = new StepString(aDateEnd);
+		public static readonly StepString siaIsCommonService = new StepString(aIsCommonService);
 		#endregion
 	}
 }

@@ -175,9 +175,9 @@ namespace AKUZ.Entities
 			set { Fields[pSex].Value = value; }
 		}
 
-		public POLICY OmsPolicy
+		public OMS_POLICY OmsPolicy
 		{
-			get { return (POLICY)Fields[pOmsPolicy].Value; }
+			get { return (OMS_POLICY)Fields[pOmsPolicy].Value; }
 			set { Fields[pOmsPolicy].Value = value; }
 		}
 
@@ -676,6 +676,15 @@ namespace AKUZ.Entities
 		public bool OnlyBirthYearNotMissing
 		{
 			get { return false; }
+		}
+
+		/// <summary>
+		/// The patient is not identified: the flag 64 of SpecialCase (the seventh item of the client's special-case
+		/// list, which sets the mask to 64 alone and clears it to 0).
+		/// </summary>
+		public bool UnidentifiedPatient
+		{
+			get { return !SpecialCase.IsNull && (SpecialCase.Value & 64) != 0; }
 		}
 
 		/// <summary>The birthday does not fit the calendar (DOST 6): a birthday after today.</summary>

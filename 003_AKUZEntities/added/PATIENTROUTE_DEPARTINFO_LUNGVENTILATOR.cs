@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aPatientrouteDepartinfoLungventilatorID = "PatientrouteDepartinfoLungventilatorID";
 		public const string cDepartinfoLungventilatorCodings = "DepartinfoLungventilatorCodings";
+		public const string pPatientrouteDepartinfoVentilator = "PatientrouteDepartinfoVentilator";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cDepartinfoLungventilatorCodings]; }
 		}
+
+		public PATIENTROUTE_DEPARTINFO_VENTILATOR PatientrouteDepartinfoVentilator
+		{
+			get { return (PATIENTROUTE_DEPARTINFO_VENTILATOR)Fields[pPatientrouteDepartinfoVentilator].Value; }
+			set { Fields[pPatientrouteDepartinfoVentilator].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaPatientrouteDepartinfoLungventilatorID = new StepString(aPatientrouteDepartinfoLungventilatorID);
 		public static readonly StepString sicDepartinfoLungventilatorCodings = new StepString(cDepartinfoLungventilatorCodings);
+		public static readonly StepString sipPatientrouteDepartinfoVentilator = new StepString(pPatientrouteDepartinfoVentilator);
 		#endregion
 	}
 }

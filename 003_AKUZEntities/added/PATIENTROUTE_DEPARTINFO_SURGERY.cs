@@ -16,6 +16,7 @@ namespace AKUZ.Entities
 		#region Attributes names
 		public const string aPatientrouteDepartinfoSurgeryID = "PatientrouteDepartinfoSurgeryID";
 		public const string cDepartinfoSurgeryCodings = "DepartinfoSurgeryCodings";
+		public const string pPatientrouteDepartinfoSur = "PatientrouteDepartinfoSur";
 		#endregion
 
 		#region Object description
@@ -61,6 +62,12 @@ namespace AKUZ.Entities
 		{
 			get { return (ChildList)Fields[cDepartinfoSurgeryCodings]; }
 		}
+
+		public PATIENTROUTE_DEPARTINFO_SUR PatientrouteDepartinfoSur
+		{
+			get { return (PATIENTROUTE_DEPARTINFO_SUR)Fields[pPatientrouteDepartinfoSur].Value; }
+			set { Fields[pPatientrouteDepartinfoSur].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -78,6 +85,7 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaPatientrouteDepartinfoSurgeryID = new StepString(aPatientrouteDepartinfoSurgeryID);
 		public static readonly StepString sicDepartinfoSurgeryCodings = new StepString(cDepartinfoSurgeryCodings);
+		public static readonly StepString sipPatientrouteDepartinfoSur = new StepString(pPatientrouteDepartinfoSur);
 		#endregion
 	}
 }

@@ -15,7 +15,8 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aCityAddress = "CityAddress";
-		public const string aPatientAddressID = "PatientAddressID";
+		public const string aAddressID = "AddressID";
+		public const string aFIASUpdateDate = "FIASUpdateDate";
 		public const string aAddress = "Address";
 		public const string aFreeAddressString = "FreeAddressString";
 		public const string aHouse = "House";
@@ -30,6 +31,8 @@ namespace AKUZ.Entities
 		public const string aZIPCode = "ZIPCode";
 		public const string aAddressFederalService = "AddressFederalService";
 		public const string pPoliticalDistrict = "PoliticalDistrict";
+		/// <summary>Calculated: the short form "г. Town, ул. Main, д. 5" (town, street and house, as ADDRESS gives it).</summary>
+		public const string acShortAddress = "cShortAddress";
 		#endregion
 
 		#region Object description
@@ -70,9 +73,18 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aCityAddress]; }
 		}
-		public GuidField PatientAddressID
+		public GuidField AddressID
 		{
-			get { return (GuidField)Fields[aPatientAddressID]; }
+			get { return (GuidField)Fields[aAddressID]; }
+		}
+
+		/// <summary>
+		/// When the address was last checked against the GAR/FIAS register (GarFiasUpdateHolder picks the addresses
+		/// without it).
+		/// </summary>
+		public DateTimeField FIASUpdateDate
+		{
+			get { return (DateTimeField)Fields[aFIASUpdateDate]; }
 		}
 
 		public StringField Address
@@ -163,7 +175,10 @@ namespace AKUZ.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaPatientAddressID = new StepString(aPatientAddressID);
+		// The key is AddressID, not the conventional PatientAddressID.
+		[ObjectPropertyKey]
+		public static readonly StepString siaAddressID = new StepString(aAddressID);
+		public static readonly StepString siaFIASUpdateDate = new StepString(aFIASUpdateDate);
 		public static readonly StepString siaAddress = new StepString(aAddress);
 		public static readonly StepString siaFreeAddressString = new StepString(aFreeAddressString);
 		public static readonly StepString siaHouse = new StepString(aHouse);
@@ -179,6 +194,60 @@ namespace AKUZ.Entities
 		public static readonly StepString siaAddressFederalService = new StepString(aAddressFederalService);
 		public static readonly StepString sipPoliticalDistrict = new StepString(pPoliticalDistrict);
 		public static readonly StepString siaCityAddress = new StepString(aCityAddress);
+		public static readonly StepString siaShortAddress = new StepString(acShortAddress);
+		#endregion
+
+		/// <summary>
+		/// Paths for loading an address in one fetch, as ORG_ADDRESS.GetAdressPC: the own fields, the city name and
+		/// its region name, the street name and type, the district links, Location and both GUIDs.
+		/// </summary>
+		public static PathsCollection GetAdressPC()
+		{
+			PathsCollection pc = new PathsCollection();
+
+			pc.Add(siaHouse);
+			pc.Add(siaBlock);
+			pc.Add(siaFlat);
+			pc.Add(siaZIPCode);
+			pc.Add(siaFreeAddressString);
+
+			pc.Add(new Path(sipCity, CITY.siaName));
+			pc.Add(new Path(sipCity, CITY.sipRegion, REGION.siaName));
+			pc.Add(new Path(sipStreet, STREET.siaName));
+			pc.Add(new Path(sipStreet, STREET.siaStreetType));
+
+			pc.Add(sipPoliticalDistrict);
+			pc.Add(sipDistrict);
+			pc.Add(sichLocation);
+			pc.Add(siaAOGUID);
+			pc.Add(siaHouseGUID);
+
+			return pc;
+		}
+
+		#region Calculated attributes
+		protected override void CalculateAttribute(IObjectField of, StepString step)
+		{
+			switch (of.Description.Name)
+			{
+				case acShortAddress:
+					var builder = new System.Text.StringBuilder();
+					builder.Append(GetAttributeAsString(new Path(sipCity, CITY.siaCityType)));
+					builder.Append(". ");
+					builder.Append(GetAttributeAsString(new Path(sipCity, CITY.siaName)));
+					builder.Append(", ");
+					builder.Append(GetAttributeAsString(new Path(sipStreet, STREET.siaStreetType)));
+					builder.Append(". ");
+					builder.Append(GetAttributeAsString(new Path(sipStreet, STREET.siaName)));
+					builder.Append(", д. ");
+					builder.Append(GetAttributeAsString(new Path(siaHouse)));
+					of.Value = builder.ToString();
+					break;
+				default:
+					base.CalculateAttribute(of, step);
+					break;
+			}
+		}
 		#endregion
 	}
 }

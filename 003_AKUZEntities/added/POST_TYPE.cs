@@ -19,6 +19,8 @@ namespace AKUZ.Entities
 		public const string pEhrRusMdp365 = "EhrRusMdp365";
 		public const string pEhrRusUk23amlfl7 = "EhrRusUk23amlfl7";
 		public const string aCode = "Code";
+		public const string aName = "Name";
+		public const string pPostTypeGroup = "PostTypeGroup";
 		#endregion
 
 		#region Object description
@@ -80,6 +82,18 @@ namespace AKUZ.Entities
 		{
 			get { return (StringField)Fields[aCode]; }
 		}
+
+		public StringField Name
+		{
+			get { return (StringField)Fields[aName]; }
+		}
+
+		/// <summary>The post type group: an item of the enumeration "PostTypeGroup".</summary>
+		public VCLib.Entities.ENUMS PostTypeGroup
+		{
+			get { return (VCLib.Entities.ENUMS)Fields[pPostTypeGroup].Value; }
+			set { Fields[pPostTypeGroup].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -100,6 +114,8 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString siaCode = new StepString(aCode);
 		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
+		public static readonly StepString siaName = new StepString(aName);
+		public static readonly StepString sipPostTypeGroup = new StepString(pPostTypeGroup);
 		#endregion
 	}
 }

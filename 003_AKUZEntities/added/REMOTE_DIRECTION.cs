@@ -41,6 +41,9 @@ namespace AKUZ.Entities
 		public const string aDirectionDoctorCode = "DirectionDoctorCode";
 		public const string pLpu = "Lpu";
 		public const string pSocialStatus = "SocialStatus";
+		public const string aInitiator = "Initiator";
+		public const string chPerfomingState = "PerfomingState";
+		public const string aIsAccepted = "IsAccepted";
 		#endregion
 
 		#region Object description
@@ -80,6 +83,24 @@ namespace AKUZ.Entities
 		public GuidField RemoteDirectionID
 		{
 			get { return (GuidField)Fields[aRemoteDirectionID]; }
+		}
+
+		/// <summary>The direction was accepted: set on save when its execution state was not changed by that save.</summary>
+		public BoolField IsAccepted
+		{
+			get { return (BoolField)Fields[aIsAccepted]; }
+		}
+
+		/// <summary>The state of the consultation's execution: 1 and 2 as the remote history entries set it.</summary>
+		public ChoiceField PerfomingState
+		{
+			get { return (ChoiceField)Fields[chPerfomingState]; }
+		}
+
+		/// <summary>The ResourceID of the post that started the remote consultation (its telemedicine mails go to the users of that post).</summary>
+		public GuidField Initiator
+		{
+			get { return (GuidField)Fields[aInitiator]; }
 		}
 
 		public ChildList RemoteDirectionEntity
@@ -259,6 +280,9 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDirectionDoctorCode = new StepString(aDirectionDoctorCode);
 		public static readonly StepString sipLpu = new StepString(pLpu);
 		public static readonly StepString sipSocialStatus = new StepString(pSocialStatus);
+		public static readonly StepString siaInitiator = new StepString(aInitiator);
+		public static readonly StepString sichPerfomingState = new StepString(chPerfomingState);
+		public static readonly StepString siaIsAccepted = new StepString(aIsAccepted);
 		#endregion
 	}
 }

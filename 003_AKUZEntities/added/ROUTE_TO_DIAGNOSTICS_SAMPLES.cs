@@ -27,6 +27,7 @@ namespace AKUZ.Entities
 		public const string cPatientAppointmentExecutions = "PatientAppointmentExecutions";
 		public const string cRouteToDiagnosticsFiles = "RouteToDiagnosticsFiles";
 		public const string lRouteToDiagnosticsSamplesReject = "RouteToDiagnosticsSamplesReject";
+		public const string aDateTimeCreate = "DateTimeCreate";
 		#endregion
 
 		#region Object description
@@ -66,6 +67,12 @@ namespace AKUZ.Entities
 		public GuidField RouteToDiagnosticsSamplesID
 		{
 			get { return (GuidField)Fields[aRouteToDiagnosticsSamplesID]; }
+		}
+
+		/// <summary>When the sample was created (stamped by the server on the first save, with Users).</summary>
+		public DateTimeField DateTimeCreate
+		{
+			get { return (DateTimeField)Fields[aDateTimeCreate]; }
 		}
 
 		/// <summary>
@@ -181,6 +188,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sicPatientAppointmentExecutions = new StepString(cPatientAppointmentExecutions);
 		public static readonly StepString sicRouteToDiagnosticsFiles = new StepString(cRouteToDiagnosticsFiles);
 		public static readonly StepString silRouteToDiagnosticsSamplesReject = new StepString(lRouteToDiagnosticsSamplesReject);
+		public static readonly StepString siaDateTimeCreate = new StepString(aDateTimeCreate);
 		#endregion
 	}
 }

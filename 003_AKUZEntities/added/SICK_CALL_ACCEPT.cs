@@ -20,6 +20,7 @@ namespace AKUZ.Entities
 		public const string pPost = "Post";
 		public const string pUsers = "Users";
 		public const string cSickCallAcceptLinks = "SickCallAcceptLinks";
+		public const string aEnterDate = "EnterDate";
 		#endregion
 
 		#region Object description
@@ -59,6 +60,12 @@ namespace AKUZ.Entities
 		public GuidField SickCallAcceptID
 		{
 			get { return (GuidField)Fields[aSickCallAcceptID]; }
+		}
+
+		/// <summary>When the acceptance was entered (stamped by the server on save).</summary>
+		public DateTimeField EnterDate
+		{
+			get { return (DateTimeField)Fields[aEnterDate]; }
 		}
 
 		public DateTimeField AcceptDate
@@ -109,6 +116,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipPost = new StepString(pPost);
 		public static readonly StepString sipUsers = new StepString(pUsers);
 		public static readonly StepString sicSickCallAcceptLinks = new StepString(cSickCallAcceptLinks);
+		public static readonly StepString siaEnterDate = new StepString(aEnterDate);
 		#endregion
 	}
 }

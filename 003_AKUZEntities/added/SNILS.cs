@@ -84,6 +84,26 @@ namespace AKUZ.Entities
 			return apartment == null ? (SNILS)BaseObject.GetInstance(_Entity, isNew) : (SNILS)apartment.GetInstance(_Entity, isNew);
 		}
 
+		/// <summary>
+		/// The SNILS record of a number: the stored one with this number (the first found), else a new record
+		/// holding it; null for an empty number. A patient whose SNILS number was edited links the record of
+		/// the new number instead of changing the number of a record that others may link.
+		/// </summary>
+		public static SNILS GetSnils(string number)
+		{
+			if (string.IsNullOrWhiteSpace(number))
+				return null;
+			number = number.Trim();
+			var query = new Query(_Entity, new Criterion(new Path(siaSnils), new ConstOperand(number)));
+			query.Top = 1;
+			var result = query.Run();
+			if (result.Count > 0)
+				return (SNILS)result[0];
+			var snils = GetInstance(true);
+			snils.Snils.Value = number;
+			return snils;
+		}
+
 		public static SNILS GetInstance(object primaryKey, Apartment apartment = null)
 		{
 			return apartment == null ? (SNILS)BaseObject.GetInstance(_Entity, primaryKey) : (SNILS)apartment.GetInstance(_Entity, primaryKey);

@@ -21,7 +21,7 @@ namespace AKUZ.Entities
   /// summary, row colouring, and the lookup of the matching stored referral.
   /// </summary>
   [Serializable]
-	public class EVVEVIK_HOSPITALIZATION_REFERRAL: AKUZDataObject
+	public partial class EVVEVIK_HOSPITALIZATION_REFERRAL: AKUZDataObject
 	{
     /// <summary>
     /// Allowed values for the PolicyForm choice field.

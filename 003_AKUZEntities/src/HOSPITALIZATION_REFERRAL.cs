@@ -19,7 +19,7 @@ namespace AKUZ.Entities {
   /// Направление на госпитализацию
   /// </summary>
   [Serializable()]
-  public class HOSPITALIZATION_REFERRAL : REFERRAL {
+  public partial class HOSPITALIZATION_REFERRAL : REFERRAL {
 
 
     #region ATTRIBUTES

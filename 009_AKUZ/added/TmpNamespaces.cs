@@ -505,3 +505,15 @@ namespace EHR.Entities.Interface { }
 namespace EHR.Entities.Processes { }
 namespace AKUZ.Common.Processes { }
 namespace VCLib.Common.Configuration { }
+// (helper srv) imported by SchoolHolder, DeathCertificateHolder, OncorIntegrationHolder, IpraFoldersSettingHolder,
+// DispansaryObservationExchangeHolder; none of them takes a type from these.
+namespace AKUZ.Common.Enums { }
+namespace AKUZ.Common.Objects.Enums { }
+namespace AKUZ.Common.Registry { }
+namespace AKUZ.Entities.Enums { }
+namespace AKUZ.Entities.Enums.UFMS { }
+namespace PHARM.Common { }
+namespace PHARM.Entities.Expressions { }
+namespace PriteTra.Enums { }
+// IpraFoldersSettingHolder names it in an alias that it does not use.
+namespace PriteTra.Entities.EntitiesHelper { }

@@ -62,9 +62,12 @@ namespace STOR.Entities
 			get { return (GuidField)Fields[aStorageID]; }
 		}
 
-		public StringField AutomaticWritingOff
+		/// <summary>
+		/// The storage writes off automatically what is given to patients (its callers test the flag's value).
+		/// </summary>
+		public BoolField AutomaticWritingOff
 		{
-			get { return (StringField)Fields[aAutomaticWritingOff]; }
+			get { return (BoolField)Fields[aAutomaticWritingOff]; }
 		}
 
 		public AKUZ.Entities.ISSUE_PLACE IssuePlace

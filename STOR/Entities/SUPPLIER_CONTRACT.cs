@@ -18,6 +18,7 @@ namespace STOR.Entities
 		public const string aSupplierContractID = "SupplierContractID";
 		public const string pSupplierContractAbr = "SupplierContractAbr";
 		public const string pGoodsSupplier = "GoodsSupplier";
+		public const string cContractStorageLinks = "ContractStorageLinks";
 		#endregion
 
 		#region Object description
@@ -70,6 +71,11 @@ namespace STOR.Entities
 			get { return (BaseObject)Fields[pGoodsSupplier].Value; }
 			set { Fields[pGoodsSupplier].Value = value; }
 		}
+
+		public ChildList ContractStorageLinks
+		{
+			get { return (ChildList)Fields[cContractStorageLinks]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -88,6 +94,7 @@ namespace STOR.Entities
 		public static readonly StepString siaSupplierContractID = new StepString(aSupplierContractID);
 		public static readonly StepString sipSupplierContractAbr = new StepString(pSupplierContractAbr);
 		public static readonly StepString sipGoodsSupplier = new StepString(pGoodsSupplier);
+		public static readonly StepString sicContractStorageLinks = new StepString(cContractStorageLinks);
 		#endregion
 	}
 }

@@ -3,6 +3,9 @@ namespace VCLib.WinForms.Controls.NetGrid
 {
 	public enum iGSortOrder { None, Ascending, Descending }
 
+	/// <summary>How a column sorts: not at all, by the cells' text, by their values, or by the grid's CustomSort event.</summary>
+	public enum iGSortType { None, ByText, ByValue, Custom }
+
 	public enum iGSearchAsTypeMode { Seek, Filter }
 
 	public enum iGMatchRule { StartsWith, Contains }

@@ -63,3 +63,53 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 	public delegate void iGColOrderChangedEventHandler(object sender, iGColOrderChangedEventArgs e);
 }
+
+namespace VCLib.WinForms.Controls.NetGrid
+{
+	/// <summary>A double click on a cell (row and column of the cell).</summary>
+	public class iGCellDoubleClickEventArgs : System.EventArgs
+	{
+		public iGCellDoubleClickEventArgs(int rowIndex, int colIndex)
+		{
+			RowIndex = rowIndex;
+			ColIndex = colIndex;
+		}
+
+		public int RowIndex { get; private set; }
+
+		public int ColIndex { get; private set; }
+	}
+
+	public delegate void iGCellDoubleClickEventHandler(object sender, iGCellDoubleClickEventArgs e);
+
+	/// <summary>
+	/// The comparison of two cells of a column whose SortType is Custom: the handler sets Result (negative, 0 or
+	/// positive, as IComparer) from Value1 and Value2, the values of the cells of rows RowIndex1 and RowIndex2.
+	/// </summary>
+	public class iGCustomSortEventArgs : System.EventArgs
+	{
+		public iGCustomSortEventArgs(int colIndex, int rowIndex1, object value1, int rowIndex2, object value2, int result)
+		{
+			ColIndex = colIndex;
+			RowIndex1 = rowIndex1;
+			Value1 = value1;
+			RowIndex2 = rowIndex2;
+			Value2 = value2;
+			Result = result;
+		}
+
+		public int ColIndex { get; private set; }
+
+		public int RowIndex1 { get; private set; }
+
+		public object Value1 { get; private set; }
+
+		public int RowIndex2 { get; private set; }
+
+		public object Value2 { get; private set; }
+
+		public int Result { get; set; }
+	}
+
+	public delegate void iGCustomSortEventHandler(object sender, iGCustomSortEventArgs e);
+}

@@ -274,6 +274,9 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public object Text { get; set; }
 
+		/// <summary>How the column sorts (ByText unless set).</summary>
+		public iGSortType SortType { get; set; } = iGSortType.ByText;
+
 		public int Index
 		{
 			get { return Grid.Cols.IndexOf(this); }

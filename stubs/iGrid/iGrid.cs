@@ -57,7 +57,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 			};
 			view.SelectionChanged += View_SelectionChanged;
 			view.CellClick += View_CellClick;
-			view.CellDoubleClick += (s, e) => OnDoubleClick(EventArgs.Empty);
+			view.CellDoubleClick += View_CellDoubleClick;
 			view.ColumnWidthChanged += View_ColumnWidthChanged;
 			view.ColumnDisplayIndexChanged += View_ColumnDisplayIndexChanged;
 			view.KeyDown += (s, e) => OnKeyDown(e);
@@ -67,6 +67,11 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public event EventHandler SelectionChanged;
 
 		public event iGCellClickEventHandler CellClick;
+
+		public event iGCellDoubleClickEventHandler CellDoubleClick;
+
+		/// <summary>Compares the cells of a column whose SortType is Custom (Sort raises it).</summary>
+		public event iGCustomSortEventHandler CustomSort;
 
 		public event iGEllipsisButtonClickEventHandler CellEllipsisButtonClick;
 
@@ -318,7 +323,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 					var item = SortObject[i];
 					if (item.SortOrder == iGSortOrder.None || item.ColIndex >= Cols.Count)
 						continue;
-					int result = string.Compare(x.Cells[item.ColIndex].Text, y.Cells[item.ColIndex].Text, StringComparison.CurrentCultureIgnoreCase);
+					int result = CompareCells(item.ColIndex, x, y);
 					if (result != 0)
 						return item.SortOrder == iGSortOrder.Descending ? -result : result;
 				}
@@ -327,6 +332,47 @@ namespace VCLib.WinForms.Controls.NetGrid
 			Show();
 			if (AfterContentsSorted != null)
 				AfterContentsSorted(this, EventArgs.Empty);
+		}
+
+		/// <summary>Two cells of a column by the column's SortType: text, value, or the CustomSort handler's result.</summary>
+		private int CompareCells(int colIndex, iGRow x, iGRow y)
+		{
+			var cellX = x.Cells[colIndex];
+			var cellY = y.Cells[colIndex];
+			var textResult = string.Compare(cellX.Text, cellY.Text, StringComparison.CurrentCultureIgnoreCase);
+			switch (Cols[colIndex].SortType)
+			{
+				case iGSortType.None:
+					return 0;
+				case iGSortType.ByValue:
+					if (cellX.Value == null || cellY.Value == null)
+						return cellX.Value == null ? (cellY.Value == null ? 0 : -1) : 1;
+					try
+					{
+						return System.Collections.Comparer.Default.Compare(cellX.Value, cellY.Value);
+					}
+					catch (ArgumentException)
+					{
+						return textResult;
+					}
+				case iGSortType.Custom:
+					if (CustomSort == null)
+						return textResult;
+					var args = new iGCustomSortEventArgs(colIndex, x.Index, cellX.Value, y.Index, cellY.Value, textResult);
+					CustomSort(this, args);
+					return args.Result;
+			}
+			return textResult;
+		}
+
+		private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			OnDoubleClick(EventArgs.Empty);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0 || CellDoubleClick == null)
+				return;
+			var row = view.Rows[e.RowIndex].Tag as iGRow;
+			if (row != null)
+				CellDoubleClick(this, new iGCellDoubleClickEventArgs(row.Index, e.ColumnIndex));
 		}
 
 		public void AutoResizeColsNow()

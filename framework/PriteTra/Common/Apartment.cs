@@ -153,6 +153,14 @@ namespace PriteTra.Common
 			get { return GetInstance(keyField.Owner.DataName, keyField.Value); }
 		}
 
+		/// <summary>
+		/// This apartment's object of obj's entity and key (GetInstance): obj itself when it is this apartment's.
+		/// </summary>
+		public BaseObject this[BaseObject obj]
+		{
+			get { return obj == null ? null : GetInstance(obj.DataName, obj.PrimaryKey); }
+		}
+
 		public bool Contains(BaseObject obj)
 		{
 			var key = obj.PrimaryKey;

@@ -907,6 +907,21 @@ namespace PriteTra.Common
 				obj.MarkDeleted();
 		}
 
+		/// <summary>
+		/// Marks the object and its children as stored after a save that ran elsewhere (a SaveProcess run through the
+		/// server): the new and edited ones count as unchanged, the removed ones as deleted.
+		/// </summary>
+		public void AcceptSavedChanges()
+		{
+			var saved = new List<BaseObject>();
+			var deleted = new List<BaseObject>();
+			CollectChanges(this, saved, deleted, new HashSet<BaseObject>(new ReferenceComparer()));
+			foreach (var obj in saved)
+				obj.AcceptChanges();
+			foreach (var obj in deleted)
+				obj.MarkDeleted();
+		}
+
 		public void Delete()
 		{
 			DataProvider.Current.Save(new BaseObject[0], new[] { this });

@@ -17,5 +17,20 @@ namespace PriteTra.Common
 		public MessageBoxIcon Icon { get; set; }
 
 		public MessageBoxButtons Buttons { get; set; }
+
+		/// <summary>
+		/// The "GenerateMessageBoxOnClient" process that carries such a message box, for a handler to put into its
+		/// process output.
+		/// </summary>
+		public static VCLib.Common.Process Create(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return new VCLib.Common.Process("GenerateMessageBoxOnClient", new ClientMessageBoxInfo
+			{
+				Text = text,
+				Caption = caption,
+				Buttons = buttons,
+				Icon = icon
+			});
+		}
 	}
 }

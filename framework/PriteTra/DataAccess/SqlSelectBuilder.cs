@@ -308,6 +308,9 @@ namespace PriteTra.DataAccess
 			var dateAdd = function as DateAdd;
 			if (dateAdd != null)
 				return "(" + FunctionOperand(node, dateAdd.Date) + " + (" + FunctionOperand(node, dateAdd.Number) + ") * INTERVAL '" + DateAdd.IntervalOf(dateAdd.DatePart) + "')";
+			var datePart = function as DatePart;
+			if (datePart != null)
+				return "CAST(FLOOR(EXTRACT(" + DatePart.FieldOf(datePart.Part) + " FROM " + FunctionOperand(node, datePart.Date) + ")) AS integer)";
 			throw new NotSupportedException("The function " + function.GetType().Name + " cannot be turned into SQL.");
 		}
 
@@ -563,8 +566,8 @@ namespace PriteTra.DataAccess
 				return "(" + SubSelect((QueryValue)lexem) + ")";
 			if (lexem is Case)
 				return CaseOperand(Level(0), (Case)lexem, attribute);
-			if (lexem is DateAdd)
-				return FunctionSql(Level(0), (DateAdd)lexem);
+			if (lexem is DateAdd || lexem is DatePart)
+				return FunctionSql(Level(0), (Function)lexem);
 			if (lexem is Path || lexem is Step)
 			{
 				var path = lexem as Path ?? new Path(lexem);

@@ -15,6 +15,11 @@ namespace PriteTra.Description
 
 		public string Name { get; private set; }
 
+		public string WrappedName
+		{
+			get { return PriteTra.DataAccess.SqlNames.Quote(Name); }
+		}
+
 		public ITable Table { get; private set; }
 
 		public ITable RefTable

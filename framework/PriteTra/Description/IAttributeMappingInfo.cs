@@ -8,6 +8,11 @@ namespace PriteTra.Description
 	public interface IAttributeMappingInfo
 	{
 		string Name { get; }
+
+		/// <summary>
+		/// The column name quoted for SQL text in the dialect's way (SqlNames.Quote).
+		/// </summary>
+		string WrappedName { get; }
 		ITable Table { get; }
 		ITable RefTable { get; }
 		bool IsFunction { get; }

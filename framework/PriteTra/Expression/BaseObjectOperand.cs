@@ -63,5 +63,19 @@ namespace PriteTra.Expression
 		{
 			return PrimaryKey;
 		}
+
+		/// <summary>
+		/// The criteria that compare a link path with an object, written as comparisons:
+		/// criteria.Add(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient) == new BaseObjectOperand(patient)).
+		/// </summary>
+		public static Criterion operator ==(Path left, BaseObjectOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Path left, BaseObjectOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.NotEqual);
+		}
 	}
 }

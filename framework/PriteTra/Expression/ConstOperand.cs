@@ -27,5 +27,40 @@ namespace PriteTra.Expression
 		{
 			return Obj;
 		}
+
+		/// <summary>
+		/// The criteria that compare a path with a constant, written as comparisons:
+		/// criteria.Add(new Path(EVENT_BASE.siaCloseDate) == new ConstOperand(null)) (IS NULL),
+		/// criteria.Add(new Path(EVENT_BASE.siaEventDate) >= new ConstOperand(date)).
+		/// </summary>
+		public static Criterion operator ==(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.Equal);
+		}
+
+		public static Criterion operator !=(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.NotEqual);
+		}
+
+		public static Criterion operator >=(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.GreaterOrEqual);
+		}
+
+		public static Criterion operator <=(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.LessOrEqual);
+		}
+
+		public static Criterion operator >(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.Greater);
+		}
+
+		public static Criterion operator <(Path left, ConstOperand right)
+		{
+			return new Criterion(left, right, CriterionOperator.Less);
+		}
 	}
 }

@@ -10,12 +10,20 @@ namespace PriteTra.Expression
 	/// object.
 	/// </summary>
 	[Serializable]
-	public class Criteria : Lexem, ICriterion, IEnumerable<ICriterion>
+	public class Criteria : Operator, ICriterion, IEnumerable<ICriterion>
 	{
 		private readonly List<ICriterion> items = new List<ICriterion>();
 
 		public Criteria()
 			: this(ConditionType.And)
+		{
+		}
+
+		/// <summary>
+		/// All of the given criteria (And).
+		/// </summary>
+		public Criteria(params ICriterion[] criteria)
+			: this(ConditionType.And, criteria)
 		{
 		}
 

@@ -11,7 +11,7 @@ namespace PriteTra.Expression
 	/// One comparison: a path of the queried entity, an operator and an operand (or a second path).
 	/// </summary>
 	[Serializable]
-	public class Criterion : Lexem, ICriterion
+	public class Criterion : Operator, ICriterion
 	{
 		public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
 		{

@@ -12,7 +12,7 @@ namespace PriteTra.Expression
 	/// at the child; with OwnerQueryLevel 1 at the object tested.
 	/// </summary>
 	[Serializable]
-	public class CriterionChildExists : Lexem, ICriterion
+	public class CriterionChildExists : Operator, ICriterion
 	{
 		public CriterionChildExists()
 		{

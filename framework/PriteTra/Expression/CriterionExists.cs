@@ -9,7 +9,7 @@ namespace PriteTra.Expression
 	/// OwnerQueryLevel 1 start at the object tested, which ties the sub-query to it.
 	/// </summary>
 	[Serializable]
-	public class CriterionExists : Lexem, ICriterion
+	public class CriterionExists : Operator, ICriterion
 	{
 		public CriterionExists()
 		{

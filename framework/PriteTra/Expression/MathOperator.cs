@@ -11,7 +11,7 @@ namespace PriteTra.Expression
 	public class MathOperator : Function
 	{
 		public MathOperator()
-			: base(new LexemList(null, null))
+			: base(new LexemList())
 		{
 		}
 
@@ -19,14 +19,30 @@ namespace PriteTra.Expression
 
 		public ILexem Operand1
 		{
-			get { return Parameters[0]; }
-			set { Parameters[0] = value; }
+			get { return Parameters.Count > 0 ? Parameters[0] : null; }
+			set { SetOperand(0, value); }
 		}
 
 		public ILexem Operand2
 		{
-			get { return Parameters[1]; }
-			set { Parameters[1] = value; }
+			get { return Parameters.Count > 1 ? Parameters[1] : null; }
+			set { SetOperand(1, value); }
+		}
+
+		/// <summary>
+		/// The operands in order (the function's parameters), as a collection initializer fills them:
+		/// new MathOperator { Sign = "+", Childs = { left, right } }.
+		/// </summary>
+		public LexemList Childs
+		{
+			get { return Parameters; }
+		}
+
+		private void SetOperand(int index, ILexem value)
+		{
+			while (Parameters.Count <= index)
+				Parameters.Add(null);
+			Parameters[index] = value;
 		}
 
 		public override object Evaluate(object obj, Hashtable parameters)

@@ -52,71 +52,96 @@ namespace PriteTra.Expression
 		{
 			if (lexem == null || resolved == null)
 				return;
-			var query = lexem as UserQueryOperand;
-			if (query != null)
+			ForEach(lexem, query =>
 			{
 				ILexem value;
 				if (query.Text != null && resolved.TryGetValue(query.Text, out value))
 					query.Value = value;
+			});
+		}
+
+		/// <summary>
+		/// Adds the user query operands of the expression to operands, in the order they stand (a stored
+		/// expression's named parameters).
+		/// </summary>
+		public static void CollectUserQueryOperands(ILexem lexem, IList<UserQueryOperand> operands)
+		{
+			if (operands == null)
+				throw new ArgumentNullException("operands");
+			ForEach(lexem, operands.Add);
+		}
+
+		/// <summary>
+		/// Calls action for each user query operand of the expression (criteria, exists, counts, functions, the
+		/// parameters of path steps, lists).
+		/// </summary>
+		private static void ForEach(ILexem lexem, Action<UserQueryOperand> action)
+		{
+			if (lexem == null)
+				return;
+			var query = lexem as UserQueryOperand;
+			if (query != null)
+			{
+				action(query);
 				return;
 			}
 			var criterion = lexem as Criterion;
 			if (criterion != null)
 			{
-				ImportResolvedUserQueries(criterion.LeftLexem, resolved);
-				ImportResolvedUserQueries(criterion.Right, resolved);
+				ForEach(criterion.LeftLexem, action);
+				ForEach(criterion.Right, action);
 				return;
 			}
 			var exists = lexem as CriterionExists;
 			if (exists != null)
 			{
-				ImportResolvedUserQueries(exists.Condition, resolved);
+				ForEach(exists.Condition, action);
 				return;
 			}
 			var childExists = lexem as CriterionChildExists;
 			if (childExists != null)
 			{
-				ImportResolvedUserQueries(childExists.Condition, resolved);
+				ForEach(childExists.Condition, action);
 				return;
 			}
 			var count = lexem as Count;
 			if (count != null)
 			{
-				ImportResolvedUserQueries(count.Lexem, resolved);
+				ForEach(count.Lexem, action);
 				return;
 			}
 			var function = lexem as Function;
 			if (function != null)
 			{
-				ImportResolvedUserQueries(function.Parameters, resolved);
+				ForEach(function.Parameters, action);
 				return;
 			}
 			var path = lexem as Path;
 			if (path != null)
 			{
 				foreach (var step in path)
-					ImportResolvedUserQueries(step, resolved);
+					ForEach(step, action);
 				return;
 			}
 			var stepString = lexem as StepString;
 			if (stepString != null)
 			{
 				for (var i = 0; i < stepString.ParametersCount; i++)
-					ImportResolvedUserQueries(stepString.GetParameter(i), resolved);
+					ForEach(stepString.GetParameter(i), action);
 				return;
 			}
 			var list = lexem as IEnumerable<ILexem>;
 			if (list != null)
 			{
 				foreach (var item in list)
-					ImportResolvedUserQueries(item, resolved);
+					ForEach(item, action);
 				return;
 			}
 			var criteria = lexem as IEnumerable<ICriterion>;
 			if (criteria != null)
 			{
 				foreach (var item in criteria)
-					ImportResolvedUserQueries(item, resolved);
+					ForEach(item, action);
 			}
 		}
 	}

@@ -15,7 +15,7 @@ namespace PriteTra.LogFile
 	{
 		public const string Category = "SQL";
 
-		public static object ExecuteAndLog(IDbCommand command, SqlCommandType type, CancellationToken token)
+		public static object ExecuteAndLog(this IDbCommand command, SqlCommandType type, CancellationToken token)
 		{
 			token.ThrowIfCancellationRequested();
 			Stopwatch watch = Stopwatch.StartNew();

@@ -55,6 +55,23 @@ namespace PriteTra.Processes
 			return process;
 		}
 
+		/// <summary>
+		/// Create with the parameters given as a dictionary of names and values (generic, so that Create(name, null)
+		/// still means the Hashtable form).
+		/// </summary>
+		public static ExecStoredProcedureProcess Create<TDictionary>(string procedureName, TDictionary parameters)
+			where TDictionary : System.Collections.Generic.IDictionary<string, object>
+		{
+			Hashtable table = null;
+			if (parameters != null)
+			{
+				table = new Hashtable();
+				foreach (var pair in parameters)
+					table[pair.Key] = pair.Value;
+			}
+			return Create(procedureName, table);
+		}
+
 		public static ProcessOutput Run(string procedureName)
 		{
 			return Create(procedureName, null).Run();

@@ -67,6 +67,7 @@ namespace PriteTra.Server
 			starter.AddComponent(ObjectDescriptionHolder.Key, typeof(ObjectDescriptionHolder));
 			starter.AddComponent(ParametersHolder.Key, typeof(ParametersHolder));
 			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
+			starter.AddComponent(VCLib.Entities.Holders.HolderSettingsHolder.Key, typeof(VCLib.Entities.Holders.HolderSettingsHolder));
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			foreach (var schemaStarter in schemaStarters)

@@ -34,6 +34,16 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
+		/// The kind of the form, the key its settings (layout, columns) are kept under: the form's class unless the
+		/// form tells its kinds apart (by a template, a mode).
+		/// </summary>
+		[Browsable(false)]
+		public virtual string FormType
+		{
+			get { return GetType().FullName; }
+		}
+
+		/// <summary>
 		/// Identifies the form among the open ones (FindFormByID).
 		/// </summary>
 		public virtual string FormID
@@ -57,7 +67,7 @@ namespace PriteTra.UI
 
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public string Context { get; set; }
+		public virtual string Context { get; set; }
 
 		/// <summary>
 		/// The form is shown in a dialog (opened modal).
@@ -87,6 +97,30 @@ namespace PriteTra.UI
 		/// Runs once when the form is first shown, before its data is shown.
 		/// </summary>
 		public virtual void Initialize()
+		{
+		}
+
+		/// <summary>
+		/// Fills the controls' own data (choice lists, the filters of link boxes) once, when the form is first shown,
+		/// after Initialize.
+		/// </summary>
+		protected virtual void LoadControlsData()
+		{
+		}
+
+		/// <summary>
+		/// Whether the form's data may be taken (stored, or returned by its dialog); a form shows its messages and
+		/// says no. The base form takes everything.
+		/// </summary>
+		public virtual bool IsValid()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Called by the main window when the form's tab becomes the selected one (also when it is opened there).
+		/// </summary>
+		public virtual void OnActivated(object sender, EventArgs e)
 		{
 		}
 
@@ -162,6 +196,7 @@ namespace PriteTra.UI
 			{
 				IsUserConfigured = true;
 				Initialize();
+				LoadControlsData();
 			}
 		}
 
@@ -201,7 +236,7 @@ namespace PriteTra.UI
 		[DefaultValue(false)]
 		public virtual bool ForceReadOnly { get; set; }
 
-		public event EventHandler OnEdited
+		public virtual event EventHandler OnEdited
 		{
 			add { edited += value; }
 			remove { edited -= value; }

@@ -61,6 +61,12 @@ namespace PriteTra.UI
 		/// <summary>The colour of the chosen row.</summary>
 		public Color FocusColor { get; set; }
 
+		/// <summary>
+		/// Raised with ParentPath before the objects to link are chosen: the handler sets the filters of the list
+		/// they are chosen from, or cancels.
+		/// </summary>
+		public event DbcListViewParamsEventHandler OnSelecting;
+
 		/// <summary>The last row is chosen when none is.</summary>
 		[DefaultValue(false)]
 		public bool SelectLast { get; set; }
@@ -80,7 +86,20 @@ namespace PriteTra.UI
 			var link = od == null ? null : BaseObject.GetAttributeDescription(od, ParentPath, false) as IParentAttributeDescription;
 			if (list == null || link == null)
 				return false;
-			var result = OpenListProcess.Run(new StandardListFormParameters { Entity = link.RelatedObjectDescription.Name, Context = ListContext, MultiSelect = true, CloseOnSelect = true }, true);
+			var selecting = new DbcListViewParamsEventArgs(link.RelatedObjectDescription.Name);
+			if (OnSelecting != null)
+				OnSelecting(this, selecting);
+			if (selecting.Cancel)
+				return false;
+			var result = OpenListProcess.Run(new StandardListFormParameters
+			{
+				Entity = link.RelatedObjectDescription.Name,
+				Context = ListContext,
+				MultiSelect = true,
+				CloseOnSelect = true,
+				PreferedFilterLexem = selecting.PreferedFilter,
+				HiddenFilterLexem = selecting.HiddenFilter
+			}, true);
 			var chosen = result is BaseObject ? new[] { (BaseObject)result }
 				: result is IEnumerable<BaseObject> ? ((IEnumerable<BaseObject>)result).ToArray()
 				: new BaseObject[0];

@@ -6,7 +6,7 @@ namespace VCLib.Common
 	/// <summary>
 	/// The registered components of a host by key.
 	/// </summary>
-	public class ComponentProvider
+	public class ComponentProvider : IComponentProvider
 	{
 		private readonly Dictionary<ComponentKey, ComponentInfo> components = new Dictionary<ComponentKey, ComponentInfo>();
 		private readonly List<ComponentInfo> ordered = new List<ComponentInfo>();

@@ -183,14 +183,19 @@ namespace VCLib.Common
 
 		/// <summary>
 		/// Adds a sub-process; copyParameters gives it this process's parameters it does not set itself; with unique
-		/// it is not added when the tree already holds a process of its name and object.
+		/// it is not added when the tree already holds a process of its name and object. Returns the process that the
+		/// tree holds: the added one, or with unique the one found.
 		/// </summary>
-		public void Add(Process process, bool copyParameters, bool unique)
+		public Process Add(Process process, bool copyParameters, bool unique)
 		{
 			if (process == null)
 				throw new ArgumentNullException("process");
-			if (unique && GetHeadProcess().GetSuchProcess(process) != null)
-				return;
+			if (unique)
+			{
+				var existing = GetHeadProcess().GetSuchProcess(process);
+				if (existing != null)
+					return existing;
+			}
 			if (copyParameters)
 			{
 				foreach (var pair in parameters)
@@ -200,6 +205,7 @@ namespace VCLib.Common
 				}
 			}
 			Add(process);
+			return process;
 		}
 
 		/// <summary>

@@ -34,5 +34,21 @@ namespace VCLib.Remoting
 			get { return current; }
 			internal set { current = value; }
 		}
+
+		/// <summary>
+		/// A sign-in step the server asks for (preAuthParams from the server; verifyContext: a repeat after the server
+		/// refused the context): true with the answer in authData when the user passed it. A context of another
+		/// authentication type (ESIA ...) answers it; the base context has no such step and refuses.
+		/// </summary>
+		public bool GetAuthParams(object preAuthParams, bool verifyContext, out byte[] authData)
+		{
+			return getAuthParams(preAuthParams, verifyContext, out authData);
+		}
+
+		protected virtual bool getAuthParams(object preAuthParams, bool verifyContext, out byte[] authData)
+		{
+			authData = null;
+			return false;
+		}
 	}
 }

@@ -364,6 +364,15 @@ namespace VCLib.SDProcessing
 
 		#region XML
 
+		/// <summary>
+		/// The bag as XML text (Serialize of this object, the first version), as it is passed on in process outputs
+		/// and logged.
+		/// </summary>
+		public string Xml
+		{
+			get { return Serialize(this); }
+		}
+
 		public static string Serialize(DataObject obj, XmlVersion version = XmlVersion.V1)
 		{
 			if (obj == null)

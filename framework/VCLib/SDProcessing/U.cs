@@ -37,6 +37,20 @@ namespace VCLib.SDProcessing
 
 		#endregion
 
+		#region Unix time
+
+		/// <summary>
+		/// The seconds from 1970-01-01 00:00 UTC to a UTC time (the iat/exp claims of a token); a local time is
+		/// converted to UTC first, an unspecified one is taken as UTC.
+		/// </summary>
+		public static long UTCDateTimeToUnixTimeSeconds(this DateTime utcDateTime)
+		{
+			var utc = utcDateTime.Kind == DateTimeKind.Local ? utcDateTime.ToUniversalTime() : DateTime.SpecifyKind(utcDateTime, DateTimeKind.Utc);
+			return new DateTimeOffset(utc).ToUnixTimeSeconds();
+		}
+
+		#endregion
+
 		#region Check digits of Russian registration numbers
 
 		/// <summary>

@@ -160,9 +160,9 @@ namespace AKUZ.SmartCard
             IAPDUAnswer ret;
 
             // Если размер данных больше предела
-            if ((command.LcEx < 255) && (command.LcEx == 0) && (command.Int16_0 < 255))
+            if ((command.LcEx < 255) && (command.LcEx == 0) && (command.Le < 255))
             {
-                command.Byte_2 = (byte)command.LcEx;
+                command.Lc = (byte)command.LcEx;
                 ret = this.Transmit(command);
             }
             else
@@ -171,17 +171,17 @@ namespace AKUZ.SmartCard
                 // built.
                 if ((command.LcEx > 0) && (command.Data == null)) throw new ArgumentException("Lc > 0, but Data == null");
                 if ((command.Data != null) && (command.Data.Length > 1400)) throw new ArgumentException("command.Data");
-                if (command.Int16_0 > 1400) throw new ArgumentException("command.Le");
+                if (command.Le > 1400) throw new ArgumentException("command.Le");
 
                 UInt32 sizeData = (uint)(command.Data == null ? 0 : command.Data.Length);
-                sizeData = (command.Byte_2 < sizeData) ? (uint)command.LcEx : sizeData;
+                sizeData = (command.Lc < sizeData) ? (uint)command.LcEx : sizeData;
                 // Header of four bytes, byte 4 left zero as the extended-length marker, two Lc
                 // bytes, the data, then two Le bytes; 9 + data bytes covers all of them.
                 byte[] data = new byte[9 + sizeData];
                 data[0] = command.CLA;
                 data[1] = command.INS;
-                data[2] = command.Byte_0;
-                data[3] = command.Byte_1;
+                data[2] = command.P1;
+                data[3] = command.P2;
                 UInt32 ptrInData = 5;
 
                 if (command.LcEx > 0)
@@ -194,17 +194,17 @@ namespace AKUZ.SmartCard
                 }
 
                 // An Le of -1 means no Le field is sent.
-                if (command.Int16_0 > -1)
+                if (command.Le > -1)
                 {
-                    data[ptrInData] = (byte)((command.Int16_0 & 0xFF00) >> 8); ptrInData++;
-                    data[ptrInData] = (byte)((command.Int16_0 & 0xFF)); ptrInData++;
+                    data[ptrInData] = (byte)((command.Le & 0xFF00) >> 8); ptrInData++;
+                    data[ptrInData] = (byte)((command.Le & 0xFF)); ptrInData++;
                 }
 
                 SCardAPI.SCARD_IO_REQUEST scIoReq = new SCardAPI.SCARD_IO_REQUEST(this.protocol);
                 SCardAPI.SCARD_IO_REQUEST scIoReqRcv = new SCardAPI.SCARD_IO_REQUEST();
                 // The answer buffer holds Le bytes plus two status bytes. Le 0 reserves 255 data
                 // bytes, and Le -1 reserves only the status bytes.
-                byte[] answer = new byte[2 + ((command.Int16_0 != 0) ? ((command.Int16_0 != -1) ? command.Int16_0 : 0) : 0xFF)];
+                byte[] answer = new byte[2 + ((command.Le != 0) ? ((command.Le != -1) ? command.Le : 0) : 0xFF)];
                 UInt32 sizeAnswer = (UInt32)answer.Length;
                 this.CheckResult(SCardAPI.SCardTransmit(this.cardHandle, scIoReq, data, ptrInData, scIoReqRcv, answer, ref sizeAnswer), true);
                 // Сразу отрезаем SW1 и SW2
@@ -225,32 +225,32 @@ namespace AKUZ.SmartCard
         {
             if (command == null) throw new ArgumentNullException("command");
             // Short format: Lc and Le must each fit in one byte, so data is limited to 255 bytes.
-            if ((command.Byte_2 > 0) && (command.Data == null)) throw new ArgumentException("Lc > 0, but Data == null");
+            if ((command.Lc > 0) && (command.Data == null)) throw new ArgumentException("Lc > 0, but Data == null");
             if ((command.Data != null) && (command.Data.Length > 255)) throw new ArgumentException("command.Data");
-            if (command.Int16_0 > 255) throw new ArgumentException("command.Le");
+            if (command.Le > 255) throw new ArgumentException("command.Le");
 
             UInt32 sizeData = (uint)(command.Data == null ? 0 : command.Data.Length);
             // Only the first Lc bytes of Data are sent when Data is longer than Lc.
-            sizeData = (command.Byte_2 < sizeData) ? command.Byte_2 : sizeData;
+            sizeData = (command.Lc < sizeData) ? command.Lc : sizeData;
             byte[] data = new byte[6 + sizeData];
             data[0] = command.CLA;
             data[1] = command.INS;
-            data[2] = command.Byte_0;
-            data[3] = command.Byte_1;
+            data[2] = command.P1;
+            data[3] = command.P2;
             UInt32 ptrInData = 4;
 
-            if (command.Byte_2 > 0)
+            if (command.Lc > 0)
             {
-                data[ptrInData] = command.Byte_2; ptrInData++;
+                data[ptrInData] = command.Lc; ptrInData++;
                 Array.Copy(command.Data, 0, data, ptrInData, sizeData);
                 ptrInData += sizeData;
             }
 
-            if (command.Int16_0 > -1)
+            if (command.Le > -1)
             {
                 // Le is sent as one byte, so an Le of 256 cannot be encoded here because values
                 // above 255 are rejected.
-                data[ptrInData] = (byte)command.Int16_0;
+                data[ptrInData] = (byte)command.Le;
                 ptrInData++;
             }
 
@@ -258,7 +258,7 @@ namespace AKUZ.SmartCard
             SCardAPI.SCARD_IO_REQUEST scIoReqRcv = new SCardAPI.SCARD_IO_REQUEST();
             // Le 0 reserves 256 data bytes, the maximum a short response can carry, and Le -1
             // reserves only SW1 and SW2.
-            byte[] answer = new byte[2 + ((command.Int16_0 != 0) ? ((command.Int16_0 != -1) ? command.Int16_0 : 0) : 256)];
+            byte[] answer = new byte[2 + ((command.Le != 0) ? ((command.Le != -1) ? command.Le : 0) : 256)];
             UInt32 sizeAnswer = (UInt32)answer.Length;
             this.CheckResult(SCardAPI.SCardTransmit(this.cardHandle, scIoReq, data, ptrInData, scIoReqRcv, answer, ref sizeAnswer), true);
             // Сразу отрезаем SW1 и SW2

@@ -32,7 +32,7 @@ namespace AKUZ.Client.DataForms.Operation_Block
         {
             this.tabControl3 = new System.Windows.Forms.TabControl();
             this.tabPage = new System.Windows.Forms.TabPage();
-            this.TNMSMaskedTextBox = new AKUZ.Client.DataForms.PulseCards.TNMSMaskedTextBox();
+            this.TNMSMaskedTextBox = new AKUZ.Client.TNMSMaskedTextBox();
             this.DescriptiontextBox = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -409,7 +409,7 @@ namespace AKUZ.Client.DataForms.Operation_Block
 
         private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.TabPage tabPage;
-        private AKUZ.Client.DataForms.PulseCards.TNMSMaskedTextBox TNMSMaskedTextBox;
+        private AKUZ.Client.TNMSMaskedTextBox TNMSMaskedTextBox;
         private System.Windows.Forms.TextBox DescriptiontextBox;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label7;

@@ -25,11 +25,11 @@ using PELVETEC.Common;
 using AKUZ.Entities;
 using PELVETEC.MessageObjects.CDA_RU02;
 using Path = PriteTra.Expression.Path;
-using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace AKUZ.Client
 {
+	using MessageBoxIcon = PriteTra.Common.UI.MessageBoxIcon;
 	public class CDAGreenBaseForm:CDABaseForm
 	{
 		public const string CdaAddInfoContext = "CdaAddInfoContext";

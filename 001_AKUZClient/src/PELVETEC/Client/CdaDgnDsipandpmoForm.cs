@@ -8,7 +8,7 @@ using PriteTra.Common.Fields;
 using PriteTra.UI;
 using PriteTra.UI.Common;
 using FIAS.Entities.FIASDB;
-using Entity = PriteTra.BaseEntity;
+using Entity = PriteTra.Common.BaseObject;
 using PriteTra.Expression;
 using EHR.Entities;
 

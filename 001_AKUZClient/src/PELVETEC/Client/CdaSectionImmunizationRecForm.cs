@@ -12,11 +12,7 @@ using PriteTra.Common.UI.Controls;
 using PriteTra.Common.Reporting;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
-using StandardEventHandler = PriteTra.Processes.UI.StandardEventHandler;
 using PriteTra.Processes.Print;
-using DateTimePicker = PriteTra.Common.UI.Controls.DateTimePicker;
-using NumericUpDown = PriteTra.Common.UI.Controls.NumericUpDown;
-using MaskingTextBox = PriteTra.Common.UI.Controls.MaskingTextBox;
 
 using PriteTra.Controls.ObjectList;
 using AKUZ.Entities;

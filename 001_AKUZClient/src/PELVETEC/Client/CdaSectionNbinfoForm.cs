@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Models = PriteTra.Models;
 using PriteTra.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;

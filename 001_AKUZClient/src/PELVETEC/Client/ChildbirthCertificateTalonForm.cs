@@ -862,7 +862,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.GroupBox groupBox9;
 		private System.Windows.Forms.LinkLabel linkLabel1;
 		private System.Windows.Forms.Label label1;
-		private PELVETECMaskedTextBox FssSnilsDbcTextBox;
+		private AKUZMaskedTextBox FssSnilsDbcTextBox;
 		private System.Windows.Forms.Label label17;
 		private DbcTextBox LastNameTextBox;
 
@@ -990,7 +990,7 @@ namespace AKUZ.Client
 			this.NoSnilsReasonDbcTextBox = new PriteTra.UI.DbcComboBoxTbl();
 			this.linkLabel1 = new System.Windows.Forms.LinkLabel();
 			this.label1 = new System.Windows.Forms.Label();
-			this.FssSnilsDbcTextBox = new PriteTra.UI.PELVETECMaskedTextBox();
+			this.FssSnilsDbcTextBox = new PriteTra.UI.AKUZMaskedTextBox();
 			this.label17 = new System.Windows.Forms.Label();
 			this.LastNameTextBox = new PriteTra.UI.DbcTextBox();
 			this.label4 = new System.Windows.Forms.Label();

@@ -18,6 +18,7 @@ using VCLib.Common;
 using VCLib.Entities.UtilityComponents;
 using VCLib.WinForms.Controls.NetGrid;
 
+using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     /// <summary>

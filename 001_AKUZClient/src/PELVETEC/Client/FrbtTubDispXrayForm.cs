@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PriteTra.UI;
 using PriteTra.Expression;
 using AKUZ.Entities;
-using PELVETEC.Client.CustomControls;
+using AKUZ.Client.CustomControls;
 using VCLib.Client;
 
 namespace AKUZ.Client

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 
         private Label SnilsLabel;
 
-        private PELVETECMaskedTextBox SnilsDbcTextBox;
+        private AKUZMaskedTextBox SnilsDbcTextBox;
 
         private GroupBox groupBox1;
 
@@ -1292,7 +1292,7 @@ namespace AKUZ.Client
             this.FirstNameDbcTextBox = new DbcTextBox();
             this.FirstNameLabel = new Label();
             this.SnilsLabel = new Label();
-            this.SnilsDbcTextBox = new PELVETECMaskedTextBox();
+            this.SnilsDbcTextBox = new AKUZMaskedTextBox();
             this.groupBox1 = new GroupBox();
             this.PatientToolStrip = new ToolStrip();
             this.DeleteToolStripButton = new ToolStripButton();

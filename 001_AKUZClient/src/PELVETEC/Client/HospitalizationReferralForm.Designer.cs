@@ -63,7 +63,7 @@ namespace AKUZ.Client
             this.StructureBedVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.PlannedDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
             this.F002SmoVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-            this.MobilePhoneTextBox = new PriteTra.UI.PELVETECMaskedTextBox();
+            this.MobilePhoneTextBox = new PriteTra.UI.AKUZMaskedTextBox();
             this.CancelButton = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.HospDateBox = new PriteTra.UI.VCLibDateBox();
@@ -701,7 +701,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label PlannedDateLabel;
         private System.Windows.Forms.Label F002SmoLabel;
         private System.Windows.Forms.Label DocCodeLabel;
-        private PriteTra.UI.PELVETECMaskedTextBox MobilePhoneTextBox;
+        private PriteTra.UI.AKUZMaskedTextBox MobilePhoneTextBox;
         private System.Windows.Forms.Button CancelButton;
         private System.Windows.Forms.Label label1;
         private PriteTra.UI.VCLibDateBox HospDateBox;

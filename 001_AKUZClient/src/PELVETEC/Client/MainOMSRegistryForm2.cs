@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PELVETEC.Common;
 using AKUZ.Entities;
-using PELVETEC.MessageObjects.DoRegistry;
+using AKUZ.MessageObjects.DoRegistry;
 using PriteTra.Common;
 using PriteTra.Controls;
 using PriteTra.Controls.Common;

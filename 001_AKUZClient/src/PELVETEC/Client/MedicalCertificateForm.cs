@@ -191,7 +191,7 @@ namespace AKUZ.Client
                 return;
             }
 
-            var maskedTextBox = e.Control as PELVETECMaskedTextBox;
+            var maskedTextBox = e.Control as AKUZMaskedTextBox;
             if( maskedTextBox != null) { maskedTextBox.Mask = "999-999-999 99"; }
         }
 

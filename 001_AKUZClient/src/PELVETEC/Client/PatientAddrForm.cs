@@ -40,7 +40,7 @@ namespace AKUZ.Client
         private PriteTra.UI.DbcTextBox FlatTextBox;
         private PriteTra.UI.DbcTextBox BlockTextBox;
         private PriteTra.UI.DbcTextBox HouseTextBox;
-        private PriteTra.UI.PELVETECStreetLinkBox StreetLinkBox;
+        private PriteTra.UI.AKUZStreetLinkBox StreetLinkBox;
         private PriteTra.UI.VCLibLinkBox CityLinkBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
@@ -453,7 +453,7 @@ namespace AKUZ.Client
             this.FlatTextBox = new PriteTra.UI.DbcTextBox();
             this.BlockTextBox = new PriteTra.UI.DbcTextBox();
             this.HouseTextBox = new PriteTra.UI.DbcTextBox();
-            this.StreetLinkBox = new PriteTra.UI.PELVETECStreetLinkBox();
+            this.StreetLinkBox = new PriteTra.UI.AKUZStreetLinkBox();
             this.CityLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.DistrictLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.PoliticalDistrictLinkBox = new PriteTra.UI.VCLibLinkBox();

@@ -97,7 +97,7 @@ namespace AKUZ.Client
             HeightTextBox = new PriteTra.UI.DbcTextBox();
             WeightTextBox = new PriteTra.UI.DbcTextBox();
             patientInfoGroupBox = new System.Windows.Forms.GroupBox();
-            ContactPhonePELVETECMaskedTextBox = new PriteTra.UI.PELVETECMaskedTextBox();
+            ContactPhonePELVETECMaskedTextBox = new PriteTra.UI.AKUZMaskedTextBox();
             label2 = new System.Windows.Forms.Label();
             PatientFIODbcTextBox = new PriteTra.UI.DbcTextBox();
             BeginTimeDateBox = new PriteTra.UI.VCLibDateBox();

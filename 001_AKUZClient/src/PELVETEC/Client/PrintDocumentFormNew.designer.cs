@@ -33,7 +33,7 @@ namespace AKUZ.Client
             this.ContextcomboBox = new System.Windows.Forms.ComboBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.PreSelectedPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.dbcCollapsePanel1 = new VCLib.Client.CollapsePanelNew();
+            this.dbcCollapsePanel1 = new VCLib.Client.DbcCollapsePanel();
             this.SearchtextBox = new System.Windows.Forms.TextBox();
             this.CheckAlllinkLabel = new System.Windows.Forms.LinkLabel();
             this.comboBoxTree = new VCLib.WinForms.Controls.ComboBoxTree();
@@ -247,7 +247,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.TextBox SearchtextBox;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TableLayoutPanel PreSelectedPanel;
-        private VCLib.Client.CollapsePanelNew dbcCollapsePanel1;
+        private VCLib.Client.DbcCollapsePanel dbcCollapsePanel1;
         private System.Windows.Forms.Panel panel1;
     }
 }

@@ -30,7 +30,7 @@ namespace AKUZ.Client
             this.PulmoRecordsDbcListView2 = new PriteTra.UI.DbcListView2();
             this.CreatedPostVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.PulmoHospitalMovementCardsDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.PhoneNumberDbcTextBox = new PriteTra.UI.PELVETECMaskedTextBox();
+            this.PhoneNumberDbcTextBox = new PriteTra.UI.AKUZMaskedTextBox();
             this.PulmoComputerTomographysGroupBox = new System.Windows.Forms.GroupBox();
             this.AddRecordLinkLabel = new System.Windows.Forms.LinkLabel();
             this.AddRecordMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -1581,7 +1581,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label BirthDayLabel;
         private System.Windows.Forms.Label PhoneNumberLabel;
         private System.Windows.Forms.Label CreatedPostLabel;
-        private PriteTra.UI.PELVETECMaskedTextBox PhoneNumberDbcTextBox;
+        private PriteTra.UI.AKUZMaskedTextBox PhoneNumberDbcTextBox;
         private System.Windows.Forms.GroupBox PulmoComputerTomographysGroupBox;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox PulmoHospitalMovementCardsGroupBox;

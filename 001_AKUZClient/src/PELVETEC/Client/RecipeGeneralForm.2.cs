@@ -12,7 +12,7 @@ using PriteTra.Reporting;
 using PriteTra.Common.Fields;
 using System.IO;
 using PELVETEC.Common;
-using PELVETEC.Client.Holders;
+using AKUZ.Client.Holders;
 using PELVETEC.Client.Controls.Validation;
 using PriteTra.Expression;
 using PHARM.Entities;

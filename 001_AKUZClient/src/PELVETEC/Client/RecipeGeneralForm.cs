@@ -22,7 +22,7 @@ using PELVETEC.Common.Enum;
 using PriteTra.UI.Designer;
 using VCLib.Client;
 using VCLib.EntityHolders;
-using PELVETEC.Client.Holders;
+using AKUZ.Client.Holders;
 using VCLib.EntityServices;
 using VCLib.EntityHolders.Client;
 using PHARM.Entities;

@@ -56,7 +56,7 @@ namespace AKUZ.Client
 			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
-			this.To_Resource_SnilsDbcTextBox = new PriteTra.UI.PELVETECMaskedTextBox();
+			this.To_Resource_SnilsDbcTextBox = new PriteTra.UI.AKUZMaskedTextBox();
 			this.ToBranch_label = new System.Windows.Forms.Label();
 			this.To_Branch_vcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			( (System.ComponentModel.ISupportInitialize)( this.errorProvider ) ).BeginInit();
@@ -418,7 +418,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label Reason_Not_AvailableLabel;
 		private PriteTra.UI.DbcTextBox Reason_Not_AvailableDbcTextBox;
 		private System.Windows.Forms.GroupBox RouteRemoteEntrysGroupBox;
-		private PriteTra.UI.PELVETECMaskedTextBox To_Resource_SnilsDbcTextBox;
+		private PriteTra.UI.AKUZMaskedTextBox To_Resource_SnilsDbcTextBox;
 		private PriteTra.UI.VCLibListView RouteRemoteEntrysListView;
 		private System.Windows.Forms.ColumnHeader columnHeader4;
 		private System.Windows.Forms.ColumnHeader columnHeader3;

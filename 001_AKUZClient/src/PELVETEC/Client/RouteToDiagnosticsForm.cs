@@ -45,7 +45,6 @@ using System.Security.Principal;
 using VCLib.Crypto.Converters;
 
 using VCLib.Client.Diagnostics.Models;
-using StiForm = VCLib.Client.Controls.StiForm;
 using VCLib.Common.Diagnostics;
 using VCLib.Client.Diagnostics;
 using PriteTra.Expression.Interfaces;

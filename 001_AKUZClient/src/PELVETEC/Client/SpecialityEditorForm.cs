@@ -15,7 +15,7 @@ using VCLib.Common;
 using VCLib.WinForms.Controls;
 
 using AKUZ.Entities;
-using PELVETEC.MessageObjects.DoRegistry;
+using AKUZ.MessageObjects.DoRegistry;
 using VCLib.Entities;
 using System.Linq;
 

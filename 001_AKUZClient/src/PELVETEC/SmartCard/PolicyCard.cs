@@ -1,12 +1,12 @@
 using System;
 
-using PELVETEC.SmartCard.BER;
-using PELVETEC.SmartCard.Apdu;
-using PELVETEC.SmartCard.CardInfos;
-using PELVETEC.SmartCard.Helpers;
+using AKUZ.SmartCard.BER;
+using AKUZ.SmartCard.Apdu;
+using AKUZ.SmartCard.CardInfos;
+using AKUZ.SmartCard.Helpers;
 using System.Xml.Serialization;
 
-namespace PELVETEC.SmartCard
+namespace AKUZ.SmartCard
 {
     /// <summary>
     /// работа с полисной картой ОМС

@@ -14,6 +14,8 @@ using AKUZ.Common;
 /// <summary>
 /// Возвращает атрибут выбранного АРМа
 /// </summary>
+using PriteTra.Description;
+using ParametersHolder = PriteTra.Common.Holders.ParametersHolder;
 namespace PriteTra.Expression
 {
     [Serializable()]

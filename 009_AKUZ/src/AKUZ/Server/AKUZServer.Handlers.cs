@@ -32,7 +32,7 @@ namespace AKUZ.Server
 				BaseObject obj = (BaseObject)process.Object;
 				try
 				{
-					switch (process.Object.Description.RootDescription.Name)
+					switch (obj.Description.RootDescription.Name)
 					{
 						case "AKUZ.RECORD_SIGN":
 							RECORD_SIGN_Notify(process, obj);
@@ -180,7 +180,7 @@ namespace AKUZ.Server
 									// First duplicate check: another new message in the same save
 									// batch (Apartment) for the same card note and the same
 									// target.
-									foreach (IBaseObject apartmentObject in emdrMessage.Apartment)
+									foreach (BaseObject apartmentObject in emdrMessage.Apartment)
 									{
 										EMDR_MESSAGE other = apartmentObject as EMDR_MESSAGE;
 										if (other != null && other.IsNew && !other.Equals(emdrMessage) && other.CardNote.Equals(emdrMessage.CardNote)
@@ -416,7 +416,7 @@ namespace AKUZ.Server
 						case "AKUZ.KVD_NOTIFICATION":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "NotifyAddress" });
 							break;
-						case SICK_CALL_ACCEPT.rn:
+						case SICK_CALL_ACCEPT._Entity:
 							SICK_CALL_ACCEPT_Notify(process, obj);
 							break;
 						case SICK_CALL_CANCEL._Entity:
@@ -470,7 +470,7 @@ namespace AKUZ.Server
 						case "AKUZ.INFORMATION_EDUCATIONAL_INSTITUTION":
 							ProcessAddress(process, obj, _GarFiasUpdateHolder.State == ExecutionState.Running, new string[] { "OrgAddress" });
 							break;
-						case ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT.rn:
+						case ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT._Entity:
 							ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_education_accreditation":
@@ -623,7 +623,7 @@ namespace AKUZ.Server
 						case MEDICAL_DEATH_CERTIFICATE._Entity:
 							MEDICAL_DEATH_CERTIFICATE_Notify(process, obj);
 							break;
-						case CALC_LINK_MEDICAL_SERVICE.rn:
+						case CALC_LINK_MEDICAL_SERVICE._Entity:
 							CALC_LINK_MEDICAL_SERVICE_Notify(process, obj);
 							break;
 						case "AKUZ.FRMR_person_education_ext":
@@ -662,10 +662,10 @@ namespace AKUZ.Server
 						case IMPORTANT_OCCASIONS._Entity:
 							IMPORTANT_OCCASIONS_Notify(process, obj);
 							break;
-						case EXAMINATION_TYPE_LINK.rn:
+						case EXAMINATION_TYPE_LINK._Entity:
 							EXAMINATION_TYPE_LINK_Notify(process, obj);
 							break;
-						case CALC_LINK_WORK_FACTOR.rn:
+						case CALC_LINK_WORK_FACTOR._Entity:
 							CALC_LINK_WORK_FACTOR_Notify(process, obj);
 							break;
 						case INDIVIDUAL_EXAM_RESULT._Entity:
@@ -680,7 +680,7 @@ namespace AKUZ.Server
 						case "AKUZ.FRMR_person_nomination":
 							FRMR_Notify(process, obj);
 							break;
-						case SMS.rn:
+						case SMS._Entity:
 							SMS_Notify(process, obj);
 							break;
 						case CDA_SECTION_DOCINFO_ABSENCE_CONTACTS_INFECTIOUS._Entity:
@@ -698,7 +698,7 @@ namespace AKUZ.Server
 				{
 					// Any failure in a before-save handler is rethrown with the object's type
 					// description and name, so the client sees which record failed.
-					throw new ClientInformationException("Ошибка при сохранении обьекта на сервере " + obj.Description.Description + " (" + obj.Description.Name + ")! " + exc.Message, "Ошибка при сохранении!", MessageBoxIcon.Exclamation, exc);
+					throw new ClientInformationException("Ошибка при сохранении обьекта на сервере " + obj.Description.Description + " (" + obj.Description.Name + ")! " + exc.Message, "Ошибка при сохранении!", MessageBoxIcon.Warning, exc);
 				}
 			}
 			else if (stage == NotifyStage.AfterCommit)
@@ -946,7 +946,7 @@ namespace AKUZ.Server
 										// Errors are logged and then rethrown for the client, even
 										// though the commit has already happened.
 										TraceWrapper.WriteLine(exc.ToString(), "MEDICAL_EXAMINATION.Change_Type_Process", LogLevel.Error);
-										throw new ClientInformationException("Ошибка при сохранении осмотра (" + obj.Description.Description + " - " + obj.Description.Name + ")! " + exc.Message, "Ошибка при сохранении осмотра!", MessageBoxIcon.Exclamation, exc);
+										throw new ClientInformationException("Ошибка при сохранении осмотра (" + obj.Description.Description + " - " + obj.Description.Name + ")! " + exc.Message, "Ошибка при сохранении осмотра!", MessageBoxIcon.Warning, exc);
 									}
 									finally
 									{

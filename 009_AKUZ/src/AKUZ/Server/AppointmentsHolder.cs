@@ -1,5 +1,5 @@
 using AKUZ.Common;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Expression;
@@ -79,8 +79,8 @@ namespace AKUZ.Server
 				string lpuCode = (string)process.Object;
 
 				bool? regenerate = (bool?)process.GetParameterValue("Regenerate");
-				var appntmntToDel = (Common.MessageObjects.Appointment)process.GetParameterValue("AppointmentToDelete");
-				var appntmntToAdd = (Common.MessageObjects.Appointment)process.GetParameterValue("AppointmentToAdd");
+				var appntmntToDel = (PELVETEC.Common.MessageObjects.Appointment)process.GetParameterValue("AppointmentToDelete");
+				var appntmntToAdd = (PELVETEC.Common.MessageObjects.Appointment)process.GetParameterValue("AppointmentToAdd");
 
 				//Блокируем по ключу
 				string lockN = PIX_Locker.Wait(lpuCode);
@@ -111,8 +111,8 @@ namespace AKUZ.Server
 						{
 							if (appntmntToDel != null)
 							{
-								Common.MessageObjects.Appointment appointmentToDelete = null;
-								foreach (Common.MessageObjects.Appointment appnmnt in t)
+								PELVETEC.Common.MessageObjects.Appointment appointmentToDelete = null;
+								foreach (PELVETEC.Common.MessageObjects.Appointment appnmnt in t)
 								{
 									// Matching is by PrimaryKey, not reference, because the
 									// incoming appointment is a separate object from the cached
@@ -186,19 +186,19 @@ namespace AKUZ.Server
 		private void CreateTableOfAppointments(string lpuCode, bool regenerate)
 		{
 			//Место для хранения
-			cachedAppointments.TryAdd(lpuCode, new List<Common.MessageObjects.Appointment>());
+			cachedAppointments.TryAdd(lpuCode, new List<PELVETEC.Common.MessageObjects.Appointment>());
 
 
 			#region Получаем список ВОФ для данного ЛПУ
 			Query query = new Query("AKUZ.RESEARCH");
 			query.TempTableMode = true;
 			Criteria criteria = new Criteria();
-			criteria.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.OpLessEqual));
+			criteria.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.LessOrEqual));
 			Criteria  tmp = new Criteria(ConditionType.Or);
 			tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
 			// An end date is valid through the whole current day: services ending after midnight
 			// of tomorrow or with no end date are still offered.
-			tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.OpGreater));
+			tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Greater));
 			criteria.Add(tmp);
 			criteria.Add(new Criterion(new Path(MEDICAL_SERVICE.sipPerformerLpu, LPU_MAIN.siaCode), new ConstOperand(lpuCode)));
 			query.Condition = criteria;
@@ -221,7 +221,7 @@ namespace AKUZ.Server
 			{
 
 				//Создаём назначение
-				var appn = new Common.MessageObjects.Appointment();
+				var appn = new PELVETEC.Common.MessageObjects.Appointment();
 				appn.PrimaryKey = ms.PrimaryKey;
 				appn.Code = ms.Code.Value;
 				if (ms.MedicalServiceType != null)
@@ -276,7 +276,7 @@ namespace AKUZ.Server
 			var lhdl = query.Run();
 			foreach (ROUTE_TEMPLATES_SET set in lhdl)
 			{
-				var appn = new Common.MessageObjects.Appointment();
+				var appn = new PELVETEC.Common.MessageObjects.Appointment();
 				appn.PrimaryKey = set.PrimaryKey;
 				appn.Code = string.Empty;
 				appn.Name = set.Name.Value;
@@ -334,10 +334,10 @@ namespace AKUZ.Server
 					query = new Query("AKUZ.RESEARCH");
 					query.TempTableMode = true;
 					criteria = new Criteria();
-					criteria.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.OpLessEqual));
+					criteria.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.LessOrEqual));
 					tmp = new Criteria(ConditionType.Or);
 					tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
-					tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.OpGreater));
+					tmp.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Greater));
 					criteria.Add(tmp);
 					// Shared services are those with no performing clinic that are marked as
 					// common; both conditions must hold.
@@ -365,7 +365,7 @@ namespace AKUZ.Server
 					foreach (RESEARCH ms in medServicesG)
 					{
 						//Создаём назначение
-						var appn = new Common.MessageObjects.Appointment();
+						var appn = new PELVETEC.Common.MessageObjects.Appointment();
 						appn.PrimaryKey = ms.PrimaryKey;
 						appn.Code = ms.Code.Value;
 						if (ms.MedicalServiceType != null)
@@ -401,7 +401,7 @@ namespace AKUZ.Server
 					foreach (SPECIALITY spc in query.Run())
 					{
 						//Создаём назначение
-						var appn = new Common.MessageObjects.Appointment();
+						var appn = new PELVETEC.Common.MessageObjects.Appointment();
 						appn.PrimaryKey = spc.PrimaryKey;
 						appn.Code = spc.Code.Value;
 						appn.Name = spc.Name.Value;

@@ -107,7 +107,7 @@ namespace AKUZ.Server
             // OwnerQueryLevel 1 ties the registration to the card of the outer query.
             existsCriteria.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(AMBULANCE_CARD.sipPatient) { OwnerQueryLevel = 1 }));
             existsCriteria.Add(new Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(LPU_MAIN._Entity, LocalConfiguration.LpuMain.LpuID.Value)));
-            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichStatus.FieldName)));
+            existsCriteria.Add(new Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichStatus.Name)));
 
             QueryValue conditionQuery = new QueryValue();
             conditionQuery.Top = 1;
@@ -125,15 +125,15 @@ namespace AKUZ.Server
 
             Criteria and = new Criteria(ConditionType.Or);
             and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL._Entity, null)));
-            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.sichStatus.FieldName), true));
+            and.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.sichStatus.Name), true));
             paramSearchCriteria.Add(and);
             // Registrations need an attachment status above 0 and must pass the cancellation group
             // above.
-            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.sichAttachmentStatus.FieldName), CriterionOperator.Greater));
+            paramSearchCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, REGISTRATION._Entity, REGISTRATION.sichAttachmentStatus.Name), CriterionOperator.Greater));
 
             and = new Criteria(ConditionType.Or);
-            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(2, REGISTRATION._Entity, REGISTRATION.sichProfile.FieldName)));
-            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichProfile.FieldName)));
+            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(2, REGISTRATION._Entity, REGISTRATION.sichProfile.Name)));
+            and.Add(new Criterion(new Path(REGISTRATION.sichProfile), new ChoiceOperand(1, REGISTRATION._Entity, REGISTRATION.sichProfile.Name)));
             paramSearchCriteria.Add(and);
 
             conditionQuery.Condition = paramSearchCriteria;
@@ -785,7 +785,7 @@ namespace AKUZ.Server
                 cmd.CommandText = "sp_UnloadingPatientsCreateXML";
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
                 // A long timeout is used because the procedure builds the XML for a whole package.
-                cmd.CommandTimeout = Configuration.LongCommandTimeout;
+                cmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 cmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", guidPackage, VCDBType.Guid));
 
                 using (IDataReader dataReader = (IDataReader)SqlLogFile.ExecuteAndLog(cmd, SqlCommandType.Reader, ct))
@@ -879,7 +879,7 @@ namespace AKUZ.Server
 
                 cmd.CommandText = "sp_UnloadingPatientsProcessingAct";
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                cmd.CommandTimeout = Configuration.LongCommandTimeout;
+                cmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
 
                 // The message id is passed as text under the package parameter name.
                 cmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", messageId));

@@ -154,7 +154,7 @@ namespace AKUZ.Server
                     sqlCmd.Transaction = transaction;
                     sqlCmd.CommandText = procedureName;
                     sqlCmd.CommandType = CommandType.StoredProcedure;
-                    sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                    sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                     sqlCmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", guid));
                     sqlCmd.Parameters.Add(Parser.Current.CreateParameter("XML", xml));
 
@@ -247,7 +247,7 @@ namespace AKUZ.Server
                     sqlCmd.CommandText = "sp_DirectDispancerRDSXML";
                 }
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout =  Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout =  PriteTra.Server.Configuration.LongCommandTimeout;
 
                 // An explicit CurrentPackage parameter takes priority over the guid passed as the
                 // process object.
@@ -399,7 +399,7 @@ namespace AKUZ.Server
                 }
                 
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
 
                 // As in CurDirectRDSXML, a CurrentPackage parameter overrides the id of the
                 // process object.
@@ -607,7 +607,7 @@ namespace AKUZ.Server
                 sqlCmd.Transaction = transaction;
                 sqlCmd.CommandText = spName;
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("GuidPackage", guid));
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("XML", xml));
 
@@ -631,7 +631,7 @@ namespace AKUZ.Server
                 sqlCmd.Transaction = transaction;
                 sqlCmd.CommandText = "sp_DirectDispancerClinicEx";
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("Year", objPack.YearDisp.Value));
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("BranchCode", objPack.Branch.BranchCode.Value));
 
@@ -665,7 +665,7 @@ namespace AKUZ.Server
                 sqlCmd.Transaction = transaction;
                 sqlCmd.CommandText = "sp_DirectDispancerEVVEVIKUpdate";
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("AmbulanceCardID", objPack.AmbulanceCard.AmbulanceCardID.Value));
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("EVVEVIKDirectPatientID", objPack.EvvevikDispPatientID.Value));
                 LogFile.SqlLogFile.ExecuteAndLog(sqlCmd, PriteTra.Common.SqlCommandType.NonQuery, cancellationToken);
@@ -694,7 +694,7 @@ namespace AKUZ.Server
                 sqlCmd.Transaction = transaction;
                 sqlCmd.CommandText = "sp_DirectDispancerInfo";
                 sqlCmd.CommandType = CommandType.StoredProcedure;
-                sqlCmd.CommandTimeout = Configuration.LongCommandTimeout;
+                sqlCmd.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 sqlCmd.Parameters.Add(Parser.Current.CreateParameter("INFORDS", xml));
 
                 LogFile.SqlLogFile.ExecuteAndLog(sqlCmd, PriteTra.Common.SqlCommandType.NonQuery, cancellationToken);

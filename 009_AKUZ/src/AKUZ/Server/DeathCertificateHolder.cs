@@ -28,6 +28,7 @@ using PHARM.Entities;
 using PHARM.Entities.Expressions;
 using VCLib.Expressions;
 using FIAS.Entities;
+using File = System.IO.File;
 
 namespace AKUZ.Server
 {
@@ -200,7 +201,7 @@ namespace AKUZ.Server
 				if (!p.WaitForExit(Configuration.GetMkbDetermineExecutionTimeout()))
 				{
 					var message = new ClientMessageBoxInfo
-					{ Caption = "Опредение основной причины смерти", Text = "Не удалось выполнить определение основной причины смерти. Попробуйте позже.", Buttons = MessageBoxButtons.OK, Icon = MessageBoxIcon.Exclamation };
+					{ Caption = "Опредение основной причины смерти", Text = "Не удалось выполнить определение основной причины смерти. Попробуйте позже.", Buttons = MessageBoxButtons.OK, Icon = MessageBoxIcon.Warning };
 					processOutput[process] = new Process("GenerateMessageBoxOnClient", message);
 					p.Kill();
 					return;

@@ -144,7 +144,7 @@ namespace AKUZ.Server
 				alg = sigOpName,
 				x5c = new string[] { Convert.ToBase64String(cert.Export(X509ContentType.Cert)) },
 			};
-			var payload = new MessageObjects.payloadEnrichemnt()
+			var payload = new MessageObjects.payload()
 			{
 				sub = clientId,
 				aud = "https://ips.test.egisz.telritec.ru",

@@ -20,6 +20,7 @@ namespace AKUZ.Server
 	using VCLib.DBF;
 
 	using Path = PriteTra.Expression.Path;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	/// <summary>
 	/// Обмен данными по прикрепленному населению

@@ -137,7 +137,7 @@ namespace AKUZ.Server
                 cm.Connection = tr.Connection;
                 cm.CommandText = "sp_Export263decree66Xml";
                 cm.CommandType = CommandType.StoredProcedure;
-                cm.CommandTimeout = Configuration.LongCommandTimeout;
+                cm.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 cm.Parameters.Add(Parser.Current.CreateParameter("lpuMain", LocalConfiguration.LpuMain.LpuID.Value));
                 cm.Parameters.Add(Parser.Current.CreateParameter("date", toDate));
                 using (IDataReader rd = cm.ExecuteAndLog(SqlCommandType.Export263decreeCommand, cancellationToken))

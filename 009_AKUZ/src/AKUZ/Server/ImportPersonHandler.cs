@@ -11,6 +11,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.LowLevel;
 using VCLib.Common;
 using VCLib.Diagnostics;
+using Path = System.IO.Path;
 
 namespace AKUZ.Server
 {

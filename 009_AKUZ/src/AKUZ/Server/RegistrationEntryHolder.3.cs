@@ -45,9 +45,9 @@ namespace AKUZ.Server
                 if (request.preset.resourceIds != null)
                     switch (request.state)
                     {
-                        case MessageObjects.DoRegistry.Request.State.Lpu:
-                        case MessageObjects.DoRegistry.Request.State.Branch:
-                        case MessageObjects.DoRegistry.Request.State.Speciality:
+                        case MessageObjects.DoRegistry.Request.State.lpu:
+                        case MessageObjects.DoRegistry.Request.State.branch:
+                        case MessageObjects.DoRegistry.Request.State.speciality:
                             {
                                 criteria.Add(resourceServicePath.Compare(request.preset.resourceIds.ToArray(), CriterionOperator.IsEqualValues));
                                 break;
@@ -56,14 +56,14 @@ namespace AKUZ.Server
                 else if (request.preset.specCode != null)
                     switch (request.state)
                     {
-                        case MessageObjects.DoRegistry.Request.State.Lpu:
+                        case MessageObjects.DoRegistry.Request.State.lpu:
                             {
                                 criteria.Add(branchPath.SNot(BRANCH.siaBranchCode).Compare(request.preset.branchCode));
                                 // In the Lpu state the preset narrows by branch code and then
                                 // falls through to also narrow by speciality code.
-                                goto case MessageObjects.DoRegistry.Request.State.Branch;
+                                goto case MessageObjects.DoRegistry.Request.State.branch;
                             }
-                        case MessageObjects.DoRegistry.Request.State.Branch:
+                        case MessageObjects.DoRegistry.Request.State.branch:
                             {
                                 criteria.Add(specialityPath.SNot(SPECIALITY.siaCode).Compare(request.preset.specCode));
                                 break;
@@ -73,13 +73,13 @@ namespace AKUZ.Server
 
             switch (request.state)
             {
-                case MessageObjects.DoRegistry.Request.State.Lpu: {
+                case MessageObjects.DoRegistry.Request.State.lpu: {
                         // The LPU filter is added again here. With no lpu value, the condition
                         // compares against null.
                         criteria.Add(new Path(branchPath, BRANCH.sipLpuMain).Compare(request.lpu));
                         break;
                 }
-                case MessageObjects.DoRegistry.Request.State.Branch:
+                case MessageObjects.DoRegistry.Request.State.branch:
                     {
                         if (request.branch == null)
                         {
@@ -91,14 +91,14 @@ namespace AKUZ.Server
                         }
                         break;
                     }                                       
-                case MessageObjects.DoRegistry.Request.State.Speciality:
+                case MessageObjects.DoRegistry.Request.State.speciality:
                     {
                         criteria.Add(specialityPath.Compare(request.speciality));
                         // The Speciality state also applies the branch filter from the Branch
                         // case.
-                        goto case MessageObjects.DoRegistry.Request.State.Branch;
+                        goto case MessageObjects.DoRegistry.Request.State.branch;
                     }                               
-                case MessageObjects.DoRegistry.Request.State.Resource:
+                case MessageObjects.DoRegistry.Request.State.resource:
                     {
                         criteria.Add(resourceServicePath.Compare(request.resource));
                         break;
@@ -330,22 +330,22 @@ namespace AKUZ.Server
             // that list.
             switch (request.state)
             {
-                case MessageObjects.DoRegistry.Request.State.Lpu:
+                case MessageObjects.DoRegistry.Request.State.lpu:
                     {
                         result.branches = new List<MessageObjects.DoRegistry.BranchItem>();
                         break;
                     }
-                case MessageObjects.DoRegistry.Request.State.Branch:
+                case MessageObjects.DoRegistry.Request.State.branch:
                     {
                         result.specialities = new List<MessageObjects.DoRegistry.Item<Guid>>();
                         break;
                     }
-                case MessageObjects.DoRegistry.Request.State.Speciality:
+                case MessageObjects.DoRegistry.Request.State.speciality:
                     {
                         result.resources = new List<MessageObjects.DoRegistry.Item<int>>();
-                        goto case MessageObjects.DoRegistry.Request.State.Resource;
+                        goto case MessageObjects.DoRegistry.Request.State.resource;
                     }
-                case MessageObjects.DoRegistry.Request.State.Resource:
+                case MessageObjects.DoRegistry.Request.State.resource:
                     {
                         result.scheduleItems = new List<MessageObjects.DoRegistry.ScheduleItem>();
                         break;
@@ -520,18 +520,18 @@ namespace AKUZ.Server
                             // resources so the item is added only once.
                             switch (request.state)
                             {
-                                case MessageObjects.DoRegistry.Request.State.Lpu:
+                                case MessageObjects.DoRegistry.Request.State.lpu:
                                     {
                                         result.branches.Add(branch.item);
                                         goto NextBranch;
                                     }
-                                case MessageObjects.DoRegistry.Request.State.Branch:
+                                case MessageObjects.DoRegistry.Request.State.branch:
                                     {
                                         result.specialities.Add(speciality.item);
                                         goto NextSpeciality;
                                     }
-                                case MessageObjects.DoRegistry.Request.State.Speciality:
-                                case MessageObjects.DoRegistry.Request.State.Resource:
+                                case MessageObjects.DoRegistry.Request.State.speciality:
+                                case MessageObjects.DoRegistry.Request.State.resource:
                                     {
                                         foreach (var scheduleItem in resource.scheduleItems)
                                         {
@@ -545,7 +545,7 @@ namespace AKUZ.Server
 
                             // The Speciality state fills both lists. Resource items are added only
                             // here, after the slots.
-                            if (request.state == MessageObjects.DoRegistry.Request.State.Speciality)
+                            if (request.state == MessageObjects.DoRegistry.Request.State.speciality)
                             {
                                 result.resources.Add(resource.item);
                             }

@@ -535,7 +535,7 @@ namespace AKUZ.Server
 				// список параметров из выражения
 				List<string> ps = new List<string>(operandList.Count);
 				foreach (UserQueryOperand o in operandList)
-					ps.Add(o.Name);
+					ps.Add(o.Text);
 				// параметры реально существующие в системе
 				Query q = new Query("PHARM.PARAMETRS");
 				q.Condition = new Criterion(PARAMETRS.siaName, new ConstOperand(ps.ToArray()), CriterionOperator.In);
@@ -549,7 +549,7 @@ namespace AKUZ.Server
 				foreach (UserQueryOperand o in operandList)
 				{
 					MEDICAL_FACTORS_PARAMETRS_LINK_OBJECT_LINK nl = (MEDICAL_FACTORS_PARAMETRS_LINK_OBJECT_LINK)d.MedicalFactorsParametrsLinkObjectLinks.AddNewChild();
-					nl.Name.Value = o.Name;
+					nl.Name.Value = o.Text;
 					// A parameter that is missing, or found without units, leaves the units empty
 					// and aborts the save.
 					foreach (PARAMETRS p in qr)

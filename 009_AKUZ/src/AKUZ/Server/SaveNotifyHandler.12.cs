@@ -81,7 +81,7 @@ namespace AKUZ.Server
                         // clinics differ, the whole save is refused.
                         if (!Equals(ambulance_EVENT.AmbulanceCard.CardLpu, oldAmbEvent.AmbulanceCard.CardLpu))
                         {
-                            throw new ClientInformationException("Невозможно изменить амбулаторную карту, так как она была выдана в другом МО!", informationType: MessageBoxIcon.Error);
+                            throw new ClientInformationException("Невозможно изменить амбулаторную карту, так как она была выдана в другом МО!", icon: MessageBoxIcon.Error);
                         }
 
                         // Keeps the invariant that every record of the event points to the event's
@@ -281,13 +281,13 @@ namespace AKUZ.Server
                     // is missing, the save stops with a message naming the division.
                     if (emergency_EVENT.AdmissionDivision == null)
                     {
-                        throw new ClientInformationException(string.Format("Приемное отделение отсутствует"), informationType: MessageBoxIcon.Error);
+                        throw new ClientInformationException(string.Format("Приемное отделение отсутствует"), icon: MessageBoxIcon.Error);
                     }
                     else
                     {
                         if (emergency_EVENT.AdmissionDivision.IDNumberCard.IsNull)
                         {
-                            throw new ClientInformationException(string.Format("У отделения {0} не заполнено поле ID для нумерации карт", emergency_EVENT.AdmissionDivision.Name.Value), informationType: MessageBoxIcon.Error);
+                            throw new ClientInformationException(string.Format("У отделения {0} не заполнено поле ID для нумерации карт", emergency_EVENT.AdmissionDivision.Name.Value), icon: MessageBoxIcon.Error);
 
                         }
                     }

@@ -26,8 +26,8 @@ namespace AKUZ.Server
 				MOVEMENTS_DIVISION_CARD mdc = (MOVEMENTS_DIVISION_CARD)process.Object;
 				// All paths used below are loaded in one Fetch, including those through both
 				// movement subtypes, so the branches that follow do not load them one by one.
-				mdc.FetchAttributes = new PathsCollection(MOVEMENTS_DIVISION_CARD.sipDivision.sipBranch.sipLpuMain);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.sipDivisionFrom);
+				mdc.FetchAttributes = new PathsCollection(new Path(MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivisionFrom));
 				mdc.FetchAttributes.Add(MEDICAL_EPISODE.siaDateIn);
 				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sipDivisionFrom);
 				mdc.FetchAttributes.Add(MEDICAL_EPISODE.siaDateOut);
@@ -42,16 +42,16 @@ namespace AKUZ.Server
 				mdc.FetchAttributes.Add(MEDICAL_EPISODE.siaDiagnosis);
 				mdc.FetchAttributes.Add(MEDICAL_EPISODE.sipOutcomeRecord);
 				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sipDivisionTo);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sipMovement.sipEmergencyEvent.siaCloseDate);
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaCloseDate));
 				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut);
 				mdc.FetchAttributes.Add(MEDICAL_EPISODE.sipOutcomeRecord);
 				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.siaNeedAutoCreateResult);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sipDivision.siaIsRequestonDivision);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.siaDateIn);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.siaDateOut);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.sichMovementTypeIn);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.sichMovementTypeOut);
-				mdc.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.sipStructureBed);
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.siaIsRequestonDivision));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sichMovementTypeIn));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sichMovementTypeOut));
+				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipStructureBed));
 
 				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs("AKUZ.MEDICALCARD_REGISTRATION"), MEDICALCARD_REGISTRATION.sipHospitalizationType));
 				mdc.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs("AKUZ.MEDICALCARD_REGISTRATION"), MEDICALCARD_REGISTRATION.sipEmergencyEvent, EVENT_BASE.sipDirection));
@@ -172,7 +172,7 @@ namespace AKUZ.Server
                         MOVEMENTS_DIVISION_CARD mdc2 = (MOVEMENTS_DIVISION_CARD)mdc.Clone();
                         mdc2.FetchAttributes = new PathsCollection();
                         mdc2.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
-                        mdc2.FetchAttributes.Add(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards.siaDateIn);
+                        mdc2.FetchAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn));
                         mdc2.Fetch();
                         foreach (var mdrc in mdc2.MovementsDivisionReanimationCards)
                         {

@@ -1551,7 +1551,7 @@ namespace AKUZ.Server
 							new Path(ENTRY_BASE.sipResource) { OwnerQueryLevel = 1 }
 						));
 
-						criterion_exists_3.SubCriteria = criteria_4;
+						criterion_exists_3.Condition = criteria_4;
 
 						criteria_3.Add(criterion_exists_3);
 

@@ -360,13 +360,13 @@ namespace AKUZ.Server
 			if (prescr_outcome.NAZR.WasEdited)
 			{
 				var nazr = prescr_outcome.GetNAZ();
-				if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.NAZ_DP)
+				if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.SP)
 					prescr_outcome.NAZ_SP = null;
-				if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.NAZ_MP)
+				if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.V)
 					prescr_outcome.V029ResearchMethod = null;
-                if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.NAZ_ELVOVEX)
+                if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.PMP)
                     prescr_outcome.NAZ_PMP = null;
-                if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.NAZ_SP)
+                if (nazr != PRESCRIPTION_OF_OUTCOME.NAZ.SB)
                     prescr_outcome.NAZ_PK = null;
             }
 		}

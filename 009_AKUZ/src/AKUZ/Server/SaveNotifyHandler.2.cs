@@ -36,7 +36,7 @@ namespace AKUZ.Server
 
             if (bo.Post != null)
             {
-                Query q = new Query(DISPANSERISATION_INIT.Metadata.CodeClass);
+                Query q = new Query(DISPANSERISATION_INIT._Entity);
                 Criteria c = new Criteria();
                 c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipPatientBase), new BaseObjectOperand(bo.AmbulanceCard.Patient)));
                 c.Add(new Criterion(DISPANSERISATION_INIT.silDispanserisationEnd, new ConstOperand(null)));
@@ -207,7 +207,7 @@ namespace AKUZ.Server
             Criteria c = new Criteria();
             c.Add(new Criterion((new Path(AMBULANCE_CARD.sipPatient)), new BaseObjectOperand(patient)));
             c.Add(new Criterion((new Path(AMBULANCE_CARD.sipCardLpu)), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-            Query q = new Query(AMBULANCE_CARD.Metadata.CodeClass, c);
+            Query q = new Query(AMBULANCE_CARD._Entity, c);
             q.Top = 1;
             q.ReturnAttributes = new PathsCollection();
             q.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFatherName));
@@ -286,7 +286,7 @@ namespace AKUZ.Server
             if (!bo.IsNew)
             {
                 oldObject = bo.Clone();
-                oldObject.FetchAttributes = new PathsCollection(new Path(new StepAll()));
+                oldObject.FetchAttributes = new PathsCollection(new Path(Step.All));
                 oldObject.Fetch();
             }
 

@@ -302,9 +302,9 @@ namespace AKUZ.Server
             // НОМЕР АМБУЛАТОРНОЙ КАРТЫ
             mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
             // ИДЕНТИФИКАТОР РЕГИОНА
-            mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siccRegistrations, REGISTRATION.sipState, STATE.siaStateNumber));
+            mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sipState, STATE.siaStateNumber));
             // СТАТУС РЕГИСТРАЦИИ ПАЦИЕНТА
-            mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siccRegistrations, REGISTRATION.sichStatus));
+            mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sicRegistrations, REGISTRATION.sichStatus));
             // ТИП ВСКАРМЛИВАНИЯ
             mr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sichFeedingType));
             // ДАТА РОЖДЕНИЯ ПАЦИЕНТА

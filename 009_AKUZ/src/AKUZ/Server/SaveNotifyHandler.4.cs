@@ -67,7 +67,7 @@ namespace AKUZ.Server
 				foreach (DEST_EXECUTE_DRUG_BARCODE destinationExecuteDrugBarcode in destStatus.DestExecuteDrugBarcodes)
 				{
 					destinationExecuteDrugBarcode.ExecuteDateTime.Value = LocalConfiguration.GetDateTime();
-					if (destinationExecuteDrugBarcode.DestExecuteElementStatus.Status.Value == (decimal)ExecuteStatus.eExecuted)
+					if (destinationExecuteDrugBarcode.DestExecuteElementStatus.Status.Value == (decimal)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
 					{
 						// An index loop is used instead of foreach because entries are removed
 						// from the collection while it is walked.
@@ -330,7 +330,7 @@ namespace AKUZ.Server
 					cra5.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaOriginalRouteId), new PriteTra.Expression.ConstOperand(incomingRouteToDiagnostics.OriginalRouteId.Value)));
 					// The reversed criterion leaves this record out of its own search, so it does
 					// not link to itself.
-					cra5.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingRouteToDiagnosticsID), new PriteTra.Expression.ConstOperand(incomingRouteToDiagnostics.IncomingRouteToDiagnosticsID.Value), reversed: true));
+					cra5.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingRouteToDiagnosticsID), new PriteTra.Expression.ConstOperand(incomingRouteToDiagnostics.IncomingRouteToDiagnosticsID.Value), not: true));
 					// Only records that already point to a route are taken.
 					cra5.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipRouteToDiagnostics), new PriteTra.Expression.BaseObjectOperand("AKUZ.ROUTE_TO_DIAGNOSTICS")));
 					qin.Condition = cra5;
@@ -394,7 +394,7 @@ namespace AKUZ.Server
 			{
 				// Creation time and author are set once, only when the sample is new.
 				routeToDiagnosticsSample.DateTimeCreate.Value = DateTime.Now;
-				routeToDiagnosticsSample.Users = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+				routeToDiagnosticsSample.Users = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
 			}
 			if (routeToDiagnosticsSample.PatientAppointmentExecutions.WasEdited)
 			{
@@ -437,7 +437,7 @@ namespace AKUZ.Server
 			{
 				ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT routeToDiagnosticsSampleReject = (ROUTE_TO_DIAGNOSTICS_SAMPLES_REJECT)obj;
 				routeToDiagnosticsSampleReject.RecordTime.Value = DateTime.Now;
-				routeToDiagnosticsSampleReject.Users = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+				routeToDiagnosticsSampleReject.Users = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
 			}
 		}
 
@@ -498,7 +498,7 @@ namespace AKUZ.Server
 					// A fresh instance is loaded by id, so that only the status change goes into
 					// the queued update.
 					HOSPITALIZATION_REFERRAL hosp = HOSPITALIZATION_REFERRAL.GetInstance(cancel.HospitalizationReferral.MedicalRecordID.Value);
-					hosp.Status.Value = (decimal)ReferralStatus.eCanceled;
+					hosp.Status.Value = HOSPITALIZATION_REFERRAL._Status._Отменена;
 					process.Add(PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(hosp));
 					EVVEVIK_HOSPITALIZATION_REFERRAL evvevikRef = cancel.HospitalizationReferral.GetReferral();
 					if (evvevikRef != null)
@@ -513,7 +513,7 @@ namespace AKUZ.Server
 					if (hosp != null)
 					{
 						HOSPITALIZATION_REFERRAL newObj = HOSPITALIZATION_REFERRAL.GetInstance(hosp.MedicalRecordID.Value);
-						newObj.Status.Value = (decimal)ReferralStatus.eCanceled;
+						newObj.Status.Value = HOSPITALIZATION_REFERRAL._Status._Отменена;
 						process.Add(PriteTra.Processes.LowLevel.KernelUpdateProcess.Create(newObj));
 						cancel.HospitalizationReferral = hosp;
 						hosp.CancelHospitalizationReferral = cancel;

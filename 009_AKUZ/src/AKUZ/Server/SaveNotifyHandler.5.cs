@@ -54,7 +54,7 @@ namespace AKUZ.Server
 
                 QueryValue qva = new QueryValue
                 {
-                    EntityName = CARD_NOTE_FILE.Name,
+                    EntityName = CARD_NOTE_FILE._Entity,
                     Value = FILE.siaFileID,
                     Condition = new Criterion(CARD_NOTE_FILE.sipCardNote, new BaseObjectOperand(cardNoteFile.CardNote)),
                     Top = 1
@@ -178,7 +178,7 @@ namespace AKUZ.Server
                             //достаем карту на ДП - она ссылается на карту СМП
                             if (deathCertificate.AmbulanceCard != null)
                             {
-                                Query query = new Query { EntityName = AMBULANCE_CARD.Name };
+                                Query query = new Query { EntityName = AMBULANCE_CARD._Entity };
                                 Criteria criteria = new Criteria();
                                 criteria.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient),
                                                            new BaseObjectOperand(deathCertificate.AmbulanceCard.Patient)));
@@ -404,7 +404,7 @@ namespace AKUZ.Server
                         // the id criterion sets how this period's own id is matched.
                         var criteriaAmountBedExists = new CriterionExists();
 
-                        criteriaAmountBedExists.EntityName = AMOUNT_BED.Name;
+                        criteriaAmountBedExists.EntityName = AMOUNT_BED._Entity;
                         var criteriaAmountBedExistsCondition = new Criteria();
                         criteriaAmountBedExistsCondition.Add(new Criterion(new Path(AMOUNT_BED.siaAmountBedID),
                                                                            new ConstOperand(
@@ -441,7 +441,7 @@ namespace AKUZ.Server
                         criteria.Add(criteriaAmountBedExists);
 
                         // Top = 1 is enough because one matching card is enough to abort the save.
-                        var query = new Query(MOVEMENTS_CARD.Name, criteria) {TempTableMode = true, Top = 1};
+                        var query = new Query(MOVEMENTS_CARD._Entity, criteria) {TempTableMode = true, Top = 1};
                         if (query.Run().Count > 0)
                         {
                             process.Abort("Нарушение легитимности интервалов действия профиля");                                

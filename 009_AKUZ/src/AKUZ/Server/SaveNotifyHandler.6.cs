@@ -20,7 +20,7 @@ namespace AKUZ.Server
             {
                 ENTRY_BASE entryBase = (ENTRY_BASE)obj;
                 entryBase.CreationDateTime.Value = LocalConfiguration.GetDateTime();
-                entryBase.CreatorUser = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                entryBase.CreatorUser = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
                 if (entryBase is ENTRY_AMBULANCE)
                 {
                     ENTRY_AMBULANCE entryAmbulance = (ENTRY_AMBULANCE)entryBase;
@@ -235,7 +235,7 @@ namespace AKUZ.Server
             {
                 MOVEMENTS_CARD movementsCard = (MOVEMENTS_CARD)obj;
                 movementsCard.CreateDate.Value = LocalConfiguration.GetDateTime();
-                movementsCard.Users = (USERS)PriteTra.Server.Holders.ParametersHolder.GetCurrentUserSt();
+                movementsCard.Users = (USERS)PriteTra.Common.Holders.ParametersHolder.GetCurrentUserSt();
             }
         }
 

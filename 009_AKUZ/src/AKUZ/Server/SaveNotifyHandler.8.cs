@@ -93,7 +93,7 @@ namespace AKUZ.Server
 									// 1, which mails the clinic address and the initiator.
 									if (rd.Initiator != null && rdh.State.Value == 0)
 									{
-										var q1 = new Query(USER_CONFIG.TableName);
+										var q1 = new Query(USER_CONFIG._Entity);
 										var c1 = new Criteria();
 										var c2 = new Criteria(ConditionType.Or);
 										// Matches configs whose type is either unset or 0.
@@ -207,7 +207,7 @@ namespace AKUZ.Server
 										processMail1.SetParameterValue("address", result);
 										processMail1.Run();
 
-										var q1 = new Query(USER_CONFIG.TableName);
+										var q1 = new Query(USER_CONFIG._Entity);
 										var c1 = new Criteria();
 										var c2 = new Criteria(ConditionType.Or);
 										c2.Add(new Criterion(new Path(USER_CONFIG.sichUserConfigType), new ConstOperand()));
@@ -284,7 +284,7 @@ namespace AKUZ.Server
 					// and 2.
 					if (rd.PerfomingState.WasEdited)
 					{
-						PriteTra.Expression.Query q = new PriteTra.Expression.Query(ROUTE_TO_DOCTOR_INSPECTION.TableName);
+						PriteTra.Expression.Query q = new PriteTra.Expression.Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
 						Criteria implicitCrit = new Criteria();
 						implicitCrit.Add(new Criterion(ROUTE_TO_DOCTOR_INSPECTION.siaRemoteDirectionID, new ConstOperand(rd.DirectionID.Value)));
 						q.Condition = implicitCrit;

@@ -409,7 +409,7 @@ namespace AKUZ.Server
             if (!obj.IsNew)
             {
                 // Отключение сохранения плоских атрибутов для старых записей адреса пациента
-                PriteTra.Common.IFieldCollection _fields = obj.Fields;
+                PriteTra.Common.FieldCollection _fields = obj.Fields;
 
                 _fields[PATIENT_ADDRESS.siaHouse].WasEdited = false;
                 _fields[PATIENT_ADDRESS.siaBlock].WasEdited = false;
@@ -435,7 +435,7 @@ namespace AKUZ.Server
             if (!obj.IsNew)
             {
                 // Отключение сохранения плоских атрибутов для старых записей адреса организации
-                PriteTra.Common.IFieldCollection _fields = obj.Fields;
+                PriteTra.Common.FieldCollection _fields = obj.Fields;
 
                 _fields[ORG_ADDRESS.siaHouse].WasEdited = false;
                 _fields[ORG_ADDRESS.siaBlock].WasEdited = false;

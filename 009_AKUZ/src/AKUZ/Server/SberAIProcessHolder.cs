@@ -16,7 +16,7 @@ namespace AKUZ.Server
     /// Process holder that forwards symptoms to an external diagnosis service and posts back the
     /// chosen diagnosis. Both processes read the base URL from the LPU setting "SberAiUrl".
     /// </summary>
-    internal class SberAIProcessHolder : HolderBase
+    internal partial class SberAIProcessHolder : HolderBase
     {
         public static readonly ComponentKey Key = new ComponentKey(nameof(AKUZ), nameof(SberAIProcessHolder));
 

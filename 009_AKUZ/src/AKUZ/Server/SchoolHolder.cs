@@ -8,6 +8,7 @@ using AKUZ.Entities;
 using AKUZ.Common.Enums;
 using AKUZ.Common.Objects.Enums;
 using System.IO;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

@@ -51,6 +51,15 @@ namespace PriteTra.Common.Collections
 			get { return removed; }
 		}
 
+		/// <summary>
+		/// The value of a child list: the list itself, typed so that callers enumerate it (foreach over x.Children.Value).
+		/// </summary>
+		public new ChildList Value
+		{
+			get { return (ChildList)GetValue(); }
+			set { SetValue(value); }
+		}
+
 		protected override object GetValue()
 		{
 			// a calculated list (IsCalculating) is filled by the owner's CalculateAttribute when it is read

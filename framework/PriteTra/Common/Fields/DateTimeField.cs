@@ -15,6 +15,16 @@ namespace PriteTra.Common.Fields
 		}
 
 		/// <summary>
+		/// The field's value, as (DateTime)field reads it; a field without a value cannot be read so.
+		/// </summary>
+		public static explicit operator DateTime(DateTimeField field)
+		{
+			if (field == null || field.IsNull)
+				throw new InvalidCastException("The date field " + (field == null ? "" : field.Name) + " has no value.");
+			return field.Value;
+		}
+
+		/// <summary>
 		/// The date part of the value (midnight); DateTime.MinValue while the field is null.
 		/// </summary>
 		public DateTime Date

@@ -95,6 +95,19 @@ namespace PriteTra.Common.Holders
 		}
 
 		/// <summary>
+		/// The user of the running process as an object of its own, made from the user's entity and key
+		/// (GetInstance), so that a saved object can link it without sharing the session's user object; null when
+		/// nobody is logged in.
+		/// </summary>
+		public BaseObject GetCurrentUserCopy()
+		{
+			var user = GetCurrentUserSt();
+			if (user == null || user.PrimaryKey == null)
+				return user;
+			return BaseObject.GetInstance(user.DataName, user.PrimaryKey);
+		}
+
+		/// <summary>
 		/// The values by parameter name set for the template or report about to be made (SetTempParameters).
 		/// </summary>
 		public IDictionary<string, object> TempParameters

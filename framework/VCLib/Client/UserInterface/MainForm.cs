@@ -53,6 +53,13 @@ namespace VCLib.Client.UserInterface
 			KeyPreview = true;
 
 			tabs = new TabControl { Dock = DockStyle.Fill, Name = "tabs" };
+			tabs.SelectedIndexChanged += (sender, e) =>
+			{
+				var page = tabs.SelectedTab;
+				var activated = page != null ? page.Tag as BaseForm : null;
+				if (activated != null)
+					activated.OnActivated(tabs, EventArgs.Empty);
+			};
 			toolBarPanel = new ToolStripPanel { Dock = DockStyle.Top };
 			mainMenu = new MenuStrip { Dock = DockStyle.Top, Name = "mainMenu" };
 			statusStrip = new StatusStrip { Name = "statusStrip" };
@@ -129,6 +136,7 @@ namespace VCLib.Client.UserInterface
 			}
 			StartModules();
 			BuildMenus(Host.Commands);
+			ShowModuleContents();
 			OnStart();
 		}
 
@@ -186,6 +194,52 @@ namespace VCLib.Client.UserInterface
 			foreach (var assembly in GetSchemaAssemblies())
 				Host.AddSchemaStarters(assembly);
 			Host.Start();
+		}
+
+		/// <summary>
+		/// Docks the panes of the loaded modules (ClientModuleBase.ContentsDict) at the left side, a tab each.
+		/// </summary>
+		private void ShowModuleContents()
+		{
+			var panes = new List<KeyValuePair<string, Control>>();
+			var processor = Host.Processor;
+			if (processor != null)
+			{
+				foreach (var module in processor.Components.OfType<ClientModuleBase>())
+				{
+					Dictionary<string, Control> contents;
+					try
+					{
+						contents = module.ContentsDict;
+					}
+					catch (Exception ex)
+					{
+						PriteTra.Common.TraceWrapper.WriteLine("ContentsDict of " + module.GetType().Name + ": " + ex, "MainForm");
+						continue;
+					}
+					if (contents != null)
+						panes.AddRange(contents.Where(p => p.Value != null));
+				}
+			}
+			if (panes.Count == 0)
+				return;
+			var side = new TabControl { Dock = DockStyle.Left, Width = 280, Name = "contents" };
+			foreach (var pane in panes)
+			{
+				var page = new TabPage(pane.Key);
+				pane.Value.Dock = DockStyle.Fill;
+				page.Controls.Add(pane.Value);
+				side.TabPages.Add(page);
+			}
+			var splitter = new Splitter { Dock = DockStyle.Left };
+			SuspendLayout();
+			Controls.Add(splitter);
+			Controls.Add(side);
+			// Docked from the back: the menus and bars first, then the panes, the splitter, and the forms filling the rest.
+			Controls.SetChildIndex(side, 0);
+			Controls.SetChildIndex(splitter, 0);
+			Controls.SetChildIndex(tabs, 0);
+			ResumeLayout(true);
 		}
 
 		/// <summary>

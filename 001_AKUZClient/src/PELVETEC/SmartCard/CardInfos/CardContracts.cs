@@ -1,8 +1,8 @@
 using System.Xml.Serialization;
 using System;
-using PELVETEC.SmartCard.BER;
+using AKUZ.SmartCard.BER;
 
-namespace PELVETEC.SmartCard.CardInfos
+namespace AKUZ.SmartCard.CardInfos
 {
     /// <summary>
     /// страна выдавшая карту

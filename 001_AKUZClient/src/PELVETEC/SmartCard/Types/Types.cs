@@ -6,11 +6,11 @@ using System.Security.Cryptography;
 
 using System.Security.Principal;
 
-namespace PELVETEC.SmartCard.Types
+namespace AKUZ.SmartCard.Types
 {
     public struct CERT_CONTEXT
     {
-        public PELVETEC.SmartCard.Types.CryptEncodingType dwCertEncodingType;
+        public AKUZ.SmartCard.Types.CryptEncodingType dwCertEncodingType;
         public IntPtr pbCertEncoded;
         public uint /* DWORD */ cbCertEncoded;
         public IntPtr /* PCERT_INFO */ pCertInfo;
@@ -99,14 +99,14 @@ namespace PELVETEC.SmartCard.Types
         public System.IntPtr /* PCERT_INFO */ pCertInfo;
         public System.IntPtr hCryptProvOrhNCryptKey;
         public int dwKeySpec;
-        public PELVETEC.SmartCard.Types.CRYPT_ALGORITHM_IDENTIFIER HashAlgorithm;
+        public AKUZ.SmartCard.Types.CRYPT_ALGORITHM_IDENTIFIER HashAlgorithm;
         public IntPtr pvHashAuxInfo;
         public int cAuthAttr;
         public System.IntPtr /* PCRYPT_ATTRIBUTES */ rgAuthAttr;
         public int cUnauthAttr;
         public System.IntPtr /* PCRYPT_ATTRIBUTES */ rgUnauthAttr;
-        public PELVETEC.SmartCard.Types.CERT_ID SignerId;
-        public PELVETEC.SmartCard.Types.CRYPT_ALGORITHM_IDENTIFIER HashEncryptionAlgorithm;
+        public AKUZ.SmartCard.Types.CERT_ID SignerId;
+        public AKUZ.SmartCard.Types.CRYPT_ALGORITHM_IDENTIFIER HashEncryptionAlgorithm;
         public IntPtr pvHashEncryptionAuxInfo;
 
         public CMSG_SIGNER_ENCODE_INFO(int size)

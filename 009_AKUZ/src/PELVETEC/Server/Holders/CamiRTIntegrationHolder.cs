@@ -13,7 +13,7 @@ using System.Net.Http;
 using VCLib.Common;
 using HumanName = Hl7.Fhir.Model.HumanName;
 
-namespace PELVETEC.Server.Holders
+namespace AKUZ.Server.Holders
 {
     internal partial class CamiRTIntegrationHolder : HolderBase
     {

@@ -10,7 +10,7 @@ using VCLib.Crypto.Providers;
 using VCLib.Crypto.Providers.LocalCryptoProvider;
 using VCLib.DataSource;
 
-namespace PELVETEC.Server.Holders
+namespace AKUZ.Server.Holders
 {
     internal partial class HospitalServicesProcessHolder : HolderBase
     {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Text;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
@@ -39,6 +41,32 @@ namespace VCLib.Crypto.GostCryptography.Reflection
 			if (key == null)
 				throw new CryptographicException("The public key of the certificate is of an unknown kind: " + certificate.Subject);
 			return key;
+		}
+
+		/// <summary>
+		/// Builds the certificate's chain under the given policy (the chain's default policy when null) and says
+		/// whether it is valid. When it is not, errorText gets the chain statuses' texts, one a line; the statuses
+		/// are added to chainStatuses when it is given. useMachineContext builds the chain from the machine's
+		/// stores instead of the user's.
+		/// </summary>
+		public static bool VerifyCertificate(this X509Certificate2 certificate, ref string errorText, List<X509ChainStatus> chainStatuses = null, X509ChainPolicy chainPolicy = null, bool useMachineContext = false)
+		{
+			if (certificate == null)
+				throw new ArgumentNullException("certificate");
+			X509Chain chain = new X509Chain(useMachineContext);
+			if (chainPolicy != null)
+				chain.ChainPolicy = chainPolicy;
+			bool valid = chain.Build(certificate);
+			if (chainStatuses != null)
+				chainStatuses.AddRange(chain.ChainStatus);
+			if (!valid)
+			{
+				StringBuilder text = new StringBuilder();
+				foreach (X509ChainStatus status in chain.ChainStatus)
+					text.AppendLine(status.StatusInformation);
+				errorText = text.Length > 0 ? text.ToString() : "The certificate chain could not be built: " + certificate.Subject;
+			}
+			return valid;
 		}
 
 		private static void CheckNotGost(X509Certificate2 certificate)

@@ -4,6 +4,7 @@ using PriteTra.Common.Holders;
 using PriteTra.Expression;
 using PriteTra.UI.FilterEditor.Blocks;
 
+using ParametersHolder = PriteTra.Common.Holders.ParametersHolder;
 namespace PriteTra.UI.FilterEditor.Blocks
 {
     /// <summary>

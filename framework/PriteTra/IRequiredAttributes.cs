@@ -1,6 +1,6 @@
 using PriteTra.Expression;
 
-namespace PriteTra.UI.Common
+namespace PriteTra
 {
 	/// <summary>The paths that a control needs fetched on the object of its form.</summary>
 	public interface IRequiredAttributes

@@ -1,0 +1,25 @@
+// Added (issue 7): CdaConsultationInDispensaryProtocolForm, which CDADocumentClientModule.2 creates and no file
+// declares, written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL that CDADocumentClientModule.2
+	/// opens: it shows the stored attributes of its object (Data) in captioned boxes, as AutoDataForm does
+	/// (DescriptionControls).
+	/// </summary>
+	public class CdaConsultationInDispensaryProtocolForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+// Added (issue 7): ChildRegistrationForm, which DoctorHospitalClientModule, FastHospitalOperatorClientModule,
+// HospitalARMSClientModule, HospitalOperatorClientModule create and no file declares, written in its plainest
+// working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.CHILD_REGISTRATION that DoctorHospitalClientModule,
+	/// FastHospitalOperatorClientModule, HospitalARMSClientModule, HospitalOperatorClientModule open: it shows the
+	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class ChildRegistrationForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// Added (issue 7): ChoicedMOInfoForm, which PatientAttachmentClientModule creates and no file declares, written in
+// its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.MEDICAL_ORG that PatientAttachmentClientModule opens: it shows the
+	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class ChoicedMOInfoForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+// Added (issue 7): ClinicalRecommendationForm, which DoctorClientModule.5, SupervisorClientModule create and no
+// file declares, written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.CLINICAL_RECOMMENDATION that DoctorClientModule.5,
+	/// SupervisorClientModule open: it shows the stored attributes of its object (Data) in captioned boxes, as
+	/// AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class ClinicalRecommendationForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

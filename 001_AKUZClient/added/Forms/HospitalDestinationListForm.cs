@@ -1,0 +1,30 @@
+// Added (issue 7): HospitalDestinationListForm, which HospitalARMSClientModule creates and no file declares,
+// written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.HOSPITAL_DESTINATION_LIST that HospitalARMSClientModule opens: it shows
+	/// the stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class HospitalDestinationListForm : AKUZDataForm
+	{
+		/// <summary>The examination the caller opens the form for.</summary>
+		public AKUZ.Entities.MEDICAL_EXAMINATION Examination { get; set; }
+
+		/// <summary>The post (the doctor's position) the caller opens the form for.</summary>
+		public AKUZ.Entities.POST Post { get; set; }
+
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// Added (issue 7): MedicalCertificateCardLpuForm, which PELVETEC.Client.MedCert creates and no file declares,
+// written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.MEDICAL_CERTIFICATE that PELVETEC.Client.MedCert opens: it shows the
+	/// stored attributes of its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class MedicalCertificateCardLpuForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

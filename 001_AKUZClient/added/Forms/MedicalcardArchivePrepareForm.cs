@@ -1,0 +1,26 @@
+// Added (issue 7): MedicalcardArchivePrepareForm, which HospitalArchiveOperatorClientModule,
+// HospitalArchivePrepareClientModule create and no file declares, written in its plainest working form from its
+// callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.MEDICALCARD_ARCHIVE_PREPARE that HospitalArchiveOperatorClientModule,
+	/// HospitalArchivePrepareClientModule open: it shows the stored attributes of its object (Data) in captioned
+	/// boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class MedicalcardArchivePrepareForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

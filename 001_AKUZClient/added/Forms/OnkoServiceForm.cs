@@ -1,0 +1,27 @@
+// Added (issue 7): OnkoServiceForm, which DiagnosticsClientModule, DoctorClientModule,
+// FastHospitalOperatorClientModule, HospitalDivisionClientModule, HospitalOperatorClientModule,
+// OperatorClientModule create and no file declares, written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.ONKO_SERVICE that DiagnosticsClientModule, DoctorClientModule,
+	/// FastHospitalOperatorClientModule, HospitalDivisionClientModule, HospitalOperatorClientModule,
+	/// OperatorClientModule open: it shows the stored attributes of its object (Data) in captioned boxes, as
+	/// AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class OnkoServiceForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

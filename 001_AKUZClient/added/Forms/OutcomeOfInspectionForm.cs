@@ -1,0 +1,30 @@
+// Added (issue 7): OutcomeOfInspectionForm, which OperatorClientModule creates and no file declares, written in
+// its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object it is given that OperatorClientModule opens: it shows the stored attributes of
+	/// its object (Data) in captioned boxes, as AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class OutcomeOfInspectionForm : AKUZDataForm
+	{
+		/// <summary>Set by the caller when it opens the form.</summary>
+		public string firstExaminationDate { get; set; }
+
+		/// <summary>Set by the caller when it opens the form.</summary>
+		public string lastExaminationDate { get; set; }
+
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

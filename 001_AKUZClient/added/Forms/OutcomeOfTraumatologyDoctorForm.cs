@@ -1,0 +1,25 @@
+// Added (issue 7): OutcomeOfTraumatologyDoctorForm, which DoctorClientModule, OperatorClientModule,
+// PolyclinicARMsClientModule create and no file declares, written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.OUTCOME_OF_TRAUMATOLOGY that DoctorClientModule, OperatorClientModule,
+	/// PolyclinicARMsClientModule open: it shows the stored attributes of its object (Data) in captioned boxes, as
+	/// AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class OutcomeOfTraumatologyDoctorForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

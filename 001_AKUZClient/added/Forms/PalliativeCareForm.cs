@@ -1,0 +1,25 @@
+// Added (issue 7): PalliativeCareForm, which PalliativeClientModule, PalliativeRegistryForm create and no file
+// declares, written in its plainest working form from its callers.
+using System;
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of the object of AKUZ.PALLIATIVE_AMBULANCE_CARE that PalliativeClientModule,
+	/// PalliativeRegistryForm open: it shows the stored attributes of its object (Data) in captioned boxes, as
+	/// AutoDataForm does (DescriptionControls).
+	/// </summary>
+	public class PalliativeCareForm : AKUZDataForm
+	{
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.Serialization;
+
+using PriteTra;
+using PriteTra.Common;
+using PriteTra.Common.Fields;
+using PriteTra.Common.Collections;
+using PriteTra.Description;
+using PriteTra.Expression;
+
+namespace AKUZ.Entities
+{
+	[Serializable]
+	public class PATIENTROUTE_DEPARTINFO_VENTILATOR : AKUZDataObject
+	{
+		#region Attributes names
+		public const string aPatientrouteDepartinfoVentilatorID = "PatientrouteDepartinfoVentilatorID";
+		public const string cPatientrouteDepartinfoLungventilators = "PatientrouteDepartinfoLungventilators";
+		#endregion
+
+		#region Object description
+		public const string ObjectDescription = "PATIENTROUTE_DEPARTINFO_VENTILATOR";
+		public const string _Entity = "AKUZ.PATIENTROUTE_DEPARTINFO_VENTILATOR";
+		#endregion
+
+		#region Constructors
+		public PATIENTROUTE_DEPARTINFO_VENTILATOR() : base(_Entity)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_VENTILATOR(string DataName) : base(DataName)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_VENTILATOR(IObjectDescription od, Apartment apartment, object pkValue) : base(od, apartment, pkValue)
+		{
+		}
+
+		protected PATIENTROUTE_DEPARTINFO_VENTILATOR(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue)
+		{
+			return new PATIENTROUTE_DEPARTINFO_VENTILATOR(od, apartment, pkValue);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new PATIENTROUTE_DEPARTINFO_VENTILATOR(DataName);
+		}
+		#endregion
+
+		#region Fields
+		public GuidField PatientrouteDepartinfoVentilatorID
+		{
+			get { return (GuidField)Fields[aPatientrouteDepartinfoVentilatorID]; }
+		}
+
+		public ChildList PatientrouteDepartinfoLungventilators
+		{
+			get { return (ChildList)Fields[cPatientrouteDepartinfoLungventilators]; }
+		}
+		#endregion
+
+		#region Static object instances retrieving methods
+		public static PATIENTROUTE_DEPARTINFO_VENTILATOR GetInstance(bool isNew = true, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENTROUTE_DEPARTINFO_VENTILATOR)BaseObject.GetInstance(_Entity, isNew) : (PATIENTROUTE_DEPARTINFO_VENTILATOR)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static PATIENTROUTE_DEPARTINFO_VENTILATOR GetInstance(object primaryKey, Apartment apartment = null)
+		{
+			return apartment == null ? (PATIENTROUTE_DEPARTINFO_VENTILATOR)BaseObject.GetInstance(_Entity, primaryKey) : (PATIENTROUTE_DEPARTINFO_VENTILATOR)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+
+		#region Static step indentify declarations
+		public static readonly StepString siaPatientrouteDepartinfoVentilatorID = new StepString(aPatientrouteDepartinfoVentilatorID);
+		public static readonly StepString sicPatientrouteDepartinfoLungventilators = new StepString(cPatientrouteDepartinfoLungventilators);
+		#endregion
+	}
+}

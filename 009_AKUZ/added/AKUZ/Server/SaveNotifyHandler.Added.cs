@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using AKUZ.Entities;
+using PriteTra.Common;
+using PriteTra.Common.Collections;
+using PriteTra.Expression;
+using PriteTra.Processes;
+using VCLib.Common;
+
+namespace AKUZ.Server
+{
+	/// <summary>
+	/// Added: the three methods that SaveNotifyHandler's halves and its dispatcher (AKUZServer.Handlers.cs) call and
+	/// no shipped half holds: ProcessAddress (26 calls), ImproveName (15 calls here, 3 from ImportPersonHandler as
+	/// SaveNotifyHandler.ImproveName) and FillAndDellPatientAppointmentExecutions (7 calls). Their behaviour is read
+	/// from the callers' arguments and comments and from sibling code (ImportWorkersHandler.ImproveName, the GAR
+	/// update holder, PATIENT_APPOINTMENT_EXECUTION).
+	/// </summary>
+	internal partial class SaveNotifyHandler
+	{
+		/// <summary>
+		/// The characters that separate the parts of a compound name ("Иванова-Петрова", "Анна Мария").
+		/// </summary>
+		private static readonly char[] NameSeparators = { ' ', '-' };
+
+		/// <summary>
+		/// The attributes of an address that hold its GAR (FIAS) identifiers.
+		/// </summary>
+		private static readonly string[] GarIdentifierAttributes = { "AOGUID", "HouseGUID" };
+
+		/// <summary>
+		/// Tidies a name part typed by a user: trims spaces and hyphens at both ends, folds runs of spaces into one,
+		/// and writes each part of a compound name with a capital first letter and the rest in lower case
+		/// ("  иВАНОВА-петрова " gives "Иванова-Петрова"). A patronymic (isFatherName) keeps the words after its
+		/// first space in lower case, as the particles of Turkic patronymics are written ("Мамед оглы",
+		/// "Алиевна кызы"). Null stays null; a part that is empty after trimming gives null, so an empty name is
+		/// stored as no name.
+		/// </summary>
+		public static string ImproveName(string name, bool isFatherName = false)
+		{
+			if (name == null)
+				return null;
+			name = name.Trim(NameSeparators);
+			if (name.Length == 0)
+				return null;
+
+			var result = new StringBuilder(name.Length);
+			bool wordStart = true;
+			bool afterFirstSpace = false;
+			foreach (char c in name)
+			{
+				if (c == ' ')
+				{
+					// A run of spaces is written once.
+					if (result.Length > 0 && result[result.Length - 1] == ' ')
+						continue;
+					result.Append(' ');
+					wordStart = true;
+					afterFirstSpace = true;
+					continue;
+				}
+				if (c == '-')
+				{
+					result.Append(c);
+					wordStart = true;
+					continue;
+				}
+				if (wordStart && !(isFatherName && afterFirstSpace))
+					result.Append(char.ToUpperInvariant(c));
+				else
+					result.Append(char.ToLowerInvariant(c));
+				wordStart = false;
+			}
+			return result.ToString();
+		}
+
+		/// <summary>
+		/// Handles the address objects that the saved object links under the given attribute names (an attribute
+		/// that the object's entity does not have, or that links no address, is skipped):
+		/// - an address whose parts were changed in this save while its GAR identifiers (AOGUID, HouseGUID) were
+		///   not no longer matches those identifiers. When the GAR update holder is running
+		///   (garUpdateRunning), the identifiers are cleared, so that the holder's thread, which looks for addresses
+		///   without identifiers, finds the address again; otherwise nothing would find them again and the
+		///   identifiers are kept (the client offers its own GAR search for an address without them);
+		/// - a stored address changed in this save is saved in the same transaction (the save of the object itself
+		///   writes only new linked objects).
+		/// </summary>
+		private void ProcessAddress(Process process, BaseObject obj, bool garUpdateRunning, params string[] addressAttributes)
+		{
+			if (obj == null || addressAttributes == null)
+				return;
+			foreach (var attributeName in addressAttributes)
+			{
+				if (string.IsNullOrEmpty(attributeName) || !obj.Fields.Contains(attributeName))
+					continue;
+				var address = obj.Fields[attributeName].Value as BaseObject;
+				if (address == null || !(address.IsNew || address.IsModified()))
+					continue;
+
+				if (garUpdateRunning && AddressPartsEdited(address))
+				{
+					foreach (var name in GarIdentifierAttributes)
+					{
+						if (address.Fields.Contains(name))
+							address.Fields[name].IsNull = true;
+					}
+				}
+
+				if (!address.IsNew && address.IsModified())
+					process.Add(SaveProcess.Create(address));
+			}
+		}
+
+		/// <summary>
+		/// True when an address has GAR identifier attributes, none of them was set in this save, and another of its
+		/// own attributes (a part of the address) was changed.
+		/// </summary>
+		private static bool AddressPartsEdited(BaseObject address)
+		{
+			bool hasIdentifiers = false;
+			foreach (var name in GarIdentifierAttributes)
+			{
+				if (!address.Fields.Contains(name))
+					continue;
+				hasIdentifiers = true;
+				if (address.Fields[name].WasEdited)
+					return false;
+			}
+			if (!hasIdentifiers)
+				return false;
+			var primaryKey = address.PrimaryKeyField;
+			foreach (IObjectField field in address.Fields)
+			{
+				if (field == primaryKey || Array.IndexOf(GarIdentifierAttributes, field.Name) >= 0)
+					continue;
+				if (field.WasEdited && !(field is ChildList))
+					return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The executions of an appointment (PATIENT_APPOINTMENT_EXECUTION, a drug delivery to the patient) were
+		/// changed under a saved object (a service, an operation, a vaccination, a sample, a write-off ...).
+		/// The object's stored data is read along fetchPaths (the patient path, the executions' patient, amount and
+		/// the automatic write-off flag of their batch's storage). Then ("fill and delete"):
+		/// - an execution without an amount or with a zero amount is removed from the list, so it is deleted with
+		///   the save (a zero amount never reaches a write-off invoice, see PATIENT_APPOINTMENT_EXECUTION);
+		/// - the others get the patient that patientPath leads to from the object, when they have none.
+		/// </summary>
+		private void FillAndDellPatientAppointmentExecutions(Process process, BaseObject obj, Path patientPath, PathsCollection fetchPaths, ChildList executions)
+		{
+			if (obj == null || executions == null)
+				return;
+			if (!obj.IsNew && fetchPaths != null && fetchPaths.Count > 0)
+			{
+				obj.FetchAttributes = fetchPaths;
+				obj.Fetch(false);
+			}
+
+			PATIENT patient = null;
+			if (patientPath != null)
+				patient = obj.GetAttribute(patientPath) as PATIENT;
+
+			var removed = new List<BaseObject>();
+			foreach (BaseObject item in executions.GetRealList())
+			{
+				var execution = item as PATIENT_APPOINTMENT_EXECUTION;
+				if (execution == null)
+					continue;
+				if (execution.Amount.IsNull || execution.Amount.Value == 0)
+				{
+					removed.Add(execution);
+					continue;
+				}
+				if (execution.Patient == null && patient != null)
+					execution.Patient = patient;
+			}
+			foreach (var execution in removed)
+				executions.Remove(execution);
+		}
+	}
+}

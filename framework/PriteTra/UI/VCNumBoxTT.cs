@@ -1,0 +1,53 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PriteTra.UI
+{
+	/// <summary>
+	/// A number box (DbcNumBox) with a tool tip: ToolTipText on ToolTipBackColor, as the other TT boxes.
+	/// </summary>
+	public class VCNumBoxTT : DbcNumBox
+	{
+		/// <summary>The tool tip of the box.</summary>
+		public readonly ToolTip toolTip1 = new ToolTip { OwnerDraw = true };
+
+		private string toolTipText;
+
+		public VCNumBoxTT()
+		{
+			ToolTipBackColor = SystemColors.Info;
+			toolTip1.Draw += (sender, e) =>
+			{
+				using (var back = new SolidBrush(ToolTipBackColor))
+					e.Graphics.FillRectangle(back, e.Bounds);
+				e.DrawBorder();
+				e.DrawText();
+			};
+		}
+
+		[DefaultValue(null)]
+		public string ToolTipText
+		{
+			get { return toolTipText; }
+			set
+			{
+				toolTipText = value;
+				toolTip1.SetToolTip(this, value ?? string.Empty);
+			}
+		}
+
+		public Color ToolTipBackColor { get; set; }
+
+		/// <summary>The box is being edited in a grid cell.</summary>
+		[DefaultValue(false)]
+		public bool Editing { get; set; }
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				toolTip1.Dispose();
+			base.Dispose(disposing);
+		}
+	}
+}

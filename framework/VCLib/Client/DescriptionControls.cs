@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PriteTra.Common;
+using PriteTra.Expression;
+using PriteTra.UI;
+
+namespace VCLib.Client
+{
+	/// <summary>
+	/// The controls of a data form built from the description of its object: a captioned text box for each stored
+	/// value or choice attribute (the key, calculated attributes and the names given as hidden left out), each bound
+	/// to its attribute and connected to the form. AutoDataForm and the client's plain forms (the forms that no
+	/// designer file lays out) build their controls with it.
+	/// </summary>
+	public static class DescriptionControls
+	{
+		/// <summary>
+		/// Adds the attribute rows of the form's object (DataObjectAtPath) to the form; nothing when it has none.
+		/// </summary>
+		public static void Build(VCLibDataForm form, ICollection<string> hidden = null)
+		{
+			var obj = form.DataObjectAtPath;
+			if (obj == null)
+				return;
+			var attributes = obj.Description.Attributes
+				.Where(a => a.IsMappedToDB && (a.IsValue || a.IsChoice) && !a.IsPrimaryKey && !a.IsCalculating
+					&& (hidden == null || !hidden.Contains(a.Name)))
+				.ToList();
+			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
+			table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
+			table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+			table.RowCount = attributes.Count + 1;
+			foreach (var attribute in attributes)
+			{
+				table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+				var caption = string.IsNullOrEmpty(attribute.Description) ? attribute.Name : attribute.Description;
+				var label = new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left };
+				var box = new DbcTextBox { Name = attribute.Name, Dock = DockStyle.Fill };
+				box.SetDataPath(new StepString(attribute.Name));
+				table.Controls.Add(label);
+				table.Controls.Add(box);
+				form.Connect(box);
+			}
+			// The rest of the height stays below the last row.
+			table.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+			form.Controls.Add(table);
+		}
+
+		/// <summary>
+		/// The caption of a form of the object: the entity's description, "(новый)" for an object not saved yet.
+		/// </summary>
+		public static string Caption(BaseObject obj)
+		{
+			return obj == null ? "Объект" : obj.Description.Description + (obj.IsNew ? " (новый)" : string.Empty);
+		}
+	}
+}
