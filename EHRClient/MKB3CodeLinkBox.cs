@@ -10,8 +10,7 @@ namespace EHR.Client
 	/// <summary>
 	/// A link box for a diagnosis code of an EHR reference book (MKB-10 style books such as EHR_RUS_MKB308): it shows
 	/// "code name", searches the typed text in the code and the name (unless SetSearchPath says otherwise), and
-	/// writes typed text that starts like a code (a letter, then a digit) in capitals with the dot after its third
-	/// character ("a01b" becomes "A01.B"); other text (a name) is left as typed.
+	/// writes typed text as MKBCodeText says (a code in capitals with its dot; a name as typed).
 	/// </summary>
 	public class MKB3CodeLinkBox : VCLibLinkBox
 	{
@@ -82,11 +81,9 @@ namespace EHR.Client
 		private void TextBoxKeyUp(object sender, KeyEventArgs e)
 		{
 			var text = EnteredText;
-			if (text.Length < 2 || !char.IsLetter(text[0]) || !char.IsDigit(text[1]) || textBox.ReadOnly)
+			if (textBox.ReadOnly)
 				return;
-			var code = text.ToUpperInvariant();
-			if (code.Length == 4 && code[3] != '.' && !code.Contains(" "))
-				code = code.Insert(3, ".");
+			var code = MKBCodeText.Format(text);
 			if (code == text)
 				return;
 			EnteredText = code;

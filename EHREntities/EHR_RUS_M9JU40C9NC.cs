@@ -17,6 +17,8 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusM9ju40c9ncID = "EhrRusM9ju40c9ncID";
 		public const string aCodeEHR = "CodeEHR";
+		// Added (issue 7): the name the tumour form copies into its topography text.
+		public const string aNameEHR = "NameEHR";
 		#endregion
 
 		#region Object description
@@ -62,6 +64,11 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aCodeEHR]; }
 		}
+
+		public StringField NameEHR
+		{
+			get { return (StringField)Fields[aNameEHR]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +86,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusM9ju40c9ncID = new StepString(aEhrRusM9ju40c9ncID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
 	}
 }

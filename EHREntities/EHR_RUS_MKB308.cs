@@ -18,6 +18,8 @@ namespace EHR.Entities
 		public const string aEhrRusMkb308ID = "EhrRusMkb308ID";
 		public const string aIdEHR = "IdEHR";
 		public const string aNameEHR = "NameEHR";
+		// Added (issue 7): the MKB-10 code of the row, as the code boxes and forms spell it (siaMKB_CODE, MKB_CODE).
+		public const string aMKB_CODE = "MKB_CODE";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
@@ -70,6 +72,11 @@ namespace EHR.Entities
 			get { return (StringField)Fields[aNameEHR]; }
 		}
 
+		public StringField MKB_CODE
+		{
+			get { return (StringField)Fields[aMKB_CODE]; }
+		}
+
 		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
@@ -87,12 +94,29 @@ namespace EHR.Entities
 		{
 			return apartment == null ? (EHR_RUS_MKB308)BaseObject.GetInstance(_Entity, primaryKey) : (EHR_RUS_MKB308)apartment.GetInstance(_Entity, primaryKey);
 		}
+
+		/// <summary>
+		/// Added (issue 7): the row with the MKB-10 code (the first one found when several versions of the book hold it);
+		/// null for an empty code or none found.
+		/// </summary>
+		public static EHR_RUS_MKB308 GetObjectByMKBCode(string code)
+		{
+			if (string.IsNullOrEmpty(code))
+				return null;
+			var query = new Query(_Entity, new Criterion(siaMKB_CODE, new ConstOperand(code)));
+			query.ReturnAttributes.Add(siaMKB_CODE);
+			query.ReturnAttributes.Add(siaNameEHR);
+			query.Top = 1;
+			var result = query.Run();
+			return result.Count > 0 ? (EHR_RUS_MKB308)result[0] : null;
+		}
 		#endregion
 
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusMkb308ID = new StepString(aEhrRusMkb308ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaMKB_CODE = new StepString(aMKB_CODE);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}

@@ -17,6 +17,11 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusQ492dbn7ilID = "EhrRusQ492dbn7ilID";
 		public const string aNameEHR = "NameEHR";
+		// Added (issue 7): the diagnosis code the COVID code box writes (spelled as in EHR_RUS_MKB308), and the flags and nosology id the registry stage form filters on.
+		public const string aMKB_CODE = "MKB_CODE";
+		public const string amain = "main";
+		public const string acomplication = "complication";
+		public const string anosology = "nosology";
 		#endregion
 
 		#region Object description
@@ -62,6 +67,26 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		public StringField MKB_CODE
+		{
+			get { return (StringField)Fields[aMKB_CODE]; }
+		}
+
+		public BoolField main
+		{
+			get { return (BoolField)Fields[amain]; }
+		}
+
+		public BoolField complication
+		{
+			get { return (BoolField)Fields[acomplication]; }
+		}
+
+		public IntField nosology
+		{
+			get { return (IntField)Fields[anosology]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +104,10 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusQ492dbn7ilID = new StepString(aEhrRusQ492dbn7ilID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaMKB_CODE = new StepString(aMKB_CODE);
+		public static readonly StepString siamain = new StepString(amain);
+		public static readonly StepString siacomplication = new StepString(acomplication);
+		public static readonly StepString sianosology = new StepString(anosology);
 		#endregion
 	}
 }

@@ -19,3 +19,6 @@ global using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 // The framework's data form (VCLib.Client.VCLibDataForm: DoRefresh, DoSave, GetRequiredAttributes), which 001's
 // files name BaseDataForm.
 global using BaseDataForm = VCLib.Client.VCLibDataForm;
+// The framework's payment-type interface of the cards (PriteTra.Processes.UI.IPayment), which the partials of
+// DoctorInspectCardFormNew and AmbulanceDoctorInspectionEditForm name without importing PriteTra.Processes.UI.
+global using IPayment = PriteTra.Processes.UI.IPayment;

@@ -159,6 +159,7 @@ namespace AKUZ.Common.CDAValidators { }
 namespace AKUZ.Common.CardNoteFactories { }
 namespace AKUZ.Common.Classes { }
 namespace AKUZ.Common.Client { }
+namespace AKUZ.Common.WordTemplates { }
 namespace AKUZ.Common.Collections { }
 namespace AKUZ.Common.CommercialRecipeWorkflow { }
 namespace AKUZ.Common.CommonProcess { }
@@ -315,6 +316,7 @@ namespace AKUZ.MasterTableClasses { }
 namespace AKUZ.MessageFormats { }
 namespace AKUZ.MessageObjects.DarsModels { }
 namespace AKUZ.MessageObjects.DoRegistry { }
+namespace AKUZ.MessageObjects.CDA_RU02 { }
 namespace AKUZ.MessageObjects.IEMK { }
 namespace AKUZ.MessageObjects.IEMK.CDA_RU01 { }
 namespace AKUZ.OMSExchange { }

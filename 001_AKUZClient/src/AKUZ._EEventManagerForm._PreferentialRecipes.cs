@@ -16,7 +16,6 @@ using OBSC = OBSC.Entities;
 using PHARM = PHARM.Entities;
 using STOR = STOR.Entities;
 using VMP = VMP.Entities;
-using AKUZ = AKUZ.Entities;
 
 namespace AKUZ.Client {
     using AKUZ = AKUZ.Entities;

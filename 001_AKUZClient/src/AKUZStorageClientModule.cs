@@ -77,7 +77,7 @@ namespace AKUZ.Client
                     par.HiddenFilterLexem = hCr;
                     Criteria pCr = new Criteria();
                     pCr.Add(new Criterion(
-                        new DatePart(DatePartEnum.Год, STOR.Entities.STORAGE_INVOICE.siaDate),
+                        new DatePart(DatePartEnum.Year, STOR.Entities.STORAGE_INVOICE.siaDate),
                         new ConstOperand(STOR.Entities.LocalConfiguration.GetDateTime().Year)));
                     par.PreferedFilterLexem = pCr;
                     par.MultiSelect = true;

@@ -116,7 +116,7 @@ namespace AKUZ.Client
 
 
       //за последние сутки
-      DateAdd dateFromPost = new DateAdd(DatePartEnum.DD, new ConstOperand(-1), new ConstOperand(LocalConfiguration.GetDateTime().Date));
+      DateAdd dateFromPost = new DateAdd(DatePartEnum.Day, new ConstOperand(-1), new ConstOperand(LocalConfiguration.GetDateTime().Date));
       subSubCriteriaCard.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ParamHolderParam(new StepString("CURRENT_LPU_MAIN"))));
       
         p.HiddenFilterLexem = subSubCriteriaCard;
@@ -565,7 +565,7 @@ namespace AKUZ.Client
       this.BackColor = System.Drawing.Color.White;
       this.Controls.Add(this.ServicesListView);
       this.Controls.Add(this.menuStrip1);
-      this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Enabled;
+      this.EnableUserExtension = BaseDataForm.UserExtensionProperty.All;
       this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "AddMedicalServicesForm";
       this.Size = new System.Drawing.Size(889, 464);

@@ -5,7 +5,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using AKUZ.Entities;
 using AKUZ.Common;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using VCLib.WinForms.Controls;
 using AKUZ.Common.Query;
 using AKUZ.Client.Reports.Statements;

@@ -11,7 +11,7 @@ using AKUZ.Common;
 using AKUZ.Entities;
 using VCLib.Entities;
 using AKUZ.Common.Extensions;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using System.Linq;
 using PriteTra.Common.Collections;
 using VCLib.WinForms.Controls;
@@ -485,8 +485,8 @@ namespace AKUZ.Client
 			return false;
 		}
 
-		List<AKUZ.Common.MessageObjects.Appointment> cachedAppointments = new List<AKUZ.Common.MessageObjects.Appointment>();
-		List<AKUZ.Common.MessageObjects.Appointment> viewElements = new List<AKUZ.Common.MessageObjects.Appointment>();
+		List<PELVETEC.Common.MessageObjects.Appointment> cachedAppointments = new List<PELVETEC.Common.MessageObjects.Appointment>();
+		List<PELVETEC.Common.MessageObjects.Appointment> viewElements = new List<PELVETEC.Common.MessageObjects.Appointment>();
 
 		void FillTreeNode(TreeNodeCollection nodes, IList<BaseObject> collection, BaseObject baseobj)
 		{

@@ -30,7 +30,7 @@ using VCLib.Reporting.Engine;
 using VCLib.Reporting.ReportGenerator;
 using VCLib.Reporting.Common;
 
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 
 public partial class AppointmentSelectorForm : BaseForm
 {

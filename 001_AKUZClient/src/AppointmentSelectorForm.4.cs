@@ -20,7 +20,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Common.Extensions;
 
 using AKUZ.Common;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using AKUZ.Common.WebAPI;
 using AKUZ.Entities;
 using AKUZ.Client.WebAPIProxies;

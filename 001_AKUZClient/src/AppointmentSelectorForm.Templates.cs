@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using AKUZ.Common;
-using AKUZ.Common.MessageObjects;
+using PELVETEC.Common.MessageObjects;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Configuration;

@@ -235,7 +235,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.RouteRecordsVcLibListView);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;

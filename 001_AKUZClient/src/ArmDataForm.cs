@@ -1057,7 +1057,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.VerticalContainer);
             this.Controls.Add(this.tableLayoutPanel1);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.All;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.All;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "ArmDataForm";
             this.Size = new System.Drawing.Size(1248, 668);

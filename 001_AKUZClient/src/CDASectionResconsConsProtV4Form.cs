@@ -21,7 +21,7 @@ namespace AKUZ.Client
         private Label IdentifiedPathologiesCodeLabel;
         private Label IdentifiedPathologiesDescLabel;
         private Label EhrRusUfv619e3suLabel;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
         private Label EhrRusC42010Label;
         private VCLibLinkBox EhrRusC42010VCLibLinkBox;
         private Label ObjectivelyLabel;
@@ -128,7 +128,7 @@ namespace AKUZ.Client
             this.EhrRusUfv619e3suLabel = new Label();
             this.IdentifiedPathologiesDescDbcTextBox = new DbcTextBox();
             this.EhrRusUfv619e3suVCLibLinkBox = new VCLibLinkBox();
-            this.mkbCodeLinkBox1 = new MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
             this.EhrRusC42010Label = new Label();
             this.EhrRusC42010VCLibLinkBox = new VCLibLinkBox();
             this.ObjectivelyLabel = new Label();

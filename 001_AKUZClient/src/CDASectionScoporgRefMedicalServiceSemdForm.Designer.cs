@@ -141,7 +141,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DivisionVCLibLinkBox);
             this.Controls.Add(this.CdaScoporgRefMedicalServiceSemdsLabel);
             this.Controls.Add(this.CdaScoporgRefMedicalServiceSemdsDbcListView2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.NoHandle;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.NoPreFetch;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoSave;
             this.Name = "CdaSectionScoporgRefMedicalServiceSemdForm";

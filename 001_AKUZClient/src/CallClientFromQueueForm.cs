@@ -141,7 +141,7 @@ namespace AKUZ.Client
                 ResetFormControls();
                 return;
             }
-            var tickets = (Tickets)output["Tickets"];
+            var tickets = (AKUZ.MessageObjects.Tickets)output["Tickets"];
             // With no tickets and no error, nothing happens.
             if(tickets != null)
             {

@@ -51,7 +51,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label YearStartDiseaseLabel;
 		private System.Windows.Forms.Label YearEndDiseaseLabel;
         private System.Windows.Forms.Label MkbDescLabel;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 		#endregion	
 
 		#region Designer generated code

@@ -19,7 +19,7 @@ namespace AKUZ.Client
 		private DbcTextBox MKBDescDbcTextBox;
 		private Label MKBCodeLabel;
 		private Label MKBDescLabel;
-		private MKBCodeLinkBox mkbCodeLinkBox1;
+		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
 		/// <summary>
 		/// The cast throws InvalidCastException if the data path holds any other entity type.
@@ -75,7 +75,7 @@ namespace AKUZ.Client
 			MKBCodeLabel = new Label();
 			MKBDescLabel = new Label();
 			MKBDescDbcTextBox = new DbcTextBox();
-			mkbCodeLinkBox1 = new MKBCodeLinkBox();
+			mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
 			((System.ComponentModel.ISupportInitialize)errorProvider).BeginInit();
 			((System.ComponentModel.ISupportInitialize)presetProvider).BeginInit();
 			SuspendLayout();

@@ -38,7 +38,7 @@ namespace AKUZ.Client
         private DbcTextBox MkbDescDbcTextBox;
 
         /// <summary>Шифр МКБ-10.</summary>
-        private MKBCodeLinkBox mkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
 
         /// <summary>Подпись к полю «Шифр МКБ-10».</summary>
         private Label MkbLabel;

@@ -103,7 +103,7 @@ namespace AKUZ.Client
         private System.Windows.Forms.Label MKBCodeLabel;
         private PostLinkBox postLinkBox1;
         private VCLibDateBox ConsTimeVcLibDateBox;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
         /// <summary>
         /// Освобождает используемые ресурсы.
@@ -129,7 +129,7 @@ namespace AKUZ.Client
             this.MKBDescDbcTextBox = new DbcTextBox();
             this.postLinkBox1 = new PostLinkBox();
             this.ConsTimeVcLibDateBox = new VCLibDateBox();
-            this.mkbCodeLinkBox1 = new MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 

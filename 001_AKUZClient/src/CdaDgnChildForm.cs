@@ -87,7 +87,7 @@ namespace AKUZ.Client
         private DbcTextBox MKBDescDbcTextBox;
         private Label NosologicalUnitDescLabel;
         private Label MKBCodeLabel;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
         /// <summary>
         /// Освобождение ресурсов
@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.MKBCodeLabel = new Label();
             this.NosologicalUnitDescDbcTextBox = new DbcTextBox();
             this.MKBDescDbcTextBox = new DbcTextBox();
-            this.mkbCodeLinkBox1 = new MKBCodeLinkBox();
+            this.mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
             ((ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 

@@ -22,7 +22,7 @@ namespace AKUZ.Client
 		private DbcTextBox MKBDescDbcTextBox;
 		private System.Windows.Forms.Label ClinicalDiagnosisLabel;
 		private System.Windows.Forms.Label MKBCodeLabel;
-		private MKBCodeLinkBox mkbCodeLinkBox2;
+		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox2;
 
 		private CDA_DGN_KAS_RENMEZO CdaOperationDgnNorviNex
 		{

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSvedenObUTicketLabel);
             this.Controls.Add(this.CdaSvedenObUTicketDbcListView2);
-            this.EnableUserExtension = default(PriteTra.UI.BaseDataForm.UserExtensionProperty);
+            this.EnableUserExtension = default(BaseDataForm.UserExtensionProperty);
             this.FetchMode = default(PriteTra.UI.FetchMode);
             this.FormSaveBehaviour = default(PriteTra.UI.SaveBehaviour);
             this.MaximumSize = new System.Drawing.Size(640, 640);

@@ -29,7 +29,7 @@ namespace AKUZ.Client
         private DbcTextBox MkbDescDbcTextBox;
         private VCLibLinkBox EhrRusMk291qg5lnVcLibLinkBox;
         private System.Windows.Forms.Label label2;
-        private MKBCodeLinkBox mkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox;
         private System.Windows.Forms.Label MkbLabel;
         private DbcTextBox DiagnosisMesDescriptionDbcTextBox;
         private System.Windows.Forms.Label label1;

@@ -24,7 +24,7 @@ namespace AKUZ.Client
         private Label EhrRusMkb308Label;
         private Label MedicalDescriptionLabel;
         private DbcTextBox DiagnosisMkbTextBox;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
         /// <summary>
         /// Свойство для типизированного доступа к DataObjectAtPath

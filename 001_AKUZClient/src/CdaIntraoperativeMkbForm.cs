@@ -31,7 +31,7 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcTextBox MKBDescDbcTextBox;
 		private System.Windows.Forms.Label MKBCodeLabel;
 		private System.Windows.Forms.Label MKBDescLabel;
-		private MKBCodeLinkBox mkbCodeLinkBox1;
+		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
 		public CdaIntraoperativeMkbForm()
 		{

@@ -212,7 +212,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVjqd8ittojVCLibLinkBox);
             this.Controls.Add(this.DocumentLinkLabel);
             this.Controls.Add(this.DocumentLinkDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Disabled;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
             this.MinimumSize = new System.Drawing.Size(377, 381);

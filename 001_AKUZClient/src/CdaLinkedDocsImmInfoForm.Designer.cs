@@ -189,7 +189,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusSem6v1p9kjVCLibLinkBox);
             this.Controls.Add(this.DocLinkLabel);
             this.Controls.Add(this.DocLinkDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(329, 371);

@@ -18,7 +18,7 @@ namespace AKUZ.Client
         private System.ComponentModel.IContainer components;
         private Label DiagnosisDescriptionLabel;
         private DbcTextBox MkbDescDbcTextBox;
-        private MKBCodeLinkBox MkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
         private Label MkbLabel;
 
         private CDA_MEDEXAMINFO_MKB_LINK CdaMedexaminfoMkbLink => (CDA_MEDEXAMINFO_MKB_LINK)this.DataObjectAtPath;

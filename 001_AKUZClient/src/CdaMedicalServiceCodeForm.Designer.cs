@@ -116,7 +116,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add(this.DateServiceLabel);
             this.Controls.Add(this.DateServiceVCLibDateBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.PreAndPostInitControls;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.PreInitControls | BaseDataForm.UserExtensionProperty.PostInitControls;
             this.FetchMode = PriteTra.UI.FetchMode.Finder;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
             this.MinimumSize = new System.Drawing.Size(285, 135);

@@ -112,7 +112,7 @@ AKUZ.Entities.CDA_MEDICAL_SERVICE_CODING_IMM CdaMedicalServiceCodingImm
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add(this.DateServiceLabel);
             this.Controls.Add(this.DateServiceVCLibDateBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Manual;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaMedicalServiceCodingImmForm";

@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			birthDate = CdaMseReferralSectionVitalparam.GetAttribute(new Path(CDA_MSE_REFERRAL_SECTION_VITALPARAM.sipCdaMseReferral, CDA_MSE_REFERRAL.siaBirthTime)) as DateTime?;
 			// Birth weight stays editable only when the birth time is known and the year
 			// difference is below 3. If the birth time is unknown, the field is read-only.
-			if (birthDate.HasValue && U.GetDateTimeDiff(DatePartEnum.yy, birthDate.Value, date) < 3)
+			if (birthDate.HasValue && U.GetDateTimeDiff(DatePartEnum.Year, birthDate.Value, date) < 3)
 			{
 				BirthWeightValueDbcNumBox.ForceReadOnly = false;
 			}

@@ -32,7 +32,7 @@ namespace AKUZ.Client
 		private PriteTra.UI.DbcTextBox DiagnosisMkbTextBox;
 		private PriteTra.UI.DbcNumBox DaysCountDbcNumBox;
 		private System.Windows.Forms.Label DaysCountLabel;
-		private MKBCodeLinkBox MkbCodeMkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeMkbCodeLinkBox;
 		#endregion VARIABLES
 
 		/// <summary>

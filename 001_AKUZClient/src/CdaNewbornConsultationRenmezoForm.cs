@@ -18,7 +18,7 @@ namespace AKUZ.Client
 {
 	public class CdaNewbornConsultationRenmezoForm : AKUZDataForm
 	{
-		private Dictionary<Button, AKUZ.Entities.ButtonsLink> _controls;
+		private Dictionary<Button, ButtonsLink> _controls;
 		private PriteTra.UI.VCLibLinkBox EhrRusNb5m9balpiVCLibLinkBox;
 		private PriteTra.UI.DbcTextBox LastNameDbcTextBox;
 		private PriteTra.UI.DbcTextBox NameDbcTextBox;
@@ -73,7 +73,7 @@ namespace AKUZ.Client
 
             if (_controls == null)
 			{
-                _controls = new Dictionary<Button, AKUZ.Entities.ButtonsLink>();
+                _controls = new Dictionary<Button, ButtonsLink>();
 			}
 
 			// Validation for this panel uses the consultation protocol context.

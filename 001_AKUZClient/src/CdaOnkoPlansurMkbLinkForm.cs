@@ -20,7 +20,7 @@ namespace AKUZ.Client
         private Label MkbCodeLabel;
         private Label DiagnosisDateTimeLabel;
         private VCLibDateBox DiagnosisDateTimeVCLibDateBox;
-        private MKBCodeLinkBox MkbCodeMkbCodeLinkBox;
+        private EHR.Client.MKBCodeLinkBox MkbCodeMkbCodeLinkBox;
 
         private CDA_ONKO_PLANSUR_MKB_LINK CdaOnkoPlansurMkbLink
         {
@@ -81,7 +81,7 @@ namespace AKUZ.Client
             this.DiagnosisDateTimeLabel = new Label();
             this.DiagnosisDbcTextBox = new DbcTextBox();
             this.DiagnosisDateTimeVCLibDateBox = new VCLibDateBox();
-            this.MkbCodeMkbCodeLinkBox = new MKBCodeLinkBox();
+            this.MkbCodeMkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 

@@ -85,8 +85,8 @@ namespace AKUZ.Client
         private Label label1;
         private DbcBitCheckedListBox CarriedStagesDbcBitCheckedListBox;
         private EHRComboBox EhrRusJp71mml6ntEhrComboBox;
-        private MKBCodeLinkBox MkbCodeDbcTextBox;
-        private MKBCodeLinkBox CheckoutMkbCodeDbcTextBox;
+        private EHR.Client.MKBCodeLinkBox MkbCodeDbcTextBox;
+        private EHR.Client.MKBCodeLinkBox CheckoutMkbCodeDbcTextBox;
         #endregion
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.VzyatiMaterDlyaDopolnIssledRaldaViaLinkBox);
 			this.Controls.Add(this.NaznachDopolnIssledLabel);
 			this.Controls.Add(this.NaznachDopolnIssledRaldaViaLinkBox);
-			this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.No;
+			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
 			this.FetchMode = PriteTra.UI.FetchMode.Auto;
 			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
 			this.MaximumSize = new System.Drawing.Size(640, 460);

@@ -144,7 +144,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusCtg435VCLibLinkBox);
             this.Controls.Add(this.EhrRusSvk277Label);
             this.Controls.Add(this.EhrRusSvk277VCLibLinkBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.LocalData;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CallProcessAlways;
             this.Name = "CdaRestrictionsVitalActivityForm";

@@ -53,7 +53,7 @@ partial class CdaSectionConsentAdditionalexamForm
 		this.Controls.Add(this.DateConsentLabel);
 		this.Controls.Add(this.DateConsentVCLibDateBox);
 		this.Controls.Add(this.IsConsentReceivedDbcCheckBox);
-		this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+		this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
 		this.FetchMode = PriteTra.UI.FetchMode.Full;
 		this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 		this.MaximumSize = new System.Drawing.Size(640, 640);

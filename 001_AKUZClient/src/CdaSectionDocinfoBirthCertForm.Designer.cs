@@ -141,7 +141,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentSeriaDbcTextBox);
             this.Controls.Add(this.NumberDocumentDbcTextBox);
             this.Controls.Add(this.ConsentElectDocLabel);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "CdaSectionDocinfoBirthCertForm";

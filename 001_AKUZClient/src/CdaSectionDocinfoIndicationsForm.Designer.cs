@@ -230,7 +230,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.Controls.Add(this.CdaSectionChildDgnsLabel);
             this.Controls.Add(this.CdaSectionChildDgnsDbcListView2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.False;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaSectionDocinfoIndicationsForm";

@@ -197,7 +197,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.EhrRus876TV2P893Label);
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Disabled;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
             this.MinimumSize = new System.Drawing.Size(350, 158);

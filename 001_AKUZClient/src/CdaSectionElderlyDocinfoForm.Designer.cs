@@ -250,7 +250,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.UserExtensionEnabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.All;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "CdaSectionElderlyDocinfoForm";

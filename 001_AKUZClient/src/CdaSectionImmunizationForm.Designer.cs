@@ -398,7 +398,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
-            this.EnableUserExtension = ((PriteTra.UI.BaseDataForm.UserExtensionProperty)(0));
+            this.EnableUserExtension = ((BaseDataForm.UserExtensionProperty)(0));
             this.FetchMode = PriteTra.UI.FetchMode.CurrentCurrentStateNoBlocking;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Prompt;
             this.MinimumSize = new System.Drawing.Size(339, 487);

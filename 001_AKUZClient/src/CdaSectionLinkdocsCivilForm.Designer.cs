@@ -71,7 +71,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaLinkdocsCivilsLabel);
 			this.Controls.Add(this.CdaLinkdocsCivilsDbcListView2);
-			this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
 			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Name = "CdaSectionLinkdocsCivilForm";

@@ -267,7 +267,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVjqd8ittojVCLibLinkBox);
             this.Controls.Add(this.DocumentLinkLabel);
             this.Controls.Add(this.DocumentLinkDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Default;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Singly;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.PromptUser;
             this.Name = "CdaSectionLinkdocsElderlyForm";

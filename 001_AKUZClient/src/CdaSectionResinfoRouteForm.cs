@@ -30,7 +30,7 @@ namespace AKUZ.Client
 		private Label MKBCodeLabel;
 		private Label MKBDescLabel;
 		private Label EhrRusHtz230Label;
-		private MKBCodeLinkBox mkbCodeLinkBox1;
+		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 		
 		/// <summary>
 		/// Throws InvalidCastException if the object at the data path is not a

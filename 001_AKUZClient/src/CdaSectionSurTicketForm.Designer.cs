@@ -75,7 +75,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.SvedenRezuljtProvedOperVmeshatLabel);
             this.Controls.Add(this.SvedenRezuljtProvedOperVmeshatDbcListView2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(640, 640);

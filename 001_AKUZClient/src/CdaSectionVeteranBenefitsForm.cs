@@ -228,7 +228,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DocSeriesDbcTextBox);
 			this.Controls.Add(this.DocNumberLabel);
 			this.Controls.Add(this.DocNumberDbcTextBox);
-			this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.NotSet;
+			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
 			this.FetchMode = PriteTra.UI.FetchMode.WithAllChildren;
 			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
 			this.Name = "CdaSectionVeteranBenefitsForm";

@@ -70,7 +70,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaVitalssLabel);
             this.Controls.Add(this.CdaVitalssDbcListView2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.FetchSubTree;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
             this.MinimumSize = new System.Drawing.Size(344, 154);

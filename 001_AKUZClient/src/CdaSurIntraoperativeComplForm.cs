@@ -86,7 +86,7 @@ namespace AKUZ.Client
     private Label MkbLabel;
 
     /// <summary> Контрол, выводит данные из межстанички для LinkBox </summary>
-    private MKBCodeLinkBox MkbCodeLinkBox;
+    private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 
     /// <summary> Метод предоставляет возможность проинициализировать компоненты </summary>
     private void InitializeComponent()

@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LokalPatolProcessVCLibLinkBox);
             this.Controls.Add(this.KolichObjektLabel);
             this.Controls.Add(this.KolichObjektAKUZNumBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Off;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(640, 460);

@@ -199,7 +199,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PrimechanieDbcTextBox);
             this.Controls.Add(this.RezuljtOperVmeshatLabel);
             this.Controls.Add(this.RezuljtOperVmeshatDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(640, 640);

@@ -261,7 +261,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusS0JLHGTLBJHighVCLibLinkBox);
             this.Controls.Add(this.EhrRus2glkfs0nqjLabel);
             this.Controls.Add(this.EhrRus2glkfs0nqjVCLibLinkBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.None;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(362, 537);

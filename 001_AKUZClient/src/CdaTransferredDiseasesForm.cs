@@ -23,7 +23,7 @@ namespace AKUZ.Client
         private Label MKBCodeLabel;
         private Label MKBDescLabel;
         private VCLibDateBox ConsTimeVcLibDateBox;
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
         /// <summary>
         /// Valid only once the form is bound to a record of this type; otherwise the cast throws or
@@ -98,7 +98,7 @@ namespace AKUZ.Client
             ConsultationTimeVCLibDateBox = new VCLibDateBox();
             MKBDescDbcTextBox = new DbcTextBox();
             ConsTimeVcLibDateBox = new VCLibDateBox();
-            mkbCodeLinkBox1 = new MKBCodeLinkBox();
+            mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
             ((ISupportInitialize)errorProvider).BeginInit();
             SuspendLayout();
 

@@ -42,7 +42,7 @@ namespace AKUZ.Client
             // InvalidCastException rather than returning null.
             get { return (AKUZ.Entities.CDA_VIMIS_DIAGNOSIS_ADDITIONAL)DataObjectAtPath; }
         }
-        private MKBCodeLinkBox mkbCodeLinkBox1;
+        private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
         private DbcTextBox MKBDescDbcTextBox;
         private VCLibLinkBox EhrRusPrk237VCLibLinkBox;
         private Label label60;
@@ -144,7 +144,7 @@ namespace AKUZ.Client
             DateOnsetVCLibDateBox = new VCLibDateBox();
             TimeOnsetDbcTextBox = new DbcTextBox();
             EhrRusMk291qg5lnVCLibLinkBox = new VCLibLinkBox();
-            mkbCodeLinkBox1 = new MKBCodeLinkBox();
+            mkbCodeLinkBox1 = new EHR.Client.MKBCodeLinkBox();
             MKBDescDbcTextBox = new DbcTextBox();
             EhrRusPrk237VCLibLinkBox = new VCLibLinkBox();
             label60 = new Label();

@@ -40,7 +40,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label PeriodDiseaseFromLabel;
 		private System.Windows.Forms.Label PeriodDiseaseToLabel;
 		
-		private MKBCodeLinkBox mkbCodeLinkBox1;
+		private EHR.Client.MKBCodeLinkBox mkbCodeLinkBox1;
 
 
 		/// <summary>

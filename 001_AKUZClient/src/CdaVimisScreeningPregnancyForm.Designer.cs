@@ -166,7 +166,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.EnableUserExtension = default(PriteTra.UI.BaseDataForm.UserExtensionProperty);
+            this.EnableUserExtension = default(BaseDataForm.UserExtensionProperty);
             this.FetchMode = default(PriteTra.UI.FetchMode);
             this.FormSaveBehaviour = default(PriteTra.UI.SaveBehaviour);
             this.MaximumSize = new System.Drawing.Size(431, 288);

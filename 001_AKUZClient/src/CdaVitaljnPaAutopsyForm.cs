@@ -404,7 +404,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RefIntervalToAKUZNumBox);
             this.Controls.Add(this.EhrRusS0JLHGTLBJIntervalLabel);
             this.Controls.Add(this.EhrRusS0JLHGTLBJIntervalVCLibLinkBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Default;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(640, 460);

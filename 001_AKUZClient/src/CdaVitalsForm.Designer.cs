@@ -134,7 +134,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CommentDbcTextBox);
             this.Controls.Add(this.CdaTalrafenParametersLabel);
             this.Controls.Add(this.CdaTalrafenParametersDbcListView2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.FetchSubTree;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
             this.MinimumSize = new System.Drawing.Size(333, 293);

@@ -80,7 +80,7 @@ namespace AKUZ.Client
         /// <param name="tickets">Талоны</param>
         /// <param name="session">Сессия</param>
         /// <param name="useAddServices">Используются ли дополнительные поля</param>
-        public ChoiseTicketForm(Tickets tickets, string session, bool useAddServices)
+        public ChoiseTicketForm(AKUZ.MessageObjects.Tickets tickets, string session, bool useAddServices)
         {
             // Only this constructor builds the controls; the form keeps the tickets, session and
             // flag for the refresh requests.
@@ -148,7 +148,7 @@ namespace AKUZ.Client
         /// <summary>
         /// Инициализация талонов
         /// </summary>
-        private void InitTickets(Tickets tickets)
+        private void InitTickets(AKUZ.MessageObjects.Tickets tickets)
         {
             this.Tickets = tickets;
 
@@ -330,7 +330,7 @@ namespace AKUZ.Client
             process.SetParameterValue("Session", this.Session);
             process.SetParameterValue("AddServices", this.UseAdditionalServices);
             IDictionary results = process.Run();
-            Tickets newTickets = (Tickets)results["Tickets"];            
+            AKUZ.MessageObjects.Tickets newTickets = (AKUZ.MessageObjects.Tickets)results["Tickets"];            
 
             // A null result keeps the current lists unchanged.
             if (newTickets != null)

@@ -59,7 +59,7 @@ namespace AKUZ.Client
 		/// <summary>
 		/// Основной код МКБ.
 		/// </summary>
-		private MKBCodeLinkBox mainMKBCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox mainMKBCodeLinkBox;
 		/// <summary>
 		/// Список файлов.
 		/// </summary>

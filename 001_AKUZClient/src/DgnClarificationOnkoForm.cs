@@ -26,7 +26,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
     private VCLibDateBox SuspicionDateVCLibDateBox;
     private Label DiagnosisDescriptionLabel;
     private DbcTextBox SusDgnDescDbcTextBox;
-    private MKBCodeLinkBox SusDgnMkbLinkBox;
+    private EHR.Client.MKBCodeLinkBox SusDgnMkbLinkBox;
     private Label MkbLabel;
     private DbcTextBox PatientAgeDbcTextBox;
     private Label label1;
@@ -304,7 +304,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
         SuspicionDateVCLibDateBox = new VCLibDateBox();
         DiagnosisDescriptionLabel = new Label();
         SusDgnDescDbcTextBox = new DbcTextBox();
-        SusDgnMkbLinkBox = new MKBCodeLinkBox();
+        SusDgnMkbLinkBox = new EHR.Client.MKBCodeLinkBox();
         MkbLabel = new Label();
         PatientAgeDbcTextBox = new DbcTextBox();
         label1 = new Label();

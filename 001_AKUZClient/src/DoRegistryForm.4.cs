@@ -20,7 +20,7 @@ using PriteTra.Client;
 using PriteTra.Common;
 using PriteTra.Processes.UI;
 
-using Utils = AKUZ.Common.Utils;
+using Utils = AKUZ.Client.Utils;
 using DataObject = VCLib.SDProcessing.DataObject;
 using PriteTra.Controls.SimpleControls;
 using PriteTra.UI.Input;

@@ -36,7 +36,7 @@ using VCLib.Client;
 using VCLib.Processes.UI;
 using Newtonsoft.Json.Linq;
 using Recipe.Common;
-using Diagnosis = AKUZ.Entities.Diagnosis;
+using Diagnosis = AKUZ.Entities.DIAGNOSIS;
 using Path = PriteTra.Expression.Path;
 using System.Web;
 using System.Web.Caching;

@@ -64,7 +64,7 @@ namespace AKUZ.Client
 			formParamList.Context = "DrugRequestForm";
 			// By default the list shows requests whose period starts in the current year by local
 			// configuration time. As a preferred filter, the user can change it.
-			formParamList.PreferedFilterLexem = new Criterion(new DatePart(DatePartEnum.dpYear, DRUG_REQUEST.siaBeginPeriod), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal);
+			formParamList.PreferedFilterLexem = new Criterion(new DatePart(DatePartEnum.Year, DRUG_REQUEST.siaBeginPeriod), new ConstOperand(LocalConfiguration.GetDateTime().Year), CriterionOperator.Equal);
 			formParamList.MultiSelect = false;
 			// As a hidden filter, this restricts the list to the current main facility, and the
 			// user cannot remove it.

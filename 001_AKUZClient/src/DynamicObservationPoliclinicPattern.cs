@@ -1,7 +1,6 @@
 /// <summary>
 /// Пространство имен классов клиентской части системы
 /// </summary>
-using POST = AKUZ.Entities.POST;
 namespace AKUZ.Client
 {
     using AKUZ.Common;
@@ -28,6 +27,7 @@ namespace AKUZ.Client
     using VCLib.Entities;
     using VCLib.WinForms.Controls.NetGrid;
     using VCLib.WinForms.Controls;
+    using POST = AKUZ.Entities.POST;
 
     /// <summary>
     ///  Класс пользовательского интерфейса

@@ -314,7 +314,7 @@ namespace AKUZ.Client
             this.patientInfoForm1.DisplayAttributes = null;
             this.patientInfoForm1.DisplayFormat = null;
             this.patientInfoForm1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.patientInfoForm1.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.patientInfoForm1.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.patientInfoForm1.InModalState = false;
             this.patientInfoForm1.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.patientInfoForm1.Location = new System.Drawing.Point(3, 16);

@@ -345,16 +345,16 @@ namespace AKUZ.Client
 				int days;
 				MOVEMENT_RESULT mr = _result as MOVEMENT_RESULT;
 				if (null != mr && mr.MedicalcardRegistration is CHILD_REGISTRATION) {
-					years = U.GetDateTimeDiff(DatePartEnum.year, ((CHILD_REGISTRATION)mr.MedicalcardRegistration).DataBurn.Date, beginDate.Value);
-					days = U.GetDateTimeDiff(DatePartEnum.day, ((CHILD_REGISTRATION)mr.MedicalcardRegistration).DataBurn.Date, beginDate.Value);
+					years = U.GetDateTimeDiff(DatePartEnum.Year, ((CHILD_REGISTRATION)mr.MedicalcardRegistration).DataBurn.Date, beginDate.Value);
+					days = U.GetDateTimeDiff(DatePartEnum.Day, ((CHILD_REGISTRATION)mr.MedicalcardRegistration).DataBurn.Date, beginDate.Value);
 				}
 				else if (null != _result) {
-					years = U.GetDateTimeDiff(DatePartEnum.year, _result.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
-					days = U.GetDateTimeDiff(DatePartEnum.day, _result.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
+					years = U.GetDateTimeDiff(DatePartEnum.Year, _result.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
+					days = U.GetDateTimeDiff(DatePartEnum.Day, _result.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
 				}
 				else {
-					years = U.GetDateTimeDiff(DatePartEnum.year, _episode.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
-					days = U.GetDateTimeDiff(DatePartEnum.day, _episode.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
+					years = U.GetDateTimeDiff(DatePartEnum.Year, _episode.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
+					days = U.GetDateTimeDiff(DatePartEnum.Day, _episode.AmbulanceEvent.AmbulanceCard.Patient.Birthday.Date, beginDate.Value);
 				}
 				switch (code) {
 					case 1:

@@ -611,7 +611,7 @@ namespace AKUZ.Client {
 			this.recentOutcomesForm1.DisplayAttributes = null;
 			this.recentOutcomesForm1.DisplayFormat = null;
 			this.recentOutcomesForm1.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.recentOutcomesForm1.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Default;
+			this.recentOutcomesForm1.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
 			this.recentOutcomesForm1.InModalState = false;
 			this.recentOutcomesForm1.IsolationLevel = System.Data.IsolationLevel.Unspecified;
 			this.recentOutcomesForm1.Location = new System.Drawing.Point(0, 0);

@@ -36,7 +36,7 @@ namespace AKUZ.Client
 
 		private System.Windows.Forms.Label TubPhasesLabel;
 
-		private EHR.Client.MKBLinkBox MkbCodeMKBLinkBox;
+		private EHR.Client.MKB3CodeLinkBox MkbCodeMKBLinkBox;
 
 		private PriteTra.UI.DbcTextBox MkbCodeDbcTextBox;
 
@@ -284,7 +284,7 @@ namespace AKUZ.Client
 			this.DispGroupIdVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.DispGroupIdLabel = new System.Windows.Forms.Label();
 			this.TubPhasesLabel = new System.Windows.Forms.Label();
-			this.MkbCodeMKBLinkBox = new EHR.Client.MKBLinkBox();
+			this.MkbCodeMKBLinkBox = new EHR.Client.MKB3CodeLinkBox();
 			this.MkbCodeDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.TubPhasesDbcListView = new PriteTra.UI.DbcListView();
 			this.TubPhaseIdColumnHeader = new System.Windows.Forms.ColumnHeader();

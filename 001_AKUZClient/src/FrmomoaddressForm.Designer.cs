@@ -190,7 +190,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.longtitudeAKUZNumBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.regionLibLinkBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Margin = new System.Windows.Forms.Padding(5);

@@ -95,7 +95,7 @@ namespace AKUZ.Client
             | System.Windows.Forms.AnchorStyles.Right)));
             this.frmraddressForm.DisplayAttributes = null;
             this.frmraddressForm.DisplayFormat = null;
-            this.frmraddressForm.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.NotSet;
+            this.frmraddressForm.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.frmraddressForm.InModalState = false;
             this.frmraddressForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.frmraddressForm.Location = new System.Drawing.Point(6, 19);

@@ -150,7 +150,7 @@ namespace AKUZ.Client
     private Panel FindPersonIdPanel;
     private VCLibLinkBox PersonIdAsWorkerDbcLinkBox2;
     private DbcTextBox PersonIdDbcTextBox;
-    private MKBCodeLinkBox DiseaseMkbCodeLinkBox;
+    private PriteTra.UI.MKBCodeLinkBox DiseaseMkbCodeLinkBox;
     private TextBox DiseaseTextBox;
     
     #endregion Vars

@@ -29,7 +29,7 @@ namespace AKUZ.Client
 		private Label label2;
 		private Label DiagnosisDescriptionLabel;
 		private DbcTextBox MkbDescDbcTextBox;
-		private MKBCodeLinkBox MkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 		private Label MkbLabel;
 		private VCLibLinkBox EhrRus2jp23rd3l4VcLibLinkBox;
 		private Label label3;
@@ -134,7 +134,7 @@ namespace AKUZ.Client
 			this.label2 = new Label();
 			this.DiagnosisDescriptionLabel = new Label();
 			this.MkbDescDbcTextBox = new DbcTextBox();
-			this.MkbCodeLinkBox = new MKBCodeLinkBox();
+			this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
 			this.MkbLabel = new Label();
 			this.EhrRus2jp23rd3l4VcLibLinkBox = new VCLibLinkBox();
 			this.label3 = new Label();

@@ -25,7 +25,7 @@ namespace AKUZ.Client
 		private Label label5;
 		private Label DiagnosisDescriptionLabel;
 		private DbcTextBox MkbDescDbcTextBox;
-		private MKBCodeLinkBox MkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 		private Label MkbLabel;
 		private VCLibDateBox DiseaseEndDateVcLibDateBox;
 		private Label label1;
@@ -98,7 +98,7 @@ namespace AKUZ.Client
 			this.label5 = new Label();
 			this.DiagnosisDescriptionLabel = new Label();
 			this.MkbDescDbcTextBox = new DbcTextBox();
-			this.MkbCodeLinkBox = new MKBCodeLinkBox();
+			this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
 			this.MkbLabel = new Label();
 			this.DiseaseEndDateVcLibDateBox = new VCLibDateBox();
 			this.label1 = new Label();

@@ -376,15 +376,15 @@ namespace AKUZ.Client
             string tempF = "";
             try
             {
-                MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = GetClinicalDocFromDiagnosticsResultsFile(drf);
+                AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument document = GetClinicalDocFromDiagnosticsResultsFile(drf);
                 // The file opens only if it has a non-empty name and its CDA body is a non-XML
                 // body with text. In any other case the method returns with no message.
                 if (drf.Name != null && !drf.Name.IsNull && !string.IsNullOrEmpty(drf.Name.Value) &&
-                    document.component != null && document.component.Item is MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody &&
-                    ((MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text != null &&
-                    ((MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text.Text != null && ((MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text.Text.Length > 0)
+                    document.component != null && document.component.Item is AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody &&
+                    ((AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text != null &&
+                    ((AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text.Text != null && ((AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item).text.Text.Length > 0)
                 {
-                    MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody part = ((MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item);
+                    AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody part = ((AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040NonXMLBody)document.component.Item);
                     // The body text arrives as an array of string pieces. They are joined with no
                     // separator before base64 decoding, so line breaks split across pieces cannot
                     // corrupt the data.
@@ -458,12 +458,12 @@ namespace AKUZ.Client
             }
         }
 
-        private MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument GetClinicalDocFromDiagnosticsResultsFile(AKUZ.Entities.DIAGNOSTICS_RESULTS_FILE drf)
+        private AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument GetClinicalDocFromDiagnosticsResultsFile(AKUZ.Entities.DIAGNOSTICS_RESULTS_FILE drf)
         {
-            MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument rpocd = null;
+            AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument rpocd = null;
             try
             {
-                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument));
+                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument));
                 XmlReaderSettings settings = new XmlReaderSettings();
                 // DTDs are prohibited and no resolver is set, so the parser rejects DOCTYPE
                 // declarations and fetches no external entities from the stored content.
@@ -473,7 +473,7 @@ namespace AKUZ.Client
                 // and is rewrapped as a plain exception carrying only the message.
                 using (XmlReader reader = XmlReader.Create(new MemoryStream((Byte[])drf.Content.Value), settings))
                 {
-                    rpocd = (MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument)
+                    rpocd = (AKUZ.MessageObjects.IEMK.CDA_RU01.POCD_MT000040ClinicalDocument)
                         serializer.Deserialize(reader);
                 }
             }

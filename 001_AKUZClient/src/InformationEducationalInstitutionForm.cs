@@ -357,7 +357,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OrgAddressLabel);
 			this.Controls.Add(this.EhrRus41LJ7SI8E3Label);
 			this.Controls.Add(this.EhrRus41LJ7SI8E3VCLibLinkBox);
-			this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Read;
+			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.Read;
 			this.FetchMode = PriteTra.UI.FetchMode.Light;
 			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Prompt;
 			this.MaximumSize = new System.Drawing.Size(499, 410);

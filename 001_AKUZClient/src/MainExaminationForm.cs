@@ -2834,7 +2834,7 @@ namespace AKUZ.Client
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(splitContainer1);
             Controls.Add(checkBox1);
-            EnableUserExtension = default(PriteTra.UI.BaseDataForm.UserExtensionProperty);
+            EnableUserExtension = default(BaseDataForm.UserExtensionProperty);
             FetchMode = FetchMode.Auto;
             FormSaveBehaviour = SaveBehaviour.AutoControl;
             MinimumSize = new System.Drawing.Size(1006, 418);

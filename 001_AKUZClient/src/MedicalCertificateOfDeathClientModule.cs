@@ -621,7 +621,7 @@ namespace AKUZ.Client
                 // This second, larger fetch runs only when fewer than one whole day separates
                 // birth date and today's date, so newborn birth and parent data is loaded only for
                 // the first-day case.
-                if (VCLib.SDProcessing.U.GetDateTimeDiff(DatePartEnum.DAY, ac.Patient.Birthday.Date,
+                if (VCLib.SDProcessing.U.GetDateTimeDiff(DatePartEnum.Day, ac.Patient.Birthday.Date,
                     LocalConfiguration.GetDateTime().Date) < 1)
                 {
                     // Assigning a fresh collection replaces the paths of the first fetch rather

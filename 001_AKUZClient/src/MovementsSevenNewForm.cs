@@ -378,7 +378,7 @@ namespace AKUZ.Client
                     MOVEMENTS_SEVEN.sipMovementsLpu,
                     MOVEMENTS_LPU.siaPostingDate
                 ),
-                new DateAdd(DatePartEnum.dpiYear, new ConstOperand(18),
+                new DateAdd(DatePartEnum.Year, new ConstOperand(18),
                         new Path(
                             MOVEMENTS_CARD.sipMedicalcardRegistration,
                             AKUZ.Entities.MOVEMENT.sipEmergencyEvent,
@@ -411,7 +411,7 @@ namespace AKUZ.Client
                     MOVEMENTS_DIVISION.sipMovementsLpu,
                     MOVEMENTS_LPU.siaPostingDate
                 ),
-                new DateAdd(DatePartEnum.dpiYear, new ConstOperand(60),
+                new DateAdd(DatePartEnum.Year, new ConstOperand(60),
                         new Path(
                             MOVEMENTS_CARD.sipMedicalcardRegistration,
                             AKUZ.Entities.MOVEMENT.sipEmergencyEvent,

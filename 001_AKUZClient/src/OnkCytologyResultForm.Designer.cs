@@ -611,7 +611,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.ResearchDateVCLibDateBox);
             this.Controls.Add(this.CytoResultLabel);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Enabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.All;
             this.FetchMode = PriteTra.UI.FetchMode.Custom;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Normal;
             this.MinimumSize = new System.Drawing.Size(630, 497);

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.patientInfoForm1.BackColor = System.Drawing.SystemColors.Control;
             this.patientInfoForm1.DisplayAttributes = null;
             this.patientInfoForm1.DisplayFormat = null;
-            this.patientInfoForm1.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.patientInfoForm1.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.patientInfoForm1.InModalState = false;
             this.patientInfoForm1.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.patientInfoForm1.Location = new System.Drawing.Point(7, 9);

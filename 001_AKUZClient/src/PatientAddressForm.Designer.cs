@@ -396,7 +396,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disabled;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Automatic;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveBehaviour_Automatic;
             this.MinimumSize = new System.Drawing.Size(760, 117);

@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = AutoScaleMode.None;
             this.Controls.Add(this.ZIPCodeLabel);
             this.Controls.Add(this.ZIPCodeDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Ok | PriteTra.UI.BaseDataForm.UserExtensionProperty.Cancel;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.Ok | BaseDataForm.UserExtensionProperty.Cancel;
             this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new Size(260, 49);
             this.MinimumSize = new Size(260, 49);

@@ -13,7 +13,7 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.NetGrid;
-using UpperMenuActions = VCLib.WinForms.Controls.UpperMenuActions;
+using UpperMenuActions = AKUZ.Client.UpperMenuActions;
 
 namespace AKUZ.Client
 {

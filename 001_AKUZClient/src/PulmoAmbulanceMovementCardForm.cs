@@ -216,7 +216,7 @@ namespace AKUZ.Client
 			// configuration. For example, a birthday of 1960-06-15 and a current date of
 			// 2020-03-01 give the value the year-difference helper returns.
 			if (!PulmoAmbulanceMovementCard.PulmoRegistry.BirthDay.IsNull)
-				obj.Age.Value = U.GetDateTimeDiff(DatePartEnum.Year_, PulmoAmbulanceMovementCard.PulmoRegistry.BirthDay.Date, LocalConfiguration.GetDateTime().Date);
+				obj.Age.Value = U.GetDateTimeDiff(DatePartEnum.Year, PulmoAmbulanceMovementCard.PulmoRegistry.BirthDay.Date, LocalConfiguration.GetDateTime().Date);
 			// The name is copied unconditionally, so an empty name on the registry is copied as
 			// well.
 			obj.FIO.Value = PulmoAmbulanceMovementCard.PulmoRegistry.GetAttributeAsString(PULMO_REGISTRY.siaFIO);

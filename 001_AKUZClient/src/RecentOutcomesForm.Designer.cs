@@ -141,7 +141,7 @@ namespace AKUZ.Client
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.EventTypeChoicePanel);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.None;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.Create;
             this.Name = "RecentOutcomesForm";
             this.Size = new System.Drawing.Size(600, 78);

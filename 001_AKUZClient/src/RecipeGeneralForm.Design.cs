@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.label18 = new System.Windows.Forms.Label();
             this.DocumentNumberTextBox = new PriteTra.UI.DbcTextBox();
             this.NameDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.RecordDateAKUZDateBox3 = new PriteTra.UI.DbcDateBox3();
+            this.RecordDateAKUZDateBox3 = new PriteTra.UI.VCLibDateBox();
             this.NameLabel = new System.Windows.Forms.Label();
             this.ErrorsTextBox = new VCLib.WinForms.Controls.UI.TextBox();
             this.MnnPanel = new System.Windows.Forms.Panel();

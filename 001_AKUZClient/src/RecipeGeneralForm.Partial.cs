@@ -48,8 +48,6 @@ namespace AKUZ.Client
     {
     public partial class RecipeGeneralForm : AKUZDataForm, IRecipePrintHandler, IRequiredAttributes
         {
-        LinkBox DrugFormLinkBox;
-
         public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context)
             {
             PathsCollection result = base.GetRequiredAttributes(context);

@@ -53,7 +53,7 @@ namespace AKUZ.Client
             Criteria PreferedCriteria = new Criteria();
             // Preferred filters start with this year's recipes of the current post, but the user
             // may change them in the filter bar.
-            PreferedCriteria.Add(new Criterion(new Path(new DatePart(DatePartEnum.YEAR, new Path(RECIPE_BASE.siaRecipeDate))), new ConstOperand(LocalConfiguration.GetDateTime().Year)));
+            PreferedCriteria.Add(new Criterion(new Path(new DatePart(DatePartEnum.Year, new Path(RECIPE_BASE.siaRecipeDate))), new ConstOperand(LocalConfiguration.GetDateTime().Year)));
             PreferedCriteria.Add(new Criterion(new Path(new Step[] { MEDICAL_RECORD.sipPost, RESOURCE.siaResourceID }), new ParamHolderParam(new StepString("CURRENT_POST"))));
             RecipeListParams.PreferedFilterLexem = PreferedCriteria;
 

@@ -22,6 +22,7 @@ using STOR.Entities;
 using System.Linq;
 using EHR.Client;
 using VCLib.Entities;
+using AKUZ.Client.Controls.Interfaces;
 
 namespace AKUZ.Client
 {

@@ -18,7 +18,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
 using PriteTra.UI.Common;
-using Common.Help;
+using PriteTra.Common.Help;
 using AKUZ.Entities;
 using AKUZ.Processes;
 using lanrelia.extensions;

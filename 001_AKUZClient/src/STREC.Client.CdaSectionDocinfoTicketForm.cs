@@ -666,7 +666,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DataVipiskIzStaciVCLibDateBox);
             this.Controls.Add(this.ZamechMedicOrganRabotBrigadSkoLabel);
             this.Controls.Add(this.ZamechMedicOrganRabotBrigadSkoDbcTextBox);
-            this.EnableUserExtension = PriteTra.UI.BaseDataForm.UserExtensionProperty.Disable;
+            this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
             this.FetchMode = PriteTra.UI.FetchMode.EditObject;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnClose;
             this.MaximumSize = new System.Drawing.Size(640, 640);

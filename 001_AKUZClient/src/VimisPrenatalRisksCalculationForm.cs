@@ -260,7 +260,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.EnableUserExtension = ((PriteTra.UI.BaseDataForm.UserExtensionProperty)(0));
+            this.EnableUserExtension = ((BaseDataForm.UserExtensionProperty)(0));
             this.FetchMode = ((PriteTra.UI.FetchMode)(0));
             this.FormSaveBehaviour = ((PriteTra.UI.SaveBehaviour)(0));
             this.Name = "VimisPrenatalRisksCalculationForm";

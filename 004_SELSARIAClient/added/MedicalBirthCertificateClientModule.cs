@@ -46,11 +46,60 @@ namespace SELSARIA.Client
 		/// </summary>
 		public bool IsUserMode { get; set; }
 
+		/// <summary>
+		/// The entity of the certificates the module lists and opens; a module of a derived entity names its own.
+		/// </summary>
+		public virtual string Entity
+		{
+			get { return BIRTH_CERTIFICATE._Entity; }
+		}
+
+		/// <summary>
+		/// The user supervises the certificates (checks those of others); none by default.
+		/// </summary>
+		public virtual bool Supervising
+		{
+			get { return false; }
+		}
+
+		/// <summary>
+		/// The report template of the whole certificate; null: the forms print ReportPrefix with the name of the
+		/// print button.
+		/// </summary>
+		public virtual string PrintTemplate
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// The path pattern of the list of certificates; null: the plain list of Entity.
+		/// </summary>
+		public virtual string ListerPathPattern
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// The date the certificates are kept in the module since; null: no limit.
+		/// </summary>
+		public virtual DateTime? BirthCertificatesSinceDate
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// The certificates are also sent as CDA documents; off unless a module that sends them is loaded.
+		/// </summary>
+		public virtual bool EnableCda
+		{
+			get { return false; }
+		}
+
 		public override void InitializeModule(CommandCollection commands, Hashtable features)
 		{
 			FetchMode = features["BirthCertificateFetchMode"] as string;
 			IsUserMode = features["BirthCertificateUserMode"] != null;
-			var p = new StandardListFormParameters(BIRTH_CERTIFICATE._Entity)
+			var p = new StandardListFormParameters(Entity)
 			{
 				Caption = "Медицинские свидетельства о рождении",
 				HiddenFilterLexem = GetFilterLexem(false) as ICriterion

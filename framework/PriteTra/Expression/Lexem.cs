@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Runtime.Serialization;
 
 namespace PriteTra.Expression
 {
@@ -27,6 +28,18 @@ namespace PriteTra.Expression
 		public PathsCollection GetRequiredAttributes()
 		{
 			return LexemProcessor.GetRequiredAttributes(this);
+		}
+
+		/// <summary>
+		/// The parameters a lexem stored in serialization data under "Parameters" (a lexem that stores itself through
+		/// ISerializable); none when it stored none.
+		/// </summary>
+		protected static LexemList FromSerialization(SerializationInfo info, StreamingContext context)
+		{
+			foreach (SerializationEntry entry in info)
+				if (entry.Name == "Parameters")
+					return entry.Value as LexemList ?? new LexemList();
+			return new LexemList();
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace PriteTra.Expression
 	public class Null : Function
 	{
 		public Null()
-			: base(null)
+			: base()
 		{
 		}
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 using PriteTra.Common;
 using PriteTra.Description;
@@ -36,6 +37,19 @@ namespace PriteTra.Expression
 		public string WriteXml(ILexem lexem)
 		{
 			return Write(lexem).ToString(SaveOptions.DisableFormatting);
+		}
+
+		/// <summary>
+		/// While a function writes its own XML (Function.WriteXml): the writer of its element.
+		/// </summary>
+		public XmlWriter Writer { get; private set; }
+
+		/// <summary>
+		/// The Function element of a function (its Name, its parameters) written to the writer.
+		/// </summary>
+		internal static void WriteFunctionElement(Function function, XmlWriter writer)
+		{
+			new XElement("Function", new XAttribute("Name", function.Name), function.Parameters.Select(Write)).WriteTo(writer);
 		}
 
 		private static XElement Write(ILexem lexem)
@@ -74,7 +88,13 @@ namespace PriteTra.Expression
 					bo.DisplayText == null ? null : new XAttribute("Text", bo.DisplayText));
 			var function = lexem as Function;
 			if (function != null)
-				return new XElement("Function", new XAttribute("Name", function.GetType().Name), function.Parameters.Select(Write));
+			{
+				// The function writes its own element (Function.WriteXml); a function may wrap it in one of its own.
+				var document = new XDocument();
+				using (var writer = document.CreateWriter())
+					function.WriteXml(new XmlHRSerializer { Writer = writer });
+				return document.Root;
+			}
 			var count = lexem as Count;
 			if (count != null)
 				return new XElement("Count", count.Lexem == null ? null : Write(count.Lexem));
@@ -141,8 +161,19 @@ namespace PriteTra.Expression
 			return result;
 		}
 
+		/// <summary>
+		/// The lexem or list of lexems written by WriteXml (a function's parameter).
+		/// </summary>
+		internal static ILexem ReadLexem(string xml)
+		{
+			return Read(XElement.Parse(xml));
+		}
+
 		private static ILexem Read(XElement element)
 		{
+			// An element of the "lexem" namespace is a function's own wrapper around its Function element.
+			if (element.Name.NamespaceName == "lexem")
+				return Read(element.Elements().First());
 			switch (element.Name.LocalName)
 			{
 				case "Criteria":

@@ -10,7 +10,7 @@ using VCLib.WinForms.Controls.Exceptions;
 
 namespace AKUZ.Client
 {
-    public partial class AuthenticationAuditForm : PELVETEC.Client.PELVETECDataForm
+    public partial class AuthenticationAuditForm : AKUZDataForm
     {
 
         private VCLib.Entities.AUTHENTICATION_AUDIT AuthenticationAudit

@@ -23,7 +23,7 @@ using VCLib.SDProcessing;
 using VCLib.SDProcessing.Types;
 using PELVETEC.Common;
 using AKUZ.Entities;
-using PELVETEC.MessageObjects.CDA_RU02;
+using AKUZ.MessageObjects.CDA_RU02;
 using Path = PriteTra.Expression.Path;
 using MessageBox = System.Windows.Forms.MessageBox;
 

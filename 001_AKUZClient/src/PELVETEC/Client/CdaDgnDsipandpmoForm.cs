@@ -14,7 +14,7 @@ using EHR.Entities;
 
 namespace AKUZ.Client
 {
-    public partial class CdaDgnDsipandpmoForm : PELVETEC.Client.PELVETECDataForm
+    public partial class CdaDgnDsipandpmoForm : AKUZDataForm
     {
         public CdaDgnDsipandpmoForm()
         {

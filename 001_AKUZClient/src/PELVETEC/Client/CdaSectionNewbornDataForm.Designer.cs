@@ -549,7 +549,7 @@ namespace AKUZ.Client
 		private System.Windows.Forms.Label label6;
 		private AKUZNumBox GestationPeriodDaysNumBox;
 		private System.Windows.Forms.Label label7;
-		private MKBCodeLinkBox MkbCodeLinkBox;
+		private EHR.Client.MKBCodeLinkBox MkbCodeLinkBox;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Label label9;
 		private DbcTextBox MkbDescriptionbcTextBox;

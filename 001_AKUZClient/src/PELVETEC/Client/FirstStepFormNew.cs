@@ -25,7 +25,7 @@ namespace AKUZ.Client
     /// <summary>
     /// форма для ввода первичных данных пациента (фио и др.) и открытия ИБ
     /// </summary>
-    public partial class FirstStepFormNew : global::PELVETEC.Client.FindAmbulanceCardForm
+    public partial class FirstStepFormNew : global::AKUZ.Client.FindAmbulanceCardForm
     {
         /// <summary>
         /// номер сущности для случая

@@ -19,7 +19,7 @@ using VCLib.Common;
 using AKUZ.Entities;
 using AKUZ.Client;
 using System.Xml.Serialization;
-using PELVETEC.MessageObjects.IEMK.CDA_RU01;
+using AKUZ.MessageObjects.IEMK.CDA_RU01;
 using System.Globalization;
 
 using Path = PriteTra.Expression.Path;

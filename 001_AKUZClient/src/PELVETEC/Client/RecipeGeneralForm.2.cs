@@ -17,7 +17,7 @@ using PELVETEC.Client.Controls.Validation;
 using PriteTra.Expression;
 using PHARM.Entities;
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
 	public partial class RecipeGeneralForm : PELVETECDataForm, IRecipePrintHandler, IRequiredAttributes 
 	{

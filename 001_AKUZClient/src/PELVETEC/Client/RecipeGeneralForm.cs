@@ -29,7 +29,7 @@ using PHARM.Entities;
 
 #endregion Using
 
-namespace PELVETEC.Client
+namespace AKUZ.Client
 {
     /// <summary>
     /// Форма создания и редактирования обычного рецепта
@@ -176,21 +176,21 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Panel NedelnayaDozaPanel;
         private System.Windows.Forms.Panel DnevnayaDozaPanel;
         private System.Windows.Forms.Label InTheMorning6Label;
-        private AKUZNumBox InTheMorning6PELVETECNumBox;
+        private AKUZNumBox InTheMorning6AKUZNumBox;
         private System.Windows.Forms.Label BeforeBreakfastLabel;
-        private AKUZNumBox BeforeBreakfastPELVETECNumBox;
+        private AKUZNumBox BeforeBreakfastAKUZNumBox;
         private System.Windows.Forms.Label BeforeDinnerLabel;
-        private AKUZNumBox BeforeDinnerPELVETECNumBox;
+        private AKUZNumBox BeforeDinnerAKUZNumBox;
         private System.Windows.Forms.Label BeforeSupperLabel;
-        private AKUZNumBox BeforeSupperPELVETECNumBox;
+        private AKUZNumBox BeforeSupperAKUZNumBox;
         private System.Windows.Forms.Label ForTheNightLabel;
-        private AKUZNumBox ForTheNightPELVETECNumBox;
+        private AKUZNumBox ForTheNightAKUZNumBox;
         private System.Windows.Forms.Label WeekQuantifyLabel;
-        private AKUZNumBox WeekQuantifyPELVETECNumBox;
+        private AKUZNumBox WeekQuantifyAKUZNumBox;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label WeeksLabel;
-        private AKUZNumBox WeeksPELVETECNumBox;
-        private AKUZNumBox WeekDosePELVETECNumBox;
+        private AKUZNumBox WeeksAKUZNumBox;
+        private AKUZNumBox WeekDoseAKUZNumBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Button RefreshStatusButton;
         private DbcCheckBox SpecCheckBox;
@@ -211,7 +211,7 @@ namespace PELVETEC.Client
         private System.Windows.Forms.Label label18;
         private DbcTextBox DocumentNumberTextBox;
         private DbcTextBox NameDbcTextBox;
-        private DbcDateBox3 RecordDatePELVETECDateBox3;
+        private VCLibDateBox RecordDateAKUZDateBox3;
         private System.Windows.Forms.Label NameLabel;
         private DbcListView2 AdditionalSignsListView;
         private System.Windows.Forms.Button OpenCardNoteButton;

@@ -16,7 +16,7 @@ namespace AKUZ.Client
     /// Panel that builds diagnostic referrals for the ambulance event bound through
     /// DataObjectAtPath, using the staff post and day given at construction.
     /// </summary>
-    public class RouteToPhPLaboratoryForm : PELVETEC.Client.PELVETECDataForm
+    public class RouteToPhPLaboratoryForm : AKUZDataForm
     {
         private global::AKUZ.Entities.POST post_;
         private DateTime date_;

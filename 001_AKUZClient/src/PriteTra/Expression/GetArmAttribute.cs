@@ -125,7 +125,7 @@ namespace PriteTra.Expression
             return new GetArmAttribute(this);
         }
 
-        protected override object InternalEvaluate(object mainObj, Hashtable parameters)
+        public override object Evaluate(object mainObj, Hashtable parameters)
         {
             AKUZ.Client.ARMMainForm arm = AKUZ.Client.ArmExtension.GetSelectedArm();
             // With no selected workstation the function yields null rather than failing.
@@ -177,7 +177,7 @@ namespace PriteTra.Expression
         {
             get
             {
-                return Params[0];
+                return Parameters[0];
             }
         }
     }

@@ -98,12 +98,23 @@ namespace PriteTra.Common.Holders
 		{
 		}
 
+		/// <summary>
+		/// Reads the objects the holder caches: the stored objects of storedEntity that GetCriteria keeps, with the
+		/// attributes of GetRequiredAttributes. A holder that gets its objects elsewhere (a client asking the
+		/// server) overrides it.
+		/// </summary>
+		protected virtual QueryResult QueryData()
+		{
+			var query = new Query(storedEntity, GetCriteria());
+			query.ReturnAttributes = GetRequiredAttributes();
+			return query.Run();
+		}
+
 		protected override void OnLoad(Dictionary<string, object> data)
 		{
 			base.OnLoad(data);
-			var query = new Query(storedEntity, GetCriteria());
-			query.ReturnAttributes = GetRequiredAttributes();
-			data[DataKey] = query.Run().OfType<TEntity>().ToList();
+			var result = QueryData();
+			data[DataKey] = result == null ? new List<TEntity>() : result.OfType<TEntity>().ToList();
 		}
 
 		protected override void OnStart(Dictionary<string, object> data)

@@ -26,5 +26,14 @@ namespace PriteTra.UI.FilterEditor.Blocks
 			}
 			return new ConstLexemBlock(parent, value);
 		}
+
+		/// <summary>
+		/// A block's state changed: the filter panel shows it anew (SetNewState); nothing without a panel.
+		/// </summary>
+		public static void NewStateReaction(ILexemPanel lexemPanel)
+		{
+			if (lexemPanel != null)
+				lexemPanel.SetNewState();
+		}
 	}
 }

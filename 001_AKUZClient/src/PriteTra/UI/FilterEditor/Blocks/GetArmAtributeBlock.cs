@@ -49,10 +49,10 @@ namespace PriteTra.UI.FilterEditor.Blocks
                 if (param != null)
                 {
                     var paramDescription = GetArmAttribute.ARMAtributeType.GetParamByName(this.param);
-                    var resultType = new BlockResultType(paramDescription.ResultType);
-                    if (paramDescription.Entity != null)
+                    var resultType = new BlockResultType(paramDescription.Type);
+                    if (paramDescription.EntityName != null)
                     {
-                        resultType.Entity = paramDescription.Entity;
+                        resultType.Entity = paramDescription.EntityName;
                     }
                     return resultType;
                 }

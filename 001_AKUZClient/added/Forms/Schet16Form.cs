@@ -1,0 +1,33 @@
+// Added (issue 7): Schet16Form, the invoice (register) form that SchetReestrClientModule opens for AKUZ.SCHET_16 / HSCHET_16; no file
+// declares it. Written in its plainest working form from its caller.
+using VCLib.Client;
+
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// The data form of an invoice of AKUZ.SCHET_16 / HSCHET_16: it shows the stored attributes of its object (Data) in captioned
+	/// boxes, as AutoDataForm does (DescriptionControls); an archived invoice (SchetFormsHelper.IsArchival) is
+	/// read-only.
+	/// </summary>
+	public class Schet16Form : AKUZDataForm
+	{
+		private readonly SchetFormsHelper helper;
+
+		public Schet16Form(SchetFormsHelper helper)
+		{
+			this.helper = helper;
+		}
+
+		public override string Caption
+		{
+			get { return DescriptionControls.Caption(DataObjectAtPath); }
+		}
+
+		protected override void CustomInitControls()
+		{
+			if (helper != null && helper.IsArchival)
+				ForceReadOnly = true;
+			DescriptionControls.Build(this);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+
+// Added (issue 7): an HL7 CDA R2 class of the IEMK CDA_RU01 schema classes (namespace urn:hl7-org:v3), in the shape of
+// classes generated from the schema, with the members that the callers read (HospitalSummaryEpicrisForm: a stored
+// clinical document read with XmlSerializer, whose non-XML body holds the file as base64 text).
+namespace AKUZ.MessageObjects.IEMK.CDA_RU01
+{
+	/// <summary>The body component of a clinical document: a non-XML body (element "nonXMLBody").</summary>
+	[Serializable]
+	[XmlType(Namespace = "urn:hl7-org:v3")]
+	public class POCD_MT000040Component2
+	{
+		/// <summary>The body; a POCD_MT000040NonXMLBody, null when the document has another kind of body.</summary>
+		[XmlElement("nonXMLBody", typeof(POCD_MT000040NonXMLBody))]
+		public object Item;
+	}
+}
