@@ -15,12 +15,13 @@ namespace STOR.Entities
 	public class STORAGE_INVOICE : VCLibDataObject
 	{
 		#region Attributes names
-		public const string aStorageInvoiceID = "StorageInvoiceID";
+		public const string aInvoiceID = "InvoiceID";
 		public const string cInvoiceItems = "InvoiceItems";
 		public const string aDate = "Date";
 		public const string pResponsiblePerson = "ResponsiblePerson";
 		public const string pStorage = "Storage";
 		public const string pMarkSchemes = "MarkSchemes";
+		public const string pPaymentType = "PaymentType";
 		public const string chState = "State";
 		#endregion
 
@@ -58,9 +59,9 @@ namespace STOR.Entities
 		#endregion
 
 		#region Fields
-		public GuidField StorageInvoiceID
+		public GuidField InvoiceID
 		{
-			get { return (GuidField)Fields[aStorageInvoiceID]; }
+			get { return (GuidField)Fields[aInvoiceID]; }
 		}
 
 		public ChildList InvoiceItems
@@ -89,6 +90,15 @@ namespace STOR.Entities
 		{
 			get { return (STORAGE)Fields[pStorage].Value; }
 			set { Fields[pStorage].Value = value; }
+		}
+
+		/// <summary>
+		/// Payment type (source of funds) of the goods of the invoice; none for goods of any payment type.
+		/// </summary>
+		public AKUZ.Entities.PAYMENT_TYPE PaymentType
+		{
+			get { return (AKUZ.Entities.PAYMENT_TYPE)Fields[pPaymentType].Value; }
+			set { Fields[pPaymentType].Value = value; }
 		}
 
 		/// <summary>
@@ -122,12 +132,14 @@ namespace STOR.Entities
 		#endregion
 
 		#region Static step indentify declarations
-		public static readonly StepString siaStorageInvoiceID = new StepString(aStorageInvoiceID);
+		[ObjectPropertyKey]
+		public static readonly StepString siaInvoiceID = new StepString(aInvoiceID);
 		public static readonly StepString sicInvoiceItems = new StepString(cInvoiceItems);
 		public static readonly StepString siaDate = new StepString(aDate);
 		public static readonly StepString sipResponsiblePerson = new StepString(pResponsiblePerson);
 		public static readonly StepString sipStorage = new StepString(pStorage);
 		public static readonly StepString sipMarkSchemes = new StepString(pMarkSchemes);
+		public static readonly StepString sipPaymentType = new StepString(pPaymentType);
 		public static readonly StepString sichState = new StepString(chState);
 		#endregion
 	}
