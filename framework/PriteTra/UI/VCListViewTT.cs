@@ -11,20 +11,14 @@ namespace PriteTra.UI
 	public class VCListViewTT : VCLibListView
 	{
 		/// <summary>The tool tip of the list.</summary>
-		public readonly ToolTip toolTip1 = new ToolTip { OwnerDraw = true };
+		public readonly ToolTip toolTip1;
 
 		private string toolTipText;
 
 		public VCListViewTT()
 		{
+			toolTip1 = BoxToolTip.Create(() => ToolTipBackColor);
 			ToolTipBackColor = SystemColors.Info;
-			toolTip1.Draw += (sender, e) =>
-			{
-				using (var back = new SolidBrush(ToolTipBackColor))
-					e.Graphics.FillRectangle(back, e.Bounds);
-				e.DrawBorder();
-				e.DrawText();
-			};
 		}
 
 		[DefaultValue(null)]

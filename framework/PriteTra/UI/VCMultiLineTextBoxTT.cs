@@ -19,7 +19,7 @@ namespace PriteTra.UI
 	public class VCMultiLineTextBoxTT : UserControl, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
 		/// <summary>The tool tip of the box.</summary>
-		public readonly ToolTip toolTip1 = new ToolTip { OwnerDraw = true };
+		public readonly ToolTip toolTip1;
 
 		private readonly CommonDCProcessing dc;
 		private readonly Label title = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 18, TextAlign = ContentAlignment.MiddleLeft };
@@ -30,6 +30,7 @@ namespace PriteTra.UI
 
 		public VCMultiLineTextBoxTT()
 		{
+			toolTip1 = BoxToolTip.Create(() => ToolTipBackColor);
 			dc = new CommonDCProcessing(this);
 			ToolTipBackColor = SystemColors.Info;
 			BackTitleColor = SystemColors.InactiveCaption;
@@ -37,13 +38,6 @@ namespace PriteTra.UI
 			Controls.Add(title);
 			title.Visible = false;
 			text.TextChanged += OnTextEdited;
-			toolTip1.Draw += (sender, e) =>
-			{
-				using (var back = new SolidBrush(ToolTipBackColor))
-					e.Graphics.FillRectangle(back, e.Bounds);
-				e.DrawBorder();
-				e.DrawText();
-			};
 		}
 
 		/// <summary>The title shown above the text; no title band when empty.</summary>

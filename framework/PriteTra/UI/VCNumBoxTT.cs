@@ -10,20 +10,14 @@ namespace PriteTra.UI
 	public class VCNumBoxTT : DbcNumBox
 	{
 		/// <summary>The tool tip of the box.</summary>
-		public readonly ToolTip toolTip1 = new ToolTip { OwnerDraw = true };
+		public readonly ToolTip toolTip1;
 
 		private string toolTipText;
 
 		public VCNumBoxTT()
 		{
+			toolTip1 = BoxToolTip.Create(() => ToolTipBackColor);
 			ToolTipBackColor = SystemColors.Info;
-			toolTip1.Draw += (sender, e) =>
-			{
-				using (var back = new SolidBrush(ToolTipBackColor))
-					e.Graphics.FillRectangle(back, e.Bounds);
-				e.DrawBorder();
-				e.DrawText();
-			};
 		}
 
 		[DefaultValue(null)]

@@ -19,7 +19,7 @@ namespace PriteTra.UI
 	public class VCTimeDurationBoxTT : TextBox, IDataControl, IRequiredAttributes, IDataControlProperties
 	{
 		/// <summary>The tool tip of the box.</summary>
-		public readonly ToolTip toolTip1 = new ToolTip { OwnerDraw = true };
+		public readonly ToolTip toolTip1;
 
 		private readonly CommonDCProcessing dc;
 		private string toolTipText;
@@ -28,15 +28,9 @@ namespace PriteTra.UI
 
 		public VCTimeDurationBoxTT()
 		{
+			toolTip1 = BoxToolTip.Create(() => ToolTipBackColor);
 			dc = new CommonDCProcessing(this);
 			ToolTipBackColor = SystemColors.Info;
-			toolTip1.Draw += (sender, e) =>
-			{
-				using (var back = new SolidBrush(ToolTipBackColor))
-					e.Graphics.FillRectangle(back, e.Bounds);
-				e.DrawBorder();
-				e.DrawText();
-			};
 		}
 
 		/// <summary>The days are shown as a section of their own (d.hh:mm).</summary>
