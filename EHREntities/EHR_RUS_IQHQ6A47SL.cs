@@ -73,5 +73,14 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusIqhq6a47slID = new StepString(aEhrRusIqhq6a47slID);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aNameEHR = "NameEHR";
+		public global::PriteTra.Common.Fields.StringField NameEHR
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNameEHR]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNameEHR = new global::PriteTra.Expression.StepString(aNameEHR);
+		#endregion
 	}
 }

@@ -108,5 +108,28 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaVersion = new StepString(aVersion);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aNodus = "Nodus";
+		public global::PriteTra.Common.Fields.StringField Nodus
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNodus]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNodus = new global::PriteTra.Expression.StepString(aNodus);
+
+		public const string aMetastasis = "Metastasis";
+		public global::PriteTra.Common.Fields.StringField Metastasis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMetastasis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMetastasis = new global::PriteTra.Expression.StepString(aMetastasis);
+
+		public const string aTumor = "Tumor";
+		public global::PriteTra.Common.Fields.StringField Tumor
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTumor]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTumor = new global::PriteTra.Expression.StepString(aTumor);
+		#endregion
 	}
 }

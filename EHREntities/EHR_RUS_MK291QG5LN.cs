@@ -87,5 +87,14 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aEhrRusID = "EhrRusID";
+		public global::PriteTra.Common.Fields.GuidField EhrRusID
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aEhrRusID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEhrRusID = new global::PriteTra.Expression.StepString(aEhrRusID);
+		#endregion
 	}
 }

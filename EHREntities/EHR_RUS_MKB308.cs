@@ -119,5 +119,14 @@ namespace EHR.Entities
 		public static readonly StepString siaMKB_CODE = new StepString(aMKB_CODE);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aACTUAL = "ACTUAL";
+		public global::PriteTra.Common.Fields.BoolField ACTUAL
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aACTUAL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaACTUAL = new global::PriteTra.Expression.StepString(aACTUAL);
+		#endregion
 	}
 }

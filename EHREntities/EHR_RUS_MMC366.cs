@@ -80,5 +80,14 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusMmc366ID = new StepString(aEhrRusMmc366ID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string cChildren = "Children";
+		public global::PriteTra.Common.Collections.ChildList Children
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cChildren]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicChildren = new global::PriteTra.Expression.StepString(cChildren);
+		#endregion
 	}
 }

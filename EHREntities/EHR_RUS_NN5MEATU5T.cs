@@ -95,5 +95,14 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string cChildren = "Children";
+		public global::PriteTra.Common.Collections.ChildList Children
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cChildren]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicChildren = new global::PriteTra.Expression.StepString(cChildren);
+		#endregion
 	}
 }

@@ -20,6 +20,7 @@ namespace EHR.Entities
 		public const string aFULLNAME = "FULLNAME";
 		public const string aCodeEHR = "CodeEHR";
 		public const string aNameEHR = "NameEHR";
+		public const string aPRINTNAME = "PRINTNAME";
 		#endregion
 
 		#region Object description
@@ -80,6 +81,12 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		/// <summary>The name printed on forms (temperature list parameters).</summary>
+		public StringField PRINTNAME
+		{
+			get { return (StringField)Fields[aPRINTNAME]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -100,6 +107,7 @@ namespace EHR.Entities
 		public static readonly StepString siaFULLNAME = new StepString(aFULLNAME);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaPRINTNAME = new StepString(aPRINTNAME);
 		#endregion
 	}
 }

@@ -87,5 +87,14 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aACTUAL = "ACTUAL";
+		public global::PriteTra.Common.Fields.BoolField ACTUAL
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aACTUAL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaACTUAL = new global::PriteTra.Expression.StepString(aACTUAL);
+		#endregion
 	}
 }

@@ -22,6 +22,7 @@ namespace PHARM.Entities
 		public const string pMedicationForms = "MedicationForms";
 		public const string aOtherID = "OtherID";
 		public const string cBillOfGoodsLinkDoseViews = "BillOfGoodsLinkDoseViews";
+		public const string aCDisplayName = "CDisplayName";
 		#endregion
 
 		#region Object description
@@ -94,6 +95,12 @@ namespace PHARM.Entities
 		{
 			get { return (ChildList)Fields[cBillOfGoodsLinkDoseViews]; }
 		}
+
+		/// <summary>The name the lists show for the batch (search and display only).</summary>
+		public StringField CDisplayName
+		{
+			get { return (StringField)Fields[aCDisplayName]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -116,6 +123,53 @@ namespace PHARM.Entities
 		public static readonly StepString siaOtherID = new StepString(aOtherID);
 		public static readonly StepString siaRegCode = new StepString(aRegCode);
 		public static readonly StepString sicBillOfGoodsLinkDoseViews = new StepString(cBillOfGoodsLinkDoseViews);
+		public static readonly StepString siaCDisplayName = new StepString(aCDisplayName);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRus2m69i03gtd = "EhrRus2m69i03gtd";
+		public global::EHR.Entities.EHR_RUS_2M69I03GTD EhrRus2m69i03gtd
+		{
+			get { return (global::EHR.Entities.EHR_RUS_2M69I03GTD)Fields[pEhrRus2m69i03gtd].Value; }
+			set { Fields[pEhrRus2m69i03gtd].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus2m69i03gtd = new global::PriteTra.Expression.StepString(pEhrRus2m69i03gtd);
+
+		public const string aDoseView = "DoseView";
+		public global::PriteTra.Common.Fields.StringField DoseView
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDoseView]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDoseView = new global::PriteTra.Expression.StepString(aDoseView);
+
+		public const string cProductForms = "ProductForms";
+		public global::PriteTra.Common.Collections.ChildList ProductForms
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cProductForms]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicProductForms = new global::PriteTra.Expression.StepString(cProductForms);
+
+		public const string pEhrRus9a9g09e8kl = "EhrRus9a9g09e8kl";
+		public global::EHR.Entities.EHR_RUS_9A9G09E8KL EhrRus9a9g09e8kl
+		{
+			get { return (global::EHR.Entities.EHR_RUS_9A9G09E8KL)Fields[pEhrRus9a9g09e8kl].Value; }
+			set { Fields[pEhrRus9a9g09e8kl].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus9a9g09e8kl = new global::PriteTra.Expression.StepString(pEhrRus9a9g09e8kl);
+
+		public const string aPackageCoefficient = "PackageCoefficient";
+		public global::PriteTra.Common.Fields.DecimalField PackageCoefficient
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aPackageCoefficient]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPackageCoefficient = new global::PriteTra.Expression.StepString(aPackageCoefficient);
+
+		public const string aPackageCoefficientType = "PackageCoefficientType";
+		public global::PriteTra.Common.Fields.DecimalField PackageCoefficientType
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aPackageCoefficientType]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPackageCoefficientType = new global::PriteTra.Expression.StepString(aPackageCoefficientType);
 		#endregion
 	}
 }

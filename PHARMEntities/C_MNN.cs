@@ -102,5 +102,21 @@ namespace PHARM.Entities
 		public static readonly StepString siaNameRus = new StepString(aNameRus);
 		public static readonly StepString siaOtherID = new StepString(aOtherID);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string cContraindicationss = "Contraindicationss";
+		public global::PriteTra.Common.Collections.ChildList Contraindicationss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cContraindicationss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicContraindicationss = new global::PriteTra.Expression.StepString(cContraindicationss);
+
+		public const string cIndicationss = "Indicationss";
+		public global::PriteTra.Common.Collections.ChildList Indicationss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cIndicationss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicIndicationss = new global::PriteTra.Expression.StepString(cIndicationss);
+		#endregion
 	}
 }

@@ -134,5 +134,35 @@ namespace PHARM.Entities
 		public static readonly StepString sipEhrRusP08TSH954N = new StepString(pEhrRusP08TSH954N);
 		public static readonly StepString sipEhrRus575VSF88OG = new StepString(pEhrRus575VSF88OG);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aNameEng = "NameEng";
+		public global::PriteTra.Common.Fields.StringField NameEng
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNameEng]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNameEng = new global::PriteTra.Expression.StepString(aNameEng);
+
+		public const string aActive = "Active";
+		public global::PriteTra.Common.Fields.BoolField Active
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aActive]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaActive = new global::PriteTra.Expression.StepString(aActive);
+
+		public const string cContraindicationss = "Contraindicationss";
+		public global::PriteTra.Common.Collections.ChildList Contraindicationss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cContraindicationss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicContraindicationss = new global::PriteTra.Expression.StepString(cContraindicationss);
+
+		public const string cIndicationss = "Indicationss";
+		public global::PriteTra.Common.Collections.ChildList Indicationss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cIndicationss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicIndicationss = new global::PriteTra.Expression.StepString(cIndicationss);
+		#endregion
 	}
 }

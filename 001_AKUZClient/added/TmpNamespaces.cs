@@ -2078,7 +2078,6 @@ namespace VCLib.Client.UI.Controlling { }
 namespace VCLib.Client.UI.MainForm { }
 namespace VCLib.Client.UI.MainForm.Managing { }
 namespace VCLib.Client.UI.Majors.Teleport { }
-namespace VCLib.Client.Utils { }
 namespace VCLib.Client.VCDataLookup { }
 namespace VCLib.Client.Verification { }
 namespace VCLib.Client.Verification.ModelComponents { }

@@ -176,7 +176,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.FrmoAddressVCLibLinkBox);
       this.Controls.Add(this.nrPmuLicAppobjLabel);
       this.Controls.Add(this.nrPmuLicAppobjVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.ExpandedAlways;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
       this.MaximumSize = new System.Drawing.Size(595, 254);
       this.Name = "FrmonrpmulicappobjForm";
       this.Size = new System.Drawing.Size(595, 254);

@@ -93,8 +93,8 @@ namespace AKUZ.Client {
       this.Controls.Add(this.phoneDbcTextBox);
       this.Controls.Add(this.FrmoMoDepartVCLibLinkBox);
       this.Controls.Add(this.FrmoMoDepartLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.ExpandedAlways;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CloseAfterSave;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MinimumSize = new System.Drawing.Size(411, 64);
       this.Name = "FrmophoneForm";
       this.Size = new System.Drawing.Size(411, 64);

@@ -61,7 +61,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(ConclusionDbcTextBox);
             this.Controls.Add(label2);
-            this.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(483, 128);
             this.MinimumSize = new System.Drawing.Size(483, 128);
             this.Name = "CdaResinfoStageEpicrisisForm";

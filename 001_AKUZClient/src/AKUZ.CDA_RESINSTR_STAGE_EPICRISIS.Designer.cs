@@ -151,7 +151,7 @@ namespace AKUZ.Client
             this.Controls.Add(label3);
             this.Controls.Add(label1);
             this.Controls.Add(DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(533, 232);
             this.MinimumSize = new System.Drawing.Size(533, 232);
             this.Name = "CdaResinstrStageEpicrisisForm";

@@ -833,7 +833,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.ByFetchDimension1Values;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(524, 517);
             this.MinimumSize = new System.Drawing.Size(524, 517);
             this.Name = "CdaSectionDeadpatinfoForm";

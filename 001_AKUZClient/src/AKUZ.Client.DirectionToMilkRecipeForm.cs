@@ -257,7 +257,7 @@ namespace AKUZ.Client
 					
 				// A center passes when its main LPU is the local one or matches the second
 				// operand, which carries no object key.
-				Criteria mainLpuCriteria = new Criteria(ConditionType.OR);
+				Criteria mainLpuCriteria = new Criteria(ConditionType.Or);
 				mainLpuCriteria.Add(new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 				mainLpuCriteria.Add(new Criterion(new Path(DAIRY_CENTER.sipLpuMain), new BaseObjectOperand("AKUZ.LPU_MAIN", null, null)));
 
@@ -354,7 +354,7 @@ namespace AKUZ.Client
 
 								if (DirectionToMilkRecipe.Category.Value == (int)milk_direction_category.tbc)
 								{
-									Criteria c = new Criteria(ConditionType.OR);
+									Criteria c = new Criteria(ConditionType.Or);
 									// A register row passes for tbc when bit 1 or bit 2 of
 									// CatLgota is set, tested as (CatLgota & mask) == mask;
 									// CatLgota 6 has bits 2 and 4, so it passes here and in the
@@ -373,16 +373,16 @@ namespace AKUZ.Client
 								// Both end dates must be either empty or not earlier than
 								// BeginDate; each inner group is an OR of null and GE, and the
 								// outer group joins the two.
-								Criteria d = new Criteria(ConditionType.OR);
+								Criteria d = new Criteria(ConditionType.Or);
 
-								Criteria f1 = new Criteria(ConditionType.OR);
+								Criteria f1 = new Criteria(ConditionType.Or);
 								f1.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndLgota), new ConstOperand(null)));
-								f1.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndLgota), new ConstOperand(DirectionToMilkRecipe.BeginDate.Value), CriterionOperator.GE));
+								f1.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndLgota), new ConstOperand(DirectionToMilkRecipe.BeginDate.Value), CriterionOperator.GreaterOrEqual));
 								d.Add(f1);
 
-								Criteria f2 = new Criteria(ConditionType.OR);
+								Criteria f2 = new Criteria(ConditionType.Or);
 								f2.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndDocLgota), new ConstOperand(null)));
-								f2.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndDocLgota), new ConstOperand(DirectionToMilkRecipe.BeginDate.Value), CriterionOperator.GE));
+								f2.Add(new Criterion(new Path(REG_LGOTA_LIST.siaEndDocLgota), new ConstOperand(DirectionToMilkRecipe.BeginDate.Value), CriterionOperator.GreaterOrEqual));
 								d.Add(f2);
 
 								mainCr.Add(d);

@@ -75,7 +75,7 @@ namespace AKUZ.Client
                 // Every value of the edited copy overwrites the original. The form is marked dirty
                 // and the list refreshed only after the merge, so the refresh shows the new
                 // values.
-                patientrouteDepartinfoLungventilator.MergeFrom(newPatientrouteDepartinfoLungventilator, MergeOverwriteMode.AllValues);
+                patientrouteDepartinfoLungventilator.MergeFrom(newPatientrouteDepartinfoLungventilator, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 RefreshData();
             }
@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.PatientrouteDepartinfoLungventilatorsDbcListView);
-            this.FetchMode = FetchMode.ConnectedMode;
+            this.FetchMode = FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "PatientrouteDepartinfoVentilatorForm";

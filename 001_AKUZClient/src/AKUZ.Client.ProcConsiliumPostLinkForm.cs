@@ -156,7 +156,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.PostVcLibLinkBox);
             this.Controls.Add(this.EhrRusRl682VcLibLinkBox);
-            this.FetchMode = FetchMode.ConnectedMode;
+            this.FetchMode = FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 94);
             this.MinimumSize = new System.Drawing.Size(542, 94);
             this.Name = "ProcConsiliumPostLinkForm";

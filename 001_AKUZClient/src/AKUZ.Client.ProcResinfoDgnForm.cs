@@ -210,7 +210,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbDescDbcTextBox);
             this.Controls.Add(this.MkbCodeLinkBox);
             this.Controls.Add(this.MkbLabel);
-            this.FetchMode = FetchMode.ConnectedMode;
+            this.FetchMode = FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 212);
             this.MinimumSize = new System.Drawing.Size(542, 212);
             this.Name = "ProcResinfoDgnForm";

@@ -101,7 +101,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters p = new StandardListFormParameters();
             p.Caption = "Спортивные мероприятия";
-            p.Entity = SPORTS_ACTIVITY.Entity;
+            p.Entity = SPORTS_ACTIVITY._Entity;
             // Uses the "operator" context rather than the module context, so forms for activities
             // are not chosen by this module's Context branch in Notify.
             p.Context = "operator";
@@ -112,7 +112,7 @@ namespace AKUZ.Client
 
             p = new StandardListFormParameters();
             p.Caption = "Списки спортсменов на медосмотр";
-            p.Entity = SPORTS_EXAMINATION_LIST.Entity;
+            p.Entity = SPORTS_EXAMINATION_LIST._Entity;
             p.Context = Context;
             p.MultiSelect = false;
             // Hidden filter limiting the lists to the main LPU of this workstation; the user
@@ -138,7 +138,7 @@ namespace AKUZ.Client
 
             p = new StandardListFormParameters();
             p.Caption = "Ожидающие заключения";
-            p.Entity = ROUTE_MAP_SPORT.Entity;
+            p.Entity = ROUTE_MAP_SPORT._Entity;
             p.Context = Context;
             // Both criteria apply as hidden filters: route maps with no allow-conclusion value
             // whose ambulance event has no close date, that is, visits still open and waiting for
@@ -157,24 +157,24 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORT_EXAMINATION_BASE._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT.Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_MAP_SPORT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH._Entity));
             return keys;
         }
 
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ACTIVITY.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ACTIVITY._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", OUTCOME_OF_SPORTS_MEDICINE._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_LIST.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_LIST._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_EXAMINATION_PATIENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_ORGANISATION._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH.Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SPORTS_FUNCTIONAL_RESEARCH._Entity));
             return keys;
         }
 
@@ -192,13 +192,13 @@ namespace AKUZ.Client
                 IForm newForm = null;
                 switch (bo.Description.Name)
                 {
-                    case SPORTS_ACTIVITY.Entity:
+                    case SPORTS_ACTIVITY._Entity:
                         newForm = new SportsActivityForm();
                         break;
                     case OUTCOME_OF_SPORTS_MEDICINE._Entity:
                         newForm = new OutcomeOfSportsInspectionForm();
                         break;
-                    case SPORTS_EXAMINATION_LIST.Entity:
+                    case SPORTS_EXAMINATION_LIST._Entity:
                         newForm = new SportsExaminationListForm();
                         break;
                     case SPORTS_EXAMINATION_PATIENT._Entity:
@@ -277,16 +277,16 @@ namespace AKUZ.Client
                                     }
                                     break;
                                 }
-                            case SPORTS_MEDICAL_EVENT.Entity:
+                            case SPORTS_MEDICAL_EVENT._Entity:
                                 newForm = new SportsMedicalEventForm();
                                 break;
                             case SPORT_EXAMINATION_BASE._Entity:
                                 newForm = new SportsExaminationBaseForm(false);
                                 break;
-                            case ROUTE_MAP_SPORT.Entity:
+                            case ROUTE_MAP_SPORT._Entity:
                                 newForm = new RouteMapSportForm();
                                 break;
-                            case SPORTS_FUNCTIONAL_RESEARCH.Entity:
+                            case SPORTS_FUNCTIONAL_RESEARCH._Entity:
                                 newForm = new SportsFunctionalResearchForm();
                                 break;
                             case DIRECTION_BASE._Entity:
@@ -322,7 +322,7 @@ namespace AKUZ.Client
         {
             string objectName = bo.Description.Name;
             if (objectName == ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity
-              || objectName == ONK_FIRST_PATIENT_DIAG_NOTIFICATION.Entity)
+              || objectName == ONK_FIRST_PATIENT_DIAG_NOTIFICATION._Entity)
             {
                 collection.RemoveByName("Удалить");
             }

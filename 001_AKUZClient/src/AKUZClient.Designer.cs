@@ -146,7 +146,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.TimeBeginLabel);
 			this.Controls.Add(this.DateNameLabel);
 			this.Controls.Add(this.TimeEndLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchSingle;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 338);
 			this.MinimumSize = new System.Drawing.Size(490, 338);
 			this.Name = "OperationRoomWorktimeForm";
@@ -251,7 +251,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PostingTimeLabel);
 			this.Controls.Add(this.PostLabel);
 			this.Controls.Add(this.PostVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchSingle;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(567, 58);
 			this.Name = "OperationStageEventForm";
 			this.Size = new System.Drawing.Size(567, 58);

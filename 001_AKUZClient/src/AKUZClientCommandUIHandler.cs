@@ -48,7 +48,7 @@ namespace AKUZ.Client
                     else
                         forceModal = false;
                     var owner =
-                        process.GetDataValue("Owner") as IFormOwner;
+                        process.GetDataValue("Owner") as IForm;
                     var treeListForm = new MKBTreeListControl(parameters.Entity, forceModal);
                     treeListForm.SchemaComponent = this;
                     treeListForm.ListParams = parameters;
@@ -83,7 +83,7 @@ namespace AKUZ.Client
                                 bool forceModal = false;
                                 if (forceModalValue is bool)
                                     forceModal = (bool)forceModalValue;
-                                var owner = process.GetDataValue("Owner") as IFormOwner;
+                                var owner = process.GetDataValue("Owner") as IForm;
                                 // The registered type must have a constructor taking the entity
                                 // name and the modal flag, or CreateInstance throws.
                                 var treeList = (VCLibTreeListControl)Activator.CreateInstance(treeListType, entityProcess, forceModal);
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                     if (String.IsNullOrEmpty(parameters.Caption))
                         parameters.Caption = BaseObject.GetObjectDescription(parameters.Entity).Description;
                     listForm.ListParams = parameters;
-                    var owner = process.GetDataValue("Owner") as IFormOwner;
+                    var owner = process.GetDataValue("Owner") as IForm;
                     var forceModalValue = process.GetParameterValue("ForceModal");
                     bool forceModal = false;
                     if (forceModalValue is bool)

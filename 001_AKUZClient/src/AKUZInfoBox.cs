@@ -34,7 +34,7 @@ namespace AKUZ.Client
                         copyAc = OpenFormProcess.Run(copyAc, true, Context, this) as AMBULANCE_CARD;
                         if (copyAc != null)
                         {
-                            ac.MergeFrom(copyAc, MergeOverwriteMode.MERGE, null);
+                            ac.MergeFrom(copyAc, MergeOverwriteMode.Overwrite, null);
                             ac.ArmSave(ArmExtension.ArmSaveMode.Merge);
                             this.Refresh();
                         }

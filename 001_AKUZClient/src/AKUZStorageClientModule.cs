@@ -15,6 +15,7 @@ using PriteTra.Expression;
 using STOR.Entities;
 using PHARM.Entities;
 using VCLib.SDProcessing;
+using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
 namespace AKUZ.Client
 {
@@ -65,7 +66,7 @@ namespace AKUZ.Client
                     //Списание на пациента
                     par = new StandardListFormParameters();
                     par.Caption = "Списание на пациента";
-                    par.Entity = AKUZ.Entities.INVOICE_WRITE_OFF_ON_PATIENT.EntityName;
+                    par.Entity = AKUZ.Entities.INVOICE_WRITE_OFF_ON_PATIENT._Entity;
                     par.StyleType = "COLOR_TYPE";
                     // The hidden filter ties the list to the storage held in the CURRENT_STORAGE
                     // parameter. The preferred filter defaults the view to invoices of the current
@@ -96,41 +97,41 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
                 .INVOICE_WRITE_OFF_ON_PATIENT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.LPU_ISSUE_PLACE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.BRANCH_ISSUE_PLACE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.DIVISION_ISSUE_PLACE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.SENTRY_ISSUE_PLACE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.ROOM_ISSUE_PLACE
-                .EntityName));
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.LPU_ISSUE_PLACE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.BRANCH_ISSUE_PLACE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.DIVISION_ISSUE_PLACE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.SENTRY_ISSUE_PLACE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.ROOM_ISSUE_PLACE
+                ._Entity));
 
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
-                .MEDICAL_SERVICE_LINK_MEDICAMENT.EntityName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
+                .MEDICAL_SERVICE_LINK_MEDICAMENT._Entity));
 
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
-                .ROUTE_TO_DIAGNOSTICS_SAMPLES.EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.DIAGNOSTICS_RESULTS
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
-                .AMBULANCE_SURGICAL_OPERATION.EntityName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
+                .ROUTE_TO_DIAGNOSTICS_SAMPLES._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.DIAGNOSTICS_RESULTS
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
+                .AMBULANCE_SURGICAL_OPERATION._Entity));
 
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.BCG_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.MANTU_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.INOCULATION_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.HOSPITAL_SERVICE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.BCG_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.MANTU_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.INOCULATION_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.HOSPITAL_SERVICE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
                 .WRITE_OFF_ON_PATIENT
-                .EntityName));
+                ._Entity));
 
             return keys;
         }
@@ -141,14 +142,14 @@ namespace AKUZ.Client
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             bool needBase = true;
-            if (process.Name == VCLib.Common.ProcessNames.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 BaseObject obj = (BaseObject)process.Object;
                 IForm form = null;
                 string s = obj.Description.Name;
                 switch (s)
                 {
-                    case AKUZ.Entities.INVOICE_WRITE_OFF_ON_PATIENT.EntityName:
+                    case AKUZ.Entities.INVOICE_WRITE_OFF_ON_PATIENT._Entity:
                     {
                         AMBULANCE_EVENT Event = process.GetParameterValue("Event") as AMBULANCE_EVENT;
                         // MARK_MESSAGE is optional. The explicit cast throws if a non-null value
@@ -159,22 +160,22 @@ namespace AKUZ.Client
                         form = new InvoiceWriteOffOnPatientForm(Event, mm, ms);
                         break;
                     }
-                    case AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT.EntityName:
+                    case AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT._Entity:
                         form = new MedicalServiceLinkMedicamentForm();
                         break;
-                    case AKUZ.Entities.LPU_ISSUE_PLACE.EntityName:
+                    case AKUZ.Entities.LPU_ISSUE_PLACE._Entity:
                         form = new LpuIssuePlaceForm();
                         break;
-                    case AKUZ.Entities.BRANCH_ISSUE_PLACE.EntityName:
+                    case AKUZ.Entities.BRANCH_ISSUE_PLACE._Entity:
                         form = new BranchIssuePlaceForm();
                         break;
-                    case AKUZ.Entities.DIVISION_ISSUE_PLACE.EntityName:
+                    case AKUZ.Entities.DIVISION_ISSUE_PLACE._Entity:
                         form = new DivisionIssuePlaceForm();
                         break;
-                    case AKUZ.Entities.SENTRY_ISSUE_PLACE.EntityName:
+                    case AKUZ.Entities.SENTRY_ISSUE_PLACE._Entity:
                         form = new SentryIssuePlaceForm();
                         break;
-                    case AKUZ.Entities.ROOM_ISSUE_PLACE.EntityName:
+                    case AKUZ.Entities.ROOM_ISSUE_PLACE._Entity:
                         form = new RoomIssuePlaceForm();
                         break;
                 }
@@ -183,7 +184,7 @@ namespace AKUZ.Client
                     needBase = false;
                     form.Data = obj;
                     form.SchemaComponent = this;
-                    process.Add(new VCLib.Common.Process(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, form));
+                    process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
                 // Set even when no form was chosen here, so the base Prepare sees the process
                 // already marked client-only.
@@ -195,25 +196,25 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.DIAGNOSTICS_RESULTS
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
-                .ROUTE_TO_DIAGNOSTICS_SAMPLES.EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
-                .AMBULANCE_SURGICAL_OPERATION.EntityName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.DIAGNOSTICS_RESULTS
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
+                .ROUTE_TO_DIAGNOSTICS_SAMPLES._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
+                .AMBULANCE_SURGICAL_OPERATION._Entity));
 
 
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.BCG_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.MANTU_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.INOCULATION_ACCEPT
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.HOSPITAL_SERVICE
-                .EntityName));
-            keys.Add(new ProcessKey(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.BCG_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.MANTU_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.INOCULATION_ACCEPT
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.HOSPITAL_SERVICE
+                ._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities
                 .WRITE_OFF_ON_PATIENT
-                .EntityName));
+                ._Entity));
 
             return keys;
         }
@@ -226,7 +227,7 @@ namespace AKUZ.Client
             VCLib.Common.ProcessOutput processOutput)
         {
             bool needBase = true;
-            if (stage == NotifyStage.AfterExecute && process.Name == VCLib.Common.ProcessNames.COMMAND_OPEN_FORM)
+            if (stage == NotifyStage.After && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 string context = process.GetParameter("Context") as string;
                 if (process.Object is BaseObject)
@@ -258,7 +259,7 @@ namespace AKUZ.Client
                         needBase = false;
                         form.Data = obj;
                         form.SchemaComponent = this;
-                        process.Add(new VCLib.Common.Process(VCLib.Common.ProcessNames.COMMAND_OPEN_FORM, form));
+                        process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         process.SendOnServer = false;
                     }
                 }
@@ -347,24 +348,24 @@ namespace AKUZ.Client
                 // branch and main organisation. Division places skip the resource step and branch
                 // places skip to the branch.
                 c.Add(new Criterion(
-                    new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE.EntityName), LPU_ISSUE_PLACE.sipLpuMain),
+                    new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE._Entity), LPU_ISSUE_PLACE.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE.EntityName), SENTRY_ISSUE_PLACE.sipPost,
+                    new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE._Entity), SENTRY_ISSUE_PLACE.sipPost,
                         RESOURCE.sipDivision,
                         DIVISION.sipBranch, BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE.EntityName),
+                    new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE._Entity),
                         DIVISION_ISSUE_PLACE.sipDivision, DIVISION.sipBranch,
                         BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE.EntityName),
+                    new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE._Entity),
                         BRANCH_ISSUE_PLACE.sipBranch, BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE.EntityName), ROOM_ISSUE_PLACE.sipRoom,
+                    new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE._Entity), ROOM_ISSUE_PLACE.sipRoom,
                         RESOURCE.sipDivision,
                         DIVISION.sipBranch, BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
@@ -372,24 +373,24 @@ namespace AKUZ.Client
             else
             {
                 c.Add(new Criterion(
-                    new Path(new StepAs(LPU_ISSUE_PLACE.EntityName), LPU_ISSUE_PLACE.sipLpuMain),
+                    new Path(new StepAs(LPU_ISSUE_PLACE._Entity), LPU_ISSUE_PLACE.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(new StepAs(SENTRY_ISSUE_PLACE.EntityName), SENTRY_ISSUE_PLACE.sipPost,
+                    new Path(new StepAs(SENTRY_ISSUE_PLACE._Entity), SENTRY_ISSUE_PLACE.sipPost,
                         RESOURCE.sipDivision, DIVISION.sipBranch,
                         BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(new StepAs(DIVISION_ISSUE_PLACE.EntityName),
+                    new Path(new StepAs(DIVISION_ISSUE_PLACE._Entity),
                         DIVISION_ISSUE_PLACE.sipDivision,
                         DIVISION.sipBranch, BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(new StepAs(BRANCH_ISSUE_PLACE.EntityName),
+                    new Path(new StepAs(BRANCH_ISSUE_PLACE._Entity),
                         BRANCH_ISSUE_PLACE.sipBranch, BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
                 c.Add(new Criterion(
-                    new Path(new StepAs(ROOM_ISSUE_PLACE.EntityName), ROOM_ISSUE_PLACE.sipRoom,
+                    new Path(new StepAs(ROOM_ISSUE_PLACE._Entity), ROOM_ISSUE_PLACE.sipRoom,
                         RESOURCE.sipDivision, DIVISION.sipBranch,
                         BRANCH.sipLpuMain),
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
@@ -407,15 +408,15 @@ namespace AKUZ.Client
             bool result = true;
 
             s.FetchAttributes = new PathsCollection();
-            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE.EntityName),
+            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE._Entity),
                 LPU_ISSUE_PLACE.sipLpuMain));
-            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE.EntityName),
+            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE._Entity),
                 BRANCH_ISSUE_PLACE.sipBranch, BRANCH.sipLpuMain));
-            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE.EntityName),
+            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE._Entity),
                 DIVISION_ISSUE_PLACE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
-            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE.EntityName),
+            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE._Entity),
                 SENTRY_ISSUE_PLACE.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
-            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE.EntityName),
+            s.FetchAttributes.Add(new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE._Entity),
                 ROOM_ISSUE_PLACE.sipRoom, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
             s.Fetch();
 
@@ -466,27 +467,27 @@ namespace AKUZ.Client
 
             c.Add(new Criterion(
                 new Path(CONTRACT_STORAGE_LINK.sipStorage, STORAGE.sipIssuePlace,
-                    new StepAs(LPU_ISSUE_PLACE.EntityName), LPU_ISSUE_PLACE.sipLpuMain),
+                    new StepAs(LPU_ISSUE_PLACE._Entity), LPU_ISSUE_PLACE.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
                 new Path(CONTRACT_STORAGE_LINK.sipStorage, STORAGE.sipIssuePlace,
-                    new StepAs(SENTRY_ISSUE_PLACE.EntityName), SENTRY_ISSUE_PLACE.sipPost,
+                    new StepAs(SENTRY_ISSUE_PLACE._Entity), SENTRY_ISSUE_PLACE.sipPost,
                     RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
                 new Path(CONTRACT_STORAGE_LINK.sipStorage, STORAGE.sipIssuePlace,
-                    new StepAs(DIVISION_ISSUE_PLACE.EntityName),
+                    new StepAs(DIVISION_ISSUE_PLACE._Entity),
                     DIVISION_ISSUE_PLACE.sipDivision, DIVISION.sipBranch,
                     BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
                 new Path(CONTRACT_STORAGE_LINK.sipStorage, STORAGE.sipIssuePlace,
-                    new StepAs(BRANCH_ISSUE_PLACE.EntityName),
+                    new StepAs(BRANCH_ISSUE_PLACE._Entity),
                     BRANCH_ISSUE_PLACE.sipBranch, BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
                 new Path(CONTRACT_STORAGE_LINK.sipStorage, STORAGE.sipIssuePlace,
-                    new StepAs(ROOM_ISSUE_PLACE.EntityName), ROOM_ISSUE_PLACE.sipRoom,
+                    new StepAs(ROOM_ISSUE_PLACE._Entity), ROOM_ISSUE_PLACE.sipRoom,
                     RESOURCE.sipDivision, DIVISION.sipBranch,
                     BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
@@ -499,7 +500,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void GetFilterOnUserOrg(Criteria c)
         {
-            c.Add(new Criterion(new Path(new StepAs(AKUZ.Entities.USERS.EntityName),
+            c.Add(new Criterion(new Path(new StepAs(AKUZ.Entities.USERS._Entity),
                     AKUZ.Entities.USERS.sipBranch,
                     BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
@@ -519,7 +520,7 @@ namespace AKUZ.Client
             si.FetchAttributes.Add(STORAGE_INVOICE.sipPaymentType);
             si.FetchAttributes.Add(STORAGE_INVOICE.siaDate);
             si.Fetch();
-            Query q = new Query(PATIENT_APPOINTMENT_EXECUTION.EntityName);
+            Query q = new Query(PATIENT_APPOINTMENT_EXECUTION._Entity);
             Criteria c = new Criteria();
             Criteria c1 = new Criteria(ConditionType.Or);
             // An execution is eligible if it is not yet tied to any invoice item (null operand) or
@@ -527,7 +528,7 @@ namespace AKUZ.Client
             // rows.
             c1.Add(new Criterion(
                 new Path(PATIENT_DRUG_DELIVERY.sipInvoiceItem),
-                new BaseObjectOperand(STOR.Entities.INVOICE_ITEM.EntityName, null, null)));
+                new BaseObjectOperand(STOR.Entities.INVOICE_ITEM._Entity, null, null)));
             c1.Add(new Criterion(
                 new Path(PATIENT_DRUG_DELIVERY.sipInvoiceItem, INVOICE_ITEM.sipStorageInvoice,
                     STORAGE_INVOICE.siaInvoiceID),
@@ -583,7 +584,7 @@ namespace AKUZ.Client
                     new Path(PATIENT_APPOINTMENT_EXECUTION.sipDestExecuteDrugBarcode, DEST_EXECUTE_DRUG_BARCODE.sipDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.sipDestinationExecuteElement, DESTINATION_EXECUTE_ELEMENT.siaDeclareDateTime),
                     new ConstOperand(si.Date.Value.AddDays(1)), CriterionOperator.Less));
                 c6.Add(new Criterion(
-                    new Path(PATIENT_APPOINTMENT_EXECUTION.sipDestExecuteDrugBarcode, DEST_EXECUTE_DRUG_BARCODE.sipDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.sichStatus), new ChoiceOperand(0, DEST_EXECUTE_ELEMENT_STATUS.EntityName, "Status")));
+                    new Path(PATIENT_APPOINTMENT_EXECUTION.sipDestExecuteDrugBarcode, DEST_EXECUTE_DRUG_BARCODE.sipDestExecuteElementStatus, DEST_EXECUTE_ELEMENT_STATUS.sichStatus), new ChoiceOperand(0, DEST_EXECUTE_ELEMENT_STATUS._Entity, "Status")));
 
                 c4.Add(c6);
             }
@@ -720,25 +721,25 @@ namespace AKUZ.Client
         {
             Criteria c = new Criteria(ConditionType.Or);
             c.Add(new Criterion(
-                new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE.EntityName),
+                new Path(STORAGE.sipIssuePlace, new StepAs(LPU_ISSUE_PLACE._Entity),
                     LPU_ISSUE_PLACE.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
-                new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE.EntityName),
+                new Path(STORAGE.sipIssuePlace, new StepAs(BRANCH_ISSUE_PLACE._Entity),
                     BRANCH_ISSUE_PLACE.sipBranch, BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
-                new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE.EntityName),
+                new Path(STORAGE.sipIssuePlace, new StepAs(DIVISION_ISSUE_PLACE._Entity),
                     DIVISION_ISSUE_PLACE.sipDivision, DIVISION.sipBranch,
                     BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
-                new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE.EntityName),
+                new Path(STORAGE.sipIssuePlace, new StepAs(SENTRY_ISSUE_PLACE._Entity),
                     SENTRY_ISSUE_PLACE.sipPost, RESOURCE.sipDivision,
                     DIVISION.sipBranch, BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             c.Add(new Criterion(
-                new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE.EntityName),
+                new Path(STORAGE.sipIssuePlace, new StepAs(ROOM_ISSUE_PLACE._Entity),
                     ROOM_ISSUE_PLACE.sipRoom, RESOURCE.sipDivision, DIVISION.sipBranch,
                     BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
@@ -758,13 +759,13 @@ namespace AKUZ.Client
         {
             Criteria resultCriteria = new Criteria();
             CriterionExists ce = new CriterionExists();
-            ce.EntityName = USER_STORAGE_LINK.EntityName;
+            ce.EntityName = USER_STORAGE_LINK._Entity;
             Criteria c1 = new Criteria();
             c1.Add(new Criterion(new Path(USER_STORAGE_LINK.sipStorage), new BaseObjectOperand(stor)));
 
             Criteria c2 = new Criteria(ConditionType.Or);
             c2.Add(new Criterion(
-                new Path(USER_STORAGE_LINK.sipUsers, new StepAs(AKUZ.Entities.USERS.EntityName),
+                new Path(USER_STORAGE_LINK.sipUsers, new StepAs(AKUZ.Entities.USERS._Entity),
                     AKUZ.Entities.USERS.sipPost, AKUZ.Entities.POST.sipResponsiblePerson),
                 new Path(STOR.Entities.POST.siaPostID) { OwnerQueryLevel = 1 }));
             c2.Add(new Criterion(
@@ -786,7 +787,7 @@ namespace AKUZ.Client
         {
             Criteria resultCriteria = new Criteria();
             CriterionExists ce = new CriterionExists();
-            ce.EntityName = AKUZ.Entities.POST.EntityName;
+            ce.EntityName = AKUZ.Entities.POST._Entity;
             Criteria c2 = new Criteria();
             c2.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain),
                 new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));

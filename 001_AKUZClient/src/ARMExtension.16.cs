@@ -89,7 +89,7 @@ namespace AKUZ.Client
         /// </summary> 
         private static void Form_Result(Process process, ProcessOutput processOutput)
         {
-            MainPattern pattern = process.GetData("pattern") as MainPattern;
+            MainPattern pattern = process.GetDataValue("pattern") as MainPattern;
             // The pattern may have been closed while the form was open, so a disposed panel is not
             // refreshed.
             if (pattern != null && pattern is MainPattern && !pattern.IsDisposed)
@@ -147,7 +147,7 @@ namespace AKUZ.Client
             #region получение последних оконченных(с результатами) осмотров + ДУ в которых мед.работник(специальность) ставил диагноз;
 
             // запрос
-            query = new Query(MEDICAL_EXAMINATION_DATA.entityName);
+            query = new Query(MEDICAL_EXAMINATION_DATA._Entity);
 
             // условия
             Criteria criteriaHCTU = new Criteria()
@@ -190,7 +190,7 @@ namespace AKUZ.Client
 
             #region получение обнуленных(т.е. без результатов) осмотров мед.сестры
             // запрос
-            query = new Query(NURSE_MEDICAL_EXAMINATION.entityName);
+            query = new Query(NURSE_MEDICAL_EXAMINATION._Entity);
 
             // условия
             Criteria criteriaNMS = new Criteria()
@@ -340,7 +340,7 @@ namespace AKUZ.Client
                 // The code must have at least three characters, or Substring throws.
                 if (mkb != null && !mkb.Equals(String.Empty))
                 {
-                    QueryValue qValue = new QueryValue() { Top = 1, EntityName = DISPANSERISATION_INIT.entityName};
+                    QueryValue qValue = new QueryValue() { Top = 1, EntityName = DISPANSERISATION_INIT._Entity};
                     qValue.Value = new LexemList { new Path(MEDICAL_RECORD.siaMedicalRecordID) };
                     qValue.AddLexemToOrderBy(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), true);
                     // Only pregnancy registrations of the same card count, posted no later than
@@ -362,7 +362,7 @@ namespace AKUZ.Client
                     foreach (object[] objects in (List<object[]>)qValue.Run())
                     {
                         Guid medRecID = (Guid)objects[0];
-                        Query qMe = new Query(DISPANSERISATION_INIT.entityName)
+                        Query qMe = new Query(DISPANSERISATION_INIT._Entity)
                         {
                             Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(medRecID)),
                             ReturnAttributes = new PathsCollection

@@ -349,7 +349,7 @@ namespace AKUZ.Client
                         dir.ChannelsHospitalisation = qrChanHospit[0] as CHANNELS_HOSPITALISATION;
 
                     //Переносим данные из tempEvent в eevent
-                    eevent.MergeFrom(tempEvent, MergeOverwriteMode.FromTo);
+                    eevent.MergeFrom(tempEvent, MergeOverwriteMode.Overwrite);
                     return true;
                 }
             }

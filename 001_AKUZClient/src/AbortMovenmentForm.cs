@@ -72,7 +72,7 @@ namespace AKUZ.Client
             // The division types are joined by OR, and the result is then ANDed with the main
             // facility below. The lookup therefore shows inpatient, day-stay, polyclinic and
             // diagnostic divisions of the configured facility only.
-            Criteria criteria = new Criteria(ConditionType.OR);
+            Criteria criteria = new Criteria(ConditionType.Or);
 			criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.STATIONARY, null]);
             criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.DAY_STATIONARY, null]);
             criteria.Add(DIVISION.sipDivisionType, enumHolder["DivisionType", DivisionType.POLYCLINIC_DEPARTMENT, null]);

@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbLabel);
             this.Controls.Add(this.DeathPurposeLabel);
             this.Controls.Add(this.DeathPurposeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(572, 261);
             this.MinimumSize = new System.Drawing.Size(572, 261);
             this.Name = "AboutdeathLinkDiagnosisForm";

@@ -183,7 +183,7 @@ namespace AKUZ.Client
 
             var query = new PriteTra.Expression.QueryValue();
             query.Top = 1;
-            query.EntityName = Entities.OUTCOME_OF_INSPECTION.EntityName;
+            query.EntityName = Entities.OUTCOME_OF_INSPECTION._Entity;
             query.Value = new PriteTra.Expression.Path(Entities.MEDICAL_RECORD.siaMedicalRecordID);
             query.AddLexemToOrderBy(new PriteTra.Expression.Path(Entities.AMBULANCE_CARD_RECORD.siaPostingDate), true);
             PriteTra.Expression.Criteria qWhere = new PriteTra.Expression.Criteria();
@@ -199,7 +199,7 @@ namespace AKUZ.Client
 
             var param = new PriteTra.Common.UI.StandardListFormParameters()
             {
-                Entity = Entities.OUTCOME_OF_INSPECTION.EntityName,
+                Entity = Entities.OUTCOME_OF_INSPECTION._Entity,
                 ShowFilterBar = false,
                 HiddenFilterLexem = critWhere,
                 Context = "ux_diagnosis",

@@ -478,7 +478,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.JobDbcTextBox);
 			this.Controls.Add(this.SexLabel);
 			this.Controls.Add(this.SexDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Object;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(508, 407);
 			this.MinimumSize = new System.Drawing.Size(508, 407);
 			this.Name = "AccompanyForm";

@@ -243,13 +243,13 @@ namespace AKUZ.Client
 
 			dateCr.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate),
 								new ConstOperand(LocalConfiguration.GetDateTime().Date),
-								CriterionOperator.OR_GREATER_EQUAL));
+								CriterionOperator.GreaterOrEqual));
 			// Добавление фильтра
 			baseFilter.Add(dateCr);
 
 			baseFilter.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate),
 						   new ConstOperand(LocalConfiguration.GetDateTime().Date),
-						   CriterionOperator.OR_LESS_EQUAL));
+						   CriterionOperator.LessOrEqual));
 
 			// Присвоение результирующего фильтра
 			EatTableLinkBox.HiddenFilter = baseFilter;

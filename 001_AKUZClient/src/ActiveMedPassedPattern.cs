@@ -121,8 +121,8 @@ namespace AKUZ.Client
                 // The window is from CurrentDate (inclusive) to midnight of the next day
                 // (exclusive). For a CurrentDate of day D at 00:00, that is D 00:00 up to D+1
                 // 00:00.
-                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(this.GetArmAttribute(@"CurrentDate")), CriterionOperator.GreaterThanOrEqual));
-                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(((DateTime)this.GetArmAttribute(@"CurrentDate")).Date.AddDays(1)), CriterionOperator.LessThan));
+                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(this.GetArmAttribute(@"CurrentDate")), CriterionOperator.GreaterOrEqual));
+                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(((DateTime)this.GetArmAttribute(@"CurrentDate")).Date.AddDays(1)), CriterionOperator.Less));
                 crit.Add(critDate);
             }
 

@@ -102,7 +102,7 @@ namespace AKUZ.Client
           MovenmentsView.Items.Clear();
 
           Criteria parentCriteria = new Criteria() ;
-          Criteria searchCriteria = new Criteria(ConditionType.OR);
+          Criteria searchCriteria = new Criteria(ConditionType.Or);
 
           // The certificate is matched either to the emergency event itself or to its ambulance
           // event, so the inner criteria are joined with OR and then wrapped in a plain parent

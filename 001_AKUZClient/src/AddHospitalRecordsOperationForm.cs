@@ -441,7 +441,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add( this.groupBox1 );
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size( 626, 457 );
             this.MinimumSize = new System.Drawing.Size( 626, 457 );
             this.Name = "AddHospitalRecordsOperationForm";

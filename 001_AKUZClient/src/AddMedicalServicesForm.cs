@@ -16,6 +16,9 @@ namespace AKUZ.Client
   using VCLib.Common;
   using VCLib.SDProcessing;
   using AKUZ.Entities;
+  using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+  using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+  using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
   public class AddMedicalServicesForm : AKUZDataForm
   {
@@ -132,7 +135,7 @@ namespace AKUZ.Client
       // the result's posting date.
       foreach (DIAGNOSTICS_RESULTS diagnosticRes in OpenListProcess.OpenListModalMultiSelect(p))
       {
-        AMBULANCE_SURGICAL_OPERATION ambulanceSurg = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.EntityName, true);
+        AMBULANCE_SURGICAL_OPERATION ambulanceSurg = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
         me.AmbulanceEvent.AmbulanceRecords.Add(ambulanceSurg);
         ambulanceSurg.Post = me.Post;
         ambulanceSurg.PerformedServicePost = diagnosticRes.Post;
@@ -157,7 +160,7 @@ namespace AKUZ.Client
       }
       // Operations are built on a clone and copied back in one merge, so the examination changes
       // only after the selection loop has finished.
-      MedicalExamination.MergeFrom(me, MergeOverwriteMode.OverwriteAll, null);
+      MedicalExamination.MergeFrom(me, MergeOverwriteMode.Overwrite, null);
       SetDirty();
       // The attributes the list view needs are set and fetched again before the refresh, so the
       // new rows show in full.
@@ -182,7 +185,7 @@ namespace AKUZ.Client
       Dictionary<MEDICAL_SERVICE, List<AMBULANCE_SURGICAL_OPERATION>> dictASO = new Dictionary<MEDICAL_SERVICE, List<AMBULANCE_SURGICAL_OPERATION>>();
       bool wasAsoCreated = false;
 
-      Query subQuery = new PriteTra.Expression.Query(DIAGNOSTICS_RESULTS.EntityName);
+      Query subQuery = new PriteTra.Expression.Query(DIAGNOSTICS_RESULTS._Entity);
       subQuery.Condition = new Criterion(new Path(DIAGNOSTICS_RESULTS.sipAmbulanceEvent,EVENT_BASE.siaEventID), new ConstOperand(((EVENT_BASE)((AMBULANCE_CARD_RECORD)this.MedicalExamination).AmbulanceEvent).EventID.Value));
       subQuery.ReturnAttributes.Add(new Path(DIAGNOSTICS_RESULTS.siaPostingDate));
       subQuery.ReturnAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipPost));
@@ -229,7 +232,7 @@ namespace AKUZ.Client
         if (!dictASO.TryGetValue((MEDICAL_SERVICE)dr.Research, out lasos) || !ContainsDiagnosticResult(lasos, dr))
         {
           //такого ASO нет, создадим его по текущему DIAGNOSTICS_RESULTS
-          AMBULANCE_SURGICAL_OPERATION ambulanceSurg = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.EntityName, true);
+          AMBULANCE_SURGICAL_OPERATION ambulanceSurg = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
           me.AmbulanceEvent.AmbulanceRecords.Add(ambulanceSurg);
           ambulanceSurg.Post = me.Post;
           ambulanceSurg.PerformedServicePost = dr.Post;
@@ -256,7 +259,7 @@ namespace AKUZ.Client
       // button with nothing new leaves the examination untouched and not dirty.
       if (wasAsoCreated)
       {
-        MedicalExamination.MergeFrom(me, MergeOverwriteMode.OverwriteAll, null);
+        MedicalExamination.MergeFrom(me, MergeOverwriteMode.Overwrite, null);
         SetDirty();
         this.ServicesListView.RefreshData();
       }
@@ -296,7 +299,7 @@ namespace AKUZ.Client
       fetchPaths.Add(BaseObject.SSDisplayName);
       // The medical-service attributes the form already needs for its operations are fetched
       // together with the cost, age-group and performer fields used when the cost is looked up.
-      fetchPaths.Add(GetRequiredAttributes(null).GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.EntityName), AMBULANCE_SURGICAL_OPERATION.sipMedicalService)));
+      fetchPaths.Add(GetRequiredAttributes(null).GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.sipMedicalService)));
       fetchPaths.Add(new Path(MEDICAL_SERVICE.sicServiceCosts, SERVICE_COST.siaUet));
       fetchPaths.Add(new Path(MEDICAL_SERVICE.sipPerformerLpu));
       fetchPaths.Add(new Path(MEDICAL_SERVICE.sicServiceCosts, SERVICE_COST.siaDate));
@@ -359,7 +362,7 @@ namespace AKUZ.Client
 
         // Only the first service is turned into an operation here; the rest go to the edit form
         // through the "services" parameter.
-        AMBULANCE_SURGICAL_OPERATION operation = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.EntityName, true);
+        AMBULANCE_SURGICAL_OPERATION operation = (AMBULANCE_SURGICAL_OPERATION)me.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
         me.AmbulanceEvent.AmbulanceRecords.Add(operation);
         operation.Post = me.Post;
         operation.PerformedServicePost = me.Post;
@@ -378,14 +381,14 @@ namespace AKUZ.Client
           operation.Uet.Value = serviceCost.Uet.Value;
         }
         //отображение формы редактирования услуги                          
-        var process = OpenFormProcess.Create(operation, true, this.ServicesListView.FormContext, this, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords,new StepAs(AMBULANCE_SURGICAL_OPERATION.EntityName)));
+        var process = OpenFormProcess.Create(operation, true, this.ServicesListView.FormContext, this, new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords,new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity)));
         process.SetParameterValue("services", services);
         // A null result from the form counts as cancelled: the clone is dropped and the
         // examination stays unchanged.
         operation = process.Run()[process] as AMBULANCE_SURGICAL_OPERATION;
         if (operation != null)
         {
-          MedicalExamination.MergeFrom(me, MergeOverwriteMode.OverwriteAll, null);
+          MedicalExamination.MergeFrom(me, MergeOverwriteMode.Overwrite, null);
           SetDirty();
           this.ServicesListView.RefreshData();
         }

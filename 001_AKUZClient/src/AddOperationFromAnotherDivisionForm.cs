@@ -121,7 +121,7 @@ namespace AKUZ.Client
    			if (DivisioncomboBox.SelectedIndex != -1)
         	{
 				Entities.DIVISION division = (DivisioncomboBox.SelectedItem as ComboItem).Tag as Entities.DIVISION;
-				Query query = new Query(Entities.ROUTE_TO_OPERATION.EntityName);
+				Query query = new Query(Entities.ROUTE_TO_OPERATION._Entity);
 				Criteria cr = new Criteria();
         		// Keeps referrals whose planned operation is not in this department (third
         		// argument of the criterion) or that have no planned operation yet.
@@ -131,32 +131,32 @@ namespace AKUZ.Client
                 operFromAnotherDiv.Add(new Criterion(new Path(Entities.ROUTE_TO_OPERATION.silPlannedOperation),new ConstOperand(null)));
 				cr.Add(operFromAnotherDiv);
 				CriterionChildExists ccr = new CriterionChildExists();
-				ccr.EntityName = Entities.MOVEMENTS_DIVISION_CARD.EntityName;
+				ccr.EntityName = Entities.MOVEMENTS_DIVISION_CARD._Entity;
 				// Only referrals whose movement has a division card matching the date/division
 				// condition below are listed; the card's date range is compared with the plan day,
 				// not with today.
 				ccr.Path = new Path(new ILexem[] {Entities.AMBULANCE_CARD_RECORD.sipMovement,Entities.MOVEMENT.sicMovementsDivisionCards});
 				Criteria tempCr = new Criteria(ConditionType.Or);
-        		tempCr.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.siaRealDateIn),new ConstOperand(_currentDateTime), CriterionOperator.GreaterThanOrEqual));
+        		tempCr.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.siaRealDateIn),new ConstOperand(_currentDateTime), CriterionOperator.GreaterOrEqual));
 				tempCr.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(division)));
         		Criteria tempCr2 = new Criteria(ConditionType.And);
         		tempCr2.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut),new ConstOperand(null)));
-				tempCr2.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut),new ConstOperand(_currentDateTime), CriterionOperator.LessThanOrEqual));
+				tempCr2.Add(new Criterion(new Path(Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut),new ConstOperand(_currentDateTime), CriterionOperator.LessOrEqual));
 				tempCr.Add(tempCr2);
 				ccr.Condition = tempCr;
 				cr.Add(ccr);
 				
 				CriterionChildExists ccr2 = new CriterionChildExists();
-				ccr2.EntityName = Entities.MEDICAL_RECORD_RELATIONSHIP.EntityName;
+				ccr2.EntityName = Entities.MEDICAL_RECORD_RELATIONSHIP._Entity;
 				ccr2.Path = new Path(Entities.MEDICAL_RECORD.sicRelationships);
 				// Not = true turns this into "no such relationship exists", so a referral is
 				// dropped once any linked record fails all three NotLike checks, i.e. it is linked
 				// to a hold, cancel or surgical operation record.
 				ccr2.Not = true;
         		Criteria tempCr3 = new Criteria(ConditionType.And);
-				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.HOLD_OPERATION.EntityName),CriterionOperator.NotLike));
-				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.CANCEL_OPERATION.EntityName),CriterionOperator.NotLike));
-				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.SURGICAL_OPERATION.EntityName),CriterionOperator.NotLike));
+				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.HOLD_OPERATION._Entity),CriterionOperator.NotLike));
+				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.CANCEL_OPERATION._Entity),CriterionOperator.NotLike));
+				tempCr3.Add(new Criterion(new Path(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink),new ConstOperand(Entities.SURGICAL_OPERATION._Entity),CriterionOperator.NotLike));
 				ccr2.Condition = tempCr3;
 				cr.Add(ccr2);
 

@@ -30,7 +30,7 @@ namespace AKUZ.Client
       Criteria filter = new Criteria();
 
       Criteria date = new Criteria();
-      date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LessThanOrEqual));
+      date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
       Criteria dateEnd = new Criteria(ConditionType.Or);
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
@@ -198,7 +198,7 @@ namespace AKUZ.Client
         postDate = hospitalrecord.PostingDate.Value;
 
       Criteria date = new Criteria();
-      date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(postDate), CriterionOperator.LessThanOrEqual));
+      date.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(postDate), CriterionOperator.LessOrEqual));
       Criteria dateEnd = new Criteria(ConditionType.Or);
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(postDate), CriterionOperator.GreaterOrEqual));
       dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));

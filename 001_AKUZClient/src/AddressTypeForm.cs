@@ -578,8 +578,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.LongitudeDbcTextBox);
             this.Controls.Add(this.InfoLabel);
             this.Controls.Add(this.InfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchViaStored;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CallSaveStored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(409, 361);
             this.MinimumSize = new System.Drawing.Size(409, 361);
             this.Name = "AddressTypeForm";

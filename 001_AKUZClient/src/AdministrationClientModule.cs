@@ -31,6 +31,9 @@ namespace AKUZ.Client
     using VCLib.Processes;
     using BaseEnumHolder = PriteTra.Entities.BaseEnumHolder;
     using Path = PriteTra.Expression.Path;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     internal class AdministrationClientModule : ClientModuleBase, ICommandsProvider
     {
@@ -81,7 +84,7 @@ namespace AKUZ.Client
 
             var mainAdd = commands.GetCollectionForMenu("Модуль Администратора/Сервис");
             mainAdd.AddToMenu(new ProcessCommand("Изменение порядка генерации номера ИБ",
-                                                           "EditNextNumber", ProcessCommandPurpose.FormE));
+                                                           "EditNextNumber", ProcessCommandPurpose.Other));
 
             mainAdd.AddToMenu(new ProcessCommand(
                 "Закрытие месяца",
@@ -129,14 +132,14 @@ namespace AKUZ.Client
             
             var reqForm = new StandardListFormParameters();
             reqForm.Caption = "Настройка особых медикаментов";
-            reqForm.Entity = AKUZ.Entities.SPECIAL_DRUG.key;
+            reqForm.Entity = AKUZ.Entities.SPECIAL_DRUG._Entity;
             reqForm.MultiSelect = false;
 
             mainAdd.AddToMenu(ProcessCommand.CreateOpenListCommand(reqForm));
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Формирование файла индикаторов";
-            reqForm.Entity = AKUZ.Entities.INDICATOR_FILE.key;
+            reqForm.Entity = AKUZ.Entities.INDICATOR_FILE._Entity;
             reqForm.MultiSelect = false;
 
             mainAdd.AddToMenu(ProcessCommand.CreateOpenListCommand(reqForm));
@@ -144,7 +147,7 @@ namespace AKUZ.Client
             mainAdd = commands.GetCollection("Модуль Администратора/Администрирование");
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Процессы планирования иммунопрофилактики";
-            reqForm.Entity = AKUZ.Entities.VACCINATION_SCHEDULING_PROCESS_STATE.key;
+            reqForm.Entity = AKUZ.Entities.VACCINATION_SCHEDULING_PROCESS_STATE._Entity;
             reqForm.MultiSelect = false;
             var reqFormCommand2 = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm));
             mainAdd.Add(reqFormCommand2);
@@ -165,7 +168,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Сотрудники";
-            reqForm.Entity = AKUZ.Entities.WORKER.key;
+            reqForm.Entity = AKUZ.Entities.WORKER._Entity;
             reqForm.Context = Context;
             reqForm.MultiSelect = true;
             reqFormCommand2 = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm));
@@ -173,21 +176,21 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Анкеты качества лечения в МО";
-            reqForm.Entity = AKUZ.Entities.SAMPLE_LIST_QUALITY.key;
+            reqForm.Entity = AKUZ.Entities.SAMPLE_LIST_QUALITY._Entity;
             reqForm.MultiSelect = false;
             reqFormCommand2 = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm));
             mainAdd.Add(reqFormCommand2);
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Журнал выдачи справок";
-            reqForm.Entity = AKUZ.Entities.EXAMINATION_JOURNAL.key;
+            reqForm.Entity = AKUZ.Entities.EXAMINATION_JOURNAL._Entity;
             reqForm.MultiSelect = false;
             reqFormCommand2 = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm));
             mainAdd.Add(reqFormCommand2);
             
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Операционный блок";
-            reqForm.Entity = AKUZ.Entities.OPERATION_BLOCK.key;
+            reqForm.Entity = AKUZ.Entities.OPERATION_BLOCK._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "OperationBlockDictionary";
 
@@ -205,7 +208,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Состав врачебных комиссий";
-            reqForm.Entity = AKUZ.Entities.EXAMINATION_COMISSION.key;
+            reqForm.Entity = AKUZ.Entities.EXAMINATION_COMISSION._Entity;
             reqForm.MultiSelect = true;
 
             var opBlockCrt2 = new Criteria();
@@ -226,7 +229,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Медицинские услуги МО";
-            reqForm.Entity = AKUZ.Entities.MEDICAL_SERVICE.key;
+            reqForm.Entity = AKUZ.Entities.MEDICAL_SERVICE._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "LpuServices";
 
@@ -246,7 +249,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Возрастные группы МО";
-            reqForm.Entity = AKUZ.Entities.AGE_GROUP.key;
+            reqForm.Entity = AKUZ.Entities.AGE_GROUP._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "LpuServices";
 
@@ -258,7 +261,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Ценовые категории МО";
-            reqForm.Entity = AKUZ.Entities.COST_CATEGORY.key;
+            reqForm.Entity = AKUZ.Entities.COST_CATEGORY._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "LpuServices";
             
@@ -271,7 +274,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Индикаторы оценки риска";
-            reqForm.Entity = AKUZ.Entities.RESEARCH_INDICATOR.key;
+            reqForm.Entity = AKUZ.Entities.RESEARCH_INDICATOR._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "LpuServices";
             
@@ -285,7 +288,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Настройки логирования важных медицинских событий";
-            reqForm.Entity = AKUZ.Entities.PATIENT_LOG_SETTINGS.key;
+            reqForm.Entity = AKUZ.Entities.PATIENT_LOG_SETTINGS._Entity;
             reqForm.MultiSelect = false;
             mainAdd.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm)));
             #endregion
@@ -294,7 +297,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Настройка журнала 035у-02";
-            reqForm.Entity = AKUZ.Entities.REK_JOURNAL_CONFIGURATION.key;
+            reqForm.Entity = AKUZ.Entities.REK_JOURNAL_CONFIGURATION._Entity;
             reqForm.MultiSelect = true;
 
             crLpu = new Criteria();
@@ -305,21 +308,21 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Индикаторы больного";
-            reqForm.Entity = AKUZ.Entities.RISK_HOSPITAL_INDICATOR.key;
+            reqForm.Entity = AKUZ.Entities.RISK_HOSPITAL_INDICATOR._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "RiskIndocator";
             mainAdd.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm)));
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Справочник кастомных валидаций назначений";
-            reqForm.Entity = AKUZ.Entities.APPOINTMENT_VALIDATION_DICTIONARY.key;
+            reqForm.Entity = AKUZ.Entities.APPOINTMENT_VALIDATION_DICTIONARY._Entity;
             reqForm.MultiSelect = true;
             reqForm.Context = "ValidationAppointmentDictionary";
             mainAdd.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm)));
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Группы диагнозов Д-наблюдения";
-            reqForm.Entity = AKUZ.Entities.DISP_MKB_GROUP.key;
+            reqForm.Entity = AKUZ.Entities.DISP_MKB_GROUP._Entity;
             reqForm.MultiSelect = false;
             reqFormCommand2 = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm));
             mainAdd.Add(reqFormCommand2);
@@ -330,7 +333,7 @@ namespace AKUZ.Client
 
             reqForm = new StandardListFormParameters();
             reqForm.Caption = "Фильтры пользователей";
-            reqForm.Entity = USER_SEARCHES_WEB.key;
+            reqForm.Entity = USER_SEARCHES_WEB._Entity;
             reqForm.MultiSelect = false;
             blankCol.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(reqForm)));
 
@@ -350,100 +353,100 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, APPOINTMENT_VALIDATION_DICTIONARY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_BLOCK.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_ROOM.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_TEAM_LINK_POST.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, RESEARCH_INDICATOR.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_SERVICE_LINK_INDICATOR.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, APPOINTMENT_VALIDATION_DICTIONARY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_BLOCK._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_ROOM._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_TEAM_LINK_POST._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RESEARCH_INDICATOR._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SERVICE_LINK_INDICATOR._Entity));
             keys.Add(new ProcessKey("NewDrugRequest"));
             keys.Add(new ProcessKey("EditNextNumber"));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, AKUZ.Entities.CLOSING_MONTHS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STATE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STATE_POST.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STATE_PHARMACY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STATE_ADDRESS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STATE_ADDRESS_HOUSE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, LPU_MAIN.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, BRANCH.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, AMOUNT_BED.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIVISION_CHAMBER.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIVISION_TYPE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, VISIT_PLACE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIVISION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, VISITS_PLAN.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, WORKER.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, POST.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, POST_SIGN_ROLE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, ROOM.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, RESOURCE_SERVICE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, FINANCE_REWARD.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, LPU_SETTINGS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIVISION_LINK_STRUCTURE_BED.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, STRUCTURE_BED.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, RELEASED_RECIPE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, REMOTE_ROLE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, INDICATOR_FILE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIRECTORY_OF_ALLERGENS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, INDICATOR_FILE_ITEM.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIRECTORY_OF_MASSAGE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIRECTORY_OF_LFK.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, INSURER.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OMS_CONTRACT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DMS_CONTRACT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, ORG_CONTRACT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, FSS_CONTRACT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DMS_PROGRAM.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, CONTRACT_TEMPLATE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, CONTRACT_TEMPLATE_FILE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, SAMPLE_LIST_QUALITY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, SAMPLE_LIST_QUESTION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, CARD_NOTE_TEMPLATE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, POINT_EXCHANGE_CLINICALDOCUMENT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, EAT_TABLE_FEATURE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_CERTIFICATE_FEATURE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_CERTIFICATE_PRIVATE_MKB.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, ONK_LEXEM_FEATURE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, "AKUZ.RESOURCE_GROUP"));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, "AKUZ.SPECIAL_DRUG_PAHRMACY"));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DEFAULT_EXCHANGE_POINT.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, VACCINATION_SCHEDULING_PROCESS_STATE.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.CLOSING_MONTHS._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_POST._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_PHARMACY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_ADDRESS._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_ADDRESS_HOUSE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_MAIN._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, BRANCH._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMOUNT_BED._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION_CHAMBER._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION_TYPE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VISIT_PLACE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VISITS_PLAN._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, WORKER._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, POST._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, POST_SIGN_ROLE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROOM._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RESOURCE_SERVICE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FINANCE_REWARD._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_SETTINGS._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION_LINK_STRUCTURE_BED._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STRUCTURE_BED._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RELEASED_RECIPE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REMOTE_ROLE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDICATOR_FILE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIRECTORY_OF_ALLERGENS._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDICATOR_FILE_ITEM._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIRECTORY_OF_MASSAGE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIRECTORY_OF_LFK._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INSURER._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OMS_CONTRACT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DMS_CONTRACT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ORG_CONTRACT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FSS_CONTRACT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DMS_PROGRAM._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, CONTRACT_TEMPLATE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, CONTRACT_TEMPLATE_FILE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SAMPLE_LIST_QUALITY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SAMPLE_LIST_QUESTION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, CARD_NOTE_TEMPLATE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, POINT_EXCHANGE_CLINICALDOCUMENT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EAT_TABLE_FEATURE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_CERTIFICATE_FEATURE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_CERTIFICATE_PRIVATE_MKB._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ONK_LEXEM_FEATURE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.RESOURCE_GROUP"));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.SPECIAL_DRUG_PAHRMACY"));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DEFAULT_EXCHANGE_POINT._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VACCINATION_SCHEDULING_PROCESS_STATE._Entity));
 
             keys.Add(new ProcessKey("ImportDrugRequest"));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, FREE_BEDS_INFORMATION.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FREE_BEDS_INFORMATION._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, EXAMINATION_COMISSION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, COMISSION_LINK_POST.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, EXAMINATION_JOURNAL.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, REK_JOURNAL_CONFIGURATION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, LPU_LICENSE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, LPU_GROUP.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, PAID_SERVICE_COST.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_ROOM_LINK_DIVISION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_DIVISION_LINK_RESEARCH.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, OPERATION_ROOM_WORKTIME.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_SERVICE_LINK_INDICATOR.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, WARRANTY_PROGRAM_MO_FILTER.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, "AKUZ.WARRANTY_PROGRAM_GROUP_FILTER"));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, "AKUZ.DISP_MKB_GROUP"));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_COMISSION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, COMISSION_LINK_POST._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_JOURNAL._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REK_JOURNAL_CONFIGURATION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_LICENSE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_GROUP._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PAID_SERVICE_COST._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_ROOM_LINK_DIVISION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_DIVISION_LINK_RESEARCH._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_ROOM_WORKTIME._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SERVICE_LINK_INDICATOR._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, WARRANTY_PROGRAM_MO_FILTER._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_GROUP_FILTER"));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.DISP_MKB_GROUP"));
             //Новые формы для лоб
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_SERVICE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, AGE_GROUP.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, COST_CATEGORY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DIVISION_SERVICE.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SERVICE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AGE_GROUP._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, COST_CATEGORY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION_SERVICE._Entity));
             //вакцинация
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, VACCINATION_LINK_VAC_LIBRARY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, RESOURCE_VISIT_PLAN.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VACCINATION_LINK_VAC_LIBRARY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RESOURCE_VISIT_PLAN._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_SERVICE_POINT_EXCHANGE_LINK.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SERVICE_POINT_EXCHANGE_LINK._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MILK_RECIPE_FEATURE.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_RECIPE_FEATURE._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, ADDING_EQUIPMENT.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADDING_EQUIPMENT._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, DICOM_STORAGE.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DICOM_STORAGE._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, CERTIFICATE.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, CERTIFICATE._Entity));
 
             keys.Add(new ProcessKey("Export263decree"));
             keys.Add(new ProcessKey("OpenExchangeAttachmentsForm"));
@@ -457,26 +460,26 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("AuditPaidService"));
             keys.Add(new ProcessKey(
                 "NewRequestExchangeDisp",
-                DISPANSARY_OBSERVATION_EXCHANGE.key));
+                DISPANSARY_OBSERVATION_EXCHANGE._Entity));
 
             //Расписание
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, SPECIAL_DATE_OPERATION_ROOM.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SPECIAL_DATE_OPERATION_ROOM._Entity));
 
             keys.Add(new ProcessKey(
                 "NewWorker",
-                FRMR_person.key));
+                FRMR_person._Entity));
 
             keys.Add(new ProcessKey(
                 "NewPost",
-                FRMR_person.key));
+                FRMR_person._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, RISK_HOSPITAL_INDICATOR.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RISK_HOSPITAL_INDICATOR._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, PATIENT_LOG_SETTINGS.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PATIENT_LOG_SETTINGS._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, PATIENT_LOG_ADD_PARAMETER.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PATIENT_LOG_ADD_PARAMETER._Entity));
 
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, AKUZ.Entities.USER_SEARCHES_WEB.key));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.USER_SEARCHES_WEB._Entity));
 
             return keys;
         }
@@ -497,7 +500,7 @@ namespace AKUZ.Client
                 case "AuditPaidService":
                     process.SendOnServer = false;
                     var paidWorkAuditForm = new PaidWorkAuditForm();
-                    process.Add(new Process(VCLibProcessLibrary.OpenForm, paidWorkAuditForm));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, paidWorkAuditForm));
                     break;
                 case "StatePassportList":
                     process.SendOnServer = false;
@@ -507,7 +510,7 @@ namespace AKUZ.Client
                 case "PriceWorkProcess":
                     process.SendOnServer = false;
                     var paidAdminForm = new ServiceCostAdministrationForm();
-                    process.Add(new Process(VCLibProcessLibrary.OpenForm, paidAdminForm));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, paidAdminForm));
                     break;
                 case "Export263decree":
                     var userQueries = new List<UserQueryOperand>
@@ -538,7 +541,7 @@ namespace AKUZ.Client
                 case "OpenExchangeAttachmentsForm":
                     process.SendOnServer = false;
                     var exAttForm = new ExchangeAttachmentsForm();
-                    process.Add(new Process(VCLibProcessLibrary.OpenForm, exAttForm));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, exAttForm));
                     break;
                 case "RunVaccinationsScheduler":
                     process.SendOnServer = false;
@@ -546,7 +549,7 @@ namespace AKUZ.Client
                     //Открываем список, по которому надо планировать вакцинации
                     StandardListForm patientList = new StandardListForm();
                     patientList.SchemaComponent = this;
-                    patientList.ListParams = new StandardListFormParameters(PATIENT.key);
+                    patientList.ListParams = new StandardListFormParameters(PATIENT._Entity);
                     // The list form stores itself as the list parameters' custom object. The
                     // toolbar commands for PATIENT check for it to know the list was opened from
                     // this menu item.
@@ -577,7 +580,7 @@ namespace AKUZ.Client
                     {                        
                         //Сохраняем процесс, который состоялся
                         var schedulingProcess = (VACCINATION_SCHEDULING_PROCESS_STATE)
-                                     BaseObject.GetInstance(VACCINATION_SCHEDULING_PROCESS_STATE.key, true);
+                                     BaseObject.GetInstance(VACCINATION_SCHEDULING_PROCESS_STATE._Entity, true);
                         schedulingProcess.CreatorUser = LocalConfiguration.CurrentUser.GetTheSame(schedulingProcess.Apartment);
                         schedulingProcess.StartDateTime.Value = LocalConfiguration.GetDateTime();
                         // The list's current filter is both stored as XML on the state record and
@@ -644,7 +647,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                     }
                     break;
-                case VCLibProcessLibrary.OpenForm:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     // Context and ForceModal come from the caller; ForceModal defaults to false
                     // when absent or of another type.
                     string context = process.GetParameter("Context") as string;
@@ -658,7 +661,7 @@ namespace AKUZ.Client
 
                     switch (bo.Description.Name)
                     {
-                        case RISK_HOSPITAL_INDICATOR.key:
+                        case RISK_HOSPITAL_INDICATOR._Entity:
                             form2 = new RiskHospitalIndicatorForm();
                             // These entities always open modally, whatever the caller asked.
                             forceModal = true; //Делаем открытие модального окна всегда, без проверок
@@ -679,15 +682,15 @@ namespace AKUZ.Client
                                 }
                             }
                             break;
-                        case PATIENT_LOG_SETTINGS.key:
+                        case PATIENT_LOG_SETTINGS._Entity:
                             form2 = new PatientLogSettingsForm();
                             forceModal = true;
                             break;
-                        case PATIENT_LOG_ADD_PARAMETER.key:
+                        case PATIENT_LOG_ADD_PARAMETER._Entity:
                             form2 = new PatientLogAddParameterForm();
                             forceModal = true;
                             break;
-                        case AKUZ.Entities.LPU_LICENSE.key:
+                        case AKUZ.Entities.LPU_LICENSE._Entity:
                             // A new licence is bound to the current main LPU before the form shows
                             // it.
                             if (bo.IsNew)
@@ -697,10 +700,10 @@ namespace AKUZ.Client
 
                             form2 = new LicenseForm();
                             break;
-                        case REK_JOURNAL_CONFIGURATION.key:
+                        case REK_JOURNAL_CONFIGURATION._Entity:
                             form2 = new RekJournalEditorForm();
                             break;
-                        case PAID_SERVICE_COST.key:
+                        case PAID_SERVICE_COST._Entity:
                             // Outside the LpuServices context this module opens no form for the
                             // entity.
                             if (context != "LpuServices")
@@ -709,43 +712,43 @@ namespace AKUZ.Client
                             }
                             form2 = new PaidServiceCostForm();
                             break;
-                        case OPERATION_BLOCK.key:
+                        case OPERATION_BLOCK._Entity:
                             form2 = new DicOperationBlockForm();
                             break;
-                        case APPOINTMENT_VALIDATION_DICTIONARY.key:
+                        case APPOINTMENT_VALIDATION_DICTIONARY._Entity:
                             form2 = new AppointmentValidationDictionaryForm();
                             break;
-                        case DIRECTORY_OF_ALLERGENS.key:
+                        case DIRECTORY_OF_ALLERGENS._Entity:
                             form2 = new AllergenInputForm();
                             break;
-                        case OPERATION_ROOM.key:
+                        case OPERATION_ROOM._Entity:
                             form2 = new DicOperationRoomForm();
                             break;
-                        case VACCINATION_LINK_VAC_LIBRARY.key:
+                        case VACCINATION_LINK_VAC_LIBRARY._Entity:
                             form2 = new VaccinationLinkVacLibraryForm();
                             break;
-                        case OPERATION_TEAM_LINK_POST.key:
+                        case OPERATION_TEAM_LINK_POST._Entity:
                             form2 = new DicOperationPostForm();
                             break;
-                        case OPERATION_ROOM_LINK_DIVISION.key:
+                        case OPERATION_ROOM_LINK_DIVISION._Entity:
                             form2 = new DicOperationDivisionForm();
                             break;
-                        case OPERATION_ROOM_WORKTIME.key:
+                        case OPERATION_ROOM_WORKTIME._Entity:
                             form2 = new OperationRoomWorktimeForm();
                             break;
-                        case OPERATION_DIVISION_LINK_RESEARCH.key:
+                        case OPERATION_DIVISION_LINK_RESEARCH._Entity:
                             form2 = new DicOperationServiceForm();
                             break;
-                        case RESEARCH_INDICATOR.key:
+                        case RESEARCH_INDICATOR._Entity:
                             form2 = new DicResearchIndicatorForm();
                             break;
-                        case SPECIAL_DATE_OPERATION_ROOM.key:
+                        case SPECIAL_DATE_OPERATION_ROOM._Entity:
                             form2 = new SpecialDateOperationRoomForm();
                             break;
-                        case SAMPLE_LIST_QUALITY.key:
+                        case SAMPLE_LIST_QUALITY._Entity:
                             form2 = new SampleListQualityForm();
                             break;
-                        case SAMPLE_LIST_QUESTION.key:
+                        case SAMPLE_LIST_QUESTION._Entity:
                             // The same entity opens the lexem editor or the ordinary question form
                             // depending on context.
                             if (context == "SampleQuestionLexem")
@@ -757,44 +760,44 @@ namespace AKUZ.Client
                                 form2 = new SampleQuestionForm();
                             }
                             break;
-                        case MEDICAL_SERVICE_LINK_INDICATOR.key:
+                        case MEDICAL_SERVICE_LINK_INDICATOR._Entity:
                             if (context != "LpuServices")
                             {
                                 break;
                             }
                             form2 = new ServiceLinkIndicatorsForm();
                             break;
-                        case CLOSING_MONTHS.key:
+                        case CLOSING_MONTHS._Entity:
                             form2 = new ClosingMonthsForm();
                             break;
-                        case STATE.key:
+                        case STATE._Entity:
                             // In the filter_editor context the state's OldCriteria is edited as a
                             // PATIENT filter instead of opening the state card.
                             if (context == "filter_editor")
                             {
-                                form2 = new FilterEditorForm(PATIENT.key, new Path(STATE.siaOldCriteria));
+                                form2 = new FilterEditorForm(PATIENT._Entity, new Path(STATE.siaOldCriteria));
                             }
                             else
                             {
                                 form2 = new StateForm();
                             }
                             break;
-                        case STATE_POST.key:
+                        case STATE_POST._Entity:
                             form2 = new StatePostForm();
                             break;
-                        case STATE_PHARMACY.key:
+                        case STATE_PHARMACY._Entity:
                             form2 = new StatePharmacyForm();
                             break;
-                        case STATE_ADDRESS.key:
+                        case STATE_ADDRESS._Entity:
                             form2 = new StateAddressForm();
                             break;
-                        case STATE_ADDRESS_HOUSE.key:
+                        case STATE_ADDRESS_HOUSE._Entity:
                             form2 = new StateAddressHouseForm();
                             break;
-                        case DIRECTORY_OF_LFK.key:
+                        case DIRECTORY_OF_LFK._Entity:
                             form2 = new LfkInputForm();
                             break;
-                        case DIRECTORY_OF_MASSAGE.key:
+                        case DIRECTORY_OF_MASSAGE._Entity:
                             form2 = new MassageInputForm();
                             break;
                         case "AKUZ.WARRANTY_PROGRAM_GROUP_FILTER":
@@ -814,10 +817,10 @@ namespace AKUZ.Client
 
                             form2 = new FilterEditorForm(entity, new Path(AKUZ.Entities.WARRANTY_PROGRAM_GROUP_FILTER.siaLexem));
                             break;
-                        case WARRANTY_PROGRAM_MO_FILTER.key:
+                        case WARRANTY_PROGRAM_MO_FILTER._Entity:
                             form2 = new WarrantyProgramMoFilterForm();
                             break;
-                        case LPU_MAIN.key:
+                        case LPU_MAIN._Entity:
                             // The LpuHolidays context shows the holidays form instead of the LPU
                             // card.
                             if (context == "LpuHolidays")
@@ -831,13 +834,13 @@ namespace AKUZ.Client
                                 false :
                                 !bo.EqualsTo(LocalConfiguration.LpuMain);
                             break;
-                        case DEFAULT_EXCHANGE_POINT.key:
+                        case DEFAULT_EXCHANGE_POINT._Entity:
                             form2 = new DefaultExchangePointForm();
                             break;
-                        case VACCINATION_SCHEDULING_PROCESS_STATE.key:
+                        case VACCINATION_SCHEDULING_PROCESS_STATE._Entity:
                             form2 = new VaccinationSchedulingProcessStateForm();
                             break;
-                        case BRANCH.key:
+                        case BRANCH._Entity:
                             form2 = new BranchForm();
 
                                 // Supervisor or a new branch: always editable. Otherwise ownership
@@ -865,7 +868,7 @@ namespace AKUZ.Client
                                 }
                            
                             break;
-                        case VISIT_PLACE.key:
+                        case VISIT_PLACE._Entity:
                             form2 = new VisitPlaceForm();
                             // Branch editing is allowed from the branch form context, or whenever
                             // the supervisor module is absent.
@@ -893,7 +896,7 @@ namespace AKUZ.Client
                             }
                             ((VisitPlaceForm)form2).SetBranchReadOnly(allowBranchEdit);
                             break;
-                        case DIVISION.key:
+                        case DIVISION._Entity:
                             form2 = new DivisionForm();
                             if (SupervisorClientModule.IsLoaded || bo.IsNew)
                             {
@@ -916,22 +919,22 @@ namespace AKUZ.Client
                                 }
                             }
                             break;
-                        case DIVISION_LINK_STRUCTURE_BED.key:
+                        case DIVISION_LINK_STRUCTURE_BED._Entity:
                             form2 = new DivisionLinkStructureBedForm();
                             break;
-                        case DIVISION_SERVICE.key:
+                        case DIVISION_SERVICE._Entity:
                             form2 = new DivisionServiceForm();
                             break;
-                        case STRUCTURE_BED.key:
+                        case STRUCTURE_BED._Entity:
                             form2 = new StructureBedForm();
                             break;
-                        case AMOUNT_BED.key:
+                        case AMOUNT_BED._Entity:
                             form2 = new AmountBedForm();
                             break;
-                        case VISITS_PLAN.key:
+                        case VISITS_PLAN._Entity:
                             form2 = new VisitsPlanForm();
                             break;
-                        case WORKER.key:
+                        case WORKER._Entity:
                             if (context == "simple")
                             {
                                 form2 = new WorkerSimpleForm();
@@ -941,10 +944,10 @@ namespace AKUZ.Client
                                 form2 = new WorkerForm();
                             }
                             break;
-                        case OMS_CONTRACT.key:
+                        case OMS_CONTRACT._Entity:
                             form2 = new OMSContractForm();
                             break;
-                        case DMS_CONTRACT.key:
+                        case DMS_CONTRACT._Entity:
                             if (context == "print_contract_files")
                             {
                                 // In the print_contract_files context this module opens no form
@@ -953,17 +956,17 @@ namespace AKUZ.Client
                             }
                             form2 = new DMSContractForm();
                             break;
-                        case ORG_CONTRACT.key:
+                        case ORG_CONTRACT._Entity:
                             form2 = new OrganizationContractForm();
                             break;
-                        case FSS_CONTRACT.key:
+                        case FSS_CONTRACT._Entity:
                             form2 = new FssContractForm();
                             break;
-                        case DMS_PROGRAM.key:
+                        case DMS_PROGRAM._Entity:
                             form2 = new DMSProgramForm();
                             break;
-                        case ROOM.key:
-                        case POST.key:
+                        case ROOM._Entity:
+                        case POST._Entity:
                             // In the quota context this module opens no form for rooms and posts.
                             if (context == "quota")
                             {
@@ -973,105 +976,105 @@ namespace AKUZ.Client
                             // sets form2 through the out parameter.
                             RegistryManagerClientModule.PreparePostForm(bo, out form2);
                             break;
-                        case RESOURCE_SERVICE.key:
+                        case RESOURCE_SERVICE._Entity:
                             form2 = new ResourceServiceForm();
                             break;
-                        case FINANCE_REWARD.key:
+                        case FINANCE_REWARD._Entity:
                             form2 = new FinanceRewardForm();
                             break;
-                        case SPECIAL_DRUG.key:
+                        case SPECIAL_DRUG._Entity:
                             form2 = new SpecialDrugForm();
                             break;
                         case SPECIAL_DRUG_PAHRMACY.key:
                             form2 = new SpecialDrugPharmacyForm();
                             break;
-                        case INDICATOR_FILE.key:
+                        case INDICATOR_FILE._Entity:
                             form2 = new IndicatorFileForm();
                             break;
-                        case INDICATOR_FILE_ITEM.key:
+                        case INDICATOR_FILE_ITEM._Entity:
                             form2 = new IndicatorFileItemForm();
                             break;
-                        case INSURER.key:
+                        case INSURER._Entity:
                             form2 = new InsurerForm();
                             break;
-                        case RELEASED_RECIPE.key:
+                        case RELEASED_RECIPE._Entity:
                             form2 = new AutoDataForm();
                             // Generic auto form, always read-only here.
                             form2.ForceReadOnly = true;//Шаблонная форма
                             break;
-                        case DIVISION_CHAMBER.key:
+                        case DIVISION_CHAMBER._Entity:
                             form2 = new DivisionChamberForm();
                             break;
-                        case DIVISION_TYPE.key:
+                        case DIVISION_TYPE._Entity:
                             form2 = new DivisionTypeForm();
                             break;
-                        case CONTRACT_TEMPLATE.key:
+                        case CONTRACT_TEMPLATE._Entity:
                             form2 = new ContractTemplateForm();
                             break;
-                        case CONTRACT_TEMPLATE_FILE.key:
+                        case CONTRACT_TEMPLATE_FILE._Entity:
                             form2 = new ContractTemplateFileForm();
                             break;
-                        case CARD_NOTE_TEMPLATE.key:
+                        case CARD_NOTE_TEMPLATE._Entity:
                             form2 = new CardNoteTemplateForm();
                             break;
-                        case POINT_EXCHANGE_CLINICALDOCUMENT.key:
+                        case POINT_EXCHANGE_CLINICALDOCUMENT._Entity:
                             form2 = new PointExchangeClinicaldocumentForm();
                             break;
-                        case MEDICAL_SERVICE_POINT_EXCHANGE_LINK.key:
+                        case MEDICAL_SERVICE_POINT_EXCHANGE_LINK._Entity:
                             form2 = new MedicalServicePointExchangeLinkForm();
                             break;
-                        case EXAMINATION_PATIENT.key:
+                        case EXAMINATION_PATIENT._Entity:
                             form2 = new ExaminationPatientForm();
                             break;
-                        case EAT_TABLE_FEATURE.key:
+                        case EAT_TABLE_FEATURE._Entity:
                             form2 = new AutoDataForm();
                             ((AutoDataForm)form2).HideAttr("ClientModuleFeature");
                             ((AutoDataForm)form2).HideAttr("RoleClientModules");
                             break;
-                        case MEDICAL_CERTIFICATE_FEATURE.key:
+                        case MEDICAL_CERTIFICATE_FEATURE._Entity:
                             form2 = new MedicalCertificateFeatureForm();
                             break;
-                        case MEDICAL_CERTIFICATE_PRIVATE_MKB.key:
+                        case MEDICAL_CERTIFICATE_PRIVATE_MKB._Entity:
                             form2 = new MedicalCertificatePrivateMkbForm();
                             break;
-                        case ONK_LEXEM_FEATURE.key:
+                        case ONK_LEXEM_FEATURE._Entity:
                             form2 = new OnkLexemFeatureForm();
                             break;
-                        case RESOURCE_GROUP.key:
+                        case RESOURCE_GROUP._Entity:
                             form2 = new ResourceGroupForm();
                             break;
-                        case EXAMINATION_COMISSION.key:
+                        case EXAMINATION_COMISSION._Entity:
                             form2 = new ExaminationComissionForm();
                             break;
-                        case COMISSION_LINK_POST.key:
+                        case COMISSION_LINK_POST._Entity:
                             form2 = new ComissionLinkPostForm();
                             break;
-                        case EXAMINATION_JOURNAL.key:
+                        case EXAMINATION_JOURNAL._Entity:
                             form2 = new ExaminationJournalForm();
                             forceModal = true;
                             break;
-                        case RESOURCE_VISIT_PLAN.key:
+                        case RESOURCE_VISIT_PLAN._Entity:
                             form2 = new ResourceVisitPlanForm();
                             forceModal = true;
                             break;
-                        case LPU_GROUP.key:
+                        case LPU_GROUP._Entity:
                             form2 = new LpuGroupForm();
                             break;
-                        case DISP_MKB_GROUP.key:
+                        case DISP_MKB_GROUP._Entity:
                             form2 = new DispMkbGroupForm();
                             break;
-                        case MILK_RECIPE_FEATURE.key:
+                        case MILK_RECIPE_FEATURE._Entity:
                             form2 = new AutoDataForm();
                             ((AutoDataForm)form2).HideAttr("ClientModuleFeature");
                             ((AutoDataForm)form2).HideAttr("RoleClientModules");
                             break;
-                        case VMP_SERVICE.key:
-                        case MEDICAL_SERVICE.key:
-                        case DENTIST_SERVICE.key:
-                        case VACCINE_SERVICE.key:
-                        case OPERATIONS.key:
-                        case RESEARCH.key:
-                        case PROCEDURE.key:
+                        case VMP_SERVICE._Entity:
+                        case MEDICAL_SERVICE._Entity:
+                        case DENTIST_SERVICE._Entity:
+                        case VACCINE_SERVICE._Entity:
+                        case OPERATIONS._Entity:
+                        case RESEARCH._Entity:
+                        case PROCEDURE._Entity:
                             // Any non-empty context leaves these services to other handlers; with
                             // no context they open read-only.
                             if (!string.IsNullOrEmpty(context))
@@ -1081,16 +1084,16 @@ namespace AKUZ.Client
                             form2 = new ResearchForm();
                             form2.ForceReadOnly = true;
                             break;
-                        case ADDING_EQUIPMENT.key:
+                        case ADDING_EQUIPMENT._Entity:
                             form2 = new AddingEquipmentForm();
                             break;
-                        case DICOM_STORAGE.key:
+                        case DICOM_STORAGE._Entity:
                             form2 = new DicomStorageForm();
                             break;
-                        case CERTIFICATE.key:
+                        case CERTIFICATE._Entity:
                             form2 = new CertificateForm();
                             break;
-                        case USER_SEARCHES_WEB.key:
+                        case USER_SEARCHES_WEB._Entity:
                             form2 = new UserSearchesWebForm();
                             break;
                     }
@@ -1168,7 +1171,7 @@ namespace AKUZ.Client
                     // ExitCode is unboxed to int directly, so the server must return it as an int.
                     var resForm = new DrugRequestResult((int) exitCode, resultList);
                     process.Add(new Process(
-                                    VCLibProcessLibrary.OpenForm,
+                                    PriteTra.Processes.UI.OpenFormProcess.Name,
                                     resForm));
                     break;
                 case "CreateRegistrationsByFilter":
@@ -1213,7 +1216,7 @@ namespace AKUZ.Client
                     // opened unchanged.
                     if (worker == null)
                     {
-                        worker = (WORKER) WORKER.GetInstance(WORKER.key, true);
+                        worker = (WORKER) WORKER.GetInstance(WORKER._Entity, true);
                         worker.Snils.Value = frmrPerson.snils.Value;
                         worker.LastName.Value = frmrPerson.lastName.Value;
                         worker.FirstName.Value = frmrPerson.firstName.Value;
@@ -1279,7 +1282,7 @@ namespace AKUZ.Client
                         // created post.
                         if (post == null)
                         {
-                            post = (POST) POST.GetInstance(POST.key, true);
+                            post = (POST) POST.GetInstance(POST._Entity, true);
                             post.Worker = worker;
                             object postRsl = null;
                             DateTime? postFrmrDateBegin = null;
@@ -1316,7 +1319,7 @@ namespace AKUZ.Client
                                 // FRMR card; if no dictionary row has that IdEHR the post keeps a
                                 // null reference.
                                 post.EhrRus7pjsam6gjm = VCLibDataObject.GetObject(
-                                    EHR_RUS_7PJSAM6GJM.key,
+                                    EHR_RUS_7PJSAM6GJM._Entity,
                                     new Criterion(
                                         EHR_RUS_7PJSAM6GJM.siaIdEHR,
                                         new ConstOperand(postRsl))) as EHR_RUS_7PJSAM6GJM;
@@ -1428,8 +1431,8 @@ namespace AKUZ.Client
                 collection.AddToAll(
                     ProcessCommand.CreateForObjectDefault(
                         BaseObject.OpenFormCommandName,
-                        VCLibProcessLibrary.OpenForm,
-                        ProcessCommandPurpose.FormE),
+                        PriteTra.Processes.UI.OpenFormProcess.Name,
+                        ProcessCommandPurpose.Other),
             "VCLib.Client",
                     "VCLib.Client.DbControls.Icons.Properties.ico");
             }
@@ -1441,8 +1444,8 @@ namespace AKUZ.Client
 
             if (bo is PATIENT && LocalAdminClientModule.IsLoaded)
             {
-                collection.AddToToolBar(ProcessCommand.CreateForEntity("Запланировать вакцинации", "SelectVaccinationTypesToSchedule"), "AKUZ.Client", "AKUZ.Client.Resources.schedule.ico", CommandDisplayStyle.Both);
-                collection.AddToToolBar(ProcessCommand.CreateForEntity("Удалить запланированные вакцинации", "RemoveScheduledVaccinationsCommand"), "AKUZ.Client", "AKUZ.Client.Resources.unschedule.ico", CommandDisplayStyle.Both);
+                collection.AddToToolBar(ProcessCommand.CreateForEntity("Запланировать вакцинации", "SelectVaccinationTypesToSchedule"), "AKUZ.Client", "AKUZ.Client.Resources.schedule.ico", CommandDisplayStyle.ImageAndText);
+                collection.AddToToolBar(ProcessCommand.CreateForEntity("Удалить запланированные вакцинации", "RemoveScheduledVaccinationsCommand"), "AKUZ.Client", "AKUZ.Client.Resources.unschedule.ico", CommandDisplayStyle.ImageAndText);
             }
 
             // Visit places can be created outside the branch form only with the supervisor module.
@@ -1509,7 +1512,7 @@ namespace AKUZ.Client
                 {
                     switch (bo.Description.Name)
                     {
-                        case MEDICAL_SERVICE.key:
+                        case MEDICAL_SERVICE._Entity:
                             break;
                         default:
                             VCLibDataObject.CreateStandardCommands(collection, bo, context, requestType);
@@ -1524,21 +1527,21 @@ namespace AKUZ.Client
         {
             // Notify is called only for these keys; CreateForm is needed for the tag creation.
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, FREE_BEDS_INFORMATION.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, LPU_SETTINGS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, MEDICAL_SERVICE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, AGE_GROUP.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, COST_CATEGORY.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, POST_SIGN_ROLE.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.OpenForm, PATIENT_LOG_SETTINGS.key));
-            keys.Add(new ProcessKey(VCLibProcessLibrary.CreateForm));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FREE_BEDS_INFORMATION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_SETTINGS._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SERVICE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AGE_GROUP._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, COST_CATEGORY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, POST_SIGN_ROLE._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PATIENT_LOG_SETTINGS._Entity));
+            keys.Add(new ProcessKey(VCLib.Entities.VCLibDataObject.CreateProcessName));
             return keys;
         }
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
             //Открытие формы медицинской услуги МО
-            if (stage == NotifyStage.After && process.Name == VCLibProcessLibrary.OpenForm)
+            if (stage == NotifyStage.After && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 var context = process.GetParameter("Context") as string;
                 if (process.Object is BaseObject)
@@ -1575,7 +1578,7 @@ namespace AKUZ.Client
                     {
                         switch (bo.Description.Name)
                         {
-                            case AGE_GROUP.key:
+                            case AGE_GROUP._Entity:
 
                                 if (!string.IsNullOrEmpty(context)
                                     && string.Compare(context, "LpuServices") == 0)
@@ -1589,7 +1592,7 @@ namespace AKUZ.Client
                                 }
                                 break;
 
-                            case COST_CATEGORY.key:
+                            case COST_CATEGORY._Entity:
 
                                 if (!string.IsNullOrEmpty(context)
                                     && string.Compare(context, "LpuServices") == 0)
@@ -1602,7 +1605,7 @@ namespace AKUZ.Client
                                     form = new CostCategoryForm();
                                 }
                                 break;
-                            case FREE_BEDS_INFORMATION.key:
+                            case FREE_BEDS_INFORMATION._Entity:
                                 // The FreeBeds context opens no form here; every other context
                                 // gets the info form.
                                 if (context != "FreeBeds")
@@ -1610,13 +1613,13 @@ namespace AKUZ.Client
                                     form = new FreeBedsInformationForm();
                                 }
                                 break;
-                            case LPU_SETTINGS.key:
+                            case LPU_SETTINGS._Entity:
                                 if (context == "DloSeries")
                                 {
                                     form = new DloSeriesForm();
                                 }
                                 break;
-                            case POST_SIGN_ROLE.key:
+                            case POST_SIGN_ROLE._Entity:
                                 if (context == "admin_post_sign_role_context")
                                 {
                                     // ForceModal is set on the process, since this handler adds
@@ -1634,18 +1637,18 @@ namespace AKUZ.Client
                     {
                         form.Data = bo;
                         form.SchemaComponent = this;
-                        process.Add(new Process(VCLibProcessLibrary.OpenForm, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                     }
                 }
             }
-            else if (stage == NotifyStage.Before && process.Name == VCLibProcessLibrary.CreateForm && Equals(process.Object, LPU_MAIN_TAGS.key))
+            else if (stage == NotifyStage.Before && process.Name == VCLib.Entities.VCLibDataObject.CreateProcessName && Equals(process.Object, LPU_MAIN_TAGS._Entity))
             {
                 // Stops the default creation whatever the user answers below.
                 process.StopProcessing = true;
 
                 var tagNameOperand = new UserQueryOperand(DataType.Char, "Наименование тэга");
 
-                var lpuListOperand = new UserQueryOperand(DataType.Reference, "Организации"){Entity=LPU_MAIN.key, isMultiValue = true};
+                var lpuListOperand = new UserQueryOperand(DataType.Reference, "Организации"){Entity=LPU_MAIN._Entity, isMultiValue = true};
 
                 //Создаем список тегов
                 if (UserQueryOperand.ResolveUserQueryOperands(new LexemList(tagNameOperand, lpuListOperand)))
@@ -1670,7 +1673,7 @@ namespace AKUZ.Client
                                 // One tag per selected organisation, all with the same name; every
                                 // insert runs in one blank process.
                                 var tag = LPU_MAIN_TAGS.GetInstance(true, localApartment);
-                                tag.LpuMain = localApartment.GetInstance(LPU_MAIN.key, lpu.Obj) as LPU_MAIN;
+                                tag.LpuMain = localApartment.GetInstance(LPU_MAIN._Entity, lpu.Obj) as LPU_MAIN;
                                 tag.TagName.Value = tagName;
 
                                 tagListProc.Add(KernelInsertProcess.Create(tag));
@@ -1699,7 +1702,7 @@ namespace AKUZ.Client
 
             var creExists = new CriterionExists
                                 {
-                                    EntityName = REGISTRATION.key
+                                    EntityName = REGISTRATION._Entity
                                 };
             var existsCrit = new Criteria();
             existsCrit.Add(
@@ -1712,11 +1715,11 @@ namespace AKUZ.Client
             existsCrit.Add(
                 new Criterion(
                     new Path(REGISTRATION.sipLpuMain),
-                    new BaseObjectOperand(LPU_MAIN.key, LocalConfiguration.LpuMain.LpuID.Value, null)));
+                    new BaseObjectOperand(LPU_MAIN._Entity, LocalConfiguration.LpuMain.LpuID.Value, null)));
             existsCrit.Add(
                 new Criterion(
                     new Path(REGISTRATION.sichStatus),
-                    new ChoiceOperand((int) Registration_Status.Message, REGISTRATION.key, REGISTRATION.chName_Status)));
+                    new ChoiceOperand((int) Registration_Status.Message, REGISTRATION._Entity, REGISTRATION.chStatus)));
 
             // Top = 1 together with the ordering below makes this subquery yield one registration
             // ID per patient. The EXISTS then matches only if that single registration also meets
@@ -1725,7 +1728,7 @@ namespace AKUZ.Client
                 new QueryValue
                     {
                         Top = 1,
-                        EntityName = REGISTRATION.key,
+                        EntityName = REGISTRATION._Entity,
                         Value = new Path(REGISTRATION.siaRegistrationID)
                     };
 
@@ -1753,13 +1756,13 @@ namespace AKUZ.Client
             cregcancel.Add(
                 new Criterion(
                     new Path(REGISTRATION.silRegistrationCancel),
-                    new BaseObjectOperand(REGISTRATION_CANCEL.key)));
+                    new BaseObjectOperand(REGISTRATION_CANCEL._Entity)));
             cregcancel.Add(
                 new Criterion(
                     new Path(
                         REGISTRATION.silRegistrationCancel,
                         REGISTRATION_CANCEL.sichStatus),
-                    new ChoiceOperand((int) Registration_Cancel_Status.Draft, REGISTRATION_CANCEL.key, REGISTRATION_CANCEL.chName_Status),
+                    new ChoiceOperand((int) Registration_Cancel_Status.Draft, REGISTRATION_CANCEL._Entity, REGISTRATION_CANCEL.chStatus),
                     true));
 
             condition.Add(cregcancel);
@@ -1770,16 +1773,16 @@ namespace AKUZ.Client
                     new Path(REGISTRATION.sichAttachmentStatus),
                     new ChoiceOperand(
                         (int) Registration_AttachmentStatus.Current,
-                        REGISTRATION.key,
-                        REGISTRATION.chName_AttachmentStatus),
+                        REGISTRATION._Entity,
+                        REGISTRATION.chAttachmentStatus),
                     CriterionOperator.NotEqual));
             // Temporal and Total profiles are excluded from the candidate registrations.
             condition.Add(
                 new Criterion(
                     new Path(REGISTRATION.sichProfile),
                     new LexemList(
-                        new ChoiceOperand((int) Registration_Profile.Temporal, REGISTRATION.key, REGISTRATION.chName_Profile),
-                        new ChoiceOperand((int) Registration_Profile.Total, REGISTRATION.key, REGISTRATION.chName_Profile)),
+                        new ChoiceOperand((int) Registration_Profile.Temporal, REGISTRATION._Entity, REGISTRATION.chProfile),
+                        new ChoiceOperand((int) Registration_Profile.Total, REGISTRATION._Entity, REGISTRATION.chProfile)),
                     CriterionOperator.NotIn));
             registrationID.Condition = condition;
             // Links the outer EXISTS row to the single ID chosen by the QueryValue; without it the

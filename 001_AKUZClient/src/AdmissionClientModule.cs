@@ -83,14 +83,14 @@ namespace AKUZ.Client
         {
             List<ProcessKey> res = base.GetProcessKeys();
 
-            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD.CurrentName));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD._Entity));
             res.Add(new ProcessKey("InputEmergencyEvent", null));
-            res.Add(new ProcessKey(OpenFormProcess.Name, ADMISSION_DOCTOR_INSPECTION.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_EVENT.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, ROUTE_TO_DOCTOR_INSPECTION.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, ROUTE_TO_DIAGNOSTICS.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, ADD_CLARIFY_QUESTIONS.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_SURGICAL_OPERATION.CurrentName));
+            res.Add(new ProcessKey(OpenFormProcess.Name, ADMISSION_DOCTOR_INSPECTION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_EVENT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, ROUTE_TO_DIAGNOSTICS._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, ADD_CLARIFY_QUESTIONS._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_SURGICAL_OPERATION._Entity));
 
             return res;
         }
@@ -132,19 +132,19 @@ namespace AKUZ.Client
                         IForm form = null;
 
                         // The return value of this call is discarded.
-                        process.GetParameter(OpenFormProcess.ContextParameter);
+                        process.GetParameter(OpenFormProcess.Context);
                         BaseObject bo = (BaseObject)process.Object;
                         // In Prepare, only the doctor inspection and clarifying questions entities
                         // get a form; for any other entity, form stays null and nothing is added.
                         switch (bo.Description.Name)
                         {
-                            case ADMISSION_DOCTOR_INSPECTION.CurrentName:
+                            case ADMISSION_DOCTOR_INSPECTION._Entity:
                                 // Sets the admission context on the process before the inspection
                                 // form is created.
-                                process.SetParameterValue(OpenFormProcess.ContextParameter, AdmissionContext);
+                                process.SetParameterValue(OpenFormProcess.Context, AdmissionContext);
                                 form = new AdmissionDoctorInspectionForm();
                                 break;
-                            case ADD_CLARIFY_QUESTIONS.CurrentName:
+                            case ADD_CLARIFY_QUESTIONS._Entity:
                                 form = new AddClarifyQuestionsForm();
                                 break;
                         }
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                             // Objects that are not a BaseObject are skipped with no form.
                             if (data != null)
                             {
-                                string context = process.GetParameter(OpenFormProcess.ContextParameter) as string;
+                                string context = process.GetParameter(OpenFormProcess.Context) as string;
                                 IForm form = null;
 
                                 if (context == AdmissionContext)
@@ -195,7 +195,7 @@ namespace AKUZ.Client
                                                 // time and the code of the card's LPU.
                                                 if (ambulanceCard.Number.IsNull)
                                                 {
-                                                    ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.CurrentName, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                                    ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                         LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), ambulanceCard.CardLpu.Code.Value);
                                                 }
 
@@ -204,7 +204,7 @@ namespace AKUZ.Client
                                                 // list, linking both sides.
                                                 if (ambulanceCard.Patient == null)
                                                 {
-                                                    ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT.CurrentName);
+                                                    ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT._Entity);
                                                     ambulanceCard.Patient.AmbulanceCards.Add(ambulanceCard);
                                                 }
                                             }
@@ -223,7 +223,7 @@ namespace AKUZ.Client
                                                 {
                                                     // A "Yes" answer creates a direction from the main
                                                     // LPU with the same purpose as the event.
-                                                    DIRECTION direction = (DIRECTION)data.Apartment.GetInstance(DIRECTION.CurrentName);
+                                                    DIRECTION direction = (DIRECTION)data.Apartment.GetInstance(DIRECTION._Entity);
                                                     
                                                     direction.Lpu = LocalConfiguration.LpuMain;
                                                     direction.Perpose = ((EMERGENCY_EVENT)data).EventPerpose;

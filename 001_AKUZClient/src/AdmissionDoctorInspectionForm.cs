@@ -24,6 +24,9 @@ namespace AKUZ.Client
     using VCLib.WinForms.Controls;
     using Process = VCLib.Common.Process;
     using UserControl = System.Windows.Forms.UserControl;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
     /// <summary>
     /// This is the doctor's examination of an admitted patient. Most child records are edited on
     /// clones and merged back only when their form confirms.
@@ -497,7 +500,7 @@ namespace AKUZ.Client
             {
                 MessageBox.Show(this, "Не выбран врач или дата посещения", "Добавление услуги",
                         MessageBoxButtons.OK,
-                        MessageBoxIcon.Asterisk);
+                        MessageBoxIcon.Information);
                 return;
             }
 
@@ -1551,7 +1554,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label5);
-            this.FetchMode = PriteTra.UI.FetchMode.Document;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(516, 601);
             this.MinimumSize = new System.Drawing.Size(516, 601);
             this.Name = "AdmissionDoctorInspectionForm";

@@ -35,7 +35,7 @@ namespace AKUZ.Client
             var parameters = new StandardListFormParameters
             {
                 Caption = "Запись на прохождение диспансеризации",
-                Entity = CLINIC_EXAMINATION_ITEM.CurrentName
+                Entity = CLINIC_EXAMINATION_ITEM._Entity
             };
 
             // The entry list shows items of the current user's branch with Expected status and
@@ -46,8 +46,8 @@ namespace AKUZ.Client
             // load the module if there is no post.
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipBranch), new BaseObjectOperand(LocalConfiguration.CurrentPost.Division.Branch)));
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sichStatus), new ConstOperand((Int32)StatusEnum.Expected)));
-            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry), new BaseObjectOperand(CLINIC_EXAMINATION_ENTRY.CurrentName), true));
-            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silExaminationBase), new BaseObjectOperand(EXAMINATION_BASE.CurrentName)));
+            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silClinicExaminationEntry), new BaseObjectOperand(CLINIC_EXAMINATION_ENTRY._Entity), true));
+            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silExaminationBase), new BaseObjectOperand(EXAMINATION_BASE._Entity)));
             parameters.HiddenFilterLexem = criteria;
             parameters.Context = EntryContext; 
             parameters.MultiSelect = false;
@@ -58,14 +58,14 @@ namespace AKUZ.Client
             parameters = new StandardListFormParameters
             {
                 Caption = "Подлежащие диспансеризации",
-                Entity = CLINIC_EXAMINATION_ITEM.CurrentName
+                Entity = CLINIC_EXAMINATION_ITEM._Entity
             };
 
             // The "subject to examination" list filters only by branch and examination base, not
             // by status.
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipBranch), new BaseObjectOperand(LocalConfiguration.CurrentPost.Division.Branch)));
-            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silExaminationBase), new BaseObjectOperand(EXAMINATION_BASE.CurrentName)));
+            criteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.silExaminationBase), new BaseObjectOperand(EXAMINATION_BASE._Entity)));
             parameters.HiddenFilterLexem = criteria;
             parameters.Context = ItemContext;
             parameters.MultiSelect = false;
@@ -78,7 +78,7 @@ namespace AKUZ.Client
         {
             var res = base.GetProcessKeys();
 
-            res.Add(new ProcessKey(OpenFormProcess.Name, CLINIC_EXAMINATION_ITEM.CurrentName));
+            res.Add(new ProcessKey(OpenFormProcess.Name, CLINIC_EXAMINATION_ITEM._Entity));
 
             return res;
         }
@@ -101,12 +101,12 @@ namespace AKUZ.Client
             if (process.Name == OpenFormProcess.Name)
             {
                 // The context is read here but is not used to choose the form.
-                string context = (string)process.GetParameter(OpenFormProcess.ContextParameter);
+                string context = (string)process.GetParameter(OpenFormProcess.Context);
                 BaseObject bo = (BaseObject)process.Object;
                 IForm form = null;
                 switch (bo.Description.Name)
                 {
-                    case CLINIC_EXAMINATION_ITEM.CurrentName:
+                    case CLINIC_EXAMINATION_ITEM._Entity:
                         form = new ClinicExaminationItemForm();
                         break;
                 }
@@ -134,7 +134,7 @@ namespace AKUZ.Client
         {
             // In both list contexts the "New" and "Delete" commands are removed, so items can't be
             // created or deleted from these lists.
-            if (bo.DataName == CLINIC_EXAMINATION_ITEM.CurrentName)
+            if (bo.DataName == CLINIC_EXAMINATION_ITEM._Entity)
             {
                 if (context == EntryContext || context == ItemContext)
                 {

@@ -176,7 +176,7 @@ namespace AKUZ.Client
                 }
                 parameters.HiddenFilterLexem =
                     this.AirMedicalServiceConsultation.AirMedicalServiceBaseRecordPostLinks.Count > 0 ?
-                    new Criterion(new Path(POST.sipWorker, WORKER.siaWorkerID), hiddenFilter, CriterionOperator.Nin, true)
+                    new Criterion(new Path(POST.sipWorker, WORKER.siaWorkerID), hiddenFilter, CriterionOperator.NotIn, true)
                     : null;
 
             }
@@ -296,7 +296,7 @@ namespace AKUZ.Client
             if (onsiteVisit != null) {
                 // KeepOriginalOrParent keeps values already on this consultation where both sides
                 // have them.
-                this.AirMedicalServiceConsultation.MergeFrom(ambulanceCall, MergeOverwriteMode.KeepOriginalOrParent, null);
+                this.AirMedicalServiceConsultation.MergeFrom(ambulanceCall, MergeOverwriteMode.KeepExisting, null);
                 // The visit must also join the call's record list, not only be linked from the
                 // consultation.
                 this.AirMedicalServiceConsultation.AirMedicalServiceCall.AirMedicalServiceBaseRecords.Add(onsiteVisit);

@@ -54,12 +54,12 @@ namespace AKUZ.Client
         {
             List<ProcessKey> res = base.GetNotifyKeys();
 
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CALL.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_ONSITE_VISIT.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CONSULTATION.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EVENT.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD.CurrentName));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CALL._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_ONSITE_VISIT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CONSULTATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EVENT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD._Entity));
             res.Add(new ProcessKey("FindAmbulanceCardForAirMedicalService", null));
 
             return res;
@@ -69,12 +69,12 @@ namespace AKUZ.Client
         {
             List<ProcessKey> res = base.GetProcessKeys();
 
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CALL.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_ONSITE_VISIT.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CONSULTATION.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EVENT.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE.CurrentName));
-            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD.CurrentName));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CALL._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_ONSITE_VISIT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_CONSULTATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EVENT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD._Entity));
 
             return res;
         }
@@ -92,13 +92,13 @@ namespace AKUZ.Client
 
                             // The search runs on AIR_MEDICAL_SERVICE_EVENT with the air service
                             // context, so the records it opens come back with AmbulanceCardKey.
-                            Process findCardProcess = OpenFormProcess.Create(new AdmissionFindCardForm(AIR_MEDICAL_SERVICE_EVENT.CurrentName, AmbulanceCardKey) { SchemaComponent = this }, true);
+                            Process findCardProcess = OpenFormProcess.Create(new AdmissionFindCardForm(AIR_MEDICAL_SERVICE_EVENT._Entity, AmbulanceCardKey) { SchemaComponent = this }, true);
                             findCardProcess.Run();
                         }
                         break;
                     case OpenFormProcess.Name:
                         {
-                            string context = process.GetParameter(OpenFormProcess.ContextParameter) as String;
+                            string context = process.GetParameter(OpenFormProcess.Context) as String;
                             if (process.Object is BaseObject)
                             {
                                 process.SendOnServer = false;
@@ -108,12 +108,12 @@ namespace AKUZ.Client
                                 BaseObject bo = (BaseObject)process.Object;
                                 switch (bo.Description.Name)
                                 {
-                                    case AIR_MEDICAL_SERVICE_CALL.CurrentName:
+                                    case AIR_MEDICAL_SERVICE_CALL._Entity:
                                         {
                                             form = new AirMedicalServiceCallForm();
                                         }
                                         break;
-                                    case AIR_MEDICAL_SERVICE_EVENT.CurrentName:
+                                    case AIR_MEDICAL_SERVICE_EVENT._Entity:
                                         {
                                             // An event opens only in one of the two known
                                             // contexts; any other context leaves form null and
@@ -128,22 +128,22 @@ namespace AKUZ.Client
                                             }
                                         }
                                         break;
-                                    case AIR_MEDICAL_SERVICE_CONSULTATION.CurrentName:
+                                    case AIR_MEDICAL_SERVICE_CONSULTATION._Entity:
                                         {
                                             form = new AirMedicalServiceConsultationForm();
                                         }
                                         break;
-                                    case AIR_MEDICAL_SERVICE_ONSITE_VISIT.CurrentName:
+                                    case AIR_MEDICAL_SERVICE_ONSITE_VISIT._Entity:
                                         {
                                             form = new AirMedicalServiceOnsiteVisitForm();
                                         }
                                         break;
-                                    case AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE.CurrentName:
+                                    case AIR_MEDICAL_SERVICE_EMERGENCY_VEHICLE._Entity:
                                         {
                                             form = new AirMedicalServiceEmergencyVehicleForm();
                                         }
                                         break;
-                                    case AMBULANCE_CARD.CurrentName:
+                                    case AMBULANCE_CARD._Entity:
                                         {
                                             // Cards open here only in the air service context, so
                                             // card openings from other modules are left alone.
@@ -158,7 +158,7 @@ namespace AKUZ.Client
                                                     // time and the code of the card's LPU.
                                                     if (ambulanceCard.Number.IsNull)
                                                     {
-                                                        ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.CurrentName, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                                        ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                             LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), ambulanceCard.CardLpu.Code.Value);
                                                     }
 
@@ -166,7 +166,7 @@ namespace AKUZ.Client
                                                     // same apartment and is linked both ways.
                                                     if (ambulanceCard.Patient == null)
                                                     {
-                                                        ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT.CurrentName);
+                                                        ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT._Entity);
                                                         ambulanceCard.Patient.AmbulanceCards.Add(ambulanceCard);
                                                     }
                                                 }

@@ -44,6 +44,8 @@ namespace AKUZ.Client
 	using AKUZ.Entities;
 	using VCLib.Data.SCI;
 	using VCLib.Entities.HL7;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+	using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
 
 	/// <inheritdoc />
 	internal class AkuzVmpClientModule : VMP.Client.VmpClientModule
@@ -67,7 +69,7 @@ namespace AKUZ.Client
 		public override void AddDiagnosticResult(VMP.Entities.VMP_EVENT vmpEvent, VCLibDataForm form)
 		{
 			StandardListFormParameters parameters = new StandardListFormParameters();
-			parameters.Entity = Entities.DIAGNOSTICS_RESULTS.EntityName;
+			parameters.Entity = Entities.DIAGNOSTICS_RESULTS._Entity;
 			parameters.MultiSelect = true;
 			parameters.ShowFilterBar = true;
 			parameters.FetchAttributes = new PathsCollection();
@@ -79,7 +81,7 @@ namespace AKUZ.Client
 			Criteria crit = new Criteria();
 			// Only results posted from one month before the event date onward, for the patient
 			// with the event's SNILS. EventDate and the SNILS must be set, or this throws.
-			crit.Add(new Criterion(new Path(Entities.AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(vmpEvent.EventDate.Value.AddMonths(-1)), CriterionOperator.GreaterThanOrEqual));
+			crit.Add(new Criterion(new Path(Entities.AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(vmpEvent.EventDate.Value.AddMonths(-1)), CriterionOperator.GreaterOrEqual));
 			crit.Add(new Criterion(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, Entities.PATIENT.sipSNILS, Entities.SNILS.siaSnils), new ConstOperand(vmpEvent.PatientInfo.Snils.Value)));
 			parameters.HiddenFilterLexem = crit;
 			QueryResult result = OpenListProcess.Run(parameters, true) as QueryResult;
@@ -154,7 +156,7 @@ namespace AKUZ.Client
 
 			Query queryPatient = new Query();
 			queryPatient.Top = 1;
-			queryPatient.EntityName = PATIENT.EntityName;
+			queryPatient.EntityName = PATIENT._Entity;
 			Criteria crit = new Criteria();
 			crit.Add(new Criterion(new Path(PATIENT.siaPatientID), new ConstOperand(vmpEvent.PatientInfo.PatientID.Value)));
 			queryPatient.Condition = crit;
@@ -217,12 +219,12 @@ namespace AKUZ.Client
 				new Criterion(
 				new Path(VMP.Entities.VMP_EXECUTION_RESULT_STAGE.siaHospitalizationDate),
 				new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 1, 1)),
-				CriterionOperator.GreaterThanOrEqual));
+				CriterionOperator.GreaterOrEqual));
 			critDone.Add(
 				new Criterion(
 				new Path(VMP.Entities.VMP_EXECUTION_RESULT_STAGE.siaHospitalizationDate),
 				new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year, 12, 31)),
-				CriterionOperator.LessThanOrEqual));
+				CriterionOperator.LessOrEqual));
 			qvDone.Condition = critDone;
 
 			QueryValue qvPlan = new QueryValue();
@@ -356,7 +358,7 @@ namespace AKUZ.Client
 			// Restricts organisations to those whose oid appears on some LPU_MAIN record, linked
 			// through the outer query level.
 			CriterionExists qexist = new CriterionExists();
-			qexist.EntityName = Entities.LPU_MAIN.EntityName;
+			qexist.EntityName = Entities.LPU_MAIN._Entity;
 			qexist.Condition = new Criterion(
 				new Path(Entities.LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid),
 			new Path(EHR.Entities.EHR_RUS_MDR308.siaoid)
@@ -420,13 +422,13 @@ namespace AKUZ.Client
 								Criteria crit = new Criteria();
 								// Only organisations active today count: added on or before today,
 								// and either never removed or removed today or later.
-								crit.Add(new Criterion(LPU_MAIN.siaDateAdd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessThanOrEqual));
+								crit.Add(new Criterion(LPU_MAIN.siaDateAdd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 								Criteria c = new Criteria(ConditionType.Or);
 								c.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(null)));
-								c.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanOrEqual));
+								c.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 								crit.Add(c);
 								crit.Add(new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(mo.Substring(0, 6))));
-								Query query = new Query(Entities.LPU_MAIN.EntityName, crit);
+								Query query = new Query(Entities.LPU_MAIN._Entity, crit);
 								query.ReturnAttributes.Add(new Path(LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.SSDisplayName));
 								query.ReturnAttributes.Add(new Path(LPU_MAIN.sipEhrRusMdr308, EHR.Entities.EHR_RUS_MDR308.siaoid));
 								QueryResult results = query.Run();
@@ -497,7 +499,7 @@ namespace AKUZ.Client
 					{
 					}));
 				CriterionExists qexistVMPExec = new CriterionExists();
-				qexistVMPExec.EntityName = Entities.MOVEMENT_RESULT.EntityName;
+				qexistVMPExec.EntityName = Entities.MOVEMENT_RESULT._Entity;
 				qexistVMPExec.Not = true;
 				qexistVMPExec.Condition = new Criterion(
 					new Path(Entities.MOVEMENT_RESULT.sipVmpExecutionResultStage),
@@ -538,7 +540,7 @@ namespace AKUZ.Client
 				.Else(new ConstOperand(false));
 				crit.Add(new Criterion(caseVMPs, new ConstOperand(true)));
 				CriterionExists qexistSL = new CriterionExists();
-				qexistSL.EntityName = Entities.EVENT_BASE.EntityName;
+				qexistSL.EntityName = Entities.EVENT_BASE._Entity;
 				Criteria critSL = new Criteria();
 				// The event must belong to a case base of the same patient as this ambulance card.
 				critSL.Add(

@@ -46,29 +46,29 @@ namespace AKUZ.Client
             // for.
             List<ProcessKey> processes = base.GetProcessKeys();
 
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.AMBULANCE_CARD_RECORD));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_MOVENMENT));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_EVENTS));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.DISPANSERISATION_PRESENCE));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_CARD_RECORD._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DISPANSERISATION_MOVENMENT._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DISPANSERISATION_EVENTS._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DISPANSERISATION_PRESENCE._Entity));
             // Several entity types handled in Prepare, such as ALLERGIC_ANAMNESIS or
             // DIAGNOSIS_HISTORY, are not registered here, so Prepare only sees them if another
             // registration routes them to this module.
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.PARENTS_DEASISEAS));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.CAMI_STUDY));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.CONCOMITANT_DISEASES));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.MENTAL_DISPANSERISATION_PRESENCE));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PARENTS_DEASISEAS._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CAMI_STUDY._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONCOMITANT_DISEASES._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MENTAL_DISPANSERISATION_PRESENCE._Entity));
             
             /////////////////////////////////////////////
             /////      Спорт
             /////////////////////////////////////////////
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_CONTROL_CARD));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_CONTROL_CARD_COMPETITION));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORT_OVERTRAINING));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORT_TRAUMA));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.ROUTE_MAP_SPORT));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.SPORTS_FUNCTIONAL_RESEARCH));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SPORTS_CONTROL_CARD._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SPORTS_CONTROL_CARD_COMPETITION._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SPORT_OVERTRAINING._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SPORT_TRAUMA._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_MAP_SPORT._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SPORTS_FUNCTIONAL_RESEARCH._Entity));
 
 
             return processes;
@@ -102,34 +102,34 @@ namespace AKUZ.Client
                 IForm form = null;
                 // The checks are independent ifs, not else-ifs, so if two constants ever shared a
                 // name the later branch would win.
-                if (entity.Description.Name == AkuzEntity.ALLERGIC_ANAMNESIS)
+                if (entity.Description.Name == AKUZ.Entities.ALLERGIC_ANAMNESIS._Entity)
                     form = new AllergicAnamnesisForm();
 
-                if (entity.Description.Name == AkuzEntity.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN)
+                if (entity.Description.Name == AKUZ.Entities.ALLERGIC_ANAMNESIS_LINK_ALLEREGEN._Entity)
                     form = new AllergenLinktForm();
 
-                if (entity.Description.Name == AkuzEntity.PARENTS_CHILD)
+                if (entity.Description.Name == AKUZ.Entities.PARENTS_CHILD._Entity)
                     form = new PatientParentsFormUZ();
 
-                if (entity.Description.Name == AkuzEntity.PARENTS_DEASISEAS)
+                if (entity.Description.Name == AKUZ.Entities.PARENTS_DEASISEAS._Entity)
                     form = new ParentsDeasiseasForm();
 
-                if (entity.Description.Name == AkuzEntity.ANAMNESTIC_HISTORY_RESEARCH)
+                if (entity.Description.Name == AKUZ.Entities.ANAMNESTIC_HISTORY_RESEARCH._Entity)
                     form = new AnamnesticChildHystoryForm();
 
-                if (entity.Description.Name == AkuzEntity.ANTROPOMETRIC_HISTORY)
+                if (entity.Description.Name == AKUZ.Entities.ANTROPOMETRIC_HISTORY._Entity)
                     form = new AntropometricHistoryForm();
 
                 if (entity.Description.Name == AkuzEntity.AT_HISTORY_RESEARCH)
                     form = new AtHistoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.BAD_HABIT)
+                if (entity.Description.Name == AKUZ.Entities.BAD_HABIT._Entity)
                     form = new BadHabitForm();
 
-                if (entity.Description.Name == AkuzEntity.ANAMNES_TALRAFEN)
+                if (entity.Description.Name == AKUZ.Entities.ANAMNES_TALRAFEN._Entity)
                     form = new AnamnesTalrafenForm();
 
-                if (entity.Description.Name == AkuzEntity.CUSTOM_RECORD_DATA)
+                if (entity.Description.Name == AKUZ.Entities.CUSTOM_RECORD_DATA._Entity)
                 {
                     // The cast assumes the entity type name matches the generated
                     // CUSTOM_RECORD_DATA class; a mismatch throws InvalidCastException.
@@ -141,63 +141,63 @@ namespace AKUZ.Client
                     form = new CustomRecordDataForm();
                 }
 
-                if (entity.Description.Name == AkuzEntity.DIAGNOSIS_HISTORY)
+                if (entity.Description.Name == AKUZ.Entities.DIAGNOSIS_HISTORY._Entity)
                     form = new DiagnosisHistoryForm();
 
-                if(entity.Description.Name == AkuzEntity.FEEDING_HISTORY)
+                if(entity.Description.Name == AKUZ.Entities.FEEDING_HISTORY._Entity)
                     form = new FeedingHistoryForm();
 
-                if(entity.Description.Name == AkuzEntity.GBU_HISTORY_RESEARCH)
+                if(entity.Description.Name == AKUZ.Entities.GBU_HISTORY_RESEARCH._Entity)
                     form = new GbuHystoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.HOSPITALISATION_HISTORY)
+                if (entity.Description.Name == AKUZ.Entities.HOSPITALISATION_HISTORY._Entity)
                     form = new HospitalisationHistroryForm();
 
-                if (entity.Description.Name == AkuzEntity.LFK_HISTORY_RESEARCH)
+                if (entity.Description.Name == AKUZ.Entities.LFK_HISTORY_RESEARCH._Entity)
                     form = new LfkHystoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.MASSAGE_HISTORY)
+                if (entity.Description.Name == AKUZ.Entities.MASSAGE_HISTORY._Entity)
                     form = new MassageHystoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.NURSING_CHILD_HISTORY)
+                if (entity.Description.Name == AKUZ.Entities.NURSING_CHILD_HISTORY._Entity)
                     form = new NursingChildHistoryForm();
 
-                if (entity.Description.Name == AkuzEntity.OCCUPATIONAL_HAZARD)
+                if (entity.Description.Name == AKUZ.Entities.OCCUPATIONAL_HAZARD._Entity)
                     form = new OccupationalHazardForm();
 
-                if (entity.Description.Name == AkuzEntity.PRESCRIPTION_NARCOTIC)
+                if (entity.Description.Name == AKUZ.Entities.PRESCRIPTION_NARCOTIC._Entity)
                     form = new PrescriptionNarcoticForm();
 
-                if (entity.Description.Name == AkuzEntity.RAXIT_HISTORY_RESEARCH)
+                if (entity.Description.Name == AKUZ.Entities.RAXIT_HISTORY_RESEARCH._Entity)
                     form = new RaxitHistoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.RENGEN_HISTORY_RESEARCH)
+                if (entity.Description.Name == AKUZ.Entities.RENGEN_HISTORY_RESEARCH._Entity)
                     form = new RengenHistoryResearchForm();
 
-                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_INIT)
+                if (entity.Description.Name == AKUZ.Entities.DISPANSERISATION_INIT._Entity)
                     form = new PatientDispanserisationForm();
 
-                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_MOVENMENT)
+                if (entity.Description.Name == AKUZ.Entities.DISPANSERISATION_MOVENMENT._Entity)
                     form = new DispanserisationMovenmentForm();
 
-                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_PRESENCE)
+                if (entity.Description.Name == AKUZ.Entities.DISPANSERISATION_PRESENCE._Entity)
                     form = new DispanserisationPresenceForm();
 
-                if (entity.Description.Name == AkuzEntity.DISPANSERISATION_EVENTS)
+                if (entity.Description.Name == AKUZ.Entities.DISPANSERISATION_EVENTS._Entity)
                     form = new DispanserisationEventsForm();
 
-                if (entity.Description.Name == AkuzEntity.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES)
+                if (entity.Description.Name == AKUZ.Entities.MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES._Entity)
                     form = new MentalDispanserisationConcomitantDiseasesForm();
 
-                if (entity.Description.Name == AkuzEntity.VACCINAL_PREVENTION)
+                if (entity.Description.Name == AKUZ.Entities.VACCINAL_PREVENTION._Entity)
                     form = new VacctinationPreventForm();
 
-                if (entity.Description.Name == AkuzEntity.SANATORIUM_TREATMENT)
+                if (entity.Description.Name == AKUZ.Entities.SANATORIUM_TREATMENT._Entity)
                     form = new SanatoriumTreatmentForm();
 
                 // A study opens in an external viewer rather than a form, so form stays null and
                 // no COMMAND_OPEN_FORM child process is added.
-                if (entity.Description.Name == AkuzEntity.CAMI_STUDY)
+                if (entity.Description.Name == AKUZ.Entities.CAMI_STUDY._Entity)
                 {
                     form = null;
                     // The study UID must be in the fetch list before Fetch, otherwise
@@ -220,22 +220,22 @@ namespace AKUZ.Client
                     p.Start();
                 }
 
-                if (entity.Description.Name == AkuzEntity.CONCOMITANT_DISEASES)
+                if (entity.Description.Name == AKUZ.Entities.CONCOMITANT_DISEASES._Entity)
                     form = new ConcomitantDiseasesForm();
 
-                if (entity.Description.Name == AkuzEntity.SPORTS_CONTROL_CARD)
+                if (entity.Description.Name == AKUZ.Entities.SPORTS_CONTROL_CARD._Entity)
                     form = new SportsControlCardForm();
 
-                if (entity.Description.Name == AkuzEntity.SPORTS_CONTROL_CARD_COMPETITION)
+                if (entity.Description.Name == AKUZ.Entities.SPORTS_CONTROL_CARD_COMPETITION._Entity)
                     form = new SportsControlCardCompetitionForm();
 
-                if (entity.Description.Name == AkuzEntity.SPORT_OVERTRAINING)
+                if (entity.Description.Name == AKUZ.Entities.SPORT_OVERTRAINING._Entity)
                     form = new SportOvertrainingForm();
 
-                if (entity.Description.Name == AkuzEntity.SPORT_TRAUMA)
+                if (entity.Description.Name == AKUZ.Entities.SPORT_TRAUMA._Entity)
                     form = new SportTraumaForm();
 
-                if (entity.Description.Name == AkuzEntity.ROUTE_MAP_SPORT)
+                if (entity.Description.Name == AKUZ.Entities.ROUTE_MAP_SPORT._Entity)
                 {
                     // With any context set, no form is opened for this type, though SendOnServer
                     // is still cleared below.
@@ -243,7 +243,7 @@ namespace AKUZ.Client
                         form = new RouteMapSportForm();
                 }
 
-                if (entity.Description.Name == AkuzEntity.SPORTS_FUNCTIONAL_RESEARCH)
+                if (entity.Description.Name == AKUZ.Entities.SPORTS_FUNCTIONAL_RESEARCH._Entity)
                 {
                     if (context == null)
                         form = new SportsFunctionalResearchForm();

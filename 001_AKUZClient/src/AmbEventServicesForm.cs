@@ -467,7 +467,7 @@ namespace AKUZ.Client
             // An empty code list still runs the query, and no parameter is added from it.
             codesList.Add(new ConstOperand(icmCodes.ToArray()));
             Criterion cn = new Criterion(new Path(MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode),
-                codesList, CriterionOperator.InList);
+                codesList, CriterionOperator.In);
             cr.Add(cn);
             cr.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(((PHYSICAL_CONTRACT)mainService.Contract).StartDate.Value, (PHYSICAL_CONTRACT)mainService.Contract));
             PathsCollection attrs = new PathsCollection();
@@ -658,7 +658,7 @@ namespace AKUZ.Client
                 Path messervicePath = new Path(MEDICAL_SERVICE.siaMedicalServiceID);
                 LexemList valuelist = new LexemList();
                 valuelist.Add(new ConstOperand(existIds.ToArray()));
-                Criterion c = new Criterion(messervicePath, valuelist, CriterionOperator.InList, true);
+                Criterion c = new Criterion(messervicePath, valuelist, CriterionOperator.In, true);
                 cr.Add(c);
             }
 

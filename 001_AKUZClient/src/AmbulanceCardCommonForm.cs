@@ -284,7 +284,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "FinalDiagnosisForm",
@@ -300,7 +300,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "PreventiveinspectionResultForm",
@@ -316,7 +316,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "EventHistoryForm",
@@ -350,7 +350,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "FrbtAmbulanceCardForm",
@@ -416,7 +416,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "FrvichAmbulanceCardForm",
@@ -514,7 +514,7 @@ namespace AKUZ.Client
         {
           BackColor = SystemColors.Control,
           Dock = DockStyle.Fill,
-          FetchMode = PriteTra.UI.FetchMode.Own,
+          FetchMode = PriteTra.UI.FetchMode.Default,
           FormSaveBehaviour = SaveBehaviour.Default,
           Location = new Point(3, 16),
           Name = "FrvznAmbulanceCardForm",
@@ -1282,8 +1282,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.SplitContainer);
-            this.FetchMode = PriteTra.UI.FetchMode.Own;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoSaveData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "AmbulanceCardCommonForm";
             this.Size = new System.Drawing.Size(1027, 775);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -293,7 +293,7 @@ namespace AKUZ.Client
                 if (contextCommands == null & newCardFormContext !="hearing")
                 {
                     CommandCollection allContextCommands = new CommandCollection();
-                    CommandCollection events = allContextCommands.GetCollectionForAll(@"Новый случай");
+                    CommandCollection events = allContextCommands.GetCollection(@"Новый случай");
 
                     // In the medical certificate print context only the default and emergency
                     // episode types are offered.

@@ -120,7 +120,7 @@ namespace AKUZ.Client
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.PatientForm);
       this.Controls.Add(this.menuStrip1);
-      this.FetchMode = PriteTra.UI.FetchMode.Flat;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(800, 556);
       this.MinimumSize = new System.Drawing.Size(800, 556);
       this.Name = "AmbulanceCardForm";

@@ -425,7 +425,7 @@ namespace AKUZ.Client
 						}
 						// Hard merge copies the edited clone back into the bound record in one
 						// step, so a cancelled outcome dialog leaves the form's record untouched.
-						this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+						this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 						this.RefreshData();
 						this.SetDirty();
 					}
@@ -444,7 +444,7 @@ namespace AKUZ.Client
 					{
 						// Merge mode here, not Hard, since the result is an edit of the existing
 						// outcome.
-						this.Talon.OutcomeRecord.MergeFrom(((PriteTra.Common.BaseObject)(result)), PriteTra.Common.MergeOverwriteMode.Merge, null);
+						this.Talon.OutcomeRecord.MergeFrom(((PriteTra.Common.BaseObject)(result)), PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 						// Изменяем дочерний объект, надо обновить родителя, чтобы он записал его
 						this.Talon.OutcomeRecord = this.Talon.OutcomeRecord;
 						if ((this.paymentType != null))
@@ -575,7 +575,7 @@ namespace AKUZ.Client
 									route.DropIsNewFlag();
 									doctorInspection.AmbulanceEvent.EntryAmbulances.Add(entry);
 									doctorInspection.AmbulanceEvent.AmbulanceRecords.Add(route);
-									this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+									this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 									this.NeedMoreData();
 									this.RefreshData();
 									this.SetDirty();
@@ -624,7 +624,7 @@ namespace AKUZ.Client
 									// than the one passed in.
 									AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION newRoute = result.RouteToDoctorInspection;
 									doctorInspection.AmbulanceEvent.AmbulanceRecords.Add(newRoute);
-									this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+									this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 									this.SetDirty();
 									this.RoutesListView.RefreshData();
 								}
@@ -634,7 +634,7 @@ namespace AKUZ.Client
 						{
 							// A route that needs no entry is attached to the event directly.
 							doctorInspection.AmbulanceEvent.AmbulanceRecords.Add(route);
-							this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+							this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 							this.SetDirty();
 							this.RoutesListView.RefreshData();
 						}
@@ -685,7 +685,7 @@ namespace AKUZ.Client
 						// since they were created in the route's apartment.
 						doctorInspection.AmbulanceEvent.EntryAmbulances.Add(entry.GetTheSame(doctorInspection.Apartment));
 						doctorInspection.AmbulanceEvent.AmbulanceRecords.Add(route.GetTheSame(doctorInspection.Apartment));
-						this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+						this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 						this.NeedMoreData();
 						this.SetDirty();
 						this.RoutesListView.RefreshData();
@@ -708,7 +708,7 @@ namespace AKUZ.Client
 					}
 				}
 				doctorInspection.AmbulanceEvent.AmbulanceRecords.Add(route);
-				this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Hard, null);
+				this.Talon.MergeFrom(doctorInspection, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RoutesListView.RefreshData();
 			}

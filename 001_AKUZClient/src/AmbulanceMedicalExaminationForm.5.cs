@@ -119,7 +119,7 @@ namespace AKUZ.Client
 			c.Add(new Criterion(MEDICAL_SERVICE.sipServiceType, new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription(DENTIST_SERVICE._Entity).Index)));
 			c.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(today), CriterionOperator.LessOrEqual));
 			Criteria cGroup = new Criteria(ConditionType.Or);
-			cGroup.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(today), CriterionOperator.GreatEq));
+			cGroup.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(today), CriterionOperator.GreaterOrEqual));
 			cGroup.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
 			c.Add(cGroup);
 
@@ -160,7 +160,7 @@ namespace AKUZ.Client
 				// result, so cancelling leaves the list item unchanged.
 				AMBULANCE_SURGICAL_OPERATION a = (AMBULANCE_SURGICAL_OPERATION)ServicesListView.SelectedObject.Clone();
 				AMBULANCE_SURGICAL_OPERATION a1 = OpenFormProcess.Run(a as BaseObject, true, ServicesListView.FormContext, this, 
-					new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent,AMBULANCE_EVENT.sicAmbulanceRecords,new StepAs(AMBULANCE_SURGICAL_OPERATION.EntityName))) as AMBULANCE_SURGICAL_OPERATION;
+					new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent,AMBULANCE_EVENT.sicAmbulanceRecords,new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity))) as AMBULANCE_SURGICAL_OPERATION;
 				if (a1 != null)
 				{
 					ServicesListView.SelectedObject.MergeFrom(a1);
@@ -178,7 +178,7 @@ namespace AKUZ.Client
 			QueryValue qmkb =
 				new QueryValue
 				{
-					EntityName = OUTCOME_OF_INSPECTION.EntityName,
+					EntityName = OUTCOME_OF_INSPECTION._Entity,
 					Value = MEDICAL_RECORD.siaMedicalRecordID,
 					Top = 1,
 					Condition = new Criteria
@@ -191,7 +191,7 @@ namespace AKUZ.Client
 			StandardListFormParameters sParams =
 				new StandardListFormParameters
 					{
-						Entity = OUTCOME_OF_INSPECTION.EntityName,
+						Entity = OUTCOME_OF_INSPECTION._Entity,
 						ShowFilterBar = false, 
 						HiddenFilterLexem =
 							new Criteria
@@ -240,7 +240,7 @@ namespace AKUZ.Client
 				VisitPurposeLinkBox.PreferredFilter =
 				new Criteria(ConditionType.Or)
 				   {
-					   new Criterion(VISIT_PURPOSE.siaActualDate, new ConstOperand(MedicalExamination.ExaminationDate.Date), CriterionOperator.Great),
+					   new Criterion(VISIT_PURPOSE.siaActualDate, new ConstOperand(MedicalExamination.ExaminationDate.Date), CriterionOperator.Greater),
 					   new Criterion(VISIT_PURPOSE.siaActualDate, new ConstOperand(null))
 				   };
 			}

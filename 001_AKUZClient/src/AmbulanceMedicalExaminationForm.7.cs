@@ -122,7 +122,7 @@ namespace AKUZ.Client
                 // instead.
                 if (MedicalExamination.AmbulanceEvent is MENTAL_INSPECTION_EVENT)
                 {
-                    query = new Query(MENTAL_DISPANSERISATION_INIT.ClassName);
+                    query = new Query(MENTAL_DISPANSERISATION_INIT._Entity);
                     cons.Add(new Criterion(new Path(MENTAL_DISPANSERISATION_INIT.sipAmbulanceCard, AMBULANCE_CARD.siaAmbulanceCardID),
                         new ConstOperand(MedicalExamination.AmbulanceEvent.AmbulanceCard.AmbulanceCardID.Value)));
                     cons.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand(MedicalExamination.Mkb.Value)));

@@ -19,6 +19,7 @@ using System.Management;
 using STOR.Entities;
 using PriteTra.UI.Containers;
 using PriteTra.Common.UI;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -283,7 +284,7 @@ namespace AKUZ.Client
                 Criteria crit1 = new Criteria(ConditionType.Or);
                 // A template counts as current while its end date is today or later, or when it
                 // has no end date.
-                crit1.Add(new Criterion(PROPERTY_PROTOCOL_BASE.siaEndDate, LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterEquals)); //Текущий или больше
+                crit1.Add(new Criterion(PROPERTY_PROTOCOL_BASE.siaEndDate, LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterOrEqual)); //Текущий или больше
                 crit1.Add(new Criterion(PROPERTY_PROTOCOL_BASE.siaEndDate, null)); //не определен                
                 c.Add(crit);
                 c.Add(crit1);   
@@ -420,9 +421,9 @@ namespace AKUZ.Client
             crit.Add(ccExists);
 
             //дата дейстия услуги
-            crit.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, date, CriterionOperator.LessEquals));
+            crit.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, date, CriterionOperator.LessOrEqual));
             Criteria crit1 = new Criteria(ConditionType.Or);
-            crit1.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, date, CriterionOperator.GreaterEquals));
+            crit1.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, date, CriterionOperator.GreaterOrEqual));
             crit1.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, null));
             crit.Add(crit1);
 
@@ -536,7 +537,7 @@ namespace AKUZ.Client
                 // Отдельное условие на дату исключения 
                 Criteria critEx = new Criteria(ConditionType.Or);
                 critEx.Add(new Criterion(MKB.siaExcludeDate,
-                    LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterEquals));
+                    LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterOrEqual));
                 critEx.Add(new Criterion(MKB.siaExcludeDate, null));
                 cr.Add(critEx);
 
@@ -556,7 +557,7 @@ namespace AKUZ.Client
 
                 Criteria crExc = new Criteria(ConditionType.Or);
                 crExc.Add(new Criterion(MKB.siaExcludeDate,
-                    LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterEquals));
+                    LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterOrEqual));
                 crExc.Add(new Criterion(MKB.siaExcludeDate, null));
                 cr.Add(crExc);
 
@@ -603,12 +604,12 @@ namespace AKUZ.Client
 
 
             StandardListFormParameters parameters = new StandardListFormParameters();
-            parameters.Entity = MEDICAL_SERVICE.EntityDescriptor.Id;
+            parameters.Entity = MEDICAL_SERVICE._Entity;
             parameters.MultiSelect = true;
             parameters.ShowFilterBar = true;
             //Заполнение фильтра для отображения услуг
             parameters.HiddenFilterLexem = GetServicesFilter();
-            parameters.FetchAttributes = GetRequiredAttributes(null).GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION.EntityDescriptor.Id), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
+            parameters.FetchAttributes = GetRequiredAttributes(null).GetCollection(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_SURGICAL_OPERATION._Entity), AMBULANCE_SURGICAL_OPERATION.sipMedicalService));
             parameters.FetchAttributes.Add(new Path(MEDICAL_SERVICE.siaCode));
             parameters.FetchAttributes.Add(new Path(MEDICAL_SERVICE.siaName));
             parameters.FetchAttributes.Add(new Path(MEDICAL_SERVICE.sicServiceCosts, SERVICE_COST.siaUet));
@@ -699,7 +700,7 @@ namespace AKUZ.Client
             service.Fetch(false);
 
             AMBULANCE_SURGICAL_OPERATION result =
-                 (AMBULANCE_SURGICAL_OPERATION)AmbulanceSurgicalOperation.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION.EntityDescriptor.Id, true);
+                 (AMBULANCE_SURGICAL_OPERATION)AmbulanceSurgicalOperation.Apartment.GetInstance(AMBULANCE_SURGICAL_OPERATION._Entity, true);
             result.AmbulanceEvent = this.AmbulanceSurgicalOperation.AmbulanceEvent;
             result.MedicalService = service;
             result.ToothNumber.Value = tooth;
@@ -812,7 +813,7 @@ namespace AKUZ.Client
             {
                 Criteria crit = new Criteria();
                 CriterionExists ce = new CriterionExists();
-                ce.EntityName = REMAINS_LINK_PACKAGE_TYPE.EntityDescriptor.Id;
+                ce.EntityName = REMAINS_LINK_PACKAGE_TYPE._Entity;
                 Criteria c = new Criteria();                    
                 c.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipRemains), new BaseObjectOperand(item.Remains, null)));
                 c.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipPackageType, PACKAGE_TYPE.siaPackageTypeID), new Path(PACKAGE_TYPE.siaPackageTypeID) { OwnerQueryLevel = 1 }));
@@ -856,7 +857,7 @@ namespace AKUZ.Client
                 bipClone = (BASE_INTERVENTION_PROTOCOL)OpenFormProcess.Run(bipClone, true, null, this, new Path(AMBULANCE_SURGICAL_OPERATION.sicBaseInterventionProtocols));
                 if (bip!=null)
                 {                    
-                    bip.MergeFrom(bipClone, MergeOverwriteMode.OverwriteIfAttributeExists, null);
+                    bip.MergeFrom(bipClone, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }                
@@ -913,7 +914,7 @@ namespace AKUZ.Client
 
             if (bip != null)
             {
-                AmbulanceSurgicalOperation.MergeFrom(aso, MergeOverwriteMode.OverwriteIfAttributeExists, null);
+                AmbulanceSurgicalOperation.MergeFrom(aso, MergeOverwriteMode.Overwrite, null);
                 OpenProtocolLabel.Tag = AmbulanceSurgicalOperation.BaseInterventionProtocols[0];
                 OpenProtocolLabel.Text = "Протокол ведения от " + AmbulanceSurgicalOperation.BaseInterventionProtocols[0].PostingDate.ToShortDateString();
                 SetDirty();
@@ -992,7 +993,7 @@ namespace AKUZ.Client
 
             if (OpenFormProcess.Run(aso.OnkoService, true, null, this, new Path(AMBULANCE_SURGICAL_OPERATION.silOnkoService)) is ONKO_SERVICE)
             {
-                AmbulanceSurgicalOperation.MergeFrom(aso, MergeOverwriteMode.OverwriteIfAttributeExists, null);
+                AmbulanceSurgicalOperation.MergeFrom(aso, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
             }
         }
@@ -1064,7 +1065,7 @@ namespace AKUZ.Client
             this.AmbulanceSurgicalOperation.FetchAttributes = new PathsCollection();
             this.AmbulanceSurgicalOperation.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard , AMBULANCE_CARD .sipPatient ,PATIENT .siaFIO));
             this.AmbulanceSurgicalOperation.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
-            this.AmbulanceSurgicalOperation.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.EntityDescriptor.Id)
+            this.AmbulanceSurgicalOperation.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity)
                 , EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
             this.AmbulanceSurgicalOperation.Fetch(false);
             string _titel = string.Empty;
@@ -1892,7 +1893,7 @@ namespace AKUZ.Client
             this.BackColor = SystemColors.Control;
             this.BackgroundImageLayout = ImageLayout.None;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.FullEdit;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new Size(590, 526);
             this.MinimumSize = new Size(590, 526);
             this.Name = "AmbulanceSurgicalOperationForm";

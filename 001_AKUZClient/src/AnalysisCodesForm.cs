@@ -134,8 +134,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CodeSystemDbcTextBox);
 			this.Controls.Add(this.CodeSystemNameLabel);
 			this.Controls.Add(this.CodeSystemNameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnEnteredAndRetrieveDependentObject;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoImplicitSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(347, 89);
 			this.MinimumSize = new System.Drawing.Size(347, 89);
 			this.Name = "AnalysisCodesForm";

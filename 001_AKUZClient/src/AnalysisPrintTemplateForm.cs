@@ -383,8 +383,8 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.FetchMode = PriteTra.UI.FetchMode.OnEnteredAndRetrieveDependentObject;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoImplicitSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MinimumSize = new System.Drawing.Size(601, 403);
 			this.Name = "AnalysisPrintTemplateForm";
 			this.Size = new System.Drawing.Size(601, 403);

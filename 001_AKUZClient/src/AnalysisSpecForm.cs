@@ -420,7 +420,7 @@ namespace AKUZ.Client
                 AnalysisListView.RowStyleTemplate = new RowStyle(SizeType.Absolute, 35F);
 
 				AnalysisSpecForm analysis = new AnalysisSpecForm();
-                analysis.SetDataPath(new StepCurrent());
+                analysis.SetDataPath(PriteTra.Expression.Step.CurrentObject);
                 analysis.Context = Context;
                 AnalysisListView.ObjectControl = analysis;
 

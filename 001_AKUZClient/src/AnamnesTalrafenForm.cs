@@ -500,8 +500,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PostLinkBox);
 			this.Controls.Add(this.groupBox3);
 			this.Controls.Add(this.label3);
-			this.FetchMode = PriteTra.UI.FetchMode.Asynchronous;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AsForm;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(575, 294);
 			this.Name = "AnamnesTalrafenForm";
 			this.Size = new System.Drawing.Size(575, 294);

@@ -396,7 +396,7 @@ namespace AKUZ.Client
 				}
 
 				OPERATION_ANAESTHESIA_PLAN anaByl =
-					selectedRouteTemp.Apartment.GetInstance(OPERATION_ANAESTHESIA_PLAN.EntityName,
+					selectedRouteTemp.Apartment.GetInstance(OPERATION_ANAESTHESIA_PLAN._Entity,
 						true) as OPERATION_ANAESTHESIA_PLAN;
 				selectedRouteTemp.OperationAnaesthesiaPlan = anaByl;
 				selectedRouteTemp.AmbulanceEvent.AmbulanceRecords.Add(anaByl);
@@ -519,7 +519,7 @@ namespace AKUZ.Client
 			{
 				ROUTE_TO_OPERATION route = MovListView.SelectedItems[0].Tag as ROUTE_TO_OPERATION;
 				AMBULANCE_EVENT ambEvent = route.AmbulanceEvent;
-				ambEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords , new StepAs(DOCTOR_WARD_EXAMINATION.EntityName) , MEDICAL_RECORD.sipPost));
+				ambEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords , new StepAs(DOCTOR_WARD_EXAMINATION._Entity) , MEDICAL_RECORD.sipPost));
 				ambEvent.Fetch(false);
 
 				DOCTOR_WARD_EXAMINATION doctorRecord = null;
@@ -543,7 +543,7 @@ namespace AKUZ.Client
 
 					doctorRecord = 
 						(DOCTOR_WARD_EXAMINATION)routeTemp.Apartment.GetInstance(
-							DOCTOR_WARD_EXAMINATION.EntityName, true);
+							DOCTOR_WARD_EXAMINATION._Entity, true);
 
 					// The event is taken through GetTheSame in the new record's apartment so the
 					// record and its links share one object set.
@@ -568,7 +568,7 @@ namespace AKUZ.Client
 				p.Data = doctorRecord;
 				OpenFormProcess.Run(p, true);
 				
-				ambEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords , new StepAs(DOCTOR_WARD_EXAMINATION.EntityName) , MEDICAL_RECORD.sipPost));
+				ambEvent.FetchAttributes.Add(new Path(AMBULANCE_EVENT.sicAmbulanceRecords , new StepAs(DOCTOR_WARD_EXAMINATION._Entity) , MEDICAL_RECORD.sipPost));
 				// Refetched after the form closes so a newly saved examination is found next time
 				// instead of a second one being created.
 				ambEvent.Fetch(true);

@@ -1058,7 +1058,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel3);
-            this.FetchMode = PriteTra.UI.FetchMode.DataForm_Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "AnesthesiologicalCareParameterForm";
             this.Size = new System.Drawing.Size(607, 688);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

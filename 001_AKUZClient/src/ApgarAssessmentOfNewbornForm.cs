@@ -242,8 +242,8 @@ namespace AKUZ.Client
 			base.Controls.Add(this.ReflexesDbcComboBoxTbl);
 			base.Controls.Add(this.RatingLabel);
 			base.Controls.Add(this.RatingAKUZNumBox);
-			base.FetchMode = FetchMode.DoIfNotItVCLib;
-			base.FormSaveBehaviour = SaveBehaviour.EditVCLib;
+			base.FetchMode = FetchMode.Default;
+			base.FormSaveBehaviour = SaveBehaviour.Default;
 			this.MaximumSize = new Size(618, 64);
 			this.MinimumSize = new Size(618, 64);
 			base.Name = "ApgarAssessmentOfNewbornForm";

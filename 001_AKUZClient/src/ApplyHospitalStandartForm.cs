@@ -256,7 +256,7 @@ namespace AKUZ.Client
                         Query query = new Query("AKUZ.PATIENT_REGIMEN");
                         Criteria criteria = new Criteria();
                         criteria.Add(new Criterion(new Path(PATIENT_REGIMEN.sipMovement), new BaseObjectOperand(movement)));
-                        criteria.Add(new Criterion(new Path(PATIENT_REGIMEN.siaDateIn), new ConstOperand(dis), CriterionOperator.GreaterThanOrEqual));
+                        criteria.Add(new Criterion(new Path(PATIENT_REGIMEN.siaDateIn), new ConstOperand(dis), CriterionOperator.GreaterOrEqual));
                         query.Top = 1;
                         query.Condition = criteria;
                         // Top = 1 is enough because the query only tests whether any regimen
@@ -988,7 +988,7 @@ namespace AKUZ.Client
                 Criteria conditions = new Criteria();
                 conditions.Add(new Criterion(HOSPITAL_STANDART.siaIsEnable, new ConstOperand(true)));
                 conditions.Add(new Criterion(HOSPITAL_STANDART.sichStandartType, new ConstOperand(StandartTypeBox.SelectedIndex)));
-                conditions.Add(new Criterion(HOSPITAL_STANDART.siaDateBegin, new ConstOperand(currentDate.Date), CriterionOperator.LessThanOrEqual));
+                conditions.Add(new Criterion(HOSPITAL_STANDART.siaDateBegin, new ConstOperand(currentDate.Date), CriterionOperator.LessOrEqual));
                 CriterionChildExists mkb = new CriterionChildExists();
                 mkb.EntityName = "AKUZ.HOSPITAL_STANDART_LINK_MKB";
                 mkb.Path = new Path(HOSPITAL_STANDART.sicHospitalStandartLinkMkbs);

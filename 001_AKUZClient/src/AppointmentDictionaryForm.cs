@@ -989,7 +989,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.label4);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(1600, 523);
             this.MinimumSize = new System.Drawing.Size(800, 523);
             this.Name = "AppointmentDictionaryForm";

@@ -333,7 +333,7 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(DOCTOR_VISIT.siaVisitDate), new ConstOperand(CurrentDate),
                     CriterionOperator.GreaterOrEqual));
                 criteria.Add(new Criterion(new Path(DOCTOR_VISIT.siaVisitDate), new ConstOperand(CurrentDate.AddDays(1)),
-                    CriterionOperator.LessThan));
+                    CriterionOperator.Less));
                 Criteria inner = new Criteria(ConditionType.Or);
                 List<string> expr = customFiltersControl1.GetLexems("MEDICAL_EXAMINATION");
                 // A null list means no custom filter for this entity. An empty list means the
@@ -474,7 +474,7 @@ namespace AKUZ.Client
             criteria.Add(new Criterion(new Path(NURSE_MEDICAL_EXAMINATION.siaPostingDate), new ConstOperand(CurrentDate),
                 CriterionOperator.GreaterOrEqual));
             criteria.Add(new Criterion(new Path(NURSE_MEDICAL_EXAMINATION.siaPostingDate), new ConstOperand(CurrentDate.AddDays(1)),
-                CriterionOperator.LessThan));
+                CriterionOperator.Less));
             // Only nurse examinations not yet linked to a doctor examination are listed.
             criteria.Add(new Criterion(new Path(NURSE_MEDICAL_EXAMINATION.siaDoctorMedicalExamination), new ConstOperand(null)));
             Criteria inner = new Criteria(ConditionType.Or);
@@ -561,7 +561,7 @@ namespace AKUZ.Client
 
             Criteria critEntriesMain = new Criteria();
             critEntriesMain.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
-            critEntriesMain.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.LessThan));
+            critEntriesMain.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
             critEntriesMain.Add(new Criterion(new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, BaseObject.SSObjectTypeID),
                 new ConstOperand(BaseObject.GetObjectDescription("AKUZ.EMERGENCY_EVENT").Index), true));
 
@@ -882,7 +882,7 @@ namespace AKUZ.Client
         {
             // The nurse flag is dropped only when the process left an AMBULANCE_EVENT under
             // "delegateObj", a context is set and a current post exists.
-            if (process.GetData("delegateObj") is AMBULANCE_EVENT medEvent && medEvent != null && Context != null)
+            if (process.GetDataValue("delegateObj") is AMBULANCE_EVENT medEvent && medEvent != null && Context != null)
             {
                 if (this.CurrentPost != null)
                 {

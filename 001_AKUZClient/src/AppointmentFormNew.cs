@@ -618,7 +618,7 @@ namespace AKUZ.Client
             {
                 CriterionChildExists hiddenCriteria = new CriterionChildExists();
                 hiddenCriteria.Path = new Path(AKUZ.Entities.ROUTE_TEMPLATES_SET.sicRouteTemplatesSetDivisions);
-                hiddenCriteria.EntityName = AKUZ.Entities.ROUTE_TEMPLATES_SET_DIVISION.EntityName;
+                hiddenCriteria.EntityName = AKUZ.Entities.ROUTE_TEMPLATES_SET_DIVISION._Entity;
                 // This needs the examination in this form's apartment. The method is only reached
                 // when Examination is set, but it still fails if that examination is not found
                 // among the event's records.
@@ -633,7 +633,7 @@ namespace AKUZ.Client
             {
                 AKUZ.Entities.AMBULANCE_EVENT evnt = (AKUZ.Entities.AMBULANCE_EVENT)EmergencyEvent.Clone();
                 AKUZ.Entities.MEDICAL_EXAMINATION eMedEx = GetMedicalExaminationInMyApartment(evnt, false);
-                AKUZ.Entities.ROUTES_SET routeSet = evnt.Apartment.GetInstance(AKUZ.Entities.ROUTES_SET.EntityName, true) as AKUZ.Entities.ROUTES_SET;
+                AKUZ.Entities.ROUTES_SET routeSet = evnt.Apartment.GetInstance(AKUZ.Entities.ROUTES_SET._Entity, true) as AKUZ.Entities.ROUTES_SET;
                 routeSet.RouteTemplatesSet = routeTemplateSet;
                 // The date falls back to the current local time when the examination has no date.
                 routeSet.RoutesDate.Value = !eMedEx.ExaminationDate.IsNull ? eMedEx.ExaminationDate.Value : LocalConfiguration.GetDateTime();
@@ -675,7 +675,7 @@ namespace AKUZ.Client
         private void AddRoute()
         { 
             AKUZ.Entities.AMBULANCE_EVENT evnt = (AKUZ.Entities.AMBULANCE_EVENT)EmergencyEvent.Clone();
-            AKUZ.Entities.ROUTE_TO_DIAGNOSTICS tmp = evnt.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.EntityName, true) as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
+            AKUZ.Entities.ROUTE_TO_DIAGNOSTICS tmp = evnt.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity, true) as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
             AKUZ.Entities.MEDICAL_EXAMINATION eMedEx = GetMedicalExaminationInMyApartment(evnt, false);
             tmp.AmbulanceEvent = evnt;
             evnt.AmbulanceRecords.Add(tmp);
@@ -753,7 +753,7 @@ namespace AKUZ.Client
             {
                     ROUTE_TO_DIAGNOSTICS tmpRoute = route.Clone() as ROUTE_TO_DIAGNOSTICS;
                     AKUZ.Entities.ENTRY_TO_MEDSERVICE entryToMedService = 
-                        tmpRoute.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_MEDSERVICE.EntityName, true) as AKUZ.Entities.ENTRY_TO_MEDSERVICE;
+                        tmpRoute.Apartment.GetInstance(AKUZ.Entities.ENTRY_TO_MEDSERVICE._Entity, true) as AKUZ.Entities.ENTRY_TO_MEDSERVICE;
                     // EntryPlace 7 and the value 5 passed to DoRegistry are fixed values for this
                     // booking.
                     entryToMedService.EntryPlace.Value = 7;
@@ -878,7 +878,7 @@ namespace AKUZ.Client
             {
                 AKUZ.Entities.AMBULANCE_EVENT eventClone = EmergencyEvent.Clone() as AKUZ.Entities.AMBULANCE_EVENT;
                 AKUZ.Entities.DIAGNOSTICS_RESULTS resultObject = 
-                    eventClone.Apartment.GetInstance(AKUZ.Entities.DIAGNOSTICS_RESULTS.EntityName, true) as AKUZ.Entities.DIAGNOSTICS_RESULTS;
+                    eventClone.Apartment.GetInstance(AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity, true) as AKUZ.Entities.DIAGNOSTICS_RESULTS;
                 resultObject.AmbulanceCard = eventClone.AmbulanceCard;
                 resultObject.AmbulanceEvent = eventClone;
                 resultObject.AmbulanceEvent.DiagnosticsResultss.Add(resultObject);
@@ -1527,7 +1527,7 @@ namespace AKUZ.Client
                     }
                     AKUZ.Entities.ROUTE_TO_DIAGNOSTICS tmpRoute = route.Clone() as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
                     AKUZ.Entities.CANCEL_DIAGNOSTICS cancelDiagnostics =
-                        tmpRoute.Apartment.GetInstance(AKUZ.Entities.CANCEL_DIAGNOSTICS.EntityName, true) as AKUZ.Entities.CANCEL_DIAGNOSTICS;
+                        tmpRoute.Apartment.GetInstance(AKUZ.Entities.CANCEL_DIAGNOSTICS._Entity, true) as AKUZ.Entities.CANCEL_DIAGNOSTICS;
                     // The cancellation date is today's date with no time part.
                     cancelDiagnostics.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
                     // The event is taken from the clone's apartment so the new record and the

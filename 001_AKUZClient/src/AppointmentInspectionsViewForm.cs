@@ -81,7 +81,7 @@ namespace AKUZ.Client
 
             InspectionListView.SetDataPath(new Path(AMBULANCE_EVENT.sicAmbulanceRecords));
             InspectionListView.ViewFilter = new Criterion(new Path(BaseObject.SSObjectTypeID),
-                new ConstOperand("AKUZ.ROUTE_TO_DOCTOR_INSPECTION"), CriterionOperator.Равно);
+                new ConstOperand("AKUZ.ROUTE_TO_DOCTOR_INSPECTION"), CriterionOperator.Equal);
             PathsList pathsList = new PathsList();
             pathsList.Add(new Path(new StepAs("AKUZ.ROUTE_TO_DOCTOR_INSPECTION"),
                 PRESCRIPTION_RECORD.siaRouteDate));
@@ -214,7 +214,7 @@ namespace AKUZ.Client
                 this.CreateEntryToDiagnostics(routeToDoctorInspection);
                 // MergeEmptyProperties brings the new referral and the new relationship children
                 // into the bound event, while values it already holds stay as they are.
-                AmbulanceEvent.MergeFrom(ambulanceEvent, MergeOverwriteMode.MergeEmptyProperties, null);
+                AmbulanceEvent.MergeFrom(ambulanceEvent, MergeOverwriteMode.KeepExisting, null);
                 ((BaseForm)this).SetDirty();
                 base.RefreshData();
             }
@@ -262,7 +262,7 @@ namespace AKUZ.Client
                     	((ENTRY_TO_DOCTOR_INSPECTION)form.Entry).EntryType = enumHolder["EntryType", 2, form.Entry.Apartment];
                     else
                         ((ENTRY_TO_DOCTOR_INSPECTION)form.Entry).EntryType = enumHolder["EntryType", 1, form.Entry.Apartment];
-                    route.MergeFrom(clone, MergeOverwriteMode.MergeEmptyProperties, null);
+                    route.MergeFrom(clone, MergeOverwriteMode.KeepExisting, null);
                 }
             }
             return (flag);
@@ -433,7 +433,7 @@ namespace AKUZ.Client
                         MEDICAL_RECORD_RELATIONSHIP routeRelationship = (MEDICAL_RECORD_RELATIONSHIP)(((MEDICAL_RECORD)examination).Relationships.AddNewChild());
                         routeRelationship.MedicalRecordLink = (MEDICAL_RECORD)routeToDoctorInspection;
                         routeRelationship.RelationshipType.Value = 2;
-                        AmbulanceEvent.MergeFrom(ambulanceEventClone, MergeOverwriteMode.MergeEmptyProperties, null);
+                        AmbulanceEvent.MergeFrom(ambulanceEventClone, MergeOverwriteMode.KeepExisting, null);
                         ((BaseForm)this).SetDirty();
                         RefreshData();
                     }

@@ -101,7 +101,7 @@ namespace AKUZ.Client
 
                 // A storage counts as local if any one of its issue-place kinds leads back to the
                 // configured institution, hence OR.
-                Criteria localPlacesCondition = new Criteria(ConditionType.CT_OR);
+                Criteria localPlacesCondition = new Criteria(ConditionType.Or);
 
 
                 // Each branch casts the issue place to one concrete kind with StepAs and walks up
@@ -190,7 +190,7 @@ namespace AKUZ.Client
                 Criteria zeroSub = new Criteria();
                 zeroSub.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.CompareX));
 
-                Criteria localPlacesCondition = new Criteria(ConditionType.CT_OR);
+                Criteria localPlacesCondition = new Criteria(ConditionType.Or);
 
 
                 localPlacesCondition.Add(new Criterion(new Path(
@@ -376,7 +376,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MNNLinkBox);
             this.Controls.Add(this.label3);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Confirmation;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(471, 105);
             this.MinimumSize = new System.Drawing.Size(471, 105);
             this.Name = "AppointmentMedicamentLinkForm";

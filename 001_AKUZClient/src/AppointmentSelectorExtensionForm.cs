@@ -27,6 +27,7 @@ using SELSARIA.Entities;
 using System.IO;
 using Recipe.Common;
 using Newtonsoft.Json;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

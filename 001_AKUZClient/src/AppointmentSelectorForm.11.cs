@@ -30,6 +30,7 @@ using VCLib.Windows.Print;
 using VCLib.Extensions.BaseObject;
 using VCLib.SDProcessing;
 using VCLib.Reporting.TextRotation;
+using Path = System.IO.Path;
 
 namespace AKUZ.Client
 {
@@ -51,7 +52,7 @@ namespace AKUZ.Client
             // persisted state.
             if (!save)
             {
-                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.UseSource);
+                originalEvent.MergeFrom(cloneEvent, MergeOverwriteMode.Overwrite);
                 originalEvent.Save();
                 save = true;
             }
@@ -106,7 +107,7 @@ namespace AKUZ.Client
                     // route is treated as ROUTE_TO_DIAGNOSTICS and produces ENTRY_TO_MEDSERVICE.
                     if (linkInfo.Route is ROUTE_TO_DOCTOR_INSPECTION)
                     {
-                        ENTRY_TO_DOCTOR_INSPECTION entry = (ENTRY_TO_DOCTOR_INSPECTION)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.aqnENTRY_TO_DOCTOR_INSPECTION, true);
+                        ENTRY_TO_DOCTOR_INSPECTION entry = (ENTRY_TO_DOCTOR_INSPECTION)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         entry.AmbulanceEvent = ((AMBULANCE_CARD_RECORD)linkInfo.Route).AmbulanceEvent.GetTheSame(new PathsCollection(AMBULANCE_EVENT.sipAmbulanceCard), entry.Apartment);
                         entry.EntryType = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key)[ENTRY_TO_DOCTOR_INSPECTION.siaEntryType, (int)ENTRY_BASE.EntryTypeEnum.Route, entry.Apartment];
                         bool isCallCenterClientModuleLoaded = CallCenterClientModule.IsLoaded();
@@ -130,7 +131,7 @@ namespace AKUZ.Client
                                 entry.EntryPlace.Value = ENTRY_BASE.EntryPlaceEnum.Doctor;
                                 break;
                         }
-                        Query query = new Query(RESOURCE.aqnRESOURCE, new Criterion(RESOURCE.siaResourceID, new ConstOperand(info.ID)));
+                        Query query = new Query(RESOURCE._Entity, new Criterion(RESOURCE.siaResourceID, new ConstOperand(info.ID)));
                         query.Top = 1;
                         PriteTra.Common.QueryResult result = query.Run();
                         // The resource is re-read from the database by ID, so a resource deleted
@@ -143,13 +144,13 @@ namespace AKUZ.Client
                         RESOURCE resource = (RESOURCE)result[0];
                         // UseTarget keeps whatever the entry's apartment already holds for this
                         // resource instead of overwriting it with the freshly queried copy.
-                        entryInfo.Resource = entry.Apartment.Add(resource, MergeOverwriteMode.UseTarget);
+                        entryInfo.Resource = entry.Apartment.Add(resource, MergeOverwriteMode.KeepExisting);
                         entryInfo.Entry = entry;
                     }
                     else
                     {
                         ROUTE_TO_DIAGNOSTICS route = linkInfo.Route as ROUTE_TO_DIAGNOSTICS;
-                        ENTRY_TO_MEDSERVICE entry = (ENTRY_TO_MEDSERVICE)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_MEDSERVICE.aqnENTRY_TO_MEDSERVICE, true);
+                        ENTRY_TO_MEDSERVICE entry = (ENTRY_TO_MEDSERVICE)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_MEDSERVICE._Entity, true);
                         bool isCallCenterClientModuleLoaded = CallCenterClientModule.IsLoaded();
                         switch (Owner.Context)
                         {
@@ -184,7 +185,7 @@ namespace AKUZ.Client
                             return;
                         }
                         entry.MedicalService = (MEDICAL_SERVICE)research.GetTheSame(entry.Apartment);
-                        Query query = new Query(RESOURCE.aqnRESOURCE, new Criterion(RESOURCE.siaResourceID, new ConstOperand(info.ID)));
+                        Query query = new Query(RESOURCE._Entity, new Criterion(RESOURCE.siaResourceID, new ConstOperand(info.ID)));
                         query.Top = 1;
                         PriteTra.Common.QueryResult result = query.Run();
                         if (result.Count == 0)
@@ -192,7 +193,7 @@ namespace AKUZ.Client
                             throw new Exception("Выбранная должность не найдена в БД!");
                         }
                         RESOURCE resource = (RESOURCE)result[0];
-                        entryInfo.Resource = entry.Apartment.Add(resource, MergeOverwriteMode.UseTarget);
+                        entryInfo.Resource = entry.Apartment.Add(resource, MergeOverwriteMode.KeepExisting);
                         entryInfo.Entry = entry;
                     }
                     if (linkInfo.Route != null)
@@ -347,7 +348,7 @@ namespace AKUZ.Client
                 Query queryRoute = new Query("AKUZ.ROUTE_RECORD");
                 queryRoute.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(routesID.ToArray()), CriterionOperator.In);
                 queryRoute.ReturnAttributes = GetShablonAttributes(schemaComponent);
-                Utils.Print(queryRoute.Run(), "RoutesPrint", false, false, false, false, ROUTE_RECORD.aqnROUTE_RECORD);
+                Utils.Print(queryRoute.Run(), "RoutesPrint", false, false, false, false, ROUTE_RECORD._Entity);
             }
         }
 
@@ -613,7 +614,7 @@ namespace AKUZ.Client
             PathsCollection attributes;
             // The Word template is parsed to collect the ROUTE_RECORD attributes it refers to.
             // Only those attributes are then fetched by the print query.
-            ReportSaveHandler.ParseFile(PriteTra.Common.BaseObject.GetObjectDescription(ROUTE_RECORD.aqnROUTE_RECORD), rdata, formatType, schemaComponent.CI.Provider, out attributes);
+            ReportSaveHandler.ParseFile(PriteTra.Common.BaseObject.GetObjectDescription(ROUTE_RECORD._Entity), rdata, formatType, schemaComponent.CI.Provider, out attributes);
             return attributes;
         }
     }

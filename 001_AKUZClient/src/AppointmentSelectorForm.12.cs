@@ -18,6 +18,7 @@ using PriteTra.Processes;
 namespace AKUZ.Client
 {
     using VCLib.SDProcessing;
+    using Path = PriteTra.Expression.Path;
 
     /// <summary>
     /// Форма выбора показателей коснультации
@@ -129,7 +130,7 @@ namespace AKUZ.Client
                 p.SetParameterValue("UserEmail", email);
 
                 object res3 = p.Run()[p];
-                DataObject obj = DataObject.Deserialize((string)res3, DataObject.XmlVersion.V1);
+                DataObject obj = VCLib.SDProcessing.DataObject.Deserialize((string)res3, VCLib.SDProcessing.DataObject.XmlVersion.V1);
                 if (obj.Name.Equals("TelemedicineCDAError"))
                 {
                     // The route is saved even on error, so the notes added above persist while

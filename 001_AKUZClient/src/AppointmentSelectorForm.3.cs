@@ -31,6 +31,7 @@ using VCLib.Reporting.ReportGenerator;
 using VCLib.Reporting.Common;
 
 using PELVETEC.Common.MessageObjects;
+using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 public partial class AppointmentSelectorForm : BaseForm
 {

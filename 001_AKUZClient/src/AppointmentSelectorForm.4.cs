@@ -35,6 +35,7 @@ using PriteTra.UI.ClientFramework;
 using AKUZ.Client.ClientFramework.Common;
 using AKUZ.Client.Forms;
 using PriteTra.UI.ClientFramework.PluginInterfaces;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -57,9 +58,9 @@ namespace AKUZ.Client
             // The window is inclusive at both ends and uses dates only. With actualDate on 10.03
             // it covers postings from 09.02 to 10.03.
             cr.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate),
-                new ConstOperand(actualDate.Date), CriterionOperator.LessThanOrEquals));
+                new ConstOperand(actualDate.Date), CriterionOperator.LessOrEqual));
             cr.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate),
-                new ConstOperand(actualDate.Date.AddDays(-30)), CriterionOperator.GreaterThanOrEquals));
+                new ConstOperand(actualDate.Date.AddDays(-30)), CriterionOperator.GreaterOrEqual));
             // Limits records to visits on the same ambulance card as cloneEvent, so other
             // patients' results never appear.
             cr.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent,

@@ -69,7 +69,7 @@ namespace AKUZ.Client
                                             if (rtd != null)
                                             {
                                                 //тут ob - измененный пользоватем объект, его надо смержить с имеющимся объектом node.RelatedObject
-                                                ((BaseObject)diagnostic).MergeFrom((BaseObject)rtd, MergeOverwriteMode.AllLocal, pc);
+                                                ((BaseObject)diagnostic).MergeFrom((BaseObject)rtd, MergeOverwriteMode.Overwrite, pc);
                                             }
                                         }
                                     }
@@ -248,7 +248,7 @@ namespace AKUZ.Client
                                                 if (rtd != null)
                                                 {
                                                     //тут ob - измененный пользоватем объект, его надо смержить с имеющимся объектом node.RelatedObject
-                                                    ((BaseObject)doctorInspection).MergeFrom((BaseObject)rtd, MergeOverwriteMode.AllLocal, pc);
+                                                    ((BaseObject)doctorInspection).MergeFrom((BaseObject)rtd, MergeOverwriteMode.Overwrite, pc);
                                                 }
                                             }
                                         }

@@ -51,9 +51,9 @@ namespace AKUZ.Client
             RouteRecordsVcLibListView.Attributes = new LexemList()
                 {
                     new Path(PRESCRIPTION_RECORD.siaRouteDate),
-                    new Case().If(new Criterion(new Path(MEDICAL_RECORD.siaType), new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS.ApartmentCode).Index)),
-                        new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.ApartmentCode), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName)).Else(
-                            new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.ApartmentCode), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName)),
+                    new Case().If(new Criterion(new Path(MEDICAL_RECORD.siaType), new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS._Entity).Index)),
+                        new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName)).Else(
+                            new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName)),
                     new Path(PRESCRIPTION_RECORD.siaDiagnosis),
                     new Path(MEDICAL_RECORD.sipPost),
                     new Path(MEDICAL_RECORD.sipUsers)
@@ -222,7 +222,7 @@ namespace AKUZ.Client
                                    {
                                        new Path(new ILexem[]
                                                     {
-                                                        AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD.ApartmentCode),
+                                                        AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD._Entity),
                                                         ROUTE_RECORD.sipPointExchangeClinicaldocument
                                                     })
                                    },
@@ -230,7 +230,7 @@ namespace AKUZ.Client
                                    {
                                        new Path(new ILexem[]
                                                     {
-                                                        AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS.ApartmentCode),
+                                                        AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
                                                         ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaCode
                                                     })
                                    },
@@ -238,7 +238,7 @@ namespace AKUZ.Client
                                        new Path(new ILexem[]
                                            {
                                                AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                                               new StepAs(ROUTE_TO_DIAGNOSTICS.ApartmentCode), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName
+                                               new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName
                                            })
                                    },
 
@@ -246,14 +246,14 @@ namespace AKUZ.Client
                                        new Path(new ILexem[]
                                                     {
                                                         AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                                                        new StepAs(ROUTE_TO_DOCTOR_INSPECTION.ApartmentCode), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaCode
+                                                        new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaCode
                                                     })
                                    },
                                    {
                                        new Path(new ILexem[]
                                                     {
                                                         AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                                                        new StepAs(ROUTE_TO_DOCTOR_INSPECTION.ApartmentCode), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaName
+                                                        new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaName
                                                     })
                                    }
                                };
@@ -540,7 +540,7 @@ namespace AKUZ.Client
                     // path returned by GetRequiredAttributes for route records, before the route
                     // is added to the list.
                     route.FetchAttributes = new PathsCollection(
-                        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD.ApartmentCode), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain}));
+                        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain}));
                     route.FetchAttributes.Add(new Path(new ILexem[]{ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaCode}));
                     route.FetchAttributes.Add(new Path(new ILexem[]{ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName}));
                     route.FetchAttributes.Add(owner.GetRequiredAttributes(null).GetCollection(REFERRAL.sicRouteRecords));
@@ -647,7 +647,7 @@ namespace AKUZ.Client
 
                     owner.SetDirty();
                     route.FetchAttributes = new PathsCollection(
-                        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD.ApartmentCode), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain}));
+                        new Path(new ILexem[]{AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_RECORD._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain}));
                     route.FetchAttributes.Add(new Path(new ILexem[]{ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaCode}));
                     route.FetchAttributes.Add(new Path(new ILexem[]{ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, MEDICAL_SERVICE.siaName}));
                     route.FetchAttributes.Add(owner.GetRequiredAttributes(null).GetCollection(REFERRAL.sicRouteRecords));

@@ -209,21 +209,21 @@ namespace AKUZ.Client
 			query.TempTableMode = true;
 			Criteria criteria1 = new Criteria();
 			criteria1.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateIn),
-				new ConstOperand(this.CurrentDate), CriterionOperator.LessThanOrEqual));
+				new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqual));
 			// A card is kept if both out dates are null, or if both are at or after now. A card
 			// with only one of the two out dates set matches neither branch and is left out.
-			Criteria ctnDateOut = new Criteria(ConditionType.Disjunction);
-			Criteria ctnDateOutNull = new Criteria(ConditionType.Conjunction);
+			Criteria ctnDateOut = new Criteria(ConditionType.Or);
+			Criteria ctnDateOutNull = new Criteria(ConditionType.And);
 			ctnDateOutNull.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut),
 				new ConstOperand(null)));
 			ctnDateOutNull.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut),
 				new ConstOperand(null)));
 			ctnDateOut.Add(ctnDateOutNull);
-			Criteria ctnDateOutNotNull = new Criteria(ConditionType.Conjunction);
+			Criteria ctnDateOutNotNull = new Criteria(ConditionType.And);
 			ctnDateOutNotNull.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut),
-				new ConstOperand(this.CurrentDateTime), CriterionOperator.GreaterThanOrEqual));
+				new ConstOperand(this.CurrentDateTime), CriterionOperator.GreaterOrEqual));
 			ctnDateOutNotNull.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut),
-				new ConstOperand(this.CurrentDate), CriterionOperator.GreaterThanOrEqual));
+				new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
 			ctnDateOut.Add(ctnDateOutNotNull);
 			// A treating doctor sees only episodes where the current post has care that began on
 			// or before today and has no end date or ends after today.
@@ -236,12 +236,12 @@ namespace AKUZ.Client
 				criteria2.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.sipPost),
 					new BaseObjectOperand(CurrentPost)));
 				criteria2.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaBeginCareDate),
-					new ConstOperand(this.CurrentDate), CriterionOperator.LessThanOrEqual));
-				Criteria ctnEndCareDate = new Criteria(ConditionType.Disjunction);
+					new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqual));
+				Criteria ctnEndCareDate = new Criteria(ConditionType.Or);
 				ctnEndCareDate.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate),
 					new ConstOperand(null)));
 				ctnEndCareDate.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate),
-					new ConstOperand(this.CurrentDate), CriterionOperator.GreaterThan));
+					new ConstOperand(this.CurrentDate), CriterionOperator.Greater));
 				criteria2.Add(ctnEndCareDate);
 				postsTreatsCrit.Condition = criteria2;
 				criteria1.Add(postsTreatsCrit);
@@ -258,14 +258,14 @@ namespace AKUZ.Client
 				movementsDivisionsCrit.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
 				Criteria criteria2 = new Criteria();
 				criteria2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaRealDateIn),
-					new ConstOperand(CurrentDateTime), CriterionOperator.LessThanOrEqual));
-				Criteria ctnDateOutReanimationNull = new Criteria(ConditionType.Disjunction);
+					new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));
+				Criteria ctnDateOutReanimationNull = new Criteria(ConditionType.Or);
 				ctnDateOutReanimationNull.Add(
 					new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaRealDateOut),
 						new ConstOperand(null)));
 				ctnDateOutReanimationNull.Add(
 					new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaRealDateOut),
-						new ConstOperand(CurrentDateTime), CriterionOperator.GreaterThanOrEqual));
+						new ConstOperand(CurrentDateTime), CriterionOperator.GreaterOrEqual));
 				criteria2.Add(
 					new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision),
 						new BaseObjectOperand(CurrentDivision)));
@@ -350,7 +350,7 @@ namespace AKUZ.Client
 				RRSOut = (ROUTE_TO_DIAGNOSTICS) OpenFormProcess.Run(RRSOut, true, "DivisionNurseWorkSpace");
 				if (RRSOut != null)
 				{
-					RRS.MergeFrom(RRSOut, MergeOverwriteMode.SetDirtyWhenDifferent);
+					RRS.MergeFrom(RRSOut, MergeOverwriteMode.Overwrite);
 					RRS.ArmSave(ArmExtension.ArmSaveMode.Merge);
 					this.RefreshPattern(true, true);
 				}
@@ -364,7 +364,7 @@ namespace AKUZ.Client
 					oRIDOut = (ROUTE_TO_DOCTOR_INSPECTION) OpenFormProcess.Run(oRIDOut, true, "DivisionNurseWorkSpace");
 					if (oRIDOut != null)
 					{
-						oRID.MergeFrom(oRIDOut, MergeOverwriteMode.SetDirtyWhenDifferent);
+						oRID.MergeFrom(oRIDOut, MergeOverwriteMode.Overwrite);
 						oRID.ArmSave(ArmExtension.ArmSaveMode.Merge);
 						this.RefreshPattern(true, true);
 					}

@@ -255,9 +255,9 @@ namespace AKUZ.Client
 		private static void PregnancyForm_Result(Process process, ProcessOutput processOutput)
 		{
 			bool wasOld = Convert.ToBoolean(process.GetDataValue("WasOld"));
-			AKUZ.Entities.PREGNANCY_EVENT delegateEvent = process.GetData("delegateObj") as AKUZ.Entities.PREGNANCY_EVENT;
+			AKUZ.Entities.PREGNANCY_EVENT delegateEvent = process.GetDataValue("delegateObj") as AKUZ.Entities.PREGNANCY_EVENT;
 			AKUZ.Entities.PREGNANCY_EVENT originalEvent = process.GetDataValue("OriginalObject") as AKUZ.Entities.PREGNANCY_EVENT;
-			UserControl patternControl = process.GetData("pattern") as UserControl;
+			UserControl patternControl = process.GetDataValue("pattern") as UserControl;
 			MainPattern mainCandidate = patternControl as MainPattern;
 			DataFormPattern formCandidate = patternControl as DataFormPattern;
 			DataFormPattern dataFormPattern = ((formCandidate != null && formCandidate.ArmDataForm != null && ((Control)formCandidate.ArmDataForm).IsDisposed) ? null : formCandidate);
@@ -324,7 +324,7 @@ namespace AKUZ.Client
 				{
 					if (changedDispanserisation == null || ((PriteTra.Common.BaseObject)changedDispanserisation).IsNew)
 					{
-						AKUZ.Client.ArmExtension.ChangeEventType(originalEvent, process.GetData("EventType") as string, process.GetData("pattern") as UserControl);
+						AKUZ.Client.ArmExtension.ChangeEventType(originalEvent, process.GetDataValue("EventType") as string, process.GetDataValue("pattern") as UserControl);
 						if (dataFormPattern != null)
 						{
 							((PriteTra.UI.BaseDataForm)dataFormPattern).RefreshData();

@@ -387,15 +387,15 @@ namespace AKUZ.Client
                 return new RoutePlanViewMiniForm();
             }
             
-            POST currentPost = process.GetData("CurrentPost") as POST;
-            DateTime? currentDate = process.GetData("CurrentDate") as DateTime?;
+            POST currentPost = process.GetDataValue("CurrentPost") as POST;
+            DateTime? currentDate = process.GetDataValue("CurrentDate") as DateTime?;
             // Both the post and the current date must be in the process data to choose between the
             // full form and the simple form. Otherwise the old form is used, with the configured
             // current post as fallback.
             if (currentPost != null && currentDate != null)
             {
                 bool hasSurgicalDivision = false;
-                MOVEMENTS_DIVISION_CARD movDivCard = process.GetData("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD movDivCard = process.GetDataValue("CurrentCard") as MOVEMENTS_DIVISION_CARD;
                 if (movDivCard != null)
                 {
                     movDivCard.FetchAttributes = new PathsCollection();

@@ -90,7 +90,7 @@ namespace AKUZ.Client
             Query query = new Query(od.Name);
             // One criterion with an array constant selects all listed keys in a single query; the
             // template's paths are the only attributes returned.
-            query.Condition = new Criterion(new StepString(od.PrimaryKey.Name), new ConstOperand(objects.ToArray()), CriterionOperator.Equals);
+            query.Condition = new Criterion(new StepString(od.PrimaryKey.Name), new ConstOperand(objects.ToArray()), CriterionOperator.Equal);
             query.ReturnAttributes = GetRequiredAttributesForTemplate<T>(templateName, schemaComponent, formatType);
 
             var qR = query.Run();

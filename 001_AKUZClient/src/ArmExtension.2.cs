@@ -23,7 +23,7 @@ namespace AKUZ.Client
         {
             Tuple<BaseObject, BaseObject> result = new Tuple<BaseObject, BaseObject>(null, null);
 
-            Query query = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL.EntityName);
+            Query query = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
             Criteria commonCriteria = new Criteria();
 
             commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaPatientID, new ConstOperand(patientID)));
@@ -32,7 +32,7 @@ namespace AKUZ.Client
             // получаем только не обработанные направления
             CriterionExists nativeCriterion = new CriterionExists();
             nativeCriterion.Not = true;
-            nativeCriterion.EntityName = HOSPITALIZATION_REFERRAL.EntityName;
+            nativeCriterion.EntityName = HOSPITALIZATION_REFERRAL._Entity;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(
                 new Path(REFERRAL.sipDivision, DIVISION.siaDivisionID),
@@ -160,7 +160,7 @@ namespace AKUZ.Client
             else
             {
                 // берем номер текущего ЛПУ
-                Query querylocal = new Query(HOSPITALIZATION_REFERRAL.EntityName);
+                Query querylocal = new Query(HOSPITALIZATION_REFERRAL._Entity);
                 Criteria listCriteria = new Criteria();
                 // The local search is limited to referrals issued by this organization for the
                 // patient's ambulance card records, with no emergency event yet and no child
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                 listCriteria.Add(new CriterionChildExists
                 {
                     Not = true,
-                    EntityName = AMBULANCE_EVENT.EntityName,
+                    EntityName = AMBULANCE_EVENT._Entity,
                     Path = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sicAmbulanceEvents)
                 });
                 if (HospitalARMSClientModule.IsLoaded())
@@ -207,7 +207,7 @@ namespace AKUZ.Client
                     dateCriteria.Add(new CriterionChildExists
                     {
                         Not = true,
-                        EntityName = AMBULANCE_EVENT.EntityName,
+                        EntityName = AMBULANCE_EVENT._Entity,
                         Path = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sicAmbulanceEvents)
                     });
                     listCriteria.Add(dateCriteria);
@@ -311,7 +311,7 @@ namespace AKUZ.Client
             {
                 // The direction is created in the event's own apartment and attached before
                 // filling, so the fill method sees it already linked to the event.
-                direction = emergencyEvent.Apartment.GetInstance(DIRECTION.EntityName, true) as DIRECTION;
+                direction = emergencyEvent.Apartment.GetInstance(DIRECTION._Entity, true) as DIRECTION;
 
                 emergencyEvent.Direction = direction;
 
@@ -331,7 +331,7 @@ namespace AKUZ.Client
 
             if (evvevik.Item2 is HOSPITALIZATION_REFERRAL)
             {
-                direction = emergencyEvent.Apartment.GetInstance(DIRECTION.EntityName, true) as DIRECTION;
+                direction = emergencyEvent.Apartment.GetInstance(DIRECTION._Entity, true) as DIRECTION;
                 emergencyEvent.Direction = direction;
 
                 direction.MoreInfo.Value = "Направление сформировано на основании данных HR";

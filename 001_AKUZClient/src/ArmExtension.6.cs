@@ -521,7 +521,7 @@ namespace AKUZ.Client
 
                         // Merging as observer brings in records added to the event since the
                         // movement was loaded, without overwriting local changes.
-                        updatedMovementDivisionCard.Movement.EmergencyEvent.MergeFrom(sameEvent, MergeOverwriteMode.AsObserver);
+                        updatedMovementDivisionCard.Movement.EmergencyEvent.MergeFrom(sameEvent, MergeOverwriteMode.Overwrite);
                     }
 
 					foreach (AMBULANCE_CARD_RECORD ambulanceCardRecord in ((AMBULANCE_EVENT)updatedMovementDivisionCard.Movement.EmergencyEvent).AmbulanceRecords)
@@ -1339,7 +1339,7 @@ namespace AKUZ.Client
 				}
 
 				//Выписка создана, переносим изменения результирующего перемещения в последнее выбранное перемещение
-				movementDivisionCards[movementDivisionCards.Count - 1].MergeFrom(resultMovementDivisionCard, MergeOverwriteMode.Full);
+				movementDivisionCards[movementDivisionCards.Count - 1].MergeFrom(resultMovementDivisionCard, MergeOverwriteMode.Overwrite);
 
 				//Связываем перемещения с выпиской
 				foreach (MOVEMENTS_DIVISION_CARD movementDivisionCard in movementDivisionCards)

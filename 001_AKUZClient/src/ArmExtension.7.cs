@@ -80,7 +80,7 @@ namespace AKUZ.Client
         /// </summary>
         public static bool UseDefaultTemplate(VCLib.ISchemaComponent schemaComponent, HOSPITAL_SUMMARY_EPICRIS examination, LPU_MAIN lpu)
         {
-            var query = new Query(EXAMINATION_TEMPLATE.ENTITY_NAME);
+            var query = new Query(EXAMINATION_TEMPLATE._Entity);
             var criteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(new Path(EXAMINATION_TEMPLATE.sipExaminationTemplateType, EXAMINATION_TEMPLATE_TYPE.sipLpuMain), new BaseObjectOperand(lpu)));
             criteria.Add(new Criterion(new Path(EXAMINATION_TEMPLATE.sipExaminationTemplateType, EXAMINATION_TEMPLATE_TYPE.sipEntities), new BaseObjectOperand(VCLib.Entities.VCLibDataObject.GetEntity("AKUZ.HOSPITAL_SUMMARY_EPICRIS"))));
@@ -134,7 +134,7 @@ namespace AKUZ.Client
             // a path are grouped into one RiskObject. Grouping depends on how ILexem compares
             // keys.
             Dictionary<ILexem, PriteTra.UI.DbcRiskIndicatorPanel.RiskObject> returnValues = new Dictionary<ILexem, PriteTra.UI.DbcRiskIndicatorPanel.RiskObject>();
-            Query query = new Query(RISK_HOSPITAL_INDICATOR.ENTITY_NAME);
+            Query query = new Query(RISK_HOSPITAL_INDICATOR._Entity);
             QueryResult queryResult;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(RISK_HOSPITAL_INDICATOR.sipIndicatorEntity, ENTITIES.siaEntName), new ConstOperand(entityName)));
@@ -170,7 +170,7 @@ namespace AKUZ.Client
             {
                 criteria.Add(new Criterion(RISK_HOSPITAL_INDICATOR.sipDivision, new ConstOperand()));
                 CriterionChildExists childCriterion = new CriterionChildExists();
-                childCriterion.EntityName = RISK_INDICATOR_ECLUDE_LPU.ENTITY_NAME;
+                childCriterion.EntityName = RISK_INDICATOR_ECLUDE_LPU._Entity;
                 childCriterion.Path = new Path(RISK_HOSPITAL_INDICATOR.sicRiskIndicatorEcludeLpus);
                 childCriterion.Condition = new Criterion(new Path(RISK_INDICATOR_ECLUDE_LPU.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain), true);
                 criteria.Add(childCriterion);
@@ -272,7 +272,7 @@ namespace AKUZ.Client
                     BaseObject result = process2.Run()[process2.Guid.ToString() + "PROCESS_OBJECT_KEY"] as BaseObject;
                     // Ignore mode keeps values already present on baseObject and only takes what
                     // it lacks.
-                    baseObject.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Ignore);
+                    baseObject.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.KeepExisting);
                     break;
             }
         }
@@ -310,7 +310,7 @@ namespace AKUZ.Client
                     // Records inheriting from DIAGNOSIS are read first; a later
                     // MEDICAL_EXAMINATION or DIAGNOSTICS_RESULTS match overwrites the values when
                     // its fields are set.
-                    if (BaseObject.IsInheritedFrom(DIAGNOSIS.ENTITY_NAME, record.KernelId.Entity))
+                    if (BaseObject.IsInheritedFrom(DIAGNOSIS._Entity, record.KernelId.Entity))
                     {
                         var diag = record as DIAGNOSIS;
                         diag.FetchAttributes.Add(DIAGNOSIS.siaMkb);

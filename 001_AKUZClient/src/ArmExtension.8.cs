@@ -134,7 +134,7 @@ namespace AKUZ.Client
 			{
 				hsah.IsStandartCollection.Value = true;
 				MessageBox.Show("Схема была успешно применена, для создания назначений воспользуйтесь вкладкой \"Стандартные мероприятия\"", "Применение схемы", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.ExceptNulls);
+                pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.Overwrite);
                 return pregnantDispanserisation;
 			}
 			foreach (var route in standart.StandartLinkRoutes)
@@ -212,11 +212,11 @@ namespace AKUZ.Client
                 OpenFormProcess.Run(frm, true, owner: owner);
                 if (!frm.DiscardData)
                 {
-                    pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.ExceptNulls);
+                    pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.Overwrite);
                     return pregnantDispanserisation;
                 }
             }
-            else pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.ExceptNulls);
+            else pregnantDispanserisation.MergeFrom(backup, MergeOverwriteMode.Overwrite);
             
 
 			// Null here covers both a discarded selection and the no-form path that has already

@@ -356,7 +356,7 @@ namespace AKUZ.Client
                 if (LocalConfiguration.CurrentPost.Division.DivisionType.Equals(PriteTra.Entities.BaseEnumHolder.CurrentHolder["DivisionType", 8, null]) ||
                     LocalConfiguration.CurrentPost.Division.DivisionType.Equals(PriteTra.Entities.BaseEnumHolder.CurrentHolder["DivisionType", 9, null]))
                 {
-                    Query q = new Query(POST.EntityName);
+                    Query q = new Query(POST._Entity);
                     // The logged-in post is looked up by resource id, and the first row found is
                     // used as the initial selection.
                     q.Condition = new Criterion(new Path(POST.siaResourceID), new ConstOperand(LocalConfiguration.CurrentPost.ResourceID.Value));
@@ -393,7 +393,7 @@ namespace AKUZ.Client
                     ArmAttributeEvents.Add(CurrentPostBox, new Tuple<RefreshArmAttributeEvent, GetCriteriaDelegate>(CurrentPostRefresh, GetCurrentPostCriteria));
                 }
 
-                Query q = new Query(POST.EntityName);
+                Query q = new Query(POST._Entity);
                 // For every other context, the logged-in post is always preselected when the query
                 // finds it, whatever its division type.
                 q.Condition = new Criterion(new Path(POST.siaResourceID), new ConstOperand(LocalConfiguration.CurrentPost.ResourceID.Value));
@@ -452,7 +452,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            Query q = new Query(DIVISION.EntityName);
+                            Query q = new Query(DIVISION._Entity);
                             // Top = 2 is enough to tell "exactly one match" from "several" without
                             // loading every division. Only a single match is preselected.
                             q.Top = 2;
@@ -474,7 +474,7 @@ namespace AKUZ.Client
                         // offers reception divisions and preselects one only if it is the only
                         // match.
                         MessageBox.Show("Текущий пользователь не удовлетворяет параметрам безопасности системы\r\nДоступ ограничен");
-                        Query q = new Query(DIVISION.EntityName);
+                        Query q = new Query(DIVISION._Entity);
                         q.Top = 2;
                         q.Condition = receptionDivisionCriteria;
                         q.ReturnAttributes = new PathsCollection();
@@ -525,7 +525,7 @@ namespace AKUZ.Client
                     }
                     else
                     {
-                        Query q = new Query(DIVISION.EntityName);
+                        Query q = new Query(DIVISION._Entity);
                         q.Top = 2;
                         q.Condition = reanimationDivisionCriteria;
                         q.ReturnAttributes = new PathsCollection();
@@ -672,7 +672,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            Query q = new Query(DIVISION.EntityName);
+                            Query q = new Query(DIVISION._Entity);
                             q.Top = 2;
                             q.Condition = GetDayHospitalDivisionCriteria();
                             q.ReturnAttributes = new PathsCollection();
@@ -746,7 +746,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                Query q = new Query(DIVISION.EntityName);
+                                Query q = new Query(DIVISION._Entity);
                                 q.Top = 2;
                                 q.Condition = GetDayHospitalDivisionCriteria();
                                 q.ReturnAttributes = new PathsCollection();
@@ -1175,7 +1175,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            Query q = new Query(DIVISION.EntityName);
+                            Query q = new Query(DIVISION._Entity);
                             q.Top = 2;
                             q.Condition = GetDayHospitalDivisionCriteria();
                             q.ReturnAttributes = new PathsCollection();
@@ -1208,7 +1208,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            Query q = new Query(DIVISION.EntityName);
+                            Query q = new Query(DIVISION._Entity);
                             q.Top = 2;
                             q.Condition = GetDayHospitalDivisionCriteria();
                             q.ReturnAttributes = new PathsCollection();
@@ -1248,7 +1248,7 @@ namespace AKUZ.Client
             crit.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.siaIsActive), new ConstOperand(true)));
             // A post is valid when DateBegin is on or before the working date and DateEnd is null
             // or strictly after it.
-            crit.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessNotGreater));
+            crit.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria dateSubCriteria = new Criteria(ConditionType.Or);
             dateSubCriteria.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)));
             dateSubCriteria.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(CurrentDate), CriterionOperator.Greater));
@@ -1274,7 +1274,7 @@ namespace AKUZ.Client
                 if (currentUser != null)
                 {
                     currentUser.FetchAttributes = new PathsCollection();
-                    currentUser.FetchAttributes.Add(new Path(BASE_USERS.sipIdentity, IDENTITY.sicBaseUserss, new StepAs(USERS.EntityName), USERS.sipPost, RESOURCE.siaResourceID));
+                    currentUser.FetchAttributes.Add(new Path(BASE_USERS.sipIdentity, IDENTITY.sicBaseUserss, new StepAs(USERS._Entity), USERS.sipPost, RESOURCE.siaResourceID));
                     currentUser.Fetch(true);
 
                     // This collects the posts of every user account that shares the current user's
@@ -1371,10 +1371,10 @@ namespace AKUZ.Client
 
             // Operation rooms include their DateEnd day (GreaterNotLess), while posts and rooms
             // require DateEnd strictly after the working date.
-            crit.Add(new Criterion(new Path(OPERATION_ROOM.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessNotGreater));
+            crit.Add(new Criterion(new Path(OPERATION_ROOM.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria dateSubCriteria2 = new Criteria(ConditionType.Or);
             dateSubCriteria2.Add(new Criterion(new Path(OPERATION_ROOM.siaDateEnd), new ConstOperand(null)));
-            dateSubCriteria2.Add(new Criterion(new Path(OPERATION_ROOM.siaDateEnd), new ConstOperand(CurrentDate), CriterionOperator.GreaterNotLess));
+            dateSubCriteria2.Add(new Criterion(new Path(OPERATION_ROOM.siaDateEnd), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
             crit.Add(dateSubCriteria2);
 
             //Текущая ЛПУ
@@ -1389,7 +1389,7 @@ namespace AKUZ.Client
             // post chosen, the operand is built from null.
             CriterionChildExists operationTeamSubCriteria = new CriterionChildExists();
             operationTeamSubCriteria.Path = new Path(OPERATION_ROOM.sicOperationTeamLinkPosts);
-            operationTeamSubCriteria.EntityName = OPERATION_TEAM_LINK_POST.EntityName;
+            operationTeamSubCriteria.EntityName = OPERATION_TEAM_LINK_POST._Entity;
             operationTeamSubCriteria.Condition = new Criterion(new Path(OPERATION_TEAM_LINK_POST.sipPost), new BaseObjectOperand(CurrentPost));
             crit.Add(operationTeamSubCriteria);
 
@@ -1466,7 +1466,7 @@ namespace AKUZ.Client
             Criteria crit;
 
             crit = new Criteria();
-            crit.Add(new Criterion(new Path(STATE.siaBeginDate), new ConstOperand(CurrentDate), CriterionOperator.LessNotGreater));
+            crit.Add(new Criterion(new Path(STATE.siaBeginDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria subCriteria2 = new Criteria(ConditionType.Or);
             subCriteria2.Add(new Criterion(new Path(STATE.siaActualDate), new ConstOperand(null)));
             subCriteria2.Add(new Criterion(new Path(STATE.siaActualDate), new ConstOperand(CurrentDate), CriterionOperator.Greater));
@@ -1483,14 +1483,14 @@ namespace AKUZ.Client
             crit = new Criteria();
             // Rooms use the same date rule as posts. When a post is chosen, only rooms linked to
             // it are offered.
-            crit.Add(new Criterion(new Path(ROOM.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessNotGreater));
+            crit.Add(new Criterion(new Path(ROOM.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
             Criteria dateSubCriteria2 = new Criteria(ConditionType.Or);
             dateSubCriteria2.Add(new Criterion(new Path(ROOM.siaDateEnd), new ConstOperand(null)));
             dateSubCriteria2.Add(new Criterion(new Path(ROOM.siaDateEnd), new ConstOperand(CurrentDate), CriterionOperator.Greater));
             crit.Add(dateSubCriteria2);
             if (CurrentPost != null)
             {
-                crit.Add(new CriterionChildExists(POST_ROOM.EntityName, new Path(ROOM.sicPostRooms), new Criterion(new Path(POST_ROOM.sipPost), new BaseObjectOperand(CurrentPost))));
+                crit.Add(new CriterionChildExists(POST_ROOM._Entity, new Path(ROOM.sicPostRooms), new Criterion(new Path(POST_ROOM.sipPost), new BaseObjectOperand(CurrentPost))));
             }
             return crit;
         }

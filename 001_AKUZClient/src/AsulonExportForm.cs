@@ -9,6 +9,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using PriteTra.Expression;
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -42,7 +43,7 @@ namespace AKUZ.Client
 
         protected override void CustomInitControls()
         {
-        	LpuLinkBox.Entity = LPU_MAIN.EntityName;
+        	LpuLinkBox.Entity = LPU_MAIN._Entity;
         	LpuLinkBox.DisplayLexem = new Path(BaseObject.SSDisplayName);
         	// The facility is preset to the local one and locked, so the export always runs for
         	// this facility.
@@ -57,7 +58,7 @@ namespace AKUZ.Client
 			// Limits choices to facilities that have an LPU_SETTINGS row; OwnerQueryLevel 1 ties
 			// the subquery to the outer facility row.
 			CriterionExists existsCriterion = new CriterionExists();
-			existsCriterion.EntityName = LPU_SETTINGS.EntityName;
+			existsCriterion.EntityName = LPU_SETTINGS._Entity;
 			existsCriterion.Condition = new Criterion(
 				(Path)LPU_SETTINGS.sipLpuMain + LPU_MAIN.siaLpuID,
 				new Path(LPU_MAIN.siaLpuID) { OwnerQueryLevel = 1 });

@@ -569,7 +569,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.DoctorGroupBox);
       this.Controls.Add(this.MOAndStructureDataGroupBox);
       this.Controls.Add(this.DocVisitGroupBox);
-      this.FetchMode = PriteTra.UI.FetchMode.MainDataType;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(459, 636);
       this.MinimumSize = new System.Drawing.Size(459, 636);
       this.Name = "AttachmentResultForm";

@@ -191,7 +191,7 @@ namespace AKUZ.Client
                     if (s.Length == 0)
                         return;
 
-                    Query query = new Query(AUTOPSY_PROTOCOL.EntityName);
+                    Query query = new Query(AUTOPSY_PROTOCOL._Entity);
                     query.ReturnAttributes = new PathsCollection(new Path(AUTOPSY_PROTOCOL.sipLpuMain));
                     query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaNumber));
                     query.ReturnAttributes.Add(new Path(AUTOPSY_PROTOCOL.siaDeathDate));
@@ -319,7 +319,7 @@ namespace AKUZ.Client
                 else if (e.KeyCode == Keys.F3)
                 {
                     StandardListFormParameters par = new StandardListFormParameters();                    
-                    par.Entity = AUTOPSY_PROTOCOL.EntityName;
+                    par.Entity = AUTOPSY_PROTOCOL._Entity;
                     par.Context = CAPTION;
                     par.SaveListState = false;
                     par.HiddenFilterLexem = new Criterion(new Path(AUTOPSY_PROTOCOL.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain));
@@ -343,7 +343,7 @@ namespace AKUZ.Client
         {
             try
             {
-                AKUZ.Entities.AUTOPSY_PROTOCOL autopsyProtocol = (AKUZ.Entities.AUTOPSY_PROTOCOL)BaseObject.GetInstance(AUTOPSY_PROTOCOL.EntityName, true);
+                AKUZ.Entities.AUTOPSY_PROTOCOL autopsyProtocol = (AKUZ.Entities.AUTOPSY_PROTOCOL)BaseObject.GetInstance(AUTOPSY_PROTOCOL._Entity, true);
                 // The last searched text is preferred over the box contents. Its first token, when
                 // it is an integer, prefills the new protocol number, so "15 2023" gives number
                 // 15.

@@ -263,7 +263,7 @@ namespace AKUZ.Client
                 AUTOPSY_PROTOCOL an = (AUTOPSY_PROTOCOL)AutopsyProtocol.Clone();
                 
                 if (an.AddressLegal == null)
-                    an.AddressLegal = (PATIENT_ADDRESS)PriteTra.Common.BaseObject.GetInstance(PATIENT_ADDRESS.ClassName);
+                    an.AddressLegal = (PATIENT_ADDRESS)PriteTra.Common.BaseObject.GetInstance(PATIENT_ADDRESS._Entity);
                 if (OpenFormProcess.Run(an.AddressLegal, true, null, this, 
                     new PriteTra.Expression.Path(AUTOPSY_PROTOCOL.sipAddressLegal)) is BaseObject)
                 {

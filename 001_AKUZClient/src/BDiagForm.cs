@@ -510,12 +510,12 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.DIAG_TIPPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFirstBinding;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(245, 265);
             this.MinimumSize = new System.Drawing.Size(245, 265);
             this.Name = "BDiagForm";
             this.Size = new System.Drawing.Size(245, 265);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ManualSave;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -74,7 +74,7 @@ namespace AKUZ.Client
 			criteria.Add(new Criterion(new Path(N001_OnkPrOt.siaDATEBEG), new ConstOperand(date), CriterionOperator.LessOrEqual));
 			Criteria optional = new Criteria(ConditionType.Or);
 			optional.Add(new Criterion(new Path(N001_OnkPrOt.siaDATEEND), new ConstOperand(null)));
-			optional.Add(new Criterion(new Path(N001_OnkPrOt.siaDATEEND), new ConstOperand(date), CriterionOperator.GreatOrEqual));
+			optional.Add(new Criterion(new Path(N001_OnkPrOt.siaDATEEND), new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 			criteria.Add(optional);
 			N001OnkPrOtVCLibLinkBox.HiddenFilter = criteria;
 		}

@@ -192,7 +192,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel2);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(640, 575);
             this.MinimumSize = new System.Drawing.Size(640, 575);
             this.Name = "BSKPatientForm";

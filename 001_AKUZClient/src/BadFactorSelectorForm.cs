@@ -119,23 +119,23 @@ namespace AKUZ.Client
             if (ExaminationcomboBox.SelectedIndex == 4)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.Less));
                 c.Add(c1);
             }
             if (ExaminationcomboBox.SelectedIndex == 5)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.Less));
                 c.Add(c1);
             }
 
@@ -144,24 +144,24 @@ namespace AKUZ.Client
             if (ExaminationcomboBox.SelectedIndex == 2)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
-                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
+                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 c.Add(c1);
             }
 
             if (ExaminationcomboBox.SelectedIndex == 3)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
-                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
+                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 c.Add(c1);
             }
 
@@ -170,24 +170,24 @@ namespace AKUZ.Client
             if (ExaminationcomboBox.SelectedIndex == 0)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 c.Add(c1);
             }
 
             if (ExaminationcomboBox.SelectedIndex == 1)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 c.Add(c1);
             }
 
@@ -197,8 +197,8 @@ namespace AKUZ.Client
             if (!String.IsNullOrEmpty(prefilter))
             {
                 Criteria c1 = new Criteria(ConditionType.Or);
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaCode), new ConstOperand("%" + prefilter + "%"), CriterionOperator.LIKE));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaName), new ConstOperand("%" + prefilter + "%"), CriterionOperator.LIKE));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaCode), new ConstOperand("%" + prefilter + "%"), CriterionOperator.Like));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaName), new ConstOperand("%" + prefilter + "%"), CriterionOperator.Like));
                 c.Add(c1);
             }
 
@@ -224,7 +224,7 @@ namespace AKUZ.Client
             QueryResult qr = null;
 
             this.MedicalServiceListView.Items.Clear();
-            Query q = new Query(BASE_EXAMINATION_WORK_FACTOR.ScientificObjectName);
+            Query q = new Query(BASE_EXAMINATION_WORK_FACTOR._Entity);
             q.ReturnAttributes.Add(BASE_EXAMINATION_WORK_FACTOR.siaCode);
             q.ReturnAttributes.Add(BASE_EXAMINATION_WORK_FACTOR.siaName);
 
@@ -233,67 +233,67 @@ namespace AKUZ.Client
             if (ExaminationcomboBox.SelectedIndex == 0)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.Less));
             }
 
             if (ExaminationcomboBox.SelectedIndex == 1)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2011, 4, 11))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.LESS));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(new DateTime(2021, 04, 01)), CriterionOperator.Less));
             }
 
             if (ExaminationcomboBox.SelectedIndex == 2)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_REFECTORY._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
-                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
+                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             }
 
             if (ExaminationcomboBox.SelectedIndex == 3)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_CUSTOM._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
-                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LESSEQUAL));
+                                    new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             }
 
             if (ExaminationcomboBox.SelectedIndex == 4)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_FACTOR._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             }
 
             if (ExaminationcomboBox.SelectedIndex == 5)
             {
                 c.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
-                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK.ScientificObjectName).Index)));
+                                    new ConstOperand(BaseObject.GetObjectDescription(EXAMINATION_WORK._Entity).Index)));
                 c.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                                     new ConstOperand(new DateTime(2021, 04, 01))));
                 Criteria c1 = new Criteria(ConditionType.Or);
                 c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand((ConstOperand)null)));
-                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATEREQUAL));
+                c1.Add(new Criterion(new Path(BASE_EXAMINATION_WORK_FACTOR.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             }
 
             q.TempTableMode = true;

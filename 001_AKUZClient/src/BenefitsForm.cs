@@ -394,7 +394,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.NotUpdate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(541, 541);
             this.Name = "BenefitsForm";
             this.Size = new System.Drawing.Size(541, 555);

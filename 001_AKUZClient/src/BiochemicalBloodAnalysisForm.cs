@@ -716,8 +716,8 @@ namespace AKUZ.Client
       this.Controls.Add(this.PTIAKUZNumBox);
       this.Controls.Add(this.BloodGlucoseLabel);
       this.Controls.Add(this.BloodGlucoseAKUZNumBox);
-      this.FetchMode = PriteTra.UI.FetchMode.NONE;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NONE;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
       this.MaximumSize = new System.Drawing.Size(429, 230);
       this.MinimumSize = new System.Drawing.Size(429, 230);
       this.Name = "BiochemicalBloodAnalysisForm";

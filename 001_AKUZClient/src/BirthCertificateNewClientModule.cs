@@ -87,7 +87,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> processes = base.GetProcessKeys();
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AkuzEntity.BIRTH_CERTIFICATE_NEW));            
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.BIRTH_CERTIFICATE_NEW._Entity));            
             processes.Add(new ProcessKey(NewbornOpenProcess, null));
             return processes;
         }
@@ -119,7 +119,7 @@ namespace AKUZ.Client
                         AKUZDataForm form = null;
                         // Equals is ordinal and case-sensitive, so the name must match the
                         // constant exactly.
-                        if (entity.Description.Name.Equals(AkuzEntity.BIRTH_CERTIFICATE_NEW))
+                        if (entity.Description.Name.Equals(AKUZ.Entities.BIRTH_CERTIFICATE_NEW._Entity))
                             form = new BirthCertificate2NewForm();
 
                         if (form != null)
@@ -141,7 +141,7 @@ namespace AKUZ.Client
         {
             // The button appears only for birth-certificate objects in a per-object request, not
             // in other request types.
-            if (bo is AKUZ.Entities.CDA_BIRTH_SERTIFICATE && requestType == CommandsRequestType.Bo)
+            if (bo is AKUZ.Entities.CDA_BIRTH_SERTIFICATE && requestType == CommandsRequestType.ContextMenu)
             {
                 // The process is built with a null object, so the register form never receives the
                 // selected certificate from this command.

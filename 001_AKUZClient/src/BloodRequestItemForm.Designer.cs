@@ -154,8 +154,8 @@ namespace AKUZ.Client
          this.Controls.Add(this.ProductTypeLabel);
          this.Controls.Add(this.ProductTypeDbcComboBoxTbl);
          this.Controls.Add(this.RequestedAmountLabel);
-         this.FetchMode = PriteTra.UI.FetchMode.OnActivity;
-         this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnDeactivityConfirmedByUserDecision;
+         this.FetchMode = PriteTra.UI.FetchMode.Default;
+         this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
          this.MinimumSize = new System.Drawing.Size(505, 207);
          this.Name = "BloodRequestItemForm";
          this.Size = new System.Drawing.Size(505, 207);

@@ -349,11 +349,11 @@ namespace AKUZ.Client
                     }
                     break;
                 case "AKUZ.BLOOD_COMPONENT_REQUEST_LINK":
-                    CommandCollection objectCommands = collection.GetCollectionForAll("Статус");
+                    CommandCollection objectCommands = collection.GetCollection("Статус");
                     // Status commands are always offered in the context menu. For other request
                     // kinds they are offered only while the status is empty. Prepare still ignores
                     // a link that already has a status.
-                    if (requestType == CommandsRequestType.Context || ((BLOOD_COMPONENT_REQUEST_LINK)bo).Status.IsNull)
+                    if (requestType == CommandsRequestType.ContextMenu || ((BLOOD_COMPONENT_REQUEST_LINK)bo).Status.IsNull)
                     {
                         VCLib.Common.Process process = new VCLib.Common.Process(SpkChangeItemStatusProcess, bo);
                         // 82 means transfused, 84 means returned unused, and 111 to 119 are the

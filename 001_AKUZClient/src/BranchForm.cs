@@ -899,7 +899,7 @@ namespace AKUZ.Client {
                                           ) as LPU_SETTINGS;
                 if (lset != null) {
                     Branch.LpuSettings.MergeFrom(lset,
-                                                 MergeOverwriteMode.OverwriteExisting,
+                                                 MergeOverwriteMode.Overwrite,
                                                  null);
                     SetDirty();
                 }
@@ -962,7 +962,7 @@ namespace AKUZ.Client {
             ) {
                 Branch.MergeFrom(
                     tmpBranch,
-                    MergeOverwriteMode.OverwriteExisting,
+                    MergeOverwriteMode.Overwrite,
                     null);
                 SetDirty();
                 RefreshData();
@@ -2673,7 +2673,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.PhotoPictureBox);
             this.Controls.Add(this.BranchControl);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Disable;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(699, 780);
             this.MinimumSize = new System.Drawing.Size(699, 780);
             this.Name = "BranchForm";

@@ -424,7 +424,7 @@ namespace AKUZ.Client
             Controls.Add(MKBCodeLabel);
             Controls.Add(DiagnosisLabel);
             Controls.Add(DiagnosisDbcTextBox);
-            FetchMode = PriteTra.UI.FetchMode.AutoFetch;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(639, 312);
             MinimumSize = new System.Drawing.Size(639, 312);
             Name = "BskRegisterComplicationLinkForm";

@@ -215,7 +215,7 @@ namespace AKUZ.Client
 			// 
 			// CdaInstructionsUsePreparationForm
 			// 
-			this.FetchMode = PriteTra.UI.FetchMode.FullTableFetchLeaveAlias;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Transparent;

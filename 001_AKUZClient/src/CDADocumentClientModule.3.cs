@@ -61,7 +61,7 @@ namespace AKUZ.Client
                     // The print command appears in the menu only, never on the toolbar.
                     collection.AddToMenu(ProcessCommand.CreateForObject(@"Печать свидетельства о рождении", "PrintBirthSertificate"));
                     collection.AddToAll(ProcessCommand.CreateForObject(@"Удалить", "COMMAND_DELETE", ProcessCommandPurpose.Delete), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Remove.ico", false);
-                    collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.OpenForm), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+                    collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Open), @"VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
                 }
             }
             else if (FromAmbCardSemds.Contains(bo.DataIndex))

@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.ExactMatch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaDocumentStageEpicrisisForm";
             this.Size = new System.Drawing.Size(1120, 695);

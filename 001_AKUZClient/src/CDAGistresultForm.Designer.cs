@@ -78,7 +78,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DiagnosisMkbTextBox);
 			this.Controls.Add(this.mkbCodeLinkBox1);
 			this.Controls.Add(this.EhrRusMkb308Label);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDataSet;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(398, 122);
 			this.Name = "CdaGistresultForm";
 			this.Size = new System.Drawing.Size(398, 122);

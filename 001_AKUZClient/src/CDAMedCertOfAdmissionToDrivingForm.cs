@@ -172,7 +172,7 @@ namespace AKUZ.Client
 
                                 // изменение текущего объекта в соответствии с введенными данными
                                 this.AdminssionToDrivingInCDAFormat.MergeFrom(currentObj,
-                                                                          MergeOverwriteMode.ForceRecursive,
+                                                                          MergeOverwriteMode.Overwrite,
                                                                           null);
                             }
 
@@ -429,7 +429,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
-            this.FetchMode = FetchMode.Auto;
+            this.FetchMode = FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1109, 705);
             this.Name = "CDAMedCertOfAdmissionToDrivingForm";
             this.Size = new System.Drawing.Size(1109, 705);

@@ -351,7 +351,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ConDateTimeVCLibDateBox);
 			this.Controls.Add(this.ClinicalAnalysisDataLabel);
 			this.Controls.Add(this.OrganizationalConclusionsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.SelectedRecord;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(638, 425);
 			this.MinimumSize = new System.Drawing.Size(638, 425);
 			this.Name = "CdaOnkoSectionCancerInfoForm";

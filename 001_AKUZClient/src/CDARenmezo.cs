@@ -199,7 +199,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MeasurmentResultDbcTextBox);
 			this.Controls.Add(this.EhrRus672CB5S1Q8Label);
 			this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(458, 53);
 			this.MinimumSize = new System.Drawing.Size(458, 53);
 			this.Name = "CdaVpRenmezoForm";
@@ -414,7 +414,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MeasurementDateLabel);
 			this.Controls.Add(this.MeasurementDateVCLibDateBox);
 			this.Controls.Add(this.CdaVpAkeneosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MinimumSize = new System.Drawing.Size(355, 153);
 			this.Name = "CdaVpInSectionRenmezoForm";
 			this.Size = new System.Drawing.Size(367, 153);

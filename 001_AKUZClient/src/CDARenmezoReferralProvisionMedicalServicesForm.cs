@@ -648,7 +648,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.FetchMode = FetchMode.Eager;
+            this.FetchMode = FetchMode.Full;
             this.Name = "CDARenmezoReferralProvisionMedicalServicesForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

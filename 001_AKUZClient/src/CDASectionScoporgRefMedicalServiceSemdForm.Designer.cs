@@ -142,8 +142,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaScoporgRefMedicalServiceSemdsLabel);
             this.Controls.Add(this.CdaScoporgRefMedicalServiceSemdsDbcListView2);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.NoPreFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoSave;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "CdaSectionScoporgRefMedicalServiceSemdForm";
             this.Size = new System.Drawing.Size(479, 346);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

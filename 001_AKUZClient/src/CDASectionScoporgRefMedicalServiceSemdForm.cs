@@ -63,7 +63,7 @@ namespace AKUZ.Client
 			var lpuMainHiddenFilter = new Criteria(ConditionType.Or);
 			lpuMainHiddenFilter.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(null)));
 			lpuMainHiddenFilter.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(LocalConfiguration.GetDateTime().Date),
-				CriterionOperator.MoreOrEqual));
+				CriterionOperator.GreaterOrEqual));
 
 			lpuMainLibLinkBox.HiddenFilter = lpuMainHiddenFilter;
 			Connect(lpuMainLibLinkBox);

@@ -191,7 +191,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CancelReasonTextBox);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(475, 157);
             this.Name = "CancelDiagnosticsForm";
             this.Size = new System.Drawing.Size(475, 188);

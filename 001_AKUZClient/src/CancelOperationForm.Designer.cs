@@ -224,7 +224,7 @@ namespace AKUZ.Client
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.tableLayoutPanel1);
-      this.FetchMode = PriteTra.UI.FetchMode.Pessimistic;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CancelOperationForm";
       this.Size = new System.Drawing.Size(490, 535);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -161,7 +161,7 @@ namespace AKUZ.Client
 
 				}
 				// Медицинские вмешательства из события первичного вызова ОИ проставляем в ОИ из мероприятия смены диагноза
-				MedicalExaminationData.AmbulanceEvent.MergeFrom(backupAmbulanceEvent, MergeOverwriteMode.Replaceable);
+				MedicalExaminationData.AmbulanceEvent.MergeFrom(backupAmbulanceEvent, MergeOverwriteMode.Overwrite);
 
 
 				//Симулируем процесс сохранения - переносим изменения из обновленной МК - клона в HistoryMedicalExamination
@@ -210,7 +210,7 @@ namespace AKUZ.Client
 			acd = process.Run()[process] as ASSOCIATED_AND_COMPLICATION_DISEASE;
             if (acd != null)
             {
-                this.MedicalExaminationData.MergeFrom(me, MergeOverwriteMode.Replaceable);
+                this.MedicalExaminationData.MergeFrom(me, MergeOverwriteMode.Overwrite);
                 // The last examination is updated only while it is unsaved; see
                 // SetAssociatedDisease.
                 SetAssociatedDisease(acd, MedicalExaminationData.LastMedicalExamination);
@@ -353,7 +353,7 @@ namespace AKUZ.Client
 				backup_acd = process.Run()[process] as ASSOCIATED_AND_COMPLICATION_DISEASE;
 				if (backup_acd != null)
 				{
-					acd.MergeFrom(backup_acd, MergeOverwriteMode.Replaceable);
+					acd.MergeFrom(backup_acd, MergeOverwriteMode.Overwrite);
 					this.SetDirty();
 					this.DiagnosisListView.RefreshData();
 

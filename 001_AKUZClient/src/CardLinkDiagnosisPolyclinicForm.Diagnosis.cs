@@ -69,7 +69,7 @@ namespace AKUZ.Client
                     else
                     {
                         //Пользователь что-то сделал
-                        Query q = new Query(DISPANSERISATION_INIT.TypeName);
+                        Query q = new Query(DISPANSERISATION_INIT._Entity);
                         // Looks up at most one entry by MedicalRecordID, adding its exam data
                         // links. The form refreshes only if the entry exists in storage.
                         Criteria c = new Criteria();
@@ -135,7 +135,7 @@ namespace AKUZ.Client
             {
                 // The clone's current entry wins. Otherwise the entry is looked up in the clone's
                 // Apartment by currentDInit's MedicalRecordID.
-                currentDispanserisation = med.CurrentDispanserisationInit ?? med.Apartment[DISPANSERISATION_INIT.TypeName, currentDInit.MedicalRecordID.Value] as DISPANSERISATION_INIT;
+                currentDispanserisation = med.CurrentDispanserisationInit ?? med.Apartment[DISPANSERISATION_INIT._Entity, currentDInit.MedicalRecordID.Value] as DISPANSERISATION_INIT;
             }
             if (currentDispanserisation == null) return;
             bool isNew = currentDispanserisation.IsNew;
@@ -176,7 +176,7 @@ namespace AKUZ.Client
             else
             {
                 //Пользователь что-то сделал
-                Query q = new Query(DISPANSERISATION_INIT.TypeName);
+                Query q = new Query(DISPANSERISATION_INIT._Entity);
                 Criteria c = new Criteria();
                 c.Add(new Criterion(MEDICAL_RECORD.siaMedicalRecordID, currentDispanserisation.MedicalRecordID.Value));
                 q.Top = 1;
@@ -229,7 +229,7 @@ namespace AKUZ.Client
             {
                 // A new registry is created in the clone's Apartment and linked both ways with the
                 // patient.
-                Registry = (ONK_REGISTRY)exam.Apartment.GetInstance(ONK_REGISTRY.TypeName, true);
+                Registry = (ONK_REGISTRY)exam.Apartment.GetInstance(ONK_REGISTRY._Entity, true);
                 exam.AmbulanceEvent.AmbulanceCard.Patient.OnkRegistry = Registry;
                 Registry.Patient = exam.AmbulanceEvent.AmbulanceCard.Patient;
             }

@@ -314,11 +314,11 @@ namespace AKUZ.Client
             this.MkbExternalLinkBox.SetDataPath(MEDICAL_EXAMINATION_DATA.siaExternalCause);
             // The external cause lookup offers only codes beginning with W, X, Y or V; ILIKE
             // ignores letter case, so lower-case codes match as well.
-            this.MkbExternalLinkBox.HiddenFilter = new Criteria(ConditionType.OR) {
-                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.ILIKE),
-                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.ILIKE),
-                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.ILIKE),
-                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.ILIKE)
+            this.MkbExternalLinkBox.HiddenFilter = new Criteria(ConditionType.Or) {
+                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.Like),
+                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.Like),
+                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.Like),
+                new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.Like)
             };
             // The external cause, trauma type and trauma boxes are connected through the trauma
             // collapse panel, not directly to the form, so they are bound together with that

@@ -28,6 +28,8 @@ namespace AKUZ.Client
     using System.Collections.Generic;
     using Path = PriteTra.Expression.Path;
     using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     partial class CardNoteAssociationForm : AKUZDataForm
     {

@@ -163,7 +163,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.CertificatesGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FromAppServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CardNoteSignaturesForm";
             this.Size = new System.Drawing.Size(688, 211);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -243,7 +243,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.nameTextBox);
 			this.Controls.Add(this.TypeDocumentLabel);
 			this.Controls.Add(this.TypeDocumentDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(626, 171);
 			this.Name = "CardNoteTemplateForm";
 			this.Size = new System.Drawing.Size(626, 171);

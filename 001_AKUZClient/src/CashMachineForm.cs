@@ -101,7 +101,7 @@ namespace AKUZ.Client
                     {
                         ids.Add((Guid)link.BaseUsers.UserID);
                     }
-                    crtr.Add(new Criterion(new Path(BASE_USERS.siaUserID), new ConstOperand(ids.ToArray()), CriterionOperator.notIn, true));
+                    crtr.Add(new Criterion(new Path(BASE_USERS.siaUserID), new ConstOperand(ids.ToArray()), CriterionOperator.NotIn, true));
                 }
 
                 lfP.HiddenFilterLexem = crtr;
@@ -265,7 +265,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BranchVCLibLinkBox);
             this.Controls.Add(this.UserCashMachineLinksLabel);
             this.Controls.Add(this.UserCashMachineLinksListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(370, 180);
             this.MinimumSize = new System.Drawing.Size(370, 180);

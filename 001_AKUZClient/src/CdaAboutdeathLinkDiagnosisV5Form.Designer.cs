@@ -251,7 +251,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.label1);
             this.Controls.Add(this.DeathPurposeLabel);
             this.Controls.Add(this.DeathPurposeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnce;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(464, 402);
             this.MinimumSize = new System.Drawing.Size(464, 402);
             this.Name = "CdaAboutdeathLinkDiagnosisV5Form";

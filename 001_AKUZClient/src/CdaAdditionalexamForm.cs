@@ -205,7 +205,7 @@ namespace AKUZ.Client
                     // the document.
                     if (obj != null)
                     {
-                        ((BaseObject)CdaAdditionalexam).MergeFrom(clone, MergeOverwriteMode.OverwriteSecondary, null);
+                        ((BaseObject)CdaAdditionalexam).MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

@@ -95,7 +95,7 @@ namespace AKUZ.Client
                 new Path(Entities.CDA_ADDRESS.sipFIASStreet, ADDROBJ.siaAOGUID)))));
             // Only houses whose end date is strictly after today's date (time cut off) are
             // offered, so a house ending today is already hidden.
-            fias_filter.Add(new Criterion(new Path(HOUSE.siaEndDate), new ConstOperand(Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.Great));
+            fias_filter.Add(new Criterion(new Path(HOUSE.siaEndDate), new ConstOperand(Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             FIASHouseRaldaViaLinkBox.HiddenFilter = fias_filter;
         }
         #endregion

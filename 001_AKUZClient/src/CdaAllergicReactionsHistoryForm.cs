@@ -202,7 +202,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AgentPathLabel);
             this.Controls.Add(this.AgentPathDbcTextBox);
 
-			this.FetchMode = PriteTra.UI.FetchMode.Shallow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaAllergicReactionsHistoryForm";
 			this.Size = new System.Drawing.Size(511, 164);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -320,7 +320,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusPrk368VCLibLinkBox);
             this.Controls.Add(this.EhrRusC43004Label);
             this.Controls.Add(this.EhrRusC43004VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOneLevel;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(534, 312);
             this.MinimumSize = new System.Drawing.Size(534, 312);
             this.Name = "CdaAmbsDgnMkbLinkV4Form";

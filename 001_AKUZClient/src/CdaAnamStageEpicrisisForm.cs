@@ -97,7 +97,7 @@ namespace AKUZ.Client
             BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             Controls.Add(MedicalHistoryDbcTextBox);
             Controls.Add(label2);
-            FetchMode = PriteTra.UI.FetchMode.Auto;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(483, 128);
             MinimumSize = new System.Drawing.Size(483, 128);
             Name = "CdaAnamStageEpicrisisForm";

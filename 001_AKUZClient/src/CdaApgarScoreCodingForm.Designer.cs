@@ -114,7 +114,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateMeasureVCLibDateBox);
             this.Controls.Add(this.TimeMeasureLabel);
             this.Controls.Add(this.TotalScoreLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Copy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(366, 70);
             this.MinimumSize = new System.Drawing.Size(366, 70);
             this.Name = "CdaApgarScoreCodingForm";

@@ -10,6 +10,7 @@ using AKUZ.Entities;
 using Newtonsoft.Json;
 using System.IO;
 using Recipe.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -233,7 +234,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IntakeEndDateLabel);
 			this.Controls.Add(this.IntakeEndDateVCLibDateBox);
 			this.Controls.Add(this.CdaMedicamentInstructionsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.DataAfterParent;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(471, 260);
 			this.MinimumSize = new System.Drawing.Size(471, 260);
 			this.Name = "CdaAppointmentMedicamentLinkForm";

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EmbryoTransferCountDbcTextBox);
 			this.Controls.Add(this.DiagnosisDateLabel);
 			this.Controls.Add(this.EmbryoTransferDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 89);
 			this.MinimumSize = new System.Drawing.Size(542, 89);
 			this.Name = "CdaAssistreptechEmbryotransferForm";

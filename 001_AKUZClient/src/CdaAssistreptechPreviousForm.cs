@@ -224,7 +224,7 @@ CDA_DOCTOR_VISIT_MKB_LINK
             {
                 // Copies the edited values back into the existing object rather than replacing it,
                 // so the collection keeps the same instance.
-                initialObj.MergeFrom(workObj, PriteTra.Common.MergeOverwriteMode.NewOverOldDistangled, null);
+                initialObj.MergeFrom(workObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 
                 this.SetDirty();
             }
@@ -772,7 +772,7 @@ Controls
 EhrRusQ7HAOAUM15VcLibLinkBox
 );
 this.
-FetchMode = PriteTra.UI.FetchMode.Browse;
+FetchMode = PriteTra.UI.FetchMode.Default;
 this.MaximumSize = new System.Drawing.Size(542,430);
 this.MinimumSize = new System.Drawing.Size(542,430);
 this.

@@ -343,7 +343,7 @@ Controls
 EhrRus4pp5sukil2VcLibLinkBox
 );
 this.
-FetchMode = PriteTra.UI.FetchMode.Browse;
+FetchMode = PriteTra.UI.FetchMode.Default;
 this.MaximumSize = new System.Drawing.Size(542,153);
 this.MinimumSize = new System.Drawing.Size(542,153);
 this.

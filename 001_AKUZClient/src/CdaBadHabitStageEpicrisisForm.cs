@@ -94,7 +94,7 @@ namespace AKUZ.Client
             BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             Controls.Add(label5);
             Controls.Add(EhrRusHbt180VcLibLinkBox);
-            FetchMode = PriteTra.UI.FetchMode.Auto;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(433, 58);
             MinimumSize = new System.Drawing.Size(433, 58);
             Name = "CdaBadHabitStageEpicrisisForm";

@@ -140,7 +140,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EndDateVCLibDateBox);
             this.Controls.Add(this.EhrRusSdo8u3n5roLabel);
             this.Controls.Add(this.EhrRusSdo8u3n5roVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Continuous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 98);
             this.MinimumSize = new System.Drawing.Size(490, 98);
             this.Name = "CdaBenefitV4Form";

@@ -187,7 +187,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CommentDoctorDbcTextBox);
 			this.Controls.Add(this.CdaBioFactorRouttodiagsLabel);
 			this.Controls.Add(this.CdaBioFactorRouttodiagsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.ByObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(622, 539);
 			this.Name = "CdaBiofactorRouttodiagForm";
 			this.Size = new System.Drawing.Size(516, 285);

@@ -182,7 +182,7 @@ namespace AKUZ.Client
                     {
                         // Merge from the copy, taking only instances that carry an entered value,
                         // then switch the button pair to its "added" state.
-                        CdaChildHealthState.MergeFrom(tempCDA_CHILD_HEALTH_STATE, MergeOverwriteMode.InstancesWithEnterValue);
+                        CdaChildHealthState.MergeFrom(tempCDA_CHILD_HEALTH_STATE, MergeOverwriteMode.Overwrite);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

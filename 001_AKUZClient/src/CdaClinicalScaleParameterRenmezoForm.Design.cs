@@ -140,7 +140,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.DescEhrRusBl1q5ar6fuVCLibLinkBox);
 			this.Controls.Add(this.ScoreLabel);
 			this.Controls.Add(this.ScoreAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchByPath;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(620, 85);
 			this.MinimumSize = new System.Drawing.Size(620, 85);
 			this.Name = "CdaClinicalScaleParameterRenmezoForm";

@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResultScoreLabel);
             this.Controls.Add(this.ResultScoreAKUZNumBox);
 
-			this.FetchMode = PriteTra.UI.FetchMode.Shallow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaCodingApgarScoreOneForm";
 			this.Size = new System.Drawing.Size(490, 95);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.YearStartDiseaseAKUZNumBox);
             this.Controls.Add(this.YearEndDiseaseLabel);
             this.Controls.Add(this.YearEndDiseaseDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Shallow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaCodingDiseaseRelativePatientForm";
 			this.Size = new System.Drawing.Size(450, 190);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

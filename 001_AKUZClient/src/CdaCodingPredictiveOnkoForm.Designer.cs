@@ -198,7 +198,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusBl1q5ar6fuVCLibLinkBox);
             this.Controls.Add(this.CdaParamClinicalScalesLabel);
             this.Controls.Add(this.CdaParamClinicalScalesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaCodingPredictiveOnkoForm";
             this.Size = new System.Drawing.Size(626, 261);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

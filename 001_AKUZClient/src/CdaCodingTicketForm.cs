@@ -135,7 +135,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateDocVCLibDateBox);
             this.Controls.Add(this.NumberDocLabel);
             this.Controls.Add(this.NumberDocDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaCodingTicketForm";
             this.Size = new System.Drawing.Size(490, 112);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

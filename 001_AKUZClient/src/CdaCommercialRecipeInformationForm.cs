@@ -434,7 +434,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ConsumingDurationAKUZNumBox);
 			this.Controls.Add(this.NumberOfDosesLabel);
 			this.Controls.Add(this.NumberOfDosesAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.DoNotFetchAll;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(580, 261);
 			this.MinimumSize = new System.Drawing.Size(580, 261);
 			this.Name = "CdaSectionRecipeForm";

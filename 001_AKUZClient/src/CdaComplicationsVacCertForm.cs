@@ -130,7 +130,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReactionDateVCLibDateBox);
             this.Controls.Add(this.EhrRus3nf34s40jiLabel);
             this.Controls.Add(this.EhrRus3nf34s40jiVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Off;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(538, 57);
             this.MinimumSize = new System.Drawing.Size(538, 57);
             this.Name = "CdaComplicationsVacCertForm";

@@ -118,7 +118,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusRl682Label);
             this.Controls.Add(this.EhrRusRl682VCLibLinkBox);
             this.Controls.Add(this.PostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 52);
             this.MinimumSize = new System.Drawing.Size(490, 52);
             this.Name = "CdaConciliumMemberForm";

@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DgnMKBDescLabel);
             this.Controls.Add(this.DgnDescLabel);
             this.Controls.Add(this.DgnMKBCodeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Inherited;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 123);
             this.MinimumSize = new System.Drawing.Size(603, 123);
             this.Name = "CdaConcomitantDiseasesForm";

@@ -225,7 +225,7 @@ namespace AKUZ.Client
             Controls.Add(label3);
             Controls.Add(label1);
             Controls.Add(DiagnosisDateLabel);
-            FetchMode = PriteTra.UI.FetchMode.Auto;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(500, 227);
             MinimumSize = new System.Drawing.Size(500, 227);
             Name = "CdaConsStageEpicrisisForm";

@@ -166,7 +166,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.DontFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 225);
             this.MinimumSize = new System.Drawing.Size(542, 225);
             this.Name = "CdaConsiliumDgnForm";

@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RefParticipantExtensionDbcTextBox);
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.SpecialOpinionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PreviousUsed;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 186);
             this.MinimumSize = new System.Drawing.Size(449, 186);
             this.Name = "CdaConsiliumSpecopinionForm";

@@ -68,7 +68,7 @@ namespace AKUZ.Client
             {
                 // Overwrites all fields of the original row with the edited copy. SetDirty marks
                 // the form changed, and RefreshData redraws the list with the new values.
-                org.MergeFrom(co, PriteTra.Common.MergeOverwriteMode.AllTargetFields, null);
+                org.MergeFrom(co, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 SetDirty();
 
                 RefreshData();
@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.ConsiliumTrtmplanDatasDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.PreviousUsed;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "CdaConsiliumTrtmplanForm";

@@ -225,7 +225,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.PostvcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(550, 213);
             this.MinimumSize = new System.Drawing.Size(550, 213);
             this.Name = "CdaConsultStateSecretForm";

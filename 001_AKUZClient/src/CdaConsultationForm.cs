@@ -36,7 +36,7 @@ namespace AKUZ.Client
         /// </summary>
         protected override void CustomInitControls()
         {
-            MedicalExaminationLinkBox.Entity = AKUZEntities.MEDICAL_EXAMINATION.SEntityID;
+            MedicalExaminationLinkBox.Entity = AKUZEntities.MEDICAL_EXAMINATION._Entity;
             MedicalExaminationLinkBox.DisplayLexem = new Path(AKUZEntities.MEDICAL_EXAMINATION.SSDisplayName);
         }
 

@@ -218,7 +218,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.ClinikalDiagnosisDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PreviousUsed;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 296);
             this.MinimumSize = new System.Drawing.Size(449, 296);
             this.Name = "CdaConsultationLinkdocsDgnForm";

@@ -323,7 +323,7 @@ namespace AKUZ.Client
          this.Controls.Add(this.CdaDgnConsultationNorviNexsDbcListView2);
          this.Controls.Add(this.RecommendationsLabel);
          this.Controls.Add(this.RecommendationsDbcTextBox);
-         this.FetchMode = PriteTra.UI.FetchMode.HistoryList;
+         this.FetchMode = PriteTra.UI.FetchMode.Default;
          this.MaximumSize = new System.Drawing.Size(2000, 487);
          this.MinimumSize = new System.Drawing.Size(468, 487);
          this.Name = "CdaConsultationNorviNexForm";

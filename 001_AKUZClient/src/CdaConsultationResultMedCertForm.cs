@@ -249,7 +249,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescDbcTextBox);
-            this.FetchMode = FetchMode.Auto;
+            this.FetchMode = FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 210);
             this.MinimumSize = new System.Drawing.Size(618, 210);
             this.Name = "CdaConsultationResultMedCertForm";

@@ -94,7 +94,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.LisNameLabel);
 			this.Controls.Add(this.LisNameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchIfNeeded;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(516, 26);
 			this.MinimumSize = new System.Drawing.Size(516, 26);
 			this.Name = "CdaConsumablesRenmezoForm";

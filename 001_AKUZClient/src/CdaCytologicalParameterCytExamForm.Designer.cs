@@ -350,7 +350,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus2glkfs0nqjVCLibLinkBox);
 			this.Controls.Add(this.CdaPostLinkReslabCytExamsLabel);
 			this.Controls.Add(this.CdaAnalyserRefCytExamsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.NoAction;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(744, 485);
 			this.MinimumSize = new System.Drawing.Size(744, 485);
 			this.Name = "CdaCytologicalParameterCytExamForm";

@@ -456,7 +456,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus9c3a9vr20rVCLibLinkBox);
             this.Controls.Add(this.CdaPrescribedDrugsLabel);
             this.Controls.Add(this.CdaPrescribedDrugsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.NONE;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaDataPlannedTreatmentForm";
             this.Size = new System.Drawing.Size(502, 516);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

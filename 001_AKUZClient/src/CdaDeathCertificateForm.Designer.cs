@@ -215,7 +215,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1109, 705);
             this.Name = "CdaDeathCertificateForm";
             this.Size = new System.Drawing.Size(1109, 705);

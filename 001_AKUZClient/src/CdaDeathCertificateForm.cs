@@ -236,7 +236,7 @@ namespace AKUZ.Client
                             this.OnSectionEditionButtonChange(TypeOfAction.Addition, cDAGreenSectionButton);
                             // The clone's state, including a newly created section, is copied back
                             // into the form's data object.
-                            this.CdaDeathSertificate.MergeFrom(cdaDeathSertificate, PriteTra.Common.MergeOverwriteMode.Current, null);
+                            this.CdaDeathSertificate.MergeFrom(cdaDeathSertificate, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         }
 
                 }

@@ -240,7 +240,7 @@ namespace AKUZ.Client
                         // The merge copies sub-objects only, which carries the new or changed
                         // section from the clone into the bound document without overwriting its
                         // own scalar fields.
-                        this.CdaDeathCertificateV5.MergeFrom(en, PriteTra.Common.MergeOverwriteMode.SubbaseObjectsOnly);
+                        this.CdaDeathCertificateV5.MergeFrom(en, PriteTra.Common.MergeOverwriteMode.Overwrite);
                     }
                 }
                 else
@@ -335,7 +335,7 @@ namespace AKUZ.Client
             identityDoc = OpenFormProcess.Run(identityDoc, true, null, this, null) as AKUZ.Entities.CDA_DEATH_CERTIFICATE_V5_IDENTITY_DOC;
             if (identityDoc != null)
             {
-                this.CdaDeathCertificateV5.MergeFrom(newObject, PriteTra.Common.MergeOverwriteMode.SubbaseObjectsOnly);
+                this.CdaDeathCertificateV5.MergeFrom(newObject, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }

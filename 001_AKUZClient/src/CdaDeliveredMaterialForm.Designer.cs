@@ -281,7 +281,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IsSentToFormalinDbcCheckBox);
             this.Controls.Add(this.IsDirtyDbcCheckBox);
             this.Controls.Add(this.IsIntactPackageDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.String;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(437, 468);
             this.MinimumSize = new System.Drawing.Size(437, 468);
             this.Name = "CdaDeliveredMaterialForm";

@@ -157,7 +157,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateCreationPlanVCLibDateBox);
 			this.Controls.Add(this.EhrRusFrn430Label);
 			this.Controls.Add(this.EhrRusFrn430VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.InCreatedAndUpdated;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(467, 66);
 			this.MinimumSize = new System.Drawing.Size(467, 66);
 			this.Name = "CdaDeliveryPlanForm";

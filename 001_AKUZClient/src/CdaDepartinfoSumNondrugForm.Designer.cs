@@ -68,7 +68,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = (global::AKUZ.Client.Properties.Resources.blueCDAFormFon);
             this.Controls.Add(this.DepartinfoSumNondrugsDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.NoDataLoadOnFormOpen;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "CdaDepartinfoSumNondrugForm";

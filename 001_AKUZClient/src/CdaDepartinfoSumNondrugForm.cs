@@ -15,6 +15,7 @@ using PriteTra.Entities.DU;
 using VCLib.Entities;
 using PriteTra.UI.Common;
 using System.IO;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

@@ -199,7 +199,7 @@ namespace AKUZ.Client
             Controls.Add(EhrRusLsbf6mftcsVCLibLinkBox);
             Controls.Add(EhrRusEhndeh99siLabel);
             Controls.Add(EhrRusEhndeh99siVCLibLinkBox);
-            FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            FetchMode = PriteTra.UI.FetchMode.None;
             Name = "CdaDgnCancerStagingSystemOnkoForm";
             Size = new System.Drawing.Size(643, 126);
             Load += new System.EventHandler(CdaDgnCancerStagingSystemOnkoForm_Load);

@@ -500,7 +500,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusD56HPULKCAVcLibLinkBox);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.EmptyIf;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(800, 542);
             this.MinimumSize = new System.Drawing.Size(800, 542);
             this.Name = "CdaDgnCardiologyConsiliumForm";

@@ -461,7 +461,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.ClarificationGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EndOfForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(800, 390);
             this.MinimumSize = new System.Drawing.Size(800, 390);
             this.Name = "CdaDgnCardiologyForm";

@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisDateVCLibDateBox);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.EhrRusMk291qg5lnVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.BEFORE_SHOW;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(406, 280);
             this.MinimumSize = new System.Drawing.Size(406, 280);
             this.Name = "CdaDgnComlPathAutopsyForm";

@@ -751,7 +751,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusNk0466VcLibLinkBox);
             this.Controls.Add(this.EhrRusLsbf6mftcsVcLibLinkBox);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.SelfFetchOnNew;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(800, 672);
             this.MinimumSize = new System.Drawing.Size(800, 672);
             this.Name = "CdaDgnConcomPathAutopsyForm";

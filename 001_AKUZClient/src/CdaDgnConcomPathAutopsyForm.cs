@@ -233,7 +233,7 @@ namespace AKUZ.Client
             {
                 // PreferRight lets values from the edited clone overwrite those in the original
                 // entry, which stays the same object in the collection.
-                oldRecord.MergeFrom(clone, MergeOverwriteMode.PreferRight);
+                oldRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 // SetDirty comes before RefreshData, so the form is already marked modified when
                 // the controls show the merged values.
                 SetDirty();
@@ -253,7 +253,7 @@ namespace AKUZ.Client
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_DGU0H3GBK1_LINK;
             if (clone != null)
             {
-                oldRecord.MergeFrom(clone, MergeOverwriteMode.PreferRight);
+                oldRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -271,7 +271,7 @@ namespace AKUZ.Client
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_NK0444_LINK;
             if (clone != null)
             {
-                oldRecord.MergeFrom(clone, MergeOverwriteMode.PreferRight);
+                oldRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -288,7 +288,7 @@ namespace AKUZ.Client
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_RISKGROUP;
             if (clone != null)
             {
-                oldRecord.MergeFrom(clone, MergeOverwriteMode.PreferRight);
+                oldRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -306,7 +306,7 @@ namespace AKUZ.Client
             clone = OpenFormProcess.Run(clone, true, null, this, null) as CONSILIUM_DGN_CONF_METHOD;
             if (clone != null)
             {
-                oldRecord.MergeFrom(clone, MergeOverwriteMode.PreferRight);
+                oldRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

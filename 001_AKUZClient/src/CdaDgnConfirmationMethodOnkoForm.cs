@@ -148,7 +148,7 @@ namespace AKUZ.Client
             Controls.Add(EhrRusNk0445VCLibLinkBox);
             Controls.Add(CdaDgnRefinementMethodConfirmDiagnosisOnkosLabel);
             Controls.Add(CdaDgnRefinementMethodConfirmDiagnosisOnkosDbcListView2);
-            FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            FetchMode = PriteTra.UI.FetchMode.None;
             MinimumSize = new System.Drawing.Size(530, 195);
             Name = "CdaDgnConfirmationMethodOnkoForm";
             Size = new System.Drawing.Size(530, 195);

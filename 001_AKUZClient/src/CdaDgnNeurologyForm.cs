@@ -359,7 +359,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.ClarificationGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Lightweight;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(800, 405);
             this.MinimumSize = new System.Drawing.Size(800, 405);
             this.Name = "CdaDgnNeurologyForm";

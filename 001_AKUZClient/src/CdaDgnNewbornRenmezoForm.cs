@@ -139,7 +139,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDgnRenmezoDbcListView);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchIfNeeded;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(364, 116);
 			this.Name = "CdaDgnNewbornRenmezoForm";
 			this.Size = new System.Drawing.Size(364, 116);

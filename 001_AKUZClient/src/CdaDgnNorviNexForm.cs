@@ -159,7 +159,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ClinicalDiagnosisDbcTextBox);
 			this.Controls.Add(this.MKBCodeLabel);
 			this.Controls.Add(this.MKBDescDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchIfNeeded;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 167);
 			this.MinimumSize = new System.Drawing.Size(490, 167);
 			this.Name = "CdaDgnNorviNexForm";

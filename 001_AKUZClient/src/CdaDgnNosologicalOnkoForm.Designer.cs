@@ -818,7 +818,7 @@ namespace AKUZ.Client {
             this.BackColor = System.Drawing.Color.Transparent;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.Header;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaDgnNosologicalOnkoForm";
             this.Size = new System.Drawing.Size(709, 487);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

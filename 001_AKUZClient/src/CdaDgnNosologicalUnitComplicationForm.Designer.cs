@@ -105,7 +105,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescLabel);
             this.Controls.Add(this.MKBDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaDgnNosologicalUnitComplicationForm";
             this.Size = new System.Drawing.Size(481, 112);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -389,7 +389,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MkbLabel);
 			this.Controls.Add(this.DiagnosisDateVCLibDateBox);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.Section;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(793, 354);
 			this.MinimumSize = new System.Drawing.Size(793, 354);
 			this.Name = "CdaDgnNosologicalUnitConsiliumForm";

@@ -217,7 +217,7 @@ namespace AKUZ.Client
                         }
                         continue;
                     }
-                    else if (ad.IsParent && (ad as IRelatedAttribute).RelatedObjectDescription.Name == "AKUZ.CDA_DGN_NOSOLOGICAL_UNIT")
+                    else if (ad.IsParent && (ad as IReferenceAttributeDescription).RelatedObjectDescription.Name == "AKUZ.CDA_DGN_NOSOLOGICAL_UNIT")
                     {
                         //Break on CDA_DGN_NOSOLOGICAL_UNIT poin to avoid stack overflow
                         continue;

@@ -351,7 +351,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbLabel);
             this.Controls.Add(this.DiagnosisDateVCLibDateBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Only;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(793, 312);
             this.MinimumSize = new System.Drawing.Size(793, 312);
             this.Name = "CdaDgnNosologicalUnitForm";

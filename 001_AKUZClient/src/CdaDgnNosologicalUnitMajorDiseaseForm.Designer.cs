@@ -109,7 +109,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescLabel);
             this.Controls.Add(this.MKBDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaDgnNosologicalUnitMajorDiseaseForm";
             this.Size = new System.Drawing.Size(484, 104);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -89,7 +89,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
 			this.Controls.Add(this.EhrRusBl1q5ar6fuLabel);
 			this.Controls.Add(this.EhrRusBl1q5ar6fuVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByUid;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(657, 167);
 			this.Name = "CdaDgnPatientRiskGroupOnkoForm";
 			this.Size = new System.Drawing.Size(657, 167);

@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateACSVCLibDateBox);
             this.Controls.Add(this.MedicalDescriptionACSLabel);
             this.Controls.Add(this.MedicalDescriptionACSDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnInitDataControls;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaDgnPerformedSurgicalTreatmentAcsForm";
             this.Size = new System.Drawing.Size(435, 263);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -90,7 +90,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaDgnConfirmationMethodOnkoVCLibLinkBox);
 			this.Controls.Add(this.EhrRus70Q7OR4T28Label);
 			this.Controls.Add(this.EhrRus70Q7OR4T28VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByUid;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(632, 143);
 			this.Name = "CdaDgnRefinementMethodConfirmDiagnosisOnkoForm";
 			this.Size = new System.Drawing.Size(632, 143);

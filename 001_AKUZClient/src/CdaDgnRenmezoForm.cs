@@ -192,7 +192,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DgnsVcLibListView);
             this.Controls.Add(this.EhrRusApke6ar2v5VcLibLinkBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchIfNeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaDgnRenmezoForm";
             this.Size = new System.Drawing.Size(545, 174);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -222,7 +222,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMkb308Label);
             this.Controls.Add(this.DiagnosisDescriptionLabel);
             this.Controls.Add(this.DiagnosisDescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 140);
             this.MinimumSize = new System.Drawing.Size(490, 140);
             this.Name = "CdaDgnSpecifiedDegreeOfValidityNorviNexForm";

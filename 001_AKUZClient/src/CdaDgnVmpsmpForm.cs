@@ -199,7 +199,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbDescDbcTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.EhrRusMk291qg5lnVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CallerDependent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 315);
             this.MinimumSize = new System.Drawing.Size(542, 315);
             this.Name = "CdaDgnVmpsmpForm";

@@ -164,7 +164,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MkbDescDbcTextBox);
 			this.Controls.Add(this.StepenjObosnDiagnLabel);
 			this.Controls.Add(this.StepenjObosnDiagnVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Keyboard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaDiagnUkazAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 146);

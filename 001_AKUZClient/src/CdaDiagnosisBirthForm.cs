@@ -122,7 +122,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
 			this.Controls.Add(this.CdaNosologicalUnitsLabel);
 			this.Controls.Add(this.CdaNosologicalUnitsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.InCreatedAndUpdated;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDiagnosisBirthForm";
 			this.Size = new System.Drawing.Size(490, 204);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			{
         // ForceAlways copies every field of the clone back, including the new diagnosis link, even
         // where the bound object already holds a value.
-        CdaDiagnosisPathology.MergeFrom(object4Edit, MergeOverwriteMode.ForceAlways);
+        CdaDiagnosisPathology.MergeFrom(object4Edit, MergeOverwriteMode.Overwrite);
 				// SetDirty comes before RefreshData so the merged change is marked for saving
 				// before the labels are re-read.
 				SetDirty();
@@ -231,7 +231,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.label1);
       this.Controls.Add(this.EhrRusMk291qg5lnLabel);
       this.Controls.Add(this.EhrRusMk291qg5lnVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Current;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(592, 241);
       this.MinimumSize = new System.Drawing.Size(592, 241);
       this.Name = "CdaDiagnosisPathologyForm";

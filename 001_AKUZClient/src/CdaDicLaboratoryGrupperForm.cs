@@ -659,8 +659,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SampleMaterialLabel);
             this.Controls.Add(this.LpuLinkBox);
             this.Controls.Add(this.SampleMaterialVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Never;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Trigger;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(711, 533);
             this.Name = "CdaDicLaboratoryGrupperForm";
             this.Size = new System.Drawing.Size(711, 533);

@@ -110,8 +110,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDicLaboratorySampleVCLibLinkBox);
             this.Controls.Add(this.CdaDicLaboratoryParameterLabel);
             this.Controls.Add(this.CdaDicLaboratoryParameterVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Synchronized;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnlyDirtyData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 86);
             this.Name = "CdaDicLaboratoryLinkerForm";
             this.Size = new System.Drawing.Size(490, 86);

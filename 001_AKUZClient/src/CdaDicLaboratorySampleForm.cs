@@ -294,8 +294,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DescriptionDbcTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.UpLevelSampleLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAutomatically;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 140);
             this.Name = "CdaDicLaboratorySampleForm";
             this.Size = new System.Drawing.Size(490, 288);

@@ -284,7 +284,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateBeginDisabilityVCLibDateBox);
             this.Controls.Add(this.EhrRus52JE1MN039Label);
             this.Controls.Add(this.EhrRus52JE1MN039VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Absent;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(772, 185);
             this.MinimumSize = new System.Drawing.Size(772, 185);
             this.Name = "CdaDisabilityForm";

@@ -329,7 +329,7 @@ namespace AKUZ.Client
      this.Controls.Add(this.DateEndVCLibDateBox);
      this.Controls.Add(this.EhrRusC43004Label);
      this.Controls.Add(this.EhrRusC43004VCLibLinkBox);
-     this.FetchMode = PriteTra.UI.FetchMode.FromPKOrQueryKey;
+     this.FetchMode = PriteTra.UI.FetchMode.Default;
      this.Name = "CdaDispensaryDataForm";
      this.Size = new System.Drawing.Size(545, 327);
      ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -335,7 +335,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusC43004VcLibLinkBox);
 			this.Controls.Add(this.EhrRusUjga66rppkVcLibLinkBox);
 			this.Controls.Add(this.EhrRusRl682VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Destroyed;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(550, 424);
 			this.MinimumSize = new System.Drawing.Size(550, 424);
 			this.Name = "CdaDispensobsDocvisitForm";

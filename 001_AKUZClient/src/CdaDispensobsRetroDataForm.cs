@@ -335,7 +335,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.ServiceDateTimeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(472, 433);
             this.MinimumSize = new System.Drawing.Size(472, 433);
             this.Name = "CdaDispensobsRetroDataForm";

@@ -112,7 +112,7 @@ namespace AKUZ.Client
                     {
                         // Changes reach the real entity only when the section form returned an
                         // object.
-                        CdaDocMedcontrAbsenceStateSecret.MergeFrom(cloneCdaDoc, MergeOverwriteMode.AllCollections);
+                        CdaDocMedcontrAbsenceStateSecret.MergeFrom(cloneCdaDoc, MergeOverwriteMode.Overwrite);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, bt);
                     }
                 }
@@ -259,7 +259,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaDocMedcontrAbsenceStateSecretForm";
             this.Size = new System.Drawing.Size(1120, 695);

@@ -62,8 +62,8 @@ namespace AKUZ.Client {
             Criteria criteria = new Criteria(ConditionType.Or);
             // These two ranges are offered for every report, including when no profile is set or
             // the profile id matches no case below.
-            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 73, 82 }), CriterionOperator.IsBetween));
-            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 499, 505 }), CriterionOperator.IsBetween));
+            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 73, 82 }), CriterionOperator.Between));
+            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 499, 505 }), CriterionOperator.Between));
 
             // Relies on the parent report section being present; GetRequiredAttributes asks for
             // the profile and JobProfile so they are available when the list opens.
@@ -79,13 +79,13 @@ namespace AKUZ.Client {
                             // A null JobProfile is treated like false, so the five extra ranges
                             // are added only when the flag is explicitly true.
                             if (!CdaDocinfoPastInfectiousDisease.CdaSectionDocinfoReportResultsForElmk.JobProfile.IsNull && CdaDocinfoPastInfectiousDisease.CdaSectionDocinfoReportResultsForElmk.JobProfile.Value) {
-                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.IsBetween));
-                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.IsBetween));
-                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.IsBetween));
-                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.IsBetween));
+                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.Between));
+                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.Between));
+                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.Between));
+                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.Between));
                                 // This range (139-144) is offered only under profile 211 with
                                 // JobProfile set; no other case adds it.
-                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 139, 144 }), CriterionOperator.IsBetween));
+                                criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 139, 144 }), CriterionOperator.Between));
                             }
                             break;
                         }
@@ -94,10 +94,10 @@ namespace AKUZ.Client {
                             criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(8), CriterionOperator.Equal));
                             criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(522), CriterionOperator.Equal));
                             criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(523), CriterionOperator.Equal));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.IsBetween));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.Between));
                             break;
                         }
 
@@ -106,21 +106,21 @@ namespace AKUZ.Client {
                     case 213: {
                             criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(522), CriterionOperator.Equal));
                             criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(523), CriterionOperator.Equal));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 483, 487 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 582, 587 }), CriterionOperator.IsBetween));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 483, 487 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 582, 587 }), CriterionOperator.Between));
                             break;
                         }
 
                     // Only the four shared ranges are added here, with no single codes.
                     case 214: {
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.IsBetween));
-                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.IsBetween));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 84, 92 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 94, 97 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 99, 107 }), CriterionOperator.Between));
+                            criteria.Add(new Criterion(EHR_RUS_MKB308.siaIdEHR, new ConstOperand(new int[] { 109, 113 }), CriterionOperator.Between));
                             break;
                         }
                 }

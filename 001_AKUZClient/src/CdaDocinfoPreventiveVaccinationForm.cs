@@ -139,7 +139,7 @@ namespace AKUZ.Client
 			EhrRusGruppaZabolevaniyMibpVCLibLinkBox.HiddenFilter =
 				new Criterion(EHR.Entities.EHR_RUS_Gruppa_zabolevaniy_MIBP.siaIdEHR,
 				              exceptionList,
-				              CriterionOperator.NOTIN);
+				              CriterionOperator.NotIn);
 
 		}		
 		
@@ -294,7 +294,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IsRevaccinationDbcCheckBox);
 			this.Controls.Add(this.NumberVaccinationLabel);
 			this.Controls.Add(this.NumberVaccinationAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 171);
 			this.MinimumSize = new System.Drawing.Size(0, 171);
 			this.Name = "CdaDocinfoPreventiveVaccinationForm";

@@ -133,7 +133,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MkbDescDbcTextBox);
 			this.Controls.Add(this.MkbCodeLinkBox);
 			this.Controls.Add(this.MkbLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Destroyed;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 135);
 			this.MinimumSize = new System.Drawing.Size(542, 135);
 			this.Name = "CdaDoctorVisitMkbLinkForm";

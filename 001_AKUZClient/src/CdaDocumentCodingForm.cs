@@ -170,7 +170,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NumberDocumentDbcTextBox);
 			this.Controls.Add(this.LinkMISLabel);
 			this.Controls.Add(this.LinkMISDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.InCreatedAndUpdated;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDocumentCodingForm";
 			this.Size = new System.Drawing.Size(480, 198);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

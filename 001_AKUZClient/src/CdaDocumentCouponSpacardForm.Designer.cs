@@ -227,7 +227,7 @@ namespace AKUZ.Client {
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.FetchMode = PriteTra.UI.FetchMode.Local;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaDocumentCouponSpacardForm";
 			this.Load += new System.EventHandler(this.CdaDocumentCouponSpacardForm_Load);
 			this.splitContainer1.Panel2.ResumeLayout( false );

@@ -174,7 +174,7 @@ namespace AKUZ.Client
                     {
                         // The merge runs before the button pair is updated, so the delete button
                         // is enabled only once the section really exists on the document.
-                        CdaDocumentCouponSpacard.MergeFrom(obj, MergeOverwriteMode.OverwriteVMPoptions, null);
+                        CdaDocumentCouponSpacard.MergeFrom(obj, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

@@ -235,7 +235,7 @@ namespace AKUZ.Client
                                 // A null result means the document form gave nothing back; the
                                 // break leaves the document untouched.
                                 if (sectionToAdd == null) break;
-                                this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.All, null);
+                                this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.Overwrite, null);
                                 OnSectionEditionButtonChange(TypeOfAction.Addition, sender);
                                 break;
                             }
@@ -328,7 +328,7 @@ namespace AKUZ.Client
                     // on the clone above becomes part of the live document here.
                     if (sectionToEdit != null)
                     {
-                        this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.All, null);
+                        this.CdaDocumentDoctorVisit.MergeFrom(sectionToAdd, MergeOverwriteMode.Overwrite, null);
                         // Tells the base form which button pair changed, so it can update the
                         // buttons connected in CustomInitControls.
                         OnSectionEditionButtonChange(TypeOfAction.Addition, sender);
@@ -1201,7 +1201,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.WholeObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaDocumentDoctorVisitForm";
             this.Size = new System.Drawing.Size(1120, 695);

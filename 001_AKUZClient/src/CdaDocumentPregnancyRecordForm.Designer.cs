@@ -112,7 +112,7 @@ namespace AKUZ.Client
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaDocumentPregnancyRecordForm";
             this.Size = new System.Drawing.Size(1120, 695);
-            this.FetchMode = PriteTra.UI.FetchMode.ANYWAY;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             splitContainer1.Panel2.ResumeLayout(false);
             splitContainer1.Panel2.PerformLayout();
             splitContainer1.ResumeLayout(false);

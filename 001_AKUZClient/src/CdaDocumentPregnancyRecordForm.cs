@@ -116,7 +116,7 @@ namespace AKUZ.Client
                     }
                     if (editedObject != null)
                     {
-                        CdaDocumentPregnancyRecord.MergeFrom(documentCopy, MergeOverwriteMode.OVERWRITE, null);
+                        CdaDocumentPregnancyRecord.MergeFrom(documentCopy, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

@@ -110,7 +110,7 @@ namespace AKUZ.Client
 
                     if (obj != null)
                     {
-                        this.CdaDocumentPreliminarymedexam.MergeFrom(cdaDocument, MergeOverwriteMode.EditedOverNotEdited, null);
+                        this.CdaDocumentPreliminarymedexam.MergeFrom(cdaDocument, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, gb);
                     }
                 }
@@ -236,7 +236,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaDocumentPreliminarymedexamForm";
             this.Size = new System.Drawing.Size(1120, 695);

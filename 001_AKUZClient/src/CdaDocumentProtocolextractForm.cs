@@ -161,7 +161,7 @@ namespace AKUZ.Client
                     // back.
                     if (objForRefresh != null)
                     {
-                        CdaDocumentProtocolextract.MergeFrom(clone, MergeOverwriteMode.ExceptSetNull);
+                        CdaDocumentProtocolextract.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, senderButton);
                     }
                 }

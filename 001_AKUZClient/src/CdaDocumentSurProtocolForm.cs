@@ -187,7 +187,7 @@ namespace AKUZ.Client
                     {
                         // Only non-null values from the clone overwrite the document. Fields the
                         // clone left null keep their current values.
-                        CdaDocumentSurProtocol.MergeFrom(tempCdaDocumentSurProtocol, MergeOverwriteMode.OverwriteIfSourceNotNull);
+                        CdaDocumentSurProtocol.MergeFrom(tempCdaDocumentSurProtocol, MergeOverwriteMode.Overwrite);
                         // The Add/Delete pair is switched only after the merge, so the buttons
                         // reflect a section that is actually present.
                         OnSectionEditionButtonChange(TypeOfAction.Addition, curButton);
@@ -561,7 +561,7 @@ namespace AKUZ.Client
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
+            FetchMode = PriteTra.UI.FetchMode.None;
             MinimumSize = new System.Drawing.Size(1120, 580);
             Name = "CdaDocumentSurProtocolForm";
             Size = new System.Drawing.Size(1120, 580);

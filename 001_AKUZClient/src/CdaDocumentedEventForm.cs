@@ -378,7 +378,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42001Label);
             this.Controls.Add(this.EhrRusC42001VCLibLinkBox);
             this.Controls.Add(this.CdaDocEventPostLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAllInstances;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(695, 285);
             this.Name = "CdaDocumentedEventForm";
             this.Size = new System.Drawing.Size(695, 285);

@@ -461,7 +461,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusUdggtnamt93VCLibLinkBox);
             this.Controls.Add(this.RentgenUseSignDbcCheckBox);
             this.Controls.Add(this.CdaDropoutAnestesiaCaresLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaDropoutSurgeryLinkForm";
             this.Size = new System.Drawing.Size(640, 583);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

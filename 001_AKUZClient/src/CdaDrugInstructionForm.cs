@@ -253,7 +253,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus6kiqts8t99vcLibLinkBox);
 			this.Controls.Add(this.SingleDoseEhrRusS0JLHGTLBJVCLibLinkBox);
 			this.Controls.Add(this.CdaInstructionAddInfosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.CustomFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(489, 311);
 			this.MinimumSize = new System.Drawing.Size(489, 311);
 			this.Name = "CdaDrugInstructionForm";

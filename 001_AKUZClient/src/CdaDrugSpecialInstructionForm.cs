@@ -76,7 +76,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.InstructionLabel);
 			this.Controls.Add(this.SpecialInstructionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.CustomFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 85);
 			this.MinimumSize = new System.Drawing.Size(490, 85);
 			this.Name = "CdaDrugSpecialInstructionForm";

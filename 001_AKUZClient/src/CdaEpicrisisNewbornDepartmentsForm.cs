@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.VimisPatientStayingHospitalisationsLabel);
             this.Controls.Add(this.VimisPatientStayingHospitalisationsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 210);
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "VimisSectionEpicrisisDepartmentsForm";

@@ -90,7 +90,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.EpidemAnamnesisTextLabel);
 			this.Controls.Add(this.EpidemAnamnesisTextDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.InCreatedAndUpdated;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(470, 121);
 			this.MinimumSize = new System.Drawing.Size(470, 121);
 			this.Name = "CdaEpidemAnamnesisForm";

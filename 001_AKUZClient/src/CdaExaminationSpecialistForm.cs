@@ -200,7 +200,7 @@ namespace AKUZ.Client
                 // The whole cloned record is merged back, not just the child, because the new link
                 // lives on the clone. The Force flag lets the copy's values replace what the bound
                 // record holds, including its empty link.
-                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 // The record is marked dirty before the refresh, so the form reports unsaved
                 // changes even though the edit came through a merge, not a bound control.
                 this.SetDirty();
@@ -219,7 +219,7 @@ namespace AKUZ.Client
             {
                 // The edited copy is merged into the existing child instance, not swapped in. The
                 // record keeps the same child object and only its values change.
-                this.CdaExaminationSpecialist.CdaDiagnosisBirths.MergeFrom(cdaDiagnosisBirth, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.CdaDiagnosisBirths.MergeFrom(cdaDiagnosisBirth, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -251,7 +251,7 @@ namespace AKUZ.Client
             cdaVitalParameters = OpenFormProcess.Run(cdaVitalParameters, true, null, this) as AKUZ.Entities.CDA_VITAL_PARAMETERS;
             if (cdaVitalParameters != null)
             {
-                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -262,7 +262,7 @@ namespace AKUZ.Client
             cdaVitalParameters = OpenFormProcess.Run(cdaVitalParameters, true, null, this) as AKUZ.Entities.CDA_VITAL_PARAMETERS;
             if (cdaVitalParameters != null)
             {
-                this.CdaExaminationSpecialist.CdaVitalParameters.MergeFrom(cdaVitalParameters, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.CdaVitalParameters.MergeFrom(cdaVitalParameters, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -291,7 +291,7 @@ namespace AKUZ.Client
             cdaObjAssessmentPatient = OpenFormProcess.Run(cdaObjAssessmentPatient, true, null, this) as AKUZ.Entities.CDA_OBJ_ASSESSMENT_PATIENT;
             if (cdaObjAssessmentPatient != null)
             {
-                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -302,7 +302,7 @@ namespace AKUZ.Client
             cdaObjAssessmentPatient = OpenFormProcess.Run(cdaObjAssessmentPatient, true, null, this) as AKUZ.Entities.CDA_OBJ_ASSESSMENT_PATIENT;
             if (cdaObjAssessmentPatient != null)
             {
-                this.CdaExaminationSpecialist.CdaObjAssessmentPatient.MergeFrom(cdaObjAssessmentPatient, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.CdaObjAssessmentPatient.MergeFrom(cdaObjAssessmentPatient, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -330,7 +330,7 @@ namespace AKUZ.Client
             cdaPrescribedDrugs = OpenFormProcess.Run(cdaPrescribedDrugs, true, null, this) as AKUZ.Entities.CDA_PRESCRIBED_DRUGS;
             if (cdaPrescribedDrugs != null)
             {
-                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -341,7 +341,7 @@ namespace AKUZ.Client
             cdaPrescribedDrugs = OpenFormProcess.Run(cdaPrescribedDrugs, true, null, this) as AKUZ.Entities.CDA_PRESCRIBED_DRUGS;
             if (cdaPrescribedDrugs != null)
             {
-                this.CdaExaminationSpecialist.CdaPrescribedDrugs.MergeFrom(cdaPrescribedDrugs, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.CdaPrescribedDrugs.MergeFrom(cdaPrescribedDrugs, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -369,7 +369,7 @@ namespace AKUZ.Client
             cdaDeliveryPlan = OpenFormProcess.Run(cdaDeliveryPlan, true, null, this) as AKUZ.Entities.CDA_DELIVERY_PLAN;
             if (cdaDeliveryPlan != null)
             {
-                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.MergeFrom(cdaExaminationSpecialist, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -380,7 +380,7 @@ namespace AKUZ.Client
             cdaDeliveryPlan = OpenFormProcess.Run(cdaDeliveryPlan, true, null, this) as AKUZ.Entities.CDA_DELIVERY_PLAN;
             if (cdaDeliveryPlan != null)
             {
-                this.CdaExaminationSpecialist.CdaDeliveryPlan.MergeFrom(cdaDeliveryPlan, MergeOverwriteMode.Default | MergeOverwriteMode.Force);
+                this.CdaExaminationSpecialist.CdaDeliveryPlan.MergeFrom(cdaDeliveryPlan, MergeOverwriteMode.Overwrite | MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -1203,7 +1203,7 @@ namespace AKUZ.Client
 
             this.Controls.Add(this.CdaDeliveryPlanLabel);
 
-            this.FetchMode = PriteTra.UI.FetchMode.Preset;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
 
             this.Name = "CdaExaminationSpecialistForm";
 

@@ -1013,7 +1013,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusJgnghfvhjdVcLibLinkBox);
             this.Controls.Add(this.EhrRusG5LN2G7PTBVcLibLinkBox);
             this.Controls.Add(this.EhrRusBo2nf8pt7nCardiologyVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PrimaryKeyDependent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1030, 607);
             this.MinimumSize = new System.Drawing.Size(1030, 607);
             this.Name = "CdaExaminfoDocvisitCardiologyForm";

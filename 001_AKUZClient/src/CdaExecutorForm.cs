@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.PostLabel);
 			this.Controls.Add(this.PostVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaExecutorForm";
 			this.Size = new System.Drawing.Size(259, 85);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -114,7 +114,7 @@ namespace AKUZ.Client
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.Controls.Add(this.label1);
             this.Controls.Add(this.postLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(517, 47);
             this.MinimumSize = new System.Drawing.Size(517, 47);
             this.Name = "CdaExecutorRenmezoForm";

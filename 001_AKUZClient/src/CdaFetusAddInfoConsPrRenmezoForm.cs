@@ -278,7 +278,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusBri5j3hu44VCLibLinkBox);
 			this.Controls.Add(this.DevelopmentDelayIntrauterineDegreesLabel);
 			this.Controls.Add(this.FetusRHBelongingLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Maximum;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(553, 203);
 			this.MinimumSize = new System.Drawing.Size(553, 203);
 			this.Name = "CdaFetusAddInfoConsPrRenmezoForm";

@@ -192,7 +192,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.EhrRusUhnlurvpe1VcLibLinkBox);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.Maximum;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(539, 107);
 			this.MinimumSize = new System.Drawing.Size(539, 107);
 			this.Name = "CdaFetusAdditionalInformationRenmezoForm";

@@ -277,7 +277,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.WeightChildDbcTextBox);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJLabel);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaFruitsDescForm";
 			this.Size = new System.Drawing.Size(390, 310);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -123,7 +123,7 @@ namespace AKUZ.Client
             Controls.Add(EntityIDDbcTextBox);
             Controls.Add(EntityNameLabel);
             Controls.Add(EntityNameDbcTextBox);
-            FetchMode = PriteTra.UI.FetchMode.Script;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(479, 88);
             MinimumSize = new System.Drawing.Size(479, 88);
             Name = "CdaHospLabIndicEquipForm";

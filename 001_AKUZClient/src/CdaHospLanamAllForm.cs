@@ -68,7 +68,7 @@ namespace AKUZ.Client
             {
                 // Changes are merged back into the original object rather than replacing it, so
                 // the list keeps the same instance it is bound to.
-                savedHospLanamAll.MergeFrom(hospLanamAll, MergeOverwriteMode.Increment);
+                savedHospLanamAll.MergeFrom(hospLanamAll, MergeOverwriteMode.Overwrite);
                 // Marking the form dirty before refreshing keeps the merged edit from being
                 // treated as unchanged.
                 this.SetDirty();
@@ -177,7 +177,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AllAnamnesDbcTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.HospLanamAllsDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 257);
             this.MinimumSize = new System.Drawing.Size(542, 257);
             this.Name = "CdaHospLanamAllForm";

@@ -59,7 +59,7 @@ namespace AKUZ.Client
             {
                 // Merging into the original keeps the bound list instance; the form is then marked
                 // dirty and redrawn to show the edit.
-                savedHospLanamDisability.MergeFrom(hospLanamDisability, MergeOverwriteMode.Increment);
+                savedHospLanamDisability.MergeFrom(hospLanamDisability, MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -119,7 +119,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.HospLanamDisabilitysDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "CdaHospLanamDisabilityForm";

@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.EpidemAnamnesDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 186);
             this.MinimumSize = new System.Drawing.Size(449, 186);
             this.Name = "CdaHospLanamEpidemForm";

@@ -366,7 +366,7 @@ namespace AKUZ.Client
 						// skipped, because they carry the inherited key rather than entered data.
 						if (attributeDescription.IsParent) {
 							
-							IRelatedAttribute irelAttr = attributeDescription as IRelatedAttribute;
+							IReferenceAttributeDescription irelAttr = attributeDescription as IReferenceAttributeDescription;
 							
 							// Если атрибут с наследуемым primary key, то не учитываем его
 							if (LANAM_INNER_SECTION.ExcpeptedParents.Contains(irelAttr.RelatedObjectDescription.Name))

@@ -116,7 +116,7 @@ namespace AKUZ.Client
                     {
                         // Merging in the whole clone carries over both a newly created education
                         // record and edits to an existing one.
-                        CdaHospLanamSocanam.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.RetainSourceValue, null);
+                        CdaHospLanamSocanam.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     }
                 }
                 else
@@ -185,7 +185,7 @@ namespace AKUZ.Client
                     {
                         // The parent link to the AKUZ.CDA_HOSP_LANAM owner is ignored, because a
                         // new record already has it set and it would count as entered data.
-                        if (!(adesc.IsParent && (adesc as PriteTra.Description.IRelatedAttribute).RelatedObjectDescription.Name == "AKUZ.CDA_HOSP_LANAM"))
+                        if (!(adesc.IsParent && (adesc as PriteTra.Description.IReferenceAttributeDescription).RelatedObjectDescription.Name == "AKUZ.CDA_HOSP_LANAM"))
                         {
                             StepString path = new StepString(adesc.Name);
                             object attrValue = bo.GetAttribute(path);
@@ -463,7 +463,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusH6K2RK7817VcLibLinkBox);
             this.Controls.Add(this.EhrRusPrk438VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Inherited;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 486);
             this.MinimumSize = new System.Drawing.Size(542, 486);
             this.Name = "CdaHospLanamSocanamForm";

@@ -252,7 +252,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.HospLanamTransfusanamnT223619B9QLinksVcLibListView);
             this.Controls.Add(this.HospLanamTransfusanamnBloodsDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Report;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 453);
             this.MinimumSize = new System.Drawing.Size(542, 453);
             this.Name = "CdaHospLanamTransfusanamnForm";

@@ -23,7 +23,7 @@ namespace AKUZ.Client
 			cloneHospPatientroute = (PriteTra.Processes.UI.OpenFormProcess.Run(cloneHospPatientroute, true, null, this, null) as AKUZ.Entities.HOSP_PATIENTROUTE);
 			if(cloneHospPatientroute != null)
 			{
-				hospPatientroute.MergeFrom(cloneHospPatientroute, PriteTra.Common.MergeOverwriteMode.ForceOverwrite, null);
+				hospPatientroute.MergeFrom(cloneHospPatientroute, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				RefreshData();
 			}
@@ -85,7 +85,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.HospPatientroutesDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaHospPatientrouteForm";

@@ -60,7 +60,7 @@ namespace AKUZ.Client {
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.HospVitalparamsDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Never;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaHospVitalparamForm";

@@ -92,7 +92,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRusS1MBEGI1T7VCLibLinkBox);
       this.Controls.Add(this.PathDescrLabel);
       this.Controls.Add(this.PathDescrDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Clone;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaIdentifiedPathForm";
       this.Size = new System.Drawing.Size(372, 203);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

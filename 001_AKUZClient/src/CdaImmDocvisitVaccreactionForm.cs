@@ -198,7 +198,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PrevReactDetectionDateVCLibDateBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRusDvl105VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.String;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 316);
 			this.MinimumSize = new System.Drawing.Size(542, 316);
 			this.Name = "CdaImmDocvisitVaccreactionForm";

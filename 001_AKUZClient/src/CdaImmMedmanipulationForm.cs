@@ -187,7 +187,7 @@ namespace AKUZ.Client
 			{
 				///Объединяем данные, чтобы не потерять "скрытые" поля, которых нет на диалоге. Например, поля, которые не редактируются пользователем, но присутствуют в объекте заместителе.
 				/// 1. Объединяем данные
-				oldDO.MergeFrom(editedDO, MergeOverwriteMode.OverwriteAll);
+				oldDO.MergeFrom(editedDO, MergeOverwriteMode.Overwrite);
 				/// 2. Обеспечиваем передачу события о необходимости сохранения и обновления данных
 				this.SetDirty();
 				// The merge writes into oldDO in place, so the list keeps the same object
@@ -565,7 +565,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusDgu0h3gbk1VcLibLinkBox);
 			this.Controls.Add(this.EhrRusD4U765T5THVcLibLinkBox);
 			this.Controls.Add(this.EhrRusUijcgbk4mdVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Partial;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(560, 563);
 			this.MinimumSize = new System.Drawing.Size(560, 563);
 			this.Name = "CdaImmMedmanipulationForm";

@@ -138,7 +138,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.VaccinationDateVCLibDateBox);
             this.Controls.Add(this.CommentaryLabel);
             this.Controls.Add(this.CommentaryDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Continuous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(484, 169);
             this.MinimumSize = new System.Drawing.Size(484, 169);
             this.Name = "CdaImmVaccineV4Form";

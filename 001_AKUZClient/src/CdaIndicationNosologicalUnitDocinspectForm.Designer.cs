@@ -382,7 +382,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.SelfDefine;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaIndicationNosologicalUnitDocinspectForm";
             this.Size = new System.Drawing.Size(438, 412);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -139,7 +139,7 @@ namespace AKUZ.Client
                 {
                     // The whole clone, which now holds the new link, is merged back. The result of
                     // Run is used only to check whether the user cancelled.
-                    this.CdaIndicationNosologicalUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.OverwriteSelfExistsFields, null);
+                    this.CdaIndicationNosologicalUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -154,7 +154,7 @@ namespace AKUZ.Client
                 {
                     // SetDirty is needed because MergeFrom changes the data without going through
                     // a bound control.
-                    this.CdaIndicationNosologicalUnit.CdaFirstDiagIndicNosUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.OverwriteSelfExistsFields, null);
+                    this.CdaIndicationNosologicalUnit.CdaFirstDiagIndicNosUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -178,7 +178,7 @@ namespace AKUZ.Client
 
                 if (newFirstDiagIndicNosUnit != null)
                 {
-                    this.CdaIndicationNosologicalUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.OverwriteSelfExistsFields, null);
+                    this.CdaIndicationNosologicalUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -189,7 +189,7 @@ namespace AKUZ.Client
                 copy = OpenFormProcess.Run(copy, true, null, this) as AKUZ.Entities.CDA_ADD_INF_INDIC_NOS_UNIT;
                 if (copy != null)
                 {
-                    this.CdaIndicationNosologicalUnit.CdaAddInfIndicNosUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.OverwriteSelfExistsFields, null);
+                    this.CdaIndicationNosologicalUnit.CdaAddInfIndicNosUnit.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }

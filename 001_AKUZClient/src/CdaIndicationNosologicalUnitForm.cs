@@ -467,7 +467,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaIndicationNosologicalUnitForm";
             this.Size = new System.Drawing.Size(409, 423);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -160,7 +160,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MKBCodeLabel);
 			this.Controls.Add(this.MKBDescLabel);
 			this.Controls.Add(this.MKBDescDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaIndicationsMkbForm";
 			this.Size = new System.Drawing.Size(490, 163);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -229,7 +229,7 @@ private PriteTra.UI.DbcListView2 CdaExaminationSpecialistsDbcListView2;
             this.Controls.Add(this.CdaExaminationSpecialistsLabel);
             this.Controls.Add(this.CdaExaminationSpecialistsDbcListView2);
             this.Controls.Add(this.CdaResearchProceduresLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaInfPostnatalCheckupsForm";
             this.Size = new System.Drawing.Size(490, 180);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -227,7 +227,7 @@ private PriteTra.UI.DbcListView2 CdaExaminationSpecialistsDbcListView2;
             this.Controls.Add(this.CdaExaminationSpecialistsLabel);
             this.Controls.Add(this.CdaExaminationSpecialistsDbcListView2);
             this.Controls.Add(this.CdaResearchProceduresLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(478, 167);
             this.MinimumSize = new System.Drawing.Size(478, 167);
             this.Name = "CdaInfPrenatalCheckupsForm";

@@ -281,7 +281,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusS0JLHGTLBJDoseVCLibLinkBox);
 			this.Controls.Add(this.CdaSpecialInstructsLabel);
 			this.Controls.Add(this.CdaSpecialInstructsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Advanced;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(478, 216);
 			this.MinimumSize = new System.Drawing.Size(478, 216);
 			this.Name = "CdaInstructionsTakingForm";

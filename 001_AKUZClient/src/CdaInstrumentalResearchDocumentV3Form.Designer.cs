@@ -138,7 +138,7 @@ namespace AKUZ.Client
 
                     if (tempSection != null)
                     {
-                        CdaInstrumentalResearchDocumentV3.MergeFrom(formCopy, MergeOverwriteMode.Replace);
+                        CdaInstrumentalResearchDocumentV3.MergeFrom(formCopy, MergeOverwriteMode.Overwrite);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }
@@ -376,7 +376,7 @@ namespace AKUZ.Client
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            FetchMode = PriteTra.UI.FetchMode.Script;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MinimumSize = new System.Drawing.Size(1120, 695);
             Name = "CdaInstrumentalResearchDocumentV3Form";
             Size = new System.Drawing.Size(1120, 695);

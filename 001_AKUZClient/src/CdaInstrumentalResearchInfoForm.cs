@@ -321,7 +321,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusQbreemvdruVCLibLinkBox);
             this.Controls.Add(this.CdaInstrumentalResearchServicesLabel);
             this.Controls.Add(this.CdaInstrumentalResearchServicesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Async;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(727, 265);
             this.MinimumSize = new System.Drawing.Size(727, 265);
             this.Name = "CdaInstrumentalResearchInfoForm";

@@ -246,7 +246,7 @@ public class CdaInstrumentalResearchResinstrRenmezoForm : AKUZDataForm {
 		this.Controls.Add(this.ResultOrConclusionTextDbcTextBox);
 		this.Controls.Add(this.CdaExecutorAkeneosLabel);
 		this.Controls.Add(this.CdaServiceWithinDocAkeneosLabel);
-		this.FetchMode = PriteTra.UI.FetchMode.DataObjectProperty;
+		this.FetchMode = PriteTra.UI.FetchMode.Default;
 		this.MaximumSize = new System.Drawing.Size(539, 354);
 		this.MinimumSize = new System.Drawing.Size(539, 354);
 		this.Name = "CdaInstrumentalResearchResinstrRenmezoForm";

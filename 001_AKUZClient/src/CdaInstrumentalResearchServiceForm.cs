@@ -161,7 +161,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ReseachDateTimeVCLibDateBox);
             this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Async;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaInstrumentalResearchServiceForm";
             this.Size = new System.Drawing.Size(472, 62);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -160,7 +160,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MKBCodeLabel);
 			this.Controls.Add(this.MKBDescLabel);
 			this.Controls.Add(this.MKBDescDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Advanced;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaIntraoperativeMkbForm";
 			this.Size = new System.Drawing.Size(490, 162);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -97,7 +97,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StudiesArbitraryGroupingLabel);
 			this.Controls.Add(this.StudiesArbitraryGroupingDbcTextBox);
 			this.Controls.Add(this.CdaLabIndicatorBloodRenmezoLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Always;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 85);
 			this.MinimumSize = new System.Drawing.Size(490, 85);
 			this.Name = "CdaLabGroupMatherinityRenmezoForm";

@@ -62,7 +62,7 @@ namespace AKUZ.Client
 				{
 					// OtherIfEmpty merge copies the new blood indicator into the group, whose
 					// indicator is null on this branch.
-					CdaLabGroupMatherinityRenmezo.MergeFrom(newDrkupRenmezo, PriteTra.Common.MergeOverwriteMode.OtherIfEmpty);
+					CdaLabGroupMatherinityRenmezo.MergeFrom(newDrkupRenmezo, PriteTra.Common.MergeOverwriteMode.KeepExisting);
 					SetDirty();
 					RefreshData();
 				}
@@ -75,7 +75,7 @@ namespace AKUZ.Client
 				newCdaLabIndicatorBloodRenmezo = OpenFormProcess.Run(newCdaLabIndicatorBloodRenmezo, true, this.Context, this, new Path(AKUZ.Entities.CDA_LAB_GROUP_MATHERINITY_RENMEZO.silCdaLabIndicatorBloodRenmezo)) as AKUZ.Entities.CDA_LAB_INDICATOR_BLOOD_RENMEZO;
 				if (newCdaLabIndicatorBloodRenmezo != null)
 				{
-					CdaLabGroupMatherinityRenmezo.CdaLabIndicatorBloodRenmezo.MergeFrom(newCdaLabIndicatorBloodRenmezo, PriteTra.Common.MergeOverwriteMode.OtherIfEmpty);
+					CdaLabGroupMatherinityRenmezo.CdaLabIndicatorBloodRenmezo.MergeFrom(newCdaLabIndicatorBloodRenmezo, PriteTra.Common.MergeOverwriteMode.KeepExisting);
 					SetDirty();
 					RefreshData();
 				}

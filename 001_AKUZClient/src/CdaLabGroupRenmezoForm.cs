@@ -135,7 +135,7 @@ namespace AKUZ.Client
 				if (group.CdaExecutorRenmezo != null)
 				{
 					// объединяем данные с исходной группой
-					CdaLabGroupRenmezo.MergeFrom(group, MergeOverwriteMode.PlusEmptyRefs, null);
+					CdaLabGroupRenmezo.MergeFrom(group, MergeOverwriteMode.Overwrite, null);
 					// обозначаем форму как измененную
 					SetDirty();
 					// обновляем данные
@@ -153,7 +153,7 @@ namespace AKUZ.Client
 				if (executor != null)
 				{
 					// объединяем данные с исходным автором
-					CdaLabGroupRenmezo.CdaExecutorRenmezo.MergeFrom(executor, MergeOverwriteMode.PlusEmptyRefs, null);
+					CdaLabGroupRenmezo.CdaExecutorRenmezo.MergeFrom(executor, MergeOverwriteMode.Overwrite, null);
 					// обозначаем форму как измененную
 					SetDirty();
 				}

@@ -305,7 +305,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaExecutorAkeneosLabel);
             this.Controls.Add(this.CdaReferenceToAnalyserAkeneosLabel);
             this.Controls.Add(this.ReferenceToConsumableAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(694, 328);
             this.MinimumSize = new System.Drawing.Size(694, 328);
             this.Name = "CdaLabIndicatorBloodRenmezoForm";

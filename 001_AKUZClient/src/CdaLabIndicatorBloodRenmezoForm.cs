@@ -117,7 +117,7 @@ namespace AKUZ.Client
                 // Runs only when the child form returned an object, which is how a cancelled add
                 // is told apart. The whole clone, with the new link, is merged back and dependents
                 // are left as they are.
-                CdaLabIndicatorBloodRenmezo.MergeFrom(_cdaLabIndicatorBloodRenmezo, MergeOverwriteMode.OverwriteExceptDependents, null);
+                CdaLabIndicatorBloodRenmezo.MergeFrom(_cdaLabIndicatorBloodRenmezo, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 CdaReferenceToAnalyserAkeneosVcLibListView.RefreshData();
             }
@@ -135,7 +135,7 @@ namespace AKUZ.Client
             _cdaConsumablesRenmezo = OpenFormProcess.Run(_cdaConsumablesRenmezo, true, null, this, new Path(CDA_LAB_INDICATOR_BLOOD_RENMEZO.sicReferenceToConsumableAkeneos, REFERENCE_TO_CONSUMABLE_RENMEZO.sipCdaConsumablesRenmezo)) as CDA_CONSUMABLES_RENMEZO;
             if (_cdaConsumablesRenmezo != null)
             {
-                CdaLabIndicatorBloodRenmezo.MergeFrom(_cdaLabIndicatorBloodRenmezo, MergeOverwriteMode.OverwriteExceptDependents, null);
+                CdaLabIndicatorBloodRenmezo.MergeFrom(_cdaLabIndicatorBloodRenmezo, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 ReferenceToConsumableAkeneosVcLibListView.RefreshData();
             }
@@ -153,7 +153,7 @@ namespace AKUZ.Client
             {
                 // Merges into the analyser object already linked to the row, so the link itself is
                 // kept and only the analyser's fields change.
-                _cdaReferenceToAnalyserRenmezo.CdaAnalyserRenmezo.MergeFrom(_cdaAnalyserRenmezo, MergeOverwriteMode.OverwriteExceptDependents, null);
+                _cdaReferenceToAnalyserRenmezo.CdaAnalyserRenmezo.MergeFrom(_cdaAnalyserRenmezo, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 CdaReferenceToAnalyserAkeneosVcLibListView.RefreshData();
             }
@@ -171,7 +171,7 @@ namespace AKUZ.Client
             if (_cdaConsumablesRenmezo != null)
             {
                 // Merges into the consumable already linked, keeping the row's link.
-                _referenceToConsumableRenmezo.CdaConsumablesRenmezo.MergeFrom(_cdaConsumablesRenmezo, MergeOverwriteMode.OverwriteExceptDependents, null);
+                _referenceToConsumableRenmezo.CdaConsumablesRenmezo.MergeFrom(_cdaConsumablesRenmezo, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 ReferenceToConsumableAkeneosVcLibListView.RefreshData();
             }

@@ -370,7 +370,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.ResultDbcTextBox);
       this.Controls.Add(this.EhrRusS0JLHGTLBJLabel);
       this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.EntireExpression;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
       this.MaximumSize = new System.Drawing.Size(502, 210);
       this.MinimumSize = new System.Drawing.Size(502, 210);
       this.Name = "CdaLabIndicatorMedCertForm";

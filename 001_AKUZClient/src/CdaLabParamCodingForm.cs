@@ -341,7 +341,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusS0JLHGTLBJOnkoVCLibLinkBox);
 			this.Controls.Add(this.ReferenceIntervalTypeCodeLabel);
 			this.Controls.Add(this.ReferenceIntervalTypeCodeDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.BackgroundWithProgress;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaLabParamCodingForm";
 			this.Size = new System.Drawing.Size(577, 360);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -436,7 +436,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResultEhrRusS0JLHGTLBJVCLibLinkBox);
 			this.Controls.Add(this.CdaAnalyserNorviNexLinksLabel);
 			this.Controls.Add(this.CdaAnalyserNorviNexLinksDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Standard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(602, 350);
 			this.MinimumSize = new System.Drawing.Size(602, 350);
 			this.Name = "CdaLabParameterNorviNexForm";

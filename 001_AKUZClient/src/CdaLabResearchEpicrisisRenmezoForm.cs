@@ -99,7 +99,7 @@ namespace AKUZ.Client
                 // dirty.
                 if (probe.CdaExecutorRenmezo != null)
                 {
-                    CdaLabResearchEpicrisisRenmezo.MergeFrom(probe, MergeOverwriteMode.Merge, null);
+                    CdaLabResearchEpicrisisRenmezo.MergeFrom(probe, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     // Calls the base refresh, not this override, so the button caption and delete
                     // state are not updated here.
@@ -116,7 +116,7 @@ namespace AKUZ.Client
                 {
                     // Merges into the existing author object instead of replacing it, keeping its
                     // identity.
-                    CdaLabResearchEpicrisisRenmezo.CdaExecutorRenmezo.MergeFrom(executor, MergeOverwriteMode.Merge, null);
+                    CdaLabResearchEpicrisisRenmezo.CdaExecutorRenmezo.MergeFrom(executor, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                 }
             }
@@ -300,7 +300,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaLabGroupAkeneosVcLibListView);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.CdaLabGroupAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.QueryTreeStructure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 263);
             this.MinimumSize = new System.Drawing.Size(573, 263);
             this.Name = "CdaLabResearchEpicrisisRenmezoForm";

@@ -96,7 +96,7 @@ namespace AKUZ.Client
             this.BackgroundImage = ((System.Drawing.Image)(AKUZ.Client.Properties.Resources.blueCDAFormFon));
             this.Controls.Add(this.CdaStudiedMatInfoNorviNexsLabel);
             this.Controls.Add(this.CdaStudiedMatInfoNorviNexsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.QueryTreeStructure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 185);
             this.Name = "CdaLabResearchNorviNexForm";
             this.Size = new System.Drawing.Size(490, 185);

@@ -561,7 +561,7 @@ namespace AKUZ.Client
             Controls.Add(EhrRusUk23amlfl7VcLibLinkBox);
             Controls.Add(label3);
             Controls.Add(label2);
-            FetchMode = PriteTra.UI.FetchMode.Attributes;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(559, 360);
             MinimumSize = new System.Drawing.Size(559, 360);
             Name = "CdaLaborotoryEmployeeRenmezoForm";

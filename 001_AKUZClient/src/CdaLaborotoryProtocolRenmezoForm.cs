@@ -466,7 +466,7 @@ namespace AKUZ.Client
     // 
     this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
     this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-    this.FetchMode = PriteTra.UI.FetchMode.AllLazy;
+    this.FetchMode = PriteTra.UI.FetchMode.None;
     this.Name = "CdaLaborotoryProtocolRenmezoForm";
     this.splitContainer1.Panel2.ResumeLayout(false);
     this.splitContainer1.Panel2.PerformLayout();

@@ -152,7 +152,7 @@ namespace AKUZ.Client
             {
                 // OVERWRITE_IF_DST_NULL copies only into attributes that are null on the original,
                 // so values already set on the row stay as they were.
-                origObject.MergeFrom(newObject, MergeOverwriteMode.OVERWRITE_IF_DST_NULL, null);
+                origObject.MergeFrom(newObject, MergeOverwriteMode.KeepExisting, null);
                 // SetDirty marks the form as changed before RefreshData redraws the list with the
                 // merged diagnosis.
                 SetDirty();
@@ -494,7 +494,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocNumberDbcTextBox);
             this.Controls.Add(this.WorkAssessmentDbcTextBox);
             this.Controls.Add(this.DocDescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAttributesAndObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 668);
             this.MinimumSize = new System.Drawing.Size(449, 668);
             this.Name = "CdaLinkdocVimisForm";

@@ -241,7 +241,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.EhrRusslm365vcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ToNew;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 237);
 			this.MinimumSize = new System.Drawing.Size(542, 237);
 			this.Name = "CdaLinkdocsAdoptMedExamForm";

@@ -213,8 +213,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentLinkLabel);
             this.Controls.Add(this.DocumentLinkDbcTextBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(377, 381);
             this.Name = "CdaLinkdocsCivilForm";
             this.Size = new System.Drawing.Size(377, 381);

@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDocumentCodingsLabel);
 			this.Controls.Add(this.CdaDocumentCodingsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Advanced;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaLinkdocsForm";
 			this.Size = new System.Drawing.Size(490, 210);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -269,7 +269,7 @@ namespace AKUZ.Client
             Controls.Add(EhrRusVjqd8ittojVCLibLinkBox);
             Controls.Add(DocumentLinkLabel);
             Controls.Add(DocumentLinkDbcTextBox);
-            FetchMode = FetchMode.Dynamic;
+            FetchMode = FetchMode.Default;
             Name = "CdaLinkdocsInformationForm";
             Size = new Size(370, 399);
             ((ISupportInitialize)errorProvider).EndInit();

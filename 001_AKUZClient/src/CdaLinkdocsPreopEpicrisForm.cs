@@ -295,7 +295,7 @@ namespace AKUZ.Client
 			Controls.Add(label6);
 			Controls.Add(label2);
 			Controls.Add(EhrRusSlm365vcLibLinkBox);
-			FetchMode = PriteTra.UI.FetchMode.SelectLast;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(556, 239);
 			MinimumSize = new System.Drawing.Size(556, 239);
 			Name = "CdaLinkdocsPreopEpicrisForm";

@@ -129,7 +129,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.EhrRusBl1q5ar6fuLabel);
             this.Controls.Add(this.CardNoteVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.fmAddMembersToContainer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(480, 173);
             this.MinimumSize = new System.Drawing.Size(480, 173);
             this.Name = "CdaLinkdocsSurProtocolForm";

@@ -198,7 +198,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.RefDocLinkLabel);
 			this.Controls.Add(this.DocIdentifierInMisLinkExtensiondbcTextBox);
 			this.Controls.Add(this.DocIdentifierInMisLinkDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Link;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(500, 350);
 			this.MinimumSize = new System.Drawing.Size(500, 350);
 			this.Name = "CdaLinkdocsVmpsmpForm";

@@ -141,7 +141,7 @@ namespace AKUZ.Client
           this.Controls.Add(this.label3);
           this.Controls.Add(this.label2);
           this.Controls.Add(this.label1);
-          this.FetchMode = PriteTra.UI.FetchMode.Auto;
+          this.FetchMode = PriteTra.UI.FetchMode.Default;
           this.MaximumSize = new System.Drawing.Size(513, 123);
           this.MinimumSize = new System.Drawing.Size(513, 123);
           this.Name = "CdaMORefRenmezoForm";

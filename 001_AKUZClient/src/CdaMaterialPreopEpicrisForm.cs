@@ -93,7 +93,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaMaterialPreopEpicrisDbcTextBox);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.SelectLast;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(483, 128);
 			this.MinimumSize = new System.Drawing.Size(483, 128);
 			this.Name = "CdaMaterialPreopEpicrisForm";

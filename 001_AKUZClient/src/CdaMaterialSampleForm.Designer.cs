@@ -345,7 +345,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaPostLinkSamplesLabel);
             this.Controls.Add(this.EhrRusGtf3g0oj27Label);
             this.Controls.Add(this.EhrRusGtf3g0oj27VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(2000, 385);
             this.MinimumSize = new System.Drawing.Size(679, 385);
             this.Name = "CdaMaterialSampleForm";

@@ -330,7 +330,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42001VcLibLinkBox);
             this.Controls.Add(this.EhrRusCncm76clkeVcLibLinkBox);
             this.Controls.Add(this.EhrRusUfv619e3suVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Basic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(555, 299);
             this.MinimumSize = new System.Drawing.Size(555, 299);
             this.Name = "CdaMedexaminfoDirectionForm";

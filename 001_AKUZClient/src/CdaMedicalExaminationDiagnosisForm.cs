@@ -226,8 +226,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5RaldaViaLinkBox);
             this.Controls.Add(this.EhrRusMk291qg5lnLabel);
             this.Controls.Add(this.EhrRusMk291qg5lnRaldaViaLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ALL;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.STEP_BY_STEP;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(579, 372);
             this.MinimumSize = new System.Drawing.Size(579, 372);
             this.Name = "CdaMedicalExaminationDiagnosisForm";

@@ -113,7 +113,7 @@ namespace AKUZ.Client {
                             break;
                     }
                     if (obj != null) {
-                        this.CdaMedicalManipulationProtocol.MergeFrom(ProtoType, PriteTra.Common.MergeOverwriteMode.OverwriteObjectWithData);
+                        this.CdaMedicalManipulationProtocol.MergeFrom(ProtoType, PriteTra.Common.MergeOverwriteMode.Overwrite);
                         this.OnSectionEditionButtonChange(AKUZ.Client.TypeOfAction.Addition, ObjButton);
                     }
                 }
@@ -366,7 +366,7 @@ namespace AKUZ.Client {
             //             
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.FetchMode = PriteTra.UI.FetchMode.Finder;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaMedicalManipulationProtocolForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

@@ -117,8 +117,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DateServiceLabel);
             this.Controls.Add(this.DateServiceVCLibDateBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.PreInitControls | BaseDataForm.UserExtensionProperty.PostInitControls;
-            this.FetchMode = PriteTra.UI.FetchMode.Finder;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(285, 135);
             this.Name = "CdaMedicalServiceCodeForm";
             this.Size = new System.Drawing.Size(285, 135);

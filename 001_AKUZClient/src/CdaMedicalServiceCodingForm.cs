@@ -136,7 +136,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus5p7qt9v2nbOnkoVCLibLinkBox);
 			this.Controls.Add(this.DateServiceProvisionOnkoLabel);
 			this.Controls.Add(this.DateServiceProvisionOnkoVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.BackgroundWithProgress;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaMedicalServiceCodingForm";
 			this.Size = new System.Drawing.Size(469, 80);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -156,7 +156,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateServiceLabel);
             this.Controls.Add(this.DateServiceRaldaViaDateBox);
             this.Controls.Add(this.TimeServiceLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ByControls;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaMedicalServiceV2Form";
             this.Size = new System.Drawing.Size(490, 127);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -102,7 +102,7 @@ namespace AKUZ.Client
                     if (editedObj != null)
                     {
                         //Синхронизируем данные
-                        this.CdaMedicalServicesPayment.MergeFrom(clonedOuterDoc, PriteTra.Common.MergeOverwriteMode.OnNotNull);
+                        this.CdaMedicalServicesPayment.MergeFrom(clonedOuterDoc, PriteTra.Common.MergeOverwriteMode.Overwrite);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }
@@ -232,7 +232,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaMedicalServicesPaymentForm";
             this.Size = new System.Drawing.Size(1120, 695);

@@ -176,7 +176,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.SignatureDbcTextBox);
 			this.Controls.Add(this.EhrRusDvl105Label);
 			this.Controls.Add(this.EhrRusDvl105VCLibLinkBox);
-			this.FetchMode=PriteTra.UI.FetchMode.Manual;
+			this.FetchMode=PriteTra.UI.FetchMode.None;
 			this.MinimumSize=new System.Drawing.Size(575, 160);
 			this.Name="CdaMedicamentForm";
 			this.Size=new System.Drawing.Size(575, 160);

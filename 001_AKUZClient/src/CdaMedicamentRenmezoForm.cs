@@ -188,7 +188,7 @@ namespace AKUZ.Client
           this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
           this.Controls.Add(this.EhrRusDvl105Label);
           this.Controls.Add(this.EhrRusDvl105VCLibLinkBox);
-          this.FetchMode = PriteTra.UI.FetchMode.Auto;
+          this.FetchMode = PriteTra.UI.FetchMode.Default;
           this.MaximumSize = new System.Drawing.Size(528, 112);
           this.MinimumSize = new System.Drawing.Size(528, 112);
           this.Name = "CdaMedicamentRenmezoForm";

@@ -104,7 +104,7 @@ namespace AKUZ.Client
                     // merged and the button state stays as it is.
                     if (forDeleteChanges != null)
                     {
-                        CdaMinorPhysicalEducation.MergeFrom(temp, PriteTra.Common.MergeOverwriteMode.SaveLocalChanges, null);
+                        CdaMinorPhysicalEducation.MergeFrom(temp, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }
@@ -287,7 +287,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaMinorPhysicalEducationForm";
             this.Size = new System.Drawing.Size(1120, 695);

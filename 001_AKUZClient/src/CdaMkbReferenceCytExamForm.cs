@@ -119,7 +119,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescLabel);
             this.Controls.Add(this.MKBDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCurrentObjectChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaMkbReferenceCytExamForm";
             this.Size = new System.Drawing.Size(490, 110);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

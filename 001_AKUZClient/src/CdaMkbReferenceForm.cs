@@ -151,7 +151,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescLabel);
             this.Controls.Add(this.MKBDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Absent;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(490, 110);
             this.MinimumSize = new System.Drawing.Size(490, 110);
             this.Name = "CdaMkbReferenceForm";

@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusLn9t6ke2biVCLibLinkBox);
 			this.Controls.Add(this.EvaluationTypeLabel);
 			this.Controls.Add(this.EvaluationTypeDbcBitCheckedListBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(540, 226);
 			this.Name = "CdaMseReferralConditionAssessmentForm";
 			this.Size = new System.Drawing.Size(540, 226);

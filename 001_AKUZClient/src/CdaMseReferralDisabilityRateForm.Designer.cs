@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PercentOfLossLabel);
             this.Controls.Add(this.TermOfLossLabel);
             this.Controls.Add(this.TermOfLossVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAfterFirstSet;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(538, 84);
             this.MinimumSize = new System.Drawing.Size(538, 84);
             this.Name = "CdaMseReferralDisabilityRateForm";

@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IssueOrgNameDbcTextBox);
             this.Controls.Add(this.IssueDateLabel);
             this.Controls.Add(this.IssueDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(400, 142);
             this.MinimumSize = new System.Drawing.Size(400, 142);
             this.Name = "CdaMseReferralGuardianAuthorityDocForm";

@@ -115,7 +115,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ContactValueDbcTextBox);
             this.Controls.Add(this.ContactTypeLabel);
             this.Controls.Add(this.ContactTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(355, 61);
             this.MinimumSize = new System.Drawing.Size(355, 61);
             this.Name = "CdaMseReferralGuardianContactForm";

@@ -256,7 +256,7 @@ namespace AKUZ.Client
             if (dataForFrom.CdaMseReferralGuardianIdentityDoc != null && redactorOpened)
             {
                 CdaMseReferralGuardian.MergeFrom(dataForFrom,
-                                           PriteTra.Common.MergeOverwriteMode.mowmForceOverwriteExistingData,
+                                           PriteTra.Common.MergeOverwriteMode.Overwrite,
                                            null);
                 CdaMseReferralGuardianIdentityDocDbcTextBox.RefreshData();
                 SetDirty();
@@ -286,7 +286,7 @@ namespace AKUZ.Client
                     ForceReadOnly) is BaseObject && redactorOpened)
             {
                 CdaMseReferralGuardian.MergeFrom(dataForFrom,
-                                           PriteTra.Common.MergeOverwriteMode.mowmForceOverwriteExistingData,
+                                           PriteTra.Common.MergeOverwriteMode.Overwrite,
                                            null);
                 CdaMseReferralGuardianAuthorityDocDbcTextBox.RefreshData();
                 SetDirty();
@@ -926,7 +926,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.GuardianTypeDbcRadioPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.fmDefault;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(554, 482);
             this.Name = "CdaMseReferralGuardianForm";
             this.Size = new System.Drawing.Size(554, 482);

@@ -26,6 +26,7 @@ namespace AKUZ.Client
     using PriteTra.UI.Common;
     using PriteTra.Utilities;
     using PriteTra.WinForms.Common;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
     
     
     /// <summary>

@@ -314,7 +314,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PerformerDbcTextBox);
 			this.Controls.Add(this.NoteLabel);
 			this.Controls.Add(this.NoteDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchTimestampProps;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(489, 335);
 			this.Name = "CdaMseReferralReslabIndicatorForm";
 			this.Size = new System.Drawing.Size(489, 335);

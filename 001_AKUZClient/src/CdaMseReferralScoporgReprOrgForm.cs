@@ -245,7 +245,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMdr308VCLibLinkBox);
             
             this.Controls.Add(this.PhoneLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchTimestampProps;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(682, 208);
             this.MinimumSize = new System.Drawing.Size(682, 208);
             this.Name = "CdaMseReferralScoporgReprOrgForm";

@@ -179,7 +179,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaMseReferralDgnDiagnosissLabel);
             this.Controls.Add(this.AddLinkLabel);
             this.Controls.Add(this.DeleteLinkLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.IfNeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(522, 326);
             this.Name = "CdaMseReferralSectionDgnForm";
             this.Size = new System.Drawing.Size(522, 326);

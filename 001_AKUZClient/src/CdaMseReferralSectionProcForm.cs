@@ -193,7 +193,7 @@ namespace AKUZ.Client
 			}
 
 			var paramsForm = new StandardListFormParameters();
-			paramsForm.Entity = MEDICAL_EXAMINATION.ENTITY_NAME;
+			paramsForm.Entity = MEDICAL_EXAMINATION._Entity;
 			paramsForm.SaveListState = false;
 			paramsForm.ShowFilterBar = true;
 			paramsForm.Context = "CdaMseReferralContext";
@@ -273,7 +273,7 @@ namespace AKUZ.Client
 			criteria.Add(new Criterion(
 							MEDICAL_EXAMINATION.siaMedicalRecordID,
 							medExamIds,
-							CriterionOperator.IN,
+							CriterionOperator.In,
 							true));
 			paramsForm.HiddenFilterLexem = criteria;
 			// Preferred filter starts at the same calendar day one year before today, so the list
@@ -285,7 +285,7 @@ namespace AKUZ.Client
 			paramsForm.PreferedFilterLexem = new Criterion(
 				MEDICAL_EXAMINATION.siaExaminationDate,
 				criteriaSort,
-				CriterionOperator.GreatEqual);
+				CriterionOperator.GreaterOrEqual);
 
 			QueryResult result = OpenListProcess.OpenListModalMultiSelect(paramsForm);
 			if (result.Count > 0)
@@ -313,7 +313,7 @@ namespace AKUZ.Client
 				var result = new StringBuilder();
 				// A free instance is created, not a child, and it is joined to the section only at
 				// the end of the loop body, once all fields are set.
-				CDA_MSE_REFERRAL_PROC_RESINSTR cda = (CDA_MSE_REFERRAL_PROC_RESINSTR)CdaMseReferralSectionProc.Apartment.GetInstance(CDA_MSE_REFERRAL_PROC_RESINSTR.ENTITY_NAME, true);
+				CDA_MSE_REFERRAL_PROC_RESINSTR cda = (CDA_MSE_REFERRAL_PROC_RESINSTR)CdaMseReferralSectionProc.Apartment.GetInstance(CDA_MSE_REFERRAL_PROC_RESINSTR._Entity, true);
 				cda.Date.Value = item.PostingDate.Value;
 				EHR_RUS_NPIJ31VJU7 service;
 				// The service is taken only from servicesList. If the code was not loaded into the
@@ -614,7 +614,7 @@ namespace AKUZ.Client
 			CdaMseReferralSectionProc.FetchAttributes = fetchAttr;
 			CdaMseReferralSectionProc.Fetch(false);
 			var paramsForm = new StandardListFormParameters();
-			paramsForm.Entity = DIAGNOSTICS_RESULTS.ENTITY_NAME;
+			paramsForm.Entity = DIAGNOSTICS_RESULTS._Entity;
 			paramsForm.Context = "CdaMseReferralContext";
 			paramsForm.SaveListState = false;
 			// The same attribute set is used by prefill by decree, because both paths feed
@@ -659,7 +659,7 @@ namespace AKUZ.Client
 			TryGetCriteriaForResearchMSEDict(out criteria);
 			var SSDisplayNamesCriteria = new Criteria();
 			var criterionExistNpij31 = new CriterionExists();
-			criterionExistNpij31.EntityName = EHR_RUS_NPIJ31VJU7.ENTITY_NAME;
+			criterionExistNpij31.EntityName = EHR_RUS_NPIJ31VJU7._Entity;
 			// OwnerQueryLevel 1 ties the service code inside the exists subquery to the research
 			// code of the outer diagnostics result row.
 			criteria.Add(new Criterion(new Path(EHR_RUS_NPIJ31VJU7.siaCodeEHR),
@@ -675,7 +675,7 @@ namespace AKUZ.Client
 			SSDisplayNamesCriteria.Add(new Criterion(
 				AMBULANCE_CARD_RECORD.siaPostingDate,
 				criteriaSort,
-				CriterionOperator.GreatEqual));
+				CriterionOperator.GreaterOrEqual));
 			// Results whose service code is already used by a row are excluded from the preferred
 			// filter.
 			if (CdaMseReferralSectionProc.CdaMseReferralProcResinstrs.Count > 0)
@@ -693,7 +693,7 @@ namespace AKUZ.Client
 					MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb,
 					EHR_RUS_5P7QT9V2NB.siaCodeEHR),
 					lexems,
-					CriterionOperator.IN,
+					CriterionOperator.In,
 					true));
 			}
 			return SSDisplayNamesCriteria;
@@ -748,7 +748,7 @@ namespace AKUZ.Client
 				new Criterion(
 					EHR_RUS_NPIJ31VJU7.siaEhrRusID,
 					CdaMseReferralGetResearchesByMkbProcess.Run(diagnosis),
-					CriterionOperator.IN));
+					CriterionOperator.In));
 			}
 			if (birthDate.HasValue && issueDate.HasValue)
 			{
@@ -811,7 +811,7 @@ namespace AKUZ.Client
 							new ParamHolderParam(new StepString("CURRENT_LPU_MAIN"))));
 			cr.Add(or);
 			var criterionExistNpij31 = new CriterionExists();
-			criterionExistNpij31.EntityName = EHR_RUS_NPIJ31VJU7.ENTITY_NAME;
+			criterionExistNpij31.EntityName = EHR_RUS_NPIJ31VJU7._Entity;
 			var criteria = new Criteria();
 			criteria.Add(new Criterion(new Path(EHR_RUS_NPIJ31VJU7.siaCodeEHR),
 							new Path(DIAGNOSTICS_RESULTS.sipResearch,
@@ -896,12 +896,12 @@ namespace AKUZ.Client
 				new Criterion(
 					EHR_RUS_NPIJ31VJU7.siaCodeEHR,
 					exceptedIds,
-					CriterionOperator.IN,
+					CriterionOperator.In,
 					true
 					));
 			}
 			var paramsForm = new StandardListFormParameters();
-			paramsForm.Entity = EHR_RUS_NPIJ31VJU7.ENTITY_NAME;
+			paramsForm.Entity = EHR_RUS_NPIJ31VJU7._Entity;
 			paramsForm.SaveListState = false;
 			paramsForm.ShowFilterBar = true;
 			paramsForm.HiddenFilterLexem = cr;
@@ -927,13 +927,13 @@ namespace AKUZ.Client
 			Criterion criterion = new Criterion(new Path(
 					DIAGNOSTICS_RESULTS.sipResearch,
 					MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb,
-					EHR_RUS_5P7QT9V2NB.siaCodeEHR), lx, CriterionOperator.IN);
+					EHR_RUS_5P7QT9V2NB.siaCodeEHR), lx, CriterionOperator.In);
 			// With no services chosen, the IN list is empty and no diagnostic results are
 			// expected.
 			criteria.Add(criterion);
 			Query query = new Query
 			{
-				EntityName = DIAGNOSTICS_RESULTS.ENTITY_NAME,
+				EntityName = DIAGNOSTICS_RESULTS._Entity,
 				Condition = criteria,
 				ReturnAttributes = GetFetchAttrForDiagnosticsResult()
 			};
@@ -968,7 +968,7 @@ namespace AKUZ.Client
 				{
 					CDA_MSE_REFERRAL_PROC_RESINSTR resinstr = (CDA_MSE_REFERRAL_PROC_RESINSTR)
 						CdaMseReferralSectionProc.Apartment.GetInstance(
-							CDA_MSE_REFERRAL_PROC_RESINSTR.ENTITY_NAME, true);
+							CDA_MSE_REFERRAL_PROC_RESINSTR._Entity, true);
 
 					if (vitalParams != null && ehrService.CodeEHR.Value == WEIGHT_NPIJ31VJU7_CODE)
 					{
@@ -1016,7 +1016,7 @@ namespace AKUZ.Client
 					new Criterion(
 						EHR_RUS_NPIJ31VJU7.siaCodeEHR,
 						exceptCodesLexems,
-					CriterionOperator.IN
+					CriterionOperator.In
 						)
 					);
 				var lexems = new PathsCollection();
@@ -1025,7 +1025,7 @@ namespace AKUZ.Client
 				lexems.Add(EHR_RUS_NPIJ31VJU7.siaBASIC_ADDITIONAL);
 
 				QueryResult qr = GetEhrProcess.GetEhrs(CDA_MSE_REFERRAL_PROC_RESINSTR.
-					ENTITY_NAME,
+					_Entity,
 					"EhrRusNpij31vju7",
 					cr,
 					lexems,
@@ -1474,7 +1474,7 @@ namespace AKUZ.Client
 			Controls.Add(PrefillByDecreeLinkLabel);
 			Controls.Add(SelectExistExaminationLinkLabel);
 			Controls.Add(SelectExistsResearchLinkLabel);
-			FetchMode = FetchMode.Manual;
+			FetchMode = FetchMode.None;
 			MinimumSize = new System.Drawing.Size(710, 448);
 			Name = "CdaMseReferralSectionProcForm";
 			Size = new System.Drawing.Size(710, 448);

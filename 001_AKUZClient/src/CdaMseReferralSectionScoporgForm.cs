@@ -14,6 +14,9 @@ namespace AKUZ.Client
   using EHR.Entities;
   using PriteTra.Common.UI;
   using PriteTra.Common.Fields;
+  using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+  using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+  using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
   public class CdaMseReferralSectionScoporgForm : AKUZDataForm
   {
     private System.ComponentModel.IContainer components;
@@ -956,7 +959,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.MilitaryDutyRaldaViaLinkBox);
       this.Controls.Add(this.CitizenshipCategoriesLabel);
       this.Controls.Add(this.MilitaryDutyLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.DemandLoad;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MaximumSize = new System.Drawing.Size(687, 613);
       this.MinimumSize = new System.Drawing.Size(687, 613);
       this.Name = "CdaMseReferralSectionScoporgForm";

@@ -227,7 +227,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RehabilitationPrognosisLabel);
             this.Controls.Add(this.RehabilitationPotentialLabel);
             this.Controls.Add(this.ClinicalPrognosisLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.LoadTablesIfTablesEmpty;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(485, 87);
             this.MinimumSize = new System.Drawing.Size(485, 87);
             this.Name = "CdaMseReferralSectionScoresForm";

@@ -28,6 +28,9 @@ namespace AKUZ.Client
 
 	using EHR.Entities;
 	using EHR.Processes;
+	using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+	using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	public class CdaMseReferralSectionSocanamForm : AKUZDataForm
 	{
@@ -344,7 +347,7 @@ namespace AKUZ.Client
 			}
 			if (OpenFormProcess.Run(clone.CdaMseReferralSocanamDisability, true, null, this, new PriteTra.Expression.Path(CDA_MSE_REFERRAL_SECTION_SOCANAM.silCdaMseReferralSocanamDisability), this.ForceReadOnly) is BaseObject)
 			{
-				CdaMseReferralSectionSocanam.MergeFrom(clone, MergeOverwriteMode.Forced);
+				CdaMseReferralSectionSocanam.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 
 				// After a confirmed edit a record always exists, so delete becomes available.
 				DeleteDisabilityLinkLabel.Visible = true;

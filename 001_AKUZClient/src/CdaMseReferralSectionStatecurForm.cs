@@ -137,7 +137,7 @@ namespace AKUZ.Client
 			// back to 2023-12-15 inclusive.
 			ILexem ExamDateCriterion = new Criterion(MEDICAL_EXAMINATION.siaExaminationDate,
 				new DateAdd(DatePartEnum.Month, new ConstOperand(-3), new ConstOperand(LocalConfiguration.GetDateTime().Date)),
-				CriterionOperator.GreaterThanOrEqual);
+				CriterionOperator.GreaterOrEqual);
 
 			Criteria.Add(ExamDateCriterion);
 

@@ -354,7 +354,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DisabilityTermLabel);
             this.Controls.Add(this.DisabilityCauseLabel);
             this.Controls.Add(this.DisabilityCauseTextLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(561, 215);
             this.Name = "CdaMseReferralSocanamDisabilityForm";
             this.Size = new System.Drawing.Size(561, 215);

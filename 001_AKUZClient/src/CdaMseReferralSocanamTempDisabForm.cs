@@ -345,7 +345,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StartDateVCLibDateBox);
 			this.Controls.Add(this.EndDateLabel);
 			this.Controls.Add(this.EndDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.IncrementalFetching;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(435, 182);
 			this.Name = "CdaMseReferralSocanamTempDisabForm";
 			this.Size = new System.Drawing.Size(435, 182);

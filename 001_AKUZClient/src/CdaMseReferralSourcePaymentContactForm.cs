@@ -119,7 +119,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.ContactLabel);
 			this.Controls.Add(this.ContactDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.IncrementalFetching;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(292, 32);
 			this.MinimumSize = new System.Drawing.Size(292, 32);
 			this.Name = "CdaMseReferralSourcePaymentContactForm";

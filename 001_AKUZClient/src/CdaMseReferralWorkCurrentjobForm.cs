@@ -158,7 +158,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SpecialityDbcTextBox);
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LocalData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(451, 91);
             this.MinimumSize = new System.Drawing.Size(451, 91);
             this.Name = "CdaMseReferralWorkCurrentjobForm";

@@ -126,7 +126,7 @@ namespace AKUZ.Client
                     // The clone is merged back only when the section form returned an object.
                     if (dataObject != null)
                     {
-                        this.CdaNeedElderlyCare.MergeFrom(clone, MergeOverwriteMode.Full, null);
+                        this.CdaNeedElderlyCare.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
 
@@ -314,8 +314,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.LocalData;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CallProcessAlways;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaNeedElderlyCareForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

@@ -149,7 +149,7 @@ namespace AKUZ.Client
 
                         // Only a confirmed dialog copies the clone back with a full overwrite,
                         // then switches the button pair to the added state.
-                        CdaNeuropsychiatricDispensaryExaminationCertificate.MergeFrom(cdaNeuropsychiatricDispensaryExaminationCertificateCopyed, MergeOverwriteMode.Full, null);
+                        CdaNeuropsychiatricDispensaryExaminationCertificate.MergeFrom(cdaNeuropsychiatricDispensaryExaminationCertificateCopyed, MergeOverwriteMode.Overwrite, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, btn);
                     }
                     
@@ -321,7 +321,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.FetchMode = PriteTra.UI.FetchMode.Singly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaNeuropsychiatricDispensaryExaminationCertificateForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

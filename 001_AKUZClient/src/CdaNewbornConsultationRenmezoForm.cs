@@ -169,7 +169,7 @@ namespace AKUZ.Client
 					// Only when the dialog returns a result is the clone merged back;
 					// OverwriteNull is relied on here to fill the empty child slot on the bound
 					// object from the clone.
-					this.CdaNewbornRenmezo.MergeFrom(_new, MergeOverwriteMode.OverwriteNull, null);
+					this.CdaNewbornRenmezo.MergeFrom(_new, MergeOverwriteMode.KeepExisting, null);
 
 					this.SetDirty();
 					this.RefreshData();
@@ -186,7 +186,7 @@ namespace AKUZ.Client
 			{
 				// The merge targets the existing child instance rather than replacing the
 				// reference, so anything else holding that instance sees the edits.
-				this.CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.OverwriteNull, null);
+				this.CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.KeepExisting, null);
 
 				this.SetDirty();
 				this.RefreshData();
@@ -221,7 +221,7 @@ namespace AKUZ.Client
 
 				if (_vital != null)
 				{
-					this.CdaNewbornRenmezo.MergeFrom(_new, MergeOverwriteMode.OverwriteNull, null);
+					this.CdaNewbornRenmezo.MergeFrom(_new, MergeOverwriteMode.KeepExisting, null);
 
 					this.SetDirty();
 					this.RefreshData();
@@ -234,7 +234,7 @@ namespace AKUZ.Client
 
 			if (_clone != null)
 			{
-				this.CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.OverwriteNull, null);
+				this.CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(_clone, MergeOverwriteMode.KeepExisting, null);
 
 				this.SetDirty();
 				this.RefreshData();
@@ -538,7 +538,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusHvp675VCLibLinkBox);
             this.Controls.Add(this.EhrRusFrn367Label);
             this.Controls.Add(this.EhrRusFrn367VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Process;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 272);
             this.MinimumSize = new System.Drawing.Size(490, 272);
             this.Name = "CdaNewbornConsultationRenmezoForm";

@@ -184,7 +184,7 @@ namespace AKUZ.Client
                     // MergeOverwriteMode.Both merges the whole cloned newborn back into the live
                     // one, which brings in the new section. The merge is done on the parent here
                     // because the live record has no section object yet that could receive it.
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     // SetDirty has to run before RefreshData so the form is already marked changed
                     // when the captions and buttons are redrawn.
                     SetDirty();
@@ -201,7 +201,7 @@ namespace AKUZ.Client
                 {
                     // Here the result is merged into the existing section object, not swapped for
                     // it, so any references to that live section stay valid.
-                    CdaNewborn.CdaSectionNbinfoNewborn.MergeFrom(nbinfo, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionNbinfoNewborn.MergeFrom(nbinfo, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -239,7 +239,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -252,7 +252,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_VITALPARAM_MEASURING;
                 if (item != null)
                 {
-                    CdaNewborn.CdaVitalparamMeasuring.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaVitalparamMeasuring.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -279,7 +279,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -290,7 +290,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_SCORES_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaScoresNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaScoresNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -317,7 +317,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -328,7 +328,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_IMM_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionImmNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionImmNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -354,7 +354,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -365,7 +365,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_ALL_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionAllNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionAllNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -391,7 +391,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -402,7 +402,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_PROC_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionProcNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionProcNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -429,7 +429,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -440,7 +440,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SUM_NEWBORN_RENMEZO;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSumNewbornRenmezo.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSumNewbornRenmezo.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -466,7 +466,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -477,7 +477,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_OPERATION_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionOperationNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionOperationNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -503,7 +503,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -514,7 +514,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_PROCEDURE_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionProcedureNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionProcedureNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -540,7 +540,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -551,7 +551,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_REGIME_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionRegimeNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionRegimeNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -577,7 +577,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Both);
+                    CdaNewborn.MergeFrom(newNewBorn, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -588,7 +588,7 @@ namespace AKUZ.Client
                 item = OpenFormProcess.Run(item, true, null, this) as CDA_SECTION_SERVICES_NEWBORN;
                 if (item != null)
                 {
-                    CdaNewborn.CdaSectionServicesNewborn.MergeFrom(item, MergeOverwriteMode.Both);
+                    CdaNewborn.CdaSectionServicesNewborn.MergeFrom(item, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }

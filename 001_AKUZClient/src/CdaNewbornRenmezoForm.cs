@@ -185,7 +185,7 @@ namespace AKUZ.Client
 						// FullOverwrite copies the whole clone back onto the parent, new section
 						// included. Any change made to the parent while the sub-form was open is
 						// overwritten by the clone's state.
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						// SetDirty comes before RefreshData so the form is marked modified even if
 						// the refresh throws. RefreshData then switches the button caption to
 						// "Открыть" and enables the delete button.
@@ -206,7 +206,7 @@ namespace AKUZ.Client
 					{
 						// The merge targets the existing section object rather than replacing the
 						// reference, so other holders of that object see the edited values.
-						CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaVitalparamNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -246,7 +246,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -259,7 +259,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaScoresLabodeliNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -292,7 +292,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -305,7 +305,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaImmNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaImmNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -338,7 +338,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -351,7 +351,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaPathologicalReactionsNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaPathologicalReactionsNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -384,7 +384,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -397,7 +397,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaReslabNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaReslabNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -430,7 +430,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -443,7 +443,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaResconsNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaResconsNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -476,7 +476,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -489,7 +489,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaSumNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaSumNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -522,7 +522,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -535,7 +535,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaSurNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaSurNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -578,7 +578,7 @@ namespace AKUZ.Client
 						// is cancelled, the item is created in the clone's apartment but never
 						// attached.
 						direct_edit_backup.CdaProcedureNewbornRenmezo = newItem;
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -591,7 +591,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaProcedureNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaProcedureNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -626,7 +626,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -639,7 +639,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaEpicrisisNewbornDepartments.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaEpicrisisNewbornDepartments.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -672,7 +672,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -685,7 +685,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaServicesNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaServicesNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -718,7 +718,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -731,7 +731,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaSectionHospNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaSectionHospNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -765,7 +765,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -778,7 +778,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaDgnNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaDgnNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -811,7 +811,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.MergeFrom(direct_edit_backup, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -824,7 +824,7 @@ namespace AKUZ.Client
 
 					if (newItem != null)
 					{
-						CdaNewbornRenmezo.CdaResinstrNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.FullOverwrite);
+						CdaNewbornRenmezo.CdaResinstrNewbornRenmezo.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -1967,7 +1967,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.Always;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(969, 322);
 			this.MinimumSize = new System.Drawing.Size(969, 322);
 			this.Name = "CdaNewbornRenmezoForm";

@@ -186,7 +186,7 @@ namespace AKUZ.Client
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.FetchMode = PriteTra.UI.FetchMode.ByUid;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaNewlyMalignantNeoplazmNotOnkoForm";
 			this.splitContainer1.Panel2.ResumeLayout(false);
 			this.splitContainer1.Panel2.PerformLayout();

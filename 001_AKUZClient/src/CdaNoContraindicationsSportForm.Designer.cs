@@ -98,7 +98,7 @@ namespace AKUZ.Client
 
                     if (editedObject != null)
                     {
-                        CdaNoContraindicationsSport.MergeFrom(tempCdaNoContraindicationsSport, PriteTra.Common.MergeOverwriteMode.None, null);
+                        CdaNoContraindicationsSport.MergeFrom(tempCdaNoContraindicationsSport, PriteTra.Common.MergeOverwriteMode.KeepExisting, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }
@@ -279,7 +279,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(1120, 695);
             this.Name = "CdaNoContraindicationsSportForm";
             this.Size = new System.Drawing.Size(1120, 695);

@@ -129,7 +129,7 @@ namespace AKUZ.Client
             base.Controls.Add(this.SignatureDbcTextBox);
             base.Controls.Add(this.MedicalServiceLabel);
             base.Controls.Add(this.MedicalServiceVCLibLinkBox);
-            base.FetchMode = FetchMode.Typed;
+            base.FetchMode = FetchMode.Default;
             this.MinimumSize = new Size(490, 160);
             base.Name = "CdaNonMedicamentForm";
             base.Size = new Size(490, 160);

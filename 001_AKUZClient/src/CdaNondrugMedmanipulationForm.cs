@@ -502,7 +502,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.MedProcedureBeginDateVCLibDateBox);
       this.Controls.Add(this.label1);
       this.Controls.Add(this.EhrRusE1RHAHJLUCVcLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.EhrObject;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(560, 563);
       this.MinimumSize = new System.Drawing.Size(560, 563);
       this.Name = "CdaNondrugMedmanipulationForm";

@@ -192,7 +192,7 @@ namespace AKUZ.Client
 			Controls.Add(label2);
 			Controls.Add(label3);
 			Controls.Add(DiagnosisDateLabel);
-			FetchMode = PriteTra.UI.FetchMode.SelectLast;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(499, 211);
 			MinimumSize = new System.Drawing.Size(499, 211);
 			Name = "CdaNondrugPreopEpicrisForm";

@@ -312,7 +312,7 @@ namespace AKUZ.Client
                     {
                         // The whole clone is merged back with overwrite, so every section of the
                         // document takes the clone's values, not just the one edited.
-                        CdaNorviNex.MergeFrom(clone, MergeOverwriteMode.MergeOverwrite);
+                        CdaNorviNex.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                         // Switches the Add/Delete pair linked in CustomInitControls to reflect
                         // that the section now exists.
                         OnSectionEditionButtonChange(TypeOfAction.Addition, buttonSender);
@@ -1043,7 +1043,7 @@ namespace AKUZ.Client
             this.buttonGDelete.Click += new System.EventHandler(OnObjectEdition);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.FetchMode = FetchMode.FirstObjectFromList;
+            this.FetchMode = FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(0, 0);
             this.Name = "CdaNorviNexForm";
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -185,7 +185,7 @@ namespace AKUZ.Client
             this.button1Add.Click += new EventHandler(this.OnObjectEdition);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.FetchMode = FetchMode.Typed;
+            base.FetchMode = FetchMode.Default;
             base.Name = "CdaNotIdentifiedForm";
             base.splitContainer1.Panel2.ResumeLayout(false);
             base.splitContainer1.Panel2.PerformLayout();

@@ -157,7 +157,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DescriptionDbcTextBox);
             this.Controls.Add(this.EhrRusPrf26Label);
             this.Controls.Add(this.EhrRusPrf26VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Data;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(393, 187);
             this.Name = "CdaOccupationalHazardForm";
             this.Size = new System.Drawing.Size(393, 187);

@@ -196,7 +196,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = FetchMode.Immediate;
+            this.FetchMode = FetchMode.Default;
             this.MaximumSize = new Size(731, 164);
             this.MinimumSize = new Size(731, 164);
             this.Name = "CdaOncConsGistresultDetailForm";

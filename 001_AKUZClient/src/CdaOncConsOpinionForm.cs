@@ -103,7 +103,7 @@ namespace AKUZ.Client
             Controls.Add(ConsParticipantLabel);
             Controls.Add(ConsPartOpinionLabel);
             Controls.Add(ConsPartOpinionDbcTextBox);
-            FetchMode = FetchMode.EntityClinic;
+            FetchMode = FetchMode.Default;
             MaximumSize = new System.Drawing.Size(481, 123);
             MinimumSize = new System.Drawing.Size(481, 123);
             Name = "CdaOncConsOpinionForm";

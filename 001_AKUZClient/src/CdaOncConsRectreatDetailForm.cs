@@ -185,7 +185,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusC43013VCLibLinkBox);
             this.Controls.Add(this.TreatmentPhaseLabel);
             this.Controls.Add(this.TreatmentPhaseAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDrawing;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(547, 141);
             this.MinimumSize = new System.Drawing.Size(547, 141);
             this.Name = "CdaOncConsRectreatDetailForm";

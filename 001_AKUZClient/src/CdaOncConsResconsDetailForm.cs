@@ -199,7 +199,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDrawing;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(532, 172);
             this.MinimumSize = new System.Drawing.Size(532, 172);
             this.Name = "CdaOncConsResconsDetailForm";

@@ -248,7 +248,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusLsbf6mftcsRaldaViaLinkBox);
 			this.Controls.Add(this.CdaOncConsStagParamssLabel);
 			this.Controls.Add(this.CdaOncConsStagParamssDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(520, 268);
 			this.MinimumSize = new System.Drawing.Size(520, 268);
 			this.Name = "CdaOncConsStagMalNeoplasmForm";

@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResValueRaldaViaDateBox);
 			this.Controls.Add(this.EhrRusEhndeh99siLabel);
 			this.Controls.Add(this.EhrRusEhndeh99siRaldaViaLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(480, 66);
 			this.MinimumSize = new System.Drawing.Size(480, 66);
 			this.Name = "CdaOncConsStagParamsForm";

@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusRvu1atm49nRaldaViaLinkBox);
 			this.Controls.Add(this.ComplicationDescriptionLabel);
 			this.Controls.Add(this.ComplicationDescriptionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(479, 103);
 			this.MinimumSize = new System.Drawing.Size(479, 103);
 			this.Name = "CdaOncConsSumDetailComplForm";

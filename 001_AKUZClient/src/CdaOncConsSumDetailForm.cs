@@ -277,7 +277,7 @@ namespace AKUZ.Client
 			Controls.Add(UniqueMisIdDbcTextBox);
 			Controls.Add(UniqueRemdIdLabel);
 			Controls.Add(UniqueRemdIdDbcTextBox);
-			FetchMode = FetchMode.Fetch1Level;
+			FetchMode = FetchMode.Default;
 			MaximumSize = new Size(533, 360);
 			MinimumSize = new Size(533, 360);
 			Name = "CdaOncConsSumDetailForm";

@@ -248,7 +248,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Smart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(587, 232);
             this.Name = "CdaOncConsSurDetailForm";
             this.Size = new System.Drawing.Size(587, 252);

@@ -116,7 +116,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResultDateVCLibDateBox);
             this.Controls.Add(this.EhrRusEhndeh99siLabel);
             this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Smart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(480, 66);
             this.MinimumSize = new System.Drawing.Size(480, 66);
             this.Name = "CdaOncConsTreatmentParamForm";

@@ -116,7 +116,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusM9JU40C9NCVCLibLinkBox);
             this.Controls.Add(this.EhrRusHernvl27b8Label);
             this.Controls.Add(this.EhrRusHernvl27b8VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Smart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(376, 64);
             this.MinimumSize = new System.Drawing.Size(376, 64);
             this.Name = "CdaOncConsTumorTopographyForm";

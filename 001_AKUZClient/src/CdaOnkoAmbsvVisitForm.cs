@@ -328,7 +328,7 @@ this.RecomendationsDbcTextBox.TabIndex = 23;
             this.Controls.Add(this.CdaOnkoAmbsvVisitDiagnosissDbcListView2);
             this.Controls.Add(this.RecomendationsLabel);
             this.Controls.Add(this.RecomendationsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnceForBranch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaOnkoAmbsvVisitForm";
 			this.Size = new System.Drawing.Size(536, 649);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

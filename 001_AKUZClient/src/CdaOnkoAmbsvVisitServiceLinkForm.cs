@@ -112,7 +112,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
       this.Controls.Add(this.ServiceDateTimeLabel);
       this.Controls.Add(this.ServiceDateTimeVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Complex;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(458, 50);
       this.MinimumSize = new System.Drawing.Size(458, 50);
       this.Name = "CdaOnkoAmbsvVisitServiceLinkForm";

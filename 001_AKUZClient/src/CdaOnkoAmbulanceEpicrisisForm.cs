@@ -255,7 +255,7 @@ namespace AKUZ.Client
                         // The clone is merged back into the bound object, not swapped for it, so
                         // the object held by DataObjectAtPath keeps its identity. AllData
                         // overwrites every field with the clone's values.
-                        CdaOnkoAmbulanceEpicrisis.MergeFrom(cdaOnkoAmbulanceEpicrisis, MergeOverwriteMode.AllData);
+                        CdaOnkoAmbulanceEpicrisis.MergeFrom(cdaOnkoAmbulanceEpicrisis, MergeOverwriteMode.Overwrite);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, sender as GlassButton);
                     }
                 }

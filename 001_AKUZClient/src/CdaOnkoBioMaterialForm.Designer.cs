@@ -468,8 +468,8 @@ namespace AKUZ.Client
 			Controls.Add(BmMacroscopicSkinDbcTextBox);
 			Controls.Add(BmMacroscopicOtherLabel);
 			Controls.Add(BmMacroscopicOtherDbcTextBox);
-			FetchMode = PriteTra.UI.FetchMode.OnceOnLoad;
-			FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+			FetchMode = PriteTra.UI.FetchMode.Default;
+			FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			MaximumSize = new System.Drawing.Size(477, 349);
 			MinimumSize = new System.Drawing.Size(477, 349);
 			Name = "CdaOnkoBioMaterialForm";

@@ -826,7 +826,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchGroup1First;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(934, 594);
             this.MinimumSize = new System.Drawing.Size(934, 594);
             this.Name = "CdaOnkoDgnForm";

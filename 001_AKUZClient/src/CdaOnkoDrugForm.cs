@@ -429,7 +429,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.QuantityDosageFormLabel);
 			this.Controls.Add(this.DosageAmountLabel);
 			this.Controls.Add(this.FrequencyAdmissionLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnOpen;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(409, 311);
 			this.MinimumSize = new System.Drawing.Size(409, 311);
 			this.Name = "CdaOnkoDrugForm";

@@ -411,7 +411,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HormoneCourceDurationDbcTextBox);
             this.Controls.Add(this.CdaOnkoHormoneTherapyDrugLinksLabel);
             this.Controls.Add(this.CdaOnkoHormoneTherapyComplicationLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OneAttribute;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 437);
             this.MinimumSize = new System.Drawing.Size(764, 437);
             this.Name = "CdaOnkoHormoneTherapyDescriptionForm";

@@ -461,7 +461,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoIndicatorResultEquipmentsDbcListView2);
             this.Controls.Add(this.CdaOnkoIndicatorResultPostLinksLabel);
             this.Controls.Add(this.CdaOnkoIndicatorResultPostLinksVCLibListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Inherit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(467, 627);
             this.MinimumSize = new System.Drawing.Size(467, 627);
             this.Name = "CdaOnkoIndicatorResultForm";

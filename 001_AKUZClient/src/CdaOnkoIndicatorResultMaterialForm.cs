@@ -170,7 +170,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
 			base.Controls.Add(this.ResearchMaterialDescriptionLabel);
 			base.Controls.Add(this.ResearchMaterialDescriptionDbcTextBox);
-			base.FetchMode = PriteTra.UI.FetchMode.Manual;
+			base.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(490, 101);
 			this.MinimumSize = new System.Drawing.Size(490, 101);
 			base.Name = "CdaOnkoIndicatorResultMaterialForm";

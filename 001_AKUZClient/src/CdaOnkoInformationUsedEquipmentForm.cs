@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.EhrRusC10004VCLibLinkBox);
 			base.Controls.Add(this.NameLabel);
 			base.Controls.Add(this.NameDbcTextBox);
-			base.FetchMode = PriteTra.UI.FetchMode.Manual;
+			base.FetchMode = PriteTra.UI.FetchMode.None;
 			base.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(603, 76);
 			this.MinimumSize = new System.Drawing.Size(603, 76);

@@ -313,7 +313,7 @@ namespace AKUZ.Client
 					{
 						// Only explicit view fields are overwritten from the clone. This carries
 						// over the section that was created or edited above.
-						this.CdaOnkoInpatientTreatment.MergeFrom(tmp, MergeOverwriteMode.OverwriteExplicitViewFields, null);
+						this.CdaOnkoInpatientTreatment.MergeFrom(tmp, MergeOverwriteMode.Overwrite, null);
 						OnSectionEditionButtonChange(TypeOfAction.Addition, button);
 					}
 				}

@@ -153,7 +153,7 @@ namespace AKUZ.Client
 					{
 						// MergeOverwriteMode.True lets the values from the clone replace those
 						// already in the document.
-						CdaOnkoInstrumentalResearch.MergeFrom(buffer, MergeOverwriteMode.True);
+						CdaOnkoInstrumentalResearch.MergeFrom(buffer, MergeOverwriteMode.Overwrite);
 						OnSectionEditionButtonChange(TypeOfAction.Addition, ((GlassButton)sender));
 					}
 				}

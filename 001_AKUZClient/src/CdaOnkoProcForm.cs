@@ -112,7 +112,7 @@ namespace AKUZ.Client
 							}
 							// Full overwrite copies the whole edited clone back, including the
 							// newly created child when the section was empty.
-							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Full);
+							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Overwrite);
 							break;
 						}
 						case "DGN":
@@ -127,7 +127,7 @@ namespace AKUZ.Client
 							{
 								break;
 							}
-							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Full);
+							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Overwrite);
 							break;
 						}
 						case "SUM":
@@ -142,7 +142,7 @@ namespace AKUZ.Client
 							{
 								break;
 							}
-							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Full);
+							this.CdaOnkoProc.MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Overwrite);
 							break;
 						}
 						default:
@@ -496,7 +496,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AppealStartDateVCLibDateBox);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.LpuMainVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Incremental;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(483, 266);
 			this.MinimumSize = new System.Drawing.Size(483, 266);
 			this.Name = "CdaOnkoProcForm";

@@ -404,7 +404,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoResconsServiceLinksDbcListView2);
             this.Controls.Add(this.CdaOnkoResconsMkbLinksLabel);
             this.Controls.Add(this.CdaOnkoResconsMkbLinksVCLibListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(688, 596);
             this.MinimumSize = new System.Drawing.Size(688, 596);
             this.Name = "CdaOnkoProcResconsForm";

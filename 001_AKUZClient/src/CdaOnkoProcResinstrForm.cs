@@ -303,7 +303,7 @@ this.Controls.Add(this.ResearchDocumentLinkLabel);
 this.Controls.Add(this.ResearchDocumentLinkDbcTextBox);
 this.Controls.Add(this.CdaOnkoResinstrServiceLinksLabel);
 this.Controls.Add(this.CdaOnkoResinstrPostLinksLabel);
-this.FetchMode = PriteTra.UI.FetchMode.FetchOnDemand;
+this.FetchMode = PriteTra.UI.FetchMode.None;
 this.MaximumSize = new System.Drawing.Size(536, 381);
 this.MinimumSize = new System.Drawing.Size(536, 381);
 this.Name = "CdaOnkoProcResinstrForm";

@@ -216,7 +216,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosticsResultDateTimeVCLibDateBox);
             this.Controls.Add(this.DiagnosticsResultPostLabel);
             this.Controls.Add(this.CdaOnkoReslabIndicatorsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Center;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(512, 247);
             this.MinimumSize = new System.Drawing.Size(512, 247);
             this.Name = "CdaOnkoProcReslabForm";

@@ -291,7 +291,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResultsLabel);
 			this.Controls.Add(this.CdaOnkoResmorPostLinksLabel);
 			this.Controls.Add(this.CdaOnkoResmorServiceLinksLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.LazyAll;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(518, 410);
 			this.MinimumSize = new System.Drawing.Size(518, 410);
 			this.Name = "CdaOnkoProcResmorForm";

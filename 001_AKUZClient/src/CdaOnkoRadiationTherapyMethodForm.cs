@@ -574,7 +574,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TotalMetastasisDoseLabel);
             this.Controls.Add(this.TotalMetastasisDoseDbcTextBox);
             this.Controls.Add(this.CdaOnkoRadiationTherapyComplicationLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnStartRefresh;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 481);
             this.MinimumSize = new System.Drawing.Size(847, 481);
             this.Name = "CdaOnkoRadiationTherapyMethodForm";

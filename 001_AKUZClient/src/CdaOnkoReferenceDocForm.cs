@@ -285,8 +285,8 @@ namespace AKUZ.Client
             this.Controls.Add(CreationDateTimeLabel);
             this.Controls.Add(CreationDateTimeVCLibDateBox);
             this.Controls.Add(CdaOnkoReferenceDocServiceLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.dfmDefault;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Segregated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(456, 219);
             this.Name = "CdaOnkoReferenceDocForm";
             this.Size = new System.Drawing.Size(456, 219);

@@ -109,7 +109,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add(this.ExecDateTimeLabel);
             this.Controls.Add(this.ExecDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LinkRelyPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(420, 51);
             this.MinimumSize = new System.Drawing.Size(420, 51);
             this.Name = "CdaOnkoResinstrServiceLinkForm";

@@ -157,8 +157,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusCncm76clkeVCLibLinkBox);
             this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
            
-            this.FetchMode = PriteTra.UI.FetchMode.ByKeySelect;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Update;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(419, 51);
             this.MinimumSize = new System.Drawing.Size(419, 51);
             this.Name = "CdaOnkoScoporgServiceLinkForm";

@@ -355,7 +355,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus8bbd9qiel9VCLibLinkBox);
             this.Controls.Add(this.EhrRusH10OAVSRR4Label);
             this.Controls.Add(this.EhrRusH10OAVSRR4VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByKeySelect;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(518, 274);
             this.MinimumSize = new System.Drawing.Size(518, 274);
             this.Name = "CdaOnkoSectionAmbsForm";

@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResusIndicateDateVCLibDateBox);
             this.Controls.Add(this.EhrRus4hr8gh5s7jLabel);
             this.Controls.Add(this.EhrRus4hr8gh5s7jVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Self;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(497, 470);
             this.MinimumSize = new System.Drawing.Size(497, 470);
             this.Name = "CdaOnkoSectionPlansurForm";

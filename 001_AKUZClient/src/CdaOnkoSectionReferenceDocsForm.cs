@@ -92,8 +92,8 @@ namespace AKUZ.Client {
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOnkoReferenceDocsDbcListView2);
             this.Controls.Add(this.CdaOnkoReferenceDocsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.WaitPath;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Immediate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(401, 142);
             this.Name = "CdaOnkoSectionReferenceDocsForm";
             this.Size = new System.Drawing.Size(401, 142);

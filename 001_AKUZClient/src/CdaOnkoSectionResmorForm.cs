@@ -319,7 +319,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CytogramEtiologicalFactorLabel);
             this.Controls.Add(this.CytogramOtherConclusionsLabel);
             this.Controls.Add(this.CytogramAdditionLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.WaitPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(541, 452);
             this.MinimumSize = new System.Drawing.Size(541, 452);
             this.Name = "CdaOnkoSectionResmorForm";

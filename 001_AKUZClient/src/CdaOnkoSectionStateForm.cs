@@ -89,7 +89,7 @@ namespace AKUZ.Client
                 {
                     // Edits are copied back into the existing instance rather than replacing it,
                     // keeping its place in the collection.
-                    CdaOnkoSectionState.CdaOnkoCodeDgnBases[0].MergeFrom(dgnBase, MergeOverwriteMode.Owerwrite, null);
+                    CdaOnkoSectionState.CdaOnkoCodeDgnBases[0].MergeFrom(dgnBase, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -199,7 +199,7 @@ namespace AKUZ.Client
 			Controls.Add(EhrRusC42001Label);
 			Controls.Add(EhrRusC42001VCLibLinkBox);
 			Controls.Add(IndicationsSurgeryLabel);
-			FetchMode = PriteTra.UI.FetchMode.Light;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(466, 135);
 			MinimumSize = new System.Drawing.Size(466, 135);
 			Name = "CdaOnkoSectionStateForm";

@@ -198,7 +198,7 @@ namespace AKUZ.Client
 			Controls.Add(EhrRusGrpl9dnvg8VCLibLinkBox);
 			Controls.Add(EhrRusS34V9KPD7GLabel);
 			Controls.Add(EhrRusS34V9KPD7GVCLibLinkBox);
-			FetchMode = PriteTra.UI.FetchMode.Light;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(498, 127);
 			MinimumSize = new System.Drawing.Size(498, 127);
 			Name = "CdaOnkoSectionStateadmForm";

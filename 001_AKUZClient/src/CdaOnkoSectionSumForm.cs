@@ -259,7 +259,7 @@ namespace AKUZ.Client
                         // the object the form and its controls are bound to. RefreshData then
                         // switches the button captions and the delete state to match the new
                         // contents.
-                        this.CdaOnkoSectionSum.MergeFrom(copy, MergeOverwriteMode.OLD, null);
+                        this.CdaOnkoSectionSum.MergeFrom(copy, MergeOverwriteMode.Overwrite, null);
                         this.SetDirty();
                         this.RefreshData();
                     }
@@ -611,7 +611,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaOnkoSumChemotherapyLabel);
             this.Controls.Add(this.CdaOnkoSumHormoneTherapyLabel);
             this.Controls.Add(this.CdaOnkoSumVmpsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(2000, 316);
             this.MinimumSize = new System.Drawing.Size(654, 316);
             this.Name = "CdaOnkoSectionSumForm";

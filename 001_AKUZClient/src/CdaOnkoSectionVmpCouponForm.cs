@@ -1255,7 +1255,7 @@ namespace AKUZ.Client
             this.Controls.Add(EhrRusC42007Label);
             this.Controls.Add(CouponNumberLabel);
             this.Controls.Add(this.CouponNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(656, 534);
             this.MinimumSize = new System.Drawing.Size(656, 300);
             this.Name = "CdaOnkoSectionVmpCouponForm";

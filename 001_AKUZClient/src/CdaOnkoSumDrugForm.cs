@@ -199,7 +199,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SignatureDbcTextBox);
             this.Controls.Add(this.EhrRusDvl105Label);
             this.Controls.Add(this.EhrRusDvl105VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.No;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(583, 102);
             this.MinimumSize = new System.Drawing.Size(583, 102);
             this.Name = "CdaOnkoSumDrugForm";

@@ -194,7 +194,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CdaDrugOnkoVcLibListView);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.No;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(435, 305);
             this.MinimumSize = new System.Drawing.Size(435, 305);
             this.Name = "CdaOnkoSumForm";

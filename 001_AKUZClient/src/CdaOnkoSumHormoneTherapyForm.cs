@@ -188,7 +188,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC43013Label);
             this.Controls.Add(this.EhrRusC43013VCLibLinkBox);
             this.Controls.Add(this.CdaOnkoHormoneTherapyDescriptionsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.No;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(595, 179);
             this.Name = "CdaOnkoSumHormoneTherapyForm";
             this.Size = new System.Drawing.Size(595, 179);

@@ -155,7 +155,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SignatureDbcTextBox);
             this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
             this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FromServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 101);
             this.MinimumSize = new System.Drawing.Size(490, 101);
             this.Name = "CdaOnkoSumNondrugForm";

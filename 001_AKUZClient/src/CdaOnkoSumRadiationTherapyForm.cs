@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC43013Label);
             this.Controls.Add(this.EhrRusC43013VCLibLinkBox);
             this.Controls.Add(this.CdaOnkoRadiationTherapyMethodsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FromServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(587, 202);
             this.Name = "CdaOnkoSumRadiationTherapyForm";
             this.Size = new System.Drawing.Size(587, 202);

@@ -133,7 +133,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.VMPBeginDateTimeVCLibDateBox);
             this.Controls.Add(this.VMPEndDateTimeLabel);
             this.Controls.Add(this.VMPEndDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FromServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(513, 79);
             this.MinimumSize = new System.Drawing.Size(513, 79);
             this.Name = "CdaOnkoSumVmpForm";

@@ -165,7 +165,7 @@ namespace AKUZ.Client
                         {
                             // With the source taking precedence, the edited section from the clone
                             // overwrites the one in the talon.
-                            CdaOnkoVmpTalon.MergeFrom(temp, MergeOverwriteMode.Source, null);
+                            CdaOnkoVmpTalon.MergeFrom(temp, MergeOverwriteMode.Overwrite, null);
                             OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                            
                         }
@@ -427,7 +427,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             
-            this.FetchMode = PriteTra.UI.FetchMode.ForceFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1016, 535);
             this.Name = "CdaOnkoVmpTalonForm";
             this.Size = new System.Drawing.Size(1016, 535);

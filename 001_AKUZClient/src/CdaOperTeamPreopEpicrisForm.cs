@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.PostVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(438, 60);
 			this.MinimumSize = new System.Drawing.Size(438, 60);
 			this.Name = "CdaOperTeamPreopEpicrisForm";

@@ -246,7 +246,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DescriptionDbcTextBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRusSlm365VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 244);
 			this.MinimumSize = new System.Drawing.Size(542, 244);
 			this.Name = "CdaOrderMedexaminfoForm";

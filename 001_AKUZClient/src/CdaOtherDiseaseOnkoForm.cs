@@ -256,7 +256,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.EhrRusMk291qg5lnvcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ForceFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(485, 297);
             this.MinimumSize = new System.Drawing.Size(485, 297);
             this.Name = "CdaOtherDiseaseOnkoForm";

@@ -882,7 +882,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SearchParentTextBox);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.ChildData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(561, 369);
             this.Name = "CdaParticipantForm";
             this.Size = new System.Drawing.Size(561, 385);

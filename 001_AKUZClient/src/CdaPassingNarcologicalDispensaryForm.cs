@@ -148,7 +148,7 @@ namespace AKUZ.Client
                     {
                         // Every field except the id is copied back, which keeps the identity of
                         // the bound object.
-                        this.CdaPassingNarcologicalDispensary.MergeFrom(cdaPassingNarcologicalDispensaryClone, MergeOverwriteMode.AllExceptForId);
+                        this.CdaPassingNarcologicalDispensary.MergeFrom(cdaPassingNarcologicalDispensaryClone, MergeOverwriteMode.Overwrite);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, leftButton);
                     }
                 }
@@ -335,7 +335,7 @@ namespace AKUZ.Client
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackgroundImage = Resources.blueCDAFormFon;
-            FetchMode = FetchMode.Mode1;
+            FetchMode = FetchMode.Default;
             MinimumSize = new System.Drawing.Size(1120, 695);
             Name = "CdaPassingNarcologicalDispensaryForm";
             Size = new System.Drawing.Size(1120, 695);

@@ -308,7 +308,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusKpp726VCLibLinkBox);
             this.Controls.Add(this.EhrRusRs675Label);
             this.Controls.Add(this.EhrRusRs675VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Mode1;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(674, 161);
             this.Name = "CdaPathologicalReactionForm";
             this.Size = new System.Drawing.Size(674, 161);

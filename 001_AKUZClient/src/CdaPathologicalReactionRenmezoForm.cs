@@ -327,7 +327,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.AgentDescriptionDbcTextBox);
       this.Controls.Add(this.EhrRusKpp726Label);
       this.Controls.Add(this.EhrRusKpp726VCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.External;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(461, 180);
       this.MinimumSize = new System.Drawing.Size(461, 180);
       this.Name = "CdaPathologicalReactionRenmezoForm";

@@ -117,7 +117,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaPathologicalReactionAkeneosVcLibListView);
       this.Controls.Add(this.CdaPathologicalReactionAkeneosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.External;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(563, 125);
       this.Name = "CdaPathologicalReactionsNewbornRenmezoForm";
       this.Size = new System.Drawing.Size(563, 125);

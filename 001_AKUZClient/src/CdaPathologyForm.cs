@@ -216,7 +216,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusMkb308Label);
 			this.Controls.Add(this.PathologyNameLabel);
 			this.Controls.Add(this.PathologyNameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FETCH_ON_ADD_CONTROLS;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(432, 274);
 			this.MinimumSize = new System.Drawing.Size(432, 274);
 			this.Name = "CdaPathologyForm";

@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MKBCodeLabel);
             this.Controls.Add(this.MKBDescLabel);
             this.Controls.Add(this.MkbDescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCellChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 110);
             this.MinimumSize = new System.Drawing.Size(490, 110);
             this.Name = "CdaPatientappealsmedorgChildForm";

@@ -493,7 +493,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.EhrRus8bbd9qiel9Label);
 			this.Controls.Add(this.EhrRus8bbd9qiel9VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByNavigate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(857, 429);
 			this.MinimumSize = new System.Drawing.Size(857, 429);
 			this.Name = "CdaPaymentSourceInfoForm";

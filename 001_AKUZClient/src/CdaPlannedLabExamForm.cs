@@ -258,7 +258,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaPlannedFslisDbcListView2);
 			this.Controls.Add(this.CdaPlannedLabExamNmssLabel);
 			this.Controls.Add(this.CdaPlannedLabExamNmssDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Download;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaPlannedLabExamForm";
 			this.Size = new System.Drawing.Size(473, 284);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -199,7 +199,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaPlannedPathNmssDbcListView2);
 			this.Controls.Add(this.DescriptionResearchLabel);
 			this.Controls.Add(this.DescriptionResearchDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Download;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaPlannedPathAnatStudyForm";
 			this.Size = new System.Drawing.Size(490, 235);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

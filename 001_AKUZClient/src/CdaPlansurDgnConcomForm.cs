@@ -1001,7 +1001,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusNk0467VcLibLinkBox);
             this.Controls.Add(this.EhrRusVaerkaoh7mVcLibLinkBox);
             this.Controls.Add(this.EhrRusNk0466VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchDepth;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(808, 756);
             this.MinimumSize = new System.Drawing.Size(808, 756);
             this.Name = "CdaPlansurDgnConcomForm";
@@ -1052,7 +1052,7 @@ namespace AKUZ.Client
             {
                 // Copies the confirmed edits back into the original entry, which is still
                 // referenced by the collection.
-                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.MergeSpecifiedSubobjects, null);
+                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 // Merging changes the data object, not a control, so the form is marked dirty by
                 // hand to have the edit saved.
                 this.SetDirty();
@@ -1074,7 +1074,7 @@ namespace AKUZ.Client
 
             if (newObj != null)
             {
-                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.MergeSpecifiedSubobjects, null);
+                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -1092,7 +1092,7 @@ namespace AKUZ.Client
 
             if (newObj != null)
             {
-                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.MergeSpecifiedSubobjects, null);
+                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -1110,7 +1110,7 @@ namespace AKUZ.Client
 
             if (newObj != null)
             {
-                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.MergeSpecifiedSubobjects, null);
+                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -1128,7 +1128,7 @@ namespace AKUZ.Client
 
             if (newObj != null)
             {
-                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.MergeSpecifiedSubobjects, null);
+                OldObj.MergeFrom(newObj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }

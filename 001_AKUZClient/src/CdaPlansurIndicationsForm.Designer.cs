@@ -107,7 +107,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DgnMKBCodeLabel);
             this.Controls.Add(this.IndicationsDateVCLibDateBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(454, 153);
             this.MinimumSize = new System.Drawing.Size(454, 153);
             this.Name = "CdaPlansurIndicationsForm";

@@ -105,7 +105,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSectionDgnPoisoningsListView);
             this.Controls.Add(this.CdaConcomitantDiseasessLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnEveryRefresh;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 444);
             this.Name = "CdaSectionDgnPoisoningForm";
             this.Size = new System.Drawing.Size(397, 155);

@@ -130,7 +130,7 @@ namespace AKUZ.Client
 					{
 						// Merging the whole copy, not just the section, also carries over anything
 						// the editor changed elsewhere in the copy.
-						this.CdaPostvaccinationComplicationsDocument.MergeFrom(documentCopy, MergeOverwriteMode.OverwriteWithNewDataNoLogging, null);
+						this.CdaPostvaccinationComplicationsDocument.MergeFrom(documentCopy, MergeOverwriteMode.Overwrite, null);
 						this.OnSectionEditionButtonChange(TypeOfAction.Addition, glassButton);
 					}
 				}
@@ -273,7 +273,7 @@ namespace AKUZ.Client
 			this.label1.Text = "СВЕДЕНИЯ О ДОКУМЕНТЕ";
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
-			this.FetchMode = FetchMode.NoPreFetch;
+			this.FetchMode = FetchMode.None;
 			base.Name = "CdaPostvaccinationComplicationsDocumentForm";
 			this.splitContainer1.Panel2.ResumeLayout(false);
 			this.splitContainer1.Panel2.PerformLayout();

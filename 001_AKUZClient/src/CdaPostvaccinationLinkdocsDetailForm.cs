@@ -296,7 +296,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NoPreFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(569, 204);
             this.MinimumSize = new System.Drawing.Size(569, 204);
             this.Name = "CdaPostvaccinationLinkdocsDetailForm";

@@ -90,7 +90,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateEndVCLibDateBox);
 			this.Controls.Add(this.EhrRusQjkk2uvpcuLabel);
 			this.Controls.Add(this.EhrRusQjkk2uvpcuVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.No;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(472, 87);
 			this.MinimumSize = new System.Drawing.Size(472, 87);
 			this.Name = "CdaPreferentialCategoryForm";

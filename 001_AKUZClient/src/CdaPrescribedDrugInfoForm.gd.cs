@@ -193,7 +193,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus9a9g09e8klVCLibLinkBox);
             this.Controls.Add(this.CdaInstructionsUseDrugsLabel);
             this.Controls.Add(this.CdaInstructionsUseDrugsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaPrescribedDrugInfoForm";
             this.Size = new System.Drawing.Size(376, 262);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -232,7 +232,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PreviousPregnancyEndYearLabel);
             this.Controls.Add(this.PreviousPregnancyEndYearAKUZNumBox);
             this.Controls.Add(this.CdaPreviousPregnancyPathologyAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchForOwner;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(586, 156);
             this.Name = "CdaPreviousPregnancyInfoRenmezoForm";
             this.Size = new System.Drawing.Size(603, 156);

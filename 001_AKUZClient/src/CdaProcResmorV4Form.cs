@@ -241,7 +241,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResearchDocumentLinkDbcTextBox);
 			this.Controls.Add(this.CdaProcResmorServiceLinkV4sLabel);
 			this.Controls.Add(this.CdaProcResmorServiceLinkV4sDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.MetaObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(547, 336);
 			this.MinimumSize = new System.Drawing.Size(547, 336);
 			this.Name = "CdaProcResmorV4Form";

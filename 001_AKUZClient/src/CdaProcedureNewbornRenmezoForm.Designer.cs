@@ -69,7 +69,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaProcedureAkeneosVcLibListView);
             this.Controls.Add(this.CdaProcedureAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Free;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 157);
             this.Name = "CdaProcedureNewbornRenmezoForm";
             this.Size = new System.Drawing.Size(490, 157);

@@ -376,7 +376,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusEc7l1a1icmLabel);
             this.Controls.Add(this.EhrRusEc7l1a1icmVCLibLinkBox);
             this.Controls.Add(this.CdaExecutorAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Read;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(535, 371);
             this.MinimumSize = new System.Drawing.Size(535, 371);
             this.Name = "CdaProcedureRenmezoForm";

@@ -219,7 +219,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusEc7l1a1icmVCLibLinkBox);
             this.Controls.Add(this.CdaProcedureImplantLinkV4sLabel);
             this.Controls.Add(this.CdaProcedureImplantLinkV4sDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Continuous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 283);
             this.MinimumSize = new System.Drawing.Size(490, 283);
             this.Name = "CdaProcedureV4Form";

@@ -179,7 +179,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbDescDbcTextBox);
             this.Controls.Add(this.CdaProvedOperVmeshatLabel);
             this.Controls.Add(this.CdaProvedOperVmeshatDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchSelfOrChildrens;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaProchiVazAutopsyForm";
             this.Size = new System.Drawing.Size(490, 272);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -119,7 +119,7 @@ namespace AKUZ.Client
 					if (eObj != null)
 					{
 						this.CdaQuestionnaireProtocol.MergeFrom(tempProjectObject,
-							MergeOverwriteMode.RightOverLeft, null);
+							MergeOverwriteMode.Overwrite, null);
 						OnSectionEditionButtonChange(TypeOfAction.Addition, button);
 					}
 				}

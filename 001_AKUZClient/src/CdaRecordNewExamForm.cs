@@ -181,8 +181,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NaznachDopolnIssledLabel);
 			this.Controls.Add(this.NaznachDopolnIssledRaldaViaLinkBox);
 			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaDopolnIssAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 141);
@@ -362,7 +362,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MkbCodeLabel);
 			this.Controls.Add(this.MkbDescLabel);
 			this.Controls.Add(this.MkbDescDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaPrichinSmAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 102);

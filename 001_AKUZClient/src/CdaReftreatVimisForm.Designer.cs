@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OriginalDocExtensionDbcTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRus1ensc4gohnRaldaViaLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 133);
             this.MinimumSize = new System.Drawing.Size(542, 133);
             this.Name = "CdaReftreatVimisForm";

@@ -182,7 +182,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRusC42001VcLibLinkBox);
       this.Controls.Add(this.EhrRusCncm76clkeVcLibLinkBox);
       this.Controls.Add(this.EhrRusUfv619e3suVcLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnRequired;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(555, 176);
       this.MinimumSize = new System.Drawing.Size(555, 176);
       this.Name = "CdaRegimeDsipandpmoForm";

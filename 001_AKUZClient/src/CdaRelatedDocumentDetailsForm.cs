@@ -236,7 +236,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UQmisDbcTextBox);
             this.Controls.Add(this.UQremdLabel);
             this.Controls.Add(this.UQremdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByControls;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaRelatedDocumentDetailsForm";
             this.Size = new System.Drawing.Size(407, 318);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -118,7 +118,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
 			this.Controls.Add(this.ServiceDateLabel);
 			this.Controls.Add(this.ServiceDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.MetaObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 77);
 			this.MinimumSize = new System.Drawing.Size(490, 77);
 			this.Name = "CdaResconsServiceLinkV4Form";

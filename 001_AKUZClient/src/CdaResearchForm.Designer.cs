@@ -286,7 +286,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.NumberDbcTextBox);
       this.Controls.Add(this.ResearchTypeLabel);
       this.Controls.Add(this.ResearchTypeDbcComboBoxTbl);
-      this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MinimumSize = new System.Drawing.Size(704, 366);
       this.Name = "CdaResearchForm";
       this.Size = new System.Drawing.Size(704, 366);

@@ -98,7 +98,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaInstrumentalResearchResinstrAkeneosVcLibListView);
 			this.Controls.Add(this.CdaInstrumentalResearchResinstrAkeneosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.FromDbSingle;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 127);
 			this.Name = "CdaResinstrNewbornRenmezoForm";
 			this.Size = new System.Drawing.Size(490, 127);

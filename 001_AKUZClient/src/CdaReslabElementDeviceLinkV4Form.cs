@@ -89,7 +89,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.DeviceDescriptionLabel);
 			this.Controls.Add(this.DeviceDescriptionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.MetaObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 75);
 			this.MinimumSize = new System.Drawing.Size(490, 75);
 			this.Name = "CdaReslabElementDeviceLinkV4Form";

@@ -659,7 +659,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox4);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Filtered;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1023, 444);
             this.MinimumSize = new System.Drawing.Size(1023, 444);
             this.Name = "CdaReslabGroupElementV4Form";

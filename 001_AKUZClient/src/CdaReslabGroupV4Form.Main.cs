@@ -144,7 +144,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.GroupDescriptionLabel);
 			this.Controls.Add(this.GroupDescriptionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(482, 296);
 			this.MinimumSize = new System.Drawing.Size(482, 296);
 			this.Name = "CdaReslabGroupV4Form";

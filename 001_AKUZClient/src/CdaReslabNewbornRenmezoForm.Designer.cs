@@ -69,7 +69,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaLabResearchMatherinityAkeneosRaldaViaListView);
 			this.Controls.Add(this.CdaLabResearchMatherinityAkeneosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Standart;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaReslabNewbornRenmezoForm";
 			this.Size = new System.Drawing.Size(490, 210);

@@ -428,7 +428,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.StudiesGroupingDbcTextBox);
 			this.Controls.Add(this.EhrRusQbreemvdruLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1000, 1000);
 			this.Name = "CdaReslabOnkoChildForm";
 			this.Size = new System.Drawing.Size(503, 656);

@@ -145,8 +145,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusSvk277Label);
             this.Controls.Add(this.EhrRusSvk277VCLibLinkBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.LocalData;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CallProcessAlways;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaRestrictionsVitalActivityForm";
             this.Size = new System.Drawing.Size(433, 135);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

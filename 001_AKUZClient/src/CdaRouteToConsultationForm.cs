@@ -137,7 +137,7 @@ namespace AKUZ.Client
                     // overwriting every attribute, and switches the button state.
                     if (bo != null)
                     {
-                        this.CdaRouteToConsultation.MergeFrom(clone, MergeOverwriteMode.Always, null);
+                        this.CdaRouteToConsultation.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, btn);
                     }
                 }

@@ -175,7 +175,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.QuantityDbcTextBox);
 			this.Controls.Add(this.BarcodeLabel);
 			this.Controls.Add(this.BarcodeDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByDataObjectAtPath;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(434, 88);
 			this.MinimumSize = new System.Drawing.Size(434, 88);
 			this.Name = "CdaSampleInfoNorviNexForm";

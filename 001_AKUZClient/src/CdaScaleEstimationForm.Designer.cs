@@ -122,7 +122,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusEhndeh99siLabel);
             this.Controls.Add(this.InterpretationLabel);
             this.Controls.Add(this.UnitsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Client;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(532, 122);
             this.MinimumSize = new System.Drawing.Size(532, 122);
             this.Name = "CdaScaleEstimationForm";

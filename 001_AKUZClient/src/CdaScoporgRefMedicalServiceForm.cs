@@ -250,7 +250,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusQbreemvdruVCLibLinkBox);
             this.Controls.Add(this.Refferal_TypeLabel);
             this.Controls.Add(this.Referral_TypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.OnInitDataControls;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 215);
             this.MinimumSize = new System.Drawing.Size(413, 215);
             this.Name = "CdaScoporgRefMedicalServiceForm";

@@ -136,7 +136,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.CdaScoporgRefMedicalServicesLabel);
             this.Controls.Add(this.CdaScoporgRefMedicalServicesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ForeignKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(478, 314);
             this.Name = "CdaScoporgRefMedicalServiceSectionForm";
             this.Size = new System.Drawing.Size(478, 366);

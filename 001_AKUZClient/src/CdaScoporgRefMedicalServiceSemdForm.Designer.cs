@@ -127,7 +127,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.Referral_TypeLabel);
             this.Controls.Add(this.Referral_TypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Client;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaScoporgRefMedicalServiceSemdForm";
             this.Size = new System.Drawing.Size(427, 184);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -227,7 +227,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.DiagnosisDateLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchNone;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(1111, 1000);
 			this.Name = "CdaScoresInfoStageEpicrisisForm";
 			this.Size = new System.Drawing.Size(498, 215);

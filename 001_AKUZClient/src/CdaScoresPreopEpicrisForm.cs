@@ -219,7 +219,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.DiagnosisDateLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1111, 1000);
 			this.Name = "CdaScoresPreopEpicrisForm";
 			this.Size = new System.Drawing.Size(498, 215);

@@ -144,7 +144,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaScoresInfoStageEpicrisisVcLibListView);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchNone;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(435, 156);
 			this.MinimumSize = new System.Drawing.Size(435, 156);
 			this.Name = "CdaScoresStageEpicrisisForm";

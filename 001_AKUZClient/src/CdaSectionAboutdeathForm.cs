@@ -178,7 +178,7 @@ namespace AKUZ.Client
 			{
 				// MergeOverwriteMode.ObjectIsNull copies values from the clone into this section,
 				// carrying over the new child objects, before the list is refreshed.
-				CdaSectionAboutdeath.MergeFrom(newAboutdeath, MergeOverwriteMode.ObjectIsNull, null);
+				CdaSectionAboutdeath.MergeFrom(newAboutdeath, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				AboutdeathLinkDiagnosissDbcListView2.RefreshData();
 			}
@@ -194,7 +194,7 @@ namespace AKUZ.Client
 			{
 				AboutdeathLinkDiagnosissDbcListView2.SelectedObject.MergeFrom(
 					diagnosis,
-					MergeOverwriteMode.ObjectIsNull,
+					MergeOverwriteMode.Overwrite,
 					null);
 				SetDirty();
 				AboutdeathLinkDiagnosissDbcListView2.RefreshData();
@@ -506,7 +506,7 @@ namespace AKUZ.Client
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			Controls.Add(groupBox1);
-			FetchMode = PriteTra.UI.FetchMode.Never;
+			FetchMode = PriteTra.UI.FetchMode.None;
 			MaximumSize = new System.Drawing.Size(443, 631);
 			MinimumSize = new System.Drawing.Size(443, 631);
 			Name = "CdaSectionAboutdeathForm";

@@ -128,7 +128,7 @@ namespace AKUZ.Client
             {
                 // BlankOnly merge copies from the clone only into fields that are still blank, so
                 // values already set on the bound section are kept.
-                CdaSectionAboutdeathShort.MergeFrom(tempSection, PriteTra.Common.MergeOverwriteMode.BlankOnly, null);
+                CdaSectionAboutdeathShort.MergeFrom(tempSection, PriteTra.Common.MergeOverwriteMode.KeepExisting, null);
                 // Marks the form changed before refreshing, so the merged row is treated as an
                 // unsaved edit.
                 this.SetDirty();
@@ -275,7 +275,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus1u0mkkmbn1VCLibLinkBox);
             this.Controls.Add(this.CdaSectionChildAboutdeathShortsLabel);
             this.Controls.Add(this.CdaSectionChildAboutdeathShortsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Following;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(562, 251);
             this.MinimumSize = new System.Drawing.Size(562, 251);
             this.Name = "CdaSectionAboutdeathShortForm";

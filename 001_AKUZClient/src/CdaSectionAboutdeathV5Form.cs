@@ -551,7 +551,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.ReplaceCurrent;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(443, 631);
 			this.MinimumSize = new System.Drawing.Size(443, 631);
 			this.Name = "CdaSectionAboutdeathV5Form";

@@ -99,7 +99,7 @@ namespace AKUZ.Client
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.CdaPathologicalReactionsLabel);
             this.Controls.Add(this.CdaPathologicalReactionsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ExpectedVisible;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(662, 251);
             this.Name = "CdaSectionAllForm";
             this.Size = new System.Drawing.Size(662, 251);

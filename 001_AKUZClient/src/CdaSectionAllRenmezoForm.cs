@@ -137,7 +137,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaPathologicalReactionAkeneosVcLibListView);
 			this.Controls.Add(this.CdaPathologicalReactionAkeneosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.ByDataObjectAtPath;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(563, 125);
 			this.Name = "CdaSectionAllRenmezoForm";
 			this.Size = new System.Drawing.Size(563, 125);

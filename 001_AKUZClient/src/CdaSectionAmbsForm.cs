@@ -154,7 +154,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AnamnesDbcTextBox);
 			this.Controls.Add(this.ObjectiveDataLabel);
 			this.Controls.Add(this.ObjectiveDataDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(944, 324);
 			this.MinimumSize = new System.Drawing.Size(472, 324);
 			this.Name = "CdaSectionAmbsForm";

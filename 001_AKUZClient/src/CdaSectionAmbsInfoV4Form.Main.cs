@@ -347,7 +347,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVrs365VCLibLinkBox);
             this.Controls.Add(this.EhrRusSlm365Label);
             this.Controls.Add(this.EhrRusSlm365VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(641, 334);
             this.MinimumSize = new System.Drawing.Size(641, 334);
             this.Name = "CdaSectionAmbsInfoV4Form";

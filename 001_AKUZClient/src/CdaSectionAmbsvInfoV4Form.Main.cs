@@ -123,7 +123,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaSectionAmbsvInfoV4Form";
 			this.Size = new System.Drawing.Size(490, 210);

@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaAnalyserCytExamsLabel);
             this.Controls.Add(this.CdaAnalyserCytExamsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCurrentObjectChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionAnalysersCytExamForm";
             this.Size = new System.Drawing.Size(490, 210);

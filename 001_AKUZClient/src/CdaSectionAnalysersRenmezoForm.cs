@@ -275,7 +275,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.CdaAnalyserAkeneosVcLibListView);
       this.Controls.Add(this.CdaAnalyserAkeneosLabel);
       this.Controls.Add(this.CdaConsumablesAkeneosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.OnActivate;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(2000, 255);
       this.MinimumSize = new System.Drawing.Size(490, 255);
       this.Name = "CdaSectionAnalysersRenmezoForm";

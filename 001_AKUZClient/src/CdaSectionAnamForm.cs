@@ -95,7 +95,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.AnamnezDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Absent;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(490, 110);
             this.MinimumSize = new System.Drawing.Size(490, 110);
             this.Name = "CdaSectionAnamForm";

@@ -109,7 +109,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.MedicalHistoryDbcTextBox);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(483, 128);
 			this.MinimumSize = new System.Drawing.Size(483, 128);
 			this.Name = "CdaAnamStageEpicrisisForm";

@@ -293,7 +293,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionAppointmentsForm";
             this.Size = new System.Drawing.Size(409, 177);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

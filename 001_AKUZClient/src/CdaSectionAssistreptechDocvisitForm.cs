@@ -859,7 +859,7 @@ namespace AKUZ.Client
 		    this.Controls.Add(this.groupBox3);
 		    this.Controls.Add(this.IsVrtDeniedDbcCheckBox);
 		    this.Controls.Add(this.groupBox1);
-		    this.FetchMode = PriteTra.UI.FetchMode.SelfAndDescendants;
+		    this.FetchMode = PriteTra.UI.FetchMode.Full;
 		    this.MaximumSize = new System.Drawing.Size(983, 597);
 		    this.MinimumSize = new System.Drawing.Size(983, 597);
 		    this.Name = "CdaSectionAssistreptechDocvisitForm";

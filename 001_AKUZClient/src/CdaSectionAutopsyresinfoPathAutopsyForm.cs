@@ -96,7 +96,7 @@ namespace AKUZ.Client
                         {
                             // MergeOverwriteMode.Gaps is passed, so the merge is meant to fill
                             // only fields that are empty on the live object.
-                            CdaSectionAutopsyresinfoPathAutopsy.MergeFrom(path_autopsy, MergeOverwriteMode.Gaps, null);
+                            CdaSectionAutopsyresinfoPathAutopsy.MergeFrom(path_autopsy, MergeOverwriteMode.KeepExisting, null);
                         }  
                     }
                 }
@@ -302,7 +302,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Name = "CdaSectionAutopsyresinfoPathAutopsyForm";
             this.Size = new System.Drawing.Size(512, 351);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(512, 265);
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             ((ISupportInitialize)this.errorProvider).EndInit();

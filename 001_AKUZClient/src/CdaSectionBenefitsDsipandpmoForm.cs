@@ -132,7 +132,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.label1);
       this.Controls.Add(this.EhrRus9lu14qlcdfVcLibLinkBox);
       this.Controls.Add(this.CdaBenefitsDocvisitsDbcListView);
-      this.FetchMode = PriteTra.UI.FetchMode.OnRequired;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(542, 182);
       this.MinimumSize = new System.Drawing.Size(542, 0);
       this.Name = "CdaSectionBenefitsDsipandpmoForm";

@@ -114,7 +114,7 @@ namespace AKUZ.Client
 				ListFormParameters.HiddenFilterLexem = new Criterion(
 					new Path(EHR.Entities.EHR_RUS_SDO8U3N5RO.siaSOURCE),
 					new ConstOperand(EhrRusGvtg3u5d4k.IdEHR.Value),
-					CriterionOperator.Equ
+					CriterionOperator.Equal
 				);
 				ListFormParameters.FetchAttributes = new PathsCollection {
 						new Path(EHR.Entities.EHR_RUS_SDO8U3N5RO.siaNameEHR),
@@ -167,7 +167,7 @@ namespace AKUZ.Client
 				BenefitFilter = new Criterion(
 					new Path(EHR.Entities.EHR_RUS_BDN3RPDK9A.siaID_LGOTA_LIST),
 					new ConstOperand(EhrRus71ge64nnb2.IdEHR.Value),
-					CriterionOperator.Equ
+					CriterionOperator.Equal
 				);
 			}
 
@@ -192,7 +192,7 @@ namespace AKUZ.Client
 				NPDFilter = new Criterion(
 					new Path(EHR.Entities.EHR_RUS_BDN3RPDK9A.siaNPA_BEGIN),
 					new ConstOperand(EhrRus3hk3bu6aie.IdEHR.Value),
-					CriterionOperator.Equ
+					CriterionOperator.Equal
 				);
 			}
 			// The size list opens only when at least one of the two pickers returned a row. If

@@ -180,7 +180,7 @@ namespace AKUZ.Client
       this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.BenefitsVcLibListView);
       this.Controls.Add(this.label1);
-      this.FetchMode = PriteTra.UI.FetchMode.OnActivate;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(363, 124);
       this.Name = "CdaSectionBenefitsRenmezoForm";
       this.Size = new System.Drawing.Size(363, 124);

@@ -54,7 +54,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRus6le4ngig4cVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Link;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 57);
 			this.MinimumSize = new System.Drawing.Size(542, 57);
 			this.Name = "CdaSectionBenefitsVmpsmpForm";

@@ -250,7 +250,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BloodDonationNumberAKUZNumBox);
             this.Controls.Add(this.PlasmaDonationNumberLabel);
             this.Controls.Add(this.PlasmaDonationNumberAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AllowUncommitted;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(278, 127);
             this.MinimumSize = new System.Drawing.Size(278, 127);
             this.Name = "CdaSectionBloodDonationDocinfoForm";

@@ -377,7 +377,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.UniqueMisIdDbcTextBox);
             this.Controls.Add(this.UniqueRemdIdLabel);
             this.Controls.Add(this.UniqueRemdIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchPerSingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(623, 212);
             this.MinimumSize = new System.Drawing.Size(623, 212);
             this.Name = "CdaSectionBloodDonationLinkdocsDetailForm";

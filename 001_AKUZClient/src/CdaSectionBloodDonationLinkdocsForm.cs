@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSectionBloodDonationLinkdocsDetailsLabel);
             this.Controls.Add(this.CdaSectionBloodDonationLinkdocsDetailsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchPerSingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 172);
             this.MinimumSize = new System.Drawing.Size(490, 172);
             this.Name = "CdaSectionBloodDonationLinkdocsForm";

@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.BloodSystemLabel);
             this.Controls.Add(this.BloodSystemDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionBloodSystemForm";
             this.Size = new System.Drawing.Size(490, 135);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

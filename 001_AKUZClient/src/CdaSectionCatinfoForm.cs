@@ -96,7 +96,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CategoryLabel);
       this.Controls.Add(this.CategoryDbcBitCheckedListBox);
-      this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(310, 214);
       this.MinimumSize = new System.Drawing.Size(310, 214);
       this.Name = "CdaSectionCatinfoForm";

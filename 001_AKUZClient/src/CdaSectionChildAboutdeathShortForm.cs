@@ -171,7 +171,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.DiseaseTypeDbcComboBoxTbl);
       this.Controls.Add(this.EffectiveTimeLabel);
       this.Controls.Add(this.EffectiveTimeVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.SingleFetch;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionChildAboutdeathShortForm";
       this.Size = new System.Drawing.Size(335, 82);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

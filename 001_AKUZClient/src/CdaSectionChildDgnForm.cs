@@ -88,7 +88,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.EhrRusFd6j8d0btjLabel);
             this.Controls.Add(this.EhrRusFd6j8d0btjVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchValues;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionChildDgnForm";
             this.Size = new System.Drawing.Size(737, 152);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.KlinikEpikrLabel);
 			this.Controls.Add(this.KlinikEpikrDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Reload;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 640);
 			this.Name = "CdaSectionClaepicrisisAutopsyForm";
 			this.Size = new System.Drawing.Size(490, 44);

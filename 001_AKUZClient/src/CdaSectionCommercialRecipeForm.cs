@@ -57,7 +57,7 @@ namespace AKUZ.Client
                 // Merging with MergeOverwriteMode.All copies the clone's state, including the
                 // added child, over the bound section; SetDirty and RefreshData then mark the form
                 // changed and redraw the list.
-                this.CdaSectionCommercialRecipe.MergeFrom(cdaSectionCommercialRecipeClone, PriteTra.Common.MergeOverwriteMode.All, null);
+                this.CdaSectionCommercialRecipe.MergeFrom(cdaSectionCommercialRecipeClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -76,7 +76,7 @@ namespace AKUZ.Client
             // recipe is then left as it was.
             if (cdaRecipeClone != null)
             {
-                cdaRecipe.MergeFrom(cdaRecipeClone, PriteTra.Common.MergeOverwriteMode.All, null);
+                cdaRecipe.MergeFrom(cdaRecipeClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -151,7 +151,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSectionRecipesLabel);
             this.Controls.Add(this.CdaSectionRecipesDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.EmptyOrStored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 210);
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionCommercialRecipeForm";

@@ -304,7 +304,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusGmp07bs916Label);
             this.Controls.Add(this.EhrRusGmp07bs916VCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(646, 297);
             this.Name = "CdaSectionCompletedVrtForm";
             this.Size = new System.Drawing.Size(646, 297);

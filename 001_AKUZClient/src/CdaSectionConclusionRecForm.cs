@@ -150,7 +150,7 @@ namespace AKUZ.Client
         {
           // OverwriteWithNotNull copies only non-null values from the clone. The new subsection
           // arrives this way, and fields the clone holds as null do not wipe live ones.
-          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           // The record is marked dirty only after a confirmed dialog, so cancelling leaves the
           // form unchanged.
           SetDirty();
@@ -167,7 +167,7 @@ namespace AKUZ.Client
         {
           // Because of OverwriteWithNotNull, a field cleared to null in the dialog is not cleared
           // here; the live value remains.
-          CdaSectionConclusionRec.CdaSectionPrescribedDrugsRec.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.CdaSectionPrescribedDrugsRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -203,7 +203,7 @@ namespace AKUZ.Client
         newInstance = OpenFormProcess.Run(newInstance, true, null, this, null) as AKUZ.Entities.CDA_SECTION_SURVEY_PLAN;
         if(newInstance != null)
         {
-          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -216,7 +216,7 @@ namespace AKUZ.Client
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_SECTION_SURVEY_PLAN;
         if(temp != null)
         {
-          CdaSectionConclusionRec.CdaSectionSurveyPlan.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.CdaSectionSurveyPlan.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -250,7 +250,7 @@ namespace AKUZ.Client
         newInstance = OpenFormProcess.Run(newInstance, true, null, this, null) as AKUZ.Entities.CDA_TREATMENT_PLAN;
         if(newInstance != null)
         {
-          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -263,7 +263,7 @@ namespace AKUZ.Client
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_TREATMENT_PLAN;
         if(temp != null)
         {
-          CdaSectionConclusionRec.CdaTreatmentPlan.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.CdaTreatmentPlan.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -297,7 +297,7 @@ namespace AKUZ.Client
         newInstance = OpenFormProcess.Run(newInstance, true, null, this, null) as AKUZ.Entities.CDA_SECTION_REGIME_RECOMMENDATIONS;
         if(newInstance != null)
         {
-          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -310,7 +310,7 @@ namespace AKUZ.Client
         temp = OpenFormProcess.Run(temp, true, null, this, null) as AKUZ.Entities.CDA_SECTION_REGIME_RECOMMENDATIONS;
         if(temp != null)
         {
-          CdaSectionConclusionRec.CdaSectionRegimeRecommendations.MergeFrom(temp, MergeOverwriteMode.OverwriteWithNotNull);
+          CdaSectionConclusionRec.CdaSectionRegimeRecommendations.MergeFrom(temp, MergeOverwriteMode.Overwrite);
           SetDirty();
           RefreshData();
         }
@@ -710,7 +710,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.CdaSectionSurveyPlanLabel);
       this.Controls.Add(this.CdaTreatmentPlanLabel);
       this.Controls.Add(this.CdaSectionRegimeRecommendationsLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.InFormClassOnly;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionConclusionRecForm";
       this.Size = new System.Drawing.Size(500, 385);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

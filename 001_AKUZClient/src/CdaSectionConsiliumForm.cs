@@ -594,7 +594,7 @@ namespace AKUZ.Client
 			Controls.Add(EhrRusMvuebujfjgVCLibLinkBox);
 			Controls.Add(label4);
 			Controls.Add(VimisInnerDiagnosissLabel);
-			FetchMode = PriteTra.UI.FetchMode.Automatic;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(442, 576);
 			MinimumSize = new System.Drawing.Size(442, 576);
 			Name = "CdaSectionConsiliumForm";

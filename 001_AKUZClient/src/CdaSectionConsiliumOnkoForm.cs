@@ -653,7 +653,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaSectionCouncilDecisionsLabel);
 			this.Controls.Add(this.CdaSectionSurveyPlansLabel);
 			this.Controls.Add(this.CdaTreatmentPlansLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaSectionConsiliumOnkoForm";
 			this.Size = new System.Drawing.Size(566, 416);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -251,7 +251,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			base.Controls.Add(this.groupBox2);
 			base.Controls.Add(this.groupBox1);
-			base.FetchMode = PriteTra.UI.FetchMode.IMMEDIATE;
+			base.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(566, 307);
 			this.MinimumSize = new System.Drawing.Size(566, 307);
 			base.Name = "CdaSectionConsultDocGynaecolRenmezoForm";

@@ -586,7 +586,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RenkinScaleLabel);
             this.Controls.Add(this.IntracerebralHematomaLocationLabel);
             this.Controls.Add(this.HuntHessScaleLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ProjectionQueryForRootObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(692, 500);
             this.Name = "CdaSectionConsultationAddinfoNeuroForm";
             this.Size = new System.Drawing.Size(692, 500);

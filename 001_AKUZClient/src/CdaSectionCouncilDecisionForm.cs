@@ -96,7 +96,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.TextDescriptionDbcTextBox);
 			base.Controls.Add(this.EhrRusB415UBPNSDLabel);
 			base.Controls.Add(this.EhrRusB415UBPNSDVCLibLinkBox);
-			base.FetchMode = PriteTra.UI.FetchMode.Auto;
+			base.FetchMode = PriteTra.UI.FetchMode.Default;
 			base.Name = "CdaSectionCouncilDecisionForm";
 			base.Size = new System.Drawing.Size(548, 160);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

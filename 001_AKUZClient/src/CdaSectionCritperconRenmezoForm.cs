@@ -429,7 +429,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusBcvqu912p4VCLibLinkBox);
             this.Controls.Add(this.EhrRusVfatd3j785Label);
             this.Controls.Add(this.EhrRusVfatd3j785VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NotFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(603, 310);
             this.MinimumSize = new System.Drawing.Size(603, 310);
             this.Name = "CdaSectionCritperconRenmezoForm";

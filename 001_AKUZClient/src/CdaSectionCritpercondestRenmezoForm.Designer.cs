@@ -528,7 +528,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuMainLabel);
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.PostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NormalFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(676, 585);
             this.MinimumSize = new System.Drawing.Size(676, 585);
             this.Name = "CdaSectionCritpercondestRenmezoForm";

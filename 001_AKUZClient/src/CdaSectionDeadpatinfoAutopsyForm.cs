@@ -573,7 +573,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PriznakPrisutstvLechaschVrachaDbcCheckBox);
 			this.Controls.Add(this.OsnovnKlinichDanniLabel);
 			this.Controls.Add(this.OsnovnKlinichDanniDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.StrictlyOnlyData;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 460);
 			this.Name = "CdaSectionDeadpatinfoAutopsyForm";
 			this.Size = new System.Drawing.Size(483, 392);

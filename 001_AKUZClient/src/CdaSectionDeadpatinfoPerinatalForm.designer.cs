@@ -534,7 +534,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox3);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.OnFirstAccess;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(708, 636);
 			this.MinimumSize = new System.Drawing.Size(708, 636);
 			this.Name = "CdaSectionDeadpatinfoPerinatalForm";

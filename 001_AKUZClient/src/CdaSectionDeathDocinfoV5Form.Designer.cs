@@ -239,7 +239,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PreliminaryCertificateNumberDbcTextBox);
             this.Controls.Add(this.NumberDocumentDbcTextBox);
             this.Controls.Add(this.PreliminaryCertificateSeriaDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ControlledByDataForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(446, 260);
             this.MinimumSize = new System.Drawing.Size(446, 260);
             this.Name = "CdaSectionDeathDocinfoV5Form";

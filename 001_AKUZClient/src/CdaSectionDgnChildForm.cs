@@ -92,7 +92,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDgnChildsLabel);
 			this.Controls.Add(this.CdaDgnChildsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Partial;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaSectionDgnChildForm";
 			this.Size = new System.Drawing.Size(490, 210);

@@ -138,7 +138,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaDgnCompletedMedappDbcListView);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRusApke6ar2v5VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(436, 196);
 			this.MinimumSize = new System.Drawing.Size(436, 196);
 			this.Name = "CdaSectionDgnCompletedMedappForm";

@@ -50,7 +50,7 @@ namespace AKUZ.Client
       {
         // The result is copied into the original instance rather than replacing it, so the list
         // keeps the same object.
-        currentCdaDgnDsipandpmo.MergeFrom(cdaDsipandpmoDiagnosis, PriteTra.Common.MergeOverwriteMode.ForceOverwrite, null);
+        currentCdaDgnDsipandpmo.MergeFrom(cdaDsipandpmoDiagnosis, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
         // Marks the form changed and redraws the list so the merged description shows.
         this.SetDirty();
         this.RefreshData();
@@ -107,7 +107,7 @@ namespace AKUZ.Client
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaDgnDsipandpmosDbcListView);
-      this.FetchMode = PriteTra.UI.FetchMode.OnRequired;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(542, 182);
       this.MinimumSize = new System.Drawing.Size(542, 182);
       this.Name = "CdaSectionDgnDsipandpmoForm";

@@ -117,7 +117,7 @@ namespace AKUZ.Client
                             new PriteTra.Expression.Path(CDA_SECTION_DGN_RENMEZO.sipCdaFinalDgnRenmezo)) as AKUZ.Entities.CDA_FINAL_DGN_RENMEZO;
                 if (newDgn != null)
                 {
-                    CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Replace, null);
+                    CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     
                     // RefreshData runs before SetDirty so the button caption and delete state
                     // follow the new final diagnosis.
@@ -135,7 +135,7 @@ namespace AKUZ.Client
                             new PriteTra.Expression.Path(CDA_SECTION_DGN_RENMEZO.sipCdaFinalDgnRenmezo)) as AKUZ.Entities.CDA_FINAL_DGN_RENMEZO;
                 if (clone != null)
                 {
-                    finalDgn.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Replace, null);
+                    finalDgn.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 
                     SetDirty();
                 }
@@ -168,7 +168,7 @@ namespace AKUZ.Client
             // Null means the dialog was cancelled; the clone with the new record is then dropped.
             if (newDgn != null)
             {
-                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Replace, null);
+                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
                 CdaDgnAkeneosVcLibListView.RefreshData();
@@ -288,7 +288,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DeleteFinalDgnButton);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CdaDgnAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 158);
             this.MinimumSize = new System.Drawing.Size(490, 158);
             this.Name = "CdaSectionDgnMatherinityEpicrisisRenmezoForm";

@@ -56,7 +56,7 @@ namespace AKUZ.Client
 			newObj = OpenFormProcess.Run(newObj, true, null, this) as CDA_DGN_MEDEXAMINFO;
 			if (newObj != null)
 			{
-				sourceObj.MergeFrom(newObj, MergeOverwriteMode.IfBlank);
+				sourceObj.MergeFrom(newObj, MergeOverwriteMode.KeepExisting);
 				SetDirty();
 				RefreshData();
 			}
@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDgnMedexaminfosDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaSectionDgnMedexaminfoForm";

@@ -170,7 +170,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
 			this.Controls.Add(this.VimisInnerDiagnosissLabel);
 			this.Controls.Add(this.CdaDgnNosologicalUnitsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.PartialByForm;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 278);
 			this.MinimumSize = new System.Drawing.Size(542, 278);
 			this.Name = "CdaSectionDgnMedicinalPrescriptionsForm";

@@ -96,7 +96,7 @@ namespace AKUZ.Client
             {
                 // Merging into the original instance keeps the collection's reference. The form is
                 // then marked dirty and refreshed so the row shows the new values.
-                clDgnMedrecordExtract.MergeFrom(clne, PriteTra.Common.MergeOverwriteMode.InsteadDefault, null);
+                clDgnMedrecordExtract.MergeFrom(clne, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 this.RefreshData();
@@ -185,7 +185,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Use_PreloadProperties;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.Name = "CdaSectionDgnMedrecordExtractForm";
             this.Size = new System.Drawing.Size(434, 144);

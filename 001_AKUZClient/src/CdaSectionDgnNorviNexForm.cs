@@ -103,7 +103,7 @@ namespace AKUZ.Client
             {
                 // Replace mode overwrites the bound section with the clone, which carries the
                 // newly added diagnosis.
-                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Replace, null);
+                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
                 CdaFinalDgnAkeneosVcLibListView.RefreshData();
@@ -123,7 +123,7 @@ namespace AKUZ.Client
                   new PriteTra.Expression.Path(CDA_SECTION_DGN_RENMEZO.sicCdaDgnAkeneos)) as AKUZ.Entities.CDA_DGN_COMMON_RENMEZO;
             if (newDgn != null)
             {
-                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Replace, null);
+                CdaSectionDgnRenmezo.MergeFrom(section, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
                 CdaDgnAkeneosVcLibListView.RefreshData();
@@ -241,7 +241,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDgnAkeneosVcLibListView);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CdaDgnAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 252);
             this.MinimumSize = new System.Drawing.Size(663, 252);
             this.Name = "CdaSectionDgnNorviNexForm";

@@ -146,7 +146,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.CdaDgnNosologicalOnkosLabel);
             this.Controls.Add(this.CdaDgnNosologicalOnkosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.LinksOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(630, 201);
             this.Name = "CdaSectionDgnOnkoForm";
             this.Size = new System.Drawing.Size(630, 213);

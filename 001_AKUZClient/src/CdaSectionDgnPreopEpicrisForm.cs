@@ -164,7 +164,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDgnChildStageEpicrisisVcLibListView);
 			this.Controls.Add(this.label2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(440, 163);
 			this.MinimumSize = new System.Drawing.Size(440, 163);
 			this.Name = "CdaSectionDgnPreopEpicrisForm";

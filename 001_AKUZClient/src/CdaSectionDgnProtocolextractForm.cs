@@ -64,7 +64,7 @@ namespace AKUZ.Client
             second = OpenFormProcess.Run(second, true, null, this) as CDA_DGN_PROTOCOLEXTRACT;
             if (second != null)
             {
-                first.MergeFrom(second, MergeOverwriteMode.ExceptSetNull);
+                first.MergeFrom(second, MergeOverwriteMode.Overwrite);
                 // The merge changes the object in place, so the form is marked dirty and refreshed
                 // for the list to show the new values.
                 SetDirty();

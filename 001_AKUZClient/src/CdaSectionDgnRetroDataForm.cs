@@ -164,7 +164,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CdaMainDgnRetroDataDbcListView);
             this.Controls.Add(this.label5);
-            this.FetchMode = PriteTra.UI.FetchMode.Controlled;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(485, 353);
             this.MinimumSize = new System.Drawing.Size(485, 253);
             this.Name = "CdaSectionDgnRetroDataForm";

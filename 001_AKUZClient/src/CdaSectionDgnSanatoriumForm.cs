@@ -356,7 +356,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.SpinalCordOrBrainInjuresConnectionDbcCheckBox);
 			this.Controls.Add(this.CdaConcomitantDiseasessLabel);
 			this.Controls.Add(this.CdaConcomitantDiseasessDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnControlValidating;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(2000, 444);
 			this.MinimumSize = new System.Drawing.Size(558, 444);
 			this.Name = "CdaSectionDgnSanatoriumForm";

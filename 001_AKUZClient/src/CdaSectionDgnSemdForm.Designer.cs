@@ -99,7 +99,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMk291qg5lnLabel);
             this.Controls.Add(this.EhrRusMk291qg5lnVCLibLinkBox);
             this.Controls.Add(this.EhrRusMkb308Label);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(394, 178);
             this.Name = "CdaSectionDgnSemdForm";
             this.Size = new System.Drawing.Size(394, 178);

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaDiagnosisV2sLabel);
             this.Controls.Add(this.CdaDiagnosisV2sDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ByControls;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionDiagnosisForm";
             this.Size = new System.Drawing.Size(483, 168);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -86,7 +86,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = Properties.Resources.blueCDAFormFon;
 			base.Controls.Add(this.CdaDiagnosisOnkosLabel);
 			base.Controls.Add(this.CdaDiagnosisOnkosDbcListView2);
-			base.FetchMode = PriteTra.UI.FetchMode.Auto;
+			base.FetchMode = PriteTra.UI.FetchMode.Default;
 			base.Name = "CdaSectionDiagnosisOnkoForm";
 			base.Size = new System.Drawing.Size(490, 147);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

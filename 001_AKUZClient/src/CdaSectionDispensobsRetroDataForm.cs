@@ -129,7 +129,7 @@ namespace AKUZ.Client {
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaDispensobsRetroDataVcLibListView);
       this.Controls.Add(this.CdaConciliumMembersLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Controlled;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(490, 210);
       this.Name = "CdaSectionDispensobsRetroDataForm";
       this.Size = new System.Drawing.Size(490, 210);

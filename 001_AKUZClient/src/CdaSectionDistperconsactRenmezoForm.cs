@@ -93,7 +93,7 @@ namespace AKUZ.Client
       BackgroundImage = Properties.Resources.blueCDAFormFon;
       Controls.Add(CdaVisitingTeamActionsAkeneosLabel);
       Controls.Add(CdaVisitingTeamActionsAkeneosDbcListView2);
-      FetchMode = FetchMode.Lazy;
+      FetchMode = FetchMode.None;
       MinimumSize = new Size(490, 210);
       Name = "CdaSectionDistperconsactRenmezoForm";
       Size = new Size(490, 210);

@@ -297,7 +297,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.BeginDateVCLibDateBox);
 			this.Controls.Add(this.EndDateLabel);
 			this.Controls.Add(this.EndDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(850, 163);
 			this.MinimumSize = new System.Drawing.Size(425, 163);
 			this.Name = "CdaSectionDocinfoTeleForm";

@@ -186,7 +186,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
 			this.Controls.Add(this.DoctorCommentLabel);
 			this.Controls.Add(this.DoctorCommentDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Inherited;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(687, 267);
 			this.Name = "CdaSectionDocinfoAbsenceContactsInfectiousForm";
 			this.Size = new System.Drawing.Size(687, 302);

@@ -92,7 +92,7 @@ namespace AKUZ.Client
 			// selection still applies.
 			if (CdaSectionDocinfoAbsenceContactsInfectious.CdaAbsenceContactsInfectious.CardNote.EmdrDocType.EhrRusSlm365 != null)
 			{
-				Criteria criteria = new Criteria(ConditionType.AND);
+				Criteria criteria = new Criteria(ConditionType.And);
 				criteria.Add(new Criterion(
 					new Path(EHR_RUS_876TV2P893.siaNameForm),
 					new ConstOperand(CdaSectionDocinfoAbsenceContactsInfectious.CdaAbsenceContactsInfectious.CardNote.EmdrDocType.EhrRusSlm365.IdEHR.Value)));

@@ -173,7 +173,7 @@ namespace AKUZ.Client
 
             // Only codes 1, 3 and 4 pass this IN filter. Any other code in the list, such as 2,
             // never appears in the lookup.
-            Criterion criterion = new Criterion(EHR_RUS_CTZ557.siaIdEHR, listIdEHRValues, CriterionOperator.coIN);
+            Criterion criterion = new Criterion(EHR_RUS_CTZ557.siaIdEHR, listIdEHRValues, CriterionOperator.In);
 
             // The filter is rebuilt and assigned on every OnSelecting, so it replaces whatever
             // HiddenFilter the box held before. It is hidden, so the user cannot remove it from
@@ -192,14 +192,14 @@ namespace AKUZ.Client
         private void EhrRusQj17vd3gumVCLibLinkBox_OnSelecting(Object sender, EventArgs e)
         {
             // 1: «медицинское обоснование с целью реабилитации», 3: «консультация врача, специалиста; направление лечебного учреждения; решение нейрохирурга, логопеда, сурдолога», 6: «медико-социальная нестабильность».
-            Criteria conditions = new Criteria(ConditionType.ctOr);
+            Criteria conditions = new Criteria(ConditionType.Or);
             // The two criteria are joined with OR, so the list accepts code 1 or any code in {3,
             // 6}. Together they allow exactly codes 1, 3 and 6, the same set a single IN over {1,
             // 3, 6} would give.
             conditions.Add(new Criterion(EHR_RUS_QJ17VD3GUM.siaIdEHR, new ConstOperand(1)));
             // coINArray takes the codes as one int[] constant, unlike the LexemList of separate
             // operands used for the citizenship filter. To add a code here, add it to this array.
-            conditions.Add(new Criterion(EHR_RUS_QJ17VD3GUM.siaIdEHR, new ConstOperand(new int[] { 3, 6 }), CriterionOperator.coINArray));
+            conditions.Add(new Criterion(EHR_RUS_QJ17VD3GUM.siaIdEHR, new ConstOperand(new int[] { 3, 6 }), CriterionOperator.In));
 
             // This is assigned again on each selection, which keeps the allowed codes fixed to 1,
             // 3 and 6 even if the filter was changed elsewhere.

@@ -135,7 +135,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRus876TV2P893Label);
 			this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ToNew;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(531, 95);
 			this.MinimumSize = new System.Drawing.Size(531, 95);
 			this.Name = "CdaSectionDocinfoAdoptMedExamForm";

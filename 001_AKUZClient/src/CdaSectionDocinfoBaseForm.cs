@@ -14,6 +14,7 @@ namespace AKUZ.Client
     using AKUZ.Entities;
     using EHR.Entities;
     using EHR.Client;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Базовый класс для "АП-форм" с информацией по разделу "Информация о документе"

@@ -189,7 +189,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CommentLabel);
 			this.Controls.Add(this.CommentDbcTextBox);
 			this.FetchMode = PriteTra.UI.FetchMode.None;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.RegularMode;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(763, 216);
 			this.MinimumSize = new System.Drawing.Size(763, 216);
 			this.Name = "CdaSectionDocinfoChemToxForm";

@@ -306,7 +306,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NoMedicalContraindicationsDbcTextBox);
 			this.Controls.Add(this.CommentLabel);
 			this.Controls.Add(this.CommentDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Partial;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1001, 451);
 			this.MinimumSize = new System.Drawing.Size(1001, 451);
 			this.Name = "CdaSectionDocinfoChildForm";

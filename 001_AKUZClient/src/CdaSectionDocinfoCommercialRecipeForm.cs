@@ -327,7 +327,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusJp1ngctvc7VCLibLinkBox);
             this.Controls.Add(this.EhrRusEjeo5hivnkLabel);
             this.Controls.Add(this.EhrRusEjeo5hivnkVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.EmptyOrStored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(512, 137);
             this.MinimumSize = new System.Drawing.Size(512, 137);
             this.Name = "CdaSectionDocinfoCommercialRecipeForm";

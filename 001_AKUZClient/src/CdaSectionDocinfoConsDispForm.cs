@@ -368,7 +368,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRusT2IA7UQPSPVCLibLinkBox);
       this.Controls.Add(this.DateBeginLabel);
       this.Controls.Add(this.DateBeginVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnlyRequested;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(647, 359);
       this.MinimumSize = new System.Drawing.Size(647, 359);
       this.Name = "CdaSectionDocinfoConsDispForm";

@@ -707,7 +707,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.RouteOfRouteLabel);
             this.Controls.Add(this.RouteOfRouteDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AUTOMATIC;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(560, 555);
             this.MinimumSize = new System.Drawing.Size(560, 555);
             this.Name = "CdaSectionDocinfoCoupon2Form";

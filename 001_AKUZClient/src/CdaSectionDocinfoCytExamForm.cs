@@ -110,7 +110,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResearchNumberDbcTextBox);
             this.Controls.Add(this.CdaMkbReferenceCytExamsLabel);
             this.Controls.Add(this.CdaMkbReferenceCytExamsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCurrentObjectChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(2000, 152);
             this.MinimumSize = new System.Drawing.Size(490, 152);
             this.Name = "CdaSectionDocinfoCytExamForm";

@@ -58,7 +58,7 @@ namespace AKUZ.Client
 			// HiddenFilter set earlier stays as it was.
 			if ((this.CdaSectionDocinfoDispStatus.CdaDispensaryStatus.CardNote as CARD_NOTE).EmdrDocType.EhrRusSlm365 != null)
 			{
-				Criteria crit = new Criteria(ConditionType.and);
+				Criteria crit = new Criteria(ConditionType.And);
 				crit.Add(
 					new Criterion(new Path(EHR.Entities.EHR_RUS_876TV2P893.siaNameForm), new ConstOperand((this.CdaSectionDocinfoDispStatus.CdaDispensaryStatus.CardNote as CARD_NOTE).EmdrDocType.EhrRusSlm365.IdEHR.Value)));
 				this.EhrRus876TV2P893VCLibLinkBox.HiddenFilter = crit;
@@ -171,8 +171,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CommonDepth;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.FieldEdited;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 100);
             this.Name = "CdaSectionDocinfoDispStatusForm";
             this.Size = new System.Drawing.Size(490, 100);

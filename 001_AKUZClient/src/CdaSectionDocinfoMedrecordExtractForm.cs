@@ -253,7 +253,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OnsetIllnesDateVCLibDateBox);
             this.Controls.Add(this.DocNumberLabel);
             this.Controls.Add(this.ExtractPurposeTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Use_PreloadProperties;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.Name = "CdaSectionDocinfoMedrecordExtractForm";
             this.Size = new System.Drawing.Size(567, 331);

@@ -147,8 +147,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DoctorCommentDbcTextBox);
 			this.Controls.Add(this.EhrRusSdj7f10vv4Label);
 			this.Controls.Add(this.EhrRusSdj7f10vv4VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Remember;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(658, 113);
 			this.Name = "CdaSectionDocinfoPhysicalEducationForm";
 			this.Size = new System.Drawing.Size(658, 113);

@@ -73,7 +73,7 @@ namespace AKUZ.Client
 			if (((CARD_NOTE)CdaSectionDocinfoPool.CdaPool.CardNote).EmdrDocType.EhrRusSlm365 != null)
 			{
 				Criteria criteria =
-					new Criteria(ConditionType.and);
+					new Criteria(ConditionType.And);
 				// Only EHR_RUS_876TV2P893 rows whose siaNameForm matches the document type's IdEHR
 				// are offered.
 				criteria.Add(new Criterion(

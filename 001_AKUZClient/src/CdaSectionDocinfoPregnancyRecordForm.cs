@@ -79,7 +79,7 @@ namespace AKUZ.Client
 
             this.EhrRusS0JLHGTLBJVCLibLinkBox.SetDataPath(CDA_SECTION_DOCINFO_PREGNANCY_RECORD.sipEhrRusS0JLHGTLBJ);
             // OR filter: the status link box offers only entries whose IdEHR is 520 or 24.
-            Criteria filter = new Criteria(ConditionType.or);
+            Criteria filter = new Criteria(ConditionType.Or);
             filter.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR), new ConstOperand(520)));
             filter.Add(new Criterion(new Path(EHR.Entities.EHR_RUS_S0JLHGTLBJ.siaIdEHR), new ConstOperand(24)));
             this.EhrRusS0JLHGTLBJVCLibLinkBox.HiddenFilter = filter;
@@ -276,7 +276,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.GestationalAgedbcTextBox);
             this.Controls.Add(this.MedicalCertificateNumberdbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(383, 223);
             this.MinimumSize = new System.Drawing.Size(383, 223);
             this.Name = "CdaSectionDocinfoPregnancyRecordForm";

@@ -207,7 +207,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusT2IA7UQPSPLabel);
 			this.Controls.Add(this.EhrRusT2IA7UQPSPVCLibLinkBox);
 			this.Controls.Add(this.CdaProtocolChildManipulationsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(544, 183);
 			this.MinimumSize = new System.Drawing.Size(544, 183);
 			this.Name = "CdaSectionDocinfoProtocolConsultationForm";

@@ -13,6 +13,7 @@ using PriteTra.Entities;
 using PriteTra.Expression;
 using PriteTra.UI.Common;
 using PriteTra.Windows.Forms;
+using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
 
 
 namespace AKUZ.Client
@@ -152,7 +153,7 @@ namespace AKUZ.Client
             new Path(CDA_SECTION_DOCINFO_RENMEZO.sicCdaInstrumentalResearchAkeneos));
       if (rc != null)
       {
-        SectionDocinfo.MergeFrom(InitObject, MergeOverwriteMode.Merge, null);
+        SectionDocinfo.MergeFrom(InitObject, MergeOverwriteMode.Overwrite, null);
         SetDirty();
         RefreshData();
       }
@@ -338,7 +339,7 @@ namespace AKUZ.Client
       Controls.Add(RefDocAddButton);
       Controls.Add(EhrRusC42007VcLibLinkBox);
       Controls.Add(EhrRusT2IA7UQPSPVcLibLinkBox);
-      FetchMode = FetchMode.Lazy;
+      FetchMode = FetchMode.None;
       MaximumSize = new Size(574, 273);
       MinimumSize = new Size(574, 273);
       Name = "CdaSectionDocinfoRenmezoForm";

@@ -146,7 +146,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRus876TV2P893vcLibLinkBox);
             this.Controls.Add(this.EhrRus93QMH1VSJ5VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PartialWithCount;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(498, 173);
             this.MinimumSize = new System.Drawing.Size(498, 173);
             this.Name = "CdaSectionDocinfoReturnRefExamForm";

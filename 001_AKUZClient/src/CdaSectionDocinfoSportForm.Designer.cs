@@ -186,8 +186,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.Controls.Add(this.MedDocValidityPeriodLabel);
             this.Controls.Add(this.MedDocValidityPeriodVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.RefreshReference;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(579, 134);
             this.Name = "CdaSectionDocinfoSportForm";
             this.Size = new System.Drawing.Size(579, 134);

@@ -71,7 +71,7 @@ namespace AKUZ.Client
           {
             // The merge happens only when the consultation form returned an object. Cancelling
             // leaves the entry unchanged.
-            tbanalys.MergeFrom(cloneTBanalys, MergeOverwriteMode.AllCollections);
+            tbanalys.MergeFrom(cloneTBanalys, MergeOverwriteMode.Overwrite);
 
             // The entity was changed in place, so the form is marked modified first and then
             // refreshed so the list shows the new values.
@@ -191,7 +191,7 @@ namespace AKUZ.Client
           this.Controls.Add(this.CdaConsultStateSecretVcLibListView);
           this.Controls.Add(this.label1);
           this.Controls.Add(this.DiagnosisDateLabel);
-          this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+          this.FetchMode = PriteTra.UI.FetchMode.None;
           this.MaximumSize = new System.Drawing.Size(1000, 1000);
           this.MinimumSize = new System.Drawing.Size(438, 159);
           this.Name = "CdaSectionDocinfoStateSecretForm";

@@ -509,7 +509,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusC43005LinkBox);
 			this.Controls.Add(this.EhrRus41LJ7SI8E3LinkBox);
 			this.Controls.Add(this.EhrRusH6K2RK7817VCLibLinkBox);
-			this.FetchMode = FetchMode.Auto;
+			this.FetchMode = FetchMode.Default;
 			this.MaximumSize = new Size(435, 526);
 			this.MinimumSize = new Size(435, 526);
 			this.Name = "CdaSectionDocinfoStudentTempDisForm";

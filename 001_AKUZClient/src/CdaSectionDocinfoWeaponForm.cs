@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(423, 164);
             this.Name = "CdaSectionDocinfoWeaponForm";
             this.Size = new System.Drawing.Size(423, 164);

@@ -138,7 +138,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.DocSeriesdbcTextBox);
             this.Controls.Add(this.DocNumberdbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FullList;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(420, 161);
             this.MinimumSize = new System.Drawing.Size(420, 161);
             this.Name = "CdaSectionDocinfoWorkExemptionFordonorForm";

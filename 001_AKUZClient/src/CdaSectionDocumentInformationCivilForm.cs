@@ -15,6 +15,7 @@ using VCLib.Processes.UI;
 using VCLib.Processes.CDA;
 using VCLib.SDProcessing;
 using VCLib.Common;
+using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
 
 
 namespace AKUZ.Client
@@ -80,7 +81,7 @@ namespace AKUZ.Client
                 {
                     // The clone is merged back first, carrying whatever GetInstance placed in its
                     // apartment. Only then is the returned record assigned to the live object.
-                    CdaSectionDocumentInformationCivil.MergeFrom(copyObj, MergeOverwriteMode.MergeUpdateOnDataConflict, null);
+                    CdaSectionDocumentInformationCivil.MergeFrom(copyObj, MergeOverwriteMode.Overwrite, null);
                     CdaSectionDocumentInformationCivil.InformationEducationalInstitution = information;
                     // The form is marked dirty before refreshing, so automatic saving picks up the
                     // change and the button state is redrawn.
@@ -97,7 +98,7 @@ namespace AKUZ.Client
                 informationСopy = OpenFormProcess.Run(informationСopy, true, null, this, null) as INFORMATION_EDUCATIONAL_INSTITUTION;
                 if (informationСopy != null)
                 {
-                    CdaSectionDocumentInformationCivil.InformationEducationalInstitution.MergeFrom(informationСopy, MergeOverwriteMode.MergeUpdateOnDataConflict, null);
+                    CdaSectionDocumentInformationCivil.InformationEducationalInstitution.MergeFrom(informationСopy, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }                
@@ -198,8 +199,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus876TV2P893Label);
             this.Controls.Add(this.EhrRus876TV2P893VCLibLinkBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(350, 158);
             this.Name = "CdaSectionDocumentInformationCivilForm";
             this.Size = new System.Drawing.Size(350, 158);

@@ -124,7 +124,7 @@ namespace AKUZ.Client {
             this.Controls.Add((System.Windows.Forms.Control)this.EhrRus5p7qt9v2nbVCLibLinkBox);
             this.Controls.Add((System.Windows.Forms.Control)this.UniqueMisIdLabel);
             this.Controls.Add((System.Windows.Forms.Control)this.UniqueMisIdDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnAccepted;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(629, 197);
             this.MinimumSize = new System.Drawing.Size(629, 197);
             this.Name = "CdaSectionDriverLicenseResinstrForm";

@@ -48,7 +48,7 @@ namespace AKUZ.Client {
             this.BackgroundImage = (System.Drawing.Image)Properties.Resources.blueCDAFormFon;
             this.Controls.Add((System.Windows.Forms.Control)this.CdaSectionDriverResearchReslabsLabel);
             this.Controls.Add((System.Windows.Forms.Control)this.CdaSectionDriverResearchReslabsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.OnAccepted;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 210);
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionDriverLicenseReslabForm";

@@ -86,7 +86,7 @@ namespace AKUZ.Client {
             this.Controls.Add((System.Windows.Forms.Control)this.LabResearchDbcTextBox);
             this.Controls.Add((System.Windows.Forms.Control)this.CdaSectionDriverReslabParamDetailsDbcListView2);
             this.Controls.Add((System.Windows.Forms.Control)this.CdaSectionDriverReslabParamDetailsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnAccepted;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 209);
             this.MinimumSize = new System.Drawing.Size(490, 209);
             this.Name = "CdaSectionDriverResearchReslabDetailForm";

@@ -278,7 +278,7 @@ namespace AKUZ.Client
 			this.Controls.Add(CdaDropoutEntranceConditionDiagnossDbcListView2);
 			this.Controls.Add(CdaDropoutIncapacityCertificateInfosLabel);
 			this.Controls.Add(CdaDropoutIncapacityCertificateInfosDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.SaveSilently;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(540, 485);
 			this.Name = "CdaSectionDropoutDischargeConditionForm";
 			this.Size = new System.Drawing.Size(540, 485);

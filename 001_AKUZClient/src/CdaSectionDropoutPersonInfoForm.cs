@@ -257,7 +257,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OccupationLabel);
 			this.Controls.Add(this.OccupationDbcTextBox);
 			this.Controls.Add(this.RadiationSignDbcCheckBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Custom;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(510, 348);
 			this.Name = "CdaSectionDropoutPersonInfoForm";
 			this.Size = new System.Drawing.Size(510, 348);

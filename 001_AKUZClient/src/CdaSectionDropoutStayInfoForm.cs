@@ -146,7 +146,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.CdaDropoutStayDepartinfosListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Custom;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionDropoutStayInfoForm";
 			this.Size = new System.Drawing.Size(627, 207);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

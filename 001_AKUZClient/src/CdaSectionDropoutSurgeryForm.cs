@@ -116,7 +116,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDropoutSurgeryLinksLabel);
 			this.Controls.Add(this.CdaDropoutSurgeryLinksDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Custom;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(615, 210);
 			this.Name = "CdaSectionDropoutSurgeryForm";
 			this.Size = new System.Drawing.Size(615, 210);

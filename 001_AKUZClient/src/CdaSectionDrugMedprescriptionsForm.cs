@@ -457,7 +457,7 @@ namespace AKUZ.Client
             base.Controls.Add(this.DispOfMedicinalProductDateVCLibDateBox);
             base.Controls.Add(this.EhrRus9a9g09e8klVcLibLinkBox);
             base.Controls.Add(this.label1);
-            base.FetchMode = FetchMode.ObjectOnly;
+            base.FetchMode = FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(800, 0x179);
             this.MinimumSize = new System.Drawing.Size(800, 0x179);
             base.Name = "CdaSectionDrugMedprescriptionsForm";

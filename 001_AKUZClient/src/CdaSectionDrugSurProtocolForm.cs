@@ -181,7 +181,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaDrugMedServicevcLibListView);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.CdaAppointmentServiceLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnInit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionDrugSurProtocolForm";
             this.Size = new System.Drawing.Size(500, 306);
             this.MinimumSize = new System.Drawing.Size(500, 306);

@@ -325,7 +325,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMdn366Label);
             this.Controls.Add(this.EhrRusMdn366VCLibLinkBox);
 
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(597, 270);
             this.MinimumSize = new System.Drawing.Size(597, 270);
             this.Name = "CdaSectionDspPaymentSourceForm";

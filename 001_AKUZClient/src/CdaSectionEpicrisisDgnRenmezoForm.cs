@@ -130,7 +130,7 @@ namespace AKUZ.Client
 				if (CdaDgnRenmezo != null)
 				{
 					// Если нажата кнопка OK - записываем изменённую секцию в текущую
-					CdaSectionDgnRenmezo.MergeFrom(CdaSectionTmp, MergeOverwriteMode.Overwrited, null);
+					CdaSectionDgnRenmezo.MergeFrom(CdaSectionTmp, MergeOverwriteMode.Overwrite, null);
 					// Refresh before SetDirty so the caption switches to edit mode and the delete
 					// button is enabled for the entry that now exists.
 					RefreshData();
@@ -147,7 +147,7 @@ namespace AKUZ.Client
 				if (CdaDgnRenmezoTmp != null)
 				{
 					// Если нажата кнопка OK - записываем измененный объект в основной
-					CdaDgnRenmezo.MergeFrom(CdaDgnRenmezoTmp, MergeOverwriteMode.Overwrited, null);
+					CdaDgnRenmezo.MergeFrom(CdaDgnRenmezoTmp, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 				}
 			}
@@ -191,7 +191,7 @@ namespace AKUZ.Client
 				if (TmpFinalDgnRenmezo != null)
 				{
 					// Если нажата кнопка OK - записываем изменённую секцию в текущую
-					CdaSectionDgnRenmezo.MergeFrom(CdaSectionTmp, MergeOverwriteMode.Overwrited, null);
+					CdaSectionDgnRenmezo.MergeFrom(CdaSectionTmp, MergeOverwriteMode.Overwrite, null);
 					RefreshData();
 					SetDirty();
 				}
@@ -206,7 +206,7 @@ namespace AKUZ.Client
 				if (TmpFinalDgnRenmezo != null)
 				{
 					// Если нажата кнопка OK - записываем измененный объект в основной
-					FinalDgnRenmezo.MergeFrom(TmpFinalDgnRenmezo, MergeOverwriteMode.Overwrited, null);
+					FinalDgnRenmezo.MergeFrom(TmpFinalDgnRenmezo, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 				}
 			}
@@ -344,7 +344,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DeleteFinalDgnButton);
 			this.Controls.Add(this.AddDgnButton);
 			this.Controls.Add(this.DeleteDgnButton);
-			this.FetchMode = PriteTra.UI.FetchMode.ExtendedObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(268, 60);
 			this.MinimumSize = new System.Drawing.Size(268, 60);
 			this.Name = "CdaSectionEpicrisisDgnRenmezoForm";

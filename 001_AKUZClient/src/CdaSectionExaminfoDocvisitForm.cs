@@ -117,7 +117,7 @@ namespace AKUZ.Client
           {
             // A parent link to the CDA_SECTION_LANAM_DOCVISIT object is skipped; any other parent
             // link falls through and counts as data when it is non-null.
-            if (((attrdesc as IRelatedAttribute).RelatedObjectDescription.Name == "AKUZ.CDA_SECTION_LANAM_DOCVISIT"))
+            if (((attrdesc as IReferenceAttributeDescription).RelatedObjectDescription.Name == "AKUZ.CDA_SECTION_LANAM_DOCVISIT"))
               continue;
           }
           StepString vcname = new StepString(attrdesc.Name);

@@ -74,7 +74,7 @@ namespace AKUZ.Client
             if (oCreated != null)
             {
                 //переносим изменения из копии в текущий объект
-                CdaSectionGistcase.MergeFrom(oCopy, MergeOverwriteMode.MergeObjects, null);
+                CdaSectionGistcase.MergeFrom(oCopy, MergeOverwriteMode.Overwrite, null);
                 // The merge does not mark the form as changed on its own, so the flag is set here
                 // and the list is refreshed to show the added row.
                 SetDirty();
@@ -243,7 +243,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaGistcasesDbcListView2);
             this.Controls.Add(this.EhrRus5br3esr4mmLabel);
             this.Controls.Add(this.EhrRus5br3esr4mmVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ShowRequestData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(445, 251);
             this.Name = "CdaSectionGistcaseForm";
             this.Size = new System.Drawing.Size(445, 298);

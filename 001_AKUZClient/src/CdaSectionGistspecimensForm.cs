@@ -101,7 +101,7 @@ namespace AKUZ.Client
                 // The clone is merged back only after a confirmed result, overwriting existing
                 // values. SetDirty marks the form changed, and RefreshData redraws the lists with
                 // the new child.
-                this.CdaSectionGistspecimens.MergeFrom(tempCdaSectionGistspecimens, PriteTra.Common.MergeOverwriteMode.Always, null);
+                this.CdaSectionGistspecimens.MergeFrom(tempCdaSectionGistspecimens, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -114,7 +114,7 @@ namespace AKUZ.Client
             CDA_SECTION_GISTSPECIMENS tempCdaSectionGistspecimens = this.CdaSectionGistspecimens.Clone() as CDA_SECTION_GISTSPECIMENS;
 			if (OpenFormProcess.Run(tempCdaSectionGistspecimens.CdaDeliveredMaterials.AddNewChild() as CDA_DELIVERED_MATERIAL, true, null, this, null) is CDA_DELIVERED_MATERIAL)
             {
-                this.CdaSectionGistspecimens.MergeFrom(tempCdaSectionGistspecimens, PriteTra.Common.MergeOverwriteMode.Always, null);
+                this.CdaSectionGistspecimens.MergeFrom(tempCdaSectionGistspecimens, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }

@@ -180,7 +180,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus5shoikh8qrVcLibLinkBox);
 			this.Controls.Add(this.EhrRus9en2sndjnjVcLibLinkBox);
 			this.Controls.Add(this.EhrRusOo4khhdi90VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.LocalStorage;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 176);
 			this.MinimumSize = new System.Drawing.Size(542, 176);
 			this.Name = "CdaSectionHightechmedcareForm";

@@ -97,7 +97,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.InfoTreatmentDbcTextBox);
 			base.Controls.Add(this.HistoryMedicalLabel);
 			base.Controls.Add(this.HistoryMedicalDbcTextBox);
-			base.FetchMode = PriteTra.UI.FetchMode.Auto;
+			base.FetchMode = PriteTra.UI.FetchMode.Default;
 			base.Name = "CdaSectionHistoryDiseaseOnkoForm";
 			base.Size = new System.Drawing.Size(545, 244);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

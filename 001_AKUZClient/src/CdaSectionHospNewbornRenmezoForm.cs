@@ -288,7 +288,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus2s9vlpun4qVCLibLinkBox);
       this.Controls.Add(this.NewbornDeathDateTimeLabel);
       this.Controls.Add(this.NewbornDeathDateTimeVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.ByNeed;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MaximumSize = new System.Drawing.Size(462, 176);
       this.MinimumSize = new System.Drawing.Size(462, 176);
       this.Name = "CdaSectionHospNewbornRenmezoForm";

@@ -306,7 +306,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVcnvg4b5fgVCLibLinkBox);
             this.Controls.Add(this.EhrRusVrs365Label);
             this.Controls.Add(this.EhrRusVrs365VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnControlEnter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(470, 201);
             this.MinimumSize = new System.Drawing.Size(470, 201);
             this.Name = "CdaSectionHospRenmezoForm";

@@ -275,7 +275,7 @@ namespace AKUZ.Client
             Controls.Add(CdaSectionLinkDiagnosissLabel);
             Controls.Add(CdaVaccinesLabel);
             Controls.Add(CdaVaccinesDbcListView2);
-            FetchMode = PriteTra.UI.FetchMode.Fetch;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MinimumSize = new System.Drawing.Size(741, 225);
             Name = "CdaSectionImmForm";
             Size = new System.Drawing.Size(741, 225);

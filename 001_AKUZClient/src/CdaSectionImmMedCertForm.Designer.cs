@@ -114,7 +114,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.VaccineDbcListView2);
             this.Controls.Add(this.CdaVaccineMedCertsLabel);
-            this.FetchMode = global::PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = global::PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new global::System.Drawing.Size(490, 156);
             this.Name = "CdaSectionImmMedCertForm";
             this.Size = new global::System.Drawing.Size(490, 156);

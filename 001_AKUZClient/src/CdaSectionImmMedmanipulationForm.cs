@@ -168,7 +168,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaImmMedmanipulationsDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Data;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "CdaSectionImmMedmanipulationForm";

@@ -183,7 +183,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.label1);
       this.Controls.Add(this.CdaVaccineStatusDataGridView);
       this.Controls.Add(this.CdaVaccinesDataGridView);
-      this.FetchMode = PriteTra.UI.FetchMode.ByNeed;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MaximumSize = new System.Drawing.Size(2000, 323);
       this.MinimumSize = new System.Drawing.Size(630, 323);
       this.Name = "CdaSectionImmRenmezoForm";

@@ -399,8 +399,8 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.tabControl1);
             this.EnableUserExtension = ((BaseDataForm.UserExtensionProperty)(0));
-            this.FetchMode = PriteTra.UI.FetchMode.CurrentCurrentStateNoBlocking;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Prompt;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(339, 487);
             this.Name = "CdaSectionImmunizationForm";
             this.Size = new System.Drawing.Size(339, 487);

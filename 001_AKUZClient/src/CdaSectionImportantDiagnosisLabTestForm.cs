@@ -148,7 +148,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.CdaSectionResultLabStudiessDbcListView2);
 			base.Controls.Add(this.CdaSectionResultIntravitalExamsLabel);
 			base.Controls.Add(this.CdaSectionResultIntravitalExamsDbcListView2);
-			base.FetchMode = PriteTra.UI.FetchMode.Auto;
+			base.FetchMode = PriteTra.UI.FetchMode.Default;
 			base.Name = "CdaSectionImportantDiagnosisLabTestForm";
 			base.Size = new System.Drawing.Size(490, 460);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -296,7 +296,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbLabel);
             this.Controls.Add(this.CdaInstrumentalResearchInfosLabel);
             this.Controls.Add(this.CdaInstrumentalResearchInfosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Preload;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.MinimumSize = new System.Drawing.Size(523, 241);
             this.Name = "CdaSectionInstrumentalResearchDocinfoForm";

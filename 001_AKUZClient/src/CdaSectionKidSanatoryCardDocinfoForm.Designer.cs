@@ -163,7 +163,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.SanatoryCardNumberDbcTextBox);
       this.Controls.Add(this.UniqueMisIdLabel);
       this.Controls.Add(this.UniqueMisIdDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Quick;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(525, 132);
       this.MinimumSize = new System.Drawing.Size(525, 132);
       this.Name = "CdaSectionKidSanatoryCardDocinfoForm";

@@ -75,7 +75,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.RecommendationLabel);
       this.Controls.Add(this.RecommendationDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Quick;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(490, 131);
       this.MinimumSize = new System.Drawing.Size(490, 131);
       this.Name = "CdaSectionKidSanatoryCardRectreatForm";

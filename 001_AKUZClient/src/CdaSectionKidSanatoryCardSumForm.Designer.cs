@@ -141,7 +141,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus1s2j3cnmq4Label);
       this.Controls.Add(this.EhrRus1s2j3cnmq4VCLibLinkBox);
       this.Controls.Add(this.ExacerbationDbcCheckBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Quick;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(471, 236);
       this.MinimumSize = new System.Drawing.Size(471, 236);
       this.Name = "CdaSectionKidSanatoryCardSumForm";

@@ -251,7 +251,7 @@ namespace AKUZ.Client
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.IfEmpty;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(390, 205);
 			this.MinimumSize = new System.Drawing.Size(390, 205);
 			this.Name = "CdaSectionLabodeliForm";

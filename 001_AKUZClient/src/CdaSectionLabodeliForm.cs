@@ -96,7 +96,7 @@ namespace AKUZ.Client
                     _queryForEhrRusanhco.Condition = new Criterion(
                                                         new Path(EHR_RUS_ANHCO4HVBO.siaNameEHR),
                                                         new ConstOperand(filter),
-                                                        CriterionOperator.LikeIgnoringCase);
+                                                        CriterionOperator.Like);
 
                     // The query is run twice, once for the count and once for the row; Top = 1
                     // keeps each result to at most one row.

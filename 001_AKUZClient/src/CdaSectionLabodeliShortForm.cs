@@ -382,7 +382,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusNoterddv83VCLibLinkBox);
             this.Controls.Add(this.ChildCountLabel);
             this.Controls.Add(this.ChildCountAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(530, 83);
             this.MinimumSize = new System.Drawing.Size(530, 83);
             this.Name = "CdaSectionLabodeliShortForm";

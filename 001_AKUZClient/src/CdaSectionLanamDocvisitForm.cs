@@ -323,7 +323,7 @@ namespace AKUZ.Client
 					{
 						if (attr.IsParent)
 						{
-							IRelatedAttribute relAttr = attr as IRelatedAttribute;
+							IReferenceAttributeDescription relAttr = attr as IReferenceAttributeDescription;
 							if (LANAM_INNER_SECTION.ExcpeptedParents.Contains(relAttr.RelatedObjectDescription.Name))
 								continue;
 						}
@@ -818,7 +818,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.EhrRus4hr8gh5s7jVCLibLinkBox);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.BaseObjectAndCollections;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(442, 551);
 			this.MinimumSize = new System.Drawing.Size(442, 551);
 			this.Name = "CdaSectionLanamDocvisitForm";

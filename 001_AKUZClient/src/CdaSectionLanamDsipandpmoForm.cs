@@ -130,7 +130,7 @@ namespace AKUZ.Client
 
 					if (innerSection != null)
 					{
-						CdaSectionLanamDsipandpmo.MergeFrom(originalObjectClone, MergeOverwriteMode.Instantiated, null);
+						CdaSectionLanamDsipandpmo.MergeFrom(originalObjectClone, MergeOverwriteMode.Overwrite, null);
 					}
 				}
 				else
@@ -227,7 +227,7 @@ namespace AKUZ.Client
 					{
 						if (attrib.IsParent)
 						{
-							PriteTra.Description.IRelatedAttribute parentAttrib = attrib as PriteTra.Description.IRelatedAttribute;
+							PriteTra.Description.IReferenceAttributeDescription parentAttrib = attrib as PriteTra.Description.IReferenceAttributeDescription;
 							// Parents whose type is in ExcpeptedParents never count as content.
 							if (LANAM_INNER_SECTION.ExcpeptedParents.Contains(parentAttrib.RelatedObjectDescription.Name))
 							{
@@ -517,7 +517,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label4);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjStruct;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(442, 383);
             this.MinimumSize = new System.Drawing.Size(442, 383);
             this.Name = "CdaSectionLanamDsipandpmoForm";

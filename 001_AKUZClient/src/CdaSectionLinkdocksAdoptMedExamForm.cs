@@ -68,7 +68,7 @@ namespace AKUZ.Client
 				// changed and redrawn.
 				if (openCdaLinkdocsAdoptMedExam != null)
 				{
-					currentCdaLinkdocsAdoptMedExam.MergeFrom(openCdaLinkdocsAdoptMedExam, MergeOverwriteMode.ForceChange, null);
+					currentCdaLinkdocsAdoptMedExam.MergeFrom(openCdaLinkdocsAdoptMedExam, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -139,7 +139,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaSectionLinkdocksAdoptMedExamVcLibListView);
 			this.Controls.Add(this.DiagnosisDateLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.ToNew;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(438, 159);
 			this.MinimumSize = new System.Drawing.Size(438, 159);
 			this.Name = "CdaSectionLinkdocksAdoptMedExamForm";

@@ -226,7 +226,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusVjqd8ittojVCLibLinkBox);
             this.Controls.Add(this.DocumentLinkLabel);
             this.Controls.Add(this.DocumentLinkDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "CdaSectionLinkdocsChildForm";
             this.Size = new System.Drawing.Size(485, 361);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

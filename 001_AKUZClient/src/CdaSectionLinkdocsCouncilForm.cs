@@ -158,7 +158,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.CdaCodingTicketsDbcListView2);
       this.Controls.Add(this.CdaCodingDocumentMedicalHelpsLabel);
       this.Controls.Add(this.CdaCodingDocumentMedicalHelpsDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.FetchOnOpen;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionLinkdocsCouncilForm";
       this.Size = new System.Drawing.Size(480, 335);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

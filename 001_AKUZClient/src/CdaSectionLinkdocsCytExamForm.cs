@@ -183,7 +183,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MISIdLabel);
             this.Controls.Add(this.MISIdDbcTextBox);
             this.Controls.Add(this.MISIdExtensionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCurrentObjectChange;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(896, 104);
             this.MinimumSize = new System.Drawing.Size(896, 104);
             this.Name = "CdaSectionLinkdocsCytExamForm";

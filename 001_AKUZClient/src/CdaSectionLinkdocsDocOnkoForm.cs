@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaDgnDocumentEncodingOnkosLabel);
             this.Controls.Add(this.CdaDgnDocumentEncodingOnkosDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.LinksOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(495, 216);
             this.MinimumSize = new System.Drawing.Size(495, 216);
             this.Name = "CdaSectionLinkdocsDocOnkoForm";

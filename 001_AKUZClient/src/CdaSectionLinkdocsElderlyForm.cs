@@ -268,8 +268,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocumentLinkLabel);
             this.Controls.Add(this.DocumentLinkDbcTextBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Singly;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.PromptUser;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaSectionLinkdocsElderlyForm";
             this.Size = new System.Drawing.Size(375, 367);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -122,7 +122,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaConnectedDocsLabel);
 			this.Controls.Add(this.CdaSectionLinkdocsEpicrissDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaSectionLinkdocsEpicrisForm";
 			this.Size = new System.Drawing.Size(490, 210);

@@ -94,7 +94,7 @@ namespace AKUZ.Client
             {
                 // Merging into the original instance keeps the collection's reference. Marking the
                 // form dirty and refreshing then show the new values.
-                clLinkdocsMedrecordExtract.MergeFrom(clne, PriteTra.Common.MergeOverwriteMode.InsteadDefault, null);
+                clLinkdocsMedrecordExtract.MergeFrom(clne, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
 
                 this.RefreshData();
@@ -183,7 +183,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Use_PreloadProperties;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.Name = "CdaSectionLinkdocsMedrecordExtractForm";
             this.Size = new System.Drawing.Size(434, 144);

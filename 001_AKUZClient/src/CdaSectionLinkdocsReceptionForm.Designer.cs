@@ -91,7 +91,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaDocumentEncodingListsLabel);
 			this.Controls.Add(this.CdaDocumentEncodingListsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.OnRequest;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaSectionLinkdocsReceptionForm";
 			this.Size = new System.Drawing.Size(372, 139);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

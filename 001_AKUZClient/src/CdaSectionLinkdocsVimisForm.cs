@@ -87,7 +87,7 @@ namespace AKUZ.Client
 			// not refreshed.
 			if (cloneCDA != null)
 			{
-				CDA_LINKDOC_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.ByConfrim);
+				CDA_LINKDOC_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.Overwrite);
 				// Dirty is set before the refresh so the merged change counts as unsaved.
 				SetDirty();
 				RefreshData();
@@ -147,7 +147,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackgroundImage = Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaLinkdocVimissDbcListView);
-			this.FetchMode = FetchMode.Standard;
+			this.FetchMode = FetchMode.Default;
 			this.MaximumSize = new Size(542, 182);
 			this.MinimumSize = new Size(542, 182);
 			this.Name = ("CdaSectionLinkdocsVimisForm");

@@ -98,7 +98,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaLinkedDocsImmInfosLabel);
       this.Controls.Add(this.CdaLinkedDocsImmInfosDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.Automatic;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(380, 161);
       this.Name = "CdaSectionLinkedDocsImmForm";
       this.Size = new System.Drawing.Size(380, 161);

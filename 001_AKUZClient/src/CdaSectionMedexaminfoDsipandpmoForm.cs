@@ -61,7 +61,7 @@ namespace AKUZ.Client
 			// When the form returns null, the panel is neither marked dirty nor refreshed.
 			if (originalObject != null)
 			{
-				originalObject.MergeFrom(originalObject, MergeOverwriteMode.Instantiated, null); 
+				originalObject.MergeFrom(originalObject, MergeOverwriteMode.Overwrite, null); 
 				SetDirty();
 				RefreshData();
 			}
@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaMedexaminfoDsipandpmosDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjStruct;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 182);
             this.MinimumSize = new System.Drawing.Size(542, 182);
             this.Name = "CdaSectionMedexaminfoDsipandpmoForm";

@@ -117,7 +117,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRusPrk368VcLibLinkBox);
 			this.Controls.Add(this.EhrRusAal651vaa0VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 94);
 			this.MinimumSize = new System.Drawing.Size(542, 94);
 			this.Name = "CdaSectionMedexaminfoForm";

@@ -99,7 +99,7 @@ namespace AKUZ.Client
             DateAdd preferedFilter = new DateAdd(DatePartEnum.Day, new ConstOperand(-1),
                                                  new ConstOperand(LocalConfiguration.GetDateTime().Date));
             flp.PreferedFilterLexem = new Criterion(MEDICAL_EXAMINATION.siaExaminationDate, preferedFilter,
-                                                    CriterionOperator.GREATER);
+                                                    CriterionOperator.Greater);
             // Opens a modal list and returns only after the user closes it. An empty result means
             // nothing was picked or the list was cancelled, and the section is left untouched.
             QueryResult selected = OpenListProcess.OpenListModalMultiSelect(flp);
@@ -223,7 +223,7 @@ namespace AKUZ.Client
             DateAdd preferedFilter = new DateAdd(DatePartEnum.Day, new ConstOperand(-1),
                                                  new ConstOperand(LocalConfiguration.GetDateTime().Date));
             flp.PreferedFilterLexem = new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, preferedFilter,
-                                                    CriterionOperator.GREATER);
+                                                    CriterionOperator.Greater);
             QueryResult selected = OpenListProcess.OpenListModalMultiSelect(flp);
 
             if (selected.Count > 0)

@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaCodingApgarScoreOnesLabel);
 			this.Controls.Add(this.CdaCodingApgarScoreOnesDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Self;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionObjStateNewbornForm";
 			this.Size = new System.Drawing.Size(490, 135);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -119,7 +119,7 @@ namespace AKUZ.Client {
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaCodingPredictiveOnkosLabel);
       this.Controls.Add(this.CdaCodingPredictiveOnkosDbcListView2);
-      this.FetchMode = PriteTra.UI.FetchMode.FetchOnOpen;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionObjectiveAssessmentOnkoForm";
       this.Size = new System.Drawing.Size(490, 180);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -109,7 +109,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaCodingPredictiveScalesRecsLabel);
 			this.Controls.Add(this.CdaCodingPredictiveScalesRecsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Self;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionObjectiveAssessmentPatientRecForm";
 			this.Size = new System.Drawing.Size(463, 122);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -240,7 +240,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.EhrRusC42010Label);
       this.Controls.Add(this.EhrRusC42010VCLibLinkBox);
       this.Controls.Add(this.CdaSectionObjectiveAssessmentOnkosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.FetchOnOpen;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionObjectiveDataForm";
       this.Size = new System.Drawing.Size(587, 175);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -271,7 +271,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DurationInfertilityAKUZNumBox);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJLabel);
 			this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Self;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaSectionObstetricHistoryForm";
 			this.Size = new System.Drawing.Size(491, 310);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -748,7 +748,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaPreviousPregnancyAkeneosLabel);
             this.Controls.Add(this.CdaPreviousIllnessesExtragenitalLabel);
             this.Controls.Add(this.CdaPreviousIllnessesGynecologicalLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnGotFocus;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(538, 272);
             this.MinimumSize = new System.Drawing.Size(538, 272);
             this.Name = "CdaSectionObstetricanamnRenmezoForm";

@@ -66,7 +66,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CourseOfDiseaseLabel);
 			this.Controls.Add(this.CourseOfDiseaseDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDirtyAndSetPresets;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 113);
 			this.MinimumSize = new System.Drawing.Size(490, 113);
 			this.Name = "CdaSectionOncConsAnamForm";

@@ -216,7 +216,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DecisionDbcTextBox);
 			this.Controls.Add(this.CdaOncConsOpinionsLabel);
 			this.Controls.Add(this.CdaOncConsOpinionsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDirtyAndSetPresets;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(532, 370);
 			this.MinimumSize = new System.Drawing.Size(532, 370);
 			this.Name = "CdaSectionOncConsConsiliumForm";

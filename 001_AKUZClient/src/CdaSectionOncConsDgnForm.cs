@@ -72,7 +72,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOncConsDgnDetailsLabel);
 			this.Controls.Add(this.CdaOncConsDgnDetailsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDirtyAndSetPresets;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(484, 141);
 			this.MinimumSize = new System.Drawing.Size(484, 141);
 			this.Name = "CdaSectionOncConsDgnForm";

@@ -64,7 +64,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.EhrRusNk0467Label);
 			this.Controls.Add(this.EhrRusNk0467VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.GetDirtyAndSetPresets;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(630, 54);
 			this.MinimumSize = new System.Drawing.Size(630, 54);
 			this.Name = "CdaSectionOncConsDispensobsForm";

@@ -76,7 +76,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.OtherRecommendationsLabel);
             this.Controls.Add(this.OtherRecommendationsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Lock;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(484, 141);
             this.MinimumSize = new System.Drawing.Size(484, 141);
             this.Name = "CdaSectionOncConsRecotherForm";

@@ -86,7 +86,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaOncConsRectreatDetailsLabel);
             this.Controls.Add(this.CdaOncConsRectreatDetailsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Lock;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(484, 141);
             this.MinimumSize = new System.Drawing.Size(484, 141);
             this.Name = "CdaSectionOncConsRectreatForm";

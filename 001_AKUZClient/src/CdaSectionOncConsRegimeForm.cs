@@ -110,7 +110,7 @@ namespace AKUZ.Client
 				if (instance != null)
 				{
 					CdaSectionOncConsRegime.MergeFrom(tempObject, PriteTra.Common
-						.MergeOverwriteMode.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -128,7 +128,7 @@ namespace AKUZ.Client
 					// rather than replacing it.
 					CdaSectionOncConsRegime.CdaSectionOncConsRectreat.MergeFrom(tempObject,
 						PriteTra.Common.MergeOverwriteMode
-						.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.Overwrite, null);
 					// Marks the form unsaved and redraws the buttons only when something was
 					// actually merged.
 					SetDirty();
@@ -156,7 +156,7 @@ namespace AKUZ.Client
 				if (instance != null)
 				{
 					CdaSectionOncConsRegime.MergeFrom(tempObject, PriteTra.Common
-						.MergeOverwriteMode.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -172,7 +172,7 @@ namespace AKUZ.Client
 				{
 					CdaSectionOncConsRegime.CdaSectionOncConsRecexam.MergeFrom(tempObject,
 						PriteTra.Common.MergeOverwriteMode
-						.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -197,7 +197,7 @@ namespace AKUZ.Client
 				if (instance != null)
 				{
 					CdaSectionOncConsRegime.MergeFrom(tempObject, PriteTra.Common
-						.MergeOverwriteMode.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -213,7 +213,7 @@ namespace AKUZ.Client
 				{
 					CdaSectionOncConsRegime.CdaSectionOncConsRecother.MergeFrom(tempObject,
 						PriteTra.Common.MergeOverwriteMode
-						.CurrentObjectPropertylessThenOtherObjectProperty, null);
+						.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}
@@ -409,7 +409,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox4);
             this.Controls.Add(this.groupBox2);
-            this.FetchMode = PriteTra.UI.FetchMode.Lock;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(429, 289);
             this.MinimumSize = new System.Drawing.Size(429, 289);
             this.Name = "CdaSectionOncConsRegimeForm";

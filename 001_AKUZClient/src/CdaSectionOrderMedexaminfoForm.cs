@@ -58,7 +58,7 @@ namespace AKUZ.Client
 			newObj = OpenFormProcess.Run(newObj, true, null, this) as CDA_ORDER_MEDEXAMINFO;
 			if (newObj != null)
 			{
-				sourceObj.MergeFrom(newObj, MergeOverwriteMode.IfBlank);
+				sourceObj.MergeFrom(newObj, MergeOverwriteMode.KeepExisting);
 				SetDirty();
 				RefreshData();
 			}
@@ -113,7 +113,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOrderMedexaminfosDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "CdaSectionOrderMedexaminfoForm";

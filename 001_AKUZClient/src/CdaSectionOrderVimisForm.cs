@@ -65,7 +65,7 @@ namespace AKUZ.Client
 			// unchanged and clean.
 			if (cloneCDA != null)
 			{
-				CDA_ORDER_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.ByConfrim);
+				CDA_ORDER_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -122,7 +122,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackgroundImage = Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOrderVimissDbcListView);
-			this.FetchMode = FetchMode.Standard;
+			this.FetchMode = FetchMode.Default;
 			this.MaximumSize = new Size(542, 182);
 			this.MinimumSize = new Size(542, 182);
 			this.Name = "CdaSectionOrderVimisForm";

@@ -133,7 +133,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuMainVCLibLinkBox);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LinksOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(679, 269);
             this.MinimumSize = new System.Drawing.Size(679, 269);
             this.Name = "CdaSectionOrginfoOnkoForm";

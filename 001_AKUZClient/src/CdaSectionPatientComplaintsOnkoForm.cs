@@ -108,7 +108,7 @@ namespace AKUZ.Client {
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.PatientComplLabel);
       this.Controls.Add(this.PatientComplDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.FetchOnOpen;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionPatientComplaintsOnkoForm";
       this.Size = new System.Drawing.Size(598, 122);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

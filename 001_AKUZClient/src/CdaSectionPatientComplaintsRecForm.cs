@@ -102,7 +102,7 @@ namespace AKUZ.Client
 				this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 				this.Controls.Add(this.PatientComplStLabel);
 				this.Controls.Add(this.PatientComplStDbcTextBox);
-				this.FetchMode = PriteTra.UI.FetchMode.Self;
+				this.FetchMode = PriteTra.UI.FetchMode.Default;
 				this.Name = "CdaSectionPatientComplaintsRecForm";
 				this.Size = new System.Drawing.Size(490, 110);
 				((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -293,7 +293,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AddressLivingVCLibLinkBox);
 			this.Controls.Add(this.AddressRegistryLabel);
 			this.Controls.Add(this.AddressRegistryVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(635, 639);
 			this.Name = "CdaSectionPatientRouttodiagForm";
 			this.Size = new System.Drawing.Size(474, 237);

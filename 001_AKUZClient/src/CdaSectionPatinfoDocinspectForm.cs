@@ -517,7 +517,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.RationaleMedicalCareDbcTextBox);
 			this.Controls.Add(this.EhrRusC42009Label);
 			this.Controls.Add(this.EhrRusC42009VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Info;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(635, 640);
 			this.Name = "CdaSectionPatinfoDocinspectForm";
 			this.Size = new System.Drawing.Size(576, 510);

@@ -108,7 +108,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.DeathTimeVCLibDateBox);
       this.Controls.Add(this.DeathDateVCLibDateBox);
       this.Controls.Add(this.label2);
-      this.FetchMode = PriteTra.UI.FetchMode.Controlled;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(354, 56);
       this.MinimumSize = new System.Drawing.Size(354, 56);
       this.Name = "CdaSectionPatinfoRetroDataForm";

@@ -510,7 +510,7 @@ namespace AKUZ.Client
             base.Controls.Add(IsTakingLipidLoweringDrugsDbcCheckBox);
             base.Controls.Add(IsTakingHypoglycemicDrugsDbcCheckBox);
             base.Controls.Add(IsTakingAntihypertensiveDrugsDbcCheckBox);
-            base.FetchMode = FetchMode.Loading;
+            base.FetchMode = FetchMode.Default;
             MaximumSize = new System.Drawing.Size(530, 607);
             MinimumSize = new System.Drawing.Size(530, 607);
             base.Name = "CdaSectionPatobjDsipandpmoForm";

@@ -389,7 +389,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label12);
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.EhrRusBr18njes9sLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(405, 401);
 			this.MinimumSize = new System.Drawing.Size(405, 401);
 			this.Name = "CdaSectionPaymentDocinfoForm";

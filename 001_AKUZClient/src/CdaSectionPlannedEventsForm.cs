@@ -94,7 +94,7 @@ namespace AKUZ.Client
 				{
 					// Only a non-null result merges the clone, with its new plan, back into the
 					// bound section using the otNewer mode.
-					CdaSectionPlannedEvents.MergeFrom(copyEvents, MergeOverwriteMode.otNewer, null);
+					CdaSectionPlannedEvents.MergeFrom(copyEvents, MergeOverwriteMode.Overwrite, null);
 					this.SetDirty();
 					this.RefreshData();
 				}
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 				CdaSectionTreatmentPlan = OpenFormProcess.Run(CdaSectionTreatmentPlan, true, null, this, null) as CDA_SECTION_TREATMENT_PLAN;
 				if (CdaSectionTreatmentPlan != null)
 				{
-					CdaSectionPlannedEvents.CdaSectionTreatmentPlan.MergeFrom(CdaSectionTreatmentPlan, MergeOverwriteMode.otNewer, null);
+					CdaSectionPlannedEvents.CdaSectionTreatmentPlan.MergeFrom(CdaSectionTreatmentPlan, MergeOverwriteMode.Overwrite, null);
 					this.SetDirty();
 					this.RefreshData();
 				}
@@ -126,7 +126,7 @@ namespace AKUZ.Client
 				CdaSectionSurvey = OpenFormProcess.Run(CdaSectionSurvey, true, null, this, null) as CDA_SECTION_SURVEY;
 				if (CdaSectionSurvey != null)
 				{
-					CdaSectionPlannedEvents.MergeFrom(copyEvents, MergeOverwriteMode.otNewer, null);
+					CdaSectionPlannedEvents.MergeFrom(copyEvents, MergeOverwriteMode.Overwrite, null);
 					this.SetDirty();
 					this.RefreshData();
 				}
@@ -137,7 +137,7 @@ namespace AKUZ.Client
 				CdaSectionSurvey = OpenFormProcess.Run(CdaSectionSurvey, true, null, this, null) as CDA_SECTION_SURVEY;
 				if (CdaSectionSurvey != null)
 				{
-					CdaSectionPlannedEvents.CdaSectionSurvey.MergeFrom(CdaSectionSurvey, MergeOverwriteMode.otNewer, null);
+					CdaSectionPlannedEvents.CdaSectionSurvey.MergeFrom(CdaSectionSurvey, MergeOverwriteMode.Overwrite, null);
 					this.SetDirty();
 					this.RefreshData();
 				}

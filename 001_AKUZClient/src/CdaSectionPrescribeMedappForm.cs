@@ -155,7 +155,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PostVCLibLinkBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.VimisInnerDiagnosissLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 278);
 			this.MinimumSize = new System.Drawing.Size(542, 278);
 			this.Name = "CdaSectionPrescribeMedappForm";

@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaSectionLinkDiagnosissLabel);
             this.Controls.Add(this.CdaProceduresLabel);
             this.Controls.Add(this.CdaProceduresDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.DefaultClone;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(631, 325);
             this.Name = "CdaSectionProcedureForm";
             this.Size = new System.Drawing.Size(631, 325);

@@ -85,8 +85,8 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaTransferredDiseasessLabel);
             this.Controls.Add(this.CdaTransferredDiseasessDbcListView2);
-            this.FetchMode = global::PriteTra.UI.FetchMode.DataObject;
-            this.FormSaveBehaviour = global::PriteTra.UI.SaveBehaviour.DBOperationSave;
+            this.FetchMode = global::PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = global::PriteTra.UI.SaveBehaviour.Default;
             this.Name = "CdaSectionPrvdsForm";
             this.Size = new global::System.Drawing.Size(490, 210);
             ((global::System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -96,7 +96,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.ResultLabel);
 			this.Controls.Add(this.ResultDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaSectionLaboratoryResultsForm";
 			this.Size = new System.Drawing.Size(490, 162);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

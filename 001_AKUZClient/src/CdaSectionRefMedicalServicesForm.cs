@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaRefMedicalServiceLabel);
             this.Controls.Add(this.CdaRefMedicalServiceDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.AVAILABLE;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(362, 281);
             this.Name = "CdaSectionRefMedicalServicesForm";
             this.Size = new System.Drawing.Size(362, 281);

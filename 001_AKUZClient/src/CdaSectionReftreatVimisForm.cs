@@ -64,7 +64,7 @@ namespace AKUZ.Client
 			// Merge, dirty flag and refresh happen only for a non-null result from the editor.
 			if (cloneCDA != null)
 			{
-				CDA_REFTREAT_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.ByConfrim);
+				CDA_REFTREAT_VIMIS.MergeFrom(cloneCDA, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaReftreatVimissDbcListView);
-			this.FetchMode = FetchMode.Standard;
+			this.FetchMode = FetchMode.Default;
 			this.MaximumSize = new Size(542, 182);
 			this.MinimumSize = new Size(542, 182);
 			this.Name = "CdaSectionReftreatVimisForm";

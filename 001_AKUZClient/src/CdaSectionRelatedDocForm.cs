@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaSectionRelatedDocVcLibListView);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.PartialWithCount;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(438, 159);
             this.MinimumSize = new System.Drawing.Size(438, 159);
             this.Name = "CdaSectionRelatedDocForm";

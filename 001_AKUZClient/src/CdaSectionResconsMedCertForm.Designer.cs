@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaConsultationResultMedCertsLabel);
             this.Controls.Add(this.CdaConsultationResultMedCertsDbcListView2);
-            this.FetchMode = global::PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = global::PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new global::System.Drawing.Size(490, 210);
             this.Name = "CdaSectionResconsMedCertForm";
             this.Size = new global::System.Drawing.Size(490, 210);

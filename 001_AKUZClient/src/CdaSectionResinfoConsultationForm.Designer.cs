@@ -277,7 +277,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.FieldsTabControl );
 			this.Controls.Add( this.EhrRusC42010Label );
 			this.Controls.Add( this.EhrRusC42010VCLibLinkBox );
-			this.FetchMode = PriteTra.UI.FetchMode.Partial;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size( 780, 343 );
 			this.MinimumSize = new System.Drawing.Size( 780, 343 );
 			this.Name = "CdaSectionResinfoConsultationForm";

@@ -524,7 +524,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.ConclusionDbcTextBox);
       this.Controls.Add(this.label4);
       this.Controls.Add(this.EhrRusVrs365DbcLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnDataObjectListChanged;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(889, 378);
       this.MinimumSize = new System.Drawing.Size(889, 378);
       this.Name = "CdaSectionResinfoDocvisitForm";

@@ -90,7 +90,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ProfessionalFitnessDbcCheckBox);
             this.Controls.Add(this.NoteLabel);
             this.Controls.Add(this.NoteDbcTextBox);
-            this.FetchMode = global::PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = global::PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new global::System.Drawing.Size(490, 85);
             this.MinimumSize = new global::System.Drawing.Size(490, 85);
             this.Name = "CdaSectionResinfoMedCertForm";

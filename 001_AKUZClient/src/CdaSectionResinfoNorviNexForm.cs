@@ -102,7 +102,7 @@ namespace AKUZ.Client
             this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaInstrumentalResearchNorviNexsLabel);
             this.Controls.Add(this.CdaInstrumentalResearchNorviNexsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionResinfoNorviNexForm";
             this.Size = new System.Drawing.Size(490, 210);

@@ -338,7 +338,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMkb308Label);
             this.Controls.Add(this.EhrRusUfv619e3suLabel);
             this.Controls.Add(this.EhrRusUfv619e3suVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(461, 360);
             this.MinimumSize = new System.Drawing.Size(461, 360);
             this.Name = "CdaSectionResinfoRenmezoForm";

@@ -67,7 +67,7 @@ namespace AKUZ.Client
             EHRRUSQBREEMVDRUlst.Add(new ConstOperand(7003320));
             // InList compares siaIdEHR with each constant in the list. Adding a permitted entry
             // means adding another ConstOperand above.
-            this.EhrRusQbreemvdruVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_QBREEMVDRU.siaIdEHR, EHRRUSQBREEMVDRUlst, CriterionOperator.InList);
+            this.EhrRusQbreemvdruVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_QBREEMVDRU.siaIdEHR, EHRRUSQBREEMVDRUlst, CriterionOperator.In);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace AKUZ.Client
             LexemList EHRRUS876TV2P893lst = new LexemList();
             EHRRUS876TV2P893lst.Add(new ConstOperand(56));
             EHRRUS876TV2P893lst.Add(new ConstOperand(57));
-            this.EhrRus876TV2P893VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, EHRRUS876TV2P893lst, CriterionOperator.InList);
+            this.EhrRus876TV2P893VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, EHRRUS876TV2P893lst, CriterionOperator.In);
         }
 
     }

@@ -98,7 +98,7 @@ namespace AKUZ.Client
                     // FinalReplace merges the clone, now holding the new reference, into the bound
                     // section; SetDirty then marks the form as changed and RefreshData shows the
                     // chosen author.
-                    this.CdaSectionReslabRenmezo.MergeFrom(sectionReslabRenmezoClone, MergeOverwriteMode.FinalReplace);
+                    this.CdaSectionReslabRenmezo.MergeFrom(sectionReslabRenmezoClone, MergeOverwriteMode.Overwrite);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -115,7 +115,7 @@ namespace AKUZ.Client
                  , true, null, this, new Path(CDA_SECTION_RESLAB_RENMEZO.silReferenceToLabEmployeeRenmezo)) as REFERENCE_TO_LAB_EMPLOYEE_RENMEZO;
                 if (referenceToLabEmployeeRenmezo != null)
                 {
-                    this.CdaSectionReslabRenmezo.ReferenceToLabEmployeeRenmezo.MergeFrom(referenceToLabEmployeeRenmezo, MergeOverwriteMode.FinalReplace);
+                    this.CdaSectionReslabRenmezo.ReferenceToLabEmployeeRenmezo.MergeFrom(referenceToLabEmployeeRenmezo, MergeOverwriteMode.Overwrite);
                     this.SetDirty();
                     this.RefreshData();
                 }

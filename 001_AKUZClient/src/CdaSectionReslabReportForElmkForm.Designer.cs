@@ -133,7 +133,7 @@ namespace AKUZ.Client
         miCopy, true, null, this, null) as AKUZ.Entities.CDA_RESLAB_REPORT_FOR_ELMK;
       if (res != null)
       {
-        item.MergeFrom(res, PriteTra.Common.MergeOverwriteMode.IfNotNull, null);
+        item.MergeFrom(res, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
         this.SetDirty();
         RefreshData();
       }
@@ -193,7 +193,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaReslabReportForElmksDataGridView);
       this.Controls.Add(this.CdaReslabReportForElmksLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MaximumSize = new System.Drawing.Size(639, 738);
       this.Name = "CdaSectionReslabReportForElmkForm";
       this.Size = new System.Drawing.Size(639, 240);

@@ -66,7 +66,7 @@ namespace AKUZ.Client
 				// Merging into the existing object keeps the same instance in the collection.
 				// Replacing it would detach the list row from the section data.
 				oldControl.MergeFrom(control,
-				                     MergeOverwriteMode.Rewrite,
+				                     MergeOverwriteMode.Overwrite,
 				                     null);
 				// Mark the panel dirty before refreshing so the refreshed view is treated as
 				// unsaved.

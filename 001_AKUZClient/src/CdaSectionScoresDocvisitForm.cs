@@ -66,7 +66,7 @@ ProcScoresPrscalesDbcListView.SetDataPath(AKUZ.Entities.CDA_SECTION_SCORES_DOCVI
             {
                 // Edits are merged into the item the list already holds instead of replacing it
                 // with the clone. The form is then marked dirty and the list redrawn.
-                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.MergeReplace);
+                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -131,7 +131,7 @@ this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 this.Controls.Add(this.ProcScoresPrscalesDbcListView);
-this.FetchMode = PriteTra.UI.FetchMode.AllObjectData;
+this.FetchMode = PriteTra.UI.FetchMode.Full;
 this.MaximumSize = new System.Drawing.Size(542, 182);
 this.MinimumSize = new System.Drawing.Size(542, 182);
 this.Name = "CdaSectionScoresDocvisitForm";

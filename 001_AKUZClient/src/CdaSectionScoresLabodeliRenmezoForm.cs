@@ -191,7 +191,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.PointsCountLabel);
       this.Controls.Add(this.PointsCountAKUZNumBox);
       this.Controls.Add(this.CdaApgarScaleNewbornAkeneosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Never;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MinimumSize = new System.Drawing.Size(484, 156);
       this.Name = "CdaSectionScoresLabodeliRenmezoForm";
       this.Size = new System.Drawing.Size(484, 156);

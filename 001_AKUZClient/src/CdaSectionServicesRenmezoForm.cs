@@ -121,7 +121,7 @@ namespace AKUZ.Client
         {
           // Copies the added child back into the live section; Update mode overwrites matching
           // data.
-          CdaSectionServices.MergeFrom(cdsa, MergeOverwriteMode.Update, null);
+          CdaSectionServices.MergeFrom(cdsa, MergeOverwriteMode.Overwrite, null);
           RefreshData();
           SetDirty();
         }
@@ -200,7 +200,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.ServicesVcLibListView);
       this.Controls.Add(this.label1);
-      this.FetchMode = PriteTra.UI.FetchMode.Never;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MinimumSize = new System.Drawing.Size(363, 124);
       this.Name = "CdaSectionServicesRenmezoForm";
       this.Size = new System.Drawing.Size(363, 124);

@@ -63,7 +63,7 @@ namespace AKUZ.Client
             {
                 // The merge happens only for a returned CDA_SERVICE_SEMD and overwrites existing
                 // values. The form is then marked changed and refreshed.
-                this.CdaSectionServicesSemd.MergeFrom(tempCdaSectionServicesSemd, PriteTra.Common.MergeOverwriteMode.Always, null);
+                this.CdaSectionServicesSemd.MergeFrom(tempCdaSectionServicesSemd, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }

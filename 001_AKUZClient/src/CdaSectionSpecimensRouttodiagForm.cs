@@ -206,7 +206,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaSpecimensRouttodiagsDbcListView2);
             this.Controls.Add(this.CommentLabel);
             this.Controls.Add(this.CommentDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.PartiallyFetched;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(622, 539);
             this.Name = "CdaSectionSpecimensRouttodiagForm";
             this.Size = new System.Drawing.Size(622, 213);

@@ -399,7 +399,7 @@ namespace AKUZ.Client
             this.Controls.Add(SateDescriptionDbcTextBox);
             this.Controls.Add(EhrRusC42010Label);
             this.Controls.Add(EhrRusC42010VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.WhenNeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(570, 657);
             this.MinimumSize = new System.Drawing.Size(570, 657);
             this.Name = "CdaSectionStateadmForm";

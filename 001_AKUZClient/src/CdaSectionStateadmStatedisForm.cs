@@ -471,7 +471,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42010VCLibLinkBox);
             this.Controls.Add(this.OutcomeTypeLabel);
             this.Controls.Add(this.OutcomeTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.LinesFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(522, 477);
             this.MinimumSize = new System.Drawing.Size(522, 477);
             this.Name = "CdaSectionStateadmStatedisForm";

@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaNosologicalUnitsLabel);
             this.Controls.Add(this.CdaVrtSumDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ByUser;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 167);
             this.MinimumSize = new System.Drawing.Size(490, 167);
             this.Name = "CdaSectionSumVrtForm";

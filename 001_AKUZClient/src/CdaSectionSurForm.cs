@@ -1177,7 +1177,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.OperDateStartvcLibDateBox);
 			this.Controls.Add(this.OperDateEndvcLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ChildText;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(618, 683);
 			this.MinimumSize = new System.Drawing.Size(618, 683);
 			this.Name = "CdaSectionSurForm";

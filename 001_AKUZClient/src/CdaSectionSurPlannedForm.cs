@@ -560,7 +560,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.BloodGroupDefinitionDateVCLibDateBox);
 			this.Controls.Add(this.EhrRusGrp472Label);
 			this.Controls.Add(this.EhrRusGrp472VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ByStudyCaseId;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(937, 424);
 			this.MinimumSize = new System.Drawing.Size(937, 424);
 			this.Name = "CdaSectionSurPlannedForm";

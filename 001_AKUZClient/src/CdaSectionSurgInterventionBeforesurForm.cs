@@ -404,7 +404,7 @@ namespace AKUZ.Client
             Controls.Add(PerioperAntibioticPropDbcCheckBox);
             Controls.Add(PerioperAntibioticPropDescriptionLabel);
             Controls.Add(PerioperAntibioticPropDescriptionDbcTextBox);
-            FetchMode = PriteTra.UI.FetchMode.Read;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(490, 361);
             MinimumSize = new System.Drawing.Size(490, 361);
             Name = "CdaSectionSurgInterventionBeforesurForm";

@@ -103,7 +103,7 @@ namespace AKUZ.Client
             BackgroundImage = Properties.Resources.blueCDAFormFon;
             Controls.Add(CdaSurgInterventionDgnDetailsLabel);
             Controls.Add(CdaSurgInterventionDgnDetailsDbcListView2);
-            FetchMode = PriteTra.UI.FetchMode.Read;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(488, 152);
             MinimumSize = new System.Drawing.Size(488, 152);
             Name = "CdaSectionSurgInterventionDgnForm";

@@ -167,7 +167,7 @@ namespace AKUZ.Client
 			BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			Controls.Add(CdaSurgInterventionPatinfoLinksLabel);
 			Controls.Add(CdaSurgInterventionPatinfoLinksDbcListView2);
-			FetchMode = PriteTra.UI.FetchMode.Cached;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(488, 152);
 			MinimumSize = new System.Drawing.Size(488, 152);
 			Name = "CdaSectionSurgInterventionPatinfoForm";

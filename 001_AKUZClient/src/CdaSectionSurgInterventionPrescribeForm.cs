@@ -100,7 +100,7 @@ namespace AKUZ.Client
 			BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			Controls.Add(PrescriptionLabel);
 			Controls.Add(PrescriptionDbcTextBox);
-			FetchMode = PriteTra.UI.FetchMode.Cached;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MaximumSize = new System.Drawing.Size(488, 152);
 			MinimumSize = new System.Drawing.Size(488, 152);
 			Name = "CdaSectionSurgInterventionPrescribeForm";

@@ -481,7 +481,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MLLabel);
             this.Controls.Add(this.BloodLossLabel);
             this.Controls.Add(this.BloodLossAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Minimal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(606, 407);
             this.MinimumSize = new System.Drawing.Size(606, 407);
             this.Name = "CdaSectionSurgInterventionSurForm";

@@ -229,8 +229,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DocNumberLabel);
 			this.Controls.Add(this.DocNumberDbcTextBox);
 			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-			this.FetchMode = PriteTra.UI.FetchMode.WithAllChildren;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Name = "CdaSectionVeteranBenefitsForm";
 			this.Size = new System.Drawing.Size(496, 404);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

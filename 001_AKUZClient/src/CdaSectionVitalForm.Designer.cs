@@ -71,8 +71,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaVitalssLabel);
             this.Controls.Add(this.CdaVitalssDbcListView2);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.FetchSubTree;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(344, 154);
             this.Name = "CdaSectionVitalForm";
             this.Size = new System.Drawing.Size(344, 154);

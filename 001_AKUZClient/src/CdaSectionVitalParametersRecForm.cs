@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaVitalParamsArterialPressuresLabel);
             this.Controls.Add(this.CdaVitalParamsArterialPressuresDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Replace;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionVitalParametersRecForm";
             this.Size = new System.Drawing.Size(455, 146);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -115,7 +115,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaCodingVitalParamsWeightsLabel);
             this.Controls.Add(this.CdaCodingVitalParamsWeightsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Replace;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionVitalParamsNewbornFirstForm";
             this.Size = new System.Drawing.Size(490, 110);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -126,7 +126,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.CdaVitalparamsChildsDbcListView2);
 			this.Controls.Add(this.PhysicalDevelopmentConclusionLabel);
 			this.Controls.Add(this.PhysicalDevelopmentConclusionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchCollectionsIfEmpty;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(636, 199);
 			this.MinimumSize = new System.Drawing.Size(636, 199);
 			this.Name = "CdaSectionVitalparamChildForm";

@@ -65,7 +65,7 @@ HospVitalparamsDbcListView.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entitie
             {
                 // Edits are merged into the existing item rather than swapping in the clone. The
                 // form is then marked dirty and the list redrawn.
-                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.MergeReplace);
+                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -124,7 +124,7 @@ this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 this.Controls.Add(this.HospVitalparamsDbcListView);
-this.FetchMode = PriteTra.UI.FetchMode.AllObjectData;
+this.FetchMode = PriteTra.UI.FetchMode.Full;
 this.MaximumSize = new System.Drawing.Size(542, 182);
 this.MinimumSize = new System.Drawing.Size(542, 182);
 this.Name = "CdaSectionVitalparamDocvisitForm";

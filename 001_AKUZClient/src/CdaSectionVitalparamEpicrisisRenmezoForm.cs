@@ -114,7 +114,7 @@ namespace AKUZ.Client
       this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.CdaVpInSectionAkeneosVcLibListView);
       this.Controls.Add(this.CdaVpInSectionAkeneosLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Save;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(411, 104);
       this.Name = "CdaSectionVitalparamEpicrisisRenmezoForm";
       this.Size = new System.Drawing.Size(411, 104);

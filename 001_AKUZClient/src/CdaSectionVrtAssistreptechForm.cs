@@ -163,7 +163,7 @@ namespace AKUZ.Client
             {
                 // The edits are copied back into the original object rather than swapping in the
                 // clone. The list therefore keeps holding the same instance.
-                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.MergeDown, null);
+                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 // Merging changes the object directly, so the form has to be marked modified by
                 // hand.
                 SetDirty();
@@ -188,7 +188,7 @@ namespace AKUZ.Client
             _clone_ = PriteTra.Processes.UI.OpenFormProcess.Run(_clone_, true, null, this, null) as AKUZ.Entities.CDA_ASSISTREPTECH_VRTCONTRA;
             if (_clone_ != null)
             {
-                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.MergeDown, null);
+                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -207,7 +207,7 @@ namespace AKUZ.Client
             _clone_ = PriteTra.Processes.UI.OpenFormProcess.Run(_clone_, true, null, this, null) as AKUZ.Entities.CDA_ASSISTREPTECH_RESEARCH;
             if (_clone_ != null)
             {
-                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.MergeDown, null);
+                _original_.MergeFrom(_clone_, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -644,7 +644,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.IsVrtDeniedDbcCheckBox);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Lexems;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1004, 541);
             this.MinimumSize = new System.Drawing.Size(1004, 541);
             this.Name = "CdaSectionVrtAssistreptechForm";

@@ -78,7 +78,7 @@ namespace AKUZ.Client
                         {
                             // Copies the edited clone back into the bound section; skipped when
                             // the edit form returns null.
-                            CdaSectionVrtLanam.MergeFrom(clone, MergeOverwriteMode.OverwriteReferenced, null);
+                            CdaSectionVrtLanam.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         }
                         
                     }                        

@@ -97,7 +97,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaVrtLinkdocssLabel);
             this.Controls.Add(this.CdaVrtLinkdocssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionVrtLinkdocsForm";
             this.Size = new System.Drawing.Size(542, 210);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

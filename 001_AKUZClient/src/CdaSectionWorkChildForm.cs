@@ -114,7 +114,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.SchoolNameDbcTextBox);
 			this.Controls.Add(this.ClassLabel);
 			this.Controls.Add(this.ClassDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchCollectionsIfEmpty;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(421, 54);
 			this.MinimumSize = new System.Drawing.Size(421, 54);
 			this.Name = "CdaSectionWorkChildForm";

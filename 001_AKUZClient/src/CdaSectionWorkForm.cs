@@ -108,7 +108,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.WorkPlaceLabel);
             this.Controls.Add(this.WorkPlaceDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AVAILABLE;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 67);
             this.MinimumSize = new System.Drawing.Size(455, 67);
             this.Name = "CdaSectionWorkForm";

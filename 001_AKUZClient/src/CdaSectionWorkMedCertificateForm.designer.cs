@@ -139,7 +139,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OrgNameDbcTextBox);
             this.Controls.Add(this.OrgCodeOGRNLabel);
             this.Controls.Add(this.OrgCodeOGRNDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NoAutoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(777, 196);
             this.MinimumSize = new System.Drawing.Size(777, 196);
             this.Name = "CdaSectionWorkMedCertificateForm";

@@ -148,7 +148,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
       this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
       this.Controls.Add(this.ServiceDateTimeLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Save;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(426, 61);
       this.MinimumSize = new System.Drawing.Size(426, 61);
       this.Name = "CdaServiceRenmezoForm";

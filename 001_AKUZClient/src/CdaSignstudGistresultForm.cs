@@ -96,7 +96,7 @@ namespace AKUZ.Client
 			result = OpenFormProcess.Run(result, true, null, this, null) as CDA_SIGNSTUD_GISTRESULT_MKB_LINK;
 			if (result != null)
 			{
-				((BaseObject)obj).MergeFrom(result, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+				((BaseObject)obj).MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				// The form is marked dirty before the refresh, so the merged edit counts as an
 				// unsaved change and the list shows the new values.
 				this.SetDirty();
@@ -115,7 +115,7 @@ namespace AKUZ.Client
 			result = OpenFormProcess.Run(result, true, null, this, null) as CDA_SIGNSTUD_GISTRESULT_5P7QT9V2NB_LINK;
 			if (result != null)
 			{
-				((BaseObject)obj).MergeFrom(result, PriteTra.Common.MergeOverwriteMode.OverwriteAll, null);
+				((BaseObject)obj).MergeFrom(result, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}
@@ -486,7 +486,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResearchDateVcLibDateBox);
 			this.Controls.Add(this.CdaSignstudGistresult5p7qt9v2nbLinksVcLibListView);
 			this.Controls.Add(this.label9);
-			this.FetchMode = PriteTra.UI.FetchMode.DataNotAvailableError;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(870, 480);
 			this.MinimumSize = new System.Drawing.Size(870, 480);
 			this.Name = "CdaSignstudGistresultForm";

@@ -82,7 +82,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.AnamnezLabel);
             this.Controls.Add(this.MkbDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Id;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(449, 180);
             this.MinimumSize = new System.Drawing.Size(449, 180);
             this.Name = "CdaSignstudGistresultMkbLinkForm";

@@ -601,7 +601,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.EhrRusQbreemvdruVCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ByTemplate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(870, 500);
             this.MinimumSize = new System.Drawing.Size(870, 500);
             this.Name = "CdaSignstudResinfoForm";

@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.DocNumberLabel);
             this.Controls.Add(this.MkbDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.StartAwares;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(442, 168);
             this.MinimumSize = new System.Drawing.Size(442, 168);
             this.Name = "CdaSignstudResinfoPathologyForm";

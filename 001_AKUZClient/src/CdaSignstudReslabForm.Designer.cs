@@ -425,7 +425,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaReslabServiceNorviNexsLabel);
 			this.Controls.Add(this.ServiceCountLabel);
 			this.Controls.Add(this.ServiceCountAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.EntireObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(712,328);
 			this.MinimumSize = new System.Drawing.Size(712,328);
 			this.Name = "CdaSignstudReslabForm";

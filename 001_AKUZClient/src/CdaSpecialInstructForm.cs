@@ -101,7 +101,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.SpecialInstrTextLabel);
 			this.Controls.Add(this.SpecialInstrTextDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaSpecialInstructForm";
 			this.Size = new System.Drawing.Size(490, 151);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -277,7 +277,7 @@ namespace AKUZ.Client
 					{
 						CdaConsultation.MergeFrom (
 							cdacons,
-							MergeOverwriteMode.overwrite
+							MergeOverwriteMode.Overwrite
 						        );
 						
 						OnSectionEditionButtonChange (TypeOfAction.Addition, btn);

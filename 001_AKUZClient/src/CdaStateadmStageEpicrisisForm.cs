@@ -203,7 +203,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusC42010VCLibLinkBox);
             this.Controls.Add(this.DiagnosisDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(496, 201);
             this.MinimumSize = new System.Drawing.Size(496, 201);
             this.Name = "CdaStateadmStageEpicrisisForm";

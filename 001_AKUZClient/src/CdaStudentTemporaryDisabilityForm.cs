@@ -120,7 +120,7 @@ namespace AKUZ.Client
                     // values taking priority.
                     if (recievedObject != null)
                     {
-                        CdaStudentTemporaryDisability.MergeFrom(cdaTemp,MergeOverwriteMode.RightPriority,null);
+                        CdaStudentTemporaryDisability.MergeFrom(cdaTemp,MergeOverwriteMode.Overwrite,null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

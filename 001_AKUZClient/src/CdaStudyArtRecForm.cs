@@ -187,7 +187,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC44006Label);
             this.Controls.Add(this.EhrRusC44006VCLibLinkBox);
             this.Controls.Add(this.ResearchDirectionCreatedDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Replace;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaStudyArtRecForm";
             this.Size = new System.Drawing.Size(617, 185);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -193,7 +193,7 @@ namespace AKUZ.Client
             Controls.Add(QuantityDbcNumBox);
             Controls.Add(EhrRuss0jlhgtlbjvcLibLinkBox);
             Controls.Add(EhrRusNbpeonsbp4VcLibLinkBox);
-            FetchMode = PriteTra.UI.FetchMode.Independle;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             MaximumSize = new System.Drawing.Size(315, 78);
             MinimumSize = new System.Drawing.Size(315, 78);
             Name = "CdaStudySapmleInfoRenmezoNewForm";

@@ -191,7 +191,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OnlyOnelabel1);
             this.Controls.Add(this.CdaMedicamentsLabel);
             this.Controls.Add(this.CdaNonMedicamentsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Independle;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(767, 469);
             this.MinimumSize = new System.Drawing.Size(767, 469);
             this.Name = "CdaSumNewbornRenmezoForm";

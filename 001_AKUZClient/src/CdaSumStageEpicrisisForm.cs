@@ -52,7 +52,7 @@ namespace AKUZ.Client
 
             if (clonedItem != null)
             {
-                item.MergeFrom(clonedItem, MergeOverwriteMode.Existed);
+                item.MergeFrom(clonedItem, MergeOverwriteMode.KeepExisting);
                 // Marks the panel changed before redrawing so the merged values both show and
                 // count as unsaved.
                 this.SetDirty();
@@ -133,7 +133,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaDrugStageEpicrisisVcLibListView);
             this.Controls.Add(this.label2);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFirstAccess;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(435, 156);
             this.MinimumSize = new System.Drawing.Size(435, 156);
             this.Name = "CdaSumStageEpicrisisForm";

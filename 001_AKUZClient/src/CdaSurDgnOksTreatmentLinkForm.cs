@@ -131,7 +131,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.TreatmentDateVCLibDateBox);
       this.Controls.Add(this.TreatmentDescriptionLabel);
       this.Controls.Add(this.TreatmentDescriptionDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Yes;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(489, 125);
       this.MinimumSize = new System.Drawing.Size(489, 125);
       this.Name = "CdaSurDgnOksTreatmentLinkForm";

@@ -149,7 +149,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.DiagnosisLabel);
       this.Controls.Add(this.MkbDescDbcTextBox);
       this.Controls.Add(this.MkbLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Yes;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSurIntraoperativeComplForm";
       this.Size = new System.Drawing.Size(522, 183);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -287,7 +287,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.UnabilityEndDateVCLibDateBox);
       this.Controls.Add(this.MISIdExtensionLabel);
       this.Controls.Add(this.MISIdExtensionDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Yes;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(476, 216);
       this.MinimumSize = new System.Drawing.Size(476, 216);
       this.Name = "CdaSurLinkedDocForm";

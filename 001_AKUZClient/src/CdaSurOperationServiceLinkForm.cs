@@ -142,7 +142,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ServiceDateTimeVCLibDateBox);
 			this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
 			this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(490, 68);
 			this.MinimumSize = new System.Drawing.Size(490, 68);
             this.Name = "CdaSurOperationServiceLinkForm";

@@ -215,7 +215,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusEc7l1a1icmVCLibLinkBox);
 			this.Controls.Add(this.ResearchDocumentLinkLabel);
 			this.Controls.Add(this.ResearchDocumentLinkDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.UseCurrentObject;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(594, 408);
 			this.MinimumSize = new System.Drawing.Size(594, 408);
 			this.Name = "CdaSurOperationV4Form";

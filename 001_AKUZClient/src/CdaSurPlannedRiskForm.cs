@@ -141,7 +141,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
 			this.Controls.Add(this.EhrRusBl1q5ar6fuLabel);
 			this.Controls.Add(this.EhrRusBl1q5ar6fuVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(677, 76);
 			this.MinimumSize = new System.Drawing.Size(677, 76);
             this.Name = "CdaSurPlannedRiskForm";

@@ -1710,7 +1710,7 @@ namespace AKUZ.Client
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             BackgroundImage = Resources.blueCDAFormFon;
             Controls.Add(tabControl1);
-            FetchMode = FetchMode.SingleObjectByParameters;
+            FetchMode = FetchMode.Default;
             Name = "CdaSurgeryPregnancyForm";
             Size = new System.Drawing.Size(577, 676);
             ((System.ComponentModel.ISupportInitialize)errorProvider).EndInit();

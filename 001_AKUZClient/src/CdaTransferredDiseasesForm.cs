@@ -214,7 +214,7 @@ namespace AKUZ.Client
             Controls.Add(MKBCodeLabel);
             Controls.Add(MKBDescLabel);
             Controls.Add(MKBDescDbcTextBox);
-            FetchMode = FetchMode.Auto;
+            FetchMode = FetchMode.Default;
             Name = "CdaTransferredDiseasesForm";
             Size = new Size(552, 196);
             ((ISupportInitialize)errorProvider).EndInit();

@@ -225,7 +225,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DocReferenceRootDbcTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.LaboratoryIndicatorReslabsVcLibListView);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnCreate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 238);
             this.MinimumSize = new System.Drawing.Size(542, 238);
             this.Name = "CdaTransfusinfoReslabForm";

@@ -375,7 +375,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMk291qg5lnvcLibLinkBox);
             this.Controls.Add(this.EhrRusKkcvc7gl7ovcLibLinkBox);
             this.Controls.Add(this.EhrRusPrk237VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LoadObjectProperties;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.MinimumSize = new System.Drawing.Size(485, 504);
             this.Name = "CdaUnderlyingDiseaseOnkoForm";

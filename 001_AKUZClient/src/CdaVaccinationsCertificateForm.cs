@@ -120,7 +120,7 @@ namespace AKUZ.Client
 
                     if (EditedSecton != null) // секция изменилась или создана
                     {
-                        this.CdaVaccinationsCertificate.MergeFrom(CdaVacCertificateTemp, MergeOverwriteMode.ByReference, null);
+                        this.CdaVaccinationsCertificate.MergeFrom(CdaVacCertificateTemp, MergeOverwriteMode.Overwrite, null);
                         this.OnSectionEditionButtonChange(TypeOfAction.Addition, SectionButton); // изменяем цвет и текст кнопки
                     }
                 }
@@ -228,7 +228,7 @@ namespace AKUZ.Client
             // 
             // CdaVaccinationsCertificateForm
             // 
-            this.FetchMode = PriteTra.UI.FetchMode.Never;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "CdaVaccinationsCertificateForm";

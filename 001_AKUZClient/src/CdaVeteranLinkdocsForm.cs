@@ -270,7 +270,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusVjqd8ittojVCLibLinkBox);
 			this.Controls.Add(this.DocumentLinkLabel);
 			this.Controls.Add(this.DocumentLinkDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.WithAllChildren;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaVeteranLinkdocsForm";
 			this.Size = new System.Drawing.Size(338, 415);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -125,7 +125,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateStartDiseaseLabel);
 			this.Controls.Add(this.DateStartDiseaseVCLibDateBox);
 			this.Controls.Add(this.DateEndDiseaseLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Async;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVimisCodingDiseaseForm";
 			this.Size = new System.Drawing.Size(490, 227);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

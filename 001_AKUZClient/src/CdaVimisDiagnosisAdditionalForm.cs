@@ -347,7 +347,7 @@ namespace AKUZ.Client
             Controls.Add(TimeOnsetDbcTextBox);
             Controls.Add(EhrRusMk291qg5lnLabel);
             Controls.Add(EhrRusMk291qg5lnVCLibLinkBox);
-            FetchMode = FetchMode.ByRecordNumber;
+            FetchMode = FetchMode.Default;
             Name = "CdaVimisDiagnosisAdditionalForm";
             Size = new System.Drawing.Size(683, 468);
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).EndInit();

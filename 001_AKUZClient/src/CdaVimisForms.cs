@@ -209,7 +209,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PeriodDiseaseFromVCLibDateBox);
 			this.Controls.Add(this.PeriodDiseaseToLabel);
 			this.Controls.Add(this.PeriodDiseaseToVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Session;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVimisIdentifiedPathForm";
 			this.Size = new System.Drawing.Size(490, 210);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
@@ -465,7 +465,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusS0JLHGTLBJDoseVCLibLinkBox);
 			this.Controls.Add(this.CdaVimisSpecialInstructionssLabel);
 			this.Controls.Add(this.CdaVimisSpecialInstructionssDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Session;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVimisInstructionsUseDrugForm";
 			this.Size = new System.Drawing.Size(507, 321);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -145,7 +145,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.CdaVimisLabNsusDbcListView2);
             this.Controls.Add(this.MethodStudyDescLabel);
             this.Controls.Add(this.MethodStudyDescDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Object;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaVimisPlannedLabStudyForm";
             this.Size = new System.Drawing.Size(415, 410);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

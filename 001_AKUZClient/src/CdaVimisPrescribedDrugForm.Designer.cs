@@ -162,7 +162,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateEndDrugVCLibDateBox);
 			this.Controls.Add(this.CdaVimisInstructionsUseDrugsLabel);
 			this.Controls.Add(this.CdaVimisInstructionsUseDrugsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Eager;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaVimisPrescribedDrugForm";
 			this.Size = new System.Drawing.Size(490, 260);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

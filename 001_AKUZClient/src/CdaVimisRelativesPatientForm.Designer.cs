@@ -173,7 +173,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaVimisCodingDiseasesDbcListView2);
 			this.Controls.Add(this.CdaVimisRelativesBadHabitssLabel);
 			this.Controls.Add(this.CdaVimisRelativesBadHabitssDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Eager;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CdaVimisRelativesPatientForm";
 			this.Size = new System.Drawing.Size(490, 335);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -110,7 +110,7 @@ namespace AKUZ.Client
                 // and the new result with it.
                 if (CdaVimisScreeningCoding != null)
                 {
-                    this.CdaVimisResultsPrenatalRisks.MergeFrom(CdaVimisResultsPrenatalRisksTemp, MergeOverwriteMode.ByReference, null);
+                    this.CdaVimisResultsPrenatalRisks.MergeFrom(CdaVimisResultsPrenatalRisksTemp, MergeOverwriteMode.Overwrite, null);
                     // Marks the form as changed and redraws the buttons for the result that is now
                     // present.
                     this.SetDirty();
@@ -126,7 +126,7 @@ namespace AKUZ.Client
                 CdaVimisScreeningCodingTemp = OpenFormProcess.Run(CdaVimisScreeningCodingTemp, true, null, this, null) as AKUZ.Entities.CDA_VIMIS_SCREENING_CODING;
                 if (CdaVimisScreeningCodingTemp != null)
                 {
-                    this.CdaVimisResultsPrenatalRisks.CdaVimisScreeningCoding.MergeFrom(CdaVimisScreeningCodingTemp, MergeOverwriteMode.ByReference, null);
+                    this.CdaVimisResultsPrenatalRisks.CdaVimisScreeningCoding.MergeFrom(CdaVimisScreeningCodingTemp, MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -146,7 +146,7 @@ namespace AKUZ.Client
                 CdaVimisScreeningPregnancy = OpenFormProcess.Run(CdaVimisScreeningPregnancy, true, null, this, null) as AKUZ.Entities.CDA_VIMIS_SCREENING_PREGNANCY;
                 if (CdaVimisScreeningPregnancy != null)
                 {
-                    this.CdaVimisResultsPrenatalRisks.MergeFrom(CdaVimisResultsPrenatalRisksTemp, MergeOverwriteMode.ByReference, null);
+                    this.CdaVimisResultsPrenatalRisks.MergeFrom(CdaVimisResultsPrenatalRisksTemp, MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -158,7 +158,7 @@ namespace AKUZ.Client
                 CdaVimisScreeningPregnancyTemp = OpenFormProcess.Run(CdaVimisScreeningPregnancyTemp, true, null, this, null) as AKUZ.Entities.CDA_VIMIS_SCREENING_PREGNANCY;
                 if (CdaVimisScreeningPregnancyTemp != null)
                 {
-                    this.CdaVimisResultsPrenatalRisks.CdaVimisScreeningPregnancy.MergeFrom(CdaVimisScreeningPregnancyTemp, MergeOverwriteMode.ByReference, null);
+                    this.CdaVimisResultsPrenatalRisks.CdaVimisScreeningPregnancy.MergeFrom(CdaVimisScreeningPregnancyTemp, MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -290,7 +290,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Never;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(594, 175);
             this.MinimumSize = new System.Drawing.Size(594, 175);
             this.Name = "CdaVimisResultsPrenatalRisksForm";

@@ -299,7 +299,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IsCheckOutExecutingDbcCheckBox);
             this.Controls.Add(this.CdaResultActionTeamNorviNexLinksLabel);
             this.Controls.Add(this.CdaResultActionTeamNorviNexLinksDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(490, 285);
             this.MinimumSize = new System.Drawing.Size(490, 285);
             this.Name = "CdaVisitingTeamActionsRenmezoForm";

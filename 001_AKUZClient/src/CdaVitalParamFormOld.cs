@@ -408,8 +408,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.UrinaColorDbcTextBox);
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataLosingChanges;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnCommit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(582, 213);
             this.Name = "CdaVitalparamForm";
             this.Size = new System.Drawing.Size(582, 213);

@@ -298,7 +298,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusS0JLHGTLBJMaxVCLibLinkBox);
             this.Controls.Add(this.EhrRus672CB5S1Q8Label);
             this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaVitalParamSystForm";
             this.Size = new System.Drawing.Size(481, 267);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

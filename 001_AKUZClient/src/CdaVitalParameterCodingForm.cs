@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
 			this.Controls.Add(this.ValueParamLabel);
 			this.Controls.Add(this.ValueParamDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Toolbar;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVitalParameterCodingForm";
 			this.Size = new System.Drawing.Size(490, 103);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

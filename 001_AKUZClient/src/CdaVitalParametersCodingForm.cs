@@ -163,7 +163,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DoctorCommentDbcTextBox);
 			this.Controls.Add(this.CdaVitalParamsLabel);
 			this.Controls.Add(this.CdaVitalParamsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Toolbar;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVitalParametersCodingForm";
 			this.Size = new System.Drawing.Size(480, 227);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

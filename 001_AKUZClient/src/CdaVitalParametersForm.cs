@@ -84,7 +84,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaVitalParametersCodingsLabel);
 			this.Controls.Add(this.CdaVitalParametersCodingsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Toolbar;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaVitalParametersForm";
 			this.Size = new System.Drawing.Size(490, 185);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

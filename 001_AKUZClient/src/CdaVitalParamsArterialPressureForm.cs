@@ -172,7 +172,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DoctorCommDbcTextBox);
             this.Controls.Add(this.CdaVitalParamSystsLabel);
             this.Controls.Add(this.CdaVitalParamSystsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Replace;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaVitalParamsArterialPressureForm";
             this.Size = new System.Drawing.Size(328, 306);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -287,7 +287,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
       this.Controls.Add(this.TextLabel);
       this.Controls.Add(this.TextDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Object;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(396, 90);
       this.MinimumSize = new System.Drawing.Size(396, 90);
       this.Name = "CdaVitalparamBaseForm";

@@ -174,7 +174,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
 			this.Controls.Add(this.ValueLabel);
 			this.Controls.Add(this.ValueDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ControlIsRoot;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(600, 69);
 			this.MinimumSize = new System.Drawing.Size(600, 69);
 			this.Name = "CdaVitalparamConsDispForm";

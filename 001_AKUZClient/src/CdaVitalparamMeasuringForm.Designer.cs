@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaVitalparamBasesDbcListView2);
 			this.Controls.Add(this.MeasuaringDateLabel);
 			this.Controls.Add(this.MeasuaringDateRaldaViaDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(490, 210);
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "CdaVitalparamMeasuringForm";

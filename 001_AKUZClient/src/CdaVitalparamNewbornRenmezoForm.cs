@@ -110,7 +110,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaVpInSectionAkeneosVcLibListView);
             this.Controls.Add(this.CdaVpInSectionAkeneosLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(411, 104);
             this.Name = "CdaVitalparamNewbornRenmezoForm";
             this.Size = new System.Drawing.Size(411, 104);

@@ -198,7 +198,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DoctorCommentLabel);
             this.Controls.Add(this.DoctorCommentDbcTextBox);
             this.Controls.Add(this.CdaVitalparamChildsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchCollectionsIfEmpty;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(754, 232);
             this.MinimumSize = new System.Drawing.Size(754, 232);
             this.Name = "CdaVitalparamsChildForm";

@@ -171,7 +171,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CommentDbcTextBox);
             this.Controls.Add(this.CdaVitalparamConsDispsLabel);
             this.Controls.Add(this.CdaVitalparamConsDispsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Detail;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(665, 235);
             this.MinimumSize = new System.Drawing.Size(665, 235);
             this.Name = "CdaVitalparamsForm";

@@ -135,8 +135,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CdaTalrafenParametersLabel);
             this.Controls.Add(this.CdaTalrafenParametersDbcListView2);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.FetchSubTree;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(333, 293);
             this.Name = "CdaVitalsForm";
             this.Size = new System.Drawing.Size(333, 293);

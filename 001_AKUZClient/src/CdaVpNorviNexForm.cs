@@ -298,7 +298,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRus672CB5S1Q8VCLibLinkBox);
             this.Controls.Add(this.EhrRusS0JLHGTLBJLabel);
             this.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObjectAtPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(465, 176);
             this.MinimumSize = new System.Drawing.Size(465, 176);
             this.Name = "CdaVpNorviNexForm";

@@ -190,7 +190,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label7);
             this.Controls.Add(this.MkbDescDbcTextBox);
             this.Controls.Add(this.MedDescLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAllInstances;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaVrtDiagnosisForm";
             this.Size = new System.Drawing.Size(435, 233);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

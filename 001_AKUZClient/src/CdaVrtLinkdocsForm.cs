@@ -181,7 +181,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CardNoteLabel);
             this.Controls.Add(this.CardNoteVCLibLinkBox);
             this.Controls.Add(this.DocDescLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.CallerDependent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(482, 154);
             this.Name = "CdaVrtLinkdocsForm";
             this.Size = new System.Drawing.Size(482, 154);

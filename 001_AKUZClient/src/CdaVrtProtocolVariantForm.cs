@@ -259,7 +259,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.LpuMainLabel);
 			this.Controls.Add(this.LpuMainVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(477, 310);
 			this.MinimumSize = new System.Drawing.Size(477, 310);
 			this.Name = "CdaVrtProtocolVariantForm";

@@ -159,7 +159,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MKBCodeLabel);
 			this.Controls.Add(this.MKBDescLabel);
 			this.Controls.Add(this.MkbDescriptionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Lazy;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "CdaVrtPunctionComplForm";
 			this.Size = new System.Drawing.Size(485, 157);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

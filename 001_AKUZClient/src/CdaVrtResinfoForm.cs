@@ -137,7 +137,7 @@ namespace AKUZ.Client
 			{
 				// Only dirty values from the clone are merged back, then the form is marked
 				// changed and both filtered lists are redrawn.
-				CdaVrtResinfo.MergeFrom(tmp_CDA_VRT_RESINFO, MergeOverwriteMode.Dirty);
+				CdaVrtResinfo.MergeFrom(tmp_CDA_VRT_RESINFO, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -154,7 +154,7 @@ namespace AKUZ.Client
 			tmp.Side.Value = 1;
 			if (PriteTra.Processes.UI.OpenFormProcess.Run(tmp, true, null, this, null) is CDA_VRT_FOLLICLE_SIZE)
 			{
-				CdaVrtResinfo.MergeFrom(tmp_CDA_VRT_RESINFO, MergeOverwriteMode.Dirty);
+				CdaVrtResinfo.MergeFrom(tmp_CDA_VRT_RESINFO, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -619,7 +619,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ConclusionLabel);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.CdaVrtFollicleSizesLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.BinaryStreaming;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(566, 862);
 			this.MinimumSize = new System.Drawing.Size(566, 862);
 			this.Name = "CdaVrtResinfoForm";

@@ -181,7 +181,7 @@ namespace AKUZ.Client
 
                         // Changes reach the form's object only here, after the dialog returned a
                         // section. Then the button pair switches state.
-                        CdaWeapon.MergeFrom(cdaNote, MergeOverwriteMode.WithNotNull, null);
+                        CdaWeapon.MergeFrom(cdaNote, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

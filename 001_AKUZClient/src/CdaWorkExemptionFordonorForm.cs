@@ -188,7 +188,7 @@ namespace AKUZ.Client
 
                         // Changes reach the form's object only here, after the dialog returned a
                         // section. Then the button pair switches state.
-                        CdaWorkExemptionFordonor.MergeFrom(WorkExemptionFordonorNote, MergeOverwriteMode.WithNotNull, null);
+                        CdaWorkExemptionFordonor.MergeFrom(WorkExemptionFordonorNote, MergeOverwriteMode.Overwrite, null);
                         OnSectionEditionButtonChange(TypeOfAction.Addition, button);
                     }
                 }

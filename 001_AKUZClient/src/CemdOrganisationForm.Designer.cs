@@ -75,7 +75,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel2);       
             this.Controls.Add(this.panel1);
 
-            this.FetchMode = (PriteTra.UI.FetchMode)(((PriteTra.UI.FetchMode)(PriteTra.UI.FetchMode.Blocking)));            
+            this.FetchMode = (PriteTra.UI.FetchMode)(((PriteTra.UI.FetchMode)(PriteTra.UI.FetchMode.Default)));            
             this.Name = "CemdOrganisationForm";
             this.Size = new System.Drawing.Size(698, 591);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -214,8 +214,8 @@ namespace AKUZ.Client
             // of the event is listed.
             if (!LocalAdminClientModule.IsLoaded)
             {
-                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(DatInForDivision), CriterionOperator.GreaterThanOrEqual));
-                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(DatOutForDivision), CriterionOperator.LessThanOrEqual));
+                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(DatInForDivision), CriterionOperator.GreaterOrEqual));
+                criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(DatOutForDivision), CriterionOperator.LessOrEqual));
             }
            
             

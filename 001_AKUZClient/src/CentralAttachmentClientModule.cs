@@ -39,15 +39,15 @@ namespace AKUZ.Client
             //Прикрепления
             parameters = new StandardListFormParameters();
             parameters.Caption = "В обработке";
-            parameters.Entity = REGISTRATION.Entity;
+            parameters.Entity = REGISTRATION._Entity;
 
             Criteria criteria = new Criteria();
 
             // Every registration list is limited to the local main clinic from LocalConfiguration,
             // so staff see only their own clinic's records.
             criteria.Add(new Criterion(REGISTRATION.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION.Entity, "Status")));
-            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(1, REGISTRATION.Entity, "AttachmentStatus")));
+            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION._Entity, "Status")));
+            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(1, REGISTRATION._Entity, "AttachmentStatus")));
 
             parameters.HiddenFilterLexem = criteria;
             parameters.MultiSelect = true;
@@ -58,13 +58,13 @@ namespace AKUZ.Client
 
             parameters = new StandardListFormParameters();
             parameters.Caption = "Принятые";
-            parameters.Entity = REGISTRATION.Entity;
+            parameters.Entity = REGISTRATION._Entity;
 
             criteria = new Criteria();
 
             criteria.Add(new Criterion(REGISTRATION.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION.Entity, "Status")));
-            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(2, REGISTRATION.Entity, "AttachmentStatus")));
+            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION._Entity, "Status")));
+            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(2, REGISTRATION._Entity, "AttachmentStatus")));
             parameters.HiddenFilterLexem = criteria;
             parameters.MultiSelect = true;
 
@@ -74,15 +74,15 @@ namespace AKUZ.Client
 
             parameters = new StandardListFormParameters();
             parameters.Caption = "Отказанные";
-            parameters.Entity = REGISTRATION.Entity;
+            parameters.Entity = REGISTRATION._Entity;
 
             criteria = new Criteria();
 
-            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION.Entity, "Status")));
+            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(1, REGISTRATION._Entity, "Status")));
             criteria.Add(new Criterion(REGISTRATION.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain, null)));
             // The three lists under "Прикрепления" share Status 1 and differ only by
             // AttachmentStatus: 1 in processing, 2 accepted, 0 refused.
-            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(0, REGISTRATION.Entity, "AttachmentStatus")));
+            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(0, REGISTRATION._Entity, "AttachmentStatus")));
             parameters.HiddenFilterLexem = criteria;
             parameters.MultiSelect = true;
 
@@ -92,13 +92,13 @@ namespace AKUZ.Client
 
             parameters = new StandardListFormParameters();
             parameters.Caption = "Загрузка из регистра";
-            parameters.Entity = PERSON_PACK.Entity;
+            parameters.Entity = PERSON_PACK._Entity;
 
             parameters.StyleType = "COLOR_TYPE";
             parameters.HiddenFilterLexem = new Criterion(PERSON_PACK.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain, null));
             // The status filter is a preferred filter, not a hidden one, so staff can clear it to
             // see packages in other statuses; only the clinic filter is fixed.
-            parameters.PreferedFilterLexem = new Criterion(new Path(PERSON_PACK.sichStatus), new ChoiceOperand(0, PERSON_PACK.Entity, "Status"));
+            parameters.PreferedFilterLexem = new Criterion(new Path(PERSON_PACK.sichStatus), new ChoiceOperand(0, PERSON_PACK._Entity, "Status"));
 
             parameters.MultiSelect = false;
 
@@ -110,15 +110,15 @@ namespace AKUZ.Client
             
             parameters = new StandardListFormParameters();
             parameters.Caption = "Открепления";
-            parameters.Entity = REGISTRATION.Entity;
+            parameters.Entity = REGISTRATION._Entity;
 
             criteria = new Criteria();
 
             criteria.Add(new Criterion(REGISTRATION.sipLpuMain, new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain, null)));
             // Detachments are Status 2 with AttachmentStatus 2; this list goes in the parent
             // "Паспорт МО" menu, not under "Прикрепления".
-            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(2, REGISTRATION.Entity, "Status")));
-            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(2, REGISTRATION.Entity, "AttachmentStatus")));
+            criteria.Add(new Criterion(REGISTRATION.sichStatus, new ChoiceOperand(2, REGISTRATION._Entity, "Status")));
+            criteria.Add(new Criterion(REGISTRATION.sichAttachmentStatus, new ChoiceOperand(2, REGISTRATION._Entity, "AttachmentStatus")));
             parameters.HiddenFilterLexem = criteria;
             parameters.MultiSelect = false;
 
@@ -135,10 +135,10 @@ namespace AKUZ.Client
             var res = base.GetProcessKeys();
 
             res.Add(new ProcessKey("AskAttachmentsProcess"));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", REGISTRATION_CANCEL.Entity));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", PERSON_PACK.Entity));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", PERSON_INFO.Entity));
-            res.Add(new ProcessKey("ReSendRegistration", REGISTRATION.Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", REGISTRATION_CANCEL._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", PERSON_PACK._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", PERSON_INFO._Entity));
+            res.Add(new ProcessKey("ReSendRegistration", REGISTRATION._Entity));
 
             return res;
         }
@@ -155,13 +155,13 @@ namespace AKUZ.Client
                     // entity leaves form null and nothing is opened.
                     switch (bo.Description.Name)
                     {
-                        case REGISTRATION_CANCEL.Entity:
+                        case REGISTRATION_CANCEL._Entity:
                             form = new RegistrationCancelForm();
                             break;
-                        case PERSON_PACK.Entity:
+                        case PERSON_PACK._Entity:
                             form = new PersonPackForm();
                             break;
-                        case PERSON_INFO.Entity:
+                        case PERSON_INFO._Entity:
                             form = new PersonInfoForm();
                             break;
                     }

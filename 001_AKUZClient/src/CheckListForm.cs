@@ -640,7 +640,7 @@ namespace AKUZ.Client
 			this.ambulanceCardCommon1.DisplayAttributes = null;
 			this.ambulanceCardCommon1.DisplayFormat = null;
 			this.ambulanceCardCommon1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ambulanceCardCommon1.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ToMessageBox;
+			this.ambulanceCardCommon1.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.ambulanceCardCommon1.InModalState = false;
 			this.ambulanceCardCommon1.IsolationLevel = System.Data.IsolationLevel.Unspecified;
 			this.ambulanceCardCommon1.Location = new System.Drawing.Point(0, 0);
@@ -667,7 +667,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.splitContainer1);
-			this.FetchMode = PriteTra.UI.FetchMode.AllPages;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "CheckListForm";
 			this.Size = new System.Drawing.Size(1382, 780);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -972,7 +972,7 @@ namespace AKUZ.Client
 			else if (bo is CHILDBIRTH_CERTIFICATE_VISIT_INFO)
 			{
 				ProcessCommand cmd = ProcessCommand.CreateForObject("Отправить данные о посещениях", "SendVisitsProcessName");
-				collection.AddToAll(cmd, "AKUZ.Client", "AKUZ.Client.Resources.send_message.ico", "Отправить данные о посещениях", CommandDisplayStyle.PreferredImage, TextImageRelation.ImageAboveText);
+				collection.AddToAll(cmd, "AKUZ.Client", "AKUZ.Client.Resources.send_message.ico", "Отправить данные о посещениях", CommandDisplayStyle.Image, TextImageRelation.ImageAboveText);
 			}
 			else if (bo is CHILDBIRTH_CERTIFICATE_BILL)
 			{
@@ -988,7 +988,7 @@ namespace AKUZ.Client
 		internal static void AppendFssCommands(CommandCollection collection)
 		{
 			ProcessCommand cmd = ProcessCommand.CreateForObject("Получить номер ЭРС", "ChildbirthCertGetNumberProcessName");
-			collection.AddToAll(cmd, "AKUZ.Client", "AKUZ.Client.Resources.LogAuditSuccess.ico", "Получить номер родового сертификата", CommandDisplayStyle.PreferredImage, TextImageRelation.ImageAboveText, true);
+			collection.AddToAll(cmd, "AKUZ.Client", "AKUZ.Client.Resources.LogAuditSuccess.ico", "Получить номер родового сертификата", CommandDisplayStyle.Image, TextImageRelation.ImageAboveText, true);
 			cmd = ProcessCommand.CreateForObject("Отправить данные в ФСС", "PutTalonProcessName");
 			collection.AddToAll(cmd, "AKUZ.Client", "AKUZ.Client.Resources.send_message.ico");
 			cmd = ProcessCommand.CreateForObject("Получить данные из ФСС", "GetErsDataProcessName");

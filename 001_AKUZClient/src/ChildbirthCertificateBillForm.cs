@@ -189,7 +189,7 @@ namespace AKUZ.Client
                         PriteTra.Common.ProcessCommand.CreateForObject("Отправить счет в ФСС", "PutBillProcessName"),
                         "AKUZ.Client",
                         "AKUZ.Client.Resources.load.ico",
-                        PriteTra.Common.UI.CommandDisplayStyle.ImageAndText);
+                        PriteTra.Common.CommandDisplayStyle.ImageAndText);
 
                         contextCommands.AddToAll(
                         PriteTra.Common.ProcessCommand.CreateForEntity("Очистить список используемых сертификатов",
@@ -201,13 +201,13 @@ namespace AKUZ.Client
                         PriteTra.Common.ProcessCommand.CreateForObject("Запросить статус счета", "AskBillProcessName"),
                         "AKUZ.Client",
                         "AKUZ.Client.Resources.load.ico",
-                        PriteTra.Common.UI.CommandDisplayStyle.ImageAndText);
+                        PriteTra.Common.CommandDisplayStyle.ImageAndText);
 
                         contextCommands.AddToAll(
                         PriteTra.Common.ProcessCommand.CreateForObject("Аннулировать счет", "AnnulBillProcessName"),
                         "AKUZ.Client",
                         "AKUZ.Client.Resources.load.ico",
-                        PriteTra.Common.UI.CommandDisplayStyle.ImageAndText);
+                        PriteTra.Common.CommandDisplayStyle.ImageAndText);
                     }
                 }
 

@@ -505,7 +505,7 @@ namespace AKUZ.Client
             if (card != null)
             {
                 ChildbirthCertificateTalon1.AmbulanceCard.MergeFrom(
-                    card, MergeOverwriteMode.KAV, null);
+                    card, MergeOverwriteMode.Overwrite, null);
                 RefreshData();
                 UpdateControlsState();
             }

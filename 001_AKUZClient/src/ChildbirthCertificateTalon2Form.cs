@@ -89,7 +89,7 @@ namespace AKUZ.Client
             ChildBirthResultMKB10DbcTextBox.SetDataPath(CHILDBIRTH_CERTIFICATE_TALON_2.siaChildBirthResultMKB10);
             // Restricts the code lookup to codes starting with "Z37"; the % is the LIKE wildcard,
             // so "Z37" followed by any characters matches.
-            ChildBirthResultMKB10DbcTextBox.PreferredFilter = new Criterion(MKB.siaMCBCode, new ConstOperand("Z37%"), CriterionOperator.coLike);
+            ChildBirthResultMKB10DbcTextBox.PreferredFilter = new Criterion(MKB.siaMCBCode, new ConstOperand("Z37%"), CriterionOperator.Like);
             Connect(ChildBirthResultMKB10DbcTextBox);
             ChildBirthResultDiagnosisDbcTextBox.SetDataPath(CHILDBIRTH_CERTIFICATE_TALON_2.siaChildBirthResultDiagnosis);
             Connect(ChildBirthResultDiagnosisDbcTextBox);
@@ -490,7 +490,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BirthDateTimeLabel);
             this.Controls.Add(this.TotalChildrenCountLabel);
             this.Controls.Add(this.ChildBirthResultMKB10Label);
-            this.FetchMode = PriteTra.UI.FetchMode.SeparateRecords;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(860, 363);
             this.Name = "ChildbirthCertificateTalon2Form";
             this.Size = new System.Drawing.Size(860, 363);

@@ -172,7 +172,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.label1);
       this.Controls.Add(this.ScheduledVisitDateLabel);
       this.Controls.Add(this.ScheduledVisitDateVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Detail;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(548, 186);
       this.MinimumSize = new System.Drawing.Size(548, 186);
       this.Name = "ChildbirthCertificateVisitInfoForm";

@@ -127,7 +127,7 @@ namespace AKUZ.Client
 
                 // The process result is indexed by the process itself and holds the response as
                 // VXML_3 bytes.
-                DataObject respond = DataObject.Deserialize((byte[])process.Run()[process], DataObject.XmlVersion.V1);
+                DataObject respond = VCLib.SDProcessing.DataObject.Deserialize((byte[])process.Run()[process], VCLib.SDProcessing.DataObject.XmlVersion.V1);
 
                 ChildbirthInformation.Mkb.Value = respond.GetString("MKB", true);
                 ChildbirthInformation.Diagnosis.Value = respond.GetString("DIAGNOSIS", true);
@@ -165,7 +165,7 @@ namespace AKUZ.Client
                 process.SetParameterValue("Lpu", AKUZ.Entities.LocalConfiguration.LpuMain.LpuCode.Value);
                 process.SetParameterValue("DocType", 0);
 
-                DataObject respond = DataObject.Deserialize((byte[])process.Run()[process], DataObject.XmlVersion.V1);
+                DataObject respond = VCLib.SDProcessing.DataObject.Deserialize((byte[])process.Run()[process], VCLib.SDProcessing.DataObject.XmlVersion.V1);
                 // The document arrives as a base64 string in CONTENT.
                 byte[] docContent = Convert.FromBase64String(respond.GetString("CONTENT", true));
                 // The old format is assumed unless the response carries a format flag.
@@ -468,7 +468,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ComplicationsLabel);
             this.Controls.Add(this.ComplicationsDbcTextBox);
             this.FetchMode = PriteTra.UI.FetchMode.Full;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CommandConstraint;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(565, 494);
             this.MinimumSize = new System.Drawing.Size(565, 494);
             this.Name = "ChildbirthInformationForm";

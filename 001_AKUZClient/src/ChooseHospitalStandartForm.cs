@@ -208,7 +208,7 @@ namespace AKUZ.Client
             Query query = new Query("AKUZ.HOSPITAL_STANDART");
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(AKUZ.Entities.HOSPITAL_STANDART.siaIsEnable, new ConstOperand(true)));
-            criteria.Add(new Criterion(AKUZ.Entities.HOSPITAL_STANDART.siaDateBegin, new ConstOperand(this.currentDate.Date), CriterionOperator.LessEqual));
+            criteria.Add(new Criterion(AKUZ.Entities.HOSPITAL_STANDART.siaDateBegin, new ConstOperand(this.currentDate.Date), CriterionOperator.LessOrEqual));
             // Schemes (type 3) are always offered alongside the requested standard type.
             Criteria standartTypeCriteria = new Criteria(ConditionType.Or);
             standartTypeCriteria.Add(new Criterion(AKUZ.Entities.HOSPITAL_STANDART.sichStandartType, new ConstOperand(this.standartType)));
@@ -660,7 +660,7 @@ namespace AKUZ.Client
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             base.Controls.Add(this.panel2);
-            base.FetchMode = PriteTra.UI.FetchMode.PriorityClientFetch;
+            base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.Name = "ChooseHospitalStandartForm";
             base.Size = new Size(0x404, 0x274);
             ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();

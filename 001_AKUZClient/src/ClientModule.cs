@@ -11,6 +11,7 @@ using VCLib.Client;
 using VCLib.Entities;
 using VCLib.SDProcessing;
 using VCLib.WinForms.Controls;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {

@@ -579,8 +579,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ClinicExaminationEntryVCLibLinkBox);
             this.Controls.Add(this.ExaminationBaseLabel);
             this.Controls.Add(this.ExaminationBaseVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MainAtribute;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnFieldChanged;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(613, 321);
             this.MinimumSize = new System.Drawing.Size(613, 321);
             this.Name = "ClinicExaminationItemForm";

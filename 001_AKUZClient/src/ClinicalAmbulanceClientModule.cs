@@ -60,11 +60,11 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             keys.Add(new ProcessKey("InputClinicalAmbulanceEvent"));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINICAL_AMBULANCE_INSPECTION._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DIAGNOSTICS._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ADD_CLARIFY_QUESTIONS._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_SURGICAL_OPERATION.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_SURGICAL_OPERATION._Entity));
             return keys;
         }
 

@@ -1598,7 +1598,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.DateCreationLabel);
             this.Controls.Add(this.DateCreationVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Smart;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(730, 700);
             this.Name = "ClinicalExaminationReproductiveManForm";
             this.Size = new System.Drawing.Size(713, 700);

@@ -116,7 +116,7 @@ namespace AKUZ.Client
                 if (newProtocol != null) {
                     // thisOverNew merge copies the clone's new protocol and diagnosis into the
                     // live card; the form is marked dirty only after this succeeds.
-                    this.card.MergeFrom(cloneCard, MergeOverwriteMode.thisOverNew, null);
+                    this.card.MergeFrom(cloneCard, MergeOverwriteMode.Overwrite, null);
                     // These reassignments write each reference back to itself after the merge;
                     // keep their order, card then movement then event, when changing this block.
                     this.card.Movement = this.card.Movement;
@@ -140,7 +140,7 @@ namespace AKUZ.Client
                 CLR_PROTOCOL protocolClone = this.selectedObject.Clone() as CLR_PROTOCOL;
                 VCLib.Common.Process openFormProcessTemp = OpenFormProcess.Create(protocolClone, true, this.Context, this, null);
                 if (openFormProcessTemp.Run()[openFormProcessTemp] != null) {
-                    this.selectedObject.MergeFrom(protocolClone, MergeOverwriteMode.thisOverNew, null);
+                    this.selectedObject.MergeFrom(protocolClone, MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -169,7 +169,7 @@ namespace AKUZ.Client
             newProtocol = openFormLocal.Run()[openFormLocal] as CLR_PROTOCOL;
 
             if (newProtocol != null) {
-                this.card.MergeFrom(cloneCard, MergeOverwriteMode.thisOverNew, null);
+                this.card.MergeFrom(cloneCard, MergeOverwriteMode.Overwrite, null);
                 this.card.Movement = this.card.Movement;
                 this.card.Movement.EmergencyEvent = this.card.Movement.EmergencyEvent;
                 this.SetDirty();
@@ -317,7 +317,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox3);
-            this.FetchMode = PriteTra.UI.FetchMode.Demand;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(650, 304);
             this.MinimumSize = new System.Drawing.Size(650, 304);
             this.Name = "ClrProtocolsListForm";

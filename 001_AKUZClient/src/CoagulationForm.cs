@@ -557,8 +557,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ProteinCDeterminationResistanceLabel);
             this.Controls.Add(this.ProteinCDeterminationResistanceDbcTextBox);
             this.Controls.Add(this.InternationalNormalizedRatioLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Ascending;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAsNewSibling;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(401, 417);
             this.MinimumSize = new System.Drawing.Size(401, 417);
             this.Name = "CoagulationForm";

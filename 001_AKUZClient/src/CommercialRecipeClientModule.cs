@@ -65,19 +65,19 @@ namespace AKUZ.Client
 
             StandardListFormParameters pReestrParams = new StandardListFormParameters();
             pReestrParams.Caption = "Коммерческие рецепты";
-            pReestrParams.Entity = RECIPE_FORM.TABLE_NAME;
+            pReestrParams.Entity = RECIPE_FORM._Entity;
             pReestrParams.MultiSelect = true;
             Criteria recipeCri = new Criteria();
             recipeCri.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             // The fixed filter keeps prescriptions dated after 1 January of last year; in 2024
             // that is after 1 January 2023.
-            recipeCri.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year - 1, 1, 1)), CriterionOperator.GreaterThan));
+            recipeCri.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Year - 1, 1, 1)), CriterionOperator.Greater));
             pReestrParams.HiddenFilterLexem = recipeCri;
             // The preferred filter starts at the first day of the previous month; on 15 March it
             // is after 1 February, and in January it goes back into December of last year.
             DateTime tmp = LocalConfiguration.GetDateTime().AddMonths(-1);
             DateTime date = new DateTime(tmp.Year, tmp.Month, 1);
-            pReestrParams.PreferedFilterLexem = new Criterion(new Path(RECIPE_BASE.siaRecipeDate), new ConstOperand(date), CriterionOperator.GreaterThan);
+            pReestrParams.PreferedFilterLexem = new Criterion(new Path(RECIPE_BASE.siaRecipeDate), new ConstOperand(date), CriterionOperator.Greater);
 
             collection.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(pReestrParams)));
 
@@ -86,8 +86,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FORM.TABLE_NAME));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FORM_ELEMENT.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FORM._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FORM_ELEMENT._Entity));
             return keys;
         }
 
@@ -107,7 +107,7 @@ namespace AKUZ.Client
                 IForm formToOpen = null;
                 switch (obj.Description.Name)
                 {
-                    case RECIPE_FORM.TABLE_NAME:
+                    case RECIPE_FORM._Entity:
                         // In the cancel context the current user is recorded as the deleting user
                         // before the cancel form opens; the break skips the ordinary prescription
                         // form.
@@ -123,7 +123,7 @@ namespace AKUZ.Client
                         formToOpen = new CommercialRecipeForm();
                         break;
 
-                    case RECIPE_FORM_ELEMENT.TABLE_NAME:
+                    case RECIPE_FORM_ELEMENT._Entity:
                         formToOpen = new CommercialRecipeElementForm();
                         break;
 

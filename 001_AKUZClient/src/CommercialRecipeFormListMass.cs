@@ -43,6 +43,7 @@ namespace AKUZ.Client
     using PHARM.Client;
     using PHARM.Entities;
     using VCLib.Extensions.BaseObject;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     #endregion
 
@@ -304,7 +305,7 @@ namespace AKUZ.Client
                                         // The result of the XML process is merged with foreign
                                         // priority so the signed data replaces the local values.
                                         currentRecipe.MergeFrom(freshRecipe, 
-                                            PriteTra.Common.MergeOverwriteMode.ForeignPriority);
+                                            PriteTra.Common.MergeOverwriteMode.Overwrite);
                                         // If the form is still not at status 1 after signing, the
                                         // batch stops without closing and without creating
                                         // electronic documents.
@@ -319,7 +320,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                throw new ClientInformationException("Сертификат не выбран!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Stop);
+                                throw new ClientInformationException("Сертификат не выбран!", "Ошибка выполнения операции", PriteTra.Common.UI.MessageBoxIcon.Error);
                             }
                         }
                         catch (Exception ex)
@@ -328,7 +329,7 @@ namespace AKUZ.Client
                             // Every failure, including a missing certificate, is rethrown as a
                             // ClientInformationException with the original as the inner exception.
                             throw new ClientInformationException(ex.Message,
-                            "Ошибка", PriteTra.Common.UI.MessageBoxIcon.Stop, ex);
+                            "Ошибка", PriteTra.Common.UI.MessageBoxIcon.Error, ex);
                         }
                         finally
                         {

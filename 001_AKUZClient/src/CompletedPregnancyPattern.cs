@@ -259,7 +259,7 @@ namespace AKUZ.Client
                 {
                     // Values from the clone always replace the event's values, and only then is
                     // the event saved and the list reloaded.
-                    selectedEvent.MergeFrom(clone, MergeOverwriteMode.mmAlwaysOverwriteMode);
+                    selectedEvent.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 
                     selectedEvent.Save();
 

@@ -40,7 +40,7 @@ namespace AKUZ.Client
             // matched.
             collection.AddToMenu(new ProcessCommand("Исходы осмотров по призывникам", "InputСonscriptOutcome"));
             collection = commands.GetCollection("Справочники");
-            Command command = collection.FindByName("Классификатор МКБ");
+            Command command = collection.GetCommand("Классификатор МКБ");
             // Adds the classifier command only if no other module has already registered one with
             // this name, so the menu never gets a duplicate.
             if (command == null)
@@ -60,7 +60,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
             return keys;
         }
 
@@ -68,7 +68,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey("InputСonscriptOutcome"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
             return keys;
         }
 

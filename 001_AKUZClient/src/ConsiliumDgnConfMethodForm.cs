@@ -138,7 +138,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
             this.Controls.Add(this.EhrRusNk0445VCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 228);
             this.MinimumSize = new System.Drawing.Size(542, 228);
             this.Name = "ConsiliumDgnConfMethodForm";

@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusQbreemvdruLabel);
             this.Controls.Add(this.EhrRusBl1q5ar6fuVcLibLinkBox);
             this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(420, 100);
             this.MinimumSize = new System.Drawing.Size(420, 100);
             this.Name = "ConsiliumDgnRiskgroupsForm";

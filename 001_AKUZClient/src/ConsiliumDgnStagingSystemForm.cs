@@ -145,7 +145,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.VEhrRusLsbf6mftcscLibLinkBox);
             this.Controls.Add(this.EhrRusR5BNFBVEJDVcLibLinkBox);
             this.Controls.Add(this.EhrRusEhndeh99siVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(420, 138);
             this.MinimumSize = new System.Drawing.Size(420, 138);
             this.Name = "ConsiliumDgnStagingSystemForm";

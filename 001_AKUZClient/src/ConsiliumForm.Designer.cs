@@ -553,7 +553,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AmbulanceCardLabel);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.PatientLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchFirstDb;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MinimumSize = new System.Drawing.Size(666, 637);

@@ -293,7 +293,7 @@ namespace AKUZ.Client
             // or DateEnd >= date). For example, with date 10.03 a post ending 09.03 is hidden, one
             // ending 10.03 is shown.
             hcc.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEqual));
-            Criteria child2 = new Criteria(ConditionType.OR);
+            Criteria child2 = new Criteria(ConditionType.Or);
             child2.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(null)));
             child2.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
             hcc.Add(child2);

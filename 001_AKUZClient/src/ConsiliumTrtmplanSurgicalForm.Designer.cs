@@ -238,7 +238,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.EhrRusApke6ar2v5Label);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Document;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 499);
             this.MinimumSize = new System.Drawing.Size(542, 499);
             this.Name = "ConsiliumTrtmplanSurgicalForm";

@@ -101,7 +101,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PeriodDbcTextBox);
             this.Controls.Add(this.ContrTypeLabel);
             this.Controls.Add(this.ContrTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Automated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 60);
             this.MinimumSize = new System.Drawing.Size(490, 60);
             this.Name = "ContraceptionForm";

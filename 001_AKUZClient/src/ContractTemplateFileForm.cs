@@ -200,7 +200,7 @@ namespace AKUZ.Client
 
 		private void PropertyToolStripButton_Click(object sender, EventArgs e)
 		{
-			ClientFile.OpenFile(ContractTemplateFile.Name.Value, 
+			ClientFile.OpenFileSimple(ContractTemplateFile.Name.Value, 
 				(byte[])ContractTemplateFile.Content.Value, null, false, false);
 		} //End of PropertyToolStripButton_Click
 
@@ -278,7 +278,7 @@ namespace AKUZ.Client
 				parameters.HiddenFilterLexem = new Criterion(
 					MEDICAL_SERVICE.siaMedicalServiceID,
 					collection,
-					CriterionOperator.coNotInOperator,
+					CriterionOperator.NotIn,
 					true);
 			}
 

@@ -119,8 +119,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.DiagnosticsTypeLabel);
             this.Controls.Add(this.DiagnosticsTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ByKeyFields;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Dummy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(320, 70);
             this.MinimumSize = new System.Drawing.Size(320, 70);
             this.Name = "ContrastViewForm";

@@ -992,7 +992,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IDSPLabel);
 			this.Controls.Add(this.EXTRLabel);
 			this.Controls.Add(this.RSLT_DLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(998, 774);
 			this.MinimumSize = new System.Drawing.Size(998, 774);
 			this.Name = "CorrSluchForm";

@@ -192,7 +192,7 @@ namespace AKUZ.Client
             BaseObject obj = OpenFormProcess.Run(SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value.Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetKsgKpg)) as BaseObject;
             if (obj != null)
             {
-                SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value.MergeFrom(obj, MergeOverwriteMode.Selective);
+                SchetSluch.Fields[SCHET_SLUCH.silSchetKsgKpg].Value.MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 SetDirty();
             }
         }
@@ -225,7 +225,7 @@ namespace AKUZ.Client
             BaseObject obj = OpenFormProcess.Run(SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value.Clone(), true, Context, this, new Path(SCHET_SLUCH.silSchetOnkSls)) as BaseObject;
             if (obj != null)
             {
-                SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value.MergeFrom(obj, MergeOverwriteMode.Selective);
+                SchetSluch.Fields[SCHET_SLUCH.silSchetOnkSls].Value.MergeFrom(obj, MergeOverwriteMode.Overwrite);
                 SetDirty();
             }
         }

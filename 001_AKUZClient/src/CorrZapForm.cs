@@ -900,7 +900,7 @@ this.SchetZslListView.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.SCH
 			this.Controls.Add(this.SMO_OKLabel);
 			this.Controls.Add(this.SMO_OKDbcTextBox);
 			this.Controls.Add(this.DR_PLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.AllOpenedObjects;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(876, 587);
 			this.MinimumSize = new System.Drawing.Size(876, 587);
 			this.Name = "CorrZapForm";

@@ -218,7 +218,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.NameTextBox);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ThroughOperativeDataSource;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(400, 258);
             this.MinimumSize = new System.Drawing.Size(400, 258);
             this.Name = "CostCategoryForm";

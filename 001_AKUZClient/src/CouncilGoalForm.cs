@@ -174,8 +174,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateBeginVCLibDateBox);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.DateEndVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByKeyFields;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Dummy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(387, 104);
             this.MinimumSize = new System.Drawing.Size(387, 104);
             this.Name = "CouncilGoalForm";

@@ -231,8 +231,8 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.@formFon;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.groupBox2);
-            this.FetchMode = PriteTra.UI.FetchMode.Detail;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.HoldVariables;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(463, 175);
             this.Name = "CouncilInputForm";
             this.Size = new System.Drawing.Size(463, 175);

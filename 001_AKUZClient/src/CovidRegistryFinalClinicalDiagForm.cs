@@ -452,7 +452,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DelComplicationLinkLabel);
             this.Controls.Add(this.AddAccompanyLinkLabel);
             this.Controls.Add(this.DelAccompanyLinkLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.UseBeforeFetchProcess;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(498, 476);
             this.MinimumSize = new System.Drawing.Size(498, 476);
             this.Name = "CovidRegistryFinalClinicalDiagForm";

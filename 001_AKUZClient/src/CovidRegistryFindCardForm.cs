@@ -533,7 +533,7 @@ namespace AKUZ.Client
                             {
                                 // A single word with no digits matches the start of the full name,
                                 // so "Иванов" finds "Иванова" too.
-                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchInfoText[0] + "%"), CriterionOperator.LIKE));
+                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchInfoText[0] + "%"), CriterionOperator.Like));
                             }
                         }
                         else
@@ -551,7 +551,7 @@ namespace AKUZ.Client
                             }
                             else if (int.TryParse(searchInfoText[1], out num))
                             {
-                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchInfoText[0] + "%"), CriterionOperator.LIKE));
+                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchInfoText[0] + "%"), CriterionOperator.Like));
                                 SetBirthdateCriteria(num, searchInfoText[1], condition);
                             }
                             else
@@ -586,7 +586,7 @@ namespace AKUZ.Client
                                 // must match how the full name attribute joins its parts; "Ив Пе"
                                 // gives "Ив% Пе% %".
                                 var fio = $"{lastname}%{'\u00A0'}{firstname}%{'\u00A0'}{fathername}%";
-                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio), CriterionOperator.LIKE));
+                                condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio), CriterionOperator.Like));
                             }
                         }
                         query.Condition = condition;
@@ -777,8 +777,8 @@ namespace AKUZ.Client
                 // may fall in either century; end comes from begin.Year so it follows that choice.
                 var begin = DateTime.Parse("01-01-" + number, CultureInfo.InvariantCulture);
                 var end = DateTime.Parse("01-01-" + (begin.Year + 1), CultureInfo.InvariantCulture);
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GREATER_OR_EQUAL));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LESS));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
             }
             else if (DateTime.TryParseExact(snum, new[] { "ddMMyy", "ddMMyyyy" }, null, DateTimeStyles.None, out var cd))
             {

@@ -14,6 +14,7 @@ using VCLib.UI.Visualization;
 using AKUZ.Client.Services;
 using AKUZ.Common;
 using AKUZ.Entities;
+using Path = System.IO.Path;
 
 namespace AKUZ.Client
 {
@@ -178,7 +179,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AttachButton);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(463, 91);
             this.MinimumSize = new System.Drawing.Size(463, 91);
             this.Name = "CovidRegistryPpdFileForm";

@@ -177,7 +177,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.policy_numberDbcTextBox);
             this.Controls.Add(this.ins_orgLabel);
             this.Controls.Add(this.ins_orgVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CovidRegistryInsuranceForm";
             this.Size = new System.Drawing.Size(483, 104);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

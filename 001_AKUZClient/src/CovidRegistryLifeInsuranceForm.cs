@@ -176,7 +176,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.date_beginVCLibDateBox);
             this.Controls.Add(this.date_endLabel);
             this.Controls.Add(this.date_endVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CovidRegistryLifeInsuranceForm";
             this.Size = new System.Drawing.Size(483, 104);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

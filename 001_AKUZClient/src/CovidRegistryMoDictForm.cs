@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusMdr308VCLibLinkBox);
             this.Controls.Add(this.PlaceOfUseLabel);
             this.Controls.Add(this.PlaceOfUseDbcBitCheckedListBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(557, 150);
             this.Name = "CovidRegistryMoDictForm";
             this.Size = new System.Drawing.Size(557, 150);

@@ -10,6 +10,7 @@ using VCLib.Client;
 using VCLib.Entities;
 using AKUZ.Entities;
 using System.IO;
+using Path = System.IO.Path;
 
 
 

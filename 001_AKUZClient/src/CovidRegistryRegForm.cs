@@ -210,7 +210,7 @@ namespace AKUZ.Client
 			// NotInList is added only for a non-empty list, so a record with no pathologies gets
 			// no such criterion.
 			if (userMkb10CodeOperands.Count > 0)
-				sflpFilter.Add(new Criterion(new Path(EHR_RUS_MKB308.siaMKB_CODE), userMkb10CodeOperands, CriterionOperator.NotInList, true));
+				sflpFilter.Add(new Criterion(new Path(EHR_RUS_MKB308.siaMKB_CODE), userMkb10CodeOperands, CriterionOperator.NotIn, true));
 
 			sflp.HiddenFilterLexem = sflpFilter;
 			sflp.FetchAttributes = new PathsCollection(EHR_RUS_MKB308.siaMKB_CODE);
@@ -899,7 +899,7 @@ namespace AKUZ.Client
 			Criteria filter = new Criteria();
 			// This is a disjunction. A record matches when its card, or the card of its event,
 			// belongs to the patient of this registry person.
-			Criteria containingPreviouslyWrittenPerson = new Criteria(ConditionType.Disjunction);
+			Criteria containingPreviouslyWrittenPerson = new Criteria(ConditionType.Or);
 
 			containingPreviouslyWrittenPerson.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(CovidRegistryReg.Person.Patient)));
 			containingPreviouslyWrittenPerson.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(CovidRegistryReg.Person.Patient)));
@@ -909,7 +909,7 @@ namespace AKUZ.Client
 			filter.Add(new Criterion(DISPANSERISATION_INIT.silDispanserisationEnd, new Null()));
 
 			if (userMkb10CodeOperands.Count > 0)
-				filter.Add(new Criterion(new Path(DISPANSERISATION_INIT.siaCurrentMkb), userMkb10CodeOperands, CriterionOperator.NotInList, true));
+				filter.Add(new Criterion(new Path(DISPANSERISATION_INIT.siaCurrentMkb), userMkb10CodeOperands, CriterionOperator.NotIn, true));
 
 			StandardListFormParameters sflp = new StandardListFormParameters();
 			sflp.Entity = "AKUZ.DISPANSERISATION_INIT";

@@ -482,7 +482,7 @@ namespace AKUZ.Client {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.Plain;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(622, 441);
             this.MinimumSize = new System.Drawing.Size(622, 441);
             this.Name = "CovidRegistryRegMovementForm";

@@ -265,7 +265,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.day_amountAKUZNumBox);
             this.Controls.Add(this.unwanted_reactionLabel);
             this.Controls.Add(this.unwanted_reactionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ChoiceTableSelect;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(555, 162);
             this.MinimumSize = new System.Drawing.Size(555, 162);
             this.Name = "CovidRegistryStageAntiviralForm";

@@ -225,7 +225,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ekmoDbcComboBoxTbl);
             this.Controls.Add(this.oritLabel);
             this.Controls.Add(this.oritDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ChoiceTableSelect;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(470, 163);
             this.MinimumSize = new System.Drawing.Size(470, 163);
             this.Name = "CovidRegistryStageDailyForm";

@@ -482,7 +482,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DelFileLinkLabel);
 			this.Controls.Add(this.AddOicLinkLabel);
 			this.Controls.Add(this.DelOicLinkLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Disconnected;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(514, 584);
 			this.MinimumSize = new System.Drawing.Size(514, 584);
 			this.Name = "CovidRegistryStageDeathcertForm";

@@ -880,7 +880,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.pathogenRaldaViaLinkBox);
 			this.Controls.Add(this.test_system_serialLabel);
 			this.Controls.Add(this.test_system_serialRaldaViaLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FillUsingDataAdapter;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(586, 375);
 			this.MinimumSize = new System.Drawing.Size(586, 375);
 			this.Name = "CovidRegistryStageExamForm";

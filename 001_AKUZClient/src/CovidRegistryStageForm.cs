@@ -953,11 +953,11 @@ namespace AKUZ.Client
             // When hospitalization_date is empty the lower bound is a null constant; the Ge
             // criterion is still added, so the result then depends on how the filter engine treats
             // a null operand.
-            HiddenFilter.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(ost_date_from), CriterionOperator.Ge));
+            HiddenFilter.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(ost_date_from), CriterionOperator.GreaterOrEqual));
             // The upper bound is added only when an outcome date exists, so an open stage imports
             // every later examination.
             if (!CovidRegistryStage.disease_outcome_date.IsNull)
-                HiddenFilter.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CovidRegistryStage.disease_outcome_date.Value), CriterionOperator.Le));
+                HiddenFilter.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CovidRegistryStage.disease_outcome_date.Value), CriterionOperator.LessOrEqual));
            
             // Restricts imported examinations to cards at the stage's own treating organisation,
             // compared as the organisation object itself, not by name.

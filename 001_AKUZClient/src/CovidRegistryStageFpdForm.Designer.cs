@@ -233,7 +233,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AddFileLinkLabel);
             this.Controls.Add(this.DelFileLinkLabel);
             this.Controls.Add(this.mainLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(487, 476);
             this.MinimumSize = new System.Drawing.Size(487, 476);
             this.Name = "CovidRegistryStageFpdForm";

@@ -546,7 +546,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AddFileLinkLabel);
 			this.Controls.Add(this.DelFileLinkLabel);
 			this.Controls.Add(this.mainLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetched;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(498, 476);
 			this.MinimumSize = new System.Drawing.Size(498, 476);
 			this.Name = "CovidRegistryStagePpdForm";

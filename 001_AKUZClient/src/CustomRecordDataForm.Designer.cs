@@ -116,7 +116,7 @@ namespace AKUZ.Client
             // 
             this.patientInfoForm1.BackColor = System.Drawing.Color.Transparent;
             this.patientInfoForm1.FetchMode = PriteTra.UI.FetchMode.None;
-            this.patientInfoForm1.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnAlwaysAsChanged;
+            this.patientInfoForm1.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.patientInfoForm1.Location = new System.Drawing.Point(6, 3);
             this.patientInfoForm1.MinimumSize = new System.Drawing.Size(414, 61);
             this.patientInfoForm1.Name = "patientInfoForm1";

@@ -57,9 +57,9 @@ namespace AKUZ.Client
 
 			Criteria criteria1 = new Criteria();
 			criteria1.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
-			criteria1.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessThanOrEqual));
+			criteria1.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessOrEqual));
 
-			Criteria criteria2 = new Criteria(ConditionType.OR);
+			Criteria criteria2 = new Criteria(ConditionType.Or);
 			// A null finish date counts as an open-ended contract; the OR group lets it pass next
 			// to contracts ending today or later.
 			criteria2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
@@ -82,7 +82,7 @@ namespace AKUZ.Client
 			Criteria criteria3 = new Criteria();
 			criteria3.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
 
-			Criteria criteria4 = new Criteria(ConditionType.OR);
+			Criteria criteria4 = new Criteria(ConditionType.Or);
 			criteria4.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
 			criteria4.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
@@ -151,7 +151,7 @@ namespace AKUZ.Client
 				criteria1.Add(new Criterion(DMS_CONTRACT.sipInsuranceCompany, new BaseObjectOperand(DmsPolicy.InsuranceCompany)));
 				criteria1.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
 
-				Criteria criteria2 = new Criteria(ConditionType.OR);
+				Criteria criteria2 = new Criteria(ConditionType.Or);
 				criteria2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
 				criteria2.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 

@@ -80,7 +80,7 @@ namespace AKUZ.Client
                 // individual is created to serve as the form's data source.
                 if (obj == null)
                 {
-                    obj = (PHYSICAL_PERSONS)(BaseObject.GetInstance(PHYSICAL_PERSONS.DataName, true));
+                    obj = (PHYSICAL_PERSONS)(BaseObject.GetInstance(PHYSICAL_PERSONS._Entity, true));
                 }
                 
                 //проверка, что форма определилась

@@ -152,8 +152,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.IcmsLinkBox);
             this.Controls.Add(this.NameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OwnProperties;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AutoDisableAndSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(720, 517);
             this.Name = "DRProtocolPropertyForm";
             this.Size = new System.Drawing.Size(720, 517);

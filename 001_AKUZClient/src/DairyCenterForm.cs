@@ -358,8 +358,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CodeDbcTextBox);
 			this.Controls.Add(this.PhoneLabel);
 			this.Controls.Add(this.PhoneDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Submitted;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AutoLoadUI;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(393, 218);
 			this.MinimumSize = new System.Drawing.Size(393, 218);
 			this.Name = "DairyCenterForm";

@@ -253,7 +253,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.Divisionlabel);
             this.DoubleBuffered = true;
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(581, 300);
             this.Name = "DalleniaExecuteDestinationStatusForm";
             this.Size = new System.Drawing.Size(581, 550);

@@ -427,7 +427,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StructureBedLabel);
 			this.Controls.Add(this.SyndromeOsnLinkBox);
 			this.Controls.Add(this.StructureBedAKUZLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(598, 426);
 			this.MinimumSize = new System.Drawing.Size(598, 426);
 			this.Name = "DayInReanimationForm";

@@ -190,13 +190,13 @@ namespace AKUZ.Client
 								new Path(STRUCTURE_BED.siaStructureBedID) { OwnerQueryLevel = 1 }));
 			existsCriteria.Add( new Criterion (new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateBegin),
 										new ConstOperand(datEnd),
-										CriterionOperator.LessEqual));
+										CriterionOperator.LessOrEqual));
 			Criteria dateEndCriteria = new Criteria(ConditionType.Or);
 			dateEndCriteria.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd),
 										new ConstOperand(null)));
 			dateEndCriteria.Add(new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd),
 										new ConstOperand(datEnd),
-										CriterionOperator.GreatEqual));
+										CriterionOperator.GreaterOrEqual));
 			existsCriteria.Add(dateEndCriteria);
 
 			CriterionChildExists existsAmounBedtCriteria = new CriterionChildExists();
@@ -206,13 +206,13 @@ namespace AKUZ.Client
 			Criteria existsAmounBedtdCriteria = new Criteria();
 			existsAmounBedtdCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin),
 										new ConstOperand(datEnd),
-										CriterionOperator.LessEqual));
+										CriterionOperator.LessOrEqual));
 			Criteria isNull = new Criteria(ConditionType.Or);
 			isNull.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd),
 										new ConstOperand(null)));
 			isNull.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd),
 									new ConstOperand(datEnd),
-									CriterionOperator.GreatEqual));
+									CriterionOperator.GreaterOrEqual));
 			existsAmounBedtdCriteria.Add(isNull);
 
 			existsAmounBedtCriteria.Condition = existsAmounBedtdCriteria;
@@ -271,7 +271,7 @@ namespace AKUZ.Client
 										new ConstOperand(null)));
 			isNull.Add(new Criterion(new Path( REANIMATION_SYNDROME.siaDateEnd ),
 								new ConstOperand(LocalConfiguration.GetDateTime().Date),
-								CriterionOperator.GreatEqual));			
+								CriterionOperator.GreaterOrEqual));			
 			filterCriteria.Add(isNull);
 
 			if (!DayInReanimation.Division.Level.IsNull)
@@ -314,7 +314,7 @@ namespace AKUZ.Client
 										new ConstOperand(null)));
 			isNull.Add(new Criterion(new Path(REANIMATION_SYNDROME.siaDateEnd),
 										new ConstOperand(LocalConfiguration.GetDateTime().Date),
-										CriterionOperator.GreatEqual));
+										CriterionOperator.GreaterOrEqual));
 			filterCriteria.Add(isNull);
 
 			if (DayInReanimation.Division != null && !DayInReanimation.Division.Level.IsNull)

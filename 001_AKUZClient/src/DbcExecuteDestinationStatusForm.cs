@@ -261,13 +261,13 @@ namespace AKUZ.Client
                         // which is why the F5 path asks for confirmation first.
                         barcode.PatientAppointmentExecutions.RemoveAll();
                         {
-                            Query query = new Query(STOR.Entities.REMAINS.EntityName);
+                            Query query = new Query(STOR.Entities.REMAINS._Entity);
                             query.ReturnAttributes = AKUZ.Entities.PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions();
                             Criteria crit = new Criteria();
                             if (AKUZ.Entities.LocalConfiguration.Storage != null && AKUZ.Entities.LocalConfiguration.Storage.Mark.Value)
                                 crit.Add(new Criterion(new Path(REMAINS.siaGTINSerialNumber), new ConstOperand("")));
                             crit.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
-                            crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Gt));
+                            crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
 
                             // CTrn takes precedence over CMnn. With neither set, no drug filter is
                             // added and any positive stock in the storage matches.
@@ -379,7 +379,7 @@ namespace AKUZ.Client
 
                     if (pae == null)
                     {
-                        Query query = new Query(STOR.Entities.REMAINS.EntityName);
+                        Query query = new Query(STOR.Entities.REMAINS._Entity);
 
                         // The fetched attributes are what the stock grid shows plus the
                         // execution's own attributes.
@@ -390,10 +390,10 @@ namespace AKUZ.Client
                         Criteria crit = new Criteria();
                         crit.Add(new Criterion(new Path(REMAINS.siaGTINSerialNumber), new ConstOperand(parametrs["sgtin"])));
                         crit.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.Storage)));
-                        crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Gt));
+                        crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
                         // Stock must also be positive on the date of the destination element, so
                         // DeclareDateTime must have a value.
-                        crit.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestStatus.DestinationExecuteElement.DeclareDateTime.Value.Date)))), new ConstOperand(0), CriterionOperator.Gt));
+                        crit.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestStatus.DestinationExecuteElement.DeclareDateTime.Value.Date)))), new ConstOperand(0), CriterionOperator.Greater));
                         if (barcode.HospitalDestinationLekComponent.CTrn != null)
                             crit.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn), new BaseObjectOperand(barcode.HospitalDestinationLekComponent.CTrn)));
                         else if (barcode.HospitalDestinationLekComponent.CMnn != null)
@@ -470,7 +470,7 @@ namespace AKUZ.Client
                     rems.Add(new ConstOperand(r.Remains.RemainsID.Value));
 
                 StandardListFormParameters args = new StandardListFormParameters();
-                args.Entity = STOR.Entities.REMAINS.EntityName;
+                args.Entity = STOR.Entities.REMAINS._Entity;
                 args.MultiSelect = true;
                 PathsCollection patCol = remainsAdapter.GetRequiredAttributes(null).GetCollection(new Path(STOR.Entities.PATIENT_DRUG_DELIVERY.sipRemains));
                 patCol.Add(AKUZ.Entities.PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions());
@@ -482,7 +482,7 @@ namespace AKUZ.Client
                 // reaches the criterion.
                 if (rems.Count > 0)
                     crit.Add(new Criterion(new Path(REMAINS.siaRemainsID), rems, CriterionOperator.NotIn, true));
-                crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Gt));
+                crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
                 crit.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
                 if (barcode.HospitalDestinationLekComponent.CTrn != null)
                     crit.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn), new BaseObjectOperand(barcode.HospitalDestinationLekComponent.CTrn)));

@@ -681,7 +681,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LavenderBlush;
             this.Controls.Add(this.panel3);
-            this.FetchMode = PriteTra.UI.FetchMode.WhenNeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "DbcPregnantPatientInfoPanel";
             this.Size = new System.Drawing.Size(877, 127);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

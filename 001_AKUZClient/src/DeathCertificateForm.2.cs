@@ -15,6 +15,7 @@ using System.Text;
 using System.Windows.Forms;
 using EHR.Client.EDS;
 using System.Data;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -462,7 +463,7 @@ namespace AKUZ.Client
             var newexpertise = OpenFormProcess.Run(expertise.Clone(), true, "AsyncSendingContext", this, null) as AKUZ.Entities.CARD_NOTE;
             if (newexpertise == null) return;
 
-            Death.Apartment.Add(newexpertise, MergeOverwriteMode.Update);
+            Death.Apartment.Add(newexpertise, MergeOverwriteMode.Overwrite);
             SetDirty();
             CardNotesListView.RefreshData();
 
@@ -547,10 +548,10 @@ namespace AKUZ.Client
             {
                 AKUZ.Entities.DEATH_CERTIFICATE clone = (AKUZ.Entities.DEATH_CERTIFICATE)Death.Clone();
                 if (clone.Address == null)
-                      clone.Address = (AKUZ.Entities.PATIENT_ADDRESS)AKUZ.Entities.PATIENT_ADDRESS.GetInstance(AKUZ.Entities.PATIENT_ADDRESS.ObjectTypeName, true);
+                      clone.Address = (AKUZ.Entities.PATIENT_ADDRESS)AKUZ.Entities.PATIENT_ADDRESS.GetInstance(AKUZ.Entities.PATIENT_ADDRESS._Entity, true);
                 if (OpenFormProcess.Run(clone.Address, true, null, this, new Path(AKUZ.Entities.MEDICAL_DEATH_CERTIFICATE.sipAddress)) is BaseObject)
                 {
-                    Death.MergeFrom(clone, MergeOverwriteMode.Update);
+                    Death.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     AddressLegalTextBox.RefreshData();
                     DistrictBirthPlace.RefreshData();
@@ -581,12 +582,12 @@ namespace AKUZ.Client
             {
                 AKUZ.Entities.DEATH_CERTIFICATE clone = (AKUZ.Entities.DEATH_CERTIFICATE)Death.Clone();
                 if (clone.DeathPlace == null)
-                    clone.DeathPlace = (AKUZ.Entities.PATIENT_ADDRESS)AKUZ.Entities.PATIENT_ADDRESS.GetInstance(AKUZ.Entities.PATIENT_ADDRESS.ObjectTypeName, true);
+                    clone.DeathPlace = (AKUZ.Entities.PATIENT_ADDRESS)AKUZ.Entities.PATIENT_ADDRESS.GetInstance(AKUZ.Entities.PATIENT_ADDRESS._Entity, true);
                 // The death place is edited the same way, on a clone, and merged only on
                 // confirmation.
                 if (OpenFormProcess.Run(clone.DeathPlace, true, null, this, new Path(AKUZ.Entities.MEDICAL_DEATH_CERTIFICATE.sipAddress)) is BaseObject)
                 {
-                    Death.MergeFrom(clone, MergeOverwriteMode.Update);
+                    Death.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     DeathPlaceTextBox.RefreshData();
                     DistrictDeathPlace.RefreshData();

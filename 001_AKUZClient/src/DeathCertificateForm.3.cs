@@ -317,7 +317,7 @@ namespace AKUZ.Client
 
                 printForm2.Save();
 
-                this.Death.MergeFrom(death2, MergeOverwriteMode.OVERWRITE);
+                this.Death.MergeFrom(death2, MergeOverwriteMode.Overwrite);
 
                 // The report is built from the merged record as returned by GetTheSame, not from
                 // the clone, so it reflects the saved print form.
@@ -521,7 +521,7 @@ namespace AKUZ.Client
             death = PriteTra.Processes.UI.OpenFormProcess.Run(death, true, "deathDocumentRecipient", this) as MEDICAL_DEATH_CERTIFICATE;
             if (death != null)
             {
-                this.Death.MergeFrom(death, PriteTra.Common.MergeOverwriteMode.OVERWRITE);
+                this.Death.MergeFrom(death, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -636,7 +636,7 @@ namespace AKUZ.Client
                 medicalReleation = (MEDICAL_DEATH_CERTIFICATE)PriteTra.Processes.UI.OpenFormProcess.Run((BaseObject)medicalReleation, true, "PatientDocument", (IWin32Window)this, (PriteTra.Expression.Path)null) ;
                 if (medicalReleation != null)
                 {
-                    this.Death.MergeFrom((PriteTra.Common.BaseObject)medicalReleation, PriteTra.Common.MergeOverwriteMode.OVERWRITE);
+                    this.Death.MergeFrom((PriteTra.Common.BaseObject)medicalReleation, PriteTra.Common.MergeOverwriteMode.Overwrite);
                     this.SetDirty();
                     this.RefreshData();
                 }

@@ -32,7 +32,7 @@ namespace AKUZ.Client
 			if (split.Length == 0)
 				return;
 
-			Query q = new Query(PATIENT.EntityName);
+			Query q = new Query(PATIENT._Entity);
 			q.ReturnAttributes = new PathsCollection();
 			q.ReturnAttributes.Add(new Path(PATIENT.siaFIO));
 			q.ReturnAttributes.Add(new Path(PATIENT.siaLastName));
@@ -62,7 +62,7 @@ namespace AKUZ.Client
 					// dropped and at least one character must follow it.
 					if (split[0].Length > 1 && (split[0][0] == '+' || split[0][0] == '-'))
 					{
-						CriterionChildExists existsPolicy = new CriterionChildExists(POLICY.EntityName,
+						CriterionChildExists existsPolicy = new CriterionChildExists(POLICY._Entity,
 							new Path(PATIENT.sicPolicys),
 							new Criterion(POLICY.siaNumber, new ConstOperand(split[0].Substring(1)))
 							);
@@ -85,7 +85,7 @@ namespace AKUZ.Client
                             var subCriteria = new Criteria();
                             subCriteria.Add(lexem);
 
-                            CriterionChildExists existsAmbulanceCard = new CriterionChildExists(AMBULANCE_CARD.EntityName,
+                            CriterionChildExists existsAmbulanceCard = new CriterionChildExists(AMBULANCE_CARD._Entity,
                             new Path(PATIENT.sicAmbulanceCards),
                          
                             subCriteria);
@@ -105,7 +105,7 @@ namespace AKUZ.Client
 					cpolicy.Add(new Criterion(POLICY.siaSerial, new ConstOperand(split[0].Substring(1))));
 					cpolicy.Add(new Criterion(POLICY.siaNumber, new ConstOperand(split[1])));
 
-					CriterionChildExists existsPolicy = new CriterionChildExists(POLICY.EntityName,
+					CriterionChildExists existsPolicy = new CriterionChildExists(POLICY._Entity,
 						new Path(PATIENT.sicPolicys),
 						cpolicy
 						);
@@ -257,8 +257,8 @@ namespace AKUZ.Client
             {
                 DateTime start = DateTime.Parse("01-01-" + number.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 DateTime end = DateTime.Parse("01-01-" + (start.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.GreatEqualsThan));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LessThan));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(start), CriterionOperator.GreaterOrEqual));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.Less));
             }
             else
             {
@@ -426,7 +426,7 @@ namespace AKUZ.Client
 				{
 					list.Add(new BaseObjectOperand(f));
 				}
-				Query qc = new Query(CDA_DEATH_CERTIFICATE_V5.EntityName);
+				Query qc = new Query(CDA_DEATH_CERTIFICATE_V5._Entity);
 				qc.Condition = new Criterion(new Path(CDA_DEATH_CERTIFICATE_V5.sipPrintDeathCertificateForm),
 					list, CriterionOperator.In);
 				qc.ReturnAttributes = new PathsCollection()
@@ -448,13 +448,13 @@ namespace AKUZ.Client
 			{
 				// Replace mode makes freshly loaded notes overwrite copies already in the object's
 				// apartment.
-				bo.Apartment.Add(cn, PriteTra.Common.MergeOverwriteMode.Replace);
+				bo.Apartment.Add(cn, PriteTra.Common.MergeOverwriteMode.Overwrite);
 			}
 			if(cda != null)
             {
 				foreach (CDA_DEATH_CERTIFICATE_V5 cdaDC in cda)
 				{
-					bo.Apartment.Add(cdaDC.CardNote, PriteTra.Common.MergeOverwriteMode.Replace);
+					bo.Apartment.Add(cdaDC.CardNote, PriteTra.Common.MergeOverwriteMode.Overwrite);
 				}
 			}
 			

@@ -1677,7 +1677,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.PostLabel);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DoNotBindToParentForm;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(583, 647);
             this.MinimumSize = new System.Drawing.Size(583, 647);
             this.Name = "DeathCertificateForm";

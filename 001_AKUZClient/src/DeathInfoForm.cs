@@ -521,7 +521,7 @@ namespace AKUZ.Client
 			Controls.Add(DocGroupBox);
 			Controls.Add(DeathDateLabel);
 			Controls.Add(DeathDateAKUZDateBox3);
-			FetchMode = PriteTra.UI.FetchMode.StandardFetch;
+			FetchMode = PriteTra.UI.FetchMode.Default;
 			MinimumSize = new System.Drawing.Size(492, 444);
 			Name = "DeathInfoForm";
 			Size = new System.Drawing.Size(492, 455);

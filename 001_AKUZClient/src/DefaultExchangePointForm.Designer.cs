@@ -244,7 +244,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.ResearchVCLibLinkBox);
       this.Controls.Add(this.PointExchangeClinicaldocumentLabel);
       this.Controls.Add(this.PointExchangeLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.All;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
       this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
       this.MaximumSize = new System.Drawing.Size(432, 73);
       this.MinimumSize = new System.Drawing.Size(432, 73);

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CodeAKUZNumBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByKeyFields;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 26);
             this.MinimumSize = new System.Drawing.Size(490, 26);
             this.Name = "DentalSideForm";

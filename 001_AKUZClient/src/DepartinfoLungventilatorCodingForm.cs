@@ -182,7 +182,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.VentilationBeginDateVCLibDateBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRus7nc9nhbr0sVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Standard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 132);
 			this.MinimumSize = new System.Drawing.Size(542, 132);
 			this.Name = "DepartinfoLungventilatorCodingForm";

@@ -589,7 +589,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ProcConsiliumPostLinksVcLibListView);
             this.Controls.Add(this.ProcConsiliumDgnsVcLibListView);
             this.Controls.Add(this.ProcSectionsMedservicesDbcListView);
-            this.FetchMode = PriteTra.UI.FetchMode.Select;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1012, 461);
             this.MinimumSize = new System.Drawing.Size(1012, 461);
             this.Name = "DepartinfoProcConsiliumForm";

@@ -77,7 +77,7 @@ namespace AKUZ.Client
             this.Controls.Add(MkbDescDbcTextBox);
             this.Controls.Add(this.MkbCodeLinkBox);
             this.Controls.Add(this.MkbLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnConstruct;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 126);
             this.MinimumSize = new System.Drawing.Size(542, 126);
             this.Name = "DepartinfoProcGistresultDgnForm";

@@ -151,7 +151,7 @@ namespace AKUZ.Client
             EditableClone = (OpenFormProcess.Run(EditableClone, true, null, this, null) as AKUZ.Entities.PROC_SECTIONS_MEDSERVICE);
             if (EditableClone != null)
             {
-                EditableObject.MergeFrom(EditableClone, MergeOverwriteMode.MergeOverwrite, null);
+                EditableObject.MergeFrom(EditableClone, MergeOverwriteMode.Overwrite, null);
                 // MergeFrom changes the entity directly rather than through a bound control, so
                 // the form is marked dirty by hand. RefreshData then redraws the list from the
                 // merged values.
@@ -167,7 +167,7 @@ namespace AKUZ.Client
             EditableClone = (OpenFormProcess.Run(EditableClone, true, null, this, null) as AKUZ.Entities.DEPARTINFO_PROC_GISTRESULT_DGN);
             if (EditableClone != null)
             {
-                EditableObject.MergeFrom(EditableClone, MergeOverwriteMode.MergeOverwrite, null);
+                EditableObject.MergeFrom(EditableClone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -560,7 +560,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.PostVcLibLinkBox);
             this.Controls.Add(this.EhrRusRl682VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCreate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1012, 410);
             this.MinimumSize = new System.Drawing.Size(1012, 410);
             this.Name = "DepartinfoProcGistresultForm";

@@ -105,7 +105,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbDescDbcTextBox);
             this.Controls.Add(this.MkbCodeLinkBox);
             this.Controls.Add(this.MkbLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDisplay;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 212);
             this.MinimumSize = new System.Drawing.Size(542, 212);
             this.Name = "DepartinfoProcResconsDgnForm";

@@ -151,7 +151,7 @@ namespace AKUZ.Client
                 return;
             // Merging into the existing row keeps its identity in the collection, instead of
             // replacing it with the clone.
-            object1.MergeFrom((BaseObject) medService, MergeOverwriteMode.MergeEqualPriority, (PathsCollection) null);
+            object1.MergeFrom((BaseObject) medService, MergeOverwriteMode.Overwrite, (PathsCollection) null);
             // The parent must be marked dirty before refreshing. The merge changes a child object
             // directly, not through a bound control.
             this.SetDirty();
@@ -170,7 +170,7 @@ namespace AKUZ.Client
             PROC_SECTIONS_MEDSERVICE medService = baseObject as PROC_SECTIONS_MEDSERVICE;
             if (medService == null)
                 return;
-            object1.MergeFrom((BaseObject) medService, MergeOverwriteMode.MergeEqualPriority, (PathsCollection) null);
+            object1.MergeFrom((BaseObject) medService, MergeOverwriteMode.Overwrite, (PathsCollection) null);
             this.SetDirty();
             this.RefreshData();
         }
@@ -187,7 +187,7 @@ namespace AKUZ.Client
             PROC_RESINFO_DGN procResinfoDgn = baseObject as PROC_RESINFO_DGN;
             if (procResinfoDgn == null)
                 return;
-            object1.MergeFrom((BaseObject) procResinfoDgn, MergeOverwriteMode.MergeEqualPriority, (PathsCollection) null);
+            object1.MergeFrom((BaseObject) procResinfoDgn, MergeOverwriteMode.Overwrite, (PathsCollection) null);
             this.SetDirty();
             this.RefreshData();
         }
@@ -604,7 +604,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostVcLibLinkBox);
             this.Controls.Add(this.EhrRusRl682VcLibLinkBox);
             this.Controls.Add(this.EhrRusQbreemvdruVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.One;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1012, 462);
             this.MinimumSize = new System.Drawing.Size(1012, 462);
             this.Name = "DepartinfoProcResinfoForm";

@@ -62,7 +62,7 @@ namespace AKUZ.Client
 			item2 = OpenFormProcess.Run(item2, true, null, this, null) as DEPARTINFO_SUM_NONDRUGTREAT;
 			if (item2 != null)
 			{
-				item1.MergeFrom(item2, MergeOverwriteMode.OverwriteOld, null);
+				item1.MergeFrom(item2, MergeOverwriteMode.Overwrite, null);
 				// SetDirty flags the panel as changed, then RefreshData redraws the list with the
 				// merged values.
 				this.SetDirty();
@@ -132,7 +132,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.DepartinfoSumNondrugtreatsDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.RefetchLookupsOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "DepartinfoSumNondrugForm";

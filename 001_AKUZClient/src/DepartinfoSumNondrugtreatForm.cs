@@ -119,7 +119,7 @@ namespace AKUZ.Client
 			item2 = OpenFormProcess.Run(item2, true, null, this, null) as SUM_SECTIONS_MEDSERVICE;
 			if (item2 != null)
 			{
-				item1.MergeFrom(item2, MergeOverwriteMode.OverwriteOld, null);
+				item1.MergeFrom(item2, MergeOverwriteMode.Overwrite, null);
 				// Flag the form as changed, then redraw the services list with the merged values.
 				this.SetDirty();
 				this.RefreshData();
@@ -390,7 +390,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MedProcedureBeginDateVCLibDateBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.EhrRusE1RHAHJLUCVcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.RefetchLookupsOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 446);
 			this.MinimumSize = new System.Drawing.Size(542, 446);
 			this.Name = "DepartinfoSumNondrugtreatForm";

@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			{
 				// Edits are copied back into the existing list item with MergeNotEmptyOnly, so the
 				// collection keeps the same object rather than gaining a replacement.
-				specInstruktion.MergeFrom(specInstruktionMerge, MergeOverwriteMode.MergeNotEmptyOnly);
+				specInstruktion.MergeFrom(specInstruktionMerge, MergeOverwriteMode.Overwrite);
 				// The merge changes the entity directly and not through a bound control, so the
 				// form has to be marked dirty by hand for the change to be saved.
 				SetDirty();
@@ -135,7 +135,7 @@ namespace AKUZ.Client
 			{
 				// The merge writes into the object already held by the collection, so no item is
 				// added or removed.
-				DepartinfoSumPrescribdrug.MergeFrom(DepartinfoSumPrescribdrugMerge, MergeOverwriteMode.MergeNotEmptyOnly);
+				DepartinfoSumPrescribdrug.MergeFrom(DepartinfoSumPrescribdrugMerge, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -517,7 +517,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PoltBeginDateVCLibDateBox);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.EhrRusN1J8Q2SOIUVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.RefreshContolOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 683);
             this.MinimumSize = new System.Drawing.Size(542, 683);
             this.Name = "DepartinfoSumPoltForm";

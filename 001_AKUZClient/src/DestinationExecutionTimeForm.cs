@@ -13,6 +13,8 @@ namespace AKUZ.Client
     using System.Windows.Forms;
     using VCLib.Entities;
     using VCLib.Extensions.BaseObject;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
     /// <summary>
     /// Form for one timed execution of a medication order. The upper grid lists the ordered
@@ -297,7 +299,7 @@ namespace AKUZ.Client
             // prefill leaves the list empty.
             DestinationExecutionTime.PatientAppointmentExecutions.RemoveAll();
 
-            Query query = new Query(DESTINATION_EXECUTION_TIME.EntityName);
+            Query query = new Query(DESTINATION_EXECUTION_TIME._Entity);
             // Top = 1 together with the order-by below picks a single source execution.
             query.Top = 1; //необходимо получить только одну выдачу
 
@@ -311,7 +313,7 @@ namespace AKUZ.Client
             // delivery's stock must also match it under the either/or condition below.
             CriterionChildExists critChExists = new CriterionChildExists();
             critChExists.Path = new Path(DESTINATION_EXECUTION_TIME.sicPatientAppointmentExecutions);
-            critChExists.EntityName = PATIENT_APPOINTMENT_EXECUTION.EntityName;
+            critChExists.EntityName = PATIENT_APPOINTMENT_EXECUTION._Entity;
             // Only an EMERGENCY_EVENT has a registration with a payment type. For other event
             // types, and when the type is null, stock is not filtered by payment.
             EMERGENCY_EVENT eventrelison = DestinationExecutionTime.AppointmentExecutionDate.ListOfDestination.AmbulanceEvent as EMERGENCY_EVENT;
@@ -320,9 +322,9 @@ namespace AKUZ.Client
                 ENUMS paymentType = eventrelison?.MedicalcardRegistration?.PaymentType;
                 if (paymentType != null)
                 {
-                    Criteria critPayAcc = new Criteria(ConditionType.ANY);
+                    Criteria critPayAcc = new Criteria(ConditionType.Or);
                     critPayAcc.Add(new Criterion(new Path(PATIENT_DRUG_DELIVERY.sipRemains, STOR.Entities.REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(paymentType)));
-                    critPayAcc.Add(new Criterion(new Path(PATIENT_DRUG_DELIVERY.sipRemains, STOR.Entities.REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS.EntityName)));
+                    critPayAcc.Add(new Criterion(new Path(PATIENT_DRUG_DELIVERY.sipRemains, STOR.Entities.REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS._Entity)));
                     critChExists.Condition = critPayAcc;
                 }
             }
@@ -331,12 +333,12 @@ namespace AKUZ.Client
             // "Earlier" means either the same execution date with a lower order number, or any
             // earlier execution date. Example: for date D and number 3, the candidates are D with
             // 1 or 2, or any date before D.
-            Criteria critDates = new Criteria(ConditionType.ANY);
+            Criteria critDates = new Criteria(ConditionType.Or);
             Criteria critDate = new Criteria();
             critDate.Add(new Criterion(new Path(DESTINATION_EXECUTION_TIME.sipAppointmentExecutionDate), new BaseObjectOperand(DestinationExecutionTime.AppointmentExecutionDate)));
-            critDate.Add(new Criterion(new Path(DESTINATION_EXECUTION_TIME.siaDestinationNumber), new ConstOperand(DestinationExecutionTime.DestinationNumber.Value), CriterionOperator.LT));
+            critDate.Add(new Criterion(new Path(DESTINATION_EXECUTION_TIME.siaDestinationNumber), new ConstOperand(DestinationExecutionTime.DestinationNumber.Value), CriterionOperator.Less));
             critDates.Add(critDate);
-            critDates.Add(new Criterion(new Path(DESTINATION_EXECUTION_TIME.sipAppointmentExecutionDate, DESTINATION_EXECUTION_DATE.siaDateExecution), new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value), CriterionOperator.LT));
+            critDates.Add(new Criterion(new Path(DESTINATION_EXECUTION_TIME.sipAppointmentExecutionDate, DESTINATION_EXECUTION_DATE.siaDateExecution), new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value), CriterionOperator.Less));
 
             critDestinationExecutionTimes.Add(critDates);
             query.Condition = critDestinationExecutionTimes;
@@ -415,7 +417,7 @@ namespace AKUZ.Client
             if (cmnnIDLexList.Count > 0)
             {
                 Query query = new Query();
-                query.EntityName = REMAINS.EntityName;
+                query.EntityName = REMAINS._Entity;
                 Criteria criteria = new Criteria();
                 // When marking is enabled, only stock with an empty GTIN serial number is filled
                 // automatically. Stock with a serial number is added by scanning or by picking
@@ -425,20 +427,20 @@ namespace AKUZ.Client
                     criteria.Add(new Criterion(new Path(REMAINS.siaGTINSerialNumber), new ConstOperand("")));
                 }
                 criteria.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
-                criteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.GT));
+                criteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
                 // RestOnDay is evaluated on the execution date, so stock that was positive then,
                 // and is still positive now, qualifies.
-                criteria.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value)))), new ConstOperand(0), CriterionOperator.GT));
-                criteria.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.sipCMnn, C_MNN.siaCMnnID), cmnnIDLexList, CriterionOperator.IN));
+                criteria.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value)))), new ConstOperand(0), CriterionOperator.Greater));
+                criteria.Add(new Criterion(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.sipCMnn, C_MNN.siaCMnnID), cmnnIDLexList, CriterionOperator.In));
                 EMERGENCY_EVENT eventrelison = DestinationExecutionTime.AppointmentExecutionDate.ListOfDestination.AmbulanceEvent as EMERGENCY_EVENT;
                 if (eventrelison != null)
                 {
                     ENUMS paymentType = eventrelison?.MedicalcardRegistration?.PaymentType;
                     if (paymentType != null)
                     {
-                        Criteria critPayType = new Criteria(ConditionType.ANY);
+                        Criteria critPayType = new Criteria(ConditionType.Or);
                         critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(paymentType)));
-                        critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS.EntityName)));
+                        critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS._Entity)));
                         criteria.Add(critPayType);
                     }
                 }
@@ -532,7 +534,7 @@ namespace AKUZ.Client
             {
                 VCLibLinkBox vcLinkBox = (VCLibLinkBox)PatientAppointmentExecutionsDataGrid.EditingControl;
                 vcLinkBox.OnSelecting -= new EventHandler(packType_OnSelecting);
-                if (vcLinkBox.Entity == PACKAGE_TYPE.EntityName)
+                if (vcLinkBox.Entity == PACKAGE_TYPE._Entity)
                 {
                     vcLinkBox.OnSelecting += new EventHandler(packType_OnSelecting);
                 }
@@ -555,7 +557,7 @@ namespace AKUZ.Client
             {
                 Criteria criteria = new Criteria();
                 CriterionExists invoiceItemCriteria = new CriterionExists();
-                invoiceItemCriteria.EntityName = REMAINS_LINK_PACKAGE_TYPE.EntityName;
+                invoiceItemCriteria.EntityName = REMAINS_LINK_PACKAGE_TYPE._Entity;
                 Criteria criteria2 = new Criteria();
                 criteria2.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipRemains), new BaseObjectOperand(patAppEx.Remains)));
                 // OwnerQueryLevel = 1 ties the package type ID inside the EXISTS to the outer
@@ -629,7 +631,7 @@ namespace AKUZ.Client
                 //Если в выдаче не нашли, ищем на остатках
                 if (patientDrugDeliveryadd == null)
                 {
-                    Query remQuery = new Query(REMAINS.EntityName);
+                    Query remQuery = new Query(REMAINS._Entity);
                     PathsCollection remPC = GetRequiredAttributes(null).GetCollection(
                                    new Path(DESTINATION_EXECUTION_TIME.sicPatientAppointmentExecutions, PATIENT_DRUG_DELIVERY.sipRemains));
                     remPC.Add(new Path(REMAINS.sipBillOfGoods, BILL_OF_GOODS.sipCTrn, C_TRN.sipCMnn));
@@ -641,17 +643,17 @@ namespace AKUZ.Client
                     Criteria remCriteria = new Criteria();
                     remCriteria.Add(new Criterion(new Path(REMAINS.siaGTINSerialNumber), new ConstOperand(dict["sgtin"])));
                     remCriteria.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.Storage)));
-                    remCriteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.GT));
-                    remCriteria.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value)))), new ConstOperand(0), CriterionOperator.GT));
+                    remCriteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
+                    remCriteria.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(DestinationExecutionTime.AppointmentExecutionDate.DateExecution.Value)))), new ConstOperand(0), CriterionOperator.Greater));
                     EMERGENCY_EVENT eventrelison = DestinationExecutionTime.AppointmentExecutionDate.ListOfDestination.AmbulanceEvent as EMERGENCY_EVENT;
                     if (eventrelison != null)
                     {
                         ENUMS paymentType = eventrelison?.MedicalcardRegistration?.PaymentType;
                         if (paymentType != null)
                         {
-                            Criteria critPayType = new Criteria(ConditionType.ANY);
+                            Criteria critPayType = new Criteria(ConditionType.Or);
                             critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(paymentType)));
-                            critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS.EntityName)));
+                            critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS._Entity)));
                             remCriteria.Add(critPayType);
                         }
                     }
@@ -758,7 +760,7 @@ namespace AKUZ.Client
                 remainsID.Add(new ConstOperand(patApps.Remains.RemainsID.Value));
             }
             StandardListFormParameters StandardListFormParameters = new StandardListFormParameters();
-            StandardListFormParameters.Entity = REMAINS.EntityName;
+            StandardListFormParameters.Entity = REMAINS._Entity;
             StandardListFormParameters.MultiSelect = true;
             StandardListFormParameters.FetchAttributes = PATIENT_APPOINTMENT_EXECUTION.GetPCForExecutions();
             Criteria criteria = new Criteria();
@@ -766,9 +768,9 @@ namespace AKUZ.Client
             // An empty IN list is not added, so the exclusion applies only when rows exist.
             if (remainsID.Count > 0)
             {
-                criteria.Add(new Criterion(new Path(REMAINS.siaRemainsID), remainsID, CriterionOperator.IN, true));
+                criteria.Add(new Criterion(new Path(REMAINS.siaRemainsID), remainsID, CriterionOperator.In, true));
             }
-            criteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.GT));
+            criteria.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
             criteria.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
             EMERGENCY_EVENT eventrelison = DestinationExecutionTime.AppointmentExecutionDate.ListOfDestination.AmbulanceEvent as EMERGENCY_EVENT;
             if (eventrelison != null)
@@ -776,9 +778,9 @@ namespace AKUZ.Client
                 ENUMS paymentType = eventrelison?.MedicalcardRegistration?.PaymentType;
                 if (paymentType != null)
                 {
-                    Criteria critPayType = new Criteria(ConditionType.ANY);
+                    Criteria critPayType = new Criteria(ConditionType.Or);
                     critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(paymentType)));
-                    critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS.EntityName)));
+                    critPayType.Add(new Criterion(new Path(REMAINS.sipPaymentType, PAYMENT_TYPE.sipPaymentType), new BaseObjectOperand(ENUMS._Entity)));
                     criteria.Add(critPayType);
                 }
             }

@@ -181,7 +181,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.DateBeginVCLibDateBox);
       this.Controls.Add(this.DateEndLabel);
       this.Controls.Add(this.DateEndVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.All;
+      this.FetchMode = PriteTra.UI.FetchMode.Full;
       this.MaximumSize = new System.Drawing.Size(490, 135);
       this.MinimumSize = new System.Drawing.Size(490, 135);
       this.Name = "DestinationLinkOmsProgramForm";

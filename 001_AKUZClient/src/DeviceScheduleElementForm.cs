@@ -108,7 +108,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.DateFromVCLibDateBox);
       this.Controls.Add(this.DateToLabel);
       this.Controls.Add(this.DateToVCLibDateBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Optimized;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(297, 75);
       this.Name = "DeviceScheduleElementForm";
       this.Size = new System.Drawing.Size(297, 75);

@@ -131,7 +131,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.DayLabel);
       this.Controls.Add(this.DayDbcComboBoxTbl);
       this.Controls.Add(this.DeviceScheduleElementsLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Optimized;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(418, 215);
       this.Name = "DeviceScheduleForm";
       this.Size = new System.Drawing.Size(420, 217);

@@ -101,7 +101,7 @@ namespace AKUZ.Client {
         
         // OverwriteBySource lets the cloned values replace the target days' intervals. The view
         // then needs RefreshData to show them.
-        this.DeviceScheduleList.MergeFrom(tmpDeviceScheduleList, PriteTra.Common.MergeOverwriteMode.OverwriteBySource, null);
+        this.DeviceScheduleList.MergeFrom(tmpDeviceScheduleList, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
         this.DeviceSchedulesDbcListView2.RefreshData();
         this.SetDirty();
       }
@@ -279,7 +279,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.WeekTypeLabel);
       this.Controls.Add(this.WeekTypeDbcBitCheckedListBox);
       this.Controls.Add(this.DeviceSchedulesLabel);
-      this.FetchMode = PriteTra.UI.FetchMode.Optimized;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(531, 350);
       this.Name = "DeviceScheduleListForm";
       this.Size = new System.Drawing.Size(531, 350);

@@ -163,7 +163,7 @@ namespace AKUZ.Client
                 }
 				
 				Criteria hiddenConditions = new Criteria();
-				Criteria lpuConditions = new Criteria(ConditionType.OR);
+				Criteria lpuConditions = new Criteria(ConditionType.Or);
 				// Tests with no performing facility are always allowed; otherwise the card's
 				// facility is used, or the main local facility when the card has none.
 				lpuConditions.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand((ConstOperand)null)));
@@ -312,8 +312,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.grBoxParametrs);
 			this.Controls.Add(this.ResearchLinkBox);
 			this.Controls.Add(this.label9);
-			this.FetchMode = PriteTra.UI.FetchMode.AutoFetch;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ControlValue;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(514, 39);
 			this.Name = "DiagnosticResearchsForm";
 			this.Size = new System.Drawing.Size(514, 358);

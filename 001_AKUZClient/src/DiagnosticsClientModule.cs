@@ -1276,8 +1276,8 @@ namespace AKUZ.Client
       {
         if (bo is ENTRY_TO_MEDSERVICE)
         {
-          collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.UserAction), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
-          collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "DeleteEntryProcess", ProcessCommandPurpose.ObjectManager), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+          collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Other), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+          collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "DeleteEntryProcess", ProcessCommandPurpose.Other), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
         }
       }
       // The && binds tighter than ||, so incoming routes lose the "Удалить" command in every

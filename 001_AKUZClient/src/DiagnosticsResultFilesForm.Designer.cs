@@ -171,7 +171,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.CurrentObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "DiagnosticsResultFilesForm";
             this.Size = new System.Drawing.Size(615, 182);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -211,7 +211,7 @@ namespace AKUZ.Client
                 // The result is merged into the event the record already holds, so the record's
                 // reference stays the same, and then the link box is redrawn to show the new
                 // services.
-                DiagnosticsResult.AmbulanceEvent.MergeFrom(ambEvent, MergeOverwriteMode.OverwriteAll, null);
+                DiagnosticsResult.AmbulanceEvent.MergeFrom(ambEvent, MergeOverwriteMode.Overwrite, null);
                 AmbulanceEventLinkBox.RefreshData();
                 SetDirty();
             }
@@ -263,7 +263,7 @@ namespace AKUZ.Client
                     // The returned clone is merged into the instance already linked rather than
                     // replacing it, so the object held by the link keeps its identity and only its
                     // field values are overwritten.
-                    DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis.MergeFrom(analysis, MergeOverwriteMode.OverwriteAll, null);
+                    DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis.MergeFrom(analysis, MergeOverwriteMode.Overwrite, null);
                 }
                 // The link field is flagged as edited by hand because the merge changes the inner
                 // analysis, not the link reference, and the edit might otherwise not be treated as

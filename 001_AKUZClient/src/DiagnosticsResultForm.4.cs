@@ -10,6 +10,7 @@ namespace AKUZ.Client
 	using VCLib.Common;
 	using VCLib.Common.Collections;
 	using AKUZ.Client.Properties;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	public partial class DiagnosticsResultForm : AKUZDataForm
 	{
@@ -92,7 +93,7 @@ namespace AKUZ.Client
 
 			if (obj != null)
 			{
-				moveObject.MedicalRecordLink.MergeFrom(obj, MergeOverwriteMode.ObjectToClone);
+				moveObject.MedicalRecordLink.MergeFrom(obj, MergeOverwriteMode.Overwrite);
 			}
 
 			// The relationship is added whether or not the edit was confirmed.
@@ -202,11 +203,11 @@ namespace AKUZ.Client
 
 			// A service qualifies if it began on or before the reference date and has no end date
 			// or ends on or after it; the range is inclusive at both ends.
-			dateBegEndFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(dateToCompare), CriterionOperator.LessEquals));
+			dateBegEndFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(dateToCompare), CriterionOperator.LessOrEqual));
 			Criteria nullDateEndOrDateEndFilter = new Criteria(ConditionType.Or);
 
 			nullDateEndOrDateEndFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
-			nullDateEndOrDateEndFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(dateToCompare), CriterionOperator.MoreEquals));
+			nullDateEndOrDateEndFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(dateToCompare), CriterionOperator.GreaterOrEqual));
 
 			dateBegEndFilter.Add(nullDateEndOrDateEndFilter);
 			hiddenFilter.Add(dateBegEndFilter);
@@ -255,7 +256,7 @@ namespace AKUZ.Client
 					// the bundle rule is used only when none of the links points to a RESEARCH.
 					this.ResearchLinkBox.PreferredFilter =
 						serviceIDOperandList.Count > 0 ?
-						new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), serviceIDOperandList, CriterionOperator.InList) :
+						new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), serviceIDOperandList, CriterionOperator.In) :
 						(Lexem)bundleExistsCriterion;
 				}
 				else
@@ -539,7 +540,7 @@ namespace AKUZ.Client
 
 				if (editedEventService != null)
 				{
-					this.ourEventService.MergeFrom(editedEventService, MergeOverwriteMode.ObjectToClone);
+					this.ourEventService.MergeFrom(editedEventService, MergeOverwriteMode.Overwrite);
 					this.ourEventService.Save();
 					this.RefreshNoDbcControls();
 				}

@@ -100,7 +100,7 @@ namespace AKUZ.Client {
 			editEvent = proc.Run()[proc] as AMBULANCE_EVENT;
 			if (editEvent != null)
 			{
-				this.DiagnosticsResult.AmbulanceEvent.MergeFrom(editEvent, MergeOverwriteMode.Merge);
+				this.DiagnosticsResult.AmbulanceEvent.MergeFrom(editEvent, MergeOverwriteMode.Overwrite);
 				DoRefresh();
 			}
 			RefreshNoDbcControls();
@@ -153,7 +153,7 @@ namespace AKUZ.Client {
 			{
 				// Merging the clone carries the new protocol, which was added to the clone's
 				// BaseResearchProtocols, into the form's result.
-				DiagnosticsResult.MergeFrom(dResult, MergeOverwriteMode.Merge);
+				DiagnosticsResult.MergeFrom(dResult, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}
@@ -209,12 +209,12 @@ namespace AKUZ.Client {
 			w.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.sipIcmService), new BaseObjectOperand(icmService, null)));
 			w.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.siaDesigner), new ConstOperand(null), true));
 
-            Criteria osrCriteria = new Criteria(ConditionType.Disjunction);
+            Criteria osrCriteria = new Criteria(ConditionType.Or);
             osrCriteria.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
             osrCriteria.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.sipLpuMain), new ConstOperand(null)));
 
-            Criteria datesCriteria = new Criteria(ConditionType.Disjunction);
-            datesCriteria.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanOrEqual));
+            Criteria datesCriteria = new Criteria(ConditionType.Or);
+            datesCriteria.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             datesCriteria.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.siaEndDate), new ConstOperand(null)));
 
             w.Add(osrCriteria);
@@ -322,7 +322,7 @@ namespace AKUZ.Client {
 			process.SetDataValue("mkb", new Path(ONK_TREATMENT_CASE.sipDiagnosticsResults, DIAGNOSTICS_RESULTS.siaMkb));
 			if (process.Run()[process] is ONK_TREATMENT_CASE)
 			{
-				this.DiagnosticsResult.MergeFrom(dResult, MergeOverwriteMode.Merge);
+				this.DiagnosticsResult.MergeFrom(dResult, MergeOverwriteMode.Overwrite);
 				DelOnkTretCaseButton.Visible = true;
 				//Для диагноза
 				IsThisOnkoDiagnosis();
@@ -502,7 +502,7 @@ namespace AKUZ.Client {
 			Process process = OpenFormProcess.Create(icl_input, true, Context);
 			if (process.Run()[process] != null)
 			{
-				this.DiagnosticsResult.MergeFrom(icl_input.DiagnosticsResults, MergeOverwriteMode.Merge);
+				this.DiagnosticsResult.MergeFrom(icl_input.DiagnosticsResults, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				SetEnabled();
 				TemplateSelectionControl.RefreshData();

@@ -62,7 +62,7 @@ namespace AKUZ.Client
 				{
 					// The picker edits a clone, so cancelling leaves the real result untouched.
 					// Changes are merged back only when the form returns a DIAGNOSTICS_RESULTS.
-					DiagnosticsResult.MergeFrom(equipmentListClone, MergeOverwriteMode.AlwaysCurrentNotNull, null);
+					DiagnosticsResult.MergeFrom(equipmentListClone, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 				}
 			}

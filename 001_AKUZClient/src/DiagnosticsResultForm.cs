@@ -250,7 +250,7 @@ namespace AKUZ.Client
             });
             // Services whose code contains "ПФ" are hidden from the research picker; the pattern
             // is matched with LIKE, so it is a substring test.
-            ResearchLinkBox.HiddenFilter = new Criterion(new Path(MEDICAL_SERVICE.siaCode), new ConstOperand("%ПФ%"), CriterionOperator.NOT_LIKE, true);
+            ResearchLinkBox.HiddenFilter = new Criterion(new Path(MEDICAL_SERVICE.siaCode), new ConstOperand("%ПФ%"), CriterionOperator.NotLike, true);
             this.Connect(ResearchLinkBox);
 
             ResultDescriptionTextBox.SetDataPath(DIAGNOSTICS_RESULTS.siaResultDescription);
@@ -313,10 +313,10 @@ namespace AKUZ.Client
             LpuMainLinkBox.HiddenFilter =
                 new Criteria().Add(
                     new Criterion(LPU_MAIN.siaDateAdd, new ParamHolderParam(new StepString("CURRENT_DATE")),
-                                  CriterionOperator.LESS_OR_EQUAL)).Add(
-                    new Criteria(ConditionType.OR).Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(null))).Add(
+                                  CriterionOperator.LessOrEqual)).Add(
+                    new Criteria(ConditionType.Or).Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(null))).Add(
                         new Criterion(LPU_MAIN.siaDateRemove, new ParamHolderParam(new StepString("CURRENT_DATE")),
-                                      CriterionOperator.GREATER_OR_EQUAL)));
+                                      CriterionOperator.GreaterOrEqual)));
 
             RequiresSendingCheckBox.SetDataPath(DIAGNOSTICS_RESULTS.siaRequiresSending);
             this.Connect(RequiresSendingCheckBox);

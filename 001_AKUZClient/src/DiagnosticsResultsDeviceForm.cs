@@ -73,7 +73,7 @@ namespace AKUZ.Client
                 // Exclude devices already on this result so the picker cannot offer the same
                 // device twice; NotInList with an empty list is avoided by only building this
                 // criterion when at least one device exists.
-                filterCriteria.Add(new Criterion(PRG_DEVICE.siaPrgDeviceID, IdTypesLexemList, CriterionOperator.NotInList, true));
+                filterCriteria.Add(new Criterion(PRG_DEVICE.siaPrgDeviceID, IdTypesLexemList, CriterionOperator.NotIn, true));
                 filterCriteria.Add(lexLpuFilter);
                 lexLpuFilter = filterCriteria;
             }

@@ -142,18 +142,18 @@ namespace AKUZ.Client
             cri.Add(new Criterion(new Path(ENTRY_TO_MEDSERVICE.sipAmbulanceRecord, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sichResearchKind), new ConstOperand(0)));
 
             // Диапазон дат
-            var cri_dats = new Criteria(ConditionType.AND);
+            var cri_dats = new Criteria(ConditionType.And);
             // The range is half-open, from midnight of the current date up to but not including
             // the next midnight. For a current date of 10:30 it covers every entry from 00:00 that
             // day up to 23:59:59.
-            cri_dats.Add(new Criterion(new Path((Step)ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate.Date), CriterionOperator.MoreOrEq));
+            cri_dats.Add(new Criterion(new Path((Step)ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate.Date), CriterionOperator.GreaterOrEqual));
             cri_dats.Add(new Criterion(new Path((Step)ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate.Date.AddDays(1)), CriterionOperator.Less));
 
             cri.Add(cri_dats);
 
 
             // условия на кабинет
-            var cri_resource = new Criteria(ConditionType.OR);
+            var cri_resource = new Criteria(ConditionType.Or);
             cri_resource.Add(new Criterion(new Path((Step)ENTRY_BASE.sipResource), new BaseObjectOperand(this.CurrentPost)));
             // The room is optional; without one, only entries booked on the post are listed.
             if (this.CurrentRoom != null)
@@ -188,7 +188,7 @@ namespace AKUZ.Client
             // Without exchange-point links on the post, no point restriction is applied at all.
             if (localPoints.Count > 0)
             {
-                var cri_time = new Criteria(ConditionType.OR);
+                var cri_time = new Criteria(ConditionType.Or);
                 cri_time.Add(new Criterion(new Path((Step)ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_RECORD.sipPointExchangeClinicaldocument), new BaseObjectOperand("AKUZ.POINT_EXCHANGE_CLINICALDOCUMENT")));
                 cri_time.Add(new Criterion(new Path((Step)ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_RECORD.sipPointExchangeClinicaldocument, POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID), localPoints, CriterionOperator.In));
                 cri_time.Add(new Criterion(new Path((Step)ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_RECORD.sipPointExchangeClinicaldocument, POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain), true));

@@ -175,7 +175,7 @@ namespace AKUZ.Client
             {
                 // EmptyValuesOnly merge keeps values already set on this block and only fills
                 // empty ones, so the new room arrives without overwriting pending edits.
-                OperationBlock.MergeFrom(cloneOperationBlock, MergeOverwriteMode.EmptyValuesOnly, null);
+                OperationBlock.MergeFrom(cloneOperationBlock, MergeOverwriteMode.KeepExisting, null);
                 SetDirty();
                 RefreshData();
             }
@@ -207,7 +207,7 @@ namespace AKUZ.Client
                         (OPERATION_ROOM_LINK_DIVISION) cloneOpRoom.OperationRoomLinkDivisions.AddNewChild(), true, null,
                         this, null) is AKUZ.Entities.OPERATION_ROOM_LINK_DIVISION)
                 {
-                    opRoom.MergeFrom(cloneOpRoom, MergeOverwriteMode.EmptyValuesOnly, null);
+                    opRoom.MergeFrom(cloneOpRoom, MergeOverwriteMode.KeepExisting, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -246,7 +246,7 @@ namespace AKUZ.Client
             opTeamLinkPost.IsActive.Value = true;
             if (OpenFormProcess.Run(opTeamLinkPost, true, null, this, null) is AKUZ.Entities.OPERATION_TEAM_LINK_POST)
             {
-                opRoom.MergeFrom(cloneOpRoom, MergeOverwriteMode.EmptyValuesOnly, null);
+                opRoom.MergeFrom(cloneOpRoom, MergeOverwriteMode.KeepExisting, null);
                 SetDirty();
                 RefreshData();
             }

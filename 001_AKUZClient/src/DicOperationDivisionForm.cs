@@ -139,7 +139,7 @@ namespace AKUZ.Client
 				{
 					// Negated one-of-list criterion: hides divisions already linked to this room.
 					// Skipped when the list is empty, so an empty list never reaches the query.
-					filter.Add(new Criterion(new Path(DIVISION.siaDivisionID), new ConstOperand(usedDivisions.ToArray()), CriterionOperator.OneOfList, true));
+					filter.Add(new Criterion(new Path(DIVISION.siaDivisionID), new ConstOperand(usedDivisions.ToArray()), CriterionOperator.In, true));
 				}
 
 
@@ -185,7 +185,7 @@ namespace AKUZ.Client
 				subFilter.Add(
 					new Criterion(
 					new Path(DIVISION_SERVICE.siaDateEnd),
-					new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThan));
+					new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
 
 				subFilter.Add(
 					new Criterion(

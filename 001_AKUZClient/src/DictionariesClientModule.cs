@@ -17,6 +17,7 @@ namespace AKUZ.Client
   using VCLib.Entities;
   using VCLib.Expressions;
   using VCLib.Extensions.BaseObject;
+  using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
   
   internal class DictionariesClientModule: ClientModuleBase, ICommandsProvider, IRequiredAttributes
   {
@@ -281,7 +282,7 @@ namespace AKUZ.Client
 
       // The ICD classifier may already have been added by another module, so it is created only
       // when missing to avoid a duplicate menu item.
-      var mkb = dictionariesCollection.FindByName("Классификатор МКБ");
+      var mkb = dictionariesCollection.GetCommand("Классификатор МКБ");
 
       if (mkb == null)
       {
@@ -1198,7 +1199,7 @@ namespace AKUZ.Client
       {
         // For a full command request the existing-code query runs for each clinic-specific
         // service. For a lighter request the command is always added without the query.
-        if (requestType == CommandsRequestType.FullCommandsRequestType)
+        if (requestType == CommandsRequestType.All)
         {
           if (!med_service.IsCommonService.Value)
           {

@@ -310,7 +310,7 @@ namespace AKUZ.Client
                         }
 
                         if (!found)
-                            DirectionToMilkRecipe.MergeFrom(recipeProduct.DirectionToDryMilkProduct, MergeOverwriteMode.NotNull);
+                            DirectionToMilkRecipe.MergeFrom(recipeProduct.DirectionToDryMilkProduct, MergeOverwriteMode.Overwrite);
                         SetDirty();
                         GenerateHtml();
                     }
@@ -944,7 +944,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DirectionGroupBox);
             this.Controls.Add(this.PatientGroupBox);
             this.Controls.Add(this.ProductsTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.OnControlActivated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(672, 536);
             this.Name = "DirectionToDryMilkProductsForm";
             this.Size = new System.Drawing.Size(672, 536);

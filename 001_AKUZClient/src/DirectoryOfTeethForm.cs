@@ -225,8 +225,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ToothNumberDbcComboBoxTbl);
             this.Controls.Add(this.DoubleNumerationLabel);
             this.Controls.Add(this.DoubleNumerationAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByMainObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Inherit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(330, 84);
             this.MinimumSize = new System.Drawing.Size(330, 84);
             this.Name = "DirectoryOfTeethForm";

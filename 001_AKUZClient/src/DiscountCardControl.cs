@@ -116,7 +116,7 @@ namespace AKUZ.Client
                          
             Criteria nestedcrit = new Criteria(ConditionType.Or);
             nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(null)));
-            nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Great));
+            nestedcrit.Add(new Criterion(DISCOUNT_SHARE.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
                 
             cr.Add(nestedcrit);
 
@@ -221,7 +221,7 @@ namespace AKUZ.Client
             {
                 // OverwriteAll copies every attribute of the clone over the current card,
                 // including the new child in DiscountCards.
-                this.AmbulanceCard.MergeFrom(ambulanceCardEditing, MergeOverwriteMode.OverwriteAll);
+                this.AmbulanceCard.MergeFrom(ambulanceCardEditing, MergeOverwriteMode.Overwrite);
                 this.AmbulanceCard.Save();
                 this.DoRefresh();
             }
@@ -390,7 +390,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.DiscountlistView);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.Minimal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "DiscountCardControl";
             this.Size = new System.Drawing.Size(524, 253);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

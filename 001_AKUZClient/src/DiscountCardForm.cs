@@ -333,8 +333,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateEndAKUZDateBox3);
             this.Controls.Add(this.DateEndLabel);
             this.Controls.Add(this.AmbulanceCardDbcLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Minimal;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AskDifferetial;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(462, 385);
             this.Name = "DiscountCardForm";
             this.Size = new System.Drawing.Size(462, 385);

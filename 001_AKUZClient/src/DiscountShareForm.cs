@@ -258,8 +258,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateBeginAKUZDateBox3);
 			this.Controls.Add(this.DateEndAKUZDateBox3);
 			this.Controls.Add(this.DateEndLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnClose;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(419, 334);
 			this.Name = "DiscountShareForm";
 			this.Size = new System.Drawing.Size(419, 334);

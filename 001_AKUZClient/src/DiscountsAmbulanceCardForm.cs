@@ -87,7 +87,7 @@ namespace AKUZ.Client
 
 			criteria.Add(new Criterion(new Path(DISCOUNT.siaDateBegin),
 				new ConstOperand(LocalConfiguration.GetDateTime().Date),
-				CriterionOperator.LessEqual));
+				CriterionOperator.LessOrEqual));
 
 			// An end date that is null means the discount has no expiry, so it must match
 			// alongside the date comparison.
@@ -96,7 +96,7 @@ namespace AKUZ.Client
 				new ConstOperand( null)));
 			criteriaDate.Add(new Criterion(DISCOUNT.siaDateEnd,
 				new ConstOperand(LocalConfiguration.GetDateTime().Date),
-				CriterionOperator.GreatEqual));
+				CriterionOperator.GreaterOrEqual));
 
 			criteria.Add(criteriaDate);
 
@@ -314,8 +314,8 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.DiscountCardsGroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDemand;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnClose;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(524, 253);
 			this.MinimumSize = new System.Drawing.Size(524, 253);
 			this.Name = "DiscountsAmbulanceCardForm";

@@ -260,7 +260,7 @@ namespace AKUZ.Client
                 IForm form = new PatientDispanserisationForm();
                 if (form != null)
                 {
-                    (form as IFormOwner).Data = NewObjectData;
+                    (form as IForm).Data = NewObjectData;
                     process = new Process("COMMAND_OPEN_FORM", form);
                 }
                 // The dispensary form opens modally and runs on the client only.

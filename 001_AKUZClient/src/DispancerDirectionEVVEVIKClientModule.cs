@@ -267,7 +267,7 @@ namespace AKUZ.Client
 						if (AKUZ.Entities.LocalConfiguration.LpuSettings.Region != 1)
 						{
 							QueryValue query = new QueryValue();
-							query.EntityName = OBJECT_MODIFICATION_ACTION.entityName;
+							query.EntityName = OBJECT_MODIFICATION_ACTION._Entity;
 							query.Value = OBJECT_MODIFICATION_ACTION.siaInstruction;
 							Criteria onlyTheseEntities = new Criteria(ConditionType.And);
 							onlyTheseEntities.Add(new Criterion(new Path(OBJECT_MODIFICATION_ACTION.sipEntities, ENTITIES.siaEntName), new ConstOperand("EVVEVIK_DISP_PACKAGE")));
@@ -369,7 +369,7 @@ namespace AKUZ.Client
 									obj = program.EvvevikDispProgramGroup;
 									
 									QueryValue query = new QueryValue();
-									query.EntityName = EVVEVIK_DISP_PACKAGE.entityName;
+									query.EntityName = EVVEVIK_DISP_PACKAGE._Entity;
 									query.Top = 1;
 									query.Value = EVVEVIK_DISP_PACKAGE.siaRdsdispPackageID;
 									query.Condition = new Criterion(
@@ -458,8 +458,8 @@ namespace AKUZ.Client
 									// linked mode with the entity name. Any other entity uses the
 									// default form.
 									if (entMaster.Entities.FullName.Equals("AKUZ.DISPANSERISATION_PRESENCE") ||
-										entMaster.Entities.FullName.Equals(DISPANSERISATION_INIT.entityName) ||
-										entMaster.Entities.FullName.Equals(ONK_REGISTRY_CARD_TALON.entityName))
+										entMaster.Entities.FullName.Equals(DISPANSERISATION_INIT._Entity) ||
+										entMaster.Entities.FullName.Equals(ONK_REGISTRY_CARD_TALON._Entity))
 									{
 										form = new EvvevikDispPatientForm(true, entMaster.Entities.FullName);
 									}
@@ -484,7 +484,7 @@ namespace AKUZ.Client
 					var evvevikPackageBase = process.Object as BaseObject;
 					if (evvevikPackageBase != null)
 					{
-						if (evvevikPackageBase.Description.Name == EVVEVIK_DISP_PACKAGE.entityName)
+						if (evvevikPackageBase.Description.Name == EVVEVIK_DISP_PACKAGE._Entity)
 						{
 							EVVEVIK_DISP_PACKAGE pack = evvevikPackageBase as EVVEVIK_DISP_PACKAGE;
 							pack.FetchAttributes = new PathsCollection(EVVEVIK_DISP_PACKAGE.siaStatus);

@@ -1689,7 +1689,7 @@ namespace AKUZ.Client
                     new Criterion(RECIEVE_SERVER_DATA_LOG.siaPatientID, new ConstOperand(AmbulanceCard.Patient.PatientID.Value)));
 
                  mainCriteria.Add(
-                    new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanEqual));
+                    new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 mainCriteria.Add(
                     new Criterion(RECIEVE_SERVER_DATA_LOG.siaRecieveDateTime, new ConstOperand(LocalConfiguration.GetDateTime().Date.AddDays(1)), CriterionOperator.Less)); 
                 

@@ -167,7 +167,7 @@ namespace AKUZ.Client
         }
         QueryResult GetPatients()
         {
-            Query query = new Query(DISPANSERISATION_INIT.ClassName);
+            Query query = new Query(DISPANSERISATION_INIT._Entity);
 
             Criteria ct = new Criteria();
             BaseObject objDesc = BaseObject.GetObjectDescription("AKUZ.PREGNANT_DISPANSERISATION");

@@ -18,6 +18,7 @@ using AKUZ.Client.Classes;
 using PriteTra.Processes.UI;
 using AKUZ.Entities;
 using PriteTra.Diagnostics;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

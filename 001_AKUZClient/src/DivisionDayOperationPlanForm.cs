@@ -69,12 +69,12 @@ namespace AKUZ.Client
             pathCollection.Add(new Path((ILexem)ADT.DIVISION_DAY_OPERATION_PLAN.sicDayOperationPlans,
             (ILexem)ADT.DAY_OPERATION_PLAN.sicPlannedOperations, (ILexem)ADT.PLANNED_OPERATION.sipRouteToOperation,
             (ILexem)ADT.MEDICAL_RECORD.sicRelationships, (ILexem)ADT.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-            (ILexem)new StepAs(ADT.HOLD_OPERATION.TableName),
+            (ILexem)new StepAs(ADT.HOLD_OPERATION._Entity),
             (ILexem)ADT.HOLD_OPERATION.sichReasonType));
             pathCollection.Add(new Path((ILexem)ADT.DIVISION_DAY_OPERATION_PLAN.sicDayOperationPlans,
             (ILexem)ADT.DAY_OPERATION_PLAN.sicPlannedOperations, (ILexem)ADT.PLANNED_OPERATION.sipRouteToOperation,
             (ILexem)ADT.MEDICAL_RECORD.sicRelationships, (ILexem)ADT.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord,
-            (ILexem)new StepAs(ADT.HOLD_OPERATION.TableName),ADT.MEDICAL_RECORD.sipPost,
+            (ILexem)new StepAs(ADT.HOLD_OPERATION._Entity),ADT.MEDICAL_RECORD.sipPost,
             (ILexem)ADT.POST.SSDisplayName));
 
             pathCollection.Add(new Path((ILexem)ADT.DIVISION_DAY_OPERATION_PLAN.sicDayOperationPlans,
@@ -201,7 +201,7 @@ namespace AKUZ.Client
         private void GenerateRouteList()
         {
             route_operations = new List<ROUTE_TO_OPERATION>();
-            Query query = new Query(ROUTE_TO_OPERATION.TableName);
+            Query query = new Query(ROUTE_TO_OPERATION._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(DivisionDayOperationPlan.OperationPlanDate.Value.Date)));
             criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.sipRoutingDivision, DIVISION.siaDivisionID), new ConstOperand(DivisionDayOperationPlan.Division.DivisionID.Value)));
@@ -213,25 +213,25 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.sipPost, (Step)ADT.POST.SSDisplayName));
             query.ReturnAttributes.Add(new Path(ROUTE_TO_OPERATION.sipMedicalService, BaseObject.SSDisplayName));
             query.ReturnAttributes.Add(new Path((Step)ROUTE_TO_OPERATION.siaOperationPlannedDate));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.TableName),
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),
                 (Step)EMERGENCY_EVENT.siaNumberIB));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.TableName),
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipDivision));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.TableName),
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sicMovementsDivisionCards, MEDICAL_EPISODE.siaDateOut));
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.TableName),
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipPaymentType, ENUMS.siaName));
 
-            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.TableName),
+            query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.silReceptionDiagnosis, DIAGNOSIS.siaDiagnosis));
 
             query.ReturnAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
             query.ReturnAttributes.Add(new Path((Step)PRESCRIPTION_RECORD.siaDiagnosis));
             query.ReturnAttributes.Add(new Path((Step)ROUTE_TO_OPERATION.siaSummaryOperationName));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.TableName), HOLD_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.TableName), AMBULANCE_CARD_RECORD.siaPostingDate));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION.TableName), AMBULANCE_CARD_RECORD.siaPostingDate));
-            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION.TableName), CANCEL_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity), HOLD_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
+            query.ReturnAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity), CANCEL_OPERATION.sichReasonType));
 
             query.ReturnAttributes.Add(new Path(ROUTE_TO_OPERATION.sicRouteToOperationAddServices,
                 ROUTE_TO_OPERATION_ADD_SERVICE.sipMedicalService, ADT.MEDICAL_SERVICE.siaName));
@@ -354,7 +354,7 @@ namespace AKUZ.Client
         private void GenerateRefferalList()
         {
             refferal_operations = new List<EVVEVIK_HOSP_REF_LINK_RESEARCH>();
-            Query query = new Query(EVVEVIK_HOSP_REF_LINK_RESEARCH.TableName);
+            Query query = new Query(EVVEVIK_HOSP_REF_LINK_RESEARCH._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(EVVEVIK_HOSP_REF_LINK_RESEARCH.sipEvvevikHospitalizationReferral, EVVEVIK_HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral),
                 new ConstOperand(null)));
@@ -529,7 +529,7 @@ namespace AKUZ.Client
 
         private TimeSpan GetContoniusTime(DIVISION division, STRUCTURE_BED strbed, MEDICAL_SERVICE service, out TimeSpan cleanPeriod)
         {
-            Query query = new Query(DIVISION_SERVICE.TableName);
+            Query query = new Query(DIVISION_SERVICE._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path((Step)DIVISION_SERVICE.sipDivision),
                 new BaseObjectOperand(division)));
@@ -569,10 +569,10 @@ namespace AKUZ.Client
                 td.FetchAttributes.Add(new Path((Step)PRESCRIPTION_RECORD.siaDiagnosis));
 
                 td.FetchAttributes.Add(new Path((Step)AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
-                    new StepAs(EMERGENCY_EVENT.TableName), (Step)EMERGENCY_EVENT.siaNumberIB));
+                    new StepAs(EMERGENCY_EVENT._Entity), (Step)EMERGENCY_EVENT.siaNumberIB));
 
                 td.FetchAttributes.Add(new Path((Step)AMBULANCE_CARD_RECORD.sipAmbulanceEvent,
-                    new StepAs(EMERGENCY_EVENT.TableName), (Step)EMERGENCY_EVENT.silReceptionDiagnosis,
+                    new StepAs(EMERGENCY_EVENT._Entity), (Step)EMERGENCY_EVENT.silReceptionDiagnosis,
                     (Step)DIAGNOSIS.siaDiagnosis));
 
                 td.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards,
@@ -732,7 +732,7 @@ namespace AKUZ.Client
                 new_route = OpenFormProcess.Run(new_route, true, "RefferalFormMini", this) as ROUTE_TO_OPERATION;
                 if (new_route != null)
                 {
-                    route.MergeFrom(new_route, MergeOverwriteMode.ForceOverwriteExisted);
+                    route.MergeFrom(new_route, MergeOverwriteMode.Overwrite);
                     ArmExtension.ArmSave(route, ArmExtension.ArmSaveMode.Merge);
                     firstRefresh = true;
                     base.DoRefresh();
@@ -749,7 +749,7 @@ namespace AKUZ.Client
                 if (referral.CancelHospitalizationReferral == null)
                 {
                     CANCEL_HOSPITALIZATION_REFERRAL cancelrefferal = (CANCEL_HOSPITALIZATION_REFERRAL)
-                                referral.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL.TableName,true);
+                                referral.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL._Entity,true);
 
                     referral.CancelHospitalizationReferral = cancelrefferal;
                     cancelrefferal.EvvevikHospitalizationReferral = referral;
@@ -912,7 +912,7 @@ namespace AKUZ.Client
                         return;
                     }
 
-                    oldreferral.MergeFrom(curReferral, MergeOverwriteMode.ForceOverwriteExisted);
+                    oldreferral.MergeFrom(curReferral, MergeOverwriteMode.Overwrite);
                     ArmExtension.ArmSave(oldreferral, ArmExtension.ArmSaveMode.Merge);
                     firstRefresh = true;
                     base.DoRefresh();
@@ -949,7 +949,7 @@ namespace AKUZ.Client
             else
                 return null;
 
-            Query query = new Query(DIVISION_SERVICE.TableName);
+            Query query = new Query(DIVISION_SERVICE._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path((Step)DIVISION_SERVICE.sipMedicalService, (Step)MEDICAL_SERVICE.siaMedicalServiceID),
                 new ConstOperand(refLink.MedicalService.MedicalServiceID.Value)));
@@ -1131,7 +1131,7 @@ namespace AKUZ.Client
                     roomIDs.Add(day_plan.OperationRoom.OperationRoomID.Value);
                 }
 
-                Query query = new Query(PLANNED_OPERATION.TableName);
+                Query query = new Query(PLANNED_OPERATION._Entity);
                 Criteria criteria = new Criteria();
                 criteria.Add(new Criterion(new Path(PLANNED_OPERATION.sipDayOperationPlan, DAY_OPERATION_PLAN.sipDivisionDayOperationPlan,
                     ADT.DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate),
@@ -1189,15 +1189,15 @@ namespace AKUZ.Client
                     ADT.OPERATION_PROTOCOL.sicOperationProtocolStages, ADT.OPERATION_PROTOCOL_STAGE.siaEndTime));
 
                 coll.Add(new Path(PLANNED_OPERATION.sipRouteToOperation, ADT.MEDICAL_RECORD.sicRelationships,
-                    MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION.TableName),
+                    MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity),
                     CANCEL_OPERATION.sichReasonType));
 
                 coll.Add(new Path(PLANNED_OPERATION.sipRouteToOperation, ADT.MEDICAL_RECORD.sicRelationships,
-                   MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.TableName),
+                   MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity),
                    HOLD_OPERATION.sichReasonType));
 
                 coll.Add(new Path(PLANNED_OPERATION.sipRouteToOperation, ADT.MEDICAL_RECORD.sicRelationships,
-                  MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.TableName),
+                  MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity),
                   AMBULANCE_CARD_RECORD.siaPostingDate));
 
                 coll.Add(new Path(PLANNED_OPERATION.sipRouteToOperation, (Step)ADT.ROUTE_TO_OPERATION.silOperationProtocol,
@@ -1463,7 +1463,7 @@ namespace AKUZ.Client
            PLANNED_OPERATION op =(PLANNED_OPERATION)operation.Clone();
            op =(PLANNED_OPERATION)OpenFormProcess.Run(op, true, "");
            if (op != null)
-               operation.MergeFrom(op, MergeOverwriteMode.ForceOverwriteExisted);
+               operation.MergeFrom(op, MergeOverwriteMode.Overwrite);
         }
 
         private void InsertOperationMenuItem_Click(object sender, EventArgs e)
@@ -1499,7 +1499,7 @@ namespace AKUZ.Client
                     {
                         if (operation.RouteToOperation.OperationProtocol == null)
                         {
-                            OPERATION_PROTOCOL protocol = (OPERATION_PROTOCOL)DivisionDayOperationPlan.Apartment.GetInstance(OPERATION_PROTOCOL.TableName,true);
+                            OPERATION_PROTOCOL protocol = (OPERATION_PROTOCOL)DivisionDayOperationPlan.Apartment.GetInstance(OPERATION_PROTOCOL._Entity,true);
                             operation.RouteToOperation.OperationProtocol = protocol;
                             protocol.RouteToOperation = operation.RouteToOperation;
                             protocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();
@@ -1812,7 +1812,7 @@ namespace AKUZ.Client
                 {
                     // This protocol is created from BaseObject.GetInstance, not from the plan's
                     // Apartment as in the other handlers. It is saved on its own.
-                    OPERATION_PROTOCOL operationProtocol = (OPERATION_PROTOCOL)BaseObject.GetInstance(OPERATION_PROTOCOL.TableName,true);
+                    OPERATION_PROTOCOL operationProtocol = (OPERATION_PROTOCOL)BaseObject.GetInstance(OPERATION_PROTOCOL._Entity,true);
                     operationProtocol.RouteToOperation = route;
                     operationProtocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();
                     OPERATION_PROTOCOL_STAGE stage = (OPERATION_PROTOCOL_STAGE)operationProtocol.OperationProtocolStages.AddNewChild();
@@ -2020,7 +2020,7 @@ namespace AKUZ.Client
                 else  if (MessageBox.Show("Создать протокол оперативного вмешательста?", "Пользовательские действия",
                         MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    operationProtocol = (OPERATION_PROTOCOL)operation.Apartment.GetInstance(OPERATION_PROTOCOL.TableName, true);
+                    operationProtocol = (OPERATION_PROTOCOL)operation.Apartment.GetInstance(OPERATION_PROTOCOL._Entity, true);
                     operation.RouteToOperation.OperationProtocol = operationProtocol;
                     operationProtocol.RouteToOperation = operation.RouteToOperation;
                     operationProtocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();

@@ -69,7 +69,7 @@ namespace AKUZ.Client
                     // The editor works on a clone; its result is merged back with new values
                     // winning and saved in merge mode before copying, so the examination receives
                     // what was just saved.
-                    card.MergeFrom(res, MergeOverwriteMode.NewObjectWinning, null);
+                    card.MergeFrom(res, MergeOverwriteMode.Overwrite, null);
                     card.ArmSave(ArmExtension.ArmSaveMode.Merge);
                     // The target examination is taken from the owning main form's data object, so
                     // this form must be owned by a MainExaminationForm.

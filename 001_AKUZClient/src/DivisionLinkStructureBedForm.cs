@@ -110,14 +110,14 @@ namespace AKUZ.Client
                     // Each profile already linked to this department becomes a negated criterion
                     // on the current object, so the lookup excludes them, including the one held
                     // by this link. A link whose profile is null adds nothing.
-                    cSelectedStructureBed.Add(new Criterion(new Path(new StepCurrent()),
+                    cSelectedStructureBed.Add(new Criterion(new Path(PriteTra.Expression.Step.CurrentObject),
                         new BaseObjectOperand(divStructureBed.StructureBed, null), true));
                 }
             }
 
             // A profile is in force today when it has no end date or ends today or later. These
             // two tests are OR-ed, then AND-ed with the begin date test below.
-            Criteria cStructureBedByDate = new Criteria(ConditionType.OR);
+            Criteria cStructureBedByDate = new Criteria(ConditionType.Or);
             cStructureBedByDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd),
                 new ConstOperand(null)));
             cStructureBedByDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd),
@@ -385,7 +385,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label17);
             this.Controls.Add(this.label59);
-            this.FetchMode = PriteTra.UI.FetchMode.ByPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(416, 330);
             this.MinimumSize = new System.Drawing.Size(416, 330);
             this.Name = "DivisionLinkStructureBedForm";

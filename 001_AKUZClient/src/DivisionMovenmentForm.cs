@@ -530,12 +530,12 @@ namespace AKUZ.Client
                 // skipped either way.
                 if (HospitalARMSClientModule.UseReanimationDublerAI && MovementsDivisionCard.Division.IsReanimationDubler.Value && MovementsDivisionCard.MovementTypeOut.Value == 1 )
                 {
-                    Query query = new Query(DIVISION.EntityName);
+                    Query query = new Query(DIVISION._Entity);
 
                     Criteria condition = new Criteria();
                     condition.Add(new Criterion(new Path(DIVISION.siaIsActive), new ConstOperand(true)));
                     condition.Add(new Criterion(new Path(DIVISION.siaIsReanimationDubler), new ConstOperand(false)));
-                    condition.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS.EntityName, (int)LpuDivisionProfile.Reanimation, null)));
+                    condition.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null)));
                     condition.Add(new Criterion(new Path(DIVISION.siaCodeMz), new ConstOperand(MovementsDivisionCard.Division.CodeMz.Value)));
                     query.Condition = condition;
                     query.Top = 1;
@@ -666,11 +666,11 @@ namespace AKUZ.Client
                     // criterion with the flag set, which keeps reanimation wards out.
                     if (MovementsDivisionCard.MovementTypeOut.Value == 99)
                     {
-                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS.EntityName, (int)LpuDivisionProfile.Reanimation, null)));
+                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null)));
                     }
                     else if (MovementsDivisionCard.MovementTypeOut.Value != 99)
                     {
-                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS.EntityName, (int)LpuDivisionProfile.Reanimation, null), true));
+                        criteria.Add(new Criterion(new Path(DIVISION.sipDivisionType), new BaseObjectOperand(ENUMS._Entity, (int)LpuDivisionProfile.Reanimation, null), true));
                     }
                 }
 
@@ -692,7 +692,7 @@ namespace AKUZ.Client
             if (MovementsDivisionCard.DivisionTo != null &&
                 MovementsDivisionCard.DivisionTo != ((VCLibLinkBox)sender).SelectedObject)
             {
-                Query query = new Query(STRUCTURE_BED.EntityName);
+                Query query = new Query(STRUCTURE_BED._Entity);
 
                 Criteria criteria = new Criteria();
 
@@ -701,24 +701,24 @@ namespace AKUZ.Client
                 // A profile counts as active on the working date when DateBegin <= date and
                 // DateEnd is null or >= date, with both ends inclusive. The bed-amount check below
                 // uses the same rule.
-                criteria1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreateOrEq));
+                criteria1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
                 criteria.Add(criteria1);
 
-                criteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEq));
+                criteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEqual));
 
                 CriterionExists criterionExists = new CriterionExists();
-                criterionExists.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+                criterionExists.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
 
                 Criteria criteria2 = new Criteria();
                 CriterionChildExists criterionChildExists = new CriterionChildExists();
                 criterionChildExists.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
-                criterionChildExists.EntityName = AMOUNT_BED.EntityName;
+                criterionChildExists.EntityName = AMOUNT_BED._Entity;
                 Criteria criteria3 = new Criteria();
-                criteria3.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEq));
+                criteria3.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEqual));
 
                 Criteria criteria4 = new Criteria(ConditionType.Or);
                 criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(null)));
-                criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreateOrEq));
+                criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
                 criteria3.Add(criteria4);
 
                 criterionChildExists.Condition = criteria3;
@@ -767,24 +767,24 @@ namespace AKUZ.Client
             {
                 Criteria criteria1 = new Criteria(ConditionType.Or);
                 criteria1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(null)));
-                criteria1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreateOrEq));
+                criteria1.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
                 criteria.Add(criteria1);
 
-                criteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEq));
+                criteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEqual));
 
                 CriterionExists criterionExists = new CriterionExists();
-                criterionExists.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+                criterionExists.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
 
                 Criteria criteria2 = new Criteria();
                 CriterionChildExists criterionChildExists = new CriterionChildExists();
                 criterionChildExists.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
-                criterionChildExists.EntityName = AMOUNT_BED.EntityName;
+                criterionChildExists.EntityName = AMOUNT_BED._Entity;
                 Criteria criteria3 = new Criteria();
-                criteria3.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEq));
+                criteria3.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(currentDateTime.Date), CriterionOperator.LessOrEqual));
 
                 Criteria criteria4 = new Criteria(ConditionType.Or);
                 criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(null)));
-                criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreateOrEq));
+                criteria4.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(currentDateTime.Date), CriterionOperator.GreaterOrEqual));
                 criteria3.Add(criteria4);
 
                 criterionChildExists.Condition = criteria3;
@@ -924,7 +924,7 @@ namespace AKUZ.Client
         /// </summary>
         private void DeleteMovementResult() 
         {
-            Query queryLinkSS = new Query(SCHET_SLUCH.EntityName);
+            Query queryLinkSS = new Query(SCHET_SLUCH._Entity);
             Criteria conditionLinkSS = new Criteria();
             conditionLinkSS.Add(new Criterion(SCHET_SLUCH.siaEvent, new ConstOperand(((MEDICAL_RECORD)MovementsDivisionCard.OutcomeRecord).MedicalRecordID.Value)));
             queryLinkSS.Condition = conditionLinkSS;

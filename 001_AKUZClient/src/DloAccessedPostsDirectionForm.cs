@@ -586,7 +586,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DirectionTypeDbcComboBoxTbl);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.FetchMode = PriteTra.UI.FetchMode.FromMemory;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(524, 442);
             this.MinimumSize = new System.Drawing.Size(524, 442);

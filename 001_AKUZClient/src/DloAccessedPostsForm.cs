@@ -380,7 +380,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label17);
-            this.FetchMode = PriteTra.UI.FetchMode.Read;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(528, 321);
             this.MinimumSize = new System.Drawing.Size(528, 321);
             this.Name = "DloAccessedPostsForm";

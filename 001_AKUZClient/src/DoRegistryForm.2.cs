@@ -408,7 +408,7 @@ namespace AKUZ.Client
                         {
                             new Criterion(new Path(AKUZ.Entities.LPU_MAIN.silLpuSettings), new ConstOperand(null), true),
                             new Criterion(AKUZ.Entities.LPU_MAIN.siaDateAdd, new ConstOperand(today),
-                                CriterionOperator.CurrentOrLess),
+                                CriterionOperator.LessOrEqual),
                             new Criteria(ConditionType.Or) {
                                 new Criterion(AKUZ.Entities.LPU_MAIN.siaDateRemove, new ConstOperand(null)),
                                 new Criterion(AKUZ.Entities.LPU_MAIN.siaDateRemove, new ConstOperand(today),

@@ -992,7 +992,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.MedServiceLabel);
       this.Controls.Add(this.toolStrip1);
       this.Controls.Add(this.MainSplitContainer);
-      this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.MinimumSize = new System.Drawing.Size(971, 644);
       this.Name = "DoRegistryForm";
       this.Size = new System.Drawing.Size(971, 644);

@@ -188,7 +188,7 @@ namespace AKUZ.Client
             {
                 CommandCollection col = commands.GetCollection("Справочники");
 
-                Command comm = col.FindByName("Классификатор МКБ");
+                Command comm = col.GetCommand("Классификатор МКБ");
                 if (comm == null)
                 {
                     StandardListFormParameters lfparam = new StandardListFormParameters() { Caption = "Классификатор МКБ" };
@@ -324,7 +324,7 @@ namespace AKUZ.Client
                         hiddenfilter2.Add(new CriterionExists
                         {
                             Not = true,
-                            EntityName = VISIT.EntityName,
+                            EntityName = VISIT._Entity,
                             Condition = new Criteria
                             {
                                 new Criterion(
@@ -350,7 +350,7 @@ namespace AKUZ.Client
                                 new BaseObjectOperand(LocalConfiguration.CurrentPost)),
                             new CriterionExists
                             {
-                                EntityName = POST_ROOM.EntityName,
+                                EntityName = POST_ROOM._Entity,
                                 Condition = new Criteria
                                 {
                                     new Criterion(
@@ -402,7 +402,7 @@ namespace AKUZ.Client
 
                     param = new StandardListFormParameters();
                     param.Caption = "Повторные консультации";
-                    param.Entity = AMBULANCE_DOCTOR_INSPECTION.EntityName;
+                    param.Entity = AMBULANCE_DOCTOR_INSPECTION._Entity;
                     param.Context = this.Context;
                     param.StyleType = "FSS_COLOR_TYPE";
                     Criteria hiddenfilter3 = new Criteria();
@@ -422,7 +422,7 @@ namespace AKUZ.Client
                     Criteria separateDoctorOutcomesCondition = new Criteria();
 
                     separateDoctorOutcomesCondition.Add(new Criterion(new Path(VISIT.sipPost), new BaseObjectOperand(LocalConfiguration.CurrentPost)));
-                    separateDoctorOutcomesCondition.Add(new Criterion(new Path(VISIT.sipOutcomeRecord), new BaseObjectOperand(OUTCOME_OF_INSPECTION.EntityName)));
+                    separateDoctorOutcomesCondition.Add(new Criterion(new Path(VISIT.sipOutcomeRecord), new BaseObjectOperand(OUTCOME_OF_INSPECTION._Entity)));
 
                     // The first check matches the visit itself as an inspection by this post; the
                     // second matches a repeat inspection linked to this visit. Both are combined
@@ -463,7 +463,7 @@ namespace AKUZ.Client
 
                     param = new StandardListFormParameters();
                     param.Caption = "История консультаций";
-                    param.Entity = AMBULANCE_DOCTOR_INSPECTION.EntityName;
+                    param.Entity = AMBULANCE_DOCTOR_INSPECTION._Entity;
                     param.Context = Context_History;
                     // The preferred filter shows consultations whose outcome record has a visit by
                     // the current post.
@@ -533,7 +533,7 @@ namespace AKUZ.Client
                     // functionality is enabled.
                     if (PolyclinicARMsClientModule.IsOldFunctionalEnable())
                     {
-                        commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Принять пациента", DoNewDoctorInspectionProcessName), "AKUZ.Client", "AKUZ.Client.Resources.ActualSizeHS.ico", CommandDisplayStyle.TextAndImage);
+                        commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Принять пациента", DoNewDoctorInspectionProcessName), "AKUZ.Client", "AKUZ.Client.Resources.ActualSizeHS.ico", CommandDisplayStyle.ImageAndText);
                     }
                     #endregion
                 }

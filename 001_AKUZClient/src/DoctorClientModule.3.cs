@@ -27,7 +27,7 @@ namespace AKUZ.Client
             // OR group: one match from the kinds added below lets an appointment through. An
             // unknown needEntryType never adds this group, so only the post, event and visit
             // filters then apply.
-            Criteria inspectionEntryCondition = new Criteria(ConditionType.OR);
+            Criteria inspectionEntryCondition = new Criteria(ConditionType.Or);
             switch (needEntryType)
             {
                 case NeedEntryType.ToDoctor:
@@ -39,13 +39,13 @@ namespace AKUZ.Client
                             ENTRY_TO_DOCTOR_INSPECTION_RE.ObjectDescription,
                             SICK_CALL_ACCEPT_LINK.ObjectDescription,
                             SICK_CALL_ACCEPT_LINK_ADD.ObjectDescription),
-                        CriterionOperator.INList));
+                        CriterionOperator.In));
 
                     // Dental appointments are stored as medical-service appointments, so they
                     // count as doctor appointments only when the linked service is a dentist
                     // service.
                     inspectionEntryCondition.Add(
-                        new Criterion(new Path(new StepAs(ENTRY_TO_MEDSERVICE.EntityDescriptionText), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType),
+                        new Criterion(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType),
                         DENTIST_SERVICE.ObjectDescription));
 
                     result.Add(inspectionEntryCondition);
@@ -65,7 +65,7 @@ namespace AKUZ.Client
                             ENTRY_TO_DOCTOR_INSPECTION_RE.ObjectDescription,
                             SICK_CALL_ACCEPT_LINK.ObjectDescription,
                             SICK_CALL_ACCEPT_LINK_ADD.ObjectDescription),
-                        CriterionOperator.INList));
+                        CriterionOperator.In));
 
                     // Default Criteria, unlike the OR groups here, so both service conditions must
                     // hold together: a medical-service appointment whose service is a dentist
@@ -75,7 +75,7 @@ namespace AKUZ.Client
                     inspectionMedServiceEntryCondition.Add(new Criterion(new Path(BaseObject.SSObjectType),
                         ENTRY_TO_MEDSERVICE.ObjectDescription));
 
-                    inspectionMedServiceEntryCondition.Add(new Criterion(new Path(new StepAs(ENTRY_TO_MEDSERVICE.EntityDescriptionText), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType),
+                    inspectionMedServiceEntryCondition.Add(new Criterion(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectType),
                         DENTIST_SERVICE.ObjectDescription));
 
                     inspectionEntryCondition.Add(inspectionMedServiceEntryCondition);
@@ -89,7 +89,7 @@ namespace AKUZ.Client
             // An appointment passes if it has no event at all, or if its event type is outside the
             // emergency and mobile-care types. Without the empty-event branch, plain appointments
             // would fail the NOT IN test.
-            Criteria notAmbulanceEntryCondition = new Criteria(ConditionType.OR);
+            Criteria notAmbulanceEntryCondition = new Criteria(ConditionType.Or);
             notAmbulanceEntryCondition.Add(new Criterion(
                 new Path(ENTRY_AMBULANCE.sipAmbulanceEvent),
                 new ConstOperand()));
@@ -97,7 +97,7 @@ namespace AKUZ.Client
             Criterion notAmbulanceEntryCriterionPath = new Criterion();
             notAmbulanceEntryCriterionPath.Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipEventType);
             notAmbulanceEntryCriterionPath.Not = true;
-            notAmbulanceEntryCriterionPath.Type = CriterionOperator.INList;
+            notAmbulanceEntryCriterionPath.Type = CriterionOperator.In;
             notAmbulanceEntryCriterionPath.Exp2 = new LexemList(EMERGENCY_EVENT.ObjectDescription, PRG_EVENT.ObjectDescription, MMG_EVENT.ObjectDescription);
 
             notAmbulanceEntryCondition.Add(notAmbulanceEntryCriterionPath);
@@ -106,7 +106,7 @@ namespace AKUZ.Client
 
             // NOT EXISTS subquery over VISIT: drops appointments already served by a visit.
             CriterionExists noVisitEntryCriterionExists = new CriterionExists();
-            noVisitEntryCriterionExists.EntityName = VISIT.EntityDescriptionText;
+            noVisitEntryCriterionExists.EntityName = VISIT._Entity;
             noVisitEntryCriterionExists.Not = true;
             Criteria noVisitEntryCriteria = new Criteria();
             // OwnerQueryLevel = 1 points the path at the outer appointment row rather than at

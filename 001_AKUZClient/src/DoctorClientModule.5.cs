@@ -24,6 +24,7 @@ using VCLib.WinForms.Controls.RecipePreview;
 using VCLib.WinForms.Controls;
 using VCLib.Client;
 using System.IO;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -299,19 +300,19 @@ namespace AKUZ.Client
                             case REMOTE_DIRECTION_CANCEL.sicRemoteDirectionCancelEntity:
                                 form = new RemoteDirectionCancelForm();
                                 break;
-                            case REMOTE_DIRECTION_HISTORY_ENTRY.sicRemoteDirectionHistoryEntryEntity:
+                            case REMOTE_DIRECTION_HISTORY_ENTRY._Entity:
                                 form = new TeleconsultationEntryForm();
                                 break;
-                            case ROUTE_RECORD_CANCEL.sicRouteRecordCancelEntity:
+                            case ROUTE_RECORD_CANCEL._Entity:
                                 form = new RouteRecordCancelForm();
                                 break;
-                            case ICL_DEVICE_INPUT.icsICLDeviceInputEntity:
+                            case ICL_DEVICE_INPUT._Entity:
                                 form = new IclDeviceInputForm();
                                 break;
-                            case ICL_DEVICE_RESEARCH.icsICLDeviceResearchEntity:
+                            case ICL_DEVICE_RESEARCH._Entity:
                                 form = new IclDeviceResearchForm();
                                 break;
-                            case ICL_RESEARCH_PARAM.icsICLResearchParamEntity:
+                            case ICL_RESEARCH_PARAM._Entity:
                                 form = new IclResearchParamForm();
                                 break;
                         }
@@ -391,25 +392,25 @@ namespace AKUZ.Client
                             // type opens nothing.
                             switch (obj.Description.Name)
                             {
-                                case ROUTE_MAP.sicRouteMapEntity:
+                                case ROUTE_MAP._Entity:
                                     form = new RouteMapForm();
                                     break;
-                                case UNDERAGE_EXAMINATION.sicUnderageExaminationEntity:
+                                case UNDERAGE_EXAMINATION._Entity:
                                     form = new UnderageExaminationForm();
                                     break;
-                                case ROUTE_MAP_F131U.sicRouteMapF131uEntity:
+                                case ROUTE_MAP_F131U._Entity:
                                     form = new RouteMapF131uForm();
                                     break;
-                                case ROUTE_MAP_F131U_V2.sicRouteMapF131uV2Entity:
+                                case ROUTE_MAP_F131U_V2._Entity:
                                     form = new RouteMapF131uV2Form();
                                     break;
-                                case ROUTE_MAP_SPORT.sicRouteMapSportEntity:
+                                case ROUTE_MAP_SPORT._Entity:
                                     form = new RouteMapSportForm();
                                     break;
-                                case ROUTE_MAP_REABILITATION.sicRouteMapReabilitationEntity:
+                                case ROUTE_MAP_REABILITATION._Entity:
                                     form = new RouteMapReabilitationForm();
                                     break;
-                                case ROUTE_MAP_REPRODUCTIVE.sicRouteMapReproductiveEntity:
+                                case ROUTE_MAP_REPRODUCTIVE._Entity:
                                     form = new RouteMapReproductiveForm();
                                     break;
                             }
@@ -1112,19 +1113,19 @@ namespace AKUZ.Client
                     {
                         switch (obj.Description.Name)
                         {
-                            case CONSULTANT_LIST.sicConsultantsListEntity:
+                            case CONSULTANT_LIST._Entity:
                                 form = new ConsultantListForm(process.GetDataValue("ME") as MEDICAL_EXAMINATION);
                                 break;
-                            case REFERRAL_SIMPLE.sicReferralSimpleEntity:
+                            case REFERRAL_SIMPLE._Entity:
                                 form = new ReferralSimpleForm(process.GetDataValue("ME") as MEDICAL_EXAMINATION);
                                 break;
-                            case CONSULTANT_LIST_SERVICE.sicConsultantListServiceEntity:
+                            case CONSULTANT_LIST_SERVICE._Entity:
                                 form = new ConsultantListServiceInputForm();
                                 break;
-                            case CONSULTANT_LIST_COMMISSION.sicConsultantsListCommissionEntity:
+                            case CONSULTANT_LIST_COMMISSION._Entity:
                                 form = new ConsultantListCommissionAddForm();
                                 break;
-                            case ROUTE_TO_DIAGNOSTICS.sicRouteToDiagnosticsEntity:
+                            case ROUTE_TO_DIAGNOSTICS._Entity:
                                 {
                                     ROUTE_TO_DIAGNOSTICS rtd = (ROUTE_TO_DIAGNOSTICS)obj;
                                     rtd.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));
@@ -1167,15 +1168,15 @@ namespace AKUZ.Client
                                     }
                                 }
                                 break;
-                            case PREGNANT_DIAGNOSTICS.sicPregnantDiagnosticsEntity:
-                            case HEMODIALYSIS_RECORD.sicHemodialysisRecordEntity:
-                            case DIAGNOSTICS_RESULTS.sicDiagnosticsResultsEntity:
-                            case HITECH_DIAGNOSTICS.sicHitechDiagnosticsEntity:
-                            case CARDIO_DIAGNOSTICS.sicCardioDiagnosticsEntity:
-                            case HOLTER_DIAGNOSTICS.sicHolterDiagnosticsEntity:
-                            case X_RAY_DIAGNOSTICS.sicXRayDiagnosticsEntity:
-                            case ARMIS_DIAGNOSTICS.sicArmisDiagnosticsEntity:
-                            case DIAGNOSTICS_RESULTS_HISTOLOGICAL.sicDiagnosticsResultsHistologicalEntity:
+                            case PREGNANT_DIAGNOSTICS._Entity:
+                            case HEMODIALYSIS_RECORD._Entity:
+                            case DIAGNOSTICS_RESULTS._Entity:
+                            case HITECH_DIAGNOSTICS._Entity:
+                            case CARDIO_DIAGNOSTICS._Entity:
+                            case HOLTER_DIAGNOSTICS._Entity:
+                            case X_RAY_DIAGNOSTICS._Entity:
+                            case ARMIS_DIAGNOSTICS._Entity:
+                            case DIAGNOSTICS_RESULTS_HISTOLOGICAL._Entity:
                                 {
                                     DIAGNOSTICS_RESULTS diag = (DIAGNOSTICS_RESULTS)obj;
 
@@ -1190,10 +1191,10 @@ namespace AKUZ.Client
                                     form = DiagnosticsClientModule.OpenDiagnosticsResults(diag, entryAmbulance, services, context, this, service);
                                 }
                                 break;
-                            case CANCEL_DIAGNOSTICS.sicCancelDiagnosticsEntity:
+                            case CANCEL_DIAGNOSTICS._Entity:
                                 form = new CancelDiagnosticsForm();
                                 break;
-                            case PRG_DIAGNOSTICS.sicPrgDiagnosticsEntity:
+                            case PRG_DIAGNOSTICS._Entity:
                                 {
                                     var prd = (PRG_DIAGNOSTICS)obj;
 
@@ -1209,7 +1210,7 @@ namespace AKUZ.Client
                                             // dictionary is empty, the group stays unset.
                                             if (prgDict0QR == null)
                                             {
-                                                var query = new Query(PRG_RISK_GROUP_DICTIONARY.sicPrgRiskGroupDictionaryEntity);
+                                                var query = new Query(PRG_RISK_GROUP_DICTIONARY._Entity);
                                                 query.Top = 1;
                                                 query.AddLexemToOrderBy(PRG_RISK_GROUP_DICTIONARY.siaCode);
 
@@ -1309,7 +1310,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     // Here the context comes from process data, not from the Context parameter
                     // used above.
-                    string context = process.GetData("Context") as string;
+                    string context = process.GetDataValue("Context") as string;
                     if (context == Context || context == "doctorform" || context == "telemedicine_consultant" || context == "telemedicine_doctor")
                     {
                         ViewCDADocumentForm vcf;
@@ -1324,8 +1325,8 @@ namespace AKUZ.Client
                             return;
                         }
 
-                        bool isCardNote = (bool)process.GetData("isCardNote");
-                        Guid id = (Guid)process.GetData("id");
+                        bool isCardNote = (bool)process.GetDataValue("isCardNote");
+                        Guid id = (Guid)process.GetDataValue("id");
                         if (isCardNote)
                         {
                             vcf = new ViewCDADocumentForm(id);

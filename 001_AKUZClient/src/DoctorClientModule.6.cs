@@ -65,7 +65,7 @@ namespace AKUZ.Client
             {
                 if (string.Equals(context, Context))
                 {
-                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Принять пациента", OpenFormProcess.Create((IForm)null, false, context), ProcessCommandPurpose.Edit), assembly: "VCLib.Client", icon : "VCLib.Client.DbControls.Icons.Properties.ico");
+                    collection.AddToAll(ProcessCommand.CreateForObjectDefault("Принять пациента", OpenFormProcess.Create((IForm)null, false, context), ProcessCommandPurpose.Open), assembly: "VCLib.Client", icon : "VCLib.Client.DbControls.Icons.Properties.ico");
                     if (bo is SICK_CALL_ACCEPT_LINK)
                     {
                         collection.AddToAll(ProcessCommand.CreateForObjectDefault("Изменить дату обслуживания", new VCLib.Common.Process("ChangeEntryDate"), ProcessCommandPurpose.Open), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Edit2.ico");
@@ -126,7 +126,7 @@ namespace AKUZ.Client
                 {
                     collection.RemoveByName("Новый");
 
-                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая цель реабилитации", "AddNewRehabilitationTargetDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Цель_реабилитации.ico", displayStyle: PriteTra.Common.UI.CommandDisplayStyle.Deliberately);
+                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая цель реабилитации", "AddNewRehabilitationTargetDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Цель_реабилитации.ico", displayStyle: PriteTra.Common.CommandDisplayStyle.Deliberately);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace AKUZ.Client
                 {
                     collection.RemoveByName("Новый");
 
-                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая реабилитационную задачу", "AddNewRehabilitationTaskDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Задача_реабилитации.ico", displayStyle: PriteTra.Common.UI.CommandDisplayStyle.Deliberately);
+                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая реабилитационную задачу", "AddNewRehabilitationTaskDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Задача_реабилитации.ico", displayStyle: PriteTra.Common.CommandDisplayStyle.Deliberately);
                 }
                 else
                 {
@@ -154,7 +154,7 @@ namespace AKUZ.Client
                 {
                     collection.RemoveByName("Новый");
 
-                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая реабилитационная технология", "AddNewRehabilitationTechnologyDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Технология_реабилитации.ico", displayStyle: PriteTra.Common.UI.CommandDisplayStyle.Deliberately);
+                    collection.AddToToolBar(ProcessCommand.CreateForEntity("Новая реабилитационная технология", "AddNewRehabilitationTechnologyDictionary"), assembly: "AKUZ.Client", icon: "AKUZ.Client.Resources.Технология_реабилитации.ico", displayStyle: PriteTra.Common.CommandDisplayStyle.Deliberately);
                 }
                 else
                 {
@@ -375,7 +375,7 @@ namespace AKUZ.Client
             {
                 if(OpenFormProcess.Run(newEB.RouteMap, true, context, owner, new Path(EXAMINATION_BASE.silRouteMap)) is ANKETA)
                 {
-                    eb.MergeFrom(newEB, MergeOverwriteMode.ReplaceAllExceptNull);
+                    eb.MergeFrom(newEB, MergeOverwriteMode.Overwrite);
                     return;
                 }
             }
@@ -407,7 +407,7 @@ namespace AKUZ.Client
                                 {
                                     if(OpenFormProcess.Run(eeb.RouteMap, true, context, owner, new Path(EVENT_BASE.sipAmbulanceEvent, new StepAs("AKUZ.EXAMINATION_BASE"), EXAMINATION_BASE.silRouteMap)) is ANKETA)
                                     {
-                                        eb.MergeFrom(newEB, MergeOverwriteMode.ReplaceAllExceptNull);
+                                        eb.MergeFrom(newEB, MergeOverwriteMode.Overwrite);
                                     }
                                 }
                                 else
@@ -536,7 +536,7 @@ namespace AKUZ.Client
 
                     if (OpenFormProcess.Run(anketa, true, context, owner, new Path(EXAMINATION_BASE.silRouteMap)) is ANKETA)
                     {
-                        eb.MergeFrom(newEB, MergeOverwriteMode.ReplaceAllExceptNull);
+                        eb.MergeFrom(newEB, MergeOverwriteMode.Overwrite);
                     }
                 }
             }

@@ -23,7 +23,7 @@ namespace AKUZ.Client
             //Телеконсультации пользователя
             listFormParameters = new StandardListFormParameters();
             listFormParameters.Caption = "Телеконсультации пользователя";
-            listFormParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION.QueryName;
+            listFormParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION._Entity;
             listFormParameters.Context = "telemedicine_doctor";
             
             Criteria ddCriteria = new Criteria();
@@ -70,7 +70,7 @@ namespace AKUZ.Client
                 //История исходящих обращений
                 listFormParameters = new StandardListFormParameters();
                 listFormParameters.Caption = "История исходящих обращений";
-                listFormParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION.QueryName;
+                listFormParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION._Entity;
                 listFormParameters.Context = "telemedicine_doctor";
 
                 ddCriteria = new Criteria();
@@ -186,7 +186,7 @@ namespace AKUZ.Client
             //Входящие обращения
             listFormParameters = new StandardListFormParameters();
             listFormParameters.Caption = "Входящие обращения по телеконсультации";
-            listFormParameters.Entity = REMOTE_DIRECTION.QueryName;
+            listFormParameters.Entity = REMOTE_DIRECTION._Entity;
             listFormParameters.Context = "telemedicine_consultant";
 
              // A new Criteria replaces the user lists' filter, which those lists still hold as
@@ -195,7 +195,7 @@ namespace AKUZ.Client
 
             // The direction type is given as a choice value from the DirectionType list of this
             // query, not as a bare constant as in the user lists.
-            ddCriteria.Add(new Criterion(new Path( REMOTE_DIRECTION.sichDirectionType), new ChoiceOperand(1, REMOTE_DIRECTION.QueryName, "DirectionType")));
+            ddCriteria.Add(new Criterion(new Path( REMOTE_DIRECTION.sichDirectionType), new ChoiceOperand(1, REMOTE_DIRECTION._Entity, "DirectionType")));
             // Only directions with no close date are incoming. The history list below omits this
             // test, so it holds both open and closed directions.
             ddCriteria.Add(new Criterion(new Path(REMOTE_DIRECTION.siaCloseDate), new ConstOperand(null)));
@@ -203,7 +203,7 @@ namespace AKUZ.Client
 
             CriterionChildExists childExists = new CriterionChildExists();
             childExists.Path=new Path(REMOTE_DIRECTION.sicRemoteDirectionHistoryEntrys);
-            childExists.EntityName = REMOTE_DIRECTION_HISTORY_ENTRY.QueryName;
+            childExists.EntityName = REMOTE_DIRECTION_HISTORY_ENTRY._Entity;
 
 
             Criteria childCondition = new Criteria();
@@ -240,12 +240,12 @@ namespace AKUZ.Client
             //История входящих обращений
             listFormParameters = new StandardListFormParameters();
             listFormParameters.Caption = "История входящих обращений по телеконсультации";
-            listFormParameters.Entity = REMOTE_DIRECTION.QueryName;
+            listFormParameters.Entity = REMOTE_DIRECTION._Entity;
             listFormParameters.Context = "telemedicine_consultant";
 
              ddCriteria = new Criteria();
 
-            ddCriteria.Add(new Criterion(new Path(REMOTE_DIRECTION.sichDirectionType), new ChoiceOperand(1, REMOTE_DIRECTION.QueryName, "DirectionType")));
+            ddCriteria.Add(new Criterion(new Path(REMOTE_DIRECTION.sichDirectionType), new ChoiceOperand(1, REMOTE_DIRECTION._Entity, "DirectionType")));
 
 
             // The history list keeps only the post and kind tests and drops the latest-entry and
@@ -253,7 +253,7 @@ namespace AKUZ.Client
             // listed.
             CriterionChildExists  achild = new CriterionChildExists();
             achild.Path = new Path(REMOTE_DIRECTION.sicRemoteDirectionHistoryEntrys);
-            achild.EntityName = REMOTE_DIRECTION_HISTORY_ENTRY.QueryName;
+            achild.EntityName = REMOTE_DIRECTION_HISTORY_ENTRY._Entity;
 
 
             Criteria asubchild2 = new Criteria();

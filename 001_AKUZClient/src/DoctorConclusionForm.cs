@@ -171,8 +171,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ConclusionDbcBitCheckedListBox);
             this.Controls.Add(this.SpecialityLabel);
             this.Controls.Add(this.SpecialityDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.RequiredAttributes;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(399, 196);
             this.MinimumSize = new System.Drawing.Size(399, 196);
             this.Name = "DoctorConclusionForm";

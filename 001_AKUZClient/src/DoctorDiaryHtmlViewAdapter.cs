@@ -14,6 +14,7 @@ namespace AKUZ.Client
     using PriteTra.Expression;
     using PriteTra.Processes.UI;
     using PriteTra.UI;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     internal class DoctorDiaryHtmlViewAdapter : HtmlView.IHtmlViewAdapter, System.IDisposable
     {

@@ -73,7 +73,7 @@ namespace AKUZ.Client
 
 			listParameters = new StandardListFormParameters();
 			listParameters.Caption = "Записи на прием";
-			listParameters.Entity = ENTRY_AMBULANCE.Key;
+			listParameters.Entity = ENTRY_AMBULANCE._Entity;
 			listParameters.Context = Context;
 			listParameters.StyleType = "COLOR_TYPE";
 			// Open appointment entries of this hospital with emergency event type. An entry is
@@ -86,7 +86,7 @@ namespace AKUZ.Client
 			);
 			( listParameters.HiddenFilterLexem as Criteria ).Add( new Criterion(
 				new Path( ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipEventType ),
-				new BaseObjectOperand( "VCLib.ENTITIES", BaseObject.GetObjectDescription( EMERGENCY_EVENT.Key ).Index )
+				new BaseObjectOperand( "VCLib.ENTITIES", BaseObject.GetObjectDescription( EMERGENCY_EVENT._Entity ).Index )
 				)
 			);
 			( listParameters.HiddenFilterLexem as Criteria ).Add( new Criterion(
@@ -97,7 +97,7 @@ namespace AKUZ.Client
 			( listParameters.HiddenFilterLexem as Criteria ).Add( new CriterionExists()
 			{
 				Not = true,
-				EntityName = MEDICAL_EXAMINATION.Key,
+				EntityName = MEDICAL_EXAMINATION._Entity,
 				Condition = new Criteria()
 				{
 					new Criterion( MEDICAL_EXAMINATION.siaExaminationDate, new Path( ENTRY_BASE.siaEntryDate ) { OwnerQueryLevel = 1 } ),
@@ -119,7 +119,7 @@ namespace AKUZ.Client
 
 			listParameters = new StandardListFormParameters();
 			listParameters.Caption = "Назначенные консультации";
-			listParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION.Key;
+			listParameters.Entity = ROUTE_TO_DOCTOR_INSPECTION._Entity;
 			listParameters.Context = "HospitalDoctor";
 			listParameters.StyleType = "COLOR_TYPE";
 			listParameters.HiddenFilterLexem = new Criteria();
@@ -148,7 +148,7 @@ namespace AKUZ.Client
 			StandardListFormParameters lf = new StandardListFormParameters
 			{
 				Caption = "Открытые истории болезней",
-				Entity = MOVEMENTS_DIVISION_CARD.Key,
+				Entity = MOVEMENTS_DIVISION_CARD._Entity,
 				Context = PatientInDivision,
 				StyleType = "COLOR_TYPE",
 				PreferedFilterLexem = new Criteria
@@ -160,13 +160,13 @@ namespace AKUZ.Client
 					{
 						new CriterionChildExists
 						{
-							EntityName = POST_TREAT.Key,
+							EntityName = POST_TREAT._Entity,
 							Path = new Path(MEDICAL_EPISODE.sicPostTreats),
 							Condition = new Criterion(new Path(POST_TREAT.sipPost), new BaseObjectOperand(LocalConfiguration.CurrentPost))
 						},
 						new CriterionChildExists
 						{
-							EntityName = POST_TREAT.Key,
+							EntityName = POST_TREAT._Entity,
 							Not = true,
 							Path = new Path(MEDICAL_EPISODE.sicPostTreats)
 						}
@@ -197,7 +197,7 @@ namespace AKUZ.Client
 			lf = new StandardListFormParameters
 			{
 				Caption = "История",
-				Entity = MOVEMENTS_DIVISION_CARD.Key,
+				Entity = MOVEMENTS_DIVISION_CARD._Entity,
 				Context = PatientInDivision,
 				
 				PreferedFilterLexem = new Criterion( new Path(MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)) ,
@@ -235,30 +235,30 @@ namespace AKUZ.Client
 			List<ProcessKey> keys = base.GetProcessKeys();
 			keys.Add( new ProcessKey( "CorrectionListOfDestination" ) );
             keys.Add(new ProcessKey("HospitalSummaryEpicrisFoundCard"));
-            keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ACCOMPANYING_DISEASES.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DAY_IN_REANIMATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DESTINATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DESTINATION_COMPONENTS.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", APPOINTMENT_PROLONGATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ENTRY_AMBULANCE.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", EPICRIS_DIAGNOSIS.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", EPICRIS_SERVICE.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", HOSPITAL_SUMMARY_EPICRIS.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", LIST_OF_DESTINATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENTS_DIVISION_CARD.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT_RESULT.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DIRECTION_BASE.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DOCTOR_WARD_EXAMINATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.LIST_OF_DESTINATION.Key ) );
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.OBSTETRICS_SERVICES.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PREPARE_DATA_HOSPITALISATION.Key));	    
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.INSPECTIONTOSIFFILIS.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_OPERATION.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_DIAGNOSTICS.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NOTIFICATION_END_HOSPITALIZATION_OPERATION.Key));
+            keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ACCOMPANYING_DISEASES._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DAY_IN_REANIMATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DESTINATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", DESTINATION_COMPONENTS._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", APPOINTMENT_PROLONGATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ENTRY_AMBULANCE._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", EPICRIS_DIAGNOSIS._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", EPICRIS_SERVICE._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", HOSPITAL_SUMMARY_EPICRIS._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", LIST_OF_DESTINATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENTS_DIVISION_CARD._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT_RESULT._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DIRECTION_BASE._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DOCTOR_WARD_EXAMINATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.LIST_OF_DESTINATION._Entity ) );
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.OBSTETRICS_SERVICES._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PREPARE_DATA_HOSPITALISATION._Entity));	    
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.INSPECTIONTOSIFFILIS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_DIAGNOSTICS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NOTIFICATION_END_HOSPITALIZATION_OPERATION._Entity));
             return keys;
 		}
 
@@ -290,7 +290,7 @@ namespace AKUZ.Client
 					string context = process.GetParameter( "Context" ) as string;
 					switch(bo.Description.Name)
 					{
-						case DESTINATION.Key:
+						case DESTINATION._Entity:
 							// Destinations open the cancel form only in the DestinationCancel
 							// context.
 							if (context == "DestinationCancel")
@@ -298,34 +298,34 @@ namespace AKUZ.Client
 							else
 								form = new DestinationCorrectForm();
 							break;
-						case DESTINATION_COMPONENTS.Key:
+						case DESTINATION_COMPONENTS._Entity:
 							form = new DestinationComponentCorrectForm();
 							break;
-						case APPOINTMENT_PROLONGATION.Key:
+						case APPOINTMENT_PROLONGATION._Entity:
 							form = new AppointmentProlongationForm();
 							break;
-						case EPICRIS_DIAGNOSIS.Key:
+						case EPICRIS_DIAGNOSIS._Entity:
 							form = new EpicrisDiagnosisInputForm();
 							break;
-						case EPICRIS_SERVICE.Key:
+						case EPICRIS_SERVICE._Entity:
 							form = new EpicrisServiceInputForm();
 							break;
-						case MOVEMENT_RESULT.Key:
+						case MOVEMENT_RESULT._Entity:
 							form = HospitalOperatorClientModule.OpenMovementResultForm( context );
 							break;
-						case DAY_IN_REANIMATION.Key:
+						case DAY_IN_REANIMATION._Entity:
 							form = new DayInReanimationForm();
 							break;
-						case ACCOMPANYING_DISEASES.Key:
+						case ACCOMPANYING_DISEASES._Entity:
 							form = new AccompanyDiseasesForm();
 							break;
-					    case ROUTE_TO_OPERATION.Key:
+					    case ROUTE_TO_OPERATION._Entity:
 					        form = ArmExtension.SetTrueRouteToOperationForm(process, (bo as ROUTE_TO_OPERATION), context);
 					        break;
-					    case CANCEL_DIAGNOSTICS.Key:
+					    case CANCEL_DIAGNOSTICS._Entity:
 					        form = new CancelDiagnosticsForm();
 					        break;
-					    case NOTIFICATION_END_HOSPITALIZATION_OPERATION.Key:
+					    case NOTIFICATION_END_HOSPITALIZATION_OPERATION._Entity:
 					        form = new NotificationEndHospitalizationOperationForm();
 					        break;										
 					}
@@ -350,17 +350,17 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetNotifyKeys()
 		{
 			List<ProcessKey> keys = base.GetNotifyKeys();
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ENTRY_AMBULANCE.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENTS_DIVISION_CARD.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DIRECTION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DOCTOR_WARD_EXAMINATION.Key ) );
-			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.LIST_OF_DESTINATION.Key ) );
-		    keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.INSPECTIONTOSIFFILIS.Key ) );
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.OBSTETRICS_SERVICES.Key));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PREPARE_DATA_HOSPITALISATION.Key));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", HOSPITAL_SUMMARY_EPICRIS.Key));
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ENTRY_AMBULANCE._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENT._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", MOVEMENTS_DIVISION_CARD._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DIRECTION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.DOCTOR_WARD_EXAMINATION._Entity ) );
+			keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.LIST_OF_DESTINATION._Entity ) );
+		    keys.Add( new ProcessKey( "COMMAND_OPEN_FORM", Entities.INSPECTIONTOSIFFILIS._Entity ) );
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", Entities.OBSTETRICS_SERVICES._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PREPARE_DATA_HOSPITALISATION._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", HOSPITAL_SUMMARY_EPICRIS._Entity));
 			return keys;
 		}
 
@@ -437,7 +437,7 @@ namespace AKUZ.Client
 
 					                QueryValue query = new QueryValue()
 					                {
-					                    EntityName = MEDICAL_EXAMINATION.Key,
+					                    EntityName = MEDICAL_EXAMINATION._Entity,
 					                    Value = MEDICAL_EXAMINATION.sichStatus,
 					                    Condition = new Criteria
 					                    {
@@ -493,7 +493,7 @@ namespace AKUZ.Client
 					// Builds a new ward examination in the same apartment as the consultation
 					// route. Linked objects are converted with GetTheSame so that all of them
 					// belong to that apartment.
-					DOCTOR_WARD_EXAMINATION doctor = (DOCTOR_WARD_EXAMINATION)route_to_doctor_inspection.Apartment.GetInstance( DOCTOR_WARD_EXAMINATION.Key, true );
+					DOCTOR_WARD_EXAMINATION doctor = (DOCTOR_WARD_EXAMINATION)route_to_doctor_inspection.Apartment.GetInstance( DOCTOR_WARD_EXAMINATION._Entity, true );
 					doctor.AmbulanceEvent = route_to_doctor_inspection.AmbulanceEvent.GetTheSame( doctor.Apartment );
 					// The same ambulance event is stored both as the ambulance event and as the
 					// emergency event. This only works while that event really is an
@@ -593,23 +593,23 @@ namespace AKUZ.Client
             PriteTra.Expression.PathsCollection paths = new PathsCollection
             {
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION_MAIN.Key), MEDICAL_EXAMINATION_MAIN.siccMedicalExaminationRess),
+                    new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION_MAIN.siccMedicalExaminationRess),
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION.Key), MEDICAL_EXAMINATION.siaExaminationDate),
+                    new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate),
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION.Key), MEDICAL_EXAMINATION.siaExaminationTime),
+                    new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationTime),
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION.Key), MEDICAL_EXAMINATION.siaMkb),
+                    new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaMkb),
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION.Key), MEDICAL_EXAMINATION.siaDiagnosis),
+                    new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaDiagnosis),
                 new Path (MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords ,
-                    new StepAs(MEDICAL_EXAMINATION.Key), MEDICAL_RECORD.sipPost),
+                    new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost),
                 new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicMedicalCertificates, MEDICAL_CERTIFICATE.siaOpenDate),
                 new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicMedicalCertificates, MEDICAL_CERTIFICATE.silMedicalCertificateClose),
                 new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard),
                 new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaCloseDate),
                 new Path(MOVEMENT.siaMovementDate),
-                new Path (new StepAs(CHILD_REGISTRATION.Key), CHILD_REGISTRATION.siaDataBurn)
+                new Path (new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.siaDataBurn)
             };
 
             // One fetch loads the examinations, certificates, card and close date. Everything
@@ -632,7 +632,7 @@ namespace AKUZ.Client
                     new Path (MOVEMENT_RESULT.sipTreatmentResult, V009_RESULT.siaIDRMP),
                     new Path (MOVEMENT_RESULT.sipStructureBed),
                     new Path (MOVEMENT_RESULT.sicHospitalRecords, AMBULANCE_CARD_RECORD.siaPostingDate),
-                    new Path (MOVEMENT_RESULT.sicHospitalRecords, new StepAs(HOSPITAL_SERVICE.Key), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaName),
+                    new Path (MOVEMENT_RESULT.sicHospitalRecords, new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaName),
                     new Path (MOVEMENT_RESULT.sicHospitalRecords, MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName)
                 };
 
@@ -798,7 +798,7 @@ namespace AKUZ.Client
         /// </summary>
         public static void AddServiceFromMovRes(HOSPITAL_SUMMARY_EPICRIS hse, HOSPITAL_SERVICE hr)
         {
-            EPICRIS_SERVICE es = (EPICRIS_SERVICE)EPICRIS_SERVICE.GetInstance(EPICRIS_SERVICE.Key, true);
+            EPICRIS_SERVICE es = (EPICRIS_SERVICE)EPICRIS_SERVICE.GetInstance(EPICRIS_SERVICE._Entity, true);
             es.ServiceType.Value = 2;
             if (!hr.PostingDate.IsNull)
                 es.PostingDate.Value = hr.PostingDate.Value;

@@ -286,7 +286,7 @@ namespace AKUZ.Client
             pbCrit.Add(new Criterion(new Path(PATIENT_BENEFITS.siaDeleted), false));
             // Begin dates must be on or before today, and end dates must be empty or on or after
             // today. maxDate and dateNow are read separately but both come from the current time.
-            pbCrit.Add(new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), (ConstOperand)dateNow, CriterionOperator.les_eq));
+            pbCrit.Add(new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate), (ConstOperand)dateNow, CriterionOperator.LessOrEqual));
 
             // OwnerQueryLevel 2 ties the patient benefit to the benefit row of the outer list, two
             // query levels up.
@@ -294,7 +294,7 @@ namespace AKUZ.Client
 
             Criteria cEB = new Criteria(ConditionType.Or);
             cEB.Add(new Criterion(PATIENT_BENEFITS.siaEndDate, (ConstOperand)null));
-            cEB.Add(new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), (ConstOperand)maxDate, CriterionOperator.ges_eq));
+            cEB.Add(new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), (ConstOperand)maxDate, CriterionOperator.GreaterOrEqual));
             pbCrit.Add(cEB);
 
             patBenExists.Condition = pbCrit;
@@ -307,22 +307,22 @@ namespace AKUZ.Client
             Criteria frCrit = new Criteria();
             frCrit.Add(new Criterion(new Path(FR_RECORD.siaDeleted), false));
             frCrit.Add(new Criterion(new Path(FR_RECORD.siaNSU), true));
-            frCrit.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), (ConstOperand)dateNow, CriterionOperator.les_eq));
+            frCrit.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), (ConstOperand)dateNow, CriterionOperator.LessOrEqual));
 
             Criteria cFR1 = new Criteria(ConditionType.Or);
             cFR1.Add(new Criterion(FR_RECORD.siaDateEnd, (ConstOperand)null));
-            cFR1.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), (ConstOperand)maxDate, CriterionOperator.ges_eq));
+            cFR1.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), (ConstOperand)maxDate, CriterionOperator.GreaterOrEqual));
 
             frCrit.Add(cFR1);
 
             Criteria cFR2 = new Criteria(ConditionType.Or);
-            cFR2.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), (ConstOperand)dateNow, CriterionOperator.les_eq));
+            cFR2.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), (ConstOperand)dateNow, CriterionOperator.LessOrEqual));
             cFR2.Add(new Criterion(FR_RECORD.siaDateNsuBegin, (ConstOperand)null));
             frCrit.Add(cFR2);
 
             Criteria cFR3 = new Criteria(ConditionType.Or);
             cFR3.Add(new Criterion(FR_RECORD.siaDateNsuEnd, (ConstOperand)null));
-            cFR3.Add(new Criterion(FR_RECORD.siaDateNsuEnd, (ConstOperand)maxDate, CriterionOperator.ges_eq));
+            cFR3.Add(new Criterion(FR_RECORD.siaDateNsuEnd, (ConstOperand)maxDate, CriterionOperator.GreaterOrEqual));
             frCrit.Add(cFR3);
 
             CriterionChildExists frExists2 = new CriterionChildExists();
@@ -331,7 +331,7 @@ namespace AKUZ.Client
             frExists2.Not = true;
             frExists2.Path = new Path(FR_RECORD.sipSnils, SNILS.sicFrRecords);
             frExists2.EntityName = "AKUZ.FR_RECORD";
-            frExists2.Condition = new Criterion(FR_RECORD.siaVersion, new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.eq);
+            frExists2.Condition = new Criterion(FR_RECORD.siaVersion, new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Equal);
 
             frCrit.Add(frExists2);
 
@@ -448,8 +448,8 @@ namespace AKUZ.Client
                 // year are offered, e.g. a current date in 2024 gives 01.01.2025 to 31.12.2025.
                 DateTime appListBeginDate = new DateTime(LocalConfiguration.GetDateTime().Year + 1, 1, 1);
                 DateTime appListEndDate = new DateTime(LocalConfiguration.GetDateTime().Year + 1, 12, 31);
-                cDrugLB.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate, (ConstOperand)appListEndDate, CriterionOperator.les_eq));
-                cDrugLB.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate, (ConstOperand)appListBeginDate, CriterionOperator.ges_eq));
+                cDrugLB.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate, (ConstOperand)appListEndDate, CriterionOperator.LessOrEqual));
+                cDrugLB.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate, (ConstOperand)appListBeginDate, CriterionOperator.GreaterOrEqual));
 
                 if (DoctorPatientDrugDemand.DrugKekResultMedicament != null)
                 {
@@ -614,7 +614,7 @@ namespace AKUZ.Client
             Criteria mkbCrit = new Criteria();
             Criteria mkbCritAnd = new Criteria(ConditionType.Or);
             // Only leaf MKB codes are offered, and only those not excluded before today.
-            mkbCritAnd.Add(new Criterion(MKB.siaExcludeDate, (ConstOperand)LocalConfiguration.GetDateTime(), CriterionOperator.ges_eq));
+            mkbCritAnd.Add(new Criterion(MKB.siaExcludeDate, (ConstOperand)LocalConfiguration.GetDateTime(), CriterionOperator.GreaterOrEqual));
             mkbCritAnd.Add(new Criterion(MKB.siaExcludeDate, (ConstOperand)null));
 
             CriterionChildExists mkbNotExists = new CriterionChildExists();
@@ -636,8 +636,8 @@ namespace AKUZ.Client
                {
                    Criteria mkbOrSC = new Criteria();
                    // The range check compares the codes as values with both bounds included.
-                   mkbOrSC.Add(new Criterion(MKB.siaMCBCode, sg.MKBN.Value, CriterionOperator.ges_eq));
-                   mkbOrSC.Add(new Criterion(MKB.siaMCBCode, sg.MKBK.Value, CriterionOperator.les_eq));
+                   mkbOrSC.Add(new Criterion(MKB.siaMCBCode, sg.MKBN.Value, CriterionOperator.GreaterOrEqual));
+                   mkbOrSC.Add(new Criterion(MKB.siaMCBCode, sg.MKBK.Value, CriterionOperator.LessOrEqual));
                    mkbCritOr.Add(mkbOrSC);
                }
                mkbCrit.Add(mkbCritOr);

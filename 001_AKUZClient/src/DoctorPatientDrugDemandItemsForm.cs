@@ -796,7 +796,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label19);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.DemandOnPeriodNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.V20;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(595, 210);
 			this.MinimumSize = new System.Drawing.Size(595, 210);
 			this.Name = "DoctorPatientDrugDemandItemsForm";

@@ -772,7 +772,7 @@ namespace AKUZ.Client
                                 ROUTES_SET _rs = GetRoutes(DoctorWardExamination, this);
                                 if (_rs != null)
                                 {
-                                    DoctorWardExamination.AmbulanceEvent.MergeFrom(_rs.AmbulanceEvent, MergeOverwriteMode.UseExists);
+                                    DoctorWardExamination.AmbulanceEvent.MergeFrom(_rs.AmbulanceEvent, MergeOverwriteMode.KeepExisting);
                                     // The form is marked dirty if any linked diagnostic route was
                                     // modified; one is enough.
                                     foreach (ROUTES_SET_TO_ROUTE_LINK l in _rs.RoutesSetToRouteLinks)
@@ -1713,7 +1713,7 @@ namespace AKUZ.Client
             this.BackColor = SystemColors.Control;
             Controls.Add(groupBox4);
             Controls.Add(groupBox3);
-            FetchMode = FetchMode.Lazy;
+            FetchMode = FetchMode.None;
             this.MaximumSize = new Size(646, 530);
             this.MinimumSize = new Size(646, 530);
             Name = "DoctorWardConsultationsForm";

@@ -165,7 +165,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PathToPostDbcTextBox);
             this.Controls.Add(this.IsActiveDbcCheckBox);
             this.Controls.Add(this.EmdrTemplateVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SetInDblClick;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "DocumentPacketCreationForm";
             this.Size = new System.Drawing.Size(800, 450);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

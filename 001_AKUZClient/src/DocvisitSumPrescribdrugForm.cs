@@ -83,7 +83,7 @@ SumPrescribdrugInstructionsDbcListView.SetDataPath(AKUZ.Entities.DEPARTINFO_SUM_
             {
                 // Edits are merged into the item already in the collection, not replaced by the
                 // clone. The form is then marked dirty and the list redrawn.
-                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.MergeReplace);
+                currentItem.MergeFrom(newItem, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -254,7 +254,7 @@ this.Controls.Add(this.DrugTakingEndDateVcLibDateBox);
 this.Controls.Add(this.DrugTakingBeginDateVCLibDateBox);
 this.Controls.Add(this.label1);
 this.Controls.Add(this.EhrRus9a9g09e8klVcLibLinkBox);
-this.FetchMode = PriteTra.UI.FetchMode.AllObjectData;
+this.FetchMode = PriteTra.UI.FetchMode.Full;
 this.MaximumSize = new System.Drawing.Size(542, 247);
 this.MinimumSize = new System.Drawing.Size(542, 247);
 this.Name = "DocvisitSumPrescribdrugForm";

@@ -449,7 +449,7 @@ namespace AKUZ.Client
             // 
             this.CorrListView.CanAddObjects = false;
             this.CorrListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.No;
+            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.CorrListView.ForceEditable = true;
             this.CorrListView.ForceReadOnly = false;
             this.CorrListView.FullRowSelect = true;

@@ -159,7 +159,7 @@ namespace AKUZ.Client
             {
                 // Encoding.Default is the system ANSI code page, so the CSV opens with the
                 // encoding of the local spreadsheet defaults.
-                ClientFile.OpenFile("Ошибки - " + DPReestrMain.Number.Value.ToString() + ".csv", System.Text.Encoding.Default.GetBytes((string)outObject), null, true, false);
+                ClientFile.OpenFileSimple("Ошибки - " + DPReestrMain.Number.Value.ToString() + ".csv", System.Text.Encoding.Default.GetBytes((string)outObject), null, true, false);
             }
         }
 

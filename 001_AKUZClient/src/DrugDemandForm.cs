@@ -340,12 +340,12 @@ namespace AKUZ.Client
                 crit.Add(new Criterion(
                     new Path(AKUZ.Entities.BASE_DRUG_REQUEST_ITEM.siaAppListEndDate),
                     new ConstOperand(this.DrugDemand.DrugRequest.BeginPeriod.Value),
-                    CriterionOperator.GreaterThanOrEquals));
+                    CriterionOperator.GreaterOrEqual));
 
                 crit.Add(new Criterion(
                     new Path(AKUZ.Entities.BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate),
                     new ConstOperand(this.DrugDemand.DrugRequest.EndPeriod.Value),
-                    CriterionOperator.LessThanOrEquals));
+                    CriterionOperator.LessOrEqual));
 
                 // The type restriction must match the data path bound in CustomInitControls. The
                 // old mode selects DRUG_REQUEST_LIST objects, the new mode selects REQUEST_CATALOG
@@ -871,7 +871,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DemandOnPeriodNumBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(676, 411);
             this.MinimumSize = new System.Drawing.Size(676, 411);
             this.Name = "DrugDemandForm";

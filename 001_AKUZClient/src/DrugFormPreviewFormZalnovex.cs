@@ -264,8 +264,8 @@ namespace AKUZ.Client
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.NalichieGroupBox);
       this.Controls.Add(this.RemainsGroupBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Div;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MinimumSize = new System.Drawing.Size(639, 287);
       this.Name = "DrugFormPreviewFormZalnovex";
       this.Size = new System.Drawing.Size(639, 287);

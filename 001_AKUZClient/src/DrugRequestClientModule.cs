@@ -131,7 +131,7 @@ namespace AKUZ.Client
 		{
 			// Forms are chosen only after the open command has run, and only for
 			// COMMAND_OPEN_FORM.
-			if (stage == NotifyStage.AfterExecution &&
+			if (stage == NotifyStage.After &&
 				process.Name == "COMMAND_OPEN_FORM")
 			{
 				string context = process.GetParameter("Context") as string;

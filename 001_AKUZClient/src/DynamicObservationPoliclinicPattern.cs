@@ -258,8 +258,8 @@ namespace AKUZ.Client
                 Criteria conditionNextVisit = new Criteria(ConditionType.And);
 
                 
-                Criterion criteriaPostingDate = new Criterion(new Path(new ILexem[] { DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate }), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterThanOrEqual);
-                Criterion criteriaPostingEndDate = new Criterion(new Path(new ILexem[] { DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate }), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.LessThan);
+                Criterion criteriaPostingDate = new Criterion(new Path(new ILexem[] { DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate }), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual);
+                Criterion criteriaPostingEndDate = new Criterion(new Path(new ILexem[] { DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate }), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.Less);
                 conditionNextVisit.Add(criteriaPostingDate);
                 conditionNextVisit.Add(criteriaPostingEndDate);
                 conditionMainRoot.Add(criterionNull);
@@ -482,7 +482,7 @@ namespace AKUZ.Client
                 {
                     // The edited copy is merged into the displayed object, saved, and other views
                     // under the same key are told to refresh.
-                    dispanserisation.MergeFrom(dispanserisationClone, MergeOverwriteMode.EqualToValue, null);
+                    dispanserisation.MergeFrom(dispanserisationClone, MergeOverwriteMode.Overwrite, null);
                     ArmExtension.ArmSave(dispanserisation, ArmExtension.ArmSaveMode.Merge);
                     RefreshPattern();
                     Updater.UpdateControl(UpdateKey);

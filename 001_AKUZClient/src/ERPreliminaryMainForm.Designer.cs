@@ -522,7 +522,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.GroupGroupBox);
             this.Controls.Add(this.label10);
-            this.FetchMode = PriteTra.UI.FetchMode.Deferred;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(846, 464);
             this.MinimumSize = new System.Drawing.Size(846, 464);
             this.Name = "ERPreliminaryMainForm";

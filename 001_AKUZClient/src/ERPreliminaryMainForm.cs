@@ -330,7 +330,7 @@ namespace AKUZ.Client
                                                     new Path(EXAMINATION_REQUEST.sicGroupValuations)) as GROUP_VALUATION;
                 if (groupvalCopy != null)
                 {
-                    ((GROUP_VALUATION)ExaminationRequest.GroupValuations[0]).MergeFrom(groupvalCopy, MergeOverwriteMode.ModifiedAndNew);
+                    ((GROUP_VALUATION)ExaminationRequest.GroupValuations[0]).MergeFrom(groupvalCopy, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RefreshData();
                 }
@@ -422,7 +422,7 @@ namespace AKUZ.Client
                                     new Path(EXAMINATION_REQUEST.sicGroupValuations, GROUP_VALUATION.sicIndividualValuations)) as INDIVIDUAL_VALUATION;
                 if (varNewIndiv != null)
                 {
-                    ExaminationRequest.MergeFrom(requestClone, MergeOverwriteMode.ModifiedAndNew);
+                    ExaminationRequest.MergeFrom(requestClone, MergeOverwriteMode.Overwrite);
                     
                     System.Text.StringBuilder nameBuild = new System.Text.StringBuilder();
                     // The request name uses the linked patient's FIO when there is one, otherwise
@@ -457,7 +457,7 @@ namespace AKUZ.Client
                 if (varChangeIndiv != null)
                 {
                     ((INDIVIDUAL_VALUATION)((GROUP_VALUATION)ExaminationRequest.GroupValuations[0]).IndividualValuations[0])
-                        .MergeFrom(varChangeIndiv, MergeOverwriteMode.ModifiedAndNew);
+                        .MergeFrom(varChangeIndiv, MergeOverwriteMode.Overwrite);
                     
                 }
             }
@@ -624,7 +624,7 @@ namespace AKUZ.Client
 
             // ModifiedAndNew brings back changed and newly created objects from the clone,
             // including the new card, event and contract.
-            ExaminationRequest.MergeFrom(clone, MergeOverwriteMode.ModifiedAndNew);
+            ExaminationRequest.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 
             // Saved before the lookup below, so the contract is looked up by its ID after it has
             // been persisted.

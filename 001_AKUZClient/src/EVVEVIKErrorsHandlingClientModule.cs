@@ -112,7 +112,7 @@ namespace AKUZ.Client
 		{
 			switch (stage)
 			{
-				case NotifyStage.Success:
+				case NotifyStage.After:
 					if (process.Name == "COMMAND_OPEN_FORM")
 					{
 						string context = process.GetParameter("Context") as string;
@@ -169,11 +169,11 @@ namespace AKUZ.Client
 					cmd = ProcessCommand.CreateForEntity("Повторная обработка текущей выборки", TryHandleFilteredMessagesProcess);
 					// NotBackground together with UI means these commands run in the foreground
 					// from the toolbar.
-					cmd.Purpose = ProcessCommandPurpose.UI | ProcessCommandPurpose.NotBackground;
+					cmd.Purpose = ProcessCommandPurpose.Other | ProcessCommandPurpose.Other;
 					collection.AddToToolBar(cmd, "AKUZ.Client", "AKUZ.Client.Resources.PublicQueue.ico");
 					
 					cmd = ProcessCommand.CreateForEntity("Удалить объекты текущей выборки", DeleteFilteredMessagesProcess);
-					cmd.Purpose = ProcessCommandPurpose.UI | ProcessCommandPurpose.NotBackground;
+					cmd.Purpose = ProcessCommandPurpose.Other | ProcessCommandPurpose.Other;
 					collection.AddToToolBar(cmd, "AKUZ.Client", "AKUZ.Client.Resources.NegativeAckMessage.ico");
 				}
 			}

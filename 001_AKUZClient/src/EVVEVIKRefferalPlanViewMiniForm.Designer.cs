@@ -151,7 +151,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.divisionBox);
             this.Controls.Add(this.MedicalServiceLabel);
             this.Controls.Add(this.OperationRoomWorktimeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoData;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "EVVEVIKRefferalPlanViewMiniForm";
             this.Size = new System.Drawing.Size(490, 359);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

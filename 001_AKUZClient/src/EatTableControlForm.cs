@@ -316,7 +316,7 @@ namespace AKUZ.Client
         #region Event handlers
         protected override void CustomInitControls()
         {
-            DivisionLinkBox.Entity = DIVISION.VCLAliase;
+            DivisionLinkBox.Entity = DIVISION._Entity;
             Criteria crit = new Criteria();
             crit.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
             crit.Add(new Criterion(new Path(DIVISION.siaIsRequestonDivision), new ConstOperand(true)));
@@ -421,7 +421,7 @@ namespace AKUZ.Client
             // that is already there would throw.
             tbb.Clear();
 
-            Query query = new Query(TABLE_OF_FEED.VCLAliase);
+            Query query = new Query(TABLE_OF_FEED._Entity);
             query.ReturnAttributes = new PathsCollection(BaseObject.SSDisplayName);
             query.ReturnAttributes.Add(new Path(TABLE_OF_FEED.siaSortOrder));
             Criteria crit = new Criteria();
@@ -431,9 +431,9 @@ namespace AKUZ.Client
             crit.Add(crit1);
             Criteria crit2 = new Criteria(ConditionType.Or);
             crit2.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(null)));
-            crit2.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterOrEqualsThan));
+            crit2.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterOrEqual));
             crit.Add(crit2);
-            crit.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqualsThan));
+            crit.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqual));
             query.Condition = crit;
             QueryResult qr = query.Run();
             LexemList list = new LexemList();
@@ -511,7 +511,7 @@ namespace AKUZ.Client
                 tb.Clear();
                 listDel.Clear();
                 
-                Query query = new Query(HISTORY_EAT_TABLE.VCLAliase);
+                Query query = new Query(HISTORY_EAT_TABLE._Entity);
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(HISTORY_EAT_TABLE.siaDate), new ConstOperand(dateTimePicker1.Value.Date)));
 
@@ -561,7 +561,7 @@ namespace AKUZ.Client
                     dataGridView1.DataSource = tb;
                     return;
                 }
-                query = new Query(MOVEMENT.VCLAliase);
+                query = new Query(MOVEMENT._Entity);
                 crit = new Criteria();
 
                 crit.Add(new Criterion(new Path(MOVEMENT.siaMedCardNumber), new ConstOperand(null),true));
@@ -573,18 +573,18 @@ namespace AKUZ.Client
                 {
                     CriterionChildExists crieckhalfHospital = new CriterionChildExists();
                     crieckhalfHospital.Path = new Path(MOVEMENT.sicMovementsDivisionCards);
-                    crieckhalfHospital.EntityName = MOVEMENTS_DIVISION_CARD.VCLAliase;
+                    crieckhalfHospital.EntityName = MOVEMENTS_DIVISION_CARD._Entity;
                     Criteria crit3 = new Criteria();
                     CriterionChildExists crieckReanimation = new CriterionChildExists();
                     crieckReanimation.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
-                    crieckReanimation.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD.VCLAliase;
+                    crieckReanimation.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD._Entity;
                     Criteria crit4 = new Criteria();
                     Criteria crit131 = new Criteria(ConditionType.Or);
                     crit131.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
-                    crit131.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterOrEqualsThan));
+                    crit131.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterOrEqual));
                     crit4.Add(crit131);
                     crit4.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision), new BaseObjectOperand(div, null)));
-                    crit4.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqualsThan));
+                    crit4.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqual));
                     crieckReanimation.Condition = crit4;
                     crit3.Add(crieckReanimation);
                     crieckhalfHospital.Condition = crit3;
@@ -599,33 +599,33 @@ namespace AKUZ.Client
                     Criteria crit6 = new Criteria();
                     CriterionChildExists crieck = new CriterionChildExists();
                     crieck.Path = new Path(MOVEMENT.sicMovementsDivisionCards);
-                    crieck.EntityName = MOVEMENTS_DIVISION_CARD.VCLAliase;
+                    crieck.EntityName = MOVEMENTS_DIVISION_CARD._Entity;
                     Criteria crit7 = new Criteria();
-                    crit7.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqualsThan));
+                    crit7.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqual));
                     crit7.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(div, null)));
                     Criteria crit8 = new Criteria(ConditionType.Or);
                     crit8.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
                     // The discharge date must be strictly after the selected date, so a patient
                     // discharged that day gets no meal row. The intensive-care branch above uses
                     // on-or-after instead.
-                    crit8.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterThan));
+                    crit8.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.Greater));
                     crit7.Add(crit8);
                     Criteria crit9 = new Criteria(ConditionType.Or);
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(0, MOVEMENTS_DIVISION_CARD.VCLAliase, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(2, MOVEMENTS_DIVISION_CARD.VCLAliase, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(9, MOVEMENTS_DIVISION_CARD.VCLAliase, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(10, MOVEMENTS_DIVISION_CARD.VCLAliase, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(13, MOVEMENTS_DIVISION_CARD.VCLAliase, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(0, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(2, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(9, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(10, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(13, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
                     crit7.Add(crit9);
                     CriterionChildExists critNot = new CriterionChildExists();
                     critNot.Not = true;
                     critNot.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
-                    critNot.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD.VCLAliase;
+                    critNot.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD._Entity;
                     Criteria crit10 = new Criteria();
-                    crit10.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqualsThan));
+                    crit10.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.LessOrEqual));
                     Criteria crit12 = new Criteria(ConditionType.Or);
                     crit12.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(null)));
-                    crit12.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.GreaterThan));
+                    crit12.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.Greater));
                     crit10.Add(crit12);
                     critNot.Condition = crit10;
                     crit7.Add(critNot);
@@ -638,7 +638,7 @@ namespace AKUZ.Client
                     CriterionChildExists critnotchildcards = new CriterionChildExists();
                     critnotchildcards.Not = true;
                     critnotchildcards.Path = new Path(MOVEMENT.sicMovementsCards);
-                    critnotchildcards.EntityName = MOVEMENTS_CARD.VCLAliase;
+                    critnotchildcards.EntityName = MOVEMENTS_CARD._Entity;
                     crit11.Add(critnotchildcards);
                     crit5.Add(crit11);
                     crit.Add(crit5);
@@ -691,7 +691,7 @@ namespace AKUZ.Client
         /// </summary>
         private void CreateHistoryEatTable(MOVEMENT m)
         {
-            HISTORY_EAT_TABLE heat = (HISTORY_EAT_TABLE)m.Apartment.GetInstance(HISTORY_EAT_TABLE.VCLAliase, true);
+            HISTORY_EAT_TABLE heat = (HISTORY_EAT_TABLE)m.Apartment.GetInstance(HISTORY_EAT_TABLE._Entity, true);
             m.HistoryEatTables.Add(heat);
             TABLE_OF_FEED tof = null;
             // With the HospitalARMS module loaded, the meal plan comes from the patient's regimen,
@@ -741,7 +741,7 @@ namespace AKUZ.Client
                     // A companion without a meal plan gets no row at all.
                     if (acc.TableOfFeed != null)
                     {
-                        heat = (HISTORY_EAT_TABLE)m.Apartment.GetInstance(HISTORY_EAT_TABLE.VCLAliase, true);
+                        heat = (HISTORY_EAT_TABLE)m.Apartment.GetInstance(HISTORY_EAT_TABLE._Entity, true);
                         m.HistoryEatTables.Add(heat);
                         if (dateTimePicker1.Value.Date >= acc.TableOfFeed.StartDate.Value)
                         {
@@ -827,7 +827,7 @@ namespace AKUZ.Client
                 }
                 if (medCardNumber != 0)
                 {
-                    Query query = new Query(MOVEMENT.VCLAliase);
+                    Query query = new Query(MOVEMENT._Entity);
                     Criteria crit = new Criteria();
                     crit.Add(new Criterion(new Path(MOVEMENT.siaMedCardNumber),new ConstOperand(medCardNumber)));
                     crit.Add(new Criterion(new Path(MOVEMENT.sipDivision,DIVISION.sipBranch,BRANCH.sipLpuMain),new BaseObjectOperand(LocalConfiguration.LpuMain,null)));
@@ -835,8 +835,8 @@ namespace AKUZ.Client
                     // into any ward sharing that card numbering are found.
                     crit.Add(new Criterion(new Path(MOVEMENT.sipDivision, DIVISION.siaIDNumberCard), new ConstOperand(div.IDNumberCard.Value)));
                     crit.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent,EVENT_BASE.siaCloseDate),new ConstOperand(null)));
-                    crit.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dtMin), CriterionOperator.GreaterOrEqualsThan));
-                    crit.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dtMax), CriterionOperator.LessThan));
+                    crit.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dtMin), CriterionOperator.GreaterOrEqual));
+                    crit.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dtMax), CriterionOperator.Less));
                     crit.Add(new Criterion(new Path(MOVEMENT.sipMovementType), new BaseObjectOperand("VCLib.ENTITIES",1019, null)));
                     query.Condition = crit;
 
@@ -871,7 +871,7 @@ namespace AKUZ.Client
                     else if (qr.Count > 0)
                     {
                         StandardListFormParameters param = new StandardListFormParameters();
-                        param.Entity = MOVEMENT.VCLAliase;
+                        param.Entity = MOVEMENT._Entity;
                         param.HiddenFilterLexem = crit;
                         param.FetchAttributes = paths;
                         param.MultiSelect = false;

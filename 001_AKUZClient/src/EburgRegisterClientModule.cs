@@ -127,10 +127,10 @@ namespace AKUZ.Client
             // Only keys added here reach Prepare and PostExecute; a process constant missing from
             // this list is never handled by this module.
             var result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, AMBMAIN.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, AMBSER.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, AMBREE.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, ECONOMIC_PERIOD.DescriptionName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBMAIN._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBSER._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBREE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ECONOMIC_PERIOD._Entity));
             result.Add(new ProcessKey(FinalRegistryForm));
             result.Add(new ProcessKey(HospitalFinalRegistryForm));
             result.Add(new ProcessKey(CalcReeWithRecass));
@@ -138,8 +138,8 @@ namespace AKUZ.Client
             result.Add(new ProcessKey(CalcBReeForRecalc));
             result.Add(new ProcessKey(ChangeHospitalReeAcc));
             result.Add(new ProcessKey(CalculateCostBRee));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, HOSPITAL_BMAIN.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, HOSPITAL_BREE.DescriptionName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, HOSPITAL_BMAIN._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, HOSPITAL_BREE._Entity));
             return result;
         }
 
@@ -177,7 +177,7 @@ namespace AKUZ.Client
                     {
                         // The report register is a new unsaved instance with IsTaked preset, so
                         // the form opens already marked; nothing is saved until the form does it.
-                        var localAmbMain = (AMBMAIN)BaseObject.GetInstance(AMBMAIN.DescriptionName, true);
+                        var localAmbMain = (AMBMAIN)BaseObject.GetInstance(AMBMAIN._Entity, true);
                         localAmbMain.IsTaked.Value = true;
                         obj = localAmbMain;
                         OpenFormProcess.Create(obj, false).Run();
@@ -185,7 +185,7 @@ namespace AKUZ.Client
                     }
                 case HospitalFinalRegistryForm:
                     {
-                        var local = (HOSPITAL_BMAIN)BaseObject.GetInstance(HOSPITAL_BMAIN.DescriptionName, true);
+                        var local = (HOSPITAL_BMAIN)BaseObject.GetInstance(HOSPITAL_BMAIN._Entity, true);
                         // Hospital counterpart of the case above, using IsReported as the preset
                         // flag.
                         local.IsReported.Value = true;
@@ -193,11 +193,11 @@ namespace AKUZ.Client
                         OpenFormProcess.Create(obj, false).Run();
                         break;
                     }
-                case ProcessCommand.OpenFormProcess:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         switch (obj.Description.Name)
                         {
-                            case AKUZ.Entities.AMBMAIN.DescriptionName:
+                            case AKUZ.Entities.AMBMAIN._Entity:
                                 // A new register takes its LpuMain from the local configuration,
                                 // so it matches the hidden list filter and appears in that list.
                                 if (obj.IsNew)
@@ -206,26 +206,26 @@ namespace AKUZ.Client
                                 }
                                 form = new AmbMainForm();
                                 break;
-                            case HOSPITAL_BMAIN.DescriptionName:
+                            case HOSPITAL_BMAIN._Entity:
                                 if (obj.IsNew)
                                 {
                                     ((HOSPITAL_BMAIN)obj).LpuMain = LocalConfiguration.LpuMain;
                                 }
                                 form = new HospitalBMainForm();
                                 break;
-                            case HOSPITAL_BREE.DescriptionName:
+                            case HOSPITAL_BREE._Entity:
                                 form = new HospitalBReeForm();
                                 break;
-                            case AKUZ.Entities.AMBSER.DescriptionName:
+                            case AKUZ.Entities.AMBSER._Entity:
                                 form = new AmbSerForm();
                                 break;
-                            case AKUZ.Entities.AMBREE.DescriptionName:
+                            case AKUZ.Entities.AMBREE._Entity:
                                 form = new AmbReeForm();
                                 break;
-                            case AKUZ.Entities.ECONOMIC_PERIOD.DescriptionName:
+                            case AKUZ.Entities.ECONOMIC_PERIOD._Entity:
                                 form = new EconomicPeriodForm();
                                 // The economic period form must always open as a modal dialog.
-                                process.SetParameterValue(ProcessCommand.ForceModalParameterName, true); //форма всегда должна открываться в модальном режиме
+                                process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true); //форма всегда должна открываться в модальном режиме
                                 break;
                             default:
                                 break;
@@ -239,7 +239,7 @@ namespace AKUZ.Client
             {
                 form.Data = obj;
                 form.SchemaComponent = this;
-                process.Add(new VCLib.Common.Process(ProcessCommand.OpenFormProcess, form));
+                process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
             }
         }
 
@@ -257,19 +257,19 @@ namespace AKUZ.Client
                 case CalcBReeForRecalc:
                     // A recalculation run on a whole register (AMBMAIN or HOSPITAL_BMAIN) gets no
                     // error file and no redraw; only record-level objects are handled.
-                    if ((createdBo.Description.Name != HOSPITAL_BMAIN.DescriptionName) && (createdBo.Description.Name != AMBMAIN.DescriptionName))
+                    if ((createdBo.Description.Name != HOSPITAL_BMAIN._Entity) && (createdBo.Description.Name != AMBMAIN._Entity))
                     {
                         var resFile = processOutput[process];
                         var name = "";
                         switch (createdBo.Description.Name)
                         {
-                            case AMBREE.DescriptionName:
+                            case AMBREE._Entity:
                                 name = ((AKUZ.Entities.AMBREE)createdBo).AmbReeID.Value.ToString();
                                 break;
-                            case AMBSER.DescriptionName:
+                            case AMBSER._Entity:
                                 name = ((AKUZ.Entities.AMBSER)createdBo).AmbserID.Value.ToString();
                                 break;
-                            case HOSPITAL_BREE.DescriptionName:
+                            case HOSPITAL_BREE._Entity:
                                 name = ((AKUZ.Entities.HOSPITAL_BREE)createdBo).HospitalBreeID.Value.ToString();
                                 break;
                         }
@@ -282,7 +282,7 @@ namespace AKUZ.Client
                             // The text is encoded with the system ANSI code page
                             // (Encoding.Default), so the CSV bytes depend on the regional settings
                             // of the client machine.
-                            ClientFile.OpenFile(filename, Encoding.Default.GetBytes((string)resFile));
+                            ClientFile.OpenFileSimple(filename, Encoding.Default.GetBytes((string)resFile));
                         }
                         // The record is redrawn even when there is no error file.
                         RedrawBo(createdBo);

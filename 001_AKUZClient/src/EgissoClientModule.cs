@@ -71,14 +71,14 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGES_ELEMENTS._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_TYPE._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MSZ.DescriptionName));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MSZ_ATTRIBUTES._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, NAMESPACE._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, SMEV_ANSWERS._Entity));
-            result.Add(new ProcessKey(ProcessCommand.OpenFormProcess, EGISSO_MESSAGE_LINK_MSZ._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MESSAGES._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MESSAGES_ELEMENTS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MESSAGE_TYPE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MSZ._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MSZ_ATTRIBUTES._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, NAMESPACE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SMEV_ANSWERS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EGISSO_MESSAGE_LINK_MSZ._Entity));
             return result;
         }
 
@@ -92,7 +92,7 @@ namespace AKUZ.Client
             process.SendOnServer = false;
             // This module handles only form opening; any other process passes through unchanged,
             // apart from running locally on the client.
-            if (process.Name == ProcessCommand.OpenFormProcess)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 BaseObject obj = (BaseObject)process.Object;
                 process.GetParameter("Context");
@@ -106,7 +106,7 @@ namespace AKUZ.Client
                     case EGISSO_MESSAGE_TYPE._Entity:
                         form = new EgissoMessageTypeForm();
                         break;
-                    case EGISSO_MSZ.DescriptionName:
+                    case EGISSO_MSZ._Entity:
                         form = new EgissoMszForm();
                         break;
                     case EGISSO_MSZ_ATTRIBUTES._Entity:
@@ -135,7 +135,7 @@ namespace AKUZ.Client
                 {
                     form.Data = obj;
                     form.SchemaComponent = this;
-                    process.Add(new VCLib.Common.Process(ProcessCommand.OpenFormProcess, form));
+                    process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
             }
         }

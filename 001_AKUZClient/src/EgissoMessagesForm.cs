@@ -529,8 +529,8 @@ namespace AKUZ.Client
             this.MinimumSize = new System.Drawing.Size(568, 143);
             this.Name = "EgissoMessagesForm";
             this.Size = new System.Drawing.Size(568, 143);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ShowQuestion;
-            this.FetchMode = PriteTra.UI.FetchMode.AutoFetch;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.MainTabControl.ResumeLayout(false);
             this.InfoTabPage.ResumeLayout(false);

@@ -256,7 +256,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AssotiationTypeDbcComboBoxTbl);
             this.Controls.Add(this.DocTypeCodeLabel);
             this.Controls.Add(this.DocTypeCodeAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(509, 93);
             this.MinimumSize = new System.Drawing.Size(509, 93);
             this.Name = "EmdrAssotiatedDocsConditionForm";

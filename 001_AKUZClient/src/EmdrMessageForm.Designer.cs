@@ -280,7 +280,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AssociationTypeDbcComboBoxTbl);
 			this.Controls.Add(DocumentVersionLabel);
 			this.Controls.Add(this.DocumentVersionDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Required;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(506, 354);
 			this.Name = "EmdrMessageForm";
 			this.Size = new System.Drawing.Size(506, 354);

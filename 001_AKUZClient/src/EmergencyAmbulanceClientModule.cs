@@ -55,13 +55,13 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, EMERGENCY_AMBULANCE.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, ADDRESS_TYPE.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, MEDICAL_SUPPLIES_TYPE.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, NOTICE_DATA.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, OPERATION_INFO.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, STAFF_DATA.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, TRANSFER_CALL_RESULT.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADDRESS_TYPE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SUPPLIES_TYPE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, NOTICE_DATA.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_INFO.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STAFF_DATA.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, TRANSFER_CALL_RESULT.Type.Name));
             return result;
         }
 
@@ -75,7 +75,7 @@ namespace AKUZ.Client
             string context = process.GetParameter(ProcessObjectsParameters.Context) as string;
             BaseObject bo = process.Object as BaseObject;
             IForm form = null;
-            if (process.Name == ProcessKeys.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 if (bo == null)
                 {
@@ -112,7 +112,7 @@ namespace AKUZ.Client
             {
                 form.Data = bo;
                 form.SchemaComponent = this;
-                VCLib.Common.Process proc = new VCLib.Common.Process(ProcessKeys.COMMAND_OPEN_FORM, form);
+                VCLib.Common.Process proc = new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form);
                 // Always opens modally.
                 proc.SetParameterValue("ForceModal", true);
                 process.Add(proc);
@@ -124,7 +124,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, EMERGENCY_AMBULANCE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE.Type.Name));
             return result;
         }
 
@@ -135,7 +135,7 @@ namespace AKUZ.Client
         {
             if (stage == NotifyStage.After)
             {
-                if (process.Name == ProcessKeys.COMMAND_OPEN_FORM && process.Object is BaseObject)
+                if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name && process.Object is BaseObject)
                 {
                     // Set before the type checks, so even when no form is built, an open request
                     // for any object stays on the client.
@@ -161,7 +161,7 @@ namespace AKUZ.Client
                             form.Data = bo;
                             form.SchemaComponent = this;
                         }
-                        VCLib.Common.Process openFormProcess = new VCLib.Common.Process(ProcessKeys.COMMAND_OPEN_FORM, form);
+                        VCLib.Common.Process openFormProcess = new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form);
                         openFormProcess.SetParameterValue("ForceModal", true);
                         openFormProcess.SendOnServer = false;
                         process.Add(openFormProcess);

@@ -168,7 +168,7 @@ namespace AKUZ.Client {
             // today or is absent.
             Criteria andCriteria=new Criteria(ConditionType.Or);
             // Gt means an exclude date equal to today counts as excluded.
-            andCriteria.Add(new Criterion(new Path(MKB.siaExcludeDate),new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.Gt));
+            andCriteria.Add(new Criterion(new Path(MKB.siaExcludeDate),new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.Greater));
             andCriteria.Add(new Criterion(new Path(MKB.siaExcludeDate),new ConstOperand(null)));
             criteria.Add(andCriteria);
             criteria.Add(new Criterion(MKB.siaMCBCode,new ConstOperand(theirMkb.Value)));

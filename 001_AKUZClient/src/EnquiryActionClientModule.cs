@@ -65,8 +65,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, REQUEST_RUN_TYPE.Type.Name));
-            result.Add(new ProcessKey(ProcessKeys.COMMAND_OPEN_FORM, REQUEST_RESULT_FILE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RUN_TYPE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RESULT_FILE.Type.Name));
             return result;
         }
         /// <summary>
@@ -125,7 +125,7 @@ namespace AKUZ.Client
             {
                 form.Data = bo;
                 form.SchemaComponent = this;
-                process.Add(new VCLib.Common.Process(ProcessKeys.COMMAND_OPEN_FORM, form));
+                process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
             }
             // Always set, so requests opened through this module are never sent to the server,
             // whether or not a form was built.

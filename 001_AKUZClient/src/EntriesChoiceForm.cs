@@ -59,7 +59,7 @@ namespace AKUZ.Client
                         ),
                     new ChoiceOperand(
                         Entities.CommonConsts.propertiesTypesConstants.MedicalServiceType,
-                        AKUZ.Entities.EXAMINATION_TYPE_LINK.ClassName,
+                        AKUZ.Entities.EXAMINATION_TYPE_LINK._Entity,
                         AKUZ.Entities.EXAMINATION_TYPE_LINK.siaType.Name)),
                 new Path(
                     AKUZ.Entities.EXAMINATION_TYPE_LINK.sipMedicalService,

@@ -37,16 +37,16 @@ namespace AKUZ.Client
             get
             {
                 return new Case()
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION.ProcessorID).Index,
-                        new Path(new StepAs(ENTRY_TO_DOCTOR_INSPECTION.ProcessorID), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaName))
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE.ProcessorID).Index,
+                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION._Entity).Index,
+                        new Path(new StepAs(ENTRY_TO_DOCTOR_INSPECTION._Entity), ENTRY_TO_DOCTOR_INSPECTION.sipEntryType, VCLib.Entities.ENUMS.siaName))
+                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_MEDSERVICE._Entity).Index,
                         new Case()
-                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE.ProcessorID), ENTRY_TO_MEDSERVICE.sipEventService) == null, new Path(new StepAs(ENTRY_TO_MEDSERVICE.ProcessorID), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName))
-                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE.ProcessorID), ENTRY_TO_MEDSERVICE.sipEventService) != null, "платное")
+                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) == null, new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaName))
+                            .If(new Path(new StepAs(ENTRY_TO_MEDSERVICE._Entity), ENTRY_TO_MEDSERVICE.sipEventService) != null, "платное")
                             .Else("Ошибка"))
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE.ProcessorID).Index, "повторное")
-                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK.ProcessorID).Index, "на дому")
-					.If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK_ADD.ProcessorID).Index, "на дому")
+                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity).Index, "повторное")
+                    .If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK._Entity).Index, "на дому")
+					.If(ENTRY_BASE.siaType == PriteTra.Common.BaseObject.GetObjectDescription(SICK_CALL_ACCEPT_LINK_ADD._Entity).Index, "на дому")
                         .Else(null);
             }
         }
@@ -107,7 +107,7 @@ namespace AKUZ.Client
             pc.Add(new Path(ENTRY_AMBULANCE.sipMedicalExamination, MEDICAL_EXAMINATION.siaMkb));
             pc.Add(new Path(ENTRY_AMBULANCE.sipMedicalExamination, MEDICAL_EXAMINATION.siaDiagnosis));
 
-            pc.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs(ROUTE_RECORD.ProcessorID), PRESCRIPTION_RECORD.sipResource, RESOURCE.sipDivision));
+            pc.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs(ROUTE_RECORD._Entity), PRESCRIPTION_RECORD.sipResource, RESOURCE.sipDivision));
             // The paths used by caseType must be loaded too, or Str.Evaluate in RefreshData would
             // read unloaded attributes.
             Utilities.CollectRequiredAttributes(caseType, pc);
@@ -182,12 +182,12 @@ namespace AKUZ.Client
 				entry.EntryPlace.Value = 1;
 
 			Process process = new Process(BaseProcess.OpenDoRegistryForm, entry);
-			process.SetDataValue(SPECIALITY.ProcessorID, specialityCode);
-            process.SetDataValue(MEDICAL_SERVICE.ProcessorID, serviceId);
-			process.SetDataValue(RESOURCE.ProcessorID, evvevik);
+			process.SetDataValue(SPECIALITY._Entity, specialityCode);
+            process.SetDataValue(MEDICAL_SERVICE._Entity, serviceId);
+			process.SetDataValue(RESOURCE._Entity, evvevik);
 			// When no branch is given, the branch from the local configuration is used.
-			process.SetDataValue(BRANCH.ProcessorID, branch ?? LocalConfiguration.Branch);
-			process.SetDataValue(LPU_MAIN.ProcessorID, lpuMain);
+			process.SetDataValue(BRANCH._Entity, branch ?? LocalConfiguration.Branch);
+			process.SetDataValue(LPU_MAIN._Entity, lpuMain);
 			process.SetDataValue("EntryPlace", entry.EntryPlace.Value);
 			// The channel is passed only when given, so the process keeps its own default when it
 			// is null.
@@ -288,7 +288,7 @@ namespace AKUZ.Client
                 emp.FetchAttributes = new PathsCollection();
                 emp.FetchAttributes.Add(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService));
                 emp.FetchAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord));
-                emp.FetchAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs(ROUTE_TO_DIAGNOSTICS.ProcessorID), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipDirectionPrintTemplate));
+                emp.FetchAttributes.Add(new Path(ENTRY_AMBULANCE.sipAmbulanceRecord, new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sipDirectionPrintTemplate));
 
                 emp.Fetch(false);
 
@@ -350,7 +350,7 @@ namespace AKUZ.Client
         {
             // Builds an internal consultation with entry type 2 in the event's own data space;
             // every linked object is copied into newEntry.Apartment so they save together.
-            ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)((PriteTra.Common.BaseObject)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.ProcessorID, true));
+            ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)((PriteTra.Common.BaseObject)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true));
             newEntry.AmbulanceEvent = Entry.AmbulanceEvent.GetTheSame(newEntry.Apartment);
             EnumHolder holder = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key);
             newEntry.EntryType = holder["EntryType", 2, newEntry.Apartment];
@@ -362,7 +362,7 @@ namespace AKUZ.Client
             POST post = Entry.Resource as POST;
             if (post != null)
             {
-                ROUTE_TO_DOCTOR_INSPECTION rts = (ROUTE_TO_DOCTOR_INSPECTION)newEntry.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION.ProcessorID, true);
+                ROUTE_TO_DOCTOR_INSPECTION rts = (ROUTE_TO_DOCTOR_INSPECTION)newEntry.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity, true);
                 rts.RouteDate.Value = LocalConfiguration.GetDateTime().Date;
                 rts.PostingDate.Value = LocalConfiguration.GetDateTime().Date;
                 rts.AmbulanceEvent = newEntry.AmbulanceEvent;
@@ -399,7 +399,7 @@ namespace AKUZ.Client
 
         private void NewEntryReButton_Click(object sender, EventArgs e)
         {
-            ENTRY_TO_DOCTOR_INSPECTION_RE newEntryRE = (ENTRY_TO_DOCTOR_INSPECTION_RE)((PriteTra.Common.BaseObject)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION_RE.ProcessorID, true));
+            ENTRY_TO_DOCTOR_INSPECTION_RE newEntryRE = (ENTRY_TO_DOCTOR_INSPECTION_RE)((PriteTra.Common.BaseObject)PriteTra.Common.BaseObject.GetInstance(ENTRY_TO_DOCTOR_INSPECTION_RE._Entity, true));
             newEntryRE.AmbulanceEvent = Entry.AmbulanceEvent.GetTheSame(newEntryRE.Apartment);
             // The repeat visit keeps the same specialist as the current entry.
             newEntryRE.Resource = Entry.Resource.GetTheSame(newEntryRE.Apartment);
@@ -446,7 +446,7 @@ namespace AKUZ.Client
 
         private void NewRouteToDiagnosticsButton_Click(object sender, EventArgs e)
         {
-            ROUTE_TO_DIAGNOSTICS route = (ROUTE_TO_DIAGNOSTICS)(PriteTra.Common.BaseObject.GetInstance(ROUTE_TO_DIAGNOSTICS.ProcessorID, true)); 
+            ROUTE_TO_DIAGNOSTICS route = (ROUTE_TO_DIAGNOSTICS)(PriteTra.Common.BaseObject.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity, true)); 
             route.AmbulanceEvent = Entry.AmbulanceEvent.GetTheSame(route.Apartment);
             //Перенесем диагноз с карточки приема
             MEDICAL_EXAMINATION acr = Entry.MedicalExamination;
@@ -515,7 +515,7 @@ namespace AKUZ.Client
                 // this event's records and the form is marked dirty.
                 if (!route.RequiredEntry.IsNull && route.RequiredEntry.Value)
                 {
-                    ENTRY_TO_MEDSERVICE entryToDiagnosticsCenter = (ENTRY_TO_MEDSERVICE)(route.Apartment.GetInstance(ENTRY_TO_MEDSERVICE.ProcessorID, true));
+                    ENTRY_TO_MEDSERVICE entryToDiagnosticsCenter = (ENTRY_TO_MEDSERVICE)(route.Apartment.GetInstance(ENTRY_TO_MEDSERVICE._Entity, true));
                     entryToDiagnosticsCenter.EntryPlace.Value = 1;
                     entryToDiagnosticsCenter.AmbulanceEvent = route.AmbulanceEvent;
                     entryToDiagnosticsCenter.AmbulanceRecord = route;
@@ -612,10 +612,10 @@ namespace AKUZ.Client
                 VCLib.Common.Process registryProcess = new VCLib.Common.Process("OpenDoRegistryForm", entry);
                 // The speciality code, plus the service id for service bookings, presets the
                 // booking form so the new slot matches the same specialist or service.
-                registryProcess.SetDataValue(SPECIALITY.ProcessorID, ((PriteTra.Common.BaseObject)entry).GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode)));
+                registryProcess.SetDataValue(SPECIALITY._Entity, ((PriteTra.Common.BaseObject)entry).GetAttributeAsString(new Path(ENTRY_BASE.sipResource, RESOURCE.sipSpeciality, SPECIALITY.siaCode)));
                 if (entry is ENTRY_TO_MEDSERVICE)
                 {
-                    registryProcess.SetDataValue(MEDICAL_SERVICE.ProcessorID, ((PriteTra.Common.BaseObject)entry).GetAttributeAsString(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID)));
+                    registryProcess.SetDataValue(MEDICAL_SERVICE._Entity, ((PriteTra.Common.BaseObject)entry).GetAttributeAsString(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService, MEDICAL_SERVICE.siaMedicalServiceID)));
                 }
                 registryProcess.SetParameterValue("Context", this.Context);
                 ProcessOutput output = registryProcess.Run();

@@ -251,7 +251,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EndTimeVCLibDateBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchTab;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(398, 271);
             this.Name = "EntryChannelTimeForm";
             this.Size = new System.Drawing.Size(398, 271);

@@ -50,12 +50,12 @@ namespace AKUZ.Client
 
             StandardListFormParameters parameters = new StandardListFormParameters();
             parameters.Caption = "Предварительная запись";
-            ((EntityContextProcessObject)parameters).Entity = ENTRY_PRE.ClassName;
+            ((EntityContextProcessObject)parameters).Entity = ENTRY_PRE._Entity;
 
             // Hidden filter: entries of the ENTRY_PRE type whose creator's branch and whose
             // resource's division branch both equal the local branch.
             Criteria criteria = new Criteria();
-            criteria.Add(new Criterion(ENTRY_BASE.siaType, new ConstOperand(BaseObject.GetObjectDescription(ENTRY_PRE.ClassName).Index)));
+            criteria.Add(new Criterion(ENTRY_BASE.siaType, new ConstOperand(BaseObject.GetObjectDescription(ENTRY_PRE._Entity).Index)));
             // Both branch conditions are grouped under And, so an entry matching only one of them
             // is excluded.
             Criteria criteria1 = new Criteria(ConditionType.And);
@@ -74,8 +74,8 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<ProcessKey> GetNotifyKeys()
         {
             System.Collections.Generic.List<ProcessKey> retValue = base.GetNotifyKeys();
-            retValue.Add(new ProcessKey("DeleteEntryProcess", ENTRY_PRE.ClassName));
-            retValue.Add(new ProcessKey(ProcessCommand.OpenFormProcessName, ENTRY_PRE.ClassName));
+            retValue.Add(new ProcessKey("DeleteEntryProcess", ENTRY_PRE._Entity));
+            retValue.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ENTRY_PRE._Entity));
             return retValue;
         }
         public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
@@ -83,7 +83,7 @@ namespace AKUZ.Client
             System.Collections.Generic.List<ProcessKey> retValue = base.GetProcessKeys();
             retValue.Add(new ProcessKey("OpenDoRegistryForm"));
             retValue.Add(new ProcessKey("OpenDoRegistryFormNew"));
-            retValue.Add(new ProcessKey(ProcessCommand.OpenFormProcessName, ENTRY_PRE.ClassName));
+            retValue.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ENTRY_PRE._Entity));
             return retValue;
         }
 
@@ -111,13 +111,13 @@ namespace AKUZ.Client
                     process.SetDataValue("NewInterface", true);
                     RegistryClientModule.DoRegistryForm(process, this);
                     break;
-                case ProcessCommand.OpenFormProcessName:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         IForm form = null;
                         BaseObject bo = (BaseObject)process.Object;
                         // Only the server round-trip is suppressed for ENTRY_PRE here; form stays
                         // null, so the actual form is opened in Notify at Postprocess.
-                        if (bo.Description.Name == ENTRY_PRE.ClassName)
+                        if (bo.Description.Name == ENTRY_PRE._Entity)
                         {
                             process.SendOnServer = false;
                         }
@@ -126,7 +126,7 @@ namespace AKUZ.Client
                         {
                             form.Data = bo;
                             form.SchemaComponent = this;
-                            process.Add(new Process(ProcessCommand.OpenFormProcessName, form));
+                            process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                             process.SendOnServer = false;
                         }
                     }
@@ -138,10 +138,10 @@ namespace AKUZ.Client
         {
             switch (stage)
             {
-                case NotifyStage.Postprocess:
+                case NotifyStage.After:
                     switch (process.Name)
                     {
-                        case ProcessCommand.OpenFormProcessName:
+                        case PriteTra.Processes.UI.OpenFormProcess.Name:
                             string context = process.GetParameter("Context") as string;
                             if (process.Object is BaseObject)
                             {
@@ -158,7 +158,7 @@ namespace AKUZ.Client
                                 {
                                     form.Data = bo;
                                     form.SchemaComponent = this;
-                                    process.Add(new Process(ProcessCommand.OpenFormProcessName, form));
+                                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                                     process.SendOnServer = false;
                                 }
                             }
@@ -211,7 +211,7 @@ namespace AKUZ.Client
             // reason check in Notify always applies to advance entries.
             if(bo is ENTRY_PRE)
             {
-                collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "DeleteEntryProcess", ProcessCommandPurpose.UserAction), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
+                collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName, "DeleteEntryProcess", ProcessCommandPurpose.Other), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);
             }
         }
 

@@ -115,7 +115,7 @@ namespace AKUZ.Client
                 // only specialists with exactly the entry's post type are offered.
                 if (Array.Exists(POST_TYPE.TherapyCodes, (x) => x == Entry.Resource.PostType.Code.Value))
                 {
-                    criteria.Add(new Criterion(new Path(RESOURCE.sipPostType, POST_TYPE.siaCode), new ConstOperand(POST_TYPE.TherapyCodes), CriterionOperator.anyof));
+                    criteria.Add(new Criterion(new Path(RESOURCE.sipPostType, POST_TYPE.siaCode), new ConstOperand(POST_TYPE.TherapyCodes), CriterionOperator.In));
                 }
                 else
                 {
@@ -136,7 +136,7 @@ namespace AKUZ.Client
             childResource.EntityName = "AKUZ.WORK_SCHEDULE";
             childResource.Path = new Path(RESOURCE.sicWorkSchedules);
             // Only resources with a work schedule beginning less than six days ago are listed.
-            childResource.Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().AddDays(-6).Date), CriterionOperator.greater);
+            childResource.Condition = new Criterion(WORK_SCHEDULE.siaDateBegin, new ConstOperand(LocalConfiguration.GetDateTime().AddDays(-6).Date), CriterionOperator.Greater);
             criteria.Add(childResource);
             
             Query query = new Query("AKUZ.RESOURCE", criteria); 
@@ -977,8 +977,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.TicketsListView);
             this.Controls.Add(this.WorkScheluleItemListView);
             this.Controls.Add(this.SpecNameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ClientRejectOrAccept;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(715, 456);
             this.MinimumSize = new System.Drawing.Size(715, 456);
             this.Name = "EntryToDoctorInspectionReForm";

@@ -130,8 +130,8 @@ namespace AKUZ.Client
       this.Controls.Add(this.label9);
       this.Controls.Add(this.button1);
       this.Controls.Add(this.groupBox1);
-      this.FetchMode = PriteTra.UI.FetchMode.RefreshWithoutRead;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MaximumSize = new System.Drawing.Size(643, 473);
       this.MinimumSize = new System.Drawing.Size(643, 473);
       this.Name = "EpicrisFoundFormForm";

@@ -231,7 +231,7 @@ namespace AKUZ.Client
         // A null result from the form leaves the listed movement unchanged.
         if (epicriz != null)
         {
-          ((MOVEMENT)movEventlistView.SelectedItems[0].Tag).MergeFrom(movement, MergeOverwriteMode.UseNotNull);
+          ((MOVEMENT)movEventlistView.SelectedItems[0].Tag).MergeFrom(movement, MergeOverwriteMode.Overwrite);
         }
 
         DoRefresh();

@@ -303,7 +303,7 @@ namespace AKUZ.Client
                     // The clone, with the new summary and its links, is merged back only when the
                     // editor returns a result for its own process. A cancel discards every object
                     // created above.
-                    MovementsDivisionCard.MergeFrom(card, MergeOverwriteMode.RECUSIVE_DOWN, null);
+                    MovementsDivisionCard.MergeFrom(card, MergeOverwriteMode.Overwrite, null);
                     RefreshData();
                     SetDirty();
                 }
@@ -347,7 +347,7 @@ namespace AKUZ.Client
             Query templateQuery = new Query("AKUZ.EXAMINATION_TEMPLATE");
             Criteria criteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipLpuMain}),new BaseObjectOperand(CurrentPost.Division.Branch.LpuMain)));
-            criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipEntities}),new BaseObjectOperand( VCLibDataObject.GetEntity(HOSPITAL_SUMMARY_EPICRIS.classID))));
+            criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipEntities}),new BaseObjectOperand( VCLibDataObject.GetEntity(HOSPITAL_SUMMARY_EPICRIS._Entity))));
             
             templateQuery.Condition = criteria;
             templateQuery.ReturnAttributes = new PathsCollection();
@@ -518,7 +518,7 @@ namespace AKUZ.Client
                 mr.FetchAttributes.Add(new Path(new ILexem[] { MOVEMENT_RESULT.sipTreatmentResult, V009_RESULT.siaIDRMP }));
                 mr.FetchAttributes.Add(new Path(MOVEMENT_RESULT.sipStructureBed));
                 mr.FetchAttributes.Add(new Path(new ILexem[] { MOVEMENT_RESULT.sicHospitalRecords, AMBULANCE_CARD_RECORD.siaPostingDate }));
-                mr.FetchAttributes.Add(new Path(new ILexem[] { MOVEMENT_RESULT.sicHospitalRecords, new StepAs(HOSPITAL_SERVICE.classID), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaName }));
+                mr.FetchAttributes.Add(new Path(new ILexem[] { MOVEMENT_RESULT.sicHospitalRecords, new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaName }));
                 mr.FetchAttributes.Add(new Path(new ILexem[] { MOVEMENT_RESULT.sicHospitalRecords, MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName }));
                 mr.Fetch();
 
@@ -615,7 +615,7 @@ namespace AKUZ.Client
 
             if (process.Run()[process] != null)
             {
-                epicrsis.MergeFrom(clone, MergeOverwriteMode.RECUSIVE_DOWN, null);
+                epicrsis.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 RefreshData();
                 SetDirty();
             }
@@ -880,7 +880,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatientLabel);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(544, 427);
             this.Name = "EpicrisisSelectorForm";
             this.Size = new System.Drawing.Size(727, 526);

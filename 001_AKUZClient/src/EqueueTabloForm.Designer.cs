@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CodeAKUZNumBox);
             this.Controls.Add(this.BranchLabel);
             this.Controls.Add(this.BranchVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Обычный;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(470, 195);
             this.Name = "EqueueTabloForm";
             this.Size = new System.Drawing.Size(470, 195);

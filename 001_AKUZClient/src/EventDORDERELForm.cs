@@ -498,8 +498,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label4);
             this.Controls.Add(this.DirectionDateDTP);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.OnDataObjectChanged;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.LazySave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(435, 164);
             this.MinimumSize = new System.Drawing.Size(435, 164);
             this.Name = "EventDORDERELForm";

@@ -90,7 +90,7 @@ namespace AKUZ.Client
             this.DrugInteractionForm.DisplayFormat = null;
             this.DrugInteractionForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DrugInteractionForm.ForceReadOnly = true;
-            this.DrugInteractionForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Implicitly;
+            this.DrugInteractionForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.DrugInteractionForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.DrugInteractionForm.Location = new System.Drawing.Point(3, 3);
             this.DrugInteractionForm.Name = "DrugInteractionForm";

@@ -299,7 +299,7 @@ namespace AKUZ.Client
 
                 // The clone is merged back and the form is marked dirty, so the new route is saved
                 // with the case.
-                Event.MergeFrom(clonedEvent, MergeOverwriteMode.Update);
+                Event.MergeFrom(clonedEvent, MergeOverwriteMode.Overwrite);
 				NeedMoreData();
 				RefreshData();
 				SetDirty();
@@ -375,7 +375,7 @@ namespace AKUZ.Client
 				if (obj is BaseObject)
 				{
 
-					Event.MergeFrom((BaseObject)obj, MergeOverwriteMode.Update);
+					Event.MergeFrom((BaseObject)obj, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					RefreshData();
 				}
@@ -465,7 +465,7 @@ namespace AKUZ.Client
 				{
 					EntryAmbulanceForm.DoRegistry(etm, null, etm.EventService.MedicalService.MedicalServiceID.Value.ToString(), null, null, null, null);
 				}
-				Event.MergeFrom(e, MergeOverwriteMode.Update);
+				Event.MergeFrom(e, MergeOverwriteMode.Overwrite);
 				SetDirty();
                 MessageBox.Show("Направление на услугу добавлено. Ждем оплату", "Действия на приеме");
                 DoSave();
@@ -962,8 +962,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatientLabel);
             this.Controls.Add(this.OMSLabel);
             this.Controls.Add(this.CardNumberLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.To;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ByModified;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(689, 445);
             this.MinimumSize = new System.Drawing.Size(689, 445);
             this.Name = "EventRouteToDiagnosticsForm";

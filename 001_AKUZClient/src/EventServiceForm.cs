@@ -148,7 +148,7 @@ namespace AKUZ.Client
                 Criterion crit4 = null;
                 Criterion crit5 = null;
 
-                crit1 = new Criterion(new Path(DISCOUNT.siaDateBegin), new ConstOperand(dateNow), CriterionOperator.lte) as Criterion;
+                crit1 = new Criterion(new Path(DISCOUNT.siaDateBegin), new ConstOperand(dateNow), CriterionOperator.LessOrEqual) as Criterion;
                 
                 crit2 = new Criterion(new Path(DISCOUNT.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain));
                 criteria.Add(crit1);
@@ -156,9 +156,9 @@ namespace AKUZ.Client
 
                 
                 // A discount with no end date is open-ended and always passes the end check.
-                crit3 = new Criterion(new Path(DISCOUNT.siaDateEnd), new ConstOperand(dateNow), CriterionOperator.gte);
+                crit3 = new Criterion(new Path(DISCOUNT.siaDateEnd), new ConstOperand(dateNow), CriterionOperator.GreaterOrEqual);
                 crit4 = new Criterion(new Path(DISCOUNT.siaDateEnd), new ConstOperand(null));
-                Criteria criteria2 = new Criteria(ConditionType.or);
+                Criteria criteria2 = new Criteria(ConditionType.Or);
                 criteria2.Add(crit3);
                 criteria2.Add(crit4);
                 criteria.Add(criteria2);
@@ -167,7 +167,7 @@ namespace AKUZ.Client
                 // The discount must be either tied to a card on this patient's ambulance card
                 // (criteria4) or have no ambulance card at all (crit7). This keeps other patients'
                 // cards out of the list.
-                Criteria criteria3 = new Criteria(ConditionType.or);
+                Criteria criteria3 = new Criteria(ConditionType.Or);
                 Criteria criteria4 = new Criteria();
                 crit5 = new Criterion(new Path(new StepAs("AKUZ.DISCOUNT_CARD"), DISCOUNT_CARD.sipAmbulanceCard), new ConstOperand(null), true);
                 criteria4.Add(crit5);

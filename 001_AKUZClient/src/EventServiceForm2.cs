@@ -317,7 +317,7 @@ namespace AKUZ.Client
 		/// </summary>
 		public static void AddEventServiceResultFor(EVENT_SERVICE es)
 		{
-			EVENT_SERVICE_RESULT esr = (EVENT_SERVICE_RESULT)BaseObject.GetInstance(EVENT_SERVICE_RESULT.CLASSNAME, true);
+			EVENT_SERVICE_RESULT esr = (EVENT_SERVICE_RESULT)BaseObject.GetInstance(EVENT_SERVICE_RESULT._Entity, true);
 			esr.Status.Value = (int)EVENT_SERVICE_RESULT_STATUSTYPE.Performed;
 
 			esr.ServiceCount.Value = es.ServiceCount.Value;
@@ -934,8 +934,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label9);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.NEW;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SAVE_BACK;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(493, 584);
 			this.MinimumSize = new System.Drawing.Size(493, 584);
 			this.Name = "EventServiceForm2";

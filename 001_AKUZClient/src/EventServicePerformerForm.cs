@@ -148,7 +148,7 @@ namespace AKUZ.Client
 					new Path(	RESOURCE_SERVICE.sipMedicalService,
 								MEDICAL_SERVICE.siaMedicalServiceID),
 					new ConstOperand(medicalServices.ToArray()),
-							 CriterionOperator.@in));
+							 CriterionOperator.In));
 			qry.Condition = cri;
 			qry.ReturnAttributes.Add(new  Path (RESOURCE_SERVICE.sipResource));
 			QueryResult QR = qry.Run();
@@ -168,7 +168,7 @@ namespace AKUZ.Client
 			PostAKUZLinkBox.HiddenFilter = new Criterion(
 				RESOURCE.siaResourceID,
 				new ConstOperand(idrs.ToArray()),
-				CriterionOperator.@in);
+				CriterionOperator.In);
 		}
 
 	}

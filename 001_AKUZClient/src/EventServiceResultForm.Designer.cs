@@ -301,7 +301,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Holded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(575, 505);
             this.MinimumSize = new System.Drawing.Size(575, 505);
             this.Name = "EventServiceResultForm";

@@ -108,7 +108,7 @@ namespace AKUZ.Client
                     // Only a dialog result of type EVENT_SERVICE_PERFORMER counts as confirmation;
                     // the clone, now holding the new performer, is then merged back over the bound
                     // object, overwriting existing values.
-                    EventServiceResult.MergeFrom(original, MergeOverwriteMode.ForceOverwiteExistingValue, null);
+                    EventServiceResult.MergeFrom(original, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }

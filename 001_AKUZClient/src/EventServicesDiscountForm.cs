@@ -234,10 +234,10 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(DISCOUNT.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 // Promotions use the same inclusive date window as cards, limited to the current
                 // main LPU.
-                criteria.Add(new Criterion(new Path(DISCOUNT.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessThanEquals)); //Дата начала действия <= сегодня
-                Criteria criteria1 = new Criteria(ConditionType.Logical_OR);//and нужная дата
+                criteria.Add(new Criterion(new Path(DISCOUNT.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual)); //Дата начала действия <= сегодня
+                Criteria criteria1 = new Criteria(ConditionType.Or);//and нужная дата
                 criteria1.Add(new Criterion(DISCOUNT.siaDateEnd, new ConstOperand(null)));//пустая
-                criteria1.Add(new Criterion(DISCOUNT.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanEquals));//больше равно сегодня
+                criteria1.Add(new Criterion(DISCOUNT.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));//больше равно сегодня
                 criteria.Add(criteria1);
 
                 discountQuery.Condition = criteria;

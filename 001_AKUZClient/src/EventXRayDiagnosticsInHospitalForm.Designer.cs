@@ -152,8 +152,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.BaseOnly;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.BaseOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(628, 456);
             this.MinimumSize = new System.Drawing.Size(628, 456);
             this.Name = "EventXRayDiagnosticsInHospitalForm";

@@ -62,7 +62,7 @@ namespace AKUZ.Client
                         new PriteTra.Expression.ConstOperand("AKUZ.DISPANSERISATION_PRESENCE"), 
                         new PriteTra.Expression.ConstOperand("AKUZ.DISPANSERISATION_INIT"),
                         new PriteTra.Expression.ConstOperand("AKUZ.ONK_REGISTRY_CARD_TALON")}
-                    , PriteTra.Expression.CriterionOperator.InSet);
+                    , PriteTra.Expression.CriterionOperator.In);
             this.Connect(this.EntitiVCLibLinkBox);
 
             this.filterEditorAdd.SetDataPath(AKUZ.Entities.EVVEVIK_DISP_PROGRAM_GROUP.siaCriteriaNew);

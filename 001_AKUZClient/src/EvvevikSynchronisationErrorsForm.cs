@@ -389,7 +389,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PackageTypeLabel);
             this.Controls.Add(this.PackageTypeDbcTextBox);
             this.Controls.Add(this.ErrorDescriptionLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.AllSimpleAttributesOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(1024, 768);
             this.MinimumSize = new System.Drawing.Size(1024, 433);
             this.Name = "EvvevikSynchronisationErrorsForm";

@@ -38,7 +38,7 @@ namespace AKUZ.Client
                 CommandCollection references = commands.GetCollection("Справочники");
                 StandardListFormParameters parameters = new StandardListFormParameters();
                 parameters.Caption = "Виды медицинских комиссий";
-                parameters.Entity = EXAMINATION_CUSTOM.SchemaItemName;
+                parameters.Entity = EXAMINATION_CUSTOM._Entity;
                 parameters.MultiSelect = false;
                 parameters.Context = "Creator";
 
@@ -63,26 +63,26 @@ namespace AKUZ.Client
         {
             List<ProcessKey> moduleKeys = base.GetProcessKeys();
 
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_VALUATION.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.GROUP_VALUATION.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_JOB.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CALC_LINK_WORK_FACTOR.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CALC_LINK_MEDICAL_SERVICE.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_RESULT_LINK_MKB.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IND_EXAM_RESULT_LINKER.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_REQUEST_RESULT.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IND_EXAM_RESULT_LINK_RECOMENDATION.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_CUSTOM.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_FILE.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.VALUATION_FILE.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_SERVICE_EXECUTE.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.REQUEST_ADD_PRINT_ELEMENT.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT.SchemaItemName));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_REQUEST._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_VALUATION._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.GROUP_VALUATION._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_JOB._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CALC_LINK_WORK_FACTOR._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CALC_LINK_MEDICAL_SERVICE._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_RESULT_LINK_MKB._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IND_EXAM_RESULT_LINKER._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_REQUEST_RESULT._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IND_EXAM_RESULT_LINK_RECOMENDATION._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_CUSTOM._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_FILE._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.VALUATION_FILE._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_SERVICE_EXECUTE._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.REQUEST_ADD_PRINT_ELEMENT._Entity));
+            moduleKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
 
-			moduleKeys.Add(new ProcessKey("CopyExaminationRequest",AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName));
-            moduleKeys.Add(new ProcessKey("PrintExaminationRequest", AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName));
+			moduleKeys.Add(new ProcessKey("CopyExaminationRequest",AKUZ.Entities.EXAMINATION_REQUEST._Entity));
+            moduleKeys.Add(new ProcessKey("PrintExaminationRequest", AKUZ.Entities.EXAMINATION_REQUEST._Entity));
             // Creation processes are not tied to an entity, so their key carries a null entity.
             moduleKeys.Add(new ProcessKey(NewPreliminaryExaminationRequest, null));
             moduleKeys.Add(new ProcessKey(NewPeriodicalExaminationRequest, null));
@@ -114,7 +114,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Открытые заявки";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
                         Criteria hiddenCriteria = new Criteria(ConditionType.And);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sichCalculationStatus), new ConstOperand(0));
                         hiddenCriteria.Add(criterion);
@@ -142,7 +142,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Заявки с утвержденными группами";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
                         Criteria hiddenCriteria = new Criteria(ConditionType.And);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sichCalculationStatus), new ConstOperand(1));
                         hiddenCriteria.Add(criterion);
@@ -167,7 +167,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Утвержденные на исполнение заявки";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
                         Criteria hiddenCriteria = new Criteria(ConditionType.And);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sichCalculationStatus), new ConstOperand(2));
                         hiddenCriteria.Add(criterion);
@@ -192,7 +192,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Отмененные заявки";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
                         Criteria hiddenCriteria = new Criteria(ConditionType.And);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sichCalculationStatus), new ConstOperand(3));
                         hiddenCriteria.Add(criterion);
@@ -217,7 +217,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Заявки имеющие заключение комиссии";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
                         Criteria hiddenCriteria = new Criteria(ConditionType.And);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sichCalculationStatus), new ConstOperand(4));
                         hiddenCriteria.Add(criterion);
@@ -244,7 +244,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         StandardListFormParameters parameters = new StandardListFormParameters();
                         parameters.Caption = "Все заявки";
-                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName;
+                        parameters.Entity = AKUZ.Entities.EXAMINATION_REQUEST._Entity;
 
                         Criteria hiddenCriteria = new Criteria(ConditionType.Or);
                         Criterion criterion = new Criterion(new Path(EXAMINATION_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain));
@@ -342,56 +342,56 @@ namespace AKUZ.Client
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.silExaminationFile
                         ));
                     er.FetchAttributes.Add(new Path(
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.siaNeedToRegistered
                         ));
                     er.FetchAttributes.Add(new Path(
                       EXAMINATION_REQUEST.sicGroupValuations,
                       GROUP_VALUATION.sicCalcLinkWorkFactors,
                       CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                      new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                      new StepAs(EXAMINATION_CUSTOM._Entity),
                       EXAMINATION_CUSTOM.siaNeedNumber
                       ));
                     er.FetchAttributes.Add(new Path(
                       EXAMINATION_REQUEST.sicGroupValuations,
                       GROUP_VALUATION.sicCalcLinkWorkFactors,
                       CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                      new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                      new StepAs(EXAMINATION_CUSTOM._Entity),
                       EXAMINATION_CUSTOM.siaNumberBegin
                       ));
                     er.FetchAttributes.Add(new Path(
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.siaNumberEnd
                         ));
                     er.FetchAttributes.Add(new Path(
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.siaSeria
                         ));
                     er.FetchAttributes.Add(new Path(
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.siaWebServiceName
                         ));
                     er.FetchAttributes.Add(new Path(
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.silExaminationFile,
                         VCLib.Entities.FILE.siaName
                         ));
@@ -399,7 +399,7 @@ namespace AKUZ.Client
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.silExaminationFile,
                         VCLib.Entities.FILE.siaContent
                         ));
@@ -407,7 +407,7 @@ namespace AKUZ.Client
                         EXAMINATION_REQUEST.sicGroupValuations,
                         GROUP_VALUATION.sicCalcLinkWorkFactors,
                         CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                        new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                        new StepAs(EXAMINATION_CUSTOM._Entity),
                         EXAMINATION_CUSTOM.silExaminationFile,
                         VCLib.Entities.FILE.siaFileDescription
                         ));
@@ -439,7 +439,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     // Both creation cases build an unsaved request. The date is truncated to whole
                     // days, and the form opens modal.
-                    EXAMINATION_REQUEST er = (EXAMINATION_REQUEST)BaseObject.GetInstance(EXAMINATION_REQUEST.SchemaItemName, true);
+                    EXAMINATION_REQUEST er = (EXAMINATION_REQUEST)BaseObject.GetInstance(EXAMINATION_REQUEST._Entity, true);
                     er.CreateDate.Value = LocalConfiguration.GetDateTime().Date;
                     er.Users = LocalConfiguration.CurrentUser;
                     er.Name.Value = "Калькуляция.Создана: " + er.CreateDate.Value.ToShortDateString();
@@ -453,7 +453,7 @@ namespace AKUZ.Client
                 case NewPreliminaryExaminationRequest:
                 {
                     process.SendOnServer = false;
-                    EXAMINATION_REQUEST er = (EXAMINATION_REQUEST)BaseObject.GetInstance(EXAMINATION_REQUEST.SchemaItemName, true);
+                    EXAMINATION_REQUEST er = (EXAMINATION_REQUEST)BaseObject.GetInstance(EXAMINATION_REQUEST._Entity, true);
                     er.CreateDate.Value = LocalConfiguration.GetDateTime().Date;
                     er.Users = LocalConfiguration.CurrentUser;
                     er.Name.Value = "Калькуляция.Создана: " + er.CreateDate.Value.ToShortDateString();
@@ -473,32 +473,32 @@ namespace AKUZ.Client
                     string context = process.GetParameter("Context") as string;
                     switch (bo.Description.Name)
                     {
-                        case AKUZ.Entities.INDIVIDUAL_SERVICE_EXECUTE.SchemaItemName:
+                        case AKUZ.Entities.INDIVIDUAL_SERVICE_EXECUTE._Entity:
                             form = new AddIndividualServiceExecuteForm();
                             ((AddIndividualServiceExecuteForm)form).MedserviceFilter = process.GetParameter("MedServiceFilter") as Criterion;
                             break;
 
-                        case AKUZ.Entities.EXAMINATION_FILE.SchemaItemName:
+                        case AKUZ.Entities.EXAMINATION_FILE._Entity:
                         form = new AddFileForm();
                         break;
-                        case AKUZ.Entities.VALUATION_FILE.SchemaItemName:
+                        case AKUZ.Entities.VALUATION_FILE._Entity:
                         form = new AddFileForm();
                         break;
-                        case AKUZ.Entities.EXAMINATION_CUSTOM.SchemaItemName:
+                        case AKUZ.Entities.EXAMINATION_CUSTOM._Entity:
                         form = new ExaminationCustomForm();
                         forceModal = true;
                         break;
 
-                        case AKUZ.Entities.REQUEST_ADD_PRINT_ELEMENT.SchemaItemName:
+                        case AKUZ.Entities.REQUEST_ADD_PRINT_ELEMENT._Entity:
                         form = new RequestAddPrintElementForm();
                         forceModal = true;
                         break;
 
-                        case AKUZ.Entities.INDIVIDUAL_JOB.SchemaItemName:
+                        case AKUZ.Entities.INDIVIDUAL_JOB._Entity:
                         form = new IndividualJobsForm();
                         break;
 
-                        case AKUZ.Entities.GROUP_VALUATION.SchemaItemName:
+                        case AKUZ.Entities.GROUP_VALUATION._Entity:
                         context = process.GetParameter("Context") as string;
                         // context is null when no "Context" parameter was passed, and Contains
                         // would then throw. Callers of GROUP_VALUATION forms are expected to
@@ -516,7 +516,7 @@ namespace AKUZ.Client
                         else if (context == "EditGroupServices")
                         {
                             form = new EditGroupServicesForm();
-                            ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                            ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                         }
                         else if (context.Contains("IndividualData"))
                         {
@@ -537,18 +537,18 @@ namespace AKUZ.Client
                         // stays null and nothing opens.
                         forceModal = true;
                         break;
-                        case AKUZ.Entities.CALC_LINK_WORK_FACTOR.SchemaItemName:
+                        case AKUZ.Entities.CALC_LINK_WORK_FACTOR._Entity:
                         form = new BadFactorSelectorForm();
                         forceModal = true;
                         break;
 
-                        case AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION.SchemaItemName:
-                        case AKUZ.Entities.IND_EXAM_RESULT_LINK_RECOMENDATION.SchemaItemName:
+                        case AKUZ.Entities.EXAM_RESULT_LINK_RECOMENDATION._Entity:
+                        case AKUZ.Entities.IND_EXAM_RESULT_LINK_RECOMENDATION._Entity:
                         form = new RecomendationSelectorForm();
                         forceModal = true;
                         break;
 
-                        case AKUZ.Entities.EXAM_REQUEST_RESULT.SchemaItemName:
+                        case AKUZ.Entities.EXAM_REQUEST_RESULT._Entity:
                         context = process.GetParameter("Context") as string;
                         EXAM_REQUEST_RESULT err = (EXAM_REQUEST_RESULT)bo;
                         err.FetchAttributes.Add(new Path(EXAM_REQUEST_RESULT.silAdddataPeriodicalExamination));
@@ -561,7 +561,7 @@ namespace AKUZ.Client
                             if (err.AdddataPeriodicalExamination == null)
                             {
                                 ADDDATA_PERIODICAL_EXAMINATION aderr =
-                                            (ADDDATA_PERIODICAL_EXAMINATION)err.Apartment.GetInstance(ADDDATA_PERIODICAL_EXAMINATION.SchemaItemName, true);
+                                            (ADDDATA_PERIODICAL_EXAMINATION)err.Apartment.GetInstance(ADDDATA_PERIODICAL_EXAMINATION._Entity, true);
                                 // Сделан для того что бы в конце не было ошибкок сохранения ведь может быть что ничего не было заполнено 
                                 err.AdddataPeriodicalExamination = aderr;
                             }
@@ -570,22 +570,22 @@ namespace AKUZ.Client
                         else
                         {
                             form = new WorkersListViewForm();
-                            ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                            ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                         }
                         forceModal = true;
                         break;
 
 
-                        case AKUZ.Entities.CALC_LINK_MEDICAL_SERVICE.SchemaItemName:
+                        case AKUZ.Entities.CALC_LINK_MEDICAL_SERVICE._Entity:
                         form = new CalcLinkMedServiceAddForm();
                         forceModal = true;
                         break;
-                        case AKUZ.Entities.IND_EXAM_RESULT_LINKER.SchemaItemName:
+                        case AKUZ.Entities.IND_EXAM_RESULT_LINKER._Entity:
                         form = new IndividualLinkerResultForm();
                         forceModal = true;
                         break;
 
-                        case AKUZ.Entities.EXAM_RESULT_LINK_MKB.SchemaItemName:
+                        case AKUZ.Entities.EXAM_RESULT_LINK_MKB._Entity:
                         form = new OutcomeMkbResultForm();
                         forceModal = true;
                         break;
@@ -613,15 +613,15 @@ namespace AKUZ.Client
         {
             List<ProcessKey> notifyKeys = base.GetNotifyKeys();
 
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_REQUEST.SchemaItemName));
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_VALUATION.SchemaItemName));
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT.SchemaItemName));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EXAMINATION_REQUEST._Entity));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.INDIVIDUAL_VALUATION._Entity));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
             return notifyKeys;
         }
 
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Processing
+            if (stage == NotifyStage.After
                 && process.Name == "COMMAND_OPEN_FORM")
             {
                 String context = (process.GetParameter("Context") as String);
@@ -652,7 +652,7 @@ namespace AKUZ.Client
                         {
                             if (bo.IsNew)
                             {
-                                Query query = new Query(SOCIAL_STATUS.SchemaItemName);
+                                Query query = new Query(SOCIAL_STATUS._Entity);
                                 Criteria hiddenCriteria = new Criteria();
                                 // Like-match on a name prefix with the SQL-style '%' wildcard. If
                                 // several statuses match, Top = 1 picks one of them, and the query
@@ -699,7 +699,7 @@ namespace AKUZ.Client
                                     {
                                         ((EXAMINATION_REQUEST)bo).LpuMain = LocalConfiguration.LpuMain;
                                         form = new ERPeriodicalMainForm();
-                                        ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                        ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                     }
                                     else
                                     {
@@ -714,7 +714,7 @@ namespace AKUZ.Client
                                                 // A missing request result is created on the
                                                 // request's Apartment, so it is saved together with
                                                 // the request.
-                                                AKUZ.Entities.EXAM_REQUEST_RESULT err = (AKUZ.Entities.EXAM_REQUEST_RESULT)er.Apartment.GetInstance(AKUZ.Entities.EXAM_REQUEST_RESULT.SchemaItemName, true);
+                                                AKUZ.Entities.EXAM_REQUEST_RESULT err = (AKUZ.Entities.EXAM_REQUEST_RESULT)er.Apartment.GetInstance(AKUZ.Entities.EXAM_REQUEST_RESULT._Entity, true);
                                                 ((AKUZ.Entities.EXAMINATION_REQUEST)bo).ExamRequestResult = err;
                                                 err.CreateDate.Value = LocalConfiguration.GetDateTime().Date;
                                                 err.OccupationDoctorPost = LocalConfiguration.CurrentPost;
@@ -722,7 +722,7 @@ namespace AKUZ.Client
                                                 // attached. Per the existing comment, saving should
                                                 // not fail when the director fields were left blank.
                                                 AKUZ.Entities.ADDDATA_PERIODICAL_EXAMINATION agderr =
-                                                    (AKUZ.Entities.ADDDATA_PERIODICAL_EXAMINATION)er.Apartment.GetInstance(AKUZ.Entities.ADDDATA_PERIODICAL_EXAMINATION.SchemaItemName, true);
+                                                    (AKUZ.Entities.ADDDATA_PERIODICAL_EXAMINATION)er.Apartment.GetInstance(AKUZ.Entities.ADDDATA_PERIODICAL_EXAMINATION._Entity, true);
                                                 // Сделан для того что бы в конце не было ошибкок сохранения ведь может быть что ничего не было заполнено 
                                                 err.AdddataPeriodicalExamination = agderr;
                                             }
@@ -735,13 +735,13 @@ namespace AKUZ.Client
                                             else
                                             {
                                                 form = new RequestResultInputForm();
-                                                ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                                ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                             }
                                         }
                                         else
                                         {
                                             form = new ERPeriodicalMainForm();
-                                            ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                            ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                                         }
                                     }
                                     break;
@@ -782,7 +782,7 @@ namespace AKUZ.Client
                                             if (ievaluation.IndividualExamResult == null)
                                             {
                                                 INDIVIDUAL_EXAM_RESULT ierr = (INDIVIDUAL_EXAM_RESULT)ievaluation.Apartment
-                                                   .GetInstance(INDIVIDUAL_EXAM_RESULT.SchemaItemName, true);
+                                                   .GetInstance(INDIVIDUAL_EXAM_RESULT._Entity, true);
                                                 ierr.CreateDate.Value = LocalConfiguration.GetDateTime().Date;
                                                 ierr.Post = LocalConfiguration.CurrentPost;
                                                 ievaluation.IndividualExamResult = ierr;
@@ -815,7 +815,7 @@ namespace AKUZ.Client
                                             }
                                             if (er.ExamRequestResult == null)
                                             {
-                                                AKUZ.Entities.EXAM_REQUEST_RESULT err = (AKUZ.Entities.EXAM_REQUEST_RESULT)er.Apartment.GetInstance(AKUZ.Entities.EXAM_REQUEST_RESULT.SchemaItemName, true);
+                                                AKUZ.Entities.EXAM_REQUEST_RESULT err = (AKUZ.Entities.EXAM_REQUEST_RESULT)er.Apartment.GetInstance(AKUZ.Entities.EXAM_REQUEST_RESULT._Entity, true);
                                                 ((AKUZ.Entities.EXAMINATION_REQUEST)bo).ExamRequestResult = err;
                                                 err.CreateDate.Value = LocalConfiguration.GetDateTime().Date;
                                                 err.OccupationDoctorPost = LocalConfiguration.CurrentPost;
@@ -847,18 +847,18 @@ namespace AKUZ.Client
                                 || String.Equals(context, "PrintState_Group_Preliminary"))
                             {
                                 form = new PrintViolationForm();
-                                ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                             }
 
                             else if (context == "EditServices")
                             {
                                 form = new EditServicesForm();
-                                ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                             }
                             else if (String.Equals(context, "PrintWorkerSelector"))
                             {
                                 form = new PrintWorkerSelectorForm();
-                                ((AKUZDataForm)form).FetchMode = FetchMode.Custom;
+                                ((AKUZDataForm)form).FetchMode = FetchMode.Default;
                             }
 
                         }
@@ -954,7 +954,7 @@ namespace AKUZ.Client
                 INDIVIDUAL_VALUATION.sipGroupValuation,
                 GROUP_VALUATION.sicCalcLinkWorkFactors,
                 CALC_LINK_WORK_FACTOR.sipBaseExaminationWorkFactor,
-                new StepAs(EXAMINATION_CUSTOM.SchemaItemName),
+                new StepAs(EXAMINATION_CUSTOM._Entity),
                 EXAMINATION_CUSTOM.sipEntities,
                 VCLib.Entities.ENTITIES.siaEntityID));
             ivaluation.Fetch(false);

@@ -13,6 +13,7 @@ namespace AKUZ.Client
     using VCLib;
     using VCLib.Client;
     using VCLib.Common;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Модуль клиента, реализующий функциональность работы с комиссиями
@@ -64,7 +65,7 @@ namespace AKUZ.Client
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetNotifyKeys();
             keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EXAMINATION_REQUEST.Name));
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION.Name));
+            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION._Entity));
 
             return keys;
         }
@@ -76,7 +77,7 @@ namespace AKUZ.Client
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EXAMINATION_REQUEST.Name));
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION.Name));
+            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION._Entity));
 
             return keys;
         }

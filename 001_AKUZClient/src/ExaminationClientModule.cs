@@ -33,7 +33,7 @@ namespace AKUZ.Client
             CommandCollection collection = commands.GetCollectionForMenu("Регистратура");
             StandardListFormParameters param = new StandardListFormParameters();
             param.Caption = "Медосмотры для организаций";
-            param.Entity = AKUZ.Entities.EXAMINATION_ORG.Name;
+            param.Entity = AKUZ.Entities.EXAMINATION_ORG._Entity;
             param.MultiSelect = false;
 
             collection.AddToMenu(ProcessCommand.CreateOpenListCommand(param));
@@ -49,13 +49,13 @@ namespace AKUZ.Client
             // Each entity listed here is routed to Prepare below; an entity added here without a
             // case in that switch gets no form.
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_ORG.Name));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_ORG._Entity));
             keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_FACTOR.Name));
             keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_WORK.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_PATIENT.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ACCOMPANYING_DISEASES.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ASSOCIATED_DISEASE.Name));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_PATIENT._Entity));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP._Entity));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ACCOMPANYING_DISEASES._Entity));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ASSOCIATED_DISEASE._Entity));
             return keys;
         }
 
@@ -83,10 +83,10 @@ namespace AKUZ.Client
 
                         switch (bo.Description.Name)
                         {
-                            case AKUZ.Entities.EXAMINATION_ORG.Name:
+                            case AKUZ.Entities.EXAMINATION_ORG._Entity:
                                 form = new ExaminationOrgForm();
                                 break;
-                            case AKUZ.Entities.EXAMINATION_PATIENT.Name:
+                            case AKUZ.Entities.EXAMINATION_PATIENT._Entity:
                                 // Only the exact "searchPatientContext" context, compared
                                 // case-sensitively, opens the search form; any other context,
                                 // including null, opens the edit form.
@@ -109,13 +109,13 @@ namespace AKUZ.Client
                                 form = new ExaminationWorkForm();
                                 forceModal = true;
                                 break;
-                            case AKUZ.Entities.ACCOMPANYING_DISEASES.Name:
+                            case AKUZ.Entities.ACCOMPANYING_DISEASES._Entity:
                                 form = new AccompanyDiseasesForm();
                                 break;
-                            case AKUZ.Entities.ASSOCIATED_DISEASE.Name:
+                            case AKUZ.Entities.ASSOCIATED_DISEASE._Entity:
                                 form = new AssociatedDiseaseForm();
                                 break;
-                            case AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP.Name:
+                            case AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP._Entity:
                                 form = new ExaminationWorkOutcomeOepForm();
                                 break;
                             default:

@@ -326,7 +326,7 @@ namespace AKUZ.Client
 			Controls.Add(EndDateVCLibDateBox);
 			Controls.Add(ComissionLinkPostsLabel);
 			Controls.Add(ComissionLinkPostsDbcListView2);
-			FetchMode = FetchMode.FetchExact;
+			FetchMode = FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(846, 389);
 			Name = "ExaminationComissionForm";
 			Size = new System.Drawing.Size(846, 389);

@@ -10,6 +10,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using System.ComponentModel;
 using AKUZ.Common.UI; 
+using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
 namespace AKUZ.Client
 {
@@ -757,7 +758,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.SpaTreatmentRecommendationDbcCheckBox);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.NeedVmpLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Maximal;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "ExaminationDiagnosisAfterForm";
 			this.Size = new System.Drawing.Size(736, 225);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

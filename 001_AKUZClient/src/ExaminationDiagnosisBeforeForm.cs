@@ -821,7 +821,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.tabControl2 );
 			this.Controls.Add( this.groupBox1 );
 			this.Controls.Add( this.DispensaryObservationLabel );
-			this.FetchMode = PriteTra.UI.FetchMode.Client;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size( 736, 251 );
 			this.MinimumSize = new System.Drawing.Size( 736, 251 );
 			this.Name = "ExaminationDiagnosisBeforeForm";

@@ -53,16 +53,16 @@ namespace AKUZ.Client
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.siaName));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.sipIcmService, ICM_SERVICE.siaCode));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR.Entities.EHR_RUS_5P7QT9V2NB.siaCodeEHR));
-            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, new StepAs(RESEARCH.__TypeName), MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
+            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipMedicalService, new StepAs(RESEARCH._Entity), MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, Step.All));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit)); //опять добавляем Листок осмотра в список на обновления
-            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.__TypeName), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaName));
-            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.__TypeName), MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName));
-            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.__TypeName), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-                new StepAs(ROUTE_TO_DIAGNOSTICS.__TypeName), ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.sipResearch, MEDICAL_SERVICE.siaCode));
+            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaName));
+            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName));
+            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
+                new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.sipResearch, MEDICAL_SERVICE.siaCode));
 
-            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS.__TypeName), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-                new StepAs(ROUTE_TO_DIAGNOSTICS.__TypeName), ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.sipResearch, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR.Entities.EHR_RUS_5P7QT9V2NB.siaCodeEHR));
+            result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchService, new StepAs(DIAGNOSTICS_RESULTS._Entity), MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
+                new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_RECORD.sicDiagnosticResearchs, DIAGNOSTIC_RESEARCHS.sipResearch, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR.Entities.EHR_RUS_5P7QT9V2NB.siaCodeEHR));
 
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcProcedure));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationOwnedDocss, Step.All));
@@ -70,8 +70,8 @@ namespace AKUZ.Client
             result.Add(new Path(AMBULANCE_EVENT.sicEntryToDoctorInspections, ENTRY_BASE.sipResource, RESOURCE.sicResourceServices, RESOURCE_SERVICE.sipMedicalService));
             result.Add(new Path(EVENT_BASE.sicAmbulanceEvents, Step.All));
             result.Add(new Path(EVENT_BASE.sipAmbulanceEvent, Step.All));
-            result.Add(new Path(EVENT_BASE.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE.__TypeName), EXAMINATION_BASE.silRouteMap, AMBULANCE_CARD_RECORD.sicCardNotes, CARD_NOTE.sipEmdrTemplate));
-            result.Add(new Path(EVENT_BASE.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE.__TypeName), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichRouteMapType));
+            result.Add(new Path(EVENT_BASE.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE._Entity), EXAMINATION_BASE.silRouteMap, AMBULANCE_CARD_RECORD.sicCardNotes, CARD_NOTE.sipEmdrTemplate));
+            result.Add(new Path(EVENT_BASE.sipAmbulanceEvent, new StepAs(EXAMINATION_BASE._Entity), EXAMINATION_BASE.sipExaminationType, EXAMINATION_TYPE.sichRouteMapType));
             result.Add(new Path(AMBULANCE_EVENT.sicEventServices, Step.All));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationOwnedDocss, EXAMINATION_OWNED_DOCS.sipExaminationDocs, Step.All));
             result.Add(new Path(EXAMINATION_BASE.sicExaminationTypeLinks, EXAMINATION_TYPE_LINK.sipcBunchVisit, VISIT.sipPost, RESOURCE.sicResourceServices));
@@ -337,7 +337,7 @@ namespace AKUZ.Client
                                 // With no direction to restore, a new one is created and given the
                                 // event's purpose, which keeps the two in step in the same way as
                                 // EventPerposeComboBox_OnEdited.
-                                Event.Direction = (DIRECTION_BASE)BaseObject.GetInstance(DIRECTION_BASE.__TypeName, true);
+                                Event.Direction = (DIRECTION_BASE)BaseObject.GetInstance(DIRECTION_BASE._Entity, true);
                                 Event.Direction.Perpose = Event.EventPerpose;
                             }
                         }

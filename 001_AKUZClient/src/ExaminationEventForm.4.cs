@@ -20,6 +20,7 @@ using VCLib.SDProcessing;
 using static PriteTra.Expression.Criterion;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.VCLibGridView;
+using Path = PriteTra.Expression.Path;
 
 
 namespace AKUZ.Client
@@ -562,7 +563,7 @@ namespace AKUZ.Client
 
 				if (OpenFormProcess.Run(eventClone.EventRehabilitationCard, true, "DayHospitalPolyclinicWorkspace", null, null) is EVENT_REHABILITATION_CARD)
 				{
-					this.Event.MergeFrom(eventClone, MergeOverwriteMode.OnlyNotDirty, null);
+					this.Event.MergeFrom(eventClone, MergeOverwriteMode.Overwrite, null);
 				}
 			}
 			else
@@ -588,7 +589,7 @@ namespace AKUZ.Client
 
 				if (diagRes != null)
 				{
-					Event.MergeFrom(eben, MergeOverwriteMode.OnlyNotDirty, null);
+					Event.MergeFrom(eben, MergeOverwriteMode.Overwrite, null);
 					Event.AmbulanceRecords.Add(diagRes);
 					// The result is added to both the event's records and the card's records; the
 					// card gets the apartment's instance of the result, not the copy from the

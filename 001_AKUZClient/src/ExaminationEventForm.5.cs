@@ -307,7 +307,7 @@ namespace AKUZ.Client
                     {
                         // ForceMerge copies the clone's edits back into the event before the
                         // relink, so SetBunch sees the saved record.
-                        this.Event.MergeFrom(clone, MergeOverwriteMode.ForceMerge, null);
+                        this.Event.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         this.SetDirty();
                         this.SetBunch(selectedEtl);
                         this.RehabRefresh();
@@ -428,7 +428,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            this.Event.MergeFrom(cloneAmb, MergeOverwriteMode.ForceMerge, null);
+                            this.Event.MergeFrom(cloneAmb, MergeOverwriteMode.Overwrite, null);
                         }
                         this.SetDirty();
                         this.SetBunch(selectedEtl);
@@ -538,7 +538,7 @@ namespace AKUZ.Client
                 OpenFormProcess.Run(Event.Direction.Clone(), true, this.Context, this, new Path(EVENT_BASE.sipDirection)) as DIRECTION_BASE;
             if (dir != null)
             {
-                this.Event.Direction.MergeFrom(dir, MergeOverwriteMode.ForceMerge);
+                this.Event.Direction.MergeFrom(dir, MergeOverwriteMode.Overwrite);
                 this.Event.EventPerpose = this.Event.Direction.Perpose;
                 this.RefreshData();
                 this.SetDirty();

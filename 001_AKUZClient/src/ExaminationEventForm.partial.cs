@@ -69,7 +69,7 @@ namespace AKUZ.Client
                                     SpecialityCriteria.Add(new CriterionChildExists
                                     {
                                         Path = new Path(VISIT.sipPost, RESOURCE.sicResourceServices),
-                                        EntityName = RESOURCE_SERVICE.EntityName,
+                                        EntityName = RESOURCE_SERVICE._Entity,
                                         Condition = new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.sipEhrRus5p7qt9v2nb, EHR_RUS_5P7QT9V2NB.siaCodeEHR), new ConstOperand(examTypeLink.MedicalService.EhrRus5p7qt9v2nb.CodeEHR.Value))
                                     });
                                 }
@@ -78,7 +78,7 @@ namespace AKUZ.Client
                                     SpecialityCriteria.Add(new CriterionChildExists
                                     {
                                         Path = new Path(VISIT.sipPost, RESOURCE.sicResourceServices),
-                                        EntityName = RESOURCE_SERVICE.EntityName,
+                                        EntityName = RESOURCE_SERVICE._Entity,
                                         Condition = new Criterion(new Path(RESOURCE_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode), new ConstOperand(examTypeLink.MedicalService.Code.Value))
                                     });
                                 }
@@ -87,11 +87,11 @@ namespace AKUZ.Client
                             {
                                 new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(Event.AmbulanceCard.Patient)), 
                                 new Criterion(new Path(VISIT.sipOutcomeRecord), new ConstOperand(null), CriterionOperator.IsNotNull), 
-                                new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(expireDate), CriterionOperator.GreaterEqual),
-                                new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(Event.EventDate.Value), CriterionOperator.LessEqual),
+                                new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(expireDate), CriterionOperator.GreaterOrEqual),
+                                new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(Event.EventDate.Value), CriterionOperator.LessOrEqual),
                                 SpecialityCriteria
                             };             
-                            Query query = new Query(DOCTOR_VISIT.EntityName, VisitCriteria) 
+                            Query query = new Query(DOCTOR_VISIT._Entity, VisitCriteria) 
                             {
                                 Top = 1,
                                 ReturnAttributes = new PathsCollection 
@@ -133,8 +133,8 @@ namespace AKUZ.Client
                             string providerServicesDicKey = string.Empty;
                             Criteria DRCriteria = new Criteria(); 
                             DRCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(Event.AmbulanceCard.Patient)));
-                            DRCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(expireDate), CriterionOperator.GreaterEqual));
-                            DRCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(Event.EventDate.Value), CriterionOperator.LessEqual)); 
+                            DRCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(expireDate), CriterionOperator.GreaterOrEqual));
+                            DRCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(Event.EventDate.Value), CriterionOperator.LessOrEqual)); 
                             if (examTypeLink.MedicalService != null)
                             {
                                 if (examTypeLink.MedicalService.EhrRus5p7qt9v2nb != null && !examTypeLink.MedicalService.EhrRus5p7qt9v2nb.CodeEHR.IsNull)
@@ -150,7 +150,7 @@ namespace AKUZ.Client
                                     providerServicesDicKey = examTypeLink.MedicalService.Code.Value; 
                                 }
                             }
-                            Query query = new Query(DIAGNOSTICS_RESULTS.EntityName, DRCriteria)
+                            Query query = new Query(DIAGNOSTICS_RESULTS._Entity, DRCriteria)
                             {
                                 Top = 1,
                                 ReturnAttributes = new PathsCollection 
@@ -314,8 +314,8 @@ namespace AKUZ.Client
             DateTime eventDate = Event.EventDate.IsNull ? LocalConfiguration.GetDateTime().Date : Event.EventDate.Value;
             // A type is valid on the date when it starts on or before it and either ends on or
             // after it or has no end date.
-            Criteria criteria = new Criteria { new Criterion(EXAMINATION_TYPE.siaDateBegin, new ConstOperand(eventDate), CriterionOperator.LessEqual), 
-                new Criteria(ConditionType.Or) { new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(eventDate), CriterionOperator.GreaterEqual), new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(null)) } };
+            Criteria criteria = new Criteria { new Criterion(EXAMINATION_TYPE.siaDateBegin, new ConstOperand(eventDate), CriterionOperator.LessOrEqual), 
+                new Criteria(ConditionType.Or) { new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(eventDate), CriterionOperator.GreaterOrEqual), new Criterion(EXAMINATION_TYPE.siaDateEnd, new ConstOperand(null)) } };
             if (isRehab)
             {
                 criteria.Add(new Criterion(EXAMINATION_TYPE.sichRouteMapType, new ConstOperand((int)RouteMapType.Rehab)));

@@ -1621,7 +1621,7 @@ namespace AKUZ.Client
 
                     if (!form.DiscardData)
                     {
-                        this.Event.MergeFrom(evt, MergeOverwriteMode.CopyOverwrite, null);
+                        this.Event.MergeFrom(evt, MergeOverwriteMode.Overwrite, null);
 
                         this.FetchEntries();
                         this.SetDirty();
@@ -1958,7 +1958,7 @@ namespace AKUZ.Client
 
                             if (rd != null)
                             {
-                                this.Event.MergeFrom(eb, MergeOverwriteMode.CopyOverwrite, null);
+                                this.Event.MergeFrom(eb, MergeOverwriteMode.Overwrite, null);
                             }
                             else
                             {
@@ -1967,7 +1967,7 @@ namespace AKUZ.Client
                         }
                         else
                         {
-                            this.Event.MergeFrom(eb, MergeOverwriteMode.CopyOverwrite, null);
+                            this.Event.MergeFrom(eb, MergeOverwriteMode.Overwrite, null);
                         }
 
                         info.Route = route;
@@ -2065,7 +2065,7 @@ namespace AKUZ.Client
                     EXAMINATION_BASE clone = (EXAMINATION_BASE)this.Event.Clone();
                     if (OpenFormProcess.Run(clone.Apartment[info.Route], true, this.Context, this, new Path(AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_AMBULANCE.sipAmbulanceRecord)) != null)
                     {
-                        this.Event.MergeFrom(clone, MergeOverwriteMode.CopyOverwrite, null);
+                        this.Event.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         NeedMoreData();
                     }
 
@@ -2077,7 +2077,7 @@ namespace AKUZ.Client
                     EXAMINATION_BASE clone = (EXAMINATION_BASE)this.Event.Clone();
                     if (OpenFormProcess.Run(clone.Apartment[info.Treatment], true, this.Context, this, new Path(AMBULANCE_EVENT.sicEntryAmbulances, ENTRY_AMBULANCE.sipAmbulanceRecord)) != null)
                     {
-                        this.Event.MergeFrom(clone, MergeOverwriteMode.CopyOverwrite, null);
+                        this.Event.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                         NeedMoreData();
                     }
 
@@ -2158,7 +2158,7 @@ namespace AKUZ.Client
                                     if (po["object"] != null)
                                 {
                                     ROUTE_TO_DIAGNOSTICS newRoute = po["object"] as ROUTE_TO_DIAGNOSTICS;
-                                    route.MergeFrom(newRoute, MergeOverwriteMode.CopyOverwrite, null);
+                                    route.MergeFrom(newRoute, MergeOverwriteMode.Overwrite, null);
                                         suces.AppendLine("Направление на " + route.Research.DisplayName + " номер внешнего направления: " + newRoute.ExternalNumber.Value);
                                 }
                                 else if (po["error"] != null)

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Linq;
 using VCLib.WinForms.Reporting;
 using System.Text.RegularExpressions;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

@@ -119,10 +119,10 @@ namespace AKUZ.Client
                         Path = MEDICAL_SERVICE.sicMidicalServiceSpecialitys,
                         Condition = new Criterion(MIDICAL_SERVICE_SPECIALITY.sipSpeciality, new ConstOperand(MedicalExamination.Post.Speciality.PrimaryKey))
                     },
-                    new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.coLessEqual), // Услуга действителна на дату осмотра
+                    new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.LessOrEqual), // Услуга действителна на дату осмотра
                     new Criteria(ConditionType.Or)
                     {
-                        new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.coGreaterEqual), // Услуга действителна на дату осмотра
+                        new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(MedicalExamination.ExaminationDate.Value), CriterionOperator.GreaterOrEqual), // Услуга действителна на дату осмотра
                         new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand((ConstOperand)null))
                     },
                     new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand((ConstOperand)null)) // Услуга, выполняемая без участия ЛПУ
@@ -186,7 +186,7 @@ namespace AKUZ.Client
                 if (op != null)
                 {
                     // Объединение объектов орыгинала вызова и созданной копии
-                    MedicalExamination.MergeFrom(origin, MergeOverwriteMode.moDestinationDirty | MergeOverwriteMode.moDestinationEmpty);
+                    MedicalExamination.MergeFrom(origin, MergeOverwriteMode.Overwrite | MergeOverwriteMode.KeepExisting);
 
                     // Marking the form dirty and refreshing is needed because the merge changes
                     // the examination outside the list's own edit flow.
@@ -228,7 +228,7 @@ namespace AKUZ.Client
                     as AMBULANCE_SURGICAL_OPERATION;
                 if (result != null)
                 {
-                    ((AMBULANCE_SURGICAL_OPERATION)ServicesListView.SelectedObject).MergeFrom(result, MergeOverwriteMode.moDestinationDirty | MergeOverwriteMode.moDestinationEmpty);
+                    ((AMBULANCE_SURGICAL_OPERATION)ServicesListView.SelectedObject).MergeFrom(result, MergeOverwriteMode.Overwrite | MergeOverwriteMode.KeepExisting);
                     SetDirty();
                 }
             }
@@ -300,7 +300,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.ServicesListView);
-            this.FetchMode = PriteTra.UI.FetchMode.fmSeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "ExaminationMedicalSevicesForm";

@@ -718,13 +718,13 @@ namespace AKUZ.Client {
             hf.Add(new Criterion(
                 EXAMINATION_TYPE.siaDateBegin,
                 new ConstOperand(date),
-                CriterionOperator.OperatorLessOrEqual
+                CriterionOperator.LessOrEqual
                 ));
-            var hf2 = new Criteria(ConditionType.OR);
+            var hf2 = new Criteria(ConditionType.Or);
             hf2.Add(new Criterion(
                 EXAMINATION_TYPE.siaDateEnd,
                 new ConstOperand(date),
-                CriterionOperator.OperatorGreaterOrEqual
+                CriterionOperator.GreaterOrEqual
                 ));
             hf2.Add(new Criterion(
                 EXAMINATION_TYPE.siaDateEnd,

@@ -140,7 +140,7 @@ namespace AKUZ.Client
                 PriteTra.Expression.CriterionOperator.LessOrEqual));
             // An OR group nested inside the AND criteria; a null DateEnd means the item has no end
             // date.
-            PriteTra.Expression.Criteria c1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.OR);
+            PriteTra.Expression.Criteria c1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
             c1.Add(new PriteTra.Expression.Criterion(
                 new PriteTra.Expression.Path(AKUZ.Entities.BASE_EXAMINATION_WORK_FACTOR.siaDateEnd),
                 new PriteTra.Expression.ConstOperand(null)));
@@ -188,7 +188,7 @@ namespace AKUZ.Client
                 new PriteTra.Expression.Path(AKUZ.Entities.BASE_EXAMINATION_WORK_FACTOR.siaDateBegin),
                 new PriteTra.Expression.ConstOperand(ExaminationPatient.ExaminationFrom.Value.Date),
                 PriteTra.Expression.CriterionOperator.LessOrEqual));
-            PriteTra.Expression.Criteria c1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.OR);
+            PriteTra.Expression.Criteria c1 = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or);
             c1.Add(new PriteTra.Expression.Criterion(
                 new PriteTra.Expression.Path(AKUZ.Entities.BASE_EXAMINATION_WORK_FACTOR.siaDateEnd),
                 new PriteTra.Expression.ConstOperand(null)));
@@ -572,7 +572,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ProfessionLabel);
             this.Controls.Add(this.ProfessionDbcTextBox);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save_InteractiveCloseOnSuccess;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 500);
             this.MinimumSize = new System.Drawing.Size(490, 500);
             this.Name = "ExaminationPatientForm";

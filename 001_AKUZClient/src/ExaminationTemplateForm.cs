@@ -439,7 +439,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.DescriptionLabel);
             this.Controls.Add(this.DescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DelayedLoadOnPaint;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(885, 530);
             this.Name = "ExaminationTemplateForm";
             this.Size = new System.Drawing.Size(889, 616);

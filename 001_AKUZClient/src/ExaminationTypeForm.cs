@@ -120,7 +120,7 @@ namespace AKUZ.Client
                 if (item != null)
                 {
 
-                    SelectedObject.MergeFrom(item, MergeOverwriteMode.AbsoluteOverwrite, null);
+                    SelectedObject.MergeFrom(item, MergeOverwriteMode.Overwrite, null);
 
                     SetDirty();
 
@@ -325,7 +325,7 @@ namespace AKUZ.Client
                 }
                 Criterion hiddenFilter = new Criterion(EXAMINATION_DOCS.siaExaminationDocsID,
                                                            usedIDs,
-                                                           CriterionOperator.NotInList, true);
+                                                           CriterionOperator.NotIn, true);
                 p.HiddenFilterLexem = hiddenFilter;
             }
 
@@ -447,7 +447,7 @@ namespace AKUZ.Client
                 // Only the clone was edited, so its new bundle is copied back into the real object
                 // here. If the nested form is cancelled, the clone and its empty child are dropped
                 // and the edited object is untouched.
-                ExaminationType.MergeFrom(item, MergeOverwriteMode.AbsoluteOverwrite, null);
+                ExaminationType.MergeFrom(item, MergeOverwriteMode.Overwrite, null);
 
                 SetDirty();
                 RefreshData();
@@ -1167,7 +1167,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyRequiredAttributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "ExaminationTypeForm";
             this.Size = new System.Drawing.Size(896, 480);

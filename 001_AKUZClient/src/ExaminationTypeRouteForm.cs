@@ -156,8 +156,8 @@ namespace AKUZ.Client
       this.Controls.Add((Control) this.MedicalServiceVCLibLinkBox);
       this.Controls.Add((Control) this.SpecialityLabel);
       this.Controls.Add((Control) this.SpecialityVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.fmDisabled;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.sbSerial;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.Name = nameof (ExaminationTypeRouteForm);
       this.Size = new System.Drawing.Size(673, 436);
       ((ISupportInitialize) this.errorProvider).EndInit();

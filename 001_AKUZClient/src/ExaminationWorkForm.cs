@@ -125,7 +125,7 @@ namespace AKUZ.Client
             {
                 // This merge runs only when the dialog returns an object. ExceptIdentifiers keeps
                 // the identifiers already set on the edited object.
-                ExaminationWork.MergeFrom(editCopy, MergeOverwriteMode.ExceptIdentifiers);
+                ExaminationWork.MergeFrom(editCopy, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -141,7 +141,7 @@ namespace AKUZ.Client
 
             if (newSpeciality != null)
             {
-                ExaminationWork.MergeFrom(editCopy, MergeOverwriteMode.ExceptIdentifiers);
+                ExaminationWork.MergeFrom(editCopy, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

@@ -122,7 +122,7 @@ namespace AKUZ.Client
       // without an inclusion restriction instead of an empty list.
       if (item.Count > 0)
       {
-        criteriaBurdenedBy.Add(new Criterion(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID, item, CriterionOperator.inList));
+        criteriaBurdenedBy.Add(new Criterion(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID, item, CriterionOperator.In));
       }
       LexemList listRecords = new LexemList();
       foreach (BaseObject baseObject in ExaminationWorkOutcomeOep.OutcomeOfExaminationPro.ExaminationWorkOutcomeOeps)
@@ -134,7 +134,7 @@ namespace AKUZ.Client
       {
         // The trailing true negates the list, so jobs already recorded on this outcome, including
         // the one on the current record, are excluded from the choices.
-        criteriaBurdenedBy.Add(new Criterion(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID, listRecords, CriterionOperator.inList, true));
+        criteriaBurdenedBy.Add(new Criterion(BASE_EXAMINATION_WORK_FACTOR.siaBaseExaminationWorkFactorID, listRecords, CriterionOperator.In, true));
       }
       // The filter is rebuilt on each selection, so records added since the last open are taken
       // into account.
@@ -257,7 +257,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.label12);
       this.Controls.Add(this.ExaminationWorkLabel);
       this.Controls.Add(this.ExaminationWorkRaldaViaLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.DoNot;
+      this.FetchMode = PriteTra.UI.FetchMode.None;
       this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
       this.Name = "ExaminationWorkOutcomeOepForm";
       this.Size = new System.Drawing.Size(535, 166);

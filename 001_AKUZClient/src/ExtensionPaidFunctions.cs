@@ -41,7 +41,7 @@ namespace AKUZ.Client
             innerDates1.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, currentDate, CriterionOperator.Less));
 
             Criteria innerDates2 = new Criteria();
-            innerDates2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, currentDate, CriterionOperator.More));
+            innerDates2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, currentDate, CriterionOperator.Greater));
             innerDates2.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, currentDate, CriterionOperator.Less));
 
             datesCriteria.Add(innerDates1);
@@ -72,7 +72,7 @@ namespace AKUZ.Client
             }
 
             MathOperator and = new MathOperator();
-            and.Sign = MathOperator.MathOperationTypeToString(MathOperationType.And);
+            and.Sign = MathOperator.MathOperationTypeToString(MathOperationType.BitAnd);
             and.Childs.Add(MEDICAL_SERVICE.sichPayType);
             and.Childs.Add(new ConstOperand(payType));
             // The pay type is a bit mask. A service passes only when all bits of payType are set
@@ -93,7 +93,7 @@ namespace AKUZ.Client
             innerCriteria1.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, null));
             innerCriteria1.Add(new Criterion(PAID_SERVICE_COST.siaDate, currentDate, CriterionOperator.Less));
             Criteria innerCriteria2 = new Criteria();
-            innerCriteria2.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, currentDate, CriterionOperator.More));
+            innerCriteria2.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, currentDate, CriterionOperator.Greater));
             innerCriteria2.Add(new Criterion(PAID_SERVICE_COST.siaDate, currentDate, CriterionOperator.Less));
             innerCriteria.Add(innerCriteria1);
             innerCriteria.Add(innerCriteria2);
@@ -132,7 +132,7 @@ namespace AKUZ.Client
             Criteria innerCriteria1 = new Criteria();
             innerCriteria1.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, null));
             Criteria innerCriteria2 = new Criteria();
-            innerCriteria2.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, currentDate, CriterionOperator.More));
+            innerCriteria2.Add(new Criterion(PAID_SERVICE_COST.siaDateEnd, currentDate, CriterionOperator.Greater));
             innerCriteria.Add(innerCriteria1);
             innerCriteria.Add(innerCriteria2);
             costCriteria.Add(innerCriteria);
@@ -146,7 +146,7 @@ namespace AKUZ.Client
             Criteria innerDates1 = new Criteria();
             innerDates1.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, null));
             Criteria innerDates2 = new Criteria();
-            innerDates2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, currentDate, CriterionOperator.More));
+            innerDates2.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, currentDate, CriterionOperator.Greater));
             datesCriteria.Add(innerDates1);
             datesCriteria.Add(innerDates2);
             mainCriteria.Add(datesCriteria);

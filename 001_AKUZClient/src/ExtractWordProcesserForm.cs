@@ -169,7 +169,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.dbcWordProcessor1);
-            this.FetchMode = PriteTra.UI.FetchMode.fmSeeded;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "ExtractWordProcesserForm";
             this.Size = new System.Drawing.Size(1000, 500);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

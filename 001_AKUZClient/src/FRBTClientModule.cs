@@ -40,32 +40,32 @@ namespace AKUZ.Client
             // case opens nothing.
             List<ProcessKey> result = base.GetProcessKeys();
 
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_ADDRESS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_CARD_POST_MORTEM_DETECTION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_PATIENT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_PATIENT_ADDRESS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_PATIENT_DOCUMENT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_PATIENT_RELATIVE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_REGISTRATION_RECORD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_RECORD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_ASSOCIATED_DISEASE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_RECORD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_VISIT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_VACCINE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_DISABILITY.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_XRAY.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_HIV.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_BACT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_PROBE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FRBT_TUB_DISP_HOSP.FullEntityName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_ADDRESS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_CARD_POST_MORTEM_DETECTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_PATIENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_PATIENT_ADDRESS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_PATIENT_DOCUMENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_PATIENT_RELATIVE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_REGISTRATION_RECORD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_RECORD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_ASSOCIATED_DISEASE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_RECORD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_VISIT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_VACCINE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_DISABILITY._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_XRAY._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_HIV._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_BACT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_PROBE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FRBT_TUB_DISP_HOSP._Entity));
 
             return result;
         }
 
         public override void Prepare(Process process, ProcessOutput processOutput)
         {
-            if ( process.Name == Processes.COMMAND_OPEN_FORM )
+            if ( process.Name == PriteTra.Processes.UI.OpenFormProcess.Name )
             {
                 // Object must be a BaseObject. If the cast gives null, reading Description throws.
                 BaseObject obj = process.Object as BaseObject;
@@ -74,19 +74,19 @@ namespace AKUZ.Client
 
                 switch (obj.Description.Name)
                 {
-                    case FRBT_ADDRESS.FullEntityName:
+                    case FRBT_ADDRESS._Entity:
                         form = new FrbtAddressForm();
                         break;
-                    case FRBT_CARD_POST_MORTEM_DETECTION.FullEntityName:
+                    case FRBT_CARD_POST_MORTEM_DETECTION._Entity:
                         form = new FrbtCardPostMortemDetectionForm();
                         break;
-                    case FRBT_PATIENT.FullEntityName:
+                    case FRBT_PATIENT._Entity:
                         form = new FrbtPatientForm();
                         break;
-                    case FRBT_PATIENT_ADDRESS.FullEntityName:
+                    case FRBT_PATIENT_ADDRESS._Entity:
                         form = new FrbtPatientAddressForm();
                         break;
-                    case FRBT_PATIENT_DOCUMENT.FullEntityName:
+                    case FRBT_PATIENT_DOCUMENT._Entity:
                         // Only UpdateContext is passed on to the document form. Any other context
                         // uses the parameterless constructor.
                         if (openCtx == UpdateContext)
@@ -98,46 +98,46 @@ namespace AKUZ.Client
                             form = new FrbtPatientDocumentForm();
                         }
                         break;
-                    case FRBT_PATIENT_RELATIVE.FullEntityName:
+                    case FRBT_PATIENT_RELATIVE._Entity:
                         form = new FrbtPatientRelativeForm();
                         break;
-                    case FRBT_REGISTRATION_RECORD.FullEntityName:
+                    case FRBT_REGISTRATION_RECORD._Entity:
                         form = new FrbtRegistrationRecordForm();
                         break;
-                    case FRBT_RECORD.FullEntityName:
+                    case FRBT_RECORD._Entity:
                         form = new FrbtRecordForm();
                         break;
-                    case FRBT_ASSOCIATED_DISEASE.FullEntityName:
+                    case FRBT_ASSOCIATED_DISEASE._Entity:
                         form = new FrbtAssociatedDiseaseForm();
                         break;
-                    case FRBT_TUB_DISP.FullEntityName:
+                    case FRBT_TUB_DISP._Entity:
                         form = new FrbtTubDispForm();
                         break;
-                    case FRBT_TUB_DISP_RECORD.FullEntityName:
+                    case FRBT_TUB_DISP_RECORD._Entity:
                         form = new FrbtTubDispRecordForm();
                         break;
-                    case FRBT_TUB_DISP_VISIT.FullEntityName:
+                    case FRBT_TUB_DISP_VISIT._Entity:
                         form = new FrbtTubDispVisitForm();
                         break;
-                    case FRBT_TUB_DISP_VACCINE.FullEntityName:
+                    case FRBT_TUB_DISP_VACCINE._Entity:
                         form = new FrbtTubDispVaccineForm();
                         break;
-                    case FRBT_TUB_DISP_DISABILITY.FullEntityName:
+                    case FRBT_TUB_DISP_DISABILITY._Entity:
                         form = new FrbtTubDispDisabilityForm();
                         break;
-                    case FRBT_TUB_DISP_XRAY.FullEntityName:
+                    case FRBT_TUB_DISP_XRAY._Entity:
                         form = new FrbtTubDispXrayForm();
                         break;
-                    case FRBT_TUB_DISP_HIV.FullEntityName:
+                    case FRBT_TUB_DISP_HIV._Entity:
                         form = new FrbtTubDispHivForm();
                         break;
-                    case FRBT_TUB_DISP_BACT.FullEntityName:
+                    case FRBT_TUB_DISP_BACT._Entity:
                         form = new FrbtTubDispBactForm();
                         break;
-                    case FRBT_TUB_DISP_PROBE.FullEntityName:
+                    case FRBT_TUB_DISP_PROBE._Entity:
                         form = new FrbtTubDispProbeForm();
                         break;
-                    case FRBT_TUB_DISP_HOSP.FullEntityName:
+                    case FRBT_TUB_DISP_HOSP._Entity:
                         form = new FrbtTubDispHospForm();
                         break;
                 }
@@ -147,7 +147,7 @@ namespace AKUZ.Client
                     form.Data = obj;
                     form.SchemaComponent = this;
                     // The chosen form opens as a nested open-form process that carries the form.
-                    process.Add(new Process(Processes.COMMAND_OPEN_FORM, form));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
 
                 // Open-form processes are handled only on the client, and this applies whether or

@@ -310,7 +310,7 @@ namespace AKUZ.Client
                this.Controls.Add(this.AddressTypeIdLabel);
                this.Controls.Add(this.PhoneLabel);
                this.Controls.Add(this.PhoneDbcTextBox);
-               this.FetchMode = PriteTra.UI.FetchMode.Manual;
+               this.FetchMode = PriteTra.UI.FetchMode.None;
                this.MaximumSize = new System.Drawing.Size(427, 120);
                this.MinimumSize = new System.Drawing.Size(427, 120);
                this.Name = "FrbtPatientAddressForm";

@@ -357,7 +357,7 @@ namespace AKUZ.Client
                this.Controls.Add(this.passOrgDbcTextBox);
                this.Controls.Add(this.DocumentIdLabel);
                this.Controls.Add(this.DocumentIdVCLibLinkBox);
-               this.FetchMode = PriteTra.UI.FetchMode.Manual;
+               this.FetchMode = PriteTra.UI.FetchMode.None;
                this.Name = "FrbtPatientDocumentForm";
                this.Size = new System.Drawing.Size(447, 142);
                ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

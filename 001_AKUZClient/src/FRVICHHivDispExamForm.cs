@@ -355,7 +355,7 @@ namespace AKUZ.Client
             Controls.Add(TestsySystemSerialDbcTextBox);
             Controls.Add(FrvichResearchResultQuansLabel);
             Controls.Add(FrvichResearchResultQuansDbcListView2);
-            FetchMode = FetchMode.AsNeeded;
+            FetchMode = FetchMode.Default;
             MaximumSize = new Size(651, 360);
             MinimumSize = new Size(651, 360);
             Name = "FrvichHivDispExamForm";

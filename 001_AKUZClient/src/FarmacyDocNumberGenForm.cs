@@ -95,8 +95,8 @@ namespace AKUZ.Client
                     Criteria crit = new Criteria();
                     crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDocNumber), new ConstOperand(this.FarmacyDocument.DocNumber.Value)));
 
-                    crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1), CriterionOperator.GreaterThenEqu));
-                    crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1.AddYears(1)), CriterionOperator.LessThen));
+                    crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1), CriterionOperator.GreaterOrEqual));
+                    crit.Add(new Criterion(new Path(Entities.FARMACY_DOCUMENT.siaDateCreate), new ConstOperand(d1.AddYears(1)), CriterionOperator.Less));
 
 
                     Query query = new Query("AKUZ.FARMACY_DOCUMENT", crit);

@@ -163,7 +163,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.DontFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(643, 479);
             this.MinimumSize = new System.Drawing.Size(643, 479);

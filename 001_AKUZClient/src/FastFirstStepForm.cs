@@ -61,16 +61,16 @@ namespace AKUZ.Client
             // The admission date, case-history number and division are read from the stay's
             // registration, which is reached by treating the event as an emergency event.
             attribs.Add(new Str(new Path(
-                new StepAs(EMERGENCY_EVENT.entityName),
+                new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration,
                 MOVEMENT.siaMovementDate), "dd.MM.yy"));
 
             attribs.Add(new Path(
-                new StepAs(EMERGENCY_EVENT.entityName),
+                new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
 
             attribs.Add(new Path(
-                new StepAs(EMERGENCY_EVENT.entityName),
+                new StepAs(EMERGENCY_EVENT._Entity),
                 EMERGENCY_EVENT.sipMedicalcardRegistration,
                 MOVEMENT.sipDivision, DIVISION.siaName));
 
@@ -134,7 +134,7 @@ namespace AKUZ.Client
             // Nothing is created unless the card passes validation.
             if (IsValid())
             {
-                EMERGENCY_EVENT emergencyEvent = (EMERGENCY_EVENT)BaseObject.GetInstance(EMERGENCY_EVENT.entityName, true);
+                EMERGENCY_EVENT emergencyEvent = (EMERGENCY_EVENT)BaseObject.GetInstance(EMERGENCY_EVENT._Entity, true);
 
                 emergencyEvent.AmbulanceCard = Card.GetTheSame<AMBULANCE_CARD>(emergencyEvent.Apartment);
                 emergencyEvent.AdmissionDivision = ArmExtension.GetAdmissionDivision("fasthospital", this);
@@ -174,7 +174,7 @@ namespace AKUZ.Client
                     emergencyEvent.AdmissionDivision.IDNumberCard.Value);
 
                 // создаем запись в регистратуре
-                MEDICALCARD_REGISTRATION reg = ((MEDICALCARD_REGISTRATION)emergencyEvent.Apartment.GetInstance(MEDICALCARD_REGISTRATION.entityName, true));
+                MEDICALCARD_REGISTRATION reg = ((MEDICALCARD_REGISTRATION)emergencyEvent.Apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, true));
 
                 reg.EmergencyEvent = emergencyEvent;
                 reg.Division = emergencyEvent.AdmissionDivision;
@@ -271,7 +271,7 @@ namespace AKUZ.Client
                 EVENT_BASE.siaEventID), new ConstOperand(ev.EventID.Value)));
 
             QueryValue findIsbk = new QueryValue();
-            findIsbk.EntityName = MOVEMENTS_CARD.entityName;
+            findIsbk.EntityName = MOVEMENTS_CARD._Entity;
             findIsbk.Value = MOVEMENTS_CARD.siaMovementsCardID;
             // Only whether such a card exists matters, so one row is enough.
             findIsbk.Top = 1;

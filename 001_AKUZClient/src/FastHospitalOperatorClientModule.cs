@@ -63,34 +63,34 @@ namespace AKUZ.Client
             // be listed here, or Prepare is not called for it.
             List<ProcessKey> result = base.GetProcessKeys();
             result.Add(new ProcessKey("HospitalFindCardFast", null));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, AMBULANCE_CARD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, DIVISION_CHAMBER.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, RELATIONSHIP.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, MEDICALCARD_REGISTRATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, AMBULANCE_EVENT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, MOVEMENT_RESULT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ACCOMPANYING_DISEASES.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, DAY_IN_REANIMATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, DAY_IN_REANIM_SYNDROME_COLLECTION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, SURGICAL_OPERATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, SURGICAL_OPERATION_EXTENSION_LINK.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, AFTERREFFECT_OPERATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, PARTICIPATED_OPERATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ABORT_OPERATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ADD_HOSPITAL_SERVICE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, SERVICE_WAIVERS_INFORMATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ONKO_SERVICE.FullEntityName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIVISION_CHAMBER._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RELATIONSHIP._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICALCARD_REGISTRATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_EVENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MOVEMENT_RESULT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ACCOMPANYING_DISEASES._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DAY_IN_REANIMATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DAY_IN_REANIM_SYNDROME_COLLECTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SURGICAL_OPERATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SURGICAL_OPERATION_EXTENSION_LINK._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AFTERREFFECT_OPERATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PARTICIPATED_OPERATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ABORT_OPERATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADD_HOSPITAL_SERVICE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SERVICE_WAIVERS_INFORMATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ONKO_SERVICE._Entity));
             // This entity is given by a literal name, and it must match the case label in Prepare.
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, "AKUZ.TEMPERATURE_LIST_NEW"));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ANGIO_DIAGNOSTICS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, MOVEMENT_RESULT_VMP_SERVICE_LINK.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, NEWBORN_DEVELOPMENT_HISTORY.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, APGAR_ASSESSMENT_OF_NEWBORN.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, LEK_PR.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, DELIVERY_AND_POSTPARTUM_PERIOD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ROUTE_TO_DOCTOR_INSPECTION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ROUTE_TO_DIAGNOSTICS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ADD_CLARIFY_QUESTIONS.FullEntityName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.TEMPERATURE_LIST_NEW"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ANGIO_DIAGNOSTICS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, NEWBORN_DEVELOPMENT_HISTORY._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, APGAR_ASSESSMENT_OF_NEWBORN._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LEK_PR._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DELIVERY_AND_POSTPARTUM_PERIOD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROUTE_TO_DIAGNOSTICS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADD_CLARIFY_QUESTIONS._Entity));
                         
             return result;
         }
@@ -115,12 +115,12 @@ namespace AKUZ.Client
                     // null or not a card, for example when the form is closed without a choice.
                     do
                     {
-                        processPatientSelector = OpenFormProcess.Create(new FastFirstStepForm(Context, EMERGENCY_EVENT.FullEntityName, Context) { SchemaComponent = this }, true);
+                        processPatientSelector = OpenFormProcess.Create(new FastFirstStepForm(Context, EMERGENCY_EVENT._Entity, Context) { SchemaComponent = this }, true);
                         card = processPatientSelector.Run()[processPatientSelector] as AMBULANCE_CARD;
                     }
                     while (card != null);
                     break;
-                case Processes.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     // This assumes process.Object is a BaseObject. Keys registered here always
                     // carry an entity object.
                     BaseObject obj = (process.Object as BaseObject);
@@ -130,55 +130,55 @@ namespace AKUZ.Client
                     // process then only has SendOnServer set to false and opens nothing.
                     switch (obj.Description.Name)
                     {
-                        case ADD_CLARIFY_QUESTIONS.FullEntityName:
+                        case ADD_CLARIFY_QUESTIONS._Entity:
                             form = new AddClarifyQuestionsForm();
                             break;
-                        case ACCOMPANYING_DISEASES.FullEntityName:
+                        case ACCOMPANYING_DISEASES._Entity:
                             form = new AccompanyDiseasesForm();
                             break;
-                        case DELIVERY_AND_POSTPARTUM_PERIOD.FullEntityName:
+                        case DELIVERY_AND_POSTPARTUM_PERIOD._Entity:
                             form = new DeliveryAndPostpartumPeriodForm();
                             break;
-                        case NEWBORN_DEVELOPMENT_HISTORY.FullEntityName:
+                        case NEWBORN_DEVELOPMENT_HISTORY._Entity:
                             form = new NewbornDevelopmentHistoryForm();
                             break;
-                        case APGAR_ASSESSMENT_OF_NEWBORN.FullEntityName:
+                        case APGAR_ASSESSMENT_OF_NEWBORN._Entity:
                             form = new ApgarAssessmentOfNewbornForm();
                             break;
-                        case AFTERREFFECT_OPERATION.FullEntityName:
+                        case AFTERREFFECT_OPERATION._Entity:
                             form = new AffterOperationEffectForm();
                             break;
-                        case PARTICIPATED_OPERATION.FullEntityName:
+                        case PARTICIPATED_OPERATION._Entity:
                             form = new ParticipatedOperationForm();
                             break;
-                        case ABORT_OPERATION.FullEntityName:
+                        case ABORT_OPERATION._Entity:
                             form = new AbortMovenmentForm();
                             break;
-                        case DIVISION_CHAMBER.FullEntityName:
+                        case DIVISION_CHAMBER._Entity:
                             form = new DivisionChamberForm();
                             break;
-                        case SERVICE_WAIVERS_INFORMATION.FullEntityName:
+                        case SERVICE_WAIVERS_INFORMATION._Entity:
                             form = new ServiceWaiversInformationForm();
                             break;
-                        case ONKO_SERVICE.FullEntityName:
+                        case ONKO_SERVICE._Entity:
                             form = new OnkoServiceForm();
                             break;
-                        case LEK_PR.FullEntityName:
+                        case LEK_PR._Entity:
                             form = new LekPrForm();
                             break;
                         case "AKUZ.TEMPERATURE_LIST_NEW":
                             form = new TemperatureListForm();
                             break;
-                        case MOVEMENT_RESULT_VMP_SERVICE_LINK.FullEntityName:
+                        case MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity:
                             form = new MovementResultVmpServiceLinkForm();
                             (obj as MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = LocalConfiguration.GetDateTime();
                             break;
-                        case MOVEMENT_RESULT.FullEntityName:
+                        case MOVEMENT_RESULT._Entity:
                             // The movement result form comes from HospitalOperatorClientModule, so
                             // the open context decides which variant is used.
                             form = HospitalOperatorClientModule.OpenMovementResultForm(openCtx);
                             break;
-                        case DAY_IN_REANIMATION.FullEntityName:
+                        case DAY_IN_REANIMATION._Entity:
                             form = new DayInReanimationForm();
                             break;
                     }
@@ -189,7 +189,7 @@ namespace AKUZ.Client
                         form.SchemaComponent = this;
                         // The form is opened as a nested open-form process that carries the form
                         // instead of the entity.
-                        process.Add(new Process(Processes.COMMAND_OPEN_FORM, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                     }
                     process.SendOnServer = false;
                     break;
@@ -204,15 +204,15 @@ namespace AKUZ.Client
             // These are the entities whose finished open-form processes reach Notify. Their forms
             // are chosen there, after the process runs, not in Prepare.
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, MEDICALCARD_REGISTRATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, EMERGENCY_EVENT.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, AMBULANCE_CARD.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ROUTE_TO_DOCTOR_INSPECTION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ROUTE_TO_DIAGNOSTICS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ADD_HOSPITAL_SERVICE.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, SURGICAL_OPERATION.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, ANGIO_DIAGNOSTICS.FullEntityName));
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, SURGICAL_OPERATION_EXTENSION_LINK.FullEntityName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICALCARD_REGISTRATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_EVENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROUTE_TO_DIAGNOSTICS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADD_HOSPITAL_SERVICE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SURGICAL_OPERATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ANGIO_DIAGNOSTICS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SURGICAL_OPERATION_EXTENSION_LINK._Entity));
             return result;
         }
 
@@ -225,11 +225,11 @@ namespace AKUZ.Client
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
             // Only the FINISHED stage is handled. All other stages are ignored.
-            if (stage == NotifyStage.FINISHED)
+            if (stage == NotifyStage.After)
             {
                 switch (process.Name)
                 {
-                    case Processes.COMMAND_OPEN_FORM:
+                    case PriteTra.Processes.UI.OpenFormProcess.Name:
                         {
                             string openCtx = process.GetParameter(ContainerKeys.Context) as string;
                             if (process.Object is BaseObject)
@@ -258,7 +258,7 @@ namespace AKUZ.Client
                                                 // LPU code. This requires CardLpu to be set on a new
                                                 // card.
                                                 ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                                                    AMBULANCE_CARD.FullEntityName,
+                                                    AMBULANCE_CARD._Entity,
                                                     LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                     LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                                     LocalConfiguration.GetDateTime(), ambulanceCard.CardLpu.Code.Value);
@@ -268,7 +268,7 @@ namespace AKUZ.Client
                                                 // A new PATIENT is created in the card's apartment
                                                 // and linked back, so both sides of the relation
                                                 // agree.
-                                                ambulanceCard.Patient = ambulanceCard.Apartment.GetInstance(PATIENT.FullEntityName, true) as PATIENT;
+                                                ambulanceCard.Patient = ambulanceCard.Apartment.GetInstance(PATIENT._Entity, true) as PATIENT;
                                                 ambulanceCard.Patient.AmbulanceCards.Add(ambulanceCard);
                                             }
                                         }
@@ -303,12 +303,12 @@ namespace AKUZ.Client
                                     }
                                     else if (obj is SURGICAL_OPERATION)
                                     {
-                                        POST post = process.GetData("CurrentPost") as POST;
-                                        MOVEMENTS_DIVISION_CARD movDivCard = process.GetData("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+                                        POST post = process.GetDataValue("CurrentPost") as POST;
+                                        MOVEMENTS_DIVISION_CARD movDivCard = process.GetDataValue("CurrentCard") as MOVEMENTS_DIVISION_CARD;
                                         // The special constructor is used only when the post, the
                                         // movement card and the date are all present in the
                                         // process data. Otherwise the parameterless form is used.
-                                        DateTime? date = (DateTime?)process.GetData("CurrentDate");
+                                        DateTime? date = (DateTime?)process.GetDataValue("CurrentDate");
 
                                         if (post != null && movDivCard != null && date != null)
                                         {
@@ -349,7 +349,7 @@ namespace AKUZ.Client
                                         angioDiagnostic.FetchAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.sipResearchType, ENTITIES.siaEntName));
                                         angioDiagnostic.Fetch();
                                         //Если диагностика с Research, AmbulanceCard -Сущестующая
-                                        if ((angioDiagnostic as DIAGNOSTICS_RESULTS).Research != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType.FullName == ANGIO_DIAGNOSTICS.FullEntityName)
+                                        if ((angioDiagnostic as DIAGNOSTICS_RESULTS).Research != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType.FullName == ANGIO_DIAGNOSTICS._Entity)
                                         {
                                             ENTRY_AMBULANCE entry = process.GetParameterValue("entry") as ENTRY_AMBULANCE;
                                             if (!angioDiagnostic.IsNew && !angioDiagnostic.IsNew)

@@ -67,7 +67,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.Name));
+            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             keys.Add(new ProcessKey(FastHospitalisationProcessName, null));
 
             return keys;
@@ -138,7 +138,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.Name));
+            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             return keys;
         }
 
@@ -146,7 +146,7 @@ namespace AKUZ.Client
         {
             switch (stage)
             {
-                case NotifyStage.Local:
+                case NotifyStage.After:
                     {
                         switch (process.Name)
                         {

@@ -472,7 +472,7 @@ namespace AKUZ.Client
                 Criteria criteriaDateBegin = new Criteria();
                 // A profile is valid when it begins on or before the date and has no end, or ends
                 // after it. The end day itself is excluded.
-                criteriaDateBegin.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(referralDate), CriterionOperator.LowEqual));
+                criteriaDateBegin.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(referralDate), CriterionOperator.LessOrEqual));
 
                 Criteria criteriaDateEnd = new Criteria(ConditionType.Or);
                 criteriaDateEnd.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(null)));
@@ -488,7 +488,7 @@ namespace AKUZ.Client
                 if (!Referral.AnotherRegion.Value && Referral.Lpu != null)
                 {
                     CriterionExists exists = new CriterionExists();
-                    exists.EntityName = AMOUNT_BED.EntityName;
+                    exists.EntityName = AMOUNT_BED._Entity;
 
                     Criteria criteriaQ = new Criteria();
 
@@ -516,7 +516,7 @@ namespace AKUZ.Client
                          DIVISION.sipBranch}),
                          new BaseObjectOperand(Referral.Branch)));
 
-                    criteriaQ.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(referralDate), CriterionOperator.LowEqual));
+                    criteriaQ.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(referralDate), CriterionOperator.LessOrEqual));
                     Criteria criteriaDateEndQ2 = new Criteria(ConditionType.Or);
                     criteriaDateEndQ2.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(null)));
                     criteriaDateEndQ2.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(referralDate), CriterionOperator.Greater));
@@ -536,7 +536,7 @@ namespace AKUZ.Client
                     ProfileLinkBox.HiddenFilter = criteriaDateBegin;
                 }
 
-                Query query = new Query(AKUZ.Entities.STRUCTURE_BED.EntityName);
+                Query query = new Query(AKUZ.Entities.STRUCTURE_BED._Entity);
                 query.ReturnAttributes.Add(BaseObject.SSDisplayName);
                 query.ReturnAttributes.Add(AKUZ.Entities.STRUCTURE_BED.siaName);
 
@@ -662,7 +662,7 @@ namespace AKUZ.Client
                 // separator. For LPU code "77" it is the four-digit year followed by "77". The
                 // same prefix is built in GetNumberButton_Click, so the two must stay alike.
                 string prefix = string.Format("{1}{0}", Referral.Post.Division.Branch.LpuMain.LpuCode.Value, Referral.ReferralDate.Value.Year);
-                Referral.ReferralNumber.Value = GEN_NUMBERS.GenerateNumber(HOSPITALIZATION_REFERRAL.EntityName, prefix).ToString();
+                Referral.ReferralNumber.Value = GEN_NUMBERS.GenerateNumber(HOSPITALIZATION_REFERRAL._Entity, prefix).ToString();
                 SetDirty();
             }
 
@@ -735,7 +735,7 @@ namespace AKUZ.Client
 
                     // The first check matches EVVEVIK referrals by policy number, target division and
                     // hospitalisation date.
-                    Query query = new Query(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.EntityName);
+                    Query query = new Query(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
 
                     Criteria criteria = new Criteria();
                     criteria.Add(new Criterion(new Path(AKUZ.Entities.EVVEVIK_HOSPITALIZATION_REFERRAL.siaPolisNumber), new ConstOperand(Referral.AmbulanceCard.Patient.OmsPolicy.Number.Value)));
@@ -754,7 +754,7 @@ namespace AKUZ.Client
 
                     // The second check matches local referrals by patient, division and
                     // hospitalisation date.
-                    query = new Query(AKUZ.Entities.HOSPITALIZATION_REFERRAL.EntityName);
+                    query = new Query(AKUZ.Entities.HOSPITALIZATION_REFERRAL._Entity);
 
                     criteria = new Criteria();
                     criteria.Add(new Criterion(new Path(new ILexem[]{
@@ -846,7 +846,7 @@ namespace AKUZ.Client
             // That bed profile is read from the form's Referral, not from the copy passed in.
             if (service == null)
             {
-                Query query = new Query(DIVISION_SERVICE.EntityName);
+                Query query = new Query(DIVISION_SERVICE._Entity);
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(new ILexem[]{DIVISION_SERVICE.sipMedicalService,MEDICAL_SERVICE.siaMedicalServiceID}),new ConstOperand(operation.MedicalService.MedicalServiceID.Value)));
                 crit.Add(new Criterion(new Path(new ILexem[]{DIVISION_SERVICE.sipDivision,DIVISION.siaDivisionID}),new ConstOperand(refferal.Division.DivisionID.Value)));
@@ -880,7 +880,7 @@ namespace AKUZ.Client
 
         private int GetCalculationType()
         {
-            Query query = new Query(DIVISION_LINK_STRUCTURE_BED.EntityName);
+            Query query = new Query(DIVISION_LINK_STRUCTURE_BED._Entity);
             Criteria crit = new Criteria();
             crit.Add(new Criterion(new Path(new ILexem[]{DIVISION_LINK_STRUCTURE_BED.sipDivision,DIVISION.siaDivisionID})
                 ,new ConstOperand(((AKUZ.Entities.DIVISION)DivisionLinkBox.SelectedObject).DivisionID.Value)));
@@ -1065,7 +1065,7 @@ namespace AKUZ.Client
             else
             {
                 string prefix = string.Format("{1}{0}", Referral.Post.Division.Branch.LpuMain.LpuCode.Value, Referral.ReferralDate.Value.Year);
-                Referral.ReferralNumber.Value = GEN_NUMBERS.GenerateNumber(HOSPITALIZATION_REFERRAL.EntityName, prefix).ToString();
+                Referral.ReferralNumber.Value = GEN_NUMBERS.GenerateNumber(HOSPITALIZATION_REFERRAL._Entity, prefix).ToString();
 
                 SetDirty();
 
@@ -1096,7 +1096,7 @@ namespace AKUZ.Client
                 Dictionary<string, Dictionary<string, object>> parameters = null;
                 Entities.CARD_NOTE NewCardNote = EMDRClientModule.CallCreateCardNoteAsyncProcess(
                     Referral,
-                    PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.CDA_REF_HOSP_REAHAB_EXAM_CONS.EntityName).Index,
+                    PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription(AKUZ.Entities.CDA_REF_HOSP_REAHAB_EXAM_CONS._Entity).Index,
                     this,
                     indexes,
                     parameters,
@@ -1222,7 +1222,7 @@ namespace AKUZ.Client
                         (HOSPITALIZATION_REFERRAL)Referral.Clone();
 
                     CANCEL_HOSPITALIZATION_REFERRAL cancel =
-                        (CANCEL_HOSPITALIZATION_REFERRAL)copyReferal.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL.EntityName, true);
+                        (CANCEL_HOSPITALIZATION_REFERRAL)copyReferal.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL._Entity, true);
 
                     copyReferal.CancelHospitalizationReferral = cancel;
                     cancel.HospitalizationReferral = copyReferal;
@@ -1255,7 +1255,7 @@ namespace AKUZ.Client
 
         private void DeleteEntry(HOSPITALIZATION_REFERRAL hr)
         {
-            Query query = new Query(ENTRY_PRE.EntityName);
+            Query query = new Query(ENTRY_PRE._Entity);
 
             Criteria crit = new Criteria();
 
@@ -1326,7 +1326,7 @@ namespace AKUZ.Client
                 
                 // The hospitalisation service is matched by its exact name among the current LPU's
                 // services. Renaming it in the directory stops booking here.
-                Query query = new Query(MEDICAL_SERVICE.EntityName);
+                Query query = new Query(MEDICAL_SERVICE._Entity);
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(new ILexem[]{
 						MEDICAL_SERVICE.sipPerformerLpu,
@@ -1347,7 +1347,7 @@ namespace AKUZ.Client
 
                 // The hospital branch is looked up in the LPU of the referral's division. When
                 // several exist, the first row is used.
-                query = new Query(AKUZ.Entities.BRANCH.EntityName);
+                query = new Query(AKUZ.Entities.BRANCH._Entity);
                 crit = new Criteria();
                 crit.Add(new Criterion(new Path(BRANCH.siaLpuID), new ConstOperand(Referral.Division.Branch.LpuID.Value)));
                 crit.Add(new Criterion(new Path(BRANCH.sichCategory),new ConstOperand((int)AKUZ.Entities.ENUM_BRANCH_CATEGORY.Hospital)));

@@ -326,8 +326,8 @@ namespace AKUZ.Client
         Criteria cond = new Criteria();
         cond.Add(new Criterion(new Path(REFERRAL.sipLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
         cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard), new BaseObjectOperand(MedicalcardRegistration.EmergencyEvent.AmbulanceCard)));
-        cond.Add(new Criterion(new DateAdd(DatePartEnum.Day, new ConstOperand(2), REFERRAL.siaReferralDate), new ConstOperand(MedicalcardRegistration.EmergencyEvent.EventDate.Value), CriterionOperator.GreaterThanOrEqualTo));
-        cond.Add(new Criterion(new Path(REFERRAL.siaReferralDate), new ConstOperand(MedicalcardRegistration.EmergencyEvent.EventDate.Value), CriterionOperator.LessThanOrEqualTo));
+        cond.Add(new Criterion(new DateAdd(DatePartEnum.Day, new ConstOperand(2), REFERRAL.siaReferralDate), new ConstOperand(MedicalcardRegistration.EmergencyEvent.EventDate.Value), CriterionOperator.GreaterOrEqual));
+        cond.Add(new Criterion(new Path(REFERRAL.siaReferralDate), new ConstOperand(MedicalcardRegistration.EmergencyEvent.EventDate.Value), CriterionOperator.LessOrEqual));
         cond.Add(new Criterion(new Path(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral), new BaseObjectOperand("AKUZ.CANCEL_HOSPITALIZATION_REFERRAL")));
         CriterionChildExists exists = new CriterionChildExists();
         exists.Not = true;
@@ -606,12 +606,12 @@ namespace AKUZ.Client
 
       Criteria condition2 = new Criteria();
       condition2.Add(new Criterion(AMOUNT_BED.siaDateBegin, new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate)))
-        , CriterionOperator.LessThanOrEqualTo));
+        , CriterionOperator.LessOrEqual));
 
       Criteria cond = new Criteria(ConditionType.Or);
       cond.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand((ConstOperand)null)));
       cond.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))),
-        CriterionOperator.GreaterThanOrEqualTo));
+        CriterionOperator.GreaterOrEqual));
       condition2.Add(cond);
 
       childExists.Condition = condition2;

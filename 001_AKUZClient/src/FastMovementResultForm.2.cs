@@ -65,7 +65,7 @@ namespace AKUZ.Client
             // current local configuration. Divisions of other LPUs can't be picked even when their
             // type matches.
             Criteria divisionHiddenFilter = new Criteria();
-            Criteria criteriaOsnDivOr = new Criteria(ConditionType.OR);
+            Criteria criteriaOsnDivOr = new Criteria(ConditionType.Or);
             criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.HospitalReanim])));
             criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.Hospital])));
             criteriaOsnDivOr.Add(new Criterion(DIVISION.sipDivisionType, new BaseObjectOperand(enumHolder["DivisionType", (int)HoldDivisionType.HospitalKSG])));
@@ -88,11 +88,11 @@ namespace AKUZ.Client
             MkbExternalLinkBox.SetDataPath(OUTCOME_OF_INSPECTION.siaExternalCause);
             // External causes may only be MKB codes that start with V, W, X or Y. The conditions
             // are OR-joined LIKE prefixes, so code "W01" matches and "S01" does not.
-            Criteria mkbVMcriteria = new Criteria(ConditionType.OR);
-            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.LIKE));
-            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.LIKE));
-            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.LIKE));
-            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.LIKE));
+            Criteria mkbVMcriteria = new Criteria(ConditionType.Or);
+            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.Like));
+            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.Like));
+            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.Like));
+            mkbVMcriteria.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.Like));
             MkbExternalLinkBox.HiddenFilter = mkbVMcriteria;
             this.Connect(MkbExternalLinkBox);
             TypeTrauma.SetDataPath(OUTCOME_OF_INSPECTION.sichTraumaT);
@@ -169,7 +169,7 @@ namespace AKUZ.Client
             // Services are sorted by posting date in one direction and by service code in the
             // other. The boolean on each OrderBy term sets the direction for that key.
             HospitalServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(ADD_HOSPITAL_SERVICE.SSObjectType), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(ADD_HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode), false));
-            HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(ADD_HOSPITAL_SERVICE.SSObjectType), CriterionOperator.EQ);
+            HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(ADD_HOSPITAL_SERVICE.SSObjectType), CriterionOperator.Equal);
             HospitalServiceListView.FormContext = "fasthospital";
             this.Connect(HospitalServiceListView);
             OperationListView.SetDataPath(new Path(MOVEMENT_RESULT.sicHospitalRecords));
@@ -184,9 +184,9 @@ namespace AKUZ.Client
             OperationListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(SURGICAL_OPERATION.SSObjectType), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(SURGICAL_OPERATION.SSObjectType), SURGICAL_OPERATION.siaCode), false));
             // The operations list shows both surgical and abort operations, so the two type
             // conditions are OR-joined.
-            Criteria operationViewFilter = new Criteria(ConditionType.OR);
-            operationViewFilter.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(SURGICAL_OPERATION.SSObjectType), CriterionOperator.EQ));
-            operationViewFilter.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(ABORT_OPERATION.SSObjectType), CriterionOperator.EQ));
+            Criteria operationViewFilter = new Criteria(ConditionType.Or);
+            operationViewFilter.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(SURGICAL_OPERATION.SSObjectType), CriterionOperator.Equal));
+            operationViewFilter.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(ABORT_OPERATION.SSObjectType), CriterionOperator.Equal));
             OperationListView.ViewFilter = operationViewFilter;
             OperationListView.FormContext = "fasthospital";
             this.Connect(OperationListView);
@@ -200,7 +200,7 @@ namespace AKUZ.Client
             attributesInternal.Add(new Path(HOSPITAL_RECORD.sipDivision, DIVISION.siaName));
             attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION.SSObjectType), DAY_IN_REANIMATION.sipStructureBed, STRUCTURE_BED.siaName));
             InternalMovementListView.Attributes = attributesInternal;
-            InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(DAY_IN_REANIMATION.SSObjectType), CriterionOperator.EQ);
+            InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(DAY_IN_REANIMATION.SSObjectType), CriterionOperator.Equal);
             this.Connect(InternalMovementListView);
             Faktdayslabel.SetDataPath(MOVEMENT_RESULT.siaFactDays);
             this.Connect(Faktdayslabel);
@@ -243,7 +243,7 @@ namespace AKUZ.Client
             angioAttributes.Add(new Path(new StepAs(DIAGNOSTICS_RESULTS.SSObjectType), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
             AngioListView.Attributes = angioAttributes;
             AngioListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), false));
-            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand(ANGIO_DIAGNOSTICS.SSObjectType), CriterionOperator.EQ);
+            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand(ANGIO_DIAGNOSTICS.SSObjectType), CriterionOperator.Equal);
             AngioListView.FormContext = "fasthospital";
             this.Connect(AngioListView);
             DeathDocNumberTextBox.SetDataPath(MOVEMENT_RESULT.siaDeathDocNumber);
@@ -304,7 +304,7 @@ namespace AKUZ.Client
             // Route records are found through the medical record's relationships. Only links whose
             // target is a ROUTE_RECORD are listed.
             RouteRecordVLibListView.SetDataPath(new Path(MEDICAL_RECORD.sicRelationships));
-            RouteRecordVLibListView.ViewFilter = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand(ROUTE_RECORD.SSObjectType), CriterionOperator.EQ);
+            RouteRecordVLibListView.ViewFilter = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand(ROUTE_RECORD.SSObjectType), CriterionOperator.Equal);
             RouteRecordVLibListView.Attributes = new PathsList();
             RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), PRESCRIPTION_RECORD.siaMkb));
             RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), PRESCRIPTION_RECORD.siaDiagnosis));

@@ -643,7 +643,7 @@ namespace AKUZ.Client
                 this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.Controls.Add(this.panel7);
-                this.FetchMode = PriteTra.UI.FetchMode.Inline;
+                this.FetchMode = PriteTra.UI.FetchMode.Default;
                 this.Name = "FastMovementResultForm";
                 this.Size = new System.Drawing.Size(741, 700);
                 ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

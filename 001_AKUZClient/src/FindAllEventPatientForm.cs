@@ -424,8 +424,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.EventsViewCheckBox);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Copy;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.FullPassport;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(640, 578);
             this.MinimumSize = new System.Drawing.Size(640, 578);
             this.Name = "FindAllEventPatientForm";

@@ -186,7 +186,7 @@ namespace AKUZ.Client
                     new BaseObjectOperand(post)
                     ));
 
-                Query outcomequery = new Query(OUTCOME_OF_INSPECTION.Entity, mainCriteria);
+                Query outcomequery = new Query(OUTCOME_OF_INSPECTION._Entity, mainCriteria);
 
                 outcomequery.ReturnAttributes.Add(new Path(
                 OUTCOME_OF_INSPECTION.sicListQualitys,
@@ -580,7 +580,7 @@ namespace AKUZ.Client
                         // For a movement result, the extract uses the first MOVEMENT_RESULT of the
                         // same ambulance event in DatIn order. It is not necessarily the one
                         // clicked.
-                        Query query = new Query(MOVEMENT_RESULT.Entity, crit);
+                        Query query = new Query(MOVEMENT_RESULT._Entity, crit);
                         query.Top = 1;
                         query.AddLexemToOrderBy(new Path(MOVEMENT_RESULT.siaDatIn), false);
                         movementresult = (MOVEMENT_RESULT)query.Run()[0];
@@ -798,7 +798,7 @@ namespace AKUZ.Client
                 new BaseObjectOperand(post)
                 ));
             exitsCriteria.Add(lexem);
-            Query outcomequery = new Query(OUTCOME_OF_INSPECTION.Entity, exitsCriteria);
+            Query outcomequery = new Query(OUTCOME_OF_INSPECTION._Entity, exitsCriteria);
             outcomequery.ReturnAttributes.Add(new Path(
                                                  OUTCOME_OF_INSPECTION.siaMKBCode));
 
@@ -996,7 +996,7 @@ namespace AKUZ.Client
             criExistNot.Path = new Path(OUTCOME_OF_INSPECTION.sicListQualitys);
             lastCriteria.Add(criExistNot);
             exitsCriteria.Add(lastCriteria);
-            Query outcomequery = new Query(OUTCOME_OF_INSPECTION.Entity, exitsCriteria);
+            Query outcomequery = new Query(OUTCOME_OF_INSPECTION._Entity, exitsCriteria);
             outcomequery.ReturnAttributes.Add(new Path(
                                                  OUTCOME_OF_INSPECTION.siaMKBCode));
 
@@ -1115,7 +1115,7 @@ namespace AKUZ.Client
             criExist.EntityName = "AKUZ.LIST_QUALITY";
             criExist.Path = new Path(OUTCOME_OF_INSPECTION.sicListQualitys);
             exitsCriteria.Add(criExist);
-            Query outcomequery = new Query(OUTCOME_OF_INSPECTION.Entity, exitsCriteria);
+            Query outcomequery = new Query(OUTCOME_OF_INSPECTION._Entity, exitsCriteria);
             outcomequery.ReturnAttributes.Add(new Path(
                                                  OUTCOME_OF_INSPECTION.siaMKBCode));
 

@@ -215,7 +215,7 @@ namespace AKUZ.Client
             {
                 if (!Card.IsNew)
                 {
-                    Query query = new Query(AMBULANCE_EVENT.EntityName);
+                    Query query = new Query(AMBULANCE_EVENT._Entity);
                     query.ReturnAttributes = new PathsCollection(EVENT_BASE.siaEventDate);
 
                     Criteria criteria = new Criteria();
@@ -224,10 +224,10 @@ namespace AKUZ.Client
                     criteria.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(null)));
                     // Only open events of these four types count. A null close date marks the
                     // event as open.
-                    criteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(new int[]{BaseObject.GetObjectDescription(EMERGENCY_EVENT.EntityName).Index,
+                    criteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(new int[]{BaseObject.GetObjectDescription(EMERGENCY_EVENT._Entity).Index,
                                                                                                       BaseObject.GetObjectDescription("AKUZ.CLINICAL_AMBULANCE_EVENT").Index,
-                                                                                                      BaseObject.GetObjectDescription(PRG_EVENT.EntityName).Index,
-                                                                                                      BaseObject.GetObjectDescription(MMG_EVENT.EntityName).Index }),
+                                                                                                      BaseObject.GetObjectDescription(PRG_EVENT._Entity).Index,
+                                                                                                      BaseObject.GetObjectDescription(MMG_EVENT._Entity).Index }),
                                  CriterionOperator.Exist, true));
                     query.Condition = criteria;
 
@@ -394,7 +394,7 @@ namespace AKUZ.Client
                             {
                                 AMBULANCE_CARD card = (AMBULANCE_CARD)pat.AmbulanceCards.AddNewChild();
                                 card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                                       AMBULANCE_CARD.EntityName,
+                                       AMBULANCE_CARD._Entity,
                                        LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                        LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                        LocalConfiguration.GetDateTime(),
@@ -438,7 +438,7 @@ namespace AKUZ.Client
                     return;
                 }
 
-                Query qr = new Query(PATIENT.EntityName);
+                Query qr = new Query(PATIENT._Entity);
                 qr.ReturnAttributes = new PathsCollection(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
                 qr.ReturnAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
                 qr.ReturnAttributes.Add(new Path(PATIENT.siaFIO));
@@ -469,7 +469,7 @@ namespace AKUZ.Client
                         // Если введено одно слово
                         if (searchWords[0].Length > 1 && (searchWords[0][0] == '+' || searchWords[0][0] == '-')) //Если введен номер полиса
                         {
-                            CriterionChildExists childPolEx = new CriterionChildExists(POLICY.EntityName, new Path(PATIENT.sicPolicys), new Criterion(POLICY.siaNumber, new ConstOperand(searchWords[0].Substring(1))));
+                            CriterionChildExists childPolEx = new CriterionChildExists(POLICY._Entity, new Path(PATIENT.sicPolicys), new Criterion(POLICY.siaNumber, new ConstOperand(searchWords[0].Substring(1))));
                             c.Add(childPolEx);
                         }
                         else if (DateTime.TryParse(searchWords[0], out birthday) && birthday.Year >= 1900)
@@ -487,7 +487,7 @@ namespace AKUZ.Client
                             s.Add(new Criterion(AMBULANCE_CARD.siaNumber, new ConstOperand(searchText.Substring(2))));
                             s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
 
-                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), s);
+                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
 
                             c.Add(childAmbEx);
                         }
@@ -500,7 +500,7 @@ namespace AKUZ.Client
                         {
                             Criteria s = new Criteria();
                             CriterionChildExists childEmegEx = new CriterionChildExists();
-                            childEmegEx.EntityName = AMBULANCE_EVENT.EntityName;
+                            childEmegEx.EntityName = AMBULANCE_EVENT._Entity;
                             childEmegEx.Path = AMBULANCE_CARD.sicAmbulanceEvents;
 
                             Criteria temp1 = new Criteria();
@@ -511,15 +511,15 @@ namespace AKUZ.Client
                             DateTime startDate = new DateTime(cyear, 1, 1);
                             DateTime endDate = new DateTime(cyear + 1, 1, 1);
 
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(searchText.Substring(2)))));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(searchText.Substring(2)))));
 
                             childEmegEx.Condition = temp1;
                             s.Add(childEmegEx);
 
                             s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), s);
+                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
 
                             c.Add(childAmbEx);
                         }
@@ -533,7 +533,7 @@ namespace AKUZ.Client
                             if (stac)
                             {
                                 CriterionChildExists childAmbEventEx = new CriterionChildExists();
-                                childAmbEventEx.EntityName = AMBULANCE_EVENT.EntityName;
+                                childAmbEventEx.EntityName = AMBULANCE_EVENT._Entity;
                                 childAmbEventEx.Path = AMBULANCE_CARD.sicAmbulanceEvents;
 
                                 Criteria temp1 = new Criteria();
@@ -541,9 +541,9 @@ namespace AKUZ.Client
                                 DateTime startDate = new DateTime(cyear, 1, 1);
                                 DateTime endDate = new DateTime(cyear + 1, 1, 1);
 
-                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
-                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
-                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(searchText))));
+                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
+                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
+                                temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(int.Parse(searchText))));
 
                                 childAmbEventEx.Condition = temp1;
                                 s.Add(childAmbEventEx);
@@ -556,7 +556,7 @@ namespace AKUZ.Client
                                 s.Add(lexfilter);
                                 s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                             }
-                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), s);
+                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
 
                             c.Add(childAmbEx);
                         }
@@ -564,7 +564,7 @@ namespace AKUZ.Client
                         {
                             // If nothing else matches, a single word is a surname prefix. "%"
                             // makes it a prefix pattern for Matches.
-                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchWords[0] + "%"), CriterionOperator.Matches));
+                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchWords[0] + "%"), CriterionOperator.Like));
                         }
                     }
                     else
@@ -577,7 +577,7 @@ namespace AKUZ.Client
                             s.Add(new Criterion(POLICY.siaSerial, new ConstOperand(searchWords[0].Substring(1))));
                             s.Add(new Criterion(POLICY.siaNumber, new ConstOperand(searchWords[1])));
 
-                            CriterionChildExists childPolEx = new CriterionChildExists(POLICY.EntityName, new Path(PATIENT.sicPolicys), s);
+                            CriterionChildExists childPolEx = new CriterionChildExists(POLICY._Entity, new Path(PATIENT.sicPolicys), s);
 
                             c.Add(childPolEx);
                         }
@@ -590,7 +590,7 @@ namespace AKUZ.Client
                         {
                             Criteria s = new Criteria();
                             CriterionChildExists childEmegEx = new CriterionChildExists();
-                            childEmegEx.EntityName = AMBULANCE_EVENT.EntityName;
+                            childEmegEx.EntityName = AMBULANCE_EVENT._Entity;
                             childEmegEx.Path = AMBULANCE_CARD.sicAmbulanceEvents;
 
                             Criteria temp1 = new Criteria();
@@ -610,17 +610,17 @@ namespace AKUZ.Client
                                     startDate = DateTime.Parse("01-01-" + temp.ToString(), CultureInfo.InvariantCulture);
                                     endDate = DateTime.Parse("01-01-" + (startDate.Year + 1).ToString(), CultureInfo.InvariantCulture);
 
-                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
-                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
+                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
+                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
                                 }
                             }
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(searchWords[0].Substring(2))));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(searchWords[0].Substring(2))));
 
                             childEmegEx.Condition = temp1;
                             s.Add(childEmegEx);
 
                             s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), s);
+                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
 
                             c.Add(childAmbEx);
                         }
@@ -630,7 +630,7 @@ namespace AKUZ.Client
                         {
                             Criteria s = new Criteria();
                             CriterionChildExists childEmegEx = new CriterionChildExists();
-                            childEmegEx.EntityName = AMBULANCE_EVENT.EntityName;
+                            childEmegEx.EntityName = AMBULANCE_EVENT._Entity;
                             childEmegEx.Path = AMBULANCE_CARD.sicAmbulanceEvents;
 
                             Criteria temp1 = new Criteria();
@@ -644,24 +644,24 @@ namespace AKUZ.Client
                                     startDate = DateTime.Parse("01-01-" + temp.ToString(), CultureInfo.InvariantCulture);
                                     endDate = DateTime.Parse("01-01-" + (startDate.Year + 1).ToString(), CultureInfo.InvariantCulture);
 
-                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
-                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
+                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
+                                    temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate), new ConstOperand(endDate), CriterionOperator.Less));
                                 }
                             }
-                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT.EntityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(searchWords[0])));
+                            temp1.Add(new Criterion(new Path(new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber), new ConstOperand(searchWords[0])));
 
                             childEmegEx.Condition = temp1;
                             s.Add(childEmegEx);
 
                             s.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
 
-                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), s);
+                            CriterionChildExists childAmbEx = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), s);
 
                             c.Add(childAmbEx);
                         }
                         else if ((searchWords[1].Length == 2 || searchWords[1].Length == 4) && int.TryParse(searchWords[1], out id))
                         {
-                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchWords[0] + "%"), CriterionOperator.Matches));
+                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(searchWords[0] + "%"), CriterionOperator.Like));
 
                             SetBirthdateCriteria(id, c);
                         }
@@ -701,7 +701,7 @@ namespace AKUZ.Client
                                 }
                             }
 
-                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(String.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', lastNameTemp, firstNameTemp, fatherNameTemp)), CriterionOperator.Matches));
+                            c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(String.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', lastNameTemp, firstNameTemp, fatherNameTemp)), CriterionOperator.Like));
                         }
                     }
 
@@ -872,7 +872,7 @@ namespace AKUZ.Client
                 else if (e.KeyCode == Keys.F3)
                 {
                     StandardListFormParameters fparms = new StandardListFormParameters();
-                    fparms.Entity = PATIENT.EntityName;
+                    fparms.Entity = PATIENT._Entity;
                     fparms.Context = CAPTION;
                     fparms.SaveListState = false;
                     fparms.HiddenFilterLexem = HiddenFilter;
@@ -1002,8 +1002,8 @@ namespace AKUZ.Client
         {
             try
             {
-                AMBULANCE_CARD card = (AMBULANCE_CARD)AMBULANCE_CARD.GetInstance(AMBULANCE_CARD.EntityName, true);
-                PATIENT pat = (PATIENT)card.Apartment.GetInstance(PATIENT.EntityName, true);
+                AMBULANCE_CARD card = (AMBULANCE_CARD)AMBULANCE_CARD.GetInstance(AMBULANCE_CARD._Entity, true);
+                PATIENT pat = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
 
                 EnumHolder holder = UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key);
                 // A new patient gets document type 2 by default.

@@ -178,7 +178,7 @@ namespace AKUZ.Client
 
 		protected void RefreshLpuCommandsSelection()
 		{
-			ItemsCommand cmd = contextCommands?.FindByName("SelectSearchLpuCommand") as ItemsCommand;
+			ItemsCommand cmd = contextCommands?.GetCommand("SelectSearchLpuCommand") as ItemsCommand;
 			if (cmd != null) {
 				foreach (ProcessCommand p in cmd.Commands) {
 					LPU_MAIN lpu = p.Process?.Object as LPU_MAIN;
@@ -207,10 +207,10 @@ namespace AKUZ.Client
 						HiddenFilterLexem =
 							new Criteria()
 							.Add(new Criterion(new Path(LPU_MAIN.silLpuSettings), new ConstOperand(null), true))
-							.Add(new Criterion(LPU_MAIN.siaDateAdd, new ConstOperand(currentDate), CriterionOperator.LE))
+							.Add(new Criterion(LPU_MAIN.siaDateAdd, new ConstOperand(currentDate), CriterionOperator.LessOrEqual))
 							.Add(new Criteria(ConditionType.Or)
 								.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(null)))
-								.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(currentDate), CriterionOperator.GE)))
+								.Add(new Criterion(LPU_MAIN.siaDateRemove, new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual)))
 					};
 
 					LPU_MAIN selectedLpu = OpenListProcess.OpenListModal(p) as LPU_MAIN;
@@ -992,7 +992,7 @@ namespace AKUZ.Client
 						ChildCount categoryLexem = new ChildCount(
 							HEARING_AID_REGISTER_RECORD.sicHearingAidDocuments,
 							new First(new Format(new LexemList(new ConstOperand("{0} {1}"), HEARING_AID_DOCUMENT.siakateg, HEARING_AID_DOCUMENT.siacat))),
-							new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LE));
+							new Criterion(HEARING_AID_DOCUMENT.siadatkateg, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 						categoryLexem.AddLexemToOrderBy(HEARING_AID_DOCUMENT.siadatkateg, true);
 						string category = Str.Evaluate(record, null, categoryLexem);
 
@@ -1166,8 +1166,8 @@ namespace AKUZ.Client
 			if (!date2.HasValue) {
 				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date1)));
 			} else {
-				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date1), CriterionOperator.GE));
-				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date2), CriterionOperator.LT));
+				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date1), CriterionOperator.GreaterOrEqual));
+				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(date2), CriterionOperator.Less));
 			}
 		}
 

@@ -334,7 +334,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.PatientGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(686, 371);
             this.Name = "FindAmbulanceCardIdentificationForm";
             this.Size = new System.Drawing.Size(686, 371);

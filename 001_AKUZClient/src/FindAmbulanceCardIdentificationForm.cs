@@ -119,7 +119,7 @@ namespace AKUZ.Client
             currentPatient = process.Run()[process] as Entities.PATIENT;
             if (currentPatient != null)
             {
-                Patient.MergeFrom(currentPatient, MergeOverwriteMode.Forced, null);
+                Patient.MergeFrom(currentPatient, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
                 CheckDocAndENPButtons();
@@ -241,7 +241,7 @@ namespace AKUZ.Client
                 // Remember the record only on first confirmation, so a cancelled first attempt is
                 // not kept in changesList.
                 if (!isExist) changesList.Add(changesObject);
-                Patient.MergeFrom(currentPatient, MergeOverwriteMode.Forced, null);
+                Patient.MergeFrom(currentPatient, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
                 CheckDocAndENPButtons();

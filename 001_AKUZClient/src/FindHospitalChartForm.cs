@@ -262,8 +262,8 @@ namespace AKUZ.Client
                     DateTime end = start.AddYears(1).AddDays(-1);
                     var query = new Query(MOVEMENT.on_MOVEMENT);
                     var conditions = new Criteria();
-                    conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.os_GE));
-                    conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(end), CriterionOperator.os_LE));
+                    conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.GreaterOrEqual));
+                    conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(end), CriterionOperator.LessOrEqual));
                     conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipEventType), new BaseObjectOperand("VCLib.ENTITIES", 584)));
                     conditions.Add(new Criterion(new Path(MOVEMENT.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     conditions.Add(new Criterion(MOVEMENT.siaMedCardNumber, new ConstOperand((ConstOperand) null), true));
@@ -303,14 +303,14 @@ namespace AKUZ.Client
                             else
                             {
                                 conditions.Add(new Criterion(new Path(MOVEMENT.sipMovementType), new BaseObjectOperand("VCLib.ENTITIES", 1019)));
-                                conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(words[0] + @"%"), CriterionOperator.os_like));
+                                conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(words[0] + @"%"), CriterionOperator.Like));
                             }
                         }
                     }
                     else
                     {
                         conditions.Add(new Criterion(new Path(MOVEMENT.sipMovementType), new BaseObjectOperand("VCLib.ENTITIES", 1019)));
-                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(words[0] + @"%"), CriterionOperator.os_like));
+                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(words[0] + @"%"), CriterionOperator.Like));
                         if (words.Length == 2)
                         {
                             if (int.TryParse(words[1], out number))
@@ -323,7 +323,7 @@ namespace AKUZ.Client
                                 // "Иванов П" it is "Иванов%" + U+00A0 + "П%" + U+00A0 + "%".
                                 conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO),
                                                              new ConstOperand(string.Format("{1}%{0}{2}%{0}%", '\u00A0', words[0], words[1])),
-                                                             CriterionOperator.os_like));
+                                                             CriterionOperator.Like));
                             }
                         }
                         if (words.Length == 3)
@@ -337,7 +337,7 @@ namespace AKUZ.Client
                                 conditions.Add(new Criterion(
                                     new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO),
                                                  new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', words[0], words[1], words[2])),
-                                                 CriterionOperator.os_like));
+                                                 CriterionOperator.Like));
                                 if (words.Length == 4 && int.TryParse(words[3], out number))
                                 {
                                     SetBirthdateCriteria(number, conditions);
@@ -432,10 +432,10 @@ namespace AKUZ.Client
                 c.Add(new Criterion(
                     new Path(PATIENT.siaBirthday),
                     new ConstOperand(startDate),
-                    CriterionOperator.os_GE));
+                    CriterionOperator.GreaterOrEqual));
                 c.Add(new Criterion(new Path(PATIENT.siaBirthday),
                                      new ConstOperand(endDate),
-                                     CriterionOperator.os_L));
+                                     CriterionOperator.Less));
             }
         }
 
@@ -478,8 +478,8 @@ namespace AKUZ.Client
                         // When there are several matches, the list is prefiltered by the med card
                         // number of the first match.
                         Criteria conditions = new Criteria();
-                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.os_GE));
-                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(end), CriterionOperator.os_LE));
+                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.GreaterOrEqual));
+                        conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(end), CriterionOperator.LessOrEqual));
                         conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipEventType), new BaseObjectOperand("VCLib.ENTITIES", 584)));
                         conditions.Add(new Criterion(new Path(MOVEMENT.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                         conditions.Add(new Criterion(MOVEMENT.siaMedCardNumber, new ConstOperand((ConstOperand) null), true));

@@ -461,7 +461,7 @@ namespace AKUZ.Client
 		{
 			Criteria criteria = new Criteria();
 
-			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand((int)StandartType.NotForStandart, MES.schemaObjectName, MES.sichStandartTypeAttrName)));
+			criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichStandartType), new ChoiceOperand((int)StandartType.NotForStandart, MES._Entity, MES.sichStandartTypeAttrName)));
 
 			MOVEMENT_RESULT mr = _result as MOVEMENT_RESULT;
 			if (mr != null) {
@@ -477,16 +477,16 @@ namespace AKUZ.Client
 				// procedures; hospital division types add one-day, day and stationary care. Any
 				// other division type adds no hospital-type filter.
 				Criteria crOrHosp = new Criteria(ConditionType.Or);
-				crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand(4, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
+				crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand(4, MES._Entity, MES.chHospitalType)));
 				if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.PolyclinicDivision, null])) {
-					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.PolyclinicProcedure, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
+					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.PolyclinicProcedure, MES._Entity, MES.chHospitalType)));
 					criteria.Add(crOrHosp);
 				} else if (BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.Hospital, null]) ||
 					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.HospitalDiagnosticDepartment, null]) ||
 					  BaseObject.Equals(mr.Division.DivisionType, eh["DivisionType", (int)DivisionTypeEnum.HospitalDepartment, null])) {
-					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.OneDaySick, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
-					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.DaySick, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
-					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.Stationary, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
+					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.OneDaySick, MES._Entity, MES.chHospitalType)));
+					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.DaySick, MES._Entity, MES.chHospitalType)));
+					crOrHosp.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)HospitalType.Stationary, MES._Entity, MES.chHospitalType)));
 					criteria.Add(crOrHosp);
 				}
 			}
@@ -499,7 +499,7 @@ namespace AKUZ.Client
 				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.siaDateAdd), new ConstOperand(begDate), CriterionOperator.LessOrEqual));
 				criteria.Add(data);
 				// Cases other than movement results search only the default medical care type.
-				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)DictionariesClientModule.DefaultMedicalCare, MES.schemaObjectName, MES.sichHospitalTypeAttrName)));
+				criteria.Add(new Criterion(new Path(MES_MKB_LINK.sipMes, MES.sichHospitalType), new ChoiceOperand((int)DictionariesClientModule.DefaultMedicalCare, MES._Entity, MES.chHospitalType)));
 			}
 
 			if (IsFindOnMkb){
@@ -656,7 +656,7 @@ namespace AKUZ.Client
 		private List<LinkInfo> doSearch(bool byMkb) {
 			List<LinkInfo> result = new List<LinkInfo>();
 
-			Query q = new Query(MES_MKB_LINK.schemaObjectName);
+			Query q = new Query(MES_MKB_LINK._Entity);
 			q.Condition = GetCriteria(byMkb);
 			q.ReturnAttributes.Add(new Path(MES_MKB_LINK.siaMkbCode));
 			q.ReturnAttributes.Add(new Path(MES_MKB_LINK.siaMkbComCode));

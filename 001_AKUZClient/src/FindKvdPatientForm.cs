@@ -486,7 +486,7 @@ namespace AKUZ.Client
                 c.Add(new Criterion(
                     new Path(KVD_PATIENT.siaBirthday),
                     new ConstOperand(lowBound),
-                    CriterionOperator.GreaterEqual));
+                    CriterionOperator.GreaterOrEqual));
                 c.Add(new Criterion(
                     new Path(KVD_PATIENT.siaBirthday),
                     new ConstOperand(upBound),

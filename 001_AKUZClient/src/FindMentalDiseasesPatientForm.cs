@@ -67,7 +67,7 @@ namespace AKUZ.Client
 		{
 			InitializeComponent();
 
-			this.InitObjectDescription = BaseObject.GetObjectDescription(AMBULANCE_CARD.SSObjectID);
+			this.InitObjectDescription = BaseObject.GetObjectDescription(AMBULANCE_CARD._Entity);
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace AKUZ.Client
 		{
 			if (AmbulanceCard != null)
 			{
-				Query q = new Query(PSYCHO_DISPANSERISATION_INIT.SSObjectID);
+				Query q = new Query(PSYCHO_DISPANSERISATION_INIT._Entity);
 				Criteria c = new Criteria();
 				c.Add(new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceCard, new ConstOperand(AmbulanceCard.AmbulanceCardID.Value)));
 				c.Add(GetMentalRegisterCriteria());
@@ -153,22 +153,22 @@ namespace AKUZ.Client
 				// The hospital flag is set when this card has an emergency event whose card
 				// belongs to the institution coded RKPB_CODE, or a hospitalisation history record
 				// for that institution.
-				q = new Query(AMBULANCE_CARD.SSObjectID);
+				q = new Query(AMBULANCE_CARD._Entity);
 				Criteria c2 = new Criteria(ConditionType.Or);
 				HospCheckBox.Checked = false;
 				CriterionChildExists ccep = new CriterionChildExists();
 				ccep.Path = new Path(AMBULANCE_CARD.sicAmbulanceEvents);
-				ccep.EntityName = AMBULANCE_EVENT.SSObjectID;
+				ccep.EntityName = AMBULANCE_EVENT._Entity;
 				Criteria c3 = new Criteria();
-				c3.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT.SSObjectID), CriterionOperator.Like));
+				c3.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT._Entity), CriterionOperator.Like));
 				c3.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
 				ccep.Condition = c3;
 				CriterionChildExists ccea = new CriterionChildExists();
 				ccea.Path = new Path(AMBULANCE_CARD.sicAmbulanceRecords);
-				ccea.EntityName = AMBULANCE_CARD_RECORD.SSObjectID;
+				ccea.EntityName = AMBULANCE_CARD_RECORD._Entity;
 				c3 = new Criteria();
-				c3.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(HOSPITALISATION_HISTORY.SSObjectID), CriterionOperator.Like));
-				c3.Add(new Criterion(new Path(new StepAs(HOSPITALISATION_HISTORY.SSObjectID), HOSPITALISATION_HISTORY.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
+				c3.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(HOSPITALISATION_HISTORY._Entity), CriterionOperator.Like));
+				c3.Add(new Criterion(new Path(new StepAs(HOSPITALISATION_HISTORY._Entity), HOSPITALISATION_HISTORY.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
 				ccea.Condition = c3;
 				c2.Add(ccep);
 				c2.Add(ccea);
@@ -264,7 +264,7 @@ namespace AKUZ.Client
 				if (keywords.Length == 0)
 					return;
 
-				Query q = new Query(AMBULANCE_CARD.SSObjectID);
+				Query q = new Query(AMBULANCE_CARD._Entity);
 				q.ReturnAttributes = new PathsCollection();
 				q.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.sipSNILS, SNILS.siaSnils));
 				q.ReturnAttributes.Add(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
@@ -286,7 +286,7 @@ namespace AKUZ.Client
 					}
 					else
 					{
-						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(keywords[0] + "%"), CriterionOperator.Likable));
+						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(keywords[0] + "%"), CriterionOperator.Like));
 					}
 				}
 				else
@@ -298,7 +298,7 @@ namespace AKUZ.Client
 					// 1980-01-01 up to but not including 1981-01-01.
 					if (Int32.TryParse(keywords[1], out year) && year > 0 && year <= currentYear)
 					{
-						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(keywords[0] + "%"), CriterionOperator.Likable));
+						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(keywords[0] + "%"), CriterionOperator.Like));
 						SetBirthdateCriteria(year, c);
 					}
 					else
@@ -321,7 +321,7 @@ namespace AKUZ.Client
 								}
 							}
 						}
-						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', name, fname, ofname)), CriterionOperator.Likable));
+						c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaFIO), new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', name, fname, ofname)), CriterionOperator.Like));
 					}
 				}
 				q.Condition = c;
@@ -352,7 +352,7 @@ namespace AKUZ.Client
 						// is taken directly. More than one opens a list limited by the same signs.
 						Criteria criteria = GetCardMentalRegisterCriteria();
 
-						Query q2 = new Query(AMBULANCE_CARD.SSObjectID);
+						Query q2 = new Query(AMBULANCE_CARD._Entity);
 						q2.Condition = new Criteria() { criteria, q.Condition };
 						QueryResult qr2 = q2.Run();
 						if (qr2.Count == 1)
@@ -403,8 +403,8 @@ namespace AKUZ.Client
 		{
 			DateTime d_begin = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
 			DateTime d_end = DateTime.Parse("01-01-" + (d_begin.Year + 1).ToString(), CultureInfo.InvariantCulture);
-			c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(d_begin), CriterionOperator.GreaterThenOrEqual));
-			c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(d_end), CriterionOperator.LessThen));
+			c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(d_begin), CriterionOperator.GreaterOrEqual));
+			c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(d_end), CriterionOperator.Less));
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
@@ -434,8 +434,8 @@ namespace AKUZ.Client
 
 			try
 			{
-				AMBULANCE_CARD amb_card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.SSObjectID, true);
-				PATIENT pat = (PATIENT)amb_card.Apartment.GetInstance(PATIENT.SSObjectID, true);
+				AMBULANCE_CARD amb_card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+				PATIENT pat = (PATIENT)amb_card.Apartment.GetInstance(PATIENT._Entity, true);
 				pat.DocType = ((BaseEnumHolder)UIHelper.GetComponent<EnumHolder>(this, BaseEnumHolder.Key))["DocType", 2, pat.Apartment];
 				// Name parts come from the last search that ran, not from what the box holds now.
 				// Words that parse as whole numbers, such as a year, are skipped.
@@ -488,25 +488,25 @@ namespace AKUZ.Client
 			Criteria c0 = new Criteria(ConditionType.Or);
 			CriterionChildExists ccep = new CriterionChildExists(); // EMERGENCY_EVENT
 			ccep.Path = new Path(AMBULANCE_CARD.sicAmbulanceEvents);
-			ccep.EntityName = AMBULANCE_EVENT.SSObjectID;
+			ccep.EntityName = AMBULANCE_EVENT._Entity;
 			Criteria c = new Criteria();
-			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT.SSObjectID), CriterionOperator.Like));
+			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT._Entity), CriterionOperator.Like));
 			c.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
 			ccep.Condition = c;
 
 			CriterionChildExists ccea = new CriterionChildExists(); // HOSPITALISATION_HISTORY
 			ccea.Path = new Path(AMBULANCE_CARD.sicAmbulanceRecords);
-			ccea.EntityName = AMBULANCE_CARD_RECORD.SSObjectID;
+			ccea.EntityName = AMBULANCE_CARD_RECORD._Entity;
 			c = new Criteria();
-			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(HOSPITALISATION_HISTORY.SSObjectID), CriterionOperator.Like));
-			c.Add(new Criterion(new Path(new StepAs(HOSPITALISATION_HISTORY.SSObjectID), HOSPITALISATION_HISTORY.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
+			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(HOSPITALISATION_HISTORY._Entity), CriterionOperator.Like));
+			c.Add(new Criterion(new Path(new StepAs(HOSPITALISATION_HISTORY._Entity), HOSPITALISATION_HISTORY.sipLpuMain, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
 			ccea.Condition = c;
 
 			CriterionChildExists ccea2 = new CriterionChildExists
 			{
 				Path = new Path(AMBULANCE_CARD.sicAmbulanceRecords),
-				EntityName = AMBULANCE_CARD_RECORD.SSObjectID,
-				Condition = new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(MENTAL_DISPANSERISATION_INIT.SSObjectID), CriterionOperator.Like)
+				EntityName = AMBULANCE_CARD_RECORD._Entity,
+				Condition = new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(MENTAL_DISPANSERISATION_INIT._Entity), CriterionOperator.Like)
 			};
 
 			c0.Add(ccep);
@@ -527,9 +527,9 @@ namespace AKUZ.Client
 
 			CriterionChildExists ccep = new CriterionChildExists();
 			ccep.Path = new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceEvents);
-			ccep.EntityName = AMBULANCE_EVENT.SSObjectID;
+			ccep.EntityName = AMBULANCE_EVENT._Entity;
 			Criteria c = new Criteria();
-			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT.SSObjectID), CriterionOperator.Like));
+			c.Add(new Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand(EMERGENCY_EVENT._Entity), CriterionOperator.Like));
 			c.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode), new ConstOperand(RKPB_CODE)));
 			ccep.Condition = c;
 
@@ -542,7 +542,7 @@ namespace AKUZ.Client
 			c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode), new ConstOperand(EIGHT_HOSPITAL_CODE), true));
 			c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu, LPU_MAIN.siaLpuCode), new ConstOperand(EIGHTEEN_HOSPITAL_CODE), true));
 			c3.Add(c);
-			c3.Add(new Criterion(new Path(MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd), new BaseObjectOperand(MENTAL_DISPANSERISATION_END.SSObjectID)));
+			c3.Add(new Criterion(new Path(MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd), new BaseObjectOperand(MENTAL_DISPANSERISATION_END._Entity)));
 
 			Criteria c5 = new Criteria(ConditionType.Or);
 			// Surveillance type 1 qualifies alone. Type 0 also needs the division conditions and
@@ -563,63 +563,63 @@ namespace AKUZ.Client
 			Criteria c15 = new Criteria(ConditionType.Or); // MENTAL_DISPANSERISATION_INIT
 			Criteria c15_1 = new Criteria();
 			// F1x codes count only when they end in .06 or .07.
-			c15_1.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F1%"), CriterionOperator.Likable));
+			c15_1.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F1%"), CriterionOperator.Like));
 			Criteria c15_2 = new Criteria(ConditionType.Or);
-			c15_2.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("%.06"), CriterionOperator.Likable));
-			c15_2.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("%.07"), CriterionOperator.Likable));
+			c15_2.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("%.06"), CriterionOperator.Like));
+			c15_2.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("%.07"), CriterionOperator.Like));
 			c15_1.Add(c15_2);
 			c15.Add(c15_1);
 
 			// Codes are compared as strings. "< F10" takes everything before F10, such as F00 to
 			// F09.9. "F20" to "< F40" takes F20 to F39.x.
-			c15.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F10"), CriterionOperator.LessThen));
+			c15.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F10"), CriterionOperator.Less));
 
 			Criteria c16 = new Criteria();
-			c16.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F20"), CriterionOperator.GreaterThenOrEqual));
-			c16.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F40"), CriterionOperator.LessThen));
+			c16.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F20"), CriterionOperator.GreaterOrEqual));
+			c16.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F40"), CriterionOperator.Less));
 			c15.Add(c16);
 
 			Criteria c17 = new Criteria();
-			c17.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F44"), CriterionOperator.GreaterThenOrEqual));
-			c17.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F45"), CriterionOperator.LessThen));
+			c17.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F44"), CriterionOperator.GreaterOrEqual));
+			c17.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F45"), CriterionOperator.Less));
 			c15.Add(c17);
 
 			Criteria c18 = new Criteria();
-			c18.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F60"), CriterionOperator.GreaterThenOrEqual));
-			c18.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F62"), CriterionOperator.LessThen));
+			c18.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F60"), CriterionOperator.GreaterOrEqual));
+			c18.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F62"), CriterionOperator.Less));
 			c15.Add(c18);
 
 			Criteria c19 = new Criteria();
-			c19.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F60"), CriterionOperator.GreaterThenOrEqual));
-			c19.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F62"), CriterionOperator.LessThen));
+			c19.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F60"), CriterionOperator.GreaterOrEqual));
+			c19.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F62"), CriterionOperator.Less));
 			c15.Add(c19);
 
 			Criteria c20 = new Criteria();
-			c20.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F70"), CriterionOperator.GreaterThenOrEqual));
-			c20.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F80"), CriterionOperator.LessThen));
+			c20.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F70"), CriterionOperator.GreaterOrEqual));
+			c20.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F80"), CriterionOperator.Less));
 			c15.Add(c20);
 
 			Criteria c21 = new Criteria();
-			c21.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F84"), CriterionOperator.GreaterThenOrEqual));
-			c21.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F85"), CriterionOperator.LessThen));
+			c21.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F84"), CriterionOperator.GreaterOrEqual));
+			c21.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F85"), CriterionOperator.Less));
 			c15.Add(c21);
 
 			Criteria c22 = new Criteria();
 			// c23 is c22, so a general F code needs a concomitant disease with a G code.
-			c22.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F%"), CriterionOperator.Likable));
+			c22.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F%"), CriterionOperator.Like));
 			Criteria c23 = c22;
 
 			CriterionChildExists cceCommDis = new CriterionChildExists();
 			cceCommDis.Path = new Path(MENTAL_DISPANSERISATION_INIT.sicMentalDispanserisationConcomitantDiseasess);
-			cceCommDis.EntityName = MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES.SSObjectID;
-			cceCommDis.Condition = new Criterion(MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES.siaMkb, new ConstOperand("G%"), CriterionOperator.Likable);
+			cceCommDis.EntityName = MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES._Entity;
+			cceCommDis.Condition = new Criterion(MENTAL_DISPANSERISATION_CONCOMITANT_DISEASES.siaMkb, new ConstOperand("G%"), CriterionOperator.Like);
 			c23.Add(cceCommDis);
 			c15.Add(c22);
 			c14.Add(c15);
 			// These three conditions carry the true flag and apply on top of every branch in c15.
 			c13.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("F32.0"), true));
-			c13.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("Z%"), CriterionOperator.Likable, true));
-			c13.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("G%"), CriterionOperator.Likable, true));
+			c13.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("Z%"), CriterionOperator.Like, true));
+			c13.Add(new Criterion(MENTAL_DISPANSERISATION_INIT.siaMkb, new ConstOperand("G%"), CriterionOperator.Like, true));
 
 			c7.Add(c14);
 			c5.Add(c7);
@@ -931,7 +931,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox3);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.SearchTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Initial;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(565, 260);
 			this.Name = "FindMentalDiseasesPatientForm";
 			this.Size = new System.Drawing.Size(656, 284);

@@ -708,9 +708,9 @@ namespace AKUZ.Client
                 DateTime b1 = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
                 DateTime b2 = DateTime.Parse("01-01-" + (b1.Year + 1).ToString(), CultureInfo.InvariantCulture);
                 c.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(b1),
-                    CriterionOperator.GreaterThanOrEqual));
+                    CriterionOperator.GreaterOrEqual));
                 c.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(b2),
-                    CriterionOperator.LessThan));
+                    CriterionOperator.Less));
                 return;
             }
             DateTime b;
@@ -973,7 +973,7 @@ namespace AKUZ.Client
             clone = OpenFormProcess.Run(clone, true, null, out cancel) as CDA_MSE_REFERRAL;
             if (clone != null && cancel)
             {
-                cda.MergeFrom(clone, MergeOverwriteMode.OverWrite);
+                cda.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 CdaMseReferralsVCLibListView.RefreshData();
                 this.SetDirty();
             }
@@ -993,7 +993,7 @@ namespace AKUZ.Client
             if (newCda != null)
             {
                 card_copy.CardNotes.Add(newCda.CardNote);
-                Card.MergeFrom(card_copy, MergeOverwriteMode.OverWrite);
+                Card.MergeFrom(card_copy, MergeOverwriteMode.Overwrite);
                 this.DoRefresh();
             }
         }

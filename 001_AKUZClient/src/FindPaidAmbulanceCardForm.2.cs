@@ -169,7 +169,7 @@ namespace AKUZ.Client
                         else
                         {
                             // Anything else is a surname prefix match.
-                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(val[0] + "%"), CriterionOperator.LIKE));
+                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(val[0] + "%"), CriterionOperator.Like));
                         }
                     }
                     else
@@ -187,7 +187,7 @@ namespace AKUZ.Client
                         }
                         else if (int.TryParse(val[1], out i))
                         {
-                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(val[0] + "%"), CriterionOperator.LIKE));
+                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(val[0] + "%"), CriterionOperator.Like));
                             SetBirthdateCriteria(i, criteria);
                         }
                         else
@@ -212,7 +212,7 @@ namespace AKUZ.Client
                                 }
                             }
                             string fio = string.Format("{1}%{0}{2}%{0}{3}%", (Char)160, fio1, fio2, fio3);
-                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio), CriterionOperator.LIKE));
+                            criteria.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio), CriterionOperator.Like));
                         }
                     }
                     query.Condition = criteria;
@@ -282,7 +282,7 @@ namespace AKUZ.Client
                     Criteria criteria = new Criteria();
                     // Contract numbers are matched anywhere in the text and only within the main
                     // organization.
-                    criteria.Add(new Criterion(CONTRACT.siaNumber, new ConstOperand("%" + DogovortextBox.Text.Trim() + "%"), CriterionOperator.LIKE));
+                    criteria.Add(new Criterion(CONTRACT.siaNumber, new ConstOperand("%" + DogovortextBox.Text.Trim() + "%"), CriterionOperator.Like));
                     criteria.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     query.Condition = criteria;
                     query.Top = 2;
@@ -310,7 +310,7 @@ namespace AKUZ.Client
                         // The hidden filter repeats the query condition so the picker list shows
                         // only the same contracts.
                         Criteria c = new Criteria();
-                        c.Add(new Criterion(CONTRACT.siaNumber, new ConstOperand("%" + DogovortextBox.Text.Trim() + "%"), CriterionOperator.LIKE));
+                        c.Add(new Criterion(CONTRACT.siaNumber, new ConstOperand("%" + DogovortextBox.Text.Trim() + "%"), CriterionOperator.Like));
                         c.Add(new Criterion(CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
                         p.HiddenFilterLexem = c;
                         p.FetchAttributes = new PathsCollection(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard));

@@ -48,7 +48,7 @@ namespace AKUZ.Client
                 // after the year it was resolved to.
                 DateTime endDate = DateTime.Parse("01-01-" + (startDate.Year + 1), CultureInfo.InvariantCulture);
 
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(startDate), CriterionOperator.GTEq));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
                 c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(endDate), CriterionOperator.LTPar));
             }
         }

@@ -130,7 +130,7 @@ namespace AKUZ.Client
                         {
                             // The merge and save happen only after DoRegistry returns true, so a
                             // cancelled or failed registration leaves the shown event untouched.
-                            ev.MergeFrom(proxy, MergeOverwriteMode.Target, null);
+                            ev.MergeFrom(proxy, MergeOverwriteMode.Overwrite, null);
                             ev.Save();
                             DoRefresh();
                         }

@@ -20,6 +20,9 @@ namespace AKUZ.Client
     using VCLib.Extensions.BaseObject;
     using AKUZ.Entities;
     using AKUZ.Processes;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
     /// <summary>
     /// Форма для поиска амбулаторной карты.
     /// </summary>

@@ -1312,8 +1312,8 @@ namespace AKUZ.Client
             Criteria c = new Criteria();
             c.Add(new Criterion(new Path(HOSPITAL_RECORD.sipMovementResult), new BaseObjectOperand("AKUZ.MOVEMENT_RESULT", null, null)));
             c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(mr.MedicalcardRegistration)));
-            c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(mr.DatIn.Value), CriterionOperator.GreaterThanOrEqualTo));
-            c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(mr.DatOut.Value), CriterionOperator.LessThanOrEqualTo));
+            c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(mr.DatIn.Value), CriterionOperator.GreaterOrEqual));
+            c.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(mr.DatOut.Value), CriterionOperator.LessOrEqual));
             c.Add(new Criterion(new Path(HOSPITAL_RECORD.sipDivision), new BaseObjectOperand(mr.Division)));
             Criteria cc = new Criteria(ConditionType.Or);
             cc.Add(new Criterion(new Path(MEDICAL_RECORD.sipRecordType), new BaseObjectOperand("VCLib.ENTITIES", 1101, null)));

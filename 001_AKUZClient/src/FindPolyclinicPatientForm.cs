@@ -17,6 +17,9 @@ namespace AKUZ.Client {
 	using AKUZ.Entities;
     using VCLib.Common;
     using System.Linq;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     public partial class FindPolyclinicPatientForm : AKUZDataForm {
 		private const string CAPTION = "Поиск амбулаторной карты";
@@ -568,8 +571,8 @@ namespace AKUZ.Client {
 			if(number >= 0 && number <= 99 || (number > 1900 && number <= DateTime.Today.Year)) {
 				DateTime begin = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
 				DateTime end = DateTime.Parse("01-01-" + (begin.Year + 1).ToString(), CultureInfo.InvariantCulture);
-				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GE));
-				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LE));
+				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
+				c.Add(new Criterion(new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LessOrEqual));
 			}
 		}
 		static bool TryGetSearchFilterByNumber(string searchText, out ILexem lexem) {
@@ -588,8 +591,8 @@ namespace AKUZ.Client {
 			if(number >= 0 && number <= 99 || (number > 1900 && number <= DateTime.Today.Year)) {
 				DateTime begin = DateTime.Parse("01-01-" + number.ToString(), CultureInfo.InvariantCulture);
 				DateTime end = DateTime.Parse("01-01-" + (begin.Year + 1).ToString(), CultureInfo.InvariantCulture);
-				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GE));
-				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LE));
+				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
+				c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(end), CriterionOperator.LessOrEqual));
 			} else {
 				DateTime date;
 				// Handles full dates written without separators, e.g. "150385" or "15031985". A
@@ -763,7 +766,7 @@ namespace AKUZ.Client {
 			reg = registrationPostProc.Run()["UIProcessParameters.DefaultResult"] as REGISTRATION;
 			if(reg != null) {
 				reg.CardID.Value = tmpCard.PrimaryKeyAsString;
-				this.AmbulanceCard.MergeFrom(tmpCard, MergeOverwriteMode.Force);
+				this.AmbulanceCard.MergeFrom(tmpCard, MergeOverwriteMode.Overwrite);
 				AmbulanceCard.Patient = AmbulanceCard.Patient;
 				this.SetDirty();
 				RefreshData();

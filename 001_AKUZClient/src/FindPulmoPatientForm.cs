@@ -111,7 +111,7 @@ namespace AKUZ.Client
 					pulmoRegistry = OpenFormProcess.Run (pulmoRegistry,true,"Pulmology") as PULMO_REGISTRY;
 					if(pulmoRegistry != null)
 					{
-						Card.Patient.MergeFrom(clonePatient, MergeOverwriteMode.Full);
+						Card.Patient.MergeFrom(clonePatient, MergeOverwriteMode.Overwrite);
 						this.DoRefresh();
 					}
 				}
@@ -167,7 +167,7 @@ namespace AKUZ.Client
 				editPulmoRegistry = OpenFormProcess.Run (editPulmoRegistry,true,"Pulmology") as PULMO_REGISTRY;
 				if(editPulmoRegistry != null)
 				{
-					RecordsListView.SelectedObject.MergeFrom(editPulmoRegistry, MergeOverwriteMode.Full);
+					RecordsListView.SelectedObject.MergeFrom(editPulmoRegistry, MergeOverwriteMode.Overwrite);
 					this.DoRefresh();
 				}
 			}
@@ -274,7 +274,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.EditPatientButton);
             this.Controls.Add(this.RecordsGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(636, 575);
             this.MinimumSize = new System.Drawing.Size(636, 452);
             this.Name = "FindPulmoPatientForm";

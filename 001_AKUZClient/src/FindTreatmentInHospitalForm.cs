@@ -173,8 +173,8 @@ namespace AKUZ.Client
                     DateTime year1 = year.AddYears(1).AddDays(-1);
                     Query query = new Query("AKUZ.AMBULANCE_EVENT");
                     Criteria c1 = new Criteria();
-                    c1.Add(new Criterion(new Path(AMBULANCE_EVENT.siaEventDate), new ConstOperand(year), CriterionOperator.GreaterThanOrEqual));
-                    c1.Add(new Criterion(new Path(AMBULANCE_EVENT.siaEventDate), new ConstOperand(year1), CriterionOperator.LessThanOrEqual));
+                    c1.Add(new Criterion(new Path(AMBULANCE_EVENT.siaEventDate), new ConstOperand(year), CriterionOperator.GreaterOrEqual));
+                    c1.Add(new Criterion(new Path(AMBULANCE_EVENT.siaEventDate), new ConstOperand(year1), CriterionOperator.LessOrEqual));
                     c1.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     // Restricts matches to one event type so that only hospital treatment records
                     // are found, not other events of the same entity.
@@ -278,8 +278,8 @@ namespace AKUZ.Client
             // following calendar year, e.g. 1985 gives the range 01.01.1985 up to, but not
             // including, 01.01.1986.
             DateTime dPeriodEnd = DateTime.Parse("01-01-" + (dPeriodBeg.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
-            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodBeg), CriterionOperator.GreaterThanOrEqual));
-            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodEnd), CriterionOperator.LessThan));
+            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodBeg), CriterionOperator.GreaterOrEqual));
+            c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dPeriodEnd), CriterionOperator.Less));
         }
 
 		private void textBox1_KeyDown(object sender, KeyEventArgs e)

@@ -388,7 +388,7 @@ namespace AKUZ.Client
                 }
 
                 int number;
-                Query query = new Query(PATIENT.EntityName);
+                Query query = new Query(PATIENT._Entity);
                 query.ReturnAttributes = new PathsCollection(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
                 query.ReturnAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
 
@@ -424,7 +424,7 @@ namespace AKUZ.Client
                     if (array[0].Length > 1 && (array[0][0] == '+' || array[0][0] == '-'))
                     {
                         CriterionChildExists criterionCildExists = new CriterionChildExists(
-                            POLICY.EntityName,
+                            POLICY._Entity,
                             new Path(PATIENT.sicPolicys),
                             new Criterion(
                                 POLICY.siaNumber,
@@ -437,7 +437,7 @@ namespace AKUZ.Client
                         cr.Add(lexem);
                         cr.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                         CriterionChildExists criterionCildExists =
-                            new CriterionChildExists(AMBULANCE_CARD.EntityName, new Path(PATIENT.sicAmbulanceCards), cr);
+                            new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), cr);
                         criteria.Add(criterionCildExists);
                     }
                     else
@@ -465,7 +465,7 @@ namespace AKUZ.Client
                             POLICY.siaNumber,
                             new ConstOperand(array[1])));
                         CriterionChildExists criterionCildExists = new CriterionChildExists(
-                            POLICY.EntityName,
+                            POLICY._Entity,
                             new Path(PATIENT.sicPolicys),
                             pol);
                         criteria.Add(criterionCildExists);
@@ -596,7 +596,7 @@ namespace AKUZ.Client
                 else if (e.KeyCode == Keys.F3)
                 {
                     StandardListFormParameters formParameters = new StandardListFormParameters();
-                    formParameters.Entity = PATIENT.EntityName;
+                    formParameters.Entity = PATIENT._Entity;
                     formParameters.Context = CAPTION;
                     formParameters.SaveListState = false;
                     formParameters.HiddenFilterLexem = HiddenFilter;
@@ -617,7 +617,7 @@ namespace AKUZ.Client
         {
             try
             {
-                PATIENT patient = (PATIENT)PATIENT.GetInstance(PATIENT.EntityName, true);
+                PATIENT patient = (PATIENT)PATIENT.GetInstance(PATIENT._Entity, true);
                 // Words of the last search fill in a new patient's name; numeric words are skipped
                 // so a birth year is not used as a name, and a fourth word is appended to the
                 // father name.

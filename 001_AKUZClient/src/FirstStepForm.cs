@@ -99,12 +99,12 @@ namespace AKUZ.Client
 
             LexemList attributes = new LexemList();
             attributes.Add(new Str(EVENT_BASE.siaEventDate, "dd.MM.yy"));
-            attributes.Add(new Str(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT.classname), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate }), "dd.MM.yy"));
-            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT.classname), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber }));
-            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT.classname), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipDivision, DIVISION.siaName }));
-            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT.classname), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipDivision, DIVISION.sipDivisionType, VCLib.Entities.ENUMS.siaName }));
+            attributes.Add(new Str(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMovementDate }), "dd.MM.yy"));
+            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber }));
+            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipDivision, DIVISION.siaName }));
+            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.sipDivision, DIVISION.sipDivisionType, VCLib.Entities.ENUMS.siaName }));
             attributes.Add(new Str(EVENT_BASE.siaCloseDate, "dd.MM.yy"));
-            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT.classname), EMERGENCY_EVENT.silNotificationAboutHospital}));
+            attributes.Add(new Path(new ILexem[] { new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.silNotificationAboutHospital}));
 
             this.EventsListView.Attributes = attributes;
 
@@ -170,7 +170,7 @@ namespace AKUZ.Client
 
             StringBuilder res = new StringBuilder();
            
-            Query query = new Query(EMERGENCY_EVENT.classname);
+            Query query = new Query(EMERGENCY_EVENT._Entity);
 
             QueryResult result;
             Criteria cr = new Criteria();
@@ -179,7 +179,7 @@ namespace AKUZ.Client
             // In region 11 only cases dated from the start of 2022 are considered, so older
             // unclosed records never raise a warning there.
             if (LocalConfiguration.LpuSettings.Region == 11)
-                cr.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2022, 1, 1)), CriterionOperator.GreatOrEqualThen));
+                cr.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2022, 1, 1)), CriterionOperator.GreaterOrEqual));
 
             query.Condition = cr;
 
@@ -401,7 +401,7 @@ namespace AKUZ.Client
         /// </summary>
         private NOTIFICATION_ABOUT_HOSPITAL CheckSSMP()
         {
-            Query q = new Query(NOTIFICATION_ABOUT_HOSPITAL.classname);
+            Query q = new Query(NOTIFICATION_ABOUT_HOSPITAL._Entity);
             Criteria cr = new Criteria();
             QueryResult r;
             // When the hospital has a register entry, a notice matches by either its oid or its
@@ -415,8 +415,8 @@ namespace AKUZ.Client
             }
             else
                 cr.Add(new Criterion(NOTIFICATION_ABOUT_HOSPITAL.siaTFomsCode2, new ConstOperand(LocalConfiguration.LpuMain.TFomsCode.Value)));
-            cr.Add(new Criterion(NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime, new ConstOperand(CustomTreatmentDate.Date.AddDays(-1)), CriterionOperator.GreatThen));
-            cr.Add(new Criterion( NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime,new ConstOperand(CustomTreatmentDate.Date.AddDays(1)),CriterionOperator.LessThen));
+            cr.Add(new Criterion(NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime, new ConstOperand(CustomTreatmentDate.Date.AddDays(-1)), CriterionOperator.Greater));
+            cr.Add(new Criterion( NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime,new ConstOperand(CustomTreatmentDate.Date.AddDays(1)),CriterionOperator.Less));
             cr.Add(new Criterion(NOTIFICATION_ABOUT_HOSPITAL.sipEmergencyEvent, new ConstOperand(null)));
             cr.Add(new Criterion(NOTIFICATION_ABOUT_HOSPITAL.silNotificationHospitalisationResult, new ConstOperand(null)));
             // Uses this.Card.Patient, so it must be called only after a card has been chosen.
@@ -553,14 +553,14 @@ namespace AKUZ.Client
                     this.referral.FetchAttributes.Add(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sicEvvevikHospRefLinkResearchs, EVVEVIK_HOSP_REF_LINK_RESEARCH.sipMedicalService));
                     this.referral.Fetch();
 
-                    DIRECTION direction =(DIRECTION) emergencyEvent.Apartment.GetInstance(DIRECTION.classname, true);
+                    DIRECTION direction =(DIRECTION) emergencyEvent.Apartment.GetInstance(DIRECTION._Entity, true);
                     direction.Perpose = emergencyEvent.EventPerpose;
                     DIRECTION.FillFromRDSHOSPITALIZATION_REFERRAL(emergencyEvent, direction, this.referral);
                     emergencyEvent.Direction = direction;
                     emergencyEvent.VidHospitalisation.Value = 6;
                     emergencyEvent.HospitalizationType = referral.HospitalizationType;
                     
-                    Query q = new Query(ENTRY_PRE.classname);
+                    Query q = new Query(ENTRY_PRE._Entity);
                     Criteria cr = new Criteria();
                     cr.Add(new Criterion(ENTRY_BASE.siaEntryDate,new ConstOperand(emergencyEvent.EventDate.Value.Date)));
                     cr.Add(new Criterion(ENTRY_PRE.siaPatientName, new ConstOperand(this.referral.cFIO + " " + this.referral.ReferralNumber.Value)));
@@ -576,7 +576,7 @@ namespace AKUZ.Client
                         TICKET ti = ep.Ticket;
                         emergencyEvent.Room = ep.Resource as ROOM;
                         //создаём запись в журнал (направление из отделения)
-                        ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)emergencyEvent.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.classname, true);
+                        ENTRY_TO_DOCTOR_INSPECTION newEntry = (ENTRY_TO_DOCTOR_INSPECTION)emergencyEvent.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                         newEntry.EntryPlace.Value = 1;
                         newEntry.Place.Value = (ep.Resource).DisplayName;
                         newEntry.EntryType = enumHolder[ENUMS.EntryType.Class, 1].GetTheSame(newEntry.Apartment);
@@ -632,7 +632,7 @@ namespace AKUZ.Client
                                 }
                             }
                         }
-                        MEDICALCARD_REGISTRATION movement = (MEDICALCARD_REGISTRATION)card.Apartment.GetInstance(MEDICALCARD_REGISTRATION.classname, true);
+                        MEDICALCARD_REGISTRATION movement = (MEDICALCARD_REGISTRATION)card.Apartment.GetInstance(MEDICALCARD_REGISTRATION._Entity, true);
                         movement.EmergencyEvent = emergencyEvent;
                         movement.MedCardNumber.Value = emergencyEvent.NumberIB.Value;
                         emergencyEvent.MedicalcardRegistration = movement;
@@ -790,7 +790,7 @@ namespace AKUZ.Client
                 // id before being linked and saved with it.
                 if (ev != null && ev.NotificationAboutHospital == null && this._ccmpIncoming != null && this._ccmpIncoming.EmergencyEvent==null && MessageBox.Show("Согласовать данный случай госпитализации с вызовом ССМП?", "Обработка оповещений ССМП", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    NOTIFICATION_ABOUT_HOSPITAL ccmpIncoming = (NOTIFICATION_ABOUT_HOSPITAL) ev.Apartment.GetInstance(NOTIFICATION_ABOUT_HOSPITAL.classname, this._ccmpIncoming.NotificationAboutHospitalID.Value);
+                    NOTIFICATION_ABOUT_HOSPITAL ccmpIncoming = (NOTIFICATION_ABOUT_HOSPITAL) ev.Apartment.GetInstance(NOTIFICATION_ABOUT_HOSPITAL._Entity, this._ccmpIncoming.NotificationAboutHospitalID.Value);
                     this._ccmpIncoming = ccmpIncoming;
                     ev.NotificationAboutHospital = this._ccmpIncoming;
                     this._ccmpIncoming.Patient = ev.AmbulanceCard.Patient;
@@ -844,8 +844,8 @@ namespace AKUZ.Client
 		        this.referral.Fetch();
                 try
                 {
-                    AMBULANCE_CARD auxCard = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.classname, true);
-                    PATIENT auxPatient= (PATIENT)auxCard.Apartment.GetInstance(PATIENT.classname, true);
+                    AMBULANCE_CARD auxCard = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+                    PATIENT auxPatient= (PATIENT)auxCard.Apartment.GetInstance(PATIENT._Entity, true);
                     auxPatient.DocType = this.GetComponent<EnumHolder>(BaseEnumHolder.Key)[ENUMS.DocType.Class, 2, auxPatient.Apartment];
                     auxPatient.LastName.Value = this.referral.LastName.Value;
                     auxPatient.FirstName.Value = this.referral.FirstName.Value;
@@ -853,7 +853,7 @@ namespace AKUZ.Client
                     auxPatient.Sex = this.referral.Sex;
                     auxPatient.Birthday.Value = this.referral.Birthday.Value;
                     auxPatient.AmbulanceCards.Add(auxCard);
-                    OMS_POLICY polis = (OMS_POLICY)auxPatient.Apartment.GetInstance(OMS_POLICY.classname, true);
+                    OMS_POLICY polis = (OMS_POLICY)auxPatient.Apartment.GetInstance(OMS_POLICY._Entity, true);
                     auxPatient.Policys.Add(polis);
                     polis.IssueDate.Value = this.referral.ReferralDate.Value;
                     polis.Insurer = this.referral.Insurer.GetTheSame(polis.Apartment);

@@ -1340,7 +1340,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.GestationalAgeAKUZNumBox);
 			this.Controls.Add(this.ExpectedDeliveryDateLabel);
 			this.Controls.Add(this.ExpectedDeliveryDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.RootAttribute;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(741, 589);
 			this.MinimumSize = new System.Drawing.Size(741, 589);
 			this.Name = "FirstSurveyOfPregnantForm";

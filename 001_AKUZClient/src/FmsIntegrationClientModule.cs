@@ -23,7 +23,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters p = new StandardListFormParameters();
             p.Caption = "Выгрузка данных ФМС";
-            p.Entity = FMS_CASES_EXPORT.FullEntityName;
+            p.Entity = FMS_CASES_EXPORT._Entity;
             // Only one export record can be selected in the list.
             p.MultiSelect = false;
 
@@ -33,7 +33,7 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<PriteTra.Common.ProcessKey> GetProcessKeys()
         {
             System.Collections.Generic.List<PriteTra.Common.ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(Processes.COMMAND_OPEN_FORM, FMS_CASES_EXPORT.FullEntityName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FMS_CASES_EXPORT._Entity));
             return result;
         }
 
@@ -44,7 +44,7 @@ namespace AKUZ.Client
 
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (process.Name == Processes.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
                 IForm form = null;
@@ -52,7 +52,7 @@ namespace AKUZ.Client
                 // in GetProcessKeys.
                 switch (obj.Description.Name)
                 {
-                    case FMS_CASES_EXPORT.FullEntityName:
+                    case FMS_CASES_EXPORT._Entity:
                         form = new FmsCasesExportForm();
                         break;
                 }
@@ -62,7 +62,7 @@ namespace AKUZ.Client
                     form.SchemaComponent = this;
                     // The export form is forced to open modally.
                     process.SetParameterValue("ForceModal", true);
-                    process.Add(new VCLib.Common.Process(Processes.COMMAND_OPEN_FORM, form));
+                    process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
                 // Open-form processes are never sent to the server, even when no form was chosen.
                 process.SendOnServer = false;

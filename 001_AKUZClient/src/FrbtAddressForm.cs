@@ -12,6 +12,7 @@ namespace AKUZ.Client
   using PriteTra.Expression;
   using PriteTra.UI;
   using Path = PriteTra.Expression.Path;
+  using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
   public partial class FrbtAddressForm : AKUZDataForm
   {

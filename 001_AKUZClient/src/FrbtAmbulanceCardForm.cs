@@ -135,7 +135,7 @@ namespace AKUZ.Client
             pClone = process.Run()[process] as FRBT_PATIENT;
             if (pClone != null)
             {
-                FrbtPatient.MergeFrom(pClone, MergeOverwriteMode.Complete);
+                FrbtPatient.MergeFrom(pClone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -148,7 +148,7 @@ namespace AKUZ.Client
             pClone = process.Run()[process] as FRBT_PATIENT;
             if (pClone != null)
             {
-                FrbtPatient.MergeFrom(pClone, MergeOverwriteMode.Complete);
+                FrbtPatient.MergeFrom(pClone, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -190,7 +190,7 @@ namespace AKUZ.Client
             FRBT_PATIENT FrbtPatientFromRegister = ProcessLoadFRBTRecords.Run()[ProcessLoadFRBTRecords] as FRBT_PATIENT;
             if (FrbtPatientFromRegister != null)
             {
-                FrbtPatient.MergeFrom(FrbtPatientFromRegister, MergeOverwriteMode.Complete);
+                FrbtPatient.MergeFrom(FrbtPatientFromRegister, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 FrbtRecordsRaldaViaListView.RefreshData();
             }
@@ -221,7 +221,7 @@ namespace AKUZ.Client
                 // back, so cancelling the form leaves the listed record unchanged.
                 if (process.Run()[process] as FRBT_RECORD != null)
                 {
-                    frbtRecord.MergeFrom(pClone, MergeOverwriteMode.Complete);
+                    frbtRecord.MergeFrom(pClone, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     FrbtRecordsRaldaViaListView.RefreshData();
                 }

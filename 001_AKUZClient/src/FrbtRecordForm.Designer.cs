@@ -338,7 +338,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BlockedDbcCheckBox);
             this.Controls.Add(this.FrbtCardPostMortemDetectionLabel);
             this.Controls.Add(this.FrbtRegistrationRecordLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(676, 478);
             this.Name = "FrbtRecordForm";
             this.Size = new System.Drawing.Size(676, 478);

@@ -184,7 +184,7 @@ namespace AKUZ.Client
                 // PreferObject lets the clone's edited values overwrite the record's values.
                 // SetDirty is needed so that Save sends the change. RefreshData updates the link
                 // texts and enables or disables them.
-                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.PreferObject, null);
+                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -220,7 +220,7 @@ namespace AKUZ.Client
 
             if (result[process] != null)
             {
-                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.PreferObject, null);
+                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -249,7 +249,7 @@ namespace AKUZ.Client
 
             if (result[process] is AKUZ.Entities.FRBT_PATIENT_ADDRESS)
             {
-                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.PreferObject, null);
+                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -301,7 +301,7 @@ namespace AKUZ.Client
             var process = PriteTra.Processes.UI.OpenFormProcess.Create((AKUZ.Entities.FRBT_PATIENT_ADDRESS)clone.FrbtPatientAddresss.AddNewChild(), true);
             if (process.Run()[process] is AKUZ.Entities.FRBT_PATIENT_ADDRESS)
             {
-                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.PreferObject, null);
+                FrbtRecord.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.AddressesVCLibListView.RefreshData();
             }
@@ -320,7 +320,7 @@ namespace AKUZ.Client
             {
                 // The edited values are merged into the existing list object rather than replacing
                 // it. This keeps its place in the collection and its link to the record.
-                oldAddress.MergeFrom(clone, MergeOverwriteMode.PreferObject, null);
+                oldAddress.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.AddressesVCLibListView.RefreshData();
             }

@@ -835,7 +835,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HivDateLabel);
             this.Controls.Add(this.HivDateVCLibDateBox);
             this.Controls.Add(this.SampleIdLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.AllMainTransitional;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(872, 495);
             this.MinimumSize = new System.Drawing.Size(872, 495);
             this.Name = "FrbtRegistrationRecordForm";

@@ -181,7 +181,7 @@ namespace AKUZ.Client
             this.MaximumSize = new System.Drawing.Size(606, 112);
             this.MinimumSize = new System.Drawing.Size(606, 112);
             this.Name = "FrbtTubDispBactForm";
-            this.FetchMode = PriteTra.UI.FetchMode.InitialFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Size = new System.Drawing.Size(606, 112);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);

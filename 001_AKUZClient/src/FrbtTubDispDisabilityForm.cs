@@ -228,7 +228,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateChangeRaldaViaDateBox);
             this.MinimumSize = new System.Drawing.Size(585, 167);
             this.Name = "FrbtTubDispDisabilityForm";
-            this.FetchMode = PriteTra.UI.FetchMode.InitialFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Size = new System.Drawing.Size(585, 167);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);

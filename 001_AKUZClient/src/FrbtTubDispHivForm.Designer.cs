@@ -296,7 +296,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LymphocyteCountLabel);
             this.Controls.Add(this.LymphocyteCountAKUZNumBox);
             this.Controls.Add(this.CreatorMoOidLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(677, 304);
             this.Name = "FrbtTubDispHivForm";
             this.Size = new System.Drawing.Size(677, 304);

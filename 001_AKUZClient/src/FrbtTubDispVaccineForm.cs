@@ -74,7 +74,7 @@ namespace AKUZ.Client
             // never passed.
             if (list.Count > 0)
             {
-                parameters.HiddenFilterLexem = new Criterion(new Path((Step) EHR.Entities.EHR_RUS_KQ9JQ3H0IA.siaEhrRusID), list, CriterionOperator.IN, true);
+                parameters.HiddenFilterLexem = new Criterion(new Path((Step) EHR.Entities.EHR_RUS_KQ9JQ3H0IA.siaEhrRusID), list, CriterionOperator.In, true);
             }
             QueryResult result = OpenListProcess.OpenListModalMultiSelect(parameters);
             // If nothing was picked, the list is not refreshed and the form is not marked dirty.

@@ -201,7 +201,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AmountAKUZNumBox);
             this.Controls.Add(this.DivisionLinkStructureBedLabel);
             this.Controls.Add(this.DivisionLinkStructureBedVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ChildsByParentServiceRequest;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(422, 164);
             this.MinimumSize = new System.Drawing.Size(422, 164);
             this.Name = "FreeBedsInformationForm";

@@ -79,12 +79,12 @@ namespace AKUZ.Client
             // A bed count with no end date stays open-ended, so a null end date counts as still
             // valid.
             AmountBedCriteria1.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(null)));
-            AmountBedCriteria1.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Gte));
+            AmountBedCriteria1.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             AmountBedCriteria2.Add(AmountBedCriteria1);
             // Together with the OR group, this keeps only counts whose begin date is on or before
             // today and whose end date is null or on or after today. For today = 10 March, a 1
             // March to 9 March count is excluded.
-            AmountBedCriteria2.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Lte));
+            AmountBedCriteria2.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
             DivisionLinkStructureBedChildExists.Condition = AmountBedCriteria2;
             // A link passes only if at least one of its bed-count children meets that date
             // condition. A link with no bed counts never passes.

@@ -187,7 +187,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.ChangelistView);
-            this.FetchMode = PriteTra.UI.FetchMode.Primary;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Margin = new System.Windows.Forms.Padding(2);
             this.MinimumSize = new System.Drawing.Size(638, 288);
             this.Name = "FrmoChangesHistoryForm";

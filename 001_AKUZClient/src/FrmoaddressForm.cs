@@ -20,6 +20,7 @@ namespace AKUZ.Client
 	using static PriteTra.Expression.Criterion;
 	using PriteTra.UI;
 	using PriteTra.UI.Common;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	/// <summary>
 	/// Элемент редактирования <see cref="FRMO_address"/>.
@@ -294,7 +295,7 @@ namespace AKUZ.Client
 		{
 			PriteTra.Expression.Criteria criteria = new PriteTra.Expression.Criteria();
 			criteria.Add(new Criterion(new Path(FIAS.Entities.HOUSE.siaAOGUID), new ConstOperand(Frmoaddress.GetAttribute(new Path(FRMO_address.sipFIASStreet, FIAS.Entities.ADDROBJ.siaAOGUID)))));
-			criteria.Add(new Criterion(new Path(FIAS.Entities.HOUSE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEquals));
+			criteria.Add(new Criterion(new Path(FIAS.Entities.HOUSE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 			FIASHouseVcLibLinkBox.HiddenFilter = criteria;
 		}
 
@@ -638,7 +639,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.prefixStreetDbcTextBox);
 			this.Controls.Add(this.flatdbcTextBox);
 			this.Controls.Add(this.structdbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.SelectObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(646, 253);
 			this.MinimumSize = new System.Drawing.Size(646, 253);
 			this.Name = "FrmoaddressForm";

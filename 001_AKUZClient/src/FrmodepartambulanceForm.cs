@@ -342,7 +342,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.brigadeTypeIdLabel);
 			this.Controls.Add(this.buildingIdLabel);
 			this.Controls.Add(this.FrmoMoDepartLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.SetFilter;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(592, 218);
 			this.Name = "FrmodepartambulanceForm";
 			this.Size = new System.Drawing.Size(592, 221);

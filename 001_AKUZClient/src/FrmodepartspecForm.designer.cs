@@ -245,7 +245,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.educationTypevcLibLinkBox);
             this.Controls.Add(this.FrmoEoDepartVCLibLinkBox);
             this.FetchMode = PriteTra.UI.FetchMode.Full;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Both;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(483, 138);
             this.Name = "FrmodepartspecForm";
             this.Size = new System.Drawing.Size(483, 138);

@@ -183,7 +183,7 @@ public override void Initialize()
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.FrmoEducationTypeLabel);
 			this.Controls.Add(this.FrmoEducationTypeVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.External;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(647, 190);
 			this.MinimumSize = new System.Drawing.Size(647, 190);
 			this.Name = "FrmoeducationspecForm";

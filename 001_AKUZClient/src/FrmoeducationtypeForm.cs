@@ -170,7 +170,7 @@ void educationTypeVCLibLinkBox_OnEdited(object sender, System.EventArgs e)
 			this.Controls.Add(this.FrmoEducationSpecsDbcListView2);
 			this.Controls.Add(this.FrmoEoDepartLabel);
 			this.Controls.Add(this.FrmoEoDepartVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.External;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(543, 261);
 			this.MinimumSize = new System.Drawing.Size(543, 261);
 			this.Name = "FrmoeducationtypeForm";

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusC42001VCLibLinkBox);
             this.Controls.Add(this.FrmoMoDepartLabel);
             this.Controls.Add(this.FrmoMoDepartVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoDelayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Name = "FrmohealthcareconditionsForm";
             this.Size = new System.Drawing.Size(676, 67);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

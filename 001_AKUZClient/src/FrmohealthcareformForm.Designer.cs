@@ -57,7 +57,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.EhrRusPrk470Label);
             this.Controls.Add(this.EhrRusPrk470VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoDelayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(490, 66);
             this.MinimumSize = new System.Drawing.Size(490, 66);
             this.Name = "FrmohealthcareformForm";

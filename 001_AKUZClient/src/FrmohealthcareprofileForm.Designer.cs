@@ -57,7 +57,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.EhrRusBo2nf8pt7nLabel);
             this.Controls.Add(this.EhrRusBo2nf8pt7nVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoDelayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(532, 69);
             this.MinimumSize = new System.Drawing.Size(532, 69);
             this.Name = "FrmohealthcareprofileForm";

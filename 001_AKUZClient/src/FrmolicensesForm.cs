@@ -334,7 +334,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.licenserIdLabel);
             this.Controls.Add(this.licenserIdVCLibLinkBox);
             this.Controls.Add(this.FrmoNrPmuLicApplicationLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Join;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(792, 477);
             this.MinimumSize = new System.Drawing.Size(792, 477);
             this.Name = "FrmolicensesForm";

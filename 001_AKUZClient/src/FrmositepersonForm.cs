@@ -299,7 +299,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.personOidDbcTextBox);
             this.Controls.Add(this.personFioLabel);
             this.Controls.Add(this.personFioDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AutoFetchAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(603, 323);
             this.Name = "FrmositepersonForm";
             this.Size = new System.Drawing.Size(603, 323);

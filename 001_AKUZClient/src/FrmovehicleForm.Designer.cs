@@ -457,7 +457,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.isNavigationDbcCheckBox);
             this.Controls.Add(this.codeNavigationLabel);
             this.Controls.Add(this.codeNavigationDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Both;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(587, 466);
             this.MinimumSize = new System.Drawing.Size(587, 466);
             this.Name = "FrmovehicleForm";

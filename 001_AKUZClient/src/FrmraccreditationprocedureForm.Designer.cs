@@ -719,7 +719,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label8);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.passDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.PartialMode;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(540, 169);
             this.Name = "FrmraccreditationprocedureForm";
             this.Size = new System.Drawing.Size(558, 937);

@@ -289,7 +289,7 @@ namespace AKUZ.Client
             criteria.Add(new Criterion(new Path(HOUSE.siaAOGUID), new ConstOperand(Frmraddress.GetAttribute(new Path(FRMR_address.sipFIASStreet, ADDROBJ.siaAOGUID)))));
             // Only houses whose end date is today or later are offered. The time part is dropped
             // so a house ending today is still shown.
-            criteria.Add(new Criterion(new Path(HOUSE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GREATER_OR_EQUALS));
+            criteria.Add(new Criterion(new Path(HOUSE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             FIASHouseVcLibLinkBox.HiddenFilter = criteria;
         }
 
@@ -678,7 +678,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.prefixStreetDbcTextBox);
             this.Controls.Add(this.houseLabel);
             this.Controls.Add(this.houseDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Detail;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(610, 218);
             this.Name = "FrmraddressForm";
             this.Size = new System.Drawing.Size(610, 252);

@@ -559,7 +559,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FrmrPersonEducationProfLabel);
             this.Controls.Add(this.FrmrPersonEducationProfVCLibLinkBox);
             this.Controls.Add(this.EhrRusD4NAIDHC4GVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CurrentRow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(797, 479);
             this.Name = "FrmrcourseForm";
             this.Size = new System.Drawing.Size(797, 479);

@@ -271,7 +271,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.groupBox2 );
 			this.Controls.Add( this.ObjectStatusLabel );
 			this.Controls.Add( this.ObjectStatusDbcComboBoxTbl );
-			this.FetchMode = PriteTra.UI.FetchMode.Individual;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size( 659, 306 );
 			this.Name = "FrmrpersoneducationaccreditationForm";
 			this.Size = new System.Drawing.Size( 659, 306 );

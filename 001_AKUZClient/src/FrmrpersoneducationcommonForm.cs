@@ -452,8 +452,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.docNumberLabel);
 			this.Controls.Add(this.docDateLabel);
 			this.Controls.Add(this.FrmrPersonLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.AfterSynchronisation;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.FrmSaveTogether;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MinimumSize = new System.Drawing.Size(721, 291);
 			this.Name = "FrmrpersoneducationcommonForm";
 			this.Size = new System.Drawing.Size(721, 291);

@@ -535,8 +535,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.docDateLabel);
             this.Controls.Add(this.specIdLabel);
             this.Controls.Add(this.FrmrPersonLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Id;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(651, 239);
             this.Name = "FrmrpersoneducationextForm";
             this.Size = new System.Drawing.Size(651, 239);

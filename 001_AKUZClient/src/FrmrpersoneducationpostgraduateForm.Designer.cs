@@ -1033,7 +1033,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.doctSpecIdLabel);
 			this.Controls.Add(this.additionSpecIdLabel);
 			this.Controls.Add(this.FrmrPersonLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MinimumSize = new System.Drawing.Size(652, 657);
 			this.Name = "FrmrpersoneducationpostgraduateForm";
 			this.Size = new System.Drawing.Size(652, 778);

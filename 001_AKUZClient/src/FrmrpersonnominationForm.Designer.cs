@@ -261,8 +261,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.nomNumberLabel);
             this.Controls.Add(this.nomDateLabel);
             this.Controls.Add(this.FrmrPersonLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoAutoFetch;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(604, 142);
             this.Name = "FrmrpersonnominationForm";
             this.Size = new System.Drawing.Size(604, 142);

@@ -406,7 +406,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.beginDateVcLibDateBox);
 			this.Controls.Add(this.profOrganizationsVcLibLinkBox);
 			this.Controls.Add(this.organizationIdAkuzNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Instance;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(700, 190);
 			this.Name = "FrmrpersonproforganizationForm";
 			this.Size = new System.Drawing.Size(700, 190);

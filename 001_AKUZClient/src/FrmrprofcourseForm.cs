@@ -184,7 +184,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.profCourseIdAKUZNumBox);
 			this.Controls.Add(this.docDateLabel);
 			this.Controls.Add(this.profCourseIdLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Instance;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(486, 65);
 			this.Name = "FrmrprofcourseForm";
 			this.Size = new System.Drawing.Size(486, 65);

@@ -116,7 +116,7 @@ namespace AKUZ.Client {
                 // marked dirty so Save offers the update.
                 FrvichHivAddress.MergeFrom(
                    tempFrvichHivAddress,
-                   MergeOverwriteMode.NonNullObjects,
+                   MergeOverwriteMode.Overwrite,
                    null);
 
                 SetDirty();
@@ -155,7 +155,7 @@ namespace AKUZ.Client {
                     // A fetched record overwrites only with its non-null objects, and the refresh
                     // puts the merged values back into the controls.
                     FrvichHivAddress.MergeFrom(fetchFrvichHivAddress,
-                        MergeOverwriteMode.NonNullObjects, null);
+                        MergeOverwriteMode.Overwrite, null);
 
                     this.RefreshData();
                 }

@@ -205,7 +205,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NeedDayAKUZNumBox);
             this.Controls.Add(this.NeedYearLabel);
             this.Controls.Add(this.NeedYearAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.CheckOnQuery;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(481, 139);
             this.MinimumSize = new System.Drawing.Size(481, 139);
             this.Name = "FrvichHivAvrtDrugForm";

@@ -303,7 +303,7 @@ namespace AKUZ.Client
             base.Controls.Add(FactDateVCLibDateBox);
             base.Controls.Add(PersonIdLabel);
             base.Controls.Add(PersonIdAKUZNumBox);
-            base.FetchMode = FetchMode.OneRow;
+            base.FetchMode = FetchMode.Default;
             MaximumSize = new System.Drawing.Size(540, 119);
             MinimumSize = new System.Drawing.Size(540, 119);
             base.Name = "FrvichHivDispVisitForm";

@@ -91,7 +91,7 @@ namespace AKUZ.Client {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.ContactLabel);
             this.Controls.Add(this.ContactDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Async;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(341, 34);
             this.MinimumSize = new System.Drawing.Size(341, 34);
             this.Name = "FrvichHivEpidContactForm";

@@ -418,7 +418,7 @@ namespace AKUZ.Client
       this.Controls.Add((Control) this.FrvichHivEpidContactsDbcListView2);
       this.Controls.Add((Control) this.NotifyDateLabel);
       this.Controls.Add((Control) this.FrvichHivEpidContactsLabel);
-      this.FetchMode = FetchMode.OnFirstShown;
+      this.FetchMode = FetchMode.Default;
       this.MinimumSize = new Size(630, 369);
       this.Name = nameof (FrvichHivEpidForm);
       this.Size = new Size(630, 369);

@@ -152,7 +152,7 @@ namespace AKUZ.Client
 
                     if (_object != null)
                     {
-                        FrvichHivExam.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Always, null);
+                        FrvichHivExam.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         // MergeFrom changes the data directly rather than through a bound control,
                         // so the form is marked dirty explicitly. Otherwise Save would not see the
                         // change on an existing exam.
@@ -171,7 +171,7 @@ namespace AKUZ.Client
 
                     if (_object != null)
                     {
-                        FrvichHivExam.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Always, null);
+                        FrvichHivExam.MergeFrom(clone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         SetDirty();
 
                         FrvichResearchResultsVCLibListView.RefreshData();
@@ -514,7 +514,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TestSystemNameDbcTextBox);
             this.Controls.Add(this.TestSystemSerialLabel);
             this.Controls.Add(this.TestSystemSerialDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SingleObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(571, 336);
             this.MinimumSize = new System.Drawing.Size(571, 336);
             this.Name = "FrvichLaboratoryResearchForm";

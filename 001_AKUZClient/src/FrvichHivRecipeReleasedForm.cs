@@ -180,7 +180,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PackCountLabel);
             this.Controls.Add(this.DoseInPackAkuzNumBox);
             this.Controls.Add(this.PackCountAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AfterMove;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(482, 112);
             this.MinimumSize = new System.Drawing.Size(482, 112);
             this.Name = "FrvichHivRecipeReleasedForm";

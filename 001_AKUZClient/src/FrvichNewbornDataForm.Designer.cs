@@ -623,7 +623,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.FrvichPreventionsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OneEntityAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "FrvichNewbornDataForm";
 			this.Size = new System.Drawing.Size(879, 508);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

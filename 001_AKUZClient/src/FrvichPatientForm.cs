@@ -211,7 +211,7 @@ namespace AKUZ.Client
             // be merged back over the whole subtree.
             if (openDocumentForm.Run()[openDocumentForm] is FRVICH_PATIENT_DOCUMENT)
             {
-                this.FrvichPatient.MergeFrom(FrvichPatientClone, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                this.FrvichPatient.MergeFrom(FrvichPatientClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.FrvichPatientDocumentsVCLibListView.RefreshData();
             }
@@ -239,7 +239,7 @@ namespace AKUZ.Client
             FrvichPatientDocumentClone = openDocumentForm.Run()[openDocumentForm] as FRVICH_PATIENT_DOCUMENT;
             if (FrvichPatientDocumentClone != null)
             {
-                selectedFrvichPatientDocument.MergeFrom(FrvichPatientDocumentClone, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                selectedFrvichPatientDocument.MergeFrom(FrvichPatientDocumentClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.FrvichPatientDocumentsVCLibListView.RefreshData();
             }
@@ -258,7 +258,7 @@ namespace AKUZ.Client
             FRVICH_PATIENT FrvichPatientResult = output[loadDocuments] as FRVICH_PATIENT;            
             if (FrvichPatientResult != null)
             {
-                this.FrvichPatient.MergeFrom(FrvichPatientResult, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                this.FrvichPatient.MergeFrom(FrvichPatientResult, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 // The reloaded list counts as an edit so that a later save sends it.
                 this.SetDirty();
                 this.FrvichPatientDocumentsVCLibListView.RefreshData();
@@ -317,7 +317,7 @@ namespace AKUZ.Client
             FrvichPatientRelativeClone = openRelativeForm.Run()[openRelativeForm] as FRVICH_PATIENT_RELATIVE;
             if (FrvichPatientRelativeClone != null)
             {
-                selectedFrvichPatientRelative.MergeFrom(FrvichPatientRelativeClone, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                selectedFrvichPatientRelative.MergeFrom(FrvichPatientRelativeClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.FrvichPatientRelativesVCLibListView.RefreshData();
             }
@@ -331,7 +331,7 @@ namespace AKUZ.Client
             Process openRelativeForm = OpenFormProcess.Create(FrvichPatientClone.Relatives.AddNewChild(), true);
             if (openRelativeForm.Run()[openRelativeForm] is FRVICH_PATIENT_RELATIVE)
             {
-                this.FrvichPatient.MergeFrom(FrvichPatientClone, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                this.FrvichPatient.MergeFrom(FrvichPatientClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.FrvichPatientRelativesVCLibListView.RefreshData();
             }
@@ -378,7 +378,7 @@ namespace AKUZ.Client
             FRVICH_PATIENT FrvichPatientResult = output[loadRelatives] as FRVICH_PATIENT;
             if (FrvichPatientResult != null)
             {
-                this.FrvichPatient.MergeFrom(FrvichPatientResult, PriteTra.Common.MergeOverwriteMode.Subtree, null);
+                this.FrvichPatient.MergeFrom(FrvichPatientResult, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.FrvichPatientRelativesVCLibListView.RefreshData();
             }
@@ -928,7 +928,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FirstNameLabel);
             this.Controls.Add(this.BirthPlaceLabel);
             this.Controls.Add(this.LastNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Serial;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(485, 471);
             this.MinimumSize = new System.Drawing.Size(485, 471);
             this.Name = "FrvichPatientForm";

@@ -342,7 +342,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatronymicDbcTextBox);
             this.Controls.Add(this.PhoneLabel);
             this.Controls.Add(this.PhoneDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Force;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(365, 176);
             this.MinimumSize = new System.Drawing.Size(365, 176);
             this.Name = "FrvichPatientRelativeForm";

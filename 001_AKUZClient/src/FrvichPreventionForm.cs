@@ -312,7 +312,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BeginDateLabel);
             this.Controls.Add(this.BeginDateVCLibDateBox);
             this.Controls.Add(this.EndDateLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Text;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(453, 349);
             this.MinimumSize = new System.Drawing.Size(453, 349);
             this.Name = "FrvichPreventionForm";

@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MarkIdVCLibLinkBox);
             this.Controls.Add(this.QualitativeResultLabel);
             this.Controls.Add(this.QualitativeResultDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "FrvichResearchResultQualForm";
             this.Size = new System.Drawing.Size(416, 68);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

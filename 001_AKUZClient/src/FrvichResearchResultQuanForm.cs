@@ -217,7 +217,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MarkIdVCLibLinkBox);
             this.Controls.Add(this.QuantitativeResultLabel);
             this.Controls.Add(this.QuantitativeResultAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "FrvichResearchResultQuanForm";
             this.Size = new System.Drawing.Size(409, 116);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

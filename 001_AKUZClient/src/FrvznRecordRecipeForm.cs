@@ -580,7 +580,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.Before;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "FrvznRecordRecipeForm";
 			this.Size = new System.Drawing.Size(600, 298);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

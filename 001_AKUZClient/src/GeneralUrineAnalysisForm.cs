@@ -332,7 +332,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BakDbcTextBox);
             this.Controls.Add(this.SaltLabel);
             this.Controls.Add(this.SaltDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.TryFetchOrCountNew;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(754, 62);
             this.MinimumSize = new System.Drawing.Size(754, 62);

@@ -517,7 +517,7 @@ private void InitializeComponent()
         this.Controls.Add(this.institutionIdLabel);
         this.Controls.Add(this.specIdLabel);
         this.Controls.Add(this.FrmrPersonLabel);
-        this.FetchMode = PriteTra.UI.FetchMode.Duplicate;
+        this.FetchMode = PriteTra.UI.FetchMode.Default;
         this.MinimumSize = new System.Drawing.Size(634, 265);
         this.Name = "FrmrpersoneducationcertForm";
         this.Size = new System.Drawing.Size(634, 265);

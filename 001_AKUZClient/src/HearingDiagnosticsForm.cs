@@ -190,9 +190,9 @@ namespace AKUZ.Client
 			}
 
 			Criteria filter = new Criteria();
-			filter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(curDate), CriterionOperator.LessEquals));
+			filter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(curDate), CriterionOperator.LessOrEqual));
 			Criteria subFilter = new Criteria(ConditionType.Or);
-			subFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(curDate), CriterionOperator.GreaterEquals));
+			subFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(curDate), CriterionOperator.GreaterOrEqual));
 			// An empty DateEnd means the service has no end date and stays valid; without this
 			// branch such services would be excluded.
 			subFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand()));

@@ -135,7 +135,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TypeComboBox);
             this.Controls.Add(this.LevelLabel);
             this.Controls.Add(this.LevelRiskComboBox);
-            this.FetchMode = PriteTra.UI.FetchMode.TryFetchOrCountNew;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(313, 58);
             this.MinimumSize = new System.Drawing.Size(313, 58);
             this.Name = "HighObstetricRiskForm";

@@ -225,7 +225,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label5);
             this.Controls.Add(this.DiseaseEndDateVcLibDateBox);
             this.Controls.Add(this.DiseaseBeginDateVcLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 212);
             this.MinimumSize = new System.Drawing.Size(542, 212);
             this.Name = "HospLanamPrvdsForm";
@@ -502,7 +502,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EduOrgFullNameDbcTextBox);
             this.Controls.Add(this.LanamSocanamEduU9FHUTNT16LinksVcLibListView);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(678, 325);
             this.MinimumSize = new System.Drawing.Size(678, 325);
             this.Name = "HospLanamSocanamEduForm";
@@ -637,7 +637,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SurDateDateBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusE9KQBO3QN3VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 94);
             this.MinimumSize = new System.Drawing.Size(542, 94);
             this.Name = "HospLanamSurForm";

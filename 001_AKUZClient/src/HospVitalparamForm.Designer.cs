@@ -139,7 +139,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MeasureDateVCLibDateBox);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.HospVitalparamValuesVcLibListView);
-			this.FetchMode = PriteTra.UI.FetchMode.Deny;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 275);
 			this.MinimumSize = new System.Drawing.Size(542, 275);
 			this.Name = "HospVitalparamForm";

@@ -242,7 +242,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusS0JLHGTLBJVcLibLinkBox);
 			this.Controls.Add(this.EhrRus2glkfs0nqjVcLibLinkBox);
 			this.Controls.Add(this.EhrRus672CB5S1Q8VcLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Deny;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(542, 259);
 			this.MinimumSize = new System.Drawing.Size(542, 259);
 			this.Name = "HospVitalparamValueForm";

@@ -711,8 +711,8 @@ namespace AKUZ.Client
                     else if (bo is AKUZ.Entities.HOSPITAL_DESTINATION_LIST)
                     {
                         openingForm = new HospitalDestinationListForm();
-                        ((HospitalDestinationListForm)openingForm).Examination = process.GetData("Examination") as AKUZ.Entities.MEDICAL_EXAMINATION;
-                        ((HospitalDestinationListForm)openingForm).Post = process.GetData("Post") as AKUZ.Entities.POST;
+                        ((HospitalDestinationListForm)openingForm).Examination = process.GetDataValue("Examination") as AKUZ.Entities.MEDICAL_EXAMINATION;
+                        ((HospitalDestinationListForm)openingForm).Post = process.GetDataValue("Post") as AKUZ.Entities.POST;
                     }
                     else if (bo is AKUZ.Entities.EVENT_MEMO_RECORD)
                     {
@@ -731,14 +731,14 @@ namespace AKUZ.Client
                         else if (context == "EpicrisSelector")
                         {
                             openingForm = new EpicrisisSelectorForm();
-                            ((EpicrisisSelectorForm)openingForm).CurrentPost = process.GetData("CurrentPost") as AKUZ.Entities.POST;
-                            ((EpicrisisSelectorForm)openingForm).CurrentDateTime = (DateTime)process.GetData("CurrentDateTime");
-                            ((EpicrisisSelectorForm)openingForm).BlockMainControlsWordProcessor = (bool)process.GetData("BlockMainControls");
+                            ((EpicrisisSelectorForm)openingForm).CurrentPost = process.GetDataValue("CurrentPost") as AKUZ.Entities.POST;
+                            ((EpicrisisSelectorForm)openingForm).CurrentDateTime = (DateTime)process.GetDataValue("CurrentDateTime");
+                            ((EpicrisisSelectorForm)openingForm).BlockMainControlsWordProcessor = (bool)process.GetDataValue("BlockMainControls");
                         }
                         else if (context == "DiagnosisEditor")
                         {
                             openingForm = new CardLinkDiagnosisForm();
-                            string currentContext = (string)process.GetData("CurrentContext");
+                            string currentContext = (string)process.GetDataValue("CurrentContext");
                             // For an empty context or a consultant, anesthetist, diagnostic,
                             // reanimation doctor or expert context, the diagnosis group box is
                             // disabled. The expert check compares with a literal that differs from
@@ -753,8 +753,8 @@ namespace AKUZ.Client
                             {
                                 ((CardLinkDiagnosisForm)openingForm).ArmContext = currentContext;
                             }
-                            ((CardLinkDiagnosisForm)openingForm).Editor = process.GetData("CurrentPost") as AKUZ.Entities.POST;
-                            ((CardLinkDiagnosisForm)openingForm).CurrentDate = (DateTime)process.GetData("CurrentDate");
+                            ((CardLinkDiagnosisForm)openingForm).Editor = process.GetDataValue("CurrentPost") as AKUZ.Entities.POST;
+                            ((CardLinkDiagnosisForm)openingForm).CurrentDate = (DateTime)process.GetDataValue("CurrentDate");
                         }
                     }
                     else if (bo is AKUZ.Entities.DIAGNOSIS && !string.IsNullOrEmpty(context) && context == "DiagnosisEditor")
@@ -1018,8 +1018,8 @@ namespace AKUZ.Client
                             if (bo is AKUZ.Entities.MOVEMENTS_DIVISION_CARD)
                             {
                                 openingForm = new EpicrisisSelectorForm();
-                                ((EpicrisisSelectorForm)openingForm).CurrentPost = process.GetData("CurrentPost") as AKUZ.Entities.POST;
-                                ((EpicrisisSelectorForm)openingForm).CurrentDateTime = (DateTime)process.GetData("CurrentDateTime");
+                                ((EpicrisisSelectorForm)openingForm).CurrentPost = process.GetDataValue("CurrentPost") as AKUZ.Entities.POST;
+                                ((EpicrisisSelectorForm)openingForm).CurrentDateTime = (DateTime)process.GetDataValue("CurrentDateTime");
                             }
                             break;
 
@@ -1027,9 +1027,9 @@ namespace AKUZ.Client
                             if (bo is AKUZ.Entities.MOVEMENTS_DIVISION_CARD)
                             {
                                 openingForm = new CardLinkDiagnosisForm();
-                                ((CardLinkDiagnosisForm)openingForm).Editor = process.GetData("CurrentPost") as AKUZ.Entities.POST;
-                                ((CardLinkDiagnosisForm)openingForm).CurrentDate = (DateTime)process.GetData("CurrentDate");
-                                string currentContext = (string)process.GetData("CurrentContext");
+                                ((CardLinkDiagnosisForm)openingForm).Editor = process.GetDataValue("CurrentPost") as AKUZ.Entities.POST;
+                                ((CardLinkDiagnosisForm)openingForm).CurrentDate = (DateTime)process.GetDataValue("CurrentDate");
+                                string currentContext = (string)process.GetDataValue("CurrentContext");
                                 if (String.IsNullOrEmpty(currentContext) || currentContext == ConsultantWorkSpace || currentContext == AnesthetistWorkSpace || currentContext == DiagnostiskWorkSpace || currentContext == DoctorReanimationWorkSpace || currentContext == "DoctorExpertWorkSpace")
                                 {
                                     ((CardLinkDiagnosisForm)openingForm).groupBox1.Enabled = false;
@@ -1521,8 +1521,8 @@ namespace AKUZ.Client
                                         {
                                             // The date falls back to the local date, and the post
                                             // falls back to the local current post.
-                                            DateTime currentDate = process.GetData("CurrentDate") == null ? AKUZ.Entities.LocalConfiguration.GetDateTime() : (DateTime)process.GetData("CurrentDate");
-                                            openingForm = new ClrProtocolsListForm((AKUZ.Entities.POST)process.GetData("CurrentPost") ?? AKUZ.Entities.LocalConfiguration.CurrentPost, currentDate);
+                                            DateTime currentDate = process.GetDataValue("CurrentDate") == null ? AKUZ.Entities.LocalConfiguration.GetDateTime() : (DateTime)process.GetDataValue("CurrentDate");
+                                            openingForm = new ClrProtocolsListForm((AKUZ.Entities.POST)process.GetDataValue("CurrentPost") ?? AKUZ.Entities.LocalConfiguration.CurrentPost, currentDate);
                                         }
                                         break;
                             default:

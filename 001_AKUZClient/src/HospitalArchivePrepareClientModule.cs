@@ -119,7 +119,7 @@ namespace AKUZ.Client
                             value = new MedicalcardArchivePrepareForm();
                         if (value != null)
                         {
-                            ((PriteTra.UI.Common.IFormOwner)value).Data = serverObject;
+                            ((PriteTra.UI.Common.IForm)value).Data = serverObject;
                             ((PriteTra.UI.Common.IComponentContainer)value).SchemaComponent = this;
 
                             // The form instance is passed on as a new open-form command once its
@@ -151,7 +151,7 @@ namespace AKUZ.Client
 
                                 if (value != null)
                                 {
-                                    ((PriteTra.UI.Common.IFormOwner)value).Data = serverObject;
+                                    ((PriteTra.UI.Common.IForm)value).Data = serverObject;
                                     ((PriteTra.UI.Common.IComponentContainer)value).SchemaComponent = this;
 
                                     process.Add(PriteTra.Processes.UI.OpenFormProcess.Create((PriteTra.UI.Common.IForm)value, true));

@@ -1965,7 +1965,7 @@ namespace AKUZ.Client
             // 
             this.DUslistView.CanAddObjects = false;
             this.DUslistView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DUslistView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.AppendToExisting;
+            this.DUslistView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Default;
             this.DUslistView.ForceReadOnly = false;
             this.DUslistView.FullRowSelect = true;
             this.DUslistView.GridLines = true;
@@ -1995,7 +1995,7 @@ namespace AKUZ.Client
             // 
             this.ReanimListView.CanAddObjects = false;
             this.ReanimListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ReanimListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.AppendToExisting;
+            this.ReanimListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Default;
             this.ReanimListView.ForceReadOnly = false;
             this.ReanimListView.FullRowSelect = true;
             this.ReanimListView.GridLines = true;
@@ -2025,7 +2025,7 @@ namespace AKUZ.Client
             // 
             this.DopVmpListView.CanAddObjects = false;
             this.DopVmpListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DopVmpListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.AppendToExisting;
+            this.DopVmpListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Default;
             this.DopVmpListView.ForceReadOnly = false;
             this.DopVmpListView.FullRowSelect = true;
             this.DopVmpListView.GridLines = true;
@@ -2186,7 +2186,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.cmdReCalcWithRecass);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Both;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "HospitalBReeForm";
             this.Size = new System.Drawing.Size(631, 687);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -47,7 +47,7 @@ namespace AKUZ.Client
             StandardListFormParameters fp = new StandardListFormParameters();
 
             fp.Caption = "Новые";
-            fp.Entity = HOSPITAL_DRUG_REQUEST.EntityName;
+            fp.Entity = HOSPITAL_DRUG_REQUEST._Entity;
             fp.Context = HOSPITAL_DRUG_REQUEST.DoctorContext;
             Criteria criteria = new Criteria();
             criteria.Add(
@@ -60,7 +60,7 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(HOSPITAL_DRUG_REQUEST.sipDivision),
                     new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)));
             }
-            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Preparation, HOSPITAL_DRUG_REQUEST.EntityName, "Status")));
+            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Preparation, HOSPITAL_DRUG_REQUEST._Entity, "Status")));
             // The hidden filter fixes the clinic, division and status of this list. The year
             // filter goes into the preferred filter instead, kept separate from these.
             fp.HiddenFilterLexem = criteria;
@@ -82,7 +82,7 @@ namespace AKUZ.Client
             fp = new StandardListFormParameters();
 
             fp.Caption = "Требуют доработок";
-            fp.Entity = HOSPITAL_DRUG_REQUEST.EntityName;
+            fp.Entity = HOSPITAL_DRUG_REQUEST._Entity;
             fp.Context = HOSPITAL_DRUG_REQUEST.DoctorContext;
             criteria = new Criteria();
             criteria.Add(
@@ -95,7 +95,7 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(HOSPITAL_DRUG_REQUEST.sipDivision),
                     new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)));
             }
-            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Rework, HOSPITAL_DRUG_REQUEST.EntityName, "Status")));
+            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Rework, HOSPITAL_DRUG_REQUEST._Entity, "Status")));
             fp.HiddenFilterLexem = criteria;
 
             cr = new Criteria();
@@ -110,7 +110,7 @@ namespace AKUZ.Client
             fp = new StandardListFormParameters();
 
             fp.Caption = "Подтвержденные";
-            fp.Entity = HOSPITAL_DRUG_REQUEST.EntityName;
+            fp.Entity = HOSPITAL_DRUG_REQUEST._Entity;
             fp.Context = HOSPITAL_DRUG_REQUEST.DoctorContext;
             criteria = new Criteria();
             criteria.Add(
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(HOSPITAL_DRUG_REQUEST.sipDivision),
                     new BaseObjectOperand(LocalConfiguration.CurrentPost.Division)));
             }
-            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Received, HOSPITAL_DRUG_REQUEST.EntityName, "Status")));
+            criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Received, HOSPITAL_DRUG_REQUEST._Entity, "Status")));
             fp.HiddenFilterLexem = criteria;
 
             cr = new Criteria();
@@ -144,13 +144,13 @@ namespace AKUZ.Client
                 fp = new StandardListFormParameters();
 
                 fp.Caption = "На подтверждение";
-                fp.Entity = HOSPITAL_DRUG_REQUEST.EntityName;
+                fp.Entity = HOSPITAL_DRUG_REQUEST._Entity;
                 fp.Context = HOSPITAL_DRUG_REQUEST.InspectionContext;
                 criteria = new Criteria();
                 criteria.Add(
                     new Criterion(new Path(BASE_DRUG_REQUEST.sipLpuMain),
                     new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Sent, HOSPITAL_DRUG_REQUEST.EntityName, "Status")));
+                criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Sent, HOSPITAL_DRUG_REQUEST._Entity, "Status")));
                 fp.HiddenFilterLexem = criteria;
 
                 cr = new Criteria();
@@ -165,7 +165,7 @@ namespace AKUZ.Client
                 fp = new StandardListFormParameters();
 
                 fp.Caption = "Подтвержденные";
-                fp.Entity = HOSPITAL_DRUG_REQUEST.EntityName;
+                fp.Entity = HOSPITAL_DRUG_REQUEST._Entity;
                 fp.Context = HOSPITAL_DRUG_REQUEST.InspectionContext;
                 criteria = new Criteria();
                 criteria.Add(
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                     new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 // This uses the same Received status as the doctor's confirmed list. Only the
                 // context differs between the two.
-                criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Received, HOSPITAL_DRUG_REQUEST.EntityName, "Status")));
+                criteria.Add(new Criterion(new Path(BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DrugRequestStatus.Received, HOSPITAL_DRUG_REQUEST._Entity, "Status")));
                 fp.HiddenFilterLexem = criteria;
 
                 cr = new Criteria();
@@ -216,7 +216,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST.EntityName));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST._Entity));
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
 
@@ -226,7 +226,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST.EntityName));
+            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST._Entity));
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
             keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
 

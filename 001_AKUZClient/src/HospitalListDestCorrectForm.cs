@@ -28,6 +28,9 @@ namespace AKUZ.Client
     using VCLib.Entities;
     using VCLib.Extensions.BaseObject;
     using VCLib.SDProcessing;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Класс карточки на корректировку списка назначений.
@@ -306,8 +309,8 @@ namespace AKUZ.Client
                 // event date.
                 DateTime dt1 = new DateTime(Convert.ToInt32(this.YearcomboBox.Text.Substring(0, 4)), 1, 1);
                 DateTime dt2 = dt1.AddYears(1).AddDays(-1);
-                search.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dt1), CriterionOperator.GreaterEq));
-                search.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dt2), CriterionOperator.LessEq));
+                search.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dt1), CriterionOperator.GreaterOrEqual));
+                search.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(dt2), CriterionOperator.LessOrEqual));
                 // Only records of the current main facility are searched.
                 search.Add(new Criterion(new Path(MOVEMENT.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                 Query query = new Query("AKUZ.MEDICALCARD_REGISTRATION", search);
@@ -572,7 +575,7 @@ namespace AKUZ.Client
                         }
                     }
 
-                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.NotNulls, null);
+                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.Overwrite, null);
 
                     this.Save();
                     this.DoRefresh();
@@ -933,7 +936,7 @@ namespace AKUZ.Client
                     Dest.IntakeRegime.Value = 1;
                     Dest.Periodicity.Value = 0;
 
-                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.NotNulls, null);
+                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.Overwrite, null);
 
                     this.Save();
                     this.DoRefresh();
@@ -1086,7 +1089,7 @@ namespace AKUZ.Client
                         destComps.Destination = Dest;
                     }
 
-                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.NotNulls, null);
+                    this.ListOfDestination.MergeFrom(tempListOfDest, MergeOverwriteMode.Overwrite, null);
 
                     this.Save();
                     this.DoRefresh();

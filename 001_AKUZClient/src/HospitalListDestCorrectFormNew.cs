@@ -452,7 +452,7 @@ namespace AKUZ.Client
                     }
                     // Unconditional merge writes the clone's state over the form's list, including
                     // the new children.
-                    ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Unconditionally, null);
+                    ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Overwrite, null);
                     Save();
                     DoRefresh();
                     GetListOfDestinationHtml();
@@ -481,7 +481,7 @@ namespace AKUZ.Client
                 c1.Add(new Criterion(new Path(STOR.Entities.REMAINS.sipStorage, STOR.Entities.STORAGE.sipIssuePlace, new StepAs("AKUZ.LPU_ISSUE_PLACE"), Entities.LPU_ISSUE_PLACE.sipLpuMain), new BaseObjectOperand(Entities.LocalConfiguration.LpuMain)));
                 c1.Add(new Criterion(new Path(STOR.Entities.REMAINS.sipStorage, STOR.Entities.STORAGE.sipIssuePlace, new StepAs("AKUZ.DIVISION_ISSUE_PLACE"), Entities.DIVISION_ISSUE_PLACE.sipDivision), new BaseObjectOperand(((Entities.RESOURCE)Entities.LocalConfiguration.CurrentPost).Division)));
                 cr.Add(c1);
-                cr.Add(new Criterion(new Path(STOR.Entities.REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.GreatThen));
+                cr.Add(new Criterion(new Path(STOR.Entities.REMAINS.siaAmount), new ConstOperand(0), CriterionOperator.Greater));
                 parameters.HiddenFilterLexem = cr;
                 Criteria pLexem = new Criteria();
                 pLexem.Add(new Criterion(new Path(STOR.Entities.REMAINS.sipStorage, STOR.Entities.STORAGE.sipIssuePlace, new StepAs("AKUZ.DIVISION_ISSUE_PLACE"), Entities.DIVISION_ISSUE_PLACE.sipDivision), new BaseObjectOperand(((Entities.RESOURCE)Entities.LocalConfiguration.CurrentPost).Division)));
@@ -741,7 +741,7 @@ namespace AKUZ.Client
                     dest.NumberMake.Value = ddcf.DayNumber;
                     dest.IntakeRegime.Value = 1;
                     dest.Periodicity.Value = 0;
-                    ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Unconditionally, null);
+                    ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Overwrite, null);
                     Save();
                     DoRefresh();
                     GetListOfDestinationHtml();
@@ -869,7 +869,7 @@ namespace AKUZ.Client
 						dc.Destination = dest;
 					}
 
-					ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Unconditionally, null);
+					ListOfDestination.MergeFrom(lod, MergeOverwriteMode.Overwrite, null);
 					Save();
 					DoRefresh();
 					GetListOfDestinationHtml();

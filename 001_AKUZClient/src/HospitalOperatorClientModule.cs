@@ -67,7 +67,7 @@ namespace AKUZ.Client
             CommandCollection root = commands.GetCollection("Статистика");
             StandardListFormParameters parameters = new StandardListFormParameters();
             parameters.Caption = "Выписки из стационара";
-            parameters.Entity = AKUZ.Entities.MOVEMENT_RESULT.FlName;
+            parameters.Entity = AKUZ.Entities.MOVEMENT_RESULT._Entity;
             // Hidden filter the user cannot remove. It keeps discharges whose division belongs to
             // the local main LPU and whose discharge date falls on or after 1 January of the
             // previous year. For example, a client date of 15 March 2024 gives a lower bound of 1
@@ -122,36 +122,36 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("CalcAllMovementsLpuModule", null));
             // COMMAND_OPEN_FORM keys are per entity. Only entities listed here reach the
             // COMMAND_OPEN_FORM case in Prepare.
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ABORT_OPERATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SURGICAL_OPERATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PARTICIPATED_OPERATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AFTERREFFECT_OPERATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_DIVISION.FlName)); 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_CARD.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_SEVEN.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_LPU.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DAY_IN_REANIMATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DAY_IN_REANIM_SYNDROME_COLLECTION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT_RESULT.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_HOSPITAL_SERVICE.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SERVICE_WAIVERS_INFORMATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ONKO_SERVICE.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.LEK_PR.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.TEMPERATURE_LIST_NEW.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ACCOMPANYING_DISEASES.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONSCRIPT_RESULT.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANGIO_DIAGNOSTICS.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NEWBORN_DEVELOPMENT_HISTORY.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.APGAR_ASSESSMENT_OF_NEWBORN.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DELIVERY_AND_POSTPARTUM_PERIOD.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_CLARIFY_QUESTIONS.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.TELEMED_DOC.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.BIRTH_CERTIFICATE_NEW.FlName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ABORT_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SURGICAL_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PARTICIPATED_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AFTERREFFECT_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_DIVISION._Entity)); 
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_SEVEN._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_LPU._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DAY_IN_REANIMATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DAY_IN_REANIM_SYNDROME_COLLECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT_RESULT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_HOSPITAL_SERVICE._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SERVICE_WAIVERS_INFORMATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ONKO_SERVICE._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.LEK_PR._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.TEMPERATURE_LIST_NEW._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ACCOMPANYING_DISEASES._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONSCRIPT_RESULT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANGIO_DIAGNOSTICS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NEWBORN_DEVELOPMENT_HISTORY._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.APGAR_ASSESSMENT_OF_NEWBORN._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DELIVERY_AND_POSTPARTUM_PERIOD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_CLARIFY_QUESTIONS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.TELEMED_DOC._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.BIRTH_CERTIFICATE_NEW._Entity));
             return keys;
         }
         #endregion
@@ -183,7 +183,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
 
                     // Opens a new MOVEMENTS_DIVISION record in a form added as a child process.
-                    MOVEMENTS_DIVISION mv = (MOVEMENTS_DIVISION)BaseObject.GetInstance(AKUZ.Entities.MOVEMENTS_DIVISION.FlName, true);
+                    MOVEMENTS_DIVISION mv = (MOVEMENTS_DIVISION)BaseObject.GetInstance(AKUZ.Entities.MOVEMENTS_DIVISION._Entity, true);
                     process.Add(OpenFormProcess.Create(mv, true));
 
                     break;
@@ -233,7 +233,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
 
                     // Same pattern as EnterValueSevenVersion2, but for MOVEMENTS_SEVEN.
-                    MOVEMENTS_SEVEN sev = (MOVEMENTS_SEVEN)BaseObject.GetInstance(AKUZ.Entities.MOVEMENTS_SEVEN.FlName, true);
+                    MOVEMENTS_SEVEN sev = (MOVEMENTS_SEVEN)BaseObject.GetInstance(AKUZ.Entities.MOVEMENTS_SEVEN._Entity, true);
                     process.Add(OpenFormProcess.Create(sev, true));
 
                     break;
@@ -330,45 +330,45 @@ namespace AKUZ.Client
                     BaseObject busObj = (BaseObject)process.Object;
                     switch (busObj.Description.Name)
                     {
-                        case AKUZ.Entities.ADD_CLARIFY_QUESTIONS.FlName:
+                        case AKUZ.Entities.ADD_CLARIFY_QUESTIONS._Entity:
                             formCl = new AddClarifyQuestionsForm();
                             break;
-                        case AKUZ.Entities.DELIVERY_AND_POSTPARTUM_PERIOD.FlName:
+                        case AKUZ.Entities.DELIVERY_AND_POSTPARTUM_PERIOD._Entity:
                             formCl = new DeliveryAndPostpartumPeriodForm();
                             break;
-                        case AKUZ.Entities.NEWBORN_DEVELOPMENT_HISTORY.FlName:
+                        case AKUZ.Entities.NEWBORN_DEVELOPMENT_HISTORY._Entity:
                             formCl = new NewbornDevelopmentHistoryForm();
                             break;
-                        case AKUZ.Entities.APGAR_ASSESSMENT_OF_NEWBORN.FlName:
+                        case AKUZ.Entities.APGAR_ASSESSMENT_OF_NEWBORN._Entity:
                             formCl = new ApgarAssessmentOfNewbornForm();
                             break;
-                        case AKUZ.Entities.AFTERREFFECT_OPERATION.FlName:
+                        case AKUZ.Entities.AFTERREFFECT_OPERATION._Entity:
                             formCl = new AffterOperationEffectForm();
                             break;
-                        case AKUZ.Entities.PARTICIPATED_OPERATION.FlName:
+                        case AKUZ.Entities.PARTICIPATED_OPERATION._Entity:
                             formCl = new ParticipatedOperationForm();
                             break;
-                        case AKUZ.Entities.ABORT_OPERATION.FlName:
+                        case AKUZ.Entities.ABORT_OPERATION._Entity:
                             formCl = new AbortMovenmentForm();
                             break;
-                        case AKUZ.Entities.ACCOMPANYING_DISEASES.FlName:
+                        case AKUZ.Entities.ACCOMPANYING_DISEASES._Entity:
                             formCl = new AccompanyDiseasesForm();
                             break;
-                        case AKUZ.Entities.MOVEMENTS_CARD.FlName:
+                        case AKUZ.Entities.MOVEMENTS_CARD._Entity:
                             formCl = new MovementsCardForm();
                             break;
-                        case AKUZ.Entities.DAY_IN_REANIMATION.FlName:
+                        case AKUZ.Entities.DAY_IN_REANIMATION._Entity:
                             formCl = new DayInReanimationForm();
                             break;
-                        case AKUZ.Entities.MOVEMENT_RESULT.FlName:
+                        case AKUZ.Entities.MOVEMENT_RESULT._Entity:
                             // The discharge form depends on the Context parameter. See
                             // OpenMovementResultForm.
                             formCl = OpenMovementResultForm(context);
                             break;
-                        case AKUZ.Entities.CONSCRIPT_RESULT.FlName:
+                        case AKUZ.Entities.CONSCRIPT_RESULT._Entity:
                             formCl = new ConcriptHospitalEventResultForm();
                             break;
-                        case AKUZ.Entities.MOVEMENTS_DIVISION.FlName:
+                        case AKUZ.Entities.MOVEMENTS_DIVISION._Entity:
                             {
                                 // MOVEMENTS_DIVISION gets a form here only in the SuperOperator or
                                 // ReadOnly contexts.
@@ -378,26 +378,26 @@ namespace AKUZ.Client
                                 }
                             }
                             break;
-                        case AKUZ.Entities.MOVEMENTS_LPU.FlName: //форма открытие смены ТФ
+                        case AKUZ.Entities.MOVEMENTS_LPU._Entity: //форма открытие смены ТФ
                             formCl = new MovementControlWizardForm();
                             break;
-                        case AKUZ.Entities.TEMPERATURE_LIST_NEW.FlName: // Температурный лист
+                        case AKUZ.Entities.TEMPERATURE_LIST_NEW._Entity: // Температурный лист
                             formCl = new TemperatureListForm();
                             break;
-                        case AKUZ.Entities.SERVICE_WAIVERS_INFORMATION.FlName://Информированные добровольные согласия и отказы
+                        case AKUZ.Entities.SERVICE_WAIVERS_INFORMATION._Entity://Информированные добровольные согласия и отказы
                             formCl = new ServiceWaiversInformationForm();
                             break;
-                        case AKUZ.Entities.ONKO_SERVICE.FlName: //Обследования онкобольных
+                        case AKUZ.Entities.ONKO_SERVICE._Entity: //Обследования онкобольных
                             formCl = new OnkoServiceForm();
                             break;
-                        case AKUZ.Entities.LEK_PR.FlName: //Медикаментозные назначения
+                        case AKUZ.Entities.LEK_PR._Entity: //Медикаментозные назначения
                             formCl = new LekPrForm();
                             break;
-                        case AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK.FlName: // ТФ Движение больного - результат движения больного - какие услуги по ВМП
+                        case AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK._Entity: // ТФ Движение больного - результат движения больного - какие услуги по ВМП
                             formCl = new MovementResultVmpServiceLinkForm();
                             (busObj as AKUZ.Entities.MOVEMENT_RESULT_VMP_SERVICE_LINK).DateVmp.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
                             break;
-                        case AKUZ.Entities.TELEMED_DOC.FlName://Документы телемедицинских консультаций
+                        case AKUZ.Entities.TELEMED_DOC._Entity://Документы телемедицинских консультаций
                             formCl = new TelemedDocForm();
                             break;
                     }
@@ -427,14 +427,14 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_SEVEN.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_CARD.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_HOSPITAL_SERVICE.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SURGICAL_OPERATION.FlName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANGIO_DIAGNOSTICS.FlName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENTS_SEVEN._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MOVEMENT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ADD_HOSPITAL_SERVICE._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SURGICAL_OPERATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANGIO_DIAGNOSTICS._Entity));
 
             return keys;
         }
@@ -491,7 +491,7 @@ namespace AKUZ.Client
                     {
                         // The patient is created in the card's apartment and linked both ways,
                         // card to patient and patient to card.
-                        dam.Patient = (PATIENT)dam.Apartment.GetInstance(PATIENT.FlName, true);
+                        dam.Patient = (PATIENT)dam.Apartment.GetInstance(PATIENT._Entity, true);
                         dam.Patient.AmbulanceCards.Add(dam);
                     }
                 }
@@ -556,9 +556,9 @@ namespace AKUZ.Client
             else if (context == Context &&
                 busObj is SURGICAL_OPERATION)
             {
-                POST post = process.GetData("CurrentPost") as POST;
-                MOVEMENTS_DIVISION_CARD card = process.GetData("CurrentCard") as MOVEMENTS_DIVISION_CARD;
-                DateTime? currentDate = process.GetData("CurrentDate") as DateTime?;
+                POST post = process.GetDataValue("CurrentPost") as POST;
+                MOVEMENTS_DIVISION_CARD card = process.GetDataValue("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+                DateTime? currentDate = process.GetDataValue("CurrentDate") as DateTime?;
                 // Post, card and date must all be present to open a form bound to them. If any one
                 // is missing, the form opens with its default constructor.
                 if (post != null && card != null && currentDate.HasValue)
@@ -599,7 +599,7 @@ namespace AKUZ.Client
                 // opens.
                 if (((AKUZ.Entities.DIAGNOSTICS_RESULTS)service).Research != null
                     && ((AKUZ.Entities.DIAGNOSTICS_RESULTS)service).Research.ResearchType != null
-                    && ((AKUZ.Entities.DIAGNOSTICS_RESULTS)service).Research.ResearchType.FullName == AKUZ.Entities.ANGIO_DIAGNOSTICS.FlName)
+                    && ((AKUZ.Entities.DIAGNOSTICS_RESULTS)service).Research.ResearchType.FullName == AKUZ.Entities.ANGIO_DIAGNOSTICS._Entity)
                 {
                     ENTRY_AMBULANCE targetEntry = process.GetParameterValue("entry") as ENTRY_AMBULANCE;
                     if (!service.IsNew)
@@ -642,77 +642,77 @@ namespace AKUZ.Client
             PathsCollection fetchPath = new PathsCollection();
             fetchPath.Add(new Path(
                             AMBULANCE_CARD_RECORD.sipMovement,
-                            new StepAs(CHILD_REGISTRATION.FlName),
+                            new StepAs(CHILD_REGISTRATION._Entity),
                             CHILD_REGISTRATION.siaWeight));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.siaHeight));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.siaHeaCircumference));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.siaChestCircumference));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.siaDataBurn));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.siaTimeBurn));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            MOVEMENT.siaChamber));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            MOVEMENT.siaBed));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipSex));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sichChildNumber));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sichBurnState));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sichFullTermState));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.siaBed));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.siaChamber));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sichEducation));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sichMaritalstatus));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -720,7 +720,7 @@ namespace AKUZ.Client
                            PATIENT.siaLastName));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -728,7 +728,7 @@ namespace AKUZ.Client
                            PATIENT.siaFirstName));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -736,7 +736,7 @@ namespace AKUZ.Client
                            PATIENT.siaFatherName));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -744,7 +744,7 @@ namespace AKUZ.Client
                            PATIENT.siaBirthday));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -752,7 +752,7 @@ namespace AKUZ.Client
                            PATIENT.sipBloodGroup));
             fetchPath.Add(new Path(
                            AMBULANCE_CARD_RECORD.sipMovement,
-                           new StepAs(CHILD_REGISTRATION.FlName),
+                           new StepAs(CHILD_REGISTRATION._Entity),
                            CHILD_REGISTRATION.sipMedicalcardRegistration,
                            MOVEMENT.sipEmergencyEvent,
                            EVENT_BASE.sipAmbulanceCard,
@@ -760,7 +760,7 @@ namespace AKUZ.Client
                            PATIENT.sipRhesus_factor));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EVENT_BASE.sipAmbulanceCard,
@@ -769,101 +769,101 @@ namespace AKUZ.Client
                           PATIENT_ADDRESS.siaAddress));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silPrepareDataHospitalisation,
                           PREPARE_DATA_HOSPITALISATION.sipBloodGroup));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silPrepareDataHospitalisation,
                           PREPARE_DATA_HOSPITALISATION.sipBloodGroup));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silPrepareDataHospitalisation,
                           PREPARE_DATA_HOSPITALISATION.sipRhesus_factor));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silPrepareDataHospitalisation,
                           PREPARE_DATA_HOSPITALISATION.siaNationality));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silObstetricsServices,
                           OBSTETRICS_SERVICES.siaObmennayKarta));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silObstetricsServices,
                           OBSTETRICS_SERVICES.sipPregnantLpu));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silObstetricsServices,
                           OBSTETRICS_SERVICES.siaYear));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silObstetricsServices,
                           OBSTETRICS_SERVICES.siaPregnancyOrdinalNumber));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sipEmergencyEvent,
                           EMERGENCY_EVENT.silObstetricsServices,
                           OBSTETRICS_SERVICES.siaRodNumber));
             fetchPath.Add(new Path(
                           AMBULANCE_CARD_RECORD.sipMovement,
-                          new StepAs(CHILD_REGISTRATION.FlName),
+                          new StepAs(CHILD_REGISTRATION._Entity),
                           CHILD_REGISTRATION.sipMedicalcardRegistration,
                           MOVEMENT.sicHospitalRecords,
-                          new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD.FlName),
+                          new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD._Entity),
                           DELIVERY_AND_POSTPARTUM_PERIOD.siaFirstStage));
             fetchPath.Add(new Path(
                         AMBULANCE_CARD_RECORD.sipMovement,
-                        new StepAs(CHILD_REGISTRATION.FlName),
+                        new StepAs(CHILD_REGISTRATION._Entity),
                         CHILD_REGISTRATION.sipMedicalcardRegistration,
                         MOVEMENT.sicHospitalRecords,
-                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD.FlName),
+                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD._Entity),
                         DELIVERY_AND_POSTPARTUM_PERIOD.siaSecondStage));
             fetchPath.Add(new Path(
                         AMBULANCE_CARD_RECORD.sipMovement,
-                        new StepAs(CHILD_REGISTRATION.FlName),
+                        new StepAs(CHILD_REGISTRATION._Entity),
                         CHILD_REGISTRATION.sipMedicalcardRegistration,
                         MOVEMENT.sicHospitalRecords,
-                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD.FlName),
+                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD._Entity),
                         DELIVERY_AND_POSTPARTUM_PERIOD.siaChildbirthCourseFeatures));
             fetchPath.Add(new Path(
                         AMBULANCE_CARD_RECORD.sipMovement,
-                        new StepAs(CHILD_REGISTRATION.FlName),
+                        new StepAs(CHILD_REGISTRATION._Entity),
                         CHILD_REGISTRATION.sipMedicalcardRegistration,
                         MOVEMENT.sicHospitalRecords,
-                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD.FlName),
+                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD._Entity),
                         DELIVERY_AND_POSTPARTUM_PERIOD.siaAnhydrousInterval));
             fetchPath.Add(new Path(
                         AMBULANCE_CARD_RECORD.sipMovement,
-                        new StepAs(CHILD_REGISTRATION.FlName),
+                        new StepAs(CHILD_REGISTRATION._Entity),
                         CHILD_REGISTRATION.sipMedicalcardRegistration,
                         MOVEMENT.sicHospitalRecords,
-                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD.FlName),
+                        new StepAs(DELIVERY_AND_POSTPARTUM_PERIOD._Entity),
                         DELIVERY_AND_POSTPARTUM_PERIOD.siaAmnioticFluidCharacterization));
             // FetchAttributes is replaced, not merged, so any earlier paths on ndh are dropped.
             _ndh.FetchAttributes = fetchPath;

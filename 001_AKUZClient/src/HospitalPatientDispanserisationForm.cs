@@ -114,7 +114,7 @@ namespace AKUZ.Client
             // Visits are ordered by appointment date, and events by begin date with the opposite
             // flag.
             DispanserisationPresenceListView.ListViewItemSorter =
-                new RaldaViaListViewComparer(new OrderBy(DISPANSERISATION_PRESENCE.siaAppointmentDate, true));
+                new VCLibListViewComparer(new OrderBy(DISPANSERISATION_PRESENCE.siaAppointmentDate, true));
             Connect(DispanserisationPresenceListView);
 
             DispanserisationEventsListView.SetDataPath(new Path(DISPANSERISATION_INIT.sicDispanserisationEventss));
@@ -125,7 +125,7 @@ namespace AKUZ.Client
             pRegPlanList.Add(new Path(MEDICAL_RECORD.sipPost,BaseObject.SSDisplayName));
             DispanserisationEventsListView.Attributes = pRegPlanList;
             DispanserisationEventsListView.ListViewItemSorter =
-                new RaldaViaListViewComparer(new OrderBy(DISPANSERISATION_EVENTS.siaDataBegin, false));
+                new VCLibListViewComparer(new OrderBy(DISPANSERISATION_EVENTS.siaDataBegin, false));
             Connect(DispanserisationEventsListView);
 
             DiagnosisAccompanyingDiseasesDbcListView2.SetDataPath(new Path(DISPANSERISATION_INIT.sicConcomitantDiseasess));

@@ -78,8 +78,8 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.DbcChildCollectionControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manually;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(640, 240);
             this.Name = "HospitalRecordsListEditForm";
             this.Size = new System.Drawing.Size(640, 240);

@@ -192,7 +192,7 @@ namespace AKUZ.Client
                 {
                     // Encoding.Default is the machine's ANSI code page, so the CSV opens with the
                     // local encoding.
-                    ClientFile.OpenFile(
+                    ClientFile.OpenFileSimple(
                         "Ошибки - " + HospReestr.Number.Value.ToString() + ".csv",
                         Encoding.Default.GetBytes((string)result), null, true, false);
                 }
@@ -978,7 +978,7 @@ namespace AKUZ.Client
             | System.Windows.Forms.AnchorStyles.Right)));
             this.CorrListView.CanAddObjects = false;
             this.CorrListView.ContextMenuStrip = this.CorrReeContextMenu;
-            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.NoFetch;
+            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.CorrListView.ForceEditable = true;
             this.CorrListView.ForceReadOnly = false;
             this.CorrListView.FullRowSelect = true;
@@ -1178,7 +1178,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AskBeforeExit;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "HospitalReestrForm";
             this.Size = new System.Drawing.Size(661, 446);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

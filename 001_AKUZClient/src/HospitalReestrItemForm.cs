@@ -1271,7 +1271,7 @@ namespace AKUZ.Client
             // 
             this.DUslistView.CanAddObjects = false;
             this.DUslistView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DUslistView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.DoNotFetch;
+            this.DUslistView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.DUslistView.ForceReadOnly = false;
             this.DUslistView.FullRowSelect = true;
             this.DUslistView.GridLines = true;
@@ -1368,7 +1368,7 @@ namespace AKUZ.Client
             // 
             this.ReanimListView.CanAddObjects = false;
             this.ReanimListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ReanimListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.DoNotFetch;
+            this.ReanimListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.ReanimListView.ForceReadOnly = false;
             this.ReanimListView.FullRowSelect = true;
             this.ReanimListView.GridLines = true;
@@ -1397,7 +1397,7 @@ namespace AKUZ.Client
             // 
             this.DopVmpListView.CanAddObjects = false;
             this.DopVmpListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DopVmpListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.DoNotFetch;
+            this.DopVmpListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.DopVmpListView.ForceReadOnly = false;
             this.DopVmpListView.FullRowSelect = true;
             this.DopVmpListView.GridLines = true;
@@ -1418,7 +1418,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.FireEventUpdate;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "HospitalReestrItemForm";
             this.Size = new System.Drawing.Size(557, 558);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -75,7 +75,7 @@ namespace AKUZ.Client
 
                 list_params = new StandardListFormParameters();
                 list_params.Caption = "Обработанные направления";
-                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName;
+                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL._Entity;
                 list_params.Context = HospRefContext;
 
                 // Processed referrals: not cancelled, hospitalisation date filled in, and no
@@ -125,7 +125,7 @@ namespace AKUZ.Client
 
                 list_params = new StandardListFormParameters();
                 list_params.Caption = "Госпитализированные пациенты";
-                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName;
+                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL._Entity;
                 list_params.Context = HospRefContext;
 
                 // Hospitalised patients: not cancelled, and an emergency event with a matching
@@ -161,7 +161,7 @@ namespace AKUZ.Client
 
                 list_params = new StandardListFormParameters();
                 list_params.Caption = "Не обработанные направления";
-                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName;
+                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL._Entity;
                 list_params.Context = HospRefContext;
                 // Only this list gets the COLOR_TYPE style; the other referral lists keep the
                 // default style.
@@ -199,7 +199,7 @@ namespace AKUZ.Client
 
                 list_params = new StandardListFormParameters();
                 list_params.Caption = "Отбракованные направления";
-                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName;
+                list_params.Entity = EVVEVIK_HOSPITALIZATION_REFERRAL._Entity;
                 list_params.Context = HospRefContext;
 
                 filter = new Criteria();
@@ -255,8 +255,8 @@ namespace AKUZ.Client
             List<ProcessKey> list = base.GetProcessKeys();
 
             //Маршрутизация команд локльно (Prepare)
-            list.Add(new ProcessKey("CreateEVVEVIKHospitalisation", EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
+            list.Add(new ProcessKey("CreateEVVEVIKHospitalisation", EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
+            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
 
             return list;
@@ -460,7 +460,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
             keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
-            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL.typeClassName));
+            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             return keys;
         }
 

@@ -276,8 +276,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AppListBeginDateLabel);
 			this.Controls.Add(this.AppListBeginDateVCLibDateBox);
 			this.Controls.Add(this.AppListEndDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manually;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Always;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 214);
 			this.MinimumSize = new System.Drawing.Size(490, 214);
 			this.Name = "HospitalRequestCatalogForm";

@@ -87,7 +87,7 @@ namespace AKUZ.Client
 
             // Only standards that begin on or before this standard's start date are offered.
             // DateBegin must have a value, or .Value fails before the query runs.
-            c.Add(new Criterion(HOSPITAL_STANDART.siaDateBegin, new ConstOperand(HospitalStandart.DateBegin.Value), CriterionOperator.LessEQ));
+            c.Add(new Criterion(HOSPITAL_STANDART.siaDateBegin, new ConstOperand(HospitalStandart.DateBegin.Value), CriterionOperator.LessOrEqual));
         
             c.Add(new Criterion(HOSPITAL_STANDART.siaIsEnable, new ConstOperand(true)));
             // The trailing true negates the criterion, so standards of type 3 are excluded.

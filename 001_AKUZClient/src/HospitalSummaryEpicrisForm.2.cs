@@ -28,7 +28,7 @@ namespace AKUZ.Client
             // EXISTS subquery over division-to-bed links, tied to the outer bed-profile row by the
             // last criterion.
             CriterionExists existExp = new CriterionExists();
-            existExp.EntityName = DIVISION_LINK_STRUCTURE_BED.ENTITY_NAME;
+            existExp.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
 
             Criteria conditionInner = new Criteria();
             conditionInner.Add(
@@ -37,7 +37,7 @@ namespace AKUZ.Client
             // Requires at least one bed-amount row that is active on the discharge date.
             // DateEnd.Value is read unguarded here, so this relies on the date being set.
             CriterionChildExists childExpinner = new CriterionChildExists();
-            childExpinner.EntityName = AMOUNT_BED.ENTITY_NAME;
+            childExpinner.EntityName = AMOUNT_BED._Entity;
             childExpinner.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             Criteria conditionInner1 = new Criteria();
             conditionInner1.Add(new Criterion(
@@ -103,15 +103,15 @@ namespace AKUZ.Client
             // Without these paths the loops below would read attributes that were never loaded.
             Epicris.FetchAttributes = new PathsCollection();
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), MEDICAL_EXAMINATION.siaMkb));
+                new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaMkb));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), MEDICAL_EXAMINATION.siaDiagnosis));
+                new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaDiagnosis));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.sichTypeDisease));
+                new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.sichTypeDisease));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.siaMkb));
+                new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.siaMkb));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
-                new StepAs(MEDICAL_EXAMINATION.ENTITY_NAME), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.siaDiagnosis));
+                new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.sicAssociatedDiseases, ASSOCIATED_DISEASE.siaDiagnosis));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords,
                 MEDICAL_RECORD.sipPost, RESOURCE.sipDivision));
             Epicris.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementResults, 
@@ -266,8 +266,8 @@ namespace AKUZ.Client
             else
             {
                 PathsCollection paths = new PathsCollection();
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaMkb));
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaDiagnosis));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaMkb));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaDiagnosis));
                 MEDICAL_EXAMINATION med = GetMEMain(paths);
 
                 if(med != null)
@@ -323,10 +323,10 @@ namespace AKUZ.Client
             else
             {
                 PathsCollection paths = new PathsCollection();
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaComplaint));
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaAnamnesisMorbi));
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaEpidemiological));
-                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN.ENTITY_NAME), MEDICAL_EXAMINATION.siaPatientAnamnesis));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaComplaint));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaAnamnesisMorbi));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaEpidemiological));
+                paths.Add(new Path(MOVEMENT.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION_MAIN._Entity), MEDICAL_EXAMINATION.siaPatientAnamnesis));
                 MEDICAL_EXAMINATION med = GetMEMain(paths);
 
                 if (med != null)

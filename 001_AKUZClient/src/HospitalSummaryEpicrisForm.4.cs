@@ -32,7 +32,7 @@ namespace AKUZ.Client
                     new BaseObjectOperand(Epicris.Movement)));
             else
             {
-                subCriteria = new Criteria(ConditionType.ltOr);
+                subCriteria = new Criteria(ConditionType.Or);
                 subCriteria.Add(new Criterion(
                         new Path(AMBULANCE_CARD_RECORD.sipMovement),
                         new BaseObjectOperand(Epicris.Movement)));
@@ -62,7 +62,7 @@ namespace AKUZ.Client
                             new BaseObjectOperand(Epicris.Movement.EmergencyEvent)));
                     // The OR group offers a record when either the complaint or the morbid
                     // anamnesis passes this null test.
-                    subCriteria = new Criteria(ConditionType.ltOr);
+                    subCriteria = new Criteria(ConditionType.Or);
                     subCriteria.Add(new Criterion(
                             new Path(MEDICAL_EXAMINATION.siaComplaint),
                             new ConstOperand(null),
@@ -134,7 +134,7 @@ namespace AKUZ.Client
                             new BaseObjectOperand(Epicris.Movement)));
                     else
                     {
-                        subCriteria = new Criteria(ConditionType.ltOr);
+                        subCriteria = new Criteria(ConditionType.Or);
                         subCriteria.Add(new Criterion(
                                 new Path(AMBULANCE_CARD_RECORD.sipMovement),
                                 new BaseObjectOperand(Epicris.Movement)));

@@ -192,7 +192,7 @@ namespace AKUZ.Client
 				EDObjClone = OpenFormProcess.Run(EDObjClone, true, null, this,DiagOslListView.DataPath) as EPICRIS_DIAGNOSIS;
 				if (EDObjClone != null)
 				{
-					EDObj.MergeFrom(EDObjClone,MergeOverwriteMode.RightBiasFilled,null);
+					EDObj.MergeFrom(EDObjClone,MergeOverwriteMode.Overwrite,null);
 					this.SetDirty();
 					DiagOsntextBox.Text = EDObj.Diagnosis.Value;
 				}
@@ -211,7 +211,7 @@ namespace AKUZ.Client
 				ED = OpenFormProcess.Run(ED,true,null,this,DiagOslListView.DataPath) as EPICRIS_DIAGNOSIS;
 				if (ED != null)
 				{
-					Epicris.MergeFrom(heClone,MergeOverwriteMode.RightBiasFilled,null);
+					Epicris.MergeFrom(heClone,MergeOverwriteMode.Overwrite,null);
 					this.SetDirty();
 					DiagOsntextBox.Text = ED.Diagnosis.Value;
 					DiagOsnlinkLabel.Text = "Редактировать";

@@ -600,7 +600,7 @@ namespace AKUZ.Client
                         Epicris.Movement.EmergencyEvent.VimisHospitalEpicrisis = newDoc.CdaDocument as VIMIS_HOSPITAL_EPICRISIS;
                         GetMovementCard(Epicris).VimisEpicrisis = newDoc.CdaDocument as VIMIS_HOSPITAL_EPICRISIS;
                         Epicris.Movement = Epicris.Movement;
-                        this.Epicris.MergeFrom(Epicris, MergeOverwriteMode.Priority, null);
+                        this.Epicris.MergeFrom(Epicris, MergeOverwriteMode.Overwrite, null);
                         SetDirty();
                         RefreshData();
                     }

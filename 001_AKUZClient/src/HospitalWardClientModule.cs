@@ -61,7 +61,7 @@ namespace  AKUZ.Client
             hospitalList.Add(new ProcessCommand("Поступившие в приемное отделение", "PatientList"));
             // These lists are only added when no list of that name exists yet, so another module's
             // list of the same name takes priority.
-            if (hospitalList.FindByName("Открытые истории болезни") == null)
+            if (hospitalList.GetCommand("Открытые истории болезни") == null)
             {
                 StandardListFormParameters openparam = new StandardListFormParameters();
                 openparam.Caption = "Открытые истории болезни";
@@ -76,7 +76,7 @@ namespace  AKUZ.Client
                 // Registrations without a medical card number are excluded.
                 crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(null)));
                 crit.Add(new Criterion(EMERGENCY_EVENT.silTakeOverHospitalisation, new BaseObjectOperand(
-                    TAKE_OVER_HOSPITALISATION.StaticDescription.Name, null))); //отказ
+                    TAKE_OVER_HOSPITALISATION._Entity, null))); //отказ
                 //если колонка MedCardNumber не null или не пустая - кьюзер перешол в дневной стационар или последющую госпитализацию
                 //если колонка пустая или null - кьюзер перешол в дневной стационар в данный момент
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber),
@@ -86,7 +86,7 @@ namespace  AKUZ.Client
                 hospitalList.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(openparam)));
             }
 
-            if (hospitalList.FindByName("Закрытые истории болезни") == null)
+            if (hospitalList.GetCommand("Закрытые истории болезни") == null)
             {
                 StandardListFormParameters closeparam = new StandardListFormParameters();
                 closeparam.Caption = "Закрытые истории болезни";
@@ -101,7 +101,7 @@ namespace  AKUZ.Client
                 // refusals.
                 crit.Add(new Criterion(EVENT_BASE.siaCloseDate, new ConstOperand(null), true));//закрытые 
                 crit.Add(new Criterion(EMERGENCY_EVENT.silTakeOverHospitalisation, new BaseObjectOperand(
-                    TAKE_OVER_HOSPITALISATION.StaticDescription.Name, null))); //отказ
+                    TAKE_OVER_HOSPITALISATION._Entity, null))); //отказ
                 closeparam.HiddenFilterLexem = crit;
                 closeparam.MultiSelect = true;
                 hospitalList.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(closeparam)));
@@ -119,7 +119,7 @@ namespace  AKUZ.Client
                 // These are events that have a registration but whose medical card number is still
                 // null.
                 crit.Add(new Criterion(EMERGENCY_EVENT.sipMedicalcardRegistration, new BaseObjectOperand(
-                    MEDICALCARD_REGISTRATION.StaticDescription.Name, null), true));
+                    MEDICALCARD_REGISTRATION._Entity, null), true));
                 //если колонка пустая или null - кьюзер перешол в дневной стационар в данный момент
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber),
                     new ConstOperand(null)));//кроме тех у которых уже есть номер ИБ
@@ -154,7 +154,7 @@ namespace  AKUZ.Client
                     new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 // Refusals are events that carry a take-over-hospitalisation record.
                 crit.Add(new Criterion(EMERGENCY_EVENT.silTakeOverHospitalisation, new BaseObjectOperand(
-                    TAKE_OVER_HOSPITALISATION.StaticDescription.Name, null), true)); //отказ
+                    TAKE_OVER_HOSPITALISATION._Entity, null), true)); //отказ
                 refuseToHospitalParameters.HiddenFilterLexem = crit;
             }
             refuseToHospitalParameters.MultiSelect = false;
@@ -176,7 +176,7 @@ namespace  AKUZ.Client
                     // referrals are excluded from both this list and the next.
                     crit.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(null), true));
                     crit.Add(new Criterion(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral,
-                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.StaticDescription.Name, null)));
+                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity, null)));
                     ValidatedReffersParameters.HiddenFilterLexem = crit;
                 }
                 ValidatedReffersParameters.MultiSelect = false;
@@ -191,7 +191,7 @@ namespace  AKUZ.Client
                     crit.Add(new Criterion(REFERRAL.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     crit.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(null)));
                     crit.Add(new Criterion(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral,
-                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.StaticDescription.Name, null)));
+                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity, null)));
                     NonValidatedReffersParameters.HiddenFilterLexem = crit;
                 }
                 NonValidatedReffersParameters.MultiSelect = false;
@@ -203,7 +203,7 @@ namespace  AKUZ.Client
                 CancelReferralParameters.Context = HospRefContext;
                 {
                     CancelReferralParameters.HiddenFilterLexem = new Criterion(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral,
-                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL.StaticDescription.Name, null), true);
+                        new BaseObjectOperand(CANCEL_HOSPITALIZATION_REFERRAL._Entity, null), true);
                     CancelReferralParameters.MultiSelect = true;
                 }
                 refferalCommand.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(CancelReferralParameters)));
@@ -232,30 +232,30 @@ namespace  AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> res = base.GetProcessKeys();
-            res.Add(new ProcessKey("CreateHospitalisation", HOSPITALIZATION_REFERRAL.StaticDescription.Name));
+            res.Add(new ProcessKey("CreateHospitalisation", HOSPITALIZATION_REFERRAL._Entity));
             res.Add(new ProcessKey("HospitalFindCard", null));
             res.Add(new ProcessKey("PatientList", null));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_FLUOROGRAFY.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIAGNOSIS_HISTORY.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, RELATIONSHIP.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, TAKE_OVER_HOSPITALISATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_EVENT.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDCARDBLANK_COPY.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, ACCOMPANY.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, HOSPITALIZATION_REFERRAL.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OPERATIONS_PLAN.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION.StaticDescription.Name));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_FLUOROGRAFY._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, DIAGNOSIS_HISTORY._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, RELATIONSHIP._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, TAKE_OVER_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_EVENT._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDCARDBLANK_COPY._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, ACCOMPANY._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, HOSPITALIZATION_REFERRAL._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, OPERATIONS_PLAN._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
             // LIST_OF_DESTINATION is registered twice.
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PROCEDURE_TREATMENT_RECORD.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.HOSPITALISATION_ADD_TEMP.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.MOVEMENT_RESULT_REHAB_LOAD.StaticDescription.Name));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, PROCEDURE_TREATMENT_RECORD._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.HOSPITALISATION_ADD_TEMP._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.MOVEMENT_RESULT_REHAB_LOAD._Entity));
             return res;
         }
 
@@ -302,7 +302,7 @@ namespace  AKUZ.Client
                         }
 
                         AKUZ.Entities.EMERGENCY_EVENT ev = (AKUZ.Entities.EMERGENCY_EVENT)referral.Apartment.GetInstance(
-                            AKUZ.Entities.EMERGENCY_EVENT.StaticDescription.Name, true);
+                            AKUZ.Entities.EMERGENCY_EVENT._Entity, true);
                         AKUZ.Entities.AMBULANCE_CARD card = null;
 
                         // A patient card belonging to the main LPU is reused. The first match
@@ -340,7 +340,7 @@ namespace  AKUZ.Client
 
                         ev.AmbulanceEvent = referral.AmbulanceEvent;
 
-                        AKUZ.Entities.DIRECTION dir = (AKUZ.Entities.DIRECTION)BaseObject.GetInstance(AKUZ.Entities.DIRECTION.StaticDescription.Name, true);
+                        AKUZ.Entities.DIRECTION dir = (AKUZ.Entities.DIRECTION)BaseObject.GetInstance(AKUZ.Entities.DIRECTION._Entity, true);
 
                         dir.Perpose = ev.EventPerpose;
                         // The referral's hospitalisation channel is copied to both the direction
@@ -389,11 +389,11 @@ namespace  AKUZ.Client
                             Process p = null;
                             if (hospitalisation_referral != null)
                             {
-                                p = OpenFormProcess.Create(new FirstStepForm(Context, EMERGENCY_EVENT.StaticDescription.Name, Context,hospitalisation_referral) { SchemaComponent = this, AdmissionDivision = (AKUZ.Entities.DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (AKUZ.Entities.POST)process.GetParameterValue("POST") }, true);
+                                p = OpenFormProcess.Create(new FirstStepForm(Context, EMERGENCY_EVENT._Entity, Context,hospitalisation_referral) { SchemaComponent = this, AdmissionDivision = (AKUZ.Entities.DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (AKUZ.Entities.POST)process.GetParameterValue("POST") }, true);
                             }
                             else
                             {
-                                p = OpenFormProcess.Create(new FirstStepForm(Context, EMERGENCY_EVENT.StaticDescription.Name, Context) { SchemaComponent = this, AdmissionDivision = (AKUZ.Entities.DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (AKUZ.Entities.POST)process.GetParameterValue("POST") }, true);
+                                p = OpenFormProcess.Create(new FirstStepForm(Context, EMERGENCY_EVENT._Entity, Context) { SchemaComponent = this, AdmissionDivision = (AKUZ.Entities.DIVISION)process.GetParameterValue("CurrentDivision"), CustomPost = (AKUZ.Entities.POST)process.GetParameterValue("POST") }, true);
                             }
                             card = p.Run()[p] as AKUZ.Entities.AMBULANCE_CARD;
                         } while (card != null);
@@ -405,10 +405,10 @@ namespace  AKUZ.Client
                         IForm form = null;
                         switch (obj.Description.Name)
                         {
-                            case AKUZ.Entities.HOSPITALISATION_ADD_TEMP.StaticDescription.Name:
+                            case AKUZ.Entities.HOSPITALISATION_ADD_TEMP._Entity:
                                 form = new HospitalisationAddTempForm();
                                 break;
-                            case PROCEDURE_TREATMENT_RECORD.StaticDescription.Name:
+                            case PROCEDURE_TREATMENT_RECORD._Entity:
                                 bool? ExeCuteMode = (bool?)process.GetParameterValue("ExeCuteMode");
                                 form = new ProcedureTreatmentRecordForm();
 
@@ -422,27 +422,27 @@ namespace  AKUZ.Client
                                 break;
 
 
-                            case RELATIONSHIP.StaticDescription.Name:
+                            case RELATIONSHIP._Entity:
                                 form = new RelationShipForm();
                                 break;
 
-                            case DIAGNOSIS_HISTORY.StaticDescription.Name:
+                            case DIAGNOSIS_HISTORY._Entity:
                                 form = new DiagnosisHistoryForm();
                                 break;
 
-                            case PREPARE_DATA_FLUOROGRAFY.StaticDescription.Name:
+                            case PREPARE_DATA_FLUOROGRAFY._Entity:
                                 form = new PrepareDataFluorografyForm();
                                 break;
 
-                            case MEDCARDBLANK_COPY.StaticDescription.Name:
+                            case MEDCARDBLANK_COPY._Entity:
                                 form = new MedCardBlankCopyForm();
                                 break;
 
-                            case TAKE_OVER_HOSPITALISATION.StaticDescription.Name:
+                            case TAKE_OVER_HOSPITALISATION._Entity:
                                 form = new TakeOverHospitalisationForm();
                                 break;
 
-                            case ACCOMPANY.StaticDescription.Name:
+                            case ACCOMPANY._Entity:
                                 ACCOMPANY acccompany = (ACCOMPANY)obj;
                                 StandardListFormParameters iStandardListFormParameters = process.GetParameter("ListFormParametersParamName") as StandardListFormParameters;
                                 // Если объект создается из списка и в котором есть запись движения то привязываем аккомпанента к движению
@@ -453,10 +453,10 @@ namespace  AKUZ.Client
                                 }
                                 form = new AccompanyForm();
                                 break;
-                            case OPERATIONS_PLAN.StaticDescription.Name:
+                            case OPERATIONS_PLAN._Entity:
                                 form = new OperationsPlanForm();
                                 break;
-                            case HOSPITALIZATION_REFERRAL.StaticDescription.Name:  
+                            case HOSPITALIZATION_REFERRAL._Entity:  
                                     if(context == "FastHospitalisation")
                                     {
                                         form = new FastHospitalisationCreaterNextForm();
@@ -482,7 +482,7 @@ namespace  AKUZ.Client
 
                                     }
                                     break;
-                            case MOVEMENT_RESULT_REHAB_LOAD.StaticDescription.Name:
+                            case MOVEMENT_RESULT_REHAB_LOAD._Entity:
                                 // This form only opens when no context is given. Any context
                                 // leaves form null, so no window opens.
                                 if (string.IsNullOrEmpty(context))
@@ -508,15 +508,15 @@ namespace  AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> res = base.GetNotifyKeys();
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, EMERGENCY_EVENT.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_CARD.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES.StaticDescription.Name));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION.StaticDescription.Name));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, EMERGENCY_EVENT._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_CARD._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES._Entity));
+            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
             return res;
         }
 
@@ -553,14 +553,14 @@ namespace  AKUZ.Client
                                     // time, and the card LPU code, so CardLpu must already be set
                                     // on a new card.
                                     if (card.Number.IsNull)
-                                        card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.StaticDescription.Name, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                        card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
 
                                     // A new card without a patient gets a new patient. The card is
                                     // also added to that patient's card list, so the link can be
                                     // followed both ways.
                                     if (card.Patient == null)
                                     {
-                                        card.Patient = (AKUZ.Entities.PATIENT)card.Apartment.GetInstance(AKUZ.Entities.PATIENT.StaticDescription.Name, true);
+                                        card.Patient = (AKUZ.Entities.PATIENT)card.Apartment.GetInstance(AKUZ.Entities.PATIENT._Entity, true);
                                         card.Patient.AmbulanceCards.Add(card);
                                     }
                                     break;
@@ -748,12 +748,12 @@ namespace  AKUZ.Client
                     if (context != "EditAdmissionContext")
                         switch (obj.Description.Name)
                         {
-                            case INSPECTIONTOSIFFILIS.StaticDescription.Name:
+                            case INSPECTIONTOSIFFILIS._Entity:
                                 {
                                     form = new InspectionToSiffilisForm();
                                 }
                                 break;
-                            case PREPARE_DATA_HOSPITALISATION.StaticDescription.Name:
+                            case PREPARE_DATA_HOSPITALISATION._Entity:
                                 // The fast form is used when the hospital operator module is
                                 // loaded, so the result depends on which modules the client has.
                                 if (Operator.HospitalOperatorClientModule.IsLoaded())
@@ -767,7 +767,7 @@ namespace  AKUZ.Client
                                     break;
                                 }
 
-                            case OBSTETRICS_SERVICES.StaticDescription.Name:
+                            case OBSTETRICS_SERVICES._Entity:
                                 form = new ObstetricsServicesForm();
                                 break;
 

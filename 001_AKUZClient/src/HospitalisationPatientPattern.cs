@@ -122,11 +122,11 @@ namespace AKUZ.Client
             // must be a POST with Division and Branch set, or this line throws.
             topCriteria.Add(new Criterion(new Path(AKUZ.Entities.EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(((AKUZ.Entities.POST)GetArmAttribute("CurrentPost")).Division.Branch.LpuMain)));
 
-            Criteria criteria = new Criteria(ConditionType.AND);
+            Criteria criteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(new Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
             // Both bounds are inclusive. With CurrentDate at day D 00:00, the window runs from D
             // 00:00 to D+1 00:00. CurrentDate must unbox to DateTime, or this line throws.
-            criteria.Add(new Criterion(new Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).AddDays(1)), CriterionOperator.LesserOrEqual));
+            criteria.Add(new Criterion(new Path(AKUZ.Entities.EVENT_BASE.siaEventDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).AddDays(1)), CriterionOperator.LessOrEqual));
 
             topCriteria.Add(criteria);
             query.Condition = topCriteria;

@@ -62,7 +62,7 @@ namespace AKUZ.Client
                 // nothing is found, the padding loop still runs once and adds only SelectDay.
                 DateTime maxDate = LocalConfiguration.GetDateTime().Date;
 
-                Query referalQuery = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL.ClassSchema);
+                Query referalQuery = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
                 Criteria baseCriteria = new Criteria();
                 baseCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, new BaseObjectOperand(this.CurrentDivision)));
                 // Only referrals with no emergency event are counted, so emergency admissions
@@ -312,7 +312,7 @@ namespace AKUZ.Client
                     // The query matches on date equality against the Element's date. planExist is
                     // true only when such a plan came back in the last refresh, so Run()[0]
                     // assumes the plan still exists.
-                    Query diviPlanQuery = new Query(DIVISION_DAY_OPERATION_PLAN.ClassSchema);
+                    Query diviPlanQuery = new Query(DIVISION_DAY_OPERATION_PLAN._Entity);
                     Criteria diviPlanCriteria = new Criteria();
                     diviPlanCriteria.Add(new Criterion(new Path(DIVISION_DAY_OPERATION_PLAN.sipDivision), new BaseObjectOperand(this.CurrentDivision)));
                     diviPlanCriteria.Add(new Criterion(new Path(DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(selectDate.date)));
@@ -433,7 +433,7 @@ namespace AKUZ.Client
                 label2.Text = "Операции на " + selectDate.date.ToShortDateString();
 
                 #region  Госпитализация
-                Query referalQuery = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL.ClassSchema);
+                Query referalQuery = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
                 Criteria baseCriteria = new Criteria();
                 baseCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.sipDivisionTo, new BaseObjectOperand(this.CurrentDivision)));
                 // Matches the summary: emergency referrals are left out. Here the date filter is

@@ -114,7 +114,7 @@ namespace AKUZ.Client
             this.SetPreferenceNetGrid( this.scallableListView1 );
             if ( needRefresh )
             {
-                Query qwer = new Query( HOSPITALIZATION_REFERRAL.EntityName );
+                Query qwer = new Query( HOSPITALIZATION_REFERRAL._Entity );
                 Criteria needConsiliumCriteria = new Criteria();
                 needConsiliumCriteria.Add( new Criterion( new Path( HOSPITALIZATION_REFERRAL.siaNeedConsiliumSign ), new ConstOperand( true ) ) );
                 qwer.Condition = needConsiliumCriteria;
@@ -141,7 +141,7 @@ namespace AKUZ.Client
                 qwer.ReturnAttributes.Add( new Path( AMBULANCE_CARD_RECORD.silConsiliumDecisionLink, CONSILIUM_DECISION.sipConsilium) );
                 qwer.ReturnAttributes.Add( new Path( new ILexem[] {
                     AMBULANCE_CARD_RECORD.silConsiliumDecisionLink,
-                    new StepAs(REHABILITATION_CONSILIUM_DECISION.EntityName),
+                    new StepAs(REHABILITATION_CONSILIUM_DECISION._Entity),
                     REHABILITATION_CONSILIUM_DECISION.sichConsiliumDecision} ));
                 qwer.ReturnAttributes.Add( new Path( HOSPITALIZATION_REFERRAL.siaPreHospitalDate ) );
                 qwer.ReturnAttributes.Add( new Path( new ILexem[] { AMBULANCE_CARD_RECORD.sipPatientBase, PATIENT.siacFIO } ) );

@@ -199,7 +199,7 @@ namespace AKUZ.Client
                         new Path(AKUZ.Entities.DIVISION_SERVICE.sipMedicalService,
                         AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd),
                         new ConstOperand(
-                        AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LargeOrEqual));
+                        AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                     divisionCriteria.Add(datesCriteria);
 
                     Criteria divisionServiceDateCriteria = new Criteria(ConditionType.Or);
@@ -209,7 +209,7 @@ namespace AKUZ.Client
                     divisionServiceDateCriteria.Add(new Criterion(
                         new Path(AKUZ.Entities.DIVISION_SERVICE.siaDateEnd),
                         new ConstOperand(
-                        AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LargeOrEqual));
+                        AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                     divisionCriteria.Add(divisionServiceDateCriteria);
                     // The medical service and its display name, code and name are fetched with the
                     // division service, so the edit handler and ResearchLabel can read them.
@@ -275,7 +275,7 @@ namespace AKUZ.Client
                     dateCriteria.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd),
                         new ConstOperand(null)));
                     dateCriteria.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd),
-                        new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.LargeOrEqual));
+                        new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                     criteriaLinkBox.Add(dateCriteria);
 
                     this.MedicalServiceLinkBox.FetchAttributes = new PathsCollection();
@@ -424,7 +424,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IsBaseServiceBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.NameLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.WithoutRefresh;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(435, 106);
             this.MinimumSize = new System.Drawing.Size(435, 106);
             this.Name = "HospitalisationRefferalResearchForm";

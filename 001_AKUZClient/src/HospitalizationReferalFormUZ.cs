@@ -655,10 +655,10 @@ namespace AKUZ.Client
             // A bed profile qualifies if it has started by that date and has either no end date or
             // ends on or after it.
             Criteria addCriteria = new Criteria();
-            addCriteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEquals));
+            addCriteria.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEqual));
             Criteria orCriteriaDate = new Criteria(ConditionType.Or);
             orCriteriaDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), null));
-            orCriteriaDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), hospDate, CriterionOperator.MoreOrEquals));
+            orCriteriaDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), hospDate, CriterionOperator.GreaterOrEqual));
             addCriteria.Add(orCriteriaDate);
 
             // In the home region with an LPU chosen, a profile must also have a bed-amount record
@@ -687,11 +687,11 @@ namespace AKUZ.Client
                     amountCriteria.Add(new Criterion(new Path(AMOUNT_BED.sipDivisionLinkStructureBed, DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.sipBranch), Referral.Branch));
                 }
 
-                amountCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEquals));
+                amountCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEqual));
 
                 Criteria orCriteria = new Criteria(ConditionType.Or);
                 orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), null));
-                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.MoreOrEquals));
+                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.GreaterOrEqual));
                 amountCriteria.Add(orCriteria);
 
                 structureBedAmountCriterion.Condition = amountCriteria;
@@ -717,7 +717,7 @@ namespace AKUZ.Client
             Criteria addCriteria = new Criteria();
             Criteria orCriteriaDate = new Criteria(ConditionType.Or);
             orCriteriaDate.Add(new Criterion(new Path(LPU_MAIN.siaDateRemove), null));
-            orCriteriaDate.Add(new Criterion(new Path(LPU_MAIN.siaDateRemove), hospDate, CriterionOperator.MoreOrEquals));
+            orCriteriaDate.Add(new Criterion(new Path(LPU_MAIN.siaDateRemove), hospDate, CriterionOperator.GreaterOrEqual));
             addCriteria.Add(orCriteriaDate);
 
             // With a profile chosen in the home region, only LPUs are offered that have a branch,
@@ -748,10 +748,10 @@ namespace AKUZ.Client
                 Criteria amountsCriteria = new Criteria();
                 Criteria orCriteria = new Criteria(ConditionType.Or);
                 orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), null));
-                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.MoreOrEquals));
+                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.GreaterOrEqual));
                 amountsCriteria.Add(orCriteria);
 
-                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEquals));
+                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEqual));
                 amountsCriterion.Condition = amountsCriteria;
                 linksCriteria.Add(amountsCriterion);
                 divisionLinksCriterion.Condition = linksCriteria;
@@ -797,10 +797,10 @@ namespace AKUZ.Client
                                                                
                 Criteria orCriteria = new Criteria(ConditionType.Or);
                 orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), null));
-                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.MoreOrEquals));
+                orCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.GreaterOrEqual));
                 amountsCriteria.Add(orCriteria);
 
-                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEquals));
+                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEqual));
                 amountsCriterion.Condition = amountsCriteria;
                 linksCriteria.Add(amountsCriterion);
                 divisionLinksCriterion.Condition = linksCriteria;
@@ -853,10 +853,10 @@ namespace AKUZ.Client
                                                                
                 Criteria orCriteriaDate = new Criteria(ConditionType.Or);
                 orCriteriaDate.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), null));
-                orCriteriaDate.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.MoreOrEquals));
+                orCriteriaDate.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), hospDate, CriterionOperator.GreaterOrEqual));
                 amountsCriteria.Add(orCriteriaDate);
 
-                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEquals));
+                amountsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), hospDate, CriterionOperator.LessOrEqual));
                 amountsCriterion.Condition = amountsCriteria;
                 linksCriteria.Add(amountsCriterion);
                 divisionLinksCriterion.Condition = linksCriteria;
@@ -874,9 +874,9 @@ namespace AKUZ.Client
             Criteria addCriteria = new Criteria();
             Criteria orCriteria = new Criteria(ConditionType.Or);
             orCriteria.Add(new Criterion(new Path(DICTIONARY_BASE.siaDateRemove), null));
-            orCriteria.Add(new Criterion(new Path(DICTIONARY_BASE.siaDateRemove), date, CriterionOperator.MoreOrEquals));
+            orCriteria.Add(new Criterion(new Path(DICTIONARY_BASE.siaDateRemove), date, CriterionOperator.GreaterOrEqual));
             addCriteria.Add(orCriteria);
-            addCriteria.Add(new Criterion(new Path(DICTIONARY_BASE.siaDateAdd), date, CriterionOperator.LessOrEquals));
+            addCriteria.Add(new Criterion(new Path(DICTIONARY_BASE.siaDateAdd), date, CriterionOperator.LessOrEqual));
             ChannelsHosptalisationLinkBox.HiddenFilter = addCriteria;
         }
 
@@ -1139,7 +1139,7 @@ namespace AKUZ.Client
 
             if (!((VCLib.Entities.FILE)file).Content.IsNull)
             {
-                Referral.MergeFrom(referalCLone, MergeOverwriteMode.Always, null);
+                Referral.MergeFrom(referalCLone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 FileListView.RefreshData();
             }
@@ -1246,7 +1246,7 @@ namespace AKUZ.Client
 
             if (resLink != null)
             {
-                Referral.MergeFrom(hospRef, MergeOverwriteMode.Always, null);
+                Referral.MergeFrom(hospRef, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 NeedResearchListView.RefreshData();
             }

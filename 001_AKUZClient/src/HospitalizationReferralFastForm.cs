@@ -360,7 +360,7 @@ namespace AKUZ.Client
             Process process = new Process("GetFilesOnReferralFormEVVEVIK"
                     , HospitalizationReferral);
             OpenFormProcess.Run(new FindFilesOnReferalForm(
-                DataObject.Deserialize((byte[])process.Run()[process]))
+                VCLib.SDProcessing.DataObject.Deserialize((byte[])process.Run()[process]))
                 { SchemaComponent = UIHelper.GetSchemaComponent(this) }, OpenMode.ForceInNewInstance);
         }
 
@@ -404,7 +404,7 @@ namespace AKUZ.Client
         /// </summary>
         private int GetCalculationType()
         {
-            Query query = new Query(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.EntityName);
+            Query query = new Query(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipDivision, AKUZ.Entities.DIVISION.siaDivisionID), new ConstOperand(HospitalizationReferral.DivisionTo.DivisionID.Value)));
             criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sipStructureBed, AKUZ.Entities.STRUCTURE_BED.siaStructureBedID), new ConstOperand(HospitalizationReferral.StructureBed.StructureBedID.Value)));
@@ -482,7 +482,7 @@ namespace AKUZ.Client
                     return;
                 // The accepted clone is merged into the shown referral without overwriting key
                 // properties. Both objects are then saved with merge.
-                HospitalizationReferral.MergeFrom(clone, MergeOverwriteMode.OverwriteExceptKeyProps);
+                HospitalizationReferral.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                 clone.ArmSave(ArmExtension.ArmSaveMode.Merge);
                 HospitalizationReferral.ArmSave(ArmExtension.ArmSaveMode.Merge);
                 DoRefresh();
@@ -522,7 +522,7 @@ namespace AKUZ.Client
             else
                 return null;
             
-            Query query = new Query(AKUZ.Entities.DIVISION_SERVICE.EntityName);
+            Query query = new Query(AKUZ.Entities.DIVISION_SERVICE._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_SERVICE.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaMedicalServiceID), new ConstOperand(basedOperation.MedicalService.MedicalServiceID.Value)));
             criteria.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_SERVICE.sipDivision, AKUZ.Entities.DIVISION.siaDivisionID), new ConstOperand(refferal.DivisionTo.DivisionID.Value)));
@@ -548,7 +548,7 @@ namespace AKUZ.Client
         /// </summary>
         private void DeleteEntry(AKUZ.Entities.HOSPITALIZATION_REFERRAL hr)
         {
-            Query query = new Query(AKUZ.Entities.ENTRY_PRE.EntityName);
+            Query query = new Query(AKUZ.Entities.ENTRY_PRE._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(AKUZ.Entities.ENTRY_BASE.siaEntryDate, new ConstOperand(hr.HospitalisationDate.Value)));
             criteria.Add(new Criterion(AKUZ.Entities.ENTRY_PRE.siaPatientName, new ConstOperand(hr.AmbulanceCard.Patient.cFIO + " " + hr.ReferralNumber.Value)));

@@ -243,7 +243,7 @@ namespace AKUZ.Client
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.dbcWordProcessor1);
-      this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "HtmlDecisionWordProcesserForm";
       this.Size = new System.Drawing.Size(1000, 500);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

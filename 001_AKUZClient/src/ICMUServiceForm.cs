@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label5);
-            this.FetchMode = PriteTra.UI.FetchMode.Client;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(452, 318);
             this.Name = "ICMUServiceForm";
             this.Size = new System.Drawing.Size(452, 318);

@@ -144,7 +144,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SMUVCLibLinkBox);
             this.Controls.Add(this.PMULabel);
             this.Controls.Add(this.PMUVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Client;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(539, 92);
             this.MinimumSize = new System.Drawing.Size(539, 92);
             this.Name = "ICMUServiceLinkForm";

@@ -127,7 +127,7 @@ namespace AKUZ.Client
 			{
 				// OverwriteAll replaces every field of the shown record with the returned one;
 				// SetDirty marks the form changed after the merge.
-				IemkIheDocumentEvent.MergeFrom(result, MergeOverwriteMode.OverwriteAll, null);
+				IemkIheDocumentEvent.MergeFrom(result, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 			}
 			// Refreshing after the merge re-evaluates the Status rule, so the button state matches

@@ -534,7 +534,7 @@ namespace AKUZ.Client
                 {
                     StandardListFormParameters parameters = new StandardListFormParameters();
 
-                    parameters.Entity = INDIVIDUAL_VALUATION.EntityName;
+                    parameters.Entity = INDIVIDUAL_VALUATION._Entity;
                     parameters.Context = CAPTION;
                     parameters.SaveListState = false;
                     parameters.HiddenFilterLexem = new Criterion(new Path(new ILexem[] { INDIVIDUAL_VALUATION.sipGroupValuation, GROUP_VALUATION.sipExaminationRequest }), 
@@ -655,7 +655,7 @@ namespace AKUZ.Client
                 // A new job is built in a clone's apartment and attached to the card. The clone is
                 // merged back only when the job form returns an object.
                 INDIVIDUAL_VALUATION tmp = (INDIVIDUAL_VALUATION)Card.Clone();
-                INDIVIDUAL_JOB job = (INDIVIDUAL_JOB)tmp.Apartment.GetInstance(INDIVIDUAL_JOB.EntityName, true);
+                INDIVIDUAL_JOB job = (INDIVIDUAL_JOB)tmp.Apartment.GetInstance(INDIVIDUAL_JOB._Entity, true);
                 job.IndividualValuation = Card;
                 Card.IndividualJob = job;
                 job = OpenFormProcess.Run(job, true, "IndividualValuation", this, new Path(INDIVIDUAL_VALUATION.silIndividualJob)) as INDIVIDUAL_JOB;
@@ -759,7 +759,7 @@ namespace AKUZ.Client
                     })) as IND_EXAM_RESULT_LINKER;
             if (linker != null)
             {
-                Card.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Always);
+                Card.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -812,8 +812,8 @@ namespace AKUZ.Client
                 }
             }
 
-            AMBULANCE_DOCTOR_INSPECTION modc = (AMBULANCE_DOCTOR_INSPECTION)tmp.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION.EntityName, true);
-            modc.MedicalExamination = (MEDICAL_EXAMINATION_MAIN)modc.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN.EntityName, true);
+            AMBULANCE_DOCTOR_INSPECTION modc = (AMBULANCE_DOCTOR_INSPECTION)tmp.Apartment.GetInstance(AMBULANCE_DOCTOR_INSPECTION._Entity, true);
+            modc.MedicalExamination = (MEDICAL_EXAMINATION_MAIN)modc.Apartment.GetInstance(MEDICAL_EXAMINATION_MAIN._Entity, true);
             if (medicalRecord != null)
             {
                 MEDICAL_RECORD_RELATIONSHIP relationship = 
@@ -848,13 +848,13 @@ namespace AKUZ.Client
                 modc.VisitDate.Value = med.ExaminationDate.Value;
                 modc.Post = med.Post;
 
-                service.AmbulanceEvent.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Always);
+                service.AmbulanceEvent.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Overwrite);
 
                 SERVICE_RELATION_SHIPS ship=(SERVICE_RELATION_SHIPS)service.ServiceRelationShips.AddNewChild();
                 ship.RelationshipType.Value = (int)SERVICE_RELATION_SHIPS._relationshipType.MedicalExaminationAssigned;
                 ship.MedicalRecord = med;
 
-                EVENT_SERVICE_RESULT result=(EVENT_SERVICE_RESULT)service.Apartment.GetInstance(EVENT_SERVICE_RESULT.EntityName,true);
+                EVENT_SERVICE_RESULT result=(EVENT_SERVICE_RESULT)service.Apartment.GetInstance(EVENT_SERVICE_RESULT._Entity,true);
                 service.EventServiceResult = result;
                 result.Cost.Value =service.Cost.Value;
                 result.ServiceCode.Value = service.MedicalService.Code.Value;
@@ -1023,7 +1023,7 @@ namespace AKUZ.Client
             
             LexemList serviceIdList = new LexemList();
             serviceIdList.Add(new ConstOperand(serviceIds.ToArray()));
-            Criterion filter = new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), serviceIdList, CriterionOperator.NotInList);
+            Criterion filter = new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID), serviceIdList, CriterionOperator.NotIn);
             
             INDIVIDUAL_VALUATION tmp = (INDIVIDUAL_VALUATION)Card.Clone();
             
@@ -1034,7 +1034,7 @@ namespace AKUZ.Client
             
             if (exec!=null)
             {
-                Card.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Always);
+                Card.MergeFrom(tmp, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 SetDirty();
                 MedServiceDataGrid.RefreshData();
             }
@@ -1799,7 +1799,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatientGroupBox);
             this.Controls.Add(this.SearchTextBox);
             this.Controls.Add(this.label5);
-            this.FetchMode = PriteTra.UI.FetchMode.EntityTypeDefined;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(874, 657);
             this.Name = "IVPreliminaryInputResultForm";
             this.Size = new System.Drawing.Size(881, 657);

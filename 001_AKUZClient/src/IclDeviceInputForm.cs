@@ -16,6 +16,7 @@ using AKUZ.MessageObjects;
 using Newtonsoft.Json;
 using System.IO;
 using AKUZ.Common;
+using Path = System.IO.Path;
 
 namespace AKUZ.Client
 {
@@ -988,7 +989,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.ProcedureCodeLabel);
             this.Controls.Add(this.ProcedureCodeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(453, 319);
             this.MinimumSize = new System.Drawing.Size(453, 319);
             this.Name = "IclDeviceInputForm";

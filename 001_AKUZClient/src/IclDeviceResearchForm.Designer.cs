@@ -207,7 +207,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.IclResearchFilesLabel);
             this.Controls.Add(this.RemoveEmptyLinkLabel);
             this.Controls.Add(this.EcgOpenLinkLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Initial;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(766, 616);
             this.MinimumSize = new System.Drawing.Size(766, 347);
             this.Name = "IclDeviceResearchForm";

@@ -363,7 +363,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.OrderNumAKUZNumBox);
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.StatusDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ObjectCompoundValuesAndLinks;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(497, 545);
             this.Name = "IemkIhePixEventForm";
             this.Size = new System.Drawing.Size(497, 545);

@@ -334,7 +334,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.StatusDbcComboBoxTbl);
             this.Controls.Add(this.TypeRecipientLabel);
             this.Controls.Add(this.TypeRecipientDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.ManualControlled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(586, 427);
             this.Name = "IheClinicaldocumentEventForm";
             this.Size = new System.Drawing.Size(586, 427);

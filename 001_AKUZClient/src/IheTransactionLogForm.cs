@@ -299,8 +299,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResponceDateTimeVCLibDateBox);
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.StatusDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.FirstLevelDependent;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AsEditCardOrEditableTable;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "IheTransactionLogForm";
             this.Size = new System.Drawing.Size(472, 493);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

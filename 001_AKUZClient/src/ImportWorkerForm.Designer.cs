@@ -235,8 +235,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.OnSetActive;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnDeactivate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(798, 378);
             this.MinimumSize = new System.Drawing.Size(798, 378);
             this.Name = "ImportWorkerForm";

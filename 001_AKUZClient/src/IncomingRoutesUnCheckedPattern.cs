@@ -146,11 +146,11 @@ namespace AKUZ.Client
                     criteria.Add(
                         new Criterion( new Path(HOSPITALIZATION_REFERRAL.siaPreHospitalDate),
                         new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date),
-                        CriterionOperator.GreaterEqual));
+                        CriterionOperator.GreaterOrEqual));
                     criteria.Add(
                         new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaPreHospitalDate),
                             new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date.AddDays(HospitalARMSClientModule.ViewDays)),
-                            CriterionOperator.LessEqual));
+                            CriterionOperator.LessOrEqual));
                 }
                 else
                 {
@@ -159,11 +159,11 @@ namespace AKUZ.Client
                     criteria.Add(
                         new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaPreHospitalDate),
                         new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date),
-                        CriterionOperator.GreaterEqual));
+                        CriterionOperator.GreaterOrEqual));
                     criteria.Add(
                        new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaPreHospitalDate),
                            new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date.AddDays(30)),
-                           CriterionOperator.LessEqual));
+                           CriterionOperator.LessOrEqual));
                 }
                 criteria.Add(
                     new Criterion(new Path(HOSPITALIZATION_REFERRAL.siaPreHospitalDate), new ConstOperand(null), true)); 

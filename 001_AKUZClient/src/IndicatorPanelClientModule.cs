@@ -126,7 +126,7 @@ namespace AKUZ.Client
 
                     // The place is re-read by ID to get fresh code, description, sound flag and
                     // branch. If the row is gone, the place stays detached.
-                    Query query = new Query(VISIT_PLACE.TableName,
+                    Query query = new Query(VISIT_PLACE._Entity,
                         new Criterion(VISIT_PLACE.siaVisitPlaceID, new ConstOperand(visitPlace.VisitPlaceID.Value)));
                     query.ReturnAttributes.Add(VISIT_PLACE.siaCode);
                     query.ReturnAttributes.Add(VISIT_PLACE.siaPlaceDescription);

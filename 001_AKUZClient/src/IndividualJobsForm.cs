@@ -283,7 +283,7 @@ namespace AKUZ.Client
             base.Controls.Add(this.label3);
             base.Controls.Add(this.WorkPlaceTextBox);
             base.Controls.Add(this.label1);
-            base.FetchMode = FetchMode.Select;
+            base.FetchMode = FetchMode.Default;
             this.MaximumSize = new Size(560, 0xef);
             this.MinimumSize = new Size(560, 0xef);
             base.Name = "IndividualJobsForm";

@@ -26,6 +26,9 @@ namespace AKUZ.Client
 	using PriteTra.UI.Print;
 	using PriteTra.Design;
 	using PriteTra.UI.PrintDocument;
+	using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+	using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	public class IndustrialDiagnosticsResultForm : AKUZDataForm
 	{
@@ -421,7 +424,7 @@ namespace AKUZ.Client
 					dgvcb.ReadOnly = analis.CalcReadOnly.Value;
 
 					// The choices are every dictionary entry that shares the node's template GUID.
-					Query query = new Query(ANALYSIS_DICTIONARY.entityName);
+					Query query = new Query(ANALYSIS_DICTIONARY._Entity);
 					query.Condition = new Criterion(ANALYSIS_DICTIONARY.siaTemplateGuid, new ConstOperand(analis.TemplateGuid.Value));
 					query.ReturnAttributes.Add(ANALYSIS_DICTIONARY.siaName);
 					QueryResult qrs = query.Run();
@@ -636,7 +639,7 @@ namespace AKUZ.Client
 				}
 				else
 				{
-					DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis.MergeFrom(analis,MergeOverwriteMode.OverWriteFillsOnly, null);
+					DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis.MergeFrom(analis,MergeOverwriteMode.KeepExisting, null);
 				}
 				DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis = DiagnosticsResult.AnalysisDiagnosticResultLink.Analysis;
 				this.SetDirty();
@@ -1050,7 +1053,7 @@ namespace AKUZ.Client
 				dr.Research.ResearchType = research.ResearchType;
 			if (research.AnalysisMedicalServiceLink != null)
 			{
-				ANALYSIS_DIAGNOSTIC_RESULT_LINK adpl = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)dr.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.entityName, true);
+				ANALYSIS_DIAGNOSTIC_RESULT_LINK adpl = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)dr.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
 				research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths, false);
 				research.AnalysisMedicalServiceLink.AnalysisTemplate.Fetch(false);
 				// The new result starts from a clean template context rather than a built
@@ -1084,7 +1087,7 @@ namespace AKUZ.Client
 			if (DiagnosticsResult.AmbulanceEvent is AKUZ.Entities.EXAMINATION_BASE)
 			{
 				CriterionExists ce = new CriterionExists();
-				ce.EntityName = AKUZ.Entities.RESOURCE_SERVICE.entityName;
+				ce.EntityName = AKUZ.Entities.RESOURCE_SERVICE._Entity;
 				Criteria criteria = new Criteria();
 				MathOperator mo = new MathOperator();
 				// Permission is a bit set. AND with flag 1 equal to 1 keeps resources that have
@@ -1139,7 +1142,7 @@ namespace AKUZ.Client
 			d = (BASE_RESEARCH_PROTOCOL)OpenFormProcess.Run(d, true, null, this, new Path(DIAGNOSTICS_RESULTS.sicBaseResearchProtocols));
 			if (d != null)
 			{
-				this.DiagnosticsResult.MergeFrom(dr, MergeOverwriteMode.OverWriteFillsOnly, null);
+				this.DiagnosticsResult.MergeFrom(dr, MergeOverwriteMode.KeepExisting, null);
 				SetDirty();
 				this.RefreshData();
 			}
@@ -1159,7 +1162,7 @@ namespace AKUZ.Client
 					c.Enabled = false;
 				return;
 			}
-			Query q = new Query(PROPERTY_PROTOCOL_DR.entityName);
+			Query q = new Query(PROPERTY_PROTOCOL_DR._Entity);
 
 			Criteria c1 = new Criteria();
 			c1.Add(new Criterion(new Path(PROPERTY_PROTOCOL_DR.sipIcmService), new BaseObjectOperand(icmService)));
@@ -1171,7 +1174,7 @@ namespace AKUZ.Client
 			c2.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 			c2.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.sipLpuMain), new ConstOperand(null)));
 			Criteria c3 = new Criteria(ConditionType.Or);
-			c3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.More));
+			c3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
 			c3.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(null)));
 			c1.Add(c2);
 			c1.Add(c3);
@@ -1253,7 +1256,7 @@ namespace AKUZ.Client
 				{
 					StandardListFormParameters parm = new StandardListFormParameters();
 					parm.Caption = "Варианты значения параметра";
-					parm.Entity = ANALYSIS_DICTIONARY.entityName;
+					parm.Entity = ANALYSIS_DICTIONARY._Entity;
 					parm.HiddenFilterLexem = new Criterion(ANALYSIS_DICTIONARY.siaTemplateGuid, new ConstOperand(analis.TemplateGuid.Value));
 					parm.FetchAttributes.Add(ANALYSIS_DICTIONARY.siaName);
 					parm.SaveListState = false;
@@ -1278,7 +1281,7 @@ namespace AKUZ.Client
 		{
 			if (String.IsNullOrEmpty(answer))
 				return null;
-			Query q = new Query(ANALYSIS_DICTIONARY.entityName);
+			Query q = new Query(ANALYSIS_DICTIONARY._Entity);
 			Criteria c = new Criteria();
 			c.Add(new Criterion(ANALYSIS_DICTIONARY.siaTemplateGuid, new ConstOperand(analis.TemplateGuid.Value)));
 			c.Add(new Criterion(ANALYSIS_DICTIONARY.siaName, new ConstOperand(answer)));
@@ -1315,7 +1318,7 @@ namespace AKUZ.Client
 			DiagnosticsResult.FetchAttributes = new PathsCollection();
 			DiagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO));
 			DiagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.siaNumber));
-			DiagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT.entityName), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
+			DiagnosticsResult.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, MOVEMENT.siaMedCardNumber));
 			DiagnosticsResult.Fetch(false);
 			string write_off_item_caption = string.Empty;
 			EMERGENCY_EVENT ee = DiagnosticsResult.AmbulanceEvent as EMERGENCY_EVENT;
@@ -1930,7 +1933,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ExecuteDateDateBox);
 			this.Controls.Add(this.label17);
 			this.FetchMode = PriteTra.UI.FetchMode.Default;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Commit;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(644, 523);
 			this.Name = "IndustrialDiagnosticsResultForm";
 			this.Size = new System.Drawing.Size(644, 523);

@@ -131,7 +131,7 @@ namespace AKUZ.Client
 			if (PriteTra.Processes.UI.OpenFormProcess.Run(СloneInformationEducationalInstitution.OrgAddress, true, null, this) is AKUZ.Entities.PATIENT_ADDRESS)
 			{
 				// Если согласились, то сохраняем изменения
-                this.InformationEducationalInstitution.MergeFrom(СloneInformationEducationalInstitution, PriteTra.Common.MergeOverwriteMode.Source);
+                this.InformationEducationalInstitution.MergeFrom(СloneInformationEducationalInstitution, PriteTra.Common.MergeOverwriteMode.Overwrite);
 				// MergeFrom changes the record outside the bound controls, so the form is marked
 				// dirty here or the save prompt would not see the new address.
 				this.SetDirty();
@@ -358,8 +358,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRus41LJ7SI8E3Label);
 			this.Controls.Add(this.EhrRus41LJ7SI8E3VCLibLinkBox);
 			this.EnableUserExtension = BaseDataForm.UserExtensionProperty.Read;
-			this.FetchMode = PriteTra.UI.FetchMode.Light;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Prompt;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(499, 410);
 			this.Name = "InformationEducationalInstitutionForm";
 			this.Size = new System.Drawing.Size(499, 410);

@@ -380,7 +380,7 @@ namespace AKUZ.Client
 					AMBULANCE_CARD newCard = OpenFormProcess.OpenModal(Card.GetTheSame<AMBULANCE_CARD>()) as AMBULANCE_CARD;
 					if (newCard != null)
 					{
-						Card.MergeFrom(newCard, MergeOverwriteMode.OverwriteNull);
+						Card.MergeFrom(newCard, MergeOverwriteMode.KeepExisting);
 						RefreshData();
 					}
 				}
@@ -535,24 +535,24 @@ namespace AKUZ.Client
             }
             else if (commonsVaccination != null && otherLpuInoculation != null)
             {
-                DataObject do1 = DataObject.Deserialize(otherLpuInoculation, 
-                    DataObject.XmlVersion.V1);
-                DataObject do2 = DataObject.Deserialize(commonsVaccination, 
-                    DataObject.XmlVersion.V1);
+                DataObject do1 = VCLib.SDProcessing.DataObject.Deserialize(otherLpuInoculation, 
+                    VCLib.SDProcessing.DataObject.XmlVersion.V1);
+                DataObject do2 = VCLib.SDProcessing.DataObject.Deserialize(commonsVaccination, 
+                    VCLib.SDProcessing.DataObject.XmlVersion.V1);
 
                 do1.MergeFrom(do2, false);
                 p.SetDataValue("VaccinationsFromLpu", do1);
             }
             else if (commonsVaccination != null)
             {
-                DataObject do2 = DataObject.Deserialize(commonsVaccination, 
-                    DataObject.XmlVersion.V1);
+                DataObject do2 = VCLib.SDProcessing.DataObject.Deserialize(commonsVaccination, 
+                    VCLib.SDProcessing.DataObject.XmlVersion.V1);
                 p.SetDataValue("VaccinationsFromLpu", do2);
             }
             else if (otherLpuInoculation != null)
             {
-                DataObject do1 = DataObject.Deserialize(otherLpuInoculation,
-                    DataObject.XmlVersion.V1);
+                DataObject do1 = VCLib.SDProcessing.DataObject.Deserialize(otherLpuInoculation,
+                    VCLib.SDProcessing.DataObject.XmlVersion.V1);
                 p.SetDataValue("VaccinationsFromLpu", do1);
             }
             
@@ -560,7 +560,7 @@ namespace AKUZ.Client
             AMBULANCE_CARD newCard = p.Run()[p] as AMBULANCE_CARD;
             if (newCard != null)
             {
-                Card.MergeFrom(newCard, MergeOverwriteMode.Merge);
+                Card.MergeFrom(newCard, MergeOverwriteMode.Overwrite);
                 Card.Save();
                 this.RefreshData();
             }

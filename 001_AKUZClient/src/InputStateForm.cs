@@ -66,9 +66,9 @@ namespace AKUZ.Client
 				// ISNULL(ActualDate, dt) = dt keeps states with no actual date or an actual date
 				// equal to dt.
 				crit.Add(new Criterion(new IsNull(new LexemList(STATE.siaActualDate, new ConstOperand(dt))),
-					new ConstOperand(dt), CriterionOperator.EQUAL));
+					new ConstOperand(dt), CriterionOperator.Equal));
 
-				crit.Add(new Criterion(STATE.siaBeginDate,new ConstOperand(dt), CriterionOperator.LOWER_OR_EQUAL));
+				crit.Add(new Criterion(STATE.siaBeginDate,new ConstOperand(dt), CriterionOperator.LessOrEqual));
                 // Without the call-center module, only states of the local organization are
                 // offered, checked both directly and through division and branch.
                 if (!CallCenterClientModule.IsLoaded()) {

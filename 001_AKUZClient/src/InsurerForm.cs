@@ -851,7 +851,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.KolZlLabel);
             this.Controls.Add(this.EhrRusMdn366Label);
             this.Controls.Add(this.SptfLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Tabbed;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(943, 402);
             this.MinimumSize = new System.Drawing.Size(943, 402);
             this.Name = "InsurerForm";

@@ -23,6 +23,7 @@ using PriteTra.Processes.Local;
 using PriteTra.Expression;
 using System.IO;
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -58,7 +59,7 @@ namespace AKUZ.Client
 
             pars = new StandardListFormParameters();
             pars.Caption = "Формирование прикрепленных";
-            pars.Entity = UNLOADING_ATTACHED_HEADER.TableName;
+            pars.Entity = UNLOADING_ATTACHED_HEADER._Entity;
             // The list is filtered to the local LpuMain ID as read at start-up. A later change of
             // local configuration does not update this filter.
             pars.HiddenFilterLexem = new Criterion(new Path(UNLOADING_ATTACHED_HEADER.sipLpuMain, LPU_MAIN.siaLpuID), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value));
@@ -93,17 +94,17 @@ namespace AKUZ.Client
             {
                 switch (obj.Description.Name)
                 {
-                    case UNLOADING_ATTACHED_HEADER.TableName:
+                    case UNLOADING_ATTACHED_HEADER._Entity:
                         form = new UnloadingAttachedHeaderForm();
                         break;
 
-                    case UNLOADING_ATTACHED_DATA.TableName:
+                    case UNLOADING_ATTACHED_DATA._Entity:
                         form = new UnloadingAttachedDataForm();
                         // Export data rows open read-only.
                         form.ForceReadOnly = true;
                         break;
 
-                    case UNLOADING_ATTACHED_ERROR.TableName:
+                    case UNLOADING_ATTACHED_ERROR._Entity:
                         form = new UnloadingAttachedErrorForm();
                         break;
                 }
@@ -126,7 +127,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> list = base.GetNotifyKeys();
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.TableName));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             return list;
         }
 
@@ -147,7 +148,7 @@ namespace AKUZ.Client
                         process.SendOnServer = false;
                         IForm form = null;
                         BaseObject obj = (BaseObject)process.Object;
-                        if (obj.Description.Name == AMBULANCE_CARD.TableName && context == Context)
+                        if (obj.Description.Name == AMBULANCE_CARD._Entity && context == Context)
                         {
                             form = new AmbulanceCardForm();
                         }

@@ -221,11 +221,11 @@ namespace AKUZ.Client
                 PriteTra.Expression.Criteria criteriaTicket = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
                 criteriaTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaTicketDateTime), new PriteTra.Expression.ConstOperand(null)));
                 criteriaTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
-                criteriaTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreatorOrEqual));
+                criteriaTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 criteriaDate.Add(criteriaTicket);
 
                 PriteTra.Expression.Criteria criteriaWithoutTicket = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                criteriaWithoutTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaTicketDateTime), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreatorOrEqual));
+                criteriaWithoutTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaTicketDateTime), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 criteriaWithoutTicket.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaTicketDateTime), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
                 criteriaDate.Add(criteriaWithoutTicket);
                 criteria.Add(criteriaDate);
@@ -235,7 +235,7 @@ namespace AKUZ.Client
                 // Only referrals routed within 30 days back from the business date. With
                 // CurrentDate on the 31st of a 31-day month, the lower bound is the 1st of that
                 // month.
-                criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(-30)), PriteTra.Expression.CriterionOperator.GreatorOrEqual));
+                criteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.PRESCRIPTION_RECORD.siaRouteDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(-30)), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
 
                 // The referral passes if it has no relationship of type 2 or 3, or if any
                 // relationship, whatever its type, meets dateLimits on its linked record's date.
@@ -253,8 +253,8 @@ namespace AKUZ.Client
                 medicalRelationshipExistsWithLimits.EntityName = "AKUZ.MEDICAL_RECORD_RELATIONSHIP";
                 medicalRelationshipExistsWithLimits.Path = new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD.sicRelationships);
                 PriteTra.Expression.Criteria dateLimits = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Greator));
-                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreatorOrEqual));
+                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate.AddDays(1)), PriteTra.Expression.CriterionOperator.Greater));
+                dateLimits.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, AKUZ.Entities.MEDICAL_RECORD.siaRecordDate), new PriteTra.Expression.ConstOperand(this.CurrentDate), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 medicalRelationshipExistsWithLimits.Condition = dateLimits;
 
                 criteriaMedicalRelationships.Add(medicalRelationshipExistsWithLimits);

@@ -86,7 +86,7 @@ namespace AKUZ.Client
             deathInfoErrorProvider = new ErrorProvider();
             deathInfoErrorProvider.Icon = Properties.Resources.Warn_small_icon;
 
-            InitObjectDescription = BaseObject.GetObjectDescription(AMBULANCE_CARD.EntityName);
+            InitObjectDescription = BaseObject.GetObjectDescription(AMBULANCE_CARD._Entity);
             ItxLabel.Text = string.Empty;
         }
 
@@ -125,14 +125,14 @@ namespace AKUZ.Client
                 new LexemList
                 {
                     new Str(EVENT_BASE.siaEventDate, "dd.MM.yy"),
-                    new Path(new StepAs(INTOXICATION_EVENT.EntityName), INTOXICATION_EVENT.sipIntoxicationResult,
+                    new Path(new StepAs(INTOXICATION_EVENT._Entity), INTOXICATION_EVENT.sipIntoxicationResult,
                              BaseObject.SSDisplayName)
                 };
             var viewFilter = new Criteria
             {
                 new Criterion(EVENT_BASE.siaType,
-                              new ConstOperand(BaseObject.GetObjectDescription(INTOXICATION_EVENT.EntityName).Index)),
-                new Criterion(new Path(new StepAs(INTOXICATION_EVENT.EntityName),
+                              new ConstOperand(BaseObject.GetObjectDescription(INTOXICATION_EVENT._Entity).Index)),
+                new Criterion(new Path(new StepAs(INTOXICATION_EVENT._Entity),
                                        INTOXICATION_EVENT.siaDeleted), new ConstOperand(false))
             };
             ItxEventsListView.ViewFilter = viewFilter;
@@ -311,14 +311,14 @@ namespace AKUZ.Client
                     return;
                 }
                 int num;
-                var query = new Query(PATIENT.EntityName);
+                var query = new Query(PATIENT._Entity);
                 var retAttrs = new PathsCollection();
                 retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
                 retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.silDeathInfo, DEATH_INFO.siaDeathDate));
                 retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.siaCreationDateTime));
-                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT.EntityName), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT.EntityName), INTOXICATION_RESULT.siaExaminationCloseDate));
-                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT.EntityName), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT.EntityName), INTOXICATION_RESULT.sichConclusion));
-                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT.EntityName), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT.EntityName), INTOXICATION_RESULT.siaConclusionInfo));
+                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT._Entity), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT._Entity), INTOXICATION_RESULT.siaExaminationCloseDate));
+                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT._Entity), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT._Entity), INTOXICATION_RESULT.sichConclusion));
+                retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, new StepAs(INTOXICATION_EVENT._Entity), AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(INTOXICATION_RESULT._Entity), INTOXICATION_RESULT.siaConclusionInfo));
                 retAttrs.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sicAmbulanceEvents, EVENT_BASE.sipCreatorUser, USERS.sipBranch, BRANCH.sipLpuMain));
 
                 query.ReturnAttributes = retAttrs;
@@ -351,7 +351,7 @@ namespace AKUZ.Client
                         // "-" falls through to the other branches.
                         if (textParams[0].Length > 1 && (textParams[0][0] == '+' || textParams[0][0] == '-'))
                         {
-                            CriterionChildExists policyCt = new CriterionChildExists(POLICY.EntityName,
+                            CriterionChildExists policyCt = new CriterionChildExists(POLICY._Entity,
                                            new Path(PATIENT.sicPolicys),
                                            new Criterion(POLICY.siaNumber,
                                                          new ConstOperand(textParams[0].Substring(1))));
@@ -377,7 +377,7 @@ namespace AKUZ.Client
                         {
                             Criteria cardCriteria = new Criteria();
                             cardCriteria.Add(customSearchLexem);
-                            var cardCt = new CriterionChildExists(AMBULANCE_CARD.EntityName,
+                            var cardCt = new CriterionChildExists(AMBULANCE_CARD._Entity,
                                                                   new Path(PATIENT.sicAmbulanceCards),
                                                                   cardCriteria);
                             criteria.Add(cardCt);
@@ -404,7 +404,7 @@ namespace AKUZ.Client
                             policyCriteria.Add(new Criterion(POLICY.siaNumber,
                                                              new ConstOperand(textParams[1])));
 
-                            CriterionChildExists policyCt = new CriterionChildExists(POLICY.EntityName,
+                            CriterionChildExists policyCt = new CriterionChildExists(POLICY._Entity,
                                                                                      new Path(PATIENT.sicPolicys),
                                                                                      policyCriteria);
                             criteria.Add(policyCt);
@@ -509,7 +509,7 @@ namespace AKUZ.Client
                         if (MessageBox.Show("Не найдена амбулаторная карта в текущем мо.\nСоздать?", "Поиск амбулаторной карты", 
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.EntityName, true);
+                            var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
                             card.Patient = patient;
                             // The card is added to the patient's collection before the create form
                             // opens. The form result is re-fetched through GetTheSame rather than
@@ -611,8 +611,8 @@ namespace AKUZ.Client
                 var fromDate = DateTime.Parse("01-01-" + number, CultureInfo.InvariantCulture);
                 var toDate = DateTime.Parse("01-01-" + (fromDate.Year + 1), CultureInfo.InvariantCulture);
                 
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(fromDate), CriterionOperator.Ge));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(toDate), CriterionOperator.Lt));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(fromDate), CriterionOperator.GreaterOrEqual));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(toDate), CriterionOperator.Less));
             }
             else
             {
@@ -754,7 +754,7 @@ namespace AKUZ.Client
 
         private void ItxEventsListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
-            var itxEvent = (INTOXICATION_EVENT)BaseObject.GetInstance(INTOXICATION_EVENT.EntityName, true);
+            var itxEvent = (INTOXICATION_EVENT)BaseObject.GetInstance(INTOXICATION_EVENT._Entity, true);
             // The new event is bound to a copy of the card in the event's own apartment, so both
             // objects share one editing context. The list is refreshed only when the form returns
             // a result.
@@ -790,8 +790,8 @@ namespace AKUZ.Client
         {
             try
             {
-                var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD.EntityName, true);
-                var patient = (PATIENT)card.Apartment.GetInstance(PATIENT.EntityName, true);
+                var card = (AMBULANCE_CARD)BaseObject.GetInstance(AMBULANCE_CARD._Entity, true);
+                var patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity, true);
 
                 var holder = this.GetComponent<EnumHolder>(BaseEnumHolder.Key);
                 // New patients start with DocType item 2.

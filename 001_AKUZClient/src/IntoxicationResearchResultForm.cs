@@ -20,6 +20,8 @@ namespace AKUZ.Client
     using VCLib.Interop;
     using EHR.Entities;
     using VCLib.Entities;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 
     /// <summary>
     /// Форма проведения исследования аналитическими методами.

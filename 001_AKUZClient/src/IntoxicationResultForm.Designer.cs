@@ -149,7 +149,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ConclusionInfoLabel);
             this.Controls.Add(this.ConclusionLabel);
             this.Controls.Add(this.ConclusionDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(500, 297);
             this.MinimumSize = new System.Drawing.Size(500, 297);
             this.Name = "IntoxicationResultForm";

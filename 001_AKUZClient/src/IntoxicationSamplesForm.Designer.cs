@@ -283,7 +283,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SampleDiagnosticsVCLibLinkBox);
             this.Controls.Add(this.NumberLabel);
             this.Controls.Add(this.NumberAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MutableByDataLink;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(498, 309);
             this.MinimumSize = new System.Drawing.Size(498, 309);
             this.Name = "IntoxicationSamplesForm";

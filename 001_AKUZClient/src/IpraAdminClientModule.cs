@@ -101,7 +101,7 @@ namespace AKUZ.Client
 					// open the related IPRA_MAIN.
 					prg.FetchAttributes = new PathsCollection(IPRA_PRG.siaMSEID);
 					prg.Fetch();
-					process.Add(OpenFormProcess.Create(BaseObject.GetInstance(IPRA_MAIN.DataName, prg.MSEID.Value)));
+					process.Add(OpenFormProcess.Create(BaseObject.GetInstance(IPRA_MAIN._Entity, prg.MSEID.Value)));
 					process.SendOnServer = false;
 					break;
 				case "CreateIpraPrgProcessName":
@@ -194,13 +194,13 @@ namespace AKUZ.Client
 					{
 						switch (bo.Description.Name)
 						{
-							case IPRA_FOLDERS_SETTING.DataName:
+							case IPRA_FOLDERS_SETTING._Entity:
 								form = new IpraFoldersSettingForm();
 								break;
-							case IPRA_PARSE_LPU_RULE.DataName:
+							case IPRA_PARSE_LPU_RULE._Entity:
 								form = new IpraParseLpuRuleForm();
 								break;
-							case IPRA_PRG_REG.DataName:
+							case IPRA_PRG_REG._Entity:
 								form = new IpraPrgRegForm();
 								break;
 							default:
@@ -227,7 +227,7 @@ namespace AKUZ.Client
 		{
 			switch (bo.DataName)
 			{
-				case IPRA_MAIN.DataName:
+				case IPRA_MAIN._Entity:
 					// Clearing first means IPRA_MAIN gets exactly this module's command set,
 					// whatever other providers added.
 					collection.Clear();
@@ -248,7 +248,7 @@ namespace AKUZ.Client
 					}
 
 					break;
-				case IPRA_PRG.DataName:
+				case IPRA_PRG._Entity:
 					IpraUserClientModule.AddPrgCommands(collection, bo, context, requestType);
 					break;
 			}
@@ -265,7 +265,7 @@ namespace AKUZ.Client
 			if (AKUZ.Entities.LocalConfiguration.OIV != null)
 			{
 				crit2 = new Criteria();
-				var crit3 = new Criteria(ConditionType.Disjunction);
+				var crit3 = new Criteria(ConditionType.Or);
 				crit3.Add(new Criterion(IPRA_MAIN.sipIpraPrgOiv, new ConstOperand(null)));
 				crit3.Add(new Criterion(IPRA_MAIN.sipIpraPrgOiv, new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.OIV)));
 				crit2.Add(crit3);
@@ -273,7 +273,7 @@ namespace AKUZ.Client
 				// last module initialization.
 				if (filterByDepartment)
 				{
-					var crit4 = new Criteria(ConditionType.Disjunction);
+					var crit4 = new Criteria(ConditionType.Or);
 					crit4.Add(new Criterion(new Path(IPRA_MAIN.sipOrganization, IPRA_ORGANIZATION.sipDepartment),
 											new ConstOperand(null)));
 					crit4.Add(new Criterion(new Path(IPRA_MAIN.sipOrganization, IPRA_ORGANIZATION.sipDepartment),

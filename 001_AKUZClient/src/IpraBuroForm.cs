@@ -246,8 +246,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NumberAKUZNumBox);
             this.Controls.Add(this.OrgNameLabel);
             this.Controls.Add(this.OrgNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UseExisting;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.MultiSave;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(469, 359);
             this.Name = "IpraBuroForm";
             this.Size = new System.Drawing.Size(469, 359);

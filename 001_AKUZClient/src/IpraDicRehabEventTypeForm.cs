@@ -115,8 +115,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UseExisting;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.MultiSave;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(332, 184);
             this.Name = "IpraDicRehabEventTypeForm";
             this.Size = new System.Drawing.Size(332, 184);

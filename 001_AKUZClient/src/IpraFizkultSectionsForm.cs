@@ -171,7 +171,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PeriodFromLabel);
             this.Controls.Add(this.PeriodToLabel);
             this.Controls.Add(this.GroupTypeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.UseExisting;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(514, 104);
             this.Name = "IpraFizkultSectionsForm";
             this.Size = new System.Drawing.Size(514, 104);

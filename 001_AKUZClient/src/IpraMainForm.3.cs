@@ -20,7 +20,7 @@ namespace AKUZ.Client
 				// FindByName guards against adding the command twice, since the base collection
 				// may be returned again on each get; the extract command is offered only in the
 				// new-record context.
-				if (commands.FindByName("Внести выписку") == null && Context == "IpraNewContext")
+				if (commands.GetCommand("Внести выписку") == null && Context == "IpraNewContext")
 					commands.AddToToolBar(ProcessCommand.CreateForObject("Внести выписку", "CreateIpraPrgProcessName"));
 				return commands;
 			}

@@ -2487,7 +2487,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NumberLabel);
             this.Controls.Add(this.IsRepresentativeSignDbcCheckBox);
             this.Controls.Add(this.IsAgreedDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DbcWrapper;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(970, 730);
             this.Name = "IpraMainForm";
             this.Size = new System.Drawing.Size(970, 730);

@@ -193,7 +193,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PeriodToVCLibDateBox);
             this.Controls.Add(this.ExecutorLabel);
             this.Controls.Add(this.ExecutorDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.StambleDeferedSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(530, 83);
             this.Name = "IpraMedSectionsForm";
             this.Size = new System.Drawing.Size(530, 108);

@@ -149,8 +149,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.RuleOrderLabel);
             this.Controls.Add(this.RuleOrderAKUZNumBox);
             this.Controls.Add(this.LpuMainLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.StambleDeferedSave;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AllButClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(500, 222);
             this.Name = "IpraParseLpuRuleForm";
             this.Size = new System.Drawing.Size(500, 222);

@@ -121,7 +121,7 @@ namespace AKUZ.Client
 		        CommandCollection Commands = base.ContextCommands;
 		        // ContextCommands may be read many times on the same collection; each FindByName
 		        // check stops a command from being added twice.
-		        if (Commands.FindByName("Открыть запись ИПРА") == null)
+		        if (Commands.GetCommand("Открыть запись ИПРА") == null)
 		        {
                     Commands.AddToToolBar(PriteTra.Common.ProcessCommand.CreateForObject("Открыть запись ИПРА", "OpenIpraMainProcessName"));
 		        }
@@ -129,7 +129,7 @@ namespace AKUZ.Client
 	        	{
 	        		// The submit command is offered only while ConfirmationStatus equals 2; for
 	        		// any other status it is left off the toolbar.
-	        		if (IpraPrg.ConfirmationStatus.Value == 2 && Commands.FindByName("Отправить на согласование") == null)
+	        		if (IpraPrg.ConfirmationStatus.Value == 2 && Commands.GetCommand("Отправить на согласование") == null)
 	        		{
 	        			Commands.AddToToolBar(PriteTra.Common.ProcessCommand.CreateForObject("Отправить на согласование", "IpraPrgSubmitProcessName"));
 	        		}
@@ -139,13 +139,13 @@ namespace AKUZ.Client
 	          		{
 	         			// In the IpraResultContext context the approve command is left off the
 	         			// toolbar.
-	         			if (this.Context != "IpraResultContext" && Commands.FindByName("Утвердить") == null)
+	         			if (this.Context != "IpraResultContext" && Commands.GetCommand("Утвердить") == null)
 	          			{
 	          				Commands.AddToToolBar(PriteTra.Common.ProcessCommand.CreateForObject("Утвердить", "IpraPrgAcceptProcessProcessName"));
 	          			}
 	         			// In the IpraResultDeclinedContext context the return-for-revision command
 	         			// is left off the toolbar.
-	         			if (this.Context != "IpraResultDeclinedContext" && Commands.FindByName("Отправить на доработку") == null)
+	         			if (this.Context != "IpraResultDeclinedContext" && Commands.GetCommand("Отправить на доработку") == null)
 	          			{
 	          				Commands.AddToToolBar(PriteTra.Common.ProcessCommand.CreateForObject("Отправить на доработку", "IpraPrgDeclineProcessName"));
 	          			}

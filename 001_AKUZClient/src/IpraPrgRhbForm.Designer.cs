@@ -350,8 +350,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.NOTEDbcTextBox);
             this.Controls.Add(this.NOTELabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Async;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Incremental;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(837, 187);
             this.Name = "IpraPrgRhbForm";
             this.Size = new System.Drawing.Size(837, 187);

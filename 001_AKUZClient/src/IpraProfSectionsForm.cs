@@ -676,7 +676,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PeriodFromLabel);
 			this.Controls.Add(this.PeriodToLabel);
 			this.Controls.Add(this.GroupTypeLabel);
-			this.FetchMode = FetchMode.Auto;
+			this.FetchMode = FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(720, 471);
 			this.Name = "IpraProfSectionsForm";
 			this.Size = new System.Drawing.Size(720, 471);

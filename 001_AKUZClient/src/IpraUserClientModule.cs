@@ -94,7 +94,7 @@ namespace AKUZ.Client {
 
 			StandardListFormParameters parms = new StandardListFormParameters();
 			parms.Caption = "Выписки ИПРА";
-			parms.Entity = IPRA_PRG.EntityName;
+			parms.Entity = IPRA_PRG._Entity;
 			parms.Context = IpraResultCtx;
 			parms.MultiSelect = true;
 
@@ -121,7 +121,7 @@ namespace AKUZ.Client {
 				var rtc = rt.Commands;
 				parms = new StandardListFormParameters();
 				parms.Caption = "На согласовании";
-				parms.Entity = IPRA_PRG.EntityName;
+				parms.Entity = IPRA_PRG._Entity;
 				parms.Context = IpraResultSbmtdCtx;
 				parms.MultiSelect = true;
 				parms.StyleType = GEStyling.COLOR_TYPE;
@@ -132,7 +132,7 @@ namespace AKUZ.Client {
 				rtc.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(parms)));
 				parms = new StandardListFormParameters();
 				parms.Caption = "На доработку";
-				parms.Entity = IPRA_PRG.EntityName;
+				parms.Entity = IPRA_PRG._Entity;
 				parms.Context = IpraResultDclndCtx;
 				parms.StyleType = GEStyling.COLOR_TYPE;
 				parms.MultiSelect = true;
@@ -147,11 +147,11 @@ namespace AKUZ.Client {
 
 			// These lists may already have been added by another module, so they are added only
 			// when missing, to avoid duplicate menu items.
-			if (menu.FindByName("Новые") == null) {
+			if (menu.GetCommand("Новые") == null) {
 				hiddenFilter = new Criteria();
 				// New means state 1 with no programme yet, checked with a NOT EXISTS subquery on
 				// MSEID.
-				hiddenFilter.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(1, IPRA_MAIN.EntityName, "State")));
+				hiddenFilter.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(1, IPRA_MAIN._Entity, "State")));
 				subquery = new CriterionExists();
 				subquery.Not = true;
 				subquery.EntityName = "AKUZ.IPRA_PRG";
@@ -161,16 +161,16 @@ namespace AKUZ.Client {
 
 				parms = new StandardListFormParameters();
 				parms.Caption = "Новые";
-				parms.Entity = IPRA_MAIN.EntityName;
+				parms.Entity = IPRA_MAIN._Entity;
 				parms.Context = IpraNewCtx;
 				parms.StyleType = GEStyling.COLOR_TYPE;
 				parms.MultiSelect = true;
 				parms.HiddenFilterLexem = hiddenFilter;
 				menu.AddToMenu(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(parms)));
 			}
-			if (menu.FindByName("Неподтвержденные") == null) {
+			if (menu.GetCommand("Неподтвержденные") == null) {
 				hiddenFilter = new Criteria();
-				hiddenFilter.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(0, IPRA_MAIN.EntityName, "State")));
+				hiddenFilter.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(0, IPRA_MAIN._Entity, "State")));
 				// Unconfirmed means state 0 with an organization set; the trailing true argument
 				// is taken here as the negating form of the null check.
 				hiddenFilter.Add(new Criterion(IPRA_MAIN.sipOrganization, new ConstOperand(null), true));
@@ -178,7 +178,7 @@ namespace AKUZ.Client {
 
 				parms = new StandardListFormParameters();
 				parms.Caption = "Неподтвержденные";
-				parms.Entity = IPRA_MAIN.EntityName;
+				parms.Entity = IPRA_MAIN._Entity;
 				parms.Context = IpraUnacceptedCtx;
 				parms.MultiSelect = true;
 				parms.StyleType = GEStyling.COLOR_TYPE;
@@ -189,15 +189,15 @@ namespace AKUZ.Client {
 				hiddenFilter = new Criteria();
 				// Unallocated means no organization, or state 2 (detached), so detached records
 				// come back up for allocation.
-				Criteria critIor = new Criteria(ConditionType.OR);
+				Criteria critIor = new Criteria(ConditionType.Or);
 				critIor.Add(new Criterion(IPRA_MAIN.sipOrganization, new ConstOperand(null)));
-				critIor.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(2, IPRA_MAIN.EntityName, "State")));
+				critIor.Add(new Criterion(IPRA_MAIN.sichState, new ChoiceOperand(2, IPRA_MAIN._Entity, "State")));
 				hiddenFilter.Add(critIor);
 				if (filter != null) hiddenFilter.Add(filter);
 
 				parms = new StandardListFormParameters();
 				parms.Caption = "Нераспределенные";
-				parms.Entity = IPRA_MAIN.EntityName;
+				parms.Entity = IPRA_MAIN._Entity;
 				parms.Context = "IpraForAllocationCtx";
 				parms.StyleType = GEStyling.COLOR_TYPE;
 				parms.MultiSelect = true;
@@ -206,13 +206,13 @@ namespace AKUZ.Client {
 
 				parms = new StandardListFormParameters();
 				parms.Caption = "Правила установки организации прикрепления";
-				parms.Entity = IPRA_PARSE_LPU_RULE.EntityName;
+				parms.Entity = IPRA_PARSE_LPU_RULE._Entity;
 				parms.MultiSelect = true;
 
 				// Rules are limited to ones whose department OIV matches the local one or is
 				// empty; with no local OIV every rule is shown.
 				if (LocalConfiguration.OIV != null) {
-					critIor = new Criteria(ConditionType.OR);
+					critIor = new Criteria(ConditionType.Or);
 					critIor.Add(new Criterion(new Path(IPRA_PARSE_LPU_RULE.sipOrganization, IPRA_ORGANIZATION.sipDepartment, DEPARTMENT.sipIpraPrgOiv), new BaseObjectOperand(LocalConfiguration.OIV)));
 					critIor.Add(new Criterion(new Path(IPRA_PARSE_LPU_RULE.sipOrganization, IPRA_ORGANIZATION.sipDepartment, DEPARTMENT.sipIpraPrgOiv), new ConstOperand(null)));
 					parms.HiddenFilterLexem = critIor;
@@ -222,7 +222,7 @@ namespace AKUZ.Client {
 				if (SupervisorClientModule.IsLoaded) {
 					parms = new StandardListFormParameters();
 					parms.Caption = "Настройка папок ИПРА";
-					parms.Entity = IPRA_FOLDERS_SETTING.EntityName;
+					parms.Entity = IPRA_FOLDERS_SETTING._Entity;
 					parms.MultiSelect = true;
 					menu.AddToMenu(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(parms)));
 				}
@@ -234,28 +234,28 @@ namespace AKUZ.Client {
 
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> result = base.GetProcessKeys();
-			result.Add(new ProcessKey(IpraResultLpuCancelProcess, IPRA_MAIN.EntityName));
-			result.Add(new ProcessKey(IpraResultLpuAcceptProcess, IPRA_MAIN.EntityName));
-			result.Add(new ProcessKey(CreateIpraPrgProcess, IPRA_MAIN.EntityName));
-			result.Add(new ProcessKey(OpenIpraMainProcess, IPRA_PRG.EntityName));
-			result.Add(new ProcessKey(IpraPrgSubmitProcess, IPRA_PRG.EntityName));
-			result.Add(new ProcessKey(IpraPrgAcceptProcess, IPRA_PRG.EntityName));
-			result.Add(new ProcessKey(IpraPrgDeclineProcess, IPRA_PRG.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_BURO.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_DIC_REHAB_EVENT_TYPE.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MAIN.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MED_SECTIONS.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PERSON.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_REQUIRED_HELP.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_ORGANIZATION.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, DEPARTMENT.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PROF_SECTIONS.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PSYCHO_PEDAGOG_SECTIONS.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_SOC_SECTIONS.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_FIZKULT_SECTIONS.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG_RHB.EntityName));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_RHB_DIC.EntityName));
+			result.Add(new ProcessKey(IpraResultLpuCancelProcess, IPRA_MAIN._Entity));
+			result.Add(new ProcessKey(IpraResultLpuAcceptProcess, IPRA_MAIN._Entity));
+			result.Add(new ProcessKey(CreateIpraPrgProcess, IPRA_MAIN._Entity));
+			result.Add(new ProcessKey(OpenIpraMainProcess, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(IpraPrgSubmitProcess, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(IpraPrgAcceptProcess, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(IpraPrgDeclineProcess, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_BURO._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_DIC_REHAB_EVENT_TYPE._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MAIN._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MED_SECTIONS._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PERSON._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_REQUIRED_HELP._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_ORGANIZATION._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, DEPARTMENT._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PROF_SECTIONS._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PSYCHO_PEDAGOG_SECTIONS._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_SOC_SECTIONS._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_FIZKULT_SECTIONS._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG_RHB._Entity));
+			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_RHB_DIC._Entity));
 			return result;
 		}
 
@@ -311,10 +311,10 @@ namespace AKUZ.Client {
 
 		public void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) {
 			switch (bo.DataName) {
-				case IPRA_PRG.EntityName:
+				case IPRA_PRG._Entity:
 					AddPrgCommands(collection, bo, context, requestType);
 					break;
-				case IPRA_MAIN.EntityName:
+				case IPRA_MAIN._Entity:
 					// Both helpers are called for every main record; each one acts only in its own
 					// list context.
 					AddAcceptedCommands(collection, bo, context, requestType);
@@ -402,7 +402,7 @@ namespace AKUZ.Client {
 
 			// Only the organization is fetched because createHistory copies it into each history
 			// row; records no longer found are skipped, and an empty result saves nothing.
-			QueryResult q = new Query(IPRA_MAIN.EntityName, new Criterion(IPRA_MAIN.siaIpraMainID, ipraObjectsFilter, CriterionOperator.In)) {ReturnAttributes = new PathsCollection(IPRA_MAIN.sipOrganization)}.Run();
+			QueryResult q = new Query(IPRA_MAIN._Entity, new Criterion(IPRA_MAIN.siaIpraMainID, ipraObjectsFilter, CriterionOperator.In)) {ReturnAttributes = new PathsCollection(IPRA_MAIN.sipOrganization)}.Run();
 
 			if (q != null && q.Count > 0) {
 
@@ -462,41 +462,41 @@ namespace AKUZ.Client {
 		/// </summary>
 		internal static IForm GetObjectForm(string descName, ref bool editable, bool ConfirmationEnabled = false) {
 			switch (descName) {
-				case IPRA_BURO.EntityName:
+				case IPRA_BURO._Entity:
 					return new IpraBuroForm();
-				case IPRA_DIC_REHAB_EVENT_TYPE.EntityName:
+				case IPRA_DIC_REHAB_EVENT_TYPE._Entity:
 					return new IpraDicRehabEventTypeForm();
-				case IPRA_MAIN.EntityName:
+				case IPRA_MAIN._Entity:
 					return new IpraMainForm();
-				case IPRA_MED_SECTIONS.EntityName:
+				case IPRA_MED_SECTIONS._Entity:
 					return new IpraMedSectionsForm();
-				case IPRA_PERSON.EntityName:
+				case IPRA_PERSON._Entity:
 					return new IpraPersonForm();
-				case IPRA_REQUIRED_HELP.EntityName:
+				case IPRA_REQUIRED_HELP._Entity:
 					return new IpraRequiredHelpForm();
-				case IPRA_ORGANIZATION.EntityName:
+				case IPRA_ORGANIZATION._Entity:
 					// Organizations and departments are editable only when the administration
 					// module is loaded.
 					editable = AdministrationClientModule.IsLoaded();
 					return new OrganizationForm();
-				case DEPARTMENT.EntityName:
+				case DEPARTMENT._Entity:
 					editable = AdministrationClientModule.IsLoaded();
 					return new DepartmentForm();
-				case IPRA_PROF_SECTIONS.EntityName:
+				case IPRA_PROF_SECTIONS._Entity:
 					return new IpraProfSectionsForm();
-				case IPRA_PSYCHO_PEDAGOG_SECTIONS.EntityName:
+				case IPRA_PSYCHO_PEDAGOG_SECTIONS._Entity:
 					return new IpraPsychoPedagogSectionsForm();
-				case IPRA_SOC_SECTIONS.EntityName:
+				case IPRA_SOC_SECTIONS._Entity:
 					return new IpraSocSectionsForm();
-				case IPRA_FIZKULT_SECTIONS.EntityName:
+				case IPRA_FIZKULT_SECTIONS._Entity:
 					return new IpraFizkultSectionsForm();
-				case IPRA_PRG.EntityName:
+				case IPRA_PRG._Entity:
 					editable = true;
 					return new IpraPrgForm(ConfirmationEnabled);
-				case IPRA_PRG_RHB.EntityName:
+				case IPRA_PRG_RHB._Entity:
 					editable = true;
 					return new IpraPrgRhbForm();
-				case IPRA_RHB_DIC.EntityName:
+				case IPRA_RHB_DIC._Entity:
 					editable = true;
 					return new IpraRhbDicForm();
 
@@ -506,7 +506,7 @@ namespace AKUZ.Client {
 
 		internal static void AddPrgCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType) {
 			if (context == IpraResultCtx) {
-				if (collection.FindByName(OpenIpraMainDesc) == null) {
+				if (collection.GetCommand(OpenIpraMainDesc) == null) {
 					collection.AddToMenu(ProcessCommand.CreateForObject(OpenIpraMainDesc, OpenIpraMainProcess));
 				}
 			}
@@ -536,7 +536,7 @@ namespace AKUZ.Client {
 
 					// The existing detach item is used as a marker, so the detach and create items
 					// are never added twice.
-					if (collection.FindByName(IpraResultLpuCancelDesc) == null) {
+					if (collection.GetCommand(IpraResultLpuCancelDesc) == null) {
 						collection.AddToMenu(ProcessCommand.CreateForObject(IpraResultLpuCancelDesc, IpraResultLpuCancelProcess));
 						collection.AddToMenu(ProcessCommand.CreateForObject(CreateIpraPrgDesc, CreateIpraPrgProcess));
 					}
@@ -551,10 +551,10 @@ namespace AKUZ.Client {
 
 				// The same check as for new records, but state 0 offers both detach and attach.
 				if (requestType == CommandsRequestType.All || (cr.Organization != null && cr.State.Value == 0)) {
-					if (collection.FindByName(IpraResultLpuCancelDesc) == null) {
+					if (collection.GetCommand(IpraResultLpuCancelDesc) == null) {
 						collection.AddToMenu(ProcessCommand.CreateForObject(IpraResultLpuCancelDesc, IpraResultLpuCancelProcess));
 					}
-					if (collection.FindByName(IpraResultLpuAcceptDesc) == null) {
+					if (collection.GetCommand(IpraResultLpuAcceptDesc) == null) {
 						collection.AddToMenu(ProcessCommand.CreateForObject(IpraResultLpuAcceptDesc, IpraResultLpuAcceptProcess));
 					}
 				}
@@ -572,7 +572,7 @@ namespace AKUZ.Client {
 
 
 			if (LocalConfiguration.OIV != null) {
-				Criteria sub = new Criteria(ConditionType.OR);
+				Criteria sub = new Criteria(ConditionType.Or);
 				sub.Add(new Criterion(IPRA_MAIN.sipIpraPrgOiv, new ConstOperand(null)));
 				sub.Add(new Criterion(IPRA_MAIN.sipIpraPrgOiv, new BaseObjectOperand(LocalConfiguration.OIV)));
 				filter.Add(sub);

@@ -152,7 +152,7 @@ namespace AKUZ.Client
                 temp_CardNote = OpenFormProcess.Run(temp_CardNote, true, eventFormContext) as CARD_NOTE;
                 if (temp_CardNote != null)
                 {
-                    Card.MergeFrom(temp_card, MergeOverwriteMode.MOM_OVERWRITE, null);
+                    Card.MergeFrom(temp_card, MergeOverwriteMode.Overwrite, null);
                     // The form saves only on close, so the merged note is saved at once to make it
                     // appear in the refreshed list.
                     DoSave();
@@ -254,7 +254,7 @@ namespace AKUZ.Client
                 
                 if (OpenFormProcess.Run(temp_CardNoteCopy, true, null, this, null) != null)
                 {
-                    temp_Cardnote.MergeFrom(temp_card, MergeOverwriteMode.MOM_OVERWRITE, null);
+                    temp_Cardnote.MergeFrom(temp_card, MergeOverwriteMode.Overwrite, null);
                     temp_Cardnote.Save();
                     DoRefresh();
                     return;
@@ -527,8 +527,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.label9);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(643, 479);
             this.MinimumSize = new System.Drawing.Size(643, 479);
             this.Name = "IssuanceofDocumentsFormNew";

@@ -53,8 +53,8 @@ namespace AKUZ.Client
             }
             // Copies and recipients are opened directly in Prepare, while card notes are handled
             // in Notify.
-            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_COPYS.Entity));
-            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_RECIPIENT.Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_COPYS._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_RECIPIENT._Entity));
             return keys;
         }
 
@@ -80,7 +80,7 @@ namespace AKUZ.Client
                         {
                             creationProcess =
                                 OpenFormProcess.Create(
-                                    new IssuanceofDocumentsFormNew(Context, CARD_NOTE.Entity, Context)
+                                    new IssuanceofDocumentsFormNew(Context, CARD_NOTE._Entity, Context)
                                     {
                                         SchemaComponent = this
                                     }, true);
@@ -99,10 +99,10 @@ namespace AKUZ.Client
                         IForm form = null;
                         switch (bo.Description.Name)
                         {
-                            case CARD_NOTE_COPYS.Entity:
+                            case CARD_NOTE_COPYS._Entity:
                                 form = new CopyMedicalDocumentsInfoForm();
                                 break;
-                            case CARD_NOTE_RECIPIENT.Entity:
+                            case CARD_NOTE_RECIPIENT._Entity:
                                 form = new CardNoteRecipientForm();
                                 break;
                         }
@@ -113,7 +113,7 @@ namespace AKUZ.Client
                         {
                             form.Data = bo;
                             form.SchemaComponent = this;
-                            process.Add(new Process(ProcessNames.OPEN_FORM, form));
+                            process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         }
 
                         process.SendOnServer = false;
@@ -139,142 +139,142 @@ namespace AKUZ.Client
                 IForm form = null;
                 switch (bo.Description.Name)
                 {
-                    case CARD_NOTE.Entity:
-                    case CN_CDA_HOSPITAL_EPICRIS.Entity:
-                    case CN_CDA_TELECONSULTATION.Entity:
-                    case CN_CDA_DISPANSERISATION.Entity:
-                    case CN_CDA_LABORATORY_PROTOCOL.Entity:
-                    case CN_CDA_MEDICAL_CERTIFICATE.Entity:
-                    case CN_CDA_BIRTH_SERTIFICATE.Entity:
-                    case CN_CDA_DEATH_SERTIFICATE.Entity:
-                    case CN_CDA_DISPENSARY_STATUS.Entity:
-                    case CN_CDA_DOC_PREOP_EPICRIS.Entity:
-                    case CN_CDA_ONC_CONS_PROTOCOL.Entity:
-                    case CN_CDA_NEED_ELDERLY_CARE.Entity:
-                    case CN_CDA_KID_SANATORY_CARD.Entity:
-                    case CN_CDA_MSE_REFERRAL.Entity:
-                    case CN_CDA_PROTOCOL_VRT.Entity:
-                    case CN_CDA_ELECTRMEDDOC.Entity:
-                    case CN_CDA_CONSULTATION_DOCUMENT.Entity:
-                    case CN_CDA_ONKO_PRESCRIBING_DRUG.Entity:
-                    case CN_CDA_DOCUMENT_DOCTOR_VISIT.Entity:
-                    case CN_CDA_DOCUMENT_SUR_PROTOCOL.Entity:
-                    case CN_CDA_ROUTE_TO_CONSULTATION.Entity:
-                    case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT.Entity:
-                    case CN_CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY.Entity:
-                    case CN_VIMIS_CONSULTATION_PROTOCOL_CUSTOM.Entity:
-                    case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4.Entity:
-                    case CN_CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE.Entity:
-                    case CN_CDA_DOCUMENT_PROVISION_VOUCHER_VMP.Entity:
-                    case CN_CDA_DRIVER_LICENSE_MED_CERTIFICATE.Entity:
-                    case CN_CDA_ADMISSION_TO_DRIVING.Entity:
-                    case CN_CDA_DEATH_CERTIFICATE_V5.Entity:
-                    case CN_VIMIS_HOSPITAL_EPICRISIS.Entity:
-                    case CN_CDA_REF_MEDICAL_SERVICES.Entity:
-                    case CN_CDA_DOCUMENT_MEDEXAMINFO.Entity:
-                    case CN_CDA_REF_HOSP_REAHAB_EXAM_CONS.Entity:
-                    case CN_CDA_DOCUMENT_PREGNANCY_RECORD.Entity:
-                    case CN_CDA_DOCUMENT_VMPSMP_DIRECTION.Entity:
-                    case CN_CDA_DOC_ADOPT_MED_EXAMINATION.Entity:
-                    case CN_CDA_MEDICAL_INDICATIONS_CHILD.Entity:
-                    case CN_CDA_MATERINITY_EPICRIS.Entity:
-                    case CN_CDA_DSIPANDPMO_EPICRIS.Entity:
-                    case CN_BIRTH_HISTORY_PROTOCOL.Entity:
-                    case CN_CDA_CHILD_HEALTH_STATE.Entity:
-                    case CN_CDA_PROTOCOL_PATHOLOG_ANATOMIC_EXAMIN.Entity:
-                    case CN_CDA_NEWLY_MALIGNANT_NEOPLAZM_NOT_ONKO.Entity:
-                    case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3.Entity:
-                    case CN_CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET.Entity:
-                    case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT.Entity:
-                    case CN_VIMIS_CDA_CONSULTATION_DOCUMENT.Entity:
-                    case CN_VIMIS_CDA_CONSULTATION_PROTOCOL.Entity:
-                    case CN_CDA_HOSPDISSUMMARY_INDIPROFILES.Entity:
-                    case CN_CDA_ABSENCE_CONTACTS_INFECTIOUS.Entity:
-                    case CN_CDA_DOCUMENT_PRELIMINARYMEDEXAM.Entity:
-                    case CN_CDA_DOCUMENT_CHEMICAL_POISONING.Entity:
-                    case CN_CDA_DOCUMENT_NEONATAL_SCREENING.Entity:
-                    case CN_CDA_CONCLUSION_PRESENCE_DISEASE.Entity:
-                    case CN_CDA_HEMOTRANSFUSION_DOCUMENT.Entity:
-                    case CN_CDA_ONKO_INPATIENT_TREATMENT.Entity:
-                    case CN_CDA_MEDICAL_SERVICES_PAYMENT.Entity:
-                    case CN_CDA_ONKO_AMBULANCE_EPICRISIS.Entity:
-                    case CN_CDA_DOCUMENT_STAGE_EPICRISIS.Entity:
-                    case CN_CDA_DOCUMENT_ONKO_RETRO_DATA.Entity:
-                    case CN_CDA_MEDMANIPULATION_PROTOCOL.Entity:
-                    case CN_CDA_MINOR_PHYSICAL_EDUCATION.Entity:
-                    case CN_CDA_ROUTE_TO_TREATMENT_PLACE.Entity:
-                    case CN_CDA_CONSULTATION_PROTOCOL_V4.Entity:
-                    case CN_CDA_VACCINATIONS_CERTIFICATE.Entity:
-                    case CN_CDA_CONTRAINDICATIONS_TO_GUN.Entity:
-                    case CN_CDA_DOCUMENT_PROTOCOLEXTRACT.Entity:
-                    case CN_CDA_DOCUMENT_RETURN_REF_EXAM.Entity:
-                    case CN_CDA_RECIPE.Entity:
-                    case CN_CDA_WEAPON.Entity:
-                    case CN_CDA_TICKET.Entity:
-                    case CN_VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT.Entity:
-                    case CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL.Entity:
-                    case CN_CDA_SANATORIUM_TREATMENT_CERTIFICATE.Entity:
-                    case CN_CDA_CYTOLOGICAL_EXAMINATION_PROTOCOL.Entity:
-                    case CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO.Entity:
-                    case CN_CDA_CONSULTATION_PROTOCOL_RENMEZO.Entity:
-                    case CN_VIMIS_PRENATAL_RISKS_CALCULATION.Entity:
-                    case CN_CDA_DOCUMENT_VITRO_FERTILIZATION.Entity:
-                    case CN_CDA_STUDENT_TEMPORARY_DISABILITY.Entity:
-                    case CN_CDA_EXAMINATION_ATTENDING_DOCTOR.Entity:
-                    case CN_CDA_LABOROTORY_PROTOCOL_RENMEZO.Entity:
-                    case CN_CDA_ONKO_CONSULTATION_PROTOCOL.Entity:
-                    case CN_CDA_ONKO_DISPANSERISATION_INIT.Entity:
-                    case CN_CDA_DROPOUT_PERSON_STATIC_CARD.Entity:
-                    case CN_CDA_ONKO_CONCILIUM_PROTOCOL_V4.Entity:
-                    case CN_CDA_ONKO_NEGLECTED_PROTOCOL_V4.Entity:
-                    case CN_CDA_DOCUMENT_COMPLETED_MED_APP.Entity:
-                    case CN_CDA_DOCUMENT_MEDRECORD_EXTRACT.Entity:
-                    case CN_CDA_NO_CONTRAINDICATIONS_SPORT.Entity:
-                    case CN_CDA_TRAVELLING_ABROAD_MED_CERT.Entity:
-                    case CN_CDA_SURG_INTERVENTION_PROTOCOL.Entity:
-                    case CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO.Entity:
-                    case CN_CDA_ONKO_INSTRUMENTAL_RESEARCH_DOCUMENT.Entity:
-                    case CN_CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL.Entity:
-                    case CN_CDA_KAS_RENMEZO.Entity:
-                    case CN_CDA_ROUTTODIAG.Entity:
-                    case CN_CDA_DOCINSPECT.Entity:
-                    case CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES.Entity:
-                    case CN_CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL.Entity:
-                    case CN_CDA_ONKO_CONCILIUM_PROTOCOL.Entity:
-                    case CN_CDA_ONKO_NEGLECTED_PROTOCOL.Entity:
-                    case CN_CDA_ONKO_RETROSPECTIVE_DATA.Entity:
-                    case CN_CDA_COMPLETED_PRESCRIPTIONS.Entity:
-                    case CN_CDA_DOCUMENT_ONKO_VMP_TALON.Entity:
-                    case CN_CDA_WORK_EXEMPTION_FORDONOR.Entity:
-                    case CN_CDA_BLOOD_DONATION_DOCUMENT.Entity:
-                    case CN_CDA_DOCUMENT_COUPON_SPACARD.Entity:
-                    case CN_CDA_DOC_CHILD_SANATORY_CARD.Entity:
-                    case CN_CDA_ONKO_VMP_TALON.Entity:
-                    case CN_CDA_ADDITIONALEXAM.Entity:
-                    case CN_CDA_MEDCERTIFICATE.Entity:
-                    case CN_CDA_NOT_IDENTIFIED.Entity:
-                    case CN_CDA_ONKO_CONSULTATION_PROTOCOL_V4.Entity:
-                    case CN_CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE.Entity:
-                    case CN_CDA_DOCUMENT_HEIGHTWORKCONCLUSION.Entity:
-                    case CN_CDA_DOCUMENT_PROTOCOLEXTRACT_REV2.Entity:
-                    case CN_CDA_CONCLUSION_VETERAN_PROSTHESES.Entity:
-                    case CN_CDA_MEDICAL_MANIPULATION_PROTOCOL.Entity:
-                    case CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO.Entity:
-                    case CN_CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL.Entity:
-                    case CN_CDA_PASSING_NARCOLOGICAL_DISPENSARY.Entity:
-                    case CN_CDA_SUR_OPERATION_DOCUMENT.Entity:
-                    case CN_CDA_QUESTIONNAIRE_PROTOCOL.Entity:
-                    case CN_CDA_DOCUMENT_DIRECTION_VRT.Entity:
-                    case CN_CDA_POISONING_NOTIFICATION.Entity:
-                    case CN_CDA_DOCUMENT_SANATORY_CARD.Entity:
-                    case CN_CDA_MEDICAL_REPORT_RESULTS.Entity:
-                    case CN_CDA_CHEMICAL_TOXICOLOGICAL_STUDIES_RESULTS.Entity:
-                    case CN_CDA_POSTVACCINATION_COMPLICATIONS_DOCUMENT.Entity:
-                    case CN_CDA_POOL.Entity:
-                    case CN_CDA_COUPON_NUMBER_2.Entity:
-                    case CN_CDA_REPORT_FOR_ELMK.Entity:
-                    case CN_CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE.Entity:
-                    case CN_CDA_AUTOPSY.Entity:
+                    case CARD_NOTE._Entity:
+                    case CN_CDA_HOSPITAL_EPICRIS._Entity:
+                    case CN_CDA_TELECONSULTATION._Entity:
+                    case CN_CDA_DISPANSERISATION._Entity:
+                    case CN_CDA_LABORATORY_PROTOCOL._Entity:
+                    case CN_CDA_MEDICAL_CERTIFICATE._Entity:
+                    case CN_CDA_BIRTH_SERTIFICATE._Entity:
+                    case CN_CDA_DEATH_SERTIFICATE._Entity:
+                    case CN_CDA_DISPENSARY_STATUS._Entity:
+                    case CN_CDA_DOC_PREOP_EPICRIS._Entity:
+                    case CN_CDA_ONC_CONS_PROTOCOL._Entity:
+                    case CN_CDA_NEED_ELDERLY_CARE._Entity:
+                    case CN_CDA_KID_SANATORY_CARD._Entity:
+                    case CN_CDA_MSE_REFERRAL._Entity:
+                    case CN_CDA_PROTOCOL_VRT._Entity:
+                    case CN_CDA_ELECTRMEDDOC._Entity:
+                    case CN_CDA_CONSULTATION_DOCUMENT._Entity:
+                    case CN_CDA_ONKO_PRESCRIBING_DRUG._Entity:
+                    case CN_CDA_DOCUMENT_DOCTOR_VISIT._Entity:
+                    case CN_CDA_DOCUMENT_SUR_PROTOCOL._Entity:
+                    case CN_CDA_ROUTE_TO_CONSULTATION._Entity:
+                    case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                    case CN_CDA_DOCUMENT_PATHOANATOMIC_AUTOPSY._Entity:
+                    case CN_VIMIS_CONSULTATION_PROTOCOL_CUSTOM._Entity:
+                    case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT_V4._Entity:
+                    case CN_CDA_DOCUMENT_MEDICSOCIALEXAMREFUSE._Entity:
+                    case CN_CDA_DOCUMENT_PROVISION_VOUCHER_VMP._Entity:
+                    case CN_CDA_DRIVER_LICENSE_MED_CERTIFICATE._Entity:
+                    case CN_CDA_ADMISSION_TO_DRIVING._Entity:
+                    case CN_CDA_DEATH_CERTIFICATE_V5._Entity:
+                    case CN_VIMIS_HOSPITAL_EPICRISIS._Entity:
+                    case CN_CDA_REF_MEDICAL_SERVICES._Entity:
+                    case CN_CDA_DOCUMENT_MEDEXAMINFO._Entity:
+                    case CN_CDA_REF_HOSP_REAHAB_EXAM_CONS._Entity:
+                    case CN_CDA_DOCUMENT_PREGNANCY_RECORD._Entity:
+                    case CN_CDA_DOCUMENT_VMPSMP_DIRECTION._Entity:
+                    case CN_CDA_DOC_ADOPT_MED_EXAMINATION._Entity:
+                    case CN_CDA_MEDICAL_INDICATIONS_CHILD._Entity:
+                    case CN_CDA_MATERINITY_EPICRIS._Entity:
+                    case CN_CDA_DSIPANDPMO_EPICRIS._Entity:
+                    case CN_BIRTH_HISTORY_PROTOCOL._Entity:
+                    case CN_CDA_CHILD_HEALTH_STATE._Entity:
+                    case CN_CDA_PROTOCOL_PATHOLOG_ANATOMIC_EXAMIN._Entity:
+                    case CN_CDA_NEWLY_MALIGNANT_NEOPLAZM_NOT_ONKO._Entity:
+                    case CN_CDA_INSTRUMENTAL_RESEARCH_DOCUMENT_V3._Entity:
+                    case CN_CDA_DOC_MEDCONTR_ABSENCE_STATE_SECRET._Entity:
+                    case CN_CDA_AMBULATORY_SUMMARY_DOCUMENT._Entity:
+                    case CN_VIMIS_CDA_CONSULTATION_DOCUMENT._Entity:
+                    case CN_VIMIS_CDA_CONSULTATION_PROTOCOL._Entity:
+                    case CN_CDA_HOSPDISSUMMARY_INDIPROFILES._Entity:
+                    case CN_CDA_ABSENCE_CONTACTS_INFECTIOUS._Entity:
+                    case CN_CDA_DOCUMENT_PRELIMINARYMEDEXAM._Entity:
+                    case CN_CDA_DOCUMENT_CHEMICAL_POISONING._Entity:
+                    case CN_CDA_DOCUMENT_NEONATAL_SCREENING._Entity:
+                    case CN_CDA_CONCLUSION_PRESENCE_DISEASE._Entity:
+                    case CN_CDA_HEMOTRANSFUSION_DOCUMENT._Entity:
+                    case CN_CDA_ONKO_INPATIENT_TREATMENT._Entity:
+                    case CN_CDA_MEDICAL_SERVICES_PAYMENT._Entity:
+                    case CN_CDA_ONKO_AMBULANCE_EPICRISIS._Entity:
+                    case CN_CDA_DOCUMENT_STAGE_EPICRISIS._Entity:
+                    case CN_CDA_DOCUMENT_ONKO_RETRO_DATA._Entity:
+                    case CN_CDA_MEDMANIPULATION_PROTOCOL._Entity:
+                    case CN_CDA_MINOR_PHYSICAL_EDUCATION._Entity:
+                    case CN_CDA_ROUTE_TO_TREATMENT_PLACE._Entity:
+                    case CN_CDA_CONSULTATION_PROTOCOL_V4._Entity:
+                    case CN_CDA_VACCINATIONS_CERTIFICATE._Entity:
+                    case CN_CDA_CONTRAINDICATIONS_TO_GUN._Entity:
+                    case CN_CDA_DOCUMENT_PROTOCOLEXTRACT._Entity:
+                    case CN_CDA_DOCUMENT_RETURN_REF_EXAM._Entity:
+                    case CN_CDA_RECIPE._Entity:
+                    case CN_CDA_WEAPON._Entity:
+                    case CN_CDA_TICKET._Entity:
+                    case CN_VIMIS_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                    case CN_CDA_ONKO_SURGICAL_OPERATION_PROTOCOL._Entity:
+                    case CN_CDA_SANATORIUM_TREATMENT_CERTIFICATE._Entity:
+                    case CN_CDA_CYTOLOGICAL_EXAMINATION_PROTOCOL._Entity:
+                    case CN_CDA_INSTRUMENTAL_RESEARCH_PROTOCOL_RENMEZO._Entity:
+                    case CN_CDA_CONSULTATION_PROTOCOL_RENMEZO._Entity:
+                    case CN_VIMIS_PRENATAL_RISKS_CALCULATION._Entity:
+                    case CN_CDA_DOCUMENT_VITRO_FERTILIZATION._Entity:
+                    case CN_CDA_STUDENT_TEMPORARY_DISABILITY._Entity:
+                    case CN_CDA_EXAMINATION_ATTENDING_DOCTOR._Entity:
+                    case CN_CDA_LABOROTORY_PROTOCOL_RENMEZO._Entity:
+                    case CN_CDA_ONKO_CONSULTATION_PROTOCOL._Entity:
+                    case CN_CDA_ONKO_DISPANSERISATION_INIT._Entity:
+                    case CN_CDA_DROPOUT_PERSON_STATIC_CARD._Entity:
+                    case CN_CDA_ONKO_CONCILIUM_PROTOCOL_V4._Entity:
+                    case CN_CDA_ONKO_NEGLECTED_PROTOCOL_V4._Entity:
+                    case CN_CDA_DOCUMENT_COMPLETED_MED_APP._Entity:
+                    case CN_CDA_DOCUMENT_MEDRECORD_EXTRACT._Entity:
+                    case CN_CDA_NO_CONTRAINDICATIONS_SPORT._Entity:
+                    case CN_CDA_TRAVELLING_ABROAD_MED_CERT._Entity:
+                    case CN_CDA_SURG_INTERVENTION_PROTOCOL._Entity:
+                    case CN_CDA_HOSPITAL_DISCHARGE_EPICRISIS_RENMEZO._Entity:
+                    case CN_CDA_ONKO_INSTRUMENTAL_RESEARCH_DOCUMENT._Entity:
+                    case CN_CDA_CONSULTATION_IN_DISPENSARY_PROTOCOL._Entity:
+                    case CN_CDA_KAS_RENMEZO._Entity:
+                    case CN_CDA_ROUTTODIAG._Entity:
+                    case CN_CDA_DOCINSPECT._Entity:
+                    case CN_CDA_RENMEZO_REFERRAL_PROVISION_MEDICAL_SERVICES._Entity:
+                    case CN_CDA_ONKO_ANATOMICAL_EXAMINATION_PROTOCOL._Entity:
+                    case CN_CDA_ONKO_CONCILIUM_PROTOCOL._Entity:
+                    case CN_CDA_ONKO_NEGLECTED_PROTOCOL._Entity:
+                    case CN_CDA_ONKO_RETROSPECTIVE_DATA._Entity:
+                    case CN_CDA_COMPLETED_PRESCRIPTIONS._Entity:
+                    case CN_CDA_DOCUMENT_ONKO_VMP_TALON._Entity:
+                    case CN_CDA_WORK_EXEMPTION_FORDONOR._Entity:
+                    case CN_CDA_BLOOD_DONATION_DOCUMENT._Entity:
+                    case CN_CDA_DOCUMENT_COUPON_SPACARD._Entity:
+                    case CN_CDA_DOC_CHILD_SANATORY_CARD._Entity:
+                    case CN_CDA_ONKO_VMP_TALON._Entity:
+                    case CN_CDA_ADDITIONALEXAM._Entity:
+                    case CN_CDA_MEDCERTIFICATE._Entity:
+                    case CN_CDA_NOT_IDENTIFIED._Entity:
+                    case CN_CDA_ONKO_CONSULTATION_PROTOCOL_V4._Entity:
+                    case CN_CDA_ONKO_ROUTE_TO_MEDICAL_SERVICE._Entity:
+                    case CN_CDA_DOCUMENT_HEIGHTWORKCONCLUSION._Entity:
+                    case CN_CDA_DOCUMENT_PROTOCOLEXTRACT_REV2._Entity:
+                    case CN_CDA_CONCLUSION_VETERAN_PROSTHESES._Entity:
+                    case CN_CDA_MEDICAL_MANIPULATION_PROTOCOL._Entity:
+                    case CN_CDA_MATHERINITY_HOSP_DISCHARGE_EPICRISIS_RENMEZO._Entity:
+                    case CN_CDA_ONKO_CYTOLOGY_RESEARCH_PROTOCOL._Entity:
+                    case CN_CDA_PASSING_NARCOLOGICAL_DISPENSARY._Entity:
+                    case CN_CDA_SUR_OPERATION_DOCUMENT._Entity:
+                    case CN_CDA_QUESTIONNAIRE_PROTOCOL._Entity:
+                    case CN_CDA_DOCUMENT_DIRECTION_VRT._Entity:
+                    case CN_CDA_POISONING_NOTIFICATION._Entity:
+                    case CN_CDA_DOCUMENT_SANATORY_CARD._Entity:
+                    case CN_CDA_MEDICAL_REPORT_RESULTS._Entity:
+                    case CN_CDA_CHEMICAL_TOXICOLOGICAL_STUDIES_RESULTS._Entity:
+                    case CN_CDA_POSTVACCINATION_COMPLICATIONS_DOCUMENT._Entity:
+                    case CN_CDA_POOL._Entity:
+                    case CN_CDA_COUPON_NUMBER_2._Entity:
+                    case CN_CDA_REPORT_FOR_ELMK._Entity:
+                    case CN_CDA_NEUROPSYCHIATRIC_DISPENSARY_EXAMINATION_CERTIFICATE._Entity:
+                    case CN_CDA_AUTOPSY._Entity:
                         // Every note entity above shares one dispatch: which form opens depends
                         // only on the context parameter the caller set, not on the concrete entity
                         // type.
@@ -299,16 +299,16 @@ namespace AKUZ.Client
                             if (bo.IsNew && cardNote.EmdrDocType == null && cardNote.CardNoteFile == null)
                             {
                                 BaseObjectDescription boDescription =
-                                    BaseObject.GetObjectDescription(MEDICAL_EXAMINATION.Entity);
+                                    BaseObject.GetObjectDescription(MEDICAL_EXAMINATION._Entity);
                                 // The hidden filter limits the picker to templates whose EMDR
                                 // template link matches an empty EMDR_TEMPLATE operand; the user
                                 // cannot clear this filter.
                                 Criteria cr = new Criteria();
                                 cr.Add(new Criterion(
                                     new Path(CARD_NOTE_TEMPLATE.sipEmdrTemplate),
-                                    new BaseObjectOperand(EMDR_TEMPLATE.Entity, null, null)));
+                                    new BaseObjectOperand(EMDR_TEMPLATE._Entity, null, null)));
                                 StandardListFormParameters param = new StandardListFormParameters();
-                                param.Entity = CARD_NOTE_TEMPLATE.Entity;
+                                param.Entity = CARD_NOTE_TEMPLATE._Entity;
                                 // Only one template can be picked, and the list selects a newly
                                 // created template automatically, so the result below is a single
                                 // object or null.
@@ -332,13 +332,13 @@ namespace AKUZ.Client
                                 {
                                     // The file is created in the same apartment as the note, so
                                     // both are saved or discarded together.
-                                    CARD_NOTE_FILE cardFile = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance(CARD_NOTE_FILE.Entity, true);
+                                    CARD_NOTE_FILE cardFile = (CARD_NOTE_FILE)cardNote.Apartment.GetInstance(CARD_NOTE_FILE._Entity, true);
                                     cardFile.CardNote = cardNote;
                                     cardFile.Name.Value = template.Name.Value;
                                     cardFile.FileDescription.Value = template.FileDescription.Value;
                                     cardNote.CardNoteFile = cardFile;
                                     cardNote.DocumentType.Value = template.TypeDocument.Value;
-                                    cardNote.EmdrBaseObjectName.Value = CARD_NOTE.Entity;
+                                    cardNote.EmdrBaseObjectName.Value = CARD_NOTE._Entity;
                                     // The note points at itself as its source object; ToString
                                     // assumes MedicalRecordID already has a value, even for a new
                                     // note.
@@ -390,7 +390,7 @@ namespace AKUZ.Client
                             CARD_NOTE cardNote = (CARD_NOTE)bo;
                             cardNote.FetchAttributes = FetchCardNoteData();
                             cardNote.Fetch();
-                            cardNote.EmdrBaseObjectName.Value = CARD_NOTE.Entity;
+                            cardNote.EmdrBaseObjectName.Value = CARD_NOTE._Entity;
                             cardNote.EmdrBaseObjectID.Value = cardNote.MedicalRecordID.Value.ToString();
                             DateTime current = LocalConfiguration.GetDateTime();
                             cardNote.PostingDate.Value = current;
@@ -430,7 +430,7 @@ namespace AKUZ.Client
                 {
                     form.Data = bo;
                     form.SchemaComponent = this;
-                    process.Add(new Process(ProcessNames.OPEN_FORM, form));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
 
                 process.SendOnServer = false;
@@ -456,8 +456,8 @@ namespace AKUZ.Client
             if (bo is CARD_NOTE)
             {
                 collection.RemoveByName(Commands.PROPERTIES_COMMAND_NAME);
-                collection.AddToToolBar(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Edit), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
-                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Edit), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
+                collection.AddToToolBar(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
+                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
             }
             else
             if (bo is CARD_NOTE_TEMPLATE)

@@ -158,7 +158,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DurationLabel);
             this.Controls.Add(this.IvlTypeLabel);
             this.Controls.Add(this.IvlTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Active;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.MaximumSize = new System.Drawing.Size(463, 96);
             this.MinimumSize = new System.Drawing.Size(463, 96);

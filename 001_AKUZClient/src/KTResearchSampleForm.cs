@@ -80,11 +80,11 @@ namespace AKUZ.Client
                 {
                     new Criterion(PRG_DEVICE.sichDeviceType, new ChoiceOperand(1, "AKUZ.PRG_DEVICE", "DeviceType")),
                     new Criterion(PRG_DEVICE.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)),
-                    new Criteria(ConditionType.OR)
+                    new Criteria(ConditionType.Or)
                     {
                         new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand((ConstOperand)null)),
                         new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(LocalConfiguration.GetDateTime()),
-                            CriterionOperator.More)
+                            CriterionOperator.Greater)
                     }
                 };
             Connect(DiagnosticsDeviceVCLibLinkBox);
@@ -118,10 +118,10 @@ namespace AKUZ.Client
             // date or one on or after it.
             nursesFilter.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ParamHolderParam(new StepString("CURRENT_DATE")),
                 CriterionOperator.LessOrEqual));
-            var nurseDateEndFilter = new Criteria(ConditionType.OR);
+            var nurseDateEndFilter = new Criteria(ConditionType.Or);
             nurseDateEndFilter.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand((ConstOperand)null)));
             nurseDateEndFilter.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(new StepString("CURRENT_DATE")),
-                CriterionOperator.MoreOrEqual));
+                CriterionOperator.GreaterOrEqual));
             nursesFilter.Add(nurseDateEndFilter);
             nursesFilter.Add(new Criterion(new Path(RESOURCE.sipPostType, POST_TYPE.sipPostTypeGroup),
                 new BaseObjectOperand("VCLib.ENUMS", 11004, null)));

@@ -145,8 +145,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ShortNameTextBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Edit;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.External;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(758, 83);
             this.MinimumSize = new System.Drawing.Size(758, 83);
             this.Name = "KekEvResultsDicForm";

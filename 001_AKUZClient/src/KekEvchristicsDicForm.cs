@@ -233,8 +233,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.KekEvchristicsLinksLabel);
             this.Controls.Add(this.KeKEventResultListView);
             this.Controls.Add(this.KekEvchristicsLinksDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Master;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ExplicitSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(758, 370);
             this.MinimumSize = new System.Drawing.Size(758, 370);
             this.Name = "KekEvchristicsDicForm";

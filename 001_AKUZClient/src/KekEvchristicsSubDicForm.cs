@@ -175,8 +175,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ShortNameTextBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Master;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ExplicitSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(758, 124);
             this.MinimumSize = new System.Drawing.Size(758, 124);
             this.Name = "KekEvchristicsSubDicForm";

@@ -207,8 +207,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ValidityPeriodDbcTextBox);
             this.Controls.Add(this.AdditionalInfoLabel);
             this.Controls.Add(this.AdditionalInfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Edit;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.External;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(668, 287);
             this.MinimumSize = new System.Drawing.Size(668, 287);
             this.Name = "KekInnerRefferalForm";

@@ -671,8 +671,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.Grafa19Label);
             this.Controls.Add(this.Grafa19DbcTextBox);
             this.Controls.Add(this.menuStrip1);
-            this.FetchMode = PriteTra.UI.FetchMode.OptimisticLock;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AskForChanges;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "KekJournalRecordForm";
             this.Size = new System.Drawing.Size(708, 801);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -329,8 +329,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.DeviationStandartsDbcTextBox);
             this.Controls.Add(this.DefectsLabel);
             this.Controls.Add(this.DefectsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCreate;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(708, 333);
             this.MinimumSize = new System.Drawing.Size(708, 333);
             this.Name = "KekQualityControlForm";

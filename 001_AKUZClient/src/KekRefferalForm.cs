@@ -286,8 +286,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SummaryDiagnosisDbcTextBox);
             this.Controls.Add(this.EventReasonLabel);
             this.Controls.Add(this.EventReasonDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnCreate;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(758, 244);
             this.MinimumSize = new System.Drawing.Size(758, 244);
             this.Name = "KekRefferalForm";

@@ -119,8 +119,8 @@ namespace AKUZ.Client
             // 
             // DictionaryBaseFormForm
             // 
-            this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.CompleteObject;
-            this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Primary;
+            this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.DictionaryBaseFormForm.Location = new System.Drawing.Point(0, 0);
             this.DictionaryBaseFormForm.MinimumSize = new System.Drawing.Size(321, 55);
             this.DictionaryBaseFormForm.Name = "DictionaryBaseFormForm";

@@ -400,10 +400,10 @@ namespace AKUZ.Client
                 // also searches LPU codes.
                 if (char.IsDigit(str, 0))
                 {
-                    right.Add(new Criterion(new Path(KVD_LPU.siaLpuCode), new ConstOperand(str + '%'), CriterionOperator.LIKE));
+                    right.Add(new Criterion(new Path(KVD_LPU.siaLpuCode), new ConstOperand(str + '%'), CriterionOperator.Like));
                 }
-                right.Add(new Criterion(new Path(DICTIONARY_BASE.siaName), new ConstOperand(str + '%'), CriterionOperator.LIKE));
-                right.Add(new Criterion(new Path(KVD_LPU.sipLpuCategory, DICTIONARY_BASE.siaName), new ConstOperand(str + '%'), CriterionOperator.LIKE));
+                right.Add(new Criterion(new Path(DICTIONARY_BASE.siaName), new ConstOperand(str + '%'), CriterionOperator.Like));
+                right.Add(new Criterion(new Path(KVD_LPU.sipLpuCategory, DICTIONARY_BASE.siaName), new ConstOperand(str + '%'), CriterionOperator.Like));
             }
             e.Condition = criteria;
         }

@@ -720,7 +720,7 @@ namespace AKUZ.Client
             {
                 // Only the year of the entered date is used. "15.03.1980" matches birthdays from
                 // 01.01.1980 inclusive up to 01.01.1981 exclusive.
-                criteria.Add(new Criterion(KVD_PATIENT.siaBirthday, new ConstOperand(new DateTime(birthday.Year, 1, 1)), CriterionOperator.GreaterEqual));
+                criteria.Add(new Criterion(KVD_PATIENT.siaBirthday, new ConstOperand(new DateTime(birthday.Year, 1, 1)), CriterionOperator.GreaterOrEqual));
                 criteria.Add(new Criterion(KVD_PATIENT.siaBirthday, new ConstOperand(new DateTime(birthday.Year + 1, 1, 1)), CriterionOperator.Less));
             }
             return criteria;

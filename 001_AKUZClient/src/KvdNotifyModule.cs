@@ -51,7 +51,7 @@ namespace AKUZ.Client
             CommandCollection menuItems = commands.GetCollectionForMenu(KVDMenu);
             // Each menu item is added only if a command of that name is not already present, so
             // repeated initialization does not duplicate entries.
-            if (menuItems.FindByName("Поиск пациента") == null)
+            if (menuItems.GetCommand("Поиск пациента") == null)
             {
                 menuItems.AddToMenu(
                     new ProcessCommand("Поиск пациента",
@@ -60,7 +60,7 @@ namespace AKUZ.Client
             // The menu collection is fetched again by the same name before each check; every block
             // looks in the same menu.
             menuItems = commands.GetCollectionForMenu(KVDMenu);
-            if (menuItems.FindByName("Поиск извещения") == null)
+            if (menuItems.GetCommand("Поиск извещения") == null)
             {
                 // Notification search is offered when the lab module is absent, or when the
                 // administration module is loaded regardless of the lab module.
@@ -72,7 +72,7 @@ namespace AKUZ.Client
                 }
             }
             menuItems = commands.GetCollectionForMenu(KVDMenu);
-            if (menuItems.FindByName("Экспорт для РСПК") == null)
+            if (menuItems.GetCommand("Экспорт для РСПК") == null)
             {
                 menuItems.AddToMenu(
                     new ProcessCommand("Экспорт для РСПК",
@@ -83,7 +83,7 @@ namespace AKUZ.Client
             //окно перечня пациентов извещений для КВД
             var listFormPrams = new StandardListFormParameters();
             listFormPrams.Caption = "Пациенты";
-            listFormPrams.Entity = KVD_PATIENT.DataName;
+            listFormPrams.Entity = KVD_PATIENT._Entity;
 
             // With the lab module loaded, the patient list hides patients that have a united
             // patient reference set, showing only those whose reference is null.
@@ -101,7 +101,7 @@ namespace AKUZ.Client
             //окно перечня извещений КВД
             listFormPrams = new StandardListFormParameters();
             listFormPrams.Caption = "Извещения";
-            listFormPrams.Entity = KVD_NOTIFICATION.DataName;
+            listFormPrams.Entity = KVD_NOTIFICATION._Entity;
 
             // Hidden filter criteria accumulate here; the filter is applied only if at least one
             // was added.
@@ -143,7 +143,7 @@ namespace AKUZ.Client
             treeBranch.AddToMenu(ProcessCommand.CreateOpenListCommand(listFormPrams));
             //окно перечня учреждений КВД
             listFormPrams = new StandardListFormParameters();
-            listFormPrams.Entity = KVD_LPU.DataName;
+            listFormPrams.Entity = KVD_LPU._Entity;
             listFormPrams.Caption = "Учреждения";
             listFormPrams.Context = KvdNotifyModule.KvdLpuListCtx;
             listFormPrams.SaveListState = true;
@@ -157,14 +157,14 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_NOTIFICATION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_SOCIAL_GROUP.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_CHILD_INSTITUTION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PROFESSION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", SOCIAL_STATUS.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS.DataName));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_NOTIFICATION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_SOCIAL_GROUP._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_CHILD_INSTITUTION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PROFESSION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", SOCIAL_STATUS._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS._Entity));
             return result;
         }
 
@@ -184,17 +184,17 @@ namespace AKUZ.Client
             result.Add(new ProcessKey(KvdExportDbf, null));
             result.Add(new ProcessKey("KvdUnitePatient", null));
 
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_NOTIFICATION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_SOCIAL_GROUP.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_CHILD_INSTITUTION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PROFESSION.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", SOCIAL_STATUS.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_WEB_NOTICE.DataName));
-            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT_MKB_CONTACT.DataName));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_NOTIFICATION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_SOCIAL_GROUP._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_CHILD_INSTITUTION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PROFESSION._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", SOCIAL_STATUS._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ADDRESS._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_WEB_NOTICE._Entity));
+            result.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT_MKB_CONTACT._Entity));
             return result;
         }
 
@@ -250,19 +250,19 @@ namespace AKUZ.Client
                 // and the process is left as it came in.
                 switch (bo.DataName)
                 {
-                    case KVD_PATIENT_MKB_CONTACT.DataName:
+                    case KVD_PATIENT_MKB_CONTACT._Entity:
                         {
                             form = new KvdPatientMkbContactForm();
                             forceModal = true;
                             break;
                         }
-                    case KVD_DOCTOR.DataName:
+                    case KVD_DOCTOR._Entity:
                         {
                             form = new DictionaryBaseForm();
                             forceModal = true;
                             break;
                         }
-                    case KVD_WEB_NOTICE.DataName:
+                    case KVD_WEB_NOTICE._Entity:
                         {
                             form = new KvdWebNoticeForm();
                             break;
@@ -310,7 +310,7 @@ namespace AKUZ.Client
                     // The patient list context opens the lab patient form when the lab module is
                     // loaded, and the notification form otherwise. Any non-null OnlyPatient value
                     // turns on patients-only mode.
-                    if (bo.DataName == KVD_PATIENT.DataName && context == KvdNotifyModule.NotifyModulePatientCtx)
+                    if (bo.DataName == KVD_PATIENT._Entity && context == KvdNotifyModule.NotifyModulePatientCtx)
                     {
                         var onlyPatients = process.GetParameterValue("OnlyPatient") as string;
                         if (KvdLabModule.IsLoaded)
@@ -324,7 +324,7 @@ namespace AKUZ.Client
 
                         forceModal = true;
                     }
-                    else if (bo.DataName == KVD_NOTIFICATION.DataName)
+                    else if (bo.DataName == KVD_NOTIFICATION._Entity)
                     {
                         if (context == KvdNotifyModule.KvdNotificationListCtx)
                         {
@@ -350,33 +350,33 @@ namespace AKUZ.Client
                             forceModal = true;
                         }
                     }
-                    else if (bo.DataName == KVD_LPU.DataName
+                    else if (bo.DataName == KVD_LPU._Entity
                         && context == KvdNotifyModule.KvdLpuListCtx)
                     {
                         form = new KvdLpuForm();
                         forceModal = true;
                     }
-                    else if (bo.DataName == KVD_CHILD_INSTITUTION.DataName && context == KvdNotifyModule.KvdChildInstitutionCtx)
+                    else if (bo.DataName == KVD_CHILD_INSTITUTION._Entity && context == KvdNotifyModule.KvdChildInstitutionCtx)
                     {
                         form = new KvdChildInstitutionForm();
                         forceModal = true;
                     }
-                    else if (bo.DataName == SOCIAL_STATUS.DataName && context == KvdNotifyModule.KvdSocStatusListCtx)
+                    else if (bo.DataName == SOCIAL_STATUS._Entity && context == KvdNotifyModule.KvdSocStatusListCtx)
                     {
                         form = new DictionaryBaseForm();
                         forceModal = true;
                     }
-                    else if (bo.DataName == KVD_SOCIAL_GROUP.DataName && context == KvdNotifyModule.KvdSocialGroupListCtx)
+                    else if (bo.DataName == KVD_SOCIAL_GROUP._Entity && context == KvdNotifyModule.KvdSocialGroupListCtx)
                     {
                         form = new KvdSocialGroupForm();
                         forceModal = true;
                     }
-                    else if (bo.DataName == KVD_PROFESSION.DataName && context == KvdNotifyModule.KvdProfessionCtx)
+                    else if (bo.DataName == KVD_PROFESSION._Entity && context == KvdNotifyModule.KvdProfessionCtx)
                     {
                         form = new DictionaryBaseForm();
                         forceModal = true;
                     }
-                    else if (bo.DataName == PATIENT_ADDRESS.DataName
+                    else if (bo.DataName == PATIENT_ADDRESS._Entity
                         && context == "KvdNotifyAddressEditContext")
                     {
                         // Any non-null skip_street parameter switches the address form into its
@@ -450,7 +450,7 @@ namespace AKUZ.Client
             }
 
             var listFormPrams = new StandardListFormParameters();
-            listFormPrams.Entity = KVD_PATIENT.DataName;
+            listFormPrams.Entity = KVD_PATIENT._Entity;
             listFormPrams.Context = KvdNotifyModule.NotifyModulePatientCtx;
             listFormPrams.FetchAttributes = new PathsCollection(Step.All);
             // The list of main-patient candidates leaves out the patients being merged, so none of

@@ -57,8 +57,8 @@ namespace AKUZ.Client
             // DictionaryBaseFormForm
             // 
 
-            this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.NonLazy;
-            this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnManualCommit;
+            this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.Full;
+            this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.DictionaryBaseFormForm.Location = new System.Drawing.Point(0, 0);
             this.DictionaryBaseFormForm.MinimumSize = new System.Drawing.Size(321, 55);
             this.DictionaryBaseFormForm.Name = "DictionaryBaseFormForm";

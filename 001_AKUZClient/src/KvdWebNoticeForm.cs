@@ -12,6 +12,7 @@ using PriteTra.Expression;
 using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using VCLib.Entities;
+using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
 namespace AKUZ.Client
 {
@@ -484,7 +485,7 @@ namespace AKUZ.Client
                 {
                     // ServerOverwrite decides which side wins when the edited patient is merged
                     // back into the attached object.
-                    KvdWebNotice.KvdPatient.MergeFrom(kvdPatient, MergeOverwriteMode.ServerOverwrite);
+                    KvdWebNotice.KvdPatient.MergeFrom(kvdPatient, MergeOverwriteMode.Overwrite);
                     RefreshData();
                 }
             }

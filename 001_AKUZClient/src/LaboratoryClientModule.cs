@@ -39,7 +39,7 @@ namespace AKUZ.Client
             // The analysis template list goes under the administration branch as a root-level
             // command.
             listFormParams.Caption = AnalysisTemplateTree;
-            listFormParams.Entity = ANALYSIS_TEMPLATE.DataName;
+            listFormParams.Entity = ANALYSIS_TEMPLATE._Entity;
             listFormParams.MultiSelect = false;
             treeBranch.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(listFormParams)));
         }
@@ -47,7 +47,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS.DataName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS._Entity));
             return keys;
         }
 
@@ -58,12 +58,12 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> processes = base.GetProcessKeys();
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS.DataName));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_TEMPLATE.DataName));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_DICTIONARY.DataName));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_MEASUREMENT.DataName));
-            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_CODES.DataName));
-            processes.Add(new ProcessKey("CopyAnalysisTemplateProcess", ANALYSIS_TEMPLATE.DataName));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_TEMPLATE._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_DICTIONARY._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_MEASUREMENT._Entity));
+            processes.Add(new ProcessKey("COMMAND_OPEN_FORM", ANALYSIS_CODES._Entity));
+            processes.Add(new ProcessKey("CopyAnalysisTemplateProcess", ANALYSIS_TEMPLATE._Entity));
             processes.Add(new ProcessKey("CopyAnalysisTemplateProcess", null));
             return processes;
         }
@@ -85,22 +85,22 @@ namespace AKUZ.Client
                     // because Notify opens it.
                     switch (bo.Description.Name)
                     {
-                        case ANALYSIS_TEMPLATE.DataName:
+                        case ANALYSIS_TEMPLATE._Entity:
                             if (ctx == null)
                             {
                                 form = new AnalysisTemplateForm();
                             }
                             break;
-                        case ANALYSIS_MEASUREMENT.DataName:
+                        case ANALYSIS_MEASUREMENT._Entity:
                             form = new AutoDataForm();
                             break;
-                        case ANALYSIS_CODES.DataName:
+                        case ANALYSIS_CODES._Entity:
                             if (ctx == null)
                             {
                                 form = new AnalysisCodesForm();
                             }
                             break;
-                        case ANALYSIS.DataName:
+                        case ANALYSIS._Entity:
                             break;
                         default:
                             var autoForm = new AutoDataForm();
@@ -211,7 +211,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     IForm form = null;
                     BaseObject obj = (BaseObject)process.Object;
-                    if (obj.Description.Name == ANALYSIS.DataName)
+                    if (obj.Description.Name == ANALYSIS._Entity)
                     {
                         if (context == AnalysisPreviewFormCtx || context == AnalysisConfigFormCtx)
                         {

@@ -248,7 +248,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.EhrRusNbpeonsbp4VcLibLinkBox);
             this.Controls.Add(this.EhrRusGrp472VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OneTime;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 299);
             this.MinimumSize = new System.Drawing.Size(542, 299);
             this.Name = "LaboratoryIndicatorForm";

@@ -138,7 +138,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ArbitraryGroupResearchDbcTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.LaboratoryIndicatorsVcLibListView);
-            this.FetchMode = PriteTra.UI.FetchMode.OneTime;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 268);
             this.MinimumSize = new System.Drawing.Size(542, 268);
             this.Name = "LaboratoryIndicatorGroupForm";

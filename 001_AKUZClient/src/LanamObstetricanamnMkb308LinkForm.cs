@@ -127,7 +127,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MkbDescDbcTextBox);
 			this.Controls.Add(this.MkbCodeLinkBox);
 			this.Controls.Add(this.MkbLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.DataModel;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 127);
 			this.MinimumSize = new System.Drawing.Size(542, 127);
 			this.Name = "LanamObstetricanamnMkb308LinkForm";

@@ -179,7 +179,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ColInjAKUZNumBox);
             this.Controls.Add(this.EhrRusD4U765T5THLabel);
             this.Controls.Add(this.EhrRusD4U765T5THVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Active;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(376, 78);
             this.Name = "LekDoseForm";
             this.Size = new System.Drawing.Size(376, 78);

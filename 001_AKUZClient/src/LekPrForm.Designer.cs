@@ -150,7 +150,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.linkLabel1);
             this.Controls.Add(this.V011DrugLabel);
             this.Controls.Add(this.LekPrDateInjLinksLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(354, 235);
             this.MinimumSize = new System.Drawing.Size(354, 235);
             this.Name = "LekPrForm";

@@ -132,7 +132,7 @@ namespace AKUZ.Client
 						new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.LessOrEqual));
 					Criteria criteria02 = new Criteria(ConditionType.Or);
 					criteria02.Add(new Criterion(new Path(AKUZ.Entities.V033_SCHEM_COD_DRUG.siaDATEEND),
-						new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreatOrEqual));
+						new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreaterOrEqual));
 					criteria02.Add(new Criterion(new Path(AKUZ.Entities.V033_SCHEM_COD_DRUG.siaDATEEND),
 						new ConstOperand((ConstOperand)null)));
 					criteria01.Add(criteria02);
@@ -150,7 +150,7 @@ namespace AKUZ.Client
 				criteria12.Add(new Criterion(new Path(AKUZ.Entities.N020_OnkLekp.siaDATEEND),
 					new ConstOperand((ConstOperand)null)));
 				criteria12.Add(new Criterion(new Path(AKUZ.Entities.N020_OnkLekp.siaDATEEND),
-					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreatOrEqual));
+					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreaterOrEqual));
 				criteria11.Add(criteria12);
 				N020OnkLekpVCLibLinkBox.HiddenFilter = criteria11;
 			}
@@ -168,7 +168,7 @@ namespace AKUZ.Client
 				criteria02.Add(new Criterion(new Path(AKUZ.Entities.V032_DRUG_GR_REG.siaDATEEND),
 					new ConstOperand((ConstOperand)null)));
 				criteria02.Add(new Criterion(new Path(AKUZ.Entities.V032_DRUG_GR_REG.siaDATEEND),
-					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreatOrEqual));
+					new ConstOperand(LekPrep.DateInj.Value), CriterionOperator.GreaterOrEqual));
 				criteria01.Add(criteria02);
 				V032DrugGrRegVCLibLinkBox.HiddenFilter = criteria01;
 			}
@@ -313,7 +313,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.N020OnkLekpVCLibLinkBox);
 			this.Controls.Add(this.V032DrugGrRegVCLibLinkBox);
 			this.Controls.Add(this.N020OnkLekpLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchAllAttributesOnCreate;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(523, 186);
 			this.MinimumSize = new System.Drawing.Size(523, 186);
 			this.Name = "LekPrepForm";

@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.BillOfGoodsLabel);
             this.Controls.Add(this.LpuMainLabel);
             this.Controls.Add(this.LpuMainVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnEveryFocus;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(512, 154);
             this.MinimumSize = new System.Drawing.Size(512, 154);
             this.Name = "LloProductsForOtherMoForm";

@@ -31,7 +31,7 @@ namespace AKUZ.Client {
 
 		public override void InitializeModule(CommandCollection commands, Hashtable features) {
 			CommandCollection menu = commands.GetCollectionForMenu("Модуль Администратора/Сервис");
-			menu.AddToMenu(new ProcessCommand("Анализатор пакетов Rabbit", "AnalisRabbit", ProcessCommandPurpose.Program));
+			menu.AddToMenu(new ProcessCommand("Анализатор пакетов Rabbit", "AnalisRabbit", ProcessCommandPurpose.Other));
 			menu.AddToMenu(new ProcessCommand("Перегенерация справочника назначений", "RegenerateAppointmentHolder"));
 			menu.AddToMenu(new ProcessCommand("Очистить отмененные назначения за определенный период", "ClearCancelledDestinations"));
 
@@ -54,7 +54,7 @@ namespace AKUZ.Client {
 
 			VCLib.Client.TemplateFieldsClientModule.LocalAdminClientModuleOn = true;
 
-			par = new StandardListFormParameters { Caption = "Данные о смерти", Entity = DEATH_INFO.EntityName };
+			par = new StandardListFormParameters { Caption = "Данные о смерти", Entity = DEATH_INFO._Entity };
 			menu.AddToMenu(ProcessCommand.CreateOpenListCommand(par));
 
             CommandCollection adminCommands = commands.GetCollection("Модуль Администратора/Администрирование");
@@ -74,7 +74,7 @@ namespace AKUZ.Client {
 			pattern.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
 			CommandCollection dictionaries = commands.GetCollection("Справочники");
-			par = new StandardListFormParameters { Caption = "Справочник условий введения назначения", Entity = SUBMISSION_CONDITION_DESTINATION.EntityName, MultiSelect = false };
+			par = new StandardListFormParameters { Caption = "Справочник условий введения назначения", Entity = SUBMISSION_CONDITION_DESTINATION._Entity, MultiSelect = false };
 			var cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par));
 			// The filter is set after the command is built from par; the command only sees it if
 			// it keeps a reference to par rather than copying it.
@@ -88,7 +88,7 @@ namespace AKUZ.Client {
 			par.HiddenFilterLexem = new Criterion(new Path(APPOINTMENTS_FREQUENCY_DICTIONARY.sipUsers, USERS.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain));
 			adminCommands.Add(cmd);
 
-			par = new StandardListFormParameters { Caption = "Предустановленные фильтры", Entity = PRESET_FILTER.EntityName, MultiSelect = true, PreferedFilterLexem = new Criterion(new Path(PRESET_FILTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))};
+			par = new StandardListFormParameters { Caption = "Предустановленные фильтры", Entity = PRESET_FILTER._Entity, MultiSelect = true, PreferedFilterLexem = new Criterion(new Path(PRESET_FILTER.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain))};
 			dictionaries.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
 			par = new StandardListFormParameters { Caption = "Справочник лексем для постановки на контроль беременных", Entity = MONITORED_PREGNANT_RECORDS_LEXEM._Entity, MultiSelect = true };
@@ -108,12 +108,12 @@ namespace AKUZ.Client {
 				par.PreferedFilterLexem = p;
 			}
 			stationary.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
-            par = new StandardListFormParameters { Caption = "Справочник препаратов для наркоза", Entity = DICTIONARY_ANAESTHESIA_DRUG.EntityName, MultiSelect = true };
+            par = new StandardListFormParameters { Caption = "Справочник препаратов для наркоза", Entity = DICTIONARY_ANAESTHESIA_DRUG._Entity, MultiSelect = true };
             par.PreferedFilterLexem = new Criterion(DICTIONARY_ANAESTHESIA_DRUG.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain));
             stationary.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
 
             CommandCollection examinationTypesCommands = commands.GetCollection("Справочники");
-            par = new StandardListFormParameters { Caption = "Справочник типов медицинского осмотра", Entity = MEDICAL_EXAMINATION_TYPES.EntityName, MultiSelect = true };
+            par = new StandardListFormParameters { Caption = "Справочник типов медицинского осмотра", Entity = MEDICAL_EXAMINATION_TYPES._Entity, MultiSelect = true };
             par.PreferedFilterLexem = new Criterion(MEDICAL_EXAMINATION_TYPES.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain));
             examinationTypesCommands.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(par)));
         }
@@ -136,15 +136,15 @@ namespace AKUZ.Client {
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> p = base.GetProcessKeys();
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
-            p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_EXAMINATION_TYPES.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", SUBMISSION_CONDITION_DESTINATION.EntityName));
+            p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_EXAMINATION_TYPES._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", SUBMISSION_CONDITION_DESTINATION._Entity));
 			p.Add(new ProcessKey("AnalisRabbit"));
 			p.Add(new ProcessKey("ClearCancelledDestinations"));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", OSE_DICTIONARY._Entity));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DICTIONARY_ANAESTHESIA_DRUG.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DICTIONARY_ANAESTHESIA_DRUG._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE_TYPE._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", EXAMINATION_TEMPLATE._Entity));
-            p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER.EntityName));
+            p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", PRESET_FILTER_LINK_ENTITY._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MONITORED_PREGNANT_RECORDS_LEXEM._Entity));
             p.Add(new ProcessKey(ProcessNames.ShablonAdminProcess));
@@ -156,8 +156,8 @@ namespace AKUZ.Client {
 
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_ELEMENT._Entity));
 			p.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE.EntityName));
-			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_LIST.EntityName));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE._Entity));
+			p.Add(new ProcessKey("COMMAND_OPEN_FORM", DEVICE_SCHEDULE_LIST._Entity));
 
 			return p;
 		}
@@ -201,13 +201,13 @@ namespace AKUZ.Client {
 					// Only the entities listed here get a form; any other entity leaves _form
 					// null, nothing is opened, and the process still stays on the client.
 					switch (bo.Description.Name) {
-                        case MEDICAL_EXAMINATION_TYPES.EntityName:
+                        case MEDICAL_EXAMINATION_TYPES._Entity:
                             _form = new MedicalExaminationTypesForm();
                             // Reference edit forms are forced modal whatever ForceModal requested;
                             // the preset filter and device forms below keep the requested mode.
                             isModal = true;
                             break;
-						case SUBMISSION_CONDITION_DESTINATION.EntityName:
+						case SUBMISSION_CONDITION_DESTINATION._Entity:
 							_form = new SubmissionConditionDestinationForm();
 							isModal = true;
 							break;
@@ -215,7 +215,7 @@ namespace AKUZ.Client {
                             _form = new DicOperationStageEventForm();
                             isModal = true;
 							break;
-						case DICTIONARY_ANAESTHESIA_DRUG.EntityName:
+						case DICTIONARY_ANAESTHESIA_DRUG._Entity:
                             _form = new DictionaryAnaesthesiaDrugForm();
                             isModal = true;
 							break;
@@ -227,7 +227,7 @@ namespace AKUZ.Client {
 							_form = new ExaminationTemplateForm();
 							isModal = true;
 							break;
-						case PRESET_FILTER.EntityName:
+						case PRESET_FILTER._Entity:
 							_form = new PresetFilterForm();
 							break;
 						case PRESET_FILTER_LINK_ENTITY._Entity:
@@ -241,13 +241,13 @@ namespace AKUZ.Client {
 						case MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity:
 							_form = new MedicalServicePrgDeviceLinkForm();
 							break;
-						case DEVICE_SCHEDULE_LIST.EntityName:
+						case DEVICE_SCHEDULE_LIST._Entity:
 							_form = new DeviceScheduleListForm();
 							break;
 						case DEVICE_SCHEDULE_ELEMENT._Entity:
 							_form = new DeviceScheduleElementForm();
 							break;
-						case DEVICE_SCHEDULE.EntityName:
+						case DEVICE_SCHEDULE._Entity:
 							_form = new DeviceScheduleForm();
 							break;
 					}

@@ -543,7 +543,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FIODbcTextBox);
             this.Controls.Add(this.PolicyLabel);
             this.Controls.Add(this.PolicyDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFirstRefreshData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.ForceReadOnly = true;
             this.MinimumSize = new System.Drawing.Size(851, 349);
             this.Name = "LocalRemoteDirectionForm";

@@ -917,14 +917,14 @@ namespace AKUZ.Client
         specs.LpuName = LocalRemoteDirection.LocalDirections.LpuName.Value;
         specs.LpuCode = LocalRemoteDirection.LocalDirections.LpuCode.Value;
         specs.Mode = RegistryData.RegMode.RegNew;
-        var branch = (BRANCH)BaseObject.GetInstance(BRANCH.entityName, Guid.NewGuid());
+        var branch = (BRANCH)BaseObject.GetInstance(BRANCH._Entity, Guid.NewGuid());
         branch.Name.Value = specs.BranchName;
         branch.BranchCode.Value = specs.BranchCode;
-        branch.LpuMain = (LPU_MAIN)branch.Apartment.GetInstance(LPU_MAIN.entityName, Guid.NewGuid());
+        branch.LpuMain = (LPU_MAIN)branch.Apartment.GetInstance(LPU_MAIN._Entity, Guid.NewGuid());
         branch.LpuMain.Name.Value = specs.LpuName;
         branch.LpuMain.Code.Value = specs.LpuCode;
 
-        var remDir = (REMOTE_DIRECTION)BaseObject.GetInstance(REMOTE_DIRECTION.entityName, true);
+        var remDir = (REMOTE_DIRECTION)BaseObject.GetInstance(REMOTE_DIRECTION._Entity, true);
         remDir.LastName.Value = LocalRemoteDirection.LastName.Value;
         remDir.FirstName.Value = LocalRemoteDirection.FirstName.Value;
         remDir.FatherName.Value = LocalRemoteDirection.FatherName.Value;
@@ -953,7 +953,7 @@ namespace AKUZ.Client
         {
             p = new Process("OpenDoRegistryForm", entry);
             p.SetDataValue("AKUZ.RESOURCE", new[] { specs });
-            p.SetDataValue(BRANCH.entityName, branch);
+            p.SetDataValue(BRANCH._Entity, branch);
             p.SetDataValue("Channel", 2);
             if (LocalRemoteDirection.LocalRemoteEntrys.Count > 0)
             {
@@ -1511,7 +1511,7 @@ namespace AKUZ.Client
         else if (LocalRemoteDirection.AmbulanceCard.Patient.PhoneNumbers.Count > 1)
         {
             StandardListFormParameters parameters = new StandardListFormParameters();
-            parameters.Entity = PHONE_NUMBER.entityName;
+            parameters.Entity = PHONE_NUMBER._Entity;
             parameters.Context = "Filter UI";
             parameters.FetchAttributes = new PathsCollection(new Path(PHONE_NUMBER.siaNumber));
             var criteria = new Criteria();
@@ -2498,7 +2498,7 @@ namespace AKUZ.Client
         this.Controls.Add(this.label3);
         this.Controls.Add(this.toolStrip1);
         this.Controls.Add(this.label2);
-        this.FetchMode = PriteTra.UI.FetchMode.Manual;
+        this.FetchMode = PriteTra.UI.FetchMode.None;
         this.MinimumSize = new System.Drawing.Size(770, 842);
         this.Name = "LocalRemoteDirectionNewForm";
         this.Size = new System.Drawing.Size(770, 842);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
         {
 			List<LOYALITY_TRANSACTION> transactionesColl = new List<LOYALITY_TRANSACTION>();
             
-            Query transactionQuery = new Query(LOYALITY_TRANSACTION.EntityName);
+            Query transactionQuery = new Query(LOYALITY_TRANSACTION._Entity);
             Criteria transactionCriteria = new Criteria();
             transactionCriteria.Add(new Criterion((Path)LOYALITY_TRANSACTION.sipLoyalityCard.Clone() + LOYALITY_CARD.sipDirectLpu,
             	new BaseObjectOperand(LocalConfiguration.LpuMain)));

@@ -137,7 +137,7 @@ namespace AKUZ.Client
 				{
 					exceptList.Add(new ConstOperand(lpuGroupLink.LpuMain.PrimaryKey));
 				}
-				hiddenFilterLexem.Add(new Criterion(LPU_MAIN.siaLpuID, exceptList, CriterionOperator.NotInList, true));
+				hiddenFilterLexem.Add(new Criterion(LPU_MAIN.siaLpuID, exceptList, CriterionOperator.NotIn, true));
 			}
 			standardListFormParameter.HiddenFilterLexem = hiddenFilterLexem;
 			// Each selected organization becomes a new link child and is passed back to the list

@@ -32,14 +32,14 @@ namespace AKUZ.Client  {
             // (FinishDate is empty OR FinishDate >= CURRENT_DATE). The date is a parameter,
             // resolved when the query runs rather than when the form opens.
             Criteria curContractsCond = new Criteria();
-            curContractsCond.Add(new Criterion(new Path(AKUZ.Entities.CONTRACT.siaStartDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.LessThanOrEqual));
+            curContractsCond.Add(new Criterion(new Path(AKUZ.Entities.CONTRACT.siaStartDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.LessOrEqual));
             // The Or group is nested inside the outer And criteria, so an open-ended contract with
             // no finish date still shows, as long as it has already started.
             Criteria curContractsCond2 = new Criteria(ConditionType.Or);
             // A ConstOperand with no value compares the finish date against an empty value, which
             // is how an open-ended contract with no finish date is matched.
             curContractsCond2.Add(new Criterion(new Path(AKUZ.Entities.CONTRACT.siaFinishDate), new ConstOperand()));
-            curContractsCond2.Add(new Criterion(new Path(AKUZ.Entities.CONTRACT.siaFinishDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterThanOrEqual));
+            curContractsCond2.Add(new Criterion(new Path(AKUZ.Entities.CONTRACT.siaFinishDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
             curContractsCond.Add(curContractsCond2);
 
             this.NameTextBox.SetDataPath(AKUZ.Entities.LPU_MAIN.siaName);
@@ -80,7 +80,7 @@ namespace AKUZ.Client  {
             // uses the local configuration date, taken once when the form opens.
             Criteria curBranchesCond = new Criteria(ConditionType.Or);
             curBranchesCond.Add(new Criterion(AKUZ.Entities.BRANCH.siaDateRemove, new ConstOperand()));
-            curBranchesCond.Add(new Criterion(AKUZ.Entities.BRANCH.siaDateRemove, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThan));
+            curBranchesCond.Add(new Criterion(AKUZ.Entities.BRANCH.siaDateRemove, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             BranchesListView.Filter = curBranchesCond;
             this.DmsListView.SetDataPath(new Path(AKUZ.Entities.LPU_MAIN.sicDmsContracts));
             this.DmsListView.CanOpenObjects = true;

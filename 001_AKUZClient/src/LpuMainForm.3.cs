@@ -15,6 +15,9 @@ namespace AKUZ.Client
     using VCLib.Common;
     using VCLib.Client;
     using VCLib.Extensions.BaseObject;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Карточка учреждения
@@ -36,14 +39,14 @@ namespace AKUZ.Client
                 Criteria criteriaFirstBase = new Criteria();
                 // A contract starting later today still counts as started, because the comparison
                 // is on dates only.
-                criteriaFirstBase.Add(new PriteTra.Expression.Criterion(CONTRACT.siaStartDate, new ConstOperand(currentDate), CriterionOperator.lessOrEqualTo));
-                criteriaFirstBase.Add(new PriteTra.Expression.Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.PHYSICAL_CONTRACT"), CriterionOperator.notEqualTo, true));
+                criteriaFirstBase.Add(new PriteTra.Expression.Criterion(CONTRACT.siaStartDate, new ConstOperand(currentDate), CriterionOperator.LessOrEqual));
+                criteriaFirstBase.Add(new PriteTra.Expression.Criterion(PriteTra.Common.BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.PHYSICAL_CONTRACT"), CriterionOperator.NotEqual, true));
 
                 // The OR group lets open-ended contracts, with no finish date, pass next to ones
                 // ending today or later.
                 Criteria criteriaSecondaryBase = new Criteria(ConditionType.Or);
                 criteriaSecondaryBase.Add(new PriteTra.Expression.Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
-                criteriaSecondaryBase.Add(new PriteTra.Expression.Criterion(CONTRACT.siaFinishDate, new ConstOperand(currentDate), CriterionOperator.greaterOrEqualTo));
+                criteriaSecondaryBase.Add(new PriteTra.Expression.Criterion(CONTRACT.siaFinishDate, new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual));
 
                 criteriaFirstBase.Add(criteriaSecondaryBase);
 
@@ -80,12 +83,12 @@ namespace AKUZ.Client
             PriteTra.Expression.Criteria crt_DocFilter = new PriteTra.Expression.Criteria();
             // CURRENT_DATE is a parameter resolved when the query runs, not a client date fixed
             // here.
-            crt_DocFilter.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CONTRACT.siaStartDate), new PriteTra.Expression.ParamHolderParam(new PriteTra.Expression.StepString("CURRENT_DATE")), CriterionOperator.lessOrEqualTo));//StartDate<=sysDate
+            crt_DocFilter.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CONTRACT.siaStartDate), new PriteTra.Expression.ParamHolderParam(new PriteTra.Expression.StepString("CURRENT_DATE")), CriterionOperator.LessOrEqual));//StartDate<=sysDate
             PriteTra.Expression.Criteria crtSup = new PriteTra.Expression.Criteria(ConditionType.Or);
             crtSup.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CONTRACT.siaFinishDate), new ConstOperand(null)));
             // Here a contract must finish strictly after the current date. A contract ending today
             // is hidden by this filter, while the base criteria above still show it.
-            crtSup.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CONTRACT.siaFinishDate), new PriteTra.Expression.ParamHolderParam(new PriteTra.Expression.StepString("CURRENT_DATE")), CriterionOperator.greaterThan));
+            crtSup.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(CONTRACT.siaFinishDate), new PriteTra.Expression.ParamHolderParam(new PriteTra.Expression.StepString("CURRENT_DATE")), CriterionOperator.Greater));
             crt_DocFilter.Add(crtSup);
 
             System.Windows.Forms.CheckBox cb = (System.Windows.Forms.CheckBox)sender;
@@ -128,11 +131,11 @@ namespace AKUZ.Client
                     // settings, the commands are not added.
                     if (Lpu?.LpuSettings != null && Lpu.LpuSettings.Region == 11)
                     {
-                        CommandCollection cc = contextCommands.GetCollectionForAll("Ответный сервис РИЭМК ВИМИС");
+                        CommandCollection cc = contextCommands.GetCollection("Ответный сервис РИЭМК ВИМИС");
                         //Добавить адрес в обратный сервис
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Добавить адрес", "RIEMKRegisterOrEditAddress"), "AKUZ.Client", "AKUZ.Client.Resources.PositiveAckMessage.ico", PriteTra.Common.UI.CommandDisplayStyle.TextOnly);
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Получить адрес", "RIEMKGetAddress"), "AKUZ.Client", "AKUZ.Client.Resources.load.ico", PriteTra.Common.UI.CommandDisplayStyle.TextOnly);
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Удалить адрес", "RIEMKDeleteAddress"), "AKUZ.Client", "AKUZ.Client.Resources.Cancel.ico", PriteTra.Common.UI.CommandDisplayStyle.TextOnly);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Добавить адрес", "RIEMKRegisterOrEditAddress"), "AKUZ.Client", "AKUZ.Client.Resources.PositiveAckMessage.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Получить адрес", "RIEMKGetAddress"), "AKUZ.Client", "AKUZ.Client.Resources.load.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Удалить адрес", "RIEMKDeleteAddress"), "AKUZ.Client", "AKUZ.Client.Resources.Cancel.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
                     }
                 }     
                 return contextCommands;
@@ -394,7 +397,7 @@ namespace AKUZ.Client
             {
                 if (OpenFormProcess.Run((DMS_CONTRACT)lpu.DmsContracts.AddNewChild(), true, null, this, new Path(LPU_MAIN.sicDmsContracts)) != null)
                 {
-                    Lpu.MergeFrom(lpu, MergeOverwriteMode.OVERWRITE);
+                    Lpu.MergeFrom(lpu, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     DmsListView.RefreshData();
                 }
@@ -403,7 +406,7 @@ namespace AKUZ.Client
             {
                 if (OpenFormProcess.Run((ORG_CONTRACT)lpu.OrgContracts.AddNewChild(), true, null, this, new Path(LPU_MAIN.sicOrgContracts)) != null)
                 {
-                    Lpu.MergeFrom(lpu, MergeOverwriteMode.OVERWRITE);
+                    Lpu.MergeFrom(lpu, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     OrgListView.RefreshData();
                 }
@@ -412,7 +415,7 @@ namespace AKUZ.Client
             {
                 if (OpenFormProcess.Run((OMS_CONTRACT)lpu.OmsContracts.AddNewChild(), true, null, this, new Path(LPU_MAIN.sicOmsContracts)) != null)
                 {
-                    Lpu.MergeFrom(lpu, MergeOverwriteMode.OVERWRITE);
+                    Lpu.MergeFrom(lpu, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     OmsListView.RefreshData();
                 }
@@ -507,7 +510,7 @@ namespace AKUZ.Client
             ls = OpenFormProcess.Run(ls, true, "DloSeries", this, new Path(LPU_MAIN.silLpuSettings)) as LPU_SETTINGS;
             if (ls != null)
             {
-                Lpu.LpuSettings.MergeFrom(ls, MergeOverwriteMode.OVERWRITE);
+                Lpu.LpuSettings.MergeFrom(ls, MergeOverwriteMode.Overwrite);
                 SetDirty();
             }
         }
@@ -521,7 +524,7 @@ namespace AKUZ.Client
             LPU_MAIN l = (LPU_MAIN)Lpu.Clone();
             if (OpenFormProcess.Run((DEFAULT_EXCHANGE_POINT)l.DefaultExchangePoints.AddNewChild(), true, Context, this, new Path(LPU_MAIN.sicDefaultExchangePoints)) is DEFAULT_EXCHANGE_POINT)
             {
-                Lpu.MergeFrom(l, MergeOverwriteMode.OVERWRITE);
+                Lpu.MergeFrom(l, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -532,7 +535,7 @@ namespace AKUZ.Client
             LPU_MAIN l = (LPU_MAIN)Lpu.Clone();
             if (OpenFormProcess.Run((POINT_EXCHANGE_CLINICALDOCUMENT)l.PointExchangeClinicaldocuments.AddNewChild(), true, "LoadLPU", this, new Path(LPU_MAIN.sicPointExchangeClinicaldocuments)) is POINT_EXCHANGE_CLINICALDOCUMENT)
             {
-                Lpu.MergeFrom(l, MergeOverwriteMode.OVERWRITE);
+                Lpu.MergeFrom(l, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -590,7 +593,7 @@ namespace AKUZ.Client
                 Entity = "AKUZ.WARRANTY_PROGRAM",
                 MultiSelect = false,
                 Context = Context,
-                HiddenFilterLexem = new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.greaterOrEqualTo)
+                HiddenFilterLexem = new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual)
             };
             PriteTra.Common.QueryResult qr = OpenListProcess.OpenListModalMultiSelect(slfp);
             if (qr.Count > 0)
@@ -614,7 +617,7 @@ namespace AKUZ.Client
             BranchesListView.Filter = ActiveCheckBox.Checked ? new Criteria(ConditionType.Or)
             {
                 new Criterion(BRANCH.siaDateRemove, new ConstOperand(null)),
-                new Criterion(BRANCH.siaDateRemove, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.greaterOrEqualTo)
+                new Criterion(BRANCH.siaDateRemove, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual)
             } : null;
             BranchesListView.RefreshData();
         }
@@ -631,7 +634,7 @@ namespace AKUZ.Client
             prgDevice.Address.Value = l.AddressString.Value;
             if (OpenFormProcess.Run(prgDevice, true, (string)null, this, (Path)null) is PRG_DEVICE)
             {
-                Lpu.MergeFrom(l, MergeOverwriteMode.OVERWRITE);
+                Lpu.MergeFrom(l, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

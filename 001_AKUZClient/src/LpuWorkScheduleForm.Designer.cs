@@ -374,8 +374,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.splitContainer_Outer);
             this.Controls.Add(this.FormToolStrip);
-            this.FetchMode = PriteTra.UI.FetchMode.FirstRecordOnly;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveWithoutCancel;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(776, 537);
             this.Name = "LpuWorkScheduleForm";
             this.Size = new System.Drawing.Size(776, 537);

@@ -393,13 +393,13 @@ namespace AKUZ.Client
                                                     Operand2 = new CSE::ConstOperand(weekType)
                                                 },
                                             new CSE::ConstOperand(0),
-                                            CSE::CriterionOperator.Great));
+                                            CSE::CriterionOperator.Greater));
             // Both date checks are strict: the week's first day must lie after BeginDate and
             // before EndDate. A schedule beginning or ending exactly on that day does not satisfy
             // this branch.
             criteria.Add(new CSE::Criterion(new CSE::ConstOperand(weekItem.WeekBeginDate),
                                             RESOURCE_SCHEDULE.siaBeginDate,
-                                            CSE::CriterionOperator.Great));
+                                            CSE::CriterionOperator.Greater));
             criteria.Add(new CSE::Criterion(new CSE::ConstOperand(weekItem.WeekBeginDate),
                                             RESOURCE_SCHEDULE.siaEndDate,
                                             CSE::CriterionOperator.Less));
@@ -647,7 +647,7 @@ namespace AKUZ.Client
                     Path = new CSE::Path(RESOURCE.sicResourceSchedules),
                     EntityName = "AKUZ.RESOURCE_SCHEDULE"
                 };
-                resourceSchedulesChild.Condition = new CSE::Criterion(new CSE::Path(RESOURCE_SCHEDULE.siaEndDate), new CSE::ConstOperand(minimalEndDate), CSE::CriterionOperator.Great);
+                resourceSchedulesChild.Condition = new CSE::Criterion(new CSE::Path(RESOURCE_SCHEDULE.siaEndDate), new CSE::ConstOperand(minimalEndDate), CSE::CriterionOperator.Greater);
                 criteriaChildCorrectEndDate.Condition = resourceSchedulesChild;
                 correctFilterCriteria.Add(criteriaChildCorrectEndDate);
                 CSE::CriterionChildExists criteriaHasLessWorkDate = new CSE::CriterionChildExists()
@@ -660,7 +660,7 @@ namespace AKUZ.Client
                     EntityName = "AKUZ.WORK_SCHEDULE",
                     Path = new CSE::Path(RESOURCE.sicWorkSchedules)
                 };
-                workSchedulesChild.Condition = new CSE::Criterion(WORK_SCHEDULE.siaDateBegin, new CSE::ConstOperand(minimalEndDate), CSE::CriterionOperator.Great);
+                workSchedulesChild.Condition = new CSE::Criterion(WORK_SCHEDULE.siaDateBegin, new CSE::ConstOperand(minimalEndDate), CSE::CriterionOperator.Greater);
                 criteriaHasLessWorkDate.Condition = workSchedulesChild;
                 correctFilterCriteria.Add(criteriaHasLessWorkDate);
                 criteria.Add(correctFilterCriteria);
@@ -745,7 +745,7 @@ namespace AKUZ.Client
                     BaseObject bo = OpenFormProcess.OpenModal(((DIVISION)division.Clone())) as BaseObject;
                     if (bo != null)
                     {
-                        division.MergeFrom(bo, MergeOverwriteMode.Always, null);
+                        division.MergeFrom(bo, MergeOverwriteMode.Overwrite, null);
                         item.Text = division.Name.Value;
                     }
                 }

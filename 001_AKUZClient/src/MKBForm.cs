@@ -180,8 +180,8 @@ namespace AKUZ.Client
 			base.Controls.Add(this.NameTextBox);
 			base.Controls.Add(this.label2);
 			base.Controls.Add(this.label1);
-			base.FetchMode = FetchMode.DoIfNotItVCLib;
-			base.FormSaveBehaviour = SaveBehaviour.EditVCLib;
+			base.FetchMode = FetchMode.Default;
+			base.FormSaveBehaviour = SaveBehaviour.Default;
 			this.MaximumSize = new Size(525, 234);
 			this.MinimumSize = new Size(525, 234);
 			base.Name = "MKBForm";

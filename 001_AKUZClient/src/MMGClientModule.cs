@@ -77,7 +77,7 @@ namespace AKUZ.Client
 
             processKeys.Add(new ProcessKey("InputMMGEvent", null));
             
-            processKeys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, AKUZ.Entities.MMG_DIAGNOSTICS.MMGDiagnosticsClassName));
+            processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.MMG_DIAGNOSTICS.MMGDiagnosticsClassName));
             
             return processKeys;
         }
@@ -106,7 +106,7 @@ namespace AKUZ.Client
                 return;
             }
             
-            if (name != ProcessNames.COMMAND_OPEN_FORM) return;
+            if (name != PriteTra.Processes.UI.OpenFormProcess.Name) return;
 
             string context = process.GetParameter("Context") as string;
             BaseObject bo = (BaseObject)process.Object;
@@ -143,7 +143,7 @@ namespace AKUZ.Client
 
                 // Forces the diagnostics form to open modally.
                 process.SetParameterValue("ForceModal", true);
-                process.Add(new Process(ProcessNames.COMMAND_OPEN_FORM, form));
+                process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
             }          
             
             process.SendOnServer = false;            

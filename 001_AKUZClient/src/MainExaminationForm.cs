@@ -321,8 +321,8 @@ namespace AKUZ.Client
             bottomPanel.SuspendLayout();
             bottomPanel.Controls.Clear();
             newForm.Dock = DockStyle.Fill;
-            newForm.FetchMode = FetchMode.Auto;
-            newForm.FormSaveBehaviour = SaveBehaviour.AutoControl;
+            newForm.FetchMode = FetchMode.Default;
+            newForm.FormSaveBehaviour = SaveBehaviour.Default;
             newForm.Location = new Point(0, 0);
             newForm.Name = "BottomExaminationForm";
             newForm.ParentControl = null;
@@ -1176,7 +1176,7 @@ namespace AKUZ.Client
             postingCriteria.Add(new Criterion(new Path(AKUZ.Entities.PROPERTY_PROTOCOL_BASE.sipLpuMain), new ConstOperand(null)));
 
             Criteria lpuCriteria = new Criteria(ConditionType.Or);
-            lpuCriteria.Add(new Criterion(new Path(AKUZ.Entities.PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Gt));
+            lpuCriteria.Add(new Criterion(new Path(AKUZ.Entities.PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             lpuCriteria.Add(new Criterion(new Path(AKUZ.Entities.PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(null)));
 
             c.Add(postingCriteria);
@@ -2835,8 +2835,8 @@ namespace AKUZ.Client
             Controls.Add(splitContainer1);
             Controls.Add(checkBox1);
             EnableUserExtension = default(BaseDataForm.UserExtensionProperty);
-            FetchMode = FetchMode.Auto;
-            FormSaveBehaviour = SaveBehaviour.AutoControl;
+            FetchMode = FetchMode.Default;
+            FormSaveBehaviour = SaveBehaviour.Default;
             MinimumSize = new System.Drawing.Size(1006, 418);
             Name = "MainExaminationForm";
             Size = new System.Drawing.Size(1032, 510);

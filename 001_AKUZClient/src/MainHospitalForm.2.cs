@@ -33,7 +33,7 @@ namespace AKUZ.Client
         protected override AKUZ.Entities.CARD_NOTE FindExistingCda(Int32 entityId)
         {
             // типа карты (карта выбывшего из стационара)
-            if (entityId == ObjectDescriptionHelper.CurrentSet.GetObjectDescription(VIMIS_HOSPITAL_EPICRISIS.ObjectName).Index
+            if (entityId == ObjectDescriptionHelper.CurrentSet.GetObjectDescription(VIMIS_HOSPITAL_EPICRISIS._Entity).Index
                 && EmergencyEvent.VimisHospitalEpicrisis != null
                 && EmergencyEvent.VimisHospitalEpicrisis.CardNote != null)
             {
@@ -95,12 +95,12 @@ namespace AKUZ.Client
             paths.Add(new Path(MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.silReceptionDiagnosis, DIAGNOSIS.siaMkb));
             paths.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipEventPerpose, ENUMS.siaName));
             paths.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
-            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(PRESCRIPTION_RECORD.ObjectName), PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate));
-            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_OPERATION.ObjectName), AMBULANCE_CARD_RECORD.sipMovement));
+            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(PRESCRIPTION_RECORD._Entity), PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate));
+            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(ROUTE_TO_OPERATION._Entity), AMBULANCE_CARD_RECORD.sipMovement));
             paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, MEDICAL_RECORD.sipPost, RESOURCE.sipDivision));
-            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_RECORD.ObjectName), AMBULANCE_CARD_RECORD.sipMovement));
-            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DOCTOR_WARD_EXAMINATION.ObjectName), MEDICAL_RECORD.sipPost));
-            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DOCTOR_WARD_EXAMINATION.ObjectName), MEDICAL_EXAMINATION.sipDoctorVisit));
+            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(AMBULANCE_RECORD._Entity), AMBULANCE_CARD_RECORD.sipMovement));
+            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DOCTOR_WARD_EXAMINATION._Entity), MEDICAL_RECORD.sipPost));
+            paths.Add(new Path(MOVEMENT.sipEmergencyEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new StepAs(DOCTOR_WARD_EXAMINATION._Entity), MEDICAL_EXAMINATION.sipDoctorVisit));
             paths.Add(new Path(MOVEMENT.sicMovementResults, MOVEMENT_RESULT.sipHospitalOutcome));
             paths.Add(new Path(MOVEMENT.sicMovementsDivisionCards, MOVEMENTS_DIVISION_CARD.sipDivision, DIVISION.siaName));
             // These paths start from MEDICALCARD_REGISTRATION, so they are added only for that
@@ -261,13 +261,13 @@ namespace AKUZ.Client
             // so it follows the current division and date.
             StrtuctureBedLinkBox.HiddenFilter = new CriterionExists
             {
-                EntityName = DIVISION_LINK_STRUCTURE_BED.ObjectName,
+                EntityName = DIVISION_LINK_STRUCTURE_BED._Entity,
                 Condition = new Criteria
                 {
                     new Criterion(DIVISION_LINK_STRUCTURE_BED.sipDivision, division == null ? (ILexem)new ConstOperand(null) : new BaseObjectOperand(division)),
                     new CriterionChildExists
                     {
-                        EntityName = AMOUNT_BED.ObjectName,
+                        EntityName = AMOUNT_BED._Entity,
                         Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds),
                         Condition = new Criteria
                         {
@@ -342,7 +342,7 @@ namespace AKUZ.Client
                     // leaves the form's event untouched; the copy is merged back only after a
                     // confirmed result.
                     EMERGENCY_EVENT emergencyEventCopy = (EMERGENCY_EVENT)Movement.EmergencyEvent.Clone();                   
-                    prepareDH = (PREPARE_DATA_HOSPITALISATION)emergencyEventCopy.Apartment.GetInstance(PREPARE_DATA_HOSPITALISATION.ObjectName, true);
+                    prepareDH = (PREPARE_DATA_HOSPITALISATION)emergencyEventCopy.Apartment.GetInstance(PREPARE_DATA_HOSPITALISATION._Entity, true);
                     prepareDH.EmergencyEvent = emergencyEventCopy;
                     prepareDH.AmbulanceEvent = emergencyEventCopy;
                     // The posting date is today's date from LocalConfiguration, with the time part

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 				siffilis = OpenFormProcess.Run(this.EmergencyEvent.Inspectiontosiffilis.Clone(), true, "EditAdmissionContext", this, siffilisPath, !editable) as INSPECTIONTOSIFFILIS;
 				if (siffilis != null && DoctorHospitalClientModule.EditAdmissionsInformation)
 				{
-					this.EmergencyEvent.Inspectiontosiffilis.MergeFrom(siffilis, MergeOverwriteMode.SecondAlways, null);
+					this.EmergencyEvent.Inspectiontosiffilis.MergeFrom(siffilis, MergeOverwriteMode.Overwrite, null);
 					this.Movement.EmergencyEvent.Inspectiontosiffilis = this.Movement.EmergencyEvent.Inspectiontosiffilis;
 					SetDirty();
 					RefreshData();
@@ -76,7 +76,7 @@ namespace AKUZ.Client
 					if (siffilis != null)
 					{
 						clone.Inspectiontosiffilis = siffilis;
-						this.EmergencyEvent.MergeFrom(clone, MergeOverwriteMode.SecondAlways);
+						this.EmergencyEvent.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 						SetDirty();
 						RefreshData();
 					}
@@ -95,7 +95,7 @@ namespace AKUZ.Client
                                                         new PriteTra.Expression.Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection), !editable) as DIRECTION;
 				if(direction != null && DoctorHospitalClientModule.EditAdmissionsInformation)
 				{
-					this.Movement.EmergencyEvent.Direction.MergeFrom(direction, MergeOverwriteMode.SecondAlways);
+					this.Movement.EmergencyEvent.Direction.MergeFrom(direction, MergeOverwriteMode.Overwrite);
 					this.Movement.EmergencyEvent.Direction = this.Movement.EmergencyEvent.Direction;
 					SetDirty();
                     RefreshData();
@@ -214,7 +214,7 @@ namespace AKUZ.Client
 						direction = OpenFormProcess.Run(direction, true, this.Context, this, new Path(EVENT_BASE.sipDirection)) as DIRECTION;
 						if (direction != null)
 						{
-							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.SecondAlways);
+							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.Overwrite);
 							SetDirty();
 						}
 						// In the two prefilled branches the form is refreshed even when the
@@ -232,7 +232,7 @@ namespace AKUZ.Client
 						direction = OpenFormProcess.Run(direction, true, this.Context, this, new Path(EVENT_BASE.sipDirection)) as DIRECTION;
 						if(direction != null)
                         {
-							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.SecondAlways);
+							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.Overwrite);
 							SetDirty();							
 						}
 						RefreshData();
@@ -245,7 +245,7 @@ namespace AKUZ.Client
 						direction = OpenFormProcess.Run(direction, true, this.Context, this, new Path(EVENT_BASE.sipDirection)) as DIRECTION;
 						if(direction != null)
 						{
-							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.SecondAlways);
+							this.EmergencyEvent.MergeFrom(cloneEmergencyEvent, MergeOverwriteMode.Overwrite);
 							SetDirty();
 							RefreshData();
 						}
@@ -402,7 +402,7 @@ namespace AKUZ.Client
 			operation = OpenFormProcess.Run(operation, true, null, this) as ROUTE_TO_OPERATION;			
 			if(operation != null)
             {
-				this.Movement.MergeFrom(movClone, MergeOverwriteMode.SecondAlways);
+				this.Movement.MergeFrom(movClone, MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}			

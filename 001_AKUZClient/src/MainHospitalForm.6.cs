@@ -143,7 +143,7 @@ namespace AKUZ.Client
                     result = OpenFormProcess.Run(result, true, null, this, null) as MOVEMENT_RESULT;
                     if (result != null)
                     {
-                        Movement.MergeFrom(mv, MergeOverwriteMode.Override);
+                        Movement.MergeFrom(mv, MergeOverwriteMode.Overwrite);
                         SetDirty();
                         MovResListView.RefreshData();
                     }
@@ -236,7 +236,7 @@ namespace AKUZ.Client
                 MOVEMENT_RESULT result = OpenFormProcess.Run(middleSelected.Clone(), true, null, this, null) as MOVEMENT_RESULT;
                 if (result != null)
                 {
-                    middleSelected.MergeFrom(result, MergeOverwriteMode.Override);
+                    middleSelected.MergeFrom(result, MergeOverwriteMode.Overwrite);
                     SetDirty();
                     MovResListView.RefreshData();
                 }
@@ -422,7 +422,7 @@ namespace AKUZ.Client
             dest = OpenFormProcess.Run(dest, true, lpArr[lastLP].GetAttributeAsString(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), this, null) as MOVEMENT_RESULT;
             if (dest != null)
             {
-                Movement.MergeFrom(mv, MergeOverwriteMode.Override);
+                Movement.MergeFrom(mv, MergeOverwriteMode.Overwrite);
                 MovResListView.RefreshData();
                 SetDirty();
                 return;                

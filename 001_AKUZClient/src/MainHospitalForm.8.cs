@@ -37,12 +37,12 @@ namespace AKUZ.Client
              dcrit.Add(new Criterion(new Path(new ILexem[] { AKUZ.Entities.DIVISION.sipBranch, BRANCH.sipLpuMain }), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
              CriterionChildExists crit = new CriterionChildExists();
              crit.Path = new Path(AKUZ.Entities.DIVISION.sicDivisionLinkStructureBeds);
-             crit.EntityName = DIVISION_LINK_STRUCTURE_BED.typeName;
+             crit.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
              crit.Condition = new Criterion(new Path(new ILexem[] { DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaAmbulanceBadType }), new ConstOperand(true));
              dcrit.Add(crit);
 
              QueryValue query = new QueryValue();
-             query.EntityName = AKUZ.Entities.DIVISION.typeName;
+             query.EntityName = AKUZ.Entities.DIVISION._Entity;
              query.Condition = dcrit;
              query.Value = AKUZ.Entities.DIVISION.siaDivisionID;
              var results = query.Run();
@@ -51,13 +51,13 @@ namespace AKUZ.Client
                  AKUZ.Entities.DIVISION _Div = null;
                  if (results.Count == 1)
                  {
-                     _Div = (AKUZ.Entities.DIVISION)BaseObject.GetInstance(AKUZ.Entities.DIVISION.typeName, results[0,0]);
+                     _Div = (AKUZ.Entities.DIVISION)BaseObject.GetInstance(AKUZ.Entities.DIVISION._Entity, results[0,0]);
                      if (_Div == null) return;
                  }
                  if (results.Count >1)
                  {
                      // запускаем окно выбора подразделений из модуля PriteTra.UI
-                     QueryResult ret = OpenListProcess.Run(new StandardListFormParameters(AKUZ.Entities.DIVISION.typeName, "Filter UI") { HiddenFilterLexem = dcrit,MultiSelect = false }, true) as QueryResult;
+                     QueryResult ret = OpenListProcess.Run(new StandardListFormParameters(AKUZ.Entities.DIVISION._Entity, "Filter UI") { HiddenFilterLexem = dcrit,MultiSelect = false }, true) as QueryResult;
                      if (ret != null && ret.Count > 0)
                      {
                          _Div = (AKUZ.Entities.DIVISION)ret[0];
@@ -139,7 +139,7 @@ namespace AKUZ.Client
             ((BaseObject)EmergencyEvent).FetchAttributes = new PathsCollection();
             ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO }));
             ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber }));
-            ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs(EMERGENCY_EVENT.typeName), EMERGENCY_EVENT.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.siaMedCardNumber }));
+            ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.siaMedCardNumber }));
             ((BaseObject)EmergencyEvent).Fetch(false);
             // The fetch above loads the patient name and both card numbers used here. The history
             // number is preferred when the event has a registration with a number, giving e.g.
@@ -212,7 +212,7 @@ namespace AKUZ.Client
             ((BaseObject)EmergencyEvent).FetchAttributes = new PathsCollection();
             ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO }));
             ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.siaNumber }));
-            ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs(EMERGENCY_EVENT.typeName), EMERGENCY_EVENT.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.siaMedCardNumber }));
+            ((BaseObject)EmergencyEvent).FetchAttributes.Add(new PriteTra.Expression.Path(new ILexem[] { EVENT_BASE.sipAmbulanceEvent, new PriteTra.Expression.StepAs(EMERGENCY_EVENT._Entity), EMERGENCY_EVENT.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.siaMedCardNumber }));
             ((BaseObject)EmergencyEvent).Fetch(false);
             string caption = string.Empty;
             EMERGENCY_EVENT medemerg = EmergencyEvent.AmbulanceEvent as EMERGENCY_EVENT;
@@ -260,7 +260,7 @@ namespace AKUZ.Client
                 HOSPITAL_RECORD record_hosp = HospitalRecordsView.SelectedItems[0].Tag as HOSPITAL_RECORD;
                 if (record_hosp.MovementResult != null)
                 {
-                    Query sch_sluch = new Query(SCHET_SLUCH.typeName);
+                    Query sch_sluch = new Query(SCHET_SLUCH._Entity);
                     Criteria cr = new Criteria();
                     cr.Add(new Criterion(SCHET_SLUCH.siaEvent, new ConstOperand(record_hosp.MovementResult.MedicalRecordID.Value)));
                     sch_sluch.Condition = cr;

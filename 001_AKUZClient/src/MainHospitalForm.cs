@@ -33,6 +33,7 @@ using STOR.Client;
 using OBSC.Client;
 using FIAS.Entities;
 using VCLib.Expressions;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -218,7 +219,7 @@ namespace AKUZ.Client
                 mkbCodeLinkBox1.SetDataPath(new Path(
                     MOVEMENT.sipEmergencyEvent, 
                     EVENT_BASE.sipDirection, 
-                    new StepAs(DIRECTION.SS_TYPE_NAME), 
+                    new StepAs(DIRECTION._Entity), 
                     DIRECTION_BASE.siaMkb)); 
                 this.Connect(mkbCodeLinkBox1);
 
@@ -227,7 +228,7 @@ namespace AKUZ.Client
                 DiagnosisTextBox1.SetDataPath(new Path(
                     MOVEMENT.sipEmergencyEvent,
                     EVENT_BASE.sipDirection,
-                    new StepAs(DIRECTION.SS_TYPE_NAME),
+                    new StepAs(DIRECTION._Entity),
                     DIRECTION_BASE.siaDiagnosis));
                 this.Connect(DiagnosisTextBox1);
 
@@ -322,16 +323,16 @@ namespace AKUZ.Client
 			VisitListView.Attributes =
 				new PathsList()
 				.Add(new Path(
-				new StepAs(DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME),
+				new StepAs(DOCTOR_WARD_EXAMINATION._Entity),
 				MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName))
 				.Add(new Path(
-				new StepAs(DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME),
+				new StepAs(DOCTOR_WARD_EXAMINATION._Entity),
 				MEDICAL_EXAMINATION.siaExaminationDate))
 				.Add(new Path(
-				new StepAs(DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME),
+				new StepAs(DOCTOR_WARD_EXAMINATION._Entity),
 				MEDICAL_EXAMINATION.siaMkb))
 				.Add(new Path(
-				new StepAs(DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME),
+				new StepAs(DOCTOR_WARD_EXAMINATION._Entity),
 				MEDICAL_EXAMINATION.siaDiagnosis));
 
             Criteria viewCriteria = new Criteria();
@@ -348,20 +349,20 @@ namespace AKUZ.Client
                 viewCriteria.Add(
                     new Criteria(ConditionType.Or)
                     {
-                        new Criterion(new Path(new StepAs(AKUZ.Entities.DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME), AMBULANCE_CARD_RECORD.sipMovement), new ConstOperand(null)),
-                        new Criterion(new Path(new StepAs(AKUZ.Entities.DOCTOR_WARD_EXAMINATION.SS_TYPE_NAME), AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement))
+                        new Criterion(new Path(new StepAs(AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity), AMBULANCE_CARD_RECORD.sipMovement), new ConstOperand(null)),
+                        new Criterion(new Path(new StepAs(AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity), AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement))
                     });
             }
             else
             {
                 // Outside a registration, only examinations bound to this exact movement are
                 // listed. Those with a null movement are not, unlike the registration branch.
-                viewCriteria.Add(new Criterion(new Path(new StepAs(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN.SS_TYPE_NAME), AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement)));
+                viewCriteria.Add(new Criterion(new Path(new StepAs(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN._Entity), AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement)));
             }
             // Данная строчка выполнена для того, чтобы можно было выбирать в представлении как
             // осмотры человека так и клинические диагностические исследования
             // При создании нового осмортра будет создаваться первично определенный осмотр
-            viewCriteria.Add(new Criterion(Step.CurrentObject, new ConstOperand(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN.SS_TYPE_NAME), CriterionOperator.IsInstanceOf));
+            viewCriteria.Add(new Criterion(Step.CurrentObject, new ConstOperand(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN._Entity), CriterionOperator.IsInstanceOf));
             // The final filter is an AND of the movement condition and the IsInstanceOf check.
             // Both must hold, so records of other types in sicAmbulanceRecords never appear here
             // even when their movement matches.
@@ -427,7 +428,7 @@ namespace AKUZ.Client
                 .Add(new Path(
                 MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName))                
                 .Add(new Path(
-                new StepAs(HOSPITAL_SERVICE.SS_TYPE_NAME), HOSPITAL_SERVICE.sichVidOplatiy));
+                new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sichVidOplatiy));
             // A record must belong to this movement and have one of three object type ids. The ids
             // are resolved from the type names at setup time, so a type missing from the object
             // descriptions fails here, before the list is shown.
@@ -437,9 +438,9 @@ namespace AKUZ.Client
                     new Path(AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement)),
                 new Criteria(ConditionType.Or)
                 {
-                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(SURGICAL_OPERATION.SS_TYPE_NAME).Index)),
-                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(ABORT_OPERATION.SS_TYPE_NAME).Index)),
-                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(ADD_HOSPITAL_SERVICE.SS_TYPE_NAME).Index))
+                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(SURGICAL_OPERATION._Entity).Index)),
+                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(ABORT_OPERATION._Entity).Index)),
+                    new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(BaseObject.GetObjectDescription(ADD_HOSPITAL_SERVICE._Entity).Index))
                 } // Операции кодируются в составе операционной диагн. карты
             };
 			HospitalRecordsView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(AMBULANCE_CARD_RECORD.siaPostingDate, false));
@@ -450,7 +451,7 @@ namespace AKUZ.Client
 				new PathsList()
 				.Add(AMBULANCE_CARD_RECORD.siaPostingDate)
 				.Add(new Path(
-				new StepAs(DIAGNOSTICS_RESULTS.SS_TYPE_NAME),
+				new StepAs(DIAGNOSTICS_RESULTS._Entity),
 				DIAGNOSTICS_RESULTS.sipResearch,
 				MEDICAL_SERVICE.siaName));
 			AngioListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), false));
@@ -474,13 +475,13 @@ namespace AKUZ.Client
 			RouteToSpecListView.Attributes =
 				new PathsList()
 				.Add(new Path(
-				new StepAs(ROUTE_TO_DOCTOR_INSPECTION.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				PRESCRIPTION_RECORD.siaRouteDate))
 				.Add(new Path(
-				new StepAs(ROUTE_TO_DOCTOR_INSPECTION.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate))
                 .Add(new Path(
-                new StepAs(ROUTE_TO_DOCTOR_INSPECTION.SS_TYPE_NAME),
+                new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
                 ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality,
                 BaseObject.SSDisplayName));
 			// The record type is compared by its index for equality, unlike the IsInstanceOf
@@ -490,9 +491,9 @@ namespace AKUZ.Client
 			{
 				new Criterion(
 				MEDICAL_RECORD.siaType,
-				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION.SS_TYPE_NAME).Index)),
+				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION._Entity).Index)),
 				new Criterion(new Path(
-				new StepAs(ROUTE_TO_DOCTOR_INSPECTION.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity),
 				AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement))
 			};
 			this.Connect(RouteToSpecListView);
@@ -501,18 +502,18 @@ namespace AKUZ.Client
 			RouteToResVcLibListView.Attributes =
 				new PathsList()
 				.Add(new Path(
-				new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				PRESCRIPTION_RECORD.siaRouteDate))
 				.Add(new Path(
-				new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				PRESCRIPTION_RECORD.sipEntryAmbulance, ENTRY_BASE.siaEntryDate))
 				.Add(new Path(
-				new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				ROUTE_TO_DIAGNOSTICS.sipResearch,
-				new StepAs(MEDICAL_SERVICE.SS_TYPE_NAME),
+				new StepAs(MEDICAL_SERVICE._Entity),
 				BaseObject.SSDisplayName))
                 .Add(new Path(
-                new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+                new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
                 PRESCRIPTION_RECORD.sichResultExits));
 			// Besides matching the route type and the current movement, this drops any diagnostics
 			// route that has a relationship linking to a CANCEL_DIAGNOSTICS record. Routes that
@@ -522,22 +523,22 @@ namespace AKUZ.Client
 			{
 				new Criterion(
 				MEDICAL_RECORD.siaType,
-				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME).Index)),
+				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_DIAGNOSTICS._Entity).Index)),
 				new Criterion(new Path(
-				new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement)),
                 new CriterionChildExists {
                     Not = true,
                     Path = MEDICAL_RECORD.sicRelationships,
-                    EntityName = MEDICAL_RECORD_RELATIONSHIP.SS_TYPE_NAME,
+                    EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity,
                     Condition = new Criterion(new Path(
                         MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, 
 					    MEDICAL_RECORD.siaType),
-                        new ConstOperand(BaseObject.GetObjectDescription(CANCEL_DIAGNOSTICS.SS_TYPE_NAME).Index))
+                        new ConstOperand(BaseObject.GetObjectDescription(CANCEL_DIAGNOSTICS._Entity).Index))
                 }
 			};
 			RouteToResVcLibListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(
-				new StepAs(ROUTE_TO_DIAGNOSTICS.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_DIAGNOSTICS._Entity),
 				PRESCRIPTION_RECORD.siaRouteDate), false));
 			this.Connect(RouteToResVcLibListView);
 
@@ -578,19 +579,19 @@ namespace AKUZ.Client
 			MovResListView.SetDataPath(new Path(MOVEMENT.sicMovementResults));
 			MovResListView.Attributes =
 				new PathsList()
-				.Add(new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), MOVEMENT_RESULT.siaDatIn))
-				.Add(new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), MOVEMENT_RESULT.siaDatOut))
-				.Add(new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), MOVEMENT_RESULT.sipDivision,DIVISION.siaName))
-				.Add(new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), OUTCOME_OF_INSPECTION.siaMKBCode));
+				.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.siaDatIn))
+				.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.siaDatOut))
+				.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.sipDivision,DIVISION.siaName))
+				.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), OUTCOME_OF_INSPECTION.siaMKBCode));
 			// In the Rostov region a MES code column is appended after the four common columns, so
 			// the positions of the other columns stay the same in every region.
 			if (LocalConfiguration.LpuSettings.Region == (int)AKUZ.Entities.ENUMS.Region.Rostov_Region)
 			{
-				MovResListView.Attributes.Add(new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), OUTCOME_OF_INSPECTION.sipMes, MES.siaCode));
+				MovResListView.Attributes.Add(new Path(new StepAs(MOVEMENT_RESULT._Entity), OUTCOME_OF_INSPECTION.sipMes, MES.siaCode));
 			}
 			MovResListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(
-				new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), MOVEMENT_RESULT.siaDatIn), false).Add(
-				new Path(new StepAs(MOVEMENT_RESULT.SS_TYPE_NAME), MOVEMENT_RESULT.siaDatOut), false));
+				new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.siaDatIn), false).Add(
+				new Path(new StepAs(MOVEMENT_RESULT._Entity), MOVEMENT_RESULT.siaDatOut), false));
 			this.Connect(MovResListView);
 
 			OperationsPlanListView.SetDataPath(new Path(
@@ -598,17 +599,17 @@ namespace AKUZ.Client
 
 			OperationsPlanListView.Attributes =
 				new PathsList()
-				.Add(new Path(new StepAs(ROUTE_TO_OPERATION.SS_TYPE_NAME),
+				.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity),
 				              ROUTE_TO_OPERATION.siaOperationPlannedDate))
-				.Add(new Path(new StepAs(ROUTE_TO_OPERATION.SS_TYPE_NAME),
+				.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity),
 				              ROUTE_TO_OPERATION.sipMedicalService,
 				              MEDICAL_SERVICE.siaName))
-				.Add(new Path(new StepAs(ROUTE_TO_OPERATION.SS_TYPE_NAME),
+				.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity),
 				              ROUTE_TO_OPERATION.silPlannedOperation,
 				              PLANNED_OPERATION.sipDayOperationPlan,
 				              DAY_OPERATION_PLAN.sipDivisionDayOperationPlan,
 				              DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate))
-				.Add(new Path(new StepAs(ROUTE_TO_OPERATION.SS_TYPE_NAME),
+				.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity),
 				              ROUTE_TO_OPERATION.silPlannedOperation,
 				              PLANNED_OPERATION.siaOperationTime));
 			
@@ -617,9 +618,9 @@ namespace AKUZ.Client
 			{
 				new Criterion(
 				MEDICAL_RECORD.siaType,
-				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_OPERATION.SS_TYPE_NAME).Index)),
+				new ConstOperand(BaseObject.GetObjectDescription(ROUTE_TO_OPERATION._Entity).Index)),
 				new Criterion(new Path(
-				new StepAs(ROUTE_TO_OPERATION.SS_TYPE_NAME),
+				new StepAs(ROUTE_TO_OPERATION._Entity),
 				AMBULANCE_CARD_RECORD.sipMovement), new BaseObjectOperand(Movement))
 			};
 			

@@ -36,6 +36,8 @@ namespace AKUZ.Client
     using VCLib.SDProcessing;
     using UnitedRegistry;
     using VCLib.Client;
+    using Path = PriteTra.Expression.Path;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>Основная форма регистратора</summary>
     public partial class MainOMSRegistryForm2: BaseForm
@@ -51,8 +53,8 @@ namespace AKUZ.Client
             wlCriteria.Add(new Criterion(new Path(WAITING_LIST.sipBranch, BRANCH.siaBranchCode), new ConstOperand(selectedBranchCode)));
             // Takes entries whose start is strictly before the chosen day and whose end is on or
             // after it. An entry created on that day itself is not listed until the next day.
-            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateFrom, new ConstOperand(bto.day.day.Date), CriterionOperator.LessThan));
-            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateTo, new ConstOperand(bto.day.day.Date), CriterionOperator.GreaterThanOrEquals));
+            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateFrom, new ConstOperand(bto.day.day.Date), CriterionOperator.Less));
+            wlCriteria.Add(new Criterion(WAITING_LIST.siaDateTo, new ConstOperand(bto.day.day.Date), CriterionOperator.GreaterOrEqual));
             // Only entries not yet booked into an appointment are shown.
             wlCriteria.Add(new Criterion(WAITING_LIST.sipEntryAmbulance, new ConstOperand(null)));
             ScheduleItem si = bto.day.item as ScheduleItem;
@@ -67,7 +69,7 @@ namespace AKUZ.Client
                 wlCriteria.Add(new Criterion(new Path(WAITING_LIST.sipResource, RESOURCE.siaResourceID), new ConstOperand(bto.weekObj.item.id)));
             }
             // Status 0 or 1, OR-ed together and then AND-ed with the other criteria.
-            Criteria newStatusCrit = new Criteria(ConditionType.OR);
+            Criteria newStatusCrit = new Criteria(ConditionType.Or);
             newStatusCrit.Add(new Criterion(WAITING_LIST.sichStatus, new ConstOperand(0)));
             newStatusCrit.Add(new Criterion(WAITING_LIST.sichStatus, new ConstOperand(1)));
             wlCriteria.Add(newStatusCrit);
@@ -444,7 +446,7 @@ namespace AKUZ.Client
             criteria.Add(new Criterion(TICKET.sipEntryBase, new ConstOperand(null)));
             criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule, WORK_SCHEDULE.sipResource), new ConstOperand(resourceData.item.id)));
             // Strictly after today: today's tickets are never offered by this search.
-            criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThan));
+            criteria.Add(new Criterion(new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.siaWorkDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             query.Condition = criteria;
             query.Value = new LexemList(TICKET.siaTicketID, new Path(TICKET.sipWorkScheduleItem, WORK_SCHEDULE_ITEM.sipWorkSchedule), new Path(TICKET.sipWorkScheduleItem, 
                 WORK_SCHEDULE_ITEM.siaWorkDate));

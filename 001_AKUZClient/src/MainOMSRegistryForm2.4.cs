@@ -144,7 +144,7 @@ namespace AKUZ.Client
                 {
                     ambulanceEvent = wlist.AmbulanceEvent.GetTheSame();
                 }
-                ENTRY_TO_DOCTOR_INSPECTION currentEntry = (ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.Table, true);
+                ENTRY_TO_DOCTOR_INSPECTION currentEntry = (ENTRY_TO_DOCTOR_INSPECTION)ambulanceEvent.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                 currentEntry.AmbulanceEvent = ambulanceEvent;
                 // An entry made from the waiting list is always of the Local entry type.
                 currentEntry.EntryType = enumHolder[EntryTypeEnum.Key, EntryTypeEnum.Local, currentEntry.Apartment];
@@ -231,7 +231,7 @@ namespace AKUZ.Client
                 {
                     if (dataIndex == -1)
                     {
-                        ENTRY_PRE prEntry = (ENTRY_PRE)BaseObject.GetInstance(ENTRY_PRE.Table, true);
+                        ENTRY_PRE prEntry = (ENTRY_PRE)BaseObject.GetInstance(ENTRY_PRE._Entity, true);
                         if (!string.IsNullOrEmpty(patientIdenty))
                         {
                             prEntry.PatientName.Value = patientIdenty;
@@ -285,7 +285,7 @@ namespace AKUZ.Client
 
                 // The resource of the clicked week cell is looked up by ResourceID. If none is
                 // found, an exception is raised instead of booking against a missing resource.
-                Query q = new Query(RESOURCE.Table, new Criterion(RESOURCE.siaResourceID, new ConstOperand(weekcell.weekObj.item.id)));
+                Query q = new Query(RESOURCE._Entity, new Criterion(RESOURCE.siaResourceID, new ConstOperand(weekcell.weekObj.item.id)));
                 q.Top = 1;
                 QueryResult qr = q.Run();
                 if (qr.Count == 0)
@@ -437,7 +437,7 @@ namespace AKUZ.Client
                             // The follow-up booking starts a fresh preliminary entry carrying only
                             // the patient name and kind of the one just booked.
                             ENTRY_PRE preEntry =
-                                (ENTRY_PRE) BaseObject.GetInstance(ENTRY_PRE.Table, true);
+                                (ENTRY_PRE) BaseObject.GetInstance(ENTRY_PRE._Entity, true);
                             preEntry.PatientName.Value = ((ENTRY_PRE) Entry).PatientName.Value;
                             preEntry.EntryKind.Value = ((ENTRY_PRE) Entry).EntryKind.Value;
                             Entry = preEntry;

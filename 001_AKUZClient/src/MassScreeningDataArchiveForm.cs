@@ -476,7 +476,7 @@ namespace AKUZ.Client {
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.propsGroupBox);
 			this.Controls.Add(this.dbcGroupBox2);
-			this.FetchMode = PriteTra.UI.FetchMode.WithObjectRefresh;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(1383, 681);
 			this.Name = "MassScreeningDataArchiveForm";
 			this.Size = new System.Drawing.Size(1383, 681);

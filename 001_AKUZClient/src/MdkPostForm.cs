@@ -436,7 +436,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.InvitedPostDbcTextBox);
 			this.Controls.Add(this.RehabilitationTasksLabel);
 			this.Controls.Add(this.RehabilitationTasksDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Custom;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Font = new System.Drawing.Font("Segoe UI", 9F);
 			this.MaximumSize = new System.Drawing.Size(742, 235);
 			this.MinimumSize = new System.Drawing.Size(742, 235);

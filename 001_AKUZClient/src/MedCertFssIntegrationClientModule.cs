@@ -91,7 +91,7 @@ namespace AKUZ.Client
 
             //номера лн
             parameters.Caption = "Номера ЛН";
-            parameters.Entity = MEDICAL_CERTIFICATE_NUMBER.EntityTypeName;
+            parameters.Entity = MEDICAL_CERTIFICATE_NUMBER._Entity;
             parameters.Context = MedCertFssCtx;
             parameters.MultiSelect = true;
             // Without a main organisation the list has no OGRN filter and shows numbers of all
@@ -104,7 +104,7 @@ namespace AKUZ.Client
             //листы нетрудоспособности
             parameters = new StandardListFormParameters();
             parameters.Caption = "Листы нетрудоспособности";
-            parameters.Entity = MEDICAL_CERTIFICATE.EntityTypeName;
+            parameters.Entity = MEDICAL_CERTIFICATE._Entity;
             parameters.Context = MedCertFssCtx;
             parameters.MultiSelect = false;
             parameters.StyleType = "FSS_COLOR_TYPE";
@@ -122,7 +122,7 @@ namespace AKUZ.Client
             {
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "На подпись пред ВК";
-                parameters.Entity = MEDICAL_CERTIFICATE.EntityTypeName;
+                parameters.Entity = MEDICAL_CERTIFICATE._Entity;
                 parameters.Context = MedCertFssCtx;
                 parameters.MultiSelect = false;
                 parameters.StyleType = "FSS_COLOR_TYPE";
@@ -139,12 +139,12 @@ namespace AKUZ.Client
                     new Count(),
                     new Criterion(
                         new Path(MEDICAL_CERTIFICATE_PROLONGATION.sipVKPost),
-                        new BaseObjectOperand(POST.EntityTypeName), true));
+                        new BaseObjectOperand(POST._Entity), true));
                 var countVkSignaturesCount = new ChildCount(new Path(MEDICAL_CERTIFICATE.sicMedicalCertificateSignatures),
                     new Count(),
                     new Criterion(
                         new Path(MEDICAL_CERTIFICATE_SIGNATURE.sichSignatureType),
-                        new ChoiceOperand((int)MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_TYPE.PHYS_UNIT, MEDICAL_CERTIFICATE_SIGNATURE.EntityTypeName, "SignatureType"))
+                        new ChoiceOperand((int)MEDICAL_CERTIFICATE_SIGNATURE.SIGNATURE_TYPE.PHYS_UNIT, MEDICAL_CERTIFICATE_SIGNATURE._Entity, "SignatureType"))
                     );
                 // A certificate is waiting for the VK chairman while the count of prolongations
                 // with a VK post equals the count of PHYS_UNIT signatures.
@@ -154,15 +154,15 @@ namespace AKUZ.Client
 
                 var statusCriteria = new Criteria(ConditionType.Or);
                 var statuses = new LexemList();
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.PREPARED, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	//Подготовлено к отправке
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.ERROR, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Ошибка при отправке
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.PENDING, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// В очереди на отправку
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CONFIRM_OK, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Подтверждено сервером. Ошибок нет.
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CONFIRM_MADE_CORRECTIONS, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Подтверждено сервером. Ошибки есть, но она устранена.
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.LOAD_LN_WAITING, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Ожидание загрузки запрошенного ЛН
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.LN_LOADED, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// ЛН загружен из ФСС
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CHECK_DUPLICATE_WAITING, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Ожидание проверки наличия дубликата ЛН в ФСС
-                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CHECK_PREVIOUS_WAITING, MEDICAL_CERTIFICATE.EntityTypeName, "FssLnStatus"));	// Ожидание проверки наличия предыдущего ЛН в ФСС
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.PREPARED, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	//Подготовлено к отправке
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.ERROR, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Ошибка при отправке
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.PENDING, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// В очереди на отправку
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CONFIRM_OK, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Подтверждено сервером. Ошибок нет.
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CONFIRM_MADE_CORRECTIONS, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Подтверждено сервером. Ошибки есть, но она устранена.
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.LOAD_LN_WAITING, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Ожидание загрузки запрошенного ЛН
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.LN_LOADED, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// ЛН загружен из ФСС
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CHECK_DUPLICATE_WAITING, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Ожидание проверки наличия дубликата ЛН в ФСС
+                statuses.Add(new ChoiceOperand((int) MEDICAL_CERTIFICATE.FSS_LN_STATUS.CHECK_PREVIOUS_WAITING, MEDICAL_CERTIFICATE._Entity, "FssLnStatus"));	// Ожидание проверки наличия предыдущего ЛН в ФСС
                 statusCriteria.Add(new Criterion(new Path(MEDICAL_CERTIFICATE.sichFssLnStatus), statuses, CriterionOperator.In));
                 // A null status also qualifies; it means there are unsent signatures or
                 // prolongations, or none were sent from the start.
@@ -180,31 +180,31 @@ namespace AKUZ.Client
         {
             var keys = base.GetNotifyKeys();
             keys.Add(new ProcessKey("COMMAND_CREATE"));
-            keys.Add(new ProcessKey("INTERACTIVE_SAVE", MEDICAL_CERTIFICATE.EntityTypeName));
+            keys.Add(new ProcessKey("INTERACTIVE_SAVE", MEDICAL_CERTIFICATE._Entity));
             return keys;
         }
 
         public override List<ProcessKey> GetProcessKeys()
         {
             var keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey("MedCertCreateXmlProcessName", MEDICAL_CERTIFICATE.EntityTypeName));
+            keys.Add(new ProcessKey("MedCertCreateXmlProcessName", MEDICAL_CERTIFICATE._Entity));
 
             //ФСС
-            keys.Add(new ProcessKey("MedCertFssGetNumberProcessName",MEDICAL_CERTIFICATE.EntityTypeName));
+            keys.Add(new ProcessKey("MedCertFssGetNumberProcessName",MEDICAL_CERTIFICATE._Entity));
             keys.Add(new ProcessKey("MedCertFssGetLNListBySnilsProcessName"));
-			keys.Add(new ProcessKey("MedCertFssSignatureInvalidation",MEDICAL_CERTIFICATE.EntityTypeName));
+			keys.Add(new ProcessKey("MedCertFssSignatureInvalidation",MEDICAL_CERTIFICATE._Entity));
 
-			keys.Add(new ProcessKey(MedCertFssGetNumberRangeProcess, MEDICAL_CERTIFICATE_NUMBER.EntityTypeName));
-            keys.Add(new ProcessKey(MedCertFssSendProcess, MEDICAL_CERTIFICATE.EntityTypeName));
-            keys.Add(new ProcessKey(MedCertFssLoadProcess, MEDICAL_CERTIFICATE.EntityTypeName));
-            keys.Add(new ProcessKey(MedCertFssCheckPreviousProcess, MEDICAL_CERTIFICATE.EntityTypeName));
-            keys.Add(new ProcessKey(MedCertFssCheckDuplicateProcess, MEDICAL_CERTIFICATE.EntityTypeName));
-            keys.Add(new ProcessKey(MedCertFssDiscardProcess, MEDICAL_CERTIFICATE.EntityTypeName));
+			keys.Add(new ProcessKey(MedCertFssGetNumberRangeProcess, MEDICAL_CERTIFICATE_NUMBER._Entity));
+            keys.Add(new ProcessKey(MedCertFssSendProcess, MEDICAL_CERTIFICATE._Entity));
+            keys.Add(new ProcessKey(MedCertFssLoadProcess, MEDICAL_CERTIFICATE._Entity));
+            keys.Add(new ProcessKey(MedCertFssCheckPreviousProcess, MEDICAL_CERTIFICATE._Entity));
+            keys.Add(new ProcessKey(MedCertFssCheckDuplicateProcess, MEDICAL_CERTIFICATE._Entity));
+            keys.Add(new ProcessKey(MedCertFssDiscardProcess, MEDICAL_CERTIFICATE._Entity));
             keys.Add(new ProcessKey(CleanSelectedCertificatesCashe));
             keys.Add(new ProcessKey(EditCryptoSettingProcess));
 
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", "AKUZ.MEDICAL_CERTIFICATE_FSS_INFO"));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_CERTIFICATE_NUMBER.EntityTypeName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_CERTIFICATE_NUMBER._Entity));
             return keys;
         }
 
@@ -662,7 +662,7 @@ namespace AKUZ.Client
                             form = new MedicalCertificateFssInfoForm();
                             }
                             break;
-                        case MEDICAL_CERTIFICATE_NUMBER.EntityTypeName:
+                        case MEDICAL_CERTIFICATE_NUMBER._Entity:
                             {
                                 form = new MedicalCertificateNumberForm();
                             }
@@ -683,11 +683,11 @@ namespace AKUZ.Client
         {
             switch (bo.Description.Name)
             {
-                case MEDICAL_CERTIFICATE.EntityTypeName:
+                case MEDICAL_CERTIFICATE._Entity:
                 {
                     AppendFssCommands(collection);
                     //if medical cert already has a number
-                    if (requestType == CommandsRequestType.QuickActions &&
+                    if (requestType == CommandsRequestType.ToolBar &&
                         !((MEDICAL_CERTIFICATE)bo).CertificateNumber.IsEmpty)
                     {
                         // Removed by its full name, which AppendFssCommands passes as the command
@@ -696,7 +696,7 @@ namespace AKUZ.Client
                     }
                     break;
                 }
-                case MEDICAL_CERTIFICATE_NUMBER.EntityTypeName:
+                case MEDICAL_CERTIFICATE_NUMBER._Entity:
                     {
                         break;
                     }
@@ -705,7 +705,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Pre)
+            if (stage == NotifyStage.Before)
             {
                 switch (process.Name)
                 {
@@ -727,7 +727,7 @@ namespace AKUZ.Client
                         {
                             // Here process.Object holds the entity type name, not an object, until
                             // it is replaced by the new number record.
-                            if (Equals(process.Object, MEDICAL_CERTIFICATE_NUMBER.EntityTypeName))
+                            if (Equals(process.Object, MEDICAL_CERTIFICATE_NUMBER._Entity))
                             {
                                 var createdEntity = MEDICAL_CERTIFICATE_NUMBER.GetInstance("1");
                                 createdEntity.InitNumber();
@@ -772,7 +772,7 @@ namespace AKUZ.Client
             
 
             //Discard
-            var discardCollection = collection.GetCollectionForAll("Аннулировать");
+            var discardCollection = collection.GetCollection("Аннулировать");
             var discard1 = new Process(MedCertFssDiscardProcess);
             discard1.SetParameterValue(MedCertFssDiscardReasonParam, "010");
             discardCollection.AddToAll(ProcessCommand.CreateForObject("Отмена оформления", discard1), "AKUZ.Client"
@@ -798,7 +798,7 @@ namespace AKUZ.Client
             var xmlDoc = new XmlDocument();
             using (var stream = new MemoryStream(body))
                 xmlDoc.Load(stream);
-            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
             obj.SetString("REF", info.RefUri);
             obj.SetString("OGRN", info.OGRN);
             obj.SetString("DATA", xmlDoc.DocumentElement.OuterXml);
@@ -808,7 +808,7 @@ namespace AKUZ.Client
         }
         private static byte[] getLNNumRangeMessageBody(string ogrn, int count, string uri)
         {
-            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
             obj.SetString("REF", uri);
             obj.SetString("OGRN", ogrn);
             obj.SetInt("NUMBERS", count);
@@ -817,7 +817,7 @@ namespace AKUZ.Client
 
         private static byte[] getLNNumMessageBody(string ogrn, string uri)
         {
-            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
             obj.SetString("REF", uri);
             obj.SetString("OGRN", ogrn);
             return Utils.GenerateReport(obj, "getLNNumTemplatev2")[0].Content;
@@ -825,7 +825,7 @@ namespace AKUZ.Client
 
         private static byte[] getLnDataMessageBody(string ogrn, string lnCode, string snils, string uri)
         {
-            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
             obj.SetString("REF", uri);
             obj.SetString("OGRN", ogrn);
             obj.SetString("LN_CODE", lnCode);
@@ -835,7 +835,7 @@ namespace AKUZ.Client
 
         private static byte[] disableLNMessageBody(string ogrn, string lnCode, string snils, string reason, string uri)
         {
-            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+            var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
             obj.SetString("REF", uri);
             obj.SetString("OGRN", ogrn);
             obj.SetString("LN_CODE", lnCode);
@@ -846,7 +846,7 @@ namespace AKUZ.Client
 
 		private static byte[] getLNListBySnilsMessageBody(string ogrn, string snils, string uri)
 		{
-			var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE.EntityTypeName);
+			var obj = DataObject.GetNewInstance(MEDICAL_CERTIFICATE._Entity);
 			obj.SetString("REF", uri);
 			obj.SetString("OGRN", ogrn);
 			obj.SetString("SNILS", snils);

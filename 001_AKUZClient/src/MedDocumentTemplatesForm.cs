@@ -155,7 +155,7 @@ namespace AKUZ.Client
         private void FillTemplatesDictionary()
         {
             #region Загрузка шаблонов картотечных записей
-            Query query = new Query(CARD_NOTE_TEMPLATE.SchemaName);
+            Query query = new Query(CARD_NOTE_TEMPLATE._Entity);
             // Only paper templates linked to an electronic template are loaded.
             query.Condition = new Criterion(new Path(CARD_NOTE_TEMPLATE.sipEmdrTemplate), 
                 new BaseObjectOperand(EMDR_TEMPLATE._Entity));

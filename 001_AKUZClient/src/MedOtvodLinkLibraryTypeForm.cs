@@ -171,8 +171,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.VaccineTypeComboBox);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DESPERATE;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(453, 59);
             this.MinimumSize = new System.Drawing.Size(453, 59);
             this.Name = "MedOtvodLinkLibraryTypeForm";

@@ -126,8 +126,8 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.LpuDbcFilterEditor);
 			this.Controls.Add(this.LpuNameLexemLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.SYNCHRONOUSE_FETCH;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DEPENDENT_FORM;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MinimumSize = new System.Drawing.Size(640, 320);
 			this.Name = "MedicalCertificateFeatureForm";
 			this.Size = new System.Drawing.Size(640, 320);

@@ -235,11 +235,11 @@ namespace AKUZ.Client
                         MedCertFssIntegrationClientModule.AppendFssCommands(contextCommands);
 
                         contextCommands.AddToAll(signCommand, "AKUZ.Client", "AKUZ.Client.Resources.signed.ico",
-                                            "Подписать лист нетрудоспособности", CommandDisplayStyle.DefaultReady,
+                                            "Подписать лист нетрудоспособности", CommandDisplayStyle.Default,
                                             PriteTra.Common.UI.TextImageRelation.ImageBeforeText, true);
 
                         contextCommands.AddToAll(unSignCommand, "AKUZ.Client", "AKUZ.Client.Resources.Error_6206.ico",
-                                            "Удалить подпись листа нетрудоспособности", CommandDisplayStyle.DefaultReady,
+                                            "Удалить подпись листа нетрудоспособности", CommandDisplayStyle.Default,
                                             PriteTra.Common.UI.TextImageRelation.ImageBeforeText);
                     }
                 }
@@ -287,7 +287,7 @@ namespace AKUZ.Client
                                 // The process result overwrites local values by force. The data is
                                 // then reloaded and shown, and the form is marked dirty because
                                 // the merged values are not saved yet.
-                                this.MedicalCertificate.MergeFrom(c, MergeOverwriteMode.Force, null);
+                                this.MedicalCertificate.MergeFrom(c, MergeOverwriteMode.Overwrite, null);
                                 NeedMoreData();
                                 RefreshData();
                                 SetDirty();

@@ -39,7 +39,7 @@ namespace AKUZ.Client
 		private void GetWorkplaceButton_Click(object sender, EventArgs e)
 		{
 			StandardListFormParameters slfp = new StandardListFormParameters();
-			slfp.Entity = PATIENT_JOB.Entity;
+			slfp.Entity = PATIENT_JOB._Entity;
 			slfp.Context = "Filter UI";
 			slfp.FetchAttributes = new PathsCollection(PATIENT_JOB.siaWorkPlace);
 			slfp.FetchAttributes.Add(PATIENT_JOB.siaCollaborationWork);
@@ -81,7 +81,7 @@ namespace AKUZ.Client
 			if (!(MedicalCertificate.AmbulanceEvent is EMERGENCY_EVENT))
 			{
 				StandardListFormParameters slfp = new StandardListFormParameters();
-				slfp.Entity = PATIENT_PARENTS.Entity;
+				slfp.Entity = PATIENT_PARENTS._Entity;
 				slfp.Context = "Filter UI";
 				slfp.HiddenFilterLexem = new Criterion(PATIENT_PARENTS.sipPatient, new BaseObjectOperand(MedicalCertificate.AmbulanceEvent.AmbulanceCard.Patient));
 				slfp.FetchAttributes = new PathsCollection();
@@ -128,7 +128,7 @@ namespace AKUZ.Client
 			else
 			{
 				StandardListFormParameters slfp = new StandardListFormParameters();
-				slfp.Entity = ACCOMPANY.Entity;
+				slfp.Entity = ACCOMPANY._Entity;
 				slfp.Context = "Filter UI";
 				slfp.FetchAttributes = new PathsCollection();
 				slfp.FetchAttributes.Add(ACCOMPANY.siaLastName);

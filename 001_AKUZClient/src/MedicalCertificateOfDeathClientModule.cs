@@ -139,7 +139,7 @@ namespace AKUZ.Client
                 AKUZ.Entities.MEDICAL_DEATH_CERTIFICATE.siaCreateDate,
                     new ConstOperand(
                         new DateTime(LocalConfiguration.GetDateTime().Year - 1, 01, 01)),
-                    CriterionOperator.GreaterThanOrEquals));
+                    CriterionOperator.GreaterOrEqual));
             
             findParams.HiddenFilterLexem = forced;
 
@@ -147,7 +147,7 @@ namespace AKUZ.Client
             // starts on 2024-02-01. The user can change it, unlike the hidden filter.
             DateTime dt = LocalConfiguration.GetDateTime().AddMonths(-1);
             DateTime minDate = new DateTime(dt.Year, dt.Month, 1);
-            findParams.PreferedFilterLexem = new Criterion(new Path(AKUZ.Entities.MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(minDate), CriterionOperator.GreaterThanOrEquals);
+            findParams.PreferedFilterLexem = new Criterion(new Path(AKUZ.Entities.MEDICAL_DEATH_CERTIFICATE.siaCreateDate), new ConstOperand(minDate), CriterionOperator.GreaterOrEqual);
 
             findParams.MultiSelect = false;
 
@@ -310,7 +310,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Action)
+            if (stage == NotifyStage.After)
             {
                 // Only form opens for business objects are handled; other processes fall through
                 // without change.
@@ -786,7 +786,7 @@ namespace AKUZ.Client
                     // An existing record is merged in place with overwrite, so other holders of
                     // that object see the edits; then the form is marked dirty so the change gets
                     // saved.
-                    ac.DeathInfo.MergeFrom(deathInfo, MergeOverwriteMode.Yes);
+                    ac.DeathInfo.MergeFrom(deathInfo, MergeOverwriteMode.Overwrite);
                 }
                 form.SetDirty();
             }

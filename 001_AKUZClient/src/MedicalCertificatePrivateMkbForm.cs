@@ -268,7 +268,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.SYNCHRONOUSE_FETCH;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(587, 290);
 			this.Name = "MedicalCertificatePrivateMkbForm";
 			this.Size = new System.Drawing.Size(587, 290);

@@ -79,7 +79,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.VoucherOGRNLabel);
 			this.Controls.Add(this.VoucherNoTextBox);
 			this.Controls.Add(this.VoucherNoLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Current;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(328, 54);
 			this.Name = "MedicalCertificateVoucherForm";
 			this.Size = new System.Drawing.Size(328, 54);

@@ -551,7 +551,7 @@ namespace AKUZ.Client
             crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
             crit.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(CurrentDateTime.Date.AddDays(1)), CriterionOperator.Less));
             // The object's entity ID must equal one of the indexes collected above.
-            crit.Add(new Criterion(new Path(BaseObject.SSObjectType, VCLib.Entities.ENTITIES.siaEntityID), BaseDescriptionsObject, CriterionOperator.Equals));
+            crit.Add(new Criterion(new Path(BaseObject.SSObjectType, VCLib.Entities.ENTITIES.siaEntityID), BaseDescriptionsObject, CriterionOperator.Equal));
 
             q.Condition = crit;
 

@@ -268,7 +268,7 @@ namespace AKUZ.Client
             Criteria second = new Criteria(ConditionType.Or);
             // A protocol matches if its end date is today or later, or it has no end date.
             // Comparing with the date part keeps a protocol that ends today.
-            second.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand((object)LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanOrEqual));
+            second.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand((object)LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             second.Add(new Criterion(new Path(PROPERTY_PROTOCOL_BASE.siaEndDate), new ConstOperand(null)));
             c.Add(first);
             c.Add(second);

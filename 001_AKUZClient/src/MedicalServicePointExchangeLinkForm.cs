@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PointExchangeClinicaldocumentLabel);
             this.Controls.Add(this.PointExchangeClinicaldocumentVCLibLinkBox);
             this.Controls.Add(this.AutoSendToLisDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FirstLevelDependent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 86);
             this.MinimumSize = new System.Drawing.Size(490, 86);
             this.Name = "MedicalServicePointExchangeLinkForm";

@@ -15,6 +15,7 @@ namespace AKUZ.Client
     using PriteTra.UI;
     using VCLib.UI;
     using VCLib.Extensions.BaseObject;
+    using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
 
 
     public class MedicalServicePrgDeviceLinkForm : AKUZDataForm
@@ -132,7 +133,7 @@ namespace AKUZ.Client
             {
                 // The edited clone is merged back before SetDirty and RefreshData, so the form and
                 // list show the new schedule list.
-                MedicalServicePrgDeviceLink.MergeFrom(clone, MergeOverwriteMode.NamedEntities, null);
+                MedicalServicePrgDeviceLink.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -188,7 +189,7 @@ namespace AKUZ.Client
 
                 if (newDeviceScheduleList != null)
                 {
-                    MedicalServicePrgDeviceLink.MergeFrom(clone, MergeOverwriteMode.NamedEntities, null);
+                    MedicalServicePrgDeviceLink.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -509,7 +510,7 @@ namespace AKUZ.Client
             this.Controls.Add(label1);
             this.Controls.Add(RoomLabel);
             this.Controls.Add(RoomVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Copy;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(669, 557);
             this.Name = "MedicalServicePrgDeviceLinkForm";
             this.Size = new System.Drawing.Size(669, 557);

@@ -441,7 +441,7 @@ namespace AKUZ.Client
 				ser = (EVENT_SERVICE)OpenFormProcess.Run(ser, true, "registry", this, new Ast.Path(EVENT_SERVICE.sicIncludedEventServices));
 				if (ser != null)
 				{
-					service.MergeFrom(ser, MergeOverwriteMode.ReplaceExisting, null);
+					service.MergeFrom(ser, MergeOverwriteMode.Overwrite, null);
 					RefreshNoDbcControls();
 					base.RefreshData();
 				}

@@ -454,7 +454,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MedicalServiceAKUZLinkBox);
 			this.Controls.Add(this.MedicalServiceLabel);
 			this.Controls.Add(this.label7);
-			this.FetchMode = PriteTra.UI.FetchMode.Custom;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(885, 541);
 			this.Name = "MedicalServiceSelectorForm";
 			this.Size = new System.Drawing.Size(885, 541);

@@ -255,7 +255,7 @@ namespace AKUZ.Client
                 // A bed-amount period counts when it began on or before the event date and either
                 // has no end or ends on or after it. For example, a period ending the day before
                 // the event date is excluded.
-                subAmountCrit.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.SmallerOrEqual));
+                subAmountCrit.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.LessOrEqual));
                 Criteria cDate = new Criteria(ConditionType.Or);
                 // A null constant matches an empty DateEnd, so open-ended periods count as still
                 // active.
@@ -278,7 +278,7 @@ namespace AKUZ.Client
                 exists.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.GreaterOrEqual));
                 c.Add(exists);
 
-                c.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.SmallerOrEqual));
+                c.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.LessOrEqual));
 
                 Query q = new Query("AKUZ.STRUCTURE_BED", c);
                 q.ReturnAttributes = new PathsCollection();

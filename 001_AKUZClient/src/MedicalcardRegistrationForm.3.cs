@@ -32,7 +32,7 @@ namespace AKUZ.Client
             // above.
             if (MedicalcardRegistration.EmergencyEvent.ReceptionDiagnosis != null)
             { // поиск заболевания в истории сообщений за текущий год
-                Query query = new Query(EMERGENCY_EVENT.EntityName);
+                Query query = new Query(EMERGENCY_EVENT._Entity);
                 Criteria crit = new Criteria();
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.siaEventID),
                     new ConstOperand(MedicalcardRegistration.EmergencyEvent.EventID.Value), true));
@@ -61,7 +61,7 @@ namespace AKUZ.Client
                 DateTime dtCurrentEmergencyEvent =
                     MedicalcardRegistration.EmergencyEvent.EventDate.Value.Date;
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.siaEventDate),
-                    new ConstOperand(firstday), CriterionOperator.MoreEq));
+                    new ConstOperand(firstday), CriterionOperator.GreaterOrEqual));
                 crit.Add(new Criterion(new Path(EMERGENCY_EVENT.siaEventDate),
                     new ConstOperand(dtCurrentEmergencyEvent), CriterionOperator.Less));
                 query.Condition = crit;
@@ -99,11 +99,11 @@ namespace AKUZ.Client
             if (sender == IncomingDiagnosButton)
             {
                 mkbCode = MedicalcardRegistration.GetAttributeAsString(
-                    new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection, new StepAs(DIRECTION.EntityName),
+                    new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection, new StepAs(DIRECTION._Entity),
                     DIRECTION_BASE.siaMkb));
 
                 diagnosText = MedicalcardRegistration.GetAttributeAsString(
-                    new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection, new StepAs(DIRECTION.EntityName), DIRECTION_BASE.siaDiagnosis));
+                    new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipDirection, new StepAs(DIRECTION._Entity), DIRECTION_BASE.siaDiagnosis));
 
             }
             else if (sender == IncomingDiagnosButton2 && !MedicalcardRegistration.EmergencyEvent.DoctorWardExamination.Mkb.IsNull)
@@ -128,7 +128,7 @@ namespace AKUZ.Client
                 }
                 foreach (ASSOCIATED_DISEASE assocDis in MedicalcardRegistration.EmergencyEvent.DoctorWardExamination.AssociatedDiseases)
                 {
-                    REGISTRATION_LINK_DIAGNOSIS rld = (REGISTRATION_LINK_DIAGNOSIS)MedicalcardRegistration.EmergencyEvent.Apartment.GetInstance(REGISTRATION_LINK_DIAGNOSIS.EntityName, true);
+                    REGISTRATION_LINK_DIAGNOSIS rld = (REGISTRATION_LINK_DIAGNOSIS)MedicalcardRegistration.EmergencyEvent.Apartment.GetInstance(REGISTRATION_LINK_DIAGNOSIS._Entity, true);
                     // Type 0 becomes an associated disease and type 1 a complication. Any other
                     // value leaves the type as the new instance holds it.
                     if (assocDis.TypeDisease.Value == 0)
@@ -139,7 +139,7 @@ namespace AKUZ.Client
                     {
                         rld.DiagnosisType.Value = RECEPTION_DIAGNOSIS_TYPE.enComplication;
                     }
-                    rld.Diagnosis = (DIAGNOSIS)rld.Apartment.GetInstance(DIAGNOSIS.EntityName, true);
+                    rld.Diagnosis = (DIAGNOSIS)rld.Apartment.GetInstance(DIAGNOSIS._Entity, true);
                     rld.Diagnosis.PostingDate.Value = postingDate;
                     rld.Diagnosis.Post = MedicalcardRegistration.EmergencyEvent.DoctorWardExamination.Post;
                     rld.Diagnosis.AmbulanceEvent = (AMBULANCE_EVENT)MedicalcardRegistration.EmergencyEvent;
@@ -160,7 +160,7 @@ namespace AKUZ.Client
 
             // Each click builds a new reception diagnosis that replaces the current one, so
             // earlier linked diagnoses are not carried over.
-            RECEPTION_DIAGNOSIS rdiag = (RECEPTION_DIAGNOSIS)MedicalcardRegistration.Apartment.GetInstance(RECEPTION_DIAGNOSIS.EntityName, true);
+            RECEPTION_DIAGNOSIS rdiag = (RECEPTION_DIAGNOSIS)MedicalcardRegistration.Apartment.GetInstance(RECEPTION_DIAGNOSIS._Entity, true);
             rdiag.AmbulanceEvent = (AMBULANCE_EVENT)MedicalcardRegistration.EmergencyEvent;
             rdiag.Mkb.Value = mkbCode;
             rdiag.Diagnosis.Value = diagnosText;
@@ -312,7 +312,7 @@ namespace AKUZ.Client
                 return;
             }
             CHILD_REGISTRATION childRegistration =
-                (CHILD_REGISTRATION)(BaseObject.GetInstance(CHILD_REGISTRATION.EntityName, true));
+                (CHILD_REGISTRATION)(BaseObject.GetInstance(CHILD_REGISTRATION._Entity, true));
             childRegistration.MedicalcardRegistration =
                 (MEDICALCARD_REGISTRATION)MedicalcardRegistration.Clone();
             // The emergency event comes from the clone, so it matches the registration the child
@@ -364,7 +364,7 @@ namespace AKUZ.Client
             DIVISION div = MedicalcardRegistration.Division;
 
             CriterionExists crExDLSB = new CriterionExists();
-            crExDLSB.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+            crExDLSB.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
             Criteria crDLSB = new Criteria();
             // Without a division, the link's division is compared with a null constant.
             crDLSB.Add(new Criterion(
@@ -372,19 +372,19 @@ namespace AKUZ.Client
                 div == null ? (ILexem)new ConstOperand(null) : new BaseObjectOperand(div)));
 
             CriterionChildExists crChExAB = new CriterionChildExists();
-            crChExAB.EntityName = AMOUNT_BED.EntityName;
+            crChExAB.EntityName = AMOUNT_BED._Entity;
             crChExAB.Path = new Path(DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             Criteria cr = new Criteria();
             // A bed count qualifies when its period covers the event date. It must begin on or
             // before that date and either have no end or end on or after it.
             cr.Add(new Criterion(AMOUNT_BED.siaDateBegin,
             new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))),
-                CriterionOperator.LessEq));
+                CriterionOperator.LessOrEqual));
 
             Criteria crDL = new Criteria((ConditionType.Or));
             crDL.Add(new Criterion(AMOUNT_BED.siaDateEnd, new ConstOperand(null)));
             crDL.Add(new Criterion(AMOUNT_BED.siaDateEnd,
-                new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.MoreEq));
+                new ConstOperand(MedicalcardRegistration.GetAttribute(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate))), CriterionOperator.GreaterOrEqual));
             cr.Add(crDL);
             crChExAB.Condition = cr;
             crDLSB.Add(crChExAB);

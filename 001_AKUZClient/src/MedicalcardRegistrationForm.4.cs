@@ -53,7 +53,7 @@ namespace AKUZ.Client
             // 10.03, a date of 09.03 matches, but 10.03 does not.
             Criteria AmountBedsCriteria_Date = new Criteria(PriteTra.Expression.ConditionType.Or);
             AmountBedsCriteria_Date.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(null)));
-            AmountBedsCriteria_Date.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(date), CriterionOperator.More));
+            AmountBedsCriteria_Date.Add(new Criterion(new Path(AMOUNT_BED.siaDateEnd), new ConstOperand(date), CriterionOperator.Greater));
 
             AmountBedsCriteria.Add(AmountBedsCriteria_Date);
             AmountBedsCriteria.Add(new Criterion(new Path(AMOUNT_BED.siaDateBegin), new ConstOperand(date), CriterionOperator.LessOrEqual));
@@ -69,7 +69,7 @@ namespace AKUZ.Client
             Criteria BedsCriteria_Date = new Criteria(PriteTra.Expression.ConditionType.Or);
             BedsCriteria_Date.Add(new Criterion(
                 new Path(new ILexem[] { DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd })
-                , new ConstOperand(date), CriterionOperator.More));
+                , new ConstOperand(date), CriterionOperator.Greater));
             BedsCriteria_Date.Add(new Criterion(
                 new Path(new ILexem[] { DIVISION_LINK_STRUCTURE_BED.sipStructureBed, STRUCTURE_BED.siaDateEnd })
                 , new ConstOperand(null)));
@@ -113,7 +113,7 @@ namespace AKUZ.Client
             // or strictly after it.
             Criteria restriction = new Criteria(PriteTra.Expression.ConditionType.Or);
             restriction.Add(new Criterion(new Path(new ILexem[] { TABLE_OF_FEED.siaEndDate }), new ConstOperand(null)));
-            restriction.Add(new Criterion(new Path(new ILexem[] { TABLE_OF_FEED.siaEndDate }), new ConstOperand(date), CriterionOperator.More));
+            restriction.Add(new Criterion(new Path(new ILexem[] { TABLE_OF_FEED.siaEndDate }), new ConstOperand(date), CriterionOperator.Greater));
             c.Add(restriction);
             c.Add(new Criterion(new Path(new ILexem[] { TABLE_OF_FEED.siaStartDate }), new ConstOperand(date), CriterionOperator.LessOrEqual));
 
@@ -367,7 +367,7 @@ namespace AKUZ.Client
                     if (prTmp != null)
                     {
                         // Changes are merged back only when the regimen form returns a regimen.
-                        MedicalcardRegistration.MergeFrom(tmpMGR, MergeOverwriteMode.ThisTakePrecedenceIfNotNull);
+                        MedicalcardRegistration.MergeFrom(tmpMGR, MergeOverwriteMode.Overwrite);
 
                         SetDirty();
                         RefreshData();
@@ -421,7 +421,7 @@ namespace AKUZ.Client
                     // The clone is merged, and MedCardNumber follows the new NumberIB, only when a
                     // reason was confirmed and the number actually changed. The full number is
                     // then rebuilt from it.
-                    MedicalcardRegistration.EmergencyEvent.MergeFrom(newEvent, MergeOverwriteMode.ThisTakePrecedenceIfNotNull);
+                    MedicalcardRegistration.EmergencyEvent.MergeFrom(newEvent, MergeOverwriteMode.Overwrite);
                     MedicalcardRegistration.MedCardNumber.Value = newEvent.NumberIB.Value;
                     SetFullMedCardNum();
                 }

@@ -105,7 +105,7 @@ namespace AKUZ.Client
 
 			commands.GetCollection("ТулбарДляДокторов").AddToToolBar(
 				new PriteTra.Common.ProcessCommand("Поиск пациента в регистре ЛСПЗ", UnifiedWindowFormProcess), "AKUZ.Client",
-				"AKUZ.Client.Resources.ActualSizeHS.ico", PriteTra.Common.UI.CommandDisplayStyle.NameLeft);
+				"AKUZ.Client.Resources.ActualSizeHS.ico", PriteTra.Common.CommandDisplayStyle.NameLeft);
 		}
 
 		public override List<ProcessKey> GetProcessKeys()
@@ -473,7 +473,7 @@ namespace AKUZ.Client
 			collection.RemoveByName(BaseObject.NewObjectCommandName);
 			// For a single object, only the command that fits its current state is offered. For
 			// other request types, both commands are always added without checking any state.
-			if (requestType == CommandsRequestType.SingleObjectCommands)
+			if (requestType == CommandsRequestType.ContextMenu)
 			{
 				rem.FetchAttributes = new PathsCollection { new PriteTra.Expression.Path(REK_EXPERTISE_MENTAL.sichResult), new PriteTra.Expression.Path(REK_EXPERTISE_MENTAL.sipCreatedDispanserisation), 
 					new PriteTra.Expression.Path(new ILexem[] { REK_EXPERTISE_MENTAL.sipDispToEnd, MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd }) };

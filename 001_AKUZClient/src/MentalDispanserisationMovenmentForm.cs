@@ -224,7 +224,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateEditingVCLibDateBox);
             this.Controls.Add(this.DiagnosisLabel);
             this.Controls.Add(this.DiagnosisDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchByUniqueKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(523, 331);
             this.MinimumSize = new System.Drawing.Size(523, 182);
             this.Name = "MentalDispanserisationMovenmentForm";

@@ -209,7 +209,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label18);
             this.Controls.Add(this.AppointmentDateDataBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchByUniqueKey;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(550, 320);
             this.Name = "MentalDispanserisationPresenceForm";
             this.Size = new System.Drawing.Size(550, 113);

@@ -303,7 +303,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.SexDbcComboBoxTbl);
 			this.Controls.Add(this.LosLabel);
 			this.Controls.Add(this.LosDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Manually;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(354, 259);
 			this.MinimumSize = new System.Drawing.Size(354, 259);
 			this.Name = "MesLinkMkbForm";

@@ -182,8 +182,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NameTextBox);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.CodeNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Expanded;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AttributeHistory;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(504, 241);
 			this.Name = "MilkForm";
 			this.Size = new System.Drawing.Size(504, 241);

@@ -58,7 +58,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, AMBULANCE_CARD.AmbulanceCardClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD.AmbulanceCardClassName));
             keys.Add(new ProcessKey(ProcessNames.INTERACTIVE_SAVE, MILK_RECIPE.MilkRecipeClassName));
 
             return keys;
@@ -68,23 +68,23 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, AMBULANCE_CARD.AmbulanceCardClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD.AmbulanceCardClassName));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, MILK_PRODUCTS.MilkProductsClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_PRODUCTS.MilkProductsClassName));
 
             keys.Add(new ProcessKey("InputMilkRecipe", null));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, MILK.MilkClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK.MilkClassName));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, MILK_RECIPE.MilkRecipeClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_RECIPE.MilkRecipeClassName));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, MILK_REQUEST.MilkRequestClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_REQUEST.MilkRequestClassName));
 
             keys.Add(new ProcessKey("DeleteRecipe", MILK_RECIPE.MilkRecipeClassName));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, DAIRY_CENTER.DairyCenterClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DAIRY_CENTER.DairyCenterClassName));
 
-            keys.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, MILK_UNIT.MilkUnitClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_UNIT.MilkUnitClassName));
 
             return keys;
         }
@@ -157,7 +157,7 @@ namespace AKUZ.Client
 
             // Only form-opening requests go on; "InputMilkRecipe" also reaches this point, since
             // its branch does not return.
-            if (name != ProcessNames.COMMAND_OPEN_FORM) return;
+            if (name != PriteTra.Processes.UI.OpenFormProcess.Name) return;
 
             BaseObject bo = (BaseObject)process.Object;
 
@@ -338,7 +338,7 @@ namespace AKUZ.Client
                 form.Data = bo;
                 form.SchemaComponent = this;
 
-                process.Add(new Process(ProcessNames.COMMAND_OPEN_FORM, form));
+                process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
             }
 
             // Every form-opening branch stays on the client, including those that opened no form.
@@ -350,7 +350,7 @@ namespace AKUZ.Client
             // Only reacts after the process has run, picking a form by the "Context" parameter.
             if (stage != NotifyStage.After) return;
 
-            if (process.Name == ProcessNames.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 string context = process.GetParameter("Context") as string;
                 if (process.Object is PriteTra.Common.BaseObject)
@@ -397,7 +397,7 @@ namespace AKUZ.Client
                         form.Data = bo;
                         form.SchemaComponent = this;
 
-                        process.Add(new Process(ProcessNames.COMMAND_OPEN_FORM, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         process.SendOnServer = false;
 
                         return;
@@ -420,7 +420,7 @@ namespace AKUZ.Client
                 MILK_RECIPE mr = (MILK_RECIPE)bo;
                 // The reject command replaces delete for all requests, but for incremental
                 // requests only while the recipe is not yet rejected.
-                if (requestType == CommandsRequestType.AllCommands || (requestType == CommandsRequestType.Increment && mr.RecipeDiscard == null))
+                if (requestType == CommandsRequestType.All || (requestType == CommandsRequestType.Increment && mr.RecipeDiscard == null))
                 {
                     collection.RemoveByName(PriteTra.Common.BaseObject.DeleteObjectCommandName);
                     collection.AddToAll(ProcessCommand.CreateForObject("Отбраковать", "DeleteRecipe"), null, null);

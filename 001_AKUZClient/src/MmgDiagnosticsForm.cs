@@ -74,7 +74,7 @@ namespace AKUZ.Client
 			// OR of two cases: the downtime end equals the current date, or it is empty (still
 			// open).
 			Criteria criteria3 = new Criteria(ConditionType.Or);
-			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.EQUALS));
+			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Equal));
 			criteria3.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ConstOperand((ConstOperand) null)));
 
 			criterionTest.Condition = criteria3;

@@ -59,7 +59,7 @@ namespace AKUZ.Client
             this.DoseTextBox.SetDataPath(DRUG_FORM.siaDose);
             Connect(DoseTextBox);
             this.DoseViewLinkBox.SetDataPath(DRUG_FORM.sipDoseView);
-            this.DoseViewLinkBox.HiddenFilter = new PriteTra.Expression.Criteria(ConditionType.AND);
+            this.DoseViewLinkBox.HiddenFilter = new PriteTra.Expression.Criteria(ConditionType.And);
             ((PriteTra.Expression.Criteria)this.DoseViewLinkBox.HiddenFilter).Add(new
                  PriteTra.Expression.Criterion(PHARM.Entities.DOSE_VIEW.siaCode, 
                  new PriteTra.Expression.ConstOperand(2), true));
@@ -79,7 +79,7 @@ namespace AKUZ.Client
             Connect(WeightTextBox);
             this.WeightLinkBox.SetDataPath(DRUG_FORM.sipWeightView);
             this.WeightLinkBox.HiddenFilter = 
-                           new PriteTra.Expression.Criteria(ConditionType.OR);
+                           new PriteTra.Expression.Criteria(ConditionType.Or);
             ((PriteTra.Expression.Criteria)this.WeightLinkBox.HiddenFilter).Add(new
                  PriteTra.Expression.Criterion(PHARM.Entities.DOSE_VIEW.siaCode, 
                  new PriteTra.Expression.ConstOperand(2)));

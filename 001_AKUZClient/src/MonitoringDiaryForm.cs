@@ -257,7 +257,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.TextGroupBox);
             this.Controls.Add(this.DiaryDateTimeLabel);
             this.Controls.Add(this.DateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ComplexAttribue;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "MonitoringDiaryForm";
             this.Size = new System.Drawing.Size(420, 281);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

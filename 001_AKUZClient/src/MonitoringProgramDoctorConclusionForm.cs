@@ -146,9 +146,9 @@ namespace AKUZ.Client
             // Readings from the start of DateFrom up to, but not including, midnight after
             // DateTill, of glucometer type only. ListMeasuringsUpdate rebuilds this filter and
             // must stay in step with it.
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.eGE));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.eLT));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.eEQ));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.Equal));
 
             GlucListView.ViewFilter = gluccriteria;
             GlucListView.StyleType = "COLOR_TYPE";
@@ -183,9 +183,9 @@ namespace AKUZ.Client
 
             gluccriteria = new PriteTra.Expression.Criteria();
             // Same window as the glucometer filter, restricted to the tonometer type.
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.eGE));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.eLT));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_TONOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.eEQ));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_TONOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.Equal));
 
             TonListView.ViewFilter = gluccriteria;
             TonListView.StyleType = "COLOR_TYPE";
@@ -909,15 +909,15 @@ namespace AKUZ.Client
         private void ListMeasuringsUpdate(object sender, EventArgs e)
         {
             PriteTra.Expression.Criteria gluccriteria = new PriteTra.Expression.Criteria();
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.eGE));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.eLT));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.eEQ));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_GLUCOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.Equal));
             GlucListView.ViewFilter = gluccriteria;
 
             gluccriteria = new PriteTra.Expression.Criteria();
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.eGE));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.eLT));
-            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_TONOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.eEQ));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateFrom.Value.Date), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.StepAs("AKUZ.PERSONAL_TONOMETR_MEASURING"), PERSONAL_MEDICAL_DEVICE_MEASURING.siaMeasuringDateTime), new PriteTra.Expression.ConstOperand(MonitoringProgramDoctorConclusion.DateTill.Value.Date.AddDays(1)), PriteTra.Expression.CriterionOperator.Less));
+            gluccriteria.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID), new PriteTra.Expression.ConstOperand("AKUZ.PERSONAL_TONOMETR_MEASURING"), PriteTra.Expression.CriterionOperator.Equal));
 
             TonListView.ViewFilter = gluccriteria;
 
@@ -1493,7 +1493,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.panel3);
-            this.FetchMode = PriteTra.UI.FetchMode.Preset;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1000, 640);
             this.Name = "MonitoringProgramDoctorConclusionForm";
             this.Size = new System.Drawing.Size(1107, 695);

@@ -597,7 +597,7 @@ namespace AKUZ.Client
                             {
                                 // A single word is matched as the start of the full name, so
                                 // "Иван" also finds "Иванов".
-                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(items[0] + "%"), CriterionOperator.SQL_LIKE));
+                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(items[0] + "%"), CriterionOperator.Like));
                             }
                         }
                         else
@@ -613,7 +613,7 @@ namespace AKUZ.Client
                             else
                             if (int.TryParse(items[1], out number)) // Формат - можно ввести дату в формате дд.мм.гг или дд.мм.гггг
                             {
-                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(items[0] + "%"), CriterionOperator.SQL_LIKE));
+                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(items[0] + "%"), CriterionOperator.Like));
                                 SetBirthdateCriteria(number, items[1], c);
                             }
                             else
@@ -643,7 +643,7 @@ namespace AKUZ.Client
                                 }
 
                                 string sql = string.Concat(fistPart, "%\u00A0", secondPart, "%\u00A0", thirdPart, "%");
-                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(sql), CriterionOperator.SQL_LIKE));
+                                c.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(sql), CriterionOperator.Like));
                             }
                         }
 
@@ -814,7 +814,7 @@ namespace AKUZ.Client
                 DateTime dtEnd = DateTime.Parse("01-01-" + (dtBegin.Year + 1), CultureInfo.InvariantCulture);
 
                 c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dtBegin), CriterionOperator.GreaterOrEqual));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dtEnd), CriterionOperator.LessThan));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(dtEnd), CriterionOperator.Less));
             }
             else
             {
@@ -1135,7 +1135,7 @@ namespace AKUZ.Client
             if (curPATIENT_MONITORING_PROGRAMEdit != null && dataIsSaved)
             {
                 // Переносим изменения в выделенный элемент списка
-                selectedMobAddAmbCardInner.MergeFrom(curPATIENT_MONITORING_PROGRAMEdit, MergeOverwriteMode.Unconditionally);
+                selectedMobAddAmbCardInner.MergeFrom(curPATIENT_MONITORING_PROGRAMEdit, MergeOverwriteMode.Overwrite);
                 // Обновляем ListView
                 MonitoringProgramsRaldaViaListView.RefreshData();
                 SetDirty();
@@ -1161,7 +1161,7 @@ namespace AKUZ.Client
             if (newPATIENT_MONITORING_PROGRAM != null)
             {
                 DataObjectclone.MonitoringPrograms.Add(newPATIENT_MONITORING_PROGRAM);
-                Card.MergeFrom(DataObjectclone, MergeOverwriteMode.Unconditionally);
+                Card.MergeFrom(DataObjectclone, MergeOverwriteMode.Overwrite);
                 this.DoRefresh();
             }
         }

@@ -218,7 +218,7 @@ namespace AKUZ.Client
                     MOVEMENTS_LPU.siaCalculateDateTime,
                     new ConstOperand((ConstOperand)null),
                     true));
-            Query q = new Query(MOVEMENTS_LPU.ClassName, crit);
+            Query q = new Query(MOVEMENTS_LPU._Entity, crit);
             q.Top = 1;
             // A read-uncommitted read, so this query can see rows that other sessions have not yet
             // committed.
@@ -753,7 +753,7 @@ namespace AKUZ.Client
                 {
                     // Each key is treated as a MOVEMENT ID so that the card number and name can be
                     // shown. Keys with no single match are not listed and cannot be resolved here.
-                    Query q = new Query(MOVEMENT.ClassName,
+                    Query q = new Query(MOVEMENT._Entity,
                         new Criterion(new Path(MOVEMENT.siaMovementID), new ConstOperand(val.Key)));
                     q.ReturnAttributes.Add(new Path(MOVEMENT.siaMedCardNumber));
                     q.ReturnAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));

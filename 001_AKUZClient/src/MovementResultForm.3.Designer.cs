@@ -797,7 +797,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.ReestrSummTextBox);
 			this.Controls.Add(this.ReestrNumberTextBox);
 			this.Controls.Add(this.MainTabControl);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchFromDatabase;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(660, 659);
 			this.MinimumSize = new System.Drawing.Size(660, 659);
 			this.Name = "MovementResultForm";

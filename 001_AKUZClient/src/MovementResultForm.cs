@@ -124,7 +124,7 @@ namespace AKUZ.Client
             // current LPU main branch. Divisions of any other type, or belonging to another LPU,
             // never appear in the lookup.
             Criteria crit = new Criteria();
-            Criteria critType = new Criteria(ConditionType.or);
+            Criteria critType = new Criteria(ConditionType.Or);
             critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType",Entities.DivisionType_.Department]));
             critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType_.Brigade]));
             critType.Add(new Criterion(Entities.DIVISION.sipDivisionType, Enums["DivisionType", Entities.DivisionType_.Center]));
@@ -252,7 +252,7 @@ namespace AKUZ.Client
             // only AKUZ.ADD_HOSPITAL_SERVICE records, although the list is bound to the whole
             // sicHospitalRecords collection.
             HospitalServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(STL.Path("AKUZ.ADD_HOSPITAL_SERVICE") + Entities.AMBULANCE_CARD_RECORD.siaPostingDate, true).Add(STL.Path("AKUZ.ADD_HOSPITAL_SERVICE") + Entities.HOSPITAL_SERVICE.sipResearch + Entities.MEDICAL_SERVICE.siaCode));
-            HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ADD_HOSPITAL_SERVICE"), CriterionOperator.Eq);
+            HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ADD_HOSPITAL_SERVICE"), CriterionOperator.Equal);
 			HospitalServiceListView.FormContext = "EditAdmissionContext";
 			Connect(HospitalServiceListView);
 
@@ -282,9 +282,9 @@ namespace AKUZ.Client
             };
             // Operations are sorted by posting date, then by operation code.
             OperationListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(STL.Path("AKUZ.SURGICAL_OPERATION") + Entities.AMBULANCE_CARD_RECORD.siaPostingDate, true).Add(STL.Path("AKUZ.SURGICAL_OPERATION") + Entities.SURGICAL_OPERATION.siaCode));
-            Criteria operCrit = new Criteria(ConditionType.or);
-            operCrit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.SURGICAL_OPERATION"), CriterionOperator.Eq));
-            operCrit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ABORT_OPERATION"), CriterionOperator.Eq));
+            Criteria operCrit = new Criteria(ConditionType.Or);
+            operCrit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.SURGICAL_OPERATION"), CriterionOperator.Equal));
+            operCrit.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ABORT_OPERATION"), CriterionOperator.Equal));
             OperationListView.ViewFilter = operCrit;
             OperationListView.FormContext = "HospitalOperator";
             Connect(OperationListView);
@@ -300,7 +300,7 @@ namespace AKUZ.Client
                 Entities.HOSPITAL_RECORD.sipDivision + Entities.DIVISION.siaName, //Подразделение
                 STL.Path("AKUZ.DAY_IN_REANIMATION") + Entities.DAY_IN_REANIMATION.sipStructureBed + Entities.STRUCTURE_BED.siaName//Профиль койки
             };
-            InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.DAY_IN_REANIMATION"), CriterionOperator.Eq);
+            InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.DAY_IN_REANIMATION"), CriterionOperator.Equal);
             Connect(InternalMovementListView);
 
             Faktdayslabel.SetDataPath(Entities.MOVEMENT_RESULT.siaFactDays);
@@ -341,7 +341,7 @@ namespace AKUZ.Client
             // External-cause lookup is limited to MKB codes starting with W, X, Y or V. Each Like
             // pattern matches a prefix, and the criteria are ORed, so a code only has to match one
             // letter.
-            Criteria mkbCriteria = new Criteria(ConditionType.or);
+            Criteria mkbCriteria = new Criteria(ConditionType.Or);
             mkbCriteria.Add(new Criterion(Entities.MKB.siaMCBCode, "W%", CriterionOperator.Like));
             mkbCriteria.Add(new Criterion(Entities.MKB.siaMCBCode, "X%", CriterionOperator.Like));
             mkbCriteria.Add(new Criterion(Entities.MKB.siaMCBCode, "Y%", CriterionOperator.Like));
@@ -386,7 +386,7 @@ namespace AKUZ.Client
             AngioListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(Entities.AMBULANCE_CARD_RECORD.siaPostingDate, false));
             // Only AKUZ.ANGIO_DIAGNOSTICS records of the ambulance event are listed. The filter
             // compares the current object step with that type name.
-            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.Eq);
+            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.Equal);
             AngioListView.FormContext = "HospitalOperator";
             Connect(AngioListView);
 
@@ -479,7 +479,7 @@ namespace AKUZ.Client
             // The relationships are filtered to those whose linked record is an AKUZ.ROUTE_RECORD.
             // The columns below cast the link to that type, so rows of other link types would have
             // no values for them.
-            RouteRecordVLibListView.ViewFilter = new Criterion(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ROUTE_RECORD"), CriterionOperator.Eq);
+            RouteRecordVLibListView.ViewFilter = new Criterion(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ROUTE_RECORD"), CriterionOperator.Equal);
             RouteRecordVLibListView.Attributes = new PathsList();
             RouteRecordVLibListView.Attributes.Add(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + STL.Path("AKUZ.ROUTE_RECORD") + Entities.PRESCRIPTION_RECORD.siaMkb);
             RouteRecordVLibListView.Attributes.Add(Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + STL.Path("AKUZ.ROUTE_RECORD") + Entities.PRESCRIPTION_RECORD.siaDiagnosis);

@@ -363,10 +363,10 @@ namespace AKUZ.Client
             MkbExternalLinkBox.SetDataPath(OUTCOME_OF_INSPECTION.siaExternalCause);
             // The external cause lookup offers only MKB codes that begin with V, W, X or Y.
             Criteria criterion = new Criteria(ConditionType.Or);
-            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.OpLike));
-            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.OpLike));
-            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.OpLike));
-            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.OpLike));
+            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("W%"), CriterionOperator.Like));
+            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("X%"), CriterionOperator.Like));
+            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("Y%"), CriterionOperator.Like));
+            criterion.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand("V%"), CriterionOperator.Like));
             MkbExternalLinkBox.HiddenFilter = criterion;
             Connect(MkbExternalLinkBox);
 
@@ -397,7 +397,7 @@ namespace AKUZ.Client
 
             // Angio results come from all records of the ambulance event, not only from this
             // movement result. They are sorted by posting date with the flag set to false.
-            AngioListView.SetDataPath(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Add(AMBULANCE_EVENT.sicAmbulanceRecords));
+            AngioListView.SetDataPath(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Append(AMBULANCE_EVENT.sicAmbulanceRecords));
             paths = new PathsList();
             paths.Add(AMBULANCE_CARD_RECORD.siaPostingDate);
             paths.Add(new Path(new StepAs("AKUZ.DIAGNOSTICS_RESULTS"), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
@@ -428,11 +428,11 @@ namespace AKUZ.Client
             ONMKDbcBitCheckedListBox.SetDataPath(MOVEMENT_RESULT.sichONMK);
             Connect(ONMKDbcBitCheckedListBox);
 
-            MedicalCertificatesListView.SetDataPath(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Add(AMBULANCE_EVENT.sicMedicalCertificates));
+            MedicalCertificatesListView.SetDataPath(AMBULANCE_CARD_RECORD.sipAmbulanceEvent.Append(AMBULANCE_EVENT.sicMedicalCertificates));
             MedicalCertificatesListView.Attributes = new PathsList
                 {
                     MEDICAL_CERTIFICATE.siaOpenDate,
-                    MEDICAL_CERTIFICATE.silMedicalCertificateClose.Add(MEDICAL_CERTIFICATE_CLOSE.siaDateClose),
+                    MEDICAL_CERTIFICATE.silMedicalCertificateClose.Append(MEDICAL_CERTIFICATE_CLOSE.siaDateClose),
                     MEDICAL_CERTIFICATE.siaCertificateNumber
                 };
             Connect(MedicalCertificatesListView);
@@ -479,8 +479,8 @@ namespace AKUZ.Client
                 {
                     REFERRAL.siaReferralDate,
                     REFERRAL.siaMkbCode,
-                    HOSPITALIZATION_REFERRAL.sipHospitalType.Add(BaseObject.SSDisplayName),
-                    REFERRAL.sipDirectionPerpose.Add(BaseObject.SSDisplayName)
+                    HOSPITALIZATION_REFERRAL.sipHospitalType.Append(BaseObject.SSDisplayName),
+                    REFERRAL.sipDirectionPerpose.Append(BaseObject.SSDisplayName)
                 };
             Connect(HospitalizationListView);
 
@@ -509,7 +509,7 @@ namespace AKUZ.Client
                     SERVICE_WAIVERS_INFORMATION.siaDate,
                     SERVICE_WAIVERS_INFORMATION.sipMedicalService,
                     SERVICE_WAIVERS_INFORMATION.sichReason,
-                    SERVICE_WAIVERS_INFORMATION.sipPost.Add(BaseObject.SSDisplayName)
+                    SERVICE_WAIVERS_INFORMATION.sipPost.Append(BaseObject.SSDisplayName)
                 };
             WaiversListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(SERVICE_WAIVERS_INFORMATION.siaDate, false));
             Connect(WaiversListView);

@@ -104,12 +104,12 @@ namespace AKUZ.Client
 			// Without a date the services are not limited by period.
 			if (!MovementResultVmpServiceLink.DateVmp.IsNull)
 			{
-				medicalServiceExistsCondition.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.lessOrEqual));
+				medicalServiceExistsCondition.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.LessOrEqual));
 
 				// An empty end date means the service has no end and still counts as valid on the
 				// date.
-				Criteria endDateCond = new Criteria(ConditionType.OR);
-				endDateCond.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.greaterOrEqual));
+				Criteria endDateCond = new Criteria(ConditionType.Or);
+				endDateCond.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.GreaterOrEqual));
 				endDateCond.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
 				medicalServiceExistsCondition.Add(endDateCond);
 			}
@@ -123,9 +123,9 @@ namespace AKUZ.Client
 				medicalServiceExistsCondition.Add(mkbChild);
 
 				//hidden
-				hiddenFilter.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEBEG), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.lessOrEqual));
-				Criteria endDateCond = new Criteria(ConditionType.OR);
-				endDateCond.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEEND), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.greaterOrEqual));
+				hiddenFilter.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEBEG), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.LessOrEqual));
+				Criteria endDateCond = new Criteria(ConditionType.Or);
+				endDateCond.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEEND), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.GreaterOrEqual));
 				endDateCond.Add(new Criterion(new Path(V022_PATIENT_MODEL.siaDATEEND), new ConstOperand(null)));
 				hiddenFilter.Add(endDateCond);
 			}
@@ -178,7 +178,7 @@ namespace AKUZ.Client
 					string mkbCode = mkbArray[0];
 					Criteria crit = new Criteria();
 					Criteria mkbLinkCrit = new Criteria();
-					Criteria mkbCrit = new Criteria(ConditionType.OR);
+					Criteria mkbCrit = new Criteria(ConditionType.Or);
 					mkbCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.siaMkbCode), new ConstOperand(mkbCode)));
 					mkbCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.siaMkbCode), new ConstOperand(MovementResultVmpServiceLink.MKBCode.Value)));
 					mkbLinkCrit.Add(mkbCrit);
@@ -187,11 +187,11 @@ namespace AKUZ.Client
 					if (MovementResultVmpServiceLink.V022PatientModel != null)
 						crit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaPatientModelCode), new ConstOperand(MovementResultVmpServiceLink.V022PatientModel.IDMPAC.Value)));
 
-					Criteria endDateMedicalServiceCrit = new Criteria(ConditionType.OR);
+					Criteria endDateMedicalServiceCrit = new Criteria(ConditionType.Or);
 					endDateMedicalServiceCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
-					endDateMedicalServiceCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.greaterOrEqual));
+					endDateMedicalServiceCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.GreaterOrEqual));
 					mkbLinkCrit.Add(endDateMedicalServiceCrit);
-					mkbLinkCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.lessOrEqual));
+					mkbLinkCrit.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE_MKB_LINK.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin), new ConstOperand(MovementResultVmpServiceLink.DateVmp.Value), CriterionOperator.LessOrEqual));
 					crit.Add(new CriterionChildExists("AKUZ.MEDICAL_SERVICE_MKB_LINK", AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServiceMkbLinks, mkbLinkCrit));
 
 					// Only services with no performer LPU are offered.
@@ -476,7 +476,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.DateUslDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Standard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(470, 107);
 			this.MinimumSize = new System.Drawing.Size(470, 107);
 			this.Name = "MovementResultVmpServiceLinkForm";

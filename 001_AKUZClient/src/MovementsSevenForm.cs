@@ -360,7 +360,7 @@ namespace AKUZ.Client
                 // Only End cards from the previous day's report of this same division are counted.
                 // A division with no report for that day starts at 0.
                 criteriaDay.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.End)));
-                QueryResult movementsCardsDay = new Query(MOVEMENTS_CARD.EntityName, criteriaDay).Run();
+                QueryResult movementsCardsDay = new Query(MOVEMENTS_CARD._Entity, criteriaDay).Run();
 
                 /// Количество больных расчетное = Количество больных на конец предыдущего дня
                 seventable[0, 4] = movementsCardsDay.Count;
@@ -562,7 +562,7 @@ namespace AKUZ.Client
 
             // Lists the cards for the box bound to CameFromHospitalWard: this division, this
             // posting date, type CameFromOtherDivision.
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
 
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
             Criteria criteria = new Criteria();
@@ -574,7 +574,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.CameFromOtherDivision)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -593,7 +593,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.CameFromOtherLpu)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -603,7 +603,7 @@ namespace AKUZ.Client
         /// </summary>
         private void FactBox12_Enter(object sender, EventArgs e)
         {
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision,
@@ -614,7 +614,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.QuitToOtherDivision)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -634,7 +634,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.Left)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -662,7 +662,7 @@ namespace AKUZ.Client
                                        PATIENT.sipAddressLegal,
                                        PATIENT_ADDRESS.sichLocation),
                                        new ConstOperand(1)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -692,7 +692,7 @@ namespace AKUZ.Client
                                        AMBULANCE_CARD.sipPatient,
                                        PATIENT.siaBirthday)),
                                        new ConstOperand(curdate), CriterionOperator.Greater));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
             InsertMovenmentsListView(q);
         }
         /// <summary>
@@ -719,7 +719,7 @@ namespace AKUZ.Client
                                        AMBULANCE_CARD.sipPatient,
                                        PATIENT.siaBirthday)),
                                        new ConstOperand(curdate), CriterionOperator.LessOrEqual));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
             InsertMovenmentsListView(q);
         }
         /// <summary>
@@ -748,7 +748,7 @@ namespace AKUZ.Client
                                        PATIENT_ADDRESS.sipCity,
                                        CITY.sipRegion),
                                        new BaseObjectOperand(LocalConfiguration.DefaultRegion)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -759,7 +759,7 @@ namespace AKUZ.Client
         {
             // The designer wires this handler to FactBox14, FactBox16, FactBox20 and FactBox21, so
             // all four show the same list of QuitToOtherLpu cards.
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sipMovementsDivision,
@@ -770,7 +770,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.QuitToOtherLpu)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -865,7 +865,7 @@ namespace AKUZ.Client
         /// </summary>
         private void FactBox5_Enter(object sender, EventArgs e)
         {
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
 
             Criteria criteria = new Criteria();
@@ -879,7 +879,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.End)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -909,7 +909,7 @@ namespace AKUZ.Client
         private void IfControlAlreadyExist()
         {
             QueryValue query = new QueryValue();
-            query.EntityName = MOVEMENTS_CARD.EntityName;
+            query.EntityName = MOVEMENTS_CARD._Entity;
 
             query.Value = new Maximum(new Path(MOVEMENTS_CARD.sipMovementsDivision,
                                        MOVEMENTS_DIVISION.sipMovementsLpu,
@@ -945,7 +945,7 @@ namespace AKUZ.Client
         private void FactBox18_Enter(object sender, EventArgs e)
         {
 
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
 
             Criteria criteria = new Criteria();
@@ -959,7 +959,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.End)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }
@@ -969,7 +969,7 @@ namespace AKUZ.Client
         /// </summary>
         private void FactBox17_Enter(object sender, EventArgs e)
         {
-            listParams.Entity = MOVEMENTS_CARD.EntityName;
+            listParams.Entity = MOVEMENTS_CARD._Entity;
             DIVISION div = (DIVISION)MovementsSeven.MovementsDivision.Division;
 
             Criteria criteria = new Criteria();
@@ -981,7 +981,7 @@ namespace AKUZ.Client
                                        MOVEMENTS_DIVISION.sipDivision),
                                        new BaseObjectOperand(div)));
             criteria.Add(new Criterion(new Path(MOVEMENTS_CARD.sichMovementType), new ConstOperand((int)MOVEMENT_TYPE.Dead)));
-            Query q = new Query(MOVEMENTS_CARD.EntityName, criteria);
+            Query q = new Query(MOVEMENTS_CARD._Entity, criteria);
 
             InsertMovenmentsListView(q);
         }

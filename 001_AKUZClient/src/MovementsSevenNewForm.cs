@@ -386,7 +386,7 @@ namespace AKUZ.Client
                             AKUZ.Entities.AMBULANCE_CARD.sipPatient,
                             AKUZ.Entities.PATIENT.siaBirthday
                 ))
-                , CriterionOperator.oper_LESS
+                , CriterionOperator.Less
                 ));
             MovementsListView.ViewFilter = criteria;
             MovementsListView.RefreshData();
@@ -419,7 +419,7 @@ namespace AKUZ.Client
                             AKUZ.Entities.AMBULANCE_CARD.sipPatient,
                             AKUZ.Entities.PATIENT.siaBirthday
                 ))
-                , CriterionOperator.oper_GREAT
+                , CriterionOperator.Greater
                 ));
             MovementsListView.ViewFilter = criteria;
             MovementsListView.RefreshData();
@@ -635,13 +635,13 @@ namespace AKUZ.Client
                 new Path(MOVEMENTS_CARD.sipMovementsDivision,
                     MOVEMENTS_DIVISION.sipMovementsLpu,
                     MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1},
-                CriterionOperator.oper_LESSOREQUAL);
+                CriterionOperator.LessOrEqual);
 
             // The end of an accompany is open-ended when DateEnd is null, so the null test must be
             // ORed with the date test. Otherwise a still-running accompany would be dropped. An
             // accompany that ends on the posting date itself is excluded, because the test is
             // strictly greater.
-            Criteria criteriaa = new Criteria(ConditionType.ctOR);
+            Criteria criteriaa = new Criteria(ConditionType.Or);
             criteriaa.Add(
                 new Criterion(
                     new Path(AKUZ.Entities.ACCOMPANY.siaDateEnd),
@@ -654,7 +654,7 @@ namespace AKUZ.Client
                     new Path(MOVEMENTS_CARD.sipMovementsDivision,
                     MOVEMENTS_DIVISION.sipMovementsLpu,
                     MOVEMENTS_LPU.siaPostingDate) { OwnerQueryLevel = 1},
-                    CriterionOperator.oper_GREAT
+                    CriterionOperator.Greater
                     )
                     );
 

@@ -909,7 +909,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel5);
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel4);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyAttributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(770, 384);
             this.MinimumSize = new System.Drawing.Size(770, 384);
             this.Name = "MrtResearchSampleForm";

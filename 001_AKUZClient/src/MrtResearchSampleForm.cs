@@ -66,7 +66,7 @@ namespace AKUZ.Client
                     new Criteria(ConditionType.Or)
                     {
                         new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(null)),
-                        new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Greather)
+                        new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Greater)
                     }
                 };
 
@@ -98,11 +98,11 @@ namespace AKUZ.Client
             // offered. A null end date counts as still open.
             Criteria postFilter = new Criteria
             {
-                new Criterion(new Path(RESOURCE.siaDateBegin), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.LessEqual),
+                new Criterion(new Path(RESOURCE.siaDateBegin), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.LessOrEqual),
                 new Criteria(ConditionType.Or)
                 {
                     new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)),
-                    new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreatherEqual)
+                    new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual)
                 },
                 new Criterion(new Path(RESOURCE.sipPostType, POST_TYPE.sipPostTypeGroup), new BaseObjectOperand("VCLib.ENUMS", 11004, null)) 
             };

@@ -484,8 +484,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.IshodLinkBox);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox5);
-            this.FetchMode = PriteTra.UI.FetchMode.fmNone;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.sbAllow;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(1024, 629);
             this.MinimumSize = new System.Drawing.Size(1024, 629);
             this.Name = "MultiDiagnosticsResultForm";

@@ -615,7 +615,7 @@ namespace AKUZ.Client
                             list.Add(new ConstOperand(diagnosticse.MedicalServiceID.Value));
                         }
                         if (list.Count > 0)
-                            crit.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, list, CriterionOperator.coIn));
+                            crit.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, list, CriterionOperator.In));
                     }
                     par.PreferedFilterLexem = crit;
                 }

@@ -142,43 +142,43 @@ namespace AKUZ.Client
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Внешний вид",
-                    Entity = INTOXICATION_ACT_APPEARANCE.Key,
+                    Entity = INTOXICATION_ACT_APPEARANCE._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Жалобы освидетельствуемого",
-                    Entity = INTOXICATION_ACT_COMPLAINTS.Key,
+                    Entity = INTOXICATION_ACT_COMPLAINTS._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Состояние",
-                    Entity = INTOXICATION_ACT_MENTAL_STATE.Key,
+                    Entity = INTOXICATION_ACT_MENTAL_STATE._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Речь",
-                    Entity = INTOXICATION_ACT_SPEECH.Key,
+                    Entity = INTOXICATION_ACT_SPEECH._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Походка",
-                    Entity = INTOXICATION_ACT_WALK.Key,
+                    Entity = INTOXICATION_ACT_WALK._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Информация о направителе",
-                    Entity = INTOXICATION_ACT_GUIDE.Key,
+                    Entity = INTOXICATION_ACT_GUIDE._Entity,
                     HiddenFilterLexem = cr
                 }));
                 settings.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Наименование лаборатории",
-                    Entity = INTOXICATION_ACT_LAB.Key,
+                    Entity = INTOXICATION_ACT_LAB._Entity,
                     HiddenFilterLexem = cr
                 }));
 
@@ -186,13 +186,13 @@ namespace AKUZ.Client
                 location.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Отделения МО",
-                    Entity = INTOXICATION_ACT_DIV_PLACE.Key,
+                    Entity = INTOXICATION_ACT_DIV_PLACE._Entity,
                     HiddenFilterLexem = cr
                 }));
                 location.AddToMenu(ProcessCommand.CreateOpenListCommand(new StandardListFormParameters
                 {
                     Caption = "Кабинеты МОСО",
-                    Entity = INTOXICATION_ACT_SUB_PLACE.Key,
+                    Entity = INTOXICATION_ACT_SUB_PLACE._Entity,
                     HiddenFilterLexem = cr
                 }));
             }
@@ -421,14 +421,14 @@ namespace AKUZ.Client
                                     AMBULANCE_CARD card = (AMBULANCE_CARD)o;
                                     if (card.Number.IsNull)
                                     {
-                                        card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.Key,
+                                        card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
                                            LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                            LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                            LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                                     }
                                     if (card.Patient == null)
                                     {
-                                        card.Patient = (PATIENT)((BaseObject)card).Apartment.GetInstance(PATIENT.Key, true);
+                                        card.Patient = (PATIENT)((BaseObject)card).Apartment.GetInstance(PATIENT._Entity, true);
                                         // The new patient is linked both ways, so the card also
                                         // shows up in the patient's card collection.
                                         card.Patient.AmbulanceCards.Add(card);

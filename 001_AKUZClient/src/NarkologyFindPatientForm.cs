@@ -45,10 +45,10 @@ namespace AKUZ.Client
             destGridAdapter = new PriteTra.UI.QueryGridAdapter("RnbRegistryContext", UIHelper.GetSchemaComponent(this));
             visitsGridAdapter = new PriteTra.UI.QueryGridAdapter("RnbVisitsContext", UIHelper.GetSchemaComponent(this));
             deathInfoErrorProvider = new ErrorProvider() { Icon = AKUZ.Client.Properties.Resources.Warn_small_icon };
-            InitObjectDescription = BaseObject.GetObjectDescription(PATIENT.CLASS_NAME);
+            InitObjectDescription = BaseObject.GetObjectDescription(PATIENT._Entity);
 
             #region RnbRegistryioListView
-            destGridAdapter.entityName = RNB_REGISTER_RECORD.CLASS_NAME;
+            destGridAdapter.entityName = RNB_REGISTER_RECORD._Entity;
             destGridAdapter.NetGrid = RnbRegistersListView;
             destGridAdapter.Mode = PriteTra.UI.GridAdapter.AdapterMode.Query;
             destGridAdapter.AllowChangeColums = true;
@@ -70,7 +70,7 @@ namespace AKUZ.Client
             #endregion
 
             #region VisitsListView
-            visitsGridAdapter.entityName = RNB_REGISTER_VISIT.CLASS_NAME;
+            visitsGridAdapter.entityName = RNB_REGISTER_VISIT._Entity;
             visitsGridAdapter.NetGrid = RnbRecordVisitsListView;
             visitsGridAdapter.Mode = PriteTra.UI.GridAdapter.AdapterMode.Query;
             visitsGridAdapter.AllowChangeColums = true;
@@ -352,7 +352,7 @@ namespace AKUZ.Client
                                     // создаём карту
                                     AMBULANCE_CARD newCard = (AMBULANCE_CARD)patientByCode.AmbulanceCards.AddNewChild();
                                     newCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                                        AMBULANCE_CARD.CLASS_NAME,
+                                        AMBULANCE_CARD._Entity,
                                         LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                         LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                         LocalConfiguration.GetDateTime(),
@@ -389,7 +389,7 @@ namespace AKUZ.Client
                         return;
                     }
 
-                    Query query = new Query(AKUZ.Entities.PATIENT.CLASS_NAME);
+                    Query query = new Query(AKUZ.Entities.PATIENT._Entity);
                     query.ReturnAttributes = new PathsCollection
                     {                        
                         new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu),
@@ -422,7 +422,7 @@ namespace AKUZ.Client
                         {
                             var policyCriterion = new CriterionChildExists
                             (
-                                POLICY.CLASS_NAME,
+                                POLICY._Entity,
                                 new Path(PATIENT.sicPolicys),                                                          
                                 new Criterion
                                 (
@@ -449,12 +449,12 @@ namespace AKUZ.Client
                         {
                             Criteria crit = new Criteria();
                             crit.Add(numCriterion);
-                            var ambCardCritera = new CriterionChildExists(AMBULANCE_CARD.CLASS_NAME, new Path(PATIENT.sicAmbulanceCards), crit);
+                            var ambCardCritera = new CriterionChildExists(AMBULANCE_CARD._Entity, new Path(PATIENT.sicAmbulanceCards), crit);
                             condition.Add(ambCardCritera);
                         }
                         else
                         {
-                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio[0] + "%"), CriterionOperator.loLike));
+                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio[0] + "%"), CriterionOperator.Like));
                         }
                     }
                     else
@@ -471,7 +471,7 @@ namespace AKUZ.Client
 
                             var policyCriterion = new CriterionChildExists
                             (
-                                POLICY.CLASS_NAME,
+                                POLICY._Entity,
                                 new Path(PATIENT.sicPolicys),
                                 polCrit                                
                             );
@@ -480,7 +480,7 @@ namespace AKUZ.Client
                         }
                         else if (int.TryParse(fio[1], out num))
                         {
-                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio[0] + "%"), CriterionOperator.loLike));
+                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio[0] + "%"), CriterionOperator.Like));
                             if (!SetBirthdateCriteria(num, fio[1], condition))
                             {
                                 return;
@@ -514,7 +514,7 @@ namespace AKUZ.Client
                                 }
                             }
                             string fio2 = string.Format("{1}%{0}{2}%{0}{3}%", '\x00A0', fam, nam, ot);
-                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio2), CriterionOperator.loLike));
+                            condition.Add(new Criterion(new Path(PATIENT.siaFIO), new ConstOperand(fio2), CriterionOperator.Like));
                         }
                     }
 
@@ -595,8 +595,8 @@ namespace AKUZ.Client
                 // inclusive.
                 DateTime d2 = DateTime.Parse("01-01-" + (d1.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(d1), CriterionOperator.loGreaterEqual));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(d2), CriterionOperator.loLess));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(d1), CriterionOperator.GreaterOrEqual));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(d2), CriterionOperator.Less));
             }
             else
             {
@@ -679,7 +679,7 @@ namespace AKUZ.Client
                 return;
             }
 
-            var query = new Query(RNB_REGISTER_VISIT.CLASS_NAME);
+            var query = new Query(RNB_REGISTER_VISIT._Entity);
             //Условие по медзаписи
             query.Condition = new Criterion(new Path(RNB_REGISTER_VISIT.sipRnbRegisterRecord, MEDICAL_RECORD.siaMedicalRecordID),
                                             new ConstOperand(_currentRnbRegister.PrimaryKeyAsString));
@@ -764,7 +764,7 @@ namespace AKUZ.Client
             }
                         
             query = new Query();
-            query.EntityName = RNB_REGISTER_RECORD.CLASS_NAME;
+            query.EntityName = RNB_REGISTER_RECORD._Entity;
             query.ReturnAttributes = new PathsCollection()
             {
                 AMBULANCE_CARD_RECORD.siaPostingDate,
@@ -817,7 +817,7 @@ namespace AKUZ.Client
                 ResetRegisterVisitsListView();
                 return;
             }
-            query = new Query(RNB_REGISTER_RECORD.CLASS_NAME);
+            query = new Query(RNB_REGISTER_RECORD._Entity);
             query.ReturnAttributes = new PathsCollection()
             {
                 AMBULANCE_CARD_RECORD.siaPostingDate,
@@ -857,7 +857,7 @@ namespace AKUZ.Client
                     // covers both.
                     ids.Add(new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value));
 
-                    condition.Add(new Criterion(new Path(RNB_REGISTER_RECORD.sipLpuMain, LPU_MAIN.siaLpuID), ids, CriterionOperator.loIn));
+                    condition.Add(new Criterion(new Path(RNB_REGISTER_RECORD.sipLpuMain, LPU_MAIN.siaLpuID), ids, CriterionOperator.In));
                     return condition;
                 }
             }

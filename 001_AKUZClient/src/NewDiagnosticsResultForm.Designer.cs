@@ -703,9 +703,9 @@ namespace AKUZ.Client {
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.FetchMode = PriteTra.UI.FetchMode.Base;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Font = new System.Drawing.Font("Segoe UI", 9F);
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.MinimumSize = new System.Drawing.Size(537, 614);
 			this.Name = "NewDiagnosticsResultForm";

@@ -85,7 +85,7 @@ namespace AKUZ.Client
 			this.ResearchLinkBox.SetDataPath(DIAGNOSTICS_RESULTS.sipResearch);
 			this.ResearchLinkBox.SetSearchPath(MEDICAL_SERVICE.siaCode, MEDICAL_SERVICE.siaShortName, MEDICAL_SERVICE.siaName);
 			this.ResearchLinkBox.HiddenFilter = new Criterion(
-				new Path(MEDICAL_SERVICE.siaCode), new ConstOperand("%ПФ%"), CriterionOperator.CO_NOTLIKE, true
+				new Path(MEDICAL_SERVICE.siaCode), new ConstOperand("%ПФ%"), CriterionOperator.NotLike, true
 			);
 			this.Connect(this.ResearchLinkBox);
 
@@ -149,8 +149,8 @@ namespace AKUZ.Client
 				// Lists only relationships whose link is a DIAGNOSTICS_RESULTS.
 				this.DResultListView.ViewFilter = new Criterion(
 					MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink,
-					new ConstOperand(DIAGNOSTICS_RESULTS.EntityName), 
-					CriterionOperator.CO_IS);
+					new ConstOperand(DIAGNOSTICS_RESULTS._Entity), 
+					CriterionOperator.Equal);
 
 				this.DResultListView.SetDelButton(this.DelDResultLinkLabel);
 				this.Connect(this.DResultListView);
@@ -237,7 +237,7 @@ namespace AKUZ.Client
 				Guid? routeID = (Guid?)DiagnosticsResult.GetAttribute(DIAGNOSTICS_RESULTS.siaRouteID);
 				if (routeID.HasValue)
 				{
-					this.route = (ROUTE_TO_DIAGNOSTICS)DiagnosticsResult.Apartment[ROUTE_TO_DIAGNOSTICS.EntityName, routeID];
+					this.route = (ROUTE_TO_DIAGNOSTICS)DiagnosticsResult.Apartment[ROUTE_TO_DIAGNOSTICS._Entity, routeID];
 				}
 				if (this.route != null)
 				{
@@ -639,7 +639,7 @@ namespace AKUZ.Client
 			mr = (MEDICAL_RECORD)OpenFormProcess.Run(mr, true, "notVisibleRelationships", this, new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
 			if (mr != null)
 			{
-				relation.MedicalRecordLink.MergeFrom(mr, PriteTra.Common.MergeOverwriteMode.AlwaysDest, null);
+				relation.MedicalRecordLink.MergeFrom(mr, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 			}
 			e.DataObjects.Add(relation);
 		}
@@ -656,16 +656,16 @@ namespace AKUZ.Client
 			hiddenCA.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateBegin),
 				new ConstOperand(postBegin),
-				CriterionOperator.CO_Greater)); // услуги, у которых дата начала действия больше текущей даты, скрыты.
+				CriterionOperator.Greater)); // услуги, у которых дата начала действия больше текущей даты, скрыты.
 
-			Criteria or = new Criteria(ConditionType.COND_OR);
+			Criteria or = new Criteria(ConditionType.Or);
 			or.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateEnd),
 				new ConstOperand((ConstOperand)null)));
 			or.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateEnd),
 				new ConstOperand(postBegin),
-				CriterionOperator.CO_LessOrEquals));
+				CriterionOperator.LessOrEqual));
 
 			hiddenCA.Add(or);
 
@@ -676,7 +676,7 @@ namespace AKUZ.Client
 			// Preferred services are those linked to the result's post through RESOURCE_SERVICE,
 			// or those that match the negated CriterionExists over AKUZ.RESEARCH with that same
 			// link.
-			Criteria preferedCA = new Criteria(ConditionType.COND_OR);
+			Criteria preferedCA = new Criteria(ConditionType.Or);
 			CriterionChildExists ccePost = new CriterionChildExists();
 			ccePost.EntityName = "AKUZ.RESOURCE_SERVICE";
 			ccePost.Condition = new Criterion(
@@ -848,7 +848,7 @@ namespace AKUZ.Client
 						// ll holds the route's researches that have no linked result yet, without
 						// duplicates. The preferred filter is applied only when ll is non-empty,
 						// so an empty list sets no filter at all.
-						parameters.PreferedFilterLexem = new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, ll, CriterionOperator.CO_NotIn);
+						parameters.PreferedFilterLexem = new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, ll, CriterionOperator.NotIn);
 					}
 				}
 			}
@@ -874,13 +874,13 @@ namespace AKUZ.Client
 				{
 					// Two MRT_ASSOCIATED relationships are created, one in each direction, so each
 					// result lists the other.
-					MEDICAL_RECORD_RELATIONSHIP relation1 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP.EntityName, true);
+					MEDICAL_RECORD_RELATIONSHIP relation1 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP._Entity, true);
 					relation1.MedicalRecord = newDr;
 					relation1.MedicalRecordLink = drMain;
 					relation1.RelationshipType.Value = (int)MEDICAL_RECORD_TYPE.MRT_ASSOCIATED;
 					newDr.Relationships.Add(relation1);
 
-					MEDICAL_RECORD_RELATIONSHIP relation2 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP.EntityName, true);
+					MEDICAL_RECORD_RELATIONSHIP relation2 = (MEDICAL_RECORD_RELATIONSHIP)newDr.Apartment.GetInstance(MEDICAL_RECORD_RELATIONSHIP._Entity, true);
 					relation2.MedicalRecord = drMain;
 					relation2.MedicalRecordLink = newDr;
 					relation2.RelationshipType.Value = (int)MEDICAL_RECORD_TYPE.MRT_ASSOCIATED;
@@ -903,15 +903,15 @@ namespace AKUZ.Client
 			DIAGNOSTICS_RESULTS result = null;
 			if (((MEDICAL_SERVICE)research).ResearchType == null)
 			{
-				result = (DIAGNOSTICS_RESULTS)drMain.Apartment.GetInstance(DIAGNOSTICS_RESULTS.EntityName, true);
+				result = (DIAGNOSTICS_RESULTS)drMain.Apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
 			}
-			else if (((MEDICAL_SERVICE)research).ResearchType.EntityID.Value != PriteTra.Common.BaseObject.GetObjectDescription(X_RAY_DIAGNOSTICS.EntityName).Index)
+			else if (((MEDICAL_SERVICE)research).ResearchType.EntityID.Value != PriteTra.Common.BaseObject.GetObjectDescription(X_RAY_DIAGNOSTICS._Entity).Index)
 			{
 				result = (DIAGNOSTICS_RESULTS)drMain.Apartment.GetInstance(((MEDICAL_SERVICE)research).ResearchType.EntityID.Value, true);
 			}
 			else
 			{
-				result = (X_RAY_DIAGNOSTICS)drMain.Apartment.GetInstance(X_RAY_DIAGNOSTICS.EntityName, true);
+				result = (X_RAY_DIAGNOSTICS)drMain.Apartment.GetInstance(X_RAY_DIAGNOSTICS._Entity, true);
 			}
 			InitDiagnosticResult(research, result);
 			return result;
@@ -955,7 +955,7 @@ namespace AKUZ.Client
 
 			if (research.AnalysisMedicalServiceLink != null)
 			{
-				ANALYSIS_DIAGNOSTIC_RESULT_LINK link = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)dr.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.EntityName, true);
+				ANALYSIS_DIAGNOSTIC_RESULT_LINK link = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)dr.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
 				// The template is fetched with its context paths before CreateCleanContext builds
 				// the selection from it.
 				research.AnalysisMedicalServiceLink.AnalysisTemplate.FetchAttributes = ANALYSIS_TEMPLATE.PrepareRequiredAttrs(ANALYSIS_TEMPLATE.ContextPaths, false);
@@ -1136,7 +1136,7 @@ namespace AKUZ.Client
 				DIAGNOSTICS_RESULTS dr = (DIAGNOSTICS_RESULTS)DiagnosticsResult.Clone();
 				if (OpenFormProcess.Run(dr, true, "equipment", this, null) is DIAGNOSTICS_RESULTS)
 				{
-					DiagnosticsResult.MergeFrom(dr, PriteTra.Common.MergeOverwriteMode.AlwaysDest, null);
+					DiagnosticsResult.MergeFrom(dr, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 					this.SetDirty();
 				}
 
@@ -1184,9 +1184,9 @@ namespace AKUZ.Client
 			try
 			{
 				List<string> entNames = new List<string>();
-				entNames.Add(Entities.MEDICAL_EXAMINATION.EntityName);
-				entNames.Add(Entities.DIAGNOSTICS_RESULTS.EntityName);
-				entNames.Add(Entities.SURGICAL_OPERATION.EntityName);
+				entNames.Add(Entities.MEDICAL_EXAMINATION._Entity);
+				entNames.Add(Entities.DIAGNOSTICS_RESULTS._Entity);
+				entNames.Add(Entities.SURGICAL_OPERATION._Entity);
 				// The archive covers examinations, diagnostics results and operations of this
 				// patient, excluding the current event. HTML is pasted only when an object is
 				// returned.

@@ -855,7 +855,7 @@ namespace AKUZ.Client
             criteria.Add(new Criterion(
                 new Path(MEDICAL_SERVICE.siaDateBegin),
                 new ConstOperand(compareDate),
-                CriterionOperator.LessOrEq));
+                CriterionOperator.LessOrEqual));
 
             Criteria criteria1 = new Criteria(ConditionType.Or);
             criteria1.Add(new Criterion(
@@ -865,7 +865,7 @@ namespace AKUZ.Client
             criteria1.Add(new Criterion(
                 new Path(MEDICAL_SERVICE.siaDateEnd),
                 new ConstOperand(compareDate),
-                CriterionOperator.GreaterOrEq));
+                CriterionOperator.GreaterOrEqual));
 
             criteria.Add(criteria1);
 
@@ -2210,9 +2210,9 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanel1);
-            this.FetchMode = PriteTra.UI.FetchMode.UseFormSettings;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.FreeData;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "NewECGDiagnosticsResultForm";
             this.Size = new System.Drawing.Size(798, 644);

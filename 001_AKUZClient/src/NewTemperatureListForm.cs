@@ -21,6 +21,7 @@ using PriteTra.Expression;
 using PriteTra.Common;
 using PriteTra.Description;
 using PriteTra.Processes.UI;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -305,7 +306,7 @@ namespace AKUZ.Client
             if (tList != null)
             {
                 // Merges the edited clone back, marks the form dirty and rebuilds both views.
-                this.Event.MergeFrom(ambEvent, MergeOverwriteMode.UnModified);
+                this.Event.MergeFrom(ambEvent, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -327,7 +328,7 @@ namespace AKUZ.Client
 
                     if (clone != null)
                     {
-                        tList.MergeFrom(clone, MergeOverwriteMode.UnModified);
+                        tList.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                         SetDirty();
                         RefreshData();
                     }
@@ -1261,7 +1262,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AddDataWinUIButton);
             this.Controls.Add(this.ChangeViewButton);
             this.Controls.Add(this.vcPageControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.FormThreads;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1140, 580);
             this.Name = "NewTemperatureListForm";
             this.Size = new System.Drawing.Size(1200, 750);

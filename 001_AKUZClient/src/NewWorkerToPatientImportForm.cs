@@ -903,7 +903,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.FetchMode = PriteTra.UI.FetchMode.None;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AlwaysSave;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(537, 547);
 			this.Name = "NewWorkerToPatientImportForm";
 			this.Size = new System.Drawing.Size(537, 547);

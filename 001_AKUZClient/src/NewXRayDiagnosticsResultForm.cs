@@ -507,7 +507,7 @@ namespace AKUZ.Client
             medRecord = (MEDICAL_RECORD)OpenFormProcess.Run(medRecord, true, "notVisibleRelationships", this, new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink));
             if (medRecord != null)
             {
-                relationship.MedicalRecordLink.MergeFrom(medRecord, MergeOverwriteMode.Always);
+                relationship.MedicalRecordLink.MergeFrom(medRecord, MergeOverwriteMode.Overwrite);
             }
             // The relationship is reported back to the list even when the edit was cancelled.
             e.DataObjects.Add(relationship);
@@ -733,7 +733,7 @@ namespace AKUZ.Client
                 DIAGNOSTICS_RESULTS result = (DIAGNOSTICS_RESULTS)DiagnosticsResult.Clone();
                 if (OpenFormProcess.Run(result, true, "equipment", this, null) is DIAGNOSTICS_RESULTS)
                 {
-                    DiagnosticsResult.MergeFrom(result, MergeOverwriteMode.Always);
+                    DiagnosticsResult.MergeFrom(result, MergeOverwriteMode.Overwrite);
                     SetDirty();
                 }
             }
@@ -1518,8 +1518,8 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.FetchMode = PriteTra.UI.FetchMode.OneQuery;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ImmediateSave;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(537, 614);
 			this.Name = "NewXRayDiagnosticsResultForm";
 			this.Size = new System.Drawing.Size(801, 614);

@@ -484,7 +484,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DayLabel);
             this.Controls.Add(this.DayAKUZNumBox);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Disabled;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(545, 257);
             this.MinimumSize = new System.Drawing.Size(545, 257);
             this.Name = "NewbornCareForm";

@@ -170,7 +170,7 @@ namespace AKUZ.Client
         private QueryResult GetPatients()
         {
 
-            Query query = new Query(MOVEMENTS_DIVISION_CARD.EntityName);
+            Query query = new Query(MOVEMENTS_DIVISION_CARD._Entity);
             query.TempTableMode = true;
             Criteria baseCriteria = new Criteria();
 
@@ -178,7 +178,7 @@ namespace AKUZ.Client
             // The stay is still current when there is no real date out, or it is not earlier than
             // the current date and time.
             subCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));
-            subCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.GreaterThanOrEqualTo));
+            subCriteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.GreaterOrEqual));
             baseCriteria.Add(subCriteria);
 
             // Only mothers whose sex equals this fixed ENUMS object are selected.
@@ -189,43 +189,43 @@ namespace AKUZ.Client
             {
                 CriterionChildExists subCondition = new CriterionChildExists();
                 subCondition.Path = new Path(MEDICAL_EPISODE.sicPostTreats);
-                subCondition.EntityName = POST_TREAT.EntityName;
+                subCondition.EntityName = POST_TREAT._Entity;
                 Criteria criteria2 = new Criteria();
                 criteria2.Add(new Criterion(new Path(POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost, null)));
                 // Care must begin no later than tomorrow and end after today or not at all. With
                 // today as day 10, care from day 11 counts, and care ending on day 10 does not.
-                criteria2.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.LessThanOrEqualTo));
+                criteria2.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.LessOrEqual));
                 Criteria endCriteria = new Criteria(ConditionType.Or);
                 endCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(null)));
-                endCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterThan));
+                endCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.Greater));
                 criteria2.Add(endCriteria);
                 subCondition.Condition = criteria2;
                 baseCriteria.Add(subCondition);
             }
 
             CriterionChildExists criteriaRestrictBirthDate = new CriterionChildExists();
-            criteriaRestrictBirthDate.Path = new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration);
-            criteriaRestrictBirthDate.EntityName = CHILD_REGISTRATION.EntityName;
+            criteriaRestrictBirthDate.Path = new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration);
+            criteriaRestrictBirthDate.EntityName = CHILD_REGISTRATION._Entity;
             // Only registrations with a birth date up to today make the card match.
-            criteriaRestrictBirthDate.Condition = new Criterion(CHILD_REGISTRATION.siaDataBurn, new ConstOperand(CurrentDate), CriterionOperator.LessThanOrEqualTo);
+            criteriaRestrictBirthDate.Condition = new Criterion(CHILD_REGISTRATION.siaDataBurn, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual);
             baseCriteria.Add(criteriaRestrictBirthDate);
 
             // The card is kept either when it belongs to the current division or when the child
             // registration's last movement card does.
             Criteria criteria = new Criteria(ConditionType.Or);
             criteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision, null)));
-            criteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(CHILD_REGISTRATION.EntityName), CHILD_REGISTRATION.sipMedicalcardRegistration, MOVEMENT.sipLastMovementsDivisionCard, MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision, null), CriterionOperator.Equal));
+            criteria.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sipMedicalcardRegistration, MOVEMENT.sipLastMovementsDivisionCard, MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision, null), CriterionOperator.Equal));
             baseCriteria.Add(criteria);
 
             query.Condition = baseCriteria;
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sichChildNumber));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaDataBurn));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaTimeBurn));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sipSex, ENUMS.siaShortName));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sichFullTermState));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION.EntityName), MEDICALCARD_REGISTRATION.sicChildRegistration, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.siaCalcNumberIB));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sichChildNumber));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaDataBurn));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.siaTimeBurn));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sipSex, ENUMS.siaShortName));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, CHILD_REGISTRATION.sichFullTermState));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs(MEDICALCARD_REGISTRATION._Entity), MEDICALCARD_REGISTRATION.sicChildRegistration, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.siaCalcNumberIB));
             query.ReturnAttributes.Add(new Path(MEDICAL_EPISODE.siaDateIn));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut));
             query.ReturnAttributes.Add(new Path(MEDICAL_EPISODE.sipPost, BaseObject.SSDisplayName));

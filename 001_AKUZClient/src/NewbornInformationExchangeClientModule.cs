@@ -64,7 +64,7 @@ namespace AKUZ.Client
             StandardListFormParameters parameters = new StandardListFormParameters();
             parameters.Caption = "Загрузка списка новорожденных по прикреплению";
             parameters.Context = NewbornInformationExchangeClientModule.Context;
-            parameters.Entity = INCOMING_NEWBORN_INFORMATION.Lit;
+            parameters.Entity = INCOMING_NEWBORN_INFORMATION._Entity;
             parameters.HiddenFilterLexem = new Criterion(INCOMING_NEWBORN_INFORMATION.sipChildrenClinic, new BaseObjectOperand(LocalConfiguration.LpuMain, null));
             parameters.MultiSelect = false;
 
@@ -79,11 +79,11 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetProcessKeys();
 
             keys.Add(new ProcessKey(NewbornInformationExchangeClientModule.GetNewbornList, null));
-            keys.Add(new ProcessKey(NewbornInformationExchangeClientModule.OpenDocumentProcess, INCOMING_NEWBORN_INFORMATION.Lit));
+            keys.Add(new ProcessKey(NewbornInformationExchangeClientModule.OpenDocumentProcess, INCOMING_NEWBORN_INFORMATION._Entity));
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", INCOMING_NEWBORN_INFORMATION.Lit));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.Lit));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_EXTERNAL.Lit));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", INCOMING_NEWBORN_INFORMATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_EXTERNAL._Entity));
 
             return keys;
         }
@@ -120,7 +120,7 @@ namespace AKUZ.Client
                             Guid incominId = sourceDataObject.GetGuid("ID");
 
                             QueryValue q = new QueryValue();
-                            q.EntityName = INCOMING_NEWBORN_INFORMATION.Lit;
+                            q.EntityName = INCOMING_NEWBORN_INFORMATION._Entity;
                             q.Value = INCOMING_NEWBORN_INFORMATION.siaIncomingNewbornInformationID;
                             Criteria criteria = new Criteria();
                             criteria.Add(new Criterion(new Path(INCOMING_NEWBORN_INFORMATION.siaID), new ConstOperand(incominId)));
@@ -132,31 +132,31 @@ namespace AKUZ.Client
                             // field below is overwritten with the register's values.
                             if (result.Count > 0)
                             {
-                                incomingNewbornInformation = (INCOMING_NEWBORN_INFORMATION)BaseObject.GetInstance(INCOMING_NEWBORN_INFORMATION.Lit, result[0, 0]);
+                                incomingNewbornInformation = (INCOMING_NEWBORN_INFORMATION)BaseObject.GetInstance(INCOMING_NEWBORN_INFORMATION._Entity, result[0, 0]);
                             }
                             else
                             {
-                                incomingNewbornInformation = (INCOMING_NEWBORN_INFORMATION)BaseObject.GetInstance(INCOMING_NEWBORN_INFORMATION.Lit, true);
+                                incomingNewbornInformation = (INCOMING_NEWBORN_INFORMATION)BaseObject.GetInstance(INCOMING_NEWBORN_INFORMATION._Entity, true);
                             }
 
                             // These fields are always copied. Fields checked with Contains below
                             // are optional in the register and keep their stored value when
                             // absent.
                             incomingNewbornInformation.DateBurn.Value = sourceDataObject.GetDateTime("DateBurn");
-                            incomingNewbornInformation.Sex = (ENUMS)incomingNewbornInformation.Apartment.GetInstance(ENUMS.Lit, sourceDataObject.GetInt("Sex"));
+                            incomingNewbornInformation.Sex = (ENUMS)incomingNewbornInformation.Apartment.GetInstance(ENUMS._Entity, sourceDataObject.GetInt("Sex"));
                             incomingNewbornInformation.Weight.Value = sourceDataObject.GetInt("Weight");
                             incomingNewbornInformation.Post.Value = sourceDataObject.GetString("Post");
                             incomingNewbornInformation.Address.Value = sourceDataObject.GetString("Address");
                             incomingNewbornInformation.ID.Value = sourceDataObject.GetGuid("ID");
                             incomingNewbornInformation.MotherPhone.Value = sourceDataObject.GetString("MotherPhone");
                             //Детская поликлиника для прикрепления
-                            var incomingNewbornQuery = new PriteTra.Expression.Query(LPU_MAIN.Lit);
+                            var incomingNewbornQuery = new PriteTra.Expression.Query(LPU_MAIN._Entity);
                             incomingNewbornQuery.Top = 1;
                             incomingNewbornQuery.Condition = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(sourceDataObject.GetString("ChildrenClinic")));
                             QueryResult resultIncomingNbn = incomingNewbornQuery.Run();
                             incomingNewbornInformation.ChildrenClinic = (LPU_MAIN)resultIncomingNbn[0];
                             //место поступления
-                            var incomingPlaceQuery = new PriteTra.Expression.Query(LPU_MAIN.Lit);
+                            var incomingPlaceQuery = new PriteTra.Expression.Query(LPU_MAIN._Entity);
                             incomingPlaceQuery.Top = 1;
                             incomingPlaceQuery.Condition = new Criterion(LPU_MAIN.siaLpuCode, new ConstOperand(sourceDataObject.GetString("LpuMain")));
                             QueryResult resultIncomingPlace = incomingPlaceQuery.Run();
@@ -276,9 +276,9 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", INCOMING_NEWBORN_INFORMATION.Lit));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.Lit));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_EXTERNAL.Lit));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", INCOMING_NEWBORN_INFORMATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_EXTERNAL._Entity));
 
             return keys;
         }
@@ -308,7 +308,7 @@ namespace AKUZ.Client
                     // буду выбирать форму по типу отчета
                     switch (bo.Description.Name)
                     {
-                        case INCOMING_NEWBORN_INFORMATION.Lit:
+                        case INCOMING_NEWBORN_INFORMATION._Entity:
                             INCOMING_NEWBORN_INFORMATION newbornInformation = (INCOMING_NEWBORN_INFORMATION)bo;
                             INCOMING_NEWBORN_INFORMATION valueat = newbornInformation;
                             valueat.FetchAttributes = new PathsCollection
@@ -356,7 +356,7 @@ namespace AKUZ.Client
                                 // Patient search requires an exact match on full name, birthday
                                 // and sex code. Any difference in spelling or case means no match,
                                 // and a new patient is created.
-                                Query patientQuery = new Query(PATIENT.Lit);
+                                Query patientQuery = new Query(PATIENT._Entity);
                                 Criteria criteria = new Criteria();
                                 criteria.Add(new Criterion(PATIENT.siaLastName, new ConstOperand(newbornInformation.LastName.Value)));
                                 criteria.Add(new Criterion(PATIENT.siaFirstName, new ConstOperand(newbornInformation.FirstName.Value)));
@@ -375,7 +375,7 @@ namespace AKUZ.Client
                                 {
                                     StandardListFormParameters parameters = new StandardListFormParameters();
                                     parameters.Entity = patientQuery.EntityName;
-                                    parameters.Context = PATIENT.Lit;
+                                    parameters.Context = PATIENT._Entity;
                                     parameters.HiddenFilterLexem = patientQuery.Condition as Lexem;
                                     parameters.MultiSelect = false;
                                     parameters.SaveListState = false;
@@ -388,7 +388,7 @@ namespace AKUZ.Client
                                 // A new patient and their outpatient card are created only in
                                 // memory here. They are persisted through the card form opened
                                 // below.
-                                patient = (PATIENT)BaseObject.GetInstance(PATIENT.Lit, true);
+                                patient = (PATIENT)BaseObject.GetInstance(PATIENT._Entity, true);
                                 patient.DocType = (ENUMS)_enumHolder.Get<EnumHolder>()["DocType", 2];
                                 patient.LastName.Value = ImproveName(newbornInformation.LastName.Value);
                                 patient.FirstName.Value = ImproveName(newbornInformation.FirstName.Value);
@@ -397,7 +397,7 @@ namespace AKUZ.Client
                                 patient.Sex = newbornInformation.Sex;
                                 patient.BloodGroup = newbornInformation.BloodGroup;
 
-                                patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS.Lit, true);
+                                patient.AddressReal = (PATIENT_ADDRESS)patient.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
                                 patient.AddressReal.SetAttribute(PATIENT_ADDRESS.siaFreeAddressString, newbornInformation.Address.Value);
 
                                 // The social status is set only when the paid-services module is
@@ -413,7 +413,7 @@ namespace AKUZ.Client
                                 // context.
                                 ambulanceCard.CardLpu = LocalConfiguration.LpuMain.GetTheSame<LPU_MAIN>(ambulanceCard.Apartment);
                                 ambulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                                    AMBULANCE_CARD.Lit, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                    AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                     LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, DateTime.Now, LocalConfiguration.LpuSettings.LpuMain.Code.Value);
                             }
                             else
@@ -458,7 +458,7 @@ namespace AKUZ.Client
                                     ambulanceCard.Fetch();
                                     DateTime now = LocalConfiguration.GetDateTime();
 
-                                    SICK_CALL_EXTERNAL sickCallExternal = (SICK_CALL_EXTERNAL)BaseObject.GetInstance(SICK_CALL_EXTERNAL.Lit, true);
+                                    SICK_CALL_EXTERNAL sickCallExternal = (SICK_CALL_EXTERNAL)BaseObject.GetInstance(SICK_CALL_EXTERNAL._Entity, true);
                                     sickCallExternal.FirstName.Value = ambulanceCard.Patient.FirstName.Value;
                                     sickCallExternal.LastName.Value = ambulanceCard.Patient.LastName.Value;
                                     sickCallExternal.FatherName.Value = ambulanceCard.Patient.FatherName.Value;
@@ -468,7 +468,7 @@ namespace AKUZ.Client
                                     sickCallExternal.Reason.Value = "Осмотр новорожденного";
                                     // The visit number is generated per calendar year of the
                                     // current date.
-                                    sickCallExternal.Number.Value = GEN_NUMBERS.GenerateNumber(SICK_CALL_BASE.Lit, now.Year.ToString(), null);
+                                    sickCallExternal.Number.Value = GEN_NUMBERS.GenerateNumber(SICK_CALL_BASE._Entity, now.Year.ToString(), null);
                                     sickCallExternal.CallDate.Value = now.Date;
                                     sickCallExternal.CallTime.Value = now;
                                     sickCallExternal.State = ambulanceCard.State;
@@ -519,11 +519,11 @@ namespace AKUZ.Client
                             newbornInformation.Save();
                             break;
 
-                        case SICK_CALL_EXTERNAL.Lit:
+                        case SICK_CALL_EXTERNAL._Entity:
                             form = new SickCallExternalForm();
                             break;
 
-                        case AMBULANCE_CARD.Lit:
+                        case AMBULANCE_CARD._Entity:
                             form = new AmbulanceCardForm();
                             break;
 

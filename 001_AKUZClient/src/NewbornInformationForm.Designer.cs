@@ -542,8 +542,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.WeightAtDischargeAKUZNumBox);
             this.Controls.Add(this.RecommendationsLabel);
             this.Controls.Add(this.RecommendationsDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.On;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Simple;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(458, 563);
             this.MinimumSize = new System.Drawing.Size(458, 563);
             this.Name = "NewbornInformationForm";

@@ -237,7 +237,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NumberNameTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label11);
-            this.FetchMode = PriteTra.UI.FetchMode.Root;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(718, 124);
             this.Name = "NextNumberEditForm";
             this.Size = new System.Drawing.Size(340, 119);

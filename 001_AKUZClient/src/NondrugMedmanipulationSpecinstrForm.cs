@@ -128,7 +128,7 @@ namespace AKUZ.Client
             this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.label1);
             this.Controls.Add(this.SpecInstructionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Data;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(542, 171);
             this.MinimumSize = new System.Drawing.Size(542, 171);
             this.Name = "NondrugMedmanipulationSpecinstrForm";

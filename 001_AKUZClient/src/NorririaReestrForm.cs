@@ -135,7 +135,7 @@ namespace AKUZ.Client
 				{
 					// The error text is encoded with the system default code page, so the CSV
 					// opens with the encoding the local spreadsheet program expects.
-					ClientFile.OpenFile("Ошибки - " + Reestr.MakeDate.Value.ToString() + ".csv", System.Text.Encoding.Default.GetBytes((string)result), null, true, false);
+					ClientFile.OpenFileSimple("Ошибки - " + Reestr.MakeDate.Value.ToString() + ".csv", System.Text.Encoding.Default.GetBytes((string)result), null, true, false);
 				}
 			}
 			else

@@ -44,7 +44,7 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR_ITEM.TABLE_NAME));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", NORRIRIA_REESTR_ITEM._Entity));
 
             return keys;
         }
@@ -65,7 +65,7 @@ namespace AKUZ.Client
                     formToOpen = new NorririaReestrForm();
                     break;
                 
-                case NORRIRIA_REESTR_ITEM.TABLE_NAME:
+                case NORRIRIA_REESTR_ITEM._Entity:
                     formToOpen = new NorririaReestrItemForm();
                     break;
             }

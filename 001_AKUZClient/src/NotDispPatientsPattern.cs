@@ -162,7 +162,7 @@ namespace AKUZ.Client
                 }
                 else
                 {
-                    baseCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipState), new ConstOperand(PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates), CriterionOperator.ComparisonIn));
+                    baseCriteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipState), new ConstOperand(PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates), CriterionOperator.In));
                 }
             }
             else

@@ -295,7 +295,7 @@ namespace AKUZ.Client
                 AMBULANCE_CARD card = OpenFormProcess.OpenModal(NotificationAboutHospital.AmbulanceCard.GetTheSame()) as AMBULANCE_CARD;
                 if (card != null)
                 {
-                    NotificationAboutHospital.AmbulanceCard.MergeFrom(card, MergeOverwriteMode.Current);
+                    NotificationAboutHospital.AmbulanceCard.MergeFrom(card, MergeOverwriteMode.Overwrite);
                     RefreshData();
                 }
             }
@@ -374,7 +374,7 @@ namespace AKUZ.Client
                 {
                     // The merge uses Original mode, and SetDirty marks the form so the new event
                     // link gets saved.
-                    NotificationAboutHospital.MergeFrom(data, MergeOverwriteMode.Original, null);
+                    NotificationAboutHospital.MergeFrom(data, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }
@@ -462,7 +462,7 @@ namespace AKUZ.Client
                 AMBULANCE_CARD card = OpenFormProcess.OpenModal(NotificationAboutHospital.AmbulanceCard.GetTheSame()) as AMBULANCE_CARD;
                 if (card != null)
                 {
-                    NotificationAboutHospital.AmbulanceCard.MergeFrom(card, MergeOverwriteMode.Current);
+                    NotificationAboutHospital.AmbulanceCard.MergeFrom(card, MergeOverwriteMode.Overwrite);
                 }
             }
             // Reached on every path except the early returns for a matched card and a cancelled
@@ -1188,7 +1188,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "NotificationAboutHospitalForm";
             this.Size = new System.Drawing.Size(877, 652);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

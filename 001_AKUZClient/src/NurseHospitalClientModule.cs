@@ -292,7 +292,7 @@ namespace AKUZ.Client
         {
             // Form choice happens only after the process has executed, and only for
             // COMMAND_OPEN_FORM.
-            if (stage == NotifyStage.AfterExecuteProcess && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
                 process.SendOnServer = false;
                 string mode = process.GetParameter("Context") as string;

@@ -63,7 +63,7 @@ namespace AKUZ.Client
             // contractForm
             // 
             this.contractForm.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.contractForm.FetchMode = PriteTra.UI.FetchMode.Root;
+            this.contractForm.FetchMode = PriteTra.UI.FetchMode.Default;
             this.contractForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.contractForm.Location = new System.Drawing.Point(0, 0);
             this.contractForm.MaximumSize = new System.Drawing.Size(530, 145);

@@ -1019,10 +1019,10 @@ namespace AKUZ.Client
 			// A contract counts as active when it starts on or before the date and has no finish
 			// date or finishes on or after it. Only companies with such a contract are listed.
 			Criteria oContractDateCriteria = new Criteria();
-			oContractDateCriteria.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessThanOrEqual));
+			oContractDateCriteria.Add(new Criterion(CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessOrEqual));
 			Criteria dateFinishCriteria = new Criteria(ConditionType.Or);
 			dateFinishCriteria.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(null)));
-			dateFinishCriteria.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterThanOrEqual));
+			dateFinishCriteria.Add(new Criterion(CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 			oContractDateCriteria.Add(dateFinishCriteria);
 
 			criterionExistContract.Condition = oContractDateCriteria;
@@ -1043,11 +1043,11 @@ namespace AKUZ.Client
 			}
 
 			Criteria criteria = new Criteria();
-			criteria.Add(new Criterion(INSURER.siaDate_b, new ConstOperand(date), CriterionOperator.LessThanOrEqual));
+			criteria.Add(new Criterion(INSURER.siaDate_b, new ConstOperand(date), CriterionOperator.LessOrEqual));
 
 			Criteria dateFinishCriteria = new Criteria(ConditionType.Or);
 			dateFinishCriteria.Add(new Criterion(INSURER.siaDate_e, new ConstOperand(null)));
-			dateFinishCriteria.Add(new Criterion(INSURER.siaDate_e, new ConstOperand(date), CriterionOperator.GreaterThanOrEqual));
+			dateFinishCriteria.Add(new Criterion(INSURER.siaDate_e, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 			criteria.Add(dateFinishCriteria);
 
 			InsurerLinkBox.HiddenFilter = criteria;

@@ -427,7 +427,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateLabel);
             this.Controls.Add(this.DateVCLibDateBox);
             this.Controls.Add(this.label4);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchAfterFormShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(255, 158);
             this.MinimumSize = new System.Drawing.Size(255, 158);
             this.Name = "ObstetricsGestationalAgeCalculationForm";

@@ -837,8 +837,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.LocationLabel);
             this.Controls.Add(this.label76);
             this.Controls.Add(this.label78);
-            this.FetchMode = PriteTra.UI.FetchMode.Normal;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AfterValidated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(536, 577);
             this.MinimumSize = new System.Drawing.Size(536, 577);
             this.Name = "ObstetricsServicesForm";

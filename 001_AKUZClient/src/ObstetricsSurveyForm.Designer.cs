@@ -270,7 +270,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.SurveyDateLabel);
             this.Controls.Add(this.SurveyDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnOpen;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(360, 240);
             this.Name = "ObstetricsSurveyForm";
             this.Size = new System.Drawing.Size(800, 600);

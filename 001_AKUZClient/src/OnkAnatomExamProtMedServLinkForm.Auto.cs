@@ -130,7 +130,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.MedicalServiceVCLibLinkBox);
             this.Controls.Add(this.MedicalServiceLabel);
             this.Controls.Add(this.CountLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.CurrentUser;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(463, 52);
             this.MinimumSize = new System.Drawing.Size(463, 52);
             this.Name = "OnkAnatomExamProtMedServLinkForm";

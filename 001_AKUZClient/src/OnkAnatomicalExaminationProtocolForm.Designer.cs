@@ -423,7 +423,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.Controls.Add(this.RouteContainer);
-            this.FetchMode = PriteTra.UI.FetchMode.Immediate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1300, 846);
             this.MinimumSize = new System.Drawing.Size(603, 603);
             this.Name = "OnkAnatomicalExaminationProtocolForm";

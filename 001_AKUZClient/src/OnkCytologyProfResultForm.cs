@@ -10,6 +10,7 @@ using PriteTra.UI.Common;
 using VCLib.Client;
 using VCLib.Processes.UI;
 using AKUZ.Entities;
+using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
 
 namespace AKUZ.Client
 {

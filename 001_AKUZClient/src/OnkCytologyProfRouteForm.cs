@@ -185,7 +185,7 @@ namespace AKUZ.Client
 				{
 					// The edited clone is merged back with forced overwrite, and the route is
 					// marked dirty so the change is saved with it.
-					OnkCytologyProfRoute.OnkCytologyResult.MergeFrom(Clone, MergeOverwriteMode.ovForce, null);
+					OnkCytologyProfRoute.OnkCytologyResult.MergeFrom(Clone, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}

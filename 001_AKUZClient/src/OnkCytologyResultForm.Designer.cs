@@ -612,8 +612,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResearchDateVCLibDateBox);
             this.Controls.Add(this.CytoResultLabel);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.All;
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Normal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(630, 497);
             this.Name = "OnkCytologyResultForm";
             this.Size = new System.Drawing.Size(613, 497);

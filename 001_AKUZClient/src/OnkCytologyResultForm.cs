@@ -17,6 +17,7 @@ namespace AKUZ.Client
     using PriteTra.UI.Common;
     using AKUZ.Entities;
     using VCLib.Processes.UI;
+    using OpenFormProcess = PriteTra.Processes.UI.OpenFormProcess;
     
     /// <summary>
     /// Протокол цитологического исследования

@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TreatmentDbcTextBox);
             this.Controls.Add(this.DiagnosisLabel);
             this.Controls.Add(this.DiagnosisDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Active;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 181);
             this.MinimumSize = new System.Drawing.Size(490, 181);

@@ -104,7 +104,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.OnkConditionTreatsDbcListView2);
             this.Controls.Add(this.OnkSurgicalOperationsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(522, 150);
             this.Name = "OnkListViewForm";
             this.Size = new System.Drawing.Size(522, 150);

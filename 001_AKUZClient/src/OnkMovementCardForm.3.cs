@@ -35,7 +35,7 @@ namespace AKUZ.Client
                     contextCommands = base.ContextCommands;
                     // All three entries go into the shared "Печать" group of the base context
                     // commands.
-                    CommandCollection commands = contextCommands.GetCollectionForAll("Печать");
+                    CommandCollection commands = contextCommands.GetCollection("Печать");
                     addEventCommand(OnkMovementCard, "Вызова", commands);
                     addEventCommand(OnkMovementCard, "Сигнального извещения", commands);
                     addEventCommand(OnkMovementCard, "Аналитической карты", commands);                    
@@ -294,7 +294,7 @@ namespace AKUZ.Client
                                     // Replace mode copies the clone, with the new route and
                                     // protocol attached, over the form's card. SetDirty then marks
                                     // the card as needing a save.
-                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Replace);
+                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Overwrite);
                                     SetDirty();
                                     RefreshData();
                                 }
@@ -399,7 +399,7 @@ namespace AKUZ.Client
 
                 //Заполняем дату постановки на учет текущей датой
                 OnkMovementCard.CheckInDate.Value = LocalConfiguration.GetDateTime();
-                selectedObject.MergeFrom(tempCopyObject, MergeOverwriteMode.Replace);
+                selectedObject.MergeFrom(tempCopyObject, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -472,7 +472,7 @@ namespace AKUZ.Client
 
                                 if (!createEntryToDiagnostics(createdRoute))
                                 {
-                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Replace);
+                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Overwrite);
                                     SetDirty();
                                     RefreshData();
                                 }
@@ -524,7 +524,7 @@ namespace AKUZ.Client
 
                                 if (!createEntryToDiagnostics(createdRoute))
                                 {
-                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Replace);
+                                    OnkMovementCard.MergeFrom(tempCopyOnkMovementCard, MergeOverwriteMode.Overwrite);
                                     SetDirty();
                                     RefreshData();
                                 }
@@ -626,7 +626,7 @@ namespace AKUZ.Client
 
                 //Заполняем дату постановки на учет текущей датой
                 OnkMovementCard.CheckInDate.Value = LocalConfiguration.GetDateTime();
-                selectedObject.MergeFrom(tempCopyObject, MergeOverwriteMode.Replace);
+                selectedObject.MergeFrom(tempCopyObject, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }

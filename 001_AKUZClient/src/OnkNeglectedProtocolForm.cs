@@ -734,7 +734,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ConclusionsDbcTextBox);
 			this.Controls.Add(this.ConfDateVCLibDateBox);
 			this.Controls.Add(this.OnkDoctorVisitStagessLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.IncludingChildrenWithTheirAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(626, 610);
 			this.MinimumSize = new System.Drawing.Size(626, 610);
 			this.Name = "OnkNeglectedProtocolForm";

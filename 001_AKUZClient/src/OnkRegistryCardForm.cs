@@ -817,8 +817,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.OnkTreatmentsDbcListView2);
 			this.Controls.Add(this.OnkPatientConditionDatasLabel);
 			this.Controls.Add(this.OnkPatientConditionDatasDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetch;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Passive;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(616, 637);
 			this.Name = "OnkRegistryCardForm";
 			this.Size = new System.Drawing.Size(616, 637);

@@ -597,7 +597,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.N005OnkMLabel);
             this.Controls.Add(this.N005OnkMVCLibLinkBox);
             this.Controls.Add(this.MTSTZDbcCheckBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UpdateOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(510, 636);
             this.MinimumSize = new System.Drawing.Size(510, 636);
             this.Name = "OnkTreatmentCaseForm";

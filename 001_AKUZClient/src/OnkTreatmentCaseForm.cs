@@ -215,7 +215,7 @@ namespace AKUZ.Client
                                    new BaseObjectOperand("AKUZ.PATIENT", ambCard.Patient.PrimaryKey)));
 
             StandardListFormParameters p = new StandardListFormParameters();
-            p.Entity = ONK_TREATMENT_CASE.Meta.Name;
+            p.Entity = ONK_TREATMENT_CASE._Entity;
             p.ShowFilterBar = false;
             p.HiddenFilterLexem = crit;
             p.Context = "ux_diagnosis";
@@ -347,7 +347,7 @@ namespace AKUZ.Client
             {
                 B_DIAG currentBDiag =
                     (B_DIAG)OnkTreatmentCase.Apartment
-                                  .GetInstance(B_DIAG.Meta.Name);
+                                  .GetInstance(B_DIAG._Entity);
                 
                 // Null source values are skipped so the new item keeps its defaults, instead of
                 // receiving a null Value.
@@ -378,7 +378,7 @@ namespace AKUZ.Client
             {
                 B_PROT currentBProt =
                     (B_PROT)OnkTreatmentCase.Apartment
-                                  .GetInstance(B_PROT.Meta.Name);
+                                  .GetInstance(B_PROT._Entity);
                 
                 currentBProt.D_PROT.Value = bProt.D_PROT.Value;
 

@@ -434,8 +434,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.TreatmentComplVCLibLinkBox);
             this.Controls.Add(this.OnkConditionTreatsLabel);
             this.Controls.Add(this.OnkSurgicalOperationsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OnStartRefresh;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Modal;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(522, 397);
             this.MinimumSize = new System.Drawing.Size(522, 397);
             this.Name = "OnkTreatmentForm";

@@ -201,7 +201,7 @@ namespace AKUZ.Client
                         MEDICAL_EXAMINATION_DATA.sipLastMedicalExamination.
                         Append(AMBULANCE_CARD_RECORD.siaPostingDate),
                         new ConstOperand(CurrentDate.AddMonths(-2)),
-                        CriterionOperator.MoreOrEquals));
+                        CriterionOperator.GreaterOrEqual));
                     // б) Дата осмотра раньше текущей даты
                     mSelectEventsCriteria.Add(new Criterion(
                         MEDICAL_EXAMINATION_DATA.sipLastMedicalExamination.
@@ -267,7 +267,7 @@ namespace AKUZ.Client
             mSelectEventsQuery = new Query("AKUZ.AMBULANCE_EVENT");
             {
                 Criteria Req1FinalCr = new Criteria();
-                Req1FinalCr.Add(new Criterion(EVENT_BASE.siaEventID, new ConstOperand(listAmbulanceEventIDs), CriterionOperator.InList));
+                Req1FinalCr.Add(new Criterion(EVENT_BASE.siaEventID, new ConstOperand(listAmbulanceEventIDs), CriterionOperator.In));
                 // Добавление фильтров 
                 if (customFiltersControl1.GetLexems("AMBULANCE_EVENT") != null)
                 {
@@ -452,7 +452,7 @@ namespace AKUZ.Client
                     clone = p.Run()[p] as AMBULANCE_EVENT;
                     if (clone != null)
                     {
-                        medicalExaminationData.MergeFrom(clone, MergeOverwriteMode.Append);
+                        medicalExaminationData.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                         medicalExaminationData.Save();
                         this.RefreshPattern();
                     }

@@ -214,8 +214,8 @@ namespace AKUZ.Client
                 // The window runs from 21 days before CurrentDate up to CurrentDate, both ends
                 // inclusive. For example, a CurrentDate of the 22nd covers examinations dated from
                 // the 1st through the 22nd.
-                criteria.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CurrentDate.AddDays(-21)), CriterionOperator.GreaterEqual));
-                criteria.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CurrentDate), CriterionOperator.LessEqual));
+                criteria.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CurrentDate.AddDays(-21)), CriterionOperator.GreaterOrEqual));
+                criteria.Add(new Criterion(new Path(MEDICAL_EXAMINATION.siaExaminationDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
                 query.Condition = criteria;
 
                 query.ReturnAttributes.Add(new Path(new StepAs("AKUZ.MEDICAL_EXAMINATION_RE"), MEDICAL_EXAMINATION_RE.sipMedicalExaminationMain));

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             RoomLinkBox.SetDataPath(new Path(AKUZ.Entities.EMERGENCY_EVENT.sipRoom));
             // Rooms are limited to the main institution, to divisions of type 12802 or 12807, and
             // to resources whose end date is empty or not before today.
-            Criteria hiddenFilter = new Criteria(ConditionType.All);
+            Criteria hiddenFilter = new Criteria(ConditionType.And);
             hiddenFilter.Add(
                 new Criterion(
                     new Path(
@@ -88,14 +88,14 @@ namespace AKUZ.Client
                     new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain))
                 );
 
-            Criteria div = new Criteria(ConditionType.Any);
+            Criteria div = new Criteria(ConditionType.Or);
             div.Add(new Criterion(new Path(AKUZ.Entities.RESOURCE.sipDivision, AKUZ.Entities.DIVISION.sipDivisionType),
                 new BaseObjectOperand("VCLib.ENUMS", 12802)));
             div.Add(new Criterion(new Path(AKUZ.Entities.RESOURCE.sipDivision, AKUZ.Entities.DIVISION.sipDivisionType),
                 new BaseObjectOperand("VCLib.ENUMS", 12807)));
             hiddenFilter.Add(div);
 
-            Criteria criteria = new Criteria(ConditionType.Any);
+            Criteria criteria = new Criteria(ConditionType.Or);
             criteria.Add(
                 new Criterion(
                     new Path(AKUZ.Entities.RESOURCE.siaDateEnd),
@@ -103,7 +103,7 @@ namespace AKUZ.Client
             criteria.Add(
                 new Criterion(
                     new Path(AKUZ.Entities.RESOURCE.siaDateEnd),
-                    new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.NotLess));
+                    new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 
             hiddenFilter.Add(criteria);
             RoomLinkBox.HiddenFilter = hiddenFilter;
@@ -127,7 +127,7 @@ namespace AKUZ.Client
 
             // A channel stays selectable if it was never removed or its removal date is before the
             // event date.
-            criteria = new Criteria(ConditionType.Any);
+            criteria = new Criteria(ConditionType.Or);
             criteria.Add(
                 new Criterion(
                     new Path(AKUZ.Entities.DICTIONARY_BASE.siaDateRemove),
@@ -254,7 +254,7 @@ namespace AKUZ.Client
                     // Route and event are merged back only after registration succeeds, so a
                     // cancelled booking leaves neither changed.
                     route.MergeFrom(routeClone, null);
-                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.NotNull, null);
+                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     DoRefresh();
                     if (MessageBox.Show("Запись произведена, напечатать направление?", "Печать", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -280,7 +280,7 @@ namespace AKUZ.Client
                 // only a refresh follows.
                 if (route != null)
                 {
-                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.NotNull, null);
+                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 }
                 SetDirty();
                 RefreshData();
@@ -341,7 +341,7 @@ namespace AKUZ.Client
 
                 if (routeSet != null)
                 {
-                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.NotNull, null);
+                    EEvent.MergeFrom(cstEmergency, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     DoRefresh();
                 }
             }
@@ -450,7 +450,7 @@ namespace AKUZ.Client
             // The saved event is read back from the process result under the key built from the
             // process Guid and merged into the apartment's instance.
             PriteTra.Common.BaseObject resultOperation = pDict[OperationProcess.Guid.ToString() + "PROCESS_OBJECT_KEY"] as PriteTra.Common.BaseObject;
-            EEvent.Apartment[resultOperation].MergeFrom(resultOperation, PriteTra.Common.MergeOverwriteMode.NotNull, null);
+            EEvent.Apartment[resultOperation].MergeFrom(resultOperation, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
             // After deletion a new direction must be found when the form closes.
             needFoundDirection = true;
             base.DoRefresh();
@@ -472,7 +472,7 @@ namespace AKUZ.Client
             }
 
             Query chanelHospQuery = new Query("AKUZ.CHANNELS_HOSPITALISATION");
-            Criteria crit = new Criteria(ConditionType.All);
+            Criteria crit = new Criteria(ConditionType.And);
 
             // The form's hospitalization type codes map onto channel types shifted: code 2 finds
             // channel type 0, code 1 finds 1, code 3 finds 2.
@@ -505,7 +505,7 @@ namespace AKUZ.Client
                     }
             }
 
-            Criteria criteria = new Criteria(ConditionType.Any);
+            Criteria criteria = new Criteria(ConditionType.Or);
             criteria.Add(
                 new Criterion(
                     new Path(AKUZ.Entities.DICTIONARY_BASE.siaDateRemove),

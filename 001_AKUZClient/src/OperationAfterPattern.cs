@@ -152,7 +152,7 @@ namespace AKUZ.Client
             // below compare only date parts.
             criteria.Add(new Criterion(
                 new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateIn),
-                new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.LE));
+                new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.LessOrEqual));
             // The cast requires IsTreatingDoctor to hold a bool. Unboxing a null attribute throws
             // NullReferenceException.
             if ((bool)GetArmAttribute("IsTreatingDoctor"))
@@ -163,13 +163,13 @@ namespace AKUZ.Client
 
                 var conditionExists = new Criteria();
                 conditionExists.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost)));
-                conditionExists.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LE));
-                var condition = new Criteria(ConditionType.OR);
+                conditionExists.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
+                var condition = new Criteria(ConditionType.Or);
                 condition.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(null)));
                 // The care period must cover CurrentDate: it begins on or before it and is either
                 // open-ended or ends strictly after it. Care ending exactly at CurrentDate does
                 // not count, unlike the GE used for the out dates below.
-                condition.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GT));
+                condition.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.Greater));
                 conditionExists.Add(condition);
                 postTreatExists.Condition = conditionExists;
                 criteria.Add(postTreatExists);
@@ -224,14 +224,14 @@ namespace AKUZ.Client
             // Keeps cards still present on the current date. Either both the division real out
             // date and the episode out date are empty, or both are on or after CurrentDate.
             // Because the comparison is GE, a card leaving exactly at CurrentDate is still listed.
-            var en_dateCriteria= new Criteria(ConditionType.OR);
-            var ingeg1= new Criteria(ConditionType.AND);
+            var en_dateCriteria= new Criteria(ConditionType.Or);
+            var ingeg1= new Criteria(ConditionType.And);
             ingeg1.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));
             ingeg1.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
             en_dateCriteria.Add(ingeg1);
-            var ingeg2 = new Criteria(ConditionType.AND);
-            ingeg2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GE));
-            ingeg2.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GE));
+            var ingeg2 = new Criteria(ConditionType.And);
+            ingeg2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
+            ingeg2.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
             en_dateCriteria.Add(ingeg2);
             criteria.Add(en_dateCriteria);
 

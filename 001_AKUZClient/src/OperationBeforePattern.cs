@@ -253,7 +253,7 @@ namespace AKUZ.Client
             Criteria mainCriteria = new Criteria();
 
             // Only episodes admitted on or before the current date.
-            mainCriteria.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqualThan));
+            mainCriteria.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, new ConstOperand(this.CurrentDate), CriterionOperator.LessOrEqual));
 
             // A treating doctor sees only episodes with a treat record for their post whose care
             // period covers CurrentDate. That means begin <= date, and end is empty or >= date.
@@ -264,10 +264,10 @@ namespace AKUZ.Client
                 postTreatsExists.EntityName = "AKUZ.POST_TREAT";
                 Criteria postTreatsExistsCriter = new Criteria();
                 postTreatsExistsCriter.Add(new Criterion(POST_TREAT.sipPost, new BaseObjectOperand(this.CurrentPost)));
-                postTreatsExistsCriter.Add(new Criterion(POST_TREAT.siaBeginCareDate, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqualThan));
+                postTreatsExistsCriter.Add(new Criterion(POST_TREAT.siaBeginCareDate, new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
                 Criteria postTreatEndDateCriter = new Criteria(ConditionType.Or);
                 postTreatEndDateCriter.Add(new Criterion(POST_TREAT.siaEndCareDate, new ConstOperand(null)));
-                postTreatEndDateCriter.Add(new Criterion(POST_TREAT.siaEndCareDate, new ConstOperand(CurrentDate), CriterionOperator.MoreOrEqualThan));
+                postTreatEndDateCriter.Add(new Criterion(POST_TREAT.siaEndCareDate, new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
                 postTreatsExistsCriter.Add(postTreatEndDateCriter);
                 postTreatsExists.Condition = postTreatsExistsCriter;
                 mainCriteria.Add(postTreatsExists);
@@ -304,8 +304,8 @@ namespace AKUZ.Client
             totalNotEndedCriteria.Add(new Criterion(MOVEMENTS_DIVISION_CARD.siaRealDateOut, new ConstOperand(null)));
             selectCriteria.Add(totalNotEndedCriteria);
             Criteria currentDayEndedCriteria = new Criteria(ConditionType.And);
-            currentDayEndedCriteria.Add(new Criterion(MEDICAL_EPISODE.siaDateOut, new ConstOperand(CurrentDate), CriterionOperator.MoreThan));
-            currentDayEndedCriteria.Add(new Criterion(MOVEMENTS_DIVISION_CARD.siaRealDateOut, new ConstOperand(CurrentDate), CriterionOperator.MoreThan));
+            currentDayEndedCriteria.Add(new Criterion(MEDICAL_EPISODE.siaDateOut, new ConstOperand(CurrentDate), CriterionOperator.Greater));
+            currentDayEndedCriteria.Add(new Criterion(MOVEMENTS_DIVISION_CARD.siaRealDateOut, new ConstOperand(CurrentDate), CriterionOperator.Greater));
             selectCriteria.Add(currentDayEndedCriteria);
             mainCriteria.Add(selectCriteria);
 

@@ -171,12 +171,12 @@ namespace AKUZ.Client
                                     else
                                     {
                                         //план операций с операционного блока
-                                        POST currentPost = process.GetData("CurrentPost") as POST;
-                                        MOVEMENTS_DIVISION_CARD currentCard = process.GetData("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+                                        POST currentPost = process.GetDataValue("CurrentPost") as POST;
+                                        MOVEMENTS_DIVISION_CARD currentCard = process.GetDataValue("CurrentCard") as MOVEMENTS_DIVISION_CARD;
                                         // The direct cast needs CurrentDate to be a DateTime or
                                         // absent; a value of any other type throws
                                         // InvalidCastException.
-                                        DateTime? currentDate = (DateTime?)process.GetData("CurrentDate");
+                                        DateTime? currentDate = (DateTime?)process.GetDataValue("CurrentDate");
                                             
                                         // The editor gets the post, card and date only when all
                                         // three were supplied; if any one is missing, the

@@ -78,10 +78,10 @@ namespace AKUZ.Client
 			PriteTra.Expression.Query query = new PriteTra.Expression.Query("AKUZ.OPERATION_BLOCK");
 			PriteTra.Expression.Criteria criteria = new PriteTra.Expression.Criteria();
 			criteria.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.sipBranch, ENT.BRANCH.sipLpuMain), new BaseObjectOperand(ENT.LocalConfiguration.LpuMain)));
-			criteria.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.siaDateBegin), new ConstOperand(dateTimePicker1.Value), CriterionOperator.LessEqual));
+			criteria.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.siaDateBegin), new ConstOperand(dateTimePicker1.Value), CriterionOperator.LessOrEqual));
 			Criteria crit = new Criteria(ConditionType.Or);
 			crit.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.siaDateEnd), new ConstOperand((ConstOperand)null)));
-			crit.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.siaDateEnd), new ConstOperand(dateTimePicker1.Value), CriterionOperator.GreatEqual));
+			crit.Add(new Criterion(new Path(ENT.OPERATION_BLOCK.siaDateEnd), new ConstOperand(dateTimePicker1.Value), CriterionOperator.GreaterOrEqual));
 			criteria.Add(crit);
 			query.ReturnAttributes.Add(ENT.OPERATION_BLOCK.sipBranch);
 			query.ReturnAttributes.Add(PriteTra.Common.BaseObject.SSDisplayName);
@@ -119,7 +119,7 @@ namespace AKUZ.Client
 			process.SetParameterValue("CurrentDate", dateTimePicker1.Value.Date.Add(timePicker1.Value));
 
 			VCLib.SDProcessing.DataObject dataObject =
-				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V1);
+				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], VCLib.SDProcessing.DataObject.XmlVersion.V1);
 
 			this.TimeLayoutPanel.Hide();
 			this.TimeLayoutPanel.SuspendLayout();
@@ -320,7 +320,7 @@ namespace AKUZ.Client
 			process.SetParameterValue("CurrentDateTime", dateTimePicker1.Value.Date.Add(timePicker1.Value));
 
 			VCLib.SDProcessing.DataObject dataObject =
-				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], DataObject.XmlVersion.V1);
+				VCLib.SDProcessing.DataObject.Deserialize((string)process.Run()[process], VCLib.SDProcessing.DataObject.XmlVersion.V1);
 
 			// A null result leaves the previous room grid on screen untouched.
 			if (dataObject == null) return;

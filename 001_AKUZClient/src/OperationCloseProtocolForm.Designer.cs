@@ -111,7 +111,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CloseReasonDbcComboBoxTbl);
             this.Controls.Add(this.ClosePostLabel);
             this.Controls.Add(this.ClosePostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataStatusBase;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 86);
             this.MinimumSize = new System.Drawing.Size(490, 86);
             this.Name = "OperationCloseProtocolForm";

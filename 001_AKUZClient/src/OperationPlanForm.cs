@@ -380,7 +380,7 @@ namespace AKUZ.Client
             // offered.
             if (d > new DateTime(1900, 01, 01))
             {
-                criteria.Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(d), CriterionOperator.GE));
+                criteria.Add(new Criterion(ROUTE_TO_OPERATION.siaOperationPlannedDate, new ConstOperand(d), CriterionOperator.GreaterOrEqual));
             }
             else
             {
@@ -626,8 +626,8 @@ namespace AKUZ.Client
 				Query q = new Query("AKUZ.DAY_OPERATION_PLAN");
 				Criteria cr = new Criteria();
 				cr.Add(new Criterion(DAY_OPERATION_PLAN.sipOperationRoom, new BaseObjectOperand(OperationPlan.OperationRoom)));
-                cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(1)), CriterionOperator.GT));
-				cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(-1)), CriterionOperator.LT));
+                cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(1)), CriterionOperator.Greater));
+				cr.Add(new Criterion(new Path(DAY_OPERATION_PLAN.sipDivisionDayOperationPlan, DIVISION_DAY_OPERATION_PLAN.siaOperationPlanDate), new ConstOperand(this.OperationPlan.DivisionDayOperationPlan.OperationPlanDate.Date.AddDays(-1)), CriterionOperator.Less));
 				q.Condition = cr;
 				// One matching plan is enough to reject the date, so the query stops at the first
 				// row.

@@ -153,15 +153,15 @@ namespace AKUZ.Client
                     CriterionOperator.LessOrEqual
                     )
                 );
-            Criteria crt1 = new Criteria(ConditionType.nctOr);
+            Criteria crt1 = new Criteria(ConditionType.Or);
             crt1.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand((ConstOperand)null)));
             crt1.Add(new Criterion(RESOURCE.siaDateEnd,
                     new ParamHolderParam(ParametersHolder.StepCurrentDate),
-                    CriterionOperator.MoreOrEqual
+                    CriterionOperator.GreaterOrEqual
                     )
                 );
             crt.Add(crt1);
-            Criteria crt2 = new Criteria(ConditionType.nctOr);
+            Criteria crt2 = new Criteria(ConditionType.Or);
             // Only resources whose speciality code is 28 or 210 are offered.
             crt2.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand(28)));
             crt2.Add(new Criterion(new Path(RESOURCE.sipSpeciality, SPECIALITY.siaCode), new ConstOperand(210)));
@@ -449,7 +449,7 @@ namespace AKUZ.Client
             CriterionChildExists critExist = new CriterionChildExists();
             critExist.Path = new Path(MEDICAL_SERVICE.sicResourceServices);
             critExist.EntityName = "AKUZ.RESOURCE_SERVICE";
-            Criteria crtCh = new Criteria(ConditionType.nctOr);
+            Criteria crtCh = new Criteria(ConditionType.Or);
             crtCh.Add(
                 new Criterion(
                     new Path(RESOURCE_SERVICE.sipResource),
@@ -590,7 +590,7 @@ namespace AKUZ.Client
 		        // The merge copies the clone, including its new relationship to the protocol, into
 		        // the form's referral; without it the next RefreshData would not find the protocol
 		        // and the button would offer to create another one.
-		        Operation.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.moOverwriteTarget, null);
+		        Operation.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.Overwrite, null);
                SetDirty();
                 RefreshData();
             }

@@ -364,7 +364,7 @@ namespace AKUZ.Client
                         selectStage.ClosePost = OperationProtocol_clone.ClosePost;
                         // The stage end time equals the protocol close time chosen in the form.
                         selectStage.EndTime.Value = OperationProtocol_clone.CloseDateTime.Value;
-                        OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Force);
+                        OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                         OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
                         this.DoRefresh();
                     }
@@ -440,7 +440,7 @@ namespace AKUZ.Client
                                 stage.BeginTime.Value = selectStage.EndTime.Value;
                                 stage.StageType.Value = 0;
 
-                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Force);
+                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                                 OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
@@ -494,7 +494,7 @@ namespace AKUZ.Client
                                 stage.BeginTime.Value = selectStage.EndTime.Value;
                                 stage.StageType.Value = 0;
 
-                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Force);
+                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                                 OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
@@ -548,7 +548,7 @@ namespace AKUZ.Client
                                 stage.BeginTime.Value = selectStage.EndTime.Value;
                                 stage.StageType.Value = 0;
 
-                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Force);
+                                OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                                 OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
                                 this.DoRefresh();
                             }
@@ -585,7 +585,7 @@ namespace AKUZ.Client
                     // that closed it, so consecutive stages have no gap.
                     newstage.CreatePost = stagecopy.ClosePost;
                     newstage.BeginTime.Value = stagecopy.EndTime.Value;
-                    OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Force);
+                    OperationProtocol.MergeFrom(OperationProtocol_clone, PriteTra.Common.MergeOverwriteMode.Overwrite);
                     OperationProtocol.ArmSave(ArmExtension.ArmSaveMode.Merge);
                     this.DoRefresh();
                 }

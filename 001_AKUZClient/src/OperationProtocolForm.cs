@@ -421,7 +421,7 @@ namespace AKUZ.Client
                         this.selectStage.ClosePost = lOperationProtocol.ClosePost;
                         this.selectStage.EndTime.Value = lOperationProtocol.CloseDateTime.Value;
 
-                        OperationProtocol.MergeFrom(lOperationProtocol, MergeOverwriteMode.OverwriteUnknown);
+                        OperationProtocol.MergeFrom(lOperationProtocol, MergeOverwriteMode.Overwrite);
 
                         ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                         this.DoRefresh();
@@ -520,7 +520,7 @@ namespace AKUZ.Client
                                     stage.CreatePost = this.selectStage.ClosePost;
                                     stage.BeginTime.Value = this.selectStage.EndTime.Value;
                                     stage.StageType.Value = 0;
-                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.OverwriteUnknown);
+                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.Overwrite);
                                     ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                     this.DoRefresh();
                                 }
@@ -590,7 +590,7 @@ namespace AKUZ.Client
                                     stage.CreatePost = this.selectStage.ClosePost;
                                     stage.BeginTime.Value = this.selectStage.EndTime.Value;
                                     stage.StageType.Value = 0;
-                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.OverwriteUnknown);
+                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.Overwrite);
                                     ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                     this.DoRefresh();
                                 }
@@ -661,7 +661,7 @@ namespace AKUZ.Client
                                     stage.CreatePost = this.selectStage.ClosePost;
                                     stage.BeginTime.Value = this.selectStage.EndTime.Value;
                                     stage.StageType.Value = 0;
-                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.OverwriteUnknown);
+                                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.Overwrite);
                                     ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                                     this.DoRefresh();
                                 }
@@ -705,7 +705,7 @@ namespace AKUZ.Client
                     stagesub.CreatePost = onStage.ClosePost;
                     stagesub.BeginTime.Value = onStage.EndTime.Value;
 
-                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.OverwriteUnknown);
+                    OperationProtocol.MergeFrom(protocol, MergeOverwriteMode.Overwrite);
                     ArmExtension.ArmSave(OperationProtocol, ArmExtension.ArmSaveMode.Merge);
                     this.DoRefresh();
                 }
@@ -1352,7 +1352,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.StagegroupBox);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.UI;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(778, 498);
             this.MinimumSize = new System.Drawing.Size(778, 498);
             this.Name = "OperationProtocolForm";

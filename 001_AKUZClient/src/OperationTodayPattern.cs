@@ -235,12 +235,12 @@ namespace AKUZ.Client
 
             }
             //Добавление критерия по времени окончания
-            Criteria dateOut = new Criteria(ConditionType.Disjunction);
-            Criteria emptyDateOut = new Criteria(ConditionType.Conjunction)
+            Criteria dateOut = new Criteria(ConditionType.Or);
+            Criteria emptyDateOut = new Criteria(ConditionType.And)
                     .Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)))
                     .Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));
             dateOut.Add(emptyDateOut);
-            Criteria comlateEmptyDateOut = new Criteria(ConditionType.Conjunction)
+            Criteria comlateEmptyDateOut = new Criteria(ConditionType.And)
                 .Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(currentDate), CriterionOperator.Greater))
                 .Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(currentDate), CriterionOperator.Greater));
             dateOut.Add(comlateEmptyDateOut);

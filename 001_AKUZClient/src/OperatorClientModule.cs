@@ -1366,10 +1366,10 @@ namespace AKUZ.Client {
 					crit.Add(new Criterion(OMS_CONTRACT.sipWarrantyProgram, new ConstOperand((ConstOperand)null), true));
 					crit.Add(new Criterion(OMS_CONTRACT.sichContractType, new ConstOperand((ConstOperand)null), true));
 					crit.Add(new Criterion(OMS_CONTRACT.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
-					crit.Add(new Criterion(OMS_CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LesserOrEqualsTo));
+					crit.Add(new Criterion(OMS_CONTRACT.siaStartDate, new ConstOperand(date), CriterionOperator.LessOrEqual));
 					crit.Add(new Criterion(OMS_CONTRACT.sipInsuranceCompany, new BaseObjectOperand(policy.InsuranceCompany)));
 					Criteria dates = new Criteria(ConditionType.Or);
-					dates.Add(new Criterion(OMS_CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqualsTo));
+					dates.Add(new Criterion(OMS_CONTRACT.siaFinishDate, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 					dates.Add(new Criterion(OMS_CONTRACT.siaFinishDate, new ConstOperand(null)));
 					crit.Add(dates);
 					CriterionChildExists child = new CriterionChildExists();
@@ -1422,7 +1422,7 @@ namespace AKUZ.Client {
 					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups));
 					query.ReturnAttributes.Add(new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups, WARRANTY_PROGRAM_GROUP.sipEntity, ENTITIES.siaEntName));
 					Criteria crit = new Criteria();
-					crit.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.GreaterOrEqualsTo));
+					crit.Add(new Criterion(WARRANTY_PROGRAM.siaValidThrough, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 					CriterionChildExists child = new CriterionChildExists();
 					child.Path = new Path(WARRANTY_PROGRAM.sicWarrantyProgramGroups);
 					child.EntityName = WARRANTY_PROGRAM_GROUP.ObjectDescription;
@@ -1484,7 +1484,7 @@ namespace AKUZ.Client {
 				}
 				if (lf != null && lf.Count > 0) {
 					foreach (KeyValuePair<string, byte[]> keyValuePair in lf) {
-						ClientFile.OpenFile(keyValuePair.Key, keyValuePair.Value);
+						ClientFile.OpenFileSimple(keyValuePair.Key, keyValuePair.Value);
 					}
 				} else {
 					MessageBox.Show("Нет ответа.");

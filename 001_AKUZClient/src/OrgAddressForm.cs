@@ -507,7 +507,7 @@ namespace AKUZ.Client {
             // The edited clone is merged field by field, so only the changes made in the postal
             // code dialog reach this address. A cancelled dialog returns null and leaves the
             // address unchanged.
-            Address.MergeFrom( address, MergeOverwriteMode.Field, null );
+            Address.MergeFrom( address, MergeOverwriteMode.Overwrite, null );
             SetDirty();
             // When the address has no postal code of its own, the street's postal code is shown
             // instead.

@@ -181,7 +181,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MobileCheckBox);
 			this.Controls.Add(this.OrganizationContactsDbcTextBox);
 			this.Controls.Add(this.OrganizationContactsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Light;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "OrganizationContactsForm";
 			this.Size = new System.Drawing.Size(481, 110);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -614,8 +614,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.ServicesGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(530, 590);
             this.MinimumSize = new System.Drawing.Size(530, 590);
             this.Name = "OrganizationContractForm";

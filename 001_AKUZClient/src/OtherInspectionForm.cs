@@ -120,7 +120,7 @@ namespace AKUZ.Client
 			{
 				// Merge the clone first, then add the inspection to both the visit's list and its
 				// event's list. The list views read Talon.DoctorInspections.
-				Talon.MergeFrom(directing, MergeOverwriteMode.NoOverwrite, null);
+				Talon.MergeFrom(directing, MergeOverwriteMode.KeepExisting, null);
 				Talon.DoctorInspections.Add(inspection);
 				Talon.AmbulanceEvent.DoctorInspections.Add(inspection);
 				SetDirty();
@@ -147,7 +147,7 @@ namespace AKUZ.Client
 			inspection.AmbulanceEvent.AmbulanceRecords.Add(inspection.MedicalExamination);
             if (OpenFormProcess.Run(inspection.MedicalExamination, true, "doctor", this, new Path(DOCTOR_VISIT.sipMedicalExamination)) != null)
 			{
-				Talon.MergeFrom(directing, MergeOverwriteMode.NoOverwrite, null);
+				Talon.MergeFrom(directing, MergeOverwriteMode.KeepExisting, null);
 				Talon.DoctorInspections.Add(inspection);
 				Talon.AmbulanceEvent.DoctorInspections.Add(inspection);
 				SetDirty();
@@ -165,7 +165,7 @@ namespace AKUZ.Client
 				DIVISION_HEAD_INSPECTION inspection = (DIVISION_HEAD_INSPECTION)inspectionParent.Clone();
                 if (OpenFormProcess.Run(inspection.MedicalExamination, true, "doctor", this, new Path(DOCTOR_VISIT.sipMedicalExamination)) != null)
 				{
-					inspectionParent.MergeFrom(inspection, MergeOverwriteMode.NoOverwrite, null);
+					inspectionParent.MergeFrom(inspection, MergeOverwriteMode.KeepExisting, null);
 					SetDirty();
 					divHeadInspectionsListView.RefreshData();
 				}
@@ -179,7 +179,7 @@ namespace AKUZ.Client
 				AMBULANCE_DOCTOR_INSPECTION inspection = (AMBULANCE_DOCTOR_INSPECTION)inspectionParent.Clone();
                 if (OpenFormProcess.Run(inspection.MedicalExamination, true, "doctor", this, new Path(DOCTOR_VISIT.sipMedicalExamination)) != null)
 				{
-					inspectionParent.MergeFrom(inspection, MergeOverwriteMode.NoOverwrite, null);
+					inspectionParent.MergeFrom(inspection, MergeOverwriteMode.KeepExisting, null);
 					SetDirty();
 					dependInspectionsListView.RefreshData();
 				}

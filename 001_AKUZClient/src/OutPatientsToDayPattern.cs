@@ -241,7 +241,7 @@ namespace AKUZ.Client
             QueryResult qr;
             Criteria conditions = new Criteria();
 
-            conditions.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, this.CurrentDate, CriterionOperator.LessEquals));
+            conditions.Add(new Criterion(MEDICAL_EPISODE.siaDateIn, this.CurrentDate, CriterionOperator.LessOrEqual));
 
             // A care record counts when it began on or before the current date and has no end or
             // ends on or after it.
@@ -253,11 +253,11 @@ namespace AKUZ.Client
 
                 Criteria treatsCriteria = new Criteria();
                 treatsCriteria.Add(new Criterion(POST_TREAT.sipPost, this.CurrentPost));
-                treatsCriteria.Add(new Criterion(POST_TREAT.siaBeginCareDate, this.CurrentDate, CriterionOperator.LessEquals));
+                treatsCriteria.Add(new Criterion(POST_TREAT.siaBeginCareDate, this.CurrentDate, CriterionOperator.LessOrEqual));
 
                 Criteria nullCareDateCriteria = new Criteria(ConditionType.Or);
                 nullCareDateCriteria.Add(new Criterion(POST_TREAT.siaEndCareDate, null));
-                nullCareDateCriteria.Add(new Criterion(POST_TREAT.siaEndCareDate, this.CurrentDate, CriterionOperator.GreaterEquals));
+                nullCareDateCriteria.Add(new Criterion(POST_TREAT.siaEndCareDate, this.CurrentDate, CriterionOperator.GreaterOrEqual));
                 treatsCriteria.Add(nullCareDateCriteria);
 
                 postTreatsCondition.Condition = treatsCriteria;
@@ -275,7 +275,7 @@ namespace AKUZ.Client
                 movementsDivisionReanimationCardsCondition.EntityName = "AKUZ.MOVEMENTS_DIVISION_REANIMATION_CARD";
 
                 Criteria movementsDivisionReanimationCardsCriteria = new Criteria();
-                movementsDivisionReanimationCardsCriteria.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaRealDateIn, this.CurrentDateTime, CriterionOperator.LessEquals));
+                movementsDivisionReanimationCardsCriteria.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.siaRealDateIn, this.CurrentDateTime, CriterionOperator.LessOrEqual));
                 movementsDivisionReanimationCardsCriteria.Add(new Criterion(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivision, this.CurrentDivision));
 
                 Criteria nullCareDateCriteria = new Criteria(ConditionType.Or);
@@ -440,7 +440,7 @@ namespace AKUZ.Client
                                     Query cardq = new Query("AKUZ.STRUCTURE_BED");
                                     Criteria c = new Criteria();
                                     //1) Дата постановки койки раньше устанавливаемой
-                                    c.Add(new Criterion(STRUCTURE_BED.siaDateBegin, CurrentDate, CriterionOperator.LessEquals));
+                                    c.Add(new Criterion(STRUCTURE_BED.siaDateBegin, CurrentDate, CriterionOperator.LessOrEqual));
                                     //2) Связь с отделением, которое мы выбрали
                                     CriterionExists subC = new CriterionExists();
                                     subC.EntityName = "AKUZ.DIVISION_LINK_STRUCTURE_BED";
@@ -654,7 +654,7 @@ namespace AKUZ.Client
                         // card and saves it.
                         if (RelustOfForm is EMERGENCY_EVENT)
                         {
-                            card.MergeFrom(newCard, MergeOverwriteMode.All);
+                            card.MergeFrom(newCard, MergeOverwriteMode.Overwrite);
 
                             card.Movement = card.Movement;
                             card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;
@@ -677,7 +677,7 @@ namespace AKUZ.Client
         {
             if (!Convert.ToBoolean(processOutput[process]))
             {
-                MOVEMENTS_DIVISION_CARD card = process.GetData("delegateObj") as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD card = process.GetDataValue("delegateObj") as MOVEMENTS_DIVISION_CARD;
                 if (card != null)
                 {
                     card.ArmSave(ArmExtension.ArmSaveMode.Merge);

@@ -83,8 +83,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CouncilsDbcListView2);
             this.Controls.Add(this.linkLabel1);
             this.Controls.Add(this.CouncilsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Lazy;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Intermediate;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 139);
             this.MinimumSize = new System.Drawing.Size(490, 139);
             this.Name = "OutcomeCounsilsForm";

@@ -443,7 +443,7 @@ namespace AKUZ.Client
             reasonCriteria.Add(new Criterion(AKUZ.Entities.MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd, new BaseObjectOperand("AKUZ.DISPANSERISATION_END", null, null)));
             // This reads PostingDate.Value with no null check, unlike the code above, so it
             // assumes the examination has a posting date by the time a code is set.
-            reasonCriteria.Add(new Criterion(new Path(AKUZ.Entities.MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd, AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(OutcomeOfMentalInspection.PostingDate.Value), CriterionOperator.greater));
+            reasonCriteria.Add(new Criterion(new Path(AKUZ.Entities.MENTAL_DISPANSERISATION_INIT.silMentalDispanserisationEnd, AKUZ.Entities.AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(OutcomeOfMentalInspection.PostingDate.Value), CriterionOperator.Greater));
             criteriaDinfo.Add(reasonCriteria);
 
             // Only the first card in posting-date order is taken, and its id goes into

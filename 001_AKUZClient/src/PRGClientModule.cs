@@ -49,7 +49,7 @@ namespace AKUZ.Client
 			CommandCollection statistics = commands.GetCollection("Статистика");
 			StandardListFormParameters p = new StandardListFormParameters();
 			p.Caption = "Флюорографические осмотры";
-			p.Entity = PRG_DIAGNOSTICS.Name;
+			p.Entity = PRG_DIAGNOSTICS._Entity;
 			p.MultiSelect = true;
 			p.SaveListState = false;
 			p.Context = OperatorContext;
@@ -92,8 +92,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> notifyKeys = base.GetNotifyKeys();
-            notifyKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, PRG_DIAGNOSTICS.Name));
-            notifyKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, DIRECTION_BASE.Name));
+            notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PRG_DIAGNOSTICS._Entity));
+            notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DIRECTION_BASE._Entity));
             return notifyKeys;
         }
 
@@ -105,8 +105,8 @@ namespace AKUZ.Client
         {
             List<ProcessKey> getKeys = base.GetProcessKeys();
             getKeys.Add(new ProcessKey(StandardEventName.InputPRGEvent, null));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, PRG_PATHOLOGY.Name));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, PRG_DIAGNOSTICS_RE.Name));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PRG_PATHOLOGY._Entity));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PRG_DIAGNOSTICS_RE._Entity));
             return getKeys;
         }
 
@@ -129,7 +129,7 @@ namespace AKUZ.Client
                     while (card != null);
                     break;
 
-                case StandardProcessName.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                 	string context = process.GetParameter(StandardProcessParameter.Context) as string;
                 	BaseObject obj = (BaseObject)process.Object;
                 	PriteTra.UI.Common.IForm form = null;
@@ -137,11 +137,11 @@ namespace AKUZ.Client
                 	// types nothing is added, but the request still stays on the client.
                 	switch (obj.Description.Name)
                 	{
-                		case PRG_PATHOLOGY.Name:
+                		case PRG_PATHOLOGY._Entity:
                 			form = new PrgPathologyForm();
                 			break;
                 		
-                		case PRG_DIAGNOSTICS_RE.Name:
+                		case PRG_DIAGNOSTICS_RE._Entity:
                 			form = new PrgDiagnosticsReForm();
                 			break;
                 	}
@@ -152,7 +152,7 @@ namespace AKUZ.Client
                          form.SchemaComponent = this;
                          // These forms are forced to open modally.
                          process.SetParameterValue("ForceModal", true);
-                         process.Add(new Process(StandardProcessName.COMMAND_OPEN_FORM, form));
+                         process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                      }
                     process.SendOnServer = false;
                     break;
@@ -166,7 +166,7 @@ namespace AKUZ.Client
            	// case the request still stays on the client.
            	if (stage == NotifyStage.Before)
             {
-                if (process.Name == StandardProcessName.COMMAND_OPEN_FORM && process.Object is BaseObject)
+                if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name && process.Object is BaseObject)
                 {
                     BaseObject obj = (BaseObject)process.Object;
                     PriteTra.UI.Common.IForm form = null;

@@ -50,6 +50,7 @@ using AKUZ.Common.Document;
 using VCLib.Extensions.BaseObject;
 using VCLib.Extensions.Collections;
 using VCLib.Extensions.Client;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

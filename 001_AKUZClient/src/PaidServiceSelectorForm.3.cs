@@ -178,7 +178,7 @@ namespace AKUZ.Client
                     Path p = new Path(AKUZ.Entities.MEDICAL_SERVICE.siaMedicalServiceID);
                     LexemList ll = new LexemList();
                     ll.Add(new ConstOperand(existServicesGuids.ToArray()));
-                    Criterion criterion = new Criterion(p, ll, CriterionOperator.InList, true);
+                    Criterion criterion = new Criterion(p, ll, CriterionOperator.In, true);
 
                     filter.Add(criterion);
                 }
@@ -397,7 +397,7 @@ namespace AKUZ.Client
                     // set is applied in one step; merging the clone back with child objects
                     // overwritten is what makes the new services, payments and routes appear on
                     // the selected event before it is saved.
-                    selectEvent.MergeFrom(eventCopy, MergeOverwriteMode.WriteChildObjects);
+                    selectEvent.MergeFrom(eventCopy, MergeOverwriteMode.Overwrite);
                     selectEvent.Save();
                     ServicesView_ItemActivated(null, null);
                 }
@@ -417,7 +417,7 @@ namespace AKUZ.Client
             LexemList ll = new LexemList();
             ll.Add(new ConstOperand(icmCodes.ToArray()));
 
-            Criterion c = new Criterion(path, ll, CriterionOperator.InList);
+            Criterion c = new Criterion(path, ll, CriterionOperator.In);
             mainCriteria.Add(c);
             // The paid-service filter here uses the contract start date, while the callers filter
             // by contract date, and the main service's contract must be a PHYSICAL_CONTRACT for

@@ -58,7 +58,7 @@ namespace AKUZ.Client
             // The result is created in the visit's own apartment, and the research and parameters
             // are resolved into that apartment so all objects saved together live in one context.
             DIAGNOSTICS_RESULTS diagnosticsResult = (DIAGNOSTICS_RESULTS)
-                int_am_event.Apartment.GetInstance(DIAGNOSTICS_RESULTS.ClassName, true);
+                int_am_event.Apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
             if (msRec != null)
             {
                 MEDICAL_RECORD_RELATIONSHIP ticketLink = (MEDICAL_RECORD_RELATIONSHIP)
@@ -74,7 +74,7 @@ namespace AKUZ.Client
             if (!service.AnalisisTemplate.IsEmpty)
             {
                 ANALYSIS_DIAGNOSTIC_RESULT_LINK analisisLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)
-                    diagnosticsResult.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.ClassName, true);
+                    diagnosticsResult.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
                 analisisLink.TemplateSelection.Value = clonService.AnalisisTemplate.Value;
                 diagnosticsResult.AnalysisDiagnosticResultLink = analisisLink;
             }
@@ -91,7 +91,7 @@ namespace AKUZ.Client
             int_am_event.AmbulanceRecords.Add(diagnosticsResult);
             // The diagnosis defaults to the code Z00.0 when that code is found in the MKB table;
             // if no row matches, the fields are left empty.
-            PriteTra.Expression.Query mkb_query = new PriteTra.Expression.Query(MKB.ClassName);
+            PriteTra.Expression.Query mkb_query = new PriteTra.Expression.Query(MKB._Entity);
             mkb_query.Condition = new PriteTra.Expression.Criterion(MKB.siaMCBCode,new PriteTra.Expression.ConstOperand("Z00.0"));
             mkb_query.Top = 1;
             mkb_query.ReturnAttributes.Add(MKB.siaName);
@@ -174,7 +174,7 @@ namespace AKUZ.Client
                 // replace-existing copies the new result links back onto the original before it is
                 // saved. On cancel this is skipped, so nothing from the clone reaches the original
                 // service.
-                service.MergeFrom(clonService, MergeOverwriteMode.MergeReplaceExisting);
+                service.MergeFrom(clonService, MergeOverwriteMode.Overwrite);
                 service.Save();
                 return true;
 
@@ -211,7 +211,7 @@ namespace AKUZ.Client
                     {
                         srv.FetchAttributes.Add(new Path(
                             EVENT_SERVICE.sipMedicalService,
-                            new StepAs(RESEARCH.ClassName),
+                            new StepAs(RESEARCH._Entity),
                             RESEARCH.sicParameters));
                         srv.Fetch();
                         if (srv.MedicalService is RESEARCH
@@ -229,7 +229,7 @@ namespace AKUZ.Client
                     {
                         services[0].FetchAttributes.Add(new Path(
                             EVENT_SERVICE.sipMedicalService,
-                            new StepAs(RESEARCH.ClassName),
+                            new StepAs(RESEARCH._Entity),
                             RESEARCH.sicParameters));
                         services[0].Fetch();
                         if (((RESEARCH)services[0].MedicalService).Parameters.Count > 0)
@@ -247,7 +247,7 @@ namespace AKUZ.Client
                 // The service is loaded again inside the cloned visit's apartment, so new links
                 // and results attach to the clone and not to the service shown in the list.
                 EVENT_SERVICE clonService = (EVENT_SERVICE)cloneObj.Apartment
-                    .GetInstance(EVENT_SERVICE.ClassName, serv.PrimaryKey);
+                    .GetInstance(EVENT_SERVICE._Entity, serv.PrimaryKey);
                 clonService.FetchAttributes.Add(EVENT_SERVICE.sipMedicalService);
                 clonService.FetchAttributes.Add(EVENT_SERVICE.siaAnalisisTemplate);
                 clonService.FetchAttributes.Add(EVENT_SERVICE.siaServiceCount);
@@ -256,22 +256,22 @@ namespace AKUZ.Client
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,MEDICAL_SERVICE.siaName));
 
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                    new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters, RESEARCH_PARAMS.siaOrderNum));
+                    new StepAs(RESEARCH._Entity), RESEARCH.sicParameters, RESEARCH_PARAMS.siaOrderNum));
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                    new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters,
+                    new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                     RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaName));
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                   new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters,
+                   new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                    RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaMaxValue));
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                  new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters,
+                  new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                   RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaMinValue));
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                    new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters,
+                    new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                     RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.sipUnitMeasure,
                     ENUMS.siaName));
                 clonService.FetchAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService,
-                    new StepAs(RESEARCH.ClassName), RESEARCH.sicParameters,
+                    new StepAs(RESEARCH._Entity), RESEARCH.sicParameters,
                     RESEARCH_PARAMS.sipResearchParam, RESEARCH_PARAM.siaParamValues));
                 clonService.Fetch();
                 List<MEDICAL_RECORD> medRecords = clonService.GetServiceRelationByType(ESERVICE_RELATION.To_Result);
@@ -336,7 +336,7 @@ namespace AKUZ.Client
                         }
                     }
                     DIAGNOSTICS_RESULTS diagnosticsResult = (DIAGNOSTICS_RESULTS)
-                        cloneObj.Apartment.GetInstance(DIAGNOSTICS_RESULTS.ClassName, true);
+                        cloneObj.Apartment.GetInstance(DIAGNOSTICS_RESULTS._Entity, true);
                     if (msRec != null)
                     {
                         MEDICAL_RECORD_RELATIONSHIP ticketLink = (MEDICAL_RECORD_RELATIONSHIP)
@@ -352,7 +352,7 @@ namespace AKUZ.Client
                     if (!clonService.AnalisisTemplate.IsEmpty)
                     {
                         ANALYSIS_DIAGNOSTIC_RESULT_LINK analisisLink = (ANALYSIS_DIAGNOSTIC_RESULT_LINK)
-                            cloneObj.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK.ClassName, true);
+                            cloneObj.Apartment.GetInstance(ANALYSIS_DIAGNOSTIC_RESULT_LINK._Entity, true);
                         analisisLink.TemplateSelection.Value = clonService.AnalisisTemplate.Value;
                         diagnosticsResult.AnalysisDiagnosticResultLink = analisisLink;
                     }
@@ -473,7 +473,7 @@ namespace AKUZ.Client
                 // is what carries them back to the real visit, so it must stay after every edit
                 // above and before the save. A cancelled form skips it and the clone is simply
                 // dropped.
-                service.AmbulanceEvent.MergeFrom(cloneObj, MergeOverwriteMode.MergeReplaceExisting);
+                service.AmbulanceEvent.MergeFrom(cloneObj, MergeOverwriteMode.Overwrite);
                 service.Save();
                 return true;
 

@@ -502,7 +502,7 @@ namespace AKUZ.Client
 
 			// Top is 2 only to tell whether exactly one template exists for the main LPU. With
 			// exactly one it is used directly; with zero or several the user picks from a list.
-			Query query = new Query(AKUZ.Entities.CONTRACT_TEMPLATE.GetName());
+			Query query = new Query(AKUZ.Entities.CONTRACT_TEMPLATE._Entity);
 			query.Condition = new Criterion(AKUZ.Entities.CONTRACT_TEMPLATE.sipLpuMain, new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain));
 			query.ReturnAttributes.Add(AKUZ.Entities.CONTRACT_TEMPLATE.siaNumberNameFormat);
 			query.ReturnAttributes.Add(AKUZ.Entities.CONTRACT_TEMPLATE.siaNumberDisplayFormat);
@@ -518,7 +518,7 @@ namespace AKUZ.Client
 			{
 				StandardListFormParameters slfp = new StandardListFormParameters();
 
-				slfp.Entity = AKUZ.Entities.CONTRACT_TEMPLATE.GetName();
+				slfp.Entity = AKUZ.Entities.CONTRACT_TEMPLATE._Entity;
 				slfp.ShowFilterBar = false;
 				slfp.Context = this.Context;
 				Criteria crit = new Criteria();
@@ -561,7 +561,7 @@ namespace AKUZ.Client
 				newContract.Post = PaidServicesClientModule.Responsible_physician;
 			}
 
-			newContract.Number.Value = GEN_NUMBERS.GenerateFormatNumber(EVENT_SERVICE.GetName(),
+			newContract.Number.Value = GEN_NUMBERS.GenerateFormatNumber(EVENT_SERVICE._Entity,
 												ct.NumberNameFormat.Value, ct.NumberDisplayFormat.Value
 												, NowDate, LocalConfiguration.LpuMain.Code.Value);
 
@@ -615,13 +615,13 @@ namespace AKUZ.Client
 				Path pathdmr = new Path(MEDICAL_SERVICE.siaMedicalServiceID);
 				LexemList dmrStream = new LexemList();
 				dmrStream.Add(new ConstOperand(AddedMedicalService.ToArray()));
-				Criterion criterion = new Criterion(pathdmr, dmrStream, CriterionOperator.InList, true);
+				Criterion criterion = new Criterion(pathdmr, dmrStream, CriterionOperator.In, true);
 				crit.Add(criterion);
 			}
 			crit.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(selectedContract.StartDate.Value, selectedContract));
 			StandardListFormParameters slfp = new StandardListFormParameters();
 
-			slfp.Entity = MEDICAL_SERVICE.GetName();
+			slfp.Entity = MEDICAL_SERVICE._Entity;
 			slfp.HiddenFilterLexem = crit;
 			slfp.MultiSelect = true;
 			slfp.Context = this.Context;
@@ -823,7 +823,7 @@ namespace AKUZ.Client
 				switch (contract.WhoIsPayer.Value)
 				{
 					case (int)AKUZ.Entities.WhoIsPayer.Physical:
-						AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL.GetName());
+						AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL._Entity);
 						eventService.PaymentBases.Add(payPhysick);
 						payPhysick.Cost.Value = 0;
 						payPhysick.Count.Value = eventService.ServiceCount.Value;
@@ -831,7 +831,7 @@ namespace AKUZ.Client
 
 						break;
 					case (int)AKUZ.Entities.WhoIsPayer.Limit:
-						AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT.GetName());
+						AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT._Entity);
 						eventService.PaymentBases.Add(payLimit);
 						// A limit payment is added to the contract's policy as well, so the policy
 						// must be set for a limit payer.
@@ -841,14 +841,14 @@ namespace AKUZ.Client
 						payLimit.MedicalService = eventService.MedicalService;
 						break;
 					case (int)AKUZ.Entities.WhoIsPayer.Guarantee:
-						AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE.GetName());
+						AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE._Entity);
 						eventService.PaymentBases.Add(payGuarantee);
 						payGuarantee.Cost.Value = 0;
 						payGuarantee.Count.Value = eventService.ServiceCount.Value;
 						payGuarantee.MedicalService = eventService.MedicalService;
 						break;
 					case (int)AKUZ.Entities.WhoIsPayer.Company:
-						AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY.GetName());
+						AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)eventt.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY._Entity);
 						eventService.PaymentBases.Add(payCompany);
 						payCompany.Cost.Value = 0;
 						payCompany.Count.Value = eventService.ServiceCount.Value;
@@ -940,12 +940,12 @@ namespace AKUZ.Client
 		/// </summary>
 		public static void createEventServices(AKUZ.Entities.EVENT_SERVICE mainService, List<string> icmCodes)
 		{
-			Query q = new Query(MEDICAL_SERVICE.GetName());
+			Query q = new Query(MEDICAL_SERVICE._Entity);
 			Criteria cr = new Criteria();
 			Path path = new Path(MEDICAL_SERVICE.sipIcmService + ICM_SERVICE.siaCode);
 			LexemList list = new LexemList();
 			list.Add(new ConstOperand(icmCodes.ToArray()));
-			Criterion criterion = new Criterion(path, list, CriterionOperator.InList);
+			Criterion criterion = new Criterion(path, list, CriterionOperator.In);
 			cr.Add(criterion);
 			cr.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(mainService.Contract.StartDate.Value, (AKUZ.Entities.PHYSICAL_CONTRACT)mainService.Contract));
 			PathsCollection attr = new PathsCollection();
@@ -1368,7 +1368,7 @@ namespace AKUZ.Client
 							}
 						}
 
-						AKUZ.Entities.ENTRY_TO_MEDSERVICE ett = (AKUZ.Entities.ENTRY_TO_MEDSERVICE)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.ENTRY_TO_MEDSERVICE.GetName());
+						AKUZ.Entities.ENTRY_TO_MEDSERVICE ett = (AKUZ.Entities.ENTRY_TO_MEDSERVICE)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.ENTRY_TO_MEDSERVICE._Entity);
 						PathsCollection sameAttributes = new PathsCollection();
 						sameAttributes.Add(EVENT_SERVICE.sipAmbulanceEvent);
 						sameAttributes.Add(new Path(EVENT_SERVICE.sipMedicalService + Step.SSDisplayName));
@@ -1420,11 +1420,11 @@ namespace AKUZ.Client
 			AKUZ.Entities.ROUTE_RECORD routeRec;
 			if (es.MedicalService is AKUZ.Entities.DENTIST_SERVICE)
 			{
-				routeRec = (AKUZ.Entities.ROUTE_RECORD)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.GetName());
+				routeRec = (AKUZ.Entities.ROUTE_RECORD)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity);
 			}
 			else if (es.MedicalService is AKUZ.Entities.VACCINE_SERVICE)
 			{
-				routeRec = (AKUZ.Entities.ROUTE_RECORD)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_VACCINATION.GetName());
+				routeRec = (AKUZ.Entities.ROUTE_RECORD)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_VACCINATION._Entity);
 
 				#region Создаем записи вакцин в плане
 
@@ -1443,7 +1443,7 @@ namespace AKUZ.Client
 			else if (es.MedicalService is AKUZ.Entities.RESEARCH)
 			{
 				#region Создаем запись на исследование 
-				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS routeToResearch = (AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.GetName());
+				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS routeToResearch = (AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)es.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity);
 				if (!es.AnalisisTemplate.IsEmpty)
 				{
 					routeToResearch.TemplateContext.Value = es.AnalisisTemplate.Value;
@@ -1499,7 +1499,7 @@ namespace AKUZ.Client
 				((AKUZ.Entities.AMBULANCE_CARD_RECORD)routeRec).PostingDate.Value = es.AmbulanceEvent.EventDate.Value.Date;
 
 				//создадим связь
-				AKUZ.Entities.SERVICE_RELATION_SHIPS relation = (AKUZ.Entities.SERVICE_RELATION_SHIPS)es.Apartment.GetInstance(AKUZ.Entities.SERVICE_RELATION_SHIPS.GetName());
+				AKUZ.Entities.SERVICE_RELATION_SHIPS relation = (AKUZ.Entities.SERVICE_RELATION_SHIPS)es.Apartment.GetInstance(AKUZ.Entities.SERVICE_RELATION_SHIPS._Entity);
 				// The Source relationship is added to both the service and the route. Booking,
 				// merge and unmerge later find the route through it.
 				es.ServiceRelationShips.Add(relation);
@@ -1535,11 +1535,11 @@ namespace AKUZ.Client
 			AKUZ.Entities.ROUTE_RECORD routeRec;
 			if (etm.MedicalService is AKUZ.Entities.DENTIST_SERVICE)
 			{
-				routeRec = (AKUZ.Entities.ROUTE_RECORD)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.GetName());
+				routeRec = (AKUZ.Entities.ROUTE_RECORD)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity);
 			}
 			else if (etm.MedicalService is AKUZ.Entities.VACCINE_SERVICE)
 			{
-				routeRec = (AKUZ.Entities.ROUTE_RECORD)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_VACCINATION.GetName());
+				routeRec = (AKUZ.Entities.ROUTE_RECORD)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_VACCINATION._Entity);
 
 				#region Создаем записи вакцин в плане
 
@@ -1558,7 +1558,7 @@ namespace AKUZ.Client
 			else if (etm.MedicalService is AKUZ.Entities.RESEARCH)
 			{
 				#region Создаем запись на исследование 
-				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS routeToResearch = (AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.GetName());
+				AKUZ.Entities.ROUTE_TO_DIAGNOSTICS routeToResearch = (AKUZ.Entities.ROUTE_TO_DIAGNOSTICS)etm.Apartment.GetInstance(AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity);
 				if (!es.AnalisisTemplate.IsEmpty)
 				{
 					routeToResearch.TemplateContext.Value = es.AnalisisTemplate.Value;
@@ -1611,7 +1611,7 @@ namespace AKUZ.Client
 				((AKUZ.Entities.ENTRY_AMBULANCE)etm).AmbulanceRecord = routeRec;
 				((AKUZ.Entities.ENTRY_AMBULANCE)etm).AmbulanceEvent.AmbulanceRecords.Add(routeRec);
 				//создадим связь
-				AKUZ.Entities.SERVICE_RELATION_SHIPS relation = (AKUZ.Entities.SERVICE_RELATION_SHIPS)etm.Apartment.GetInstance(AKUZ.Entities.SERVICE_RELATION_SHIPS.GetName());
+				AKUZ.Entities.SERVICE_RELATION_SHIPS relation = (AKUZ.Entities.SERVICE_RELATION_SHIPS)etm.Apartment.GetInstance(AKUZ.Entities.SERVICE_RELATION_SHIPS._Entity);
 				etm.EventService.ServiceRelationShips.Add(relation);
 				relation.RelationshipType.Value = (int)AKUZ.Entities.ServiceRelationShipType.Source;
 				routeRec.ServiceRelationShips.Add(relation);
@@ -1990,7 +1990,7 @@ namespace AKUZ.Client
 			switch (whoIsPay)
 			{
 				case 0:
-					AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL.GetName());
+					AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL._Entity);
 					es.PaymentBases.Add(payPhysick);
 					payPhysick.Cost.Value = 0;
 					payPhysick.Count.Value = es.ServiceCount.Value;
@@ -1998,7 +1998,7 @@ namespace AKUZ.Client
 
 					break;
 				case 1:
-					AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT.GetName());
+					AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT._Entity);
 					// A limit payment is also added to the patient's DMS policy valid on the
 					// contract date, so the policy's limits include it.
 					ae.AmbulanceCard.Patient.GetPolicyDMS(selectedContract.ContractDate.Date).PaymentLimits.Add(payLimit);
@@ -2008,14 +2008,14 @@ namespace AKUZ.Client
 					payLimit.MedicalService = es.MedicalService;
 					break;
 				case 2:
-					AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE.GetName());
+					AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE._Entity);
 					es.PaymentBases.Add(payGuarantee);
 					payGuarantee.Cost.Value = 0;
 					payGuarantee.Count.Value = es.ServiceCount.Value;
 					payGuarantee.MedicalService = es.MedicalService;
 					break;
 				case 3:
-					AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY.GetName());
+					AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)ae.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY._Entity);
 					es.PaymentBases.Add(payCompany);
 					payCompany.Cost.Value = 0;
 					payCompany.Count.Value = es.ServiceCount.Value;
@@ -2200,13 +2200,13 @@ namespace AKUZ.Client
 					Path pathdmr = new Path(MEDICAL_SERVICE.siaMedicalServiceID);
 					LexemList dmrStream = new LexemList();
 					dmrStream.Add(new ConstOperand(AddedMedicalService.ToArray()));
-					Criterion criterion = new Criterion(pathdmr, dmrStream, CriterionOperator.InList, true);
+					Criterion criterion = new Criterion(pathdmr, dmrStream, CriterionOperator.In, true);
 					crit.Add(criterion);
 				}
 				crit.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(selectedContract.StartDate.Value, selectedContract));
 				StandardListFormParameters slfp = new StandardListFormParameters();
 
-				slfp.Entity = MEDICAL_SERVICE.GetName();
+				slfp.Entity = MEDICAL_SERVICE._Entity;
 				slfp.HiddenFilterLexem = crit;
 				slfp.MultiSelect = true;
 				slfp.Context = this.Context;
@@ -2274,9 +2274,9 @@ namespace AKUZ.Client
 				// Only template sets linked to the current post's division are offered.
 				CriterionChildExists hiddenFilter = new CriterionChildExists();
 				hiddenFilter.Path = new Path(ROUTE_TEMPLATES_SET.sicRouteTemplatesSetDivisions);
-				hiddenFilter.EntityName = ROUTE_TEMPLATES_SET_DIVISION.GetName();
+				hiddenFilter.EntityName = ROUTE_TEMPLATES_SET_DIVISION._Entity;
 				hiddenFilter.Condition = new Criterion(ROUTE_TEMPLATES_SET_DIVISION.sipDivision, new BaseObjectOperand(LocalConfiguration.CurrentPost.Division));
-				slfp.Entity = ROUTE_TEMPLATES_SET.GetName();
+				slfp.Entity = ROUTE_TEMPLATES_SET._Entity;
 				slfp.Caption = "Выберите шаблон";
 				slfp.StyleType = "COLOR_TYPE";
 				slfp.HiddenFilterLexem = hiddenFilter;
@@ -2437,27 +2437,27 @@ namespace AKUZ.Client
 					switch (whoIsPay)
 					{
 						case 0:
-							AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL.GetName());
+							AKUZ.Entities.PAYMENT_PHYSICAL payPhysick = (AKUZ.Entities.PAYMENT_PHYSICAL)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_PHYSICAL._Entity);
 							activeEvent.PaymentBases.Add(payPhysick);
 							payPhysick.Count.Value = activeEvent.ServiceCount.Value;
 							payPhysick.MedicalService = activeEvent.MedicalService;
 
 							break;
 						case 1:
-							AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT.GetName());
+							AKUZ.Entities.PAYMENT_LIMIT payLimit = (AKUZ.Entities.PAYMENT_LIMIT)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_LIMIT._Entity);
 							es.AmbulanceEvent.AmbulanceCard.Patient.GetPolicyDMS(selectedContract.ContractDate.Date).PaymentLimits.Add(payLimit);
 							activeEvent.PaymentBases.Add(payLimit);
 							payLimit.Count.Value = activeEvent.ServiceCount.Value;
 							payLimit.MedicalService = activeEvent.MedicalService;
 							break;
 						case 2:
-							AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE.GetName());
+							AKUZ.Entities.PAYMENT_GUARANTEE payGuarantee = (AKUZ.Entities.PAYMENT_GUARANTEE)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_GUARANTEE._Entity);
 							activeEvent.PaymentBases.Add(payGuarantee);
 							payGuarantee.Count.Value = activeEvent.ServiceCount.Value;
 							payGuarantee.MedicalService = activeEvent.MedicalService;
 							break;
 						case 3:
-							AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY.GetName());
+							AKUZ.Entities.PAYMENT_COMPANY payCompany = (AKUZ.Entities.PAYMENT_COMPANY)es.Apartment.GetInstance(AKUZ.Entities.PAYMENT_COMPANY._Entity);
 							activeEvent.PaymentBases.Add(payCompany);
 							payCompany.Count.Value = activeEvent.ServiceCount.Value;
 							payCompany.MedicalService = activeEvent.MedicalService;
@@ -3189,7 +3189,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.ContractGroupBox);
 			this.Controls.Add(this.EntryGroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Client;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "PaidServicesAmbulanceEventFormNew";
 			this.Size = new System.Drawing.Size(560, 624);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -139,7 +139,7 @@ namespace AKUZ.Client
                 buffer.AddToMenu(new ProcessCommand("Ввод результатов платных назначений", "InputPayDiagnosticsResults"));
                 // The same process name is used by the menu item and the doctors' toolbar button,
                 // so both open the same selector form.
-                commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Платный прием", "InputPayDiagnosticsResults"),"AKUZ.Client", "AKUZ.Client.Resources.ActualSizeHS.ico", PriteTra.Common.UI.CommandDisplayStyle.Image);
+                commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Платный прием", "InputPayDiagnosticsResults"),"AKUZ.Client", "AKUZ.Client.Resources.ActualSizeHS.ico", PriteTra.Common.CommandDisplayStyle.Image);
 
             }
         }
@@ -229,7 +229,7 @@ namespace AKUZ.Client
                    process.SendOnServer = false;
                    StandardListFormParameters param = new StandardListFormParameters();
                    param.MultiSelect = false;
-                   param.Entity = CASH_MACHINE.EntityName;
+                   param.Entity = CASH_MACHINE._Entity;
                    param.AutoSelectNewObject = true;
                    param.Caption = "Выберите кассовый аппарат";
                    // Only the name attribute is fetched, which is all the register picker list
@@ -240,7 +240,7 @@ namespace AKUZ.Client
                    // only their own.
                    PriteTra.Expression.CriterionChildExists crieq = new PriteTra.Expression.CriterionChildExists();
                    crieq.Path = new PriteTra.Expression.Path(new PriteTra.Expression.Step(CASH_MACHINE.sicUserCashMachineLinks));
-                    crieq.EntityName=USER_CASH_MACHINE_LINK.EntityName;
+                    crieq.EntityName=USER_CASH_MACHINE_LINK._Entity;
                     crieq.Condition = new PriteTra.Expression.Criterion(
                                                                 new PriteTra.Expression.Path(new PriteTra.Expression.Step(USER_CASH_MACHINE_LINK.sipBaseUsers))
                                                                 , new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.CurrentUser));
@@ -260,17 +260,17 @@ namespace AKUZ.Client
                    process.SendOnServer = false;
                    switch (baseobject.Description.Name)
 	               {
-                           case AKUZ.Entities.EVENT_SERVICE_RESULT.EntityName:
+                           case AKUZ.Entities.EVENT_SERVICE_RESULT._Entity:
                                // The result form opens only in this module's own context; any
                                // other context leaves myform null, so no form is added.
                                if (string.IsNullOrEmpty(context) || context != PaidServicesClientModule.Context)
                                    break;
                                myform = new EventServiceResultForm();
 	                           break;
-                           case CASH_MACHINE.EntityName:
+                           case CASH_MACHINE._Entity:
                                myform = new CashMachineForm();
                                break;
-                           case EVENT_SERVICE_PERFORMER.EntityName:
+                           case EVENT_SERVICE_PERFORMER._Entity:
                                // With the migratory center module loaded, a new performer with no
                                // diagnosis code gets a general check-up code and diagnosis text.
                                if (MigratoryCenterClientModule.IsLoaded())
@@ -284,12 +284,12 @@ namespace AKUZ.Client
                                }
                                myform = new EventServicePerformerForm();
                                break;
-                           case EVENT_SERVICE.EntityName:
+                           case EVENT_SERVICE._Entity:
 	                       // These two entities are handled in Notify, not here, so they
 	                       // deliberately open nothing.
-	                       case AMBULANCE_EVENT.EntityName:
+	                       case AMBULANCE_EVENT._Entity:
                                break;
-                           case GUARANTEE_PAY_LETTER.EntityName:
+                           case GUARANTEE_PAY_LETTER._Entity:
                                GUARANTEE_PAY_LETTER temp = (GUARANTEE_PAY_LETTER)baseobject;
                                StandardListFormParameters param4 = process.GetParameter("ListFormParametersParamName") as StandardListFormParameters;
                                // A new letter opened from a list carrying a contract is linked
@@ -305,10 +305,10 @@ namespace AKUZ.Client
                                }
                                myform = new GuaranteePayLetterForm();
                                break;
-                           case KKM_SETTINGS.EntityName:
+                           case KKM_SETTINGS._Entity:
                                myform = new KkmSettingsForm();
                                break;
-                           case KKM_SUBAGENT.EntityName:
+                           case KKM_SUBAGENT._Entity:
                                myform = new KkmSubagentForm();
                                break;
 	               }
@@ -332,7 +332,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.AfterLookForImplementor &&
+            if (stage == NotifyStage.After &&
                 process.Name == "COMMAND_OPEN_FORM")
             {
                 process.SendOnServer = false;

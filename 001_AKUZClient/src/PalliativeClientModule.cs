@@ -40,7 +40,7 @@ namespace AKUZ.Client
             {
                 Criteria c = new Criteria();
                 CriterionExists eAdmin = new CriterionExists();
-                eAdmin.EntityName = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+                eAdmin.EntityName = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
                 Criteria subcAdmin = new Criteria();
                 // OwnerQueryLevel 1 points at the outer query's row, so this ties the subquery to
                 // the same patient as the manipulation being listed.
@@ -63,7 +63,7 @@ namespace AKUZ.Client
                 );
                 subcAdmin.Add(new Criterion(
                     new Path(PALLIATIVE_REGISTRY_MANIPULATION.sichState),
-                    new ChoiceOperand(1, PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation, "State"))
+                    new ChoiceOperand(1, PALLIATIVE_REGISTRY_MANIPULATION._Entity, "State"))
                 );
                 // Counts only patients who still have an open registry entry, with no end date,
                 // and a manipulation that has not been closed.
@@ -79,7 +79,7 @@ namespace AKUZ.Client
                 // same way it is used at the siaAgreed-free criteria further down.
                 c.Add(new Criterion(
                     new Path(PALLIATIVE_REGISTRY_MANIPULATION.sichState),
-                    new ChoiceOperand(2, PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation, "State"),
+                    new ChoiceOperand(2, PALLIATIVE_REGISTRY_MANIPULATION._Entity, "State"),
                     true));
                 c.Add(eAdmin);
 
@@ -87,7 +87,7 @@ namespace AKUZ.Client
                 param.Context = "admin";
             }
             
-            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
             folder.Add(cmd);
@@ -122,7 +122,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Состоящие в РПБ";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             // Active registry members are those with no end date or an end date after today. The
             // date is read once when the menu is built, so a session left open past midnight keeps
             // filtering with the earlier date.
@@ -145,7 +145,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Хоспис";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
 
             Path hfCareExists = new Path(PALLIATIVE_REGISTRY.sicPalliativeCareRecords);
             LexemList cFirstPath = new LexemList();
@@ -161,7 +161,7 @@ namespace AKUZ.Client
             );
             Criterion hfCriterionCareType = new Criterion(
                 cFirst,
-                new ChoiceOperand(0, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(0, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
 
             // The care-type lists have no date filter of their own. They can therefore also
@@ -176,11 +176,11 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Направления";
-            param.Entity = ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat;
+            param.Entity = ROUTE_TO_PALLIATIVE_TREAT._Entity;
             param.MultiSelect = false;
             param.HiddenFilterLexem = new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.sichPalliativeRouteTo),
-                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat, "PalliativeRouteTo")
+                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT._Entity, "PalliativeRouteTo")
             );
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
             fRoutes.Add(cmd);
@@ -190,11 +190,11 @@ namespace AKUZ.Client
             Criteria hfCrtRt1 = new Criteria();
             hfCrtRt1.Add(new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.sichPalliativeRouteTo),
-                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat, "PalliativeRouteTo")
+                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT._Entity, "PalliativeRouteTo")
             ));
             param = new StandardListFormParameters();
             param.Caption = "Необработанные";
-            param.Entity = ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat;
+            param.Entity = ROUTE_TO_PALLIATIVE_TREAT._Entity;
             // A null siaAgreed means the route has not been decided. true means accepted and false
             // means cancelled.
             hfCrtRt1.Add(new Criterion(
@@ -209,11 +209,11 @@ namespace AKUZ.Client
             Criteria hfCrtRt2 = new Criteria();
             hfCrtRt2.Add(new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.sichPalliativeRouteTo),
-                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat, "PalliativeRouteTo")
+                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT._Entity, "PalliativeRouteTo")
             ));
             param = new StandardListFormParameters();
             param.Caption = "Принятые";
-            param.Entity = ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat;
+            param.Entity = ROUTE_TO_PALLIATIVE_TREAT._Entity;
             hfCrtRt2.Add(new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.siaAgreed),
                 new ConstOperand(true)
@@ -226,11 +226,11 @@ namespace AKUZ.Client
             Criteria hfCrtRt3 = new Criteria();
             hfCrtRt3.Add(new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.sichPalliativeRouteTo),
-                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat, "PalliativeRouteTo")
+                new ChoiceOperand(0, ROUTE_TO_PALLIATIVE_TREAT._Entity, "PalliativeRouteTo")
             ));
             param = new StandardListFormParameters();
             param.Caption = "Отмененные";
-            param.Entity = ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat;
+            param.Entity = ROUTE_TO_PALLIATIVE_TREAT._Entity;
             hfCrtRt3.Add(new Criterion(
                 new Path(ROUTE_TO_PALLIATIVE_TREAT.siaAgreed),
                 new ConstOperand(false)
@@ -242,10 +242,10 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Отделение ПМП";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             param.HiddenFilterLexem = new Criterion(
                 cFirst,
-                new ChoiceOperand(1, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(1, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -254,10 +254,10 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Отделение СУ";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             param.HiddenFilterLexem = new Criterion(
                 cFirst,
-                new ChoiceOperand(2, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(2, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -265,10 +265,10 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Дом (больница) СУ";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             param.HiddenFilterLexem = new Criterion(
                 cFirst,
-                new ChoiceOperand(3, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(3, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -276,10 +276,10 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Кабинет ПМП";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             param.HiddenFilterLexem = new Criterion(
                 cFirst,
-                new ChoiceOperand(4, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(4, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -288,10 +288,10 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Выездная патронажная служба";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             param.HiddenFilterLexem = new Criterion(
                 cFirst,
-                new ChoiceOperand(5, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord, "PalliativeCareProvided")
+                new ChoiceOperand(5, PALLIATIVE_CARE_RECORD._Entity, "PalliativeCareProvided")
             );
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -299,7 +299,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Исключённые из РПБ";
-            param.Entity = PALLIATIVE_REGISTRY.sesPalliativeRegistry;
+            param.Entity = PALLIATIVE_REGISTRY._Entity;
             // Excluded members are those whose end date is before today. An entry ending exactly
             // today appears in neither this list nor the active list until the next day.
             param.HiddenFilterLexem = new Criterion(
@@ -335,7 +335,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters param = new StandardListFormParameters();
             param.Caption = "Необработанные" + suffix;
-            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
             param.HiddenFilterLexem = crit;
             param.MultiSelect = false;
             RootCommand cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -349,7 +349,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Принятые" + suffix;
-            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
             param.HiddenFilterLexem = crit;
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -361,7 +361,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Отмененные" + suffix;
-            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
             param.HiddenFilterLexem = crit;
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -375,7 +375,7 @@ namespace AKUZ.Client
 
             param = new StandardListFormParameters();
             param.Caption = "Умершие" + suffix;
-            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation;
+            param.Entity = PALLIATIVE_REGISTRY_MANIPULATION._Entity;
             param.HiddenFilterLexem = crit;
             param.MultiSelect = false;
             cmd = RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(param));
@@ -403,32 +403,32 @@ namespace AKUZ.Client
         {
             List<ProcessKey> l = base.GetProcessKeys();
 
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_USED_MEDICAL_EQUIPMENT.sesPalliativeUsedMedicalEquipment));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_CARE.sesPalliativeCare));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_MEDICAL_PRODUCTS.sesPalliativeMedicalProducts));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_RECIPE.sesPalliativeRecipe));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_RECOMENDATIONS.sesPalliativeRecomendations));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_SERVICE.sesPalliativeService));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_USED_MEDICINES.sesPalliativeUsedMedicines));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_REGISTRY.sesPalliativeRegistry));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_DOCUMENT.sesPalliativeDocument));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PATRONAGE_SERVICE_UNIT.sesPatronageServiceUnit));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, LPU_MEDICAL_EQUIPMENT.sesLpuMedicalEquipment));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_MEDICAL_PRODUCT.sesPalliativeMedicalProduct));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_NEEDED_EQUIPMENT.sesPalliativeNeededEquipment));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_FOOD.sesPalliativeFood));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_EVERY_DAY_FEEDING.sesPalliativeEveryDayFeeding));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_USED_CONSUMABLE_EQUIPMENT.sesPalliativeUsedConsumableEquipment));
-            l.Add(new ProcessKey(VCLib.Common.ProcessNames.OPEN_FORM, PALLIATIVE_CONSUMABLE_EQUIPMENT.sesPalliativeConsumableEquipment));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_USED_MEDICAL_EQUIPMENT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_CARE_RECORD._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_CARE._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_MEDICAL_PRODUCTS._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_RECIPE._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_RECOMENDATIONS._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_SERVICE._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_USED_MEDICINES._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ROUTE_TO_PALLIATIVE_TREAT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_REGISTRY._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_REGISTRY_MANIPULATION._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_DOCUMENT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PATRONAGE_SERVICE_UNIT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_MEDICAL_EQUIPMENT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_MEDICAL_PRODUCT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_NEEDED_EQUIPMENT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_FOOD._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_EVERY_DAY_FEEDING._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_USED_CONSUMABLE_EQUIPMENT._Entity));
+            l.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PALLIATIVE_CONSUMABLE_EQUIPMENT._Entity));
             return l;
         }
 
         public override void Prepare(Process process, ProcessOutput processOutput)
         {
-            if (process.Name == VCLib.Common.ProcessNames.OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 String context = process.GetParameter(GenericParameters.Context) as String;
                 BaseObject bo = (BaseObject)process.Object;
@@ -440,7 +440,7 @@ namespace AKUZ.Client
                 // GetProcessKeys.
                 switch (bo.Description.Name)
                 {
-                    case PALLIATIVE_CARE_RECORD.sesPalliativeCareRecord:
+                    case PALLIATIVE_CARE_RECORD._Entity:
                         form = new PalliativeCareRecordForm();
                         break;
                     case "AKUZ.PALLIATIVE_AMBULANCE_CARE":
@@ -452,59 +452,59 @@ namespace AKUZ.Client
                     case "AKUZ.PALLIATIVE_NURSING_CARE":
                         form = new PalliativeCareForm();
                         break;
-                    case PALLIATIVE_MEDICAL_PRODUCTS.sesPalliativeMedicalProducts:
+                    case PALLIATIVE_MEDICAL_PRODUCTS._Entity:
                         form = new PalliativeMedicalProductsForm();
                         break;
-                    case PALLIATIVE_MEDICAL_PRODUCT.sesPalliativeMedicalProduct:
+                    case PALLIATIVE_MEDICAL_PRODUCT._Entity:
                         form = new PalliativeMedicalProductForm();
                         break;
-                    case PALLIATIVE_RECOMENDATIONS.sesPalliativeRecomendations:
+                    case PALLIATIVE_RECOMENDATIONS._Entity:
                         form = new PalliativeRecomendationsForm();
                         break;
-                    case PALLIATIVE_SERVICE.sesPalliativeService:
+                    case PALLIATIVE_SERVICE._Entity:
                         form = new PalliativeServiceForm();
                         break;
-                    case PALLIATIVE_USED_MEDICINES.sesPalliativeUsedMedicines:
+                    case PALLIATIVE_USED_MEDICINES._Entity:
                         form = new PalliativeUsedMedicinesForm();
                         break;
-                    case ROUTE_TO_PALLIATIVE_TREAT.sesRouteToPalliativeTreat:
+                    case ROUTE_TO_PALLIATIVE_TREAT._Entity:
                         form = new RouteToPalliativeTreatForm();
                         break;
-                    case PALLIATIVE_RECIPE.sesPalliativeRecipe:
+                    case PALLIATIVE_RECIPE._Entity:
                         form = new PalliativeRecipeForm();
                         break;
-                    case PALLIATIVE_REGISTRY.sesPalliativeRegistry:
+                    case PALLIATIVE_REGISTRY._Entity:
                         form = new PalliativeRegistryForm();
                         break;
-                    case PALLIATIVE_REGISTRY_MANIPULATION.sesPalliativeRegistryManipulation:
+                    case PALLIATIVE_REGISTRY_MANIPULATION._Entity:
                         form = new PalliativeRegistryManipulationForm();
                         break;
-                    case PALLIATIVE_USED_MEDICAL_EQUIPMENT.sesPalliativeUsedMedicalEquipment:
+                    case PALLIATIVE_USED_MEDICAL_EQUIPMENT._Entity:
                         form = new PalliativeUsedMedicalEquipmentForm();
                         break;
 
-                    case PALLIATIVE_DOCUMENT.sesPalliativeDocument:
+                    case PALLIATIVE_DOCUMENT._Entity:
                         form = new PalliativeDocumentForm();
                         break;
-                    case PATRONAGE_SERVICE_UNIT.sesPatronageServiceUnit:
+                    case PATRONAGE_SERVICE_UNIT._Entity:
                         form = new PatronageServiceUnitForm();
                         break;
-                    case LPU_MEDICAL_EQUIPMENT.sesLpuMedicalEquipment:
+                    case LPU_MEDICAL_EQUIPMENT._Entity:
                         form = new LpuMedicalEquipmentForm();
                         break;
-                    case PALLIATIVE_EVERY_DAY_FEEDING.sesPalliativeEveryDayFeeding:
+                    case PALLIATIVE_EVERY_DAY_FEEDING._Entity:
                         form = new PalliativeEveryDayFeedingForm();
                         break;
-                    case PALLIATIVE_FOOD.sesPalliativeFood:
+                    case PALLIATIVE_FOOD._Entity:
                         form = new PalliativeFoodForm();
                         break;
-                    case PALLIATIVE_NEEDED_EQUIPMENT.sesPalliativeNeededEquipment:
+                    case PALLIATIVE_NEEDED_EQUIPMENT._Entity:
                         form = new PalliativeNeededEquipmentForm();
                         break;
-                    case PALLIATIVE_CONSUMABLE_EQUIPMENT.sesPalliativeConsumableEquipment:
+                    case PALLIATIVE_CONSUMABLE_EQUIPMENT._Entity:
                         form = new PalliativeConsumableEquipmentForm();
                         break;
-                    case PALLIATIVE_USED_CONSUMABLE_EQUIPMENT.sesPalliativeUsedConsumableEquipment:
+                    case PALLIATIVE_USED_CONSUMABLE_EQUIPMENT._Entity:
                         form = new PalliativeUsedConsumableEquipmentForm();
                         break;
                     default:
@@ -522,7 +522,7 @@ namespace AKUZ.Client
                     // The form is opened modally as a nested process. SendOnServer set to false
                     // keeps the OPEN_FORM process on the client.
                     process.SetParameterValue(GenericParameters.ForceModal, true);
-                    process.Add(new Process(VCLib.Common.ProcessNames.OPEN_FORM, form));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
                 process.SendOnServer = false;
             }

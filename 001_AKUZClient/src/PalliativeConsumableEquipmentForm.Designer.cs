@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TypeDbcComboBoxTbl);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.JustInitialized;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 53);
             this.MinimumSize = new System.Drawing.Size(490, 53);
             this.Name = "PalliativeConsumableEquipmentForm";

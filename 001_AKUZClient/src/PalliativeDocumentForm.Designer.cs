@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TypeDbcComboBoxTbl);
             this.Controls.Add(this.DocNameLabel);
             this.Controls.Add(this.DocNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.JustInitialized;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(470, 102);
             this.MinimumSize = new System.Drawing.Size(470, 102);
             this.Name = "PalliativeDocumentForm";

@@ -241,7 +241,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NeedOnceLabel);
             this.Controls.Add(this.PalliativeFoodLabel);
             this.Controls.Add(this.PalliativeFoodVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.JustInitialized;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(805, 132);
             this.MinimumSize = new System.Drawing.Size(405, 132);
             this.Name = "PalliativeEveryDayFeedingForm";

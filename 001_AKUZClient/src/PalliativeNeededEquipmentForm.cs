@@ -109,7 +109,7 @@ namespace AKUZ.Client
 			}
 			if (lexemList.Count > 0)
 			{
-				criteria.Add(new Criterion(new Path(LPU_MEDICAL_EQUIPMENT.siaLpuMedicalEquipmentID), lexemList, CriterionOperator.NotInList, true));
+				criteria.Add(new Criterion(new Path(LPU_MEDICAL_EQUIPMENT.siaLpuMedicalEquipmentID), lexemList, CriterionOperator.NotIn, true));
 			}
 			// Restricts the stock to devices of the same medical product as this need record; the
 			// earlier criterion only applies when the registry already holds open issues, because
@@ -137,9 +137,9 @@ namespace AKUZ.Client
 			// not-yet-ended issues both count as current.
 			Criteria criteria3 = new Criteria((ConditionType)1);
 			criteria3.Add(new Criterion(new Path((Step)PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(null)));
-			criteria3.Add(new Criterion(new Path((Step)PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(dateTime), CriterionOperator.GreaterEquals));
+			criteria3.Add(new Criterion(new Path((Step)PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(dateTime), CriterionOperator.GreaterOrEqual));
 			criteria2.Add(criteria3);
-			criteria2.Add(new Criterion(new Path((Step)PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateBegin), new ConstOperand(dateTime), CriterionOperator.LessEquals));
+			criteria2.Add(new Criterion(new Path((Step)PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateBegin), new ConstOperand(dateTime), CriterionOperator.LessOrEqual));
 			((QueryBase)criterionExists).Condition = (ILexem)criteria2;
 			criteria.Add(criterionExists);
 			return criteria;

@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostVCLibLinkBox);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(567, 192);
             this.Name = "PalliativeRecomendationsForm";
             this.Size = new System.Drawing.Size(567, 192);

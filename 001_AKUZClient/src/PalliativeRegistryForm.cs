@@ -165,7 +165,7 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
 
             // The cutoff uses the local configuration's date with the time cut off. If today is
             // day D, discharges dated on or after D minus one year are listed.
-            hFilter.Add(new Criterion(MOVEMENT_RESULT.siaDatOut, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddYears(-1)), CriterionOperator.GreaterThanEqual));
+            hFilter.Add(new Criterion(MOVEMENT_RESULT.siaDatOut, new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().Date.AddYears(-1)), CriterionOperator.GreaterOrEqual));
             param.HiddenFilterLexem = hFilter;
             this.OutcomeStandardListForm.Filterable = true;
             this.OutcomeStandardListForm.ListParams = param;
@@ -236,18 +236,18 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                 // The six group roots sit at fixed indexes used below: 0 route, 1 recommendations,
                 // 2 medicines, 3 equipment, 4 care, 5 recipes.
                 TreeNodeList = new TreeNode[6];
-                TreeNodeList[0] = setTreeNode("Направление на паллиативное лечение", ROUTE_TO_PALLIATIVE_TREAT.entName);
-                TreeNodeList[1] = setTreeNode("Рекомендации по паллиативной помощи", PALLIATIVE_RECOMENDATIONS.entName);
-                TreeNodeList[2] = setTreeNode("Использованные препараты", PALLIATIVE_USED_MEDICINES.entName);
-                TreeNodeList[3] = setTreeNode("Медицинское оборудование используемое больным",PALLIATIVE_USED_MEDICAL_EQUIPMENT.entName);
-                TreeNodeList[4] = setTreeNode("Оказанная палиативная помощь", PALLIATIVE_CARE.entName);
-                TreeNodeList[5] = setTreeNode("Рецепты нуждающимся в паллиативной помощи", PALLIATIVE_RECIPE.entName);
+                TreeNodeList[0] = setTreeNode("Направление на паллиативное лечение", ROUTE_TO_PALLIATIVE_TREAT._Entity);
+                TreeNodeList[1] = setTreeNode("Рекомендации по паллиативной помощи", PALLIATIVE_RECOMENDATIONS._Entity);
+                TreeNodeList[2] = setTreeNode("Использованные препараты", PALLIATIVE_USED_MEDICINES._Entity);
+                TreeNodeList[3] = setTreeNode("Медицинское оборудование используемое больным",PALLIATIVE_USED_MEDICAL_EQUIPMENT._Entity);
+                TreeNodeList[4] = setTreeNode("Оказанная палиативная помощь", PALLIATIVE_CARE._Entity);
+                TreeNodeList[5] = setTreeNode("Рецепты нуждающимся в паллиативной помощи", PALLIATIVE_RECIPE._Entity);
                 
                 // Type groups for the list view. They are added under TreeNodeList[4] only after
                 // every record has been scanned.
-                TreeNode amb=setTreeNode("Амбулаторная паллиативная помошь", PALLIATIVE_AMBULANCE_CARE.entName);
-                TreeNode hos=setTreeNode("Паллиативная помощь в стационаре", PALLIATIVE_HOSPITAL_CARE.entName);
-                TreeNode nurs=setTreeNode("Сестринский уход", PALLIATIVE_NURSING_CARE.entName);
+                TreeNode amb=setTreeNode("Амбулаторная паллиативная помошь", PALLIATIVE_AMBULANCE_CARE._Entity);
+                TreeNode hos=setTreeNode("Паллиативная помощь в стационаре", PALLIATIVE_HOSPITAL_CARE._Entity);
+                TreeNode nurs=setTreeNode("Сестринский уход", PALLIATIVE_NURSING_CARE._Entity);
                 
 
                 foreach (PALLIATIVE_CARE_RECORD pcr in PalliativeRegistry.PalliativeCareRecords)
@@ -280,7 +280,7 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                             {
                                 switch(palliativeCare.Description.Name)
                                 {
-                                    case PALLIATIVE_AMBULANCE_CARE.entName:
+                                    case PALLIATIVE_AMBULANCE_CARE._Entity:
                                         {
                                             AKUZ.Entities.PALLIATIVE_AMBULANCE_CARE amb_care = (AKUZ.Entities.PALLIATIVE_AMBULANCE_CARE)palliativeCare;
                                             if (amnode == null)
@@ -293,7 +293,7 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                                             break;
                                         }
 
-                                    case PALLIATIVE_NURSING_CARE.entName:
+                                    case PALLIATIVE_NURSING_CARE._Entity:
                                         {
                                             AKUZ.Entities.PALLIATIVE_NURSING_CARE nrs_care = (AKUZ.Entities.PALLIATIVE_NURSING_CARE)palliativeCare;
                                             if (nmnode == null)
@@ -305,7 +305,7 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                                             nurs.Nodes.Add(this.GetTreeNodes(nrs_care, cpath));
                                             break;
                                         }
-                                    case PALLIATIVE_HOSPITAL_CARE.entName:
+                                    case PALLIATIVE_HOSPITAL_CARE._Entity:
                                         {
                                             AKUZ.Entities.PALLIATIVE_HOSPITAL_CARE hos_care = (AKUZ.Entities.PALLIATIVE_HOSPITAL_CARE)palliativeCare;
                                             if (hosnode == null)
@@ -413,52 +413,52 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                     // same PalliativeCareForm.
                     switch (dcp.ObjectDescription.GetObjectDescription(path, false).Name)
                     {
-                        case PALLIATIVE_CARE_RECORD.entName:
+                        case PALLIATIVE_CARE_RECORD._Entity:
                             {
                                 setForm(new PalliativeCareRecordForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_CARE.entName:
+                        case PALLIATIVE_CARE._Entity:
                             {
                                 setForm(new PalliativeCareForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_AMBULANCE_CARE.entName:
+                        case PALLIATIVE_AMBULANCE_CARE._Entity:
                             {
                                 setForm(new PalliativeCareForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_HOSPITAL_CARE.entName:
+                        case PALLIATIVE_HOSPITAL_CARE._Entity:
                             {
                                 setForm(new PalliativeCareForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_NURSING_CARE.entName:
+                        case PALLIATIVE_NURSING_CARE._Entity:
                             {
                                 setForm(new PalliativeCareForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_USED_MEDICINES.entName:
+                        case PALLIATIVE_USED_MEDICINES._Entity:
                             {
                                 setForm(new PalliativeUsedMedicinesForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_RECIPE.entName:
+                        case PALLIATIVE_RECIPE._Entity:
                             {
                                 setForm(new PalliativeRecipeForm(), path);
                                 break;
                             }
-                        case ROUTE_TO_PALLIATIVE_TREAT.entName:
+                        case ROUTE_TO_PALLIATIVE_TREAT._Entity:
                             {
                                 setForm(new RouteToPalliativeTreatForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_USED_MEDICAL_EQUIPMENT.entName:
+                        case PALLIATIVE_USED_MEDICAL_EQUIPMENT._Entity:
                             {
                                 setForm(new PalliativeUsedMedicalEquipmentForm(), path);
                                 break;
                             }
-                        case PALLIATIVE_RECOMENDATIONS.entName:
+                        case PALLIATIVE_RECOMENDATIONS._Entity:
                             {
                                 setForm(new PalliativeRecomendationsForm(), path);
                                 break;
@@ -473,7 +473,7 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
 
                     switch (name)
                     {
-                        case PALLIATIVE_CARE.entName:
+                        case PALLIATIVE_CARE._Entity:
                             {
                                 // Each path runs from the listed entity back to the registry ID.
                                 // Equipment links to the registry directly, so its path has no
@@ -481,42 +481,42 @@ DateEndVcLibDateBox.SetDataPath(PALLIATIVE_REGISTRY.siaDateEnd);
                                 setList(new Path(PALLIATIVE_CARE.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_AMBULANCE_CARE.entName:
+                        case PALLIATIVE_AMBULANCE_CARE._Entity:
                             {
                                 setList(new Path(PALLIATIVE_CARE.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_HOSPITAL_CARE.entName:
+                        case PALLIATIVE_HOSPITAL_CARE._Entity:
                             {
                                 setList(new Path(PALLIATIVE_CARE.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_NURSING_CARE.entName:
+                        case PALLIATIVE_NURSING_CARE._Entity:
                             {
                                 setList(new Path(PALLIATIVE_CARE.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_USED_MEDICINES.entName:
+                        case PALLIATIVE_USED_MEDICINES._Entity:
                             {
                                 setList(new Path(PALLIATIVE_USED_MEDICINES.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_RECIPE.entName:
+                        case PALLIATIVE_RECIPE._Entity:
                             {
                                 setList(new Path(PALLIATIVE_RECIPE.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case ROUTE_TO_PALLIATIVE_TREAT.entName:
+                        case ROUTE_TO_PALLIATIVE_TREAT._Entity:
                             {
                                 setList(new Path(ROUTE_TO_PALLIATIVE_TREAT.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_USED_MEDICAL_EQUIPMENT.entName:
+                        case PALLIATIVE_USED_MEDICAL_EQUIPMENT._Entity:
                             {
                                 setList(new Path(PALLIATIVE_USED_MEDICAL_EQUIPMENT.sipPalliativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;
                             }
-                        case PALLIATIVE_RECOMENDATIONS.entName:
+                        case PALLIATIVE_RECOMENDATIONS._Entity:
                             {
                                 setList(new Path(PALLIATIVE_RECOMENDATIONS.sipPalliativeCareRecord, PALLIATIVE_CARE_RECORD.sipPallieativeRegistry, PALLIATIVE_REGISTRY.siaPalliativeRegistryID), name);
                                 break;

@@ -1033,7 +1033,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.Controls.Add(this.Main);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(556, 1057);
             this.MinimumSize = new System.Drawing.Size(556, 665);
             this.Name = "PalliativeRegistryManipulationForm";

@@ -140,7 +140,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EndDateTimeVCLibDateBox);
             this.Controls.Add(this.PalliativeConsumableEquipmentLabel);
             this.Controls.Add(this.PalliativeConsumableEquipmentVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Clone;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(690, 78);
             this.MinimumSize = new System.Drawing.Size(390, 78);
             this.Name = "PalliativeUsedConsumableEquipmentForm";

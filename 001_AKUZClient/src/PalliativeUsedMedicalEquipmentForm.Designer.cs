@@ -296,7 +296,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.GiveReasonDbcTextBox);
             this.Controls.Add(this.SampleReasonLabel);
             this.Controls.Add(this.SampleReasonDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Clone;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(468, 182);
             this.MinimumSize = new System.Drawing.Size(468, 182);
             this.Name = "PalliativeUsedMedicalEquipmentForm";
@@ -336,7 +336,7 @@ namespace AKUZ.Client
                 new Path(LPU_MEDICAL_EQUIPMENT.siaLpuMedicalEquipmentID) { OwnerQueryLevel = 1 }));
             Criteria NotExistsConditionsCriteria = new Criteria(ConditionType.Or);
             NotExistsConditionsCriteria.Add(new Criterion(new Path(PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(null as ConstOperand)));
-            NotExistsConditionsCriteria.Add(new Criterion(new Path(PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(currentDateTime), CriterionOperator.More));
+            NotExistsConditionsCriteria.Add(new Criterion(new Path(PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateEnd), new ConstOperand(currentDateTime), CriterionOperator.Greater));
             NotExistsMedicalEquipmentCriteria.Add(NotExistsConditionsCriteria);
             NotExistsMedicalEquipmentCriteria.Add(new Criterion(new Path(PALLIATIVE_USED_MEDICAL_EQUIPMENT.siaDateBegin), new ConstOperand(currentDateTime), CriterionOperator.Less));
             NotExistsMedicalEquipment.Condition = NotExistsMedicalEquipmentCriteria;

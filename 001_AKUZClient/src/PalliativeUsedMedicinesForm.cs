@@ -188,7 +188,7 @@ namespace AKUZ.Client
 			Controls.Add(PostVCLibLinkBox);
 			Controls.Add(DoseLabel);
 			Controls.Add(DoseDbcTextBox);
-			FetchMode = FetchMode.OnlySimpleAttributes;
+			FetchMode = FetchMode.Default;
 			MaximumSize = new Size(419, 130);
 			MinimumSize = new Size(419, 130);
 			Name = "PalliativeUsedMedicinesForm";

@@ -397,8 +397,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Automatic;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveBehaviour_Automatic;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(760, 117);
             this.Name = "PatientAddressForm";
             this.Size = new System.Drawing.Size(760, 117);

@@ -604,7 +604,7 @@ namespace AKUZ.Client
                                                "PatientAddressZipCodeContext", this) as BaseObject;
                     if (r != null)
                     {
-                        Address.MergeFrom((PATIENT_ADDRESS)r, MergeOverwriteMode.ReplaceExistingNonEmpty);
+                        Address.MergeFrom((PATIENT_ADDRESS)r, MergeOverwriteMode.Overwrite);
                         SetDirty();
                         // When the address has no ZIP code, the button shows the street's code, or
                         // null when there is no street.

@@ -130,7 +130,7 @@ namespace AKUZ.Client
 
                 // Merging happens only after the edit form returned a record, so the form is
                 // marked dirty and refreshed only when something was actually added.
-                AmbulanceCard.MergeFrom(clonedAmbulanceCard, MergeOverwriteMode.More, null);
+                AmbulanceCard.MergeFrom(clonedAmbulanceCard, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }

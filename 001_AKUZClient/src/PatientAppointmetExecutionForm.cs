@@ -383,10 +383,10 @@ namespace AKUZ.Client
                     crit.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.Storage)));
                     // Stock must be positive both now and on the appointment date, so a remains
                     // that is empty on that day is skipped.
-                    crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.More));
+                    crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
                     
                     var d = (DateTime)Bo.GetAttribute(DatePath);
-		            crit.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(d)))), new ConstOperand(0), PriteTra.Expression.CriterionOperator.More));
+		            crit.Add(new Criterion(new Path(new StepString("RestOnDay", new LexemList(new ConstOperand(d)))), new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
 
                     if (PaymentTypePath != null)
                     {
@@ -553,7 +553,7 @@ namespace AKUZ.Client
 			// На складе сейчас
 			crit.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
 			// >0
-			crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.More));
+			crit.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
 			// Вид оплаты
 			if (PaymentTypePath != null)
 			{
@@ -715,7 +715,7 @@ namespace AKUZ.Client
 				// rows are left out.
 				hiddenFilter.Add(new Criterion(new Path(REMAINS.siaRemainsID), inLexem, PriteTra.Expression.CriterionOperator.In, true));
 			}
-			hiddenFilter.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.More));
+			hiddenFilter.Add(new Criterion(new Path(REMAINS.siaAmount), new ConstOperand(0), PriteTra.Expression.CriterionOperator.Greater));
 			hiddenFilter.Add(new Criterion(new Path(REMAINS.sipStorage), new BaseObjectOperand(STOR.Entities.LocalConfiguration.Storage)));
 			if (PaymentTypePath != null)
 			{

@@ -15,6 +15,7 @@ using AKUZ.Entities;
 using AKUZ.MessageObjects;
 using System.IO;
 using VCLib.WinForms.Controls.ListView;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

@@ -16,6 +16,7 @@ namespace AKUZ.Client {
 
 	using AKUZ.Entities;
 	using EHR.Entities;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 	internal partial class PatientAttachmentClientModule : ClientModuleBase, ICommandsProvider, ILoadableClientModule {
 
@@ -115,7 +116,7 @@ namespace AKUZ.Client {
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
 								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
-								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Ok, ATTACHMENT_RESULT.Entity, "StatusCode")),
+								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Ok, ATTACHMENT_RESULT._Entity, "StatusCode")),
 								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
@@ -130,7 +131,7 @@ namespace AKUZ.Client {
 							HiddenFilterLexem = new Criteria() {
 								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.sipEhrRusMdr308, EHR_RUS_MDR308.siaoid }), new ConstOperand(LocalConfiguration.LpuMain.EhrRusMdr308.oid.Value)),
 								new Criterion(PATIENT_ATTACHMENT.sichMessageType, new ChoiceOperand((int)MessageType.Attachment, PATIENT_ATTACHMENT._Entity, "MessageType")),
-								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Error, ATTACHMENT_RESULT.Entity, "StatusCode")),
+								new Criterion(new Path(new ILexem[] { PATIENT_ATTACHMENT.silAttachmentResult, ATTACHMENT_RESULT.sichStatusCode }), new ChoiceOperand((int)AttachmentResultType.Error, ATTACHMENT_RESULT._Entity, "StatusCode")),
 								new Criterion(PATIENT_ATTACHMENT.sichResult, new ChoiceOperand((int)PatientAttachmentResult.Ok, PATIENT_ATTACHMENT._Entity, "Result"))
 							},
 							MultiSelect = true
@@ -234,7 +235,7 @@ namespace AKUZ.Client {
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_ATTACHMENT._Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ATTACHMENT_RESULT.Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ATTACHMENT_RESULT._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DETACH_MO_RESULT._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CANCEL_RESPONSE._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICAL_ORG._Entity));
@@ -269,7 +270,7 @@ namespace AKUZ.Client {
 							form = new PatientAttachmentForm();
 						}
 					} break;
-					case ATTACHMENT_RESULT.Entity: {
+					case ATTACHMENT_RESULT._Entity: {
 						form = new AttachmentResultForm();
 					} break;
 					case DETACH_MO_RESULT._Entity: {

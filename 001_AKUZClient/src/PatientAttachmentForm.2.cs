@@ -8,6 +8,7 @@ using PriteTra.Processes.UI;
 using System.IO;
 using System.Security;
 using PriteTra.Common;
+using Path = PriteTra.Expression.Path;
 
 
 namespace AKUZ.Client

@@ -210,7 +210,7 @@ new FindAmbulanceCardForm.SearchInfoForAttachment();
                             Substring(0, 3);
 
                             criteria.Add(new Criterion(CITY.siaZIPCode,
-                                new ConstOperand(ZIP + "%"), CriterionOperator.like));
+                                new ConstOperand(ZIP + "%"), CriterionOperator.Like));
                         }
                         else if (!PatientAttachment.StayAddress.City.IsEmpty)
                         {
@@ -300,7 +300,7 @@ new FindAmbulanceCardForm.SearchInfoForAttachment();
                     Query citizenshipQuery = new Query("EHR.EHR_RUS_O00015");
                     citizenshipQuery.Top = 1;
                     citizenshipQuery.Condition = new Criterion(EHR_RUS_O00015.siaNameEHR,
-                        new ConstOperand(citizenshipName + "%"), CriterionOperator.like);
+                        new ConstOperand(citizenshipName + "%"), CriterionOperator.Like);
 
                     citizenshipQuery.ReturnAttributes.Add(EHR_RUS_O00015.siaNameEHR);
 

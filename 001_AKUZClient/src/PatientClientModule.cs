@@ -18,6 +18,7 @@ using VCLib.Common;
 using VCLib.SDProcessing;
 using VCLib.Reporting;
 using AKUZ.Entities;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {
@@ -530,7 +531,7 @@ namespace AKUZ.Client
 												cond.Add(new Criterion(
 													new IsNull(new LexemList(STATE.siaActualDate, new ConstOperand(LocalConfiguration.GetDateTime().Date))),
 													new ConstOperand(LocalConfiguration.GetDateTime().Date),
-													CriterionOperator.EqualGreater));
+													CriterionOperator.GreaterOrEqual));
 												cond.Add(new Criterion(STATE.siaBeginDate, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Less));
 												Criteria subCond = new Criteria(ConditionType.Or);
 												subCond.Add(new Criterion(
@@ -798,7 +799,7 @@ namespace AKUZ.Client
 
 		public override void Notify(NotifyStage stage, VCLib.Common.Process process, ProcessOutput processOutput)
 		{
-			if (stage == NotifyStage.OnExecute)
+			if (stage == NotifyStage.After)
 			{
 				if (process.Name == "COMMAND_OPEN_FORM")
 				{
@@ -1010,7 +1011,7 @@ namespace AKUZ.Client
 						else if ((aoGuid != Guid.Empty) && (houseGuid == Guid.Empty))
 						{
 							ClientMessageBoxInfo.Show("При обновлении данных ФИАС для адресного объекта не был найден уникальный идентификатор дома. Проверьте корректность заполненных данных и выполните поиск повторно.", "Обновление данных ГАР(ФИАС)",
-								PriteTra.Common.UI.MessageBoxButtons.OK, PriteTra.Common.UI.MessageBoxIcon.Stop);
+								PriteTra.Common.UI.MessageBoxButtons.OK, PriteTra.Common.UI.MessageBoxIcon.Error);
 						}
 						else
 						{

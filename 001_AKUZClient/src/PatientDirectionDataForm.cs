@@ -386,7 +386,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.BenefitViewsDbcComboBoxTbl);
       this.Controls.Add(this.ChangeTypeLabel);
       this.Controls.Add(this.ChangeTypeDbcComboBoxTbl);
-      this.FetchMode = PriteTra.UI.FetchMode.Short;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(471, 195);
       this.MinimumSize = new System.Drawing.Size(471, 195);
       this.Name = "PatientDirectionDataForm";

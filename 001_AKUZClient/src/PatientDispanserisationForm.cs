@@ -760,7 +760,7 @@ namespace AKUZ.Client
                              Operand1 = new Path(DISP_FREQ_AND_DURATION_LINK_MKB.siaMkbCode),
                              Operand2 = new ConstOperand("%")
                          },
-                     CriterionOperator.LIKE)
+                     CriterionOperator.Like)
                     };
 
                 var queryValue = new QueryValue("AKUZ.DISPANSERISATION_FREQ_AND_DURATION", criterionChildExists);
@@ -2124,7 +2124,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label11);
             this.Controls.Add(this.PatientLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.OwnApartment;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.MinimumSize = new System.Drawing.Size(750, 650);
             this.Name = "PatientDispanserisationForm";

@@ -523,7 +523,7 @@ namespace AKUZ.Client
 							criteria.Add(EVENT_BASE.siaEventDate, new ConstOperand(firstdate), CriterionOperator.GreaterOrEqual);
 							criteria.Add(EVENT_BASE.siaEventDate, new ConstOperand(firstdate.AddYears(1)), CriterionOperator.Less);
                             criteria.Add(BaseObject.SSObjectTypeID, new ConstOperand(event_.GetAttribute(BaseObject.SSObjectTypeID)));
-							Query query = new Query(EMERGENCY_EVENT.SSEntName, criteria);
+							Query query = new Query(EMERGENCY_EVENT._Entity, criteria);
 							// One row is enough to prove a clash.
 							query.Top = 1;
 							QueryResult result = query.Run();
@@ -568,7 +568,7 @@ namespace AKUZ.Client
 				if ((editReason.OldValue.IsEmpty && !string.IsNullOrEmpty(editReason.NewValue.Value))
 				|| (editReason.OldValue.Value != editReason.NewValue.Value))
 				{
-					Query q = new Query(PATIENT.SSEntName);
+					Query q = new Query(PATIENT._Entity);
 					Criteria criteria = this.FindCriteria();
 					// An empty criteria set means there is nothing to match on, so no check is
 					// made. This happens for blood fields and the case number, for SNILS or INN
@@ -712,7 +712,7 @@ namespace AKUZ.Client
 		private void AttributeChangesHistoryLinkLabel_Click(object sender, EventArgs e)
 		{
 			StandardListFormParameters listFormParameters = new StandardListFormParameters();
-			listFormParameters.Entity = PATIENT_FIELD_EDIT_REASON.SSEntName;
+			listFormParameters.Entity = PATIENT_FIELD_EDIT_REASON._Entity;
 			listFormParameters.Caption = "История изменений атрибута"; 
 			listFormParameters.Context = "Filter UI";
 			Criteria criteria = new Criteria();
@@ -728,7 +728,7 @@ namespace AKUZ.Client
 			}
 			criteria.Add(PATIENT_FIELD_EDIT_REASON.sichAttributeName
 			             , new ChoiceOperand(this.FieldEditReason.AttributeName.Value
-			                                 , PATIENT_FIELD_EDIT_REASON.SSEntName
+			                                 , PATIENT_FIELD_EDIT_REASON._Entity
 			                                 , "AttributeName"));
 			listFormParameters.HiddenFilterLexem = criteria;
 			OpenListProcess.OpenListModal(listFormParameters);

@@ -23,6 +23,7 @@ using AKUZ.Client.FormZalnovexManagers;
 using AKUZ.Entities;
 using PHARM.Client;
 using PHARM.Entities;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {
@@ -409,7 +410,7 @@ namespace AKUZ.Client
 			Query patientByReq = new Query("AKUZ.PATIENT");
 			Criteria atrCr = new Criteria();
 			// This excludes the patient's own record, so a saved card never matches itself.
-			atrCr.Add(new Criterion(new Path(Entities.PATIENT.siaPatientID), new ConstOperand(Patient.PatientID.Value), CriterionOperator.OpNotEqual));
+			atrCr.Add(new Criterion(new Path(Entities.PATIENT.siaPatientID), new ConstOperand(Patient.PatientID.Value), CriterionOperator.NotEqual));
 
 			// Name and sex are matched only when all three are present. A birthday narrows the
 			// match further and counts as expanded data.

@@ -135,9 +135,9 @@ namespace AKUZ.Client
                     Criteria criteria;
                     QueryResult result;
 
-                    query = new Query(PATIENT.ClassName);
+                    query = new Query(PATIENT._Entity);
                     query.Top = 1;
-                    criteria = new Criteria(ConditionType.CONJUNCTION);
+                    criteria = new Criteria(ConditionType.And);
                     criteria.Add(new Criterion(new Path(PATIENT.sipSNILS, SNILS.siaSnilsID), new ConstOperand(snilsResult)));
                     query.Condition = criteria;
                     query.ReturnAttributes = new PathsCollection();
@@ -174,7 +174,7 @@ namespace AKUZ.Client
                     // patient then points at that entity rather than having its old entity's value
                     // edited.
                     AKUZ.Entities.SNILS mainSNILS =
-                       (AKUZ.Entities.SNILS)AKUZ.Entities.SNILS.GetInstance(AKUZ.Entities.SNILS.ClassName,snilsResult);
+                       (AKUZ.Entities.SNILS)AKUZ.Entities.SNILS.GetInstance(AKUZ.Entities.SNILS._Entity,snilsResult);
                     mainSNILS.Snils.Value = snilsResult;
                     Patient.SNILS = mainSNILS;
 

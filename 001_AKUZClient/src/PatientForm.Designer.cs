@@ -2903,7 +2903,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.TabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(800, 512);
             this.Name = "PatientForm";
             this.Size = new System.Drawing.Size(800, 530);

@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CodeDbcTextBox);
 			this.Controls.Add(this.NameLabel);
 			this.Controls.Add(this.NameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manually;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(636, 35);
 			this.MinimumSize = new System.Drawing.Size(636, 35);
 			this.Name = "PatientHivContingentForm";

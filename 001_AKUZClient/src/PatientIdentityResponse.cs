@@ -732,7 +732,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.eSQL;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(652, 379);
 			this.MinimumSize = new System.Drawing.Size(652, 379);
 			this.Name = "PatientIdentityResponse";

@@ -11,6 +11,7 @@ namespace AKUZ.Client
     using PHARM.Entities;
     using System;
     using System.Windows.Forms;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     public partial class PatientMedicationsListForm : AKUZDataForm
     {

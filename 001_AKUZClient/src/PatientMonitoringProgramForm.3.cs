@@ -257,7 +257,7 @@ namespace AKUZ.Client
 			// Only templates of LpuMain whose validity covers the program's begin date are
 			// offered: begun on or before it, and ending on or after it or open-ended.
 			criteria.Add(new Criterion(new Path((Step)PATIENT_MONITORING_PROGRAM_TEMPLATE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
-			criteria.Add(new Criterion(new Path((Step)PATIENT_MONITORING_PROGRAM_TEMPLATE.siaDateBegin), new ConstOperand(PatientMonitoringProgram.DateBegin.Value), CriterionOperator.LowerOrEqual));
+			criteria.Add(new Criterion(new Path((Step)PATIENT_MONITORING_PROGRAM_TEMPLATE.siaDateBegin), new ConstOperand(PatientMonitoringProgram.DateBegin.Value), CriterionOperator.LessOrEqual));
 			
 			Criteria or1 = new Criteria(ConditionType.Or);
 			or1.Add(new Criterion(new Path((Step)PATIENT_MONITORING_PROGRAM_TEMPLATE.siaEndDate), new ConstOperand((ConstOperand)null)));

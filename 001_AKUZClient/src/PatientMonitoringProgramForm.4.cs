@@ -221,7 +221,7 @@ namespace AKUZ.Client
 				#endregion
 
 				// Заменяем значения полей основного объекта на новые значения проекций
-				PatientMonitoringProgram.MergeFrom(patientMonitoringProgram, MergeOverwriteMode.OverwriteExisting, null);
+				PatientMonitoringProgram.MergeFrom(patientMonitoringProgram, MergeOverwriteMode.Overwrite, null);
 
 				// The program dates are recomputed only after the merge, because they are derived
 				// from the device links just added.

@@ -371,7 +371,7 @@ namespace AKUZ.Client
             {
                 // The clone is merged back, not NewConclusion, because the conclusion was added to
                 // the clone's child list.
-                PatientMonitoringProgram.MergeFrom(PatientMonitoringProgramCopy, PriteTra.Common.MergeOverwriteMode.PersistentData);
+                PatientMonitoringProgram.MergeFrom(PatientMonitoringProgramCopy, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.RefreshConclusionButton(entity);
                 this.RefreshAddDeviceLinksEnableness();
                 this.SetDirty();
@@ -425,7 +425,7 @@ namespace AKUZ.Client
                 {
                     // Only temporary data from the returned program is merged, and the conclusion
                     // button state is then refreshed.
-                    this.PatientMonitoringProgram.MergeFrom(resultPatientProgram, PriteTra.Common.MergeOverwriteMode.TemporaryData, null);
+                    this.PatientMonitoringProgram.MergeFrom(resultPatientProgram, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.RefreshDiagnosticConclusionButton();
                 }
             }
@@ -441,7 +441,7 @@ namespace AKUZ.Client
                 PATIENT_MONITORING_PROGRAM resultPatientProgram = args[sendDoctorConclusion] as PATIENT_MONITORING_PROGRAM;                
                 if (resultPatientProgram != null)
                 {
-                    this.PatientMonitoringProgram.MergeFrom(resultPatientProgram, PriteTra.Common.MergeOverwriteMode.TemporaryData, null);
+                    this.PatientMonitoringProgram.MergeFrom(resultPatientProgram, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.RefreshDoctorConclusionButton();
                 }
             }
@@ -464,7 +464,7 @@ namespace AKUZ.Client
                 CancelMonitoringProgram = PriteTra.Processes.UI.OpenFormProcess.Run(CancelMonitoringProgram, true, null, this, new PriteTra.Expression.Path(PATIENT_MONITORING_PROGRAM.silCancelMonitoringProgram)) as CANCEL_MONITORING_PROGRAM;
                 if (CancelMonitoringProgram != null)
                 {
-                    this.PatientMonitoringProgram.MergeFrom(PatientMonitoringProgramCopy, PriteTra.Common.MergeOverwriteMode.PersistentData);
+                    this.PatientMonitoringProgram.MergeFrom(PatientMonitoringProgramCopy, PriteTra.Common.MergeOverwriteMode.Overwrite);
 
                     this.RefreshSendCancelButton();
 
@@ -508,7 +508,7 @@ namespace AKUZ.Client
             diary = PriteTra.Processes.UI.OpenFormProcess.Run(diary, true, null, this, new PriteTra.Expression.Path(PATIENT_MONITORING_PROGRAM.sicMonitoringDiaries)) as MONITORING_DIARY;
             if (diary != null)
             {
-                PatientMonitoringProgram.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.PersistentData);
+                PatientMonitoringProgram.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite);
                 this.SetDirty();
                 this.RefreshData();
             }

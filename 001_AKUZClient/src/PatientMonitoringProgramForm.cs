@@ -213,7 +213,7 @@ namespace AKUZ.Client
             GlucometrMeasuringsDbcListView.ViewFilter = new Criterion(
                 new Path(BaseObject.SSObjectTypeID),
                 new ConstOperand("AKUZ.PERSONAL_GLUCOMETR_MEASURING"),
-                CriterionOperator.cmpEQ);
+                CriterionOperator.Equal);
 
             GlucometrMeasuringsDbcListView.StyleType = "COLOR_TYPE";
 
@@ -240,7 +240,7 @@ namespace AKUZ.Client
             TonometrMeasuringsDbcListView.ViewFilter = new Criterion(
                 new Path(BaseObject.SSObjectTypeID),
                 new ConstOperand("AKUZ.PERSONAL_TONOMETR_MEASURING"),
-                CriterionOperator.cmpEQ);
+                CriterionOperator.Equal);
 
             TonometrMeasuringsDbcListView.StyleType = "COLOR_TYPE";
 

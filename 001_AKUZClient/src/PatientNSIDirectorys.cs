@@ -288,7 +288,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.C51001GroupBox);
 			this.Controls.Add(this.Scs365GroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.NotFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.Name = "PatientNSIDirectorys";
 			this.Size = new System.Drawing.Size(387, 381);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -1475,7 +1475,7 @@ namespace AKUZ.Client
             this.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
-            this.FetchMode = PriteTra.UI.FetchMode.CommittedChanges;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(532, 595);
             this.MinimumSize = new System.Drawing.Size(532, 595);
             this.Name = "PatientParentsForm";

@@ -87,7 +87,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.label3);
             this.Controls.Add(this.ContingentLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Purity;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(359, 57);
             this.MinimumSize = new System.Drawing.Size(359, 57);
             this.Name = "PatientPrgContingentForm";

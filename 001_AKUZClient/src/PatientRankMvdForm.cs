@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CodeAKUZNumBox);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Purity;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(545, 36);
             this.MinimumSize = new System.Drawing.Size(545, 36);
             this.Name = "PatientRankMvdForm";

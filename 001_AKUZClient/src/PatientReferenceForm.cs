@@ -326,8 +326,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.TypeOfReferenceDbcComboBoxTbl);
             this.Controls.Add(this.NoteLabel);
             this.Controls.Add(this.NoteDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Purity;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ParentOnlyOperation_ParentReader_ChildsWriter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(490, 131);
             this.MinimumSize = new System.Drawing.Size(490, 131);
             this.Name = "PatientReferenceForm";

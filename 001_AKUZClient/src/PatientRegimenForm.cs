@@ -68,11 +68,11 @@ namespace AKUZ.Client
                 // A table is valid on the date when it started on or before it and its end is open
                 // or on or after it. For example, a table running 01.03 to 31.03 matches 15.03 and
                 // 31.03, but not 01.04.
-                c.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(PatientRegimen.DateIn.Value), CriterionOperator.IsLessOrEqualThen));
+                c.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(PatientRegimen.DateIn.Value), CriterionOperator.LessOrEqual));
 
                 Criteria orCriteria1 = new Criteria(ConditionType.Or);
                 orCriteria1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(null)));
-                orCriteria1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(PatientRegimen.DateIn.Value), CriterionOperator.IsGreatterOrEqualThen));
+                orCriteria1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(PatientRegimen.DateIn.Value), CriterionOperator.GreaterOrEqual));
                 c.Add(orCriteria1);
 
                 // Accept tables bound to no facility as well as those bound to the configured main
@@ -196,7 +196,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.TableOfFeedVCLibLinkBox);
 			this.Controls.Add(this.EhrRus99JSKIULHDLabel);
 			this.Controls.Add(this.EhrRus99JSKIULHDVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnInit;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(478, 92);
 			this.MinimumSize = new System.Drawing.Size(478, 92);
 			this.Name = "PatientRegimenForm";

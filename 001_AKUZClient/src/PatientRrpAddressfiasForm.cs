@@ -442,7 +442,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ParkingCodeDbcTextBox);
             this.Controls.Add(this.LandPlotCodeLabel);
             this.Controls.Add(this.LandPlotCodeDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.StandardFetchAtShow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "PatientRrpAddressfiasForm";
             this.Size = new System.Drawing.Size(899, 362);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -428,7 +428,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PolicyEndVCLibDateBox);
 			this.Controls.Add(this.SmoLabel);
 			this.Controls.Add(this.SmoVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(900, 182);
 			this.MinimumSize = new System.Drawing.Size(423, 182);
 			this.Name = "PatientRrpPolicyForm";

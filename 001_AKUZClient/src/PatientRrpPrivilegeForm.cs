@@ -225,7 +225,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.StartDateVCLibDateBox);
 			this.Controls.Add(this.ExpirationDateLabel);
 			this.Controls.Add(this.ExpirationDateVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.All;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MaximumSize = new System.Drawing.Size(850, 132);
 			this.MinimumSize = new System.Drawing.Size(425, 83);
 			this.Name = "PatientRrpPrivilegeForm";

@@ -14,6 +14,7 @@ using PriteTra.UI;
 using PriteTra.UI.Common;
 using EHR.Entities;
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

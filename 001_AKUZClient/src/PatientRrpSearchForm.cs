@@ -467,7 +467,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.docSeriesDbcTextBox);
             this.Controls.Add(this.docNumberLabel);
             this.Controls.Add(this.docNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Explicit;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(600, 305);
             this.MinimumSize = new System.Drawing.Size(480, 305);
             this.Name = "PatientRrpSearchForm";

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             LexemList lexemList = new LexemList();
             lexemList.Add(AMBULANCE_CARD_RECORD.siaPostingDate);
             lexemList.Add(ALLERGIC_ANAMNESIS.siaAllergicReaction);
-            lexemList.Add(MEDICAL_RECORD.sipPost.Add(BaseObject.SSDisplayName));
+            lexemList.Add(MEDICAL_RECORD.sipPost.Append(BaseObject.SSDisplayName));
             AllergicListView.Attributes = lexemList;
             Connect(AllergicListView);
             #endregion
@@ -89,13 +89,13 @@ namespace AKUZ.Client
             lexemList = new LexemList();
             // Shows the scheduled date with a two-digit year.
             lexemList.Add(new Str(SCHEDULED_VACCINATION.siaScheduledDate, "dd.MM.yy"));
-            lexemList.Add(SCHEDULED_VACCINATION.sipVaccineLibrary.Add(VACCINE_LIBRARY.siaName));
+            lexemList.Add(SCHEDULED_VACCINATION.sipVaccineLibrary.Append(VACCINE_LIBRARY.siaName));
             ScheduledVaccinationsListView.Attributes = lexemList;
 
             // Sorts by scheduled date. When two vaccinations share a date, the vaccine name sets
             // their order, so the list keeps a fixed order.
             OrderBy orderby = new OrderBy(SCHEDULED_VACCINATION.siaScheduledDate);
-            orderby.Add(SCHEDULED_VACCINATION.sipVaccineLibrary.Add(VACCINE_LIBRARY.siaName));
+            orderby.Add(SCHEDULED_VACCINATION.sipVaccineLibrary.Append(VACCINE_LIBRARY.siaName));
             this.ScheduledVaccinationsListView.ListViewItemSorter = new VCLibListViewComparer(orderby);
             Connect(ScheduledVaccinationsListView);
             #endregion
@@ -103,10 +103,10 @@ namespace AKUZ.Client
             #region Информация о смерти
             // Both death fields go through silDeathInfo. They show the death info held by the
             // card, and they are reloaded by hand after DeathButton changes it.
-            DeathDateAKUZDateBox3.SetDataPath(AMBULANCE_CARD.silDeathInfo.Add(DEATH_INFO.siaDeathDate));
+            DeathDateAKUZDateBox3.SetDataPath(AMBULANCE_CARD.silDeathInfo.Append(DEATH_INFO.siaDeathDate));
             Connect(DeathDateAKUZDateBox3);
 
-            RegTypeDbcComboBoxTbl.SetDataPath(AMBULANCE_CARD.silDeathInfo.Add(DEATH_INFO.sichRegType));
+            RegTypeDbcComboBoxTbl.SetDataPath(AMBULANCE_CARD.silDeathInfo.Append(DEATH_INFO.sichRegType));
             Connect(RegTypeDbcComboBoxTbl);
             #endregion
 
@@ -115,41 +115,41 @@ namespace AKUZ.Client
             // All birth fields are read from the patient linked to the card, not from the card
             // itself.
             NumberOfPregnancyNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.
-                Add(PATIENT.siaNumberOfPregnancy));
+                Append(PATIENT.siaNumberOfPregnancy));
             Connect(NumberOfPregnancyNumBox);
 
-            PregnantAgeNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaPregnantAge));
+            PregnantAgeNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaPregnantAge));
             Connect(PregnantAgeNumBox);
 
-            NumberOfBirthsNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaNumberOfBirths));
+            NumberOfBirthsNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaNumberOfBirths));
             Connect(NumberOfBirthsNumBox);
 
-            ChildNumberNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaChildNumber));
+            ChildNumberNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaChildNumber));
             Connect(ChildNumberNumBox);
 
-            WeightAtBirthNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaWeightAtBirth));
+            WeightAtBirthNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaWeightAtBirth));
             Connect(WeightAtBirthNumBox);
 
-            HeightAtBirthNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaHeightAtBirth));
+            HeightAtBirthNumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaHeightAtBirth));
             Connect(HeightAtBirthNumBox);
 
-            Apgar1NumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaPointApgar1));
+            Apgar1NumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaPointApgar1));
             Connect(Apgar1NumBox);
 
-            Apgar2NumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaPointApgar1));
+            Apgar2NumBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaPointApgar1));
             Connect(Apgar2NumBox);
 
-            DegreeOfTermComboBoxTbl.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.sichDegreeOfTerm));
+            DegreeOfTermComboBoxTbl.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.sichDegreeOfTerm));
             Connect(DegreeOfTermComboBoxTbl);
 
-            MedCertSeries.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaMedCertSeries));
+            MedCertSeries.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaMedCertSeries));
             Connect(MedCertSeries);
-            MedCertNumber.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaMedCertNumber));
+            MedCertNumber.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaMedCertNumber));
             Connect(MedCertNumber);
 
-            NsDatevcLibDateBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaNSDate));
+            NsDatevcLibDateBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaNSDate));
             Connect(NsDatevcLibDateBox);
-            NsResultdbcTextBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaNeonatalResult));
+            NsResultdbcTextBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaNeonatalResult));
             Connect(NsResultdbcTextBox);
             #endregion
 
@@ -157,7 +157,7 @@ namespace AKUZ.Client
             PathsList pl;
             // The paths fill the five columns in order: type, number, issue date, date from, date
             // to. Adding or moving a path needs the same change to the column headers.
-            ReferencesListView.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.sicPatientReferences));
+            ReferencesListView.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.sicPatientReferences));
             pl = new PathsList();
             pl.Add(new Path(PATIENT_REFERENCE.sichTypeOfReference));
             pl.Add(new Path(PATIENT_REFERENCE.siaNumber));
@@ -167,17 +167,17 @@ namespace AKUZ.Client
             ReferencesListView.Attributes = pl;
             Connect(ReferencesListView);
 
-            FeedTypedbcComboBoxTbl.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.sichFeedingType));
+            FeedTypedbcComboBoxTbl.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.sichFeedingType));
             Connect(FeedTypedbcComboBoxTbl);
 
-            MultipleBorn.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.sichMultipleBorn));
+            MultipleBorn.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.sichMultipleBorn));
             Connect(MultipleBorn);
             #endregion
 
             #region Недееспособность
             // The period list is the only editable list on this form. Its changes update the
             // read-only incapacity checkbox through the OnAdded, OnOpened and OnDeleted handlers.
-            IncapacityPeriodsVCLibListView.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.sicIncapacityPeriods));
+            IncapacityPeriodsVCLibListView.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.sicIncapacityPeriods));
             LexemList incapacityAttributes = new LexemList();
             incapacityAttributes.Add(INCAPACITY_PERIOD.siaBeginDate);
             incapacityAttributes.Add(INCAPACITY_PERIOD.siaEndDate);
@@ -189,7 +189,7 @@ namespace AKUZ.Client
             IncapacityPeriodsVCLibListView.SetDelButton(DeleteLinkLabel);
             Connect(IncapacityPeriodsVCLibListView);
 
-            IncapacityDbcCheckBox.SetDataPath(AMBULANCE_CARD.sipPatient.Add(PATIENT.siaIncapacity));
+            IncapacityDbcCheckBox.SetDataPath(AMBULANCE_CARD.sipPatient.Append(PATIENT.siaIncapacity));
             Connect(IncapacityDbcCheckBox);
             #endregion
         }
@@ -1137,7 +1137,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(591, 450);
             this.Name = "PatientSignalMarkForm";
             this.Size = new System.Drawing.Size(591, 450);

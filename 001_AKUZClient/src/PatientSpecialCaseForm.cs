@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.SpecialCaseLabel);
             this.Controls.Add(this.SpecialCaseDbcBitCheckedListBox);
-            this.FetchMode = PriteTra.UI.FetchMode.UpdateEveryTime;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(275, 151);
             this.MinimumSize = new System.Drawing.Size(275, 151);

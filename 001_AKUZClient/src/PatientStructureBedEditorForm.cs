@@ -63,7 +63,7 @@ namespace AKUZ.Client
 			sourcePathsList.Add(new Path(MOVEMENTS_CARD.sichMovementType));
 			MovenmentsListView.Attributes = sourcePathsList;
 
-			MovenmentsListView.ListViewItemSorter = new RaldaViaListViewComparer(
+			MovenmentsListView.ListViewItemSorter = new VCLibListViewComparer(
 				new OrderBy(
 					new Path(MOVEMENTS_CARD.sipMovementsDivision, MOVEMENTS_DIVISION.sipMovementsLpu, MOVEMENTS_LPU.siaPostingDate),
 						false)
@@ -337,8 +337,8 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.MovementTabControl);
-			this.FetchMode = ((PriteTra.UI.FetchMode)(PriteTra.UI.FetchMode.READ_WRITE));
-			this.FormSaveBehaviour = ((PriteTra.UI.SaveBehaviour)(PriteTra.UI.SaveBehaviour.DO_NOT_SAVE));
+			this.FetchMode = ((PriteTra.UI.FetchMode)(PriteTra.UI.FetchMode.Default));
+			this.FormSaveBehaviour = ((PriteTra.UI.SaveBehaviour)(PriteTra.UI.SaveBehaviour.None));
 			this.MaximumSize = new System.Drawing.Size(628, 496);
 			this.MinimumSize = new System.Drawing.Size(628, 496);
 			this.Name = "PatientStructureBedEditorForm";

@@ -56,7 +56,7 @@ namespace AKUZ.Client
 			{
 				// Merging into the existing instance keeps the list's own item instead of swapping
 				// in the copy.
-				obj.MergeFrom(newobj, PriteTra.Common.MergeOverwriteMode.SourceOnly, null);
+				obj.MergeFrom(newobj, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 				// The change came from the dialog, not a bound control, so the form is marked
 				// changed and the list redrawn here.
 				SetDirty();
@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.DepartinfoLungventilatorCodingsDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.DataModel;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "PatientrouteDepartinfoLungventilatorForm";

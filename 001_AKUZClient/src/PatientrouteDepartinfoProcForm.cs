@@ -528,7 +528,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AddRESCONS);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.Control;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(500, 193);
 			this.MinimumSize = new System.Drawing.Size(500, 193);
 			this.Name = "PatientrouteDepartinfoProcForm";

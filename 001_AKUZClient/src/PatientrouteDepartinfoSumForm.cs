@@ -122,7 +122,7 @@ namespace AKUZ.Client
 					}
 					if (innerSection != null)
 					{
-						PatientrouteDepartinfoSum.MergeFrom(clonePatientrouteDepartinfoSum, MergeOverwriteMode.SkipOnlyNull, null);
+						PatientrouteDepartinfoSum.MergeFrom(clonePatientrouteDepartinfoSum, MergeOverwriteMode.Overwrite, null);
 					}
 				}
 				else
@@ -388,7 +388,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AddDRUG);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.PreFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(500, 120);
 			this.MinimumSize = new System.Drawing.Size(500, 120);
 			this.Name = "PatientrouteDepartinfoSumForm";

@@ -53,7 +53,7 @@ namespace AKUZ.Client
 			// is not marked changed.
 			if (clonePatientrouteDepartinfoSurgery != null)
 			{
-				patientrouteDepartinfoSurgery.MergeFrom(clonePatientrouteDepartinfoSurgery, MergeOverwriteMode.SkipOnlyNull, null);
+				patientrouteDepartinfoSurgery.MergeFrom(clonePatientrouteDepartinfoSurgery, MergeOverwriteMode.Overwrite, null);
 				// The merge changes the row in place, so the form is marked changed and redrawn
 				// here.
 				SetDirty();
@@ -113,7 +113,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.PatientrouteDepartinfoSurgerysDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.PreFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "PatientrouteDepartinfoSurForm";

@@ -52,7 +52,7 @@ namespace AKUZ.Client
 			// Null means the form returned nothing of this type, so nothing is merged.
 			if (cloneDepartinfoSurgeryCoding != null)
 			{
-				departinfoSurgeryCoding.MergeFrom(cloneDepartinfoSurgeryCoding, MergeOverwriteMode.SkipOnlyNull, null);
+				departinfoSurgeryCoding.MergeFrom(cloneDepartinfoSurgeryCoding, MergeOverwriteMode.Overwrite, null);
 				// The merge changes the row in place, so the form is marked changed and redrawn.
 				SetDirty();
 				RefreshData();
@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.DepartinfoSurgeryCodingsDbcListView);
-			this.FetchMode = PriteTra.UI.FetchMode.PreFetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(542, 182);
 			this.MinimumSize = new System.Drawing.Size(542, 182);
 			this.Name = "PatientrouteDepartinfoSurgeryForm";

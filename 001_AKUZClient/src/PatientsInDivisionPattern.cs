@@ -253,7 +253,7 @@ namespace AKUZ.Client
             Criteria mEx = new Criteria();
             mEx.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
             // Нас не интересуют пациенты, которые ПОСТУПИЛИ в отделение позже CurrentDate
-            mEx.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.Lower));
+            mEx.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.Less));
             //Criterion доступности записи
             Criteria availableCriteria = new Criteria(ConditionType.Or);
             //Criterion I: поле "Дата выбытия" пустое или Нас не интересуют записи, дата выбытия
@@ -267,7 +267,7 @@ namespace AKUZ.Client
             criteria = new Criteria(ConditionType.And);
             // Criterion II keeps cards whose discharge date falls on or after CurrentDate, so
             // patients leaving today are still listed.
-            criteria.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(CurrentDate), CriterionOperator.GreaterEqual));
+            criteria.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
             availableCriteria.Add(criteria);
             mEx.Add(availableCriteria);
             if (IsTreatingDoctor)
@@ -281,10 +281,10 @@ namespace AKUZ.Client
                 // CurrentDate itself, and must end on or after CurrentDate or be open. Example:
                 // with CurrentDate on the 10th, care beginning on the 10th at 15:00 matches, and
                 // care ending on the 10th still matches.
-                treatCriteria.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Lower));
+                treatCriteria.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
                 Criteria roleCriteria = new Criteria(ConditionType.Or);
                 roleCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(null)));
-                roleCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterEqual));
+                roleCriteria.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
                 treatCriteria.Add(roleCriteria);
                 subQuery.Condition = treatCriteria;
                 mEx.Add(subQuery);
@@ -910,7 +910,7 @@ namespace AKUZ.Client
                                             // saved alone.
                                             Query q = new Query("AKUZ.STRUCTURE_BED");
                                             Criteria me = new Criteria();
-                                            me.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.Lower));
+                                            me.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.Less));
                                             Criteria endDate = new Criteria(ConditionType.Or);
                                             endDate.Add(new Criterion(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(null))));
                                             endDate.Add(new Criterion(new Path(STRUCTURE_BED.siaDateEnd), new ConstOperand(CurrentDate), CriterionOperator.Greater));
@@ -966,7 +966,7 @@ namespace AKUZ.Client
 
                                     #endregion
 
-                                    card.MergeFrom(editCard, MergeOverwriteMode.Full, null);
+                                    card.MergeFrom(editCard, MergeOverwriteMode.Overwrite, null);
                                     ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
                                     RefreshPattern();
                                 }
@@ -1055,7 +1055,7 @@ namespace AKUZ.Client
                                 // its own instead.
                                 try
                                 {
-                                    emergencyEvent.MergeFrom(editEmergencyEvent, MergeOverwriteMode.Full, null);
+                                    emergencyEvent.MergeFrom(editEmergencyEvent, MergeOverwriteMode.Overwrite, null);
                                     card.Movement = card.Movement;
                                     card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;
                                     ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
@@ -1080,10 +1080,10 @@ namespace AKUZ.Client
             if (Convert.ToBoolean(processOutput[process]))
             {
                 if ((this.ARMMainForm.Close)
-                    || !(process.GetData("delegateObj") is EMERGENCY_EVENT)
+                    || !(process.GetDataValue("delegateObj") is EMERGENCY_EVENT)
                     || this.ARMMainForm.SelectPattern != this)
                     return;
-                MOVEMENTS_DIVISION_CARD card = process.GetData("card") as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD card = process.GetDataValue("card") as MOVEMENTS_DIVISION_CARD;
                 this.UnlockObject(card.MedicalEpisodeID.Value);
             }
             else
@@ -1091,10 +1091,10 @@ namespace AKUZ.Client
                 EMERGENCY_EVENT emergencyEvent = ((ArmDataForm)process.Object).DataObject as EMERGENCY_EVENT;
                 if (emergencyEvent != null)
                 {
-                    var card = process.GetData("card") as MOVEMENTS_DIVISION_CARD;
+                    var card = process.GetDataValue("card") as MOVEMENTS_DIVISION_CARD;
                     try
                     {
-                        card.Movement.EmergencyEvent.MergeFrom(emergencyEvent, MergeOverwriteMode.Full, null);
+                        card.Movement.EmergencyEvent.MergeFrom(emergencyEvent, MergeOverwriteMode.Overwrite, null);
                         card.Movement = card.Movement;
                         card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;
                         ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);

@@ -22,6 +22,7 @@ using VCLib.WinForms.Controls;
 using AKUZ.Client;
 
 using EHR.Entities;
+using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
 
 namespace AKUZ.Client

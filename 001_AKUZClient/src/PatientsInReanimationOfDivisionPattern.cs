@@ -183,7 +183,7 @@ namespace AKUZ.Client
             // Same overlap rule, applied to the reanimation card itself: it must come from this
             // division, have started by now, and be open or end no earlier than now.
             CriterionChildExists reanimationCritertia = new CriterionChildExists();
-            reanimationCritertia.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD.EntityName;
+            reanimationCritertia.EntityName = MOVEMENTS_DIVISION_REANIMATION_CARD._Entity;
             reanimationCritertia.Path = new Path(MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards);
             Criteria divCriteriaForchildTable = new Criteria();
             divCriteriaForchildTable.Add(new Criterion(new Path(MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivisionFrom),
@@ -252,9 +252,9 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaFIO));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_RECORD.sipPost));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_EXAMINATION.siaExaminationDate));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION.EntityName), MEDICAL_EXAMINATION.siaExaminationTime));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationTime));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, PRESCRIPTION_RECORD.siaRouteDate));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, PRESCRIPTION_RECORD.sipRoutingDivision));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.siaSummaryOperationName));
@@ -265,11 +265,11 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sipCreatePost, POST.sipWorker, WORKER.siaFIO));
             query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.EntityName), HOLD_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION.EntityName), CANCEL_OPERATION.sichReasonType));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(SURGICAL_OPERATION.EntityName), AMBULANCE_CARD_RECORD.siaPostingDate));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.EntityName), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
-            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION.EntityName), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity), HOLD_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity), CANCEL_OPERATION.sichReasonType));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(SURGICAL_OPERATION._Entity), AMBULANCE_CARD_RECORD.siaPostingDate));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
+            query.ReturnAttributes.Add(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO));
             // Indicator attributes depend on the current division, so the list grows with its
             // indicator setup.
             query.ReturnAttributes.Add(GetRequiredAttributesForIndicators("MOVEMENTS_DIVISION_CARD", (DIVISION)GetArmAttribute("CurrentDivision")));
@@ -401,10 +401,10 @@ namespace AKUZ.Client
                             // valid today is chosen. It must begin on or before today and have no
                             // end or end today or later. If none exists, no transfer card is
                             // created.
-                            Query bedQuery = new Query(STRUCTURE_BED.EntityName);
+                            Query bedQuery = new Query(STRUCTURE_BED._Entity);
                             Criteria bedCrit = new Criteria();
                             CriterionExists exists = new CriterionExists();
-                            exists.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+                            exists.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
                             exists.Condition = new Criterion(DIVISION_LINK_STRUCTURE_BED.sipDivision, new BaseObjectOperand(divCard.DivisionTo));
                             bedCrit.Add(exists);
                             bedCrit.Add(new Criterion(new Path(STRUCTURE_BED.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
@@ -417,7 +417,7 @@ namespace AKUZ.Client
                             QueryResult qr = bedQuery.Run();
                             if (qr.Count == 1)
                             {
-                                MOVEMENTS_DIVISION_CARD newCard = (MOVEMENTS_DIVISION_CARD)BaseObject.GetInstance(MOVEMENTS_DIVISION_CARD.EntityName, true);
+                                MOVEMENTS_DIVISION_CARD newCard = (MOVEMENTS_DIVISION_CARD)BaseObject.GetInstance(MOVEMENTS_DIVISION_CARD._Entity, true);
                                 newCard.AmbulanceEvent = divCard.AmbulanceEvent;
                                 newCard.AmbulanceCard = divCard.AmbulanceCard;
                                 newCard.Movement = divCard.Movement;
@@ -466,7 +466,7 @@ namespace AKUZ.Client
                     if (divCard.DateOut != null && BaseObject.Equals(divCard.DivisionTo, CurrentDivision))
                     {
                         MOVEMENT movement = divCard.Movement;
-                        MOVEMENTS_DIVISION_CARD newCard = (MOVEMENTS_DIVISION_CARD)movement.Apartment.GetInstance(MOVEMENTS_DIVISION_CARD.EntityName, true);
+                        MOVEMENTS_DIVISION_CARD newCard = (MOVEMENTS_DIVISION_CARD)movement.Apartment.GetInstance(MOVEMENTS_DIVISION_CARD._Entity, true);
                         newCard.AmbulanceEvent = divCard.AmbulanceEvent;
                         newCard.AmbulanceCard = divCard.AmbulanceCard;
                         newCard.Movement = movement;

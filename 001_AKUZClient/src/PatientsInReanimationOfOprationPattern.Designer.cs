@@ -211,8 +211,8 @@ namespace AKUZ.Client
             ChildCriterias.Add(AmbulanceCriterias);
 
             PriteTra.Expression.Criteria OutCriterias = new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.And);
-            OutCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new PriteTra.Expression.ConstOperand(this.CurrentDate), (PriteTra.Expression.CriterionOperator)PriteTra.Expression.CriterionOperator.MoreOrEqual));
-            OutCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new PriteTra.Expression.ConstOperand(this.CurrentDateTime), (PriteTra.Expression.CriterionOperator)PriteTra.Expression.CriterionOperator.MoreOrEqual));
+            OutCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new PriteTra.Expression.ConstOperand(this.CurrentDate), (PriteTra.Expression.CriterionOperator)PriteTra.Expression.CriterionOperator.GreaterOrEqual));
+            OutCriterias.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new PriteTra.Expression.ConstOperand(this.CurrentDateTime), (PriteTra.Expression.CriterionOperator)PriteTra.Expression.CriterionOperator.GreaterOrEqual));
             ChildCriterias.Add(OutCriterias);
             Criterias.Add(ChildCriterias);
 

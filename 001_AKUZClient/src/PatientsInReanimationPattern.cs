@@ -214,7 +214,7 @@ namespace AKUZ.Client
         /// <returns></returns>
         private QueryResult GetPatients()
         {
-            Query query = new Query( MOVEMENTS_DIVISION_CARD.ClassName );
+            Query query = new Query( MOVEMENTS_DIVISION_CARD._Entity );
 
             //глобал
             Criteria globalCriteria = new Criteria( ConditionType.And );
@@ -298,8 +298,8 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivisionFrom, DIVISION.siaName } ) );
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sicMovementsDivisionReanimationCards, MOVEMENTS_DIVISION_REANIMATION_CARD.sipDivisionFrom, BaseObject.SSDisplayName } ) );
             //поступил в стационар из
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs( MEDICALCARD_REGISTRATION.ClassName ), MOVEMENT.sicHospitalSummaryEpicriss, HOSPITAL_SUMMARY_EPICRIS.siaDateEnd } ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs( MEDICALCARD_REGISTRATION.ClassName ), MOVEMENT.sicHospitalSummaryEpicriss, HOSPITAL_SUMMARY_EPICRIS.sipDivision } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs( MEDICALCARD_REGISTRATION._Entity ), MOVEMENT.sicHospitalSummaryEpicriss, HOSPITAL_SUMMARY_EPICRIS.siaDateEnd } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, new StepAs( MEDICALCARD_REGISTRATION._Entity ), MOVEMENT.sicHospitalSummaryEpicriss, HOSPITAL_SUMMARY_EPICRIS.sipDivision } ) );
 
             //диагнозы
             query.ReturnAttributes.Add( new Path( MEDICAL_EPISODE.siaMkb ) );
@@ -326,9 +326,9 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO} ) );
             
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday} ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION.ClassName), MEDICAL_RECORD.sipPost } ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION.ClassName ), MEDICAL_EXAMINATION.siaExaminationDate} ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION.ClassName ), MEDICAL_EXAMINATION.siaExaminationTime } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION._Entity ), MEDICAL_EXAMINATION.siaExaminationDate} ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAmbulanceRecords, new StepAs( MEDICAL_EXAMINATION._Entity ), MEDICAL_EXAMINATION.siaExaminationTime } ) );
 
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, PRESCRIPTION_RECORD.siaRouteDate} ) );
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, PRESCRIPTION_RECORD.sipRoutingDivision } ) );
@@ -342,12 +342,12 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sipCreatePost, POST.sipWorker, WORKER.siaFIO } ) );
 
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord} ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION.ClassName), HOLD_OPERATION.sichReasonType} ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( CANCEL_OPERATION.ClassName ), CANCEL_OPERATION.sichReasonType } ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( SURGICAL_OPERATION.ClassName ), AMBULANCE_CARD_RECORD.siaPostingDate } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(HOLD_OPERATION._Entity), HOLD_OPERATION.sichReasonType} ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( CANCEL_OPERATION._Entity ), CANCEL_OPERATION.sichReasonType } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( SURGICAL_OPERATION._Entity ), AMBULANCE_CARD_RECORD.siaPostingDate } ) );
 
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( HOLD_OPERATION.ClassName ), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO } ) );
-            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( CANCEL_OPERATION.ClassName ), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( HOLD_OPERATION._Entity ), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO } ) );
+            query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sicRouteToOperations, MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( CANCEL_OPERATION._Entity ), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFIO } ) );
 
             //для ListView
             query.ReturnAttributes.Add( new Path( new ILexem[] { MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipPatientRegimen, PATIENT_REGIMEN.sipTableOfFeed, BaseObject.SSDisplayName } ) );
@@ -523,7 +523,7 @@ namespace AKUZ.Client
                 // save and re-query take place.
                 if ( clientProcess.Run()[clientProcess] is EMERGENCY_EVENT )
                 {
-                    movDivCard.MergeFrom( tempMovDivCard, MergeOverwriteMode.All, null );
+                    movDivCard.MergeFrom( tempMovDivCard, MergeOverwriteMode.Overwrite, null );
                     movDivCard.Movement = movDivCard.Movement;
                     movDivCard.Movement.EmergencyEvent = movDivCard.Movement.EmergencyEvent;
                     //сохранить
@@ -543,7 +543,7 @@ namespace AKUZ.Client
             // same way as an explicit false.
             if ( !Convert.ToBoolean( processOutput[process] ) )
             {
-                MOVEMENTS_DIVISION_CARD movDivCard = process.GetData( "delegateObj" ) as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD movDivCard = process.GetDataValue( "delegateObj" ) as MOVEMENTS_DIVISION_CARD;
                 if ( movDivCard != null )
                 {
                     //сохранить

@@ -194,7 +194,7 @@ namespace AKUZ.Client {
             }
 
             //Запрос контингента
-            query = new Query(PATIENT.Name);
+            query = new Query(PATIENT._Entity);
 
             Criteria condition = new Criteria();
             Criteria group = new Criteria(ConditionType.And);
@@ -204,7 +204,7 @@ namespace AKUZ.Client {
                 group.Add(item);
             }
             condition.Add(group);
-            condition.Add(new Criterion(PATIENT.sipRegistration.Add(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(statePosts), CriterionOperator.In));
+            condition.Add(new Criterion(PATIENT.sipRegistration.Append(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(statePosts), CriterionOperator.In));
             query.Condition = condition;
             query.ReturnAttributes.Add(PATIENT.siacFIO);
             query.ReturnAttributes.Add(PATIENT.siaBirthday);
@@ -257,7 +257,7 @@ namespace AKUZ.Client {
         }
 
         private QueryResult GetPatients() {
-            Query query = new Query(EXAMINATION_BASE.Name);
+            Query query = new Query(EXAMINATION_BASE._Entity);
 
             Criteria condition = new Criteria();
             Criteria group = new Criteria(ConditionType.And);
@@ -269,7 +269,7 @@ namespace AKUZ.Client {
             // Outside the specialist workspace, cases are limited by the patient's registration
             // state. A null or empty myStates applies no state limit.
             if (Context != "SpecialistDoctorPolyclinicWorkspace") {
-                if (myStates != null && myStates.Count != 0) { group.Add(new Criterion(EVENT_BASE.sipAmbulanceCard.Add(AMBULANCE_CARD.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(myStates), CriterionOperator.In)); }
+                if (myStates != null && myStates.Count != 0) { group.Add(new Criterion(EVENT_BASE.sipAmbulanceCard.Append(AMBULANCE_CARD.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(myStates), CriterionOperator.In)); }
             }
             // Every row belongs to the current post.
             group.Add(new Criterion(EXAMINATION_BASE.sipPost, new BaseObjectOperand(CurrentPost)));

@@ -516,7 +516,7 @@ namespace AKUZ.Client {
 
 									// The clone, including any follow-on card added to its
 									// movement, is merged into the listed card before saving.
-									card.MergeFrom(cardClone, MergeOverwriteMode.Merge, null);
+									card.MergeFrom(cardClone, MergeOverwriteMode.Overwrite, null);
                                     ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
                                     this.RefreshPattern(true, true);
 				                }
@@ -584,7 +584,7 @@ namespace AKUZ.Client {
 							}else{
 								openFormProcess = PriteTra.Processes.UI.OpenFormProcess.Create(armForm, true, this.Context, this.ARMMainForm);
 							}if (openFormProcess.Run()[openFormProcess] is EMERGENCY_EVENT) {
-								card.MergeFrom(cloneCard, MergeOverwriteMode.Merge, null);
+								card.MergeFrom(cloneCard, MergeOverwriteMode.Overwrite, null);
 								card.Movement = card.Movement;
 								card.Movement.EmergencyEvent = card.Movement.EmergencyEvent;
                                 ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
@@ -601,7 +601,7 @@ namespace AKUZ.Client {
 		/// </summary>
 		private void Form_Result(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput){
 			if(!Convert.ToBoolean(processOutput[process])){
-				var card = process.GetData("delegateObj") as MOVEMENTS_DIVISION_CARD;
+				var card = process.GetDataValue("delegateObj") as MOVEMENTS_DIVISION_CARD;
 				if(card != null){
 					ArmExtension.ArmSave(card, ArmExtension.ArmSaveMode.Merge);
 					// No refresh is made while the main form is closing. Otherwise the pattern

@@ -106,7 +106,7 @@ namespace AKUZ.Client
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.PatronageServicePostLinksDbcListView2);
 			this.Controls.Add(this.PatronageServicePostLinksLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnlySimpleAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 139);
 			this.MinimumSize = new System.Drawing.Size(490, 139);
 			this.Name = "PatronageServiceUnitForm";

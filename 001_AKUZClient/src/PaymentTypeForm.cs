@@ -111,8 +111,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.NameLabel);
 			this.Controls.Add(this.NameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Manually;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DoNotSaveOnClose;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(332, 52);
 			this.MinimumSize = new System.Drawing.Size(332, 52);
 			this.Name = "PaymentTypeForm";

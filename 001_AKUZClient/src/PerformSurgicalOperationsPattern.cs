@@ -135,7 +135,7 @@ namespace AKUZ.Client
                 // query is not narrowed by division.
                 var slRelQuery = new CriterionChildExists()
                 {
-                    EntityName = MOVEMENTS_DIVISION_CARD.EntityName,
+                    EntityName = MOVEMENTS_DIVISION_CARD._Entity,
                     Path = new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards)
                 };
 
@@ -160,7 +160,7 @@ namespace AKUZ.Client
                     var qCPostTreat = new CriterionChildExists()
                     {
                         Path = new Path(MEDICAL_EPISODE.sicPostTreats),
-                        EntityName = POST_TREAT.EntityName
+                        EntityName = POST_TREAT._Entity
                     };
                     var cr2Pots = new Criteria();
                     cr2Pots.Add(new Criterion(new Path(POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost)));

@@ -108,7 +108,7 @@ namespace AKUZ.Client
 			{
 				return;
 			}
-			PerinatalDeathCertificate.Apartment.Add(newCardNote, MergeOverwriteMode.OverwriteChanged);
+			PerinatalDeathCertificate.Apartment.Add(newCardNote, MergeOverwriteMode.Overwrite);
 			SetDirty();
             CardNotesListView.RefreshData();
 			// Only card notes already tracked as not yet valid are replaced with the edited
@@ -432,7 +432,7 @@ namespace AKUZ.Client
                     printDeathCertificateFormClone.Duplicate.Value = true;
                 }
                 printDeathCertificateFormClone.Save();
-				PerinatalDeathCertificate.MergeFrom(clonePerinatalDeathCertificate, MergeOverwriteMode.OverwriteChanged);
+				PerinatalDeathCertificate.MergeFrom(clonePerinatalDeathCertificate, MergeOverwriteMode.Overwrite);
 				printedCertificate = PerinatalDeathCertificate.GetTheSame<PERINATAL_DEATH_CERTIFICATE>();
 				// Re-runs the pre-validation step so the card note list reflects the newly saved
 				// print form.
@@ -494,7 +494,7 @@ namespace AKUZ.Client
                 }
                 if (OpenFormProcess.Run(clone.Address, true, null, this, new Path(MEDICAL_DEATH_CERTIFICATE.sipAddress)) is BaseObject)
                 {
-                    PerinatalDeathCertificate.MergeFrom(clone, MergeOverwriteMode.OverwriteChanged, null);
+                    PerinatalDeathCertificate.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     AdressDbcTextBox.RefreshData();
                     DistrictDbcComboBoxTbl.RefreshData();

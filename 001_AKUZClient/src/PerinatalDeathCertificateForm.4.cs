@@ -364,8 +364,8 @@ namespace AKUZ.Client
                 // The upper bound is built from the parsed year, so a two-digit input still gives
                 // one full year, for example 1985-01-01 up to but not including 1986-01-01.
                 DateTime second = DateTime.Parse("01-01-" + (first.Year + 1).ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(first), CriterionOperator.LARGE_OR_EQUAL));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(second), CriterionOperator.SMALL));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(first), CriterionOperator.GreaterOrEqual));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(second), CriterionOperator.Less));
             }
             else
             {

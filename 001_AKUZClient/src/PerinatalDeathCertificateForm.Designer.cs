@@ -1698,7 +1698,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostLinkBox);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.PostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchTableRow;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(584, 565);
             this.MinimumSize = new System.Drawing.Size(584, 565);
             this.Name = "PerinatalDeathCertificateForm";

@@ -784,7 +784,7 @@ namespace AKUZ.Client
 			{
 				DateTime begin = DateTime.Parse("01-01-" + number, CultureInfo.InvariantCulture);
 				DateTime end = DateTime.Parse("01-01-" + (begin.Year + 1), CultureInfo.InvariantCulture);
-				c.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(begin), CriterionOperator.GreaterOrEquals));
+				c.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(begin), CriterionOperator.GreaterOrEqual));
 				c.Add(new Criterion(PATIENT.siaBirthday, new ConstOperand(end), CriterionOperator.Less));
 			}
 		}
@@ -1660,8 +1660,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox3);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.FetchMode = PriteTra.UI.FetchMode.Additional;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Automatic;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(640, 640);
 			this.MinimumSize = new System.Drawing.Size(640, 640);
 			this.Name = "PersonInfoForm";

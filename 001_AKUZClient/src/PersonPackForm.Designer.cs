@@ -224,7 +224,7 @@ namespace AKUZ.Client
             Controls.Add(StatusDbcComboBoxTbl);
             Controls.Add(LpuCodeLabel);
             Controls.Add(LpuCodeDbcTextBox);
-            FetchMode = PriteTra.UI.FetchMode.Never;
+            FetchMode = PriteTra.UI.FetchMode.None;
             FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             MinimumSize = new System.Drawing.Size(640, 480);
             Name = "PersonPackForm";

@@ -339,7 +339,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MeasuringDateTimeVCLibDateBox);
             this.Controls.Add(this.GlucoseMeasureValueLabel);
             this.Controls.Add(this.GlucoseMeasureValueAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Master;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 230);
             this.Name = "PersonalGlucometrMeasuringForm";
             this.Size = new System.Drawing.Size(490, 230);

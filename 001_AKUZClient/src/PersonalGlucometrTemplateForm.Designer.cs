@@ -401,7 +401,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.DeviceTypeDbcComboBox);
             this.Controls.Add(this.DeviceTypeLabel);
             this.Controls.Add(this.MetricsCountAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnRequest;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(530, 435);
             this.MinimumSize = new System.Drawing.Size(530, 435);
             this.Name = "PersonalGlucometrTemplateForm";

@@ -192,7 +192,7 @@ namespace AKUZ.Client
             base.Controls.Add(this.EhrRusS0JLHGTLBJVCLibLinkBox);
             base.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
             base.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
-            base.FetchMode = PriteTra.UI.FetchMode.PostponedPerForm;
+            base.FetchMode = PriteTra.UI.FetchMode.None;
             base.Name = "PersonalMedicalDeviceModelForm";
             base.Size = new System.Drawing.Size(490, 224);
             ((System.ComponentModel.ISupportInitialize) (this.errorProvider)).EndInit();

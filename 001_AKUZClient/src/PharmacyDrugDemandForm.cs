@@ -143,11 +143,11 @@ namespace AKUZ.Client
 				// a number with surrounding spaces is still taken as a number.
 				if (int.TryParse(e.SearchText, out iCode))
 				{
-					e.Condition.Add(new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaName, new PriteTra.Expression.ConstOperand("% №" + s + " %"), PriteTra.Expression.CriterionOperator.like));
+					e.Condition.Add(new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaName, new PriteTra.Expression.ConstOperand("% №" + s + " %"), PriteTra.Expression.CriterionOperator.Like));
 				}
 				else
 				{
-					e.Condition.Add(new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaName, new PriteTra.Expression.ConstOperand(s + "%"), PriteTra.Expression.CriterionOperator.like));
+					e.Condition.Add(new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaName, new PriteTra.Expression.ConstOperand(s + "%"), PriteTra.Expression.CriterionOperator.Like));
 				}
 			}
 		}
@@ -318,7 +318,7 @@ namespace AKUZ.Client
 				// only a demand with no pharmacy shares at all clears it.
 				if (lpharmcode.Count > 0)
 				{
-					this.PharmacyLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaCode, new PriteTra.Expression.ConstOperand(lpharmcode.ToArray()), PriteTra.Expression.CriterionOperator.inCollection, true);
+					this.PharmacyLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(AKUZ.Entities.PHARMACY.siaCode, new PriteTra.Expression.ConstOperand(lpharmcode.ToArray()), PriteTra.Expression.CriterionOperator.In, true);
 				}
 			}
 			else
@@ -952,7 +952,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PharmacyLinkBox);
 			this.Controls.Add(this.DemandOnPeriodNumBox);
 			this.Controls.Add(this.label3);
-			this.FetchMode = PriteTra.UI.FetchMode.FetchRequiredAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(471, 360);
 			this.Name = "PharmacyDrugDemandForm";
 			this.Size = new System.Drawing.Size(471, 360);

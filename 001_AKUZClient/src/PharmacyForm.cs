@@ -103,7 +103,7 @@ namespace AKUZ.Client
             // flags differ, so the date order runs opposite to the name order within one form.
             // Both keys go through the drug-form link, so a presence with no drug form sorts by
             // date alone.
-            MedicinePresencesAkuzListView.ListViewItemSorter = new RaldaViaListViewComparer
+            MedicinePresencesAkuzListView.ListViewItemSorter = new VCLibListViewComparer
                 (
                 new OrderBy
                     (

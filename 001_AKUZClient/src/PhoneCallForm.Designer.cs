@@ -190,8 +190,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.TimeVCLibDateBox);
             this.Controls.Add(this.ResultLabel);
             this.Controls.Add(this.ResultDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.OnFormLoad;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.DontSaveOnClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "PhoneCallForm";
             this.Size = new System.Drawing.Size(399, 149);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -111,7 +111,7 @@ namespace AKUZ.Client
             Controls.Add(PhoneTypeDbcComboBoxTbl);
             Controls.Add(label2);
             Controls.Add(label1);
-            FetchMode = PriteTra.UI.FetchMode.Never;
+            FetchMode = PriteTra.UI.FetchMode.None;
             MinimumSize = new System.Drawing.Size(321, 157);
             Name = "PhoneNumberForm";
             Size = new System.Drawing.Size(321, 157);

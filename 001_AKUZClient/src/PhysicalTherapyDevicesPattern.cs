@@ -159,7 +159,7 @@ namespace AKUZ.Client
             {
                 myDevices = new List<Guid>();
                 myDevicesObjects = new List<PRG_DEVICE>();
-                Query q = new Query(PRG_DEVICE.ClassName);
+                Query q = new Query(PRG_DEVICE._Entity);
                 Criteria c = new Criteria();
                 // Devices must be active and linked to at least one service whose research kind is
                 // device.
@@ -167,7 +167,7 @@ namespace AKUZ.Client
 
                 CriterionChildExists cceNew = new CriterionChildExists();
                 cceNew.Path = new Path(PRG_DEVICE.sicMedicalServicePrgDeviceLinks);
-                cceNew.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK.ClassName;
+                cceNew.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity;
                 cceNew.Condition = new Criterion(new Path(MEDICAL_SERVICE_PRG_DEVICE_LINK.sipMedicalService, MEDICAL_SERVICE.sichResearchKind), new ConstOperand((int)ResearchKind.rkDevice));
                 c.Add(cceNew);
 
@@ -176,13 +176,13 @@ namespace AKUZ.Client
                 Criteria cOR = new Criteria(ConditionType.Or);
                 CriterionChildExists cce = new CriterionChildExists();
                 cce.Path = new Path(PRG_DEVICE.sicMedicalServicePrgDeviceLinks);
-                cce.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK.ClassName;
+                cce.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity;
                 cce.Condition = new Criterion(new Path(MEDICAL_SERVICE_PRG_DEVICE_LINK.sipResource, RESOURCE.sipDivision, DIVISION.sipBranch), new BaseObjectOperand(CurrentDivision.Branch));
                 cOR.Add(cce);
 
                 CriterionChildExists cce2 = new CriterionChildExists();
                 cce2.Path = new Path(PRG_DEVICE.sicMedicalServicePrgDeviceLinks);
-                cce2.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK.ClassName;
+                cce2.EntityName = MEDICAL_SERVICE_PRG_DEVICE_LINK._Entity;
                 cce2.Condition = new Criterion(new Path(MEDICAL_SERVICE_PRG_DEVICE_LINK.sipMedicalService, MEDICAL_SERVICE.sipPerformerLpu), new BaseObjectOperand(CurrentDivision.Branch.LpuMain));
                 cOR.Add(cce2);
 
@@ -213,13 +213,13 @@ namespace AKUZ.Client
         private void FillPhysicalTherapyReferral()
         {
            
-            Query q = new Query(PHYSIOTHERAPY_OCCUPIED_PLACE.ClassName);
+            Query q = new Query(PHYSIOTHERAPY_OCCUPIED_PLACE._Entity);
             Criteria c = new Criteria();
             // Only places recorded on today's date are counted; the time of day is dropped.
             c.Add(new Criterion(PHYSIOTHERAPY_OCCUPIED_PLACE.siaRecordDate, new ConstOperand(CurrentDateTime.Date)));
             // GetPrgDevices must run before the loop that seeds the dictionary, because it is the
             // only place that fills myDevicesObjects.
-            c.Add(new Criterion(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaPrgDeviceID), new ConstOperand(GetPrgDevices().ToArray()), CriterionOperator.coIn));
+            c.Add(new Criterion(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaPrgDeviceID), new ConstOperand(GetPrgDevices().ToArray()), CriterionOperator.In));
             q.Condition = c;
             q.ReturnAttributes.Add(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sichStatus));
             q.ReturnAttributes.Add(new Path(PHYSIOTHERAPY_OCCUPIED_PLACE.sipPrgDevice, PRG_DEVICE.siaName));

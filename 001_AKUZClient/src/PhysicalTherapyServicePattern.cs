@@ -188,10 +188,10 @@ namespace AKUZ.Client
                 // The link must have a schedule list covering today. It begins on or before today
                 // and either has no end date or ends today or later.
                 Criteria critDateBeginLess = new Criteria(ConditionType.And);
-                critDateBeginLess.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDateTime.Date), CriterionOperator.LessEqualTo));
+                critDateBeginLess.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateBegin, new ConstOperand(CurrentDateTime.Date), CriterionOperator.LessOrEqual));
                 Criteria critEnd = new Criteria(ConditionType.Or);
                 critEnd.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(null)));
-                critEnd.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterEqualTo));
+                critEnd.Add(new Criterion(DEVICE_SCHEDULE_LIST.siaDateEnd, new ConstOperand(CurrentDateTime.Date), CriterionOperator.GreaterOrEqual));
                 critDateBeginLess.Add(critEnd);
                 critSchedule.Condition = critDateBeginLess;
                 critResearchService.Add(critSchedule);

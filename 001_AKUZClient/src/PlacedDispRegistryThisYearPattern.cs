@@ -135,7 +135,7 @@ namespace AKUZ.Client
 				if (PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates.Count == 0)
 					cond.Add(new Criterion(new Path(DISPANSERISATION_INIT.sipAttendingPost), new BaseObjectOperand(CurrentPost)));
 				else
-					cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipState), new ConstOperand(PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates), CriterionOperator.coIn));
+					cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipState), new ConstOperand(PolyclinicARMsClientModule.Instance.PolyclinicPost.CurrentStates), CriterionOperator.In));
 			}
 			else
 			{
@@ -145,8 +145,8 @@ namespace AKUZ.Client
 
 			// Bounds come from the year of CurrentDate: 1 January to 31 December of that year,
 			// both inclusive. The upper bound is 31 December at midnight.
-			cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(CurrentDate.Year, 1, 1)), CriterionOperator.coGreaterOrEqual));
-			cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(CurrentDate.Year, 12, 31)), CriterionOperator.coLessOrEqual));
+			cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(CurrentDate.Year, 1, 1)), CriterionOperator.GreaterOrEqual));
+			cond.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(new DateTime(CurrentDate.Year, 12, 31)), CriterionOperator.LessOrEqual));
 
 			q.Condition = cond;
 			q.TempTableMode = true;

@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CloseReasonDbcTextBox);
             this.Controls.Add(this.CloseDateLabel);
             this.Controls.Add(this.CloseDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyRoot;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(400, 160);
             this.Name = "PlanOfCancelLinkForm";
             this.Size = new System.Drawing.Size(400, 160);

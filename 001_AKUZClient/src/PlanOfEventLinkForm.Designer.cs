@@ -287,7 +287,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ProgressStateDbcComboBoxTbl);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyRoot;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(702, 221);
             this.MinimumSize = new System.Drawing.Size(702, 221);
             this.Name = "PlanOfEventLinkForm";

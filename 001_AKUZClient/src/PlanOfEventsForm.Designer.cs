@@ -238,7 +238,7 @@ namespace AKUZ.Client {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.splitContainer1);
-            this.FetchMode = PriteTra.UI.FetchMode.AfterConstructor;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(800, 512);
             this.Name = "PlanOfEventsForm";
             this.Size = new System.Drawing.Size(800, 512);

@@ -335,7 +335,7 @@ namespace AKUZ.Client
             } else if (e.RowIndex >= 0) {
                 DataGridViewRow dvr = this.ObstetricsLinkDbcDataGridView.Rows[e.RowIndex];
                 if (dvr.Tag is PLAN_OF_EVENT_LINK olt && OpenFormProcess.Run(olt.Clone(), true, this.Context, this, new Path(PATIENT.sicPlanOfEventss, PLAN_OF_EVENTS.sicPlanOfEventLinks), olt.PlanOfCancelLink != null) is PLAN_OF_EVENT_LINK newOlt) {
-                    olt.MergeFrom(newOlt, PriteTra.Common.MergeOverwriteMode.OMFilled, null);
+                    olt.MergeFrom(newOlt, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.setImages(dvr, olt);
                     this.SetDirty();
                 }
@@ -753,7 +753,7 @@ namespace AKUZ.Client
                 bool readOnly = AKUZ.Entities.LocalConfiguration.CurrentPost != null && BaseObject.Equals(olt.PlanOfCancelLink.Post, AKUZ.Entities.LocalConfiguration.CurrentPost);
                 newOltC = OpenFormProcess.Run(newOltC, true, this.Context, this, new Path(PLAN_OF_EVENT_LINK.silPlanOfCancelLink), readOnly) as PLAN_OF_CANCEL_LINK;
                 if (newOltC != null) {
-                    olt.PlanOfCancelLink.MergeFrom(newOltC, PriteTra.Common.MergeOverwriteMode.OMFilled, null);
+                    olt.PlanOfCancelLink.MergeFrom(newOltC, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                 }
             } else {

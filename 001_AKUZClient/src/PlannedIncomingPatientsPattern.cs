@@ -134,21 +134,21 @@ namespace AKUZ.Client
                     (ILexem)new Path((Step)REFERRAL.sipDivision),
                     (ILexem)new BaseObjectOperand((BaseObject)CurrentDivision, (string)null));
                 criteria.Add((ILexem)criterion1);
-                Criteria subCriteria1 = new Criteria(ConditionType.OR);
+                Criteria subCriteria1 = new Criteria(ConditionType.Or);
                 // The cutoff is CurrentDate minus 30 days, and GE keeps the boundary. If
                 // CurrentDate is day D, a referral dated D-30 matches and one dated D-31 does not.
                 // Either date alone is enough because the group is OR.
                 subCriteria1.Add((ILexem)new Criterion(
                     (ILexem)new Path((Step)HOSPITALIZATION_REFERRAL.siaHospitalisationDate), 
                     (ILexem)new ConstOperand((object)CurrentDate.AddDays(-30.0)), 
-                    CriterionOperator.GE));
-                subCriteria1.Add((ILexem)new Criterion(new Path((Step)HOSPITALIZATION_REFERRAL.siaApprovedHospitalDate), (ILexem)new ConstOperand((object)CurrentDate.AddDays(-30.0)), CriterionOperator.GE));
+                    CriterionOperator.GreaterOrEqual));
+                subCriteria1.Add((ILexem)new Criterion(new Path((Step)HOSPITALIZATION_REFERRAL.siaApprovedHospitalDate), (ILexem)new ConstOperand((object)CurrentDate.AddDays(-30.0)), CriterionOperator.GreaterOrEqual));
                 criteria.Add((ILexem)subCriteria1);
-                Criteria subCriteria2 = new Criteria(ConditionType.OR);
+                Criteria subCriteria2 = new Criteria(ConditionType.Or);
                 subCriteria2.Add((ILexem)new Criterion((ILexem)new Path((Step)HOSPITALIZATION_REFERRAL.siaNeedConsiliumSign), (ILexem)new ConstOperand((object)false)));
                 // Referrals that need council sign-off enter the query only through this AND
                 // group, together with the consilium decision link condition.
-                Criteria subCriteria3 = new Criteria(ConditionType.AND);
+                Criteria subCriteria3 = new Criteria(ConditionType.And);
                 subCriteria3.Add((ILexem)new Criterion((ILexem)HOSPITALIZATION_REFERRAL.siaNeedConsiliumSign, (ILexem)new ConstOperand((object)true)));
                 subCriteria3.Add((ILexem)new Criterion((ILexem)AMBULANCE_CARD_RECORD.silConsiliumDecisionLink, (ILexem)new ConstOperand((ConstOperand)null), true));
                 subCriteria2.Add((ILexem)subCriteria3);

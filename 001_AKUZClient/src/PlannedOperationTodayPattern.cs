@@ -108,7 +108,7 @@ namespace AKUZ.Client
             // The window is half-open, from CurrentDate up to but not including the same moment a
             // day later. If CurrentDate is 00:00, an operation at 23:59 is listed and one at 00:00
             // the next day is not.
-            criteria.Add(new Criterion(new Path(AKUZ.Entities.PLANNED_OPERATION.siaOperationTime), new ConstOperand(CurrentDate), CriterionOperator.More_equal));
+            criteria.Add(new Criterion(new Path(AKUZ.Entities.PLANNED_OPERATION.siaOperationTime), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));
             criteria.Add(new Criterion(new Path(AKUZ.Entities.PLANNED_OPERATION.siaOperationTime), new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
             // Limits rows to the LpuMain of the current post's division branch. CurrentPost must
             // be a RESOURCE with a Division and Branch, or this line throws.
@@ -145,20 +145,20 @@ namespace AKUZ.Client
                 cr.EntityName = "AKUZ.MOVEMENTS_DIVISION_CARD";
                 cr.Path = new Path(AKUZ.Entities.PLANNED_OPERATION.sipRouteToOperation, AKUZ.Entities.AMBULANCE_CARD_RECORD.sipMovement, AKUZ.Entities.MOVEMENT.sicMovementsDivisionCards);
                 Criteria cr2 = new Criteria(ConditionType.And);
-                cr2.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.Less_equal));
-                cr2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.Less_equal));
+                cr2.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));
+                cr2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));
 
                 // The episode DateOut must be strictly after now, while RealDateOut below may
                 // equal now.
                 Criteria cr4 = new Criteria(ConditionType.Or);
                 cr4.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
-                cr4.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.More));
+                cr4.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_EPISODE.siaDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.Greater));
 
                 cr2.Add(cr4);
 
                 Criteria cr5 = new Criteria(ConditionType.Or);
                 cr5.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));
-                cr5.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.More_equal));
+                cr5.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.GreaterOrEqual));
 
                 cr2.Add(cr5);
                 cr2.Add(new Criterion(new Path(AKUZ.Entities.MOVEMENTS_DIVISION_CARD.sipDivision), new BaseObjectOperand(CurrentDivision)));
@@ -173,10 +173,10 @@ namespace AKUZ.Client
                     cc.EntityName = "AKUZ.POST_TREAT";
                     Criteria crP = new Criteria();
                     crP.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost)));
-                    crP.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.Less_equal));
+                    crP.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));
                     Criteria cr6 = new Criteria(ConditionType.Or);
                     cr6.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(null)));
-                    cr6.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.More));
+                    cr6.Add(new Criterion(new Path(AKUZ.Entities.POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.Greater));
                     crP.Add(cr6);
                     cc.Condition = crP;
                     cr2.Add(cc);
@@ -528,7 +528,7 @@ namespace AKUZ.Client
             // saving. The saved object is the clone passed as delegateObj.
             if (!Convert.ToBoolean(processOutput[process]))
             {
-                MOVEMENTS_DIVISION_CARD movement = process.GetData("delegateObj") as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD movement = process.GetDataValue("delegateObj") as MOVEMENTS_DIVISION_CARD;
                 if (movement != null)
                 {
                     ArmExtension.ArmSave(movement, ArmExtension.ArmSaveMode.Merge);

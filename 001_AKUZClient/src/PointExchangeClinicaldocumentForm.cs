@@ -120,7 +120,7 @@ namespace AKUZ.Client
 			this.MedicalServiceListView.MultiSelect = true;
 			
 			//Формируем фильтр услуг
-			Criteria mainCriteria= new Criteria(ConditionType.AND);
+			Criteria mainCriteria= new Criteria(ConditionType.And);
 			// The linked-services list shows only links whose service is performed by the local
 			// organisation, or has no performer, or is marked common: performer = local AND
 			// (performer is null OR common). The same rule is repeated, without the path prefix,
@@ -133,7 +133,7 @@ namespace AKUZ.Client
 				}),
 				new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)
 			));
-			Criteria orSubCriteria = new Criteria(ConditionType.OR);
+			Criteria orSubCriteria = new Criteria(ConditionType.Or);
 			orSubCriteria.Add(new Criterion(
 				new Path(new Step[] {
 					MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipMedicalService, 
@@ -303,16 +303,16 @@ namespace AKUZ.Client
 				hiddenFilter.Add(new PriteTra.Expression.Criterion(
 					MEDICAL_SERVICE.siaMedicalServiceID,
 					medicalServiceIDs,
-					CriterionOperator.NOT_IN,
+					CriterionOperator.NotIn,
 					true));
 			}
 
-			PriteTra.Expression.Criteria mainCriteria = new PriteTra.Expression.Criteria(ConditionType.AND);
+			PriteTra.Expression.Criteria mainCriteria = new PriteTra.Expression.Criteria(ConditionType.And);
 			mainCriteria.Add(new Criterion(
 				MEDICAL_SERVICE.sipPerformerLpu,
 				new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)
 			));
-			PriteTra.Expression.Criteria subCriteria = new PriteTra.Expression.Criteria(ConditionType.OR);
+			PriteTra.Expression.Criteria subCriteria = new PriteTra.Expression.Criteria(ConditionType.Or);
 			subCriteria.Add(new Criterion(
 				MEDICAL_SERVICE.sipPerformerLpu,
 				new ConstOperand(null)
@@ -327,7 +327,7 @@ namespace AKUZ.Client
 			// Keeps services with no end date or one after today; a service ending today is left
 			// out, because the comparison is strictly greater against the date part of the
 			// configured current time.
-			PriteTra.Expression.Criteria dateEndFilter = new PriteTra.Expression.Criteria(ConditionType.OR);
+			PriteTra.Expression.Criteria dateEndFilter = new PriteTra.Expression.Criteria(ConditionType.Or);
 			dateEndFilter.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateEnd),
 				new ConstOperand(null)
@@ -335,7 +335,7 @@ namespace AKUZ.Client
 			dateEndFilter.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateEnd),
 				new ConstOperand((AKUZ.Entities.LocalConfiguration.GetDateTime().Date)),
-				CriterionOperator.GREATER
+				CriterionOperator.Greater
 			));
 			// The top-level criteria combine the exclusion, the date rule and the performer rule,
 			// so a service must pass all three.
@@ -420,7 +420,7 @@ namespace AKUZ.Client
 					new Criterion(
 					LPU_MAIN.siaLpuID,
 					lpuIDList,
-					CriterionOperator.NOT_IN,
+					CriterionOperator.NotIn,
 					true));
 				ParametersOpen.HiddenFilterLexem = table_LM_UR_Exists_Filter;
 			}
@@ -976,7 +976,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.Expression;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(436, 349);
 			this.Name = "PointExchangeClinicaldocumentForm";
 			this.Size = new System.Drawing.Size(436, 349);

@@ -173,7 +173,7 @@ namespace AKUZ.Client
             }
             
             Criteria criteria;
-            var query = new Query(AKUZ.Entities.VISIT_PURPOSE.Key);
+            var query = new Query(AKUZ.Entities.VISIT_PURPOSE._Entity);
             criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AKUZ.Entities.VISIT_PURPOSE.siaCode), new ConstOperand(3)));
             query.Condition = criteria;
@@ -203,39 +203,39 @@ namespace AKUZ.Client
             List<ProcessKey> list = base.GetProcessKeys();
             list.Add(new ProcessKey("CreateRecipeProcess"));
 
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CDA_MSE_REFERRAL.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IMPORTANT_OCCASIONS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DOCTOR_WARD_EXAMINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION_DATA.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ASSOCIATED_AND_COMPLICATION_DISEASE.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHANGE_DIAGNOSIS_IN_POLYCLINIC_EVENT.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SMS.Key));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CDA_MSE_REFERRAL._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IMPORTANT_OCCASIONS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DOCTOR_WARD_EXAMINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION_DATA._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ASSOCIATED_AND_COMPLICATION_DISEASE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHANGE_DIAGNOSIS_IN_POLYCLINIC_EVENT._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.SMS._Entity));
 
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONTRACEPTION_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_DIAGNOSIS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_OPERATIONS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.UTERUS_SCAR_INFORMATION_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_OTHER_VACCINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_INFORMATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_LINK_COMPLICATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANICES_NEWBORN_INFORMATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_ANTI_RHESUS_IG_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_HOSPITALIZATION_INFO.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRICS_RISKS_ANKETA.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PRENATAL_SCREENING.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRIC_HOSPITAL_STAGE.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHILDBIRTH_LINK_COMPLICATION.Key));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONTRACEPTION_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_DIAGNOSIS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_OPERATIONS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.UTERUS_SCAR_INFORMATION_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_OTHER_VACCINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_INFORMATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_LINK_COMPLICATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANICES_NEWBORN_INFORMATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_ANTI_RHESUS_IG_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_HOSPITALIZATION_INFO._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRICS_RISKS_ANKETA._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PRENATAL_SCREENING._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRIC_HOSPITAL_STAGE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHILDBIRTH_LINK_COMPLICATION._Entity));
 
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION_END.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MONITORED_PREGNANT_RECORDS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIRECTION_BASE.Key));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION_END._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MONITORED_PREGNANT_RECORDS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIRECTION_BASE._Entity));
 
-            list.Add(new ProcessKey("COMMAND_CLOSE_FORM", AKUZ.Entities.AMBULANCE_EVENT.Key));
+            list.Add(new ProcessKey("COMMAND_CLOSE_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
 
             list.Add(new ProcessKey(RegistryPolyclinicWorkspace));
             list.Add(new ProcessKey(DistrictDoctorPolyclinicWorkspace));
@@ -1342,7 +1342,7 @@ namespace AKUZ.Client
                 // queued on the same process.
                 if (form != null)
                 {
-                    ((IFormOwner)form).Data = bo;
+                    ((IForm)form).Data = bo;
                     ((IComponentContainer)form).SchemaComponent = this;
                     process.Add(OpenFormProcess.Create(form, forceModal));
                 }
@@ -1361,46 +1361,46 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> list = base.GetNotifyKeys();
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_CARD.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION.Key));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_CARD._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_EVENT._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MEDICAL_EXAMINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DOCTOR_INSPECTION._Entity));
             foreach (string note in AKUZ.Entities.CARD_NOTE.CardNoteEntities)
             {
                 list.Add(new ProcessKey("COMMAND_OPEN_FORM", note));
             }
 
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CDA_MSE_REFERRAL.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.HOSPITAL_SUMMARY_EPICRIS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EMERGENCY_AMBULANCE.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IMPORTANT_OCCASIONS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONTRACEPTION_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_DIAGNOSIS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_OPERATIONS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.UTERUS_SCAR_INFORMATION_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_OTHER_VACCINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_INFORMATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_LINK_COMPLICATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANICES_NEWBORN_INFORMATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_ANTI_RHESUS_IG_HISTORY.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIAGNOSTICS_RESULTS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRICS_RISKS_ANKETA.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_HOSPITALIZATION_INFO.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRIC_HOSPITAL_STAGE.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PRENATAL_SCREENING.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHILDBIRTH_LINK_COMPLICATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANKETA.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION_END.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MONITORED_PREGNANT_RECORDS.Key));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIRECTION_BASE.Key));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.AMBULANCE_DOCTOR_INSPECTION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CDA_MSE_REFERRAL._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.HOSPITAL_SUMMARY_EPICRIS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EMERGENCY_AMBULANCE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.IMPORTANT_OCCASIONS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ROUTE_TO_DIAGNOSTICS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CONTRACEPTION_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_DIAGNOSIS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_TRANSFERRED_OPERATIONS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.UTERUS_SCAR_INFORMATION_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_OTHER_VACCINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_INFORMATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANCIES_LINK_COMPLICATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREVIOUS_PREGNANICES_NEWBORN_INFORMATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_ANTI_RHESUS_IG_HISTORY._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIAGNOSTICS_RESULTS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRICS_RISKS_ANKETA._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_HOSPITALIZATION_INFO._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.OBSTETRIC_HOSPITAL_STAGE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PRENATAL_SCREENING._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.CHILDBIRTH_LINK_COMPLICATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.ANKETA._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.PREGNANT_DISPANSERISATION_END._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.MONITORED_PREGNANT_RECORDS._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.DIRECTION_BASE._Entity));
 
-            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.AMBULANCE_EVENT.Key));
-            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.MEDICAL_EXAMINATION.Key));
-            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION.Key));
+            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.AMBULANCE_EVENT._Entity));
+            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.MEDICAL_EXAMINATION._Entity));
+            list.Add(new ProcessKey("INTERACTIVE_SAVE", AKUZ.Entities.NURSE_MEDICAL_EXAMINATION._Entity));
             return list;
         }
 
@@ -1798,7 +1798,7 @@ namespace AKUZ.Client
                         }
                     if (form != null)
                     {
-                        ((IFormOwner)form).Data = bo;
+                        ((IForm)form).Data = bo;
                         ((IComponentContainer)form).SchemaComponent = this;
                         process.Add(OpenFormProcess.Create(form, forceModal));
                     }

@@ -248,10 +248,10 @@ namespace AKUZ.Client
                 // The Registration step takes the date and the profile as arguments, so it selects
                 // the registration that applies on that date for that profile.
                 condition.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipPatientBase, new StepString("Registration", new LexemList { new ConstOperand(currentDate), new ConstOperand(Profile) }),
-                    REGISTRATION.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.FindInList));
+                    REGISTRATION.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.In));
             }
             else
-                condition.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.FindInList));
+                condition.Add(new Criterion(new Path(AMBULANCE_CARD.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.In));
 
             return condition;
         }
@@ -277,7 +277,7 @@ namespace AKUZ.Client
                 condition.Add(new Criterion(new Path(prevpath, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(CurrentPost.Division.Branch.LpuMain)));
 
                 condition.Add(new Criterion(new Path(prevpath, AMBULANCE_CARD.sipPatient, new StepString("Registration", new LexemList { new ConstOperand(currentDate), new ConstOperand(Profile) }), REGISTRATION.sipState, STATE.siaStateID),
-                    new ConstOperand(CurrentStates), CriterionOperator.FindInList));
+                    new ConstOperand(CurrentStates), CriterionOperator.In));
 
                 // действующий
                 condition.Add(new Criterion(new Path(prevpath, AMBULANCE_CARD.sipPatient, new StepString("Registration", new LexemList { new ConstOperand(currentDate), new ConstOperand(Profile) }), REGISTRATION.sichStatus),
@@ -297,7 +297,7 @@ namespace AKUZ.Client
                 condition.Add(cond);
             }
             else
-                condition.Add(new Criterion(new Path(prevpath, AMBULANCE_CARD.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.FindInList));
+                condition.Add(new Criterion(new Path(prevpath, AMBULANCE_CARD.sipState, STATE.siaStateID), new ConstOperand(CurrentStates), CriterionOperator.In));
 
             return condition;
         }

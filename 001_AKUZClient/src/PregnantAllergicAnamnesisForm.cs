@@ -237,7 +237,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AllergicTypeLabel);
 			this.Controls.Add(this.AllergicTypeDbcComboBoxTbl);
 			this.Controls.Add(this.PregnantAnamnesisAllergenLinksLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.FROM_CHILD;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(561, 237);
 			this.MinimumSize = new System.Drawing.Size(561, 237);
 			this.Name = "PregnantAllergicAnamnesisForm";

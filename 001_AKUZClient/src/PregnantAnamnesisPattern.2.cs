@@ -367,7 +367,7 @@ namespace AKUZ.Client
       TransferredDbcListView.FormContext = Context;
       // ConditionType.Any ORs the five criteria, so the list shows rows whose type is 0, 1, 2, 3
       // or 4.
-      TransferredDbcListView.ViewFilter = new Criteria(ConditionType.Any,
+      TransferredDbcListView.ViewFilter = new Criteria(ConditionType.Or,
         new Criterion(new Path(Entities.PREGNANT_TRANSFERRED_DIAGNOSIS.sichDiagnosisType), new ConstOperand(0)),
         new Criterion(new Path(Entities.PREGNANT_TRANSFERRED_DIAGNOSIS.sichDiagnosisType), new ConstOperand(1)),
         new Criterion(new Path(Entities.PREGNANT_TRANSFERRED_DIAGNOSIS.sichDiagnosisType), new ConstOperand(2)),

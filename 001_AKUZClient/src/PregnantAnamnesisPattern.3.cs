@@ -50,7 +50,7 @@ namespace AKUZ.Client
 				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = currObject, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null, isReadOnly) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillBadHabitsListView();
 					// Each branch returns only after a successful merge. After a cancel, the
@@ -73,7 +73,7 @@ namespace AKUZ.Client
 				AddHazardForm form = new AddHazardForm { DataObject = currObject, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null, isReadOnly) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillBadHabitsListView();
 					return;
@@ -86,7 +86,7 @@ namespace AKUZ.Client
 			{
 				if (OpenFormProcess.Run(currObject, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillPreviousPregnanciesListView(this.PreviousPregnanciesListView, this.PregnantDispanserisation);
 					return;
@@ -99,7 +99,7 @@ namespace AKUZ.Client
 			{
 				if (OpenFormProcess.Run(currObject, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					ContraceptionDbcListView.RefreshData();
 					return;
@@ -112,7 +112,7 @@ namespace AKUZ.Client
 			{
 				if (OpenFormProcess.Run(currObject, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					OtherVaccinationDbcListView.RefreshData();
 					return;
@@ -125,7 +125,7 @@ namespace AKUZ.Client
 			{
 				if (OpenFormProcess.Run(currObject, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					UterusScarsDbcListView.RefreshData();
 					return;
@@ -149,7 +149,7 @@ namespace AKUZ.Client
 				// as a cancelled form, and the clone is not merged.
 				if (result[process] != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					InfectionsDbcListView.RefreshData();
 					IPPPDbcListView.RefreshData();
@@ -165,7 +165,7 @@ namespace AKUZ.Client
 			{
 				if (OpenFormProcess.Run(currObject, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					OperationsDbcListView.RefreshData();
 					return;
@@ -220,7 +220,7 @@ namespace AKUZ.Client
 				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = bh, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 
 					FillBadHabitsListView();
@@ -243,7 +243,7 @@ namespace AKUZ.Client
 				AddHazardForm form = new AddHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillBadHabitsListView();
 					return;
@@ -259,7 +259,7 @@ namespace AKUZ.Client
 				// the clone unmerged.
 				if (OpenFormProcess.Run(ppi, true, Context, this, null) is PREVIOUS_PREGNANCIES_INFORMATION)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillPreviousPregnanciesListView(this.PreviousPregnanciesListView, this.PregnantDispanserisation);
 					return;
@@ -367,7 +367,7 @@ namespace AKUZ.Client
 				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = bh, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, this.Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 
 					FillBadHabitsListView();
@@ -389,7 +389,7 @@ namespace AKUZ.Client
 				AddHazardForm form = new AddHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, this.Context, this, null) != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					FillBadHabitsListView();
 					return;
@@ -405,7 +405,7 @@ namespace AKUZ.Client
 				ch.PregnantDispanserisation = ed_ap;
 				if (OpenFormProcess.Run(ch, true, this.Context, this, null) is CONTRACEPTION_HISTORY)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					ContraceptionDbcListView.RefreshData();
 					return;
@@ -421,7 +421,7 @@ namespace AKUZ.Client
 				pov.PregnantVaccinationInfoHistory = ed_ap.PregnantVaccinationInfoHistory;
 				if (OpenFormProcess.Run(pov, true, this.Context, this, null) is PREGNANT_OTHER_VACCINATION)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					OtherVaccinationDbcListView.RefreshData();
 					return;
@@ -436,7 +436,7 @@ namespace AKUZ.Client
 				sc.PregnantDispanserisation = ed_ap;
 				if (OpenFormProcess.Run(sc, true, this.Context, this, null) is UTERUS_SCAR_INFORMATION_HISTORY)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					UterusScarsDbcListView.RefreshData();
 					return;
@@ -458,7 +458,7 @@ namespace AKUZ.Client
 				Hashtable result = process.Run();
 				if (result[process] != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					InfectionsDbcListView.RefreshData();
 					return;
@@ -477,7 +477,7 @@ namespace AKUZ.Client
 				Hashtable result = process.Run();
 				if (result[process] != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					IPPPDbcListView.RefreshData();
 					return;
@@ -496,7 +496,7 @@ namespace AKUZ.Client
 				Hashtable result = process.Run();
 				if (result[process] != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					TransferredDbcListView.RefreshData();
 					return;
@@ -515,7 +515,7 @@ namespace AKUZ.Client
 				Hashtable result = process.Run();
 				if (result[process] != null)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					TraumasDbcListView.RefreshData();
 					return;
@@ -529,7 +529,7 @@ namespace AKUZ.Client
 				PREGNANT_TRANSFERRED_OPERATIONS op = ed_ap.PregnantTransferredOperationss.AddNewChild() as PREGNANT_TRANSFERRED_OPERATIONS;
 				if (OpenFormProcess.Run(op, true, this.Context, this, null) is PREGNANT_TRANSFERRED_OPERATIONS)
 				{
-					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.NewWithOldExcludeConflicted);
+					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
 					SetDirty();
 					OperationsDbcListView.RefreshData();
 				}

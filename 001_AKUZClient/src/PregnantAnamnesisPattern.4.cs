@@ -262,7 +262,7 @@ namespace AKUZ.Client
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Less));
             CriterionChildExists criterionChildExists = new CriterionChildExists();
             criterionChildExists.Path = new Path(VACCINATION_ACCEPT.sicVaccinationLinkLibrarys);
-            criterionChildExists.EntityName = VACCINATION_LINK_LIBRARY.SchemaEntityName;
+            criterionChildExists.EntityName = VACCINATION_LINK_LIBRARY._Entity;
             criterionChildExists.Condition = new Criterion(new Path(VACCINATION_LINK.sipVaccineLibrary, VACCINE_LIBRARY.sipVaccineType, VACCINE_TYPE.siaName), new ConstOperand(new List<string>() { "Столбняк" ,"Дифтерия","Корь","Краснуха","Оспа","Грипп","ВПЧ","Гепатит В"}), CriterionOperator.In, true);
             criteria.Add(criterionChildExists);
             param.HiddenFilterLexem = criteria;
@@ -303,7 +303,7 @@ namespace AKUZ.Client
             if (this.PrefillVaccinationsButton.Tag == null || ((this.PrefillVaccinationsButton.Tag is bool) && ((bool)this.PrefillVaccinationsButton.Tag == true)))
             {
                 bool hasVaccinations = false;
-                Query vacc = new Query(VACCINATION_ACCEPT.SchemaEntityName);
+                Query vacc = new Query(VACCINATION_ACCEPT._Entity);
                 Criteria criteria = new Criteria();
                 criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipPatientBase), new BaseObjectOperand(this.PregnantDispanserisation.PatientBase, null)));
                 // As with the archive picker, only this patient's acceptances posted before now
@@ -311,7 +311,7 @@ namespace AKUZ.Client
                 criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Less));
                 CriterionChildExists criterionChildExists = new CriterionChildExists();
                 criterionChildExists.Path = new Path(VACCINATION_ACCEPT.sicVaccinationLinkLibrarys);
-                criterionChildExists.EntityName = VACCINATION_LINK_LIBRARY.SchemaEntityName;
+                criterionChildExists.EntityName = VACCINATION_LINK_LIBRARY._Entity;
                 // These type names must match the switch cases below one for one. A type listed
                 // here without a case is fetched but ignored, and a case without a listed type
                 // never fires.

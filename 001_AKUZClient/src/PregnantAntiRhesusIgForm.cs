@@ -165,7 +165,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IsCurrentDbcCheckBox);
 			this.Controls.Add(this.PregnancyNumberLabel);
 			this.Controls.Add(this.PregnancyNumberAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.FROM_CHILD;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(270, 51);
 			this.MinimumSize = new System.Drawing.Size(270, 51);
 			this.Name = "PregnantAntiRhesusIgForm";

@@ -97,7 +97,7 @@ namespace AKUZ.Client
             pra = OpenFormProcess.Run(pra, true, null, this, new Path(MOTHERHOOD_EVENT.sicPregnantProfiles, new StepAs("AKUZ.PREGNANT_RISK_ASSESSMENT"))) as PREGNANT_RISK_ASSESSMENT;
             if (pra != null)
             {
-                PregnantCard.MergeFrom(loc_pc, MergeOverwriteMode.DoNotOverwrite);
+                PregnantCard.MergeFrom(loc_pc, MergeOverwriteMode.KeepExisting);
                 PregnantRiskLibListView.RefreshData();
                 this.SetDirty();
             }
@@ -138,7 +138,7 @@ namespace AKUZ.Client
                 ac = OpenFormProcess.Run(ac, true, "Pulmology", this, new Path(EVENT_BASE.sipAmbulanceCard), ro) as AMBULANCE_CARD;
                 if (ac != null)
                 {
-                    PregnantCard.AmbulanceCard.MergeFrom(ac, MergeOverwriteMode.DoNotOverwrite);
+                    PregnantCard.AmbulanceCard.MergeFrom(ac, MergeOverwriteMode.KeepExisting);
                     this.SetDirty();
                 }
             }
@@ -179,7 +179,7 @@ namespace AKUZ.Client
             aa = OpenFormProcess.Run(aa, true, Context, this, new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sicAllergicAnamnesiss)) as ALLERGIC_ANAMNESIS;
             if (aa != null)
             {
-                PregnantCard.AmbulanceCard.MergeFrom(loc_ac, MergeOverwriteMode.DoNotOverwrite);
+                PregnantCard.AmbulanceCard.MergeFrom(loc_ac, MergeOverwriteMode.KeepExisting);
                 var paa = (PREGNANT_ALLERGIC_ANAMNESIS)PregnantCard.PregnantAllergicAnamnesiss.AddNewChild();
                 if (!aa.PostingDate.IsNull)
                 { paa.ActualDate.Value = aa.PostingDate.Value; }
@@ -303,7 +303,7 @@ namespace AKUZ.Client
             // The exclusion criterion is added only when there are IDs to exclude.
             if (ids.Count > 0)
                 criteria.Add(new Criterion(new Path(VACCINATION_LINK.sipVaccineLibrary, VACCINE_LIBRARY.siaVaccineLibraryID),
-                    ids, CriterionOperator.NotEqualList, true));
+                    ids, CriterionOperator.NotIn, true));
             var parLib = new StandardListFormParameters
             {
                 Entity = "AKUZ.VACCINATION_LINK_LIBRARY",

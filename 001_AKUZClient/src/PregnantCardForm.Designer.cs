@@ -80,7 +80,7 @@ namespace AKUZ.Client
             ProblemListPath.Add(new PATH(PREGNANT_RECORD.siaGestationalAge));
             ProblemListPath.Add(new PATH(new StepAs("AKUZ.PROBLEMS_OF_PREGNANCY"), PROBLEMS_OF_PREGNANCY.siaMkb));
             this.ProblemListView.Attributes = ProblemListPath;
-            this.ProblemListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PROBLEMS_OF_PREGNANCY"), CriterionOperator.EntityIn);
+            this.ProblemListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.PROBLEMS_OF_PREGNANCY"), CriterionOperator.In);
             this.ProblemListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(PREGNANT_RECORD.siaRecordDate, true));
             this.Connect(this.ProblemListView);
 
@@ -90,7 +90,7 @@ namespace AKUZ.Client
             ExtragenitalPath.Add(new PATH(PREGNANT_RECORD.siaGestationalAge));
             ExtragenitalPath.Add(new PATH(new StepAs("AKUZ.EXTRAGENITAL_DISEASES"), EXTRAGENITAL_DISEASES.siaMkb));
             this.ExtragenitalDiseasessListView.Attributes = ExtragenitalPath;
-            this.ExtragenitalDiseasessListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXTRAGENITAL_DISEASES"), CriterionOperator.EntityIn);
+            this.ExtragenitalDiseasessListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXTRAGENITAL_DISEASES"), CriterionOperator.In);
             this.ExtragenitalDiseasessListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(PREGNANT_RECORD.siaRecordDate, true));
             this.Connect(this.ExtragenitalDiseasessListView);
 
@@ -197,8 +197,8 @@ namespace AKUZ.Client
             {
                 AnsLexList.Add(new ConstOperand(mi.Tag));
             }
-            Criteria MainCriteria = new Criteria(ConditionType.OR);
-            MainCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType, ENTITIES.siaEntName), AnsLexList, CriterionOperator.IN));
+            Criteria MainCriteria = new Criteria(ConditionType.Or);
+            MainCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType, ENTITIES.siaEntName), AnsLexList, CriterionOperator.In));
             Criteria ServiceCriteria = new Criteria();
             ServiceCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.PREGNANT_RESEARCH_RESULT").Index)));
             ServiceCriteria.Add(new CRITERION(new PATH(new StepAs("AKUZ.PREGNANT_RESEARCH_RESULT"), PREGNANT_RESEARCH_RESULT.sichServiceType), new ConstOperand(0)));
@@ -219,8 +219,8 @@ namespace AKUZ.Client
             {
                 AnsLexList.Add(new ConstOperand(mi.Tag));
             }
-            MainCriteria = new Criteria(ConditionType.OR);
-            MainCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType, ENTITIES.siaEntName), AnsLexList, CriterionOperator.IN));
+            MainCriteria = new Criteria(ConditionType.Or);
+            MainCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType, ENTITIES.siaEntName), AnsLexList, CriterionOperator.In));
             ServiceCriteria = new Criteria();
             ServiceCriteria.Add(new CRITERION(new PATH(BaseObject.SSObjectType), new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.PREGNANT_RESEARCH_RESULT").Index)));
             ServiceCriteria.Add(new CRITERION(new PATH(new StepAs("AKUZ.PREGNANT_RESEARCH_RESULT"), PREGNANT_RESEARCH_RESULT.sichServiceType), new ConstOperand(1)));
@@ -253,7 +253,7 @@ namespace AKUZ.Client
             ChildbirthPreventivePPath.Add(new PATH(PREGNANT_RECORD.siaGestationalAge));
             ChildbirthPreventivePPath.Add(new PATH(new StepAs("AKUZ.CHILDBIRTH_PREVENTIVE_PREPARATION"), CHILDBIRTH_PREVENTIVE_PREPARATION.sichOccupationType));
             this.ChildbirthPreventivePreparationsListView.Attributes = ChildbirthPreventivePPath;
-            this.ChildbirthPreventivePreparationsListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CHILDBIRTH_PREVENTIVE_PREPARATION"), CriterionOperator.EntityIn);
+            this.ChildbirthPreventivePreparationsListView.ViewFilter = new CRITERION(new PATH(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.CHILDBIRTH_PREVENTIVE_PREPARATION"), CriterionOperator.In);
             this.ChildbirthPreventivePreparationsListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(PREGNANT_RECORD.siaRecordDate, true));
             this.Connect(this.ChildbirthPreventivePreparationsListView);
 

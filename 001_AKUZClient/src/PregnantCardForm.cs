@@ -21,6 +21,7 @@ using AKUZ.WordManager;
 using VCLib.Reporting;
 using VCLib.Common.Collections;
 using PriteTra.Description;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {
@@ -226,7 +227,7 @@ namespace AKUZ.Client
             if (PregnantCard.ChildbirthInformation == null)
             {
                 MOTHERHOOD_EVENT clone = (MOTHERHOOD_EVENT)PregnantCard.Clone();
-                CHILDBIRTH_INFORMATION cinf = (CHILDBIRTH_INFORMATION)clone.Apartment.GetInstance(CHILDBIRTH_INFORMATION.ClassName, true);
+                CHILDBIRTH_INFORMATION cinf = (CHILDBIRTH_INFORMATION)clone.Apartment.GetInstance(CHILDBIRTH_INFORMATION._Entity, true);
                 cinf.MotherhoodEvent = clone;
                 clone.ChildbirthInformation = cinf;
                 cinf = OpenFormProcess.Run(cinf, true, null, this) as CHILDBIRTH_INFORMATION;
@@ -267,7 +268,7 @@ namespace AKUZ.Client
                     PregnantCard.EventDate.Year, PregnantCard.PassportNumber.Value));
                 rdcRequest.SetParameterValue("Lpu", LocalConfiguration.LpuMain.LpuCode.Value);
                 // An empty result list shows a warning and leaves the card unchanged.
-                DataObjectList dol = DataObject.Deserialize((byte[])rdcRequest.Run()[rdcRequest], DataObject.XmlVersion.V1).GetList("EVVEVIKNewbornResulttList");
+                DataObjectList dol = VCLib.SDProcessing.DataObject.Deserialize((byte[])rdcRequest.Run()[rdcRequest], VCLib.SDProcessing.DataObject.XmlVersion.V1).GetList("EVVEVIKNewbornResulttList");
                 if (dol.Count > 0)
                 {
                     // All newborns are built on one clone and merged in a single step. If any item
@@ -275,7 +276,7 @@ namespace AKUZ.Client
                     MOTHERHOOD_EVENT clone = (MOTHERHOOD_EVENT)PregnantCard.Clone();
                     foreach (DataObject item in dol)
                     {
-                        NEWBORN_INFORMATION ni = (NEWBORN_INFORMATION)clone.Apartment.GetInstance(NEWBORN_INFORMATION.ClassName, true);
+                        NEWBORN_INFORMATION ni = (NEWBORN_INFORMATION)clone.Apartment.GetInstance(NEWBORN_INFORMATION._Entity, true);
                         clone.NewbornInformations.Add(ni);
                         ni.MotherhoodEvent = clone;
                         // Birth date, sex, weight and post are read unconditionally. Every other
@@ -389,7 +390,7 @@ namespace AKUZ.Client
                     objct.SetAttribute(new StepString("RecordDate"), dr.PostingDate.Value);
             foreach (ANALYSIS analysis in dr.AnalysisDiagnosticResultLink.Analysis.RootChildren)
             {
-                ANALYSIS_TEMPLATE template = (ANALYSIS_TEMPLATE)dr.Apartment.GetInstance(ANALYSIS_TEMPLATE.ClassName, analysis.TemplateGuid.Value);
+                ANALYSIS_TEMPLATE template = (ANALYSIS_TEMPLATE)dr.Apartment.GetInstance(ANALYSIS_TEMPLATE._Entity, analysis.TemplateGuid.Value);
                 foreach (ANALYSIS_CODES code in template.AnalysisCodess)
                 {
                     if ((code.CodeSystemName.IsEmpty == false) && (code.CodeSystemName.Value == type))
@@ -411,7 +412,7 @@ namespace AKUZ.Client
                                         if (decimal.TryParse(strValue, out dValue))
                                             objct.SetAttribute(new StepString(code.Code.Value), dValue);
                                     }
-                                    else if (attrDescr.Type == DataType.Int)
+                                    else if (attrDescr.Type == DataType.Integer)
                                     {
                                         int iValue;
                                         if (int.TryParse(strValue, out iValue))

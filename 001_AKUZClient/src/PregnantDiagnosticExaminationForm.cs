@@ -287,8 +287,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResultDbcTextBox);
 			this.Controls.Add(this.MedicalServiceLabel);
 			this.Controls.Add(this.MedicalServiceVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.PredefinedAttributes;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDatachanges;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(400, 267);
 			this.MinimumSize = new System.Drawing.Size(400, 267);
 			this.Name = "PregnantDiagnosticExaminationForm";

@@ -2960,7 +2960,7 @@ namespace AKUZ.Client
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.LavenderBlush;
             this.Controls.Add(this.MainPanel2);
-            this.FetchMode = PriteTra.UI.FetchMode.EntireFormSpecified;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "PregnantDispanserisationDataFormPattern";
             this.Size = new System.Drawing.Size(1040, 712);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -208,7 +208,7 @@ namespace AKUZ.Client
             // that ended before it is not.
             Criteria cr2 = new Criteria(ConditionType.Or);
             cr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(null)));
-            cr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(theto), CriterionOperator.GT));
+            cr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(theto), CriterionOperator.Greater));
             cr1.Add(cr2);
             query.Condition = cr1;
             query.ReturnAttributes = new PathsCollection(

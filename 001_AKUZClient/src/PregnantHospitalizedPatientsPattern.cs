@@ -93,13 +93,13 @@ namespace AKUZ.Client
 
         private QueryResult GetPatients()
         {
-            var query = new Query(PREGNANT_HOSPITALIZATION_INFO.ssObjectName);
+            var query = new Query(PREGNANT_HOSPITALIZATION_INFO._Entity);
             
             // Only stays covering CurrentDate are kept. With CurrentDate 10.03, a stay from 01.03
             // with no end date or ending 10.03 is shown, and one that ended 09.03 is not.
             var condition = new Criteria
             {
-                new Criterion(new Path(PREGNANT_HOSPITALIZATION_INFO.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LesserOrEqual),
+                new Criterion(new Path(PREGNANT_HOSPITALIZATION_INFO.siaDateBegin), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual),
                 new Criteria(ConditionType.Or)
                 {
                     new Criterion(new Path(PREGNANT_HOSPITALIZATION_INFO.siaDateEnd), new ConstOperand(CurrentDate),
@@ -107,7 +107,7 @@ namespace AKUZ.Client
                     new Criterion(new Path(PREGNANT_HOSPITALIZATION_INFO.siaDateEnd), new ConstOperand(null))
                 },
                 new Criterion(new Path(PREGNANT_HOSPITALIZATION_INFO.sipPregnantDispanserisation, DISPANSERISATION_INIT.silDispanserisationEnd),
-                    new BaseObjectOperand(DISPANSERISATION_END.ssObjectName))
+                    new BaseObjectOperand(DISPANSERISATION_END._Entity))
             };
 
             var criteria = new Criteria(ConditionType.Or); // критерии для чипов выборки

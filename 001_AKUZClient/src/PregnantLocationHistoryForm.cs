@@ -300,8 +300,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateBeginVCLibDateBox);
 			this.Controls.Add(this.DateEndLabel);
 			this.Controls.Add(this.DateEndVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.PredefinedAttributes;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDatachanges;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(425, 299);
 			this.MinimumSize = new System.Drawing.Size(425, 299);
 			this.Name = "PregnantLocationHistoryForm";

@@ -18,6 +18,7 @@ using VCLib.WinForms;
 using VCLib.WinForms.Controls;
 using VCLib.WinForms.StyledForms;
 using PriteTra.UI;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -141,7 +142,7 @@ namespace AKUZ.Client
             // CurrentDate. If CurrentDate is day 100, an end posted on day 58 passes and one
             // posted on day 57 does not.
             endCriteria.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(CurrentDate.AddDays(-42))
-                    , CriterionOperator.GreaterThanOrEqual));
+                    , CriterionOperator.GreaterOrEqual));
             crit.Add(endCriteria);
 
             // The monitoring workspace applies neither the doctor nor the facility filter, which
@@ -165,7 +166,7 @@ namespace AKUZ.Client
             dateOutCriteria.Add(new Criterion(new Path(MONITORED_PREGNANT_RECORDS.siaDateOut), new ConstOperand(null)));
             // Strictly after the day before CurrentDate, so a DateOut falling on CurrentDate still
             // counts as open.
-            dateOutCriteria.Add(new Criterion(new Path(MONITORED_PREGNANT_RECORDS.siaDateOut), new ConstOperand(CurrentDate.AddDays(-1)), CriterionOperator.GreaterThan));
+            dateOutCriteria.Add(new Criterion(new Path(MONITORED_PREGNANT_RECORDS.siaDateOut), new ConstOperand(CurrentDate.AddDays(-1)), CriterionOperator.Greater));
             lastMRCondition.Add(dateOutCriteria);
             lastMRCriterion.Condition = lastMRCondition;
 
@@ -239,7 +240,7 @@ namespace AKUZ.Client
 
                 if (result != null)
                 {
-                    govRecord.MergeFrom(record, MergeOverwriteMode.OverwriteFull, null);
+                    govRecord.MergeFrom(record, MergeOverwriteMode.Overwrite, null);
                     ArmExtension.ArmSave(govRecord, ArmExtension.ArmSaveMode.Merge);
                     RefreshPattern(true, true);
                 }

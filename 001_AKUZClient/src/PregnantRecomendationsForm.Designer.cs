@@ -147,8 +147,8 @@ namespace AKUZ.Client {
             this.Controls.Add(this.RecomendationDateVCLibDateBox);
             this.Controls.Add(this.LpuMainLabel);
             this.Controls.Add(this.LpuMainVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Entity;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(504, 384);
             this.MinimumSize = new System.Drawing.Size(504, 384);
             this.Name = "PregnantRecomendationsForm";

@@ -192,8 +192,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.GSZAKUZNumBox);
 			this.Controls.Add(this.DescLabel);
 			this.Controls.Add(this.DescDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.DO_NOT_FETCH;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NONE;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
 			this.MaximumSize = new System.Drawing.Size(553, 43);
 			this.MinimumSize = new System.Drawing.Size(553, 43);
 			this.Name = "PregnantRiskFactorsForm";

@@ -995,14 +995,14 @@ namespace AKUZ.Client
 
                     if (!form.DiscardData)
                     {
-                        medEx.MergeFrom(me, MergeOverwriteMode.LinkMultiple);
+                        medEx.MergeFrom(me, MergeOverwriteMode.Overwrite);
                         this.SetDirty();
                         this.RefreshData();
                     }
                 }
                 else
                 {
-                    medEx.MergeFrom(me, MergeOverwriteMode.LinkMultiple);
+                    medEx.MergeFrom(me, MergeOverwriteMode.Overwrite);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -1285,7 +1285,7 @@ namespace AKUZ.Client
             base.AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
             base.Controls.Add(panel2);
-            base.FetchMode = FetchMode.Lazy;
+            base.FetchMode = FetchMode.None;
             base.Name = "PregnantStandartRoutesDataFormPattern";
             base.Size = new Size(1095, 563);
             ((ISupportInitialize)errorProvider).EndInit();

@@ -81,7 +81,7 @@ namespace AKUZ.Client
 			if (criterionTerms.Count > 0)
 			{
 				Criteria filter = new Criteria();
-				filter.Add(new Criterion(new Path(VACCINE_LIBRARY.siaVaccineLibraryID), criterionTerms, CriterionOperator.NO_LIST_IN, true));
+				filter.Add(new Criterion(new Path(VACCINE_LIBRARY.siaVaccineLibraryID), criterionTerms, CriterionOperator.NotIn, true));
 				this.VaccineLibraryVCLibLinkBox.HiddenFilter = filter;
 			}
 			else
@@ -151,7 +151,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DateVCLibDateBox);
 			this.Controls.Add(this.VaccineLibraryLabel);
 			this.Controls.Add(this.VaccineLibraryVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.DO_NOT_FETCH;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(627, 58);
 			this.MinimumSize = new System.Drawing.Size(627, 58);
 			this.Name = "PregnantVaccinationsInfoForm";

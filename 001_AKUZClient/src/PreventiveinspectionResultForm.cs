@@ -19,6 +19,7 @@ using VCLib.Common.Collections;
 using VCLib.SDProcessing;
 
 using AKUZ.Entities;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {

@@ -1013,7 +1013,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.FetchMode = PriteTra.UI.FetchMode.DirectFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(681, 510);
             this.MinimumSize = new System.Drawing.Size(681, 510);
             this.Name = "PrgDeviceForm";

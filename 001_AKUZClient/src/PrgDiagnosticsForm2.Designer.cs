@@ -796,8 +796,8 @@ namespace AKUZ.Client
            this.Controls.Add(this.AmbulanceCardLabel);
            this.Controls.Add(this.PrgGroupBox);
            this.Controls.Add(this.EventGroupBox);
-           this.FetchMode = PriteTra.UI.FetchMode.Class;
-           this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.MergeAfter;
+           this.FetchMode = PriteTra.UI.FetchMode.Default;
+           this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
            this.MaximumSize = new System.Drawing.Size(559, 683);
            this.MinimumSize = new System.Drawing.Size(559, 683);
            this.Name = "PrgDiagnosticsForm2";

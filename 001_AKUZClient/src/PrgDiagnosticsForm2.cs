@@ -67,8 +67,8 @@ namespace AKUZ.Client
             preferredFilter.Not = true;
             preferredFilter.Path = PRG_DEVICE.sicPrgDeviceDowntimes;
             preferredFilter.EntityName = "AKUZ.PRG_DEVICE_DOWNTIME";
-            Criteria condition = new Criteria(ConditionType.or);
-            condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.EQ));
+            Criteria condition = new Criteria(ConditionType.Or);
+            condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Equal));
             condition.Add(new Criterion(new Path(PRG_DEVICE_DOWNTIME.siaDownTimeEnd), new ConstOperand(null)));
             preferredFilter.Condition = condition;
             PrgDeviceVCLibLinkBox.PreferredFilter = preferredFilter;
@@ -475,7 +475,7 @@ namespace AKUZ.Client
 
             if (direction != null)
             {
-                PrgDiagnostics.AmbulanceEvent.Direction.MergeFrom(direction, MergeOverwriteMode.Forced, null);
+                PrgDiagnostics.AmbulanceEvent.Direction.MergeFrom(direction, MergeOverwriteMode.Overwrite, null);
                 // The event's purpose is taken from the edited direction so that the two stay in
                 // agreement.
                 PrgDiagnostics.AmbulanceEvent.EventPerpose = PrgDiagnostics.AmbulanceEvent.Direction.Perpose;

@@ -282,7 +282,7 @@ namespace AKUZ.Client
             // 
             // PrgFindCardForm
             // 
-            this.FetchMode = PriteTra.UI.FetchMode.AsIs;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(640, 584);
             this.MinimumSize = new System.Drawing.Size(640, 584);
             this.Name = "PrgFindCardForm";

@@ -193,7 +193,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRusR5BNFBVEJDValueVcLibLinkBox);
             this.Controls.Add(this.EhrRusR5BNFBVEJDNameVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetchValues;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 130);
             this.MinimumSize = new System.Drawing.Size(542, 130);
             this.Name = "ProcScoresPrscaleParamForm";

@@ -178,7 +178,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ServiceDateVCLibDateBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EhrRus5p7qt9v2nbVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetchValues;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 94);
             this.MinimumSize = new System.Drawing.Size(542, 94);
             this.Name = "ProcSectionsMedserviceForm";

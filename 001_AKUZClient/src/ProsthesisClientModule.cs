@@ -36,9 +36,9 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> notifyKeys = base.GetNotifyKeys();
-            notifyKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, HearingDiagnosticsName));
-            notifyKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, AMBULANCE_CARD.Name));
-            notifyKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, AMBULANCE_EVENT.Name));
+            notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, HearingDiagnosticsName));
+            notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_EVENT._Entity));
             return notifyKeys;
         }
 
@@ -46,10 +46,10 @@ namespace AKUZ.Client
         {
             List<ProcessKey> getKeys = base.GetProcessKeys();
             getKeys.Add(new ProcessKey(StandardEventName.InputHearingDiagnostics, null));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, HearingDiagnosticsName));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, ProsthesisReestrName));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, AMBULANCE_CARD.Name));
-            getKeys.Add(new ProcessKey(StandardProcessName.COMMAND_OPEN_FORM, AMBULANCE_EVENT.Name));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, HearingDiagnosticsName));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ProsthesisReestrName));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            getKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_EVENT._Entity));
             return getKeys;
         }
 
@@ -78,7 +78,7 @@ namespace AKUZ.Client
                     }
                     while (card != null);
                     break;
-                case StandardProcessName.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                 	string context = process.GetParameter(StandardProcessParameter.Context) as string;
                 	// obj is cast with "as" above, so a request without a BaseObject would fail
                 	// here when Name is read.
@@ -109,7 +109,7 @@ namespace AKUZ.Client
                     {
                         form.Data = obj;
                         form.SchemaComponent = this;
-                        process.Add(new Process(StandardProcessName.COMMAND_OPEN_FORM, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         // Unlike the other handlers, the request stays on the client only when a
                         // form was added.
                         process.SendOnServer = false;
@@ -130,7 +130,7 @@ namespace AKUZ.Client
                 string context = process.GetParameter(StandardProcessParameter.Context) as string;
                 // Only requests opened in the "hearing" context are taken over here; all others
                 // pass through untouched.
-                if (process.Name == StandardProcessName.COMMAND_OPEN_FORM && process.Object is BaseObject && context == "hearing")
+                if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name && process.Object is BaseObject && context == "hearing")
                 {
                     process.SendOnServer = false;
                     if (obj is AMBULANCE_CARD)
@@ -142,7 +142,7 @@ namespace AKUZ.Client
                             // number formats, the current date and the card's clinic code.
                             if (card.Number.IsNull)
                             {
-                                card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.Name, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
+                                card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                     LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                             }
                             // A new card with no patient gets a new patient from the same
@@ -164,7 +164,7 @@ namespace AKUZ.Client
                     {
                         form.Data = obj;
                         form.SchemaComponent = this;
-                        process.Add(new Process(StandardProcessName.COMMAND_OPEN_FORM, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         process.SendOnServer = false; 
                     }
                 }

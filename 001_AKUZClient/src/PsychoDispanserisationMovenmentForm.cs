@@ -427,7 +427,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.MentalDispanserisationTypeLabel);
       this.Controls.Add(this.DnGroupDbcComboBoxTbl);
       this.Controls.Add(this.MentalDispanserisationTypeDbcComboBoxTbl);
-      this.FetchMode = PriteTra.UI.FetchMode.ObjectReCreation;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MaximumSize = new System.Drawing.Size(530, 382);
       this.MinimumSize = new System.Drawing.Size(530, 382);
       this.Name = "PsychoDispanserisationMovenmentForm";

@@ -88,7 +88,7 @@ namespace AKUZ.Client
 				// New records are those with neither an ambulance movement card nor an outcome.
 				Criteria criteria = new Criteria();
 				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null)));
-				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null)));
+				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME._Entity, null)));
 				if (!IsAdmin)
 				{
 					criteria.Add(crCurrLpu);
@@ -110,7 +110,7 @@ namespace AKUZ.Client
 					new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null), true
 				));
 				criteria.Add(
-					new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null))
+					new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME._Entity, null))
 				);
 				if (!IsAdmin)
 				{
@@ -128,7 +128,7 @@ namespace AKUZ.Client
 				criteria = new Criteria();
 				// Only the outcome criterion is inverted here, so any record with an outcome
 				// counts as removed from the register.
-				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null), true));
+				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME._Entity, null), true));
 				if (!IsAdmin)
 				{
 					criteria.Add(crCurrLpu);
@@ -145,7 +145,7 @@ namespace AKUZ.Client
 				criteria = new Criteria();
 
 				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoAmbulanceMovementCard), new BaseObjectOperand(PULMO_AMBULANCE_MOVEMENT_CARD._Entity, null)));
-				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null)));
+				criteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME._Entity, null)));
 				// Extra condition on the "new records" filter: record date plus one day must be
 				// earlier than the current date. A record dated the 10th leaves the list on the
 				// 10th and 11th and appears from the 12th.
@@ -208,7 +208,7 @@ namespace AKUZ.Client
 				// Only patients who are still on the register (no outcome) appear in this list,
 				// and this list applies no crCurrLpu filter even for non-admins; the LPU rule
 				// comes from lpuCriteria.
-				comorbidityCriteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME.EntityName, null)));
+				comorbidityCriteria.Add(new Criterion(new Path(PULMO_REGISTRY.silPulmoOutcome), new BaseObjectOperand(PULMO_OUTCOME._Entity, null)));
 
 				p = new StandardListFormParameters();
 				p.Caption = "Подконтрольные беременные";
@@ -226,7 +226,7 @@ namespace AKUZ.Client
 				new ProcessCommand("Пульмо регистр", "PulmoRegistryProcess"),
 				"AKUZ.Client", 
 				"AKUZ.Client.Resources.lungs-16.ico",
-				CommandDisplayStyle.ToolbarOnly
+				CommandDisplayStyle.Default
 			);
 		}
 
@@ -238,8 +238,8 @@ namespace AKUZ.Client
 		{
 			List<ProcessKey> notifyKeys = base.GetNotifyKeys();
 
-			notifyKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.THROMBOLYSIS"));
-			notifyKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PREGNANT_RISK_ASSESSMENT"));
+			notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.THROMBOLYSIS"));
+			notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PREGNANT_RISK_ASSESSMENT"));
 
 			return notifyKeys;
 		}
@@ -248,20 +248,20 @@ namespace AKUZ.Client
 		{
 			List<ProcessKey> processKeys = base.GetProcessKeys();
 
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_AMBULANCE_MOVEMENT_CARD"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_COMPUTER_TOMOGRAPHY"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_EXAMINATION"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_HOSPITAL_MOVEMENT_CARD"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_OUTCOME"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_REGISTRY"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_COAGULOGRAM"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_BACTERIAL_INFECTION_SIGNS"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PULMO_INSTRUMENTAL_RESEARCH"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_AMBULANCE_MOVEMENT_CARD"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_COMPUTER_TOMOGRAPHY"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_EXAMINATION"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_HOSPITAL_MOVEMENT_CARD"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_OUTCOME"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_REGISTRY"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_COAGULOGRAM"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_BACTERIAL_INFECTION_SIGNS"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PULMO_INSTRUMENTAL_RESEARCH"));
 
 			processKeys.Add(new ProcessKey("PulmoRegistryProcess", null));
 
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.THROMBOLYSIS"));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, "AKUZ.PREGNANT_RISK_ASSESSMENT"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.THROMBOLYSIS"));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PREGNANT_RISK_ASSESSMENT"));
 
 			return processKeys;
 		}
@@ -335,7 +335,7 @@ namespace AKUZ.Client
 				return;
 			}
 
-			if (processName != ClientCommands.OpenForm)
+			if (processName != PriteTra.Processes.UI.OpenFormProcess.Name)
 				return;
 
 			string context = process.GetParameter(ParameterConstants.Context) as string;
@@ -414,7 +414,7 @@ namespace AKUZ.Client
 				// Pulmonology record forms are always forced modal.
 				process.SetParameterValue(ParameterConstants.ForceModal, true);
 
-				process.Add(new VCLib.Common.Process(ClientCommands.OpenForm, form));
+				process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 			}
 
 			process.SendOnServer = false;
@@ -422,7 +422,7 @@ namespace AKUZ.Client
 
 		public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
 		{
-			if ((stage == NotifyStage.After) && (process.Name == ClientCommands.OpenForm))
+			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
 				string context = process.GetParameter(ParameterConstants.Context) as string;
 
@@ -489,7 +489,7 @@ namespace AKUZ.Client
 
 						process.SetParameterValue(ParameterConstants.ForceModal, true);
 
-						process.Add(new VCLib.Common.Process(ClientCommands.OpenForm, form));
+						process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 					}
 				}
 			}

@@ -10,6 +10,8 @@ namespace AKUZ.Client
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+    using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
     /// <summary>
     /// Содержит карту выбывшего из стационара.
@@ -214,7 +216,7 @@ namespace AKUZ.Client
                 // Brings the registry changes, including the new CT, back into the edited card;
                 // the WithNotNull mode means null values in the clone do not overwrite values
                 // already set on the card.
-                PulmoHospitalMovementCard.MergeFrom(phmCard, MergeOverwriteMode.WithNotNull, null);
+                PulmoHospitalMovementCard.MergeFrom(phmCard, MergeOverwriteMode.Overwrite, null);
                 // The new CT is linked to this stay only when both treatment dates are set and its
                 // record date falls inside them, counting whole days with both ends included. For
                 // example, with dates from 01.03 to 10.03, a CT dated 10.03 at 18:00 is linked and
@@ -294,7 +296,7 @@ namespace AKUZ.Client
             Criteria hidden = new Criteria();
             // Restricts the list to records of the same registry as this card.
             hidden.Add(new Criterion(new Path(PULMO_RECORD.sipPulmoRegistry), new BaseObjectOperand(PulmoHospitalMovementCard.PulmoRegistry, null)));
-            hidden.Add(new Criterion(new Path(PULMO_RECORD.siaPulmoRecordID), ll, CriterionOperator.NottInList));
+            hidden.Add(new Criterion(new Path(PULMO_RECORD.siaPulmoRecordID), ll, CriterionOperator.NotIn));
             StandardListFormParameters parameters = new StandardListFormParameters();
             parameters.Entity = "AKUZ.PULMO_COMPUTER_TOMOGRAPHY";
             parameters.HiddenFilterLexem = hidden;

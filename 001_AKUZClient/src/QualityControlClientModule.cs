@@ -36,8 +36,8 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetNotifyKeys()
 		{
 			List<ProcessKey> notifyKeys = base.GetNotifyKeys();
-			notifyKeys.Add(new ProcessKey(ClientCommands.OpenForm, EVENT_BASE.EntityName));
-			notifyKeys.Add(new ProcessKey(ClientCommands.OpenForm, LIST_QUALITY_QUESTION.EntityName));
+			notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EVENT_BASE._Entity));
+			notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LIST_QUALITY_QUESTION._Entity));
 
 			return notifyKeys;
 		}
@@ -50,8 +50,8 @@ namespace AKUZ.Client
 			processKeys.Add(new ProcessKey("QualityControlByWorkers", null));
 			processKeys.Add(new ProcessKey("ChackList", null));
 			processKeys.Add(new ProcessKey("NewChackList", null));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, EVENT_BASE.EntityName));
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, LIST_QUALITY.EntityName));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EVENT_BASE._Entity));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LIST_QUALITY._Entity));
 
 			return processKeys;
 		}
@@ -107,7 +107,7 @@ namespace AKUZ.Client
 				return;
 			}
 
-			else if (processName == ClientCommands.OpenForm)
+			else if (processName == PriteTra.Processes.UI.OpenFormProcess.Name)
 			{
 				process.SendOnServer = false;
 				PriteTra.UI.Common.IForm form = null;
@@ -115,7 +115,7 @@ namespace AKUZ.Client
 				BaseObject bo = (BaseObject)process.Object;
 				// The quality list form is chosen by the context the search form was opened with;
 				// any other context or entity opens nothing extra.
-				if (bo.Description.Name == AKUZ.Entities.LIST_QUALITY.EntityName)
+				if (bo.Description.Name == AKUZ.Entities.LIST_QUALITY._Entity)
 				{
 					if (context == "QualityControl")
 						form = new WizardResultInputForm();
@@ -127,14 +127,14 @@ namespace AKUZ.Client
 				{
 					form.Data = bo;
 					form.SchemaComponent = this;
-					process.Add(new VCLib.Common.Process(ClientCommands.OpenForm, form));
+					process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 				}
 			}
 		}
 
 		public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
 		{
-			if ((stage == NotifyStage.Finish) && (process.Name == ClientCommands.OpenForm))
+			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
 				string context = process.GetParameter(ParameterConstants.Context) as string;
 

@@ -482,8 +482,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.FactorsGroupBox);
             this.Controls.Add(this.ParamsGroupBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NotFetched;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CancelWithNoPrompt;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 486);
             this.Name = "QuestionsTreatmentDiseaseTemplateForm";
             this.Size = new System.Drawing.Size(800, 487);

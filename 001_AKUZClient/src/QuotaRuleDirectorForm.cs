@@ -112,15 +112,15 @@ namespace AKUZ.Client
                                 new PriteTra.Expression.BaseObjectOperand(LpuMain)),
                             new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateBegin),
                                 new PriteTra.Expression.ParamHolderParam(PriteTra.Common.Holders.ParametersHolder.StepCurrentDate),
-                                PriteTra.Expression.CriterionOperator.LessOrEqualThan),
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.OR)
+                                PriteTra.Expression.CriterionOperator.LessOrEqual),
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateEnd),
                                     new PriteTra.Expression.ConstOperand()),
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(RESOURCE.siaDateEnd),
                                     new PriteTra.Expression.ParamHolderParam(PriteTra.Common.Holders.ParametersHolder
                                         .StepCurrentDate),
-                                    PriteTra.Expression.CriterionOperator.MoreThan)
+                                    PriteTra.Expression.CriterionOperator.Greater)
                             }
                         };
                     // Divisions must belong to the rule's clinic, be active, and have a branch
@@ -133,13 +133,13 @@ namespace AKUZ.Client
                                 new PriteTra.Expression.BaseObjectOperand(LpuMain)),
                             new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION.siaIsActive),
                                 new PriteTra.Expression.ConstOperand(true)),
-                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.OR)
+                            new PriteTra.Expression.Criteria(PriteTra.Expression.ConditionType.Or)
                             {
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION.sipBranch, BRANCH.siaDateRemove),
                                     new PriteTra.Expression.ConstOperand()),
                                 new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(DIVISION.sipBranch, BRANCH.siaDateRemove),
                                     new PriteTra.Expression.ParamHolderParam(PriteTra.Common.Holders.ParametersHolder.StepCurrentDate),
-                                    PriteTra.Expression.CriterionOperator.MoreThan)
+                                    PriteTra.Expression.CriterionOperator.Greater)
                             }
                         };
                     ResourceGroupVcLibLinkBox.HiddenFilter =

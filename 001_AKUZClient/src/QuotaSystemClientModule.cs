@@ -40,7 +40,7 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetNotifyKeys()
 		{
 			List<ProcessKey> notifyKeys = base.GetNotifyKeys();
-			notifyKeys.Add(new ProcessKey(ClientCommands.OpenForm, RESOURCE.EntityName));
+			notifyKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RESOURCE._Entity));
 
 			return notifyKeys;
 		}
@@ -48,7 +48,7 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> processKeys = base.GetProcessKeys();
-			processKeys.Add(new ProcessKey(ClientCommands.OpenForm, RESOURCE.EntityName));
+			processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, RESOURCE._Entity));
 
 			return processKeys;
 		}
@@ -63,7 +63,7 @@ namespace AKUZ.Client
 
 		public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
 		{
-			if ((stage == NotifyStage.Finish) && (process.Name == ClientCommands.OpenForm))
+			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
 				String formContext = process.GetParameter(ParameterConstants.Context) as string;
 
@@ -75,7 +75,7 @@ namespace AKUZ.Client
 					((BaseForm)form).Data = (RESOURCE)process.Object;
 					((BaseForm)form).SchemaComponent = this;
 
-					process.Add(new VCLib.Common.Process(ClientCommands.OpenForm, form));
+					process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 
 					process.SendOnServer = false;
 				}

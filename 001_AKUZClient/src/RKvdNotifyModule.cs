@@ -65,7 +65,7 @@ namespace AKUZ.Client
         public override void InitializeModule(CommandCollection commands, Hashtable features)
         {
             CommandCollection commandsForMenu = commands.GetCollectionForMenu(KVDMenu);
-            if (commandsForMenu.FindByName("Поиск извещения") == null)
+            if (commandsForMenu.GetCommand("Поиск извещения") == null)
             {
                 // Search is hidden when the lab module is loaded, unless the administration module
                 // is loaded as well.
@@ -75,7 +75,7 @@ namespace AKUZ.Client
                 }
             }
             commandsForMenu = commands.GetCollectionForMenu(KVDMenu);
-            if (commandsForMenu.FindByName("Экспорт для РСПК") == null)
+            if (commandsForMenu.GetCommand("Экспорт для РСПК") == null)
             {
                 commandsForMenu.AddToMenu(new ProcessCommand("Экспорт для РСПК",KvdExportDbf));
             }
@@ -87,10 +87,10 @@ namespace AKUZ.Client
             // Пациент
             p = new StandardListFormParameters();
             p.Caption = "Пациенты";
-            p.Entity = KVD_PATIENT.DataName;
+            p.Entity = KVD_PATIENT._Entity;
             p.Context = NotifyModulePatientCtx;
             p.MultiSelect = true;
-            if (tree.FindByName("Пациенты") == null)
+            if (tree.GetCommand("Пациенты") == null)
             {
                 tree.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
             }
@@ -98,7 +98,7 @@ namespace AKUZ.Client
             // Извещение
             StandardListFormParameters hiddenFilterParams = new StandardListFormParameters();
             hiddenFilterParams.Caption = "Извещения";
-            hiddenFilterParams.Entity = KVD_NOTIFICATION.DataName;
+            hiddenFilterParams.Entity = KVD_NOTIFICATION._Entity;
             Criteria hiddenFilter = new Criteria();
             // When KvdNotifyModule is loaded, the existing notifications list is removed from the
             // tree. Otherwise notifications are limited to the user's city when one is set.
@@ -113,7 +113,7 @@ namespace AKUZ.Client
             }
             else
             {
-                tree.Remove(tree.FindByName("Извещения"));
+                tree.Remove(tree.GetCommand("Извещения"));
             }
             if (KvdLpuDividedClientModule.IsLoaded)
             {
@@ -138,11 +138,11 @@ namespace AKUZ.Client
 
             // Учреждение
             p = new StandardListFormParameters();
-            p.Entity = KVD_LPU.DataName;
+            p.Entity = KVD_LPU._Entity;
             p.Caption = "Учреждения";
             p.Context = KvdLpuListCtx;
             p.SaveListState = true;
-            if (tree.FindByName("Учреждения") == null)
+            if (tree.GetCommand("Учреждения") == null)
             {
                 tree.AddToMenu(ProcessCommand.CreateOpenListCommand(p));
             }
@@ -151,7 +151,7 @@ namespace AKUZ.Client
             CommandCollection webNoticeTree = tree.GetCollection("Веб-извещения");
             // Не обработанные
             hiddenFilterParams = new StandardListFormParameters();
-            hiddenFilterParams.Entity = KVD_WEB_NOTICE.DataName;
+            hiddenFilterParams.Entity = KVD_WEB_NOTICE._Entity;
             hiddenFilterParams.Caption = "Не обработанные";
             // Unprocessed web notices are those with status 1. The processed list below uses the
             // same criterion negated, so together the two lists cover all statuses.
@@ -163,7 +163,7 @@ namespace AKUZ.Client
             // Обработанные
 
             hiddenFilterParams = new StandardListFormParameters();
-            hiddenFilterParams.Entity = KVD_WEB_NOTICE.DataName;
+            hiddenFilterParams.Entity = KVD_WEB_NOTICE._Entity;
             hiddenFilterParams.Caption = "Обработанные";
             hiddenFilterParams.HiddenFilterLexem = new Criterion(KVD_WEB_NOTICE.sichStatus, new ConstOperand(1), true);
             hiddenFilterParams.Context = "KvdWebNotice";
@@ -181,14 +181,14 @@ namespace AKUZ.Client
         {
             List<ProcessKey> result = base.GetNotifyKeys();
 
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_NOTIFICATION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_PATIENT.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_LPU.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_SOCIAL_GROUP.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_CHILD_INSTITUTION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_PROFESSION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, SOCIAL_STATUS.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, PATIENT_ADDRESS.DataName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_NOTIFICATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_PATIENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_LPU._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_SOCIAL_GROUP._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_CHILD_INSTITUTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_PROFESSION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SOCIAL_STATUS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PATIENT_ADDRESS._Entity));
 
             return result;
         }
@@ -198,14 +198,14 @@ namespace AKUZ.Client
             List<ProcessKey> result = base.GetProcessKeys();
             result.Add(new ProcessKey(FindNotifyProceesName, null));
             result.Add(new ProcessKey(KvdExportDbf, null));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_NOTIFICATION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_PATIENT.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_LPU.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_SOCIAL_GROUP.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_CHILD_INSTITUTION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_PROFESSION.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, SOCIAL_STATUS.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, KVD_WEB_NOTICE.DataName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_NOTIFICATION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_PATIENT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_LPU._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_SOCIAL_GROUP._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_CHILD_INSTITUTION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_PROFESSION._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SOCIAL_STATUS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, KVD_WEB_NOTICE._Entity));
 
             return result;
         }
@@ -238,17 +238,17 @@ namespace AKUZ.Client
                 return;
             }
 
-            if (processName != ProcessCommand.FormOpenCommandName)
+            if (processName != PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 return;
             }
 
-            process.GetParameter(ProcessCommand.ContextParameterName);
+            process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context);
             BaseObject obj = (BaseObject)process.Object;
 
             IForm form = null;
             // Only web notices get a form here. Any other entity passes through unchanged.
-            if (obj.DataName == KVD_WEB_NOTICE.DataName)
+            if (obj.DataName == KVD_WEB_NOTICE._Entity)
             {
                 form = new KvdWebNoticeForm();
             }
@@ -264,8 +264,8 @@ namespace AKUZ.Client
                     // are left without it.
                     bf.ValidationContext.Context = "KvdValidationContext";
                 }
-                Process p = new Process(ProcessCommand.FormOpenCommandName, form);
-                process.Add(new Process(ProcessCommand.FormOpenCommandName, form));
+                Process p = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form);
+                process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 process.SendOnServer = false;
             }
         }
@@ -279,10 +279,10 @@ namespace AKUZ.Client
         {
             if (stage == NotifyStage.After)
             {
-                string contextName = process.GetParameter(ProcessCommand.ContextParameterName) as string;
+                string contextName = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 string skipStreetField = process.GetParameterValue("skip_street") as string;
                 BaseObject obj = process.Object as BaseObject;
-                if (obj == null || process.Name != ProcessCommand.FormOpenCommandName)
+                if (obj == null || process.Name != PriteTra.Processes.UI.OpenFormProcess.Name)
                 {
                     return;
                 }
@@ -294,7 +294,7 @@ namespace AKUZ.Client
                 process.SendOnServer = false;
                 IForm form = null;
                 bool modal = false;
-                if (obj.DataName == KVD_PATIENT.DataName && contextName == NotifyModulePatientCtx)
+                if (obj.DataName == KVD_PATIENT._Entity && contextName == NotifyModulePatientCtx)
                 {
                     string onlyPatientField = process.GetParameterValue("OnlyPatient") as string;
                     if (!KvdLabModule.IsLoaded)
@@ -310,7 +310,7 @@ namespace AKUZ.Client
                     }
                     modal = true;
                 }
-                else if (obj.DataName == KVD_NOTIFICATION.DataName)
+                else if (obj.DataName == KVD_NOTIFICATION._Entity)
                 {
                     if (contextName == KvdNotificationListCtx)
                     {
@@ -335,32 +335,32 @@ namespace AKUZ.Client
                         modal = true;
                     }
                 }
-                else if (obj.DataName == KVD_LPU.DataName && contextName == KvdLpuListCtx)
+                else if (obj.DataName == KVD_LPU._Entity && contextName == KvdLpuListCtx)
                 {
                     form = new KvdLpuForm();
                     modal = true;
                 }
-                else if (obj.DataName == KVD_CHILD_INSTITUTION.DataName && contextName == KvdChildInstitutionCtx)
+                else if (obj.DataName == KVD_CHILD_INSTITUTION._Entity && contextName == KvdChildInstitutionCtx)
                 {
                     form = new KvdChildInstitutionForm();
                     modal = true;
                 }
-                else if (obj.DataName == SOCIAL_STATUS.DataName && contextName == KvdSocStatusListCtx)
+                else if (obj.DataName == SOCIAL_STATUS._Entity && contextName == KvdSocStatusListCtx)
                 {
                     form = new DictionaryBaseForm();
                     modal = true;
                 }
-                else if (obj.DataName == KVD_SOCIAL_GROUP.DataName && contextName == KvdSocialGroupListCtx)
+                else if (obj.DataName == KVD_SOCIAL_GROUP._Entity && contextName == KvdSocialGroupListCtx)
                 {
                     form = new KvdSocialGroupForm();
                     modal = true;
                 }
-                else if (obj.DataName == KVD_PROFESSION.DataName && contextName == KvdProfessionCtx)
+                else if (obj.DataName == KVD_PROFESSION._Entity && contextName == KvdProfessionCtx)
                 {
                     form = new DictionaryBaseForm();
                     modal = true;
                 }
-                else if (obj.DataName == PATIENT_ADDRESS.DataName && contextName == "KvdNotifyAddressEditContext")
+                else if (obj.DataName == PATIENT_ADDRESS._Entity && contextName == "KvdNotifyAddressEditContext")
                 {
                     // The address form is opened non-modally, unlike every other form here. Any
                     // value of skip_street turns the flag on.

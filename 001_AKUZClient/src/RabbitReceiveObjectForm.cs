@@ -677,7 +677,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.RedeliveredDbcCheckBox);
             this.Controls.Add(this.RoutingKeyLabel);
             this.Controls.Add(this.RoutingKeyDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByIndex;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(907, 463);
             this.Name = "RabbitReceiveObjectForm";
             this.Size = new System.Drawing.Size(907, 467);

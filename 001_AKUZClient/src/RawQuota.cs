@@ -127,10 +127,10 @@ namespace AKUZ.Client
 
 			// Active on the day: started on or before it and either open-ended or ending on or
 			// after it.
-			criteria.Add(new Criterion(QUOTA_RULE.siaDateBegin, new ConstOperand(dayDate), CriterionOperator.NotGreater));
+			criteria.Add(new Criterion(QUOTA_RULE.siaDateBegin, new ConstOperand(dayDate), CriterionOperator.LessOrEqual));
 			Criteria dateCriteria = new Criteria(ConditionType.Or);
 			dateCriteria.Add(new Criterion(QUOTA_RULE.siaDateEnd, new ConstOperand(null)));
-			dateCriteria.Add(new Criterion(QUOTA_RULE.siaDateEnd, new ConstOperand(dayDate), CriterionOperator.NotLess));
+			dateCriteria.Add(new Criterion(QUOTA_RULE.siaDateEnd, new ConstOperand(dayDate), CriterionOperator.GreaterOrEqual));
 			criteria.Add(dateCriteria);
 			criteria.Add(new Criterion(QUOTA_RULE.sipLpuMain, new BaseObjectOperand(resource.Division.Branch.LpuMain)));
 			criteria.Add(new Criterion(QUOTA_RULE.siaIsActive, new ConstOperand(true)));

@@ -142,7 +142,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.EventTypeChoicePanel);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.Create;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "RecentOutcomesForm";
             this.Size = new System.Drawing.Size(600, 78);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

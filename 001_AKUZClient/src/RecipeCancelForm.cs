@@ -184,7 +184,7 @@ namespace AKUZ.Client
 			base.Controls.Add(DeleteReasonDbcTextBox);
 			base.Controls.Add(DeleteUserLabel);
 			base.Controls.Add(DeleteUserVCLibLinkBox);
-			base.FetchMode = FetchMode.Simple;
+			base.FetchMode = FetchMode.Default;
 			MaximumSize = new Size(582, 130);
 			MinimumSize = new Size(582, 130);
 			base.Name = "RecipeCancelForm";

@@ -135,7 +135,7 @@ namespace AKUZ.Client
 			//добавление формы для работы со льготными рецептами
 			StandardListFormParameters buff = new StandardListFormParameters();
 			buff.Caption = "Льготные рецепты";
-			buff.Entity = RECIPE.SemanticTypeString;
+			buff.Entity = RECIPE._Entity;
 			// The digital signature feature switches the list to a style that colours recipes by
 			// their signing state.
 			buff.StyleType = RequireDigitalSignature ? "RECIPE_COLOR_TYPE" : "COLOR_TYPE";
@@ -166,26 +166,26 @@ namespace AKUZ.Client
 			keys.Add(new ProcessKey("InputRecipeEvent"));
 
 			//след ключи используются при синхронизации 
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FEDERAL.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_REGIONAL.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_GENERAL.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_REQUEST.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_DRUG_DEMAND.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_FORM_LIM.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICINE_PRESENCE.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_PATIENT_DRUG_DEMAND.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", LLO_PRODUCTS_FOR_OTHER_MO.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", EVVEVIK_SYNCHRONISATION_ERRORS.SemanticTypeString));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_FEDERAL._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_REGIONAL._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RECIPE_GENERAL._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_REQUEST._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", PATIENT_DRUG_DEMAND._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_FORM_LIM._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", MEDICINE_PRESENCE._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DOCTOR_PATIENT_DRUG_DEMAND._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", LLO_PRODUCTS_FOR_OTHER_MO._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", EVVEVIK_SYNCHRONISATION_ERRORS._Entity));
 
-			keys.Add(new ProcessKey("DeleteRecipe", RECIPE.SemanticTypeString));
-			keys.Add(new ProcessKey("ChangeRecipeNumber", RECIPE.SemanticTypeString));
-			keys.Add(new ProcessKey("NewRecipe", RECIPE.SemanticTypeString));
+			keys.Add(new ProcessKey("DeleteRecipe", RECIPE._Entity));
+			keys.Add(new ProcessKey("ChangeRecipeNumber", RECIPE._Entity));
+			keys.Add(new ProcessKey("NewRecipe", RECIPE._Entity));
 
 			keys.Add(new ProcessKey("CreateRecipeProcess"));
 			
-			keys.Add(new ProcessKey("CheckRecipeCertificateProcess", RECIPE_GENERAL.SemanticTypeString));
+			keys.Add(new ProcessKey("CheckRecipeCertificateProcess", RECIPE_GENERAL._Entity));
 
 			return keys;
 		}
@@ -199,10 +199,10 @@ namespace AKUZ.Client
 
 			// These types open forms in Notify after the server stage, depending on the Context
 			// parameter.
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_REQUEST.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.SemanticTypeString));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", EVVEVIK_SYNCHRONISATION_ERRORS.SemanticTypeString));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DRUG_REQUEST._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", EVVEVIK_SYNCHRONISATION_ERRORS._Entity));
 
 			return keys;
 		}
@@ -250,9 +250,9 @@ namespace AKUZ.Client
 					IForm form = null;
 					switch (bo.Description.Name)
 					{
-						case RECIPE_GENERAL.SemanticTypeString:
-						case RECIPE_FEDERAL.SemanticTypeString:
-						case RECIPE_REGIONAL.SemanticTypeString:
+						case RECIPE_GENERAL._Entity:
+						case RECIPE_FEDERAL._Entity:
+						case RECIPE_REGIONAL._Entity:
 						{
 							if (context == RecipeClientModule.GetEVVEVIKDrugsRestCtx)
 							{
@@ -292,7 +292,7 @@ namespace AKUZ.Client
 								// Benefit types are fetched before RecipeHeaderForm opens, and the
 								// form is forced modal.
 								bo.FetchAttributes = new PriteTra.Expression.PathsCollection();
-								bo.FetchAttributes.Add(new Path(new StepAs(RECIPE_GENERAL.SemanticTypeString), RECIPE.sipBenefits, BENEFITS.sipBenefitType));
+								bo.FetchAttributes.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE.sipBenefits, BENEFITS.sipBenefitType));
 								bo.Fetch(false);
 
 								Dictionary<int, RECIPE> recipes = process.GetDataValue("recipes") as Dictionary<int, RECIPE>;
@@ -301,10 +301,10 @@ namespace AKUZ.Client
 							}
 							break;
 						}
-						case PATIENT_DRUG_DEMAND.SemanticTypeString:
+						case PATIENT_DRUG_DEMAND._Entity:
 							form = new PatientDrugDemandForm();
 							break;
-						case DOCTOR_PATIENT_DRUG_DEMAND.SemanticTypeString:
+						case DOCTOR_PATIENT_DRUG_DEMAND._Entity:
 							// With the DoctorPatientDrugDemand feature off, no form is created for
 							// this type and nothing opens.
 							if (DrugRequestClientModule.DoctorPatientDrugDemand == false)
@@ -312,7 +312,7 @@ namespace AKUZ.Client
 								break;
 							}
 
-							AMBULANCE_CARD ct = process.GetParameter(AMBULANCE_CARD.SemanticTypeString) as AMBULANCE_CARD;
+							AMBULANCE_CARD ct = process.GetParameter(AMBULANCE_CARD._Entity) as AMBULANCE_CARD;
 							// A new demand takes its patient from the ambulance card passed in the
 							// process parameters.
 							if (bo.IsNew && ct != null)
@@ -325,18 +325,18 @@ namespace AKUZ.Client
 							}
 							form = new DoctorPatientDrugDemandForm();
 							break;
-						case DOCTOR_PATIENT_DRUG_DEMAND_ITEMS.SemanticTypeString:
+						case DOCTOR_PATIENT_DRUG_DEMAND_ITEMS._Entity:
 							form = new DoctorPatientDrugDemandItemsForm();
 							break;
-						case DRUG_FORM_LIM.SemanticTypeString:
+						case DRUG_FORM_LIM._Entity:
 							form = new DrugFormLimForm();
 							process.SetParameterValue("ForceModal", true);
 							break;
-						case MEDICINE_PRESENCE.SemanticTypeString:
+						case MEDICINE_PRESENCE._Entity:
 							form = new MedicinePresenceForm();
 							process.SetParameterValue("ForceModal", true);
 							break;
-						case LLO_PRODUCTS_FOR_OTHER_MO.SemanticTypeString:
+						case LLO_PRODUCTS_FOR_OTHER_MO._Entity:
 							form = new LloProductsForOtherMoForm();
 							process.SetParameterValue("ForceModal", true);
 							break;
@@ -676,7 +676,7 @@ namespace AKUZ.Client
 						collection.AddToAll(ProcessCommand.CreateForObject("Проверить подпись рецепта", "CheckRecipeCertificateProcess"), "AKUZ.Client", @"AKUZ.Client.Resources.ActualSizeHS.ico");
 					}
 				}
-				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.OpenForm), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
+				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Open), "VCLib.Client", @"VCLib.Client.DbControls.Icons.Properties.ico");
 			}
 		}
 

@@ -388,21 +388,21 @@ namespace AKUZ.Client
                 // must not be deleted. A null NSU begin or end date, or a null end date, counts as
                 // open.
                 frCriteria.Add(new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(false)));
-                frCriteria.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqualThan));
+                frCriteria.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
 
                 Criteria frCriteria2 = new Criteria(ConditionType.Or);
                 frCriteria2.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(null)));
-                frCriteria2.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqualThan));
+                frCriteria2.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 frCriteria.Add(frCriteria2);
                 frCriteria.Add(new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(false)));
 
                 Criteria frCriteria3 = new Criteria(ConditionType.Or);
-                frCriteria3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqualThan));
+                frCriteria3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 frCriteria3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)));
                 frCriteria.Add(frCriteria3);
 
                 Criteria frCriteria4 = new Criteria(ConditionType.Or);
-                frCriteria4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqualThan));
+                frCriteria4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 frCriteria4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)));
                 frCriteria.Add(frCriteria4);
 
@@ -415,7 +415,7 @@ namespace AKUZ.Client
                 chExist.EntityName = "AKUZ.FR_RECORD";
                 // Keeps only the latest FR_RECORD version for the SNILS. The record is rejected if
                 // another record linked to the same SNILS has a higher version.
-                chExist.Condition = new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterThan);
+                chExist.Condition = new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Greater);
                 frCriteria.Add(chExist);
                 exGroupFR.Condition = frCriteria;
                 crit.Add(exGroupFR);
@@ -576,9 +576,9 @@ namespace AKUZ.Client
                         else
                         {
                             Criteria crit = new Criteria();
-                            crit.Add(new Criterion(new Path(DRUG_FORM.siaDateAddFederal), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqualThan));
+                            crit.Add(new Criterion(new Path(DRUG_FORM.siaDateAddFederal), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                             Criteria crit2 = new Criteria(ConditionType.Or);
-                            crit2.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveFederal), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterThan));
+                            crit2.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveFederal), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.Greater));
                             crit2.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveFederal), new ConstOperand(null)));
                             crit.Add(crit2);
                             DrugFormLinkBox.HiddenFilter = crit;
@@ -586,9 +586,9 @@ namespace AKUZ.Client
                         break;
                     case 4:
                         Criteria crit3 = new Criteria();
-                        crit3.Add(new Criterion(new Path(DRUG_FORM.siaDateAddSN), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqualThan));
+                        crit3.Add(new Criterion(new Path(DRUG_FORM.siaDateAddSN), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                         Criteria crit4 = new Criteria(ConditionType.Or);
-                        crit4.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveSN), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterThan));
+                        crit4.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveSN), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.Greater));
                         crit4.Add(new Criterion(new Path(DRUG_FORM.siaDateRemoveSN), new ConstOperand(null)));
                         crit3.Add(crit4);
                         int code;
@@ -636,14 +636,14 @@ namespace AKUZ.Client
             cr2.Add(cr4);
             cr.Add(cr2);
             cr.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.sipLpuMain), new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain) { OwnerQueryLevel = 1 }));
-            cr.Add(new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqualThan));
+            cr.Add(new Criterion(DLO_ACCESSED_POSTS.siaBeginAccessDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
             Criteria cr5 = new Criteria(ConditionType.Or);
-            cr5.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqualThan));
+            cr5.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
             cr5.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaExpulsionDate), new ConstOperand(null)));
             cr.Add(cr5);
 
             Criteria cr6 = new Criteria(ConditionType.Or);
-            cr6.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqualThan));
+            cr6.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
             cr6.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)));
             cr.Add(cr6);
 
@@ -708,7 +708,7 @@ namespace AKUZ.Client
                 // A recipe dated 15.03 matches earlier recipes from 01.03 onward. There is no
                 // upper bound, so later-dated recipes for the same card and MNN also match. The
                 // recipe being checked is new and has no row yet, so it is not among the results.
-                cr.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqualThan));
+                cr.Add(new Criterion(RECIPE_BASE.siaRecipeDate, new ConstOperand(Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual));
                 cr.Add(new Criterion(RECIPE_BASE.siaDeleted, new ConstOperand(false)));
                 Query query = new Query("AKUZ.RECIPE_FEDERAL", cr);
                 query.ReturnAttributes.Add(RECIPE_BASE.siaNumber);

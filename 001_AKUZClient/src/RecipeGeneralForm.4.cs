@@ -232,7 +232,7 @@ namespace AKUZ.Client
           q.Condition =
             new Criteria {
               new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RECIPE_GENERAL.sipCMnn), new PriteTra.Expression.BaseObjectOperand(this.Recipe.CMnn)),
-              new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RECIPE_BASE.siaRecipeDate), new PriteTra.Expression.ConstOperand(this.Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GTE) };
+              new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RECIPE_BASE.siaRecipeDate), new PriteTra.Expression.ConstOperand(this.Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual) };
           ((Criteria)q.Condition).Add(new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard), new PriteTra.Expression.BaseObjectOperand(this.Recipe.AmbulanceEvent.AmbulanceCard)));
           ((Criteria)q.Condition).Add(new Criterion(new PriteTra.Expression.Path(AKUZ.Entities.RECIPE_BASE.siaDeleted), new PriteTra.Expression.ConstOperand(false)));
           q.ReturnAttributes = new PathsCollection { RECIPE_BASE.siaNumber };

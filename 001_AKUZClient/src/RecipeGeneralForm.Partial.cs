@@ -43,6 +43,7 @@ using System.IO;
 using System.IO.Compression;
 using TransferableObjects;
 using Newtonsoft.Json.Converters;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
     {

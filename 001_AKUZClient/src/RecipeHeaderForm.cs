@@ -21,6 +21,7 @@ namespace AKUZ.Client
     using AKUZ.Client;
     using AKUZ.Processes;
     using Recipe.Common.Messages;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Форма рецепта.
@@ -591,8 +592,8 @@ namespace AKUZ.Client
                 foreach (SICKNESS_GROUP sg in Recipe.Benefits.SicknessGroups)
                 {
                     Criteria _benFilter2 = new Criteria(ConditionType.And);
-                    _benFilter2.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBN.Value), CriterionOperator.MoreThanOrEqual));
-                    _benFilter2.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBK.Value), CriterionOperator.LessThanOrEqual));
+                    _benFilter2.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBN.Value), CriterionOperator.GreaterOrEqual));
+                    _benFilter2.Add(new Criterion(new Path(MKB.siaMCBCode), new ConstOperand(sg.MKBK.Value), CriterionOperator.LessOrEqual));
                     benFilter2.Add(_benFilter2);
                 }
                 benFilter.Add(benFilter2);
@@ -726,22 +727,22 @@ namespace AKUZ.Client
                 // period covering the recipe date. For palliative recipes only the main period is
                 // checked.
                 cond5.Add(new Criterion(new Path(FR_RECORD.siaNSU), new ConstOperand(this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)));
-                cond5.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessThanOrEqual));
+                cond5.Add(new Criterion(new Path(FR_RECORD.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 if (this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)
                 {
-                    cond5.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessThanOrEqual));
+                    cond5.Add(new Criterion(new Path(FR_RECORD.siaDateNsuBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 }
                 cond5.Add(new Criterion(new Path(FR_RECORD.siaDeleted), new ConstOperand(false)));
 
                 Criteria _cond3 = new Criteria(ConditionType.Or);
-                _cond3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.MoreThanOrEqual));
+                _cond3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 _cond3.Add(new Criterion(new Path(FR_RECORD.siaDateEnd), new ConstOperand(null)));
                 cond5.Add(_cond3);
 
                 if (this.Recipe.Palliativ.Value != (int)RECIPE.PalliativType.Палиативный)
                 {
                     Criteria _cond4 = new Criteria(ConditionType.Or);
-                    _cond4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.MoreThanOrEqual));
+                    _cond4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                     _cond4.Add(new Criterion(new Path(FR_RECORD.siaDateNsuEnd), new ConstOperand(null)));
                     cond5.Add(_cond4);
                 }
@@ -753,7 +754,7 @@ namespace AKUZ.Client
                 cExists5.Not = true;
                 cExists5.EntityName = "AKUZ.FR_RECORD";
                 Criteria cond6 = new Criteria();
-                cond6.Add(new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.LessThan));
+                cond6.Add(new Criterion(new Path(FR_RECORD.siaVersion), new Path(FR_RECORD.siaVersion) { OwnerQueryLevel = 1 }, CriterionOperator.Less));
                 cond6.Add(new Criterion(new Path(FR_RECORD.siaFrRecordID), new Path(FR_RECORD.siaFrRecordID) { OwnerQueryLevel = 1 }, true));
                 cond6.Add(new Criterion(new Path(FR_RECORD.sipSnils), new ConstOperand(this.Recipe.AmbulanceEvent.AmbulanceCard.Patient.SNILS.Snils.Value)));
                 cExists5.Condition = cond6;
@@ -770,11 +771,11 @@ namespace AKUZ.Client
 
                 Criteria cond2 = new Criteria();
                 cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)PATIENT_REFERENCE.TypeOfReferenceEnum.FRG, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
-                cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessThanOrEqual));
+                cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 cond2.Add(new Criterion(PATIENT_REFERENCE.sipPatient, new BaseObjectOperand(this.Recipe.AmbulanceEvent.AmbulanceCard.Patient)));
                 Criteria cond3 = new Criteria(ConditionType.Or);
                 cond3.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(null)));
-                cond3.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.MoreThanOrEqual));
+                cond3.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 cond2.Add(cond3);
                 cond2.Add(new Criterion(new Path(PATIENT_REFERENCE.sipBenefits, BENEFITS.siaBenefitsID), new Path(BENEFITS.siaBenefitsID) { OwnerQueryLevel = 1 }));
                 CriterionExists cExists = new CriterionExists("AKUZ.PATIENT_REFERENCE", cond2);
@@ -792,11 +793,11 @@ namespace AKUZ.Client
                     {
                         Criteria _cond = new Criteria();
                         _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.sichTypeOfReference), new ChoiceOperand((int)PATIENT_REFERENCE.TypeOfReferenceEnum.PFIZ, "AKUZ.PATIENT_REFERENCE", "TypeOfReference")));
-                        _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessThanOrEqual));
+                        _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.siaDateBegin), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                         _cond.Add(new Criterion(PATIENT_REFERENCE.sipPatient, new BaseObjectOperand(this.Recipe.AmbulanceEvent.AmbulanceCard.Patient)));
                         Criteria _cond2 = new Criteria(ConditionType.Or);
                         _cond2.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(null)));
-                        _cond2.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.MoreThanOrEqual));
+                        _cond2.Add(new Criterion(PATIENT_REFERENCE.siaDateEnd, new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                         _cond.Add(_cond2);
                         _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.sipBenefits, BENEFITS.siaBenefitsID), new Path(BENEFITS.siaBenefitsID) { OwnerQueryLevel = 1 }));
                         _cond.Add(new Criterion(new Path(PATIENT_REFERENCE.sipBenefits, BENEFITS.sipBenefitType), new BaseObjectOperand(selectedBenefitType)));
@@ -1062,9 +1063,9 @@ namespace AKUZ.Client
             }
 
             cond2.Add(new Criterion(new Path(PATIENT_BENEFITS.siaBeginDate),
-                new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessThanOrEqual));
+                new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
             Criteria cond1 = new Criteria(ConditionType.Or);
-            cond1.Add(new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.MoreThanOrEqual));
+            cond1.Add(new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
             cond1.Add(new Criterion(new Path(PATIENT_BENEFITS.siaEndDate), new ConstOperand(null)));
             cond2.Add(cond1);
             Criteria cond3 = new Criteria(ConditionType.Or);
@@ -1623,7 +1624,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label9);
             this.Controls.Add(this.RecipeDateDTP);
             this.Controls.Add(this.RecipeFormPanel);
-            this.FetchMode = PriteTra.UI.FetchMode.PatialReadWrite;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(566, 582);
             this.MinimumSize = new System.Drawing.Size(566, 582);

@@ -354,7 +354,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.WeeksAKUZNumBox);
             this.Controls.Add(this.WeekDoseLabel);
             this.Controls.Add(this.WeekDoseAKUZNumBox);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(218, 77);
             this.Name = "RecipeIntakeSchemeForm";
             this.Size = new System.Drawing.Size(218, 77);

@@ -505,8 +505,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.SignaTextBox);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.SpecifiedScalarAttribute;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AlwaysSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(557, 360);
             this.MinimumSize = new System.Drawing.Size(557, 360);
             this.Name = "RecipeRegionalForm";

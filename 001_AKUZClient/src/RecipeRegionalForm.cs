@@ -98,11 +98,11 @@ namespace AKUZ.Client
                 mform.BenefitLinkBoxOnEdited += BenefitLinkBox_OnEdited;
             }
             DrugFormLinkBox.Entity = "AKUZ.DRUG_FORM";
-            DrugFormLinkBox.SetSearchPath(new Path[] { new Path(DRUG_FORM.sipMnn, MNN.siaName), new Path(DRUG_FORM.sipMnn, MNN.siaNameLat), new Path(new StepAs(TRN_FORMS.EntityCaption), TRN_FORMS.sipTrn, TRN.siaName), new Path(new StepAs(TRN_FORMS.EntityCaption), TRN_FORMS.sipTrn, TRN.siaNameLat) });
+            DrugFormLinkBox.SetSearchPath(new Path[] { new Path(DRUG_FORM.sipMnn, MNN.siaName), new Path(DRUG_FORM.sipMnn, MNN.siaNameLat), new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn, TRN.siaName), new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn, TRN.siaNameLat) });
             DrugFormLinkBox.FetchAttributes = new PathsCollection();
             DrugFormLinkBox.FetchAttributes.Add(Step.All);
             DrugFormLinkBox.FetchAttributes.Add(new Path(DRUG_FORM.sipMnn, Step.All));
-            DrugFormLinkBox.FetchAttributes.Add(new Path(new StepAs(TRN_FORMS.EntityCaption), TRN_FORMS.sipTrn, Step.All));
+            DrugFormLinkBox.FetchAttributes.Add(new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn, Step.All));
             DrugFormLinkBox.ListParams.PreviewForm = typeof(DrugFormPreviewForm);
 
             DiscountPanel.SetDataPath(RECIPE.sichDiscount);
@@ -222,7 +222,7 @@ namespace AKUZ.Client
                             c.Add(new Criterion(DRUG_FORM.sipMnn, new ConstOperand(Recipe.Mnn.Code.Value)));
                             if (Recipe.Trn != null)
                             {
-                                c.Add(new Criterion(new Path(new StepAs(TRN_FORMS.EntityCaption), TRN_FORMS.sipTrn), new ConstOperand(Recipe.Trn.Code.Value)));
+                                c.Add(new Criterion(new Path(new StepAs(TRN_FORMS._Entity), TRN_FORMS.sipTrn), new ConstOperand(Recipe.Trn.Code.Value)));
                             }
                         }
 
@@ -230,7 +230,7 @@ namespace AKUZ.Client
                         // stays empty.
                         if (c.Count > 0)
                         {
-                            var query = new Query(DRUG_FORM.EntityCaption, c) { Top = 1 };
+                            var query = new Query(DRUG_FORM._Entity, c) { Top = 1 };
                             // The fetch attributes are cloned so that changes the query makes
                             // cannot alter the box's own collection. The result then carries the
                             // same attributes the box expects from a user pick.
@@ -421,7 +421,7 @@ namespace AKUZ.Client
                 pharmacyCriteria.Add(new Criterion(new Path(STATE.siaStateNumber), new ConstOperand(stateN)));
                 pharmacyCriteria.Add(new Criterion(new Path(STATE.sipLpuMain), new BaseObjectOperand(LocalConfiguration.CurrentUser.Branch.LpuMain)));
 
-                PharmacyLinkBox.PreferredFilter = new CriterionExists(STATE.EntityCaption, pharmacyCriteria);
+                PharmacyLinkBox.PreferredFilter = new CriterionExists(STATE._Entity, pharmacyCriteria);
             }
         }
 
@@ -522,7 +522,7 @@ namespace AKUZ.Client
             c3.Add(new Criterion(new Path(DLO_ACCESSED_POSTS.siaEndAccessDate), new ConstOperand(null)));
             c.Add(c3);
 
-            CriterionExists ce = new CriterionExists(DLO_ACCESSED_POSTS.EntityCaption, c);
+            CriterionExists ce = new CriterionExists(DLO_ACCESSED_POSTS._Entity, c);
             PostLinkBox.HiddenFilter = ce;
         }
 
@@ -638,7 +638,7 @@ namespace AKUZ.Client
                         c.Add(new Criterion(RECIPE_REGIONAL.sipTrnRegional, new BaseObjectOperand(Recipe.TrnRegional)));
                     }
 
-                    Query q = new Query(RECIPE_REGIONAL.EntityCaption, c);
+                    Query q = new Query(RECIPE_REGIONAL._Entity, c);
 
                     q.ReturnAttributes.Add(RECIPE_BASE.siaNumber);
 
@@ -712,7 +712,7 @@ namespace AKUZ.Client
                 Criteria c = new Criteria();
                 CriterionChildExists ce = new CriterionChildExists();
                 ce.Path = new Path(DRUG_FORM.sicDrugFormLims);
-                ce.EntityName = DRUG_FORM_LIM.EntityCaption;
+                ce.EntityName = DRUG_FORM_LIM._Entity;
                 ce.Condition = new Criterion(new Path(DRUG_FORM_LIM.siaC_KATL), new ConstOperand("98"));
                 c.Add(ce);
                 DrugFormLinkBox.HiddenFilter = c;

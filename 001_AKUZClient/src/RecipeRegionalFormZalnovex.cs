@@ -493,7 +493,7 @@ namespace AKUZ.Client
       {
         case 1:
           crit.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateAddFederal),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
           Criteria federalRemoveCriteria = new Criteria(ConditionType.Or);
           federalRemoveCriteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateRemoveFederal),
                                     new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.Greater));
@@ -503,7 +503,7 @@ namespace AKUZ.Client
           break;
         case 3:
           crit.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateAddRegional),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
           Criteria regionalRemoveCriteria = new Criteria(ConditionType.Or);
           regionalRemoveCriteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateRemoveRegional),
                                      new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.Greater));
@@ -515,7 +515,7 @@ namespace AKUZ.Client
         // that case no drug-request existence check applies.
         case 4:
           crit.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateAddSN),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
           Criteria snRemoveCriteria = new Criteria(ConditionType.Or);
           snRemoveCriteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_FORM.siaDateRemoveSN),
                                new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.Greater));
@@ -535,7 +535,7 @@ namespace AKUZ.Client
       // DRUG_DEMAND. That demand must be on an active request of the local LPU whose period covers
       // the recipe date, must have the request type, and must be for the same MNN code.
       CriterionExists criterionExists = new CriterionExists();
-      criterionExists.EntityName = AKUZ.Entities.DRUG_DEMAND.EntityName;
+      criterionExists.EntityName = AKUZ.Entities.DRUG_DEMAND._Entity;
       Criteria criteria = new Criteria();
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                                           (PriteTra.Expression.Step)BASE_DRUG_REQUEST.sipLpuMain),
@@ -545,15 +545,15 @@ namespace AKUZ.Client
                                  new ConstOperand(true)));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)BASE_DRUG_REQUEST.siaBeginPeriod),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)BASE_DRUG_REQUEST.siaEndPeriod),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)DRUG_REQUEST.sipRequestType),
                    new BaseObjectOperand(enums["BenefitType", requestType, null])));
       criteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                                           new StepAs(DRUG_REQUEST_LIST.EntityName),
+                                           new StepAs(DRUG_REQUEST_LIST._Entity),
                                            (ILexem)DRUG_REQUEST_LIST.sipMnn,
                                            (ILexem)MNN.siaCode),
                                  new Path((ILexem)DRUG_FORM.sipMnn,
@@ -577,11 +577,11 @@ namespace AKUZ.Client
       // This makes null count as a match only when the demand and the form are both null.
       Criteria MeForms = new Criteria(ConditionType.Or);
       MeForms.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                  new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)AKUZ.Entities.BASE_DRUG_REQUEST_ITEM.sipMedicationForms),
+                  new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)AKUZ.Entities.BASE_DRUG_REQUEST_ITEM.sipMedicationForms),
         new Path((ILexem)DRUG_FORM.sipMedicationForms) { OwnerQueryLevel = 1 }));
       Criteria MeInnerForms = new Criteria();
       MeInnerForms.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-        new StepAs(AKUZ.Entities.DRUG_REQUEST_LIST.EntityName),
+        new StepAs(AKUZ.Entities.DRUG_REQUEST_LIST._Entity),
         (ILexem)AKUZ.Entities.BASE_DRUG_REQUEST_ITEM.sipMedicationForms), new BaseObjectOperand("PHARM.MEDICATION_FORMS")));
       MeInnerForms.Add(new Criterion(new Path((ILexem)DRUG_FORM.sipMedicationForms) { OwnerQueryLevel = 1 },
         new BaseObjectOperand("PHARM.MEDICATION_FORMS")));
@@ -589,11 +589,11 @@ namespace AKUZ.Client
       NodrugFormCriteria.Add(MeForms);
       Criteria DoseViewCriteria = new Criteria(ConditionType.Or);
       DoseViewCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                           new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.sipDoseView),
+                           new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.sipDoseView),
                            new Path((ILexem)DRUG_FORM.sipDoseView) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseViewCriteria = new Criteria();
       DemdDoseViewCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                               new StepAs(DRUG_REQUEST_LIST.EntityName),
+                               new StepAs(DRUG_REQUEST_LIST._Entity),
                                (ILexem)DRUG_REQUEST_LIST.sipDoseView), new BaseObjectOperand("PHARM.DOSE_VIEW")));
       DemdDoseViewCriteria.Add(new Criterion(new Path((ILexem)DRUG_FORM.sipDoseView) { OwnerQueryLevel = 1 },
                                new BaseObjectOperand("PHARM.DOSE_VIEW")));
@@ -602,11 +602,11 @@ namespace AKUZ.Client
 
       Criteria DoseCriteria = new Criteria(ConditionType.Or);
       DoseCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                       new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaDose),
+                       new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaDose),
                        new Path((ILexem)DRUG_FORM.siaDose) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseCriteria = new Criteria();
       DemdDoseCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                               new StepAs(DRUG_REQUEST_LIST.EntityName),
+                               new StepAs(DRUG_REQUEST_LIST._Entity),
                                (ILexem)DRUG_REQUEST_LIST.siaDose), new ConstOperand(null)));
       DemdDoseCriteria.Add(new Criterion(new Path((ILexem)DRUG_FORM.siaDose) { OwnerQueryLevel = 1 },
                                new ConstOperand(null)));
@@ -615,11 +615,11 @@ namespace AKUZ.Client
 
       Criteria DoseCountCriteria = new Criteria(ConditionType.Or);
       DoseCountCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                            new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaDoseCount),
+                            new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaDoseCount),
                             new Path((ILexem)DRUG_FORM.siaDoseCount) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseCountCriteria = new Criteria();
       DemdDoseCountCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                                new StepAs(DRUG_REQUEST_LIST.EntityName),
+                                new StepAs(DRUG_REQUEST_LIST._Entity),
                                 (ILexem)DRUG_REQUEST_LIST.siaDoseCount), new ConstOperand(null)));
       DemdDoseCountCriteria.Add(new Criterion(new Path((ILexem)DRUG_FORM.siaDoseCount) { OwnerQueryLevel = 1 },
                                 new ConstOperand(null)));
@@ -628,11 +628,11 @@ namespace AKUZ.Client
 
       Criteria WeightCriteria = new Criteria(ConditionType.Or);
       WeightCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                         new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaWeigth),
+                         new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaWeigth),
                          new Path((ILexem)DRUG_FORM.siaWeigth) { OwnerQueryLevel = 1 }));
       Criteria DemdWeightCriteria = new Criteria();
       DemdWeightCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                             new StepAs(DRUG_REQUEST_LIST.EntityName),
+                             new StepAs(DRUG_REQUEST_LIST._Entity),
                              (ILexem)DRUG_REQUEST_LIST.siaWeigth), new ConstOperand(null)));
       DemdWeightCriteria.Add(new Criterion(new Path((ILexem)DRUG_FORM.siaWeigth) { OwnerQueryLevel = 1 },
                              new ConstOperand(null)));
@@ -641,11 +641,11 @@ namespace AKUZ.Client
 
       Criteria VolumeCriteria = new Criteria(ConditionType.Or);
       VolumeCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                         new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaVolume),
+                         new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaVolume),
                          new Path((ILexem)DRUG_FORM.siaVolume) { OwnerQueryLevel = 1 }));
       Criteria DemdVolumeCriteria = new Criteria();
       DemdVolumeCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                             new StepAs(DRUG_REQUEST_LIST.EntityName),
+                             new StepAs(DRUG_REQUEST_LIST._Entity),
                              (ILexem)DRUG_REQUEST_LIST.siaVolume), new ConstOperand(null)));
       DemdVolumeCriteria.Add(new Criterion(new Path((ILexem)DRUG_FORM.siaVolume) { OwnerQueryLevel = 1 },
                              new ConstOperand(null)));
@@ -691,7 +691,7 @@ namespace AKUZ.Client
     {
       this.PharmacyLinkBox.ForceReadOnly = this.Recipe.Post == null;
 
-      Query query = new Query(PHARMACY.EntityName, RecipeFormZalnovex.GetPharmacyFilter(this.Recipe));
+      Query query = new Query(PHARMACY._Entity, RecipeFormZalnovex.GetPharmacyFilter(this.Recipe));
       query.Top = 1;
       query.ReturnAttributes.Add((PriteTra.Expression.Step)BaseObject.SSDisplayName);
       QueryResult qr = query.Run();
@@ -801,16 +801,16 @@ namespace AKUZ.Client
                                          (ILexem)BRANCH.sipLpuMain) { OwnerQueryLevel = 1 }));
 
       crit.Add(new Criterion((ILexem)DLO_ACCESSED_POSTS.siaBeginAccessDate,
-                             new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                             new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
       Criteria expirationCriteria = new Criteria(ConditionType.Or);
       expirationCriteria.Add(new Criterion(new Path((ILexem)DLO_ACCESSED_POSTS.siaExpulsionDate)
-      , new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEquals));
+      , new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
       expirationCriteria.Add(new Criterion(new Path((ILexem)DLO_ACCESSED_POSTS.siaExpulsionDate),
         new ConstOperand(null)));
       crit.Add(expirationCriteria);
       Criteria endDateCriteria = new Criteria(ConditionType.Or);
       endDateCriteria.Add(new Criterion(new Path((ILexem)DLO_ACCESSED_POSTS.siaEndAccessDate),
-        new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEquals));
+        new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
       endDateCriteria.Add(new Criterion(new Path((ILexem)DLO_ACCESSED_POSTS.siaEndAccessDate),
         new ConstOperand(null)));
       crit.Add(endDateCriteria);
@@ -938,7 +938,7 @@ namespace AKUZ.Client
 
       Criteria crit = new Criteria();
       CriterionExists criterionExists = new CriterionExists();
-      criterionExists.EntityName = AKUZ.Entities.DRUG_DEMAND.EntityName;
+      criterionExists.EntityName = AKUZ.Entities.DRUG_DEMAND._Entity;
       Criteria criteria = new Criteria();
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                                           (PriteTra.Expression.Step)BASE_DRUG_REQUEST.sipLpuMain),
@@ -948,15 +948,15 @@ namespace AKUZ.Client
                    new ConstOperand(true)));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)BASE_DRUG_REQUEST.siaBeginPeriod),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)BASE_DRUG_REQUEST.siaEndPeriod),
-                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEquals));
+                   new ConstOperand(this.Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
       criteria.Add(new Criterion(new Path((PriteTra.Expression.Step)DRUG_DEMAND.sipDrugRequest,
                    (PriteTra.Expression.Step)DRUG_REQUEST.sipRequestType),
                    new BaseObjectOperand(enums["BenefitType", requestType, null])));
       criteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                                           new StepAs(DRUG_REQUEST_LIST.EntityName),
+                                           new StepAs(DRUG_REQUEST_LIST._Entity),
                                            (ILexem)DRUG_REQUEST_LIST.sipMnn,
                                            (ILexem)MNN.siaCode),
                                  new Path((ILexem)GROUPED_DRUG_FORM.sipMnn,
@@ -966,24 +966,24 @@ namespace AKUZ.Client
       Criteria NodrugFormCriteria = new Criteria();
       Criteria DoseViewCriteria = new Criteria(ConditionType.Or);
       DoseViewCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                           new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.sipDoseView),
+                           new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.sipDoseView),
                            new Path((ILexem)GROUPED_DRUG_FORM.sipDoseView) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseViewCriteria = new Criteria();
       DemdDoseViewCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                               new StepAs(DRUG_REQUEST_LIST.EntityName),
-                               (ILexem)DRUG_REQUEST_LIST.sipDoseView), new BaseObjectOperand(PHARM.Entities.DOSE_VIEW.EntityName)));
+                               new StepAs(DRUG_REQUEST_LIST._Entity),
+                               (ILexem)DRUG_REQUEST_LIST.sipDoseView), new BaseObjectOperand(PHARM.Entities.DOSE_VIEW._Entity)));
       DemdDoseViewCriteria.Add(new Criterion(new Path((ILexem)GROUPED_DRUG_FORM.sipDoseView) { OwnerQueryLevel = 1 },
-                               new BaseObjectOperand(PHARM.Entities.DOSE_VIEW.EntityName)));
+                               new BaseObjectOperand(PHARM.Entities.DOSE_VIEW._Entity)));
       DoseViewCriteria.Add(DemdDoseViewCriteria);
       NodrugFormCriteria.Add(DoseViewCriteria);
 
       Criteria DoseCriteria = new Criteria(ConditionType.Or);
       DoseCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                       new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaDose),
+                       new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaDose),
                        new Path((ILexem)GROUPED_DRUG_FORM.siaDose) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseCriteria = new Criteria();
       DemdDoseCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                               new StepAs(DRUG_REQUEST_LIST.EntityName),
+                               new StepAs(DRUG_REQUEST_LIST._Entity),
                                (ILexem)DRUG_REQUEST_LIST.siaDose), new ConstOperand(null)));
       DemdDoseCriteria.Add(new Criterion(new Path((ILexem)GROUPED_DRUG_FORM.siaDose) { OwnerQueryLevel = 1 },
                                new ConstOperand(null)));
@@ -992,11 +992,11 @@ namespace AKUZ.Client
 
       Criteria DoseCountCriteria = new Criteria(ConditionType.Or);
       DoseCountCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                            new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaDoseCount),
+                            new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaDoseCount),
                             new Path((ILexem)GROUPED_DRUG_FORM.siaDoseCount) { OwnerQueryLevel = 1 }));
       Criteria DemdDoseCountCriteria = new Criteria();
       DemdDoseCountCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                                new StepAs(DRUG_REQUEST_LIST.EntityName),
+                                new StepAs(DRUG_REQUEST_LIST._Entity),
                                 (ILexem)DRUG_REQUEST_LIST.siaDoseCount), new ConstOperand(null)));
       DemdDoseCountCriteria.Add(new Criterion(new Path((ILexem)GROUPED_DRUG_FORM.siaDoseCount) { OwnerQueryLevel = 1 },
                                 new ConstOperand(null)));
@@ -1005,11 +1005,11 @@ namespace AKUZ.Client
 
       Criteria WeightCriteria = new Criteria(ConditionType.Or);
       WeightCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                         new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaWeigth),
+                         new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaWeigth),
                          new Path((ILexem)GROUPED_DRUG_FORM.siaWeigth) { OwnerQueryLevel = 1 }));
       Criteria DemdWeightCriteria = new Criteria();
       DemdWeightCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                             new StepAs(DRUG_REQUEST_LIST.EntityName),
+                             new StepAs(DRUG_REQUEST_LIST._Entity),
                              (ILexem)DRUG_REQUEST_LIST.siaWeigth), new ConstOperand(null)));
       DemdWeightCriteria.Add(new Criterion(new Path((ILexem)GROUPED_DRUG_FORM.siaWeigth) { OwnerQueryLevel = 1 },
                              new ConstOperand(null)));
@@ -1018,11 +1018,11 @@ namespace AKUZ.Client
 
       Criteria VolumeCriteria = new Criteria(ConditionType.Or);
       VolumeCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                         new StepAs(DRUG_REQUEST_LIST.EntityName), (ILexem)DRUG_REQUEST_LIST.siaVolume),
+                         new StepAs(DRUG_REQUEST_LIST._Entity), (ILexem)DRUG_REQUEST_LIST.siaVolume),
                          new Path((ILexem)GROUPED_DRUG_FORM.siaVolume) { OwnerQueryLevel = 1 }));
       Criteria DemdVolumeCriteria = new Criteria();
       DemdVolumeCriteria.Add(new Criterion(new Path((ILexem)DRUG_DEMAND.sipBaseDrugRequestItem,
-                             new StepAs(DRUG_REQUEST_LIST.EntityName),
+                             new StepAs(DRUG_REQUEST_LIST._Entity),
                              (ILexem)DRUG_REQUEST_LIST.siaVolume), new ConstOperand(null)));
       DemdVolumeCriteria.Add(new Criterion(new Path((ILexem)GROUPED_DRUG_FORM.siaVolume) { OwnerQueryLevel = 1 },
                              new ConstOperand(null)));
@@ -1194,7 +1194,7 @@ namespace AKUZ.Client
           // inclusive. For example, a recipe dated the 20th matches earlier recipes dated the 6th
           // or later.
           crit.Add(new Criterion((ILexem)RECIPE_BASE.siaRecipeDate,
-            new ConstOperand(this.Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEquals));
+            new ConstOperand(this.Recipe.RecipeDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual));
           // остальные рецепты
 
           crit.Add(new Criterion((ILexem)RECIPE_BASE.siaDeleted,
@@ -1208,7 +1208,7 @@ namespace AKUZ.Client
           this.Recipe.MnnRegional = null;
           this.Recipe.TrnRegional = null;
 
-          Query query = new Query(AKUZ.Entities.RECIPE_REGIONAL.EntityName,
+          Query query = new Query(AKUZ.Entities.RECIPE_REGIONAL._Entity,
                                   crit);
           query.ReturnAttributes.Add((PriteTra.Expression.Step)RECIPE_BASE.siaNumber);
 

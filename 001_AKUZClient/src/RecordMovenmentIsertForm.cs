@@ -224,7 +224,7 @@ namespace AKUZ.Client
                 if (i == 0 || i==9)
                     criteria.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(RecordMovenment.BedsCountDivision.RecordsMovenmentsDivision.PostingDate.Date)));
                 else
-                    criteria.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(RecordMovenment.BedsCountDivision.RecordsMovenmentsDivision.PostingDate.Date), CriterionOperator.EqualsOrLess)); 
+                    criteria.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(RecordMovenment.BedsCountDivision.RecordsMovenmentsDivision.PostingDate.Date), CriterionOperator.LessOrEqual)); 
               
                 Query query = new Query("AKUZ.MOVEMENT", criteria);
                 query.ReturnAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.siacFIO));

@@ -115,7 +115,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.CreateLinkLabel);
             this.Controls.Add(this.RefDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObjectAtPath;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(240, 54);
             this.MinimumSize = new System.Drawing.Size(240, 54);
             this.Name = "ReferenceRenmezoForm";

@@ -292,7 +292,7 @@ namespace AKUZ.Client
 					criteria.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard), new BaseObjectOperand("AKUZ.AMBULANCE_CARD", ac.AmbulanceCardID.Value)));
 					// A null close date means the event is still open.
 					criteria.Add(new Criterion(new Path(EVENT_BASE.siaCloseDate), new ConstOperand((ConstOperand)null)));
-					criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(dateTime.Date.AddDays(-14)), CriterionOperator.GreaterEqual));
+					criteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(dateTime.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual));
 					query.Condition = criteria;
 					query.AddLexemToOrderBy(EVENT_BASE.siaEventDate, true);
 					var qr = query.Run();
@@ -1057,7 +1057,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.RefGroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Get;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "ReferralDataForm";
 			this.Size = new System.Drawing.Size(859, 553);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -141,8 +141,8 @@ namespace AKUZ.Client
                 // the working date through ViewDays days later, both inclusive; with ViewDays 3 it
                 // is D to D+3.
                 Criteria criteriaPreHospitalDate = new Criteria(ConditionType.And);
-                criteriaPreHospitalDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaPreHospitalDate, new ConstOperand(this.CurrentDate), CriterionOperator.GreaterEqual));
-                criteriaPreHospitalDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaPreHospitalDate, new ConstOperand(this.CurrentDate.AddDays(HospitalARMSClientModule.ViewDays)), CriterionOperator.LessEqual));
+                criteriaPreHospitalDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaPreHospitalDate, new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
+                criteriaPreHospitalDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaPreHospitalDate, new ConstOperand(this.CurrentDate.AddDays(HospitalARMSClientModule.ViewDays)), CriterionOperator.LessOrEqual));
                 conditions.Add(criteriaPreHospitalDate);
             }
             else
@@ -150,8 +150,8 @@ namespace AKUZ.Client
                 // For working date D at 00:00, this admits hospitalisation dates from D 00:00
                 // through D+1 00:00, with both ends inclusive.
                 Criteria criteriaHospitalizationDate = new Criteria(ConditionType.And);
-                criteriaHospitalizationDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(this.CurrentDate), CriterionOperator.GreaterEqual));
-                criteriaHospitalizationDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.LessEqual));
+                criteriaHospitalizationDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
+                criteriaHospitalizationDate.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.LessOrEqual));
                 conditions.Add(criteriaHospitalizationDate);
             }
 

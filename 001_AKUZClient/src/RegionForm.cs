@@ -226,7 +226,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.NameTextBox);
 			this.Controls.Add(this.label1);
-			this.FetchMode = FetchMode.AllPaths;
+			this.FetchMode = FetchMode.Default;
 			this.MaximumSize = new Size(464, 180);
 			this.MinimumSize = new Size(464, 180);
 			this.Name = "RegionForm";

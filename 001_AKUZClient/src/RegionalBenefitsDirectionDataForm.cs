@@ -473,7 +473,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.BenefitViewsDbcComboBoxTbl);
 			this.Controls.Add(this.ChangeTypeLabel);
 			this.Controls.Add(this.ChangeTypeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(473, 231);
 			this.Name = "RegionalBenefitsDirectionDataForm";
 			this.Size = new System.Drawing.Size(473, 356);

@@ -253,7 +253,7 @@ namespace AKUZ.Client
                                 List<PriteTra.Expression.UserQueryOperand> userQueryOperands = new List<PriteTra.Expression.UserQueryOperand>();
                                 userQueryOperands.Add(new PriteTra.Expression.UserQueryOperand(DataType.Object, "Укажите LPU")
                                 {
-                                    Entity = AKUZ.Entities.LPU_MAIN.EntityName
+                                    Entity = AKUZ.Entities.LPU_MAIN._Entity
                                 });
                                 Dictionary<string, PriteTra.Expression.ILexem> lexems = PriteTra.Expression.UserQueryOperand.ResolveUserQueryOperands(userQueryOperands);
                                 // A null result means the user cancelled the query, so the import

@@ -105,7 +105,7 @@ namespace AKUZ.Client
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.CorrListView.CanAddObjects = false;
-            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.NeverFetch;
+            this.CorrListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.CorrListView.ForceEditable = true;
             this.CorrListView.ForceReadOnly = false;
             this.CorrListView.FullRowSelect = true;
@@ -475,7 +475,7 @@ namespace AKUZ.Client
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.errFilesListView.CanAddObjects = false;
-            this.errFilesListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.NeverFetch;
+            this.errFilesListView.FetchConnected = PriteTra.UI.FetchConnectedBehaviour.Never;
             this.errFilesListView.ForceEditable = true;
             this.errFilesListView.ForceReadOnly = false;
             this.errFilesListView.FullRowSelect = true;
@@ -562,7 +562,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.RatioLabel);
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AskSaveChanges;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "RegisterForm";
             this.Size = new System.Drawing.Size(564, 447);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -14,7 +14,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.Parameters;
 using PriteTra.UI;
-using VCLib.Client.Utils;
+using static VCLib.Client.Utils;
 using VCLib.Common;
 using VCLib.Extensions.BaseObject;
 using VCLib.Common.Collections;
@@ -215,7 +215,7 @@ namespace AKUZ.Client
                 {
                     // The error text is encoded with the system's default ANSI code page, so the
                     // CSV opens with the local encoding.
-                    ClientFile.OpenFile("Ошибки - " + this.Register.Number.Value.ToString() + ".csv",
+                    ClientFile.OpenFileSimple("Ошибки - " + this.Register.Number.Value.ToString() + ".csv",
                         System.Text.Encoding.Default.GetBytes((string)result), null, true, false);
                 }
             }

@@ -565,7 +565,7 @@ namespace AKUZ.Client
             Controls.Add(label6);
             Controls.Add(label2);
             Controls.Add(label1);
-            FormSaveBehaviour = SaveBehaviour.Disabled;
+            FormSaveBehaviour = SaveBehaviour.None;
             Name = "RegisterItemForm";
             Size = new System.Drawing.Size(430, 259);
             ((System.ComponentModel.ISupportInitialize)errorProvider).EndInit();

@@ -787,8 +787,8 @@ namespace AKUZ.Client
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(groupBox1);
-            FetchMode = PriteTra.UI.FetchMode.FetchNone;
-            FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+            FetchMode = PriteTra.UI.FetchMode.None;
+            FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             Name = "RegistrationApplicationForm";
             Size = new System.Drawing.Size(521, 761);
             ((System.ComponentModel.ISupportInitialize)(errorProvider)).EndInit();

@@ -512,7 +512,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.groupBox4);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.EntriesTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Standard;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "RegistryAmbulanceCardForm";
             this.Size = new System.Drawing.Size(792, 503);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -492,7 +492,7 @@ SetEventsListViewFilter();
         public void Connect(BaseDataForm form)
         {
             // Binds this form to the current object of the form it is connected to.
-            SetDataPath(new StepCurrent());
+            SetDataPath(PriteTra.Expression.Step.CurrentObject);
             form.Connect(this);
         }
 
@@ -1042,7 +1042,7 @@ SetEventsListViewFilter();
                 {
                     // Only non-null values of the clone overwrite the case. SetDirty makes the
                     // card's next save include the new referral.
-                    eventData.MergeFrom(ev, PriteTra.Common.MergeOverwriteMode.NotNull);
+                    eventData.MergeFrom(ev, PriteTra.Common.MergeOverwriteMode.Overwrite);
                     SetDirty();
                     RoutesVCLibListView.RefreshData();
                 }

@@ -167,21 +167,21 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.AMBULANCE_CARD"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.AMBULANCE_EVENT"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.DIRECTION_BASE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ENTRY_AMBULANCE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.LOCAL_DIRECTIONS"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.LOCAL_REMOTE_DIRECTION"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ROUTE_TO_DIAGNOSTICS"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ROUTE_TO_DOCTOR_INSPECTION"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.WAITING_LIST"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.WORK_SCHEDULE_ITEM"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.CONSULTANT_LIST"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.REFERRAL_SIMPLE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.CONSULTANT_LIST_SERVICE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.CONSULTANT_LIST_COMMISSION"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.PRG_DIAGNOSTICS"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_CARD"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_EVENT"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.DIRECTION_BASE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ENTRY_AMBULANCE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.LOCAL_DIRECTIONS"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.LOCAL_REMOTE_DIRECTION"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ROUTE_TO_DIAGNOSTICS"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ROUTE_TO_DOCTOR_INSPECTION"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WAITING_LIST"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WORK_SCHEDULE_ITEM"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CONSULTANT_LIST"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REFERRAL_SIMPLE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CONSULTANT_LIST_SERVICE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CONSULTANT_LIST_COMMISSION"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PRG_DIAGNOSTICS"));
             return result;
         }
 
@@ -198,28 +198,28 @@ namespace AKUZ.Client
             result.Add(new ProcessKey("OpenRegistryPrgFindFormProcess", null));
 
 
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.TICKET")); 
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.CANCEL_HOSPITALIZATION_REFERRAL"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.HOSPITALIZATION_REFERRAL"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.HOSPITALISATION_REFFERAL_LINK_RESEARCH"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.AMBULANCE_CARD"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.AMBULANCE_EVENT"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.DIRECTION_BASE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ENTRY_AMBULANCE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.LOCAL_DIRECTIONS"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.LOCAL_REMOTE_DIRECTION"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ROUTE_TO_DIAGNOSTICS"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.ROUTE_TO_DOCTOR_INSPECTION"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.WAITING_LIST"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.WORK_SCHEDULE_ITEM"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.CONSULTANT_LIST"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.REFERRAL_SIMPLE"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.MOVEMENT_RESULT_REHAB_LOAD"));
-            result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.GROUP_BRANCH"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.TICKET")); 
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CANCEL_HOSPITALIZATION_REFERRAL"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.HOSPITALIZATION_REFERRAL"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.HOSPITALISATION_REFFERAL_LINK_RESEARCH"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_CARD"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_EVENT"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.DIRECTION_BASE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ENTRY_AMBULANCE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.LOCAL_DIRECTIONS"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.LOCAL_REMOTE_DIRECTION"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ROUTE_TO_DIAGNOSTICS"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ROUTE_TO_DOCTOR_INSPECTION"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WAITING_LIST"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WORK_SCHEDULE_ITEM"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CONSULTANT_LIST"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REFERRAL_SIMPLE"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MOVEMENT_RESULT_REHAB_LOAD"));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.GROUP_BRANCH"));
             if (ReferralBook)
             {
-                result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.REFERRAL_DATA"));
-                result.Add(new ProcessKey(ProcessNames.COMMAND_OPEN_FORM, "AKUZ.REFERRAL_DATA_RECORD"));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REFERRAL_DATA"));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REFERRAL_DATA_RECORD"));
             }
            
             return result;
@@ -389,7 +389,7 @@ namespace AKUZ.Client
                     else if (process.Object is AMBULANCE_CARD)
                         PrintMainPage(process.Object as AMBULANCE_CARD);
                     break;
-                case ProcessNames.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         IForm form = null;
                         string context = process.GetParameter("Context") as string;
@@ -463,7 +463,7 @@ namespace AKUZ.Client
                         {
                             form.Data = objectBo;
                             form.SchemaComponent = this;
-                            process.Add(new Process(ProcessNames.COMMAND_OPEN_FORM, form));
+                            process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                             process.SendOnServer = false;
                         }
                     }
@@ -473,11 +473,11 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.PreServerFake)
+            if (stage == NotifyStage.Before)
             {
                 switch (process.Name)
                 {
-                    case ProcessNames.COMMAND_OPEN_FORM:
+                    case PriteTra.Processes.UI.OpenFormProcess.Name:
                         {
                             string context = process.GetParameter("Context") as string;
                             if (process.Object is BaseObject)
@@ -700,7 +700,7 @@ namespace AKUZ.Client
                                 {
                                     form.Data = objectBo;
                                     form.SchemaComponent = this;
-                                    process.Add(new Process(ProcessNames.COMMAND_OPEN_FORM, form));
+                                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                                     process.SendOnServer = false;
                                 }
                             }
@@ -829,7 +829,7 @@ namespace AKUZ.Client
             if (form != null)
             {
                 form.SchemaComponent = schemaComponent;
-                Process commandProcess = new Process(ProcessNames.COMMAND_OPEN_FORM, form);
+                Process commandProcess = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form);
                 process.SetParameterValue("ForceModal", true);
                 process.Add(commandProcess);
                 process.SendOnServer = false;

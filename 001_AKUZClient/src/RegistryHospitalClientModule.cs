@@ -44,7 +44,7 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-                AMBULANCE_CARD.EntityName));
+                AMBULANCE_CARD._Entity));
 
             return result;
         }
@@ -101,7 +101,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == PriteTra.Common.NotifyStage.Post)
+            if (stage == PriteTra.Common.NotifyStage.After)
             {
                 switch (process.Name)
                 {
@@ -131,7 +131,7 @@ namespace AKUZ.Client
                                         // typed in by hand is kept.
                                         ambulanceCard.Number.Value =
                                                     GEN_NUMBERS.GenerateFormatNumber(
-                                                    AMBULANCE_CARD.EntityName,
+                                                    AMBULANCE_CARD._Entity,
                                                     LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                     LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                                     LocalConfiguration.GetDateTime(),
@@ -142,7 +142,7 @@ namespace AKUZ.Client
                                     if(ambulanceCard.Patient == null)
                                     {
                                         //Cоздаем за одим со всеми, кольцо обратной связи между картой и пациентом
-                                        ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT.EntityName);
+                                        ambulanceCard.Patient = (PATIENT)ambulanceCard.Apartment.GetInstance(PATIENT._Entity);
                                         // This adds the card to the patient's collection, so the
                                         // patient and card point at each other from the start.
                                         ambulanceCard.Patient.AmbulanceCards.Add(ambulanceCard);

@@ -40,7 +40,7 @@ namespace AKUZ.Client
             var quotaParameters = new PriteTra.Common.UI.StandardListFormParameters()
             {
                 Caption = "Квотирование",
-                Entity = QUOTA_RULE.EntityName,
+                Entity = QUOTA_RULE._Entity,
                 Context = "reg_man",
                 MultiSelect = false,
                 SaveListState = false,
@@ -78,7 +78,7 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-                WORK_SCHEDULE_ITEM.EntityName));
+                WORK_SCHEDULE_ITEM._Entity));
 
             return result;
         }
@@ -112,7 +112,7 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-                WORKER_HOLIDAY.EntityName));
+                WORKER_HOLIDAY._Entity));
 
             result.Add(new ProcessKey(
                 PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
@@ -128,14 +128,14 @@ namespace AKUZ.Client
 
             result.Add(new ProcessKey(
                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-               QUOTA_RULE.EntityName));
+               QUOTA_RULE._Entity));
 
             result.Add(new ProcessKey(
                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
-               QUOTA_RULE_DIRECTOR.EntityName));
+               QUOTA_RULE_DIRECTOR._Entity));
 
             // This key sends the copy command into Prepare for quota rules.
-            result.Add(new ProcessKey("CopyQuotaRule", QUOTA_RULE.EntityName));
+            result.Add(new ProcessKey("CopyQuotaRule", QUOTA_RULE._Entity));
             return result;
         }
 
@@ -179,7 +179,7 @@ namespace AKUZ.Client
                                 break;
                             case "AKUZ.WORKER_HOLIDAY":
                                 form = new WorkerHolidayForm();
-                                ((IFormOwner)form).Context = process.GetParameter("Context") as string;
+                                ((IForm)form).Context = process.GetParameter("Context") as string;
                                 break;
                             case "AKUZ.RESOURCE_GROUP_RECORD":
                                 // In the "new" context the division and speciality come from
@@ -194,7 +194,7 @@ namespace AKUZ.Client
                                 {
                                     form = new ResourceGroupRecordForm();
                                 }
-                                ((IFormOwner)form).Context = context;
+                                ((IForm)form).Context = context;
                                 break;
                             case "AKUZ.ROOM":
                             case "AKUZ.POST":
@@ -281,7 +281,7 @@ namespace AKUZ.Client
 
             // The copy is a fresh instance that is not yet saved. References such as Resource and
             // Division are shared with the source, not duplicated.
-            var rule = (AKUZ.Entities.QUOTA_RULE)BaseObject.GetInstance(AKUZ.Entities.QUOTA_RULE.EntityName);
+            var rule = (AKUZ.Entities.QUOTA_RULE)BaseObject.GetInstance(AKUZ.Entities.QUOTA_RULE._Entity);
             rule.EntryFilter.Value = quotaRule.EntryFilter.Value;
             rule.PerformerType.Value = quotaRule.PerformerType.Value;
             rule.Resource = quotaRule.Resource;

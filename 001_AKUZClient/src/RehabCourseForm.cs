@@ -269,7 +269,7 @@ namespace AKUZ.Client
             {
                 // OnlyWhereUnchanged keeps values the user changed on this form meanwhile and
                 // takes the edited ones only where the original is unchanged.
-                RehabCourse.MergeFrom(newCourse, MergeOverwriteMode.OnlyWhereUnchanged);
+                RehabCourse.MergeFrom(newCourse, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -295,7 +295,7 @@ namespace AKUZ.Client
                     rehFile = PriteTra.Processes.UI.OpenFormProcess.Run(rehFile, false, "rehab", this) as AKUZ.Entities.REHAB_FILE;
                     if(rehFile != null)
                     {
-                        RehabCourse.MergeFrom(newCourse, MergeOverwriteMode.OnlyWhereUnchanged);
+                        RehabCourse.MergeFrom(newCourse, MergeOverwriteMode.Overwrite);
                         SetDirty();
                         RefreshData();
                     }

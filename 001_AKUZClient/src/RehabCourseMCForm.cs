@@ -373,7 +373,7 @@ namespace AKUZ.Client
             {
                 // The clone is merged back only when the referral form returned an object, so a
                 // cancelled dialog leaves the course untouched.
-                RehabCourse.MergeFrom(_Rehab, MergeOverwriteMode.All, null);
+                RehabCourse.MergeFrom(_Rehab, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -396,7 +396,7 @@ namespace AKUZ.Client
                         exp = OpenFormProcess.Run(exp, true, null, this, null, !exp.IsNew) as REK_EXPERTISE_REHAB;
                         if (exp != null)
                         {
-                            RehabCourse.MergeFrom(_Rehab, MergeOverwriteMode.All, null);
+                            RehabCourse.MergeFrom(_Rehab, MergeOverwriteMode.Overwrite, null);
                             SetDirty();
                             RefreshData();
                         }

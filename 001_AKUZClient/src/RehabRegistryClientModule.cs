@@ -47,7 +47,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters publishParameters3 = new StandardListFormParameters();
             publishParameters3.Caption = "Курсы прохождения реабилитации";
-            publishParameters3.Entity = REHAB_COURSE.ME;
+            publishParameters3.Entity = REHAB_COURSE._Entity;
             // Hidden filter the user cannot remove: only courses whose referral's post belongs to
             // the local main organization.
             Criteria hiddenLexem = new Criteria();
@@ -76,7 +76,7 @@ namespace AKUZ.Client
                         (
                             new Path(REHAB_COURSE.siaCourseOpeningDate),
                             new ConstOperand(LocalConfiguration.GetDateTime().AddMonths(-3)),
-                            CriterionOperator.MoreEquals
+                            CriterionOperator.GreaterOrEqual
                         )
                 );
             publishParameters3.HiddenFilterLexem = hiddenLexem;
@@ -94,10 +94,10 @@ namespace AKUZ.Client
         {
             return new List<ProcessKey>
             {
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_REGISTRY.ME),
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_COURSE.ME),
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_FILE.ME), 
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHABILITATION_CONSILIUM_DECISION.ME)
+                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_REGISTRY._Entity),
+                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_COURSE._Entity),
+                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_FILE._Entity), 
+                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHABILITATION_CONSILIUM_DECISION._Entity)
             };
         }
 
@@ -116,30 +116,30 @@ namespace AKUZ.Client
 
                 switch (obj.Description.Name)
                 {
-                    case REHAB_REGISTRY_COURSE.ME:
+                    case REHAB_REGISTRY_COURSE._Entity:
                         form = new RehabRegistryCourseForm();
                         break;
-                    case REHAB_REGISTRY_MOK_RESULT.ME:
+                    case REHAB_REGISTRY_MOK_RESULT._Entity:
                         //Передано признак первого открытия формы, если форма не переоткрывалась
                         bool firstOpen = process.GetParameter(ProcessParameter.FirstOpen) == null || (bool)process.GetParameter(ProcessParameter.FirstOpen) ? true : false;
                         form = new RehabRegistryMokResultForm(firstOpen);
                         break;
-                    case REHAB_REGISTRY_COMMENT.ME:
+                    case REHAB_REGISTRY_COMMENT._Entity:
                         form = new RehabRegistryCommentForm();
                         break;
-                    case REHAB_REGISTRY_REFERRAL.ME:
+                    case REHAB_REGISTRY_REFERRAL._Entity:
                         form = new RehabRegistryReferralForm();
                         break;
-                    case REHAB_REGISTRY_DOCUMENT.ME:
+                    case REHAB_REGISTRY_DOCUMENT._Entity:
                         form = new RehabRegistryDocumentForm();
                         break;
-                    case REHAB_REGISTRY_COURSE_CANCEL.ME:
+                    case REHAB_REGISTRY_COURSE_CANCEL._Entity:
                         form = new RehabRegistryCourseCancelForm();
                         break;
-                    case REHAB_REGISTRY.ME:
+                    case REHAB_REGISTRY._Entity:
                         form = new RehabRegistryForm();
                         break;
-                    case REHAB_COURSE.ME:
+                    case REHAB_COURSE._Entity:
                         // Without a context the form type depends on the referral, so the referral
                         // is fetched first: a hospitalization referral opens the full course form
                         // and any other opens the MC variant.
@@ -162,7 +162,7 @@ namespace AKUZ.Client
                             form = new RehabCourseMCForm();
                         // An unknown context leaves no form, so nothing opens.
                         break;
-                    case REHAB_FILE.ME:
+                    case REHAB_FILE._Entity:
                         // The course link is checked before the registry link, so a file with both
                         // opens as a course file.
                         REHAB_FILE file1 = (REHAB_FILE)obj;
@@ -174,7 +174,7 @@ namespace AKUZ.Client
                         else if (file1.RehabRegistry != null)
                             form = new PriteTra.UI.AdminModule.FilesForm();
                         break;
-                    case REHABILITATION_CONSILIUM_DECISION.ME:
+                    case REHABILITATION_CONSILIUM_DECISION._Entity:
                         form = new RehabilitationConsiliumDecisionForm();
                         break;
 

@@ -442,7 +442,7 @@ namespace AKUZ.Client
       {
         // This assumes every selected item's Tag holds a REHAB_FILE.
         REHAB_FILE file = RehabFileListView.SelectedItems[0].Tag as REHAB_FILE;
-        PriteTra.Client.ClientFile.OpenFile(file.Name.Value, file.Content.Value, hyperlink: false, prewiev: false);
+        PriteTra.Client.ClientFile.OpenFileSimple(file.Name.Value, file.Content.Value, hyperlink: false, prewiev: false);
       }
     }
 

@@ -72,9 +72,9 @@ namespace AKUZ.Client
 			slfp.Entity = "AKUZ.REHAB_REGISTRY";
 
             Criteria crit = new Criteria();
-            crit.Add(new Criterion(REHAB_REGISTRY.siaRegisterDate,new ConstOperand(CurrentDateTime),PriteTra.Expression.CriterionOperator.LE));
+            crit.Add(new Criterion(REHAB_REGISTRY.siaRegisterDate,new ConstOperand(CurrentDateTime),PriteTra.Expression.CriterionOperator.LessOrEqual));
             Criteria deregisterCrit = new Criteria(ConditionType.Or);
-            deregisterCrit.Add(new Criterion(REHAB_REGISTRY.siaDeregisterDate, new ConstOperand(CurrentDateTime), PriteTra.Expression.CriterionOperator.GT));
+            deregisterCrit.Add(new Criterion(REHAB_REGISTRY.siaDeregisterDate, new ConstOperand(CurrentDateTime), PriteTra.Expression.CriterionOperator.Greater));
             deregisterCrit.Add(new Criterion(REHAB_REGISTRY.siaDeregisterDate, new ConstOperand(null)));           
             crit.Add(deregisterCrit);
             slfp.HiddenFilterLexem = crit;
@@ -143,7 +143,7 @@ namespace AKUZ.Client
 					// is recorded as the deregistering post, replacing any earlier value.
 					if (!rh1.DeregisterDate.IsNull)
 						rh1.DeregisterPost = CurrentPost;
-					rh.MergeFrom(rh1, MergeOverwriteMode.All);
+					rh.MergeFrom(rh1, MergeOverwriteMode.Overwrite);
 					ArmExtension.ArmSave(rh, ArmExtension.ArmSaveMode.Merge);
 					RefreshPattern(true, true);
 				}

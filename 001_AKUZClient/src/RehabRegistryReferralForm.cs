@@ -225,7 +225,7 @@ namespace AKUZ.Client
             {
                 // Merges the referral back onto the form's own object after the hospitalization
                 // referral form closes, and marks the form dirty so the change is saved.
-                RehabRegistryReferral.MergeFrom(reg, MergeOverwriteMode.FromSource);
+                RehabRegistryReferral.MergeFrom(reg, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -678,7 +678,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.ReferralDateLabel);
             this.Controls.Add(this.ReferralDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.islQuick;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.MaximumSize = new System.Drawing.Size(662, 593);
             this.MinimumSize = new System.Drawing.Size(662, 593);

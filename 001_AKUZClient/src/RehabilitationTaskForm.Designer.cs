@@ -288,7 +288,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RehabilitationTaskDictionaryLabel);
             this.Controls.Add(this.RehabilitationTaskDictionaryRaldaViaLinkBox);
             this.Controls.Add(this.MdkPostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.MaximumSize = new System.Drawing.Size(833, 340);
             this.MinimumSize = new System.Drawing.Size(833, 340);

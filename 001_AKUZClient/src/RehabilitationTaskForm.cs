@@ -390,7 +390,7 @@ namespace AKUZ.Client
                 OpenFormProcess.Run(mdkPostForm, true);
                 if (!mdkPostForm.DiscardData)
                 {
-                    RehabilitationTask.MergeFrom(editTask, MergeOverwriteMode.MultipleValueRowsOverwriteValueRows, null);
+                    RehabilitationTask.MergeFrom(editTask, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     // Because firstRefresh is now false, only the base refresh runs here. The
                     // combos keep their items.
@@ -422,7 +422,7 @@ namespace AKUZ.Client
 
                 if (!DiscardData)
                 {
-                    RehabilitationTask.MergeFrom(editTask, MergeOverwriteMode.MultipleValueRowsOverwriteValueRows, null);
+                    RehabilitationTask.MergeFrom(editTask, MergeOverwriteMode.Overwrite, null);
                     SetDirty();
                     RefreshData();
                 }

@@ -429,7 +429,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.AmbulanceCardLabel);
 			this.Controls.Add(this.AmbulanceCardVCLibLinkBox);
 			this.Controls.Add(this.menuStrip1);
-			this.FetchMode = PriteTra.UI.FetchMode.GetNotSimpleAttributesCopiesDeepExpanded;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.Name = "RekEventMainForm";
 			this.Size = new System.Drawing.Size(767, 531);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

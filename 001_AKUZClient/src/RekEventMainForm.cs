@@ -325,7 +325,7 @@ namespace AKUZ.Client
                 // Looks for referrals on the case's outpatient card. No match shows a message and
                 // stops. Exactly one match is taken without asking. Several matches open a
                 // single-select list.
-                Query query = new Query(REK_REFFERAL.Entity);
+                Query query = new Query(REK_REFFERAL._Entity);
                 Criteria criteria = new Criteria();
                 criteria.Add(
                     new Criterion(
@@ -335,7 +335,7 @@ namespace AKUZ.Client
                 criteria.Add(
                     new Criterion(
                         new Path(REK_REFFERAL.sipRekEvent),
-                        new BaseObjectOperand(REK_EVENT.Entity)));
+                        new BaseObjectOperand(REK_EVENT._Entity)));
 
                 query.Condition = criteria;
 
@@ -502,10 +502,10 @@ namespace AKUZ.Client
             // creation date.
             if (RekEvent.AmbulanceCard == null && MessageBox.Show("Отсутствует амбулаторная карта.Создать?", "Администрирование работы КЭК") == DialogResult.OK)
             {
-                AMBULANCE_CARD newCard = (AMBULANCE_CARD)RekEvent.Apartment.GetInstance(AMBULANCE_CARD.Entity, true);
+                AMBULANCE_CARD newCard = (AMBULANCE_CARD)RekEvent.Apartment.GetInstance(AMBULANCE_CARD._Entity, true);
                 newCard.Patient = RekEvent.Patient;
                 newCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(
-                        AMBULANCE_CARD.Entity,
+                        AMBULANCE_CARD._Entity,
                         LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                         LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                         LocalConfiguration.GetDateTime(), newCard.CardLpu.Code.Value);
@@ -564,7 +564,7 @@ namespace AKUZ.Client
             // handler below follows the same pattern.
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_VN_BEGIN rekExpertise = (REK_EXPERTISE_VN_BEGIN)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_VN_BEGIN.Entity, true);
+            REK_EXPERTISE_VN_BEGIN rekExpertise = (REK_EXPERTISE_VN_BEGIN)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_VN_BEGIN._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             // The back-reference points at the clone, not the live case. It must point at the same
             // object whose collection holds the review, so the merge carries both sides over
@@ -598,7 +598,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_VN_PROLONGATION rekExpertise = (REK_EXPERTISE_VN_PROLONGATION)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_VN_PROLONGATION.Entity, true);
+            REK_EXPERTISE_VN_PROLONGATION rekExpertise = (REK_EXPERTISE_VN_PROLONGATION)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_VN_PROLONGATION._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -627,7 +627,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_MSE rekExpertise = (REK_EXPERTISE_MSE)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_MSE.Entity, true);
+            REK_EXPERTISE_MSE rekExpertise = (REK_EXPERTISE_MSE)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_MSE._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -656,7 +656,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_QC rekExpertise = (REK_EXPERTISE_QC)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_QC.Entity, true);
+            REK_EXPERTISE_QC rekExpertise = (REK_EXPERTISE_QC)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_QC._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -685,7 +685,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_CLAIM rekExpertise = (REK_EXPERTISE_CLAIM)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_CLAIM.Entity, true);
+            REK_EXPERTISE_CLAIM rekExpertise = (REK_EXPERTISE_CLAIM)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_CLAIM._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -714,7 +714,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_DOC rekExpertise = (REK_EXPERTISE_DOC)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_DOC.Entity, true);
+            REK_EXPERTISE_DOC rekExpertise = (REK_EXPERTISE_DOC)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_DOC._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -848,7 +848,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_REHAB rekExpertise = (REK_EXPERTISE_REHAB)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_REHAB.Entity, true);
+            REK_EXPERTISE_REHAB rekExpertise = (REK_EXPERTISE_REHAB)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_REHAB._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -886,7 +886,7 @@ namespace AKUZ.Client
             // The record is created in the clone's apartment. It only becomes part of the case
             // when the caller merges the clone back.
             journal = (REK_JOURNAL_RECORD)keventClone.Apartment.GetInstance(
-                    REK_JOURNAL_RECORD.Entity,
+                    REK_JOURNAL_RECORD._Entity,
                     true);
 
             // Column 1 always carries the case number, unless a configured LexemG1 expression
@@ -916,7 +916,7 @@ namespace AKUZ.Client
             journal.Grafa19.Value = "---";
 
             REK_JOURNAL_CONFIGURATION source = null;
-            Query query = new Query(REK_JOURNAL_CONFIGURATION.Entity);
+            Query query = new Query(REK_JOURNAL_CONFIGURATION._Entity);
 
 
 
@@ -1101,7 +1101,7 @@ namespace AKUZ.Client
         {
             REK_EVENT rekCasClone = (REK_EVENT)RekEvent.Clone();
 
-            REK_EXPERTISE_PROF rekExpertise = (REK_EXPERTISE_PROF)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_PROF.Entity, true);
+            REK_EXPERTISE_PROF rekExpertise = (REK_EXPERTISE_PROF)rekCasClone.Apartment.GetInstance(REK_EXPERTISE_PROF._Entity, true);
             rekCasClone.RekExpertises.Add(rekExpertise);
             rekExpertise.RekEvent = rekCasClone;
             rekExpertise.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -1180,7 +1180,7 @@ namespace AKUZ.Client
             REK_EVENT kekCas = (REK_EVENT)RekEvent.Clone();
 
             DRUG_KEK_RESULT keKResult =
-                (DRUG_KEK_RESULT)kekCas.Apartment.GetInstance(DRUG_KEK_RESULT.Entity, true);
+                (DRUG_KEK_RESULT)kekCas.Apartment.GetInstance(DRUG_KEK_RESULT._Entity, true);
             kekCas.RekExpertises.Add(keKResult);
             keKResult.RekEvent = kekCas;
             keKResult.BeginTime.Value = LocalConfiguration.GetDateTime();
@@ -1222,10 +1222,10 @@ namespace AKUZ.Client
                     // Lists the entity tables whose data the new document is built from; here only
                     // the review table.
                     List<int> tableForSign = new List<int>();
-                    tableForSign.Add(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REK_EXPERTISE.Entity).Index);
+                    tableForSign.Add(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(REK_EXPERTISE._Entity).Index);
 
                     int objectType = ObjectDescriptionHelper.CurrentSet
-                        .GetObjectDescription(CDA_DOCUMENT_PROTOCOLEXTRACT_REV2.Entity).Index;
+                        .GetObjectDescription(CDA_DOCUMENT_PROTOCOLEXTRACT_REV2._Entity).Index;
 
                     EMDR_DOC_TYPE docType = EMDRIntegrationProcess.GetEmdrDocType(objectType, false);
 

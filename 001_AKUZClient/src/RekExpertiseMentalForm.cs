@@ -481,7 +481,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SurveillanceTypeDbcComboBoxTbl);
             this.Controls.Add(this.DnGroupLabel);
             this.Controls.Add(this.DnGroupDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Delayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(549, 370);
             this.Name = "RekExpertiseMentalForm";
             this.Size = new System.Drawing.Size(549, 397);

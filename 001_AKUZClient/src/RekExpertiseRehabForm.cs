@@ -475,7 +475,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MCDateVCLibDateBox);
 			this.Controls.Add(this.EhrRusChr367Label);
 			this.Controls.Add(this.EhrRusChr367VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Ordinal;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(808, 267);
 			this.MinimumSize = new System.Drawing.Size(808, 267);
 			this.Name = "RekExpertiseRehabForm";

@@ -441,7 +441,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.FormalizeValueBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.Grafa1Label);
-			this.FetchMode = PriteTra.UI.FetchMode.IdAttribute;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "RekJournalEditorForm";
 			this.Size = new System.Drawing.Size(708, 442);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

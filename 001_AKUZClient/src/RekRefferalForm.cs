@@ -19,6 +19,7 @@ using AKUZ.Entities;
 using EHR.Entities;
 using PHARM.Entities;
 using System.Linq;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -194,7 +195,7 @@ namespace AKUZ.Client
 			REK_REFFERAL rekRefferal = (REK_REFFERAL)this.RekRefferal.Clone();
 			if (OpenFormProcess.Run(rekRefferal.RekRefferalLinkStatuss.AddNewChild(), true, this.Context, this, null) is REK_REFFERAL_LINK_STATUS)
 			{
-				this.RekRefferal.MergeFrom(rekRefferal, MergeOverwriteMode.Always, null);
+				this.RekRefferal.MergeFrom(rekRefferal, MergeOverwriteMode.Overwrite, null);
 				this.SetDirty();
 				this.RefreshData();
 			}
@@ -697,7 +698,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tabControl1);
-			this.FetchMode = PriteTra.UI.FetchMode.CacheOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(651, 399);
 			this.Name = "RekRefferalForm";
 			this.Size = new System.Drawing.Size(651, 399);

@@ -28,7 +28,7 @@ namespace AKUZ.Client
             CommandCollection accCommands = commands.GetCollectionForMenu("Модуль Администратора/Сервис");
             StandardListFormParameters publishParameters = new StandardListFormParameters();
             publishParameters.Caption = "Удаленные пользователи";
-            publishParameters.Entity = REMOTE_USER.ME;
+            publishParameters.Entity = REMOTE_USER._Entity;
             publishParameters.SaveListState = false;
             // With the supervisor module loaded, the own-organization filter is only a preference
             // the user can clear; otherwise it is hidden and fixed.
@@ -42,7 +42,7 @@ namespace AKUZ.Client
 
             publishParameters = new StandardListFormParameters();
             publishParameters.Caption = "Логины в удаленные МО";
-            publishParameters.Entity = LPU_LOGIN.ME;
+            publishParameters.Entity = LPU_LOGIN._Entity;
             // This context must match the check in Prepare, otherwise a login object opens no
             // form.
             publishParameters.Context = "LL_LPU";
@@ -59,8 +59,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> list = base.GetProcessKeys();
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REMOTE_USER.ME));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, LPU_LOGIN.ME));
+            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REMOTE_USER._Entity));
+            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, LPU_LOGIN._Entity));
             return list;
         }
 
@@ -76,10 +76,10 @@ namespace AKUZ.Client
 
                 switch (obj.Description.Name)
                 {
-                    case REMOTE_USER.ME:
+                    case REMOTE_USER._Entity:
                         form = new RemoteUsersForm();
                         break;
-                    case LPU_LOGIN.ME:
+                    case LPU_LOGIN._Entity:
                         // Login forms open only from the list opened with the "LL_LPU" context;
                         // other contexts open nothing.
                         if (context is string && (string)context == "LL_LPU")

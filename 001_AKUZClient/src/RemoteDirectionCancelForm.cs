@@ -185,8 +185,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.CancelReasonDbcTextBox);
             this.Controls.Add(this.CancelSourceLabel);
             this.Controls.Add(this.CancelSourceDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyAttributes;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Save;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(479, 184);
             this.MinimumSize = new System.Drawing.Size(479, 184);
             this.Name = "RemoteDirectionCancelForm";

@@ -59,7 +59,7 @@ namespace AKUZ.Client
             List<ProcessKey> l = base.GetProcessKeys();
 
             l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_MAIN._Entity));
-            l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_ITEM.EntityName));
+            l.Add(new ProcessKey("COMMAND_OPEN_FORM", RENLELIX_REESTR_ITEM._Entity));
       
             return l;
         }

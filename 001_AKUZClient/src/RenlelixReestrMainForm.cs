@@ -176,7 +176,7 @@ namespace AKUZ.Client
                 }
                 else if (res is string)
                 {
-                    ClientFile.OpenFile("Ошибки - " + Reestr.MakeDate.Value + ".csv", System.Text.Encoding.Default.GetBytes(res as string), null, true, false);
+                    ClientFile.OpenFileSimple("Ошибки - " + Reestr.MakeDate.Value + ".csv", System.Text.Encoding.Default.GetBytes(res as string), null, true, false);
                 }
             }
             else

@@ -51,7 +51,7 @@ namespace AKUZ.Client
 
                 //Типы заявок
                 p.Caption = "Типы заявок";
-                p.Entity = REQUEST_TYPE_GROUP.DataName;
+                p.Entity = REQUEST_TYPE_GROUP._Entity;
                 p.MultiSelect = false;
                 cmd_setup_requests.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p)));
 
@@ -60,7 +60,7 @@ namespace AKUZ.Client
                 p = new StandardListFormParameters();
                 //Этапы выполнения
                 p.Caption = "Этапы выполнения";
-                p.Entity = AKUZ.Entities.REQUEST_TYPE.DataName;
+                p.Entity = AKUZ.Entities.REQUEST_TYPE._Entity;
                 p.MultiSelect = false;
                 cmd_setup_requests.Add(RootCommand.CreateForAction(ProcessCommand.CreateOpenListCommand(p)));
             }
@@ -68,7 +68,7 @@ namespace AKUZ.Client
             //Заявки
             p = new StandardListFormParameters();
             p.Caption = "Заявки";
-            p.Entity = REQUEST_RECIEVED.DataName;
+            p.Entity = REQUEST_RECIEVED._Entity;
             p.MultiSelect = false;
 
             Criteria cr = new Criteria();
@@ -111,11 +111,11 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, REQUEST_TYPE_PROCESS.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, REQUEST_TYPE_REPORT.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, REQUEST_TYPE_GROUP.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, REQUEST_GROUP_REQUEST.DataName));
-            result.Add(new ProcessKey(ProcessCommand.FormOpenCommandName, REQUEST_RECIEVED.DataName));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_TYPE_PROCESS._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_TYPE_REPORT._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_TYPE_GROUP._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_GROUP_REQUEST._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RECIEVED._Entity));
 
             return result;
         }
@@ -144,33 +144,33 @@ namespace AKUZ.Client
 
             #region ОТКРЫТИЕ ФОРМЫ ДАННЫХ
 
-            if (process.Name == ProcessCommand.FormOpenCommandName)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 // The returned value is not used.
-                process.GetParameter(ProcessCommand.ContextParameterName);
+                process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context);
 
                 IForm form = null;
 
                 //форма Типа Заявки
                 switch (obj.Description.Name)
                 {
-                    case AKUZ.Entities.REQUEST_TYPE_PROCESS.DataName:
+                    case AKUZ.Entities.REQUEST_TYPE_PROCESS._Entity:
                         form = new RequestTypeProcessForm();
                         break;
 
-                    case AKUZ.Entities.REQUEST_TYPE_REPORT.DataName:
+                    case AKUZ.Entities.REQUEST_TYPE_REPORT._Entity:
                         form = new RequestTypeReportForm();
                         break;
                     // Группы типов заявок
-                    case AKUZ.Entities.REQUEST_TYPE_GROUP.DataName:
+                    case AKUZ.Entities.REQUEST_TYPE_GROUP._Entity:
                         form = new RequestTypeGroupForm();
                         break;
 
-                    case AKUZ.Entities.REQUEST_GROUP_REQUEST.DataName:
+                    case AKUZ.Entities.REQUEST_GROUP_REQUEST._Entity:
                         form = new RequestGroupRequestForm();
                         break;
 
-                    case AKUZ.Entities.REQUEST_RECIEVED.DataName:
+                    case AKUZ.Entities.REQUEST_RECIEVED._Entity:
                         form = new RequestRecievedForm();
                         break;
 
@@ -186,7 +186,7 @@ namespace AKUZ.Client
                     //передаем источник данных
                     form.Data = obj;
                     form.SchemaComponent = this;
-                    process.Add(new Process(ProcessCommand.FormOpenCommandName, form));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                     // Edit forms opened from this module are always shown modally.
                     process.SetParameterValue("ForceModal", true);
 

@@ -250,7 +250,7 @@ namespace AKUZ.Client
 					// Only now is the clone merged back and the file flagged as signed; once
 					// flagged, reopening the file is refused and further edits go through the
 					// documents list.
-					oFile.MergeFrom(fileCopy, MergeOverwriteMode.Full, null);
+					oFile.MergeFrom(fileCopy, MergeOverwriteMode.Overwrite, null);
 					oFile.FileSigned.Value = true;
 					RefreshData();
 					SetDirty();
@@ -281,7 +281,7 @@ namespace AKUZ.Client
 			noteCopy = (OpenFormProcess.Run(noteCopy, onlyDialog: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
 			if (noteCopy != null)
 			{
-				cardNote.MergeFrom(noteCopy, MergeOverwriteMode.Full, null);
+				cardNote.MergeFrom(noteCopy, MergeOverwriteMode.Overwrite, null);
 				RefreshData();
 				SetDirty();
 			}
@@ -508,8 +508,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.SignRolesGroupBox);
 			this.Controls.Add(this.LpuNameTextBox);
 			this.Controls.Add(this.FIOLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Single;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Prompt;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Name = "RequestRunTypeForm";
 			this.Size = new System.Drawing.Size(529, 497);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -193,7 +193,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DescrLabel);
             this.Controls.Add(this.DescrDbcTextBox);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ReloadObject;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(798, 372);
             this.MinimumSize = new System.Drawing.Size(798, 372);
             this.Name = "RequestTypeGroupForm";

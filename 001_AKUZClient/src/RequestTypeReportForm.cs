@@ -223,8 +223,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NeedSignDbcCheckBox);
             this.Controls.Add(this.ProcessTypeLabel);
             this.Controls.Add(this.ProcessTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
-            this.FormSaveBehaviour = SaveBehaviour.HandSave;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = SaveBehaviour.Default;
             this.MaximumSize = new Size(833, 126);
             this.MinimumSize = new Size(833, 126);
             this.Name = "RequestTypeReportForm";

@@ -161,7 +161,7 @@ namespace AKUZ.Client
             // The OR keeps medicament links belonging to either of two LPU_MAIN operands: the
             // "AKUZ.LPU_MAIN" base object, or the LpuMain from the local configuration. Rows that
             // match neither are hidden from this list.
-            Criteria lfilter = new Criteria(ConditionType.OR);
+            Criteria lfilter = new Criteria(ConditionType.Or);
             lfilter.Add(new Criterion(AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT.sipLpuMain, new BaseObjectOperand("AKUZ.LPU_MAIN")));
             lfilter.Add(new Criterion(AKUZ.Entities.MEDICAL_SERVICE_LINK_MEDICAMENT.sipLpuMain, new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
             MedicamentListView.ViewFilter = lfilter;

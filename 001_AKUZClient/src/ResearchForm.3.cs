@@ -294,7 +294,7 @@ namespace AKUZ.Client
 			{
 				// NonDirty merge keeps values already changed in this form and takes the rest from
 				// the clone.
-				MedicalService.MergeFrom(clone, MergeOverwriteMode.NonDirty,null);
+				MedicalService.MergeFrom(clone, MergeOverwriteMode.Overwrite,null);
 				SetDirty();
 				RefreshData();
 			}
@@ -367,7 +367,7 @@ namespace AKUZ.Client
 				resListPars.HiddenFilterLexem = new Criterion(
 					new Path(RESOURCE.siaResourceID),
 					cl,
-					CriterionOperator.NotInList, true);
+					CriterionOperator.NotIn, true);
 			}
 
 
@@ -421,7 +421,7 @@ namespace AKUZ.Client
 			process.SetParameterValue("CommonContext", Context);
 			if (process.Run()[process] is RESEARCH_SAMPLES)
 			{
-				MedicalService.MergeFrom(research, MergeOverwriteMode.NonDirty, null);
+				MedicalService.MergeFrom(research, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				RefreshData();
 			}
@@ -445,7 +445,7 @@ namespace AKUZ.Client
 					cl.Add(new ConstOperand(mspel.PointExchangeClinicaldocument.PrimaryKey));
 				}
 				Criteria cri = new Criteria();
-				cri.Add(new Criterion(POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID, cl, CriterionOperator.NotInList, true));
+				cri.Add(new Criterion(POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID, cl, CriterionOperator.NotIn, true));
 				cri.Add(new Criterion(POINT_EXCHANGE_CLINICALDOCUMENT.siaIsActive, new ConstOperand(true)));
 				strp.HiddenFilterLexem = cri;
 			}
@@ -552,7 +552,7 @@ namespace AKUZ.Client
 
 			if (link != null)
 			{
-				MedicalService.MergeFrom(clone, MergeOverwriteMode.NonDirty, null);
+				MedicalService.MergeFrom(clone, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				MedicamentListView.RefreshData();
 			}
@@ -653,7 +653,7 @@ namespace AKUZ.Client
 
 			if (OpenFormProcess.Run(link, true, Context, this, null) is VACCINATION_LINK_VAC_LIBRARY)
 			{
-				MedicalService.MergeFrom(med, MergeOverwriteMode.NonDirty, null);
+				MedicalService.MergeFrom(med, MergeOverwriteMode.Overwrite, null);
 				SetDirty();
 				RefreshData();
 			}

@@ -150,7 +150,7 @@ namespace AKUZ.Client
             {
                 prev.MergeFrom(
                     current,
-                    MergeOverwriteMode.SourceDominant,
+                    MergeOverwriteMode.Overwrite,
                     null);
                 SetDirty();
                 ClaarifyQuestionsListView.RefreshData();
@@ -176,7 +176,7 @@ namespace AKUZ.Client
             {
                 MedicalService.MergeFrom(
                     service,
-                    MergeOverwriteMode.SourceDominant,
+                    MergeOverwriteMode.Overwrite,
                     null);
                 SetDirty();
                 ClaarifyQuestionsListView.RefreshData();
@@ -198,7 +198,7 @@ namespace AKUZ.Client
             {
                 MedicalService.MergeFrom(
                     service,
-                    MergeOverwriteMode.SourceDominant,
+                    MergeOverwriteMode.Overwrite,
                     null);
                 SetDirty();
                 MedicalServicesPrgLinkListView.RefreshData();

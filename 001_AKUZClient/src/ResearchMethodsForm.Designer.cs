@@ -164,8 +164,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.DescriptionLabel);
             this.Controls.Add(this.DescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FINAL;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.INHERIT_PARENT_TRANSACTION;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(477, 155);
             this.MinimumSize = new System.Drawing.Size(477, 155);
             this.Name = "ResearchMethodsForm";

@@ -114,8 +114,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResearchMethodsVCLibLinkBox);
             this.Controls.Add(this.MethodTypeLabel);
             this.Controls.Add(this.MethodTypeDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.FINAL;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.INHERIT_PARENT_TRANSACTION;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(473, 66);
             this.MinimumSize = new System.Drawing.Size(473, 66);
             this.Name = "ResearchMethodsLinkForm";

@@ -113,8 +113,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ResearchVCLibLinkBox);
             this.Controls.Add(this.SampleDiagnosticsLabel);
             this.Controls.Add(this.SampleDiagnosticsVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FINAL;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.INHERIT_PARENT_TRANSACTION;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.MaximumSize = new System.Drawing.Size(477, 65);
             this.MinimumSize = new System.Drawing.Size(477, 65);
             this.Name = "ResearchSamplesForm";

@@ -153,7 +153,7 @@ namespace AKUZ.Client
 
             if (!String.IsNullOrEmpty(prefilter))
             {
-                Criteria cn = new Criteria(ConditionType.Disjunction);
+                Criteria cn = new Criteria(ConditionType.Or);
                 cn.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaCode), new ConstOperand("%" + prefilter + "%"), CriterionOperator.Like));
                 cn.Add(new Criterion(new Path(AKUZ.Entities.MEDICAL_SERVICE.siaName), new ConstOperand("%" + prefilter + "%"), CriterionOperator.Like));
                 c.Add(cn);

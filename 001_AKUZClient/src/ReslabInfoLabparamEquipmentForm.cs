@@ -189,7 +189,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EquipmentExtensionDbcTextBox);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.EquipmentNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DoNotFetchValues;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(542, 115);
             this.MinimumSize = new System.Drawing.Size(542, 115);
             this.Name = "ReslabInfoLabparamEquipmentForm";

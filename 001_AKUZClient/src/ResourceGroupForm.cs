@@ -131,10 +131,10 @@ namespace AKUZ.Client
             Criteria criteriaBranchInner = new Criteria();
             // "Current" means it began on or before today. Its end date must also be empty or on
             // or after today, so a resource ending today still counts.
-            criteriaBranchInner.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.LessThanOrEqualTo));
+            criteriaBranchInner.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.LessOrEqual));
             Criteria criteriaBranchInner1 = new Criteria(ConditionType.Or);
             criteriaBranchInner1.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)));
-            criteriaBranchInner1.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreatherThanOrEqualTo));
+            criteriaBranchInner1.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEqual));
             criteriaBranchInner.Add(criteriaBranchInner1);
             criteriaBranch.Add(criteriaBranchInner);
             criteria.Add(criteriaBranch);
@@ -187,7 +187,7 @@ namespace AKUZ.Client
             // The department's branch must not be removed. An empty removal date, or one on or
             // after today, keeps it selectable.
             criteriaBranch.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ConstOperand(null)));
-            criteriaBranch.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreatherThanOrEqualTo));
+            criteriaBranch.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEqual));
             criteria.Add(criteriaBranch);
             if (ResourceGroup.ResourceGroupDivisionLinks.Count > 0)
             {
@@ -445,7 +445,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.ResourceGroupNameLabel);
             this.Controls.Add(this.ResourceGroupNameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.RefetchDataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(542, 306);
             this.Name = "ResourceGroupForm";
             this.Size = new System.Drawing.Size(542, 306);

@@ -822,7 +822,7 @@ namespace AKUZ.Client
 
                 if (item != null)
                 {
-                    RegistryElementsDataGrid.SelectedObject.MergeFrom(item, MergeOverwriteMode.NoUniqueKeys, null);
+                    RegistryElementsDataGrid.SelectedObject.MergeFrom(item, MergeOverwriteMode.Overwrite, null);
                     Schedule.ScheduleItems.Sort(this);
                     RegistryElementsDataGrid.RefreshData();
                     SetDirty();

@@ -155,7 +155,7 @@ namespace AKUZ.Client
                 }
 
                 ResourceService.MergeFrom(editedRESOURCE_SERVICE,
-                    MergeOverwriteMode.Join, null);
+                    MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshData();
             }
@@ -303,7 +303,7 @@ namespace AKUZ.Client
             this.Controls.Add(MedicalServiceVCLibLinkBox);
             this.Controls.Add(PermissionLabel);
             this.Controls.Add(PermissionDbcBitCheckedListBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ForceFetchData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 304);
             this.MinimumSize = new System.Drawing.Size(490, 304);
             this.Name = "ResourceServiceForm";

@@ -188,8 +188,8 @@ namespace AKUZ.Client
       this.Controls.Add(this.RegimenLabel);
       this.Controls.Add(this.RegimenDbcTextBox);
       this.Controls.Add(this.FactorsGroupBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Selective;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MinimumSize = new System.Drawing.Size(413, 195);
       this.Name = "RestrictionsOfDosesForm";
       this.Size = new System.Drawing.Size(413, 195);

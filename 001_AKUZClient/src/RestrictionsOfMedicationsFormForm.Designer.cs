@@ -138,8 +138,8 @@ namespace AKUZ.Client
       this.Controls.Add(this.FactorsGroupBox);
       this.Controls.Add(this.MedicationFormsLabel);
       this.Controls.Add(this.MedicationFormsVCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Selective;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MaximumSize = new System.Drawing.Size(624, 206);
       this.MinimumSize = new System.Drawing.Size(624, 206);
       this.Name = "RestrictionsOfMedicationsFormForm";

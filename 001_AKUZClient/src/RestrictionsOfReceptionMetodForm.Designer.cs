@@ -140,8 +140,8 @@ namespace AKUZ.Client
       this.Controls.Add(this.FactorsGroupBox);
       this.Controls.Add(this.EhrRusVls373Label);
       this.Controls.Add(this.EhrRusVls373VCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Selective;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MaximumSize = new System.Drawing.Size(624, 206);
       this.MinimumSize = new System.Drawing.Size(624, 206);
       this.Name = "RestrictionsOfReceptionMetodForm";

@@ -123,7 +123,7 @@ namespace AKUZ.Client
                     {
                         Caption = _currentMoRegisters,
                         Context = Context,
-                        Entity = RNB_REGISTER_RECORD.CLASS_ID,
+                        Entity = RNB_REGISTER_RECORD._Entity,
                         StyleType = "COLOR_TYPE",
                         HiddenFilterLexem =
                             GetCondition(
@@ -146,7 +146,7 @@ namespace AKUZ.Client
                         {
                             Caption = _otherMoRegisters,
                             Context = NotCurrentLpuContext,
-                            Entity = RNB_REGISTER_RECORD.CLASS_ID,
+                            Entity = RNB_REGISTER_RECORD._Entity,
                             StyleType = "COLOR_TYPE",
                             HiddenFilterLexem =
                             GetCondition(
@@ -178,7 +178,7 @@ namespace AKUZ.Client
                             new Criterion(
                             new Path(MEDICAL_RECORD.sipPost, RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaLpuID),
                             branchIds,
-                            CriterionOperator.InList)
+                            CriterionOperator.In)
                         });
                     }
                     if (lpuIds.Count > 0)
@@ -188,7 +188,7 @@ namespace AKUZ.Client
                             new Criterion(
                             new Path(RNB_REGISTER_RECORD.sipLpuMain, LPU_MAIN.siaLpuID),
                             lpuIds,
-                            CriterionOperator.InList)
+                            CriterionOperator.In)
                         });
                     }
                     statistic.AddToMenu(
@@ -197,7 +197,7 @@ namespace AKUZ.Client
                         {
                             Caption = _otherMoRegisters,
                             Context = NotCurrentLpuContext,
-                            Entity = RNB_REGISTER_RECORD.CLASS_ID,
+                            Entity = RNB_REGISTER_RECORD._Entity,
                             StyleType = "COLOR_TYPE",
                             HiddenFilterLexem = GetCondition(entityCriteria),
                             MultiSelect = true
@@ -214,7 +214,7 @@ namespace AKUZ.Client
                     {
                         Caption = _currentMoRegisters,
                         Context = Context,
-                        Entity = RNB_REGISTER_RECORD.CLASS_ID,
+                        Entity = RNB_REGISTER_RECORD._Entity,
                         StyleType = "COLOR_TYPE",
                         HiddenFilterLexem =
                             GetCondition(
@@ -237,7 +237,7 @@ namespace AKUZ.Client
                         {
                             Caption = "Карты наблюдения РНБ",
                             Context = Context,
-                            Entity = NARCOLOGY_DISPANSERISATION_INIT.CLASS_ID,
+                            Entity = NARCOLOGY_DISPANSERISATION_INIT._Entity,
                             HiddenFilterLexem =
                                 new Criteria()
                                 {
@@ -264,7 +264,7 @@ namespace AKUZ.Client
                             {
                                 Caption = "Экспертизы ВК",
                                 Context = Context,
-                                Entity = REK_EXPERTISE_NARCOLOGY.CLASS_ID,
+                                Entity = REK_EXPERTISE_NARCOLOGY._Entity,
                                 HiddenFilterLexem =
                                     new Criteria
                                     {
@@ -297,7 +297,7 @@ namespace AKUZ.Client
                 new CriterionExists()
                 {
                     Not = true,
-                    EntityName = RNB_REGISTER_RECORD.CLASS_ID,
+                    EntityName = RNB_REGISTER_RECORD._Entity,
                     Condition = new Criteria
                     {
                         new Criterion(
@@ -376,14 +376,14 @@ namespace AKUZ.Client
             var processKeys = base.GetProcessKeys();
 
             processKeys.Add(new ProcessKey(_openNarkologyFindPatientFormProcessName, null));
-            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", RNB_REGISTER_RECORD.CLASS_ID));
-            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", RNB_CANCEL_STATCONTROL.CLASS_ID));
-            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", NARCOLOGY_DISPANSERISATION_MOVENMENT.CLASS_ID));
-            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", NARCOLOGY_DISPANSERISATION_INIT.CLASS_ID));
+            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", RNB_REGISTER_RECORD._Entity));
+            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", RNB_CANCEL_STATCONTROL._Entity));
+            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", NARCOLOGY_DISPANSERISATION_MOVENMENT._Entity));
+            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", NARCOLOGY_DISPANSERISATION_INIT._Entity));
 
             processKeys.AddRange(MentalDiseasesClientModule.GetCommonKeys());
 
-            processKeys.Add(new ProcessKey(DeleteCommand, RNB_REGISTER_RECORD.CLASS_ID));
+            processKeys.Add(new ProcessKey(DeleteCommand, RNB_REGISTER_RECORD._Entity));
 
             return processKeys;
         }
@@ -402,7 +402,7 @@ namespace AKUZ.Client
                     PriteTra.UI.Common.IForm form = null;
                     switch (bo.Description.Name)
                     {
-                        case RNB_REGISTER_RECORD.CLASS_ID:
+                        case RNB_REGISTER_RECORD._Entity:
                             // Records of other clinics, and every record for users with
                             // records-view access, open read-only.
                             if (context == NotCurrentLpuContext || IsRecordsView)
@@ -417,13 +417,13 @@ namespace AKUZ.Client
                                 form = new RnbRegisterRecordForm();
                             }
                             break;
-                        case RNB_CANCEL_STATCONTROL.CLASS_ID:
+                        case RNB_CANCEL_STATCONTROL._Entity:
                             form = new RnbCancelStatcontrolForm();
                             break;
-                        case NARCOLOGY_DISPANSERISATION_INIT.CLASS_ID:
+                        case NARCOLOGY_DISPANSERISATION_INIT._Entity:
                             form = new NarcologyDispanserisationForm();
                             break;
-                        case NARCOLOGY_DISPANSERISATION_MOVENMENT.CLASS_ID:
+                        case NARCOLOGY_DISPANSERISATION_MOVENMENT._Entity:
                             form = new MentalDispanserisationMovenmentForm();
                             // The movement form is opened with the module context whatever context
                             // the caller gave.
@@ -465,17 +465,17 @@ namespace AKUZ.Client
         {
             List<ProcessKey> processKeys = base.GetNotifyKeys();
 
-            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.CLASS_ID));
+            processKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
             processKeys.AddRange(MentalDiseasesClientModule.GetCommonKeys());
-            processKeys.Add(new ProcessKey("OpenDn", REK_EXPERTISE_NARCOLOGY.CLASS_ID));
-            processKeys.Add(new ProcessKey("CloseDn", REK_EXPERTISE_NARCOLOGY.CLASS_ID));
+            processKeys.Add(new ProcessKey("OpenDn", REK_EXPERTISE_NARCOLOGY._Entity));
+            processKeys.Add(new ProcessKey("CloseDn", REK_EXPERTISE_NARCOLOGY._Entity));
 
             return processKeys;
         }
 
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.ServerCreateObject)
+            if (stage == NotifyStage.After)
             {
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {

@@ -189,8 +189,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.RoomLabel);
             this.Controls.Add(this.RoomVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByMainObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Inherit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(472, 278);
             this.Name = "RoomIssuePlaceForm";
             this.Size = new System.Drawing.Size(472, 305);

@@ -371,8 +371,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostLinkBox);
             this.Controls.Add(this.SampleDiagnosticsLabel);
             this.Controls.Add(this.SampleDiagnosticsVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.RefetchAttributesModified;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.RefetchRowAndAttributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(498, 133);
             this.MinimumSize = new System.Drawing.Size(498, 133);
             this.Name = "RouteCardioSampleForm";

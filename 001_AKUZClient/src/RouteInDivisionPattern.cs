@@ -238,7 +238,7 @@ namespace AKUZ.Client
             // Selects referrals of the current speciality routed to a division whose branch has
             // the same LpuMain as the current division. The later ticket date bound, CurrentDate
             // plus one day with LessThen, takes in any time on the current day.
-            Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION.__EntityName);
+            Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
             //Выбираем все поступившие после указанной даты
             Criteria criteria = new Criteria();                                 
             //ЛПУ текущего подразделения
@@ -252,7 +252,7 @@ namespace AKUZ.Client
             // The ambulance event date must be on or after CurrentDate.
             criteria.Add(new Criterion(new Path(new ILexem[]
                 {AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaEventDate}),
-            new ConstOperand(CurrentDate), CriterionOperator.CodeEqualOrMore ));           
+            new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual ));           
             //Незакрытые или закрытые позже текущего дня
             Criteria closedOrClosedToday = new Criteria(ConditionType.Or);
             // An event that is still open, or one closed after the current date, keeps the
@@ -262,7 +262,7 @@ namespace AKUZ.Client
             new ConstOperand(null)));
             closedOrClosedToday.Add(new Criterion(new Path(new ILexem[]
                {AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.siaCloseDate}),
-            new ConstOperand(CurrentDate), CriterionOperator.MoreThen));
+            new ConstOperand(CurrentDate), CriterionOperator.Greater));
 
             criteria.Add(closedOrClosedToday);           
             //Уже сделанные консультации
@@ -270,28 +270,28 @@ namespace AKUZ.Client
             // A referral with any type 3 relationship is left out.
             childExists.Not = true;
             childExists.Path = new Path(MEDICAL_RECORD.sicRelationships);
-            childExists.EntityName = MEDICAL_RECORD_RELATIONSHIP.__EntityName;
+            childExists.EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity;
             childExists.Condition = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType),
                 new ConstOperand(3));            
             criteria.Add(childExists);
             //Даты назначения <= текущий день
             criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime),
-                new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.LessThen));
+                new ConstOperand(CurrentDate.AddDays(1)), CriterionOperator.Less));
             //Нет принятых пациентов на консультацию
             Criteria notAccepted = new Criteria(ConditionType.Or);
             CriterionChildExists notAcceptedExists = new CriterionChildExists();
             notAcceptedExists.Not = true;
             notAcceptedExists.Path = new Path(MEDICAL_RECORD.sicRelationships);
-            notAcceptedExists.EntityName = MEDICAL_RECORD_RELATIONSHIP.__EntityName;
+            notAcceptedExists.EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity;
             notAcceptedExists.Condition = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType),
                 new ConstOperand(2));
             notAccepted.Add(notAcceptedExists);
             //или Принятые сегодня пациенты на консультацию
             CriterionChildExists acceptedExists = new CriterionChildExists();
             acceptedExists.Path = new Path(MEDICAL_RECORD.sicRelationships);
-            acceptedExists.EntityName = MEDICAL_RECORD_RELATIONSHIP.__EntityName;
+            acceptedExists.EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity;
             acceptedExists.Condition = new Criterion(new Path(new ILexem[]{
-                MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(DOCTOR_WARD_EXAMINATION.__EntityName), MEDICAL_EXAMINATION.siaExaminationDate }),
+                MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(DOCTOR_WARD_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate }),
                new ConstOperand(CurrentDate));
             // A referral that already has a type 2 relationship stays only if it also links to a
             // DOCTOR_WARD_EXAMINATION whose examination date equals CurrentDate.
@@ -459,7 +459,7 @@ namespace AKUZ.Client
                 form.SetArmAttribute("CurrentCard", cloneWardPatientCard);
                 form.SetArmAttribute("IsTreatingDoctor", isTreatingDoctor);
 
-                form.SetArmAttribute("CurrentRoute", cloneEmergencyEvent.Apartment[ROUTE_TO_DOCTOR_INSPECTION.__EntityName,
+                form.SetArmAttribute("CurrentRoute", cloneEmergencyEvent.Apartment[ROUTE_TO_DOCTOR_INSPECTION._Entity,
                             ((ROUTE_TO_DOCTOR_INSPECTION)keyValue.Value).MedicalRecordID.Value]);
                 Process doctorsFormProcess = null;
                 // In MDI mode the edit is merged and saved later in Form_Result. That method reads
@@ -517,7 +517,7 @@ namespace AKUZ.Client
                 {
                     // This is the original card stored in ListView_DoubleClick, not the clone the
                     // form edited.
-                    MOVEMENTS_DIVISION_CARD movementDivisionCard = process.GetData("card") as MOVEMENTS_DIVISION_CARD;
+                    MOVEMENTS_DIVISION_CARD movementDivisionCard = process.GetDataValue("card") as MOVEMENTS_DIVISION_CARD;
                     try
                     {
                         (movementDivisionCard.Movement.EmergencyEvent).MergeFrom(editedEvent);                        

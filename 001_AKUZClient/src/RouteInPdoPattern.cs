@@ -239,7 +239,7 @@ namespace AKUZ.Client
 
         private QueryResult GetTodayRoutesInPDO()
         {
-            Query q = new Query(ROUTE_TO_DOCTOR_INSPECTION._ClassName);
+            Query q = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
             Criteria crit;
 
             crit = new Criteria();
@@ -247,7 +247,7 @@ namespace AKUZ.Client
             // skipped when building the list anyway.
             crit.Add(new Criterion(
                 new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, BaseObject.SSObjectTypeID),
-                new ConstOperand(BaseObject.GetObjectDescription(EMERGENCY_EVENT._ClassName).Index)
+                new ConstOperand(BaseObject.GetObjectDescription(EMERGENCY_EVENT._Entity).Index)
             ));
             // Precondition: CurrentDivision and its Branch must be set, or this throws before the
             // query runs.
@@ -266,10 +266,10 @@ namespace AKUZ.Client
             // previous day up to midnight of the next day match, a window of two days.
             Criteria crit2 = new Criteria(ConditionType.And);
             crit2.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EVENT_BASE.siaEventDate), new ConstOperand(CurrentDate.AddDays(-1.0)), CriterionOperator.GreaterOrEquals)
+                new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EVENT_BASE.siaEventDate), new ConstOperand(CurrentDate.AddDays(-1.0)), CriterionOperator.GreaterOrEqual)
             );
             crit2.Add(new Criterion(
-                new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EVENT_BASE.siaEventDate), new ConstOperand(CurrentDate.AddDays(+1.0)), CriterionOperator.LessOrEquals));
+                new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs("AKUZ.EMERGENCY_EVENT"), EVENT_BASE.siaEventDate), new ConstOperand(CurrentDate.AddDays(+1.0)), CriterionOperator.LessOrEqual));
             crit.Add(crit2);
             // Either condition admits the event: no medical card registration at all, or one
             // without a card number.

@@ -176,7 +176,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.Line);
             this.FetchMode = PriteTra.UI.FetchMode.None;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.AlwaysSave;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "RoutePointAutoForm";
             this.Size = new System.Drawing.Size(453, 335);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

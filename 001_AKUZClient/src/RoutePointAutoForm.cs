@@ -239,7 +239,7 @@ namespace AKUZ.Client
             // Fixed-length strings get a text box only when ShowGuids is set. Otherwise they, and
             // any unlisted type, get no control.
             if ((atr.Type == DataType.String)
-                || ((atr.Type == DataType.StringFixed) && ShowGuids))
+                || ((atr.Type == DataType.String) && ShowGuids))
             {
                 res = new DbcTextBox();
                 if ((atr as IValueAttributeDescription).IsBlob)
@@ -578,7 +578,7 @@ namespace AKUZ.Client
             {
                 // Replace mode copies the clone's state, including the new document, back onto the
                 // bound object.
-                BaseObject.MergeFrom(oTmp, MergeOverwriteMode.Replace);
+                BaseObject.MergeFrom(oTmp, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 DocumentsListView.RefreshData();
             }

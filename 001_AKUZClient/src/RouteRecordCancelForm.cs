@@ -183,7 +183,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CancelReasonDbcTextBox);
 			this.Controls.Add(this.CancelDateTimeLabel);
 			this.Controls.Add(this.CancelDateTimeVCLibDateBox);
-			this.FetchMode = PriteTra.UI.FetchMode.WithoutLoading;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(479, 184);
 			this.MinimumSize = new System.Drawing.Size(479, 184);
 			this.Name = "RouteRecordCancelForm";

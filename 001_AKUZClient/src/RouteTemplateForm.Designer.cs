@@ -183,8 +183,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PointExchangeClinicaldocumentVCLibLinkBox);
 			this.Controls.Add(this.NameLabel);
 			this.Controls.Add(this.NameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.CheckAllRequiredAttributes;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveDataObject;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(502, 541);
 			this.MinimumSize = new System.Drawing.Size(502, 541);
 			this.Name = "RouteTemplateForm";

@@ -38,12 +38,12 @@ namespace AKUZ.Client
 			ResearchLinkBox.SetDataPath(ROUTE_TEMPLATE.sipMedicalService);
 			// Only research and dentist services are offered, and only those performed by the
 			// local medical organisation or, when no performer is set, those marked as common.
-			Criteria criteria = new Criteria(ConditionType.OR, 
-			                                 new Criterion(BaseObject.SSObjectTypeID, "AKUZ.RESEARCH", CriterionOperator.Equals),
-			                                 new Criterion(BaseObject.SSObjectTypeID, "AKUZ.DENTIST_SERVICE", CriterionOperator.Equals));
-			Criteria serviceFilter = new Criteria(ConditionType.OR,
+			Criteria criteria = new Criteria(ConditionType.Or, 
+			                                 new Criterion(BaseObject.SSObjectTypeID, "AKUZ.RESEARCH", CriterionOperator.Equal),
+			                                 new Criterion(BaseObject.SSObjectTypeID, "AKUZ.DENTIST_SERVICE", CriterionOperator.Equal));
+			Criteria serviceFilter = new Criteria(ConditionType.Or,
 			                                      new Criterion(RESEARCH.sipPerformerLpu, LocalConfiguration.LpuMain),
-			                                      new Criteria(ConditionType.AND,
+			                                      new Criteria(ConditionType.And,
 			                                                   new Criterion(RESEARCH.sipPerformerLpu, null),
 			                                                   new Criterion(RESEARCH.siaIsCommonService)));
 			criteria.Add(serviceFilter);
@@ -66,9 +66,9 @@ namespace AKUZ.Client
 			// Services valid today are preferred: begun on or before today and not yet ended, with
 			// an empty end date meaning open-ended.
 			Criteria preferredfilter = new Criteria { 
-				new Criterion(MEDICAL_SERVICE.siaDateBegin, LocalConfiguration.GetDateTime().Date, CriterionOperator.LessEqualThan),
-				new Criteria(ConditionType.OR,
-				             new Criterion(MEDICAL_SERVICE.siaDateEnd, LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterEqualThan),
+				new Criterion(MEDICAL_SERVICE.siaDateBegin, LocalConfiguration.GetDateTime().Date, CriterionOperator.LessOrEqual),
+				new Criteria(ConditionType.Or,
+				             new Criterion(MEDICAL_SERVICE.siaDateEnd, LocalConfiguration.GetDateTime().Date, CriterionOperator.GreaterOrEqual),
 				             new Criterion(MEDICAL_SERVICE.siaDateEnd, null))
 			};
 			ResearchLinkBox.DisplayLexem = new Path(BaseObject.SSDisplayName);

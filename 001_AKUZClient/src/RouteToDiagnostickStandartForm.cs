@@ -11,6 +11,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using System.IO;
 using VCLib.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -77,7 +78,7 @@ namespace AKUZ.Client
             ExtensionInfolinkLabel.Visible = false;
          
 
-            ReseachLinkBox.Entity = AKUZ.Entities.RESEARCH.EntityName;
+            ReseachLinkBox.Entity = AKUZ.Entities.RESEARCH._Entity;
             ReseachLinkBox.FetchAttributes = new PathsCollection();
             ReseachLinkBox.FetchAttributes.Add(AKUZ.Entities.MEDICAL_SERVICE.siaName);
             ReseachLinkBox.FetchAttributes.Add(AKUZ.Entities.MEDICAL_SERVICE.siaShortName);
@@ -173,7 +174,7 @@ namespace AKUZ.Client
         {
             RouteToDiagnosticsTemplate template = new RouteToDiagnosticsTemplate();
 
-            Query query = new Query(AKUZ.Entities.MEDICAL_SERVICE.EntityName);
+            Query query = new Query(AKUZ.Entities.MEDICAL_SERVICE._Entity);
             query.Top = 1;
             query.ReturnAttributes = new PathsCollection(
                 new Path(AKUZ.Entities.MEDICAL_SERVICE.siaName),
@@ -332,13 +333,13 @@ namespace AKUZ.Client
                     if (isCurrentServiceHaveExtensionInfo)
                     {
                         CriterionChildExists criterion = new CriterionChildExists();
-                        criterion.EntityName = AKUZ.Entities.MEDICAL_SERVICE_POINT_EXCHANGE_LINK.EntityName;
+                        criterion.EntityName = AKUZ.Entities.MEDICAL_SERVICE_POINT_EXCHANGE_LINK._Entity;
                         criterion.Path = new Path(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks);
                         criterion.Condition = new Criterion(
                                 new Path(AKUZ.Entities.MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument, 
                                          AKUZ.Entities.POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID),
                                             new ConstOperand(resultGuids),
-                                            CriterionOperator.Inside);
+                                            CriterionOperator.In);
 
                         hiddenFilter.Add(criterion);
                     }

@@ -286,7 +286,7 @@ namespace AKUZ.Client
                 mo.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Eq);
                 mo.Operand1 = new Path(MEDICAL_SERVICE.sichPayType);
                 mo.Operand2 = new ConstOperand(1);
-                c.Add(new PriteTra.Expression.Criterion(mo, new ConstOperand(0), CriterionOperator.Eq));
+                c.Add(new PriteTra.Expression.Criterion(mo, new ConstOperand(0), CriterionOperator.Equal));
                 Criteria cc = new Criteria(ConditionType.Or);
                 Criteria c1 = new Criteria(ConditionType.And);
                 if (Context != "IntoxicationContext")

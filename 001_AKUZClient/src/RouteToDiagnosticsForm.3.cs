@@ -260,7 +260,7 @@ namespace AKUZ.Client
                 {
                     // Only fields that are empty or null in the current analysis are taken from
                     // the edited copy.
-                    RouteToDiagnostics.AnalysisInfoRouteLink.Analysis.MergeFrom(createdAnalysis, MergeOverwriteMode.EmptyOrNull);
+                    RouteToDiagnostics.AnalysisInfoRouteLink.Analysis.MergeFrom(createdAnalysis, MergeOverwriteMode.KeepExisting);
                 }
 
                 // Assigning the property to itself re-runs the setter, presumably so bindings see

@@ -240,7 +240,7 @@ namespace AKUZ.Client
 
                         if (currentParamEntity != null)
                         {
-                            RouteToDiagnostics.AddParamsBase.MergeFrom(currentParamEntity, MergeOverwriteMode.MergeMissing, null);
+                            RouteToDiagnostics.AddParamsBase.MergeFrom(currentParamEntity, MergeOverwriteMode.KeepExisting, null);
                             SetDirty();
                             RefreshData();
                         }
@@ -322,7 +322,7 @@ namespace AKUZ.Client
                     addInfo = addInfoProcess.Run()[addInfoProcess] as ROUTE_TO_DIAGNOSTICS_ADD_INFO;
                     if (addInfo != null)
                     {
-                        RouteToDiagnostics.RouteToDiagnosticsAddInfo.MergeFrom(addInfo, MergeOverwriteMode.MergeMissing);
+                        RouteToDiagnostics.RouteToDiagnosticsAddInfo.MergeFrom(addInfo, MergeOverwriteMode.KeepExisting);
                         SetDirty();
                         this.RefreshData();
                     }
@@ -345,7 +345,7 @@ namespace AKUZ.Client
                     if (addInfo != null)
                     {
                         routeCopy.RouteToDiagnosticsAddInfo = addInfo;
-                        RouteToDiagnostics.MergeFrom(routeCopy, MergeOverwriteMode.MergeMissing);
+                        RouteToDiagnostics.MergeFrom(routeCopy, MergeOverwriteMode.KeepExisting);
                         this.AddInfoGlassButton.Image = Properties.Resources.ok;
                         this.AddInfoGlassButton.BackColor = Color.White;
                         this.AddInfoCheckTimer.Stop();

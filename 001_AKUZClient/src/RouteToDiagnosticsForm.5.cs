@@ -145,7 +145,7 @@ namespace AKUZ.Client
             {
                 StandardListFormParameters parameters = new StandardListFormParameters();
                 parameters.Caption = "Выберите точку обмена с ЛИС";
-                parameters.Entity = POINT_EXCHANGE_CLINICALDOCUMENT.Entity;
+                parameters.Entity = POINT_EXCHANGE_CLINICALDOCUMENT._Entity;
                 parameters.MultiSelect = false;
                 Criteria critiria = new Criteria();
                 critiria.Add(new Criterion(new Path(POINT_EXCHANGE_CLINICALDOCUMENT.siaIsActive), new ConstOperand(true)));
@@ -154,7 +154,7 @@ namespace AKUZ.Client
                 critiria.Add(new Criterion(new Path(POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain), new BaseObjectOperand(RouteToDiagnostics.PerformerLpu, null)));
                 CriterionChildExists criterionChildExists = new CriterionChildExists();
                 criterionChildExists.Path = new Path(POINT_EXCHANGE_CLINICALDOCUMENT.sicMedicalServicePointExchangeLinks);
-                criterionChildExists.EntityName = MEDICAL_SERVICE_POINT_EXCHANGE_LINK.Entity;
+                criterionChildExists.EntityName = MEDICAL_SERVICE_POINT_EXCHANGE_LINK._Entity;
                 criterionChildExists.Condition =
                    new Criterion(new Path(MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipMedicalService),
                                  new BaseObjectOperand(RouteToDiagnostics.Research, null));
@@ -375,7 +375,7 @@ namespace AKUZ.Client
                 crit.Add(new Criterion(MEDICAL_SERVICE.siaDateBegin, new ConstOperand(RouteToDiagnostics.RouteDate.Value), CriterionOperator.LessOrEqual));
                 Criteria critDate = new Criteria(ConditionType.Or);
                 critDate.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(null)));
-                critDate.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(RouteToDiagnostics.RouteDate.Value), CriterionOperator.MoreOrEqual));
+                critDate.Add(new Criterion(MEDICAL_SERVICE.siaDateEnd, new ConstOperand(RouteToDiagnostics.RouteDate.Value), CriterionOperator.GreaterOrEqual));
                 crit.Add(critDate);
             }
 
@@ -440,7 +440,7 @@ namespace AKUZ.Client
                     }
                 }
 
-                crit.Add(new CriterionChildExists(RESEARCH_SAMPLES.Entity, RESEARCH.sicResearchSampless, new Criterion(new Path(RESEARCH_SAMPLES.sipSampleDiagnostics,SAMPLE_DIAGNOSTICS.siaSampleDiagnosticsID), prop, CriterionOperator.IN)));
+                crit.Add(new CriterionChildExists(RESEARCH_SAMPLES._Entity, RESEARCH.sicResearchSampless, new Criterion(new Path(RESEARCH_SAMPLES.sipSampleDiagnostics,SAMPLE_DIAGNOSTICS.siaSampleDiagnosticsID), prop, CriterionOperator.In)));
                                
             }
             ResearchLinkBox.HiddenFilter = crit;

@@ -30,7 +30,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters parameters = new StandardListFormParameters();
 
-            parameters.Entity = RESEARCH.SelfEntityName;
+            parameters.Entity = RESEARCH._Entity;
             parameters.MultiSelect = true;
             
             
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                 // types are offered, so further tests can reuse a taken sample.
                 CriterionChildExists cce = new CriterionChildExists();
                 cce.Path = RESEARCH.sicResearchSampless;
-                cce.EntityName = RESEARCH_SAMPLES.SelfEntityName;
+                cce.EntityName = RESEARCH_SAMPLES._Entity;
                 cce.Condition = new Criterion(new Path(RESEARCH_SAMPLES.sipSampleDiagnostics, SAMPLE_DIAGNOSTICS.siaSampleDiagnosticsID), sampleDiagnosticsLexemList, CriterionOperator.In);
                 mainCriteria.Add(cce);
             }
@@ -151,7 +151,7 @@ namespace AKUZ.Client
             vCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
             // A service stays listed through its end date: one ending today is still valid today
             // and hidden from tomorrow.
-            vCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterThanOrEqualTo));
+            vCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
 
             mainCriteria.Add(vCriteria);
 
@@ -197,7 +197,7 @@ namespace AKUZ.Client
                     {
                         // Merging with OverwriteWithNull carries the accepted test, including its
                         // filled template context, back into the staging copy.
-                        pseudoCopyRouteToDiagnostics.MergeFrom(dummyPseudoCopyRouteToDiagnostics, MergeOverwriteMode.OverwriteWithNull);
+                        pseudoCopyRouteToDiagnostics.MergeFrom(dummyPseudoCopyRouteToDiagnostics, MergeOverwriteMode.Overwrite);
                         added = true;
                     }
                 }
@@ -211,7 +211,7 @@ namespace AKUZ.Client
             {
                 // The real route is written, marked dirty and the list refreshed only when
                 // something was added, so cancelling every dialog leaves the form unchanged.
-                RouteToDiagnostics.MergeFrom(pseudoCopyRouteToDiagnostics, MergeOverwriteMode.OverwriteWithNull);
+                RouteToDiagnostics.MergeFrom(pseudoCopyRouteToDiagnostics, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 DResearchsListView.RefreshData();
             }
@@ -247,7 +247,7 @@ namespace AKUZ.Client
                 // Соответствие услуги используемому документу
                 CriterionChildExists cce = new CriterionChildExists();
                 cce.Path = POINT_EXCHANGE_CLINICALDOCUMENT.sicMedicalServicePointExchangeLinks;
-                cce.EntityName = MEDICAL_SERVICE_POINT_EXCHANGE_LINK.SelfEntityName;
+                cce.EntityName = MEDICAL_SERVICE_POINT_EXCHANGE_LINK._Entity;
                 cce.Condition = new Criterion(MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipMedicalService, new BaseObjectOperand(RouteToDiagnostics.Research));
 
                 hiddenLexem.Add(cce);
@@ -255,7 +255,7 @@ namespace AKUZ.Client
             else
             {
                 hiddenLexem.Add(new Criterion(POINT_EXCHANGE_CLINICALDOCUMENT.sipLpuMain,
-                    new BaseObjectOperand(LPU_MAIN.SelfEntityName, null)));
+                    new BaseObjectOperand(LPU_MAIN._Entity, null)));
             }
             PointExchangeLinkBox.HiddenFilter = hiddenLexem;
         }
@@ -282,7 +282,7 @@ namespace AKUZ.Client
         {
             if (RouteToDiagnostics.Research != null
                 && RouteToDiagnostics.Research.ResearchType != null
-                && RouteToDiagnostics.Research.ResearchType.FullName == HOLTER_DIAGNOSTICS.SelfEntityName)
+                && RouteToDiagnostics.Research.ResearchType.FullName == HOLTER_DIAGNOSTICS._Entity)
             {
                 DevicesHolder.ProgramDevice(RouteToDiagnostics);
             }
@@ -336,7 +336,7 @@ namespace AKUZ.Client
 
         private void setRouteToOnk()
         {
-            RouteToDiagnostics.RouteToOnk = (ROUTE_TO_ONK)BaseObject.GetInstance(ROUTE_TO_ONK.SelfEntityName, true);
+            RouteToDiagnostics.RouteToOnk = (ROUTE_TO_ONK)BaseObject.GetInstance(ROUTE_TO_ONK._Entity, true);
 
             // Вологда|Череповец
             if (LocalConfiguration.LpuSettings.Region == 1 || LocalConfiguration.LpuSettings.Region == 2 
@@ -366,7 +366,7 @@ namespace AKUZ.Client
         {
             if (RouteToDiagnostics.Research != null && !RouteToDiagnostics.Research.OnkType.IsNull)
             {
-                Query qm = new Query(V029_RESEARCH_METHOD.SelfEntityName, 
+                Query qm = new Query(V029_RESEARCH_METHOD._Entity, 
                     new Criterion(V029_RESEARCH_METHOD.siaIDMET, new ConstOperand(RouteToDiagnostics.Research.OnkType.Value)));
 
                 qm.Top = 1;
@@ -382,7 +382,7 @@ namespace AKUZ.Client
 
                 // The referral type is always the row with IDVN 3 when the research has an
                 // oncology type.
-                Query rtq = new Query(V028_REFERRAL_TYPE.SelfEntityName,
+                Query rtq = new Query(V028_REFERRAL_TYPE._Entity,
                     new Criterion(V028_REFERRAL_TYPE.siaIDVN, new ConstOperand(3)));
 
                 rtq.Top = 1;

@@ -41,7 +41,7 @@ namespace AKUZ.Client
                                 idList.Add(new PriteTra.Expression.ConstOperand(omc.OnkMovementCardID.Value));
 
                             PriteTra.Common.UI.StandardListFormParameters parameters = new PriteTra.Common.UI.StandardListFormParameters();
-                            parameters.Entity = AKUZ.Entities.ONK_MOVEMENT_CARD.TheClassName;
+                            parameters.Entity = AKUZ.Entities.ONK_MOVEMENT_CARD._Entity;
                             parameters.MultiSelect = false;
                             parameters.HiddenFilterLexem = new PriteTra.Expression.Criterion(AKUZ.Entities.ONK_MOVEMENT_CARD.siaOnkMovementCardID, idList, PriteTra.Expression.CriterionOperator.In);
                             parameters.SaveListState = false;
@@ -60,7 +60,7 @@ namespace AKUZ.Client
 
                     PriteTra.Expression.Query q =
                         new PriteTra.Expression.Query
-                                (AKUZ.Entities.ONK_MOVEMENT_CARD.TheClassName, Criteria)
+                                (AKUZ.Entities.ONK_MOVEMENT_CARD._Entity, Criteria)
                                 {
                                     ReturnAttributes =
                                         new PriteTra.Expression.PathsCollection
@@ -90,7 +90,7 @@ namespace AKUZ.Client
                         else
                         {
                             PriteTra.Common.UI.StandardListFormParameters parameters = new PriteTra.Common.UI.StandardListFormParameters();
-                            parameters.Entity = AKUZ.Entities.ONK_MOVEMENT_CARD.TheClassName;
+                            parameters.Entity = AKUZ.Entities.ONK_MOVEMENT_CARD._Entity;
                             parameters.MultiSelect = false;
                             parameters.ShowFilterBar = true;
                             parameters.HiddenFilterLexem = Criteria;
@@ -137,7 +137,7 @@ namespace AKUZ.Client
 
                         // The link is created in the event's apartment so it is saved together
                         // with the event.
-                        AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)this.RouteToDiagnostics.AmbulanceEvent.Apartment.GetInstance(AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK.TheClassName, true);
+                        AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK link = (AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK)this.RouteToDiagnostics.AmbulanceEvent.Apartment.GetInstance(AKUZ.Entities.ONK_MOVEMENT_CARD_AMBULANCE_EVENT_LINK._Entity, true);
                         link.OnkMovementCard = OnkMovementCard;
                         RouteToDiagnostics.AmbulanceEvent.AmbulanceEventMovementCardLinks.Add(link);
 
@@ -255,7 +255,7 @@ namespace AKUZ.Client
                 {
                     PriteTra.Common.UI.StandardListFormParameters criteria = new PriteTra.Common.UI.StandardListFormParameters();
                     criteria.Context = "RouteToDiagnostics";
-                    criteria.Entity = AKUZ.Entities.REK_EXPERTISE_DOC.TheClassName;
+                    criteria.Entity = AKUZ.Entities.REK_EXPERTISE_DOC._Entity;
                     PriteTra.Expression.PathsCollection fetchAttributes = new PriteTra.Expression.PathsCollection();
                     fetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.siaNumber));
                     fetchAttributes.Add(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.siaEventBeginDate));
@@ -264,7 +264,7 @@ namespace AKUZ.Client
                     PriteTra.Expression.Criteria qc = new PriteTra.Expression.Criteria();
                     
                     qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE.sipRekEvent, AKUZ.Entities.REK_EVENT.sipAmbulanceCard), new PriteTra.Expression.BaseObjectOperand(this.RouteToDiagnostics.AmbulanceEvent.AmbulanceCard)));
-                    qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE_DOC.sichExpertiseResult), new PriteTra.Expression.ChoiceOperand(0, AKUZ.Entities.REK_EXPERTISE_DOC.TheClassName, "ExpertiseResult")));
+                    qc.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AKUZ.Entities.REK_EXPERTISE_DOC.sichExpertiseResult), new PriteTra.Expression.ChoiceOperand(0, AKUZ.Entities.REK_EXPERTISE_DOC._Entity, "ExpertiseResult")));
                     // Only decisions for this ambulance card are listed, with expertise result
                     // choice 0 and an event start date no later than the route date minus 12
                     // months.

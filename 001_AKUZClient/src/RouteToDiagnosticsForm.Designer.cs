@@ -879,7 +879,7 @@ namespace AKUZ.Client
             this.RouteToXRayResearch.DisplayAttributes = null;
             this.RouteToXRayResearch.DisplayFormat = null;
             this.RouteToXRayResearch.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.RouteToXRayResearch.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAllData;
+            this.RouteToXRayResearch.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.RouteToXRayResearch.InModalState = false;
             this.RouteToXRayResearch.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.RouteToXRayResearch.Location = new System.Drawing.Point(0, 0);
@@ -1306,8 +1306,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.label16);
             this.Controls.Add(this.label15);
             this.Controls.Add(this.PatientLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.SaveMode;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAllData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(533, 570);
             this.MinimumSize = new System.Drawing.Size(533, 570);
             this.Name = "RouteToDiagnosticsForm";

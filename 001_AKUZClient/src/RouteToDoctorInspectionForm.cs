@@ -627,7 +627,7 @@ namespace AKUZ.Client
                     // The new entry is built in its own apartment from a copy of the referral, so
                     // a cancelled booking leaves the form's objects untouched.
                     ROUTE_TO_DOCTOR_INSPECTION requiredAmbulanceRecord = RouteToDoctorInspection.GetTheSame<ROUTE_TO_DOCTOR_INSPECTION>(null);
-                    entry = (ENTRY_TO_DOCTOR_INSPECTION)requiredAmbulanceRecord.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.className, true);
+                    entry = (ENTRY_TO_DOCTOR_INSPECTION)requiredAmbulanceRecord.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity, true);
                     entry.AmbulanceEvent = RouteToDoctorInspection.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(entry.Apartment);
                     entry.EntryType = ((EnumHolder)UIHelper.GetComponent<AKUZ.Entities.EnumHolder>(this,
                         BaseEnumHolder.Key))["EntryType", 2, null].
@@ -815,7 +815,7 @@ namespace AKUZ.Client
                         Criteria findMatchUsersAndLpu = new Criteria();
                         findMatchUsersAndLpu.Add(new Criterion(USER_LPU_LOGIN.sipUsers, new BaseObjectOperand(LocalConfiguration.CurrentUser)));
                         findMatchUsersAndLpu.Add(new Criterion(USER_LPU_LOGIN.siaLpuCode, new ConstOperand(RouteToDoctorInspection.PerformerLpu.Code.Value)));
-                        Query query = new Query(USER_LPU_LOGIN.className, findMatchUsersAndLpu);
+                        Query query = new Query(USER_LPU_LOGIN._Entity, findMatchUsersAndLpu);
                         query.ReturnAttributes.Add(USER_LPU_LOGIN.siaLpuCode);
                         QueryResult matchUsersAndLpu = query.Run();
                         // With a login at that facility, entry is required unless the request
@@ -896,7 +896,7 @@ namespace AKUZ.Client
         /// </summary>
         private void setRouteToOnk()
         {
-            RouteToDoctorInspection.RouteToOnk = (ROUTE_TO_ONK)ROUTE_TO_ONK.GetInstance(ROUTE_TO_ONK.className, true);
+            RouteToDoctorInspection.RouteToOnk = (ROUTE_TO_ONK)ROUTE_TO_ONK.GetInstance(ROUTE_TO_ONK._Entity, true);
 
             if (LocalConfiguration.LpuSettings.Region == KrmoRegionCode ||
                 LocalConfiguration.LpuSettings.Region == YamalRegionCode ||
@@ -998,7 +998,7 @@ namespace AKUZ.Client
 
                     // Проставляется признак просмотра
                     // Дополнительно - Если в журнале истории маршрута есть просмотр на принятие решения
-                    Query queryReciever = new Query(REMOTE_DIRECTION_HISTORY_ENTRY.className);
+                    Query queryReciever = new Query(REMOTE_DIRECTION_HISTORY_ENTRY._Entity);
                     Criteria recieverCondition = new Criteria();
                     recieverCondition.Add(new Criterion(new Path(REMOTE_DIRECTION_HISTORY_ENTRY.sipRemoteDirection, DIRECTION_BASE.siaDirectionID), new ConstOperand(RouteToDoctorInspection.RemoteDirectionID.Value)));
                     recieverCondition.Add(new Criterion(REMOTE_DIRECTION_HISTORY_ENTRY.sichState, new ConstOperand(HistoryStateUnderConsideration)));
@@ -1115,7 +1115,7 @@ namespace AKUZ.Client
 
                                 if (!needToCreate)
                                 {
-                                    var res = EMDRClientModule.CallCreateCardNoteAsyncProcess(RouteToDoctorInspection, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.CDA_REF_HOSP_REAHAB_EXAM_CONS").Index, null, new List<int> {ObjectDescriptionHelper.CurrentSet.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION.className).Index}, null) as CARD_NOTE;
+                                    var res = EMDRClientModule.CallCreateCardNoteAsyncProcess(RouteToDoctorInspection, ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.CDA_REF_HOSP_REAHAB_EXAM_CONS").Index, null, new List<int> {ObjectDescriptionHelper.CurrentSet.GetObjectDescription(ROUTE_TO_DOCTOR_INSPECTION._Entity).Index}, null) as CARD_NOTE;
                                     if (res != null)
                                     {
                                         res.FetchAttributes = res.GetRequiredAttributes(new ValidationContext());
@@ -1163,7 +1163,7 @@ namespace AKUZ.Client
                             case ProcessingStateProcessing:
                                 // Отменить заявку
                                 ROUTE_TO_DOCTOR_INSPECTION route = (ROUTE_TO_DOCTOR_INSPECTION)RouteToDoctorInspection.Clone();
-                                route.RouteRecordCancel = (ROUTE_RECORD_CANCEL)route.Apartment.GetInstance(ROUTE_RECORD_CANCEL.className, true);
+                                route.RouteRecordCancel = (ROUTE_RECORD_CANCEL)route.Apartment.GetInstance(ROUTE_RECORD_CANCEL._Entity, true);
                                 route.RouteRecordCancel = PriteTra.Processes.UI.OpenFormProcess.Run(route.RouteRecordCancel, true, TelemedicineDoctorFormType, false) as ROUTE_RECORD_CANCEL;
 
                                 if (route.RouteRecordCancel == null)
@@ -1310,8 +1310,8 @@ namespace AKUZ.Client
 
         private void IclAutoAddLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ICL_DEVICE_RESEARCH icl = BaseObject.GetInstance(ICL_DEVICE_RESEARCH.className, true) as ICL_DEVICE_RESEARCH;
-            ICL_DEVICE_INPUT iclInput = (ICL_DEVICE_INPUT)BaseObject.GetInstance(ICL_DEVICE_INPUT.className, true);
+            ICL_DEVICE_RESEARCH icl = BaseObject.GetInstance(ICL_DEVICE_RESEARCH._Entity, true) as ICL_DEVICE_RESEARCH;
+            ICL_DEVICE_INPUT iclInput = (ICL_DEVICE_INPUT)BaseObject.GetInstance(ICL_DEVICE_INPUT._Entity, true);
             iclInput.PatientID.Value = RouteToDoctorInspection.AmbulanceEvent.AmbulanceCard.Patient.PatientID.Value;
             iclInput.FirstName.Value = RouteToDoctorInspection.AmbulanceEvent.AmbulanceCard.Patient.FirstName.Value;
             iclInput.LastName.Value = RouteToDoctorInspection.AmbulanceEvent.AmbulanceCard.Patient.LastName.Value;
@@ -1385,7 +1385,7 @@ namespace AKUZ.Client
                                    new Path(REK_EXPERTISE.sipRekEvent, REK_EVENT.siaEventBeginDate),
                                    new DateAdd(DatePartEnum.Month, new ConstOperand(-12),
                                                new ConstOperand(RouteToDoctorInspection.RouteDate.Value)),
-                                   CriterionOperator.BiggerOrEqual));
+                                   CriterionOperator.GreaterOrEqual));
                     parameters.HiddenFilterLexem = hidden;
                     parameters.MultiSelect = false;
                     parameters.SaveListState = false;

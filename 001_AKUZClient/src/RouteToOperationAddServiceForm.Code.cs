@@ -62,7 +62,7 @@ namespace AKUZ.Client
             {
                 List<Guid> ids = new List<Guid>();
 
-                Query q = new Query(OPERATION_ROOM_LINK_DIVISION.EntityName);
+                Query q = new Query(OPERATION_ROOM_LINK_DIVISION._Entity);
                 q.Condition = new Criterion(OPERATION_ROOM_LINK_DIVISION.sipDivision,
                                             new BaseObjectOperand(RouteToOperationAddService.RouteToOperation.RoutingDivision, null));
 
@@ -87,7 +87,7 @@ namespace AKUZ.Client
 
                 MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(new Path(MEDICAL_SERVICE.siaMedicalServiceID),
                                                                               new LexemList { new ConstOperand(ids.ToArray()) },
-                                                                              CriterionOperator.coIn);
+                                                                              CriterionOperator.In);
 
                 firstRefresh = false;
             }
@@ -104,10 +104,10 @@ namespace AKUZ.Client
         /// </summary>
         private void MedicalServiceVCLibLinkBox_OnEdited(object sender, EventArgs e)
         {
-            Query q = new Query(STRUCTURE_BED.EntityName);
+            Query q = new Query(STRUCTURE_BED._Entity);
             CriterionExists exist = new CriterionExists();
 
-            exist.EntityName = DIVISION_LINK_STRUCTURE_BED.EntityName;
+            exist.EntityName = DIVISION_LINK_STRUCTURE_BED._Entity;
 
             Criteria crit = new Criteria();
 
@@ -136,7 +136,7 @@ namespace AKUZ.Client
 
                 MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(STRUCTURE_BED.siaStructureBedID,
                                                                               new ConstOperand(ids.ToArray()),
-                                                                              CriterionOperator.coIn);
+                                                                              CriterionOperator.In);
             }
         }
     }

@@ -69,7 +69,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.MedicalServiceLabel);
             this.Controls.Add(this.MedicalServiceVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Simple;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 32);
             this.MinimumSize = new System.Drawing.Size(490, 32);
             this.Name = "RouteToOperationAddServiceForm";

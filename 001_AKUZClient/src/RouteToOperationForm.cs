@@ -232,11 +232,11 @@ namespace AKUZ.Client
                             // (Date <= today <= DateEnd).
                             Criteria CriteriaAnd = new Criteria();
                             CriteriaAnd.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDateEnd), new ConstOperand(null)));
-                            CriteriaAnd.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.lessEqual));
+                            CriteriaAnd.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                             CriteriaOr3.Add(CriteriaAnd);
                             Criteria CriteriaAnd1 = new Criteria();
-                            CriteriaAnd1.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.greatEqual));
-                            CriteriaAnd1.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.lessEqual));
+                            CriteriaAnd1.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
+                            CriteriaAnd1.Add(new Criterion(new Path(AKUZ.Entities.PAID_SERVICE_COST.siaDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                             CriteriaOr3.Add(CriteriaAnd1);
                             CriteriaOr1.Add(CriteriaOr3);
                             CriterionCheckUnpaid.Condition = CriteriaOr1;
@@ -574,7 +574,7 @@ namespace AKUZ.Client
                 {
                     guids.Add(item.StructureBedID.Value);
                 }
-                this.StructureBedLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.STRUCTURE_BED.siaStructureBedID, new ConstOperand(guids.ToArray()), CriterionOperator.inList);
+                this.StructureBedLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.STRUCTURE_BED.siaStructureBedID, new ConstOperand(guids.ToArray()), CriterionOperator.In);
             }
         }
 
@@ -771,7 +771,7 @@ namespace AKUZ.Client
 
             Criteria Drudl = new Criteria(ConditionType.Or);
             Drudl.Add(new Criterion(new Path(AKUZ.Entities.OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService,
-                                AKUZ.Entities.DIVISION_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.notEqual));
+                                AKUZ.Entities.DIVISION_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.NotEqual));
             Drudl.Add(new Criterion(new Path(AKUZ.Entities.OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService,
                                AKUZ.Entities.DIVISION_SERVICE.siaDateEnd), new ConstOperand(null)));
             CriteriaJobAnd.Add(Drudl);
@@ -1105,7 +1105,7 @@ namespace AKUZ.Client
                 Operand1 = new Path(AKUZ.Entities.MEDICAL_SERVICE.sichPayType),
                 Operand2 = new ConstOperand(1)
             };
-            SubCriteria.Add(new Criterion(MathOper, new ConstOperand(0), CriterionOperator.notEqual));
+            SubCriteria.Add(new Criterion(MathOper, new ConstOperand(0), CriterionOperator.NotEqual));
             Criteria SubCriteria1 = new Criteria(ConditionType.Or);
             Criteria SubCriteria3 = new Criteria(ConditionType.And);
             SubCriteria3.Add(new Criterion(AKUZ.Entities.MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand(null)));
@@ -1134,7 +1134,7 @@ namespace AKUZ.Client
         {
             Criteria filter = new Criteria();
             Criteria DatesFilter = new Criteria(ConditionType.Or);
-            DatesFilter.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_SERVICE.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.notEqual));
+            DatesFilter.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_SERVICE.sipMedicalService, AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.NotEqual));
             DatesFilter.Add(new Criterion(new Path(AKUZ.Entities.DIVISION_SERVICE.siaDateEnd), new ConstOperand(null)));
             filter.Add(DatesFilter);
 

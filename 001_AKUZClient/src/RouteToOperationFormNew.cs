@@ -202,7 +202,7 @@ namespace AKUZ.Client
                 {
                     // The protocol is created in the referral's own apartment, so it is saved
                     // together with the referral.
-                    var instance = (OPERATION_PROTOCOL)RouteToOperation.Apartment.GetInstance(OPERATION_PROTOCOL.sysAKUZ_OPERATION_PROTOCOL, true);
+                    var instance = (OPERATION_PROTOCOL)RouteToOperation.Apartment.GetInstance(OPERATION_PROTOCOL._Entity, true);
                     RouteToOperation.OperationProtocol = instance;
                     instance.RouteToOperation = RouteToOperation;
                     instance.CreateDateTime.Value = LocalConfiguration.GetDateTime();
@@ -280,7 +280,7 @@ namespace AKUZ.Client
                             // ending today or later.
                             CriterionChildExists isCriterionChildExists_ = new CriterionChildExists();
 							isCriterionChildExists_.Path = MEDICAL_SERVICE.sicServiceCosts;
-							isCriterionChildExists_.EntityName = PAID_SERVICE_COST.sysAKUZ_PAID_SERVICE_COST;
+							isCriterionChildExists_.EntityName = PAID_SERVICE_COST._Entity;
 
 							Criteria criteria_ = new Criteria();
 							criteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.siaCost), new ConstOperand(null), true));
@@ -600,7 +600,7 @@ namespace AKUZ.Client
                 // result.
                 var newRouteToOperation = (ROUTE_TO_OPERATION)RouteToOperation.Clone();
 
-				operation = (SURGICAL_OPERATION)newRouteToOperation.Apartment.GetInstance(SURGICAL_OPERATION.sysAKUZ_SURGICAL_OPERATION, true);
+				operation = (SURGICAL_OPERATION)newRouteToOperation.Apartment.GetInstance(SURGICAL_OPERATION._Entity, true);
                 // Start and end come from the operation protocol when it has them. Otherwise the
                 // posting date and the discharge date both fall back to today.
                 if(newRouteToOperation.OperationProtocol!=null)
@@ -796,7 +796,7 @@ namespace AKUZ.Client
         private void MedicalServiceLinkBox_OnSelecting(object sender, EventArgs e)
         {
             var criterion = new CriterionExists();
-            criterion.EntityName = OPERATION_DIVISION_LINK_RESEARCH.sysAKUZ_OPERATION_DIVISION_LINK_RESEARCH;
+            criterion.EntityName = OPERATION_DIVISION_LINK_RESEARCH._Entity;
             var searchCriteria = new Criteria(ConditionType.And);
             searchCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipOperationRoomLinkDivision, OPERATION_ROOM_LINK_DIVISION.sipDivision,DIVISION.siaDivisionID), new ConstOperand(RouteToOperation.RoutingDivision.DivisionID.Value)));
             searchCriteria.Add(new Criterion(new Path(OPERATION_DIVISION_LINK_RESEARCH.sipDivisionService,DIVISION_SERVICE.sipStructureBed), new BaseObjectOperand(RouteToOperation.StructureBed)));
@@ -824,7 +824,7 @@ namespace AKUZ.Client
             }
             else if(MessageBox.Show("Создать протокол оперативного вмешательства?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                protocol = (OPERATION_PROTOCOL)newRouteToOperation.Apartment.GetInstance(OPERATION_PROTOCOL.sysAKUZ_OPERATION_PROTOCOL, true);
+                protocol = (OPERATION_PROTOCOL)newRouteToOperation.Apartment.GetInstance(OPERATION_PROTOCOL._Entity, true);
                 newRouteToOperation.OperationProtocol = protocol;
                 protocol.RouteToOperation = newRouteToOperation;
                 protocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();
@@ -900,7 +900,7 @@ namespace AKUZ.Client
                 // OperationCancel type. The referral is replaced by the copy only when the
                 // cancellation form returns a record.
                 var cancelOperation = (ROUTE_TO_OPERATION)RouteToOperation.Clone();
-                var newcanceled = (CANCEL_OPERATION)cancelOperation.Apartment.GetInstance(CANCEL_OPERATION.sysAKUZ_CANCEL_OPERATION, true);
+                var newcanceled = (CANCEL_OPERATION)cancelOperation.Apartment.GetInstance(CANCEL_OPERATION._Entity, true);
                     newcanceled.AmbulanceEvent = cancelOperation.AmbulanceEvent;
                     cancelOperation.AmbulanceEvent.AmbulanceRecords.Add(newcanceled);
                 var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP) cancelOperation.Relationships.AddNewChild();
@@ -1025,7 +1025,7 @@ namespace AKUZ.Client
                 // Unlike cancellation, the hold record gets its own apartment. The event is
                 // therefore re-fetched into that apartment, and the record is added to the event
                 // only after the form succeeds.
-                var newhold = (HOLD_OPERATION)BaseObject.GetInstance(HOLD_OPERATION.sysAKUZ_HOLD_OPERATION, true);
+                var newhold = (HOLD_OPERATION)BaseObject.GetInstance(HOLD_OPERATION._Entity, true);
                 newhold.AmbulanceEvent = cancelOperation.AmbulanceEvent.GetTheSame<AMBULANCE_EVENT>(newhold.Apartment);
 
                 var newrelationResult = (MEDICAL_RECORD_RELATIONSHIP)cancelOperation.Relationships.AddNewChild();

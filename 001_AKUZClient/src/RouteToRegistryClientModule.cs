@@ -138,10 +138,10 @@ namespace AKUZ.Client
                     Criteria cs = new Criteria();
                     // Positions are shown only when they are active on the step's current date:
                     // started on or before it, and with an empty end date or one on or after it.
-                    cs.Add(new Criterion(RESOURCE.siaDateBegin, new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.LessOrEquals));
+                    cs.Add(new Criterion(RESOURCE.siaDateBegin, new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.LessOrEqual));
                     Criteria cf = new Criteria(ConditionType.Or);
                     cf.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand()));
-                    cf.Add(new Criterion(RESOURCE.siaDateEnd, new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEquals));
+                    cf.Add(new Criterion(RESOURCE.siaDateEnd, new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEqual));
                     cs.Add(cf);
                     prms.PreferedFilterLexem = cs;
                     prms.Entity = "AKUZ.POST";
@@ -159,7 +159,7 @@ namespace AKUZ.Client
                 CommandCollection admCol = commands.GetCollection("Статистика");
                 StandardListFormParameters bskPrms = new StandardListFormParameters();
                 bskPrms.Caption = "Регистр БСК";
-                bskPrms.Entity = AMBULANCE_CARD.Entity;
+                bskPrms.Entity = AMBULANCE_CARD._Entity;
                 bskPrms.Context = BskContext;
                 bskPrms.MultiSelect = true;
 
@@ -172,7 +172,7 @@ namespace AKUZ.Client
                 {
                     CriterionChildExists inner = new CriterionChildExists();
                     inner.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicBskRegisterRecordss);
-                    inner.EntityName = BSK_REGISTER_RECORDS.Entity;
+                    inner.EntityName = BSK_REGISTER_RECORDS._Entity;
                     Criteria cond = new Criteria(ConditionType.Or);
                     cond.Add(new Criterion(new Path(BSK_REGISTER_RECORDS.sipLpuMainTo), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     cond.Add(new Criterion(new Path(BSK_REGISTER_RECORDS.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
@@ -183,7 +183,7 @@ namespace AKUZ.Client
                 {
                     CriterionChildExists inner = new CriterionChildExists();
                     inner.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicBskRegisterRecordss);
-                    inner.EntityName = BSK_REGISTER_RECORDS.Entity;
+                    inner.EntityName = BSK_REGISTER_RECORDS._Entity;
                     inner.Condition = new Criterion(new Path(BSK_REGISTER_RECORDS.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain));
                     i.Add(inner);
                 }
@@ -195,13 +195,13 @@ namespace AKUZ.Client
                 {
                     CommandCollection emergencyCol = commands.GetCollection("Приемный покой");
 
-                    emergencyCol.AddToToolBar(new ProcessCommand("Регистр БСК", "BskPatientlFindForm"), "AKUZ.Client", "AKUZ.Client.Resources.CallInfo.ico", CommandDisplayStyle.Both);
+                    emergencyCol.AddToToolBar(new ProcessCommand("Регистр БСК", "BskPatientlFindForm"), "AKUZ.Client", "AKUZ.Client.Resources.CallInfo.ico", CommandDisplayStyle.ImageAndText);
                 }
 
                 if (BskAmbulance)
                 {
                     CommandCollection doctorsCol = commands.GetCollection("ТулбарДляДокторов");
-                    doctorsCol.AddToToolBar(new ProcessCommand("Регистр БСК", "BskPatientlFindForm"), "AKUZ.Client", "AKUZ.Client.Resources.CallInfo.ico", CommandDisplayStyle.Both);
+                    doctorsCol.AddToToolBar(new ProcessCommand("Регистр БСК", "BskPatientlFindForm"), "AKUZ.Client", "AKUZ.Client.Resources.CallInfo.ico", CommandDisplayStyle.ImageAndText);
                 }
             }
         }
@@ -441,7 +441,7 @@ namespace AKUZ.Client
                         BaseObject entityObject = (BaseObject)process.Object;
                         switch (entityObject.Description.Name)
                         {
-                            case BSK_REGISTER_RECORDS.Entity:
+                            case BSK_REGISTER_RECORDS._Entity:
                                 (entityObject as BSK_REGISTER_RECORDS).LastEditDateTime.Value = LocalConfiguration.GetDateTime();
                                 BSK_REGISTER_RECORDS.ChangeType changeType = BSK_REGISTER_RECORDS.ChangeType.Changed;
                                 // The ChangeType parameter is optional and defaults to Changed.
@@ -452,7 +452,7 @@ namespace AKUZ.Client
                             case "AKUZ.BSK_REGISTER_CHRONIC_HEART_FAILURE":
                                 form = new BskRegisterComplicationLinkForm();
                                 break;
-                            case AMBULANCE_CARD.Entity:
+                            case AMBULANCE_CARD._Entity:
                                 AMBULANCE_CARD card = (AMBULANCE_CARD)entityObject;
                                 if (context == BskContext)
                                 {
@@ -471,58 +471,58 @@ namespace AKUZ.Client
                                     if (entityObject.IsNew)
                                     {
                                         if (card.Number.IsNull)
-                                            card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
+                                            card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value);
                                         if (card.Patient == null)
                                         {
-                                            card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT.Entity);
+                                            card.Patient = (PATIENT)card.Apartment.GetInstance(PATIENT._Entity);
                                             card.Patient.AmbulanceCards.Add(card);
                                         }
                                     }
                                     form = new AmbulanceCardForm();
                                 }
                                 break;
-                            case REGIONAL_BENEFITS_DIRECTION.Entity:
-                            case PALLIATIVE_BENEFITS_DIRECTION.Entity:
-                            case BSK_BENEFITS_DIRECTION.Entity:
-                            case MILK_BENEFITS_DIRECTION.Entity:
+                            case REGIONAL_BENEFITS_DIRECTION._Entity:
+                            case PALLIATIVE_BENEFITS_DIRECTION._Entity:
+                            case BSK_BENEFITS_DIRECTION._Entity:
+                            case MILK_BENEFITS_DIRECTION._Entity:
                                 PatientBenefitsDirectionForm pform = new PatientBenefitsDirectionForm();
                                 form = pform;
                                 break;
-                            case PELRIVIO_BENEFITS_DIRECTION.Entity:
+                            case PELRIVIO_BENEFITS_DIRECTION._Entity:
                                 PELRIVIOBenefitsDirectionForm PELRIVIOPbd = new PELRIVIOBenefitsDirectionForm();
                                 form = PELRIVIOPbd;
                                 break;
-                            case REGIONAL_BENEFITS_DIRECTION_DATA.Entity:
+                            case REGIONAL_BENEFITS_DIRECTION_DATA._Entity:
                                 RegionalBenefitsDirectionDataForm rbdf = new RegionalBenefitsDirectionDataForm();
                                 form = rbdf;
                                 break;
-                            case PALLIATIVE_BENEFITS_DIRECTION_DATA.Entity:
-                            case PELRIVIO_BENEFITS_DIRECTION_DATA.Entity:
-                            case MILK_BENEFITS_DIRECTION_DATA.Entity:
+                            case PALLIATIVE_BENEFITS_DIRECTION_DATA._Entity:
+                            case PELRIVIO_BENEFITS_DIRECTION_DATA._Entity:
+                            case MILK_BENEFITS_DIRECTION_DATA._Entity:
                                 PatientDirectionDataForm pddf = new PatientDirectionDataForm();
                                 form = pddf;
                                 break;
-                            case BSK_BENEFITS_DIRECTION_DATA.Entity:
+                            case BSK_BENEFITS_DIRECTION_DATA._Entity:
                                 BskDirectionDataForm bskDform = new BskDirectionDataForm();
                                 form = bskDform;
                                 break;
-                            case PATIENT_BENEFITS_DIRECTION_DRUGS.Entity:
+                            case PATIENT_BENEFITS_DIRECTION_DRUGS._Entity:
                                 // The drugs form is provided only for region 3. For other regions
                                 // form stays null and no form is opened here.
                                 if(LocalConfiguration.LpuSettings.Region == 3)
                                     form = new PatientBenefitsDirectionDrugsForm();
                                 break;
-                            case DLO_ACCESSED_POSTS.Entity:
+                            case DLO_ACCESSED_POSTS._Entity:
                                 DloAccessedPostsForm dapf = new DloAccessedPostsForm();
                                 // The accessed posts form can be edited only in region 2.
                                 if (LocalConfiguration.LpuSettings.Region != 2)
                                     dapf.ForceReadOnly = true;
                                 form = dapf;
                                 break;
-                            case DLO_ACCESSED_POSTS_DIRECTION.Entity:
+                            case DLO_ACCESSED_POSTS_DIRECTION._Entity:
                                 form = new DloAccessedPostsDirectionForm();
                                 break;
-                            case Entities.BSK_MEDICAMENTS.Entity:
+                            case Entities.BSK_MEDICAMENTS._Entity:
                                 form = new BskMedicamentsForm();
                                 break;
                         }
@@ -549,7 +549,7 @@ namespace AKUZ.Client
             {
                 switch (bo.Description.Name)
                 {
-                    case AMBULANCE_CARD.Entity:
+                    case AMBULANCE_CARD._Entity:
                         {
                             AMBULANCE_CARD card = (AMBULANCE_CARD)bo;
                             if (context == BskContext)
@@ -562,7 +562,7 @@ namespace AKUZ.Client
                                 // For the deceased-people list, exclusion is saved directly with
                                 // no form. The process uses the regional direction type.
                                 VCLib.Common.Process process = new VCLib.Common.Process("ExceptionFromRegionalRegisterProcess", card);
-                                process.SetParameterValue("ObjectType", REGIONAL_BENEFITS_DIRECTION.Entity);
+                                process.SetParameterValue("ObjectType", REGIONAL_BENEFITS_DIRECTION._Entity);
                                 process.SetParameterValue("OpenForm", false);
                                 collection.AddToMenu(ProcessCommand.CreateForObject("Создание направления на исключение льготника из регистра", process));
                             }

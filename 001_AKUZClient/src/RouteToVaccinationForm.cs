@@ -440,7 +440,7 @@ namespace AKUZ.Client
                     pp.Entity = "AKUZ.VACCINE_LIBRARY";
                     pp.Context = "doctor";
                     pp.FetchAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Step[] {PriteTra.Common.BaseObject.SSDisplayName, AKUZ.Entities.VACCINE_LIBRARY.sipVaccineType});
-                    pp.PreferedFilterLexem = new PriteTra.Expression.Criterion(AKUZ.Entities.VACCINE_LIBRARY.siaCode, new PriteTra.Expression.ConstOperand (new string[] {"2801", "2802"}), PriteTra.Expression.CriterionOperator.Is_in);
+                    pp.PreferedFilterLexem = new PriteTra.Expression.Criterion(AKUZ.Entities.VACCINE_LIBRARY.siaCode, new PriteTra.Expression.ConstOperand (new string[] {"2801", "2802"}), PriteTra.Expression.CriterionOperator.In);
                     AKUZ.Entities.VACCINE_LIBRARY selectedVaccine = PriteTra.Processes.UI.OpenListProcess.OpenListModal(pp) as AKUZ.Entities.VACCINE_LIBRARY;
                     if (selectedVaccine != null)
                     {
@@ -780,7 +780,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MakeResourcebutton);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox3);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(638, 430);
             this.Name = "RouteToVaccinationForm";
             this.Size = new System.Drawing.Size(638, 430);

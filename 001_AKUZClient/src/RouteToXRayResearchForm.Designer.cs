@@ -247,7 +247,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.panel1);
             this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveWithOwner;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MinimumSize = new System.Drawing.Size(538, 287);
             this.Name = "RouteToXRayResearchForm";

@@ -257,7 +257,7 @@ namespace AKUZ.Client
                     // The clone may have been changed by the opened order form, so it is merged
                     // back into the live route with Rewrite before the new order is added; this
                     // keeps the route and its orders in step.
-                    RouteToDiagnostics.MergeFrom((ROUTE_TO_DIAGNOSTICS)rtd, MergeOverwriteMode.Rewrite);
+                    RouteToDiagnostics.MergeFrom((ROUTE_TO_DIAGNOSTICS)rtd, MergeOverwriteMode.Overwrite);
                     // The values just confirmed for device, nurse, number, trauma type and payment
                     // are stored, so the next order in this loop starts from them rather than the
                     // defaults.

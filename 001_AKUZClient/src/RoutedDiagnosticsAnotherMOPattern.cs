@@ -137,14 +137,14 @@ namespace AKUZ.Client
             Criteria critleajCond = new Criteria();
             critleajCond.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingRouteToDiagnosticsID), new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingRouteToDiagnosticsID) { OwnerQueryLevel = 1 }, true));
             critleajCond.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaOriginalRouteId), new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaOriginalRouteId) { OwnerQueryLevel = 1 }));
-            critleajCond.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingDateTime), new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingDateTime) { OwnerQueryLevel = 1 }, CriterionOperator.GT));
+            critleajCond.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingDateTime), new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingDateTime) { OwnerQueryLevel = 1 }, CriterionOperator.Greater));
             critleafExists.Condition = critleajCond;
             criteria.Add(critleafExists);
             //Исключить исследования не относящиеся к выполняемым
             criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sichResearchKind), new ConstOperand(0)));
             //Выбор только тех исследований За последние n дней
             criteria.Add(new Criterion(new Path(INCOMING_ROUTE_TO_DIAGNOSTICS.siaIncomingDateTime),
-                                                            new ConstOperand(CurrentDate.AddDays(-30)), CriterionOperator.GT));
+                                                            new ConstOperand(CurrentDate.AddDays(-30)), CriterionOperator.Greater));
             //Фильтр ненайденных маршрутов
             //Фильтр на найденные маршруты без исследований
             Criteria criteriaftr = new Criteria(ConditionType.Or);
@@ -184,7 +184,7 @@ namespace AKUZ.Client
             // The IN condition is added only when the post has rooms. Without rooms, only the post
             // match applies.
             if (IdCollection.Count > 0)
-                cartgo12.Add(new Criterion(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.siaResourceID), new ConstOperand(IdCollection.ToArray()), CriterionOperator.IN));
+                cartgo12.Add(new Criterion(new Path(RESOURCE_SERVICE.sipResource, RESOURCE.siaResourceID), new ConstOperand(IdCollection.ToArray()), CriterionOperator.In));
             grs.Condition = cartgo12;
             criteria.Add(grs);
             //Добавим критерий всех фильтров

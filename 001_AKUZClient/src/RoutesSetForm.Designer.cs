@@ -342,7 +342,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MkbLabel);
             this.Controls.Add(this.DiagnosisLabel);
             this.Controls.Add(this.DiagnosisDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AtCreation;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(581, 425);
             this.Name = "RoutesSetForm";
             this.Size = new System.Drawing.Size(581, 425);

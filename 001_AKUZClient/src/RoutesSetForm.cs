@@ -538,7 +538,7 @@ namespace AKUZ.Client
                     {
                         // ByFieldNotNull merge: fields cleared in the edit form to null do not
                         // clear the original.
-                        routesSetToRouteLink.RouteToDiagnostics.MergeFrom(routeToDiagnostics, MergeOverwriteMode.ByFieldNotNull);
+                        routesSetToRouteLink.RouteToDiagnostics.MergeFrom(routeToDiagnostics, MergeOverwriteMode.Overwrite);
                     }
                     // Runs even when the edit is cancelled, since the exchange point may have
                     // changed.
@@ -617,7 +617,7 @@ namespace AKUZ.Client
                     routeToDiagnostics = OpenFormProcess.Run(routeToDiagnostics, true, "routesSet", this, new Path(ROUTES_SET.sicRoutesSetToRouteLinks, ROUTES_SET_TO_ROUTE_LINK.sipRouteToDiagnostics)) as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
                     if (routeToDiagnostics != null)
                     {
-                        routesSetToRouteLink.RouteToDiagnostics.MergeFrom(routeToDiagnostics, MergeOverwriteMode.ByFieldNotNull);
+                        routesSetToRouteLink.RouteToDiagnostics.MergeFrom(routeToDiagnostics, MergeOverwriteMode.Overwrite);
                     }
                 }
             }
@@ -768,7 +768,7 @@ namespace AKUZ.Client
                 }
                 // ByFieldNotNull merge of the clone back into the set; the grid is refilled only
                 // after a route is accepted.
-                RoutesSet.MergeFrom(routeSet, MergeOverwriteMode.ByFieldNotNull);
+                RoutesSet.MergeFrom(routeSet, MergeOverwriteMode.Overwrite);
                 FillDataGrid();
             }
         }
@@ -838,7 +838,7 @@ namespace AKUZ.Client
                                 if (processOutput["object"] != null)
                                 {
                                     AKUZ.Entities.ROUTE_TO_DIAGNOSTICS outputRouteToDiagnostics = processOutput["object"] as AKUZ.Entities.ROUTE_TO_DIAGNOSTICS;
-                                    routeToDiagnostics.MergeFrom(outputRouteToDiagnostics, MergeOverwriteMode.ByFieldNotNull);
+                                    routeToDiagnostics.MergeFrom(outputRouteToDiagnostics, MergeOverwriteMode.Overwrite);
                                     okMessagesBuilder.AppendLine("Направление на " + routeToDiagnostics.Research.DisplayName + " номер внешнего направления: " + outputRouteToDiagnostics.ExternalNumber.Value);
                                 }
                                 else if (processOutput["error"] != null)

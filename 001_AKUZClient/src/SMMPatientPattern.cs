@@ -61,7 +61,7 @@ namespace AKUZ.Client
             // at the end.
             this.SetPreferenceNetGrid(this.scallableListView1);
 
-            Query query = new Query(NOTIFICATION_ABOUT_HOSPITAL.TypeName);
+            Query query = new Query(NOTIFICATION_ABOUT_HOSPITAL._Entity);
             Criteria criteria = new Criteria();
             // With an MDR308 record, a notification matches on either that record's oid or the
             // TFOMS code. Without one, it matches on the TFOMS code alone.
@@ -210,7 +210,7 @@ namespace AKUZ.Client
                     bool needSave = false;
                     if (nCCMP.EmergencyEvent == null)
                     {
-                        FirstStepForm dialog = new FirstStepForm("hospital", EMERGENCY_EVENT.TypeName, "ReceptionWorkSpace", nCCMP);
+                        FirstStepForm dialog = new FirstStepForm("hospital", EMERGENCY_EVENT._Entity, "ReceptionWorkSpace", nCCMP);
                         dialog.SchemaComponent = this.ARMMainForm.SchemaComponent;
                         bool needAttachAmbulanceCard = false;
                         if (nCCMP.AmbulanceCard != null)
@@ -258,7 +258,7 @@ namespace AKUZ.Client
                         {
                             if (nCCMP.Patient != null)
                             {
-                                Query query = new Query(AMBULANCE_CARD.TypeName);
+                                Query query = new Query(AMBULANCE_CARD._Entity);
                                 Criteria criteria = new Criteria();
                                 criteria.Add(new Criterion(AMBULANCE_CARD.sipCardLpu, new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
                                 criteria.Add(new Criterion(AMBULANCE_CARD.sipPatient, new BaseObjectOperand(nCCMP.Patient, null)));
@@ -305,7 +305,7 @@ namespace AKUZ.Client
                                     // patient and given a generated number. Only the dialog
                                     // receives it at this point.
                                     nCCMP.AmbulanceCard = (AMBULANCE_CARD)nCCMP.Patient.AmbulanceCards.AddNewChild();
-                                    nCCMP.AmbulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.TypeName, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), nCCMP.AmbulanceCard.CardLpu.Code.Value);                                    
+                                    nCCMP.AmbulanceCard.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), nCCMP.AmbulanceCard.CardLpu.Code.Value);                                    
                                     dialog.DataObject = nCCMP.AmbulanceCard;
                                 }
                                 else
@@ -418,7 +418,7 @@ namespace AKUZ.Client
 
                 // The old result is detached before the new instance is created and assigned.
                 emergencyEvent.NotificationAboutHospital.NotificationHospitalisationResult = null;
-                nNotifyResult = (NOTIFICATION_RESULT_HOSPITALISATION) emergencyEvent.Apartment.GetInstance(NOTIFICATION_RESULT_HOSPITALISATION.TypeName, true);
+                nNotifyResult = (NOTIFICATION_RESULT_HOSPITALISATION) emergencyEvent.Apartment.GetInstance(NOTIFICATION_RESULT_HOSPITALISATION._Entity, true);
                 nNotifyResult.Hospitalization.Value = 2;
                 nNotifyResult.Post = emergencyEvent.Post;
                 // The diagnosis code comes from the ward examination if there is one, otherwise
@@ -452,7 +452,7 @@ namespace AKUZ.Client
                 }
 
                 emergencyEvent.NotificationAboutHospital.NotificationHospitalisationResult = null;
-                nNotifyResult = (NOTIFICATION_RESULT_HOSPITALISATION)emergencyEvent.Apartment.GetInstance(NOTIFICATION_RESULT_HOSPITALISATION.TypeName, true);
+                nNotifyResult = (NOTIFICATION_RESULT_HOSPITALISATION)emergencyEvent.Apartment.GetInstance(NOTIFICATION_RESULT_HOSPITALISATION._Entity, true);
                 nNotifyResult.Hospitalization.Value = 1;
                 nNotifyResult.Post = emergencyEvent.Post;
                 nNotifyResult.MKB.Value = emergencyEvent.MedicalcardRegistration.Mkb.Value;

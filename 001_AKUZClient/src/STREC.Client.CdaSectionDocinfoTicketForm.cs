@@ -152,7 +152,7 @@ namespace AKUZ.Client
             vmpCodesList.Add(new ConstOperand(10));
             // Only roles whose EHR identifier is 1 or 10 are offered; HiddenFilter is replaced,
             // not combined, so any earlier filter on this box is lost.
-            RoljMedicRabotnUstanDiagnVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_RL682.siaIdEHR, vmpCodesList, CriterionOperator.coIn);
+            RoljMedicRabotnUstanDiagnVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_RL682.siaIdEHR, vmpCodesList, CriterionOperator.In);
 
         }
 
@@ -168,7 +168,7 @@ namespace AKUZ.Client
             vmpCodesList.Add(new ConstOperand(1896));
             // Only providers with EHR identifier 1124, 1105 or 1896 are offered; adding a provider
             // type means adding its identifier here.
-            PoliklNeotlPomoschSkorojMedicPVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_OOVP672A8N.siaIdEHR, vmpCodesList, CriterionOperator.coIn);
+            PoliklNeotlPomoschSkorojMedicPVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_OOVP672A8N.siaIdEHR, vmpCodesList, CriterionOperator.In);
 
         }
 
@@ -667,8 +667,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ZamechMedicOrganRabotBrigadSkoLabel);
             this.Controls.Add(this.ZamechMedicOrganRabotBrigadSkoDbcTextBox);
             this.EnableUserExtension = BaseDataForm.UserExtensionProperty.None;
-            this.FetchMode = PriteTra.UI.FetchMode.EditObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveOnClose;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(640, 640);
             this.Name = "CdaSectionDocinfoTicketForm";
             this.Size = new System.Drawing.Size(490, 470);

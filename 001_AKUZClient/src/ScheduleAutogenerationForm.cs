@@ -294,7 +294,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.dbcDataGridViewScheduleAutoGen);
             this.Controls.Add(this.ScheduleAutogenerationsLabel);
             this.Controls.Add(this.LinkLabelApplyAll);
-            this.FetchMode = PriteTra.UI.FetchMode.OnlyAttributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(280, 286);
             this.MinimumSize = new System.Drawing.Size(280, 286);
             this.Name = "ScheduleAutogenerationForm";

@@ -105,14 +105,14 @@ namespace AKUZ.Client
 				new Criterion(
 					new Path(SCHET_ZAP.sipSchet, SCHET.siaDateBegin),
 					new ConstOperand((DateTime)Schet.Fields[SCHET.siaDateBegin].Value),
-					CriterionOperator.GreaterThanOrEqualTo
+					CriterionOperator.GreaterOrEqual
 				)
 			);
 			pc.Add(
 				new Criterion(
 					new Path(SCHET_ZAP.sipSchet, SCHET.siaDateBegin),
 					new ConstOperand(((DateTime)Schet.Fields[SCHET.siaDateEnd].Value).AddMonths(-2)),
-					CriterionOperator.LessThanOrEqualTo
+					CriterionOperator.LessOrEqual
 				)
 			);
 			ps.PreferedFilterLexem = pc;

@@ -332,7 +332,7 @@ namespace AKUZ.Client
                 {
                     // String-type errors are opened as a temporary CSV file with a unique name and
                     // the system default encoding. Any other type is shown in a message box.
-                    ClientFile.OpenFile(Guid.NewGuid() + ".csv", Encoding.Default.GetBytes((string)schetQueueError.Fields[SCHET_QUEUE_ERROR.siaErrorText].Value), null, true, false);
+                    ClientFile.OpenFileSimple(Guid.NewGuid() + ".csv", Encoding.Default.GetBytes((string)schetQueueError.Fields[SCHET_QUEUE_ERROR.siaErrorText].Value), null, true, false);
                 }
                 else
                 {
@@ -520,7 +520,7 @@ namespace AKUZ.Client
 
                     if (editFilter != null)
                     {
-                        filter.MergeFrom(editFilter, MergeOverwriteMode.ForceAll);
+                        filter.MergeFrom(editFilter, MergeOverwriteMode.Overwrite);
                         SetDirty();
                     }
 

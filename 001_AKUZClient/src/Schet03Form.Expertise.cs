@@ -1223,7 +1223,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.MainItemsTabControl);
 			this.Controls.Add(this.panel2);
 			this.Controls.Add(this.panel1);
-			this.FetchMode = PriteTra.UI.FetchMode.Include;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "Schet03Form";
 			this.Size = new System.Drawing.Size(1192, 611);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -520,7 +520,7 @@ namespace AKUZ.Client
                     }
                     else if (result is string)
                     {
-                        ClientFile.OpenFile(Guid.NewGuid().ToString() + ".csv", Encoding.Default.GetBytes((string)result), null, true, false);
+                        ClientFile.OpenFileSimple(Guid.NewGuid().ToString() + ".csv", Encoding.Default.GetBytes((string)result), null, true, false);
                     }
                     
                 }
@@ -573,7 +573,7 @@ namespace AKUZ.Client
                         }
                         else if (result is string)
                         {
-                            ClientFile.OpenFile(Guid.NewGuid().ToString() + ".csv", Encoding.Default.GetBytes((string)result), null, true, false);
+                            ClientFile.OpenFileSimple(Guid.NewGuid().ToString() + ".csv", Encoding.Default.GetBytes((string)result), null, true, false);
                         }
                     }
                 }

@@ -222,7 +222,7 @@ namespace AKUZ.Client
 			base.Controls.Add(this.PRICEAKUZNumBox);
 			base.Controls.Add(this.SchetUsl116Label);
 			base.Controls.Add(this.SchetUsl116VCLibLinkBox);
-			base.FetchMode = FetchMode.Manual;
+			base.FetchMode = FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(490, 160);
 			this.MinimumSize = new System.Drawing.Size(490, 160);
 			base.Name = "SchetLs116Form";

@@ -165,8 +165,8 @@ namespace AKUZ.Client
 			base.Controls.Add(this.LS_ED_COLAKUZNumBox);
 			base.Controls.Add(this.SchetSluch82Label);
 			base.Controls.Add(this.SchetSluch82VCLibLinkBox);
-			base.FetchMode = FetchMode.Manual;
-			base.FormSaveBehaviour = SaveBehaviour.Manual;
+			base.FetchMode = FetchMode.None;
+			base.FormSaveBehaviour = SaveBehaviour.Default;
 			base.Name = "SchetLs82Form";
 			base.Size = new System.Drawing.Size(490, 135);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -1088,7 +1088,7 @@ namespace AKUZ.Client
                   // формировать, чтобы долго не тормозило. Поэтому формируем 
                   // для объекта, который полноценно загружен в плане 
                   // информации об его упаковках
-                  if (requestType == CommandsRequestType.Object)
+                  if (requestType == CommandsRequestType.ContextMenu)
                   {
                      foreach (SCHET_PACK pack in schet.SchetPacks)
                      {

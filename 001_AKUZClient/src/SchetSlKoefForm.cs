@@ -121,8 +121,8 @@ namespace AKUZ.Client
 			base.Controls.Add(this.IDSLAKUZNumBox);
 			base.Controls.Add(this.Z_SLLabel);
 			base.Controls.Add(this.Z_SLAKUZNumBox);
-			base.FetchMode = FetchMode.Manual;
-			base.FormSaveBehaviour = SaveBehaviour.Manual;
+			base.FetchMode = FetchMode.None;
+			base.FormSaveBehaviour = SaveBehaviour.Default;
 			base.Name = "SchetSlKoefForm";
 			base.Size = new System.Drawing.Size(490, 66);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

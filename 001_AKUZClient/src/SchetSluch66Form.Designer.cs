@@ -917,7 +917,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TRAVMAAKUZNumBox);
             this.Controls.Add(this.GRZDLabel);
             this.Controls.Add(this.GRZDDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Update;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(993, 644);
             this.MinimumSize = new System.Drawing.Size(993, 644);
             this.Name = "SchetSluch66Form";

@@ -1099,8 +1099,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.RefreshOnly;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ObjectCreateOrUpdate;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(619, 525);
             this.Name = "SchetSluchForm";
             this.Size = new System.Drawing.Size(619, 525);

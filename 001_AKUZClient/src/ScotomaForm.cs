@@ -665,7 +665,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DegreeEnd315AKUZNumBox);
             this.Controls.Add(this.EyeLabel);
             this.Controls.Add(this.TypeLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.NoFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(351, 128);
             this.MinimumSize = new System.Drawing.Size(351, 128);
             this.Name = "ScotomaForm";

@@ -461,7 +461,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CreateDateVCLibDateBox);
             this.Controls.Add(this.SendStatusLabel);
             this.Controls.Add(this.SendStatusDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Always;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(501, 666);
             this.Name = "SendingEXBPackageForm";
             this.Size = new System.Drawing.Size(501, 666);

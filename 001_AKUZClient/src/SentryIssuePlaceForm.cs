@@ -114,8 +114,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.PostLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ByMainObject;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Inherit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(480, 65);
             this.MinimumSize = new System.Drawing.Size(480, 65);
             this.Name = "SentryIssuePlaceForm";

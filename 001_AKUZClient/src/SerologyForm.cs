@@ -266,8 +266,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.AppearanceDbcComboBoxTbl);
             this.Controls.Add(this.AppearanceDateLabel);
             this.Controls.Add(this.AppearanceDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AtInitialization;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Explicit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(796, 53);
             this.MinimumSize = new System.Drawing.Size(796, 53);
             this.Name = "SerologyForm";

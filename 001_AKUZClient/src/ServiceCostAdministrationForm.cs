@@ -19,6 +19,7 @@ using AKUZ.Entities;
 using AKUZ.Server;
 using QUAVITO.Recipe.Common;
 using AKUZ.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -304,7 +305,7 @@ namespace AKUZ.Client
             mainCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.LessOrEqual));
             Criteria dateCriteria = new Criteria(ConditionType.Or);
             dateCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
-            dateCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreatOrEqual));
+            dateCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreaterOrEqual));
             mainCriteria.Add(dateCriteria);
             mainCriteria.Add(new Criterion(new MathOperator() { Sign = "&", Operand1 = new Path(MEDICAL_SERVICE.sichPayType), Operand2 = new ChoiceOperand(paytype, "AKUZ.MEDICAL_SERVICE", "PayType") }, new ChoiceOperand(paytype, "AKUZ.MEDICAL_SERVICE", "PayType")));
             // Only services that have at least one price in this category in effect on the date
@@ -335,7 +336,7 @@ namespace AKUZ.Client
             costDatenull.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.LessOrEqual));
             costDateCritAll.Add(costDatenull);
             Criteria costDateCrit = new Criteria();
-            costDateCrit.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreatOrEqual));
+            costDateCrit.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreaterOrEqual));
             costDateCrit.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.LessOrEqual));
             costDateCritAll.Add(costDateCrit);
 
@@ -463,7 +464,7 @@ namespace AKUZ.Client
                 dateNullCrit.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.LessOrEqual));
                 actualCriteria.Add(dateNullCrit);
                 Criteria datededCrit = new Criteria();
-                datededCrit.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreatOrEqual));
+                datededCrit.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.GreaterOrEqual));
                 datededCrit.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(CurrentTimePicker.Value.Date), CriterionOperator.LessOrEqual));
                 actualCriteria.Add(datededCrit);
                 criteria.Add(actualCriteria);

@@ -120,8 +120,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.MedicalServiceVCLibLinkBox);
             this.Controls.Add(this.ServiceClarifyingQuestionLabel);
             this.Controls.Add(this.ServiceClarifyingQuestionVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.MainAndRelated;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.CheckDataModified;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(490, 55);
             this.MinimumSize = new System.Drawing.Size(490, 55);
             this.Name = "ServiceLinkClarifyQuestionForm";

@@ -232,7 +232,7 @@ namespace AKUZ.Client
             // on the given date, with the end date inclusive here.
             status1.Add(new Criterion(RESOURCE.siaDateEnd, new PriteTra.Expression.ConstOperand(null)));
             status1.Add(new Criterion(RESOURCE.siaDateEnd, 
-                new PriteTra.Expression.ConstOperand(currentData), PriteTra.Expression.CriterionOperator.GreatEqual));
+                new PriteTra.Expression.ConstOperand(currentData), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
             criteria.Add(status1);
             
             return criteria;

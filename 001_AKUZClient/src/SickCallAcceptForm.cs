@@ -165,10 +165,10 @@ namespace AKUZ.Client
 			// A request qualifies if its call date is within 14 days before the visit date, or,
 			// for location choice 2, if the linked SICK_CALL_EMERGENCY record was created in that
 			// window. Example: visit date 20.03 gives a lower bound of 06.03, inclusive.
-			c1.Add(new Criterion(SICK_CALL_BASE.siaCallDate, new ConstOperand(Accept.AcceptDate.Date.AddDays(-14)), CriterionOperator.GreatEqual));
+			c1.Add(new Criterion(SICK_CALL_BASE.siaCallDate, new ConstOperand(Accept.AcceptDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual));
 			Criteria c11 = new Criteria();
 			c11.Add(new Criterion(new Path(SICK_CALL_BASE.sichCallLocation), new ChoiceOperand(2, "AKUZ.SICK_CALL_BASE", "CallLocation")));
-			c11.Add(new Criterion(new Path(new StepAs("AKUZ.SICK_CALL_EMERGENCY"), SICK_CALL_EMERGENCY.sipCallInfo, CALL_INFO.siaCreateDate), new ConstOperand(Accept.AcceptDate.Date.AddDays(-14)), CriterionOperator.GreatEqual));
+			c11.Add(new Criterion(new Path(new StepAs("AKUZ.SICK_CALL_EMERGENCY"), SICK_CALL_EMERGENCY.sipCallInfo, CALL_INFO.siaCreateDate), new ConstOperand(Accept.AcceptDate.Date.AddDays(-14)), CriterionOperator.GreaterOrEqual));
 			c1.Add(c11);
 			crit.Add(c1);
 
@@ -634,7 +634,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CallsGroupBox);
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.AcceptDate);
-			this.FetchMode = PriteTra.UI.FetchMode.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MinimumSize = new System.Drawing.Size(771, 381);
 			this.Name = "SickCallAcceptForm";
 			this.Size = new System.Drawing.Size(771, 381);

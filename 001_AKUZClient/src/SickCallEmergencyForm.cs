@@ -22,6 +22,9 @@ namespace AKUZ.Client
     using VCLib.Common;
     using VCLib.Entities;
     using VCLib.Extensions.BaseObject;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// This form edits one SICK_CALL_EMERGENCY. A new call can be handed to a doctor or rejected

@@ -169,7 +169,7 @@ namespace AKUZ.Client
 					true, null, this, new Path(SICK_CALL_BASE.sipSickCallAddress));
 				if (result != null)
 				{
-					SickCallExternal.SickCallAddress.MergeFrom((BaseObject)result, MergeOverwriteMode.Always, null);
+					SickCallExternal.SickCallAddress.MergeFrom((BaseObject)result, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					SickCallAddressTextBox.RefreshData();
 				}
@@ -211,7 +211,7 @@ namespace AKUZ.Client
 
 					// The patient's real address overwrites every field of the visit address,
 					// including any manual edits made before.
-					SickCallExternal.SickCallAddress.MergeFrom(ambCard.Patient.AddressReal, MergeOverwriteMode.Always, null);
+					SickCallExternal.SickCallAddress.MergeFrom(ambCard.Patient.AddressReal, MergeOverwriteMode.Overwrite, null);
 					SetPatientFoundLabel();
 					SetDirty();
 					SickCallAddressTextBox.RefreshData();
@@ -1107,8 +1107,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.OwnerIDDbcTextBox);
 			this.Controls.Add(this.PostLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.WhenSectionChanged;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveChanges;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(583, 619);
 			this.Name = "SickCallExternalForm";
 			this.Size = new System.Drawing.Size(583, 619);

@@ -573,9 +573,9 @@ namespace AKUZ.Client
             // the SickCallConfirm process on the call record.
             if (!Convert.ToBoolean(processOutput[process]))
             {
-                if (process.GetData("MainObject") is AMBULANCE_EVENT)
+                if (process.GetDataValue("MainObject") is AMBULANCE_EVENT)
                 {
-                    SICK_CALL_ACCEPT_LINK link = process.GetData("UpdateObject") as SICK_CALL_ACCEPT_LINK;
+                    SICK_CALL_ACCEPT_LINK link = process.GetDataValue("UpdateObject") as SICK_CALL_ACCEPT_LINK;
 
                     if (link != null &&
                     link.SickCallBase.SickCallConfirm == null &&
@@ -592,7 +592,7 @@ namespace AKUZ.Client
                 }
             }
             // The pattern stored under "pattern", if any, is reloaded whatever the diary returned.
-            MainPattern pattern = process.GetData("pattern") as MainPattern;
+            MainPattern pattern = process.GetDataValue("pattern") as MainPattern;
             if (pattern != null)
             {
                 pattern.RefreshPattern(true, true);

@@ -101,7 +101,7 @@ namespace AKUZ.Client
 
             StandardListFormParameters journalParameters = new StandardListFormParameters();
             journalParameters.Caption = "Журнал вызовов на дом";
-            journalParameters.Entity = SICK_CALL_BASE.EntityName;
+            journalParameters.Entity = SICK_CALL_BASE._Entity;
             journalParameters.Context = SICK_CALLS_JOURNAL_CTX;
             journalParameters.MultiSelect = true;
             journalParameters.StyleType = "SICK_CALL_COLOR_TYPE";
@@ -112,7 +112,7 @@ namespace AKUZ.Client
 
             journalParameters = new StandardListFormParameters();
             journalParameters.Caption = "Переданные списки вызовов на дом";
-            journalParameters.Entity = SICK_CALL_ACCEPT.EntityName;
+            journalParameters.Entity = SICK_CALL_ACCEPT._Entity;
             journalParameters.Context = SICK_CALLS_JOURNAL_CTX;
             journalParameters.MultiSelect = true;
             journalParameters.HiddenFilterLexem = GetAccessFilter(new Path(
@@ -122,7 +122,7 @@ namespace AKUZ.Client
 
             journalParameters = new StandardListFormParameters();
             journalParameters.Caption = "Активные вызовы на дом";
-            journalParameters.Entity = SICK_CALL_BASE.EntityName;
+            journalParameters.Entity = SICK_CALL_BASE._Entity;
             journalParameters.Context = ACTIVE_CALLS_CTX;
             journalParameters.MultiSelect = true;
             journalParameters.StyleType = "COLOR_TYPE";
@@ -130,9 +130,9 @@ namespace AKUZ.Client
             // Active calls are limited to location choice 2, and to records visible either through
             // the state's branch or, for external calls, through their own branch.
             criteria.Add(new Criterion(new Path(SICK_CALL_BASE.sichCallLocation), new ChoiceOperand(2, "AKUZ.SICK_CALL_BASE", "CallLocation")));
-            Criteria orCriteria = new Criteria(ConditionType.OR);
+            Criteria orCriteria = new Criteria(ConditionType.Or);
             orCriteria.Add(GetAccessFilter(new Path(SICK_CALL_BASE.sipState, STATE.sipDivision, DIVISION.sipBranch)));
-            orCriteria.Add(GetAccessFilter(new Path(new StepAs(SICK_CALL_EXTERNAL.EntityName), SICK_CALL_EXTERNAL.sipBranch)));
+            orCriteria.Add(GetAccessFilter(new Path(new StepAs(SICK_CALL_EXTERNAL._Entity), SICK_CALL_EXTERNAL.sipBranch)));
             criteria.Add(orCriteria);
             journalParameters.HiddenFilterLexem = criteria;
             collection.AddToMenu(ProcessCommand.CreateOpenListCommand(journalParameters));
@@ -143,10 +143,10 @@ namespace AKUZ.Client
             collection.AddToMenu(new ProcessCommand("Отключиться от приема вызовов из СП", "RecipientDisconnect"));
 
             CommandCollection toolbarCommands = commands.GetCollection("ТулбарДляРегистраторов");
-            toolbarCommands.AddToToolBar(new ProcessCommand("Вызов на дом", ListCreateProcess.Create(SICK_CALL_HOME.EntityName, true, "registry")), "AKUZ.Client", "AKUZ.Client.Resources.PhoneGreen.ico", CommandDisplayStyle.Image);
-            toolbarCommands.AddToToolBar(new ProcessCommand("Вызов из скорой", ListCreateProcess.Create(SICK_CALL_EMERGENCY.EntityName, true, "registry")), "AKUZ.Client", "AKUZ.Client.Resources.PhoneRed.ico", CommandDisplayStyle.Image);
+            toolbarCommands.AddToToolBar(new ProcessCommand("Вызов на дом", ListCreateProcess.Create(SICK_CALL_HOME._Entity, true, "registry")), "AKUZ.Client", "AKUZ.Client.Resources.PhoneGreen.ico", CommandDisplayStyle.Image);
+            toolbarCommands.AddToToolBar(new ProcessCommand("Вызов из скорой", ListCreateProcess.Create(SICK_CALL_EMERGENCY._Entity, true, "registry")), "AKUZ.Client", "AKUZ.Client.Resources.PhoneRed.ico", CommandDisplayStyle.Image);
             toolbarCommands.AddToToolBar(new ProcessCommand("Поиск вызова", SickCallStatusProcessName), "AKUZ.Client", "AKUZ.Client.Resources.FindCall.ico", CommandDisplayStyle.Image);
-            toolbarCommands.AddToToolBar(new ProcessCommand("Передача вызовов на участок", ListCreateProcess.Create(SICK_CALL_ACCEPT.EntityName)), "AKUZ.Client", "AKUZ.Client.Resources.CallToDoctor.ico", CommandDisplayStyle.Image);
+            toolbarCommands.AddToToolBar(new ProcessCommand("Передача вызовов на участок", ListCreateProcess.Create(SICK_CALL_ACCEPT._Entity)), "AKUZ.Client", "AKUZ.Client.Resources.CallToDoctor.ico", CommandDisplayStyle.Image);
         }
 
         public override List<ProcessKey> GetNotifyKeys()
@@ -154,20 +154,20 @@ namespace AKUZ.Client
             List<ProcessKey> list = base.GetNotifyKeys();
             list.Add(new ProcessKey("RecipientConnect", null));
             list.Add(new ProcessKey("RecipientDisconnect", null));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_BASE.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", CALL_INFO.EntityName));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_BASE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", CALL_INFO._Entity));
             return list;
         }
 
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> list = base.GetProcessKeys();
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_BASE.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_ACCEPT.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_CANCEL.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_REJECT.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_CONFIRM.EntityName));
-            list.Add(new ProcessKey("COMMAND_OPEN_FORM", CALL_INFO.EntityName));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_BASE._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_ACCEPT._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_CANCEL._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_REJECT._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", SICK_CALL_CONFIRM._Entity));
+            list.Add(new ProcessKey("COMMAND_OPEN_FORM", CALL_INFO._Entity));
             list.Add(new ProcessKey(SickCallEmergencyToDateProcessName, null));
             list.Add(new ProcessKey(SickCallStatusProcessName, null));
             list.Add(new ProcessKey(JournalSickCallProcessName, null));
@@ -209,32 +209,32 @@ namespace AKUZ.Client
                         }
                         switch (bo.Description.Name)
                         {
-                            case (SICK_CALL_ACCEPT.EntityName):
+                            case (SICK_CALL_ACCEPT._Entity):
                                 {
                                     form = new SickCallAcceptForm();
                                     break;
                                 }
-                            case (SICK_CALL_CANCEL.EntityName):
+                            case (SICK_CALL_CANCEL._Entity):
                                 {
                                     form = new SickCallCancelForm();
                                     break;
                                 }
-                            case (SICK_CALL_REJECT.EntityName):
+                            case (SICK_CALL_REJECT._Entity):
                                 {
                                     form = new SickCallRejectForm();
                                     break;
                                 }
-                            case (SICK_CALL_CONFIRM.EntityName):
+                            case (SICK_CALL_CONFIRM._Entity):
                                 {
                                     form = new SickCallConfirmForm();
                                     break;
                                 }
                             // These entities get their forms in Notify's Before stage, so nothing
                             // is opened here and no exception is raised.
-                            case (SICK_CALL_HOME.EntityName):
-                            case (SICK_CALL_EMERGENCY.EntityName):
-                            case (SICK_CALL_EXTERNAL.EntityName):
-                            case (CALL_INFO.EntityName):
+                            case (SICK_CALL_HOME._Entity):
+                            case (SICK_CALL_EMERGENCY._Entity):
+                            case (SICK_CALL_EXTERNAL._Entity):
+                            case (CALL_INFO._Entity):
                                 {
                                     break;
                                 }
@@ -243,7 +243,7 @@ namespace AKUZ.Client
                         }
                         if (form != null)
                         {
-                            ((IFormOwner)form).Data = bo;
+                            ((IForm)form).Data = bo;
                             ((IComponentContainer)form).SchemaComponent = this;
                             Process openForm = new Process("COMMAND_OPEN_FORM", form);
                             openForm.SetParameterValue("ForceModal", true);
@@ -272,7 +272,7 @@ namespace AKUZ.Client
                         // process rather than as an ordinary editor.
                         process.SetParameterValue("Context", process.Name);
                         form = new SickCallStatusForm();
-                        ((IFormOwner)form).Data = bo;
+                        ((IForm)form).Data = bo;
                         ((IComponentContainer)form).SchemaComponent = this;
                         Process openForm = new Process("COMMAND_OPEN_FORM", form);
                         openForm.SetParameterValue("ForceModal", true);
@@ -293,7 +293,7 @@ namespace AKUZ.Client
             try
             {
                 Criteria criteria = new Criteria();
-                criteria.Add(new Criterion(new Path(Report.sipEntityID, ENTITIES.siaEntityID), new ConstOperand(BaseObject.GetObjectDescription(SICK_CALL_EMERGENCY.EntityName).Index)));
+                criteria.Add(new Criterion(new Path(Report.sipEntityID, ENTITIES.siaEntityID), new ConstOperand(BaseObject.GetObjectDescription(SICK_CALL_EMERGENCY._Entity).Index)));
                 criteria.Add(new Criterion(BaseReport.siaRepName, new ConstOperand(SickCallEmergencyToDateReportName)));
                 Query query = new Query(Report.EntityName, criteria);
                 query.Top = 1;
@@ -318,7 +318,7 @@ namespace AKUZ.Client
 
         private static void CancelSickCall(Process process, ProcessOutput processOutput)
         {
-            SICK_CALL_CANCEL cancel = (SICK_CALL_CANCEL)BaseObject.GetInstance(SICK_CALL_CANCEL.EntityName, true);
+            SICK_CALL_CANCEL cancel = (SICK_CALL_CANCEL)BaseObject.GetInstance(SICK_CALL_CANCEL._Entity, true);
             cancel.SickCallBase = (SICK_CALL_BASE)process.Object;
             process.Add(OpenFormProcess.Create(cancel));
         }
@@ -333,16 +333,16 @@ namespace AKUZ.Client
             }
 
             Criterion switchBaseCriterion = new Criterion(SICK_CALL_CONFIRM.sipSickCallBase, new BaseObjectOperand(sickCallBase));
-            Query sickCallConfirmQuery = new Query(SICK_CALL_CONFIRM.EntityName, switchBaseCriterion);
+            Query sickCallConfirmQuery = new Query(SICK_CALL_CONFIRM._Entity, switchBaseCriterion);
             sickCallConfirmQuery.ReturnAttributes = new PathsCollection();
             sickCallConfirmQuery.ReturnAttributes.Add(SICK_CALL_CONFIRM.siaVisitDate);
             sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipPost, BaseObject.SSDisplayName));
             sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sicSickCallSendInfos, SICK_CALL_SEND_INFO.siaSendStatus));
             sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sicSickCallSendInfos, SICK_CALL_SEND_INFO.siaSendTime));
             sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sicSickCallSendInfos, SICK_CALL_SEND_INFO.sipUsers, USERS.sipPost, BaseObject.SSDisplayName));
-            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY.EntityName), SICK_CALL_EMERGENCY.sipCallInfo, CALL_INFO.siaSPID));
-            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY.EntityName), SICK_CALL_EMERGENCY.siaOID));
-            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY.EntityName), SICK_CALL_EMERGENCY.siaSOID));
+            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY._Entity), SICK_CALL_EMERGENCY.sipCallInfo, CALL_INFO.siaSPID));
+            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY._Entity), SICK_CALL_EMERGENCY.siaOID));
+            sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, new StepAs(SICK_CALL_EMERGENCY._Entity), SICK_CALL_EMERGENCY.siaSOID));
             sickCallConfirmQuery.ReturnAttributes.Add(new Path(SICK_CALL_CONFIRM.sipSickCallBase, SICK_CALL_BASE.sichCallLocation));
             sickCallConfirmQuery.Top = 1;
             QueryResult sickCallConfirmList = sickCallConfirmQuery.Run();
@@ -413,7 +413,7 @@ namespace AKUZ.Client
             }
             // Execution continues after Abort, so the new confirmation is built even on an aborted
             // process; Post is filled only when an accepting doctor exists.
-            SICK_CALL_CONFIRM newConfirm = (SICK_CALL_CONFIRM)BaseObject.GetInstance(SICK_CALL_CONFIRM.EntityName, true);
+            SICK_CALL_CONFIRM newConfirm = (SICK_CALL_CONFIRM)BaseObject.GetInstance(SICK_CALL_CONFIRM._Entity, true);
             if(sickCallBase.SickCallAcceptLink?.SickCallAccept?.Post != null)
             {
                 // The post is re-obtained in the new confirmation's apartment so both objects
@@ -434,7 +434,7 @@ namespace AKUZ.Client
                     collection.Clear();
                     collection.AddToAll(ProcessCommand.CreateForObject("Подтвердить посещение", SickCallConfirmProcessName));
                 }
-                else if (HospitalActiveCalls && context == ACTIVE_CALLS_CTX && requestType == CommandsRequestType.ForEntityClass && bo.Description.Name == SICK_CALL_BASE.EntityName)
+                else if (HospitalActiveCalls && context == ACTIVE_CALLS_CTX && requestType == CommandsRequestType.ForEntityClass && bo.Description.Name == SICK_CALL_BASE._Entity)
                 {
                     collection.AddToAll(ProcessCommand.CreateForEntity("Получить активы стационара", "GetHospitalActiveCalls"), "AKUZ.Client", "AKUZ.Client.Resources.MakeActiveCalls.ico", CommandDisplayStyle.Image);
                 }
@@ -456,7 +456,7 @@ namespace AKUZ.Client
                     {
                         switch (bo.Description.Name)
                         {
-                            case (SICK_CALL_HOME.EntityName):
+                            case (SICK_CALL_HOME._Entity):
                                 {
                                     // From the general journal, home and emergency calls open
                                     // read-only status rather than the editor.
@@ -471,7 +471,7 @@ namespace AKUZ.Client
                                     }
                                     break;
                                 }
-                            case (SICK_CALL_EMERGENCY.EntityName):
+                            case (SICK_CALL_EMERGENCY._Entity):
                                 {
                                     if (context == SICK_CALLS_JOURNAL_CTX)
                                     {
@@ -491,7 +491,7 @@ namespace AKUZ.Client
                                     }
                                     break;
                                 }
-                            case (SICK_CALL_EXTERNAL.EntityName):
+                            case (SICK_CALL_EXTERNAL._Entity):
                                 {
                                     SICK_CALL_EXTERNAL sickCallExternal = (SICK_CALL_EXTERNAL)bo;
                                     sickCallExternal.FetchAttributes = new PathsCollection();
@@ -521,7 +521,7 @@ namespace AKUZ.Client
                     }
                     if (form != null)
                     {
-                        ((IFormOwner)form).Data = bo;
+                        ((IForm)form).Data = bo;
                         ((IComponentContainer)form).SchemaComponent = this;
                         Process openForm = new Process("COMMAND_OPEN_FORM", form);
                         openForm.SetParameterValue("ForceModal", true);
@@ -743,9 +743,9 @@ namespace AKUZ.Client
                     // Only streets that have at least one STATE_ADDRESS with a matching KLADR code
                     // are loaded; the outer street code is referenced via OwnerQueryLevel = 1.
                     CriterionExists under = new CriterionExists();
-                    under.EntityName = STATE_ADDRESS.EntityName;
+                    under.EntityName = STATE_ADDRESS._Entity;
                     under.Condition = new Criterion(new Path(STATE_ADDRESS.siaKladrCode), new Path(STREET.siaCode) { OwnerQueryLevel = 1 });
-                    Query query = new Query(STREET.EntityName, under);
+                    Query query = new Query(STREET._Entity, under);
                     query.ReturnAttributes.Add(new Path(STREET.siaName));
                     query.ReturnAttributes.Add(new Path(STREET.siaStreetType));
                     query.ReturnAttributes.Add(new Path(STREET.siaCode));
@@ -801,14 +801,14 @@ namespace AKUZ.Client
                         // A cancellation links to the existing CALL_INFO and emergency call by the
                         // ids sent from dispatch, and uses the current local time as its cancel
                         // date.
-                        SICK_CALL_CANCEL sickCallCancel = (SICK_CALL_CANCEL)BaseObject.GetInstance(SICK_CALL_CANCEL.EntityName, true);
-                        sickCallCancel.CallInfo = (CALL_INFO)BaseObject.GetInstance(CALL_INFO.EntityName, calling.ID);
+                        SICK_CALL_CANCEL sickCallCancel = (SICK_CALL_CANCEL)BaseObject.GetInstance(SICK_CALL_CANCEL._Entity, true);
+                        sickCallCancel.CallInfo = (CALL_INFO)BaseObject.GetInstance(CALL_INFO._Entity, calling.ID);
 
                         sickCallCancel.KT.Value = calling.KT;
                         sickCallCancel.Reason.Value = calling.CancelReason;
                         sickCallCancel.CancelPerson.Value = calling.CancelPerson;
                         sickCallCancel.CancelDate.Value = LocalConfiguration.GetDateTime();
-                        sickCallCancel.SickCallBase = (SICK_CALL_BASE)BaseObject.GetInstance(SICK_CALL_EMERGENCY.EntityName, calling.SickCallEmergency);
+                        sickCallCancel.SickCallBase = (SICK_CALL_BASE)BaseObject.GetInstance(SICK_CALL_EMERGENCY._Entity, calling.SickCallEmergency);
 
                         bo = sickCallCancel;
                         break;
@@ -819,7 +819,7 @@ namespace AKUZ.Client
 
         public static SICK_CALL_EMERGENCY GetSickCallEmergency(EmergencyCalling calling)
         {
-            SICK_CALL_EMERGENCY sickCallEmergency = (SICK_CALL_EMERGENCY)BaseObject.GetInstance(SICK_CALL_EMERGENCY.EntityName, true);
+            SICK_CALL_EMERGENCY sickCallEmergency = (SICK_CALL_EMERGENCY)BaseObject.GetInstance(SICK_CALL_EMERGENCY._Entity, true);
 
             sickCallEmergency.LastName.Value = calling.LastName;
             sickCallEmergency.FirstName.Value = calling.FirstName;
@@ -835,7 +835,7 @@ namespace AKUZ.Client
             }
             // The street's fields are set from the cache and marked as read and unedited, so the
             // object acts as loaded without a server fetch and is not saved as changed.
-            STREET street = (STREET)sickCallEmergency.Apartment.GetInstance(STREET.EntityName, info.StreetID);
+            STREET street = (STREET)sickCallEmergency.Apartment.GetInstance(STREET._Entity, info.StreetID);
             street.Name.Value = info.Name;
             street.Fields[STREET.siaName].WasReaded = true;
             street.Fields[STREET.siaName].WasEdited = false;
@@ -858,7 +858,7 @@ namespace AKUZ.Client
                 street.Fields[STREET.sipDistrict].WasReaded = true;
                 street.Fields[STREET.sipDistrict].WasEdited = false;
             }
-            PATIENT_ADDRESS patientAddress = (PATIENT_ADDRESS)sickCallEmergency.Apartment.GetInstance(PATIENT_ADDRESS.EntityName, true);
+            PATIENT_ADDRESS patientAddress = (PATIENT_ADDRESS)sickCallEmergency.Apartment.GetInstance(PATIENT_ADDRESS._Entity, true);
             patientAddress.Street = street;
             patientAddress.House.Value = calling.House;
             patientAddress.Block.Value = calling.Block;
@@ -883,7 +883,7 @@ namespace AKUZ.Client
             sickCallEmergency.PassDoctor.Value = calling.PassPerson;
             sickCallEmergency.KT.Value = calling.KT;
             sickCallEmergency.ShiftTime.Value = calling.ShiftTime;
-            sickCallEmergency.CallInfo = (CALL_INFO)sickCallEmergency.Apartment.GetInstance(CALL_INFO.EntityName, calling.ID);
+            sickCallEmergency.CallInfo = (CALL_INFO)sickCallEmergency.Apartment.GetInstance(CALL_INFO._Entity, calling.ID);
             sickCallEmergency.OID.Value = calling.OID;
             sickCallEmergency.SOID.Value = calling.SOID;
             return sickCallEmergency;

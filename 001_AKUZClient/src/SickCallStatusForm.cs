@@ -17,6 +17,9 @@ namespace AKUZ.Client {
     using PriteTra.UI.UIFramework;
     using VCLib.Common;
     using VCLib.Extensions.BaseObject;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Поиск вызова.
@@ -328,7 +331,7 @@ namespace AKUZ.Client {
             var addr = SickAddressControl.GetSickCallAddress(true);
             if (addr == null) return;
             Criteria filter = new Criteria();
-            Query query = new Query(SICK_CALL_BASE.DataName, filter);
+            Query query = new Query(SICK_CALL_BASE._Entity, filter);
             query.Top = 20;
             query.ReturnAttributes.Add(new Path(SICK_CALL_BASE.sipSickCallAddress));
             query.ReturnAttributes.Add(new Path(SICK_CALL_BASE.silSickCallConfirm));
@@ -421,11 +424,11 @@ namespace AKUZ.Client {
                     {
                         // открываем список вызовов
                         StandardListFormParameters p = new StandardListFormParameters();
-                        p.Entity = SICK_CALL_BASE.DataName;
+                        p.Entity = SICK_CALL_BASE._Entity;
                         p.Context = Context;
                         p.HiddenFilterLexem = new Criterion(
                             SICK_CALL_BASE.siaSickCallID,
-                            new ConstOperand(ids.ToArray()), CriterionOperator.ClosedInterval);
+                            new ConstOperand(ids.ToArray()), CriterionOperator.Between);
                         p.SaveListState = false;
                         selected = (SICK_CALL_BASE)OpenListProcess.OpenListModal(p);
                     }
@@ -541,7 +544,7 @@ namespace AKUZ.Client {
                         this.SickCallBase.EntryToSickCall.PrimaryKey);
                     if (p != null)
                     {
-                        p.SetParameterValue(ENTRY_BASE.DataName, entry);
+                        p.SetParameterValue(ENTRY_BASE._Entity, entry);
                     }
                     else
                         p = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, 1);

@@ -11,6 +11,7 @@ using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using VCLib.Interop;
 using System.Collections;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

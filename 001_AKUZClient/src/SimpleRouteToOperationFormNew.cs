@@ -20,6 +20,7 @@ namespace AKUZ.Client
     using VCLib.Extensions.BaseObject;
     using VCLib.Extensions;
     using VCLib.WinForms.Controls;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     public class SimpleRouteToOperationFormNew : AKUZDataForm
     {
@@ -603,7 +604,7 @@ BRANCH.sipLpuMain));
 
             if (clone != null)
             {
-                this.RouteToOperation.MergeFrom(clone, MergeOverwriteMode.FromSource);
+                this.RouteToOperation.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 
                 SetDirty();
                 RefreshData();
@@ -760,7 +761,7 @@ BRANCH.sipLpuMain));
 
                 if (process != null)
                 {
-                    this.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.FromSource);
+                    this.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.Overwrite);
 
                     this.SetDirty();
                     this.RefreshData();
@@ -950,7 +951,7 @@ BRANCH.sipLpuMain));
                         }
                     }
 
-                    this.RouteToOperation.MergeFrom(clone, MergeOverwriteMode.FromSource);
+                    this.RouteToOperation.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                     this.RouteToOperation.AmbulanceEvent.AmbulanceRecords.Add(clonecancel);
                     SetDirty();
                     RefreshData();
@@ -998,7 +999,7 @@ BRANCH.sipLpuMain));
                 {
                     foreach (MEDICAL_RECORD_RELATIONSHIP item in objects)
                     {
-                        this.RouteToOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.FromSource);
+                        this.RouteToOperation.MergeFrom(item.MedicalRecord, MergeOverwriteMode.Overwrite);
                     }
                     SetDirty();
                     RefreshData();
@@ -1036,7 +1037,7 @@ BRANCH.sipLpuMain));
 
                 if (clonehold != null)
                 {
-                    h.MergeFrom(clone, MergeOverwriteMode.FromSource);
+                    h.MergeFrom(clone, MergeOverwriteMode.Overwrite);
                     h.AmbulanceEvent.AmbulanceRecords.Add(clonehold);
                     SetDirty();
                     RefreshData();
@@ -1063,7 +1064,7 @@ BRANCH.sipLpuMain));
                     {
                         foreach (MEDICAL_RECORD_RELATIONSHIP item in objects)
                         {
-                            h.MergeFrom(item.MedicalRecord, MergeOverwriteMode.FromSource);
+                            h.MergeFrom(item.MedicalRecord, MergeOverwriteMode.Overwrite);
                         }
                         SetDirty();
                         RefreshData();
@@ -1299,7 +1300,7 @@ BRANCH.sipLpuMain));
             // epicrisis form returns a result.
             if (process.Run()[process]!=null)
             {
-                this.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.FromSource);
+                this.RouteToOperation.MergeFrom(routeToOperation, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -1908,7 +1909,7 @@ BRANCH.sipLpuMain));
             Controls.Add(label5);
             Controls.Add(label13);
             Controls.Add(label2);
-            FetchMode = PriteTra.UI.FetchMode.OnAnyPropertyAccess;
+            FetchMode = PriteTra.UI.FetchMode.None;
             MaximumSize = new System.Drawing.Size(627, 716);
             MinimumSize = new System.Drawing.Size(627, 716);
             Name = "SimpleRouteToOperationFormNew";

@@ -466,8 +466,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.MucusRectDbcTextBox);
             this.Controls.Add(this.DescrLabel);
             this.Controls.Add(this.DescrDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.VCLibSQLServer;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.VCLibSQLServer;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(418, 254);
             this.MinimumSize = new System.Drawing.Size(418, 254);
             this.Name = "SmearOnFloraForm";

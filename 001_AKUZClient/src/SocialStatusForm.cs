@@ -199,8 +199,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.NameDbcTextBox);
 			this.Controls.Add(this.TFomsCodeLabel);
 			this.Controls.Add(this.TFomsCodeAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Load;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.Name = "SocialStatusForm";
 			this.Size = new System.Drawing.Size(407, 142);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -12,6 +12,7 @@ using AKUZ.Entities;
 using System.IO;
 using EHR.Entities;
 using SELSARIA.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -113,10 +114,10 @@ namespace AKUZ.Client
                 // filter is preferred, not hidden, so it shapes the offered list rather than
                 // forbidding other values.
                 Criteria crits = new Criteria();
-                Criterion crit = new Criterion(V002_PROFILE.siaDateBegin, new ConstOperand(day), CriterionOperator.LESS_OR_EQUAL);
+                Criterion crit = new Criterion(V002_PROFILE.siaDateBegin, new ConstOperand(day), CriterionOperator.LessOrEqual);
                 crits.Add(crit);
                 Criteria oCrit = new Criteria(ConditionType.Or);
-                oCrit.Add(new Criterion(V002_PROFILE.siaDateEnd, new ConstOperand(day), CriterionOperator.MORE_OR_EQUAL));
+                oCrit.Add(new Criterion(V002_PROFILE.siaDateEnd, new ConstOperand(day), CriterionOperator.GreaterOrEqual));
                 oCrit.Add(new Criterion(V002_PROFILE.siaDateEnd, new Null()));
                 crits.Add(oCrit);
 
@@ -141,10 +142,10 @@ namespace AKUZ.Client
                 // objects are replaced rather than cleared, so the V002 filter assigned above is
                 // left untouched.
                 crits = new Criteria();
-                crit = new Criterion(V021_SPECIALITY.siaDateBegin, new ConstOperand(day), CriterionOperator.LESS_OR_EQUAL);
+                crit = new Criterion(V021_SPECIALITY.siaDateBegin, new ConstOperand(day), CriterionOperator.LessOrEqual);
                 crits.Add(crit);
                 oCrit = new Criteria(ConditionType.Or);
-                oCrit.Add(new Criterion(V021_SPECIALITY.siaDateEnd, new ConstOperand(day), CriterionOperator.MORE_OR_EQUAL));
+                oCrit.Add(new Criterion(V021_SPECIALITY.siaDateEnd, new ConstOperand(day), CriterionOperator.GreaterOrEqual));
                 oCrit.Add(new Criterion(V021_SPECIALITY.siaDateEnd, new Null()));
                 crits.Add(oCrit);
 
@@ -236,7 +237,7 @@ namespace AKUZ.Client
                                     DIVISION.sipBranch,
                                     BRANCH.siaDateRemove),
                                 new ConstOperand(LocalConfiguration.GetDateTime().Date),
-                                CriterionOperator.MORE_OR_EQUAL)
+                                CriterionOperator.GreaterOrEqual)
                         }
                     };
                 this.Connect(DivisionLinkBox2);
@@ -309,7 +310,7 @@ namespace AKUZ.Client
                     RESOURCE_SCHEDULE.siaEndDate,
                     new ParamHolderParam(
                         ParametersHolder.StepCurrentDate),
-                    CriterionOperator.MORE_OR_EQUAL);
+                    CriterionOperator.GreaterOrEqual);
             schedulesListView.ListViewItemSorter = new VCLibListViewComparer(
                     (OrderBy)RESOURCE_SCHEDULE.siaEndDate.Asc);
 

@@ -372,11 +372,11 @@ namespace AKUZ.Client
             Criteria critIsActual = new Criteria(ConditionType.Or);
             Criteria crit1 = new Criteria();
             crit1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand()));
-            crit1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Ge));
+            crit1.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             critIsActual.Add(crit1);
             Criteria crit2 = new Criteria();
-            crit2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Gt));
-            crit2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Ge));
+            crit2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
+            crit2.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
             critIsActual.Add(crit2);
             critInnerBase.Add(critIsActual);
 
@@ -390,7 +390,7 @@ namespace AKUZ.Client
                 {
                     coll.Add(new ConstOperand(res.MedicalService.PrimaryKey));
                 }
-                critInnerBase.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, coll, CriterionOperator.Eq, true));
+                critInnerBase.Add(new Criterion(MEDICAL_SERVICE.siaMedicalServiceID, coll, CriterionOperator.Equal, true));
             }
 
             slfParams.HiddenFilterLexem = critInnerBase;
@@ -425,7 +425,7 @@ namespace AKUZ.Client
             //Фильтр на закрытые
             Criteria dateCheck1 = new Criteria(ConditionType.Or);
             dateCheck1.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ConstOperand()));
-            dateCheck1.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Gt));
+            dateCheck1.Add(new Criterion(new Path(DIVISION.sipBranch, BRANCH.siaDateRemove), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
 
             filter.Add(dateCheck1);
             DivisionLinkBox.HiddenFilter = filter;

@@ -51,7 +51,7 @@ namespace AKUZ.Client {
                     }
                     // Resources already linked are hidden from the list, so the same room cannot
                     // be linked twice to one post.
-                    filter.Add(new Criterion(new Path(RESOURCE.siaResourceID), roomList, CriterionOperator.NotInList, true));
+                    filter.Add(new Criterion(new Path(RESOURCE.siaResourceID), roomList, CriterionOperator.NotIn, true));
                 }
                 parameters.HiddenFilterLexem = filter;
 
@@ -89,7 +89,7 @@ namespace AKUZ.Client {
                         }
                         // Posts already linked to this room are hidden, so a link cannot be
                         // duplicated.
-                        filter.Add(new Criterion(new Path(RESOURCE.siaResourceID), postList, CriterionOperator.NotInList, true));
+                        filter.Add(new Criterion(new Path(RESOURCE.siaResourceID), postList, CriterionOperator.NotIn, true));
                     }
                     parameters.HiddenFilterLexem = filter;
 
@@ -404,7 +404,7 @@ namespace AKUZ.Client {
             foreach (RESOURCE_EXCHANGE_POINT_LINK link in Resource.ResourceExchangePointLinks)
                 ll.Add(new ConstOperand(link.PointExchangeClinicaldocument.PointExchangeClinicaldocumentID.Value));
             if (ll.Count > 0)
-                hf.Add(new Criterion(new Path(POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID), ll, CriterionOperator.NotInList, true));
+                hf.Add(new Criterion(new Path(POINT_EXCHANGE_CLINICALDOCUMENT.siaPointExchangeClinicaldocumentID), ll, CriterionOperator.NotIn, true));
             parameters.HiddenFilterLexem = hf;
 
             //Fetch attributes

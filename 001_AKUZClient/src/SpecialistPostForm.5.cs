@@ -157,9 +157,9 @@ namespace AKUZ.Client
                 Criteria criteria = new Criteria();
                 // The list shows only entries whose begin date is today or earlier and whose end
                 // date is today or later or empty, with dates compared without time.
-                criteria.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEquals));
+                criteria.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
                 Criteria criter2 = new Criteria(ConditionType.Or);
-                criter2.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.MoreOrEquals));
+                criter2.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 criter2.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)));
                 criteria.Add(criter2);
                 Criteria criter3 = UIHelper.GetComponent<STOR.Client.StorageClientModule>(this, STOR.Client.StorageClientModule.Key).CI.Get<STOR.Client.StorageClientModule>().GetMolFilter();
@@ -242,7 +242,7 @@ namespace AKUZ.Client
                     // Document types whose active date is today or later, or not set at all, are
                     // offered first; the others are still listed.
                     Criteria filter = new Criteria(ConditionType.Or);
-                    filter.Add(new Criterion(new Path(new ILexem[] { SIGN_ROLE.sipEmdrDocType, EMDR_DOC_TYPE.siaActiveDate }), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.MoreOrEquals));
+                    filter.Add(new Criterion(new Path(new ILexem[] { SIGN_ROLE.sipEmdrDocType, EMDR_DOC_TYPE.siaActiveDate }), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                     filter.Add(new Criterion(new Path(new ILexem[] { SIGN_ROLE.sipEmdrDocType, EMDR_DOC_TYPE.siaActiveDate }), new ConstOperand(null)));
                     parameters.PreferedFilterLexem = filter;
 
@@ -255,7 +255,7 @@ namespace AKUZ.Client
                         {
                             keys.Add(psr.SignRole.PrimaryKeyAsString);
                         }
-                        parameters.HiddenFilterLexem = new Criterion(SIGN_ROLE.siaSignRoleID, new ConstOperand(keys), CriterionOperator.Unequals, true);
+                        parameters.HiddenFilterLexem = new Criterion(SIGN_ROLE.siaSignRoleID, new ConstOperand(keys), CriterionOperator.NotEqual, true);
                     }
                     QueryResult result = OpenListProcess.Run(parameters, true) as QueryResult;
                     if (result != null)

@@ -18,6 +18,7 @@ using VCLib.Entities;
 
 using PriteTra.Common.Fields;
 using AKUZ.Frmr.Client;
+using StandardListFormParameters = PriteTra.Common.UI.StandardListFormParameters;
 
 namespace AKUZ.Client
 {

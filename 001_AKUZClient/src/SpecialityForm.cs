@@ -77,7 +77,7 @@ namespace AKUZ.Client
 			// Hides from the choice list every speciality whose name equals this one's display
 			// name.
 			selectSpecParameter.HiddenFilterLexem = new Criterion(
-				new Path(SPECIALITY.siaName), new ConstOperand(Speciality.DisplayName), CriterionOperator.NOT_EQUAL_TO, true);
+				new Path(SPECIALITY.siaName), new ConstOperand(Speciality.DisplayName), CriterionOperator.NotEqual, true);
 			selectSpecParameter.FetchAttributes = new PathsCollection(new Path(BaseObject.SSDisplayName));
 			selectSpecParameter.MultiSelect = true;
 

@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PeopleCountLabel);
             this.Controls.Add(this.PeopleCountAKUZNumBox);
             this.Controls.Add(this.SportsMedicalEventsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Stored;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(707, 510);
             this.MinimumSize = new System.Drawing.Size(707, 183);
             this.Name = "SportsActivityForm";

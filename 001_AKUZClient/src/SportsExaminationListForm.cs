@@ -621,7 +621,7 @@ namespace AKUZ.Client
 					// errors, answering Yes discards the result and No merges it anyway.
 					if (showFormData.HasErrorImport == false)
 					{
-						SportsExaminationList.MergeFrom(showFormData._request, PriteTra.Common.MergeOverwriteMode.MergeOverwrite, null);
+						SportsExaminationList.MergeFrom(showFormData._request, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 						this.SetDirty();
 						this.RefreshData();
 					}
@@ -636,7 +636,7 @@ namespace AKUZ.Client
 						}
 						else
 						{
-							SportsExaminationList.MergeFrom(showFormData._request, PriteTra.Common.MergeOverwriteMode.MergeOverwrite, null);
+							SportsExaminationList.MergeFrom(showFormData._request, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
 							this.SetDirty();
 							this.RefreshData();
 						}

@@ -295,7 +295,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.StudyGroupDbcTextBox);
             this.Controls.Add(this.CoachFIOLabel);
             this.Controls.Add(this.CoachFIODbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(383, 215);
             this.MinimumSize = new System.Drawing.Size(383, 215);
             this.Name = "SportsExaminationPatientForm";

@@ -310,7 +310,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ClinicalGroupDbcComboBoxTbl);
             this.Controls.Add(this.ClinicalGroupAnotherDbcTextBox);
             this.Controls.Add(this.HandlingPlaceAnotherDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(673, 186);
             this.MinimumSize = new System.Drawing.Size(673, 186);
             this.Name = "SportsMedicalEventForm";

@@ -267,8 +267,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.DoctorConclusionsDbcListView2);
 			
 			
-			this.FetchMode = PriteTra.UI.FetchMode.Auto;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Manual;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			
 			this.MaximumSize = new System.Drawing.Size(767, 309);
 			this.MinimumSize = new System.Drawing.Size(767, 309);

@@ -323,7 +323,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.InfoLabel);
             this.Controls.Add(this.InfoDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnActive;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Margin = new System.Windows.Forms.Padding(0);
             this.MinimumSize = new System.Drawing.Size(612, 310);
             this.Name = "StaffDataForm";

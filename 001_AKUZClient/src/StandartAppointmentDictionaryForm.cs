@@ -145,7 +145,7 @@ namespace AKUZ.Client
 			// The type name in this filter must match the one passed to BaseObject.GetInstance
 			// when a link is created. If they differ, new links are saved but never appear in this
 			// list.
-			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_MKB"), CriterionOperator.Equals));
+			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_MKB"), CriterionOperator.Equal));
 			DiagnosisListView.ViewFilter = filterCri;
 			PathsList paths = new PathsList();
 			paths.Add(new Path(new StepAs("AKUZ.STANDART_LINK_MKB"), STANDART_LINK_MKB.siaMkbCode));
@@ -155,7 +155,7 @@ namespace AKUZ.Client
 
 			ComponentListView.SetDataPath(new Path(STANDART_APPOINTMENT_DICTIONARY.sicStandartLinks));
 			filterCri = new Criteria();
-			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_COMPONENT"), CriterionOperator.Equals));
+			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_COMPONENT"), CriterionOperator.Equal));
 			ComponentListView.ViewFilter = filterCri;
 			paths = new PathsList();
 			paths.Add(new Path(new StepAs("AKUZ.STANDART_LINK_COMPONENT"), STANDART_LINK_COMPONENT.sipAppointmentDictionary, APPOINTMENT_DICTIONARY.siaAppointmentName));
@@ -164,7 +164,7 @@ namespace AKUZ.Client
 
 			DietListView.SetDataPath(new Path(STANDART_APPOINTMENT_DICTIONARY.sicStandartLinks));
 			filterCri = new Criteria();
-			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_DIET"), CriterionOperator.Equals));
+			filterCri.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.STANDART_LINK_DIET"), CriterionOperator.Equal));
 			DietListView.ViewFilter = filterCri;
 			paths = new PathsList();
 			paths.Add(new Path(new StepAs("AKUZ.STANDART_LINK_DIET"), STANDART_LINK_DIET.sipAppointmentDietDictionary, APPOINTMENT_DIET_DICTIONARY.siaName));
@@ -259,7 +259,7 @@ namespace AKUZ.Client
 					newStandArtAppointment.StandartLinks.Add(standartLinkAppointment);
 
 					// Обновим назначение 
-					StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.OverwriteExisting);
+					StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.Overwrite);
 				}
 			}
 
@@ -300,7 +300,7 @@ namespace AKUZ.Client
 					newStandArtAppointment.StandartLinks.Add(mkbDiagnosisLink);
 
 					// Обновим назначение 
-					StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.OverwriteExisting);
+					StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.Overwrite);
 				}
 			}
 
@@ -369,7 +369,7 @@ namespace AKUZ.Client
 						newStandArtAppointment.StandartLinks.Add(standartLinkAppointment);
 
 						// Обновим назначение 
-						StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.OverwriteExisting);
+						StandartAppointmentDictionary.MergeFrom(newStandArtAppointment, MergeOverwriteMode.Overwrite);
 						SetDirty();
 					}
 				}

@@ -161,7 +161,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.BookNameDbcTextBox);
       this.Controls.Add(this.DescriptionLabel);
       this.Controls.Add(this.DescriptionDbcTextBox);
-      this.FetchMode = PriteTra.UI.FetchMode.OnLoad;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(490, 423);
       this.Name = "StandartLiteratureForm";
       this.Size = new System.Drawing.Size(490, 423);

@@ -14,6 +14,7 @@ namespace AKUZ.Client
 
     // specified
     using AKUZ.Entities;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     #endregion
 
@@ -367,7 +368,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CityLabel);
             this.Controls.Add(this.KladrCodeLabel);
             this.Controls.Add(this.StreetLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Pure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(299, 100);
             this.Name = "StateAddressForm";
             this.Size = new System.Drawing.Size(299, 100);

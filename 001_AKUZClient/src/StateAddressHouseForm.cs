@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.FlatLabel);
             this.Controls.Add(this.HouseLabel);
             this.Controls.Add(this.InfoLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Pure;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(295, 218);
             this.Name = "StateAddressHouseForm";
             this.Size = new System.Drawing.Size(295, 218);

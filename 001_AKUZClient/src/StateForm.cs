@@ -930,7 +930,7 @@ namespace AKUZ.Client
             Controls.Add(label2);
             Controls.Add(label6);
             FetchMode = FetchMode.Default;
-            FormSaveBehaviour = SaveBehaviour.SaveOnClose;
+            FormSaveBehaviour = SaveBehaviour.Default;
             MinimumSize = new Size(712, 447);
             Name = "StateForm";
             Size = new Size(712, 447);

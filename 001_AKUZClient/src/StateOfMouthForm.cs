@@ -162,7 +162,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SanitationDbcCheckBox);
             this.Controls.Add(this.DescriptionLabel);
             this.Controls.Add(this.DescriptionDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByMainObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(420, 240);
             this.Name = "StateOfMouthForm";
             this.Size = new System.Drawing.Size(420, 240);

@@ -433,7 +433,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.ActualDateVCLibDateBox);
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Manual;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(508, 351);
             this.MinimumSize = new System.Drawing.Size(508, 351);
             this.Name = "StateOfToothForm";

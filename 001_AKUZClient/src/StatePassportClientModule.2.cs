@@ -66,7 +66,7 @@ namespace AKUZ.Client
 					// The context is the caption plus a trailing dash. Renaming the caption
 					// changes the context key the list is stored under.
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = stateFilter;
 					parameters.MultiSelect = true;
 					// Each case sets a fresh GUID as FormID, so every call opens a new form and
@@ -76,7 +76,7 @@ namespace AKUZ.Client
 				case StatePassportMode.Invalids:
 					parameters.Caption = "Все инвалиды";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					// This is the only benefit or disability case that passes stateFilter without
 					// cloning it. getInabilityFilter may then change the shared lexem.
 					parameters.HiddenFilterLexem = getInabilityFilter(stateFilter, null);
@@ -89,7 +89,7 @@ namespace AKUZ.Client
 					ENUMS cause = (ENUMS)pr.GetParameterValue("enums");
 					parameters.Caption = cause.Name.Value;
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getInabilityFilter(stateFilter.Clone(), new Criterion(INABILITY.sipInvalidity, new PriteTra.Expression.BaseObjectOperand(cause)));
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -97,7 +97,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotAll:
 					parameters.Caption = "Все льготники";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.All, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -105,7 +105,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotReg:
 					parameters.Caption = "Региональные льготники";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Regional, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -113,7 +113,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotFed:
 					parameters.Caption = "Федеральники";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Federal, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -121,7 +121,7 @@ namespace AKUZ.Client
                 case StatePassportMode.LgotOtkaz:
                     parameters.Caption = "Отказавшиеся от НСУ";
                     parameters.Context = parameters.Caption + "-";
-                    parameters.Entity = AMBULANCE_CARD.METANAME;
+                    parameters.Entity = AMBULANCE_CARD._Entity;
                     parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.OtkazOtNSU, stateFilter.Clone());
                     parameters.MultiSelect = true;
                     parameters.FormID = Guid.NewGuid().ToString();
@@ -129,7 +129,7 @@ namespace AKUZ.Client
                 case StatePassportMode.LgotOtkazNextYear:
                     parameters.Caption = "Отказавшиеся от НСУ на следующий год";
                     parameters.Context = parameters.Caption + "-";
-                    parameters.Entity = AMBULANCE_CARD.METANAME;
+                    parameters.Entity = AMBULANCE_CARD._Entity;
                     parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.OtkazOtNSUNextYear, stateFilter.Clone());
                     parameters.MultiSelect = true;
                     parameters.FormID = Guid.NewGuid().ToString();
@@ -137,7 +137,7 @@ namespace AKUZ.Client
                 case StatePassportMode.LgotForContingent:
 					parameters.Caption = "Региональные по контингенту";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Contingent, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -145,7 +145,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotForDiagnosis:
 					parameters.Caption = "Региональные по заболеванию";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Zabolevanie, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -153,7 +153,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotForExpNozology:
 					parameters.Caption = "По высокозатратным нозологиям";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.TwelveNozology, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -161,7 +161,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotForPalliat:
 					parameters.Caption = "Паллиативная помощь";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Palliative, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -169,7 +169,7 @@ namespace AKUZ.Client
 				case StatePassportMode.LgotForBsk:
 					parameters.Caption = "Сердечно-сосудистые заболевания";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					parameters.HiddenFilterLexem = getBenefitFilter(BenefitType.Bsk, stateFilter.Clone());
 					parameters.MultiSelect = true;
 					parameters.FormID = Guid.NewGuid().ToString();
@@ -179,14 +179,14 @@ namespace AKUZ.Client
 					// Uses a fixed context, not one built from the caption, so the register list
 					// has its own saved state.
 					parameters.Context = "BskContext";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					// The register filter ignores the selected district, branch and stateFilter.
 					// It keeps cards whose patient has a register record addressed to the
 					// configured LPU.
 					parameters.HiddenFilterLexem = new PriteTra.Expression.CriterionChildExists
 					{
 						Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicBskRegisterRecordss),
-						EntityName = BSK_REGISTER_RECORDS.METANAME,
+						EntityName = BSK_REGISTER_RECORDS._Entity,
 						Condition = new Criterion(new Path(BSK_REGISTER_RECORDS.sipLpuMainTo), new BaseObjectOperand(LocalConfiguration.LpuMain))
 					};
 					parameters.MultiSelect = true;
@@ -195,7 +195,7 @@ namespace AKUZ.Client
 				case StatePassportMode.ScheduledVaccination:
 					parameters.Caption = "Запланированные вакцинации";
 					parameters.Context = "States";
-					parameters.Entity = SCHEDULED_VACCINATION.METANAME;
+					parameters.Entity = SCHEDULED_VACCINATION._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 					parameters.FormID = Guid.NewGuid().ToString();
 
@@ -203,7 +203,7 @@ namespace AKUZ.Client
 					// The EXISTS sub-query on REGISTRATION ties each scheduled vaccination to an
 					// active registration of the same patient. OwnerQueryLevel = 1 points to the
 					// outer vaccination row.
-					CriterionExists vacdoExists = new CriterionExists { EntityName = REGISTRATION.METANAME };
+					CriterionExists vacdoExists = new CriterionExists { EntityName = REGISTRATION._Entity };
 
 					Criteria vacdoCondition = new Criteria();
 					vacdoCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sipPatient), new Path(new ILexem[] { SCHEDULED_VACCINATION.sipAmbulanceCard, AMBULANCE_CARD.sipPatient }) { OwnerQueryLevel = 1 }));
@@ -213,7 +213,7 @@ namespace AKUZ.Client
 						vacdoCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sipLpuMain), new BaseObjectOperand(lpuMain)));
 					}
 					// Status choice 1 is required on the registration row that is matched.
-					vacdoCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION.METANAME, "Status")));
+					vacdoCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sichStatus), new ChoiceOperand(1, REGISTRATION._Entity, "Status")));
 
 					if (state != null)
 					{
@@ -225,7 +225,7 @@ namespace AKUZ.Client
 					// earlier one.
 					QueryValue registrationIdQueryValue = new QueryValue();
 					registrationIdQueryValue.Top = 1;
-					registrationIdQueryValue.EntityName = REGISTRATION.METANAME;
+					registrationIdQueryValue.EntityName = REGISTRATION._Entity;
 					registrationIdQueryValue.Value = new Path(REGISTRATION.siaRegistrationID);
 					// The second argument to AddLexemToOrderBy is true, and Top is 1, so the row
 					// picked depends on that sort direction.
@@ -235,20 +235,20 @@ namespace AKUZ.Client
 					// Correlates to the outer REGISTRATION row, which is one level up, so the
 					// latest registration is for the same patient.
 					registrationIdQueryValueCondition.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(REGISTRATION.sipPatient) { OwnerQueryLevel = 1 }));
-					registrationIdQueryValueCondition.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LE));
+					registrationIdQueryValueCondition.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 
 					// OR group: either there is no cancellation link, or the linked cancellation
 					// does not have status choice 2. The true flag on the second criterion negates
 					// it.
-					Criteria cancellationStatusCondition = new Criteria(ConditionType.OR);
-					cancellationStatusCondition.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL.METANAME, null, null)));
-					cancellationStatusCondition.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL.METANAME, "Status"), true));
+					Criteria cancellationStatusCondition = new Criteria(ConditionType.Or);
+					cancellationStatusCondition.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel), new BaseObjectOperand(REGISTRATION_CANCEL._Entity, null, null)));
+					cancellationStatusCondition.Add(new Criterion(new Path(REGISTRATION.silRegistrationCancel, REGISTRATION_CANCEL.sichStatus), new ChoiceOperand(2, REGISTRATION_CANCEL._Entity, "Status"), true));
 
 					registrationIdQueryValueCondition.Add(cancellationStatusCondition);
 
 					// Only registrations with AttachmentStatus choice 2 are candidates for the
 					// latest registration.
-					registrationIdQueryValueCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(2, REGISTRATION.METANAME, "AttachmentStatus")));
+					registrationIdQueryValueCondition.Add(new PriteTra.Expression.Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(2, REGISTRATION._Entity, "AttachmentStatus")));
 
 					if (state != null)
 					{
@@ -291,7 +291,7 @@ namespace AKUZ.Client
 						// using the ordinary stateFilter.
 						parameters.Caption = "Не соотв. критерию участка";
 						parameters.Context = "NOT_IN_STATE_CRITERIA:-";
-						parameters.Entity = AMBULANCE_CARD.METANAME;
+						parameters.Entity = AMBULANCE_CARD._Entity;
 						parameters.HiddenFilterLexem = stateFilter.Clone();
 						parameters.MultiSelect = true;
 						parameters.FormID = Guid.NewGuid().ToString();
@@ -306,7 +306,7 @@ namespace AKUZ.Client
 						parameters = new StandardListFormParameters();
 						parameters.Caption = "Соотв. критерию, но на другом участке";
 						parameters.Context = "NOT_IN_STATE_CRITERIA:NOT-";
-						parameters.Entity = AMBULANCE_CARD.METANAME;
+						parameters.Entity = AMBULANCE_CARD._Entity;
 						// Rebuilt with the flag set to true, so this lists cards that meet the
 						// criterion but sit in another district.
 						parameters.HiddenFilterLexem = StateFilterForAmbulanceCards(new Path(AMBULANCE_CARD.sipCardLpu), new Path(REGISTRATION.sipPatient), new Path(AMBULANCE_CARD.sipPatient), state, true, lpuMain, branch, stateProfile);
@@ -321,7 +321,7 @@ namespace AKUZ.Client
 				case StatePassportMode.MilkRequest:
 					parameters.Caption = "Список заявок на молочную кухню";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = MILK_REQUEST.METANAME;
+					parameters.Entity = MILK_REQUEST._Entity;
 					// Same district filter as for passports, with paths reached through the
 					// request's ambulance card.
 					parameters.HiddenFilterLexem = StateFilterForAmbulanceCards(new Path(MILK_REQUEST.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new Path(REGISTRATION.sipPatient), new Path(MILK_REQUEST.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), state, false, lpuMain, branch, stateProfile);
@@ -337,7 +337,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispCriteria_1 = new Criteria();
@@ -363,7 +363,7 @@ namespace AKUZ.Client
 					// NOT EXISTS: drops patients who already have an examination item visited in
 					// the same year as the record's YEAR.
 					CriterionExists DispSubQuery_1 = new CriterionExists { Not = true };
-					DispSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispCriteria_2 = new Criteria();
 					// Compares the examination patient's ID with siaPatientIDDispDirect on the
@@ -382,7 +382,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispOutedCriteria_1 = new Criteria();
@@ -399,7 +399,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispOutedSubQuery_1 = new CriterionExists { Not = true };
-					DispOutedSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispOutedSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispOutedCriteria_2 = new Criteria();
 					DispOutedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -418,7 +418,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispOutedPaclumStatusCriteria = new Criteria();
@@ -429,7 +429,7 @@ namespace AKUZ.Client
 						// With a district chosen, the patient must have a registration whose
 						// district number matches.
 						DispOutedPaclumStatusSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispOutedPaclumStatusSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispOutedPaclumStatusSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispOutedPaclumStatusCriteria_2 = new Criteria();
 						DispOutedPaclumStatusCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						// The division code is read through the patient's current registration,
@@ -457,7 +457,7 @@ namespace AKUZ.Client
 						DispOutedPaclumStatusSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaUCH), new ConstOperand(((StateStruct)state).StateNumber.ToString())));
 					}
 
-					CriterionExists DispOutedPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispOutedPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 					DispOutedPaclumStatusSubquery_1.Condition = DispOutedPaclumStatusSubquery_1_Criteria_2;
 
 					DispOutedPaclumStatusCriteria.Add(DispOutedPaclumStatusSubquery_1);
@@ -470,7 +470,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispReserveCriteria = new Criteria();
@@ -488,7 +488,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispReserveSubQuery_1 = new CriterionExists { Not = true };
-					DispReserveSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispReserveSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispReserveCriteria_2 = new Criteria();
 					DispReserveCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -505,7 +505,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria PaclumFormedCriteria_1 = new Criteria();
@@ -516,7 +516,7 @@ namespace AKUZ.Client
                     // Otherwise it takes only the current year.
                     if (year_offset != 0)
                     {
-                        PaclumFormedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+                        PaclumFormedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
                     }
                     else
                     {
@@ -532,7 +532,7 @@ namespace AKUZ.Client
                     }
 
                     CriterionExists PaclumFormedSubquery_1 = new CriterionExists { Not = true };
-                    PaclumFormedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+                    PaclumFormedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
                     Criteria PaclumFormedCriteria_2 = new Criteria();
                     PaclumFormedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -553,7 +553,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria PaclumFormedReserveCriteria_1 = new Criteria();
@@ -562,7 +562,7 @@ namespace AKUZ.Client
 					PaclumFormedReserveCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 					if (year_offset != 0)
 					{
-						PaclumFormedReserveCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+						PaclumFormedReserveCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
 					}
 					else
 					{
@@ -577,7 +577,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists PaclumFormedReserveSubQuery_1 = new CriterionExists { Not = true };
-					PaclumFormedReserveSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					PaclumFormedReserveSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria PaclumFormedReserveCriteria_2 = new Criteria();
 					PaclumFormedReserveCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -597,7 +597,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria PaclumFormedOutedCriteria_1 = new Criteria();
@@ -606,7 +606,7 @@ namespace AKUZ.Client
 					PaclumFormedOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
                     if (year_offset != 0)
                     {
-                        PaclumFormedOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+                        PaclumFormedOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
                     }
                     else
                     {
@@ -621,7 +621,7 @@ namespace AKUZ.Client
                     }
 
 					CriterionExists PaclumFormedOutedSubQuery_1 = new CriterionExists { Not = true };
-					PaclumFormedOutedSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					PaclumFormedOutedSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria PaclumFormedOutedCriteria_2 = new Criteria();
 					PaclumFormedOutedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -639,7 +639,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedPaclumStatusCriteria = new Criteria();
@@ -648,7 +648,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispFormedPaclumStatusSubquery_0 = new CriterionChildExists();
 						DispFormedPaclumStatusSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispFormedPaclumStatusSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispFormedPaclumStatusSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispFormedPaclumStatusCriteria_2 = new Criteria();
 						DispFormedPaclumStatusCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispFormedPaclumStatusCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -670,7 +670,7 @@ namespace AKUZ.Client
 						DispFormedPaclumStatusSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaUCH), new ConstOperand(((StateStruct)state).StateNumber.ToString())));
 					}
 					
-					CriterionExists DispFormedPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispFormedPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 					DispFormedPaclumStatusSubquery_1.Condition = DispFormedPaclumStatusSubquery_1_Criteria_2;
                     
                     DispFormedPaclumStatusCriteria.Add(DispFormedPaclumStatusSubquery_1);
@@ -683,7 +683,7 @@ namespace AKUZ.Client
 					{
 						// This path starts at EVVEVIK_DISP_PATIENT while the listed entity is
 						// CLINIC_EXAMINATION_ITEM. It is added only when a configured year exists.
-						DispFormedPaclumStatusCriteria.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+						DispFormedPaclumStatusCriteria.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
 					}
 				
 					parameters.HiddenFilterLexem = DispFormedPaclumStatusCriteria;
@@ -702,7 +702,7 @@ namespace AKUZ.Client
 							parameters.Context = parameters.Caption + "-";
 						}
 					
-						parameters.Entity = AMBULANCE_CARD.METANAME;
+						parameters.Entity = AMBULANCE_CARD._Entity;
 
 						Criteria deceasedCriteria = new Criteria();
 
@@ -717,13 +717,13 @@ namespace AKUZ.Client
 						// The death markers may sit on any ambulance card of the same patient, not
 						// only on the listed card.
 						deceasedSubQuery_1.Path = new Path(AMBULANCE_CARD.sipPatient, PATIENT.sicAmbulanceCards);
-						deceasedSubQuery_1.EntityName = AMBULANCE_CARD.METANAME;
+						deceasedSubQuery_1.EntityName = AMBULANCE_CARD._Entity;
 
-						Criteria deceasedCriteria_2 = new Criteria(ConditionType.OR);
+						Criteria deceasedCriteria_2 = new Criteria(ConditionType.Or);
 						// The true flag negates an empty-link test, so the card must have death
 						// info or a medical death certificate. These two are joined by OR.
-						deceasedCriteria_2.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathInfo), new BaseObjectOperand(DEATH_INFO.METANAME, null, null), true));
-						deceasedCriteria_2.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathCertificate), new BaseObjectOperand(MEDICAL_DEATH_CERTIFICATE.METANAME, null, null), true));
+						deceasedCriteria_2.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathInfo), new BaseObjectOperand(DEATH_INFO._Entity, null, null), true));
+						deceasedCriteria_2.Add(new Criterion(new Path(AMBULANCE_CARD.silDeathCertificate), new BaseObjectOperand(MEDICAL_DEATH_CERTIFICATE._Entity, null, null), true));
 
 						deceasedSubQuery_1.Condition = deceasedCriteria_2;
 
@@ -736,13 +736,13 @@ namespace AKUZ.Client
 				case StatePassportMode.Age18:
 					parameters.Caption = "Старше 18 лет";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					
 					Criteria age18Criteria = new Criteria();
 					age18Criteria.Add(stateFilter);
 					// Birthday plus 18 years must be on or before today. A patient who turns 18
 					// today is included.
-					age18Criteria.Add(new Criterion(new DateAdd(DatePartEnum.Year, new ConstOperand(18), new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)),new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LE));
+					age18Criteria.Add(new Criterion(new DateAdd(DatePartEnum.Year, new ConstOperand(18), new Path(AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday)),new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
 					
 					parameters.HiddenFilterLexem = age18Criteria;
 					parameters.MultiSelect = true;
@@ -751,16 +751,16 @@ namespace AKUZ.Client
 				case StatePassportMode.Doutchet0:
 					parameters.Caption = "Состоящие на Д-учете";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					
-					Criteria Doutchet0Criteria_1 = new Criteria(ConditionType.AND);
+					Criteria Doutchet0Criteria_1 = new Criteria(ConditionType.And);
 					CriterionChildExists Doutchet0Subquery_1 = new CriterionChildExists();
 					Doutchet0Subquery_1.Path = new Path(AMBULANCE_CARD.sicDispanserisationInits);
-					Doutchet0Subquery_1.EntityName = DISPANSERISATION_INIT.METANAME;
+					Doutchet0Subquery_1.EntityName = DISPANSERISATION_INIT._Entity;
 					
 					// Registered and not ended: a dispensary init with no DispanserisationEnd
 					// link.
-					Doutchet0Subquery_1.Condition = new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END.METANAME, null, null));
+					Doutchet0Subquery_1.Condition = new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END._Entity, null, null));
 
 					Doutchet0Criteria_1.Add(stateFilter.Clone());
 					Doutchet0Criteria_1.Add(Doutchet0Subquery_1);
@@ -775,14 +775,14 @@ namespace AKUZ.Client
 				case StatePassportMode.DoutchetInYear:
 					parameters.Caption = "Поставленные на ДУ в текущем году";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					
-					Criteria DoutchetInYearCriteria_1 = new Criteria(ConditionType.AND);
+					Criteria DoutchetInYearCriteria_1 = new Criteria(ConditionType.And);
 
 					DoutchetInYearCriteria_1.Add(stateFilter.Clone());
 					CriterionChildExists DoutchetInYearSubquery_1 = new CriterionChildExists();
 					DoutchetInYearSubquery_1.Path = new Path(AMBULANCE_CARD.sicDispanserisationInits);
-					DoutchetInYearSubquery_1.EntityName = DISPANSERISATION_INIT.METANAME;
+					DoutchetInYearSubquery_1.EntityName = DISPANSERISATION_INIT._Entity;
 					Criteria DoutchetInYearCriteria_2 = new Criteria();
 					// The posting date comes from AMBULANCE_CARD_RECORD fields on the init row and
 					// is compared with the current year from LocalConfiguration, not from
@@ -801,18 +801,18 @@ namespace AKUZ.Client
 				case StatePassportMode.SnyatNaDu:
 					parameters.Caption = "Снятые с ДУ в текущем году";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					
-					Criteria SnyatNaDuCriteria_1 = new Criteria(ConditionType.AND);
+					Criteria SnyatNaDuCriteria_1 = new Criteria(ConditionType.And);
 
 					SnyatNaDuCriteria_1.Add(stateFilter.Clone());
 					CriterionChildExists SnyatNaDuSubQuery_1 = new CriterionChildExists();
 					SnyatNaDuSubQuery_1.Path = new Path(AMBULANCE_CARD.sicDispanserisationInits);
-					SnyatNaDuSubQuery_1.EntityName = DISPANSERISATION_INIT.METANAME;
+					SnyatNaDuSubQuery_1.EntityName = DISPANSERISATION_INIT._Entity;
 					
 					Criteria SnyatNaDuCriteria_2 = new Criteria();
 					// An end record exists, and its posting date falls in the current year.
-					SnyatNaDuCriteria_2.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END.METANAME, null, null), true));
+					SnyatNaDuCriteria_2.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END._Entity, null, null), true));
 					SnyatNaDuCriteria_2.Add(new Criterion(new DatePart(DatePartEnum.Year, new Path(DISPANSERISATION_INIT.silDispanserisationEnd, AMBULANCE_CARD_RECORD.siaPostingDate)), new ConstOperand(LocalConfiguration.GetDateTime().Year)));
 					SnyatNaDuSubQuery_1.Condition = SnyatNaDuCriteria_2;
 					
@@ -826,31 +826,31 @@ namespace AKUZ.Client
 				case StatePassportMode.NotComeToDisp:
 					parameters.Caption = "Пациенты не явившиеся на Д-осмотр";
 					parameters.Context = parameters.Caption + "-";
-					parameters.Entity = AMBULANCE_CARD.METANAME;
+					parameters.Entity = AMBULANCE_CARD._Entity;
 					
-					Criteria NotComeToDispCriteria_1 = new Criteria(ConditionType.AND);
+					Criteria NotComeToDispCriteria_1 = new Criteria(ConditionType.And);
 
 					NotComeToDispCriteria_1.Add(stateFilter.Clone());
 					CriterionChildExists NotComeToDispSubQuery_1 = new CriterionChildExists();
 					NotComeToDispSubQuery_1.Path = new Path(AMBULANCE_CARD.sicDispanserisationInits);
-					NotComeToDispSubQuery_1.EntityName = DISPANSERISATION_INIT.METANAME;
+					NotComeToDispSubQuery_1.EntityName = DISPANSERISATION_INIT._Entity;
 					
 					Criteria NotComeToDispCriteria_2 = new Criteria();
 
 					CriterionChildExists NotComeToDispSubQuery_2 = new CriterionChildExists();
 					NotComeToDispSubQuery_2.Path = new Path(DISPANSERISATION_INIT.sicDispanserisationPresences);
-					NotComeToDispSubQuery_2.EntityName = DISPANSERISATION_PRESENCE.METANAME;
+					NotComeToDispSubQuery_2.EntityName = DISPANSERISATION_PRESENCE._Entity;
 					Criteria NotComeToDispCriteria_4 = new Criteria();
 					// CURRENT_DATE is a parameter placeholder resolved when the query runs. It
 					// selects past appointments with no presence date recorded.
-					NotComeToDispCriteria_4.Add(new Criterion(new Path(DISPANSERISATION_PRESENCE.siaAppointmentDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.LT));
+					NotComeToDispCriteria_4.Add(new Criterion(new Path(DISPANSERISATION_PRESENCE.siaAppointmentDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.Less));
 					NotComeToDispCriteria_4.Add(new Criterion(new Path(DISPANSERISATION_PRESENCE.siaPresenceDate), new ConstOperand(null)));
 
 					NotComeToDispSubQuery_2.Condition = NotComeToDispCriteria_4;
 
 					NotComeToDispCriteria_2.Add(NotComeToDispSubQuery_2);
 					// Only inits that are still open count as missed, not closed ones.
-					NotComeToDispCriteria_2.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END.METANAME, null, null)));
+					NotComeToDispCriteria_2.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END._Entity, null, null)));
 
 					NotComeToDispSubQuery_1.Condition = NotComeToDispCriteria_2;
 
@@ -868,10 +868,10 @@ namespace AKUZ.Client
 					parameters.MultiSelect = true;
 					parameters.Context = "D_uchet";
 					parameters.SaveListState = false;
-					parameters.Entity = DISPANSERISATION_INIT.METANAME;					
+					parameters.Entity = DISPANSERISATION_INIT._Entity;					
 									
 					Criteria pPFPLcrit = new Criteria();
-					pPFPLcrit.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END.METANAME, null, null)));
+					pPFPLcrit.Add(new Criterion(new Path(DISPANSERISATION_INIT.silDispanserisationEnd), new BaseObjectOperand(DISPANSERISATION_END._Entity, null, null)));
 					pPFPLcrit.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
 					
 					if (state != null)
@@ -892,7 +892,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewCriteria_1 = new Criteria();
@@ -900,7 +900,7 @@ namespace AKUZ.Client
 					DispFormedDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
                     if (year_offset != 0)
                     {
-                        DispFormedDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+                        DispFormedDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
                     }
                     else
                     {
@@ -916,7 +916,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiNewSubquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewCriteria_2 = new Criteria();
 					DispFormedDvfiNewCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -938,7 +938,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewOutedCriteria_1 = new Criteria();
@@ -947,7 +947,7 @@ namespace AKUZ.Client
 					DispFormedDvfiNewOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
                     if (year_offset != 0)
                     {
-                        DispFormedDvfiNewOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+                        DispFormedDvfiNewOutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
                     }
                     else
                     {
@@ -962,7 +962,7 @@ namespace AKUZ.Client
                     }
                     
                     CriterionExists DispFormedDvfiNewOutedSubquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewOutedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewOutedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewOutedCriteria_2 = new Criteria();
 					DispFormedDvfiNewOutedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -980,7 +980,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispReserveDvfiNewCriteria_1 = new Criteria();
@@ -989,7 +989,7 @@ namespace AKUZ.Client
 					DispReserveDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
                     if (year_offset != 0)
                     {
-                        DispReserveDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+                        DispReserveDvfiNewCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
                     }
                     else
                     {
@@ -1004,7 +1004,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispReserveDvfiNewSubQuery_1 = new CriterionExists { Not = true };
-					DispReserveDvfiNewSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispReserveDvfiNewSubQuery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispReserveDvfiNewCriteria_2 = new Criteria();
 					DispReserveDvfiNewCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1022,7 +1022,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewPaclumStatusCriteria = new Criteria();
@@ -1031,7 +1031,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispFormedDvfiNewPaclumStatusSubquery_0 = new CriterionChildExists();
 						DispFormedDvfiNewPaclumStatusSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispFormedDvfiNewPaclumStatusSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispFormedDvfiNewPaclumStatusSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispFormedDvfiNewPaclumStatusCriteria_2 = new Criteria();
 						DispFormedDvfiNewPaclumStatusCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispFormedDvfiNewPaclumStatusCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -1051,7 +1051,7 @@ namespace AKUZ.Client
                         DispFormedDvfiNewPaclumStatusSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaUCH), new ConstOperand(((StateStruct)state).StateNumber.ToString())));
                     }
 
-					CriterionExists DispFormedDvfiNewPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispFormedDvfiNewPaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 					DispFormedDvfiNewPaclumStatusSubquery_1.Condition = DispFormedDvfiNewPaclumStatusSubquery_1_Criteria_2;
 
 					DispFormedDvfiNewPaclumStatusCriteria.Add(DispFormedDvfiNewPaclumStatusSubquery_1);
@@ -1062,7 +1062,7 @@ namespace AKUZ.Client
 
 					if (year_offset != 0)
 					{
-						DispFormedDvfiNewPaclumStatusCriteria.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.LT));
+						DispFormedDvfiNewPaclumStatusCriteria.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new ConstOperand(year_offset), CriterionOperator.Less));
 					}
 					
 					parameters.HiddenFilterLexem = DispFormedDvfiNewPaclumStatusCriteria;
@@ -1073,7 +1073,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewAgeGroup1Criteria_1 = new Criteria();
@@ -1081,7 +1081,7 @@ namespace AKUZ.Client
 					DispFormedDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
                     // YEAR must be one of the configured years. DispanserisationYears is used
                     // without a null check here, unlike when year_offset is computed.
-                    DispFormedDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())) , CriterionOperator.IN));
+                    DispFormedDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())) , CriterionOperator.In));
 					DispFormedDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null)));
 
 					if (state != null)
@@ -1092,7 +1092,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiNewAgeGroup1Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewAgeGroup1Criteria_2 = new Criteria();
 					DispFormedDvfiNewAgeGroup1Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1112,13 +1112,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewAgeGroup2Criteria_1 = new Criteria();
 					DispFormedDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispFormedDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispFormedDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null)));
 
 					if (state != null)
@@ -1129,7 +1129,7 @@ namespace AKUZ.Client
 					}
 					
 					CriterionExists DispFormedDvfiNewAgeGroup2Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewAgeGroup2Criteria_2 = new Criteria();
 					DispFormedDvfiNewAgeGroup2Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1148,13 +1148,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewAgeGroup3Criteria_1 = new Criteria();
 					DispFormedDvfiNewAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiNewAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispFormedDvfiNewAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispFormedDvfiNewAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiNewAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null)));
 
 					if (state != null)
@@ -1165,7 +1165,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiNewAgeGroup3Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewAgeGroup3Criteria_2 = new Criteria();
 					DispFormedDvfiNewAgeGroup3Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1184,13 +1184,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiNewAgeGroup4Criteria_1 = new Criteria();
 					DispFormedDvfiNewAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiNewAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispFormedDvfiNewAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispFormedDvfiNewAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiNewAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null)));
 
 					if (state != null)
@@ -1201,7 +1201,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiNewAgeGroup4Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiNewAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiNewAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiNewAgeGroup4Criteria_2 = new Criteria();
 					DispFormedDvfiNewAgeGroup4Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1222,13 +1222,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiFormedAgeGroup1Criteria_1 = new Criteria();
 					DispFormedDvfiFormedAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiFormedAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedDvfiFormedAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedDvfiFormedAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiFormedAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null) {
@@ -1238,7 +1238,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiFormedAgeGroup1Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiFormedAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiFormedAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiFormedAgeGroup1Criteria_2 = new Criteria();
 					DispFormedDvfiFormedAgeGroup1Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1256,13 +1256,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiFormedAgeGroup2Criteria_1 = new Criteria();
 					DispFormedDvfiFormedAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiFormedAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedDvfiFormedAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedDvfiFormedAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiFormedAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1273,7 +1273,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiFormedAgeGroup2Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiFormedAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiFormedAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiFormedAgeGroup2Criteria_2 = new Criteria();
 					DispFormedDvfiFormedAgeGroup2Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1292,13 +1292,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiFormedAgeGroup3Criteria_1 = new Criteria();
 					DispFormedDvfiFormedAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiFormedAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedDvfiFormedAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedDvfiFormedAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiFormedAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1309,7 +1309,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedDvfiFormedAgeGroup3Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiFormedAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiFormedAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiFormedAgeGroup3Criteria_2 = new Criteria();
 					DispFormedDvfiFormedAgeGroup3Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1328,13 +1328,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedDvfiFormedAgeGroup4Criteria_1 = new Criteria();
 					DispFormedDvfiFormedAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedDvfiFormedAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedDvfiFormedAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedDvfiFormedAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedDvfiFormedAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1345,7 +1345,7 @@ namespace AKUZ.Client
 					}
 					
 					CriterionExists DispFormedDvfiFormedAgeGroup4Subquery_1 = new CriterionExists { Not = true };
-					DispFormedDvfiFormedAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedDvfiFormedAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedDvfiFormedAgeGroup4Criteria_2 = new Criteria();
 					DispFormedDvfiFormedAgeGroup4Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1364,7 +1364,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispDvfiNewAgeGroup1Criteria_1 = new Criteria();
@@ -1372,7 +1372,7 @@ namespace AKUZ.Client
 					// insurer is still required.
 					DispDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), false));
 					DispDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispDvfiNewAgeGroup1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1383,7 +1383,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispDvfiNewAgeGroup1Subquery_1 = new CriterionExists { Not = true };
-					DispDvfiNewAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispDvfiNewAgeGroup1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispDvfiNewAgeGroup1Criteria_2 = new Criteria();
 					DispDvfiNewAgeGroup1Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1401,13 +1401,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispDvfiNewAgeGroup2Criteria_1 = new Criteria();
 					DispDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), false));
 					DispDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispDvfiNewAgeGroup2Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1418,7 +1418,7 @@ namespace AKUZ.Client
 					}
 					
 					CriterionExists DispDvfiNewAgeGroup2Subquery_1 = new CriterionExists { Not = true };
-					DispDvfiNewAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispDvfiNewAgeGroup2Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispDvfiNewAgeGroup2Criteria_2 = new Criteria();
 					DispDvfiNewAgeGroup2Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1437,13 +1437,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispPaclumAgeGroup3Criteria_1 = new Criteria();
 					DispPaclumAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), false));
 					DispPaclumAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispPaclumAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispPaclumAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispPaclumAgeGroup3Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 
 					if (state != null)
@@ -1454,7 +1454,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispPaclumAgeGroup3Subquery_1 = new CriterionExists { Not = true };
-					DispPaclumAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispPaclumAgeGroup3Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispPaclumAgeGroup3Criteria_2 = new Criteria();
 					DispPaclumAgeGroup3Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1473,13 +1473,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispPaclumAgeGroup4Criteria_1 = new Criteria();
 					DispPaclumAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), false));
 					DispPaclumAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-                    DispPaclumAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+                    DispPaclumAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispPaclumAgeGroup4Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 					if (state != null) {
 						StateStruct st = (StateStruct)state;
@@ -1488,7 +1488,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispPaclumAgeGroup4Subquery_1 = new CriterionExists { Not = true };
-					DispPaclumAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispPaclumAgeGroup4Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispPaclumAgeGroup4Criteria_2 = new Criteria();
 					DispPaclumAgeGroup4Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1507,7 +1507,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispVf1AgeGroup1PatientsCriteria_1 = new Criteria();
@@ -1516,7 +1516,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispVf1AgeGroup1PatientsSubquery_0 = new CriterionChildExists();
 						DispVf1AgeGroup1PatientsSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispVf1AgeGroup1PatientsSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispVf1AgeGroup1PatientsSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispVf1AgeGroup1PatientsCriteria_2 = new Criteria();
 						DispVf1AgeGroup1PatientsCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispVf1AgeGroup1PatientsCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -1536,7 +1536,7 @@ namespace AKUZ.Client
 						DispVf1AgeGroup1PatientsSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaUCH), new ConstOperand(((StateStruct)state).StateNumber.ToString())));
 					}
 					
-					CriterionExists DispVf1AgeGroup1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispVf1AgeGroup1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 					DispVf1AgeGroup1PatientsSubquery_1.Condition = DispVf1AgeGroup1PatientsSubquery_1_Criteria_2;
 
 					DispVf1AgeGroup1PatientsCriteria_1.Add(DispVf1AgeGroup1PatientsSubquery_1);
@@ -1544,7 +1544,7 @@ namespace AKUZ.Client
 					// The program group name and the configured year are checked on the
 					// EVVEVIK_DISP_PATIENT linked to the examination.
 					DispVf1AgeGroup1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.sipEvvevikDispProgram, EVVEVIK_DISP_PROGRAM.sipEvvevikDispProgramGroup, EVVEVIK_DISP_PROGRAM_GROUP.siaName), new ConstOperand("1 этап диспан. опред.групп населения - с 18 до 39")));
-					DispVf1AgeGroup1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispVf1AgeGroup1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					
 					parameters.HiddenFilterLexem = DispVf1AgeGroup1PatientsCriteria_1;
 					break;
@@ -1554,7 +1554,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispVf1AgeGroup2PatientsCriteria_1 = new Criteria();
@@ -1563,7 +1563,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispVf1AgeGroup2PatientsSubquery_0 = new CriterionChildExists();
 						DispVf1AgeGroup2PatientsSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispVf1AgeGroup2PatientsSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispVf1AgeGroup2PatientsSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispVf1AgeGroup2PatientsCriteria_2 = new Criteria();
 						DispVf1AgeGroup2PatientsCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispVf1AgeGroup2PatientsCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -1583,13 +1583,13 @@ namespace AKUZ.Client
 						DispVf1AgeGroup2PatientsSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaUCH), new ConstOperand(((StateStruct)state).StateNumber.ToString())));
 					}
 					
-					CriterionExists DispVf1AgeGroup2PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispVf1AgeGroup2PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 					DispVf1AgeGroup2PatientsSubquery_1.Condition = DispVf1AgeGroup2PatientsSubquery_1_Criteria_2;
 
 					DispVf1AgeGroup2PatientsCriteria_1.Add(DispVf1AgeGroup2PatientsSubquery_1);
 
 					DispVf1AgeGroup2PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.sipEvvevikDispProgram, EVVEVIK_DISP_PROGRAM.sipEvvevikDispProgramGroup, EVVEVIK_DISP_PROGRAM_GROUP.siaName), new ConstOperand("1 этап диспан. опред.групп населения - с 40")));
-					DispVf1AgeGroup2PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispVf1AgeGroup2PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 
 					parameters.HiddenFilterLexem = DispVf1AgeGroup2PatientsCriteria_1;
 					break;
@@ -1599,7 +1599,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispPaclumAgeGroup3Vf1PatientsCriteria_1 = new Criteria();
@@ -1608,7 +1608,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispPaclumAgeGroup3Vf1PatientsSubquery_0 = new CriterionChildExists();
 						DispPaclumAgeGroup3Vf1PatientsSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispPaclumAgeGroup3Vf1PatientsSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispPaclumAgeGroup3Vf1PatientsSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispPaclumAgeGroup3Vf1PatientsCriteria_2 = new Criteria();
 						DispPaclumAgeGroup3Vf1PatientsCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispPaclumAgeGroup3Vf1PatientsCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -1618,7 +1618,7 @@ namespace AKUZ.Client
 						DispPaclumAgeGroup3Vf1PatientsCriteria_1.Add(DispPaclumAgeGroup3Vf1PatientsSubquery_0);
 					}
 
-					CriterionExists DispPaclumAgeGroup3Vf1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispPaclumAgeGroup3Vf1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 
 					Criteria DispPaclumAgeGroup3Vf1PatientsSubquery_1_Criteria_2 = new Criteria();
 					DispPaclumAgeGroup3Vf1PatientsSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect), new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID) { OwnerQueryLevel = 1 }));
@@ -1635,7 +1635,7 @@ namespace AKUZ.Client
 					DispPaclumAgeGroup3Vf1PatientsCriteria_1.Add(DispPaclumAgeGroup3Vf1PatientsSubquery_1);
 
 					DispPaclumAgeGroup3Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.sipEvvevikDispProgram, EVVEVIK_DISP_PROGRAM.sipEvvevikDispProgramGroup, EVVEVIK_DISP_PROGRAM_GROUP.siaName), new ConstOperand("Профилактические осмотры до 40 лет")));
-					DispPaclumAgeGroup3Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispPaclumAgeGroup3Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					
 					parameters.HiddenFilterLexem = DispPaclumAgeGroup3Vf1PatientsCriteria_1;
 					break;
@@ -1645,7 +1645,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispPaclumAgeGroup4Vf1PatientsCriteria_1 = new Criteria();
@@ -1654,7 +1654,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispPaclumAgeGroup4Vf1PatientsSubquery_0 = new CriterionChildExists();
 						DispPaclumAgeGroup4Vf1PatientsSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispPaclumAgeGroup4Vf1PatientsSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispPaclumAgeGroup4Vf1PatientsSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispPaclumAgeGroup4Vf1PatientsCriteria_2 = new Criteria();
 						DispPaclumAgeGroup4Vf1PatientsCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 						DispPaclumAgeGroup4Vf1PatientsCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sipRegistration, REGISTRATION.sipState, STATE.sipDivision, DIVISION.siaCode), new ConstOperand(((StateStruct)state).DivisionCode)));
@@ -1664,7 +1664,7 @@ namespace AKUZ.Client
 						DispPaclumAgeGroup4Vf1PatientsCriteria_1.Add(DispPaclumAgeGroup4Vf1PatientsSubquery_0);
 					}
 
-					CriterionExists DispPaclumAgeGroup4Vf1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+					CriterionExists DispPaclumAgeGroup4Vf1PatientsSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 
 					Criteria DispPaclumAgeGroup4Vf1PatientsSubquery_1_Criteria_2 = new Criteria();
 					DispPaclumAgeGroup4Vf1PatientsSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect), new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID) { OwnerQueryLevel = 1 }));
@@ -1681,7 +1681,7 @@ namespace AKUZ.Client
 					DispPaclumAgeGroup4Vf1PatientsCriteria_1.Add(DispPaclumAgeGroup4Vf1PatientsSubquery_1);
 
 					DispPaclumAgeGroup4Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.sipEvvevikDispProgram, EVVEVIK_DISP_PROGRAM.sipEvvevikDispProgramGroup, EVVEVIK_DISP_PROGRAM_GROUP.siaName), new ConstOperand("Профилактические осмотры с 40 лет")));
-					DispPaclumAgeGroup4Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispPaclumAgeGroup4Vf1PatientsCriteria_1.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					
 					parameters.HiddenFilterLexem = DispPaclumAgeGroup4Vf1PatientsCriteria_1;
 					break;
@@ -1691,13 +1691,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedVf1Criteria_1 = new Criteria();
 					DispFormedVf1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedVf1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedVf1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedVf1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedVf1Criteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), false));
 
 					if (state != null)
@@ -1709,7 +1709,7 @@ namespace AKUZ.Client
 					}
 
 					CriterionExists DispFormedVf1Subquery_1 = new CriterionExists { Not = true };
-					DispFormedVf1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedVf1Subquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedVf1Criteria_2 = new Criteria();
 					DispFormedVf1Criteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1726,13 +1726,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedVf1OutedCriteria_1 = new Criteria();
 					DispFormedVf1OutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), true));
 					DispFormedVf1OutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedVf1OutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedVf1OutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					DispFormedVf1OutedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipEvvevikDispPackage, EVVEVIK_DISP_PACKAGE.siaInsuranceCompany), new ConstOperand(null), true));
 					
 					if (state != null)
@@ -1742,7 +1742,7 @@ namespace AKUZ.Client
 					}
 					
 					CriterionExists DispFormedVf1OutedSubquery_1 = new CriterionExists { Not = true };
-					DispFormedVf1OutedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedVf1OutedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedVf1OutedCriteria_2 = new Criteria();
 					DispFormedVf1OutedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1759,13 +1759,13 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = EVVEVIK_DISP_PATIENT.METANAME;
+					parameters.Entity = EVVEVIK_DISP_PATIENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedVf1ReservedCriteria_1 = new Criteria();
 					DispFormedVf1ReservedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaMonthDISP), new ConstOperand(0), false));
 					DispFormedVf1ReservedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
-					DispFormedVf1ReservedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedVf1ReservedCriteria_1.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 					
 					if (state != null)
 					{
@@ -1774,7 +1774,7 @@ namespace AKUZ.Client
 					}
 					
 					CriterionExists DispFormedVf1ReservedSubquery_1 = new CriterionExists { Not = true };
-					DispFormedVf1ReservedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM.METANAME;
+					DispFormedVf1ReservedSubquery_1.EntityName = CLINIC_EXAMINATION_ITEM._Entity;
 
 					Criteria DispFormedVf1ReservedCriteria_2 = new Criteria();
 					DispFormedVf1ReservedCriteria_2.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID), new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect) { OwnerQueryLevel = 1 }));
@@ -1791,7 +1791,7 @@ namespace AKUZ.Client
 					parameters.Context = "Disp";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = CLINIC_EXAMINATION_ITEM.METANAME;
+					parameters.Entity = CLINIC_EXAMINATION_ITEM._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 
 					Criteria DispFormedVf1PaclumStatusCriteria = new Criteria();
@@ -1800,7 +1800,7 @@ namespace AKUZ.Client
 					{
 						CriterionChildExists DispFormedVf1PaclumStatusSubquery_0 = new CriterionChildExists();
 						DispFormedVf1PaclumStatusSubquery_0.Path = new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.sicRegistrations);
-						DispFormedVf1PaclumStatusSubquery_0.EntityName = REGISTRATION.METANAME;
+						DispFormedVf1PaclumStatusSubquery_0.EntityName = REGISTRATION._Entity;
 						Criteria DispFormedVf1PaclumStatusCriteria_2 = new Criteria();
 						DispFormedVf1PaclumStatusCriteria_2.Add(new Criterion(new Path(REGISTRATION.sipState, STATE.siaStateNumber), new ConstOperand(((StateStruct)state).StateNumber)));
 
@@ -1809,9 +1809,9 @@ namespace AKUZ.Client
 						DispFormedVf1PaclumStatusCriteria.Add(DispFormedVf1PaclumStatusSubquery_0);
 					}
 
-					DispFormedVf1PaclumStatusCriteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.IN));
+					DispFormedVf1PaclumStatusCriteria.Add(new Criterion(new Path(CLINIC_EXAMINATION_ITEM.sipEvvevikDispPatient, EVVEVIK_DISP_PATIENT.siaYEAR), new LexemList(new ConstOperand(LocalConfiguration.DispanserisationYears.ToArray())), CriterionOperator.In));
 
-                    CriterionExists DispFormedVf1PaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT.METANAME };
+                    CriterionExists DispFormedVf1PaclumStatusSubquery_1 = new CriterionExists { EntityName = EVVEVIK_DISP_PATIENT._Entity };
 
                     Criteria DispFormedVf1PaclumStatusSubquery_1_Criteria_2 = new Criteria();
                     DispFormedVf1PaclumStatusSubquery_1_Criteria_2.Add(new Criterion(new Path(EVVEVIK_DISP_PATIENT.siaPatientIDDispDirect), new Path(CLINIC_EXAMINATION_ITEM.sipPatient, PATIENT.siaPatientID) { OwnerQueryLevel = 1 }));
@@ -1837,7 +1837,7 @@ namespace AKUZ.Client
 					parameters.Context = "vaccine_list";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = VACCINATION_EVENT.METANAME;
+					parameters.Entity = VACCINATION_EVENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 					break;
 				case StatePassportMode.AllVaccinationEvents:
@@ -1846,7 +1846,7 @@ namespace AKUZ.Client
 					parameters.Context = "vaccine_list";
 					parameters.SaveListState = false;
 					parameters.FormID = Guid.NewGuid().ToString();
-					parameters.Entity = VACCINATION_EVENT.METANAME;
+					parameters.Entity = VACCINATION_EVENT._Entity;
 					parameters.StyleType = "COLOR_TYPE";
 					break;
 			}

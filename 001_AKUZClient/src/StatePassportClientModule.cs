@@ -86,7 +86,7 @@ namespace AKUZ.Client {
                             // RootCommand is added so that each area keeps its own entry.
                             // GetCollection on the same name would return the existing submenu and
                             // put both areas' commands into it.
-                            if (stateMenuProfile.FindByName(stateName) != null) {
+                            if (stateMenuProfile.GetCommand(stateName) != null) {
                                 RootCommand stateCommand = new RootCommand(stateName);
                                 stateMenuProfile.Add(stateCommand);
                                 items = stateCommand.Commands;
@@ -397,7 +397,7 @@ namespace AKUZ.Client {
                 // Level 2 reaches past the EXISTS subquery to the card query, so the patient is
                 // matched against the outer card.
                 valueCriteria.Add(new Criterion(new Path(REGISTRATION.sipPatient), new Path(linkPath) { OwnerQueryLevel = 2 }));
-                valueCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.More));
+                valueCriteria.Add(new Criterion(new Path(REGISTRATION.siaRegistrationDate), new ParamHolderParam(ParametersHolder.StepCurrentDate), CriterionOperator.Greater));
                 valueCriteria.Add(regCancelCriteria);
                 // Registrations with attachment status 0 are excluded from the choice.
                 valueCriteria.Add(new Criterion(new Path(REGISTRATION.sichAttachmentStatus), new ChoiceOperand(0, Names.REGISTRATION, REGISTRATION.atAttachmentStatus), CriterionOperator.NotEqual));

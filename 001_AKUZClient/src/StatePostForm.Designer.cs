@@ -195,7 +195,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label6);
             this.Controls.Add(this.ResourceLabel);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.Lateness;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(530, 174);
             this.Name = "StatePostForm";
             this.Size = new System.Drawing.Size(530, 174);

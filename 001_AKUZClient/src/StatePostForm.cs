@@ -89,7 +89,7 @@ namespace AKUZ.Client
                 // date from LocalConfiguration; either condition admits it.
                 Criteria datEndNull = new Criteria(ConditionType.Or);
                 datEndNull.Add(new Criterion(new Path(new StepAs("AKUZ.POST"), AKUZ.Entities.RESOURCE.siaDateEnd), new ConstOperand(null)));
-                datEndNull.Add(new Criterion(new Path(new StepAs("AKUZ.POST"), AKUZ.Entities.RESOURCE.siaDateEnd), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime()), CriterionOperator.GreaterEqual));
+                datEndNull.Add(new Criterion(new Path(new StepAs("AKUZ.POST"), AKUZ.Entities.RESOURCE.siaDateEnd), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime()), CriterionOperator.GreaterOrEqual));
 
                 filter.Add(datEndNull);
             }

@@ -374,7 +374,7 @@ namespace AKUZ.Client
         {
             switch (stage)
             {
-                case NotifyStage.BeforeExecute:
+                case NotifyStage.Before:
                     if (process.Name == "DeleteEntryProcess")
                     {
                         // The flag is stored on the head process, so when one delete runs as

@@ -327,7 +327,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label17);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label59);
-            this.FetchMode = PriteTra.UI.FetchMode.Options;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(384, 304);
             this.MinimumSize = new System.Drawing.Size(384, 304);
             this.Name = "StructureBedForm";

@@ -159,7 +159,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CodeLabel);
 			this.Controls.Add(this.NameLabel);
 			this.Controls.Add(this.NameDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Load;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1000, 90);
 			this.MinimumSize = new System.Drawing.Size(511, 90);
 			this.Name = "SubmissionConditionDestinationForm";

@@ -201,38 +201,38 @@ namespace AKUZ.Client
         {
             var list = base.GetProcessKeys();
             list.Add(new ProcessKey("GenerateSemdEntities"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.AMBULANCE_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_EVENT"));
             list.Add(new ProcessKey("ChangePatientAddressStreet"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WEB_UPLOAD"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.INSURANCE_COMPANY"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.ENTERPRISE"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.BUILD_FILE"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.DIRECTORY_OF_TEETH"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.DESTINATION_LINK_OMS_PROGRAM"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.ADAPTER_SERVICE_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.GATE_SERVICE_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.CALL_INFO"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "VCLib.SECURITY_AUDIT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "VCLib.SECURITY_AUDIT_CHANGESET"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "VCLib.AUTHENTICATION_AUDIT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.ASULON_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.FEDERAL_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WEB_UPLOAD"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.INSURANCE_COMPANY"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ENTERPRISE"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.BUILD_FILE"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.DIRECTORY_OF_TEETH"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.DESTINATION_LINK_OMS_PROGRAM"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ADAPTER_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.GATE_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CALL_INFO"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "VCLib.SECURITY_AUDIT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "VCLib.SECURITY_AUDIT_CHANGESET"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "VCLib.AUTHENTICATION_AUDIT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ASULON_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.FEDERAL_SERVICE_LOG"));
             list.Add(new ProcessKey(UniteObjectsProcessName));
             list.Add(new ProcessKey("StatePassportList"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.PAYMENT_TYPE"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.REJECTED_REQUESTS_WSERVICE"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.PAYMENT_TYPE"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REJECTED_REQUESTS_WSERVICE"));
             list.Add(new ProcessKey("CheckRecipeBarCode"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.TEMPERATURE_LIST_PARAMETER"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.RABBIT_RECEIVE_OBJECT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.RABBIT_SEND_OBJECT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IEMK_IHE_DOCUMENT_EVENT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IHE_CLINICALDOCUMENT_EVENT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.MESSAGE_TO_DARS"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.MESSAGE_TO_DALLENIA"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.REHABILITATION_POTENTIAL_DICTIONARY"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.MKF_ELEMENT_REASON_DICTIONARY"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.REHABILITATION_PROGNOSIS_DICTIONARY"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.CLINICAL_RECOMMENDATION"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.TEMPERATURE_LIST_PARAMETER"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.RABBIT_RECEIVE_OBJECT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.RABBIT_SEND_OBJECT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IEMK_IHE_DOCUMENT_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IHE_CLINICALDOCUMENT_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MESSAGE_TO_DARS"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MESSAGE_TO_DALLENIA"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REHABILITATION_POTENTIAL_DICTIONARY"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MKF_ELEMENT_REASON_DICTIONARY"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.REHABILITATION_PROGNOSIS_DICTIONARY"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CLINICAL_RECOMMENDATION"));
             if (AddressAndPatientRegistration)
             {
                 list.Add(new ProcessKey("CreateRegistrationsByFilter"));
@@ -240,27 +240,27 @@ namespace AKUZ.Client
             if (IEMK)
             {
                 list.Add(new ProcessKey("HL7PIX_SendBatchDOCTOR_INSPECTION"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IEMK_IHE_PIX_EVENT"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IHE_TRANSACTION_LOG"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IEMK_IHE_PIX_EVENT"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IHE_TRANSACTION_LOG"));
             }
             if (EMDR)
             {
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.EMDR_TEMPLATE"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.EMDR_TEMPLATE"));
                 list.Add(new ProcessKey("ViewMetaData"));
                 list.Add(new ProcessKey("ViewRegistryItem"));
             }
             if (WarrantyProgram)
             {
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM"));
                 list.Add(new ProcessKey("CopyWarrantyProgram", "AKUZ.WARRANTY_PROGRAM"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_GROUP"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_ITEM"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_FIELD"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_ITEM_RATE"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_GROUP_RATE"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_RATIO"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_GROUP_FIELD"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.WARRANTY_PROGRAM_GROUP_SORT"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_GROUP"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_ITEM"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_FIELD"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_ITEM_RATE"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_GROUP_RATE"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_RATIO"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_GROUP_FIELD"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.WARRANTY_PROGRAM_GROUP_SORT"));
             }
             if (FrDatamart)
                 list.Add(new ProcessKey("DatamartFirstLoad"));
@@ -274,27 +274,27 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             var list = base.GetNotifyKeys();
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.AMBULANCE_EVENT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.ADAPTER_SERVICE_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.GATE_SERVICE_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.CALL_INFO"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.ASULON_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.FEDERAL_SERVICE_LOG"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.RABBIT_RECEIVE_OBJECT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.RABBIT_SEND_OBJECT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IEMK_IHE_DOCUMENT_EVENT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IHE_CLINICALDOCUMENT_EVENT"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.MESSAGE_TO_DARS"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.MESSAGE_TO_DALLENIA"));
-            list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.CLINICAL_RECOMMENDATION"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.AMBULANCE_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ADAPTER_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.GATE_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CALL_INFO"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.ASULON_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.FEDERAL_SERVICE_LOG"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.RABBIT_RECEIVE_OBJECT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.RABBIT_SEND_OBJECT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IEMK_IHE_DOCUMENT_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IHE_CLINICALDOCUMENT_EVENT"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MESSAGE_TO_DARS"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.MESSAGE_TO_DALLENIA"));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.CLINICAL_RECOMMENDATION"));
             if (EMDR)
             {
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.EMDR_TEMPLATE"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.EMDR_TEMPLATE"));
             }
             if (IEMK)
             {
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IEMK_IHE_PIX_EVENT"));
-                list.Add(new ProcessKey(CommandOpenFormProcessName, "AKUZ.IHE_TRANSACTION_LOG"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IEMK_IHE_PIX_EVENT"));
+                list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, "AKUZ.IHE_TRANSACTION_LOG"));
             }
             return list;
         }
@@ -426,7 +426,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     break;
 
-                case CommandOpenFormProcessName:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         // ForceModal is set by Notify for the log and exchange forms it attaches.
                         // Without it the form opens modeless, unless a case below forces it.
@@ -543,30 +543,30 @@ namespace AKUZ.Client
                                         case "ServiceTbBurPatientUpdate":
                                             sProcess = OpenFormProcess.Create(
                                                 (AMBULANCE_CARD)
-                                                BaseObject.GetInstance(AMBULANCE_CARD.DataName, rejected.IDOwnerForm.Value), true);
+                                                BaseObject.GetInstance(AMBULANCE_CARD._Entity, rejected.IDOwnerForm.Value), true);
                                             break;
                                         case "ServiceDiabBurRecipeTrash":
                                         case "ServiceDiabBurRecipeReleaseDetrash":
                                             sProcess = OpenFormProcess.Create(
                                                 (RECIPE_GENERAL)
-                                                BaseObject.GetInstance(RECIPE_GENERAL.DataName,
+                                                BaseObject.GetInstance(RECIPE_GENERAL._Entity,
                                                     rejected.IDOwnerForm.Value), true);
                                             break;
                                         case "ServiceTbBurPatientAddMatou":
                                             sProcess = OpenFormProcess.Create(
                                                 (MANTU_ACCEPT)
-                                                BaseObject.GetInstance(MANTU_ACCEPT.DataName, rejected.IDOwnerForm.Value), true);
+                                                BaseObject.GetInstance(MANTU_ACCEPT._Entity, rejected.IDOwnerForm.Value), true);
                                             break;
                                         case "ServiceTbBurPatientAddFluoro":
                                             sProcess = OpenFormProcess.Create(
                                                 (PRG_DIAGNOSTICS)
-                                                BaseObject.GetInstance(PRG_DIAGNOSTICS.DataName,
+                                                BaseObject.GetInstance(PRG_DIAGNOSTICS._Entity,
                                                     rejected.IDOwnerForm.Value), true, "PRGClientModule.OperatorContext");
                                             break;
                                         case "ServiceTbBurPatientAddBCG":
                                             sProcess = OpenFormProcess.Create(
                                                 (BCG_ACCEPT)
-                                                BaseObject.GetInstance(BCG_ACCEPT.DataName, rejected.IDOwnerForm.Value), true);
+                                                BaseObject.GetInstance(BCG_ACCEPT._Entity, rejected.IDOwnerForm.Value), true);
                                             break;
                                     }
                                     if (sProcess != null)
@@ -702,7 +702,7 @@ namespace AKUZ.Client
                         Guid[] guidArray = new Guid[guidStreets.Count];
                         guidStreets.CopyTo(guidArray, 0);
                         ///// Выбираем улицы
-                        Query q = new Query(STREET.DataName, new Criterion(new Path(STREET.siaStreetID), new ConstOperand(guidArray), CriterionOperator.In));
+                        Query q = new Query(STREET._Entity, new Criterion(new Path(STREET.siaStreetID), new ConstOperand(guidArray), CriterionOperator.In));
                         // The city reference is fetched with the streets so the comparison below
                         // needs no extra round trip per street.
                         q.ReturnAttributes.Add(new Path(STREET.sipCity));
@@ -822,7 +822,7 @@ namespace AKUZ.Client
                         // process is not sent to the server.
                         process.SendOnServer = false;
                         var copyWarrantyProgram = (WARRANTY_PROGRAM)process.Object;
-                        var createdWarrantyProgram = (WARRANTY_PROGRAM)BaseObject.GetInstance(WARRANTY_PROGRAM.DataName, true);
+                        var createdWarrantyProgram = (WARRANTY_PROGRAM)BaseObject.GetInstance(WARRANTY_PROGRAM._Entity, true);
                         // The fetch list is replaced, not extended. The paths below load the whole
                         // tree in one Fetch: groups with their sorts, fields, items, item rates,
                         // program fields and group rates, plus the program ratios. A child
@@ -1018,7 +1018,7 @@ namespace AKUZ.Client
 
                     // The primary-key description of STREET names both the key column and the
                     // owning entity. The owner name keys the collection passed to the kernel.
-                    IValueAttributeDescription pkDescription = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STREET.DataName).PrimaryKey;
+                    IValueAttributeDescription pkDescription = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(STREET._Entity).PrimaryKey;
                     var streetKO = new KernelObject(pkDescription);
                     streetKO.Add(refreshAdd);
                     KernelObject deleteObject = streetKO;
@@ -1042,11 +1042,11 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Starting)
+            if (stage == NotifyStage.Before)
             {
                 switch (process.Name)
                 {
-                    case CommandOpenFormProcessName:
+                    case PriteTra.Processes.UI.OpenFormProcess.Name:
                         {
                             process.SendOnServer = false;
                             var currentBaseObject = (BaseObject) process.Object;
@@ -1152,7 +1152,7 @@ namespace AKUZ.Client
                                 // The open-form process is added as a child with the form as its
                                 // object. ForceModal is read by the CommandOpenForm branch of
                                 // Prepare.
-                                var openProcess = new Process(CommandOpenFormProcessName, form);
+                                var openProcess = new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form);
                                 if (forceModal != null)
                                     openProcess.SetParameterValue("ForceModal", forceModal.Value);
                                 process.Add(openProcess);
@@ -1295,7 +1295,7 @@ namespace AKUZ.Client
         internal void FillLpuList(PriteTra.Common.CommandCollection commands, LPU_MAIN lpuMain = null)
         {
             var lpu = commands.GetCollection("Паспорт МО");
-            var lpuRoot = lpu.FindByName("Лечебные учреждения") as RootCommand;
+            var lpuRoot = lpu.GetCommand("Лечебные учреждения") as RootCommand;
 
             if(lpuRoot == null)
             {
@@ -1333,15 +1333,15 @@ namespace AKUZ.Client
         /// </summary>
         internal void AddLpuInfo(CommandCollection commands, LPU_MAIN lpuMain, Dictionary<Guid, List<StateStruct>> branchStates)
         {
-            var command = commands.FindByName(lpuMain.Name.Value) as RootCommand;
+            var command = commands.GetCommand(lpuMain.Name.Value) as RootCommand;
             if (command == null)
             {
-                command = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(lpuMain.Name.Value, CommandOpenFormProcessName, lpuMain.GetTheSame()));
+                command = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(lpuMain.Name.Value, PriteTra.Processes.UI.OpenFormProcess.Name, lpuMain.GetTheSame()));
                 commands.Add(command);
             }
             var lpuChildren = command.Commands;
 
-            if (lpuChildren.FindByName("Паспорта участков") == null)
+            if (lpuChildren.GetCommand("Паспорта участков") == null)
             {
                 // узнаем какие паспорта участков существуют
                 CommandCollection pChildren = lpuChildren.GetCollection("Паспорта участков");
@@ -1370,7 +1370,7 @@ namespace AKUZ.Client
             // The removal-date tests below use the client's current date without time. A branch
             // removed today counts as removed, since only dates after today pass.
             DateTime currentDate = LocalConfiguration.GetDateTime().Date;
-            if (lpuChildren.FindByName("Филиалы") == null)
+            if (lpuChildren.GetCommand("Филиалы") == null)
             {
                 var bnCollection = lpuChildren.GetCollection("Филиалы");
                 // Branches are sorted by code before the loop so the menu shows them in code
@@ -1409,7 +1409,7 @@ namespace AKUZ.Client
                 var state = OpenListProcess.Create(sp);
                 // The clinic key is stored as data on the list process, separately from the hidden
                 // filter.
-                state.SetDataValue(LPU_MAIN.DataName, lpuMain.PrimaryKey);
+                state.SetDataValue(LPU_MAIN._Entity, lpuMain.PrimaryKey);
                 lpuChildren.Add(RootCommand.CreateForAction(ProcessCommand.CreateForEntity("Участки", state)));
             }
 
@@ -1441,17 +1441,17 @@ namespace AKUZ.Client
                 post.Entity = "AKUZ.POST";
                 post.Context = "admin";
                 var p1 = OpenListProcess.Create(post);
-                p1.SetDataValue(LPU_MAIN.DataName, lpuMain.PrimaryKey);
+                p1.SetDataValue(LPU_MAIN._Entity, lpuMain.PrimaryKey);
                 lpuChildren.Add(RootCommand.CreateForAction(ProcessCommand.CreateForEntity("Должности", p1)));
             }
         }
 
         internal void AddBranchInfo(CommandCollection commands, BRANCH branch, List<StateStruct> states)
         {
-            var command = commands.FindByName(branch.Name.Value) as RootCommand;
+            var command = commands.GetCommand(branch.Name.Value) as RootCommand;
             if (command == null)
             {
-                command = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(branch.Name.Value, CommandOpenFormProcessName, branch.GetTheSame()));
+                command = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(branch.Name.Value, PriteTra.Processes.UI.OpenFormProcess.Name, branch.GetTheSame()));
                 commands.Add(command);
             }
 
@@ -1505,12 +1505,12 @@ namespace AKUZ.Client
                         // Entries are looked up by their label. Two states with the same number
                         // and date note in one profile share one entry, and the second one's links
                         // are added under it.
-                        RootCommand sCommand = profCollection.FindByName(text) as RootCommand;
-                        STATE uState = (STATE)BaseObject.GetInstance(STATE.DataName, state.StateID);
+                        RootCommand sCommand = profCollection.GetCommand(text) as RootCommand;
+                        STATE uState = (STATE)BaseObject.GetInstance(STATE._Entity, state.StateID);
 
                         if (sCommand == null)
                         {
-                            sCommand = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(text, CommandOpenFormProcessName, uState));
+                            sCommand = RootCommand.CreateForAction(ProcessCommand.CreateForEntity(text, PriteTra.Processes.UI.OpenFormProcess.Name, uState));
                             profCollection.Add(sCommand);
                         }
                         CommandCollection bState = sCommand.Commands;

@@ -174,7 +174,7 @@ namespace AKUZ.Client
 					criteria.Add(new Criterion(new Path(RESOURCE.siaDateBegin), new ConstOperand(Operation.DayOperationPlan.DivisionDayOperationPlan.OperationPlanDate.Value.Date), CriterionOperator.LessOrEqual));
 					Criteria cond = new Criteria(ConditionType.Or);
 					cond.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)));
-					cond.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(Operation.DayOperationPlan.DivisionDayOperationPlan.OperationPlanDate.Value.Date), CriterionOperator.GraterOrEqual));
+					cond.Add(new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(Operation.DayOperationPlan.DivisionDayOperationPlan.OperationPlanDate.Value.Date), CriterionOperator.GreaterOrEqual));
 					criteria.Add(cond);
 				}
 				linkBox.HiddenFilter = criteria;

@@ -2010,7 +2010,7 @@ namespace AKUZ.Client
             this.AutoScroll = true;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.Partially;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(980, 500);
             this.Name = "SurgicalOperationForm";
             this.Size = new System.Drawing.Size(980, 718);

@@ -162,15 +162,15 @@ namespace AKUZ.Client
                 currentDate = SurgicalOperation.PostingDate.Value;
             Criteria filter = new Criteria();
             MathOperator mathOper = new MathOperator();
-            mathOper.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Modulus);
+            mathOper.Sign = MathOperator.MathOperationTypeToString(MathOperationType.Mod);
             mathOper.Operand1 = new Path(MEDICAL_SERVICE.sichPayType);
             mathOper.Operand2 = new ConstOperand(1);
-            filter.Add(new Criterion(mathOper, new ConstOperand(0), CriterionOperator.Equals));
+            filter.Add(new Criterion(mathOper, new ConstOperand(0), CriterionOperator.Equal));
             
-            Criteria typeFilter = new Criteria(ConditionType.OR);
+            Criteria typeFilter = new Criteria(ConditionType.Or);
             // A service qualifies if it has no performer and is marked common, or if its
             // performer's code equals this installation's LPU code.
-            Criteria lpuFilter = new Criteria(ConditionType.AND);
+            Criteria lpuFilter = new Criteria(ConditionType.And);
             lpuFilter.Add(new Criterion(MEDICAL_SERVICE.sipPerformerLpu, new ConstOperand(null)));
             lpuFilter.Add(new Criterion(MEDICAL_SERVICE.siaIsCommonService, new ConstOperand(true)));
             typeFilter.Add(lpuFilter);
@@ -180,10 +180,10 @@ namespace AKUZ.Client
             // A service counts on the date when its begin is on or before it and its end is on or
             // after it or unset. Example: a service that begins on the 1st and ends on the 10th
             // still matches an operation dated the 10th.
-            filter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(currentDate),CriterionOperator.LessOrEquals));
+            filter.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(currentDate),CriterionOperator.LessOrEqual));
 
-            Criteria dateEnd = new Criteria(ConditionType.OR);
-            dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(currentDate), CriterionOperator.GreaterOrEquals));
+            Criteria dateEnd = new Criteria(ConditionType.Or);
+            dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(currentDate), CriterionOperator.GreaterOrEqual));
             dateEnd.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)));
             filter.Add(dateEnd);
             return filter;
@@ -219,7 +219,7 @@ namespace AKUZ.Client
                 // OverwriteMissing brings the edited oncology data back from the clone. The merge
                 // runs only when the form returns an ONKO_SERVICE; any other result leaves the
                 // operation untouched.
-                SurgicalOperation.MergeFrom(newSurgicalOperation, MergeOverwriteMode.OverwriteMissing, null);
+                SurgicalOperation.MergeFrom(newSurgicalOperation, MergeOverwriteMode.KeepExisting, null);
                 SetDirty();
             }
         }
@@ -234,7 +234,7 @@ namespace AKUZ.Client
             StandardListFormParameters listParameters = new StandardListFormParameters();
             listParameters.Entity = "AKUZ.MEDICAL_SERVICE";
             listParameters.FetchAttributes = fetchAttrs;
-           Criteria prefFilter = new Criteria(ConditionType.OR);
+           Criteria prefFilter = new Criteria(ConditionType.Or);
             prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.InteritsFrom));
             prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InteritsFrom));
             listParameters.PreferedFilterLexem = prefFilter;
@@ -445,7 +445,7 @@ namespace AKUZ.Client
             // the new epicrisis and its links are discarded.
             if (result[epicrisisProcess] != null)
             {
-                SurgicalOperation.MergeFrom(newSurgicalOperation, MergeOverwriteMode.OverwriteMissing, null);
+                SurgicalOperation.MergeFrom(newSurgicalOperation, MergeOverwriteMode.KeepExisting, null);
                 SetDirty();
                 RefreshData();
             }

@@ -191,7 +191,7 @@ namespace AKUZ.Client {
             PostLinkBox.SetDataPath(MEDICAL_RECORD.sipPost);
             // The conditions are ORed together, so a post is offered when its resource's division
             // type matches any one of these enum values.
-            Criteria cr = new Criteria(ConditionType.OR);
+            Criteria cr = new Criteria(ConditionType.Or);
             cr.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12802, null)));            
 			cr.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12806, null)));
 			cr.Add(new Criterion(new Path(RESOURCE.sipDivision, DIVISION.sipDivisionType), new BaseObjectOperand("VCLib.ENUMS", 12808, null)));

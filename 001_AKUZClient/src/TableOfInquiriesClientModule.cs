@@ -121,7 +121,7 @@ namespace AKUZ.Client
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             // Reacts only at the Prepare stage; all other stages are ignored.
-            if (stage == NotifyStage.Prepare)
+            if (stage == NotifyStage.Before)
             {
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {

@@ -120,13 +120,13 @@ namespace AKUZ.Client
                             new BaseObjectOperand(((POST)GetArmAttribute("CurrentPost")).Division.Branch.LpuMain)));
 
             // Добавим условие на дату
-            Criteria dateCriteria = new Criteria(ConditionType.ctAnd);
-            dateCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.coGreaterOrEqual));
+            Criteria dateCriteria = new Criteria(ConditionType.And);
+            dateCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(GetArmAttribute("CurrentDate")), CriterionOperator.GreaterOrEqual));
             // Half-open day window: events at or after CurrentDate and before CurrentDate plus one
             // day. With CurrentDate at 00:00 this covers exactly that calendar day; a time of day
             // in CurrentDate shifts the window by that much. The unboxing cast throws if the
             // attribute is null or not a DateTime.
-            dateCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).AddDays(1)), CriterionOperator.coLess));
+            dateCriteria.Add(new Criterion(new Path(EVENT_BASE.siaEventDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).AddDays(1)), CriterionOperator.Less));
 
             lCriteria.Add(dateCriteria);
             query.Condition = lCriteria;

@@ -287,7 +287,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PanelLinksGroupBox);
 			this.Controls.Add(this.ServiceAddressLabel);
 			this.Controls.Add(this.RabbitQueueDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.AllAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MinimumSize = new System.Drawing.Size(401, 285);
 			this.Name = "TalrafenQueueGroupMonitorForm";
 			this.Size = new System.Drawing.Size(401, 285);

@@ -207,7 +207,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ServiceAddressLabel);
 			this.Controls.Add(this.VisitPlaceLabel);
 			this.Controls.Add(this.VisitPlaceAKUZLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.AllAttributes;
+			this.FetchMode = PriteTra.UI.FetchMode.Full;
 			this.MinimumSize = new System.Drawing.Size(370, 151);
 			this.Name = "TalrafenQueueSingleMonitorForm";
 			this.Size = new System.Drawing.Size(370, 151);

@@ -289,7 +289,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.ResourceVCLibLinkBox);
 			this.Controls.Add(this.EntryKindLabel);
 			this.Controls.Add(this.EntryKindDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.SelectedObjectSingleRow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(475, 206);
 			this.MinimumSize = new System.Drawing.Size(475, 206);
 			this.Name = "TeleconsultationEntryForm";

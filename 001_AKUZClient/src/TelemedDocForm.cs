@@ -14,6 +14,7 @@ using VCLib.Client;
 using VCLib.Entities;
 using VCLib.WinForms.Controls;
 using System.IO;
+using Path = System.IO.Path;
 
 namespace AKUZ.Client
 {

@@ -245,7 +245,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TeleconsultationRecordButton);
             this.Controls.Add(this.PatientInfoCardCommonForm0);
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(880, 615);
             this.Name = "TelemedicineEntryForm";
             this.Size = new System.Drawing.Size(880, 615);

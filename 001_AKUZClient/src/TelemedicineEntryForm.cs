@@ -70,7 +70,7 @@ namespace AKUZ.Client
             Criteria rec5 = new Criteria(ConditionType.Or);
             // A prescription stays listed while its intake end date is today or later; the next
             // criterion covers prescriptions without an end date.
-            rec5.Add(new Criterion(new Path(RECIPE_BASE.siaIntakeEndDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GraterEqual));
+            rec5.Add(new Criterion(new Path(RECIPE_BASE.siaIntakeEndDate), new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
             // если дата окончания пусто, то плюсуем дату регистрации в зависимости от периода
             Case caseCriterion1 = new Case()
                 .If(new Criterion(new Path(RECIPE_BASE.sichPeriod), new ChoiceOperand((int)Period.THIRTY_DAYS, "AKUZ.RECIPE", "Period")),
@@ -94,7 +94,7 @@ namespace AKUZ.Client
             rec5.Add(new Criterion(new DateAdd(DatePartEnum.Day,
                                                new Cast(new LexemList { caseCriterion1, new ConstOperand("Int32") }),
                                                new Path(RECIPE_BASE.siaRecipeDate)),
-                                   new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GraterEqual));
+                                   new ParamHolderParam(new StepString("CURRENT_DATE")), CriterionOperator.GreaterOrEqual));
             rec1.Add(rec5);
             validRecipesParameters.HiddenFilterLexem = rec1;
             ValidRecipesStandardListForm.Filterable = true;

@@ -72,7 +72,7 @@ namespace AKUZ.Client
                 // have no cancel record and no close date, which makes them the open requests.
                 args.HiddenFilterLexem = new Criteria(
                     new Criterion(REMOTE_DIRECTION.sichDirectionType, new ConstOperand(1)),
-                    new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL.EntityName)),
+                    new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL._Entity)),
                     new Criterion(new Path(REMOTE_DIRECTION.siaCloseDate), new ConstOperand((ConstOperand)null))
                     );
                 args.MultiSelect = false;
@@ -93,7 +93,7 @@ namespace AKUZ.Client
                     new Criterion(REMOTE_DIRECTION.sichDirectionType, new ConstOperand(1)),
                     new Criteria(
                         ConditionType.Or,
-                        new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL.EntityName),
+                        new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL._Entity),
                                       true),
                         new Criterion(new Path(REMOTE_DIRECTION.siaCloseDate), new ConstOperand((ConstOperand)null),
                                       true) 
@@ -136,7 +136,7 @@ namespace AKUZ.Client
                 // directions addressed to the local main institution.
                 args.HiddenFilterLexem = new Criteria(
                     new Criterion(REMOTE_DIRECTION.sichDirectionType, new ConstOperand(1)),
-                    new Criterion(DIRECTION_BASE.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)), new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(REMOTE_DIRECTION_CANCEL.EntityName)),
+                    new Criterion(DIRECTION_BASE.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)), new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(REMOTE_DIRECTION_CANCEL._Entity)),
                     new Criterion(new Path(REMOTE_DIRECTION.siaCloseDate), new ConstOperand((ConstOperand)null)));
                 args.MultiSelect = false;
                 args.StyleType = "COLOR_TYPE";
@@ -158,7 +158,7 @@ namespace AKUZ.Client
                     new Criterion(DIRECTION_BASE.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)),
                     new Criteria(
                         ConditionType.Or,
-                        new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL.EntityName),
+                        new Criterion(new Path(REMOTE_DIRECTION.silRemoteDirectionCancel), new BaseObjectOperand(Entities.REMOTE_DIRECTION_CANCEL._Entity),
                                       true),
                         new Criterion(new Path(REMOTE_DIRECTION.siaResultCardNoteID), new ConstOperand((ConstOperand)null),
                                       true) 
@@ -193,10 +193,10 @@ namespace AKUZ.Client
             // This key set must stay in line with the case labels in Notify.
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM._Entity));
             keys.Add(new ProcessKey("viewCDADocument"));
             keys.Add(new ProcessKey("ViewTMCallsForm"));
@@ -209,14 +209,14 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetNotifyKeys();
 
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_CANCEL._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_DOCTOR_INSPECTION._Entity));
             // ROUTE_RECORD_CANCEL is among the notify keys but not the process keys, so its form
             // opens only through Notify.
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_RECORD_CANCEL.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_RECORD_CANCEL._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REMOTE_DIRECTION_HISTORY_ENTRY._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_INPUT._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_DEVICE_RESEARCH._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ICL_RESEARCH_PARAM._Entity));
             keys.Add(new ProcessKey("viewCDADocument"));
             keys.Add(new ProcessKey("ViewTMCallsForm"));
@@ -246,7 +246,7 @@ namespace AKUZ.Client
                                 // Only the request form is forced modal.
                                 process.SetParameterValue("ForceModal", true);
                                 break;
-                            case REMOTE_DIRECTION_CANCEL.EntityName:
+                            case REMOTE_DIRECTION_CANCEL._Entity:
                                 form = new RemoteDirectionCancelForm();
                                 break;
                             case REMOTE_DIRECTION_HISTORY_ENTRY._Entity:
@@ -258,13 +258,13 @@ namespace AKUZ.Client
                                 if (!String.IsNullOrEmpty((String)process.GetParameterValue("CommonSelectorUsage")))
                                     ((RouteToDoctorInspectionForm)form).CommonSelectorUsage = true;
                                 break;
-                            case ROUTE_RECORD_CANCEL.EntityName:
+                            case ROUTE_RECORD_CANCEL._Entity:
                                 form = new RouteRecordCancelForm();
                                 break;
                             case ICL_DEVICE_INPUT._Entity:
                                 form = new IclDeviceInputForm();
                                 break;
-                            case ICL_DEVICE_RESEARCH.EntityName:
+                            case ICL_DEVICE_RESEARCH._Entity:
                                 form = new IclDeviceResearchForm();
                                 break;
                             case ICL_RESEARCH_PARAM._Entity:
@@ -300,8 +300,8 @@ namespace AKUZ.Client
                     {
                         // Casting with unboxing throws if "isCardNote" or "id" is missing or has
                         // another type; callers must supply both.
-                        bool isCardNote = (bool)process.GetData("isCardNote");
-                        Guid id = (Guid)process.GetData("id");
+                        bool isCardNote = (bool)process.GetDataValue("isCardNote");
+                        Guid id = (Guid)process.GetDataValue("id");
 
                         if (isCardNote)
                         {

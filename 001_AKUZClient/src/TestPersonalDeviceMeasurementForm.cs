@@ -154,7 +154,7 @@ namespace AKUZ.Client
                         new Criterion(
                             new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.sipPatientMonitoringProgram, PATIENT_MONITORING_PROGRAM.siaDateEnd),
                             new ConstOperand(LocalConfiguration.GetDateTime()),
-                            CriterionOperator.GREAT
+                            CriterionOperator.Greater
                             )
                     }
             };

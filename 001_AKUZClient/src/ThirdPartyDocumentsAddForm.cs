@@ -327,7 +327,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(554, 278);
             this.MinimumSize = new System.Drawing.Size(554, 278);

@@ -280,7 +280,7 @@ namespace AKUZ.Client
                 {
                     if (availableTicketType == -1)
                     {
-                        var entryPre = (ENTRY_PRE)PriteTra.Common.BaseObject.GetInstance(ENTRY_PRE.GetClassName(), true);
+                        var entryPre = (ENTRY_PRE)PriteTra.Common.BaseObject.GetInstance(ENTRY_PRE._Entity, true);
                         entryPre = OpenFormProcess.Run(entryPre, true, "RegistryView", this) as ENTRY_PRE;
                         // Closing the pre-entry form without a result cancels the booking.
                         if (entryPre == null)
@@ -377,7 +377,7 @@ namespace AKUZ.Client
                         if (MessageBox.Show(this, "Запись произведена, хотите записать еще?", "Пациент " + entryPre1.PatientName.Value, MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
-                            var entryPre2 = (ENTRY_PRE)BaseObject.GetInstance(ENTRY_PRE.GetClassName(), true);
+                            var entryPre2 = (ENTRY_PRE)BaseObject.GetInstance(ENTRY_PRE._Entity, true);
                             entryPre2.PatientName.Value = entryPre1.PatientName.Value;
                             entryPre2.EntryKind.Value = entryPre1.EntryKind.Value;
                             this.entry = entryPre2;

@@ -56,7 +56,7 @@ namespace AKUZ.Client
                     CommandCollection common_commands = commands.GetCollection("Справочники");
                     StandardListFormParameters common_parameters = new StandardListFormParameters();
                     common_parameters.Caption = "Шаблоны для зубной карты";
-                    common_parameters.Entity = TOOTH_TEMPLATE.Classname;
+                    common_parameters.Entity = TOOTH_TEMPLATE._Entity;
                     // Hidden filter that limits the list to templates whose user's branch belongs
                     // to the current main institution.
                     common_parameters.HiddenFilterLexem =
@@ -78,10 +78,10 @@ namespace AKUZ.Client
             // these processes.
             if (LocalConfiguration.CurrentPost != null)
             {
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_TOOTH.Classname));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_CARD.Classname));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_MOUTH.Classname));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_TEMPLATE.Classname));
+                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_TOOTH._Entity));
+                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_CARD._Entity));
+                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_MOUTH._Entity));
+                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_TEMPLATE._Entity));
                 result.Add(new ProcessKey("GetToothTemplateProcess", null));
                 result.Add(new ProcessKey("DeleteToothCardFormProcess", null));
             }
@@ -106,7 +106,7 @@ namespace AKUZ.Client
                         var bo = process.Object as BaseObject;
                         switch (bo.Description.Name)
                         {
-                            case STATE_OF_TOOTH.Classname:
+                            case STATE_OF_TOOTH._Entity:
                                 {
                                     // A tooth state form cannot open without "LastDate". A missing
                                     // value throws instead of opening the form.
@@ -116,7 +116,7 @@ namespace AKUZ.Client
                                         throw new Exception("Не указан параметр последняя дата!");
                                     break;
                                 }
-                            case TOOTH_CARD.Classname:
+                            case TOOTH_CARD._Entity:
                                 {
                                     // The examination is optional. A null one is passed through to
                                     // ToothCardForm.
@@ -135,12 +135,12 @@ namespace AKUZ.Client
                                     form = new ToothCardForm(examination);
                                     break;
                                 }
-                            case STATE_OF_MOUTH.Classname:
+                            case STATE_OF_MOUTH._Entity:
                                 {
                                     form = new StateOfMouthForm();
                                     break;
                                 }
-                            case TOOTH_TEMPLATE.Classname:
+                            case TOOTH_TEMPLATE._Entity:
                                 {
                                     if (AKUZ.Client.ToothCardClientModule.CanUseTemplate)
                                     {
@@ -162,7 +162,7 @@ namespace AKUZ.Client
                         // so nothing opens.
                         if (form != null)
                         {
-                            ((IFormOwner)form).Data = bo;
+                            ((IForm)form).Data = bo;
                             form.SchemaComponent = this;
                             process.Add(new Process(CommandProcessName.COMMAND_OPEN_FORM, form));
                         }
@@ -192,11 +192,11 @@ namespace AKUZ.Client
         private void FillToothTemplateDict()
         {
             Query q = new Query();
-            q.EntityName = TOOTH_TEMPLATE.Classname;
+            q.EntityName = TOOTH_TEMPLATE._Entity;
             Criteria condit = new Criteria();
             condit.Add(new Criterion(TOOTH_TEMPLATE.siaActive, new ConstOperand(true)));
             condit.Add(new Criterion(new Path(TOOTH_TEMPLATE.sipUsers, USERS.sipBranch, BRANCH.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-            Criteria userCriteria = new Criteria(ConditionType.OR);
+            Criteria userCriteria = new Criteria(ConditionType.Or);
             // The OR group pairs with the AND conditions above. Shared templates (null post) and
             // the doctor's own are both included.
             userCriteria.Add(new Criterion(new Path(TOOTH_TEMPLATE.sipPost), new ConstOperand(null)));

@@ -127,7 +127,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PostVCLibLinkBox);
             this.Controls.Add(this.CredentialsLabel);
             this.Controls.Add(this.CredentialsVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.ByMainObjectID;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(479, 63);
             this.Name = "TransfusionRequestAccessForm";

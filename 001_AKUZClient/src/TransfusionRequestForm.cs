@@ -1341,8 +1341,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.MedCardGroupBox);
-			this.FetchMode = PriteTra.UI.FetchMode.ProgressAnimationSync;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.TopLevelObjectOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(700, 590);
 			this.Name = "TransfusionRequestForm";
 			this.Size = new System.Drawing.Size(700, 590);

@@ -717,7 +717,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.LpuDirectLabel);
             this.Controls.Add(this.LpuSentVCLibLinkBox);
             this.Controls.Add(this.TimeEventLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchOnCreateAndErrorDisplayCreate;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(444, 393);
             this.MinimumSize = new System.Drawing.Size(444, 393);
             this.Name = "TraumatologyConsultationEventForm";

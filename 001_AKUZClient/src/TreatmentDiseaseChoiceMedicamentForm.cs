@@ -719,7 +719,7 @@ namespace AKUZ.Client
 
                 Criteria c = new Criteria();
                 c.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_MEDICATIONS_FORM.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipTreatmentDiseaseTemplate, TREATMENT_DISEASE_TEMPLATE.siaTreatmentDiseaseTemplateID }), new ConstOperand(TreatmentDisease.TreatmentDiseaseTemplate.TreatmentDiseaseTemplateID.Value)));
-                Criteria c2 = new Criteria(ConditionType.OR);
+                Criteria c2 = new Criteria(ConditionType.Or);
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_MEDICATIONS_FORM.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipAtc }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_MEDICATIONS_FORM.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCMnn }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_MEDICATIONS_FORM.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCTrn }), new BaseObjectOperand(med)));
@@ -778,7 +778,7 @@ namespace AKUZ.Client
 
                 Criteria c = new Criteria();
                 c.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_RECEPTION_METOD.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipTreatmentDiseaseTemplate, TREATMENT_DISEASE_TEMPLATE.siaTreatmentDiseaseTemplateID }), new ConstOperand(TreatmentDisease.TreatmentDiseaseTemplate.TreatmentDiseaseTemplateID.Value)));
-                Criteria c2 = new Criteria(ConditionType.OR);
+                Criteria c2 = new Criteria(ConditionType.Or);
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_RECEPTION_METOD.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipAtc }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_RECEPTION_METOD.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCMnn }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_RECEPTION_METOD.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCTrn }), new BaseObjectOperand(med)));
@@ -834,7 +834,7 @@ namespace AKUZ.Client
 
                 Criteria c = new Criteria();
                 c.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_MEDICATIONS_FORM.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipTreatmentDiseaseTemplate, TREATMENT_DISEASE_TEMPLATE.siaTreatmentDiseaseTemplateID }), new ConstOperand(TreatmentDisease.TreatmentDiseaseTemplate.TreatmentDiseaseTemplateID.Value)));
-                Criteria c2 = new Criteria(ConditionType.OR);
+                Criteria c2 = new Criteria(ConditionType.Or);
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_DOSES.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipAtc }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_DOSES.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCMnn }), new BaseObjectOperand(med)));
                 c2.Add(new Criterion(new Path(new ILexem[] { RESTRICTIONS_OF_DOSES.sipTreatmentTemplateLinkMedicament, TREATMENT_TEMPLATE_LINK_MEDICAMENT.sipCTrn }), new BaseObjectOperand(med)));
@@ -1081,7 +1081,7 @@ namespace AKUZ.Client
                 criterionChildExists2.Path = new Path(TREATMENT_TEMPLATE_MEDICAMENT_GROUP.sicTreatmentTemplateMedicamentLinkGroups);
                 criterionChildExists2.EntityName = "AKUZ.TREATMENT_TEMPLATE_MEDICAMENT_LINK_GROUP";
 
-                Criteria c3 = new Criteria(ConditionType.OR);
+                Criteria c3 = new Criteria(ConditionType.Or);
                 Criteria c4_1 = new Criteria();
                 // OwnerQueryLevel 2 ties the right side to the outer row (the disease medicine)
                 // two query levels up, not to the nested group rows.

@@ -153,7 +153,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.label1);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.LinkedOnly;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(490, 451);
             this.Name = "TreatmentDiseaseTemplateFactorForm";
             this.Size = new System.Drawing.Size(490, 451);

@@ -40,7 +40,7 @@ namespace AKUZ.Client
             {
                 // Настройка параметров СПР
                 PriteTra.Common.CommandCollection parameters = commands.GetCollection("Модуль Администратора/Администрирование");
-                Common.UI.StandardListFormParameters args = new Common.UI.StandardListFormParameters() { Caption = "Настройка параметров СПР", Entity = FILL_TREATMENT_DISEASES_PARAMETRS.EntityName };
+                Common.UI.StandardListFormParameters args = new Common.UI.StandardListFormParameters() { Caption = "Настройка параметров СПР", Entity = FILL_TREATMENT_DISEASES_PARAMETRS._Entity };
                 PriteTra.Common.Command commandSettings = PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args));
                 parameters.Add(commandSettings);
             }
@@ -52,13 +52,13 @@ namespace AKUZ.Client
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Шаблоны лечения";
-            args1.Entity = TREATMENT_DISEASE_TEMPLATE.EntityName;
+            args1.Entity = TREATMENT_DISEASE_TEMPLATE._Entity;
             args1.MultiSelect = true;
             coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Факторы";
-            args1.Entity = MEDICAL_FACTORS.EntityName;
+            args1.Entity = MEDICAL_FACTORS._Entity;
             // Factors and parameters open in the Dictionary context, unlike the treatment
             // templates, so the list form can treat them as a directory.
             args1.Context = Dictionary.Context;
@@ -67,7 +67,7 @@ namespace AKUZ.Client
 
             args1 = new Common.UI.StandardListFormParameters();
             args1.Caption = "Параметры";
-            args1.Entity = PARAMETRS.EntityName;
+            args1.Entity = PARAMETRS._Entity;
             args1.Context = Dictionary.Context;
             args1.MultiSelect = true;
             coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
@@ -104,25 +104,25 @@ namespace AKUZ.Client
             // Every entity listed here needs a matching case in Prepare, or a request for it
             // passes through and produces no form.
             List<PriteTra.Common.ProcessKey> l = base.GetProcessKeys();
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", QUESTIONS_TREATMENT_DISEASE_TEMPLATE.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_LINK_MEDICAMENT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_LINK_MEDICAMENT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_LINK_MKB.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", OBJECT_LINK_MEDICAL_FACTORS.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_RECEPTION_METOD.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_MEDICATIONS_FORM.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_DOSES.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", QUESTIONS_TREATMENT_DISEASE_TEMPLATE._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_LINK_MEDICAMENT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_LINK_MEDICAMENT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_LINK_MKB._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", OBJECT_LINK_MEDICAL_FACTORS._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_RECEPTION_METOD._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_MEDICATIONS_FORM._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", RESTRICTIONS_OF_DOSES._Entity));
 
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_GROUP.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_FACTOR.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", FILL_TREATMENT_DISEASES_PARAMETRS.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_TEMPLATE_MEDICAMENT_GROUP._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", TREATMENT_DISEASE_TEMPLATE_FACTOR._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", FILL_TREATMENT_DISEASES_PARAMETRS._Entity));
 
             // EVENT_BASE is also listed among the notify keys. Its form is built in Notify, not in
             // Prepare, because Prepare has no case for it.
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE._Entity));
 
             return l;
         }
@@ -133,7 +133,7 @@ namespace AKUZ.Client
         public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
             List<PriteTra.Common.ProcessKey> l = base.GetNotifyKeys();
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", AKUZ.Entities.EVENT_BASE._Entity));
 
             return l;
         }
@@ -156,7 +156,7 @@ namespace AKUZ.Client
                 Common.UI.IForm frc = null;
                 switch (obj.Description.Name)
                 {
-                    case TREATMENT_DISEASE.EntityName:
+                    case TREATMENT_DISEASE._Entity:
                         switch (context)
                         {
                             case QuestionsContext:
@@ -173,40 +173,40 @@ namespace AKUZ.Client
                                 break;
                         }
                         break;
-                    case TREATMENT_DISEASE_LINK_MEDICAMENT.EntityName:
+                    case TREATMENT_DISEASE_LINK_MEDICAMENT._Entity:
                         frc = new TreatmentDiseaseLinkMedicamentForm();
                         break;
-                    case TREATMENT_DISEASE_TEMPLATE.EntityName:
+                    case TREATMENT_DISEASE_TEMPLATE._Entity:
                         frc = new TreatmentDiseaseTemplateForm();
                         break;
-                    case TREATMENT_TEMPLATE_LINK_MEDICAMENT.EntityName:
+                    case TREATMENT_TEMPLATE_LINK_MEDICAMENT._Entity:
                         frc = new TreatmentTemplateLinkMedicamentForm();
                         break;
-                    case TREATMENT_DISEASE_TEMPLATE_LINK_MKB.EntityName:
+                    case TREATMENT_DISEASE_TEMPLATE_LINK_MKB._Entity:
                         frc = new TreatmentDiseaseTemplateLinkMkbForm();
                         break;
-                    case OBJECT_LINK_MEDICAL_FACTORS.EntityName:
+                    case OBJECT_LINK_MEDICAL_FACTORS._Entity:
                         frc = new ObjectLinkMedicalFactorsForm();
                         break;
-                    case RESTRICTIONS_OF_RECEPTION_METOD.EntityName:
+                    case RESTRICTIONS_OF_RECEPTION_METOD._Entity:
                         frc = new RestrictionsOfReceptionMetodForm();
                         break;
-                    case RESTRICTIONS_OF_MEDICATIONS_FORM.EntityName:
+                    case RESTRICTIONS_OF_MEDICATIONS_FORM._Entity:
                         frc = new RestrictionsOfMedicationsFormForm();
                         break;
-                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION.EntityName:
+                    case TREATMENT_TEMPLATE_MEDICAMENT_COMBINATION._Entity:
                         frc = new TreatmentTemplateMedicamentCombinationForm();
                         break;
-                    case TREATMENT_TEMPLATE_MEDICAMENT_GROUP.EntityName:
+                    case TREATMENT_TEMPLATE_MEDICAMENT_GROUP._Entity:
                         frc = new TreatmentTemplateMedicamentGroupForm();
                         break;
-                    case RESTRICTIONS_OF_DOSES.EntityName:
+                    case RESTRICTIONS_OF_DOSES._Entity:
                         frc = new RestrictionsOfDosesForm();
                         break;
-                    case TREATMENT_DISEASE_TEMPLATE_FACTOR.EntityName:
+                    case TREATMENT_DISEASE_TEMPLATE_FACTOR._Entity:
                         frc = new TreatmentDiseaseTemplateFactorForm();
                         break;
-                    case FILL_TREATMENT_DISEASES_PARAMETRS.EntityName:
+                    case FILL_TREATMENT_DISEASES_PARAMETRS._Entity:
                         frc = new FillTreatmentDiseasesParametrsForm();
                         break;
                 }
@@ -229,7 +229,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == PriteTra.Common.NotifyStage.OnExit)
+            if (stage == PriteTra.Common.NotifyStage.After)
             {
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {
@@ -239,7 +239,7 @@ namespace AKUZ.Client
                     process.SendOnServer = false;
                     // Matches on the root description, so any entity derived from EVENT_BASE opens
                     // the multi-destination form, not only EVENT_BASE itself.
-                    if (obj.Description.RootDescription.Name == AKUZ.Entities.EVENT_BASE.EntityName)
+                    if (obj.Description.RootDescription.Name == AKUZ.Entities.EVENT_BASE._Entity)
                     {
                         if (context == "MultiDestination")
                         {
@@ -272,7 +272,7 @@ namespace AKUZ.Client
             if (temlate != null)
             {
 
-                PriteTra.Expression.Query qQuestions = new PriteTra.Expression.Query(TREATMENT_DISEASE_TEMPLATE_FACTOR.EntityName);
+                PriteTra.Expression.Query qQuestions = new PriteTra.Expression.Query(TREATMENT_DISEASE_TEMPLATE_FACTOR._Entity);
                 PriteTra.Expression.Criteria cQuestion = new PriteTra.Expression.Criteria();
 
                 cQuestion.Add(new PriteTra.Expression.Criterion(TREATMENT_DISEASE_TEMPLATE_FACTOR.sipTreatmentDiseaseTemplate, new PriteTra.Expression.BaseObjectOperand(temlate)));

@@ -63,7 +63,7 @@ namespace AKUZ.Client
 
 
             var prmForm = new StandardListFormParameters();
-            prmForm.Caption = "Назначенные"; prmForm.Entity = ROUTE_TO_VACCINATION.EntityName; prmForm.Context = TreatmentRoomClientModule.Context;
+            prmForm.Caption = "Назначенные"; prmForm.Entity = ROUTE_TO_VACCINATION._Entity; prmForm.Context = TreatmentRoomClientModule.Context;
             prmForm.StyleType = "COLOR_TYPE";
 
             var filter3 = new Criteria();
@@ -74,8 +74,8 @@ namespace AKUZ.Client
             {
                 Not = true,
                 Path = new Path(MEDICAL_RECORD.sicRelationships),
-                EntityName = MEDICAL_RECORD_RELATIONSHIP.EntityName,
-                Condition = new Criteria(ConditionType.Disjunction).Add(
+                EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity,
+                Condition = new Criteria(ConditionType.Or).Add(
                                 new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(3))).Add(
                                     new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(2)))
             });
@@ -91,14 +91,14 @@ namespace AKUZ.Client
             // A new parameters object is needed here: reusing the first one would also change the
             // "Planned" entry that was already added.
             prmForm = new StandardListFormParameters();
-            prmForm.Caption = "Выполненные"; prmForm.Entity = ROUTE_TO_VACCINATION.EntityName; prmForm.Context = TreatmentRoomClientModule.Context;
+            prmForm.Caption = "Выполненные"; prmForm.Entity = ROUTE_TO_VACCINATION._Entity; prmForm.Context = TreatmentRoomClientModule.Context;
 
             var filter2 = new Criteria();
             filter2.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
             filter2.Add(new CriterionChildExists()
             {
                 Path = new Path(MEDICAL_RECORD.sicRelationships),
-                EntityName = MEDICAL_RECORD_RELATIONSHIP.EntityName,
+                EntityName = MEDICAL_RECORD_RELATIONSHIP._Entity,
                 Condition = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType), new ConstOperand(2))
             });
             prmForm.HiddenFilterLexem = filter2;
@@ -132,13 +132,13 @@ namespace AKUZ.Client
         public override List<PriteTra.Common.ProcessKey> GetNotifyKeys()
         {
             List<PriteTra.Common.ProcessKey> l = base.GetNotifyKeys();
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", INOCULATION_ACCEPT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_ACCEPT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_ACCEPT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_RESULT.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", INOCULATION_ACCEPT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_ACCEPT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_ACCEPT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", MANTU_RESULT._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT._Entity));
 
             return l;
         }
@@ -150,9 +150,9 @@ namespace AKUZ.Client
         {
             List<PriteTra.Common.ProcessKey> l = base.GetProcessKeys();
 
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL.EntityName));
-            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK_LIBRARY.EntityName));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CANCEL._Entity));
+            l.Add(new PriteTra.Common.ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK_LIBRARY._Entity));
 
             return l;
         }
@@ -162,7 +162,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == PriteTra.Common.NotifyStage.OnExit && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == PriteTra.Common.NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
                 string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
                 // Non-entity objects are skipped here, unlike the helper module, which

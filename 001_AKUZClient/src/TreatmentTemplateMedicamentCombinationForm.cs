@@ -301,8 +301,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.NameDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnShow;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.NoShowError;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MinimumSize = new System.Drawing.Size(490, 360);
             this.Name = "TreatmentTemplateMedicamentCombinationForm";
             this.Size = new System.Drawing.Size(490, 360);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
             {
                 // Merging into the existing instance keeps the same object in the collection;
                 // MergeOverwriteMode.Always lets the clone's values replace the current ones.
-                drugInstrAssertion.MergeFrom(cloneDrugInstrAssertion, MergeOverwriteMode.Always);
+                drugInstrAssertion.MergeFrom(cloneDrugInstrAssertion, MergeOverwriteMode.Overwrite);
                 // The merge changes the object directly rather than through a bound control, so
                 // the form has to be marked dirty here.
                 SetDirty();
@@ -255,7 +255,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusD4U765T5THVcLibLinkBox);
             this.Controls.Add(this.TakingCountEhrRusS0JLHGTLBJVCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(403, 260);
             this.MinimumSize = new System.Drawing.Size(403, 260);
             this.Name = "TrtmplanDrugInstrForm";

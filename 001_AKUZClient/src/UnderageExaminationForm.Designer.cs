@@ -2303,7 +2303,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.StatusVCLibLinkBox);
             this.Controls.Add(this.StatusLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Single;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(669, 630);
             this.Name = "UnderageExaminationForm";
             this.Size = new System.Drawing.Size(669, 630);

@@ -123,7 +123,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CODEAKUZNumBox);
 			this.Controls.Add(this.COMMENTLabel);
 			this.Controls.Add(this.COMMENTDbcTextBox);
-			this.FetchMode = PriteTra.UI.FetchMode.UnittedProperties;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(435, 193);
 			this.Name = "UnloadingAttachedErrorForm";
 			this.Size = new System.Drawing.Size(435, 193);

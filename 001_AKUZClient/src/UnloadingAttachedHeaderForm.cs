@@ -382,8 +382,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.CreateXMLSMOButton);
 			this.Controls.Add(this.AktButton);
-			this.FetchMode = PriteTra.UI.FetchMode.UnittedProperties;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.RestoreValuesWhenDataIsNotValid;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MinimumSize = new System.Drawing.Size(567, 379);
 			this.Name = "UnloadingAttachedHeaderForm";
 			this.Size = new System.Drawing.Size(567, 379);

@@ -63,11 +63,11 @@ namespace AKUZ.Client
                new Path(RESOURCE.sipDivision, DIVISION.sipBranch, BRANCH.siaBranchCode));
             Criteria datesFilter = new Criteria();
             datesFilter.Add(new Criterion(RESOURCE.siaDateBegin, new ParamHolderParam(
-                PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.LessOrEq));
+                PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.LessOrEqual));
             Criteria datesFilter2 = new Criteria(ConditionType.Or);
             datesFilter2.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(null)));
             datesFilter2.Add(new Criterion(RESOURCE.siaDateEnd, new ParamHolderParam(
-                PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEq));
+                PriteTra.Common.Holders.ParametersHolder.StepCurrentDate), CriterionOperator.GreaterOrEqual));
             datesFilter.Add(datesFilter2);
             PostVCLibLinkBox.PreferredFilter = datesFilter;
             this.Connect(PostVCLibLinkBox);

@@ -69,7 +69,7 @@ namespace AKUZ.Client
         /// </summary>
         public override void Notify(PriteTra.Common.NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == PriteTra.Common.NotifyStage.OnExit)
+            if (stage == PriteTra.Common.NotifyStage.After)
             {
                 if (process.Name == OpenExtraUserSearchesProcess)
                 {

@@ -67,14 +67,14 @@ namespace AKUZ.Client
             //поиск пациента по адресу
             var criteriaPath = new PriteTra.Expression.QueryValue
             {
-                EntityName = PATIENT.GetEntityName(),
+                EntityName = PATIENT._Entity,
                 Value = PATIENT.siaPatientID,
                 Condition = GetPatientCriteria(PATIENT.sipAddressReal, address)
             };
 
             var criteriaPath2 = new PriteTra.Expression.QueryValue
             {
-                EntityName = PATIENT.GetEntityName(),
+                EntityName = PATIENT._Entity,
                 Value = PATIENT.siaPatientID,
                 Condition = GetPatientCriteria(PATIENT.sipAddressLegal, address)
             };
@@ -84,7 +84,7 @@ namespace AKUZ.Client
             var critParams = new PriteTra.Expression.Criterion(PATIENT.siaPatientID,
                 new PriteTra.Expression.LexemList(new[] { criteriaPath, criteriaPath2 }), PriteTra.Expression.CriterionOperator.In);
 
-            var queryPatient = new PriteTra.Expression.Query(PATIENT.GetEntityName())
+            var queryPatient = new PriteTra.Expression.Query(PATIENT._Entity)
             {
                 Top = 2,
                 ReturnAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(
@@ -105,7 +105,7 @@ namespace AKUZ.Client
             {
                 var plistParams = new PriteTra.Common.UI.StandardListFormParameters
                 {
-                    Entity = PATIENT.GetEntityName(),
+                    Entity = PATIENT._Entity,
                     Context = "SICK_CALL_EMERGENCY_CTX",
                     PreferedFilterLexem = critParams,
                     FetchAttributes = queryPatient.ReturnAttributes,
@@ -256,7 +256,7 @@ namespace AKUZ.Client
                             if (pat.IsNew)
                             {
                                 AMBULANCE_CARD card_ = (AMBULANCE_CARD)pat.AmbulanceCards.AddNewChild();
-                                card_.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.GetEntityName(),
+                                card_.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
                                 LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                 LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                 LocalConfiguration.GetDateTime(), card_.CardLpu.Code.Value);
@@ -277,7 +277,7 @@ namespace AKUZ.Client
                 DateTime? date1; //дата рождения1
                 DateTime? date2; //дата рождения2 (если есть)
 
-                var query = new PriteTra.Expression.Query(PATIENT.GetEntityName());
+                var query = new PriteTra.Expression.Query(PATIENT._Entity);
                 query.ReturnAttributes = new PriteTra.Expression.PathsCollection(new PriteTra.Expression.Path(
                     PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu)); //для отчета по результату поиска и фильтра "текущая ET"
                 query.ReturnAttributes.Add(new PriteTra.Expression.Path(PATIENT.sicAmbulanceCards,
@@ -313,7 +313,7 @@ namespace AKUZ.Client
                         // lone "+" or "-" is excluded by the length check.
                         if (words[0].Length > 1 && (words[0][0] == '+' || words[0][0] == '-'))
                         { //поиск по номеру полиса
-                            var cr = new PriteTra.Expression.CriterionChildExists(POLICY.GetEntityName(), new PriteTra.Expression.Path(PATIENT.sicPolicys), 
+                            var cr = new PriteTra.Expression.CriterionChildExists(POLICY._Entity, new PriteTra.Expression.Path(PATIENT.sicPolicys), 
                                 new PriteTra.Expression.Criterion(POLICY.siaNumber, new PriteTra.Expression.ConstOperand(words[0].Substring(1))));
                             criteria.Add(cr);
                         }
@@ -333,7 +333,7 @@ namespace AKUZ.Client
                                 criteria1.Add(lexem);
                                 criteria1.Add(new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(AMBULANCE_CARD.sipCardLpu),
                                     new PriteTra.Expression.BaseObjectOperand(LocalConfiguration.LpuMain)));
-                                var pathCrit1 = new PriteTra.Expression.CriterionChildExists(AMBULANCE_CARD.GetEntityName(),
+                                var pathCrit1 = new PriteTra.Expression.CriterionChildExists(AMBULANCE_CARD._Entity,
                                     new PriteTra.Expression.Path(PATIENT.sicAmbulanceCards), criteria1);
                                 criteria.Add(pathCrit1);
                             }
@@ -350,7 +350,7 @@ namespace AKUZ.Client
                             var criteria1 = new PriteTra.Expression.Criteria();
                             criteria1.Add(new PriteTra.Expression.Criterion(POLICY.siaSerial, new PriteTra.Expression.ConstOperand(words[0].Substring(1))));
                             criteria1.Add(new PriteTra.Expression.Criterion(POLICY.siaNumber, new PriteTra.Expression.ConstOperand(words[1])));
-                            var cr1 = new PriteTra.Expression.CriterionChildExists(POLICY.GetEntityName(), new PriteTra.Expression.Path(PATIENT.sicPolicys), criteria1);
+                            var cr1 = new PriteTra.Expression.CriterionChildExists(POLICY._Entity, new PriteTra.Expression.Path(PATIENT.sicPolicys), criteria1);
                             criteria.Add(cr1);
                         }
                         else if (aeq(words[1], out date1, out date2))
@@ -460,9 +460,9 @@ namespace AKUZ.Client
             else
             {
                 cr.Add(new PriteTra.Expression.Criterion(PATIENT.siaBirthday, new PriteTra.Expression.ConstOperand(date1),
-                    PriteTra.Expression.CriterionOperator.GtE));
+                    PriteTra.Expression.CriterionOperator.GreaterOrEqual));
                 cr.Add(new PriteTra.Expression.Criterion(PATIENT.siaBirthday, new PriteTra.Expression.ConstOperand(date2),
-                    PriteTra.Expression.CriterionOperator.LtE));
+                    PriteTra.Expression.CriterionOperator.LessOrEqual));
             }
         }
 

@@ -253,8 +253,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.AnomalyDelLabel);
             this.Controls.Add(this.AnomalyAddLabel);
             this.Controls.Add(this.label3);
-            this.FetchMode = PriteTra.UI.FetchMode.Smart;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnlyCommit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "VaccinatedPregnancyChildForm";
             this.Size = new System.Drawing.Size(510, 261);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -160,7 +160,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.PregnancyFeaturesDbcTextBox);
 			this.Controls.Add(this.LpuMainLabel);
 			this.Controls.Add(this.LpuMainVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Smart;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(578, 190);
 			this.MinimumSize = new System.Drawing.Size(578, 190);
 			this.Name = "VaccinatedPregnancyExamForm";

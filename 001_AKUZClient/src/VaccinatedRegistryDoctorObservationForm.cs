@@ -166,7 +166,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.RecordDateTimeLabel);
             this.Controls.Add(this.PostLabel);
             this.Controls.Add(this.PostVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Edit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(485, 421);
             this.Name = "VaccinatedRegistryDoctorObservationForm";
             this.Size = new System.Drawing.Size(485, 421);

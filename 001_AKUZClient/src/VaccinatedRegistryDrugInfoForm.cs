@@ -154,7 +154,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IntakeDayAmountAKUZNumBox);
 			this.Controls.Add(this.IntakePeriodLabel);
 			this.Controls.Add(this.IntakePeriodAKUZNumBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Main;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(404, 101);
 			this.MinimumSize = new System.Drawing.Size(404, 101);
 			this.Name = "VaccinatedRegistryDrugInfoForm";

@@ -895,7 +895,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.SecondContactDateBox);
             this.Controls.Add(this.FirstContactDateBox);
             this.Controls.Add(this.RecordDateTimeVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnLink;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1200, 650);
             this.MinimumSize = new System.Drawing.Size(800, 650);
             this.Name = "VaccinatedRegistryPatientObservationForm";

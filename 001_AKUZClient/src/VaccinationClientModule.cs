@@ -30,6 +30,7 @@ using AKUZ.Entities;
 using VCLib.Expressions;
 using PriteTra.Client.ClientModules.Dialogs;
 using PriteTra.Client.Iterators;
+using DataObject = VCLib.SDProcessing.DataObject;
 
 namespace AKUZ.Client
 {
@@ -82,24 +83,24 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> res = base.GetNotifyKeys();
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", RTV_LINK_VG.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CARD_RECORD.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", REACTIONS_ON_VACCINATION.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", SCHEDULED_VACCINATION.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_IMMUNITY.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DRUG_INFO.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_CHRONIC_DISEASE.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_RECORD.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DOCTOR_OBSERVATION.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_PATIENT_OBSERVATION.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_INFO.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_EXAM.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD.DataName));
-            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD_ANOMALY.DataName));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", RTV_LINK_VG._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CARD_RECORD._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", REACTIONS_ON_VACCINATION._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", SCHEDULED_VACCINATION._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_IMMUNITY._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DRUG_INFO._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_CHRONIC_DISEASE._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_RECORD._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DOCTOR_OBSERVATION._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_PATIENT_OBSERVATION._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_INFO._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_EXAM._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD._Entity));
+            res.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD_ANOMALY._Entity));
             return res;
         }
 
@@ -112,23 +113,23 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey("InoculationOperator", null));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RTV_LINK_VG.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CARD_RECORD.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REACTIONS_ON_VACCINATION.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SCHEDULED_VACCINATION.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_IMMUNITY.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DRUG_INFO.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_CHRONIC_DISEASE.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_RECORD.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_OBSERVATION.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_INFO.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_EXAM.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD_ANOMALY.DataName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", RTV_LINK_VG._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_LINK._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_CARD_RECORD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", ROUTE_TO_VACCINATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", REACTIONS_ON_VACCINATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", BCG_RESULT._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", SCHEDULED_VACCINATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATION_IMMUNITY._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_DRUG_INFO._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_CHRONIC_DISEASE._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_RECORD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_REGISTRY_OBSERVATION._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_INFO._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_EXAM._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", VACCINATED_PREGNANCY_CHILD_ANOMALY._Entity));
             return keys;
         }
         #endregion
@@ -224,7 +225,7 @@ namespace AKUZ.Client
                             // already entered is kept.
                             if (ac.Number.IsNull)
                             {
-                                ac.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.DataName,
+                                ac.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
                                     LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                     LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                     LocalConfiguration.GetDateTime(),
@@ -236,7 +237,7 @@ namespace AKUZ.Client
                                 // A missing patient is created in the card's apartment and linked
                                 // both ways. The Patient setter alone does not add the card to
                                 // AmbulanceCards.
-                                ac.Patient = (PATIENT)ac.Apartment.GetInstance(PATIENT.DataName, true);
+                                ac.Patient = (PATIENT)ac.Apartment.GetInstance(PATIENT._Entity, true);
                                 ac.Patient.AmbulanceCards.Add(ac);
                             }
                             form = new AmbulanceCardForm();
@@ -265,7 +266,7 @@ namespace AKUZ.Client
                             // Top = 2 lets the query tell a single match from several. A drug is
                             // filled in only when exactly one drug of type 1 exists; with none or
                             // several the field stays empty.
-                            Query q = new Query(VACCINE_DRUG.DataName);
+                            Query q = new Query(VACCINE_DRUG._Entity);
                             q.Top = 2;
                             q.Condition = new Criterion(new Path(VACCINE_DRUG.sichTypeDrug), new ConstOperand(1));
                             QueryResult qr = q.Run();
@@ -306,7 +307,7 @@ namespace AKUZ.Client
                     {
                         form = new ScheduledVaccinationForm();
                     }
-                    else if (obj.DataName == INOCULATION_ACCEPT.DataName)
+                    else if (obj.DataName == INOCULATION_ACCEPT._Entity)
                     {
                         // ИК.5. Первичный прием по вопросам иммунопрофилактики
                         if (context == null)
@@ -314,7 +315,7 @@ namespace AKUZ.Client
                             form = new VacctinationPreventNewForm(process.GetParameter("ambulance_event") as AMBULANCE_EVENT);
                         }
                     }
-                    else if (obj.DataName == BCG_ACCEPT.DataName && context == null)
+                    else if (obj.DataName == BCG_ACCEPT._Entity && context == null)
                     {
                         if (obj.IsNew)
                         {
@@ -401,7 +402,7 @@ namespace AKUZ.Client
         {
             PathsCollection pc = new PathsCollection();
             IAttributeDescription atdV = BaseObject.GetAttributeDescription(
-                BaseObject.GetObjectDescription(VACCINATION_LINK_LIBRARY.DataName),
+                BaseObject.GetObjectDescription(VACCINATION_LINK_LIBRARY._Entity),
                 new Path(VACCINATION_LINK_LIBRARY.siaDataVaccinationNext)
             );
             // The required attributes of the next-vaccination field are fetched with the catalogue
@@ -410,7 +411,7 @@ namespace AKUZ.Client
             {
                 pc = (PathsCollection)atdV.RequiredAttributes.GetCollection(VACCINATION_LINK.sipVaccineLibrary).Clone();
             }
-            Query q = new Query(VACCINE_LIBRARY.DataName);
+            Query q = new Query(VACCINE_LIBRARY._Entity);
             // Top = 6 matches the number of codes, so one duplicate code can still make the count
             // equal six while another code is missing.
             q.Top = 6;

@@ -110,7 +110,7 @@ namespace AKUZ.Client
             // VaccinationFindCardForm
             // 
             this.Controls.Add(this.CardEditButton);
-            this.FetchMode = PriteTra.UI.FetchMode.PrimaryFields;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(640, 380);
             this.Name = "VaccinationFindCardForm";
             this.Size = new System.Drawing.Size(640, 343);

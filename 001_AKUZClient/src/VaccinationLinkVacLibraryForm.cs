@@ -149,7 +149,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.VaccineLibraryVCLibLinkBox);
             this.Controls.Add(this.VaccineServiceLabel);
             this.Controls.Add(this.VaccineServiceVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.DataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "VaccinationLinkVacLibraryForm";
             this.Size = new System.Drawing.Size(490, 56);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

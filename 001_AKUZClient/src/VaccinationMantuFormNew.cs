@@ -92,14 +92,14 @@ namespace AKUZ.Client
 			// appears both as an existence check and as a child check.
 			VaccineTypeLinkBox.HiddenFilter = Criteria.And()
 				.Add(new CriterionExists(true)
-				    .SetEntityName(Entities.VACCINE_DRUG.e1Name)
+				    .SetEntityName(Entities.VACCINE_DRUG._Entity)
 					.SetCondition(new CriterionChildExists(Entities.VACCINE_DRUG.sicVaccineTypeLinkDrugs)
-					  .SetEntityName(Entities.VACCINE_TYPE_LINK_DRUG.e1Name)
+					  .SetEntityName(Entities.VACCINE_TYPE_LINK_DRUG._Entity)
 					  .SetCondition(new Criterion(new Path(Entities.VACCINE_TYPE_LINK_DRUG.sipVaccineType, Entities.VACCINE_TYPE.siaName),
 					  new ConstOperand("Туберкулинодиагностика"))
 					)))
 				.Add(new CriterionChildExists(Entities.VACCINE_DRUG.sicVaccineTypeLinkDrugs)
-				.SetEntityName(Entities.VACCINE_TYPE_LINK_DRUG.e1Name)
+				.SetEntityName(Entities.VACCINE_TYPE_LINK_DRUG._Entity)
 				.SetCondition(new Criterion(new Path(Entities.VACCINE_TYPE_LINK_DRUG.sipVaccineType, Entities.VACCINE_TYPE.siaName),
 				new ConstOperand("Туберкулинодиагностика"))));			
 				
@@ -440,8 +440,8 @@ namespace AKUZ.Client
 				result.Add(new Path(Entities.VACCINATION_ACCEPT.sicPatientAppointmentExecutions, STOR.Entities.PATIENT_DRUG_DELIVERY.sipInvoiceItem));
 			}
 			result.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, Entities.EVENT_BASE.sipAmbulanceCard, Entities.AMBULANCE_CARD.siaNumber));
-			result.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT.e1Name), Entities.EMERGENCY_EVENT.sipMedicalcardRegistration, Entities.MOVEMENT.siaMedCardNumber));
-			result.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT.e1Name), Entities.EMERGENCY_EVENT.siaCalcNumberIB));
+			result.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT._Entity), Entities.EMERGENCY_EVENT.sipMedicalcardRegistration, Entities.MOVEMENT.siaMedCardNumber));
+			result.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT._Entity), Entities.EMERGENCY_EVENT.siaCalcNumberIB));
 			return result;
 		}
 
@@ -590,7 +590,7 @@ namespace AKUZ.Client
 				}
 				else
 				{
-					MantuAccept.MantuResult = (Entities.MANTU_RESULT)MantuAccept.Apartment.GetInstance(Entities.MANTU_RESULT.e1Name, true);
+					MantuAccept.MantuResult = (Entities.MANTU_RESULT)MantuAccept.Apartment.GetInstance(Entities.MANTU_RESULT._Entity, true);
 					if (!MantuAccept.PostingDate.IsNull)
 					{
 						// The reading date is set to the test date plus three days, so a test on
@@ -750,7 +750,7 @@ namespace AKUZ.Client
 			MantuAccept.FetchAttributes = new PathsCollection();
 			MantuAccept.FetchAttributes.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, Entities.PATIENT.siaFIO));
 			MantuAccept.FetchAttributes.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.siaNumber));
-			MantuAccept.FetchAttributes.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT.e1Name), Entities.EMERGENCY_EVENT.sipMedicalcardRegistration, Entities.MOVEMENT.siaMedCardNumber));
+			MantuAccept.FetchAttributes.Add(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceEvent, new StepAs(Entities.EMERGENCY_EVENT._Entity), Entities.EMERGENCY_EVENT.sipMedicalcardRegistration, Entities.MOVEMENT.siaMedCardNumber));
 
 			MantuAccept.Fetch(false);
 
@@ -797,7 +797,7 @@ namespace AKUZ.Client
 					Entities.PATIENT acceptPatient = PriteTra.Processes.UI.OpenFormProcess.OpenModal(MantuAccept.AmbulanceCard.Patient.GetTheSame()) as Entities.PATIENT;
 					if (acceptPatient != null)
 					{
-						this.MantuAccept.AmbulanceCard.Patient.MergeFrom(acceptPatient, MergeOverwriteMode.Skip, null);
+						this.MantuAccept.AmbulanceCard.Patient.MergeFrom(acceptPatient, MergeOverwriteMode.KeepExisting, null);
 						RefreshData();
 					}
 				}
@@ -1783,7 +1783,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.PatientLabel);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.MainTabControl);
-            this.FetchMode = PriteTra.UI.FetchMode.YES;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(525, 667);
             this.MinimumSize = new System.Drawing.Size(525, 667);
             this.Name = "VaccinationMantuFormNew";

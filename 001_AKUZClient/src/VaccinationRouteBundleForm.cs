@@ -197,7 +197,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.VaccinationTypeLabel);
 			this.Controls.Add(this.VaccinationTypeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Main;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(475, 316);
 			this.Name = "VaccinationRouteBundleForm";
 			this.Size = new System.Drawing.Size(475, 316);

@@ -229,7 +229,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.DirectionPerposeLabel);
 			this.Controls.Add(this.DirectionPerposeDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Main;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(735, 319);
 			this.MinimumSize = new System.Drawing.Size(735, 319);
 			this.Name = "VaccinationRouteTypeForm";

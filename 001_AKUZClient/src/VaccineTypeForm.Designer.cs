@@ -68,8 +68,8 @@ namespace AKUZ.Client
 			// 
 			// DictionaryBaseFormForm
 			// 
-			this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.ObjectOnly;
-			this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnControlCauseFocusLose;
+			this.DictionaryBaseFormForm.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.DictionaryBaseFormForm.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.DictionaryBaseFormForm.Location = new System.Drawing.Point(5, 3);
 			this.DictionaryBaseFormForm.MinimumSize = new System.Drawing.Size(321, 55);
 			this.DictionaryBaseFormForm.Name = "DictionaryBaseFormForm";

@@ -221,7 +221,7 @@ namespace AKUZ.Client
                     if (!result.ContainsName("Перенести в свою МО"))
                     {
                         ProcessCommand command = ProcessCommand.CreateForObject("Перенести в свою МО", "VaccinationTransferProcessName");
-                        result.AddToAll(command, null, null, CommandDisplayStyle.DefaultList);
+                        result.AddToAll(command, null, null, CommandDisplayStyle.Default);
                     }
                 }
                 // The history command appears only when at least one transfer exists.
@@ -230,7 +230,7 @@ namespace AKUZ.Client
                     if (!result.ContainsName("История переносов"))
                     {
                         ProcessCommand command = ProcessCommand.CreateForObject("История переносов", "VaccinationTransferHistoryProcessName");
-                        result.AddToAll(command, null, null, CommandDisplayStyle.DefaultList);
+                        result.AddToAll(command, null, null, CommandDisplayStyle.Default);
                     }
                 }
                 return result;

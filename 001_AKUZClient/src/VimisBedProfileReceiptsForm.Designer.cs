@@ -84,7 +84,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DateOfReceiptVCLibDateBox);
             this.Controls.Add(this.EhrRusFnjc2avcapLabel);
             this.Controls.Add(this.EhrRusFnjc2avcapVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Attributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 62);
             this.MinimumSize = new System.Drawing.Size(490, 62);
             this.Name = "VimisBedProfileReceiptsForm";

@@ -244,7 +244,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.HealthGroupDbcComboBoxTbl);
             this.Controls.Add(this.EhrRusC80KO8QJF4Label);
             this.Controls.Add(this.EhrRusC80KO8QJF4VCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Parsential;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(530, 304);
             this.Name = "VimisCdaSectionConsultationAddinfoForm";
             this.Size = new System.Drawing.Size(530, 304);

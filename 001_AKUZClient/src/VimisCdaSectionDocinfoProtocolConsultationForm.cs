@@ -209,7 +209,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusT2IA7UQPSPLabel);
             this.Controls.Add(this.EhrRusT2IA7UQPSPVCLibLinkBox);
             this.Controls.Add(this.CdaProtocolChildManipulationsLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FF;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(443, 200);
             this.Name = "VimisCdaSectionDocinfoProtocolConsultationForm";
             this.Size = new System.Drawing.Size(443, 200);

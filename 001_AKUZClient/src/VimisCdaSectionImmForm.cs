@@ -115,7 +115,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.CdaVaccinesDbcListView);
             this.Controls.Add(this.CdaVaccinesLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.FF;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(452, 275);
             this.Name = "VimisCdaSectionImmForm";
             this.Size = new System.Drawing.Size(452, 275);

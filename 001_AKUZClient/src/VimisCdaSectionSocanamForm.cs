@@ -588,7 +588,7 @@ namespace AKUZ.Client
             Controls.Add(EhrRusH6K2RK7817VCLibLinkBox);
             Controls.Add(MkbLabel);
             Controls.Add(EhrRusU1FH80PJ5VLabel);
-            FetchMode = FetchMode.MasterFetch;
+            FetchMode = FetchMode.Default;
             MinimumSize = new System.Drawing.Size(614, 569);
             Name = "VimisCdaSectionSocanamForm";
             Size = new System.Drawing.Size(614, 569);

@@ -128,7 +128,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CommentsDbcTextBox);
 			this.Controls.Add(this.EhrRusEjqdjjqaqjLabel);
 			this.Controls.Add(this.EhrRusEjqdjjqaqjVCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.OnDataChanged;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(411, 243);
 			this.Name = "VimisCdaVaccineForm";
 			this.Size = new System.Drawing.Size(411, 243);

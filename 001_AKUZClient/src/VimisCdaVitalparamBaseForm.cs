@@ -198,7 +198,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TextDbcTextBox);
             this.Controls.Add(this.MeasureDateLabel);
             this.Controls.Add(this.MeasureDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.AllAttributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(451, 86);
             this.MinimumSize = new System.Drawing.Size(451, 86);
             this.Name = "VimisCdaVitalparamBaseForm";

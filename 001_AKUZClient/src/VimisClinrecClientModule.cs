@@ -51,8 +51,8 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("GetClinrecList", null));
             keys.Add(new ProcessKey("GetClinrecInfo", null));
 
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINREC_SUMMARY.DataName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINREC.DataName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINREC_SUMMARY._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", CLINREC._Entity));
 
             return keys;
         }
@@ -63,7 +63,7 @@ namespace AKUZ.Client
             // gets only the text load.
             switch (requestType)
             {
-                case CommandsRequestType.OnToolBar:
+                case CommandsRequestType.ToolBar:
                     {
                         CLINREC_SUMMARY obj = bo as CLINREC_SUMMARY;
                         if (obj != null)
@@ -71,17 +71,17 @@ namespace AKUZ.Client
                             collection.AddToToolBar(new ProcessCommand("Загрузить список клин. рекомендаций", "GetClinrecList"), "VCLib.Client", "VCLib.Client.DbControls.Icons.Import.ico");
 
                             collection.AddToAll(
-                                ProcessCommand.CreateForObject("Загрузить текст клинической рекомендации", VimisClinrecProcesses.CreateGetClinrecInfoProcess(obj), ProcessCommandPurpose.Addition), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
+                                ProcessCommand.CreateForObject("Загрузить текст клинической рекомендации", VimisClinrecProcesses.CreateGetClinrecInfoProcess(obj), ProcessCommandPurpose.Create), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
                         }
                         break;
                     }
-                case CommandsRequestType.ObjectContext:
+                case CommandsRequestType.ContextMenu:
                     {
                         CLINREC_SUMMARY obj = bo as CLINREC_SUMMARY;
                         if (obj != null)
                         {
                             collection.AddToAll(
-                                ProcessCommand.CreateForObject("Загрузить текст клинической рекомендации", VimisClinrecProcesses.CreateGetClinrecInfoProcess(obj), ProcessCommandPurpose.Addition), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
+                                ProcessCommand.CreateForObject("Загрузить текст клинической рекомендации", VimisClinrecProcesses.CreateGetClinrecInfoProcess(obj), ProcessCommandPurpose.Create), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico");
                         }
 
                         break;
@@ -100,7 +100,7 @@ namespace AKUZ.Client
                 PriteTra.Client.Configuration.CommandPlacements.Add(new CommandPlacement("Клинические рекомендации", "SetTreeLinks", string.Empty));
 
             CommandCollection c = commands.GetCollection("Клинические рекомендации");
-            StandardListFormParameters p = new StandardListFormParameters() { Caption = "Все", Entity = CLINREC_SUMMARY.DataName };
+            StandardListFormParameters p = new StandardListFormParameters() { Caption = "Все", Entity = CLINREC_SUMMARY._Entity };
             p.MultiSelect = true;
             Command cmd = RootCommand.CreateForAction(
                  ProcessCommand.CreateOpenListCommand(p));
@@ -116,10 +116,10 @@ namespace AKUZ.Client
                 IForm frm = null;
                 switch (obj.Description.Name)
                 {
-                    case CLINREC_SUMMARY.DataName:
+                    case CLINREC_SUMMARY._Entity:
                         frm = new ClinrecSummaryForm();
                         break;
-                    case CLINREC.DataName:
+                    case CLINREC._Entity:
                         frm = new ClinrecForm();
                         break;
                     default:

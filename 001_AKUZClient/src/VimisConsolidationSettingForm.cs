@@ -38,7 +38,7 @@ namespace AKUZ.Client
             entitiesVCLibLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(
                                                         VCLib.Entities.ENTITIES.siaEntityID,
                                                         new PriteTra.Expression.ConstOperand("AKUZ.VIMIS_REGISTER"),
-                                                        PriteTra.Expression.CriterionOperator.NotEquals);
+                                                        PriteTra.Expression.CriterionOperator.NotEqual);
             Connect(entitiesVCLibLinkBox);
             
             groupTypeDbcTextBox.SetDataPath(AKUZ.Entities.VIMIS_CONSOLIDATION_SETTING.siaGroupType);

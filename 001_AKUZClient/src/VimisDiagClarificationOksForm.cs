@@ -850,7 +850,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DelVimisOksComplicationCancerTreatmentsLinkLabel);
             this.Controls.Add(this.AddVimisOksSurgicalTreatmentsLinkLabel);
             this.Controls.Add(this.DelVimisOksSurgicalTreatmentsLinkLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.UseChanged;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(514, 621);
             this.Name = "VimisDiagClarificationOksForm";
             this.Size = new System.Drawing.Size(514, 621);

@@ -64,7 +64,7 @@ namespace AKUZ.Client
             {
                 // The edited values are copied onto the original object, so the list and the
                 // parent diagnosis keep the same instance.
-                item.MergeFrom(item2, MergeOverwriteMode.ByReference, null);
+                item.MergeFrom(item2, MergeOverwriteMode.Overwrite, null);
                 // The merge alone does not mark the form as changed; this call makes the form
                 // treat the changes as unsaved.
                 base.SetDirty();
@@ -148,7 +148,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
             this.Controls.Add(this.VimisInnerDiagnosissDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(490, 210);
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "VimisDiagnosisForm";

@@ -125,7 +125,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusApke6ar2v5VCLibLinkBox);
             this.Controls.Add(this.VimisInnerDiagnosissLabel);
             this.Controls.Add(this.VimisInnerDiagnosissDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.FetchData;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(451, 217);
             this.Name = "VimisDiagnosisFormNew";
             this.Size = new System.Drawing.Size(451, 217);

@@ -155,7 +155,7 @@ namespace AKUZ.Client
             {
                 // OverwriteAllPropertyFromSource copies every property of the clone, so any change
                 // made to the record between cloning and this point is overwritten.
-                VimisInnerDiagnosis.MergeFrom(editable, MergeOverwriteMode.OverwriteAllPropertyFromSource, null);
+                VimisInnerDiagnosis.MergeFrom(editable, MergeOverwriteMode.Overwrite, null);
                 SetDirty();
                 RefreshControls();
             }
@@ -445,7 +445,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.dbcTextBox1);
             this.Controls.Add(this.DiagnosisDescriptionDbcTextBox);
             this.Controls.Add(EhrRusMkb308Label);
-            this.FetchMode = PriteTra.UI.FetchMode.Direct;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "VimisInnerDiagnosisFormNew";
             this.Size = new System.Drawing.Size(490, 296);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

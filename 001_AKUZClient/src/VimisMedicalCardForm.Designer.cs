@@ -174,7 +174,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RhFactorvcLibLinkBox);
             this.Controls.Add(this.BloodTypevcLibLinkBox);
             this.Controls.Add(this.EhrRusJsktctr6keVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FirstTime;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(512, 120);
             this.MinimumSize = new System.Drawing.Size(512, 120);
             this.Name = "VimisMedicalCardForm";

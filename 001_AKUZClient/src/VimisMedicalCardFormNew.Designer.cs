@@ -123,7 +123,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.MedicalCardCreationDateVCLibDateBox);
             this.Controls.Add(this.EhrRusJsktctr6keLabel);
             this.Controls.Add(this.EhrRusJsktctr6keVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.FirstTime;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(576, 88);
             this.MinimumSize = new System.Drawing.Size(576, 88);
             this.Name = "VimisMedicalCardFormNew";

@@ -83,7 +83,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DoctorDescriptionLabel);
             this.Controls.Add(this.DoctorDescriptionDbcTextBox);
 
-            this.FetchMode = PriteTra.UI.FetchMode.Layout;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size( 349, 230 );
             this.Name = "VimisOksSurgicalTreatmentForm";
             this.Size = new System.Drawing.Size( 349, 230 );

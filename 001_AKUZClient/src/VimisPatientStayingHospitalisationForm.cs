@@ -493,7 +493,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.DiagnosisDbcTextBox);
             this.Controls.Add(this.VimisBedProfileReceiptssLabel);
             this.Controls.Add(this.VimisBedProfileReceiptssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(469, 360);
             this.MinimumSize = new System.Drawing.Size(469, 360);
             this.Name = "VimisPatientStayingHospitalisationForm";

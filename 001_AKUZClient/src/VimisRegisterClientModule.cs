@@ -131,22 +131,22 @@ namespace AKUZ.Client
 
             var regsTempl = commands.GetCollection("Регистры ВИМИС");
             if (akineo)
-                regsTempl.Add(genListCommand(VIMIS_REGISTER_AKINEO.siEntityName, "АКиНЕО"));
+                regsTempl.Add(genListCommand(VIMIS_REGISTER_AKINEO._Entity, "АКиНЕО"));
             if (onko)
-                regsTempl.Add(genListCommand(VIMIS_REGISTER_ONKO.siEntityName, "ОНКО"));
+                regsTempl.Add(genListCommand(VIMIS_REGISTER_ONKO._Entity, "ОНКО"));
             if (ssz)
-                regsTempl.Add(genListCommand(VIMIS_REGISTER_SSZ.siEntityName, "ССЗ"));
+                regsTempl.Add(genListCommand(VIMIS_REGISTER_SSZ._Entity, "ССЗ"));
             if (prof)
-                regsTempl.Add(genListCommand(VIMIS_REGISTER_PROF.siEntityName, "ПРОФ"));
+                regsTempl.Add(genListCommand(VIMIS_REGISTER_PROF._Entity, "ПРОФ"));
             if (infectDis)
-                regsTempl.Add(genListCommand(VIMIS_REGISTER_INFECT.siEntityName, "ИНФЕК"));
+                regsTempl.Add(genListCommand(VIMIS_REGISTER_INFECT._Entity, "ИНФЕК"));
 
             if (settings)
             {
                 StandardListFormParameters paramsList = new StandardListFormParameters
                 {
                     Caption = "Настройка сбора сводной информации",
-                    Entity = Entities.VIMIS_CONSOLIDATION_SETTING.OD.EntityName,
+                    Entity = Entities.VIMIS_CONSOLIDATION_SETTING._Entity,
                     MultiSelect = true
                 };
 
@@ -160,9 +160,9 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_REGISTER.OD.EntityName));
-            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_CONSOLIDATION_SETTING.OD.EntityName));
-            result.Add(new ProcessKey(QueueConsolidatedInfoRefresh, Entities.VIMIS_REGISTER.OD.EntityName));
+            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_REGISTER._Entity));
+            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_CONSOLIDATION_SETTING._Entity));
+            result.Add(new ProcessKey(QueueConsolidatedInfoRefresh, Entities.VIMIS_REGISTER._Entity));
             // One open-file process key is registered for each card note entity type, so every
             // kind of attached document can be opened.
             foreach (string entity in CARD_NOTE.CardNoteEntities)

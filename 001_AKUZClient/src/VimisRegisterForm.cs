@@ -368,7 +368,7 @@ namespace AKUZ.Client
       this.AutoScaleDimensions = new SizeF(6F, 13F);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.Controls.Add(this.tabControl1);
-      this.FetchMode = FetchMode.Minimum;
+      this.FetchMode = FetchMode.Default;
       this.MinimumSize = new System.Drawing.Size(800, 650);
       this.Name = "VimisRegisterForm";
       this.Size = new System.Drawing.Size(820, 650);

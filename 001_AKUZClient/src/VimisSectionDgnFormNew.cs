@@ -22,6 +22,7 @@ using PriteTra.Common.Events;
 using EHR.Entities;
 using System.Web;
 using OBSC.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

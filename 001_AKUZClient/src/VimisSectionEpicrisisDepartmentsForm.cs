@@ -114,7 +114,7 @@ namespace AKUZ.Client
 			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.VimisPatientStayingHospitalisationsLabel);
 			this.Controls.Add(this.VimisPatientStayingHospitalisationsDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.Proxies;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(490, 210);
 			this.MinimumSize = new System.Drawing.Size(490, 210);
 			this.Name = "VimisSectionEpicrisisDepartmentsForm";

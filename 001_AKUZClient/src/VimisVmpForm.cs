@@ -210,7 +210,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.VMPDateBeginVCLibDateBox);
 			this.Controls.Add(this.EhrRusOo4khhdi90Label);
 			this.Controls.Add(this.EhrRusOo4khhdi90VCLibLinkBox);
-			this.FetchMode = PriteTra.UI.FetchMode.Disabled;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(411, 84);
 			this.MinimumSize = new System.Drawing.Size(411, 84);
 			this.Name = "VimisVmpForm";

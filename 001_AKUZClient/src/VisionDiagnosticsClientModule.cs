@@ -46,17 +46,17 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> list = base.GetProcessKeys();
-            list.Add(new ProcessKey(ServerProcessNames.COMMAND_OPEN_FORM, VISION_DIAGNOSTICS.Key));
-            list.Add(new ProcessKey(ServerProcessNames.COMMAND_OPEN_FORM, SCOTOMA.Key));
-            list.Add(new ProcessKey("GetImageVisionDiagnosticsProcess", VISION_DIAGNOSTICS.Key));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VISION_DIAGNOSTICS._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SCOTOMA._Entity));
+            list.Add(new ProcessKey("GetImageVisionDiagnosticsProcess", VISION_DIAGNOSTICS._Entity));
             return list;
         }
 
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> list = base.GetNotifyKeys();
-            list.Add(new ProcessKey(ServerProcessNames.COMMAND_OPEN_FORM, VISION_DIAGNOSTICS.Key));
-            list.Add(new ProcessKey(ServerProcessNames.COMMAND_OPEN_FORM, SCOTOMA.Key));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, VISION_DIAGNOSTICS._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, SCOTOMA._Entity));
             return list;
         }
 
@@ -143,7 +143,7 @@ namespace AKUZ.Client
         {
             if (stage == NotifyStage.After)
             {
-                if (process.Name == ServerProcessNames.COMMAND_OPEN_FORM)
+                if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
                 {
                     process.GetParameter(FormNames.Params.Context);
                     BaseObject obj = process.Object as BaseObject;
@@ -155,11 +155,11 @@ namespace AKUZ.Client
                         IForm form = null;
                         switch (obj.Description.Name)
                         {
-                            case VISION_DIAGNOSTICS.Key:
+                            case VISION_DIAGNOSTICS._Entity:
                                 form = new VisionDiagnosticsForm();
                                 break;
 
-                            case SCOTOMA.Key:
+                            case SCOTOMA._Entity:
                                 form = new ScotomaForm();
                                 break;
                         }
@@ -171,7 +171,7 @@ namespace AKUZ.Client
                                 form.Data = obj;
                             form.SchemaComponent = this;
 
-                            process.Add(new Process(ServerProcessNames.COMMAND_OPEN_FORM, form));
+                            process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         }
                         process.SetParameterValue(FormNames.Params.ForceModal, true);
                     }

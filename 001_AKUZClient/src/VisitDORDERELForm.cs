@@ -394,7 +394,7 @@ namespace AKUZ.Client
 						// The new service row is built on a clone of the case, and the clone is
 						// merged back only when the row form returns an object, so cancelling
 						// leaves the case untouched.
-						Visit.AmbulanceEvent.MergeFrom(currentEvent, MergeOverwriteMode.AttributesWithValue, null);
+						Visit.AmbulanceEvent.MergeFrom(currentEvent, MergeOverwriteMode.Overwrite, null);
 						SetDirty();
 						SetUet();
 						ServicesListView.RefreshData();
@@ -588,7 +588,7 @@ namespace AKUZ.Client
 
 			// Merging with AttributesWithValue copies only attributes that hold a value from the
 			// clone into the live case.
-			Visit.AmbulanceEvent.MergeFrom(currentEvent, MergeOverwriteMode.AttributesWithValue, null);
+			Visit.AmbulanceEvent.MergeFrom(currentEvent, MergeOverwriteMode.Overwrite, null);
 			SetDirty();
 			ServicesListView.RefreshData();
 			SetUet();

@@ -20,6 +20,9 @@ namespace AKUZ.Client
     using PriteTra.UI.Common;
 
     using AKUZ.Entities;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary> Прием пациентов. Обязательные условия заполнения. </summary>
     public class VisitFormUZ : AKUZDataForm
@@ -474,7 +477,7 @@ namespace AKUZ.Client
                     // MergeOverwriteMode.None merges the edited clone back into the live event.
                     // SetDirty, the list refresh and the UET recount must follow, or the form
                     // would not show or save the new service.
-                    Visit.AmbulanceEvent.MergeFrom(ae, MergeOverwriteMode.None, null);
+                    Visit.AmbulanceEvent.MergeFrom(ae, MergeOverwriteMode.KeepExisting, null);
                     this.SetDirty();
                     this.ServicesListView.RefreshData();
                     this.SetUet();
@@ -681,7 +684,7 @@ namespace AKUZ.Client
                     new Path(VISIT.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords, new global::PriteTra.Expression.StepAs("AKUZ.AMBULANCE_SURGICAL_OPERATION"))) as AMBULANCE_SURGICAL_OPERATION;
                 if (new_object != null)
                 {
-                    open_object.MergeFrom(new_object, MergeOverwriteMode.None, null);
+                    open_object.MergeFrom(new_object, MergeOverwriteMode.KeepExisting, null);
                     this.SetDirty();
                     this.ServicesListView.RefreshData();
                     OperatorClientModule.SetUet(this.Visit);
@@ -806,7 +809,7 @@ namespace AKUZ.Client
                 }
             }
 
-            Visit.AmbulanceEvent.MergeFrom(amevent, MergeOverwriteMode.None, null);
+            Visit.AmbulanceEvent.MergeFrom(amevent, MergeOverwriteMode.KeepExisting, null);
             this.SetDirty();
             this.ServicesListView.RefreshData();
             this.SetUet();
@@ -1260,7 +1263,7 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.LazyFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(776, 160);
             this.MinimumSize = new System.Drawing.Size(776, 158);
             this.Name = "VisitFormUZ";

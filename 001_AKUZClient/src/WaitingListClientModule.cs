@@ -75,7 +75,7 @@ namespace AKUZ.Client
 				}
 				// Status 0 goes to the main registry journal; statuses 1 to 4 each get their own
 				// entry under the "Паспорт МО" submenu.
-				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(0, WAITING_LIST.EntityName, "Status")));
+				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(0, WAITING_LIST._Entity, "Status")));
 				// Only the main journal is also limited to the current LPU through the
 				// CURRENT_LPU_MAIN parameter; the status journals below carry no such condition.
 				hiddenFilterLexem2.Add(new Criterion(new Path(WAITING_LIST.sipBranch, BRANCH.sipLpuMain, LPU_MAIN.siaLpuID), new ParamHolderParam(new StepString("CURRENT_LPU_MAIN"))));
@@ -83,7 +83,7 @@ namespace AKUZ.Client
 				{
 					Caption = "Журнал листов ожидания",
 					Context = Registry,
-					Entity = WAITING_LIST.EntityName,
+					Entity = WAITING_LIST._Entity,
 					StyleType = "COLOR_TYPE",
 					SaveListState = false,
 					HiddenFilterLexem = hiddenFilterLexem2
@@ -100,12 +100,12 @@ namespace AKUZ.Client
 				{
 					hiddenFilterLexem2.Add(hiddenFilterLexem);
 				}
-				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(1, WAITING_LIST.EntityName, "Status")));
+				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(1, WAITING_LIST._Entity, "Status")));
 				p = new StandardListFormParameters
 				{
 					Caption = "В работе",
 					Context = Registry,
-					Entity = WAITING_LIST.EntityName,
+					Entity = WAITING_LIST._Entity,
 					StyleType = "COLOR_TYPE",
 					SaveListState = false,
 					HiddenFilterLexem = hiddenFilterLexem2
@@ -118,12 +118,12 @@ namespace AKUZ.Client
 				{
 					hiddenFilterLexem2.Add(hiddenFilterLexem);
 				}
-				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(2, WAITING_LIST.EntityName, "Status")));
+				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(2, WAITING_LIST._Entity, "Status")));
 				p = new StandardListFormParameters
 				{
 					Caption = "Обработанные",
 					Context = Registry,
-					Entity = WAITING_LIST.EntityName,
+					Entity = WAITING_LIST._Entity,
 					StyleType = "COLOR_TYPE",
 					SaveListState = false,
 					HiddenFilterLexem = hiddenFilterLexem2
@@ -136,12 +136,12 @@ namespace AKUZ.Client
 				{
 					hiddenFilterLexem2.Add(hiddenFilterLexem);
 				}
-				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(3, WAITING_LIST.EntityName, "Status")));
+				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(3, WAITING_LIST._Entity, "Status")));
 				p = new StandardListFormParameters
 				{
 					Caption = "Отмененные",
 					Context = Registry,
-					Entity = WAITING_LIST.EntityName,
+					Entity = WAITING_LIST._Entity,
 					StyleType = "COLOR_TYPE",
 					SaveListState = false,
 					HiddenFilterLexem = hiddenFilterLexem2
@@ -154,12 +154,12 @@ namespace AKUZ.Client
 				{
 					hiddenFilterLexem2.Add(hiddenFilterLexem);
 				}
-				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(4, WAITING_LIST.EntityName, "Status")));
+				hiddenFilterLexem2.Add(new Criterion(WAITING_LIST.sichStatus, new ChoiceOperand(4, WAITING_LIST._Entity, "Status")));
 				p = new StandardListFormParameters
 				{
 					Caption = "Исключенные",
 					Context = Registry,
-					Entity = WAITING_LIST.EntityName,
+					Entity = WAITING_LIST._Entity,
 					StyleType = "COLOR_TYPE",
 					SaveListState = false,
 					HiddenFilterLexem = hiddenFilterLexem2
@@ -175,8 +175,8 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetNotifyKeys()
 		{
 			List<ProcessKey> keys = base.GetNotifyKeys();
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST_CALL.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST_CALL._Entity));
 
 			return keys;
 		}
@@ -184,8 +184,8 @@ namespace AKUZ.Client
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST.EntityName));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST_CALL.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST._Entity));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", WAITING_LIST_CALL._Entity));
 
 			return keys;
 		}
@@ -196,7 +196,7 @@ namespace AKUZ.Client
 		/// </summary>
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
 		{
-			if (stage == NotifyStage.Start)
+			if (stage == NotifyStage.Before)
 			{
 				switch (process.Name)
 				{
@@ -210,7 +210,7 @@ namespace AKUZ.Client
 								// Only a new waiting list is prefilled; an existing one opens
 								// exactly as stored.
 								case Context:
-									if (bo.Description.Name == WAITING_LIST.EntityName)
+									if (bo.Description.Name == WAITING_LIST._Entity)
 									{
 										if (bo.IsNew)
 										{
@@ -236,10 +236,10 @@ namespace AKUZ.Client
 								case Registry:
 									switch (bo.Description.Name)
 									{
-										case WAITING_LIST.EntityName:
+										case WAITING_LIST._Entity:
 											form = new WaitingListRegistrationForm();
 											break;
-										case WAITING_LIST_CALL.EntityName:
+										case WAITING_LIST_CALL._Entity:
 											form = new PhoneCallForm();
 											break;
 									}
@@ -299,7 +299,7 @@ namespace AKUZ.Client
 			{
 				// Only the notify type and the branch settings are requested, because those two
 				// are all the auto-recording rule reads.
-				var q = new Query(BRANCH.EntityName);
+				var q = new Query(BRANCH._Entity);
 				q.ReturnAttributes = new PathsCollection
 				{
 					new Path(BRANCH.sipLpuMain, LPU_MAIN.silLpuSettings, LPU_SETTINGS.sichWaitingListNotifyType),
@@ -324,7 +324,7 @@ namespace AKUZ.Client
 			Guid? specialityID = (Guid?)process.GetParameterValue("Speciality");
 			if (specialityID != null)
 			{
-				var q = new Query(SPECIALITY.EntityName);
+				var q = new Query(SPECIALITY._Entity);
 				q.Condition = new Criterion(SPECIALITY.siaSpecialityID, new ConstOperand(specialityID));
 
 				QueryResult qr = q.Run();
@@ -337,7 +337,7 @@ namespace AKUZ.Client
 			int? resourceID = (int?)process.GetParameterValue("Resource");
 			if (resourceID != null)
 			{
-				var q = new Query(RESOURCE.EntityName);
+				var q = new Query(RESOURCE._Entity);
 				q.Condition = new Criterion(RESOURCE.siaResourceID, new ConstOperand(resourceID));
 
 				QueryResult qr = q.Run();
@@ -356,10 +356,10 @@ namespace AKUZ.Client
 		/// </summary>
 		public void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
 		{
-			if (bo.Description.Name == WAITING_LIST.EntityName)
+			if (bo.Description.Name == WAITING_LIST._Entity)
 			{
 				collection.AddToAll(ProcessCommand.CreateForObject("Удалить", "DeleteWaitingListProcess"), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico");
-				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.OpenFormForBO), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+				collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Open), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
 			}
 		}
 	}

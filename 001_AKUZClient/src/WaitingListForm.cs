@@ -666,7 +666,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EntryPlaceDbcComboBoxTbl);
 			this.Controls.Add(this.StatusLabel);
 			this.Controls.Add(this.StatusDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.MemberSet;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "WaitingListForm";
 			this.Size = new System.Drawing.Size(533, 613);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -2180,7 +2180,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.TimeToDateBox);
             this.Controls.Add(this.HourFromLabel);
             this.Controls.Add(this.StatusLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.ManualFetch;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(543, 550);
             this.MinimumSize = new System.Drawing.Size(543, 550);
             this.Name = "WaitingListRegistrationForm";

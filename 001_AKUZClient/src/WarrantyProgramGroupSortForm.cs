@@ -153,8 +153,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.SortPriorityAKUZNumBox);
             this.Controls.Add(this.SortOrderLabel);
             this.Controls.Add(this.SortOrderDbcComboBoxTbl);
-            this.FetchMode = PriteTra.UI.FetchMode.Off;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OFF;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.None;
             this.Name = "WarrantyProgramGroupSortForm";
             this.Size = new System.Drawing.Size(506, 257);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

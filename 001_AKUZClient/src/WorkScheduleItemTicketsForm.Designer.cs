@@ -408,7 +408,7 @@ namespace AKUZ.Client {
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.WorkDateLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.OnRefreshData;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(678, 470);
 			this.Name = "WorkScheduleItemTicketsForm";
 			this.Size = new System.Drawing.Size(683, 529);

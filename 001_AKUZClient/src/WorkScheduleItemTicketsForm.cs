@@ -317,11 +317,11 @@ namespace AKUZ.Client {
 					}else if(recInfo.ReceptionType == ReceptionInfo.ReceptionType.SecondaryReception) {
 						newTicket.TicketType.Value = (int)TICKET_TYPE.RE_REGISTRATION;
 					} else if(recInfo.ReceptionType == ReceptionInfo.ReceptionType.Other) {
-						if(recInfo.ObjType == QUARTZ_TICKET.entityName)
+						if(recInfo.ObjType == QUARTZ_TICKET._Entity)
 							newTicket.TicketType.Value = (int)TICKET_TYPE.QUARTZ;
-						else if(recInfo.ObjType == WORKBREAK_TICKET.entityName)
+						else if(recInfo.ObjType == WORKBREAK_TICKET._Entity)
 							newTicket.TicketType.Value = (int)TICKET_TYPE.WORKBREAK;
-						else if(recInfo.ObjType == OTHER_FREETIME_TICKET.entityName)
+						else if(recInfo.ObjType == OTHER_FREETIME_TICKET._Entity)
 							newTicket.TicketType.Value = (int)TICKET_TYPE.OTHER_FREETIME;
 					}
 
@@ -596,7 +596,7 @@ namespace AKUZ.Client {
 			}
 
 			public readonly IChoiceAttributeDescription Choice =
-				(IChoiceAttributeDescription) BaseObject.GetAttributeDescription(TICKET.entityName, new Path(TICKET.sichEPGUAge));
+				(IChoiceAttributeDescription) BaseObject.GetAttributeDescription(TICKET._Entity, new Path(TICKET.sichEPGUAge));
 		}
 
 		private class EPGUTypeChoiceWrapper: WrapperItem {
@@ -605,7 +605,7 @@ namespace AKUZ.Client {
 			}
 
 			public readonly IChoiceAttributeDescription Choice =
-				(IChoiceAttributeDescription) BaseObject.GetAttributeDescription(TICKET.entityName, new Path(TICKET.sichEPGUType));
+				(IChoiceAttributeDescription) BaseObject.GetAttributeDescription(TICKET._Entity, new Path(TICKET.sichEPGUType));
 		}
 
 		#endregion

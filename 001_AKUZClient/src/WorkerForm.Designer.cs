@@ -275,7 +275,7 @@ namespace AKUZ.Client
       this.Controls.Add(this.PostsListView);
       this.Controls.Add(this.label4);
       this.FetchMode = PriteTra.UI.FetchMode.Default;
-      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.SaveAndClose;
+      this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
       this.MaximumSize = new System.Drawing.Size(699, 600);
       this.MinimumSize = new System.Drawing.Size(699, 416);
       this.Name = "WorkerForm";

@@ -157,7 +157,7 @@ namespace AKUZ.Client
                 // hidden and one ending 10.03 stays.
                 criteria.Add(new Criteria(ConditionType.Or)
                              {
-                                 new Criterion(new Path(WORKER_HOLIDAY.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.NotLess),
+                                 new Criterion(new Path(WORKER_HOLIDAY.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.GreaterOrEqual),
                                  new Criterion(new Path(WORKER_HOLIDAY.siaEndDate), new ConstOperand( null))
                              });
             }

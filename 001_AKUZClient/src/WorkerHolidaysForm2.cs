@@ -321,7 +321,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.WorkerHolidaysListView);
 			this.Controls.Add(this.AddLinkLabel);
 			this.Controls.Add(this.DelLinkLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.DeepOnce;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size(465, 400);
 			this.Name = "WorkerHolidaysForm2";
 			this.Size = new System.Drawing.Size(465, 405);

@@ -260,8 +260,8 @@ namespace AKUZ.Client
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.LastNameTextBox);
 			this.Controls.Add(this.label1);
-			this.FetchMode = PriteTra.UI.FetchMode.DeepOnce;
-			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.PromptAndDiscard;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
+			this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
 			this.MaximumSize = new System.Drawing.Size(543, 167);
 			this.MinimumSize = new System.Drawing.Size(543, 113);
 			this.Name = "WorkerSimpleForm";

@@ -285,7 +285,7 @@ namespace AKUZ.Client
                 // With ifNotNullable, the returned values are merged into the original entity held
                 // in the Tag. RefreshData then rebuilds the rows so that filter membership and the
                 // conclusion column reflect the edit.
-                iv.MergeFrom(vall, PriteTra.Common.MergeOverwriteMode.ifNotNullable, null);
+                iv.MergeFrom(vall, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 this.SetDirty();
                 this.RefreshData();
             }
@@ -438,7 +438,7 @@ namespace AKUZ.Client
                             // examination request and exam request result. That tree is merged
                             // back with preferSource, so values from the returned copy win over
                             // the form's current ones.
-                            this.ExamRequestResult.MergeFrom(iv.GroupValuation.ExaminationRequest.ExamRequestResult, PriteTra.Common.MergeOverwriteMode.preferSource, null);
+                            this.ExamRequestResult.MergeFrom(iv.GroupValuation.ExaminationRequest.ExamRequestResult, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                             this.SetDirty();
                             this.RefreshData();
                         }
@@ -522,8 +522,8 @@ namespace AKUZ.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.listView);
             this.Controls.Add(this.ListNamelabel);
-            this.FetchMode = PriteTra.UI.FetchMode.lazy;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.entireTree;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.Name = "WorkersListViewForm";
             this.Size = new System.Drawing.Size(576, 610);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.XRayTypeComboBox);
             this.Controls.Add(this.XRayTypeLabel);
             this.Controls.Add(this.groupBox1);
-            this.FetchMode = PriteTra.UI.FetchMode.Custom;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1069, 317);
             this.MinimumSize = new System.Drawing.Size(1069, 317);
             this.Name = "XRayAddInfoForm";

@@ -53,7 +53,7 @@ namespace AKUZ.Client
 		{
 			List<ProcessKey> keys = base.GetNotifyKeys();
 
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS._Entity));
@@ -69,9 +69,9 @@ namespace AKUZ.Client
 			keys.Add(new ProcessKey("InputXRayDiagnostics", null));
 			keys.Add(new ProcessKey("InputXRayDiagnosticsHosp", null));
 			keys.Add(new ProcessKey("InputXRayDiagnosticsHosp0", null));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_DIAGNOSTICS._Entity));
-			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_ADD_INFO.EntityName));
+			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", X_RAY_ADD_INFO._Entity));
 			keys.Add(new ProcessKey("COMMAND_OPEN_FORM", DIRECTION_BASE._Entity));
 
 			return keys;
@@ -135,7 +135,7 @@ namespace AKUZ.Client
 					{
 						IForm form = null;
 						BaseObject bo = (BaseObject)process.Object;
-						if (bo.Description.Name == X_RAY_ADD_INFO.EntityName)
+						if (bo.Description.Name == X_RAY_ADD_INFO._Entity)
 						{
 							X_RAY_ADD_INFO xrayAddInfo = (X_RAY_ADD_INFO)bo;
 							// The research EHR id is fetched first, since the type defaulting

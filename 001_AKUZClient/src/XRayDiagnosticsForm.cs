@@ -264,7 +264,7 @@ namespace AKUZ.Client
 				CriterionOperator.LessOrEqual));
             Criteria ccr = new Criteria(ConditionType.Or);
 			ccr.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd),
-				new ConstOperand(serviceDate), CriterionOperator.GreatOrEqual));
+				new ConstOperand(serviceDate), CriterionOperator.GreaterOrEqual));
 			ccr.Add(new Criterion(
 				new Path(MEDICAL_SERVICE.siaDateEnd),
 				new ConstOperand(null)));
@@ -518,7 +518,7 @@ namespace AKUZ.Client
                 CriterionOperator.LessOrEqual));
             Criteria ccrit = new Criteria(ConditionType.Or);
             ccrit.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd),
-                new ConstOperand(serviceDate), CriterionOperator.GreatOrEqual));
+                new ConstOperand(serviceDate), CriterionOperator.GreaterOrEqual));
             ccrit.Add(new Criterion(
                 new Path(MEDICAL_SERVICE.siaDateEnd),
                 new ConstOperand(null)));

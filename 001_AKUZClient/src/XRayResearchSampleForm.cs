@@ -127,9 +127,9 @@ namespace AKUZ.Client
 		    DiagnosticsDeviceVCLibLinkBox.PreferredFilter = new Criteria(
 		        new Criterion(PRG_DEVICE.sichDeviceType, new ChoiceOperand(1, "AKUZ.PRG_DEVICE", "DeviceType"), true), 
                 new Criterion(PRG_DEVICE.sipLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)),
-                new Criteria(ConditionType.conditionOR,
+                new Criteria(ConditionType.Or,
                     new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(null)),
-                    new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.coGreater)));
+                    new Criterion(PRG_DEVICE.siaAnnulmentDate, new ConstOperand(LocalConfiguration.GetDateTime()), CriterionOperator.Greater)));
             Connect(DiagnosticsDeviceVCLibLinkBox);
 
             TraumaTypeVCLibLinkBox.SetDataPath(X_RAY_RESEARCH_SAMPLES.sipTraumaType);
@@ -154,12 +154,12 @@ namespace AKUZ.Client
                 new Criterion(
                     new Path(RESOURCE.siaDateBegin),     
                     new ParamHolderParam(new StepString("CURRENT_DATE")),
-                    CriterionOperator.coLess),
+                    CriterionOperator.Less),
                 new Criteria(
-                    ConditionType.conditionOR,
+                    ConditionType.Or,
                     new Criterion(new Path(RESOURCE.siaDateEnd), new ConstOperand(null)),
                     new Criterion(new Path(RESOURCE.siaDateEnd), new ParamHolderParam(new StepString("CURRENT_DATE")),
-                    CriterionOperator.coGreaterOrEqual)),
+                    CriterionOperator.GreaterOrEqual)),
                 new Criterion(
                     new Path(RESOURCE.sipPostType, POST_TYPE.sipPostTypeGroup),
                     new BaseObjectOperand("VCLib.ENUMS", 11004)));

@@ -164,7 +164,7 @@ namespace AKUZ.Client
                             diagnosis = OpenFormProcess.Run(diagnosis, true, null, this, null) as AKUZ.Entities.CDA_SECTION_SURG_INTERVENTION_DGN;
                             if (diagnosis != null)
                             {
-                                section.CdaSectionSurgInterventionDgn.MergeFrom(diagnosis, MergeOverwriteMode.MergeOtherOverwrite, null);
+                                section.CdaSectionSurgInterventionDgn.MergeFrom(diagnosis, MergeOverwriteMode.Overwrite, null);
                             }
                             break;
 
@@ -180,7 +180,7 @@ namespace AKUZ.Client
                     {
                         // MergeOtherOverwrite copies the clone's values, including any newly
                         // created section, onto the live document.
-                        this.CdaElectrmeddoc.MergeFrom(result, MergeOverwriteMode.MergeOtherOverwrite, null);
+                        this.CdaElectrmeddoc.MergeFrom(result, MergeOverwriteMode.Overwrite, null);
                         this.OnSectionEditionButtonChange(AKUZ.Client.CDAGreenBaseForm.TypeOfAction.Addition, button);
                     }
                 }
@@ -410,7 +410,7 @@ namespace AKUZ.Client
             this.label5.Text = "ДИАГНОЗЫ";
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.FetchMode = PriteTra.UI.FetchMode.StrongEager;
+            base.FetchMode = PriteTra.UI.FetchMode.Full;
             base.Name = "CdaElectrmeddocForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

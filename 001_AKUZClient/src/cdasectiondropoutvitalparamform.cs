@@ -63,7 +63,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             base.Controls.Add(this.CdaDropoutVitalparamsLabel);
             base.Controls.Add(this.CdaDropoutVitalparamsDbcListView2);
-            base.FetchMode = PriteTra.UI.FetchMode.StrongEager;
+            base.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MinimumSize = new System.Drawing.Size(0x1f0, 0xcd);
             base.Name = "CdaSectionDropoutVitalparamForm";
             base.Size = new System.Drawing.Size(0x1f0, 0xcd);

@@ -63,7 +63,7 @@ namespace AKUZ.Client
             this.BackgroundImage = Properties.Resources.blueCDAFormFon;
             base.Controls.Add(this.CdaVitalParametersCodingsLabel);
             base.Controls.Add(this.CdaVitalParametersCodingsDbcListView2);
-            base.FetchMode = PriteTra.UI.FetchMode.StrongEager;
+            base.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(640, 0xda);
             this.MinimumSize = new System.Drawing.Size(0, 0xda);
             base.Name = "CdaSectionVitalparamElectrmeddocForm";

@@ -1000,7 +1000,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(552, 546);
             this.MinimumSize = new System.Drawing.Size(552, 546);
             this.Name = "OutcomeOfConsultationDoctorFormNew";

@@ -268,5 +268,26 @@ namespace AKUZ.Entities
 		public static readonly StepString sipState = new StepString(pState);
 		public static readonly StepString silSkipDublicateControlReason = new StepString(lSkipDublicateControlReason);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pDiagnosisHistory = "DiagnosisHistory";
+		public global::AKUZ.Entities.DIAGNOSIS_HISTORY DiagnosisHistory
+		{
+			get { return (global::AKUZ.Entities.DIAGNOSIS_HISTORY)Fields[pDiagnosisHistory].Value; }
+			set { Fields[pDiagnosisHistory].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipDiagnosisHistory = new global::PriteTra.Expression.StepString(pDiagnosisHistory);
+
+		public const string chType = "Type";
+		public static readonly global::PriteTra.Expression.StepString sichType = new global::PriteTra.Expression.StepString(chType);
+
+		public const string pAmbulanceEvent = "AmbulanceEvent";
+		public global::AKUZ.Entities.AMBULANCE_EVENT AmbulanceEvent
+		{
+			get { return (global::AKUZ.Entities.AMBULANCE_EVENT)Fields[pAmbulanceEvent].Value; }
+			set { Fields[pAmbulanceEvent].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipAmbulanceEvent = new global::PriteTra.Expression.StepString(pAmbulanceEvent);
+		#endregion
 	}
 }

@@ -169,5 +169,10 @@ namespace AKUZ.Entities
 		public static readonly StepString sicStemEntityName = new StepString(cStemEntityName);
 		public static readonly StepString sipMedicalExamination = new StepString(pMedicalExamination);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string chDiseaseType = "DiseaseType";
+		public static readonly global::PriteTra.Expression.StepString sichDiseaseType = new global::PriteTra.Expression.StepString(chDiseaseType);
+		#endregion
 	}
 }

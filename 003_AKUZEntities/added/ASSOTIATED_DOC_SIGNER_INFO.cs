@@ -109,5 +109,28 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSurname = "Surname";
+		public global::PriteTra.Common.Fields.StringField Surname
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSurname]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSurname = new global::PriteTra.Expression.StepString(aSurname);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string aSnils = "Snils";
+		public global::PriteTra.Common.Fields.StringField Snils
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSnils]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSnils = new global::PriteTra.Expression.StepString(aSnils);
+		#endregion
 	}
 }

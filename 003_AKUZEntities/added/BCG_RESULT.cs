@@ -115,5 +115,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDescr = new StepString(aDescr);
 		public static readonly StepString siaResultDate = new StepString(aResultDate);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pPost = "Post";
+		public global::AKUZ.Entities.POST Post
+		{
+			get { return (global::AKUZ.Entities.POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipPost = new global::PriteTra.Expression.StepString(pPost);
+		#endregion
 	}
 }

@@ -87,5 +87,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sichAnotherResult = new StepString(chAnotherResult);
 		public static readonly StepString sipCheckDevice = new StepString(pCheckDevice);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aStartTime = "StartTime";
+		public global::PriteTra.Common.Fields.StringField StartTime
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStartTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaStartTime = new global::PriteTra.Expression.StepString(aStartTime);
+		#endregion
 	}
 }

@@ -111,5 +111,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipInitialCallInfo = new StepString(pInitialCallInfo);
 		public static readonly StepString sipState = new StepString(pState);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aCreateDate = "CreateDate";
+		public global::PriteTra.Common.Fields.DateTimeField CreateDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aCreateDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCreateDate = new global::PriteTra.Expression.StepString(aCreateDate);
+		#endregion
 	}
 }

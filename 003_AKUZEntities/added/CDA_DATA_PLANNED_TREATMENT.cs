@@ -103,5 +103,38 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
 		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aPlannedStartDate = "PlannedStartDate";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedStartDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedStartDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedStartDate = new global::PriteTra.Expression.StepString(aPlannedStartDate);
+
+		public const string pEhrRusN1J8Q2SOIU = "EhrRusN1J8Q2SOIU";
+		public global::EHR.Entities.EHR_RUS_N1J8Q2SOIU EhrRusN1J8Q2SOIU
+		{
+			get { return (global::EHR.Entities.EHR_RUS_N1J8Q2SOIU)Fields[pEhrRusN1J8Q2SOIU].Value; }
+			set { Fields[pEhrRusN1J8Q2SOIU].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusN1J8Q2SOIU = new global::PriteTra.Expression.StepString(pEhrRusN1J8Q2SOIU);
+
+		public const string pEhrRus96I358RMSB = "EhrRus96I358RMSB";
+		public global::EHR.Entities.EHR_RUS_96I358RMSB EhrRus96I358RMSB
+		{
+			get { return (global::EHR.Entities.EHR_RUS_96I358RMSB)Fields[pEhrRus96I358RMSB].Value; }
+			set { Fields[pEhrRus96I358RMSB].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus96I358RMSB = new global::PriteTra.Expression.StepString(pEhrRus96I358RMSB);
+
+		public const string pEhrRus9c3a9vr20r = "EhrRus9c3a9vr20r";
+		public global::EHR.Entities.EHR_RUS_9C3A9VR20R EhrRus9c3a9vr20r
+		{
+			get { return (global::EHR.Entities.EHR_RUS_9C3A9VR20R)Fields[pEhrRus9c3a9vr20r].Value; }
+			set { Fields[pEhrRus9c3a9vr20r].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus9c3a9vr20r = new global::PriteTra.Expression.StepString(pEhrRus9c3a9vr20r);
+		#endregion
 	}
 }

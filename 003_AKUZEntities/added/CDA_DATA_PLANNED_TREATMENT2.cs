@@ -127,5 +127,29 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMrd365 = new StepString(pEhrRusMrd365);
 		public static readonly StepString sipEhrRusTrd365 = new StepString(pEhrRusTrd365);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSingleFocalDose = "SingleFocalDose";
+		public global::PriteTra.Common.Fields.StringField SingleFocalDose
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSingleFocalDose]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSingleFocalDose = new global::PriteTra.Expression.StepString(aSingleFocalDose);
+
+		public const string pEhrRusS0JLHGTLBJ = "EhrRusS0JLHGTLBJ";
+		public global::EHR.Entities.EHR_RUS_S0JLHGTLBJ EhrRusS0JLHGTLBJ
+		{
+			get { return (global::EHR.Entities.EHR_RUS_S0JLHGTLBJ)Fields[pEhrRusS0JLHGTLBJ].Value; }
+			set { Fields[pEhrRusS0JLHGTLBJ].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusS0JLHGTLBJ = new global::PriteTra.Expression.StepString(pEhrRusS0JLHGTLBJ);
+
+		public const string aTotalFocalDose = "TotalFocalDose";
+		public global::PriteTra.Common.Fields.StringField TotalFocalDose
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTotalFocalDose]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTotalFocalDose = new global::PriteTra.Expression.StepString(aTotalFocalDose);
+		#endregion
 	}
 }

@@ -124,5 +124,15 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
 		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRus1kqrr908p1 = "EhrRus1kqrr908p1";
+		public global::EHR.Entities.EHR_RUS_1KQRR908P1 EhrRus1kqrr908p1
+		{
+			get { return (global::EHR.Entities.EHR_RUS_1KQRR908P1)Fields[pEhrRus1kqrr908p1].Value; }
+			set { Fields[pEhrRus1kqrr908p1].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus1kqrr908p1 = new global::PriteTra.Expression.StepString(pEhrRus1kqrr908p1);
+		#endregion
 	}
 }

@@ -80,5 +80,35 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaDgnComlPathAutopsyID = new StepString(aCdaDgnComlPathAutopsyID);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMkbDesc = "MkbDesc";
+		public global::PriteTra.Common.Fields.StringField MkbDesc
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbDesc]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbDesc = new global::PriteTra.Expression.StepString(aMkbDesc);
+
+		public const string aDiagnosisDateTime = "DiagnosisDateTime";
+		public global::PriteTra.Common.Fields.DateTimeField DiagnosisDateTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDiagnosisDateTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDateTime = new global::PriteTra.Expression.StepString(aDiagnosisDateTime);
+
+		public const string aClinicalDiagnosis = "ClinicalDiagnosis";
+		public global::PriteTra.Common.Fields.StringField ClinicalDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aClinicalDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaClinicalDiagnosis = new global::PriteTra.Expression.StepString(aClinicalDiagnosis);
+
+		public const string aMkbCode = "MkbCode";
+		public global::PriteTra.Common.Fields.StringField MkbCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbCode = new global::PriteTra.Expression.StepString(aMkbCode);
+		#endregion
 	}
 }

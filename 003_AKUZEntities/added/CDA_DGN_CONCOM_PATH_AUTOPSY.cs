@@ -116,5 +116,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sicConsiliumDgnNk0444Links = new StepString(cConsiliumDgnNk0444Links);
 		public static readonly StepString sipEhrRusBo2nf8pt7n = new StepString(pEhrRusBo2nf8pt7n);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSusDgnDesc = "SusDgnDesc";
+		public global::PriteTra.Common.Fields.StringField SusDgnDesc
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSusDgnDesc]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSusDgnDesc = new global::PriteTra.Expression.StepString(aSusDgnDesc);
+
+		public const string aClinicalDiagnosis = "ClinicalDiagnosis";
+		public global::PriteTra.Common.Fields.StringField ClinicalDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aClinicalDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaClinicalDiagnosis = new global::PriteTra.Expression.StepString(aClinicalDiagnosis);
+		#endregion
 	}
 }

@@ -108,5 +108,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaDgnDisMetasPathAutopsys = new StepString(cCdaDgnDisMetasPathAutopsys);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMkbDescription = "MkbDescription";
+		public global::PriteTra.Common.Fields.StringField MkbDescription
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbDescription]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbDescription = new global::PriteTra.Expression.StepString(aMkbDescription);
+		#endregion
 	}
 }

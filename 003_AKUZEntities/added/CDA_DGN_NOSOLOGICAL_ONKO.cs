@@ -202,5 +202,73 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		public static readonly StepString sipEhrRusVaerkaoh7m = new StepString(pEhrRusVaerkaoh7m);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMkbDesc = "MkbDesc";
+		public global::PriteTra.Common.Fields.StringField MkbDesc
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbDesc]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbDesc = new global::PriteTra.Expression.StepString(aMkbDesc);
+
+		public const string aPatientAge = "PatientAge";
+		public global::PriteTra.Common.Fields.IntField PatientAge
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPatientAge]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatientAge = new global::PriteTra.Expression.StepString(aPatientAge);
+
+		public const string pEhrRus2hs5m3ssnl = "EhrRus2hs5m3ssnl";
+		public global::EHR.Entities.EHR_RUS_2HS5M3SSNL EhrRus2hs5m3ssnl
+		{
+			get { return (global::EHR.Entities.EHR_RUS_2HS5M3SSNL)Fields[pEhrRus2hs5m3ssnl].Value; }
+			set { Fields[pEhrRus2hs5m3ssnl].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus2hs5m3ssnl = new global::PriteTra.Expression.StepString(pEhrRus2hs5m3ssnl);
+
+		public const string pEhrRusM9JU40C9NC = "EhrRusM9JU40C9NC";
+		public global::EHR.Entities.EHR_RUS_M9JU40C9NC EhrRusM9JU40C9NC
+		{
+			get { return (global::EHR.Entities.EHR_RUS_M9JU40C9NC)Fields[pEhrRusM9JU40C9NC].Value; }
+			set { Fields[pEhrRusM9JU40C9NC].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusM9JU40C9NC = new global::PriteTra.Expression.StepString(pEhrRusM9JU40C9NC);
+
+		public const string pEhrRusP5SPKC6M8Q = "EhrRusP5SPKC6M8Q";
+		public global::EHR.Entities.EHR_RUS_P5SPKC6M8Q EhrRusP5SPKC6M8Q
+		{
+			get { return (global::EHR.Entities.EHR_RUS_P5SPKC6M8Q)Fields[pEhrRusP5SPKC6M8Q].Value; }
+			set { Fields[pEhrRusP5SPKC6M8Q].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusP5SPKC6M8Q = new global::PriteTra.Expression.StepString(pEhrRusP5SPKC6M8Q);
+
+		public const string aTumorNumber = "TumorNumber";
+		public global::PriteTra.Common.Fields.IntField TumorNumber
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aTumorNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTumorNumber = new global::PriteTra.Expression.StepString(aTumorNumber);
+
+		public const string aMkbCode = "MkbCode";
+		public global::PriteTra.Common.Fields.StringField MkbCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbCode = new global::PriteTra.Expression.StepString(aMkbCode);
+
+		public const string aDgnSetDate = "DgnSetDate";
+		public global::PriteTra.Common.Fields.DateTimeField DgnSetDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDgnSetDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDgnSetDate = new global::PriteTra.Expression.StepString(aDgnSetDate);
+
+		public const string aDateDgn = "DateDgn";
+		public global::PriteTra.Common.Fields.DateTimeField DateDgn
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateDgn]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateDgn = new global::PriteTra.Expression.StepString(aDateDgn);
+		#endregion
 	}
 }

@@ -158,5 +158,35 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMkbDesc = "MkbDesc";
+		public global::PriteTra.Common.Fields.StringField MkbDesc
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbDesc]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbDesc = new global::PriteTra.Expression.StepString(aMkbDesc);
+
+		public const string aDiagnosisDate = "DiagnosisDate";
+		public global::PriteTra.Common.Fields.DateTimeField DiagnosisDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDiagnosisDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDate = new global::PriteTra.Expression.StepString(aDiagnosisDate);
+
+		public const string aFirstClinicalSymptomsDate = "FirstClinicalSymptomsDate";
+		public global::PriteTra.Common.Fields.DateTimeField FirstClinicalSymptomsDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aFirstClinicalSymptomsDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFirstClinicalSymptomsDate = new global::PriteTra.Expression.StepString(aFirstClinicalSymptomsDate);
+
+		public const string aClinicalDiagnosis = "ClinicalDiagnosis";
+		public global::PriteTra.Common.Fields.StringField ClinicalDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aClinicalDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaClinicalDiagnosis = new global::PriteTra.Expression.StepString(aClinicalDiagnosis);
+		#endregion
 	}
 }

@@ -80,5 +80,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaDgnNosologicalUnitComplicationID = new StepString(aCdaDgnNosologicalUnitComplicationID);
 		public static readonly StepString sipEhrRusMk291qg5ln = new StepString(pEhrRusMk291qg5ln);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMKBDesc = "MKBDesc";
+		public global::PriteTra.Common.Fields.StringField MKBDesc
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMKBDesc]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMKBDesc = new global::PriteTra.Expression.StepString(aMKBDesc);
+
+		public const string aMKBCode = "MKBCode";
+		public global::PriteTra.Common.Fields.StringField MKBCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMKBCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMKBCode = new global::PriteTra.Expression.StepString(aMKBCode);
+		#endregion
 	}
 }

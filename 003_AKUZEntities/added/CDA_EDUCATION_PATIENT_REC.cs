@@ -72,5 +72,15 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaCdaEducationPatientRecID = new StepString(aCdaEducationPatientRecID);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRusU9FHUTNT16 = "EhrRusU9FHUTNT16";
+		public global::EHR.Entities.EHR_RUS_U9FHUTNT16 EhrRusU9FHUTNT16
+		{
+			get { return (global::EHR.Entities.EHR_RUS_U9FHUTNT16)Fields[pEhrRusU9FHUTNT16].Value; }
+			set { Fields[pEhrRusU9FHUTNT16].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusU9FHUTNT16 = new global::PriteTra.Expression.StepString(pEhrRusU9FHUTNT16);
+		#endregion
 	}
 }

@@ -87,5 +87,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sicImmVaccreactionKpp726Links = new StepString(cImmVaccreactionKpp726Links);
 		public static readonly StepString sipEhrRusDvl105 = new StepString(pEhrRusDvl105);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aComment = "Comment";
+		public global::PriteTra.Common.Fields.StringField Comment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+
+		public const string aPrevReactDetectionDate = "PrevReactDetectionDate";
+		public global::PriteTra.Common.Fields.DateTimeField PrevReactDetectionDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPrevReactDetectionDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPrevReactDetectionDate = new global::PriteTra.Expression.StepString(aPrevReactDetectionDate);
+		#endregion
 	}
 }

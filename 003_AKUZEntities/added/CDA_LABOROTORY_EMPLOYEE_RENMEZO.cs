@@ -96,5 +96,31 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusUk23amlfl7 = new StepString(pEhrRusUk23amlfl7);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRusJ5PHS5F9RA = "EhrRusJ5PHS5F9RA";
+		public global::EHR.Entities.EHR_RUS_J5PHS5F9RA EhrRusJ5PHS5F9RA
+		{
+			get { return (global::EHR.Entities.EHR_RUS_J5PHS5F9RA)Fields[pEhrRusJ5PHS5F9RA].Value; }
+			set { Fields[pEhrRusJ5PHS5F9RA].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusJ5PHS5F9RA = new global::PriteTra.Expression.StepString(pEhrRusJ5PHS5F9RA);
+
+		public const string aEmployeeID = "EmployeeID";
+		public global::PriteTra.Common.Fields.StringField EmployeeID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeeID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmployeeID = new global::PriteTra.Expression.StepString(aEmployeeID);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aEmployeeFIO = "EmployeeFIO";
+		public global::PriteTra.Common.Fields.StringField EmployeeFIO
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeeFIO]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmployeeFIO = new global::PriteTra.Expression.StepString(aEmployeeFIO);
+		#endregion
 	}
 }

@@ -87,5 +87,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaLabIndicatorAkeneos = new StepString(cCdaLabIndicatorAkeneos);
 		public static readonly StepString sipCdaExecutorRenmezo = new StepString(pCdaExecutorRenmezo);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aResultSetDate = "ResultSetDate";
+		public global::PriteTra.Common.Fields.DateTimeField ResultSetDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResultSetDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResultSetDate = new global::PriteTra.Expression.StepString(aResultSetDate);
+		#endregion
 	}
 }

@@ -80,5 +80,35 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaLinkdocsMedprescriptionsID = new StepString(aCdaLinkdocsMedprescriptionsID);
 		public static readonly StepString sipEhrRusSlm365 = new StepString(pEhrRusSlm365);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDocIssueDate = "DocIssueDate";
+		public global::PriteTra.Common.Fields.DateTimeField DocIssueDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDocIssueDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocIssueDate = new global::PriteTra.Expression.StepString(aDocIssueDate);
+
+		public const string aDocNumber = "DocNumber";
+		public global::PriteTra.Common.Fields.StringField DocNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocNumber = new global::PriteTra.Expression.StepString(aDocNumber);
+
+		public const string aMISId = "MISId";
+		public global::PriteTra.Common.Fields.StringField MISId
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMISId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMISId = new global::PriteTra.Expression.StepString(aMISId);
+
+		public const string aMISIdExtension = "MISIdExtension";
+		public global::PriteTra.Common.Fields.StringField MISIdExtension
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMISIdExtension]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMISIdExtension = new global::PriteTra.Expression.StepString(aMISIdExtension);
+		#endregion
 	}
 }

@@ -104,5 +104,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDirectionDate = "DirectionDate";
+		public global::PriteTra.Common.Fields.DateTimeField DirectionDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDirectionDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDirectionDate = new global::PriteTra.Expression.StepString(aDirectionDate);
+
+		public const string aCompletionDate = "CompletionDate";
+		public global::PriteTra.Common.Fields.DateTimeField CompletionDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aCompletionDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCompletionDate = new global::PriteTra.Expression.StepString(aCompletionDate);
+		#endregion
 	}
 }

@@ -284,5 +284,56 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEventBase = new StepString(pEventBase);
 		public static readonly StepString sipInsurancePolicyType = new StepString(pInsurancePolicyType);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aBirthTime = "BirthTime";
+		public global::PriteTra.Common.Fields.DateTimeField BirthTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBirthTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBirthTime = new global::PriteTra.Expression.StepString(aBirthTime);
+
+		public const string aRecordDate = "RecordDate";
+		public global::PriteTra.Common.Fields.DateTimeField RecordDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aRecordDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRecordDate = new global::PriteTra.Expression.StepString(aRecordDate);
+
+		public const string aComissionStartDate = "ComissionStartDate";
+		public global::PriteTra.Common.Fields.DateTimeField ComissionStartDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aComissionStartDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComissionStartDate = new global::PriteTra.Expression.StepString(aComissionStartDate);
+
+		public const string aCardNumber = "CardNumber";
+		public global::PriteTra.Common.Fields.StringField CardNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCardNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCardNumber = new global::PriteTra.Expression.StepString(aCardNumber);
+
+		public const string aPolicyNumber = "PolicyNumber";
+		public global::PriteTra.Common.Fields.StringField PolicyNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPolicyNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPolicyNumber = new global::PriteTra.Expression.StepString(aPolicyNumber);
+
+		public const string aPolicySeries = "PolicySeries";
+		public global::PriteTra.Common.Fields.StringField PolicySeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPolicySeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPolicySeries = new global::PriteTra.Expression.StepString(aPolicySeries);
+
+		public const string aSNILS = "SNILS";
+		public global::PriteTra.Common.Fields.StringField SNILS
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSNILS]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSNILS = new global::PriteTra.Expression.StepString(aSNILS);
+		#endregion
 	}
 }

@@ -104,5 +104,51 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusVrs365 = new StepString(pEhrRusVrs365);
 		public static readonly StepString sipCdaOnkoAmbulanceEpicrisis = new StepString(pCdaOnkoAmbulanceEpicrisis);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDiagnosis = "Diagnosis";
+		public global::PriteTra.Common.Fields.StringField Diagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosis = new global::PriteTra.Expression.StepString(aDiagnosis);
+
+		public const string aBeginDateTime = "BeginDateTime";
+		public global::PriteTra.Common.Fields.DateTimeField BeginDateTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBeginDateTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBeginDateTime = new global::PriteTra.Expression.StepString(aBeginDateTime);
+
+		public const string aEndDateTime = "EndDateTime";
+		public global::PriteTra.Common.Fields.DateTimeField EndDateTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndDateTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndDateTime = new global::PriteTra.Expression.StepString(aEndDateTime);
+
+		public const string aMkbCode = "MkbCode";
+		public global::PriteTra.Common.Fields.StringField MkbCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbCode = new global::PriteTra.Expression.StepString(aMkbCode);
+
+		public const string pEhrRus8bbd9qiel9 = "EhrRus8bbd9qiel9";
+		public global::EHR.Entities.EHR_RUS_8BBD9QIEL9 EhrRus8bbd9qiel9
+		{
+			get { return (global::EHR.Entities.EHR_RUS_8BBD9QIEL9)Fields[pEhrRus8bbd9qiel9].Value; }
+			set { Fields[pEhrRus8bbd9qiel9].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus8bbd9qiel9 = new global::PriteTra.Expression.StepString(pEhrRus8bbd9qiel9);
+
+		public const string pEhrRusH10OAVSRR4 = "EhrRusH10OAVSRR4";
+		public global::EHR.Entities.EHR_RUS_H10OAVSRR4 EhrRusH10OAVSRR4
+		{
+			get { return (global::EHR.Entities.EHR_RUS_H10OAVSRR4)Fields[pEhrRusH10OAVSRR4].Value; }
+			set { Fields[pEhrRusH10OAVSRR4].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusH10OAVSRR4 = new global::PriteTra.Expression.StepString(pEhrRusH10OAVSRR4);
+		#endregion
 	}
 }

@@ -96,5 +96,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipCdaOnkoNeglectedProtocolV4 = new StepString(pCdaOnkoNeglectedProtocolV4);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aAnalysisDate = "AnalysisDate";
+		public global::PriteTra.Common.Fields.DateTimeField AnalysisDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aAnalysisDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAnalysisDate = new global::PriteTra.Expression.StepString(aAnalysisDate);
+		#endregion
 	}
 }

@@ -96,5 +96,51 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusGvrblihu3b = new StepString(pEhrRusGvrblihu3b);
 		public static readonly StepString sipCdaOnkoConsultationProtocol = new StepString(pCdaOnkoConsultationProtocol);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRus5p7qt9v2nb = "EhrRus5p7qt9v2nb";
+		public global::EHR.Entities.EHR_RUS_5P7QT9V2NB EhrRus5p7qt9v2nb
+		{
+			get { return (global::EHR.Entities.EHR_RUS_5P7QT9V2NB)Fields[pEhrRus5p7qt9v2nb].Value; }
+			set { Fields[pEhrRus5p7qt9v2nb].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus5p7qt9v2nb = new global::PriteTra.Expression.StepString(pEhrRus5p7qt9v2nb);
+
+		public const string aSicknessDate = "SicknessDate";
+		public global::PriteTra.Common.Fields.DateTimeField SicknessDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aSicknessDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSicknessDate = new global::PriteTra.Expression.StepString(aSicknessDate);
+
+		public const string pEhrRusC80KO8QJF4 = "EhrRusC80KO8QJF4";
+		public global::EHR.Entities.EHR_RUS_C80KO8QJF4 EhrRusC80KO8QJF4
+		{
+			get { return (global::EHR.Entities.EHR_RUS_C80KO8QJF4)Fields[pEhrRusC80KO8QJF4].Value; }
+			set { Fields[pEhrRusC80KO8QJF4].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusC80KO8QJF4 = new global::PriteTra.Expression.StepString(pEhrRusC80KO8QJF4);
+
+		public const string aComplaint = "Complaint";
+		public global::PriteTra.Common.Fields.StringField Complaint
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComplaint]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComplaint = new global::PriteTra.Expression.StepString(aComplaint);
+
+		public const string aAnamnesis = "Anamnesis";
+		public global::PriteTra.Common.Fields.StringField Anamnesis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAnamnesis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAnamnesis = new global::PriteTra.Expression.StepString(aAnamnesis);
+
+		public const string aObjectiveStatus = "ObjectiveStatus";
+		public global::PriteTra.Common.Fields.StringField ObjectiveStatus
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aObjectiveStatus]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaObjectiveStatus = new global::PriteTra.Expression.StepString(aObjectiveStatus);
+		#endregion
 	}
 }

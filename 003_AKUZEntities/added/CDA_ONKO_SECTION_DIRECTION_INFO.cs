@@ -112,5 +112,28 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusUfv619e3su = new StepString(pEhrRusUfv619e3su);
 		public static readonly StepString sipCdaOnkoRouteToMedicalService = new StepString(pCdaOnkoRouteToMedicalService);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMenstrualDate = "MenstrualDate";
+		public global::PriteTra.Common.Fields.DateTimeField MenstrualDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aMenstrualDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMenstrualDate = new global::PriteTra.Expression.StepString(aMenstrualDate);
+
+		public const string aMenopause = "Menopause";
+		public global::PriteTra.Common.Fields.IntField Menopause
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aMenopause]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMenopause = new global::PriteTra.Expression.StepString(aMenopause);
+
+		public const string aAnamnesis = "Anamnesis";
+		public global::PriteTra.Common.Fields.StringField Anamnesis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAnamnesis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAnamnesis = new global::PriteTra.Expression.StepString(aAnamnesis);
+		#endregion
 	}
 }

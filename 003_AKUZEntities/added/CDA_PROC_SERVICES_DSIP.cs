@@ -87,5 +87,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sicProcServicesDsips = new StepString(cProcServicesDsips);
 		public static readonly StepString sipCdaSectionProcDsipandpmo = new StepString(pCdaSectionProcDsipandpmo);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMedServicesCount = "MedServicesCount";
+		public global::PriteTra.Common.Fields.IntField MedServicesCount
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aMedServicesCount]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedServicesCount = new global::PriteTra.Expression.StepString(aMedServicesCount);
+		#endregion
 	}
 }

@@ -87,5 +87,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sicProcVitalparamDsips = new StepString(cProcVitalparamDsips);
 		public static readonly StepString sipCdaSectionProcDsipandpmo = new StepString(pCdaSectionProcDsipandpmo);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMeasureDate = "MeasureDate";
+		public global::PriteTra.Common.Fields.DateTimeField MeasureDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aMeasureDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMeasureDate = new global::PriteTra.Expression.StepString(aMeasureDate);
+
+		public const string aDocComment = "DocComment";
+		public global::PriteTra.Common.Fields.StringField DocComment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocComment = new global::PriteTra.Expression.StepString(aDocComment);
+		#endregion
 	}
 }

@@ -80,5 +80,22 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaSectionDocinfoSportID = new StepString(aCdaSectionDocinfoSportID);
 		public static readonly StepString sipCdaNoContraindicationsSport = new StepString(pCdaNoContraindicationsSport);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDoctorComment = "DoctorComment";
+		public global::PriteTra.Common.Fields.StringField DoctorComment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDoctorComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDoctorComment = new global::PriteTra.Expression.StepString(aDoctorComment);
+
+		public const string pEhrRus876TV2P893 = "EhrRus876TV2P893";
+		public global::EHR.Entities.EHR_RUS_876TV2P893 EhrRus876TV2P893
+		{
+			get { return (global::EHR.Entities.EHR_RUS_876TV2P893)Fields[pEhrRus876TV2P893].Value; }
+			set { Fields[pEhrRus876TV2P893].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus876TV2P893 = new global::PriteTra.Expression.StepString(pEhrRus876TV2P893);
+		#endregion
 	}
 }

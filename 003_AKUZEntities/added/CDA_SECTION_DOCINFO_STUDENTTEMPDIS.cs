@@ -88,5 +88,52 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCdaStudentTemporaryDisability = new StepString(pCdaStudentTemporaryDisability);
 		public static readonly StepString sipEhrRusC43005 = new StepString(pEhrRusC43005);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDisabilityBeginDate = "DisabilityBeginDate";
+		public global::PriteTra.Common.Fields.DateTimeField DisabilityBeginDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDisabilityBeginDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDisabilityBeginDate = new global::PriteTra.Expression.StepString(aDisabilityBeginDate);
+
+		public const string aDisabilityEndDate = "DisabilityEndDate";
+		public global::PriteTra.Common.Fields.DateTimeField DisabilityEndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDisabilityEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDisabilityEndDate = new global::PriteTra.Expression.StepString(aDisabilityEndDate);
+
+		public const string pEhrRusH6K2RK7817 = "EhrRusH6K2RK7817";
+		public global::EHR.Entities.EHR_RUS_H6K2RK7817 EhrRusH6K2RK7817
+		{
+			get { return (global::EHR.Entities.EHR_RUS_H6K2RK7817)Fields[pEhrRusH6K2RK7817].Value; }
+			set { Fields[pEhrRusH6K2RK7817].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusH6K2RK7817 = new global::PriteTra.Expression.StepString(pEhrRusH6K2RK7817);
+
+		public const string pEhrRus41LJ7SI8E3 = "EhrRus41LJ7SI8E3";
+		public global::EHR.Entities.EHR_RUS_41LJ7SI8E3 EhrRus41LJ7SI8E3
+		{
+			get { return (global::EHR.Entities.EHR_RUS_41LJ7SI8E3)Fields[pEhrRus41LJ7SI8E3].Value; }
+			set { Fields[pEhrRus41LJ7SI8E3].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus41LJ7SI8E3 = new global::PriteTra.Expression.StepString(pEhrRus41LJ7SI8E3);
+
+		public const string pEhrRus876TV2P893 = "EhrRus876TV2P893";
+		public global::EHR.Entities.EHR_RUS_876TV2P893 EhrRus876TV2P893
+		{
+			get { return (global::EHR.Entities.EHR_RUS_876TV2P893)Fields[pEhrRus876TV2P893].Value; }
+			set { Fields[pEhrRus876TV2P893].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus876TV2P893 = new global::PriteTra.Expression.StepString(pEhrRus876TV2P893);
+
+		public const string aComment = "Comment";
+		public global::PriteTra.Common.Fields.StringField Comment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+		#endregion
 	}
 }

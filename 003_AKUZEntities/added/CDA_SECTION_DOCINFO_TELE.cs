@@ -95,5 +95,28 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCdaTeleconsultation = new StepString(pCdaTeleconsultation);
 		public static readonly StepString sipEhrRusCncm76clke = new StepString(pEhrRusCncm76clke);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aBeginDate = "BeginDate";
+		public global::PriteTra.Common.Fields.DateTimeField BeginDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBeginDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBeginDate = new global::PriteTra.Expression.StepString(aBeginDate);
+
+		public const string aMkbCode = "MkbCode";
+		public global::PriteTra.Common.Fields.StringField MkbCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMkbCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMkbCode = new global::PriteTra.Expression.StepString(aMkbCode);
+
+		public const string aEndDate = "EndDate";
+		public global::PriteTra.Common.Fields.DateTimeField EndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndDate = new global::PriteTra.Expression.StepString(aEndDate);
+		#endregion
 	}
 }

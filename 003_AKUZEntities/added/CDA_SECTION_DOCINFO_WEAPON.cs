@@ -88,5 +88,22 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCdaPassingNarcologicalDispensary = new StepString(pCdaPassingNarcologicalDispensary);
 		public static readonly StepString sipCdaWeapon = new StepString(pCdaWeapon);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aComment = "Comment";
+		public global::PriteTra.Common.Fields.StringField Comment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+
+		public const string pEhrRus876TV2P893 = "EhrRus876TV2P893";
+		public global::EHR.Entities.EHR_RUS_876TV2P893 EhrRus876TV2P893
+		{
+			get { return (global::EHR.Entities.EHR_RUS_876TV2P893)Fields[pEhrRus876TV2P893].Value; }
+			set { Fields[pEhrRus876TV2P893].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus876TV2P893 = new global::PriteTra.Expression.StepString(pEhrRus876TV2P893);
+		#endregion
 	}
 }

@@ -80,5 +80,35 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaSectionDocinfoWorkExemptionFordonorID = new StepString(aCdaSectionDocinfoWorkExemptionFordonorID);
 		public static readonly StepString sipCdaWorkExemptionFordonor = new StepString(pCdaWorkExemptionFordonor);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aBloodDonationDate = "BloodDonationDate";
+		public global::PriteTra.Common.Fields.DateTimeField BloodDonationDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBloodDonationDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBloodDonationDate = new global::PriteTra.Expression.StepString(aBloodDonationDate);
+
+		public const string aDocNumber = "DocNumber";
+		public global::PriteTra.Common.Fields.StringField DocNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocNumber = new global::PriteTra.Expression.StepString(aDocNumber);
+
+		public const string aDocSeries = "DocSeries";
+		public global::PriteTra.Common.Fields.StringField DocSeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocSeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocSeries = new global::PriteTra.Expression.StepString(aDocSeries);
+
+		public const string aComment = "Comment";
+		public global::PriteTra.Common.Fields.StringField Comment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+		#endregion
 	}
 }

@@ -87,5 +87,29 @@ namespace AKUZ.Entities
 		public static readonly StepString sicCdaNameRecProsthesiss = new StepString(cCdaNameRecProsthesiss);
 		public static readonly StepString sipCdaConclusionVeteranProstheses = new StepString(pCdaConclusionVeteranProstheses);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDocumentNumber = "DocumentNumber";
+		public global::PriteTra.Common.Fields.StringField DocumentNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocumentNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocumentNumber = new global::PriteTra.Expression.StepString(aDocumentNumber);
+
+		public const string aComment = "Comment";
+		public global::PriteTra.Common.Fields.StringField Comment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+
+		public const string pEhrRus876TV2P893 = "EhrRus876TV2P893";
+		public global::EHR.Entities.EHR_RUS_876TV2P893 EhrRus876TV2P893
+		{
+			get { return (global::EHR.Entities.EHR_RUS_876TV2P893)Fields[pEhrRus876TV2P893].Value; }
+			set { Fields[pEhrRus876TV2P893].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus876TV2P893 = new global::PriteTra.Expression.StepString(pEhrRus876TV2P893);
+		#endregion
 	}
 }

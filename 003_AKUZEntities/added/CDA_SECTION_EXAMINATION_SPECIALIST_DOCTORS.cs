@@ -301,5 +301,83 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusVcnvg4b5fg = new StepString(pEhrRusVcnvg4b5fg);
 		public static readonly StepString sipCdaOnkoConsultationProtocolV4 = new StepString(pCdaOnkoConsultationProtocolV4);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aInspectionData = "InspectionData";
+		public global::PriteTra.Common.Fields.StringField InspectionData
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInspectionData]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInspectionData = new global::PriteTra.Expression.StepString(aInspectionData);
+
+		public const string pEhrRus56K0JEA0JC = "EhrRus56K0JEA0JC";
+		public global::EHR.Entities.EHR_RUS_56K0JEA0JC EhrRus56K0JEA0JC
+		{
+			get { return (global::EHR.Entities.EHR_RUS_56K0JEA0JC)Fields[pEhrRus56K0JEA0JC].Value; }
+			set { Fields[pEhrRus56K0JEA0JC].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus56K0JEA0JC = new global::PriteTra.Expression.StepString(pEhrRus56K0JEA0JC);
+
+		public const string aPresenceEdema = "PresenceEdema";
+		public global::PriteTra.Common.Fields.BoolField PresenceEdema
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceEdema]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceEdema = new global::PriteTra.Expression.StepString(aPresenceEdema);
+
+		public const string pEhrRusG5LN2G7PTB = "EhrRusG5LN2G7PTB";
+		public global::EHR.Entities.EHR_RUS_G5LN2G7PTB EhrRusG5LN2G7PTB
+		{
+			get { return (global::EHR.Entities.EHR_RUS_G5LN2G7PTB)Fields[pEhrRusG5LN2G7PTB].Value; }
+			set { Fields[pEhrRusG5LN2G7PTB].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusG5LN2G7PTB = new global::PriteTra.Expression.StepString(pEhrRusG5LN2G7PTB);
+
+		public const string aPresenceSwelling = "PresenceSwelling";
+		public global::PriteTra.Common.Fields.BoolField PresenceSwelling
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceSwelling]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceSwelling = new global::PriteTra.Expression.StepString(aPresenceSwelling);
+
+		public const string pEhrRus527HJFU6OJ = "EhrRus527HJFU6OJ";
+		public global::EHR.Entities.EHR_RUS_527HJFU6OJ EhrRus527HJFU6OJ
+		{
+			get { return (global::EHR.Entities.EHR_RUS_527HJFU6OJ)Fields[pEhrRus527HJFU6OJ].Value; }
+			set { Fields[pEhrRus527HJFU6OJ].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus527HJFU6OJ = new global::PriteTra.Expression.StepString(pEhrRus527HJFU6OJ);
+
+		public const string aDateRelief = "DateRelief";
+		public global::PriteTra.Common.Fields.DateTimeField DateRelief
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateRelief]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateRelief = new global::PriteTra.Expression.StepString(aDateRelief);
+
+		public const string pEhrRus94FEOPJI3F = "EhrRus94FEOPJI3F";
+		public global::EHR.Entities.EHR_RUS_94FEOPJI3F EhrRus94FEOPJI3F
+		{
+			get { return (global::EHR.Entities.EHR_RUS_94FEOPJI3F)Fields[pEhrRus94FEOPJI3F].Value; }
+			set { Fields[pEhrRus94FEOPJI3F].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus94FEOPJI3F = new global::PriteTra.Expression.StepString(pEhrRus94FEOPJI3F);
+
+		public const string pEhrRusBo2nf8pt7nOnko = "EhrRusBo2nf8pt7nOnko";
+		public global::EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7nOnko
+		{
+			get { return (global::EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7nOnko].Value; }
+			set { Fields[pEhrRusBo2nf8pt7nOnko].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusBo2nf8pt7nOnko = new global::PriteTra.Expression.StepString(pEhrRusBo2nf8pt7nOnko);
+
+		public const string pEhrRusS34V9KPD7G = "EhrRusS34V9KPD7G";
+		public global::EHR.Entities.EHR_RUS_S34V9KPD7G EhrRusS34V9KPD7G
+		{
+			get { return (global::EHR.Entities.EHR_RUS_S34V9KPD7G)Fields[pEhrRusS34V9KPD7G].Value; }
+			set { Fields[pEhrRusS34V9KPD7G].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusS34V9KPD7G = new global::PriteTra.Expression.StepString(pEhrRusS34V9KPD7G);
+		#endregion
 	}
 }

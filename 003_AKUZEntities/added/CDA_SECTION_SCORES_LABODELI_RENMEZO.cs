@@ -95,5 +95,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCdaMaterinityEpicris = new StepString(pCdaMaterinityEpicris);
 		public static readonly StepString sipCdaMatherinityHospDischargeEpicrisisRenmezo = new StepString(pCdaMatherinityHospDischargeEpicrisisRenmezo);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aMeasuringScaleTime = "MeasuringScaleTime";
+		public global::PriteTra.Common.Fields.DateTimeField MeasuringScaleTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aMeasuringScaleTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMeasuringScaleTime = new global::PriteTra.Expression.StepString(aMeasuringScaleTime);
+
+		public const string aPointsCount = "PointsCount";
+		public global::PriteTra.Common.Fields.IntField PointsCount
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPointsCount]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPointsCount = new global::PriteTra.Expression.StepString(aPointsCount);
+		#endregion
 	}
 }

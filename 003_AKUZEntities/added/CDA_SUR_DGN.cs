@@ -227,5 +227,82 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusStr365 = new StepString(pEhrRusStr365);
 		public static readonly StepString sipEhrRusVddb8tehf8 = new StepString(pEhrRusVddb8tehf8);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRus4oali5hgp3 = "EhrRus4oali5hgp3";
+		public global::EHR.Entities.EHR_RUS_4OALI5HGP3 EhrRus4oali5hgp3
+		{
+			get { return (global::EHR.Entities.EHR_RUS_4OALI5HGP3)Fields[pEhrRus4oali5hgp3].Value; }
+			set { Fields[pEhrRus4oali5hgp3].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus4oali5hgp3 = new global::PriteTra.Expression.StepString(pEhrRus4oali5hgp3);
+
+		public const string pEhrRus7ov2o2rbi9 = "EhrRus7ov2o2rbi9";
+		public global::EHR.Entities.EHR_RUS_7OV2O2RBI9 EhrRus7ov2o2rbi9
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7OV2O2RBI9)Fields[pEhrRus7ov2o2rbi9].Value; }
+			set { Fields[pEhrRus7ov2o2rbi9].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7ov2o2rbi9 = new global::PriteTra.Expression.StepString(pEhrRus7ov2o2rbi9);
+
+		public const string pEhrRusR6JR8PINUS = "EhrRusR6JR8PINUS";
+		public global::EHR.Entities.EHR_RUS_R6JR8PINUS EhrRusR6JR8PINUS
+		{
+			get { return (global::EHR.Entities.EHR_RUS_R6JR8PINUS)Fields[pEhrRusR6JR8PINUS].Value; }
+			set { Fields[pEhrRusR6JR8PINUS].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusR6JR8PINUS = new global::PriteTra.Expression.StepString(pEhrRusR6JR8PINUS);
+
+		public const string aONMKDescription = "ONMKDescription";
+		public global::PriteTra.Common.Fields.StringField ONMKDescription
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aONMKDescription]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaONMKDescription = new global::PriteTra.Expression.StepString(aONMKDescription);
+
+		public const string aONMKPeriod = "ONMKPeriod";
+		public global::PriteTra.Common.Fields.StringField ONMKPeriod
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aONMKPeriod]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaONMKPeriod = new global::PriteTra.Expression.StepString(aONMKPeriod);
+
+		public const string pEhrRusD56HPULKCA = "EhrRusD56HPULKCA";
+		public global::EHR.Entities.EHR_RUS_D56HPULKCA EhrRusD56HPULKCA
+		{
+			get { return (global::EHR.Entities.EHR_RUS_D56HPULKCA)Fields[pEhrRusD56HPULKCA].Value; }
+			set { Fields[pEhrRusD56HPULKCA].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusD56HPULKCA = new global::PriteTra.Expression.StepString(pEhrRusD56HPULKCA);
+
+		public const string pEhrRus21GJV34OLS = "EhrRus21GJV34OLS";
+		public global::EHR.Entities.EHR_RUS_21GJV34OLS EhrRus21GJV34OLS
+		{
+			get { return (global::EHR.Entities.EHR_RUS_21GJV34OLS)Fields[pEhrRus21GJV34OLS].Value; }
+			set { Fields[pEhrRus21GJV34OLS].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus21GJV34OLS = new global::PriteTra.Expression.StepString(pEhrRus21GJV34OLS);
+
+		public const string aDiagnosisDateTime = "DiagnosisDateTime";
+		public global::PriteTra.Common.Fields.DateTimeField DiagnosisDateTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDiagnosisDateTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDateTime = new global::PriteTra.Expression.StepString(aDiagnosisDateTime);
+
+		public const string aDiagnosisDiscoveryDate = "DiagnosisDiscoveryDate";
+		public global::PriteTra.Common.Fields.DateTimeField DiagnosisDiscoveryDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDiagnosisDiscoveryDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDiscoveryDate = new global::PriteTra.Expression.StepString(aDiagnosisDiscoveryDate);
+
+		public const string aSymptomsDiscoveryDate = "SymptomsDiscoveryDate";
+		public global::PriteTra.Common.Fields.DateTimeField SymptomsDiscoveryDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aSymptomsDiscoveryDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSymptomsDiscoveryDate = new global::PriteTra.Expression.StepString(aSymptomsDiscoveryDate);
+		#endregion
 	}
 }

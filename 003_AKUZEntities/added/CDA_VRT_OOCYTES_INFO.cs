@@ -110,5 +110,37 @@ namespace AKUZ.Entities
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aResultConstDate = "ResultConstDate";
+		public global::PriteTra.Common.Fields.DateTimeField ResultConstDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResultConstDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResultConstDate = new global::PriteTra.Expression.StepString(aResultConstDate);
+
+		public const string pEhrRus7pjsam6gjm = "EhrRus7pjsam6gjm";
+		public global::EHR.Entities.EHR_RUS_7PJSAM6GJM EhrRus7pjsam6gjm
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7PJSAM6GJM)Fields[pEhrRus7pjsam6gjm].Value; }
+			set { Fields[pEhrRus7pjsam6gjm].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7pjsam6gjm = new global::PriteTra.Expression.StepString(pEhrRus7pjsam6gjm);
+
+		public const string aFeritilizationDate = "FeritilizationDate";
+		public global::PriteTra.Common.Fields.DateTimeField FeritilizationDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aFeritilizationDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFeritilizationDate = new global::PriteTra.Expression.StepString(aFeritilizationDate);
+
+		public const string pEhrRus9ackkujqoq = "EhrRus9ackkujqoq";
+		public global::EHR.Entities.EHR_RUS_9ACKKUJQOQ EhrRus9ackkujqoq
+		{
+			get { return (global::EHR.Entities.EHR_RUS_9ACKKUJQOQ)Fields[pEhrRus9ackkujqoq].Value; }
+			set { Fields[pEhrRus9ackkujqoq].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus9ackkujqoq = new global::PriteTra.Expression.StepString(pEhrRus9ackkujqoq);
+		#endregion
 	}
 }

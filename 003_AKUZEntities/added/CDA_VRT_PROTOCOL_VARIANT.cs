@@ -103,5 +103,22 @@ namespace AKUZ.Entities
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aVrtProtocolDate = "VrtProtocolDate";
+		public global::PriteTra.Common.Fields.DateTimeField VrtProtocolDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aVrtProtocolDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVrtProtocolDate = new global::PriteTra.Expression.StepString(aVrtProtocolDate);
+
+		public const string pEhrRus7pjsam6gjm = "EhrRus7pjsam6gjm";
+		public global::EHR.Entities.EHR_RUS_7PJSAM6GJM EhrRus7pjsam6gjm
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7PJSAM6GJM)Fields[pEhrRus7pjsam6gjm].Value; }
+			set { Fields[pEhrRus7pjsam6gjm].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7pjsam6gjm = new global::PriteTra.Expression.StepString(pEhrRus7pjsam6gjm);
+		#endregion
 	}
 }

@@ -126,5 +126,37 @@ namespace AKUZ.Entities
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pEhrRusS0JLHGTLBJ = "EhrRusS0JLHGTLBJ";
+		public global::EHR.Entities.EHR_RUS_S0JLHGTLBJ EhrRusS0JLHGTLBJ
+		{
+			get { return (global::EHR.Entities.EHR_RUS_S0JLHGTLBJ)Fields[pEhrRusS0JLHGTLBJ].Value; }
+			set { Fields[pEhrRusS0JLHGTLBJ].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusS0JLHGTLBJ = new global::PriteTra.Expression.StepString(pEhrRusS0JLHGTLBJ);
+
+		public const string aConclusion = "Conclusion";
+		public global::PriteTra.Common.Fields.StringField Conclusion
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aConclusion]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaConclusion = new global::PriteTra.Expression.StepString(aConclusion);
+
+		public const string pEhrRus7pjsam6gjm = "EhrRus7pjsam6gjm";
+		public global::EHR.Entities.EHR_RUS_7PJSAM6GJM EhrRus7pjsam6gjm
+		{
+			get { return (global::EHR.Entities.EHR_RUS_7PJSAM6GJM)Fields[pEhrRus7pjsam6gjm].Value; }
+			set { Fields[pEhrRus7pjsam6gjm].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRus7pjsam6gjm = new global::PriteTra.Expression.StepString(pEhrRus7pjsam6gjm);
+
+		public const string aResearchDate = "ResearchDate";
+		public global::PriteTra.Common.Fields.DateTimeField ResearchDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResearchDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResearchDate = new global::PriteTra.Expression.StepString(aResearchDate);
+		#endregion
 	}
 }

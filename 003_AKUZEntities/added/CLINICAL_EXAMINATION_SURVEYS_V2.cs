@@ -60,5 +60,42 @@ namespace AKUZ.Entities
 			return apartment == null ? (CLINICAL_EXAMINATION_SURVEYS_V2)BaseObject.GetInstance(_Entity, primaryKey) : (CLINICAL_EXAMINATION_SURVEYS_V2)apartment.GetInstance(_Entity, primaryKey);
 		}
 		#endregion
+
+		#region Attributes the client forms use
+		public const string chQDISP_TO75_Q7 = "QDISP_TO75_Q7";
+		public global::PriteTra.Common.Fields.ChoiceField QDISP_TO75_Q7
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chQDISP_TO75_Q7]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichQDISP_TO75_Q7 = new global::PriteTra.Expression.StepString(chQDISP_TO75_Q7);
+
+		public const string chQDISP_TO75_Q21 = "QDISP_TO75_Q21";
+		public global::PriteTra.Common.Fields.ChoiceField QDISP_TO75_Q21
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chQDISP_TO75_Q21]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichQDISP_TO75_Q21 = new global::PriteTra.Expression.StepString(chQDISP_TO75_Q21);
+
+		public const string chQDISP_TO75_Q25 = "QDISP_TO75_Q25";
+		public global::PriteTra.Common.Fields.ChoiceField QDISP_TO75_Q25
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chQDISP_TO75_Q25]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichQDISP_TO75_Q25 = new global::PriteTra.Expression.StepString(chQDISP_TO75_Q25);
+
+		public const string chQDISP_TO75_Q26 = "QDISP_TO75_Q26";
+		public global::PriteTra.Common.Fields.ChoiceField QDISP_TO75_Q26
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chQDISP_TO75_Q26]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichQDISP_TO75_Q26 = new global::PriteTra.Expression.StepString(chQDISP_TO75_Q26);
+
+		public const string chQDISP_TO75_Q27 = "QDISP_TO75_Q27";
+		public global::PriteTra.Common.Fields.ChoiceField QDISP_TO75_Q27
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chQDISP_TO75_Q27]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichQDISP_TO75_Q27 = new global::PriteTra.Expression.StepString(chQDISP_TO75_Q27);
+		#endregion
 	}
 }

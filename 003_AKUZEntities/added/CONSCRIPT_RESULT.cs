@@ -80,5 +80,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaConscriptResultID = new StepString(aConscriptResultID);
 		public static readonly StepString sipMovementResult = new StepString(pMovementResult);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSummary = "Summary";
+		public global::PriteTra.Common.Fields.StringField Summary
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSummary]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSummary = new global::PriteTra.Expression.StepString(aSummary);
+		#endregion
 	}
 }

@@ -120,5 +120,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusC42001 = new StepString(pEhrRusC42001);
 		public static readonly StepString sipEhrRusC43013 = new StepString(pEhrRusC43013);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aTreatmentDate = "TreatmentDate";
+		public global::PriteTra.Common.Fields.DateTimeField TreatmentDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aTreatmentDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTreatmentDate = new global::PriteTra.Expression.StepString(aTreatmentDate);
+
+		public const string aTreatmentDescription = "TreatmentDescription";
+		public global::PriteTra.Common.Fields.StringField TreatmentDescription
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTreatmentDescription]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTreatmentDescription = new global::PriteTra.Expression.StepString(aTreatmentDescription);
+		#endregion
 	}
 }

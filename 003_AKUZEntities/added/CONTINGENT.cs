@@ -92,5 +92,35 @@ namespace AKUZ.Entities
 		public static readonly StepString sichProfile = new StepString(chProfile);
 		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aCode = "Code";
+		public global::PriteTra.Common.Fields.StringField Code
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string aFullName = "FullName";
+		public global::PriteTra.Common.Fields.StringField FullName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFullName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFullName = new global::PriteTra.Expression.StepString(aFullName);
+
+		public const string aActual = "Actual";
+		public global::PriteTra.Common.Fields.BoolField Actual
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aActual]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaActual = new global::PriteTra.Expression.StepString(aActual);
+		#endregion
 	}
 }

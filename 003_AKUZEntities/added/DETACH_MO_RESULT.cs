@@ -88,5 +88,105 @@ namespace AKUZ.Entities
 		public static readonly StepString silDocument = new StepString(lDocument);
 		public static readonly StepString sipPatientAttachment = new StepString(pPatientAttachment);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aFamilyName = "FamilyName";
+		public global::PriteTra.Common.Fields.StringField FamilyName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFamilyName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFamilyName = new global::PriteTra.Expression.StepString(aFamilyName);
+
+		public const string aFirstName = "FirstName";
+		public global::PriteTra.Common.Fields.StringField FirstName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFirstName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFirstName = new global::PriteTra.Expression.StepString(aFirstName);
+
+		public const string aPatronymic = "Patronymic";
+		public global::PriteTra.Common.Fields.StringField Patronymic
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPatronymic]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatronymic = new global::PriteTra.Expression.StepString(aPatronymic);
+
+		public const string chGender = "Gender";
+		public global::PriteTra.Common.Fields.ChoiceField Gender
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chGender]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichGender = new global::PriteTra.Expression.StepString(chGender);
+
+		public const string aBirthDate = "BirthDate";
+		public global::PriteTra.Common.Fields.DateTimeField BirthDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBirthDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBirthDate = new global::PriteTra.Expression.StepString(aBirthDate);
+
+		public const string aSNILS = "SNILS";
+		public global::PriteTra.Common.Fields.StringField SNILS
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSNILS]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSNILS = new global::PriteTra.Expression.StepString(aSNILS);
+
+		public const string chApplicationSpec = "ApplicationSpec";
+		public global::PriteTra.Common.Fields.ChoiceField ApplicationSpec
+		{
+			get { return (global::PriteTra.Common.Fields.ChoiceField)Fields[chApplicationSpec]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sichApplicationSpec = new global::PriteTra.Expression.StepString(chApplicationSpec);
+
+		public const string aDetachMedicalOrgDate = "DetachMedicalOrgDate";
+		public global::PriteTra.Common.Fields.DateTimeField DetachMedicalOrgDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDetachMedicalOrgDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDetachMedicalOrgDate = new global::PriteTra.Expression.StepString(aDetachMedicalOrgDate);
+
+		public const string aRegionName = "RegionName";
+		public global::PriteTra.Common.Fields.StringField RegionName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aRegionName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRegionName = new global::PriteTra.Expression.StepString(aRegionName);
+
+		public const string aInsuranceOrganizationCode = "InsuranceOrganizationCode";
+		public global::PriteTra.Common.Fields.StringField InsuranceOrganizationCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInsuranceOrganizationCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInsuranceOrganizationCode = new global::PriteTra.Expression.StepString(aInsuranceOrganizationCode);
+
+		public const string aUnitedPolicyNumber = "UnitedPolicyNumber";
+		public global::PriteTra.Common.Fields.StringField UnitedPolicyNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aUnitedPolicyNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaUnitedPolicyNumber = new global::PriteTra.Expression.StepString(aUnitedPolicyNumber);
+
+		public const string aPolicyNumber = "PolicyNumber";
+		public global::PriteTra.Common.Fields.StringField PolicyNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPolicyNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPolicyNumber = new global::PriteTra.Expression.StepString(aPolicyNumber);
+
+		public const string aStartDate = "StartDate";
+		public global::PriteTra.Common.Fields.DateTimeField StartDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aStartDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaStartDate = new global::PriteTra.Expression.StepString(aStartDate);
+
+		public const string aEndDate = "EndDate";
+		public global::PriteTra.Common.Fields.DateTimeField EndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndDate = new global::PriteTra.Expression.StepString(aEndDate);
+		#endregion
 	}
 }

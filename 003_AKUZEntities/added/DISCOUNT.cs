@@ -83,5 +83,42 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDiscountID = new StepString(aDiscountID);
 		public static readonly StepString sipLpuMain = new StepString(pLpuMain);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDateEnd = "DateEnd";
+		public global::PriteTra.Common.Fields.DateTimeField DateEnd
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateEnd]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateEnd = new global::PriteTra.Expression.StepString(aDateEnd);
+
+		public const string aDateBegin = "DateBegin";
+		public global::PriteTra.Common.Fields.DateTimeField DateBegin
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateBegin]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateBegin = new global::PriteTra.Expression.StepString(aDateBegin);
+
+		public const string aCoefficient = "Coefficient";
+		public global::PriteTra.Common.Fields.DecimalField Coefficient
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aCoefficient]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCoefficient = new global::PriteTra.Expression.StepString(aCoefficient);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string aCriteria = "Criteria";
+		public global::PriteTra.Common.Fields.StringField Criteria
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCriteria]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCriteria = new global::PriteTra.Expression.StepString(aCriteria);
+		#endregion
 	}
 }

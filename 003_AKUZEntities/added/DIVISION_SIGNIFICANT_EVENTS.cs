@@ -88,5 +88,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aPostingDate = "PostingDate";
+		public global::PriteTra.Common.Fields.DateTimeField PostingDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPostingDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPostingDate = new global::PriteTra.Expression.StepString(aPostingDate);
+		#endregion
 	}
 }

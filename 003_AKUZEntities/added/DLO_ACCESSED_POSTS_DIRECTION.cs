@@ -224,5 +224,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaPreviousFatherName = new StepString(aPreviousFatherName);
 		public static readonly StepString siaPreviousPostCode = new StepString(aPreviousPostCode);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSnils = "Snils";
+		public global::PriteTra.Common.Fields.StringField Snils
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSnils]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSnils = new global::PriteTra.Expression.StepString(aSnils);
+
+		public const string aMedicalSpecialityCode = "MedicalSpecialityCode";
+		public global::PriteTra.Common.Fields.StringField MedicalSpecialityCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMedicalSpecialityCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedicalSpecialityCode = new global::PriteTra.Expression.StepString(aMedicalSpecialityCode);
+		#endregion
 	}
 }

@@ -241,5 +241,38 @@ namespace AKUZ.Entities
 		public static readonly StepString sipDoctorWardExamination = new StepString(pDoctorWardExamination);
 		public static readonly StepString siaNumberIB = new StepString(aNumberIB);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pRoom = "Room";
+		public global::AKUZ.Entities.ROOM Room
+		{
+			get { return (global::AKUZ.Entities.ROOM)Fields[pRoom].Value; }
+			set { Fields[pRoom].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipRoom = new global::PriteTra.Expression.StepString(pRoom);
+
+		public const string aOutcomeTime = "OutcomeTime";
+		public global::PriteTra.Common.Fields.DateTimeField OutcomeTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aOutcomeTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOutcomeTime = new global::PriteTra.Expression.StepString(aOutcomeTime);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aCalcNumberIB = "CalcNumberIB";
+		public global::PriteTra.Common.Fields.StringField CalcNumberIB
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCalcNumberIB]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCalcNumberIB = new global::PriteTra.Expression.StepString(aCalcNumberIB);
+
+		public const string aIncomingComplaints = "IncomingComplaints";
+		public global::PriteTra.Common.Fields.StringField IncomingComplaints
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aIncomingComplaints]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIncomingComplaints = new global::PriteTra.Expression.StepString(aIncomingComplaints);
+		#endregion
 	}
 }

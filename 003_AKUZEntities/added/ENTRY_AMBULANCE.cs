@@ -159,5 +159,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaNumber = new StepString(aNumber);
 		public static readonly StepString siaExtraEntryDate = new StepString(aExtraEntryDate);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aLastPrintTime = "LastPrintTime";
+		public global::PriteTra.Common.Fields.DateTimeField LastPrintTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aLastPrintTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLastPrintTime = new global::PriteTra.Expression.StepString(aLastPrintTime);
+		#endregion
 	}
 }

@@ -104,5 +104,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusRl682 = new StepString(pEhrRusRl682);
 		public static readonly StepString sipPost = new StepString(pPost);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aPatientAdmissionDate = "PatientAdmissionDate";
+		public global::PriteTra.Common.Fields.DateTimeField PatientAdmissionDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPatientAdmissionDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatientAdmissionDate = new global::PriteTra.Expression.StepString(aPatientAdmissionDate);
+
+		public const string aPatientTransferDate = "PatientTransferDate";
+		public global::PriteTra.Common.Fields.DateTimeField PatientTransferDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPatientTransferDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatientTransferDate = new global::PriteTra.Expression.StepString(aPatientTransferDate);
+		#endregion
 	}
 }

@@ -132,5 +132,57 @@ namespace AKUZ.Entities
 		public static readonly StepString sipIntoxicationRejection = new StepString(pIntoxicationRejection);
 		public static readonly StepString sipIntoxicationResult = new StepString(pIntoxicationResult);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDeleted = "Deleted";
+		public global::PriteTra.Common.Fields.BoolField Deleted
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aDeleted]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDeleted = new global::PriteTra.Expression.StepString(aDeleted);
+
+		public const string pSex = "Sex";
+		public global::VCLib.Entities.ENUMS Sex
+		{
+			get { return (global::VCLib.Entities.ENUMS)Fields[pSex].Value; }
+			set { Fields[pSex].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipSex = new global::PriteTra.Expression.StepString(pSex);
+
+		public const string aDeleteReason = "DeleteReason";
+		public global::PriteTra.Common.Fields.StringField DeleteReason
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDeleteReason]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDeleteReason = new global::PriteTra.Expression.StepString(aDeleteReason);
+
+		public const string aInspectionDateTime = "InspectionDateTime";
+		public global::PriteTra.Common.Fields.DateTimeField InspectionDateTime
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aInspectionDateTime]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInspectionDateTime = new global::PriteTra.Expression.StepString(aInspectionDateTime);
+
+		public const string aInspectionEndDate = "InspectionEndDate";
+		public global::PriteTra.Common.Fields.DateTimeField InspectionEndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aInspectionEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInspectionEndDate = new global::PriteTra.Expression.StepString(aInspectionEndDate);
+
+		public const string aDocumentNumber = "DocumentNumber";
+		public global::PriteTra.Common.Fields.StringField DocumentNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocumentNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocumentNumber = new global::PriteTra.Expression.StepString(aDocumentNumber);
+
+		public const string aProtocolNumber = "ProtocolNumber";
+		public global::PriteTra.Common.Fields.StringField ProtocolNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aProtocolNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaProtocolNumber = new global::PriteTra.Expression.StepString(aProtocolNumber);
+		#endregion
 	}
 }

@@ -63,5 +63,14 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aTemperature = "Temperature";
+		public global::PriteTra.Common.Fields.DecimalField Temperature
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aTemperature]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTemperature = new global::PriteTra.Expression.StepString(aTemperature);
+		#endregion
 	}
 }

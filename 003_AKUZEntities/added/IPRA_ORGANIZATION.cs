@@ -80,5 +80,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaIpraOrganizationID = new StepString(aIpraOrganizationID);
 		public static readonly StepString sipDepartment = new StepString(pDepartment);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aOrganizationID = "OrganizationID";
+		public global::PriteTra.Common.Fields.GuidField OrganizationID
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aOrganizationID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOrganizationID = new global::PriteTra.Expression.StepString(aOrganizationID);
+		#endregion
 	}
 }

@@ -143,5 +143,84 @@ namespace AKUZ.Entities
 		public static readonly StepString sichType_Real_Address = new StepString(chType_Real_Address);
 		public static readonly StepString sipSNILS = new StepString(pSNILS);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aBirthDate = "BirthDate";
+		public global::PriteTra.Common.Fields.DateTimeField BirthDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBirthDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBirthDate = new global::PriteTra.Expression.StepString(aBirthDate);
+
+		public const string aLastName = "LastName";
+		public global::PriteTra.Common.Fields.StringField LastName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aLastName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLastName = new global::PriteTra.Expression.StepString(aLastName);
+
+		public const string aFirstName = "FirstName";
+		public global::PriteTra.Common.Fields.StringField FirstName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFirstName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFirstName = new global::PriteTra.Expression.StepString(aFirstName);
+
+		public const string aSecondName = "SecondName";
+		public global::PriteTra.Common.Fields.StringField SecondName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSecondName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSecondName = new global::PriteTra.Expression.StepString(aSecondName);
+
+		public const string aHasNoLivingAddress = "HasNoLivingAddress";
+		public global::PriteTra.Common.Fields.BoolField HasNoLivingAddress
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aHasNoLivingAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHasNoLivingAddress = new global::PriteTra.Expression.StepString(aHasNoLivingAddress);
+
+		public const string aEmail = "Email";
+		public global::PriteTra.Common.Fields.StringField Email
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmail]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmail = new global::PriteTra.Expression.StepString(aEmail);
+
+		public const string aDocSeries = "DocSeries";
+		public global::PriteTra.Common.Fields.StringField DocSeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocSeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocSeries = new global::PriteTra.Expression.StepString(aDocSeries);
+
+		public const string aDocNumber = "DocNumber";
+		public global::PriteTra.Common.Fields.StringField DocNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocNumber = new global::PriteTra.Expression.StepString(aDocNumber);
+
+		public const string aDocIssueDate = "DocIssueDate";
+		public global::PriteTra.Common.Fields.DateTimeField DocIssueDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDocIssueDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocIssueDate = new global::PriteTra.Expression.StepString(aDocIssueDate);
+
+		public const string aQualification = "Qualification";
+		public global::PriteTra.Common.Fields.StringField Qualification
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aQualification]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaQualification = new global::PriteTra.Expression.StepString(aQualification);
+
+		public const string aPlaceOfBirth = "PlaceOfBirth";
+		public global::PriteTra.Common.Fields.StringField PlaceOfBirth
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPlaceOfBirth]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlaceOfBirth = new global::PriteTra.Expression.StepString(aPlaceOfBirth);
+		#endregion
 	}
 }

@@ -79,5 +79,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaIssuePlaceID = new StepString(aIssuePlaceID);
 		public static readonly StepString sicStorages = new StepString(cStorages);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+		#endregion
 	}
 }

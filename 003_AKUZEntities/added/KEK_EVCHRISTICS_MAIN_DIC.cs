@@ -86,5 +86,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sicKekEvchristicsSubDics = new StepString(cKekEvchristicsSubDics);
 		public static readonly StepString sicKekEventResultsDics = new StepString(cKekEventResultsDics);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string aLpuCode = "LpuCode";
+		public global::PriteTra.Common.Fields.StringField LpuCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aLpuCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLpuCode = new global::PriteTra.Expression.StepString(aLpuCode);
+		#endregion
 	}
 }

@@ -80,5 +80,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaKekEvchristicsSubDicID = new StepString(aKekEvchristicsSubDicID);
 		public static readonly StepString sipKekEvchristicsMainDic = new StepString(pKekEvchristicsMainDic);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aShortName = "ShortName";
+		public global::PriteTra.Common.Fields.StringField ShortName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aShortName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaShortName = new global::PriteTra.Expression.StepString(aShortName);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+		#endregion
 	}
 }

@@ -79,5 +79,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaMedicalCertificateNumberID = new StepString(aMedicalCertificateNumberID);
 		public static readonly StepString sichNumberState = new StepString(chNumberState);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aOGRNCode = "OGRNCode";
+		public global::PriteTra.Common.Fields.StringField OGRNCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aOGRNCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOGRNCode = new global::PriteTra.Expression.StepString(aOGRNCode);
+		#endregion
 	}
 }

@@ -27,7 +27,7 @@ namespace AKUZ.Entities
 		public const string pEhrRus5p7qt9v2nb = "EhrRus5p7qt9v2nb";
 		public const string pIcmService = "IcmService";
 		public const string cResourceServices = "ResourceServices";
-		public const string aResearchKind = "ResearchKind";
+		public const string chResearchKind = "ResearchKind";
 		public const string aProfile = "Profile";
 		public const string cMedicalServiceLinkIndicators = "MedicalServiceLinkIndicators";
 		public const string cMedicalServiceLinks = "MedicalServiceLinks";
@@ -157,9 +157,9 @@ namespace AKUZ.Entities
 			get { return (ChildList)Fields[cResourceServices]; }
 		}
 
-		public IntField ResearchKind
+		public ChoiceField ResearchKind
 		{
-			get { return (IntField)Fields[aResearchKind]; }
+			get { return (ChoiceField)Fields[chResearchKind]; }
 		}
 
 		public IntField Profile
@@ -298,6 +298,48 @@ namespace AKUZ.Entities
 		}
 		#endregion
 
+		#region Price
+		/// <summary>
+		/// The price of the service on the given date in the given cost category (PAID_SERVICE_COST): a price that
+		/// has a cost, began on or before the date and has not ended before it, of the given LPU or of no LPU. A price
+		/// of the LPU itself goes before a price of no LPU, a later one before an earlier one. 0 when there is none.
+		/// </summary>
+		public decimal GetCurrentCost(DateTime date, Guid costCategoryId, Guid lpuId)
+		{
+			var day = date.Date;
+			var condition = new Criteria();
+			condition.Add(new Criterion(new Path(PAID_SERVICE_COST.sipMedicalService), new BaseObjectOperand(this)));
+			condition.Add(new Criterion(new Path(PAID_SERVICE_COST.sipCostCategory, COST_CATEGORY.siaCostCategoryID), new ConstOperand(costCategoryId)));
+			condition.Add(new Criterion(new Path(PAID_SERVICE_COST.siaCost), new ConstOperand(null), true));
+			condition.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(day), CriterionOperator.LessOrEqual));
+			var notEnded = new Criteria(ConditionType.Or);
+			notEnded.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(null)));
+			notEnded.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(day), CriterionOperator.GreaterOrEqual));
+			condition.Add(notEnded);
+			var lpu = new Criteria(ConditionType.Or);
+			lpu.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain, LPU_MAIN.siaLpuID), new ConstOperand(lpuId)));
+			lpu.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new ConstOperand(null)));
+			condition.Add(lpu);
+			var query = new Query(PAID_SERVICE_COST._Entity, condition);
+			query.ReturnAttributes.Add(new Path(PAID_SERVICE_COST.siaCost));
+			query.ReturnAttributes.Add(new Path(PAID_SERVICE_COST.siaDate));
+			query.ReturnAttributes.Add(new Path(PAID_SERVICE_COST.sipLpuMain, LPU_MAIN.siaLpuID));
+			PAID_SERVICE_COST best = null;
+			foreach (PAID_SERVICE_COST cost in query.Run())
+			{
+				if (best == null || Rank(cost, lpuId) > Rank(best, lpuId))
+					best = cost;
+			}
+			return best == null ? 0m : best.Cost.Value;
+		}
+
+		private static long Rank(PAID_SERVICE_COST cost, Guid lpuId)
+		{
+			var own = cost.LpuMain != null && cost.LpuMain.LpuID.Value == lpuId;
+			return (own ? 1L << 62 : 0L) + (cost.Date.IsNull ? 0L : cost.Date.Value.Ticks);
+		}
+		#endregion
+
 		#region Static object instances retrieving methods
 		public static MEDICAL_SERVICE GetInstance(bool isNew = true, Apartment apartment = null)
 		{
@@ -324,7 +366,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRus5p7qt9v2nb = new StepString(pEhrRus5p7qt9v2nb);
 		public static readonly StepString sipIcmService = new StepString(pIcmService);
 		public static readonly StepString sicResourceServices = new StepString(cResourceServices);
-		public static readonly StepString siaResearchKind = new StepString(aResearchKind);
+		public static readonly StepString sichResearchKind = new StepString(chResearchKind);
 		public static readonly StepString siaProfile = new StepString(aProfile);
 		public static readonly StepString sicMedicalServiceLinkIndicators = new StepString(cMedicalServiceLinkIndicators);
 		public static readonly StepString sicMedicalServiceLinks = new StepString(cMedicalServiceLinks);
@@ -350,6 +392,40 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDateBegin = new StepString(aDateBegin);
 		public static readonly StepString siaDateEnd = new StepString(aDateEnd);
 		public static readonly StepString siaIsCommonService = new StepString(aIsCommonService);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aNameFull = "NameFull";
+		public global::PriteTra.Common.Fields.StringField NameFull
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNameFull]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNameFull = new global::PriteTra.Expression.StepString(aNameFull);
+
+		public const string aNorm = "Norm";
+		public global::PriteTra.Common.Fields.IntField Norm
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNorm]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNorm = new global::PriteTra.Expression.StepString(aNorm);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string pResultPrintTemplate = "ResultPrintTemplate";
+		public global::VCLib.Entities.FILE ResultPrintTemplate
+		{
+			get { return (global::VCLib.Entities.FILE)Fields[pResultPrintTemplate].Value; }
+			set { Fields[pResultPrintTemplate].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipResultPrintTemplate = new global::PriteTra.Expression.StepString(pResultPrintTemplate);
+
+		public const string pDirectionPrintTemplate = "DirectionPrintTemplate";
+		public global::VCLib.Entities.FILE DirectionPrintTemplate
+		{
+			get { return (global::VCLib.Entities.FILE)Fields[pDirectionPrintTemplate].Value; }
+			set { Fields[pDirectionPrintTemplate].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipDirectionPrintTemplate = new global::PriteTra.Expression.StepString(pDirectionPrintTemplate);
 		#endregion
 	}
 }

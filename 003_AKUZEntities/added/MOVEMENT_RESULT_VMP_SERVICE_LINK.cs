@@ -115,5 +115,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDateVmp = new StepString(aDateVmp);
 		public static readonly StepString siaMKBCode = new StepString(aMKBCode);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDiagnosis = "Diagnosis";
+		public global::PriteTra.Common.Fields.StringField Diagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosis = new global::PriteTra.Expression.StepString(aDiagnosis);
+		#endregion
 	}
 }

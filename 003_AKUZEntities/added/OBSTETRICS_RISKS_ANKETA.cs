@@ -222,5 +222,53 @@ namespace AKUZ.Entities
 		public static readonly StepString silSociobiologicalRiskFactors = new StepString(lSociobiologicalRiskFactors);
 		public static readonly StepString sipPatient = new StepString(pPatient);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pPregnantDispanserisation = "PregnantDispanserisation";
+		public global::AKUZ.Entities.PREGNANT_DISPANSERISATION PregnantDispanserisation
+		{
+			get { return (global::AKUZ.Entities.PREGNANT_DISPANSERISATION)Fields[pPregnantDispanserisation].Value; }
+			set { Fields[pPregnantDispanserisation].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipPregnantDispanserisation = new global::PriteTra.Expression.StepString(pPregnantDispanserisation);
+
+		public const string aPostingDate = "PostingDate";
+		public global::PriteTra.Common.Fields.DateTimeField PostingDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPostingDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPostingDate = new global::PriteTra.Expression.StepString(aPostingDate);
+
+		public const string aTotalScore = "TotalScore";
+		public global::PriteTra.Common.Fields.IntField TotalScore
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aTotalScore]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTotalScore = new global::PriteTra.Expression.StepString(aTotalScore);
+
+		public const string aPostSnils = "PostSnils";
+		public global::PriteTra.Common.Fields.StringField PostSnils
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPostSnils]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPostSnils = new global::PriteTra.Expression.StepString(aPostSnils);
+
+		public const string pPost = "Post";
+		public global::AKUZ.Entities.POST Post
+		{
+			get { return (global::AKUZ.Entities.POST)Fields[pPost].Value; }
+			set { Fields[pPost].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipPost = new global::PriteTra.Expression.StepString(pPost);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aCAS = "CAS";
+		public global::PriteTra.Common.Fields.BoolField CAS
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aCAS]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCAS = new global::PriteTra.Expression.StepString(aCAS);
+		#endregion
 	}
 }

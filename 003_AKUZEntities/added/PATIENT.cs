@@ -770,5 +770,110 @@ namespace AKUZ.Entities
 		public static readonly StepString silPatientAddInfo = new StepString(lPatientAddInfo);
 		public static readonly StepString siaChildNumber = new StepString(aChildNumber);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDocument = "Document";
+		public global::PriteTra.Common.Fields.StringField Document
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocument]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocument = new global::PriteTra.Expression.StepString(aDocument);
+
+		public const string aLastFgDate = "LastFgDate";
+		public global::PriteTra.Common.Fields.DateTimeField LastFgDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aLastFgDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLastFgDate = new global::PriteTra.Expression.StepString(aLastFgDate);
+
+		public const string aNextPrgDate = "NextPrgDate";
+		public global::PriteTra.Common.Fields.DateTimeField NextPrgDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aNextPrgDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNextPrgDate = new global::PriteTra.Expression.StepString(aNextPrgDate);
+
+		public const string lToothCard = "ToothCard";
+		public global::AKUZ.Entities.TOOTH_CARD ToothCard
+		{
+			get { return (global::AKUZ.Entities.TOOTH_CARD)Fields[lToothCard].Value; }
+			set { Fields[lToothCard].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString silToothCard = new global::PriteTra.Expression.StepString(lToothCard);
+
+		public const string aPhoto = "Photo";
+		public global::PriteTra.Common.Fields.ImageField Photo
+		{
+			get { return (global::PriteTra.Common.Fields.ImageField)Fields[aPhoto]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPhoto = new global::PriteTra.Expression.StepString(aPhoto);
+
+		public const string aAdvancedBloodInfo = "AdvancedBloodInfo";
+		public global::PriteTra.Common.Fields.StringField AdvancedBloodInfo
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAdvancedBloodInfo]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAdvancedBloodInfo = new global::PriteTra.Expression.StepString(aAdvancedBloodInfo);
+
+		public const string aWeightAtBirth = "WeightAtBirth";
+		public global::PriteTra.Common.Fields.IntField WeightAtBirth
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aWeightAtBirth]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaWeightAtBirth = new global::PriteTra.Expression.StepString(aWeightAtBirth);
+
+		public const string aPointApgar1 = "PointApgar1";
+		public global::PriteTra.Common.Fields.IntField PointApgar1
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aPointApgar1]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPointApgar1 = new global::PriteTra.Expression.StepString(aPointApgar1);
+
+		public const string aNSDate = "NSDate";
+		public global::PriteTra.Common.Fields.DateTimeField NSDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aNSDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNSDate = new global::PriteTra.Expression.StepString(aNSDate);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aMedCertSeries = "MedCertSeries";
+		public global::PriteTra.Common.Fields.StringField MedCertSeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMedCertSeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedCertSeries = new global::PriteTra.Expression.StepString(aMedCertSeries);
+
+		public const string aMedCertNumber = "MedCertNumber";
+		public global::PriteTra.Common.Fields.StringField MedCertNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMedCertNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedCertNumber = new global::PriteTra.Expression.StepString(aMedCertNumber);
+
+		public const string aVCOneSyncID = "VCOneSyncID";
+		public global::PriteTra.Common.Fields.StringField VCOneSyncID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aVCOneSyncID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVCOneSyncID = new global::PriteTra.Expression.StepString(aVCOneSyncID);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aRequestSnilsId = "RequestSnilsId";
+		public global::PriteTra.Common.Fields.GuidField RequestSnilsId
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aRequestSnilsId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRequestSnilsId = new global::PriteTra.Expression.StepString(aRequestSnilsId);
+
+		public const string aEnrichmentRequestSnilsUri = "EnrichmentRequestSnilsUri";
+		public global::PriteTra.Common.Fields.StringField EnrichmentRequestSnilsUri
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEnrichmentRequestSnilsUri]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEnrichmentRequestSnilsUri = new global::PriteTra.Expression.StepString(aEnrichmentRequestSnilsUri);
+		#endregion
 	}
 }

@@ -80,5 +80,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaPolicyHistoryID = new StepString(aPolicyHistoryID);
 		public static readonly StepString sipPatient = new StepString(pPatient);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aPolicyID = "PolicyID";
+		public global::PriteTra.Common.Fields.GuidField PolicyID
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aPolicyID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPolicyID = new global::PriteTra.Expression.StepString(aPolicyID);
+		#endregion
 	}
 }

@@ -249,5 +249,24 @@ namespace AKUZ.Entities
 			pc.Add(new Path(sipWorker, WORKER.siaSnils));
 			return pc;
 		}
+
+		#region Attributes the client forms use
+		public const string pEhrRusD4NAIDHC4G = "EhrRusD4NAIDHC4G";
+		public global::EHR.Entities.EHR_RUS_D4NAIDHC4G EhrRusD4NAIDHC4G
+		{
+			get { return (global::EHR.Entities.EHR_RUS_D4NAIDHC4G)Fields[pEhrRusD4NAIDHC4G].Value; }
+			set { Fields[pEhrRusD4NAIDHC4G].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusD4NAIDHC4G = new global::PriteTra.Expression.StepString(pEhrRusD4NAIDHC4G);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aMchdFssID = "MchdFssID";
+		public global::PriteTra.Common.Fields.StringField MchdFssID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMchdFssID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMchdFssID = new global::PriteTra.Expression.StepString(aMchdFssID);
+		#endregion
 	}
 }

@@ -95,5 +95,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaBeginCareDate = new StepString(aBeginCareDate);
 		public static readonly StepString sipMedicalEpisode = new StepString(pMedicalEpisode);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aEndCareDate = "EndCareDate";
+		public global::PriteTra.Common.Fields.DateTimeField EndCareDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndCareDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndCareDate = new global::PriteTra.Expression.StepString(aEndCareDate);
+		#endregion
 	}
 }

@@ -160,5 +160,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaAttachNumber = new StepString(aAttachNumber);
 		public static readonly StepString siaComment = new StepString(aComment);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aFilter = "Filter";
+		public global::PriteTra.Common.Fields.StringField Filter
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFilter]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFilter = new global::PriteTra.Expression.StepString(aFilter);
+
+		public const string aCardNumber = "CardNumber";
+		public global::PriteTra.Common.Fields.StringField CardNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCardNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCardNumber = new global::PriteTra.Expression.StepString(aCardNumber);
+		#endregion
 	}
 }

@@ -284,5 +284,43 @@ namespace AKUZ.Entities
 		public static readonly StepString sichPerfomingState = new StepString(chPerfomingState);
 		public static readonly StepString siaIsAccepted = new StepString(aIsAccepted);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aCloseDate = "CloseDate";
+		public global::PriteTra.Common.Fields.DateTimeField CloseDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aCloseDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCloseDate = new global::PriteTra.Expression.StepString(aCloseDate);
+
+		public const string lRemoteDirectionCancel = "RemoteDirectionCancel";
+		public global::AKUZ.Entities.REMOTE_DIRECTION_CANCEL RemoteDirectionCancel
+		{
+			get { return (global::AKUZ.Entities.REMOTE_DIRECTION_CANCEL)Fields[lRemoteDirectionCancel].Value; }
+			set { Fields[lRemoteDirectionCancel].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString silRemoteDirectionCancel = new global::PriteTra.Expression.StepString(lRemoteDirectionCancel);
+
+		public const string aPhoneNumber = "PhoneNumber";
+		public global::PriteTra.Common.Fields.StringField PhoneNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPhoneNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPhoneNumber = new global::PriteTra.Expression.StepString(aPhoneNumber);
+
+		public const string aDocNumber = "DocNumber";
+		public global::PriteTra.Common.Fields.StringField DocNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocNumber = new global::PriteTra.Expression.StepString(aDocNumber);
+
+		public const string aDocSeries = "DocSeries";
+		public global::PriteTra.Common.Fields.StringField DocSeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocSeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocSeries = new global::PriteTra.Expression.StepString(aDocSeries);
+		#endregion
 	}
 }

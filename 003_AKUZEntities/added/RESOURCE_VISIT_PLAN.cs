@@ -204,5 +204,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaLexemCalcFact = new StepString(aLexemCalcFact);
 		public static readonly StepString siaFactV = new StepString(aFactV);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aYear = "Year";
+		public global::PriteTra.Common.Fields.IntField Year
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aYear]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaYear = new global::PriteTra.Expression.StepString(aYear);
+		#endregion
 	}
 }

@@ -140,5 +140,38 @@ namespace AKUZ.Entities
 		public static readonly StepString siaRemoteDirectionID = new StepString(aRemoteDirectionID);
 		public static readonly StepString siaIsRemoteRoute = new StepString(aIsRemoteRoute);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pMedicalService = "MedicalService";
+		public global::AKUZ.Entities.MEDICAL_SERVICE MedicalService
+		{
+			get { return (global::AKUZ.Entities.MEDICAL_SERVICE)Fields[pMedicalService].Value; }
+			set { Fields[pMedicalService].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipMedicalService = new global::PriteTra.Expression.StepString(pMedicalService);
+
+		public const string aVKNumber = "VKNumber";
+		public global::PriteTra.Common.Fields.StringField VKNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aVKNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVKNumber = new global::PriteTra.Expression.StepString(aVKNumber);
+
+		public const string aVKDate = "VKDate";
+		public global::PriteTra.Common.Fields.DateTimeField VKDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aVKDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVKDate = new global::PriteTra.Expression.StepString(aVKDate);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aIsReaded = "IsReaded";
+		public global::PriteTra.Common.Fields.BoolField IsReaded
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIsReaded]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIsReaded = new global::PriteTra.Expression.StepString(aIsReaded);
+		#endregion
 	}
 }

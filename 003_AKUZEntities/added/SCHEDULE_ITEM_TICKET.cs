@@ -114,5 +114,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sichEPGUType = new StepString(chEPGUType);
 		public static readonly StepString sichTicketType = new StepString(chTicketType);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aTimeLength = "TimeLength";
+		public global::PriteTra.Common.Fields.IntField TimeLength
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aTimeLength]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaTimeLength = new global::PriteTra.Expression.StepString(aTimeLength);
+		#endregion
 	}
 }

@@ -606,5 +606,37 @@ namespace AKUZ.Entities
 		public static readonly StepString siaNAZR = new StepString(aNAZR);
 		public static readonly StepString siaNAZ_PK = new StepString(aNAZ_PK);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aSANK_MEK = "SANK_MEK";
+		public global::PriteTra.Common.Fields.DecimalField SANK_MEK
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSANK_MEK]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSANK_MEK = new global::PriteTra.Expression.StepString(aSANK_MEK);
+
+		public const string aSANK_MEE = "SANK_MEE";
+		public global::PriteTra.Common.Fields.DecimalField SANK_MEE
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSANK_MEE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSANK_MEE = new global::PriteTra.Expression.StepString(aSANK_MEE);
+
+		public const string aSANK_EKMP = "SANK_EKMP";
+		public global::PriteTra.Common.Fields.DecimalField SANK_EKMP
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSANK_EKMP]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSANK_EKMP = new global::PriteTra.Expression.StepString(aSANK_EKMP);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aIDCASE = "IDCASE";
+		public global::PriteTra.Common.Fields.IntField IDCASE
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aIDCASE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIDCASE = new global::PriteTra.Expression.StepString(aIDCASE);
+		#endregion
 	}
 }

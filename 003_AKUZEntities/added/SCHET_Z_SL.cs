@@ -129,5 +129,72 @@ namespace AKUZ.Entities
 		public static readonly StepString sichVIDPOM = new StepString(chVIDPOM);
 		public static readonly StepString sipSchetZap = new StepString(pSchetZap);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aNPR_DATE = "NPR_DATE";
+		public global::PriteTra.Common.Fields.DateTimeField NPR_DATE
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aNPR_DATE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNPR_DATE = new global::PriteTra.Expression.StepString(aNPR_DATE);
+
+		public const string aLPU = "LPU";
+		public global::PriteTra.Common.Fields.StringField LPU
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aLPU]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLPU = new global::PriteTra.Expression.StepString(aLPU);
+
+		public const string aVNOV_M = "VNOV_M";
+		public global::PriteTra.Common.Fields.StringField VNOV_M
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aVNOV_M]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVNOV_M = new global::PriteTra.Expression.StepString(aVNOV_M);
+
+		public const string aISHOD = "ISHOD";
+		public global::PriteTra.Common.Fields.IntField ISHOD
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aISHOD]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaISHOD = new global::PriteTra.Expression.StepString(aISHOD);
+
+		public const string aOS_SLUCH = "OS_SLUCH";
+		public global::PriteTra.Common.Fields.StringField OS_SLUCH
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aOS_SLUCH]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOS_SLUCH = new global::PriteTra.Expression.StepString(aOS_SLUCH);
+
+		public const string aP_OTK = "P_OTK";
+		public global::PriteTra.Common.Fields.IntField P_OTK
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aP_OTK]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaP_OTK = new global::PriteTra.Expression.StepString(aP_OTK);
+
+		public const string aRSLT_D = "RSLT_D";
+		public global::PriteTra.Common.Fields.IntField RSLT_D
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aRSLT_D]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRSLT_D = new global::PriteTra.Expression.StepString(aRSLT_D);
+
+		public const string aMSE = "MSE";
+		public global::PriteTra.Common.Fields.IntField MSE
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aMSE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMSE = new global::PriteTra.Expression.StepString(aMSE);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aIDCASE = "IDCASE";
+		public global::PriteTra.Common.Fields.IntField IDCASE
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aIDCASE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIDCASE = new global::PriteTra.Expression.StepString(aIDCASE);
+		#endregion
 	}
 }

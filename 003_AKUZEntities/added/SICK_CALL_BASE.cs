@@ -219,5 +219,28 @@ namespace AKUZ.Entities
 		public static readonly StepString siaReason = new StepString(aReason);
 		public static readonly StepString silSickCallAcceptLink = new StepString(lSickCallAcceptLink);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aPhone = "Phone";
+		public global::PriteTra.Common.Fields.StringField Phone
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPhone]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPhone = new global::PriteTra.Expression.StepString(aPhone);
+
+		public const string aAdditionalText = "AdditionalText";
+		public global::PriteTra.Common.Fields.StringField AdditionalText
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAdditionalText]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAdditionalText = new global::PriteTra.Expression.StepString(aAdditionalText);
+
+		public const string aAgeText = "AgeText";
+		public global::PriteTra.Common.Fields.StringField AgeText
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAgeText]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAgeText = new global::PriteTra.Expression.StepString(aAgeText);
+		#endregion
 	}
 }

@@ -136,5 +136,22 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCodeMz = new StepString(aCodeMz);
 		public static readonly StepString siaTFomsCode = new StepString(aTFomsCode);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aShortName = "ShortName";
+		public global::PriteTra.Common.Fields.StringField ShortName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aShortName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaShortName = new global::PriteTra.Expression.StepString(aShortName);
+
+		public const string pConsultationType = "ConsultationType";
+		public global::EHR.Entities.EHR_RUS_CNCM76CLKE ConsultationType
+		{
+			get { return (global::EHR.Entities.EHR_RUS_CNCM76CLKE)Fields[pConsultationType].Value; }
+			set { Fields[pConsultationType].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipConsultationType = new global::PriteTra.Expression.StepString(pConsultationType);
+		#endregion
 	}
 }

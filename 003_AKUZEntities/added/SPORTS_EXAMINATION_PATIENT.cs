@@ -111,5 +111,49 @@ namespace AKUZ.Entities
 		public static readonly StepString sipPatient = new StepString(pPatient);
 		public static readonly StepString sipSportsExaminationList = new StepString(pSportsExaminationList);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aLastName = "LastName";
+		public global::PriteTra.Common.Fields.StringField LastName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aLastName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLastName = new global::PriteTra.Expression.StepString(aLastName);
+
+		public const string aFirstName = "FirstName";
+		public global::PriteTra.Common.Fields.StringField FirstName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFirstName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFirstName = new global::PriteTra.Expression.StepString(aFirstName);
+
+		public const string aFatherName = "FatherName";
+		public global::PriteTra.Common.Fields.StringField FatherName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFatherName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFatherName = new global::PriteTra.Expression.StepString(aFatherName);
+
+		public const string aBirthday = "Birthday";
+		public global::PriteTra.Common.Fields.DateTimeField Birthday
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aBirthday]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBirthday = new global::PriteTra.Expression.StepString(aBirthday);
+
+		public const string aAddress = "Address";
+		public global::PriteTra.Common.Fields.StringField Address
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAddress = new global::PriteTra.Expression.StepString(aAddress);
+
+		public const string aCoachFIO = "CoachFIO";
+		public global::PriteTra.Common.Fields.StringField CoachFIO
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCoachFIO]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCoachFIO = new global::PriteTra.Expression.StepString(aCoachFIO);
+		#endregion
 	}
 }

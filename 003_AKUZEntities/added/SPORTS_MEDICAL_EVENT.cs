@@ -165,5 +165,22 @@ namespace AKUZ.Entities
 		public static readonly StepString siaAccreditationCode = new StepString(aAccreditationCode);
 		public static readonly StepString sichContactingReason = new StepString(chContactingReason);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pAmbulanceCard = "AmbulanceCard";
+		public global::AKUZ.Entities.AMBULANCE_CARD AmbulanceCard
+		{
+			get { return (global::AKUZ.Entities.AMBULANCE_CARD)Fields[pAmbulanceCard].Value; }
+			set { Fields[pAmbulanceCard].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipAmbulanceCard = new global::PriteTra.Expression.StepString(pAmbulanceCard);
+
+		public const string aEventDate = "EventDate";
+		public global::PriteTra.Common.Fields.DateTimeField EventDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEventDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEventDate = new global::PriteTra.Expression.StepString(aEventDate);
+		#endregion
 	}
 }

@@ -79,5 +79,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaSportsOrganisationID = new StepString(aSportsOrganisationID);
 		public static readonly StepString sichTrainingProfile = new StepString(chTrainingProfile);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+		#endregion
 	}
 }

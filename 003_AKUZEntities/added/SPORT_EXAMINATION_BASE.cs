@@ -73,5 +73,6 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString silSportsExaminationAddInfo = new StepString(lSportsExaminationAddInfo);
 		#endregion
+
 	}
 }

@@ -129,5 +129,39 @@ namespace AKUZ.Entities
 		public static readonly StepString sipProfilV002 = new StepString(pProfilV002);
 		public static readonly StepString sipSpecialityV021 = new StepString(pSpecialityV021);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string chType = "Type";
+		public static readonly global::PriteTra.Expression.StepString sichType = new global::PriteTra.Expression.StepString(chType);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string pResource = "Resource";
+		public global::AKUZ.Entities.RESOURCE Resource
+		{
+			get { return (global::AKUZ.Entities.RESOURCE)Fields[pResource].Value; }
+			set { Fields[pResource].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipResource = new global::PriteTra.Expression.StepString(pResource);
+
+		public const string aInfo = "Info";
+		public global::PriteTra.Common.Fields.StringField Info
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInfo]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInfo = new global::PriteTra.Expression.StepString(aInfo);
+
+		public const string aSpeciality = "Speciality";
+		public global::PriteTra.Common.Fields.StringField Speciality
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSpeciality]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSpeciality = new global::PriteTra.Expression.StepString(aSpeciality);
+		#endregion
 	}
 }

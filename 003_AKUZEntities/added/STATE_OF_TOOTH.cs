@@ -202,5 +202,15 @@ namespace AKUZ.Entities
 		public static readonly StepString sichRootTwo = new StepString(chRootTwo);
 		public static readonly StepString sichRootThree = new StepString(chRootThree);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pMedicalExamination = "MedicalExamination";
+		public global::AKUZ.Entities.MEDICAL_EXAMINATION MedicalExamination
+		{
+			get { return (global::AKUZ.Entities.MEDICAL_EXAMINATION)Fields[pMedicalExamination].Value; }
+			set { Fields[pMedicalExamination].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipMedicalExamination = new global::PriteTra.Expression.StepString(pMedicalExamination);
+		#endregion
 	}
 }

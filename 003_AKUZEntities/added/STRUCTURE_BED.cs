@@ -161,5 +161,14 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCode = new StepString(aCode);
 		public static readonly StepString siaCodeMz = new StepString(aCodeMz);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aAmbulanceBadType = "AmbulanceBadType";
+		public global::PriteTra.Common.Fields.BoolField AmbulanceBadType
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aAmbulanceBadType]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAmbulanceBadType = new global::PriteTra.Expression.StepString(aAmbulanceBadType);
+		#endregion
 	}
 }

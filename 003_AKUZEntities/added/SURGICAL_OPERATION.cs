@@ -135,5 +135,67 @@ namespace AKUZ.Entities
 		public static readonly StepString silHospitalSummaryEpicris = new StepString(lHospitalSummaryEpicris);
 		public static readonly StepString siaIsMajor = new StepString(aIsMajor);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aOperationDescription = "OperationDescription";
+		public global::PriteTra.Common.Fields.StringField OperationDescription
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aOperationDescription]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOperationDescription = new global::PriteTra.Expression.StepString(aOperationDescription);
+
+		public const string pOperationRoom = "OperationRoom";
+		public global::AKUZ.Entities.OPERATION_ROOM OperationRoom
+		{
+			get { return (global::AKUZ.Entities.OPERATION_ROOM)Fields[pOperationRoom].Value; }
+			set { Fields[pOperationRoom].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipOperationRoom = new global::PriteTra.Expression.StepString(pOperationRoom);
+
+		public const string aEndDate = "EndDate";
+		public global::PriteTra.Common.Fields.DateTimeField EndDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndDate = new global::PriteTra.Expression.StepString(aEndDate);
+
+		public const string aProtocolNumber = "ProtocolNumber";
+		public global::PriteTra.Common.Fields.StringField ProtocolNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aProtocolNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaProtocolNumber = new global::PriteTra.Expression.StepString(aProtocolNumber);
+
+		public const string pPaymentType = "PaymentType";
+		public global::VCLib.Entities.ENUMS PaymentType
+		{
+			get { return (global::VCLib.Entities.ENUMS)Fields[pPaymentType].Value; }
+			set { Fields[pPaymentType].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipPaymentType = new global::PriteTra.Expression.StepString(pPaymentType);
+
+		public const string aSurgeryIndications = "SurgeryIndications";
+		public global::PriteTra.Common.Fields.StringField SurgeryIndications
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSurgeryIndications]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSurgeryIndications = new global::PriteTra.Expression.StepString(aSurgeryIndications);
+		#endregion
+
+		#region Attributes the client forms use
+		public const string aPredOperationDiagnosis = "PredOperationDiagnosis";
+		public global::PriteTra.Common.Fields.StringField PredOperationDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPredOperationDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPredOperationDiagnosis = new global::PriteTra.Expression.StepString(aPredOperationDiagnosis);
+
+		public const string aPredOperationMKB = "PredOperationMKB";
+		public global::PriteTra.Common.Fields.StringField PredOperationMKB
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPredOperationMKB]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPredOperationMKB = new global::PriteTra.Expression.StepString(aPredOperationMKB);
+		#endregion
 	}
 }

@@ -93,5 +93,15 @@ namespace AKUZ.Entities
 		public static readonly StepString sicStateOfTooths = new StepString(cStateOfTooths);
 		public static readonly StepString sicStateOfMouth = new StepString(cStateOfMouth);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pPatient = "Patient";
+		public global::AKUZ.Entities.PATIENT Patient
+		{
+			get { return (global::AKUZ.Entities.PATIENT)Fields[pPatient].Value; }
+			set { Fields[pPatient].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipPatient = new global::PriteTra.Expression.StepString(pPatient);
+		#endregion
 	}
 }

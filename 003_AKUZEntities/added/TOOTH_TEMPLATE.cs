@@ -172,5 +172,29 @@ namespace AKUZ.Entities
 		public static readonly StepString sipPost = new StepString(pPost);
 		public static readonly StepString sipUsers = new StepString(pUsers);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pDirectoryOfTeeth = "DirectoryOfTeeth";
+		public global::AKUZ.Entities.DIRECTORY_OF_TEETH DirectoryOfTeeth
+		{
+			get { return (global::AKUZ.Entities.DIRECTORY_OF_TEETH)Fields[pDirectoryOfTeeth].Value; }
+			set { Fields[pDirectoryOfTeeth].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipDirectoryOfTeeth = new global::PriteTra.Expression.StepString(pDirectoryOfTeeth);
+
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		public const string aActive = "Active";
+		public global::PriteTra.Common.Fields.BoolField Active
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aActive]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaActive = new global::PriteTra.Expression.StepString(aActive);
+		#endregion
 	}
 }

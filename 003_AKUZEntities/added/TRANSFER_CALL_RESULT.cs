@@ -116,5 +116,10 @@ namespace AKUZ.Entities
 		public static readonly StepString siaError = new StepString(aError);
 		public static readonly StepString sichSendResult = new StepString(chSendResult);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string chType = "Type";
+		public static readonly global::PriteTra.Expression.StepString sichType = new global::PriteTra.Expression.StepString(chType);
+		#endregion
 	}
 }

@@ -72,5 +72,14 @@ namespace AKUZ.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaTraumaID = new StepString(aTraumaID);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aName = "Name";
+		public global::PriteTra.Common.Fields.StringField Name
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+		#endregion
 	}
 }

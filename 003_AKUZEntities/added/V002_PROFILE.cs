@@ -78,5 +78,21 @@ namespace AKUZ.Entities
 		public static readonly StepString siaV002ProfileID = new StepString(aV002ProfileID);
 		public static readonly StepString siaId = new StepString(aId);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDateEnd = "DateEnd";
+		public global::PriteTra.Common.Fields.DateTimeField DateEnd
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateEnd]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateEnd = new global::PriteTra.Expression.StepString(aDateEnd);
+
+		public const string aDateBegin = "DateBegin";
+		public global::PriteTra.Common.Fields.DateTimeField DateBegin
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateBegin]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDateBegin = new global::PriteTra.Expression.StepString(aDateBegin);
+		#endregion
 	}
 }

@@ -100,5 +100,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipDL_USLOV = new StepString(pDL_USLOV);
 		public static readonly StepString siaIDRMP = new StepString(aIDRMP);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aRMPNAME = "RMPNAME";
+		public global::PriteTra.Common.Fields.StringField RMPNAME
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aRMPNAME]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRMPNAME = new global::PriteTra.Expression.StepString(aRMPNAME);
+		#endregion
 	}
 }

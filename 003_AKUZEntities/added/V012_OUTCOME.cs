@@ -100,5 +100,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipDL_USLOV = new StepString(pDL_USLOV);
 		public static readonly StepString siaIDIZ = new StepString(aIDIZ);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aIZNAME = "IZNAME";
+		public global::PriteTra.Common.Fields.StringField IZNAME
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aIZNAME]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIZNAME = new global::PriteTra.Expression.StepString(aIZNAME);
+		#endregion
 	}
 }

@@ -88,5 +88,14 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCardNote = new StepString(pCardNote);
 		public static readonly StepString sipEmergencyEvent = new StepString(pEmergencyEvent);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string cCdaDiagnosiss = "CdaDiagnosiss";
+		public global::PriteTra.Common.Collections.ChildList CdaDiagnosiss
+		{
+			get { return (global::PriteTra.Common.Collections.ChildList)Fields[cCdaDiagnosiss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sicCdaDiagnosiss = new global::PriteTra.Expression.StepString(cCdaDiagnosiss);
+		#endregion
 	}
 }

@@ -104,5 +104,21 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusMkb308 = new StepString(pEhrRusMkb308);
 		public static readonly StepString sipEhrRusPrk237 = new StepString(pEhrRusPrk237);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string aDiagnosisDescription = "DiagnosisDescription";
+		public global::PriteTra.Common.Fields.StringField DiagnosisDescription
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDiagnosisDescription]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDescription = new global::PriteTra.Expression.StepString(aDiagnosisDescription);
+
+		public const string aDiagnosisDate = "DiagnosisDate";
+		public global::PriteTra.Common.Fields.DateTimeField DiagnosisDate
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDiagnosisDate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDiagnosisDate = new global::PriteTra.Expression.StepString(aDiagnosisDate);
+		#endregion
 	}
 }

@@ -81,5 +81,15 @@ namespace STOR.Entities
 		public static readonly StepString siaRemainsLinkPackageTypeID = new StepString(aRemainsLinkPackageTypeID);
 		public static readonly StepString sipPackageType = new StepString(pPackageType);
 		#endregion
+
+		#region Attributes the client forms use
+		public const string pRemains = "Remains";
+		public global::STOR.Entities.REMAINS Remains
+		{
+			get { return (global::STOR.Entities.REMAINS)Fields[pRemains].Value; }
+			set { Fields[pRemains].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipRemains = new global::PriteTra.Expression.StepString(pRemains);
+		#endregion
 	}
 }

@@ -22,4 +22,15 @@ namespace VCLib.WinForms.Controls.NetGrid
 	public enum iGCellFlags { None = 0, DisplayText = 1, DisplayImage = 2, AutoColumnImageChangeIndex = 4 }
 
 	public enum iGActions { StartCurCellEdit, CommitEdit, CancelEdit }
+
+	/// <summary>A yes/no setting of a cell or style that may also be left to the level above (NotSet).</summary>
+	public enum iGBool { NotSet, False, True }
+
+	/// <summary>How the grid's frame and headers are drawn.</summary>
+	public enum iGControlPaintAppearance { Flat, Office2003, Office2007 }
+
+	public enum iGBorderStyle { None, Flat, Thin, System }
+
+	/// <summary>What is highlighted of the current row when the grid is not in row mode.</summary>
+	public enum iGRowSelectionInCellModeTypes { None, SingleCell, EntireRow }
 }

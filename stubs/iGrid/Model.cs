@@ -50,6 +50,24 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public iGCellStyle Style { get; set; }
 
 		public object Tag { get; set; }
+
+		/// <summary>
+		/// Whether the cell may be selected and edited (NotSet: as its column's style says).
+		/// </summary>
+		public iGBool Enabled { get; set; }
+
+		/// <summary>
+		/// A second value kept with the cell and not shown (e.g. the object the shown value stands for).
+		/// </summary>
+		public object AuxValue { get; set; }
+
+		/// <summary>
+		/// The key of the cell's column.
+		/// </summary>
+		public string ColKey
+		{
+			get { return ColIndex < Grid.Cols.Count ? Grid.Cols[ColIndex].Key : null; }
+		}
 	}
 
 	public class iGCellStyle
@@ -61,6 +79,14 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public Font Font { get; set; }
 
 		public iGContentAlignment ContentAlignment { get; set; }
+
+		/// <summary>Whether the cells of the style may become the current cell.</summary>
+		public iGBool Selectable { get; set; }
+
+		/// <summary>Whether a single click starts editing the cell.</summary>
+		public iGBool SingleClickEdit { get; set; }
+
+		public iGBool ReadOnly { get; set; }
 	}
 
 	public class iGRowCellCollection : IEnumerable<iGCell>
@@ -135,6 +161,12 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public int Height { get; set; }
 
+		/// <summary>Whether the row takes part in sorting (false: it keeps its place).</summary>
+		public bool Sortable { get; set; } = true;
+
+		/// <summary>The style of the row's cells.</summary>
+		public iGCellStyle CellStyle { get; set; }
+
 		internal iGCell Cell(int colIndex)
 		{
 			while (cells.Count <= colIndex)
@@ -173,7 +205,7 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public iGRow Add()
 		{
-			var row = new iGRow(grid);
+			var row = new iGRow(grid) { Height = grid.DefaultRow.Height };
 			rows.Add(row);
 			grid.Changed();
 			return row;
@@ -298,6 +330,12 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public object Tag { get; set; }
 
 		public iGColCellCollection Cells { get; private set; }
+
+		/// <summary>The style of the column's cells.</summary>
+		public iGCellStyle CellStyle { get; set; } = new iGCellStyle();
+
+		/// <summary>The style of the column's header.</summary>
+		public iGCellStyle ColHdrStyle { get; set; } = new iGCellStyle();
 
 		public bool CanPlaceTo(int order)
 		{
@@ -502,5 +540,118 @@ namespace VCLib.WinForms.Controls.NetGrid
 		public int Height { get; set; }
 
 		public bool Visible { get; set; }
+
+		/// <summary>
+		/// The cells of the header rows (a caption over several columns: SpanCols).
+		/// </summary>
+		public iGColHdrCollection Cells { get; } = new iGColHdrCollection();
+
+		/// <summary>
+		/// The rows of the header (one at first).
+		/// </summary>
+		public iGHeaderRowCollection Rows { get; } = new iGHeaderRowCollection();
+
+		/// <summary>
+		/// Puts the header back as it was made (one row, the default height, no cells set).
+		/// </summary>
+		public void Reset()
+		{
+			Height = 20;
+			Visible = true;
+			Cells.Clear();
+			Rows.Clear();
+		}
+	}
+
+	/// <summary>
+	/// A cell of the grid's header: the caption over a column (or, with SpanCols, over several).
+	/// </summary>
+	public class iGColHdr
+	{
+		internal iGColHdr(int rowIndex, int colIndex)
+		{
+			RowIndex = rowIndex;
+			ColIndex = colIndex;
+			SpanCols = 1;
+			SpanRows = 1;
+		}
+
+		public int RowIndex { get; private set; }
+
+		public int ColIndex { get; private set; }
+
+		public object Value { get; set; }
+
+		public iGContentAlignment TextAlign { get; set; }
+
+		public Font Font { get; set; }
+
+		public int SpanCols { get; set; }
+
+		public int SpanRows { get; set; }
+	}
+
+	public class iGColHdrCollection : IEnumerable<iGColHdr>
+	{
+		private readonly Dictionary<long, iGColHdr> cells = new Dictionary<long, iGColHdr>();
+
+		/// <summary>
+		/// The header cell of the row and the column (made when first asked for).
+		/// </summary>
+		public iGColHdr this[int rowIndex, int colIndex]
+		{
+			get
+			{
+				var key = ((long)rowIndex << 32) | (uint)colIndex;
+				iGColHdr cell;
+				if (!cells.TryGetValue(key, out cell))
+					cells[key] = cell = new iGColHdr(rowIndex, colIndex);
+				return cell;
+			}
+		}
+
+		internal void Clear()
+		{
+			cells.Clear();
+		}
+
+		public IEnumerator<iGColHdr> GetEnumerator()
+		{
+			return cells.Values.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+
+	public class iGHeaderRowCollection
+	{
+		public int Count { get; private set; } = 1;
+
+		/// <summary>
+		/// Adds a row to the header.
+		/// </summary>
+		public void Add()
+		{
+			Count++;
+		}
+
+		internal void Clear()
+		{
+			Count = 1;
+		}
+	}
+
+	/// <summary>
+	/// The settings that new rows of a grid take (iGrid.DefaultRow).
+	/// </summary>
+	public class iGRowPattern
+	{
+		public int Height { get; set; } = 20;
+
+		/// <summary>The height of a row that is not a group row.</summary>
+		public int NormalCellHeight { get; set; } = 20;
 	}
 }

@@ -115,6 +115,36 @@ namespace VCLib.WinForms.Controls.NetGrid
 
 		public bool RowMode { get; set; }
 
+		/// <summary>The settings new rows take (their height).</summary>
+		public iGRowPattern DefaultRow { get; private set; } = new iGRowPattern();
+
+		/// <summary>The settings new group rows take.</summary>
+		public iGRowPattern DefaultAutoGroupRow { get; private set; } = new iGRowPattern();
+
+		/// <summary>How the grid is drawn (the stand-in draws one way).</summary>
+		public iGControlPaintAppearance Appearance { get; set; }
+
+		public new iGBorderStyle BorderStyle { get; set; }
+
+		public iGRowSelectionInCellModeTypes RowSelectionInCellMode { get; set; }
+
+		/// <summary>Whether the current cell is outlined.</summary>
+		public bool FocusRect { get; set; } = true;
+
+		/// <summary>The picture of the ellipsis buttons of cells.</summary>
+		public Image EllipsisButtonGlyph { get; set; }
+
+		/// <summary>
+		/// The height a row needs for the grid's font (with room for the cells' pictures and buttons when asked).
+		/// </summary>
+		public int GetPreferredRowHeight(bool withImages, bool withButtons)
+		{
+			var height = Font.Height + 4;
+			if (withImages || withButtons)
+				height = Math.Max(height, 20);
+			return height;
+		}
+
 		public bool ReadOnly { get; set; }
 
 		public bool AutoResizeCols { get; set; }

@@ -105,11 +105,32 @@ namespace PriteTra.Client
 				form.Context = context;
 			if (process.GetParameterValue(OpenFormProcess.ReadOnly) as bool? == true)
 				form.ForceReadOnly = true;
-			var owner = process.GetDataValue(OpenFormProcess.Owner) as IForm;
+			var owner = OwnerForm(process.GetDataValue(OpenFormProcess.Owner));
+			var baseForm = form as BaseForm;
+			if (baseForm != null && owner != null && baseForm.Owner == null)
+				baseForm.Owner = owner;
 			var modal = process.GetParameterValue(OpenFormProcess.ForceModal) as bool? == true;
 			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, null);
 			output[process] = result != null ? result.Data : null;
 			process.SendOnServer = false;
+		}
+
+		/// <summary>
+		/// The form an owner given to OpenFormProcess stands for: the owner itself when it is a form, else the form
+		/// that holds the owner control (a list or a link box of the form).
+		/// </summary>
+		private static IForm OwnerForm(object owner)
+		{
+			var form = owner as IForm;
+			if (form != null)
+				return form;
+			for (var control = (owner as System.Windows.Forms.Control)?.Parent; control != null; control = control.Parent)
+			{
+				form = control as IForm;
+				if (form != null)
+					return form;
+			}
+			return null;
 		}
 
 		private void OpenList(Process process, ProcessOutput output)

@@ -129,6 +129,33 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Puts an object (e.g. one read in another apartment) into this apartment and returns the instance that
+		/// stands for it here: the one already kept with its entity and key, else the object itself.
+		/// </summary>
+		public T Add<T>(T obj) where T : BaseObject
+		{
+			if (obj == null || obj.PrimaryKey == null)
+				return obj;
+			BaseObject existing;
+			if (objects.TryGetValue(MakeKey(obj.Description, obj.PrimaryKey), out existing) && existing is T)
+				return (T)existing;
+			Register(obj);
+			return obj;
+		}
+
+		/// <summary>
+		/// As Add, and when the apartment already keeps an instance for the object, the object's read or edited
+		/// values are merged into it in the mode given (MergeFrom).
+		/// </summary>
+		public T Add<T>(T obj, MergeOverwriteMode mode) where T : BaseObject
+		{
+			var kept = Add(obj);
+			if (kept != null && !ReferenceEquals(kept, obj))
+				kept.MergeFrom(obj, mode);
+			return kept;
+		}
+
+		/// <summary>
 		/// Puts objects loaded elsewhere (e.g. by a query) into the apartment, so that they are found here.
 		/// </summary>
 		public void AddRange(IEnumerable<BaseObject> objs)

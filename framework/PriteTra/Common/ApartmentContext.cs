@@ -14,6 +14,14 @@ namespace PriteTra.Common
 		private readonly Apartment previous;
 		private bool disposed;
 
+		/// <summary>
+		/// A scope with a new apartment of its own (inherit false).
+		/// </summary>
+		public ApartmentContext()
+			: this(false)
+		{
+		}
+
 		public ApartmentContext(bool inherit)
 		{
 			previous = current;

@@ -34,6 +34,22 @@ namespace PriteTra.Common
 			innerHashtable = new Dictionary<TKey, TValue>();
 		}
 
+		/// <summary>
+		/// The cached values (a copy of the list, taken under the reader lock).
+		/// </summary>
+		public List<TValue> GetValues()
+		{
+			AcquireReaderLock();
+			try
+			{
+				return new List<TValue>(innerHashtable.Values);
+			}
+			finally
+			{
+				ReleaseReaderLock();
+			}
+		}
+
 		public bool TryGetValue(TKey key, out TValue value)
 		{
 			AcquireReaderLock();

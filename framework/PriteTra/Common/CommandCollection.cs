@@ -71,35 +71,44 @@ namespace PriteTra.Common
 			Add(command, CommandPlaces.Menu, null, null, false);
 		}
 
-		public void AddToMenu(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		public void AddToMenu(Command command, string assembly = null, string icon = null, bool beginGroup = false)
 		{
-			Add(command, CommandPlaces.Menu, iconAssembly, iconResource, beginGroup);
+			Add(command, CommandPlaces.Menu, assembly, icon, beginGroup);
 		}
 
-		public void AddToToolBar(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false)
+		public void AddToToolBar(Command command, string assembly = null, string icon = null, bool beginGroup = false)
 		{
-			Add(command, CommandPlaces.ToolBar, iconAssembly, iconResource, beginGroup);
+			Add(command, CommandPlaces.ToolBar, assembly, icon, beginGroup);
 		}
 
-		public void AddToToolBar(Command command, string iconAssembly, string iconResource, CommandDisplayStyle displayStyle, bool beginGroup = false)
+		public void AddToToolBar(Command command, string assembly, string icon, CommandDisplayStyle displayStyle, bool beginGroup = false)
 		{
-			Add(command, CommandPlaces.ToolBar, iconAssembly, iconResource, beginGroup);
+			Add(command, CommandPlaces.ToolBar, assembly, icon, beginGroup);
 			items[IndexOf(command.Name)].DisplayStyle = displayStyle;
 		}
 
 		/// <summary>
 		/// Adds a command to the menu, the toolbar and the context menu, with the icon held as the resource
-		/// iconResource of the assembly iconAssembly; beginGroup puts a separator before it; recurent adds it to the
+		/// named icon in the assembly named assembly; beginGroup puts a separator before it; recurent adds it to the
 		/// sub-collections (and theirs) as well.
 		/// </summary>
-		public void AddToAll(Command command, string iconAssembly = null, string iconResource = null, bool beginGroup = false, bool recurent = false)
+		public void AddToAll(Command command, string assembly = null, string icon = null, bool beginGroup = false, bool recurent = false)
 		{
-			Add(command, CommandPlaces.All, iconAssembly, iconResource, beginGroup);
+			Add(command, CommandPlaces.All, assembly, icon, beginGroup);
 			if (recurent)
 			{
 				foreach (var collection in collections)
-					collection.AddToAll(command, iconAssembly, iconResource, beginGroup, true);
+					collection.AddToAll(command, assembly, icon, beginGroup, true);
 			}
+		}
+
+		/// <summary>
+		/// AddToAll, the command shown as displayStyle says (text, picture or both).
+		/// </summary>
+		public void AddToAll(Command command, string assembly, string icon, CommandDisplayStyle displayStyle, bool beginGroup = false)
+		{
+			AddToAll(command, assembly, icon, beginGroup);
+			items[IndexOf(command.Name)].DisplayStyle = displayStyle;
 		}
 
 		public void Add(Command command, CommandPlaces places, string iconAssembly, string iconResource, bool beginGroup)

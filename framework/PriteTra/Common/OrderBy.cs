@@ -24,17 +24,18 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
-		/// Adds the next key.
+		/// Adds the next key; returns this OrderBy, so that keys can be chained.
 		/// </summary>
-		public void Add(Path path, bool ascending = true)
+		public OrderBy Add(Path path, bool ascending = true)
 		{
 			paths.Add(path);
 			descOrders.Add(!ascending);
+			return this;
 		}
 
-		public void Add(StepString step, bool ascending = true)
+		public OrderBy Add(StepString step, bool ascending = true)
 		{
-			Add(new Path(step), ascending);
+			return Add(new Path(step), ascending);
 		}
 
 		public int Count

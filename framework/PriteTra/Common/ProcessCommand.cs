@@ -26,6 +26,36 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A command that runs the named process with the object given as the process object (a text that says what
+		/// to do, a setting, the colour of the button that runs it).
+		/// </summary>
+		public ProcessCommand(string name, string processName, object processObject)
+			: this(name, new Process(processName, processObject))
+		{
+			ProcessName = processName;
+		}
+
+		/// <summary>
+		/// Runs the command's process (a new copy each time): for obj when the process has no object of its own,
+		/// with the parameters given, and owner as the form the forms it opens belong to. Returns what the process
+		/// gave back.
+		/// </summary>
+		public ProcessOutput Run(object obj, System.Collections.Generic.IDictionary<string, object> parameters, object owner)
+		{
+			var process = Process != null ? Process.Clone() : new Process(ProcessName, obj);
+			if (process.Object == null && obj != null)
+				process.Object = obj;
+			if (parameters != null)
+			{
+				foreach (var pair in parameters)
+					process.SetParameterValue(pair.Key, pair.Value);
+			}
+			if (owner != null)
+				process.SetDataValue(PriteTra.Processes.UI.OpenFormProcess.Owner, owner);
+			return process.Run();
+		}
+
+		/// <summary>
 		/// The process to run, when the command carries one.
 		/// </summary>
 		public Process Process { get; private set; }

@@ -39,5 +39,29 @@ namespace PriteTra.Common
 			Clear();
 			AddRange(sorted);
 		}
+
+		/// <summary>
+		/// The objects as a new list.
+		/// </summary>
+		public List<BaseObject> ToList()
+		{
+			return new List<BaseObject>(this);
+		}
+
+		/// <summary>
+		/// The objects as a new list typed by their entity class (an object of another class throws).
+		/// </summary>
+		public List<T> ToList<T>() where T : BaseObject
+		{
+			return ConvertAll(o => (T)o);
+		}
+
+		/// <summary>
+		/// The object of the result that is the same stored object as sample (BaseObject.EqualsTo); null if none.
+		/// </summary>
+		public BaseObject GetSuchObject(BaseObject sample)
+		{
+			return sample == null ? null : Find(o => o != null && o.EqualsTo(sample));
+		}
 	}
 }

@@ -299,6 +299,8 @@ namespace PriteTra.DataAccess
 					? "SUBSTRING(" + text + " FROM " + from + " FOR " + FunctionOperand(node, function.Parameters[2]) + ")"
 					: "SUBSTRING(" + text + " FROM " + from + ")";
 			}
+			if (function is IsNull)
+				return "COALESCE(" + string.Join(", ", function.Parameters.Select(p => FunctionOperand(node, p))) + ")";
 			var cast = function as Cast;
 			if (cast != null)
 				return "CAST(" + FunctionOperand(node, cast.Parameters[0]) + " AS " + SqlTypeOf(cast.TypeName) + ")";

@@ -32,6 +32,11 @@ namespace PriteTra.Description
 			get { return false; }
 		}
 
+		public bool IsStored
+		{
+			get { return !IsFunction; }
+		}
+
 		public CharacterSet? CharacterSet
 		{
 			get { return null; }

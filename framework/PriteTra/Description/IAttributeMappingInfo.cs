@@ -16,6 +16,11 @@ namespace PriteTra.Description
 		ITable Table { get; }
 		ITable RefTable { get; }
 		bool IsFunction { get; }
+
+		/// <summary>
+		/// The value is kept in a column of its table (not worked out by a database function).
+		/// </summary>
+		bool IsStored { get; }
 		CharacterSet? CharacterSet { get; }
 	}
 }

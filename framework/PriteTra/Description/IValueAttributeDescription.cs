@@ -9,5 +9,10 @@ namespace PriteTra.Description
 		int CharacterMaximumLength { get; }
 		int NumericPrecision { get; }
 		int NumericScale { get; }
+
+		/// <summary>
+		/// The value is a yes/no (Type is Bool).
+		/// </summary>
+		bool IsBool { get; }
 	}
 }

@@ -14,6 +14,11 @@ namespace PriteTra.Description
 		{
 		}
 
+		public bool IsBool
+		{
+			get { return Type == DataType.Bool; }
+		}
+
 		public string MetadataType
 		{
 			get { return GetMetadataType(FieldType); }

@@ -112,11 +112,11 @@ namespace PriteTra.Entities
 
 		/// <summary>
 		/// The value of the list with the code as an object of the apartment (to be linked from its objects), with
-		/// the attributes read here; the holder's own object when apartment is null.
+		/// the attributes read here; the holder's own object when apartment is null; null for a null code.
 		/// </summary>
-		public ENUMS this[string enumType, int code, Apartment apartment]
+		public ENUMS this[string enumType, int? code, Apartment apartment]
 		{
-			get { return InApartment(this[enumType, code], apartment); }
+			get { return code.HasValue ? InApartment(this[enumType, code.Value], apartment) : null; }
 		}
 
 		/// <summary>

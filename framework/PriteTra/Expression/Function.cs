@@ -131,6 +131,10 @@ namespace PriteTra.Expression
 					return new RegularExpression(parameters);
 				case "Str":
 					return new Str(parameters);
+				case "IsNull":
+					return new IsNull(parameters);
+				case "Format":
+					return new Format(parameters);
 			}
 			Type type;
 			lock (registered)

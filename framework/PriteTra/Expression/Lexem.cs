@@ -34,6 +34,28 @@ namespace PriteTra.Expression
 		/// The parameters a lexem stored in serialization data under "Parameters" (a lexem that stores itself through
 		/// ISerializable); none when it stored none.
 		/// </summary>
+		/// <summary>
+		/// The lexem as the XML text it is stored in (XmlHRSerializer.WriteXml; XmlHRSerializer.ReadString reads it back).
+		/// </summary>
+		public string Xml
+		{
+			get { return new XmlHRSerializer().WriteXml(this); }
+		}
+
+		/// <summary>
+		/// A deep copy of the lexem (its parameters copied too), to change without touching this one.
+		/// </summary>
+		public Lexem Clone()
+		{
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			using (var stream = new System.IO.MemoryStream())
+			{
+				formatter.Serialize(stream, this);
+				stream.Position = 0;
+				return (Lexem)formatter.Deserialize(stream);
+			}
+		}
+
 		protected static LexemList FromSerialization(SerializationInfo info, StreamingContext context)
 		{
 			foreach (SerializationEntry entry in info)

@@ -15,7 +15,58 @@ namespace PriteTra.Expression
 		{
 		}
 
+		/// <summary>
+		/// The operation of the sign on two operands: new MathOperator("+", a, b).
+		/// </summary>
+		public MathOperator(string sign, ILexem operand1 = null, ILexem operand2 = null)
+			: this()
+		{
+			Sign = sign;
+			if (operand1 != null)
+				Operand1 = operand1;
+			if (operand2 != null)
+				Operand2 = operand2;
+		}
+
 		public string Sign { get; set; }
+
+		/// <summary>
+		/// The operation as a MathOperationType (it sets and reads Sign).
+		/// </summary>
+		public MathOperationType Type
+		{
+			get
+			{
+				foreach (MathOperationType type in System.Enum.GetValues(typeof(MathOperationType)))
+					if (MathOperationTypeToString(type) == Sign)
+						return type;
+				throw new NotSupportedException("Unknown operation " + Sign + ".");
+			}
+			set { Sign = MathOperationTypeToString(value); }
+		}
+
+		/// <summary>
+		/// The sign of an operation, as Sign holds it.
+		/// </summary>
+		public static string MathOperationTypeToString(MathOperationType type)
+		{
+			switch (type)
+			{
+				case MathOperationType.Add:
+					return "+";
+				case MathOperationType.Subtraction:
+					return "-";
+				case MathOperationType.Multiply:
+					return "*";
+				case MathOperationType.Mod:
+					return "%";
+				case MathOperationType.BitAnd:
+					return "&";
+				case MathOperationType.BitOr:
+					return "|";
+			}
+			throw new NotSupportedException("Unknown operation " + type + ".");
+		}
 
 		public ILexem Operand1
 		{

@@ -79,11 +79,11 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// A new path of this one's steps followed by the given step or path.
+		/// A new path of this one's steps followed by the given steps or paths, in order.
 		/// </summary>
-		public Path Append(ILexem lexem)
+		public Path Append(params ILexem[] lexems)
 		{
-			return Add(true, lexem);
+			return Add(true, lexems);
 		}
 
 		/// <summary>

@@ -41,6 +41,16 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A copy of the paths of another collection (null: none).
+		/// </summary>
+		public PathsCollection(PathsCollection paths)
+			: this()
+		{
+			if (paths != null)
+				Add(paths);
+		}
+
+		/// <summary>
 		/// The paths given; a step is a path of one step.
 		/// </summary>
 		public PathsCollection(params ILexem[] paths)

@@ -35,11 +35,30 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// A path of this step followed by the given step or path.
+		/// The step itself, where a Step is wanted (new Path(a.GetStep(), b.GetStep())).
 		/// </summary>
-		public Path Append(ILexem lexem)
+		public Step GetStep()
 		{
-			return new Path(this, lexem);
+			return this;
+		}
+
+		/// <summary>
+		/// The path of this one step.
+		/// </summary>
+		public Path ToPath()
+		{
+			return new Path(this);
+		}
+
+		/// <summary>
+		/// A path of this step followed by the given steps or paths, in order.
+		/// </summary>
+		public Path Append(params ILexem[] lexems)
+		{
+			var path = new Path(this);
+			foreach (var lexem in lexems)
+				path.Add(lexem);
+			return path;
 		}
 
 		/// <summary>

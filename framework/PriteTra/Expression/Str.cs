@@ -10,14 +10,34 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class Str : Function
 	{
+		[NonSerialized]
+		private IFormatProvider provider;
+
 		public Str(LexemList parameters)
 			: base(parameters)
 		{
 		}
 
+		/// <summary>
+		/// The value as text in a format (e.g. "dd.MM.yy"; null: its plain text).
+		/// </summary>
+		public Str(ILexem value, string format)
+			: this(value, format, null)
+		{
+		}
+
+		/// <summary>
+		/// The value as text in a format, by the provider's rules (null: the current culture).
+		/// </summary>
+		public Str(ILexem value, string format, IFormatProvider provider)
+			: base(format == null ? new LexemList(value) : new LexemList(value, new ConstOperand(format)))
+		{
+			this.provider = provider;
+		}
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
-			return Evaluate(obj, parameters, Parameters[0], Parameters.Count > 1 ? Parameters[1] : null, CultureInfo.CurrentCulture);
+			return Evaluate(obj, parameters, Parameters[0], Parameters.Count > 1 ? Parameters[1] : null, provider ?? CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>

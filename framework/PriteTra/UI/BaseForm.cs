@@ -76,6 +76,12 @@ namespace PriteTra.UI
 		public bool InModalState { get; set; }
 
 		/// <summary>
+		/// The form this form was opened from (the one holding the list or box it was opened from); null for a
+		/// form opened from the menu.
+		/// </summary>
+		public IForm Owner { get; set; }
+
+		/// <summary>
 		/// Marks the form's data as changed; a plain form holds no data to save, a data form overrides it.
 		/// </summary>
 		public virtual void SetDirty()

@@ -21,6 +21,16 @@ namespace PriteTra.UI
 		private readonly List<BaseObject> rowObjects = new List<BaseObject>();
 		private bool refreshing;
 
+		/// <summary>
+		/// Sets up the bound control that edits a cell of a column (subscribes to its events, sets its format).
+		/// </summary>
+		public delegate void InitializeDataControl(IDataControl dc);
+
+		/// <summary>
+		/// Undoes InitializeDataControl when the column's bound control is let go.
+		/// </summary>
+		public delegate void DetachDataControl(IDataControl dc);
+
 		public DbcDataGridView()
 		{
 			dc = new CommonDCProcessing(this);
@@ -179,7 +189,7 @@ namespace PriteTra.UI
 				EndEdit();
 				Rows.Clear();
 				rowObjects.Clear();
-				foreach (var child in Children)
+				foreach (var child in OrderedChildren())
 				{
 					var values = BoundColumns.Select(c => (object)BoundValueFormat.ToText(child.GetAttribute(c.Path), null)).ToArray();
 					rowObjects.Add(child);
@@ -224,6 +234,21 @@ namespace PriteTra.UI
 		private IEnumerable<DbcDataGridViewColumn> BoundColumns
 		{
 			get { return Columns.OfType<DbcDataGridViewColumn>().Where(c => c.Path != null); }
+		}
+
+		/// <summary>
+		/// The order of the rows (the keys of the child objects); null: the order of the child list.
+		/// </summary>
+		public OrderBy Order { get; set; }
+
+		private IEnumerable<BaseObject> OrderedChildren()
+		{
+			if (Order == null || Order.Count == 0)
+				return Children;
+			var keys = new LexemList();
+			foreach (var path in Order.Lexems)
+				keys.Add(path);
+			return new BaseObjectComparer(keys, Order.DescOrders).Order(Children);
 		}
 
 		private IEnumerable<BaseObject> Children

@@ -1,12 +1,15 @@
 using System;
 using System.Windows.Forms;
 using PriteTra.Expression;
+using PriteTra.UI.Common;
 
 namespace PriteTra.UI
 {
 	/// <summary>
 	/// A column of a DbcDataGridView: the value at Path of each row's object, edited as text (ControlType names the
-	/// bound control the value would be edited with, e.g. DbcTextBox).
+	/// bound control the value would be edited with, e.g. DbcTextBox). A column may show one path and edit another
+	/// (EditPath: the link whose display name Path shows), and carries the set-up and the undoing of its bound control
+	/// (InitializeControl, DetachControl), each called with the control.
 	/// </summary>
 	public class DbcDataGridViewColumn : DataGridViewTextBoxColumn
 	{
@@ -14,22 +17,60 @@ namespace PriteTra.UI
 		{
 		}
 
-		public DbcDataGridViewColumn(Path path, Type controlType)
+		public DbcDataGridViewColumn(Path path, Type controlType = null)
 		{
 			Path = path;
+			EditPath = path;
 			ControlType = controlType;
 			Name = path == null ? null : path.ToString();
 		}
 
+		public DbcDataGridViewColumn(Path path, Type controlType, DbcDataGridView.InitializeDataControl initialize,
+			DbcDataGridView.DetachDataControl detach = null)
+			: this(path, controlType)
+		{
+			InitializeControl = initialize;
+			DetachControl = detach;
+		}
+
+		/// <summary>
+		/// A column that shows displayPath and edits editPath (null: displayPath).
+		/// </summary>
+		public DbcDataGridViewColumn(Path displayPath, Path editPath, Type controlType)
+			: this(displayPath, controlType)
+		{
+			EditPath = editPath ?? displayPath;
+		}
+
+		public DbcDataGridViewColumn(Path displayPath, Path editPath, Type controlType,
+			DbcDataGridView.InitializeDataControl initialize, DbcDataGridView.DetachDataControl detach)
+			: this(displayPath, editPath, controlType)
+		{
+			InitializeControl = initialize;
+			DetachControl = detach;
+		}
+
 		public Path Path { get; set; }
 
+		/// <summary>
+		/// The path the column's control edits; Path when the column shows what it edits.
+		/// </summary>
+		public Path EditPath { get; set; }
+
 		public Type ControlType { get; set; }
+
+		public DbcDataGridView.InitializeDataControl InitializeControl { get; set; }
+
+		public DbcDataGridView.DetachDataControl DetachControl { get; set; }
 
 		public override object Clone()
 		{
 			var column = (DbcDataGridViewColumn)base.Clone();
 			column.Path = Path;
+			column.EditPath = EditPath;
 			column.ControlType = ControlType;
+			column.InitializeControl = InitializeControl;
+			column.DetachControl = DetachControl;
 			return column;
 		}
 	}

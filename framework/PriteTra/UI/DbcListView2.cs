@@ -118,6 +118,34 @@ namespace PriteTra.UI
 			UpdateButtons();
 		}
 
+		private ToolStripItem addItem;
+		private ToolStripItem openItem;
+		private ToolStripItem delItem;
+
+		/// <summary>
+		/// A tool strip button that adds an object (as SetAddButton with a control).
+		/// </summary>
+		public void SetAddButton(ToolStripItem item)
+		{
+			addItem = item;
+			item.Click += (sender, e) => AddObject();
+			UpdateButtons();
+		}
+
+		public void SetOpenButton(ToolStripItem item)
+		{
+			openItem = item;
+			item.Click += (sender, e) => OpenObject();
+			UpdateButtons();
+		}
+
+		public void SetDelButton(ToolStripItem item)
+		{
+			delItem = item;
+			item.Click += (sender, e) => DeleteObject();
+			UpdateButtons();
+		}
+
 		#region IDataControl
 
 		[Browsable(false)]
@@ -433,6 +461,12 @@ namespace PriteTra.UI
 				delButton.Enabled = editable && CanDeleteObjects && SelectedItems.Count > 0;
 			if (openButton != null)
 				openButton.Enabled = CanOpenObjects && SelectedItems.Count > 0;
+			if (addItem != null)
+				addItem.Enabled = editable && CanAddObjects;
+			if (delItem != null)
+				delItem.Enabled = editable && CanDeleteObjects && SelectedItems.Count > 0;
+			if (openItem != null)
+				openItem.Enabled = CanOpenObjects && SelectedItems.Count > 0;
 		}
 
 		protected override void OnSelectedIndexChanged(EventArgs e)

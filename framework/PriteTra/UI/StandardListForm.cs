@@ -62,7 +62,12 @@ namespace PriteTra.UI
 				HideSelection = false
 			};
 			listView.DoubleClick += (s, e) => Choose();
-			listView.SelectedIndexChanged += (s, e) => ShowCount();
+			listView.SelectedIndexChanged += (s, e) =>
+			{
+				ShowCount();
+				if (SelectedItemChanged != null)
+					SelectedItemChanged(this, EventArgs.Empty);
+			};
 			listView.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -262,6 +267,7 @@ namespace PriteTra.UI
 				listView.MultiSelect = true;
 			else
 				listView.MultiSelect = false;
+			listView.CheckBoxes = ListParams != null && ListParams.CheckBoxes;
 			if (ListParams != null && ListParams.CloseOnSelect)
 				toolStrip.Items.Insert(0, new ToolStripButton("Выбрать", null, (s, e) => Choose()));
 			if (ListParams != null && ListParams.HasButtonExport)
@@ -283,6 +289,50 @@ namespace PriteTra.UI
 		public void LoadObjects()
 		{
 			LoadObjects(true);
+		}
+
+		/// <summary>
+		/// The selection of the list changed.
+		/// </summary>
+		public event EventHandler SelectedItemChanged;
+
+		/// <summary>
+		/// Reads the objects of the list again; with keepSelection the objects that were selected are selected again
+		/// (by identity), with showError a failed read is also shown in a message (else only in the status bar).
+		/// </summary>
+		public void RefreshList(bool keepSelection = false, bool showError = true)
+		{
+			var selected = keepSelection
+				? listView.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag as BaseObject).Where(o => o != null).ToList()
+				: new List<BaseObject>();
+			LoadObjects(showError);
+			if (selected.Count == 0)
+				return;
+			foreach (ListViewItem item in listView.Items)
+			{
+				var obj = item.Tag as BaseObject;
+				item.Selected = obj != null && selected.Any(o => o.EqualsTo(obj));
+			}
+		}
+
+		/// <summary>
+		/// Sets the condition that the user cannot change (ListParams.HiddenFilterLexem); RefreshList reads with it.
+		/// </summary>
+		public void SetHiddenFilter(ICriterion filter)
+		{
+			if (ListParams == null)
+				ListParams = new PriteTra.Common.UI.StandardListFormParameters();
+			ListParams.HiddenFilterLexem = filter;
+		}
+
+		/// <summary>
+		/// Sets the filter the list reads with besides the hidden one (ListParams.PreferedFilterLexem).
+		/// </summary>
+		public void SetPreferredFilter(ICriterion filter)
+		{
+			if (ListParams == null)
+				ListParams = new PriteTra.Common.UI.StandardListFormParameters();
+			ListParams.PreferedFilterLexem = filter;
 		}
 
 		private void LoadObjects(bool showError)

@@ -15,6 +15,30 @@ namespace VCLib.Client
 	public static class Utils
 	{
 		/// <summary>
+		/// The folder of the user's temporary files (made when asked for).
+		/// </summary>
+		public static string UserTempDirectory
+		{
+			get
+			{
+				var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "AKUZ", Environment.UserName);
+				System.IO.Directory.CreateDirectory(folder);
+				return folder;
+			}
+		}
+
+		/// <summary>
+		/// Opens a made report file with the program of the machine, or prints it (on printerName, else the default
+		/// printer); a read-only file is marked so (ClientFile.OpenFileSimple).
+		/// </summary>
+		public static string OpenFile(VCLib.Common.Collections.ReportResult result, bool print, bool readOnly = false, string printerName = null)
+		{
+			if (result == null)
+				throw new ArgumentNullException("result");
+			return PriteTra.Client.ClientFile.OpenFileSimple(result.FileName, result.Content, null, readOnly, print, printerName);
+		}
+
+		/// <summary>
 		/// Prints data as the report reportName: in a preview window (preview), else to the printer, after the
 		/// printer dialog when selectPrinter.
 		/// </summary>

@@ -382,7 +382,7 @@ namespace AKUZ.Client.DataForms.Operation_Block
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.FetchMode = PriteTra.UI.FetchMode.NotParameter;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "ReceptionistBottomExaminationForm";
             this.Size = new System.Drawing.Size(1148, 200);
             this.MainPanel.ResumeLayout(false);

@@ -297,7 +297,7 @@ namespace AKUZ.Client.DataForms.Partogram
             this.Controls.Add(this.AddDataWinUIButton);
             this.Controls.Add(this.ChangeViewButton);
             this.Controls.Add(this.vcPageControl1);
-            this.FetchMode = PriteTra.UI.FetchMode.Quick;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(1062, 0);
             this.Name = "PartogramForm";
             this.Size = new System.Drawing.Size(1062, 750);

@@ -126,7 +126,7 @@ namespace AKUZ.Client.DataForms.Patient
             base.Controls.Add(this.TerLabel);
             base.Controls.Add(this.ArrivalDateBox);
             base.Controls.Add(this.label1);
-            base.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.ForceEditable = true;
             base.Name = "PatientAddInfoForeignersForm";
             base.Size = new Size(0x2ed, 0x15);

@@ -10,6 +10,7 @@ namespace AKUZ.Client.DataForms.Patient
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
+    using Path = PriteTra.Expression.Path;
 
     /// <summary>
     /// Edits the permanent residence kind (EXT) and, depending on it, one of two territory
@@ -140,7 +141,7 @@ namespace AKUZ.Client.DataForms.Patient
             base.Controls.Add(this.ExtComboBox);
             base.Controls.Add(this.TerLabel);
             base.Controls.Add(this.label18);
-            base.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.Name = "PatientAddInfoForm";
             base.Size = new Size(0x277, 0x15);
             this.errorProvider.EndInit();

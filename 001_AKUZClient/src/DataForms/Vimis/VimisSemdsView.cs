@@ -12,6 +12,7 @@ namespace AKUZ.Client.DataForms.Vimis
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
+    using Path = PriteTra.Expression.Path;
 
     /// <summary>
     /// Lists the card notes of the register's patient that are marked for sending to the register.
@@ -120,7 +121,7 @@ namespace AKUZ.Client.DataForms.Vimis
             this.semdsList.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.Controls.Add(this.semdsList);
-            base.FetchMode = PriteTra.UI.FetchMode.Synchronous;
+            base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.Name = "VimisSemdsView";
             this.errorProvider.EndInit();
             base.ResumeLayout(false);

@@ -434,7 +434,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EmergencyVehicleVcLibLinkBox);
             this.Controls.Add(this.EmergencyVehicleLabel);
             this.Controls.Add(this.HospitalizationToLpuLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Attributes;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(678, 441);
             this.MinimumSize = new System.Drawing.Size(678, 441);
             this.Name = "AirMedicalServiceOnsiteVisitForm";

@@ -217,7 +217,7 @@ namespace AKUZ.Client
                 Criteria criteria = new Criteria();
                 criteria.Add(GetPostTypeCriteria(ENTRY_BASE.sipResource));
                 criteria.Add(new Criterion(new Path(ENTRY_BASE.sipResource), new BaseObjectOperand(this.CurrentPost)));
-                criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate), CriterionOperator.BiggerOrEqual));
+                criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
                 // This is a half-open day range. With CurrentDate at midnight, 08:15 and 23:59 of
                 // that day match, but 00:00 of the next day does not.
                 criteria.Add(new Criterion(new Path(ENTRY_BASE.siaEntryDate), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.Less));
@@ -600,12 +600,12 @@ namespace AKUZ.Client
                 crExecNot.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(null)));
                 crExecNot.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.Less));
 
-                crExecNot.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(this.CurrentDate), CriterionOperator.BiggerOrEqual));
+                crExecNot.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaRouteDate), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
 
                 crExec.Add(crExecNot);
 
                 Criteria crExecIn = new Criteria(ConditionType.And);
-                crExecIn.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(this.CurrentDate), CriterionOperator.BiggerOrEqual));
+                crExecIn.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual));
                 crExecIn.Add(new Criterion(new Path(PRESCRIPTION_RECORD.siaTicketDateTime), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.Less));
 
                 crExec.Add(crExecIn);
@@ -616,7 +616,7 @@ namespace AKUZ.Client
             {
                 // This looks back 30 days: a route dated exactly CurrentDate.AddDays(-30) still
                 // matches.
-                criteria.Add(new Criterion(PRESCRIPTION_RECORD.siaRouteDate, new ConstOperand(this.CurrentDate.AddDays(-30)), CriterionOperator.BiggerOrEqual));
+                criteria.Add(new Criterion(PRESCRIPTION_RECORD.siaRouteDate, new ConstOperand(this.CurrentDate.AddDays(-30)), CriterionOperator.GreaterOrEqual));
 
                 // In addition, either no VisitFound or VisitCancelled relationship exists, or a
                 // linked record is dated from CurrentDate through CurrentDate plus one day, both
@@ -642,7 +642,7 @@ namespace AKUZ.Client
                     Path = new Path(MEDICAL_RECORD.sicRelationships),
                     Condition = new Criteria(ConditionType.And){
                         new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.siaRecordDate), new ConstOperand(this.CurrentDate.AddDays(1)), CriterionOperator.LessOrEqual),
-                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.siaRecordDate), new ConstOperand(this.CurrentDate), CriterionOperator.BiggerOrEqual)
+                        new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, MEDICAL_RECORD.siaRecordDate), new ConstOperand(this.CurrentDate), CriterionOperator.GreaterOrEqual)
                     }
                 };
                 

@@ -321,8 +321,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.ServerSessionIdDbcTextBox);
             this.Controls.Add(this.DomainLabel);
             this.Controls.Add(this.DomainDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SP;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.OnSubmit;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(441, 340);
             this.MinimumSize = new System.Drawing.Size(441, 340);
             this.Name = "AuthenticationAuditForm";

@@ -1707,7 +1707,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.IssueDateVCLibDateBox);
 			this.Controls.Add(this.BirthAttendantLabel);
 			this.Controls.Add(this.BirthAttendantDbcComboBoxTbl);
-			this.FetchMode = PriteTra.UI.FetchMode.Load;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(800, 688);
 			this.MinimumSize = new System.Drawing.Size(800, 688);
 			this.Name = "BirthCertificateForm";

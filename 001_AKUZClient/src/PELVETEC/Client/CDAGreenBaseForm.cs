@@ -265,7 +265,7 @@ namespace AKUZ.Client
 				// Calculated parent attributes are skipped so only stored relations form the path.
 				if(attr.IsParent && !attr.IsCalculating)
 				{
-					var ra = attr as IRelatedAttribute;
+					var ra = attr as IReferenceAttributeDescription;
 					if(ra != null)
 					{
 						var relatedOd = BaseObject.GetObjectDescription(ra.RelatedObjectDescription.Name);
@@ -275,7 +275,7 @@ namespace AKUZ.Client
 							// link attribute; this filters out parent attributes that do not own
 							// the object.
 							if ((ra1.IsChild == true && ((ra1 as IChildAttributeDescription)?.RelatedObjectDescription.Name == objectDescription.Name)) 
-							    || (ra1.IsLink && (ra1 as IRelatedAttribute)?.RelatedObjectDescription.Name == objectDescription.Name))
+							    || (ra1.IsLink && (ra1 as IReferenceAttributeDescription)?.RelatedObjectDescription.Name == objectDescription.Name))
 							{
 								if (ra.RelatedObjectDescription.Name != cdaSectionDataName)
 								{
@@ -845,7 +845,7 @@ namespace AKUZ.Client
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.Controls.Add(this.splitContainer1);
 			this.Controls.Add(this.PatientdbcLabel);

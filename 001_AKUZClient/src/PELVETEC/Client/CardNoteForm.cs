@@ -43,6 +43,8 @@ namespace PELVETEC.Client
     using Path = PriteTra.Expression.Path;
     using DataObject = VCLib.SDProcessing.DataObject;
     using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
+    using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Представляет собой реализацию Windows-формы для работы с МИ документацией. <br/>
@@ -932,7 +934,7 @@ namespace PELVETEC.Client
 
                         if (clone != null)
                         {
-                            this.CardNote.CdaDocument.MergeFrom(clone, MergeOverwriteMode.Full);
+                            this.CardNote.CdaDocument.MergeFrom(clone, MergeOverwriteMode.Overwrite);
 
                             // The signature roles can change with the document content, so the
                             // shared role dictionary is replaced for both this form and the

@@ -113,7 +113,7 @@ namespace AKUZ.Client
             // CdaClinicParamsBirthForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.TimeObstetricResearchVCLibDateBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.vcLibLinkBox1);

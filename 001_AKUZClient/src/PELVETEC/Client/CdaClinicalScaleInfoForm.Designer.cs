@@ -238,7 +238,7 @@ namespace AKUZ.Client
 			// CdaClinicalScaleInfoForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.CommentaryIinterpretationOfResult);
 			this.Controls.Add(this.ClinicalScaleTimeVCLibDateBox);
@@ -256,7 +256,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusBl1q5ar6fuVCLibLinkBox);
 			this.Controls.Add(this.CdaClinicalScaleParametersLabel);
 			this.Controls.Add(this.CdaClinicalScaleParametersDbcListView2);
-			this.FetchMode = PriteTra.UI.FetchMode.FilteredByBaseObjectContext;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.Name = "CdaClinicalScaleInfoForm";
 			this.Size = new System.Drawing.Size(482, 491);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -209,7 +209,7 @@ namespace AKUZ.Client
             // CdaCodingPredScalesForm
             // 
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
             Controls.Add(ResultPredScaleNumBox);
             Controls.Add(TimePredScaleVCLibDateBox);
             Controls.Add(EhrRusEhndeh99siLabel);

@@ -246,7 +246,7 @@ namespace AKUZ.Client
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScrollMargin = new System.Drawing.Size(0, 20);
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.DiagnosisDescriptionLabel);
             this.Controls.Add(this.MkbDescDbcTextBox);
@@ -267,7 +267,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusStm365VcLibLinkBox);
             this.Controls.Add(this.PostVcLibLinkBox);
             this.Controls.Add(this.EhrRusPrk237VcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.OnActivated;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(555, 416);
             this.MinimumSize = new System.Drawing.Size(555, 416);
             this.Name = "CdaDgnDsipandpmoForm";

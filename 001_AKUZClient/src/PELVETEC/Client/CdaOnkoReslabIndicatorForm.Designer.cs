@@ -124,7 +124,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Transparent;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaOnkoIndicatorResultsDbcListView2);
 			this.Controls.Add(this.NoteDbcTextBox);
 			this.Controls.Add(this.ResearchGroupLabel);

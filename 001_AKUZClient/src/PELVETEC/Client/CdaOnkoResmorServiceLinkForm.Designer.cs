@@ -69,7 +69,7 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Transparent;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.EhrRus5p7qt9v2nbLabel);
 			this.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
 			this.Controls.Add(this.ExecDateTimeLabel);

@@ -187,7 +187,7 @@ namespace AKUZ.Client {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.DescriptionDbcTextBox);
             this.Controls.Add(this.DescriptionLabel);
             this.Controls.Add(this.groupBox1);
@@ -197,7 +197,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.EhrRusGrpl9dnvg8VCLibLinkBox);
             this.Controls.Add(this.EhrRusS34V9KPD7GLabel);
             this.Controls.Add(this.EhrRusS34V9KPD7GVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.SameDataObject;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(399, 199);
             this.MinimumSize = new System.Drawing.Size(399, 199);
             this.Name = "CdaOnkoSectionScoresForm";

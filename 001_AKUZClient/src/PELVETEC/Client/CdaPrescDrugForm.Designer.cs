@@ -159,7 +159,7 @@ namespace AKUZ.Client
 			// CdaPrescDrugForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.EhrRus9a9g09e8klLabel);
 			this.Controls.Add(this.EhrRus9a9g09e8klVCLibLinkBox);
 			this.Controls.Add(this.DateStartTakingLabel);

@@ -89,7 +89,7 @@ namespace AKUZ.Client
 			// CdaPrescribedDrugsForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaPrescDrugsLabel);
 			this.Controls.Add(this.CdaPrescDrugsDbcListView2);
 			this.FetchMode = default(PriteTra.UI.FetchMode);

@@ -78,7 +78,7 @@ namespace AKUZ.Client
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+      this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaPreviousBloodTransfusionsForm";
       this.Size = new System.Drawing.Size(490, 89);

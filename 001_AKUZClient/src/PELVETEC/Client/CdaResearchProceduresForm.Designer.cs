@@ -122,7 +122,7 @@ namespace AKUZ.Client
 			// CdaResearchProceduresForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaResultsResearchsLabel);
 			this.Controls.Add(this.CdaResultsResearchsDbcListView2);
 			this.Controls.Add(this.CdaSurgicalInterventionssLabel);

@@ -147,7 +147,7 @@ namespace AKUZ.Client
             this.button1Delete.BackColor = System.Drawing.Color.White;
             this.button1Delete.CornerRadius = 1;
             this.button1Delete.Enabled = false;
-            this.button1Delete.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+            this.button1Delete.Image = global::AKUZ.Client.Properties.Resources.delete1;
             this.button1Delete.Location = new System.Drawing.Point(474, 160);
             this.button1Delete.Name = "button1Delete";
             this.button1Delete.Size = new System.Drawing.Size(30, 23);
@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.button2Delete.BackColor = System.Drawing.Color.White;
             this.button2Delete.CornerRadius = 1;
             this.button2Delete.Enabled = false;
-            this.button2Delete.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+            this.button2Delete.Image = global::AKUZ.Client.Properties.Resources.delete1;
             this.button2Delete.Location = new System.Drawing.Point(474, 189);
             this.button2Delete.Name = "button2Delete";
             this.button2Delete.Size = new System.Drawing.Size(30, 23);
@@ -173,7 +173,7 @@ namespace AKUZ.Client
             this.button3Delete.BackColor = System.Drawing.Color.White;
             this.button3Delete.CornerRadius = 1;
             this.button3Delete.Enabled = false;
-            this.button3Delete.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+            this.button3Delete.Image = global::AKUZ.Client.Properties.Resources.delete1;
             this.button3Delete.Location = new System.Drawing.Point(474, 218);
             this.button3Delete.Name = "button3Delete";
             this.button3Delete.Size = new System.Drawing.Size(30, 23);
@@ -203,7 +203,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaRouteToTreatmentPlaceForm";
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

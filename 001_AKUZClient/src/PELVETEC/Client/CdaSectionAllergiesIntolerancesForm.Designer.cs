@@ -103,7 +103,7 @@ namespace AKUZ.Client
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+      this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionAllergiesIntolerancesForm";
       this.Size = new System.Drawing.Size(458, 185);

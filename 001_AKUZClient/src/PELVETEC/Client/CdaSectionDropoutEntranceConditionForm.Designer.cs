@@ -212,7 +212,7 @@ namespace AKUZ.Client
             // CdaSectionDropoutEntranceConditionForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaDropoutEntranceConditionDiagnosListView);
             this.Controls.Add(this.ClarificationTimePeriodTextBox);
             this.Controls.Add(this.EhrRusA5GB2P232PLabel);
@@ -225,7 +225,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.ClarificationTimePeriodLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(578, 194);
             this.Name = "CdaSectionDropoutEntranceConditionForm";
             this.Size = new System.Drawing.Size(578, 320);

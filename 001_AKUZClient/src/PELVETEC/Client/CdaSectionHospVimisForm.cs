@@ -194,7 +194,7 @@ namespace AKUZ.Client
 						// MissingOnly copies across only what the live section lacks, so a newly
 						// created inner section is added while values already present are not
 						// overwritten.
-						this.CdaSectionHospVimis.MergeFrom(cloneHospVimis, MergeOverwriteMode.MissingOnly, null);
+						this.CdaSectionHospVimis.MergeFrom(cloneHospVimis, MergeOverwriteMode.KeepExisting, null);
 					}
 				}
 				else
@@ -381,7 +381,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteANAM.BackColor = System.Drawing.Color.White;
 			this.DeleteANAM.CornerRadius = 1;
-			this.DeleteANAM.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteANAM.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteANAM.Location = new System.Drawing.Point(404, 254);
 			this.DeleteANAM.Name = "DeleteANAM";
 			this.DeleteANAM.Size = new System.Drawing.Size(30, 23);
@@ -442,7 +442,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteLANAM.BackColor = System.Drawing.Color.White;
 			this.DeleteLANAM.CornerRadius = 1;
-			this.DeleteLANAM.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteLANAM.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteLANAM.Location = new System.Drawing.Point(404, 283);
 			this.DeleteLANAM.Name = "DeleteLANAM";
 			this.DeleteLANAM.Size = new System.Drawing.Size(30, 23);
@@ -478,7 +478,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteSTATEADM.BackColor = System.Drawing.Color.White;
 			this.DeleteSTATEADM.CornerRadius = 1;
-			this.DeleteSTATEADM.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteSTATEADM.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteSTATEADM.Location = new System.Drawing.Point(404, 312);
 			this.DeleteSTATEADM.Name = "DeleteSTATEADM";
 			this.DeleteSTATEADM.Size = new System.Drawing.Size(30, 23);
@@ -514,7 +514,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteVITALPARAM.BackColor = System.Drawing.Color.White;
 			this.DeleteVITALPARAM.CornerRadius = 1;
-			this.DeleteVITALPARAM.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteVITALPARAM.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteVITALPARAM.Location = new System.Drawing.Point(404, 341);
 			this.DeleteVITALPARAM.Name = "DeleteVITALPARAM";
 			this.DeleteVITALPARAM.Size = new System.Drawing.Size(30, 23);
@@ -628,7 +628,7 @@ namespace AKUZ.Client
 			// 
 			this.DeletePATIENTROUTE.BackColor = System.Drawing.Color.White;
 			this.DeletePATIENTROUTE.CornerRadius = 1;
-			this.DeletePATIENTROUTE.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeletePATIENTROUTE.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeletePATIENTROUTE.Location = new System.Drawing.Point(404, 370);
 			this.DeletePATIENTROUTE.Name = "DeletePATIENTROUTE";
 			this.DeletePATIENTROUTE.Size = new System.Drawing.Size(30, 23);
@@ -664,7 +664,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteLABODELI.BackColor = System.Drawing.Color.White;
 			this.DeleteLABODELI.CornerRadius = 1;
-			this.DeleteLABODELI.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteLABODELI.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteLABODELI.Location = new System.Drawing.Point(404, 399);
 			this.DeleteLABODELI.Name = "DeleteLABODELI";
 			this.DeleteLABODELI.Size = new System.Drawing.Size(30, 23);
@@ -700,7 +700,7 @@ namespace AKUZ.Client
 			// 
 			this.DeleteSTATEDIS.BackColor = System.Drawing.Color.White;
 			this.DeleteSTATEDIS.CornerRadius = 1;
-			this.DeleteSTATEDIS.Image = global::PELVETEC.Client.Properties.Resources.delete1;
+			this.DeleteSTATEDIS.Image = global::AKUZ.Client.Properties.Resources.delete1;
 			this.DeleteSTATEDIS.Location = new System.Drawing.Point(404, 428);
 			this.DeleteSTATEDIS.Name = "DeleteSTATEDIS";
 			this.DeleteSTATEDIS.Size = new System.Drawing.Size(30, 23);
@@ -711,7 +711,7 @@ namespace AKUZ.Client
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.DeathTimeDateBox);
 			this.Controls.Add(this.TreatmentDateLabel);
 			this.Controls.Add(this.DeathDateVCLibDateBox);
@@ -745,7 +745,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.EhrRusC42007VcLibLinkBox);
 			this.Controls.Add(this.EhrRusVcnvg4b5fgVCLibLinkBox);
 			this.Controls.Add(this.label4);
-			this.FetchMode = PriteTra.UI.FetchMode.FormOnly;
+			this.FetchMode = PriteTra.UI.FetchMode.None;
 			this.MaximumSize = new System.Drawing.Size(442, 460);
 			this.MinimumSize = new System.Drawing.Size(442, 460);
 			this.Name = "CdaSectionHospVimisForm";

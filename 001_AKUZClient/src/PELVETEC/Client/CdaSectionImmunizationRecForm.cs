@@ -403,7 +403,7 @@ namespace AKUZ.Client {
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+      this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
       this.Controls.Add(this.EhrRus4lmd41nbjuVCLibLinkBox);
       this.Controls.Add(this.label1);
       this.Controls.Add(this.EhrRusUijcgbk4mdLabel);
@@ -431,7 +431,7 @@ namespace AKUZ.Client {
       this.Controls.Add(this.ComplaintsStDbcTextBox);
       this.Controls.Add(this.EhrRusC42010Label);
       this.Controls.Add(this.EhrRusC42010VCLibLinkBox);
-      this.FetchMode = PriteTra.UI.FetchMode.Custom;
+      this.FetchMode = PriteTra.UI.FetchMode.Default;
       this.Name = "CdaSectionImmunizationRecForm";
       this.Size = new System.Drawing.Size(490, 547);
       ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

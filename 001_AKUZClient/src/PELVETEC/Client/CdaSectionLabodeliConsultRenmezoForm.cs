@@ -301,7 +301,7 @@ namespace AKUZ.Client
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.groupBox1.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.groupBox1.Controls.Add(this.EhrRus5p7qt9v2nbVCLibLinkBox);
 			this.groupBox1.Controls.Add(this.ChildBirthTermPELVETECNumBox);
 			this.groupBox1.Controls.Add(this.ChildBirthTermLabel);
@@ -317,7 +317,7 @@ namespace AKUZ.Client
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.groupBox2.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.groupBox2.Controls.Add(this.EhrRusHvp675VCLibLinkBox);
 			this.groupBox2.Controls.Add(this.PregnancyInterruptTermPELVETECNumBox);
 			this.groupBox2.Controls.Add(this.EhrRusHvp675Label);
@@ -363,12 +363,12 @@ namespace AKUZ.Client
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Transparent;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaNewbornAkeneosVcLibListView);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.CdaNewbornAkeneosLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.YES;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(500, 333);
 			this.MinimumSize = new System.Drawing.Size(500, 333);
 			this.Name = "CdaSectionLabodeliConsultRenmezoForm";

@@ -129,7 +129,7 @@ namespace AKUZ.Client
 				// Merge before FillLocation. FillLocation writes EhrRusPrk438 on the section, and
 				// a later merge with OverwriteOnConflict could replace it with the clone's older
 				// value.
-				CdaSectionNbinfo.MergeFrom(addr, MergeOverwriteMode.OverwriteOnConflict, null);
+				CdaSectionNbinfo.MergeFrom(addr, MergeOverwriteMode.Overwrite, null);
 				FillLocation(res.Location.Value);
 				SetDirty();
 				FullADDRDbcFullTextSearchComboBox.RefreshData();
@@ -508,11 +508,11 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.FetchMode = PriteTra.UI.FetchMode.Parent;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(658, 218);
             this.MinimumSize = new System.Drawing.Size(658, 218);
             this.Name = "CdaSectionNbinfoForm";

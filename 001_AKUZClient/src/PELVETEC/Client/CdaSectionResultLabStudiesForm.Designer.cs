@@ -69,10 +69,10 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaInformationMaterialssLabel);
             this.Controls.Add(this.CdaInformationMaterialssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.ExactForm;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.Name = "CdaSectionResultLabStudiesForm";
             this.Size = new System.Drawing.Size(263, 137);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -359,7 +359,7 @@ namespace AKUZ.Client
 			// CdaSectionVrtResultForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+			this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 			this.Controls.Add(this.CdaVrtTreatmentComplsDbcListView2);
 			this.Controls.Add(this.VrtRefuseSignDbcCheckBox);
 			this.Controls.Add(this.VrtStartDateLabel);
@@ -376,7 +376,7 @@ namespace AKUZ.Client
 			this.Controls.Add(this.CdaVrtPunctionComplsLabel);
 			this.Controls.Add(this.CdaVrtPunctionComplsDbcListView2);
 			this.Controls.Add(this.CdaVrtTreatmentComplsLabel);
-			this.FetchMode = PriteTra.UI.FetchMode.Fetch;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(536, 468);
 			this.MinimumSize = new System.Drawing.Size(536, 468);
 			this.Name = "CdaSectionVrtResultForm";

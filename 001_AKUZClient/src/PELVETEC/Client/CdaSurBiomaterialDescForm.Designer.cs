@@ -155,14 +155,14 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.MaterialDescriptionDbcTextBox);
             this.Controls.Add(this.label22);
             this.Controls.Add(this.CdaDgnMethodChildPathAutopsyvcLibListView);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.EhrRusE9QTA1H4LJVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NonLazy;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(553, 267);
             this.MinimumSize = new System.Drawing.Size(553, 267);
             this.Name = "CdaSurBiomaterialDescForm";

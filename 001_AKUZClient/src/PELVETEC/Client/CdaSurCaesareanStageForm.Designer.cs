@@ -169,7 +169,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.StageStatusSignDbcCheckBox);
             this.Controls.Add(this.OperationFeaturesDbcTextBox);
             this.Controls.Add(this.label22);
@@ -177,7 +177,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.EhrRus4cduprr2ptVcLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.NonLazy;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(1000, 1000);
             this.Name = "CdaSurCaesareanStageForm";
             this.Size = new System.Drawing.Size(553, 283);

@@ -149,7 +149,7 @@ namespace AKUZ.Client
 			NoDocDataDbcCheckBox.SetDataPath(CHILDBIRTH_CERTIFICATE_TALON.siaNoDocData);
 			Connect(NoDocDataDbcCheckBox);
 
-			TalonForm.SetDataPath(new StepCurrent());
+			TalonForm.SetDataPath(PriteTra.Expression.Step.CurrentObject);
 			Connect(TalonForm);
 
 			fssInfoListView.SetDataPath(CHILDBIRTH_CERTIFICATE_TALON.sicChildbirthCertificateFssInfos);
@@ -1065,7 +1065,7 @@ namespace AKUZ.Client
 			// 
 			// SignLpuButton
 			// 
-			this.SignLpuButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.CustomActionsEditor_5850;
+			this.SignLpuButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.CustomActionsEditor_5850;
 			this.SignLpuButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.SignLpuButton.Location = new System.Drawing.Point(654, 15);
 			this.SignLpuButton.Name = "SignLpuButton";
@@ -1076,7 +1076,7 @@ namespace AKUZ.Client
 			// 
 			// SignHeadButton
 			// 
-			this.SignHeadButton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.CustomActionsEditor_5850;
+			this.SignHeadButton.BackgroundImage = global::AKUZ.Client.Properties.Resources.CustomActionsEditor_5850;
 			this.SignHeadButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.SignHeadButton.Location = new System.Drawing.Point(848, 15);
 			this.SignHeadButton.Name = "SignHeadButton";
@@ -1974,7 +1974,7 @@ namespace AKUZ.Client
 			// Printbutton
 			// 
 			this.Printbutton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.Printbutton.BackgroundImage = global::PELVETEC.Client.Properties.Resources.PrintHS;
+			this.Printbutton.BackgroundImage = global::AKUZ.Client.Properties.Resources.PrintHS;
 			this.Printbutton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.Printbutton.Location = new System.Drawing.Point(986, 15);
 			this.Printbutton.Name = "Printbutton";

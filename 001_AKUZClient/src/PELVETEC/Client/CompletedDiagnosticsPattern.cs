@@ -105,12 +105,12 @@ namespace AKUZ.Client
             Criteria conditionCriteria = new Criteria();
             conditionCriteria.Add(new Criterion(new Path(MEDICAL_RECORD.sipPost), 
                 new BaseObjectOperand(this.CurrentPost)));
-            Criteria day = new Criteria(ConditionType.OR);
-            day.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(this.CurrentDate), CriterionOperator.EQ));
+            Criteria day = new Criteria(ConditionType.Or);
+            day.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(this.CurrentDate), CriterionOperator.Equal));
             // Window: posting date equal to CurrentDate or strictly later than CurrentDate minus 7
             // days. For CurrentDate on the 10th, the cutoff is the 3rd, and rows posted exactly on
             // the 3rd are excluded.
-            day.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(this.CurrentDate.AddDays(-7)), CriterionOperator.GT));
+            day.Add(new Criterion(AMBULANCE_CARD_RECORD.siaPostingDate, new ConstOperand(this.CurrentDate.AddDays(-7)), CriterionOperator.Greater));
             conditionCriteria.Add(day);
             query.Condition = conditionCriteria;
             query.TempTableMode = true;

@@ -99,28 +99,28 @@ namespace AKUZ.Client
             if (DoctorMode || NurseMode)
             {
                 commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Программа мониторинга", "MonitoringProgramFindCardFormOpenProcess"),
-                    "PELVETEC.Client", "PELVETEC.Client.Resources.monitoring_program.ico", CommandDisplayStyle.Both);
+                    "PELVETEC.Client", "PELVETEC.Client.Resources.monitoring_program.ico", CommandDisplayStyle.ImageAndText);
 
                 //PatientMonitoringProgram: Назначенная программа мониторинга
                 parameters.Caption = "Назначенные программы мониторинга";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 Criteria colCriteria6 = new Criteria();
                 colCriteria6.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                 // Status 0 is matched through a choice operand on ProgramStatus, while the active
                 // and finished lists compare against the constants 1 and 2.
-                colCriteria6.Add(new Criterion(new Path(PATIENT_MONITORING_PROGRAM.sichProgramStatus), new ChoiceOperand(0, PATIENT_MONITORING_PROGRAM.ClassName, "ProgramStatus")));
+                colCriteria6.Add(new Criterion(new Path(PATIENT_MONITORING_PROGRAM.sichProgramStatus), new ChoiceOperand(0, PATIENT_MONITORING_PROGRAM._Entity, "ProgramStatus")));
 
                 // A program counts as assigned here when at least one of its device links points
                 // to a personal medical device; the same child-exists check with Not set gives the
                 // inactive list below.
                 CriterionChildExists pmpdExists = new CriterionChildExists();
                 pmpdExists.Path = new Path(PATIENT_MONITORING_PROGRAM.sicPatientMonitoringProgramDeviceLinks);
-                pmpdExists.EntityName = PATIENT_MONITORING_PROGRAM_DEVICE_LINK.ClassName;
+                pmpdExists.EntityName = PATIENT_MONITORING_PROGRAM_DEVICE_LINK._Entity;
                 // The operand carries the device class with a null object, so the condition tests
                 // the link's device field against that class and null value.
-                pmpdExists.Condition = new Criterion(new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.sipPersonalMedicalDevice), new BaseObjectOperand(PERSONAL_MEDICAL_DEVICE.ClassName, null));
+                pmpdExists.Condition = new Criterion(new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.sipPersonalMedicalDevice), new BaseObjectOperand(PERSONAL_MEDICAL_DEVICE._Entity, null));
                 colCriteria6.Add(pmpdExists);
 
                 parameters.HiddenFilterLexem = colCriteria6;
@@ -131,12 +131,12 @@ namespace AKUZ.Client
                 //PatientMonitoringProgram: Неактивные программы мониторинга
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Неактивные программы мониторинга";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 colCriteria6 = new Criteria();
                 colCriteria6.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                colCriteria6.Add(new Criterion(new Path(PATIENT_MONITORING_PROGRAM.sichProgramStatus), new ChoiceOperand(0, PATIENT_MONITORING_PROGRAM.ClassName, "ProgramStatus")));
+                colCriteria6.Add(new Criterion(new Path(PATIENT_MONITORING_PROGRAM.sichProgramStatus), new ChoiceOperand(0, PATIENT_MONITORING_PROGRAM._Entity, "ProgramStatus")));
 
                 pmpdExists = new CriterionChildExists();
                 // Not turns the child-exists check around: only programs with no device link of
@@ -144,8 +144,8 @@ namespace AKUZ.Client
                 // assigned list.
                 pmpdExists.Not = true;
                 pmpdExists.Path = new Path(PATIENT_MONITORING_PROGRAM.sicPatientMonitoringProgramDeviceLinks);
-                pmpdExists.EntityName = PATIENT_MONITORING_PROGRAM_DEVICE_LINK.ClassName;
-                pmpdExists.Condition = new Criterion(new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.sipPersonalMedicalDevice), new BaseObjectOperand(PERSONAL_MEDICAL_DEVICE.ClassName, null));
+                pmpdExists.EntityName = PATIENT_MONITORING_PROGRAM_DEVICE_LINK._Entity;
+                pmpdExists.Condition = new Criterion(new Path(PATIENT_MONITORING_PROGRAM_DEVICE_LINK.sipPersonalMedicalDevice), new BaseObjectOperand(PERSONAL_MEDICAL_DEVICE._Entity, null));
                 colCriteria6.Add(pmpdExists);
 
                 parameters.HiddenFilterLexem = colCriteria6;
@@ -159,7 +159,7 @@ namespace AKUZ.Client
             {
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Активные программы мониторинга";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 Criteria colCriteria = new Criteria();
@@ -176,7 +176,7 @@ namespace AKUZ.Client
             {
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Завершенные программы мониторинга";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 Criteria colCriteria = new Criteria();
@@ -197,7 +197,7 @@ namespace AKUZ.Client
                 //Диагностика => Дистанционный мониторинг => Приборы мониторинга
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Устройства ПМП";
-                parameters.Entity = PERSONAL_MEDICAL_DEVICE.ClassName;
+                parameters.Entity = PERSONAL_MEDICAL_DEVICE._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 // Devices are filtered by their own clinic field rather than through an ambulance
@@ -211,7 +211,7 @@ namespace AKUZ.Client
                 //Активные
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Активные";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM_TEMPLATE.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM_TEMPLATE._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 Criteria colCriteriaPmpt = new Criteria();
@@ -233,7 +233,7 @@ namespace AKUZ.Client
                 //Архивные
                 parameters = new StandardListFormParameters();
                 parameters.Caption = "Архив";
-                parameters.Entity = PATIENT_MONITORING_PROGRAM_TEMPLATE.ClassName;
+                parameters.Entity = PATIENT_MONITORING_PROGRAM_TEMPLATE._Entity;
                 parameters.Context = Context;
                 parameters.MultiSelect = true;
                 colCriteriaPmpt = new Criteria();
@@ -349,7 +349,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.Success)
+            if (stage == NotifyStage.After)
             {
                 switch (process.Name)
                 {
@@ -491,7 +491,7 @@ namespace AKUZ.Client
                     if (requestType == CommandsRequestType.DefaultCommand)
                     {
                        collection.AddToAll(ProcessCommand.CreateForEntity("Поиск пациента",
-                        new Process("MonitoringProgramFindCardFormOpenProcess")), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico", CommandDisplayStyle.Both);
+                        new Process("MonitoringProgramFindCardFormOpenProcess")), "VCLib.Client", "VCLib.Client.DbControls.Icons.Add.ico", CommandDisplayStyle.ImageAndText);
                     }
 
                     VCLibDataObject.CreateStandardCommands(collection, bo, context, requestType);

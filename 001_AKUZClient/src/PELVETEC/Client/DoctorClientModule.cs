@@ -583,7 +583,7 @@ namespace AKUZ.Client
                             var mkbFilter = (ILexem)process.GetParameterValue("MkbFilter");
                             if (outcomeOfInsp.IsNew)
                             {
-                                var mkbQ = new Query(MKB.Entity, mkbFilter);
+                                var mkbQ = new Query(MKB._Entity, mkbFilter);
                                 // Top is 2, not 1, so a filter that matches several codes can be
                                 // told apart from one that matches exactly one. The code fields
                                 // are prefilled only when exactly one row comes back, and only for
@@ -628,11 +628,11 @@ namespace AKUZ.Client
                         // non-BaseObject process.Object that reaches this switch throws.
                         switch (passedObject.Description.Name)
                         {
-                            case (CANCEL_HOSPITALIZATION_REFERRAL.Entity):
+                            case (CANCEL_HOSPITALIZATION_REFERRAL._Entity):
                                 form = new CancelHospitalizationReferralForm();
                                 break;
 
-                            case (ASSOCIATED_DISEASE.Entity):
+                            case (ASSOCIATED_DISEASE._Entity):
                                 form = new AssociatedDiseaseForm();
                                 break;
 
@@ -640,47 +640,47 @@ namespace AKUZ.Client
                                 form = new SportRecomendationForm();
                                 break;
 
-                            case (REORGANISATION_MOUTH.Entity):
+                            case (REORGANISATION_MOUTH._Entity):
                                 form = new ReorganisationMouthForm();
                                 break;
 
-                            case (MKB.Entity):
+                            case (MKB._Entity):
                                 form = new MKBForm();
                                 break;
 
-                            case (PASS_CLASSES.Entity):
+                            case (PASS_CLASSES._Entity):
                                 form = new PassClassesForm();
                                 break;
 
-                            case (HTML_REPORT.Entity):
+                            case (HTML_REPORT._Entity):
                                 form = new HtmlReportForm();
                                 break;
 
-                            case (ANTIWORMING_TERAPY.Entity):
+                            case (ANTIWORMING_TERAPY._Entity):
                                 form = new AntiWormingTerapyForm();
                                 break;
 
-                            case (REPEATED_PRESCRIPTION_RECORD.Entity):
+                            case (REPEATED_PRESCRIPTION_RECORD._Entity):
                                 form = new RepeatedPrescriptionRecordForm();
                                 break;
 
-                            case (ONKO_SERVICE.Entity):
+                            case (ONKO_SERVICE._Entity):
                                 form = new OnkoServiceForm();
                                 break;
 
 
-                            case (LEK_PR.Entity):
+                            case (LEK_PR._Entity):
                                 form = new LekPrForm();
                                 break;
 
-                            case (LEK_PREP.Entity):
+                            case (LEK_PREP._Entity):
                                 form = new LekPrepForm();
                                 break;
 
-                            case (MOVEMENT_RESULT_LEK_PREP_LINK.Entity):
+                            case (MOVEMENT_RESULT_LEK_PREP_LINK._Entity):
                                 form = new MovementResultLekPrViewForm();
                                 break;
-                            case (ONK_TREATMENT_CASE.Entity):
+                            case (ONK_TREATMENT_CASE._Entity):
                                 {
                                     Path mkb = (Path)process.GetDataValue("mkb");
                                     // The treatment case is filled before the form is built, so
@@ -690,25 +690,25 @@ namespace AKUZ.Client
                                     form = new OnkTreatmentCaseForm(mkb);
                                 }
                                 break;
-                            case (B_PROT.Entity):
+                            case (B_PROT._Entity):
                                 {
                                     form = new BProtForm();
                                 }
                                 break;
-                            case (B_DIAG.Entity):
+                            case (B_DIAG._Entity):
                                 {
                                     form = new BDiagForm();
                                 }
                                 break;
-                            case (COUNCIL.Entity):
+                            case (COUNCIL._Entity):
                                 {
                                     form = new CouncilForm();
                                 }
                                 break;
-                            case (PRESCRIPTION_OF_OUTCOME.Entity):
+                            case (PRESCRIPTION_OF_OUTCOME._Entity):
                                 form = new PrescriptionOfOutcomeForm();
                                 break;
-                            case (REK_REFFERAL.Entity):
+                            case (REK_REFFERAL._Entity):
                                 {
                                     var examinationId = (Guid?)process.GetDataValue("ExaminationId");
                                     form = new RekRefferalForm();
@@ -718,13 +718,13 @@ namespace AKUZ.Client
                                 }
                                 break;
 
-                            case (REK_REFFERAL_LINK_STATUS.Entity):
+                            case (REK_REFFERAL_LINK_STATUS._Entity):
                                 form = new RekRefferalLinkStatusForm();
                                 break;
-                            case (HOSPITALISATION_REFFERAL_LINK_RESEARCH.Entity):
+                            case (HOSPITALISATION_REFFERAL_LINK_RESEARCH._Entity):
                                 form = new HospitalisationRefferalResearchForm();
                                 break;
-                            case (MESSAGE_TO_PORTAVITA.Entity):
+                            case (MESSAGE_TO_PORTAVITA._Entity):
                                 form = new MessageToPortavitaForm();
                                 break;
                         }

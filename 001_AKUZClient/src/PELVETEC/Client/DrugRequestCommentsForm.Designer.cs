@@ -191,8 +191,8 @@ namespace AKUZ.Client
             this.Controls.Add(this.BaseDrugRequestItemVCLibLinkBox);
             this.Controls.Add(this.DrugRequestLabel);
             this.Controls.Add(this.DrugRequestVCLibLinkBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
-            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.ZeroOrLessElement;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
+            this.FormSaveBehaviour = PriteTra.UI.SaveBehaviour.Default;
             this.MaximumSize = new System.Drawing.Size(626, 330);
             this.MinimumSize = new System.Drawing.Size(626, 330);
             this.Name = "DrugRequestCommentsForm";

@@ -42,30 +42,30 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_PATIENT.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_PATIENT_DOCUMENT.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_PATIENT_RELATIVE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_ADDRESS.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_REGISTRATION_RECORD.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_EXAM.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_RESEARCH_RESULT_BASE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_PREVENTION.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_ADDRESS.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_DESEASE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_STAGE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_CONC.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_VISIT.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_HOSP.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_CHEKUP.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_CHEMO.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_DISP_EXAM.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_AVRT.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_AVRT_DRUG.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_RECIPE.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_RECIPE_RELEASED.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_EPID.EntityName));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVICH_HIV_EPID_CONTACT.EntityName));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_PATIENT._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_PATIENT_DOCUMENT._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_PATIENT_RELATIVE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_ADDRESS._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_REGISTRATION_RECORD._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_EXAM._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_RESEARCH_RESULT_BASE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_PREVENTION._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_ADDRESS._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_DESEASE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_STAGE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_CONC._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_VISIT._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_HOSP._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_CHEKUP._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_CHEMO._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_DISP_EXAM._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_AVRT._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_AVRT_DRUG._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_RECIPE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_RECIPE_RELEASED._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_EPID._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVICH_HIV_EPID_CONTACT._Entity));
 			return keys;
 		}
 	
@@ -74,7 +74,7 @@ namespace AKUZ.Client {
 		/// form process.
 		/// </summary>
 		public override void Prepare(Process process, ProcessOutput processOutput) {
-			if (process.Name == OpenFormCommand.Name) {
+			if (process.Name == OpenFormProcess.Name) {
 				BaseObject obj = (BaseObject)process.Object;
 				IForm f = null;
 				string context = process.GetParameter(OpenFormProcess.Context) as string;
@@ -82,79 +82,79 @@ namespace AKUZ.Client {
 				// The switch compares the entity description's name. A record is matched by that
 				// name, not by its CLR type.
 				switch (obj.Description.Name) {
-					case Entities.FRVICH_PATIENT.EntityName:
+					case Entities.FRVICH_PATIENT._Entity:
 						f = new FrvichPatientForm();
 						break;
-					case Entities.FRVICH_PATIENT_DOCUMENT.EntityName:
+					case Entities.FRVICH_PATIENT_DOCUMENT._Entity:
 						f = new FrvichPatientDocumentForm();
 						break;
-					case Entities.FRVICH_PATIENT_RELATIVE.EntityName:
+					case Entities.FRVICH_PATIENT_RELATIVE._Entity:
 						f = new FrvichPatientRelativeForm();
 						break;
-					case Entities.FRVICH_ADDRESS.EntityName:
+					case Entities.FRVICH_ADDRESS._Entity:
 						f = new FrvichAddressForm();
 						break;
-					case Entities.FRVICH_REGISTRATION_RECORD.EntityName:
+					case Entities.FRVICH_REGISTRATION_RECORD._Entity:
 						f = new FrvichRegistrationRecordForm();
 						break;
-					case Entities.FRVICH_HIV_EXAM.EntityName:
+					case Entities.FRVICH_HIV_EXAM._Entity:
 						f = new FrvichHivExamForm();
 						break;
-					case Entities.FRVICH_RESEARCH_RESULT_QUAN.EntityName:
+					case Entities.FRVICH_RESEARCH_RESULT_QUAN._Entity:
 						f = new FrvichResearchResultQuanForm();
 						break;
-					case Entities.FRVICH_RESEARCH_RESULT_QUAL.EntityName:
+					case Entities.FRVICH_RESEARCH_RESULT_QUAL._Entity:
 						f = new FrvichResearchResultQualForm();
 						break;
-					case Entities.FRVICH_PREVENTION.EntityName:
+					case Entities.FRVICH_PREVENTION._Entity:
 						f = new FrvichPreventionForm();
 						break;
-					case Entities.FRVICH_HIV_ADDRESS.EntityName:
+					case Entities.FRVICH_HIV_ADDRESS._Entity:
 						f = new FrvichHivAddressForm();
 						break;
-					case Entities.FRVICH_HIV_DISP.EntityName:
+					case Entities.FRVICH_HIV_DISP._Entity:
 						f = new FrvichHivDispForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_DESEASE.EntityName:
+					case Entities.FRVICH_HIV_DISP_DESEASE._Entity:
 						f = new FrvichHivDispDeseaseForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_STAGE.EntityName:
+					case Entities.FRVICH_HIV_DISP_STAGE._Entity:
 						f = new FrvichHivDispStageForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_CONC.EntityName:
+					case Entities.FRVICH_HIV_DISP_CONC._Entity:
 						f = new FrvichHivDispConcForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_VISIT.EntityName:
+					case Entities.FRVICH_HIV_DISP_VISIT._Entity:
 						f = new FrvichHivDispVisitForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_HOSP.EntityName:
+					case Entities.FRVICH_HIV_DISP_HOSP._Entity:
 						f = new FrvichHivDispHospForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_CHEKUP.EntityName:
+					case Entities.FRVICH_HIV_DISP_CHEKUP._Entity:
 						f = new FrvichHivDispChekupForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_CHEMO.EntityName:
+					case Entities.FRVICH_HIV_DISP_CHEMO._Entity:
 						f = new FrvichHivDispChemoForm();
 						break;
-					case Entities.FRVICH_HIV_DISP_EXAM.EntityName:
+					case Entities.FRVICH_HIV_DISP_EXAM._Entity:
 						f = new FrvichHivDispExamForm();
 						break;
-					case Entities.FRVICH_HIV_AVRT.EntityName:
+					case Entities.FRVICH_HIV_AVRT._Entity:
 						f = new FrvichHivAvrtForm();
 						break;
-					case Entities.FRVICH_HIV_AVRT_DRUG.EntityName:
+					case Entities.FRVICH_HIV_AVRT_DRUG._Entity:
 						f = new FrvichHivAvrtDrugForm();
 						break;
-					case Entities.FRVICH_RECIPE.EntityName:
+					case Entities.FRVICH_RECIPE._Entity:
 						f = new FrvichRecipeForm();
 						break;
-					case Entities.FRVICH_HIV_RECIPE_RELEASED.EntityName:
+					case Entities.FRVICH_HIV_RECIPE_RELEASED._Entity:
 						f = new FrvichHivRecipeReleasedForm();
 						break;
-					case Entities.FRVICH_HIV_EPID.EntityName:
+					case Entities.FRVICH_HIV_EPID._Entity:
 						f = new FrvichHivEpidForm();
 						break;
-					case Entities.FRVICH_HIV_EPID_CONTACT.EntityName:
+					case Entities.FRVICH_HIV_EPID_CONTACT._Entity:
 						f = new FrvichHivEpidContactForm();
 						break;
 				}
@@ -162,7 +162,7 @@ namespace AKUZ.Client {
 				if (f != null) {
 					f.Data = obj;
 					f.SchemaComponent = this;
-					process.Add(OpenFormCommand.CreateProcess(f));
+					process.Add(OpenFormProcess.Create(f));
 				}
 				// Set for every open-form process, matched or not, so the request is handled on
 				// the client and not passed on to the server.

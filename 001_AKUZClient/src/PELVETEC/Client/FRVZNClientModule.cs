@@ -31,7 +31,7 @@ namespace AKUZ.Client {
 
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.FRVZN_PATIENT.EntityName));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.FRVZN_PATIENT._Entity));
 			return keys;
 		}
 	
@@ -40,32 +40,32 @@ namespace AKUZ.Client {
 		/// client.
 		/// </summary>
 		public override void Prepare(Process process, ProcessOutput processOutput) {
-			if (process.Name == OpenFormCommand.Name) {
+			if (process.Name == OpenFormProcess.Name) {
 				BaseObject obj = (BaseObject)process.Object;
 				IForm f = null;
 				string context = process.GetParameter(OpenFormProcess.Context) as string;
 				
 				switch (obj.Description.Name) {
-					case Entities.FRVZN_PATIENT.EntityName:
+					case Entities.FRVZN_PATIENT._Entity:
 						f = new FrvznPatientForm();
 						break;
-					case Entities.FRVZN_RECORD_DESEASE.EntityName:
+					case Entities.FRVZN_RECORD_DESEASE._Entity:
 						f = new FrvznRecordDeseaseForm();
 						break;
-					case Entities.FRVZN_RECORD.EntityName:
+					case Entities.FRVZN_RECORD._Entity:
 						f = new FrvznRecordForm();
 						break;
-					case Entities.FRVZN_RECORD_RECIPE.EntityName:
+					case Entities.FRVZN_RECORD_RECIPE._Entity:
 						f = new FrvznRecordRecipeForm();
 						break;
-					case Entities.FRVZN_RELEASED_RECIPE.EntityName:
+					case Entities.FRVZN_RELEASED_RECIPE._Entity:
 						f = new FrvznReleasedRecipeForm();
 						break;
 				}
 				if (f != null) {
 					f.Data = obj;
 					f.SchemaComponent = this;
-					process.Add(OpenFormCommand.CreateProcess(f));
+					process.Add(OpenFormProcess.Create(f));
 				}
 				// Applies even when no form matched the entity name.
 				process.SendOnServer = false;

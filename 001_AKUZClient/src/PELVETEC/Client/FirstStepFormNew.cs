@@ -700,11 +700,11 @@ namespace AKUZ.Client
             cr.Add(new Criterion(
                 NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime,
                 new ConstOperand(CustomTreatmentDate.Date.AddDays(-1)),
-                CriterionOperator.MoreThan));
+                CriterionOperator.Greater));
             cr.Add(new Criterion(
                 NOTIFICATION_ABOUT_HOSPITAL.siaCreateDateTime,
                 new ConstOperand(CustomTreatmentDate.Date.AddDays(+1)),
-                CriterionOperator.LessThan));
+                CriterionOperator.Less));
             cr.Add(new Criterion(
                 NOTIFICATION_ABOUT_HOSPITAL.sipEmergencyEvent,
                 new ConstOperand(null)));
@@ -920,7 +920,7 @@ namespace AKUZ.Client
             if (LocalConfiguration.LpuSettings.Region == 11)
             {
                 criteria.Add(new Criterion(new Path(
-                    EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2022,1,1)), CriterionOperator.MoreOrEqual));
+                    EVENT_BASE.siaEventDate), new ConstOperand(new DateTime(2022,1,1)), CriterionOperator.GreaterOrEqual));
             }
 
             query.Condition = criteria;

@@ -517,7 +517,7 @@ namespace AKUZ.Client
             fRVICH_PATIENT = (process.Run()[process] as FRVICH_PATIENT);
             if (fRVICH_PATIENT != null)
             {
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
             }
@@ -534,7 +534,7 @@ namespace AKUZ.Client
             fRVICH_PATIENT = (process.Run()[process] as FRVICH_PATIENT);
             if (fRVICH_PATIENT != null)
             {
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
             }
@@ -614,7 +614,7 @@ namespace AKUZ.Client
                 // The returned record is attached to the clone first, so the merge carries the
                 // record into the bound patient along with the rest of the clone.
                 fRVICH_PATIENT.FrvichRegistrationRecord = fRVICH_REGISTRATION_RECORD;
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
             }
@@ -630,7 +630,7 @@ namespace AKUZ.Client
             FRVICH_REGISTRATION_RECORD fRVICH_REGISTRATION_RECORD = OpenFormProcess.Run(fRVICH_PATIENT.FrvichRegistrationRecord, true) as FRVICH_REGISTRATION_RECORD;
             if (fRVICH_REGISTRATION_RECORD != null)
             {
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
             }
@@ -685,7 +685,7 @@ namespace AKUZ.Client
                 Process process = OpenFormProcess.Create(fRVICH_HIV_ADDRESS, true);
                 if (process.Run()[process] is FRVICH_HIV_ADDRESS)
                 {
-                    this.FrvichPatient.FrvichRegistrationRecord.MergeFrom(fRVICH_REGISTRATION_RECORD, MergeOverwriteMode.FullExceptKeys);
+                    this.FrvichPatient.FrvichRegistrationRecord.MergeFrom(fRVICH_REGISTRATION_RECORD, MergeOverwriteMode.Overwrite);
                     base.SetDirty();
                     this.AddressesVCLibListView.RefreshData();
                 }
@@ -714,7 +714,7 @@ namespace AKUZ.Client
             fRVICH_HIV_ADDRESS2 = (process.Run()[process] as FRVICH_HIV_ADDRESS);
             if (fRVICH_HIV_ADDRESS2 != null)
             {
-                fRVICH_HIV_ADDRESS.MergeFrom(fRVICH_HIV_ADDRESS2, MergeOverwriteMode.FullExceptKeys);
+                fRVICH_HIV_ADDRESS.MergeFrom(fRVICH_HIV_ADDRESS2, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.AddressesVCLibListView.RefreshData();
             }
@@ -804,7 +804,7 @@ namespace AKUZ.Client
                 Process process = OpenFormProcess.Create(fRVICH_HIV_DISP, true);
                 if (process.Run()[process] is FRVICH_HIV_DISP)
                 {
-                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                     base.SetDirty();
                     this.DispsVCLibListView.RefreshData();
                 }
@@ -835,7 +835,7 @@ namespace AKUZ.Client
             fRVICH_HIV_DISP2 = (process.Run()[process] as FRVICH_HIV_DISP);
             if (fRVICH_HIV_DISP2 != null)
             {
-                fRVICH_HIV_DISP.MergeFrom(fRVICH_HIV_DISP2, MergeOverwriteMode.FullExceptKeys);
+                fRVICH_HIV_DISP.MergeFrom(fRVICH_HIV_DISP2, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.DispsVCLibListView.RefreshData();
             }
@@ -880,7 +880,7 @@ namespace AKUZ.Client
                 Process process = OpenFormProcess.Create(fRVICH_HIV_AVRT, true);
                 if (process.Run()[process] is FRVICH_HIV_AVRT)
                 {
-                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                     base.SetDirty();
                     this.FrvichHivAvrtsVCLibListView.RefreshData();
                 }
@@ -911,7 +911,7 @@ namespace AKUZ.Client
             fRVICH_HIV_AVRT2 = (process.Run()[process] as FRVICH_HIV_AVRT);
             if (fRVICH_HIV_AVRT2 != null)
             {
-                fRVICH_HIV_AVRT.MergeFrom(fRVICH_HIV_AVRT2, MergeOverwriteMode.FullExceptKeys);
+                fRVICH_HIV_AVRT.MergeFrom(fRVICH_HIV_AVRT2, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.FrvichHivAvrtsVCLibListView.RefreshData();
             }
@@ -956,7 +956,7 @@ namespace AKUZ.Client
                 Process process = OpenFormProcess.Create(fRVICH_RECIPE, true);
                 if (process.Run()[process] is FRVICH_RECIPE)
                 {
-                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                    this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                     base.SetDirty();
                     this.FrvichHivRecipesVCLibListView.RefreshData();
                 }
@@ -979,7 +979,7 @@ namespace AKUZ.Client
             fRVICH_RECIPE2 = (process.Run()[process] as FRVICH_RECIPE);
             if (fRVICH_RECIPE2 != null)
             {
-                fRVICH_RECIPE.MergeFrom(fRVICH_RECIPE2, MergeOverwriteMode.FullExceptKeys);
+                fRVICH_RECIPE.MergeFrom(fRVICH_RECIPE2, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.FrvichHivRecipesVCLibListView.RefreshData();
             }
@@ -1215,7 +1215,7 @@ namespace AKUZ.Client
             Process process = OpenFormProcess.Create(fRVICH_PATIENT.FrvichRegistrationRecord.FrvichHivEpid, true);
             if (process.Run()[process] is FRVICH_HIV_EPID)
             {
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
                 this.DeleteEpidToolStripButton.Enabled = true;
@@ -1234,7 +1234,7 @@ namespace AKUZ.Client
             Process process = OpenFormProcess.Create(fRVICH_PATIENT.FrvichRegistrationRecord.FrvichHivEpid, true);
             if (process.Run()[process] is FRVICH_HIV_EPID)
             {
-                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.FullExceptKeys);
+                this.FrvichPatient.MergeFrom(fRVICH_PATIENT, MergeOverwriteMode.Overwrite);
                 base.SetDirty();
                 this.RefreshData();
             }

@@ -87,14 +87,14 @@ namespace AKUZ.Client
             TubMkbAsMkb308VCLibLinkBox.SetDataPath(Entities.FRVICH_REGISTRATION_RECORD.sipTubMkbAsMkb308);
             var filter = new Criteria(ConditionType.Or);
             var like = new Criteria(ConditionType.And);
-            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("A15"), CriterionOperator.GreaterOrEquals));
-            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("A19.9"), CriterionOperator.LessOrEquals));
+            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("A15"), CriterionOperator.GreaterOrEqual));
+            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("A19.9"), CriterionOperator.LessOrEqual));
             filter.Add(like);
             like = new Criteria(ConditionType.And);
-            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("B90"), CriterionOperator.GreaterOrEquals));
-            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("B99.9"), CriterionOperator.LessOrEquals));
+            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("B90"), CriterionOperator.GreaterOrEqual));
+            like.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("B99.9"), CriterionOperator.LessOrEqual));
             filter.Add(like);
-            filter.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("Z03%"), CriterionOperator.SQLLike));
+            filter.Add(new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, new ConstOperand("Z03%"), CriterionOperator.Like));
             TubMkbAsMkb308VCLibLinkBox.HiddenFilter = filter;
             Connect(TubMkbAsMkb308VCLibLinkBox);
 
@@ -255,7 +255,7 @@ namespace AKUZ.Client
             {
                 // MoreActual merge brings the exam added on the clone into the live record. The
                 // record is marked dirty before the lists re-read the collection.
-                FrvichRegistrationRecord.MergeFrom(cloneFrvichRegistrationRecord, MergeOverwriteMode.MoreActual);
+                FrvichRegistrationRecord.MergeFrom(cloneFrvichRegistrationRecord, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 if (context == "screening")
                     ScreeningResearchVCLibListView.RefreshData();
@@ -310,7 +310,7 @@ namespace AKUZ.Client
         private void FrvichDeseasesDbcListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
             StandardListFormParameters listParameters = new StandardListFormParameters();
-            listParameters.Entity = EHR.Entities.EHR_RUS_MKB308.ClassName;
+            listParameters.Entity = EHR.Entities.EHR_RUS_MKB308._Entity;
             listParameters.SaveListState = false;
             listParameters.ShowFilterBar = true;
             listParameters.FetchAttributes = new PathsCollection();
@@ -334,7 +334,7 @@ namespace AKUZ.Client
         private void FrvichRevealedPathologysDbcListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
             StandardListFormParameters listParameters = new StandardListFormParameters();
-            listParameters.Entity = EHR.Entities.EHR_RUS_MKB284.ClassName;
+            listParameters.Entity = EHR.Entities.EHR_RUS_MKB284._Entity;
             listParameters.SaveListState = false;
             listParameters.ShowFilterBar = true;
             listParameters.FetchAttributes = new PathsCollection();
@@ -361,7 +361,7 @@ namespace AKUZ.Client
         private void FrvichContingentsDbcListView_OnAdd(object sender, DbcListViewCancelEventArgs e)
         {
             StandardListFormParameters listParameters = new StandardListFormParameters();
-            listParameters.Entity = EHR.Entities.EHR_RUS_SKCRPP14E3.ClassName;
+            listParameters.Entity = EHR.Entities.EHR_RUS_SKCRPP14E3._Entity;
             listParameters.SaveListState = false;
             listParameters.ShowFilterBar = true;
             listParameters.FetchAttributes = new PathsCollection();
@@ -394,7 +394,7 @@ namespace AKUZ.Client
                     {
                         // The newborn object comes from the record's own apartment, so it belongs
                         // to the same object graph as the record.
-                        FrvichRegistrationRecord.FrvichNewbornData = (Entities.FRVICH_NEWBORN_DATA)FrvichRegistrationRecord.Apartment.GetInstance(Entities.FRVICH_NEWBORN_DATA.ClassName, true);
+                        FrvichRegistrationRecord.FrvichNewbornData = (Entities.FRVICH_NEWBORN_DATA)FrvichRegistrationRecord.Apartment.GetInstance(Entities.FRVICH_NEWBORN_DATA._Entity, true);
                         RefreshControls();
                         FrvichNewbornDataForm.RefreshData();
                         SetDirty();
@@ -563,7 +563,7 @@ namespace AKUZ.Client
             cloneFrvichHivExam = process.Run()[process] as Entities.FRVICH_HIV_EXAM;
             if (cloneFrvichHivExam != null)
             {
-                currentFrvichHivExam.MergeFrom(cloneFrvichHivExam, MergeOverwriteMode.MoreActual);
+                currentFrvichHivExam.MergeFrom(cloneFrvichHivExam, MergeOverwriteMode.Overwrite);
                 SetDirty();
                 RefreshData();
             }
@@ -1495,7 +1495,7 @@ namespace AKUZ.Client
             // DeleteToolStripButton
             // 
             this.DeleteToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.DeleteToolStripButton.Image = global::PELVETEC.Client.Properties.Resources.delete_16;
+            this.DeleteToolStripButton.Image = global::AKUZ.Client.Properties.Resources.delete_16;
             this.DeleteToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.DeleteToolStripButton.Name = "DeleteToolStripButton";
             this.DeleteToolStripButton.Size = new System.Drawing.Size(23, 22);
@@ -1506,7 +1506,7 @@ namespace AKUZ.Client
             // EditToolStripButton
             // 
             this.EditToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.EditToolStripButton.Image = global::PELVETEC.Client.Properties.Resources.edit_16;
+            this.EditToolStripButton.Image = global::AKUZ.Client.Properties.Resources.edit_16;
             this.EditToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.EditToolStripButton.Name = "EditToolStripButton";
             this.EditToolStripButton.Size = new System.Drawing.Size(23, 22);
@@ -1517,7 +1517,7 @@ namespace AKUZ.Client
             // AddToolStripButton
             // 
             this.AddToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.AddToolStripButton.Image = global::PELVETEC.Client.Properties.Resources.create_new_16;
+            this.AddToolStripButton.Image = global::AKUZ.Client.Properties.Resources.create_new_16;
             this.AddToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.AddToolStripButton.Name = "AddToolStripButton";
             this.AddToolStripButton.Size = new System.Drawing.Size(23, 22);
@@ -1528,7 +1528,7 @@ namespace AKUZ.Client
             // RefreshToolStripButton
             // 
             this.RefreshToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.RefreshToolStripButton.Image = global::PELVETEC.Client.Properties.Resources.refresh_16;
+            this.RefreshToolStripButton.Image = global::AKUZ.Client.Properties.Resources.refresh_16;
             this.RefreshToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.RefreshToolStripButton.Name = "RefreshToolStripButton";
             this.RefreshToolStripButton.Size = new System.Drawing.Size(23, 22);
@@ -1762,7 +1762,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RegistryNumberLabel);
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.RegistryNumberDbcTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Delayed;
+            this.FetchMode = PriteTra.UI.FetchMode.None;
             this.MaximumSize = new System.Drawing.Size(894, 579);
             this.MinimumSize = new System.Drawing.Size(894, 579);
             this.Name = "FrvichRegistrationRecordForm";

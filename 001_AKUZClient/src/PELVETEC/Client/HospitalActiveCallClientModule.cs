@@ -137,12 +137,12 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override List<ProcessKey> GetNotifyKeys() {
 			List<ProcessKey> keys = base.GetNotifyKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
 			return keys;
 		}
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.HOSPITALISATION_ACTIVE_CALL._Entity));
 			return keys;
 		}
 
@@ -155,13 +155,13 @@ namespace AKUZ.Client {
 		public override void Prepare(Process process, ProcessOutput processOutput) {
 			IForm f = null;
 			string context = process.GetParameter(OpenFormProcess.Context) as string;
-			if (process.Name == OpenFormCommand.Name) {
+			if (process.Name == OpenFormProcess.Name) {
 				process.SendOnServer = false;
 				BaseObject obj = process.Object as BaseObject;
 				if (f != null) {
 					f.Data = obj;
 					f.SchemaComponent = this;
-					process.Add(OpenFormCommand.CreateProcess(f));
+					process.Add(OpenFormProcess.Create(f));
 				}
 				process.SendOnServer = false;
 			}
@@ -173,7 +173,7 @@ namespace AKUZ.Client {
 		/// </summary>
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput) {
 			if (stage == NotifyStage.After) {
-				if ((process.Name == OpenFormCommand.Name) && (process.Object is BaseObject)) {
+				if ((process.Name == OpenFormProcess.Name) && (process.Object is BaseObject)) {
 					process.SendOnServer = false;
 					IForm f = null;
 					BaseObject obj = process.Object as BaseObject;
@@ -185,7 +185,7 @@ namespace AKUZ.Client {
 					if (f != null) {
 						f.Data = obj;
 						f.SchemaComponent = this;
-						process.Add(OpenFormCommand.CreateProcess(f));
+						process.Add(OpenFormProcess.Create(f));
 					}
 				}
 			}

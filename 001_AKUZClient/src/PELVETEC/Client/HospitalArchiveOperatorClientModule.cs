@@ -94,10 +94,10 @@ namespace AKUZ.Client {
 		public override List<ProcessKey> GetProcessKeys() {
 			List<ProcessKey> keys = base.GetProcessKeys();
 			keys.Add(new ProcessKey(MedicalcardArchiveSearch));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_LOCATION._Entity));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE_MOVEMENT._Entity));
-			keys.Add(new ProcessKey(OpenFormCommand.Name, Entities.MEDICALCARD_ARCHIVE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.MEDICALCARD_ARCHIVE_PREPARE._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.MEDICALCARD_ARCHIVE_LOCATION._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.MEDICALCARD_ARCHIVE_MOVEMENT._Entity));
+			keys.Add(new ProcessKey(OpenFormProcess.Name, Entities.MEDICALCARD_ARCHIVE._Entity));
 			return keys;
 		}
 		#endregion
@@ -116,7 +116,7 @@ namespace AKUZ.Client {
 					// The search form opens with this module's context.
 					process.Add(OpenFormProcess.Create(new FindHospitalArchiveForm { SchemaComponent = this }, true, Context));
 					return;
-				case OpenFormCommand.Name:
+				case OpenFormProcess.Name:
 					process.SendOnServer = false;
 					IForm f = null;
 					string context = process.GetParameter(OpenFormProcess.Context) as string;
@@ -147,7 +147,7 @@ namespace AKUZ.Client {
 					if (f != null) {
 						f.Data = obj;
 						f.SchemaComponent = this;
-						process.Add(OpenFormCommand.CreateProcess(f));
+						process.Add(OpenFormProcess.Create(f));
 					}
 					return;
 			}
@@ -155,7 +155,7 @@ namespace AKUZ.Client {
 
 		public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput) {
 			if (stage == NotifyStage.After) {
-				if ((process.Name == OpenFormCommand.Name)) {
+				if ((process.Name == OpenFormProcess.Name)) {
 					string context = process.GetParameter(OpenFormProcess.Context) as string;
 					if (process.Object is BaseObject) {
 						process.SendOnServer = false;

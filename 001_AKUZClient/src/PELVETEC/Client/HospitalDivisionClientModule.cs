@@ -264,11 +264,11 @@ namespace AKUZ.Client
 								// All three values must be present to use the constructor that
 								// binds the form to a card, post and date. If any one is missing,
 								// the parameterless form is used instead.
-								var post = process.GetData("CurrentPost") as POST;
-                                var currentCard = process.GetData("CurrentCard") as MOVEMENTS_DIVISION_CARD;
+								var post = process.GetDataValue("CurrentPost") as POST;
+                                var currentCard = process.GetDataValue("CurrentCard") as MOVEMENTS_DIVISION_CARD;
                                 // This cast throws if "CurrentDate" holds something that is
                                 // neither a DateTime nor null.
-                                var date = (DateTime?)process.GetData("CurrentDate");
+                                var date = (DateTime?)process.GetDataValue("CurrentDate");
 
                                 if (post != null && currentCard != null && date.HasValue)
                                 {

@@ -308,7 +308,7 @@ namespace AKUZ.Client
         /// </summary>
         private void GetRefferals(List<BaseObject> baseObjects)
         {
-            Query query = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL.EntityName);
+            Query query = new Query(EVVEVIK_HOSPITALIZATION_REFERRAL._Entity);
             Criteria criteria = new Criteria();
             // Only referrals for this division that have no emergency event yet are selected. Of
             // these it keeps those whose hospitalisation date is the chosen date, or that have a
@@ -318,7 +318,7 @@ namespace AKUZ.Client
             Criteria criteria2 = new Criteria(ConditionType.Or);
             criteria2.Add(new Criterion(new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate), new ConstOperand(_date)));
             CriterionChildExists criterionChildExists = new CriterionChildExists();
-            criterionChildExists.EntityName = EVVEVIK_HOSP_REF_LINK_RESEARCH.EntityName;
+            criterionChildExists.EntityName = EVVEVIK_HOSP_REF_LINK_RESEARCH._Entity;
             criterionChildExists.Path = new Path(EVVEVIK_HOSPITALIZATION_REFERRAL.sicEvvevikHospRefLinkResearchs);
             Criteria critera3 = new Criteria();
             critera3.Add(new Criterion(EVVEVIK_HOSP_REF_LINK_RESEARCH.siaPlannedDate, new ConstOperand(_date)));
@@ -368,7 +368,7 @@ namespace AKUZ.Client
         /// </summary>
         private void GetRoutes(List<BaseObject> baseObjects)
         {
-            Query query = new Query(ROUTE_TO_OPERATION.EntityName);
+            Query query = new Query(ROUTE_TO_OPERATION._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(PRESCRIPTION_RECORD.sipRoutingDivision, DIVISION.siaDivisionID), new ConstOperand(_division.DivisionID.Value)));
             criteria.Add(new Criterion(new Path(ROUTE_TO_OPERATION.siaOperationPlannedDate), new ConstOperand(_date)));
@@ -407,7 +407,7 @@ namespace AKUZ.Client
                 outEvvevik = OpenFormProcess.Run(outEvvevik, true, "FastHospitalisation", this) as EVVEVIK_HOSPITALIZATION_REFERRAL;
                 if (outEvvevik != null)
                 {
-                    evvevik.MergeFrom(outEvvevik, MergeOverwriteMode.Id);
+                    evvevik.MergeFrom(outEvvevik, MergeOverwriteMode.Overwrite);
                     evvevik.ArmSave(ArmExtension.ArmSaveMode.Merge);
                     GetRefferals();
                 }

@@ -650,7 +650,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.CancelButton);
             this.Controls.Add(this.PlannedDateLabel);
             this.Controls.Add(this.PlannedDateVCLibDateBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Eager;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(598, 619);
             this.MinimumSize = new System.Drawing.Size(598, 619);
             this.Name = "HospitalizationReferralForm";

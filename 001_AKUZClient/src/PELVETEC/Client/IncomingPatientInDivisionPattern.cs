@@ -127,21 +127,21 @@ namespace AKUZ.Client
         {
             this.SetPreferenceNetGrid(scallableListView1);
             SortedDictionary<string, BaseObject> dict = new SortedDictionary<string, BaseObject>();
-            Query query = new Query(MOVEMENT.Entity);
+            Query query = new Query(MOVEMENT._Entity);
 
             Criteria root = new Criteria();
             root.Add(new Criterion(new Path(MOVEMENT.sipDivision), new BaseObjectOperand((DIVISION)GetArmAttribute("CurrentDivision"))));
             root.Add(new Criterion(new Path(MOVEMENT.siaMedCardNumber), new ConstOperand(), true));
-            Criteria dateCriterias = new Criteria(ConditionType.CONDITION_TYPE_AND);
-            dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date.AddDays(-1)), CriterionOperator.COP_EQUAL));
-            dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date), CriterionOperator.COP_EQUAL_GREAT));
+            Criteria dateCriterias = new Criteria(ConditionType.And);
+            dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date.AddDays(-1)), CriterionOperator.Equal));
+            dateCriterias.Add(new Criterion(new Path(MOVEMENT.siaMovementDate), new ConstOperand(((DateTime)GetArmAttribute("CurrentDate")).Date), CriterionOperator.GreaterOrEqual));
             root.Add(dateCriterias);
             // Keeps only movements that have no MOVEMENTS_DIVISION_CARD child, that is, ones not
             // yet taken into a division.
             var child = new CriterionChildExists();
             child.Not = true;
             child.Path = new Path(MOVEMENT.sicMovementsDivisionCards);
-            child.EntityName = MOVEMENTS_DIVISION_CARD.Entity;
+            child.EntityName = MOVEMENTS_DIVISION_CARD._Entity;
             root.Add(child);
             query.Condition = root;
 
@@ -157,9 +157,9 @@ namespace AKUZ.Client
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipTableOfFeed, TABLE_OF_FEED.siaEndDate));
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipTableOfFeed, TABLE_OF_FEED.siaStartDate));
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipTableOfFeed, TABLE_OF_FEED.siaSortOrder));
-            query.ReturnAttributes.Add(new Path(new StepAs(CHILD_REGISTRATION.Entity), CHILD_REGISTRATION.sichBurnState));
-            query.ReturnAttributes.Add(new Path(new StepAs(MEDICALCARD_REGISTRATION.Entity), MOVEMENT.siaExpectedDateOfDischarge));
-            query.ReturnAttributes.Add(new Path(new StepAs(MEDICALCARD_REGISTRATION.Entity), MOVEMENT.siaChamber));
+            query.ReturnAttributes.Add(new Path(new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichBurnState));
+            query.ReturnAttributes.Add(new Path(new StepAs(MEDICALCARD_REGISTRATION._Entity), MOVEMENT.siaExpectedDateOfDischarge));
+            query.ReturnAttributes.Add(new Path(new StepAs(MEDICALCARD_REGISTRATION._Entity), MOVEMENT.siaChamber));
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sipPost));
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.siaEventDate));
             query.ReturnAttributes.Add(new Path(MOVEMENT.sipEmergencyEvent, EMERGENCY_EVENT.sipHospitalizationType));
@@ -182,7 +182,7 @@ namespace AKUZ.Client
                 if (!dict.ContainsKey(mv.MedCardNumber.Value.ToString() + mv.EmergencyEvent.EventDate.Value.ToString("-yyyy")))
                     dict.Add(mv.MedCardNumber.Value.ToString() + mv.EmergencyEvent.EventDate.Value.ToString("-yyyy"), mv);
 
-            query = new Query(MOVEMENTS_DIVISION_CARD.Entity);
+            query = new Query(MOVEMENTS_DIVISION_CARD._Entity);
             root = new Criteria();
 
             // Transfers are limited to divisions of the local main LPU that move into the current
@@ -196,11 +196,11 @@ namespace AKUZ.Client
             root.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sipMovement, MOVEMENT.sipLastMovementsDivisionCard, MEDICAL_EPISODE.siaMedicalEpisodeID), new Path(MEDICAL_EPISODE.siaMedicalEpisodeID)));
             // This OR group admits only these four outgoing movement types; other transfers into
             // this division are not listed.
-            Criteria cr = new Criteria(ConditionType.CONDITION_TYPE_OR);
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.NewBornChild, MOVEMENTS_DIVISION_CARD.Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.MoveToZis, MOVEMENTS_DIVISION_CARD.Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationGV, MOVEMENTS_DIVISION_CARD.Entity, "MovementTypeOut")));
-            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationRO, MOVEMENTS_DIVISION_CARD.Entity, "MovementTypeOut")));
+            Criteria cr = new Criteria(ConditionType.Or);
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.NewBornChild, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.MoveToZis, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationGV, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
+            cr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeOut), new ChoiceOperand((int)MovementTypeOut.OtdelenieReanimationRO, MOVEMENTS_DIVISION_CARD._Entity, "MovementTypeOut")));
             root.Add(cr);
             query.Condition = root;
 

@@ -57,7 +57,7 @@ namespace AKUZ.Client
 
             // The search command goes into a shared menu, so it is added only when no entry of
             // that name exists yet; otherwise a repeated initialisation would add a duplicate.
-            if (menu.FindByName("Поиск пациента") == null)
+            if (menu.GetCommand("Поиск пациента") == null)
             {
                 menu.AddToMenu(new ProcessCommand("Поиск пациента", FindKvdPatientProcessName));
             }
@@ -93,7 +93,7 @@ namespace AKUZ.Client
 
             // Миграционный центр
             StandardListFormParameters migrantListParams = new StandardListFormParameters();
-            migrantListParams.Entity = AMBULANCE_EVENT.EntityName;
+            migrantListParams.Entity = AMBULANCE_EVENT._Entity;
             migrantListParams.Caption = "Миграционный центр";
             migrantListParams.Context = "mc_lab";
             migrantListParams.SaveListState = false;
@@ -137,8 +137,8 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
 
             return keys;
@@ -154,8 +154,8 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_DOCTOR._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_PATIENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_ANALYSIS._Entity));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS.EntityName));
-            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.EntityName));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LAB_ANALYSIS._Entity));
+            keys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
             keys.Add(new ProcessKey("COMMAND_OPEN_FORM", KVD_LPU._Entity));
             return keys;
         }
@@ -285,7 +285,7 @@ namespace AKUZ.Client
                                     break;
                             }
                             break;
-                        case KVD_LAB_ANALYSIS.EntityName:
+                        case KVD_LAB_ANALYSIS._Entity:
                             if (ctx == KvdLabAnalysisOpenFormCtx)
                             {
                                 openForm = new KvdLabAnalysisForm();
@@ -500,7 +500,7 @@ namespace AKUZ.Client
             // create or delete commands in the menu or toolbar.
             if (bo is AMBULANCE_EVENT && context == "mc_lab")
             {
-                if (requestType == PriteTra.CommandsRequestType.ListMenu || requestType == PriteTra.CommandsRequestType.ListToolbar)
+                if (requestType == PriteTra.CommandsRequestType.Menu || requestType == PriteTra.CommandsRequestType.ToolBar)
                 {
                     collection.RemoveByName("Новый");
                     collection.RemoveByName("Удалить");

@@ -11,6 +11,7 @@ namespace AKUZ.Client
     using VCLib.Common;
     using PriteTra.UI;
     using PriteTra.Expression;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     /// <summary>
     /// Client module that supplies a filter limiting notifications to the local institution.

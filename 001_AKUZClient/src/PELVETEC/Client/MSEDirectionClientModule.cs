@@ -83,7 +83,7 @@ namespace AKUZ.Client
             listParams = new StandardListFormParameters();
             listParams.Caption = "Направления на МСЭ (CDA)";
             listParams.Context = ContextCDA;
-            listParams.Entity = CDA_MSE_REFERRAL.ENTITY_NAME;
+            listParams.Entity = CDA_MSE_REFERRAL._Entity;
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(CDA_MSE_REFERRAL.sipCardNote, AMBULANCE_CARD_RECORD.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu),
                 new BaseObjectOperand(LocalConfiguration.LpuMain, null)));
@@ -91,7 +91,7 @@ namespace AKUZ.Client
             // The list is limited to the current LPU's cards and to commissions starting on or
             // after January 1 of the previous year. For example, on 2024-06-10 the cutoff is
             // 2023-01-01.
-            criteria.Add(new Criterion(CDA_MSE_REFERRAL.siaComissionStartDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Date.Year -1, 1, 1)), CriterionOperator.GreaterOrEquals));
+            criteria.Add(new Criterion(CDA_MSE_REFERRAL.siaComissionStartDate, new ConstOperand(new DateTime(LocalConfiguration.GetDateTime().Date.Year -1, 1, 1)), CriterionOperator.GreaterOrEqual));
 
             // Users without the supervisor module get the LPU and year limits as a hidden filter
             // that they cannot remove. Their editable default is from the first day of the
@@ -102,7 +102,7 @@ namespace AKUZ.Client
                 listParams.HiddenFilterLexem = criteria;
                 DateTime dt = LocalConfiguration.GetDateTime().AddMonths(-1);
                 DateTime firstDayDt = new DateTime(dt.Year, dt.Month, 1);
-                listParams.PreferedFilterLexem = new Criterion(new Path(CDA_MSE_REFERRAL.siaComissionStartDate), new ConstOperand(firstDayDt), CriterionOperator.GreaterOrEquals);
+                listParams.PreferedFilterLexem = new Criterion(new Path(CDA_MSE_REFERRAL.siaComissionStartDate), new ConstOperand(firstDayDt), CriterionOperator.GreaterOrEqual);
             }
             else
             {
@@ -113,7 +113,7 @@ namespace AKUZ.Client
             statisticsCommands.Add(rootCommand);
 
             msecDataEntering.AddToMenu(new ProcessCommand("Направление на МСЭ", "FindMSEReferralCDA"), "PELVETEC.Client", @"PELVETEC.Client.Resources.handicap.ico");
-            commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Направление на МСЭ", "FindMSEReferralCDA"), "PELVETEC.Client", @"PELVETEC.Client.Resources.handicap.ico", CommandDisplayStyle.ImageOnly);
+            commands.GetCollection("ТулбарДляДокторов").AddToToolBar(new ProcessCommand("Направление на МСЭ", "FindMSEReferralCDA"), "PELVETEC.Client", @"PELVETEC.Client.Resources.handicap.ico", CommandDisplayStyle.Image);
 
             // These lookups run once per module initialization, and the static dictionaries are
             // replaced as a whole. Until this runs, they stay empty.
@@ -126,47 +126,47 @@ namespace AKUZ.Client
         {
             List<ProcessKey> pKeys = base.GetProcessKeys();
             pKeys.Add(new ProcessKey("FindMSEReferral"));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("MseReferralSendRemdProcess", CDA_MSE_REFERRAL.ENTITY_NAME));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
+            pKeys.Add(new ProcessKey("MseReferralSendRemdProcess", CDA_MSE_REFERRAL._Entity));
             pKeys.Add(new ProcessKey("FindMSEReferralCDA"));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SCOPORG_REPR_ORG.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOCANAM_DISABILITY.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOCANAM_TEMP_DISAB.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_DGN_DIAGNOSIS.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_DGN.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SCOPORG.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SCORES.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SOCANAM.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_VITALPARAM.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PATIENT_CONTACT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_IDENTITY_DOC.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_CONTACT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_STATECUR.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_WORK.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_WORK_CURRENTJOB.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_REGIME_REGIME.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_REGIME.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_EDU.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_PROC.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESCONS.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESINSTR.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESLAB.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_RESLAB_INDICATOR.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_DISABILITY_RATE.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", EMDR_MESSAGE.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOURCE_PAYMENT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOURCE_PAYMENT_CONTACT.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_REGIME_DRUG.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_LINKDOCS.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_LINKDOCS_DOC.ENTITY_NAME));
-            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_CONSENT.ENTITY_NAME));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SCOPORG_REPR_ORG._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOCANAM_DISABILITY._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOCANAM_TEMP_DISAB._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_DGN_DIAGNOSIS._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_DGN._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SCOPORG._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SCORES._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_SOCANAM._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_VITALPARAM._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PATIENT_CONTACT._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_IDENTITY_DOC._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_GUARDIAN_CONTACT._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_STATECUR._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_WORK._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_WORK_CURRENTJOB._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_REGIME_REGIME._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_REGIME._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_EDU._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_PROC._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESCONS._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESINSTR._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_PROC_RESLAB._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_RESLAB_INDICATOR._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_DISABILITY_RATE._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", EMDR_MESSAGE._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOURCE_PAYMENT._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SOURCE_PAYMENT_CONTACT._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_REGIME_DRUG._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_LINKDOCS._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_LINKDOCS_DOC._Entity));
+            pKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL_SECTION_CONSENT._Entity));
             return pKeys;
         }
 
@@ -209,140 +209,140 @@ namespace AKUZ.Client
                     bo = process.Object as BaseObject;
                     switch (bo.Description.Name)
                     {
-                        case CDA_MSE_REFERRAL_SCOPORG_REPR_ORG.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SCOPORG_REPR_ORG._Entity:
                             form = new CdaMseReferralScoporgReprOrgForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SOCANAM_DISABILITY.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SOCANAM_DISABILITY._Entity:
                             form = new CdaMseReferralSocanamDisabilityForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SOCANAM_TEMP_DISAB.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SOCANAM_TEMP_DISAB._Entity:
                             form = new CdaMseReferralSocanamTempDisabForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_DGN_DIAGNOSIS.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_DGN_DIAGNOSIS._Entity:
                             form = new CdaMseReferralDgnDiagnosisForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_SOCANAM.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_SOCANAM._Entity:
                             form = new CdaMseReferralSectionSocanamForm();
                             ((CDA_MSE_REFERRAL_SECTION_SOCANAM)bo).Validation.Value = null;
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_DGN.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_DGN._Entity:
                             form = new CdaMseReferralSectionDgnForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_SCOPORG.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_SCOPORG._Entity:
                             form = new CdaMseReferralSectionScoporgForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_SCORES.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_SCORES._Entity:
                             form = new CdaMseReferralSectionScoresForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_VITALPARAM.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_VITALPARAM._Entity:
                             form = new CdaMseReferralSectionVitalparamForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_PATIENT_CONTACT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_PATIENT_CONTACT._Entity:
                             form = new CdaMseReferralPatientContactForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC._Entity:
                             form = new CdaMseReferralPatientIdentityDocForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_GUARDIAN.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_GUARDIAN._Entity:
                             form = new CdaMseReferralGuardianForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_GUARDIAN_AUTHORITY_DOC._Entity:
                             form = new CdaMseReferralGuardianAuthorityDocForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_GUARDIAN_IDENTITY_DOC.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_GUARDIAN_IDENTITY_DOC._Entity:
                             form = new CdaMseReferralGuardianIdentityDocForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_GUARDIAN_CONTACT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_GUARDIAN_CONTACT._Entity:
                             form = new CdaMseReferralGuardianContactForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_STATECUR.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_STATECUR._Entity:
                             form = new CdaMseReferralSectionStatecurForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_WORK.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_WORK._Entity:
                             form = new CdaMseReferralSectionWorkForm();
                             break;
-                        case CDA_MSE_REFERRAL_WORK_CURRENTJOB.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_WORK_CURRENTJOB._Entity:
                             form = new CdaMseReferralWorkCurrentjobForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_REGIME_REGIME.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_REGIME_REGIME._Entity:
                             form = new CdaMseReferralRegimeRegimeForm();
                             break;
-                        case CDA_MSE_REFERRAL_SECTION_REGIME.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_REGIME._Entity:
                             form = new CdaMseReferralSectionRegimeForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_EDU.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_EDU._Entity:
                             form = new CdaMseReferralSectionEduForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_PROC.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_PROC._Entity:
                             form = new CdaMseReferralSectionProcForm();
                             break;
-                        case CDA_MSE_REFERRAL_PROC_RESCONS.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_PROC_RESCONS._Entity:
                             form = new CdaMseReferralProcResconsForm();
                             break;
-                        case CDA_MSE_REFERRAL_PROC_RESINSTR.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_PROC_RESINSTR._Entity:
                             form = new CdaMseReferralProcResinstrForm();
                             break;
-                        case CDA_MSE_REFERRAL_PROC_RESLAB.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_PROC_RESLAB._Entity:
                             form = new CdaMseReferralProcReslabForm();
                             break;
-                        case CDA_MSE_REFERRAL_RESLAB_INDICATOR.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_RESLAB_INDICATOR._Entity:
                             form = new CdaMseReferralReslabIndicatorForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_DISABILITY_RATE.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_DISABILITY_RATE._Entity:
                             form = new CdaMseReferralDisabilityRateForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity:
                             form = new CdaMseReferralConditionAssessmentForm();
                             // Condition assessments can be edited only by users who have the
                             // supervisor module. Everyone else sees them as read-only.
                             form.ForceReadOnly = !SupervisorClientModule.IsLoaded;
                             break;
 
-                        case CDA_MSE_REFERRAL_SOURCE_PAYMENT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SOURCE_PAYMENT._Entity:
                             form = new CdaMseReferralSourcePaymentForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SOURCE_PAYMENT_CONTACT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SOURCE_PAYMENT_CONTACT._Entity:
                             form = new CdaMseReferralSourcePaymentContactForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_REGIME_DRUG.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_REGIME_DRUG._Entity:
                             form = new CdaMseReferralRegimeDrugForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_OUTSPECMEDCARE._Entity:
                             form = new CdaMseReferralSectionOutspecmedcareForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_SECTION_LINKDOCS.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_LINKDOCS._Entity:
                             form = new CdaMseReferralSectionLinkdocsForm();
                             break;
 
-                        case CDA_MSE_REFERRAL_LINKDOCS_DOC.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_LINKDOCS_DOC._Entity:
                             form = new CdaMseReferralLinkdocsDocForm();
                             break;
-                        case CDA_MSE_REFERRAL_SECTION_CONSENT.ENTITY_NAME:
+                        case CDA_MSE_REFERRAL_SECTION_CONSENT._Entity:
                             form = new CdaMseReferralSectionConsentForm();
                             break;
 
@@ -367,10 +367,10 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> notifyKeys = base.GetNotifyKeys();
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT.ENTITY_NAME));
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD.ENTITY_NAME));
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", EMDR_MESSAGE.ENTITY_NAME));
-            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL.ENTITY_NAME));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_EVENT._Entity));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", AMBULANCE_CARD._Entity));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", EMDR_MESSAGE._Entity));
+            notifyKeys.Add(new ProcessKey("COMMAND_OPEN_FORM", CDA_MSE_REFERRAL._Entity));
             return notifyKeys;
         }
 
@@ -379,7 +379,7 @@ namespace AKUZ.Client
             // This acts only after the normal open-form handling (PostOut). It substitutes this
             // module's forms for cards, events, messages and referrals that arrive in the matching
             // contexts.
-            if (stage == NotifyStage.PostOut && process.Name == "COMMAND_OPEN_FORM")
+            if (stage == NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
                 String context = process.GetParameter("Context") as String;
                 if (process.Object is BaseObject)
@@ -396,14 +396,14 @@ namespace AKUZ.Client
                             // from the LPU format settings, if it has none yet.
                             if (ac.Number.IsNull)
                             {
-                                ac.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.ENTITY_NAME, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), ac.CardLpu.Code.Value);
+                                ac.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, LocalConfiguration.LpuSettings.CardNumberNameFormat.Value, LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value, LocalConfiguration.GetDateTime(), ac.CardLpu.Code.Value);
                             }
                             // A new card without a patient gets a new patient, and both sides of
                             // the link are set so that the card appears in the patient's card
                             // list.
                             if (ac.Patient == null)
                             {
-                                ac.Patient = (PATIENT)ac.Apartment.GetInstance(PATIENT.ENTITY_NAME, true);
+                                ac.Patient = (PATIENT)ac.Apartment.GetInstance(PATIENT._Entity, true);
                                 ac.Patient.AmbulanceCards.Add(ac);
                             }
                         }
@@ -470,7 +470,7 @@ namespace AKUZ.Client
             }
             else if (bo is EMDR_MESSAGE)
             {
-                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.ToolBtn), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
+                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, "COMMAND_OPEN_FORM", ProcessCommandPurpose.Other), "VCLib.Client", "VCLib.Client.DbControls.Icons.Properties.ico");
             }
             else if (bo is CDA_MSE_REFERRAL_CONDITION_ASSESSMENT)
             {
@@ -509,7 +509,7 @@ namespace AKUZ.Client
                 cmr.CardNote = CN_CDA_MSE_REFERRAL.GetInstance(true, cmr.Apartment);
                 cmr.CardNote.CdaDocument = cmr;
 
-                cmr.CardNote.EmdrDocType = EMDRIntegrationProcess.GetEmdrDocType(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CDA_MSE_REFERRAL.ENTITY_NAME).Index, false);
+                cmr.CardNote.EmdrDocType = EMDRIntegrationProcess.GetEmdrDocType(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CDA_MSE_REFERRAL._Entity).Index, false);
                 // Without a document type there is no template lookup and no target systems, so
                 // prefill cannot go on. The exception is raised before any message is added.
                 if (cmr.CardNote.EmdrDocType == null)
@@ -518,7 +518,7 @@ namespace AKUZ.Client
                 }
 
                 Process p = new Process("GetEMDRTemplatesProcess");
-                p.SetParameterValue("ConvertionFromEntity", new List<Int32>() { ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CDA_MSE_REFERRAL.ENTITY_NAME).Index });
+                p.SetParameterValue("ConvertionFromEntity", new List<Int32>() { ObjectDescriptionHelper.CurrentSet.GetObjectDescription(CDA_MSE_REFERRAL._Entity).Index });
                 p.SetParameterValue("alwaysAdd", true);
                 p.SetParameterValue("EmdrDocType", cmr.CardNote.EmdrDocType);
                 p.SetParameterValue("context", context);
@@ -657,7 +657,7 @@ namespace AKUZ.Client
                 cmr.CardNumber.Value = cmr.CardNote.AmbulanceCard.PrimaryKeyAsString;
                 // The patient's sex code is matched against the EHR gender catalogue. If there is
                 // no match, AdministrativeGenderCode stays unset without any error.
-                Query q = new Query(EHR_RUS_C51007.ENTITY_NAME, new Criterion(EHR_RUS_C51007.siaIdEHR, new ConstOperand(cmr.CardNote.AmbulanceCard.Patient.Sex.Code.Value)));
+                Query q = new Query(EHR_RUS_C51007._Entity, new Criterion(EHR_RUS_C51007.siaIdEHR, new ConstOperand(cmr.CardNote.AmbulanceCard.Patient.Sex.Code.Value)));
                 q.Top = 1;
                 var r = q.Run();
                 if(r.Count > 0)
@@ -675,13 +675,13 @@ namespace AKUZ.Client
                     // источник финансирования
                     CDA_MSE_REFERRAL_SOURCE_PAYMENT sp = CDA_MSE_REFERRAL_SOURCE_PAYMENT.GetInstance(true, cmr.Apartment);
 
-                    EHR_RUS_8BBD9QIEL9 entityEhr15 = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL_SOURCE_PAYMENT.ENTITY_NAME, "EhrRus8bbd9qiel9", 1, null) as EHR_RUS_8BBD9QIEL9;
+                    EHR_RUS_8BBD9QIEL9 entityEhr15 = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL_SOURCE_PAYMENT._Entity, "EhrRus8bbd9qiel9", 1, null) as EHR_RUS_8BBD9QIEL9;
                     if (entityEhr15 != null)
                     {
                         sp.EhrRus8bbd9qiel9 = entityEhr15;
                     }
 
-                    EHR_RUS_TLNRCVOJ09 entityEhrIdentity = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL_SOURCE_PAYMENT.ENTITY_NAME, "IdentityDocType", 1, null) as EHR_RUS_TLNRCVOJ09;
+                    EHR_RUS_TLNRCVOJ09 entityEhrIdentity = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL_SOURCE_PAYMENT._Entity, "IdentityDocType", 1, null) as EHR_RUS_TLNRCVOJ09;
                     if (entityEhrIdentity != null)
                     {
                         sp.IdentityDocType = entityEhrIdentity;
@@ -690,7 +690,7 @@ namespace AKUZ.Client
                     // The policy form value is the key used to look up the policy type. When no
                     // mapping is found, both the referral and the payment source are left without
                     // a type.
-                    EHR_RUS_BOL18HMUNF entityEhrInsurancePolicy = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL.ENTITY_NAME, "InsurancePolicyType", policy.PolicyForm.Value, null) as EHR_RUS_BOL18HMUNF;
+                    EHR_RUS_BOL18HMUNF entityEhrInsurancePolicy = EHR.Entities.GetEhrProcess.GetEhr(CDA_MSE_REFERRAL._Entity, "InsurancePolicyType", policy.PolicyForm.Value, null) as EHR_RUS_BOL18HMUNF;
                     if (entityEhrInsurancePolicy != null)
                     {
                         cmr.InsurancePolicyType = entityEhrInsurancePolicy;
@@ -780,7 +780,7 @@ namespace AKUZ.Client
                 // body code are optional.
                 if (ehrDocTypePatient != null && ehrDocTypePatient.EhrRusNn5meatu5t != null && !patient.DocNumber.IsNull && !patient.DocIssueDate.IsNull)
                 {
-                    CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC pid = (CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC)cmr.Apartment.GetInstance(CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC.ENTITY_NAME, true);
+                    CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC pid = (CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC)cmr.Apartment.GetInstance(CDA_MSE_REFERRAL_PATIENT_IDENTITY_DOC._Entity, true);
                     pid.Number.Value = patient.DocNumber.Value;
                     if (!patient.DocSeries.IsEmpty)
                     {
@@ -814,10 +814,10 @@ namespace AKUZ.Client
                     // This OR group keeps jobs that have no end date or that end at or after the
                     // current moment. It is ANDed with the patient criterion above.
                     critStep2.Add(new Criterion(new Path(PATIENT_JOB.siaEndDate), new ConstOperand(null)));
-                    critStep2.Add(new Criterion(new Path(PATIENT_JOB.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime()), PriteTra.Expression.CriterionOperator.GreaterOrEquals));
+                    critStep2.Add(new Criterion(new Path(PATIENT_JOB.siaEndDate), new ConstOperand(LocalConfiguration.GetDateTime()), PriteTra.Expression.CriterionOperator.GreaterOrEqual));
 
                     critStep1.Add(critStep2);
-                    Query qPatientJobs = new Query(PATIENT_JOB.ENTITY_NAME, critStep1);
+                    Query qPatientJobs = new Query(PATIENT_JOB._Entity, critStep1);
                     qPatientJobs.ReturnAttributes = new PathsCollection();
                     qPatientJobs.ReturnAttributes.Add(PATIENT_JOB.siaEndDate);
                     qPatientJobs.ReturnAttributes.Add(PATIENT_JOB.siaWorkPlace);
@@ -893,7 +893,7 @@ namespace AKUZ.Client
                     // guardian. The break stops the loop after that one.
                     if (pp.CurrentRepresentative.Value)
                     {
-                        CDA_MSE_REFERRAL_GUARDIAN g = (CDA_MSE_REFERRAL_GUARDIAN)cmr.Apartment.GetInstance(CDA_MSE_REFERRAL_GUARDIAN.ENTITY_NAME, true);
+                        CDA_MSE_REFERRAL_GUARDIAN g = (CDA_MSE_REFERRAL_GUARDIAN)cmr.Apartment.GetInstance(CDA_MSE_REFERRAL_GUARDIAN._Entity, true);
 
                         if (!pp.MobilePhone.IsEmpty)
                         {
@@ -955,7 +955,7 @@ namespace AKUZ.Client
 
                 // Every new referral is attached to a new treatment event that opens and closes on
                 // today's date.
-                TREATMENT_EVENT s = (TREATMENT_EVENT)cmr.Apartment.GetInstance(TREATMENT_EVENT.ENTITY_NAME, true);
+                TREATMENT_EVENT s = (TREATMENT_EVENT)cmr.Apartment.GetInstance(TREATMENT_EVENT._Entity, true);
                 s.CloseDate.Value = LocalConfiguration.GetDateTime().Date;
                 s.EventDate.Value = LocalConfiguration.GetDateTime().Date;
                 cmr.EventBase = s;

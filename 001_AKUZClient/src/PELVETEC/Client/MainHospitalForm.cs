@@ -334,7 +334,7 @@ namespace AKUZ.Client
             MovementsListView.MultiSelect = true; // Äîñòóïíîñòü âûäåëåíèÿ íåñêîëüêèõ ýëåìåíòîâ â ÒÀÁÅ "Äèàãíîçû ïîñòóïëåíèÿ".
             // The form only fetches its data and is not meant to write it back. This matches the
             // read-only loading of the stay record.
-            FetchMode = FetchMode.FetchOnly;
+            FetchMode = FetchMode.Default;
         }
         #endregion Êîíñòðóêòîð
 

@@ -2209,7 +2209,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.panel1);
-            this.FetchMode = PriteTra.UI.FetchMode.SelectedObject;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(1020, 1152);
             this.MinimumSize = new System.Drawing.Size(1020, 1152);
             this.Name = "MainMkfDiagnosisForm";

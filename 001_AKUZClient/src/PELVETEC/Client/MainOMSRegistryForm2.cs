@@ -61,7 +61,7 @@ namespace AKUZ.Client {
 
 		private void WLbutton_Click(object sender, EventArgs e) {
 			BRANCH CurrentBranch = null;
-			Query QueryBranch = new Query(BRANCH.ClassName);
+			Query QueryBranch = new Query(BRANCH._Entity);
 			Criteria critBranch = new Criteria();
 			critBranch.Add(new Criterion(BRANCH.siaBranchCode, new ConstOperand(selectedBranchCode)));
 			critBranch.Add(new Criterion(new Path(BRANCH.sipLpuMain, LPU_MAIN.siaLpuID), new ConstOperand(selectedLpu.LpuID.Value)));
@@ -201,7 +201,7 @@ namespace AKUZ.Client {
 					RegistryData.BranchName = chooseForm.RegistryData.BranchName;
 					RegistryData.SelectDate = currentDate;
 				}			
-				Query Query = new Query(LPU_MAIN.ClassName);
+				Query Query = new Query(LPU_MAIN._Entity);
 				Query.Condition = new Criterion(LPU_MAIN.siaCode, new ConstOperand(chooseForm.RegistryData.LpuCode));
 				Query.Top = 1;
 				Query.ReturnAttributes.Add(LPU_MAIN.siaCode);

@@ -466,7 +466,7 @@ namespace AKUZ.Client {
             this.Controls.Add(this.SnilsTextBox);
             this.Controls.Add(this.AddressLabel);
             this.Controls.Add(this.AddressTextBox);
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MinimumSize = new System.Drawing.Size(933, 197);
             this.Name = "MassScreeningDataFileForm";
             this.Size = new System.Drawing.Size(933, 197);

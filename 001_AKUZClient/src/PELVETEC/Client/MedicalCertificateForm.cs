@@ -176,7 +176,7 @@ namespace AKUZ.Client
             {
                 // Only values changed in the voucher form are merged back. The button color is
                 // then refreshed and the form marked dirty.
-                MedicalCertificate.MergeFrom(medCart, MergeOverwriteMode.OnlyNewValue);
+                MedicalCertificate.MergeFrom(medCart, MergeOverwriteMode.Overwrite);
                 setVoucherButtonColor();
                 SetDirty();
             }

@@ -292,7 +292,7 @@ namespace AKUZ.Client
                                     new Criterion(
                                         AmbulanceCardRecord.sipAmbulanceCard,
                                         new BaseObjectOperand(MentalDispanserisationInit.AmbulanceCard)),
-                                    new Criterion(AmbulanceCardRecord.siaPostingDate, new ConstOperand(MentalDispanserisationInit.PostingDate.Value), CriterionOperator.LessThanOrEqualTo)
+                                    new Criterion(AmbulanceCardRecord.siaPostingDate, new ConstOperand(MentalDispanserisationInit.PostingDate.Value), CriterionOperator.LessOrEqual)
 
                                 },
                                 ReturnAttributes = new PathsCollection
@@ -1463,7 +1463,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.AgeLabel);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.PatientLabel);
-            this.FetchMode = PriteTra.UI.FetchMode.All;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.MaximumSize = new System.Drawing.Size(841, 825);
             this.MinimumSize = new System.Drawing.Size(841, 825);
             this.Name = "MentalDispanserisationForm";

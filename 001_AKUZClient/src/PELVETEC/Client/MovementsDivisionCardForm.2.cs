@@ -9,6 +9,7 @@ namespace AKUZ.Client
     using PriteTra.Processes.UI;
     using PriteTra.UI;
     using VCLib.Extensions.BaseObject;
+    using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
     public partial class MovementsDivisionCardForm : PELVETECDataForm
     {
@@ -135,9 +136,9 @@ namespace AKUZ.Client
             Criteria criteria = new Criteria();
             Criteria crit1 = new Criteria(ConditionType.Or);
             crit1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(null)));
-            crit1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(d), CriterionOperator.GreaterThanOrEquals));
+            crit1.Add(new Criterion(new Path(TABLE_OF_FEED.siaEndDate), new ConstOperand(d), CriterionOperator.GreaterOrEqual));
             criteria.Add(crit1);
-            criteria.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(d), CriterionOperator.LessThanOrEquals));
+            criteria.Add(new Criterion(new Path(TABLE_OF_FEED.siaStartDate), new ConstOperand(d), CriterionOperator.LessOrEqual));
             EatTableLinkBox.HiddenFilter = criteria;
         }
 

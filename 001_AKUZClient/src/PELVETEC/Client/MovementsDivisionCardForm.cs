@@ -15,6 +15,7 @@ using PriteTra.Common.Fields;
 using PriteTra.Processes.UI;
 using PriteTra.Common.UI;
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 
 namespace AKUZ.Client
@@ -549,10 +550,10 @@ namespace AKUZ.Client
             critExistsExists.EntityName ="PELVETEC.AMOUNT_BED";
             critExistsExists.Path = new Path(AKUZ.Entities.DIVISION_LINK_STRUCTURE_BED.sicAmountBeds);
             var critExistsExistsOur = new Criteria();
-            critExistsExistsOur.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateBegin, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.LessEqual));
+            critExistsExistsOur.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateBegin, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.LessOrEqual));
             var critOr1 = new Criteria(ConditionType.Or);
             critOr1.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(null)));
-            critOr1.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.MoreEqual));
+            critOr1.Add(new Criterion(AKUZ.Entities.AMOUNT_BED.siaDateEnd, new ConstOperand(MovementsDivisionCard.GetAttribute(AKUZ.Entities.MOVEMENTS_DIVISION_REANIMATION_CARD.siaDateIn)), CriterionOperator.GreaterOrEqual));
             critExistsExistsOur.Add(critOr1);
             critExistsExists.Condition = critExistsExistsOur;
             critExists.Add(critExistsExists);

@@ -515,7 +515,7 @@ namespace AKUZ.Client {
 			this.AutoScroll = true;
 			this.AutoScrollMargin = new System.Drawing.Size(0, 10);
 			this.Controls.Add(this.panel1);
-			this.FetchMode = PriteTra.UI.FetchMode.OnEveryShow;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MaximumSize = new System.Drawing.Size(1350, 706);
 			this.MinimumSize = new System.Drawing.Size(600, 474);
 			this.Name = "OnkCytologyRouteForm";

@@ -214,7 +214,7 @@ namespace AKUZ.Client {
 				bool readOnly = LocalConfiguration.CurrentPost == null || !BaseObject.Equals(OnkCytologyRoute.OnkCytologyResult.Post, LocalConfiguration.CurrentPost);
 				onkCytologyResult = OpenFormProcess.Run(onkCytologyResult, true, Context, this, new Path(ONK_CYTOLOGY_ROUTE_BASE.silOnkCytologyResult), readOnly) as ONK_CYTOLOGY_RESULT;
 				if (onkCytologyResult != null) {
-					OnkCytologyRoute.OnkCytologyResult.MergeFrom(onkCytologyResult, MergeOverwriteMode.Always, null);
+					OnkCytologyRoute.OnkCytologyResult.MergeFrom(onkCytologyResult, MergeOverwriteMode.Overwrite, null);
 					SetDirty();
 					RefreshData();
 				}

@@ -459,7 +459,7 @@ namespace AKUZ.Client
             // 
             // createDiagnosis
             // 
-            this.createDiagnosis.Image = global::PELVETEC.Client.Properties.Resources.down;
+            this.createDiagnosis.Image = global::AKUZ.Client.Properties.Resources.down;
             this.createDiagnosis.Location = new System.Drawing.Point(228, 188);
             this.createDiagnosis.Name = "createDiagnosis";
             this.createDiagnosis.Size = new System.Drawing.Size(38, 35);

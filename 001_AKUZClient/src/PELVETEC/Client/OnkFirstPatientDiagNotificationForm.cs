@@ -329,7 +329,7 @@ namespace AKUZ.Client
 			            // The confirmed clone is merged into oldCard before oldCard is attached.
 			            // This means the attached object is the one built above, not the clone
 			            // returned by the form.
-			            oldCard.MergeFrom(clonedCard, MergeOverwriteMode.Old);
+			            oldCard.MergeFrom(clonedCard, MergeOverwriteMode.Overwrite);
 			            OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard = oldCard;
 			            setDiagnosisAfterEdited();
 			            RefreshData();
@@ -342,7 +342,7 @@ namespace AKUZ.Client
 	            }
 	            else
 	            {
-		            OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard.MergeFrom(clonedCard, MergeOverwriteMode.Old);
+		            OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard.MergeFrom(clonedCard, MergeOverwriteMode.Overwrite);
 
 		            setDiagnosisAfterEdited();
 		            // Only the existing-card path asks the list for more data before refreshing.
@@ -384,7 +384,7 @@ namespace AKUZ.Client
             if (diagClone != null)
             {
                 diagClone.LastEditUser = LocalConfiguration.CurrentUser;
-                diag.MergeFrom(diagClone, MergeOverwriteMode.Old);
+                diag.MergeFrom(diagClone, MergeOverwriteMode.Overwrite);
                 
                 setDiagnosisAfterEdited();
                 RefreshData();
@@ -463,7 +463,7 @@ namespace AKUZ.Client
                 // The merge runs for an existing card as well as for a card just attached above.
                 if (OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard != null)
                 {
-					OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard.MergeFrom(clonedCard, MergeOverwriteMode.Old);
+					OnkFirstPatientDiagNotification.OnkMovementCard.OnkRegistryCard.MergeFrom(clonedCard, MergeOverwriteMode.Overwrite);
 
 					setDiagnosisAfterEdited(); 
 					RefreshData();

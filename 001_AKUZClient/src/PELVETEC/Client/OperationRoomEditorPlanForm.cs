@@ -179,8 +179,8 @@ namespace AKUZ.Client
                 Criteria criteriaMed = new Criteria();
                 // The range is half-open: from midnight up to, but not including, the next
                 // midnight. An operation at exactly 00:00 the next day is excluded.
-                criteriaMed.Add(new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(_currentDate.Date), CriterionOperator.GreaterOrEqualTo));
-                criteriaMed.Add(new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(_currentDate.Date.AddDays(1)), CriterionOperator.LessThan));
+                criteriaMed.Add(new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(_currentDate.Date), CriterionOperator.GreaterOrEqual));
+                criteriaMed.Add(new Criterion(PLANNED_OPERATION.siaOperationTime, new ConstOperand(_currentDate.Date.AddDays(1)), CriterionOperator.Less));
                 criteria.Add(criteriaMed);
                 criteria.Add(new Criterion(PLANNED_OPERATION.sipOperationRoom, new BaseObjectOperand(_operationRoom)));
             }

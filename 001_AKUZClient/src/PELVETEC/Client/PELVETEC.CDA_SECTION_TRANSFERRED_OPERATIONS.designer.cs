@@ -84,10 +84,10 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.CdaPostponedOperationCodingsLabel);
             this.Controls.Add(this.CdaPostponedOperationCodingsDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.GetAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionTransferredOperationsForm";
             this.Size = new System.Drawing.Size(480, 101);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -185,7 +185,7 @@ namespace AKUZ.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = PELVETEC.Client.Properties.Resources.blueCDAFormFon;
+            this.BackgroundImage = AKUZ.Client.Properties.Resources.blueCDAFormFon;
             this.Controls.Add(this.EhrRusGrp472Label);
             this.Controls.Add(this.EhrRusGrp472VCLibLinkBox);
             this.Controls.Add(this.CdaPreviousBloodTransfusionssLabel);
@@ -196,7 +196,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.EhrRusT223619B9QVCLibLinkBox);
             this.Controls.Add(this.CdaPreviouslyOccuringComlicationssLabel);
             this.Controls.Add(this.CdaPreviouslyOccuringComlicationssDbcListView2);
-            this.FetchMode = PriteTra.UI.FetchMode.GetAll;
+            this.FetchMode = PriteTra.UI.FetchMode.Full;
             this.Name = "CdaSectionTransfusionHistoryForm";
             this.Size = new System.Drawing.Size(490, 371);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -18,6 +18,7 @@ using STOR.Entities;
 using STOR.Client;
 
 using AKUZ.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {

@@ -1064,7 +1064,7 @@ namespace AKUZ.Client
             AutoScroll = true;
             Controls.Add(panel2);
             Controls.Add(panel1);
-            FetchMode = PriteTra.UI.FetchMode.fmAsync;
+            FetchMode = PriteTra.UI.FetchMode.Default;
             Margin = new System.Windows.Forms.Padding(5);
             MinimumSize = new System.Drawing.Size(1070, 748);
             Name = "PatientMonitoringProgramForm";

@@ -72,7 +72,7 @@ namespace AKUZ.Client
             // and cancelling leaves _kkmClient null.
             if(LocalConfiguration.Branch != null)
             {
-                var q = new Query(KKM_SETTINGS.ClassKey);
+                var q = new Query(KKM_SETTINGS._Entity);
                 q.ReturnAttributes = new PathsCollection(new List<IStepAttribute>()
                     {
                         KKM_SETTINGS.siaKkmName,
@@ -142,11 +142,11 @@ namespace AKUZ.Client
         {
             if (PaidServicesClientModule.UseLoyalitySistem)
             {
-                Query q = new Query(LOYALITY_CARD_LEXEM.ClassKey);
+                Query q = new Query(LOYALITY_CARD_LEXEM._Entity);
                 Criteria c = new Criteria();
                 c.Add(new Criterion(LOYALITY_CARD_LEXEM.sipLpuMain, new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                c.Add(new Criterion(LOYALITY_CARD_LEXEM.siaDateBegin,new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.LessEqual));
-                c.Add(new Criterion(LOYALITY_CARD_LEXEM.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterEqual));
+                c.Add(new Criterion(LOYALITY_CARD_LEXEM.siaDateBegin,new ConstOperand(LocalConfiguration.GetDateTime().Date),CriterionOperator.LessOrEqual));
+                c.Add(new Criterion(LOYALITY_CARD_LEXEM.siaDateEnd, new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual));
                 q.Condition = c;
                 q.ReturnAttributes.Add(LOYALITY_CARD_LEXEM.siaAlgorithm);
                 q.ReturnAttributes.Add(LOYALITY_CARD_LEXEM.siaSortKey);
@@ -691,37 +691,37 @@ namespace AKUZ.Client
             attributes.Add(CONTRACT_PAYMENT.siaCreateDate);
             PriteTra.Expression.Path paymentPhysicalPath = new PriteTra.Expression.Path();
             paymentPhysicalPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            paymentPhysicalPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            paymentPhysicalPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             paymentPhysicalPath.Add(PAYMENT_BASE.sipEventService);
             paymentPhysicalPath.Add(EVENT_SERVICE.siaCostD);
             attributes.Add(paymentPhysicalPath);
             PriteTra.Expression.Path itemIncludedEserviceCostDPath = new PriteTra.Expression.Path();
             itemIncludedEserviceCostDPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemIncludedEserviceCostDPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemIncludedEserviceCostDPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemIncludedEserviceCostDPath.Add(PAYMENT_BASE.sipEventService);
             itemIncludedEserviceCostDPath.Add(EVENT_SERVICE.sicIncludedEventServices);
             attributes.Add(itemIncludedEserviceCostDPath);
             PriteTra.Expression.Path itemIncludedCostPath = new PriteTra.Expression.Path();
             itemIncludedCostPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemIncludedCostPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemIncludedCostPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemIncludedCostPath.Add(PAYMENT_BASE.sipEventService);
             itemIncludedCostPath.Add(EVENT_SERVICE.siaCost);
             attributes.Add(itemIncludedCostPath);
             PriteTra.Expression.Path itemMedServicePath = new PriteTra.Expression.Path();
             itemMedServicePath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemMedServicePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemMedServicePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemMedServicePath.Add(PAYMENT_BASE.sipMedicalService);
             itemMedServicePath.Add(MEDICAL_SERVICE.siaNameFull);
             attributes.Add(itemMedServicePath);
             PriteTra.Expression.Path itemMedServiceCodePath = new PriteTra.Expression.Path();
             itemMedServiceCodePath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemMedServiceCodePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemMedServiceCodePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemMedServiceCodePath.Add(PAYMENT_BASE.sipMedicalService);
             itemMedServiceCodePath.Add(MEDICAL_SERVICE.siaCode);
             attributes.Add(itemMedServiceCodePath);
             PriteTra.Expression.Path itemMedServicePassportPath = new PriteTra.Expression.Path();
             itemMedServicePassportPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemMedServicePassportPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemMedServicePassportPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemMedServicePassportPath.Add(PAYMENT_BASE.sipMedicalService);
             itemMedServicePassportPath.Add(MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks);
             itemMedServicePassportPath.Add(MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument);
@@ -730,7 +730,7 @@ namespace AKUZ.Client
             attributes.Add(itemMedServicePassportPath);
             PriteTra.Expression.Path itemMedServicePassportPhonePath = new PriteTra.Expression.Path();
             itemMedServicePassportPhonePath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemMedServicePassportPhonePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemMedServicePassportPhonePath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemMedServicePassportPhonePath.Add(PAYMENT_BASE.sipMedicalService);
             itemMedServicePassportPhonePath.Add(MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks);
             itemMedServicePassportPhonePath.Add(MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument);
@@ -739,7 +739,7 @@ namespace AKUZ.Client
             attributes.Add(itemMedServicePassportPhonePath);
             PriteTra.Expression.Path itemMedServicePassportVATINPath = new PriteTra.Expression.Path();
             itemMedServicePassportVATINPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemMedServicePassportVATINPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemMedServicePassportVATINPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemMedServicePassportVATINPath.Add(PAYMENT_BASE.sipMedicalService);
             itemMedServicePassportVATINPath.Add(MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks);
             itemMedServicePassportVATINPath.Add(MEDICAL_SERVICE_POINT_EXCHANGE_LINK.sipPointExchangeClinicaldocument);
@@ -748,19 +748,19 @@ namespace AKUZ.Client
             attributes.Add(itemMedServicePassportVATINPath);
             PriteTra.Expression.Path itemCountPath = new PriteTra.Expression.Path();
             itemCountPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemCountPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemCountPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemCountPath.Add(PAYMENT_BASE.sipEventService);
             itemCountPath.Add(EVENT_SERVICE.siaServiceCount);
             attributes.Add(itemCountPath);
             PriteTra.Expression.Path itemCoefficientPath = new PriteTra.Expression.Path();
             itemCoefficientPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            itemCoefficientPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            itemCoefficientPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             itemCoefficientPath.Add(PAYMENT_BASE.sipEventService);
             itemCoefficientPath.Add(EVENT_SERVICE.siaCoefficient);
             attributes.Add(itemCoefficientPath);
             PriteTra.Expression.Path parametersCostPath = new PriteTra.Expression.Path();
             parametersCostPath.Add(CONTRACT_PAYMENT.sicPaymentBases);
-            parametersCostPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL.ClassKey));
+            parametersCostPath.Add(new PriteTra.Expression.StepAs(PAYMENT_PHYSICAL._Entity));
             parametersCostPath.Add(PAYMENT_BASE.sipEventService);
             parametersCostPath.Add(EVENT_SERVICE.sicEventServiceParameters);
             parametersCostPath.Add(EVENT_SERVICE_PARAMETER.siaCost);
@@ -818,7 +818,7 @@ namespace AKUZ.Client
 	    {
 	        if (payment.Cost.Value > 0)
 	        {
-	            Query q = new Query(PAID_SERVICE_COST.ClassKey);
+	            Query q = new Query(PAID_SERVICE_COST._Entity);
 	            Criteria c = new Criteria();
 	            c.Add(new Criterion(new Path(PAID_SERVICE_COST.sipCostCategory),
                     new BaseObjectOperand(((PAID_SERVICE_CONTRACT)payment.ContractPayment.PhysicalContract).CostCategory)));
@@ -829,11 +829,11 @@ namespace AKUZ.Client
                 Criteria c1 = new Criteria(ConditionType.Or);
                 Criteria c2 = new Criteria();
                 c2.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(null)));
-                c2.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate),new ConstOperand(payment.PostingDate.Value.Date),CriterionOperator.LessEqual));
+                c2.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate),new ConstOperand(payment.PostingDate.Value.Date),CriterionOperator.LessOrEqual));
 	            c1.Add(c2);
                 Criteria c3 = new Criteria();
-                c3.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(payment.PostingDate.Value.Date), CriterionOperator.GreaterEqual));
-                c3.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(payment.PostingDate.Value.Date), CriterionOperator.LessEqual));
+                c3.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDateEnd), new ConstOperand(payment.PostingDate.Value.Date), CriterionOperator.GreaterOrEqual));
+                c3.Add(new Criterion(new Path(PAID_SERVICE_COST.siaDate), new ConstOperand(payment.PostingDate.Value.Date), CriterionOperator.LessOrEqual));
 	            c1.Add(c3);
 	            c.Add(c1);
 	            q.Condition = c;
@@ -859,7 +859,7 @@ namespace AKUZ.Client
 	    /// </summary>
 	    private LOYALITY_CARD CheckLoyalityCard(PHYSICAL_CONTRACT contract)
         {
-            Query q = new Query(LOYALITY_CARD.ClassKey);
+            Query q = new Query(LOYALITY_CARD._Entity);
             Criteria c = new Criteria();
             c.Add(new Criterion(new Path(LOYALITY_CARD.sipPatient, PATIENT.siaPatientID), new ConstOperand(contract.AmbulanceEvent.AmbulanceCard.Patient.PatientID.Value)));
             c.Add(new Criterion(LOYALITY_CARD.sipDirectLpu, new BaseObjectOperand(LocalConfiguration.LpuMain)));
@@ -870,7 +870,7 @@ namespace AKUZ.Client
             {
                 if (MessageBox.Show("Создать карту лояльности?", "Кассовые операции", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    LOYALITY_CARD card = (LOYALITY_CARD) contract.Apartment.GetInstance(LOYALITY_CARD.ClassKey);
+                    LOYALITY_CARD card = (LOYALITY_CARD) contract.Apartment.GetInstance(LOYALITY_CARD._Entity);
                     contract.AmbulanceEvent = contract.AmbulanceEvent;
                     card.Patient = contract.AmbulanceEvent.AmbulanceCard.Patient;
                     card.DirectLpu = LocalConfiguration.LpuMain;
@@ -883,7 +883,7 @@ namespace AKUZ.Client
             else
             {
                 var cardId = ((LOYALITY_CARD) r[(int) 0]).LoyalityCardID.Value;
-                return (LOYALITY_CARD)contract.Apartment.GetInstance(LOYALITY_CARD.ClassKey,cardId);
+                return (LOYALITY_CARD)contract.Apartment.GetInstance(LOYALITY_CARD._Entity,cardId);
             }
         }
 
@@ -1082,7 +1082,7 @@ namespace AKUZ.Client
                 physicalContract.FetchAttributes.Add(new Path(PHYSICAL_CONTRACT.sicContractPayments, CONTRACT_PAYMENT.sicPaymentBases,
                         PAYMENT_BASE.silLoaylityTransaction, LOYALITY_TRANSACTION.sipLoyalityCard));
                 physicalContract.FetchAttributes.Add(new Path(PAID_SERVICE_CONTRACT.sicEventServices,
-                    EVENT_SERVICE.sicPaymentBases, new StepAs(PAYMENT_GUARANTEE.ClassKey), PAYMENT_GUARANTEE.sipGuaranteePayLetter,
+                    EVENT_SERVICE.sicPaymentBases, new StepAs(PAYMENT_GUARANTEE._Entity), PAYMENT_GUARANTEE.sipGuaranteePayLetter,
                     GUARANTEE_PAY_LETTER.sicGuaranteeLinkMedservices));
 				physicalContract.FetchAttributes.Add(new Path(PHYSICAL_CONTRACT.sipPolicy));
 				physicalContract.FetchAttributes.Add(new Path(PAID_SERVICE_CONTRACT.sicEventServices, EVENT_SERVICE.sicEventServiceParameters));

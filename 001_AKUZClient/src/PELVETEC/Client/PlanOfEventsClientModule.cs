@@ -23,10 +23,10 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY.EntityName));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK.EntityName));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON.EntityName));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK.EntityName));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY._Entity));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK._Entity));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON._Entity));
+            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK._Entity));
             return keys;
         }
         public static ComponentKey Key = new ComponentKey("PELVETEC", "PlanOfEventsClientModule");
@@ -47,24 +47,24 @@ namespace AKUZ.Client
                 IForm form = null;
                 switch (processedObj.Description.Name)
                 {
-                    case OBSTETRIC_SURVEY.EntityName:
+                    case OBSTETRIC_SURVEY._Entity:
                         {
                             form = new ObstetricsSurveyForm();
                         }
                         break;
-                    case PLAN_OF_EVENT_LINK.EntityName:
+                    case PLAN_OF_EVENT_LINK._Entity:
                         {
                             form = new PlanOfEventLinkForm();
                         }
                         break;
-                    case PLAN_OF_CANCEL_LINK.EntityName:
+                    case PLAN_OF_CANCEL_LINK._Entity:
                         {
                             form = new PlanOfCancelLinkForm();
                         }
                         break;
                     // Talons get no form, so opening one adds no form process; unregistered
                     // entities fall back to AutoDataForm.
-                    case PLAN_OF_EVENT_TALON.EntityName:
+                    case PLAN_OF_EVENT_TALON._Entity:
                         break;
                     default:
                         form = new AutoDataForm();

@@ -403,7 +403,7 @@ namespace AKUZ.Client
                 
                 // Only process commands with a non-empty Path become checkboxes. Root commands are
                 // walked recursively, so nested process commands are collected at any depth.
-                foreach (Command command in commandCollection.GetCollectionForAll("Отчет"))
+                foreach (Command command in commandCollection.GetCollection("Отчет"))
                 {
                     ProcessCommand process = command as ProcessCommand;
                     if (process != null)

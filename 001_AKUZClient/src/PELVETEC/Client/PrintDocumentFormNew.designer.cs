@@ -91,7 +91,7 @@ namespace AKUZ.Client
             // 
             // pictureBox1
             // 
-            this.pictureBox1.BackgroundImage = global::PELVETEC.Client.Properties.Resources.green_info;
+            this.pictureBox1.BackgroundImage = global::AKUZ.Client.Properties.Resources.green_info;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pictureBox1.Location = new System.Drawing.Point(519, 3);
             this.pictureBox1.Name = "pictureBox1";

@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.Controls.Add(this.RecordDateLabel);
             this.Controls.Add(this.RecordDateVCLibDateBox);
 
-            this.FetchMode = PriteTra.UI.FetchMode.Auto;
+            this.FetchMode = PriteTra.UI.FetchMode.Default;
             this.MaximumSize = new System.Drawing.Size(264, 78);
             this.MinimumSize = new System.Drawing.Size(264, 78);
             this.Name = "PulmoComputerTomographyForm";

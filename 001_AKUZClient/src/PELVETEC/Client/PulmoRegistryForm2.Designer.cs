@@ -404,7 +404,7 @@ namespace AKUZ.Client
             // 
             this.Familiapanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.Familiapanel.BackColor = System.Drawing.SystemColors.Control;
-            this.Familiapanel.BackgroundImage = global::PELVETEC.Client.Properties.Resources.CustomActionsEditor_5850;
+            this.Familiapanel.BackgroundImage = global::AKUZ.Client.Properties.Resources.CustomActionsEditor_5850;
             this.Familiapanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.Familiapanel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Familiapanel.Location = new System.Drawing.Point(381, 18);

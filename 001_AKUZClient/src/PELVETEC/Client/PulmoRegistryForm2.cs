@@ -68,63 +68,63 @@ namespace AKUZ.Client
             this.PulmoHospitalMovementCardsDbcListView2.SetDataPath(PULMO_REGISTRY.sicPulmoHospitalMovementCards.ToPath());
             this.Connect(this.PulmoHospitalMovementCardsDbcListView2);
 
-            this.DateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaRecordDate));
+            this.DateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaRecordDate));
             this.Connect(this.DateVCLibDateBox);
 
-            this.IllnessDateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaIllnessDate));
+            this.IllnessDateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaIllnessDate));
             this.Connect(this.IllnessDateVCLibDateBox);
 
-            this.ConcomitantConditionsDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions));
+            this.ConcomitantConditionsDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions));
             this.Connect(this.ConcomitantConditionsDbcBitCheckedListBox);
 
-            this.PastIllnessesDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichPastIllnesses));
+            this.PastIllnessesDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichPastIllnesses));
             this.Connect(this.PastIllnessesDbcBitCheckedListBox);
 
-            this.DispDateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaDispDate));
+            this.DispDateVCLibDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaDispDate));
             this.Connect(this.DispDateVCLibDateBox);
 
-            this.BodyMassIndexPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaBodyMassIndex));
+            this.BodyMassIndexPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaBodyMassIndex));
             this.Connect(this.BodyMassIndexPELVETECNumBox);
 
-            this.HeghtPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaHeght));
+            this.HeghtPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaHeght));
             this.Connect(this.HeghtPELVETECNumBox);
 
-            this.WeightPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaWeight));
+            this.WeightPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaWeight));
             this.Connect(this.WeightPELVETECNumBox);
 
-            this.DrugsDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichDrugs));
+            this.DrugsDbcBitCheckedListBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichDrugs));
             this.Connect(this.DrugsDbcBitCheckedListBox );
 
-            this.AnotherDrugsDbcTextBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaAnotherDrugs));
+            this.AnotherDrugsDbcTextBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaAnotherDrugs));
             this.Connect(this.AnotherDrugsDbcTextBox);
             
-            this.LowWeightHeparinsAnticoagulationTherapyDbcComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichLowWeightHeparinsAnticoagulationTherapy));
+            this.LowWeightHeparinsAnticoagulationTherapyDbcComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichLowWeightHeparinsAnticoagulationTherapy));
             this.Connect(this.LowWeightHeparinsAnticoagulationTherapyDbcComboBoxTbl);
 
-            this.PulmoExaminationsDbcListView2.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sicPulmoExaminations));
+            this.PulmoExaminationsDbcListView2.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sicPulmoExaminations));
             this.Connect(this.PulmoExaminationsDbcListView2);
 
-            this.DirectedToRehabilitationDbcComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichDirectedToRehabilitation));
+            this.DirectedToRehabilitationDbcComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichDirectedToRehabilitation));
             this.Connect(this.DirectedToRehabilitationDbcComboBoxTbl);
 
-            this.FibrinogenPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaFibrinogen));
+            this.FibrinogenPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaFibrinogen));
             this.Connect(this.FibrinogenPELVETECNumBox);
 
-            this.DDimerPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaDDimer));
+            this.DDimerPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaDDimer));
             this.Connect(this.DDimerPELVETECNumBox);
 
-            this.CReactiveProteinLevelPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaCReactiveProteinLevel));
+            this.CReactiveProteinLevelPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaCReactiveProteinLevel));
             this.Connect(this.CReactiveProteinLevelPELVETECNumBox);
 
-            this.PostVCLibLinkBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipCreatedPost));
+            this.PostVCLibLinkBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipCreatedPost));
             this.Connect(this.PostVCLibLinkBox);
 
-            this.ThrombolysisPointSumPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaThrombolysisPointSum));
+            this.ThrombolysisPointSumPELVETECNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaThrombolysisPointSum));
             this.Connect(this.ThrombolysisPointSumPELVETECNumBox);
 
             // The patient's registered organisation, shown read-only; distinct from the registry's
             // own attachment bound to LpuMainToVCLibLinkBox.
-            this.LpuMainLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
+            this.LpuMainLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
             this.LpuMainLinkBox.SetSearchPath(LPU_MAIN.siaCode.ToPath(), LPU_MAIN.siaName.ToPath());
             this.LpuMainLinkBox.DisplayLexem = LPU_MAIN.siaCode.ToPath();
             this.Connect(this.LpuMainLinkBox);
@@ -133,47 +133,47 @@ namespace AKUZ.Client
             this.LpuMainNameTextBox.SetDataPath(LPU_MAIN.siaName.ToPath());
             this.LpuMainLinkBox.Connect(this.LpuMainNameTextBox);
                 
-            this.StateLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipRegistration).pipe(REGISTRATION.sipState));
+            this.StateLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipState));
             // Ties LpuMainLinkBox to the chosen state's sipLpuMain path.
             this.StateLinkBox.AddDependedControl(this.LpuMainLinkBox, STATE.sipLpuMain);
             this.StateLinkBox.DisplayLexem = STATE.siaStateNumber.ToPath();
             this.Connect(this.StateLinkBox);
 
-            this.CardNumberTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipRegistration).pipe(REGISTRATION.siaCardNumber));
+            this.CardNumberTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.siaCardNumber));
             this.Connect(this.CardNumberTextBox);
 
-            this.AddressDbcTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipAddressReal).pipe(PATIENT_ADDRESS.siaAddress));
+            this.AddressDbcTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAddressReal).pipe(PATIENT_ADDRESS.siaAddress));
             this.Connect(this.AddressDbcTextBox);
 
             this.LpuMainToVCLibLinkBox.SetDataPath(PULMO_REGISTRY.sipLpuMain);
             this.Connect(this.LpuMainToVCLibLinkBox);
 
-            this.GestationalAgeNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaGestationalAge));
+            this.GestationalAgeNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaGestationalAge));
             this.Connect(this.GestationalAgeNumBox);
 
-            this.ThrombosisRiskComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichThrombosisRisk));
+            this.ThrombosisRiskComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichThrombosisRisk));
             this.Connect(this.ThrombosisRiskComboBoxTbl);
 
-            this.DiseaseCourseComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sichDiseaseCourse));
+            this.DiseaseCourseComboBoxTbl.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sichDiseaseCourse));
             this.Connect(this.DiseaseCourseComboBoxTbl);
 
-            this.DueDateDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaDueDate));
+            this.DueDateDateBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaDueDate));
             this.Connect(this.DueDateDateBox);
 
-            this.DeliveryTermNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaDeliveryTerm));
+            this.DeliveryTermNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaDeliveryTerm));
             this.Connect(this.DeliveryTermNumBox);
 
-            this.EhrRusFrn430LinkBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipEhrRusFrn430));
+            this.EhrRusFrn430LinkBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipEhrRusFrn430));
             this.Connect(this.EhrRusFrn430LinkBox);
 
-            this.PointSumPregnantNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaPointSumPregnant));
+            this.PointSumPregnantNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaPointSumPregnant));
             this.Connect(this.PointSumPregnantNumBox);
 
             // ConsultationLpu lives on the registry, not on the ambulance card.
             this.ConsultationLpuLinkBox.SetDataPath(PULMO_REGISTRY.sipConsultationLpu.ToPath());
             this.Connect(this.ConsultationLpuLinkBox);
 
-            this.GestationalDaysNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.siaGestationalAgeDays));
+            this.GestationalDaysNumBox.SetDataPath(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.siaGestationalAgeDays));
             this.Connect(this.GestationalDaysNumBox);
         }
 
@@ -188,31 +188,31 @@ namespace AKUZ.Client
             PathsCollection result = base.GetRequiredAttributes(context);
 
             result.Add(PULMO_REGISTRY.siaIsFatherNameNull);
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipCreatedPost));
-            result.Add(PULMO_REGISTRY.silPulmoOutcome.pipe(PULMO_OUTCOME.sipCreatedPost));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaFIO));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaBirthDay));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaIsFatherNameNull));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis).pipe(THROMBOLYSIS.siaPointSum));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment).pipe(PREGNANT_RISK_ASSESSMENT.siaSumOfAllDiseases));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipCreatedPost));
+            result.Add(PULMO_REGISTRY.silPulmoOutcome.Append(PULMO_OUTCOME.sipCreatedPost));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaFIO));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaBirthDay));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaIsFatherNameNull));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis).pipe(THROMBOLYSIS.siaPointSum));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment).pipe(PREGNANT_RISK_ASSESSMENT.siaSumOfAllDiseases));
 
-            result.Add(PULMO_REGISTRY.sicPulmoRecords.pipe(PULMO_RECORD.sipCreatedPost));
+            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(PULMO_RECORD.sipCreatedPost));
             // StepAs narrows records to PULMO_COMPUTER_TOMOGRAPHY so their hospital card link is
             // loaded with the form; deleting a card or a record walks that link.
-            result.Add(PULMO_REGISTRY.sicPulmoRecords.pipe(new StepAs("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY")).pipe(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
+            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(new StepAs("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY")).pipe(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
 
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipAmbulanceCard));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipSex));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaLastName));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaFirstName));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaFatherName));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaBirthday));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sichSpecialCase));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaDocSeries));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.siaDocNumber));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipSNILS).pipe(SNILS.siaSnils));
-            result.Add(PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipDocType).pipe(ENUMS.siaAlias));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAmbulanceCard));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipSex));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaLastName));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaFirstName));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaFatherName));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaBirthday));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sichSpecialCase));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaDocSeries));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaDocNumber));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipSNILS).pipe(SNILS.siaSnils));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipDocType).pipe(ENUMS.siaAlias));
             return result;
         }
 
@@ -318,7 +318,7 @@ namespace AKUZ.Client
                 fillThrombolysis(thrombolysis);
 
                 thrombolysis = PriteTra.Processes.UI.OpenFormProcess.Run(thrombolysis, true, "Pulmology", this,
-                                   PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(
+                                   PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(
                                        PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis), readOnly) as
                                THROMBOLYSIS;
                 if (thrombolysis != null)
@@ -326,7 +326,7 @@ namespace AKUZ.Client
                     this.PulmoRegistry.PulmoAmbulanceMovementCard.Thrombolysis.MergeFrom(thrombolysis,
                                                                                          MergeOverwriteMode
                                                                                              .
-                                                                                             OverwriteTargetIfSourceNotNull);
+                                                                                             Overwrite);
                     // After editing an existing assessment the card's point sum is always
                     // overwritten, unlike the first fill below. The returned object must carry a
                     // point sum, since unboxing null to int throws.
@@ -351,7 +351,7 @@ namespace AKUZ.Client
                 fillThrombolysis(thrombolysis);
 
                 thrombolysis = PriteTra.Processes.UI.OpenFormProcess.Run(thrombolysis, true, "Pulmology", this,
-                                                 PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(
+                                                 PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(
                                                      PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis)) as
                                THROMBOLYSIS;
                 if (thrombolysis != null)
@@ -774,7 +774,7 @@ namespace AKUZ.Client
                 {
                     this.PulmoRegistry.PulmoOutcome.MergeFrom(pulmoOutcome,
                                                               MergeOverwriteMode.
-                                                                  OverwriteTargetIfSourceNotNull);
+                                                                  Overwrite);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -815,10 +815,10 @@ namespace AKUZ.Client
             // Offers only LPU_MAIN entries active today: added on or before today, and with no
             // removal date or one after today. An entry removed today is excluded. The filter is
             // rebuilt on each selection so the date follows the clock.
-            criteria.Add(new Criterion(LPU_MAIN.siaDateAdd.ToPath(), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LE));
+            criteria.Add(new Criterion(LPU_MAIN.siaDateAdd.ToPath(), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual));
             Criteria subCriteria = new Criteria(ConditionType.Or);
             subCriteria.Add(new Criterion(LPU_MAIN.siaDateRemove.ToPath(), new ConstOperand(null)));
-            subCriteria.Add(new Criterion(LPU_MAIN.siaDateRemove.ToPath(), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GT));
+            subCriteria.Add(new Criterion(LPU_MAIN.siaDateRemove.ToPath(), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
             criteria.Add(subCriteria);
 
             LpuMainToVCLibLinkBox.HiddenFilter = criteria;
@@ -1000,12 +1000,12 @@ namespace AKUZ.Client
                                      !BaseObject.Equals(ambulanceCard.CardLpu, LocalConfiguration.LpuMain));
 
                     ambulanceCardC = OpenFormProcess.Run(ambulanceCardC, true, "Pulmology", this,
-                                                         PULMO_REGISTRY.sipPatient.pipe(PATIENT.sipAmbulanceCard), readOnly) as AMBULANCE_CARD;
+                                                         PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAmbulanceCard), readOnly) as AMBULANCE_CARD;
                     if (ambulanceCardC != null)
                     {
                         // Non-null fields of the edited clone are merged back, then the controls
                         // bound through the patient's registration are redrawn.
-                        ambulanceCard.MergeFrom(ambulanceCardC, MergeOverwriteMode.OverwriteTargetIfSourceNotNull);
+                        ambulanceCard.MergeFrom(ambulanceCardC, MergeOverwriteMode.Overwrite);
                         this.SetDirty();
                         this.LpuMainLinkBox.RefreshData();
                         this.LpuMainNameTextBox.RefreshData();
@@ -1078,7 +1078,7 @@ namespace AKUZ.Client
 
             if (currPulmoComputerTomography != null)
             {
-                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.OverwriteTargetIfSourceNotNull);
+                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.PulmoRecordsDbcListView2.RefreshData();
@@ -1101,7 +1101,7 @@ namespace AKUZ.Client
 
             if (currPulmoCoagulogram != null)
             {
-                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.OverwriteTargetIfSourceNotNull);
+                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.PulmoRecordsDbcListView2.RefreshData();
@@ -1122,7 +1122,7 @@ namespace AKUZ.Client
 
             if (currPulmoBacterialInfectionSigns != null)
             {
-                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.OverwriteTargetIfSourceNotNull);
+                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.PulmoRecordsDbcListView2.RefreshData();
@@ -1143,7 +1143,7 @@ namespace AKUZ.Client
 
             if (currPulmoInstrumentalResearch != null)
             {
-                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.OverwriteTargetIfSourceNotNull);
+                this.PulmoRegistry.MergeFrom(Pulmo, MergeOverwriteMode.Overwrite);
 
                 this.SetDirty();
                 this.PulmoRecordsDbcListView2.RefreshData();
@@ -1166,7 +1166,7 @@ namespace AKUZ.Client
                 fillRiskAssessment(pregnantRiskAssessment);
 
                 pregnantRiskAssessment = PriteTra.Processes.UI.OpenFormProcess.Run(pregnantRiskAssessment, true, "Pulmology", this,
-                                   PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(
+                                   PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(
                                        PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment), readOnly) as
                                PREGNANT_RISK_ASSESSMENT;
                 if (pregnantRiskAssessment != null)
@@ -1174,7 +1174,7 @@ namespace AKUZ.Client
                     this.PulmoRegistry.PulmoAmbulanceMovementCard.PregnantRiskAssessment.MergeFrom(pregnantRiskAssessment,
                                                                                          MergeOverwriteMode
                                                                                              .
-                                                                                             OverwriteTargetIfSourceNotNull);
+                                                                                             Overwrite);
                     // After an edit the card's pregnancy point sum always takes the assessment's
                     // SumOfAllDiseases.
                     this.PulmoRegistry.PulmoAmbulanceMovementCard.PointSumPregnant.Value = pregnantRiskAssessment.SumOfAllDiseases.Value;
@@ -1193,7 +1193,7 @@ namespace AKUZ.Client
                 fillRiskAssessment(pregnantRiskAssessment);
 
                 pregnantRiskAssessment = PriteTra.Processes.UI.OpenFormProcess.Run(pregnantRiskAssessment, true, "Pulmology", this,
-                                                 PULMO_REGISTRY.silPulmoAmbulanceMovementCard.pipe(
+                                                 PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(
                                                      PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment)) as
                                PREGNANT_RISK_ASSESSMENT;
                 if (pregnantRiskAssessment != null)

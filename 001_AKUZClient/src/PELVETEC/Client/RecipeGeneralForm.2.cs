@@ -16,6 +16,7 @@ using AKUZ.Client.Holders;
 using PELVETEC.Client.Controls.Validation;
 using PriteTra.Expression;
 using PHARM.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -59,8 +60,8 @@ namespace AKUZ.Client
                 Criteria result = new Criteria();
                 // The recipe date must fall inside the item's application-list period, with both
                 // ends inclusive.
-                result.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LE));
-                result.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GE));
+                result.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
+                result.Add(new Criterion(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 result.Add(new Criterion(REQUEST_CATALOG.siaIsActive, new ConstOperand(true)));
 		        result.Add(new Criterion(new Path(REQUEST_CATALOG.sipBenefitType), new BaseObjectOperand(Recipe.Benefits.BenefitType)));
 
@@ -91,7 +92,7 @@ namespace AKUZ.Client
                         // nothing, so the patient sees no drugs.
                         if (lexemlist.Count > 0)
                         {
-                            result.Add(new Criterion(new Path(REQUEST_CATALOG.sipCMnn, C_MNN.siaCMnnID), lexemlist, CriterionOperator.IN));
+                            result.Add(new Criterion(new Path(REQUEST_CATALOG.sipCMnn, C_MNN.siaCMnnID), lexemlist, CriterionOperator.In));
                         }
                         else
                         {
@@ -136,8 +137,8 @@ namespace AKUZ.Client
                     };
                     Criteria criteriaCriterionDrugDemand = new Criteria();
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LE));
-                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GE));
+                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
+                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST.SSObjectTypeID, "Status")));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
@@ -155,13 +156,13 @@ namespace AKUZ.Client
 
                     Criteria criteriaBDR = new Criteria();
                     criteriaBDR.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaRequestCode), new Path(DRUG_DEMAND.siaRequestCode) { OwnerQueryLevel = 1 }));
-                    criteriaBDR.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.LE));
-                    criteriaBDR.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.GE));
+                    criteriaBDR.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.LessOrEqual));
+                    criteriaBDR.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterOrEqual));
 
                     Criteria criteriaIn1 = new Criteria(ConditionType.Or);
                     // A non-catalog item passes, and so does a catalog item whose benefit type
                     // matches the request type.
-                    criteriaIn1.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.EQ, true));
+                    criteriaIn1.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
                     criteriaIn1.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDR.Add(criteriaIn1);
                     Criteria criteriaIn2 = new Criteria(ConditionType.Or);
@@ -223,8 +224,8 @@ namespace AKUZ.Client
                     };
                     Criteria criteriaCriterionDrugDemandUn = new Criteria();
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LE));
-                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GE));
+                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
+                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST.SSObjectTypeID, "Status")));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
@@ -239,11 +240,11 @@ namespace AKUZ.Client
 
                     Criteria criteriaBDRUn = new Criteria();
                     criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaRequestCode), new Path(DRUG_DEMAND.siaRequestCode) { OwnerQueryLevel = 1 }));
-                    criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.LE));
-                    criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.GE));
+                    criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListBeginDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.LessOrEqual));
+                    criteriaBDRUn.Add(new Criterion(new Path(BASE_DRUG_REQUEST_ITEM.siaAppListEndDate), new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterOrEqual));
 
                     Criteria criteriaIn1Un = new Criteria(ConditionType.Or);
-                    criteriaIn1Un.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.EQ, true));
+                    criteriaIn1Un.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
                     criteriaIn1Un.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDRUn.Add(criteriaIn1Un);
                     Criteria criteriaIn2Un = new Criteria(ConditionType.Or);
@@ -333,7 +334,7 @@ namespace AKUZ.Client
 				WarningProvider.SetError(DrugFormLinkBox, string.Empty);
 				DrugFormLinkBox.HiddenFilter = result;
 			}
-		    else if (DrugFormLinkBox.Entity == GROUPED_BILL_OF_GOODS.SSObjectTypeID)
+		    else if (DrugFormLinkBox.Entity == GROUPED_BILL_OF_GOODS._Entity)
 			{
                 Criteria criteria = new Criteria();
 
@@ -353,11 +354,11 @@ namespace AKUZ.Client
                     criteria.Add(criterionProducts);
 		        }
 
-                criteria.Add(new Criterion(GROUPED_BILL_OF_GOODS.siaDateBegin, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LE));
+                criteria.Add(new Criterion(GROUPED_BILL_OF_GOODS.siaDateBegin, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                 // A bill of goods with no end date is open-ended. Without the null alternative,
                 // such rows would fail the GE test and drop out.
                 var criteriaCriterionDateEnd = new Criteria(ConditionType.Or);
-				criteriaCriterionDateEnd.Add(new Criterion(GROUPED_BILL_OF_GOODS.siaDateEnd, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GE));
+				criteriaCriterionDateEnd.Add(new Criterion(GROUPED_BILL_OF_GOODS.siaDateEnd, new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
                 criteriaCriterionDateEnd.Add(new Criterion(new Path(GROUPED_BILL_OF_GOODS.siaDateEnd), new ConstOperand(null)));
 				criteria.Add(criteriaCriterionDateEnd);
                 // Full years of age as of today, not as of the recipe date. For example, a patient
@@ -413,7 +414,7 @@ namespace AKUZ.Client
                                 }
                                 if (lexemlist.Count > 0)
                                 {
-                                    criteria.Add(new Criterion(new Path(GROUPED_BILL_OF_GOODS.sipCMnn, C_MNN.siaCMnnID), lexemlist, CriterionOperator.IN));
+                                    criteria.Add(new Criterion(new Path(GROUPED_BILL_OF_GOODS.sipCMnn, C_MNN.siaCMnnID), lexemlist, CriterionOperator.In));
                                 }
                                 else
                                 {

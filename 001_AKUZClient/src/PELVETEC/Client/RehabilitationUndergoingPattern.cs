@@ -24,6 +24,7 @@ using PriteTra.Processes;
 
 using AKUZ.Entities;
 using PELVETEC.Common;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Client
 {
@@ -97,7 +98,7 @@ namespace AKUZ.Client
         private QueryResult GetRehabilitationCards()
         {
             Query query = new Query();
-            query.EntityName = EXAMINATION_BASE.ClassName;
+            query.EntityName = EXAMINATION_BASE._Entity;
             
             Criteria MainCriteria = new Criteria();
             
@@ -106,13 +107,13 @@ namespace AKUZ.Client
             CriterionChildExists mesCondition = new CriterionChildExists();
             {
                 mesCondition.Path = new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.sipRehabCourse, REHAB_COURSE.sipReferral, new StepAs("PELVETEC.REK_REFFERAL"), REK_REFFERAL.sipRekEvent, REK_EVENT.sicRekExpertises);
-                mesCondition.EntityName = REK_EXPERTISE.ClassName;
+                mesCondition.EntityName = REK_EXPERTISE._Entity;
                 mesCondition.Condition = new Criterion(new Path(new StepAs("PELVETEC.REK_EXPERTISE_REHAB"), REK_EXPERTISE_REHAB.sichMCResult), new ChoiceOperand(0, "PELVETEC.REK_EXPERTISE_REHAB", "MCResult"));
 
                 MainCriteria.Add(mesCondition);
             }
 
-            MainCriteria.Add(new Criterion(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.silFirstPhaseRehabilitation), new BaseObjectOperand(FIRST_PHASE_REHABILITATION.ClassName), true));
+            MainCriteria.Add(new Criterion(new Path(EVENT_BASE.silEventRehabilitationCard, EVENT_REHABILITATION_CARD.silFirstPhaseRehabilitation), new BaseObjectOperand(FIRST_PHASE_REHABILITATION._Entity), true));
 
             // Custom filter lexemes are joined with OR, and that group is then joined with AND to
             // the base conditions.

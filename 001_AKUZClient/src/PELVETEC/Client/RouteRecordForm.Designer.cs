@@ -385,7 +385,7 @@ namespace AKUZ.Client
 			this.Controls.Add( this.PerformerLpuVCLibLinkBox );
 			this.Controls.Add( this.ExternalNumberLabel );
 			this.Controls.Add( this.NumberDbcTextBox );
-			this.FetchMode = PriteTra.UI.FetchMode.FetchChangedData;
+			this.FetchMode = PriteTra.UI.FetchMode.Default;
 			this.MinimumSize = new System.Drawing.Size( 605, 490 );
 			this.Name = "RouteRecordForm";
 			this.Size = new System.Drawing.Size( 605, 597 );

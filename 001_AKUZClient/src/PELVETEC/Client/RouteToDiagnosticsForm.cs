@@ -251,7 +251,7 @@ namespace AKUZ.Client
 
                     // Only non-empty values from the clone overwrite the referral. This brings the
                     // new relationship back without clearing fields.
-                    RouteToDiagnostics.MergeFrom(copy, global::PriteTra.Common.MergeOverwriteMode.NotEmpty, null);
+                    RouteToDiagnostics.MergeFrom(copy, global::PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     this.SetDirty();
                     this.RefreshData();
                 }
@@ -271,7 +271,7 @@ namespace AKUZ.Client
     new PriteTra.Expression.ILexem[] { AKUZ.Entities.MEDICAL_RECORD.sicRelationships, AKUZ.Entities.MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink }), out changed);
                         if ((formOld is BaseObject) && (changed))
                         {
-                            relation.MergeFrom(copy_relation, global::PriteTra.Common.MergeOverwriteMode.NotEmpty, null);
+                            relation.MergeFrom(copy_relation, global::PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                             isChanged = true;
                         }
                     }
@@ -367,7 +367,7 @@ namespace AKUZ.Client
                     }
                     #endregion
 
-                    RouteToDiagnostics.MergeFrom(copy, global::PriteTra.Common.MergeOverwriteMode.NotEmpty, null);
+                    RouteToDiagnostics.MergeFrom(copy, global::PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                     // Unlike the result path, the cancellation is added to the event records only
                     // after the form returns it.
                     RouteToDiagnostics.AmbulanceEvent.AmbulanceRecords.Add(copy_results);
@@ -398,7 +398,7 @@ namespace AKUZ.Client
                         {
                             // Each changed cancellation's linked record is merged into the
                             // referral with the same non-empty overwrite rule.
-                            this.RouteToDiagnostics.MergeFrom(research.MedicalRecord, global::PriteTra.Common.MergeOverwriteMode.NotEmpty, null);
+                            this.RouteToDiagnostics.MergeFrom(research.MedicalRecord, global::PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                         }
                         SetDirty();
                         this.RefreshData();

@@ -137,11 +137,11 @@ namespace AKUZ.Client
                 crCardChild.Path = new Path(AMBULANCE_CARD_RECORD.sipMovement, MOVEMENT.sicMovementsDivisionCards);
                 
                 Criteria crCard = new Criteria(ConditionType.And);
-                crCard.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessEqual));//LE
-                crCard.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessEqual));//LE
+                crCard.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));//LE
+                crCard.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));//LE
                 Criteria crOr = new Criteria(ConditionType.Or);
                 crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));//IS NULL
-                crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.GreaterThan));//G
+                crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.Greater));//G
                 crCard.Add(crOr);
                 CriterionExists crComplexOr = new CriterionExists();
                 crComplexOr.EntityName = "PELVETEC.OPERATION_ROOM_LINK_DIVISION";
@@ -198,21 +198,21 @@ namespace AKUZ.Client
                 // Here the episode admission is compared with CurrentDate, while the real date in
                 // is compared with CurrentDateTime. The operation-room branch uses CurrentDateTime
                 // for both.
-                crCard.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.LessEqual));//LE
-                crCard.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessEqual));//LE
+                crCard.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));//LE
+                crCard.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateIn), new ConstOperand(CurrentDateTime), CriterionOperator.LessOrEqual));//LE
                 Criteria crOr = new Criteria(ConditionType.Or);
                 crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));//IS NULL
-                crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.GreaterThan));//G
+                crOr.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(CurrentDateTime), CriterionOperator.Greater));//G
                 crCard.Add(crOr);
                 // Despite its name, crOr2 is an And group. It requires the route date
                 // (OwnerQueryLevel = 1, the route one level up) to fall inside this episode. The
                 // episode must start on or before the route date and be either still open (no real
                 // exit) or end on or after the route date.
                 Criteria crOr2 = new Criteria(ConditionType.And);
-                crOr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new Path(PRESCRIPTION_RECORD.siaRouteDate) { OwnerQueryLevel = 1 }, CriterionOperator.LessEqual));//LE
+                crOr2.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateIn), new Path(PRESCRIPTION_RECORD.siaRouteDate) { OwnerQueryLevel = 1 }, CriterionOperator.LessOrEqual));//LE
                 Criteria crOr3 = new Criteria(ConditionType.Or);
                 crOr3.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.siaRealDateOut), new ConstOperand(null)));//IS NULL
-                crOr3.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new Path(PRESCRIPTION_RECORD.siaRouteDate) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterEqual));//GE
+                crOr3.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new Path(PRESCRIPTION_RECORD.siaRouteDate) { OwnerQueryLevel = 1 }, CriterionOperator.GreaterOrEqual));//GE
                 crOr2.Add(crOr3);
                 crCard.Add(crOr2);
                 // A treating doctor sees only patients whose POST_TREAT for the current post
@@ -225,10 +225,10 @@ namespace AKUZ.Client
                     crPostTreats.EntityName = "PELVETEC.POST_TREAT";
                     Criteria crPostTreatsCr = new Criteria();
                     crPostTreatsCr.Add(new Criterion(new Path(POST_TREAT.sipPost), new BaseObjectOperand(CurrentPost)));//EQ
-                    crPostTreatsCr.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LessEqual));//LE
+                    crPostTreatsCr.Add(new Criterion(new Path(POST_TREAT.siaBeginCareDate), new ConstOperand(CurrentDate), CriterionOperator.LessOrEqual));//LE
                     Criteria crPostTreatsOr = new Criteria(ConditionType.Or);
                     crPostTreatsOr.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(null)));//IS NULL
-                    crPostTreatsOr.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterEqual));//GE
+                    crPostTreatsOr.Add(new Criterion(new Path(POST_TREAT.siaEndCareDate), new ConstOperand(CurrentDate), CriterionOperator.GreaterOrEqual));//GE
                     crPostTreatsCr.Add(crPostTreatsOr);
                     crPostTreats.Condition = crPostTreatsCr;
                     crCard.Add( crPostTreats);
@@ -458,7 +458,7 @@ namespace AKUZ.Client
                                 Process ProcessOpenForm = OpenFormProcess.Create(Form, true, Context, this.ARMMainForm);
                                 if (ProcessOpenForm.Run()[ProcessOpenForm] != null)
                                 {
-                                    objInst.OperationProtocol.MergeFrom(Form, MergeOverwriteMode.MergeLastChanged);
+                                    objInst.OperationProtocol.MergeFrom(Form, MergeOverwriteMode.Overwrite);
                                     ArmExtension.ArmSave(objInst, ArmExtension.ArmSaveMode.Merge);
                                     RefreshPattern();
                                 }
@@ -519,7 +519,7 @@ namespace AKUZ.Client
                             ProcessOpenForm.SetDataValue("CurrentDate", CurrentDate);
                             if (ProcessOpenForm.Run()[ProcessOpenForm] != null)
                             {
-                                ((ROUTE_TO_OPERATION)SelectedObject).MergeFrom(objInst, MergeOverwriteMode.MergeLastChanged);
+                                ((ROUTE_TO_OPERATION)SelectedObject).MergeFrom(objInst, MergeOverwriteMode.Overwrite);
                                 ArmExtension.ArmSave((ROUTE_TO_OPERATION)SelectedObject, ArmExtension.ArmSaveMode.Merge);
                                 RefreshPattern();
                             }                        }                       break;
@@ -555,7 +555,7 @@ namespace AKUZ.Client
                                 ProcessOpenForm = OpenFormProcess.Create(Form, true, Context, this.ARMMainForm);
                             if (ProcessOpenForm.Run()[ProcessOpenForm] is EMERGENCY_EVENT)
                             {
-                                tempCard.MergeFrom(Card, MergeOverwriteMode.MergeLastChanged);
+                                tempCard.MergeFrom(Card, MergeOverwriteMode.Overwrite);
 
                                 tempCard.Movement = tempCard.Movement;
                                 tempCard.Movement.EmergencyEvent = tempCard.Movement.EmergencyEvent;
@@ -645,7 +645,7 @@ namespace AKUZ.Client
 		{
 			if (! Convert.ToBoolean(processOutput[process]))
 			{
-                MOVEMENTS_DIVISION_CARD objInst = process.GetData("delegateObj") as MOVEMENTS_DIVISION_CARD;
+                MOVEMENTS_DIVISION_CARD objInst = process.GetDataValue("delegateObj") as MOVEMENTS_DIVISION_CARD;
 				if (objInst != null)
 				{
 					ArmExtension.ArmSave(objInst, ArmExtension.ArmSaveMode.Merge);

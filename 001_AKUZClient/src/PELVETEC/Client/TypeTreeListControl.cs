@@ -56,11 +56,11 @@ namespace AKUZ.Client
             {
                 base.AddLexemToOrderBy(AKUZ.Entities.MKBO.siaMCBOCode, false);
             }
-            else if (descr.Name == V004_SPECIALITY.EntityName)
+            else if (descr.Name == V004_SPECIALITY._Entity)
             {
                 base.AddLexemToOrderBy(AKUZ.Entities.V004_SPECIALITY.siaName, false);
             }
-            else if (descr.RootDescription == BaseObject.GetObjectDescription(IPRA_RHB_DIC.EntityName))
+            else if (descr.RootDescription == BaseObject.GetObjectDescription(IPRA_RHB_DIC._Entity))
             {
                 base.AddLexemToOrderBy(RHB_DIC_GROUP.siaNAME, false);
             }
@@ -68,7 +68,7 @@ namespace AKUZ.Client
             {
                 base.AddLexemToOrderBy(ANALYSIS_TEMPLATE.siaName, false);
             }
-            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.SPORTS_COMPETITIONS.EntityName))
+            else if (descr.RootDescription == BaseObject.GetObjectDescription(AKUZ.Entities.SPORTS_COMPETITIONS._Entity))
             {
                 base.AddLexemToOrderBy(AKUZ.Entities.SPORTS_COMPETITIONS.siaName, false);
             }

@@ -331,7 +331,7 @@ namespace PriteTra.UI
             {
                 // Assumes the owner implements IFormOwner. Any other owner throws
                 // InvalidCastException here.
-                context = ((IFormOwner)_dc.GetOwner()).Context;
+                context = ((IForm)_dc.GetOwner()).Context;
             }
             indicators = ArmExtension.GetIndicators(EntityName, context, CurrentDivision);
         }

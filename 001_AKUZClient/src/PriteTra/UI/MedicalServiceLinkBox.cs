@@ -57,7 +57,7 @@ namespace PriteTra.UI
 
                     CriterionChildExists cce = new CriterionChildExists();
                     cce.Path = new Path(MEDICAL_SERVICE.sicMedicalServiceWords);
-                    cce.EntityName = MEDICAL_SERVICE_WORD.EntityName;
+                    cce.EntityName = MEDICAL_SERVICE_WORD._Entity;
                     cce.Condition = new Criterion(new Path(MEDICAL_SERVICE_WORD.siaSearchWord), new ConstOperand(txt + "%"), CriterionOperator.Like);
                     e.Condition.Add(cce);
             }

@@ -81,10 +81,10 @@ namespace PriteTra.UI
 
             // The resource is active on dat when DateBegin <= dat and DateEnd is null or >= dat,
             // with both ends inclusive.
-            filter.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(dat), CriterionOperator.LE));
+            filter.Add(new Criterion(RESOURCE.siaDateBegin, new ConstOperand(dat), CriterionOperator.LessOrEqual));
             Criteria conditionDateFilter = new Criteria(ConditionType.Or);
             conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand((ConstOperand)null)));
-            conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(dat), CriterionOperator.GE));
+            conditionDateFilter.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(dat), CriterionOperator.GreaterOrEqual));
             filter.Add(conditionDateFilter);
 
             return filter;
@@ -105,7 +105,7 @@ namespace PriteTra.UI
 
                 if (LocalConfiguration.LpuSettings.Region != 2)
                 {
-                    int codeLength = ((IValueAttributeDescription)BaseObject.GetObjectDescription(POST.EntityName).Attributes["Code"]).CharacterMaximumLength;
+                    int codeLength = ((IValueAttributeDescription)BaseObject.GetObjectDescription(POST._Entity).Attributes["Code"]).CharacterMaximumLength;
                     // With a code length of 5, input "42" pads to "00042", so both "42" and
                     // "00042" match. Input "00042" round-trips to itself and needs one condition.
                     if (codeLength > 1 && i2.Length < codeLength)

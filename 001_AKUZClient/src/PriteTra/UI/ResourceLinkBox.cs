@@ -73,7 +73,7 @@ namespace PriteTra.UI
             CriterionChildExists notExistholiday = new CriterionChildExists();
             // A holiday with BeginDate <= dat <= EndDate, inclusive, removes the resource.
             // Resources without holiday rows pass.
-            notExistholiday.EntityName = AKUZ.Entities.WORKER_HOLIDAY.EntityName;
+            notExistholiday.EntityName = AKUZ.Entities.WORKER_HOLIDAY._Entity;
             notExistholiday.Path = new Path(RESOURCE.sicWorkerHolidays);
             notExistholiday.Not = true;
             Criteria existHolidayContion = new Criteria();

@@ -19,6 +19,7 @@ namespace AKUZ.Server
 
 	using Path = PriteTra.Expression.Path;
 	using ENUMS = VCLib.Entities.ENUMS;
+	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
 
 
 	static class ExportPersonifiedData
@@ -250,7 +251,7 @@ namespace AKUZ.Server
 			// would shift or reuse talon numbers.
 			DBFNumbersHelper.EventToTalon = new System.Collections.Generic.SortedList<Guid, string>();
 			DBFNumbersHelper.CurrentNumber = 1;
-			AKUZ.Common.Export export = new AKUZ.Common.Export();
+			PELVETEC.Common.Export export = new PELVETEC.Common.Export();
 			export.AddTable(new B_PAC());
 			Criteria crAmbulanceEvent = new Criteria();
 			crAmbulanceEvent.Add(new Criterion(new Path(EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(LocalConfiguration.LpuMain)));

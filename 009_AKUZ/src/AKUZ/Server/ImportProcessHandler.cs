@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text;
 using AKUZ.Entities;
 using AKUZ.Common;
+using PELVETEC.Common;
 using PriteTra.Expression;
 using VCLib.Common;
 using PriteTra.Server.Processing;

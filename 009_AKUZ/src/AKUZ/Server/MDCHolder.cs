@@ -12,6 +12,7 @@ using System.Xml;
 using RabbitMQ.Client;
 using Microsoft.Win32;
 using VCLib.Common;
+using Process = VCLib.Common.Process;
 using VCLib.Common.Logging;
 using DO = VCLib.SDProcessing.DataObject;
 using PriteTra.Common;

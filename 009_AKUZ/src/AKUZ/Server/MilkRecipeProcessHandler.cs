@@ -25,6 +25,8 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using Path = PriteTra.Expression.Path;
+using ENUMS = VCLib.Entities.ENUMS;
+using ENTITIES = VCLib.Entities.ENTITIES;
 
 namespace AKUZ.Server
 {

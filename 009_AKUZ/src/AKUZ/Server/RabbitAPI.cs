@@ -387,7 +387,7 @@ namespace AKUZ.Server
                         ((ROUTE_RECORD_FILE)newFile).RouteRecord = (ROUTE_RECORD)newFile.Apartment.GetInstance(ROUTE_RECORD._Entity, id);
                         break;
                     case REMOTE_DIRECTION._Entity:
-                        newFile = (REMOTE_DIRECTION_FILE)BaseObject.GetInstance(REMOTE_DIRECTION_FILE.OB_NAME, true);
+                        newFile = (REMOTE_DIRECTION_FILE)BaseObject.GetInstance(REMOTE_DIRECTION_FILE._Entity, true);
                         ((REMOTE_DIRECTION_FILE)newFile).RemoteDirection = (REMOTE_DIRECTION)newFile.Apartment.GetInstance(REMOTE_DIRECTION._Entity, id);
                         break;
 
@@ -427,7 +427,7 @@ namespace AKUZ.Server
         /// </summary>
         protected override string GetHashKey(USER_LPU_LOGIN bo)
         {
-            return String.Format(HolderKey, bo.Users.UserId.Value, bo.LpuCode.Value);
+            return String.Format(HolderKey, bo.Users.UserID.Value, bo.LpuCode.Value);
         }
 
         protected override PathsCollection GetRequiredAttributes()
@@ -501,7 +501,7 @@ namespace AKUZ.Server
                 throw new Exception("Пользователь не определен!");
 
             USER_LPU_LOGIN userLpuLogin;
-            var res = string.Format(HolderKey, currentUser.UserId.Value, lpuCode);
+            var res = string.Format(HolderKey, currentUser.UserID.Value, lpuCode);
             if (this.TryGetValue(res, out userLpuLogin))
             {
                 Guid session;
@@ -526,7 +526,7 @@ namespace AKUZ.Server
                 throw new Exception("Пользователь не определен!");
 
             USER_LPU_LOGIN userLpuLogin;
-            var res = string.Format(HolderKey, currentUser.UserId.Value, lpuCode);
+            var res = string.Format(HolderKey, currentUser.UserID.Value, lpuCode);
             if (this.TryGetValue(res, out userLpuLogin))
             {
                 SessionInfo sInfo;

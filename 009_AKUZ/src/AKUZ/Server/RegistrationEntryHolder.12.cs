@@ -7,6 +7,7 @@ using PriteTra.Common.Collections;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 using VCLib.Common;
+using Process = VCLib.Common.Process;
 using VCLib.Extensions.BaseObject;
 
 namespace AKUZ.Server

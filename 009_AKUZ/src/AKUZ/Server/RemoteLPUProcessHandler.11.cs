@@ -136,7 +136,7 @@ namespace AKUZ.Server
             // Life-history notes are selected through MEDICAL_RECORD's card reference, unlike
             // vaccinations, which go through the accept record.
             q = new Query(ANAMNES_TALRAFEN._Entity,
-                new Criterion(MEDICAL_RECORD.sipAmbulanceCard,
+                new Criterion(AMBULANCE_CARD_RECORD.sipAmbulanceCard,
                 new BaseObjectOperand(ac)));
             q.IsolationLevel = IsolationLevel.ReadUncommitted;
             q.ReturnAttributes.Add(MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName);

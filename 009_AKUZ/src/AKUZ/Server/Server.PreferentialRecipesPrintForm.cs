@@ -9,7 +9,7 @@ using VCLib.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.IO;
+using PriteTra.Expression;
 
 using AKUZ.Entities;
 using PHARM.Entities;

@@ -1,7 +1,7 @@
 using System.IO;
 using PriteTra.Expression;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     partial class BrowserHtmlVisualizerHandler : PriteTra.Common.BaseHandler
     {

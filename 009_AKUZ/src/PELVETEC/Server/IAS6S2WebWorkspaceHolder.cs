@@ -7,7 +7,7 @@ using VCLib.Common;
 using VCLib.Server;
 using PriteTra.Common;
 using System.Security;
-using PELVETEC.MessageObjects;
+using AKUZ.MessageObjects;
 using Newtonsoft.Json;
 
 namespace PELVETEC.Server

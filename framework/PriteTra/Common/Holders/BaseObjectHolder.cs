@@ -10,7 +10,7 @@ namespace PriteTra.Common.Holders
 	/// attributes of GetRequiredAttributes and the condition of GetCriteria, and kept current by the saves and
 	/// deletes of the entity that the holder observes.
 	/// </summary>
-	public abstract class BaseObjectHolder<TKey, TEntity> : HolderBase
+	public abstract class BaseObjectHolder<TKey, TEntity> : CachedDataHolder<TKey, TEntity>
 		where TEntity : BaseObject
 	{
 		private const string DataKey = "BaseObjectHolder.objects";
@@ -18,8 +18,6 @@ namespace PriteTra.Common.Holders
 		protected string storedEntity;
 
 		protected RefreshMode refreshMode = RefreshMode.UseSavedObject;
-
-		protected Dictionary<TKey, TEntity> innerHashtable = new Dictionary<TKey, TEntity>();
 
 		protected virtual PathsCollection GetRequiredAttributes()
 		{
@@ -33,11 +31,16 @@ namespace PriteTra.Common.Holders
 			return null;
 		}
 
-		protected virtual void OnBaseObjectSave(TEntity obj)
+		/// <summary>
+		/// Puts a saved object into the cache; returns the object cached (a holder that overrides it keeps working
+		/// with that one).
+		/// </summary>
+		protected virtual TEntity OnBaseObjectSave(TEntity obj)
 		{
 			var key = GetHashKey(obj);
 			if (key != null)
 				innerHashtable[key] = obj;
+			return obj;
 		}
 
 		protected virtual void OnBaseObjectDelete(TEntity obj)
@@ -142,32 +145,6 @@ namespace PriteTra.Common.Holders
 		public IDictionary<TKey, TEntity> GetInnerHashtable()
 		{
 			return innerHashtable;
-		}
-
-		public List<TEntity> GetValues()
-		{
-			AcquireReaderLock();
-			try
-			{
-				return innerHashtable.Values.ToList();
-			}
-			finally
-			{
-				ReleaseReaderLock();
-			}
-		}
-
-		public bool TryGetValue(TKey key, out TEntity value)
-		{
-			AcquireReaderLock();
-			try
-			{
-				return innerHashtable.TryGetValue(key, out value);
-			}
-			finally
-			{
-				ReleaseReaderLock();
-			}
 		}
 
 		/// <summary>

@@ -95,6 +95,15 @@ namespace PriteTra.Common.Holders
 		}
 
 		/// <summary>
+		/// The user of the running process, asked of the holder (GetCurrentUserSt); a schema's holder may say
+		/// otherwise.
+		/// </summary>
+		public virtual VCLib.Entities.BASE_USERS GetCurrentUser()
+		{
+			return GetCurrentUserSt();
+		}
+
+		/// <summary>
 		/// The user of the running process as an object of its own, made from the user's entity and key
 		/// (GetInstance), so that a saved object can link it without sharing the session's user object; null when
 		/// nobody is logged in.

@@ -81,5 +81,26 @@ namespace PriteTra.Common.UI
 		/// The name of the colouring of the list's rows (e.g. "COLOR_TYPE"); null for none.
 		/// </summary>
 		public string StyleType { get; set; }
+
+		/// <summary>
+		/// The rows have check boxes (the user marks several objects).
+		/// </summary>
+		public bool CheckBoxes { get; set; }
+
+		/// <summary>
+		/// Any object the opener of the list hands on to the processes run from it (e.g. the contract a new row
+		/// belongs to); the list does not read it.
+		/// </summary>
+		public object CustomObject { get; set; }
+
+		/// <summary>
+		/// The form that shows the selected object beside the list (a form type taking the object); null for none.
+		/// </summary>
+		public Type PreviewForm { get; set; }
+
+		/// <summary>
+		/// The list shows no preview of the selected object, even when the entity has a PreviewForm.
+		/// </summary>
+		public bool SwitchOffPreview { get; set; }
 	}
 }

@@ -58,6 +58,14 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the object's form (modal or not), read-only or not: Run(obj, true, readOnly).
+		/// </summary>
+		public static object Run(object obj, bool modal, bool readOnly)
+		{
+			return Run(obj, modal, null, null, null, readOnly);
+		}
+
+		/// <summary>
 		/// Opens the form modal and returns its data when it closed.
 		/// </summary>
 		public static object OpenModal(object obj, string context = null, bool readOnly = false)

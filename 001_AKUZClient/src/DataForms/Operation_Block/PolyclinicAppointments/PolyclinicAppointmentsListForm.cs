@@ -258,7 +258,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
         private List<ListViewItem> GetPrescriptionRecordItems()
         {
             List<ListViewItem> items = new List<ListViewItem>();
-            Query query = new Query(PRESCRIPTION_RECORD.EntityName);
+            Query query = new Query(PRESCRIPTION_RECORD._Entity);
             Criteria criteria = new Criteria();
             if (OnlyCurrentPost)
             {
@@ -276,19 +276,19 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
             includeCollection.Add(new Path(PRESCRIPTION_RECORD.siaTicketDateTime));
             includeCollection.Add(new Path(MEDICAL_RECORD.sipPost));
             includeCollection.Add(new Path(MEDICAL_RECORD.sicServiceRelationShips));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityName), ROUTE_TO_DOCTOR_INSPECTION.sichRouteType));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityName), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaCode));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityName), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityName), ROUTE_TO_DOCTOR_INSPECTION.sipEhrRusCncm76clke, EHR_RUS_CNCM76CLKE.siaNameEHR));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityName), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaName));
-            includeCollection.Add(new Path(new StepAs(REPEATED_PRESCRIPTION_RECORD.EntityName), REPEATED_PRESCRIPTION_RECORD.sipSpeciality, SPECIALITY.siaName));
-            includeCollection.Add(new Path(new StepAs(REPEATED_PRESCRIPTION_RECORD.EntityName), REPEATED_PRESCRIPTION_RECORD.sichPrescriptionType));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_OPERATION.EntityName), ROUTE_TO_OPERATION.siaSummaryOperationName));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_OPERATION.EntityName), ROUTE_TO_OPERATION.silPlannedOperation, PLANNED_OPERATION.siaOperationTime));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_VACCINATION.EntityName), ROUTE_TO_VACCINATION.sichVaccinationType));
-            includeCollection.Add(new Path(new StepAs(ROUTE_TO_VACCINATION.EntityName), ROUTE_TO_VACCINATION.sicRtvLinkVgs, RTV_LINK_VG.sipVaccineLibrary, VACCINE_LIBRARY.siaShortName));
-            includeCollection.Add(new Path(new StepAs(PHYSICAL_THERAPY_REFERRAL.EntityName), PHYSICAL_THERAPY_REFERRAL.sipMedicalService));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.siaName));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sichRouteType));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaCode));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipSpeciality, SPECIALITY.siaName));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.sipEhrRusCncm76clke, EHR_RUS_CNCM76CLKE.siaNameEHR));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaName));
+            includeCollection.Add(new Path(new StepAs(REPEATED_PRESCRIPTION_RECORD._Entity), REPEATED_PRESCRIPTION_RECORD.sipSpeciality, SPECIALITY.siaName));
+            includeCollection.Add(new Path(new StepAs(REPEATED_PRESCRIPTION_RECORD._Entity), REPEATED_PRESCRIPTION_RECORD.sichPrescriptionType));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity), ROUTE_TO_OPERATION.siaSummaryOperationName));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_OPERATION._Entity), ROUTE_TO_OPERATION.silPlannedOperation, PLANNED_OPERATION.siaOperationTime));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_VACCINATION._Entity), ROUTE_TO_VACCINATION.sichVaccinationType));
+            includeCollection.Add(new Path(new StepAs(ROUTE_TO_VACCINATION._Entity), ROUTE_TO_VACCINATION.sicRtvLinkVgs, RTV_LINK_VG.sipVaccineLibrary, VACCINE_LIBRARY.siaShortName));
+            includeCollection.Add(new Path(new StepAs(PHYSICAL_THERAPY_REFERRAL._Entity), PHYSICAL_THERAPY_REFERRAL.sipMedicalService));
             query.ReturnAttributes = includeCollection;
 
             var res = query.Run();
@@ -465,7 +465,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
         private List<ListViewItem> GetRekRefferalItems()
         {
             List<ListViewItem> items = new List<ListViewItem>();
-            Query query = new Query(REK_REFFERAL.EntityName);
+            Query query = new Query(REK_REFFERAL._Entity);
             Criteria criteria = new Criteria();
             if (OnlyCurrentPost)
             {
@@ -516,7 +516,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
         private List<ListViewItem> GetHospitalizationReferralItems()
         {
             List<ListViewItem> items = new List<ListViewItem>();
-            Query query = new Query(HOSPITALIZATION_REFERRAL.EntityName);
+            Query query = new Query(HOSPITALIZATION_REFERRAL._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.siaEventID), new ConstOperand(AmbulanceEvent.EventID.Value)));
             query.Condition = criteria;
@@ -540,7 +540,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     // first match supplies the event date shown. A null Lpu or a missing post
                     // chain on the referral would break this lookup.
                     QueryValue queryValue = new QueryValue();
-                    queryValue.EntityName = EMERGENCY_EVENT.EntityName;
+                    queryValue.EntityName = EMERGENCY_EVENT._Entity;
                     criteria = new Criteria();
                     if (OnlyCurrentPost)
                         criteria.Add(new Criterion(new Path(EMERGENCY_EVENT.sipPost), new BaseObjectOperand(CurrentPost, null)));
@@ -598,7 +598,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
         private List<ListViewItem> GetRecipeItems()
         {
             List<ListViewItem> items = new List<ListViewItem>();
-            Query query = new Query(RECIPE_BASE.EntityName);
+            Query query = new Query(RECIPE_BASE._Entity);
             Criteria criteria = new Criteria();
             criteria.Add(new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent), new ConstOperand(AmbulanceEvent.EventID.Value)));
             if (OnlyCurrentPost)
@@ -607,14 +607,14 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
             }
             query.Condition = criteria;
             var includeCollection = new PathsCollection();
-            includeCollection.Add(new Path(new StepAs(RECIPE_FORM.EntityName), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCTrn, C_TRN.siaNameRus));
-            includeCollection.Add(new Path(new StepAs(RECIPE_FORM.EntityName), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCMnn, C_MNN.siaNameRus));
-            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL.EntityName), RECIPE_GENERAL.sipCMnn, C_MNN.siaNameRus));
-            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL.EntityName), RECIPE_GENERAL.sipCMnn, C_MNN.siaNameEng));
-            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL.EntityName), RECIPE_GENERAL.sipCTrn, C_TRN.siaNameRus));
-            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL.EntityName), RECIPE_GENERAL.sipCTrn, C_TRN.siaNameEng));
-            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL.EntityName), RECIPE_GENERAL.siaRGDoseView));
-            includeCollection.Add(new Path(new StepAs(RECIPE.EntityName), RECIPE.siaUnitsCount));
+            includeCollection.Add(new Path(new StepAs(RECIPE_FORM._Entity), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCTrn, C_TRN.siaNameRus));
+            includeCollection.Add(new Path(new StepAs(RECIPE_FORM._Entity), RECIPE_FORM.sicRecipeFormElements, RECIPE_FORM_ELEMENT.sipCMnn, C_MNN.siaNameRus));
+            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCMnn, C_MNN.siaNameRus));
+            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCMnn, C_MNN.siaNameEng));
+            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCTrn, C_TRN.siaNameRus));
+            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.sipCTrn, C_TRN.siaNameEng));
+            includeCollection.Add(new Path(new StepAs(RECIPE_GENERAL._Entity), RECIPE_GENERAL.siaRGDoseView));
+            includeCollection.Add(new Path(new StepAs(RECIPE._Entity), RECIPE.siaUnitsCount));
             includeCollection.Add(new Path(RECIPE_BASE.siaRecipeDate));
             includeCollection.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
             includeCollection.Add(new Path(RECIPE_BASE.sichStatus));
@@ -673,7 +673,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
         private List<TreeNode> GetELNTreeNodes()
         {
             var trees = new List<TreeNode>();
-            Query query = new Query(MEDICAL_CERTIFICATE.EntityName);
+            Query query = new Query(MEDICAL_CERTIFICATE._Entity);
             Criteria criteria = new Criteria();
             if (OnlyCurrentPost)
             {
@@ -1048,7 +1048,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         // the original route's apartment only after DoRegistry succeeds, so a
                         // cancelled booking leaves the original unchanged.
                         var newroute = route.Clone() as ROUTE_TO_DIAGNOSTICS;
-                        ea = newroute.Apartment.GetInstance(ENTRY_TO_MEDSERVICE.EntityName) as ENTRY_TO_MEDSERVICE;
+                        ea = newroute.Apartment.GetInstance(ENTRY_TO_MEDSERVICE._Entity) as ENTRY_TO_MEDSERVICE;
                         // The entry place comes from the Context: "registry" gives 1, "doctorform"
                         // gives 7, and anything else gives 0.
                         ea.EntryPlace.Value = Context == "registry"
@@ -1087,7 +1087,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     else if (SelectedObject is ROUTE_TO_DOCTOR_INSPECTION inspection)
                     {
                         var newinspection = inspection.Clone() as ROUTE_TO_DOCTOR_INSPECTION;
-                        ei = (ENTRY_TO_DOCTOR_INSPECTION)newinspection.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION.EntityName);
+                        ei = (ENTRY_TO_DOCTOR_INSPECTION)newinspection.Apartment.GetInstance(ENTRY_TO_DOCTOR_INSPECTION._Entity);
 
                         // The entry type is item 2 of the "EntryType" enumeration. Inspection
                         // entries always use entry place 7, whatever the context.
@@ -1168,7 +1168,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     // and the examination are edited in the same object graph and are saved
                     // together.
                     MEDICAL_EXAMINATION me = route.Apartment[MedicalExamination] as MEDICAL_EXAMINATION;
-                    ROUTE_TO_DIAGNOSTICS newroute = route.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS.EntityName) as ROUTE_TO_DIAGNOSTICS;
+                    ROUTE_TO_DIAGNOSTICS newroute = route.Apartment.GetInstance(ROUTE_TO_DIAGNOSTICS._Entity) as ROUTE_TO_DIAGNOSTICS;
                     newroute.AmbulanceCard = ae.AmbulanceCard;
                     newroute.AmbulanceEvent = ae;
                     newroute.PatientBase = route.PatientBase;
@@ -1245,7 +1245,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                     if (inspection != null)
                     {
                         MEDICAL_EXAMINATION me = inspection.Apartment[MedicalExamination] as MEDICAL_EXAMINATION;
-                        ROUTE_TO_DOCTOR_INSPECTION newinspection = inspection.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION.EntityName)
+                        ROUTE_TO_DOCTOR_INSPECTION newinspection = inspection.Apartment.GetInstance(ROUTE_TO_DOCTOR_INSPECTION._Entity)
                             as ROUTE_TO_DOCTOR_INSPECTION;
                         // RequestSource is fetched separately, because it is copied to the new
                         // inspection below.
@@ -1333,17 +1333,17 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                             pc.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEntryAmbulances));
                             pc.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicEventServices));
                             pc.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords));
-                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
-                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.EntityName), ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sipOnkMovementCard,
+                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
+                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity), ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sipOnkMovementCard,
                                 ONK_MOVEMENT_CARD.sichDiseaseStage));
-                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
-                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.EntityName),
+                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
+                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity),
                                 ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sichExaminationState));
-                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
-                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.EntityName),
+                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
+                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity),
                                 ONK_ANATOMICAL_EXAMINATION_PROTOCOL.siaRouteRecordDate));
-                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityName), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
-                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL.EntityName),
+                            pc.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.silAddParamsBase,
+                                new StepAs(ONK_ANATOMICAL_EXAMINATION_PROTOCOL._Entity),
                                 ONK_ANATOMICAL_EXAMINATION_PROTOCOL.sipRoutePost));
                             sa.FetchAttributes = pc;
                             SelectedObject.Fetch(false);
@@ -1429,7 +1429,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                             //Создание объектов происходит на клиенте, поэтому обрабатываем его одн
                                             foreach (MEDICAL_RECORD_RELATIONSHIP mrr in modifiedBO)
                                             {
-                                                routeToDir.MergeFrom(mrr.MedicalRecord, MergeOverwriteMode.ForceOverwrite);
+                                                routeToDir.MergeFrom(mrr.MedicalRecord, MergeOverwriteMode.Overwrite);
                                             }
                                         }
                                     }
@@ -1485,7 +1485,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                             //Создание объектов происходит на клиенте, поэтому обрабатываем его одн
                                             foreach (MEDICAL_RECORD_RELATIONSHIP mrr in modifiedBO)
                                             {
-                                                routeToInspection.MergeFrom(mrr.MedicalRecord, MergeOverwriteMode.ForceOverwrite);
+                                                routeToInspection.MergeFrom(mrr.MedicalRecord, MergeOverwriteMode.Overwrite);
                                             }
                                         }
                                     }
@@ -1528,7 +1528,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                 var rHtRef = pHtRef.Run()[pHtRef] as CANCEL_HOSPITALIZATION_REFERRAL;
                                 if (rHtRef != null && rHtRef.IsNew)
                                 {
-                                    htRef.CancelHospitalizationReferral.MergeFrom(cs, MergeOverwriteMode.ForceOverwrite);
+                                    htRef.CancelHospitalizationReferral.MergeFrom(cs, MergeOverwriteMode.Overwrite);
                                 }
                             }
                             else
@@ -1537,7 +1537,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                 // current user. The original referral is overwritten from the
                                 // clone only when the user confirms the form.
                                 var htref = (SelectedObject as HOSPITALIZATION_REFERRAL).Clone() as HOSPITALIZATION_REFERRAL;
-                                var sycarcd = htref.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL.EntityName) as CANCEL_HOSPITALIZATION_REFERRAL;
+                                var sycarcd = htref.Apartment.GetInstance(CANCEL_HOSPITALIZATION_REFERRAL._Entity) as CANCEL_HOSPITALIZATION_REFERRAL;
                                 htref.CancelHospitalizationReferral = sycarcd;
                                 sycarcd.HospitalizationReferral = htref;
                                 sycarcd.CancellationSource.Value = 2;
@@ -1546,10 +1546,10 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                 var rHtRef = pHtRef.Run()[pHtRef] as CANCEL_HOSPITALIZATION_REFERRAL;
                                 if (rHtRef != null)
                                 {
-                                    htRef.MergeFrom(htref, MergeOverwriteMode.ForceOverwrite);
+                                    htRef.MergeFrom(htref, MergeOverwriteMode.Overwrite);
                                     htRef.CancelFlag.Value = 2;
 
-                                    var t = new Query(ENTRY_PRE.EntityName);
+                                    var t = new Query(ENTRY_PRE._Entity);
                                     var f = new Criteria();
                                     // The pre-entry is found by its entry date: the
                                     // hospitalisation date, or the posting date when none is set.

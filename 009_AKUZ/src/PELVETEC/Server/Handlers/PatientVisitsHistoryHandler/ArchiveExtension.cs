@@ -10,7 +10,7 @@ using PriteTra.Common;
 using PriteTra.Common.Fields;
 using PriteTra.Expression;
 
-namespace PELVETEC.Server.Handlers.PatientVisitsHistoryHandler
+namespace AKUZ.Server.Handlers.PatientVisitsHistoryHandler
 {
     internal partial class ArchiveExtension
     {

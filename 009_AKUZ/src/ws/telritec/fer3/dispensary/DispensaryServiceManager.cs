@@ -240,7 +240,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 
 					// Any gender other than M is looked up as enum value 2.
-					var sexEnumGroup = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", pd.gender == GenderType.M ? 1 : 2];
+					var sexEnumGroup = PriteTra.Entities.BaseEnumHolder.CurrentHolder["Sex", pd.gender == GenderType.Male ? 1 : 2];
 					criteria.Add(new Criterion(new Path(AKUZ.Entities.PATIENT.sipSex), new ConstOperand(sexEnumGroup.EnumID.Value)));
 
 					var qry = new Query("AKUZ.PATIENT", criteria);
@@ -997,9 +997,9 @@ namespace ws.telritec.fer3.dispensary
 					entry.EntryPlace.Value = 6;
 					// The process receives the resource, the new entry and the ticket. On failure
 					// its last info text is returned to the portal as the UNPLANNED reason.
-					if (!AKUZ.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket))
+					if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket))
 					{
-						var info = AKUZ.Processes.RegistrationEntryProcess.GetLastInfo() as string;
+						var info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
 						TraceWrapper.WriteLine($"Ошибка записи. {info}", nameof(DispensaryCallbackService), LogLevel.Exception);
 						service.bookingStatus = "UNPLANNED";
 						service.Item = $"Ошибка записи. {info}";
@@ -1117,7 +1117,7 @@ namespace ws.telritec.fer3.dispensary
 
 					// Deletion runs through the registration process with code 6, the same value
 					// Booking uses for the entry place.
-					var process = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess((AKUZ.Entities.CLINIC_EXAMINATION_ENTRY)BaseObject.GetInstance("AKUZ.CLINIC_EXAMINATION_ENTRY", (Guid)qr[0, 0]), 6);
+					var process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess((AKUZ.Entities.CLINIC_EXAMINATION_ENTRY)BaseObject.GetInstance("AKUZ.CLINIC_EXAMINATION_ENTRY", (Guid)qr[0, 0]), 6);
 					var prs = process.Run();
 					var res = prs[process] as bool?;
 					// Only an explicit false counts as failure; a missing result is treated as

@@ -25,6 +25,7 @@ using System.IO;
 using PriteTra.UI.FastReport.Export.Pdf;
 using PriteTra.UI.ProgressDialogManagement;
 using VCLib.Common;
+using Path = PriteTra.Expression.Path;
 
 
 namespace AKUZ.Client.DataForms.CDAForms.VIMIS
@@ -41,7 +42,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			QueryValue queryValue = new QueryValue()
 			{
 				Top = 1,
-				EntityName = AKUZ.Entities.OUTCOME_OF_INSPECTION.LocalName, // Сущность, агрегируемая запросом
+				EntityName = AKUZ.Entities.OUTCOME_OF_INSPECTION._Entity, // Сущность, агрегируемая запросом
 				Value = MEDICAL_RECORD.siaMedicalRecordID // Значение, соответствующее пути, загружается автоматически
 			};
 
@@ -72,11 +73,11 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			// the cast fails if CardNote is not an AMBULANCE_CARD_RECORD.
 			var formParams = new StandardListFormParameters()
 			{
-				Entity = OUTCOME_OF_INSPECTION.LocalName,
+				Entity = OUTCOME_OF_INSPECTION._Entity,
 				ShowFilterBar = false,
 				HiddenFilterLexem = new Criteria
 					{
-						new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), new BaseObjectOperand(AMBULANCE_CARD.LocalName, ((AMBULANCE_CARD_RECORD)this.VimisConsultationProtocolCustom.CardNote).AmbulanceCard.AmbulanceCardID.Value, null)
+						new Criterion(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceCard), new BaseObjectOperand(AMBULANCE_CARD._Entity, ((AMBULANCE_CARD_RECORD)this.VimisConsultationProtocolCustom.CardNote).AmbulanceCard.AmbulanceCardID.Value, null)
 						), new Criterion(new Path(MEDICAL_RECORD.siaMedicalRecordID),queryValue)
 
 					}
@@ -162,7 +163,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			if (this.DinfoLlabel.Tag != null)
 			{
 				this.DinfoLlabel.Visible=true;
-				OpenFormProcess.OpenModal((AKUZ.Entities.DISPANSERISATION_INIT)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.DISPANSERISATION_INIT.LocalName, (Guid)this.DinfoLlabel.Tag));               
+				OpenFormProcess.OpenModal((AKUZ.Entities.DISPANSERISATION_INIT)PriteTra.Common.BaseObject.GetInstance(AKUZ.Entities.DISPANSERISATION_INIT._Entity, (Guid)this.DinfoLlabel.Tag));               
 			}
 			else
 				this.DinfoLlabel.Visible=false;
@@ -379,7 +380,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_DNG358.LocalName,
+				Entity = EHR.Entities.EHR_RUS_DNG358._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_DNG358.siaNameEHR)
@@ -435,7 +436,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_PRF26.LocalName,
+				Entity = EHR.Entities.EHR_RUS_PRF26._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_PRF26.siaNameEHR)
@@ -482,7 +483,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_HBT180.LocalName,
+				Entity = EHR.Entities.EHR_RUS_HBT180._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_HBT180.siaNameEHR)
@@ -531,7 +532,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_PQ4NBGFEJO.LocalName,
+				Entity = EHR.Entities.EHR_RUS_PQ4NBGFEJO._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_PQ4NBGFEJO.siaNameEHR)
@@ -579,7 +580,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_K474KQSJEB.LocalName,
+				Entity = EHR.Entities.EHR_RUS_K474KQSJEB._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_K474KQSJEB.siaNameEHR)
@@ -627,7 +628,7 @@ namespace AKUZ.Client.DataForms.CDAForms.VIMIS
 			var selectedObj = OpenListProcess.Run(
 			new StandardListFormParameters()
 			{
-				Entity = EHR.Entities.EHR_RUS_DGU0H3GBK1.LocalName,
+				Entity = EHR.Entities.EHR_RUS_DGU0H3GBK1._Entity,
 				FetchAttributes = new PathsCollection
 				{
 					new Path(EHR.Entities.EHR_RUS_DGU0H3GBK1.siaNameEHR)

@@ -1,0 +1,19 @@
+// Added: a data class of the outside dispensary booking service's contract (the portal's concentrator), written
+// beside the shipped generated family (src/ws/telritec/fer3/dispensary) with the members that
+// DispensaryServiceManager reads and sets. Element order follows the order the caller uses them.
+namespace ws.telritec.fer3.dispensary
+{
+    /// <summary>
+    /// The resources with free time in one organisation.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://telritec.ru/fer/concentrator/booking/commons")]
+    public class AvailableClinicResourcesType
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 0)]
+        public ClinicType clinic { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("resource", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 1)]
+        public AvailableResourceType[] resource { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+// Added: a data class of the outside dispensary booking service's contract (the portal's concentrator), written
+// beside the shipped generated family (src/ws/telritec/fer3/dispensary) with the members that
+// DispensaryServiceManager reads and sets. Element order follows the order the caller uses them.
+namespace ws.telritec.fer3.dispensary
+{
+    /// <summary>
+    /// A resource with free time and its earliest slot.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://telritec.ru/fer/concentrator/booking/commons")]
+    public class AvailableResourceType
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 0)]
+        public string resourceId { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 1)]
+        public string resourceName { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 2)]
+        public string room { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 3)]
+        public EmployeeType employee { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 4)]
+        public SlotType recommendedSlot { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+// Added: a data class of the outside dispensary booking service's contract (the portal's concentrator), written
+// beside the shipped generated family (src/ws/telritec/fer3/dispensary) with the members that
+// DispensaryServiceManager reads and sets. Element order follows the order the caller uses them.
+namespace ws.telritec.fer3.dispensary
+{
+    /// <summary>
+    /// A filled questionnaire: its kind and the answers.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://telritec.ru/fer/concentrator/dispensary")]
+    public class FilledQuestionnaireType
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 0)]
+        public string questionnaireType { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("questionnaireAnswer", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 1)]
+        public QuestionnaireAnswerType[] questionnaireAnswer { get; set; }
+    }
+}

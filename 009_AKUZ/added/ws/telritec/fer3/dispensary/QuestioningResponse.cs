@@ -1,0 +1,12 @@
+// Added: a message of the outside dispensary booking service's contract, as a WCF generated client wraps the
+// body type (the Questioning operation of the shipped port type).
+namespace ws.telritec.fer3.dispensary
+{
+    [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
+    public class QuestioningResponse
+    {
+        public QuestioningResponse()
+        {
+        }
+    }
+}
