@@ -28,5 +28,17 @@ namespace AKUZ.Client
 					|| (invoice != null && invoice.Description != null && invoice.Description.Name != null && invoice.Description.Name.StartsWith("AKUZ.HSCHET"));
 			}
 		}
+
+		/// <summary>
+		/// The entity to list for an invoice part: for an archived invoice the archive twin of a current invoice
+		/// entity ("AKUZ.SCHET_USL" gives "AKUZ.HSCHET_USL"), otherwise the name as given.
+		/// </summary>
+		public string GetSuitableEntityName(string entityName)
+		{
+			const string current = "AKUZ.SCHET";
+			if (IsArchival && entityName != null && entityName.StartsWith(current, System.StringComparison.Ordinal))
+				return "AKUZ.H" + entityName.Substring("AKUZ.".Length);
+			return entityName;
+		}
 	}
 }

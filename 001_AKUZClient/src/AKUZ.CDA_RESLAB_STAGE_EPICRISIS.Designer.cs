@@ -48,7 +48,7 @@ namespace AKUZ.Client
             ResTimeDateBox.ButtonVisible = false;
             ResTimeDateBox.DateTimeFormat = "HH:mm";
             ResTimeDateBox.EditTextInShortDateFromat = true;
-            ResTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LongDateShortTime;
+            ResTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             ResTimeDateBox.Location = new System.Drawing.Point(409, 68);
             ResTimeDateBox.Name = "ResTimeDateBox";
             ResTimeDateBox.Size = new System.Drawing.Size(102, 20);

@@ -525,7 +525,7 @@ namespace AKUZ.Client
         {
             FreeBedsGridView.Rows.Clear();
 
-            FreeBedsGridView.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)FreeBedsGridView).BeginInit();
             var query = new Query("AKUZ.PERMANENT_BED_FREE");
             var criteria = new Criteria();
             // Only records dated strictly after today are loaded, which matches the editing rule
@@ -574,7 +574,7 @@ namespace AKUZ.Client
                 var rowIndex = FreeBedsGridView.Rows.Add(p.Key.ToString("dd.MM.yyyy"), w.Count.Value, realBeds, "Установить", "+", "-");
                 FreeBedsGridView.Rows[rowIndex].Tag = w;
             }
-            FreeBedsGridView.EndInit();
+            ((System.ComponentModel.ISupportInitialize)FreeBedsGridView).EndInit();
         }
 
         private int GetCountRealFreeBed(BedsCollection bedsCollection, DateTime dateTime)

@@ -120,7 +120,7 @@ namespace AKUZ.Client
             this.TimeVCLibDateBox.ButtonVisible = false;
             this.TimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.TimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddMMyyyy;
+            this.TimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeVCLibDateBox.Location = new System.Drawing.Point(345, 30);
             this.TimeVCLibDateBox.Name = "TimeVCLibDateBox";
             this.TimeVCLibDateBox.Size = new System.Drawing.Size(67, 20);

@@ -6,6 +6,7 @@ using PriteTra.Common;
 using PriteTra.UI;
 using AKUZ.Entities;
 using VCLib.WinForms.Controls;
+using Expression = PriteTra.Expression;
 
 namespace AKUZ.Client
 {

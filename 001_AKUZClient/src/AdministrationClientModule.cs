@@ -34,6 +34,7 @@ namespace AKUZ.Client
     using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
     using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
     using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+    using File = System.IO.File;
 
     internal class AdministrationClientModule : ClientModuleBase, ICommandsProvider
     {
@@ -775,7 +776,7 @@ namespace AKUZ.Client
                             // PATIENT filter instead of opening the state card.
                             if (context == "filter_editor")
                             {
-                                form2 = new FilterEditorForm(PATIENT._Entity, new Path(STATE.siaOldCriteria));
+                                form2 = new PriteTra.UI.FilterEditor.FilterEditorForm(PATIENT._Entity, new Path(STATE.siaOldCriteria));
                             }
                             else
                             {
@@ -815,7 +816,7 @@ namespace AKUZ.Client
                                 break;
                             }
 
-                            form2 = new FilterEditorForm(entity, new Path(AKUZ.Entities.WARRANTY_PROGRAM_GROUP_FILTER.siaLexem));
+                            form2 = new PriteTra.UI.FilterEditor.FilterEditorForm(entity, new Path(AKUZ.Entities.WARRANTY_PROGRAM_GROUP_FILTER.siaLexem));
                             break;
                         case WARRANTY_PROGRAM_MO_FILTER._Entity:
                             form2 = new WarrantyProgramMoFilterForm();

@@ -262,7 +262,7 @@ namespace AKUZ.Client
             DeleteReasonForm DeleteForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
             if (DeleteForm.ShowDialog() == DialogResult.OK)
             {
-              Process process = RegistrationEntryProcess.DeleteEntryProcess(Entry, 
+              Process process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(Entry, 
                   true, 1, null, DeleteForm.ReasonTextBox.Text, DeleteForm.TypeDeleteReason);
               process.Run();
               // Clearing Entry after deletion stops a later CanClose from asking again about the

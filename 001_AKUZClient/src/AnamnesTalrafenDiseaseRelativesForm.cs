@@ -30,19 +30,19 @@ namespace AKUZ.Client
 
 		protected override void CustomInitControls()
 		{
-			FamilyDiscrDbcTextBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaFamilyDiscr);
+			FamilyDiscrDbcTextBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaFamilyDiscr);
 			Connect(FamilyDiscrDbcTextBox);
 
-            MkbCodeLinkBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaMkb);
+            MkbCodeLinkBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaMkb);
             // The MKB name is fetched with the code so that MkbCodeLinkBox_OnEdited can copy it
             // into Diagnosis.
-            MkbCodeLinkBox.FetchAttributes = new PathsCollection((AttributePath)MKB.siaName);
+            MkbCodeLinkBox.FetchAttributes = new PathsCollection((PriteTra.Expression.Path)MKB.siaName);
             Connect(MkbCodeLinkBox);
 
-            DiagnosisTextBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaDiagnosis);
+            DiagnosisTextBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_DISEASE_RELATIVES.siaDiagnosis);
             Connect(DiagnosisTextBox);
 
-            IemkEnumFamilyVCLibLinkBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_DISEASE_RELATIVES.sipIemkEnumFamily);
+            IemkEnumFamilyVCLibLinkBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_DISEASE_RELATIVES.sipIemkEnumFamily);
             Connect(IemkEnumFamilyVCLibLinkBox);
         } // CustomInitControls()
 

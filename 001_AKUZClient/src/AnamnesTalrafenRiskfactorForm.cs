@@ -40,10 +40,10 @@ namespace AKUZ.Client
 		/// </summary>
 		protected override void CustomInitControls()
 		{
-			StartDateVCLibDateBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_RISKFACTOR.siaStartDate);
+			StartDateVCLibDateBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_RISKFACTOR.siaStartDate);
 			Connect(StartDateVCLibDateBox);
 
-			EhrRusStr336VCLibLinkBox.SetDataPath((AttributePath)ANAMNES_TALRAFEN_RISKFACTOR.sipEhrRusStr336);
+			EhrRusStr336VCLibLinkBox.SetDataPath((PriteTra.Expression.Path)ANAMNES_TALRAFEN_RISKFACTOR.sipEhrRusStr336);
 			Connect(EhrRusStr336VCLibLinkBox);
 		} // CustomInitControls()
 

@@ -484,7 +484,7 @@ namespace AKUZ.Client
                     if (entryAmbulance != null)
                     {
                         Process deleteEntryProcess =
-                            AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entryAmbulance, false, 7);
+                            PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entryAmbulance, false, 7);
                         // NotDeleteAmbulanceRecord keeps the referral record itself when its
                         // booking is deleted. The booking is taken out of the event's list only if
                         // the process reports true.

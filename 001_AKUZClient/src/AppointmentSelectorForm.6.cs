@@ -14,6 +14,7 @@ using System.Security.Policy;
 using VCLib.Extensions.Apartment;
 using PriteTra.UI;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {

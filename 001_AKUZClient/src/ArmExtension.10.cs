@@ -152,13 +152,13 @@ namespace AKUZ.Client
 							ArmExtension.ArmSave(aevent, ArmExtension.ArmSaveMode.Merge);
 							if (dataFormPattern != null)
 							{
-								((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject = ((PriteTra.UI.BaseDataForm)dataFormPattern.ArmDataForm).DataObject = (PriteTra.Common.BaseObject)aevent;
+								((BaseDataForm)dataFormPattern).DataObject = ((BaseDataForm)dataFormPattern.ArmDataForm).DataObject = (PriteTra.Common.BaseObject)aevent;
 							}
 							ArmExtension.DoRealRefresh(dataFormPattern);
 						}
 						else if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)eventCopy.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>((PriteTra.Common.Apartment)null);
+							((BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)eventCopy.GetTheSame<AKUZ.Entities.AMBULANCE_EVENT>((PriteTra.Common.Apartment)null);
 							ArmExtension.DoRealRefresh(dataFormPattern);
 						}
 						try
@@ -166,12 +166,12 @@ namespace AKUZ.Client
 							// The standard-plan offer runs against the record instance held by the
 							// data form's current object. It assumes that dataFormPattern is set;
 							// any exception is passed to the common handler instead of escaping.
-							dispanserisation = ((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject.Apartment[(PriteTra.Common.BaseObject)dispanserisation] as AKUZ.Entities.PREGNANT_DISPANSERISATION;
+							dispanserisation = ((BaseDataForm)dataFormPattern).DataObject.Apartment[(PriteTra.Common.BaseObject)dispanserisation] as AKUZ.Entities.PREGNANT_DISPANSERISATION;
 							if (System.Windows.Forms.MessageBox.Show("Хотите создать план исследований и консультация согласно стандарту?", "Создание назначений по стандарту", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 							{
 								AKUZ.Client.ArmExtension.ApplyPregnancyStandart(dispanserisation, currentDate, pattern, (DateTime?)null, (AKUZ.Entities.GESTATIONAL_AGE_STANDART)null);
-								ArmExtension.ArmSave(((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject, ArmExtension.ArmSaveMode.Merge);
-								((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+								ArmExtension.ArmSave(((BaseDataForm)dataFormPattern).DataObject, ArmExtension.ArmSaveMode.Merge);
+								((BaseDataForm)dataFormPattern)?.DoRefresh();
 							}
 						}
 						catch (Exception ex)
@@ -190,7 +190,7 @@ namespace AKUZ.Client
 						}
 						if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).RefreshData();
+							((BaseDataForm)dataFormPattern).RefreshData();
 						}
 					}
 				}
@@ -214,19 +214,19 @@ namespace AKUZ.Client
 						dispanserisation = queryResult[0] as AKUZ.Entities.PREGNANT_DISPANSERISATION;
 						if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)((AKUZ.Entities.AMBULANCE_CARD_RECORD)dispanserisation).AmbulanceEvent;
-							((PriteTra.UI.BaseDataForm)dataFormPattern).DoRefresh();
+							((BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)((AKUZ.Entities.AMBULANCE_CARD_RECORD)dispanserisation).AmbulanceEvent;
+							((BaseDataForm)dataFormPattern).DoRefresh();
 						}
 						if (!wasOld)
 						{
 							try
 							{
-								dispanserisation = ((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject.Apartment[(PriteTra.Common.BaseObject)dispanserisation] as AKUZ.Entities.PREGNANT_DISPANSERISATION;
+								dispanserisation = ((BaseDataForm)dataFormPattern).DataObject.Apartment[(PriteTra.Common.BaseObject)dispanserisation] as AKUZ.Entities.PREGNANT_DISPANSERISATION;
 								if (System.Windows.Forms.MessageBox.Show("Хотите создать план исследований и консультация согласно стандарту?", "Создание назначений по стандарту", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 								{
 									AKUZ.Client.ArmExtension.ApplyPregnancyStandart(dispanserisation, currentDate, pattern, (DateTime?)null, (AKUZ.Entities.GESTATIONAL_AGE_STANDART)null);
-									ArmExtension.ArmSave(((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject, ArmExtension.ArmSaveMode.Merge);
-									((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+									ArmExtension.ArmSave(((BaseDataForm)dataFormPattern).DataObject, ArmExtension.ArmSaveMode.Merge);
+									((BaseDataForm)dataFormPattern)?.DoRefresh();
 								}
 							}
 							catch (Exception ex2)
@@ -243,7 +243,7 @@ namespace AKUZ.Client
 			}
 			if (dataFormPattern != null)
 			{
-				((PriteTra.UI.BaseDataForm)dataFormPattern).RefreshData();
+				((BaseDataForm)dataFormPattern).RefreshData();
 			}
 			return dispanserisation;
 		}
@@ -277,15 +277,15 @@ namespace AKUZ.Client
 						if (dispanserisation == null || ((PriteTra.Common.BaseObject)dispanserisation).IsNew)
 						{
 							AKUZ.Client.ArmExtension.ArmSave(originalEvent, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
-							((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+							((BaseDataForm)dataFormPattern)?.DoRefresh();
 						}
 						else if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)originalEvent;
+							((BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)originalEvent;
 							// In the already-saved case the host form is re-bound and given the
 							// record's examination data before refreshing.
 							dataFormPattern.SetArmAttribute("CurrentMEData", (object)dispanserisation.MedicalExaminationData);
-							((PriteTra.UI.BaseDataForm)dataFormPattern).DoRefresh();
+							((BaseDataForm)dataFormPattern).DoRefresh();
 						}
 						try
 						{
@@ -294,7 +294,7 @@ namespace AKUZ.Client
 							{
 								AKUZ.Client.ArmExtension.ApplyPregnancyStandart(dispanserisation, AKUZ.Entities.LocalConfiguration.GetDateTime(), patternControl, (DateTime?)null, (AKUZ.Entities.GESTATIONAL_AGE_STANDART)null);
 								AKUZ.Client.ArmExtension.ArmSave(originalEvent, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
-								((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+								((BaseDataForm)dataFormPattern)?.DoRefresh();
 							}
 						}
 						catch (Exception ex)
@@ -310,7 +310,7 @@ namespace AKUZ.Client
 						}
 						if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).RefreshData();
+							((BaseDataForm)dataFormPattern).RefreshData();
 						}
 					}
 				}
@@ -327,17 +327,17 @@ namespace AKUZ.Client
 						AKUZ.Client.ArmExtension.ChangeEventType(originalEvent, process.GetDataValue("EventType") as string, process.GetDataValue("pattern") as UserControl);
 						if (dataFormPattern != null)
 						{
-							((PriteTra.UI.BaseDataForm)dataFormPattern).RefreshData();
+							((BaseDataForm)dataFormPattern).RefreshData();
 						}
 					}
 					else if (!((PriteTra.Common.BaseObject)changedDispanserisation).IsNew)
 					{
-						((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+						((BaseDataForm)dataFormPattern)?.DoRefresh();
 						if (!wasOld && MessageBox.Show("Хотите создать план исследований и консультация согласно стандарту?", "Создание назначений по стандарту", MessageBoxButtons.YesNo) == DialogResult.Yes)
 						{
 							AKUZ.Client.ArmExtension.ApplyPregnancyStandart(changedDispanserisation, AKUZ.Entities.LocalConfiguration.GetDateTime(), patternControl, (DateTime?)null, (AKUZ.Entities.GESTATIONAL_AGE_STANDART)null);
 							AKUZ.Client.ArmExtension.ArmSave(originalEvent, AKUZ.Client.ArmExtension.ArmSaveMode.Merge);
-							((PriteTra.UI.BaseDataForm)dataFormPattern)?.DoRefresh();
+							((BaseDataForm)dataFormPattern)?.DoRefresh();
 						}
 					}
 				}
@@ -382,10 +382,10 @@ namespace AKUZ.Client
 				DataFormPattern dataFormPattern = pattern as DataFormPattern;
 				if (dataFormPattern != null)
 				{
-					((PriteTra.UI.BaseDataForm)dataFormPattern.ArmDataForm).DataObject = (PriteTra.Common.BaseObject)changedEvent;
-					((PriteTra.UI.BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)changedEvent;
-					dataFormPattern.ArmDataForm.SetInfoPanel(((PriteTra.UI.BaseDataForm)dataFormPattern.ArmDataForm).DataObject);
-					((PriteTra.UI.BaseDataForm)dataFormPattern.ArmDataForm).DoRefresh();
+					((BaseDataForm)dataFormPattern.ArmDataForm).DataObject = (PriteTra.Common.BaseObject)changedEvent;
+					((BaseDataForm)dataFormPattern).DataObject = (PriteTra.Common.BaseObject)changedEvent;
+					dataFormPattern.ArmDataForm.SetInfoPanel(((BaseDataForm)dataFormPattern.ArmDataForm).DataObject);
+					((BaseDataForm)dataFormPattern.ArmDataForm).DoRefresh();
 				}
 			}
 			return changedEvent;

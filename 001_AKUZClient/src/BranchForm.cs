@@ -396,7 +396,7 @@ namespace AKUZ.Client {
                     typeof(VCLibDateBox),
                     (DbcDataGridView.InitializeDataControl) (dc =>
                                                             ((VCLibDateBox) dc).InputDateFormat =
-                                                                VCLibDateBox.InputFormat.MonthYear),
+                                                                VCLibDateBox.InputFormat.Date),
                     null) {
                         HeaderText = "Дата окончания",
                         Width = 90

@@ -38,49 +38,49 @@ namespace AKUZ.Client
 
         protected override void CustomInitControls()
         {
-            ExaminationCountAKUZNumBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaExaminationCount));
+            ExaminationCountAKUZNumBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaExaminationCount));
             this.Connect(ExaminationCountAKUZNumBox);
-            PriorityAKUZNumBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaPriority));
+            PriorityAKUZNumBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaPriority));
             this.Connect(PriorityAKUZNumBox);
-            ExpirationDateNumBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaExpirationDate));
+            ExpirationDateNumBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaExpirationDate));
             this.Connect(ExpirationDateNumBox);
-            CommonSpecialityLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipSpeciality));
+            CommonSpecialityLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipSpeciality));
             this.Connect(CommonSpecialityLinkBox);
-            EhrRusP6NDSKTKOBVcLibLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipEhrRusP6NDSKTKOB));
+            EhrRusP6NDSKTKOBVcLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipEhrRusP6NDSKTKOB));
             this.Connect(EhrRusP6NDSKTKOBVcLibLinkBox);
-            ResultLexemBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaDeviationLexem));
+            ResultLexemBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.siaDeviationLexem));
             ResultLexemBox.LexemBoxEntity = "AKUZ.EXAMINATION_BASE";
             this.Connect(ResultLexemBox);
 
             
             // The three link boxes share the sipMedicalService path; each HiddenFilter limits
             // choices to one object type, and only the box on the active page is visible.
-            SpecialityVCLibLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            SpecialityVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Step(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index }), CriterionOperator.Inclusion);
+            SpecialityVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
+            SpecialityVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index }), CriterionOperator.Inclusion);
             this.Connect(SpecialityVCLibLinkBox);
-            MedicalServiceVCLibLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Step(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.RESEARCH").Index }), CriterionOperator.Inclusion);
+            MedicalServiceVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
+            MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.RESEARCH").Index }), CriterionOperator.Inclusion);
             this.Connect(MedicalServiceVCLibLinkBox);
-            this.ProcedureLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            this.ProcedureLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.Step(PriteTra.Common.BaseObject.SSObjectTypeID)), new PriteTra.Expression.ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.PROCEDURE").Index }), CriterionOperator.Inclusion);
+            this.ProcedureLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
+            this.ProcedureLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new PriteTra.Expression.ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.PROCEDURE").Index }), CriterionOperator.Inclusion);
             this.Connect(this.ProcedureLinkBox);
             
-            AgeGroupVCLibLinkBox.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup));
+            AgeGroupVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup));
             this.Connect(AgeGroupVCLibLinkBox);
 
-            RequiredDocsForExaminationLinksDbcListView2.SetDataPath(new PriteTra.Expression.Path(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sicRequiredDocsForExaminationLinks)));
+            RequiredDocsForExaminationLinksDbcListView2.SetDataPath(new PriteTra.Expression.Path(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sicRequiredDocsForExaminationLinks)));
             Connect(RequiredDocsForExaminationLinksDbcListView2);
 
-            TypeDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichType));
+            TypeDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichType));
             this.Connect(TypeDbcComboBoxTbl);
 
-            ConditionDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichCondition));
+            ConditionDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichCondition));
             this.Connect(ConditionDbcComboBoxTbl);
 
-            RouteRequiredDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichRouteRequired));
+            RouteRequiredDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichRouteRequired));
             this.Connect(RouteRequiredDbcComboBoxTbl);
             
-            BundleTypeDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Step(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichBundleType));
+            BundleTypeDbcComboBoxTbl.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sichBundleType));
             this.Connect(BundleTypeDbcComboBoxTbl);
             
         }

@@ -79,7 +79,7 @@ namespace AKUZ.Client
             this.TimeMeasureVcLibDateBox.ButtonVisible = false;
             this.TimeMeasureVcLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeMeasureVcLibDateBox.EditTextInShortDateFromat = true;
-            this.TimeMeasureVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOrTime;
+            this.TimeMeasureVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.TimeMeasureVcLibDateBox.Location = new System.Drawing.Point(286, 13);
             this.TimeMeasureVcLibDateBox.Name = "TimeMeasureVcLibDateBox";
             this.TimeMeasureVcLibDateBox.Size = new System.Drawing.Size(65, 20);

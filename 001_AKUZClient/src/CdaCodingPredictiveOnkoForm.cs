@@ -52,7 +52,7 @@ namespace AKUZ.Client
             this.Connect(this.EhrRusS0JLHGTLBJVCLibLinkBox);
             this.EhrRusBl1q5ar6fuVCLibLinkBox.SetDataPath(CDA_CODING_PREDICTIVE_ONKO.sipEhrRusBl1q5ar6fu);
             this.Connect(this.EhrRusBl1q5ar6fuVCLibLinkBox);
-            this.CdaParamClinicalScalesDbcListView2.SetDataPath(new Path(CDA_CODING_PREDICTIVE_ONKO.sicCdaParamClinicalScales));
+            this.CdaParamClinicalScalesDbcListView2.SetDataPath(new PriteTra.Expression.Path(CDA_CODING_PREDICTIVE_ONKO.sicCdaParamClinicalScales));
             this.Connect(this.CdaParamClinicalScalesDbcListView2);
         }
     }

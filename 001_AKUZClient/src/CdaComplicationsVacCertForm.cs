@@ -114,7 +114,7 @@ namespace AKUZ.Client
             this.ReactionTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ReactionTimeVcLibDateBox.ButtonVisible = false;
             this.ReactionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ReactionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHmm_Format;
+            this.ReactionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ReactionTimeVcLibDateBox.Location = new System.Drawing.Point(359, 29);
             this.ReactionTimeVcLibDateBox.Name = "ReactionTimeVcLibDateBox";
             this.ReactionTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

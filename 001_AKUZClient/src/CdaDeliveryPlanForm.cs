@@ -141,7 +141,7 @@ namespace AKUZ.Client
 			this.TimeCreationPlanVCLibDateBox.ButtonVisible = false;
 			this.TimeCreationPlanVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeCreationPlanVCLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeCreationPlanVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.dfDefaultDateTime;
+			this.TimeCreationPlanVCLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DateTime;
 			this.TimeCreationPlanVCLibDateBox.Location = new System.Drawing.Point(389, 10);
 			this.TimeCreationPlanVCLibDateBox.Name = "TimeCreationPlanVCLibDateBox";
 			this.TimeCreationPlanVCLibDateBox.Size = new System.Drawing.Size(65, 20);

@@ -112,7 +112,7 @@ namespace AKUZ.Client
             this.DiagnosisTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.DiagnosisTimeVcLibDateBox.ButtonVisible = false;
             this.DiagnosisTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.DiagnosisTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NORMAL;
+            this.DiagnosisTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DiagnosisTimeVcLibDateBox.Location = new System.Drawing.Point(329, 68);
             this.DiagnosisTimeVcLibDateBox.Name = "DiagnosisTimeVcLibDateBox";
             this.DiagnosisTimeVcLibDateBox.Size = new System.Drawing.Size(61, 20);

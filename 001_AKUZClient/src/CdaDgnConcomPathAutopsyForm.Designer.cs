@@ -145,7 +145,7 @@ namespace AKUZ.Client
             this.SuspicionTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.SuspicionTimeVcLibDateBox.ButtonVisible = false;
             this.SuspicionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.SuspicionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateInput;
+            this.SuspicionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SuspicionTimeVcLibDateBox.Location = new System.Drawing.Point(331, 62);
             this.SuspicionTimeVcLibDateBox.Name = "SuspicionTimeVcLibDateBox";
             this.SuspicionTimeVcLibDateBox.Size = new System.Drawing.Size(61, 20);

@@ -10,6 +10,7 @@ using PriteTra.Processes;
 using PriteTra.Processes.UI;
 using PriteTra.UI;
 using PriteTra.UI.Common;
+using Expression = PriteTra.Expression;
 
 namespace AKUZ.Client
 {

@@ -277,7 +277,7 @@ namespace AKUZ.Client
 			this.FirstClinicalSymptomsTimeVcLibDateBox.ButtonVisible = false;
 			this.FirstClinicalSymptomsTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.FirstClinicalSymptomsTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.FirstClinicalSymptomsTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IF_HH_MM;
+			this.FirstClinicalSymptomsTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.FirstClinicalSymptomsTimeVcLibDateBox.Location = new System.Drawing.Point(302, 80);
 			this.FirstClinicalSymptomsTimeVcLibDateBox.Name = "FirstClinicalSymptomsTimeVcLibDateBox";
 			this.FirstClinicalSymptomsTimeVcLibDateBox.Size = new System.Drawing.Size(63, 20);
@@ -312,7 +312,7 @@ namespace AKUZ.Client
 			this.DiagnosisTimeDateBox.ButtonVisible = false;
 			this.DiagnosisTimeDateBox.DateTimeFormat = "HH:mm";
 			this.DiagnosisTimeDateBox.EditTextInShortDateFromat = true;
-			this.DiagnosisTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IF_HH_MM;
+			this.DiagnosisTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.DiagnosisTimeDateBox.Location = new System.Drawing.Point(328, 156);
 			this.DiagnosisTimeDateBox.Name = "DiagnosisTimeDateBox";
 			this.DiagnosisTimeDateBox.Size = new System.Drawing.Size(59, 20);

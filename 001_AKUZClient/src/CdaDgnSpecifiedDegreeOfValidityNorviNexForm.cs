@@ -192,7 +192,7 @@ namespace AKUZ.Client
             this.DiagnosisTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.DiagnosisTimeVCLibDateBox.ButtonVisible = false;
             this.DiagnosisTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.DiagnosisTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMYHM;
+            this.DiagnosisTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.DiagnosisTimeVCLibDateBox.Location = new System.Drawing.Point(386, 35);
             this.DiagnosisTimeVCLibDateBox.Name = "DiagnosisTimeVCLibDateBox";
             this.DiagnosisTimeVCLibDateBox.Size = new System.Drawing.Size(100, 20);

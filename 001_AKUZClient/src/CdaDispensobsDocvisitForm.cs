@@ -135,7 +135,7 @@ namespace AKUZ.Client
 			this.EhrRusC43004VcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.PostVcLibLinkBox = new PriteTra.UI.VCLibLinkBox();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.presetProvider.BeginInit();
 			this.SuspendLayout();
 			// 
@@ -340,7 +340,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(550, 424);
 			this.Name = "CdaDispensobsDocvisitForm";
 			this.Size = new System.Drawing.Size(550, 424);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.presetProvider.EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -82,7 +82,7 @@ namespace AKUZ.Client
 			this.MkbDescDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.MkbCodeLinkBox = new EHR.Client.MKBCodeLinkBox();
 			this.MkbLabel = new System.Windows.Forms.Label();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.presetProvider.BeginInit();
 			this.SuspendLayout();
 			// 
@@ -138,7 +138,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(542, 135);
 			this.Name = "CdaDoctorVisitMkbLinkForm";
 			this.Size = new System.Drawing.Size(542, 135);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.presetProvider.EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

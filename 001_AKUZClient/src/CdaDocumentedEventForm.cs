@@ -308,7 +308,7 @@ namespace AKUZ.Client
             this.BeginTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BeginTimeVcLibDateBox.ButtonVisible = false;
             this.BeginTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IF_TIME;
+            this.BeginTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVcLibDateBox.Location = new System.Drawing.Point(366, 35);
             this.BeginTimeVcLibDateBox.Name = "BeginTimeVcLibDateBox";
             this.BeginTimeVcLibDateBox.Size = new System.Drawing.Size(71, 20);
@@ -319,7 +319,7 @@ namespace AKUZ.Client
             this.EndTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EndTimeVcLibDateBox.ButtonVisible = false;
             this.EndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.IF_TIME;
+            this.EndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeVcLibDateBox.Location = new System.Drawing.Point(366, 60);
             this.EndTimeVcLibDateBox.Name = "EndTimeVcLibDateBox";
             this.EndTimeVcLibDateBox.Size = new System.Drawing.Size(71, 20);

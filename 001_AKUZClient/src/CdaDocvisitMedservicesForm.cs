@@ -131,7 +131,7 @@ namespace AKUZ.Client
             this.ServiceTimeDateBox.ButtonVisible = false;
             this.ServiceTimeDateBox.DateTimeFormat = "HH:mm";
             this.ServiceTimeDateBox.EditTextInShortDateFromat = true;
-            this.ServiceTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TIME;
+            this.ServiceTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.ServiceTimeDateBox.Location = new System.Drawing.Point(480, 64);
             this.ServiceTimeDateBox.Name = "ServiceTimeDateBox";
             this.ServiceTimeDateBox.Size = new System.Drawing.Size(59, 20);

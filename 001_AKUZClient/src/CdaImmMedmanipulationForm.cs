@@ -287,7 +287,7 @@ namespace AKUZ.Client
 			this.VaccinationTimeDateBox.ButtonVisible = false;
 			this.VaccinationTimeDateBox.DateTimeFormat = "HH:mm";
 			this.VaccinationTimeDateBox.EditTextInShortDateFromat = true;
-			this.VaccinationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.INPUT_HH_COLON_MM;
+			this.VaccinationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.VaccinationTimeDateBox.Location = new System.Drawing.Point(477, 174);
 			this.VaccinationTimeDateBox.Name = "VaccinationTimeDateBox";
 			this.VaccinationTimeDateBox.Size = new System.Drawing.Size(62, 20);

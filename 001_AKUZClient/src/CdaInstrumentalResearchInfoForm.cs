@@ -286,7 +286,7 @@ namespace AKUZ.Client
             this.BeginTimeDateBox.ButtonVisible = false;
             this.BeginTimeDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.BeginTimeDateBox.Location = new System.Drawing.Point(287, 7);
             this.BeginTimeDateBox.Name = "BeginTimeDateBox";
             this.BeginTimeDateBox.Size = new System.Drawing.Size(67, 20);
@@ -299,7 +299,7 @@ namespace AKUZ.Client
             this.EndTimeDateBox.ButtonVisible = false;
             this.EndTimeDateBox.DateTimeFormat = "HH:mm";
             this.EndTimeDateBox.EditTextInShortDateFromat = true;
-            this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.EndTimeDateBox.Location = new System.Drawing.Point(652, 6);
             this.EndTimeDateBox.Name = "EndTimeDateBox";
             this.EndTimeDateBox.Size = new System.Drawing.Size(67, 20);

@@ -144,7 +144,7 @@ namespace AKUZ.Client
             this.ResearchTimeDateBox.ButtonVisible = false;
             this.ResearchTimeDateBox.DateTimeFormat = "HH:mm";
             this.ResearchTimeDateBox.EditTextInShortDateFromat = true;
-            this.ResearchTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.ResearchTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ResearchTimeDateBox.Location = new System.Drawing.Point(350, 7);
             this.ResearchTimeDateBox.Name = "ResearchTimeDateBox";
             this.ResearchTimeDateBox.Size = new System.Drawing.Size(119, 20);

@@ -377,7 +377,7 @@ namespace AKUZ.Client
 			this.NoteTimeVcLibDateBox.ButtonVisible = false;
 			this.NoteTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.NoteTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.NoteTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDate;
+			this.NoteTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.NoteTimeVcLibDateBox.Location = new System.Drawing.Point(358, 67);
 			this.NoteTimeVcLibDateBox.Name = "NoteTimeVcLibDateBox";
 			this.NoteTimeVcLibDateBox.Size = new System.Drawing.Size(80, 20);

@@ -337,7 +337,7 @@ namespace AKUZ.Client
       this.ResearchTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.ResearchTimeVcLibDateBox.ButtonVisible = false;
       this.ResearchTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-      this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateWithHoursAndMinutes;
+      this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
       this.ResearchTimeVcLibDateBox.Location = new System.Drawing.Point(398, 35);
       this.ResearchTimeVcLibDateBox.Name = "ResearchTimeVcLibDateBox";
       this.ResearchTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

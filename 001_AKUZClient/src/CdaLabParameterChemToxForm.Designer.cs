@@ -498,7 +498,7 @@ namespace AKUZ.Client
             this.ResTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ResTimeVcLibDateBox.ButtonVisible = false;
             this.ResTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ResTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.ResTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ResTimeVcLibDateBox.Location = new System.Drawing.Point(425, 35);
             this.ResTimeVcLibDateBox.Name = "ResTimeVcLibDateBox";
             this.ResTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -509,7 +509,7 @@ namespace AKUZ.Client
             this.NoteSetTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.NoteSetTimeVcLibDateBox.ButtonVisible = false;
             this.NoteSetTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.NoteSetTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.NoteSetTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.NoteSetTimeVcLibDateBox.Location = new System.Drawing.Point(419, 76);
             this.NoteSetTimeVcLibDateBox.Name = "NoteSetTimeVcLibDateBox";
             this.NoteSetTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

@@ -373,7 +373,7 @@ namespace AKUZ.Client
 			this.ExecutionTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.ExecutionTimeVcLibDateBox.ButtonVisible = false;
 			this.ExecutionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NDate;
+			this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.ExecutionTimeVcLibDateBox.Location = new System.Drawing.Point(370, 35);
 			this.ExecutionTimeVcLibDateBox.Name = "ExecutionTimeVcLibDateBox";
 			this.ExecutionTimeVcLibDateBox.Size = new System.Drawing.Size(79, 20);

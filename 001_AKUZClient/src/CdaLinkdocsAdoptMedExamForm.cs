@@ -208,7 +208,7 @@ namespace AKUZ.Client
 			this.TimeDateBox.ButtonVisible = false;
 			this.TimeDateBox.DateTimeFormat = "HH:mm";
 			this.TimeDateBox.EditTextInShortDateFromat = true;
-			this.TimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.TimeOfDay;
+			this.TimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
 			this.TimeDateBox.Location = new System.Drawing.Point(456, 129);
 			this.TimeDateBox.Name = "TimeDateBox";
 			this.TimeDateBox.Size = new System.Drawing.Size(75, 20);

@@ -171,7 +171,7 @@ namespace AKUZ.Client
       this.RouteDateTimeBox.ButtonVisible = false;
       this.RouteDateTimeBox.DateTimeFormat = "HH:mm";
       this.RouteDateTimeBox.EditTextInShortDateFromat = true;
-      this.RouteDateTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHMM;
+      this.RouteDateTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.RouteDateTimeBox.Location = new System.Drawing.Point(456, 99);
       this.RouteDateTimeBox.Name = "RouteDateTimeBox";
       this.RouteDateTimeBox.Size = new System.Drawing.Size(75, 20);

@@ -174,7 +174,7 @@ namespace AKUZ.Client
 			IssueTimeDateBox.ButtonVisible = false;
 			IssueTimeDateBox.DateTimeFormat = "HH:mm";
 			IssueTimeDateBox.EditTextInShortDateFromat = true;
-			IssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+			IssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			IssueTimeDateBox.Location = new System.Drawing.Point(462, 66);
 			IssueTimeDateBox.Name = "IssueTimeDateBox";
 			IssueTimeDateBox.Size = new System.Drawing.Size(75, 20);
@@ -224,7 +224,7 @@ namespace AKUZ.Client
 			ConsentTimevcLibDateBox.ButtonVisible = false;
 			ConsentTimevcLibDateBox.DateTimeFormat = "HH:mm";
 			ConsentTimevcLibDateBox.EditTextInShortDateFromat = true;
-			ConsentTimevcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+			ConsentTimevcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			ConsentTimevcLibDateBox.Location = new System.Drawing.Point(455, 36);
 			ConsentTimevcLibDateBox.Name = "ConsentTimevcLibDateBox";
 			ConsentTimevcLibDateBox.Size = new System.Drawing.Size(72, 20);

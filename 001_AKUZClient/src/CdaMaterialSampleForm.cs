@@ -12,6 +12,7 @@ using System.IO;
 using EHR.Entities;
 using STOR.Entities;
 using VCLib.Entities;
+using POST = AKUZ.Entities.POST;
 using Path = PriteTra.Expression.Path;
 
 

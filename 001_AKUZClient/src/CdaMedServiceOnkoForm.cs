@@ -152,7 +152,7 @@ namespace AKUZ.Client
             this.MedServiceDateTiME1TimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MedServiceDateTiME1TimeBox.ButtonVisible = false;
             this.MedServiceDateTiME1TimeBox.DateTimeFormat = "HH:mm";
-            this.MedServiceDateTiME1TimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.yyyy_MM_dd;
+            this.MedServiceDateTiME1TimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.MedServiceDateTiME1TimeBox.Location = new System.Drawing.Point(135, 62);
             this.MedServiceDateTiME1TimeBox.Name = "MedServiceDateTiME1TimeBox";
             this.MedServiceDateTiME1TimeBox.Size = new System.Drawing.Size(94, 20);

@@ -158,7 +158,7 @@ namespace AKUZ.Client
             this.DirectionTimeDateBox.ButtonVisible = false;
             this.DirectionTimeDateBox.DateTimeFormat = "HH:mm";
             this.DirectionTimeDateBox.EditTextInShortDateFromat = true;
-            this.DirectionTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.ddmmyyyy;
+            this.DirectionTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
             this.DirectionTimeDateBox.Location = new System.Drawing.Point(477, 64);
             this.DirectionTimeDateBox.Name = "DirectionTimeDateBox";
             this.DirectionTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -265,7 +265,7 @@ namespace AKUZ.Client
             this.CompletionTimeVcLibDateBox.ButtonVisible = false;
             this.CompletionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.CompletionTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.CompletionTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.ddmmyyyy;
+            this.CompletionTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
             this.CompletionTimeVcLibDateBox.Location = new System.Drawing.Point(477, 232);
             this.CompletionTimeVcLibDateBox.Name = "CompletionTimeVcLibDateBox";
             this.CompletionTimeVcLibDateBox.Size = new System.Drawing.Size(70, 20);

@@ -101,7 +101,7 @@ namespace AKUZ.Client {
             this.TimeServiceVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeServiceVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeServiceVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeServiceVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.yyyymmdd;
+            this.TimeServiceVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeServiceVCLibDateBox.Location = new System.Drawing.Point(185, 97);
             this.TimeServiceVCLibDateBox.Name = "TimeServiceVCLibDateBox";
             this.TimeServiceVCLibDateBox.Size = new System.Drawing.Size(89, 20);

@@ -140,7 +140,7 @@ namespace AKUZ.Client
             this.TimeServiceRaldaViaDateBox.DateTimeFormat = "HH:mm";
             this.TimeServiceRaldaViaDateBox.EditTextInShortDateFromat = true;
             this.TimeServiceRaldaViaDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeServiceRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHmm;
+            this.TimeServiceRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeServiceRaldaViaDateBox.Location = new System.Drawing.Point(240, 92);
             this.TimeServiceRaldaViaDateBox.Name = "TimeServiceRaldaViaDateBox";
             this.TimeServiceRaldaViaDateBox.Size = new System.Drawing.Size(112, 20);

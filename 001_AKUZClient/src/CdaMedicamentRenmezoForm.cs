@@ -168,7 +168,7 @@ namespace AKUZ.Client
           this.InTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
           this.InTimeVcLibDateBox.ButtonVisible = false;
           this.InTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-          this.InTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Standard;
+          this.InTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
           this.InTimeVcLibDateBox.Location = new System.Drawing.Point(426, 10);
           this.InTimeVcLibDateBox.Name = "InTimeVcLibDateBox";
           this.InTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

@@ -52,7 +52,7 @@ namespace AKUZ.Client
             // Evaluation type is tested as a bit mask: the "&" of the stored value with
             // hcEvaluationType1 must equal hcEvaluationType1. A row whose flags include several
             // types appears in every list whose flag it has.
-            var q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type)
+            var q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity)
             {
                 ReturnAttributes = new PathsCollection
                 {
@@ -62,9 +62,9 @@ namespace AKUZ.Client
                                           {
                                               Sign = "&",
                                               Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                                              Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType")
+                                              Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                                           },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType1, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             var qr = q.Run();
             // Sorting happens on the client after Run, by the same name path the query returns, so
@@ -85,7 +85,7 @@ namespace AKUZ.Client
             RehabilitationPotentialDbcComboBoxTbl.SetDataPath(CDA_MSE_REFERRAL_SECTION_SCORES.sipRehabilitationPotential);
             // Same query as the clinical prognosis list, but masked with hcEvaluationType2 for
             // rehabilitation potential.
-            q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type)
+            q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity)
             {
                 ReturnAttributes = new PathsCollection
                 {
@@ -95,9 +95,9 @@ namespace AKUZ.Client
                 {
                     Sign = "&",
                     Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType")
+                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                 },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType2, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             qr = q.Run();
             qr.Sort(new LexemList(new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sipEhrRusLn9t6ke2bi, EHR_RUS_LN9T6KE2BI.siaNameEHR)));
@@ -110,7 +110,7 @@ namespace AKUZ.Client
             
             RehabilitationPrognosisDbcComboBoxTbl.SetDataPath(CDA_MSE_REFERRAL_SECTION_SCORES.sipRehabilitationPrognosis);
             // Same query again, masked with hcEvaluationType4 for rehabilitation prognosis.
-            q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type)
+            q = new Query(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity)
             {
                 ReturnAttributes = new PathsCollection
                 {
@@ -120,9 +120,9 @@ namespace AKUZ.Client
                 {
                     Sign = "&",
                     Operand1 = new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sichEvaluationType),
-                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType")
+                    Operand2 = new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType")
                 },
-                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.Type, "EvaluationType"))
+                                          new ChoiceOperand(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.hcEvaluationType4, CDA_MSE_REFERRAL_CONDITION_ASSESSMENT._Entity, "EvaluationType"))
             };
             qr = q.Run();
             qr.Sort(new LexemList(new Path(CDA_MSE_REFERRAL_CONDITION_ASSESSMENT.sipEhrRusLn9t6ke2bi, EHR_RUS_LN9T6KE2BI.siaNameEHR)));

@@ -217,7 +217,7 @@ namespace AKUZ.Client
       this.MedProcedureBeginTimeDateBox.ButtonVisible = false;
       this.MedProcedureBeginTimeDateBox.DateTimeFormat = "HH:mm";
       this.MedProcedureBeginTimeDateBox.EditTextInShortDateFromat = true;
-      this.MedProcedureBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTimeFormat;
+      this.MedProcedureBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
       this.MedProcedureBeginTimeDateBox.Location = new System.Drawing.Point(477, 174);
       this.MedProcedureBeginTimeDateBox.Name = "MedProcedureBeginTimeDateBox";
       this.MedProcedureBeginTimeDateBox.Size = new System.Drawing.Size(62, 20);
@@ -285,7 +285,7 @@ namespace AKUZ.Client
       this.MedProcedureEndTimeVcLibDateBox.ButtonVisible = false;
       this.MedProcedureEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
       this.MedProcedureEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-      this.MedProcedureEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTimeFormat;
+      this.MedProcedureEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
       this.MedProcedureEndTimeVcLibDateBox.Location = new System.Drawing.Point(477, 216);
       this.MedProcedureEndTimeVcLibDateBox.Name = "MedProcedureEndTimeVcLibDateBox";
       this.MedProcedureEndTimeVcLibDateBox.Size = new System.Drawing.Size(62, 20);

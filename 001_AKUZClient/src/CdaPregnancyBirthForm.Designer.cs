@@ -861,7 +861,7 @@ namespace AKUZ.Client
 			this.TimeDeliveryVCLibDateBox.ButtonVisible = false;
 			this.TimeDeliveryVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeDeliveryVCLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeDeliveryVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMY;
+			this.TimeDeliveryVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeDeliveryVCLibDateBox.Location = new System.Drawing.Point(329, 10);
 			this.TimeDeliveryVCLibDateBox.Name = "TimeDeliveryVCLibDateBox";
 			this.TimeDeliveryVCLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -934,7 +934,7 @@ namespace AKUZ.Client
 			this.TimeStartFightVcLibDateBox.ButtonVisible = false;
 			this.TimeStartFightVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeStartFightVcLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeStartFightVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMY;
+			this.TimeStartFightVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeStartFightVcLibDateBox.Location = new System.Drawing.Point(269, 246);
 			this.TimeStartFightVcLibDateBox.Name = "TimeStartFightVcLibDateBox";
 			this.TimeStartFightVcLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -970,7 +970,7 @@ namespace AKUZ.Client
 			this.TimeSeparationVcLibDateBox.ButtonVisible = false;
 			this.TimeSeparationVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeSeparationVcLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeSeparationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMY;
+			this.TimeSeparationVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeSeparationVcLibDateBox.Location = new System.Drawing.Point(405, 37);
 			this.TimeSeparationVcLibDateBox.Name = "TimeSeparationVcLibDateBox";
 			this.TimeSeparationVcLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -983,7 +983,7 @@ namespace AKUZ.Client
 			this.TimeFullCervicalVcLibDateBox.ButtonVisible = false;
 			this.TimeFullCervicalVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.TimeFullCervicalVcLibDateBox.EditTextInShortDateFromat = true;
-			this.TimeFullCervicalVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DMY;
+			this.TimeFullCervicalVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeFullCervicalVcLibDateBox.Location = new System.Drawing.Point(405, 11);
 			this.TimeFullCervicalVcLibDateBox.Name = "TimeFullCervicalVcLibDateBox";
 			this.TimeFullCervicalVcLibDateBox.Size = new System.Drawing.Size(65, 20);

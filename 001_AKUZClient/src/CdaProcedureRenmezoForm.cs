@@ -297,7 +297,7 @@ namespace AKUZ.Client
             this.OperationDateVCLibTimeBox.ButtonVisible = false;
             this.OperationDateVCLibTimeBox.DateTimeFormat = "HH:mm";
             this.OperationDateVCLibTimeBox.EditTextInShortDateFromat = true;
-            this.OperationDateVCLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+            this.OperationDateVCLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.OperationDateVCLibTimeBox.Location = new System.Drawing.Point(366, 91);
             this.OperationDateVCLibTimeBox.Name = "OperationDateVCLibTimeBox";
             this.OperationDateVCLibTimeBox.Size = new System.Drawing.Size(79, 20);

@@ -115,7 +115,7 @@ namespace AKUZ.Client
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.ButtonVisible = false;
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.DateTimeFormat = "HH:mm";
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.EditTextInShortDateFromat = true;
-            this.VremyaNachalVazhnogSostoSposobVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat._24hours;
+            this.VremyaNachalVazhnogSostoSposobVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.Location = new System.Drawing.Point(353, 34);
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.Name = "VremyaNachalVazhnogSostoSposobVCLibDateBox";
             this.VremyaNachalVazhnogSostoSposobVCLibDateBox.Size = new System.Drawing.Size(120, 20);

@@ -100,7 +100,7 @@ namespace AKUZ.Client
             this.DocIssueTimeDateBox.ButtonVisible = false;
             this.DocIssueTimeDateBox.DateTimeFormat = "HH:mm";
             this.DocIssueTimeDateBox.EditTextInShortDateFromat = true;
-            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
+            this.DocIssueTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.DocIssueTimeDateBox.Location = new System.Drawing.Point(469, 64);
             this.DocIssueTimeDateBox.Name = "DocIssueTimeDateBox";
             this.DocIssueTimeDateBox.Size = new System.Drawing.Size(70, 20);

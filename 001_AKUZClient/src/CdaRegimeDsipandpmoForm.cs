@@ -141,7 +141,7 @@ namespace AKUZ.Client
       this.ReferralTimeDateBox.ButtonVisible = false;
       this.ReferralTimeDateBox.DateTimeFormat = "HH:mm";
       this.ReferralTimeDateBox.EditTextInShortDateFromat = true;
-      this.ReferralTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InFullDateTime;
+      this.ReferralTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
       this.ReferralTimeDateBox.Location = new System.Drawing.Point(477, 64);
       this.ReferralTimeDateBox.Name = "ReferralTimeDateBox";
       this.ReferralTimeDateBox.Size = new System.Drawing.Size(70, 20);

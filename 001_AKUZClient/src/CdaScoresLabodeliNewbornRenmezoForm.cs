@@ -62,7 +62,7 @@ namespace AKUZ.Client
 				{
 					VCLibDateBox db = (VCLibDateBox) dc;
 					db.EditTextInShortDateFromat = true;
-					db.InputDateFormat = VCLibDateBox.InputFormat.ShortFull;
+					db.InputDateFormat = VCLibDateBox.InputFormat.Date;
 					db.DateTimeFormat = "dd.MM.yyyy HH:mm";
 					db.ButtonVisible = true;
 				},

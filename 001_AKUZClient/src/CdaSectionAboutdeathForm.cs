@@ -452,7 +452,7 @@ namespace AKUZ.Client
 			DeathTimeVCLibDateBox.ButtonVisible = false;
 			DeathTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			DeathTimeVCLibDateBox.EditTextInShortDateFromat = true;
-			DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MskDateTime;
+			DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			DeathTimeVCLibDateBox.Location = new System.Drawing.Point(255, 108);
 			DeathTimeVCLibDateBox.Name = "DeathTimeVCLibDateBox";
 			DeathTimeVCLibDateBox.Size = new System.Drawing.Size(173, 20);

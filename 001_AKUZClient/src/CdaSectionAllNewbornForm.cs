@@ -46,7 +46,7 @@ namespace AKUZ.Client
 		{
 			// Binds the list to the section's pathological reactions collection; the path must be
 			// set before Connect registers the control with the form.
-			CdaPathologicalReactionsDbcListView.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_ALL_NEWBORN.sicCdaPathologicalReactions));
+			CdaPathologicalReactionsDbcListView.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_ALL_NEWBORN.sicCdaPathologicalReactions));
 			Connect(CdaPathologicalReactionsDbcListView);
 		}
 

@@ -471,7 +471,7 @@ namespace AKUZ.Client
             this.KASSignVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.KASSignVcLibTimeBox.ButtonVisible = false;
             this.KASSignVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.KASSignVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.KASSignVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.KASSignVcLibTimeBox.Location = new System.Drawing.Point(412, 69);
             this.KASSignVcLibTimeBox.Name = "KASSignVcLibTimeBox";
             this.KASSignVcLibTimeBox.Size = new System.Drawing.Size(98, 20);
@@ -482,7 +482,7 @@ namespace AKUZ.Client
             this.MedicalCareVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MedicalCareVcLibTimeBox.ButtonVisible = false;
             this.MedicalCareVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.MedicalCareVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.MedicalCareVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.MedicalCareVcLibTimeBox.Location = new System.Drawing.Point(572, 29);
             this.MedicalCareVcLibTimeBox.Name = "MedicalCareVcLibTimeBox";
             this.MedicalCareVcLibTimeBox.Size = new System.Drawing.Size(98, 20);
@@ -493,7 +493,7 @@ namespace AKUZ.Client
             this.TransmittingInfoVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TransmittingInfoVcLibTimeBox.ButtonVisible = false;
             this.TransmittingInfoVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.TransmittingInfoVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.TransmittingInfoVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TransmittingInfoVcLibTimeBox.Location = new System.Drawing.Point(572, 55);
             this.TransmittingInfoVcLibTimeBox.Name = "TransmittingInfoVcLibTimeBox";
             this.TransmittingInfoVcLibTimeBox.Size = new System.Drawing.Size(98, 20);

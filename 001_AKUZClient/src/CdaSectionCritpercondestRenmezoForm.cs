@@ -3,6 +3,7 @@ using PriteTra.UI;
 using PriteTra.Common.UI;
 using PriteTra.Common;
 using AKUZ.Entities;
+using Expression = PriteTra.Expression;
 
 namespace AKUZ.Client
 {

@@ -379,7 +379,7 @@ namespace AKUZ.Client
 			this.VremyaPostuplVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.VremyaPostuplVCLibDateBox.ButtonVisible = false;
 			this.VremyaPostuplVCLibDateBox.DateTimeFormat = "HH:mm";
-			this.VremyaPostuplVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOnly;
+			this.VremyaPostuplVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.VremyaPostuplVCLibDateBox.Location = new System.Drawing.Point(388, 9);
 			this.VremyaPostuplVCLibDateBox.Name = "VremyaPostuplVCLibDateBox";
 			this.VremyaPostuplVCLibDateBox.Size = new System.Drawing.Size(76, 20);
@@ -455,7 +455,7 @@ namespace AKUZ.Client
 			this.VremyaSmertiVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.VremyaSmertiVCLibDateBox.ButtonVisible = false;
 			this.VremyaSmertiVCLibDateBox.DateTimeFormat = "HH:mm";
-			this.VremyaSmertiVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateOnly;
+			this.VremyaSmertiVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.VremyaSmertiVCLibDateBox.Location = new System.Drawing.Point(344, 179);
 			this.VremyaSmertiVCLibDateBox.Name = "VremyaSmertiVCLibDateBox";
 			this.VremyaSmertiVCLibDateBox.Size = new System.Drawing.Size(120, 20);

@@ -296,7 +296,7 @@ namespace AKUZ.Client
       this.TimeBeginVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.TimeBeginVcLibDateBox.ButtonVisible = false;
       this.TimeBeginVcLibDateBox.DateTimeFormat = "HH:mm";
-      this.TimeBeginVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.BeginTime;
+      this.TimeBeginVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.TimeBeginVcLibDateBox.Location = new System.Drawing.Point(435, 179);
       this.TimeBeginVcLibDateBox.Name = "TimeBeginVcLibDateBox";
       this.TimeBeginVcLibDateBox.Size = new System.Drawing.Size(58, 20);
@@ -307,7 +307,7 @@ namespace AKUZ.Client
       this.TimeEndVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.TimeEndVcLibDateBox.ButtonVisible = false;
       this.TimeEndVcLibDateBox.DateTimeFormat = "HH:mm";
-      this.TimeEndVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.BeginTime;
+      this.TimeEndVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.TimeEndVcLibDateBox.Location = new System.Drawing.Point(432, 19);
       this.TimeEndVcLibDateBox.Name = "TimeEndVcLibDateBox";
       this.TimeEndVcLibDateBox.Size = new System.Drawing.Size(58, 20);

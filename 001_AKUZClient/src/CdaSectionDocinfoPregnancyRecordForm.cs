@@ -218,7 +218,7 @@ namespace AKUZ.Client
             this.PregnancyRegistrationTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.PregnancyRegistrationTimeBox.ButtonVisible = false;
             this.PregnancyRegistrationTimeBox.DateTimeFormat = "HH:mm";
-            this.PregnancyRegistrationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.PregnancyRegistrationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PregnancyRegistrationTimeBox.Location = new System.Drawing.Point(282, 23);
             this.PregnancyRegistrationTimeBox.Name = "PregnancyRegistrationTimeBox";
             this.PregnancyRegistrationTimeBox.Size = new System.Drawing.Size(60, 20);

@@ -92,7 +92,7 @@ namespace AKUZ.Client
             this.BloodDonationTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BloodDonationTimeBox.ButtonVisible = false;
             this.BloodDonationTimeBox.DateTimeFormat = "HH:mm";
-            this.BloodDonationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.BloodDonationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.BloodDonationTimeBox.Location = new System.Drawing.Point(350, 27);
             this.BloodDonationTimeBox.Name = "BloodDonationTimeBox";
             this.BloodDonationTimeBox.Size = new System.Drawing.Size(60, 20);

@@ -43,7 +43,7 @@ namespace AKUZ.Client {
             this.ConclusionDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.EhrRus5p7qt9v2nbVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
             this.UniqueMisIdDbcTextBox = new PriteTra.UI.DbcTextBox();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.presetProvider.BeginInit();
             this.SuspendLayout();
             this.EhrRusQbreemvdruLabel.AutoSize = true;
@@ -129,7 +129,7 @@ namespace AKUZ.Client {
             this.MinimumSize = new System.Drawing.Size(629, 197);
             this.Name = "CdaSectionDriverLicenseResinstrForm";
             this.Size = new System.Drawing.Size(629, 197);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.presetProvider.EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

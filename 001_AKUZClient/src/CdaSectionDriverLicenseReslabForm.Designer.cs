@@ -20,7 +20,7 @@ namespace AKUZ.Client {
             this.components = (System.ComponentModel.IContainer)new System.ComponentModel.Container();
             this.CdaSectionDriverResearchReslabsLabel = new System.Windows.Forms.Label();
             this.CdaSectionDriverResearchReslabsDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.presetProvider.BeginInit();
             this.SuspendLayout();
             this.CdaSectionDriverResearchReslabsLabel.AutoSize = true;
@@ -53,7 +53,7 @@ namespace AKUZ.Client {
             this.MinimumSize = new System.Drawing.Size(490, 210);
             this.Name = "CdaSectionDriverLicenseReslabForm";
             this.Size = new System.Drawing.Size(490, 210);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.presetProvider.EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -32,7 +32,7 @@ namespace AKUZ.Client {
             this.UniqueMisIdDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.LabResearchDbcTextBox = new PriteTra.UI.DbcTextBox();
             this.CdaSectionDriverReslabParamDetailsDbcListView2 = new PriteTra.UI.DbcListView2();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.presetProvider.BeginInit();
             this.SuspendLayout();
             this.UniqueMisIdLabel.AutoSize = true;
@@ -91,7 +91,7 @@ namespace AKUZ.Client {
             this.MinimumSize = new System.Drawing.Size(490, 209);
             this.Name = "CdaSectionDriverResearchReslabDetailForm";
             this.Size = new System.Drawing.Size(490, 209);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.presetProvider.EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -208,7 +208,7 @@ namespace AKUZ.Client
             this.DispOfMedicinalProductTimeDateBox.ButtonVisible = false;
             this.DispOfMedicinalProductTimeDateBox.DateTimeFormat = "HH:mm";
             this.DispOfMedicinalProductTimeDateBox.EditTextInShortDateFromat = true;
-            this.DispOfMedicinalProductTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.ddMMyyyyHHmm;
+            this.DispOfMedicinalProductTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.DateTime;
             this.DispOfMedicinalProductTimeDateBox.Location = new System.Drawing.Point(0x2d5, 0x25);
             this.DispOfMedicinalProductTimeDateBox.Name = "DispOfMedicinalProductTimeDateBox";
             this.DispOfMedicinalProductTimeDateBox.Size = new System.Drawing.Size(0x42, 20);
@@ -294,7 +294,7 @@ namespace AKUZ.Client
             this.InjectionEndTimeVcLibDateBox.ButtonVisible = false;
             this.InjectionEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.InjectionEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.InjectionEndTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.ddMMyyyyHHmm;
+            this.InjectionEndTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DateTime;
             this.InjectionEndTimeVcLibDateBox.Location = new System.Drawing.Point(0x138, 0x54);
             this.InjectionEndTimeVcLibDateBox.Name = "InjectionEndTimeVcLibDateBox";
             this.InjectionEndTimeVcLibDateBox.Size = new System.Drawing.Size(0x42, 20);
@@ -310,7 +310,7 @@ namespace AKUZ.Client
             this.InjectionStartTimeVcLibDateBox.ButtonVisible = false;
             this.InjectionStartTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.InjectionStartTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.InjectionStartTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.ddMMyyyyHHmm;
+            this.InjectionStartTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.DateTime;
             this.InjectionStartTimeVcLibDateBox.Location = new System.Drawing.Point(0x138, 0x2a);
             this.InjectionStartTimeVcLibDateBox.Name = "InjectionStartTimeVcLibDateBox";
             this.InjectionStartTimeVcLibDateBox.Size = new System.Drawing.Size(0x42, 20);

@@ -62,7 +62,7 @@ namespace AKUZ.Client
 			this.label10 = new System.Windows.Forms.Label();
 			this.AddPLANACTIVE = new PriteTra.UI.GlassButton();
 			this.DeletePLANACTIVE = new PriteTra.UI.GlassButton();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.presetProvider.BeginInit();
 			this.SuspendLayout();
 			// 
@@ -487,7 +487,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(496, 365);
 			this.Name = "CdaSectionHospStageEpicrisisForm";
 			this.Size = new System.Drawing.Size(496, 365);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.presetProvider.EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -47,7 +47,7 @@ namespace AKUZ.Client
 		{
 			// Binds the list to the section's vaccines collection; the path must be set before
 			// Connect registers the control.
-			CdaVaccinesDbcListView2.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_IMM_NEWBORN.sicCdaVaccines));
+			CdaVaccinesDbcListView2.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_IMM_NEWBORN.sicCdaVaccines));
 			Connect(CdaVaccinesDbcListView2);
 		}
 

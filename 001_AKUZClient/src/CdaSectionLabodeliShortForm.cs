@@ -345,7 +345,7 @@ namespace AKUZ.Client
             this.TimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InputTime;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeDateBox.Location = new System.Drawing.Point(309, 4);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(100, 20);

@@ -162,7 +162,7 @@ namespace AKUZ.Client
             this.IssueTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.IssueTimeVcLibDateBox.ButtonVisible = false;
             this.IssueTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.IssueTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.IssueTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.IssueTimeVcLibDateBox.Location = new System.Drawing.Point(468, 53);
             this.IssueTimeVcLibDateBox.Name = "IssueTimeVcLibDateBox";
             this.IssueTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

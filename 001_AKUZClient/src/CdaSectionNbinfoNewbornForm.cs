@@ -66,23 +66,23 @@ namespace AKUZ.Client
 		{
 			// Each control gets its data path before Connect, so the form registers it already
 			// bound.
-			BirthDateStartVCLibDateBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaBirthDate));
+			BirthDateStartVCLibDateBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaBirthDate));
 			Connect(BirthDateStartVCLibDateBox);
-			BirthTimeDateBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaBirthTime));
+			BirthTimeDateBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaBirthTime));
 			// Overrides the designer's true so the box edits the full "HH:mm" text rather than a
 			// short date.
 			this.BirthTimeDateBox.EditTextInShortDateFromat = false;
 			Connect(BirthTimeDateBox);
 			// The designer limits this value to 0 through 100.
-			PositionInBirthAKUZNumBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaPositionInBirth));
+			PositionInBirthAKUZNumBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaPositionInBirth));
 			Connect(PositionInBirthAKUZNumBox);
-			LastnameDbcTextBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaLastname));
+			LastnameDbcTextBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaLastname));
 			Connect(LastnameDbcTextBox);
-			FirstnameDbcTextBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaFirstname));
+			FirstnameDbcTextBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaFirstname));
 			Connect(FirstnameDbcTextBox);
-			FathernameDbcTextBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.siaFathername));
+			FathernameDbcTextBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.siaFathername));
 			Connect(FathernameDbcTextBox);
-			EhrRusC51007VCLibLinkBox.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_NBINFO_NEWBORN.sipEhrRusC51007));
+			EhrRusC51007VCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_NBINFO_NEWBORN.sipEhrRusC51007));
 			Connect(EhrRusC51007VCLibLinkBox);
 		}
 
@@ -260,7 +260,7 @@ namespace AKUZ.Client
 			this.BirthTimeDateBox.ButtonVisible = false;
 			this.BirthTimeDateBox.DateTimeFormat = "HH:mm";
 			this.BirthTimeDateBox.EditTextInShortDateFromat = true;
-			this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.WithTime;
+			this.BirthTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.BirthTimeDateBox.Location = new System.Drawing.Point(389, 7);
 			this.BirthTimeDateBox.Name = "BirthTimeDateBox";
 			this.BirthTimeDateBox.Size = new System.Drawing.Size(66, 20);

@@ -46,7 +46,7 @@ namespace AKUZ.Client
 		{
 			// Binds the list to the section's operations collection; the path must be set before
 			// Connect registers the control.
-			CdaOperationsDbcListView2.SetDataPath(new PriteTra.Expression.Step(CDA_SECTION_OPERATION_NEWBORN.sicCdaOperations));
+			CdaOperationsDbcListView2.SetDataPath(new PriteTra.Expression.Path(CDA_SECTION_OPERATION_NEWBORN.sicCdaOperations));
 			Connect(CdaOperationsDbcListView2);
 		}
 

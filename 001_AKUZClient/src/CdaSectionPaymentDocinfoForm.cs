@@ -278,7 +278,7 @@ namespace AKUZ.Client
 			this.MedicalServicesPaymentTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.MedicalServicesPaymentTimeBox.ButtonVisible = false;
 			this.MedicalServicesPaymentTimeBox.DateTimeFormat = "HH:mm";
-			this.MedicalServicesPaymentTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Long;
+			this.MedicalServicesPaymentTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.MedicalServicesPaymentTimeBox.Location = new System.Drawing.Point(322, 28);
 			this.MedicalServicesPaymentTimeBox.Name = "MedicalServicesPaymentTimeBox";
 			this.MedicalServicesPaymentTimeBox.Size = new System.Drawing.Size(64, 20);

@@ -44,7 +44,7 @@ namespace AKUZ.Client
         {
           VCLibDateBox dbx = (VCLibDateBox)dc;
           dbx.EditTextInShortDateFromat = true;
-          dbx.InputDateFormat = VCLibDateBox.InputFormat.YMD;
+          dbx.InputDateFormat = VCLibDateBox.InputFormat.Date;
           dbx.DateTimeFormat = "dd.MM.yyyy HH:mm";
           dbx.ButtonVisible = true;
         },

@@ -188,7 +188,7 @@ namespace AKUZ.Client
 			this.ResearchTimeVcLibDateBox.ButtonVisible = false;
 			this.ResearchTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.ResearchTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InDateTimeFormat;
+			this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.ResearchTimeVcLibDateBox.Location = new System.Drawing.Point(353, 28);
 			this.ResearchTimeVcLibDateBox.Name = "ResearchTimeVcLibDateBox";
 			this.ResearchTimeVcLibDateBox.Size = new System.Drawing.Size(63, 20);
@@ -429,7 +429,7 @@ namespace AKUZ.Client
 			this.MorphologicalConclusionTimeVcLibDateBox.ButtonVisible = false;
 			this.MorphologicalConclusionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.MorphologicalConclusionTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.MorphologicalConclusionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.InDateTimeFormat;
+			this.MorphologicalConclusionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.MorphologicalConclusionTimeVcLibDateBox.Location = new System.Drawing.Point(353, 161);
 			this.MorphologicalConclusionTimeVcLibDateBox.Name = "MorphologicalConclusionTimeVcLibDateBox";
 			this.MorphologicalConclusionTimeVcLibDateBox.Size = new System.Drawing.Size(76, 20);

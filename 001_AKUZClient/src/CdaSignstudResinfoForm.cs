@@ -342,7 +342,7 @@ namespace AKUZ.Client
             this.InstrumentalResearchTimeVcLibDateBox.ButtonVisible = false;
             this.InstrumentalResearchTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.InstrumentalResearchTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.InstrumentalResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DDMMYYYY_HHMM;
+            this.InstrumentalResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.InstrumentalResearchTimeVcLibDateBox.Location = new System.Drawing.Point(353, 70);
             this.InstrumentalResearchTimeVcLibDateBox.Name = "InstrumentalResearchTimeVcLibDateBox";
             this.InstrumentalResearchTimeVcLibDateBox.Size = new System.Drawing.Size(63, 20);

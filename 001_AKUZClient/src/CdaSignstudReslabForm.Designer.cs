@@ -312,7 +312,7 @@ namespace AKUZ.Client
 			this.SamplingTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.SamplingTimeVcLibDateBox.ButtonVisible = false;
 			this.SamplingTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.SamplingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDateTimeSplit;
+			this.SamplingTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.SamplingTimeVcLibDateBox.Location = new System.Drawing.Point(278,152);
 			this.SamplingTimeVcLibDateBox.Name = "SamplingTimeVcLibDateBox";
 			this.SamplingTimeVcLibDateBox.Size = new System.Drawing.Size(64,20);

@@ -1687,7 +1687,7 @@ namespace AKUZ.Client
             TimeSurgeryStartVcLibDateBox.ButtonVisible = false;
             TimeSurgeryStartVcLibDateBox.DateTimeFormat = "HH:mm";
             TimeSurgeryStartVcLibDateBox.EditTextInShortDateFromat = true;
-            TimeSurgeryStartVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDateTime;
+            TimeSurgeryStartVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             TimeSurgeryStartVcLibDateBox.Location = new System.Drawing.Point(370, 35);
             TimeSurgeryStartVcLibDateBox.Name = "TimeSurgeryStartVcLibDateBox";
             TimeSurgeryStartVcLibDateBox.Size = new System.Drawing.Size(65, 20);
@@ -1699,7 +1699,7 @@ namespace AKUZ.Client
             TimeSurgeryEndVCLibDateBox.ButtonVisible = false;
             TimeSurgeryEndVCLibDateBox.DateTimeFormat = "HH:mm";
             TimeSurgeryEndVCLibDateBox.EditTextInShortDateFromat = true;
-            TimeSurgeryEndVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDateTime;
+            TimeSurgeryEndVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             TimeSurgeryEndVCLibDateBox.Location = new System.Drawing.Point(370, 61);
             TimeSurgeryEndVCLibDateBox.Name = "TimeSurgeryEndVCLibDateBox";
             TimeSurgeryEndVCLibDateBox.Size = new System.Drawing.Size(65, 20);

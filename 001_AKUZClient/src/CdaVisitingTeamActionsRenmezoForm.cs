@@ -265,7 +265,7 @@ namespace AKUZ.Client
             this.ExitTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ExitTimeVcLibDateBox.ButtonVisible = false;
             this.ExitTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ExitTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LongDate;
+            this.ExitTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ExitTimeVcLibDateBox.Location = new System.Drawing.Point(357, 95);
             this.ExitTimeVcLibDateBox.Name = "ExitTimeVcLibDateBox";
             this.ExitTimeVcLibDateBox.Size = new System.Drawing.Size(72, 20);
@@ -276,7 +276,7 @@ namespace AKUZ.Client
             this.ArrivalTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ArrivalTimeVcLibDateBox.ButtonVisible = false;
             this.ArrivalTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.ArrivalTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LongDate;
+            this.ArrivalTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ArrivalTimeVcLibDateBox.Location = new System.Drawing.Point(357, 120);
             this.ArrivalTimeVcLibDateBox.Name = "ArrivalTimeVcLibDateBox";
             this.ArrivalTimeVcLibDateBox.Size = new System.Drawing.Size(72, 20);

@@ -258,7 +258,7 @@ namespace AKUZ.Client
       this.MeasuringTimeBox.ButtonVisible = false;
       this.MeasuringTimeBox.DateTimeFormat = "HH:mm";
       this.MeasuringTimeBox.EditTextInShortDateFromat = true;
-      this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Long;
+      this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
       this.MeasuringTimeBox.Location = new System.Drawing.Point(320, 9);
       this.MeasuringTimeBox.Name = "MeasuringTimeBox";
       this.MeasuringTimeBox.Size = new System.Drawing.Size(67, 20);

@@ -104,7 +104,7 @@ namespace AKUZ.Client
 			this.MeasuringTimeBox.ButtonVisible = false;
 			this.MeasuringTimeBox.DateTimeFormat = "HH:mm";
 			this.MeasuringTimeBox.EditTextInShortDateFromat = true;
-			this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HHmm;
+			this.MeasuringTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.MeasuringTimeBox.Location = new System.Drawing.Point(420, 10);
 			this.MeasuringTimeBox.Name = "MeasuringTimeBox";
 			this.MeasuringTimeBox.Size = new System.Drawing.Size(67, 20);

@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.TimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TimeVcLibDateBox.ButtonVisible = false;
             this.TimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Normal;
+            this.TimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeVcLibDateBox.Location = new System.Drawing.Point(376, 10);
             this.TimeVcLibDateBox.Name = "TimeVcLibDateBox";
             this.TimeVcLibDateBox.Size = new System.Drawing.Size(81, 20);

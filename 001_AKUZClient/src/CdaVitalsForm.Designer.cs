@@ -117,7 +117,7 @@ namespace AKUZ.Client
             this.TimeMeasureVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeMeasureVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeMeasureVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeMeasureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LongTimeString;
+            this.TimeMeasureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeMeasureVCLibDateBox.Location = new System.Drawing.Point(210, 37);
             this.TimeMeasureVCLibDateBox.Name = "TimeMeasureVCLibDateBox";
             this.TimeMeasureVCLibDateBox.Size = new System.Drawing.Size(112, 20);

@@ -33,6 +33,7 @@ using PHARM.Entities;
 using VMP.Entities;
 using STOR.Entities;
 using SELSARIA.Entities;
+using GlassButton = PriteTra.UI.GlassButton;
 
 namespace AKUZ.Client
 {

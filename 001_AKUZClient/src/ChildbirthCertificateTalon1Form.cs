@@ -1239,9 +1239,9 @@ namespace AKUZ.Client
                     (sender as ToolStripMenuItem).Tag).Run();
 
                 if (ParentControl != null 
-                    && ParentControl is PriteTra.UI.BaseDataForm)
+                    && ParentControl is BaseDataForm)
                 {
-                    (ParentControl as PriteTra.UI.BaseDataForm).DoRefresh();
+                    (ParentControl as BaseDataForm).DoRefresh();
                 }
             }
         }
@@ -1257,9 +1257,9 @@ namespace AKUZ.Client
                     ChildbirthCertificateTalon1).Run();
 
                 if (ParentControl != null
-                    && ParentControl is PriteTra.UI.BaseDataForm)
+                    && ParentControl is BaseDataForm)
                 {
-                    (ParentControl as PriteTra.UI.BaseDataForm).DoRefresh();
+                    (ParentControl as BaseDataForm).DoRefresh();
                 }
             }
         }

@@ -354,7 +354,7 @@ namespace AKUZ.Client
             this.OccurenceTimeBox.ButtonVisible = false;
             this.OccurenceTimeBox.DateTimeFormat = "HH:mm";
             this.OccurenceTimeBox.EditTextInShortDateFromat = true;
-            this.OccurenceTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeOnly;
+            this.OccurenceTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.OccurenceTimeBox.Location = new System.Drawing.Point(258, 15);
             this.OccurenceTimeBox.Name = "OccurenceTimeBox";
             this.OccurenceTimeBox.Size = new System.Drawing.Size(61, 20);

@@ -334,7 +334,7 @@ namespace AKUZ.Client
             this.ConsiliumTimeDateBox.ButtonVisible = false;
             this.ConsiliumTimeDateBox.DateTimeFormat = "HH:mm";
             this.ConsiliumTimeDateBox.EditTextInShortDateFromat = true;
-            this.ConsiliumTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.lifShortDate;
+            this.ConsiliumTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ConsiliumTimeDateBox.Location = new System.Drawing.Point(442, 64);
             this.ConsiliumTimeDateBox.Name = "ConsiliumTimeDateBox";
             this.ConsiliumTimeDateBox.Size = new System.Drawing.Size(59, 20);

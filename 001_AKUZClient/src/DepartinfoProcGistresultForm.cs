@@ -237,7 +237,7 @@ namespace AKUZ.Client
             this.MorphologicalConclusionTimeDateBox.ButtonVisible = false;
             this.MorphologicalConclusionTimeDateBox.DateTimeFormat = "HH:mm";
             this.MorphologicalConclusionTimeDateBox.EditTextInShortDateFromat = true;
-            this.MorphologicalConclusionTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.MorphologicalConclusionTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.MorphologicalConclusionTimeDateBox.Location = new System.Drawing.Point(442, 246);
             this.MorphologicalConclusionTimeDateBox.Name = "MorphologicalConclusionTimeDateBox";
             this.MorphologicalConclusionTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -475,7 +475,7 @@ namespace AKUZ.Client
             this.ResearchTimeVcLibDateBox.ButtonVisible = false;
             this.ResearchTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.ResearchTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ResearchTimeVcLibDateBox.Location = new System.Drawing.Point(442, 22);
             this.ResearchTimeVcLibDateBox.Name = "ResearchTimeVcLibDateBox";
             this.ResearchTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);

@@ -84,7 +84,7 @@ namespace AKUZ.Client {
       this.DateFromVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
       this.DateFromVCLibDateBox.ButtonVisible = false;
       this.DateFromVCLibDateBox.DateTimeFormat = "HH:mm";
-      this.DateFromVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+      this.DateFromVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
       this.DateFromVCLibDateBox.Location = new System.Drawing.Point(125, 13);
       this.DateFromVCLibDateBox.Name = "DateFromVCLibDateBox";
       this.DateFromVCLibDateBox.Size = new System.Drawing.Size(150, 20);
@@ -95,7 +95,7 @@ namespace AKUZ.Client {
       this.DateToVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
       this.DateToVCLibDateBox.ButtonVisible = false;
       this.DateToVCLibDateBox.DateTimeFormat = "HH:mm";
-      this.DateToVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDate;
+      this.DateToVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
       this.DateToVCLibDateBox.Location = new System.Drawing.Point(125, 38);
       this.DateToVCLibDateBox.Name = "DateToVCLibDateBox";
       this.DateToVCLibDateBox.Size = new System.Drawing.Size(150, 20);

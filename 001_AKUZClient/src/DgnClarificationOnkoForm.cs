@@ -389,7 +389,7 @@ public class DgnClarificationOnkoForm : AKUZDataForm
         SuspicionTimeVcLibDateBox.BorderStyle = BorderStyle.Fixed3D;
         SuspicionTimeVcLibDateBox.ButtonVisible = false;
         SuspicionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-        SuspicionTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Default;
+        SuspicionTimeVcLibDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
         SuspicionTimeVcLibDateBox.Location = new Point(331, 23);
         SuspicionTimeVcLibDateBox.Name = "SuspicionTimeVcLibDateBox";
         SuspicionTimeVcLibDateBox.Size = new Size(61, 20);

@@ -907,7 +907,7 @@ namespace AKUZ.Client
       Criterion type = new Criterion();
       type.Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipEventType);
       type.Not = true;
-      type.Type = CriterionOperator.In;
+      type.Operator = CriterionOperator.In;
       LexemList lll = new LexemList();
       lll.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.EMERGENCY_EVENT").Index, null));
       lll.Add(new BaseObjectOperand("VCLib.ENTITIES", BaseObject.GetObjectDescription("AKUZ.PRG_EVENT").Index, null));

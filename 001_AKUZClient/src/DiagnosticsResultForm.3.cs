@@ -30,6 +30,7 @@ using VCLib.Client;
 using VCLib.Entities;
 using VCLib.Common;
 using VCLib.Extensions.BaseObject;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {

@@ -277,7 +277,7 @@ namespace AKUZ.Client
                 var f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    var process = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, 7, null,
+                    var process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, 7, null,
                                                                                               f.ReasonTextBox.Text,
                                                                                               f.TypeDeleteReason);
                     var res = process.Run();

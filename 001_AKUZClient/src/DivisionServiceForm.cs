@@ -101,7 +101,7 @@ namespace AKUZ.Client
 				// DivisionID here, or this throws.
 				CriterionExists crExists = new CriterionExists()
 				{
-					EntityName = DIVISION_LINK_STRUCTURE_BED.SSObjectTypeID,
+					EntityName = DIVISION_LINK_STRUCTURE_BED._Entity,
 					Condition = new Criteria()
 					{
 						new Criterion(new Path(DIVISION_LINK_STRUCTURE_BED.sipDivision, DIVISION.siaDivisionID), new ConstOperand(DivisionService.Division.DivisionID.Value)),
@@ -183,7 +183,7 @@ namespace AKUZ.Client
 			// fails, nothing is added.
 			if (IsValid())
 			{
-				Query operationRoomLinkDivQuery = new Query(AKUZ.Entities.OPERATION_ROOM_LINK_DIVISION.SSObjectTypeID);
+				Query operationRoomLinkDivQuery = new Query(AKUZ.Entities.OPERATION_ROOM_LINK_DIVISION._Entity);
 
 				Criteria cr = new Criteria();
 				operationRoomLinkDivQuery.Condition = cr;
@@ -246,7 +246,7 @@ namespace AKUZ.Client
 				}
 
 				StandardListFormParameters formPar = new StandardListFormParameters();
-				formPar.Entity = OPERATION_ROOM.SSObjectTypeID;
+				formPar.Entity = OPERATION_ROOM._Entity;
 				formPar.Context = "Назначение операционной";
 				formPar.FetchAttributes = new PathsCollection();
 				formPar.FetchAttributes.Add(BaseObject.SSDisplayName);

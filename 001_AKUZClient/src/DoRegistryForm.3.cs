@@ -276,7 +276,7 @@ namespace AKUZ.Client
 							}
 							#endregion
 							
-							// IsNew has to be captured before RegistrationEntryProcess.Run,
+							// IsNew has to be captured before PELVETEC.Processes.RegistrationEntryProcess.Run,
 							// because the process saves Entry. After that, the prompts below could
 							// no longer tell a new booking from a move.
 							bool newEntry = this.Entry.IsNew; // Не модифицируйте состояние Entry до оповещения о результатах
@@ -285,13 +285,13 @@ namespace AKUZ.Client
                             // it on the remote path.
                             AKUZ.Entities.RESOURCE resource = (RESOURCE)BaseObject.GetInstance("AKUZ.RESOURCE", this.CurrentRR.ResourceID.Value);
                             TICKET tTicket = (TICKET)BaseObject.GetInstance(ticketClassName, new Guid(ticket.GetString("ID")));
-                            if (!RegistrationEntryProcess.Run(resource, Entry, tTicket, entryID, false, RegistryData.Channel, null, null, deleteTicket.Value))
+                            if (!PELVETEC.Processes.RegistrationEntryProcess.Run(resource, Entry, tTicket, entryID, false, RegistryData.Channel, null, null, deleteTicket.Value))
                             {
                                 // When the process reports no information, a default "ticket
                                 // already given to someone else" text is shown. Any entry-log
                                 // error is appended after a blank line.
-                                String errStr = (RegistrationEntryProcess.GetLastInfo() as String) ?? ("Указанный талон был выдан другому человеку!" + Environment.NewLine + "Выберите другой свободный талон.");
-                                String logErr = RegistrationEntryProcess.GetLastEntryError();
+                                String errStr = (PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as String) ?? ("Указанный талон был выдан другому человеку!" + Environment.NewLine + "Выберите другой свободный талон.");
+                                String logErr = PELVETEC.Processes.RegistrationEntryProcess.GetLastEntryError();
                                 if (logErr != null) errStr += Environment.NewLine + Environment.NewLine + logErr;
                                 MessageBox.Show(this, errStr, "Ошибка записи", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -398,7 +398,7 @@ namespace AKUZ.Client
 
                         PATIENT p = entry.AmbulanceEvent.AmbulanceCard.Patient;
 
-                        Process process = AKUZ.Processes.RemoteRegistrationEntryProcess.Create();
+                        Process process = PELVETEC.Processes.RemoteRegistrationEntryProcess.Create();
                         process.SetParameterValue("LpuCode", RegistryData.LpuCode);
                         process.SetParameterValue("BranchCode", RegistryData.BranchCode);
                         process.SetParameterValue("TargetDate", LocalConfiguration.GetDateTime().Date);

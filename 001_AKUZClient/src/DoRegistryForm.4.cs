@@ -90,13 +90,13 @@ namespace AKUZ.Client
             bool tempTicket = false;
             if (Entry != null)
             {
-                if (!AKUZ.Processes.RegistrationEntryProcess.Run((RESOURCE)BaseObject.GetInstance("AKUZ.RESOURCE", CurrentRR.ResourceID.Value), Entry, wsItem, tempTicket))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.Run((RESOURCE)BaseObject.GetInstance("AKUZ.RESOURCE", CurrentRR.ResourceID.Value), Entry, wsItem, tempTicket))
                 {
                     // The failure text and the entry error are combined; either may be null. No
                     // message appears when info is null, even if an entry error exists.
-                    string info = AKUZ.Processes.RegistrationEntryProcess.GetLastInfo() as string;
+                    string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
 
-                    string errMes = AKUZ.Processes.RegistrationEntryProcess.GetLastEntryError();
+                    string errMes = PELVETEC.Processes.RegistrationEntryProcess.GetLastEntryError();
                     if (errMes != null)
                         info += Environment.NewLine + Environment.NewLine + errMes;
 
@@ -334,7 +334,7 @@ namespace AKUZ.Client
 
                 if (df.ShowDialog() == DialogResult.OK)
                 {
-                    RegistrationEntryProcess.DeleteEntryProcess(
+                    PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(
                         entry, true, (int)SourceDataValue.WorkingPlace, null, df.ReasonText, df.TypeDeleteReason).Run();
                 }
             }

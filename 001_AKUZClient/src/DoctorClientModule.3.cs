@@ -97,7 +97,7 @@ namespace AKUZ.Client
             Criterion notAmbulanceEntryCriterionPath = new Criterion();
             notAmbulanceEntryCriterionPath.Exp1 = new Path(ENTRY_AMBULANCE.sipAmbulanceEvent, EVENT_BASE.sipEventType);
             notAmbulanceEntryCriterionPath.Not = true;
-            notAmbulanceEntryCriterionPath.Type = CriterionOperator.In;
+            notAmbulanceEntryCriterionPath.Operator = CriterionOperator.In;
             notAmbulanceEntryCriterionPath.Exp2 = new LexemList(EMERGENCY_EVENT.ObjectDescription, PRG_EVENT.ObjectDescription, MMG_EVENT.ObjectDescription);
 
             notAmbulanceEntryCondition.Add(notAmbulanceEntryCriterionPath);

@@ -286,7 +286,7 @@ namespace AKUZ.Client
                         // and nothing opens, while ForceModal is still set.
                         switch (obj.Description.Name)
                         {
-                            case ROUTE_TO_DOCTOR_INSPECTION.sicRouteToDoctorInspectionEntity:
+                            case ROUTE_TO_DOCTOR_INSPECTION._Entity:
                                 form = new RouteToDoctorInspectionForm();
                                 form.ForceReadOnly = true;
                                 // Any non-empty CommonSelectorUsage value turns the option on. The
@@ -294,10 +294,10 @@ namespace AKUZ.Client
                                 if (!string.IsNullOrEmpty((string)process.GetParameterValue("CommonSelectorUsage")))
                                     ((RouteToDoctorInspectionForm)form).CommonSelectorUsage = true;
                                 break;
-                            case REMOTE_DIRECTION.sicRemoteDirectionEntity:
+                            case REMOTE_DIRECTION._Entity:
                                 form = new TeleconsultationRequestForm();
                                 break;
-                            case REMOTE_DIRECTION_CANCEL.sicRemoteDirectionCancelEntity:
+                            case REMOTE_DIRECTION_CANCEL._Entity:
                                 form = new RemoteDirectionCancelForm();
                                 break;
                             case REMOTE_DIRECTION_HISTORY_ENTRY._Entity:
@@ -1337,7 +1337,7 @@ namespace AKUZ.Client
 
                         // Any other id is looked up as a route to doctor inspection and opened in
                         // doctorform. If no record has that id, nothing opens.
-                        Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION.sicRouteToDoctorInspectionEntity);
+                        Query query = new Query(ROUTE_TO_DOCTOR_INSPECTION._Entity);
                         query.Condition = new Criterion(MEDICAL_RECORD.siaMedicalRecordID, new ConstOperand(id));
                         query.Top = 1;
                         QueryResult result = query.Run();

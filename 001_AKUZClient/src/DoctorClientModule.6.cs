@@ -42,6 +42,7 @@ using PHARM.Client;
 using AKUZ.Client.Forms;
 
 using FIAS.Entities;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {

@@ -176,7 +176,7 @@ namespace AKUZ.Client
             {
                 AKUZ.Entities.ENTRY_AMBULANCE entr = (AKUZ.Entities.ENTRY_AMBULANCE)qr[0];
 
-                VCLib.Common.Process proc= AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entr, true, 7);
+                VCLib.Common.Process proc= PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entr, true, 7);
                 if (deleteRecord)
                 {
                     proc.SetParameterValue("DeleteAmbulanceRecord", true);

@@ -858,7 +858,7 @@ namespace AKUZ.Client
                     if (qr.Count == 1)
                     {
                         ENTRY_AMBULANCE _ea = (ENTRY_AMBULANCE)qr[0];
-                        RegistrationEntryProcess.DeleteEntryProcess(_ea, true, 7).Run();
+                        PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(_ea, true, 7).Run();
                         // After the entry process runs, both objects are removed from the
                         // underlying lists directly, and the form is not marked dirty; the else
                         // branch removes through the collection and marks it dirty.
@@ -1094,7 +1094,7 @@ namespace AKUZ.Client
             TimeDateBox.ButtonVisible = false;
             TimeDateBox.DateTimeFormat = "HH:mm";
             TimeDateBox.EditTextInShortDateFromat = true;
-            TimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Default;
+            TimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Date;
             TimeDateBox.Location = new Point(179, 408);
             TimeDateBox.Name = "TimeDateBox";
             TimeDateBox.Size = new Size(76, 20);

@@ -319,7 +319,7 @@ namespace AKUZ.Client
             var kernelProcess = new KernelProcess
             {
                 {
-                    KernelProcess.UpdateAction, kernelObjects
+                    BaseObjectProcess.KERNEL_UPDATE, kernelObjects
                 }
             };
 

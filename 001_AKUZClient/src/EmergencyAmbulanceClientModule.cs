@@ -42,7 +42,7 @@ namespace AKUZ.Client
             StandardListFormParameters slfp = new StandardListFormParameters();
 
             slfp.Caption = "Журнал вызовов СМП";
-            slfp.Entity = EMERGENCY_AMBULANCE.Type.Name;
+            slfp.Entity = EMERGENCY_AMBULANCE._Entity;
             slfp.Context = Context;
             slfp.MultiSelect = true;
             slfp.StyleType = "COLOR_TYPE";
@@ -55,13 +55,13 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADDRESS_TYPE.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SUPPLIES_TYPE.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, NOTICE_DATA.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_INFO.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STAFF_DATA.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, TRANSFER_CALL_RESULT.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, ADDRESS_TYPE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MEDICAL_SUPPLIES_TYPE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, NOTICE_DATA._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OPERATION_INFO._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STAFF_DATA._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, TRANSFER_CALL_RESULT._Entity));
             return result;
         }
 
@@ -87,22 +87,22 @@ namespace AKUZ.Client
                 {
                     switch (bo.Description.Name)
                     {
-                        case ADDRESS_TYPE.Type.Name:
+                        case ADDRESS_TYPE._Entity:
                             form = new AddressTypeForm();
                             break;
-                        case MEDICAL_SUPPLIES_TYPE.Type.Name:
+                        case MEDICAL_SUPPLIES_TYPE._Entity:
                             form = new MedicalSuppliesTypeForm();
                             break;
-                        case NOTICE_DATA.Type.Name:
+                        case NOTICE_DATA._Entity:
                             form = new NoticeDataForm();
                             break;
-                        case OPERATION_INFO.Type.Name:
+                        case OPERATION_INFO._Entity:
                             form = new OperationInfoForm();
                             break;
-                        case STAFF_DATA.Type.Name:
+                        case STAFF_DATA._Entity:
                             form = new StaffDataForm();
                             break;
-                        case TRANSFER_CALL_RESULT.Type.Name:
+                        case TRANSFER_CALL_RESULT._Entity:
                             form = new TransferCallResultForm();
                             break;
                     }
@@ -124,7 +124,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EMERGENCY_AMBULANCE._Entity));
             return result;
         }
 

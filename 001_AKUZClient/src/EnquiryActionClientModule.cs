@@ -65,8 +65,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RUN_TYPE.Type.Name));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RESULT_FILE.Type.Name));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RUN_TYPE._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REQUEST_RESULT_FILE._Entity));
             return result;
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace AKUZ.Client
 
             switch (bo.Description.Name)
             {
-                case REQUEST_RUN_TYPE.Type.Name:
+                case REQUEST_RUN_TYPE._Entity:
                     REQUEST_RUN_TYPE runRqType = bo as REQUEST_RUN_TYPE;
                     // Loads only the patient ID, the facility and the status, since those are all
                     // the code below reads.
@@ -96,7 +96,7 @@ namespace AKUZ.Client
                         // request's facility.
                         crOne.Add(new Criterion(new Path(new Step[] { AMBULANCE_CARD.sipPatient, PATIENT.siaPatientID }), new ConstOperand(runRqType.RequestRecieved.PatientID.Value)));
                         crOne.Add(new Criterion(new Path(AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(runRqType.RequestRecieved.LpuMain)));
-                        Query query = new Query(AMBULANCE_CARD.Type.Name, crOne);
+                        Query query = new Query(AMBULANCE_CARD._Entity, crOne);
                         // Returns the patient's name and birthday for the form.
                         query.ReturnAttributes.Add(new Path(new Step[] { AMBULANCE_CARD.sipPatient, PATIENT.siaFIO }));
                         query.ReturnAttributes.Add(new Path(new Step[] { AMBULANCE_CARD.sipPatient, PATIENT.siaBirthday }));

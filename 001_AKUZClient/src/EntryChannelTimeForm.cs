@@ -140,7 +140,7 @@ namespace AKUZ.Client
             this.BeginTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BeginTimeVCLibDateBox.ButtonVisible = false;
             this.BeginTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HourMinute;
+            this.BeginTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeVCLibDateBox.Location = new System.Drawing.Point(163, 13);
             this.BeginTimeVCLibDateBox.Name = "BeginTimeVCLibDateBox";
             this.BeginTimeVCLibDateBox.Size = new System.Drawing.Size(68, 20);
@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.EndTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.EndTimeVCLibDateBox.ButtonVisible = false;
             this.EndTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.EndTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HourMinute;
+            this.EndTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeVCLibDateBox.Location = new System.Drawing.Point(163, 39);
             this.EndTimeVCLibDateBox.Name = "EndTimeVCLibDateBox";
             this.EndTimeVCLibDateBox.Size = new System.Drawing.Size(68, 20);

@@ -423,9 +423,9 @@ namespace AKUZ.Client
 
                 // On failure the schedule is reloaded so the lists show the slot's current state.
                 // On success the form closes.
-                if (!RegistrationEntryProcess.Run(Entry.Resource, Entry, secondaryTicket))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.Run(Entry.Resource, Entry, secondaryTicket))
                 {
-                    string info = RegistrationEntryProcess.GetLastInfo() as string;
+                    string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     if (info != null)
                     {
                         MessageBox.Show(this, info, "Ошибка записи", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -542,9 +542,9 @@ namespace AKUZ.Client
                         ticket.TicketTime.Value = new DateTime(ticket.TicketTime.Value.Year, ticket.TicketTime.Value.Month, ticket.TicketTime.Value.Day,
                                 ticket.TicketTime.Value.Hour, ticket.TicketTime.Value.Minute, 0);
 
-                        if (!RegistrationEntryProcess.Run(resource, Entry, ticket))
+                        if (!PELVETEC.Processes.RegistrationEntryProcess.Run(resource, Entry, ticket))
                         {
-                            string info = RegistrationEntryProcess.GetLastInfo() as string;
+                            string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                             if (info != null)
                             {
                                 MessageBox.Show(this, info, "Ошибка записи", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -614,9 +614,9 @@ namespace AKUZ.Client
                                 ticket.TimeLength.Value = DoRegistryForm.GetTicketTimeLength(workScheduleItem, null, workScheduleItem.GetDateTime("TimeEnd"), ticket.TicketTime.Value);
                             }
 
-                            if (!RegistrationEntryProcess.Run(resource, Entry, ticket))
+                            if (!PELVETEC.Processes.RegistrationEntryProcess.Run(resource, Entry, ticket))
                             {
-                                string info = RegistrationEntryProcess.GetLastInfo() as string;
+                                string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                                 if (info != null)
                                 {
                                     MessageBox.Show(this, info, "Ошибка записи", MessageBoxButtons.OK, MessageBoxIcon.Hand);

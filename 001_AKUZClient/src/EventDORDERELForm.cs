@@ -18,6 +18,7 @@ using AKUZ.Expressions;
 using PriteTra.Processes.UI;
 using VCLib.Extensions.BaseObject;
 using PriteTra.Processes.LowLevel;
+using ENUMS = VCLib.Entities.ENUMS;
 
 namespace AKUZ.Client
 {

@@ -64,8 +64,8 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<ProcessKey> GetNotifyKeys()
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EXAMINATION_REQUEST.Name));
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST.Name));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDIVIDUAL_VALUATION._Entity));
 
             return keys;
         }
@@ -76,8 +76,8 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EXAMINATION_REQUEST.Name));
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, INDIVIDUAL_VALUATION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST.Name));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDIVIDUAL_VALUATION._Entity));
 
             return keys;
         }
@@ -106,7 +106,7 @@ namespace AKUZ.Client
                 case NotifyStage.After:
                     switch (process.Name)
                     {
-                        case PriteTra.ProcessType.COMMAND_OPEN_FORM:
+                        case PriteTra.Processes.UI.OpenFormProcess.Name:
                             string context = process.GetParameter("Context") as string;
                             // A missing or non-boolean "ForceModal" parameter counts as false.
                             bool forceModal = process.GetParameter("ForceModal") as bool? ?? false;

@@ -72,7 +72,7 @@ namespace AKUZ.Client
         {
             switch (process.Name)
             {
-                case PriteTra.ProcessType.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         // The direct cast throws if the process object is not a BaseObject.
                         BaseObject bo = (BaseObject)process.Object;

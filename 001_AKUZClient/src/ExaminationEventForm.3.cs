@@ -17,6 +17,7 @@ using System.Linq;
 using System.Windows.Forms;
 using VCLib.Common;
 using VCLib.Extensions.BaseObject;
+using ENUMS = VCLib.Entities.ENUMS;
 
 namespace AKUZ.Client
 {

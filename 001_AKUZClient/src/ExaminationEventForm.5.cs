@@ -34,6 +34,7 @@ using STOR.Entities;
 using VMP.Entities;
 using VCLib.SDProcessing;
 using PriteTra.Processes.Reporting;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {

@@ -981,7 +981,7 @@ namespace AKUZ.Client
                             {
                                 // The deletion process works on persisted data, which is why the
                                 // form must be saved first.
-                                Process process = RegistrationEntryProcess.DeleteEntryProcess(info.Entry, true, AKUZ.Entities.ENTRY_BASE.DeleteActionKind.ActualDelete, null, form.ReasonTextBox.Text, form.TypeDeleteReason);
+                                Process process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(info.Entry, true, AKUZ.Entities.ENTRY_BASE.DeleteActionKind.ActualDelete, null, form.ReasonTextBox.Text, form.TypeDeleteReason);
                                 // после удаления записи маршрут, которому она принадлежала, сохраняется - иначе нарушается печать
                                 process.SetParameterValue("NotDeleteAmbulanceRecord", true);
                                 // запуск процесса удаления

@@ -29,6 +29,7 @@ using VCLib.WinForms.Interop;
 using VCLib.WinForms.Utils;
 using VmpClientCommon;
 using PmpClientCommon;
+using POST = AKUZ.Entities.POST;
 
 namespace AKUZ.Client
 {

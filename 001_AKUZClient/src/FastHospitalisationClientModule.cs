@@ -106,7 +106,7 @@ namespace AKUZ.Client
 
             switch (process.Name)
             {
-                case PriteTra.ProcessType.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         BaseObject bo = (BaseObject)process.Object;
                         IForm form = null;
@@ -138,7 +138,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(PriteTra.ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             return keys;
         }
 
@@ -150,7 +150,7 @@ namespace AKUZ.Client
                     {
                         switch (process.Name)
                         {
-                            case PriteTra.ProcessType.COMMAND_OPEN_FORM:
+                            case PriteTra.Processes.UI.OpenFormProcess.Name:
                                 if (process.Object is BaseObject)
                                 {
                                     process.SendOnServer = false;
@@ -184,7 +184,7 @@ namespace AKUZ.Client
                                         // Unlike the other modules, this queues a plain form-open
                                         // process carrying the form instead of
                                         // OpenFormProcess.Create.
-                                        process.Add(new Process(PriteTra.ProcessType.COMMAND_OPEN_FORM, form));
+                                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                                     }
                                 }
                                 break;

@@ -1278,7 +1278,7 @@ namespace AKUZ.Client
             if (QR.Count > 0)
             {
                 AKUZ.Entities.ENTRY_PRE entry = (AKUZ.Entities.ENTRY_PRE)QR[0];
-                VCLib.Common.Process deleteProcess = RegistrationEntryProcess.DeleteEntryProcess(entry, true, (int)ENUM_SIMPLE_EXTERNAL_EXPERT_TYPE.Services);
+                VCLib.Common.Process deleteProcess = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, (int)ENUM_SIMPLE_EXTERNAL_EXPERT_TYPE.Services);
                 // The booking is removed but its ambulance record is kept.
                 deleteProcess.SetParameterValue("NotDeleteAmbulanceRecord", true);
                 VCLib.Common.ProcessOutput output = deleteProcess.Run();
@@ -1441,7 +1441,7 @@ namespace AKUZ.Client
             // Only a booking made through EntryButton in this form instance is deleted here.
             if (this.selectedEntry != null)
             {
-                VCLib.Common.Process deleteProcess = RegistrationEntryProcess.DeleteEntryProcess(this.selectedEntry, false, (int)ENUM_SIMPLE_EXTERNAL_EXPERT_TYPE.Services);
+                VCLib.Common.Process deleteProcess = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(this.selectedEntry, false, (int)ENUM_SIMPLE_EXTERNAL_EXPERT_TYPE.Services);
                 deleteProcess.SetParameterValue("NotDeleteAmbulanceRecord", true);
                 VCLib.Common.ProcessOutput output = deleteProcess.Run();
 

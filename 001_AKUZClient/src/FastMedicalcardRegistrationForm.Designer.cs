@@ -116,7 +116,7 @@ namespace AKUZ.Client
       this.Refreshbutton = new VCLib.WinForms.Controls.WinUIButton();
       this.label16 = new System.Windows.Forms.Label();
       this.FullMedCardNumberWaterMark = new PriteTra.UI.DbcTextBoxWaterMark();
-      this.errorProvider.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
       this.presetProvider.BeginInit();
       this.helpProvider.BeginInit();
       this.groupBox2.SuspendLayout();
@@ -1144,7 +1144,7 @@ namespace AKUZ.Client
       this.MinimumSize = new System.Drawing.Size(741, 557);
       this.Name = "FastMedicalcardRegistrationForm";
       this.Size = new System.Drawing.Size(741, 649);
-      this.errorProvider.EndInit();
+      ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
       this.presetProvider.EndInit();
       this.helpProvider.EndInit();
       this.groupBox2.ResumeLayout(false);

@@ -162,13 +162,13 @@ namespace AKUZ.Client
             PathsList hospServiceAttributes = new PathsList();
             hospServiceAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
             hospServiceAttributes.Add(new Path(HOSPITAL_RECORD.siaName));
-            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode));
-            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.siaQuantity));
-            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.silOnkoService));
+            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode));
+            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.siaQuantity));
+            hospServiceAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.silOnkoService));
             HospitalServiceListView.Attributes = hospServiceAttributes;
             // Services are sorted by posting date in one direction and by service code in the
             // other. The boolean on each OrderBy term sets the direction for that key.
-            HospitalServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(ADD_HOSPITAL_SERVICE.SSObjectType), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(ADD_HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode), false));
+            HospitalServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(ADD_HOSPITAL_SERVICE._Entity), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(ADD_HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode), false));
             HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(ADD_HOSPITAL_SERVICE.SSObjectType), CriterionOperator.Equal);
             HospitalServiceListView.FormContext = "fasthospital";
             this.Connect(HospitalServiceListView);
@@ -176,12 +176,12 @@ namespace AKUZ.Client
             PathsList operationAttributes = new PathsList();
             operationAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
             operationAttributes.Add(new Path(HOSPITAL_RECORD.siaName));
-            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode));
-            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.siaQuantity));
-            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE.SSObjectType), HOSPITAL_SERVICE.silOnkoService));
-            operationAttributes.Add(new Path(new StepAs(SURGICAL_OPERATION.SSObjectType), SURGICAL_OPERATION.siaEndoUsing));
+            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode));
+            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.siaQuantity));
+            operationAttributes.Add(new Path(new StepAs(HOSPITAL_SERVICE._Entity), HOSPITAL_SERVICE.silOnkoService));
+            operationAttributes.Add(new Path(new StepAs(SURGICAL_OPERATION._Entity), SURGICAL_OPERATION.siaEndoUsing));
             OperationListView.Attributes = operationAttributes;
-            OperationListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(SURGICAL_OPERATION.SSObjectType), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(SURGICAL_OPERATION.SSObjectType), SURGICAL_OPERATION.siaCode), false));
+            OperationListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(new StepAs(SURGICAL_OPERATION._Entity), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs(SURGICAL_OPERATION._Entity), SURGICAL_OPERATION.siaCode), false));
             // The operations list shows both surgical and abort operations, so the two type
             // conditions are OR-joined.
             Criteria operationViewFilter = new Criteria(ConditionType.Or);
@@ -195,10 +195,10 @@ namespace AKUZ.Client
             // operation lists open in the fixed "fasthospital" context instead.
             InternalMovementListView.FormContext = Context;
             PathsList attributesInternal = new PathsList();
-            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION.SSObjectType), DAY_IN_REANIMATION.siaDatIn));
-            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION.SSObjectType), DAY_IN_REANIMATION.siaDatOut));
+            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION._Entity), DAY_IN_REANIMATION.siaDatIn));
+            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION._Entity), DAY_IN_REANIMATION.siaDatOut));
             attributesInternal.Add(new Path(HOSPITAL_RECORD.sipDivision, DIVISION.siaName));
-            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION.SSObjectType), DAY_IN_REANIMATION.sipStructureBed, STRUCTURE_BED.siaName));
+            attributesInternal.Add(new Path(new StepAs(DAY_IN_REANIMATION._Entity), DAY_IN_REANIMATION.sipStructureBed, STRUCTURE_BED.siaName));
             InternalMovementListView.Attributes = attributesInternal;
             InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(DAY_IN_REANIMATION.SSObjectType), CriterionOperator.Equal);
             this.Connect(InternalMovementListView);
@@ -240,7 +240,7 @@ namespace AKUZ.Client
             AngioListView.SetDataPath(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, AMBULANCE_EVENT.sicAmbulanceRecords));
             PathsList angioAttributes = new PathsList();
             angioAttributes.Add(new Path(AMBULANCE_CARD_RECORD.siaPostingDate));
-            angioAttributes.Add(new Path(new StepAs(DIAGNOSTICS_RESULTS.SSObjectType), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
+            angioAttributes.Add(new Path(new StepAs(DIAGNOSTICS_RESULTS._Entity), DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.siaName));
             AngioListView.Attributes = angioAttributes;
             AngioListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), false));
             AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand(ANGIO_DIAGNOSTICS.SSObjectType), CriterionOperator.Equal);
@@ -306,10 +306,10 @@ namespace AKUZ.Client
             RouteRecordVLibListView.SetDataPath(new Path(MEDICAL_RECORD.sicRelationships));
             RouteRecordVLibListView.ViewFilter = new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand(ROUTE_RECORD.SSObjectType), CriterionOperator.Equal);
             RouteRecordVLibListView.Attributes = new PathsList();
-            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), PRESCRIPTION_RECORD.siaMkb));
-            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), PRESCRIPTION_RECORD.siaDiagnosis));
-            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), PRESCRIPTION_RECORD.siaRouteDate));
-            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD.SSObjectType), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaName));
+            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), PRESCRIPTION_RECORD.siaMkb));
+            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), PRESCRIPTION_RECORD.siaDiagnosis));
+            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), PRESCRIPTION_RECORD.siaRouteDate));
+            RouteRecordVLibListView.Attributes.Add(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(ROUTE_RECORD._Entity), ROUTE_RECORD.sipPerformerLpu, LPU_MAIN.siaName));
             this.Connect(RouteRecordVLibListView);
             WaiversListView.SetDataPath(new Path(MOVEMENT_RESULT.sicServiceWaiversInformations));
             PathsList attributesForServWaivers = new PathsList();

@@ -1127,7 +1127,7 @@ namespace AKUZ.Client
             this.RealTimeOutBox.ButtonVisible = false;
             this.RealTimeOutBox.DateTimeFormat = "HH:mm";
             this.RealTimeOutBox.EditTextInShortDateFromat = true;
-            this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HourMinute;
+            this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.RealTimeOutBox.Location = new System.Drawing.Point(562, 102);
             this.RealTimeOutBox.Name = "RealTimeOutBox";
             this.RealTimeOutBox.Size = new System.Drawing.Size(51, 20);
@@ -1180,7 +1180,7 @@ namespace AKUZ.Client
             this.RealTimeInBox.ButtonVisible = false;
             this.RealTimeInBox.DateTimeFormat = "HH:mm";
             this.RealTimeInBox.EditTextInShortDateFromat = true;
-            this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HourMinute;
+            this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.RealTimeInBox.Location = new System.Drawing.Point(562, 78);
             this.RealTimeInBox.Name = "RealTimeInBox";
             this.RealTimeInBox.Size = new System.Drawing.Size(51, 20);

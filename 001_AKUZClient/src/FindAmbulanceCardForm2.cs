@@ -667,7 +667,7 @@ namespace AKUZ.Client
 						case DialogResult.Yes:
 							DeleteReasonForm deleteReasonForm = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
 							if (deleteReasonForm.ShowDialog() == DialogResult.OK) {
-								RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null, deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason).Run();
+								PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null, deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason).Run();
 								EntryBase = null;
 							} else {
 								result = false;

@@ -260,7 +260,7 @@ namespace AKUZ.Client
                     // to 31.12.2015.
                     DateTime start = new DateTime(Convert.ToInt32(YearComboBox.Text), 1, 1);
                     DateTime end = start.AddYears(1).AddDays(-1);
-                    var query = new Query(MOVEMENT.on_MOVEMENT);
+                    var query = new Query(MOVEMENT._Entity);
                     var conditions = new Criteria();
                     conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(start), CriterionOperator.GreaterOrEqual));
                     conditions.Add(new Criterion(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.siaEventDate), new ConstOperand(end), CriterionOperator.LessOrEqual));
@@ -292,7 +292,7 @@ namespace AKUZ.Client
                                 if (int.TryParse(ss[1], out childNumber))
                                 {
                                     conditions.Add(new Criterion(new Path(MOVEMENT.sipMovementType), new BaseObjectOperand("VCLib.ENTITIES", 1028)));
-                                    conditions.Add(new Criterion(new Path(new StepAs(CHILD_REGISTRATION.on_CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber), new ConstOperand(childNumber)));
+                                    conditions.Add(new Criterion(new Path(new StepAs(CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber), new ConstOperand(childNumber)));
                                 }
                                 else
                                 {
@@ -391,7 +391,7 @@ namespace AKUZ.Client
                         var addpath =
                             new PathsCollection();
                         addpath.Add(new Path(new StepAs(
-                                                 CHILD_REGISTRATION.on_CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber));
+                                                 CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber));
                         param.FetchAttributes = addpath;
                         evnt = (MOVEMENT) OpenListProcess.OpenListModal(param);
                     }
@@ -487,7 +487,7 @@ namespace AKUZ.Client
                         conditions.Add(new Criterion(new Path(MOVEMENT.siaMedCardNumber), new ConstOperand(((MOVEMENT) result[0]).MedCardNumber.Value)));
                   
                         var param = new StandardListFormParameters();
-                        param.Entity = MOVEMENT.on_MOVEMENT;
+                        param.Entity = MOVEMENT._Entity;
                         param.Context = CAPTION;
                         param.FetchAttributes = GetRequiredAttributes(null);
                         param.HiddenFilterLexem = HiddenFilter;
@@ -497,7 +497,7 @@ namespace AKUZ.Client
                         var addpath =
                             new PathsCollection();
                         addpath.Add(new Path(new StepAs(
-                                                 CHILD_REGISTRATION.on_CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber));
+                                                 CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber));
                         param.FetchAttributes = addpath;
                         evnt = (MOVEMENT) OpenListProcess.OpenListModal(param);
                     }
@@ -566,13 +566,13 @@ namespace AKUZ.Client
                     if (e.KeyCode == Keys.F3)
                     {
                         var parameters = new StandardListFormParameters();
-                        parameters.Entity = MOVEMENT.on_MOVEMENT;
+                        parameters.Entity = MOVEMENT._Entity;
                         parameters.Context = CAPTION;
                         parameters.SaveListState = false;
                         var addpath = GetRequiredAttributes(null);
                         
                         addpath.Add(new Path(new StepAs(
-                                                 CHILD_REGISTRATION.on_CHILD_REGISTRATION), CHILD_REGISTRATION.sichChildNumber));
+                                                 CHILD_REGISTRATION._Entity), CHILD_REGISTRATION.sichChildNumber));
                         parameters.FetchAttributes = addpath;
                         parameters.HiddenFilterLexem = HiddenFilter;
                         MOVEMENT result = (MOVEMENT) OpenListProcess.OpenListModal(parameters);
@@ -659,7 +659,7 @@ namespace AKUZ.Client
         private void label3_Click(object sender, EventArgs e)
         {
             var parameters = new StandardListFormParameters();
-            parameters.Entity = MOVEMENT.on_MOVEMENT;
+            parameters.Entity = MOVEMENT._Entity;
             parameters.Context = "Расширенный поиск";
             parameters.StyleType = "COLOR_TYPE";
             parameters.FetchAttributes = GetRequiredAttributes(null);

@@ -346,7 +346,7 @@ namespace AKUZ.Client
                             DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                             if (f.ShowDialog() == DialogResult.OK)
                             {
-                                RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null, f.ReasonTextBox.Text, f.TypeDeleteReason).Run();
+                                PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null, f.ReasonTextBox.Text, f.TypeDeleteReason).Run();
                                 EntryBase = null;
                             }
                             else

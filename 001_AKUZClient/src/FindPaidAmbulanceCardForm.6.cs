@@ -109,7 +109,7 @@ namespace AKUZ.Client
                 // The entry is deleted only after a reason is given in the dialog, and that reason
                 // text and type are passed to the delete process.
                 if (reasonForm.ShowDialog() == DialogResult.OK)
-                    RegistrationEntryProcess.DeleteEntryProcess(en.GetTheSame(), true, 1, null, reasonForm.ReasonTextBox.Text, reasonForm.TypeDeleteReason, null, null)
+                    PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(en.GetTheSame(), true, 1, null, reasonForm.ReasonTextBox.Text, reasonForm.TypeDeleteReason, null, null)
                         .Run();
             }
         }

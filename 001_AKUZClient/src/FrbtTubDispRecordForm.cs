@@ -80,7 +80,7 @@ namespace AKUZ.Client
             this.EditPatientDocumentToolStripButton = new ToolStripButton();
             this.AddFrbtTubDispVisitToolStripButton = new ToolStripButton();
             this.RefreshFrbtTubDispVisitsToolStripButton = new ToolStripButton();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.groupBox1.SuspendLayout();
             this.RecordsToolStrip.SuspendLayout();
             base.SuspendLayout();
@@ -195,7 +195,7 @@ namespace AKUZ.Client
             base.MinimumSize = new Size(0x1bd, 0x144);
             base.Name = "FrbtTubDispRecordForm";
             base.Size = new Size(0x1bd, 0x144);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.RecordsToolStrip.ResumeLayout(false);

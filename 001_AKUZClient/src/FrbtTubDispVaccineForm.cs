@@ -116,7 +116,7 @@ namespace AKUZ.Client
             this.CreatorMoOidVCLibLinkBox = new VCLibLinkBox();
             this.BcgComplsDbcListView = new DbcListView();
             this.columnHeader1 = new ColumnHeader();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             base.SuspendLayout();
             this.VaccineDateLabel.AutoSize = true;
             this.VaccineDateLabel.Location = new Point(12, 0x21);
@@ -195,7 +195,7 @@ namespace AKUZ.Client
             base.MinimumSize = new Size(0x1c6, 0xb6);
             base.Name = "FrbtTubDispVaccineForm";
             base.Size = new Size(0x1c6, 0xb6);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

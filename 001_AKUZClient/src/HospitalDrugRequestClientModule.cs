@@ -10,6 +10,7 @@ using PriteTra.Ecs.Client.UI;
 using PriteTra.Expression;
 using PriteTra.Processes.UI;
 using AKUZ.Entities;
+using DrugRequestStatus = AkuzLib.Globalization.ENUMS.DrugRequestStatus;
 
 namespace AKUZ.Client
 {

@@ -31,6 +31,7 @@ namespace AKUZ.Client
     using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
     using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
     using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+    using POST = AKUZ.Entities.POST;
 
     /// <summary>
     /// Класс карточки на корректировку списка назначений.

@@ -256,8 +256,8 @@ namespace AKUZ.Client
 
             //Маршрутизация команд локльно (Prepare)
             list.Add(new ProcessKey("CreateEVVEVIKHospitalisation", EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FREE_BEDS_INFORMATION._Entity));
 
             return list;
         }    
@@ -436,7 +436,7 @@ namespace AKUZ.Client
                     }
 
                     break;
-                case ProcessName.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     process.SendOnServer = false;
                     BaseObject newObject = process.Object as BaseObject;
                     // f is still null at this point, so this block never runs.
@@ -444,7 +444,7 @@ namespace AKUZ.Client
                     {
                         f.Data = newObject;
                         f.SchemaComponent = this;
-                        process.Add(new Process(ProcessName.COMMAND_OPEN_FORM, f));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, f));
                     }
                     break;
                 default:
@@ -459,8 +459,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, FREE_BEDS_INFORMATION._Entity));
-            keys.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, FREE_BEDS_INFORMATION._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             return keys;
         }
 
@@ -489,7 +489,7 @@ namespace AKUZ.Client
             string context = process.GetParameter("Context") as string;
 
 
-            if (process.Name == ProcessName.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 if (process.Object is BaseObject)
                 {

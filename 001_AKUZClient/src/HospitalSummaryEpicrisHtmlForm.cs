@@ -1237,7 +1237,7 @@ namespace AKUZ.Client
             this.CreateVCLibDateBox.DateTimeFormat = "HH:mm";
             this.CreateVCLibDateBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CreateVCLibDateBox.EditTextInShortDateFromat = true;
-            this.CreateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.CreateVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.CreateVCLibDateBox.Location = new System.Drawing.Point(786, 165);
             this.CreateVCLibDateBox.Margin = new System.Windows.Forms.Padding(3, 3, 5, 2);
             this.CreateVCLibDateBox.Name = "CreateVCLibDateBox";

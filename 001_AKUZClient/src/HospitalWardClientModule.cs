@@ -235,27 +235,27 @@ namespace  AKUZ.Client
             res.Add(new ProcessKey("CreateHospitalisation", HOSPITALIZATION_REFERRAL._Entity));
             res.Add(new ProcessKey("HospitalFindCard", null));
             res.Add(new ProcessKey("PatientList", null));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_FLUOROGRAFY._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIAGNOSIS_HISTORY._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, RELATIONSHIP._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, TAKE_OVER_HOSPITALISATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_EVENT._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDCARDBLANK_COPY._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, ACCOMPANY._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, HOSPITALIZATION_REFERRAL._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OPERATIONS_PLAN._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, PREPARE_DATA_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, PREPARE_DATA_FLUOROGRAFY._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, DIAGNOSIS_HISTORY._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, INSPECTIONTOSIFFILIS._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, RELATIONSHIP._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, MEDICALCARD_REGISTRATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, TAKE_OVER_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, DIRECTION_BASE._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_EVENT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, MEDCARDBLANK_COPY._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, ACCOMPANY._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, DOCTOR_WARD_EXAMINATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, OBSTETRICS_SERVICES._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, HOSPITALIZATION_REFERRAL._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, OPERATIONS_PLAN._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, LIST_OF_DESTINATION._Entity));
             // LIST_OF_DESTINATION is registered twice.
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PROCEDURE_TREATMENT_RECORD._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.HOSPITALISATION_ADD_TEMP._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AKUZ.Entities.MOVEMENT_RESULT_REHAB_LOAD._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, LIST_OF_DESTINATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, PROCEDURE_TREATMENT_RECORD._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.HOSPITALISATION_ADD_TEMP._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.MOVEMENT_RESULT_REHAB_LOAD._Entity));
             return res;
         }
 
@@ -270,7 +270,7 @@ namespace  AKUZ.Client
                         process.SendOnServer = false;
                         AdmittedToHospitalForm form = new AdmittedToHospitalForm();
                         
-                        process.Add(new Process(Processes.CommandOpenForm, form));
+                        process.Add(new Process(OpenFormProcess.Name, form));
                         break;
                     }
                 case "CreateHospitalisation":
@@ -399,7 +399,7 @@ namespace  AKUZ.Client
                         } while (card != null);
                         break;
                     }
-                case Processes.CommandOpenForm:
+                case OpenFormProcess.Name:
                     {
                         BaseObject obj = (BaseObject)process.Object;
                         IForm form = null;
@@ -495,7 +495,7 @@ namespace  AKUZ.Client
                         {
                             form.Data = obj;
                             form.SchemaComponent = this;
-                            process.Add(new Process(Processes.CommandOpenForm, form));
+                            process.Add(new Process(OpenFormProcess.Name, form));
                         }
                         // The open-form request is always handled on the client, even when no form
                         // matched.
@@ -508,15 +508,15 @@ namespace  AKUZ.Client
         public override List<ProcessKey> GetNotifyKeys()
         {
             List<ProcessKey> res = base.GetNotifyKeys();
-            res.Add(new ProcessKey(Processes.CommandOpenForm, MEDICALCARD_REGISTRATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, EMERGENCY_EVENT._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, AMBULANCE_CARD._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DOCTOR_WARD_EXAMINATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, DIRECTION_BASE._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, PREPARE_DATA_HOSPITALISATION._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, INSPECTIONTOSIFFILIS._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, OBSTETRICS_SERVICES._Entity));
-            res.Add(new ProcessKey(Processes.CommandOpenForm, LIST_OF_DESTINATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, MEDICALCARD_REGISTRATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, EMERGENCY_EVENT._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, DOCTOR_WARD_EXAMINATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, DIRECTION_BASE._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, PREPARE_DATA_HOSPITALISATION._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, INSPECTIONTOSIFFILIS._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, OBSTETRICS_SERVICES._Entity));
+            res.Add(new ProcessKey(OpenFormProcess.Name, LIST_OF_DESTINATION._Entity));
             return res;
         }
 
@@ -524,7 +524,7 @@ namespace  AKUZ.Client
         {
             // Only runs after processes have been created, and only for open-form requests on
             // business objects.
-            if (stage == NotifyStage.After && process.Name == PriteTra.Client.ClientModules.Processes.CommandOpenForm)
+            if (stage == NotifyStage.After && process.Name == OpenFormProcess.Name)
             {
                 string context = process.GetParameter("Context") as string;
                 // The form is picked in two passes. The first switch goes by context, the second

@@ -561,7 +561,7 @@ namespace AKUZ.Client
             if (res.Count == 0)
                 return;
             Entities.ENTRY_PRE entry_pre = (AKUZ.Entities.ENTRY_PRE)res[0];
-            VCLib.Common.Process process = RegistrationEntryProcess.DeleteEntryProcess(entry_pre, true, 7);
+            VCLib.Common.Process process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry_pre, true, 7);
             // This asks the delete process to leave the ambulance record in place. Only the entry
             // itself is removed.
             process.SetParameterValue("NotDeleteAmbulanceRecord", true);

@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 using System.IO;
 using AKUZ.Common;
 using Path = System.IO.Path;
+using File = System.IO.File;
 
 namespace AKUZ.Client
 {

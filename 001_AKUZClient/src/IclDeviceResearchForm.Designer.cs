@@ -161,7 +161,7 @@ namespace AKUZ.Client
             this.ResearchDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ResearchDateBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
             this.ResearchDateBox.EditTextInShortDateFromat = true;
-            this.ResearchDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FullDateTime;
+            this.ResearchDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.ResearchDateBox.Location = new System.Drawing.Point(164, 46);
             this.ResearchDateBox.Name = "ResearchDateBox";
             this.ResearchDateBox.Size = new System.Drawing.Size(164, 20);

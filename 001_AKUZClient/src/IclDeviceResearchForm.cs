@@ -11,6 +11,7 @@ using PriteTra.UI;
 using VCLib.Client;
 using VCLib.Entities;
 using PriteTra.Common;
+using File = System.IO.File;
 
 namespace AKUZ.Client
 {

@@ -240,7 +240,7 @@ namespace AKUZ.Client {
                     // The delete process is given the object returned by GetTheSame, not the entry
                     // passed in.
                     AKUZ.Entities.ENTRY_BASE themeEntry = entry.GetTheSame();
-                    VCLib.Common.ProcessOutput output = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(themeEntry, true, 1, null, deleteForm.ReasonTextBox.Text, deleteForm.TypeDeleteReason).Run();
+                    VCLib.Common.ProcessOutput output = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(themeEntry, true, 1, null, deleteForm.ReasonTextBox.Text, deleteForm.TypeDeleteReason).Run();
                     // A non-null "DeleteEvent" output means the whole case was removed along with
                     // the entry. The owner is then refreshed and this form is closed, because it
                     // no longer has a case to show.

@@ -29,6 +29,7 @@ namespace AKUZ.Client
 	using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 	using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 	using LocalConfiguration = AKUZ.Entities.LocalConfiguration;
+	using POST = AKUZ.Entities.POST;
 
 	public class IndustrialDiagnosticsResultForm : AKUZDataForm
 	{

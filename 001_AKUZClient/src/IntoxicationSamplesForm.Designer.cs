@@ -241,7 +241,7 @@ namespace AKUZ.Client
             this.SamplingTimeDateBox.ButtonVisible = false;
             this.SamplingTimeDateBox.DateTimeFormat = "HH:mm";
             this.SamplingTimeDateBox.EditTextInShortDateFromat = true;
-            this.SamplingTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateFormat;
+            this.SamplingTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.SamplingTimeDateBox.Location = new System.Drawing.Point(337, 60);
             this.SamplingTimeDateBox.Name = "SamplingTimeDateBox";
             this.SamplingTimeDateBox.Size = new System.Drawing.Size(59, 20);

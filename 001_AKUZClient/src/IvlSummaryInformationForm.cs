@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
             this.TimeDateBox.EditTextInShortDateFromat = true;
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeDateBox.Location = new System.Drawing.Point(374, 8);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(85, 20);

@@ -280,7 +280,7 @@ namespace AKUZ.Client {
 						objs.Add(primaryKey.Owner.Name, obj);
 
 						KernelProcess KernelProcess = new KernelProcess();
-						KernelProcess.Add(KernelProcessNames.KERNEL_DELETE, objs);
+						KernelProcess.Add(BaseObjectProcess.KERNEL_DELETE, objs);
 						// Tells open lists that referral objects were deleted so they refresh
 						// after the delete above.
 						NotifyObjectsChangedProcess.Create(KernelProcess).Run();

@@ -527,7 +527,7 @@ namespace AKUZ.Client
 			this.MonthComboBox = new System.Windows.Forms.ComboBox();
 			this.YearComboBox = new System.Windows.Forms.ComboBox();
 			this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.toolStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -715,7 +715,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(757, 418);
 			this.Name = "LocalDirectionsForm";
 			this.Size = new System.Drawing.Size(757, 418);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.ResumeLayout(false);

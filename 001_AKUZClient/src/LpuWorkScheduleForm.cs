@@ -489,9 +489,9 @@ namespace AKUZ.Client
                         WORK_SCHEDULE workSchedule = (WORK_SCHEDULE)this.workScheduleListView.SelectedObject;
                         // The form is refreshed whether or not deletion succeeded. An error box
                         // appears only when the last info is a string.
-                        if (!RegistrationEntryProcess.DeleteWorkSchedule(workSchedule.Resource, ((WORK_SCHEDULE)(workSchedule.GetTheSame())), true))
+                        if (!PELVETEC.Processes.RegistrationEntryProcess.DeleteWorkSchedule(workSchedule.Resource, ((WORK_SCHEDULE)(workSchedule.GetTheSame())), true))
                         {
-                            string message = RegistrationEntryProcess.GetLastInfo() as string;
+                            string message = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                             if (message != null)
                             {
                                 MessageBox.Show(this, message, "Ошибка удаления", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -35,7 +35,7 @@ namespace AKUZ.Client
             CommandCollection cc = commands.GetCollection("Статистика");
             StandardListFormParameters formParameters = new StandardListFormParameters();
             formParameters.Caption = "Маммографические исследования";
-            formParameters.Entity = AKUZ.Entities.MMG_DIAGNOSTICS.MMGDiagnosticsClassName;
+            formParameters.Entity = AKUZ.Entities.MMG_DIAGNOSTICS._Entity;
             formParameters.MultiSelect = true;
             Criterion entityFilter = new Criterion(new Path(AKUZ.Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, AKUZ.Entities.AMBULANCE_CARD.sipCardLpu), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain));
             
@@ -77,7 +77,7 @@ namespace AKUZ.Client
 
             processKeys.Add(new ProcessKey("InputMMGEvent", null));
             
-            processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.MMG_DIAGNOSTICS.MMGDiagnosticsClassName));
+            processKeys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AKUZ.Entities.MMG_DIAGNOSTICS._Entity));
             
             return processKeys;
         }
@@ -112,7 +112,7 @@ namespace AKUZ.Client
             BaseObject bo = (BaseObject)process.Object;
             IForm form = null;
 
-            if (bo.Description.Name == AKUZ.Entities.MMG_DIAGNOSTICS.MMGDiagnosticsClassName)
+            if (bo.Description.Name == AKUZ.Entities.MMG_DIAGNOSTICS._Entity)
             {
                 // Открытие регистра МГЭ
                 if (context == "AmbulanceCardCommon")

@@ -47,7 +47,7 @@ namespace AKUZ.Client
                     if (qr.Count == 1)
                     {
                         ENTRY_AMBULANCE ent = (ENTRY_AMBULANCE)qr[0];
-                        RegistrationEntryProcess.DeleteEntryProcess(ent, true, 7).Run();
+                        PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ent, true, 7).Run();
                         Movement.EmergencyEvent.EntryAmbulances.GetRealList().Remove(ent);
                         Movement.EmergencyEvent.AmbulanceRecords.GetRealList().Remove(obj);
                     }

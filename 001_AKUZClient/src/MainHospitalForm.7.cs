@@ -113,7 +113,7 @@ namespace AKUZ.Client
                             // The entry is deleted at once, not at save time, so the records are
                             // taken straight out of the underlying lists and the case is not
                             // marked dirty.
-                            VCLib.Common.Process deleteProcess = RegistrationEntryProcess.DeleteEntryProcess(ent, true, 7);
+                            VCLib.Common.Process deleteProcess = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ent, true, 7);
                             deleteProcess.Run();
                             Movement.EmergencyEvent.EntryAmbulances.GetRealList().Remove(ent);
                             Movement.EmergencyEvent.AmbulanceRecords.GetRealList().Remove(rec);

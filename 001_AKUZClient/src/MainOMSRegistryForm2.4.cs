@@ -35,7 +35,7 @@ namespace AKUZ.Client
         /// Books the clicked schedule slot for the current context: a move started from the move
         /// form (mtef), a waiting-list call (ccaf), a new preliminary entry, or an existing entry.
         /// Slots of the local medical organization are booked through RegistrationEntryProcess;
-        /// slots of another organization go through RemoteRegistrationEntryProcess.
+        /// slots of another organization go through PELVETEC.Processes.RemoteRegistrationEntryProcess.
         /// </summary>
         private void Ticket_Click(object sender, EventArgs e)
         {
@@ -218,7 +218,7 @@ namespace AKUZ.Client
             RESOURCE resource;
             Boolean isNew;
             Dictionary<string, Object> tiData = new Dictionary<string, object>();
-            // entryTime is passed to RegistrationEntryProcess. It is derived from the entry place
+            // entryTime is passed to PELVETEC.Processes.RegistrationEntryProcess. It is derived from the entry place
             // below, and 1 is kept for any place code not listed.
             int entryTime = 1;
 
@@ -385,9 +385,9 @@ namespace AKUZ.Client
 
                 entry.Resource = resource;
 
-                if (!RegistrationEntryProcess.Run(resource, entry, ticket, entryID, false, entryTime, null, tiData, false))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.Run(resource, entry, ticket, entryID, false, entryTime, null, tiData, false))
                 {
-                    string error = RegistrationEntryProcess.GetLastInfo() as string;
+                    string error = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     // When the process gives no message, the failure is reported as the slot
                     // already being taken by someone else.
                     if (error == null)
@@ -498,7 +498,7 @@ namespace AKUZ.Client
 
                     PATIENT p = entryToDoc.AmbulanceEvent.AmbulanceCard.Patient;
 
-                    Process emr = RemoteRegistrationEntryProcess.Create();
+                    Process emr = PELVETEC.Processes.RemoteRegistrationEntryProcess.Create();
                     emr.SetParameterValue("LpuCode", RegistryData.LpuCode);
                     emr.SetParameterValue("BranchCode", RegistryData.BranchCode);
                     // The target date is today's date at the client, not the slot date. The slot

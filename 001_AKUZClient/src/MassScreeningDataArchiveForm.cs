@@ -106,7 +106,7 @@ namespace AKUZ.Client {
 
 			this.ResearchLinkBox.SetDataPath(MASS_SCREENING_DATA_ARCHIVE.sipResearch);
 			// Only research whose type is PRG_DIAGNOSTICS can be picked.
-			this.ResearchLinkBox.HiddenFilter = new Criterion(MEDICAL_SERVICE.sipResearchType/ENTITIES.siaEntityID, new ConstOperand(BaseObject.GetObjectDescription("AKUZ.PRG_DIAGNOSTICS").Index));
+			this.ResearchLinkBox.HiddenFilter = new Criterion(MEDICAL_SERVICE.sipResearchType + ENTITIES.siaEntityID, new ConstOperand(BaseObject.GetObjectDescription("AKUZ.PRG_DIAGNOSTICS").Index));
 			this.Connect(this.ResearchLinkBox);
 
 			this.DeviceLinkBox.SetDataPath(MASS_SCREENING_DATA_ARCHIVE.sipPrgDevice);
@@ -126,13 +126,13 @@ namespace AKUZ.Client {
 		public override PathsCollection GetRequiredAttributes(RequiredAttributeContext context) {
 			PathsCollection requiredBaseAttributes = base.GetRequiredAttributes(context);
 			requiredBaseAttributes.Add(Step.All);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/Step.All);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipAmbulanceCard/AMBULANCE_CARD.sipPatient/PATIENT.sipPrgContingent);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipAmbulanceCard/AMBULANCE_CARD.sipPatient/PATIENT.sipPrgContingent);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipPrgDiagnostics/AMBULANCE_CARD_RECORD.sipAmbulanceEvent/EVENT_BASE.sipAmbulanceCard);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipPrgDiagnostics/DIAGNOSTICS_RESULTS.sipResearch/MEDICAL_SERVICE.siaName);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipPrgDiagnostics/PRG_DIAGNOSTICS.sipPrgDecision/ENUMS.siaCode);
-			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles/MASS_SCREENING_DATA_FILE.sipPrgDiagnostics/AMBULANCE_CARD_RECORD.siaPostingDate);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + Step.All);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipAmbulanceCard + AMBULANCE_CARD.sipPatient + PATIENT.sipPrgContingent);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipAmbulanceCard + AMBULANCE_CARD.sipPatient + PATIENT.sipPrgContingent);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipPrgDiagnostics + AMBULANCE_CARD_RECORD.sipAmbulanceEvent + EVENT_BASE.sipAmbulanceCard);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipPrgDiagnostics + DIAGNOSTICS_RESULTS.sipResearch + MEDICAL_SERVICE.siaName);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipPrgDiagnostics + PRG_DIAGNOSTICS.sipPrgDecision + ENUMS.siaCode);
+			requiredBaseAttributes.Add(MASS_SCREENING_DATA_ARCHIVE.sicMassScreeningDataFiles + MASS_SCREENING_DATA_FILE.sipPrgDiagnostics + AMBULANCE_CARD_RECORD.siaPostingDate);
 			
 			return requiredBaseAttributes;
 		}

@@ -296,7 +296,7 @@ namespace AKUZ.Client
             this.MovementTimeDateBox.DateTimeFormat = "HH:mm";
             this.MovementTimeDateBox.Editing = true;
             this.MovementTimeDateBox.EditTextInShortDateFromat = true;
-            this.MovementTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HoursMinutes;
+            this.MovementTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.MovementTimeDateBox.Location = new System.Drawing.Point(163, 82);
             this.MovementTimeDateBox.Name = "MovementTimeDateBox";
             this.MovementTimeDateBox.ParentControl = null;

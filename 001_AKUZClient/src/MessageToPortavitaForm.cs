@@ -89,7 +89,7 @@ namespace AKUZ.Client
                 else
                 {
                     Command command = (Command)PriteTra.UI.Common.FormCommand.CreateDefault("Открыть Портавиту", "OpenPortavita");
-                    if (!commandCollection.Contains(command))
+                    if (!commandCollection.ContainsName(command.Name))
                         commandCollection.Add(command);
                 }
                 return commandCollection;

@@ -58,8 +58,8 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD.AmbulanceCardClassName));
-            keys.Add(new ProcessKey(ProcessNames.INTERACTIVE_SAVE, MILK_RECIPE.MilkRecipeClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
+            keys.Add(new ProcessKey(ProcessNames.INTERACTIVE_SAVE, MILK_RECIPE._Entity));
 
             return keys;
         }
@@ -68,23 +68,23 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD.AmbulanceCardClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, AMBULANCE_CARD._Entity));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_PRODUCTS.MilkProductsClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_PRODUCTS._Entity));
 
             keys.Add(new ProcessKey("InputMilkRecipe", null));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK.MilkClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK._Entity));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_RECIPE.MilkRecipeClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_RECIPE._Entity));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_REQUEST.MilkRequestClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_REQUEST._Entity));
 
-            keys.Add(new ProcessKey("DeleteRecipe", MILK_RECIPE.MilkRecipeClassName));
+            keys.Add(new ProcessKey("DeleteRecipe", MILK_RECIPE._Entity));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DAIRY_CENTER.DairyCenterClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, DAIRY_CENTER._Entity));
 
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_UNIT.MilkUnitClassName));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, MILK_UNIT._Entity));
 
             return keys;
         }
@@ -122,7 +122,7 @@ namespace AKUZ.Client
                 // Cancelling the reason dialog leaves the recipe untouched.
                 if (result == DialogResult.OK)
                 {
-                    RECIPE_DISCARD rd = (RECIPE_DISCARD)PriteTra.Common.BaseObject.GetInstance(RECIPE_DISCARD.RecipeDiscardClassName, true);
+                    RECIPE_DISCARD rd = (RECIPE_DISCARD)PriteTra.Common.BaseObject.GetInstance(RECIPE_DISCARD._Entity, true);
                     recipe.RecipeDiscard = rd;
                     rd.MilkRecipe = recipe;
                     rd.Reason.Value = dr.ReasonTextBox.Text;
@@ -164,15 +164,15 @@ namespace AKUZ.Client
             AKUZDataForm form = null;
 
             string className = bo.Description.Name;
-            if (className == MILK.MilkClassName)
+            if (className == MILK._Entity)
             {
                 form = new MilkForm();
             }
-            else if (className == MILK_UNIT.MilkUnitClassName)
+            else if (className == MILK_UNIT._Entity)
             {
                 form = new MilkUnitForm();
             }
-            else if (className == MILK_RECIPE.MilkRecipeClassName)
+            else if (className == MILK_RECIPE._Entity)
             {
                 MILK_RECIPE mr = (MILK_RECIPE)bo;
 
@@ -311,11 +311,11 @@ namespace AKUZ.Client
                 // With the doctor recipe feature existing recipes open read-only.
                 form.ForceReadOnly = doctorMilkRecipe;
             }
-            else if (className == MILK_REQUEST.MilkRequestClassName)
+            else if (className == MILK_REQUEST._Entity)
             {
                 form = new MilkRequestForm();
             }
-            else if (className == DAIRY_CENTER.DairyCenterClassName)
+            else if (className == DAIRY_CENTER._Entity)
             {
                 form = new DairyCenterForm();
 
@@ -325,7 +325,7 @@ namespace AKUZ.Client
                     form.ForceReadOnly = true;
 
             }
-            else if (className == MILK_PRODUCTS.MilkProductsClassName)
+            else if (className == MILK_PRODUCTS._Entity)
             {
                 form = new MilkProductsForm();
 
@@ -374,7 +374,7 @@ namespace AKUZ.Client
                             AMBULANCE_CARD card = (AMBULANCE_CARD)bo;
                             if (card.Number.IsNull)
                             {
-                                card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.AmbulanceCardClassName,
+                                card.Number.Value = GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity,
                                                                                      LocalConfiguration.LpuSettings.CardNumberNameFormat.Value,
                                                                                      LocalConfiguration.LpuSettings.CardNumberDisplayFormat.Value,
                                                                                      new object[] { LocalConfiguration.GetDateTime(), card.CardLpu.Code.Value });

@@ -167,7 +167,7 @@ namespace AKUZ.Client {
             this.TimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date_Time;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.TimeDateBox.Location = new System.Drawing.Point(332, 13);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(77, 20);
@@ -218,7 +218,7 @@ namespace AKUZ.Client {
             this.TimeEndDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TimeEndDateBox.ButtonVisible = false;
             this.TimeEndDateBox.DateTimeFormat = "HH:mm";
-            this.TimeEndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date_Time;
+            this.TimeEndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.TimeEndDateBox.Location = new System.Drawing.Point(332, 43);
             this.TimeEndDateBox.Name = "TimeEndDateBox";
             this.TimeEndDateBox.Size = new System.Drawing.Size(77, 20);

@@ -89,7 +89,7 @@ namespace AKUZ.Client
                 commands.Add(FormCommand.CreateDefault("Ок", "DefaultCommandOK"));
                 // The archive command is added only when the collection does not already hold it.
                 Command c = FormCommand.CreateDefault("Архив пациента", "PatientArxiveOpen");
-                if (!commands.Contains(c))
+                if (!commands.ContainsName(c.Name))
                     commands.Add(c);
                 return commands;
             }
@@ -502,7 +502,7 @@ namespace AKUZ.Client
                                         {
                                             if (measuring.MeasuringDateTime.Value.Hour < schedule.TimeTo.Value.Hour || (measuring.MeasuringDateTime.Value.Hour == schedule.TimeTo.Value.Hour && measuring.MeasuringDateTime.Value.Minute <= schedule.TimeTo.Value.Minute))
                                             {
-                                                TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.MORNING].FitInstance(measuring);
+                                                TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.MORN].FitInstance(measuring);
                                                 fitted = true;
                                                 break;
                                             }
@@ -514,7 +514,7 @@ namespace AKUZ.Client
                                         {
                                             if (measuring.MeasuringDateTime.Value.Hour < schedule.TimeTo.Value.Hour || (measuring.MeasuringDateTime.Value.Hour == schedule.TimeTo.Value.Hour && measuring.MeasuringDateTime.Value.Minute <= schedule.TimeTo.Value.Minute))
                                             {
-                                                TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.DAY].FitInstance(measuring);
+                                                TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.AFT].FitInstance(measuring);
                                                 fitted = true;
                                                 break;
                                             }
@@ -535,7 +535,7 @@ namespace AKUZ.Client
                                             || (schedule.TimeTo.Value.Hour == 0
                                             && measuring.MeasuringDateTime.Value.Hour < 24))))
                                         {
-                                            TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.EVENING].FitInstance(measuring);
+                                            TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.EVE].FitInstance(measuring);
                                             fitted = true;
                                             break;
                                         }
@@ -567,25 +567,25 @@ namespace AKUZ.Client
                     {
                         case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.MORNING:
                             if (link is PERSONAL_GLUCOMETR)
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.MORNING);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.MORN);
                             else
                                 if (link is PERSONAL_TONOMETR)
-                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.MORNING);
+                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.MORN);
                             break;
                         case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.DAY:
                             if (link is PERSONAL_GLUCOMETR)
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.DAY);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.AFT);
                             else
                                 if (link is PERSONAL_TONOMETR)
-                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.DAY);
+                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.AFT);
 
                             break;
                         case (int)MONITORING_PROGRAM_CONCLUSION.DayPurpose.EVENING:
                             if (link is PERSONAL_GLUCOMETR)
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.EVENING);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.EVE);
                             else
                                 if (link is PERSONAL_TONOMETR)
-                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.EVENING);
+                                    accesible_timings_ton.Add((int)SortedMeasure.etiming.EVE);
                             break;
                     }
 

@@ -468,7 +468,7 @@ namespace AKUZ.Client
                                 {
                                     // Each day's list is indexed by the etiming value. The slot
                                     // order in that list must match the enum.
-                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.utro].FitInstance(measuring);
+                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.MORN].FitInstance(measuring);
                                     fitted = true;
                                     break;
                                 }
@@ -478,7 +478,7 @@ namespace AKUZ.Client
                                 if ((measuring.MeasuringDateTime.Value.Hour > schedule.TimeFrom.Value.Hour || (measuring.MeasuringDateTime.Value.Hour == schedule.TimeFrom.Value.Hour && measuring.MeasuringDateTime.Value.Minute > schedule.TimeFrom.Value.Minute)) &&
                                (measuring.MeasuringDateTime.Value.Hour < schedule.TimeTo.Value.Hour || (measuring.MeasuringDateTime.Value.Hour == schedule.TimeTo.Value.Hour && measuring.MeasuringDateTime.Value.Minute <= schedule.TimeTo.Value.Minute)))
                                 {
-                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.den].FitInstance(measuring);
+                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.AFT].FitInstance(measuring);
                                     fitted = true;
                                     break;
                                 }
@@ -494,7 +494,7 @@ namespace AKUZ.Client
                                 if (!((measuring.MeasuringDateTime.Value.Hour <= schedule.TimeFrom.Value.Hour && (measuring.MeasuringDateTime.Value.Hour != schedule.TimeFrom.Value.Hour || measuring.MeasuringDateTime.Value.Minute <= schedule.TimeFrom.Value.Minute)) ||
                                 (measuring.MeasuringDateTime.Value.Hour >= schedule.TimeTo.Value.Hour && (measuring.MeasuringDateTime.Value.Hour != schedule.TimeTo.Value.Hour || measuring.MeasuringDateTime.Value.Minute > schedule.TimeTo.Value.Minute) && !(schedule.TimeTo.Value.Hour == 0 && measuring.MeasuringDateTime.Value.Hour < 24))))
                                 {
-                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.vecher].FitInstance(measuring);
+                                    TimedMeasurings[measuring.MeasuringDateTime.Date][(int)SortedMeasure.etiming.EVE].FitInstance(measuring);
                                     fitted = true;
                                     break;
                                 }

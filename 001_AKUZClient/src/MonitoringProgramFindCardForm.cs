@@ -408,7 +408,7 @@ namespace AKUZ.Client
                             DeleteReasonForm drf = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                             if (drf.ShowDialog() == DialogResult.OK)
                             {
-                                VCLib.Common.Process deleteEntryReserveProc = RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null,  drf.ReasonTextBox.Text,drf.TypeDeleteReason);
+                                VCLib.Common.Process deleteEntryReserveProc = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(EntryBase, true, 1, null,  drf.ReasonTextBox.Text,drf.TypeDeleteReason);
                                 deleteEntryReserveProc.Run();
                                 EntryBase = null;
                             }

@@ -671,7 +671,7 @@ namespace AKUZ.Client
 			this.RealTimeOutBox.ButtonVisible = false;
 			this.RealTimeOutBox.DateTimeFormat = "HH:mm";
 			this.RealTimeOutBox.EditTextInShortDateFromat = true;
-			this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+			this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.RealTimeOutBox.Location = new System.Drawing.Point(563, 105);
 			this.RealTimeOutBox.Name = "RealTimeOutBox";
 			this.RealTimeOutBox.Size = new System.Drawing.Size(51, 20);
@@ -724,7 +724,7 @@ namespace AKUZ.Client
 			this.RealTimeInBox.ButtonVisible = false;
 			this.RealTimeInBox.DateTimeFormat = "HH:mm";
 			this.RealTimeInBox.EditTextInShortDateFromat = true;
-			this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+			this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.RealTimeInBox.Location = new System.Drawing.Point(563, 81);
 			this.RealTimeInBox.Name = "RealTimeInBox";
 			this.RealTimeInBox.Size = new System.Drawing.Size(51, 20);

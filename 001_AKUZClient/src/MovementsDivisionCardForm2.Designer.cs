@@ -610,7 +610,7 @@ namespace AKUZ.Client
 			this.RealTimeOutBox.DateTimeFormat = "HH:mm";
 			this.RealTimeOutBox.EditTextInShortDateFromat = true;
 			this.RealTimeOutBox.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular);
-			this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDateFormat;
+			this.RealTimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.RealTimeOutBox.Location = new System.Drawing.Point(563, 13);
 			this.RealTimeOutBox.Name = "RealTimeOutBox";
 			this.RealTimeOutBox.Size = new System.Drawing.Size(67, 20);
@@ -635,7 +635,7 @@ namespace AKUZ.Client
 			this.RealTimeInBox.DateTimeFormat = "HH:mm";
 			this.RealTimeInBox.EditTextInShortDateFromat = true;
 			this.RealTimeInBox.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular);
-			this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDateFormat;
+			this.RealTimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.RealTimeInBox.Location = new System.Drawing.Point(356, 13);
 			this.RealTimeInBox.Name = "RealTimeInBox";
 			this.RealTimeInBox.Size = new System.Drawing.Size(67, 20);

@@ -105,7 +105,7 @@ namespace AKUZ.Client
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
             this.TimeDateBox.EditTextInShortDateFromat = true;
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.fmtTime;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeDateBox.Location = new System.Drawing.Point(237, 47);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(85, 20);

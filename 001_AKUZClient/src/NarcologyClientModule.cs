@@ -344,7 +344,7 @@ namespace AKUZ.Client
 					{
 						form.Data = bo;
 						form.SchemaComponent = this;
-						var newProcess = new VCLib.Common.Process(OpenFormProcess.ProcessName, form);
+						var newProcess = new VCLib.Common.Process(OpenFormProcess.Name, form);
 						process.Add(newProcess);
 					}
 					break;
@@ -369,7 +369,7 @@ namespace AKUZ.Client
 					IForm formEvn = new IntoxicationEventForm();
 					formEvn.Data = evn;
 					formEvn.SchemaComponent = this;
-					var newProc = new VCLib.Common.Process(OpenFormProcess.ProcessName, formEvn);
+					var newProc = new VCLib.Common.Process(OpenFormProcess.Name, formEvn);
 					process.Add(newProc);
 					break;
 			}
@@ -536,7 +536,7 @@ namespace AKUZ.Client
 					{
 						form.Data = o;
 						form.SchemaComponent = this;
-						process.Add(new VCLib.Common.Process(OpenFormProcess.ProcessName, form));
+						process.Add(new VCLib.Common.Process(OpenFormProcess.Name, form));
 					}
 				}
 			}

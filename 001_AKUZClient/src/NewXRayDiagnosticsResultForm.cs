@@ -1343,7 +1343,7 @@ namespace AKUZ.Client
 			this.TimeToDateBox.DateTimeFormat = "HH:mm";
 			this.TimeToDateBox.EditTextInShortDateFromat = true;
 			this.TimeToDateBox.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Full;
+			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeToDateBox.Location = new System.Drawing.Point(295, 148);
 			this.TimeToDateBox.Name = "TimeToDateBox";
 			this.TimeToDateBox.Size = new System.Drawing.Size(52, 20);
@@ -1356,7 +1356,7 @@ namespace AKUZ.Client
 			this.TimeDateBox.DateTimeFormat = "HH:mm";
 			this.TimeDateBox.EditTextInShortDateFromat = true;
 			this.TimeDateBox.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Full;
+			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.TimeDateBox.Location = new System.Drawing.Point(234, 148);
 			this.TimeDateBox.Name = "TimeDateBox";
 			this.TimeDateBox.Size = new System.Drawing.Size(52, 20);

@@ -359,7 +359,7 @@ namespace AKUZ.Client
             this.BirthTimeBox.ButtonVisible = false;
             this.BirthTimeBox.DateTimeFormat = "HH:mm";
             this.BirthTimeBox.EditTextInShortDateFromat = true;
-            this.BirthTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.HoursMinutes;
+            this.BirthTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BirthTimeBox.Location = new System.Drawing.Point(299, 58);
             this.BirthTimeBox.Name = "BirthTimeBox";
             this.BirthTimeBox.Size = new System.Drawing.Size(85, 20);

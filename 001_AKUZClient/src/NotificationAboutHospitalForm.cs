@@ -1175,7 +1175,7 @@ namespace AKUZ.Client
             this.TimeCallBox.DateTimeFormat = "HH:mm";
             this.TimeCallBox.EditTextInShortDateFromat = true;
             this.TimeCallBox.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.TimeCallBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TIME;
+            this.TimeCallBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeCallBox.Location = new System.Drawing.Point(805, 192);
             this.TimeCallBox.Name = "TimeCallBox";
             this.TimeCallBox.Size = new System.Drawing.Size(51, 20);

@@ -231,7 +231,7 @@ namespace AKUZ.Client
 				}
 				else
 				{
-					foreach(MKB info in (QueryResult)obj)
+					foreach(MKB info in (PriteTra.Common.QueryResult)obj)
 					{
 						addCouncilPost((MKB)info);
 					}

@@ -646,7 +646,7 @@ namespace AKUZ.Client
 			{
 				ENTRY_AMBULANCE entry = (ENTRY_AMBULANCE)ar[0];
 				
-				Process p = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, (int)EntryAmbulanceStatus.ReserveDeleted);
+				Process p = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, true, (int)EntryAmbulanceStatus.ReserveDeleted);
 				
 				
 				if(deleteRecord)

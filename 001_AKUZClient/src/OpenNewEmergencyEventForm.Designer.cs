@@ -59,7 +59,7 @@ namespace AKUZ.Client
             this.DeliveryDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.DeliveryDateBox.DateTimeFormat = "HH:mm";
             this.DeliveryDateBox.EditTextInShortDateFromat = true;
-            this.DeliveryDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.DeliveryDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DeliveryDateBox.Location = new System.Drawing.Point(394, 126);
             this.DeliveryDateBox.Name = "DeliveryDateBox";
             this.DeliveryDateBox.Size = new System.Drawing.Size(90, 20);

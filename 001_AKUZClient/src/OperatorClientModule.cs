@@ -10,6 +10,7 @@ using System.Xml.Serialization;
 using AKUZ.Entities;
 using PriteTra.Client.ClientModules;
 using PriteTra.Common;
+using PriteTra.Common.Collections;
 using PriteTra.Common.UI;
 using PriteTra.Entities;
 using PriteTra.Expression;

@@ -2095,7 +2095,7 @@ namespace AKUZ.Client
 								// Each entry is deleted through the registration process on its
 								// own GetTheSame copy, and this form and its owner are refreshed
 								// after each one.
-								AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(((AKUZ.Entities.ENTRY_BASE)((ListViewItem)item).Tag)
+								PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(((AKUZ.Entities.ENTRY_BASE)((ListViewItem)item).Tag)
 									.GetTheSame<AKUZ.Entities.ENTRY_BASE>(), true, 1, null,
 									delForm.ReasonTextBox.Text, delForm.TypeDeleteReason).Run();
 								DoRefresh();

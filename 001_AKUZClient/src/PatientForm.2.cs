@@ -51,7 +51,7 @@ namespace AKUZ.Client
 
                 if (this.Parent is AmbulanceCardForm)
                 {
-                    ((AmbulanceCardForm)this.Parent).Card.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(AMBULANCE_CARD.silSkipDublicateControlReason));
+                    ((AmbulanceCardForm)this.Parent).Card.FetchAttributes.Add(AMBULANCE_CARD.silSkipDublicateControlReason.ToPath());
                     ((AmbulanceCardForm)this.Parent).Card.Fetch(false);
 
                     if (((AmbulanceCardForm)this.Parent).Card.SkipDublicateControlReason != null)
@@ -160,8 +160,8 @@ namespace AKUZ.Client
                                 slfp.PreferedFilterLexem = q.Condition;
 
                                 slfp.FetchAttributes = new PathsCollection(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
-                                slfp.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(PATIENT.siacFIO));
-                                slfp.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(PATIENT.siaBirthday));
+                                slfp.FetchAttributes.Add(PATIENT.siacFIO.ToPath());
+                                slfp.FetchAttributes.Add(PATIENT.siaBirthday.ToPath());
                                 slfp.FetchAttributes.Add(new Path(PATIENT.sipAddressReal, PATIENT_ADDRESS.siaAddress));
                                 slfp.FetchAttributes.Add(new Path(PATIENT.sipAddressLegal, PATIENT_ADDRESS.siaAddress));
                                 slfp.SaveListState = false;
@@ -246,7 +246,7 @@ namespace AKUZ.Client
 
                 if (this.Parent is AmbulanceCardForm)
                 {
-                    ((AmbulanceCardForm)this.Parent).Card.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(AMBULANCE_CARD.silSkipDublicateControlReason));
+                    ((AmbulanceCardForm)this.Parent).Card.FetchAttributes.Add(AMBULANCE_CARD.silSkipDublicateControlReason.ToPath());
                     ((AmbulanceCardForm)this.Parent).Card.Fetch(false);
 
                     if (((AmbulanceCardForm)this.Parent).Card.SkipDublicateControlReason != null)
@@ -336,8 +336,8 @@ namespace AKUZ.Client
                                     slfp.PreferedFilterLexem = q.Condition;
 
                                     slfp.FetchAttributes = new PathsCollection(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
-                                    slfp.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(PATIENT.siacFIO));
-                                    slfp.FetchAttributes.Add(PriteTra.Expression.Step.ByAttribute(PATIENT.siaBirthday));
+                                    slfp.FetchAttributes.Add(PATIENT.siacFIO.ToPath());
+                                    slfp.FetchAttributes.Add(PATIENT.siaBirthday.ToPath());
                                     slfp.FetchAttributes.Add(new Path(PATIENT.sipAddressReal, PATIENT_ADDRESS.siaAddress));
                                     slfp.FetchAttributes.Add(new Path(PATIENT.sipAddressLegal, PATIENT_ADDRESS.siaAddress));
                                     slfp.SaveListState = false;

@@ -45,31 +45,31 @@ namespace AKUZ.Client
                         case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.MORNING:
                             if (link is PERSONAL_GLUCOMETR)
                             {
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.MORNING);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.MORN);
                             }
                             else if (link is PERSONAL_TONOMETR)
                             {
-                                accesible_timings_ton.Add((int)SortedMeasure.etiming.MORNING);
+                                accesible_timings_ton.Add((int)SortedMeasure.etiming.MORN);
                             }
                             break;
                         case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.DAY:
                             if (link is PERSONAL_GLUCOMETR)
                             {
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.DAY);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.AFT);
                             }
                             else if (link is PERSONAL_TONOMETR)
                             {
-                                accesible_timings_ton.Add((int)SortedMeasure.etiming.DAY);
+                                accesible_timings_ton.Add((int)SortedMeasure.etiming.AFT);
                             }
                             break;
                         case (int)PATIENT_MONITORING_PROGRAM_MEASURING_SCHEDULE.DayTimeConsts.NIGHT:
                             if (link is PERSONAL_GLUCOMETR)
                             {
-                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.NIGHT);
+                                accesible_timings_gluc.Add((int)SortedMeasure.etiming.EVE);
                             }
                             else if (link is PERSONAL_TONOMETR)
                             {
-                                accesible_timings_ton.Add((int)SortedMeasure.etiming.NIGHT);
+                                accesible_timings_ton.Add((int)SortedMeasure.etiming.EVE);
                             }
                             break;
                     }

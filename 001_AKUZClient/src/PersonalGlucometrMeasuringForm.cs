@@ -299,7 +299,7 @@ namespace AKUZ.Client
             this.TimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short_Date;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeDateBox.Location = new System.Drawing.Point(377, 8);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(85, 20);

@@ -136,7 +136,7 @@ namespace AKUZ.Client
           , (dc) => {
               VCLibDateBox vcd = (VCLibDateBox)dc;
               vcd.EditTextInShortDateFromat = false;
-              vcd.InputDateFormat = VCLibDateBox.InputFormat.LongFormat;
+              vcd.InputDateFormat = VCLibDateBox.InputFormat.Date;
               vcd.DateTimeFormat = "HH:mm";
               vcd.ButtonVisible = false;
           }, null)
@@ -150,7 +150,7 @@ namespace AKUZ.Client
          , (dc) => {
              VCLibDateBox vcd = (VCLibDateBox)dc;
              vcd.EditTextInShortDateFromat = false;
-             vcd.InputDateFormat = VCLibDateBox.InputFormat.LongFormat;
+             vcd.InputDateFormat = VCLibDateBox.InputFormat.Date;
              vcd.DateTimeFormat = "HH:mm";
              vcd.ButtonVisible = false;
          }, null)

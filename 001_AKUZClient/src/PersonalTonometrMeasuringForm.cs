@@ -428,7 +428,7 @@ namespace AKUZ.Client
             this.TimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TimeDateBox.ButtonVisible = false;
             this.TimeDateBox.DateTimeFormat = "HH:mm";
-            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.YMD;
+            this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeDateBox.Location = new System.Drawing.Point(380, 13);
             this.TimeDateBox.Name = "TimeDateBox";
             this.TimeDateBox.Size = new System.Drawing.Size(85, 20);

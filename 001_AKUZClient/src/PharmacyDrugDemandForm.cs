@@ -33,7 +33,7 @@ namespace AKUZ.Client
 			Connect(this.DrugDemandLinkBox);
 			this.PharmacyLinkBox.SetDataPath(AKUZ.Entities.PHARMACY_DRUG_DEMAND.sipPharmacy);
 			Connect(this.PharmacyLinkBox);
-			this.PharmacyLinkBox.OnCustomSearch += new PriteTra.UI.CustomSearchEventHandler(this.PharmacyLinkBox_OnCustomSearch);
+			this.PharmacyLinkBox.OnCustomSearch += new VCLib.SDProcessing.CustomSearchEventHandler(this.PharmacyLinkBox_OnCustomSearch);
 			this.DemandOnPeriodNumBox.SetDataPath(AKUZ.Entities.PHARMACY_DRUG_DEMAND.siaDemandOnPeriod);
 			Connect(this.DemandOnPeriodNumBox);
 			this.RequestQuantityNumBox.SetDataPath(AKUZ.Entities.PHARMACY_DRUG_DEMAND.siaRequestQuantity);

@@ -116,7 +116,7 @@ namespace AKUZ.Client
             // 
             this.TimeVCLibDateBox.ButtonVisible = false;
             this.TimeVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.TimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Short;
+            this.TimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeVCLibDateBox.Location = new System.Drawing.Point(103, 90);
             this.TimeVCLibDateBox.Name = "TimeVCLibDateBox";
             this.TimeVCLibDateBox.Size = new System.Drawing.Size(143, 20);

@@ -311,7 +311,7 @@ namespace AKUZ.Client
             // 
             this.RecommendationDbcCollapsePanel.BackColor = System.Drawing.Color.LavenderBlush;
             this.RecommendationDbcCollapsePanel.BottomBorderVisible = true;
-            this.RecommendationDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.RecommendationDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.RecommendationDbcCollapsePanel.CollapsedWhenChecked = false;
             this.RecommendationDbcCollapsePanel.CollapsePanelCaption = "История дистанционных консультаций";
             this.RecommendationDbcCollapsePanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -395,7 +395,7 @@ namespace AKUZ.Client
             // 
             this.ResultsDbcCollapsePanel.BackColor = System.Drawing.Color.LavenderBlush;
             this.ResultsDbcCollapsePanel.BottomBorderVisible = true;
-            this.ResultsDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.ResultsDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.ResultsDbcCollapsePanel.CollapsedWhenChecked = false;
             this.ResultsDbcCollapsePanel.CollapsePanelCaption = "Проведенные исследования и консультации";
             this.ResultsDbcCollapsePanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -469,7 +469,7 @@ namespace AKUZ.Client
             // 
             this.HospitalizationDbcCollapsePanel.BackColor = System.Drawing.Color.LavenderBlush;
             this.HospitalizationDbcCollapsePanel.BottomBorderVisible = true;
-            this.HospitalizationDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.HospitalizationDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.HospitalizationDbcCollapsePanel.CollapsedWhenChecked = false;
             this.HospitalizationDbcCollapsePanel.CollapsePanelCaption = "Сведения о госпитализации во время беременности";
             this.HospitalizationDbcCollapsePanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -606,7 +606,7 @@ namespace AKUZ.Client
             // 
             this.FatherDbcCollapsePanel.BackColor = System.Drawing.Color.LavenderBlush;
             this.FatherDbcCollapsePanel.BottomBorderVisible = true;
-            this.FatherDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.FatherDbcCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.FatherDbcCollapsePanel.CollapsedWhenChecked = false;
             this.FatherDbcCollapsePanel.CollapsePanelCaption = "Информация об отце ребенка";
             this.FatherDbcCollapsePanel.Controls.Add(this.winUIButton2);
@@ -1182,7 +1182,7 @@ namespace AKUZ.Client
             // 
             this.dbcCollapsePanel3.BackColor = System.Drawing.Color.LavenderBlush;
             this.dbcCollapsePanel3.BottomBorderVisible = true;
-            this.dbcCollapsePanel3.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.dbcCollapsePanel3.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.dbcCollapsePanel3.CollapsedWhenChecked = false;
             this.dbcCollapsePanel3.CollapsePanelCaption = "Данные о группе крови и Rh";
             this.dbcCollapsePanel3.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1503,7 +1503,7 @@ namespace AKUZ.Client
             // 
             this.CurrentPregnancyCollapsePanel.BackColor = System.Drawing.Color.LavenderBlush;
             this.CurrentPregnancyCollapsePanel.BottomBorderVisible = true;
-            this.CurrentPregnancyCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Check;
+            this.CurrentPregnancyCollapsePanel.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
             this.CurrentPregnancyCollapsePanel.CollapsedWhenChecked = false;
             this.CurrentPregnancyCollapsePanel.CollapsePanelCaption = "Основное";
             this.CurrentPregnancyCollapsePanel.Dock = System.Windows.Forms.DockStyle.Top;

@@ -474,7 +474,7 @@ namespace AKUZ.Client
                     DbcCollapsePanel collapsePanel1 = new DbcCollapsePanel();
                     collapsePanel1.BackColor = BackColor;
                     collapsePanel1.BottomBorderVisible = true;
-                    collapsePanel1.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Checkmark;
+                    collapsePanel1.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
                     collapsePanel1.CollapsedWhenChecked = false;
                     collapsePanel1.CollapsePanelCaption = hospitalStandartLinkStandart.HospitalStandart.Name.Value + " (назначено)";
                     collapsePanel1.Dock = DockStyle.Top;
@@ -533,7 +533,7 @@ namespace AKUZ.Client
                         DbcCollapsePanel collapsePanel2 = new DbcCollapsePanel();
                         collapsePanel2.BackColor = BackColor;
                         collapsePanel2.BottomBorderVisible = true;
-                        collapsePanel2.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Checkmark;
+                        collapsePanel2.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
                         collapsePanel2.CollapsedWhenChecked = false;
                         collapsePanel2.CollapsePanelCaption = hospitalStandartLinkStandart.HospitalStandart.Name.Value + " (просрочено)";
                         collapsePanel2.Dock = DockStyle.Top;
@@ -608,7 +608,7 @@ namespace AKUZ.Client
                         DbcCollapsePanel collapsePanel3 = new DbcCollapsePanel();
                         collapsePanel3.BackColor = BackColor;
                         collapsePanel3.BottomBorderVisible = true;
-                        collapsePanel3.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.Checkmark;
+                        collapsePanel3.CheckBoxControlType = VCLib.WinForms.Controls.WinUICheckBox.WinUICheckBoxType.CheckBox;
                         collapsePanel3.CollapsedWhenChecked = false;
                         collapsePanel3.CollapsePanelCaption = hospitalStandartLinkStandart.HospitalStandart.Name.Value + " (ожидает назначения)";
                         collapsePanel3.Dock = DockStyle.Top;

@@ -205,7 +205,7 @@ namespace AKUZ.Client
             // Visits are listed in visit date order.
             qr.Sort(ll1);
 
-            DataObject datas = DataObject.GetNewInstance("FinalDiagnosis");
+            DataObject datas = VCLib.SDProcessing.DataObject.GetNewInstance("FinalDiagnosis");
             datas.SetString("FIO", AmbulanceCard.Patient.cFIO);
             datas.SetString("CardNumber", AmbulanceCard.Number.Value);
             datas.SetString("Birthday", AmbulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy"));
@@ -393,7 +393,7 @@ namespace AKUZ.Client
 
             if (qr.Count > 0)
             {
-                DataObject datas = DataObject.GetNewInstance("Preventiveinspection");
+                DataObject datas = VCLib.SDProcessing.DataObject.GetNewInstance("Preventiveinspection");
                 datas.SetString("FIO", AmbulanceCard.Patient.cFIO);
                 datas.SetString("CardNumber", AmbulanceCard.Number.Value);
                 datas.SetString("Birthday", AmbulanceCard.Patient.Birthday.Value.ToString("dd.MM.yyyy"));

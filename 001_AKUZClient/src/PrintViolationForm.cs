@@ -351,7 +351,7 @@ namespace AKUZ.Client
                 }    
             }
 
-            DataObject dobj = DataObject.GetNewInstance("GroupServices");
+            DataObject dobj = VCLib.SDProcessing.DataObject.GetNewInstance("GroupServices");
             if (Examination.OrgContract != null)
             {
                 // A single space, not an empty string, is written when there is no organisation
@@ -377,7 +377,7 @@ namespace AKUZ.Client
 
                 foreach(Element element in list)
                 {
-                    DataObject UnitWorkerS = DataObject.GetNewInstance("WorkerDObj");
+                    DataObject UnitWorkerS = VCLib.SDProcessing.DataObject.GetNewInstance("WorkerDObj");
                     UnitWorkerS.SetString("WorkerFIO", element.worker.FIO.Value);
                     UnitWorkerS.SetString("WorkerBirthDay", element.worker.BirthDate.Value.Date.ToShortDateString());
                     UnitWorkerS.SetString("WorkerSex", element.worker.Sex.Name.Value);

@@ -153,7 +153,7 @@ namespace AKUZ.Client
             this.ServiceTimeDateBox.ButtonVisible = false;
             this.ServiceTimeDateBox.DateTimeFormat = "HH:mm";
             this.ServiceTimeDateBox.EditTextInShortDateFromat = true;
-            this.ServiceTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmm;
+            this.ServiceTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ServiceTimeDateBox.Location = new System.Drawing.Point(480, 64);
             this.ServiceTimeDateBox.Name = "ServiceTimeDateBox";
             this.ServiceTimeDateBox.Size = new System.Drawing.Size(59, 20);

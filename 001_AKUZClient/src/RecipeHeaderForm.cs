@@ -243,20 +243,20 @@ namespace AKUZ.Client
                     if (!this.Recipe.Deleted.Value)
                     {
                         Command cmd = FormCommand.CreateDefault("Новый рецепт", "newRecipeButton");
-                        if (!commands.Contains(cmd)) commands.Add(cmd);
+                        if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
                         RECIPE_GENERAL g = this.Recipe as RECIPE_GENERAL;
                         if ((g != null) && (g.Consumed.Value))
                         {
                             cmd = FormCommand.CreateDefault("Реализация", "consumedInfoButton");
-                            if (!commands.Contains(cmd)) commands.Add(cmd);
+                            if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
                         }
                         else
                         {
                             cmd = FormCommand.CreateDefault("Отбраковать", "discardButton");
-                            if (!commands.Contains(cmd)) commands.Add(cmd);
+                            if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
                         }
                         cmd = FormCommand.CreateDefault("Печать бланка", "printButton");
-                        if (!commands.Contains(cmd)) commands.Add(cmd);
+                        if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
 
                         RECIPE_GENERAL ggg = this.Recipe as RECIPE_GENERAL;
                         if (ggg != null)
@@ -276,9 +276,9 @@ namespace AKUZ.Client
                 else
                 {
                     Command cmd = FormCommand.CreateDefault("Выписать рецепт", "resultButton");
-                    if (!commands.Contains(cmd)) commands.Add(cmd);
+                    if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
                     cmd = FormCommand.CreateDefault("Печать бланка", "printButton");
-                    if (!commands.Contains(cmd)) commands.Add(cmd);
+                    if (!commands.ContainsName(cmd.Name)) commands.Add(cmd);
                 }
                 return commands;
             }

@@ -235,7 +235,7 @@ namespace AKUZ.Client
 					// the referral is only cleared once that entry is gone.
 					procUpdate.SetDependencyOn("KERNEL_DELETE", entryAmbulance);
 
-					RegistrationEntryProcess.DeleteEntryProcess(entryAmbulance, true, 1, procUpdate, df.ReasonTextBox.Text, df.TypeDeleteReason).Run();
+					PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entryAmbulance, true, 1, procUpdate, df.ReasonTextBox.Text, df.TypeDeleteReason).Run();
 					try
 					{
 						// The cancel message is sent after the local deletion has already run, so

@@ -209,7 +209,7 @@ SetEventsListViewFilter();
                         DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                         if (f.ShowDialog() == DialogResult.OK)
                         {
-                            AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(Entry, true, 1, null, f.ReasonTextBox.Text, f.TypeDeleteReason).Run();
+                            PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(Entry, true, 1, null, f.ReasonTextBox.Text, f.TypeDeleteReason).Run();
                             Entry = null;
                         }
                         else
@@ -451,7 +451,7 @@ SetEventsListViewFilter();
                             // and Entry.EntryBaseID, so the ticket and resource are fetched first.
                             Entry.FetchAttributes = new PathsCollection(ENTRY_BASE.silTicket, ENTRY_BASE.sipResource);
                             Entry.Fetch(false);
-                            var result = AKUZ.Processes.RegistrationEntryProcess.Run(
+                            var result = PELVETEC.Processes.RegistrationEntryProcess.Run(
                                 Entry.Resource.GetTheSame(),
                                 entry, Entry.Ticket,
                                 Entry.EntryBaseID.Value);
@@ -462,8 +462,8 @@ SetEventsListViewFilter();
                             {
                                 // If GetLastInfo gives null and an error exists, lastInfo becomes
                                 // the error preceded by two line breaks, so it is still shown.
-                                var lastInfo = AKUZ.Processes.RegistrationEntryProcess.GetLastInfo() as string;
-                                var error = AKUZ.Processes.RegistrationEntryProcess.GetLastEntryError();
+                                var lastInfo = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
+                                var error = PELVETEC.Processes.RegistrationEntryProcess.GetLastEntryError();
                                 if (error != null)
                                 {
                                     lastInfo += Environment.NewLine + Environment.NewLine + error;
@@ -599,7 +599,7 @@ SetEventsListViewFilter();
                     DeleteReasonForm f = new DeleteReasonForm(DeleteReasonForm.DeleteType.DeleteEntry);
                     if (f.ShowDialog() == DialogResult.OK)
                     {
-                        AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(
+                        PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(
                             entry.GetTheSame(),
                             true,
                             DoRegistryForm.EntryByCall ? 5 : 1,

@@ -43,7 +43,7 @@ namespace AKUZ.Client
             var result = base.GetNotifyKeys();
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 AMBULANCE_CARD._Entity));
 
             return result;
@@ -83,7 +83,7 @@ namespace AKUZ.Client
 
                     if (resultBo != null)
                     {
-                        process.SetParameterValue(PriteTra.Processes.ProcessConstants.ForceModal, true);
+                        process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
                         var formProcess = OpenFormProcess.Create(resultBo, true, Context);
                         process.Add(formProcess);
                     }
@@ -105,7 +105,7 @@ namespace AKUZ.Client
             {
                 switch (process.Name)
                 {
-                    case PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName:
+                    case PriteTra.Processes.UI.OpenFormProcess.Name:
                         if (process.GetParameter("Context") is string context &&
                             context == Context &&
                             process.Object is BaseObject)
@@ -149,7 +149,7 @@ namespace AKUZ.Client
                                     }
                                 }
 
-                                process.SetParameterValue(PriteTra.Processes.ProcessConstants.ForceModal, true);
+                                process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
 
                                 // The entry and the remote direction come from the caller. Either
                                 // may be absent, and the forms receive them as they are.
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                                 form.Data = bo;
                                 form.SchemaComponent = this;
 
-                                process.Add(new Process(PriteTra.Processes.UI.ProcessConstants.OpenFormProcessName, form));
+                                process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 
                                 process.SendOnServer = false;
                             }

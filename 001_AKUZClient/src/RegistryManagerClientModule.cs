@@ -77,7 +77,7 @@ namespace AKUZ.Client
             var result = base.GetNotifyKeys();
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 WORK_SCHEDULE_ITEM._Entity));
 
             return result;
@@ -91,47 +91,47 @@ namespace AKUZ.Client
                 "OpenRegistryManagerFormProcess"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.WORK_SCHEDULE"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 RESOURCE_SCHEDULE._Entity));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.WORK_SCHEDULE_ITEM"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.TICKET"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.POST"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 WORKER_HOLIDAY._Entity));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.ROOM"));
 
             result.Add(new ProcessKey(
-                PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                PriteTra.Processes.UI.OpenFormProcess.Name,
                 "AKUZ.SCHEDULE_ITEM"));
 
             result.Add(new ProcessKey(
-               PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+               PriteTra.Processes.UI.OpenFormProcess.Name,
                RESOURCE_GROUP_RECORD._Entity));
 
             result.Add(new ProcessKey(
-               PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+               PriteTra.Processes.UI.OpenFormProcess.Name,
                QUOTA_RULE._Entity));
 
             result.Add(new ProcessKey(
-               PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+               PriteTra.Processes.UI.OpenFormProcess.Name,
                QUOTA_RULE_DIRECTOR._Entity));
 
             // This key sends the copy command into Prepare for quota rules.
@@ -147,13 +147,13 @@ namespace AKUZ.Client
                     var lpuWorkScheduleForm = new LpuWorkScheduleForm();
                     lpuWorkScheduleForm.SchemaComponent = this;
                     var formProcess = new Process(
-                        PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName,
+                        PriteTra.Processes.UI.OpenFormProcess.Name,
                         lpuWorkScheduleForm);
                     process.Add(formProcess);
 
                     process.SendOnServer = false;
                     break;
-                case PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     // The cast assumes every presentation routed here carries a BaseObject. A null
                     // object would throw when Description is read.
                     var bo = (BaseObject)process.Object;
@@ -235,7 +235,7 @@ namespace AKUZ.Client
                         form.Data = bo;
                         form.SchemaComponent = this;
 
-                        process.Add(new Process(PriteTra.Processes.UI.ProcessConstants.OpenFormProcessName, form));
+                        process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                     }
 
                     // This is set even when no form was built, so unhandled entities never reach
@@ -320,7 +320,7 @@ namespace AKUZ.Client
         {
             // Schedule items are opened at the Pre stage, so this form comes before any later
             // handler. In the registry context no form is added here.
-            if (stage == PriteTra.Common.NotifyStage.Before && process.Name == PriteTra.Processes.PersistenceProcessConstants.PresentationCommandProcessName)
+            if (stage == PriteTra.Common.NotifyStage.Before && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 IForm form = null;
                 var context = process.GetParameter("Context") as string;
@@ -341,7 +341,7 @@ namespace AKUZ.Client
                     form.Data = bo;
                     form.SchemaComponent = this;
 
-                    process.Add(new Process(PriteTra.Processes.UI.ProcessConstants.OpenFormProcessName, form));
+                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
 
                 // This applies to every presentation request seen here, even when no form was

@@ -94,16 +94,16 @@ namespace AKUZ.Client
         {
             return new List<ProcessKey>
             {
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_REGISTRY._Entity),
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_COURSE._Entity),
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHAB_FILE._Entity), 
-                new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REHABILITATION_CONSILIUM_DECISION._Entity)
+                new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REHAB_REGISTRY._Entity),
+                new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REHAB_COURSE._Entity),
+                new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REHAB_FILE._Entity), 
+                new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REHABILITATION_CONSILIUM_DECISION._Entity)
             };
         }
 
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (process.Name == ProcessName.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 string context = process.GetParameter(ProcessParameter.Context) as string;
                 var obj = process.Object as PriteTra.Common.BaseObject;
@@ -187,7 +187,7 @@ namespace AKUZ.Client
                 {
                     form.Data = obj;
                     form.SchemaComponent = this;
-                    process.Add(new VCLib.Common.Process(ProcessName.COMMAND_OPEN_FORM, form));
+                    process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
             }
         }

@@ -59,14 +59,14 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> list = base.GetProcessKeys();
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, REMOTE_USER._Entity));
-            list.Add(new ProcessKey(ProcessName.COMMAND_OPEN_FORM, LPU_LOGIN._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, REMOTE_USER._Entity));
+            list.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, LPU_LOGIN._Entity));
             return list;
         }
 
         public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (process.Name == ProcessName.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
                 string context = process.GetParameter(ProcessParameter.Context) as string;
                 // A direct cast, so a process object that is not a BaseObject throws here instead

@@ -160,7 +160,7 @@ namespace AKUZ.Client
             this.CancelDateDbcTextBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.CancelDateDbcTextBox.ButtonVisible = false;
             this.CancelDateDbcTextBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
-            this.CancelDateDbcTextBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.EditDate;
+            this.CancelDateDbcTextBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.CancelDateDbcTextBox.Location = new System.Drawing.Point(180, 10);
             this.CancelDateDbcTextBox.Name = "CancelDateDbcTextBox";
             this.CancelDateDbcTextBox.Size = new System.Drawing.Size(284, 20);

@@ -67,7 +67,7 @@ namespace AKUZ.Client
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             BaseObject obj = (process.Object as BaseObject);
-            IForm frc = null;
+            PriteTra.UI.Common.IForm frc = null;
             // Any entity other than the register header falls to the default and opens the item
             // form, so the dispatch relies only on the keys listed in GetProcessKeys.
             switch (obj.Description.Name)

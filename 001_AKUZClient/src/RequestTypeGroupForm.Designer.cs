@@ -144,7 +144,7 @@ namespace AKUZ.Client
             // TTLVCLibDateBox
             // 
             this.TTLVCLibDateBox.EditTextInShortDateFromat = true;
-            this.TTLVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DATE_TEXT_BOX;
+            this.TTLVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TTLVCLibDateBox.Location = new System.Drawing.Point(684, 36);
             this.TTLVCLibDateBox.Name = "TTLVCLibDateBox";
             this.TTLVCLibDateBox.Size = new System.Drawing.Size(102, 20);
@@ -161,7 +161,7 @@ namespace AKUZ.Client
             // FixTimeDateBox1
             // 
             this.FixTimeDateBox1.EditTextInShortDateFromat = true;
-            this.FixTimeDateBox1.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DATE_TEXT_BOX;
+            this.FixTimeDateBox1.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.FixTimeDateBox1.Location = new System.Drawing.Point(684, 62);
             this.FixTimeDateBox1.Name = "FixTimeDateBox1";
             this.FixTimeDateBox1.Size = new System.Drawing.Size(102, 20);

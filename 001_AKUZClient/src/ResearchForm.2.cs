@@ -85,12 +85,12 @@ namespace AKUZ.Client
                 HeaderText = "№",
                 Width = 30
             });
-            this.ParamsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, Entity.SSDisplayName }), AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, typeof(VCLibLinkBox))
+            this.ParamsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, BaseObject.SSDisplayName }), AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, typeof(VCLibLinkBox))
             {
                 HeaderText = "Наименование",
                 Width = ParamsDataGrid.ClientRectangle.Width - ParamsDataGrid.RowHeadersWidth - 200 - 80 - 80 - 100
             });
-            this.ParamsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, AKUZ.Entities.RESEARCH_PARAM.sipUnitMeasure, Entity.SSDisplayName }), new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, AKUZ.Entities.RESEARCH_PARAM.sipUnitMeasure }), typeof(VCLibLinkBox))
+            this.ParamsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, AKUZ.Entities.RESEARCH_PARAM.sipUnitMeasure, BaseObject.SSDisplayName }), new Path(new ILexem[] { AKUZ.Entities.RESEARCH_PARAMS.sipResearchParam, AKUZ.Entities.RESEARCH_PARAM.sipUnitMeasure }), typeof(VCLibLinkBox))
             {
                 HeaderText = "Ед. измерения",
                 Width = 100
@@ -124,7 +124,7 @@ namespace AKUZ.Client
             this.Connect(this.CostListView);
             
             SpecsDataGrid.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMidicalServiceSpecialitys);
-            this.SpecsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.MIDICAL_SERVICE_SPECIALITY.sipSpeciality, Entity.SSDisplayName }),AKUZ.Entities.MIDICAL_SERVICE_SPECIALITY.sipSpeciality, typeof(VCLibLinkBox))
+            this.SpecsDataGrid.Columns.Add(new DbcDataGridViewColumn(new Path(new ILexem[] { AKUZ.Entities.MIDICAL_SERVICE_SPECIALITY.sipSpeciality, BaseObject.SSDisplayName }),AKUZ.Entities.MIDICAL_SERVICE_SPECIALITY.sipSpeciality, typeof(VCLibLinkBox))
             {
                 HeaderText = "Наименование",
                 Width = 410
@@ -141,12 +141,12 @@ namespace AKUZ.Client
             
             this.ResourcesAkuzListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicResourceServices);
             this.ResourcesAkuzListView.Attributes = new PathsList(
-                new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, Entity.SSDisplayName }),
-                new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, AKUZ.Entities.RESOURCE.sipDivision, Entity.SSDisplayName })
+                new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, BaseObject.SSDisplayName }),
+                new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, AKUZ.Entities.RESOURCE.sipDivision, BaseObject.SSDisplayName })
                 );
             this.ResourcesAkuzListView.SetAddButton(this.AddResourceLinkLabel);
             this.ResourcesAkuzListView.SetDelButton(this.DelResourceLinkLabel);
-            this.ResourcesAkuzListView.ListViewItemSorter = new PriteTra.UI.VCLibListViewComparer(new PriteTra.Common.OrderBy(new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, Entity.SSDisplayName }), false));
+            this.ResourcesAkuzListView.ListViewItemSorter = new PriteTra.UI.VCLibListViewComparer(new PriteTra.Common.OrderBy(new Path(new ILexem[] { AKUZ.Entities.RESOURCE_SERVICE.sipResource, BaseObject.SSDisplayName }), false));
             this.Connect(this.ResourcesAkuzListView);
             // These settings are applied after Connect, so they are in place when the list is
             // first used.
@@ -156,7 +156,7 @@ namespace AKUZ.Client
             
             MedicamentListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServiceLinkMedicaments);
             this.MedicamentListView.Attributes = new PathsList(
-                new Path(new ILexem[]{Entity.SSDisplayName})
+                new Path(new ILexem[]{BaseObject.SSDisplayName})
                 );
             // The OR keeps medicament links belonging to either of two LPU_MAIN operands: the
             // "AKUZ.LPU_MAIN" base object, or the LpuMain from the local configuration. Rows that
@@ -310,7 +310,7 @@ namespace AKUZ.Client
             // This list is bound for every service kind, like the vaccine type combo box above.
             VaccineLibraryView.SetDataPath(new Path(new ILexem[] { new StepAs("AKUZ.VACCINE_SERVICE"), AKUZ.Entities.VACCINE_SERVICE.sicVaccinationLinkVacLibrarys }));
             VaccineLibraryView.Attributes = new PathsList(
-            new Path(new ILexem[] { Entity.SSDisplayName }));
+            new Path(new ILexem[] { BaseObject.SSDisplayName }));
             Connect(VaccineLibraryView);
 
             //Данные для отправки заказов в ЕГИСЗ
@@ -328,12 +328,12 @@ namespace AKUZ.Client
                 new Path(new ILexem[]
                             {
                                 AKUZ.Entities.MEDICAL_SERVICE_PRG_DEVICE_LINK.sipPrgDevice,
-                                Entity.SSDisplayName
+                                BaseObject.SSDisplayName
                             }),
                 new Path(new ILexem[]
                             {
                                 AKUZ.Entities.MEDICAL_SERVICE_PRG_DEVICE_LINK.sipResource,
-                                Entity.SSDisplayName
+                                BaseObject.SSDisplayName
                             }));
             Connect(MedicalServicesPrgLinkListView);
 

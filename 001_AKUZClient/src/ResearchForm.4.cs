@@ -193,7 +193,7 @@ namespace AKUZ.Client
                 service.MedicalServicePrgDeviceLinks.AddNewChild();
             newObj.MedicalService = service;
 
-            object obj = VCLib.Processes.UI.OpenFormProcess.Run(newObj, false, Context, this, null, false);
+            object obj = PriteTra.Processes.UI.OpenFormProcess.Run(newObj, false, Context, this, null, false);
             if (obj is MEDICAL_SERVICE_PRG_DEVICE_LINK)
             {
                 MedicalService.MergeFrom(

@@ -546,7 +546,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Начало", Width = 50 });
@@ -554,7 +554,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Окончание", Width = 65 });
@@ -640,7 +640,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Начало", Width = 100 });
@@ -649,7 +649,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Окончание", Width = 100 });
@@ -665,7 +665,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Начало", Width = 100 });
@@ -674,7 +674,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Окончание", Width = 100 });
@@ -699,7 +699,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Начало", Width = 100 });
@@ -708,7 +708,7 @@ namespace AKUZ.Client
 			{
 				VCLibDateBox db = (VCLibDateBox)dc;
 				db.EditTextInShortDateFromat = false;
-				db.InputDateFormat = VCLibDateBox.InputFormat.AsTime;
+				db.InputDateFormat = VCLibDateBox.InputFormat.Time;
 				db.DateTimeFormat = "HH:mm";
 				db.ButtonVisible = false;
 			}, null) { HeaderText = "Окончание", Width = 100 });

@@ -6,6 +6,7 @@ using PriteTra.UI;
 using PriteTra.UI.Filters;
 using PriteTra.UI.Common;
 using PriteTra.Common;
+using PriteTra.Common.Collections;
 using PriteTra.Expression;
 using PriteTra.Common.Fields;
 using PriteTra.Processes.UI;

@@ -21,6 +21,7 @@ using PriteTra.Common.Security;
 using System.Windows.Forms;
 using PriteTra.Processes.UI;
 using VCLib.SDProcessing;
+using Expression = PriteTra.Expression;
 
 namespace AKUZ.Client
 {

@@ -89,7 +89,7 @@ namespace AKUZ.Client
 			this.PostingDateVCLibDateBox = new PriteTra.UI.VCLibDateBox();
 			this.ScaleDbcComboBoxTbl = new PriteTra.UI.DbcComboBoxTbl();
 			this.patientInfoForm1 = new AKUZ.Client.PatientInfoForm();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.SuspendLayout();
 			// 
 			// PostLabel
@@ -178,7 +178,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(645, 153);
 			this.Name = "RouteMapReabilitationForm";
 			this.Size = new System.Drawing.Size(645, 153);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			this.ManReproductivePage = new System.Windows.Forms.TabPage();
 			this.ResultPage = new System.Windows.Forms.TabPage();
 			this.FirstDiagnosisCheckBox = new PriteTra.UI.DbcCheckBox();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.presetProvider.BeginInit();
 			this.helpProvider.BeginInit();
 			this.panel1.SuspendLayout();
@@ -246,7 +246,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(746, 750);
 			this.Name = "RouteMapReproductiveForm";
 			this.Size = new System.Drawing.Size(746, 750);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.presetProvider.EndInit();
 			this.helpProvider.EndInit();
 			this.panel1.ResumeLayout(false);

@@ -598,7 +598,7 @@ namespace AKUZ.Client
             this.RecordTimeVCLibDateBox.ButtonVisible = false;
             this.RecordTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.RecordTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.RecordTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.dmyhm;
+            this.RecordTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.RecordTimeVCLibDateBox.Location = new System.Drawing.Point(376, 79);
             this.RecordTimeVCLibDateBox.Name = "RecordTimeVCLibDateBox";
             this.RecordTimeVCLibDateBox.Size = new System.Drawing.Size(111, 20);

@@ -35,7 +35,7 @@ namespace AKUZ.Client
                         // Deletes the booked entry. The NotDeleteAmbulanceRecord flag asks the
                         // process to remove only the entry and leave this referral record in
                         // place.
-                        VCLib.Common.Process deleteProcess = RegistrationEntryProcess.DeleteEntryProcess(existingEntry, true, 7, null, deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason);
+                        VCLib.Common.Process deleteProcess = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(existingEntry, true, 7, null, deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason);
                         deleteProcess.SetParameterValue("NotDeleteAmbulanceRecord", true);
                         ProcessOutput results = deleteProcess.Run();
                         // The process result is read as a bool. The entry is dropped from the

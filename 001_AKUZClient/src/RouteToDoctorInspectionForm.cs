@@ -610,7 +610,7 @@ namespace AKUZ.Client
                 ENTRY_TO_DOCTOR_INSPECTION entry = RouteToDoctorInspection.GetAttribute(new Path(PRESCRIPTION_RECORD.sipEntryAmbulance)) as ENTRY_TO_DOCTOR_INSPECTION;
                 if (entry != null)
                 {
-                    Process p = RegistrationEntryProcess.DeleteEntryProcess(entry, false, RouteRemoteEntry);
+                    Process p = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, false, RouteRemoteEntry);
                     // Deletes only the appointment and keeps the referral record itself.
                     p.SetParameterValue("NotDeleteAmbulanceRecord", true);
                     ProcessOutput output = p.Run();

@@ -401,7 +401,7 @@ namespace AKUZ.Client
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.ButtonVisible = false;
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.BorderStyle = BorderStyle.FixedSingle;
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.VremyaVizovSkorojMedicPomoschVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.VremyaVizovSkorojMedicPomoschVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.Location = new System.Drawing.Point(399, 65);
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.Name = "VremyaVizovSkorojMedicPomoschVCLibDateBox";
             this.VremyaVizovSkorojMedicPomoschVCLibDateBox.Size = new System.Drawing.Size(78, 20);
@@ -424,7 +424,7 @@ namespace AKUZ.Client
             this.VremyaNeschastnSluchaVCLibDateBox.ButtonVisible = false;
             this.VremyaNeschastnSluchaVCLibDateBox.BorderStyle = BorderStyle.FixedSingle;
             this.VremyaNeschastnSluchaVCLibDateBox.DateTimeFormat = "HH:mm";
-            this.VremyaNeschastnSluchaVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTime;
+            this.VremyaNeschastnSluchaVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.VremyaNeschastnSluchaVCLibDateBox.Location = new System.Drawing.Point(399, 91);
             this.VremyaNeschastnSluchaVCLibDateBox.Name = "VremyaNeschastnSluchaVCLibDateBox";
             this.VremyaNeschastnSluchaVCLibDateBox.Size = new System.Drawing.Size(78, 20);

@@ -51,7 +51,7 @@ namespace AKUZ.Client
 				Criteria criteria = new Criteria();
 				if (SickCallModule.Access != SickCallModule.StateAccess.Region)
 				{
-					criteria.Add(new Criterion(STATE_ADDRESS.sipState / STATE.sipDivision / DIVISION.sipBranch / BRANCH.sipLpuMain, new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
+					criteria.Add(new Criterion(STATE_ADDRESS.sipState + STATE.sipDivision + DIVISION.sipBranch + BRANCH.sipLpuMain, new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
 				}
 				QueryValue addr = new QueryValue();
 				addr.Top = 1;
@@ -66,7 +66,7 @@ namespace AKUZ.Client
 				// the list.
 				if (SickCallModule.Access != SickCallModule.StateAccess.Region)
 				{
-					criteria1.Add(new Criterion(STATE_ADDRESS.sipState / STATE.sipDivision / DIVISION.sipBranch / BRANCH.sipLpuMain / LPU_MAIN.siaLpuID, new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
+					criteria1.Add(new Criterion(STATE_ADDRESS.sipState + STATE.sipDivision + DIVISION.sipBranch + BRANCH.sipLpuMain + LPU_MAIN.siaLpuID, new ConstOperand(LocalConfiguration.LpuMain.LpuID.Value)));
 				}
 				addr.Condition = criteria1;
 				criteria.Add(new Criterion(STATE_ADDRESS.siaStateAddressID, addr));
@@ -74,29 +74,29 @@ namespace AKUZ.Client
 				query.Cacheable = true;
 				query.ReturnAttributes = new PathsCollection();
 				query.ReturnAttributes.Add(STATE_ADDRESS.siaKladrCode);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet / BaseObject.SSDisplayName);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet / STREET.siaCode);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet / STREET.siaStreetType);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipDistrict / BaseObject.SSDisplayName);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipDistrict / DISTRICT.siaCode);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipCity / BaseObject.SSDisplayName);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipCity / CITY.siaCode);
-				query.ReturnAttributes.Add(STATE_ADDRESS.sipState / STATE.siaStateNumber);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet + BaseObject.SSDisplayName);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet + STREET.siaCode);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipStreet + STREET.siaStreetType);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipDistrict + BaseObject.SSDisplayName);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipDistrict + DISTRICT.siaCode);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipCity + BaseObject.SSDisplayName);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipCity + CITY.siaCode);
+				query.ReturnAttributes.Add(STATE_ADDRESS.sipState + STATE.siaStateNumber);
 
-				MathOperator math = new MathOperator("+", STATE_ADDRESS.sipStreet / STREET.sipDistrict / DISTRICT.siaName, new ConstOperand(") "));
+				MathOperator math = new MathOperator("+", STATE_ADDRESS.sipStreet + STREET.sipDistrict + DISTRICT.siaName, new ConstOperand(") "));
 				MathOperator math1 = new MathOperator("+", new ConstOperand(" ("), math);
 				math = new MathOperator("+",
-					STATE_ADDRESS.sipStreet / STREET.siaName,
+					STATE_ADDRESS.sipStreet + STREET.siaName,
 					new IsNull(math1,
 					new ConstOperand("")));
 				MathOperator math2 = new MathOperator("+", new IsNull(
-					new MathOperator("+", STATE_ADDRESS.sipStreet / STREET.siaStreetType, new ConstOperand(".")),
+					new MathOperator("+", STATE_ADDRESS.sipStreet + STREET.siaStreetType, new ConstOperand(".")),
 					new ConstOperand("")), math);
-				MathOperator math3 = new MathOperator("+", new ConstOperand("р-он."), STATE_ADDRESS.sipDistrict / DISTRICT.siaName);
+				MathOperator math3 = new MathOperator("+", new ConstOperand("р-он."), STATE_ADDRESS.sipDistrict + DISTRICT.siaName);
 
 				math = new MathOperator("+");
-				math.Operand1 = new MathOperator("+", STATE_ADDRESS.sipCity / CITY.siaCityType, new ConstOperand(" "));
-				math.Operand2 = STATE_ADDRESS.sipCity / CITY.siaName;
+				math.Operand1 = new MathOperator("+", STATE_ADDRESS.sipCity + CITY.siaCityType, new ConstOperand(" "));
+				math.Operand2 = STATE_ADDRESS.sipCity + CITY.siaName;
 
 				// The first non-null link wins: street, then district, then city. With street type
 				// "ул", name "A" and street district "B", the text is "ул.A (B) ". A city gives
@@ -263,13 +263,13 @@ namespace AKUZ.Client
                     addr.City = this.SickCallAddress.City;
 
                     addr.FetchAttributes.Add(DisplayPath.GetRequiredAttributes());
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet / BaseObject.SSDisplayName);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet / STREET.siaCode);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet / STREET.siaStreetType);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipDistrict / BaseObject.SSDisplayName);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipDistrict / DISTRICT.siaCode);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipCity / BaseObject.SSDisplayName);
-                    addr.FetchAttributes.Add(STATE_ADDRESS.sipCity / CITY.siaCode);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet + BaseObject.SSDisplayName);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet + STREET.siaCode);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipStreet + STREET.siaStreetType);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipDistrict + BaseObject.SSDisplayName);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipDistrict + DISTRICT.siaCode);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipCity + BaseObject.SSDisplayName);
+                    addr.FetchAttributes.Add(STATE_ADDRESS.sipCity + CITY.siaCode);
                     addr.Fetch();
 
                     sAddr = (string)DisplayPath.Evaluate(addr, new System.Collections.Hashtable());
@@ -395,11 +395,11 @@ namespace AKUZ.Client
 				Criteria criteria = new Criteria();
 				QueryValue addrQuery = new QueryValue();
 				addrQuery.EntityName = "AKUZ.PATIENT_ADDRESS";
-				addrQuery.Value = PATIENT_ADDRESS.sipStreet / STREET.siaStreetID;
+				addrQuery.Value = PATIENT_ADDRESS.sipStreet + STREET.siaStreetID;
 				Criteria criteria1 = new Criteria();
-				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet / STREET.siaCode, new ConstOperand(null), true));
-				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet / STREET.sipCity, new ConstOperand(null), true));
-				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet / STREET.siaStreetType, new ConstOperand(null), true));
+				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet + STREET.siaCode, new ConstOperand(null), true));
+				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet + STREET.sipCity, new ConstOperand(null), true));
+				criteria1.Add(new Criterion(PATIENT_ADDRESS.sipStreet + STREET.siaStreetType, new ConstOperand(null), true));
 				addrQuery.Condition = criteria1;
 				Criterion criterion = new Criterion(STREET.siaStreetID, new LexemList(addrQuery), CriterionOperator.In);
 				criteria.Add(criterion);
@@ -408,13 +408,13 @@ namespace AKUZ.Client
 				query.ReturnAttributes.Add(STREET.siaCode);
 				query.ReturnAttributes.Add(STREET.siaName);
 				query.ReturnAttributes.Add(STREET.siaStreetType);
-				query.ReturnAttributes.Add(STREET.sipCity / BaseObject.SSDisplayName);
-				query.ReturnAttributes.Add(STREET.sipCity / CITY.siaCode);
-				query.ReturnAttributes.Add(STREET.sipDistrict / BaseObject.SSDisplayName);
-				query.ReturnAttributes.Add(STREET.sipDistrict / DISTRICT.siaCode);
+				query.ReturnAttributes.Add(STREET.sipCity + BaseObject.SSDisplayName);
+				query.ReturnAttributes.Add(STREET.sipCity + CITY.siaCode);
+				query.ReturnAttributes.Add(STREET.sipDistrict + BaseObject.SSDisplayName);
+				query.ReturnAttributes.Add(STREET.sipDistrict + DISTRICT.siaCode);
 				query.ReturnAttributes.Add(PatientStreetsLexem.GetRequiredAttributes());
 				patientStreets = query.Run();
-				patientStreets.Sort(new LexemList(STREET.siaName, STREET.siaStreetType, STREET.sipDistrict / DISTRICT.siaName, STREET.sipCity / CITY.siaName));
+				patientStreets.Sort(new LexemList(STREET.siaName, STREET.siaStreetType, STREET.sipDistrict + DISTRICT.siaName, STREET.sipCity + CITY.siaName));
 			}
 			catch (Exception ex)
 			{
@@ -441,11 +441,11 @@ namespace AKUZ.Client
 								 new MathOperator("+",
 									 new MathOperator("+",
 										 new MathOperator("+", new MathOperator("+", new IsNull(STREET.siaStreetType, new ConstOperand("")), new ConstOperand(" ")), STREET.siaName),
-										 new IsNull(new MathOperator("+", new MathOperator("+", new ConstOperand(" ("), STREET.sipDistrict / DISTRICT.siaName), new ConstOperand(") ")), new ConstOperand(""))
+										 new IsNull(new MathOperator("+", new MathOperator("+", new ConstOperand(" ("), STREET.sipDistrict + DISTRICT.siaName), new ConstOperand(") ")), new ConstOperand(""))
 									 ),
 									 new ConstOperand(" [")
 								 ),
-								 STREET.sipCity / CITY.siaName
+								 STREET.sipCity + CITY.siaName
 							 ),
 							 new ConstOperand("]")
 						 );

@@ -131,7 +131,7 @@ namespace AKUZ.Client
 
 		protected override void Save()
 		{
-			AKUZ.Processes.RegistrationEntryProcess.SaveAccept(Accept, null);
+			PELVETEC.Processes.RegistrationEntryProcess.SaveAccept(Accept, null);
 		}
 		#endregion
 
@@ -347,7 +347,7 @@ namespace AKUZ.Client
 							// A saved link is deleted through the entry process, which commits on
 							// its own; the form is then marked clean and reloaded from the
 							// database.
-							AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(link, true, 1).Run();
+							PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(link, true, 1).Run();
 							_IsDirty = false;
 							DoRefresh();
 						}
@@ -473,7 +473,7 @@ namespace AKUZ.Client
 			this.AcceptDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.AcceptDate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.AcceptDate.EditTextInShortDateFromat = true;
-			this.AcceptDate.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ddmmyyyy;
+			this.AcceptDate.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.AcceptDate.Location = new System.Drawing.Point(644, 3);
 			this.AcceptDate.Name = "AcceptDate";
 			this.AcceptDate.Size = new System.Drawing.Size(122, 20);

@@ -704,7 +704,7 @@ namespace AKUZ.Client
                 
                 // A new call is saved together with its link through the form. A saved call gets a
                 // copy in the link's Apartment and is stored by
-                // RegistrationEntryProcess.SaveAccept, so the form itself is not saved.
+                // PELVETEC.Processes.RegistrationEntryProcess.SaveAccept, so the form itself is not saved.
                 if (this.SickCallEmergency.IsNew)
                 {
                     link.SickCallBase = this.SickCallEmergency;
@@ -714,7 +714,7 @@ namespace AKUZ.Client
                 else
                 {
                     link.SickCallBase = this.SickCallEmergency.GetTheSame<SICK_CALL_EMERGENCY>(link.Apartment);
-                    RegistrationEntryProcess.SaveAccept(acceptItem, link);
+                    PELVETEC.Processes.RegistrationEntryProcess.SaveAccept(acceptItem, link);
                 }
 
                 // This close runs without ClosingProgrammatically. Closing still skips E3 here,

@@ -527,7 +527,7 @@ namespace AKUZ.Client {
                 VCLib.Common.Process p = null;
                 if (this.SickCallBase.SickCallAcceptLink != null)
                 {
-                    p = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(
+                    p = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(
                         (SICK_CALL_ACCEPT_LINK)can.Apartment.GetInstance(
                             this.SickCallBase.SickCallAcceptLink.Description,
                             this.SickCallBase.SickCallAcceptLink.EntryBaseID.Value),
@@ -547,7 +547,7 @@ namespace AKUZ.Client {
                         p.SetParameterValue(ENTRY_BASE._Entity, entry);
                     }
                     else
-                        p = AKUZ.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, 1);
+                        p = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry, 1);
                 }
                 // With neither an accept link nor an entry there is nothing to delete, so only the
                 // cancel record is saved.

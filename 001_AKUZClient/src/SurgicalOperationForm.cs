@@ -1887,7 +1887,7 @@ namespace AKUZ.Client
             this.EndTimeDateBox.ButtonVisible = false;
             this.EndTimeDateBox.DateTimeFormat = "HH:mm";
             this.EndTimeDateBox.EditTextInShortDateFromat = true;
-            this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LocalTime;
+            this.EndTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.EndTimeDateBox.Location = new System.Drawing.Point(549, 36);
             this.EndTimeDateBox.Name = "EndTimeDateBox";
             this.EndTimeDateBox.Size = new System.Drawing.Size(60, 20);
@@ -1899,7 +1899,7 @@ namespace AKUZ.Client
             this.BeginTimeDateBox.ButtonVisible = false;
             this.BeginTimeDateBox.DateTimeFormat = "HH:mm";
             this.BeginTimeDateBox.EditTextInShortDateFromat = true;
-            this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.LocalTime;
+            this.BeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.BeginTimeDateBox.Location = new System.Drawing.Point(297, 36);
             this.BeginTimeDateBox.Name = "BeginTimeDateBox";
             this.BeginTimeDateBox.Size = new System.Drawing.Size(60, 20);

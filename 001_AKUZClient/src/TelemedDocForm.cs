@@ -39,13 +39,13 @@ namespace AKUZ.Client
 
 		protected override void CustomInitControls()
 		{
-			NameTextBox.SetDataPath((AttributePath)FILE.siaName);
+			NameTextBox.SetDataPath((PriteTra.Expression.Path)FILE.siaName);
 			Connect(NameTextBox);
 
-			ExplTextBox.SetDataPath((AttributePath)TELEMED_DOC.siaExpl);
+			ExplTextBox.SetDataPath((PriteTra.Expression.Path)TELEMED_DOC.siaExpl);
 			Connect(ExplTextBox);
 
-			TypeDbcComboBoxTbl.SetDataPath((AttributePath)TELEMED_DOC.sichType);
+			TypeDbcComboBoxTbl.SetDataPath((PriteTra.Expression.Path)TELEMED_DOC.sichType);
 			Connect(TypeDbcComboBoxTbl);
 		}
 

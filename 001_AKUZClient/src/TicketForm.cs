@@ -99,7 +99,7 @@ namespace AKUZ.Client
             TicketTimeDateBox.SetDataPath(AKUZ.Entities.TICKET.siaTicketTime);
             TicketTimeDateBox.DateTimeFormat = "HH:mm";
             TicketTimeDateBox.EditTextInShortDateFromat = false; //чтобы не поменять дату как менять время
-            TicketTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.TimeOnly;
+            TicketTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             TicketTimeDateBox.ButtonVisible = false;
             Connect(TicketTimeDateBox);
             NumberDbcTextBox.SetDataPath(AKUZ.Entities.TICKET.siaDisplayNumber);

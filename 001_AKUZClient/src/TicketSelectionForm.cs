@@ -340,11 +340,11 @@ namespace AKUZ.Client
 
                 // IsNew is captured before registration, because a successful run can change it.
                 bool isNew = this.entry.IsNew;
-                if (Processes.RegistrationEntryProcess.Run(res, this.entry, t, entryBaseID) == false)
+                if (PELVETEC.Processes.RegistrationEntryProcess.Run(res, this.entry, t, entryBaseID) == false)
                 {
                     // When the process gives no text, the "ticket already given" message is shown
                     // instead.
-                    var s = Processes.RegistrationEntryProcess.GetLastInfo() as string;
+                    var s = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     if (s == null)
                         s = "Указанный талон был выдан другому человеку!\r\nВыберите другой свободный талон.";
                     MessageBox.Show(this, s, "Ошибка записи", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -15,6 +15,7 @@ using AKUZ.Entities;
 using PriteTra.Processes.UI;
 using PriteTra.Client;
 using PriteTra.Common;
+using PriteTra.Description;
 using PriteTra.Common.UI;
 using VCLib.WinForms.Controls.Grids;
 using VMP.Client;

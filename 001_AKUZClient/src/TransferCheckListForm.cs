@@ -56,7 +56,7 @@ namespace AKUZ.Client
                         {
                             PriteTra.Common.Command cmd = FormCommand.CreateDefault("Заполнить из встречного чек-листа", "TransferCheckList");
                             // Guards against adding the fill command twice to the collection.
-                            if (!coll.Contains(cmd))
+                            if (!coll.ContainsName(cmd.Name))
                                 coll.Add(cmd);
                         }
                     }

@@ -40,7 +40,7 @@ namespace AKUZ.Client
             {
                 // Настройка параметров СПР
                 PriteTra.Common.CommandCollection parameters = commands.GetCollection("Модуль Администратора/Администрирование");
-                Common.UI.StandardListFormParameters args = new Common.UI.StandardListFormParameters() { Caption = "Настройка параметров СПР", Entity = FILL_TREATMENT_DISEASES_PARAMETRS._Entity };
+                PriteTra.Common.UI.StandardListFormParameters args = new PriteTra.Common.UI.StandardListFormParameters() { Caption = "Настройка параметров СПР", Entity = FILL_TREATMENT_DISEASES_PARAMETRS._Entity };
                 PriteTra.Common.Command commandSettings = PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args));
                 parameters.Add(commandSettings);
             }
@@ -48,15 +48,15 @@ namespace AKUZ.Client
             // The cast needs GetCollection to return a Collection of commands; if it returns
             // another type, an InvalidCastException is thrown here and the module does not start.
             Collection<PriteTra.Common.Command> coll = (Collection<PriteTra.Common.Command>)commands.GetCollection("Справочники").GetCollection("Система принятия решений");
-            Common.UI.StandardListFormParameters args1;
+            PriteTra.Common.UI.StandardListFormParameters args1;
 
-            args1 = new Common.UI.StandardListFormParameters();
+            args1 = new PriteTra.Common.UI.StandardListFormParameters();
             args1.Caption = "Шаблоны лечения";
             args1.Entity = TREATMENT_DISEASE_TEMPLATE._Entity;
             args1.MultiSelect = true;
             coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
 
-            args1 = new Common.UI.StandardListFormParameters();
+            args1 = new PriteTra.Common.UI.StandardListFormParameters();
             args1.Caption = "Факторы";
             args1.Entity = MEDICAL_FACTORS._Entity;
             // Factors and parameters open in the Dictionary context, unlike the treatment
@@ -65,7 +65,7 @@ namespace AKUZ.Client
             args1.MultiSelect = true;
             coll.Add(PriteTra.Common.RootCommand.CreateForAction(PriteTra.Common.ProcessCommand.CreateOpenListCommand(args1)));
 
-            args1 = new Common.UI.StandardListFormParameters();
+            args1 = new PriteTra.Common.UI.StandardListFormParameters();
             args1.Caption = "Параметры";
             args1.Entity = PARAMETRS._Entity;
             args1.Context = Dictionary.Context;
@@ -152,8 +152,8 @@ namespace AKUZ.Client
                 // throws a NullReferenceException. The code assumes COMMAND_OPEN_FORM always
                 // carries an entity.
                 PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
-                string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
-                Common.UI.IForm frc = null;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
+                PriteTra.UI.Common.IForm frc = null;
                 switch (obj.Description.Name)
                 {
                     case TREATMENT_DISEASE._Entity:
@@ -234,8 +234,8 @@ namespace AKUZ.Client
                 if (process.Name == "COMMAND_OPEN_FORM")
                 {
                     PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
-                    string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
-                    Common.UI.IForm frc = null;
+                    string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
+                    PriteTra.UI.Common.IForm frc = null;
                     process.SendOnServer = false;
                     // Matches on the root description, so any entity derived from EVENT_BASE opens
                     // the multi-destination form, not only EVENT_BASE itself.

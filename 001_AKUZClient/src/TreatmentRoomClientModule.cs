@@ -164,12 +164,12 @@ namespace AKUZ.Client
         {
             if (stage == PriteTra.Common.NotifyStage.After && process.Name == "COMMAND_OPEN_FORM")
             {
-                string context = process.GetParameter(Common.ProcessLexem.ContextName) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 // Non-entity objects are skipped here, unlike the helper module, which
                 // dereferences its object without checking.
                 if (process.Object is PriteTra.Common.BaseObject)
                 { 
-                    Common.UI.IForm frc = null;
+                    PriteTra.UI.Common.IForm frc = null;
                     PriteTra.Common.BaseObject obj = process.Object as PriteTra.Common.BaseObject;
                     if (context == Context)
                     {

@@ -91,7 +91,7 @@ namespace AKUZ.Client
 			this.TypeVCLibLinkBox = new PriteTra.UI.VCLibLinkBox();
 			this.DocumSerialDbcTextBox = new PriteTra.UI.DbcTextBox();
 			this.DocumNumberDbcTextBox = new PriteTra.UI.DbcTextBox();
-			this.errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
 			this.presetProvider.BeginInit();
 			this.SuspendLayout();
 			// 
@@ -189,7 +189,7 @@ namespace AKUZ.Client
 			this.MinimumSize = new System.Drawing.Size(420, 115);
 			this.Name = "UnderageExaminationDocForm";
 			this.Size = new System.Drawing.Size(420, 115);
-			this.errorProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
 			this.presetProvider.EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

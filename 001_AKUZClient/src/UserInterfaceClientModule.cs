@@ -77,7 +77,7 @@ namespace AKUZ.Client
                     // The process object must be the parameters of the list whose filters are
                     // shown. Any other object opens nothing, and the request still stays on the
                     // client.
-                    Common.UI.StandardListFormParameters listPrms = process.Object as Common.UI.StandardListFormParameters;
+                    PriteTra.Common.UI.StandardListFormParameters listPrms = process.Object as PriteTra.Common.UI.StandardListFormParameters;
                     if (listPrms != null)
                     {
                         VCLib.Client.UserFiltersList list = new VCLib.Client.UserFiltersList();

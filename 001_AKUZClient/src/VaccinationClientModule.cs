@@ -6,6 +6,7 @@ using PriteTra;
 using PriteTra.Client;
 using PriteTra.Client.ClientModules;
 using PriteTra.Common;
+using PriteTra.Description;
 using PriteTra.Common.UI;
 using PriteTra.Entity;
 using PriteTra.Data;

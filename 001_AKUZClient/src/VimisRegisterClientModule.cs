@@ -241,7 +241,7 @@ namespace AKUZ.Client
                                 // In the lexeme-edit context, a setting opens a filter editor for
                                 // its priority lexeme rather than the settings form.
                                 if (contextName == ProcessParameters.EditLexemCtx)
-                                    form = new FilterEditorForm(null, new Path(VIMIS_CONSOLIDATION_SETTING.siaPriorityLexem))
+                                    form = new PriteTra.UI.FilterEditor.FilterEditorForm(null, new Path(VIMIS_CONSOLIDATION_SETTING.siaPriorityLexem))
                                     {
                                         ValueMode = true,
                                         HideAttributesTree = true

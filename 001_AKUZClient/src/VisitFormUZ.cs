@@ -1197,7 +1197,7 @@ namespace AKUZ.Client
             this.VisitTimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.VisitTimeDateBox.ButtonVisible = false;
             this.VisitTimeDateBox.DateTimeFormat = "HH:mm";
-            this.VisitTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.VisitTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VisitTimeDateBox.Location = new System.Drawing.Point(218, 1);
             this.VisitTimeDateBox.Name = "VisitTimeDateBox";
             this.VisitTimeDateBox.Size = new System.Drawing.Size(100, 20);

@@ -524,7 +524,7 @@ namespace AKUZ.Client
 			this.TimeToDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.TimeToDateBox.ButtonVisible = false;
 			this.TimeToDateBox.DateTimeFormat = "HH:mm";
-			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
+			this.TimeToDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.TimeToDateBox.Location = new System.Drawing.Point(183, 215);
 			this.TimeToDateBox.Name = "TimeToDateBox";
 			this.TimeToDateBox.Size = new System.Drawing.Size(143, 20);
@@ -535,7 +535,7 @@ namespace AKUZ.Client
 			this.TimeFromDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.TimeFromDateBox.ButtonVisible = false;
 			this.TimeFromDateBox.DateTimeFormat = "HH:mm";
-			this.TimeFromDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAndTimeShort;
+			this.TimeFromDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.TimeFromDateBox.Location = new System.Drawing.Point(183, 189);
 			this.TimeFromDateBox.Name = "TimeFromDateBox";
 			this.TimeFromDateBox.Size = new System.Drawing.Size(143, 20);

@@ -559,7 +559,7 @@ namespace AKUZ.Client
                         WaitingList.Status.Value = 0;
                     }
 
-                    RegistrationEntryProcess.DeleteEntryProcess(entry.GetTheSame(),
+                    PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry.GetTheSame(),
                     true, 1, null, deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason,
                     WaitingList.Status.Value, null).Run();
 
@@ -954,7 +954,7 @@ namespace AKUZ.Client
 
                 if (deleteReasonForm.ShowDialog() == DialogResult.OK)
                 {
-                    RegistrationEntryProcess.DeleteEntryProcess(entry.GetTheSame(), true, 1, null,
+                    PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(entry.GetTheSame(), true, 1, null,
                         deleteReasonForm.ReasonTextBox.Text, deleteReasonForm.TypeDeleteReason, null, null).Run();
                     this._IsDirty = false;
                     DoRefresh();

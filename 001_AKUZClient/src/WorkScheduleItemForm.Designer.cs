@@ -162,7 +162,7 @@ namespace AKUZ.Client
             this.TimeBeginDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TimeBeginDateBox.ButtonVisible = false;
             this.TimeBeginDateBox.EditTextInShortDateFromat = true;
-            this.TimeBeginDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FormatDDMMYYYY;
+            this.TimeBeginDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeBeginDateBox.Location = new System.Drawing.Point(99, 37);
             this.TimeBeginDateBox.Name = "TimeBeginDateBox";
             this.TimeBeginDateBox.Size = new System.Drawing.Size(61, 20);
@@ -174,7 +174,7 @@ namespace AKUZ.Client
             this.TimeEndDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.TimeEndDateBox.ButtonVisible = false;
             this.TimeEndDateBox.EditTextInShortDateFromat = true;
-            this.TimeEndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FormatDDMMYYYY;
+            this.TimeEndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeEndDateBox.Location = new System.Drawing.Point(175, 37);
             this.TimeEndDateBox.Name = "TimeEndDateBox";
             this.TimeEndDateBox.Size = new System.Drawing.Size(63, 20);

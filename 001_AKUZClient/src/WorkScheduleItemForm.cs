@@ -46,13 +46,13 @@ namespace AKUZ.Client
             TimeBeginDateBox.SetDataPath(WORK_SCHEDULE_ITEM.siaTimeBegin);
             TimeBeginDateBox.DateTimeFormat = "HH:mm";
             TimeBeginDateBox.EditTextInShortDateFromat = false;
-            TimeBeginDateBox.InputDateFormat = VCLibDateBox.InputFormat.FormatHHmm;
+            TimeBeginDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             Connect(TimeBeginDateBox);
 
             TimeEndDateBox.SetDataPath(WORK_SCHEDULE_ITEM.siaTimeEnd);
             TimeEndDateBox.DateTimeFormat = "HH:mm";
             TimeEndDateBox.EditTextInShortDateFromat = false;
-            TimeEndDateBox.InputDateFormat = VCLibDateBox.InputFormat.FormatHHmm;
+            TimeEndDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             Connect(TimeEndDateBox);
 
             PlaceLinkBox.SetDataPath(WORK_SCHEDULE_ITEM.sipPlace);
@@ -84,7 +84,7 @@ namespace AKUZ.Client
                     // инициализация DataControl'а
                     VCLibDateBox vdb = (VCLibDateBox)dc;
                     vdb.EditTextInShortDateFromat = false;
-                    vdb.InputDateFormat = VCLibDateBox.InputFormat.FormatHHmm;
+                    vdb.InputDateFormat = VCLibDateBox.InputFormat.Time;
                     vdb.DateTimeFormat = "HH:mm";
                     vdb.ButtonVisible = false;
                 }) { HeaderText = "Начало приема", Width = 100 });
@@ -94,7 +94,7 @@ namespace AKUZ.Client
                     // инициализация DataControl'а
                     VCLibDateBox vdb = (VCLibDateBox)dc;
                     vdb.EditTextInShortDateFromat = false;
-                    vdb.InputDateFormat = VCLibDateBox.InputFormat.FormatHHmm;
+                    vdb.InputDateFormat = VCLibDateBox.InputFormat.Time;
                     vdb.DateTimeFormat = "HH:mm";
                     vdb.ButtonVisible = false;
                 }) { HeaderText = "Окончание", Width = 100 });
@@ -361,9 +361,9 @@ namespace AKUZ.Client
                         string.Format("Вы действительно хотите удалить выделенные объекты?{0}(количество объектов: {1})", Environment.NewLine, e.DataObjects.Count);
                     if (MessageBox.Show(bodyText, "Подтверждение удаления объекта", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        if (!RegistrationEntryProcess.DeleteTickets(WorkScheduleItem.WorkSchedule.Resource, new PriteTra.Common.QueryResult((IEnumerable<BaseObject>)e.DataObjects)))
+                        if (!PELVETEC.Processes.RegistrationEntryProcess.DeleteTickets(WorkScheduleItem.WorkSchedule.Resource, new PriteTra.Common.QueryResult((IEnumerable<BaseObject>)e.DataObjects)))
                         {
-                            string info = RegistrationEntryProcess.GetLastInfo() as string;
+                            string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                             if (info != null) MessageBox.Show(this, info, "Ошибка удаления", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         DoRefresh();
@@ -389,9 +389,9 @@ namespace AKUZ.Client
                 wsiToRecalc.SetAttribute(WORK_SCHEDULE_ITEM.siaTimeEnd, WorkScheduleItem.GetAttribute(WORK_SCHEDULE_ITEM.siaTimeEnd));
                 wsiToRecalc.Place = WorkScheduleItem.Place;
                 // Пересчет талонов
-                if (!RegistrationEntryProcess.RunRecalcTicketsProcess(wsiToRecalc.WorkSchedule.Resource, wsiToRecalc, Convert.ToInt32(PrimaryCount.Value), Convert.ToInt32(SecondaryCount.Value)))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.RunRecalcTicketsProcess(wsiToRecalc.WorkSchedule.Resource, wsiToRecalc, Convert.ToInt32(PrimaryCount.Value), Convert.ToInt32(SecondaryCount.Value)))
                 {
-                    string info = RegistrationEntryProcess.GetLastInfo() as string;
+                    string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     if (info != null) MessageBox.Show(this, info, "Пересчет талонов", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 // The recalculation has already written the times and place, so the form is no
@@ -429,9 +429,9 @@ namespace AKUZ.Client
                 {
                     // Swapping is done by the process through ticket ids; the refresh afterwards
                     // reloads the order whether the swap succeeded or failed.
-                    if (!RegistrationEntryProcess.RunSwapTicketsProcess(WorkScheduleItem.WorkSchedule.Resource, ticket.TicketID.Value, ticketReplacer.TicketID.Value))
+                    if (!PELVETEC.Processes.RegistrationEntryProcess.RunSwapTicketsProcess(WorkScheduleItem.WorkSchedule.Resource, ticket.TicketID.Value, ticketReplacer.TicketID.Value))
                     {
-                        string info = RegistrationEntryProcess.GetLastInfo() as string;
+                        string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                         if (info != null) MessageBox.Show(this, info, "Ошибка изменения", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     DoRefresh();
@@ -459,9 +459,9 @@ namespace AKUZ.Client
                 }
                 if (ticketReplacer != null)
                 {
-                    if (!RegistrationEntryProcess.RunSwapTicketsProcess(WorkScheduleItem.WorkSchedule.Resource, ticket.TicketID.Value, ticketReplacer.TicketID.Value))
+                    if (!PELVETEC.Processes.RegistrationEntryProcess.RunSwapTicketsProcess(WorkScheduleItem.WorkSchedule.Resource, ticket.TicketID.Value, ticketReplacer.TicketID.Value))
                     {
-                        string info = RegistrationEntryProcess.GetLastInfo() as string;
+                        string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                         if (info != null) MessageBox.Show(this, info, "Ошибка изменения", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     DoRefresh();
@@ -525,9 +525,9 @@ namespace AKUZ.Client
                 }
                 if (WorkScheduleItem.TimeBegin.WasEdited || WorkScheduleItem.TimeEnd.WasEdited) ticket.WorkScheduleItem.SetAttribute(WORK_SCHEDULE_ITEM.siaTimeBegin, WorkScheduleItem.GetAttribute(WORK_SCHEDULE_ITEM.siaTimeBegin));
                 if (WorkScheduleItem.TimeBegin.WasEdited || WorkScheduleItem.TimeEnd.WasEdited) ticket.WorkScheduleItem.SetAttribute(WORK_SCHEDULE_ITEM.siaTimeEnd, WorkScheduleItem.GetAttribute(WORK_SCHEDULE_ITEM.siaTimeEnd));
-                if (!RegistrationEntryProcess.SaveTicket(WorkScheduleItem.WorkSchedule.Resource, ticket))
+                if (!PELVETEC.Processes.RegistrationEntryProcess.SaveTicket(WorkScheduleItem.WorkSchedule.Resource, ticket))
                 {
-                    string info = RegistrationEntryProcess.GetLastInfo() as string;
+                    string info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
                     if (info != null) MessageBox.Show(this, info, "Ошибка удаления", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 DoRefresh();

@@ -148,7 +148,7 @@ namespace AKUZ.Client {
 			this.Time_BeginDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.Time_BeginDateBox.ButtonVisible = false;
 			this.Time_BeginDateBox.DateTimeFormat = "HH:mm";
-			this.Time_BeginDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Full;
+			this.Time_BeginDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.Time_BeginDateBox.Location = new System.Drawing.Point(351, 8);
 			this.Time_BeginDateBox.Name = "Time_BeginDateBox";
 			this.Time_BeginDateBox.Size = new System.Drawing.Size(51, 20);
@@ -161,7 +161,7 @@ namespace AKUZ.Client {
 			this.Time_EndDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.Time_EndDateBox.ButtonVisible = false;
 			this.Time_EndDateBox.DateTimeFormat = "HH:mm";
-			this.Time_EndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Full;
+			this.Time_EndDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.Time_EndDateBox.Location = new System.Drawing.Point(432, 8);
 			this.Time_EndDateBox.Name = "Time_EndDateBox";
 			this.Time_EndDateBox.Size = new System.Drawing.Size(51, 20);

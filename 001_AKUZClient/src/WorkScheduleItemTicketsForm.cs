@@ -120,7 +120,7 @@ namespace AKUZ.Client {
 			if(column != null) {
 				if(column.EditPath == new Path(SCHEDULE_ITEM_TICKET.siaTicketTime)) {
 					VCLibDateBox editor = e.Control as VCLibDateBox;
-					editor.InputDateFormat = VCLibDateBox.InputFormat.Full;
+					editor.InputDateFormat = VCLibDateBox.InputFormat.Date;
 					editor.DateTimeFormat = "HH:mm";
 					// The grid can show the same editor instance again and again, so each ticket's
 					// editor is subscribed only once. CanClose later removes these subscriptions.

@@ -28,7 +28,7 @@ namespace AKUZ.Entities
 		public const string pIcmService = "IcmService";
 		public const string cResourceServices = "ResourceServices";
 		public const string chResearchKind = "ResearchKind";
-		public const string aProfile = "Profile";
+		public const string chProfile = "Profile";
 		public const string cMedicalServiceLinkIndicators = "MedicalServiceLinkIndicators";
 		public const string cMedicalServiceLinks = "MedicalServiceLinks";
 		public const string cMedicalServiceMkbLinks = "MedicalServiceMkbLinks";
@@ -162,9 +162,9 @@ namespace AKUZ.Entities
 			get { return (ChoiceField)Fields[chResearchKind]; }
 		}
 
-		public IntField Profile
+		public ChoiceField Profile
 		{
-			get { return (IntField)Fields[aProfile]; }
+			get { return (ChoiceField)Fields[chProfile]; }
 		}
 
 		public ChildList MedicalServiceLinkIndicators
@@ -367,7 +367,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipIcmService = new StepString(pIcmService);
 		public static readonly StepString sicResourceServices = new StepString(cResourceServices);
 		public static readonly StepString sichResearchKind = new StepString(chResearchKind);
-		public static readonly StepString siaProfile = new StepString(aProfile);
+		public static readonly StepString sichProfile = new StepString(chProfile);
 		public static readonly StepString sicMedicalServiceLinkIndicators = new StepString(cMedicalServiceLinkIndicators);
 		public static readonly StepString sicMedicalServiceLinks = new StepString(cMedicalServiceLinks);
 		public static readonly StepString sicMedicalServiceMkbLinks = new StepString(cMedicalServiceMkbLinks);

@@ -268,5 +268,22 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaMchdFssID = new global::PriteTra.Expression.StepString(aMchdFssID);
 		#endregion
+
+		#region Attributes the server's imports use (the post's staff rate, e.g. 1 or 0.5)
+		public const string aRate = "Rate";
+		public global::PriteTra.Common.Fields.DecimalField Rate
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aRate]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRate = new global::PriteTra.Expression.StepString(aRate);
+
+		/// <summary>Whether the post works in the OMS (compulsory insurance) programme.</summary>
+		public const string aInOms = "InOms";
+		public global::PriteTra.Common.Fields.BoolField InOms
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aInOms]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInOms = new global::PriteTra.Expression.StepString(aInOms);
+		#endregion
 	}
 }

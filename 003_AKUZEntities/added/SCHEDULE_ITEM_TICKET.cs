@@ -62,9 +62,9 @@ namespace AKUZ.Entities
 			get { return (GuidField)Fields[aScheduleItemTicketID]; }
 		}
 
-		public StringField TicketTime
+		public DateTimeField TicketTime
 		{
-			get { return (StringField)Fields[aTicketTime]; }
+			get { return (DateTimeField)Fields[aTicketTime]; }
 		}
 
 		public IntField Number

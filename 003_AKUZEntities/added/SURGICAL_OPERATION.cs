@@ -196,6 +196,14 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPredOperationMKB]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaPredOperationMKB = new global::PriteTra.Expression.StepString(aPredOperationMKB);
+
+		// The operation's service code, copied from the route's medical service (MEDICAL_SERVICE.Code).
+		public const string aCode = "Code";
+		public global::PriteTra.Common.Fields.StringField Code
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
 		#endregion
 	}
 }

@@ -353,9 +353,20 @@ namespace VCLib.WinForms.Controls.NetGrid
 			this.grid = grid;
 		}
 
+		/// <summary>
+		/// The number of columns; set, it adds columns without key or text at the end or removes the last ones.
+		/// </summary>
 		public int Count
 		{
 			get { return cols.Count; }
+			set
+			{
+				while (cols.Count < value)
+					cols.Add(new iGCol(grid, null, null) { Order = cols.Count });
+				if (cols.Count > value)
+					cols.RemoveRange(value, cols.Count - value);
+				grid.Changed();
+			}
 		}
 
 		public iGCol this[int index]

@@ -13,6 +13,7 @@ namespace AKUZ.Client
 	/// </summary>
 	partial class MovementResultForm
 	{
+		private AKUZ.Client.CustomControls.GradientTab gradientTab1;
 		private System.Windows.Forms.LinkLabel AbortionLinkLabel;
 		private HospitalisationActiveCallForm ActiveCallForm;
 		private System.Windows.Forms.Panel ActiveCallPanel;

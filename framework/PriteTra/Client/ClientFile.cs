@@ -30,6 +30,19 @@ namespace PriteTra.Client
 			return path;
 		}
 
+		/// <summary>
+		/// Opens an address (a web page, a mail address) with the program of the machine that opens it.
+		/// </summary>
+		public static void OpenUrl(string url)
+		{
+			if (string.IsNullOrEmpty(url))
+				return;
+			var unix = Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX;
+			System.Diagnostics.Process.Start(unix
+				? new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false }
+				: new ProcessStartInfo(url) { UseShellExecute = true });
+		}
+
 		private static void Start(string path, bool print, string printerName)
 		{
 			var unix = Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX;

@@ -184,6 +184,19 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// Two attribute values are the same: objects the same stored object (Equals(BaseObject, BaseObject)),
+		/// other values equal (object.Equals), null only with null.
+		/// </summary>
+		public static bool SameValue(object a, object b)
+		{
+			var objectA = a as BaseObject;
+			var objectB = b as BaseObject;
+			if (objectA != null || objectB != null)
+				return objectA != null && objectB != null && objectA.EqualsTo(objectB);
+			return object.Equals(a, b);
+		}
+
+		/// <summary>
 		/// The description of the attribute at the end of the path, following links and child lists from the
 		/// entity; null (or an exception with throwIfMissing) when a step names no attribute.
 		/// </summary>
@@ -540,6 +553,30 @@ namespace PriteTra.Common
 			return false;
 		}
 
+		/// <summary>
+		/// Whether the entity entityName is baseEntityName or derives from it (strict: derives only). The callers
+		/// pass the base first: IsInheritedFrom("AKUZ.DIAGNOSIS", obj.KernelId.Entity, false).
+		/// </summary>
+		public static bool IsInheritedFrom(string baseEntityName, string entityName, bool strict = false)
+		{
+			return IsInheritedFrom(GetObjectDescription(baseEntityName), GetObjectDescription(entityName), strict);
+		}
+
+		/// <summary>
+		/// Whether description is baseDescription or derives from it (strict: derives only).
+		/// </summary>
+		public static bool IsInheritedFrom(IObjectDescription baseDescription, IObjectDescription description, bool strict = false)
+		{
+			if (baseDescription == null || description == null)
+				return false;
+			for (var d = strict ? description.BaseDescription : description; d != null; d = d.BaseDescription)
+			{
+				if (d.Name == baseDescription.Name)
+					return true;
+			}
+			return false;
+		}
+
 		internal void CalculateAttributeInternal(IObjectField field)
 		{
 			CalculateAttribute(field, new StepString(field.Name));
@@ -745,9 +782,9 @@ namespace PriteTra.Common
 		/// <summary>
 		/// MergeFrom with the attributes of the paths (null: all), source values replacing the target's.
 		/// </summary>
-		public void MergeFrom(BaseObject source, PathsCollection paths)
+		public void MergeFrom(BaseObject source, PathsCollection includePaths)
 		{
-			MergeFrom(source, MergeOverwriteMode.Overwrite, paths);
+			MergeFrom(source, MergeOverwriteMode.Overwrite, includePaths);
 		}
 
 		public void MergeFrom(BaseObject source, MergeOverwriteMode mode = MergeOverwriteMode.Overwrite, PathsCollection paths = null)

@@ -63,5 +63,14 @@ namespace PriteTra.Common
 		{
 			return sample == null ? null : Find(o => o != null && o.EqualsTo(sample));
 		}
+
+		/// <summary>
+		/// The first object of the result whose value at path is value (the same stored object for an object
+		/// value, an equal value otherwise); null if none.
+		/// </summary>
+		public BaseObject GetSuchObject(object value, Path path)
+		{
+			return Find(o => o != null && BaseObject.SameValue(o.GetAttribute(path), value));
+		}
 	}
 }

@@ -492,6 +492,10 @@ namespace PriteTra.DataAccess
 					var text = attribute != null && SqlNames.GetValueType(attribute) == typeof(string) ? column : "CAST(" + column + " AS text)";
 					var pattern = other ?? AddParameter(value == null ? null : value.ToString());
 					return text + (criterion.Operator == CriterionOperator.Like ? " ILIKE " : " NOT ILIKE ") + pattern;
+				case CriterionOperator.StartsWith:
+					var startText = attribute != null && SqlNames.GetValueType(attribute) == typeof(string) ? column : "CAST(" + column + " AS text)";
+					var prefix = other != null ? other + " || '%'" : AddParameter(value == null ? null : value.ToString().Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_") + "%");
+					return startText + " ILIKE " + prefix;
 				case CriterionOperator.In:
 				case CriterionOperator.NotIn:
 					var values = value is IEnumerable && !(value is string) ? ((IEnumerable)value).Cast<object>().Where(v => v != null).ToList() : new List<object> { value };

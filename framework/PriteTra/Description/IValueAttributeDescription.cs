@@ -14,5 +14,10 @@ namespace PriteTra.Description
 		/// The value is a yes/no (Type is Bool).
 		/// </summary>
 		bool IsBool { get; }
+
+		/// <summary>
+		/// The value is a number (Type is Integer, Long, Decimal or Double).
+		/// </summary>
+		bool IsNumeric { get; }
 	}
 }

@@ -23,6 +23,14 @@ namespace PriteTra.Expression
 
 		public object Obj { get; set; }
 
+		/// <summary>
+		/// A date as a constant ((ConstOperand)dateNow in a criterion).
+		/// </summary>
+		public static explicit operator ConstOperand(DateTime value)
+		{
+			return new ConstOperand(value);
+		}
+
 		public override object Evaluate(object obj, Hashtable parameters)
 		{
 			return Obj;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using PriteTra.Common;
 
 namespace PriteTra.Expression
 {
@@ -70,6 +71,41 @@ namespace PriteTra.Expression
 		public void Add(ILexem criterion)
 		{
 			items.Add((ICriterion)criterion);
+		}
+
+		/// <summary>
+		/// Adds the comparison of a path with a value: an operand or path as given, an object by its key
+		/// (BaseObjectOperand), anything else as a constant (null: the attribute is empty). Also the collection
+		/// initializer form { path, value } and { path, value, CriterionOperator.Less }.
+		/// </summary>
+		public Criteria Add(ILexem left, object value, CriterionOperator op = CriterionOperator.Equal)
+		{
+			return Add(new Criterion(left, ToOperand(value), op));
+		}
+
+		/// <summary>
+		/// Adds the comparison for equality, negated when not is set, like new Criterion(path, operand, true).
+		/// </summary>
+		public Criteria Add(ILexem left, object value, bool not)
+		{
+			return Add(new Criterion(left, ToOperand(value), not));
+		}
+
+		/// <summary>
+		/// Adds the equality of the two-step path first.second with the operand.
+		/// </summary>
+		public Criteria Add(ILexem first, ILexem second, ILexem right)
+		{
+			return Add(new Criterion(new Path(first, second), right));
+		}
+
+		private static ILexem ToOperand(object value)
+		{
+			var lexem = value as ILexem;
+			if (lexem != null)
+				return lexem;
+			var bo = value as BaseObject;
+			return bo != null ? (ILexem)new BaseObjectOperand(bo) : new ConstOperand(value);
 		}
 
 		public Criteria Clone()

@@ -13,6 +13,14 @@ namespace PriteTra.Expression
 	[Serializable]
 	public class Criterion : Operator, ICriterion
 	{
+		/// <summary>
+		/// An empty comparison whose sides and operator are set afterwards (Exp1, Exp2, Operator); Equal until set.
+		/// </summary>
+		public Criterion()
+		{
+			Operator = CriterionOperator.Equal;
+		}
+
 		public Criterion(ILexem left, ILexem right, CriterionOperator op = CriterionOperator.Equal)
 		{
 			if (left is Function)
@@ -97,7 +105,7 @@ namespace PriteTra.Expression
 			set { Right = value; }
 		}
 
-		public CriterionOperator Operator { get; private set; }
+		public CriterionOperator Operator { get; set; }
 
 		/// <summary>
 		/// Negates the comparison.
@@ -140,6 +148,10 @@ namespace PriteTra.Expression
 						return false;
 					var pattern = "^" + Regex.Escape(right.ToString()).Replace("%", ".*").Replace("_", ".") + "$";
 					return Regex.IsMatch(left.ToString(), pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline) == (Operator == CriterionOperator.Like);
+				case CriterionOperator.StartsWith:
+					if (left == null || right == null)
+						return false;
+					return left.ToString().StartsWith(right.ToString(), StringComparison.OrdinalIgnoreCase);
 			}
 			if (Operator == CriterionOperator.Between)
 			{

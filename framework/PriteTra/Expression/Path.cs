@@ -87,6 +87,22 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The sort by this path, ascending (listView.ListViewItemSorter = new VCLibListViewComparer(path.Asc)).
+		/// </summary>
+		public PriteTra.Common.OrderBy Asc
+		{
+			get { return new PriteTra.Common.OrderBy(this); }
+		}
+
+		/// <summary>
+		/// The sort by this path, descending.
+		/// </summary>
+		public PriteTra.Common.OrderBy Desc
+		{
+			get { return new PriteTra.Common.OrderBy(this, false); }
+		}
+
+		/// <summary>
 		/// A new path of the path's steps followed by the step (a + b + c of steps).
 		/// </summary>
 		public static Path operator +(Path left, Step right)

@@ -22,25 +22,28 @@ namespace PriteTra.Expression
 				Add(path as Path ?? new Path(path));
 		}
 
-		public void Add(Step step)
+		public PathsList Add(Step step)
 		{
-			Add(new Path(step));
+			return Add(new Path(step));
 		}
 
 		/// <summary>
 		/// Adds the path as it is (List.Add; declared here so that a path is not taken for the steps of a new one).
+		/// Gives this list back, so that paths can be added in a chain (new PathsList().Add(a).Add(b)).
 		/// </summary>
-		public new void Add(Path path)
+		public new PathsList Add(Path path)
 		{
 			base.Add(path);
+			return this;
 		}
 
 		/// <summary>
 		/// Adds the path of the steps given (pl.Add(VISIT.sipOutcomeRecord, OUTCOME.siaMKBCode)).
 		/// </summary>
-		public void Add(params ILexem[] steps)
+		public PathsList Add(params ILexem[] steps)
 		{
 			base.Add(new Path(steps));
+			return this;
 		}
 
 		/// <summary>

@@ -139,6 +139,9 @@ namespace PriteTra.Expression
 					var maximum = lexems[i] as Maximum;
 					if (maximum != null)
 						row[i] = maximum.Aggregate(group.Value);
+					var sum = lexems[i] as Sum;
+					if (sum != null)
+						row[i] = sum.Aggregate(group.Value);
 				}
 				result.Add(row);
 				if (Top > 0 && result.Count == Top)
@@ -148,11 +151,11 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// An aggregate lexem (Count, Maximum): computed over a group of objects, not read from one.
+		/// An aggregate lexem (Count, Maximum, Sum): computed over a group of objects, not read from one.
 		/// </summary>
 		private static bool IsAggregate(ILexem lexem)
 		{
-			return lexem is Count || lexem is Maximum;
+			return lexem is Count || lexem is Maximum || lexem is Sum;
 		}
 
 		/// <summary>
@@ -168,6 +171,8 @@ namespace PriteTra.Expression
 				AddPaths(paths, ((Count)lexem).Lexem);
 			else if (lexem is Maximum)
 				AddPaths(paths, ((Maximum)lexem).Lexem);
+			else if (lexem is Sum)
+				AddPaths(paths, ((Sum)lexem).Lexem);
 			else if (lexem is LexemList)
 			{
 				foreach (var item in (LexemList)lexem)

@@ -62,6 +62,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The sort by the path of this step, ascending.
+		/// </summary>
+		public PriteTra.Common.OrderBy Asc
+		{
+			get { return new PriteTra.Common.OrderBy(ToPath()); }
+		}
+
+		/// <summary>
 		/// The path of the two steps: VISIT.sipPost + RESOURCE.sipDivision.
 		/// </summary>
 		public static Path operator +(Step left, Step right)

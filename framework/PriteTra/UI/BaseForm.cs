@@ -14,7 +14,7 @@ namespace PriteTra.UI
 	/// modal (MainForm.OpenUserForm). It closes through CloseFormProcess, which asks CanClose and then calls
 	/// Closing. It is the top data control of its controls; VCLibDataForm binds them to an object.
 	/// </summary>
-	public class BaseForm : UserControl, IForm
+	public class BaseForm : UserControl, IForm, IComponentContainer
 	{
 		private readonly string formId = Guid.NewGuid().ToString();
 		private EventHandler edited;
@@ -57,6 +57,13 @@ namespace PriteTra.UI
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public BaseHandler SchemaComponent { get; set; }
+
+		/// <summary>The schema component as IComponentContainer gives it (a BaseHandler, or null).</summary>
+		VCLib.ISchemaComponent IComponentContainer.SchemaComponent
+		{
+			get { return SchemaComponent; }
+			set { SchemaComponent = (BaseHandler)value; }
+		}
 
 		/// <summary>
 		/// The data of the form; its result when it closes.

@@ -191,7 +191,7 @@ namespace PriteTra.UI
 				rowObjects.Clear();
 				foreach (var child in OrderedChildren())
 				{
-					var values = BoundColumns.Select(c => (object)BoundValueFormat.ToText(child.GetAttribute(c.Path), null)).ToArray();
+					var values = BoundColumns.Select(c => CellValue(child, c)).ToArray();
 					rowObjects.Add(child);
 					Rows.Add(values);
 				}
@@ -224,16 +224,48 @@ namespace PriteTra.UI
 			{
 				var below = paths.GetCollection(DataPath);
 				foreach (var column in BoundColumns)
-					below.Add(column.Path);
+					below.Add(PathOf(column));
 			}
 			return paths;
 		}
 
 		#endregion
 
-		private IEnumerable<DbcDataGridViewColumn> BoundColumns
+		/// <summary>
+		/// The columns bound to a path of the row's object (DbcDataGridViewColumn, DbcCheckedDataGridViewColumn), in
+		/// their order.
+		/// </summary>
+		private IEnumerable<DataGridViewColumn> BoundColumns
 		{
-			get { return Columns.OfType<DbcDataGridViewColumn>().Where(c => c.Path != null); }
+			get { return Columns.Cast<DataGridViewColumn>().Where(c => PathOf(c) != null); }
+		}
+
+		private static Path PathOf(DataGridViewColumn column)
+		{
+			var text = column as DbcDataGridViewColumn;
+			if (text != null)
+				return text.Path;
+			var check = column as DbcCheckedDataGridViewColumn;
+			return check != null ? check.Path : null;
+		}
+
+		/// <summary>The cell's value: a check box's yes/no, else the value as text.</summary>
+		private static object CellValue(BaseObject child, DataGridViewColumn column)
+		{
+			var value = child.GetAttribute(PathOf(column));
+			if (column is DbcCheckedDataGridViewColumn)
+				return value is bool && (bool)value;
+			return BoundValueFormat.ToText(value, null);
+		}
+
+		/// <summary>
+		/// A click on a check box is written at once (not when the cell is left).
+		/// </summary>
+		protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+		{
+			base.OnCurrentCellDirtyStateChanged(e);
+			if (IsCurrentCellDirty && CurrentCell != null && CurrentCell.OwningColumn is DbcCheckedDataGridViewColumn)
+				CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
 		/// <summary>
@@ -241,14 +273,35 @@ namespace PriteTra.UI
 		/// </summary>
 		public OrderBy Order { get; set; }
 
+		private Lexem viewFilter;
+
+		/// <summary>
+		/// The condition the rows meet (a criterion on each child); null shows every child. Set, the rows are filled
+		/// again.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Lexem ViewFilter
+		{
+			get { return viewFilter; }
+			set
+			{
+				viewFilter = value;
+				if (DataObject != null)
+					RefreshData();
+			}
+		}
+
 		private IEnumerable<BaseObject> OrderedChildren()
 		{
+			var filter = viewFilter as ICriterion;
+			var children = filter == null ? Children : Children.Where(c => filter.IsMetBy(c)).ToList();
 			if (Order == null || Order.Count == 0)
-				return Children;
+				return children;
 			var keys = new LexemList();
 			foreach (var path in Order.Lexems)
 				keys.Add(path);
-			return new BaseObjectComparer(keys, Order.DescOrders).Order(Children);
+			return new BaseObjectComparer(keys, Order.DescOrders).Order(children);
 		}
 
 		private IEnumerable<BaseObject> Children
@@ -276,8 +329,9 @@ namespace PriteTra.UI
 			base.OnCellValueChanged(e);
 			if (refreshing || e.RowIndex < 0 || e.ColumnIndex < 0)
 				return;
+			var checkColumn = Columns[e.ColumnIndex] as DbcCheckedDataGridViewColumn;
 			var column = Columns[e.ColumnIndex] as DbcDataGridViewColumn;
-			if (column == null || column.Path == null)
+			if ((column == null || column.Path == null) && (checkColumn == null || checkColumn.Path == null))
 				return;
 			BaseObject obj;
 			if (e.RowIndex < rowObjects.Count)
@@ -289,6 +343,13 @@ namespace PriteTra.UI
 					return;
 				obj = list.AddNewChild();
 				rowObjects.Add(obj);
+			}
+			if (checkColumn != null)
+			{
+				var cellValue = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+				obj.SetAttribute(checkColumn.EditPath ?? checkColumn.Path, cellValue is bool && (bool)cellValue);
+				dc.SetDirty();
+				return;
 			}
 			var attribute = obj.GetAttributeDescription(column.Path, false);
 			object value;

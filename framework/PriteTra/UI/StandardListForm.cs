@@ -236,8 +236,26 @@ namespace PriteTra.UI
 		{
 			if (!AutoRefreshAllowed || changedObjects == null || ListParams == null || string.IsNullOrEmpty(ListParams.Entity))
 				return;
-			if (changedObjects.Values.Any(list => list != null && list.Any(o => o != null && o.IsInheritedFrom(ListParams.Entity))))
+			if (changedObjects.Values.Any(objects => objects != null && objects.Keys.Any(IsOfListEntity)))
 				LoadObjects(false);
+		}
+
+		/// <summary>
+		/// Whether the entity (or one it derives from) is the list's entity.
+		/// </summary>
+		private bool IsOfListEntity(string entityName)
+		{
+			if (string.IsNullOrEmpty(entityName))
+				return false;
+			if (entityName == ListParams.Entity)
+				return true;
+			var set = PriteTra.Description.ObjectDescriptionHelper.CurrentSet;
+			for (var d = set == null ? null : set.GetObjectDescription(entityName); d != null; d = d.BaseDescription)
+			{
+				if (d.Name == ListParams.Entity)
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>

@@ -155,6 +155,24 @@ namespace PriteTra.UI
 			LeafDescription = string.IsNullOrEmpty(entityName) ? null : BaseObject.GetObjectDescription(entityName);
 		}
 
+		private readonly List<KeyValuePair<ILexem, bool>> orderBy = new List<KeyValuePair<ILexem, bool>>();
+
+		/// <summary>
+		/// Adds a sort key (descending when set) of the tree's objects, or of the listed objects when there is no
+		/// tree; the keys sort in the order added.
+		/// </summary>
+		protected void AddLexemToOrderBy(ILexem lexem, bool descending)
+		{
+			orderBy.Add(new KeyValuePair<ILexem, bool>(lexem, descending));
+		}
+
+		private Query Ordered(Query query)
+		{
+			foreach (var key in orderBy)
+				query.AddLexemToOrderBy(key.Key, key.Value);
+			return query;
+		}
+
 		/// <summary>The step from a tree object to its parent (null: the subclass finds the children itself).</summary>
 		protected virtual Step GetParentStep()
 		{
@@ -173,7 +191,7 @@ namespace PriteTra.UI
 			var parent = GetParentStep();
 			if (Description == null || parent == null || tag == null || tag.Data == null)
 				return null;
-			return new Query(Description.Name, new Criterion(new Path(parent), new BaseObjectOperand(tag.Data))).Run();
+			return Ordered(new Query(Description.Name, new Criterion(new Path(parent), new BaseObjectOperand(tag.Data)))).Run();
 		}
 
 		/// <summary>A node for each object of collection (below the node of baseobj, null: the root), its tag from GetNodeTag.</summary>
@@ -212,7 +230,7 @@ namespace PriteTra.UI
 			var parent = GetParentStep();
 			if (Description == null || parent == null)
 				return;
-			var top = new Query(Description.Name, new Criterion(new Path(parent), new ConstOperand(null))).Run();
+			var top = Ordered(new Query(Description.Name, new Criterion(new Path(parent), new ConstOperand(null)))).Run();
 			FillTreeNode(treeView.Nodes[0].Nodes, top, null);
 		}
 
@@ -261,6 +279,8 @@ namespace PriteTra.UI
 			if (string.IsNullOrEmpty(LeafEntityName))
 				return;
 			var query = new Query(LeafEntityName) { Top = LoadNodesOnDemand ? 200 : MaxRows };
+			if (Description == null)
+				Ordered(query);
 			if (Description != null)
 			{
 				var node = treeView.SelectedNode;

@@ -106,6 +106,33 @@ namespace VCLib.Client
 			get { return checkBox.Checked == collapsedWhenChecked; }
 		}
 
+		/// <summary>Whether the panel is open or collapsed.</summary>
+		public enum CollapsePanelState
+		{
+			Opened,
+			Collapsed
+		}
+
+		/// <summary>The panel's state; setting it sets the header's check the way that opens or collapses the panel.</summary>
+		[DefaultValue(CollapsePanelState.Collapsed)]
+		public CollapsePanelState PanelState
+		{
+			get { return IsCollapsed ? CollapsePanelState.Collapsed : CollapsePanelState.Opened; }
+			set { checkBox.Checked = (value == CollapsePanelState.Opened) != collapsedWhenChecked; }
+		}
+
+		/// <summary>The panel is disabled: its header's check and the controls on it take no input.</summary>
+		[DefaultValue(false)]
+		public bool NotEnable
+		{
+			get { return !checkBox.Enabled; }
+			set
+			{
+				checkBox.Enabled = !value;
+				internalPanel.Enabled = !value;
+			}
+		}
+
 		public event EventHandler CollapseStateChanged;
 
 		/// <summary>Sets the check as the user would (the attribute is written and the panel opens or collapses).</summary>

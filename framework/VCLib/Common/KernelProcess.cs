@@ -6,11 +6,12 @@ using PriteTra.Common;
 namespace VCLib.Common
 {
 	/// <summary>
-	/// The objects that changed, by the kernel process that changed them (KERNEL_INSERT, KERNEL_UPDATE,
-	/// KERNEL_DELETE); forms that track changes (IObjectChangeNotificationTracker) are told of them.
+	/// The keys of the objects that changed (KernelObjects: by entity name), by the kernel process that changed
+	/// them (KERNEL_INSERT, KERNEL_UPDATE, KERNEL_DELETE); forms that track changes
+	/// (IObjectChangeNotificationTracker) are told of them.
 	/// </summary>
 	[Serializable]
-	public class KernelProcess : Dictionary<string, List<BaseObject>>
+	public class KernelProcess : Dictionary<string, KernelObjects>
 	{
 		public KernelProcess()
 		{

@@ -32,6 +32,35 @@ namespace VCLib.Common
 			set { byName[key] = value; }
 		}
 
+		/// <summary>
+		/// The value of a process (key a Process) or a named value (key a string), for callers that hold the key as
+		/// an object (output[(object)"name"]).
+		/// </summary>
+		public object this[object key]
+		{
+			get
+			{
+				var process = key as Process;
+				return process != null ? this[process] : this[KeyName(key)];
+			}
+			set
+			{
+				var process = key as Process;
+				if (process != null)
+					this[process] = value;
+				else
+					this[KeyName(key)] = value;
+			}
+		}
+
+		private static string KeyName(object key)
+		{
+			var name = key as string;
+			if (name == null)
+				throw new ArgumentException("A key of a process output is a Process or a name: " + key, "key");
+			return name;
+		}
+
 		public void Add(string key, object value)
 		{
 			byName[key] = value;

@@ -34,6 +34,18 @@ namespace VCLib.Entities
 		#endregion
 
 		/// <summary>
+		/// The operand of the entity registry row (VCLib.ENTITIES) of the named entity, for comparing a link to the
+		/// registry, such as a record's RecordType, with an entity: its key is the entity's type id (Index).
+		/// </summary>
+		public static BaseObjectOperand GetEntityOperand(string entityName)
+		{
+			var description = ObjectDescriptionHelper.CurrentSet.GetObjectDescription(entityName);
+			if (description == null)
+				throw new ArgumentException("No entity " + entityName + ".", nameof(entityName));
+			return new BaseObjectOperand(ENTITIES._Entity, description.Index);
+		}
+
+		/// <summary>
 		/// Adds the commands of the object (or of the entity, when bo is null) for the given context.
 		/// </summary>
 		public virtual void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)

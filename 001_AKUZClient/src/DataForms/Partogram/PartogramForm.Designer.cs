@@ -231,7 +231,7 @@ namespace AKUZ.Client.DataForms.Partogram
             this.TimeInBox.DateTimeFormat = "HH:mm";
             this.TimeInBox.EditTextInShortDateFromat = true;
             this.TimeInBox.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DDMMYYYY;
+            this.TimeInBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeInBox.Location = new System.Drawing.Point(383, 16);
             this.TimeInBox.Name = "TimeInBox";
             this.TimeInBox.Size = new System.Drawing.Size(51, 20);
@@ -256,7 +256,7 @@ namespace AKUZ.Client.DataForms.Partogram
             this.TimeOutBox.DateTimeFormat = "HH:mm";
             this.TimeOutBox.EditTextInShortDateFromat = true;
             this.TimeOutBox.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DDMMYYYY;
+            this.TimeOutBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeOutBox.Location = new System.Drawing.Point(631, 16);
             this.TimeOutBox.Name = "TimeOutBox";
             this.TimeOutBox.Size = new System.Drawing.Size(45, 20);

@@ -64,7 +64,7 @@ namespace AKUZ.Client.DataForms.Patient
             this.MaritalStatusСomboBox = new DbcComboBoxTbl();
             this.label3 = new Label();
             this.ArrivalPurposeComboBox = new DbcComboBoxTbl();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             base.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Location = new Point(2, 4);
@@ -130,7 +130,7 @@ namespace AKUZ.Client.DataForms.Patient
             base.ForceEditable = true;
             base.Name = "PatientAddInfoForeignersForm";
             base.Size = new Size(0x2ed, 0x15);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -99,7 +99,7 @@ namespace AKUZ.Client.DataForms.Patient
             this.label18 = new Label();
             this.TfLinkBox = new VCLibLinkBox();
             this.TerrLinkBox = new VCLibLinkBox();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             base.SuspendLayout();
             this.ExtComboBox.ChoiceAttributeMode = true;
             this.ExtComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -144,7 +144,7 @@ namespace AKUZ.Client.DataForms.Patient
             base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.Name = "PatientAddInfoForm";
             base.Size = new Size(0x277, 0x15);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

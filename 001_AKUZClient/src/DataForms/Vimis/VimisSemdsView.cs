@@ -112,7 +112,7 @@ namespace AKUZ.Client.DataForms.Vimis
         private void InitializeComponent()
         {
             this.semdsList = new StandardListForm();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             base.SuspendLayout();
             this.semdsList.Dock = DockStyle.Fill;
             this.semdsList.Location = new Point(0, 0);
@@ -123,7 +123,7 @@ namespace AKUZ.Client.DataForms.Vimis
             base.Controls.Add(this.semdsList);
             base.FetchMode = PriteTra.UI.FetchMode.Default;
             base.Name = "VimisSemdsView";
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             base.ResumeLayout(false);
         }
 

@@ -118,7 +118,7 @@ namespace AKUZ.Client
             this.VisitEndTimeBox.ButtonVisible = false;
             this.VisitEndTimeBox.DateTimeFormat = "HH:mm";
             this.VisitEndTimeBox.EditTextInShortDateFromat = true;
-            this.VisitEndTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDate;
+            this.VisitEndTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VisitEndTimeBox.Location = new System.Drawing.Point(321, 64);
             this.VisitEndTimeBox.Name = "VisitEndTimeBox";
             this.VisitEndTimeBox.Size = new System.Drawing.Size(89, 20);
@@ -159,7 +159,7 @@ namespace AKUZ.Client
             this.RecordTimeBox.ButtonVisible = false;
             this.RecordTimeBox.DateTimeFormat = "HH:mm";
             this.RecordTimeBox.EditTextInShortDateFromat = true;
-            this.RecordTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDate;
+            this.RecordTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.RecordTimeBox.Location = new System.Drawing.Point(321, 38);
             this.RecordTimeBox.Name = "RecordTimeBox";
             this.RecordTimeBox.Size = new System.Drawing.Size(89, 20);
@@ -310,7 +310,7 @@ namespace AKUZ.Client
             this.DeathTimeBox.ButtonVisible = false;
             this.DeathTimeBox.DateTimeFormat = "HH:mm";
             this.DeathTimeBox.EditTextInShortDateFromat = true;
-            this.DeathTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.ShortDate;
+            this.DeathTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DeathTimeBox.Location = new System.Drawing.Point(571, 360);
             this.DeathTimeBox.Name = "DeathTimeBox";
             this.DeathTimeBox.Size = new System.Drawing.Size(89, 20);

@@ -1449,7 +1449,7 @@ namespace AKUZ.Client
 			this.ChildBirthTimeVCLibDateBox.DateTimeFormat = "HH:mm";
 			this.ChildBirthTimeVCLibDateBox.EditTextInShortDateFromat = true;
 			this.ChildBirthTimeVCLibDateBox.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.ChildBirthTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateAlias;
+			this.ChildBirthTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
 			this.ChildBirthTimeVCLibDateBox.Location = new System.Drawing.Point(247, 19);
 			this.ChildBirthTimeVCLibDateBox.Name = "ChildBirthTimeVCLibDateBox";
 			this.ChildBirthTimeVCLibDateBox.Size = new System.Drawing.Size(61, 20);

@@ -103,7 +103,7 @@ namespace AKUZ.Client
             this.TimeObstetricResearchVCLibDateBox.ButtonVisible = false;
             this.TimeObstetricResearchVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeObstetricResearchVCLibDateBox.EditTextInShortDateFromat = true;
-            this.TimeObstetricResearchVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Standard;
+            this.TimeObstetricResearchVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.TimeObstetricResearchVCLibDateBox.Location = new System.Drawing.Point(351, 36);
             this.TimeObstetricResearchVCLibDateBox.Name = "TimeObstetricResearchVCLibDateBox";
             this.TimeObstetricResearchVCLibDateBox.Size = new System.Drawing.Size(65, 20);

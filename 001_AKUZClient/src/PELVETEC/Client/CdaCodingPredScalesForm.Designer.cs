@@ -188,7 +188,7 @@ namespace AKUZ.Client
             TimePredScaleVCLibDateBox.ButtonVisible = false;
             TimePredScaleVCLibDateBox.DateTimeFormat = "HH:mm";
             TimePredScaleVCLibDateBox.EditTextInShortDateFromat = true;
-            TimePredScaleVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Standard;
+            TimePredScaleVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             TimePredScaleVCLibDateBox.Location = new System.Drawing.Point(250, 56);
             TimePredScaleVCLibDateBox.Name = "TimePredScaleVCLibDateBox";
             TimePredScaleVCLibDateBox.Size = new System.Drawing.Size(65, 20);

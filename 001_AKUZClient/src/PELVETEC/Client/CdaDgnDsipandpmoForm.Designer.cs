@@ -106,7 +106,7 @@ namespace AKUZ.Client
             this.DiagnosisTimeDateBox.ButtonVisible = false;
             this.DiagnosisTimeDateBox.DateTimeFormat = "HH:mm";
             this.DiagnosisTimeDateBox.EditTextInShortDateFromat = true;
-            this.DiagnosisTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.DiagnosisTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DiagnosisTimeDateBox.Location = new System.Drawing.Point(477, 151);
             this.DiagnosisTimeDateBox.Name = "DiagnosisTimeDateBox";
             this.DiagnosisTimeDateBox.Size = new System.Drawing.Size(70, 20);
@@ -205,7 +205,7 @@ namespace AKUZ.Client
             this.DispensaryObservationTimeVcLibDateBox.ButtonVisible = false;
             this.DispensaryObservationTimeVcLibDateBox.DateTimeFormat = "HH:mm";
             this.DispensaryObservationTimeVcLibDateBox.EditTextInShortDateFromat = true;
-            this.DispensaryObservationTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Default;
+            this.DispensaryObservationTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.DispensaryObservationTimeVcLibDateBox.Location = new System.Drawing.Point(477, 235);
             this.DispensaryObservationTimeVcLibDateBox.Name = "DispensaryObservationTimeVcLibDateBox";
             this.DispensaryObservationTimeVcLibDateBox.Size = new System.Drawing.Size(70, 20);

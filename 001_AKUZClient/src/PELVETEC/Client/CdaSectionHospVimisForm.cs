@@ -574,7 +574,7 @@ namespace AKUZ.Client
 			this.DeathTimeDateBox.ButtonVisible = false;
 			this.DeathTimeDateBox.DateTimeFormat = "HH:mm";
 			this.DeathTimeDateBox.EditTextInShortDateFromat = true;
-			this.DeathTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTimeWoSec;
+			this.DeathTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
 			this.DeathTimeDateBox.Location = new System.Drawing.Point(364, 218);
 			this.DeathTimeDateBox.Name = "DeathTimeDateBox";
 			this.DeathTimeDateBox.Size = new System.Drawing.Size(70, 20);

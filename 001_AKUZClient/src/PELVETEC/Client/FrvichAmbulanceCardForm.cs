@@ -1417,7 +1417,7 @@ namespace AKUZ.Client
             this.ReadRecordBySNILSToolStripButton = new ToolStripButton();
             this.toolStripSeparator7 = new ToolStripSeparator();
             this.ReadRecordByFIOToolStripButton = new ToolStripButton();
-            this.errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).BeginInit();
             this.groupBox1.SuspendLayout();
             this.PatientToolStrip.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -2437,7 +2437,7 @@ namespace AKUZ.Client
             this.MinimumSize = new Size(807, 481);
             base.Name = "FrvichAmbulanceCardForm";
             base.Size = new Size(807, 481);
-            this.errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.PatientToolStrip.ResumeLayout(false);

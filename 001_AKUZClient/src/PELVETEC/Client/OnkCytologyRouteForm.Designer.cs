@@ -139,7 +139,7 @@ namespace AKUZ.Client {
 			this.CutMaterialTimeVcLibDateBox.ButtonVisible = false;
 			this.CutMaterialTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.CutMaterialTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.CutMaterialTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TimeInput;
+			this.CutMaterialTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.CutMaterialTimeVcLibDateBox.Location = new System.Drawing.Point(457, 615);
 			this.CutMaterialTimeVcLibDateBox.Name = "CutMaterialTimeVcLibDateBox";
 			this.CutMaterialTimeVcLibDateBox.Size = new System.Drawing.Size(74, 20);

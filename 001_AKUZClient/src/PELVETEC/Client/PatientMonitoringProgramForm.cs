@@ -903,7 +903,7 @@ namespace AKUZ.Client
             BeginTimeDateBox.ButtonVisible = false;
             BeginTimeDateBox.DateTimeFormat = "HH:mm";
             BeginTimeDateBox.ForceReadOnly = true;
-            BeginTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.ifTIME;
+            BeginTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             BeginTimeDateBox.Location = new System.Drawing.Point(347, 82);
             BeginTimeDateBox.Name = "BeginTimeDateBox";
             BeginTimeDateBox.Size = new System.Drawing.Size(46, 20);
@@ -915,7 +915,7 @@ namespace AKUZ.Client
             EndTimeDateBox.ButtonVisible = false;
             EndTimeDateBox.DateTimeFormat = "HH:mm";
             EndTimeDateBox.ForceReadOnly = true;
-            EndTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.ifTIME;
+            EndTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             EndTimeDateBox.Location = new System.Drawing.Point(347, 108);
             EndTimeDateBox.Name = "EndTimeDateBox";
             EndTimeDateBox.Size = new System.Drawing.Size(46, 20);

@@ -124,7 +124,7 @@ namespace AKUZ.Client
 
             // The patient's registered organisation, shown read-only; distinct from the registry's
             // own attachment bound to LpuMainToVCLibLinkBox.
-            this.LpuMainLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
+            this.LpuMainLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).Append(REGISTRATION.sipLpuMain));
             this.LpuMainLinkBox.SetSearchPath(LPU_MAIN.siaCode.ToPath(), LPU_MAIN.siaName.ToPath());
             this.LpuMainLinkBox.DisplayLexem = LPU_MAIN.siaCode.ToPath();
             this.Connect(this.LpuMainLinkBox);
@@ -133,16 +133,16 @@ namespace AKUZ.Client
             this.LpuMainNameTextBox.SetDataPath(LPU_MAIN.siaName.ToPath());
             this.LpuMainLinkBox.Connect(this.LpuMainNameTextBox);
                 
-            this.StateLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipState));
+            this.StateLinkBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).Append(REGISTRATION.sipState));
             // Ties LpuMainLinkBox to the chosen state's sipLpuMain path.
             this.StateLinkBox.AddDependedControl(this.LpuMainLinkBox, STATE.sipLpuMain);
             this.StateLinkBox.DisplayLexem = STATE.siaStateNumber.ToPath();
             this.Connect(this.StateLinkBox);
 
-            this.CardNumberTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.siaCardNumber));
+            this.CardNumberTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).Append(REGISTRATION.siaCardNumber));
             this.Connect(this.CardNumberTextBox);
 
-            this.AddressDbcTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAddressReal).pipe(PATIENT_ADDRESS.siaAddress));
+            this.AddressDbcTextBox.SetDataPath(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAddressReal).Append(PATIENT_ADDRESS.siaAddress));
             this.Connect(this.AddressDbcTextBox);
 
             this.LpuMainToVCLibLinkBox.SetDataPath(PULMO_REGISTRY.sipLpuMain);
@@ -190,19 +190,19 @@ namespace AKUZ.Client
             result.Add(PULMO_REGISTRY.siaIsFatherNameNull);
             result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipCreatedPost));
             result.Add(PULMO_REGISTRY.silPulmoOutcome.Append(PULMO_OUTCOME.sipCreatedPost));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaFIO));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaBirthDay));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).pipe(PULMO_REGISTRY.siaIsFatherNameNull));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis).pipe(THROMBOLYSIS.siaPointSum));
-            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment).pipe(PREGNANT_RISK_ASSESSMENT.siaSumOfAllDiseases));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).Append(PULMO_REGISTRY.siaFIO));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).Append(PULMO_REGISTRY.siaBirthDay));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.sipPulmoRegistry).Append(PULMO_REGISTRY.siaIsFatherNameNull));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silThrombolysis).Append(THROMBOLYSIS.siaPointSum));
+            result.Add(PULMO_REGISTRY.silPulmoAmbulanceMovementCard.Append(PULMO_AMBULANCE_MOVEMENT_CARD.silPregnantRiskAssessment).Append(PREGNANT_RISK_ASSESSMENT.siaSumOfAllDiseases));
 
             result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(PULMO_RECORD.sipCreatedPost));
             // StepAs narrows records to PULMO_COMPUTER_TOMOGRAPHY so their hospital card link is
             // loaded with the form; deleting a card or a record walks that link.
-            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(new StepAs("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY")).pipe(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
+            result.Add(PULMO_REGISTRY.sicPulmoRecords.Append(new StepAs("PELVETEC.PULMO_COMPUTER_TOMOGRAPHY")).Append(PULMO_COMPUTER_TOMOGRAPHY.sipPulmoHospitalMovementCard));
 
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipAmbulanceCard));
-            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).pipe(REGISTRATION.sipLpuMain));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipRegistration).Append(REGISTRATION.sipLpuMain));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipSex));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaLastName));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaFirstName));
@@ -211,8 +211,8 @@ namespace AKUZ.Client
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sichSpecialCase));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaDocSeries));
             result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.siaDocNumber));
-            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipSNILS).pipe(SNILS.siaSnils));
-            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipDocType).pipe(ENUMS.siaAlias));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipSNILS).Append(SNILS.siaSnils));
+            result.Add(PULMO_REGISTRY.sipPatient.Append(PATIENT.sipDocType).Append(ENUMS.siaAlias));
             return result;
         }
 

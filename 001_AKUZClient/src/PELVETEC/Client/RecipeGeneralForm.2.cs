@@ -112,7 +112,7 @@ namespace AKUZ.Client
 		        {
                     CriterionExists criterionProducts = new CriterionExists
                     {
-                        EntityName = LLO_PRODUCTS_FOR_OTHER_MO.SSObjectTypeID
+                        EntityName = LLO_PRODUCTS_FOR_OTHER_MO._Entity
                     };
                     criterionProducts.Condition = new Criteria();
                     ((Criteria)criterionProducts.Condition).Add(new Criterion(new Path(LLO_PRODUCTS_FOR_OTHER_MO.siaDoseView), new Path(REQUEST_CATALOG.siaDoseView) { OwnerQueryLevel = 1 }));
@@ -133,13 +133,13 @@ namespace AKUZ.Client
                     Criteria critfinall = new Criteria(ConditionType.Or);
                     CriterionExists criterionDrugDemand = new CriterionExists()
                     {
-                        EntityName = DRUG_DEMAND.SSObjectTypeID
+                        EntityName = DRUG_DEMAND._Entity
                     };
                     Criteria criteriaCriterionDrugDemand = new Criteria();
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
-                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST.SSObjectTypeID, "Status")));
+                    criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST._Entity, "Status")));
                     criteriaCriterionDrugDemand.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
                     Criteria criteriaCriterionRQ = new Criteria();
@@ -150,7 +150,7 @@ namespace AKUZ.Client
                     QueryValue queryValue = new QueryValue()
                     {
                         Top = 1,
-                        EntityName = BASE_DRUG_REQUEST_ITEM.SSObjectTypeID,
+                        EntityName = BASE_DRUG_REQUEST_ITEM._Entity,
                         Value = new Path(BASE_DRUG_REQUEST_ITEM.siaBaseDrugRequestItemID)
                     };
 
@@ -163,20 +163,20 @@ namespace AKUZ.Client
                     // A non-catalog item passes, and so does a catalog item whose benefit type
                     // matches the request type.
                     criteriaIn1.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
-                    criteriaIn1.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
+                    criteriaIn1.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDR.Add(criteriaIn1);
                     Criteria criteriaIn2 = new Criteria(ConditionType.Or);
 
                     // Section codes agree when both sides are null or when they are equal. The
                     // null pair is listed separately because equality does not hold for two nulls.
                     Criteria criteriaCriterionRQandVM = new Criteria();
-                    criteriaCriterionRQandVM.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.siaSectionCode), new ConstOperand(null)));
+                    criteriaCriterionRQandVM.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.siaSectionCode), new ConstOperand(null)));
                     criteriaCriterionRQandVM.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new ConstOperand(null)));
 
                     criteriaIn2.Add(criteriaCriterionRQandVM);
 
                     Criteria criteriaCriterionRQandVMo = new Criteria();
-                    criteriaCriterionRQandVMo.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.siaSectionCode)));
+                    criteriaCriterionRQandVMo.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.siaSectionCode)));
 
                     criteriaIn2.Add(criteriaCriterionRQandVMo);
 
@@ -201,13 +201,13 @@ namespace AKUZ.Client
                     CriterionChildExists criteriaCriterionChildExists1 = new CriterionChildExists()
                                                                              {
                                                                                  Path = new Path(DRUG_DEMAND.sicPharmacyDrugDemands),
-                                                                                 EntityName = PHARMACY_DRUG_DEMAND.SSObjectTypeID
+                                                                                 EntityName = PHARMACY_DRUG_DEMAND._Entity
                                                                              };
 
                     CriterionChildExists criteriaCriterionChildExists2 = new CriterionChildExists()
                     {
                         Path = new Path(PHARMACY_DRUG_DEMAND.sicPatientDrugDemands),
-                        EntityName = PATIENT_DRUG_DEMAND.SSObjectTypeID,
+                        EntityName = PATIENT_DRUG_DEMAND._Entity,
                         Condition = new Criterion(new Path(PATIENT_DRUG_DEMAND.sipPatient), new BaseObjectOperand(Recipe.AmbulanceEvent.AmbulanceCard.Patient))
                     };
 
@@ -220,13 +220,13 @@ namespace AKUZ.Client
 
                     CriterionExists criterionDrugDemandUn = new CriterionExists()
                     {
-                        EntityName = DRUG_DEMAND.SSObjectTypeID
+                        EntityName = DRUG_DEMAND._Entity
                     };
                     Criteria criteriaCriterionDrugDemandUn = new Criteria();
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaBeginPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.LessOrEqual));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaEndPeriod), new ConstOperand(Recipe.RecipeDate.Value), CriterionOperator.GreaterOrEqual));
-                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST.SSObjectTypeID, "Status")));
+                    criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.sichStatus), new ChoiceOperand((int)DRUG_REQUEST.eStatus.Active, DRUG_REQUEST._Entity, "Status")));
                     criteriaCriterionDrugDemandUn.Add(new Criterion(new Path(DRUG_DEMAND.sipDrugRequest, BASE_DRUG_REQUEST.siaActive), new ConstOperand(true)));
 
                     Criteria criteriaCriterionRQUn = new Criteria();
@@ -234,7 +234,7 @@ namespace AKUZ.Client
                     QueryValue queryValueUn = new QueryValue()
                     {
                         Top = 1,
-                        EntityName = BASE_DRUG_REQUEST_ITEM.SSObjectTypeID,
+                        EntityName = BASE_DRUG_REQUEST_ITEM._Entity,
                         Value = new Path(BASE_DRUG_REQUEST_ITEM.siaBaseDrugRequestItemID)
                     };
 
@@ -245,18 +245,18 @@ namespace AKUZ.Client
 
                     Criteria criteriaIn1Un = new Criteria(ConditionType.Or);
                     criteriaIn1Un.Add(new Criterion(new Path(EntityObject.SSObjectTypeID), new ConstOperand(REQUEST_CATALOG.SSObjectTypeID), CriterionOperator.Equal, true));
-                    criteriaIn1Un.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
+                    criteriaIn1Un.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.sipBenefitType), new Path(DRUG_DEMAND.sipDrugRequest, DRUG_REQUEST.sipRequestType) { OwnerQueryLevel = 1 }));
                     criteriaBDRUn.Add(criteriaIn1Un);
                     Criteria criteriaIn2Un = new Criteria(ConditionType.Or);
 
                     Criteria criteriaCriterionRQandVMUn = new Criteria();
-                    criteriaCriterionRQandVMUn.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.siaSectionCode), new ConstOperand(null)));
+                    criteriaCriterionRQandVMUn.Add(new Criterion(new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.siaSectionCode), new ConstOperand(null)));
                     criteriaCriterionRQandVMUn.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new ConstOperand(null)));
 
                     criteriaIn2Un.Add(criteriaCriterionRQandVMUn);
 
                     Criteria criteriaCriterionRQandVMoUn = new Criteria();
-                    criteriaCriterionRQandVMoUn.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new Path(new StepAs(REQUEST_CATALOG.SSObjectTypeID), REQUEST_CATALOG.siaSectionCode)));
+                    criteriaCriterionRQandVMoUn.Add(new Criterion(new Path(DRUG_DEMAND.siaSectionCode) { OwnerQueryLevel = 1 }, new Path(new StepAs(REQUEST_CATALOG._Entity), REQUEST_CATALOG.siaSectionCode)));
 
                     criteriaIn2Un.Add(criteriaCriterionRQandVMoUn);
 
@@ -297,7 +297,7 @@ namespace AKUZ.Client
 		            {
 		                CriterionChildExists criterionAdditionalFactorsRequestCatalogs = new CriterionChildExists()
 		                                                                                 	{
-		                                                                                 		EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG.SSObjectTypeID,
+		                                                                                 		EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG._Entity,
 		                                                                                 		Path = new Path(REQUEST_CATALOG.sicAdditionalFactorsRequestCatalogs),
 		                                                                                 		Condition = new Criterion(new Path(ADDITIONAL_FACTORS_REQUEST_CATALOG.siaPalliative), new ConstOperand(true))
 		                                                                                 	};
@@ -311,7 +311,7 @@ namespace AKUZ.Client
 		                
                         CriterionChildExists criterionAdditionalFactorsRequestCatalogs = new CriterionChildExists()
                         {
-                            EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG.SSObjectTypeID,
+                            EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG._Entity,
                             Path = new Path(REQUEST_CATALOG.sicAdditionalFactorsRequestCatalogs),
                             Not = true,
                         };
@@ -319,7 +319,7 @@ namespace AKUZ.Client
 
                         CriterionChildExists criterionRequestCatalogByBenefits = new CriterionChildExists()
                         {
-                            EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG.SSObjectTypeID,
+                            EntityName = ADDITIONAL_FACTORS_REQUEST_CATALOG._Entity,
                             Path = new Path(REQUEST_CATALOG.sicAdditionalFactorsRequestCatalogs),
                             Condition = new Criterion(new Path(ADDITIONAL_FACTORS_REQUEST_CATALOG.sipBenefits), new BaseObjectOperand(Recipe.Benefits))
                         };
@@ -344,7 +344,7 @@ namespace AKUZ.Client
 		        {
                     CriterionExists criterionProducts = new CriterionExists
                     {
-                        EntityName = LLO_PRODUCTS_FOR_OTHER_MO.SSObjectTypeID
+                        EntityName = LLO_PRODUCTS_FOR_OTHER_MO._Entity
                     };
                     criterionProducts.Condition = new Criteria();
                     ((Criteria)criterionProducts.Condition).Add(new Criterion(new Path(LLO_PRODUCTS_FOR_OTHER_MO.siaDoseView), new Path(GROUPED_BILL_OF_GOODS.siaDoseView) { OwnerQueryLevel = 1 }));

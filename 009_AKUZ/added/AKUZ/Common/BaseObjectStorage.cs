@@ -12,6 +12,25 @@ namespace AKUZ.Common
 	/// </summary>
 	public class BaseObjectStorage<TKey, T> : SortedList<TKey, T> where T : BaseObject
 	{
+		StepString key;
+
+		/// <summary>
+		/// The apartment the objects were read into; an import that links to them makes its objects there.
+		/// </summary>
+		public Apartment Apartment { get; private set; }
+
+		/// <summary>
+		/// Adds an object (one the import created) under the value of its key attribute; one with an empty key or a key
+		/// already held is left out, as when the storage is read.
+		/// </summary>
+		public void Add(T obj)
+		{
+			object value = obj.GetAttribute(key);
+			if (value == null || ContainsKey((TKey)value))
+				return;
+			Add((TKey)value, obj);
+		}
+
 		public static BaseObjectStorage<TKey, T> Create(StepString key)
 		{
 			return Create(key, null, null, null, null);
@@ -32,6 +51,11 @@ namespace AKUZ.Common
 			return Create(key, fetch, null, null, description);
 		}
 
+		public static BaseObjectStorage<TKey, T> Create(StepString key, PathsCollection fetch, Apartment apartment, IObjectDescription description)
+		{
+			return Create(key, fetch, null, apartment, description);
+		}
+
 		public static BaseObjectStorage<TKey, T> Create(StepString key, PathsCollection fetch, ICriterion condition, Apartment apartment, IObjectDescription description)
 		{
 			string entity = description != null ? description.Name : ObjectDescriptionBuilder.GetEntityName(typeof(T));
@@ -40,9 +64,8 @@ namespace AKUZ.Common
 			if (fetch != null)
 				attributes.Add(fetch);
 			query.ReturnAttributes = attributes;
-			if (apartment != null)
-				query.Apartment = apartment;
-			var storage = new BaseObjectStorage<TKey, T>();
+			query.Apartment = apartment ?? new Apartment();
+			var storage = new BaseObjectStorage<TKey, T> { key = key, Apartment = query.Apartment };
 			foreach (BaseObject obj in query.Run())
 			{
 				object value = obj.GetAttribute(key);

@@ -24,6 +24,9 @@ using VCLib.Common.Logging;
 using VCLib.Communication;
 using VCLib.Entities.Info;
 using VCLib.SDProcessing;
+using ENUMS = VCLib.Entities.ENUMS;
+using Path = PriteTra.Expression.Path;
+using Process = VCLib.Common.Process;
 
 
 namespace AKUZ.Server
@@ -487,7 +490,7 @@ namespace AKUZ.Server
                         qInsurer.Condition = qCriteriaInsurerMain;
                         qInsurer.Value = INSURER.siaInsurerID;
                         Criteria qCriteriaInsuranceMain = new Criteria(ConditionType.Or);
-                        qCriteriaInsuranceMain.Add(new Criterion(INSURANCE_COMPANY.sipInsurer, qInsurer, CriterionOperator.InQuery));
+                        qCriteriaInsuranceMain.Add(new Criterion(INSURANCE_COMPANY.sipInsurer, qInsurer, CriterionOperator.In));
                         // Organizations with code "99" are included by OR, so a query can return
                         // that entry when no insurer matched by OKATO and OGRN.
                         qCriteriaInsuranceMain.Add(new Criterion(ORGANIZATION.siaCode, new ConstOperand("99")));
@@ -520,7 +523,7 @@ namespace AKUZ.Server
                             param = new StandardListFormParameters();
                             param.Entity = "AKUZ.INSURANCE_COMPANY";
                             param.Context = "Поиск страховой организации";
-                            param.HiddenFilterLexem = new Criterion(INSURANCE_COMPANY.sipInsurer, qInsurer, CriterionOperator.InQuery);
+                            param.HiddenFilterLexem = new Criterion(INSURANCE_COMPANY.sipInsurer, qInsurer, CriterionOperator.In);
                             param.MultiSelect = false;
                             param.SaveListState = false;
                             patient.Policys.Add(oms);
@@ -683,7 +686,7 @@ namespace AKUZ.Server
             qpcMovementDateLPU.Add(new Path(MOVEMENT.sipEmergencyEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, BaseObject.SSDisplayName));
             // StepAll adds every attribute of the movement on top of the patient name, birth date
             // and address paths.
-            qpcMovementDateLPU.Add(new StepAll());
+            qpcMovementDateLPU.Add(Step.All);
             qMovementDateLPU.ReturnAttributes = qpcMovementDateLPU;
             return qMovementDateLPU.Run();
         }

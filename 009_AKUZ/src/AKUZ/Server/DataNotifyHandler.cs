@@ -661,7 +661,7 @@ namespace AKUZ.Server
                         {
                             // A user operand that holds an object reference is set as an object
                             // instance. A null reference clears the attribute.
-                            BaseObject obj = bol.Obj != null ? BaseObject.GetInstance(bol.Entity, bol.Obj) : null;
+                            BaseObject obj = bol.PrimaryKey != null ? BaseObject.GetInstance(bol.EntityName, bol.PrimaryKey) : null;
                             brc.SetAttribute(p1, obj);
                             return;
                         }

@@ -1,3 +1,4 @@
+using System;
 using PriteTra.Common;
 using PriteTra.Expression;
 using System.Data;

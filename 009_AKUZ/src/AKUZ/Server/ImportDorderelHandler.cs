@@ -16,6 +16,7 @@ using PriteTra.Entities;
 using PriteTra.Processes;
 using PriteTra.Diagnostics;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 
 using PriteTra.Server;
@@ -263,7 +264,7 @@ namespace AKUZ.Server
                     q = query.Run();
                     ins.Add(52, q[0]);
                     // Insurer 53 is matched by code prefix, and the first match is used.
-                    query.Condition = new Criterion(ORGANIZATION.siaCode, new ConstOperand(53),CriterionOperator.BeginWith);
+                    query.Condition = new Criterion(ORGANIZATION.siaCode, new ConstOperand(53),CriterionOperator.StartsWith);
                     q = query.Run();
                     ins.Add(53, q[0]);
 

@@ -8,6 +8,7 @@ using PriteTra.Description;
 using VCLib.Common;
 using PriteTra.Expression;
 using AKUZ.Common;
+using PELVETEC.Common;
 
 namespace AKUZ.Server
 {

@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Threading;
 using AKUZ.Common;
+using PELVETEC.Common;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;
@@ -35,7 +36,7 @@ namespace AKUZ.Server
             String vPathBase = (String)process.Object;
             if (vPathBase == null)
             {
-                vPathBase = Path.Combine(AKUZ.Common.ImportConfiguration.VpolFolder, @"ws\data");
+                vPathBase = Path.Combine(PELVETEC.Common.ImportConfiguration.VpolFolder, @"ws\data");
             }
 
             // The static AutoResetEvent starts signalled, so only one Prepare across all instances

@@ -7,6 +7,8 @@ using System.Data.OleDb;
 using System.IO;
 using System.Threading;
 using AKUZ.Common;
+using PELVETEC.Common;
+using Path = System.IO.Path;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Description;

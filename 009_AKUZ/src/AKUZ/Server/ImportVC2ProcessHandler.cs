@@ -18,6 +18,7 @@ using PriteTra.Expression;
 using PriteTra.Processes;
 using AKUZ.Entities;
 using AKUZ.Common;
+using PELVETEC.Common;
 
 namespace AKUZ.Server
 {

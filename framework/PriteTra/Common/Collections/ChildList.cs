@@ -186,6 +186,16 @@ namespace PriteTra.Common.Collections
 		}
 
 		/// <summary>
+		/// The first child whose value at path is value: the same stored object for an object value, an equal value
+		/// otherwise (services.GetSuchObject(research, new Path(CALC_LINK_MEDICAL_SERVICE.sipMedicalService)));
+		/// null when there is none.
+		/// </summary>
+		public BaseObject GetSuchObject(object value, Path path)
+		{
+			return items.FirstOrDefault(c => c != null && BaseObject.SameValue(c.GetAttribute(path), value));
+		}
+
+		/// <summary>
 		/// A copy of the current children.
 		/// </summary>
 		public List<BaseObject> GetRealList()

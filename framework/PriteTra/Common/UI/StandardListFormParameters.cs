@@ -8,7 +8,7 @@ namespace PriteTra.Common.UI
 	/// change) and the filter the user starts with (PreferedFilterLexem), under Caption.
 	/// </summary>
 	[Serializable]
-	public class StandardListFormParameters
+	public class StandardListFormParameters : EntityContextProcessObject
 	{
 		public string Caption { get; set; }
 
@@ -24,12 +24,20 @@ namespace PriteTra.Common.UI
 			Entity = entity;
 		}
 
-		public string Entity { get; set; }
-
 		/// <summary>
-		/// Passed to the forms opened from the list.
+		/// A copy of the parameters given (every settable property, those of the base class too), so that a list
+		/// opened with it can be changed without changing the source.
 		/// </summary>
-		public string Context { get; set; }
+		public StandardListFormParameters(StandardListFormParameters source)
+		{
+			if (source == null)
+				return;
+			foreach (var property in typeof(StandardListFormParameters).GetProperties())
+			{
+				if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
+					property.SetValue(this, property.GetValue(source, null), null);
+			}
+		}
 
 		public bool MultiSelect { get; set; }
 

@@ -81,7 +81,14 @@ namespace VCLib.Client.UserInterface
 				page.Controls.Add(bar);
 			}
 			if (onClosed != null)
-				closeCallbacks[form] = onClosed;
+			{
+				closeCallbacks[form] = () =>
+				{
+					if (process != null && processOutput != null)
+						processOutput[process] = form.Data;
+					onClosed(process, processOutput);
+				};
+			}
 			tabs.TabPages.Add(page);
 			tabs.SelectedTab = page;
 			return new OpenUserFormReturn(null, DialogResult.None);
@@ -109,11 +116,11 @@ namespace VCLib.Client.UserInterface
 				return false;
 			form.Closing(discardData);
 			tabs.TabPages.Remove(page);
-			MdiFormResult callback;
+			Action callback;
 			if (closeCallbacks.TryGetValue(form, out callback))
 			{
 				closeCallbacks.Remove(form);
-				callback(form, form.Data);
+				callback();
 			}
 			page.Dispose();
 			return true;

@@ -22,7 +22,7 @@ namespace VCLib.Client.UserInterface
 	/// </summary>
 	public partial class MainForm : Form
 	{
-		private readonly Dictionary<IForm, MdiFormResult> closeCallbacks = new Dictionary<IForm, MdiFormResult>();
+		private readonly Dictionary<IForm, Action> closeCallbacks = new Dictionary<IForm, Action>();
 		private readonly Dictionary<string, object> controlCommands = new Dictionary<string, object>();
 		private ConfigStore machineConfig;
 		private ConfigStore guiConfig;

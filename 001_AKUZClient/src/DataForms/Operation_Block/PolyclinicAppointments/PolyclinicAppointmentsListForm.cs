@@ -1003,9 +1003,9 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                         // the dialog. Doctor-inspection entries are deleted without them. Both use
                         // the value 7.
                         if (ea != null)
-                            process = RegistrationEntryProcess.DeleteEntryProcess(ea, true, 7, null, f.ReasonTextBox.Text, f.TypeDeleteReason);
+                            process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ea, true, 7, null, f.ReasonTextBox.Text, f.TypeDeleteReason);
                         else
-                            process = RegistrationEntryProcess.DeleteEntryProcess(ei, false, 7);
+                            process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(ei, false, 7);
 
                         //ниже метод для устранения возможности удаления записи на осмотр \ назначения связанные с картой вызова у пациента
                         process.SetParameterValue("NotDeleteAmbulanceRecord", true);
@@ -1572,7 +1572,7 @@ namespace AKUZ.Client.DataForms.Operation_Block.PolyclinicAppointments
                                         var e1 = he[0] as ENTRY_PRE;
                                         // The pre-entry is deleted with the value 7. As with
                                         // appointments above, the linked medical record is kept.
-                                        var process = RegistrationEntryProcess.DeleteEntryProcess(e1, true, 7);
+                                        var process = PELVETEC.Processes.RegistrationEntryProcess.DeleteEntryProcess(e1, true, 7);
 
                                         //ниже метод для устранения возможности удаления записи на осмотр \ назначения связанные с картой вызова у пациента
                                         process.SetParameterValue("NotDeleteAmbulanceRecord", true);

@@ -1,0 +1,15 @@
+// Added (no file of 001 declares it): an action of the ARM workspaces. The patterns and ARM creators name it by
+// typeof(DiseaseHistoryAction) only; the ARM forms read its static Name (and Icon, which no file gives) by reflection and the
+// pattern that shows it runs it.
+namespace AKUZ.Client
+{
+	/// <summary>The ARM action DiseaseHistoryAction.</summary>
+	public class DiseaseHistoryAction : ActionBase
+	{
+		/// <summary>The name of the action (its class's DisplayName, else the class's name).</summary>
+		public static string Name { get; } = GetFromType(typeof(DiseaseHistoryAction));
+
+		/// <summary>The group of the action (its class's Category).</summary>
+		public static string GroupName { get; } = GetFromGroupAttribute(typeof(DiseaseHistoryAction));
+	}
+}
