@@ -183,7 +183,7 @@ namespace AKUZ.Client
                                     form.SchemaComponent = this;
                                     // Every form from this module is opened modally, through the
                                     // force-modal parameter.
-                                    process.SetParameterValue(OpenFormProcess.ForceModalParameter, true);
+                                    process.SetParameterValue(OpenFormProcess.ForceModal, true);
                                     process.Add(new Process(OpenFormProcess.Name, form));
                                 }
                             }

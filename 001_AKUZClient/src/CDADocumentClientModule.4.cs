@@ -56,8 +56,8 @@ namespace AKUZ.Client
             nbinfo.Fetch(false);
 
             labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.sipEhrRusAnhco4hvbo, EHR_RUS_ANHCO4HVBO.siaIdEHR));
-            labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.siaChildCount));
-            labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.siaFirstContactDate));
+            labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.lanlenorChildCount));
+            labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.lanlenorFirstContactDate));
             labodeli.FetchAttributes.Add(new Path(CDA_SECTION_LABODELI.sipEhrRusNoterddv83, EHR_RUS_NOTERDDV83.siaIdEHR));
             labodeli.Fetch(false);
             // The certificate is reached through the newborn section, and the labour section's

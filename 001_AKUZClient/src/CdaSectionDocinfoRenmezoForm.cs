@@ -118,7 +118,7 @@ namespace AKUZ.Client
         FetchAttributes = new PathsCollection { CARD_NOTE.siaDescr },
         HiddenFilterLexem = aFilter
       };
-      CARD_NOTE rc = OpenListProcess.OpenListModal(aParams) as CARD_NOTE;
+      CARD_NOTE rc = PriteTra.Processes.UI.OpenListProcess.OpenListModal(aParams) as CARD_NOTE;
 
       // A cancelled chooser returns null and leaves the current reference unchanged, though the
       // form is still marked dirty.

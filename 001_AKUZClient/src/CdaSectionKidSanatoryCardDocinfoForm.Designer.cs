@@ -19,15 +19,15 @@ namespace AKUZ.Client
     
     protected override void CustomInitControls()
     {
-      this.BeginDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.siaBeginDate);
+      this.BeginDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.lanlenorBeginDate);
       this.Connect(this.BeginDateVCLibDateBox);
-      this.EndDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.siaEndDate);
+      this.EndDateVCLibDateBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.lanlenorEndDate);
       this.Connect(this.EndDateVCLibDateBox);
-      this.InfectiousContactsDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.siaInfectiousContacts);
+      this.InfectiousContactsDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.lanlenorInfectiousContacts);
       this.Connect(this.InfectiousContactsDbcCheckBox);
-      this.SanatoryCardNumberDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.siaSanatoryCardNumber);
+      this.SanatoryCardNumberDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.lanlenorSanatoryCardNumber);
       this.Connect(this.SanatoryCardNumberDbcTextBox);
-      this.UniqueMisIdDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.siaUniqueMisId);
+      this.UniqueMisIdDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_DOCINFO.lanlenorUniqueMisId);
       this.Connect(this.UniqueMisIdDbcTextBox);
     }
 

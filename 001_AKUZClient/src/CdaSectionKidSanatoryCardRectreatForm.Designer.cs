@@ -19,7 +19,7 @@ namespace AKUZ.Client
     
     protected override void CustomInitControls()
     {
-      this.RecommendationDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_RECTREAT.siaRecommendation);
+      this.RecommendationDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_RECTREAT.lanlenorRecommendation);
       this.Connect(this.RecommendationDbcTextBox);
     }
 

@@ -19,13 +19,13 @@ namespace AKUZ.Client
     
     protected override void CustomInitControls()
     {
-      this.PerformedTreatmentDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.siaPerformedTreatment);
+      this.PerformedTreatmentDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.lanlenorPerformedTreatment);
       this.Connect(this.PerformedTreatmentDbcTextBox);
-      this.EpicrisisDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.siaEpicrisis);
+      this.EpicrisisDbcTextBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.lanlenorEpicrisis);
       this.Connect(this.EpicrisisDbcTextBox);
       this.EhrRus1s2j3cnmq4VCLibLinkBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.sipEhrRus1s2j3cnmq4);
       this.Connect(this.EhrRus1s2j3cnmq4VCLibLinkBox);
-      this.ExacerbationDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.siaExacerbation);
+      this.ExacerbationDbcCheckBox.SetDataPath(AKUZ.Entities.CDA_SECTION_KID_SANATORY_CARD_SUM.lanlenorExacerbation);
       this.Connect(this.ExacerbationDbcCheckBox);
     }
 

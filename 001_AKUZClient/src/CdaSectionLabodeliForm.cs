@@ -31,10 +31,10 @@ namespace AKUZ.Client
 
         protected override void CustomInitControls()
         {
-            FirstContactDateAKUZNumBox.SetDataPath(CDA_SECTION_LABODELI.siaFirstContactDate);
+            FirstContactDateAKUZNumBox.SetDataPath(CDA_SECTION_LABODELI.lanlenorFirstContactDate);
             Connect(FirstContactDateAKUZNumBox);
 
-            TermNumBox.SetDataPath(CDA_SECTION_LABODELI.siaTermOfDelivery);
+            TermNumBox.SetDataPath(CDA_SECTION_LABODELI.lanlenorTermOfDelivery);
             Connect(TermNumBox);
             
 
@@ -55,7 +55,7 @@ namespace AKUZ.Client
             EhrRusNoterddv83VCLibLinkBox.FetchAttributes = new PathsCollection { EHR_RUS_NOTERDDV83.siaIdEHR, EHR_RUS_NOTERDDV83.siaNameEHR };
 			Connect(EhrRusNoterddv83VCLibLinkBox);
             
-            ChildCountAKUZNumBox.SetDataPath(CDA_SECTION_LABODELI.siaChildCount);
+            ChildCountAKUZNumBox.SetDataPath(CDA_SECTION_LABODELI.lanlenorChildCount);
             Connect(ChildCountAKUZNumBox);
 
             EhrRus2PGIN0J8K4VCLibLinkBox.SetDataPath(CDA_SECTION_LABODELI.sipEhrRus2pgin0j8k4);

@@ -105,7 +105,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.CdaLinkedDocumentsInfosLabel);
 	this.Controls.Add(this.CdaLinkedDocumentsInfosDbcListView2);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionLinkedDocumentsForm";
 	this.Size = new System.Drawing.Size(464, 159);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -95,7 +95,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.LocalStatusLabel);
 	this.Controls.Add(this.LocalStatusDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionLocalStatusForm";
 	this.Size = new System.Drawing.Size(490, 131);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -94,7 +94,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.MedicalInterventionsLabel);
 	this.Controls.Add(this.MedicalInterventionsDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionMedicalInterventionsForm";
 	this.Size = new System.Drawing.Size(463, 129);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -92,7 +92,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.MentalStatusLabel);
 	this.Controls.Add(this.MentalStatusDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionMentalStatusForm";
 	this.Size = new System.Drawing.Size(388, 135);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

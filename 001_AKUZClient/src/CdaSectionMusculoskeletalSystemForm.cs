@@ -94,7 +94,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.MusculoskeletalSystemLabel);
 	this.Controls.Add(this.MusculoskeletalSystemDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionMusculoskeletalSystemForm";
 	this.Size = new System.Drawing.Size(490, 135);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

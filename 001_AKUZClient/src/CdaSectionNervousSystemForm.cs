@@ -95,7 +95,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.NervousSystemLabel);
 	this.Controls.Add(this.NervousSystemDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionNervousSystemForm";
 	this.Size = new System.Drawing.Size(490, 135);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -96,7 +96,7 @@ private void InitializeComponent()
 	this.BackgroundImage = global::AKUZ.Client.Properties.Resources.blueCDAFormFon;
 	this.Controls.Add(this.NonDrugTreatmentLabel);
 	this.Controls.Add(this.NonDrugTreatmentDbcTextBox);
-	this.FetchMode = PriteTra.UI.FetchMode.ToObject;
+	this.FetchMode = PriteTra.UI.FetchMode.Default;
 	this.Name = "CdaSectionNondrugTreatmentForm";
 	this.Size = new System.Drawing.Size(490, 135);
 	((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -66,7 +66,7 @@ namespace AKUZ.Client
             {
                 // Replace-mode merge copies the clone, including the new diagnosis, back into the
                 // bound section; then the view is refreshed and the form marked as changed.
-                CdaSectionPathanatdgnAutopsy.MergeFrom(forMergeandClone, MergeOverwriteMode.Replace, null);
+                CdaSectionPathanatdgnAutopsy.MergeFrom(forMergeandClone, PriteTra.Common.MergeOverwriteMode.Overwrite, null);
                 RefreshData();
                 SetDirty();
             }

@@ -221,7 +221,7 @@ namespace AKUZ.Client
                     }
                 }
             }
-            else if (sender is VCLibLinkBox)
+            else if (sender is PriteTra.UI.VCLibLinkBox)
             {
                 // Если редактировалась ссылка на объект
                 e = new OnEditedEventArgs();

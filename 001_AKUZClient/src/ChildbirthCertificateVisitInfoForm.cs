@@ -77,7 +77,7 @@ namespace AKUZ.Client {
           if (ChildbirthCertFssIntegrationClientModule.IsLoaded) {
             _contextCommands.AddToAll(ProcessCommand.CreateForObject("Отправить данные о посещениях", "SendVisitsProcessName"),
               "AKUZ.Client", "AKUZ.Client.Resources.send_message.ico", "Отправить данные о посещениях",
-            CommandDisplayStyle.ImageAndText, TextImageRelation.ImageBeforeText);
+            CommandDisplayStyle.ImageAndText, System.Windows.Forms.TextImageRelation.ImageBeforeText);
             _contextCommands.AddToAll(ProcessCommand.CreateForEntity("Очистить список используемых сертификатов", new Process("ChildbirthCleanSelectedCertificatesCashe")),
               "VCLib.Client", "VCLib.Client.Resources.red_list.ico", true);
           }

@@ -93,7 +93,7 @@ namespace AKUZ.Client
                     while (card != null);
                     break;
 
-                case CommandConst.CommandOpenForm:
+                case OpenFormProcess.Name:
                     {
                         process.SendOnServer = false;
                         Object context = process.GetParameter("Context");
@@ -115,7 +115,7 @@ namespace AKUZ.Client
                         {
                             formToOpen.Data = object_;
                             formToOpen.SchemaComponent = this;
-                            process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                            process.Add(new Process(OpenFormProcess.Name, formToOpen));
                         }
                     }
                     break;                
@@ -128,7 +128,7 @@ namespace AKUZ.Client
             {
                 // Runs after other modules have prepared the open, and only for the "clinical"
                 // context; other contexts are left to their own handlers.
-                if (process.Name == CommandConst.CommandOpenForm && process.GetParameter("Context") as string == ClinicalContext)
+                if (process.Name == OpenFormProcess.Name && process.GetParameter("Context") as string == ClinicalContext)
                 {
                     if (process.Object is BaseObject)
                     {
@@ -192,7 +192,7 @@ namespace AKUZ.Client
                         {
                             formToOpen.Data = object_;
                             formToOpen.SchemaComponent = this;
-                            process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                            process.Add(new Process(OpenFormProcess.Name, formToOpen));
                         }
                     }
                 }

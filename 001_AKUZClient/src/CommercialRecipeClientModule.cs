@@ -99,7 +99,7 @@ namespace AKUZ.Client
 
         public override void Prepare(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (process.Name == CommandConst.CommandOpenForm)
+            if (process.Name == OpenFormProcess.Name)
             {
                 string context = process.GetParameter("Context") as string;
                 BaseObject obj = (BaseObject)process.Object;
@@ -135,7 +135,7 @@ namespace AKUZ.Client
                     formToOpen.SchemaComponent = this;
                     // Forces the form to open modally, so the caller waits until it closes.
                     process.SetParameterValue("ForceModal", true);
-                    process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                    process.Add(new Process(OpenFormProcess.Name, formToOpen));
                 }
                 process.SendOnServer = false;
 

@@ -142,7 +142,7 @@ namespace AKUZ.Client
                             {
                                 formToOpen.Data = object_;
                                 formToOpen.SchemaComponent = this;
-                                process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                                process.Add(new Process(OpenFormProcess.Name, formToOpen));
                             }
                         }
                     }
@@ -152,7 +152,7 @@ namespace AKUZ.Client
         {
             if (stage == PriteTra.Common.NotifyStage.After)
             {
-                if (process.Name == CommandConst.CommandOpenForm)
+                if (process.Name == OpenFormProcess.Name)
                 {
                     process.SendOnServer = false;
                     string context = process.GetParameter("Context") as string;
@@ -168,7 +168,7 @@ namespace AKUZ.Client
                     {
                         formToOpen.Data = object_;
                         formToOpen.SchemaComponent = this;
-                        process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                        process.Add(new Process(OpenFormProcess.Name, formToOpen));
                     }
                 }
             }

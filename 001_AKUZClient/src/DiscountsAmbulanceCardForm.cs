@@ -183,7 +183,7 @@ namespace AKUZ.Client
 			object[] processParams = { copy.DiscountCards.AddNewChild(), true, "paidmodule", this, new Path(AMBULANCE_CARD.sicDiscountCards) };
 			if (OpenFormProcess.Run(processParams) is DISCOUNT_CARD)
 			{
-				this.AmbulanceCard.MergeFrom(copy, MergeOverwriteMode.OverwriteAll);
+				this.AmbulanceCard.MergeFrom(copy, PriteTra.Common.MergeOverwriteMode.Overwrite);
 				SetDirty();
 				RefreshData();
 			}

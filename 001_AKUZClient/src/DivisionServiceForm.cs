@@ -131,12 +131,12 @@ namespace AKUZ.Client
 					Criteria cr_Date = new Criteria(ConditionType.Or,
 						new Criteria(
 							new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(null)),
-							new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), AKUZ.Entities.OP.LESS_EQUAL)
+							new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual)
 							),
 
 						new Criteria(
-							new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), AKUZ.Entities.OP.GREATER_EQUAL),
-							new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), AKUZ.Entities.OP.LESS_EQUAL)
+							new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GreaterOrEqual),
+							new Criterion(new Path(MEDICAL_SERVICE.siaDateBegin), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.LessOrEqual)
 							)
 						);
 
@@ -192,35 +192,35 @@ namespace AKUZ.Client
 				// must start on or before DateBegin and end on or after DateEnd, or have no end.
 				// For an open-ended service it must end on or after DateBegin. Example: a service
 				// from 01.03 to 31.03 rejects a link ending on 15.03.
-				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), OP.LESS_EQUAL));
+				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.LessOrEqual));
 
 				Criteria cr1 = new Criteria(ConditionType.Or);
 				cr1.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateEnd), new ConstOperand(null)));
 				if (!DivisionService.DateEnd.IsNull)
-					cr1.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), OP.GREATER_EQUAL));
+					cr1.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), CriterionOperator.GreaterOrEqual));
 				else
-					cr1.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), OP.GREATER_EQUAL));
+					cr1.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.GreaterOrEqual));
 				cr.Add(cr1);
 
 				// The same coverage rule is applied to the room itself.
-				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), OP.LESS_EQUAL));
+				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.LessOrEqual));
 
 				Criteria cr2 = new Criteria(ConditionType.Or);
 				cr2.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateEnd), new ConstOperand(null)));
 				if (!DivisionService.DateEnd.IsNull)
-					cr2.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), OP.GREATER_EQUAL));
+					cr2.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), CriterionOperator.GreaterOrEqual));
 				else
-					cr2.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), OP.GREATER_EQUAL));
+					cr2.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.GreaterOrEqual));
 				cr.Add(cr2);
 
 				// The same coverage rule is applied to the room's operation block.
-				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), OP.LESS_EQUAL));
+				cr.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateBegin), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.LessOrEqual));
 				Criteria cr3 = new Criteria(ConditionType.Or);
 				cr3.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateEnd), new ConstOperand(null)));
 				if (!DivisionService.DateEnd.IsNull)
-					cr3.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), OP.GREATER_EQUAL));
+					cr3.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateEnd), new ConstOperand(DivisionService.DateEnd.Value), CriterionOperator.GreaterOrEqual));
 				else
-					cr3.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), OP.GREATER_EQUAL));
+					cr3.Add(new Criterion(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.sipOperationBlock, OPERATION_BLOCK.siaDateEnd), new ConstOperand(DivisionService.DateBegin.Value), CriterionOperator.GreaterOrEqual));
 				cr.Add(cr3);
 
 				operationRoomLinkDivQuery.ReturnAttributes.Add(new Path(OPERATION_ROOM_LINK_DIVISION.sipOperationRoom, OPERATION_ROOM.siaRoomNumber));
@@ -250,7 +250,7 @@ namespace AKUZ.Client
 				formPar.Context = "Назначение операционной";
 				formPar.FetchAttributes = new PathsCollection();
 				formPar.FetchAttributes.Add(BaseObject.SSDisplayName);
-				formPar.HiddenFilterLexem = new Criterion(OPERATION_ROOM.siaOperationRoomID, new ConstOperand(hideOperRooms.ToArray()), OP.NOT_IN);
+				formPar.HiddenFilterLexem = new Criterion(OPERATION_ROOM.siaOperationRoomID, new ConstOperand(hideOperRooms.ToArray()), CriterionOperator.NotIn);
 				formPar.MultiSelect = true;
 				formPar.SaveListState = false;
 				QueryResult result = OpenListProcess.OpenListModalMultiSelect(formPar);

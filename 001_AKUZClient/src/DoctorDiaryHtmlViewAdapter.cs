@@ -252,7 +252,7 @@ namespace AKUZ.Client
                             medicalExamination.IsNewHospital.Value = true;
                             if (this.CurrentCard != null)
                             {
-                                OpenFormProcess process = OpenFormProcess.Create(medicalExamination, true, this.Context, BaseForm);
+                                VCLib.Common.Process process = OpenFormProcess.Create(medicalExamination, true, this.Context, BaseForm);
                                 process.SetParameterValue("MovementCard", ((MEDICAL_EPISODE)this.CurrentCard).MedicalEpisodeID.Value);
                                 process.SetParameterValue("Division", this.CurrentCard.Division.DivisionID.Value);
                                 process.SetParameterValue("CurrentPost", this.CurrentPost);
@@ -261,7 +261,7 @@ namespace AKUZ.Client
                             }
                             else
                             {
-                                OpenFormProcess process = OpenFormProcess.Create(medicalExamination, true, this.Context, BaseForm);
+                                VCLib.Common.Process process = OpenFormProcess.Create(medicalExamination, true, this.Context, BaseForm);
                                 process.SetParameterValue("externalExamination", true);
                                 process.SetParameterValue("Division", this.CurrentDivision.DivisionID.Value);
                                 process.SetParameterValue("CurrentPost", this.CurrentPost);

@@ -214,7 +214,7 @@ namespace AKUZ.Client
         private void RecipesListView_OnOpen(object sender, DbcListViewEventArgs e)
         {
             object o = RecipesListView.SelectedObject.Clone();
-            OpenFormProcess p = OpenFormProcess.Create(o, true, null, null, null, true);
+            VCLib.Common.Process p = OpenFormProcess.Create(o, true, null, null, null, true);
             p.Run();
         }
 

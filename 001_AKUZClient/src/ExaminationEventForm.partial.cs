@@ -272,7 +272,7 @@ namespace AKUZ.Client
                 MessageBox.Show("Не выбран тип медосмотра!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            OpenFormProcess process = OpenFormProcess.Create(Event, true, "MVDExamination");
+            VCLib.Common.Process process = OpenFormProcess.Create(Event, true, "MVDExamination");
             process.Run();
             // The filter is rebuilt after the document editor closes, because owned documents may
             // have changed.

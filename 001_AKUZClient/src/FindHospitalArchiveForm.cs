@@ -70,7 +70,7 @@ namespace AKUZ.Client {
       DivisionLinkBox.SetSearchPath(DIVISION.siaCode, DIVISION.siaName);
       // Only divisions of the local main organisation can be chosen; SearchCard and the extended
       // search use the same filter.
-      DivisionLinkBox.HiddenFilter = new Criterion(DIVISION.sipBranch + "." + BRANCH.sipLpuMain, Op.EQ, LocalConfiguration.LpuMain);
+      DivisionLinkBox.HiddenFilter = new Criterion(DIVISION.sipBranch + "." + BRANCH.sipLpuMain, CriterionOperator.Equal, LocalConfiguration.LpuMain);
       Connect(DivisionLinkBox);
       FatherNameTextBox.SetDataPath(MEDICALCARD_ARCHIVE.siaFatherName);
       Connect(FatherNameTextBox);
@@ -205,21 +205,21 @@ namespace AKUZ.Client {
       Criteria result = new Criteria();
       string mask = matchCase ? string.Empty : "%";
       if (SearchParam.PatientCode != 0)
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaMedCardNumber, Op.EQ, SearchParam.PatientCode));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaMedCardNumber, CriterionOperator.Equal, SearchParam.PatientCode));
       if (SearchParam.ChildNumber != 0)
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaChildNumber, Op.EQ, SearchParam.ChildNumber));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaChildNumber, CriterionOperator.Equal, SearchParam.ChildNumber));
       if (SearchParam.LastName != null)
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaLastName, Op.LIKE, SearchParam.LastName + mask));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaLastName, CriterionOperator.Like, SearchParam.LastName + mask));
       if (SearchParam.FirstName != null)
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaFirstName, Op.LIKE, SearchParam.FirstName + mask));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaFirstName, CriterionOperator.Like, SearchParam.FirstName + mask));
       if (SearchParam.FatherName != null)
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaFatherName, Op.LIKE, SearchParam.FatherName + mask));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaFatherName, CriterionOperator.Like, SearchParam.FatherName + mask));
       DateTime bd;
       if (SearchParam.TryParseBirthday(out bd)) {
         // Only the birth year is used, e.g. 15.03.1980 gives 01.01.1980 inclusive to 01.01.1981
         // exclusive.
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaBirthday, Op.GE, new DateTime(bd.Year, 1, 1)));
-        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaBirthday, Op.LT, new DateTime(bd.Year + 1, 1, 1)));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaBirthday, CriterionOperator.GreaterOrEqual, new DateTime(bd.Year, 1, 1)));
+        result.Add(new Criterion(MEDICALCARD_ARCHIVE.siaBirthday, CriterionOperator.Less, new DateTime(bd.Year + 1, 1, 1)));
       }
       return result;
     }
@@ -302,9 +302,9 @@ namespace AKUZ.Client {
           DateTime end = begin.AddYears(1).AddDays(-1);
           Query query = new Query("AKUZ.MEDICALCARD_ARCHIVE");
           Criteria cr = new Criteria();
-          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.siaDateEnd), Op.GE, begin));
-          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.siaDateEnd), Op.LE, end));
-          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), Op.EQ, LocalConfiguration.LpuMain));
+          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.siaDateEnd), CriterionOperator.GreaterOrEqual, begin));
+          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.siaDateEnd), CriterionOperator.LessOrEqual, end));
+          cr.Add(new Criterion(new Path(MEDICALCARD_ARCHIVE.sipDivision, DIVISION.sipBranch, BRANCH.sipLpuMain), CriterionOperator.Equal, LocalConfiguration.LpuMain));
 
           // Exact name match (no trailing %), so "Иванов" does not also find "Иванова".
           cr.Add(GetPatientCondition(true));
@@ -452,7 +452,7 @@ namespace AKUZ.Client {
       attrs.Add(MEDICALCARD_ARCHIVE.siaFirstName);
       attrs.Add(MEDICALCARD_ARCHIVE.siaFatherName);
       fp.FetchAttributes = attrs;
-      fp.HiddenFilterLexem = new Criterion(MEDICALCARD_ARCHIVE.sipDivision + "." + DIVISION.sipBranch + "." + BRANCH.sipLpuMain, Op.EQ, LocalConfiguration.LpuMain);
+      fp.HiddenFilterLexem = new Criterion(MEDICALCARD_ARCHIVE.sipDivision + "." + DIVISION.sipBranch + "." + BRANCH.sipLpuMain, CriterionOperator.Equal, LocalConfiguration.LpuMain);
       fp.MultiSelect = false;
       fp.SaveListState = false;
       MEDICALCARD_ARCHIVE value = (MEDICALCARD_ARCHIVE)OpenListProcess.OpenListModal(fp);

@@ -437,7 +437,7 @@ namespace AKUZ.Client
 			// ResponseTextPanel
 			// 
 			ResponseTextPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			ResponseTextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.Xml;
+			ResponseTextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.XML;
 			ResponseTextPanel.Location = new Point(16, 238);
 			ResponseTextPanel.Name = "ResponseTextPanel";
 			ResponseTextPanel.Size = new Size(755, 121);

@@ -316,7 +316,7 @@ namespace AKUZ.Client
             // TextPanel
             // 
             this.TextPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.Unknown;
+            this.TextPanel.Language = VCLib.WinForms.Controls.ColoredPrivateItems.Language.None;
             this.TextPanel.Location = new System.Drawing.Point(3, 16);
             this.TextPanel.Name = "TextPanel";
             this.TextPanel.Size = new System.Drawing.Size(480, 236);

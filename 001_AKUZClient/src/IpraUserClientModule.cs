@@ -241,21 +241,21 @@ namespace AKUZ.Client {
 			result.Add(new ProcessKey(IpraPrgSubmitProcess, IPRA_PRG._Entity));
 			result.Add(new ProcessKey(IpraPrgAcceptProcess, IPRA_PRG._Entity));
 			result.Add(new ProcessKey(IpraPrgDeclineProcess, IPRA_PRG._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_BURO._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_DIC_REHAB_EVENT_TYPE._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MAIN._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_MED_SECTIONS._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PERSON._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_REQUIRED_HELP._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_ORGANIZATION._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, DEPARTMENT._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PROF_SECTIONS._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PSYCHO_PEDAGOG_SECTIONS._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_SOC_SECTIONS._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_FIZKULT_SECTIONS._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_PRG_RHB._Entity));
-			result.Add(new ProcessKey(PriteTraProcess.CommandOpenForm, IPRA_RHB_DIC._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_BURO._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_DIC_REHAB_EVENT_TYPE._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_MAIN._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_MED_SECTIONS._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_PERSON._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_REQUIRED_HELP._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_ORGANIZATION._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, DEPARTMENT._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_PROF_SECTIONS._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_PSYCHO_PEDAGOG_SECTIONS._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_SOC_SECTIONS._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_FIZKULT_SECTIONS._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_PRG._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_PRG_RHB._Entity));
+			result.Add(new ProcessKey(OpenFormProcess.Name, IPRA_RHB_DIC._Entity));
 			return result;
 		}
 
@@ -287,7 +287,7 @@ namespace AKUZ.Client {
 				case IpraPrgDeclineProcess:
 					ProcessPrgStateChange(this, process, processOutput);
 					break;
-				case PriteTraProcess.CommandOpenForm:
+				case OpenFormProcess.Name:
 					string contextStr = process.GetParameter("Context");
 					IForm form = null;
 					bool ipraPrgformEdit = false;
@@ -388,7 +388,7 @@ namespace AKUZ.Client {
 
 			// When run from a group process, keys come from every sibling process so one query and
 			// one prompt cover the whole selection; otherwise only this process's object is used.
-			if (process.ParentProcess != null && process.ParentProcess.Name == PriteTraProcess.GroupProcess) {
+			if (process.ParentProcess != null && process.ParentProcess.Name == GroupProcess.Name) {
 				foreach (Process pp in (IEnumerable)process.ParentProcess) {
 					BaseObject data = pp.Object as BaseObject;
 					if (data != null) {

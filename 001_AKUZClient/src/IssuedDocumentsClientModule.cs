@@ -36,7 +36,7 @@ namespace AKUZ.Client
             List<ProcessKey> keys = base.GetNotifyKeys();
             foreach (string entity in CARD_NOTE.CardNoteEntities)
             {
-                keys.Add(new ProcessKey(OpenFormProcess.ProcessName, entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, entity));
             }
             return keys;
         }
@@ -49,12 +49,12 @@ namespace AKUZ.Client
             keys.Add(new ProcessKey(DocumentMakeProcess.ProcessName, null));
             foreach (string entity in CARD_NOTE.CardNoteEntities)
             {
-                keys.Add(new ProcessKey(OpenFormProcess.ProcessName, entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, entity));
             }
             // Copies and recipients are opened directly in Prepare, while card notes are handled
             // in Notify.
-            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_COPYS._Entity));
-            keys.Add(new ProcessKey(OpenFormProcess.ProcessName, CARD_NOTE_RECIPIENT._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, CARD_NOTE_COPYS._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, CARD_NOTE_RECIPIENT._Entity));
             return keys;
         }
 
@@ -456,8 +456,8 @@ namespace AKUZ.Client
             if (bo is CARD_NOTE)
             {
                 collection.RemoveByName(Commands.PROPERTIES_COMMAND_NAME);
-                collection.AddToToolBar(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
-                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.ProcessName, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
+                collection.AddToToolBar(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Name, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
+                collection.AddToAll(ProcessCommand.CreateForObjectDefault(BaseObject.OpenFormCommandName, OpenFormProcess.Name, ProcessCommandPurpose.Open), ClientRoot.CLIENT_BASE_ICONS_PATH, "VCLib.Client.DbControls.Icons.Properties.ico");
             }
             else
             if (bo is CARD_NOTE_TEMPLATE)

@@ -149,8 +149,8 @@ namespace AKUZ.Client
                                                     new BaseObjectOperand(this.EmergencyEvent.AmbulanceCard.Patient)));
 						// Accepts referrals dated up to two days before the event. For example, an
 						// event on the 10th matches referrals dated from the 8th through the 10th.
-						condStart.Add(new Criterion(new DateAdd(DatePartEnum.Day, new ConstOperand(2), REFERRAL.siaReferralDate), new ConstOperand(this.EmergencyEvent.EventDate.Value), CriterionOperator.LeftAttrGrOrEqAttr));
-						condStart.Add(new Criterion(REFERRAL.siaReferralDate, new ConstOperand(this.EmergencyEvent.EventDate.Value), CriterionOperator.RightAttrGrOrEqAttr));
+						condStart.Add(new Criterion(new DateAdd(DatePartEnum.Day, new ConstOperand(2), REFERRAL.siaReferralDate), new ConstOperand(this.EmergencyEvent.EventDate.Value), CriterionOperator.GreaterOrEqual));
+						condStart.Add(new Criterion(REFERRAL.siaReferralDate, new ConstOperand(this.EmergencyEvent.EventDate.Value), CriterionOperator.LessOrEqual));
                         // Only referrals with no cancellation are considered.
                         condStart.Add(new Criterion(HOSPITALIZATION_REFERRAL.silCancelHospitalizationReferral,
                                                     new BaseObjectOperand("AKUZ.CANCEL_HOSPITALIZATION_REFERRAL", null)));

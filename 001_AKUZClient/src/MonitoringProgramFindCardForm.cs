@@ -21,6 +21,7 @@ using PriteTra.UI.Common;
 using AKUZ.Entities;
 using AKUZ.Processes;
 using PriteTra.Entities;
+using BaseObjectExtensions = PriteTra.Common.BaseObjectExtensions;
 
 namespace AKUZ.Client
 {

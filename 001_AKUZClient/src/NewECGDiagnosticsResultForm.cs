@@ -20,6 +20,7 @@ using PriteTra.Controls.ObjectList;
 using VMP.Entities;
 using PHARM.Entities;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using VCLib.WinForms.Controls;
 using VCLib.Entities;
 using VCLib.Common;

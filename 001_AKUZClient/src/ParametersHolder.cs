@@ -5,6 +5,7 @@ namespace AKUZ.Client
   using VCLib.Common;
   using PriteTra.Common;
   using PriteTra.Expression;
+  using PriteTra.Description;
   using System.Collections.Generic;
   using AKUZ.Entities;
 

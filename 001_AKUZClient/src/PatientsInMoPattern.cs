@@ -17,6 +17,7 @@ using PriteTra.UI.Common;
 using AKUZ.Common;
 using AKUZ.Entities;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using VCLib.Common;
 using VCLib.WinForms.Controls;
 using AKUZ.Client;

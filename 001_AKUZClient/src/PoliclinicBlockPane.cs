@@ -26,7 +26,7 @@ namespace AKUZ.Client
                 // any other Tag makes the click do nothing.
                 RootCommand rootCommand = (sender as Button).Tag as RootCommand;
                 if (rootCommand != null)
-                    pc = rootCommand.Command as ProcessCommand;
+                    pc = rootCommand.Action as ProcessCommand;
                 else
                     pc = (sender as Button).Tag as ProcessCommand;
 

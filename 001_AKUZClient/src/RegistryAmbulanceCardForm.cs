@@ -19,6 +19,7 @@ using PriteTra.Processes;
 using System.Diagnostics;
 using AKUZ.Client.Forms.Dialogs;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using System.Linq;
 using EHR.Client;
 using VCLib.Entities;

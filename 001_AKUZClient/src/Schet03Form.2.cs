@@ -24,6 +24,7 @@ using AKUZ.Client.Registry;
 using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using Path = PriteTra.Expression.Path;
+using File = System.IO.File;
 
 namespace AKUZ.Client
 {

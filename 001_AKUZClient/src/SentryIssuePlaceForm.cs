@@ -6,6 +6,7 @@ using PriteTra.ORM;
 using PriteTra.UI;
 using AKUZ.Entities;
 using STOR.Entities;
+using POST = AKUZ.Entities.POST;
 using PriteTra.Common;
 
 namespace AKUZ.Client

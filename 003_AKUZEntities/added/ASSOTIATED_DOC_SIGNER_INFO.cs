@@ -131,6 +131,14 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSnils]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSnils = new global::PriteTra.Expression.StepString(aSnils);
+
+		// The patronymic (a text box next to Surname and Name).
+		public const string aPatrName = "PatrName";
+		public global::PriteTra.Common.Fields.StringField PatrName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPatrName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPatrName = new global::PriteTra.Expression.StepString(aPatrName);
 		#endregion
 	}
 }

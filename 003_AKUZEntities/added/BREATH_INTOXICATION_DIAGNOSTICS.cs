@@ -95,6 +95,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStartTime]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaStartTime = new global::PriteTra.Expression.StepString(aStartTime);
+		// The measured breath alcohol (decimal: the forms compare it with the device error 0.161).
+		public const string aBreathAlcohole = "BreathAlcohole";
+		public global::PriteTra.Common.Fields.DecimalField BreathAlcohole
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aBreathAlcohole]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBreathAlcohole = new global::PriteTra.Expression.StepString(aBreathAlcohole);
 		#endregion
 	}
 }

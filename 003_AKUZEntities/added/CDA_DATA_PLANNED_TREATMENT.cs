@@ -135,6 +135,27 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRus9c3a9vr20r].Value = value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus9c3a9vr20r = new global::PriteTra.Expression.StepString(pEhrRus9c3a9vr20r);
+		// Bound to form controls (the control kind gives the type).
+		public const string aDescriptionTreatment = "DescriptionTreatment";
+		public global::PriteTra.Common.Fields.StringField DescriptionTreatment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDescriptionTreatment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDescriptionTreatment = new global::PriteTra.Expression.StepString(aDescriptionTreatment);
+
+		public const string aPlannedDateCompletionPOLT = "PlannedDateCompletionPOLT";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedDateCompletionPOLT
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedDateCompletionPOLT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedDateCompletionPOLT = new global::PriteTra.Expression.StepString(aPlannedDateCompletionPOLT);
+
+		public const string aPlannedStartPOLT = "PlannedStartPOLT";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedStartPOLT
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedStartPOLT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedStartPOLT = new global::PriteTra.Expression.StepString(aPlannedStartPOLT);
 		#endregion
 	}
 }

@@ -150,6 +150,48 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTotalFocalDose]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaTotalFocalDose = new global::PriteTra.Expression.StepString(aTotalFocalDose);
+		// Bound to form controls (the control kind gives the type).
+		public const string aDescriptionLocalization = "DescriptionLocalization";
+		public global::PriteTra.Common.Fields.StringField DescriptionLocalization
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDescriptionLocalization]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDescriptionLocalization = new global::PriteTra.Expression.StepString(aDescriptionLocalization);
+
+		public const string aDescriptionTreatmentMethod = "DescriptionTreatmentMethod";
+		public global::PriteTra.Common.Fields.StringField DescriptionTreatmentMethod
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDescriptionTreatmentMethod]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDescriptionTreatmentMethod = new global::PriteTra.Expression.StepString(aDescriptionTreatmentMethod);
+
+		public const string aFrequencyRadiotherapy = "FrequencyRadiotherapy";
+		public global::PriteTra.Common.Fields.StringField FrequencyRadiotherapy
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aFrequencyRadiotherapy]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFrequencyRadiotherapy = new global::PriteTra.Expression.StepString(aFrequencyRadiotherapy);
+
+		public const string aPlannedEndRadiationTherapy = "PlannedEndRadiationTherapy";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedEndRadiationTherapy
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedEndRadiationTherapy]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedEndRadiationTherapy = new global::PriteTra.Expression.StepString(aPlannedEndRadiationTherapy);
+
+		public const string aPlannedStartRadiotherapy = "PlannedStartRadiotherapy";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedStartRadiotherapy
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedStartRadiotherapy]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedStartRadiotherapy = new global::PriteTra.Expression.StepString(aPlannedStartRadiotherapy);
+
+		public const string aPlannedStartTreatment = "PlannedStartTreatment";
+		public global::PriteTra.Common.Fields.DateTimeField PlannedStartTreatment
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aPlannedStartTreatment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPlannedStartTreatment = new global::PriteTra.Expression.StepString(aPlannedStartTreatment);
 		#endregion
 	}
 }

@@ -269,6 +269,20 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aDateDgn]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaDateDgn = new global::PriteTra.Expression.StepString(aDateDgn);
+		// Bound to form controls (the control kind gives the type).
+		public const string aClinicalDgn = "ClinicalDgn";
+		public global::PriteTra.Common.Fields.StringField ClinicalDgn
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aClinicalDgn]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaClinicalDgn = new global::PriteTra.Expression.StepString(aClinicalDgn);
+
+		public const string aUnderlyinTumorSign = "UnderlyinTumorSign";
+		public global::PriteTra.Common.Fields.BoolField UnderlyinTumorSign
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aUnderlyinTumorSign]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaUnderlyinTumorSign = new global::PriteTra.Expression.StepString(aUnderlyinTumorSign);
 		#endregion
 	}
 }

@@ -187,6 +187,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aClinicalDiagnosis]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaClinicalDiagnosis = new global::PriteTra.Expression.StepString(aClinicalDiagnosis);
+		// Bound to form controls (the control kind gives the type).
+		public const string aFirstTimeDiagnosis = "FirstTimeDiagnosis";
+		public global::PriteTra.Common.Fields.DateTimeField FirstTimeDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aFirstTimeDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFirstTimeDiagnosis = new global::PriteTra.Expression.StepString(aFirstTimeDiagnosis);
 		#endregion
 	}
 }

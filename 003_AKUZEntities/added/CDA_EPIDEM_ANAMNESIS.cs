@@ -80,5 +80,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaEpidemAnamnesisID = new StepString(aCdaEpidemAnamnesisID);
 		public static readonly StepString sipCdaAnamnesisLife = new StepString(pCdaAnamnesisLife);
 		#endregion
+
+		#region Attributes the client forms use
+		// Bound to form controls (the control kind gives the type).
+		public const string aEpidemAnamnesisText = "EpidemAnamnesisText";
+		public global::PriteTra.Common.Fields.StringField EpidemAnamnesisText
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEpidemAnamnesisText]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEpidemAnamnesisText = new global::PriteTra.Expression.StepString(aEpidemAnamnesisText);
+		#endregion
 	}
 }

@@ -112,6 +112,41 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeeID]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEmployeeID = new global::PriteTra.Expression.StepString(aEmployeeID);
+		// Bound to form controls (the control kind gives the type).
+		public const string aEmployeeAddress = "EmployeeAddress";
+		public global::PriteTra.Common.Fields.StringField EmployeeAddress
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeeAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmployeeAddress = new global::PriteTra.Expression.StepString(aEmployeeAddress);
+
+		public const string aEmployeePhone = "EmployeePhone";
+		public global::PriteTra.Common.Fields.StringField EmployeePhone
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeePhone]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmployeePhone = new global::PriteTra.Expression.StepString(aEmployeePhone);
+
+		public const string aEmployeeSnils = "EmployeeSnils";
+		public global::PriteTra.Common.Fields.StringField EmployeeSnils
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEmployeeSnils]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEmployeeSnils = new global::PriteTra.Expression.StepString(aEmployeeSnils);
+
+		public const string aSendingOrganizationName = "SendingOrganizationName";
+		public global::PriteTra.Common.Fields.StringField SendingOrganizationName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSendingOrganizationName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSendingOrganizationName = new global::PriteTra.Expression.StepString(aSendingOrganizationName);
+
+		public const string aSendingOrganizationPhone = "SendingOrganizationPhone";
+		public global::PriteTra.Common.Fields.StringField SendingOrganizationPhone
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSendingOrganizationPhone]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSendingOrganizationPhone = new global::PriteTra.Expression.StepString(aSendingOrganizationPhone);
 		#endregion
 
 		#region Attributes the client forms use

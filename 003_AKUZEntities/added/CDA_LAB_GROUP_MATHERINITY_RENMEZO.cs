@@ -80,5 +80,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaLabGroupMatherinityRenmezoID = new StepString(aCdaLabGroupMatherinityRenmezoID);
 		public static readonly StepString silCdaLabIndicatorBloodRenmezo = new StepString(lCdaLabIndicatorBloodRenmezo);
 		#endregion
+
+		#region Attributes the client forms use
+		// Bound to form controls (the control kind gives the type).
+		public const string aStudiesArbitraryGrouping = "StudiesArbitraryGrouping";
+		public global::PriteTra.Common.Fields.StringField StudiesArbitraryGrouping
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStudiesArbitraryGrouping]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaStudiesArbitraryGrouping = new global::PriteTra.Expression.StepString(aStudiesArbitraryGrouping);
+		#endregion
 	}
 }

@@ -95,6 +95,20 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResultSetDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaResultSetDate = new global::PriteTra.Expression.StepString(aResultSetDate);
+		// Bound to form controls (the control kind gives the type).
+		public const string aResultNote = "ResultNote";
+		public global::PriteTra.Common.Fields.StringField ResultNote
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aResultNote]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResultNote = new global::PriteTra.Expression.StepString(aResultNote);
+
+		public const string aStudiesGroup = "StudiesGroup";
+		public global::PriteTra.Common.Fields.StringField StudiesGroup
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStudiesGroup]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaStudiesGroup = new global::PriteTra.Expression.StepString(aStudiesGroup);
 		#endregion
 	}
 }

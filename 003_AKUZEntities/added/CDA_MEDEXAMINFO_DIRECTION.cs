@@ -119,6 +119,20 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aCompletionDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCompletionDate = new global::PriteTra.Expression.StepString(aCompletionDate);
+		// Bound to form controls (the control kind gives the type).
+		public const string aDocRefExtension = "DocRefExtension";
+		public global::PriteTra.Common.Fields.StringField DocRefExtension
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocRefExtension]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocRefExtension = new global::PriteTra.Expression.StepString(aDocRefExtension);
+
+		public const string aDocRefId = "DocRefId";
+		public global::PriteTra.Common.Fields.StringField DocRefId
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocRefId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocRefId = new global::PriteTra.Expression.StepString(aDocRefId);
 		#endregion
 	}
 }

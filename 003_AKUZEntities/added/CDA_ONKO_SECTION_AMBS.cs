@@ -149,6 +149,13 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRusH10OAVSRR4].Value = value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRusH10OAVSRR4 = new global::PriteTra.Expression.StepString(pEhrRusH10OAVSRR4);
+		// Bound to form controls (the control kind gives the type).
+		public const string aEventID = "EventID";
+		public global::PriteTra.Common.Fields.StringField EventID
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aEventID]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEventID = new global::PriteTra.Expression.StepString(aEventID);
 		#endregion
 	}
 }

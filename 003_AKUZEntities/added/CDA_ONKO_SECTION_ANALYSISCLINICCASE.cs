@@ -104,6 +104,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aAnalysisDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaAnalysisDate = new global::PriteTra.Expression.StepString(aAnalysisDate);
+		// Bound to form controls (the control kind gives the type).
+		public const string aAnalysisData = "AnalysisData";
+		public global::PriteTra.Common.Fields.StringField AnalysisData
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAnalysisData]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAnalysisData = new global::PriteTra.Expression.StepString(aAnalysisData);
 		#endregion
 	}
 }

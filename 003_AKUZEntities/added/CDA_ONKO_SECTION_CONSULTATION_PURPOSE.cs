@@ -141,6 +141,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aObjectiveStatus]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaObjectiveStatus = new global::PriteTra.Expression.StepString(aObjectiveStatus);
+		// Bound to form controls (the control kind gives the type).
+		public const string aReceiveTreatment = "ReceiveTreatment";
+		public global::PriteTra.Common.Fields.StringField ReceiveTreatment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aReceiveTreatment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaReceiveTreatment = new global::PriteTra.Expression.StepString(aReceiveTreatment);
 		#endregion
 	}
 }

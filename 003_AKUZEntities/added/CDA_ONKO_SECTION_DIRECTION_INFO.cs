@@ -134,6 +134,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAnamnesis]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaAnamnesis = new global::PriteTra.Expression.StepString(aAnamnesis);
+		// Bound to form controls (the control kind gives the type).
+		public const string aBiologicalResearchTask = "BiologicalResearchTask";
+		public global::PriteTra.Common.Fields.StringField BiologicalResearchTask
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aBiologicalResearchTask]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBiologicalResearchTask = new global::PriteTra.Expression.StepString(aBiologicalResearchTask);
 		#endregion
 	}
 }

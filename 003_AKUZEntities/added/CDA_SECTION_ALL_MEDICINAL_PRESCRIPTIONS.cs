@@ -95,5 +95,15 @@ namespace AKUZ.Entities
 		public static readonly StepString sipCdaCompletedPrescriptions = new StepString(pCdaCompletedPrescriptions);
 		public static readonly StepString sipCdaDocumentCompletedMedApp = new StepString(pCdaDocumentCompletedMedApp);
 		#endregion
+
+		#region Attributes the client forms use
+		// Bound to form controls (the control kind gives the type).
+		public const string aIsAllergicReactionsExists = "IsAllergicReactionsExists";
+		public global::PriteTra.Common.Fields.BoolField IsAllergicReactionsExists
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIsAllergicReactionsExists]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIsAllergicReactionsExists = new global::PriteTra.Expression.StepString(aIsAllergicReactionsExists);
+		#endregion
 	}
 }

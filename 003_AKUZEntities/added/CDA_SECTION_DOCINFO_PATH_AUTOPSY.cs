@@ -80,5 +80,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaCdaSectionDocinfoPathAutopsyID = new StepString(aCdaSectionDocinfoPathAutopsyID);
 		public static readonly StepString sipCdaDocumentPathoanatomicAutopsy = new StepString(pCdaDocumentPathoanatomicAutopsy);
 		#endregion
+
+		#region Attributes the client forms use
+		// Bound to form controls (the control kind gives the type).
+		public const string aAutopsyNumber = "AutopsyNumber";
+		public global::PriteTra.Common.Fields.StringField AutopsyNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aAutopsyNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaAutopsyNumber = new global::PriteTra.Expression.StepString(aAutopsyNumber);
+		#endregion
 	}
 }

@@ -87,5 +87,31 @@ namespace AKUZ.Entities
 		public static readonly StepString siaAccompanyNeedSign = new StepString(aAccompanyNeedSign);
 		public static readonly StepString sipCdaDocumentSanatoryCard = new StepString(pCdaDocumentSanatoryCard);
 		#endregion
+
+		#region Attributes the client forms use
+		// Bound to form controls (the control kind gives the type).
+		public const string aSanatoryCardNumber = "SanatoryCardNumber";
+		public global::PriteTra.Common.Fields.StringField SanatoryCardNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSanatoryCardNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSanatoryCardNumber = new global::PriteTra.Expression.StepString(aSanatoryCardNumber);
+		// References bound to link boxes (the link box names the EHR reference).
+		public const string pResidenceClimate = "ResidenceClimate";
+		public global::EHR.Entities.EHR_RUS_OGUA9DD8PM ResidenceClimate
+		{
+			get { return (global::EHR.Entities.EHR_RUS_OGUA9DD8PM)Fields[pResidenceClimate].Value; }
+			set { Fields[pResidenceClimate].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipResidenceClimate = new global::PriteTra.Expression.StepString(pResidenceClimate);
+
+		public const string pClimaticFactors = "ClimaticFactors";
+		public global::EHR.Entities.EHR_RUS_TK8NSE8KN9 ClimaticFactors
+		{
+			get { return (global::EHR.Entities.EHR_RUS_TK8NSE8KN9)Fields[pClimaticFactors].Value; }
+			set { Fields[pClimaticFactors].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipClimaticFactors = new global::PriteTra.Expression.StepString(pClimaticFactors);
+		#endregion
 	}
 }

@@ -96,6 +96,20 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRus876TV2P893].Value = value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus876TV2P893 = new global::PriteTra.Expression.StepString(pEhrRus876TV2P893);
+		// Bound to form controls (the control kind gives the type).
+		public const string aMedDocValidityPeriod = "MedDocValidityPeriod";
+		public global::PriteTra.Common.Fields.DateTimeField MedDocValidityPeriod
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aMedDocValidityPeriod]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedDocValidityPeriod = new global::PriteTra.Expression.StepString(aMedDocValidityPeriod);
+
+		public const string aSportType = "SportType";
+		public global::PriteTra.Common.Fields.StringField SportType
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSportType]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSportType = new global::PriteTra.Expression.StepString(aSportType);
 		#endregion
 	}
 }

@@ -134,6 +134,34 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aComment]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
+		// Bound to form controls (the control kind gives the type).
+		public const string aInfectiousPatientsFIO = "InfectiousPatientsFIO";
+		public global::PriteTra.Common.Fields.StringField InfectiousPatientsFIO
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInfectiousPatientsFIO]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInfectiousPatientsFIO = new global::PriteTra.Expression.StepString(aInfectiousPatientsFIO);
+
+		public const string aInstitutionName = "InstitutionName";
+		public global::PriteTra.Common.Fields.StringField InstitutionName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInstitutionName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInstitutionName = new global::PriteTra.Expression.StepString(aInstitutionName);
+
+		public const string aIsInfectiousPatientsContactExists = "IsInfectiousPatientsContactExists";
+		public global::PriteTra.Common.Fields.BoolField IsInfectiousPatientsContactExists
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIsInfectiousPatientsContactExists]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIsInfectiousPatientsContactExists = new global::PriteTra.Expression.StepString(aIsInfectiousPatientsContactExists);
+
+		public const string aReferenceNumber = "ReferenceNumber";
+		public global::PriteTra.Common.Fields.StringField ReferenceNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aReferenceNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaReferenceNumber = new global::PriteTra.Expression.StepString(aReferenceNumber);
 		#endregion
 	}
 }

@@ -97,6 +97,21 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaComment = new global::PriteTra.Expression.StepString(aComment);
 
+		// The series and number of the medical conclusion (text; the number is padded to seven digits by the form).
+		public const string aMedConclusionSeries = "MedConclusionSeries";
+		public global::PriteTra.Common.Fields.StringField MedConclusionSeries
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMedConclusionSeries]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedConclusionSeries = new global::PriteTra.Expression.StepString(aMedConclusionSeries);
+
+		public const string aMedConclusionNumber = "MedConclusionNumber";
+		public global::PriteTra.Common.Fields.StringField MedConclusionNumber
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMedConclusionNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMedConclusionNumber = new global::PriteTra.Expression.StepString(aMedConclusionNumber);
+
 		public const string pEhrRus876TV2P893 = "EhrRus876TV2P893";
 		public global::EHR.Entities.EHR_RUS_876TV2P893 EhrRus876TV2P893
 		{

@@ -378,6 +378,260 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRusS34V9KPD7G].Value = value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRusS34V9KPD7G = new global::PriteTra.Expression.StepString(pEhrRusS34V9KPD7G);
+		// Bound to form controls (the control kind gives the type).
+		public const string aDescNaturePain = "DescNaturePain";
+		public global::PriteTra.Common.Fields.StringField DescNaturePain
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDescNaturePain]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDescNaturePain = new global::PriteTra.Expression.StepString(aDescNaturePain);
+
+		public const string aDocDescSpeech = "DocDescSpeech";
+		public global::PriteTra.Common.Fields.StringField DocDescSpeech
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescSpeech]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescSpeech = new global::PriteTra.Expression.StepString(aDocDescSpeech);
+
+		public const string aDocDescr = "DocDescr";
+		public global::PriteTra.Common.Fields.StringField DocDescr
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescr]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescr = new global::PriteTra.Expression.StepString(aDocDescr);
+
+		public const string aDocDescrCoord = "DocDescrCoord";
+		public global::PriteTra.Common.Fields.StringField DocDescrCoord
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrCoord]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrCoord = new global::PriteTra.Expression.StepString(aDocDescrCoord);
+
+		public const string aDocDescrECG = "DocDescrECG";
+		public global::PriteTra.Common.Fields.StringField DocDescrECG
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrECG]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrECG = new global::PriteTra.Expression.StepString(aDocDescrECG);
+
+		public const string aDocDescrEmo = "DocDescrEmo";
+		public global::PriteTra.Common.Fields.StringField DocDescrEmo
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrEmo]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrEmo = new global::PriteTra.Expression.StepString(aDocDescrEmo);
+
+		public const string aDocDescrExtra = "DocDescrExtra";
+		public global::PriteTra.Common.Fields.StringField DocDescrExtra
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrExtra]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrExtra = new global::PriteTra.Expression.StepString(aDocDescrExtra);
+
+		public const string aDocDescrLocal = "DocDescrLocal";
+		public global::PriteTra.Common.Fields.StringField DocDescrLocal
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrLocal]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrLocal = new global::PriteTra.Expression.StepString(aDocDescrLocal);
+
+		public const string aDocDescrMenin = "DocDescrMenin";
+		public global::PriteTra.Common.Fields.StringField DocDescrMenin
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrMenin]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrMenin = new global::PriteTra.Expression.StepString(aDocDescrMenin);
+
+		public const string aDocDescrPol = "DocDescrPol";
+		public global::PriteTra.Common.Fields.StringField DocDescrPol
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrPol]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrPol = new global::PriteTra.Expression.StepString(aDocDescrPol);
+
+		public const string aDocDescrSens = "DocDescrSens";
+		public global::PriteTra.Common.Fields.StringField DocDescrSens
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrSens]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrSens = new global::PriteTra.Expression.StepString(aDocDescrSens);
+
+		public const string aDocDescrSkullNerves = "DocDescrSkullNerves";
+		public global::PriteTra.Common.Fields.StringField DocDescrSkullNerves
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrSkullNerves]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrSkullNerves = new global::PriteTra.Expression.StepString(aDocDescrSkullNerves);
+
+		public const string aDocDescrSpinal = "DocDescrSpinal";
+		public global::PriteTra.Common.Fields.StringField DocDescrSpinal
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrSpinal]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrSpinal = new global::PriteTra.Expression.StepString(aDocDescrSpinal);
+
+		public const string aDocDescrVegSyst = "DocDescrVegSyst";
+		public global::PriteTra.Common.Fields.StringField DocDescrVegSyst
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrVegSyst]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrVegSyst = new global::PriteTra.Expression.StepString(aDocDescrVegSyst);
+
+		public const string aDocDescrVertebral = "DocDescrVertebral";
+		public global::PriteTra.Common.Fields.StringField DocDescrVertebral
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrVertebral]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrVertebral = new global::PriteTra.Expression.StepString(aDocDescrVertebral);
+
+		public const string aDocDescrpPropulsion = "DocDescrpPropulsion";
+		public global::PriteTra.Common.Fields.StringField DocDescrpPropulsion
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDescrpPropulsion]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDescrpPropulsion = new global::PriteTra.Expression.StepString(aDocDescrpPropulsion);
+
+		public const string aDocDesrPelvic = "DocDesrPelvic";
+		public global::PriteTra.Common.Fields.StringField DocDesrPelvic
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDocDesrPelvic]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDocDesrPelvic = new global::PriteTra.Expression.StepString(aDocDesrPelvic);
+
+		public const string aFetalMov = "FetalMov";
+		public global::PriteTra.Common.Fields.BoolField FetalMov
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aFetalMov]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFetalMov = new global::PriteTra.Expression.StepString(aFetalMov);
+
+		public const string aHeartNoise = "HeartNoise";
+		public global::PriteTra.Common.Fields.BoolField HeartNoise
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aHeartNoise]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHeartNoise = new global::PriteTra.Expression.StepString(aHeartNoise);
+
+		public const string aHeartbeatFetal = "HeartbeatFetal";
+		public global::PriteTra.Common.Fields.BoolField HeartbeatFetal
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aHeartbeatFetal]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHeartbeatFetal = new global::PriteTra.Expression.StepString(aHeartbeatFetal);
+
+		public const string aIndicationsHospital = "IndicationsHospital";
+		public global::PriteTra.Common.Fields.BoolField IndicationsHospital
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIndicationsHospital]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIndicationsHospital = new global::PriteTra.Expression.StepString(aIndicationsHospital);
+
+		public const string aLifeConditions = "LifeConditions";
+		public global::PriteTra.Common.Fields.BoolField LifeConditions
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aLifeConditions]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLifeConditions = new global::PriteTra.Expression.StepString(aLifeConditions);
+
+		public const string aPainSyndr = "PainSyndr";
+		public global::PriteTra.Common.Fields.BoolField PainSyndr
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPainSyndr]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPainSyndr = new global::PriteTra.Expression.StepString(aPainSyndr);
+
+		public const string aPrenatalScreening = "PrenatalScreening";
+		public global::PriteTra.Common.Fields.BoolField PrenatalScreening
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPrenatalScreening]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPrenatalScreening = new global::PriteTra.Expression.StepString(aPrenatalScreening);
+
+		public const string aPresenceCardioSchock = "PresenceCardioSchock";
+		public global::PriteTra.Common.Fields.BoolField PresenceCardioSchock
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceCardioSchock]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceCardioSchock = new global::PriteTra.Expression.StepString(aPresenceCardioSchock);
+
+		public const string aPresenceContrTransp = "PresenceContrTransp";
+		public global::PriteTra.Common.Fields.StringField PresenceContrTransp
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPresenceContrTransp]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceContrTransp = new global::PriteTra.Expression.StepString(aPresenceContrTransp);
+
+		public const string aPresenceContraindications = "PresenceContraindications";
+		public global::PriteTra.Common.Fields.BoolField PresenceContraindications
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceContraindications]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceContraindications = new global::PriteTra.Expression.StepString(aPresenceContraindications);
+
+		public const string aPresenceDis = "PresenceDis";
+		public global::PriteTra.Common.Fields.BoolField PresenceDis
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceDis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceDis = new global::PriteTra.Expression.StepString(aPresenceDis);
+
+		public const string aPresenceNecroz = "PresenceNecroz";
+		public global::PriteTra.Common.Fields.BoolField PresenceNecroz
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceNecroz]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceNecroz = new global::PriteTra.Expression.StepString(aPresenceNecroz);
+
+		public const string aPresenceOperationAort = "PresenceOperationAort";
+		public global::PriteTra.Common.Fields.BoolField PresenceOperationAort
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresenceOperationAort]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresenceOperationAort = new global::PriteTra.Expression.StepString(aPresenceOperationAort);
+
+		public const string aPresencePercutaneous = "PresencePercutaneous";
+		public global::PriteTra.Common.Fields.BoolField PresencePercutaneous
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aPresencePercutaneous]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPresencePercutaneous = new global::PriteTra.Expression.StepString(aPresencePercutaneous);
+
+		public const string aRefusalHosp = "RefusalHosp";
+		public global::PriteTra.Common.Fields.BoolField RefusalHosp
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aRefusalHosp]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRefusalHosp = new global::PriteTra.Expression.StepString(aRefusalHosp);
+
+		public const string aShortnessBreath = "ShortnessBreath";
+		public global::PriteTra.Common.Fields.BoolField ShortnessBreath
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aShortnessBreath]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaShortnessBreath = new global::PriteTra.Expression.StepString(aShortnessBreath);
+
+		public const string aWheezingPresence = "WheezingPresence";
+		public global::PriteTra.Common.Fields.BoolField WheezingPresence
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aWheezingPresence]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaWheezingPresence = new global::PriteTra.Expression.StepString(aWheezingPresence);
+		// References bound to link boxes (the link box names the EHR reference).
+		public const string pEhrRusBo2nf8pt7nMed = "EhrRusBo2nf8pt7nMed";
+		public global::EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7nMed
+		{
+			get { return (global::EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7nMed].Value; }
+			set { Fields[pEhrRusBo2nf8pt7nMed].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusBo2nf8pt7nMed = new global::PriteTra.Expression.StepString(pEhrRusBo2nf8pt7nMed);
+
+		public const string pEhrRusBo2nf8pt7nObst = "EhrRusBo2nf8pt7nObst";
+		public global::EHR.Entities.EHR_RUS_BO2NF8PT7N EhrRusBo2nf8pt7nObst
+		{
+			get { return (global::EHR.Entities.EHR_RUS_BO2NF8PT7N)Fields[pEhrRusBo2nf8pt7nObst].Value; }
+			set { Fields[pEhrRusBo2nf8pt7nObst].Value = value; }
+		}
+		public static readonly global::PriteTra.Expression.StepString sipEhrRusBo2nf8pt7nObst = new global::PriteTra.Expression.StepString(pEhrRusBo2nf8pt7nObst);
 		#endregion
 	}
 }

@@ -303,6 +303,27 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aSymptomsDiscoveryDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSymptomsDiscoveryDate = new global::PriteTra.Expression.StepString(aSymptomsDiscoveryDate);
+		// Bound to form controls (the control kind gives the type).
+		public const string aONMKReasons = "ONMKReasons";
+		public global::PriteTra.Common.Fields.StringField ONMKReasons
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aONMKReasons]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaONMKReasons = new global::PriteTra.Expression.StepString(aONMKReasons);
+
+		public const string aONMKSignsOnWaking = "ONMKSignsOnWaking";
+		public global::PriteTra.Common.Fields.BoolField ONMKSignsOnWaking
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aONMKSignsOnWaking]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaONMKSignsOnWaking = new global::PriteTra.Expression.StepString(aONMKSignsOnWaking);
+
+		public const string aONMKTreatment = "ONMKTreatment";
+		public global::PriteTra.Common.Fields.StringField ONMKTreatment
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aONMKTreatment]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaONMKTreatment = new global::PriteTra.Expression.StepString(aONMKTreatment);
 		#endregion
 	}
 }

@@ -141,6 +141,27 @@ namespace AKUZ.Entities
 			set { Fields[pEhrRus9ackkujqoq].Value = value; }
 		}
 		public static readonly global::PriteTra.Expression.StepString sipEhrRus9ackkujqoq = new global::PriteTra.Expression.StepString(pEhrRus9ackkujqoq);
+		// Bound to form controls (the control kind gives the type).
+		public const string aDonorSign = "DonorSign";
+		public global::PriteTra.Common.Fields.BoolField DonorSign
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aDonorSign]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDonorSign = new global::PriteTra.Expression.StepString(aDonorSign);
+
+		public const string aOosyteId = "OosyteId";
+		public global::PriteTra.Common.Fields.StringField OosyteId
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aOosyteId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaOosyteId = new global::PriteTra.Expression.StepString(aOosyteId);
+
+		public const string aResultConstDateExodus = "ResultConstDateExodus";
+		public global::PriteTra.Common.Fields.DateTimeField ResultConstDateExodus
+		{
+			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResultConstDateExodus]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaResultConstDateExodus = new global::PriteTra.Expression.StepString(aResultConstDateExodus);
 		#endregion
 	}
 }

@@ -157,6 +157,13 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aResearchDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaResearchDate = new global::PriteTra.Expression.StepString(aResearchDate);
+		// Bound to form controls (the control kind gives the type).
+		public const string aInstrumentalProtocol = "InstrumentalProtocol";
+		public global::PriteTra.Common.Fields.StringField InstrumentalProtocol
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInstrumentalProtocol]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInstrumentalProtocol = new global::PriteTra.Expression.StepString(aInstrumentalProtocol);
 		#endregion
 	}
 }

@@ -123,5 +123,15 @@ namespace AKUZ.Entities
 		public static readonly StepString siaIVLinReanimationCount = new StepString(aIVLinReanimationCount);
 		public static readonly StepString sicDayInReanimSyndromeCollections = new StepString(cDayInReanimSyndromeCollections);
 		#endregion
+
+		#region Attributes the client forms use
+		// The count of HD services in reanimation (int, summed like IVLinReanimationCount).
+		public const string aHDinReanimationCount = "HDinReanimationCount";
+		public global::PriteTra.Common.Fields.IntField HDinReanimationCount
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aHDinReanimationCount]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHDinReanimationCount = new global::PriteTra.Expression.StepString(aHDinReanimationCount);
+		#endregion
 	}
 }

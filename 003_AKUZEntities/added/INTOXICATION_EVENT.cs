@@ -183,6 +183,20 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aProtocolNumber]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaProtocolNumber = new global::PriteTra.Expression.StepString(aProtocolNumber);
+		// Bound to form controls (the control kind gives the type).
+		public const string aHomeAddress = "HomeAddress";
+		public global::PriteTra.Common.Fields.StringField HomeAddress
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aHomeAddress]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaHomeAddress = new global::PriteTra.Expression.StepString(aHomeAddress);
+
+		public const string aSentBy = "SentBy";
+		public global::PriteTra.Common.Fields.StringField SentBy
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSentBy]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSentBy = new global::PriteTra.Expression.StepString(aSentBy);
 		#endregion
 	}
 }

@@ -71,6 +71,34 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aTemperature]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaTemperature = new global::PriteTra.Expression.StepString(aTemperature);
+		// Bound to form controls (the control kind gives the type).
+		public const string aIsCreatinineInRange = "IsCreatinineInRange";
+		public global::PriteTra.Common.Fields.BoolField IsCreatinineInRange
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aIsCreatinineInRange]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaIsCreatinineInRange = new global::PriteTra.Expression.StepString(aIsCreatinineInRange);
+
+		public const string aPhIndex = "PhIndex";
+		public global::PriteTra.Common.Fields.StringField PhIndex
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPhIndex]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPhIndex = new global::PriteTra.Expression.StepString(aPhIndex);
+
+		public const string aRelativeDensity = "RelativeDensity";
+		public global::PriteTra.Common.Fields.StringField RelativeDensity
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aRelativeDensity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRelativeDensity = new global::PriteTra.Expression.StepString(aRelativeDensity);
+
+		public const string aSampleQuantity = "SampleQuantity";
+		public global::PriteTra.Common.Fields.StringField SampleQuantity
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aSampleQuantity]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSampleQuantity = new global::PriteTra.Expression.StepString(aSampleQuantity);
 		#endregion
 	}
 }

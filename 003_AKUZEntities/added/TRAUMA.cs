@@ -80,6 +80,14 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aName]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
+
+		// The code of the entry (link boxes search by code and name).
+		public const string aCode = "Code";
+		public global::PriteTra.Common.Fields.StringField Code
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
 		#endregion
 	}
 }

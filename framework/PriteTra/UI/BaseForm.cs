@@ -191,6 +191,18 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
+		/// Raised when the commands of the form (FormCommands) changed and are to be asked for again.
+		/// </summary>
+		public event EventHandler FormCmdStateChanged;
+
+		public void SendFormCmdStateChanged()
+		{
+			var handler = FormCmdStateChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		/// <summary>
 		/// Raised when the commands of the form's object (ContextCommands) changed and are to be asked for again.
 		/// </summary>
 		public event EventHandler ContextCmdStateChanged;

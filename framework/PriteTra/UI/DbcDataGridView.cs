@@ -72,6 +72,12 @@ namespace PriteTra.UI
 			}
 		}
 
+		/// <summary>
+		/// A double click on a row's header opens the row's object in its form (read-only when the grid is).
+		/// </summary>
+		[DefaultValue(false)]
+		public bool CanOpenObjects { get; set; }
+
 		[DefaultValue(null)]
 		public string Context { get; set; }
 
@@ -363,6 +369,16 @@ namespace PriteTra.UI
 		/// <summary>
 		/// A deleted row removes its child.
 		/// </summary>
+		protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnRowHeaderMouseDoubleClick(e);
+			if (!CanOpenObjects || e.RowIndex < 0 || e.RowIndex >= rowObjects.Count)
+				return;
+			var readOnly = dc.EffectiveReadOnly;
+			if (PriteTra.Processes.UI.OpenFormProcess.Run(rowObjects[e.RowIndex], true, Context, this, DataPath, readOnly) != null && !readOnly)
+				dc.SetDirty();
+		}
+
 		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
 		{
 			base.OnUserDeletingRow(e);

@@ -35,6 +35,12 @@ namespace PriteTra.UI
 		/// <summary>Asked for the condition of a search for the typed text.</summary>
 		public event CustomSearchEventHandler OnCustomSearch;
 
+		/// <summary>
+		/// The condition of OnCustomSearch is searched together with PreferredFilter (both have to be met); subclasses
+		/// whose custom search stands alone turn it off.
+		/// </summary>
+		protected bool UsePreferredFilterOnCustomSearch { get; set; } = true;
+
 		/// <summary>A condition on the tree of the list, added to the filter.</summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -102,7 +108,16 @@ namespace PriteTra.UI
 				handler(this, args);
 				if (args.Condition != null)
 				{
-					SearchObject(args.Condition);
+					var preferred = PreferredFilter as ICriterion;
+					if (UsePreferredFilterOnCustomSearch && preferred != null)
+					{
+						var both = new Criteria();
+						both.Add(preferred);
+						both.Add(args.Condition);
+						SearchObject(both);
+					}
+					else
+						SearchObject(args.Condition);
 					return;
 				}
 			}

@@ -591,7 +591,7 @@ namespace AKUZ.Client
                 {
                     // When the RootCommand's Command is not a ProcessCommand, PC stays null and
                     // nothing runs.
-                    PC = RC.Command as ProcessCommand;
+                    PC = RC.Action as ProcessCommand;
                 }
                 else
                 {

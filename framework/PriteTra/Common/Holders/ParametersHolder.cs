@@ -71,6 +71,15 @@ namespace PriteTra.Common.Holders
 		}
 
 		/// <summary>
+		/// Sets a request parameter of this holder (CURRENT_POST ...): GetRequestAttribute of its step gives the
+		/// value's Obj from then on.
+		/// </summary>
+		protected void SetLocalParameter(string name, PriteTra.Expression.ConstOperand value)
+		{
+			innerHashtable[name] = value;
+		}
+
+		/// <summary>
 		/// The parameters every program has (StepCurrentDate: today; StepCurrentUser: the key of the request's
 		/// user); null for another step.
 		/// </summary>
