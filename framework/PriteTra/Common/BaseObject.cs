@@ -545,12 +545,7 @@ namespace PriteTra.Common
 		/// </summary>
 		public bool IsInheritedFrom(string entityName)
 		{
-			for (var d = Description; d != null; d = d.BaseDescription)
-			{
-				if (d.Name == entityName)
-					return true;
-			}
-			return false;
+			return ChainHasName(Description, entityName);
 		}
 
 		/// <summary>
@@ -569,9 +564,17 @@ namespace PriteTra.Common
 		{
 			if (baseDescription == null || description == null)
 				return false;
-			for (var d = strict ? description.BaseDescription : description; d != null; d = d.BaseDescription)
+			return ChainHasName(strict ? description.BaseDescription : description, baseDescription.Name);
+		}
+
+		/// <summary>
+		/// Whether description or one of its bases is named entityName.
+		/// </summary>
+		private static bool ChainHasName(IObjectDescription description, string entityName)
+		{
+			for (var d = description; d != null; d = d.BaseDescription)
 			{
-				if (d.Name == baseDescription.Name)
+				if (d.Name == entityName)
 					return true;
 			}
 			return false;
