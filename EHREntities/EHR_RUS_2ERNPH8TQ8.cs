@@ -80,5 +80,36 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRus2ernph8tq8ID = new StepString(aEhrRus2ernph8tq8ID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with an IdEHR as text.</summary>
+		public const string aDOC_KIND = "DOC_KIND";
+		public global::PriteTra.Common.Fields.StringField DOC_KIND
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aDOC_KIND]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDOC_KIND = new global::PriteTra.Expression.StepString(aDOC_KIND);
+		/// <summary>The client forms read it as its type says: a key of a dictionary of strings.</summary>
+		public const string aROLE = "ROLE";
+		public global::PriteTra.Common.Fields.StringField ROLE
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aROLE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaROLE = new global::PriteTra.Expression.StepString(aROLE);
+		/// <summary>The client forms read it as its type says: copied to SIGN_ROLE.Min.</summary>
+		public const string aSIGN_COUNT_MIN = "SIGN_COUNT_MIN";
+		public global::PriteTra.Common.Fields.IntField SIGN_COUNT_MIN
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aSIGN_COUNT_MIN]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSIGN_COUNT_MIN = new global::PriteTra.Expression.StepString(aSIGN_COUNT_MIN);
+		/// <summary>The client forms read it as its type says: copied to SIGN_ROLE.Max.</summary>
+		public const string aSIGN_COUNT_MAX = "SIGN_COUNT_MAX";
+		public global::PriteTra.Common.Fields.IntField SIGN_COUNT_MAX
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aSIGN_COUNT_MAX]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSIGN_COUNT_MAX = new global::PriteTra.Expression.StepString(aSIGN_COUNT_MAX);
+		#endregion
 	}
 }

@@ -80,5 +80,15 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRus2jer8ebfmcID = new StepString(aEhrRus2jer8ebfmcID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with EHR_RUS_5GHJ6NA301.CodeEHR.</summary>
+		public const string aICDOMorphology = "ICDOMorphology";
+		public global::PriteTra.Common.Fields.StringField ICDOMorphology
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aICDOMorphology]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaICDOMorphology = new global::PriteTra.Expression.StepString(aICDOMorphology);
+		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRus2m69i03gtdID = "EhrRus2m69i03gtdID";
 		public const string aNameEHR = "NameEHR";
+		public const string aNAME_UNIT = "NAME_UNIT";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,14 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aNameEHR]; }
 		}
+
+		/// <summary>
+		/// The name of the unit (as NameEHR of the units book).
+		/// </summary>
+		public StringField NAME_UNIT
+		{
+			get { return (StringField)Fields[aNAME_UNIT]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +88,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus2m69i03gtdID = new StepString(aEhrRus2m69i03gtdID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
+		public static readonly StepString siaNAME_UNIT = new StepString(aNAME_UNIT);
 		#endregion
 	}
 }

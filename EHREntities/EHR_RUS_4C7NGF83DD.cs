@@ -80,5 +80,15 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRus4c7ngf83ddID = new StepString(aEhrRus4c7ngf83ddID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with "Физическое лицо" / "Юридическое лицо".</summary>
+		public const string aATTRIBUTE_FACE = "ATTRIBUTE_FACE";
+		public global::PriteTra.Common.Fields.StringField ATTRIBUTE_FACE
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aATTRIBUTE_FACE]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaATTRIBUTE_FACE = new global::PriteTra.Expression.StepString(aATTRIBUTE_FACE);
+		#endregion
 	}
 }

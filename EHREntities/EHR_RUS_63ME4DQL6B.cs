@@ -73,5 +73,15 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRus63me4dql6bID = new StepString(aEhrRus63me4dql6bID);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with an attribute as text.</summary>
+		public const string aMEDICATION_KIND = "MEDICATION_KIND";
+		public global::PriteTra.Common.Fields.StringField MEDICATION_KIND
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMEDICATION_KIND]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMEDICATION_KIND = new global::PriteTra.Expression.StepString(aMEDICATION_KIND);
+		#endregion
 	}
 }

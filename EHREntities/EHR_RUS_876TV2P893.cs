@@ -95,5 +95,18 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>
+		/// The code of the document form the conclusion belongs to: the CDA forms offer only the rows of their form,
+		/// comparing it with whole numbers (51, 68, 122, 352 ...) and with the IdEHR of the document type's EHR_RUS_SLM365.
+		/// </summary>
+		public const string aNameForm = "NameForm";
+		public IntField NameForm
+		{
+			get { return (IntField)Fields[aNameForm]; }
+		}
+		public static readonly StepString siaNameForm = new StepString(aNameForm);
+		#endregion
 	}
 }

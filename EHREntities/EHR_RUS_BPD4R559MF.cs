@@ -80,5 +80,15 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusBpd4r559mfID = new StepString(aEhrRusBpd4r559mfID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with 1 and 2.</summary>
+		public const string atype_code = "type_code";
+		public global::PriteTra.Common.Fields.IntField type_code
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[atype_code]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siatype_code = new global::PriteTra.Expression.StepString(atype_code);
+		#endregion
 	}
 }

@@ -17,6 +17,8 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusEp3fvd4dulID = "EhrRusEp3fvd4dulID";
 		public const string aCodeEHR = "CodeEHR";
+		public const string amo_oid = "mo_oid";
+		public const string adepart_oid = "depart_oid";
 		#endregion
 
 		#region Object description
@@ -62,6 +64,22 @@ namespace EHR.Entities
 		{
 			get { return (StringField)Fields[aCodeEHR]; }
 		}
+
+		/// <summary>
+		/// The OID of the medical organization.
+		/// </summary>
+		public StringField mo_oid
+		{
+			get { return (StringField)Fields[amo_oid]; }
+		}
+
+		/// <summary>
+		/// The OID of the department.
+		/// </summary>
+		public StringField depart_oid
+		{
+			get { return (StringField)Fields[adepart_oid]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +97,8 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusEp3fvd4dulID = new StepString(aEhrRusEp3fvd4dulID);
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
+		public static readonly StepString siamo_oid = new StepString(amo_oid);
+		public static readonly StepString siadepart_oid = new StepString(adepart_oid);
 		#endregion
 	}
 }

@@ -80,5 +80,15 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusHvn518ID = new StepString(aEhrRusHvn518ID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with an IdEHR.</summary>
+		public const string aID_LR = "ID_LR";
+		public global::PriteTra.Common.Fields.IntField ID_LR
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aID_LR]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaID_LR = new global::PriteTra.Expression.StepString(aID_LR);
+		#endregion
 	}
 }

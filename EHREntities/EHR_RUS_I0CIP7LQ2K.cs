@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusI0cip7lq2kID = "EhrRusI0cip7lq2kID";
 		public const string aIdEHR = "IdEHR";
+		public const string aMONTHS = "MONTHS";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
 		#endregion
 
@@ -64,6 +65,14 @@ namespace EHR.Entities
 			get { return (IntField)Fields[aIdEHR]; }
 		}
 
+		/// <summary>
+		/// The age of the group in months (copied into the cognitive function score of an underage examination).
+		/// </summary>
+		public IntField MONTHS
+		{
+			get { return (IntField)Fields[aMONTHS]; }
+		}
+
 		public EHR_RUS_REF_BOOKS EhrRusRefBooks
 		{
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
@@ -86,6 +95,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusI0cip7lq2kID = new StepString(aEhrRusI0cip7lq2kID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString siaMONTHS = new StepString(aMONTHS);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
 	}

@@ -18,6 +18,11 @@ namespace EHR.Entities
 		public const string aEhrRusLbgv6f9s92ID = "EhrRusLbgv6f9s92ID";
 		public const string aNameEHR = "NameEHR";
 		public const string pEhrRusRefBooks = "EhrRusRefBooks";
+		public const string aICF = "ICF";
+		public const string aCategoryDescription = "CategoryDescription";
+		public const string aInclusions = "Inclusions";
+		public const string aExclusions = "Exclusions";
+		public const string aIndependence = "Independence";
 		#endregion
 
 		#region Object description
@@ -69,6 +74,46 @@ namespace EHR.Entities
 			get { return (EHR_RUS_REF_BOOKS)Fields[pEhrRusRefBooks].Value; }
 			set { Fields[pEhrRusRefBooks].Value = value; }
 		}
+
+		/// <summary>
+		/// The code of the category.
+		/// </summary>
+		public StringField ICF
+		{
+			get { return (StringField)Fields[aICF]; }
+		}
+
+		/// <summary>
+		/// The description of the category.
+		/// </summary>
+		public StringField CategoryDescription
+		{
+			get { return (StringField)Fields[aCategoryDescription]; }
+		}
+
+		/// <summary>
+		/// What the category includes.
+		/// </summary>
+		public StringField Inclusions
+		{
+			get { return (StringField)Fields[aInclusions]; }
+		}
+
+		/// <summary>
+		/// What the category excludes.
+		/// </summary>
+		public StringField Exclusions
+		{
+			get { return (StringField)Fields[aExclusions]; }
+		}
+
+		/// <summary>
+		/// The category can be chosen on its own (not only as a part of a code).
+		/// </summary>
+		public BoolField Independence
+		{
+			get { return (BoolField)Fields[aIndependence]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -87,6 +132,11 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusLbgv6f9s92ID = new StepString(aEhrRusLbgv6f9s92ID);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
+		public static readonly StepString siaICF = new StepString(aICF);
+		public static readonly StepString siaCategoryDescription = new StepString(aCategoryDescription);
+		public static readonly StepString siaInclusions = new StepString(aInclusions);
+		public static readonly StepString siaExclusions = new StepString(aExclusions);
+		public static readonly StepString siaIndependence = new StepString(aIndependence);
 		#endregion
 
 		#region Attributes the client forms use

@@ -130,6 +130,13 @@ namespace EHR.Entities
 			get { return (global::PriteTra.Common.Fields.StringField)Fields[aTumor]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaTumor = new global::PriteTra.Expression.StepString(aTumor);
+		/// <summary>The client forms read it as its type says: compared with an IdEHR.</summary>
+		public const string aID_Addition = "ID_Addition";
+		public global::PriteTra.Common.Fields.IntField ID_Addition
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aID_Addition]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaID_Addition = new global::PriteTra.Expression.StepString(aID_Addition);
 		#endregion
 	}
 }

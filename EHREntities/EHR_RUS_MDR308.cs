@@ -111,5 +111,71 @@ namespace EHR.Entities
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString sianameShort = new StepString(anameShort);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string aareaName = "areaName";
+		public global::PriteTra.Common.Fields.StringField areaName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aareaName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaareaName = new global::PriteTra.Expression.StepString(aareaName);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string aprefixArea = "prefixArea";
+		public global::PriteTra.Common.Fields.StringField prefixArea
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aprefixArea]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaprefixArea = new global::PriteTra.Expression.StepString(aprefixArea);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string apostIndex = "postIndex";
+		public global::PriteTra.Common.Fields.StringField postIndex
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[apostIndex]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siapostIndex = new global::PriteTra.Expression.StepString(apostIndex);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string aaddrRegionName = "addrRegionName";
+		public global::PriteTra.Common.Fields.StringField addrRegionName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aaddrRegionName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaaddrRegionName = new global::PriteTra.Expression.StepString(aaddrRegionName);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string aprefixStreet = "prefixStreet";
+		public global::PriteTra.Common.Fields.StringField prefixStreet
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aprefixStreet]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaprefixStreet = new global::PriteTra.Expression.StepString(aprefixStreet);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string astreetName = "streetName";
+		public global::PriteTra.Common.Fields.StringField streetName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[astreetName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siastreetName = new global::PriteTra.Expression.StepString(astreetName);
+		/// <summary>The client forms read it as its type says: joined into the address text.</summary>
+		public const string ahouse = "house";
+		public global::PriteTra.Common.Fields.StringField house
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[ahouse]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siahouse = new global::PriteTra.Expression.StepString(ahouse);
+		/// <summary>The client forms read it as its type says: read with int.Parse.</summary>
+		public const string aregionId = "regionId";
+		public global::PriteTra.Common.Fields.StringField regionId
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aregionId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaregionId = new global::PriteTra.Expression.StepString(aregionId);
+		/// <summary>The client forms read it as its type says: compared with a department name.</summary>
+		public const string amoDeptName = "moDeptName";
+		public global::PriteTra.Common.Fields.StringField moDeptName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[amoDeptName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siamoDeptName = new global::PriteTra.Expression.StepString(amoDeptName);
+		#endregion
 	}
 }

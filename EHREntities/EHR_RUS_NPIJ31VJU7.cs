@@ -110,5 +110,22 @@ namespace EHR.Entities
 		public static readonly StepString siaCATEGORY_ICD10 = new StepString(aCATEGORY_ICD10);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with 1 and 2.</summary>
+		public const string aSECTION = "SECTION";
+		public global::PriteTra.Common.Fields.IntField SECTION
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aSECTION]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSECTION = new global::PriteTra.Expression.StepString(aSECTION);
+		/// <summary>The client forms read it as its type says: copied to and from the choice CDA_MSE_REFERRAL_PROC_RESINSTR.SignOfObligation.</summary>
+		public const string aBASIC_ADDITIONAL = "BASIC_ADDITIONAL";
+		public global::PriteTra.Common.Fields.IntField BASIC_ADDITIONAL
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aBASIC_ADDITIONAL]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBASIC_ADDITIONAL = new global::PriteTra.Expression.StepString(aBASIC_ADDITIONAL);
+		#endregion
 	}
 }

@@ -102,6 +102,13 @@ namespace EHR.Entities
 			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aEhrRusID]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEhrRusID = new global::PriteTra.Expression.StepString(aEhrRusID);
+		/// <summary>The client forms read it as its type says: compared with 1, 2 and 3 (FrvichHivExamForm).</summary>
+		public const string aDESCRIPTION = "DESCRIPTION";
+		public global::PriteTra.Common.Fields.IntField DESCRIPTION
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aDESCRIPTION]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDESCRIPTION = new global::PriteTra.Expression.StepString(aDESCRIPTION);
 		#endregion
 	}
 }

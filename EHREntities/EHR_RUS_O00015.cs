@@ -95,5 +95,15 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with "RU".</summary>
+		public const string aA1 = "A1";
+		public global::PriteTra.Common.Fields.StringField A1
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aA1]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaA1 = new global::PriteTra.Expression.StepString(aA1);
+		#endregion
 	}
 }

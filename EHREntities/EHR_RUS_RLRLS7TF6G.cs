@@ -17,6 +17,7 @@ namespace EHR.Entities
 		#region Attributes names
 		public const string aEhrRusRlrls7tf6gID = "EhrRusRlrls7tf6gID";
 		public const string aIdEHR = "IdEHR";
+		public const string pParentID = "ParentID";
 		#endregion
 
 		#region Object description
@@ -62,6 +63,15 @@ namespace EHR.Entities
 		{
 			get { return (IntField)Fields[aIdEHR]; }
 		}
+
+		/// <summary>
+		/// The parent entry (the book is a tree).
+		/// </summary>
+		public EHR_RUS_RLRLS7TF6G ParentID
+		{
+			get { return (EHR_RUS_RLRLS7TF6G)Fields[pParentID].Value; }
+			set { Fields[pParentID].Value = value; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -79,6 +89,7 @@ namespace EHR.Entities
 		#region Static step indentify declarations
 		public static readonly StepString siaEhrRusRlrls7tf6gID = new StepString(aEhrRusRlrls7tf6gID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
+		public static readonly StepString sipParentID = new StepString(pParentID);
 		#endregion
 	}
 }

@@ -109,5 +109,15 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString siaPRINTNAME = new StepString(aPRINTNAME);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with the text "Время".</summary>
+		public const string aMEASUREMENT = "MEASUREMENT";
+		public global::PriteTra.Common.Fields.StringField MEASUREMENT
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMEASUREMENT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMEASUREMENT = new global::PriteTra.Expression.StepString(aMEASUREMENT);
+		#endregion
 	}
 }

@@ -108,5 +108,22 @@ namespace EHR.Entities
 		public static readonly StepString siaCodeEHR = new StepString(aCodeEHR);
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: compared with (int)SemdType.XML.</summary>
+		public const string aFORMAT = "FORMAT";
+		public global::PriteTra.Common.Fields.IntField FORMAT
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aFORMAT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaFORMAT = new global::PriteTra.Expression.StepString(aFORMAT);
+		/// <summary>The client forms read it as its type says: compared with "да".</summary>
+		public const string aMO_SIGN = "MO_SIGN";
+		public global::PriteTra.Common.Fields.StringField MO_SIGN
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMO_SIGN]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMO_SIGN = new global::PriteTra.Expression.StepString(aMO_SIGN);
+		#endregion
 	}
 }

@@ -95,5 +95,15 @@ namespace EHR.Entities
 		public static readonly StepString siaNameEHR = new StepString(aNameEHR);
 		public static readonly StepString sipEhrRusRefBooks = new StepString(pEhrRusRefBooks);
 		#endregion
+
+		#region Attributes the client forms use
+		/// <summary>The client forms read it as its type says: shown as a label's text.</summary>
+		public const string aUNIT = "UNIT";
+		public global::PriteTra.Common.Fields.StringField UNIT
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aUNIT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaUNIT = new global::PriteTra.Expression.StepString(aUNIT);
+		#endregion
 	}
 }

@@ -119,7 +119,7 @@ namespace AKUZ.Client
 		public BaseObject DataObject { get; set; }
 
 		/// <summary>The schema component of the form (for the link boxes' lists).</summary>
-		public BaseHandler SchemaComponent { get; set; }
+		public VCLib.ISchemaComponent SchemaComponent { get; set; }
 
 		/// <summary>True while the card may be changed, moved or deleted: it is not in an invoice yet.</summary>
 		public bool CheckRegistry()

@@ -769,7 +769,7 @@ namespace AKUZ.Client
             this.DeathTimeVCLibDateBox.ButtonVisible = false;
             this.DeathTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.DeathTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.TextBox;
+            this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.DeathTimeVCLibDateBox.Location = new System.Drawing.Point(251, 15);
             this.DeathTimeVCLibDateBox.Name = "DeathTimeVCLibDateBox";
             this.DeathTimeVCLibDateBox.Size = new System.Drawing.Size(67, 20);

@@ -52,7 +52,7 @@ namespace AKUZ.Client
                     var treeListForm = new MKBTreeListControl(parameters.Entity, forceModal);
                     treeListForm.SchemaComponent = this;
                     treeListForm.ListParams = parameters;
-                    var openUserFormResult = MainForm.Form.OpenUserForm(treeListForm, null, owner,
+                    var openUserFormResult = VCLib.Client.UserInterface.MainForm.Form.OpenUserForm(treeListForm, null, owner,
                         forceModal, null, null, null, null, null);
                     // If the form returns nothing, the output is null, so callers must handle no
                     // selection.
@@ -96,7 +96,7 @@ namespace AKUZ.Client
                                     parameters.Caption = BaseObject.GetObjectDescription(parameters.Entity).Description;
                                 treeList.SchemaComponent = this;
                                 treeList.ListParams = parameters;
-                                var openUserFormResult = MainForm.Form.OpenUserForm(treeList, null, owner, forceModal, null, null, null, null, null);
+                                var openUserFormResult = VCLib.Client.UserInterface.MainForm.Form.OpenUserForm(treeList, null, owner, forceModal, null, null, null, null, null);
                                 processOutput[process] = openUserFormResult != null ? openUserFormResult.Data : null;
                                 process.SendOnServer = false;
                                 return;
@@ -134,7 +134,7 @@ namespace AKUZ.Client
                     }
                     // Process, output and the delegate are passed so that a docked, non-blocking
                     // form can deliver its selection later.
-                    var openUserFormResult = MainForm.Form.OpenUserForm(listForm, null, owner, forceModal, null, null,
+                    var openUserFormResult = VCLib.Client.UserInterface.MainForm.Form.OpenUserForm(listForm, null, owner, forceModal, null, null,
                         process, processOutput, (MdiFormResult)process.GetDataValue("delegate"));
                     processOutput[process] = openUserFormResult != null ? openUserFormResult.Data : null;
                 }

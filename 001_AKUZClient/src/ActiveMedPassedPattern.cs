@@ -112,7 +112,7 @@ namespace AKUZ.Client
             if (this.OnlyOpenMedPassWinUICheckBox.Checked)
             {
                 // A null return time means the pass has not been handed back yet.
-                crit.Add(new Criterion(new Path(Entities.PERMISSION_HISTORY.siaReturnPermissionDateTime), new ConstOperand(null)));
+                crit.Add(new Criterion(new Path(AKUZ.Entities.PERMISSION_HISTORY.siaReturnPermissionDateTime), new ConstOperand(null)));
             }
 
             if (this.CurrentDateWinUICheckBox.Checked)
@@ -121,16 +121,16 @@ namespace AKUZ.Client
                 // The window is from CurrentDate (inclusive) to midnight of the next day
                 // (exclusive). For a CurrentDate of day D at 00:00, that is D 00:00 up to D+1
                 // 00:00.
-                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(this.GetArmAttribute(@"CurrentDate")), CriterionOperator.GreaterOrEqual));
-                critDate.Add(new Criterion(Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(((DateTime)this.GetArmAttribute(@"CurrentDate")).Date.AddDays(1)), CriterionOperator.Less));
+                critDate.Add(new Criterion(AKUZ.Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(this.GetArmAttribute(@"CurrentDate")), CriterionOperator.GreaterOrEqual));
+                critDate.Add(new Criterion(AKUZ.Entities.PERMISSION_HISTORY.siaPostingDate, new ConstOperand(((DateTime)this.GetArmAttribute(@"CurrentDate")).Date.AddDays(1)), CriterionOperator.Less));
                 crit.Add(critDate);
             }
 
-            crit.Add(new Criterion(new Path(Entities.PERMISSION_HISTORY.sipDivision), new ConstOperand(null), true));
+            crit.Add(new Criterion(new Path(AKUZ.Entities.PERMISSION_HISTORY.sipDivision), new ConstOperand(null), true));
             // Keeps only passes whose registration's department branch belongs to the local
             // configuration's LpuMain.
             crit.Add(new Criterion(
-            new Path(Entities.PERMISSION_HISTORY.sipMedicalcardRegistration, Entities.MOVEMENT.sipDivision, Entities.DIVISION.sipBranch, Entities.BRANCH.sipLpuMain), new BaseObjectOperand(Entities.LocalConfiguration.LpuMain)));
+            new Path(AKUZ.Entities.PERMISSION_HISTORY.sipMedicalcardRegistration, AKUZ.Entities.MOVEMENT.sipDivision, AKUZ.Entities.DIVISION.sipBranch, AKUZ.Entities.BRANCH.sipLpuMain), new BaseObjectOperand(AKUZ.Entities.LocalConfiguration.LpuMain)));
 
             medPassedQuery.Condition = crit;
 
@@ -219,7 +219,7 @@ namespace AKUZ.Client
 
                 // Red marks an overdue pass: not returned, with a planned end time, and that time
                 // already past. A pass with no planned end is never marked.
-                if (medPermission.ReturnPermissionDateTime.IsNull && !medPermission.PlaningEndDateTime.IsNull && Entities.LocalConfiguration.GetDateTime() > medPermission.PlaningEndDateTime.Value)
+                if (medPermission.ReturnPermissionDateTime.IsNull && !medPermission.PlaningEndDateTime.IsNull && AKUZ.Entities.LocalConfiguration.GetDateTime() > medPermission.PlaningEndDateTime.Value)
                 {
                     item.ForeColor = Color.Red;
                 }
@@ -250,10 +250,10 @@ namespace AKUZ.Client
             // SelectedObject as null.
             if (this.SelectedObject != null)
             {
-                if (this.SelectedObject is Entities.PERMISSION_HISTORY)
+                if (this.SelectedObject is AKUZ.Entities.PERMISSION_HISTORY)
                 {
-                    this.SelectedObject = (Entities.PERMISSION_HISTORY)this.SelectedObject;
-                    this.ARMMainForm.SetInfoPanel((Entities.PERMISSION_HISTORY)this.SelectedObject);
+                    this.SelectedObject = (AKUZ.Entities.PERMISSION_HISTORY)this.SelectedObject;
+                    this.ARMMainForm.SetInfoPanel((AKUZ.Entities.PERMISSION_HISTORY)this.SelectedObject);
                     // Passing false redraws the view without querying again.
                     this.RefreshPattern(false);
                     return;
@@ -271,7 +271,7 @@ namespace AKUZ.Client
         /// <param name="e">Selected index.</param>
         private void scallableListView1_DoubleClick(object sender, EventArgs e)
         {
-            if (this.SelectedObject is Entities.PERMISSION_HISTORY permission)
+            if (this.SelectedObject is AKUZ.Entities.PERMISSION_HISTORY permission)
             {
                 // Returned passes are opened with an extra third argument; unreturned ones are
                 // opened without it.

@@ -18,6 +18,8 @@ namespace AKUZ.Client
     using PriteTra.Processes.LowLevel;
     using PriteTra.Processes.UI;
     using PriteTra.UI.Common;
+    using StandardListForm = PriteTra.UI.StandardListForm;
+    using DataType = PriteTra.Description.DataType;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -517,7 +519,7 @@ namespace AKUZ.Client
                     var userQueries = new List<UserQueryOperand>
                                           {
                                               new UserQueryOperand(
-                                                  DataType.Date,
+                                                  DataType.DateTime,
                                                   "Укажите дату")
                                           };
 
@@ -1647,7 +1649,7 @@ namespace AKUZ.Client
                 // Stops the default creation whatever the user answers below.
                 process.StopProcessing = true;
 
-                var tagNameOperand = new UserQueryOperand(DataType.Char, "Наименование тэга");
+                var tagNameOperand = new UserQueryOperand(DataType.String, "Наименование тэга");
 
                 var lpuListOperand = new UserQueryOperand(DataType.Reference, "Организации"){Entity=LPU_MAIN._Entity, isMultiValue = true};
 

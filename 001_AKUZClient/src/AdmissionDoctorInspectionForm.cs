@@ -165,7 +165,7 @@ namespace AKUZ.Client
             this.Connect( this.ServicesListView );
             this.RouteRecordVLibListView.SetDataPath( new Path( VISIT.sipOutcomeRecord, MEDICAL_RECORD.sicRelationships ) );
             // The list shows only relationships whose linked record is a ROUTE_RECORD.
-            this.RouteRecordVLibListView.ViewFilter = new Criterion( new Path( MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID ), new ConstOperand( "AKUZ.ROUTE_RECORD" ), CriterionOperator.OfType );
+            this.RouteRecordVLibListView.ViewFilter = new Criterion( new Path( MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID ), new ConstOperand( "AKUZ.ROUTE_RECORD" ), CriterionOperator.InheritedFrom );
             this.RouteRecordVLibListView.Attributes = new PathsList( );
             this.RouteRecordVLibListView.Attributes.Add( new Path( MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( "AKUZ.ROUTE_RECORD" ), PRESCRIPTION_RECORD.siaMkb ) );
             this.RouteRecordVLibListView.Attributes.Add( new Path( MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs( "AKUZ.ROUTE_RECORD" ), PRESCRIPTION_RECORD.siaDiagnosis ) );
@@ -1465,7 +1465,7 @@ namespace AKUZ.Client
             this.VisitTimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.VisitTimeDateBox.ButtonVisible = false;
             this.VisitTimeDateBox.DateTimeFormat = "HH:mm";
-            this.VisitTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Auto;
+            this.VisitTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.VisitTimeDateBox.Location = new System.Drawing.Point(224, 5);
             this.VisitTimeDateBox.Name = "VisitTimeDateBox";
             this.VisitTimeDateBox.Size = new System.Drawing.Size(100, 20);

@@ -84,7 +84,7 @@ namespace AKUZ.Client
 			crit.Add(new Criterion(new Path(Entities.AMBULANCE_CARD_RECORD.siaPostingDate), new ConstOperand(vmpEvent.EventDate.Value.AddMonths(-1)), CriterionOperator.GreaterOrEqual));
 			crit.Add(new Criterion(new Path(Entities.AMBULANCE_CARD_RECORD.sipAmbulanceCard, Entities.AMBULANCE_CARD.sipPatient, Entities.PATIENT.sipSNILS, Entities.SNILS.siaSnils), new ConstOperand(vmpEvent.PatientInfo.Snils.Value)));
 			parameters.HiddenFilterLexem = crit;
-			QueryResult result = OpenListProcess.Run(parameters, true) as QueryResult;
+			QueryResult result = PriteTra.Processes.UI.OpenListProcess.Run(parameters, true) as QueryResult;
 			if (result != null)
 			{
 				if (result.Count > 0)

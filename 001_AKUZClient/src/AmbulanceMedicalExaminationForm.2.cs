@@ -357,8 +357,8 @@ namespace AKUZ.Client
             // This links the exists-subquery row to the outer recommendation through FileID.
             // OwnerQueryLevel 1 refers to the outer query.
             clinrec.Add(
-                new Criterion(new Path(CLINICAL_RECOMMENDATIONS_MKB.sipClinicalRecommendation, new StepAs("AKUZ.CLINICAL_RECOMMENDATION"), FILE.siaFileID),
-                                      new Path(new StepAs("AKUZ.CLINICAL_RECOMMENDATION"), FILE.siaFileID) { OwnerQueryLevel = 1 }));
+                new Criterion(new Path(CLINICAL_RECOMMENDATIONS_MKB.sipClinicalRecommendation, new StepAs("AKUZ.CLINICAL_RECOMMENDATION"), VCLib.Entities.FILE.siaFileID),
+                                      new Path(new StepAs("AKUZ.CLINICAL_RECOMMENDATION"), VCLib.Entities.FILE.siaFileID) { OwnerQueryLevel = 1 }));
 
             Criteria mkbcodes = new Criteria(ConditionType.Or);
             mkbcodes.Add(new Criterion(new Path(CLINICAL_RECOMMENDATIONS_MKB.siaMkbCode), new ConstOperand(code)));

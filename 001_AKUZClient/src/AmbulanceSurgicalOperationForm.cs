@@ -816,7 +816,7 @@ namespace AKUZ.Client
                 ce.EntityName = REMAINS_LINK_PACKAGE_TYPE._Entity;
                 Criteria c = new Criteria();                    
                 c.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipRemains), new BaseObjectOperand(item.Remains, null)));
-                c.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipPackageType, PACKAGE_TYPE.siaPackageTypeID), new Path(PACKAGE_TYPE.siaPackageTypeID) { OwnerQueryLevel = 1 }));
+                c.Add(new Criterion(new Path(REMAINS_LINK_PACKAGE_TYPE.sipPackageType, PHARM.Entities.PACKAGE_TYPE.siaPackageTypeID), new Path(PHARM.Entities.PACKAGE_TYPE.siaPackageTypeID) { OwnerQueryLevel = 1 }));
                 ce.Condition = c;
                 crit.Add(ce);
                 link.HiddenFilter = crit;

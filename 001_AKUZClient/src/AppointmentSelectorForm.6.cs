@@ -12,6 +12,7 @@ using PriteTra.Common.Collections;
 using VCLib.SDProcessing;
 using System.Security.Policy;
 using VCLib.Extensions.Apartment;
+using VCLib.VarConsts;
 using PriteTra.UI;
 using STOR.Entities;
 using POST = AKUZ.Entities.POST;
@@ -251,7 +252,7 @@ namespace AKUZ.Client
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.sipDirectionPrintTemplate));
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.silAnalysisMedicalServiceLink));
             service.FetchAttributes.Add(new Path(MEDICAL_SERVICE.sicServiceLinkClarifyQuestions));
-            service.FetchAttributes.Add(new Path(new ILexem[]{MEDICAL_SERVICE.sipResearchType,  ENTITIES.siaEntityID}));
+            service.FetchAttributes.Add(new Path(new ILexem[]{MEDICAL_SERVICE.sipResearchType,  VCLib.Entities.ENTITIES.siaEntityID}));
             service.FetchAttributes.Add(new Path(new ILexem[] {new StepAs(RESEARCH._Entity), RESEARCH.sicParameters }));
             service.FetchAttributes.Add(new Path(new ILexem[] {RESEARCH.sicResearchSampless, RESEARCH_SAMPLES.sipSampleDiagnostics }));
             service.FetchAttributes.Add(new Path(new ILexem[] { MEDICAL_SERVICE.silAnalysisMedicalServiceLink, ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate }));

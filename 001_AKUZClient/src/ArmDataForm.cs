@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PriteTra;
 using PriteTra.Common;
+using PriteTra.Description;
 using PriteTra.Client;
 using PriteTra.Expression;
 using PriteTra.Processes;

@@ -72,13 +72,13 @@ namespace AKUZ.Client
                 // onlyToday gives hospitalization dates from the 9th up to the 11th.
                 if (onlyToday)
                 {
-                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-1)), CriterionOperator.WE));
-                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(1)), CriterionOperator.WL));
+                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-1)), CriterionOperator.GreaterOrEqual));
+                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(1)), CriterionOperator.LessOrEqual));
                 }
                 else
                 {
-                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-30)), CriterionOperator.WE));
-                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(30)), CriterionOperator.WL));
+                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-30)), CriterionOperator.GreaterOrEqual));
+                    commonCriteria.Add(new Criterion(EVVEVIK_HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(30)), CriterionOperator.LessOrEqual));
                 }
             }
 
@@ -180,13 +180,13 @@ namespace AKUZ.Client
                 {
                     if (onlyToday)
                     {
-                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-1)), CriterionOperator.WE));
-                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(1)), CriterionOperator.WL));
+                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-1)), CriterionOperator.GreaterOrEqual));
+                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(1)), CriterionOperator.LessOrEqual));
                     }
                     else
                     {
-                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-30)), CriterionOperator.WE));
-                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(30)), CriterionOperator.WL));
+                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(-30)), CriterionOperator.GreaterOrEqual));
+                        listCriteria.Add(new Criterion(HOSPITALIZATION_REFERRAL.siaHospitalisationDate, new ConstOperand(actualDateTime.Date.AddDays(30)), CriterionOperator.LessOrEqual));
                     }
                 }
                 else
@@ -202,8 +202,8 @@ namespace AKUZ.Client
                             REFERRAL.siaReferralDate
                         ), 
                         new ConstOperand(actualDateTime.Date), 
-                        CriterionOperator.WE));
-                    dateCriteria.Add(new Criterion(REFERRAL.siaReferralDate, new ConstOperand(actualDateTime.Date), CriterionOperator.WL));
+                        CriterionOperator.GreaterOrEqual));
+                    dateCriteria.Add(new Criterion(REFERRAL.siaReferralDate, new ConstOperand(actualDateTime.Date), CriterionOperator.LessOrEqual));
                     dateCriteria.Add(new CriterionChildExists
                     {
                         Not = true,

@@ -204,7 +204,7 @@ namespace AKUZ.Client
             // cancelling leaves it untouched.
             var amb_event = originalObject.Clone() as AMBULANCE_EVENT;
 
-            ISchemaComponent parentComponent = mainPattern?.ARMMainForm?.SchemaComponent ?? dataPat?.ArmDataForm?.SchemaComponent;
+            VCLib.ISchemaComponent parentComponent = mainPattern?.ARMMainForm?.SchemaComponent ?? dataPat?.ArmDataForm?.SchemaComponent;
             ArmDataForm armDataForm = CreateArmDataForm.PregnancyCardForm(amb_event, parentComponent, context);
 
             foreach (var item in GetSelectedArm().ArmData)

@@ -131,7 +131,7 @@ namespace AKUZ.Client
             var criteria = new Criteria();
             criteria.Add(
                 new Criterion(new Path(MKB.siaMCBCode),
-                    new ConstOperand(@"I50%"), CriterionOperator.Contain));
+                    new ConstOperand(@"I50%"), CriterionOperator.Like));
             MkbLinkBox.HiddenFilter = criteria;
         }
 

@@ -56,13 +56,13 @@ namespace AKUZ.Client
             // The three link boxes share the sipMedicalService path; each HiddenFilter limits
             // choices to one object type, and only the box on the active page is visible.
             SpecialityVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            SpecialityVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index }), CriterionOperator.Inclusion);
+            SpecialityVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index }), CriterionOperator.In);
             this.Connect(SpecialityVCLibLinkBox);
             MedicalServiceVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.RESEARCH").Index }), CriterionOperator.Inclusion);
+            MedicalServiceVCLibLinkBox.HiddenFilter = new Criterion(new Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.RESEARCH").Index }), CriterionOperator.In);
             this.Connect(MedicalServiceVCLibLinkBox);
             this.ProcedureLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipMedicalService));
-            this.ProcedureLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new PriteTra.Expression.ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.PROCEDURE").Index }), CriterionOperator.Inclusion);
+            this.ProcedureLinkBox.HiddenFilter = new PriteTra.Expression.Criterion(new PriteTra.Expression.Path(new PriteTra.Expression.Path(PriteTra.Common.BaseObject.SSObjectTypeID)), new PriteTra.Expression.ConstOperand(new int[] { PriteTra.Common.BaseObject.GetObjectDescription("AKUZ.PROCEDURE").Index }), CriterionOperator.In);
             this.Connect(this.ProcedureLinkBox);
             
             AgeGroupVCLibLinkBox.SetDataPath(new PriteTra.Expression.Path(AKUZ.Entities.BUNDLE_MEDICAL_EXAMINATION.sipAgeGroup));

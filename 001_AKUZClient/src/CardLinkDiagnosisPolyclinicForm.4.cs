@@ -264,8 +264,8 @@ namespace AKUZ.Client
                     // Associated maps to Attached and Complication maps to Complication.
                     // Transferred goes to the next branch, and any other type adds nothing.
                     ad.TypeDisease.Value = (acd.Type.Value == (int)ASSOCIATED_AND_COMPLICATION_DISEASE_Type.Associated
-                                                ? (int)ASSOCIATED_DISEASE_Type.Attached
-                                                : (int)ASSOCIATED_DISEASE_Type.Complication);
+                                                ? (int)ASSOCIATED_DISEASE_TypeDisease.Associated
+                                                : (int)ASSOCIATED_DISEASE_TypeDisease.Complicate);
                     ad.Mkb.Value = acd.Mkb.Value;
                     ad.Diagnosis.Value = acd.Diagnos.Value;
 				}

@@ -194,7 +194,7 @@ namespace AKUZ.Client
             this.ConsTimeDateBox.ButtonVisible = false;
             this.ConsTimeDateBox.DateTimeFormat = "HH:mm";
             this.ConsTimeDateBox.EditTextInShortDateFromat = true;
-            this.ConsTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.mask;
+            this.ConsTimeDateBox.InputDateFormat = VCLibDateBox.InputFormat.Time;
             this.ConsTimeDateBox.Location = new System.Drawing.Point(459, 26);
             this.ConsTimeDateBox.Name = "ConsTimeDateBox";
             this.ConsTimeDateBox.Size = new System.Drawing.Size(75, 20);

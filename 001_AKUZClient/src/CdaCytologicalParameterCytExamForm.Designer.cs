@@ -314,7 +314,7 @@ namespace AKUZ.Client
 			this.CommentTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.CommentTimeVcLibDateBox.ButtonVisible = false;
 			this.CommentTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.CommentTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Custom;
+			this.CommentTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.CommentTimeVcLibDateBox.Location = new System.Drawing.Point(368, 70);
 			this.CommentTimeVcLibDateBox.Name = "CommentTimeVcLibDateBox";
 			this.CommentTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);
@@ -325,7 +325,7 @@ namespace AKUZ.Client
 			this.ResearchTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.ResearchTimeVcLibDateBox.ButtonVisible = false;
 			this.ResearchTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-			this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Custom;
+			this.ResearchTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.ResearchTimeVcLibDateBox.Location = new System.Drawing.Point(371, 36);
 			this.ResearchTimeVcLibDateBox.Name = "ResearchTimeVcLibDateBox";
 			this.ResearchTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

@@ -154,7 +154,7 @@ namespace AKUZ.Client
       // column, but tests the new-style link for not null rather than for type. So both columns
       // come from the same link only while a non-null new-style link always holds that type.
       var unitCase = new Case()
-                      .If(new Criterion((ILexem)new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaStudySampleInfoRenmezoNew), (ILexem)new Null(new LexemList()), CriterionOperator.IsNotNull),
+                      .If(new Criterion((ILexem)new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaStudySampleInfoRenmezoNew), (ILexem)new Null(new LexemList()), CriterionOperator.IsNot),
                           new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaStudySampleInfoRenmezoNew, CDA_SAMPLE_INFO_KAS_RENMEZO.siaQuantity))
                       .Else(new Path(REFERENCE_TO_SAMPLE_RENMEZO.sipCdaStudySampleInfoRenmezo, CDA_STUDY_SAMPLE_INFO_RENMEZO.siaQuantity));
       // The order of the two entries matches the column headers, name first and quantity second.
@@ -983,7 +983,7 @@ namespace AKUZ.Client
             this.LaboratoryResearchTTimeVCLibDateBox.ButtonVisible = false;
             this.LaboratoryResearchTTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.LaboratoryResearchTTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.LaboratoryResearchTTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Auto;
+            this.LaboratoryResearchTTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.LaboratoryResearchTTimeVCLibDateBox.Location = new System.Drawing.Point(389, 28);
             this.LaboratoryResearchTTimeVCLibDateBox.Name = "LaboratoryResearchTTimeVCLibDateBox";
             this.LaboratoryResearchTTimeVCLibDateBox.Size = new System.Drawing.Size(81, 20);

@@ -281,7 +281,7 @@ namespace AKUZ.Client
             {
                 cri.Add(new Criterion(EHR.Entities.EHR_RUS_NPIJ31VJU7.siaEhrRusID,
                     AKUZ.Processes.CdaMseReferralGetResearchesByMkbProcess.Run(mkbs),
-                    CriterionOperator.InList));
+                    CriterionOperator.In));
             }
 
             // The age section is applied only when both dates are known.
@@ -328,7 +328,7 @@ namespace AKUZ.Client
             }
             // No sibling has a choice yet, so no criterion is returned rather than an empty list.
             if (ll.Count == 0) return null;
-            return new Criterion(new Path(EHR.Entities.EHR_RUS_NPIJ31VJU7.siaCodeEHR), ll, CriterionOperator.InList, true);
+            return new Criterion(new Path(EHR.Entities.EHR_RUS_NPIJ31VJU7.siaCodeEHR), ll, CriterionOperator.In, true);
         }
 
         private void IndicatorPanel_Click(object sender, EventArgs e)

@@ -102,7 +102,7 @@ namespace AKUZ.Client
       CitizenshipCategoriesRaldaViaLinkBox.FetchAttributes = new PathsCollection(new Path(BaseObject.SSDisplayName));
       // Citizenship entries with IdEHR 1, 3 and 4 are hidden from the picker, so the user cannot
       // choose them by hand.
-      CitizenshipCategoriesRaldaViaLinkBox.HiddenFilter = new Criterion(EHR_RUS_CTZ557.siaIdEHR, new LexemList(new ConstOperand(1), new ConstOperand(3), new ConstOperand(4)), CriterionOperator.Exclude);
+      CitizenshipCategoriesRaldaViaLinkBox.HiddenFilter = new Criterion(EHR_RUS_CTZ557.siaIdEHR, new LexemList(new ConstOperand(1), new ConstOperand(3), new ConstOperand(4)), CriterionOperator.NotIn);
       CitizenshipCategoriesRaldaViaLinkBox.SetSearchAndDisplayPath(new Path(BaseObject.SSDisplayName));
       Connect(CitizenshipCategoriesRaldaViaLinkBox);
 
@@ -226,7 +226,7 @@ namespace AKUZ.Client
       // the reference book alone.
       if (exceptlist.Count > 0)
       {
-          exceptFilter.Add(new Criterion(new Path(EHR_RUS_3UC5BB3Q1B.siaIdEHR), exceptlist, CriterionOperator.Exclude, true));
+          exceptFilter.Add(new Criterion(new Path(EHR_RUS_3UC5BB3Q1B.siaIdEHR), exceptlist, CriterionOperator.NotIn, true));
       }
 
       parameters.HiddenFilterLexem = exceptFilter;

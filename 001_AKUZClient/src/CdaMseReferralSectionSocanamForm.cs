@@ -282,7 +282,7 @@ namespace AKUZ.Client
 							EntityName = "EHR.EHR_RUS_MKB308",
 							Condition = new Criteria(
 								new Criterion(new Path(EHR.Entities.EHR_RUS_MKB308.sipEhrRusRefBooks), new ConstOperand(LatestEhrRefBook)),
-								new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, queryMkbValues, CriterionOperator.Member))
+								new Criterion(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE, queryMkbValues, CriterionOperator.In))
 						};
 						query2.Value = new LexemList() {
 							new Path(EHR.Entities.EHR_RUS_MKB308.siaMKB_CODE),

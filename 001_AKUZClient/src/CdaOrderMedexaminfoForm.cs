@@ -162,7 +162,7 @@ namespace AKUZ.Client
 			this.DocIssueTimeBox.ButtonVisible = false;
 			this.DocIssueTimeBox.DateTimeFormat = "HH:mm";
 			this.DocIssueTimeBox.EditTextInShortDateFromat = true;
-			this.DocIssueTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+			this.DocIssueTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.DocIssueTimeBox.Location = new System.Drawing.Point(472, 131);
 			this.DocIssueTimeBox.Name = "DocIssueTimeBox";
 			this.DocIssueTimeBox.Size = new System.Drawing.Size(59, 20);

@@ -284,7 +284,7 @@ namespace AKUZ.Client
             this.DiagnosisTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.DiagnosisTimeVcLibDateBox.ButtonVisible = false;
             this.DiagnosisTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-            this.DiagnosisTimeVcLibDateBox.InputDateFormat = VCLibUI.VCLibDateBox.InputFormat.Auto;
+            this.DiagnosisTimeVcLibDateBox.InputDateFormat = VCLibUI.VCLibDateBox.InputFormat.Time;
             this.DiagnosisTimeVcLibDateBox.Location = new System.Drawing.Point(331, 62);
             this.DiagnosisTimeVcLibDateBox.Name = "DiagnosisTimeVcLibDateBox";
             this.DiagnosisTimeVcLibDateBox.Size = new System.Drawing.Size(61, 20);

@@ -130,7 +130,7 @@ namespace AKUZ.Client
 		    Criteria filter = new Criteria(ConditionType.And);
 		    // Only records that already carry a base object ID can be picked, since that ID
 		    // becomes the version set identifier.
-		    filter.Add(new Criterion(new Path(CARD_NOTE.siaEmdrBaseObjectID), new ConstOperand(), CriterionOperator.NotNull));
+		    filter.Add(new Criterion(new Path(CARD_NOTE.siaEmdrBaseObjectID), new ConstOperand(), CriterionOperator.IsNot));
 		    switch (Context)
 		    {
                 case "CdaIRRenmezoContext":

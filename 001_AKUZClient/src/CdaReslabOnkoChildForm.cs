@@ -208,7 +208,7 @@ namespace AKUZ.Client
 			this.CollectionTime1VcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.CollectionTime1VcLibDateBox.ButtonVisible = false;
 			this.CollectionTime1VcLibDateBox.DateTimeFormat = "HH:mm";
-			this.CollectionTime1VcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.All;
+			this.CollectionTime1VcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.CollectionTime1VcLibDateBox.Location = new System.Drawing.Point(135, 77);
 			this.CollectionTime1VcLibDateBox.Name = "CollectionTime1VcLibDateBox";
 			this.CollectionTime1VcLibDateBox.Size = new System.Drawing.Size(98, 20);

@@ -142,7 +142,7 @@ namespace AKUZ.Client
 			this.TimeScaleCalcDateBox.DateTimeFormat = "HH:mm";
 			this.TimeScaleCalcDateBox.EditTextInShortDateFromat = true;
 			this.TimeScaleCalcDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.
-				LongFormat;
+				Time;
 			this.TimeScaleCalcDateBox.Location = new System.Drawing.Point(411, 147);
 			this.TimeScaleCalcDateBox.Name = "TimeScaleCalcDateBox";
 			this.TimeScaleCalcDateBox.Size = new System.Drawing.Size(75, 20);

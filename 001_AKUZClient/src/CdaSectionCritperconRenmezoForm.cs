@@ -359,7 +359,7 @@ namespace AKUZ.Client
             this.SignsPrimaryVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.SignsPrimaryVcLibTimeBox.ButtonVisible = false;
             this.SignsPrimaryVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.SignsPrimaryVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.SQL;
+            this.SignsPrimaryVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.SignsPrimaryVcLibTimeBox.Location = new System.Drawing.Point(453, 3);
             this.SignsPrimaryVcLibTimeBox.Name = "SignsPrimaryVcLibTimeBox";
             this.SignsPrimaryVcLibTimeBox.Size = new System.Drawing.Size(80, 20);
@@ -370,7 +370,7 @@ namespace AKUZ.Client
             this.PrimaryNotificationVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.PrimaryNotificationVcLibTimeBox.ButtonVisible = false;
             this.PrimaryNotificationVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.PrimaryNotificationVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.SQL;
+            this.PrimaryNotificationVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.PrimaryNotificationVcLibTimeBox.Location = new System.Drawing.Point(453, 28);
             this.PrimaryNotificationVcLibTimeBox.Name = "PrimaryNotificationVcLibTimeBox";
             this.PrimaryNotificationVcLibTimeBox.Size = new System.Drawing.Size(80, 20);
@@ -381,7 +381,7 @@ namespace AKUZ.Client
             this.MedicalCareVcLibTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MedicalCareVcLibTimeBox.ButtonVisible = false;
             this.MedicalCareVcLibTimeBox.DateTimeFormat = "HH:mm";
-            this.MedicalCareVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.SQL;
+            this.MedicalCareVcLibTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.MedicalCareVcLibTimeBox.Location = new System.Drawing.Point(453, 132);
             this.MedicalCareVcLibTimeBox.Name = "MedicalCareVcLibTimeBox";
             this.MedicalCareVcLibTimeBox.Size = new System.Drawing.Size(80, 20);

@@ -424,7 +424,7 @@ namespace AKUZ.Client
 			this.TimeDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.TimeDateBox.ButtonVisible = false;
 			this.TimeDateBox.DateTimeFormat = "HH:mm";
-			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+			this.TimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.TimeDateBox.Location = new System.Drawing.Point(288, 69);
 			this.TimeDateBox.Name = "TimeDateBox";
 			this.TimeDateBox.Size = new System.Drawing.Size(54, 20);
@@ -496,7 +496,7 @@ namespace AKUZ.Client
 			this.DeathTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.DeathTimeBox.ButtonVisible = false;
 			this.DeathTimeBox.DateTimeFormat = "HH:mm";
-			this.DeathTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+			this.DeathTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.DeathTimeBox.Location = new System.Drawing.Point(288, 15);
 			this.DeathTimeBox.Name = "DeathTimeBox";
 			this.DeathTimeBox.Size = new System.Drawing.Size(54, 20);

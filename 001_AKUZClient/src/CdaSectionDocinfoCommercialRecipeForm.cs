@@ -290,7 +290,7 @@ namespace AKUZ.Client
             this.MedicalComissionTimeBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.MedicalComissionTimeBox.ButtonVisible = false;
             this.MedicalComissionTimeBox.DateTimeFormat = "HH:mm";
-            this.MedicalComissionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Object;
+            this.MedicalComissionTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.MedicalComissionTimeBox.Location = new System.Drawing.Point(415, 44);
             this.MedicalComissionTimeBox.Name = "MedicalComissionTimeBox";
             this.MedicalComissionTimeBox.Size = new System.Drawing.Size(67, 20);

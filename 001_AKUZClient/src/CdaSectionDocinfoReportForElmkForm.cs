@@ -225,7 +225,7 @@ namespace AKUZ.Client
             list.Add(new ConstOperand(213)); // Труд на водопроводах
             list.Add(new ConstOperand(214)); // Труд на транспорте
 
-            this.EhrRusPrf26VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_PRF26.siaIdEHR, list, CriterionOperator.Contains);
+            this.EhrRusPrf26VCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_PRF26.siaIdEHR, list, CriterionOperator.In);
         }
 
         private void EhrRusPrf26VCLibLinkBox_OnEdited(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace AKUZ.Client
             list_profession.Add(new ConstOperand(80));  // Участковый врач-терапевт	TER	
 
 
-            criteria1.Add(new Criterion(new Path(AKUZ.Entities.POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR), list_profession, CriterionOperator.Contains));
+            criteria1.Add(new Criterion(new Path(AKUZ.Entities.POST.sipEhrRus7pjsam6gjm, EHR_RUS_7PJSAM6GJM.siaIdEHR), list_profession, CriterionOperator.In));
             this.PostLibLinkBox.HiddenFilter = criteria1;
         }
 
@@ -269,7 +269,7 @@ namespace AKUZ.Client
             list.Add(new ConstOperand(71)); // Основной
             list.Add(new ConstOperand(72)); // Повторный
 
-            this.ConclusionMedicalExaminationVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, list, CriterionOperator.Contains);
+            this.ConclusionMedicalExaminationVCLibLinkBox.HiddenFilter = new Criterion(EHR_RUS_876TV2P893.siaIdEHR, list, CriterionOperator.In);
         }
     }
 }

@@ -132,7 +132,7 @@ namespace AKUZ.Client
 			this.MONotificationTimeBox.ButtonVisible = false;
 			this.MONotificationTimeBox.DateTimeFormat = "HH:mm";
 			this.MONotificationTimeBox.EditTextInShortDateFromat = true;
-			this.MONotificationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.fmtFreeEnabled;
+			this.MONotificationTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.MONotificationTimeBox.Location = new System.Drawing.Point(472, 106);
 			this.MONotificationTimeBox.Name = "MONotificationTimeBox";
 			this.MONotificationTimeBox.Size = new System.Drawing.Size(59, 20);

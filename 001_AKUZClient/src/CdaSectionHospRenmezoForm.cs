@@ -289,7 +289,7 @@ namespace AKUZ.Client
             this.DeathTimeVCLibDateBox.ButtonVisible = false;
             this.DeathTimeVCLibDateBox.DateTimeFormat = "HH:mm";
             this.DeathTimeVCLibDateBox.EditTextInShortDateFromat = true;
-            this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.AnyNumbers12;
+            this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.DeathTimeVCLibDateBox.Location = new System.Drawing.Point(360, 44);
             this.DeathTimeVCLibDateBox.Name = "DeathTimeVCLibDateBox";
             this.DeathTimeVCLibDateBox.Size = new System.Drawing.Size(98, 20);

@@ -367,7 +367,7 @@ namespace AKUZ.Client
             this.TimeOfEndProcedureVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeOfEndProcedureVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeOfEndProcedureVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeOfEndProcedureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.UserFormat;
+            this.TimeOfEndProcedureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeOfEndProcedureVCLibDateBox.Location = new System.Drawing.Point(227, 228);
             this.TimeOfEndProcedureVCLibDateBox.Name = "TimeOfEndProcedureVCLibDateBox";
             this.TimeOfEndProcedureVCLibDateBox.Size = new System.Drawing.Size(138, 20);
@@ -380,7 +380,7 @@ namespace AKUZ.Client
             this.TimeOfStartProcedureVCLibDateBox.DateTimeFormat = "HH:mm";
             this.TimeOfStartProcedureVCLibDateBox.EditTextInShortDateFromat = true;
             this.TimeOfStartProcedureVCLibDateBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.TimeOfStartProcedureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.UserFormat;
+            this.TimeOfStartProcedureVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeOfStartProcedureVCLibDateBox.Location = new System.Drawing.Point(227, 169);
             this.TimeOfStartProcedureVCLibDateBox.Name = "TimeOfStartProcedureVCLibDateBox";
             this.TimeOfStartProcedureVCLibDateBox.Size = new System.Drawing.Size(138, 20);

@@ -1,6 +1,5 @@
 namespace AKUZ.Client
 {
-    using Properties = AKUZ.Client.Properties;
     partial class CdaSectionOncConsSurForm
     {
         /// <summary>

@@ -94,7 +94,7 @@ namespace AKUZ.Client {
       this.DeathTimeVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.DeathTimeVCLibDateBox.ButtonVisible = false;
       this.DeathTimeVCLibDateBox.DateTimeFormat = "HH:mm";
-      this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.NoFormat;
+      this.DeathTimeVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.DeathTimeVCLibDateBox.Location = new System.Drawing.Point(226, 24);
       this.DeathTimeVCLibDateBox.Name = "DeathTimeVCLibDateBox";
       this.DeathTimeVCLibDateBox.Size = new System.Drawing.Size(113, 20);

@@ -458,7 +458,7 @@ namespace AKUZ.Client
             this.OperationTimeDateBox.ButtonVisible = false;
             this.OperationTimeDateBox.DateTimeFormat = "HH:mm";
             this.OperationTimeDateBox.EditTextInShortDateFromat = true;
-            this.OperationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+            this.OperationTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.OperationTimeDateBox.Location = new System.Drawing.Point(333, 137);
             this.OperationTimeDateBox.Name = "OperationTimeDateBox";
             this.OperationTimeDateBox.Size = new System.Drawing.Size(87, 20);

@@ -120,7 +120,7 @@ namespace AKUZ.Client
       this.ExecutionTimeVcLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.ExecutionTimeVcLibDateBox.ButtonVisible = false;
       this.ExecutionTimeVcLibDateBox.DateTimeFormat = "HH:mm";
-      this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Custom;
+      this.ExecutionTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.ExecutionTimeVcLibDateBox.Location = new System.Drawing.Point(366, 35);
       this.ExecutionTimeVcLibDateBox.Name = "ExecutionTimeVcLibDateBox";
       this.ExecutionTimeVcLibDateBox.Size = new System.Drawing.Size(98, 20);

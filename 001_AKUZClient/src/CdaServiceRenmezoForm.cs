@@ -132,7 +132,7 @@ namespace AKUZ.Client
       this.ServiceTimeBox.ButtonVisible = false;
       this.ServiceTimeBox.DateTimeFormat = "HH:mm";
       this.ServiceTimeBox.EditTextInShortDateFromat = true;
-      this.ServiceTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Custom;
+      this.ServiceTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
       this.ServiceTimeBox.Location = new System.Drawing.Point(331, 29);
       this.ServiceTimeBox.Name = "ServiceTimeBox";
       this.ServiceTimeBox.Size = new System.Drawing.Size(89, 20);

@@ -165,7 +165,7 @@ namespace AKUZ.Client {
             this.MeasureTimeRaldaViaDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.MeasureTimeRaldaViaDateBox.ButtonVisible = false;
             this.MeasureTimeRaldaViaDateBox.DateTimeFormat = "HH:mm";
-            this.MeasureTimeRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Single;
+            this.MeasureTimeRaldaViaDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.MeasureTimeRaldaViaDateBox.Location = new System.Drawing.Point(380, 10);
             this.MeasureTimeRaldaViaDateBox.Name = "MeasureTimeRaldaViaDateBox";
             this.MeasureTimeRaldaViaDateBox.Size = new System.Drawing.Size(81, 20);

@@ -163,7 +163,7 @@ namespace AKUZ.Client
             this.MeasurementTimeBox.ButtonVisible = false;
             this.MeasurementTimeBox.DateTimeFormat = "HH:mm";
             this.MeasurementTimeBox.EditTextInShortDateFromat = true;
-            this.MeasurementTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.FromMask;
+            this.MeasurementTimeBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.MeasurementTimeBox.Location = new System.Drawing.Point(472, 22);
             this.MeasurementTimeBox.Name = "MeasurementTimeBox";
             this.MeasurementTimeBox.Size = new System.Drawing.Size(59, 20);

@@ -342,7 +342,7 @@ namespace AKUZ.Client
             // 
             this.BirthDateTimeDbcTextBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.BirthDateTimeDbcTextBox.DateTimeFormat = "dd.MM.yyyy HH:mm";
-            this.BirthDateTimeDbcTextBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DBCustomFormat;
+            this.BirthDateTimeDbcTextBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.DateTime;
             this.BirthDateTimeDbcTextBox.Location = new System.Drawing.Point(246, 35);
             this.BirthDateTimeDbcTextBox.Name = "BirthDateTimeDbcTextBox";
             this.BirthDateTimeDbcTextBox.Size = new System.Drawing.Size(120, 20);

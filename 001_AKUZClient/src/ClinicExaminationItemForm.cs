@@ -405,7 +405,7 @@ namespace AKUZ.Client
             // 
             this.TimeStartVCLibDateBox.ButtonVisible = false;
             this.TimeStartVCLibDateBox.DateTimeFormat = "HH:mm:ss";
-            this.TimeStartVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Text;
+            this.TimeStartVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeStartVCLibDateBox.Location = new System.Drawing.Point(385, 108);
             this.TimeStartVCLibDateBox.Name = "TimeStartVCLibDateBox";
             this.TimeStartVCLibDateBox.Size = new System.Drawing.Size(64, 20);
@@ -415,7 +415,7 @@ namespace AKUZ.Client
             // 
             this.TimeEndVCLibDateBox.ButtonVisible = false;
             this.TimeEndVCLibDateBox.DateTimeFormat = "HH:mm:ss";
-            this.TimeEndVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Text;
+            this.TimeEndVCLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimeEndVCLibDateBox.Location = new System.Drawing.Point(546, 108);
             this.TimeEndVCLibDateBox.Name = "TimeEndVCLibDateBox";
             this.TimeEndVCLibDateBox.Size = new System.Drawing.Size(64, 20);
@@ -543,7 +543,7 @@ namespace AKUZ.Client
             // 
             this.TimePlannedDateBox.ButtonVisible = false;
             this.TimePlannedDateBox.Enabled = false;
-            this.TimePlannedDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Text;
+            this.TimePlannedDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
             this.TimePlannedDateBox.Location = new System.Drawing.Point(167, 133);
             this.TimePlannedDateBox.Name = "TimePlannedDateBox";
             this.TimePlannedDateBox.Size = new System.Drawing.Size(64, 20);

@@ -126,8 +126,8 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
             AddButton.Enabled = !ScannerCheckBox.Checked; 
 
             ForceReadOnly = hasPatientAppointRequest;
-            remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DestExecuteElementStatus.Status.Выполнено || ForceReadOnly;
-            ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DestExecuteElementStatus.Status.Выполнено || ForceReadOnly;
+            remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || ForceReadOnly;
+            ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || ForceReadOnly;
 
             //если запрещено создание штрихкодов
             if (ForceReadOnly || LocalConfiguration.Storage == null || !LocalConfiguration.Storage.Mark.Value)
@@ -143,7 +143,7 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
             if (this.internalRefresh)//Заполнение дочерних объектов сработает только один раз для упрощения разработок компонентов
             {
                 this.internalRefresh = false;
-                if (needFillPatientAppointRequest && !hasPatientAppointRequest && DestStatus.Status.Value != (int)DestExecuteElementStatus.Status.Выполнено)
+                if (needFillPatientAppointRequest && !hasPatientAppointRequest && DestStatus.Status.Value != (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
                 {
                     FillChild(false, null);
                 }
@@ -195,7 +195,7 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
         #region Обновление UI
         private void FillChild(bool needRefresh, string sgtin)
         {
-            if (DestStatus.Status.Value != (int)DestExecuteElementStatus.Status.Выполнено)
+            if (DestStatus.Status.Value != (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
             {
                 bool showMessage = false;
                 bool hasChanges = false;
@@ -269,14 +269,14 @@ public partial class DalleniaExecuteDestinationStatusForm : AKUZDataForm
 
         private void ExecutionTypeDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
         {
-            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DestExecuteElementStatus.Status.Выполнено || ForceReadOnly;
-            ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DestExecuteElementStatus.Status.Выполнено || ForceReadOnly;
+            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || ForceReadOnly;
+            ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || ForceReadOnly;
 
             foreach (DEST_EXECUTE_DRUG_BARCODE padebc in DestStatus.DestExecuteDrugBarcodes)
             {
                 //Очищаем количество выдачи при смене статуса
                 //предполагаем что дочек тут одна или не одной нет
-                if (DestStatus.Status.Value == (int)DestExecuteElementStatus.Status.Выполнено)
+                if (DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
                 {
                     padebc.Amount.Value = 0;
                 } 

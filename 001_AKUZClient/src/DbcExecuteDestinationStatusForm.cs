@@ -181,8 +181,8 @@ namespace AKUZ.Client
             this.label2.Visible = this.workStorage;
             // This is the same expression as in ExecutionTypeDbcComboBoxTbl_OnEdited, so both must
             // change together.
-            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания || this.ForceReadOnly;
-            this.ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания || this.ForceReadOnly;
+            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || this.ForceReadOnly;
+            this.ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || this.ForceReadOnly;
             // Marking controls are disabled on a read-only form, with no local storage, or when
             // the storage's Mark flag is off. This runs after the scanner-based enable above, so
             // it overrides it.
@@ -200,7 +200,7 @@ namespace AKUZ.Client
             if (internalRefresh)
             {
                 internalRefresh = false;
-                if (isFirstFilling && !isCompleted && this.workStorage && DestStatus.Status.Value != (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания)
+                if (isFirstFilling && !isCompleted && this.workStorage && DestStatus.Status.Value != (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
                 {
                     FillChild(false);
                 }
@@ -250,7 +250,7 @@ namespace AKUZ.Client
 
         private void FillChild(bool needRefresh)
         {
-            if (DestStatus.Status.Value != (int)AKUZ.Entities.DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания)
+            if (DestStatus.Status.Value != (int)AKUZ.Entities.DEST_EXECUTE_ELEMENT_STATUS._Status._1)
             {
                 bool refreshElement = false;
                 foreach (AKUZ.Entities.DEST_EXECUTE_DRUG_BARCODE barcode in DestStatus.DestExecuteDrugBarcodes)
@@ -327,15 +327,15 @@ namespace AKUZ.Client
 
         private void ExecutionTypeDbcComboBoxTbl_OnEdited(object sender, EventArgs e)
         {
-            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания || this.ForceReadOnly;
-            this.ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания || this.ForceReadOnly;
+            this.remainsAdapter.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || this.ForceReadOnly;
+            this.ElementsDataGrid.ForceReadOnly = DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1 || this.ForceReadOnly;
 
             foreach (BaseObject b in DestStatus.DestExecuteDrugBarcodes)
             {
                 AKUZ.Entities.DEST_EXECUTE_DRUG_BARCODE barcode = (AKUZ.Entities.DEST_EXECUTE_DRUG_BARCODE)b;
                 // Switching to НеТребуетСписания zeroes the amount on every row. Switching back
                 // does not restore the old values, and picked executions stay in place.
-                if (DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS.НеТребуетСписания)
+                if (DestStatus.Status.Value == (int)DEST_EXECUTE_ELEMENT_STATUS._Status._1)
                 {
                     barcode.Amount.Value = 0;
                 }

@@ -123,7 +123,7 @@ namespace AKUZ.Client
 			this.VentilationBeginTimeDateBox.ButtonVisible = false;
 			this.VentilationBeginTimeDateBox.DateTimeFormat = "HH:mm";
 			this.VentilationBeginTimeDateBox.EditTextInShortDateFromat = true;
-			this.VentilationBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MaskedInput;
+			this.VentilationBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.VentilationBeginTimeDateBox.Location = new System.Drawing.Point(480, 64);
 			this.VentilationBeginTimeDateBox.Name = "VentilationBeginTimeDateBox";
 			this.VentilationBeginTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -153,7 +153,7 @@ namespace AKUZ.Client
 			this.VentilationEndTimeVcLibDateBox.ButtonVisible = false;
 			this.VentilationEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.VentilationEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.VentilationEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.MaskedInput;
+			this.VentilationEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.VentilationEndTimeVcLibDateBox.Location = new System.Drawing.Point(480, 106);
 			this.VentilationEndTimeVcLibDateBox.Name = "VentilationEndTimeVcLibDateBox";
 			this.VentilationEndTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);

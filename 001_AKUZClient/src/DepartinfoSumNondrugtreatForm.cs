@@ -206,7 +206,7 @@ namespace AKUZ.Client
 			this.MedProcedureBeginTimeDateBox.ButtonVisible = false;
 			this.MedProcedureBeginTimeDateBox.DateTimeFormat = "HH:mm";
 			this.MedProcedureBeginTimeDateBox.EditTextInShortDateFromat = true;
-			this.MedProcedureBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+			this.MedProcedureBeginTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.MedProcedureBeginTimeDateBox.Location = new System.Drawing.Point(477, 64);
 			this.MedProcedureBeginTimeDateBox.Name = "MedProcedureBeginTimeDateBox";
 			this.MedProcedureBeginTimeDateBox.Size = new System.Drawing.Size(59, 20);
@@ -274,7 +274,7 @@ namespace AKUZ.Client
 			this.MedProcedureEndTimeVcLibDateBox.ButtonVisible = false;
 			this.MedProcedureEndTimeVcLibDateBox.DateTimeFormat = "HH:mm";
 			this.MedProcedureEndTimeVcLibDateBox.EditTextInShortDateFromat = true;
-			this.MedProcedureEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.None;
+			this.MedProcedureEndTimeVcLibDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.MedProcedureEndTimeVcLibDateBox.Location = new System.Drawing.Point(477, 106);
 			this.MedProcedureEndTimeVcLibDateBox.Name = "MedProcedureEndTimeVcLibDateBox";
 			this.MedProcedureEndTimeVcLibDateBox.Size = new System.Drawing.Size(59, 20);

@@ -369,7 +369,7 @@ namespace AKUZ.Client
                 DResultListView.Attributes = new PathsList(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSDisplayName));
                 // Only relationships that link to another DIAGNOSTICS_RESULTS instance are listed
                 // here; other related record types are filtered out.
-                DResultListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.IS_INSTANCE);
+                DResultListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.InheritedFrom);
                 DResultListView.SetAddButton(AddDResultLinkLabel);
                 DResultListView.SetDelButton(DelDResultLinkLabel);
                 this.Connect(DResultListView);

@@ -136,7 +136,7 @@ namespace AKUZ.Client
             var cri = new Criteria();
             // Inherited also matches service types derived from AKUZ.RESEARCH, not only that exact
             // type.
-            cri.Add(new Criterion(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.RESEARCH"), CriterionOperator.Inherited));
+            cri.Add(new Criterion(new Path(ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.RESEARCH"), CriterionOperator.InheritedFrom));
 
             // Only referrals whose research kind equals 0 are listed.
             cri.Add(new Criterion(new Path(ENTRY_TO_MEDSERVICE.sipAmbulanceRecord, new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), ROUTE_TO_DIAGNOSTICS.sipResearch, MEDICAL_SERVICE.sichResearchKind), new ConstOperand(0)));

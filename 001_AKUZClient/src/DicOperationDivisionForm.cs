@@ -198,11 +198,11 @@ namespace AKUZ.Client
 				Criteria typeSubFilter = new Criteria(ConditionType.Or);
 				typeSubFilter.Add(new Criterion(
 					new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
-					new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.IsTypeOf));//текущий или потомки
+					new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InheritedFrom));//текущий или потомки
 
 				typeSubFilter.Add(new Criterion(
 					new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
-					new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.IsTypeOf));//текущий или потомки
+					new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.InheritedFrom));//текущий или потомки
 				filter.Add(typeSubFilter);
 				
 				paralist.HiddenFilterLexem = filter;

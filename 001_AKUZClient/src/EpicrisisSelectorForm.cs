@@ -347,7 +347,7 @@ namespace AKUZ.Client
             Query templateQuery = new Query("AKUZ.EXAMINATION_TEMPLATE");
             Criteria criteria = new Criteria(ConditionType.And);
             criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipLpuMain}),new BaseObjectOperand(CurrentPost.Division.Branch.LpuMain)));
-            criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipEntities}),new BaseObjectOperand( VCLibDataObject.GetEntity(HOSPITAL_SUMMARY_EPICRIS._Entity))));
+            criteria.Add(new Criterion(new Path(new ILexem[]{EXAMINATION_TEMPLATE.sipExaminationTemplateType,EXAMINATION_TEMPLATE_TYPE.sipEntities}),new BaseObjectOperand( VCLib.Entities.VCLibDataObject.GetEntity(HOSPITAL_SUMMARY_EPICRIS._Entity))));
             
             templateQuery.Condition = criteria;
             templateQuery.ReturnAttributes = new PathsCollection();

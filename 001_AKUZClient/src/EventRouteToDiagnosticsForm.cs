@@ -121,7 +121,7 @@ namespace AKUZ.Client
 			routesListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(MEDICAL_RECORD.siaRecordDate), false));
 			// Only records that inherit ROUTE_TO_DIAGNOSTICS are shown. The StepAs columns above
 			// read fields that only that type has.
-			routesListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ROUTE_TO_DIAGNOSTICS"), CriterionOperator.kInherit);
+			routesListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ROUTE_TO_DIAGNOSTICS"), CriterionOperator.InheritedFrom);
 
 			this.Connect(routesListView);
 		}

@@ -55,7 +55,7 @@ namespace AKUZ.Client
             ServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(new Path(AMBULANCE_CARD_RECORD.siaPostingDate), false));
             // Only diagnostic results are shown from the emergency case's records; the second
             // column reads through the same type.
-            ServiceListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.IsInstanceOf);
+            ServiceListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.InheritedFrom);
             Connect(ServiceListView);
 
         }

@@ -49,13 +49,13 @@ namespace AKUZ.Client
             // Each entity listed here is routed to Prepare below; an entity added here without a
             // case in that switch gets no form.
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_ORG._Entity));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_FACTOR.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_WORK.Name));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_PATIENT._Entity));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP._Entity));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ACCOMPANYING_DISEASES._Entity));
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, AKUZ.Entities.ASSOCIATED_DISEASE._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_ORG._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_FACTOR.Name));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_WORK.Name));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_PATIENT._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.ACCOMPANYING_DISEASES._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.ASSOCIATED_DISEASE._Entity));
             return keys;
         }
 

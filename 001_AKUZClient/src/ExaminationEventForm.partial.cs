@@ -86,7 +86,7 @@ namespace AKUZ.Client
                             Criteria VisitCriteria = new Criteria() 
                             {
                                 new Criterion(new Path(VISIT.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient), new BaseObjectOperand(Event.AmbulanceCard.Patient)), 
-                                new Criterion(new Path(VISIT.sipOutcomeRecord), new ConstOperand(null), CriterionOperator.IsNotNull), 
+                                new Criterion(new Path(VISIT.sipOutcomeRecord), new ConstOperand(null), CriterionOperator.IsNot), 
                                 new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(expireDate), CriterionOperator.GreaterOrEqual),
                                 new Criterion(new Path(VISIT.siaVisitDate), new ConstOperand(Event.EventDate.Value), CriterionOperator.LessOrEqual),
                                 SpecialityCriteria

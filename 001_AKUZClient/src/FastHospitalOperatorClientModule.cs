@@ -346,7 +346,7 @@ namespace AKUZ.Client
                                         // The research type's entity name is fetched first, so the
                                         // check below can compare ResearchType.FullName without a
                                         // further load.
-                                        angioDiagnostic.FetchAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.sipResearchType, ENTITIES.siaEntName));
+                                        angioDiagnostic.FetchAttributes.Add(new Path(DIAGNOSTICS_RESULTS.sipResearch, MEDICAL_SERVICE.sipResearchType, VCLib.Entities.ENTITIES.siaEntName));
                                         angioDiagnostic.Fetch();
                                         //Если диагностика с Research, AmbulanceCard -Сущестующая
                                         if ((angioDiagnostic as DIAGNOSTICS_RESULTS).Research != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType != null && (angioDiagnostic as DIAGNOSTICS_RESULTS).Research.ResearchType.FullName == ANGIO_DIAGNOSTICS._Entity)

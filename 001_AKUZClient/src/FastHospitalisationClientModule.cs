@@ -67,7 +67,7 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(ProcessType.COMMAND_OPEN_FORM, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, EVVEVIK_HOSPITALIZATION_REFERRAL._Entity));
             keys.Add(new ProcessKey(FastHospitalisationProcessName, null));
 
             return keys;

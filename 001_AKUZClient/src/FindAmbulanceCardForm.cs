@@ -228,7 +228,7 @@ namespace AKUZ.Client
                                                                                                       BaseObject.GetObjectDescription("AKUZ.CLINICAL_AMBULANCE_EVENT").Index,
                                                                                                       BaseObject.GetObjectDescription(PRG_EVENT._Entity).Index,
                                                                                                       BaseObject.GetObjectDescription(MMG_EVENT._Entity).Index }),
-                                 CriterionOperator.Exist, true));
+                                 CriterionOperator.In, true));
                     query.Condition = criteria;
 
                     QueryResult result = query.Run();

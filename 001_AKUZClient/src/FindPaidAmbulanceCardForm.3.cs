@@ -49,7 +49,7 @@ namespace AKUZ.Client
                 DateTime endDate = DateTime.Parse("01-01-" + (startDate.Year + 1), CultureInfo.InvariantCulture);
 
                 c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(startDate), CriterionOperator.GreaterOrEqual));
-                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(endDate), CriterionOperator.LTPar));
+                c.Add(new Criterion(new Path(PATIENT.siaBirthday), new ConstOperand(endDate), CriterionOperator.Less));
             }
         }
 
@@ -491,7 +491,7 @@ namespace AKUZ.Client
                 {
                     Criteria cc = new Criteria(ConditionType.And);
                     cc.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(null)));
-                    cc.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.GTPar));
+                    cc.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent, EVENT_BASE.siaCloseDate), new ConstOperand(LocalConfiguration.GetDateTime().Date), CriterionOperator.Greater));
                     DogovorListView.ViewFilter = cc;
                 }
                 else

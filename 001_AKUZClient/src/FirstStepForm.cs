@@ -737,7 +737,7 @@ namespace AKUZ.Client
         {
             try
             {
-                DataObjectList dataObjectList = e.DataObjects;
+                VCLib.SDProcessing.DataObjectList dataObjectList = e.DataObjects;
 
                 if (dataObjectList.Count > 0)
                 {

@@ -149,7 +149,7 @@ namespace AKUZ.Client
                 // method, since an empty id set would serve no purpose as a subset criterion.
                 l_listParameters.HiddenFilterLexem =
                     new Criterion( new Path(EHR.Entities.EHR_RUS_MUU2ISKBJI.siaEhrRusID),
-                                   l_existingIds, CriterionOperator.SubSet, true );
+                                   l_existingIds, CriterionOperator.NotIn, true );
             }
 
             PathsCollection l_fetchAttributes = new PathsCollection();

@@ -55,7 +55,7 @@ namespace AKUZ.Client
             // Only objects whose type descends from AKUZ.ENTERPRISE can be picked as the
             // organisation. The filter is set once, before Connect, and is not rebuilt per
             // selection.
-            this.OrganizationVCLibLinkBox.HiddenFilter = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.ENTERPRISE"), CriterionOperator.SsobjectIsDescendantOf);
+            this.OrganizationVCLibLinkBox.HiddenFilter = new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.ENTERPRISE"), CriterionOperator.InheritedFrom);
 			this.Connect(OrganizationVCLibLinkBox);
 		} //CustomInitControls
 		#endregion Инициализация формы и всех полей

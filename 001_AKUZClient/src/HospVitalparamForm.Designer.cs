@@ -69,7 +69,7 @@ namespace AKUZ.Client
 			this.MeasureTimeDateBox.ButtonVisible = false;
 			this.MeasureTimeDateBox.DateTimeFormat = "HH:mm";
 			this.MeasureTimeDateBox.EditTextInShortDateFromat = true;
-			this.MeasureTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Any;
+			this.MeasureTimeDateBox.InputDateFormat = PriteTra.UI.VCLibDateBox.InputFormat.Time;
 			this.MeasureTimeDateBox.Location = new System.Drawing.Point(480, 22);
 			this.MeasureTimeDateBox.Name = "MeasureTimeDateBox";
 			this.MeasureTimeDateBox.Size = new System.Drawing.Size(59, 20);

@@ -217,9 +217,9 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetNotifyKeys();
 
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST._Entity));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_DRUG_REQUEST._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_DRUG_DEMAND._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_REQUEST_CATALOG._Entity));
 
             return keys;
         }
@@ -227,9 +227,9 @@ namespace AKUZ.Client
         {
             List<ProcessKey> keys = base.GetProcessKeys();
 
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_REQUEST._Entity));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_DRUG_DEMAND._Entity));
-            keys.Add(new ProcessKey(Constants.PROCESS_OPEN_FORM, HOSPITAL_REQUEST_CATALOG._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_DRUG_REQUEST._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_DRUG_DEMAND._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_REQUEST_CATALOG._Entity));
 
             return keys;
         }
@@ -240,7 +240,7 @@ namespace AKUZ.Client
 
         public override void Notify(NotifyStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
-            if (stage == NotifyStage.After && process.Name == Constants.PROCESS_OPEN_FORM)
+            if (stage == NotifyStage.After && process.Name == OpenFormProcess.Name)
             {
                 // The context is null when the parameter is missing or is not a string. Null never
                 // equals the dictionary context, so a catalog entry then gets no form.
@@ -277,7 +277,7 @@ namespace AKUZ.Client
                         form.SchemaComponent = this;
                         // The nested open-form process carries the form itself rather than the
                         // entity.
-                        process.Add(new VCLib.Common.Process(VCLib.Common.Constants.PROCESS_OPEN_FORM, form));
+                        process.Add(new VCLib.Common.Process(OpenFormProcess.Name, form));
                     }
                 }
             }

@@ -107,7 +107,7 @@ namespace AKUZ.Client
                 var lhg = new CriterionChildExists();
                 lhg.EntityName = "AKUZ.HOSPITAL_STANDART_LINK_MKB";
                 lhg.Path = new Path(HOSPITAL_STANDART.sicHospitalStandartLinkMkbs);
-                lhg.Condition = new Criterion(HOSPITAL_STANDART_LINK_MKB.siaMkb, new ConstOperand(mkbStandartCollection), CriterionOperator.Equal_L);
+                lhg.Condition = new Criterion(HOSPITAL_STANDART_LINK_MKB.siaMkb, new ConstOperand(mkbStandartCollection), CriterionOperator.In);
 				
                 c.Add(lhg);
             }

@@ -362,7 +362,7 @@ namespace AKUZ.Client
             // Данная строчка выполнена для того, чтобы можно было выбирать в представлении как
             // осмотры человека так и клинические диагностические исследования
             // При создании нового осмортра будет создаваться первично определенный осмотр
-            viewCriteria.Add(new Criterion(Step.CurrentObject, new ConstOperand(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN._Entity), CriterionOperator.IsInstanceOf));
+            viewCriteria.Add(new Criterion(Step.CurrentObject, new ConstOperand(AKUZ.Entities.MEDICAL_EXAMINATION_MAIN._Entity), CriterionOperator.InheritedFrom));
             // The final filter is an AND of the movement condition and the IsInstanceOf check.
             // Both must hold, so records of other types in sicAmbulanceRecords never appear here
             // even when their movement matches.
@@ -458,7 +458,7 @@ namespace AKUZ.Client
 			// The type is matched by its name given as a string, so renaming the angio type is not
 			// caught at compile time.
 			AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand(
-				"AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.IsInstanceOf);
+				"AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.InheritedFrom);
 			this.Connect(AngioListView);
 
 			// No view filter is set, so every certificate of the emergency event is listed. The

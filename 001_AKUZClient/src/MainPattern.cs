@@ -271,7 +271,7 @@ namespace AKUZ.Client
                 // CurrentDivision, the compared value becomes null.
                 Criteria cpLpu = new Criteria(ConditionType.Or);
                 cpLpu.Add(new Criterion(new Path(PRESET_FILTER.sipLpuMain, LPU_MAIN.siaLpuID), new ConstOperand((GetArmAttribute("CurrentDivision") as DIVISION)?.Branch.LpuMain.LpuID.Value)));
-                cpLpu.Add(new Criterion(new Path(PRESET_FILTER.sipLpuMain), new Null(), CriterionOperator.IsNull));
+                cpLpu.Add(new Criterion(new Path(PRESET_FILTER.sipLpuMain), new Null(), CriterionOperator.Is));
                 cPreset.Add(cpLpu);
                 cPreset.Add(new Criterion(new Path(PRESET_FILTER.siaContext), new ConstOperand(Context)));
                 // Reading PatternSettings can create and add a settings entry as a side effect.

@@ -369,7 +369,7 @@ namespace AKUZ.Client
             PHYSICAL_CONTRACT contr = (PHYSICAL_CONTRACT)EventService.Contract;
             // Offers only services whose object type derives from AKUZ.RESEARCH and that pass the
             // paid-service filter for the contract start date.
-            Ast.Criterion criterion = new Ast.Criterion(new Ast.Path(BaseObject.SSObjectTypeID), new Ast.ConstOperand("AKUZ.RESEARCH"), Ast.CriterionOperator.HaveParent);
+            Ast.Criterion criterion = new Ast.Criterion(new Ast.Path(BaseObject.SSObjectTypeID), new Ast.ConstOperand("AKUZ.RESEARCH"), Ast.CriterionOperator.InheritedFrom);
             filter.Add(criterion);
             filter.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(contr.StartDate.Value, contr));
 

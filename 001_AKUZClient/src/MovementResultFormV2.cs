@@ -265,7 +265,7 @@ namespace AKUZ.Client
             HospitalServiceListView.ListViewItemSorter = new VCLibListViewComparer(new OrderBy(
                 new Path(new StepAs("AKUZ.ADD_HOSPITAL_SERVICE"), AMBULANCE_CARD_RECORD.siaPostingDate), true).Add(new Path(new StepAs("AKUZ.ADD_HOSPITAL_SERVICE"), HOSPITAL_SERVICE.sipResearch, MEDICAL_SERVICE.siaCode)));
             HospitalServiceListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID,
-                new ConstOperand("AKUZ.ADD_HOSPITAL_SERVICE"), CriterionOperator.OpInherit);
+                new ConstOperand("AKUZ.ADD_HOSPITAL_SERVICE"), CriterionOperator.InheritedFrom);
             HospitalServiceListView.FormContext = "EditAdmissionContext";
             Connect(HospitalServiceListView);
 
@@ -306,9 +306,9 @@ namespace AKUZ.Client
             // operation list.
             Criteria criteria = new Criteria(ConditionType.Or);
             criteria.Add(new Criterion(BaseObject.SSObjectTypeID,
-                new ConstOperand("AKUZ.SURGICAL_OPERATION"), CriterionOperator.OpInherit));
+                new ConstOperand("AKUZ.SURGICAL_OPERATION"), CriterionOperator.InheritedFrom));
             criteria.Add(new Criterion(BaseObject.SSObjectTypeID,
-                new ConstOperand("AKUZ.ABORT_OPERATION"), CriterionOperator.OpInherit));
+                new ConstOperand("AKUZ.ABORT_OPERATION"), CriterionOperator.InheritedFrom));
             OperationListView.ViewFilter = criteria;
             OperationListView.FormContext = "HospitalOperator";
             Connect(OperationListView);
@@ -323,7 +323,7 @@ namespace AKUZ.Client
             paths.Add(new Path(new StepAs("AKUZ.DAY_IN_REANIMATION"), DAY_IN_REANIMATION.sipStructureBed, STRUCTURE_BED.siaName));
             InternalMovementListView.Attributes = paths;
             InternalMovementListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID,
-                new ConstOperand("AKUZ.DAY_IN_REANIMATION"), CriterionOperator.OpInherit);
+                new ConstOperand("AKUZ.DAY_IN_REANIMATION"), CriterionOperator.InheritedFrom);
             Connect(InternalMovementListView);
 
             Faktdayslabel.SetDataPath(new Path(MOVEMENT_RESULT.siaFactDays));
@@ -406,7 +406,7 @@ namespace AKUZ.Client
 
             // This filter tests the current object itself for ANGIO_DIAGNOSTICS, including
             // subtypes, rather than testing the object type attribute.
-            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.OpInherit);
+            AngioListView.ViewFilter = new Criterion(Step.CurrentObject, new ConstOperand("AKUZ.ANGIO_DIAGNOSTICS"), CriterionOperator.InheritedFrom);
             AngioListView.FormContext = "HospitalOperator";
             Connect(AngioListView);
 
@@ -495,7 +495,7 @@ namespace AKUZ.Client
             Connect(RobsonClassificationComboBox);
 
             RouteRecordVLibListView.SetDataPath(MEDICAL_RECORD.sicRelationships);
-            RouteRecordVLibListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ROUTE_RECORD"), CriterionOperator.OpInherit);
+            RouteRecordVLibListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.ROUTE_RECORD"), CriterionOperator.InheritedFrom);
             RouteRecordVLibListView.Attributes = new PathsList();
             RouteRecordVLibListView.Attributes.Add(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + new StepAs("AKUZ.ROUTE_RECORD") + PRESCRIPTION_RECORD.siaMkb);
             RouteRecordVLibListView.Attributes.Add(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink + new StepAs("AKUZ.ROUTE_RECORD") + PRESCRIPTION_RECORD.siaDiagnosis);

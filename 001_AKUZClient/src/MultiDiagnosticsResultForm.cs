@@ -85,7 +85,7 @@ namespace AKUZ.Client
                 // The list shows only relationships whose linked record is a diagnostic result;
                 // links to routes and other record types are hidden.
                 DResultListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, 
-                    new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.coTypeIs);
+                    new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.InheritedFrom);
                     DResultListView.SetAddButton(AddDResultLinkLabel);
                     DResultListView.SetDelButton(DelDResultLinkLabel);
                     Connect(DResultListView);

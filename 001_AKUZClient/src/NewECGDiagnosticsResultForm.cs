@@ -234,7 +234,7 @@ namespace AKUZ.Client
             {
                 DResultListView.SetDataPath(new Path(MEDICAL_RECORD.sicRelationships));
                 DResultListView.Attributes = new PathsList(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSDisplayName));
-                DResultListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.InstanceOf);
+                DResultListView.ViewFilter = new Criterion(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new ConstOperand("AKUZ.DIAGNOSTICS_RESULTS"), CriterionOperator.InheritedFrom);
                 DResultListView.SetDelButton(DelDResultLinkLabel);
                 Connect(DResultListView);
             }

@@ -148,7 +148,7 @@ namespace AKUZ.Client
             attributes.Add(new Path(new StepAs("AKUZ.ROUTE_TO_DIAGNOSTICS"), AKUZ.Entities.ROUTE_TO_DIAGNOSTICS.sipResearch, AKUZ.Entities.MEDICAL_SERVICE.siaName));
             RoutesListView.Attributes = attributes;
             RoutesListView.ViewFilter = new Criterion(BaseObject.SSObjectTypeID,
-                new ConstOperand("AKUZ.ROUTE_TO_DIAGNOSTICS"), CriterionOperator.OfType);
+                new ConstOperand("AKUZ.ROUTE_TO_DIAGNOSTICS"), CriterionOperator.InheritedFrom);
 
 
             Connect(RoutesListView);

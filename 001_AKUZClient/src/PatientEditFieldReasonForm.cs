@@ -275,43 +275,43 @@ namespace AKUZ.Client
 				{
 					case "Innpanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Inn.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.Inn;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.INN;
 						break;
 					case "UnitedPolicypanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.ENP.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.ENP;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.UnitedPolicyNumber;
 						break;
 					case "SNILSpanel":
 					case "SNILSMVDpanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.SNILS.Snils.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.SNILS;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Snils;
 						break;
 					case "Sexpanel":
 					case "SexMVDpanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Sex.Name.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.Sex;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Sex;
 						break;
 					case "BirthDaypanel":
 					case "BirthDayMVDpanel":
 						// Birthday is read without a null check, so an empty birthday fails here.
 						// SNILS, sex and ENP are also read without checks.
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.Birthday.Value.ToShortDateString();
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.Birthday;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Birthday;
 						break;
 					case "ImiaMVDpanel":
 					case "Imiapanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.FirstName.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.FirstName;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.FirstName;
 						break;
 					case "Fatherpanel":
 					case "FatherMVDpanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.FatherName.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.FatherName;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.FatherName;
 						break;
 					case "Familiapanel":
 					case "FamiliaMVDpanel":
 						FieldEditReason.OldValue.Value = FieldEditReason.Patient.LastName.Value;
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.LastName;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.LastName;
 						break;
 					case "BloodGrouppanel":
 						if (FieldEditReason.Patient.BloodGroup != null)
@@ -322,7 +322,7 @@ namespace AKUZ.Client
 						{
 							FieldEditReason.OldValue.Value = string.Empty;
 						}
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.BloodGroup;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.BloodGroup;
 						break;
 					case "Rhpanel":
 						if (FieldEditReason.Patient.Rhesus_factor != null)
@@ -333,7 +333,7 @@ namespace AKUZ.Client
 						{
 							FieldEditReason.OldValue.Value = string.Empty;
 						}
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.RhBlood;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.RhFactor;
 						break;
 					case "Kellanopanel":
 						if (FieldEditReason.Patient.CellanoGroup.IsNull)
@@ -346,7 +346,7 @@ namespace AKUZ.Client
 							// ToString rather than from an enum Name as for blood group and Rh.
 							FieldEditReason.OldValue.Value = FieldEditReason.Patient.CellanoGroup.ToString(null, null);	
 						}
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.KellBlood;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.Kellano;
 						break;
 					case "AdvancedBloodInfopanel":
 						if (!FieldEditReason.Patient.AdvancedBloodInfo.IsEmpty)
@@ -357,12 +357,12 @@ namespace AKUZ.Client
 						{
 							FieldEditReason.OldValue.Value = string.Empty;
 						}
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.AdvancedBloodInfo;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.BloodGroupAdvancedInfo;
 						break;
 					case "FullNumberPanel":
 					case "NumberPanel":
 						FieldEditReason.OldValue.Value = ((EMERGENCY_EVENT)FieldEditReason.EventBase).NumberIB.Value.ToString();
-						FieldEditReason.AttributeName.Value = (int)PatientEditFieldReasonAttributeName.EmergenceEvent_Number;
+						FieldEditReason.AttributeName.Value = (int)EditPatientAttribute.EmergenceEvent_Number;
 						break;
 				}
 
@@ -721,7 +721,7 @@ namespace AKUZ.Client
 			// For a case-number change, the history is narrowed to the same event as well, since a
 			// patient can have several cases. Other attributes are filtered by patient and
 			// attribute code only.
-			if (this.FieldEditReason.AttributeName.Value == (int)PatientEditFieldReasonAttributeName.EmergenceEvent_Number)
+			if (this.FieldEditReason.AttributeName.Value == (int)EditPatientAttribute.EmergenceEvent_Number)
 			{
 				criteria.Add(PATIENT_FIELD_EDIT_REASON.sipEventBase
 				             , new BaseObjectOperand(this.FieldEditReason.EventBase));

@@ -240,23 +240,23 @@ namespace AKUZ.Client
 						
 			switch (payment.PhysicalContract.WhoIsPayer.Value)
 			{
-				case (int)WhoIsPayer.LPUCHARGE:
+				case (int)WhoIsPayer.Physical:
 					NameLabel.Text = "Оплата медицинских услуг физическим лицом";
 					LimitgroupBox.Visible = false;
 				   break;
-				case (int)WhoIsPayer.DMS:
+				case (int)WhoIsPayer.Limit:
 				   NameLabel.Text = "Оплата медицинских услуг из средств лимита";
 				   currentpolicy=payment.PhysicalContract.Policy as DMS_POLICY;
 				   Limitlabel.Text = string.Format("{0:C2}", currentpolicy.Limit.Value);
 				   break;
-				case (int)WhoIsPayer.GUARANTEE:
+				case (int)WhoIsPayer.Guarantee:
 					// For a guarantee, the policy is the patient's DMS policy valid on the
 					// contract date, not the contract's own Policy link.
 					currentpolicy = payment.PhysicalContract.AmbulanceEvent.AmbulanceCard.Patient.GetPolicyDMS(payment.PhysicalContract.ContractDate.Date);
 					Limitlabel.Text = string.Format("{0:C2}", currentpolicy.Limit.Value);
 				    NameLabel.Text = "Оплата медицинских услуг по гарантийному письму";
 				  break;
-				case (int)WhoIsPayer.COMPANY:
+				case (int)WhoIsPayer.Company:
 				    NameLabel.Text = "Оплата медицинских услуг за счет предприятия";
 				   break;
 			}
@@ -264,7 +264,7 @@ namespace AKUZ.Client
 			PayTypeBox.SelectedIndex=payment.PaymentType.Value;
 			// Only cash and loyalty payments let the user change the type. Any other stored type
 			// locks the combo.
-			if(payment.PaymentType.Value!=(int)PaymentType.CacheMoney &&  payment.PaymentType.Value!=(int)PaymentType.Loyality)
+			if(payment.PaymentType.Value!=(int)PaymentMode.Cash &&  payment.PaymentType.Value!=(int)PaymentMode.Loyality)
 			{
 				PayTypeBox.Enabled = false;
 			}
@@ -318,7 +318,7 @@ namespace AKUZ.Client
 			{
 				GetPaymentBases(service,paymentbases);
 			}
-			if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.GUARANTEE)
+			if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.Guarantee)
 			{
 				// Guarantee remains are the contract limit minus what is already paid. A limit of
 				// zero or less shows both figures as zero.
@@ -337,7 +337,7 @@ namespace AKUZ.Client
 				}
 								
 			}
-			else if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.DMS)
+			else if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.Limit)
 			{                
                     LimitRemainsLabel.Text = string.Format("{0:C2}", (decimal)(currentpolicy.GetAttribute(new Path(DMS_POLICY.siaLimitRemains))));                
 			}
@@ -390,20 +390,20 @@ namespace AKUZ.Client
 						// for DMS, the letter's links for a guarantee.
 						switch (payment.PhysicalContract.WhoIsPayer.Value)
 						{
-							case (int)WhoIsPayer.LPUCHARGE:
+							case (int)WhoIsPayer.Physical:
 								closepay = (payment.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", true) as PAYMENT_PHYSICAL);
 								break;
-							case (int)WhoIsPayer.DMS:   
+							case (int)WhoIsPayer.Limit:   
 								PAYMENT_LIMIT pl =(payment.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", true) as PAYMENT_LIMIT);
 								currentpolicy.PaymentLimits.Add(pl);
 								 closepay = pl;
 								break;
-							case (int)WhoIsPayer.GUARANTEE:
+							case (int)WhoIsPayer.Guarantee:
 								 PAYMENT_GUARANTEE pg = (payment.Apartment.GetInstance("AKUZ.PAYMENT_GUARANTEE", true) as PAYMENT_GUARANTEE);
 								 ((PAYMENT_GUARANTEE)item).GuaranteePayLetter.GuaranteeLinkMedservices.Add(pg);
 								 closepay = pg;
 								break;
-							case (int)WhoIsPayer.COMPANY:
+							case (int)WhoIsPayer.Company:
 								closepay= (payment.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", true) as PAYMENT_COMPANY);
 								
 								break;
@@ -448,20 +448,20 @@ namespace AKUZ.Client
 						PAYMENT_BASE closepay = null;
 						switch (payment.PhysicalContract.WhoIsPayer.Value)
 						{
-							case (int)WhoIsPayer.LPUCHARGE:
+							case (int)WhoIsPayer.Physical:
 								closepay = (payment.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL",true) as PAYMENT_PHYSICAL);
 								break;
-							case (int)WhoIsPayer.DMS:								
+							case (int)WhoIsPayer.Limit:								
 								PAYMENT_LIMIT pl=(payment.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", true) as PAYMENT_LIMIT);
 								currentpolicy.PaymentLimits.Add(pl);
 								closepay = pl;
 								break;
-							case (int)WhoIsPayer.GUARANTEE:
+							case (int)WhoIsPayer.Guarantee:
 								PAYMENT_GUARANTEE pg = (payment.Apartment.GetInstance("AKUZ.PAYMENT_GUARANTEE", true) as PAYMENT_GUARANTEE);
 								((PAYMENT_GUARANTEE)item).GuaranteePayLetter.GuaranteeLinkMedservices.Add(pg);
 								closepay = pg;
 								break;
-							case (int)WhoIsPayer.COMPANY:
+							case (int)WhoIsPayer.Company:
 								closepay = (payment.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", true) as PAYMENT_COMPANY);
 								break;
 						}
@@ -583,7 +583,7 @@ namespace AKUZ.Client
 			{
 				decimal cost = 0;
 				int i = 0;
-				if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.DMS)
+				if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.Limit)
 				{
 					// The DMS check uses CostContractLabel.Tag, so RefreshLimits must have run
 					// since the last change of the ticks.
@@ -593,7 +593,7 @@ namespace AKUZ.Client
 						return false;
 					}
 				}
-				if (payment.IsNew && payment.PaymentType.Value == (int)PaymentType.Loyality && PaidServicesClientModule.UseLoyalitySistem)
+				if (payment.IsNew && payment.PaymentType.Value == (int)PaymentMode.Loyality && PaidServicesClientModule.UseLoyalitySistem)
 				{
 					LOYALITY_CARD loyalitycard = CheckLoyalityCard(payment.PhysicalContract);
 					if (loyalitycard != null)
@@ -630,7 +630,7 @@ namespace AKUZ.Client
 					decimal costm = ((Element)lvi.Tag).cost;
 					if (lvi.Checked)
 					{
-						if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.GUARANTEE && ((PAYMENT_GUARANTEE)paybase).GuaranteePayLetter == null)
+						if (payment.PhysicalContract.WhoIsPayer.Value == (int)WhoIsPayer.Guarantee && ((PAYMENT_GUARANTEE)paybase).GuaranteePayLetter == null)
 						{
 							MessageBox.Show("Найдены услуги отсутствующие в гарантийном письме", "Ошибка");
 							return false;
@@ -657,7 +657,7 @@ namespace AKUZ.Client
 					payment.PaymentNumber.Value = GEN_NUMBERS.GenerateNumber("AKUZ.CONTRACT_PAYMENT", "PayMent_" + LocalConfiguration.LpuMain.LpuCode.Value);
 					payment.Cost.Value = cost;
 					decimal cashcost;
-					if (payment.PaymentType.Value == (int)PaymentType.Mixed)
+					if (payment.PaymentType.Value == (int)PaymentMode.CashAndElectronic)
 					{
 						// The cash part is stored only when it parses and lies strictly between
 						// zero and the total. Other input leaves CashCost unchanged.

@@ -153,7 +153,7 @@ namespace AKUZ.Client
         /// row.
         /// </summary>
         private bool selectDay(DataGridViewCell cell) {
-            if (this.gridViewDate >= OBSC.Entities.LocalConfiguration.GetDateTime().Date) {
+            if (this.gridViewDate >= AKUZ.Entities.LocalConfiguration.GetDateTime().Date) {
                 DataGridViewRow row = cell.OwningRow;
                 PLAN_OF_EVENT_LINK olt = (PLAN_OF_EVENT_LINK)row.Tag;
                 // A cell with no Tag is free, so a one-day talon is created for that column's
@@ -647,7 +647,7 @@ namespace AKUZ.Client
                 }
 
                 // A span starting before today is ignored without any message.
-                if (dt1 >= OBSC.Entities.LocalConfiguration.GetDateTime().Date) {
+                if (dt1 >= AKUZ.Entities.LocalConfiguration.GetDateTime().Date) {
                     PLAN_OF_EVENT_LINK olt = (PLAN_OF_EVENT_LINK)cell.OwningRow.Tag;
                     foreach (PLAN_OF_EVENT_TALON talon in olt.PlanOfEventTalons) {
                         // Rejects any overlap with an existing talon, ends included. Talons that
@@ -666,7 +666,7 @@ namespace AKUZ.Client
                     }
                 }
             } else {
-                if (this.gridViewDate >= OBSC.Entities.LocalConfiguration.GetDateTime().Date && this.level == deepLevel.Days)
+                if (this.gridViewDate >= AKUZ.Entities.LocalConfiguration.GetDateTime().Date && this.level == deepLevel.Days)
                     if (this.selectDay(cell)) {
                         DataGridViewRow row = cell.OwningRow;
                         if (row.Tag is BaseObject olt) {

@@ -47,7 +47,7 @@ namespace AKUZ.Client
 				{
 					isReadOnly = true;
 				}
-				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = currObject, SchemaComponent = SchemaComponent };
+				BadHabitForm form = new BadHabitForm { DataObject = currObject, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null, isReadOnly) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
@@ -70,7 +70,7 @@ namespace AKUZ.Client
 				{
 					isReadOnly = true;
 				}
-				AddHazardForm form = new AddHazardForm { DataObject = currObject, SchemaComponent = SchemaComponent };
+				OccupationalHazardForm form = new OccupationalHazardForm { DataObject = currObject, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null, isReadOnly) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
@@ -217,7 +217,7 @@ namespace AKUZ.Client
 				bh.AmbulanceCard = ed_ap.AmbulanceCard;
 				ed_ap.AmbulanceEvent.AmbulanceRecords.AddChild(bh);
 				ed_ap.AmbulanceEvent.AmbulanceCard.AmbulanceRecords.AddChild(bh);
-				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = bh, SchemaComponent = SchemaComponent };
+				BadHabitForm form = new BadHabitForm { DataObject = bh, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
@@ -240,7 +240,7 @@ namespace AKUZ.Client
 				hr.AmbulanceCard = ed_ap.AmbulanceCard;
 				ed_ap.AmbulanceEvent.AmbulanceRecords.AddChild(hr);
 				ed_ap.AmbulanceEvent.AmbulanceCard.AmbulanceRecords.AddChild(hr);
-				AddHazardForm form = new AddHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
+				OccupationalHazardForm form = new OccupationalHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, Context, this, null) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
@@ -364,7 +364,7 @@ namespace AKUZ.Client
 				bh.AmbulanceCard = ed_ap.AmbulanceCard;
 				ed_ap.AmbulanceEvent.AmbulanceRecords.AddChild(bh);
 				ed_ap.AmbulanceEvent.AmbulanceCard.AmbulanceRecords.AddChild(bh);
-				AddBadHabbitsForm form = new AddBadHabbitsForm { DataObject = bh, SchemaComponent = SchemaComponent };
+				BadHabitForm form = new BadHabitForm { DataObject = bh, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, this.Context, this, null) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);
@@ -386,7 +386,7 @@ namespace AKUZ.Client
 				hr.AmbulanceCard = ed_ap.AmbulanceCard;
 				ed_ap.AmbulanceEvent.AmbulanceRecords.AddChild(hr);
 				ed_ap.AmbulanceEvent.AmbulanceCard.AmbulanceRecords.AddChild(hr);
-				AddHazardForm form = new AddHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
+				OccupationalHazardForm form = new OccupationalHazardForm { DataObject = hr, SchemaComponent = SchemaComponent };
 				if (OpenFormProcess.Run(form, true, this.Context, this, null) != null)
 				{
 					PregnantDispanserisation.MergeFrom(ed_ap, MergeOverwriteMode.Overwrite);

@@ -687,7 +687,7 @@ namespace AKUZ.Client
             this.LastFgDateBoxFather.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.LastFgDateBoxFather.CurrentDateTime = null;
             this.LastFgDateBoxFather.DataObject = null;
-            this.LastFgDateBoxFather.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.LastFgDateBoxFather.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.LastFgDateBoxFather.Location = new System.Drawing.Point(215, 93);
             this.LastFgDateBoxFather.Name = "LastFgDateBoxFather";
             this.LastFgDateBoxFather.ParentControl = null;
@@ -1222,7 +1222,7 @@ namespace AKUZ.Client
             this.FatherBloodGroupDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.FatherBloodGroupDateBox.CurrentDateTime = null;
             this.FatherBloodGroupDateBox.DataObject = null;
-            this.FatherBloodGroupDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.FatherBloodGroupDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.FatherBloodGroupDateBox.Location = new System.Drawing.Point(562, 10);
             this.FatherBloodGroupDateBox.Name = "FatherBloodGroupDateBox";
             this.FatherBloodGroupDateBox.ParentControl = null;
@@ -1235,7 +1235,7 @@ namespace AKUZ.Client
             this.BloodGroupDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.BloodGroupDateBox.CurrentDateTime = null;
             this.BloodGroupDateBox.DataObject = null;
-            this.BloodGroupDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.BloodGroupDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.BloodGroupDateBox.Location = new System.Drawing.Point(562, 40);
             this.BloodGroupDateBox.Name = "BloodGroupDateBox";
             this.BloodGroupDateBox.ParentControl = null;
@@ -1613,7 +1613,7 @@ namespace AKUZ.Client
             this.ChildbirthDatBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ChildbirthDatBox.CurrentDateTime = null;
             this.ChildbirthDatBox.DataObject = null;
-            this.ChildbirthDatBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.ChildbirthDatBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.ChildbirthDatBox.Location = new System.Drawing.Point(731, 204);
             this.ChildbirthDatBox.Name = "ChildbirthDatBox";
             this.ChildbirthDatBox.ParentControl = null;
@@ -1628,7 +1628,7 @@ namespace AKUZ.Client
             this.FirstMovesDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.FirstMovesDateBox.CurrentDateTime = null;
             this.FirstMovesDateBox.DataObject = null;
-            this.FirstMovesDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.FirstMovesDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.FirstMovesDateBox.Location = new System.Drawing.Point(209, 204);
             this.FirstMovesDateBox.Name = "FirstMovesDateBox";
             this.FirstMovesDateBox.ParentControl = null;
@@ -1641,7 +1641,7 @@ namespace AKUZ.Client
             this.PostingDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.PostingDateBox.CurrentDateTime = null;
             this.PostingDateBox.DataObject = null;
-            this.PostingDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.PostingDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.PostingDateBox.Location = new System.Drawing.Point(209, 171);
             this.PostingDateBox.Name = "PostingDateBox";
             this.PostingDateBox.ParentControl = null;
@@ -1656,7 +1656,7 @@ namespace AKUZ.Client
             this.FirstUSDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.FirstUSDateBox.CurrentDateTime = null;
             this.FirstUSDateBox.DataObject = null;
-            this.FirstUSDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.FirstUSDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.FirstUSDateBox.Location = new System.Drawing.Point(209, 137);
             this.FirstUSDateBox.Name = "FirstUSDateBox";
             this.FirstUSDateBox.ParentControl = null;
@@ -1671,7 +1671,7 @@ namespace AKUZ.Client
             this.LastDateMenstruationBeginVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.LastDateMenstruationBeginVCLibDateBox.CurrentDateTime = null;
             this.LastDateMenstruationBeginVCLibDateBox.DataObject = null;
-            this.LastDateMenstruationBeginVCLibDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.LastDateMenstruationBeginVCLibDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.LastDateMenstruationBeginVCLibDateBox.Location = new System.Drawing.Point(209, 105);
             this.LastDateMenstruationBeginVCLibDateBox.Name = "LastDateMenstruationBeginVCLibDateBox";
             this.LastDateMenstruationBeginVCLibDateBox.ParentControl = null;
@@ -2523,7 +2523,7 @@ namespace AKUZ.Client
             this.VRTDateBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.VRTDateBox.CurrentDateTime = null;
             this.VRTDateBox.DataObject = null;
-            this.VRTDateBox.Format = VCLib.WinForms.Controls.DateTimeBox.InputFormat.DateOnlyFull;
+            this.VRTDateBox.Format = PriteTra.UI.VCLibDateBox.InputFormat.Date;
             this.VRTDateBox.Location = new System.Drawing.Point(521, 21);
             this.VRTDateBox.Name = "VRTDateBox";
             this.VRTDateBox.ParentControl = null;

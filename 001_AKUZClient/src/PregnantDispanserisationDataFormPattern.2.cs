@@ -215,10 +215,10 @@ namespace AKUZ.Client
 					new Path(PREGNANCY_EVENT.sipcPregnantDispanserisation,PREGNANT_DISPANSERISATION.siaMostProbableChildbirth));
 			Connect(ChildbirthDatBox);
 
-			LastDateMenstruationBeginRaldaViaDateBox.SetDataPath(
+			LastDateMenstruationBeginVCLibDateBox.SetDataPath(
 					new Path(PREGNANCY_EVENT.sipcPregnantDispanserisation, PREGNANT_DISPANSERISATION.silWomensConsultation,
 							WOMENS_CONSULTATION.siaLastMenstruationDate));
-			Connect(LastDateMenstruationBeginRaldaViaDateBox);
+			Connect(LastDateMenstruationBeginVCLibDateBox);
 
 			FetusCountNumBox.SetDataPath(
 					new Path(PREGNANCY_EVENT.sipcPregnantDispanserisation, PREGNANT_DISPANSERISATION.silWomensConsultation,

@@ -338,7 +338,7 @@ namespace AKUZ.Client
 			if (processName != PriteTra.Processes.UI.OpenFormProcess.Name)
 				return;
 
-			string context = process.GetParameter(ParameterConstants.Context) as string;
+			string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 			// Cast without a type check: an OpenForm process whose object is not a BaseObject
 			// throws here.
 			BaseObject bo = (BaseObject)process.Object;
@@ -412,7 +412,7 @@ namespace AKUZ.Client
 				form.Context = context;
 
 				// Pulmonology record forms are always forced modal.
-				process.SetParameterValue(ParameterConstants.ForceModal, true);
+				process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
 
 				process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 			}
@@ -424,7 +424,7 @@ namespace AKUZ.Client
 		{
 			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
-				string context = process.GetParameter(ParameterConstants.Context) as string;
+				string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
 				if (process.Object is BaseObject)
 				{
@@ -487,7 +487,7 @@ namespace AKUZ.Client
 
 						form.Context = context;
 
-						process.SetParameterValue(ParameterConstants.ForceModal, true);
+						process.SetParameterValue(PriteTra.Processes.UI.OpenFormProcess.ForceModal, true);
 
 						process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
 					}

@@ -111,7 +111,7 @@ namespace AKUZ.Client
 			{
 				process.SendOnServer = false;
 				PriteTra.UI.Common.IForm form = null;
-				string context = process.GetParameter(ParameterConstants.Context) as string;
+				string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 				BaseObject bo = (BaseObject)process.Object;
 				// The quality list form is chosen by the context the search form was opened with;
 				// any other context or entity opens nothing extra.
@@ -136,7 +136,7 @@ namespace AKUZ.Client
 		{
 			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
-				string context = process.GetParameter(ParameterConstants.Context) as string;
+				string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
 				if (process.Object is BaseObject)
 				{

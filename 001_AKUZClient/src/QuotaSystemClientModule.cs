@@ -65,7 +65,7 @@ namespace AKUZ.Client
 		{
 			if ((stage == NotifyStage.After) && (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name))
 			{
-				String formContext = process.GetParameter(ParameterConstants.Context) as string;
+				String formContext = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
 				// Only the "quota" context is handled; resource forms opened in other contexts are
 				// left as they are.

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VCLib.Extensions.BaseObject;
+using static PriteTra.Common.BaseObjectExtensions;
 
 using VCLib.Entities;
 using AKUZ.Entities;

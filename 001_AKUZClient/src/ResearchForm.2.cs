@@ -56,9 +56,9 @@ namespace AKUZ.Client
             this.Connect(this.EconomicTextBox);
             this.InternalTextBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.siaInternalCode);
             this.Connect(this.InternalTextBox);
-            this.WordsVCLibListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServiceWords);
-            this.WordsVCLibListView.Attributes = new PathsList(AKUZ.Entities.MEDICAL_SERVICE_WORD.siaSearchWord);
-            this.Connect(this.WordsVCLibListView);
+            this.WordsRaldaViaListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServiceWords);
+            this.WordsRaldaViaListView.Attributes = new PathsList(AKUZ.Entities.MEDICAL_SERVICE_WORD.siaSearchWord);
+            this.Connect(this.WordsRaldaViaListView);
 
             this.ExchangePointsListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServicePointExchangeLinks);
             this.ExchangePointsListView.Attributes = new PathsList( 
@@ -167,15 +167,15 @@ namespace AKUZ.Client
             MedicamentListView.ViewFilter = lfilter;
             Connect(MedicamentListView);
 
-            AnalysisLinkVcLibLinkBox.SetDataPath(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_SERVICE.silAnalysisMedicalServiceLink, AKUZ.Entities.ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate }));
+            AnalysisLinkRaldaViaLinkBox.SetDataPath(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_SERVICE.silAnalysisMedicalServiceLink, AKUZ.Entities.ANALYSIS_MEDICAL_SERVICE_LINK.sipAnalysisTemplate }));
             // Only templates whose parent is null can be chosen, which means top-level analysis
             // templates only. The same filter applies to the info link below.
-            AnalysisLinkVcLibLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.ANALYSIS_TEMPLATE.sipParentID, new ConstOperand(null));
-            Connect(AnalysisLinkVcLibLinkBox);
+            AnalysisLinkRaldaViaLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.ANALYSIS_TEMPLATE.sipParentID, new ConstOperand(null));
+            Connect(AnalysisLinkRaldaViaLinkBox);
 
-            AnalysisInfoVcLibLinkBox.SetDataPath(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_SERVICE.silAnalysisInfoServiceLink, AKUZ.Entities.ANALYSIS_INFO_SERVICE_LINK.sipAnalysisTemplate }));
-            AnalysisInfoVcLibLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.ANALYSIS_TEMPLATE.sipParentID, new ConstOperand(null));
-            Connect(AnalysisInfoVcLibLinkBox);
+            AnalysisInfoRaldaViaLinkBox.SetDataPath(new Path(new ILexem[] { AKUZ.Entities.MEDICAL_SERVICE.silAnalysisInfoServiceLink, AKUZ.Entities.ANALYSIS_INFO_SERVICE_LINK.sipAnalysisTemplate }));
+            AnalysisInfoRaldaViaLinkBox.HiddenFilter = new Criterion(AKUZ.Entities.ANALYSIS_TEMPLATE.sipParentID, new ConstOperand(null));
+            Connect(AnalysisInfoRaldaViaLinkBox);
 
             // Sample and EHR research bindings go through the RESEARCH step, so they are connected
             // only when the edited service really is a RESEARCH. For any other kind the whole
@@ -196,16 +196,16 @@ namespace AKUZ.Client
 
                 InstrumentalTypesEhrLinkBox.SetDataPath(new Path(new ILexem[]{new StepAs("AKUZ.RESEARCH"),AKUZ.Entities.RESEARCH.sipEhrRus80822SCS9L}));
                 Connect(InstrumentalTypesEhrLinkBox);
-                LabResearchTypeVCLibLinkBox.SetDataPath(new Path(new ILexem[]{new StepAs("AKUZ.RESEARCH"),AKUZ.Entities.RESEARCH.sipEhrRusRe5497lfe4}));
-                Connect(LabResearchTypeVCLibLinkBox);
+                LabResearchTypeRaldaViaLinkBox.SetDataPath(new Path(new ILexem[]{new StepAs("AKUZ.RESEARCH"),AKUZ.Entities.RESEARCH.sipEhrRusRe5497lfe4}));
+                Connect(LabResearchTypeRaldaViaLinkBox);
             }
             else
                 this.MainTabControl.TabPages.Remove(SamplesTabPage);
 
-            DateBeginVCLibDateBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin);
-            Connect(DateBeginVCLibDateBox);
-            DateEndVCLibDateBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd);
-            Connect(DateEndVCLibDateBox);
+            DateBeginRaldaViaDateBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.siaDateBegin);
+            Connect(DateBeginRaldaViaDateBox);
+            DateEndRaldaViaDateBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.siaDateEnd);
+            Connect(DateEndRaldaViaDateBox);
             MedServiceGroupLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipMedicalServiceGroup);
             Connect(MedServiceGroupLinkBox);
             VmpMkbsDbcDataGrid.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServiceMkbLinks);
@@ -216,10 +216,10 @@ namespace AKUZ.Client
             });
             Connect(this.VmpMkbsDbcDataGrid);
 
-            DirectionPrintFileVcLibLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipDirectionPrintTemplate);
-            Connect(DirectionPrintFileVcLibLinkBox);
-            AnalysisPrintFileVcLibLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipResultPrintTemplate);
-            Connect(AnalysisPrintFileVcLibLinkBox);
+            DirectionPrintFileRaldaViaLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipDirectionPrintTemplate);
+            Connect(DirectionPrintFileRaldaViaLinkBox);
+            AnalysisPrintFileRaldaViaLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipResultPrintTemplate);
+            Connect(AnalysisPrintFileRaldaViaLinkBox);
 
             // The assessment indicator tab exists only when OperationBlockClientModule reports
             // that it is loaded. The list view is built in code rather than in the designer, and
@@ -314,14 +314,14 @@ namespace AKUZ.Client
             Connect(VaccineLibraryView);
 
             //Данные для отправки заказов в ЕГИСЗ
-            EhrRusHa47cghh2pVCLibLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusHa47cghh2p);
-            Connect(EhrRusHa47cghh2pVCLibLinkBox);
+            EhrRusHa47cghh2pRaldaViaLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusHa47cghh2p);
+            Connect(EhrRusHa47cghh2pRaldaViaLinkBox);
 
-            EhrRusBpd4r559mfVCLibLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusBpd4r559mf);
-            Connect(EhrRusBpd4r559mfVCLibLinkBox);
+            EhrRusBpd4r559mfRaldaViaLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusBpd4r559mf);
+            Connect(EhrRusBpd4r559mfRaldaViaLinkBox);
 
-            EhrRusBo2nf8pt7nVCLibLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n);
-            Connect(EhrRusBo2nf8pt7nVCLibLinkBox);
+            EhrRusBo2nf8pt7nRaldaViaLinkBox.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sipEhrRusBo2nf8pt7n);
+            Connect(EhrRusBo2nf8pt7nRaldaViaLinkBox);
 
             MedicalServicesPrgLinkListView.SetDataPath(AKUZ.Entities.MEDICAL_SERVICE.sicMedicalServicePrgDeviceLinks);
             MedicalServicesPrgLinkListView.Attributes = new PathsList(

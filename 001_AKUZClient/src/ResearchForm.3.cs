@@ -122,11 +122,11 @@ namespace AKUZ.Client
 
 			AddAnalysisLinkButton.Enabled = MedicalService.AnalysisMedicalServiceLink == null;
 			RemoveAnalysisLinkButton.Enabled = MedicalService.AnalysisMedicalServiceLink != null;
-			AnalysisLinkVcLibLinkBox.ForceReadOnly = MedicalService.AnalysisMedicalServiceLink == null;
+			AnalysisLinkRaldaViaLinkBox.ForceReadOnly = MedicalService.AnalysisMedicalServiceLink == null;
 
 			AddAnalysisInfoLinkButton.Enabled = MedicalService.AnalysisInfoServiceLink == null;
 			RemoveAnalysisInfoLinkButton.Enabled = MedicalService.AnalysisInfoServiceLink != null;
-			AnalysisInfoVcLibLinkBox.ForceReadOnly = MedicalService.AnalysisInfoServiceLink == null;
+			AnalysisInfoRaldaViaLinkBox.ForceReadOnly = MedicalService.AnalysisInfoServiceLink == null;
 			UseAnalysisTemplateCheckBox_CheckedChanged(this, new System.EventArgs());
 
 			ParamsDataGrid.ForceReadOnly = !(MedicalService is RESEARCH);
@@ -466,8 +466,8 @@ namespace AKUZ.Client
 			if (MedicalService.AnalysisMedicalServiceLink == null)
 			{
 				MedicalService.AnalysisMedicalServiceLink = (ANALYSIS_MEDICAL_SERVICE_LINK)MedicalService.Apartment.GetInstance("AKUZ.ANALYSIS_MEDICAL_SERVICE_LINK", true);
-				AnalysisLinkVcLibLinkBox.ForceReadOnly = false;
-				AnalysisLinkVcLibLinkBox.RefreshData();
+				AnalysisLinkRaldaViaLinkBox.ForceReadOnly = false;
+				AnalysisLinkRaldaViaLinkBox.RefreshData();
 				AddAnalysisLinkButton.Enabled = false;
 				RemoveAnalysisLinkButton.Enabled = true;
 				// The layout depends on whether the analysis link exists, so it is recalculated
@@ -482,8 +482,8 @@ namespace AKUZ.Client
 			if (MedicalService.AnalysisMedicalServiceLink != null)
 			{
 				MedicalService.AnalysisMedicalServiceLink = null;
-				AnalysisLinkVcLibLinkBox.ForceReadOnly = true;
-				AnalysisLinkVcLibLinkBox.RefreshData();
+				AnalysisLinkRaldaViaLinkBox.ForceReadOnly = true;
+				AnalysisLinkRaldaViaLinkBox.RefreshData();
 				AddAnalysisLinkButton.Enabled = true;
 				RemoveAnalysisLinkButton.Enabled = false;
 				UseAnalysisTemplateCheckBox_CheckedChanged(this, null);
@@ -496,8 +496,8 @@ namespace AKUZ.Client
 			if (MedicalService.AnalysisInfoServiceLink == null)
 			{
 				MedicalService.AnalysisInfoServiceLink = (ANALYSIS_INFO_SERVICE_LINK)MedicalService.Apartment.GetInstance("AKUZ.ANALYSIS_INFO_SERVICE_LINK", true);
-				AnalysisInfoVcLibLinkBox.ForceReadOnly = false;
-				AnalysisInfoVcLibLinkBox.RefreshData();
+				AnalysisInfoRaldaViaLinkBox.ForceReadOnly = false;
+				AnalysisInfoRaldaViaLinkBox.RefreshData();
 				AddAnalysisInfoLinkButton.Enabled = false;
 				RemoveAnalysisInfoLinkButton.Enabled = true;
 				SetDirty();
@@ -509,8 +509,8 @@ namespace AKUZ.Client
 			if (MedicalService.AnalysisInfoServiceLink != null)
 			{
 				MedicalService.AnalysisInfoServiceLink = null;
-				AnalysisInfoVcLibLinkBox.ForceReadOnly = true;
-				AnalysisInfoVcLibLinkBox.RefreshData();
+				AnalysisInfoRaldaViaLinkBox.ForceReadOnly = true;
+				AnalysisInfoRaldaViaLinkBox.RefreshData();
 				AddAnalysisInfoLinkButton.Enabled = true;
 				RemoveAnalysisInfoLinkButton.Enabled = false;
 				SetDirty();

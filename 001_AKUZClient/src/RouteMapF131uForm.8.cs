@@ -455,12 +455,12 @@ namespace AKUZ.Client
             // 
             // DateCreationRaldaViaDateBox
             // 
-            this.DateCreationRaldaViaDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.DateCreationRaldaViaDateBox.EditTextInShortDateFromat = true;
-            this.DateCreationRaldaViaDateBox.Location = new System.Drawing.Point(120, 7);
-            this.DateCreationRaldaViaDateBox.Name = "DateCreationRaldaViaDateBox";
-            this.DateCreationRaldaViaDateBox.Size = new System.Drawing.Size(143, 20);
-            this.DateCreationRaldaViaDateBox.TabIndex = 3;
+            this.DateCreationVCLibDateBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.DateCreationVCLibDateBox.EditTextInShortDateFromat = true;
+            this.DateCreationVCLibDateBox.Location = new System.Drawing.Point(120, 7);
+            this.DateCreationVCLibDateBox.Name = "DateCreationRaldaViaDateBox";
+            this.DateCreationVCLibDateBox.Size = new System.Drawing.Size(143, 20);
+            this.DateCreationVCLibDateBox.TabIndex = 3;
             // 
             // DateCreationLabel
             // 

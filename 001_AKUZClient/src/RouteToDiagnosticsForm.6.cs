@@ -353,7 +353,7 @@ namespace AKUZ.Client
             setMethodAndType();
 
             DS_ONKCheckBox.RefreshData();
-            PlannedExecuteRaldaViaDateBox.Enabled = true;
+            PlannedExecuteVCLibDateBox.Enabled = true;
 
             // Setting Checked raises CheckedChanged again, but RouteToOnk is already assigned by
             // then, so the handler does nothing more.
@@ -417,7 +417,7 @@ namespace AKUZ.Client
             RouteToDiagnostics.RouteToOnk = null;
 
             ResearchMethodLinkBox.RefreshData();
-            PlannedExecuteRaldaViaDateBox.RefreshData();
+            PlannedExecuteVCLibDateBox.RefreshData();
             ReferralTypeLinkBox.RefreshData();
             DS_ONKCheckBox.RefreshData();
 
@@ -425,7 +425,7 @@ namespace AKUZ.Client
             // nothing.
             OnkCheckBox.Checked = false;
             ResearchMethodLinkBox.Enabled = false;
-            PlannedExecuteRaldaViaDateBox.Enabled = false;
+            PlannedExecuteVCLibDateBox.Enabled = false;
             ReferralTypeLinkBox.Enabled = false;
             DS_ONKCheckBox.Enabled = false;
 

@@ -1010,19 +1010,19 @@ namespace AKUZ.Client
                     if (results.Count > 0)
                     {
                         REMOTE_DIRECTION_HISTORY_ENTRY alentry = (REMOTE_DIRECTION_HISTORY_ENTRY)results[0];
-                        Query query = new Query(VCLib.Entities.USER_CONFIG.className);
+                        Query query = new Query(AKUZ.Entities.USER_CONFIG._Entity);
                         Criteria condition = new Criteria();
                         Criteria configTypeCondition = new Criteria(ConditionType.Or);
-                        configTypeCondition.Add(new Criterion(new Path(VCLib.Entities.USER_CONFIG.sichUserConfigType), new ConstOperand(null)));
-                        configTypeCondition.Add(new Criterion(new Path(VCLib.Entities.USER_CONFIG.sichUserConfigType), new ConstOperand(UserConfigTypeUserProperty)));
+                        configTypeCondition.Add(new Criterion(new Path(AKUZ.Entities.USER_CONFIG.sichUserConfigType), new ConstOperand(null)));
+                        configTypeCondition.Add(new Criterion(new Path(AKUZ.Entities.USER_CONFIG.sichUserConfigType), new ConstOperand(UserConfigTypeUserProperty)));
                         condition.Add(configTypeCondition);
                         // Only user configs whose value contains a UserEmail section are fetched.
-                        condition.Add(new Criterion(VCLib.Entities.USER_CONFIG.siaConfigValue, new ConstOperand("%UserEmail%"), CriterionOperator.Contains));
-                        condition.Add(new Criterion(new Path(VCLib.Entities.USER_CONFIG.sipUserID, new StepAs("AKUZ.USERS"), AKUZ.Entities.USERS.sipPost), new BaseObjectOperand(alentry.Post)));
+                        condition.Add(new Criterion(AKUZ.Entities.USER_CONFIG.siaConfigValue, new ConstOperand("%UserEmail%"), CriterionOperator.Contains));
+                        condition.Add(new Criterion(new Path(AKUZ.Entities.USER_CONFIG.sipUserID, new StepAs("AKUZ.USERS"), AKUZ.Entities.USERS.sipPost), new BaseObjectOperand(alentry.Post)));
                         query.Condition = condition;
-                        query.ReturnAttributes = new PathsCollection(VCLib.Entities.USER_CONFIG.siaConfigValue);
+                        query.ReturnAttributes = new PathsCollection(AKUZ.Entities.USER_CONFIG.siaConfigValue);
                         results = query.Run();
-                        foreach (VCLib.Entities.USER_CONFIG setting in results)
+                        foreach (AKUZ.Entities.USER_CONFIG setting in results)
                         {
                             XmlSerializer xmlSerializer;
                             string value = setting.ConfigValue.Value;

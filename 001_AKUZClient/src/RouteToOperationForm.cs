@@ -800,7 +800,7 @@ namespace AKUZ.Client
                 protocol.RouteToOperation = route;
                 protocol.CreateDateTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
                 AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage = (AKUZ.Entities.OPERATION_PROTOCOL_STAGE)protocol.OperationProtocolStages.AddNewChild();
-                stage.StageType.Value = (int)AKUZ.Entities.OperationProtocolStageType.Preoperative;
+                stage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._1;
                 stage.CreatePost = this.CurrentPost;
                 stage.BeginTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
 
@@ -810,7 +810,7 @@ namespace AKUZ.Client
                 stage.EndTime.Value = AKUZ.Entities.LocalConfiguration.GetDateTime().AddSeconds(2);
 
                 AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage2 = (AKUZ.Entities.OPERATION_PROTOCOL_STAGE)protocol.OperationProtocolStages.AddNewChild();
-                stage2.StageType.Value = (int)AKUZ.Entities.OperationProtocolStageType.Intraoperative;
+                stage2.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._2;
                 stage2.CreatePost = stage.ClosePost;
                 stage2.BeginTime.Value = stage.EndTime.Value;
             }
@@ -884,8 +884,8 @@ namespace AKUZ.Client
                         // A Cancel stage is offered only when the current stage is neither already
                         // Cancel nor Postoperative or later, which relies on the stage type values
                         // being ordered.
-                        if (stage != null && stage.StageType.Value != (int)AKUZ.Entities.OperationProtocolStageType.Cancel &&
-                            stage.StageType.Value < (int)AKUZ.Entities.OperationProtocolStageType.Postoperative)
+                        if (stage != null && stage.StageType.Value != (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 &&
+                            stage.StageType.Value < (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish)
                         {
                             if (MessageBox.Show("Внести в протокол ведения операции Отмену операции?", "Пользовательские действия",
                                 MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -893,7 +893,7 @@ namespace AKUZ.Client
                                 stage.ClosePost = CancelOperation.Post;
                                 stage.EndTime.Value = CancelOperation.PostingDate.Value;
                                 AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage2 = (AKUZ.Entities.OPERATION_PROTOCOL_STAGE)route.OperationProtocol.OperationProtocolStages.AddNewChild();
-                                stage2.StageType.Value = (int)AKUZ.Entities.OperationProtocolStageType.Cancel;
+                                stage2.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                                 stage2.CreatePost = stage.ClosePost;
                                 stage2.BeginTime.Value = stage.EndTime.Value;
                             }
@@ -924,8 +924,8 @@ namespace AKUZ.Client
                         if (route.OperationProtocol != null)
                         {
                             AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage = route.OperationProtocol.GetActualStage(false, true);
-                            if (stage != null && stage.StageType.Value != (int)AKUZ.Entities.OperationProtocolStageType.Cancel &&
-                                stage.StageType.Value < (int)AKUZ.Entities.OperationProtocolStageType.Postoperative)
+                            if (stage != null && stage.StageType.Value != (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 &&
+                                stage.StageType.Value < (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish)
                             {
                                 if (MessageBox.Show("Внести в протокол ведения операции Отмену операции?", "Пользовательские действия",
                                     MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -933,7 +933,7 @@ namespace AKUZ.Client
                                     stage.ClosePost = ((AKUZ.Entities.CANCEL_OPERATION)Relation.MedicalRecordLink).Post;
                                     stage.EndTime.Value = ((AKUZ.Entities.CANCEL_OPERATION)Relation.MedicalRecordLink).PostingDate.Value;
                                     AKUZ.Entities.OPERATION_PROTOCOL_STAGE stage2 = (AKUZ.Entities.OPERATION_PROTOCOL_STAGE)route.OperationProtocol.OperationProtocolStages.AddNewChild();
-                                    stage2.StageType.Value = (int)AKUZ.Entities.OperationProtocolStageType.Cancel;
+                                    stage2.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                                     stage2.CreatePost = stage.ClosePost;
                                     stage2.BeginTime.Value = stage.EndTime.Value;
                                 }

@@ -95,8 +95,8 @@ namespace AKUZ.Client
             MedicalServiceLinkBox.SetSearchPath(new PathsList(new Path(DIVISION_SERVICE.siaDivisionServiceName), new Path(DIVISION_SERVICE.sipMedicalService, MEDICAL_SERVICE.siaCode)));
             MedicalServiceLinkBox.DisplayLexem = new Path(DIVISION_SERVICE.siaDivisionServiceName);
 			Criteria criterion = new Criteria(ConditionType.Or);
-            criterion.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService,BaseObject.SSObjectTypeID),new ConstOperand("AKUZ.VMP_SERVICE"),CriterionOperator.OperatedObjectTypeIdentical));
-            criterion.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(RaldaViaObject_.Operations), CriterionOperator.OperatedObjectTypeIdentical));
+            criterion.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService,BaseObject.SSObjectTypeID),new ConstOperand("AKUZ.VMP_SERVICE"),CriterionOperator.InheritedFrom));
+            criterion.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(OPERATIONS._Entity), CriterionOperator.InheritedFrom));
 			MedicalServiceLinkBox.HiddenFilter = criterion;
 			Connect(MedicalServiceLinkBox);
 
@@ -175,8 +175,8 @@ namespace AKUZ.Client
                 outerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipDivision, DIVISION.siaDivisionID), new ConstOperand(RouteToOperation.RoutingDivision.DivisionID.Value)));
                 outerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipStructureBed), new BaseObjectOperand(RouteToOperation.StructureBed)));
                 Criteria innerCriteria = new Criteria(ConditionType.Or);
-                innerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.OperatedObjectTypeIdentical));
-                innerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(RaldaViaObject_.Operations), CriterionOperator.OperatedObjectTypeIdentical));
+                innerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InheritedFrom));
+                innerCriteria.Add(new Criterion(new Path(DIVISION_SERVICE.sipMedicalService, BaseObject.SSObjectTypeID), new ConstOperand(OPERATIONS._Entity), CriterionOperator.InheritedFrom));
                 outerCriteria.Add(innerCriteria);
                 MedicalServiceLinkBox.HiddenFilter = outerCriteria;
 
@@ -207,7 +207,7 @@ namespace AKUZ.Client
                     instance.RouteToOperation = RouteToOperation;
                     instance.CreateDateTime.Value = LocalConfiguration.GetDateTime();
                     OPERATION_PROTOCOL_STAGE baseStage = (OPERATION_PROTOCOL_STAGE)instance.OperationProtocolStages.AddNewChild();
-                    baseStage.StageType.Value = (int)StageType.BaseStage;
+                    baseStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._1;
                     baseStage.CreatePost = post;
                     baseStage.BeginTime.Value = LocalConfiguration.GetDateTime();
                     baseStage.ClosePost = post;
@@ -217,7 +217,7 @@ namespace AKUZ.Client
                     // at 10:00:02 and the pre-operative stage begins at 10:00:02.
                     baseStage.EndTime.Value = LocalConfiguration.GetDateTime().AddSeconds(2);
                     OPERATION_PROTOCOL_STAGE preopStage = (OPERATION_PROTOCOL_STAGE)instance.OperationProtocolStages.AddNewChild();
-                    preopStage.StageType.Value = (int)StageType.PreopStage;
+                    preopStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._2;
                     preopStage.CreatePost = baseStage.ClosePost;
                     preopStage.BeginTime.Value = baseStage.EndTime.Value;
                     InformationTextBox.RefreshData();
@@ -264,8 +264,8 @@ namespace AKUZ.Client
                         if(RouteToOperation.ServiceRelationShips.Count>0)
                         {
                             var relShip = (SERVICE_RELATION_SHIPS)RouteToOperation.ServiceRelationShips[0];
-                            relShip.FetchAttributes.Add(new Path(SERVICE_RELATION_SHIPS.sipEventService, EVENT_SERVICE.sipContract, new StepAs(RaldaViaObject_.PhysicalContract),PAID_SERVICE_CONTRACT.sipCostCategory));
-                            relShip.FetchAttributes.Add(new Path(SERVICE_RELATION_SHIPS.sipEventService, EVENT_SERVICE.sipContract, new StepAs(RaldaViaObject_.PhysicalContract), PHYSICAL_CONTRACT.sipContract));
+                            relShip.FetchAttributes.Add(new Path(SERVICE_RELATION_SHIPS.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT._Entity),PAID_SERVICE_CONTRACT.sipCostCategory));
+                            relShip.FetchAttributes.Add(new Path(SERVICE_RELATION_SHIPS.sipEventService, EVENT_SERVICE.sipContract, new StepAs(PHYSICAL_CONTRACT._Entity), PHYSICAL_CONTRACT.sipContract));
                             relShip.Fetch();
 
                             addCriteria.Add(ExtensionPaidFunctions.GetFilterPaidMedicalService(((CONTRACT)relShip.EventService.Contract).StartDate.Value, (PHYSICAL_CONTRACT)relShip.EventService.Contract));
@@ -286,7 +286,7 @@ namespace AKUZ.Client
 							criteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.siaCost), new ConstOperand(null), true));
 							Criteria ORCriteria_ = new Criteria(ConditionType.Or);
 							ORCriteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new BaseObjectOperand(LocalConfiguration.LpuMain)));
-							ORCriteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new BaseObjectOperand(RaldaViaObject_.LpuMain, null)));
+							ORCriteria_.Add(new Criterion(new Path(PAID_SERVICE_COST.sipLpuMain), new BaseObjectOperand(LPU_MAIN._Entity, null)));
 							criteria_.Add(ORCriteria_);
 							Criteria ORCriteria_1 = new Criteria(ConditionType.Or);
 							Criteria ANDCriteria_ = new Criteria();
@@ -402,7 +402,7 @@ namespace AKUZ.Client
             required.Add(new Path(PRESCRIPTION_RECORD.sipRoutingDivision, DIVISION.sipBranch, BRANCH.sipLpuMain));
 			// The relationship link is read as CANCEL_OPERATION so that the cancellation reason is
 			// loaded with it.
-			required.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(RaldaViaObject_.CancelOperation), CANCEL_OPERATION.sichReasonType));
+			required.Add(new Path(MEDICAL_RECORD.sicRelationships, MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(CANCEL_OPERATION._Entity), CANCEL_OPERATION.sichReasonType));
             required.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sicOperationProtocolStages, OPERATION_PROTOCOL_STAGE.sichStageType));
             required.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.sipCurrentStage));
             required.Add(new Path(ROUTE_TO_OPERATION.silOperationProtocol, OPERATION_PROTOCOL.siaCloseDateTime));
@@ -830,7 +830,7 @@ namespace AKUZ.Client
                 protocol.CreateDateTime.Value = LocalConfiguration.GetDateTime();
                 // создаем базовый этап
                 OPERATION_PROTOCOL_STAGE baseStage = (OPERATION_PROTOCOL_STAGE)protocol.OperationProtocolStages.AddNewChild();
-                baseStage.StageType.Value = (int)StageType.BaseStage;
+                baseStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._1;
                 baseStage.CreatePost = post;
                 baseStage.BeginTime.Value = LocalConfiguration.GetDateTime();
                 baseStage.ClosePost = post;
@@ -840,7 +840,7 @@ namespace AKUZ.Client
                 baseStage.EndTime.Value = LocalConfiguration.GetDateTime().AddSeconds(2);
                 // создаем предоперационный этап
                 OPERATION_PROTOCOL_STAGE premedStage = (OPERATION_PROTOCOL_STAGE)protocol.OperationProtocolStages.AddNewChild();
-                premedStage.StageType.Value = (int)StageType.PreopStage;
+                premedStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._2;
                 premedStage.CreatePost = baseStage.ClosePost;
                premedStage.BeginTime.Value = baseStage.EndTime.Value;
             }
@@ -922,14 +922,14 @@ namespace AKUZ.Client
                        // Only a stage that is neither special nor at or past EndAnesthetic is
                        // closed and followed by a special stage. This relies on the StageType
                        // values being ordered along the course of the operation.
-                       if(currentStage!=null && currentStage.StageType.Value != (int)StageType.SpecialStage && currentStage.StageType.Value <(int)StageType.EndAnesthetic)
+                       if(currentStage!=null && currentStage.StageType.Value != (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 && currentStage.StageType.Value <(int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish)
                        {     
                            
                            currentStage.ClosePost = newcanceled.Post;
                            currentStage.EndTime.Value = newcanceled.PostingDate.Value;
                            //создаем новый специальный этап
                             var NewSpecialStage = (OPERATION_PROTOCOL_STAGE)cancelOperation.OperationProtocol.OperationProtocolStages.AddNewChild();
-                            NewSpecialStage.StageType.Value = (int)StageType.SpecialStage;
+                            NewSpecialStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                             NewSpecialStage.CreatePost = currentStage.ClosePost;
                             // The special stage starts five seconds after the current stage is
                             // closed and ends eight seconds after it, a three-second span. The
@@ -973,14 +973,14 @@ namespace AKUZ.Client
                                 if(refferalOperation.OperationProtocol!=null)
                                 {
                                    var currentStage = refferalOperation.OperationProtocol.GetActualStage(false, true);
-                                   if (currentStage != null && currentStage.StageType.Value != (int)StageType.SpecialStage && currentStage.StageType.Value < (int)StageType.EndAnesthetic
+                                   if (currentStage != null && currentStage.StageType.Value != (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 && currentStage.StageType.Value < (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish
                                        && MessageBox.Show("Внести в протокол ведения операции Отмену операции?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
                                    {                                       
                                        currentStage.ClosePost = ((CANCEL_OPERATION)itemClone.MedicalRecordLink).Post;
                                        currentStage.EndTime.Value = ((CANCEL_OPERATION)itemClone.MedicalRecordLink).PostingDate.Value;
                                        //создаем новый специальный этап
                                        var NewSpecialStage = (OPERATION_PROTOCOL_STAGE)refferalOperation.OperationProtocol.OperationProtocolStages.AddNewChild();
-                                       NewSpecialStage.StageType.Value = (int)StageType.SpecialStage;
+                                       NewSpecialStage.StageType.Value = (int)AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                                        NewSpecialStage.CreatePost = currentStage.ClosePost;
                                        // Unlike the first cancellation above, the special stage
                                        // here begins exactly at the current stage's end time and
@@ -1158,7 +1158,7 @@ namespace AKUZ.Client
             //Чтобы можно было поставить доп. услугой выполнение операции
             searchCriteria.Add(cortath);
 
-            searchCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(RaldaViaObject_.Operations),CriterionOperator.OperatedObjectTypeIdentical));
+            searchCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand(OPERATIONS._Entity),CriterionOperator.InheritedFrom));
             sourceLibList.PreferredFilter = searchCriteria;
         }
 

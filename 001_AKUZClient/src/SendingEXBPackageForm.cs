@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AKUZ.Entities;
 using PriteTra.Processes.UI;
 using VCLib.Extensions.BaseObject;
+using static PriteTra.Common.BaseObjectExtensions;
 
 namespace AKUZ.Client
 {

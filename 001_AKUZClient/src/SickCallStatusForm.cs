@@ -416,7 +416,7 @@ namespace AKUZ.Client {
                                 break;
                             }
                         }
-                        ids.Add(sc.SickCallID.Value);
+                        ids.Add(sc.SickCallBaseID.Value);
                     }
                     // Every call passed the address check, so the user picks one of them from a
                     // list restricted to their IDs. Closing the list without a choice gives null.
@@ -427,7 +427,7 @@ namespace AKUZ.Client {
                         p.Entity = SICK_CALL_BASE._Entity;
                         p.Context = Context;
                         p.HiddenFilterLexem = new Criterion(
-                            SICK_CALL_BASE.siaSickCallID,
+                            SICK_CALL_BASE.siaSickCallBaseID,
                             new ConstOperand(ids.ToArray()), CriterionOperator.Between);
                         p.SaveListState = false;
                         selected = (SICK_CALL_BASE)OpenListProcess.OpenListModal(p);

@@ -144,8 +144,8 @@ namespace AKUZ.Client
             // The hidden filter limits the picker to the VMP_SERVICE and OPERATIONS types. It is
             // replaced once the picker's OnSelecting handler runs.
             Criteria isHint = new Criteria(ConditionType.Or);
-            isHint.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.IsRelatedTo));
-            isHint.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.IsRelatedTo));
+            isHint.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InheritedFrom));
+            isHint.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.InheritedFrom));
             MedicalServiceLinkBox.HiddenFilter = isHint;
 
             Connect(MedicalServiceLinkBox);
@@ -937,14 +937,14 @@ BRANCH.sipLpuMain));
                         // IsFinished, is closed at the cancel's posting date by the cancel's post.
                         // A BlockStage is then opened from that same moment. This happens only if
                         // the user confirms.
-                        if (stage != null && stage.StageType.Value != PROTOCOL_STAGE.BlockStage && stage.StageType.Value < PROTOCOL_STAGE.IsFinished
+                        if (stage != null && stage.StageType.Value != AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 && stage.StageType.Value < AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish
                              && MessageBox.Show("Внести в протокол ведения операции Отмену операции?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
                         {
                             stage.ClosePost = clonecancel.Post;
                             stage.EndTime.Value = clonecancel.PostingDate.Value;
 
                             var newstage = (OPERATION_PROTOCOL_STAGE)clone.OperationProtocol.OperationProtocolStages.AddNewChild();
-                            newstage.StageType.Value = PROTOCOL_STAGE.BlockStage;
+                            newstage.StageType.Value = AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                             newstage.CreatePost = stage.ClosePost;
                             newstage.BeginTime.Value = stage.EndTime.Value;
 
@@ -979,14 +979,14 @@ BRANCH.sipLpuMain));
                             var stage = medRoute.OperationProtocol.GetActualStage(false, true);
 
 
-                            if (stage != null && stage.StageType.Value != PROTOCOL_STAGE.BlockStage && stage.StageType.Value < PROTOCOL_STAGE.IsFinished
+                            if (stage != null && stage.StageType.Value != AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0 && stage.StageType.Value < AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType.Finish
                                  && MessageBox.Show("Внести в протокол ведения операции Отмену операции?", "Пользовательские действия", MessageBoxButtons.OKCancel) == DialogResult.OK)
                             {
                                 stage.ClosePost = ((CANCEL_OPERATION)itemclone.MedicalRecordLink).Post;
                                 stage.EndTime.Value = ((CANCEL_OPERATION)itemclone.MedicalRecordLink).PostingDate.Value;
 
                                 var newstage = (OPERATION_PROTOCOL_STAGE)medRoute.OperationProtocol.OperationProtocolStages.AddNewChild();
-                                newstage.StageType.Value = PROTOCOL_STAGE.BlockStage;
+                                newstage.StageType.Value = AKUZ.Entities.OPERATION_PROTOCOL_STAGE._StageType._0;
                                 newstage.CreatePost = stage.ClosePost;
                                 newstage.BeginTime.Value = stage.EndTime.Value;
                             }
@@ -1151,7 +1151,7 @@ BRANCH.sipLpuMain));
             // Unlike the main operation picker, additional services are limited to the OPERATIONS
             // type only.
             sortpay.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.OPERATIONS"),
-                CriterionOperator.IsRelatedTo));
+                CriterionOperator.InheritedFrom));
 
             Criteria publicationCriteria = new Criteria(ConditionType.Or);
             publicationCriteria.Add(new Criterion(new Path(MEDICAL_SERVICE.siaDateEnd), new ConstOperand(this.currentDate.Date), CriterionOperator.Greater));

@@ -111,8 +111,8 @@ namespace AKUZ.Client {
             result.Add(new ProcessKey("COMMAND_OPEN_FORM",  Names.GetEntityFullName(Names.HTML_REPORT)));
             result.Add(new ProcessKey("NotInStateCriteriaProcess", null));
             result.Add(new ProcessKey("StatePassportList", null));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.Commands.OpenForm, Names.GetEntityFullName(Names.AMBULANCE_CARD)));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.Commands.OpenForm, Names.GetEntityFullName(Names.EVVEVIK_DISP_PATIENT)));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Names.GetEntityFullName(Names.AMBULANCE_CARD)));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Names.GetEntityFullName(Names.EVVEVIK_DISP_PATIENT)));
             return result;
         }
 
@@ -189,7 +189,7 @@ namespace AKUZ.Client {
                     process.SendOnServer = false;
                     break;
                     }
-                case PriteTra.Processes.UI.Commands.OpenForm: {
+                case PriteTra.Processes.UI.OpenFormProcess.Name: {
                         process.SendOnServer = false;
                         // A string context means another handler decides which form to open, so
                         // this branch handles only calls with no context.
@@ -203,7 +203,7 @@ namespace AKUZ.Client {
                                 if (frm != null) {
                                     frm.Data = bo;
                                     frm.SchemaComponent = this;
-                                    process.Add(new Process(PriteTra.Processes.UI.Commands.OpenForm, frm));
+                                    process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, frm));
                                 }
                             }
 
@@ -215,13 +215,13 @@ namespace AKUZ.Client {
 
         public override List<ProcessKey> GetNotifyKeys() {
             List<ProcessKey> result = base.GetNotifyKeys();
-            result.Add(new ProcessKey(PriteTra.Processes.UI.Commands.OpenForm, Names.GetEntityFullName(Names.EVVEVIK_DISP_PATIENT)));
-            result.Add(new ProcessKey(PriteTra.Processes.UI.Commands.OpenForm, Names.GetEntityFullName(Names.AMBULANCE_CARD)));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Names.GetEntityFullName(Names.EVVEVIK_DISP_PATIENT)));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Names.GetEntityFullName(Names.AMBULANCE_CARD)));
             return result;
         }
 
         public override void Notify(NotifyStage stage, Process process, ProcessOutput processOutput) {
-            if (stage == NotifyStage.Before && process.Name == PriteTra.Processes.UI.Commands.OpenForm && process.Object is BaseObject) {                
+            if (stage == NotifyStage.Before && process.Name == PriteTra.Processes.UI.OpenFormProcess.Name && process.Object is BaseObject) {                
                 process.SendOnServer = false;
                 IForm frm = null;
                 BaseObject bo = process.Object as BaseObject;

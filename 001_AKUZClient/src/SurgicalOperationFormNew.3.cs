@@ -176,7 +176,7 @@ namespace AKUZ.Client
             typeFilter.Add(lpuFilter);
             typeFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipPerformerLpu, LPU_MAIN.siaCode),new ConstOperand(LocalConfiguration.LpuMain.Code.Value)));
             filter.Add(typeFilter);
-            filter.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),new ConstOperand("AKUZ.OPERATIONS"),CriterionOperator.InteritsFrom));
+            filter.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),new ConstOperand("AKUZ.OPERATIONS"),CriterionOperator.InheritedFrom));
             // A service counts on the date when its begin is on or before it and its end is on or
             // after it or unset. Example: a service that begins on the 1st and ends on the 10th
             // still matches an operation dated the 10th.
@@ -235,8 +235,8 @@ namespace AKUZ.Client
             listParameters.Entity = "AKUZ.MEDICAL_SERVICE";
             listParameters.FetchAttributes = fetchAttrs;
            Criteria prefFilter = new Criteria(ConditionType.Or);
-            prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.InteritsFrom));
-            prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InteritsFrom));
+            prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.OPERATIONS"), CriterionOperator.InheritedFrom));
+            prefFilter.Add(new Criterion(new Path(MEDICAL_SERVICE.sipServiceType), new ConstOperand("AKUZ.VMP_SERVICE"), CriterionOperator.InheritedFrom));
             listParameters.PreferedFilterLexem = prefFilter;
             // The hidden filter also applies here, so only services that inherit from
             // AKUZ.OPERATIONS and are current on the operation date can be chosen. The preferred

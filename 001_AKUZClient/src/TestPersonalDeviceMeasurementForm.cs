@@ -8,6 +8,7 @@ namespace AKUZ.Client
     using static PriteTra.ValidationContext;
     using VCLib.Common;
     using VCLib.Extensions.BaseObject;
+    using static PriteTra.Common.BaseObjectExtensions;
     
     public partial class TestPersonalDeviceMeasurementForm : AKUZDataForm
     {

@@ -79,10 +79,10 @@ namespace AKUZ.Client
             // these processes.
             if (LocalConfiguration.CurrentPost != null)
             {
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_TOOTH._Entity));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_CARD._Entity));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, STATE_OF_MOUTH._Entity));
-                result.Add(new ProcessKey(CommandProcessName.COMMAND_OPEN_FORM, TOOTH_TEMPLATE._Entity));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_OF_TOOTH._Entity));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, TOOTH_CARD._Entity));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, STATE_OF_MOUTH._Entity));
+                result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, TOOTH_TEMPLATE._Entity));
                 result.Add(new ProcessKey("GetToothTemplateProcess", null));
                 result.Add(new ProcessKey("DeleteToothCardFormProcess", null));
             }
@@ -98,7 +98,7 @@ namespace AKUZ.Client
         {
             switch (process.Name)
             {
-                case CommandProcessName.COMMAND_OPEN_FORM:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         // Form opening is handled on the client. Nothing goes to the server.
                         process.SendOnServer = false;
@@ -165,7 +165,7 @@ namespace AKUZ.Client
                         {
                             ((IForm)form).Data = bo;
                             form.SchemaComponent = this;
-                            process.Add(new Process(CommandProcessName.COMMAND_OPEN_FORM, form));
+                            process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                         }
                         process.SendOnServer = false;
                         break;

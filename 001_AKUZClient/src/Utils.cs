@@ -338,7 +338,7 @@ namespace AKUZ.Client
                                 criteria.Add(pathCrit1);
                             }
                             else //иначе по фамилии
-                                criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(words[0] + '%'), PriteTra.Expression.CriterionOperator.SS));
+                                criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(words[0] + '%'), PriteTra.Expression.CriterionOperator.Like));
                         }
                     }
                     else
@@ -355,7 +355,7 @@ namespace AKUZ.Client
                         }
                         else if (aeq(words[1], out date1, out date2))
                         { //полное ФИО и дата рождения или неполное ФИО и дата рождения
-                            criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(words[0] + '%'), PriteTra.Expression.CriterionOperator.SS));
+                            criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(words[0] + '%'), PriteTra.Expression.CriterionOperator.Like));
                             if (IsValidDate(date1))
                                 SetBirthdateCriteria(date1, date2, criteria);
                             else return null;
@@ -399,7 +399,7 @@ namespace AKUZ.Client
                             }
 
                             var fio = string.Format("{1}%{0}{2}%{0}{3}%", Convert.ToChar(160), firstName, middleName, lastName);
-                            criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(fio), PriteTra.Expression.CriterionOperator.SS));
+                            criteria.Add(new PriteTra.Expression.Criterion(PATIENT.siaFIO, new PriteTra.Expression.ConstOperand(fio), PriteTra.Expression.CriterionOperator.Like));
                         }
                     }
                 }

@@ -10,6 +10,7 @@ using PriteTra.UI.Common;
 using VCLib.Controls;
 using VCLib.Entities;
 using VCLib.Extensions.BaseObject;
+using static PriteTra.Common.BaseObjectExtensions;
 using VCLib.Extensions.Object;
 
 namespace AKUZ.Client

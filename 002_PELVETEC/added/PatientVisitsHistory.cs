@@ -39,7 +39,7 @@ namespace AKUZ.MessageObjects
 		public string EntName { get; set; }
 
 		/// <summary>The object the node opens; null for group nodes.</summary>
-		public KernelId Tag { get; set; }
+		public KernelId? Tag { get; set; }
 
 		/// <summary>The child nodes.</summary>
 		public List<PatientVisitsHistory> Nodes { get; set; }

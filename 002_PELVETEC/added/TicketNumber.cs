@@ -2,9 +2,10 @@ using System;
 
 namespace AKUZ.MessageObjects
 {
-	/// <summary>The number given to a ticket (TICKET) of the schedule.</summary>
+	/// <summary>The number given to a ticket (TICKET) of the schedule; as the electronic-queue service's answer to a call
+	/// (QueueHandler.Call) it carries the result code too.</summary>
 	[Serializable]
-	public class TicketNumber
+	public class TicketNumber : QmsResponse
 	{
 		/// <summary>The ticket's identifier.</summary>
 		public Guid TicketID;

@@ -187,6 +187,43 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.DateTimeField)Fields[aEndDate]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaEndDate = new global::PriteTra.Expression.StepString(aEndDate);
+
+		// The person's birth place and citizenship and the policy's region, insurer name and kind, as the answer to a
+		// detachment (PatientAttachmentServiceHolder, DetachMedicalOrgResultType) sends them.
+		public const string aBirthPlace = "BirthPlace";
+		public global::PriteTra.Common.Fields.StringField BirthPlace
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aBirthPlace]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaBirthPlace = new global::PriteTra.Expression.StepString(aBirthPlace);
+
+		public const string aCitizenship = "Citizenship";
+		public global::PriteTra.Common.Fields.StringField Citizenship
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCitizenship]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCitizenship = new global::PriteTra.Expression.StepString(aCitizenship);
+
+		public const string aRegion = "Region";
+		public global::PriteTra.Common.Fields.StringField Region
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aRegion]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRegion = new global::PriteTra.Expression.StepString(aRegion);
+
+		public const string aInsuranceOrganizationName = "InsuranceOrganizationName";
+		public global::PriteTra.Common.Fields.StringField InsuranceOrganizationName
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aInsuranceOrganizationName]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaInsuranceOrganizationName = new global::PriteTra.Expression.StepString(aInsuranceOrganizationName);
+
+		public const string aPolicyType = "PolicyType";
+		public global::PriteTra.Common.Fields.StringField PolicyType
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aPolicyType]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaPolicyType = new global::PriteTra.Expression.StepString(aPolicyType);
 		#endregion
 	}
 }

@@ -10,5 +10,9 @@ namespace AKUZ.Entities
 
 		/// <summary>Paid per visit (code 29), as the visit builders write it for plain visits.</summary>
 		public const int Visit = 29;
+
+		/// <summary>Paid per treatment case ("обращение", code 22), as DoctorVisitsBuilder03 names it and the visit
+		/// builder of the same region (95) and most examination builders write it.</summary>
+		public const int Treatment = 22;
 	}
 }

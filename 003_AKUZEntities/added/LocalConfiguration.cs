@@ -139,6 +139,12 @@ namespace AKUZ.Entities
 		public static PRG_DEVICE PrgDevice { get; set; }
 
 		/// <summary>
+		/// The exchange point of clinical documents of this workplace: a route to diagnostics that has none gets it
+		/// when its form opens; null when not set.
+		/// </summary>
+		public static POINT_EXCHANGE_CLINICALDOCUMENT PointExchange { get; set; }
+
+		/// <summary>
 		/// The registration number of the information system and the number of its installation: the parts of
 		/// the OIDs of the documents it issues (....MisNumber.EkzMisNumber.67).
 		/// </summary>
@@ -170,6 +176,11 @@ namespace AKUZ.Entities
 		public static string EmdrClientEntityID { get; set; }
 
 		/// <summary>
+		/// The institution's sender code at the regional policy-check service (CheckPolicy); empty when not set.
+		/// </summary>
+		public static string PolicyServiceCode { get; set; }
+
+		/// <summary>
 		/// The institutions (code) and their divisions (codes) that order drugs through the Dallenia pharmacy
 		/// system; null when the integration is off.
 		/// </summary>
@@ -188,6 +199,53 @@ namespace AKUZ.Entities
 			get { return deathOutcomeCodes; }
 			set { deathOutcomeCodes = value ?? new HashSet<int>(); }
 		}
+
+		/// <summary>
+		/// The years of the dispanserisation in force (the last one is the current year of the state passport);
+		/// null or empty when not set.
+		/// </summary>
+		public static List<int> DispanserisationYears { get; set; }
+
+		/// <summary>
+		/// How referrals go to the laboratory system: "AlwaysSend" (on saving), "SendOnClick" (by the button); any
+		/// other value or null: not sent.
+		/// </summary>
+		public static string LisExchangeMode { get; set; }
+
+		/// <summary>
+		/// The address of the VC1 server; the pages of the VC1 module are opened at it (the URL is appended to it).
+		/// </summary>
+		public static string VC1ServerName { get; set; }
+
+		/// <summary>
+		/// Vaccinations of patients whose card belongs to another institution may be transferred.
+		/// </summary>
+		public static bool IsVaccinationTransferAllowed { get; set; }
+
+		/// <summary>
+		/// Vaccinations are kept per patient (all his cards), not per ambulance card.
+		/// </summary>
+		public static bool CommonVaccinationsMode { get; set; }
+
+		/// <summary>
+		/// The specialities (codes, in one string) whose schedules are generated automatically; null for none.
+		/// </summary>
+		public static string AutoGenSpecialities { get; set; }
+
+		/// <summary>
+		/// Certificate revocation lists are checked online when a signature certificate is checked.
+		/// </summary>
+		public static bool CRL_CheckOnline { get; set; }
+
+		/// <summary>
+		/// The page of benefits and disability is shown (the federal benefit on the telemedicine entry).
+		/// </summary>
+		public static bool BenefitsInabilityPage { get; set; }
+
+		/// <summary>
+		/// The address of the service of the regional archive of medical documents (АЭМД) is set.
+		/// </summary>
+		public static bool EMDAServiceEndpointSet { get; set; }
 
 		#endregion
 

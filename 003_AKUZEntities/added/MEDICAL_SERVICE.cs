@@ -46,6 +46,7 @@ namespace AKUZ.Entities
 		public const string pMedicalServiceLinkMedicament = "MedicalServiceLinkMedicament";
 		public const string pMedicalServiceType = "MedicalServiceType";
 		public const string pParamEntity = "ParamEntity";
+		public const string pServiceType = "ServiceType";
 		public const string pPerformerLpu = "PerformerLpu";
 		public const string pVaccinalTypeFer3 = "VaccinalTypeFer3";
 		public const string aShortName = "ShortName";
@@ -260,6 +261,16 @@ namespace AKUZ.Entities
 			set { Fields[pParamEntity].Value = value; }
 		}
 
+		/// <summary>
+		/// The entity of the service's kind (AKUZ.DENTIST_SERVICE, AKUZ.OPERATIONS ...): lists of services filter on it,
+		/// by the entity or by what it inherits from.
+		/// </summary>
+		public VCLib.Entities.ENTITIES ServiceType
+		{
+			get { return (VCLib.Entities.ENTITIES)Fields[pServiceType].Value; }
+			set { Fields[pServiceType].Value = value; }
+		}
+
 		public LPU_MAIN PerformerLpu
 		{
 			get { return (LPU_MAIN)Fields[pPerformerLpu].Value; }
@@ -385,6 +396,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipMedicalServiceLinkMedicament = new StepString(pMedicalServiceLinkMedicament);
 		public static readonly StepString sipMedicalServiceType = new StepString(pMedicalServiceType);
 		public static readonly StepString sipParamEntity = new StepString(pParamEntity);
+		public static readonly StepString sipServiceType = new StepString(pServiceType);
 		public static readonly StepString sipPerformerLpu = new StepString(pPerformerLpu);
 		public static readonly StepString sipVaccinalTypeFer3 = new StepString(pVaccinalTypeFer3);
 		public static readonly StepString siaShortName = new StepString(aShortName);

@@ -15,6 +15,10 @@ namespace AKUZ.Entities
 	{
 		#region Attributes names
 		public const string aNewbornPatientID = "NewbornPatientID";
+		public const string aSurname = "Surname";
+		public const string aGender = "Gender";
+		public const string aBirthDay = "BirthDay";
+		public const string cBirthDocumentsBases = "BirthDocumentsBases";
 		#endregion
 
 		#region Object description
@@ -55,6 +59,30 @@ namespace AKUZ.Entities
 		{
 			get { return (GuidField)Fields[aNewbornPatientID]; }
 		}
+
+		public StringField Surname
+		{
+			get { return (StringField)Fields[aSurname]; }
+		}
+
+		public IntField Gender
+		{
+			get { return (IntField)Fields[aGender]; }
+		}
+
+		public DateTimeField BirthDay
+		{
+			get { return (DateTimeField)Fields[aBirthDay]; }
+		}
+
+		/// <summary>
+		/// The newborn's documents from the register (birth certificate, screening referrals ...); each points back
+		/// through BIRTH_DOCUMENTS_BASE.NewbornPatient.
+		/// </summary>
+		public ChildList BirthDocumentsBases
+		{
+			get { return (ChildList)Fields[cBirthDocumentsBases]; }
+		}
 		#endregion
 
 		#region Static object instances retrieving methods
@@ -71,6 +99,10 @@ namespace AKUZ.Entities
 
 		#region Static step indentify declarations
 		public static readonly StepString siaNewbornPatientID = new StepString(aNewbornPatientID);
+		public static readonly StepString siaSurname = new StepString(aSurname);
+		public static readonly StepString siaGender = new StepString(aGender);
+		public static readonly StepString siaBirthDay = new StepString(aBirthDay);
+		public static readonly StepString sicBirthDocumentsBases = new StepString(cBirthDocumentsBases);
 		#endregion
 	}
 }

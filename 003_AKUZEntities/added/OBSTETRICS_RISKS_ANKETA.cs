@@ -269,6 +269,17 @@ namespace AKUZ.Entities
 			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aCAS]; }
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCAS = new global::PriteTra.Expression.StepString(aCAS);
+
+		/// <summary>
+		/// The pregnant woman is taken under monitoring because of her diagnosis (SetPregnantOnMonitoringHandler sets
+		/// bit 2 of the follow-up's MonitoringState by it; the pregnancy lists show it).
+		/// </summary>
+		public const string aMonitoringByDiagnosis = "MonitoringByDiagnosis";
+		public global::PriteTra.Common.Fields.BoolField MonitoringByDiagnosis
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aMonitoringByDiagnosis]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMonitoringByDiagnosis = new global::PriteTra.Expression.StepString(aMonitoringByDiagnosis);
 		#endregion
 	}
 }

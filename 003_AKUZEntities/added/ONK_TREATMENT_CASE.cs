@@ -11,7 +11,7 @@ using PriteTra.Expression;
 namespace AKUZ.Entities
 {
 	[Serializable]
-	public class ONK_TREATMENT_CASE : AKUZDataObject
+	public partial class ONK_TREATMENT_CASE : AKUZDataObject
 	{
 		#region Attributes names
 		public const string aOnkTreatmentCaseID = "OnkTreatmentCaseID";

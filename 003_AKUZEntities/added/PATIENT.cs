@@ -41,6 +41,7 @@ namespace AKUZ.Entities
 		public const string pEhrRusO00015 = "EhrRusO00015";
 		public const string aDocSeries = "DocSeries";
 		public const string aDocNumber = "DocNumber";
+		public const string aPolicyOmsNumber = "PolicyOmsNumber";
 		public const string aDocIssueDate = "DocIssueDate";
 		public const string aDocIssueOrg = "DocIssueOrg";
 		public const string pDocType = "DocType";
@@ -265,6 +266,15 @@ namespace AKUZ.Entities
 			get { return (StringField)Fields[aDocNumber]; }
 		}
 
+		/// <summary>
+		/// The number of the patient's compulsory medical insurance (OMS) policy, kept on the patient beside the
+		/// identity document (DocNumber), as the searches for a patient by document or policy read it.
+		/// </summary>
+		public StringField PolicyOmsNumber
+		{
+			get { return (StringField)Fields[aPolicyOmsNumber]; }
+		}
+
 		public DateTimeField DocIssueDate
 		{
 			get { return (DateTimeField)Fields[aDocIssueDate]; }
@@ -429,6 +439,16 @@ namespace AKUZ.Entities
 		public ChoiceField SpecialCase
 		{
 			get { return (ChoiceField)Fields[chSpecialCase]; }
+		}
+
+		/// <summary>
+		/// Special cases of a patient (SpecialCase) that code tests by name. The client's list gives the flags 1 to
+		/// 64 (missing name parts, birthday, unidentified patient); a student is none of them.
+		/// </summary>
+		public enum SpecialCaseEnum
+		{
+			/// <summary>A student (CreateRenlelixReestrProcessHandler leaves them out). value ours: the tree gives none</summary>
+			Студент = 128,
 		}
 
 		/// <summary>
@@ -719,6 +739,7 @@ namespace AKUZ.Entities
 		public static readonly StepString sipEhrRusO00015 = new StepString(pEhrRusO00015);
 		public static readonly StepString siaDocSeries = new StepString(aDocSeries);
 		public static readonly StepString siaDocNumber = new StepString(aDocNumber);
+		public static readonly StepString siaPolicyOmsNumber = new StepString(aPolicyOmsNumber);
 		public static readonly StepString siaDocIssueDate = new StepString(aDocIssueDate);
 		public static readonly StepString siaDocIssueOrg = new StepString(aDocIssueOrg);
 		public static readonly StepString sipDocType = new StepString(pDocType);

@@ -173,5 +173,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaIsReaded = new global::PriteTra.Expression.StepString(aIsReaded);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aConclusionCardNoteId = "ConclusionCardNoteId";
+		/// <summary>
+		/// The key of the card note holding the consultant's conclusion (opened by the viewCDADocument process as a card note); empty until the conclusion is given.
+		/// </summary>
+		public global::PriteTra.Common.Fields.GuidField ConclusionCardNoteId
+		{
+			get { return (global::PriteTra.Common.Fields.GuidField)Fields[aConclusionCardNoteId]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaConclusionCardNoteId = new global::PriteTra.Expression.StepString(aConclusionCardNoteId);
+		#endregion
 	}
 }

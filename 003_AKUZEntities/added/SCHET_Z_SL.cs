@@ -196,5 +196,57 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaIDCASE = new global::PriteTra.Expression.StepString(aIDCASE);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aSUMV = "SUMV";
+		/// <summary>
+		/// The sum claimed for the case (the register's SUMV).
+		/// </summary>
+		public global::PriteTra.Common.Fields.DecimalField SUMV
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSUMV]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSUMV = new global::PriteTra.Expression.StepString(aSUMV);
+
+		public const string aSUMP = "SUMP";
+		/// <summary>
+		/// The sum accepted for payment (SUMP).
+		/// </summary>
+		public global::PriteTra.Common.Fields.DecimalField SUMP
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSUMP]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSUMP = new global::PriteTra.Expression.StepString(aSUMP);
+
+		public const string aSANK_IT = "SANK_IT";
+		/// <summary>
+		/// The sum of the sanctions (SANK_IT); empty when none.
+		/// </summary>
+		public global::PriteTra.Common.Fields.DecimalField SANK_IT
+		{
+			get { return (global::PriteTra.Common.Fields.DecimalField)Fields[aSANK_IT]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaSANK_IT = new global::PriteTra.Expression.StepString(aSANK_IT);
+
+		public const string aVBR = "VBR";
+		/// <summary>
+		/// The care was given by a mobile team (VBR: 0/1).
+		/// </summary>
+		public global::PriteTra.Common.Fields.IntField VBR
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aVBR]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVBR = new global::PriteTra.Expression.StepString(aVBR);
+
+		public const string aVB_P = "VB_P";
+		/// <summary>
+		/// The case is an in-hospital transfer (VB_P).
+		/// </summary>
+		public global::PriteTra.Common.Fields.IntField VB_P
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aVB_P]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVB_P = new global::PriteTra.Expression.StepString(aVB_P);
+		#endregion
 	}
 }

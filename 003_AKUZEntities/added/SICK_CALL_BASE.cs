@@ -242,5 +242,27 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaAgeText = new global::PriteTra.Expression.StepString(aAgeText);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aNumber = "Number";
+		/// <summary>
+		/// The number of the call (a number box of the call forms).
+		/// </summary>
+		public global::PriteTra.Common.Fields.IntField Number
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumber = new global::PriteTra.Expression.StepString(aNumber);
+
+		public const string aDistanceSickLeave = "DistanceSickLeave";
+		/// <summary>
+		/// A sick leave is issued at a distance (a check box of the call status form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField DistanceSickLeave
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aDistanceSickLeave]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDistanceSickLeave = new global::PriteTra.Expression.StepString(aDistanceSickLeave);
+		#endregion
 	}
 }

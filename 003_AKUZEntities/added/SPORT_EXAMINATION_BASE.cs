@@ -20,6 +20,12 @@ namespace AKUZ.Entities
 		#region Object description
 		public new const string ObjectDescription = "SPORT_EXAMINATION_BASE";
 		public new const string _Entity = "AKUZ.SPORT_EXAMINATION_BASE";
+
+		/// <summary>
+		/// The step to this entity from a link to its base (new StepAs(_Entity)): path(..., SPORT_EXAMINATION_BASE.Alias,
+		/// an attribute of this entity).
+		/// </summary>
+		public static readonly StepAs Alias = new StepAs(_Entity);
 		#endregion
 
 		#region Constructors

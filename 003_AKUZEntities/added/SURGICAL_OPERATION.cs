@@ -205,5 +205,67 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aLaserUsing = "LaserUsing";
+		/// <summary>
+		/// A laser was used (a check box of the operation form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField LaserUsing
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aLaserUsing]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaLaserUsing = new global::PriteTra.Expression.StepString(aLaserUsing);
+
+		public const string aRentgenUsing = "RentgenUsing";
+		/// <summary>
+		/// X-ray equipment was used.
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField RentgenUsing
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aRentgenUsing]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaRentgenUsing = new global::PriteTra.Expression.StepString(aRentgenUsing);
+
+		public const string aEndoUsing = "EndoUsing";
+		/// <summary>
+		/// Endoscopic equipment was used.
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField EndoUsing
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aEndoUsing]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaEndoUsing = new global::PriteTra.Expression.StepString(aEndoUsing);
+
+		public const string aKrioUsing = "KrioUsing";
+		/// <summary>
+		/// Cryosurgical equipment was used.
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField KrioUsing
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aKrioUsing]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaKrioUsing = new global::PriteTra.Expression.StepString(aKrioUsing);
+
+		public const string aDeadOnOperation = "DeadOnOperation";
+		/// <summary>
+		/// The patient died during the operation.
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField DeadOnOperation
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aDeadOnOperation]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaDeadOnOperation = new global::PriteTra.Expression.StepString(aDeadOnOperation);
+
+		public const string aVolumeOfBloodLoss = "VolumeOfBloodLoss";
+		/// <summary>
+		/// The volume of blood lost, ml (a number box of the operation form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.IntField VolumeOfBloodLoss
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aVolumeOfBloodLoss]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaVolumeOfBloodLoss = new global::PriteTra.Expression.StepString(aVolumeOfBloodLoss);
+		#endregion
 	}
 }

@@ -75,6 +75,18 @@ namespace AKUZ.Entities
 		{
 			get { return (ChoiceField)Fields[chLocalizationType]; }
 		}
+
+		/// <summary>
+		/// The kinds of localization (LocalizationType) that the acute coronary syndrome form records: the affected
+		/// artery and the zone of necrosis.
+		/// </summary>
+		public enum LocalizationTypeEnum
+		{
+			// value ours: the tree gives none
+			affectedArtery = 1,
+			// value ours: the tree gives none
+			necrosis = 2
+		}
 		#endregion
 
 		#region Static object instances retrieving methods

@@ -608,7 +608,7 @@ namespace AKUZ.Entities
   /// OMS policy: adds insurer and region-specific fields to POLICY and validates the policy number.
   /// </summary>
   [Serializable]
-  public class OMS_POLICY : POLICY
+  public partial class OMS_POLICY : POLICY
   {
     public static readonly StepString siaInsuranceCompanyName = new StepString(aInsuranceCompanyName);
     public static readonly StepString sichEXT = new StepString(chEXT);

@@ -28,7 +28,7 @@ namespace AKUZ.Entities
 	/// SELECTED_ANALYSIS_TEMPLATE records.
 	/// </summary>
 	[Serializable]
-    public class ANALYSIS_TEMPLATE : AKUZDataObject
+    public partial class ANALYSIS_TEMPLATE : AKUZDataObject
 	{
 		#region	Attributes names
 		/// <summary>Идентификатор шаблона</summary>

@@ -21,7 +21,7 @@ namespace AKUZ.Entities
 	/// exchanged object is identified only by ObjectId together with ObjectEntity.
 	/// </summary>
 	[Serializable]
-	public class M_LINE_DATA : AKUZDataObject
+	public partial class M_LINE_DATA : AKUZDataObject
 	{
 		#region Аттрибуты полей (AttrName)
 		public const string aMLineDataID = "MLineDataID";

@@ -12,7 +12,7 @@ namespace AKUZ.Entities
     /// Главный счет-реестр
     /// </summary>
     [Serializable]
-    public class RENLELIX_REESTR_MAIN : AKUZDataObject
+    public partial class RENLELIX_REESTR_MAIN : AKUZDataObject
     {
         #region Константы
         /// <summary>

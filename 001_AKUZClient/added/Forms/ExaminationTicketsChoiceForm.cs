@@ -189,7 +189,7 @@ namespace AKUZ.Client
 			}
 		}
 
-		private readonly BaseHandler schemaComponent;
+		private readonly VCLib.ISchemaComponent schemaComponent;
 		private readonly Dictionary<Guid, LinkInfo> linksInfos;
 		private readonly DataGridView grid = new DataGridView();
 		private readonly Button bookButton = new Button();
@@ -201,7 +201,7 @@ namespace AKUZ.Client
 		/// <summary>True once entries were made (the caller fetches its referrals and entries again).</summary>
 		public bool WasModified { get; private set; }
 
-		public ExaminationTicketsChoiceForm(BaseHandler schemaComponent, Dictionary<Guid, LinkInfo> linksInfos)
+		public ExaminationTicketsChoiceForm(VCLib.ISchemaComponent schemaComponent, Dictionary<Guid, LinkInfo> linksInfos)
 		{
 			this.schemaComponent = schemaComponent;
 			this.linksInfos = linksInfos ?? new Dictionary<Guid, LinkInfo>();

@@ -110,7 +110,9 @@ namespace PriteTra.Client
 			if (baseForm != null && owner != null && baseForm.Owner == null)
 				baseForm.Owner = owner;
 			var modal = process.GetParameterValue(OpenFormProcess.ForceModal) as bool? == true;
-			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, null);
+			// A form opened without waiting tells the "delegate" data value (an MdiFormResult) when it closes.
+			var onClosed = modal ? null : process.GetDataValue("delegate") as PriteTra.UI.UserInterface.MdiFormResult;
+			var result = MainForm.Form.OpenUserForm(form, null, owner, modal, null, null, process, output, onClosed);
 			output[process] = result != null ? result.Data : null;
 			process.SendOnServer = false;
 		}

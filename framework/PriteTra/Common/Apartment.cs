@@ -104,6 +104,14 @@ namespace PriteTra.Common
 			return GetInstance(BaseObject.GetObjectDescription(entityIndex).Name, primaryKey);
 		}
 
+		/// <summary>
+		/// GetInstance(string, bool) for the entity of this index.
+		/// </summary>
+		public BaseObject GetInstance(int entityIndex, bool isNew)
+		{
+			return GetInstance(BaseObject.GetObjectDescription(entityIndex).Name, isNew);
+		}
+
 		public BaseObject GetInstance(string entityName, object primaryKey)
 		{
 			if (primaryKey == null)

@@ -137,6 +137,15 @@ namespace PriteTra.Common
 			return IndexOf(name) >= 0;
 		}
 
+		/// <summary>
+		/// Whether the collection holds a command of that command's name (forms build their commands anew on each
+		/// request, so the same command is found by its name, not by its instance).
+		/// </summary>
+		public bool Contains(Command command)
+		{
+			return command != null && ContainsName(command.Name);
+		}
+
 		public Command GetCommand(string name)
 		{
 			var index = IndexOf(name);

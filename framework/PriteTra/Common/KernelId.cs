@@ -3,24 +3,27 @@ using System;
 namespace PriteTra.Common
 {
 	/// <summary>
-	/// The identity of a stored object: its entity name and primary key.
+	/// The identity of a stored object: its entity name and primary key. A value (struct): where there may be none,
+	/// callers hold a KernelId? (KernelId? key = null; node.Tag.HasValue; node.Tag.Value.Entity).
 	/// </summary>
 	[Serializable]
-	public class KernelId
+	public struct KernelId
 	{
 		public KernelId(string entity, object primaryKey)
+			: this()
 		{
 			Entity = entity;
-			PrimaryKey = primaryKey;
+			ObjectId = primaryKey;
 		}
 
 		/// <summary>
 		/// A KernelId written by Pack.
 		/// </summary>
 		public KernelId(System.IO.BinaryReader reader)
+			: this()
 		{
 			Entity = reader.ReadString();
-			PrimaryKey = BinarySerializer.UnpackObject(reader);
+			ObjectId = BinarySerializer.UnpackObject(reader);
 		}
 
 		/// <summary>
@@ -29,7 +32,7 @@ namespace PriteTra.Common
 		public void Pack(System.IO.BinaryWriter writer)
 		{
 			writer.Write(Entity);
-			BinarySerializer.PackObject(writer, PrimaryKey);
+			BinarySerializer.PackObject(writer, ObjectId);
 		}
 
 		/// <summary>
@@ -37,7 +40,7 @@ namespace PriteTra.Common
 		/// </summary>
 		public Fields.Field PrimaryKeyField
 		{
-			get { return BaseObject.GetInstance(Entity, PrimaryKey).PrimaryKeyField; }
+			get { return BaseObject.GetInstance(Entity, ObjectId).PrimaryKeyField; }
 		}
 
 		/// <summary>
@@ -45,22 +48,27 @@ namespace PriteTra.Common
 		/// </summary>
 		public string Entity { get; private set; }
 
-		public object PrimaryKey { get; private set; }
+		/// <summary>
+		/// The primary key value of the object.
+		/// </summary>
+		public object ObjectId { get; private set; }
 
 		public override bool Equals(object obj)
 		{
-			var other = obj as KernelId;
-			return other != null && Entity == other.Entity && Equals(PrimaryKey, other.PrimaryKey);
+			if (!(obj is KernelId))
+				return false;
+			var other = (KernelId)obj;
+			return Entity == other.Entity && Equals(ObjectId, other.ObjectId);
 		}
 
 		public override int GetHashCode()
 		{
-			return (Entity == null ? 0 : Entity.GetHashCode()) ^ (PrimaryKey == null ? 0 : PrimaryKey.GetHashCode());
+			return (Entity == null ? 0 : Entity.GetHashCode()) ^ (ObjectId == null ? 0 : ObjectId.GetHashCode());
 		}
 
 		public override string ToString()
 		{
-			return Entity + ":" + PrimaryKey;
+			return Entity + ":" + ObjectId;
 		}
 	}
 }

@@ -144,7 +144,7 @@ namespace PriteTra.Common
 					if (general == null)
 					{
 						general = new Dictionary<string, string>();
-						groups.Add(new KeyValuePair<KernelId, Dictionary<string, string>>(null, general));
+						groups.Add(new KeyValuePair<KernelId, Dictionary<string, string>>(default(KernelId), general));
 					}
 					messages = general;
 				}

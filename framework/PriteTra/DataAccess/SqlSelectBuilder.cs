@@ -424,6 +424,15 @@ namespace PriteTra.DataAccess
 					return filter;
 				return "(" + filter + " AND " + PathCondition(Widen(node, entityName), path, index + 1, criterion) + ")";
 			}
+			if (last && criterion.Operator == CriterionOperator.InheritedFrom)
+			{
+				if (step is SystemStepString)
+					return TypeIs(node, criterion);
+				var link = Resolve(node, step);
+				if (!link.IsParent)
+					throw new NotSupportedException("A type test ends on an object: " + path + " does not.");
+				return "(" + Column(node, link) + " IS NOT NULL AND " + TypeIs(JoinLink(node, link), criterion) + ")";
+			}
 			if (step is SystemStepString)
 			{
 				if (step.Name == SystemStepString.CurrentObjectName)
@@ -645,6 +654,18 @@ namespace PriteTra.DataAccess
 					return indexes.Count == 0 ? "TRUE" : column + " NOT IN (" + string.Join(", ", indexes.Select(i => AddParameter(i))) + ")";
 			}
 			throw new NotSupportedException("The entity id is compared only for equality.");
+		}
+
+		/// <summary>
+		/// InheritedFrom: the node's object is of one of the entities on the right or of one derived from them.
+		/// </summary>
+		private string TypeIs(Node node, Criterion criterion)
+		{
+			var value = criterion.Right == null ? null : criterion.Right.Evaluate(null, null);
+			var items = value is IEnumerable && !(value is string) ? ((IEnumerable)value).Cast<object>().ToList() : new List<object> { value };
+			var filters = items.Where(v => v != null)
+				.Select(v => TypeFilter(node, v is IObjectDescription ? ((IObjectDescription)v).Name : v.ToString())).ToList();
+			return filters.Count == 0 ? "FALSE" : "(" + string.Join(" OR ", filters) + ")";
 		}
 
 		private static int TypeIndex(object value)

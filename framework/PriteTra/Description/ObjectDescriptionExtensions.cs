@@ -18,6 +18,25 @@ namespace PriteTra.Description
 		}
 
 		/// <summary>
+		/// The description of the objects the path leads to (the entity of the link or child list at its end; the
+		/// description itself for an empty path); null when the path ends at a value or names no attribute and
+		/// throwIfMissing is false.
+		/// </summary>
+		public static IObjectDescription GetObjectDescription(this IObjectDescription description, ILexem path, bool throwIfMissing = true)
+		{
+			var p = path as Path ?? (path == null ? null : new Path(path));
+			if (p == null || p.Count == 0)
+				return description;
+			var attribute = BaseObject.GetAttributeDescription(description, p, throwIfMissing);
+			var related = attribute is IParentAttributeDescription ? ((IParentAttributeDescription)attribute).RelatedObjectDescription
+				: attribute is IChildAttributeDescription ? ((IChildAttributeDescription)attribute).RelatedObjectDescription
+				: null;
+			if (related == null && throwIfMissing)
+				throw new System.ArgumentException("The path " + p + " leads to no objects of " + description.Name + ".");
+			return related;
+		}
+
+		/// <summary>
 		/// The description is the one of the index or derives from it (through BaseDescription).
 		/// </summary>
 		public static bool IsInherited(this IObjectDescription description, int index)

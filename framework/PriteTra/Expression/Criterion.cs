@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using PriteTra.Common;
+using PriteTra.Description;
 
 namespace PriteTra.Expression
 {
@@ -35,6 +36,14 @@ namespace PriteTra.Expression
 		/// The comparison with a constant value (a ConstOperand).
 		/// </summary>
 		public Criterion(ILexem left, object value, CriterionOperator op = CriterionOperator.Equal)
+			: this(left, new ConstOperand(value), op)
+		{
+		}
+
+		/// <summary>
+		/// The comparison with a constant value, the operator given before the value (path, operator, value).
+		/// </summary>
+		public Criterion(ILexem left, CriterionOperator op, object value)
 			: this(left, new ConstOperand(value), op)
 		{
 		}
@@ -121,6 +130,8 @@ namespace PriteTra.Expression
 		{
 			var left = LeftLexem.Evaluate(obj, null);
 			var right = Right.Evaluate(obj, null);
+			if (Operator == CriterionOperator.InheritedFrom)
+				return IsOfType(left, right) != Not;
 			var leftObject = left as BaseObject;
 			if (leftObject != null)
 				left = leftObject.PrimaryKey;
@@ -175,6 +186,25 @@ namespace PriteTra.Expression
 				default:
 					return order <= 0;
 			}
+		}
+
+		/// <summary>
+		/// InheritedFrom: left is an object or an entity index (SSObjectTypeID), right an entity name or description
+		/// or a list of them.
+		/// </summary>
+		private static bool IsOfType(object left, object right)
+		{
+			IObjectDescription description;
+			if (left is BaseObject)
+				description = ((BaseObject)left).Description;
+			else if (left is int)
+				description = BaseObject.GetObjectDescription((int)left);
+			else if (left is string)
+				description = BaseObject.GetObjectDescription((string)left);
+			else
+				return false;
+			var names = right is IEnumerable && !(right is string) ? Flatten(right) : new[] { right };
+			return names.Any(n => n != null && BaseObject.IsInheritedFrom(n is IObjectDescription ? (IObjectDescription)n : BaseObject.GetObjectDescription(n.ToString()), description));
 		}
 
 		/// <summary>

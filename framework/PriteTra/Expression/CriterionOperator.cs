@@ -20,6 +20,13 @@ namespace PriteTra.Expression
 		Between,
 		/// <summary>The value, as text, begins with the right operand, letter case ignored (a code prefix).</summary>
 		StartsWith,
+
+		/// <summary>
+		/// A type test: the object at the left path (a link, Step.CurrentObject, or its BaseObject.SSObjectTypeID)
+		/// is of the entity named on the right (a name, a description or a list of them) or of an entity derived
+		/// from it. (An exact type is Equal on SSObjectTypeID.)
+		/// </summary>
+		InheritedFrom,
 		/// <summary>Equal by another name (IS: with a null right operand, IS NULL).</summary>
 		Is = Equal,
 		/// <summary>NotEqual by another name (IS NOT: with a null right operand, IS NOT NULL).</summary>

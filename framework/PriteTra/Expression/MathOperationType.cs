@@ -16,6 +16,8 @@ namespace PriteTra.Expression
 		/// <summary>&amp; (the bits both operands have, e.g. a flag of a choice set)</summary>
 		BitAnd,
 		/// <summary>| (the bits of either operand)</summary>
-		BitOr
+		BitOr,
+		/// <summary>&lt;&gt; (true when the operands differ)</summary>
+		NotEqual
 	}
 }

@@ -64,6 +64,8 @@ namespace PriteTra.Expression
 					return "&";
 				case MathOperationType.BitOr:
 					return "|";
+				case MathOperationType.NotEqual:
+					return "<>";
 			}
 			throw new NotSupportedException("Unknown operation " + type + ".");
 		}
@@ -109,6 +111,12 @@ namespace PriteTra.Expression
 				var a = Convert.ToInt64(left);
 				var b = Convert.ToInt64(right);
 				return Sign == "&" ? a & b : a | b;
+			}
+			if (Sign == "<>")
+			{
+				if (left is IConvertible && right is IConvertible && !(left is string) && !(right is string))
+					return Convert.ToDecimal(left) != Convert.ToDecimal(right);
+				return !Equals(left, right);
 			}
 			var x = Convert.ToDecimal(left);
 			var y = Convert.ToDecimal(right);

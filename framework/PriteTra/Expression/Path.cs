@@ -111,6 +111,14 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A new path of the step followed by the path's steps (link + STL.Path(entity) + attribute).
+		/// </summary>
+		public static Path operator +(Step left, Path right)
+		{
+			return new Path(left).Append(right);
+		}
+
+		/// <summary>
 		/// Text joined to a path stays text, as the concatenation of its dotted form.
 		/// </summary>
 		public static string operator +(Path left, string right)

@@ -41,6 +41,23 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// The paths of an array (new PathsCollection(new Path[] { a, b })).
+		/// </summary>
+		public PathsCollection(params Path[] paths)
+			: this((IEnumerable<Path>)paths)
+		{
+		}
+
+		/// <summary>
+		/// The attributes named by the steps, each a path of one step.
+		/// </summary>
+		public PathsCollection(IEnumerable<IStepAttribute> attributes)
+		{
+			foreach (var attribute in attributes)
+				Add(new Path(attribute));
+		}
+
+		/// <summary>
 		/// A copy of the paths of another collection (null: none).
 		/// </summary>
 		public PathsCollection(PathsCollection paths)
@@ -62,6 +79,14 @@ namespace PriteTra.Expression
 		public int Count
 		{
 			get { return steps.Count; }
+		}
+
+		/// <summary>
+		/// True while the collection holds no step.
+		/// </summary>
+		public bool IsEmpty
+		{
+			get { return steps.Count == 0; }
 		}
 
 		/// <summary>

@@ -52,5 +52,15 @@ namespace PriteTra.Expression
 		public static implicit operator LexemList(PathsList paths)
 		{
 			return paths == null ? null : new LexemList(paths.ToArray());
-		}	}
+		}
+
+		/// <summary>
+		/// Lexems given as columns or keys (listView.Attributes = new LexemList { path, step }): each a path, a step
+		/// the path of that one step, as the constructor takes them.
+		/// </summary>
+		public static implicit operator PathsList(LexemList lexems)
+		{
+			return lexems == null ? null : new PathsList(lexems.ToArray());
+		}
+	}
 }

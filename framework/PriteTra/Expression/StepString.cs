@@ -8,7 +8,7 @@ namespace PriteTra.Expression
 	/// A step to an attribute by name (the sia/sich/sip/sic/sil statics of the entity classes).
 	/// </summary>
 	[Serializable]
-	public class StepString : Step
+	public class StepString : Step, IStepAttribute
 	{
 		private readonly string name;
 		private readonly LexemList parameters;

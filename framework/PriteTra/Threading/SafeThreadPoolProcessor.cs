@@ -50,6 +50,14 @@ namespace PriteTra.Threading
 				return queue.Count + inWork;
 		}
 
+		/// <summary>
+		/// The items not done yet, plus the places that the caller holds for items it is about to enqueue.
+		/// </summary>
+		public int GetQueueCount(int reserved)
+		{
+			return GetQueueCount() + reserved;
+		}
+
 		public void Start()
 		{
 			lock (queue)

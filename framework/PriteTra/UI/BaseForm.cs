@@ -56,14 +56,7 @@ namespace PriteTra.UI
 		/// </summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public BaseHandler SchemaComponent { get; set; }
-
-		/// <summary>The schema component as IComponentContainer gives it (a BaseHandler, or null).</summary>
-		VCLib.ISchemaComponent IComponentContainer.SchemaComponent
-		{
-			get { return SchemaComponent; }
-			set { SchemaComponent = (BaseHandler)value; }
-		}
+		public VCLib.ISchemaComponent SchemaComponent { get; set; }
 
 		/// <summary>
 		/// The data of the form; its result when it closes.
@@ -81,6 +74,19 @@ namespace PriteTra.UI
 		/// </summary>
 		[Browsable(false)]
 		public bool InModalState { get; set; }
+
+		/// <summary>
+		/// The form opens as a tab of the main window (an MDI child) and not in a dialog: callers open it with
+		/// OpenFormProcess.Create(form, !form.IsMDIForm, ...) and are told by the "delegate" data value when it closes.
+		/// </summary>
+		[Browsable(false)]
+		public bool IsMDIForm { get; set; }
+
+		/// <summary>
+		/// The FormID of the workspace form an MDI form belongs to: its tab opens next to that form's tab.
+		/// </summary>
+		[Browsable(false)]
+		public string MDIParentID { get; set; }
 
 		/// <summary>
 		/// The form this form was opened from (the one holding the list or box it was opened from); null for a
@@ -145,7 +151,7 @@ namespace PriteTra.UI
 			return UIHelper.GetComponent<T>(this, key);
 		}
 
-		public BaseHandler GetSchemaComponent()
+		public VCLib.ISchemaComponent GetSchemaComponent()
 		{
 			return SchemaComponent;
 		}

@@ -147,13 +147,11 @@ namespace PriteTra.UI
 		{
 			if (DataObject == null || DataPath == null)
 				return;
-			var value = dc.GetValue();
+			var value = dc.GetChecked();
 			refreshing = true;
 			try
 			{
-				Checked = value == null ? !Enabled && DefaultCheckedValueWhenDisabled
-					: value is bool ? (bool)value
-					: Convert.ToDecimal(value) != 0;
+				Checked = value ?? (!Enabled && DefaultCheckedValueWhenDisabled);
 			}
 			finally
 			{
@@ -165,9 +163,7 @@ namespace PriteTra.UI
 		{
 			if (!refreshing)
 			{
-				var attribute = dc.AttributeDescription;
-				var numeric = attribute != null && (attribute.Type == DataType.Integer || attribute.Type == DataType.Long || attribute.Type == DataType.Decimal);
-				dc.SetValue(numeric ? (object)(Checked ? 1 : 0) : Checked);
+				dc.SetChecked(Checked);
 			}
 			base.OnCheckedChanged(e);
 		}

@@ -270,7 +270,7 @@ namespace PriteTra.UI
 				foreach (var item in itemsList)
 				{
 					var row = RowOf(item);
-					entries.Add(new KeyValuePair<DbcComboBoxItem, bool>(new DbcComboBoxItem(item, TextOf(item, row)), IsChecked(row)));
+					entries.Add(new KeyValuePair<DbcComboBoxItem, bool>(new DbcComboBoxItem(item, TextOf(item, row)) { LinkObject = row }, IsChecked(row)));
 				}
 				if (CheckedFirst)
 					entries = entries.Where(e => e.Value).Concat(entries.Where(e => !e.Value)).ToList();
@@ -299,9 +299,11 @@ namespace PriteTra.UI
 			base.OnItemCheck(ice);
 			if (refreshing || CustomLogicEnable || ice.NewValue == ice.CurrentValue)
 				return;
-			var item = ((DbcComboBoxItem)Items[ice.Index]).Object;
+			var entry = (DbcComboBoxItem)Items[ice.Index];
+			var item = entry.Object;
 			if (!WriteCheck(item, ice.NewValue == CheckState.Checked) && EnableCheckCorrection)
 				ice.NewValue = ice.CurrentValue;
+			entry.LinkObject = RowOf(item);
 		}
 
 		/// <summary>Adds, removes or marks the item's row; false when there is nothing to write on or a handler cancelled.</summary>

@@ -1,7 +1,7 @@
 namespace PriteTra.UI
 {
 	/// <summary>An item of a bound combo box: the value it stands for (an object, a choice code) and its text.</summary>
-	public class DbcComboBoxItem
+	public class DbcComboBoxItem : IDbcCheckedListBoxItem
 	{
 		private readonly string text;
 
@@ -12,6 +12,17 @@ namespace PriteTra.UI
 		}
 
 		public object Object { get; private set; }
+
+		/// <summary>
+		/// In a DbcCheckedListBox: the row of the bound child list that links to the item; null when there is none.
+		/// </summary>
+		public PriteTra.Common.BaseObject LinkObject { get; set; }
+
+		/// <summary>The text the item shows.</summary>
+		public string DisplayString
+		{
+			get { return text; }
+		}
 
 		public override string ToString()
 		{

@@ -42,6 +42,14 @@ namespace PriteTra.UI
 			EditPath = editPath ?? displayPath;
 		}
 
+		/// <summary>
+		/// A column that shows the path given as a lexem (a path or a step) and edits editPath.
+		/// </summary>
+		public DbcDataGridViewColumn(ILexem displayPath, Path editPath, Type controlType)
+			: this(displayPath as Path ?? new Path(displayPath), editPath, controlType)
+		{
+		}
+
 		public DbcDataGridViewColumn(Path displayPath, Path editPath, Type controlType,
 			DbcDataGridView.InitializeDataControl initialize, DbcDataGridView.DetachDataControl detach)
 			: this(displayPath, editPath, controlType)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using PriteTra.Common;
 
 namespace PriteTra.UI
@@ -7,16 +6,19 @@ namespace PriteTra.UI
 	/// <summary>
 	/// A list view is about to add, open or delete objects: the handler does it (putting the objects it added or
 	/// changed into DataObjects, which the list then shows and selects), or sets Cancel. For a deletion
-	/// DataObjects holds the objects to delete.
+	/// DataObjects holds the objects to delete. It is the list's event data (DbcListViewEventArgs) with Cancel.
 	/// </summary>
-	public class DbcListViewCancelEventArgs : CancelEventArgs
+	public class DbcListViewCancelEventArgs : DbcListViewEventArgs
 	{
 		public DbcListViewCancelEventArgs(IEnumerable<BaseObject> dataObjects)
+			: base(dataObjects)
 		{
-			DataObjects = new List<BaseObject>(dataObjects ?? new BaseObject[0]);
 		}
 
-		public List<BaseObject> DataObjects { get; private set; }
+		/// <summary>
+		/// The action is not to be done.
+		/// </summary>
+		public bool Cancel { get; set; }
 
 		/// <summary>
 		/// The handler has dealt with the action itself: the list goes no further (it raises no OnAdded, OnOpened or

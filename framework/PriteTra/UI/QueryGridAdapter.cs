@@ -21,7 +21,7 @@ namespace PriteTra.UI
 
 		public delegate bool EventHandler(object sender, EventArgs e);
 
-		public QueryGridAdapter(string context, BaseHandler schemaComponent)
+		public QueryGridAdapter(string context, VCLib.ISchemaComponent schemaComponent)
 			: base(context)
 		{
 			SchemaComponent = schemaComponent;
@@ -29,7 +29,7 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>The component the grid's forms are opened for.</summary>
-		public BaseHandler SchemaComponent { get; private set; }
+		public VCLib.ISchemaComponent SchemaComponent { get; private set; }
 
 		public Query Query { get; set; }
 

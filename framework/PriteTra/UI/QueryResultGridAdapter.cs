@@ -9,7 +9,7 @@ namespace PriteTra.UI
 	/// </summary>
 	public class QueryResultGridAdapter : GridAdapter
 	{
-		public QueryResultGridAdapter(string context, BaseHandler schemaComponent)
+		public QueryResultGridAdapter(string context, VCLib.ISchemaComponent schemaComponent)
 			: base(context)
 		{
 			SchemaComponent = schemaComponent;
@@ -17,7 +17,7 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>The component the grid's forms are opened for.</summary>
-		public BaseHandler SchemaComponent { get; private set; }
+		public VCLib.ISchemaComponent SchemaComponent { get; private set; }
 
 		public QueryResult QueryResult { get; set; }
 

@@ -404,8 +404,8 @@ namespace PriteTra.UI
 
 		private ICriterion Condition()
 		{
-			var hidden = ListParams.HiddenFilterLexem;
-			var preferred = ListParams.PreferedFilterLexem;
+			var hidden = ListParams.HiddenFilterLexem as ICriterion;
+			var preferred = ListParams.PreferedFilterLexem as ICriterion;
 			if (hidden == null)
 				return preferred;
 			if (preferred == null)

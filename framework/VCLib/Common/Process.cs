@@ -51,6 +51,12 @@ namespace VCLib.Common
 
 		public object Object { get; set; }
 
+		/// <summary>The process's object as T; null when it is none or not a T.</summary>
+		public T ObjectAs<T>() where T : class
+		{
+			return Object as T;
+		}
+
 		public Guid Guid { get; private set; }
 
 		/// <summary>
@@ -70,6 +76,18 @@ namespace VCLib.Common
 		/// Whether the process's work must run in a transaction (persistence processes do).
 		/// </summary>
 		public bool NeedTransaction { get; set; }
+
+		/// <summary>
+		/// The suffix of the output name under which a process returns its object: the process's Guid followed by it
+		/// (output[process.Guid + ProcessObjectKeySuffix]).
+		/// </summary>
+		public const string ProcessObjectKeySuffix = "PROCESS_OBJECT_KEY";
+
+		/// <summary>
+		/// The output gets the object as the server processed it (a save: the stored object) under the name
+		/// Guid + ProcessObjectKeySuffix, for the caller to merge it into its own copy.
+		/// </summary>
+		public bool NeedReturnObject { get; set; }
 
 		/// <summary>
 		/// On the client: the process still goes to the server after the client's components prepared it; a
@@ -421,7 +439,7 @@ namespace VCLib.Common
 		/// </summary>
 		public Process Clone()
 		{
-			var clone = new Process(Name, Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer };
+			var clone = new Process(Name, Object) { NeedTransaction = NeedTransaction, SendOnServer = SendOnServer, NeedReturnObject = NeedReturnObject };
 			foreach (var pair in parameters)
 				clone.parameters[pair.Key] = pair.Value;
 			return clone;

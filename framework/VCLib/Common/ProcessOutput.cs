@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace VCLib.Common
@@ -69,6 +70,46 @@ namespace VCLib.Common
 		public bool Contains(string key)
 		{
 			return byName.ContainsKey(key);
+		}
+
+		/// <summary>
+		/// The output as a table (Hashtable results = process.Run(); results[process]): the value of each process under
+		/// the process (a process is found by its Guid, so also a copy of it that came back from the server) and the
+		/// named values under their names. A copy: setting a value in the table does not change the output.
+		/// </summary>
+		public static implicit operator Hashtable(ProcessOutput output)
+		{
+			if (output == null)
+				return null;
+			var table = new Hashtable(new ProcessKeyComparer());
+			foreach (var pair in output.byProcess)
+				table[pair.Key] = pair.Value;
+			foreach (var pair in output.byName)
+				table[pair.Key] = pair.Value;
+			return table;
+		}
+
+		/// <summary>
+		/// Keys of the table: a process stands for its Guid.
+		/// </summary>
+		[Serializable]
+		private sealed class ProcessKeyComparer : IEqualityComparer
+		{
+			private static object Key(object key)
+			{
+				var process = key as Process;
+				return process != null ? (object)process.Guid : key;
+			}
+
+			bool IEqualityComparer.Equals(object x, object y)
+			{
+				return object.Equals(Key(x), Key(y));
+			}
+
+			public int GetHashCode(object obj)
+			{
+				return Key(obj).GetHashCode();
+			}
 		}
 
 		/// <summary>

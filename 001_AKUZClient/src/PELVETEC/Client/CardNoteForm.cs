@@ -1,7 +1,7 @@
 namespace PELVETEC.Client
 {
-    using PELVETEC.Client.Properties;
-    using PELVETEC.Client.Signing;
+    using AKUZ.Client.Properties;
+    using AKUZ.Client.Signing;
     using PELVETEC.Common;
     using PELVETEC.Common.MessageObjects;
     using AKUZ.Entities;
@@ -211,7 +211,7 @@ namespace PELVETEC.Client
             CriterionChildExists ccAss = new CriterionChildExists();
             ccAss.EntityName = "PELVETEC.EMDR_MESSAGE";
             ccAss.Path = new Path(CARD_NOTE_ASSOCIATION.sipCardNote, CARD_NOTE.sicEmdrMessages);
-            ccAss.Condition = new Criterion(EMDR_MESSAGE.sichRegistrationState, new ConstOperand((int)RegistrationState.Recieved));
+            ccAss.Condition = new Criterion(EMDR_MESSAGE.sichRegistrationState, new ConstOperand((int)EMDR_MESSAGE.MessageRegistrationState.Registered));
             this.TargetCardNoteAssociationsDbcListView2.Filter = ccAss;
             Connect(this.TargetCardNoteAssociationsDbcListView2);
             
@@ -410,8 +410,8 @@ namespace PELVETEC.Client
             // states. The flag is never reset, so it stays true for this form instance.
             foreach (EMDR_MESSAGE message in CardNote.EmdrMessages)
             {
-                if (message.RegistrationState.Value != (int)RegistrationState.NotSent 
-                    && message.RegistrationState.Value != (int)RegistrationState.ConnectionState)
+                if (message.RegistrationState.Value != (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed 
+                    && message.RegistrationState.Value != (int)EMDR_MESSAGE.MessageRegistrationState.NoConnection)
                 {
                     cardNoteSent = true;
                     break;
@@ -589,8 +589,8 @@ namespace PELVETEC.Client
                 // other destinations; if nothing remains, no selected destination uses a trigger
                 // point, so the box is locked. Example: mask First|Third gives 0 and locks it,
                 // while mask First|Second leaves the Second bit and keeps it editable.
-                whereToSendTmp = whereToSendTmp & ~(int)WhereToSend.First;
-                whereToSendTmp = whereToSendTmp & ~(int)WhereToSend.Third;
+                whereToSendTmp = whereToSendTmp & ~(int)EMDR_MESSAGE.AddressCodes.Remd;
+                whereToSendTmp = whereToSendTmp & ~(int)EMDR_MESSAGE.AddressCodes.Iemk;
 
                 if ((!TriggerPointVCLibLinkBox.ForceReadOnly) && whereToSendTmp == 0)
                 {
@@ -855,9 +855,9 @@ namespace PELVETEC.Client
                     // Contains checks, any non-empty warning text qualifies unless it holds both
                     // markers. Destinations not covered here get a fresh NotSent message below, so
                     // a failed or rejected send is re-queued on the next valid save.
-                    if (message.RegistrationState.Value == (int)RegistrationState.NotSent 
+                    if (message.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed 
                         || message.RegistrationState.Value == 1 //"Не удалось получить статус регистрации"
-                        || message.RegistrationState.Value == (int)RegistrationState.Recieved 
+                        || message.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Registered 
                         || !message.Warnings.IsEmpty 
                         && (!message.Warnings.Value.Contains("NOT_UNIQUE_PROVIDED_ID") 
                         || !message.Warnings.Value.Contains("ID совпадает с ранее загруженным документом")))
@@ -876,11 +876,11 @@ namespace PELVETEC.Client
                         EMDR_MESSAGE message = this.CardNote.EmdrMessages.AddNewChild() as EMDR_MESSAGE;
                         message.MessageID.Value = Guid.NewGuid().ToString();
                         message.CreatedDate.Value = LocalConfiguration.GetDateTime();
-                        message.RegistrationState.Value = (int)RegistrationState.NotSent;
+                        message.RegistrationState.Value = (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed;
                         message.WhereToSend.Value = ws;
                         // Only the WhereToSend.Second destination carries VIMIS profiles; other
                         // destinations leave the message profiles unset.
-                        if (ws == (int)WhereToSend.Second)
+                        if (ws == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                         {
                             //выставляение профилей для отправки
                             message.VimisProfiles.Value = this.CardNote.VimisProfiles.Value;
@@ -1990,20 +1990,20 @@ namespace PELVETEC.Client
                     EMDR_MESSAGE message = cloned.EmdrMessages.AddNewChild() as EMDR_MESSAGE;
                     message.MessageID.Value = Guid.NewGuid().ToString();
                     message.CreatedDate.Value = now;
-                    message.RegistrationState.Value = (int)RegistrationState.NotSent;
+                    message.RegistrationState.Value = (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed;
                     message.WhereToSend.Value = whereToSend;
-                    if (whereToSend == (int)WhereToSend.Second)
+                    if (whereToSend == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                     {
                         message.VimisProfiles.Value = cloned.VimisProfiles.Value;
                     }
                     // The new First-destination message records the EMDR ID and version of the old
                     // document's First message as the one it replaces. If there are several, the
                     // last one wins.
-                    if (whereToSend == (int)WhereToSend.First)
+                    if (whereToSend == (int)EMDR_MESSAGE.AddressCodes.Remd)
                     {
                         foreach (EMDR_MESSAGE m in this.CardNote.EmdrMessages)
                         {
-                            if (m.WhereToSend.Value == (int)WhereToSend.First)
+                            if (m.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.Remd)
                             {
                                 message.ReplaceableEmdrId.Value = m.EmdrID.Value;
                                 message.ReplaceableDocVersion.Value = m.DocumentVersion.Value;
@@ -2366,7 +2366,7 @@ namespace PELVETEC.Client
                     // gets a new message.
                     foreach (EMDR_MESSAGE message in clonedCardNote.EmdrMessages)
                     {
-                        if (message.RegistrationState.Value == (int)RegistrationState.NotSent)
+                        if (message.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed)
                         {
                             existingWT.Add(message.WhereToSend.Value);
                         }
@@ -2379,9 +2379,9 @@ namespace PELVETEC.Client
                             EMDR_MESSAGE message = clonedCardNote.EmdrMessages.AddNewChild() as EMDR_MESSAGE;
                             message.MessageID.Value = Guid.NewGuid().ToString();
                             message.CreatedDate.Value = now;
-                            message.RegistrationState.Value = (int)RegistrationState.NotSent;
+                            message.RegistrationState.Value = (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed;
                             message.WhereToSend.Value = ws;
-                            if (ws == (int)WhereToSend.Second)
+                            if (ws == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                             {
                                 message.VimisProfiles.Value = clonedCardNote.VimisProfiles.Value;
                             }
@@ -2417,8 +2417,8 @@ namespace PELVETEC.Client
             int whereToSendTmp = this.CardNote.WhereToSend.Value;
             // Same rule as in RefreshData: the trigger point is editable only while some
             // destination other than First and Third is selected.
-            whereToSendTmp = whereToSendTmp & ~(int)WhereToSend.First;
-            whereToSendTmp = whereToSendTmp & ~(int)WhereToSend.Third;
+            whereToSendTmp = whereToSendTmp & ~(int)EMDR_MESSAGE.AddressCodes.Remd;
+            whereToSendTmp = whereToSendTmp & ~(int)EMDR_MESSAGE.AddressCodes.Iemk;
 
             TriggerPointVCLibLinkBox.ForceReadOnly = whereToSendTmp == 0;
             this.TriggerPointVCLibLinkBox.RefreshData();

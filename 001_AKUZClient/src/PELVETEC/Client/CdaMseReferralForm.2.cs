@@ -50,9 +50,9 @@ namespace AKUZ.Client
                     // loop below does not queue a second one for the same place.
                     foreach (EMDR_MESSAGE emdrMessage in cardNote.EmdrMessages)
                     {
-                        if (emdrMessage.RegistrationState.Value == (int)ERRegistrationState.NotSent ||
-                            emdrMessage.RegistrationState.Value == (int)ERRegistrationState.RegistrationWaiting ||
-                            emdrMessage.RegistrationState.Value == (int)ERRegistrationState.ConfirmationReceived)
+                        if (emdrMessage.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed ||
+                            emdrMessage.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Processing ||
+                            emdrMessage.RegistrationState.Value == (int)EMDR_MESSAGE.MessageRegistrationState.Registered)
                         {
                             whereToSendList.Add(emdrMessage.WhereToSend.Value);
                         }
@@ -68,12 +68,12 @@ namespace AKUZ.Client
                             EMDR_MESSAGE emdrMessage = cardNote.EmdrMessages.AddNewChild() as EMDR_MESSAGE;
                             emdrMessage.MessageID.Value = Guid.NewGuid().ToString();
                             emdrMessage.CreatedDate.Value = AKUZ.Entities.LocalConfiguration.GetDateTime();
-                            emdrMessage.RegistrationState.Value = (int)ERRegistrationState.NotSent;
+                            emdrMessage.RegistrationState.Value = (int)EMDR_MESSAGE.MessageRegistrationState.NotProcessed;
                             emdrMessage.WhereToSend.Value = whereToSend;
 
                             // Only the Vimis destination carries profiles, copied from the card
                             // note at the moment the message is created.
-                            if (whereToSend == (int)EMDRWhereToSend.Vimis)
+                            if (whereToSend == (int)EMDR_MESSAGE.AddressCodes.Vimis)
                             {
                                 emdrMessage.VimisProfiles.Value = cardNote.VimisProfiles.Value;
                             }
@@ -329,7 +329,7 @@ namespace AKUZ.Client
             Criteria criteria = GetFilterForPost();
             if (excludedIds.Count > 0)
             {
-                criteria.Add(new Criterion(new Path(RESOURCE.siaResourceID), excludedIds, CriterionOperator.NotInList, true));
+                criteria.Add(new Criterion(new Path(RESOURCE.siaResourceID), excludedIds, CriterionOperator.NotIn, true));
             }
             parameters.HiddenFilterLexem = criteria;
 
@@ -415,7 +415,7 @@ namespace AKUZ.Client
             // part of the filter.
             Criteria c = new Criteria(ConditionType.Or);
             c.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(null)));
-            c.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(date), CriterionOperator.GreatOrEqual));
+            c.Add(new Criterion(RESOURCE.siaDateEnd, new ConstOperand(date), CriterionOperator.GreaterOrEqual));
 
             hiddenFilter.Add(c);
             return hiddenFilter;

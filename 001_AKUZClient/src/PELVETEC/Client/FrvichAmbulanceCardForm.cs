@@ -7,7 +7,7 @@ using VCLib.Common;
 using VCLib.Extensions;
 using VCLib.Extensions.BaseObject;
 using AKUZ.Entities;
-using PELVETEC.Client.Properties;
+using AKUZ.Client.Properties;
 using EHR.Entities;
 using VMP.Entities;
 using PriteTra.Expression;

@@ -449,7 +449,7 @@ namespace AKUZ.Client
                         {
                             // Paying with points writes a negative transaction equal to the cost;
                             // cash or electronic payments earn points instead.
-                            if (contractPayment.PaymentType.Value == (int)PaymentMode.WButingProgramLoyality)
+                            if (contractPayment.PaymentType.Value == (int)PaymentMode.Loyality)
                             {
                                 LOYALITY_TRANSACTION loyalityTransaction =
                                     (LOYALITY_TRANSACTION)card.LoaylityTransactions.AddNewChild();

@@ -155,13 +155,13 @@ namespace AKUZ.Client
             // Prepare handles it.
             if (LocalConfiguration.CurrentPost != null)
             {
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_APPOINTMENT_DICTIONARY._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, STANDART_LINK_MKB._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DICTIONARY._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIET_DICTIONARY._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_PROCEDURE._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, APPOINTMENT_DIR_LINK_MEDICAMENT._Entity));
-                keys.Add(new ProcessKey(Constants.Process.COMMAND_OPEN_FORM, HOSPITAL_DESTINATION_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, STANDART_APPOINTMENT_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, STANDART_LINK_MKB._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, APPOINTMENT_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, APPOINTMENT_DIET_DICTIONARY._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, APPOINTMENT_DIR_LINK_PROCEDURE._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, APPOINTMENT_DIR_LINK_MEDICAMENT._Entity));
+                keys.Add(new ProcessKey(OpenFormProcess.Name, HOSPITAL_DESTINATION_DICTIONARY._Entity));
             }
             return keys;
         }
@@ -172,12 +172,12 @@ namespace AKUZ.Client
 
         public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (process.Name == Constants.Process.COMMAND_OPEN_FORM)
+            if (process.Name == OpenFormProcess.Name)
             {
                 BaseObject processedObj = (BaseObject)process.Object;
                 IForm form = null;
                 // The returned context is discarded, so these forms open without a context.
-                process.GetParameter(Constants.Parameter.Context);
+                process.GetParameter(OpenFormProcess.Context);
                 switch (processedObj.Description.Name)
                 {
                    
@@ -307,7 +307,7 @@ namespace AKUZ.Client
                 {
                     form.Data = processedObj;
                     form.SchemaComponent = this;
-                    process.Add(new VCLib.Common.Process(Constants.Process.COMMAND_OPEN_FORM, form));
+                    process.Add(new VCLib.Common.Process(OpenFormProcess.Name, form));
                 }
                 // Form opening happens on the client only, so the process is kept from going to
                 // the server.

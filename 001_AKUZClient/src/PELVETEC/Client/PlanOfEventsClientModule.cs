@@ -23,10 +23,10 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, OBSTETRIC_SURVEY._Entity));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_LINK._Entity));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_EVENT_TALON._Entity));
-            keys.Add(new ProcessKey(AKUZ.Entities.Constants.Process.COMMAND_OPEN_FORM, PLAN_OF_CANCEL_LINK._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, OBSTETRIC_SURVEY._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PLAN_OF_EVENT_LINK._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PLAN_OF_EVENT_TALON._Entity));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, PLAN_OF_CANCEL_LINK._Entity));
             return keys;
         }
         public static ComponentKey Key = new ComponentKey("PELVETEC", "PlanOfEventsClientModule");
@@ -39,10 +39,10 @@ namespace AKUZ.Client
         }
         public override void Prepare(VCLib.Common.Process process, ProcessOutput processOutput)
         {
-            if (process.Name == Entities.Constants.Process.COMMAND_OPEN_FORM)
+            if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
 
-                string context = process.GetParameter(Constants.Parameter.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 BaseObject processedObj = (BaseObject)process.Object;
                 IForm form = null;
                 switch (processedObj.Description.Name)
@@ -77,7 +77,7 @@ namespace AKUZ.Client
                     form.Context = context;
                     // Every form from this module opens modally, whatever the caller asked for.
                     process.SetParameterValue("ForceModal", true);
-                    process.Add(new VCLib.Common.Process(Entities.Constants.Process.COMMAND_OPEN_FORM, form));
+                    process.Add(new VCLib.Common.Process(PriteTra.Processes.UI.OpenFormProcess.Name, form));
                 }
                 // Keeps the open-form request on the client, even for talons where no form was
                 // added.

@@ -162,7 +162,7 @@ namespace AKUZ.Client
                 crReliplike1.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike1.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria1 = new Criteria();
-                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.TypeEquals));
+                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.Equal));
                 crReliplike1.Condition = crReliplikeCriteria1;
                 crMain.Add(crReliplike1);
                 // Routes with a HOLD_OPERATION relationship are hidden as well. Which hold links
@@ -173,7 +173,7 @@ namespace AKUZ.Client
                 crReliplike2.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike2.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria2 = new Criteria();
-                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.HOLD_OPERATION"), CriterionOperator.TypeEquals));
+                crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.HOLD_OPERATION"), CriterionOperator.Equal));
                 crReliplikeCriteria2.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs("PELVETEC.HOLD_OPERATION"), MEDICAL_RECORD.sipPost), new BaseObjectOperand(CurrentPost), true));
                 crReliplike2.Condition = crReliplikeCriteria2;
                 crMain.Add(crReliplike2);
@@ -187,7 +187,7 @@ namespace AKUZ.Client
                 crReliplike1.EntityName = "PELVETEC.MEDICAL_RECORD_RELATIONSHIP";
                 crReliplike1.Path = new Path(MEDICAL_RECORD.sicRelationships);
                 Criteria crReliplikeCriteria1 = new Criteria();
-                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.TypeEquals));
+                crReliplikeCriteria1.Add(new Criterion(new Path(MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, BaseObject.SSObjectTypeID), new ConstOperand("PELVETEC.CANCEL_OPERATION"), CriterionOperator.Equal));
                 crReliplike1.Condition = crReliplikeCriteria1;
                 crMain.Add(crReliplike1);
                 CriterionChildExists crCardChild = new CriterionChildExists();                

@@ -14,7 +14,7 @@ namespace PELVETEC.Processes
     /// sets their parameters and runs them. Most runs go through the private Run, which keeps the
     /// output for the GetLast readers.
     /// </summary>
-    public static class RegistrationEntryProcess
+    public static partial class RegistrationEntryProcess
     {
         /// <summary>
         /// Имя запись на прием

@@ -63,7 +63,7 @@ namespace AKUZ.Server
                             // in this group, and it is already in force on the register's start
                             // date. effectiveDate is reset for each group, so a later group that
                             // matches overwrites ratio2 even when its rate is older.
-                            if (PriteTra.Common.BaseObject.IsInheritedFrom(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, "AKUZ.DOCTOR_INSPECTION", false) && wpgr.EffectiveDate.Value > effectiveDate && ((AKUZ.Entities.DP_REESTR_MAIN)obj).DateBegin.Value >= wpgr.EffectiveDate.Value)
+                            if (PriteTra.Common.BaseObject.IsInheritedFrom("AKUZ.DOCTOR_INSPECTION", ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, false) && wpgr.EffectiveDate.Value > effectiveDate && ((AKUZ.Entities.DP_REESTR_MAIN)obj).DateBegin.Value >= wpgr.EffectiveDate.Value)
                             {
                                 ratio2 = wpgr.Ratio2.Value;
                                 effectiveDate = wpgr.EffectiveDate.Value;

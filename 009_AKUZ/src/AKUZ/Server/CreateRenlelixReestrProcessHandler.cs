@@ -788,7 +788,7 @@ namespace AKUZ.Server
                 c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateBegin.Date), CriterionOperator.Greater));
                 c.Add(new Criterion(datePath, new ConstOperand(this.reg.DateEnd.Date.AddDays(1)), CriterionOperator.Less));
                 // Patients whose special case is "Студент" are excluded.
-                c.Add(new Criterion(builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase), new ChoiceOperand((int)PATIENT.SpecialCase.Студент, "AKUZ.PATIENT", "SpecialCase"), true));
+                c.Add(new Criterion(builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sichSpecialCase), new ChoiceOperand((int)PATIENT.SpecialCaseEnum.Студент, "AKUZ.PATIENT", "SpecialCase"), true));
                 // Keeps only patients whose OMS policy, taken as of the visit date, belongs to the
                 // register contract's insurance company.
                 c.Add(new Criterion(builder.EventPath.Add(true, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, new StepString("OmsPolicy", new LexemList(builder.DatePath)), POLICY.sipInsuranceCompany), new BaseObjectOperand(this.reg.OmsContract.InsuranceCompany)));

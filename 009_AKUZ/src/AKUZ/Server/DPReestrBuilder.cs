@@ -205,7 +205,7 @@ namespace AKUZ.Server
                     // Within a group, the rate with the latest EffectiveDate not after DateBegin
                     // wins. For example, with rates effective on the first of January and the
                     // first of July and a period starting in March, the January rate is used.
-                    if (BaseObject.IsInheritedFrom(ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, typeof(DOCTOR_INSPECTION).FullName, false))
+                    if (BaseObject.IsInheritedFrom(typeof(DOCTOR_INSPECTION).FullName, ObjectDescriptionHelper.CurrentSet.GetObjectDescription(wpg.Entity.EntityID.Value).Name, false))
                     if (wpgr.EffectiveDate.Value > maxDt && Main.DateBegin.Value >= wpgr.EffectiveDate.Value)
 					{
 						res = wpgr.Ratio2.Value;

@@ -186,7 +186,7 @@ namespace AKUZ.Server
                             #endregion
 
                             #region PostQuery
-                            Query queryPost = new Query(AKUZ.Entities.POST.ObjectName,
+                            Query queryPost = new Query(AKUZ.Entities.POST._Entity,
                                 new Criterion(RESOURCE.siaResourceID, posts, CriterionOperator.In));
                             queryPost.ReturnAttributes.Add(AKUZ.Entities.POST.siaCode);
                             queryPost.ReturnAttributes.Add(new Path(AKUZ.Entities.POST.sipWorker, WORKER.siaUniqueId));

@@ -17,6 +17,7 @@ using VCLib.Communication;
 using VCLib.Communication.Entities;
 using VCLib.SDProcessing;
 using VCLib.SDProcessing.Entities;
+using Path = PriteTra.Expression.Path;
 
 namespace AKUZ.Server
 {

@@ -103,9 +103,9 @@ namespace AKUZ.Server
             EXAMINATION_BASE eb = (EXAMINATION_BASE)bo;
 
             s.USL_OK.Value = 3;
-            s.VIDPOM.Value = (int)VidPomOmsClass.MedicalExaminations;
+            s.VIDPOM.Value = (int)VID_POM.PrimaryCare;
             s.NHISTORY.Value = eb.AmbulanceCard.Number.Value;
-            s.IDSP.Value = (int)TarifMethodClass.ByMPTreatment;
+            s.IDSP.Value = (int)IDSP.Treatment;
             // P_OTK starts at 1 (whole check-up refused) and is cleared to 0 by the first link
             // whose status is neither Refusal nor RefusalPreviously. So the case is marked refused
             // only when every link is refused; with no links at all it stays 1.

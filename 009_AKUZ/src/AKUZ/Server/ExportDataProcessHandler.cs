@@ -18,6 +18,7 @@ using System.Xml;
 using VCLib.Common;
 using File = AKUZ.MessageObjects.File;
 using Process = VCLib.Common.Process;
+using Path = System.IO.Path;
 
 namespace AKUZ.Server
 {
@@ -140,7 +141,7 @@ namespace AKUZ.Server
                 cm.CommandTimeout = PriteTra.Server.Configuration.LongCommandTimeout;
                 cm.Parameters.Add(Parser.Current.CreateParameter("lpuMain", LocalConfiguration.LpuMain.LpuID.Value));
                 cm.Parameters.Add(Parser.Current.CreateParameter("date", toDate));
-                using (IDataReader rd = cm.ExecuteAndLog(SqlCommandType.Export263decreeCommand, cancellationToken))
+                using (IDataReader rd = cm.ExecuteAndLog(SqlCommandType.Reader, cancellationToken))
                 {
                     FileZip fz = new FileZip();
                     // Rows are read in order. The first row supplies only the archive name, and

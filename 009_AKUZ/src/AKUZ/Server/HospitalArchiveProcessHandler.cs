@@ -215,10 +215,10 @@ namespace AKUZ.Server
                 saveProcess.Run();
 
                 //Нотификация
-                KernelKey key = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MEDICALCARD_ARCHIVE").PrimaryKey;
+                IValueAttributeDescription key = ObjectDescriptionHelper.CurrentSet.GetObjectDescription("AKUZ.MEDICALCARD_ARCHIVE").PrimaryKey;
                 KernelObject ko = new KernelObject(key) { mcap.PrimaryKey };
                 KernelObjects kos = new KernelObjects { { key.Owner.Name, ko } };
-                KernelProcess notifyKernel = new KernelProcess { { Process.KERNEL_INSERT, kos } };
+                KernelProcess notifyKernel = new KernelProcess { { BaseObjectProcess.KERNEL_INSERT, kos } };
                 Process notifyProcess = NotifyObjectsChangedProcess.Create(notifyKernel);
                 processOutput[notifyProcess] = notifyProcess;
             }

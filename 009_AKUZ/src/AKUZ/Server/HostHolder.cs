@@ -110,7 +110,7 @@ namespace AKUZ.Server
             changeSlotStateRequest request = process.Object as changeSlotStateRequest;
             changeSlotStateResponse Response = new changeSlotStateResponse();
             Criterion criterion = new Criterion(TICKET.siaTicketID, new ConstOperand(request.slotInfo.GUID));
-            PriteTra.Expression.Query query = new PriteTra.Expression.Query(TICKET.TypeKey, criterion);
+            PriteTra.Expression.Query query = new PriteTra.Expression.Query(TICKET._Entity, criterion);
 
             // These paths are loaded up front because later steps read the resource, the existing
             // entry, the place and the LPU code straight from qr[0].
@@ -235,7 +235,7 @@ namespace AKUZ.Server
             crFio.Add(new Criterion(PATIENT.siaFIO, new ConstOperand(string.Format("{1}%{0}{2}%{0}{3}%", '\u00A0', ownerFam, ownerIm, ownerOt)), CriterionOperator.Like));
             crSnils.Add(crFio);
 
-            query = new PriteTra.Expression.Query(AKUZ.Entities.PATIENT.TypeKey, crSnils);
+            query = new PriteTra.Expression.Query(AKUZ.Entities.PATIENT._Entity, crSnils);
             query.ReturnAttributes.Add(new Path(PATIENT.sicAmbulanceCards, AMBULANCE_CARD.sipCardLpu));
             // Screening items are loaded only for exam tickets, because IsAvailable reads them and
             // nothing in the primary flow does.
@@ -291,7 +291,7 @@ namespace AKUZ.Server
                 // time and the LPU code. The patient and the LPU are re-bound into the card's
                 // apartment with GetTheSame.
                 card = new AMBULANCE_CARD();
-                card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD.TypeKey, res.CardNumberNameFormat.Value, res.CardNumberDisplayFormat.Value, new object[] { System.DateTime.Now, lpuMainCode });
+                card.Number.Value = AKUZ.Entities.GEN_NUMBERS.GenerateFormatNumber(AMBULANCE_CARD._Entity, res.CardNumberNameFormat.Value, res.CardNumberDisplayFormat.Value, new object[] { System.DateTime.Now, lpuMainCode });
                 card.Patient = patient.GetTheSame<PATIENT>(card.Apartment);
                 card.CardLpu = ((TICKET)qr[0]).WorkScheduleItem.WorkSchedule.Resource.Division.Branch.LpuMain.GetTheSame<LPU_MAIN>(card.Apartment);
                 card.Save();
@@ -358,7 +358,7 @@ namespace AKUZ.Server
             }
             else
             {
-                AKUZ.Entities.CLINIC_EXAMINATION_ENTRY entry2 = (AKUZ.Entities.CLINIC_EXAMINATION_ENTRY)((AKUZ.Entities.TICKET)qr[0]).Apartment.GetInstance(AKUZ.Entities.CLINIC_EXAMINATION_ENTRY.TypeKey, true);
+                AKUZ.Entities.CLINIC_EXAMINATION_ENTRY entry2 = (AKUZ.Entities.CLINIC_EXAMINATION_ENTRY)((AKUZ.Entities.TICKET)qr[0]).Apartment.GetInstance(AKUZ.Entities.CLINIC_EXAMINATION_ENTRY._Entity, true);
                 entry2.EntryPlace.Value = 4;
                 // The screening item is re-bound into the new entry's apartment. Its status is
                 // then changed on the original instance, which is the one saved below.
@@ -402,7 +402,7 @@ namespace AKUZ.Server
             changeSlotStateResponse Response = new changeSlotStateResponse();
             
             Criterion criterion = new Criterion(AKUZ.Entities.TICKET.siaTicketID, new ConstOperand(request.slotInfo.GUID));
-            PriteTra.Expression.Query query = new PriteTra.Expression.Query(AKUZ.Entities.TICKET.TypeKey, criterion);
+            PriteTra.Expression.Query query = new PriteTra.Expression.Query(AKUZ.Entities.TICKET._Entity, criterion);
             query.ReturnAttributes.Add(TICKET.siaNumber);
             query.ReturnAttributes.Add(new Path(AKUZ.Entities.TICKET.sipEntryBase, new StepAs("AKUZ.ENTRY_AMBULANCE"), ENTRY_BASE.siaEntryDate));
             query.ReturnAttributes.Add(new Path(AKUZ.Entities.TICKET.sipEntryBase, new StepAs("AKUZ.ENTRY_AMBULANCE"), AKUZ.Entities.ENTRY_AMBULANCE.siaTimeOrTurn));

@@ -148,7 +148,7 @@ namespace AKUZ.Server
 
                             // With no candidate a new patient is built from the imported row. It
                             // is added to the request's apartment and saved together with it.
-                            PATIENT p = (PATIENT)iv.Apartment.GetInstance("AKUZ.PATIENT", instantiate: true);
+                            PATIENT p = (PATIENT)iv.Apartment.GetInstance("AKUZ.PATIENT", isNew: true);
                             if (iv.DocType != null)
                             {
                                 // A document type that cannot be applied, or a series or number it
@@ -397,7 +397,7 @@ namespace AKUZ.Server
                         {
                             // The event's entity type comes from the default event type in the LPU
                             // settings, so it is cast to AMBULANCE_EVENT.
-                            var ae = (AMBULANCE_EVENT)ivaluation.Apartment.GetInstance(LocalConfiguration.LpuSettings.DefaultEventType.Value, instantiate: true);
+                            var ae = (AMBULANCE_EVENT)ivaluation.Apartment.GetInstance(LocalConfiguration.LpuSettings.DefaultEventType.Value, isNew: true);
 
                             ae.AmbulanceCard = amb.GetTheSame(ae.Apartment);
                             ae.EventDate.Value = cDate;
@@ -480,7 +480,7 @@ namespace AKUZ.Server
                         {
                             // The examination base is stored in the valuation's event field, so it
                             // is cast to AMBULANCE_EVENT. It is also added to the card's events.
-                            var ebase = (EXAMINATION_BASE)er.Apartment.GetInstance("AKUZ.EXAMINATION_BASE", instantiate: true);
+                            var ebase = (EXAMINATION_BASE)er.Apartment.GetInstance("AKUZ.EXAMINATION_BASE", isNew: true);
                             ivaluation.ExaminationBase = (AMBULANCE_EVENT)ebase;
                             amb.AmbulanceEvents.Add(ebase);
 
@@ -539,7 +539,7 @@ namespace AKUZ.Server
 
                 criteria.Add(criterionExists);
                 criteria.Add(new Criterion(new Path(PHYSICAL_CONTRACT.sichWhoIsPayer),
-                    new ChoiceOperand(3, "AKUZ.PHYSICAL_CONTRACT", valuePath: "WhoIsPayer")));
+                    new ChoiceOperand(3, "AKUZ.PHYSICAL_CONTRACT", attributeName: "WhoIsPayer")));
                 q1.Condition = criteria;
 
                 q1.ReturnAttributes.Add(new Path(PHYSICAL_CONTRACT.sipAmbulanceEvent));
@@ -713,11 +713,11 @@ namespace AKUZ.Server
             // The non-short-circuit & evaluates both operands, which has no side effects here.
             if (es.MedicalService is DENTIST_SERVICE & cRouteInsp)
             {//определяем тип назначения - к врачу-специалисту
-                r = (ROUTE_TO_DOCTOR_INSPECTION)es.Apartment.GetInstance("AKUZ.ROUTE_TO_DOCTOR_INSPECTION", instantiate: true);
+                r = (ROUTE_TO_DOCTOR_INSPECTION)es.Apartment.GetInstance("AKUZ.ROUTE_TO_DOCTOR_INSPECTION", isNew: true);
             }
             else if (es.MedicalService is VACCINE_SERVICE & cRouteVacc)
             {//или на вакцинацию
-                r = (ROUTE_TO_VACCINATION)es.Apartment.GetInstance("AKUZ.ROUTE_TO_VACCINATION", instantiate: true);
+                r = (ROUTE_TO_VACCINATION)es.Apartment.GetInstance("AKUZ.ROUTE_TO_VACCINATION", isNew: true);
 
                 es.MedicalService.FetchAttributes.Add(VACCINE_SERVICE.sichVaccinationType);
                 es.MedicalService.FetchAttributes.Add(new Path(VACCINE_SERVICE.sicVaccinationLinkVacLibrarys, VACCINATION_LINK_VAC_LIBRARY.sipVaccineLibrary));
@@ -737,7 +737,7 @@ namespace AKUZ.Server
             }
             else if (es.MedicalService is RESEARCH & cRouteDiag)
             {
-                var rtd = (ROUTE_TO_DIAGNOSTICS)es.Apartment.GetInstance("AKUZ.ROUTE_TO_DIAGNOSTICS", instantiate: true);
+                var rtd = (ROUTE_TO_DIAGNOSTICS)es.Apartment.GetInstance("AKUZ.ROUTE_TO_DIAGNOSTICS", isNew: true);
                 // A service that carries a copied result template passes it on to the diagnostics
                 // route.
                 if (!es.AnalisisTemplate.IsEmpty)
@@ -764,7 +764,7 @@ namespace AKUZ.Server
 
                 // Every route is linked to its service through a single relationship object, which
                 // is added to both sides.
-                var ssr = (SERVICE_RELATION_SHIPS)es.Apartment.GetInstance("AKUZ.SERVICE_RELATION_SHIPS", instantiate: true);
+                var ssr = (SERVICE_RELATION_SHIPS)es.Apartment.GetInstance("AKUZ.SERVICE_RELATION_SHIPS", isNew: true);
                 es.ServiceRelationShips.Add(ssr);
                 ssr.RelationshipType.Value = 1; //Порождает заявку на диагностику, в ней необходима вторая услуга;
 
@@ -813,7 +813,7 @@ namespace AKUZ.Server
                 }
                 else
                 {
-                    var exLink = (EXAMINATION_TYPE_LINK)ivaluation.Apartment.GetInstance("AKUZ.EXAMINATION_TYPE_LINK", instantiate: true);
+                    var exLink = (EXAMINATION_TYPE_LINK)ivaluation.Apartment.GetInstance("AKUZ.EXAMINATION_TYPE_LINK", isNew: true);
                     exLink.MedicalService = link.MedicalService;
                     exLink.AgeGroup = null;
                     exLink.ExaminationCount.Value = 1;
@@ -850,7 +850,7 @@ namespace AKUZ.Server
             // An item without an age group always passes.
             if ((lex != null && (bool)(lex.Evaluate(ev))) || lex == null)
             {
-                var exLink = (EXAMINATION_TYPE_LINK)ev.Apartment.GetInstance("AKUZ.EXAMINATION_TYPE_LINK", instantiate: true);
+                var exLink = (EXAMINATION_TYPE_LINK)ev.Apartment.GetInstance("AKUZ.EXAMINATION_TYPE_LINK", isNew: true);
 
                 exLink.AgeGroup = bme.AgeGroup;
                 exLink.ExaminationCount.Value = bme.ExaminationCount.Value;
@@ -882,7 +882,7 @@ namespace AKUZ.Server
             {
                 case 0: //физ. лицо
                     {
-                        PAYMENT_PHYSICAL payment = (PAYMENT_PHYSICAL)ae.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", instantiate: true);
+                        PAYMENT_PHYSICAL payment = (PAYMENT_PHYSICAL)ae.Apartment.GetInstance("AKUZ.PAYMENT_PHYSICAL", isNew: true);
                         es.PaymentBases.Add(payment);
                         payment.Cost.Value = 0;
                         payment.Count.Value = es.ServiceCount.Value;
@@ -891,7 +891,7 @@ namespace AKUZ.Server
                     break;
                 case 1: //лимит
                     {
-                        PAYMENT_LIMIT payment = (PAYMENT_LIMIT)ae.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", instantiate: true);
+                        PAYMENT_LIMIT payment = (PAYMENT_LIMIT)ae.Apartment.GetInstance("AKUZ.PAYMENT_LIMIT", isNew: true);
                         // A limit entry is also added to the contract policy's limits, so this
                         // path needs contract.Policy to be set.
                         contract.Policy.PaymentLimits.Add(payment);
@@ -902,7 +902,7 @@ namespace AKUZ.Server
                     }; break;
                 case 2: //гарантия
                     {
-                        PAYMENT_GUARANTEE payment = (PAYMENT_GUARANTEE)ae.Apartment.GetInstance("AKUZ.PAYMENT_GUARANTEE", instantiate: true);
+                        PAYMENT_GUARANTEE payment = (PAYMENT_GUARANTEE)ae.Apartment.GetInstance("AKUZ.PAYMENT_GUARANTEE", isNew: true);
                         es.PaymentBases.Add(payment);
                         payment.Cost.Value = 0;
                         payment.Count.Value = es.ServiceCount.Value;
@@ -910,7 +910,7 @@ namespace AKUZ.Server
                     }; break;
                 case 3: //компания
                     {
-                        PAYMENT_COMPANY payment = (PAYMENT_COMPANY)ae.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", instantiate: true);
+                        PAYMENT_COMPANY payment = (PAYMENT_COMPANY)ae.Apartment.GetInstance("AKUZ.PAYMENT_COMPANY", isNew: true);
                         es.PaymentBases.Add(payment);
                         payment.Cost.Value = 0;
                         payment.Count.Value = es.ServiceCount.Value;
@@ -982,7 +982,7 @@ namespace AKUZ.Server
             // This builds the expression (PayType != value) and compares its result with the pay
             // type.
             MathOperator OpPayType = new MathOperator();
-            OpPayType.Sign = MathOperator.MathOperationTypeToString(MathOperationType.OperatorNotEq);
+            OpPayType.Sign = MathOperator.MathOperationTypeToString(MathOperationType.NotEqual);
             OpPayType.Childs.Add(new Path(MEDICAL_SERVICE.sichPayType));
             OpPayType.Childs.Add(new ConstOperand(PayType));
             c.Add(new Criterion(OpPayType, new ConstOperand(PayType)));

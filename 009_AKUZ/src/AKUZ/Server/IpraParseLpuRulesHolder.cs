@@ -30,7 +30,7 @@ namespace AKUZ.Server
 		public IpraParseLpuRulesHolder()
 		{
 			Description = "Холдер правил установки организации прикрепления для записей ИПРА";
-			storedEntity = IPRA_PARSE_LPU_RULE.cncClassName;
+			storedEntity = IPRA_PARSE_LPU_RULE._Entity;
 			refreshMode = ComponentStartType.OnStart;
 		}
 
@@ -81,7 +81,7 @@ namespace AKUZ.Server
 		public override List<ProcessKey> GetProcessKeys()
 		{
 			List<ProcessKey> result = base.GetProcessKeys();
-			result.Add(new ProcessKey("ChooseIpraLpuProcessName", IPRA_MAIN.cncClassName));
+			result.Add(new ProcessKey("ChooseIpraLpuProcessName", IPRA_MAIN._Entity));
 			return result;
 		}
 
@@ -118,7 +118,7 @@ namespace AKUZ.Server
 				AcquireReaderLock();
 				try
 				{
-					Query query = new Query(IPRA_MAIN.cncClassName, new Criterion(IPRA_MAIN.siaIpraMainID, filter, CriterionOperator.In))
+					Query query = new Query(IPRA_MAIN._Entity, new Criterion(IPRA_MAIN.siaIpraMainID, filter, CriterionOperator.In))
 					{ ReturnAttributes = new PathsCollection(requiredAttributes) };
 					// State is fetched as well because SetLpu resets it and writes it to history.
 					query.ReturnAttributes.Add(IPRA_MAIN.sichState);
@@ -169,7 +169,7 @@ namespace AKUZ.Server
 					if ((bool)((ILexem)rules[i][0]).Evaluate(ipra, null))
 					{
 						IPRA_MAIN_HISTORY history = (IPRA_MAIN_HISTORY)ipra.IpraMainHistorys.AddNewChild();
-						history.Organization = ipra.Organization = (IPRA_ORGANIZATION)BaseObject.GetInstance(IPRA_ORGANIZATION.cncClassName, rules[i][1]);
+						history.Organization = ipra.Organization = (IPRA_ORGANIZATION)BaseObject.GetInstance(IPRA_ORGANIZATION._Entity, rules[i][1]);
 						history.StateIndex.Value = ipra.State.Value;
 						history.StateText.Value = ((IChoiceAttributeDescription)ipra.State.Description).GetString(ipra.State.Value);
 					}

@@ -159,7 +159,7 @@ namespace AKUZ.Server
                                             continue;
                                         }
                                         // Empty means there is no pending message for this clinic.
-                                        if (response.Result == ResultType.Empty)
+                                        if (response.Result == ResultType.NoData)
                                         {
                                             continue;
                                         }
@@ -175,7 +175,7 @@ namespace AKUZ.Server
                                                 // Every accepted message creates a new
                                                 // PATIENT_ATTACHMENT record. A message that is
                                                 // delivered again is stored again.
-                                                PATIENT_ATTACHMENT entity = (PATIENT_ATTACHMENT)BaseObject.GetInstance(PATIENT_ATTACHMENT.Oid, true);
+                                                PATIENT_ATTACHMENT entity = (PATIENT_ATTACHMENT)BaseObject.GetInstance(PATIENT_ATTACHMENT._Entity, true);
                                                 entity.LpuMain = item.LpuMain;
                                                 entity.Result.Value = (int)response.Result;
                                                 if (response.ResponseMessageID != null)
@@ -207,13 +207,13 @@ namespace AKUZ.Server
                                                 // address are created as new child objects of the
                                                 // record on every message. They are not looked up
                                                 // among existing ones.
-                                                entity.ChoicedMedicalOrg = (MEDICAL_ORG)entity.Apartment.GetInstance(MEDICAL_ORG.Oid, true);
+                                                entity.ChoicedMedicalOrg = (MEDICAL_ORG)entity.Apartment.GetInstance(MEDICAL_ORG._Entity, true);
                                                 entity.ChoicedMedicalOrg.OID.Value = ans_ReQ.ChoicedMedicalOrg.OID;
                                                 entity.ChoicedMedicalOrg.mcod.Value = ans_ReQ.ChoicedMedicalOrg.mcod;
                                                 entity.ChoicedMedicalOrg.RegionCode.Value = ans_ReQ.ChoicedMedicalOrg.RegionCode;
                                                 entity.ChoicedMedicalOrg.RegionName.Value = ans_ReQ.ChoicedMedicalOrg.RegionName;
                                                 entity.ChoicedMedicalOrg.FullName.Value = ans_ReQ.ChoicedMedicalOrg.FullName;
-                                                entity.ChoicedMedicalOrg.Address = (ADDRESS_INFO)entity.ChoicedMedicalOrg.Apartment.GetInstance(ADDRESS_INFO.Oid, true);
+                                                entity.ChoicedMedicalOrg.Address = (ADDRESS_INFO)entity.ChoicedMedicalOrg.Apartment.GetInstance(ADDRESS_INFO._Entity, true);
                                                 entity.ChoicedMedicalOrg.Address.FullAddressText.Value = ans_ReQ.ChoicedMedicalOrg.Address.FullAddressText;
                                                 entity.ChoicedMedicalOrg.Address.RegionCode.Value = ans_ReQ.ChoicedMedicalOrg.Address.RegionCode;
                                                 entity.ChoicedMedicalOrg.Address.RegionName.Value = ans_ReQ.ChoicedMedicalOrg.Address.RegionName?.Value;
@@ -276,11 +276,11 @@ namespace AKUZ.Server
                                                 entity.ChoicedMedicalOrg.Address.Longtitude.Value = ans_ReQ.ChoicedMedicalOrg.Address.Longtitude;
                                                 entity.ChoicedMedicalOrg.Address.Entrance.Value = ans_ReQ.ChoicedMedicalOrg.Address.Entrance;
                                                 entity.ChoicedMedicalOrg.HeadName.Value = ans_ReQ.ChoicedMedicalOrg.HeadName;
-                                                entity.ChoicedMedicalOrgDepart = (MEDICAL_ORG_DEPART)entity.Apartment.GetInstance(MEDICAL_ORG_DEPART.Oid, true);
+                                                entity.ChoicedMedicalOrgDepart = (MEDICAL_ORG_DEPART)entity.Apartment.GetInstance(MEDICAL_ORG_DEPART._Entity, true);
                                                 entity.ChoicedMedicalOrgDepart.OID.Value = ans_ReQ.ChoicedMedicalOrgDepart.OID;
                                                 entity.ChoicedMedicalOrgDepart.MedicalOrgOID.Value = ans_ReQ.ChoicedMedicalOrgDepart.MedicalOrgOID;
                                                 entity.ChoicedMedicalOrgDepart.Name.Value = ans_ReQ.ChoicedMedicalOrgDepart.Name;
-                                                entity.ChoicedMedicalOrgDepart.Address = (ADDRESS_INFO)entity.ChoicedMedicalOrgDepart.Apartment.GetInstance(ADDRESS_INFO.Oid, true);
+                                                entity.ChoicedMedicalOrgDepart.Address = (ADDRESS_INFO)entity.ChoicedMedicalOrgDepart.Apartment.GetInstance(ADDRESS_INFO._Entity, true);
                                                 entity.ChoicedMedicalOrgDepart.Address.FullAddressText.Value = ans_ReQ.ChoicedMedicalOrgDepart.Address.FullAddressText;
                                                 entity.ChoicedMedicalOrgDepart.Address.RegionCode.Value = ans_ReQ.ChoicedMedicalOrgDepart.Address.RegionCode;
                                                 entity.ChoicedMedicalOrgDepart.Address.RegionName.Value = ans_ReQ.ChoicedMedicalOrgDepart.Address.RegionName?.Value;
@@ -367,7 +367,7 @@ namespace AKUZ.Server
                                                         // Top = 1: only the first matching document-type
                                                         // entry is linked. When none matches, the document
                                                         // is stored without a type.
-                                                        Query queryDoc = new Query(EHR.Entities.EHR_RUS_NK0469.Oid) { Top = 1 };
+                                                        Query queryDoc = new Query(EHR.Entities.EHR_RUS_NK0469._Entity) { Top = 1 };
                                                         queryDoc.Condition = new Criteria(new Criterion(EHR.Entities.EHR_RUS_NK0469.siaIdEHR,new ConstOperand(docId)));
                                                         queryDoc.ReturnAttributes.Add(Step.All);
                                                         QueryResult result = queryDoc.Run();
@@ -403,7 +403,7 @@ namespace AKUZ.Server
                                                 {
                                                     entity.EndDate.Value = ans_ReQ.InsurancePolicy.EndDate;
                                                 }
-                                                entity.StayAddress = (ADDRESS_INFO)entity.Apartment.GetInstance(ADDRESS_INFO.Oid, true);
+                                                entity.StayAddress = (ADDRESS_INFO)entity.Apartment.GetInstance(ADDRESS_INFO._Entity, true);
                                                 entity.StayAddress.FullAddressText.Value = ans_ReQ.StayAddress.FullAddressText;
                                                 entity.StayAddress.RegionCode.Value = ans_ReQ.StayAddress.RegionCode;
                                                 entity.StayAddress.RegionName.Value = ans_ReQ.StayAddress.RegionName?.Value;
@@ -462,7 +462,7 @@ namespace AKUZ.Server
                                                 entity.StayAddress.Latitude.Value = ans_ReQ.StayAddress.Latitude;
                                                 entity.StayAddress.Longtitude.Value = ans_ReQ.StayAddress.Longtitude;
                                                 entity.StayAddress.Entrance.Value = ans_ReQ.StayAddress.Entrance;
-                                                entity.RegResidentialAddress = (ADDRESS_INFO)entity.Apartment.GetInstance(ADDRESS_INFO.Oid, true);
+                                                entity.RegResidentialAddress = (ADDRESS_INFO)entity.Apartment.GetInstance(ADDRESS_INFO._Entity, true);
                                                 entity.RegResidentialAddress.FullAddressText.Value = ans_ReQ.RegResidentialAddress.FullAddressText;
                                                 entity.RegResidentialAddress.RegionCode.Value = ans_ReQ.RegResidentialAddress.RegionCode;
                                                 entity.RegResidentialAddress.RegionName.Value = ans_ReQ.RegResidentialAddress.RegionName?.Value;
@@ -545,7 +545,7 @@ namespace AKUZ.Server
                                                     {
                                                         DOCUMENT docEntity = (DOCUMENT)entity.PrDocumentList.AddNewChild();
                                                         int.TryParse(doc.IdentityDocument, out int docId);
-                                                        Query queryDoc = new Query(EHR.Entities.EHR_RUS_NK0469.Oid) { Top = 1 };
+                                                        Query queryDoc = new Query(EHR.Entities.EHR_RUS_NK0469._Entity) { Top = 1 };
                                                         queryDoc.Condition = new Criterion(EHR.Entities.EHR_RUS_NK0469.siaIdEHR, new ConstOperand(docId));
                                                         queryDoc.ReturnAttributes.Add(Step.All);
                                                         QueryResult result = queryDoc.Run();
@@ -573,13 +573,13 @@ namespace AKUZ.Server
                                                 // created.
                                                 if (ans_ReQ.CurrentMedicalOrg != null)
                                                 {
-                                                    entity.CurrentMedicalOrg = (MEDICAL_ORG)entity.Apartment.GetInstance(MEDICAL_ORG.Oid, true);
+                                                    entity.CurrentMedicalOrg = (MEDICAL_ORG)entity.Apartment.GetInstance(MEDICAL_ORG._Entity, true);
                                                     entity.CurrentMedicalOrg.OID.Value = ans_ReQ.CurrentMedicalOrg.OID;
                                                     entity.CurrentMedicalOrg.mcod.Value = ans_ReQ.CurrentMedicalOrg.mcod;
                                                     entity.CurrentMedicalOrg.RegionCode.Value = ans_ReQ.CurrentMedicalOrg.RegionCode;
                                                     entity.CurrentMedicalOrg.RegionName.Value = ans_ReQ.CurrentMedicalOrg.RegionName;
                                                     entity.CurrentMedicalOrg.FullName.Value = ans_ReQ.CurrentMedicalOrg.FullName;
-                                                    entity.CurrentMedicalOrg.Address = (ADDRESS_INFO)entity.CurrentMedicalOrg.Apartment.GetInstance(ADDRESS_INFO.Oid, true);
+                                                    entity.CurrentMedicalOrg.Address = (ADDRESS_INFO)entity.CurrentMedicalOrg.Apartment.GetInstance(ADDRESS_INFO._Entity, true);
                                                     entity.CurrentMedicalOrg.Address.FullAddressText.Value = ans_ReQ.CurrentMedicalOrg.Address.FullAddressText;
                                                     entity.CurrentMedicalOrg.Address.RegionCode.Value = ans_ReQ.CurrentMedicalOrg.Address.RegionCode;
                                                     entity.CurrentMedicalOrg.Address.RegionName.Value = ans_ReQ.CurrentMedicalOrg.Address.RegionName?.Value;
@@ -647,7 +647,7 @@ namespace AKUZ.Server
                                                 entity.AgeCategory.Value = (int)ans_ReQ.AgeCategory;
 
                                                 // Поиск пациента
-                                                var query = new Query(PATIENT.Oid);
+                                                var query = new Query(PATIENT._Entity);
                                                 // A patient is matched only within the clinic whose
                                                 // oid was polled. The match needs exact equality of
                                                 // last name, first name, patronymic and birth date.
@@ -668,7 +668,7 @@ namespace AKUZ.Server
                                                     var resultPatient = queryResult[0] as PATIENT;
                                                     if (resultPatient != null)
                                                     {
-                                                        entity.Patient = (PATIENT)entity.Apartment.GetInstance(PATIENT.Oid, resultPatient.PatientID);
+                                                        entity.Patient = (PATIENT)entity.Apartment.GetInstance(PATIENT._Entity, resultPatient.PatientID);
                                                     }
                                                 }
                                                 // With several matches, the document number or the
@@ -698,7 +698,7 @@ namespace AKUZ.Server
                                                         {
                                                             if (patientEntity.DocNumber.Value == docNumber || patientEntity.PolicyOmsNumber.Value == ans_ReQ.InsurancePolicy.PolicyNumber)
                                                             {
-                                                                entity.Patient = (PATIENT)entity.Apartment.GetInstance(PATIENT.Oid, patientEntity.PatientID);
+                                                                entity.Patient = (PATIENT)entity.Apartment.GetInstance(PATIENT._Entity, patientEntity.PatientID);
                                                             }
                                                         }
                                                     }
@@ -714,7 +714,7 @@ namespace AKUZ.Server
                                         // Отмена заявки на прикрепление/открепление пациента для МО
                                         if (response.MessageType == MessageType.CancelMessage)
                                         {
-                                            PATIENT_ATTACHMENT entity = (PATIENT_ATTACHMENT)BaseObject.GetInstance(PATIENT_ATTACHMENT.Oid, true);
+                                            PATIENT_ATTACHMENT entity = (PATIENT_ATTACHMENT)BaseObject.GetInstance(PATIENT_ATTACHMENT._Entity, true);
                                             entity.LpuMain = item.LpuMain;
                                             entity.Result.Value = (int)response.Result;
                                             if (response.ResponseMessageID != null)
@@ -829,7 +829,7 @@ namespace AKUZ.Server
                         if (!Started)
                             return true;
                         // выборка заявок на прикрепление, ответ на которые подготовлен, но еще не отправлен
-                        Query queryChoiceMedicalOrg = new Query(PATIENT_ATTACHMENT.Oid) { Top = queueSize };
+                        Query queryChoiceMedicalOrg = new Query(PATIENT_ATTACHMENT._Entity) { Top = queueSize };
                         queryChoiceMedicalOrg.ReturnAttributes.Add(new Path(PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.siaName));
                         queryChoiceMedicalOrg.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaOrderId);
                         queryChoiceMedicalOrg.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaResponseMessageID);
@@ -862,7 +862,7 @@ namespace AKUZ.Server
                         if (!Started)
                             return true;
                         // Заявка на отмену заявки на прикрепление/открепление
-                        Query queryCancelRequest = new Query(PATIENT_ATTACHMENT.Oid);
+                        Query queryCancelRequest = new Query(PATIENT_ATTACHMENT._Entity);
                         queryCancelRequest.ReturnAttributes.Add(new Path(PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.siaName));
                         queryCancelRequest.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaOrderId);
                         queryCancelRequest.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaResponseMessageID);
@@ -884,7 +884,7 @@ namespace AKUZ.Server
 
                         if (!Started)
                             return true;
-                        Query queryDetachMedicalOrg = new Query(PATIENT_ATTACHMENT.Oid);
+                        Query queryDetachMedicalOrg = new Query(PATIENT_ATTACHMENT._Entity);
                         queryDetachMedicalOrg.ReturnAttributes.Add(new Path(PATIENT_ATTACHMENT.sipLpuMain, LPU_MAIN.siaName));
                         queryDetachMedicalOrg.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaOrderId);
                         queryDetachMedicalOrg.ReturnAttributes.Add(PATIENT_ATTACHMENT.siaResponseMessageID);

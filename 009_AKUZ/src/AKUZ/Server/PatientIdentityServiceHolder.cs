@@ -120,7 +120,7 @@ namespace AKUZ.Server
                             obj.RequestType.Value = (int)sendIdentityRequest.IdentityRequestRequest.RequestType;
                             // The record is saved as Wait with the current time; the loop thread
                             // picks up only Wait records sent within the waiting window.
-                            obj.IdentityResultType.Value = (int)IdentityResultType.Wait;
+                            obj.IdentityResultType.Value = (int)IdentityResultType.NoResponse;
                             obj.RequestMessageID.Value = System.Guid.Parse(sendIdentityResponse.IdentityRequestResponse.RequestMessageID);
                             obj.SendRequestDate.Value = DateTime.Now;
                             obj.Save ();
@@ -225,7 +225,7 @@ namespace AKUZ.Server
                         // value makes double.Parse throw, and the outer catch retries after 10 s.
                         DateTime lastDate = DateTime.Now - TimeSpan.FromSeconds(double.Parse(String.IsNullOrEmpty(responseWaitingTimeString) ? "60" : responseWaitingTimeString));
                         requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.siaSendRequestDate), new ConstOperand(lastDate), CriterionOperator.Greater));
-                        requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.sichIdentityResultType), new ConstOperand((int)IdentityResultType.Wait)));
+                        requestCriteria.Add(new Criterion(new Path((Step) PATIENT_IDENTITY_REQUEST.sichIdentityResultType), new ConstOperand((int)IdentityResultType.NoResponse)));
                         query.Condition = requestCriteria;
                         query.ReturnAttributes.Add(new Path((Step) PATIENT_IDENTITY_REQUEST.siaRequestMessageID));
                         query.ReturnAttributes.Add(new Path((Step) PATIENT_IDENTITY_REQUEST.siaMedicalOrgOID));
@@ -276,7 +276,7 @@ namespace AKUZ.Server
                                         item.IdentityResponseErrorCodeType.Value = String.Join(",", errorCodes);
                                         item.IdentityResponseErrorMessage.Value = String.Join(",", errorMessages);
                                         item.IdentityResponseStatusType.Value = (int)getIdentityResponse.IdentityResultResponse.status;
-                                        item.IdentityResultType.Value = (int)IdentityResultType.Failure;
+                                        item.IdentityResultType.Value = (int)IdentityResultType.Error;
                                         item.Save ();
                                     }
                                     else
@@ -341,7 +341,7 @@ namespace AKUZ.Server
                             updateQuery.Top = 1;
                             updateQuery.ReturnAttributes.Add(PATIENT_IDENTITY_REQUEST.siaSendRequestDate);
                             Criteria updateCriteria = new Criteria ();
-                            updateCriteria.Add(new Criterion (PATIENT_IDENTITY_REQUEST.sichIdentityResultType, new ConstOperand((int)IdentityResultType.Wait)));
+                            updateCriteria.Add(new Criterion (PATIENT_IDENTITY_REQUEST.sichIdentityResultType, new ConstOperand((int)IdentityResultType.NoResponse)));
                             // Overdue waiting requests (sent at or before the cutoff) are never
                             // polled; only the oldest still-pending one matters, to compute when
                             // the next one will become overdue.

@@ -251,7 +251,7 @@ namespace AKUZ.Server
 			}
 			catch (Exception ex)
 			{
-				TraceWrapper.WriteLine($"При обращении к серсвису по адресу url = {url}, jsonстрока = {text}, произошла ошибка: {ex.Message}", "QMS", LogLevel.Important);
+				TraceWrapper.WriteLine($"При обращении к серсвису по адресу url = {url}, jsonстрока = {text}, произошла ошибка: {ex.Message}", "QMS", LogLevel.Error);
 				return default(T);
 			}
 		}

@@ -41,9 +41,9 @@ namespace AKUZ.Server
             {
                 ConnectionFactory connectionFactory = new ConnectionFactory
                 {
-                    HostName = Configuration.nc().HostName,
-                    UserName = Configuration.nc().UserName,
-                    Password = Configuration.nc().Password,
+                    HostName = Configuration.GetRabbitConnectionFactory().HostName,
+                    UserName = Configuration.GetRabbitConnectionFactory().UserName,
+                    Password = Configuration.GetRabbitConnectionFactory().Password,
                     AutomaticRecoveryEnabled = true
                 };
                 // Stored so that published messages carry UserId equal to the login user, which

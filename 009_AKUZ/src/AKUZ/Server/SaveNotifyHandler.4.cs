@@ -473,7 +473,7 @@ namespace AKUZ.Server
 				{
 					CleanState(stateOfTooth, cleanAll: false);
 				}
-				if (stateOfTooth.TypeTooth.Value != (decimal)eTypeTooth.enPermanent && stateOfTooth.TypeTooth.Value != (decimal)eTypeTooth.enMilk)
+				if (stateOfTooth.TypeTooth.Value != (decimal)ToothGeneralStatus.Healthy && stateOfTooth.TypeTooth.Value != (decimal)ToothGeneralStatus.Dairy)
 				{
 					CleanState(stateOfTooth, cleanAll: true);
 				}

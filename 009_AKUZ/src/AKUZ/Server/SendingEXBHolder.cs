@@ -298,7 +298,7 @@ namespace AKUZ.Server
                         pars.Add("Xml", par);
 
                         ExecStoredProcedureProcess proc = ExecStoredProcedureProcess.Create("dbo.sp_TakeEXBPackage", pars);
-                        proc.SetParameterValue("CommandType", SqlCommandType.Direct);
+                        proc.SetParameterValue("CommandType", SqlCommandType.NonQuery);
                         proc.Run();
                     }
 

@@ -22,7 +22,6 @@ using System.Security.Cryptography.Xml;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace AKUZ.Server
 {

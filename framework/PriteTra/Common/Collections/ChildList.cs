@@ -134,7 +134,7 @@ namespace PriteTra.Common.Collections
 			RemoveAll();
 		}
 
-		protected override void SetNull()
+		public override void SetNull()
 		{
 			RemoveAll();
 		}
@@ -155,14 +155,13 @@ namespace PriteTra.Common.Collections
 			items.AddRange(sorted);
 		}
 
+		/// <summary>
+		/// All keys one way. A PathsList of keys converts to a LexemList (no overload of its own: with the
+		/// conversions both ways, one would make Sort(keys, descending[]) ambiguous).
+		/// </summary>
 		public void Sort(LexemList keys, bool descending = false)
 		{
 			Sort(keys, keys == null ? null : Enumerable.Repeat(descending, keys.Count).ToArray());
-		}
-
-		public void Sort(PathsList keys, bool[] descending = null)
-		{
-			Sort((LexemList)keys, descending);
 		}
 
 		#endregion

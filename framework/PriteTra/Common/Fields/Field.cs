@@ -57,7 +57,8 @@ namespace PriteTra.Common.Fields
 			}
 		}
 
-		protected virtual void SetNull()
+		/// <summary>Clears the value (forms call it on a field: Category.SetNull()).</summary>
+		public virtual void SetNull()
 		{
 			SetValue(null);
 		}

@@ -66,7 +66,7 @@ namespace PriteTra.Common.Holders
 		{
 			base.Notify(stage, process, processOutput);
 			var obj = process.Object as TEntity;
-			if (stage != NotifyStage.AfterCommit || obj == null)
+			if (stage != NotifyStage.AfterCommit || obj == null || refreshMode == RefreshMode.Never)
 				return;
 			AcquireWriterLock();
 			try

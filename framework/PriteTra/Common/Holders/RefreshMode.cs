@@ -7,6 +7,8 @@ namespace PriteTra.Common.Holders
 	public enum RefreshMode
 	{
 		UseSavedObject,
-		LoadFromDb
+		LoadFromDb,
+		/// <summary>The holder keeps what it read at start (and on a reload); saves and deletes leave its cache as it is.</summary>
+		Never
 	}
 }

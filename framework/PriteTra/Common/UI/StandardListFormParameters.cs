@@ -46,9 +46,11 @@ namespace PriteTra.Common.UI
 		/// </summary>
 		public bool SaveListState { get; set; } = true;
 
-		public ICriterion HiddenFilterLexem { get; set; }
+		/// <summary>The condition the user cannot change (a criterion, or a query's Condition).</summary>
+		public ILexem HiddenFilterLexem { get; set; }
 
-		public ICriterion PreferedFilterLexem { get; set; }
+		/// <summary>The filter the list starts with (a criterion, or a query's Condition).</summary>
+		public ILexem PreferedFilterLexem { get; set; }
 
 		/// <summary>
 		/// The paths shown as columns; the entity's value attributes when empty.

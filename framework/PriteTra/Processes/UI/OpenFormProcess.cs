@@ -58,6 +58,25 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the form and returns its data when it closed; confirmed tells whether the user closed it with OK
+		/// (a modal form gives its data only then; a form that is not modal gives false at once).
+		/// </summary>
+		public static object Run(object obj, bool modal, string context, object owner, Path path, out bool confirmed, bool readOnly = false)
+		{
+			var result = Run(obj, modal, context, owner, path, readOnly);
+			confirmed = result != null;
+			return result;
+		}
+
+		/// <summary>
+		/// Opens the form without owner and path: Run(obj, modal, context, null, null, out confirmed).
+		/// </summary>
+		public static object Run(object obj, bool modal, string context, out bool confirmed)
+		{
+			return Run(obj, modal, context, null, null, out confirmed);
+		}
+
+		/// <summary>
 		/// Opens the object's form (modal or not), read-only or not: Run(obj, true, readOnly).
 		/// </summary>
 		public static object Run(object obj, bool modal, bool readOnly)

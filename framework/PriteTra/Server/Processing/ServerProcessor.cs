@@ -249,6 +249,8 @@ namespace PriteTra.Server.Processing
 						foreach (var item in deleted)
 							process.Add(new KernelDeleteProcess(item));
 						context.Output[process] = obj;
+						if (process.NeedReturnObject)
+							context.Output[process.Guid + Process.ProcessObjectKeySuffix] = obj;
 						break;
 					}
 				case DeleteProcess.DELETE:

@@ -183,6 +183,21 @@ namespace PriteTra.UI.Common
 			return DataObject.GetAttribute(DataPath);
 		}
 
+		/// <summary>A check box's reading of the value: null where there is none, else the bool or "not zero".</summary>
+		internal bool? GetChecked()
+		{
+			var value = GetValue();
+			return value == null ? (bool?)null : value is bool ? (bool)value : Convert.ToDecimal(value) != 0;
+		}
+
+		/// <summary>Writes a check box's state: 1 or 0 to a numeric attribute, else the bool.</summary>
+		internal void SetChecked(bool value)
+		{
+			var attribute = AttributeDescription;
+			var numeric = attribute != null && (attribute.Type == DataType.Integer || attribute.Type == DataType.Long || attribute.Type == DataType.Decimal);
+			SetValue(numeric ? (object)(value ? 1 : 0) : value);
+		}
+
 		/// <summary>
 		/// Writes an edit: asks ApplyingChanges, sets the attribute, raises OnEdited and refreshes the connected
 		/// controls. False when there is nothing to write on (no object, or an empty link on the way) or a handler

@@ -13,7 +13,7 @@ namespace PriteTra.UI.Common
 
 		string FormID { get; }
 
-		BaseHandler SchemaComponent { get; set; }
+		VCLib.ISchemaComponent SchemaComponent { get; set; }
 
 		object Data { get; set; }
 

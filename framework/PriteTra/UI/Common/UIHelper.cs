@@ -12,7 +12,7 @@ namespace PriteTra.UI.Common
 		/// <summary>
 		/// The SchemaComponent of the nearest form that holds the control; null when none has one.
 		/// </summary>
-		public static BaseHandler GetSchemaComponent(object control)
+		public static VCLib.ISchemaComponent GetSchemaComponent(object control)
 		{
 			var dataControl = control as IDataControl;
 			while (dataControl != null)

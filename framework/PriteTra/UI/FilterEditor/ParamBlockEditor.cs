@@ -19,7 +19,7 @@ namespace PriteTra.UI.FilterEditor
 		/// </summary>
 		public readonly ComboBox paramComboBox;
 
-		public ParamBlockEditor(BaseHandler schemaComponent)
+		public ParamBlockEditor(VCLib.ISchemaComponent schemaComponent)
 		{
 			SchemaComponent = schemaComponent;
 			paramComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill, Width = 260 };
@@ -31,7 +31,7 @@ namespace PriteTra.UI.FilterEditor
 		/// <summary>
 		/// The component of the form the filter is edited on.
 		/// </summary>
-		public BaseHandler SchemaComponent { get; private set; }
+		public VCLib.ISchemaComponent SchemaComponent { get; private set; }
 
 		/// <summary>
 		/// Fills the list with the parameters' descriptions, in their order.

@@ -89,7 +89,14 @@ namespace VCLib.Client.UserInterface
 					onClosed(process, processOutput);
 				};
 			}
-			tabs.TabPages.Add(page);
+			// An MDI form of a workspace opens next to the workspace's tab (BaseForm.MDIParentID).
+			var parentId = (form as BaseForm)?.MDIParentID;
+			var parentForm = string.IsNullOrEmpty(parentId) ? null : FindFormByID(parentId);
+			var parentPage = parentForm != null ? PageOf(parentForm) : null;
+			if (parentPage != null)
+				tabs.TabPages.Insert(tabs.TabPages.IndexOf(parentPage) + 1, page);
+			else
+				tabs.TabPages.Add(page);
 			tabs.SelectedTab = page;
 			return new OpenUserFormReturn(null, DialogResult.None);
 		}

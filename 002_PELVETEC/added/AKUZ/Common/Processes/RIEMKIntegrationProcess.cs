@@ -19,5 +19,19 @@ namespace AKUZ.Common.Processes
 			process.SetParameterValue("dictParams", searchParameters);
 			return process;
 		}
+
+		/// <summary>
+		/// Asks the regional register for the state of the documents of the given notes. With forResendingHolder
+		/// only the first note is checked and the answer is "True" while it is still sent or failed, "False" when it
+		/// is registered; without it the answer lists each note's state.
+		/// </summary>
+		public static Process CreateRIEMKGetStatusProcess(List<AKUZ.Entities.CARD_NOTE> cardNotes, bool? forResendingHolder = null)
+		{
+			var process = new Process("RIEMKGetStatusProcess");
+			process.SetParameterValue("CardNotesList", cardNotes);
+			if (forResendingHolder != null)
+				process.SetParameterValue("forResendingHolder", forResendingHolder.Value);
+			return process;
+		}
 	}
 }

@@ -41,7 +41,7 @@ namespace PriteTra.UI.FilterEditor.Blocks
 		/// <summary>
 		/// The component of the form the filter is edited on; the editor is opened for it.
 		/// </summary>
-		public BaseHandler SchemaComponent { get; set; }
+		public VCLib.ISchemaComponent SchemaComponent { get; set; }
 
 		/// <summary>
 		/// The caption of the editor in which the parameter is chosen.

@@ -1,6 +1,6 @@
 #pragma warning disable
 
-namespace PELVETEC.Server.Services.EMDR {
+namespace AKUZ.Server.Services.EMDR {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -8,18 +8,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class demandContentRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.demandContentRequest demandContentRequest;
+        public AKUZ.Server.Services.EMDR.demandContentRequest demandContentRequest;
         
         public demandContentRequest1() {
         }
         
-        public demandContentRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.demandContentRequest demandContentRequest) {
+        public demandContentRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.demandContentRequest demandContentRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.demandContentRequest = demandContentRequest;
@@ -33,18 +33,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class getMetadataRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.getMetadataRequest getMetadataRequest;
+        public AKUZ.Server.Services.EMDR.getMetadataRequest getMetadataRequest;
         
         public getMetadataRequest1() {
         }
         
-        public getMetadataRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.getMetadataRequest getMetadataRequest) {
+        public getMetadataRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.getMetadataRequest getMetadataRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.getMetadataRequest = getMetadataRequest;
@@ -58,18 +58,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class getRegistryItemRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.getRegistryItemRequest getRegistryItemRequest;
+        public AKUZ.Server.Services.EMDR.getRegistryItemRequest getRegistryItemRequest;
         
         public getRegistryItemRequest1() {
         }
         
-        public getRegistryItemRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.getRegistryItemRequest getRegistryItemRequest) {
+        public getRegistryItemRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.getRegistryItemRequest getRegistryItemRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.getRegistryItemRequest = getRegistryItemRequest;
@@ -83,18 +83,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class getSignatureRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.getSignatureRequest getSignatureRequest;
+        public AKUZ.Server.Services.EMDR.getSignatureRequest getSignatureRequest;
         
         public getSignatureRequest1() {
         }
         
-        public getSignatureRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.getSignatureRequest getSignatureRequest) {
+        public getSignatureRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.getSignatureRequest getSignatureRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.getSignatureRequest = getSignatureRequest;
@@ -108,18 +108,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class registerDocumentRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.registerDocumentRequest registerDocumentRequest;
+        public AKUZ.Server.Services.EMDR.registerDocumentRequest registerDocumentRequest;
         
         public registerDocumentRequest1() {
         }
         
-        public registerDocumentRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.registerDocumentRequest registerDocumentRequest) {
+        public registerDocumentRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.registerDocumentRequest registerDocumentRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.registerDocumentRequest = registerDocumentRequest;
@@ -133,18 +133,18 @@ namespace PELVETEC.Server.Services.EMDR {
     public class searchRegistryItemRequest1 {
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru")]
-        public PELVETEC.Server.Services.EMDR.transportHeader transportHeader;
+        public AKUZ.Server.Services.EMDR.transportHeader transportHeader;
         
         [System.ServiceModel.MessageHeaderAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/")]
-        public PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
+        public AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/service/", Order=0)]
-        public PELVETEC.Server.Services.EMDR.searchRegistryItemRequest searchRegistryItemRequest;
+        public AKUZ.Server.Services.EMDR.searchRegistryItemRequest searchRegistryItemRequest;
         
         public searchRegistryItemRequest1() {
         }
         
-        public searchRegistryItemRequest1(PELVETEC.Server.Services.EMDR.transportHeader transportHeader, PELVETEC.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, PELVETEC.Server.Services.EMDR.searchRegistryItemRequest searchRegistryItemRequest) {
+        public searchRegistryItemRequest1(AKUZ.Server.Services.EMDR.transportHeader transportHeader, AKUZ.Server.Services.EMDR.emdrTransportHeader emdrTransportHeader, AKUZ.Server.Services.EMDR.searchRegistryItemRequest searchRegistryItemRequest) {
             this.transportHeader = transportHeader;
             this.emdrTransportHeader = emdrTransportHeader;
             this.searchRegistryItemRequest = searchRegistryItemRequest;
@@ -157,15 +157,15 @@ namespace PELVETEC.Server.Services.EMDR {
         
         [System.ServiceModel.OperationContractAttribute(Action="GetBirthDocuments", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.GetBirthDocumentsResponse1 GetBirthDocuments(PELVETEC.Server.Services.EMDR.GetBirthDocumentsRequest1 request);
+        AKUZ.Server.Services.EMDR.GetBirthDocumentsResponse1 GetBirthDocuments(AKUZ.Server.Services.EMDR.GetBirthDocumentsRequest1 request);
         
         [System.ServiceModel.OperationContractAttribute(Action="GetMetadata", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.GetMetadataResponse1 GetMetadata(PELVETEC.Server.Services.EMDR.GetMetadataRequest1 request);
+        AKUZ.Server.Services.EMDR.GetMetadataResponse1 GetMetadata(AKUZ.Server.Services.EMDR.GetMetadataRequest1 request);
         
         [System.ServiceModel.OperationContractAttribute(Action="GetDocumentContent", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.GetDocumentContentResponse1 GetDocumentContent(PELVETEC.Server.Services.EMDR.GetDocumentContentRequest1 request);
+        AKUZ.Server.Services.EMDR.GetDocumentContentResponse1 GetDocumentContent(AKUZ.Server.Services.EMDR.GetDocumentContentRequest1 request);
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.8.3928.0")]
@@ -223,26 +223,26 @@ namespace PELVETEC.Server.Services.EMDR {
     }
 }
 
-namespace PELVETEC.Server.Services.EMDR.Callback {
+namespace AKUZ.Server.Services.EMDR.Callback {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://egisz.telritec.ru/iehr/emdr/callback/", ConfigurationName="emdrClientCallbackPort")]
     public interface emdrClientCallbackPort {
         
         [System.ServiceModel.OperationContractAttribute(Action="sendDocumentFile")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.Callback.sendDocumentFileResponse sendDocumentFile(PELVETEC.Server.Services.EMDR.Callback.sendDocumentFile request);
+        AKUZ.Server.Services.EMDR.Callback.sendDocumentFileResponse sendDocumentFile(AKUZ.Server.Services.EMDR.Callback.sendDocumentFile request);
         
         [System.ServiceModel.OperationContractAttribute(Action="sendRegisterDocumentResult")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.Callback.sendRegisterDocumentResultResponse sendRegisterDocumentResult(PELVETEC.Server.Services.EMDR.Callback.sendRegisterDocumentResult request);
+        AKUZ.Server.Services.EMDR.Callback.sendRegisterDocumentResultResponse sendRegisterDocumentResult(AKUZ.Server.Services.EMDR.Callback.sendRegisterDocumentResult request);
         
         [System.ServiceModel.OperationContractAttribute(Action="sendNotice")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.Callback.sendNoticeResponse sendNotice(PELVETEC.Server.Services.EMDR.Callback.sendNotice request);
+        AKUZ.Server.Services.EMDR.Callback.sendNoticeResponse sendNotice(AKUZ.Server.Services.EMDR.Callback.sendNotice request);
         
         [System.ServiceModel.OperationContractAttribute(Action="getDocumentFile")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PELVETEC.Server.Services.EMDR.Callback.getDocumentFileResponse1 getDocumentFile(PELVETEC.Server.Services.EMDR.Callback.getDocumentFile request);
+        AKUZ.Server.Services.EMDR.Callback.getDocumentFileResponse1 getDocumentFile(AKUZ.Server.Services.EMDR.Callback.getDocumentFile request);
     }
     
 

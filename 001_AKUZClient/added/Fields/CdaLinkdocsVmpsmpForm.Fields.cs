@@ -1,0 +1,11 @@
+namespace AKUZ.Client
+{
+	/// <summary>
+	/// Added: the designer's container field of CdaLinkdocsVmpsmpForm, which its Dispose (in the Designer half) releases and no
+	/// shipped piece declares. The form's InitializeComponent creates no component that needs it, so it stays null.
+	/// </summary>
+	partial class CdaLinkdocsVmpsmpForm
+	{
+		private System.ComponentModel.IContainer components = null;
+	}
+}

@@ -1,0 +1,16 @@
+// Added: a data class of the outside patient attachment service's contract (the shipped AttachmentPort port type,
+// src/AKUZ/Server/Services/ATM), written from its one caller PatientAttachmentServiceHolder with the members it sets
+// and reads. Element order follows the order the caller uses them; element names are the member names.
+namespace AKUZ.Server.Services.ATM
+{
+    /// <summary>
+    /// The request for the next message addressed to a medical organisation (by its OID).
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru")]
+    public class getMessageRequest
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public string MedicalOrgOID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+// Added: a data class of the outside patient attachment service's contract (the shipped AttachmentPort port type,
+// src/AKUZ/Server/Services/ATM), written from its one caller PatientAttachmentServiceHolder with the members it sets
+// and reads. Element order follows the order the caller uses them; element names are the member names.
+namespace AKUZ.Server.Services.ATM
+{
+    /// <summary>
+    /// The service's receipt of an answer: status and errors.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru")]
+    public class sendMessageResponse
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public status status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("error", Order = 1)]
+        public error[] errors { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Added: a type of the outside register of medical documents' contract (the shipped ISDWService and the request
+// messages of EmdrService.cs, XML namespace http://egisz.telritec.ru/iehr/emdr/service/); only the members that the server's files use.
+namespace AKUZ.Server.Services.EMDR
+{
+    /// <summary>
+    /// The register's own header of a request.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru/iehr/emdr/service/")]
+    public class emdrTransportHeader
+    {
+    }
+}

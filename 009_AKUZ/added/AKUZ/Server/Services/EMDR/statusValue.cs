@@ -1,0 +1,15 @@
+// Added: a type of the outside register of medical documents' contract (the shipped ISDWService and the request
+// messages of EmdrService.cs, XML namespace http://egisz.telritec.ru/iehr/emdr/service/); only the members that the server's files use.
+namespace AKUZ.Server.Services.EMDR
+{
+    /// <summary>
+    /// The status of an answer of the register.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://egisz.telritec.ru/iehr/emdr/service/")]
+    public enum statusValue
+    {
+        SUCCESS,
+        ERROR
+    }
+}

@@ -1,0 +1,23 @@
+// Added: a type of the outside policy-check service's contract (AKUZ.Server.TFomsCheckPolicyService.Application,
+// XML namespace "ins_check"), as an XmlSerializer WCF client takes it; only the members that CheckPolicyHolder uses.
+namespace AKUZ.Server.TFomsCheckPolicyService
+{
+    /// <summary>
+    /// The get_insurance1 answer message (its body unwrapped).
+    /// </summary>
+    [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
+    public class get_insurance1Response1
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "ins_check", Order = 0)]
+        public get_insurance1Response get_insurance1Response;
+
+        public get_insurance1Response1()
+        {
+        }
+
+        public get_insurance1Response1(get_insurance1Response get_insurance1Response)
+        {
+            this.get_insurance1Response = get_insurance1Response;
+        }
+    }
+}

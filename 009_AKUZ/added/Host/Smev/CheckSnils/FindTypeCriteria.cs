@@ -1,0 +1,15 @@
+// Added: a type of the SMEV 3 service adapter's interface (XML namespace urn://x-artefacts-smev-gov-ru/services/service-adapter/types), as a generated XmlSerializer type takes it;
+// only the members that HostHolder uses.
+namespace Host.Smev.CheckSnils
+{
+    /// <summary>
+    /// The criteria of a search of the adapter's messages.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn://x-artefacts-smev-gov-ru/services/service-adapter/types")]
+    public class FindTypeCriteria
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public MessageClientIdCriteria messageClientIdCriteria { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+namespace VCLib.VarConsts
+{
+	/// <summary>
+	/// Regions that client forms compare with the institution's region (LPU_SETTINGS.Region, the choice index that
+	/// LPU_SETTINGS.SetRegionCode turns into a KLADR code). That list holds the indexes 1 to 18 and names none of these
+	/// regions, so each value here lies outside it. Value ours: the tree gives none.
+	/// </summary>
+	public enum Regions
+	{
+		/// <summary>Tyumen region. Value ours: the tree gives none.</summary>
+		TUMEN = 19,
+
+		/// <summary>Yaroslavl region. Value ours: the tree gives none.</summary>
+		YAR = 20,
+
+		/// <summary>Chelyabinsk region. Value ours: the tree gives none.</summary>
+		CHEL = 21,
+
+		/// <summary>Murmansk region. Value ours: the tree gives none.</summary>
+		MURMANSK = 22,
+
+		/// <summary>Krasnodar territory. Value ours: the tree gives none.</summary>
+		KRASNODAR = 23,
+
+		/// <summary>Republic of Karelia. Value ours: the tree gives none.</summary>
+		Kareliya = 24,
+
+		/// <summary>Vologda region. Value ours: the tree gives none.</summary>
+		Vologda = 25,
+
+		/// <summary>The region RecipeHeaderForm checks for its recipe numbering. Value ours: the tree gives none.</summary>
+		Zalnovex = 26
+	}
+}
