@@ -21,6 +21,7 @@ namespace EHR.Entities
 		public const string aEhrRusID = "EhrRusID";
 		public const string aIdEHR = "IdEHR";
 		public const string anameShort = "nameShort";
+		public const string aogrn = "ogrn";
 		#endregion
 
 		#region Object description
@@ -75,6 +76,14 @@ namespace EHR.Entities
 			get { return (StringField)Fields[aNameEHR]; }
 		}
 
+		/// <summary>
+		/// OGRN (primary state registration number) of the medical organization.
+		/// </summary>
+		public StringField ogrn
+		{
+			get { return (StringField)Fields[aogrn]; }
+		}
+
 		public GuidField EhrRusID
 		{
 			get { return (GuidField)Fields[aEhrRusID]; }
@@ -110,6 +119,7 @@ namespace EHR.Entities
 		public static readonly StepString siaEhrRusID = new StepString(aEhrRusID);
 		public static readonly StepString siaIdEHR = new StepString(aIdEHR);
 		public static readonly StepString sianameShort = new StepString(anameShort);
+		public static readonly StepString siaogrn = new StepString(aogrn);
 		#endregion
 
 		#region Attributes the client forms use

@@ -611,11 +611,11 @@ namespace AKUZ.Client
                     crit8.Add(new Criterion(new Path(MEDICAL_EPISODE.siaDateOut), new ConstOperand(dateTimePicker1.Value.Date), CriterionOperator.Greater));
                     crit7.Add(crit8);
                     Criteria crit9 = new Criteria(ConditionType.Or);
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(0, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(2, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(9, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(10, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
-                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(13, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.MovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(0, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.chMovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(2, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.chMovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(9, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.chMovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(10, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.chMovementTypeIn)));
+                    crit9.Add(new Criterion(new Path(MOVEMENTS_DIVISION_CARD.sichMovementTypeIn), new ChoiceOperand(13, MOVEMENTS_DIVISION_CARD._Entity, MOVEMENTS_DIVISION_CARD.chMovementTypeIn)));
                     crit7.Add(crit9);
                     CriterionChildExists critNot = new CriterionChildExists();
                     critNot.Not = true;

@@ -44,7 +44,7 @@ namespace AKUZ.Client
             CommandCollection collection = commands.GetCollectionForMenu("Платные услуги");
             StandardListFormParameters param = new StandardListFormParameters();
             param.Caption = "Импорт работников в базу МО";
-            param.Entity = EXAMINATION_REQUEST.Name;
+            param.Entity = EXAMINATION_REQUEST._Entity;
             param.Context = "ImportWorkers";
             param.HiddenFilterLexem = EXAMINATION_REQUEST.sichCalculationStatus == new ConstOperand(2);
             param.MultiSelect = false;
@@ -64,7 +64,7 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<ProcessKey> GetNotifyKeys()
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetNotifyKeys();
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST.Name));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST._Entity));
             keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDIVIDUAL_VALUATION._Entity));
 
             return keys;
@@ -76,7 +76,7 @@ namespace AKUZ.Client
         public override System.Collections.Generic.List<ProcessKey> GetProcessKeys()
         {
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
-            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST.Name));
+            keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, EXAMINATION_REQUEST._Entity));
             keys.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, INDIVIDUAL_VALUATION._Entity));
 
             return keys;

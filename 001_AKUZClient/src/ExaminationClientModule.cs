@@ -50,8 +50,8 @@ namespace AKUZ.Client
             // case in that switch gets no form.
             System.Collections.Generic.List<ProcessKey> keys = base.GetProcessKeys();
             keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_ORG._Entity));
-            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_FACTOR.Name));
-            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_WORK.Name));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_FACTOR._Entity));
+            keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_WORK._Entity));
             keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_PATIENT._Entity));
             keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.EXAMINATION_WORK_OUTCOME_OEP._Entity));
             keys.Add(new ProcessKey(OpenFormProcess.Name, AKUZ.Entities.ACCOMPANYING_DISEASES._Entity));
@@ -101,11 +101,11 @@ namespace AKUZ.Client
                                 break;
                             // Factors and work records share one form and are always shown
                             // modally.
-                            case AKUZ.Entities.EXAMINATION_FACTOR.Name:
+                            case AKUZ.Entities.EXAMINATION_FACTOR._Entity:
                                 form = new ExaminationWorkForm();
                                 forceModal = true;
                                 break;
-                            case AKUZ.Entities.EXAMINATION_WORK.Name:
+                            case AKUZ.Entities.EXAMINATION_WORK._Entity:
                                 form = new ExaminationWorkForm();
                                 forceModal = true;
                                 break;

@@ -22,6 +22,7 @@ AKUZ.Processes;
 using AKUZ.Entities;
 using AKUZ.Common;
 using EHR.Entities;
+using ENUMS = VCLib.Entities.ENUMS;
 
 namespace AKUZ.Client
 {
@@ -737,7 +738,7 @@ namespace AKUZ.Client
         {
             try
             {
-                VCLib.SDProcessing.DataObjectList dataObjectList = e.DataObjects;
+                DataObjectList dataObjectList = e.DataObjects;
 
                 if (dataObjectList.Count > 0)
                 {

@@ -133,9 +133,9 @@ namespace AKUZ.Client
                     {
                         CommandCollection cc = contextCommands.GetCollection("Ответный сервис РИЭМК ВИМИС");
                         //Добавить адрес в обратный сервис
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Добавить адрес", "RIEMKRegisterOrEditAddress"), "AKUZ.Client", "AKUZ.Client.Resources.PositiveAckMessage.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Получить адрес", "RIEMKGetAddress"), "AKUZ.Client", "AKUZ.Client.Resources.load.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
-                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Удалить адрес", "RIEMKDeleteAddress"), "AKUZ.Client", "AKUZ.Client.Resources.Cancel.ico", PriteTra.Common.CommandDisplayStyle.TextOnly);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Добавить адрес", "RIEMKRegisterOrEditAddress"), "AKUZ.Client", "AKUZ.Client.Resources.PositiveAckMessage.ico", PriteTra.Common.CommandDisplayStyle.Text);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Получить адрес", "RIEMKGetAddress"), "AKUZ.Client", "AKUZ.Client.Resources.load.ico", PriteTra.Common.CommandDisplayStyle.Text);
+                        cc.AddToAll(PriteTra.UI.Common.FormCommand.CreateDefault("Удалить адрес", "RIEMKDeleteAddress"), "AKUZ.Client", "AKUZ.Client.Resources.Cancel.ico", PriteTra.Common.CommandDisplayStyle.Text);
                     }
                 }     
                 return contextCommands;

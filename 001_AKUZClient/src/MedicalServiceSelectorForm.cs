@@ -11,6 +11,7 @@ using PriteTra.Common.UI;
 using PriteTra.Processes.UI;
 using PriteTra.Processes.Base;
 using VCLib.Client;
+using UserInterface = VCLib.Client.UserInterface;
 using AKUZ.Entities;
 
 namespace AKUZ.Client

@@ -123,13 +123,13 @@ namespace AKUZ.Client
             // or removing a key widens or narrows the set of divisions that can be picked.
             Criteria orcriteria = new Criteria(ConditionType.Or);
             orcriteria.Add(new Criterion(DIVISION.sipDivisionType,
-                new BaseObjectOperand(eh[NAME.DivisionType, 2])));
+                new BaseObjectOperand(eh[EnumHolder.Names.DivisionType, 2])));
             orcriteria.Add(new Criterion(DIVISION.sipDivisionType,
-                new BaseObjectOperand(eh[NAME.DivisionType, 8])));
+                new BaseObjectOperand(eh[EnumHolder.Names.DivisionType, 8])));
             orcriteria.Add(new Criterion(DIVISION.sipDivisionType,
-                new BaseObjectOperand(eh[NAME.DivisionType, 9])));
+                new BaseObjectOperand(eh[EnumHolder.Names.DivisionType, 9])));
             orcriteria.Add(new Criterion(DIVISION.sipDivisionType,
-                new BaseObjectOperand(eh[NAME.DivisionType, 10])));
+                new BaseObjectOperand(eh[EnumHolder.Names.DivisionType, 10])));
 
             divisionfilter.Add(orcriteria);
             divisionfilter.Add(new Criterion((Path) DIVISION.sipBranch + BRANCH.sipLpuMain,
@@ -236,7 +236,7 @@ namespace AKUZ.Client
             OutcomeCodeComboBox.SetSearchPath(ENUMS.siaShortName, ENUMS.siaName);
             // Only enum rows of the HospitalOutcome type can be picked, and they are searched by
             // short name or by full name.
-            OutcomeCodeComboBox.HiddenFilter = new Criterion(ENUMS.sipEnumTypeID, new BaseObjectOperand(eh[AKUZ.Entities.NAME.HospitalOutcome]));
+            OutcomeCodeComboBox.HiddenFilter = new Criterion(ENUMS.sipEnumTypeID, new BaseObjectOperand(eh[AKUZ.Entities.EnumHolder.Names.HospitalOutcome]));
             Connect(OutcomeCodeComboBox);
 
             PostLinkBox.SetDataPath(new Path(MEDICAL_RECORD.sipPost));

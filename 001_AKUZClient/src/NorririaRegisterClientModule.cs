@@ -74,7 +74,7 @@ namespace AKUZ.Client
             {
                 formToOpen.Data = bo;
                 formToOpen.SchemaComponent = this;
-                process.Add(new Process(CommandConst.CommandOpenForm, formToOpen));
+                process.Add(new Process(PriteTra.Processes.UI.OpenFormProcess.Name, formToOpen));
             }
 
             // Cleared unconditionally, so this command is handled only on the client.

@@ -8,6 +8,7 @@ using VCLib.Client;
 using VCLib.WinForms.Controls;
 using PriteTra.UI;
 using VCLib.Common;
+using PriteTra.Common;
 
 
 namespace AKUZ.Client

@@ -124,7 +124,7 @@ namespace AKUZ.Client
             {
                 VCLib.Common.Process proc = new VCLib.Common.Process( "GetPostSignRoleProcess", LocalConfiguration.CurrentPost);
                 proc.SetParameterValue("SignType", idRole);
-                ProcessResults results = proc.Run();
+                ProcessOutput results = proc.Run();
                 if (results[proc] != null)
                 {
                     PostLinkBox.SelectedObject = LocalConfiguration.CurrentPost;

@@ -79,7 +79,7 @@ namespace AKUZ.Client
                     while (card != null);
                     break;
                 case PriteTra.Processes.UI.OpenFormProcess.Name:
-                	string context = process.GetParameter(StandardProcessParameter.Context) as string;
+                	string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 	// obj is cast with "as" above, so a request without a BaseObject would fail
                 	// here when Name is read.
                 	switch(obj.Description.Name)
@@ -127,7 +127,7 @@ namespace AKUZ.Client
                 // The cast runs before the type check below, so a non-BaseObject object throws
                 // here even outside the "hearing" context.
                 BaseObject obj = (BaseObject)process.Object;
-                string context = process.GetParameter(StandardProcessParameter.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 // Only requests opened in the "hearing" context are taken over here; all others
                 // pass through untouched.
                 if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name && process.Object is BaseObject && context == "hearing")

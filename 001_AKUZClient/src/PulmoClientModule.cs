@@ -194,7 +194,7 @@ namespace AKUZ.Client
 				sign.Operand2 = new ChoiceOperand(
 					128,
 					PULMO_AMBULANCE_MOVEMENT_CARD._Entity,
-					PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.PropertyName
+					PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.Name
 				);
 
 				comorbidityCriteria.Add(new Criterion(
@@ -202,7 +202,7 @@ namespace AKUZ.Client
 					new ChoiceOperand(
 						128,
 						PULMO_AMBULANCE_MOVEMENT_CARD._Entity,
-						PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.PropertyName)
+						PULMO_AMBULANCE_MOVEMENT_CARD.sichConcomitantConditions.Name)
 				));
 
 				// Only patients who are still on the register (no outcome) appear in this list,

@@ -446,7 +446,7 @@ namespace AKUZ.Client
         }
         private string GetReportText(object obj, string templateName)
         {
-            ReportResultCollection reports = Utils.GenerateReport(obj, templateName);
+            ReportResults reports = Utils.GenerateReport(obj, templateName);
             // Only the first generated report is used; its bytes are decoded with the report's own
             // encoding.
             VCLib.Common.Collections.ReportResult rr = reports[0];

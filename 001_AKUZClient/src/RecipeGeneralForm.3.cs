@@ -121,7 +121,7 @@ namespace AKUZ.Client
                 // the user is warned and Signa is left unchanged.
                 switch (Recipe.CalcMethod.Value)
                 {
-                    case (int)CalcMethod.BySolid:
+                    case (int)CALC_METHOD.IN_ONE_TAKING:
                         if (Recipe.UnitsCountPerTaking.IsNull ||
                         Recipe.TakingCountPerDay.IsNull ||
                         Recipe.TakingDuration.IsNull)
@@ -134,7 +134,7 @@ namespace AKUZ.Client
                                                     Recipe.TakingCountPerDay.Value, Recipe.TakingDuration.Value);
                         break;
 
-                    case (int)CalcMethod.OnTheTime:
+                    case (int)CALC_METHOD.IN_SOME_TAKING:
                         if (Recipe.InTheMorning6.IsNull ||
                             Recipe.BeforeBreakfast.IsNull ||
                             Recipe.BeforeDinner.IsNull ||
@@ -152,7 +152,7 @@ namespace AKUZ.Client
                                                     Recipe.ForTheNight.Value, Recipe.TakingDuration.Value);
                         break;
 
-                    case (int)CalcMethod.ByWeek:
+                    case (int)CALC_METHOD.IN_WEEK:
                         if (Recipe == null || Recipe.WeekQuantify.IsNull ||
                             Recipe.Weeks.IsNull ||
                             Recipe.WeekDose.IsNull ||

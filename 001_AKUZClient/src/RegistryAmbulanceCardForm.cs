@@ -131,8 +131,8 @@ namespace AKUZ.Client
                 RoutesVCLibListView.Attributes = new PathsList
                     {
                         new Path(REFERRAL.siaReferralDate),
-                        new Path(MEDICAL_RECORD.sipPost, Path.SSDisplayName), 
-                        new Path(REFERRAL.sipLpu, Path.SSDisplayName)
+                        new Path(MEDICAL_RECORD.sipPost, BaseObject.SSDisplayName), 
+                        new Path(REFERRAL.sipLpu, BaseObject.SSDisplayName)
                     };
                 RoutesVCLibListView.ListViewItemSorter =
                     new VCLibListViewComparer(

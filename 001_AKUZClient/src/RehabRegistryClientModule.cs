@@ -105,7 +105,7 @@ namespace AKUZ.Client
         {
             if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
-                string context = process.GetParameter(ProcessParameter.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 var obj = process.Object as PriteTra.Common.BaseObject;
                 // Anything that is not a BaseObject is ignored and still goes to the server.
                 if (obj == null)

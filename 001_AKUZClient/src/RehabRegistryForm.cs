@@ -479,7 +479,7 @@ namespace AKUZ.Client
           REHAB_COURSE res;
           string contextName = registry.Referral is HOSPITALIZATION_REFERRAL ? "rehab" : "rehabVK";
 
-          res = PriteTra.Processes.UI.OpenFormProcess.Run(registry, true, contextName, iParent:this) as REHAB_COURSE;
+          res = PriteTra.Processes.UI.OpenFormProcess.Run(registry, true, contextName, owner: this) as REHAB_COURSE;
           if (res != null)
           {
             course.MergeFrom(res);
@@ -563,7 +563,7 @@ namespace AKUZ.Client
             }
 
 
-            referral = PriteTra.Processes.UI.OpenFormProcess.Run(referral, true, contextName, iParent: this) as HOSPITALIZATION_REFERRAL;
+            referral = PriteTra.Processes.UI.OpenFormProcess.Run(referral, true, contextName, owner: this) as HOSPITALIZATION_REFERRAL;
             if (referral != null)
             {
                 RehabRegistry.MergeFrom(registry);
@@ -604,7 +604,7 @@ namespace AKUZ.Client
             course.RehabilitationPhase.Value = (byte)EventRehabilitationCard.RehabilitationPhaseEnum.ThirdlyDownPhase;
 
             String contextName = "HospitalRefferalNewRehabFilter";
-            var process = PriteTra.Processes.UI.OpenFormProcess.Create(referral, true, contextName, iParent: this, sourceObjectPath: new PriteTra.Expression.Path( REHAB_REGISTRY.sicRehabCourses, REHAB_COURSE.sipReferral ));
+            var process = PriteTra.Processes.UI.OpenFormProcess.Create(referral, true, contextName, owner: this, path: new PriteTra.Expression.Path( REHAB_REGISTRY.sicRehabCourses, REHAB_COURSE.sipReferral ));
             // This null check is always true at this point, because PhasesRehabilitationCreate
             // returns false without an examination and the lines above already dereference it.
             if (examination != null)

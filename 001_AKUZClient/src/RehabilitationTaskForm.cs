@@ -65,11 +65,11 @@ namespace AKUZ.Client
                         // "OpenRehabMedExFromDiary" context.
                         if (Context == null)
                         {
-                            OpenFormProcess.Run(med, runAsDialog: true, context: "OpenRehabMedExFromDiary", showErrors: true);
+                            OpenFormProcess.Run(med, modal: true, context: "OpenRehabMedExFromDiary", showErrors: true);
                         }
                         else
                         {
-                            OpenFormProcess.Run(med, runAsDialog: true, context: Context, showErrors: true);
+                            OpenFormProcess.Run(med, modal: true, context: Context, showErrors: true);
                         }
                     }
                     else

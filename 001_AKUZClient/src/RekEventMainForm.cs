@@ -74,13 +74,13 @@ namespace AKUZ.Client
             Connect(AmbulanceCardVCLibLinkBox);
 
             AmbulanceEventLinkBox.SetDataPath(REK_EVENT.sipEventBase);
-            AmbulanceEventLinkBox.DisplayLexem = new Path(SSDisplayName);
+            AmbulanceEventLinkBox.DisplayLexem = new Path(BaseObject.SSDisplayName);
 
             Connect(AmbulanceEventLinkBox);
 
             RefferalSummaryTextBox.SetDataPath(
                     REK_EVENT.silRekRefferal,
-                    SSDisplayName);
+                    BaseObject.SSDisplayName);
 
             Connect(RefferalSummaryTextBox);
 
@@ -203,7 +203,7 @@ namespace AKUZ.Client
             // these without fetching them first would need extra loads.
             PathsCollection paths_ = base.GetRequiredAttributes(context);
 
-            paths_.Add(new Path(REK_EVENT.silRekRefferal, SSDisplayName));
+            paths_.Add(new Path(REK_EVENT.silRekRefferal, BaseObject.SSDisplayName));
             paths_.Add(new Path(REK_EVENT.silRekRefferal, REK_REFFERAL.sichDNPerpose));
             paths_.Add(new Path(
                     REK_EVENT.sipAmbulanceCard,

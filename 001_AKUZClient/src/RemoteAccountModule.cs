@@ -68,7 +68,7 @@ namespace AKUZ.Client
         {
             if (process.Name == PriteTra.Processes.UI.OpenFormProcess.Name)
             {
-                string context = process.GetParameter(ProcessParameter.Context) as string;
+                string context = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
                 // A direct cast, so a process object that is not a BaseObject throws here instead
                 // of being skipped.
                 BaseObject obj = (BaseObject)process.Object;

@@ -205,7 +205,7 @@ namespace AKUZ.Client
 			// The card note form opens read-only unless the request status is 1; statuses 2 and 3
 			// still allow viewing but not editing.
 			bool readOnlyParent = RequestRunType.Status.Value != 1;
-			cardNote = (OpenFormProcess.Run(cardNote, onlyDialog: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
+			cardNote = (OpenFormProcess.Run(cardNote, modal: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
 			if (cardNote != null)
 			{
 				bool allSigned = true;
@@ -278,7 +278,7 @@ namespace AKUZ.Client
 			// object, so cancelling discards changes.
 			CARD_NOTE noteCopy = (CARD_NOTE)cardNote.Clone();
 			bool readOnlyParent = RequestRunType.Status.Value != 1;
-			noteCopy = (OpenFormProcess.Run(noteCopy, onlyDialog: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
+			noteCopy = (OpenFormProcess.Run(noteCopy, modal: true, "request_run_type", this, new Path((Step)REQUEST_RUN_TYPE.sicCardNotes), readOnlyParent) as CARD_NOTE);
 			if (noteCopy != null)
 			{
 				cardNote.MergeFrom(noteCopy, MergeOverwriteMode.Overwrite, null);

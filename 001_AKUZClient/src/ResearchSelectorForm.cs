@@ -143,11 +143,11 @@ namespace AKUZ.Client
             {
                 if (RSpeciality.ResearchOrSpeciality.Value == 1)
                 {
-                    c.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.RESEARCH"), CriterionOperator.IsA));
+                    c.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.RESEARCH"), CriterionOperator.InheritedFrom));
                 }
                 else
                 {
-                    c.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.DENTIST_SERVICE"), CriterionOperator.IsA));
+                    c.Add(new Criterion(new Path(PriteTra.Common.BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.DENTIST_SERVICE"), CriterionOperator.InheritedFrom));
                 }
             }
 

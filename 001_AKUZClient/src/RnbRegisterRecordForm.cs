@@ -301,7 +301,7 @@ namespace AKUZ.Client
 			RNB_CANCEL_STATCONTROL cancelStatControl;
 			if (clone.RnbCancelStatcontrol == null)
 			{
-				cancelStatControl = RNB_CANCEL_STATCONTROL.GetInstance(Apartment: RnbRegisterRecord.Apartment);
+				cancelStatControl = RNB_CANCEL_STATCONTROL.GetInstance(apartment: RnbRegisterRecord.Apartment);
 				clone.RnbCancelStatcontrol = cancelStatControl;
 			}
 			else
@@ -309,7 +309,7 @@ namespace AKUZ.Client
 				cancelStatControl = clone.RnbCancelStatcontrol;
 			}
 
-			cancelStatControl = OpenFormProcess.Run(cancelStatControl, true, parentControl: this, parentPath: RNB_REGISTER_RECORD.silRnbCancelStatcontrol) as RNB_CANCEL_STATCONTROL;
+			cancelStatControl = OpenFormProcess.Run(cancelStatControl, true, owner: this, path: RNB_REGISTER_RECORD.silRnbCancelStatcontrol) as RNB_CANCEL_STATCONTROL;
 			if (cancelStatControl != null)
 			{
 				RnbRegisterRecord.MergeFrom(clone);
@@ -437,7 +437,7 @@ namespace AKUZ.Client
 			if (RnbRegisterRecord.NarcologyDispanserisationInit == null)
 			{
 				RNB_REGISTER_RECORD clone = (RNB_REGISTER_RECORD)(RnbRegisterRecord.Clone());
-				NARCOLOGY_DISPANSERISATION_INIT NarcologyDispanserisationInit = NARCOLOGY_DISPANSERISATION_INIT.GetInstance(Apartment: clone.Apartment);
+				NARCOLOGY_DISPANSERISATION_INIT NarcologyDispanserisationInit = NARCOLOGY_DISPANSERISATION_INIT.GetInstance(apartment: clone.Apartment);
 				clone.NarcologyDispanserisationInit = NarcologyDispanserisationInit;
 
 				NarcologyDispanserisationInit.AmbulanceCard = clone.AmbulanceCard;
@@ -449,7 +449,7 @@ namespace AKUZ.Client
 					NarcologyDispanserisationInit.PostingDate.Value = clone.DnEstablishmentDate.Value;
 				}
 
-				NarcologyDispanserisationInit = OpenFormProcess.Run(NarcologyDispanserisationInit, true, context: "IntoxicationContext", parentControl: this) as NARCOLOGY_DISPANSERISATION_INIT;
+				NarcologyDispanserisationInit = OpenFormProcess.Run(NarcologyDispanserisationInit, true, context: "IntoxicationContext", owner: this) as NARCOLOGY_DISPANSERISATION_INIT;
 				if (NarcologyDispanserisationInit != null)
 				{
 					RnbRegisterRecord.MergeFrom(clone, null);

@@ -59,14 +59,14 @@ namespace AKUZ.Client
             {
                 TraceWrapper.WriteLine(
                     "Не удалось загрузить RnbRegistryClientModule, так как не создан LpuMain",
-                    "RnbRegistryClientModule", LogLevel.Trace);
+                    "RnbRegistryClientModule", LogLevel.Debug);
                 return false;
             }
             if (LocalConfiguration.LpuMain.EhrRusMdr308?.oid == null)
             {
                 TraceWrapper.WriteLine(
                     "Не удалось загрузить RnbRegistryClientModule, так как для данного МО не указан \"Регистр медицинских организаций РФ\" (EhrRusMdr308)",
-                    "RnbRegistryClientModule", LogLevel.Trace);
+                    "RnbRegistryClientModule", LogLevel.Debug);
                 return false;
             }
             return ClientModulesProcessor.IsModuleLoaded(Key);

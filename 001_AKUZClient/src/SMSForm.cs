@@ -98,7 +98,7 @@ public partial class SMSForm : AKUZDataForm
                 foreach (PHONE_NUMBER phone in SMS.Patient.PhoneNumbers)
                 {
                     // Only mobile-type numbers of the patient are offered.
-                    if (!phone.Number.IsNull && phone.PhoneType.Value == VMP.Entities.ENUMS.PHONE_TYPE.Мобильный)
+                    if (!phone.Number.IsNull && phone.PhoneType.Value == AKUZ.Entities.PhoneType.Mobile)
                     {
                         CellNumberComboBox.Items.Add(new CellNumberItem(phone.Number.Value));
                     }

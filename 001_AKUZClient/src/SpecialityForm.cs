@@ -73,12 +73,12 @@ namespace AKUZ.Client
 			selectSpecParameter.Entity = "AKUZ.SPECIALITY";
 			selectSpecParameter.Caption = "Выберите смежные специальности";
 			selectSpecParameter.FetchAttributes = GetRequiredAttributes().GetCollection(
-				new Path(new ILexem[] { SPECIALITY.sicRelatedSpecialityLinks, RELATED_SPECIALITY_LINK.sipRelatedSpeciality, BaseObject.SSDisplayName }));
+				new Path(new ILexem[] { SPECIALITY.sicRelatedSpecialityLinks, RELATED_SPECIALITY_LINK.sipRelatedSpeciality, PriteTra.Common.BaseObject.SSDisplayName }));
 			// Hides from the choice list every speciality whose name equals this one's display
 			// name.
 			selectSpecParameter.HiddenFilterLexem = new Criterion(
 				new Path(SPECIALITY.siaName), new ConstOperand(Speciality.DisplayName), CriterionOperator.NotEqual, true);
-			selectSpecParameter.FetchAttributes = new PathsCollection(new Path(BaseObject.SSDisplayName));
+			selectSpecParameter.FetchAttributes = new PathsCollection(new Path(PriteTra.Common.BaseObject.SSDisplayName));
 			selectSpecParameter.MultiSelect = true;
 
 			// Selected items are not compared with existing links, so choosing one twice adds two

@@ -80,7 +80,7 @@ namespace AKUZ.Client
             // Rebuilt on every selection so the list follows the current radio button and the
             // slot's department; the type criterion uses Contains on the type ID string.
             Criteria filter = new Criteria(new Criterion(AKUZ.Entities.RESOURCE.sipDivision, new ConstOperand(this.StatePost.GetAttribute(new Path(AKUZ.Entities.STATE_POST.sipState, AKUZ.Entities.STATE.sipDivision, AKUZ.Entities.DIVISION.siaDivisionID)))),
-                new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(this.RoomRadioButton.Checked ? "AKUZ.ROOM" : "AKUZ.POST"), CriterionOperator.Contains));
+                new Criterion(BaseObject.SSObjectTypeID, new ConstOperand(this.RoomRadioButton.Checked ? "AKUZ.ROOM" : "AKUZ.POST"), CriterionOperator.InheritedFrom));
 
             // Rooms get no end-date filter, so closed rooms still appear.
             if (!RoomRadioButton.Checked)

@@ -75,18 +75,18 @@ namespace AKUZ.Client
             // service)).
             Criteria cr3 = new Criteria(ConditionType.Or);
             Criteria cr4 = new Criteria(ConditionType.Or);
-            cr3.Add(new Criterion(new Path(AMBULANCE_BASE.SSObjectTypeID),
+            cr3.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
                 new ConstOperand(BaseObject.GetObjectDescription("AKUZ.ENTRY_TO_DOCTOR_INSPECTION").Index)));
-            cr4.Add(new Criterion(new Path(AMBULANCE_BASE.SSObjectTypeID),
+            cr4.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
                 new ConstOperand(BaseObject.GetObjectDescription("AKUZ.ENTRY_DISPANSERISATION").Index)));
             Criteria cr5 = new Criteria(ConditionType.And);
-            cr5.Add(new Criterion(new Path(AMBULANCE_BASE.SSObjectTypeID),
+            cr5.Add(new Criterion(new Path(BaseObject.SSObjectTypeID),
                 new ConstOperand(BaseObject.GetObjectDescription("AKUZ.ENTRY_TO_MEDSERVICE").Index)));
             // StepAs narrows the entry to ENTRY_TO_MEDSERVICE so its medical-service link can be
             // followed; the type check in cr5 comes first in the And, so the cast applies only to
             // that type.
             cr5.Add(new Criterion(new Path(new StepAs("AKUZ.ENTRY_TO_MEDSERVICE"),
-                ENTRY_TO_MEDSERVICE.sipMedicalService, AMBULANCE_BASE.SSObjectTypeID),
+                ENTRY_TO_MEDSERVICE.sipMedicalService, BaseObject.SSObjectTypeID),
                 new ConstOperand(BaseObject.GetObjectDescription("AKUZ.DENTIST_SERVICE").Index)));
             cr4.Add(cr5);
             cr3.Add(cr4);

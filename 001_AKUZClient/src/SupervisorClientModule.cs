@@ -1209,7 +1209,7 @@ namespace AKUZ.Client
             if (bo is EVENT_SERVICE_RESULT || bo is VISIT)
             {
                 collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName,
-                        CommandDeleteProcessName, ProcessCommandPurpose.Delete), "VCLib.Client",
+                        PriteTra.Processes.DeleteProcess.DELETE, ProcessCommandPurpose.Delete), "VCLib.Client",
                     @"VCLib.Client.DbControls.Icons.Remove.ico", true);
                 return;
             }
@@ -1248,7 +1248,7 @@ namespace AKUZ.Client
             if (bo is BASE_USERS)
             {
                 collection.AddToAll(ProcessCommand.CreateForObject(BaseObject.DeleteObjectCommandName,
-                        CommandDeleteProcessName, ProcessCommandPurpose.Delete), "VCLib.Client",
+                        PriteTra.Processes.DeleteProcess.DELETE, ProcessCommandPurpose.Delete), "VCLib.Client",
                     @"VCLib.Client.DbControls.Icons.Remove.ico", true);
                 return;
             }

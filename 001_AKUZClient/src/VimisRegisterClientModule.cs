@@ -160,8 +160,8 @@ namespace AKUZ.Client
         public override List<ProcessKey> GetProcessKeys()
         {
             List<ProcessKey> result = base.GetProcessKeys();
-            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_REGISTER._Entity));
-            result.Add(new ProcessKey(CommandStrings.OpenForm, Entities.VIMIS_CONSOLIDATION_SETTING._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Entities.VIMIS_REGISTER._Entity));
+            result.Add(new ProcessKey(PriteTra.Processes.UI.OpenFormProcess.Name, Entities.VIMIS_CONSOLIDATION_SETTING._Entity));
             result.Add(new ProcessKey(QueueConsolidatedInfoRefresh, Entities.VIMIS_REGISTER._Entity));
             // One open-file process key is registered for each card note entity type, so every
             // kind of attached document can be opened.
@@ -229,11 +229,11 @@ namespace AKUZ.Client
                         }
                         break;
                     }
-                case CommandStrings.OpenForm:
+                case PriteTra.Processes.UI.OpenFormProcess.Name:
                     {
                         IForm form = null;
                         
-                        string contextName = process.GetParameter(ProcessParameters.Context) as string;
+                        string contextName = process.GetParameter(PriteTra.Processes.UI.OpenFormProcess.Context) as string;
 
                         switch (process.Object)
                         {

@@ -12,6 +12,12 @@ namespace AKUZ.Entities
 
 			/// <summary>The dispensary status of a diagnosis.</summary>
 			public const string CheckUpStatus = "CheckUpStatus";
+
+			/// <summary>The type of a division (eh["DivisionType", code]).</summary>
+			public const string DivisionType = "DivisionType";
+
+			/// <summary>The outcome of a hospital stay (eh["HospitalOutcome", code]).</summary>
+			public const string HospitalOutcome = "HospitalOutcome";
 		}
 	}
 }

@@ -88,5 +88,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaOGRNCode = new global::PriteTra.Expression.StepString(aOGRNCode);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aNumber = "Number";
+		/// <summary>
+		/// The number (digits, as text: int.Parse reads it when numbers are asked for from the social insurance fund).
+		/// </summary>
+		public global::PriteTra.Common.Fields.StringField Number
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumber = new global::PriteTra.Expression.StepString(aNumber);
+		#endregion
 	}
 }

@@ -10,6 +10,12 @@ namespace AKUZ.Entities
 		/// The linked record's state is checked when the record is completed (a destination cancelled on a ward
 		/// transfer and the record that cancelled it).
 		/// </summary>
-		VerifyStatusOnCompletion = 10 // value ours: the tree gives none
+		VerifyStatusOnCompletion = 10, // value ours: the tree gives none
+
+		/// <summary>
+		/// The examination that gave a route record its diagnosis (OncorIntegrationHolder sends its diagnosis with the
+		/// route).
+		/// </summary>
+		DiagnosisByRoute = 11 // value ours: the tree gives none
 	}
 }

@@ -42,6 +42,7 @@ namespace AKUZ.Entities
 		public const string aDocSeries = "DocSeries";
 		public const string aDocNumber = "DocNumber";
 		public const string aPolicyOmsNumber = "PolicyOmsNumber";
+		public const string aPhoneNumbersString = "PhoneNumbersString";
 		public const string aDocIssueDate = "DocIssueDate";
 		public const string aDocIssueOrg = "DocIssueOrg";
 		public const string pDocType = "DocType";
@@ -264,6 +265,14 @@ namespace AKUZ.Entities
 		public StringField DocNumber
 		{
 			get { return (StringField)Fields[aDocNumber]; }
+		}
+
+		/// <summary>
+		/// The patient's phone numbers as one line (the client shows and searches it; OncorIntegrationHolder sends it).
+		/// </summary>
+		public StringField PhoneNumbersString
+		{
+			get { return (StringField)Fields[aPhoneNumbersString]; }
 		}
 
 		/// <summary>
@@ -740,6 +749,7 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDocSeries = new StepString(aDocSeries);
 		public static readonly StepString siaDocNumber = new StepString(aDocNumber);
 		public static readonly StepString siaPolicyOmsNumber = new StepString(aPolicyOmsNumber);
+		public static readonly StepString siaPhoneNumbersString = new StepString(aPhoneNumbersString);
 		public static readonly StepString siaDocIssueDate = new StepString(aDocIssueDate);
 		public static readonly StepString siaDocIssueOrg = new StepString(aDocIssueOrg);
 		public static readonly StepString sipDocType = new StepString(pDocType);

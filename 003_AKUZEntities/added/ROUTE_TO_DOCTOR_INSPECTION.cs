@@ -150,6 +150,14 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString sipMedicalService = new global::PriteTra.Expression.StepString(pMedicalService);
 
+		/// <summary>The route's number, as ROUTE_TO_DIAGNOSTICS has it (OncorIntegrationHolder sends it).</summary>
+		public const string aNumber = "Number";
+		public global::PriteTra.Common.Fields.IntField Number
+		{
+			get { return (global::PriteTra.Common.Fields.IntField)Fields[aNumber]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaNumber = new global::PriteTra.Expression.StepString(aNumber);
+
 		public const string aVKNumber = "VKNumber";
 		public global::PriteTra.Common.Fields.StringField VKNumber
 		{

@@ -155,5 +155,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaCoachFIO = new global::PriteTra.Expression.StepString(aCoachFIO);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aStudyGroup = "StudyGroup";
+		/// <summary>
+		/// The study group (a text box of the sports examination form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.StringField StudyGroup
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aStudyGroup]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaStudyGroup = new global::PriteTra.Expression.StepString(aStudyGroup);
+		#endregion
 	}
 }

@@ -163,5 +163,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaSpeciality = new global::PriteTra.Expression.StepString(aSpeciality);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aCode = "Code";
+		/// <summary>
+		/// The code (a text box of the staff data form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.StringField Code
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaCode = new global::PriteTra.Expression.StepString(aCode);
+		#endregion
 	}
 }

@@ -170,5 +170,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaAmbulanceBadType = new global::PriteTra.Expression.StepString(aAmbulanceBadType);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aKsg = "Ksg";
+		/// <summary>
+		/// The KSG (clinical-statistical group) mark: a check box of the bed structure form.
+		/// </summary>
+		public global::PriteTra.Common.Fields.BoolField Ksg
+		{
+			get { return (global::PriteTra.Common.Fields.BoolField)Fields[aKsg]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaKsg = new global::PriteTra.Expression.StepString(aKsg);
+		#endregion
 	}
 }

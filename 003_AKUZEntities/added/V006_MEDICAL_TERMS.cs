@@ -92,5 +92,17 @@ namespace AKUZ.Entities
 		public static readonly StepString siaDATEEND = new StepString(aDATEEND);
 		public static readonly StepString siaIDUMP = new StepString(aIDUMP);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aUMPNAME = "UMPNAME";
+		/// <summary>
+		/// The name of the conditions of care (UMPNAME of the V006 classifier).
+		/// </summary>
+		public global::PriteTra.Common.Fields.StringField UMPNAME
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aUMPNAME]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaUMPNAME = new global::PriteTra.Expression.StepString(aUMPNAME);
+		#endregion
 	}
 }

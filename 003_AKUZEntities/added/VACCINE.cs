@@ -88,5 +88,17 @@ namespace AKUZ.Entities
 		}
 		public static readonly global::PriteTra.Expression.StepString siaName = new global::PriteTra.Expression.StepString(aName);
 		#endregion
+
+		#region Attributes the client forms use (w3)
+		public const string aMnemoCode = "MnemoCode";
+		/// <summary>
+		/// The mnemonic code of the vaccine (a text box of the vaccine form).
+		/// </summary>
+		public global::PriteTra.Common.Fields.StringField MnemoCode
+		{
+			get { return (global::PriteTra.Common.Fields.StringField)Fields[aMnemoCode]; }
+		}
+		public static readonly global::PriteTra.Expression.StepString siaMnemoCode = new global::PriteTra.Expression.StepString(aMnemoCode);
+		#endregion
 	}
 }

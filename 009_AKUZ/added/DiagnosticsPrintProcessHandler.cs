@@ -28,7 +28,7 @@ namespace AKUZ.Server
 			if (process.Name != ProcessName)
 				return;
 			Process document = new Process("CREATE_DOCUMENT", process.Object);
-			document.SetParameterValue("TemplateName", TemplateName);
+			document.SetParameterValue("Template", TemplateName);
 			processOutput[process] = (ReportResults)document.Run()[document];
 		}
 	}

@@ -1,8 +1,11 @@
 using System;
 using AKUZ.Entities;
 using PriteTra.Common;
+using PriteTra.Entities;
+using PriteTra.Server;
 using PriteTra.Processes;
 using VCLib.Remoting;
+using Process = VCLib.Common.Process;
 using Xunit;
 
 namespace Server.Tests
@@ -75,6 +78,81 @@ namespace Server.Tests
 			DeleteProcess.Run(ANALYSIS.GetInstance(analysis.PrimaryKey, new Apartment()));
 
 			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_analysis WHERE analysisid IN (@p0, @p1)", analysis.PrimaryKey, part.PrimaryKey));
+		}
+
+		[Fact]
+		public void CreateNorririaReestrHandlerLeavesOutTheServicesAlreadyInARegister()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => { });
+			var contract = Saved<DMS_CONTRACT>(a, DMS_CONTRACT._Entity, c => { c.Organization = Saved<ORGANIZATION>(a, ORGANIZATION._Entity, o => o.Code.Value = "12"); c.LpuMain = lpu; c.Number.Value = "D-1"; });
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => { c.Number.Value = "A-77"; c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }); });
+			var service = Saved<EVENT_SERVICE>(a, "AKUZ.EVENT_SERVICE", s => { s.AmbulanceEvent = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => e.AmbulanceCard = card); s.Contract = contract; s.Cost.Value = 100m; });
+			var billed = Saved<EVENT_SERVICE_RESULT>(a, EVENT_SERVICE_RESULT._Entity, r =>
+			{
+				r.EventService = service;
+				r.Post = Saved<POST>(a, POST._Entity, p => { p.ResourceID.Value = NewKey(); p.Code.Value = "5"; });
+				r.Date.Value = new DateTime(2026, 3, 10);
+				r.Status.Value = EVENT_SERVICE_RESULT._Status._1;
+				r.ServiceCode.Value = "123";
+			});
+			Saved<NORRIRIA_REESTR_ITEM>(a, "AKUZ.NORRIRIA_REESTR_ITEM", i => i.EventServiceResult = billed);
+			var reestr = (NORRIRIA_REESTR)a.GetInstance(NORRIRIA_REESTR._Entity, true);
+			reestr.DmsContract = contract;
+			reestr.LpuMain = lpu;
+			reestr.DateBegin.Value = new DateTime(2026, 3, 1);
+			reestr.DateEnd.Value = new DateTime(2026, 3, 31);
+
+			// NorririaReestrForm sends it for a new register; the one service of the period and contract is billed already
+			var refused = Assert.ThrowsAny<Exception>(() => new Process("CreateNorririaRegisterProcess", reestr).Run());
+
+			Assert.Contains("За указанный период не найдено ни одного 'Проводка услуги'", refused.ToString());
+			Assert.Equal(0L, server.Scalar("SELECT count(*) FROM akuz.t_norriria_reestr"));
+		}
+
+		[Fact]
+		public void MilkRecipeHandlerNumbersTheDryMilkDirectionsOfAnLpuAndYear()
+		{
+			// a new DIVISION takes its type from the enum holder, which the client starts
+			var starter = new Starter();
+			starter.AddComponent(BaseEnumHolder.Key, typeof(BaseEnumHolder));
+			starter.StartComponents();
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.LpuCode.Value = "77");
+			var division = Saved<DIVISION>(a, "AKUZ.DIVISION", d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => b.LpuMain = lpu));
+			starter.StopComponents();
+			var post = Saved<POST>(a, POST._Entity, p => { p.ResourceID.Value = NewKey(); p.Division = division; });
+			var product = Saved<MILK_PRODUCTS>(a, "AKUZ.MILK_PRODUCTS", p => p.Name.Value = "смесь");
+			Func<int> send = () =>
+			{
+				var direction = (DIRECTION_TO_DRY_MILK_PRODUCT)a.GetInstance("AKUZ.DIRECTION_TO_DRY_MILK_PRODUCT", true);
+				direction.Post = post;
+				direction.PostingDate.Value = new DateTime(2026, 5, 4);
+				var link = (DIRECTION_TO_DRY_MILK_LINK_PRODUCT)direction.DirectionToDryMilkLinkProducts.AddNewChild();
+				link.MilkProducts = product;
+				link.Amount.Value = 2;
+				// DirectionToDryMilkProductsForm saves through this process and shows the object it gets back
+				var process = new Process("SaveDirectionToDryMilkProductsProcess", direction);
+				var saved = Assert.IsType<DIRECTION_TO_DRY_MILK_PRODUCT>(process.Run()[process]);
+				return (int)server.Scalar("SELECT number FROM akuz.t_milk_direction WHERE medicalrecordid = @p0", saved.PrimaryKey);
+			};
+
+			Assert.Equal(1, send());
+			Assert.Equal(2, send());
+		}
+
+		// RESOURCE's key is an int that nothing gives a new object; the test does
+		private static int NewKey()
+		{
+			return new Random().Next(1000000, int.MaxValue);
+		}
+
+		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject
+		{
+			var o = (T)apartment.GetInstance(entity, true);
+			fill(o);
+			o.Save();
+			return o;
 		}
 	}
 }

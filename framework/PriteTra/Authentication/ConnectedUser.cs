@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Security.Principal;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Remoting;
 
 namespace PriteTra.Authentication
 {
@@ -8,6 +12,8 @@ namespace PriteTra.Authentication
 	/// </summary>
 	public class ConnectedUser : IPrincipal
 	{
+		private readonly Queue<Process> sent = new Queue<Process>();
+
 		public ConnectedUser(Guid id, IIdentity identity)
 		{
 			Id = id;
@@ -21,9 +27,33 @@ namespace PriteTra.Authentication
 
 		public IIdentity Identity { get; }
 
+		/// <summary>
+		/// The user the login gave (AuthenticationHolder).
+		/// </summary>
+		public BASE_USERS User { get; internal set; }
+
+		/// <summary>
+		/// The call context the client signed in with: its user and machine names.
+		/// </summary>
+		public ClientCallContext CallContext { get; internal set; }
+
 		public bool IsInRole(string role)
 		{
 			return false;
+		}
+
+		/// <summary>
+		/// Queues a process for this session's client. The remoting channel has no call from the server to the
+		/// client, so the process waits here for the client to take it.
+		/// </summary>
+		public void SendProcess(Process process)
+		{
+			if (process == null)
+				throw new ArgumentNullException("process");
+			lock (sent)
+			{
+				sent.Enqueue(process);
+			}
 		}
 	}
 }

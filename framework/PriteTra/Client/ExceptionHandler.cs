@@ -23,5 +23,23 @@ namespace PriteTra.Client
 			TraceWrapper.WriteLine(ex.ToString(), "ExceptionHandler");
 			MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
+
+		/// <summary>
+		/// Shows the error over the window of owner (a form or a control on it, e.g. a dialog that is open over the
+		/// main window); as Catch(ex) when owner is in no window of its own.
+		/// </summary>
+		public static void Catch(Exception ex, object owner)
+		{
+			if (ex == null)
+				return;
+			var window = (owner as Control)?.FindForm();
+			if (window == null || window == MainForm.Form || window.IsDisposed)
+			{
+				Catch(ex);
+				return;
+			}
+			TraceWrapper.WriteLine(ex.ToString(), "ExceptionHandler");
+			MessageBox.Show(window, ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
 	}
 }

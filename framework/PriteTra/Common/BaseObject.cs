@@ -74,7 +74,11 @@ namespace PriteTra.Common
 				var field = (Field)fields[names[i]];
 				var children = field as ChildList;
 				if (children != null)
-					children.LoadItems((BaseObject[])values[i]);
+				{
+					// an array not yet completed by the formatter (null here) comes in OnDeserialization
+					if (values[i] != null)
+						children.LoadItems((BaseObject[])values[i]);
+				}
 				else
 					field.RestoreState(values[i], edited[i], true);
 			}
@@ -253,6 +257,25 @@ namespace PriteTra.Common
 			if (od == null)
 				throw new ArgumentException("Unknown entity " + entityName + ".");
 			return od;
+		}
+
+		/// <summary>
+		/// The description of the entity class (the description built from that class, else the one named by the
+		/// class's _Entity constant); null when the type describes no entity.
+		/// </summary>
+		public static IObjectDescription GetObjectDescription(Type entityType)
+		{
+			if (entityType == null)
+				return null;
+			foreach (var od in ObjectDescriptionHelper.CurrentSet)
+			{
+				var reflected = od as PriteTra.Description.ReflectedObjectDescription;
+				if (reflected != null && reflected.EntityType == entityType)
+					return od;
+			}
+			var field = entityType.GetField("_Entity", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy);
+			var name = field != null ? field.GetValue(null) as string : null;
+			return name == null ? null : ObjectDescriptionHelper.CurrentSet.GetObjectDescription(name);
 		}
 
 		/// <summary>

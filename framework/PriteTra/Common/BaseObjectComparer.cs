@@ -11,7 +11,7 @@ namespace PriteTra.Common
 	/// marked descending is reversed. Key values compare as objects by their display names, strings by the
 	/// current culture, other values as they compare; null comes first.
 	/// </summary>
-	public class BaseObjectComparer : IComparer, IComparer<BaseObject>
+	public class BaseObjectComparer : IComparer, IComparer<BaseObject>, IComparer<object>
 	{
 		private readonly LexemList keys;
 		private readonly IList<bool> descending;
@@ -50,6 +50,12 @@ namespace PriteTra.Common
 		}
 
 		int IComparer.Compare(object x, object y)
+		{
+			return Compare((BaseObject)x, (BaseObject)y);
+		}
+
+		/// <summary>Compares the objects of a list of objects (List&lt;object&gt;.Sort): they are BaseObjects.</summary>
+		int IComparer<object>.Compare(object x, object y)
 		{
 			return Compare((BaseObject)x, (BaseObject)y);
 		}

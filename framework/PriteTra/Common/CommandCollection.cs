@@ -165,6 +165,18 @@ namespace PriteTra.Common
 			return true;
 		}
 
+		/// <summary>
+		/// Removes the command (tree.Remove(tree.GetCommand(name))); false when it is not in the collection.
+		/// </summary>
+		public bool Remove(Command command)
+		{
+			var index = command == null ? -1 : items.FindIndex(item => item.Command == command);
+			if (index < 0)
+				return false;
+			items.RemoveAt(index);
+			return true;
+		}
+
 		public void Clear()
 		{
 			items.Clear();

@@ -110,6 +110,15 @@ namespace PriteTra.Common
 		}
 
 		/// <summary>
+		/// A command that runs the process processName on processObject (new ProcessCommand(name, processName,
+		/// processObject)).
+		/// </summary>
+		public static ProcessCommand CreateForEntity(string name, string processName, object processObject)
+		{
+			return new ProcessCommand(name, processName, processObject);
+		}
+
+		/// <summary>
 		/// A command that opens the list of the parameters (process COMMAND_OPEN_LIST), captioned with their Caption.
 		/// </summary>
 		public static ProcessCommand CreateOpenListCommand(PriteTra.Common.UI.StandardListFormParameters parameters)

@@ -445,7 +445,12 @@ namespace PriteTra.DataAccess
 			if (attribute.IsChild || attribute.IsLink)
 			{
 				if (last)
+				{
+					// a back-link compared with null: no child points here (Equal) or one does (NotEqual)
+					if (criterion.Right is ConstOperand && criterion.Right.Evaluate(null, null) == null && (criterion.Operator == CriterionOperator.Equal || criterion.Operator == CriterionOperator.NotEqual))
+						return SubQuery(((IChildAttributeDescription)attribute).RelatedObjectDescription, null, criterion.Operator == CriterionOperator.Equal, node, (IChildAttributeDescription)attribute);
 					throw new NotSupportedException("A condition cannot compare the child list " + attribute + " itself.");
+				}
 				return Exists(node, (IChildAttributeDescription)attribute, path, index + 1, criterion);
 			}
 			if (!last)

@@ -11,6 +11,11 @@ namespace PriteTra.Description
 		/// </summary>
 		bool IsFlag { get; }
 
+		/// <summary>
+		/// The number of items.
+		/// </summary>
+		int Count { get; }
+
 		bool ContainsIndex(int index);
 
 		/// <summary>

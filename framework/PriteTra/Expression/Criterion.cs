@@ -33,6 +33,21 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
+		/// A copy of another comparison (the same sides, operator, negation and empty-list rule).
+		/// </summary>
+		public Criterion(Criterion criterion)
+		{
+			if (criterion == null)
+				throw new ArgumentNullException("criterion");
+			Left = criterion.Left;
+			LeftFunction = criterion.LeftFunction;
+			Right = criterion.Right;
+			Operator = criterion.Operator;
+			Not = criterion.Not;
+			IgnoreEmpty = criterion.IgnoreEmpty;
+		}
+
+		/// <summary>
 		/// The comparison with a constant value (a ConstOperand).
 		/// </summary>
 		public Criterion(ILexem left, object value, CriterionOperator op = CriterionOperator.Equal)

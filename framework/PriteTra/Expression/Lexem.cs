@@ -23,11 +23,12 @@ namespace PriteTra.Expression
 		}
 
 		/// <summary>
-		/// The paths the expression reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes).
+		/// The paths the expression reads on the object it is evaluated on (LexemProcessor.GetRequiredAttributes), in
+		/// the context given (none: the default).
 		/// </summary>
-		public PathsCollection GetRequiredAttributes()
+		public PathsCollection GetRequiredAttributes(RequiredAttributeContext context = null)
 		{
-			return LexemProcessor.GetRequiredAttributes(this);
+			return LexemProcessor.GetRequiredAttributes(this, context);
 		}
 
 		/// <summary>

@@ -76,6 +76,16 @@ namespace PriteTra.Expression
 				Add(path as Path ?? new Path(path));
 		}
 
+		/// <summary>
+		/// Adds the paths given (a step is a path of one step) and returns this collection.
+		/// </summary>
+		public PathsCollection Plus(params ILexem[] paths)
+		{
+			foreach (var path in paths)
+				Add(path as Path ?? new Path(path));
+			return this;
+		}
+
 		public int Count
 		{
 			get { return steps.Count; }

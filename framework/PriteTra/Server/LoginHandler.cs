@@ -46,6 +46,7 @@ namespace PriteTra.Server
 			user.Active.Value = true;
 			user.Identity = IDENTITY.GetInstance(true, user.Apartment);
 			user.Identity.IdentityName.Value = userName;
+			PriteTra.Authentication.AuthenticationHolder.Register(caller, user);
 			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion) { User = user };
 		}
 	}

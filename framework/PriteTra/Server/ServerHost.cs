@@ -69,6 +69,7 @@ namespace PriteTra.Server
 			starter.AddComponent(UsersHolder.Key, typeof(UsersHolder));
 			starter.AddComponent(VCLib.Entities.Holders.HolderSettingsHolder.Key, typeof(VCLib.Entities.Holders.HolderSettingsHolder));
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
+			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			foreach (var schemaStarter in schemaStarters)
 			{

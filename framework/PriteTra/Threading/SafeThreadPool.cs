@@ -31,6 +31,14 @@ namespace PriteTra.Threading
 		}
 
 		/// <summary>
+		/// Waits for a free slot and runs the item in it.
+		/// </summary>
+		public void WaitAnyAndRun(T item)
+		{
+			WaitAny().Run(item);
+		}
+
+		/// <summary>
 		/// Waits until every slot is free.
 		/// </summary>
 		public void WaitAll()

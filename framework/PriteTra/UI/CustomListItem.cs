@@ -38,6 +38,9 @@ namespace PriteTra.UI
 
 		public Brush SelectedBrush { get; set; }
 
+		/// <summary>The colour of the item's text (a solid brush); null: the list's own.</summary>
+		public Brush ForeBrush { get; set; }
+
 		/// <summary>Parts shown after the value.</summary>
 		public CustomListSubItems SubItems { get; set; }
 

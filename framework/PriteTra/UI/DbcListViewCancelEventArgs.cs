@@ -16,6 +16,14 @@ namespace PriteTra.UI
 		}
 
 		/// <summary>
+		/// New event data with no objects (a new instance each time: handlers fill its DataObjects).
+		/// </summary>
+		public static new DbcListViewCancelEventArgs Empty
+		{
+			get { return new DbcListViewCancelEventArgs(null); }
+		}
+
+		/// <summary>
 		/// The action is not to be done.
 		/// </summary>
 		public bool Cancel { get; set; }

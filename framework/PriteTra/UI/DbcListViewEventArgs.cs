@@ -12,6 +12,6 @@ namespace PriteTra.UI
 			DataObjects = new List<BaseObject>(dataObjects ?? new BaseObject[0]);
 		}
 
-		public List<BaseObject> DataObjects { get; private set; }
+		public List<BaseObject> DataObjects { get; set; }
 	}
 }

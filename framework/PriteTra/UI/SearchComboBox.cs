@@ -238,7 +238,8 @@ namespace PriteTra.UI
 				e.Graphics.FillRectangle(item.SelectedBrush, e.Bounds);
 			else
 				e.DrawBackground();
-			var color = selected && item.SelectedBrush == null ? SystemColors.HighlightText : ForeColor;
+			var itemColor = item.ForeBrush is SolidBrush ? ((SolidBrush)item.ForeBrush).Color : ForeColor;
+			var color = selected && item.SelectedBrush == null ? SystemColors.HighlightText : itemColor;
 			var x = e.Bounds.X + 2;
 			x += Draw(e.Graphics, item.Value, item.ItemFont ?? e.Font, color, x, e.Bounds);
 			if (item.SubItems != null)

@@ -32,6 +32,15 @@ namespace VCLib.Common
 		/// </summary>
 		public static event EventHandler<ProcessStatusEventArgs> StatusChanged;
 
+		/// <summary>
+		/// A blank process (ServerProcessor.BLANK_PROCESS): it has no work of its own and only holds the sub-processes
+		/// added to it; callers also make one as a placeholder before they assign the process they run.
+		/// </summary>
+		public Process()
+			: this(PriteTra.Server.Processing.ServerProcessor.BLANK_PROCESS, null)
+		{
+		}
+
 		public Process(string name)
 			: this(name, null)
 		{

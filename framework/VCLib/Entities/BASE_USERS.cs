@@ -104,6 +104,28 @@ namespace VCLib.Entities
 			return query.Run().Count > 0;
 		}
 
+		/// <summary>
+		/// The roles the user holds (the VCLib.ROLES that VCLib.USERS_ROLES rows link him to); none for a new user.
+		/// </summary>
+		public System.Collections.Generic.List<ROLES> UserRoles
+		{
+			get
+			{
+				var roles = new System.Collections.Generic.List<ROLES>();
+				if (IsNew)
+					return roles;
+				var query = new Query(USERS_ROLES._Entity, new Criterion(USERS_ROLES.sipUserID, new BaseObjectOperand(this)));
+				query.ReturnAttributes = new PathsCollection(new Path(USERS_ROLES.sipRoleID));
+				foreach (var row in query.Run())
+				{
+					var role = ((USERS_ROLES)row).RoleID;
+					if (role != null)
+						roles.Add(role);
+				}
+				return roles;
+			}
+		}
+
 		#endregion
 
 		#region Get instance

@@ -36,6 +36,51 @@ namespace VCLib.Entities
 
 		#endregion
 
+		/// <summary>The codes of the blood group list (enum type "BloodGroup", holder["BloodGroup", code]).</summary>
+		public enum BloodGroup
+		{
+			I = 1, // value ours: the tree gives none
+			II = 2, // value ours: the tree gives none
+			III = 3, // value ours: the tree gives none
+			IV = 4 // value ours: the tree gives none
+		}
+
+		/// <summary>The codes of the Rh factor list (enum type "Rhesus_factor", holder["Rhesus_factor", code]).</summary>
+		public enum Rhesus_factor
+		{
+			POSSITIVE = 1 // value ours: the tree gives none
+		}
+
+		/// <summary>The enum type of the division kinds: its name, the first index of the holder (holder[Class, code]).</summary>
+		public static class DivisionType
+		{
+			public const string Class = "DivisionType";
+		}
+
+		/// <summary>The enum type of the entry kinds (holder[Class, code]).</summary>
+		public static class EntryType
+		{
+			public const string Class = "EntryType";
+		}
+
+		/// <summary>The enum type of the hospitalization kinds (holder[Class, code]).</summary>
+		public static class HospitalizationType
+		{
+			public const string Class = "HospitalizationType";
+		}
+
+		/// <summary>The enum type of the purposes of a direction (holder[Class, code]).</summary>
+		public static class DirectionPerpose
+		{
+			public const string Class = "DirectionPerpose";
+		}
+
+		/// <summary>The enum type of the identity document kinds (holder[Class, code]).</summary>
+		public static class DocType
+		{
+			public const string Class = "DocType";
+		}
+
 		/// <summary>
 		/// The running enum holder (BaseEnumHolder.CurrentHolder), that gives the values by list and code.
 		/// </summary>

@@ -52,6 +52,10 @@ namespace VCLib.Remoting
 		private static T Serve<T>(ClientCallContext context, Func<T> action)
 		{
 			ClientCallContext.Current = context;
+			var principal = System.Threading.Thread.CurrentPrincipal;
+			var session = PriteTra.Authentication.AuthenticationHolder.Find(context);
+			if (session != null)
+				System.Threading.Thread.CurrentPrincipal = session;
 			try
 			{
 				return action();
@@ -69,6 +73,7 @@ namespace VCLib.Remoting
 			}
 			finally
 			{
+				System.Threading.Thread.CurrentPrincipal = principal;
 				ClientCallContext.Current = null;
 			}
 		}

@@ -1652,7 +1652,7 @@ namespace AKUZ.Client
                                     {
                                         handledMsAr[em.CardNote.MedicalRecordID.Value] = new List<int> { em.WhereToSend.Value };
                                     }
-                                    if (em.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.RIEMK)
+                                    if (em.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.Iemk)
                                     {
                                         // RIEMK is searched by local record id. The other
                                         // registries are searched by registry document id.
@@ -1729,7 +1729,7 @@ namespace AKUZ.Client
                                             SearchRegistryMessage SRM = null;
                                             if (resDict.TryGetValue(em.EmdrMessageID.Value, out SRM))
                                             {
-                                                if (em.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.RIEMK)
+                                                if (em.WhereToSend.Value == (int)EMDR_MESSAGE.AddressCodes.Iemk)
                                                 {
                                                     if (SRM.Matches != null && SRM.Matches.SearchMatchesList != null &&
                                                         SRM.Matches.SearchMatchesList.Count > 0)

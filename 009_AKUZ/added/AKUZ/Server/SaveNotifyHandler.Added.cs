@@ -141,6 +141,61 @@ namespace AKUZ.Server
 		}
 
 		/// <summary>
+		/// The parts that make two addresses (PATIENT_ADDRESS, ORG_ADDRESS ...) the same address: the GAR identifiers,
+		/// the house, block, flat, postcode, the free text, the settlement kind and the linked city, street and
+		/// districts. Parts that an address entity lacks are skipped.
+		/// </summary>
+		private static readonly string[] AddressIdentityAttributes =
+		{
+			"AOGUID", "HouseGUID", "House", "Block", "Flat", "ZIPCode", "FreeAddressString", "Location",
+			"City", "Street", "District", "PoliticalDistrict"
+		};
+
+		/// <summary>
+		/// A new address is looked up among the stored addresses of its entity: when one has the same parts (see
+		/// AddressIdentityAttributes; a part without a value matches only a stored part without a value), that stored
+		/// address is returned, read into the new one's apartment, and the new object is dropped by the caller, so the
+		/// same address is not stored twice (GarFiasUpdateHolder does this before it saves an address a client sent).
+		/// A stored address, or a new one that matches none, is returned as it is; with saveNew such a new one is saved:
+		/// in process's transaction when a process is given, otherwise at once.
+		/// </summary>
+		internal static BaseObject GetAddressTheSame(BaseObject address, Process process, bool saveNew)
+		{
+			if (address == null || !address.IsNew)
+				return address;
+
+			var criteria = new Criteria();
+			foreach (var name in AddressIdentityAttributes)
+			{
+				if (!address.Fields.Contains(name))
+					continue;
+				var field = address.Fields[name];
+				var value = field.IsNull ? null : field.Value;
+				if (value is BaseObject linked)
+					criteria.Add(new Criterion(new Path(new StepString(name)), new BaseObjectOperand(linked)));
+				else
+					criteria.Add(new Criterion(new Path(new StepString(name)), value));
+			}
+
+			if (criteria.Count > 0)
+			{
+				var query = new Query(address.Description.Name, criteria) { Top = 1, Apartment = address.Apartment };
+				var found = query.Run();
+				if (found.Count > 0)
+					return found[0];
+			}
+
+			if (saveNew)
+			{
+				if (process != null)
+					process.Add(SaveProcess.Create(address));
+				else
+					address.Save();
+			}
+			return address;
+		}
+
+		/// <summary>
 		/// The executions of an appointment (PATIENT_APPOINTMENT_EXECUTION, a drug delivery to the patient) were
 		/// changed under a saved object (a service, an operation, a vaccination, a sample, a write-off ...).
 		/// The object's stored data is read along fetchPaths (the patient path, the executions' patient, amount and

@@ -444,7 +444,7 @@ namespace AKUZ.Server{
             var connectedUser = (ConnectedUser)Thread.CurrentPrincipal;
             foreach (var conn in _authenticationHolder.Get<AuthenticationHolder>().GetConnections())
             {
-                if (Object.Equals(connectedUser.User.UserId.Value, conn.User.UserId.Value))
+                if (Object.Equals(connectedUser.User.UserID.Value, conn.User.UserID.Value))
                 {
                     conn.SendProcess(process);
                 }

@@ -613,7 +613,7 @@ namespace AKUZ.Server
                         {
                             ul.Value.User.Identity.IdentityName.Value,
                             ul.Value.ComputerName,
-                            ul.Value.User.UserId.Value
+                            ul.Value.User.UserID.Value
                         });
                     }
                 }
@@ -676,7 +676,7 @@ namespace AKUZ.Server
                 lock (userCtlss) // Для пользователя
                 {
                     if (!userCtlss.TryGetValue(session.Id, out userCtls))
-                        userCtls = new UserCtls(vp, user, session.CallContext.ComputerName);
+                        userCtls = new UserCtls(vp, user, session.CallContext.MachineName);
                     else
                         throw new Exception("Пользователь уже подключен!");
                 }

@@ -35,7 +35,7 @@ namespace AKUZ.Server
         {
             RemoteLpuCodes = new List<string>();
             
-            refreshMode = 2;
+            refreshMode = PriteTra.Common.Holders.RefreshMode.LoadFromDb;
             TempTableMode = true;
         }
 

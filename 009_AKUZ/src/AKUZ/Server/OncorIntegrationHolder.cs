@@ -20,6 +20,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Http;
+using RestSharp;
 using VCLib.Expressions;
 using VCLib.Entities;
 using Path = PriteTra.Expression.Path;
@@ -50,7 +51,7 @@ namespace AKUZ.Server
         {
             var result = base.GetProcessKeys();
 
-            result.Add(new ProcessKey("SendRouteProcess", ROUTE_RECORD.EntityKey));
+            result.Add(new ProcessKey("SendRouteProcess", ROUTE_RECORD._Entity));
 
             return result;
         }
@@ -69,8 +70,8 @@ namespace AKUZ.Server
                 rr.FetchAttributes = new PathsCollection();
                 // The number lives on the route subtypes, so the path uses StepAs to reach it.
                 // This is why sms1 casts the route to each subtype before reading Number.
-                rr.FetchAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION.EntityKey), ROUTE_TO_DOCTOR_INSPECTION.siaNumber));
-                rr.FetchAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS.EntityKey), ROUTE_TO_DIAGNOSTICS.siaNumber));
+                rr.FetchAttributes.Add(new Path(new StepAs(ROUTE_TO_DOCTOR_INSPECTION._Entity), ROUTE_TO_DOCTOR_INSPECTION.siaNumber));
+                rr.FetchAttributes.Add(new Path(new StepAs(ROUTE_TO_DIAGNOSTICS._Entity), ROUTE_TO_DIAGNOSTICS.siaNumber));
                 rr.FetchAttributes.Add(new Path(ROUTE_RECORD.siaExternalNumber));
                 rr.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.siaMkb));
                 rr.FetchAttributes.Add(new Path(PRESCRIPTION_RECORD.siaDiagnosis));
@@ -140,31 +141,31 @@ namespace AKUZ.Server
                 rr.FetchAttributes.Add(new Path(AMBULANCE_CARD_RECORD.sipAmbulanceEvent, EVENT_BASE.sipAmbulanceCard, AMBULANCE_CARD.sipPatient, PATIENT.sipAddressReal, PATIENT_ADDRESS.sichLocation));
 
                 //relation medical record
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sichRelationshipType));
                 // The relationship paths load the linked examinations from both sides of the link.
                 // GetRelationMedicalRecord in sms1 then reads the diagnosis and the examining
                 // doctor from them without another fetch.
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaMkb));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaDiagnosis));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaExaminationDate));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.siaMedicalWorkerCode));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaLastName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFirstName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFatherName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaMkb));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaDiagnosis));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.siaMedicalWorkerCode));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaLastName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFirstName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFatherName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecord, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaName));
 
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaMkb));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaDiagnosis));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_EXAMINATION.siaExaminationDate));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.siaMedicalWorkerCode));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaLastName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFirstName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFatherName));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
-                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP.EntityKey), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION.EntityKey), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaMkb));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaDiagnosis));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_EXAMINATION.siaExaminationDate));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.siaMedicalWorkerCode));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaLastName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFirstName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaFatherName));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipWorker, WORKER.siaSnils));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaId));
+                rr.FetchAttributes.Add(new Path(MEDICAL_RECORD.sicRelationships, new StepAs(MEDICAL_RECORD_RELATIONSHIP._Entity), MEDICAL_RECORD_RELATIONSHIP.sipMedicalRecordLink, new StepAs(MEDICAL_EXAMINATION._Entity), MEDICAL_RECORD.sipPost, POST.sipV021Speciality, V021_SPECIALITY.siaName));
 
                 rr.Fetch();
 
@@ -284,7 +285,7 @@ namespace AKUZ.Server
 
 
                 // диагноз
-                MEDICAL_EXAMINATION diag = rr.GetRelationMedicalRecord<MEDICAL_EXAMINATION>((int)RELATIONSHIP_TYPE.DIAGNOZ_BY_ROUTE);
+                MEDICAL_EXAMINATION diag = rr.GetRelationMedicalRecord<MEDICAL_EXAMINATION>((int)MedicalRecordRelationshipType.DiagnosisByRoute);
                 // The diagnosis block is sent only when a linked examination of relationship type
                 // DIAGNOZ_BY_ROUTE exists. Without one, the document has no diagnosis object at
                 // all.

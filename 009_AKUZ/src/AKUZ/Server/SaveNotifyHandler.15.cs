@@ -98,10 +98,10 @@ namespace AKUZ.Server
                 {
 					// An out-checklist is kept only for an internal transfer out, and an
 					// in-checklist only for a transfer in. Otherwise the list is dropped.
-					if (mdc.MovementTypeOut.IsNull || mdc.MovementTypeOut.Value != MovementType.InternalTransfer)
+					if (mdc.MovementTypeOut.IsNull || mdc.MovementTypeOut.Value != MOVEMENTS_DIVISION_CARD._MovementTypeOut._11)
 						if (mdc.OutTransferCheckList != null)
 							mdc.OutTransferCheckList = null;
-					if (mdc.MovementTypeIn.IsNull || mdc.MovementTypeIn.Value != MovementType.Transfer)
+					if (mdc.MovementTypeIn.IsNull || mdc.MovementTypeIn.Value != MOVEMENTS_DIVISION_CARD.MovementTypeInEnum.FromOtdelenie)
 						if (mdc.InTransferCheckList != null)
 							mdc.InTransferCheckList = null;
 					// Request divisions never change the episode close date. For other divisions,
@@ -122,10 +122,10 @@ namespace AKUZ.Server
 						{
 							// Only discharge, death, cancel and NotDied close the episode on
 							// DateOut. Any other exit, such as a transfer, leaves it open.
-							if (mdc.MovementTypeOut.Value == MovementType.DischargeHospital
-								|| mdc.MovementTypeOut.Value == MovementType.Die
-								|| mdc.MovementTypeOut.Value == MovementType.Cancel
-								|| mdc.MovementTypeOut.Value == MovementType.NotDied)
+							if (mdc.MovementTypeOut.Value == MOVEMENTS_DIVISION_CARD._MovementTypeOut._3
+								|| mdc.MovementTypeOut.Value == MOVEMENTS_DIVISION_CARD._MovementTypeOut._6
+								|| mdc.MovementTypeOut.Value == MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.Cancel
+								|| mdc.MovementTypeOut.Value == MOVEMENTS_DIVISION_CARD.MovementTypeOutEnum.NotDied)
 								mdc.Movement.EmergencyEvent.CloseDate.Value = mdc.DateOut.Value;
 							else
 								(mdc.Movement.EmergencyEvent.CloseDate).IsNull = true;

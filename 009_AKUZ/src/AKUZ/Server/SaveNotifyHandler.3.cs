@@ -253,7 +253,7 @@ namespace AKUZ.Server
                 iemk_ihe_pix_event.OwnerID.Value = eventID;
                 iemk_ihe_pix_event.DataObject.Value = DataObject.Serialize(data, DataObject.XmlVersion.V1);
                 iemk_ihe_pix_event.OrderNum.Value = orderNum;
-                iemk_ihe_pix_event.Status.Value = (Int32)StatusPIX.Prepareness;
+                iemk_ihe_pix_event.Status.Value = IEMK_IHE_PIX_EVENT._Status._0;
 
                 if(savePix)
                     iemk_ihe_pix_event.Save();
@@ -356,7 +356,7 @@ namespace AKUZ.Server
                                             MILK_COUPON.siaDateEnd));
             // From here on the recipe is read only from what Fetch loaded.
             mr.Fetch(false);
-            Boolean isDryMix = mr.ProductType.Value == (Int32)ProductType.DryMix;
+            Boolean isDryMix = mr.ProductType.Value == MILK_RECIPE._ProductType._0;
 
             DataObject dataObject = DataObject.GetNewInstance("AKUZ.MILK_RECIPE");
             DataObjectList recipeProducts = dataObject.SetList("RecipeProducts");

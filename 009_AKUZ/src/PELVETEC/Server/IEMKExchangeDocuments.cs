@@ -17,7 +17,7 @@ using ComponentInfo = VCLib.Common.ComponentInfo;
 using ComponentKey = VCLib.Common.ComponentKey;
 using HolderBase = VCLib.Common.HolderBase;
 
-namespace PELVETEC.Server
+namespace AKUZ.Server
 {
     internal class IEMKExchangeDocuments : HolderBase
     {
@@ -40,7 +40,7 @@ namespace PELVETEC.Server
         {
             IList<ComponentKey> res = base.GetReferences();
             res.Add(PriteTra.Description.ObjectDescriptionHolder.Key);
-            res.Add(ParametersHolder.Key);
+            res.Add(PriteTra.Common.Holders.ParametersHolder.Key);
             res.Add(LpuSettingsHolder.Key);
             res.Add(EHR.Server.EHR_RUS_MDN366_Holder.Key);
             return res;

@@ -19,6 +19,11 @@ namespace PriteTra.Common.Holders
 
 		protected RefreshMode refreshMode = RefreshMode.UseSavedObject;
 
+		/// <summary>
+		/// Whether the holder's query may read through a temporary table (Query.TempTableMode).
+		/// </summary>
+		protected bool TempTableMode { get; set; }
+
 		protected virtual PathsCollection GetRequiredAttributes()
 		{
 			return new PathsCollection();
@@ -110,6 +115,7 @@ namespace PriteTra.Common.Holders
 		{
 			var query = new Query(storedEntity, GetCriteria());
 			query.ReturnAttributes = GetRequiredAttributes();
+			query.TempTableMode = TempTableMode;
 			return query.Run();
 		}
 

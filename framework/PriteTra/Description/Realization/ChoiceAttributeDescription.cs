@@ -43,6 +43,11 @@ namespace PriteTra.Description.Realization
 			get { return Items.Count > 2 && Items.Keys.All(k => k > 0 && (k & (k - 1)) == 0); }
 		}
 
+		public int Count
+		{
+			get { return Items.Count; }
+		}
+
 		public bool ContainsIndex(int index)
 		{
 			return Items.ContainsKey(index);

@@ -91,5 +91,13 @@ namespace PriteTra.Processes.UI
 		{
 			return Run(obj, true, context, readOnly: readOnly);
 		}
+
+		/// <summary>
+		/// Opens the form modal without a context, read-only or not (OpenModal(card, true)).
+		/// </summary>
+		public static object OpenModal(object obj, bool readOnly)
+		{
+			return OpenModal(obj, null, readOnly);
+		}
 	}
 }

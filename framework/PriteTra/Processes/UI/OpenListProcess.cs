@@ -28,6 +28,18 @@ namespace PriteTra.Processes.UI
 		}
 
 		/// <summary>
+		/// Opens the list of what is given as an object: list parameters (StandardListFormParameters) or the name of an
+		/// entity (its list with the default parameters), as the client's COMMAND_OPEN_LIST takes either.
+		/// </summary>
+		public static object Run(object parameters, bool modal)
+		{
+			var process = new Process(Name, parameters);
+			if (modal)
+				process.SetParameterValue(OpenFormProcess.ForceModal, true);
+			return process.Run()[process];
+		}
+
+		/// <summary>
 		/// Opens the list modal to choose one object; the object chosen, null when none was.
 		/// </summary>
 		public static BaseObject OpenListModal(StandardListFormParameters parameters)

@@ -19,6 +19,9 @@ namespace PriteTra.UI.Common
 
 		string Context { get; set; }
 
+		/// <summary>The form is shown in a dialog (opened modal).</summary>
+		bool InModalState { get; set; }
+
 		bool CanClose(bool discardData);
 
 		void Closing(bool discardData);

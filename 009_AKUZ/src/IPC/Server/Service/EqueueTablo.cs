@@ -7,7 +7,7 @@ namespace IPC.Server.Service
     /// Модель табло электронной очереди
     /// </summary>
     [DataContract]
-    public class EqueueTablo : GroupPanelBase
+    public partial class EqueueTablo : GroupPanelBase
     {
         /// <summary>
         /// Код табло

@@ -6,7 +6,7 @@ namespace IPC.Server.Service
     /// Модель групповой панели
     /// </summary>
     [MessageContract]
-    public class GroupPanel : GroupPanelBase
+    public partial class GroupPanel : GroupPanelBase
     {
         /// <summary>
         /// Код продукта

@@ -6,7 +6,7 @@ namespace IPC.Server.Service
     /// Монитор
     /// </summary>
     [DataContract]
-    public class Monitor : GroupPanelBase
+    public partial class Monitor : GroupPanelBase
     {
         /// <summary>
         /// Адрес сервиса электронной очереди TALRAFEN
@@ -31,7 +31,7 @@ namespace IPC.Server.Service
     /// Модель панели
     /// </summary>
     [DataContract]
-    public class Panel : IndicatorPanelBase
+    public partial class Panel : IndicatorPanelBase
     {
         /// <summary>
         /// Код продукта

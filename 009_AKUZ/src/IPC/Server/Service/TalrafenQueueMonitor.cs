@@ -6,7 +6,7 @@ namespace IPC.Server.Service
     /// Монитор электронной очереди TALRAFEN с группами номеров
     /// </summary>
     [DataContract]
-    public class TalrafenQueueGroupMonitor : GroupPanelBase
+    public partial class TalrafenQueueGroupMonitor : GroupPanelBase
     {
         /// <summary>
         /// код (для обработки на сервере)
@@ -37,7 +37,7 @@ namespace IPC.Server.Service
     /// Монитор электронной очереди TALRAFEN с одним номером
     /// </summary>
     [DataContract]
-    public class TalrafenQueueSingleMonitor : Panel
+    public partial class TalrafenQueueSingleMonitor : Panel
     {
         /// <summary>
         /// Название

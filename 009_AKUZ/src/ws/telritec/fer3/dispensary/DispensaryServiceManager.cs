@@ -215,7 +215,7 @@ namespace ws.telritec.fer3.dispensary
 			}
 			catch (Exception ex)
 			{
-				TraceWrapper.WriteLine(ex.ToString(), "DispensaryService", LogLevel.Exception);
+				TraceWrapper.WriteLine(ex.ToString(), "DispensaryService", LogLevel.Error);
 			}
 		}
 
@@ -413,12 +413,12 @@ namespace ws.telritec.fer3.dispensary
 					var res = sclient.IdentifyPatientResult(result);
 					if (res is not null && res.error is not null)
 					{
-						TraceWrapper.WriteLine($"IdentifyPatientResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"IdentifyPatientResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						// The same result object is reused. Both arrays are replaced, so no
@@ -429,7 +429,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
@@ -539,12 +539,12 @@ namespace ws.telritec.fer3.dispensary
 					var res = sclient.QuestioningResult(result);
 					if (res is not null && res.error is not null)
 					{
-						TraceWrapper.WriteLine($"QuestioningResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"QuestioningResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						result.error = new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС" };
@@ -552,7 +552,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
@@ -572,7 +572,7 @@ namespace ws.telritec.fer3.dispensary
 					var ms = GetDispMedicalService();
 					if (ms is null)
 					{
-						TraceWrapper.WriteLine("Медицинская услуга не найдена.", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine("Медицинская услуга не найдена.", nameof(DispensaryCallbackService), LogLevel.Error);
 						result.Items = new object[] { new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС", validationError = new ValidationErrorType[] { new() { message = "Медицинская услуга не найдена." } } } };
 						sclient.GetAvailableServicesResult(result);
 						return;
@@ -588,7 +588,7 @@ namespace ws.telritec.fer3.dispensary
 					var (error, patient, age) = GetPatient(request.GetAvailableServicesRequest1.patientId, today, pc);
 					if (error is not null)
 					{
-						TraceWrapper.WriteLine(error.validationError?[0]?.message, nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(error.validationError?[0]?.message, nameof(DispensaryCallbackService), LogLevel.Error);
 						result.Items = new object[] { error };
 						sclient.GetAvailableServicesResult(result);
 						return;
@@ -597,7 +597,7 @@ namespace ws.telritec.fer3.dispensary
 					var branch = patient.GetAttribute(new Path(AKUZ.Entities.PATIENT.sipRegistration, AKUZ.Entities.REGISTRATION.sipState, AKUZ.Entities.STATE.sipDivision, AKUZ.Entities.DIVISION.sipBranch)) as AKUZ.Entities.BRANCH;
 					if (patient.Registration is null || patient.Registration.Status.Value != 1 || branch is null)
 					{
-						TraceWrapper.WriteLine($"Пациент не прикреплен", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"Пациент не прикреплен", nameof(DispensaryCallbackService), LogLevel.Error);
 						result.Items = new object[] { new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС", validationError = new ValidationErrorType[] { new() { message = $"Пациент не прикреплен" } } } };
 						sclient.GetAvailableServicesResult(result);
 						return;
@@ -607,7 +607,7 @@ namespace ws.telritec.fer3.dispensary
 					var (error1, ce) = GetClinicExamItem(patient, today);
 					if (error1 is not null)
 					{
-						TraceWrapper.WriteLine(error1.validationError?[0]?.message, nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(error1.validationError?[0]?.message, nameof(DispensaryCallbackService), LogLevel.Error);
 						result.Items = new object[] { error1 };
 						sclient.GetAvailableServicesResult(result);
 						return;
@@ -665,10 +665,10 @@ namespace ws.telritec.fer3.dispensary
 						// same bit, so offered resources stay bookable.
 						subCriteria.Add(new Criterion(new MathOperator { Sign = "&", Operand1 = new Path(AKUZ.Entities.TICKET.sipWorkScheduleItem, AKUZ.Entities.WORK_SCHEDULE_ITEM.sipWorkSchedule, AKUZ.Entities.WORK_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sichPermission), Operand2 = new ChoiceOperand(16, "AKUZ.RESOURCE", "Permission") }, new ChoiceOperand(16, "AKUZ.RESOURCE", "Permission")));
 						// Slots starting within the next hour are not offered.
-						subCriteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.BigThan));
+						subCriteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.Greater));
 						subCriteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sipWorkScheduleItem, AKUZ.Entities.WORK_SCHEDULE_ITEM.siaTimeBegin), new ConstOperand(null), true));
 						subCriteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sichCategory), new ChoiceOperand((int)AKUZ.Entities.TICKET_Category.NormalTicket, "AKUZ.TICKET", "Category")));
-						subCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.TypeOf));
+						subCriteria.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.InheritedFrom));
 						subCriteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sipEntryBase), new ConstOperand(null)));
 						var cce = new CriterionChildExists();
 						cce.Path = new Path(AKUZ.Entities.TICKET.sipWorkScheduleItem, AKUZ.Entities.WORK_SCHEDULE_ITEM.sipWorkSchedule, AKUZ.Entities.WORK_SCHEDULE.sipResource, AKUZ.Entities.RESOURCE.sicResourceServices);
@@ -687,9 +687,9 @@ namespace ws.telritec.fer3.dispensary
 						// the filters. Without them a booked ticket or one of another type at the
 						// same time could be returned.
 						criteria2.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new LexemList { subQuery }));
-						criteria2.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.BigThan));
+						criteria2.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new ConstOperand(AKUZ.Entities.LocalConfiguration.GetDateTime().AddHours(1)), CriterionOperator.Greater));
 						criteria2.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sichCategory), new ChoiceOperand((int)AKUZ.Entities.TICKET_Category.NormalTicket, "AKUZ.TICKET", "Category")));
-						criteria2.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.TypeOf));
+						criteria2.Add(new Criterion(new Path(BaseObject.SSObjectTypeID), new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.InheritedFrom));
 						criteria2.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sipEntryBase), new ConstOperand(null)));
 
 						var qry = new Query("AKUZ.TICKET", criteria2);
@@ -755,12 +755,12 @@ namespace ws.telritec.fer3.dispensary
 					var res = sclient.GetAvailableServicesResult(result);
 					if (res is not null && res.error is not null)
 					{
-						TraceWrapper.WriteLine($"GetAvailableServicesResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"GetAvailableServicesResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						// Unlike the other handlers, the exception message itself goes to the
@@ -770,7 +770,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
@@ -800,7 +800,7 @@ namespace ws.telritec.fer3.dispensary
 					// are included.
 					criteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.siaTicketTime), new LexemList { new ConstOperand(startDate), new ConstOperand(endDate.AddDays(1)) }, CriterionOperator.In));
 					criteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sichCategory), new ChoiceOperand((int)AKUZ.Entities.TICKET_Category.NormalTicket, "AKUZ.TICKET", "Category")));
-					criteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.TypeOf));
+					criteria.Add(new Criterion(BaseObject.SSObjectTypeID, new ConstOperand("AKUZ.EXAM_TICKET"), CriterionOperator.InheritedFrom));
 					criteria.Add(new Criterion(new Path(AKUZ.Entities.TICKET.sipEntryBase), new ConstOperand(null)));
 					var cexc = new CriterionExists();
 					criteria.Add(cexc);
@@ -829,12 +829,12 @@ namespace ws.telritec.fer3.dispensary
 					var res = sclient.GetAvailableSlotsResult(result);
 					if (res is not null && res.error is not null)
 					{
-						TraceWrapper.WriteLine($"GetAvailableSlotsResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"GetAvailableSlotsResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						result.Items = [new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС" }];
@@ -842,7 +842,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
@@ -870,7 +870,7 @@ namespace ws.telritec.fer3.dispensary
 						var resr = sclient.BookingResult(result);
 						if (resr is not null && resr.error is not null)
 						{
-							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 						}
 						return;
 					}
@@ -980,7 +980,7 @@ namespace ws.telritec.fer3.dispensary
 						var resr = sclient.BookingResult(result);
 						if (resr is not null && resr.error is not null)
 						{
-							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 						}
 						return;
 					}
@@ -1000,14 +1000,14 @@ namespace ws.telritec.fer3.dispensary
 					if (!PELVETEC.Processes.RegistrationEntryProcess.Run(ticket.WorkScheduleItem.WorkSchedule.Resource, entry, ticket))
 					{
 						var info = PELVETEC.Processes.RegistrationEntryProcess.GetLastInfo() as string;
-						TraceWrapper.WriteLine($"Ошибка записи. {info}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"Ошибка записи. {info}", nameof(DispensaryCallbackService), LogLevel.Error);
 						service.bookingStatus = "UNPLANNED";
 						service.Item = $"Ошибка записи. {info}";
 						result.Item = service;
 						var resr = sclient.BookingResult(result);
 						if (resr is not null && resr.error is not null)
 						{
-							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {resr.error.errorCode}, ошибка: {resr.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 						}
 						return;
 					}
@@ -1043,12 +1043,12 @@ namespace ws.telritec.fer3.dispensary
 					var res = sclient.BookingResult(result);
 					if (res is not null && res.error is not null)
 					{
-						TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res.error.errorCode}, ошибка: {res.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						result.Item = new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС" };
@@ -1056,7 +1056,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
@@ -1110,7 +1110,7 @@ namespace ws.telritec.fer3.dispensary
 						var res0 = sclient.CancelBookingResult(result);
 						if (res0 is not null && res0.error is not null)
 						{
-							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res0.error.errorCode}, ошибка: {res0.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+							TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res0.error.errorCode}, ошибка: {res0.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 						}
 						return;
 					}
@@ -1134,12 +1134,12 @@ namespace ws.telritec.fer3.dispensary
 					var res1 = sclient.CancelBookingResult(result);
 					if (res1 is not null && res1.error is not null)
 					{
-						TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res1.error.errorCode}, ошибка: {res1.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine($"BookingResultResponse, код ошибки: {res1.error.errorCode}, ошибка: {res1.error.errorMessage}", nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 				catch (Exception ex)
 				{
-					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+					TraceWrapper.WriteLine(ex.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					try
 					{
 						result.Item = new ErrorType { errorCode = "RMIS1", errorMessage = "Внутренняя ошибка ИС" };
@@ -1147,7 +1147,7 @@ namespace ws.telritec.fer3.dispensary
 					}
 					catch (Exception ex1)
 					{
-						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Exception);
+						TraceWrapper.WriteLine(ex1.ToString(), nameof(DispensaryCallbackService), LogLevel.Error);
 					}
 				}
 			}
