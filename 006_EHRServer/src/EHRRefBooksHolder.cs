@@ -314,7 +314,7 @@ namespace EHR.Server
 			}
 			catch (Exception ex)
 			{
-				TraceWrapper.WriteLine(ex.ToString(), "EHRRefBooksHolder", VCLib.Common.Logging.LogLevel.ERROR);
+				TraceWrapper.WriteLine(ex.ToString(), "EHRRefBooksHolder", VCLib.Common.Logging.LogLevel.Error);
 				throw new Exception($"Ошибка в операции {process?.Name} в холдере {"EHRRefBooksHolder"}.", ex);
 			}
 		}

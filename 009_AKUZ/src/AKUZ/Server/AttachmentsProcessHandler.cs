@@ -359,12 +359,12 @@ namespace AKUZ.Server
 
 			public void TimedOutHandler(object sender, EventArgs e)
 			{
-				PriteTra.Common.TraceWrapper.WriteLine(@"RabbitRPCClient [{0}]: RPC TimedOut", QueueName, VCLib.Common.Logging.LogLevel.ERROR);
+				PriteTra.Common.TraceWrapper.WriteLine(@"RabbitRPCClient [{0}]: RPC TimedOut", QueueName, VCLib.Common.Logging.LogLevel.Error);
 			}
 
 			public void DisconnectedHandler(object sender, EventArgs e)
 			{
-				PriteTra.Common.TraceWrapper.WriteLine(@"RabbitRPCClient [{0}]: RPC Disconnected", QueueName, VCLib.Common.Logging.LogLevel.ERROR);
+				PriteTra.Common.TraceWrapper.WriteLine(@"RabbitRPCClient [{0}]: RPC Disconnected", QueueName, VCLib.Common.Logging.LogLevel.Error);
 			}
 		}
 

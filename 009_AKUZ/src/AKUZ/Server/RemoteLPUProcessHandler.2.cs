@@ -418,7 +418,7 @@ namespace AKUZ.Server
             {
                 // The full exception is logged and also returned as error details, along with a
                 // short message built from e.Message.
-                TraceWrapper.WriteLine(e.ToString(), "RemoteLpu", LogLevel.ERROR);
+                TraceWrapper.WriteLine(e.ToString(), "RemoteLpu", LogLevel.Error);
                 return MsgService.GetErrorDataObject($"Ошибка при записи: {e.Message}", e.ToString());
             }
         }

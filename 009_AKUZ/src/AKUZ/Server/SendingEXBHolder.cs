@@ -65,7 +65,7 @@ namespace AKUZ.Server
             string path = GetParameterValue("OutPath");
             if (string.IsNullOrEmpty(path) || !Directory.Exists(path))
             {
-                TraceWrapper.WriteLine("Путь к папке выгрузки не указан или не существует(параметр OutPath).", "SendingEXBHolder", LogLevel.ERROR);
+                TraceWrapper.WriteLine("Путь к папке выгрузки не указан или не существует(параметр OutPath).", "SendingEXBHolder", LogLevel.Error);
                 process.Abort("Путь к папке выгрузки не указан или не существует(параметр OutPath).");
             }
 
@@ -116,7 +116,7 @@ namespace AKUZ.Server
                     }
                     catch (Exception ex)
                     {
-                        TraceWrapper.WriteLine(string.Format("Пакет {0}, ошибка скрипта: {1}", newPackage.PrimaryKey, ex), "SendingEXBHolder", LogLevel.ERROR);
+                        TraceWrapper.WriteLine(string.Format("Пакет {0}, ошибка скрипта: {1}", newPackage.PrimaryKey, ex), "SendingEXBHolder", LogLevel.Error);
                         //Помечаем проблемный пакет как ошибочный и переходим к следующему.
                         SENDING_EXB_PACKAGE errorPackage = newPackage.GetTheSame<SENDING_EXB_PACKAGE>(null);
                         errorPackage.SendStatus.Value = 4;
@@ -171,7 +171,7 @@ namespace AKUZ.Server
                     catch (Exception ex)
                     {
                         //пытались передать - не получилось, ставим статус 4: Ошибка
-                        TraceWrapper.WriteLine(string.Format("Пакет {0}, ошибка отправки файла {1}: {2}", newPackage.PrimaryKey, filename, ex), "SendingEXBHolder", LogLevel.ERROR);
+                        TraceWrapper.WriteLine(string.Format("Пакет {0}, ошибка отправки файла {1}: {2}", newPackage.PrimaryKey, filename, ex), "SendingEXBHolder", LogLevel.Error);
                         SENDING_EXB_PACKAGE errorPackage = newPackage.GetTheSame<SENDING_EXB_PACKAGE>(null);
                         errorPackage.SendStatus.Value = 4;
                         errorPackage.ErrorStr.Value = "Ошибка отправки файла " + filename + ": " + ex.Message;
@@ -240,14 +240,14 @@ namespace AKUZ.Server
             string path = GetParameterValue("LoadPath");
             if (string.IsNullOrEmpty(path) || !Directory.Exists(path))
             {
-                TraceWrapper.WriteLine("Путь к папке загрузки не указан или не существует(параметр LoadPath).", "SendingEXBHolder", LogLevel.ERROR);
+                TraceWrapper.WriteLine("Путь к папке загрузки не указан или не существует(параметр LoadPath).", "SendingEXBHolder", LogLevel.Error);
                 process.Abort("Путь к папке загрузки не указан или не существует(параметр LoadPath).");
             }
 
             string backPath = GetParameterValue("BackupPath");
             if (string.IsNullOrEmpty(backPath) || !Directory.Exists(backPath))
             {
-                TraceWrapper.WriteLine("Путь к папке бэкапа не указан или не существует(параметр BackupPath).", "SendingEXBHolder", LogLevel.ERROR);
+                TraceWrapper.WriteLine("Путь к папке бэкапа не указан или не существует(параметр BackupPath).", "SendingEXBHolder", LogLevel.Error);
                 process.Abort("Путь к папке бэкапа не указан или не существует(параметр BackupPath).");
             }
 
@@ -317,7 +317,7 @@ namespace AKUZ.Server
                     }
                     catch (Exception innerEx)
                     {
-                        TraceWrapper.WriteLine(string.Format("Ошибка при перемещении файла {0} в {1}, {2}", fileName, arhfileName, innerEx), "SendingEXBHolder", LogLevel.ERROR);
+                        TraceWrapper.WriteLine(string.Format("Ошибка при перемещении файла {0} в {1}, {2}", fileName, arhfileName, innerEx), "SendingEXBHolder", LogLevel.Error);
 
                         //в случае проблемы с функциональностью - удалим проблемный файл, если проблемы с диском, то в этом случае проблемы уже будут во внешней функциональности, так как внутренний функционал не сможет переместить файл
                         try
@@ -331,7 +331,7 @@ namespace AKUZ.Server
                 }
                 catch (Exception ex)
                 {
-                    TraceWrapper.WriteLine(string.Format("Ошибка при загрузке файла ДН {0}, {1}", fileName, ex), "SendingEXBHolder", LogLevel.ERROR);
+                    TraceWrapper.WriteLine(string.Format("Ошибка при загрузке файла ДН {0}, {1}", fileName, ex), "SendingEXBHolder", LogLevel.Error);
                 }
             }
         }

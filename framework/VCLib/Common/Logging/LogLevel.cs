@@ -8,8 +8,6 @@ namespace VCLib.Common.Logging
 		Debug,
 		Info,
 		Warning,
-		Error,
-		/// <summary>Error by the name some callers use.</summary>
-		ERROR = Error
+		Error
 	}
 }
