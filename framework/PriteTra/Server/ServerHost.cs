@@ -71,6 +71,7 @@ namespace PriteTra.Server
 			starter.AddComponent(PriteTra.Entities.BaseEnumHolder.Key, typeof(PriteTra.Entities.BaseEnumHolder));
 			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
+			starter.AddComponent(ReportHandler.Key, typeof(ReportHandler));
 			foreach (var schemaStarter in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schemaStarter.Name + ": registering components", "ServerHost");

@@ -1,16 +1,10 @@
 using System;
-using System.Drawing;
-using System.Drawing.Printing;
-using System.Linq;
-using System.Windows.Forms;
-using PriteTra.Common;
-using PriteTra.UI;
 
 namespace VCLib.Client
 {
 	/// <summary>
-	/// Client helpers. Print prints an object under a report name: the report's title and the object's
-	/// attributes with their values, one a line (the report templates are not in the client yet).
+	/// Client helpers: the user's temporary folder, the documents of a report (the report process CREATE_DOCUMENT) made,
+	/// opened or printed.
 	/// </summary>
 	public static class Utils
 	{
@@ -102,86 +96,14 @@ namespace VCLib.Client
 
 		/// <summary>
 		/// Makes the documents of the report templName from reportObj (GenerateReport; entityName: the entity the
-		/// template is written for, ROOT_ENTITY_NAME) and prints each (bPrint) or opens it (OpenFile). When no component
-		/// made a document (the report templates are not in the system yet), an object is printed as its attributes and
-		/// their values, one a line: in a preview window unless bPrint.
+		/// template is written for, ROOT_ENTITY_NAME) and prints each (bPrint) or opens it (OpenFile).
 		/// </summary>
 		public static void Print(object reportObj, string templName, bool needFetch, bool smartFetch, bool bPrint, bool readOnly, string entityName)
 		{
 			var results = MakeDocuments(reportObj, templName, needFetch, smartFetch, entityName);
-			if (results != null && results.Count > 0)
-			{
+			if (results != null)
 				foreach (var result in results)
 					OpenFile(result, bPrint, readOnly, result.Printer);
-				return;
-			}
-			var data = reportObj as BaseObject;
-			if (data != null)
-				PrintAttributes(data, templName, !bPrint, false);
-		}
-
-		/// <summary>
-		/// Prints data as its attributes and their values under the title reportName: in a preview window (preview), else to the printer, after the
-		/// printer dialog when selectPrinter.
-		/// </summary>
-		private static void PrintAttributes(BaseObject data, string reportName, bool preview, bool selectPrinter)
-		{
-			if (data == null)
-				throw new ArgumentNullException("data");
-			var lines = new[] { reportName, string.Empty }.Concat(ReportLines(data)).ToList();
-			var document = new PrintDocument { DocumentName = reportName };
-			var next = 0;
-			document.PrintPage += (s, e) =>
-			{
-				using (var font = new Font(FontFamily.GenericSansSerif, 10))
-				{
-					float y = e.MarginBounds.Top;
-					var height = font.GetHeight(e.Graphics);
-					while (next < lines.Count && y + height <= e.MarginBounds.Bottom)
-					{
-						e.Graphics.DrawString(lines[next++], font, Brushes.Black, e.MarginBounds.Left, y);
-						y += height;
-					}
-				}
-				e.HasMorePages = next < lines.Count;
-				if (!e.HasMorePages)
-					next = 0;
-			};
-			if (preview)
-			{
-				using (var dialog = new PrintPreviewDialog { Document = document, Text = reportName })
-					dialog.ShowDialog();
-				return;
-			}
-			if (selectPrinter)
-			{
-				using (var dialog = new PrintDialog { Document = document })
-					if (dialog.ShowDialog() != DialogResult.OK)
-						return;
-			}
-			document.Print();
-		}
-
-		private static System.Collections.Generic.IEnumerable<string> ReportLines(BaseObject data)
-		{
-			var od = data.Description;
-			if (od == null)
-				yield break;
-			foreach (var attribute in od.Attributes)
-			{
-				if (!(attribute.IsValue || attribute.IsChoice) || attribute.IsPrimaryKey)
-					continue;
-				object value;
-				try
-				{
-					value = data.GetAttribute(attribute.Name);
-				}
-				catch (Exception)
-				{
-					continue;
-				}
-				yield return (string.IsNullOrEmpty(attribute.Description) ? attribute.Name : attribute.Description) + ": " + BoundValueFormat.ToText(value, null);
-			}
 		}
 	}
 }
