@@ -141,6 +141,29 @@ namespace Server.Tests
 			Assert.Equal(2, send());
 		}
 
+		[Fact]
+		public void CreateAmbulanceCardHandlerGivesAPatientOneNumberedCardAtAnLpu()
+		{
+			var a = new Apartment();
+			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "T77");
+			// LpuSettingsHolder reloads its settings when one is saved
+			Saved<LPU_SETTINGS>(a, "AKUZ.LPU_SETTINGS", l => { l.LpuMain = lpu; l.LpuMainCode.Value = "T77"; l.CardNumberNameFormat.Value = "CARD-{2}"; l.CardNumberDisplayFormat.Value = "{2}-{0}"; });
+			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { });
+			Func<AMBULANCE_CARD> send = () =>
+			{
+				// the patient search forms send it for a patient found without a card of the user's LPU
+				var process = new Process("CreateAmbulanceCardProcess");
+				process.SetParameterValue("lpu_code", "t77");
+				process.SetParameterValue("patient_id", (Guid)patient.PrimaryKey);
+				return Assert.IsType<AMBULANCE_CARD>(process.Run()["AmbulanceCard"]);
+			};
+
+			var card = send();
+
+			Assert.Equal(card.PrimaryKey, send().PrimaryKey);
+			Assert.Equal("T77-1", server.Scalar("SELECT number FROM akuz.t_ambulance_card WHERE patient = @p0", patient.PrimaryKey));
+		}
+
 		// RESOURCE's key is an int that nothing gives a new object; the test does
 		private static int NewKey()
 		{

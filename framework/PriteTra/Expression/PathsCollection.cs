@@ -201,7 +201,7 @@ namespace PriteTra.Expression
 
 		/// <summary>
 		/// The paths with the system steps replaced by attributes of the description: Step.All by its value
-		/// attributes, SSDisplayName by the attributes of the display name, CurrentObject by the primary key;
+		/// attributes and its parent links (their keys; LpuSettingsHolder removes one such step after expanding), SSDisplayName by the attributes of the display name, CurrentObject by the primary key;
 		/// links are followed into their related descriptions.
 		/// </summary>
 		public static PathsCollection Expand(IObjectDescription description, PathsCollection paths)
@@ -217,7 +217,7 @@ namespace PriteTra.Expression
 					case "sys:" + SystemStepString.AllName:
 						foreach (var attribute in description.Attributes)
 						{
-							if (attribute.IsMappedToDB && !attribute.IsChild && !attribute.IsParent && !attribute.IsLink)
+							if (attribute.IsMappedToDB && !attribute.IsChild && !attribute.IsLink)
 								result.Add(new StepString(attribute.Name));
 						}
 						continue;

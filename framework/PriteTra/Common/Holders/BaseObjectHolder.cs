@@ -31,9 +31,12 @@ namespace PriteTra.Common.Holders
 
 		protected abstract TKey GetHashKey(TEntity obj);
 
+		/// <summary>
+		/// The condition of the objects to cache: none here (all of them); a holder adds its criteria to it.
+		/// </summary>
 		protected virtual Criteria GetCriteria()
 		{
-			return null;
+			return new Criteria();
 		}
 
 		/// <summary>
