@@ -147,7 +147,7 @@ namespace Server.Tests
 			var a = new Apartment();
 			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.Code.Value = "T77");
 			// LpuSettingsHolder reloads its settings when one is saved
-			Saved<LPU_SETTINGS>(a, "AKUZ.LPU_SETTINGS", l => { l.LpuMain = lpu; l.LpuMainCode.Value = "T77"; l.CardNumberNameFormat.Value = "CARD-{2}"; l.CardNumberDisplayFormat.Value = "{2}-{0}"; });
+			Saved<LPU_SETTINGS>(a, "AKUZ.LPU_SETTINGS", l => { l.LpuMain = lpu; l.LpuMainCode.Value = "T77"; l.RegionCode.Value = "1600000000000"; l.CardNumberNameFormat.Value = "CARD-{2}"; l.CardNumberDisplayFormat.Value = "{2}-{0}"; });
 			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { });
 			Func<AMBULANCE_CARD> send = () =>
 			{

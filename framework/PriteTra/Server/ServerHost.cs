@@ -72,6 +72,7 @@ namespace PriteTra.Server
 			starter.AddComponent(PriteTra.Authentication.AuthenticationHolder.Key, typeof(PriteTra.Authentication.AuthenticationHolder));
 			starter.AddComponent(LoginHandler.Key, typeof(LoginHandler));
 			starter.AddComponent(ReportHandler.Key, typeof(ReportHandler));
+			starter.AddComponent(VCLib.Common.TimeStampHolder.Key, typeof(VCLib.Common.TimeStampHolder));
 			foreach (var schemaStarter in schemaStarters)
 			{
 				TraceWrapper.WriteLine("Schema " + schemaStarter.Name + ": registering components", "ServerHost");
