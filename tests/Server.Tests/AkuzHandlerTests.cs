@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using AKUZ.Entities;
 using PriteTra.Common;
 using PriteTra.Entities;
+using PriteTra.Expression;
 using PriteTra.Server;
 using PriteTra.Processes;
 using VCLib.Remoting;
@@ -21,7 +23,8 @@ namespace Server.Tests
 		public AkuzHandlerTests(AkuzServerFixture server)
 		{
 			this.server = server;
-			RemotingClient.Connect("127.0.0.1", server.Port);
+			// as the client program joins the server: connected and logged in
+			new VCLib.Client.ClientHost().Connect("127.0.0.1", server.Port, "tester");
 		}
 
 		[Fact]
@@ -149,6 +152,8 @@ namespace Server.Tests
 			// LpuSettingsHolder reloads its settings when one is saved
 			Saved<LPU_SETTINGS>(a, "AKUZ.LPU_SETTINGS", l => { l.LpuMain = lpu; l.LpuMainCode.Value = "T77"; l.RegionCode.Value = "1600000000000"; l.CardNumberNameFormat.Value = "CARD-{2}"; l.CardNumberDisplayFormat.Value = "{2}-{0}"; });
 			var patient = Saved<PATIENT>(a, PATIENT._Entity, p => { });
+			// the holder reloads the settings as on a start; its list of regions reads each setting's calculated Region
+			new Process("RefreshLpuSettingsHolder").Run();
 			Func<AMBULANCE_CARD> send = () =>
 			{
 				// the patient search forms send it for a patient found without a card of the user's LPU
@@ -162,6 +167,21 @@ namespace Server.Tests
 
 			Assert.Equal(card.PrimaryKey, send().PrimaryKey);
 			Assert.Equal("T77-1", server.Scalar("SELECT number FROM akuz.t_ambulance_card WHERE patient = @p0", patient.PrimaryKey));
+		}
+
+		[Fact]
+		public void AnEventIsFoundByItsTypeAndReadsItsStatus()
+		{
+			var a = new Apartment();
+			var card = Saved<AMBULANCE_CARD>(a, AMBULANCE_CARD._Entity, c => c.Patient = Saved<PATIENT>(a, PATIENT._Entity, p => { }));
+			var closed = Saved<AMBULANCE_EVENT>(a, AMBULANCE_EVENT._Entity, e => { e.AmbulanceCard = card; e.CloseDate.Value = new DateTime(2026, 5, 4); });
+
+			// FirstStepForm lists the events of one type: EVENT_BASE.Type, calculated as the index of the event's entity
+			var query = new Query("AKUZ.EVENT_BASE", new Criterion(EVENT_BASE.siaType, new ConstOperand(closed.Description.Index)));
+			var found = query.Run().Cast<BaseObject>().Single(o => Equals(o.PrimaryKey, closed.PrimaryKey));
+
+			// Status, calculated from CloseDate
+			Assert.Equal(EVENT_BASE._Status._1, found.GetAttribute(EVENT_BASE.sichStatus));
 		}
 
 		// RESOURCE's key is an int that nothing gives a new object; the test does

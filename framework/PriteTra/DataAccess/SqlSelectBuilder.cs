@@ -211,6 +211,9 @@ namespace PriteTra.DataAccess
 					throw new NotSupportedException("The path " + path + " goes on from " + attribute.Name + ", which is not a link.");
 				node = JoinLink(node, attribute);
 			}
+			// a calculated Type is the index of the object's description (EVENT_BASE, MEDICAL_RECORD, VISIT): the type column
+			if (attribute != null && attribute.IsCalculating && attribute.Name == "Type")
+				return TypeColumn(node) ?? AddParameter(node.Description.Index);
 			if (attribute == null || !attribute.IsMappedToDB || !(attribute.IsValue || attribute.IsChoice || attribute.IsParent))
 				throw new NotSupportedException("The path " + path + " does not end on a stored attribute.");
 			return Column(node, attribute);
@@ -459,6 +462,9 @@ namespace PriteTra.DataAccess
 					throw new NotSupportedException("The path " + path + " goes on from " + attribute.Name + ", which is not a link.");
 				return PathCondition(JoinLink(node, attribute), path, index + 1, criterion);
 			}
+			// a calculated Type is the index of the object's description (EVENT_BASE, MEDICAL_RECORD, VISIT): its entity id
+			if (attribute.IsCalculating && attribute.Name == "Type")
+				return CompareType(node, criterion);
 			if (!attribute.IsMappedToDB)
 				throw new NotSupportedException("The attribute " + attribute + " is not stored.");
 			return Compare(node, Column(node, attribute), attribute, criterion);

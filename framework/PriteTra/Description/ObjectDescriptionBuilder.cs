@@ -110,13 +110,14 @@ namespace PriteTra.Description
 			var caption = captionField != null && captionField.FieldType == typeof(string) ? (string)captionField.GetValue(null) : null;
 			description = new ReflectedObjectDescription(type, GetEntityName(type), caption, baseDescription, set.Count + 1) { OwnerSet = set };
 			var calculates = HasCalculateAttribute(type);
+			var calculated = calculates ? NamesInCalculateAttribute(type) : null;
 			foreach (var constant in type.GetFields(DeclaredStatic).Where(f => f.IsLiteral && f.FieldType == typeof(string)).OrderBy(f => f.MetadataToken))
 			{
 				var kind = GetKind(constant.Name);
 				var name = (string)constant.GetValue(null);
 				if (kind == null || string.IsNullOrEmpty(name) || description.Attributes.Contains(name))
 					continue;
-				var attribute = CreateAttribute(description, type, name, kind.Value, calculates);
+				var attribute = CreateAttribute(description, type, name, kind.Value, calculates, calculated);
 				// [AttrRequired] on the property: the attribute must have a value
 				var property = type.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(p => p.Name == name);
 				if (property != null && property.IsDefined(typeof(AttrRequiredAttribute), false))
@@ -157,7 +158,7 @@ namespace PriteTra.Description
 			return null;
 		}
 
-		private static ReflectedAttributeDescription CreateAttribute(ReflectedObjectDescription owner, Type type, string name, AttributeKind kind, bool calculates)
+		private static ReflectedAttributeDescription CreateAttribute(ReflectedObjectDescription owner, Type type, string name, AttributeKind kind, bool calculates, HashSet<string> calculated)
 		{
 			var propertyType = GetPropertyType(type, name);
 			switch (kind)
@@ -184,7 +185,9 @@ namespace PriteTra.Description
 			var attribute = kind == AttributeKind.Choice
 				? new ChoiceAttributeDescription(owner, name, fieldType, type)
 				: new ReflectedValueAttributeDescription(owner, name, kind, fieldType);
-			attribute.IsCalculating = calculates && name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1]);
+			// cX, or a name that the entity's CalculateAttribute names and that no field property stores (int Region)
+			attribute.IsCalculating = calculates && (name.Length > 1 && name[0] == 'c' && char.IsUpper(name[1])
+				|| calculated.Contains(name) && (propertyType == null || !typeof(Field).IsAssignableFrom(propertyType)));
 			return attribute;
 		}
 
@@ -231,6 +234,38 @@ namespace PriteTra.Description
 		{
 			var method = type.GetMethod("CalculateAttribute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IObjectField), typeof(StepString) }, null);
 			return method != null && method.DeclaringType != typeof(BaseObject);
+		}
+
+		/// <summary>
+		/// The strings that the CalculateAttribute overrides of the type and its bases load (their case labels: the
+		/// names of the attributes they calculate), read from the methods' IL (ldstr).
+		/// </summary>
+		private static HashSet<string> NamesInCalculateAttribute(Type type)
+		{
+			var names = new HashSet<string>();
+			for (var t = type; t != null && t != typeof(BaseObject); t = t.BaseType)
+			{
+				var method = t.GetMethod("CalculateAttribute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new[] { typeof(IObjectField), typeof(StepString) }, null);
+				var body = method == null ? null : method.GetMethodBody();
+				if (body == null)
+					continue;
+				var il = body.GetILAsByteArray();
+				for (var i = 0; i + 4 < il.Length; i++)
+				{
+					// ldstr (0x72) with a user-string token (table 0x70)
+					if (il[i] != 0x72 || il[i + 4] != 0x70)
+						continue;
+					try
+					{
+						names.Add(method.Module.ResolveString(BitConverter.ToInt32(il, i + 1)));
+						i += 4;
+					}
+					catch (ArgumentException)
+					{
+					}
+				}
+			}
+			return names;
 		}
 
 		private static void SetPrimaryKey(ReflectedObjectDescription description)

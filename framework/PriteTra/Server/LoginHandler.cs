@@ -47,7 +47,10 @@ namespace PriteTra.Server
 			user.Identity = IDENTITY.GetInstance(true, user.Apartment);
 			user.Identity.IdentityName.Value = userName;
 			PriteTra.Authentication.AuthenticationHolder.Register(caller, user);
-			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion) { User = user };
+			var entityIds = new Dictionary<string, int>();
+			foreach (var description in PriteTra.Description.ObjectDescriptionHelper.CurrentSet.Descriptions)
+				entityIds[description.Name] = description.Index;
+			processOutput[process] = new LoginInfo(userName, DateTime.Now, ServerVersion) { User = user, EntityIds = entityIds };
 		}
 	}
 }

@@ -25,5 +25,11 @@ namespace PriteTra.Server
 		/// The logged-in user with his identity; the client keeps it as LocalConfiguration.CurrentUser.
 		/// </summary>
 		public VCLib.Entities.BASE_USERS User { get; set; }
+
+		/// <summary>
+		/// The server's entity ids (VCLib.T_ENTITIES) by entity name; the client's descriptions take them, so that the
+		/// ids in conditions and type columns mean the same entity on both sides.
+		/// </summary>
+		public System.Collections.Generic.Dictionary<string, int> EntityIds { get; set; }
 	}
 }

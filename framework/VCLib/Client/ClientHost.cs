@@ -52,7 +52,7 @@ namespace VCLib.Client
 
 		/// <summary>
 		/// Connects to the server at host:port as userName and logs in; the server's time becomes the client's
-		/// (LocalConfiguration.GetDateTime), its user LocalConfiguration.CurrentUser.
+		/// (LocalConfiguration.GetDateTime), its user LocalConfiguration.CurrentUser, its entity ids the descriptions'.
 		/// </summary>
 		public PriteTra.Server.LoginInfo Connect(string host, int port, string userName)
 		{
@@ -63,6 +63,8 @@ namespace VCLib.Client
 			if (info == null)
 				throw new ProcessException("Сервер не ответил на вход.");
 			LocalConfiguration.ServerTimeOffset = info.ServerTime - DateTime.Now;
+			if (info.EntityIds != null)
+				PriteTra.Description.ObjectDescriptionHelper.CurrentSet.SetIndexes(info.EntityIds);
 			LocalConfiguration.CurrentUser = info.User;
 			Connection = connection;
 			Login = info;
