@@ -282,7 +282,7 @@ namespace DBStructure
 
 		/// <summary>
 		/// A choice attribute is always a non-identity int. A parent attribute takes the type of
-		/// the related object's primary key. Any other attribute must be a value description, or
+		/// the related object's primary key, not its identity. Any other attribute must be a value description, or
 		/// the cast gives null and the next line throws.
 		/// </summary>
 		private void GetColumnTypeAndIsIdentity(PriteTra.Description.IAttributeDescription iad, out string columnType, out bool isIdentity)
@@ -303,7 +303,7 @@ namespace DBStructure
 				iva = iad as PriteTra.Description.IValueAttributeDescription;
 			}
 			columnType = iva.MetadataType;
-			isIdentity = iva.IsIdentity;
+			isIdentity = !iad.IsParent && iva.IsIdentity;
 		}
 		#endregion
 

@@ -94,7 +94,7 @@ namespace Server.Tests
 			var billed = Saved<EVENT_SERVICE_RESULT>(a, EVENT_SERVICE_RESULT._Entity, r =>
 			{
 				r.EventService = service;
-				r.Post = Saved<POST>(a, POST._Entity, p => { p.ResourceID.Value = NewKey(); p.Code.Value = "5"; });
+				r.Post = Saved<POST>(a, POST._Entity, p => p.Code.Value = "5");
 				r.Date.Value = new DateTime(2026, 3, 10);
 				r.Status.Value = EVENT_SERVICE_RESULT._Status._1;
 				r.ServiceCode.Value = "123";
@@ -124,7 +124,7 @@ namespace Server.Tests
 			var lpu = Saved<LPU_MAIN>(a, LPU_MAIN._Entity, l => l.LpuCode.Value = "77");
 			var division = Saved<DIVISION>(a, "AKUZ.DIVISION", d => d.Branch = Saved<BRANCH>(a, "AKUZ.BRANCH", b => b.LpuMain = lpu));
 			starter.StopComponents();
-			var post = Saved<POST>(a, POST._Entity, p => { p.ResourceID.Value = NewKey(); p.Division = division; });
+			var post = Saved<POST>(a, POST._Entity, p => p.Division = division);
 			var product = Saved<MILK_PRODUCTS>(a, "AKUZ.MILK_PRODUCTS", p => p.Name.Value = "смесь");
 			Func<int> send = () =>
 			{
@@ -182,12 +182,6 @@ namespace Server.Tests
 
 			// Status, calculated from CloseDate
 			Assert.Equal(EVENT_BASE._Status._1, found.GetAttribute(EVENT_BASE.sichStatus));
-		}
-
-		// RESOURCE's key is an int that nothing gives a new object; the test does
-		private static int NewKey()
-		{
-			return new Random().Next(1000000, int.MaxValue);
 		}
 
 		private static T Saved<T>(Apartment apartment, string entity, Action<T> fill) where T : BaseObject

@@ -17,6 +17,12 @@ namespace Server.Tests
 		public readonly List<BaseObject> Saved = new List<BaseObject>();
 		public readonly List<BaseObject> Deleted = new List<BaseObject>();
 		public int SaveCalls;
+		private int lastKey;
+
+		public object NewKey(IObjectDescription description)
+		{
+			return System.Threading.Interlocked.Increment(ref lastKey);
+		}
 
 		/// <summary>
 		/// Loads the paths from the saved objects: values and link keys from the saved copy of obj, child lists

@@ -331,6 +331,8 @@ namespace PriteTra.Common
 			var key = Fields[Description.PrimaryKey.Name];
 			if (key is GuidField && key.IsNull)
 				key.Value = Guid.NewGuid();
+			else if (key.IsNull && Description.PrimaryKey.IsIdentity && DataAccess.DataProvider.IsSet)
+				key.Value = DataAccess.DataProvider.Current.NewKey(Description);
 			Initialize();
 		}
 

@@ -27,5 +27,11 @@ namespace PriteTra.DataAccess
 		/// Runs a query; the objects come in query.Apartment (or a new one) with the ReturnAttributes loaded.
 		/// </summary>
 		QueryResult Run(Query query);
+
+		/// <summary>
+		/// A new key of an entity whose key the database generates (IValueAttributeDescription.IsIdentity): the next
+		/// value of the key column's identity.
+		/// </summary>
+		object NewKey(PriteTra.Description.IObjectDescription description);
 	}
 }

@@ -190,6 +190,21 @@ namespace PriteTra.DataAccess
 			return Execute(false, (connection, transaction) => RunQuery(connection, transaction, query, false), query.IsolationLevel);
 		}
 
+		public object NewKey(IObjectDescription description)
+		{
+			var key = description.RootDescription.PrimaryKey;
+			var value = Execute(false, (connection, transaction) =>
+			{
+				using (var command = new NpgsqlCommand("SELECT nextval(pg_get_serial_sequence(@table, @column))", connection, transaction))
+				{
+					command.Parameters.AddWithValue("table", SqlNames.Table(description.RootDescription));
+					command.Parameters.AddWithValue("column", SqlNames.Column(key).Trim('"'));
+					return (long)command.ExecuteScalar();
+				}
+			});
+			return key.Type == DataType.Long ? (object)value : (int)value;
+		}
+
 		/// <summary>
 		/// One SELECT over the entity's tables: key, type_, the stored attributes among the first steps of the
 		/// return paths (all stored attributes when there are none); the deeper paths are fetched per object.

@@ -29,9 +29,12 @@ namespace PriteTra.Description
 			get { return GetMetadataType(FieldType); }
 		}
 
+		/// <summary>
+		/// An int or long key of a root entity: the database generates it (an identity column).
+		/// </summary>
 		public bool IsIdentity
 		{
-			get { return false; }
+			get { return IsPrimaryKey && Owner.BaseDescription == null && (Type == DataType.Integer || Type == DataType.Long); }
 		}
 
 		public object DefaultValue

@@ -110,6 +110,15 @@ namespace VCLib.Remoting
 			client.Run(head);
 		}
 
+		/// <summary>
+		/// The next key from the server's database (the process KERNEL_NEW_KEY with the entity's name).
+		/// </summary>
+		public object NewKey(PriteTra.Description.IObjectDescription description)
+		{
+			var process = new Process(ServerProcessor.NEW_KEY, description.Name);
+			return client.Run(process)[process];
+		}
+
 		public QueryResult Run(Query query)
 		{
 			var apartment = query.Apartment;

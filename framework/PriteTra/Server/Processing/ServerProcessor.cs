@@ -31,6 +31,11 @@ namespace PriteTra.Server.Processing
 		/// </summary>
 		public const string BLANK_PROCESS = "BLANK_PROCESS";
 
+		/// <summary>
+		/// A new key of the entity named by the process's object (IDataProvider.NewKey), for a client.
+		/// </summary>
+		public const string NEW_KEY = "KERNEL_NEW_KEY";
+
 		private static readonly object sync = new object();
 		private static readonly Dictionary<string, List<Registration>> handlers = new Dictionary<string, List<Registration>>();
 		private static readonly Dictionary<string, List<Registration>> observers = new Dictionary<string, List<Registration>>();
@@ -220,6 +225,7 @@ namespace PriteTra.Server.Processing
 				case KernelSaveProcess.KERNEL_SAVE:
 				case TRANSACTION:
 				case BLANK_PROCESS:
+				case NEW_KEY:
 				case GroupProcess.Name:
 					return true;
 			}
@@ -261,6 +267,9 @@ namespace PriteTra.Server.Processing
 					break;
 				case DataProcess.DATA_PROCESS:
 					context.Output[process] = RunQuery((DataProcess)process);
+					break;
+				case NEW_KEY:
+					context.Output[process] = PriteTra.DataAccess.DataProvider.Current.NewKey(PriteTra.Description.ObjectDescriptionHelper.CurrentSet.GetObjectDescription((string)process.Object));
 					break;
 			}
 		}
